@@ -75,18 +75,18 @@ public sealed partial class AccrualForm : XtraForm
     {
         CreateTables();
 
-        ValueConverter.aoph(openingQuantityEdit); ValueConverter.aope(openingSrpEdit);
-        ValueConverter.aoph(adjustmentQuantityEdit); ValueConverter.aope(adjustmentSrpEdit);
-        ValueConverter.aopd(openingQuantityColumn); ValueConverter.aopf(openingSrpColumn);
-        ValueConverter.aopd(adjustmentQuantityColumn); ValueConverter.aopf(adjustmentSrpColumn);
+        ValueConverter.FormatQuantity(openingQuantityEdit); ValueConverter.aope(openingSrpEdit);
+        ValueConverter.FormatQuantity(adjustmentQuantityEdit); ValueConverter.aope(adjustmentSrpEdit);
+        ValueConverter.aopd(openingQuantityColumn); ValueConverter.FormatAmount(openingSrpColumn);
+        ValueConverter.aopd(adjustmentQuantityColumn); ValueConverter.FormatAmount(adjustmentSrpColumn);
 
-        ValueConverter.aopc(sellingEdit, true);
-        ValueConverter.aopc(availableEdit, true);
+        ValueConverter.FormatAmount(sellingEdit, true);
+        ValueConverter.FormatAmount(availableEdit, true);
 
         sellingLabel.Text = StringTable.ains(1114645299) + AppSettings.aogz + StringTable.ains(1114652374);
         availableLabel.Text = StringTable.ains(1114645299) + AppSettings.aogz + StringTable.ains(1114652374);
         // The as-of date is always the first day of the month, whatever day is set elsewhere.
-        asOfDate = new DateTime(AppSettings.aoht, AppSettings.aohu, 1);
+        asOfDate = new DateTime(AppSettings.CumulativeYear, AppSettings.CumulativeMonth, 1);
         dateLabel.Text = StringTable.ains(1114652352) + asOfDate.ToString(StringTable.ains(1114652384)) + StringTable.ains(1114652319);
         noteLabel.Text = StringTable.ains(1114652487);
 
@@ -106,9 +106,9 @@ public sealed partial class AccrualForm : XtraForm
         }
 
         rateCache.LoadRates(asOfDate);
-        journalCode1 = journalWriter.avwd(StringTable.ains(1114690964));
-        journalCode2 = journalWriter.avwd(StringTable.ains(1114691056));
-        journalCode3 = journalWriter.avwd(StringTable.ains(1114691000));
+        journalCode1 = journalWriter.FindIisValue(StringTable.ains(1114690964));
+        journalCode2 = journalWriter.FindIisValue(StringTable.ains(1114691056));
+        journalCode3 = journalWriter.FindIisValue(StringTable.ains(1114691000));
         journalFilter = string.Format(StringTable.ains(1114652470), journalCode1, journalCode2, journalCode3);
 
         if (!AppSettings.aoly)
@@ -144,9 +144,9 @@ public sealed partial class AccrualForm : XtraForm
         }
 
         rateCache.LoadRates(asOfDate);
-        journalCode1 = journalWriter.avwd(StringTable.ains(1114690964));
-        journalCode2 = journalWriter.avwd(StringTable.ains(1114691056));
-        journalCode3 = journalWriter.avwd(StringTable.ains(1114691000));
+        journalCode1 = journalWriter.FindIisValue(StringTable.ains(1114690964));
+        journalCode2 = journalWriter.FindIisValue(StringTable.ains(1114691056));
+        journalCode3 = journalWriter.FindIisValue(StringTable.ains(1114691000));
         journalFilter = string.Format(StringTable.ains(1114652470), journalCode1, journalCode2, journalCode3);
 
         // Nothing here turns the quantity columns back on, so once hidden they stay hidden for the
@@ -289,9 +289,9 @@ public sealed partial class AccrualForm : XtraForm
     {
         // The parameter and the fill go to the same query runner in this order. The previous
         // inventory table is dropped before the fill.
-        queryRunner.aocl(StringTable.ains(1114652612));
-        queryRunner.aocl(StringTable.ains(1114651744), asOfDate);
-        inventoryTable = null; queryRunner.aocl(StringTable.ains(1114638682), ref inventoryTable, true);
+        queryRunner.SetSql(StringTable.ains(1114652612));
+        queryRunner.AddParameter(StringTable.ains(1114651744), asOfDate);
+        inventoryTable = null; queryRunner.Query(StringTable.ains(1114638682), ref inventoryTable, true);
     }
 
     /// <summary>
@@ -302,7 +302,7 @@ public sealed partial class AccrualForm : XtraForm
     {
         if (editMode == ValueConverter.EditMode.Edit)
         {
-            if (MessageBox.Show(StringTable.ains(1114651679), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) 
+            if (MessageBox.Show(StringTable.ains(1114651679), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) 
                 return;
         }
 
@@ -324,7 +324,7 @@ public sealed partial class AccrualForm : XtraForm
         adjustmentTable.Rows.Clear();
 
         strQry2 = StringTable.ains(1114653522) + strSQL + StringTable.ains(1114653690) + strQry2 + StringTable.ains(1114653584);
-        queryRunner.aocl(strQry2);
+        queryRunner.SetSql(strQry2);
         String strItemCode;
         DataRow invRows;
         string inputString;
@@ -332,56 +332,56 @@ public sealed partial class AccrualForm : XtraForm
         DataTable dtTble = null;
         // A positive return from the fill aborts the whole load, and adjustments and totals are
         // then not applied.
-        if (queryRunner.aocl(StringTable.ains(1114638682), ref dtTble, true) > 0) return;
+        if (queryRunner.Query(StringTable.ains(1114638682), ref dtTble, true) > 0) return;
         foreach (DataRow rowSrc in dtTble.Rows)
         {
-            inputString = ValueConverter.awcr(rowSrc[StringTable.ains(1114681232)]);
+            inputString = ValueConverter.ToText(rowSrc[StringTable.ains(1114681232)]);
 
-            strItemCode = ValueConverter.awcr(rowSrc[StringTable.ains(1114681173)]);
+            strItemCode = ValueConverter.ToText(rowSrc[StringTable.ains(1114681173)]);
             // An item with no inventory row gets an SRP value of 0 rather than being skipped.
-            invRows = ValueConverter.awcl(inventoryTable, StringTable.ains(1114681232), inputString);
+            invRows = ValueConverter.FindRow(inventoryTable, StringTable.ains(1114681232), inputString);
 
             rowNew = openingTable.NewRow();
             rowNew[StringTable.ains(1114644440)] = inputString;
             rowNew[StringTable.ains(1114681232)] = inputString;
 
-            rowNew[StringTable.ains(1114644793)] = ValueConverter.awcr(rowSrc[StringTable.ains(1114644793)]); //desc
+            rowNew[StringTable.ains(1114644793)] = ValueConverter.ToText(rowSrc[StringTable.ains(1114644793)]); //desc
             rowNew[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
             rowNew[StringTable.ains(1114681173)] = strItemCode; // unit code
             // The quantity cell is taken from the rate cache keyed by unit code, which is why
             // LoadRates has to run for the current date before the data is loaded.
             rowNew[StringTable.ains(1114680047)] = rateCache.GetRate(strItemCode); //quantity
             if (invRows == null) rowNew[StringTable.ains(1114679962)] = 0m;
-            else rowNew[StringTable.ains(1114679962)] = ValueConverter.awct(invRows[StringTable.ains(1114679962)]); //srp value
+            else rowNew[StringTable.ains(1114679962)] = ValueConverter.ToDecimal(invRows[StringTable.ains(1114679962)]); //srp value
             
             openingTable.Rows.Add(rowNew);
         }
 
         strQry2 = StringTable.ains(1114670149) + AppSettings.aonz + StringTable.ains(1114652745) + AppSettings.aoob + StringTable.ains(1114670149);
         strSQL2 = StringTable.ains(1114652740) + strQry2 + StringTable.ains(1114652913) + journalFilter + StringTable.ains(1114651914);
-        queryRunner.aocl(strSQL2);
+        queryRunner.SetSql(strSQL2);
         {
             DataTable dtTble2 = null;
             // A failure here returns after the opening grid is already filled, so the adjustment
             // grid stays empty and ComputeTotals is not run.
-            if (queryRunner.aocl(StringTable.ains(1114638682), ref dtTble2, true) > 0) return;
+            if (queryRunner.Query(StringTable.ains(1114638682), ref dtTble2, true) > 0) return;
             foreach (DataRow rowSrc in dtTble2.Rows)
             {
-                inputString = ValueConverter.awcr(rowSrc[StringTable.ains(1114681232)]);
+                inputString = ValueConverter.ToText(rowSrc[StringTable.ains(1114681232)]);
 
-                strItemCode = ValueConverter.awcr(rowSrc[StringTable.ains(1114681173)]);
-                invRows = ValueConverter.awcl(inventoryTable, StringTable.ains(1114681232), inputString);
+                strItemCode = ValueConverter.ToText(rowSrc[StringTable.ains(1114681173)]);
+                invRows = ValueConverter.FindRow(inventoryTable, StringTable.ains(1114681232), inputString);
 
                 rowNew = adjustmentTable.NewRow();
                 rowNew[StringTable.ains(1114644440)] = inputString;
                 rowNew[StringTable.ains(1114681232)] = inputString;
 
-                rowNew[StringTable.ains(1114644793)] = ValueConverter.awcr(rowSrc[StringTable.ains(1114644793)]); //desc
+                rowNew[StringTable.ains(1114644793)] = ValueConverter.ToText(rowSrc[StringTable.ains(1114644793)]); //desc
                 rowNew[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
                 rowNew[StringTable.ains(1114681173)] = strItemCode; // unit code
                 rowNew[StringTable.ains(1114680047)] = rateCache.GetRate(strItemCode); //quantity
                 if (invRows == null) rowNew[StringTable.ains(1114679962)] = 0m;
-                else rowNew[StringTable.ains(1114679962)] = ValueConverter.awct(invRows[StringTable.ains(1114679962)]); //srp value
+                else rowNew[StringTable.ains(1114679962)] = ValueConverter.ToDecimal(invRows[StringTable.ains(1114679962)]); //srp value
                 
                 adjustmentTable.Rows.Add(rowNew);
             }
@@ -411,10 +411,10 @@ public sealed partial class AccrualForm : XtraForm
         string aline = StringTable.ains(1114652831);
         foreach (DataRow row in adjustmentTable.Rows)
         {
-            string strKey = ValueConverter.awcr(row[StringTable.ains(1114681232)]);
+            string strKey = ValueConverter.ToText(row[StringTable.ains(1114681232)]);
             if (aline.Equals(strKey))
             {
-                fsValue = ValueConverter.awct(row[StringTable.ains(1114679962)]);
+                fsValue = ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]);
             }
         }
         // The second row takes whatever the first leaves of the opening total. For example, with
@@ -425,7 +425,7 @@ public sealed partial class AccrualForm : XtraForm
         aline = StringTable.ains(1114652812);
         foreach (DataRow row in adjustmentTable.Rows)
         {
-            string strKey = ValueConverter.awcr(row[StringTable.ains(1114681232)]);
+            string strKey = ValueConverter.ToText(row[StringTable.ains(1114681232)]);
             if (aline.Equals(strKey))
             {
                 row[StringTable.ains(1114679962)] = rfValue;
@@ -442,35 +442,35 @@ public sealed partial class AccrualForm : XtraForm
         // number of places.
         if (moportion != allocation)
         {
-            MessageBox.Show(StringTable.ains(1114651165), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(StringTable.ains(1114651165), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             openingView.Focus();
             return;
         }
 
-        queryRunner.aocl(StringTable.ains(1114651356));
-        queryRunner.aocl(StringTable.ains(1114651744), asOfDate);
+        queryRunner.SetSql(StringTable.ains(1114651356));
+        queryRunner.AddParameter(StringTable.ains(1114651744), asOfDate);
         // The clear command is run before any row is inserted. A failed insert does not restore
         // what was cleared.
-        queryRunner.aocm(); ValueConverter.awcd(30);
+        queryRunner.Execute(); ValueConverter.SetProgress(30);
 
 
         foreach (DataRow row in openingTable.Rows)
         {
             counter++;
-            ValueConverter.aopc((decimal)openingTable.Rows.Count, counter, 1, 50);
+            ValueConverter.UpdateProgress((decimal)openingTable.Rows.Count, counter, 1, 50);
 
-            queryRunner.aocl(QueryRunner.CommandKind.Text, saveCommandText);
-            queryRunner.aocm(StringTable.ains(1114681232), ValueConverter.awcr(row[StringTable.ains(1114681232)]));
-            queryRunner.aocm(StringTable.ains(1114686090), asOfDate);
-            queryRunner.aocm(StringTable.ains(1114681173), ValueConverter.awcr(row[StringTable.ains(1114681173)]));
-            queryRunner.aocm(StringTable.ains(1114680047), ValueConverter.awct(row[StringTable.ains(1114680047)]));
-            queryRunner.aocm(StringTable.ains(1114679962), ValueConverter.awct(row[StringTable.ains(1114679962)]));
-            queryRunner.aocm(StringTable.ains(1114700191), PermissionChecker.heh);
-            queryRunner.aocm(StringTable.ains(1114681700), DateTime.Now);
+            queryRunner.Begin(QueryRunner.CommandKind.Text, saveCommandText);
+            queryRunner.SetValue(StringTable.ains(1114681232), ValueConverter.ToText(row[StringTable.ains(1114681232)]));
+            queryRunner.SetValue(StringTable.ains(1114686090), asOfDate);
+            queryRunner.SetValue(StringTable.ains(1114681173), ValueConverter.ToText(row[StringTable.ains(1114681173)]));
+            queryRunner.SetValue(StringTable.ains(1114680047), ValueConverter.ToDecimal(row[StringTable.ains(1114680047)]));
+            queryRunner.SetValue(StringTable.ains(1114679962), ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]));
+            queryRunner.SetValue(StringTable.ains(1114700191), PermissionChecker.ChildSettings);
+            queryRunner.SetValue(StringTable.ains(1114681700), DateTime.Now);
 
             try
             {
-                queryRunner.aocn();
+                queryRunner.Execute();
             }
             catch (DatabaseException ex)
             {
@@ -485,19 +485,19 @@ public sealed partial class AccrualForm : XtraForm
         foreach (DataRow row in adjustmentTable.Rows)
         {
             counter++;
-            ValueConverter.aopc((decimal)adjustmentTable.Rows.Count, counter, 50, 50);
+            ValueConverter.UpdateProgress((decimal)adjustmentTable.Rows.Count, counter, 50, 50);
 
-            queryRunner.aocl(QueryRunner.CommandKind.Text, saveCommandText);
-            queryRunner.aocm(StringTable.ains(1114681232), ValueConverter.awcr(row[StringTable.ains(1114681232)]));
-            queryRunner.aocm(StringTable.ains(1114686090), asOfDate);
-            queryRunner.aocm(StringTable.ains(1114681173), ValueConverter.awcr(row[StringTable.ains(1114681173)]));
-            queryRunner.aocm(StringTable.ains(1114680047), ValueConverter.awct(row[StringTable.ains(1114680047)]));
-            queryRunner.aocm(StringTable.ains(1114679962), ValueConverter.awct(row[StringTable.ains(1114679962)]));
-            queryRunner.aocm(StringTable.ains(1114700191), PermissionChecker.heh);
-            queryRunner.aocm(StringTable.ains(1114681700), DateTime.Now);
+            queryRunner.Begin(QueryRunner.CommandKind.Text, saveCommandText);
+            queryRunner.SetValue(StringTable.ains(1114681232), ValueConverter.ToText(row[StringTable.ains(1114681232)]));
+            queryRunner.SetValue(StringTable.ains(1114686090), asOfDate);
+            queryRunner.SetValue(StringTable.ains(1114681173), ValueConverter.ToText(row[StringTable.ains(1114681173)]));
+            queryRunner.SetValue(StringTable.ains(1114680047), ValueConverter.ToDecimal(row[StringTable.ains(1114680047)]));
+            queryRunner.SetValue(StringTable.ains(1114679962), ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]));
+            queryRunner.SetValue(StringTable.ains(1114700191), PermissionChecker.ChildSettings);
+            queryRunner.SetValue(StringTable.ains(1114681700), DateTime.Now);
             try
             {
-                queryRunner.aocn();
+                queryRunner.Execute();
             }
             catch (DatabaseException ex)
             {
@@ -512,18 +512,18 @@ public sealed partial class AccrualForm : XtraForm
         // succeeded.
         if (empty == 0)
         {
-            NoOpHelper.aayf(NoOpHelper.AuditAction3.Update, string.Empty, StringTable.ains(1114651362), string.Empty, string.Empty, string.Empty, NoOpHelper.AuditSource.Transaction, PermissionChecker.heh, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, operatorName);
+            NoOpHelper.WriteAudit(NoOpHelper.AuditAction3.Update, string.Empty, StringTable.ains(1114651362), string.Empty, string.Empty, string.Empty, NoOpHelper.AuditSource.Transaction, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, operatorName);
             // The mode is set to View before LoadData, so the reload does not bring up the discard
             // prompt.
-            ValueConverter.awcd(100); editMode = ValueConverter.EditMode.View;
+            ValueConverter.SetProgress(100); editMode = ValueConverter.EditMode.View;
             
             LoadData();
-            MessageBox.Show(StringTable.ains(1114651266), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.ains(1114651266), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
         else
         {
             editMode = ValueConverter.EditMode.View;
-            ErrorReporter.qbz(StringTable.ains(1114651296), strSql);
+            ErrorReporter.Show(StringTable.ains(1114651296), strSql);
         }
     }
 
@@ -550,16 +550,16 @@ public sealed partial class AccrualForm : XtraForm
             strSQL = StringTable.ains(1114650748);
         }
         
-        queryRunner.aocl(strSQL);
-        queryRunner.aocl(StringTable.ains(1114650975), asOfDate);
-        if (queryRunner.aocl(StringTable.ains(1114638682), ref dtTble, true) > 0) return;
+        queryRunner.SetSql(strSQL);
+        queryRunner.AddParameter(StringTable.ains(1114650975), asOfDate);
+        if (queryRunner.Query(StringTable.ains(1114638682), ref dtTble, true) > 0) return;
 
         allocationValues.Clear();
         foreach (DataRow row in dtTble.Rows)
         {
             // Dictionary.Add throws ArgumentException on a duplicate key, so the query must return
             // each key only once. The same applies to the four dictionaries below.
-            allocationValues.Add(ValueConverter.awcr(row[StringTable.ains(1114650956)]), ValueConverter.awct(row[StringTable.ains(1114650993)]));
+            allocationValues.Add(ValueConverter.ToText(row[StringTable.ains(1114650956)]), ValueConverter.ToDecimal(row[StringTable.ains(1114650993)]));
         }
 
         dtTble = null;
@@ -568,9 +568,9 @@ public sealed partial class AccrualForm : XtraForm
         strSQL = strSQL + StringTable.ains(1114683342);
         strSQL = strSQL + StringTable.ains(1114654225);
 
-        queryRunner.aocl(strSQL);
-        queryRunner.aocl(StringTable.ains(1114650975), asOfDate);
-        if (queryRunner.aocl(StringTable.ains(1114638682), ref dtTble, true) > 0) return;
+        queryRunner.SetSql(strSQL);
+        queryRunner.AddParameter(StringTable.ains(1114650975), asOfDate);
+        if (queryRunner.Query(StringTable.ains(1114638682), ref dtTble, true) > 0) return;
         
         // The dictionaries are cleared only after the second fill succeeds. If it fails, the
         // previous values remain.
@@ -579,22 +579,22 @@ public sealed partial class AccrualForm : XtraForm
         foreach (DataRow row in dtTble.Rows)
         {
             // Rows whose operation code matches none of the four are ignored.
-            strOpr = ValueConverter.awcr(row[StringTable.ains(1114687429)]);
+            strOpr = ValueConverter.ToText(row[StringTable.ains(1114687429)]);
             if (strOpr.Equals(StringTable.ains(1114652624)))
             {
-                adjustmentValues1.Add(ValueConverter.awcr(row[StringTable.ains(1114654508)]), ValueConverter.awct(row[StringTable.ains(1114679962)]));
+                adjustmentValues1.Add(ValueConverter.ToText(row[StringTable.ains(1114654508)]), ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]));
             }
             else if (strOpr.Equals(StringTable.ains(1114652618)))
             {
-                openingValues1.Add(ValueConverter.awcr(row[StringTable.ains(1114654508)]), ValueConverter.awct(row[StringTable.ains(1114679962)]));
+                openingValues1.Add(ValueConverter.ToText(row[StringTable.ains(1114654508)]), ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]));
             }
             else if (strOpr.Equals(StringTable.ains(1114654685)))
             {
-                adjustmentValues2.Add(ValueConverter.awcr(row[StringTable.ains(1114654508)]), ValueConverter.awct(row[StringTable.ains(1114679962)]));
+                adjustmentValues2.Add(ValueConverter.ToText(row[StringTable.ains(1114654508)]), ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]));
             }
             else if (strOpr.Equals(StringTable.ains(1114654665)))
             {
-                openingValues2.Add(ValueConverter.awcr(row[StringTable.ains(1114654508)]), ValueConverter.awct(row[StringTable.ains(1114679962)]));
+                openingValues2.Add(ValueConverter.ToText(row[StringTable.ains(1114654508)]), ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]));
             }
         }
        
@@ -606,7 +606,7 @@ public sealed partial class AccrualForm : XtraForm
         foreach (DataRow row in openingTable.Rows)
         {
             hasChange = false;
-            strItem = ValueConverter.awcr(row[StringTable.ains(1114681232)]);
+            strItem = ValueConverter.ToText(row[StringTable.ains(1114681232)]);
             decimal valueAE = GetOpeningValue(strItem, StringTable.ains(1114652618), ref hasChange);
             if (hasChange)
             {
@@ -634,7 +634,7 @@ public sealed partial class AccrualForm : XtraForm
         foreach (DataRow row in adjustmentTable.Rows)
         {
             hasChange = false;
-            strItem = ValueConverter.awcr(row[StringTable.ains(1114681232)]);
+            strItem = ValueConverter.ToText(row[StringTable.ains(1114681232)]);
             decimal valueAE = GetAdjustmentValue(strItem, StringTable.ains(1114652624), ref hasChange);
             if (hasChange)
             {
@@ -707,8 +707,8 @@ public sealed partial class AccrualForm : XtraForm
         foreach (DataRow row in openingTable.Rows)
         {
             lineValue = 0;
-            quantity = ValueConverter.awct(row[StringTable.ains(1114680047)]);
-            srpValue = ValueConverter.awct(row[StringTable.ains(1114679962)]);
+            quantity = ValueConverter.ToDecimal(row[StringTable.ains(1114680047)]);
+            srpValue = ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]);
             // An empty currency name is treated as multiply. A name that matches neither value
             // gives a line value of 0.
             if (rateMode.Equals(StringTable.ains(1114685032)) || rateMode.Equals(string.Empty))
@@ -731,8 +731,8 @@ public sealed partial class AccrualForm : XtraForm
         foreach (DataRow row in adjustmentTable.Rows)
         {
             lineValue = 0;
-            quantity = ValueConverter.awct(row[StringTable.ains(1114680047)]);
-            srpValue = ValueConverter.awct(row[StringTable.ains(1114679962)]);
+            quantity = ValueConverter.ToDecimal(row[StringTable.ains(1114680047)]);
+            srpValue = ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]);
             if (rateMode.Equals(StringTable.ains(1114685032)) || rateMode.Equals(string.Empty))
             {
                 lineValue = srpValue * quantity;
@@ -752,7 +752,7 @@ public sealed partial class AccrualForm : XtraForm
         // close.
         if ((editMode == ValueConverter.EditMode.Edit) || (editMode == ValueConverter.EditMode.Add))
         {
-            DialogResult result = MessageBox.Show(string.Format(StringTable.ains(1114654661), string.Empty), AppInfo.ahln, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            DialogResult result = MessageBox.Show(string.Format(StringTable.ains(1114654661), string.Empty), AppInfo.Title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             if (result == DialogResult.Yes)
             {
                 e.Cancel = true;
@@ -769,7 +769,7 @@ public sealed partial class AccrualForm : XtraForm
             }
         }
 
-        ValueConverter.aope(UiHelper.arsr);
+        ValueConverter.ShowStatus(UiHelper.EmptyText);
     }
 
     private void OpeningView_ValidateRow(object sender, ValidateRowEventArgs e)
@@ -817,9 +817,9 @@ public sealed partial class AccrualForm : XtraForm
     {
         // SaveJournal can return early on a total mismatch, and the call after it still runs in
         // that case.
-        ValueConverter.awce();
+        ValueConverter.HideProgress();
         SaveJournal();
-        ValueConverter.aope();
+        ValueConverter.SetActivity();
     }
 
     private void ExecuteButton_Click(object sender, EventArgs e) {
@@ -842,12 +842,12 @@ public sealed partial class AccrualForm : XtraForm
     private void SelectDateButton_Click(object sender, EventArgs e)
     {
         // The picker opens on a month taken from settings, not on the current asOfDate.
-        DateTime goDate = new DateTime(AppSettings.aohr, AppSettings.aohq, 1);
+        DateTime goDate = new DateTime(AppSettings.PeriodYear, AppSettings.PeriodMonth, 1);
         MonthPicker xform = new MonthPicker();
         xform.ajou(goDate);
 
         // The date is changed only when the picker returns 0, and the grids are not reloaded here.
-        if (xform.avwa() == 0)
+        if (xform.ShowPicker() == 0)
         {
             asOfDate = xform.ajov();
             RefreshDateInfo();

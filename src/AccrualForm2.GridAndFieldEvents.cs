@@ -132,7 +132,7 @@ public sealed partial class AccrualForm2 : XtraForm
                 _sql07 = 0;
             }
 
-            _sql27 = ValueConverter.awci(itemTable);
+            _sql27 = ValueConverter.GetMaxLineNumber(itemTable);
             _sql05 = decimal.One;
 
             // If the quantity cannot be read, it keeps its default of one. If the sequence cannot
@@ -148,9 +148,9 @@ public sealed partial class AccrualForm2 : XtraForm
             _sql26 = Math.Round(_sql26, AppSettings.aohd);
             // The computed amount uses the rounded unit value times the quantity, before any
             // discount is applied.
-            _sql07 = amountCalculator.ure(_sql26 * _sql05, _sql02, _sql23);
+            _sql07 = amountCalculator.CalculateDiscountAmount(_sql26 * _sql05, _sql02, _sql23);
             _sql07 = Math.Round(_sql07, AppSettings.aohd);
-            _sql29 = amountCalculator.urd(_sql12, _sql15, decimal.One);
+            _sql29 = amountCalculator.ConvertToBaseQuantity(_sql12, _sql15, decimal.One);
             _sql28 = string.Empty;
 
             // A sequence value of zero or less, or a value that could not be read (still -1),
@@ -279,7 +279,7 @@ public sealed partial class AccrualForm2 : XtraForm
                 // The tax-style amount comes from the rate and code already stored on the row, not
                 // from the form's current rate source. That keeps a line's rate fixed after it has
                 // been added.
-                _sql07      = amountCalculator.ure(_sql04, _sql02, _sql23);
+                _sql07      = amountCalculator.CalculateDiscountAmount(_sql04, _sql02, _sql23);
                 gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114833634), _sql07);
 
             }
@@ -305,7 +305,7 @@ public sealed partial class AccrualForm2 : XtraForm
 
                 _sql02      = Convert.ToDecimal(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114760759)));
                 _sql23      = Convert.ToString(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114887174)));
-                _sql07      = amountCalculator.ure(_sql04, _sql02, _sql23);
+                _sql07      = amountCalculator.CalculateDiscountAmount(_sql04, _sql02, _sql23);
 
                 gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114833634), _sql07);
             }
@@ -335,7 +335,7 @@ public sealed partial class AccrualForm2 : XtraForm
 
                 _sql02      = Convert.ToDecimal(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114760759)));
                 _sql23      = Convert.ToString(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114887174)));
-                _sql07      = amountCalculator.ure(_sql04, _sql02, _sql23);
+                _sql07      = amountCalculator.CalculateDiscountAmount(_sql04, _sql02, _sql23);
 
                 gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114833634), _sql07);
             }
@@ -349,7 +349,7 @@ public sealed partial class AccrualForm2 : XtraForm
                 _sql04 = Math.Round(Convert.ToDecimal(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114637804))), AppSettings.aohd);
                 _sql02 = Math.Abs(Convert.ToDecimal(_sql11));
                 _sql23 = Convert.ToString(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114887174)));
-                _sql07 = amountCalculator.ure(_sql04, _sql02, _sql23);
+                _sql07 = amountCalculator.CalculateDiscountAmount(_sql04, _sql02, _sql23);
                 gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114833634), _sql07);
 
                 if (!_sql10.Equals(StringTable.ains(1114642196)))
@@ -513,7 +513,7 @@ public sealed partial class AccrualForm2 : XtraForm
         if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.Add)
         {
             DialogResult _sql02 = MessageBox.Show(string.Format(StringTable.ains(1114701815), docNoEdit.EditValue),
-                AppInfo.ahln, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+                AppInfo.Title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 
             // Choosing Yes saves the record but still cancels the close, so the form stays open
             // after saving. Cancel keeps the form open without saving.
@@ -539,7 +539,7 @@ public sealed partial class AccrualForm2 : XtraForm
 
         // This release call runs on every close that gets this far.
         dataService.SaveHistory(documentNumber, auditUser, false, string.Empty, string.Empty);
-        ValueConverter.aope(UiHelper.arsr);
+        ValueConverter.ShowStatus(UiHelper.EmptyText);
     }
 
     private void SelectFromDialog(object @as, EventArgs by)
@@ -555,17 +555,17 @@ public sealed partial class AccrualForm2 : XtraForm
         // been entered is refused.
         if (_sql02.Rows.Count > 0)
         {
-            MessageBox.Show(StringTable.ains(1115381301), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.ains(1115381301), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
 
         ItemPicker _sql03 = new ItemPicker();
 
-        if (_sql03.awdn() == 1)
+        if (_sql03.Run() == 1)
         {
             dataService.SetupLookUpFiltered(branchLookup, StringTable.ains(1114698946));
-            branchLookup.EditValue   = _sql03.apau();
-            currencyCombo.EditValue   = dataService.GetFirstDisplayName(_sql03.apau());
+            branchLookup.EditValue   = _sql03.GetSelectedCode();
+            currencyCombo.EditValue   = dataService.GetFirstDisplayName(_sql03.GetSelectedCode());
         }
         else
         {
@@ -582,7 +582,7 @@ public sealed partial class AccrualForm2 : XtraForm
 
     private void OpenHelpPage(object @as, EventArgs by)
     {
-        ValueConverter.aope(UiHelper.artx);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText48);
     }
 
     private void RefreshTotals(object @as, EventArgs by)

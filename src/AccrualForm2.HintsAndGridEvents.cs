@@ -13,32 +13,32 @@ public sealed partial class AccrualForm2 : XtraForm
     // Event Handlers
     private void OpenReportOne(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arsv);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText20);
     }
 
     private void OpenReportTwo(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arsw);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText21);
     }
 
     private void OpenReportThree(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.LocalizedText22);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText22);
     }
 
     private void OpenReportFour(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arty);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText49);
     }
 
     private void OpenReportFive(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.LocalizedText24);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText24);
     }
 
     private void OpenReportSix(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arta);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText25);
     }
 
     /// <summary>
@@ -47,7 +47,7 @@ public sealed partial class AccrualForm2 : XtraForm
     /// </summary>
     private void OpenReportSevenLocked(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artb);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText26);
         base.KeyPreview = false;
     }
 
@@ -58,38 +58,38 @@ public sealed partial class AccrualForm2 : XtraForm
 
     private void OpenReportEight(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artc);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText27);
     }
 
     private void OpenReportNine(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artd);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText28);
     }
 
     private void OpenReportTen(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arte);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText29);
     }
 
     private void OpenReportElevenLocked(object sender, EventArgs e)
     {
         base.KeyPreview = false;
-        ValueConverter.aope(UiHelper.arth);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText32);
     }
 
     private void OpenReportTwelve(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artp);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText40);
     }
 
     private void OpenReportThirteen(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.LocalizedText41);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText41);
     }
 
     private void OpenReportFourteen(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artr);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText42);
     }
 
     /// <summary>
@@ -97,103 +97,103 @@ public sealed partial class AccrualForm2 : XtraForm
     /// </summary>
     private void OpenReportFifteenAndRefresh(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arts);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText43);
         this.ApplyAmount(sender, e);
     }
 
     private void OpenReportSixteen(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artu);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText45);
     }
 
     private void OpenReportSeventeen(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artx);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText48);
     }
 
     private void OpenReportEighteen(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artt);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText44);
     }
 
     private void OpenReportNineteen(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artz);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
     }
 
     private void OpenReportTwentyOne(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artz);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
     }
 
     private void OpenReportTwentyTwo(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artz);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
     }
 
     private void OpenReportTwentyThree(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artz);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
     }
 
     private void OpenReportTwentyFour(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artz);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
     }
 
     private void ClearListingA(object sender, EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void ClearListingB(object sender, EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void ClearListingC(object sender, EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void ClearListingD(object sender, EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void ClearListingE(object sender, EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void OpenReportTwentyFive(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artp);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText40);
     }
 
     private void OpenReportTwentySix(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artu);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText45);
     }
 
     private void OpenReportTwentySeven(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artv);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText46);
     }
 
     private void OpenReportTwentyEight(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artw);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText47);
     }
 
     private void OpenReportTwentyNine(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artx);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText48);
     }
 
     private void OpenReportThirty(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artx);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText48);
     }
 
     private void EditNoteOne(object sender, EventArgs e)
@@ -259,13 +259,13 @@ public sealed partial class AccrualForm2 : XtraForm
         // before any saver is built.
         if (this.branchLookup.Text.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.ains(1115476876), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.ains(1115476876), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             this.branchLookup.Focus();
             return;
         }
         if (quantity <= 0m)
         {
-            MessageBox.Show(StringTable.ains(1115476909), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.ains(1115476909), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
         InvoiceSaver saver;
@@ -434,7 +434,7 @@ public sealed partial class AccrualForm2 : XtraForm
         // reaches the row.
         SendKeys.Send(StringTable.ains(1114641750));
         SendKeys.Send(StringTable.ains(1114641750));
-        e.ErrorText = UiHelper.arsc;
+        e.ErrorText = UiHelper.LocalizedText02;
         e.Value = null;
         e.Valid = false;
     }
@@ -474,7 +474,7 @@ public sealed partial class AccrualForm2 : XtraForm
         if (fieldName.Equals(StringTable.ains(1114663655)))
         {
             unitValue = e.Value.ToString();
-            rate = this.amountCalculator.urf(itemCode, unitValue, this.currencyCombo.Text, Convert.ToDecimal(this.amountEdit.EditValue));
+            rate = this.amountCalculator.GetCostPrice(itemCode, unitValue, this.currencyCombo.Text, Convert.ToDecimal(this.amountEdit.EditValue));
             // Math.Round on a decimal rounds to even by default. With AppSettings.aohd = 2, 12.345
             // becomes 12.34 and 12.355 becomes 12.36.
             rate = Math.Round(rate, AppSettings.aohd);
@@ -482,9 +482,9 @@ public sealed partial class AccrualForm2 : XtraForm
             decimal quantity = Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
             decimal amount = Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
             string amountNote = Convert.ToString(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)));
-            decimal total = this.amountCalculator.ure(quantity, amount, amountNote);
+            decimal total = this.amountCalculator.CalculateDiscountAmount(quantity, amount, amountNote);
             this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), total);
-            decimal factor = this.amountCalculator.urd(itemCode, unitValue, 1m);
+            decimal factor = this.amountCalculator.ConvertToBaseQuantity(itemCode, unitValue, 1m);
             this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), factor);
         }
     }
@@ -564,11 +564,11 @@ public sealed partial class AccrualForm2 : XtraForm
         // it overwrites the header fields that existing lines rely on.
         if (this.viewMode == ValueConverter.ViewMode.aoph)
         {
-            MessageBox.Show(StringTable.ains(1115460407), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.ains(1115460407), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
         else if (table.Rows.Count > 0)
         {
-            MessageBox.Show(StringTable.ains(1115479080), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.ains(1115479080), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
         else
         {
@@ -587,14 +587,14 @@ public sealed partial class AccrualForm2 : XtraForm
         // The picker needs codeNameBox filled, since that text is passed to the dialog.
         if (this.codeNameBox.Text.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.ains(1115476069), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.ains(1115476069), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
         else
         {
             CustomerEditorDialog dialog = new CustomerEditorDialog(this.codeNameBox.Text, this.companyCode);
-            if (dialog.avka() == 1)
+            if (dialog.ShowAndGetResult() == 1)
             {
-                this.AddItemRow(dialog.ymz(), dialog.yna());
+                this.AddItemRow(dialog.GetCode(), dialog.GetAccount());
             }
         }
     }
@@ -607,17 +607,17 @@ public sealed partial class AccrualForm2 : XtraForm
         string rowKey = string.Empty;
         // An item whose key is already in itemTable is refused with a message, so each item
         // appears only once in the grid.
-        if (ValueConverter.aopd(this.itemTable, StringTable.ains(1115346733), itemKey) > -1)
+        if (ValueConverter.FindRowIndex(this.itemTable, StringTable.ains(1115346733), itemKey) > -1)
         {
-            MessageBox.Show(StringTable.ains(1115459814), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.ains(1115459814), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
-        this.queryRunner.aocl(StringTable.ains(1115479181));
-        this.queryRunner.aocl(StringTable.ains(1114869133), itemKey);
+        this.queryRunner.SetSql(StringTable.ains(1115479181));
+        this.queryRunner.AddParameter(StringTable.ains(1114869133), itemKey);
         dataTable = null;
         // A positive return from the query is treated as failure, and the method returns without
         // adding a row or recalculating.
-        if (this.queryRunner.aocl(StringTable.ains(1114678444), ref dataTable, true) > 0)
+        if (this.queryRunner.Query(StringTable.ains(1114678444), ref dataTable, true) > 0)
         {
             return;
         }
@@ -629,31 +629,31 @@ public sealed partial class AccrualForm2 : XtraForm
             this.itemCount++;
             // The new line number is one above the value ValueConverter.awci returns for
             // itemTable.
-            lineNumber = ValueConverter.awci(this.itemTable);
+            lineNumber = ValueConverter.GetMaxLineNumber(this.itemTable);
             rowKey = StringTable.ains(1114678098) + this.socketEdit.Text + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + this.itemCount.ToString();
             lineNumber++;
             // Only the first returned row is used, at index 0.
-            string unitCode = ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114682231)]);
+            string unitCode = ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1114682231)]);
             row = this.itemTable.NewRow();
             row[StringTable.ains(1114679833)] = rowKey;
             row[StringTable.ains(1114638846)] = StringTable.ains(1114642196);
-            row[StringTable.ains(1114769599)] = ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114769599)]);
+            row[StringTable.ains(1114769599)] = ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1114769599)]);
             row[StringTable.ains(1114682231)] = unitCode;
             row[StringTable.ains(1114698683)] = lineNumber;
-            row[StringTable.ains(1114663675)] = ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114663675)]);
-            row[StringTable.ains(1114645252)] = ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114645252)]);
-            row[StringTable.ains(1114700248)] = ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114700248)]);
-            row[StringTable.ains(1114663572)] = ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114663572)]);
+            row[StringTable.ains(1114663675)] = ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1114663675)]);
+            row[StringTable.ains(1114645252)] = ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1114645252)]);
+            row[StringTable.ains(1114700248)] = ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1114700248)]);
+            row[StringTable.ains(1114663572)] = ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1114663572)]);
             // A new line starts with a count of 1. The net price below is computed for that single
             // unit with the three trailing adjustments at zero.
             row[StringTable.ains(1114698715)] = 1;
-            row[StringTable.ains(1114663655)] = ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114663655)]);
-            row[StringTable.ains(1114663786)] = ValueConverter.awct(dataTable.Rows[index][StringTable.ains(1114663786)]);
-            row[StringTable.ains(1114760780)] = ValueConverter.awct(dataTable.Rows[index][StringTable.ains(1114760780)]);
-            row[StringTable.ains(1114637804)] = (object) UiHelper.CalculateNetPrice(decimal.One, ValueConverter.awct(dataTable.Rows[index][StringTable.ains(1114663786)]), ValueConverter.awct(dataTable.Rows[index][StringTable.ains(1114760780)]), decimal.Zero, decimal.Zero, decimal.Zero);
-            row[StringTable.ains(1114760759)] = ValueConverter.awct(dataTable.Rows[index][StringTable.ains(1114760759)]);
-            row[StringTable.ains(1115372050)] = ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1115372050)]);
-            row[StringTable.ains(1115346733)] = ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114644440)]);
+            row[StringTable.ains(1114663655)] = ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1114663655)]);
+            row[StringTable.ains(1114663786)] = ValueConverter.ToDecimal(dataTable.Rows[index][StringTable.ains(1114663786)]);
+            row[StringTable.ains(1114760780)] = ValueConverter.ToDecimal(dataTable.Rows[index][StringTable.ains(1114760780)]);
+            row[StringTable.ains(1114637804)] = (object) UiHelper.CalculateNetPrice(decimal.One, ValueConverter.ToDecimal(dataTable.Rows[index][StringTable.ains(1114663786)]), ValueConverter.ToDecimal(dataTable.Rows[index][StringTable.ains(1114760780)]), decimal.Zero, decimal.Zero, decimal.Zero);
+            row[StringTable.ains(1114760759)] = ValueConverter.ToDecimal(dataTable.Rows[index][StringTable.ains(1114760759)]);
+            row[StringTable.ains(1115372050)] = ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1115372050)]);
+            row[StringTable.ains(1115346733)] = ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1114644440)]);
             this.itemTable.Rows.Add(row);
         }
         // Totals are recalculated even when the query returned no table.
@@ -785,7 +785,7 @@ public sealed partial class AccrualForm2 : XtraForm
     {
         // Confirming sets isPosting, which marks that the rate was changed through this dialog.
         CodeDialog dialog = new CodeDialog(StringTable.ains(1115472027), this.accountCode5, ((object) this.socketEdit.EditValue).ToString(), ((object) this.branchLookup.EditValue).ToString());
-        if (dialog.igz() == 1)
+        if (dialog.ShowInput() == 1)
         {
             this.accountCode5 = dialog.auri();
             this.ReturnToEditMode();
@@ -828,13 +828,13 @@ public sealed partial class AccrualForm2 : XtraForm
             {
             }
             AmountDialog dialog = new AmountDialog();
-            dialog.lwy(amountNote);
-            dialog.lwy(amount);
-            if (dialog.autq() == 1)
+            dialog.SetText(amountNote);
+            dialog.SetAmount(amount);
+            if (dialog.ShowAndGetResult() == 1)
             {
-                amountNote = dialog.lwy();
-                amount = dialog.auto();
-                decimal total = this.amountCalculator.ure(quantity, amount, amountNote);
+                amountNote = dialog.GetText();
+                amount = dialog.GetAmount();
+                decimal total = this.amountCalculator.CalculateDiscountAmount(quantity, amount, amountNote);
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114887174), amountNote);
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114760759), amount);
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372079), amount);
@@ -852,12 +852,12 @@ public sealed partial class AccrualForm2 : XtraForm
     {
         decimal balance = Convert.ToDecimal(this.balanceBox.EditValue);
         AmountDialog dialog = new AmountDialog();
-        dialog.lwy(this.selectedAccount);
-        dialog.lwy(balance);
-        if (dialog.autq() == 1)
+        dialog.SetText(this.selectedAccount);
+        dialog.SetAmount(balance);
+        if (dialog.ShowAndGetResult() == 1)
         {
-            this.selectedAccount = dialog.lwy();
-            this.balanceBox.EditValue = dialog.auto();
+            this.selectedAccount = dialog.GetText();
+            this.balanceBox.EditValue = dialog.GetAmount();
             this.ClampAbsoluteRate((object) null, (EventArgs) null);
         }
     }

@@ -43,19 +43,19 @@ public sealed partial class AccrualForm2 : XtraForm
 		{
 			// Only rows whose flag column holds the matching value are checked. All other item
 			// lines are skipped whatever their quantities.
-			if (ValueConverter.awcr(dataRow[StringTable.ains(1114769599)]).Equals(StringTable.ains(1114675194)))
+			if (ValueConverter.ToText(dataRow[StringTable.ains(1114769599)]).Equals(StringTable.ains(1114675194)))
 			{
-				int quantity = ValueConverter.awcu(dataRow[StringTable.ains(1114698715)]);
-				itemName = ValueConverter.awcr(dataRow[StringTable.ains(1114663675)]);
-				ValueConverter.awcr(dataRow[StringTable.ains(1114663655)]);
-				allocatedCount = this.CountAllocations(ValueConverter.awcr(dataRow[StringTable.ains(1114679833)]));
-				factor = ValueConverter.awct(dataRow[StringTable.ains(1115372093)]);
+				int quantity = ValueConverter.ToInt(dataRow[StringTable.ains(1114698715)]);
+				itemName = ValueConverter.ToText(dataRow[StringTable.ains(1114663675)]);
+				ValueConverter.ToText(dataRow[StringTable.ains(1114663655)]);
+				allocatedCount = this.CountAllocations(ValueConverter.ToText(dataRow[StringTable.ains(1114679833)]));
+				factor = ValueConverter.ToDecimal(dataRow[StringTable.ains(1115372093)]);
 				// The factor is truncated by Convert.ToInt32 before the multiply, so a factor of
 				// 2.5 counts as 2. Quantity 3 with factor 2 needs exactly 6 allocation rows, and 5
 				// or 7 both count as a mismatch.
 				if (quantity * Convert.ToInt32(factor) != allocatedCount)
 				{
-					message = message + StringTable.ains(1114928185) + itemName + StringTable.ains(1114670877) + ValueConverter.awcr(dataRow[StringTable.ains(1114645252)]) + StringTable.ains(1115375216);
+					message = message + StringTable.ains(1114928185) + itemName + StringTable.ains(1114670877) + ValueConverter.ToText(dataRow[StringTable.ains(1114645252)]) + StringTable.ains(1115375216);
 					mismatchCount++;
 				}
 			}
@@ -75,11 +75,11 @@ public sealed partial class AccrualForm2 : XtraForm
 				// caller is therefore blocked without any prompt.
 				if (!this.reloadRequested)
 				{
-					MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				}
 				result = 1;
 			}
-			else if (MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
+			else if (MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
 			{
 				result = 0;
 			}
@@ -100,7 +100,7 @@ public sealed partial class AccrualForm2 : XtraForm
 		int count = 0;
 		foreach (object row in this.allocationTable.Rows)
 		{
-			if (ValueConverter.awcr(((DataRow)row)[StringTable.ains(1114679833)]).Equals(itemCode))
+			if (ValueConverter.ToText(((DataRow)row)[StringTable.ains(1114679833)]).Equals(itemCode))
 			{
 				count++;
 			}
@@ -114,12 +114,12 @@ public sealed partial class AccrualForm2 : XtraForm
 		string lineCode = string.Empty;
 		sql = StringTable.ains(1115378221);
 		DataTable table = null;
-		writer.ojc(RecordWriter3.BatchAction.Select);
-		writer.ojc(sql);
-		writer.ojd(StringTable.ains(1115378400), documentNo);
+		writer.Begin(RecordWriter3.BatchAction.Select);
+		writer.SetSql(sql);
+		writer.SetValue(StringTable.ains(1115378400), documentNo);
 		// A positive return from the select means it failed, so no source lines are added. An
 		// empty result simply adds nothing.
-		if (writer.ojc(ref table) > 0)
+		if (writer.Run(ref table) > 0)
 		{
 			return;
 		}
@@ -128,11 +128,11 @@ public sealed partial class AccrualForm2 : XtraForm
 			while (enumerator.MoveNext())
 			{
 				DataRow dataRow = (DataRow)enumerator.Current;
-				lineCode = ValueConverter.awcr(dataRow[StringTable.ains(1115342924)]);
-				string itemCode = ValueConverter.awcr(dataRow[StringTable.ains(1114679833)]);
+				lineCode = ValueConverter.ToText(dataRow[StringTable.ains(1115342924)]);
+				string itemCode = ValueConverter.ToText(dataRow[StringTable.ains(1114679833)]);
 				// The calculator key is the line code and the item code joined by a fixed
 				// separator. That separator must match the one used wherever these keys are read.
-				this.amountCalculator.urf(lineCode + StringTable.ains(1114678098) + itemCode, ValueConverter.awcr(dataRow[StringTable.ains(1114679816)]), ValueConverter.awcr(dataRow[StringTable.ains(1114663675)]), ref writer);
+				this.amountCalculator.ClearImportLinks(lineCode + StringTable.ains(1114678098) + itemCode, ValueConverter.ToText(dataRow[StringTable.ains(1114679816)]), ValueConverter.ToText(dataRow[StringTable.ains(1114663675)]), ref writer);
 			}
 		}
 	}
@@ -155,10 +155,10 @@ public sealed partial class AccrualForm2 : XtraForm
 		{
 			foreach (DataRow dataRow in this.allocationTable.Rows)
 			{
-				lineCode = ValueConverter.awcr(dataRow[StringTable.ains(1115342924)]);
-				writer.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1114959092));
-				writer.ojc(StringTable.ains(1114958470), StringTable.ains(1114673589), lineCode, StringTable.ains(1114674021));
-				writer.ojf();
+				lineCode = ValueConverter.ToText(dataRow[StringTable.ains(1115342924)]);
+				writer.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1114959092));
+				writer.AddWhere(StringTable.ains(1114958470), StringTable.ains(1114673589), lineCode, StringTable.ains(1114674021));
+				writer.EndCommand();
 			}
 		}
 		// Only in Edit mode are the source lines and the previous entries handled before the
@@ -180,34 +180,34 @@ public sealed partial class AccrualForm2 : XtraForm
 				// The document number is taken from the text box on every row rather than from
 				// acoa. This can differ from the documentNo used above in mode aoxs.
 				documentNo = this.docNoEdit.Text.Trim();
-				lineCode = ValueConverter.awcr(dataRow2[StringTable.ains(1115342924)]);
+				lineCode = ValueConverter.ToText(dataRow2[StringTable.ains(1115342924)]);
 				// Rows flagged with this value get the document number prefixed to their item key.
 				// Other rows use the bare item code.
-				if (ValueConverter.awcr(dataRow2[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+				if (ValueConverter.ToText(dataRow2[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
 				{
-					itemKey = documentNo + ValueConverter.awcr(dataRow2[StringTable.ains(1114679833)]);
+					itemKey = documentNo + ValueConverter.ToText(dataRow2[StringTable.ains(1114679833)]);
 					// refKey is set only when the reference column is non-empty. Because it is
 					// declared outside the loop, a row with an empty reference keeps the previous
 					// row's refKey.
-					if (!ValueConverter.awcr(dataRow2[StringTable.ains(1115393228)]).Equals(string.Empty))
+					if (!ValueConverter.ToText(dataRow2[StringTable.ains(1115393228)]).Equals(string.Empty))
 					{
-						refKey = documentNo + ValueConverter.awcr(dataRow2[StringTable.ains(1115393228)]);
+						refKey = documentNo + ValueConverter.ToText(dataRow2[StringTable.ains(1115393228)]);
 					}
 					// Entries are produced only in posting mode aony. In any other mode, the loop
 					// runs without writing anything.
 					if (AppSettings.aoop == AppSettings.PostingMode.aony)
 					{
-						this.amountCalculator.urd(lineCode, itemKey, documentNo, this.workDateEdit.DateTime, this.companyCode, this.itemCountCombo.EditValue.ToString(), ValueConverter.awcr(dataRow2[StringTable.ains(1114663675)]), ValueConverter.awct(dataRow2[StringTable.ains(1114663786)]), ref writer);
-						this.amountCalculator.urd(lineCode, ValueConverter.awcr(dataRow2[StringTable.ains(1114663675)]), itemKey, refKey, null, documentNo, this.companyCode, StringTable.ains(1114674978), ref writer);
+						this.amountCalculator.urd(lineCode, itemKey, documentNo, this.workDateEdit.DateTime, this.companyCode, this.itemCountCombo.EditValue.ToString(), ValueConverter.ToText(dataRow2[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(dataRow2[StringTable.ains(1114663786)]), ref writer);
+						this.amountCalculator.urd(lineCode, ValueConverter.ToText(dataRow2[StringTable.ains(1114663675)]), itemKey, refKey, null, documentNo, this.companyCode, StringTable.ains(1114674978), ref writer);
 					}
 				}
 				else
 				{
-					itemKey = ValueConverter.awcr(dataRow2[StringTable.ains(1114679833)]);
+					itemKey = ValueConverter.ToText(dataRow2[StringTable.ains(1114679833)]);
 					if (AppSettings.aoop == AppSettings.PostingMode.aony)
 					{
-						this.amountCalculator.urd(lineCode, itemKey, documentNo, this.workDateEdit.DateTime, this.companyCode, this.itemCountCombo.EditValue.ToString(), ValueConverter.awcr(dataRow2[StringTable.ains(1114663675)]), ValueConverter.awct(dataRow2[StringTable.ains(1114663786)]), ref writer);
-						this.amountCalculator.urd(lineCode, ValueConverter.awcr(dataRow2[StringTable.ains(1114663675)]), itemKey, refKey, null, documentNo, this.companyCode, StringTable.ains(1114674978), ref writer);
+						this.amountCalculator.urd(lineCode, itemKey, documentNo, this.workDateEdit.DateTime, this.companyCode, this.itemCountCombo.EditValue.ToString(), ValueConverter.ToText(dataRow2[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(dataRow2[StringTable.ains(1114663786)]), ref writer);
+						this.amountCalculator.urd(lineCode, ValueConverter.ToText(dataRow2[StringTable.ains(1114663675)]), itemKey, refKey, null, documentNo, this.companyCode, StringTable.ains(1114674978), ref writer);
 					}
 				}
 			}
@@ -270,10 +270,10 @@ public sealed partial class AccrualForm2 : XtraForm
 			sql = StringTable.ains(1115477638) + columnName + StringTable.ains(1115477810) + AppSettings.aohd.ToString() + StringTable.ains(1115375503) + tableName + StringTable.ains(1115374798) + columnName;
 		}
 		DataTable rows = null;
-		writer.ojc(RecordWriter3.BatchAction.Select);
-		writer.ojc(sql);
-		writer.ojd(StringTable.ains(1114679816), documentNo);
-		if (writer.ojc(ref rows) > 0)
+		writer.Begin(RecordWriter3.BatchAction.Select);
+		writer.SetSql(sql);
+		writer.SetValue(StringTable.ains(1114679816), documentNo);
+		if (writer.Run(ref rows) > 0)
 		{
 			return;
 		}
@@ -282,22 +282,22 @@ public sealed partial class AccrualForm2 : XtraForm
 			while (enumerator.MoveNext())
 			{
 				DataRow dataRow = (DataRow)enumerator.Current;
-				amount = ValueConverter.awct(dataRow[StringTable.ains(1114927170)]);
+				amount = ValueConverter.ToDecimal(dataRow[StringTable.ains(1114927170)]);
 				// Amounts are rounded away from zero to the configured number of places. With 2
 				// places, 10.005 becomes 10.01.
 				amount = Math.Round(amount, AppSettings.aohd, MidpointRounding.AwayFromZero);
-				accountCode = ValueConverter.awcr(dataRow[StringTable.ains(1114927217)]);
+				accountCode = ValueConverter.ToText(dataRow[StringTable.ains(1114927217)]);
 				if (kind.Equals(StringTable.ains(1115371640)))
 				{
 					// For this kind, the account comes from the company's document type instead of
 					// from the row.
-					accountCode = JournalWriter3.ResolveCodeName(DocumentTypes.agad(this.companyCode));
+					accountCode = JournalWriter3.ResolveCodeName(DocumentTypes.GetCode(this.companyCode));
 				}
 				// Only positive amounts are posted. Zero and negative rows are skipped and do not
 				// advance postingSequence.
 				if (amount > 0m)
 				{
-					decimal discount = Math.Round(ValueConverter.awct(dataRow[StringTable.ains(1114833634)]), AppSettings.aohd, MidpointRounding.AwayFromZero);
+					decimal discount = Math.Round(ValueConverter.ToDecimal(dataRow[StringTable.ains(1114833634)]), AppSettings.aohd, MidpointRounding.AwayFromZero);
 					// The row's rounded discount is subtracted only when the global setting and
 					// the selected action both match. Amount 100 with discount 5 posts 95.
 					if (AppSettings.aonb.Equals(StringTable.ains(1114680445)) && this.actionCombo.Text.Equals(StringTable.ains(1115022791)))
@@ -334,10 +334,10 @@ public sealed partial class AccrualForm2 : XtraForm
 		documentKey = documentNo;
 		sql = StringTable.ains(1115378333);
 		DataTable table = null;
-		writer.ojc(RecordWriter3.BatchAction.Select);
-		writer.ojc(sql);
-		writer.ojd(StringTable.ains(1115378521), documentKey);
-		if (writer.ojc(ref table) > 0)
+		writer.Begin(RecordWriter3.BatchAction.Select);
+		writer.SetSql(sql);
+		writer.SetValue(StringTable.ains(1115378521), documentKey);
+		if (writer.Run(ref table) > 0)
 		{
 			return;
 		}
@@ -346,18 +346,18 @@ public sealed partial class AccrualForm2 : XtraForm
 			while (enumerator.MoveNext())
 			{
 				DataRow dataRow = (DataRow)enumerator.Current;
-				sourceCode = ValueConverter.awcr(dataRow[StringTable.ains(1115326819)]);
-				amount = ValueConverter.awct(dataRow[StringTable.ains(1115378519)]);
+				sourceCode = ValueConverter.ToText(dataRow[StringTable.ains(1115326819)]);
+				amount = ValueConverter.ToDecimal(dataRow[StringTable.ains(1115378519)]);
 				key = documentKey;
 				// Stored codes that no longer appear in entries are deleted, and their full amount
 				// is reported negated. A stored 40 is reported as -40.
-				if (ValueConverter.aopd(this.entries, StringTable.ains(1115326819), sourceCode) == -1)
+				if (ValueConverter.FindRowIndex(this.entries, StringTable.ains(1115326819), sourceCode) == -1)
 				{
 					this.formatter.WriteEntryReport(sourceCode, this.codeText, amount * -1m, 0m, ref writer);
-					writer.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1115378500));
-					writer.ojc(StringTable.ains(1115378521), StringTable.ains(1114673589), key, StringTable.ains(1114745452));
-					writer.ojc(StringTable.ains(1115326819), StringTable.ains(1114673589), sourceCode, string.Empty);
-					writer.ojf();
+					writer.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1115378500));
+					writer.AddWhere(StringTable.ains(1115378521), StringTable.ains(1114673589), key, StringTable.ains(1114745452));
+					writer.AddWhere(StringTable.ains(1115326819), StringTable.ains(1114673589), sourceCode, string.Empty);
+					writer.EndCommand();
 				}
 			}
 		}
@@ -366,8 +366,8 @@ public sealed partial class AccrualForm2 : XtraForm
 			while (enumerator.MoveNext())
 			{
 				DataRow dataRow2 = (DataRow)enumerator.Current;
-				sourceCode = ValueConverter.awcr(dataRow2[StringTable.ains(1115326819)]);
-				amount = ValueConverter.awct(dataRow2[StringTable.ains(1115326738)]);
+				sourceCode = ValueConverter.ToText(dataRow2[StringTable.ains(1115326819)]);
+				amount = ValueConverter.ToDecimal(dataRow2[StringTable.ains(1115326738)]);
 				key = documentKey;
 				decimal existingAmount = 0m;
 				// New codes are inserted with their full amount. Existing codes are updated, and
@@ -375,29 +375,29 @@ public sealed partial class AccrualForm2 : XtraForm
 				if (!this.FindAllocatedAmount(key, sourceCode, ref existingAmount))
 				{
 					this.formatter.WriteEntryReport(sourceCode, this.codeText, amount, 0m, ref writer);
-					writer.ojc(RecordWriter3.BatchAction.Insert, StringTable.ains(1115378500));
-					writer.ojd(StringTable.ains(1115378521), key);
-					writer.ojd(StringTable.ains(1115326819), sourceCode);
-					writer.ojd(StringTable.ains(1115378519), amount);
-					writer.ojf();
+					writer.Begin(RecordWriter3.BatchAction.Insert, StringTable.ains(1115378500));
+					writer.SetValue(StringTable.ains(1115378521), key);
+					writer.SetValue(StringTable.ains(1115326819), sourceCode);
+					writer.SetValue(StringTable.ains(1115378519), amount);
+					writer.EndCommand();
 				}
 				else
 				{
 					decimal difference = amount - existingAmount;
 					this.formatter.WriteEntryReport(sourceCode, this.codeText, difference, 0m, ref writer);
-					writer.ojc(RecordWriter3.BatchAction.Update, StringTable.ains(1115378500));
-					writer.ojd(StringTable.ains(1115378519), amount);
-					writer.ojc(StringTable.ains(1115378521), StringTable.ains(1114673589), key, StringTable.ains(1114745452));
-					writer.ojc(StringTable.ains(1115326819), StringTable.ains(1114673589), sourceCode, string.Empty);
-					writer.ojf();
+					writer.Begin(RecordWriter3.BatchAction.Update, StringTable.ains(1115378500));
+					writer.SetValue(StringTable.ains(1115378519), amount);
+					writer.AddWhere(StringTable.ains(1115378521), StringTable.ains(1114673589), key, StringTable.ains(1114745452));
+					writer.AddWhere(StringTable.ains(1115326819), StringTable.ains(1114673589), sourceCode, string.Empty);
+					writer.EndCommand();
 				}
 			}
 		}
 		// After the sync, any stored row with a zero amount is removed. Entries edited down to
 		// zero are inserted or updated first and then deleted here.
-		writer.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1115378500));
-		writer.ojc(StringTable.ains(1115378519), StringTable.ains(1114673589), (object)0, string.Empty);
-		writer.ojf();
+		writer.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1115378500));
+		writer.AddWhere(StringTable.ains(1115378519), StringTable.ains(1114673589), (object)0, string.Empty);
+		writer.EndCommand();
 	}
 
 	/// <summary>
@@ -416,10 +416,10 @@ public sealed partial class AccrualForm2 : XtraForm
 		documentKey = documentNo;
 		sql = StringTable.ains(1115378333);
 		DataTable table = null;
-		writer.ojc(RecordWriter3.BatchAction.Select);
-		writer.ojc(sql);
-		writer.ojd(StringTable.ains(1115378521), documentKey);
-		if (writer.ojc(ref table) > 0)
+		writer.Begin(RecordWriter3.BatchAction.Select);
+		writer.SetSql(sql);
+		writer.SetValue(StringTable.ains(1115378521), documentKey);
+		if (writer.Run(ref table) > 0)
 		{
 			return;
 		}
@@ -428,16 +428,16 @@ public sealed partial class AccrualForm2 : XtraForm
 			while (enumerator.MoveNext())
 			{
 				DataRow dataRow = (DataRow)enumerator.Current;
-				sourceCode = ValueConverter.awcr(dataRow[StringTable.ains(1115326819)]);
-				amount = ValueConverter.awct(dataRow[StringTable.ains(1115378519)]);
+				sourceCode = ValueConverter.ToText(dataRow[StringTable.ains(1115326819)]);
+				amount = ValueConverter.ToDecimal(dataRow[StringTable.ains(1115378519)]);
 				key = documentKey;
-				if (ValueConverter.aopd(this.entries, StringTable.ains(1115326819), sourceCode) == -1)
+				if (ValueConverter.FindRowIndex(this.entries, StringTable.ains(1115326819), sourceCode) == -1)
 				{
 					this.formatter.WriteEntryReport(sourceCode, this.codeText, amount * -1m, 0m, ref writer);
-					writer.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1115378500));
-					writer.ojc(StringTable.ains(1115378521), StringTable.ains(1114673589), key, StringTable.ains(1114745452));
-					writer.ojc(StringTable.ains(1115326819), StringTable.ains(1114673589), sourceCode, string.Empty);
-					writer.ojf();
+					writer.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1115378500));
+					writer.AddWhere(StringTable.ains(1115378521), StringTable.ains(1114673589), key, StringTable.ains(1114745452));
+					writer.AddWhere(StringTable.ains(1115326819), StringTable.ains(1114673589), sourceCode, string.Empty);
+					writer.EndCommand();
 				}
 			}
 		}
@@ -446,28 +446,28 @@ public sealed partial class AccrualForm2 : XtraForm
 			while (enumerator.MoveNext())
 			{
 				DataRow dataRow2 = (DataRow)enumerator.Current;
-				sourceCode = ValueConverter.awcr(dataRow2[StringTable.ains(1115326819)]);
-				amount = ValueConverter.awct(dataRow2[StringTable.ains(1115326738)]);
+				sourceCode = ValueConverter.ToText(dataRow2[StringTable.ains(1115326819)]);
+				amount = ValueConverter.ToDecimal(dataRow2[StringTable.ains(1115326738)]);
 				key = documentKey;
 				decimal existingAmount = 0m;
 				if (!this.FindAllocatedAmount(key, sourceCode, ref existingAmount))
 				{
 					this.formatter.WriteEntryReport(sourceCode, this.codeText, amount, 0m, ref writer);
-					writer.ojc(RecordWriter3.BatchAction.Insert, StringTable.ains(1115378500));
-					writer.ojd(StringTable.ains(1115378521), key);
-					writer.ojd(StringTable.ains(1115326819), sourceCode);
-					writer.ojd(StringTable.ains(1115378519), amount);
-					writer.ojf();
+					writer.Begin(RecordWriter3.BatchAction.Insert, StringTable.ains(1115378500));
+					writer.SetValue(StringTable.ains(1115378521), key);
+					writer.SetValue(StringTable.ains(1115326819), sourceCode);
+					writer.SetValue(StringTable.ains(1115378519), amount);
+					writer.EndCommand();
 				}
 				else
 				{
 					decimal difference = amount - existingAmount;
 					this.formatter.WriteEntryReport(sourceCode, this.codeText, difference, 0m, ref writer);
-					writer.ojc(RecordWriter3.BatchAction.Update, StringTable.ains(1115378500));
-					writer.ojd(StringTable.ains(1115378519), amount);
-					writer.ojc(StringTable.ains(1115378521), StringTable.ains(1114673589), key, StringTable.ains(1114745452));
-					writer.ojc(StringTable.ains(1115326819), StringTable.ains(1114673589), sourceCode, string.Empty);
-					writer.ojf();
+					writer.Begin(RecordWriter3.BatchAction.Update, StringTable.ains(1115378500));
+					writer.SetValue(StringTable.ains(1115378519), amount);
+					writer.AddWhere(StringTable.ains(1115378521), StringTable.ains(1114673589), key, StringTable.ains(1114745452));
+					writer.AddWhere(StringTable.ains(1115326819), StringTable.ains(1114673589), sourceCode, string.Empty);
+					writer.EndCommand();
 				}
 			}
 		}
@@ -480,11 +480,11 @@ public sealed partial class AccrualForm2 : XtraForm
 	private bool FindAllocatedAmount(string documentNo, string sourceCode, ref decimal amount)
 	{
 		bool result = false;
-		this.queryRunner.aocl(StringTable.ains(1115378536));
-		this.queryRunner.aocl(StringTable.ains(1115378653), documentNo);
-		this.queryRunner.aocl(StringTable.ains(1115378636), sourceCode);
+		this.queryRunner.SetSql(StringTable.ains(1115378536));
+		this.queryRunner.AddParameter(StringTable.ains(1115378653), documentNo);
+		this.queryRunner.AddParameter(StringTable.ains(1115378636), sourceCode);
 		DataTable table = null;
-		if (this.queryRunner.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+		if (this.queryRunner.Query(StringTable.ains(1114678444), ref table, true) > 0)
 		{
 			return result;
 		}
@@ -495,7 +495,7 @@ public sealed partial class AccrualForm2 : XtraForm
 		if (table.Rows.Count > 0)
 		{
 			result = true;
-			amount = ValueConverter.awct(table.Rows[0][StringTable.ains(1115378519)]);
+			amount = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1115378519)]);
 		}
 		return result;
 	}
@@ -507,11 +507,11 @@ public sealed partial class AccrualForm2 : XtraForm
 	private bool FindReservedAmount(string documentNo, string sourceCode, ref decimal amount)
 	{
 		bool result = false;
-		this.queryRunner.aocl(StringTable.ains(1115477020));
-		this.queryRunner.aocl(StringTable.ains(1115378653), documentNo);
-		this.queryRunner.aocl(StringTable.ains(1115378636), sourceCode);
+		this.queryRunner.SetSql(StringTable.ains(1115477020));
+		this.queryRunner.AddParameter(StringTable.ains(1115378653), documentNo);
+		this.queryRunner.AddParameter(StringTable.ains(1115378636), sourceCode);
 		DataTable table = null;
-		if (this.queryRunner.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+		if (this.queryRunner.Query(StringTable.ains(1114678444), ref table, true) > 0)
 		{
 			return result;
 		}
@@ -522,7 +522,7 @@ public sealed partial class AccrualForm2 : XtraForm
 		if (table.Rows.Count > 0)
 		{
 			result = true;
-			amount = ValueConverter.awct(table.Rows[0][StringTable.ains(1115378519)]);
+			amount = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1115378519)]);
 		}
 		return result;
 	}
@@ -539,7 +539,7 @@ public sealed partial class AccrualForm2 : XtraForm
 			while (enumerator.MoveNext())
 			{
 				DataRow dataRow = (DataRow)enumerator.Current;
-				result += ValueConverter.awct(dataRow[StringTable.ains(1115326738)]);
+				result += ValueConverter.ToDecimal(dataRow[StringTable.ains(1115326738)]);
 			}
 		}
 		return result;
@@ -547,62 +547,62 @@ public sealed partial class AccrualForm2 : XtraForm
 
 	private void LoadHeader(string documentNo)
 	{
-		this.queryRunner.aocl(StringTable.ains(1115374758));
-		this.queryRunner.aocl(StringTable.ains(1114698231), documentNo);
+		this.queryRunner.SetSql(StringTable.ains(1115374758));
+		this.queryRunner.AddParameter(StringTable.ains(1114698231), documentNo);
 		DataTable table = null;
-		if (this.queryRunner.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+		if (this.queryRunner.Query(StringTable.ains(1114678444), ref table, true) > 0)
 		{
 			return;
 		}
 		// History is saved only before initialization completes.
 		if (!this.isInitialized)
 		{
-			this.dataService.SaveHistory(documentNo, this.auditUser, true, ValueConverter.aopd(), PermissionChecker.ChildSettings);
+			this.dataService.SaveHistory(documentNo, this.auditUser, true, ValueConverter.GetMachineName(), PermissionChecker.ChildSettings);
 		}
 		if (table != null && table.Rows.Count > 0)
 		{
-			this.docNoEdit.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114679816)]);
-			this.socketEdit.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114698511)]);
-			this.workDateEdit.EditValue = ValueConverter.aopc(table.Rows[0][StringTable.ains(1114686090)]);
-			this.branchLookup.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114698741)]);
-			this.initialCountText = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115361941)]);
+			this.docNoEdit.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114679816)]);
+			this.socketEdit.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114698511)]);
+			this.workDateEdit.EditValue = ValueConverter.FromDbNull(table.Rows[0][StringTable.ains(1114686090)]);
+			this.branchLookup.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114698741)]);
+			this.initialCountText = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115361941)]);
 			// The same column fills both initialCountText and the combo, so the two start out equal.
-			this.itemCountCombo.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115361941)]);
-			this.currencyCombo.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114681173)]);
-			this.amountEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1114698528)]);
-			this.referenceEdit.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114686122)]);
-			this.grossTotalEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1114645807)]);
-			this.amountBox.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1115417659)]);
-			this.discountAmountEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1114760759)]);
-			this.recordDate2Edit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1115372470)]);
-			this.recordDate1Edit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1115372422)]);
-			this.actionCombo.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114887335)]);
+			this.itemCountCombo.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115361941)]);
+			this.currencyCombo.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114681173)]);
+			this.amountEdit.EditValue = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1114698528)]);
+			this.referenceEdit.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114686122)]);
+			this.grossTotalEdit.EditValue = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1114645807)]);
+			this.amountBox.EditValue = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1115417659)]);
+			this.discountAmountEdit.EditValue = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1114760759)]);
+			this.recordDate2Edit.EditValue = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1115372470)]);
+			this.recordDate1Edit.EditValue = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1115372422)]);
+			this.actionCombo.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114887335)]);
 			// If the nullable value is present, its text is lower-cased. Otherwise a separate
 			// column is used as it stands.
-			if (ValueConverter.awcy(table.Rows[0][StringTable.ains(1115417916)]).HasValue)
+			if (ValueConverter.ToNullableBool(table.Rows[0][StringTable.ains(1115417916)]).HasValue)
 			{
-				string value = ValueConverter.awcx(table.Rows[0][StringTable.ains(1115417916)]).ToString();
+				string value = ValueConverter.ToBool(table.Rows[0][StringTable.ains(1115417916)]).ToString();
 				this.lastError = value.ToLower();
 			}
 			else
 			{
-				this.lastError = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115417890)]);
+				this.lastError = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115417890)]);
 			}
-			this.accountCode1 = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115473676)]);
-			this.accountCode2 = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115372455)]);
-			this.accountCode3 = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115386620)]);
-			this.accountCode4 = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115461971)]);
-			this.accountCode5 = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115473727)]);
-			this.accountCode6 = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114914816)]);
-			this.creditEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1115418057)]);
-			this.reopenDateEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1115473697)]);
-			this.cardDateEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1114914940)]);
-			this.selectedAccount = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114773093)]);
-			this.balanceBox.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1115149258)]);
+			this.accountCode1 = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115473676)]);
+			this.accountCode2 = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115372455)]);
+			this.accountCode3 = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115386620)]);
+			this.accountCode4 = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115461971)]);
+			this.accountCode5 = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115473727)]);
+			this.accountCode6 = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114914816)]);
+			this.creditEdit.EditValue = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1115418057)]);
+			this.reopenDateEdit.EditValue = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1115473697)]);
+			this.cardDateEdit.EditValue = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1114914940)]);
+			this.selectedAccount = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114773093)]);
+			this.balanceBox.EditValue = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1115149258)]);
 			// The balance column is kept both in the box and in creditLimit. Later edits to the
 			// box do not update creditLimit.
-			this.creditLimit = ValueConverter.awct(table.Rows[0][StringTable.ains(1115149258)]);
-			this.codeNameBox.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115378684)]);
+			this.creditLimit = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1115149258)]);
+			this.codeNameBox.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115378684)]);
 			this.acoe = this.workDateEdit.DateTime;
 			this.acoc = this.branchLookup.EditValue.ToString();
 			// LoadAllocations must run before LoadDetails and LoadGridRows. LoadSourceBalances
@@ -629,50 +629,50 @@ public sealed partial class AccrualForm2 : XtraForm
 		// a later step set the flag.
 		if (this.isChanged && !this.reloadRequested)
 		{
-			MessageBox.Show(StringTable.ains(1115477186), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.ains(1115477186), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			this.ReturnToEditMode();
 		}
 	}
 
 	private void LoadSettings(string code, ref decimal amount, ref string unit, ref decimal ratio)
 	{
-		this.queryRunner.aocl(StringTable.ains(1115378669));
-		this.queryRunner.aocl(StringTable.ains(1115344292), code);
+		this.queryRunner.SetSql(StringTable.ains(1115378669));
+		this.queryRunner.AddParameter(StringTable.ains(1115344292), code);
 		DataTable table = null;
-		if (this.queryRunner.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+		if (this.queryRunner.Query(StringTable.ains(1114678444), ref table, true) > 0)
 		{
 			return;
 		}
 		// Rows[0] is read without a count check, so an empty result throws. A failed query leaves
 		// the ref values unchanged.
 		DataRow dataRow = table.Rows[0];
-		amount = ValueConverter.awct(dataRow[StringTable.ains(1114679962)]);
-		unit = ValueConverter.awcr(dataRow[StringTable.ains(1114663403)]);
-		ratio = ValueConverter.awct(dataRow[StringTable.ains(1114666594)]);
+		amount = ValueConverter.ToDecimal(dataRow[StringTable.ains(1114679962)]);
+		unit = ValueConverter.ToText(dataRow[StringTable.ains(1114663403)]);
+		ratio = ValueConverter.ToDecimal(dataRow[StringTable.ains(1114666594)]);
 	}
 
 	private void LoadDefaults(string code, ref decimal amount, ref string unit, ref decimal ratio)
 	{
-		this.queryRunner.aocl(StringTable.ains(1115477372));
-		this.queryRunner.aocl(StringTable.ains(1115344292), code);
+		this.queryRunner.SetSql(StringTable.ains(1115477372));
+		this.queryRunner.AddParameter(StringTable.ains(1115344292), code);
 		DataTable table = null;
-		if (this.queryRunner.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+		if (this.queryRunner.Query(StringTable.ains(1114678444), ref table, true) > 0)
 		{
 			return;
 		}
 		DataRow dataRow = table.Rows[0];
-		amount = ValueConverter.awct(dataRow[StringTable.ains(1114679962)]);
-		unit = ValueConverter.awcr(dataRow[StringTable.ains(1114663403)]);
-		ratio = ValueConverter.awct(dataRow[StringTable.ains(1114666594)]);
+		amount = ValueConverter.ToDecimal(dataRow[StringTable.ains(1114679962)]);
+		unit = ValueConverter.ToText(dataRow[StringTable.ains(1114663403)]);
+		ratio = ValueConverter.ToDecimal(dataRow[StringTable.ains(1114666594)]);
 	}
 
 	private void LoadGridRows(string documentNo)
 	{
 		this.isChanged = false;
-		this.queryRunner.aocl(StringTable.ains(1115477500));
-		this.queryRunner.aocl(StringTable.ains(1114698231), documentNo);
+		this.queryRunner.SetSql(StringTable.ains(1115477500));
+		this.queryRunner.AddParameter(StringTable.ains(1114698231), documentNo);
 		DataTable table = null;
-		if (this.queryRunner.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+		if (this.queryRunner.Query(StringTable.ains(1114678444), ref table, true) > 0)
 		{
 			return;
 		}
@@ -684,8 +684,8 @@ public sealed partial class AccrualForm2 : XtraForm
 				DataRow dataRow = this.itemTable.NewRow();
 				// The item code is converted to a number to track the highest line number in
 				// itemCount. itemCount only grows and is never reset here.
-				int lineNumber = Convert.ToInt32(ValueConverter.awcc(ValueConverter.awcr(table.Rows[i][StringTable.ains(1114679833)])));
-				dataRow[StringTable.ains(1114679833)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114679833)]);
+				int lineNumber = Convert.ToInt32(ValueConverter.DigitsOnly(ValueConverter.ToText(table.Rows[i][StringTable.ains(1114679833)])));
+				dataRow[StringTable.ains(1114679833)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1114679833)]);
 				// The row state flag depends on skipPrompt, so rows loaded when skipPrompt is set are marked
 				// differently from ordinary ones.
 				if (!this.skipPrompt)
@@ -696,37 +696,37 @@ public sealed partial class AccrualForm2 : XtraForm
 				{
 					dataRow[StringTable.ains(1114638846)] = StringTable.ains(1115302977);
 				}
-				dataRow[StringTable.ains(1114769599)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114769599)]);
-				dataRow[StringTable.ains(1114682231)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114682231)]);
-				dataRow[StringTable.ains(1114698683)] = ValueConverter.awcu(table.Rows[i][StringTable.ains(1114698683)]);
-				dataRow[StringTable.ains(1114663675)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114663675)]);
-				dataRow[StringTable.ains(1114645252)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114645252)]);
-				dataRow[StringTable.ains(1114698715)] = ValueConverter.awct(table.Rows[i][StringTable.ains(1114698715)]);
-				dataRow[StringTable.ains(1115372148)] = ValueConverter.awct(table.Rows[i][StringTable.ains(1115372148)]);
-				dataRow[StringTable.ains(1114663655)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114663655)]);
-				dataRow[StringTable.ains(1114663786)] = ValueConverter.awct(table.Rows[i][StringTable.ains(1114663786)]);
-				dataRow[StringTable.ains(1114760780)] = ValueConverter.awct(table.Rows[i][StringTable.ains(1114760780)]);
-				dataRow[StringTable.ains(1114637804)] = ValueConverter.awct(table.Rows[i][StringTable.ains(1114637804)]);
-				dataRow[StringTable.ains(1114760759)] = ValueConverter.awct(table.Rows[i][StringTable.ains(1114760759)]);
-				dataRow[StringTable.ains(1115372050)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1115372050)]);
-				dataRow[StringTable.ains(1115346733)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1115346733)]);
-				dataRow[StringTable.ains(1115415788)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1115415788)]);
-				dataRow[StringTable.ains(1114663320)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114663320)]);
-				dataRow[StringTable.ains(1114676363)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114676363)]);
-				dataRow[StringTable.ains(1114833634)] = this.amountCalculator.ure(ValueConverter.awct(table.Rows[i][StringTable.ains(1114637804)]), ValueConverter.awct(table.Rows[i][StringTable.ains(1114760759)]), ValueConverter.awcr(table.Rows[i][StringTable.ains(1114773093)]));
-				dataRow[StringTable.ains(1115303027)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1115303027)]);
+				dataRow[StringTable.ains(1114769599)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1114769599)]);
+				dataRow[StringTable.ains(1114682231)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1114682231)]);
+				dataRow[StringTable.ains(1114698683)] = ValueConverter.ToInt(table.Rows[i][StringTable.ains(1114698683)]);
+				dataRow[StringTable.ains(1114663675)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1114663675)]);
+				dataRow[StringTable.ains(1114645252)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1114645252)]);
+				dataRow[StringTable.ains(1114698715)] = ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1114698715)]);
+				dataRow[StringTable.ains(1115372148)] = ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1115372148)]);
+				dataRow[StringTable.ains(1114663655)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1114663655)]);
+				dataRow[StringTable.ains(1114663786)] = ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1114663786)]);
+				dataRow[StringTable.ains(1114760780)] = ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1114760780)]);
+				dataRow[StringTable.ains(1114637804)] = ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1114637804)]);
+				dataRow[StringTable.ains(1114760759)] = ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1114760759)]);
+				dataRow[StringTable.ains(1115372050)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1115372050)]);
+				dataRow[StringTable.ains(1115346733)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1115346733)]);
+				dataRow[StringTable.ains(1115415788)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1115415788)]);
+				dataRow[StringTable.ains(1114663320)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1114663320)]);
+				dataRow[StringTable.ains(1114676363)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1114676363)]);
+				dataRow[StringTable.ains(1114833634)] = this.amountCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1114637804)]), ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1114760759)]), ValueConverter.ToText(table.Rows[i][StringTable.ains(1114773093)]));
+				dataRow[StringTable.ains(1115303027)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1115303027)]);
 				dataRow[StringTable.ains(1115379690)] = 0m;
 				dataRow[StringTable.ains(1115379611)] = string.Empty;
 				dataRow[StringTable.ains(1115379596)] = 0m;
-				dataRow[StringTable.ains(1115302968)] = ValueConverter.awct(table.Rows[i][StringTable.ains(1115302968)]);
+				dataRow[StringTable.ains(1115302968)] = ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1115302968)]);
 				// Both columns start from the same source value, so they are equal until one is
 				// edited.
-				dataRow[StringTable.ains(1115302952)] = ValueConverter.awct(table.Rows[i][StringTable.ains(1115302968)]);
-				dataRow[StringTable.ains(1115372093)] = ValueConverter.awct(table.Rows[i][StringTable.ains(1115372093)]);
-				dataRow[StringTable.ains(1114887458)] = ValueConverter.aopc(table.Rows[i][StringTable.ains(1114887458)]);
-				dataRow[StringTable.ains(1114771203)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114771203)]);
-				dataRow[StringTable.ains(1114887174)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114773093)]);
-				dataRow[StringTable.ains(1115372079)] = ValueConverter.awct(table.Rows[i][StringTable.ains(1114760759)]);
+				dataRow[StringTable.ains(1115302952)] = ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1115302968)]);
+				dataRow[StringTable.ains(1115372093)] = ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1115372093)]);
+				dataRow[StringTable.ains(1114887458)] = ValueConverter.FromDbNull(table.Rows[i][StringTable.ains(1114887458)]);
+				dataRow[StringTable.ains(1114771203)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1114771203)]);
+				dataRow[StringTable.ains(1114887174)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1114773093)]);
+				dataRow[StringTable.ains(1115372079)] = ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1114760759)]);
 				this.itemTable.Rows.Add(dataRow);
 				if (lineNumber > this.itemCount)
 				{
@@ -742,10 +742,10 @@ public sealed partial class AccrualForm2 : XtraForm
 
 	private void LoadAllocations(string documentNo)
 	{
-		this.queryRunner.aocl(StringTable.ains(1115377787));
-		this.queryRunner.aocl(StringTable.ains(1114698231), documentNo);
+		this.queryRunner.SetSql(StringTable.ains(1115377787));
+		this.queryRunner.AddParameter(StringTable.ains(1114698231), documentNo);
 		DataTable table = null;
-		if (this.queryRunner.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+		if (this.queryRunner.Query(StringTable.ains(1114678444), ref table, true) > 0)
 		{
 			return;
 		}
@@ -755,13 +755,13 @@ public sealed partial class AccrualForm2 : XtraForm
 			for (int i = 0; i < table.Rows.Count; i++)
 			{
 				DataRow dataRow = this.allocationTable.NewRow();
-				dataRow[StringTable.ains(1114679833)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114679833)]);
-				dataRow[StringTable.ains(1115346733)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1115346733)]);
+				dataRow[StringTable.ains(1114679833)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1114679833)]);
+				dataRow[StringTable.ains(1115346733)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1115346733)]);
 				dataRow[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
-				dataRow[StringTable.ains(1114663675)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114663675)]);
-				dataRow[StringTable.ains(1115342924)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1115342924)]);
-				dataRow[StringTable.ains(1115378765)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1115378765)]);
-				dataRow[StringTable.ains(1114663786)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114663786)]);
+				dataRow[StringTable.ains(1114663675)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1114663675)]);
+				dataRow[StringTable.ains(1115342924)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1115342924)]);
+				dataRow[StringTable.ains(1115378765)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1115378765)]);
+				dataRow[StringTable.ains(1114663786)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1114663786)]);
 				this.allocationTable.Rows.Add(dataRow);
 			}
 		}
@@ -770,10 +770,10 @@ public sealed partial class AccrualForm2 : XtraForm
 
 	private void LoadDetails(string documentNo)
 	{
-		this.queryRunner.aocl(StringTable.ains(1115377699));
-		this.queryRunner.aocl(StringTable.ains(1114958484), this.itemCountCombo.Text);
+		this.queryRunner.SetSql(StringTable.ains(1115377699));
+		this.queryRunner.AddParameter(StringTable.ains(1114958484), this.itemCountCombo.Text);
 		DataTable table = null;
-		if (this.queryRunner.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+		if (this.queryRunner.Query(StringTable.ains(1114678444), ref table, true) > 0)
 		{
 			return;
 		}
@@ -783,14 +783,14 @@ public sealed partial class AccrualForm2 : XtraForm
 			for (int i = 0; i < table.Rows.Count; i++)
 			{
 				DataRow dataRow = this.detailTable.NewRow();
-				dataRow[StringTable.ains(1114679833)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114679833)]);
-				dataRow[StringTable.ains(1115379644)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114958503)]);
-				dataRow[StringTable.ains(1115379630)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114687429)]);
+				dataRow[StringTable.ains(1114679833)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1114679833)]);
+				dataRow[StringTable.ains(1115379644)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1114958503)]);
+				dataRow[StringTable.ains(1115379630)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1114687429)]);
 				dataRow[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
-				dataRow[StringTable.ains(1114663675)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114663675)]);
-				dataRow[StringTable.ains(1115342924)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1115342924)]);
-				dataRow[StringTable.ains(1114663786)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114663786)]);
-				dataRow[StringTable.ains(1115378781)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114684745)]);
+				dataRow[StringTable.ains(1114663675)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1114663675)]);
+				dataRow[StringTable.ains(1115342924)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1115342924)]);
+				dataRow[StringTable.ains(1114663786)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1114663786)]);
+				dataRow[StringTable.ains(1115378781)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1114684745)]);
 				this.detailTable.Rows.Add(dataRow);
 			}
 		}
@@ -799,10 +799,10 @@ public sealed partial class AccrualForm2 : XtraForm
 
 	private void LoadSourceBalances(string documentNo)
 	{
-		this.queryRunner.aocl(StringTable.ains(1115377813));
-		this.queryRunner.aocl(StringTable.ains(1115378653), documentNo);
+		this.queryRunner.SetSql(StringTable.ains(1115377813));
+		this.queryRunner.AddParameter(StringTable.ains(1115378653), documentNo);
 		DataTable table = null;
-		if (this.queryRunner.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+		if (this.queryRunner.Query(StringTable.ains(1114678444), ref table, true) > 0)
 		{
 			return;
 		}
@@ -816,12 +816,12 @@ public sealed partial class AccrualForm2 : XtraForm
 			{
 				DataRow dataRow = (DataRow)enumerator.Current;
 				DataRow dataRow2 = this.entries.NewRow();
-				dataRow2[StringTable.ains(1115326819)] = ValueConverter.awcr(dataRow[StringTable.ains(1115326819)]);
+				dataRow2[StringTable.ains(1115326819)] = ValueConverter.ToText(dataRow[StringTable.ains(1115326819)]);
 				// The current and original amounts start equal. acod totals the loaded amounts,
 				// for example 10 and 15 give 25.
-				dataRow2[StringTable.ains(1115326738)] = ValueConverter.awct(dataRow[StringTable.ains(1115378519)]);
-				dataRow2[StringTable.ains(1115326724)] = ValueConverter.awct(dataRow[StringTable.ains(1115378519)]);
-				this.acod += ValueConverter.awct(dataRow[StringTable.ains(1115378519)]);
+				dataRow2[StringTable.ains(1115326738)] = ValueConverter.ToDecimal(dataRow[StringTable.ains(1115378519)]);
+				dataRow2[StringTable.ains(1115326724)] = ValueConverter.ToDecimal(dataRow[StringTable.ains(1115378519)]);
+				this.acod += ValueConverter.ToDecimal(dataRow[StringTable.ains(1115378519)]);
 				this.entries.Rows.Add(dataRow2);
 			}
 		}

@@ -27,19 +27,19 @@ public sealed partial class AccrualForm2 : XtraForm
         foreach (DataRow row in table.Rows)
         {
             row.BeginEdit();
-            itemCode = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
-            unitCode = ValueConverter.awcr(row[StringTable.ains(1114663655)]);
-            price = amountCalculator.urf(itemCode, unitCode, currencyCombo.Text, Convert.ToDecimal(amountEdit.EditValue));
+            itemCode = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
+            unitCode = ValueConverter.ToText(row[StringTable.ains(1114663655)]);
+            price = amountCalculator.GetCostPrice(itemCode, unitCode, currencyCombo.Text, Convert.ToDecimal(amountEdit.EditValue));
             // Rounded before use so the stored price and the line total built from it agree to the
             // same number of decimals.
             price = Math.Round(price, AppSettings.aohd);
             row[StringTable.ains(1114663786)] = price;
             // Line total is (price minus a percentage discount of price) times quantity, e.g.
             // price 50, discount 10, quantity 3 gives (50 - 5) * 3 = 135, then rounded.
-            row[StringTable.ains(1114637804)] = Math.Round((price - ValueConverter.awct(row[StringTable.ains(1114760780)]) / 100m * price) * ValueConverter.awct(row[StringTable.ains(1114698715)]), AppSettings.aohd);
+            row[StringTable.ains(1114637804)] = Math.Round((price - ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]) / 100m * price) * ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), AppSettings.aohd);
             // Rows added this session keep their state; any other recalculated row is marked as
             // changed, so later steps treat it as changed.
-            if (!ValueConverter.awcr(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+            if (!ValueConverter.ToText(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
             {
                 row[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
             }
@@ -78,25 +78,25 @@ public sealed partial class AccrualForm2 : XtraForm
         foreach (DataRow row in table.Rows)
         {
             row.BeginEdit();
-            itemCode = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
+            itemCode = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
             // Read first so the fixed-rate branch below, which does not look the type up, uses the
             // type already stored on the line.
-            rateType = ValueConverter.awcr(row[StringTable.ains(1114887174)]);
+            rateType = ValueConverter.ToText(row[StringTable.ains(1114887174)]);
             if (actionCombo.Text.Equals(StringTable.ains(1115022791)))
             {
-                decimal lineTotal = ValueConverter.awct(row[StringTable.ains(1114637804)]);
+                decimal lineTotal = ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]);
                 decimal accrual = 0m;
                 // The rate comes from a per-item lookup, a form-level rate, typed text, or the
                 // application defaults, in that order of checks.
                 if (accountCode8.Equals(StringTable.ains(1114680445)))
                 {
-                    rate = amountCalculator.urd(itemCode, out rateType);
-                    accrual = amountCalculator.ure(lineTotal, rate, rateType);
+                    rate = amountCalculator.CalculateCommission(itemCode, out rateType);
+                    accrual = amountCalculator.CalculateDiscountAmount(lineTotal, rate, rateType);
                 }
                 else if (accountCode8.Equals(StringTable.ains(1114674242)))
                 {
                     rate = creditLimit;
-                    accrual = amountCalculator.ure(lineTotal, rate, rateType);
+                    accrual = amountCalculator.CalculateDiscountAmount(lineTotal, rate, rateType);
                 }
                 else if (accountCode8.Equals(StringTable.ains(1114674298)))
                 {
@@ -105,13 +105,13 @@ public sealed partial class AccrualForm2 : XtraForm
                     string enteredType;
                     rate = amountCalculator.ure(socketEdit.Text, out enteredType);
                     rateType = enteredType;
-                    accrual = amountCalculator.ure(lineTotal, rate, rateType);
+                    accrual = amountCalculator.CalculateDiscountAmount(lineTotal, rate, rateType);
                 }
                 else
                 {
                     rate = AppSettings.aoho;
                     rateType = AppSettings.aomh;
-                    accrual = amountCalculator.ure(lineTotal, rate, rateType);
+                    accrual = amountCalculator.CalculateDiscountAmount(lineTotal, rate, rateType);
                 }
                 row[StringTable.ains(1114760759)] = rate;
                 row[StringTable.ains(1114833634)] = accrual;
@@ -125,7 +125,7 @@ public sealed partial class AccrualForm2 : XtraForm
             }
             // Rows already in this particular state keep it; any other row is set to the changed
             // state so the edit is not lost.
-            if (!ValueConverter.awcr(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+            if (!ValueConverter.ToText(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
             {
                 row[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
             }
@@ -143,7 +143,7 @@ public sealed partial class AccrualForm2 : XtraForm
     {
         if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.Modified)
         {
-            if (!permissionChecker.hel(StringTable.ains(1115474719), PermissionChecker.AccessLevel.Edit, true, out StatusMessage))
+            if (!permissionChecker.CheckPermission(StringTable.ains(1115474719), PermissionChecker.AccessLevel.Edit, true, out StatusMessage))
             {
                 return;
             }
@@ -152,7 +152,7 @@ public sealed partial class AccrualForm2 : XtraForm
         string documentId = acoa;
         string documentNo = docNoEdit.Text.Trim();
         // Progress is reset here and stepped at 30, 50, 60, 80 and 100 below.
-        ValueConverter.awcd(0);
+        ValueConverter.SetProgress(0);
         if (confirm)
         {
             if (editMode == ValueConverter.EditMode.Add)
@@ -163,7 +163,7 @@ public sealed partial class AccrualForm2 : XtraForm
             {
                 message = string.Format(StringTable.ains(1114827241), documentNo);
             }
-            if (MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+            if (MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
             {
                 return;
             }
@@ -172,7 +172,7 @@ public sealed partial class AccrualForm2 : XtraForm
         // is written on this path.
         if (editMode == ValueConverter.EditMode.Add)
         {
-            ValueConverter.awcd(50);
+            ValueConverter.SetProgress(50);
             // The number is written back unless it equals one reserved value, compared in upper
             // case.
             if (docNoEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587))
@@ -181,7 +181,7 @@ public sealed partial class AccrualForm2 : XtraForm
             }
             editMode = ValueConverter.EditMode.View;
             ApplyModeState();
-            ValueConverter.awcd(100);
+            ValueConverter.SetProgress(100);
             return;
         }
         if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.Modified)
@@ -190,12 +190,12 @@ public sealed partial class AccrualForm2 : XtraForm
             // All postings below go into one batch, and nothing reaches the store until the final
             // call returns a result.
             RecordWriter3 writer = new RecordWriter3();
-            writer.ojd();
+            writer.Reset();
             // Existing postings for the document are reversed before new lines are added, so a
             // re-save replaces entries rather than adding to them.
             ledgerPoster.ajzj(documentId, ref writer);
             ReverseLedgerEntries(documentId, ref writer);
-            ValueConverter.awcd(30);
+            ValueConverter.SetProgress(30);
             if (AppSettings.aoop == AppSettings.PostingMode.Detailed)
             {
                 AddSourceLines(documentId, ref writer);
@@ -203,16 +203,16 @@ public sealed partial class AccrualForm2 : XtraForm
             amountCalculator.urf(documentId, companyCode, ref writer);
             amountCalculator.uri(documentId, companyCode, StringTable.ains(1114675194), ref writer);
             FillDetailRows(documentId, ref writer);
-            ValueConverter.awcd(60);
+            ValueConverter.SetProgress(60);
             // Each delete step is sealed with its own call before the next step is queued.
-            writer.ojc(RecordWriter3.BatchAction.Delete, cleanupQuery);
-            writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), documentId, string.Empty);
-            writer.ojf();
-            ValueConverter.awcd(80);
-            writer.ojc(RecordWriter3.BatchAction.Delete, auditUser);
-            writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), documentId, string.Empty);
-            writer.ojf();
-            int result = writer.ojc(out error);
+            writer.Begin(RecordWriter3.BatchAction.Delete, cleanupQuery);
+            writer.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), documentId, string.Empty);
+            writer.EndCommand();
+            ValueConverter.SetProgress(80);
+            writer.Begin(RecordWriter3.BatchAction.Delete, auditUser);
+            writer.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), documentId, string.Empty);
+            writer.EndCommand();
+            int result = writer.Execute(out error);
             // Zero means the batch succeeded; only then is the audit entry recorded, reports
             // refreshed and the mode set to saved, otherwise the error is shown and the form stays
             // in edit mode.
@@ -220,7 +220,7 @@ public sealed partial class AccrualForm2 : XtraForm
             {
                 if (!reloadRequested)
                 {
-                    NoOpHelper.aayf(NoOpHelper.AuditAction.Update, string.Empty, StringTable.ains(1115476688), string.Empty, documentId, NoOpHelper.AuditSource.Document, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, StatusMessage);
+                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Update, string.Empty, StringTable.ains(1115476688), string.Empty, documentId, NoOpHelper.AuditSource.Document, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, StatusMessage);
                 }
                 RefreshOpenReports();
                 if (docNoEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587))
@@ -229,11 +229,11 @@ public sealed partial class AccrualForm2 : XtraForm
                 }
                 editMode = ValueConverter.EditMode.View;
                 ApplyModeState();
-                ValueConverter.awcd(100);
+                ValueConverter.SetProgress(100);
                 return;
             }
             message = string.Format(StringTable.ains(1115244322), documentNo);
-            ErrorReporter.qbz(message, error);
+            ErrorReporter.Show(message, error);
         }
     }
 
@@ -245,11 +245,11 @@ public sealed partial class AccrualForm2 : XtraForm
     {
         string query = StringTable.ains(1115476721);
         DataTable details = null;
-        writer.ojc(RecordWriter3.BatchAction.Query);
-        writer.ojc(query);
-        writer.ojd(StringTable.ains(1114679816), documentId);
+        writer.Begin(RecordWriter3.BatchAction.Query);
+        writer.SetSql(query);
+        writer.SetValue(StringTable.ains(1114679816), documentId);
         // A nonzero result from the query call ends the method without posting anything.
-        if (writer.ojc(ref details) > 0)
+        if (writer.Run(ref details) > 0)
         {
             return;
         }
@@ -261,27 +261,27 @@ public sealed partial class AccrualForm2 : XtraForm
         {
             if (AppSettings.aoop == AppSettings.PostingMode.Detailed)
             {
-                amountCalculator.urd(ValueConverter.awcr(row[StringTable.ains(1114644440)]), documentId, ValueConverter.awcr(row[StringTable.ains(1114663214)]), ref writer);
-                amountCalculator.urd(ValueConverter.awcr(row[StringTable.ains(1114663214)]), initialCountText, ValueConverter.awcr(row[StringTable.ains(1114663403)]), ValueConverter.awct(row[StringTable.ains(1114679962)]), ValueConverter.awct(row[StringTable.ains(1114959212)]), ValueConverter.awcr(row[StringTable.ains(1114682231)]), false, ref writer);
+                amountCalculator.ClearImportLinks(ValueConverter.ToText(row[StringTable.ains(1114644440)]), documentId, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ref writer);
+                amountCalculator.PostBalance(ValueConverter.ToText(row[StringTable.ains(1114663214)]), initialCountText, ValueConverter.ToText(row[StringTable.ains(1114663403)]), ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]), ValueConverter.ToText(row[StringTable.ains(1114682231)]), false, ref writer);
             }
             else if (AppSettings.aoop == AppSettings.PostingMode.Summary)
             {
-                amountCalculator.urg(ValueConverter.awcr(row[StringTable.ains(1114644440)]), ValueConverter.awcr(row[StringTable.ains(1114684745)]), ValueConverter.awcr(row[StringTable.ains(1115378684)]), ValueConverter.awcr(row[StringTable.ains(1115140411)]), ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awct(row[StringTable.ains(1114679962)]), ValueConverter.awcr(row[StringTable.ains(1114663403)]), ref writer);
+                amountCalculator.urg(ValueConverter.ToText(row[StringTable.ains(1114644440)]), ValueConverter.ToText(row[StringTable.ains(1114684745)]), ValueConverter.ToText(row[StringTable.ains(1115378684)]), ValueConverter.ToText(row[StringTable.ains(1115140411)]), ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]), ValueConverter.ToText(row[StringTable.ains(1114663403)]), ref writer);
             }
         }
     }
 
     private void ExportPending(object sender, EventArgs e)
     {
-        ValueConverter.awce();
+        ValueConverter.HideProgress();
         string message = string.Empty;
         TrySave(true, out message);
-        ValueConverter.aope();
+        ValueConverter.SetActivity();
     }
 
     private void StartNewRecord(object sender, EventArgs e)
     {
-        if (!permissionChecker.hel(StringTable.ains(1115474719), PermissionChecker.AccessLevel.Add, true, out StatusMessage))
+        if (!permissionChecker.CheckPermission(StringTable.ains(1115474719), PermissionChecker.AccessLevel.Add, true, out StatusMessage))
         {
             return;
         }
@@ -289,7 +289,7 @@ public sealed partial class AccrualForm2 : XtraForm
         // current document number instead.
         if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.Add)
         {
-            MessageBox.Show(string.Format(StringTable.ains(1114701672), docNoEdit.EditValue), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Question);
+            MessageBox.Show(string.Format(StringTable.ains(1114701672), docNoEdit.EditValue), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Question);
             return;
         }
         editMode = ValueConverter.EditMode.Add;
@@ -301,9 +301,9 @@ public sealed partial class AccrualForm2 : XtraForm
 
     private void SaveRecordClick(object sender, EventArgs e)
     {
-        ValueConverter.awce();
+        ValueConverter.HideProgress();
         SaveRecord(true);
-        ValueConverter.aope();
+        ValueConverter.SetActivity();
     }
 
     private void CloseClick(object sender, EventArgs e)
@@ -345,7 +345,7 @@ public sealed partial class AccrualForm2 : XtraForm
         {
             return;
         }
-        if (MessageBox.Show(string.Format(StringTable.ains(1114641592), itemCode), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+        if (MessageBox.Show(string.Format(StringTable.ains(1114641592), itemCode), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             gridView.DeleteRow(rowHandle);
             // Reselects the same handle so the next line moves into the deleted line's place.
@@ -355,7 +355,7 @@ public sealed partial class AccrualForm2 : XtraForm
                 AddAccrual(sourceCode, sourceAmount);
             }
             UiHelper.RemoveRowsMatchingCode(allocationTable, lineId);
-            ValueConverter.awcj((DataTable)itemGrid.DataSource);
+            ValueConverter.RenumberRows((DataTable)itemGrid.DataSource);
             RecalculateTotals();
         }
     }
@@ -377,7 +377,7 @@ public sealed partial class AccrualForm2 : XtraForm
         }
         // If several rows match, only the first one is increased.
         DataRow existing = matches[0];
-        decimal current = ValueConverter.awct(existing[StringTable.ains(1115302935)]);
+        decimal current = ValueConverter.ToDecimal(existing[StringTable.ains(1115302935)]);
         existing[StringTable.ains(1115302935)] = current + amount;
     }
 
@@ -412,13 +412,13 @@ public sealed partial class AccrualForm2 : XtraForm
         }
         if (itemCode.Equals(string.Empty))
         {
-            MessageBox.Show(string.Format(StringTable.ains(1115377273), new object[0]), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format(StringTable.ains(1115377273), new object[0]), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         // Lines of this kind cannot be opened for detail editing.
         if (lineKind.Equals(StringTable.ains(1114674954)))
         {
-            MessageBox.Show(string.Format(StringTable.ains(1115377172), new object[0]), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format(StringTable.ains(1115377172), new object[0]), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         // The detail form receives the line amount, unit amount times quantity, e.g. 12.5 * 4 =
@@ -428,7 +428,7 @@ public sealed partial class AccrualForm2 : XtraForm
         detailForm.afxd(itemCountCombo.Text);
         detailForm.ShowDialog();
         // Returns the form to edit mode only when the detail dialog reports a change.
-        if (detailForm.avsh())
+        if (detailForm.HasChanges())
         {
             ReturnToEditMode();
         }

@@ -43,9 +43,9 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm {
         // With no grid data, the fields above are already zeroed but no edit control is updated.
         if (rows == null) return;
         foreach (DataRow row in rows.Rows) {
-            grossTotal += ValueConverter.awct(row[StringTable.ains(1114637804)]);
-            acoo += ValueConverter.awct(row[StringTable.ains(1114698715)]);
-            discountSum += Math.Round(ValueConverter.awct(row[StringTable.ains(1114833634)]), AppSettings.aohd);
+            grossTotal += ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]);
+            acoo += ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]);
+            discountSum += Math.Round(ValueConverter.ToDecimal(row[StringTable.ains(1114833634)]), AppSettings.aohd);
             rowCount++;
         }
         grossTotal = Math.Round(grossTotal, AppSettings.aoha);
@@ -101,50 +101,50 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm {
         foreach (DataRow entry in entries.Select(StringTable.ains(1115303012) + key + StringTable.ains(1114670149))) {
             // Each matching entry moves by the difference only. For example, new 50 and old 30 add
             // 20 to the current value.
-            entry[StringTable.ains(1115326738)] = ValueConverter.awct(entry[StringTable.ains(1115326738)]) + (newAmount - oldAmount);
+            entry[StringTable.ains(1115326738)] = ValueConverter.ToDecimal(entry[StringTable.ains(1115326738)]) + (newAmount - oldAmount);
         }
     }
     private void PostLedgerEntries(string documentId, ref RecordWriter3 writer) {
         string code = string.Empty;
         string commandText = string.Empty;
         decimal amount = 0;
-        queryRunner.aocl(StringTable.ains(1115474740));
-        queryRunner.aocl(StringTable.ains(1115474940), documentId);
+        queryRunner.SetSql(StringTable.ains(1115474740));
+        queryRunner.AddParameter(StringTable.ains(1115474940), documentId);
         DataTable result = null;
         // A positive return from the query call ends the method before anything is written to the
         // batch.
-        if (queryRunner.aocl(StringTable.ains(1114678444), ref result, true) > 0) return;
+        if (queryRunner.Query(StringTable.ains(1114678444), ref result, true) > 0) return;
         foreach (DataRow row in result.Rows) {
-            code = ValueConverter.awcr(row[StringTable.ains(1115303027)]);
-            amount = ValueConverter.awct(row[StringTable.ains(1115302968)]);
+            code = ValueConverter.ToText(row[StringTable.ains(1115303027)]);
+            amount = ValueConverter.ToDecimal(row[StringTable.ains(1115302968)]);
             // Each existing amount is written negated, which offsets it in the report.
             formatter.WriteEntryReport(code, codeText, amount * -1, 0, ref writer);
         }
         commandText = StringTable.ains(1115474923);
-        writer.ojc(RecordWriter3.BatchAction.Sql, StringTable.ains(1114685032));
-        writer.ojc(commandText);
-        writer.ojd(StringTable.ains(1115378521), ((docNoEdit.EditValue).ToString()));
-        writer.ojd(StringTable.ains(1115326819), code);
-        writer.ojd(StringTable.ains(1115378519), amount);
-        writer.ojf();
+        writer.Begin(RecordWriter3.BatchAction.Sql, StringTable.ains(1114685032));
+        writer.SetSql(commandText);
+        writer.SetValue(StringTable.ains(1115378521), ((docNoEdit.EditValue).ToString()));
+        writer.SetValue(StringTable.ains(1115326819), code);
+        writer.SetValue(StringTable.ains(1115378519), amount);
+        writer.EndCommand();
     }
     private void ReverseLedgerEntries(string documentId, ref RecordWriter3 writer) {
         string code = string.Empty;
         decimal amount = 0;
-        queryRunner.aocl(StringTable.ains(1115378333));
-        queryRunner.aocl(StringTable.ains(1115378653), documentId);
+        queryRunner.SetSql(StringTable.ains(1115378333));
+        queryRunner.AddParameter(StringTable.ains(1115378653), documentId);
         DataTable result = null;
         // As in posting, a positive return from the query call leaves the batch untouched.
-        if (queryRunner.aocl(StringTable.ains(1114678444), ref result, true) > 0) return;
+        if (queryRunner.Query(StringTable.ains(1114678444), ref result, true) > 0) return;
         foreach (DataRow row in result.Rows) {
-            code = ValueConverter.awcr(row[StringTable.ains(1115326819)]);
-            amount = ValueConverter.awct(row[StringTable.ains(1115378519)]);
+            code = ValueConverter.ToText(row[StringTable.ains(1115326819)]);
+            amount = ValueConverter.ToDecimal(row[StringTable.ains(1115378519)]);
             formatter.WriteEntryReport(code, codeText, amount * -1, 0, ref writer);
         }
         // The delete is queued only after the negated report lines, and ojf closes the command.
-        writer.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1115378500));
-        writer.ojc(StringTable.ains(1115378521), StringTable.ains(1114673589), documentId, string.Empty);
-        writer.ojf();
+        writer.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1115378500));
+        writer.AddWhere(StringTable.ains(1115378521), StringTable.ains(1114673589), documentId, string.Empty);
+        writer.EndCommand();
     } 
     #endregion
 } 

@@ -133,19 +133,19 @@ public sealed partial class ActivityForm : DevExpress.XtraEditors.XtraForm
       // one replaces the editor.
       foreach (DataRow row in flagsTable.Rows)
       {
-        string rowName = ValueConverter.awcr(row[StringTable.ains(1115609171)]);
+        string rowName = ValueConverter.ToText(row[StringTable.ains(1115609171)]);
         bool allow1 =
-          ValueConverter.awcx(row[StringTable.ains(1115611055)]);
+          ValueConverter.ToBool(row[StringTable.ains(1115611055)]);
         bool allow2 =
-          ValueConverter.awcx(row[StringTable.ains(1115610141)]);
+          ValueConverter.ToBool(row[StringTable.ains(1115610141)]);
         bool allow3 =
-          ValueConverter.awcx(row[StringTable.ains(1115610242)]);
+          ValueConverter.ToBool(row[StringTable.ains(1115610242)]);
         bool allow4 =
-          ValueConverter.awcx(row[StringTable.ains(1115610327)]);
+          ValueConverter.ToBool(row[StringTable.ains(1115610327)]);
         bool allow5 =
-          ValueConverter.awcx(row[StringTable.ains(1115610493)]);
+          ValueConverter.ToBool(row[StringTable.ains(1115610493)]);
         bool allow6 =
-          ValueConverter.awcx(row[StringTable.ains(1115610473)]);
+          ValueConverter.ToBool(row[StringTable.ains(1115610473)]);
 
         if (rowName.Equals(currentName))
         {
@@ -194,7 +194,7 @@ public sealed partial class ActivityForm : DevExpress.XtraEditors.XtraForm
       // Visible, or the grid applies its own filter and may show the row again.
       foreach (DataRow hiddenRow in notesTable.Rows)
       {
-        string hiddenName = ValueConverter.awcr(
+        string hiddenName = ValueConverter.ToText(
           hiddenRow[StringTable.ains(1115609171)]);
         // Direct cast: a DBNull name in the data view throws InvalidCastException here.
         if (((string)dataView[e.ListSourceRow][StringTable.ains(1115609171)])
@@ -218,33 +218,33 @@ public sealed partial class ActivityForm : DevExpress.XtraEditors.XtraForm
         // code follows the number of existing rows.
         int code = appDataService.GetStoredCountFor(StringTable.ains(1115563246), StringTable.ains(1115618215));
 
-        queryRunner.aocl(QueryRunner.CommandKind.Insert, StringTable.ains(1115563246));
+        queryRunner.Begin(QueryRunner.CommandKind.Insert, StringTable.ains(1115563246));
 
-        queryRunner.aocm(StringTable.ains(1114680398), newValue);
-        queryRunner.aocm(StringTable.ains(1115618215), code);
+        queryRunner.SetValue(StringTable.ains(1114680398), newValue);
+        queryRunner.SetValue(StringTable.ains(1115618215), code);
 
         try
         {
-          queryRunner.aocn();
+          queryRunner.Execute();
 
           // The combo list is reloaded before EditValue is set, so the new value is present in the
           // list when it is selected.
-          editorRefresher.hem(codeComboBox);
+          editorRefresher.RefreshEditor(codeComboBox);
           codeComboBox.EditValue = newValue;
 
           // The audit entry is written only after the insert succeeds; on DatabaseException
           // nothing is logged and the error is shown instead.
-          NoOpHelper.aayf(NoOpHelper.LogLevel.Info,
+          NoOpHelper.WriteAudit(NoOpHelper.LogLevel.Info,
               codeComboBox.Text, StringTable.ains(1115563166),
               NoOpHelper.AuditSource.Add, PermissionChecker.ChildSettings,
-              AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx,
-              DateTime.Now, AppInfo.ahlr, Application.ProductVersion,
+              AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode,
+              DateTime.Now, AppInfo.Title, Application.ProductVersion,
               AuditUser);
         }
         catch (DatabaseException ex)
         {
           MessageBox.Show(string.Format(StringTable.ains(1115563193), ex.Message),
-              AppInfo.ahln, MessageBoxButtons.OK,
+              AppInfo.Title, MessageBoxButtons.OK,
               MessageBoxIcon.Error);
         }
       }
@@ -263,7 +263,7 @@ public sealed partial class ActivityForm : DevExpress.XtraEditors.XtraForm
           newValue.Equals(StringTable.ains(1115519448)))
       {
         MessageBox.Show(string.Format(StringTable.ains(1115563348), newValue),
-                  AppInfo.ahln, MessageBoxButtons.OK,
+                  AppInfo.Title, MessageBoxButtons.OK,
                   MessageBoxIcon.Error);
         return;
       }
@@ -272,33 +272,33 @@ public sealed partial class ActivityForm : DevExpress.XtraEditors.XtraForm
 
       if (dialog.amlo(ref newValue) == 1)
       {
-        queryRunner.aocl(QueryRunner.CommandKind.Update, StringTable.ains(1115563246));
+        queryRunner.Begin(QueryRunner.CommandKind.Update, StringTable.ains(1115563246));
 
-        queryRunner.aocn(StringTable.ains(1114680398), newValue);
+        queryRunner.SetValue(StringTable.ains(1114680398), newValue);
 
         // Matches the existing row by its old name, so the update sets the name column only on
         // rows that had oldValue.
-        queryRunner.aocl(StringTable.ains(1114680398), StringTable.ains(1114673589),
+        queryRunner.AddWhere(StringTable.ains(1114680398), StringTable.ains(1114673589),
                   oldValue, string.Empty);
 
         try
         {
-          queryRunner.aocn();
+          queryRunner.Execute();
 
-          editorRefresher.hem(codeComboBox);
+          editorRefresher.RefreshEditor(codeComboBox);
           codeComboBox.EditValue = newValue;
 
-          NoOpHelper.aayf(NoOpHelper.LogLevel.Info,
+          NoOpHelper.WriteAudit(NoOpHelper.LogLevel.Info,
               codeComboBox.Text, StringTable.ains(1115563360),
               NoOpHelper.AuditSource.Edit, PermissionChecker.ChildSettings,
-              AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx,
-              DateTime.Now, AppInfo.ahlr, Application.ProductVersion,
+              AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode,
+              DateTime.Now, AppInfo.Title, Application.ProductVersion,
               AuditUser);
         }
         catch (DatabaseException ex)
         {
           MessageBox.Show(string.Format(StringTable.ains(1115563193), ex.Message),
-              AppInfo.ahln, MessageBoxButtons.OK,
+              AppInfo.Title, MessageBoxButtons.OK,
               MessageBoxIcon.Error);
         }
       }
@@ -313,7 +313,7 @@ public sealed partial class ActivityForm : DevExpress.XtraEditors.XtraForm
           currentValue.Equals(StringTable.ains(1115519448)))
       {
         MessageBox.Show(string.Format(StringTable.ains(1115563273), currentValue),
-                 AppInfo.ahln, MessageBoxButtons.OK,
+                 AppInfo.Title, MessageBoxButtons.OK,
                  MessageBoxIcon.Error);
         return;
       }
@@ -321,23 +321,23 @@ public sealed partial class ActivityForm : DevExpress.XtraEditors.XtraForm
       DialogResult answer =
         MessageBox.Show(string.Format(StringTable.ains(1115563302),
           currentValue),
-          AppInfo.ahln,
+          AppInfo.Title,
           MessageBoxButtons.YesNo, MessageBoxIcon.Question);
       // Only an explicit No cancels; any other result goes ahead with the delete.
       if (answer == DialogResult.No)
       {
         return;
       }
-      queryRunner.aocl(QueryRunner.CommandKind.Delete, StringTable.ains(1115563246));
+      queryRunner.Begin(QueryRunner.CommandKind.Delete, StringTable.ains(1115563246));
 
-      queryRunner.aocl(StringTable.ains(1114680398), StringTable.ains(1114673589),
+      queryRunner.AddWhere(StringTable.ains(1114680398), StringTable.ains(1114673589),
                 currentValue, string.Empty);
 
       try
       {
-        queryRunner.aocn();
+        queryRunner.Execute();
 
-        editorRefresher.hem(codeComboBox);
+        editorRefresher.RefreshEditor(codeComboBox);
         // After a delete the combo box returns to the first protected entry, which always exists
         // because it cannot be deleted.
         codeComboBox.EditValue =
@@ -345,17 +345,17 @@ public sealed partial class ActivityForm : DevExpress.XtraEditors.XtraForm
 
         // Logs currentValue rather than codeComboBox.Text, because by this point the box shows the
         // fallback entry, not the deleted one.
-        NoOpHelper.aayf(NoOpHelper.LogLevel.Info, currentValue,
+        NoOpHelper.WriteAudit(NoOpHelper.LogLevel.Info, currentValue,
             StringTable.ains(1115563499), NoOpHelper.AuditSource.Delete,
             PermissionChecker.ChildSettings, AppSettings.aoik,
-            ValueConverter.aopd(), AppSettings.aogx,
-            DateTime.Now, AppInfo.ahlr, Application.ProductVersion,
+            ValueConverter.GetMachineName(), AppSettings.OfficeCode,
+            DateTime.Now, AppInfo.Title, Application.ProductVersion,
             AuditUser);
       }
       catch (DatabaseException ex)
       {
         MessageBox.Show(string.Format(StringTable.ains(1115563193), ex.Message),
-            AppInfo.ahln, MessageBoxButtons.OK,
+            AppInfo.Title, MessageBoxButtons.OK,
             MessageBoxIcon.Error);
       }
     }

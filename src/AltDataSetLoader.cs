@@ -23,11 +23,11 @@ sealed class AltDataSetLoader
         reportData.Tables.Clear();
 
         string query = StringTable.ains(1114981024);
-        queryRunner.aocl(query);
-        queryRunner.aocl("0", reportType);
+        queryRunner.SetSql(query);
+        queryRunner.AddParameter("0", reportType);
         DataTable tmpDt = null;
         // A positive return from the query call aborts the load and returns null.
-        if (queryRunner.aocl("RptHdr", ref tmpDt, true) > 0)
+        if (queryRunner.Query("RptHdr", ref tmpDt, true) > 0)
             return null;
         // The header result needs a "RowsCount" column so the words column can be built from it.
         NumberToWords.AddWordsColumn(tmpDt, "RowsCount");
@@ -35,10 +35,10 @@ sealed class AltDataSetLoader
         tmpDt = null;
 
         query = StringTable.ains(1114980455);
-        queryRunner.aocl(query);
-        queryRunner.aocl("0", reportType);
+        queryRunner.SetSql(query);
+        queryRunner.AddParameter("0", reportType);
         tmpDt = null;
-        if (queryRunner.aocl("RptDtl", ref tmpDt, true) > 0)
+        if (queryRunner.Query("RptDtl", ref tmpDt, true) > 0)
             return null;
         reportData.Tables.Add(tmpDt);
         tmpDt = null;

@@ -65,16 +65,9 @@ public sealed class AmountDialog : ValueDialogBase
         return this.RunDialog();
     }
 
-    // Other names the callers use for the members above.
-    public bool lwq { get { return this.AllowNoteEdit; } set { this.AllowNoteEdit = value; } }
     public bool HasAmount { get { return this.AllowNoteEdit; } set { this.AllowNoteEdit = value; } }
     public bool AllowEdit { get { return this.AllowNoteEdit; } set { this.AllowNoteEdit = value; } }
     public bool IsDecimal { get { return this.AllowNoteEdit; } set { this.AllowNoteEdit = value; } }
-    public void lwy(string text) { this.SetText(text); }
-    public void lwy(decimal amount) { this.SetAmount(amount); }
-    public string lwy() { return this.GetText(); }
-    public decimal auto() { return this.GetAmount(); }
-    public int autq() { return this.ShowAndGetResult(); }
     public void Input(string text) { this.SetText(text); }
     public void Input(decimal amount) { this.SetAmount(amount); }
     public string Input() { return this.GetText(); }

@@ -32,14 +32,14 @@ internal sealed class AppDataService
         DataTable _table;
         string _value = string.Empty;
         this._query = new QueryRunner(this._connection);
-        this._query.aocl(StringTable.ains(1115353865));
+        this._query.SetSql(StringTable.ains(1115353865));
         _table = null;
         // A positive status from the runner means failure. The default is returned unchanged.
-        if (this._query.aocl(StringTable.ains(1114678444), ref _table, true) > 0) {
+        if (this._query.Query(StringTable.ains(1114678444), ref _table, true) > 0) {
             return _value;
         }
         if (_table != null && _table.Rows.Count > 0) {
-            _value = ValueConverter.awcr(_table.Rows[0][StringTable.ains(1114681173)]);
+            _value = ValueConverter.ToText(_table.Rows[0][StringTable.ains(1114681173)]);
         }
         _table = null;
         return _value;
@@ -50,14 +50,14 @@ internal sealed class AppDataService
         DataTable _table;
         string _value = string.Empty;
         this._query = new QueryRunner(this._connection);
-        this._query.aocl(StringTable.ains(1115354060));
-        this._query.aocl(StringTable.ains(1114667153), (object)key);
+        this._query.SetSql(StringTable.ains(1115354060));
+        this._query.AddParameter(StringTable.ains(1114667153), (object)key);
         _table = null;
-        if (this._query.aocl(StringTable.ains(1114678444), ref _table, true) > 0) {
+        if (this._query.Query(StringTable.ains(1114678444), ref _table, true) > 0) {
             return _value;
         }
         if (_table != null && _table.Rows.Count > 0) {
-            _value = ValueConverter.awcr(_table.Rows[0][StringTable.ains(1114663420)]);
+            _value = ValueConverter.ToText(_table.Rows[0][StringTable.ains(1114663420)]);
         }
         _table = null;
         return _value;
@@ -68,13 +68,13 @@ internal sealed class AppDataService
         DataTable _table;
         double _value = 0d;
         this._query = new QueryRunner(this._connection);
-        this._query.aocl(StringTable.ains(1115353996));
+        this._query.SetSql(StringTable.ains(1115353996));
         _table = null;
-        if (this._query.aocl(StringTable.ains(1114678444), ref _table, true) > 0) {
+        if (this._query.Query(StringTable.ains(1114678444), ref _table, true) > 0) {
             return _value;
         }
         if (_table != null && _table.Rows.Count > 0) {
-            _value = ValueConverter.awcs(_table.Rows[0][StringTable.ains(1115254375)]);
+            _value = ValueConverter.ToDouble(_table.Rows[0][StringTable.ains(1115254375)]);
         }
         _table = null;
         return _value;
@@ -88,10 +88,10 @@ internal sealed class AppDataService
         DataTable _table;
         bool _ret = false;
         this._query = new QueryRunner(this._connection);
-        this._query.aocl(StringTable.ains(1115353170));
-        this._query.aocl(StringTable.ains(1114667153), (object)key);
+        this._query.SetSql(StringTable.ains(1115353170));
+        this._query.AddParameter(StringTable.ains(1114667153), (object)key);
         _table = null;
-        if (this._query.aocl(StringTable.ains(1114678444), ref _table, true) > 0) {
+        if (this._query.Query(StringTable.ains(1114678444), ref _table, true) > 0) {
             return _ret;
         }
         if (_table == null) {
@@ -111,14 +111,14 @@ internal sealed class AppDataService
         this._query = new QueryRunner(this._connection);
         // The column and key are concatenated into the SQL text, while only the value is bound as
         // a parameter. Callers must pass fixed identifiers here.
-        this._query.aocl(StringTable.ains(1114748493) + column + StringTable.ains(1115353106) + key + StringTable.ains(1114674174) + column + StringTable.ains(1115353147));
-        this._query.aocl(StringTable.ains(1115353131), value);
+        this._query.SetSql(StringTable.ains(1114748493) + column + StringTable.ains(1115353106) + key + StringTable.ains(1114674174) + column + StringTable.ains(1115353147));
+        this._query.AddParameter(StringTable.ains(1115353131), value);
         _table = null;
-        if (this._query.aocl(StringTable.ains(1114678444), ref _table, true) > 0) {
+        if (this._query.Query(StringTable.ains(1114678444), ref _table, true) > 0) {
             return _count;
         }
         if (_table != null && _table.Rows.Count > 0) {
-            _count = ValueConverter.awcu(_table.Rows[0][StringTable.ains(1115353127)]);
+            _count = ValueConverter.ToInt(_table.Rows[0][StringTable.ains(1115353127)]);
         }
         _table = null;
         return _count;
@@ -130,13 +130,13 @@ internal sealed class AppDataService
         int _count = 0;
         this._query = new QueryRunner(this._connection);
         // The column and key are concatenated into the SQL text, with no parameters.
-        this._query.aocl(StringTable.ains(1114748493) + column + StringTable.ains(1115353106) + key);
+        this._query.SetSql(StringTable.ains(1114748493) + column + StringTable.ains(1115353106) + key);
         _table = null;
-        if (this._query.aocl(StringTable.ains(1114678444), ref _table, true) > 0) {
+        if (this._query.Query(StringTable.ains(1114678444), ref _table, true) > 0) {
             return _count;
         }
         if (_table != null && _table.Rows.Count > 0) {
-            _count = ValueConverter.awcu(_table.Rows[0][StringTable.ains(1115353127)]);
+            _count = ValueConverter.ToInt(_table.Rows[0][StringTable.ains(1115353127)]);
         }
         _table = null;
         return _count;
@@ -151,13 +151,13 @@ internal sealed class AppDataService
         DataTable _table;
         int _index = 1;
         this._query = new QueryRunner(this._connection);
-        this._query.aocl(StringTable.ains(1115353301) + column + StringTable.ains(1115353106) + key + StringTable.ains(1115353287));
+        this._query.SetSql(StringTable.ains(1115353301) + column + StringTable.ains(1115353106) + key + StringTable.ains(1115353287));
         _table = null;
-        if (this._query.aocl(StringTable.ains(1114678444), ref _table, true) > 0) {
+        if (this._query.Query(StringTable.ains(1114678444), ref _table, true) > 0) {
             return _index.ToString(StringTable.ains(1115353328));
         }
         if (_table.Rows.Count > 0) {
-            _index = ValueConverter.awcu(_table.Rows[0][StringTable.ains(1115353127)]);
+            _index = ValueConverter.ToInt(_table.Rows[0][StringTable.ains(1115353127)]);
             _index++;
         }
         else {
@@ -172,15 +172,15 @@ internal sealed class AppDataService
     {
         DataTable _table;
         this._query = new QueryRunner(this._connection);
-        this._query.aocl(StringTable.ains(1115353301) + column + StringTable.ains(1115353313) + key + StringTable.ains(1115353222));
+        this._query.SetSql(StringTable.ains(1115353301) + column + StringTable.ains(1115353313) + key + StringTable.ains(1115353222));
         // The prefix is passed as a parameter, so only numbers starting with the current prefix
         // are considered.
-        this._query.aocl(StringTable.ains(1114958484), (object)AppSettings.aogx);
+        this._query.AddParameter(StringTable.ains(1114958484), (object)AppSettings.OfficeCode);
         _table = null;
-        if (this._query.aocl(StringTable.ains(1114678444), ref _table, true) > 0) {
+        if (this._query.Query(StringTable.ains(1114678444), ref _table, true) > 0) {
             // If the query fails, the first number of today's sequence is returned. Nothing checks
             // that this number is unused.
-            return AppSettings.aogx + DateTime.Now.ToString(StringTable.ains(1115017231)) + 1L.ToString(StringTable.ains(1115353410));
+            return AppSettings.OfficeCode + DateTime.Now.ToString(StringTable.ains(1115017231)) + 1L.ToString(StringTable.ains(1115353410));
         }
         return BuildNextNumber(_table);
     }
@@ -189,13 +189,13 @@ internal sealed class AppDataService
     {
         DataTable _table;
         this._query = new QueryRunner(this._connection);
-        this._query.aocl(StringTable.ains(1115353301) + column + StringTable.ains(1115353106) + key + StringTable.ains(1115353457));
+        this._query.SetSql(StringTable.ains(1115353301) + column + StringTable.ains(1115353106) + key + StringTable.ains(1115353457));
         // The current prefix, plus a suffix, is bound as a parameter, presumably for a pattern
         // match.
-        this._query.aocl(StringTable.ains(1114794049), (object)(AppSettings.aogx + StringTable.ains(1114637616)));
+        this._query.AddParameter(StringTable.ains(1114794049), (object)(AppSettings.OfficeCode + StringTable.ains(1114637616)));
         _table = null;
-        if (this._query.aocl(StringTable.ains(1114678444), ref _table, true) > 0) {
-            return AppSettings.aogx + DateTime.Now.ToString(StringTable.ains(1115017231)) + 1L.ToString(StringTable.ains(1115353410));
+        if (this._query.Query(StringTable.ains(1114678444), ref _table, true) > 0) {
+            return AppSettings.OfficeCode + DateTime.Now.ToString(StringTable.ains(1115017231)) + 1L.ToString(StringTable.ains(1115353410));
         }
         return BuildNextNumber(_table);
     }
@@ -209,9 +209,9 @@ internal sealed class AppDataService
     {
         long _index;
         foreach (DataRow _row in table.Rows) {
-            string _last = ValueConverter.awcr(_row[StringTable.ains(1115353127)]).Trim();
+            string _last = ValueConverter.ToText(_row[StringTable.ains(1115353127)]).Trim();
             if (!_last.Equals(string.Empty)) {
-                int _prefix = AppSettings.aogx.Length;
+                int _prefix = AppSettings.OfficeCode.Length;
                 // Stored values are assumed to hold the prefix followed by at least ten
                 // characters. A shorter value throws ArgumentOutOfRangeException.
                 string _part = _last.Substring(_prefix, 10);
@@ -223,12 +223,12 @@ internal sealed class AppDataService
                     _index = ValueConverter.awcv((object)_sequence);
                     _index++;
                     // The formatted sequence keeps the stored day part, which here equals today's.
-                    return AppSettings.aogx + _day + _index.ToString(StringTable.ains(1115353410));
+                    return AppSettings.OfficeCode + _day + _index.ToString(StringTable.ains(1115353410));
                 }
             }
         }
         _index = 1L;
-        return AppSettings.aogx + DateTime.Now.ToString(StringTable.ains(1115017231)) + _index.ToString(StringTable.ains(1115353410));
+        return AppSettings.OfficeCode + DateTime.Now.ToString(StringTable.ains(1115017231)) + _index.ToString(StringTable.ains(1115353410));
     }
 
     #endregion
@@ -256,11 +256,11 @@ internal sealed class AppDataService
         _sql = StringTable.ains(1115353351);
         _sql += StringTable.ains(1115356905);
         this._query = new QueryRunner(this._connection);
-        this._query.aocl(_sql);
-        this._query.aocl(StringTable.ains(1114667153), (object)code);
-        this._query.aocl(StringTable.ains(1114790467), (object)customerType);
+        this._query.SetSql(_sql);
+        this._query.AddParameter(StringTable.ains(1114667153), (object)code);
+        this._query.AddParameter(StringTable.ains(1114790467), (object)customerType);
         _table = null;
-        if (this._query.aocl(StringTable.ains(1114678444), ref _table, true) > 0) {
+        if (this._query.Query(StringTable.ains(1114678444), ref _table, true) > 0) {
             return _result;
         }
         if (_table.Rows.Count <= 0) {
@@ -276,9 +276,9 @@ internal sealed class AppDataService
         _found = false;
 
         foreach (DataRow _row in _table.Rows) {
-            string _group = ValueConverter.awcr(_row[StringTable.ains(1114794471)]);
-            bool _byTarget = ValueConverter.awcx(_row[StringTable.ains(1114794208)]);
-            string _targetCode = ValueConverter.awcr(_row[StringTable.ains(1114749434)]).Trim().ToUpper();
+            string _group = ValueConverter.ToText(_row[StringTable.ains(1114794471)]);
+            bool _byTarget = ValueConverter.ToBool(_row[StringTable.ains(1114794208)]);
+            string _targetCode = ValueConverter.ToText(_row[StringTable.ains(1114749434)]).Trim().ToUpper();
 
             // A rule with an empty group applies to every group. Otherwise the group must match
             // exactly.
@@ -295,14 +295,14 @@ internal sealed class AppDataService
                 bonus = decimal.Zero;
             }
 
-            string _type = ValueConverter.awcr(_row[StringTable.ains(1114795415)]);
+            string _type = ValueConverter.ToText(_row[StringTable.ains(1114795415)]);
             // This read discards its result.
-            ValueConverter.awcr(_row[StringTable.ains(1114663403)]);
-            string _unit = ValueConverter.awcr(_row[StringTable.ains(1114794286)]);
-            DateTime _from = ValueConverter.awcq(_row[StringTable.ains(1114794085)]);
-            DateTime _to = ValueConverter.awcq(_row[StringTable.ains(1114794003)]);
-            DateTime _start = ValueConverter.awcq(_row[StringTable.ains(1114793987)]);
-            DateTime _end = ValueConverter.awcq(_row[StringTable.ains(1114794033)]);
+            ValueConverter.ToText(_row[StringTable.ains(1114663403)]);
+            string _unit = ValueConverter.ToText(_row[StringTable.ains(1114794286)]);
+            DateTime _from = ValueConverter.ToDateTime(_row[StringTable.ains(1114794085)]);
+            DateTime _to = ValueConverter.ToDateTime(_row[StringTable.ains(1114794003)]);
+            DateTime _start = ValueConverter.ToDateTime(_row[StringTable.ains(1114793987)]);
+            DateTime _end = ValueConverter.ToDateTime(_row[StringTable.ains(1114794033)]);
             bool _activeDay = IsActiveDay(_row, date);
             // A rule not tied to a target always matches. A targeted rule compares its trimmed,
             // upper-cased code to target as passed in, so the caller must pass target in the same
@@ -349,10 +349,10 @@ internal sealed class AppDataService
     /// </summary>
     private static void ReadRate(DataRow row, decimal basePrice, string unit, out decimal price, out decimal discount, out decimal rate, out decimal bonus)
     {
-        price = ValueConverter.awct(row[StringTable.ains(1114794463)]);
-        discount = ValueConverter.awct(row[StringTable.ains(1114794445)]);
-        rate = ValueConverter.awct(row[StringTable.ains(1114794491)]);
-        bonus = ValueConverter.awct(row[StringTable.ains(1114794473)]);
+        price = ValueConverter.ToDecimal(row[StringTable.ains(1114794463)]);
+        discount = ValueConverter.ToDecimal(row[StringTable.ains(1114794445)]);
+        rate = ValueConverter.ToDecimal(row[StringTable.ains(1114794491)]);
+        bonus = ValueConverter.ToDecimal(row[StringTable.ains(1114794473)]);
         if (unit.Equals(StringTable.ains(1114674242))) {
             // For example, a rule price of 45 on a base price of 60 gives 75. A zero base price
             // throws DivideByZeroException.
@@ -368,13 +368,13 @@ internal sealed class AppDataService
     {
         int _count = 0;
         DayOfWeek _day = date.DayOfWeek;
-        if (ValueConverter.awcx(row[StringTable.ains(1114794017)]) && _day == DayOfWeek.Monday) _count++;
-        if (ValueConverter.awcx(row[StringTable.ains(1114794202)]) && _day == DayOfWeek.Tuesday) _count++;
-        if (ValueConverter.awcx(row[StringTable.ains(1114794195)]) && _day == DayOfWeek.Wednesday) _count++;
-        if (ValueConverter.awcx(row[StringTable.ains(1114794188)]) && _day == DayOfWeek.Thursday) _count++;
-        if (ValueConverter.awcx(row[StringTable.ains(1114794181)]) && _day == DayOfWeek.Friday) _count++;
-        if (ValueConverter.awcx(row[StringTable.ains(1114794238)]) && _day == DayOfWeek.Saturday) _count++;
-        if (ValueConverter.awcx(row[StringTable.ains(1114794231)]) && _day == DayOfWeek.Sunday) _count++;
+        if (ValueConverter.ToBool(row[StringTable.ains(1114794017)]) && _day == DayOfWeek.Monday) _count++;
+        if (ValueConverter.ToBool(row[StringTable.ains(1114794202)]) && _day == DayOfWeek.Tuesday) _count++;
+        if (ValueConverter.ToBool(row[StringTable.ains(1114794195)]) && _day == DayOfWeek.Wednesday) _count++;
+        if (ValueConverter.ToBool(row[StringTable.ains(1114794188)]) && _day == DayOfWeek.Thursday) _count++;
+        if (ValueConverter.ToBool(row[StringTable.ains(1114794181)]) && _day == DayOfWeek.Friday) _count++;
+        if (ValueConverter.ToBool(row[StringTable.ains(1114794238)]) && _day == DayOfWeek.Saturday) _count++;
+        if (ValueConverter.ToBool(row[StringTable.ains(1114794231)]) && _day == DayOfWeek.Sunday) _count++;
         return _count > 0;
     }
 
@@ -416,16 +416,16 @@ internal sealed class AppDataService
         result.Clear();
 
         this._query = new QueryRunner(this._connection);
-        this._query.aocl(StringTable.ains(1115356805));
-        this._query.aocl(StringTable.ains(1114667153), (object)code);
-        this._query.aocl(StringTable.ains(1114790467), (object)group);
+        this._query.SetSql(StringTable.ains(1115356805));
+        this._query.AddParameter(StringTable.ains(1114667153), (object)code);
+        this._query.AddParameter(StringTable.ains(1114790467), (object)group);
         _table = null;
         // The ref values are restored to their inputs before the query, so a failed or empty query
         // leaves them as they came in.
         freeQuantity = _oldQuantity;
         freeCode = _oldCode;
         freeUnit = _oldUnit;
-        if (this._query.aocl(StringTable.ains(1114678444), ref _table, true) > 0) {
+        if (this._query.Query(StringTable.ains(1114678444), ref _table, true) > 0) {
             return _ret;
         }
         if (_table.Rows.Count <= 0) {
@@ -439,21 +439,21 @@ internal sealed class AppDataService
         freeUnit = string.Empty;
 
         foreach (DataRow _row in _table.Rows) {
-            string _type = ValueConverter.awcr(_row[StringTable.ains(1114795415)]);
-            string _rowGroup = ValueConverter.awcr(_row[StringTable.ains(1114885747)]);
-            string _rowCode = ValueConverter.awcr(_row[StringTable.ains(1114663214)]);
-            decimal _step = ValueConverter.awct(_row[StringTable.ains(1114885732)]);
+            string _type = ValueConverter.ToText(_row[StringTable.ains(1114795415)]);
+            string _rowGroup = ValueConverter.ToText(_row[StringTable.ains(1114885747)]);
+            string _rowCode = ValueConverter.ToText(_row[StringTable.ains(1114663214)]);
+            decimal _step = ValueConverter.ToDecimal(_row[StringTable.ains(1114885732)]);
             // The mode, flag and amount outputs are written only by rows whose rule is applied,
             // so they reflect the last applied rule.
-            string _mode = ValueConverter.awcr(_row[StringTable.ains(1114885865)]);
-            DateTime _from = ValueConverter.awcq(_row[StringTable.ains(1114794085)]);
-            DateTime _to = ValueConverter.awcq(_row[StringTable.ains(1114794003)]);
-            DateTime _start = ValueConverter.awcq(_row[StringTable.ains(1114793987)]);
-            DateTime _end = ValueConverter.awcq(_row[StringTable.ains(1114794033)]);
+            string _mode = ValueConverter.ToText(_row[StringTable.ains(1114885865)]);
+            DateTime _from = ValueConverter.ToDateTime(_row[StringTable.ains(1114794085)]);
+            DateTime _to = ValueConverter.ToDateTime(_row[StringTable.ains(1114794003)]);
+            DateTime _start = ValueConverter.ToDateTime(_row[StringTable.ains(1114793987)]);
+            DateTime _end = ValueConverter.ToDateTime(_row[StringTable.ains(1114794033)]);
             bool _activeDay = IsActiveDay(_row, date);
-            bool _multiply = ValueConverter.awcx(_row[StringTable.ains(1114885837)]);
-            bool _flag = ValueConverter.awcx(_row[StringTable.ains(1114885885)]);
-            decimal _amount = ValueConverter.awct(_row[StringTable.ains(1114666594)]);
+            bool _multiply = ValueConverter.ToBool(_row[StringTable.ains(1114885837)]);
+            bool _flag = ValueConverter.ToBool(_row[StringTable.ains(1114885885)]);
+            decimal _amount = ValueConverter.ToDecimal(_row[StringTable.ains(1114666594)]);
             // This is the number of whole steps in the quantity. For example, a quantity of 7 with
             // a step of 3 gives 2. A zero step throws DivideByZeroException before the range test.
             decimal _times = Math.Floor(quantity / _step);
@@ -480,14 +480,14 @@ internal sealed class AppDataService
                     mode = _mode;
                     flag = _flag;
                     amount = _amount;
-                    AddFreeItem(result, _row, mode, _times * ValueConverter.awct(_row[StringTable.ains(1114885850)]), amount, flag, ref freeQuantity, ref freeCode, ref freeUnit);
+                    AddFreeItem(result, _row, mode, _times * ValueConverter.ToDecimal(_row[StringTable.ains(1114885850)]), amount, flag, ref freeQuantity, ref freeCode, ref freeUnit);
                 }
             }
             else if (code.Equals(_rowCode) && group.Equals(_rowGroup) && quantity >= _step && !quantity.Equals(decimal.Zero)) {
                 mode = _mode;
                 flag = _flag;
                 amount = _amount;
-                AddFreeItem(result, _row, mode, ValueConverter.awct(_row[StringTable.ains(1114885850)]), amount, flag, ref freeQuantity, ref freeCode, ref freeUnit);
+                AddFreeItem(result, _row, mode, ValueConverter.ToDecimal(_row[StringTable.ains(1114885850)]), amount, flag, ref freeQuantity, ref freeCode, ref freeUnit);
             }
         }
 
@@ -503,8 +503,8 @@ internal sealed class AppDataService
     {
         if (mode == StringTable.ains(1114674242)) {
             DataRow _new = result.NewRow();
-            _new[StringTable.ains(1114882270)] = ValueConverter.awcr(row[StringTable.ains(1114885653)]);
-            _new[StringTable.ains(1114882288)] = ValueConverter.awcr(row[StringTable.ains(1114885687)]);
+            _new[StringTable.ains(1114882270)] = ValueConverter.ToText(row[StringTable.ains(1114885653)]);
+            _new[StringTable.ains(1114882288)] = ValueConverter.ToText(row[StringTable.ains(1114885687)]);
             _new[StringTable.ains(1114882275)] = quantity;
             _new[StringTable.ains(1114882198)] = amount;
             _new[StringTable.ains(1114882231)] = flag;
@@ -512,8 +512,8 @@ internal sealed class AppDataService
         }
         else {
             freeQuantity = quantity;
-            freeCode = ValueConverter.awcr(row[StringTable.ains(1114885653)]);
-            freeUnit = ValueConverter.awcr(row[StringTable.ains(1114885687)]);
+            freeCode = ValueConverter.ToText(row[StringTable.ains(1114885653)]);
+            freeUnit = ValueConverter.ToText(row[StringTable.ains(1114885687)]);
         }
     }
 
@@ -536,25 +536,25 @@ internal sealed class AppDataService
             return _ret;
         }
         this._query = new QueryRunner(this._connection);
-        this._query.aocl(StringTable.ains(1115356277));
-        this._query.aocl(StringTable.ains(1114667153), (object)code);
-        this._query.aocl(StringTable.ains(1115326457), (object)key);
+        this._query.SetSql(StringTable.ains(1115356277));
+        this._query.AddParameter(StringTable.ains(1114667153), (object)code);
+        this._query.AddParameter(StringTable.ains(1115326457), (object)key);
         _table = null;
         firstAmount = decimal.Zero;
         secondAmount = decimal.Zero;
         thirdAmount = decimal.Zero;
         fourthAmount = decimal.Zero;
-        if (this._query.aocl(StringTable.ains(1114678444), ref _table, true) > 0) {
+        if (this._query.Query(StringTable.ains(1114678444), ref _table, true) > 0) {
             return _ret;
         }
         if (_table != null && _table.Rows.Count > 0) {
             _ret = 0;
             DataRow _row = _table.Rows[0];
-            firstAmount = ValueConverter.awct(_row[StringTable.ains(1114867572)]);
-            secondAmount = ValueConverter.awct(_row[StringTable.ains(1114867567)]);
-            thirdAmount = ValueConverter.awct(_row[StringTable.ains(1114867482)]);
-            fourthAmount = ValueConverter.awct(_row[StringTable.ains(1114867477)]);
-            name = ValueConverter.awcr(_row[StringTable.ains(1114687429)]);
+            firstAmount = ValueConverter.ToDecimal(_row[StringTable.ains(1114867572)]);
+            secondAmount = ValueConverter.ToDecimal(_row[StringTable.ains(1114867567)]);
+            thirdAmount = ValueConverter.ToDecimal(_row[StringTable.ains(1114867482)]);
+            fourthAmount = ValueConverter.ToDecimal(_row[StringTable.ains(1114867477)]);
+            name = ValueConverter.ToText(_row[StringTable.ains(1114687429)]);
         }
         _table = null;
         return _ret;
@@ -566,12 +566,12 @@ internal sealed class AppDataService
         DataTable _table = null;
         result = null;
         this._query = new QueryRunner(this._connection);
-        this._query.aocl(StringTable.ains(1115356397));
-        this._query.aocl(StringTable.ains(1115356618), (object)user);
-        this._query.aocl(StringTable.ains(1115356612), (object)first);
-        this._query.aocl(StringTable.ains(1115356670), (object)second);
-        this._query.aocl(StringTable.ains(1115356648), (object)third);
-        if (this._query.aocl(StringTable.ains(1114678444), ref _table, true) > 0) {
+        this._query.SetSql(StringTable.ains(1115356397));
+        this._query.AddParameter(StringTable.ains(1115356618), (object)user);
+        this._query.AddParameter(StringTable.ains(1115356612), (object)first);
+        this._query.AddParameter(StringTable.ains(1115356670), (object)second);
+        this._query.AddParameter(StringTable.ains(1115356648), (object)third);
+        if (this._query.Query(StringTable.ains(1114678444), ref _table, true) > 0) {
             return _ret;
         }
         result = _table;
@@ -603,47 +603,47 @@ internal sealed class AppDataService
         // throws NullReferenceException.
         this.LoadAmountTable(user, first, second, third, out _table);
         foreach (DataRow _row in _table.Rows) {
-            switch (ValueConverter.awcu(_row[StringTable.ains(1115356642)])) {
+            switch (ValueConverter.ToInt(_row[StringTable.ains(1115356642)])) {
                 case 1:
-                    firstId = ValueConverter.awcu(_row[StringTable.ains(1114911077)]);
-                    firstMethod = ValueConverter.awcu(_row[StringTable.ains(1115001779)]);
+                    firstId = ValueConverter.ToInt(_row[StringTable.ains(1114911077)]);
+                    firstMethod = ValueConverter.ToInt(_row[StringTable.ains(1115001779)]);
                     // Method 1 and method 2 read different amount columns. Any other method leaves
                     // the amount at zero while still recording the id and method.
                     if (firstMethod == 1) {
-                        firstAmount = ValueConverter.awct(_row[StringTable.ains(1115001766)]);
+                        firstAmount = ValueConverter.ToDecimal(_row[StringTable.ains(1115001766)]);
                     }
                     else if (firstMethod == 2) {
-                        firstAmount = ValueConverter.awct(_row[StringTable.ains(1115000917)]);
+                        firstAmount = ValueConverter.ToDecimal(_row[StringTable.ains(1115000917)]);
                     }
                     break;
                 case 2:
-                    secondId = ValueConverter.awcu(_row[StringTable.ains(1114911077)]);
-                    secondMethod = ValueConverter.awcu(_row[StringTable.ains(1115001779)]);
+                    secondId = ValueConverter.ToInt(_row[StringTable.ains(1114911077)]);
+                    secondMethod = ValueConverter.ToInt(_row[StringTable.ains(1115001779)]);
                     if (secondMethod == 1) {
-                        secondAmount = ValueConverter.awct(_row[StringTable.ains(1115001766)]);
+                        secondAmount = ValueConverter.ToDecimal(_row[StringTable.ains(1115001766)]);
                     }
                     else if (secondMethod == 2) {
-                        secondAmount = ValueConverter.awct(_row[StringTable.ains(1115000917)]);
+                        secondAmount = ValueConverter.ToDecimal(_row[StringTable.ains(1115000917)]);
                     }
                     break;
                 case 3:
-                    thirdId = ValueConverter.awcu(_row[StringTable.ains(1114911077)]);
-                    thirdMethod = ValueConverter.awcu(_row[StringTable.ains(1115001779)]);
+                    thirdId = ValueConverter.ToInt(_row[StringTable.ains(1114911077)]);
+                    thirdMethod = ValueConverter.ToInt(_row[StringTable.ains(1115001779)]);
                     if (thirdMethod == 1) {
-                        thirdAmount = ValueConverter.awct(_row[StringTable.ains(1115001766)]);
+                        thirdAmount = ValueConverter.ToDecimal(_row[StringTable.ains(1115001766)]);
                     }
                     else if (thirdMethod == 2) {
-                        thirdAmount = ValueConverter.awct(_row[StringTable.ains(1115000917)]);
+                        thirdAmount = ValueConverter.ToDecimal(_row[StringTable.ains(1115000917)]);
                     }
                     break;
                 case 4:
-                    fourthId = ValueConverter.awcu(_row[StringTable.ains(1114911077)]);
-                    fourthMethod = ValueConverter.awcu(_row[StringTable.ains(1115001779)]);
+                    fourthId = ValueConverter.ToInt(_row[StringTable.ains(1114911077)]);
+                    fourthMethod = ValueConverter.ToInt(_row[StringTable.ains(1115001779)]);
                     if (fourthMethod == 1) {
-                        fourthAmount = ValueConverter.awct(_row[StringTable.ains(1115001766)]);
+                        fourthAmount = ValueConverter.ToDecimal(_row[StringTable.ains(1115001766)]);
                     }
                     else if (fourthMethod == 2) {
-                        fourthAmount = ValueConverter.awct(_row[StringTable.ains(1115000917)]);
+                        fourthAmount = ValueConverter.ToDecimal(_row[StringTable.ains(1115000917)]);
                     }
                     break;
             }
@@ -660,13 +660,13 @@ internal sealed class AppDataService
         id = -1;
         DataTable _table = null;
         this._query = new QueryRunner(this._connection);
-        this._query.aocl(StringTable.ains(1115356573));
-        this._query.aocl(StringTable.ains(1115356618), (object)user);
-        if (this._query.aocl(StringTable.ains(1114678444), ref _table, true) > 0) {
+        this._query.SetSql(StringTable.ains(1115356573));
+        this._query.AddParameter(StringTable.ains(1115356618), (object)user);
+        if (this._query.Query(StringTable.ains(1114678444), ref _table, true) > 0) {
             return _ret;
         }
         foreach (DataRow _row in _table.Rows) {
-            id = ValueConverter.awcu(_row[StringTable.ains(1114911077)]);
+            id = ValueConverter.ToInt(_row[StringTable.ains(1114911077)]);
         }
         // The id doubles as the return value, so a real id of -1 cannot be told apart from
         // failure.
@@ -685,7 +685,7 @@ internal sealed class AppDataService
         if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.POSMobile) {
             return false;
         }
-        return this._permissions.hel(StringTable.ains(1115355828), PermissionChecker.AccessLevel.Edit, false);
+        return this._permissions.HasAccess(StringTable.ains(1115355828), PermissionChecker.AccessLevel.Edit, false);
     }
 
     public void FillTypeCombo(ComboBoxEdit combo)
@@ -839,7 +839,7 @@ internal sealed class AppDataService
             combo.Properties.Items.Add(_kvp.Key);
         }
         // The default edit value comes from settings and may not be one of the listed items.
-        combo.EditValue = AppSettings.aogx;
+        combo.EditValue = AppSettings.OfficeCode;
         // The combo is only ever disabled here, never re-enabled, so an earlier disable stays in
         // place.
         if (checkRights) {
@@ -856,7 +856,7 @@ internal sealed class AppDataService
         foreach (KeyValuePair<string, string> _kvp in CacheHub.lfi) {
             combo.Properties.Items.Add(_kvp.Key);
         }
-        combo.EditValue = AppSettings.aogx;
+        combo.EditValue = AppSettings.OfficeCode;
         // When checkRights is false, allowEdit comes back false, even though the combo stays
         // enabled.
         bool _allowed = false;
@@ -876,7 +876,7 @@ internal sealed class AppDataService
         foreach (KeyValuePair<string, string> _kvp in CacheHub.lfi) {
             combo.Properties.Items.Add(_kvp.Key);
         }
-        combo.EditValue = AppSettings.aogx;
+        combo.EditValue = AppSettings.OfficeCode;
         if (checkRights) {
             bool _allowed = this.HasEditPermission();
             if (!_allowed) {
@@ -926,7 +926,7 @@ internal sealed class AppDataService
         // SelectedIndex 0 assumes the cached list is not empty. EditValue then overrides the
         // selection.
         combo.SelectedIndex = 0;
-        combo.EditValue = AppSettings.aogx;
+        combo.EditValue = AppSettings.OfficeCode;
 
         if (checkRights) {
             bool _allowed = this.HasEditPermission();
@@ -959,7 +959,7 @@ internal sealed class AppDataService
             }
         }
         combo.SelectedIndex = 0;
-        combo.EditValue = AppSettings.aogx;
+        combo.EditValue = AppSettings.OfficeCode;
 
         bool _allowed = this.HasEditPermission();
         if (!_allowed) {
@@ -988,7 +988,7 @@ internal sealed class AppDataService
         foreach (KeyValuePair<string, string> _kvp in CacheHub.lfj) {
             combo.Properties.Items.Add(_kvp.Key);
         }
-        combo.EditValue = AppSettings.aogx;
+        combo.EditValue = AppSettings.OfficeCode;
         if (checkRights) {
             bool _allowed = this.HasEditPermission();
             if (!_allowed) {
@@ -1054,7 +1054,7 @@ internal sealed class AppDataService
         combo.SelectedIndex = 0;
         // The permission is checked directly, without the licence-level shortcut in
         // HasEditPermission.
-        bool _allowed = this._permissions.hel(StringTable.ains(1115355828), PermissionChecker.AccessLevel.Edit, false);
+        bool _allowed = this._permissions.HasAccess(StringTable.ains(1115355828), PermissionChecker.AccessLevel.Edit, false);
         if (!_allowed) {
             combo.Enabled = _allowed;
         }
@@ -1087,14 +1087,14 @@ internal sealed class AppDataService
         this._query = new QueryRunner(this._connection);
         combo.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
         combo.Properties.Items.Clear();
-        this._query.aocl(StringTable.ains(1115355992));
-        this._query.aocl(StringTable.ains(1114667153), (object)store);
+        this._query.SetSql(StringTable.ains(1115355992));
+        this._query.AddParameter(StringTable.ains(1114667153), (object)store);
         DataTable _table = null;
-        if (this._query.aocl(StringTable.ains(1114678444), ref _table, true) > 0) {
+        if (this._query.Query(StringTable.ains(1114678444), ref _table, true) > 0) {
             return;
         }
         foreach (DataRow _row in _table.Rows) {
-            combo.Properties.Items.Add(ValueConverter.awcr(_row[StringTable.ains(1114663403)]));
+            combo.Properties.Items.Add(ValueConverter.ToText(_row[StringTable.ains(1114663403)]));
         }
         _table = null;
     }
@@ -1131,14 +1131,14 @@ internal sealed class AppDataService
         combo.EditValue = string.Empty;
         combo.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
         combo.Properties.Items.Clear();
-        this._query.aocl(StringTable.ains(1115355909));
-        this._query.aocl(StringTable.ains(1114667153), (object)store);
+        this._query.SetSql(StringTable.ains(1115355909));
+        this._query.AddParameter(StringTable.ains(1114667153), (object)store);
         DataTable _table = null;
-        if (this._query.aocl(StringTable.ains(1114678444), ref _table, true) > 0) {
+        if (this._query.Query(StringTable.ains(1114678444), ref _table, true) > 0) {
             return;
         }
         foreach (DataRow _row in _table.Rows) {
-            combo.Properties.Items.Add(ValueConverter.awcr(_row[StringTable.ains(1114663370)]));
+            combo.Properties.Items.Add(ValueConverter.ToText(_row[StringTable.ains(1114663370)]));
         }
         _table = null;
     }
@@ -1149,15 +1149,15 @@ internal sealed class AppDataService
     public void FillNamesCombo(ComboBoxEdit combo)
     {
         this._query = new QueryRunner(this._connection);
-        this._query.aocl(StringTable.ains(1115356135));
+        this._query.SetSql(StringTable.ains(1115356135));
         DataTable _table = null;
-        if (this._query.aocl(StringTable.ains(1114678444), ref _table, true) > 0) {
+        if (this._query.Query(StringTable.ains(1114678444), ref _table, true) > 0) {
             return;
         }
         combo.Properties.Items.Clear();
         combo.Properties.Items.Add(string.Empty);
         foreach (DataRow _row in _table.Rows) {
-            combo.Properties.Items.Add(ValueConverter.awcr(_row[StringTable.ains(1114749184)]));
+            combo.Properties.Items.Add(ValueConverter.ToText(_row[StringTable.ains(1114749184)]));
         }
         _table = null;
     }
@@ -1165,14 +1165,14 @@ internal sealed class AppDataService
     public void FillCodesCombo(ComboBoxEdit combo)
     {
         this._query = new QueryRunner(this._connection);
-        this._query.aocl(StringTable.ains(1115356095));
+        this._query.SetSql(StringTable.ains(1115356095));
         DataTable _table = null;
-        if (this._query.aocl(StringTable.ains(1114678444), ref _table, true) > 0) {
+        if (this._query.Query(StringTable.ains(1114678444), ref _table, true) > 0) {
             return;
         }
         combo.Properties.Items.Clear();
         foreach (DataRow _row in _table.Rows) {
-            combo.Properties.Items.Add(ValueConverter.awcr(_row[StringTable.ains(1114663316)]));
+            combo.Properties.Items.Add(ValueConverter.ToText(_row[StringTable.ains(1114663316)]));
         }
         _table = null;
     }
@@ -1180,14 +1180,14 @@ internal sealed class AppDataService
     public void FillNamesOnlyCombo(ComboBoxEdit combo)
     {
         this._query = new QueryRunner(this._connection);
-        this._query.aocl(StringTable.ains(1115355206));
+        this._query.SetSql(StringTable.ains(1115355206));
         DataTable _table = null;
-        if (this._query.aocl(StringTable.ains(1114678444), ref _table, true) > 0) {
+        if (this._query.Query(StringTable.ains(1114678444), ref _table, true) > 0) {
             return;
         }
         combo.Properties.Items.Clear();
         foreach (DataRow _row in _table.Rows) {
-            combo.Properties.Items.Add(ValueConverter.awcr(_row[StringTable.ains(1114663403)]));
+            combo.Properties.Items.Add(ValueConverter.ToText(_row[StringTable.ains(1114663403)]));
         }
         _table = null;
     }
@@ -1195,15 +1195,15 @@ internal sealed class AppDataService
     public void FillCheckedListByQuery(CheckedListBoxControl list, string filter)
     {
         this._query = new QueryRunner(this._connection);
-        this._query.aocl(StringTable.ains(1115355148));
-        this._query.aocl(StringTable.ains(1114880457), (object)filter);
+        this._query.SetSql(StringTable.ains(1115355148));
+        this._query.AddParameter(StringTable.ains(1114880457), (object)filter);
         DataTable _table = null;
-        if (this._query.aocl(StringTable.ains(1114678444), ref _table, true) > 0) {
+        if (this._query.Query(StringTable.ains(1114678444), ref _table, true) > 0) {
             return;
         }
         list.Items.Clear();
         foreach (DataRow _row in _table.Rows) {
-            list.Items.Add(ValueConverter.aopd(_row[StringTable.ains(1114749281)]), ValueConverter.aopd(_row[StringTable.ains(1114646133)]), CheckState.Checked, true);
+            list.Items.Add(ValueConverter.ToText(_row[StringTable.ains(1114749281)]), ValueConverter.ToText(_row[StringTable.ains(1114646133)]), CheckState.Checked, true);
         }
         _table = null;
     }
@@ -1211,9 +1211,9 @@ internal sealed class AppDataService
     public void FillItemsFromQuery(ComboBoxEdit combo)
     {
         this._query = new QueryRunner(this._connection);
-        this._query.aocl(StringTable.ains(1115355622));
+        this._query.SetSql(StringTable.ains(1115355622));
         DataTable _table = null;
-        if (this._query.aocl(StringTable.ains(1114678444), ref _table, true) > 0) {
+        if (this._query.Query(StringTable.ains(1114678444), ref _table, true) > 0) {
             return;
         }
         combo.Properties.Items.Clear();
@@ -1266,14 +1266,14 @@ internal sealed class AppDataService
         this._query = new QueryRunner(this._connection);
         combo.TextEditStyle = TextEditStyles.DisableTextEditor;
         combo.Items.Clear();
-        this._query.aocl(StringTable.ains(1115355992));
-        this._query.aocl(StringTable.ains(1114667153), (object)store);
+        this._query.SetSql(StringTable.ains(1115355992));
+        this._query.AddParameter(StringTable.ains(1114667153), (object)store);
         DataTable _table = null;
-        if (this._query.aocl(StringTable.ains(1114678444), ref _table, true) > 0) {
+        if (this._query.Query(StringTable.ains(1114678444), ref _table, true) > 0) {
             return;
         }
         foreach (DataRow _row in _table.Rows) {
-            combo.Items.Add(ValueConverter.awcr(_row[StringTable.ains(1114663403)]));
+            combo.Items.Add(ValueConverter.ToText(_row[StringTable.ains(1114663403)]));
         }
         _table = null;
     }
@@ -1300,9 +1300,9 @@ internal sealed class AppDataService
         DataTable _table;
         edit.Properties.Columns.Clear();
         edit.Properties.DataSource = null;
-        this._query.aocl(sql);
+        this._query.SetSql(sql);
         _table = null;
-        if (this._query.aocl(tableName, ref _table, true) > 0) {
+        if (this._query.Query(tableName, ref _table, true) > 0) {
             return;
         }
         // The blank row goes at index 0, ahead of the query rows.
@@ -1378,9 +1378,9 @@ internal sealed class AppDataService
     {
         table = null;
         this._query = new QueryRunner(this._connection);
-        this._query.aocl(StringTable.ains(1115355437));
-        this._query.aocl(StringTable.ains(1114880457), (object)filter);
-        if (this._query.aocl(StringTable.ains(1114678444), ref table, true) > 0) {
+        this._query.SetSql(StringTable.ains(1115355437));
+        this._query.AddParameter(StringTable.ains(1114880457), (object)filter);
+        if (this._query.Query(StringTable.ains(1114678444), ref table, true) > 0) {
             return false;
         }
         DataRow _new = table.NewRow();
@@ -1489,9 +1489,9 @@ internal sealed class AppDataService
         edit.NullText = string.Empty;
 
         this._query = new QueryRunner(this._connection);
-        this._query.aocl(StringTable.ains(1115355581));
+        this._query.SetSql(StringTable.ains(1115355581));
         DataTable _table = null;
-        if (this._query.aocl(StringTable.ains(1114678444), ref _table, true) > 0) {
+        if (this._query.Query(StringTable.ains(1114678444), ref _table, true) > 0) {
             return;
         }
         DataRow _new = _table.NewRow();
@@ -1577,21 +1577,21 @@ internal sealed class AppDataService
             _code = AppSettings.aogz;
         }
         this._query = new QueryRunner(this._connection);
-        this._query.aocl(StringTable.ains(1114836017));
-        this._query.aocl(StringTable.ains(1114880262), (object)_code);
+        this._query.SetSql(StringTable.ains(1114836017));
+        this._query.AddParameter(StringTable.ains(1114880262), (object)_code);
         _table = null;
-        _ret = this._query.aocl(StringTable.ains(1114678444), ref _table, true);
+        _ret = this._query.Query(StringTable.ains(1114678444), ref _table, true);
         if (_ret > 0) {
             return 1;
         }
         if (_table.Rows.Count > 0) {
             _ret = 0;
-            rate = ValueConverter.awct(_table.Rows[0][StringTable.ains(1114680047)]);
+            rate = ValueConverter.ToDecimal(_table.Rows[0][StringTable.ains(1114680047)]);
             if (AppSettings.aoly) {
-                first = ValueConverter.awcr(_table.Rows[0][StringTable.ains(1115293307)]);
-                second = ValueConverter.awcr(_table.Rows[0][StringTable.ains(1115293292)]);
-                third = ValueConverter.awcr(_table.Rows[0][StringTable.ains(1115293214)]);
-                fourth = ValueConverter.awcr(_table.Rows[0][StringTable.ains(1115293185)]);
+                first = ValueConverter.ToText(_table.Rows[0][StringTable.ains(1115293307)]);
+                second = ValueConverter.ToText(_table.Rows[0][StringTable.ains(1115293292)]);
+                third = ValueConverter.ToText(_table.Rows[0][StringTable.ains(1115293214)]);
+                fourth = ValueConverter.ToText(_table.Rows[0][StringTable.ains(1115293185)]);
             }
         }
         return _ret;
@@ -1604,14 +1604,14 @@ internal sealed class AppDataService
     {
         string _value = string.Empty;
         this._query = new QueryRunner(this._connection);
-        this._query.aocl(StringTable.ains(1115293235));
-        this._query.aocl(StringTable.ains(1114794049), (object)key);
+        this._query.SetSql(StringTable.ains(1115293235));
+        this._query.AddParameter(StringTable.ains(1114794049), (object)key);
         DataTable _table = null;
-        if (this._query.aocl(StringTable.ains(1114678444), ref _table, true) > 0) {
+        if (this._query.Query(StringTable.ains(1114678444), ref _table, true) > 0) {
             return _value;
         }
         if (_table.Rows.Count > 0) {
-            _value = ValueConverter.awcr(_table.Rows[0][StringTable.ains(1114681173)]);
+            _value = ValueConverter.ToText(_table.Rows[0][StringTable.ains(1114681173)]);
         }
         if (_value.Equals(string.Empty)) {
             _value = AppSettings.aogz;
@@ -1621,22 +1621,22 @@ internal sealed class AppDataService
 
     private static string BuildSummary(DataRow row)
     {
-        return StringTable.ains(1115293355) + ValueConverter.awcr(row[StringTable.ains(1114646133)])
-            + StringTable.ains(1115293529) + ValueConverter.awcr(row[StringTable.ains(1114768472)])
-            + StringTable.ains(1115293515) + ValueConverter.awcr(row[StringTable.ains(1114768469)])
-            + StringTable.ains(1115293563) + ValueConverter.awcr(row[StringTable.ains(1114769311)])
-            + StringTable.ains(1115293550) + ValueConverter.awcr(row[StringTable.ains(1114769323)])
-            + StringTable.ains(1115293456) + ValueConverter.awcr(row[StringTable.ains(1114680024)])
+        return StringTable.ains(1115293355) + ValueConverter.ToText(row[StringTable.ains(1114646133)])
+            + StringTable.ains(1115293529) + ValueConverter.ToText(row[StringTable.ains(1114768472)])
+            + StringTable.ains(1115293515) + ValueConverter.ToText(row[StringTable.ains(1114768469)])
+            + StringTable.ains(1115293563) + ValueConverter.ToText(row[StringTable.ains(1114769311)])
+            + StringTable.ains(1115293550) + ValueConverter.ToText(row[StringTable.ains(1114769323)])
+            + StringTable.ains(1115293456) + ValueConverter.ToText(row[StringTable.ains(1114680024)])
             + StringTable.ains(1115293440);
     }
 
     private DataTable LoadRecordDetails(string key)
     {
         this._query = new QueryRunner(this._connection);
-        this._query.aocl(StringTable.ains(1115293436));
-        this._query.aocl(StringTable.ains(1114794049), (object)key);
+        this._query.SetSql(StringTable.ains(1115293436));
+        this._query.AddParameter(StringTable.ains(1114794049), (object)key);
         DataTable _table = null;
-        if (this._query.aocl(StringTable.ains(1114678444), ref _table, true) > 0) {
+        if (this._query.Query(StringTable.ains(1114678444), ref _table, true) > 0) {
             return null;
         }
         return _table;
@@ -1678,16 +1678,16 @@ internal sealed class AppDataService
         if (_table.Rows.Count > 0) {
             DataRow _row = _table.Rows[0];
             _summary = BuildSummary(_row);
-            _name = ValueConverter.awcr(_row[StringTable.ains(1114646133)]);
-            _code = ValueConverter.awcr(_row[StringTable.ains(1114681173)]);
-            _currency = ValueConverter.awcr(_row[StringTable.ains(1114839682)]);
-            _category = ValueConverter.awcr(_row[StringTable.ains(1114839700)]);
-            _days = ValueConverter.awcu(_row[StringTable.ains(1114839554)]);
+            _name = ValueConverter.ToText(_row[StringTable.ains(1114646133)]);
+            _code = ValueConverter.ToText(_row[StringTable.ains(1114681173)]);
+            _currency = ValueConverter.ToText(_row[StringTable.ains(1114839682)]);
+            _category = ValueConverter.ToText(_row[StringTable.ains(1114839700)]);
+            _days = ValueConverter.ToInt(_row[StringTable.ains(1114839554)]);
             // The limit is read through the integer converter, so fractional limits lose their
             // fraction in this overload.
-            _limit = ValueConverter.awcu(_row[StringTable.ains(1115293497)]);
-            _mode = ValueConverter.awcr(_row[StringTable.ains(1114839729)]);
-            _rate = ValueConverter.awct(_row[StringTable.ains(1114839714)]);
+            _limit = ValueConverter.ToInt(_row[StringTable.ains(1115293497)]);
+            _mode = ValueConverter.ToText(_row[StringTable.ains(1114839729)]);
+            _rate = ValueConverter.ToDecimal(_row[StringTable.ains(1114839714)]);
         }
         // The raw currency is kept before substitution, so callers can tell a stored value from
         // the default.
@@ -1751,15 +1751,15 @@ internal sealed class AppDataService
         if (_table.Rows.Count > 0) {
             DataRow _row = _table.Rows[0];
             _summary = BuildSummary(_row);
-            _name = ValueConverter.awcr(_row[StringTable.ains(1114646133)]);
-            _code = ValueConverter.awcr(_row[StringTable.ains(1114681173)]);
-            _currency = ValueConverter.awcr(_row[StringTable.ains(1114839682)]);
-            _category = ValueConverter.awcr(_row[StringTable.ains(1114839700)]);
-            _days = ValueConverter.awcu(_row[StringTable.ains(1114839554)]);
-            _limit = ValueConverter.awcu(_row[StringTable.ains(1115293497)]);
-            _mode = ValueConverter.awcr(_row[StringTable.ains(1114839729)]);
-            _rate = ValueConverter.awct(_row[StringTable.ains(1114839714)]);
-            _note = ValueConverter.awcr(_row[StringTable.ains(1114773093)]);
+            _name = ValueConverter.ToText(_row[StringTable.ains(1114646133)]);
+            _code = ValueConverter.ToText(_row[StringTable.ains(1114681173)]);
+            _currency = ValueConverter.ToText(_row[StringTable.ains(1114839682)]);
+            _category = ValueConverter.ToText(_row[StringTable.ains(1114839700)]);
+            _days = ValueConverter.ToInt(_row[StringTable.ains(1114839554)]);
+            _limit = ValueConverter.ToInt(_row[StringTable.ains(1115293497)]);
+            _mode = ValueConverter.ToText(_row[StringTable.ains(1114839729)]);
+            _rate = ValueConverter.ToDecimal(_row[StringTable.ains(1114839714)]);
+            _note = ValueConverter.ToText(_row[StringTable.ains(1114773093)]);
         }
         originalCurrency = _currency;
         if (_days == 0) {
@@ -1824,16 +1824,16 @@ internal sealed class AppDataService
         if (_table.Rows.Count > 0) {
             DataRow _row = _table.Rows[0];
             _summary = BuildSummary(_row);
-            _name = ValueConverter.awcr(_row[StringTable.ains(1114646133)]);
-            _code = ValueConverter.awcr(_row[StringTable.ains(1114681173)]);
-            _currency = ValueConverter.awcr(_row[StringTable.ains(1114839682)]);
-            _category = ValueConverter.awcr(_row[StringTable.ains(1114839700)]);
-            _days = ValueConverter.awcu(_row[StringTable.ains(1114839554)]);
-            _limit = ValueConverter.awcu(_row[StringTable.ains(1115293497)]);
-            _mode = ValueConverter.awcr(_row[StringTable.ains(1114839729)]);
-            _rate = ValueConverter.awct(_row[StringTable.ains(1114839714)]);
-            _unit = ValueConverter.awcr(_row[StringTable.ains(1114749184)]);
-            _note = ValueConverter.awcr(_row[StringTable.ains(1114773093)]);
+            _name = ValueConverter.ToText(_row[StringTable.ains(1114646133)]);
+            _code = ValueConverter.ToText(_row[StringTable.ains(1114681173)]);
+            _currency = ValueConverter.ToText(_row[StringTable.ains(1114839682)]);
+            _category = ValueConverter.ToText(_row[StringTable.ains(1114839700)]);
+            _days = ValueConverter.ToInt(_row[StringTable.ains(1114839554)]);
+            _limit = ValueConverter.ToInt(_row[StringTable.ains(1115293497)]);
+            _mode = ValueConverter.ToText(_row[StringTable.ains(1114839729)]);
+            _rate = ValueConverter.ToDecimal(_row[StringTable.ains(1114839714)]);
+            _unit = ValueConverter.ToText(_row[StringTable.ains(1114749184)]);
+            _note = ValueConverter.ToText(_row[StringTable.ains(1114773093)]);
         }
         originalCurrency = _currency;
         if (_days == 0) {
@@ -1901,16 +1901,16 @@ internal sealed class AppDataService
         if (_table.Rows.Count > 0) {
             DataRow _row = _table.Rows[0];
             _summary = BuildSummary(_row);
-            _name = ValueConverter.awcr(_row[StringTable.ains(1114646133)]);
-            _code = ValueConverter.awcr(_row[StringTable.ains(1114681173)]);
-            _currency = ValueConverter.awcr(_row[StringTable.ains(1114839682)]);
-            _category = ValueConverter.awcr(_row[StringTable.ains(1114839700)]);
-            _days = ValueConverter.awcu(_row[StringTable.ains(1114839554)]);
-            _limit = ValueConverter.awct(_row[StringTable.ains(1115293497)]);
-            _mode = ValueConverter.awcr(_row[StringTable.ains(1114839729)]);
-            _rate = ValueConverter.awct(_row[StringTable.ains(1114839714)]);
-            _unit = ValueConverter.awcr(_row[StringTable.ains(1114749184)]);
-            _tag = ValueConverter.awcr(_row[StringTable.ains(1114839801)]);
+            _name = ValueConverter.ToText(_row[StringTable.ains(1114646133)]);
+            _code = ValueConverter.ToText(_row[StringTable.ains(1114681173)]);
+            _currency = ValueConverter.ToText(_row[StringTable.ains(1114839682)]);
+            _category = ValueConverter.ToText(_row[StringTable.ains(1114839700)]);
+            _days = ValueConverter.ToInt(_row[StringTable.ains(1114839554)]);
+            _limit = ValueConverter.ToDecimal(_row[StringTable.ains(1115293497)]);
+            _mode = ValueConverter.ToText(_row[StringTable.ains(1114839729)]);
+            _rate = ValueConverter.ToDecimal(_row[StringTable.ains(1114839714)]);
+            _unit = ValueConverter.ToText(_row[StringTable.ains(1114749184)]);
+            _tag = ValueConverter.ToText(_row[StringTable.ains(1114839801)]);
         }
         originalCurrency = _currency;
         if (_days == 0) {
@@ -1975,17 +1975,17 @@ internal sealed class AppDataService
         if (_table.Rows.Count > 0) {
             DataRow _row = _table.Rows[0];
             _summary = BuildSummary(_row);
-            _name = ValueConverter.awcr(_row[StringTable.ains(1114646133)]);
-            _code = ValueConverter.awcr(_row[StringTable.ains(1114681173)]);
-            _currency = ValueConverter.awcr(_row[StringTable.ains(1114839682)]);
-            _category = ValueConverter.awcr(_row[StringTable.ains(1114839700)]);
-            _days = ValueConverter.awcu(_row[StringTable.ains(1114839554)]);
-            _limit = ValueConverter.awct(_row[StringTable.ains(1115293497)]);
-            _mode = ValueConverter.awcr(_row[StringTable.ains(1114839729)]);
-            _rate = ValueConverter.awct(_row[StringTable.ains(1114839714)]);
-            _unit = ValueConverter.awcr(_row[StringTable.ains(1114749184)]);
-            _tag = ValueConverter.awcr(_row[StringTable.ains(1114839801)]);
-            _note = ValueConverter.awcr(_row[StringTable.ains(1114773093)]);
+            _name = ValueConverter.ToText(_row[StringTable.ains(1114646133)]);
+            _code = ValueConverter.ToText(_row[StringTable.ains(1114681173)]);
+            _currency = ValueConverter.ToText(_row[StringTable.ains(1114839682)]);
+            _category = ValueConverter.ToText(_row[StringTable.ains(1114839700)]);
+            _days = ValueConverter.ToInt(_row[StringTable.ains(1114839554)]);
+            _limit = ValueConverter.ToDecimal(_row[StringTable.ains(1115293497)]);
+            _mode = ValueConverter.ToText(_row[StringTable.ains(1114839729)]);
+            _rate = ValueConverter.ToDecimal(_row[StringTable.ains(1114839714)]);
+            _unit = ValueConverter.ToText(_row[StringTable.ains(1114749184)]);
+            _tag = ValueConverter.ToText(_row[StringTable.ains(1114839801)]);
+            _note = ValueConverter.ToText(_row[StringTable.ains(1114773093)]);
         }
         originalCurrency = _currency;
         if (_days == 0) {
@@ -2023,16 +2023,16 @@ internal sealed class AppDataService
     public int GetRecordCount(string id)
     {
         int _count = 0;
-        this._query.aocl(StringTable.ains(1115293484));
-        this._query.aocl(StringTable.ains(1114698231), (object)id);
+        this._query.SetSql(StringTable.ains(1115293484));
+        this._query.AddParameter(StringTable.ains(1114698231), (object)id);
         int _status;
         DataTable _table = null;
-        _status = this._query.aocl(StringTable.ains(1114678444), ref _table, true);
+        _status = this._query.Query(StringTable.ains(1114678444), ref _table, true);
         if (_status > 0) {
             return _status;
         }
         foreach (DataRow _row in _table.Rows) {
-            _count = ValueConverter.awcu(_row[StringTable.ains(1115293670)]);
+            _count = ValueConverter.ToInt(_row[StringTable.ains(1115293670)]);
         }
         return _count;
     }
@@ -2042,10 +2042,10 @@ internal sealed class AppDataService
     /// </summary>
     public void UpdateRecord(string id)
     {
-        this._query.aocl(StringTable.ains(1115293577));
-        this._query.aocl(StringTable.ains(1114698231), (object)id);
+        this._query.SetSql(StringTable.ains(1115293577));
+        this._query.AddParameter(StringTable.ains(1114698231), (object)id);
         DataTable _table = null;
-        this._query.aocl(StringTable.ains(1114678444), ref _table, true);
+        this._query.Query(StringTable.ains(1114678444), ref _table, true);
     }
 
     public string GetDetailSummary(string key)
@@ -2053,10 +2053,10 @@ internal sealed class AppDataService
         DataTable _table;
         string _value = string.Empty;
         this._query = new QueryRunner(this._connection);
-        this._query.aocl(StringTable.ains(1115292789));
-        this._query.aocl(StringTable.ains(1114794049), (object)key);
+        this._query.SetSql(StringTable.ains(1115292789));
+        this._query.AddParameter(StringTable.ains(1114794049), (object)key);
         _table = null;
-        if (this._query.aocl(StringTable.ains(1114678444), ref _table, true) > 0) {
+        if (this._query.Query(StringTable.ains(1114678444), ref _table, true) > 0) {
             return _value;
         }
         if (_table.Rows.Count > 0) {
@@ -2070,14 +2070,14 @@ internal sealed class AppDataService
         DataTable _table;
         string _value = string.Empty;
         this._query = new QueryRunner(this._connection);
-        this._query.aocl(StringTable.ains(1115292829));
-        this._query.aocl(StringTable.ains(1114794049), (object)key);
+        this._query.SetSql(StringTable.ains(1115292829));
+        this._query.AddParameter(StringTable.ains(1114794049), (object)key);
         _table = null;
-        if (this._query.aocl(StringTable.ains(1114678444), ref _table, true) > 0) {
+        if (this._query.Query(StringTable.ains(1114678444), ref _table, true) > 0) {
             return _value;
         }
         if (_table.Rows.Count > 0) {
-            _value = ValueConverter.awcr(_table.Rows[0][StringTable.ains(1114646133)]);
+            _value = ValueConverter.ToText(_table.Rows[0][StringTable.ains(1114646133)]);
         }
         return _value;
     }
@@ -2087,14 +2087,14 @@ internal sealed class AppDataService
         DataTable _table;
         string _value = string.Empty;
         this._query = new QueryRunner(this._connection);
-        this._query.aocl(StringTable.ains(1115293007));
-        this._query.aocl(StringTable.ains(1114794049), (object)key);
+        this._query.SetSql(StringTable.ains(1115293007));
+        this._query.AddParameter(StringTable.ains(1114794049), (object)key);
         _table = null;
-        if (this._query.aocl(StringTable.ains(1114678444), ref _table, true) > 0) {
+        if (this._query.Query(StringTable.ains(1114678444), ref _table, true) > 0) {
             return _value;
         }
         if (_table.Rows.Count > 0) {
-            _value = ValueConverter.awcr(_table.Rows[0][StringTable.ains(1114839656)]);
+            _value = ValueConverter.ToText(_table.Rows[0][StringTable.ains(1114839656)]);
         }
         return _value;
     }
@@ -2103,17 +2103,17 @@ internal sealed class AppDataService
     {
         DataTable _table = null;
         this._query = new QueryRunner(this._connection);
-        this._query.aocl(StringTable.ains(1115292977));
-        this._query.aocl(StringTable.ains(1115244205), (object)second);
-        this._query.aocl(StringTable.ains(1115244383), (object)first);
-        this._query.aocl(StringTable.ains(1115244366), (object)third);
+        this._query.SetSql(StringTable.ains(1115292977));
+        this._query.AddParameter(StringTable.ains(1115244205), (object)second);
+        this._query.AddParameter(StringTable.ains(1115244383), (object)first);
+        this._query.AddParameter(StringTable.ains(1115244366), (object)third);
         bool _ret = false;
-        if (this._query.aocl(StringTable.ains(1114678444), ref _table, true) > 0) {
+        if (this._query.Query(StringTable.ains(1114678444), ref _table, true) > 0) {
             return _ret;
         }
         // Only the first row is considered.
         foreach (DataRow _row in _table.Rows) {
-            _ret = ValueConverter.awcx(_row[StringTable.ains(1115240574)]);
+            _ret = ValueConverter.ToBool(_row[StringTable.ains(1115240574)]);
             break;
         }
         return _ret;
@@ -2123,16 +2123,16 @@ internal sealed class AppDataService
     {
         DataTable _table = null;
         this._query = new QueryRunner(this._connection);
-        this._query.aocl(StringTable.ains(1115292248));
-        this._query.aocl(StringTable.ains(1115244205), (object)second);
-        this._query.aocl(StringTable.ains(1115244383), (object)first);
-        this._query.aocl(StringTable.ains(1115244366), (object)third);
+        this._query.SetSql(StringTable.ains(1115292248));
+        this._query.AddParameter(StringTable.ains(1115244205), (object)second);
+        this._query.AddParameter(StringTable.ains(1115244383), (object)first);
+        this._query.AddParameter(StringTable.ains(1115244366), (object)third);
         string _ret = string.Empty;
-        if (this._query.aocl(StringTable.ains(1114678444), ref _table, true) > 0) {
+        if (this._query.Query(StringTable.ains(1114678444), ref _table, true) > 0) {
             return _ret;
         }
         foreach (DataRow _row in _table.Rows) {
-            _ret = ValueConverter.awcr(_row[StringTable.ains(1114684745)]);
+            _ret = ValueConverter.ToText(_row[StringTable.ains(1114684745)]);
             break;
         }
         return _ret;
@@ -2142,14 +2142,14 @@ internal sealed class AppDataService
     {
         bool _ret = false;
         this._query = new QueryRunner(this._connection);
-        this._query.aocl(StringTable.ains(1115292407));
-        this._query.aocl(StringTable.ains(1115343739), (object)key);
+        this._query.SetSql(StringTable.ains(1115292407));
+        this._query.AddParameter(StringTable.ains(1115343739), (object)key);
         DataTable _table = null;
-        if (this._query.aocl(StringTable.ains(1114678444), ref _table, true) > 0) {
+        if (this._query.Query(StringTable.ains(1114678444), ref _table, true) > 0) {
             return _ret;
         }
         foreach (DataRow _row in _table.Rows) {
-            _ret = ValueConverter.awcx(_row[StringTable.ains(1115240574)]);
+            _ret = ValueConverter.ToBool(_row[StringTable.ains(1115240574)]);
             break;
         }
         return _ret;
@@ -2159,15 +2159,15 @@ internal sealed class AppDataService
     {
         bool _ret = false;
         this._query = new QueryRunner(this._connection);
-        this._query.aocl(StringTable.ains(1115292340));
-        this._query.aocl(StringTable.ains(1115292435), (object)key);
+        this._query.SetSql(StringTable.ains(1115292340));
+        this._query.AddParameter(StringTable.ains(1115292435), (object)key);
         DataTable _table = null;
-        if (this._query.aocl(StringTable.ains(1114678444), ref _table, true) > 0) {
+        if (this._query.Query(StringTable.ains(1114678444), ref _table, true) > 0) {
             return _ret;
         }
         foreach (DataRow _row in _table.Rows) {
             // True only when the first row's status equals the fixed value.
-            if (ValueConverter.awcr(_row[StringTable.ains(1115292418)]) == StringTable.ains(1114675194)) {
+            if (ValueConverter.ToText(_row[StringTable.ains(1115292418)]) == StringTable.ains(1114675194)) {
                 _ret = true;
             }
             break;
@@ -2179,14 +2179,14 @@ internal sealed class AppDataService
     {
         bool _ret = false;
         this._query = new QueryRunner(this._connection);
-        this._query.aocl(StringTable.ains(1115292465));
-        this._query.aocl(StringTable.ains(1114833430), (object)key);
+        this._query.SetSql(StringTable.ains(1115292465));
+        this._query.AddParameter(StringTable.ains(1114833430), (object)key);
         DataTable _table = null;
-        if (this._query.aocl(StringTable.ains(1114678444), ref _table, true) > 0) {
+        if (this._query.Query(StringTable.ains(1114678444), ref _table, true) > 0) {
             return _ret;
         }
         foreach (DataRow _row in _table.Rows) {
-            if (ValueConverter.awcr(_row[StringTable.ains(1115292418)]) == StringTable.ains(1114675194)) {
+            if (ValueConverter.ToText(_row[StringTable.ains(1115292418)]) == StringTable.ains(1114675194)) {
                 _ret = true;
             }
             break;
@@ -2198,10 +2198,10 @@ internal sealed class AppDataService
     {
         bool _ret = false;
         this._query = new QueryRunner(this._connection);
-        this._query.aocl(StringTable.ains(1115292571));
-        this._query.aocl(StringTable.ains(1114833430), (object)key);
+        this._query.SetSql(StringTable.ains(1115292571));
+        this._query.AddParameter(StringTable.ains(1114833430), (object)key);
         DataTable _table = null;
-        if (this._query.aocl(StringTable.ains(1114678444), ref _table, true) > 0) {
+        if (this._query.Query(StringTable.ains(1114678444), ref _table, true) > 0) {
             return _ret;
         }
         if (_table.Rows.Count > 0) {
@@ -2221,18 +2221,18 @@ internal sealed class AppDataService
     public DataTable QueryTable(string key, QueryRunner runner)
     {
         DataTable _table = null;
-        runner.aocl(StringTable.ains(1115291732));
-        runner.aocl(StringTable.ains(1115341301), (object)key);
-        runner.aocl(StringTable.ains(1114673511), ref _table, true);
+        runner.SetSql(StringTable.ains(1115291732));
+        runner.AddParameter(StringTable.ains(1115341301), (object)key);
+        runner.Query(StringTable.ains(1114673511), ref _table, true);
         return _table;
     }
 
     public DataTable QueryTableAlt(string key, QueryRunner runner)
     {
         DataTable _table = null;
-        runner.aocl(StringTable.ains(1115291660));
-        runner.aocl(StringTable.ains(1115341301), (object)key);
-        runner.aocl(StringTable.ains(1114673511), ref _table, true);
+        runner.SetSql(StringTable.ains(1115291660));
+        runner.AddParameter(StringTable.ains(1115341301), (object)key);
+        runner.Query(StringTable.ains(1114673511), ref _table, true);
         return _table;
     }
 
@@ -2248,19 +2248,19 @@ internal sealed class AppDataService
     {
         string _message = string.Empty;
         foreach (DataRow _row in documents.Rows) {
-            string _docType = ValueConverter.awcr(_row[StringTable.ains(1115342924)]);
-            string _docNo = ValueConverter.awcr(_row[StringTable.ains(1115346733)]);
-            ValueConverter.awcr(_row[StringTable.ains(1114638846)]);
-            this._query.aocl(StringTable.ains(1115291844));
-            this._query.aocl(StringTable.ains(1115292103), (object)_docType);
-            this._query.aocl(StringTable.ains(1115292151), (object)_docNo);
+            string _docType = ValueConverter.ToText(_row[StringTable.ains(1115342924)]);
+            string _docNo = ValueConverter.ToText(_row[StringTable.ains(1115346733)]);
+            ValueConverter.ToText(_row[StringTable.ains(1114638846)]);
+            this._query.SetSql(StringTable.ains(1115291844));
+            this._query.AddParameter(StringTable.ains(1115292103), (object)_docType);
+            this._query.AddParameter(StringTable.ains(1115292151), (object)_docNo);
             DataTable _table = null;
             // The status is not checked. A failed query leaves the table null.
-            this._query.aocl(StringTable.ains(1114678444), ref _table, true);
+            this._query.Query(StringTable.ains(1114678444), ref _table, true);
             foreach (DataRow _item in _table.Rows) {
-                DateTime _date = ValueConverter.awcq(_item[StringTable.ains(1114679850)]);
-                string _number = ValueConverter.awcr(_item[StringTable.ains(1114684745)]);
-                string _code = ValueConverter.awcr(_item[StringTable.ains(1114663214)]);
+                DateTime _date = ValueConverter.ToDateTime(_item[StringTable.ains(1114679850)]);
+                string _number = ValueConverter.ToText(_item[StringTable.ains(1114684745)]);
+                string _code = ValueConverter.ToText(_item[StringTable.ains(1114663214)]);
                 if (_date > date) {
                     _message = StringTable.ains(1115292057) + _docType + StringTable.ains(1115295338) + _number + StringTable.ains(1115295453) + _code + StringTable.ains(1115295438) + _date.ToString() + StringTable.ains(1115295475);
                     return _message;
@@ -2274,17 +2274,17 @@ internal sealed class AppDataService
     {
         string _message = string.Empty;
         this._query = new QueryRunner(this._connection);
-        this._query.aocl(StringTable.ains(1115295368));
-        this._query.aocl(StringTable.ains(1114744429), (object)id);
-        this._query.aocl(StringTable.ains(1115295666), (object)type);
+        this._query.SetSql(StringTable.ains(1115295368));
+        this._query.AddParameter(StringTable.ains(1114744429), (object)id);
+        this._query.AddParameter(StringTable.ains(1115295666), (object)type);
         DataTable _table = null;
-        if (this._query.aocl(StringTable.ains(1114678444), ref _table, true) > 0) {
+        if (this._query.Query(StringTable.ains(1114678444), ref _table, true) > 0) {
             return _message;
         }
         foreach (DataRow _row in _table.Rows) {
-            DateTime _date = ValueConverter.awcq(_row[StringTable.ains(1114679850)]);
-            string _code = ValueConverter.awcr(_row[StringTable.ains(1114663214)]);
-            string _number = ValueConverter.awcr(_row[StringTable.ains(1114684745)]);
+            DateTime _date = ValueConverter.ToDateTime(_row[StringTable.ains(1114679850)]);
+            string _code = ValueConverter.ToText(_row[StringTable.ains(1114663214)]);
+            string _number = ValueConverter.ToText(_row[StringTable.ains(1114684745)]);
             if (_date < date) {
                 _message = StringTable.ains(1115295649) + _code + StringTable.ains(1115294725) + _date.ToString() + StringTable.ains(1115294753) + _number + StringTable.ains(1115294856);
                 return _message;
@@ -2311,9 +2311,9 @@ internal sealed class AppDataService
             _title = StringTable.ains(1115295054);
         }
         foreach (DataRow _row in rows.Rows) {
-            string _code = ValueConverter.awcr(_row[StringTable.ains(1115326810)]);
-            decimal _quantity = ValueConverter.awct(_row[StringTable.ains(1114914846)]);
-            DateTime _date = ValueConverter.awcq(_row[StringTable.ains(1114686090)]);
+            string _code = ValueConverter.ToText(_row[StringTable.ains(1115326810)]);
+            decimal _quantity = ValueConverter.ToDecimal(_row[StringTable.ains(1114914846)]);
+            DateTime _date = ValueConverter.ToDateTime(_row[StringTable.ains(1114686090)]);
             if (date < _date && _quantity > decimal.Zero) {
                 _message = StringTable.ains(1115295090) + _title + StringTable.ains(1115295039) + _label + StringTable.ains(1115295181) + _label + StringTable.ains(1115295218) + _code + StringTable.ains(1115295201) + _label + StringTable.ains(1115295120) + _date.ToString() + StringTable.ains(1114928388);
                 return _message;
@@ -2328,7 +2328,7 @@ internal sealed class AppDataService
         string _sql = string.Empty;
         this._query = new QueryRunner(this._connection);
         foreach (DataRow _row in rows.Rows) {
-            string _key = ValueConverter.awcr(_row[StringTable.ains(1115295113)]);
+            string _key = ValueConverter.ToText(_row[StringTable.ains(1115295113)]);
             // An unknown kind leaves the SQL from the previous row, or empty on the first row.
             if (kind == StringTable.ains(1114680248)) {
                 _sql = StringTable.ains(1115295162);
@@ -2336,16 +2336,16 @@ internal sealed class AppDataService
             else if (kind == StringTable.ains(1114680292)) {
                 _sql = StringTable.ains(1115294458);
             }
-            this._query.aocl(_sql);
-            this._query.aocl(StringTable.ains(1115292151), (object)_key);
+            this._query.SetSql(_sql);
+            this._query.AddParameter(StringTable.ains(1115292151), (object)_key);
             DataTable _table = null;
-            if (this._query.aocl(StringTable.ains(1114678444), ref _table, true) > 0) {
+            if (this._query.Query(StringTable.ains(1114678444), ref _table, true) > 0) {
                 return _message;
             }
             foreach (DataRow _item in _table.Rows) {
-                DateTime _date = ValueConverter.awcq(_item[StringTable.ains(1114679850)]);
-                string _number = ValueConverter.awcr(_item[StringTable.ains(1114684745)]);
-                string _code = ValueConverter.awcr(_item[StringTable.ains(1114663214)]);
+                DateTime _date = ValueConverter.ToDateTime(_item[StringTable.ains(1114679850)]);
+                string _number = ValueConverter.ToText(_item[StringTable.ains(1114684745)]);
+                string _code = ValueConverter.ToText(_item[StringTable.ains(1114663214)]);
                 if (_date > date) {
                     if (kind == StringTable.ains(1114680248)) {
                         _message = StringTable.ains(1115294522) + _code + StringTable.ains(1115294610) + _number + StringTable.ains(1115295438) + _date.ToString() + StringTable.ains(1115293774);
@@ -2373,32 +2373,32 @@ internal sealed class AppDataService
         decimal _second = decimal.Zero;
         this._query = new QueryRunner(this._connection);
         foreach (DataRow _row in rows.Rows) {
-            string _code = ValueConverter.awcr(_row[StringTable.ains(1114663214)]);
+            string _code = ValueConverter.ToText(_row[StringTable.ains(1114663214)]);
             _sql = StringTable.ains(1115294044);
-            this._query.aocl(_sql);
-            this._query.aocl(StringTable.ains(1114667153), (object)_code);
-            this._query.aocl(StringTable.ains(1114651744), (object)date);
-            this._query.aocl(StringTable.ains(1114677498), (object)store);
+            this._query.SetSql(_sql);
+            this._query.AddParameter(StringTable.ains(1114667153), (object)_code);
+            this._query.AddParameter(StringTable.ains(1114651744), (object)date);
+            this._query.AddParameter(StringTable.ains(1114677498), (object)store);
             DataTable _table = null;
-            if (this._query.aocl(StringTable.ains(1114678444), ref _table, true) > 0) {
+            if (this._query.Query(StringTable.ains(1114678444), ref _table, true) > 0) {
                 return _message;
             }
             foreach (DataRow _item in _table.Rows) {
-                _first = ValueConverter.awct(_item[StringTable.ains(1115077798)]);
+                _first = ValueConverter.ToDecimal(_item[StringTable.ains(1115077798)]);
                 break;
             }
 
             _sql = StringTable.ains(1115294127);
-            this._query.aocl(_sql);
-            this._query.aocl(StringTable.ains(1114667153), (object)_code);
-            this._query.aocl(StringTable.ains(1114651744), (object)date);
-            this._query.aocl(StringTable.ains(1114677498), (object)store);
+            this._query.SetSql(_sql);
+            this._query.AddParameter(StringTable.ains(1114667153), (object)_code);
+            this._query.AddParameter(StringTable.ains(1114651744), (object)date);
+            this._query.AddParameter(StringTable.ains(1114677498), (object)store);
             DataTable _table2 = null;
-            if (this._query.aocl(StringTable.ains(1114678444), ref _table2, true) > 0) {
+            if (this._query.Query(StringTable.ains(1114678444), ref _table2, true) > 0) {
                 return _message;
             }
             foreach (DataRow _item in _table2.Rows) {
-                _second = ValueConverter.awct(_item[StringTable.ains(1115297509)]);
+                _second = ValueConverter.ToDecimal(_item[StringTable.ains(1115297509)]);
                 break;
             }
             if (_second <= _first) {
@@ -2414,18 +2414,18 @@ internal sealed class AppDataService
         string _message = string.Empty;
         this._query = new QueryRunner(this._connection);
         foreach (DataRow _row in rows.Rows) {
-            string _lookup = ValueConverter.awcr(_row[StringTable.ains(1114644440)]);
+            string _lookup = ValueConverter.ToText(_row[StringTable.ains(1114644440)]);
             // This read discards its result.
-            ValueConverter.awct(_row[StringTable.ains(1114679962)]);
-            string _code = ValueConverter.awcr(_row[StringTable.ains(1114663214)]);
-            this._query.aocl(StringTable.ains(1115297557));
-            this._query.aocl(StringTable.ains(1114869133), (object)_lookup);
+            ValueConverter.ToDecimal(_row[StringTable.ains(1114679962)]);
+            string _code = ValueConverter.ToText(_row[StringTable.ains(1114663214)]);
+            this._query.SetSql(StringTable.ains(1115297557));
+            this._query.AddParameter(StringTable.ains(1114869133), (object)_lookup);
             DataTable _table = null;
-            if (this._query.aocl(StringTable.ains(1114678444), ref _table, true) > 0) {
+            if (this._query.Query(StringTable.ains(1114678444), ref _table, true) > 0) {
                 return _message;
             }
             foreach (DataRow _item in _table.Rows) {
-                if (ValueConverter.awct(_item[StringTable.ains(1114887408)]) > decimal.Zero) {
+                if (ValueConverter.ToDecimal(_item[StringTable.ains(1114887408)]) > decimal.Zero) {
                     _message = StringTable.ains(1115297429) + _code + StringTable.ains(1115297788);
                     return _message;
                 }
@@ -2438,18 +2438,18 @@ internal sealed class AppDataService
     {
         string _message = string.Empty;
         foreach (DataRow _row in documents.Rows) {
-            string _docType = ValueConverter.awcr(_row[StringTable.ains(1115342924)]);
-            ValueConverter.awcr(_row[StringTable.ains(1114638846)]);
-            string _docNo = ValueConverter.awcr(_row[StringTable.ains(1115346733)]);
-            this._query.aocl(StringTable.ains(1115297764));
-            this._query.aocl(StringTable.ains(1115292103), (object)_docType);
-            this._query.aocl(StringTable.ains(1115292151), (object)_docNo);
+            string _docType = ValueConverter.ToText(_row[StringTable.ains(1115342924)]);
+            ValueConverter.ToText(_row[StringTable.ains(1114638846)]);
+            string _docNo = ValueConverter.ToText(_row[StringTable.ains(1115346733)]);
+            this._query.SetSql(StringTable.ains(1115297764));
+            this._query.AddParameter(StringTable.ains(1115292103), (object)_docType);
+            this._query.AddParameter(StringTable.ains(1115292151), (object)_docNo);
             DataTable _table = null;
-            this._query.aocl(StringTable.ains(1114678444), ref _table, true);
+            this._query.Query(StringTable.ains(1114678444), ref _table, true);
             foreach (DataRow _item in _table.Rows) {
-                DateTime _date = ValueConverter.awcq(_item[StringTable.ains(1114679850)]);
-                string _number = ValueConverter.awcr(_item[StringTable.ains(1114684745)]);
-                string _code = ValueConverter.awcr(_item[StringTable.ains(1114663214)]);
+                DateTime _date = ValueConverter.ToDateTime(_item[StringTable.ains(1114679850)]);
+                string _number = ValueConverter.ToText(_item[StringTable.ains(1114684745)]);
+                string _code = ValueConverter.ToText(_item[StringTable.ains(1114663214)]);
                 if (date < _date) {
                     _message = StringTable.ains(1115296999) + _docType + StringTable.ains(1115297128) + _number + StringTable.ains(1115295453) + _code + StringTable.ains(1115293879) + _date.ToString() + StringTable.ains(1115295475);
                     return _message;
@@ -2465,21 +2465,21 @@ internal sealed class AppDataService
         string _message = string.Empty;
         string _name = StringTable.ains(1115297243);
         foreach (DataRow _row in documents.Rows) {
-            string _docType = ValueConverter.awcr(_row[StringTable.ains(1115342924)]);
-            string _key = ValueConverter.awcr(_row[StringTable.ains(1114679833)]);
-            ValueConverter.awcr(_row[StringTable.ains(1114638846)]);
+            string _docType = ValueConverter.ToText(_row[StringTable.ains(1115342924)]);
+            string _key = ValueConverter.ToText(_row[StringTable.ains(1114679833)]);
+            ValueConverter.ToText(_row[StringTable.ains(1114638846)]);
             // The table name is concatenated into the SQL text several times.
             _sql = StringTable.ains(1115297157) + _name + StringTable.ains(1115296394) + _name + StringTable.ains(1115296668) + _name + StringTable.ains(1115295983) + _name + StringTable.ains(1115296244);
             _sql += StringTable.ains(1115296152);
-            this._query.aocl(_sql);
-            this._query.aocl(StringTable.ains(1115292103), (object)_docType);
-            this._query.aocl(StringTable.ains(1114869133), (object)_key);
+            this._query.SetSql(_sql);
+            this._query.AddParameter(StringTable.ains(1115292103), (object)_docType);
+            this._query.AddParameter(StringTable.ains(1114869133), (object)_key);
             DataTable _table = null;
-            this._query.aocl(StringTable.ains(1114678444), ref _table, true);
+            this._query.Query(StringTable.ains(1114678444), ref _table, true);
             foreach (DataRow _item in _table.Rows) {
-                DateTime _date = ValueConverter.awcq(_item[StringTable.ains(1114679850)]);
-                string _number = ValueConverter.awcr(_item[StringTable.ains(1114684745)]);
-                string _code = ValueConverter.awcr(_item[StringTable.ains(1114663214)]);
+                DateTime _date = ValueConverter.ToDateTime(_item[StringTable.ains(1114679850)]);
+                string _number = ValueConverter.ToText(_item[StringTable.ains(1114684745)]);
+                string _code = ValueConverter.ToText(_item[StringTable.ains(1114663214)]);
                 if (_date < date) {
                     _message = StringTable.ains(1115296132) + _docType + StringTable.ains(1115299437) + _date.ToString() + StringTable.ains(1115299337) + _number + StringTable.ains(1115295453) + _code + StringTable.ains(1115299577);
                     return _message;
@@ -2495,9 +2495,9 @@ internal sealed class AppDataService
         string _sql = string.Empty;
         this._query = new QueryRunner(this._connection);
         foreach (DataRow _row in documents.Rows) {
-            string _docType = ValueConverter.awcr(_row[StringTable.ains(1115342924)]);
-            string _key = ValueConverter.awcr(_row[StringTable.ains(1114679833)]);
-            string _kind = ValueConverter.awcr(_row[StringTable.ains(1114638846)]);
+            string _docType = ValueConverter.ToText(_row[StringTable.ains(1115342924)]);
+            string _key = ValueConverter.ToText(_row[StringTable.ains(1114679833)]);
+            string _kind = ValueConverter.ToText(_row[StringTable.ains(1114638846)]);
             // A kind outside these three keeps the SQL from the previous row, or empty on the
             // first row.
             if (_kind == StringTable.ains(1114642196) || _kind == StringTable.ains(1115299487)) {
@@ -2506,15 +2506,15 @@ internal sealed class AppDataService
             else if (_kind == StringTable.ains(1114641560)) {
                 _sql = StringTable.ains(1115298856);
             }
-            this._query.aocl(_sql);
-            this._query.aocl(StringTable.ains(1115292103), (object)_docType);
-            this._query.aocl(StringTable.ains(1114869133), (object)_key);
+            this._query.SetSql(_sql);
+            this._query.AddParameter(StringTable.ains(1115292103), (object)_docType);
+            this._query.AddParameter(StringTable.ains(1114869133), (object)_key);
             DataTable _table = null;
-            this._query.aocl(StringTable.ains(1114678444), ref _table, true);
+            this._query.Query(StringTable.ains(1114678444), ref _table, true);
             foreach (DataRow _item in _table.Rows) {
-                DateTime _date = ValueConverter.awcq(_item[StringTable.ains(1114679850)]);
-                string _number = ValueConverter.awcr(_item[StringTable.ains(1114684745)]);
-                string _code = ValueConverter.awcr(_item[StringTable.ains(1114663214)]);
+                DateTime _date = ValueConverter.ToDateTime(_item[StringTable.ains(1114679850)]);
+                string _number = ValueConverter.ToText(_item[StringTable.ains(1114684745)]);
+                string _code = ValueConverter.ToText(_item[StringTable.ains(1114663214)]);
                 if (_date > date) {
                     _message = StringTable.ains(1115298356) + _docType + StringTable.ains(1115298438) + _number + StringTable.ains(1115295453) + _code + StringTable.ains(1115298665) + _date.ToString() + StringTable.ains(1115295475);
                     return _message;
@@ -2547,14 +2547,14 @@ internal sealed class AppDataService
         // Only checked under one setting value. Any non-positive row produces the message.
         if (AppSettings.aomg == StringTable.ains(1115022736)) {
             this._query = new QueryRunner(this._connection);
-            this._query.aocl(StringTable.ains(1115298591));
-            this._query.aocl(StringTable.ains(1114667153), (object)code);
+            this._query.SetSql(StringTable.ains(1115298591));
+            this._query.AddParameter(StringTable.ains(1114667153), (object)code);
             _table = null;
-            if (this._query.aocl(StringTable.ains(1114678444), ref _table, true) > 0) {
+            if (this._query.Query(StringTable.ains(1114678444), ref _table, true) > 0) {
                 return _message;
             }
             foreach (DataRow _row in _table.Rows) {
-                if (ValueConverter.awct(_row[StringTable.ains(1114910997)]) <= decimal.Zero) {
+                if (ValueConverter.ToDecimal(_row[StringTable.ains(1114910997)]) <= decimal.Zero) {
                     _message = StringTable.ains(1115297919);
                     break;
                 }
@@ -2578,13 +2578,13 @@ internal sealed class AppDataService
         }
         this._query = new QueryRunner(this._connection);
         string _sql = StringTable.ains(1114673956) + table + StringTable.ains(1115298058);
-        this._query.aocl(_sql);
-        this._query.aocl(StringTable.ains(1114698231), (object)id);
-        this._query.aocl(StringTable.ains(1114790771), (object)flag);
-        this._query.aocl(StringTable.ains(1115298206), (object)user);
-        this._query.aocl(StringTable.ains(1114748287), (object)note);
+        this._query.SetSql(_sql);
+        this._query.AddParameter(StringTable.ains(1114698231), (object)id);
+        this._query.AddParameter(StringTable.ains(1114790771), (object)flag);
+        this._query.AddParameter(StringTable.ains(1115298206), (object)user);
+        this._query.AddParameter(StringTable.ains(1114748287), (object)note);
         DataTable _result = null;
-        this._query.aocl(StringTable.ains(1114678444), ref _result, true);
+        this._query.Query(StringTable.ains(1114678444), ref _result, true);
     }
 
     /// <summary>
@@ -2599,12 +2599,12 @@ internal sealed class AppDataService
         string _sql = StringTable.ains(1115298186);
         _sql += StringTable.ains(1115301501);
         _sql += StringTable.ains(1115301408);
-        this._query.aocl(_sql);
-        this._query.aocl(StringTable.ains(1114790771), (object)flag);
-        this._query.aocl(StringTable.ains(1115298206), (object)user);
-        this._query.aocl(StringTable.ains(1114748287), (object)note);
+        this._query.SetSql(_sql);
+        this._query.AddParameter(StringTable.ains(1114790771), (object)flag);
+        this._query.AddParameter(StringTable.ains(1115298206), (object)user);
+        this._query.AddParameter(StringTable.ains(1114748287), (object)note);
         DataTable _result = null;
-        this._query.aocl(StringTable.ains(1114678444), ref _result, true);
+        this._query.Query(StringTable.ains(1114678444), ref _result, true);
     }
 
     public void SaveRecordLogAlt(string id, string flag, string user, string note)
@@ -2616,12 +2616,12 @@ internal sealed class AppDataService
         string _sql = StringTable.ains(1115301535);
         _sql += StringTable.ains(1115301699);
         _sql += StringTable.ains(1115301687);
-        this._query.aocl(_sql);
-        this._query.aocl(StringTable.ains(1114790771), (object)flag);
-        this._query.aocl(StringTable.ains(1115298206), (object)user);
-        this._query.aocl(StringTable.ains(1114748287), (object)note);
+        this._query.SetSql(_sql);
+        this._query.AddParameter(StringTable.ains(1114790771), (object)flag);
+        this._query.AddParameter(StringTable.ains(1115298206), (object)user);
+        this._query.AddParameter(StringTable.ains(1114748287), (object)note);
         DataTable _result = null;
-        this._query.aocl(StringTable.ains(1114678444), ref _result, true);
+        this._query.Query(StringTable.ains(1114678444), ref _result, true);
     }
 
     /// <summary>
@@ -2639,16 +2639,16 @@ internal sealed class AppDataService
         }
         else {
             string _sql = StringTable.ains(1115300964) + table + StringTable.ains(1115300899);
-            this._query.aocl(_sql);
-            this._query.aocl(StringTable.ains(1114698231), (object)id);
+            this._query.SetSql(_sql);
+            this._query.AddParameter(StringTable.ains(1114698231), (object)id);
             DataTable _table = null;
-            if (this._query.aocl(StringTable.ains(1114678444), ref _table, true) > 0) {
+            if (this._query.Query(StringTable.ains(1114678444), ref _table, true) > 0) {
                 return _message;
             }
             foreach (DataRow _row in _table.Rows) {
-                bool _flag = ValueConverter.awcx(_row[StringTable.ains(1115301115)]);
-                string _user = ValueConverter.awcr(_row[StringTable.ains(1114865135)]);
-                string _time = ValueConverter.awcr(_row[StringTable.ains(1114865031)]);
+                bool _flag = ValueConverter.ToBool(_row[StringTable.ains(1115301115)]);
+                string _user = ValueConverter.ToText(_row[StringTable.ains(1114865135)]);
+                string _time = ValueConverter.ToText(_row[StringTable.ains(1114865031)]);
                 if (_flag) {
                     _message = StringTable.ains(1115301103) + id + StringTable.ains(1115301015) + _user + StringTable.ains(1115301242) + _time + StringTable.ains(1115294856);
                     break;
@@ -2697,13 +2697,13 @@ internal sealed class AppDataService
     private bool IsLocked()
     {
         this._query = new QueryRunner(this._connection);
-        this._query.aocl(StringTable.ains(1115300402));
+        this._query.SetSql(StringTable.ains(1115300402));
         DataTable _table = null;
-        if (this._query.aocl(StringTable.ains(1114678444), ref _table, true) > 0) {
+        if (this._query.Query(StringTable.ains(1114678444), ref _table, true) > 0) {
             return false;
         }
         foreach (DataRow _row in _table.Rows) {
-            if (ValueConverter.awcr(_row[StringTable.ains(1114741623)]) == StringTable.ains(1114680445)) {
+            if (ValueConverter.ToText(_row[StringTable.ains(1114741623)]) == StringTable.ains(1114680445)) {
                 return true;
             }
         }
@@ -2714,13 +2714,13 @@ internal sealed class AppDataService
     {
         string _message = string.Empty;
         this._query = new QueryRunner(this._connection);
-        this._query.aocl(StringTable.ains(1115300588));
+        this._query.SetSql(StringTable.ains(1115300588));
         DataTable _table = null;
-        if (this._query.aocl(StringTable.ains(1115033158), ref _table, true) > 0) {
+        if (this._query.Query(StringTable.ains(1115033158), ref _table, true) > 0) {
             return _message;
         }
         foreach (DataRow _row in _table.Rows) {
-            double _value = ValueConverter.awcs(_row[StringTable.ains(1115300848)]);
+            double _value = ValueConverter.ToDouble(_row[StringTable.ains(1115300848)]);
             if (_value > 0d) {
                 _message = StringTable.ains(1115300833) + _value.ToString() + StringTable.ains(1115300036);
                 return _message;
@@ -2738,14 +2738,14 @@ internal sealed class AppDataService
         DataTable _table;
         string _value = string.Empty;
         this._query = new QueryRunner(this._connection);
-        this._query.aocl(StringTable.ains(1115299969));
-        this._query.aocl(StringTable.ains(1114794049), (object)code);
+        this._query.SetSql(StringTable.ains(1115299969));
+        this._query.AddParameter(StringTable.ains(1114794049), (object)code);
         _table = null;
-        if (this._query.aocl(StringTable.ains(1114678444), ref _table, true) > 0) {
+        if (this._query.Query(StringTable.ains(1114678444), ref _table, true) > 0) {
             return _value;
         }
         if (_table.Rows.Count > 0) {
-            _value = ValueConverter.awcr(_table.Rows[0][StringTable.ains(1114681232)]);
+            _value = ValueConverter.ToText(_table.Rows[0][StringTable.ains(1114681232)]);
         }
         return _value;
     }
@@ -2755,14 +2755,14 @@ internal sealed class AppDataService
         DataTable _table;
         string _value = string.Empty;
         this._query = new QueryRunner(this._connection);
-        this._query.aocl(StringTable.ains(1115300175));
-        this._query.aocl(StringTable.ains(1114794049), (object)code);
+        this._query.SetSql(StringTable.ains(1115300175));
+        this._query.AddParameter(StringTable.ains(1114794049), (object)code);
         _table = null;
-        if (this._query.aocl(StringTable.ains(1114678444), ref _table, true) > 0) {
+        if (this._query.Query(StringTable.ains(1114678444), ref _table, true) > 0) {
             return _value;
         }
         if (_table.Rows.Count > 0) {
-            _value = ValueConverter.awcr(_table.Rows[0][StringTable.ains(1114839700)]);
+            _value = ValueConverter.ToText(_table.Rows[0][StringTable.ains(1114839700)]);
         }
         return _value;
     }
@@ -2772,14 +2772,14 @@ internal sealed class AppDataService
         DataTable _table;
         int _value = 0;
         this._query = new QueryRunner(this._connection);
-        this._query.aocl(StringTable.ains(1115300148));
-        this._query.aocl(StringTable.ains(1114794049), (object)code);
+        this._query.SetSql(StringTable.ains(1115300148));
+        this._query.AddParameter(StringTable.ains(1114794049), (object)code);
         _table = null;
-        if (this._query.aocl(StringTable.ains(1114678444), ref _table, true) > 0) {
+        if (this._query.Query(StringTable.ains(1114678444), ref _table, true) > 0) {
             return _value;
         }
         if (_table.Rows.Count > 0) {
-            _value = ValueConverter.awcu(_table.Rows[0][StringTable.ains(1114839554)]);
+            _value = ValueConverter.ToInt(_table.Rows[0][StringTable.ains(1114839554)]);
         }
         return _value;
     }
@@ -2810,10 +2810,10 @@ internal sealed class AppDataService
         DataTable _table;
         bool _ret = false;
         this._query = new QueryRunner(this._connection);
-        this._query.aocl(StringTable.ains(1115303657));
-        this._query.aocl(StringTable.ains(1114744429), (object)id);
+        this._query.SetSql(StringTable.ains(1115303657));
+        this._query.AddParameter(StringTable.ains(1114744429), (object)id);
         _table = null;
-        if (this._query.aocl(StringTable.ains(1114678444), ref _table, true) > 0) {
+        if (this._query.Query(StringTable.ains(1114678444), ref _table, true) > 0) {
             return false;
         }
         if (_table.Rows.Count > 0) {
@@ -2827,14 +2827,14 @@ internal sealed class AppDataService
         DataTable _table;
         decimal _value = decimal.Zero;
         this._query = new QueryRunner(this._connection);
-        this._query.aocl(StringTable.ains(1115303593));
-        this._query.aocl(StringTable.ains(1114794049), (object)code);
+        this._query.SetSql(StringTable.ains(1115303593));
+        this._query.AddParameter(StringTable.ains(1114794049), (object)code);
         _table = null;
-        if (this._query.aocl(StringTable.ains(1114678444), ref _table, true) > 0) {
+        if (this._query.Query(StringTable.ains(1114678444), ref _table, true) > 0) {
             return _value;
         }
         if (_table.Rows.Count > 0) {
-            _value = ValueConverter.awct(_table.Rows[0][StringTable.ains(1115293497)]);
+            _value = ValueConverter.ToDecimal(_table.Rows[0][StringTable.ains(1115293497)]);
         }
         return _value;
     }
@@ -2850,14 +2850,14 @@ internal sealed class AppDataService
         this._query = new QueryRunner(this._connection);
         DataTable _table;
         for (int _i = 0; _i < text.Length; _i++) {
-            this._query.aocl(StringTable.ains(1115303699));
-            this._query.aocl(StringTable.ains(1114794049), (object)text[_i]);
+            this._query.SetSql(StringTable.ains(1115303699));
+            this._query.AddParameter(StringTable.ains(1114794049), (object)text[_i]);
             _table = null;
-            if (this._query.aocl(StringTable.ains(1114678444), ref _table, true) > 0) {
+            if (this._query.Query(StringTable.ains(1114678444), ref _table, true) > 0) {
                 return _result;
             }
             if (_table.Rows.Count > 0) {
-                _part = ValueConverter.awcr(_table.Rows[0][StringTable.ains(1114849252)]);
+                _part = ValueConverter.ToText(_table.Rows[0][StringTable.ains(1114849252)]);
             }
             // This check runs after the lookup, so it overrides whatever the query returned for
             // that character.
@@ -2874,14 +2874,14 @@ internal sealed class AppDataService
         string _value = string.Empty;
         this._query = new QueryRunner(this._connection);
         string _sql = StringTable.ains(1115303264) + table + StringTable.ains(1115303182);
-        this._query.aocl(_sql);
-        this._query.aocl(StringTable.ains(1114744429), (object)id);
+        this._query.SetSql(_sql);
+        this._query.AddParameter(StringTable.ains(1114744429), (object)id);
         DataTable _table = null;
-        if (this._query.aocl(StringTable.ains(1114678444), ref _table, true) > 0) {
+        if (this._query.Query(StringTable.ains(1114678444), ref _table, true) > 0) {
             return _value;
         }
         foreach (DataRow _row in _table.Rows) {
-            _value = ValueConverter.awcr(_row[StringTable.ains(1115303207)]);
+            _value = ValueConverter.ToText(_row[StringTable.ains(1115303207)]);
         }
         return _value;
     }
@@ -2890,14 +2890,14 @@ internal sealed class AppDataService
     {
         string _value = string.Empty;
         this._query = new QueryRunner(this._connection);
-        this._query.aocl(StringTable.ains(1115303368));
-        this._query.aocl(StringTable.ains(1114744429), (object)id);
+        this._query.SetSql(StringTable.ains(1115303368));
+        this._query.AddParameter(StringTable.ains(1114744429), (object)id);
         DataTable _table = null;
-        if (this._query.aocl(StringTable.ains(1114678444), ref _table, true) > 0) {
+        if (this._query.Query(StringTable.ains(1114678444), ref _table, true) > 0) {
             return _value;
         }
         foreach (DataRow _row in _table.Rows) {
-            _value = ValueConverter.awcr(_row[StringTable.ains(1115303301)]);
+            _value = ValueConverter.ToText(_row[StringTable.ains(1115303301)]);
         }
         return _value;
     }
@@ -2922,14 +2922,14 @@ internal sealed class AppDataService
             return _message;
         }
         this._query = new QueryRunner(this._connection);
-        this._query.aocl(StringTable.ains(1115303350));
+        this._query.SetSql(StringTable.ains(1115303350));
         _table = null;
-        if (this._query.aocl(StringTable.ains(1114678444), ref _table, true) > 0) {
+        if (this._query.Query(StringTable.ains(1114678444), ref _table, true) > 0) {
             return _message;
         }
         _count = 0;
         foreach (DataRow _row in _table.Rows) {
-            _closing = ValueConverter.awcq(_row[StringTable.ains(1114679850)]);
+            _closing = ValueConverter.ToDateTime(_row[StringTable.ains(1114679850)]);
             _count++;
             break;
         }
@@ -2949,7 +2949,7 @@ internal sealed class AppDataService
         }
         else {
             // The configured year and month must form a valid date, or the constructor throws.
-            DateTime _start = new DateTime(AppSettings.aoht, AppSettings.aohu, 1);
+            DateTime _start = new DateTime(AppSettings.CumulativeYear, AppSettings.CumulativeMonth, 1);
             if (date < _start) {
                 _message = StringTable.ains(1115302637) + _year + StringTable.ains(1115302438) + _year + StringTable.ains(1114670870);
             }
@@ -2961,17 +2961,17 @@ internal sealed class AppDataService
     {
         string _value = string.Empty;
         this._query = new QueryRunner(this._connection);
-        this._query.aocl(StringTable.ains(1115302564));
-        this._query.aocl(StringTable.ains(1114794049), (object)code);
+        this._query.SetSql(StringTable.ains(1115302564));
+        this._query.AddParameter(StringTable.ains(1114794049), (object)code);
         DataTable _table = null;
-        if (this._query.aocl(StringTable.ains(1114678444), ref _table, true) > 0) {
+        if (this._query.Query(StringTable.ains(1114678444), ref _table, true) > 0) {
             return _value;
         }
         if (_table.Rows.Count <= 0) {
             return _value;
         }
         foreach (DataRow _row in _table.Rows) {
-            _value = ValueConverter.awcr(_row[StringTable.ains(1114654508)]);
+            _value = ValueConverter.ToText(_row[StringTable.ains(1114654508)]);
         }
         return _value;
     }
@@ -2987,11 +2987,11 @@ internal sealed class AppDataService
         string _filter = StringTable.ains(1114670149) + DocumentTypes.afzf + StringTable.ains(1115302673) + DocumentTypes.afze + StringTable.ains(1114670149);
         this._query = new QueryRunner(this._connection);
         string _sql = StringTable.ains(1115302667) + _filter + StringTable.ains(1115302811);
-        this._query.aocl(_sql);
-        this._query.aocl(StringTable.ains(1115292103), (object)docType);
-        this._query.aocl(StringTable.ains(1115292151), (object)docNo);
+        this._query.SetSql(_sql);
+        this._query.AddParameter(StringTable.ains(1115292103), (object)docType);
+        this._query.AddParameter(StringTable.ains(1115292151), (object)docNo);
         _table = null;
-        if (this._query.aocl(StringTable.ains(1114678444), ref _table, true) > 0) {
+        if (this._query.Query(StringTable.ains(1114678444), ref _table, true) > 0) {
             return _ok;
         }
         if (_table.Rows.Count <= 0) {
@@ -3012,14 +3012,14 @@ internal sealed class AppDataService
     private static decimal GetOpeningBalance(string account, QueryRunner runner)
     {
         decimal _value = decimal.Zero;
-        runner.aocl(StringTable.ains(1115303889));
-        runner.aocl(StringTable.ains(1115341301), (object)account);
+        runner.SetSql(StringTable.ains(1115303889));
+        runner.AddParameter(StringTable.ains(1115341301), (object)account);
         DataTable _table = null;
-        if (runner.aocl(StringTable.ains(1114678444), ref _table, true) > 0) {
+        if (runner.Query(StringTable.ains(1114678444), ref _table, true) > 0) {
             return _value;
         }
         if (_table != null && _table.Rows.Count > 0) {
-            _value = ValueConverter.awct(_table.Rows[0][StringTable.ains(1114887296)]);
+            _value = ValueConverter.ToDecimal(_table.Rows[0][StringTable.ains(1114887296)]);
         }
         _table = null;
         return _value;
@@ -3031,14 +3031,14 @@ internal sealed class AppDataService
     private static decimal GetOpeningBalanceAlt(string account, QueryRunner runner)
     {
         decimal _value = decimal.Zero;
-        runner.aocl(StringTable.ains(1115303131));
-        runner.aocl(StringTable.ains(1115341301), (object)account);
+        runner.SetSql(StringTable.ains(1115303131));
+        runner.AddParameter(StringTable.ains(1115341301), (object)account);
         DataTable _table = null;
-        if (runner.aocl(StringTable.ains(1114678444), ref _table, true) > 0) {
+        if (runner.Query(StringTable.ains(1114678444), ref _table, true) > 0) {
             return _value;
         }
         if (_table != null && _table.Rows.Count > 0) {
-            _value = ValueConverter.awct(_table.Rows[0][StringTable.ains(1114887296)]);
+            _value = ValueConverter.ToDecimal(_table.Rows[0][StringTable.ains(1114887296)]);
         }
         _table = null;
         return _value;
@@ -3077,7 +3077,7 @@ internal sealed class AppDataService
             // account. With no previous rows, the sum is zero and only the opening figure is used.
             decimal _sum = decimal.Zero;
             foreach (DataRow _row in _previous) {
-                _sum += ValueConverter.awct(_row[StringTable.ains(1115302935)]);
+                _sum += ValueConverter.ToDecimal(_row[StringTable.ains(1115302935)]);
             }
             DataRow _new = balances.NewRow();
             _new[StringTable.ains(1115326819)] = account;
@@ -3104,11 +3104,11 @@ internal sealed class AppDataService
             return;
         }
         foreach (DataRow _line in lines.Rows) {
-            _kind = ValueConverter.awcr(_line[StringTable.ains(1114638846)]);
+            _kind = ValueConverter.ToText(_line[StringTable.ains(1114638846)]);
             // Lines of the two excluded kinds take no part in either pass. Both loops must use the
             // same condition, or a line could reach the second pass without a balance row.
             if (!_kind.Equals(StringTable.ains(1115302977)) && !_kind.Equals(StringTable.ains(1114641560))) {
-                _account = ValueConverter.awcr(_line[StringTable.ains(1115303027)]);
+                _account = ValueConverter.ToText(_line[StringTable.ains(1115303027)]);
                 // The opening balance is fetched through the caller's runner, so it runs on
                 // whatever connection or transaction that runner carries.
                 decimal _opening = GetOpeningBalance(_account, runner);
@@ -3118,14 +3118,14 @@ internal sealed class AppDataService
         // By this point every included account has exactly one balance row added by
         // AddMissingBalance, unless the caller passed one in already.
         foreach (DataRow _line in lines.Rows) {
-            _kind = ValueConverter.awcr(_line[StringTable.ains(1114638846)]);
+            _kind = ValueConverter.ToText(_line[StringTable.ains(1114638846)]);
             if (!_kind.Equals(StringTable.ains(1115302977)) && !_kind.Equals(StringTable.ains(1114641560))) {
-                _account = ValueConverter.awcr(_line[StringTable.ains(1115303027)]);
+                _account = ValueConverter.ToText(_line[StringTable.ains(1115303027)]);
                 // This read discards its result. The same column is overwritten below with the
                 // allocated amount.
-                ValueConverter.awct(_line[StringTable.ains(1115302968)]);
-                decimal _paid = ValueConverter.awct(_line[StringTable.ains(1115302952)]);
-                decimal _total = ValueConverter.awct(_line[StringTable.ains(1114637804)]);
+                ValueConverter.ToDecimal(_line[StringTable.ains(1115302968)]);
+                decimal _paid = ValueConverter.ToDecimal(_line[StringTable.ains(1115302952)]);
+                decimal _total = ValueConverter.ToDecimal(_line[StringTable.ains(1114637804)]);
                 // The discount is a percentage of the line total. For example, a total of 200 with
                 // a 10% discount gives a net of 180.
                 decimal _net = _total - discountPercent / new decimal(100) * _total;
@@ -3141,12 +3141,12 @@ internal sealed class AppDataService
                     // For this kind, the amount already paid on the line is added to the available
                     // limit, so a prior payment does not count against the balance twice.
                     if (_kind.Equals(StringTable.ains(1114642200))) {
-                        _limit = ValueConverter.awct(_balance[StringTable.ains(1115302935)]) + _paid;
+                        _limit = ValueConverter.ToDecimal(_balance[StringTable.ains(1115302935)]) + _paid;
                     }
                     else {
-                        _limit = ValueConverter.awct(_balance[StringTable.ains(1115302935)]);
+                        _limit = ValueConverter.ToDecimal(_balance[StringTable.ains(1115302935)]);
                     }
-                    decimal _used = ValueConverter.awct(_balance[StringTable.ains(1115326738)]);
+                    decimal _used = ValueConverter.ToDecimal(_balance[StringTable.ains(1115326738)]);
                     // The amount is capped at what is still free on the balance (limit minus
                     // used). For example, with a limit of 500, 400 used and an amount of 189, only
                     // 100 is allocated.
@@ -3183,7 +3183,7 @@ internal sealed class AppDataService
             return;
         }
         foreach (DataRow _line in lines.Rows) {
-            _kind = ValueConverter.awcr(_line[StringTable.ains(1114638846)]);
+            _kind = ValueConverter.ToText(_line[StringTable.ains(1114638846)]);
             // With includeReturns, lines of the second excluded kind also enter the first pass.
             if (!_kind.Equals(StringTable.ains(1115302977)) && (!_kind.Equals(StringTable.ains(1114641560)) || includeReturns)) {
                 // This rewrites the kind column on the caller's row, so the change is visible
@@ -3194,34 +3194,34 @@ internal sealed class AppDataService
                 }
                 // The kind is re-read after the possible rewrite, so later checks see the new
                 // value.
-                _kind = ValueConverter.awcr(_line[StringTable.ains(1114638846)]);
-                _account = ValueConverter.awcr(_line[StringTable.ains(1115303027)]);
+                _kind = ValueConverter.ToText(_line[StringTable.ains(1114638846)]);
+                _account = ValueConverter.ToText(_line[StringTable.ains(1115303027)]);
                 decimal _opening = GetOpeningBalanceAlt(_account, runner);
                 AddMissingBalance(balances, previousBalances, _account, _opening);
             }
         }
         foreach (DataRow _line in lines.Rows) {
-            _kind = ValueConverter.awcr(_line[StringTable.ains(1114638846)]);
+            _kind = ValueConverter.ToText(_line[StringTable.ains(1114638846)]);
             // This filter must match the rewrite above. Re-tagged rows now carry the included kind
             // and are allocated like that kind, including the paid-amount adjustment to the limit.
             if (!_kind.Equals(StringTable.ains(1115302977)) && !_kind.Equals(StringTable.ains(1114641560))) {
-                _account = ValueConverter.awcr(_line[StringTable.ains(1115303027)]);
+                _account = ValueConverter.ToText(_line[StringTable.ains(1115303027)]);
                 // This read discards its result. The column is assigned below.
-                ValueConverter.awct(_line[StringTable.ains(1115303243)]);
-                decimal _paid = ValueConverter.awct(_line[StringTable.ains(1115303292)]);
-                decimal _total = ValueConverter.awct(_line[StringTable.ains(1114637804)]);
+                ValueConverter.ToDecimal(_line[StringTable.ains(1115303243)]);
+                decimal _paid = ValueConverter.ToDecimal(_line[StringTable.ains(1115303292)]);
+                decimal _total = ValueConverter.ToDecimal(_line[StringTable.ains(1114637804)]);
                 decimal _net = _total - discountPercent / new decimal(100) * _total;
                 decimal _tax = CalculateTax(_net, taxPercent, taxMode);
                 decimal _amount = _total - discountPercent / new decimal(100) * _total + _tax;
                 foreach (DataRow _balance in balances.Select(StringTable.ains(1115303012) + _account + StringTable.ains(1114670149))) {
                     decimal _limit;
                     if (_kind.Equals(StringTable.ains(1114642200))) {
-                        _limit = ValueConverter.awct(_balance[StringTable.ains(1115302935)]) + _paid;
+                        _limit = ValueConverter.ToDecimal(_balance[StringTable.ains(1115302935)]) + _paid;
                     }
                     else {
-                        _limit = ValueConverter.awct(_balance[StringTable.ains(1115302935)]);
+                        _limit = ValueConverter.ToDecimal(_balance[StringTable.ains(1115302935)]);
                     }
-                    decimal _used = ValueConverter.awct(_balance[StringTable.ains(1115326738)]);
+                    decimal _used = ValueConverter.ToDecimal(_balance[StringTable.ains(1115326738)]);
                     if (_amount > _limit - _used) {
                         _line[StringTable.ains(1115303243)] = _limit - _used;
                         _balance[StringTable.ains(1115326738)] = _limit - _paid;

@@ -18,7 +18,6 @@ public static class AppHost
     public static HiddenRuntime GetRuntime() { return runtime; }
     public static HiddenRuntime GetInstance() { return runtime; }
     public static HiddenRuntime GetDispatcher() { return runtime; }
-    public static HiddenRuntime zsx() { return runtime; }
 
     /// <summary>The handle of the module that would hold the hidden bodies.</summary>
     public static object GetModule() { return module; }
@@ -28,7 +27,6 @@ public static class AppHost
     public static object GetTarget() { return module; }
     public static object GetModuleToken() { return module; }
     public static Stream GetStream() { return null; }
-    public static object zsv() { return module; }
 
     /// <summary>The stream of the hidden module: none.</summary>
     public static Stream GetModuleStream() { return null; }
@@ -44,10 +42,8 @@ public static class AppHost
         public object InvokeWithResult(object module, string method, object[] args) { return null; }
         public object InvokeFunction(object module, string method, object[] args) { return null; }
         public object Dispatch(object module, string method, object[] args) { return null; }
-        public object auvd(object module, string method, object[] args) { return null; }
         public void InvokeAction(object module, string method, object[] args) { }
         public void Run(object module, string method, object[] args) { }
         public void Execute(object module, string method, object[] args) { }
-        public void mgd(object module, string method, object[] args) { }
     }
 }

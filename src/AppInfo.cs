@@ -14,7 +14,6 @@ public static class AppInfo
         get { return Application.ProductName; }
     }
 
-    public static string ahln { get { return Title; } }
     public static string Caption { get { return Title; } }
     public static string AppTitle { get { return Title; } }
     public static string ApplicationTitle { get { return Title; } }
@@ -31,8 +30,6 @@ public static class AppInfo
     public static string ProductFolder { get { return Title; } }
     public static string ProgramName { get { return Title; } }
 
-    /// <summary>The program's name as the audit and log records name their source.</summary>
-    public static string ahlr { get { return Title; } }
     public static string ModuleName { get { return Title; } }
     public static string ModuleCode { get { return Title; } }
     public static string ProductCode { get { return Title; } }

@@ -260,12 +260,10 @@ public static class AppSettings
     public static string AmountMode = string.Empty;
     public static string amountMode = string.Empty;
     public static string aofu = string.Empty;
-    public static string aogl { get { return DatabasePrefix; } set { DatabasePrefix = value; } }
     public static string aogp = string.Empty;
     public static string aogq = string.Empty;
     public static string aogv = string.Empty;
     public static int aogw;
-    public static string aogx { get { return OfficeCode; } set { OfficeCode = value; } }
     public static int aogy;
     public static string aogz = string.Empty;
     public static int aoha;
@@ -280,32 +278,19 @@ public static class AppSettings
     public static string aohn = string.Empty;
     public static decimal aoho;
     public static decimal aohp;
-    // The opening period and the cumulative (active year's) start, as the windows with short names read them.
-    public static int aohq { get { return PeriodMonth; } set { PeriodMonth = value; } }
-    public static int aohr { get { return PeriodYear; } set { PeriodYear = value; } }
-    public static int aoht { get { return CumulativeYear; } set { CumulativeYear = value; } }
-    public static int aohu { get { return CumulativeMonth; } set { CumulativeMonth = value; } }
     public static string aohx = string.Empty;
     public static bool aohy;
     public static string aoii = string.Empty;
     public static string aoik = string.Empty;
-    public static int aoim { get { return DatabasePort; } set { DatabasePort = value; } }
-    public static string aoin { get { return DatabasePassword; } set { DatabasePassword = value; } }
-    public static string aoio { get { return DatabaseUser; } set { DatabaseUser = value; } }
-    public static string aoip { get { return DatabaseName; } set { DatabaseName = value; } }
-    public static string aoiq { get { return DatabaseHost; } set { DatabaseHost = value; } }
     public static string aojh = string.Empty;
     public static string aojj = string.Empty;
     public static string aojk = string.Empty;
     public static string aojl = string.Empty;
     public static string aojm = string.Empty;
     public static string aokb = string.Empty;
-    public static string aokg { get { return OwnerAddress; } set { OwnerAddress = value; } }
-    public static string aokl { get { return DocOrientation; } set { DocOrientation = value; } }
     public static string aoko = string.Empty;
     public static string aokp = string.Empty;
     public static string aokt = string.Empty;
-    public static string aokw { get { return FileLogo; } set { FileLogo = value; } }
     public static bool aokz;
     public static bool aola;
     public static bool aolb;
@@ -1308,11 +1293,6 @@ public static class AppSettings
     }
 
     public static string GetReportDesignPath()
-    {
-        return GetReportDatabasePath();
-    }
-
-    public static string aopa()
     {
         return GetReportDatabasePath();
     }

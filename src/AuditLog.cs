@@ -60,7 +60,6 @@ internal static class AuditLog
         port.Write("\f" + first + second.Substring(second.Length - LineWidth));
     }
 
-    public static void atox(string text, string amount) { Write(text, amount); }
     public static void Notify(string text, string amount) { Write(text, amount); }
 
     /// <summary>Clears the display.</summary>

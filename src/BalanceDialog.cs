@@ -79,9 +79,9 @@ public sealed partial class BalanceDialog : XtraForm
             ximel.Text = StringTable.ains(1115592090) + dt.ToString(StringTable.ains(1115591948));
         }
 
-        ValueConverter.aopc(txtExpected, true);
-        ValueConverter.aopc(txtCounted, true);
-        ValueConverter.aopc(txtDifferences, true);
+        ValueConverter.FormatAmount(txtExpected, true);
+        ValueConverter.FormatAmount(txtCounted, true);
+        ValueConverter.FormatAmount(txtDifferences, true);
     }
 
     void Form_Load(object sender, EventArgs e)
@@ -119,20 +119,20 @@ public sealed partial class BalanceDialog : XtraForm
     {
         decimal tot = 0;
 
-        vc.aocl(StringTable.ains(1115592117));
-        vc.aocl(StringTable.ains(1114735476), cashier);
-        vc.aocl(StringTable.ains(1114687429), wks);
+        vc.SetSql(StringTable.ains(1115592117));
+        vc.AddParameter(StringTable.ains(1114735476), cashier);
+        vc.AddParameter(StringTable.ains(1114687429), wks);
 
         DataTable dt = null;
         // A positive return from the runner is treated as failure and the box shows 0; dt is only
         // read after this check, so it must not be touched on that path.
-        if (vc.aocl(StringTable.ains(1114678444), ref dt, true) > 0)
+        if (vc.Query(StringTable.ains(1114678444), ref dt, true) > 0)
         { return tot; }
         foreach (DataRow dr in dt.Rows)
         {
             // Assignment, not accumulation: with several rows only the last row's value is shown.
             // With no rows the result stays 0.
-            tot = ValueConverter.awct(dr[StringTable.ains(1115001671)]);
+            tot = ValueConverter.ToDecimal(dr[StringTable.ains(1115001671)]);
         }
         
         return tot;
@@ -163,37 +163,37 @@ public sealed partial class BalanceDialog : XtraForm
         Ses_CashUpDate();
 
         string str = string.Empty;
-        string dep = DocumentTypes.agae(StringTable.ains(1114677674));
-        string cs1d = DocumentTypes.agae(StringTable.ains(1114679390));
+        string dep = DocumentTypes.GetCode(StringTable.ains(1114677674));
+        string cs1d = DocumentTypes.GetCode(StringTable.ains(1114679390));
 
         str = StringTable.ains(1115137187);
         str += StringTable.ains(1115137493);
         str = str
                     + StringTable.ains(1115137450) + acl() + StringTable.ains(1115136658) + dep + StringTable.ains(1115088555) + acl() + StringTable.ains(1115137007)
-                    + cs1d + StringTable.ains(1115088555) + acl() + StringTable.ains(1115136207) + DocumentTypes.agae(StringTable.ains(1114677667)) + StringTable.ains(1115088555)
+                    + cs1d + StringTable.ains(1115088555) + acl() + StringTable.ains(1115136207) + DocumentTypes.GetCode(StringTable.ains(1114677667)) + StringTable.ains(1115088555)
                     + acl() + StringTable.ains(1115136475) + acl() + StringTable.ains(1115139811) + acl() + StringTable.ains(1115140007) + dep
                     + StringTable.ains(1115088555) + acl() + StringTable.ains(1115139404) + cs1d + StringTable.ains(1115088555) + acl() + StringTable.ains(1115138630)
-                    + DocumentTypes.agae(StringTable.ains(1114677667)) + StringTable.ains(1115088555) + acl() + StringTable.ains(1115138898) + acl() + StringTable.ains(1115138064) + acl();
+                    + DocumentTypes.GetCode(StringTable.ains(1114677667)) + StringTable.ains(1115088555) + acl() + StringTable.ains(1115138898) + acl() + StringTable.ains(1115138064) + acl();
         str += StringTable.ains(1115138505);            
 
         // Parameters are bound after the text is set, so the text must be set first. X_start is
         // bound twice under two names because the SQL uses the day start in two places.
-        vc.aocl(str);
-        vc.aocl(StringTable.ains(1114682860), Shift_end);
-        vc.aocl(StringTable.ains(1114683861), X_start);
-        vc.aocl(StringTable.ains(1114682761), X_start);
-        vc.aocl(StringTable.ains(1114682758), X_end);
-        vc.aocl(StringTable.ains(1114639657), cashier);
+        vc.SetSql(str);
+        vc.AddParameter(StringTable.ains(1114682860), Shift_end);
+        vc.AddParameter(StringTable.ains(1114683861), X_start);
+        vc.AddParameter(StringTable.ains(1114682761), X_start);
+        vc.AddParameter(StringTable.ains(1114682758), X_end);
+        vc.AddParameter(StringTable.ains(1114639657), cashier);
 
         DataTable dt = null;
         // Same failure rule as the other queries: a positive result returns 0 before dt is read.
-        if (vc.aocl(StringTable.ains(1114982340), ref dt, true) > 0) { return x; }
+        if (vc.Query(StringTable.ains(1114982340), ref dt, true) > 0) { return x; }
         foreach (DataRow dr in dt.Rows)
         {
 
-            decimal f = ValueConverter.awct(dr[StringTable.ains(1115141746)]);
-            decimal g = ValueConverter.awct(dr[StringTable.ains(1114680009)]);
-            decimal h = ValueConverter.awct(dr[StringTable.ains(1114680005)]);
+            decimal f = ValueConverter.ToDecimal(dr[StringTable.ains(1115141746)]);
+            decimal g = ValueConverter.ToDecimal(dr[StringTable.ains(1114680009)]);
+            decimal h = ValueConverter.ToDecimal(dr[StringTable.ains(1114680005)]);
             // Desktop formula is f - g + h; the tablet branch uses f + g - h on the same column
             // names, so the signs of g and h are not interchangeable between the two queries.
             x = f - g + h;
@@ -207,34 +207,34 @@ public sealed partial class BalanceDialog : XtraForm
         Ses_CashUpDate();
 
         string str = string.Empty;
-        string dep = DocumentTypes.agae(StringTable.ains(1114680130)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114680081));
-        string cs1d = DocumentTypes.agae(StringTable.ains(1114870323));
-        string cs2d = DocumentTypes.agae(StringTable.ains(1114679414));
+        string dep = DocumentTypes.GetCode(StringTable.ains(1114680130)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114680081));
+        string cs1d = DocumentTypes.GetCode(StringTable.ains(1114870323));
+        string cs2d = DocumentTypes.GetCode(StringTable.ains(1114679414));
 
         str = StringTable.ains(1115160651);
         str = str + StringTable.ains(1115160923) + acl() + StringTable.ains(1115160965) + dep + StringTable.ains(1115088555) + acl() + StringTable.ains(1115164306) + cs1d
             + StringTable.ains(1115088555) + acl() + StringTable.ains(1115164664) + cs2d + StringTable.ains(1115088555) + acl() + StringTable.ains(1115163864)
-            + DocumentTypes.agae(StringTable.ains(1114679517)) + StringTable.ains(1115088555) + acl() + StringTable.ains(1115163956) + acl() + StringTable.ains(1115163385)
+            + DocumentTypes.GetCode(StringTable.ains(1114679517)) + StringTable.ains(1115088555) + acl() + StringTable.ains(1115163956) + acl() + StringTable.ains(1115163385)
             + acl() + StringTable.ains(1115163577) + StringTable.ains(1115162702) + dep + StringTable.ains(1115088555) + acl() + StringTable.ains(1115162790) + cs1d
             + StringTable.ains(1115088555) + acl() + StringTable.ains(1115163052) + cs2d + StringTable.ains(1115088555) + acl() + StringTable.ains(1115166375)
-            + DocumentTypes.agae(StringTable.ains(1114679517)) + StringTable.ains(1115088555) + acl() + StringTable.ains(1115166644) + acl() + StringTable.ains(1115166068) + acl();
+            + DocumentTypes.GetCode(StringTable.ains(1114679517)) + StringTable.ains(1115088555) + acl() + StringTable.ains(1115166644) + acl() + StringTable.ains(1115166068) + acl();
         str += StringTable.ains(1115591193);
 
-        vc.aocl(str);
-        vc.aocl(StringTable.ains(1114682860), Shift_end);
-        vc.aocl(StringTable.ains(1114683861), X_start);
-        vc.aocl(StringTable.ains(1114682761), X_start);
-        vc.aocl(StringTable.ains(1114682758), X_end);
-        vc.aocl(StringTable.ains(1114639657), cashier);
+        vc.SetSql(str);
+        vc.AddParameter(StringTable.ains(1114682860), Shift_end);
+        vc.AddParameter(StringTable.ains(1114683861), X_start);
+        vc.AddParameter(StringTable.ains(1114682761), X_start);
+        vc.AddParameter(StringTable.ains(1114682758), X_end);
+        vc.AddParameter(StringTable.ains(1114639657), cashier);
 
         DataTable dt = null;
-        if (vc.aocl(StringTable.ains(1114982213), ref dt, true) > 0) { return x; }
+        if (vc.Query(StringTable.ains(1114982213), ref dt, true) > 0) { return x; }
         foreach (DataRow dr in dt.Rows)
         {
             
-            decimal f = ValueConverter.awct(dr[StringTable.ains(1115141746)]);
-            decimal g = ValueConverter.awct(dr[StringTable.ains(1114680009)]);
-            decimal h = ValueConverter.awct(dr[StringTable.ains(1114680005)]);
+            decimal f = ValueConverter.ToDecimal(dr[StringTable.ains(1115141746)]);
+            decimal g = ValueConverter.ToDecimal(dr[StringTable.ains(1114680009)]);
+            decimal h = ValueConverter.ToDecimal(dr[StringTable.ains(1114680005)]);
             // Opposite sign order to the desktop query; keep it tied to the tablet SQL text it
             // reads.
             x = f + g - h;
@@ -255,7 +255,7 @@ public sealed partial class BalanceDialog : XtraForm
 
         // The start is built as day 1 from two settings values, in year-then-month constructor
         // order; an invalid pair throws from the DateTime constructor.
-        Shift_start = new DateTime(AppSettings.aohr, AppSettings.aohq, 1);
+        Shift_start = new DateTime(AppSettings.PeriodYear, AppSettings.PeriodMonth, 1);
         // Shift_end here is yesterday at 23:59:59, so this range stops just before today's
         // X_start. This overwrites any range set by Ses_CashUpDate.
         Shift_end = new DateTime(X_start.AddDays(-1).Year, X_start.AddDays(-1).Month, X_start.AddDays(-1).Day, 23, 59, 59);
@@ -271,20 +271,20 @@ public sealed partial class BalanceDialog : XtraForm
         // The same station suffix and closing fragment are inserted into each of the four parts in
         // turn; tlt_t picks a fragment per type key, and an unknown key adds an empty string.
         str = StringTable.ains(1115091796) + tlt_t(StringTable.ains(1114640298)) + t_ty() + tlt() + StringTable.ains(1115091178) + tlt_t(StringTable.ains(1114639730)) + t_ty() + tlt() + StringTable.ains(1115091347) + tlt_t(StringTable.ains(1114640298)) + t_ty() + tlt() + StringTable.ains(1115094795) + tlt_t(StringTable.ains(1114639730)) + t_ty() + tlt() + StringTable.ains(1115094064);
-        vc.aocl(str);
-        vc.aocl(StringTable.ains(1114687450), X_start);
-        vc.aocl(StringTable.ains(1114683844), X_end);
-        vc.aocl(StringTable.ains(1115093760), Shift_start);
-        vc.aocl(StringTable.ains(1115093809), Shift_end);
-        vc.aocl(StringTable.ains(1114639657), cashier);
+        vc.SetSql(str);
+        vc.AddParameter(StringTable.ains(1114687450), X_start);
+        vc.AddParameter(StringTable.ains(1114683844), X_end);
+        vc.AddParameter(StringTable.ains(1115093760), Shift_start);
+        vc.AddParameter(StringTable.ains(1115093809), Shift_end);
+        vc.AddParameter(StringTable.ains(1114639657), cashier);
 
         DataTable dt = null;
-        if (vc.aocl(StringTable.ains(1115093795), ref dt, true) > 0) { return tot; }
+        if (vc.Query(StringTable.ains(1115093795), ref dt, true) > 0) { return tot; }
         foreach (DataRow dr in dt.Rows)
         {
             // Unlike the other two queries, every row is summed here, so a multi-row result adds
             // up across the parts of the union.
-            tot = tot + ValueConverter.awct(dr[StringTable.ains(1115141702)]);
+            tot = tot + ValueConverter.ToDecimal(dr[StringTable.ains(1115141702)]);
         }
         return tot;
     }

@@ -31,13 +31,13 @@ internal sealed partial class BatchImporter
 		QueryContext context = new QueryContext();
 		context.Importer = this;
 		QueryRunner runner = new QueryRunner(ConfigValues.Session);
-		runner.aocl(StringTable.ains(1115421532));
-		runner.aocl(StringTable.ains(1114958484), code);
+		runner.SetSql(StringTable.ains(1115421532));
+		runner.AddParameter(StringTable.ains(1114958484), code);
 		DataTable rows = null;
 		context.ErrorText = string.Empty;
 		// A positive return from the query signals failure; in that case rows is not read, since
 		// it may still be null.
-		if (runner.aocl(StringTable.ains(1114678444), ref rows, out context.ErrorText, true) > 0)
+		if (runner.Query(StringTable.ains(1114678444), ref rows, out context.ErrorText, true) > 0)
 		{
 			((Control)this.ownerForm).Invoke(new UiCallback(context.ShowError));
 			return false;
@@ -46,7 +46,7 @@ internal sealed partial class BatchImporter
 		// does with each value.
 		foreach (DataRow row in rows.Rows)
 		{
-			ValueConverter.awcr(row[StringTable.ains(1114828820)]);
+			ValueConverter.ToText(row[StringTable.ains(1114828820)]);
 		}
 		return true;
 	}
@@ -160,7 +160,7 @@ internal sealed partial class BatchImporter
 					reportTable.Columns.Add(StringTable.ains(1115009992));
 					int relatedCount = 0;
 					RecordWriter3 writer = new RecordWriter3();
-					writer.ojd();
+					writer.Reset();
 					// The same key group goes to the related-records step and the customer-balance
 					// step, so both read the same document set.
 					string keyGroup = DocumentTypes.KeyGroupC;
@@ -210,11 +210,11 @@ internal sealed partial class BatchImporter
 					if (relatedCount > 0)
 					{
 						((Control)this.ownerForm).Invoke(new UiCallback(state.OnRelatedRecordsPending));
-						writer.ojc();
+						writer.EndCommand();
 					}
 					// A non-zero result means the writer failed; period procedures and the log
 					// file are skipped, but the log and finish callbacks still fire.
-					if (writer.ojc(out state.Status) != 0)
+					if (writer.Execute(out state.Status) != 0)
 					{
 						state.StepResult = StringTable.ains(1115420911);
 						failureCount++;

@@ -50,11 +50,11 @@ internal sealed partial class BatchImporter2
     {
         string ls_sql = StringTable.ains(1115410285);
         QueryRunner lv_query = new QueryRunner(importer_db);
-        lv_query.aocl(ls_sql);
+        lv_query.SetSql(ls_sql);
 
         DataTable lv_table = null;
         // A status above zero from aocl is treated as a query failure.
-        if (lv_query.aocl(StringTable.ains(1114678444), ref lv_table, true) > 0)
+        if (lv_query.Query(StringTable.ains(1114678444), ref lv_table, true) > 0)
         {
             return;
         }
@@ -66,7 +66,7 @@ internal sealed partial class BatchImporter2
         importer_keys = new ArrayList();
         foreach (DataRow lv_row in lv_table.Rows)
         {
-            string ls_key = ValueConverter.awcr(lv_row[StringTable.ains(1114663214)]);
+            string ls_key = ValueConverter.ToText(lv_row[StringTable.ains(1114663214)]);
             importer_keys.Add(ls_key);
         }
     }
@@ -142,15 +142,15 @@ internal sealed partial class BatchImporter2
         // The filter is built from the import file. The one passed to the constructor is not used
         // by this run.
         FilterState lv_filter = new FilterState(importer_file);
-        lv_filter.gza(importer_file);
-        lv_filter.gza();
-        lv_filter.auqa();
+        lv_filter.Open(importer_file);
+        lv_filter.Connect();
+        lv_filter.Apply();
 
         RecordWriter lv_writer = new RecordWriter(importer_db, lv_filter);
 
         // The log is reset so the summary below covers only the six file-wide steps.
         ls_log = string.Empty;
-        AppendResult(lv_state, lv_writer.RunQueryWithStatus(AppSettings.aogx, string.Empty, out li_count), li_count, ref li_errors, ref ls_log);
+        AppendResult(lv_state, lv_writer.RunQueryWithStatus(AppSettings.OfficeCode, string.Empty, out li_count), li_count, ref li_errors, ref ls_log);
         AppendResult(lv_state, lv_writer.RunFirstBatch(out li_count), li_count, ref li_errors, ref ls_log);
         AppendResult(lv_state, lv_writer.RunSecondBatch(out li_count), li_count, ref li_errors, ref ls_log);
         AppendResult(lv_state, lv_writer.RunThirdBatch(out li_count), li_count, ref li_errors, ref ls_log);
@@ -201,7 +201,7 @@ internal sealed partial class BatchImporter2
 
         // The filter is released and the connection closed only after every key is done. No step
         // may run after this point.
-        lv_filter.gze();
+        lv_filter.Release();
         lv_filter = null;
         importer_db.Close5(true);
 
@@ -217,7 +217,7 @@ internal sealed partial class BatchImporter2
 
             // User settings are written only when no step reported a positive count.
             UserSettings2 lv_settings = new UserSettings2();
-            lv_settings.avec();
+            lv_settings.Load();
             lv_settings.avee(StringTable.ains(1115407592), importer_file);
             lv_settings.toj();
         }
@@ -325,14 +325,14 @@ internal sealed partial class ValidationRunner
         lv_state.owner = this;
 
         QueryRunner lv_query = new QueryRunner(ConfigValues.Session);
-        lv_query.aocl(StringTable.ains(1115421532));
-        lv_query.aocl(StringTable.ains(1114958484), _key);
+        lv_query.SetSql(StringTable.ains(1115421532));
+        lv_query.AddParameter(StringTable.ains(1114958484), _key);
 
         DataTable lv_table = null;
         lv_state.error = string.Empty;
         // A positive status is a failure. The error text is written straight into the state the
         // callback reads.
-        if (lv_query.aocl(StringTable.ains(1114678444), ref lv_table, out lv_state.error, true) > 0)
+        if (lv_query.Query(StringTable.ains(1114678444), ref lv_table, out lv_state.error, true) > 0)
         {
             runner_gui.Invoke(new UpdateCallback(lv_state.shb));
             return false;
@@ -340,7 +340,7 @@ internal sealed partial class ValidationRunner
 
         foreach (DataRow lv_row in lv_table.Rows)
         {
-            ValueConverter.awcr(lv_row[StringTable.ains(1114828820)]);
+            ValueConverter.ToText(lv_row[StringTable.ains(1114828820)]);
         }
         return true;
     }
@@ -701,7 +701,7 @@ internal sealed class ControlBinder
     {
         if (!File.Exists(_layout))
         {
-            MessageBox.Show(StringTable.ains(1115241909) + _layout + StringTable.ains(1114663452), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            MessageBox.Show(StringTable.ains(1115241909) + _layout + StringTable.ains(1114663452), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             return false;
         }
         return true;
@@ -737,7 +737,7 @@ internal sealed class ControlBinder
             }
             catch (Exception ex)
             {
-                MessageBox.Show(StringTable.ains(1115241048) + ex.Message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(StringTable.ains(1115241048) + ex.Message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
     }
@@ -770,7 +770,7 @@ internal sealed class ControlBinder
             }
             catch (Exception ex)
             {
-                MessageBox.Show(StringTable.ains(1115241048) + ex.Message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(StringTable.ains(1115241048) + ex.Message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
     }
@@ -851,13 +851,13 @@ internal sealed class ControlBinder
     public void BindLookupValue(LookUpEdit _edit)
     {
         LookupDialog lv_dialog = new LookupDialog();
-        ApplySelection(_edit, lv_dialog.aurc(), () => lv_dialog.hpf());
+        ApplySelection(_edit, lv_dialog.Run(), () => lv_dialog.GetSelectedCode());
     }
 
     public void BindSecondLookupValue(LookUpEdit _edit)
     {
         SelectionDialog2 lv_dialog = new SelectionDialog2();
-        ApplySelection(_edit, lv_dialog.avhi(), () => lv_dialog.vfi());
+        ApplySelection(_edit, lv_dialog.ShowAndGetResult(), () => lv_dialog.GetSelectedCode());
     }
 
     /// <summary>
@@ -868,21 +868,21 @@ internal sealed class ControlBinder
         if (_key.Equals(StringTable.ains(1114698946)))
         {
             ItemPicker lv_picker = new ItemPicker();
-            ApplySelection(_edit, lv_picker.awdn(), () => lv_picker.apau());
+            ApplySelection(_edit, lv_picker.Run(), () => lv_picker.GetSelectedCode());
             return;
         }
 
         if (_key.Equals(StringTable.ains(1114699693)))
         {
             LookupDialog lv_dialog = new LookupDialog();
-            ApplySelection(_edit, lv_dialog.aurc(), () => lv_dialog.hpf());
+            ApplySelection(_edit, lv_dialog.Run(), () => lv_dialog.GetSelectedCode());
             return;
         }
 
         if (_key.Equals(StringTable.ains(1114840329)))
         {
             SelectionDialog2 lv_dialog = new SelectionDialog2();
-            ApplySelection(_edit, lv_dialog.avhi(), () => lv_dialog.vfi());
+            ApplySelection(_edit, lv_dialog.ShowAndGetResult(), () => lv_dialog.GetSelectedCode());
         }
     }
 
@@ -895,14 +895,14 @@ internal sealed class ControlBinder
         if (_name.Equals(StringTable.ains(1114680130)))
         {
             ChildForm lv_form = new ChildForm(StringTable.ains(1114680130));
-            ApplySelection(_edit, lv_form.auiy(), () => lv_form.auiz());
+            ApplySelection(_edit, lv_form.ShowAndGetResult(), () => lv_form.auiz());
             return;
         }
 
         if (_name.Equals(StringTable.ains(1115089300)))
         {
             ChildForm lv_form = new ChildForm(string.Empty);
-            ApplySelection(_edit, lv_form.auiy(), () => lv_form.auiz());
+            ApplySelection(_edit, lv_form.ShowAndGetResult(), () => lv_form.auiz());
             return;
         }
 

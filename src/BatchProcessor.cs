@@ -91,14 +91,14 @@ sealed class BatchProcessor
         FilterState oFL;
 
         oFL = new FilterState(filePath);
-        oFL.gza(filePath);
-        oFL.gza();
-        oFL.auqa();
+        oFL.Open(filePath);
+        oFL.Connect();
+        oFL.Apply();
 
         oIMPORT = new DataLookup(connection, oFL);
 
         info = string.Empty;
-        strErr = oIMPORT.ReadValue(AppSettings.aogx, string.Empty, out w);
+        strErr = oIMPORT.ReadValue(AppSettings.OfficeCode, string.Empty, out w);
         if (w > 0) nCount = nCount + 1;
         if (!strErr.Equals(string.Empty))
         {
@@ -155,7 +155,7 @@ sealed class BatchProcessor
             }));
         }
 
-        oFL.gze();
+        oFL.Release();
         oFL = null;
 
         // The connection is closed before nCount is checked, so the settings save below does not
@@ -170,7 +170,7 @@ sealed class BatchProcessor
 
             UserSettings2 opor;
             opor = new UserSettings2();
-            opor.avec();
+            opor.Load();
             opor.avee(StringTable.ains(1115407592), filePath);
             opor.toj();
 

@@ -85,16 +85,16 @@ internal sealed class BatchProcessor3
         myReader = null;
 
         FilterState dataReader = new FilterState(this.fileName);
-        dataReader.gza(this.fileName);//检查权限
-        dataReader.gza();
-        dataReader.auqa();
+        dataReader.Open(this.fileName);//检查权限
+        dataReader.Connect();
+        dataReader.Apply();
 
         DatabaseMaintenance exporter = new DatabaseMaintenance(connection, dataReader);
 
         string errStr = string.Empty;
 
         //商品门店权限
-        detail = exporter.GetStatusMessage(AppSettings.aogx, ((bi)this.ownerForm).dvq.EditValue.ToString(), out count);
+        detail = exporter.GetStatusMessage(AppSettings.OfficeCode, ((bi)this.ownerForm).dvq.EditValue.ToString(), out count);
         // failedChecks counts failing checks, not failing files; any one check above zero blocks
         // the final write.
         if (count > 0) { failedChecks++; }
@@ -256,8 +256,8 @@ internal sealed class BatchProcessor3
             status = StringTable.ains(1115408494);//正在对象化...
 
             RecordWriter3 writer = new RecordWriter3();
-            writer.ojc(RecordWriter3.BatchAction.Insert, StringTable.ains(1114747804));
-            writer.ojd(StringTable.ains(1114700156), true);
+            writer.Begin(RecordWriter3.BatchAction.Insert, StringTable.ains(1114747804));
+            writer.SetValue(StringTable.ains(1114700156), true);
             int a = 0;
             foreach (string b in files)
             {
@@ -265,19 +265,19 @@ internal sealed class BatchProcessor3
                 // final entry.
                 if (a < files.Count - 1)//此乃去除最后一行回车符！
                 {
-                    writer.ojc(StringTable.ains(1114684745), StringTable.ains(1114673589), b, StringTable.ains(1115408967));
+                    writer.AddWhere(StringTable.ains(1114684745), StringTable.ains(1114673589), b, StringTable.ains(1115408967));
                     a = a + 1;
                 }
                 else if (a == files.Count - 1)
                 {
-                    writer.ojc(StringTable.ains(1114684745), StringTable.ains(1114673589), b, string.Empty);
+                    writer.AddWhere(StringTable.ains(1114684745), StringTable.ains(1114673589), b, string.Empty);
                 }
             }
-            writer.ojf();
+            writer.EndCommand();
 
             string errTxt = string.Empty;
 
-            writer.ojc(out errTxt);
+            writer.Execute(out errTxt);
             writer = null;
 
             if (!string.IsNullOrEmpty(errTxt))
@@ -291,7 +291,7 @@ internal sealed class BatchProcessor3
             // LastIndexOf returns -1 when the separator is missing, and Substring then throws.
             string smyFileName = this.fileName.Substring(0, this.fileName.LastIndexOf(StringTable.ains(1114673164)));
             UserSettings2 dsFrm = new UserSettings2();
-            dsFrm.avec();
+            dsFrm.Load();
             dsFrm.avee(StringTable.ains(1115407592), this.fileName);
             dsFrm.toj();
             }
@@ -316,7 +316,7 @@ internal sealed class BatchProcessor3
             ((bi)this.ownerForm).dfj.Maximum = 0;
             ((bi)this.ownerForm).dfj.Value = 0;
         }));
-        dataReader.gze();
+        dataReader.Release();
         dataReader = null;
         // The connection is only closed at the end of a full run; the early returns above leave it
         // open.

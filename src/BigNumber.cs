@@ -36,8 +36,6 @@ public class BigNumber
         return new BigNumber(new BigInteger(number));
     }
 
-    public static BigNumber nrl(ulong number) { return FromUInt64(number); }
-
     /// <summary>The number of bits of the number (0 for zero).</summary>
     public int auxl()
     {

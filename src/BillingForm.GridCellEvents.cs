@@ -43,15 +43,15 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 			{
 			}
 			dialog = new AmountDialog();
-			dialog.lwy(code);
-			dialog.lwy(amount);
-			if (dialog.autq() == 1)
+			dialog.SetText(code);
+			dialog.SetAmount(amount);
+			if (dialog.ShowAndGetResult() == 1)
 			{
-				code = dialog.lwy();
-				amount = dialog.auto();
+				code = dialog.GetText();
+				amount = dialog.GetAmount();
 				// The total is taken from the edited code and amount, not from the values the row
 				// held before.
-				decimal total = this.priceCalculator.ure(price, amount, code);
+				decimal total = this.priceCalculator.CalculateDiscountAmount(price, amount, code);
 				this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114887174), code);
 				this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114760759), amount);
 				// Both columns receive the same edited amount, so they stay equal after an edit.
@@ -68,12 +68,12 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 		AmountDialog dialog;
 		amount = Convert.ToDecimal(this.amountEdit.EditValue);
 		dialog = new AmountDialog();
-		dialog.lwy(this.calculationMethod);
-		dialog.lwy(amount);
-		if (dialog.autq() == 1)
+		dialog.SetText(this.calculationMethod);
+		dialog.SetAmount(amount);
+		if (dialog.ShowAndGetResult() == 1)
 		{
-			this.calculationMethod = dialog.lwy();
-			this.amountEdit.EditValue = dialog.auto();
+			this.calculationMethod = dialog.GetText();
+			this.amountEdit.EditValue = dialog.GetAmount();
 			// Reruns the discount handler so the totals reflect the new method and amount.
 			this.OnDiscountEditChanged(null, null);
 		}
@@ -193,7 +193,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 	private void OnEditCodeClick(object sender, EventArgs e)
 	{
 		CodeDialog dialog = new CodeDialog(StringTable.ains(1115435495), this.setting5, this.codeEdit2.EditValue.ToString(), this.categoryLookUp.EditValue.ToString());
-		if (dialog.igz() == 1)
+		if (dialog.ShowInput() == 1)
 		{
 			this.setting5 = dialog.auri();
 			this.ResetViewMode();
@@ -205,18 +205,18 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 	{
 		new RecordWriter3();
 		QueryRunner query = new QueryRunner(ConfigValues.Connection);
-		query.aocl(StringTable.ains(1115388032));
-		query.aocl(StringTable.ains(1114667153), firstKey);
-		query.aocl(StringTable.ains(1114790467), secondKey);
+		query.SetSql(StringTable.ains(1115388032));
+		query.AddParameter(StringTable.ains(1114667153), firstKey);
+		query.AddParameter(StringTable.ains(1114790467), secondKey);
 		DataTable table = null;
-		query.aocl(StringTable.ains(1114678444), ref table, true);
+		query.Query(StringTable.ains(1114678444), ref table, true);
 		decimal rate = default(decimal);
 		// Every matching row overwrites the rate, so the last row returned wins; with no rows the
 		// rate stays zero and the total is zero. For example, a rate of 0.15 and a factor of 200
 		// give 30.
 		foreach (object row in table.Rows)
 		{
-			rate = ValueConverter.awct(((DataRow)row)[StringTable.ains(1114783266)]);
+			rate = ValueConverter.ToDecimal(((DataRow)row)[StringTable.ains(1114783266)]);
 		}
 		return rate * factor;
 	}

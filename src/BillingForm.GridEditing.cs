@@ -88,7 +88,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             // code of an accepted row is rejected with an error.
             if (!this.hasChanges)
             {
-                e.ErrorText = UiHelper.arsh; e.Valid = false; return;
+                e.ErrorText = UiHelper.LocalizedText07; e.Valid = false; return;
             }
             // The search key must be set before the lookup, because the lookup uses it to resolve
             // the input.
@@ -148,7 +148,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 // The same key sequence is sent twice, before the error is reported.
                 System.Windows.Forms.SendKeys.Send(StringTable.ains(1114641750));
                 System.Windows.Forms.SendKeys.Send(StringTable.ains(1114641750));
-                e.ErrorText = UiHelper.arsc;
+                e.ErrorText = UiHelper.LocalizedText02;
                 e.Value = (object)null;
                 e.Valid = false;
             }
@@ -243,17 +243,17 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             {
                 discountValue = 0; total = 0;
             }
-            this.currentLine.eia();
-            lineNumber = ValueConverter.awci(this.itemTable);
+            this.currentLine.Clear();
+            lineNumber = ValueConverter.GetMaxLineNumber(this.itemTable);
             // Defaults to 1 if the quantity cell is empty or not numeric.
             quantity = 1;
             try { quantity = System.Convert.ToDecimal((Object)this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715))); } catch (System.Exception) { }
             // The price is recalculated from category, unit, quantity, status and rate, so the
             // looked-up price is overwritten here.
-            price = this.priceCalculator.urd(code, this.categoryLookUp.EditValue.ToString(), unit, quantity, this.statusCombo.Text, System.Convert.ToDecimal((Object)this.rateEdit.EditValue));
+            price = this.priceCalculator.GetPrice(code, this.categoryLookUp.EditValue.ToString(), unit, quantity, this.statusCombo.Text, System.Convert.ToDecimal((Object)this.rateEdit.EditValue));
             price = Math.Round(price, AppSettings.aohd);
-            total = this.priceCalculator.ure(price, discountValue, discountType);
-            unitFactor = this.priceCalculator.urd(code, unit, 1m);
+            total = this.priceCalculator.CalculateDiscountAmount(price, discountValue, discountType);
+            unitFactor = this.priceCalculator.ConvertToBaseQuantity(code, unit, 1m);
             lineKey = string.Empty;
             // The key joins the code text, the current tick count and a counter that grows on
             // every code entry. This keeps keys distinct even when two rows are created within one
@@ -327,7 +327,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 discountValue = System.Convert.ToDecimal((Object)this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
                 // The total is derived from the freshly computed net, so the net must be written
                 // before the total.
-                total = this.priceCalculator.ure(netAmount, discountValue, discountType);
+                total = this.priceCalculator.CalculateDiscountAmount(netAmount, discountValue, discountType);
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), total);
             }
             catch (System.Exception)
@@ -362,7 +362,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                         this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
                     }
                     discountValue = System.Convert.ToDecimal((Object)this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
-                    total = this.priceCalculator.ure(netAmount, discountValue, discountType);
+                    total = this.priceCalculator.CalculateDiscountAmount(netAmount, discountValue, discountType);
                     this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), total);
                 }
                 catch (System.Exception)
@@ -378,7 +378,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                     netAmount = Math.Round(System.Convert.ToDecimal((Object)this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.aohd);
                     discountValue = Math.Abs(System.Convert.ToDecimal(newValue));
                     discountType = System.Convert.ToString((Object)this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)));
-                    total = this.priceCalculator.ure(netAmount, discountValue, discountType);
+                    total = this.priceCalculator.CalculateDiscountAmount(netAmount, discountValue, discountType);
                     this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), total);
                     if (!status.Equals(StringTable.ains(1114642196)))
                     {
@@ -436,7 +436,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         if (fieldName.Equals(StringTable.ains(1114663655)))
         {
             unit = ((Object)e.Value).ToString();
-            price = this.priceCalculator.urd(code, this.categoryLookUp.EditValue.ToString(), unit, quantity, this.statusCombo.Text, System.Convert.ToDecimal((Object)this.rateEdit.EditValue));
+            price = this.priceCalculator.GetPrice(code, this.categoryLookUp.EditValue.ToString(), unit, quantity, this.statusCombo.Text, System.Convert.ToDecimal((Object)this.rateEdit.EditValue));
             price = System.Math.Round(price, AppSettings.aohd);
             this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
             // The total uses the net already in the row, which still reflects the old price until
@@ -444,9 +444,9 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             decimal netAmount = System.Convert.ToDecimal((Object)this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
             decimal discountValue = System.Convert.ToDecimal((Object)this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
             string discountType = System.Convert.ToString((Object)this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)));
-            decimal total = this.priceCalculator.ure(netAmount, discountValue, discountType);
+            decimal total = this.priceCalculator.CalculateDiscountAmount(netAmount, discountValue, discountType);
             this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), total);
-            decimal unitFactor = this.priceCalculator.urd(code, unit, 1m);
+            decimal unitFactor = this.priceCalculator.ConvertToBaseQuantity(code, unit, 1m);
             this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), unitFactor);
         }
     }
@@ -460,9 +460,9 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         decimal sum = 0;
         foreach (DataRow row in this.invoiceSerialTable.Rows)
         {
-            if (ValueConverter.awcr(row[StringTable.ains(1115390203)]).Equals(code))
+            if (ValueConverter.ToText(row[StringTable.ains(1115390203)]).Equals(code))
             {
-                sum = sum + ValueConverter.awct(row[StringTable.ains(1114637804)]);
+                sum = sum + ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]);
             }
         }
         return sum;
@@ -526,7 +526,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             lineKey = System.Convert.ToString((Object)this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114679833)));
             status = System.Convert.ToString((Object)this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114638846)));
             batchKey = System.Convert.ToString((Object)this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1115346733)));
-            this.priceCalculator.urf(lineKey, unit, this.statusCombo.Text, System.Convert.ToDecimal((Object)this.rateEdit.EditValue));
+            this.priceCalculator.GetCostPrice(lineKey, unit, this.statusCombo.Text, System.Convert.ToDecimal((Object)this.rateEdit.EditValue));
             unitFactor = System.Convert.ToDecimal((Object)this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1115372093)));
         }
         catch (System.Exception) { }
@@ -536,7 +536,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         {
             DevExpress.XtraGrid.Columns.GridColumn codeColumn = this.gridView.Columns[StringTable.ains(1114663675)];
             e.Valid = false;
-            this.gridView.SetColumnError(codeColumn, UiHelper.arsc);
+            this.gridView.SetColumnError(codeColumn, UiHelper.LocalizedText02);
             System.Windows.Forms.SendKeys.Send(StringTable.ains(1114641750));
         }
         if ((itemType).Equals(StringTable.ains(1114675194)))
@@ -550,7 +550,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             {
                 this.LoadLines(batchKey);
                 lineTotal = unitFactor * quantity;
-                decimal lineAmount = this.priceCalculator.urd(price, lineTotal);
+                decimal lineAmount = this.priceCalculator.CalculateLimit(price, lineTotal);
                 LineEditorForm editor = new LineEditorForm(code, lineKey, null, lineTotal, this.entryCode, status, lineAmount, this.lineTable);
                 editor.ShowDialog();
             }

@@ -80,7 +80,7 @@ public sealed partial class BillingForm : XtraForm
         // result is the same as with ||.
         if (editMode == ValueConverter.EditMode.HoaDonDaLuu | editMode == ValueConverter.EditMode.MoiHoaDon)
         {
-            DialogResult dlg = MessageBox.Show(string.Format(StringTable.ains(1114701815), codeEdit.EditValue), AppInfo.ahln, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            DialogResult dlg = MessageBox.Show(string.Format(StringTable.ains(1114701815), codeEdit.EditValue), AppInfo.Title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 
             if (dlg == DialogResult.Yes)
             {
@@ -105,7 +105,7 @@ public sealed partial class BillingForm : XtraForm
         // Every close that is not cancelled records history and calls ValueConverter.aope,
         // including a close where the user answered No.
         appDataService.SaveHistory(documentKey, historyKey, false, string.Empty, string.Empty);
-        ValueConverter.aope(UiHelper.arsr);
+        ValueConverter.ShowStatus(UiHelper.EmptyText);
     }
 
     private void OnPickProduct(object sender, EventArgs e)
@@ -117,17 +117,17 @@ public sealed partial class BillingForm : XtraForm
         // source returns without a message.
         if (dtb.Rows.Count > 0)
         {
-            MessageBox.Show(StringTable.ains(1115460427), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.ains(1115460427), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
 
         LookupDialog frmINS = new LookupDialog();
 
-        if (frmINS.aurc() == 1)
+        if (frmINS.Run() == 1)
         {
             appDataService.SetupLookUpFiltered(categoryLookUp, StringTable.ains(1114699693));
-            categoryLookUp.EditValue = frmINS.hpf();
-            statusCombo.EditValue = appDataService.GetFirstDisplayName(frmINS.hpf());
+            categoryLookUp.EditValue = frmINS.GetSelectedCode();
+            statusCombo.EditValue = appDataService.GetFirstDisplayName(frmINS.GetSelectedCode());
             ResetViewMode();
         }
         else
@@ -173,8 +173,8 @@ public sealed partial class BillingForm : XtraForm
                 // dialog path does neither.
                 ctl.StartWorker();
 
-                NoOpHelper.aayf(NoOpHelper.LogLevel.Print, codeEdit.Text, StringTable.ains(1115441690), NoOpHelper.AuditSource.None, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx,
-                    DateTime.Now, AppInfo.ahlr, Application.ProductVersion, ReportPath);
+                NoOpHelper.WriteAudit(NoOpHelper.LogLevel.Print, codeEdit.Text, StringTable.ains(1115441690), NoOpHelper.AuditSource.None, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode,
+                    DateTime.Now, AppInfo.Title, Application.ProductVersion, ReportPath);
 
                 appDataService.UpdateRecord(strCfg);
             }
@@ -182,8 +182,8 @@ public sealed partial class BillingForm : XtraForm
             {
                 ReportExporter2 ctl = new ReportExporter2();
                 ctl.Export(strCfg);
-                NoOpHelper.aayf(NoOpHelper.LogLevel.Print, codeEdit.Text, StringTable.ains(1115441727), NoOpHelper.AuditSource.None, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx,
-                  DateTime.Now, AppInfo.ahlr, Application.ProductVersion, ReportPath);
+                NoOpHelper.WriteAudit(NoOpHelper.LogLevel.Print, codeEdit.Text, StringTable.ains(1115441727), NoOpHelper.AuditSource.None, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode,
+                  DateTime.Now, AppInfo.Title, Application.ProductVersion, ReportPath);
 
                 appDataService.UpdateRecord(strCfg);
             }
@@ -383,37 +383,37 @@ public sealed partial class BillingForm : XtraForm
 
     private void OnMenuCommand01(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arsv);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText20);
     }
 
     private void OnMenuCommand02(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arsw);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText21);
     }
 
     private void OnMenuCommand03(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.LocalizedText22);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText22);
     }
 
     private void OnMenuCommand04(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arty);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText49);
     }
 
     private void OnMenuCommand05(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.LocalizedText24);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText24);
     }
 
     private void OnMenuCommand06(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arta);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText25);
     }
 
     private void OnMenuCommand07(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artb);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText26);
         // KeyPreview is switched off here, and OnKeyPreviewEnabled and OnFormShown switch it back
         // on.
         KeyPreview = false;
@@ -426,17 +426,17 @@ public sealed partial class BillingForm : XtraForm
 
     private void OnMenuCommand08(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artc);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText27);
     }
 
     private void OnMenuCommand09(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artd);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText28);
     }
 
     private void OnMenuCommand10(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arte);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText29);
     }
 
     private void OnMenuCommand11(object sender, EventArgs e)
@@ -444,123 +444,123 @@ public sealed partial class BillingForm : XtraForm
         // KeyPreview is turned off before the call here, while OnMenuCommand07 turns it off after
         // its call.
         KeyPreview = false;
-        ValueConverter.aope(UiHelper.arth);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText32);
     }
 
     private void OnMenuCommand12(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artp);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText40);
     }
 
     private void OnMenuCommand13(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.LocalizedText41);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText41);
     }
 
     private void OnMenuCommand14(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artr);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText42);
     }
 
     private void OnMenuCommand15(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arts);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText43);
         OnAmountChanged2(sender, e);
     }
 
     private void OnMenuCommand16(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artu);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText45);
     }
 
     private void OnMenuCommand17(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artx);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText48);
     }
 
     private void OnMenuCommand18(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artt);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText44);
     }
 
     private void OnMenuCommand19(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artz);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
     }
 
     private void OnMenuCommand20(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artz);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
     }
 
     private void OnMenuCommand21(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artz);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
     }
 
     private void OnMenuCommand22(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artz);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
     }
 
     private void OnMenuCommand23(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artz);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
     }
 
     private void OnMenuCommand24(object sender, EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void OnMenuCommand25(object sender, EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void OnMenuCommand26(object sender, EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void OnMenuCommand27(object sender, EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void OnMenuCommand28(object sender, EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void OnMenuCommand29(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artp);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText40);
     }
 
     private void OnMenuCommand30(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artu);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText45);
     }
 
     private void OnMenuCommand31(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artv);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText46);
     }
 
     private void OnMenuCommand32(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artw);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText47);
     }
 
     private void OnMenuCommand33(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artx);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText48);
     }
 
     private void OnMenuCommand34(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artx);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText48);
     }
 
     private void OnEditGroupCode(object sender, EventArgs e)
@@ -641,10 +641,10 @@ public sealed partial class BillingForm : XtraForm
     private void OnPickCustomer(object sender, EventArgs e)
     {
         SelectionDialog2 frmAcn = new SelectionDialog2();
-        if (frmAcn.avhi() == 1)
+        if (frmAcn.ShowAndGetResult() == 1)
         {
             appDataService.SetupLookUpFiltered(categoryLookUp2, StringTable.ains(1114840329));
-            categoryLookUp2.EditValue = frmAcn.vfi();
+            categoryLookUp2.EditValue = frmAcn.GetSelectedCode();
 
             ResetViewMode();
         }
@@ -678,14 +678,14 @@ public sealed partial class BillingForm : XtraForm
         // A line needs a selected category and a positive balance before InvoiceSaver opens.
         if (categoryLookUp.Text.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.ains(1115441856), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.ains(1115441856), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             categoryLookUp.Focus();
             return;
         }
 
         if (dclQty <= 0)
         {
-            MessageBox.Show(StringTable.ains(1115441890), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.ains(1115441890), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
 
@@ -746,7 +746,7 @@ public sealed partial class BillingForm : XtraForm
         fze.akok(discountAmount);
         fze.akol(level3Amount);
         fze.akom(balanceAmount);
-        if (fze.avwr() == 1)
+        if (fze.ShowAndGetResult() == 1)
         {
             setting7 = fze.akon();
             customerName = fze.GetCode();
@@ -857,19 +857,19 @@ public sealed partial class BillingForm : XtraForm
         // Items cannot be added in view mode or once the grid already holds rows.
         if (jar == ValueConverter.ViewMode.VIEW)
         {
-            MessageBox.Show(StringTable.ains(1115460407), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.ains(1115460407), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
 
         if (dtb.Rows.Count > 0)
         {
-            MessageBox.Show(StringTable.ains(1115459651), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.ains(1115459651), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
 
         ChildForm frmP = new ChildForm(string.Empty);
 
-        if (frmP.auiy() == 1)
+        if (frmP.ShowAndGetResult() == 1)
         {
             customerEdit.EditValue = frmP.auiz();
             categoryLookUp.EditValue = frmP.aujb();
@@ -882,14 +882,14 @@ public sealed partial class BillingForm : XtraForm
     {
         if (customerEdit.Text.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.ains(1115476069), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.ains(1115476069), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
 
         CustomerEditorDialog frmSR = new CustomerEditorDialog(customerEdit.Text, entryCode);
-        if (frmSR.avka() == 1)
+        if (frmSR.ShowAndGetResult() == 1)
         {
-            AddLineFromCode(frmSR.ymz(), frmSR.yna());
+            AddLineFromCode(frmSR.GetCode(), frmSR.GetAccount());
         }
     }
 
@@ -904,20 +904,20 @@ public sealed partial class BillingForm : XtraForm
 
         intCt = 0;
         // A code already present in itemTable is rejected, so the same item is never added twice.
-        if (ValueConverter.aopd(itemTable, StringTable.ains(1115346733), strBrcd) > -1)
+        if (ValueConverter.FindRowIndex(itemTable, StringTable.ains(1115346733), strBrcd) > -1)
         {
-            MessageBox.Show(StringTable.ains(1115459814), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.ains(1115459814), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
 
-        queryRunner.aocl(StringTable.ains(1115344559));
-        queryRunner.aocl(StringTable.ains(1114869133), strBrcd);
+        queryRunner.SetSql(StringTable.ains(1115344559));
+        queryRunner.AddParameter(StringTable.ains(1114869133), strBrcd);
 
         dts = null;
 
         // A positive return from the query means failure, and the method then returns without
         // refreshing the summary.
-        if (queryRunner.aocl(StringTable.ains(1114678444), ref dts, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114678444), ref dts, true) > 0)
         {
             return;
         }
@@ -929,35 +929,35 @@ public sealed partial class BillingForm : XtraForm
             // mainRowCount rises on every add. Together with the ticks it keeps row keys unique
             // even within a single tick.
             mainRowCount++;
-            intCt = ValueConverter.awci(itemTable);
+            intCt = ValueConverter.GetMaxLineNumber(itemTable);
             strKey = StringTable.ains(1114678098) + codeEdit2.Text + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + mainRowCount.ToString();
 
             // The new line number is one past the current count from awci.
             intCt += 1;
 
-            string strBs = ValueConverter.awcr(dts.Rows[intIdx][StringTable.ains(1114682231)]);
+            string strBs = ValueConverter.ToText(dts.Rows[intIdx][StringTable.ains(1114682231)]);
 
             dtrw = itemTable.NewRow();
             dtrw[StringTable.ains(1114679833)] = strKey;
             dtrw[StringTable.ains(1114638846)] = StringTable.ains(1114642196);
-            dtrw[StringTable.ains(1114769599)] = ValueConverter.awcr(dts.Rows[intIdx][StringTable.ains(1114769599)]);
+            dtrw[StringTable.ains(1114769599)] = ValueConverter.ToText(dts.Rows[intIdx][StringTable.ains(1114769599)]);
             dtrw[StringTable.ains(1114682231)] = strBs;
             dtrw[StringTable.ains(1114698683)] = intCt;
-            dtrw[StringTable.ains(1114663675)] = ValueConverter.awcr(dts.Rows[intIdx][StringTable.ains(1114663675)]);
-            dtrw[StringTable.ains(1114645252)] = ValueConverter.awcr(dts.Rows[intIdx][StringTable.ains(1114645252)]);
+            dtrw[StringTable.ains(1114663675)] = ValueConverter.ToText(dts.Rows[intIdx][StringTable.ains(1114663675)]);
+            dtrw[StringTable.ains(1114645252)] = ValueConverter.ToText(dts.Rows[intIdx][StringTable.ains(1114645252)]);
             dtrw[StringTable.ains(1114698715)] = 0;
-            dtrw[StringTable.ains(1115372148)] = ValueConverter.awct(dts.Rows[intIdx][StringTable.ains(1115372148)]);
-            dtrw[StringTable.ains(1114663655)] = ValueConverter.awcr(dts.Rows[intIdx][StringTable.ains(1114663655)]);
-            dtrw[StringTable.ains(1114663786)] = ValueConverter.awct(dts.Rows[intIdx][StringTable.ains(1114663786)]);
-            dtrw[StringTable.ains(1114760780)] = ValueConverter.awct(dts.Rows[intIdx][StringTable.ains(1114760780)]);
-            dtrw[StringTable.ains(1114760946)] = ValueConverter.awct(dts.Rows[intIdx][StringTable.ains(1114760946)]);
-            dtrw[StringTable.ains(1114760883)] = ValueConverter.awct(dts.Rows[intIdx][StringTable.ains(1114760883)]);
-            dtrw[StringTable.ains(1114761076)] = ValueConverter.awct(dts.Rows[intIdx][StringTable.ains(1114761076)]);
+            dtrw[StringTable.ains(1115372148)] = ValueConverter.ToDecimal(dts.Rows[intIdx][StringTable.ains(1115372148)]);
+            dtrw[StringTable.ains(1114663655)] = ValueConverter.ToText(dts.Rows[intIdx][StringTable.ains(1114663655)]);
+            dtrw[StringTable.ains(1114663786)] = ValueConverter.ToDecimal(dts.Rows[intIdx][StringTable.ains(1114663786)]);
+            dtrw[StringTable.ains(1114760780)] = ValueConverter.ToDecimal(dts.Rows[intIdx][StringTable.ains(1114760780)]);
+            dtrw[StringTable.ains(1114760946)] = ValueConverter.ToDecimal(dts.Rows[intIdx][StringTable.ains(1114760946)]);
+            dtrw[StringTable.ains(1114760883)] = ValueConverter.ToDecimal(dts.Rows[intIdx][StringTable.ains(1114760883)]);
+            dtrw[StringTable.ains(1114761076)] = ValueConverter.ToDecimal(dts.Rows[intIdx][StringTable.ains(1114761076)]);
             dtrw[StringTable.ains(1114637804)] = 0;
-            dtrw[StringTable.ains(1114760759)] = ValueConverter.awct(dts.Rows[intIdx][StringTable.ains(1114760759)]);
-            dtrw[StringTable.ains(1115372050)] = ValueConverter.awcr(dts.Rows[intIdx][StringTable.ains(1115372050)]);
+            dtrw[StringTable.ains(1114760759)] = ValueConverter.ToDecimal(dts.Rows[intIdx][StringTable.ains(1114760759)]);
+            dtrw[StringTable.ains(1115372050)] = ValueConverter.ToText(dts.Rows[intIdx][StringTable.ains(1115372050)]);
             // This column is filled from a source column with a different name, not the same one.
-            dtrw[StringTable.ains(1115346733)] = ValueConverter.awcr(dts.Rows[intIdx][StringTable.ains(1114644440)]);
+            dtrw[StringTable.ains(1115346733)] = ValueConverter.ToText(dts.Rows[intIdx][StringTable.ains(1114644440)]);
 
             itemTable.Rows.Add(dtrw);
         }
@@ -973,12 +973,12 @@ public sealed partial class BillingForm : XtraForm
         string strDht;
         int intCt = 0;
 
-        queryRunner.aocl(StringTable.ains(1115441826));
-        queryRunner.aocl(StringTable.ains(1114869133), strPrint);
+        queryRunner.SetSql(StringTable.ains(1115441826));
+        queryRunner.AddParameter(StringTable.ains(1114869133), strPrint);
 
         dts = null;
 
-        if (queryRunner.aocl(StringTable.ains(1114678444), ref dts, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114678444), ref dts, true) > 0)
         {
             return;
         }
@@ -990,7 +990,7 @@ public sealed partial class BillingForm : XtraForm
                 // Line numbers restart at 1 for each call and are part of the row key along with
                 // the ticks.
                 intCt = intIdx + 1;
-                strDht = ValueConverter.awcr(dts.Rows[intIdx][StringTable.ains(1114773296)]);
+                strDht = ValueConverter.ToText(dts.Rows[intIdx][StringTable.ains(1114773296)]);
 
                 string strBs = StringTable.ains(1114678098) + codeEdit2.Text + StringTable.ains(1114678098) + strDht + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + intCt.ToString();
 
@@ -998,17 +998,17 @@ public sealed partial class BillingForm : XtraForm
                 dtrhp[StringTable.ains(1114679833)] = strBs;
                 dtrhp[StringTable.ains(1115390203)] = strDeatil;
                 dtrhp[StringTable.ains(1114638846)] = StringTable.ains(1114642196);
-                dtrhp[StringTable.ains(1114769599)] = ValueConverter.awcr(dts.Rows[intIdx][StringTable.ains(1114769599)]);
-                dtrhp[StringTable.ains(1114682231)] = ValueConverter.awcr(dts.Rows[intIdx][StringTable.ains(1115389434)]);
-                dtrhp[StringTable.ains(1114663675)] = ValueConverter.awcr(dts.Rows[intIdx][StringTable.ains(1114663675)]);
+                dtrhp[StringTable.ains(1114769599)] = ValueConverter.ToText(dts.Rows[intIdx][StringTable.ains(1114769599)]);
+                dtrhp[StringTable.ains(1114682231)] = ValueConverter.ToText(dts.Rows[intIdx][StringTable.ains(1115389434)]);
+                dtrhp[StringTable.ains(1114663675)] = ValueConverter.ToText(dts.Rows[intIdx][StringTable.ains(1114663675)]);
                 dtrhp[StringTable.ains(1114773296)] = strDht;
-                dtrhp[StringTable.ains(1114645252)] = ValueConverter.awcr(dts.Rows[intIdx][StringTable.ains(1114645252)]);
-                dtrhp[StringTable.ains(1114698715)] = ValueConverter.awct(dts.Rows[intIdx][StringTable.ains(1114698715)]);
-                dtrhp[StringTable.ains(1114663655)] = ValueConverter.awcr(dts.Rows[intIdx][StringTable.ains(1114663655)]);
-                dtrhp[StringTable.ains(1115389417)] = ValueConverter.awct(dts.Rows[intIdx][StringTable.ains(1115389417)]);
-                dtrhp[StringTable.ains(1115463159)] = ValueConverter.awcr(dts.Rows[intIdx][StringTable.ains(1115463159)]);
-                dtrhp[StringTable.ains(1114663786)] = ValueConverter.awct(dts.Rows[intIdx][StringTable.ains(1114663786)]);
-                dtrhp[StringTable.ains(1114637804)] = ValueConverter.awct(dts.Rows[intIdx][StringTable.ains(1114637804)]);
+                dtrhp[StringTable.ains(1114645252)] = ValueConverter.ToText(dts.Rows[intIdx][StringTable.ains(1114645252)]);
+                dtrhp[StringTable.ains(1114698715)] = ValueConverter.ToDecimal(dts.Rows[intIdx][StringTable.ains(1114698715)]);
+                dtrhp[StringTable.ains(1114663655)] = ValueConverter.ToText(dts.Rows[intIdx][StringTable.ains(1114663655)]);
+                dtrhp[StringTable.ains(1115389417)] = ValueConverter.ToDecimal(dts.Rows[intIdx][StringTable.ains(1115389417)]);
+                dtrhp[StringTable.ains(1115463159)] = ValueConverter.ToText(dts.Rows[intIdx][StringTable.ains(1115463159)]);
+                dtrhp[StringTable.ains(1114663786)] = ValueConverter.ToDecimal(dts.Rows[intIdx][StringTable.ains(1114663786)]);
+                dtrhp[StringTable.ains(1114637804)] = ValueConverter.ToDecimal(dts.Rows[intIdx][StringTable.ains(1114637804)]);
                 invoiceSerialTable.Rows.Add(dtrhp);
             }
         }

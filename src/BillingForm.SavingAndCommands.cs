@@ -13,16 +13,16 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
     void LoadLines(string localid)
     {
         #region SetupOnly
-        queryRunner.aocl(StringTable.ains(1115460959));
+        queryRunner.SetSql(StringTable.ains(1115460959));
 
-        queryRunner.aocl(StringTable.ains(1114698231), localid);
-        queryRunner.aocl(StringTable.ains(1114839342), this.entryCode);
+        queryRunner.AddParameter(StringTable.ains(1114698231), localid);
+        queryRunner.AddParameter(StringTable.ains(1114839342), this.entryCode);
 
         DataTable existDT = null;
 
         // A positive result ends the load before the line table is rebuilt, so the existing lines
         // stay as they were.
-        if (queryRunner.aocl(StringTable.ains(1114796805), ref existDT, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114796805), ref existDT, true) > 0)
         {
             return;
         }
@@ -35,14 +35,14 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             for (int vpri = 0; vpri < existDT.Rows.Count; vpri++)
             {
                 DataRow rowdet = this.lineTable.NewRow();
-                rowdet[StringTable.ains(1114679833)] = ValueConverter.awcr(existDT.Rows[vpri][StringTable.ains(1114679833)]);
-                rowdet[StringTable.ains(1115346733)] = ValueConverter.awcr(existDT.Rows[vpri][StringTable.ains(1115346733)]);
+                rowdet[StringTable.ains(1114679833)] = ValueConverter.ToText(existDT.Rows[vpri][StringTable.ains(1114679833)]);
+                rowdet[StringTable.ains(1115346733)] = ValueConverter.ToText(existDT.Rows[vpri][StringTable.ains(1115346733)]);
                 // Loaded rows get a fixed state marker, set apart from the marker on rows added in
                 // this session.
                 rowdet[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
-                rowdet[StringTable.ains(1114663675)] = ValueConverter.awcr(existDT.Rows[vpri][StringTable.ains(1114663675)]);
-                rowdet[StringTable.ains(1115342924)] = ValueConverter.awcr(existDT.Rows[vpri][StringTable.ains(1115342924)]);
-                rowdet[StringTable.ains(1114663786)] = ValueConverter.awct(existDT.Rows[vpri][StringTable.ains(1114663786)]);
+                rowdet[StringTable.ains(1114663675)] = ValueConverter.ToText(existDT.Rows[vpri][StringTable.ains(1114663675)]);
+                rowdet[StringTable.ains(1115342924)] = ValueConverter.ToText(existDT.Rows[vpri][StringTable.ains(1115342924)]);
+                rowdet[StringTable.ains(1114663786)] = ValueConverter.ToDecimal(existDT.Rows[vpri][StringTable.ains(1114663786)]);
                 this.lineTable.Rows.Add(rowdet);
             }
         }
@@ -53,15 +53,15 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
     void LoadEntries(string localid)
     {
         #region SetUpPrice
-        queryRunner.aocl(StringTable.ains(1115442257));
+        queryRunner.SetSql(StringTable.ains(1115442257));
 
-        queryRunner.aocl(StringTable.ains(1114698231), localid);
+        queryRunner.AddParameter(StringTable.ains(1114698231), localid);
 
         DataTable existDT = null;
 
         // The same result rule holds here: a positive value means the read failed and the entry
         // table is left untouched.
-        if (queryRunner.aocl(StringTable.ains(1114678444), ref existDT, true) > 0) { return; }
+        if (queryRunner.Query(StringTable.ains(1114678444), ref existDT, true) > 0) { return; }
 
         BuildInvoiceSerialTable();
         if (existDT != null)
@@ -69,22 +69,22 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             for (int vpri = 0; vpri < existDT.Rows.Count; vpri++)
             {
                 DataRow rowdet = this.invoiceSerialTable.NewRow();
-                rowdet[StringTable.ains(1114679833)] = ValueConverter.awcr(existDT.Rows[vpri][StringTable.ains(1114679833)]);
-                rowdet[StringTable.ains(1115390203)] = ValueConverter.awcr(existDT.Rows[vpri][StringTable.ains(1115390203)]);
+                rowdet[StringTable.ains(1114679833)] = ValueConverter.ToText(existDT.Rows[vpri][StringTable.ains(1114679833)]);
+                rowdet[StringTable.ains(1115390203)] = ValueConverter.ToText(existDT.Rows[vpri][StringTable.ains(1115390203)]);
                 rowdet[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
-                rowdet[StringTable.ains(1114769599)] = ValueConverter.awcr(existDT.Rows[vpri][StringTable.ains(1114769599)]);
+                rowdet[StringTable.ains(1114769599)] = ValueConverter.ToText(existDT.Rows[vpri][StringTable.ains(1114769599)]);
                 // The value is read from a source column whose name differs from the target
                 // column; the two keys must stay paired.
-                rowdet[StringTable.ains(1114682231)] = ValueConverter.awcr(existDT.Rows[vpri][StringTable.ains(1115389434)]);
-                rowdet[StringTable.ains(1114663675)] = ValueConverter.awcr(existDT.Rows[vpri][StringTable.ains(1114663675)]);
-                rowdet[StringTable.ains(1114773296)] = ValueConverter.awcr(existDT.Rows[vpri][StringTable.ains(1114773296)]);
-                rowdet[StringTable.ains(1114645252)] = ValueConverter.awcr(existDT.Rows[vpri][StringTable.ains(1114645252)]);
-                rowdet[StringTable.ains(1114698715)] = ValueConverter.awct(existDT.Rows[vpri][StringTable.ains(1114698715)]);
-                rowdet[StringTable.ains(1114663655)] = ValueConverter.awcr(existDT.Rows[vpri][StringTable.ains(1114663655)]);
-                rowdet[StringTable.ains(1115389417)] = ValueConverter.awct(existDT.Rows[vpri][StringTable.ains(1115389417)]);
-                rowdet[StringTable.ains(1115463159)] = ValueConverter.awcr(existDT.Rows[vpri][StringTable.ains(1115463159)]);
-                rowdet[StringTable.ains(1114663786)] = ValueConverter.awct(existDT.Rows[vpri][StringTable.ains(1114663786)]);
-                rowdet[StringTable.ains(1114637804)] = ValueConverter.awct(existDT.Rows[vpri][StringTable.ains(1114637804)]);
+                rowdet[StringTable.ains(1114682231)] = ValueConverter.ToText(existDT.Rows[vpri][StringTable.ains(1115389434)]);
+                rowdet[StringTable.ains(1114663675)] = ValueConverter.ToText(existDT.Rows[vpri][StringTable.ains(1114663675)]);
+                rowdet[StringTable.ains(1114773296)] = ValueConverter.ToText(existDT.Rows[vpri][StringTable.ains(1114773296)]);
+                rowdet[StringTable.ains(1114645252)] = ValueConverter.ToText(existDT.Rows[vpri][StringTable.ains(1114645252)]);
+                rowdet[StringTable.ains(1114698715)] = ValueConverter.ToDecimal(existDT.Rows[vpri][StringTable.ains(1114698715)]);
+                rowdet[StringTable.ains(1114663655)] = ValueConverter.ToText(existDT.Rows[vpri][StringTable.ains(1114663655)]);
+                rowdet[StringTable.ains(1115389417)] = ValueConverter.ToDecimal(existDT.Rows[vpri][StringTable.ains(1115389417)]);
+                rowdet[StringTable.ains(1115463159)] = ValueConverter.ToText(existDT.Rows[vpri][StringTable.ains(1115463159)]);
+                rowdet[StringTable.ains(1114663786)] = ValueConverter.ToDecimal(existDT.Rows[vpri][StringTable.ains(1114663786)]);
+                rowdet[StringTable.ains(1114637804)] = ValueConverter.ToDecimal(existDT.Rows[vpri][StringTable.ains(1114637804)]);
                 this.invoiceSerialTable.Rows.Add(rowdet);
             }
         }
@@ -95,14 +95,14 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
     void LoadTotals(string localid)
     {
         #region SetUpPrice
-        queryRunner.aocl(StringTable.ains(1115442332));
-        queryRunner.aocl(StringTable.ains(1115378653), localid);
+        queryRunner.SetSql(StringTable.ains(1115442332));
+        queryRunner.AddParameter(StringTable.ains(1115378653), localid);
 
         DataTable existDT = null;
 
         // Unlike the other loaders there is no null check on the result, so a zero return must
         // come with a table.
-        if (queryRunner.aocl(StringTable.ains(1114678444), ref existDT, true) > 0) { return; }
+        if (queryRunner.Query(StringTable.ains(1114678444), ref existDT, true) > 0) { return; }
         BuildScheduleTable();
         // The pending amount is reset here and rebuilt from the rows below, so reloading never
         // adds to an earlier total.
@@ -111,12 +111,12 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         foreach (DataRow rowHead in existDT.Rows)
         {
             DataRow rowDet = this.scheduleTable.NewRow();
-            rowDet[StringTable.ains(1115326819)] = ValueConverter.awcr(rowHead[StringTable.ains(1115326819)]);
+            rowDet[StringTable.ains(1115326819)] = ValueConverter.ToText(rowHead[StringTable.ains(1115326819)]);
             // Two target columns are filled from the same source amount, so both start out equal.
-            rowDet[StringTable.ains(1115326738)] = ValueConverter.awct(rowHead[StringTable.ains(1115378519)]);
-            rowDet[StringTable.ains(1115326724)] = ValueConverter.awct(rowHead[StringTable.ains(1115378519)]);
+            rowDet[StringTable.ains(1115326738)] = ValueConverter.ToDecimal(rowHead[StringTable.ains(1115378519)]);
+            rowDet[StringTable.ains(1115326724)] = ValueConverter.ToDecimal(rowHead[StringTable.ains(1115378519)]);
 
-            this.pendingAmount += ValueConverter.awct(rowHead[StringTable.ains(1115378519)]);
+            this.pendingAmount += ValueConverter.ToDecimal(rowHead[StringTable.ains(1115378519)]);
             this.scheduleTable.Rows.Add(rowDet);
         }
         #endregion
@@ -145,14 +145,14 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         foreach (DataRow row in dt.Rows)
         {
             row.BeginEdit();
-            localkodebrg = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
-            localnama = ValueConverter.awcr(row[StringTable.ains(1114663655)]);
+            localkodebrg = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
+            localnama = ValueConverter.ToText(row[StringTable.ains(1114663655)]);
 
-            localppn = ValueConverter.awct(row[StringTable.ains(1114698715)]);
+            localppn = ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]);
 
             // Each row is repriced from the current category, status and rate, so changing any of
             // these controls reprices every line, not just the selected one.
-            total = this.priceCalculator.urd(localkodebrg, this.categoryLookUp.EditValue.ToString(), localnama, localppn, this.statusCombo.Text, System.Convert.ToDecimal(this.rateEdit.EditValue));
+            total = this.priceCalculator.GetPrice(localkodebrg, this.categoryLookUp.EditValue.ToString(), localnama, localppn, this.statusCombo.Text, System.Convert.ToDecimal(this.rateEdit.EditValue));
 
             // The price is rounded before it is stored and before it feeds the amount, so both
             // columns use the same rounded figure.
@@ -161,8 +161,8 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             // The row amount is the unit price less its percentage discount, times the quantity
             // column. Example: price 200, discount 10, quantity 3 gives (200 - 10/100*200) * 3 =
             // 540, rounded to AppSettings.aohd places.
-            row[StringTable.ains(1114637804)] = System.Math.Round(((total - ValueConverter.awct(row[StringTable.ains(1114760780)]) / 100 * total) * ValueConverter.awct(row[StringTable.ains(1114698715)])), AppSettings.aohd);
-            if (!ValueConverter.awcr(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+            row[StringTable.ains(1114637804)] = System.Math.Round(((total - ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]) / 100 * total) * ValueConverter.ToDecimal(row[StringTable.ains(1114698715)])), AppSettings.aohd);
+            if (!ValueConverter.ToText(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
             {
                 row[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
             }
@@ -207,17 +207,17 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         foreach (DataRow row in dt.Rows)
         {
             row.BeginEdit();
-            localkodebrg = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
+            localkodebrg = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
 
-            localkodegdg = ValueConverter.awcr(row[StringTable.ains(1115346733)]);
+            localkodegdg = ValueConverter.ToText(row[StringTable.ains(1115346733)]);
 
-            lkecabang = ValueConverter.awcr(row[StringTable.ains(1114887174)]);
+            lkecabang = ValueConverter.ToText(row[StringTable.ains(1114887174)]);
 
             // Only this discount type sets the cost figures; every other type clears cost, other
             // price and branch to zero and empty.
             if (this.discountTypeCombo.Text.Equals(StringTable.ains(1115022791)))
             {
-                localprice_other = ValueConverter.awct(row[StringTable.ains(1114637804)]);
+                localprice_other = ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]);
 
                 local_price_others = 0M;
                 // Without a warehouse code the cost source depends on the form's default status;
@@ -228,16 +228,16 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                     {
                         // This overload sets the branch value used in the next step, so the two
                         // calls must stay in this order.
-                        localHargaBeli = this.priceCalculator.urd(localkodebrg, out lkecabang);
+                        localHargaBeli = this.priceCalculator.CalculateCommission(localkodebrg, out lkecabang);
 
-                        local_price_others = this.priceCalculator.ure(localprice_other, localHargaBeli, lkecabang);
+                        local_price_others = this.priceCalculator.CalculateDiscountAmount(localprice_other, localHargaBeli, lkecabang);
                     }
                     else if (this.defaultStatus.Equals(StringTable.ains(1114674242)))
                     {
                         localHargaBeli = this.adjustment;
                         lkecabang = this.calculationMethod;
 
-                        local_price_others = this.priceCalculator.ure(localprice_other, localHargaBeli, lkecabang);
+                        local_price_others = this.priceCalculator.CalculateDiscountAmount(localprice_other, localHargaBeli, lkecabang);
                     }
                     else if (this.defaultStatus.Equals(StringTable.ains(1114674298)))
                     {
@@ -246,7 +246,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
                         lkecabang = others_country;
 
-                        local_price_others = this.priceCalculator.ure(localprice_other, localHargaBeli, lkecabang);
+                        local_price_others = this.priceCalculator.CalculateDiscountAmount(localprice_other, localHargaBeli, lkecabang);
                     }
                     else
                     {
@@ -255,14 +255,14 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                         localHargaBeli = AppSettings.aoho;
                         lkecabang = AppSettings.aomh;
 
-                        local_price_others = this.priceCalculator.ure(localprice_other, localHargaBeli, lkecabang);
+                        local_price_others = this.priceCalculator.CalculateDiscountAmount(localprice_other, localHargaBeli, lkecabang);
                     }
                 }
                 else
                 {
                     localHargaBeli = this.priceCalculator.ure(localkodebrg, localkodegdg, out lkecabang);
 
-                    local_price_others = this.priceCalculator.ure(localprice_other, localHargaBeli, lkecabang);
+                    local_price_others = this.priceCalculator.CalculateDiscountAmount(localprice_other, localHargaBeli, lkecabang);
                 }
 
                 row[StringTable.ains(1114760759)] = localHargaBeli;
@@ -283,7 +283,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
             // Rows added in this session keep their marker; all other rows are marked as changed
             // so they get saved.
-            if (!ValueConverter.awcr(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+            if (!ValueConverter.ToText(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
             {
                 row[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
             }
@@ -300,7 +300,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         // Only edit modes need modify permission; new documents skip the check.
         if (this.editMode == ValueConverter.EditMode.HoaDonDaLuu || this.editMode == ValueConverter.EditMode.HoaDonHuy)
         {
-            if (!this.permissionChecker.hel(StringTable.ains(1115440990), PermissionChecker.AccessLevel.Modify, true, out this.ReportPath))
+            if (!this.permissionChecker.CheckPermission(StringTable.ains(1115440990), PermissionChecker.AccessLevel.Modify, true, out this.ReportPath))
             {
                 return;
             }
@@ -316,7 +316,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         string localssno = this.codeEdit.Text.Trim();
 
         // In local posting mode a nonzero check result stops saving without a message.
-        if (AppSettings.aoop == AppSettings.PostingMode.local && priceCalculator.ure(string.Empty, localidref, this.entryCode, string.Empty) != 0)
+        if (AppSettings.aoop == AppSettings.PostingMode.local && priceCalculator.CheckItemUsage(string.Empty, localidref, this.entryCode, string.Empty) != 0)
         {
             return;
         }
@@ -328,12 +328,12 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             if (localverification)
             {
                 errmsg = string.Format(StringTable.ains(1115374499), localssno);
-                MessageBox.Show(errmsg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(errmsg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             return;
         }
 
-        ValueConverter.awcd(0);
+        ValueConverter.SetProgress(0);
 
         // A result of 2 from the auxiliary load also aborts the save.
         if (reportService.LoadRecordsSimple(localidref, localverification) == 2)
@@ -355,7 +355,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             }
 
             // If the mode is neither new nor edit, the prompt text stays empty.
-            if (MessageBox.Show(errmsg, AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+            if (MessageBox.Show(errmsg, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
             {
                 return;
             }
@@ -367,14 +367,14 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         // form switches to view mode.
         if (this.editMode == ValueConverter.EditMode.MoiHoaDon)
         {
-            ValueConverter.awcd(50);
+            ValueConverter.SetProgress(50);
             if (this.codeEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587))
             {
                 this.cacheEntryStore.WriteValue(localssno);
             }
             this.editMode = ValueConverter.EditMode.HoaDonTraHang;
             ApplyEditMode();
-            ValueConverter.awcd(100);
+            ValueConverter.SetProgress(100);
             return;
         }
         else if (this.editMode == ValueConverter.EditMode.HoaDonDaLuu || this.editMode == ValueConverter.EditMode.HoaDonHuy)
@@ -386,8 +386,8 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             #region Sql Transaction Operation
             // Every step below adds to a single batch, so reversal, deletes and rewrites either
             // all run or none do when the batch executes.
-            sptj.ojd();
-            ValueConverter.awcd(30);
+            sptj.Reset();
+            ValueConverter.SetProgress(30);
             if (AppSettings.aoop == AppSettings.PostingMode.local)
             {
                 // The reversal in local mode is queued before the old records are removed, so it
@@ -402,22 +402,22 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             // Ledger reversal goes in before the line entries are rewritten, matching the later
             // write order.
             WriteLedgerEntries(localidref, ref sptj);
-            ValueConverter.awcd(50);
+            ValueConverter.SetProgress(50);
             WriteLineEntries(localidref, ref sptj);
-            ValueConverter.awcd(60);
+            ValueConverter.SetProgress(60);
 
-            sptj.ojc(RecordWriter3.BatchAction.NonQuery, this.keyText2);
-            sptj.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), localidref, string.Empty);
-            sptj.ojf();
+            sptj.Begin(RecordWriter3.BatchAction.NonQuery, this.keyText2);
+            sptj.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), localidref, string.Empty);
+            sptj.EndCommand();
 
-            ValueConverter.awcd(80);
-            sptj.ojc(RecordWriter3.BatchAction.NonQuery, this.historyKey);
-            sptj.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), localidref, string.Empty);
-            sptj.ojf();
+            ValueConverter.SetProgress(80);
+            sptj.Begin(RecordWriter3.BatchAction.NonQuery, this.historyKey);
+            sptj.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), localidref, string.Empty);
+            sptj.EndCommand();
 
             // The batch runs only here; zero means success, and anything else is reported with the
             // returned query text.
-            int hasil = sptj.ojc(out querrval);
+            int hasil = sptj.Execute(out querrval);
 
             sptj = null;
 
@@ -427,9 +427,9 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 #region Log
                 if (!this.isSilent)
                 {
-                    NoOpHelper.aayf(NoOpHelper.AuditAction.Update, this.entryCode, StringTable.ains(1115440909), string.Empty, localidref,
-                                            NoOpHelper.AuditSource.Transaction, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now,
-                                            AppInfo.ahlr, Application.ProductVersion, this.ReportPath);
+                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Update, this.entryCode, StringTable.ains(1115440909), string.Empty, localidref,
+                                            NoOpHelper.AuditSource.Transaction, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now,
+                                            AppInfo.Title, Application.ProductVersion, this.ReportPath);
                 }
                 #endregion
 
@@ -446,13 +446,13 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
                 this.editMode = ValueConverter.EditMode.HoaDonTraHang;
                 ApplyEditMode();
-                ValueConverter.awcd(100);
+                ValueConverter.SetProgress(100);
                 return;
             }
             else
             {
                 errmsg = string.Format(StringTable.ains(1115244322), localssno);
-                ErrorReporter.qbz(errmsg, querrval);
+                ErrorReporter.Show(errmsg, querrval);
             }
             #endregion
             #endregion
@@ -467,19 +467,19 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         currqty = 0M;
 
         #region Snippet: checking-nullexist
-        queryRunner.aocl(StringTable.ains(1115439681));
-        queryRunner.aocl(StringTable.ains(1115378653), localidref);
+        queryRunner.SetSql(StringTable.ains(1115439681));
+        queryRunner.AddParameter(StringTable.ains(1115378653), localidref);
 
         DataTable existDT = null;
 
         // A positive result skips the reversal and the delete that follows, so nothing for this
         // document is queued.
-        if (queryRunner.aocl(StringTable.ains(1114678444), ref existDT, true) > 0) { return; }
+        if (queryRunner.Query(StringTable.ains(1114678444), ref existDT, true) > 0) { return; }
         #endregion Snippet: checking-nullexist
         foreach (DataRow row in existDT.Rows)
         {
-            localkodebrg = ValueConverter.awcr(row[StringTable.ains(1115326819)]);
-            currqty = ValueConverter.awct(row[StringTable.ains(1115378519)]);
+            localkodebrg = ValueConverter.ToText(row[StringTable.ains(1115326819)]);
+            currqty = ValueConverter.ToDecimal(row[StringTable.ains(1115378519)]);
             // Quantities are negated to reverse the earlier postings; example: a stored 5 posts -5
             // to both status and balance.
             this.reportService.WriteStatusReport(localkodebrg, this.keyText4, currqty * -1, 0M, ref sptj);
@@ -487,9 +487,9 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         }
 
         // The delete is queued after the reversals, inside the same batch.
-        sptj.ojc(RecordWriter3.BatchAction.NonQuery, StringTable.ains(1115401695));
-        sptj.ojc(StringTable.ains(1115378521), StringTable.ains(1114673589), localidref, string.Empty);
-        sptj.ojf();
+        sptj.Begin(RecordWriter3.BatchAction.NonQuery, StringTable.ains(1115401695));
+        sptj.AddWhere(StringTable.ains(1115378521), StringTable.ains(1114673589), localidref, string.Empty);
+        sptj.EndCommand();
     }
 
     void WriteLineEntries(string localidref, ref RecordWriter3 sptj)
@@ -499,12 +499,12 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
         rdt = null;
 
-        sptj.ojc(RecordWriter3.BatchAction.PreLoad);
-        sptj.ojc(sql1);
-        sptj.ojd(StringTable.ains(1114679816), localidref);
+        sptj.Begin(RecordWriter3.BatchAction.PreLoad);
+        sptj.SetSql(sql1);
+        sptj.SetValue(StringTable.ains(1114679816), localidref);
 
         // A positive preload result queues no line postings at all.
-        if (sptj.ojc(ref rdt) > 0)
+        if (sptj.Run(ref rdt) > 0)
         {
             return;
         }
@@ -514,25 +514,25 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         foreach (DataRow currRowx in rdt.Rows)
         {
 
-            string localidx = ValueConverter.awcr(currRowx[StringTable.ains(1114644440)]);
+            string localidx = ValueConverter.ToText(currRowx[StringTable.ains(1114644440)]);
             if (AppSettings.aoop == AppSettings.PostingMode.local)
             {
                 // In local mode the quantity is negated, reversing stock for each line.
-                priceCalculator.urd(ValueConverter.awcr(currRowx[StringTable.ains(1114663214)]), this.locationCode, ValueConverter.awcr(currRowx[StringTable.ains(1114663403)]),
-                    -1 * ValueConverter.awct(currRowx[StringTable.ains(1114679962)]), ValueConverter.awct(currRowx[StringTable.ains(1114959212)]),
-                    ValueConverter.awcr(currRowx[StringTable.ains(1114682231)]), false,
+                priceCalculator.PostBalance(ValueConverter.ToText(currRowx[StringTable.ains(1114663214)]), this.locationCode, ValueConverter.ToText(currRowx[StringTable.ains(1114663403)]),
+                    -1 * ValueConverter.ToDecimal(currRowx[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(currRowx[StringTable.ains(1114959212)]),
+                    ValueConverter.ToText(currRowx[StringTable.ains(1114682231)]), false,
                     ref sptj);
             }
             else if (AppSettings.aoop == AppSettings.PostingMode.central)
             {
                 // Tax portion is the gross amount minus its net figure from the calculator.
-                decimal totalppnv = ValueConverter.awct(currRowx[StringTable.ains(1114666594)]) - priceCalculator.urd(ValueConverter.awct(currRowx[StringTable.ains(1114666594)]), ValueConverter.awct(currRowx[StringTable.ains(1114887345)]), ValueConverter.awcr(currRowx[StringTable.ains(1114773093)]));
-                string localCab = ValueConverter.awcr(currRowx[StringTable.ains(1115378684)]);
+                decimal totalppnv = ValueConverter.ToDecimal(currRowx[StringTable.ains(1114666594)]) - priceCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(currRowx[StringTable.ains(1114666594)]), ValueConverter.ToDecimal(currRowx[StringTable.ains(1114887345)]), ValueConverter.ToText(currRowx[StringTable.ains(1114773093)]));
+                string localCab = ValueConverter.ToText(currRowx[StringTable.ains(1115378684)]);
 
-                priceCalculator.urd(localCab, localidx, localidref, this.codeEdit2.Text,
-                ValueConverter.awcr(currRowx[StringTable.ains(1114663214)]), ValueConverter.awct(currRowx[StringTable.ains(1114679962)]),
-                ValueConverter.awcr(currRowx[StringTable.ains(1114663403)]), totalppnv,
-                ValueConverter.awct(currRowx[StringTable.ains(1114887407)]), ref sptj);
+                priceCalculator.PostSale(localCab, localidx, localidref, this.codeEdit2.Text,
+                ValueConverter.ToText(currRowx[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(currRowx[StringTable.ains(1114679962)]),
+                ValueConverter.ToText(currRowx[StringTable.ains(1114663403)]), totalppnv,
+                ValueConverter.ToDecimal(currRowx[StringTable.ains(1114887407)]), ref sptj);
             }
         }
         rdt = null;
@@ -549,12 +549,12 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         {
             string localnama;
             decimal localharga;
-            string localkodeitem = ValueConverter.awcr(rowsrc[StringTable.ains(1114773296)]);
-            localnama = ValueConverter.awcr(rowsrc[StringTable.ains(1114663655)]);
+            string localkodeitem = ValueConverter.ToText(rowsrc[StringTable.ains(1114773296)]);
+            localnama = ValueConverter.ToText(rowsrc[StringTable.ains(1114663655)]);
             string localkategori = this.categoryLookUp.EditValue.ToString();
-            localqty = ValueConverter.awct(rowsrc[StringTable.ains(1114698715)]);
+            localqty = ValueConverter.ToDecimal(rowsrc[StringTable.ains(1114698715)]);
             decimal localrate = System.Convert.ToDecimal(this.rateEdit.EditValue);
-            localharga = this.priceCalculator.urd(localkodeitem, localkategori, localnama, localqty, this.statusCombo.Text, localrate);
+            localharga = this.priceCalculator.GetPrice(localkodeitem, localkategori, localnama, localqty, this.statusCombo.Text, localrate);
             decimal localtotal = localqty * localharga;
             // The serial joins code, item, tick count and a counter, so rows copied within the
             // same tick still differ.
@@ -562,15 +562,15 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
             rowdet = this.invoiceSerialTable.NewRow();
             rowdet[StringTable.ains(1114663675)] = kodebrg;
-            rowdet[StringTable.ains(1114769599)] = ValueConverter.awcr(rowsrc[StringTable.ains(1114769599)]);
-            rowdet[StringTable.ains(1114682231)] = ValueConverter.awcr(rowsrc[StringTable.ains(1115389434)]);
+            rowdet[StringTable.ains(1114769599)] = ValueConverter.ToText(rowsrc[StringTable.ains(1114769599)]);
+            rowdet[StringTable.ains(1114682231)] = ValueConverter.ToText(rowsrc[StringTable.ains(1115389434)]);
             // Copied rows carry the session-added marker, which keeps later recalculation from
             // overwriting their state.
             rowdet[StringTable.ains(1114638846)] = StringTable.ains(1114642196);
             rowdet[StringTable.ains(1114679833)] = localsn;
             rowdet[StringTable.ains(1115390203)] = localref;
-            rowdet[StringTable.ains(1114773296)] = ValueConverter.awcr(rowsrc[StringTable.ains(1114773296)]);
-            rowdet[StringTable.ains(1114645252)] = ValueConverter.awcr(rowsrc[StringTable.ains(1114645252)]);
+            rowdet[StringTable.ains(1114773296)] = ValueConverter.ToText(rowsrc[StringTable.ains(1114773296)]);
+            rowdet[StringTable.ains(1114645252)] = ValueConverter.ToText(rowsrc[StringTable.ains(1114645252)]);
             rowdet[StringTable.ains(1114698715)] = localqty;
             rowdet[StringTable.ains(1114663655)] = localnama;
             rowdet[StringTable.ains(1114663786)] = localharga;
@@ -584,23 +584,23 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
     #region User Modify Grid Control==============================
     void OnPrintClick(object sender, System.EventArgs e)
     {
-        ValueConverter.awce();
+        ValueConverter.HideProgress();
         string localkodebrg = string.Empty;
 
         SaveRecord(true, out localkodebrg);
-        ValueConverter.aope();
+        ValueConverter.SetActivity();
     }
 
     void OnUnlockClick(object sender, System.EventArgs e)
     {
-        if (!this.permissionChecker.hel(StringTable.ains(1115440990), PermissionChecker.AccessLevel.Unlock, true, out this.ReportPath))
+        if (!this.permissionChecker.CheckPermission(StringTable.ains(1115440990), PermissionChecker.AccessLevel.Unlock, true, out this.ReportPath))
         {
             return;
         }
 
         if (editMode == ValueConverter.EditMode.HoaDonDaLuu || editMode == ValueConverter.EditMode.MoiHoaDon)
         {
-            MessageBox.Show(string.Format(StringTable.ains(1114701672), this.codeEdit.EditValue), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Question);
+            MessageBox.Show(string.Format(StringTable.ains(1114701672), this.codeEdit.EditValue), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Question);
             return;
         }
 
@@ -615,9 +615,9 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
     void OnSaveClick(object sender, System.EventArgs e)
     {
-        ValueConverter.awce();
+        ValueConverter.HideProgress();
         SaveDocument(true);
-        ValueConverter.aope();
+        ValueConverter.SetActivity();
     }
 
     void OnCloseClick(object sender, System.EventArgs e)
@@ -643,7 +643,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         else
         {
             DataRow row2 = found[0];
-            decimal currcost = ValueConverter.awct(row2[StringTable.ains(1115302935)]);
+            decimal currcost = ValueConverter.ToDecimal(row2[StringTable.ains(1115302935)]);
 
             // Repeated codes add up into one row instead of creating duplicates.
             row2[StringTable.ains(1115302935)] = currcost + localamount;
@@ -690,14 +690,14 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         }
 
         // A result of 2 means the line cannot be deleted from a saved document.
-        if(this.documentKey.Trim().ToUpper() != StringTable.ains(1114698587) && priceCalculator.urg(localidref, localkodebrg, localsn, this.entryCode) == 2)
+        if(this.documentKey.Trim().ToUpper() != StringTable.ains(1114698587) && priceCalculator.CheckItemUsage(localidref, localkodebrg, localsn, this.entryCode) == 2)
         {
-            MessageBox.Show(string.Format(StringTable.ains(1115374050), localkodebrg), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(string.Format(StringTable.ains(1115374050), localkodebrg), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
         #endregion
 
-        DialogResult dr = MessageBox.Show(string.Format(StringTable.ains(1114641592), localkodebrg), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+        DialogResult dr = MessageBox.Show(string.Format(StringTable.ains(1114641592), localkodebrg), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
         if (dr == DialogResult.Yes)
         {
             ((DevExpress.XtraGrid.Views.Base.ColumnView)this.gridView).DeleteRow(irow);
@@ -712,7 +712,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             // Matching sub-lines are removed by serial so the line table stays consistent with the
             // grid.
             UiHelper.RemoveRowsMatchingCode(this.lineTable, localsn);
-            ValueConverter.awcj((DataTable)this.invoiceGrid.DataSource);
+            ValueConverter.RenumberRows((DataTable)this.invoiceGrid.DataSource);
             UpdateSummary();
         }
     }
@@ -754,25 +754,25 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
         if (localkodebrg.Equals(string.Empty))
         {
-            MessageBox.Show(string.Format(StringTable.ains(1115377273)), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(string.Format(StringTable.ains(1115377273)), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
         if (localdepo.Equals(StringTable.ains(1114674954)))
         {
-            MessageBox.Show(string.Format(StringTable.ains(1115377172)), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(string.Format(StringTable.ains(1115377172)), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
         // Amount before tax is quantity times the value read into localdisc.
         decimal localsebelumppn = qty_bs * localdisc;
-        decimal localhpp = this.priceCalculator.urd(localppn, localsebelumppn);
+        decimal localhpp = this.priceCalculator.CalculateLimit(localppn, localsebelumppn);
 
         #region FormEditcurr_harga
         LineEditorForm ehpp = new LineEditorForm(localkodebrg, localsn, null, localsebelumppn, this.entryCode, localsd, localhpp, this.lineTable);
         ehpp.ShowDialog();
 
-        if (ehpp.avkd())
+        if (ehpp.HasChanges())
         {
             ResetViewMode();
         }

@@ -375,26 +375,26 @@ public sealed partial class BillingForm : XtraForm
 
 		ValueConverter.aopd(this.gridView);
 
-		ValueConverter.aopi(this.codeColumn);
-		ValueConverter.aopi(this.nameColumn2);
-		ValueConverter.aopi(this.amountColumn);
-		ValueConverter.aopi(this.unitColumn);
-		ValueConverter.aopi(this.lineColumn);
-		ValueConverter.aopi(this.nameColumn);
-		ValueConverter.aopi(this.categoryColumn);
-		ValueConverter.aopi(this.priceColumn);
-		ValueConverter.aopi(this.groupColumn);
-		ValueConverter.aopi(this.endColumn);
-		ValueConverter.aopi(this.weightColumn);
-		ValueConverter.aopi(this.amountColumn2);
-		ValueConverter.aopi(this.amountColumn3);
-		ValueConverter.aopi(this.discountColumn2);
-		ValueConverter.aopi(this.totalColumn);
-		ValueConverter.aopi(this.netColumn);
-		ValueConverter.aopi(this.discountColumn);
-		ValueConverter.aopi(this.approvalColumn);
-		ValueConverter.aopi(this.createdColumn);
-		ValueConverter.aopi(this.updatedColumn);
+		ValueConverter.ApplyStyle(this.codeColumn);
+		ValueConverter.ApplyStyle(this.nameColumn2);
+		ValueConverter.ApplyStyle(this.amountColumn);
+		ValueConverter.ApplyStyle(this.unitColumn);
+		ValueConverter.ApplyStyle(this.lineColumn);
+		ValueConverter.ApplyStyle(this.nameColumn);
+		ValueConverter.ApplyStyle(this.categoryColumn);
+		ValueConverter.ApplyStyle(this.priceColumn);
+		ValueConverter.ApplyStyle(this.groupColumn);
+		ValueConverter.ApplyStyle(this.endColumn);
+		ValueConverter.ApplyStyle(this.weightColumn);
+		ValueConverter.ApplyStyle(this.amountColumn2);
+		ValueConverter.ApplyStyle(this.amountColumn3);
+		ValueConverter.ApplyStyle(this.discountColumn2);
+		ValueConverter.ApplyStyle(this.totalColumn);
+		ValueConverter.ApplyStyle(this.netColumn);
+		ValueConverter.ApplyStyle(this.discountColumn);
+		ValueConverter.ApplyStyle(this.approvalColumn);
+		ValueConverter.ApplyStyle(this.createdColumn);
+		ValueConverter.ApplyStyle(this.updatedColumn);
 		#endregion
 	}
 
@@ -541,7 +541,7 @@ public sealed partial class BillingForm : XtraForm
 			this.deleteButton2.Enabled = false;
 			this.previewButton2.Enabled = false;
 			this.previewButton.Image = (Image)iResLib.Properties.Resources.refresh_16;
-			ValueConverter.aopc(this, 1, StringTable.ains(1115441480), StringTable.ains(1115441535), string.Empty);
+			ValueConverter.SetFormTitle(this, 1, StringTable.ains(1115441480), StringTable.ains(1115441535), string.Empty);
 			this.previewButton.Text = StringTable.ains(1114684971);
 			this.SetEditorsReadOnly(false);
 			return;
@@ -553,7 +553,7 @@ public sealed partial class BillingForm : XtraForm
 			this.previewButton.Enabled = true;
 			this.addLineButton.Enabled = true;
 			this.previewButton.Image = (Image)iResLib.Properties.Resources.delete;
-			ValueConverter.aopc(this, 2, StringTable.ains(1115441436), StringTable.ains(1115441535), this.documentId);
+			ValueConverter.SetFormTitle(this, 2, StringTable.ains(1115441436), StringTable.ains(1115441535), this.documentId);
 			this.previewButton.Text = StringTable.ains(1114676945);
 			return;
 		case ValueConverter.EditMode.HoaDonHuy:
@@ -562,7 +562,7 @@ public sealed partial class BillingForm : XtraForm
 			this.previewButton.Enabled = true;
 			this.addLineButton.Enabled = false;
 			this.previewButton.Image = (Image)iResLib.Properties.Resources.delete;
-			ValueConverter.aopc(this, 2, StringTable.ains(1115441436), StringTable.ains(1115441535), this.documentId);
+			ValueConverter.SetFormTitle(this, 2, StringTable.ains(1115441436), StringTable.ains(1115441535), this.documentId);
 			this.previewButton.Text = StringTable.ains(1114676945);
 			return;
 		case ValueConverter.EditMode.HoaDonTraHang:
@@ -573,14 +573,14 @@ public sealed partial class BillingForm : XtraForm
 			this.deleteButton2.Enabled = false;
 			this.previewButton2.Enabled = false;
 			this.previewButton.Image = (Image)iResLib.Properties.Resources.refresh_16;
-			ValueConverter.aopc(this, 1, StringTable.ains(1115441480), StringTable.ains(1115441535), string.Empty);
+			ValueConverter.SetFormTitle(this, 1, StringTable.ains(1115441480), StringTable.ains(1115441535), string.Empty);
 			// Reset runs before SetEditorsReadOnly(true), so it still sees the editors' previous
 			// read-only state, including the check that picks the date source. It also writes
 			// history unless skipHistory is set.
 			this.ResetForm();
 			this.previewButton.Text = StringTable.ains(1114684971);
 			this.SetEditorsReadOnly(true);
-			ValueConverter.aope(UiHelper.arst);
+			ValueConverter.ShowStatus(UiHelper.LocalizedText18);
 			return;
 		}
 	}
@@ -629,23 +629,23 @@ public sealed partial class BillingForm : XtraForm
 		// A fresh JournalWriter3 is created on every reset, so the settings below are always
 		// reread rather than kept from a previous load.
 		this.journalWriter = new JournalWriter3();
-		this.setting1 = this.journalWriter.avwd(StringTable.ains(1114691463));
-		this.setting2 = this.journalWriter.avwd(StringTable.ains(1114691476));
-		this.setting3 = this.journalWriter.avwd(StringTable.ains(1114691581));
-		this.setting4 = this.journalWriter.avwd(StringTable.ains(1114691496));
-		this.setting5 = this.journalWriter.avwd(StringTable.ains(1114690679));
-		this.setting6 = this.journalWriter.avwd(StringTable.ains(1114691552));
+		this.setting1 = this.journalWriter.FindIisValue(StringTable.ains(1114691463));
+		this.setting2 = this.journalWriter.FindIisValue(StringTable.ains(1114691476));
+		this.setting3 = this.journalWriter.FindIisValue(StringTable.ains(1114691581));
+		this.setting4 = this.journalWriter.FindIisValue(StringTable.ains(1114691496));
+		this.setting5 = this.journalWriter.FindIisValue(StringTable.ains(1114690679));
+		this.setting6 = this.journalWriter.FindIisValue(StringTable.ains(1114691552));
 		// Keeps a copy of setting6 as it was read, so the loaded value stays available even if
 		// setting6 is changed later.
 		this.savedSetting6 = this.setting6;
-		this.setting7 = this.journalWriter.avwd(StringTable.ains(1114690651));
-		this.setting8 = this.journalWriter.avwd(StringTable.ains(1114690639));
-		this.setting9 = this.journalWriter.avwd(StringTable.ains(1114690989));
-		this.setting10 = this.journalWriter.avwd(StringTable.ains(1114688346));
-		this.setting11 = this.journalWriter.avwd(StringTable.ains(1114688130));
-		this.setting12 = this.journalWriter.avwd(StringTable.ains(1114688159));
+		this.setting7 = this.journalWriter.FindIisValue(StringTable.ains(1114690651));
+		this.setting8 = this.journalWriter.FindIisValue(StringTable.ains(1114690639));
+		this.setting9 = this.journalWriter.FindIisValue(StringTable.ains(1114690989));
+		this.setting10 = this.journalWriter.FindIisValue(StringTable.ains(1114688346));
+		this.setting11 = this.journalWriter.FindIisValue(StringTable.ains(1114688130));
+		this.setting12 = this.journalWriter.FindIisValue(StringTable.ains(1114688159));
 		this.codeEdit.Text = string.Empty;
-		this.codeEdit2.EditValue = AppSettings.aogx;
+		this.codeEdit2.EditValue = AppSettings.OfficeCode;
 
 		// An editable date starts at the local clock. A read-only date takes its value from
 		// priceCalculator.urd() instead, so the user cannot pick a date that is then locked.
@@ -672,7 +672,7 @@ public sealed partial class BillingForm : XtraForm
 		// The grid is unbound before the tables are rebuilt, so it never shows a table that is
 		// about to be replaced. It is rebound to the new linesTable further down.
 		this.invoiceGrid.DataSource = null;
-		this.statusEdit.EditValue = PermissionChecker.heh;
+		this.statusEdit.EditValue = PermissionChecker.ChildSettings;
 		this.paidEdit.EditValue = new decimal(0);
 		this.picturePreview.Image = null;
 		this.selectedText1 = string.Empty;
@@ -689,7 +689,7 @@ public sealed partial class BillingForm : XtraForm
 		this.codeText = StringTable.ains(1114669486);
 		this.pendingText = string.Empty;
 		this.extraAmount = 0m;
-		ValueConverter.aope(UiHelper.arsr);
+		ValueConverter.ShowStatus(UiHelper.EmptyText);
 		this.appDataService.FillCodeCombo(this.statusCombo);
 		this.appDataService.SetupLookUpFiltered(this.categoryLookUp, StringTable.ains(1114699693));
 		this.appDataService.SetupLookUpFiltered(this.categoryLookUp2, StringTable.ains(1114840329));
@@ -713,36 +713,36 @@ public sealed partial class BillingForm : XtraForm
 		this.balanceEdit.EditValue = 0m;
 		this.handlingEdit.EditValue = 0m;
 		this.paidEdit2.EditValue = 0m;
-		ValueConverter.aopc(this.discountEdit, true);
-		ValueConverter.aopc(this.handlingEdit, true);
-		ValueConverter.aopc(this.paidEdit2, true);
-		ValueConverter.aopc(this.balanceEdit, true);
-		ValueConverter.aopg(this.rateEdit);
+		ValueConverter.FormatAmount(this.discountEdit, true);
+		ValueConverter.FormatAmount(this.handlingEdit, true);
+		ValueConverter.FormatAmount(this.paidEdit2, true);
+		ValueConverter.FormatAmount(this.balanceEdit, true);
+		ValueConverter.FormatRate(this.rateEdit);
 		ValueConverter.aopd(this.percentEdit);
-		ValueConverter.aopc(this.amountEdit2, true);
+		ValueConverter.FormatAmount(this.amountEdit2, true);
 		ValueConverter.aope(this.amountEdit);
-		ValueConverter.aopc(this.discountAmount2, true);
-		ValueConverter.aopd(this.cashEdit, true);
-		ValueConverter.aopc(this.paidEdit, true);
-		ValueConverter.aopc(this.amountEdit3, true);
+		ValueConverter.FormatAmount(this.discountAmount2, true);
+		ValueConverter.FormatAmount(this.cashEdit, true);
+		ValueConverter.FormatAmount(this.paidEdit, true);
+		ValueConverter.FormatAmount(this.amountEdit3, true);
 		ValueConverter.aopd(this.textRepository);
 		ValueConverter.aope(this.quantityRepository);
 		ValueConverter.aopd(this.moneyRepository);
-		ValueConverter.aopf(this.priceRepository);
-		ValueConverter.aopf(this.discountRepository);
-		ValueConverter.aopf(this.totalRepository);
-		ValueConverter.aopf(this.netRepository);
-		ValueConverter.aopg(this.descriptionRepository);
-		ValueConverter.aoph(this.lineColumn);
-		ValueConverter.aoph(this.nameColumn);
-		ValueConverter.aoph(this.categoryColumn);
-		ValueConverter.aopf(this.amountColumn2);
+		ValueConverter.FormatAmount(this.priceRepository);
+		ValueConverter.FormatAmount(this.discountRepository);
+		ValueConverter.FormatAmount(this.totalRepository);
+		ValueConverter.FormatAmount(this.netRepository);
+		ValueConverter.FormatRate(this.descriptionRepository);
+		ValueConverter.FormatQuantity(this.lineColumn);
+		ValueConverter.FormatQuantity(this.nameColumn);
+		ValueConverter.FormatQuantity(this.categoryColumn);
+		ValueConverter.FormatAmount(this.amountColumn2);
 		ValueConverter.aope(this.amountColumn3);
 		ValueConverter.aope(this.discountColumn2);
 		ValueConverter.aope(this.totalColumn);
 		ValueConverter.aope(this.netColumn);
-		ValueConverter.aopf(this.discountColumn);
-		ValueConverter.aopg(this.approvalColumn);
+		ValueConverter.FormatAmount(this.discountColumn);
+		ValueConverter.FormatRate(this.approvalColumn);
 		// Which setup the date editor gets depends on whether this is a new invoice.
 		if (this.editMode == ValueConverter.EditMode.MoiHoaDon)
 		{

@@ -105,7 +105,6 @@ sealed class CacheEntryStore
 
     // Other names the forms use for the rename and the release above.
     public void alvk(string oldName, string newName, ref RecordWriter3 writer) { BuildUpdateCommand(oldName, newName, ref writer); }
-    public void alvk(string userName) { WriteValue(userName); }
 
     public string TrimLastSegment(string _AL)
     {

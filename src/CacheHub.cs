@@ -35,7 +35,6 @@ internal sealed class CacheHub
     }
 
     public static CacheHub GetInstance() { return instance; }
-    public static CacheHub lgf() { return instance; }
 
     /// <summary>Drops every cached table.</summary>
     public void Refresh()
@@ -47,7 +46,5 @@ internal sealed class CacheHub
     }
 
     public void RefreshUsers() { Refresh(); }
-    public void lhc() { Refresh(); }
-    public void lgs() { Refresh(); }
     public void Reload() { Refresh(); }
 }

@@ -19,7 +19,6 @@ internal sealed class CacheRefresher
     public static Dictionary<string, string> ija = new Dictionary<string, string>();
 
     public static CacheRefresher GetInstance() { return instance; }
-    public static CacheRefresher ijc() { return instance; }
 
     /// <summary>Drops every cached table.</summary>
     public void Invalidate()
@@ -30,8 +29,6 @@ internal sealed class CacheRefresher
         }
     }
 
-    public void ije() { Invalidate(); }
-    public void aurl() { Invalidate(); }
     public void Refresh() { Invalidate(); }
     public void Restart() { Invalidate(); }
     public void Reload() { Invalidate(); }

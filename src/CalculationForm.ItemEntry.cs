@@ -20,21 +20,21 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
         string billNo = codeEdit.Text.Trim();
         // The temp tables are cleared before any check, so they are empty even when the close is
         // cancelled later.
-        dataClient.aocl("delete from gtemptrans");
-        dataClient.aocl("delete from temppay where billno=@billno", billNo);
+        dataClient.SetSql("delete from gtemptrans");
+        dataClient.AddParameter("delete from temppay where billno=@billno", billNo);
         System.Data.DataTable result = null;
         string count = string.Empty;
-        if (dataClient.aocl("select COUNT(*) from sininvoices", ref result, true) > 0) {
+        if (dataClient.Query("select COUNT(*) from sininvoices", ref result, true) > 0) {
             return;
         }
         foreach (System.Data.DataRow row in result.Rows) {
-            count = ValueConverter.awcr(row["COUNT(*)"]);
+            count = ValueConverter.ToText(row["COUNT(*)"]);
         }
         if (count.Equals("1")) {
             return;
         }
         // Closing needs authorisation. A refusal cancels the close.
-        if (!accessChecker.hel(string.Empty, PermissionChecker.AccessLevel.he, true)) {
+        if (!accessChecker.HasAccess(string.Empty, PermissionChecker.AccessLevel.he, true)) {
             e.Cancel = true;
             return;
         }
@@ -44,7 +44,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
             return;
         }
         if (dateMode == ValueConverter.EditMode.Edit || dateMode == ValueConverter.EditMode.New) {
-            System.Windows.Forms.DialogResult answer = System.Windows.Forms.MessageBox.Show(string.Format("Save Bill {0}?", codeEdit.EditValue), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.YesNoCancel, System.Windows.Forms.MessageBoxIcon.Question);
+            System.Windows.Forms.DialogResult answer = System.Windows.Forms.MessageBox.Show(string.Format("Save Bill {0}?", codeEdit.EditValue), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.YesNoCancel, System.Windows.Forms.MessageBoxIcon.Question);
             // Yes saves the bill but still cancels this close, so the form stays open after
             // saving.
             if (answer == System.Windows.Forms.DialogResult.Yes) {
@@ -70,15 +70,15 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
         }
         // The history is written only when the close actually goes ahead.
         binder.SaveHistory(codeValue, createLogTitle, false, string.Empty, string.Empty);
-        ValueConverter.aope(UiHelper.arsr);
+        ValueConverter.ShowStatus(UiHelper.EmptyText);
         AuditLog.awjb();
     }
     private void SelectLookupItem(object sender, System.EventArgs e) {
         LookupDialog dialog = new LookupDialog();
-        if (dialog.aurc() == 1) {
+        if (dialog.Run() == 1) {
             binder.SetupLookUpFiltered(customerLookup, "itemcode");
-            customerLookup.EditValue = dialog.hpf();
-            categoryCombo.EditValue = binder.GetFirstDisplayName(dialog.hpf());
+            customerLookup.EditValue = dialog.GetSelectedCode();
+            categoryCombo.EditValue = binder.GetFirstDisplayName(dialog.GetSelectedCode());
         }
     }
     /// <summary>
@@ -131,13 +131,13 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
         // Only lookup results 0 and 1 count as a found item. Any other result stops here, before
         // the table or the counters are touched.
         if (lookupResult != 0 && lookupResult != 1) {
-            System.Windows.Forms.MessageBox.Show("Invalid Item", AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show("Invalid Item", AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             return;
         }
         // Searches only lines still marked NEW with the same item and size code. -1 means no
         // match. Any other value is used as a one-based position (see the merge branch), so it
         // must not be used directly as a row index.
-        existingIndex = ValueConverter.aopc(entryTable, "itemcode", "sizecode", "billstatus", itemCode, sizeCode, "NEW");
+        existingIndex = ValueConverter.FindRowIndex(entryTable, "itemcode", "sizecode", "billstatus", itemCode, sizeCode, "NEW");
         if (existingIndex == -1) {
             // In Price mode the cost basis depends on the customer's mode key. "custom" keeps the
             // cost returned by the item lookup, "sales" uses the customer's base rate and basis
@@ -188,37 +188,37 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
             if (isBulkEdit) {
                 priceMode = "WSINCVAT";
                 if (AppSettings.aohn.Equals("item")) {
-                    unitPrice = priceCalculator.urd(itemCode, customer, sizeCode, quantity, categoryCombo.Text, rate, "item");
+                    unitPrice = priceCalculator.CalculatePrice(itemCode, customer, sizeCode, quantity, categoryCombo.Text, rate, "item");
                 }
                 else if (AppSettings.aohn.Equals("subdepartments")) {
-                    unitPrice = priceCalculator.urd(itemCode, customer, sizeCode, quantity, categoryCombo.Text, rate, "subdepartments");
+                    unitPrice = priceCalculator.CalculatePrice(itemCode, customer, sizeCode, quantity, categoryCombo.Text, rate, "subdepartments");
                 }
                 else if (AppSettings.aohn.Equals("department")) {
-                    unitPrice = priceCalculator.urd(itemCode, customer, sizeCode, quantity, categoryCombo.Text, rate, "department");
+                    unitPrice = priceCalculator.CalculatePrice(itemCode, customer, sizeCode, quantity, categoryCombo.Text, rate, "department");
                 }
                 else if (AppSettings.aohn.Equals("categories")) {
-                    unitPrice = priceCalculator.urd(itemCode, customer, sizeCode, quantity, categoryCombo.Text, rate, "categories");
+                    unitPrice = priceCalculator.CalculatePrice(itemCode, customer, sizeCode, quantity, categoryCombo.Text, rate, "categories");
                 }
             }
             else if (priceMode.Equals("PVATINC")) {
                 validator = new FieldValidator2(itemCode);
                 // A tax code is passed to the price calculator only when the validator succeeds
                 // and returns a non-empty code. In every other case the untaxed overload is used.
-                if ((int)validator.aujp() == 0) {
-                    taxCode = validator.azj();
+                if ((int)validator.ShowValidation() == 0) {
+                    taxCode = validator.GetCode();
                     if (taxCode.Equals(string.Empty)) {
-                        unitPrice = priceCalculator.urd(itemCode, customer, sizeCode, quantity, categoryCombo.Text, rate);
+                        unitPrice = priceCalculator.GetPrice(itemCode, customer, sizeCode, quantity, categoryCombo.Text, rate);
                     }
                     else {
-                        unitPrice = priceCalculator.urd(itemCode, customer, sizeCode, quantity, categoryCombo.Text, rate, taxCode);
+                        unitPrice = priceCalculator.CalculatePrice(itemCode, customer, sizeCode, quantity, categoryCombo.Text, rate, taxCode);
                     }
                 }
                 else {
-                    unitPrice = priceCalculator.urd(itemCode, customer, sizeCode, quantity, categoryCombo.Text, rate);
+                    unitPrice = priceCalculator.GetPrice(itemCode, customer, sizeCode, quantity, categoryCombo.Text, rate);
                 }
             }
             else {
-                unitPrice = priceCalculator.urd(itemCode, customer, sizeCode, quantity, categoryCombo.Text, rate);
+                unitPrice = priceCalculator.GetPrice(itemCode, customer, sizeCode, quantity, categoryCombo.Text, rate);
             }
             // The price is rounded to the configured decimals before any conversion. With 2
             // decimals, 12.345 becomes 12.34, because Math.Round rounds midpoints to even by
@@ -252,7 +252,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
             }
             // The new line number is the current row count plus one. The grid selection below
             // relies on lineNumber - 1 being that row's handle.
-            lineNumber = ValueConverter.awci(entryTable);
+            lineNumber = ValueConverter.GetMaxLineNumber(entryTable);
             lineNumber++;
             entryCounter++;
             // The bill line id joins the branch text, the current tick count and a per-form
@@ -260,7 +260,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
             lineId = "2" + codeEdit2.Text + "0" + System.DateTime.Now.Ticks.ToString() + "0" + entryCounter.ToString();
             // If the quantity check fails, no row is added. entryCounter has already been
             // incremented by this point.
-            if (!priceCalculator.urd(itemCode, quantity, sizeCode, categoryCombo2.Text, measuringUnit, dateMode, decimal.One)) {
+            if (!priceCalculator.CheckStock(itemCode, quantity, sizeCode, categoryCombo2.Text, measuringUnit, dateMode, decimal.One)) {
                 return;
             }
             // hasChanges stays true while the minimum-price prompts are open. It is reset only
@@ -268,19 +268,19 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
             hasChanges = true;
             if (AppSettings.aomm.Equals("item")) {
                 decimal priceBeforeTax = UiHelper.CalculatePriceBeforeTax(quantity, unitPrice, amount, vatableSales, vatExemptSales, zeroRatedSales);
-                decimal minimumPrice = priceCalculator.urf(itemCode, sizeCode, categoryCombo.Text, System.Convert.ToDecimal(rateEdit.EditValue));
+                decimal minimumPrice = priceCalculator.GetCostPrice(itemCode, sizeCode, categoryCombo.Text, System.Convert.ToDecimal(rateEdit.EditValue));
                 string warning = binder.GetThresholdMessage(priceBeforeTax, minimumPrice, true);
                 if (warning != null && warning != string.Empty) {
                     bool approved = false;
-                    System.Windows.Forms.DialogResult answer = System.Windows.Forms.MessageBox.Show(warning + "\nProceed", AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Question);
+                    System.Windows.Forms.DialogResult answer = System.Windows.Forms.MessageBox.Show(warning + "\nProceed", AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Question);
                     if (answer == System.Windows.Forms.DialogResult.OK) {
-                        approved = accessChecker.hel(string.Empty, PermissionChecker.AccessLevel.he, true);
+                        approved = accessChecker.HasAccess(string.Empty, PermissionChecker.AccessLevel.he, true);
                         // A price at or below the minimum needs a second confirmation and a second
                         // authorisation on top of the first one.
                         if (approved && priceBeforeTax <= minimumPrice) {
-                            answer = System.Windows.Forms.MessageBox.Show(UiHelper.arul + "\nProceed", AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                            answer = System.Windows.Forms.MessageBox.Show(UiHelper.LocalizedText62 + "\nProceed", AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Asterisk);
                             if (answer == System.Windows.Forms.DialogResult.OK) {
-                                approved = accessChecker.hel(string.Empty, PermissionChecker.AccessLevel.he, true);
+                                approved = accessChecker.HasAccess(string.Empty, PermissionChecker.AccessLevel.he, true);
                             }
                         }
                     }
@@ -299,7 +299,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
             // line exists, the new row is inserted in front of the pending lines; if not, it is
             // appended at the end.
             foreach (System.Data.DataRow row in entryTable.Rows) {
-                string status = ValueConverter.awcr(row["billstatus"]);
+                string status = ValueConverter.ToText(row["billstatus"]);
                 if (status.Equals("NEW") || status.Equals("HELD")) {
                     hasPending = true;
                     break;
@@ -307,8 +307,8 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
                 insertIndex++;
             }
             netPrice = UiHelper.CalculateNetPrice(quantity, unitPrice, amount, vatableSales, vatExemptSales, zeroRatedSales);
-            unitCost = priceCalculator.ure(netPrice, costPrice, salesman);
-            costPerUnit = priceCalculator.urd(itemCode, sizeCode, decimal.One);
+            unitCost = priceCalculator.CalculateDiscountAmount(netPrice, costPrice, salesman);
+            costPerUnit = priceCalculator.ConvertToBaseQuantity(itemCode, sizeCode, decimal.One);
             newRow = entryTable.NewRow();
             newRow["billno"] = lineId;
             newRow["invoiceno"] = lineNumber;
@@ -350,12 +350,12 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
             }
             if (hasPending) {
                 entryTable.Rows.InsertAt(newRow, insertIndex);
-                ValueConverter.awcj(entryTable);
+                ValueConverter.RenumberRows(entryTable);
             }
             else {
                 entryTable.Rows.Add(newRow);
             }
-            AuditLog.atox(barcode, unitPrice.ToString("N" + AppSettings.aohd.ToString()));
+            AuditLog.Write(barcode, unitPrice.ToString("N" + AppSettings.aohd.ToString()));
             gridView.ClearSelection();
             // A failed grid selection is ignored so that the line is kept anyway.
             try {
@@ -377,24 +377,24 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
             }
             // The merged line keeps its stored cost price unless Price/"sales" mode or a non-Price
             // type overrides it below.
-            costPrice = ValueConverter.awct(existingRow["costprice"]);
+            costPrice = ValueConverter.ToDecimal(existingRow["costprice"]);
             if (fractionFlag.Equals("N")) {
                 quantity = System.Math.Floor(quantity);
             }
-            string existingType = ValueConverter.awcr(existingRow["itemtype"]);
+            string existingType = ValueConverter.ToText(existingRow["itemtype"]);
             if (!existingType.Equals("MED") && existingType.Equals("MID")) {
                 existingRow["itemtype"] = "MED";
             }
-            existingRate = ValueConverter.awct(existingRow["orlineitemdiscountrate"]);
-            existingCode = ValueConverter.awcr(existingRow["orlineitemdiscounttypecode"]);
-            existingRemarks = ValueConverter.awcr(existingRow["orlineitemdiscounttypecoderemarks"]);
-            existingIsVat = ValueConverter.awcx(existingRow["vatrt"]);
+            existingRate = ValueConverter.ToDecimal(existingRow["orlineitemdiscountrate"]);
+            existingCode = ValueConverter.ToText(existingRow["orlineitemdiscounttypecode"]);
+            existingRemarks = ValueConverter.ToText(existingRow["orlineitemdiscounttypecoderemarks"]);
+            existingIsVat = ValueConverter.ToBool(existingRow["vatrt"]);
             // The quantity check covers the combined quantity, so merging cannot get past a limit
             // that the new quantity alone would pass.
-            if (!priceCalculator.urd(itemCode, quantity + ValueConverter.awct(existingRow["quantity"]), sizeCode, categoryCombo2.Text, measuringUnit, dateMode, decimal.One)) {
+            if (!priceCalculator.CheckStock(itemCode, quantity + ValueConverter.ToDecimal(existingRow["quantity"]), sizeCode, categoryCombo2.Text, measuringUnit, dateMode, decimal.One)) {
                 return;
             }
-            totalQuantity = quantity + ValueConverter.awct(existingRow["quantity"]);
+            totalQuantity = quantity + ValueConverter.ToDecimal(existingRow["quantity"]);
             // The rate table is built for the total quantity, so any quantity tier follows the
             // merged line.
             binder.BuildRateTable(itemCode, sizeCode, GetEntryDate(), totalQuantity, ref discountRate, ref discountCode, ref discountRemarks, ref isVatAdjustment, ref discountLimit, ref discountMode, ref discountTable);
@@ -412,7 +412,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
                         else {
                             prompt = "Current PWD Rate " + existingCode + ", proceed?";
                         }
-                        if (System.Windows.Forms.MessageBox.Show(prompt, AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Asterisk) == System.Windows.Forms.DialogResult.OK) {
+                        if (System.Windows.Forms.MessageBox.Show(prompt, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Asterisk) == System.Windows.Forms.DialogResult.OK) {
                             discountCode = allocation.avsk();
                             discountRate = allocation.avsl();
                             discountRemarks = allocation.agaw();
@@ -425,13 +425,13 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
                             // matches its code, remarks and VAT flag. If no row matches, the
                             // values from BuildRateTable stay.
                             foreach (System.Data.DataRow rateRow in discountTable.Rows) {
-                                string rowCode = ValueConverter.awcr(rateRow["VATRevisionCode"]);
-                                string rowRemarks = ValueConverter.awcr(rateRow["VATRevisionCodeRemarks"]);
-                                bool rowIsVat = ValueConverter.awcx(rateRow["vatrt"]);
+                                string rowCode = ValueConverter.ToText(rateRow["VATRevisionCode"]);
+                                string rowRemarks = ValueConverter.ToText(rateRow["VATRevisionCodeRemarks"]);
+                                bool rowIsVat = ValueConverter.ToBool(rateRow["vatrt"]);
                                 if (existingCode == rowCode && existingRemarks == rowRemarks && existingIsVat == rowIsVat) {
                                     discountCode = rowCode;
                                     discountRemarks = rowRemarks;
-                                    discountRate = ValueConverter.awct(rateRow["VATDiscountRate"]);
+                                    discountRate = ValueConverter.ToDecimal(rateRow["VATDiscountRate"]);
                                     isVatAdjustment = rowIsVat;
                                     break;
                                 }
@@ -468,42 +468,42 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
             if (isBulkEdit) {
                 priceMode = "WSINCVAT";
                 if (AppSettings.aohn.Equals("item")) {
-                    unitPrice = priceCalculator.urd(itemCode, customer, sizeCode, totalQuantity, categoryCombo.Text, rate, "item");
+                    unitPrice = priceCalculator.CalculatePrice(itemCode, customer, sizeCode, totalQuantity, categoryCombo.Text, rate, "item");
                 }
                 else if (AppSettings.aohn.Equals("subdepartments")) {
-                    unitPrice = priceCalculator.urd(itemCode, customer, sizeCode, totalQuantity, categoryCombo.Text, rate, "subdepartments");
+                    unitPrice = priceCalculator.CalculatePrice(itemCode, customer, sizeCode, totalQuantity, categoryCombo.Text, rate, "subdepartments");
                 }
                 else if (AppSettings.aohn.Equals("department")) {
-                    unitPrice = priceCalculator.urd(itemCode, customer, sizeCode, totalQuantity, categoryCombo.Text, rate, "department");
+                    unitPrice = priceCalculator.CalculatePrice(itemCode, customer, sizeCode, totalQuantity, categoryCombo.Text, rate, "department");
                 }
                 else if (AppSettings.aohn.Equals("categories")) {
-                    unitPrice = priceCalculator.urd(itemCode, customer, sizeCode, totalQuantity, categoryCombo.Text, rate, "categories");
+                    unitPrice = priceCalculator.CalculatePrice(itemCode, customer, sizeCode, totalQuantity, categoryCombo.Text, rate, "categories");
                 }
             }
             else if (priceMode.Equals("PVATINC")) {
                 validator = new FieldValidator2(itemCode);
-                if ((int)validator.aujp() == 0) {
-                    taxCode = validator.azj();
+                if ((int)validator.ShowValidation() == 0) {
+                    taxCode = validator.GetCode();
                     if (taxCode.Equals(string.Empty)) {
-                        unitPrice = priceCalculator.urd(itemCode, customer, sizeCode, totalQuantity, categoryCombo.Text, rate);
+                        unitPrice = priceCalculator.GetPrice(itemCode, customer, sizeCode, totalQuantity, categoryCombo.Text, rate);
                     }
                     else {
-                        unitPrice = priceCalculator.urd(itemCode, customer, sizeCode, totalQuantity, categoryCombo.Text, rate, taxCode);
+                        unitPrice = priceCalculator.CalculatePrice(itemCode, customer, sizeCode, totalQuantity, categoryCombo.Text, rate, taxCode);
                     }
                 }
                 else {
-                    unitPrice = priceCalculator.urd(itemCode, customer, sizeCode, totalQuantity, categoryCombo.Text, rate);
+                    unitPrice = priceCalculator.GetPrice(itemCode, customer, sizeCode, totalQuantity, categoryCombo.Text, rate);
                 }
             }
             else {
-                unitPrice = priceCalculator.urd(itemCode, customer, sizeCode, totalQuantity, categoryCombo.Text, rate);
+                unitPrice = priceCalculator.GetPrice(itemCode, customer, sizeCode, totalQuantity, categoryCombo.Text, rate);
             }
             unitPrice = System.Math.Round(unitPrice, AppSettings.aohd);
             // Only the newly added quantity goes through the conversion before it is added to the
             // stored quantity.
             barcodeParser.ApplyConversion(sizeCode, ref unitPrice, ref quantity);
-            AuditLog.atox(barcode, unitPrice.ToString("N" + AppSettings.aohd.ToString()));
-            existingRow["quantity"] = quantity + ValueConverter.awct(existingRow["quantity"]);
+            AuditLog.Write(barcode, unitPrice.ToString("N" + AppSettings.aohd.ToString()));
+            existingRow["quantity"] = quantity + ValueConverter.ToDecimal(existingRow["quantity"]);
             existingRow["sizecode"] = sizeCode;
             existingRow["unitprice"] = unitPrice;
             existingRow["csdupdated"] = taxCode;
@@ -513,18 +513,18 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
             existingRow["orlineitemdiscounttypecode"] = discountCode;
             existingRow["orlineitemdiscounttypecoderemarks"] = discountRemarks;
             existingRow["vatrt"] = isVatAdjustment;
-            amount = ValueConverter.awct(existingRow["amount"]);
-            vatableSales = ValueConverter.awct(existingRow["vatablesales"]);
-            vatExemptSales = ValueConverter.awct(existingRow["vatexemptsales"]);
-            zeroRatedSales = ValueConverter.awct(existingRow["zeroratedsales"]);
-            salesman = ValueConverter.awcr(existingRow["salesmanassigned"]);
+            amount = ValueConverter.ToDecimal(existingRow["amount"]);
+            vatableSales = ValueConverter.ToDecimal(existingRow["vatablesales"]);
+            vatExemptSales = ValueConverter.ToDecimal(existingRow["vatexemptsales"]);
+            zeroRatedSales = ValueConverter.ToDecimal(existingRow["zeroratedsales"]);
+            salesman = ValueConverter.ToText(existingRow["salesmanassigned"]);
             // The net price uses the new total quantity but keeps the amount and sales splits
             // already stored on the line.
-            netPrice = UiHelper.CalculateNetPrice(ValueConverter.awct(existingRow["quantity"]), unitPrice, amount, vatableSales, vatExemptSales, zeroRatedSales);
-            unitCost = priceCalculator.ure(netPrice, costPrice, salesman);
+            netPrice = UiHelper.CalculateNetPrice(ValueConverter.ToDecimal(existingRow["quantity"]), unitPrice, amount, vatableSales, vatExemptSales, zeroRatedSales);
+            unitCost = priceCalculator.CalculateDiscountAmount(netPrice, costPrice, salesman);
             existingRow["discountamount"] = netPrice;
             existingRow["unitcost"] = unitCost;
-            costPerUnit = priceCalculator.urd(itemCode, sizeCode, decimal.One);
+            costPerUnit = priceCalculator.ConvertToBaseQuantity(itemCode, sizeCode, decimal.One);
             existingRow["costpmt"] = costPerUnit;
         }
         // The overlay is refreshed only outside loading, so bulk loads do not redraw it for every
@@ -581,10 +581,10 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
             if (binder.GetRecordCount(codeEdit.Text) > 0 && AppSettings.aolb) {
                 // For an invoice that already exists, Yes returns without printing. No requires
                 // authorisation before the bill is reprinted or exported.
-                if (System.Windows.Forms.MessageBox.Show("Invoice " + codeEdit.Text + " allready Exists" + "\n" + "Edit?", AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Hand) == System.Windows.Forms.DialogResult.Yes) {
+                if (System.Windows.Forms.MessageBox.Show("Invoice " + codeEdit.Text + " allready Exists" + "\n" + "Edit?", AppInfo.Title, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Hand) == System.Windows.Forms.DialogResult.Yes) {
                     return;
                 }
-                if (!accessChecker.hel(string.Empty, PermissionChecker.AccessLevel.he, true, out reason)) {
+                if (!accessChecker.CheckPermission(string.Empty, PermissionChecker.AccessLevel.he, true, out reason)) {
                     return;
                 }
             }
@@ -593,14 +593,14 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
             ReportBuilder printJob = new ReportBuilder(documentKey);
             printJob.Dispatch();
             printJob.Start();
-            NoOpHelper.aayf(NoOpHelper.LogLevel.bd, codeEdit.Text, "TRANSACTION", NoOpHelper.AuditSource.ba, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, System.DateTime.Now, AppInfo.ahlr, System.Windows.Forms.Application.ProductVersion, reason);
+            NoOpHelper.WriteAudit(NoOpHelper.LogLevel.bd, codeEdit.Text, "TRANSACTION", NoOpHelper.AuditSource.ba, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, System.Windows.Forms.Application.ProductVersion, reason);
             binder.UpdateRecord(documentKey);
             return;
         }
         else if (AppSettings.aokt == "order") {
             ReportExporter4 exporter = new ReportExporter4();
             exporter.ExportReport(documentKey);
-            NoOpHelper.aayf(NoOpHelper.LogLevel.bd, codeEdit.Text, "CUSTOMERORDER", NoOpHelper.AuditSource.ba, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, System.DateTime.Now, AppInfo.ahlr, System.Windows.Forms.Application.ProductVersion, reason);
+            NoOpHelper.WriteAudit(NoOpHelper.LogLevel.bd, codeEdit.Text, "CUSTOMERORDER", NoOpHelper.AuditSource.ba, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, System.Windows.Forms.Application.ProductVersion, reason);
             binder.UpdateRecord(documentKey);
             return;
         }

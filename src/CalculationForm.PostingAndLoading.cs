@@ -41,30 +41,30 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
     {
       // Reset for each row so a count from the row before is never carried over.
       expectedCount = 0;
-      itemCode = ValueConverter.awcr(row[StringTable.ains(1114679833)]);
-      expectedCount = ValueConverter.awcu(row[StringTable.ains(1114698715)]);
-      itemName = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
-      ValueConverter.awcr(row[StringTable.ains(1114663655)]);
-      multiplier = ValueConverter.awct(row[StringTable.ains(1115372093)]);
+      itemCode = ValueConverter.ToText(row[StringTable.ains(1114679833)]);
+      expectedCount = ValueConverter.ToInt(row[StringTable.ains(1114698715)]);
+      itemName = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
+      ValueConverter.ToText(row[StringTable.ains(1114663655)]);
+      multiplier = ValueConverter.ToDecimal(row[StringTable.ains(1115372093)]);
       // The stored count is scaled by the row's multiplier. Convert.ToInt32 rounds a decimal to
       // the nearest whole number, with halves going to the even one: a count of 3 with multiplier
       // 2 expects 6 rows, while multipliers of 1.5 and 2.5 both become 2.
       expectedCount *= Convert.ToInt32(multiplier);
       // Only rows carrying this flag value are compared against the detail rows. Other rows never
       // add to the mismatch count.
-      if ( ValueConverter.awcr(row[StringTable.ains(1114769599)]).Equals(StringTable.ains(1114675194)) )
+      if ( ValueConverter.ToText(row[StringTable.ains(1114769599)]).Equals(StringTable.ains(1114675194)) )
       {
         actualCount = CountDetailRows(itemCode);
         // Each mismatch adds one line naming the item to the message, and all mismatches are
         // reported together.
         if ( expectedCount != actualCount )
         {
-          message = message + StringTable.ains(1114928185) + itemName + StringTable.ains(1114670877) + ValueConverter.awcr(row[StringTable.ains(1114645252)]) + StringTable.ains(1115375216);
+          message = message + StringTable.ains(1114928185) + itemName + StringTable.ains(1114670877) + ValueConverter.ToText(row[StringTable.ains(1114645252)]) + StringTable.ains(1115375216);
           mismatchCount++;
         }
       }
 
-      if ( ValueConverter.awcr(row[StringTable.ains(1114682231)]).Equals(StringTable.ains(1114674298)) )
+      if ( ValueConverter.ToText(row[StringTable.ains(1114682231)]).Equals(StringTable.ains(1114674298)) )
       {
       }
     }
@@ -83,12 +83,12 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
       {
         if ( !isExempt )
         {
-          MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+          MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
 
         result = 1;
       }
-      else if ( MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes )
+      else if ( MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes )
       {
         result = 0;
       }
@@ -110,7 +110,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
     int count = 0;
     foreach ( object item in detailTable.Rows)
     {
-      if ( ValueConverter.awcr(((DataRow)item)[StringTable.ains(1114679833)]).Equals(itemCode) )
+      if ( ValueConverter.ToText(((DataRow)item)[StringTable.ains(1114679833)]).Equals(itemCode) )
       {
         count++;
       }
@@ -127,7 +127,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
     int count = 0;
     foreach ( object item in detailTable.Rows)
     {
-      if ( ValueConverter.awcr(((DataRow)item)[StringTable.ains(1115393228)]).Equals(reference) )
+      if ( ValueConverter.ToText(((DataRow)item)[StringTable.ains(1115393228)]).Equals(reference) )
       {
         count++;
       }
@@ -146,23 +146,23 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
     string detailKey = string.Empty;
     query = StringTable.ains(1115386109);
     DataTable table = null;
-    writer.ojc(RecordWriter3.BatchAction.Select);
-    writer.ojc(query);
-    writer.ojd(StringTable.ains(1115386032), code);
+    writer.Begin(RecordWriter3.BatchAction.Select);
+    writer.SetSql(query);
+    writer.SetValue(StringTable.ains(1115386032), code);
     // A positive result from the select ends the method before anything is queued, so no reversal
     // is written.
-    if ( writer.ojc(ref table) > 0 )
+    if ( writer.Run(ref table) > 0 )
     {
       return;
     }
 
     foreach ( DataRow row in table.Rows )
     {
-      detailKey = ValueConverter.awcr(row[StringTable.ains(1115342924)]);
-      string lineCode = ValueConverter.awcr(row[StringTable.ains(1114679833)]);
+      detailKey = ValueConverter.ToText(row[StringTable.ains(1115342924)]);
+      string lineCode = ValueConverter.ToText(row[StringTable.ains(1114679833)]);
       // The first key joins the detail key and the line code with a fixed separator, so each
       // stored line gets its own key.
-      priceCalculator.urf(detailKey + StringTable.ains(1114678098) + lineCode, ValueConverter.awcr(row[StringTable.ains(1114679816)]), ValueConverter.awcr(row[StringTable.ains(1114663675)]), ref writer );
+      priceCalculator.ClearImportLinks(detailKey + StringTable.ains(1114678098) + lineCode, ValueConverter.ToText(row[StringTable.ains(1114679816)]), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ref writer );
     }
   }
 
@@ -187,10 +187,10 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
     {
       foreach ( object item in detailTable.Rows)
       {
-        detailKey = ValueConverter.awcr(((DataRow)item)[StringTable.ains(1115342924)]);
-        writer.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1114959092));
-        writer.ojc(StringTable.ains(1114958470), StringTable.ains(1114673589), detailKey, StringTable.ains(1114674021));
-        writer.ojf();
+        detailKey = ValueConverter.ToText(((DataRow)item)[StringTable.ains(1115342924)]);
+        writer.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1114959092));
+        writer.AddWhere(StringTable.ains(1114958470), StringTable.ains(1114673589), detailKey, StringTable.ains(1114674021));
+        writer.EndCommand();
       }
     }
 
@@ -211,33 +211,33 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
       // The document number is read from the form each time because in Edit mode it first held
       // codeValue for the reversal above.
       documentNumber = codeEdit.Text.Trim();
-      detailKey = ValueConverter.awcr(row[StringTable.ains(1115342924)]);
+      detailKey = ValueConverter.ToText(row[StringTable.ains(1115342924)]);
       // Rows carrying this flag get a line code prefixed with the document number. Other rows keep
       // their own code unchanged.
-      if ( ValueConverter.awcr(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)) )
+      if ( ValueConverter.ToText(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)) )
       {
-        lineCode = documentNumber + ValueConverter.awcr(row[StringTable.ains(1114679833)]);
+        lineCode = documentNumber + ValueConverter.ToText(row[StringTable.ains(1114679833)]);
         if(AppSettings.aoop == 0)
         {
-            priceCalculator.urd(detailKey, lineCode, documentNumber, dateEdit.DateTime, auditModule, categoryCombo2.EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1114663675)]), ValueConverter.awct(row[StringTable.ains(1114663786)]), ref writer);
+            priceCalculator.urd(detailKey, lineCode, documentNumber, dateEdit.DateTime, auditModule, categoryCombo2.EditValue.ToString(), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ref writer);
         }
-        priceCalculator.urd(detailKey, ValueConverter.awcr(row[StringTable.ains(1114663675)]), lineCode, ValueConverter.awcr(row[StringTable.ains(1115393228)]), ( string )null, documentNumber, auditModule, StringTable.ains(1114674978), ref writer);
+        priceCalculator.urd(detailKey, ValueConverter.ToText(row[StringTable.ains(1114663675)]), lineCode, ValueConverter.ToText(row[StringTable.ains(1115393228)]), ( string )null, documentNumber, auditModule, StringTable.ains(1114674978), ref writer);
       }
       else
       {
         // A new document cannot take rows without the flag, so the whole save is refused.
         if ( dateMode == ValueConverter.EditMode.New )
         {
-          MessageBox.Show(StringTable.ains(1115386029), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+          MessageBox.Show(StringTable.ains(1115386029), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
           return -1;
         }
 
-        lineCode = ValueConverter.awcr(row[StringTable.ains(1114679833)]);
+        lineCode = ValueConverter.ToText(row[StringTable.ains(1114679833)]);
         if(AppSettings.aoop == 0)
         {
-            priceCalculator.urd(detailKey, lineCode, documentNumber, dateEdit.DateTime, auditModule, categoryCombo2.EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1114663675)]), ValueConverter.awct(row[StringTable.ains(1114663786)]), ref writer);
+            priceCalculator.urd(detailKey, lineCode, documentNumber, dateEdit.DateTime, auditModule, categoryCombo2.EditValue.ToString(), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ref writer);
         }
-        priceCalculator.urd(detailKey, ValueConverter.awcr(row[StringTable.ains(1114663675)]), lineCode, ValueConverter.awcr(row[StringTable.ains(1115393228)]), ( string )null, documentNumber, auditModule, StringTable.ains(1114674978), ref writer);
+        priceCalculator.urd(detailKey, ValueConverter.ToText(row[StringTable.ains(1114663675)]), lineCode, ValueConverter.ToText(row[StringTable.ains(1115393228)]), ( string )null, documentNumber, auditModule, StringTable.ains(1114674978), ref writer);
       }
     }
 
@@ -307,24 +307,24 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
 
     computedAmount = default(decimal);
     DataTable table = null;
-    writer.ojc(RecordWriter3.BatchAction.Select);
-    writer.ojc(query);
-    writer.ojd(StringTable.ains(1114679816), documentNumber);
+    writer.Begin(RecordWriter3.BatchAction.Select);
+    writer.SetSql(query);
+    writer.SetValue(StringTable.ains(1114679816), documentNumber);
     // A positive result from the select means no entries are queued for this charge type.
-    if ( writer.ojc(ref table) > 0 )
+    if ( writer.Run(ref table) > 0 )
     {
       return;
     }
 
     foreach ( DataRow row in table.Rows )
     {
-      amount = ValueConverter.awct(row[StringTable.ains(1114927170)]);
-      accountCode = ValueConverter.awcr(row[StringTable.ains(1114927217)]);
+      amount = ValueConverter.ToDecimal(row[StringTable.ains(1114927170)]);
+      accountCode = ValueConverter.ToText(row[StringTable.ains(1114927217)]);
       // For these two types the amount comes from the calculator rather than from the row, and
       // only a positive result is posted.
       if ( chargeType.Equals(StringTable.ains(1114689329)) || chargeType.Equals(StringTable.ains(1114680627)) )
       {
-        computedAmount = priceCalculator.urd(documentNumber, categoryCombo.Text, Convert.ToDecimal(rateEdit.EditValue), accountCode, chargeType, ref writer);
+        computedAmount = priceCalculator.GetAccountAmount(documentNumber, categoryCombo.Text, Convert.ToDecimal(rateEdit.EditValue), accountCode, chargeType, ref writer);
         if ( computedAmount > decimal.Zero )
         {
           // The account is redirected to the category account only for the second type, either
@@ -360,11 +360,11 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
 
           if ( chargeType.Equals(StringTable.ains(1114927692)) || chargeType.Equals(StringTable.ains(1114927639)) )
           {
-            rowRate = ValueConverter.awct(row[StringTable.ains(1114887345)]);
-            rowBasis = ValueConverter.awcr(row[StringTable.ains(1114773093)]);
+            rowRate = ValueConverter.ToDecimal(row[StringTable.ains(1114887345)]);
+            rowBasis = ValueConverter.ToText(row[StringTable.ains(1114773093)]);
             // The tax portion is worked out on the discounted amount before that amount is
             // rounded, and it is subtracted only when the row's rate is above zero.
-            taxPortion = priceCalculator.ure(amount, rowRate, rowBasis);
+            taxPortion = priceCalculator.CalculateDiscountAmount(amount, rowRate, rowBasis);
             // Math.Round without a mode rounds halves to even, so with 2 places 10.125 becomes
             // 10.12. The final rounding below rounds away from zero instead, giving 10.13.
             amount = Math.Round(amount, AppSettings.aohd);
@@ -460,13 +460,13 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
 
     // All four values are always written, including those not recalculated above.
     string documentNumber = codeEdit.Text.Trim();
-    writer.ojc(RecordWriter3.BatchAction.Update, StringTable.ains(1114743747));
-    writer.ojd(StringTable.ains(1115418104), unitCost);
-    writer.ojd(StringTable.ains(1115418102), unitPrice);
-    writer.ojd(StringTable.ains(1115418084), markupValue);
-    writer.ojd(StringTable.ains(1115418002), taxValue);
-    writer.ojc(StringTable.ains(1114684745), StringTable.ains(1114673589), documentNumber, string.Empty);
-    writer.ojf();
+    writer.Begin(RecordWriter3.BatchAction.Update, StringTable.ains(1114743747));
+    writer.SetValue(StringTable.ains(1115418104), unitCost);
+    writer.SetValue(StringTable.ains(1115418102), unitPrice);
+    writer.SetValue(StringTable.ains(1115418084), markupValue);
+    writer.SetValue(StringTable.ains(1115418002), taxValue);
+    writer.AddWhere(StringTable.ains(1114684745), StringTable.ains(1114673589), documentNumber, string.Empty);
+    writer.EndCommand();
   }
 
   /// <summary>
@@ -480,163 +480,163 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
     if ( recordKey.Trim().Equals(string.Empty) )
     {
       recordKey = binder.GetNextNumber(StringTable.ains(1114742951), StringTable.ains(1114655535));
-      writer.ojc(RecordWriter3.BatchAction.Insert, StringTable.ains(1114742951));
-      writer.ojd(StringTable.ains(1114655535), recordKey);
-      writer.ojd(StringTable.ains(1115433076), customerLookup.EditValue);
-      writer.ojd(StringTable.ains(1114769323), recordGroup);
-      writer.ojd(StringTable.ains(1114768472), recordCategory);
-      writer.ojd(StringTable.ains(1114768469), recordOwner);
-      writer.ojd(StringTable.ains(1114768125), recordRegion);
-      writer.ojd(StringTable.ains(1114768224), recordStatus);
-      writer.ojd(StringTable.ains(1114768145), recordSource);
-      writer.ojd(StringTable.ains(1114769311), recordNote);
-      writer.ojd(StringTable.ains(1114749296), AppSettings.aogx);
+      writer.Begin(RecordWriter3.BatchAction.Insert, StringTable.ains(1114742951));
+      writer.SetValue(StringTable.ains(1114655535), recordKey);
+      writer.SetValue(StringTable.ains(1115433076), customerLookup.EditValue);
+      writer.SetValue(StringTable.ains(1114769323), recordGroup);
+      writer.SetValue(StringTable.ains(1114768472), recordCategory);
+      writer.SetValue(StringTable.ains(1114768469), recordOwner);
+      writer.SetValue(StringTable.ains(1114768125), recordRegion);
+      writer.SetValue(StringTable.ains(1114768224), recordStatus);
+      writer.SetValue(StringTable.ains(1114768145), recordSource);
+      writer.SetValue(StringTable.ains(1114769311), recordNote);
+      writer.SetValue(StringTable.ains(1114749296), AppSettings.OfficeCode);
       // Optional fields are written only when they are not empty. On update this leaves the stored
       // value in place rather than clearing it.
       if ( !string.IsNullOrEmpty(recordType) )
       {
-        writer.ojd(StringTable.ains(1114768110), recordType);
+        writer.SetValue(StringTable.ains(1114768110), recordType);
       }
 
       if ( !string.IsNullOrEmpty(recordClass) )
       {
-        writer.ojd(StringTable.ains(1114768018), recordClass);
+        writer.SetValue(StringTable.ains(1114768018), recordClass);
       }
 
       if ( !string.IsNullOrEmpty(recordLabel) )
       {
-        writer.ojd(StringTable.ains(1114768208), recordLabel);
+        writer.SetValue(StringTable.ains(1114768208), recordLabel);
       }
 
       if ( !string.IsNullOrEmpty(recordTag) )
       {
-        writer.ojd(StringTable.ains(1114768199), recordTag);
+        writer.SetValue(StringTable.ains(1114768199), recordTag);
       }
 
       if ( !string.IsNullOrEmpty(recordSubject) )
       {
-        writer.ojd(StringTable.ains(1114768056), recordSubject);
+        writer.SetValue(StringTable.ains(1114768056), recordSubject);
       }
 
       if ( !string.IsNullOrEmpty(recordDetail) )
       {
-        writer.ojd(StringTable.ains(1114768043), recordDetail);
+        writer.SetValue(StringTable.ains(1114768043), recordDetail);
       }
 
       if ( !string.IsNullOrEmpty(recordRemark) )
       {
-        writer.ojd(StringTable.ains(1114768132), recordRemark);
+        writer.SetValue(StringTable.ains(1114768132), recordRemark);
       }
 
       if(!string.IsNullOrEmpty(recordComment) )
       {
-        writer.ojd(StringTable.ains(1114768172), recordComment);
+        writer.SetValue(StringTable.ains(1114768172), recordComment);
       }
 
-      writer.ojf();
+      writer.EndCommand();
     }
     else
     {
-      writer.ojc(RecordWriter3.BatchAction.Update, StringTable.ains(1114742951));
-      writer.ojd(StringTable.ains(1115433076), customerLookup.EditValue);
-      writer.ojd(StringTable.ains(1114769323), recordGroup);
-      writer.ojd(StringTable.ains(1114768472), recordCategory);
-      writer.ojd(StringTable.ains(1114768469), recordOwner);
-      writer.ojd(StringTable.ains(1114768125), recordRegion);
-      writer.ojd(StringTable.ains(1114768224), recordStatus);
-      writer.ojd(StringTable.ains(1114768145), recordSource);
-      writer.ojd(StringTable.ains(1114769311), recordNote);
+      writer.Begin(RecordWriter3.BatchAction.Update, StringTable.ains(1114742951));
+      writer.SetValue(StringTable.ains(1115433076), customerLookup.EditValue);
+      writer.SetValue(StringTable.ains(1114769323), recordGroup);
+      writer.SetValue(StringTable.ains(1114768472), recordCategory);
+      writer.SetValue(StringTable.ains(1114768469), recordOwner);
+      writer.SetValue(StringTable.ains(1114768125), recordRegion);
+      writer.SetValue(StringTable.ains(1114768224), recordStatus);
+      writer.SetValue(StringTable.ains(1114768145), recordSource);
+      writer.SetValue(StringTable.ains(1114769311), recordNote);
       if ( !string.IsNullOrEmpty(recordType) )
       {
-        writer.ojd(StringTable.ains(1114768110), recordType);
+        writer.SetValue(StringTable.ains(1114768110), recordType);
       }
 
       if ( !string.IsNullOrEmpty(recordClass) )
       {
-        writer.ojd(StringTable.ains(1114768018), recordClass);
+        writer.SetValue(StringTable.ains(1114768018), recordClass);
       }
 
       if ( !string.IsNullOrEmpty(recordLabel) )
       {
-        writer.ojd(StringTable.ains(1114768208), recordLabel);
+        writer.SetValue(StringTable.ains(1114768208), recordLabel);
       }
 
       if ( !string.IsNullOrEmpty(recordTag) )
       {
-        writer.ojd(StringTable.ains(1114768199), recordTag);
+        writer.SetValue(StringTable.ains(1114768199), recordTag);
       }
 
       if ( !string.IsNullOrEmpty(recordSubject) )
       {
-        writer.ojd(StringTable.ains(1114768056), recordSubject);
+        writer.SetValue(StringTable.ains(1114768056), recordSubject);
       }
 
       if ( !string.IsNullOrEmpty(recordDetail) )
       {
-        writer.ojd(StringTable.ains(1114768043), recordDetail);
+        writer.SetValue(StringTable.ains(1114768043), recordDetail);
       }
 
       if ( !string.IsNullOrEmpty(recordRemark) )
       {
-        writer.ojd(StringTable.ains(1114768132), recordRemark);
+        writer.SetValue(StringTable.ains(1114768132), recordRemark);
       }
 
       if(!string.IsNullOrEmpty(recordComment) )
       {
-        writer.ojd(StringTable.ains(1114768172), recordComment);
+        writer.SetValue(StringTable.ains(1114768172), recordComment);
       }
 
-      writer.ojc(StringTable.ains(1114655535), StringTable.ains(1114673589), recordKey, StringTable.ains(1114674021));
-      writer.ojf();
+      writer.AddWhere(StringTable.ains(1114655535), StringTable.ains(1114673589), recordKey, StringTable.ains(1114674021));
+      writer.EndCommand();
     }
 
     // The detail row is inserted whenever binder reports no existing key, or whenever the form is
     // in Add mode.
     if ( !binder.HasRecordsFor(detailKey) || dateMode == ValueConverter.EditMode.New )
     {
-      writer.ojc(RecordWriter3.BatchAction.Insert, StringTable.ains(1114743478));
-      writer.ojd(StringTable.ains(1114743482), detailKey);
-      writer.ojd(StringTable.ains(1114743258), recordKey);
-      writer.ojd(StringTable.ains(1115065736), recordReference);
-      writer.ojd(StringTable.ains(1115065793), recordLevel);
-      writer.ojd(StringTable.ains(1115065832), recordCode);
-      writer.ojd(StringTable.ains(1115065852), quantity);
-      writer.ojd(StringTable.ains(1115433061), unitPrice2);
-      writer.ojd(StringTable.ains(1114745477), totalAmount);
-      writer.ojd(StringTable.ains(1115065830), isTaxable);
+      writer.Begin(RecordWriter3.BatchAction.Insert, StringTable.ains(1114743478));
+      writer.SetValue(StringTable.ains(1114743482), detailKey);
+      writer.SetValue(StringTable.ains(1114743258), recordKey);
+      writer.SetValue(StringTable.ains(1115065736), recordReference);
+      writer.SetValue(StringTable.ains(1115065793), recordLevel);
+      writer.SetValue(StringTable.ains(1115065832), recordCode);
+      writer.SetValue(StringTable.ains(1115065852), quantity);
+      writer.SetValue(StringTable.ains(1115433061), unitPrice2);
+      writer.SetValue(StringTable.ains(1114745477), totalAmount);
+      writer.SetValue(StringTable.ains(1115065830), isTaxable);
       // The first of these three columns gets a fixed value on insert, and the other two start
       // empty. Updates never touch these three columns.
-      writer.ojd(StringTable.ains(1115423101), StringTable.ains(1115135530));
-      writer.ojd(StringTable.ains(1115423087), string.Empty);
-      writer.ojd(StringTable.ains(1115423004), string.Empty);
-      writer.ojd(StringTable.ains(1115426685), recordSummary);
-      writer.ojf();
+      writer.SetValue(StringTable.ains(1115423101), StringTable.ains(1115135530));
+      writer.SetValue(StringTable.ains(1115423087), string.Empty);
+      writer.SetValue(StringTable.ains(1115423004), string.Empty);
+      writer.SetValue(StringTable.ains(1115426685), recordSummary);
+      writer.EndCommand();
     }
     else
     {
-      writer.ojc(RecordWriter3.BatchAction.Update, StringTable.ains(1114743478));
-      writer.ojd(StringTable.ains(1114743482), detailKey);
-      writer.ojd(StringTable.ains(1114743258), recordKey);
-      writer.ojd(StringTable.ains(1115065736), recordReference);
+      writer.Begin(RecordWriter3.BatchAction.Update, StringTable.ains(1114743478));
+      writer.SetValue(StringTable.ains(1114743482), detailKey);
+      writer.SetValue(StringTable.ains(1114743258), recordKey);
+      writer.SetValue(StringTable.ains(1115065736), recordReference);
       // A negative level while editing falls back to the level read at load time.
       if ( dateMode == ValueConverter.EditMode.Edit && recordLevel < 0)
       {
-        writer.ojd(StringTable.ains(1115065793), originalLevel);
+        writer.SetValue(StringTable.ains(1115065793), originalLevel);
       }
       else
       {
-        writer.ojd(StringTable.ains(1115065793), recordLevel);
+        writer.SetValue(StringTable.ains(1115065793), recordLevel);
       }
 
-      writer.ojd(StringTable.ains(1115065832), recordCode);
-      writer.ojd(StringTable.ains(1115065852), quantity);
-      writer.ojd(StringTable.ains(1115433061), unitPrice2);
-      writer.ojd(StringTable.ains(1114745477), totalAmount);
-      writer.ojd(StringTable.ains(1115065830), isTaxable);
-      writer.ojd(StringTable.ains(1115426685), recordSummary);
+      writer.SetValue(StringTable.ains(1115065832), recordCode);
+      writer.SetValue(StringTable.ains(1115065852), quantity);
+      writer.SetValue(StringTable.ains(1115433061), unitPrice2);
+      writer.SetValue(StringTable.ains(1114745477), totalAmount);
+      writer.SetValue(StringTable.ains(1115065830), isTaxable);
+      writer.SetValue(StringTable.ains(1115426685), recordSummary);
       // The update is matched on codeValue, not on detailKey.
-      writer.ojc(StringTable.ains(1114743482), StringTable.ains(1114673589), codeValue, string.Empty);
-      writer.ojf();
+      writer.AddWhere(StringTable.ains(1114743482), StringTable.ains(1114673589), codeValue, string.Empty);
+      writer.EndCommand();
     }
   }
 
@@ -646,43 +646,43 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
   /// </summary>
   private void LoadRecordDetail( string code )
   {
-    dataClient.aocl(StringTable.ains(1115443977));
-    dataClient.aocl(StringTable.ains(1114698231), code);
+    dataClient.SetSql(StringTable.ains(1115443977));
+    dataClient.AddParameter(StringTable.ains(1114698231), code);
     DataTable table = null;
-    if ( dataClient.aocl(StringTable.ains(1114678444), ref table, true) > 0 )
+    if ( dataClient.Query(StringTable.ains(1114678444), ref table, true) > 0 )
     {
       return;
     }
 
     if ( table != null && table.Rows.Count > 0 )
     {
-      recordKey = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115433345)]);
-      recordGroup = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114769323)]);
-      recordCategory = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114768472)]);
-      recordOwner = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114768469)]);
-      recordRegion = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114768125)]);
-      recordStatus = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114768224)]);
-      recordSource = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114768145)]);
-      recordNote = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114769311)]);
-      quantity = ValueConverter.awct(table.Rows[0][StringTable.ains(1115065852)]);
-      unitPrice2 = ValueConverter.awct(table.Rows[0][StringTable.ains(1115433061)]);
-      recordReference = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115065736)]);
-      recordLevel = ValueConverter.awcu(table.Rows[0][StringTable.ains(1115065793)]);
-      recordSummary = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115426685)]);
+      recordKey = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115433345)]);
+      recordGroup = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114769323)]);
+      recordCategory = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114768472)]);
+      recordOwner = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114768469)]);
+      recordRegion = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114768125)]);
+      recordStatus = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114768224)]);
+      recordSource = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114768145)]);
+      recordNote = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114769311)]);
+      quantity = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1115065852)]);
+      unitPrice2 = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1115433061)]);
+      recordReference = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115065736)]);
+      recordLevel = ValueConverter.ToInt(table.Rows[0][StringTable.ains(1115065793)]);
+      recordSummary = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115426685)]);
       // The same column is kept twice so that SaveRecordHeader can restore it when recordLevel
       // goes negative.
-      originalLevel = ValueConverter.awcu(table.Rows[0][StringTable.ains(1115065793)]);
-      recordCode = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115065832)]);
-      totalAmount = ValueConverter.awct(table.Rows[0][StringTable.ains(1114745477)]);
-      isTaxable = ValueConverter.awcx(table.Rows[0][StringTable.ains(1115065830)]);
-      recordLabel = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114768208)]);
-      recordTag = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114768199)]);
-      recordSubject = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114768056)]);
-      recordDetail = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114768043)]);
-      recordRemark = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114768132)]);
-      recordComment = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114768172)]);
-      recordType = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114768110)]);
-      recordClass = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114768018)]);
+      originalLevel = ValueConverter.ToInt(table.Rows[0][StringTable.ains(1115065793)]);
+      recordCode = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115065832)]);
+      totalAmount = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1114745477)]);
+      isTaxable = ValueConverter.ToBool(table.Rows[0][StringTable.ains(1115065830)]);
+      recordLabel = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114768208)]);
+      recordTag = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114768199)]);
+      recordSubject = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114768056)]);
+      recordDetail = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114768043)]);
+      recordRemark = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114768132)]);
+      recordComment = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114768172)]);
+      recordType = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114768110)]);
+      recordClass = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114768018)]);
     }
   }
 
@@ -692,10 +692,10 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
   /// </summary>
   private void LoadRecord( string code )
   {
-    dataClient.aocl(StringTable.ains(1115386249));
-    dataClient.aocl(StringTable.ains(1114698231), code);
+    dataClient.SetSql(StringTable.ains(1115386249));
+    dataClient.AddParameter(StringTable.ains(1114698231), code);
     DataTable table = null;
-    if ( dataClient.aocl(StringTable.ains(1114678444), ref table, true) > 0 )
+    if ( dataClient.Query(StringTable.ains(1114678444), ref table, true) > 0 )
     {
       return;
     }
@@ -706,17 +706,17 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
     InitializeNewRecord();
     if ( !isFiltered )
     {
-      binder.SaveHistory(code, createLogTitle, true, ValueConverter.aopd(), PermissionChecker.ChildSettings);
+      binder.SaveHistory(code, createLogTitle, true, ValueConverter.GetMachineName(), PermissionChecker.ChildSettings);
     }
 
     if ( table != null && table.Rows.Count > 0 )
     {
-      codeEdit.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114679816)]);
-      codeEdit2.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114698511)]);
-      currentCode = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114682231)]);
-      sourceCode = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115362039)]);
-      documentDate = Convert.ToDateTime(ValueConverter.aopc(table.Rows[0][StringTable.ains(1114686090)]));
-      categoryCombo2.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115362039)]);
+      codeEdit.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114679816)]);
+      codeEdit2.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114698511)]);
+      currentCode = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114682231)]);
+      sourceCode = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115362039)]);
+      documentDate = Convert.ToDateTime(ValueConverter.FromDbNull(table.Rows[0][StringTable.ains(1114686090)]));
+      categoryCombo2.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115362039)]);
       // When currentCode equals originalCode the date is set to now rather than the stored date.
       if ( currentCode.Equals(originalCode) )
       {
@@ -724,98 +724,98 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
       }
       else
       {
-        dateEdit.EditValue = ValueConverter.aopc(table.Rows[0][StringTable.ains(1114686090)]);
+        dateEdit.EditValue = ValueConverter.FromDbNull(table.Rows[0][StringTable.ains(1114686090)]);
       }
 
-      customerLookup.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114698741)]);
-      lookupKey = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115386425)]);
-      lookupName = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115386409)]);
-      lookupGroup = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115386586)]);
-      lookupRegion = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115386571)]);
-      ownerLookup.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115386425)]);
-      savedKey = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115386425)]);
-      savedName = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115386409)]);
-      savedGroup = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115386586)]);
-      savedRegion = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115386571)]);
-      categoryCombo.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114681173)]);
-      rateEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1114698528)]);
-      descriptionEdit.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114686122)]);
-      baseEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1114645807)]);
-      amountEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1115417659)]);
-      typeCombo.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114887335)]);
-      commissionEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1114760759)]);
-      percentEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1115372470)]);
-      percentEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1115372470)]);
-      adjustmentEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1115372422)]);
-      unitCost = ValueConverter.awct(table.Rows[0][StringTable.ains(1115386729)]);
-      unitPrice = ValueConverter.awct(table.Rows[0][StringTable.ains(1115386727)]);
-      markupValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1115386645)]);
-      taxValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1115386627)]);
-      headerField1 = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115473676)]);
-      headerField2 = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115372455)]);
-      headerField3 = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115386620)]);
-      periodCode = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115461971)]);
-      headerField4 = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115473727)]);
-      ratePeriod = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114914816)]);
-      headerField5 = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115461955)]);
-      headerField6 = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115434017)]);
-      headerField7 = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115462003)]);
-      headerField8 = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115461987)]);
-      headerField9 = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115434197)]);
-      headerField10 = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115386592)]);
-      descriptionText = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115434182)]);
-      chargeAmount1 = ValueConverter.awct(table.Rows[0][StringTable.ains(1115418057)]);
-      chargeAmount2 = ValueConverter.awct(table.Rows[0][StringTable.ains(1115473697)]);
-      chargeAmount3 = ValueConverter.awct(table.Rows[0][StringTable.ains(1114914940)]);
-      chargeAmount4 = ValueConverter.awct(table.Rows[0][StringTable.ains(1115386516)]);
-      chargeAmount5 = ValueConverter.awct(table.Rows[0][StringTable.ains(1115386499)]);
-      chargeAmount6 = ValueConverter.awct(table.Rows[0][StringTable.ains(1115434208)]);
-      originalChargeAmount = ValueConverter.awct(table.Rows[0][StringTable.ains(1114914940)]);
+      customerLookup.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114698741)]);
+      lookupKey = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115386425)]);
+      lookupName = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115386409)]);
+      lookupGroup = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115386586)]);
+      lookupRegion = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115386571)]);
+      ownerLookup.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115386425)]);
+      savedKey = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115386425)]);
+      savedName = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115386409)]);
+      savedGroup = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115386586)]);
+      savedRegion = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115386571)]);
+      categoryCombo.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114681173)]);
+      rateEdit.EditValue = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1114698528)]);
+      descriptionEdit.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114686122)]);
+      baseEdit.EditValue = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1114645807)]);
+      amountEdit.EditValue = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1115417659)]);
+      typeCombo.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114887335)]);
+      commissionEdit.EditValue = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1114760759)]);
+      percentEdit.EditValue = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1115372470)]);
+      percentEdit.EditValue = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1115372470)]);
+      adjustmentEdit.EditValue = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1115372422)]);
+      unitCost = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1115386729)]);
+      unitPrice = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1115386727)]);
+      markupValue = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1115386645)]);
+      taxValue = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1115386627)]);
+      headerField1 = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115473676)]);
+      headerField2 = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115372455)]);
+      headerField3 = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115386620)]);
+      periodCode = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115461971)]);
+      headerField4 = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115473727)]);
+      ratePeriod = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114914816)]);
+      headerField5 = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115461955)]);
+      headerField6 = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115434017)]);
+      headerField7 = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115462003)]);
+      headerField8 = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115461987)]);
+      headerField9 = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115434197)]);
+      headerField10 = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115386592)]);
+      descriptionText = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115434182)]);
+      chargeAmount1 = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1115418057)]);
+      chargeAmount2 = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1115473697)]);
+      chargeAmount3 = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1114914940)]);
+      chargeAmount4 = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1115386516)]);
+      chargeAmount5 = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1115386499)]);
+      chargeAmount6 = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1115434208)]);
+      originalChargeAmount = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1114914940)]);
       chargeTotal = chargeAmount1 + chargeAmount2 + chargeAmount3 + chargeAmount4 + chargeAmount5 + chargeAmount6;
-      chargeCode1 = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115386559)]);
-      chargeCode3 = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115386532)]);
-      chargeCode5 = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115434128)]);
-      chargeCode2 = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115386710)]);
-      chargeCode4 = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115389562)]);
-      chargeCode6 = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115434118)]);
+      chargeCode1 = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115386559)]);
+      chargeCode3 = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115386532)]);
+      chargeCode5 = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115434128)]);
+      chargeCode2 = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115386710)]);
+      chargeCode4 = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115389562)]);
+      chargeCode6 = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115434118)]);
       decimal settledAmount;
       // A value in the first column takes priority and is stored lowercased. Otherwise the text
       // column is used unchanged.
-      if ( ValueConverter.awcy(table.Rows[0][StringTable.ains(1115417916)]).HasValue )
+      if ( ValueConverter.ToNullableBool(table.Rows[0][StringTable.ains(1115417916)]).HasValue )
       {
-        string regimeText = ValueConverter.awcx(table.Rows[0][StringTable.ains(1115417916)]).ToString();
+        string regimeText = ValueConverter.ToBool(table.Rows[0][StringTable.ains(1115417916)]).ToString();
         regimeCode = regimeText.ToLower();
       }
       else
       {
-        regimeCode = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115417890)]);
+        regimeCode = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115417890)]);
       }
 
-      basisCode = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114773093)]);
-      commissionPercentEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1115149258)]);
-      commissionPercent = ValueConverter.awct(table.Rows[0][StringTable.ains(1115149258)]);
-      batchId = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115434154)]);
+      basisCode = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114773093)]);
+      commissionPercentEdit.EditValue = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1115149258)]);
+      commissionPercent = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1115149258)]);
+      batchId = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115434154)]);
       statusLabel2.Text = StringTable.ains(1115434854) + batchId;
-      amountEdit3.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1115433407)]);
+      amountEdit3.EditValue = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1115433407)]);
       lastCustomer = customerLookup.EditValue.ToString();
-      modeEdit.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114852293)]);
-      linkedCode = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115077543)]);
-      linkedAmount = ValueConverter.awct(table.Rows[0][StringTable.ains(1115077556)]);
-      linkedType = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115417975)]);
-      statusComboBox.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115430712)]);
-      remarks = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115430712)]);
+      modeEdit.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114852293)]);
+      linkedCode = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115077543)]);
+      linkedAmount = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1115077556)]);
+      linkedType = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115417975)]);
+      statusComboBox.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115430712)]);
+      remarks = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115430712)]);
       // If the due date cannot be converted, the exception is swallowed and dueDate keeps its
       // earlier value.
       try
       {
-        dueDate = ( DateTime )ValueConverter.aopc(table.Rows[0][StringTable.ains(1115367395)]);
+        dueDate = ( DateTime )ValueConverter.FromDbNull(table.Rows[0][StringTable.ains(1115367395)]);
       }
       catch ( Exception )
       {
       }
 
       ApplyAttachmentState();
-      recordName = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115062668)]);
+      recordName = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115062668)]);
       LoadAdjustments();
       LoadRecordDetail(code);
       LoadSubItems(code);
@@ -824,8 +824,8 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
       // Posted (view) mode is set only after the loaders run and just before the summary.
       dateMode = ValueConverter.EditMode.Posted;
       Recalculate();
-      decimal postedAmount = ValueConverter.awct(table.Rows[0][StringTable.ains(1114914924)]);
-      settledAmount = ValueConverter.awct(table.Rows[0][StringTable.ains(1114914846)]);
+      decimal postedAmount = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1114914924)]);
+      settledAmount = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1114914846)]);
       // Once any amount has been posted or settled, the customer, category, rate and their buttons
       // are locked.
       if ( postedAmount + settledAmount > decimal.Zero )

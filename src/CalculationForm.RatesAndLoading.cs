@@ -172,10 +172,10 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
     {
         decimal returnedQuantity = decimal.Zero;
         decimal paidQuantity = decimal.Zero;
-        dataClient.aocl(StringTable.ains(1115389546));
-        dataClient.aocl(StringTable.ains(1114698231), code);
+        dataClient.SetSql(StringTable.ains(1115389546));
+        dataClient.AddParameter(StringTable.ains(1114698231), code);
         DataTable rows = null;
-        if (dataClient.aocl(StringTable.ains(1114678444), ref rows, true) > 0)
+        if (dataClient.Query(StringTable.ains(1114678444), ref rows, true) > 0)
         {
             return;
         }
@@ -185,8 +185,8 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             foreach (DataRow source in rows.Rows)
             {
                 DataRow newRow = entryTable.NewRow();
-                int lineNo = Convert.ToInt32(ValueConverter.awcc(ValueConverter.awcr(source[StringTable.ains(1114679833)])));
-                newRow[StringTable.ains(1114679833)] = ValueConverter.awcr(source[StringTable.ains(1114679833)]);
+                int lineNo = Convert.ToInt32(ValueConverter.DigitsOnly(ValueConverter.ToText(source[StringTable.ains(1114679833)])));
+                newRow[StringTable.ains(1114679833)] = ValueConverter.ToText(source[StringTable.ains(1114679833)]);
                 if (isExempt && isPreferred)
                 {
                     newRow[StringTable.ains(1114638846)] = StringTable.ains(1115302977);
@@ -195,39 +195,39 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 {
                     newRow[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
                 }
-                newRow[StringTable.ains(1114769599)] = ValueConverter.awcr(source[StringTable.ains(1114769599)]);
-                newRow[StringTable.ains(1114682231)] = ValueConverter.awcr(source[StringTable.ains(1114682231)]);
-                newRow[StringTable.ains(1114698683)] = ValueConverter.awcu(source[StringTable.ains(1114698683)]);
-                newRow[StringTable.ains(1114663675)] = ValueConverter.awcr(source[StringTable.ains(1114663675)]);
-                newRow[StringTable.ains(1114645252)] = ValueConverter.awcr(source[StringTable.ains(1114645252)]);
-                newRow[StringTable.ains(1114698715)] = ValueConverter.awct(source[StringTable.ains(1114698715)]);
-                newRow[StringTable.ains(1115387144)] = ValueConverter.awct(source[StringTable.ains(1114698715)]);
-                newRow[StringTable.ains(1115372148)] = ValueConverter.awct(source[StringTable.ains(1115372148)]);
-                newRow[StringTable.ains(1114663655)] = ValueConverter.awcr(source[StringTable.ains(1114663655)]);
-                newRow[StringTable.ains(1114663786)] = ValueConverter.awct(source[StringTable.ains(1114663786)]);
-                newRow[StringTable.ains(1114760780)] = ValueConverter.awct(source[StringTable.ains(1114760780)]);
-                newRow[StringTable.ains(1114760946)] = ValueConverter.awct(source[StringTable.ains(1114760946)]);
-                newRow[StringTable.ains(1114760883)] = ValueConverter.awct(source[StringTable.ains(1114760883)]);
-                newRow[StringTable.ains(1114761076)] = ValueConverter.awct(source[StringTable.ains(1114761076)]);
-                newRow[StringTable.ains(1114637804)] = ValueConverter.awct(source[StringTable.ains(1114637804)]);
-                newRow[StringTable.ains(1114760759)] = ValueConverter.awct(source[StringTable.ains(1114760759)]);
-                newRow[StringTable.ains(1115372050)] = ValueConverter.awcr(source[StringTable.ains(1115372050)]);
-                newRow[StringTable.ains(1115415788)] = ValueConverter.awcr(source[StringTable.ains(1115415788)]);
-                newRow[StringTable.ains(1114663320)] = ValueConverter.awcr(source[StringTable.ains(1114663320)]);
-                newRow[StringTable.ains(1114676363)] = ValueConverter.awcr(source[StringTable.ains(1114676363)]);
-                newRow[StringTable.ains(1114769580)] = ValueConverter.awcr(source[StringTable.ains(1114769580)]);
-                newRow[StringTable.ains(1114833634)] = priceCalculator.CalculateFee(ValueConverter.awct(source[StringTable.ains(1114637804)]),
-                    ValueConverter.awct(source[StringTable.ains(1114760759)]), ValueConverter.awcr(source[StringTable.ains(1114773093)]));
-                newRow[StringTable.ains(1114769751)] = ValueConverter.awcr(source[StringTable.ains(1114769751)]);
-                newRow[StringTable.ains(1114769789)] = ValueConverter.awcr(source[StringTable.ains(1114887198)]);
-                newRow[StringTable.ains(1115372093)] = ValueConverter.awct(source[StringTable.ains(1115372093)]);
-                newRow[StringTable.ains(1114887458)] = ValueConverter.aopc(source[StringTable.ains(1114887458)]);
-                newRow[StringTable.ains(1114771203)] = ValueConverter.awcr(source[StringTable.ains(1114771203)]);
-                newRow[StringTable.ains(1114887174)] = ValueConverter.awcr(source[StringTable.ains(1114773093)]);
-                newRow[StringTable.ains(1115372079)] = ValueConverter.awct(source[StringTable.ains(1114760759)]);
+                newRow[StringTable.ains(1114769599)] = ValueConverter.ToText(source[StringTable.ains(1114769599)]);
+                newRow[StringTable.ains(1114682231)] = ValueConverter.ToText(source[StringTable.ains(1114682231)]);
+                newRow[StringTable.ains(1114698683)] = ValueConverter.ToInt(source[StringTable.ains(1114698683)]);
+                newRow[StringTable.ains(1114663675)] = ValueConverter.ToText(source[StringTable.ains(1114663675)]);
+                newRow[StringTable.ains(1114645252)] = ValueConverter.ToText(source[StringTable.ains(1114645252)]);
+                newRow[StringTable.ains(1114698715)] = ValueConverter.ToDecimal(source[StringTable.ains(1114698715)]);
+                newRow[StringTable.ains(1115387144)] = ValueConverter.ToDecimal(source[StringTable.ains(1114698715)]);
+                newRow[StringTable.ains(1115372148)] = ValueConverter.ToDecimal(source[StringTable.ains(1115372148)]);
+                newRow[StringTable.ains(1114663655)] = ValueConverter.ToText(source[StringTable.ains(1114663655)]);
+                newRow[StringTable.ains(1114663786)] = ValueConverter.ToDecimal(source[StringTable.ains(1114663786)]);
+                newRow[StringTable.ains(1114760780)] = ValueConverter.ToDecimal(source[StringTable.ains(1114760780)]);
+                newRow[StringTable.ains(1114760946)] = ValueConverter.ToDecimal(source[StringTable.ains(1114760946)]);
+                newRow[StringTable.ains(1114760883)] = ValueConverter.ToDecimal(source[StringTable.ains(1114760883)]);
+                newRow[StringTable.ains(1114761076)] = ValueConverter.ToDecimal(source[StringTable.ains(1114761076)]);
+                newRow[StringTable.ains(1114637804)] = ValueConverter.ToDecimal(source[StringTable.ains(1114637804)]);
+                newRow[StringTable.ains(1114760759)] = ValueConverter.ToDecimal(source[StringTable.ains(1114760759)]);
+                newRow[StringTable.ains(1115372050)] = ValueConverter.ToText(source[StringTable.ains(1115372050)]);
+                newRow[StringTable.ains(1115415788)] = ValueConverter.ToText(source[StringTable.ains(1115415788)]);
+                newRow[StringTable.ains(1114663320)] = ValueConverter.ToText(source[StringTable.ains(1114663320)]);
+                newRow[StringTable.ains(1114676363)] = ValueConverter.ToText(source[StringTable.ains(1114676363)]);
+                newRow[StringTable.ains(1114769580)] = ValueConverter.ToText(source[StringTable.ains(1114769580)]);
+                newRow[StringTable.ains(1114833634)] = priceCalculator.CalculateFee(ValueConverter.ToDecimal(source[StringTable.ains(1114637804)]),
+                    ValueConverter.ToDecimal(source[StringTable.ains(1114760759)]), ValueConverter.ToText(source[StringTable.ains(1114773093)]));
+                newRow[StringTable.ains(1114769751)] = ValueConverter.ToText(source[StringTable.ains(1114769751)]);
+                newRow[StringTable.ains(1114769789)] = ValueConverter.ToText(source[StringTable.ains(1114887198)]);
+                newRow[StringTable.ains(1115372093)] = ValueConverter.ToDecimal(source[StringTable.ains(1115372093)]);
+                newRow[StringTable.ains(1114887458)] = ValueConverter.FromDbNull(source[StringTable.ains(1114887458)]);
+                newRow[StringTable.ains(1114771203)] = ValueConverter.ToText(source[StringTable.ains(1114771203)]);
+                newRow[StringTable.ains(1114887174)] = ValueConverter.ToText(source[StringTable.ains(1114773093)]);
+                newRow[StringTable.ains(1115372079)] = ValueConverter.ToDecimal(source[StringTable.ains(1114760759)]);
                 entryTable.Rows.Add(newRow);
-                returnedQuantity += ValueConverter.awct(source[StringTable.ains(1114887408)]);
-                paidQuantity += ValueConverter.awct(source[StringTable.ains(1115389805)]);
+                returnedQuantity += ValueConverter.ToDecimal(source[StringTable.ains(1114887408)]);
+                paidQuantity += ValueConverter.ToDecimal(source[StringTable.ains(1115389805)]);
                 // entryCounter ends at the highest line number, so new lines number on from it.
                 if (lineNo > entryCounter)
                 {
@@ -253,10 +253,10 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void LoadSubItems(string code)
     {
-        dataClient.aocl(StringTable.ains(1115377787));
-        dataClient.aocl(StringTable.ains(1114698231), code);
+        dataClient.SetSql(StringTable.ains(1115377787));
+        dataClient.AddParameter(StringTable.ains(1114698231), code);
         DataTable rows = null;
-        if (dataClient.aocl(StringTable.ains(1114678444), ref rows, true) > 0)
+        if (dataClient.Query(StringTable.ains(1114678444), ref rows, true) > 0)
         {
             return;
         }
@@ -266,13 +266,13 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             foreach (DataRow source in rows.Rows)
             {
                 DataRow newRow = detailTable.NewRow();
-                newRow[StringTable.ains(1114679833)] = ValueConverter.awcr(source[StringTable.ains(1114679833)]);
-                newRow[StringTable.ains(1115393228)] = ValueConverter.awcr(source[StringTable.ains(1115393228)]);
+                newRow[StringTable.ains(1114679833)] = ValueConverter.ToText(source[StringTable.ains(1114679833)]);
+                newRow[StringTable.ains(1115393228)] = ValueConverter.ToText(source[StringTable.ains(1115393228)]);
                 newRow[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
-                newRow[StringTable.ains(1114663675)] = ValueConverter.awcr(source[StringTable.ains(1114663675)]);
-                newRow[StringTable.ains(1115342924)] = ValueConverter.awcr(source[StringTable.ains(1115342924)]);
-                newRow[StringTable.ains(1115378765)] = ValueConverter.awcr(source[StringTable.ains(1115378765)]);
-                newRow[StringTable.ains(1114663786)] = ValueConverter.awct(source[StringTable.ains(1114663786)]);
+                newRow[StringTable.ains(1114663675)] = ValueConverter.ToText(source[StringTable.ains(1114663675)]);
+                newRow[StringTable.ains(1115342924)] = ValueConverter.ToText(source[StringTable.ains(1115342924)]);
+                newRow[StringTable.ains(1115378765)] = ValueConverter.ToText(source[StringTable.ains(1115378765)]);
+                newRow[StringTable.ains(1114663786)] = ValueConverter.ToDecimal(source[StringTable.ains(1114663786)]);
                 detailTable.Rows.Add(newRow);
             }
         }
@@ -284,10 +284,10 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void LoadRateTable(string code)
     {
-        dataClient.aocl(StringTable.ains(1115377699));
-        dataClient.aocl(StringTable.ains(1114958484), categoryCombo2.Text);
+        dataClient.SetSql(StringTable.ains(1115377699));
+        dataClient.AddParameter(StringTable.ains(1114958484), categoryCombo2.Text);
         DataTable rows = null;
-        if (dataClient.aocl(StringTable.ains(1114678444), ref rows, true) > 0)
+        if (dataClient.Query(StringTable.ains(1114678444), ref rows, true) > 0)
         {
             return;
         }
@@ -297,11 +297,11 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             foreach (DataRow source in rows.Rows)
             {
                 DataRow newRow = detailTable2.NewRow();
-                newRow[StringTable.ains(1114679833)] = ValueConverter.awcr(source[StringTable.ains(1114679833)]);
+                newRow[StringTable.ains(1114679833)] = ValueConverter.ToText(source[StringTable.ains(1114679833)]);
                 newRow[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
-                newRow[StringTable.ains(1114663675)] = ValueConverter.awcr(source[StringTable.ains(1114663675)]);
-                newRow[StringTable.ains(1115342924)] = ValueConverter.awcr(source[StringTable.ains(1115342924)]);
-                newRow[StringTable.ains(1114663786)] = ValueConverter.awct(source[StringTable.ains(1114663786)]);
+                newRow[StringTable.ains(1114663675)] = ValueConverter.ToText(source[StringTable.ains(1114663675)]);
+                newRow[StringTable.ains(1115342924)] = ValueConverter.ToText(source[StringTable.ains(1115342924)]);
+                newRow[StringTable.ains(1114663786)] = ValueConverter.ToDecimal(source[StringTable.ains(1114663786)]);
                 detailTable2.Rows.Add(newRow);
             }
         }

@@ -469,7 +469,7 @@ public sealed partial class CalculationForm : XtraForm
 		// A new session tracker is created on every load, and it reports through the status
 		// message label.
 		sessionTracker = new DataSession(statusMessageLabel);
-		sessionTracker.ajod();
+		sessionTracker.Begin();
 		ValueConverter.aopc(buttonPanel);
 		ValueConverter.aopc(addButton2);
 		ValueConverter.aopc(submitButton);
@@ -480,29 +480,29 @@ public sealed partial class CalculationForm : XtraForm
 		ValueConverter.aopc(importButton);
 		ValueConverter.aopc(validateButton);
 		ValueConverter.aopd(gridView);
-		ValueConverter.aopi(idColumn);
-		ValueConverter.aopi(nameColumn);
-		ValueConverter.aopi(dateColumn);
-		ValueConverter.aopi(lineColumn);
-		ValueConverter.aopi(taxColumn);
-		ValueConverter.aopi(attachSizeColumn);
-		ValueConverter.aopi(codeColumn);
-		ValueConverter.aopi(approverColumn);
-		ValueConverter.aopi(linePriceColumn);
-		ValueConverter.aopi(approvedOnColumn);
-		ValueConverter.aopi(typeColumn);
-		ValueConverter.aopi(amountColumn);
-		ValueConverter.aopi(historyDateColumn);
-		ValueConverter.aopi(historyUserColumn);
-		ValueConverter.aopi(historyActionColumn);
-		ValueConverter.aopi(anchorColumn);
-		ValueConverter.aopi(extraColumn);
-		ValueConverter.aopi(contactPhoneColumn);
-		ValueConverter.aopi(taxDateColumn);
+		ValueConverter.ApplyStyle(idColumn);
+		ValueConverter.ApplyStyle(nameColumn);
+		ValueConverter.ApplyStyle(dateColumn);
+		ValueConverter.ApplyStyle(lineColumn);
+		ValueConverter.ApplyStyle(taxColumn);
+		ValueConverter.ApplyStyle(attachSizeColumn);
+		ValueConverter.ApplyStyle(codeColumn);
+		ValueConverter.ApplyStyle(approverColumn);
+		ValueConverter.ApplyStyle(linePriceColumn);
+		ValueConverter.ApplyStyle(approvedOnColumn);
+		ValueConverter.ApplyStyle(typeColumn);
+		ValueConverter.ApplyStyle(amountColumn);
+		ValueConverter.ApplyStyle(historyDateColumn);
+		ValueConverter.ApplyStyle(historyUserColumn);
+		ValueConverter.ApplyStyle(historyActionColumn);
+		ValueConverter.ApplyStyle(anchorColumn);
+		ValueConverter.ApplyStyle(extraColumn);
+		ValueConverter.ApplyStyle(contactPhoneColumn);
+		ValueConverter.ApplyStyle(taxDateColumn);
 
 		// One permission result drives all the restricted controls together. Adding a restricted
 		// control means adding it to this list, or it stays visible to everyone.
-		bool permitted = accessChecker.hel(StringTable.ains(1115434682), PermissionChecker.AccessLevel.View, false);
+		bool permitted = accessChecker.HasAccess(StringTable.ains(1115434682), PermissionChecker.AccessLevel.View, false);
 		quantityCaption.Visible = permitted;
 		commissionPercentEdit.Visible = permitted;
 		commissionEdit.Visible = permitted;
@@ -644,7 +644,7 @@ public sealed partial class CalculationForm : XtraForm
 				primaryActionButton.Image = iResLib.Properties.Resources.refresh_16;
 				// The New and ReadOnly branches pass 1 and an empty value. Edit and Posted pass 2
 				// and codeValue.
-				ValueConverter.aopc(this, 1, StringTable.ains(1115444607), StringTable.ains(1114861899), string.Empty);
+				ValueConverter.SetFormTitle(this, 1, StringTable.ains(1115444607), StringTable.ains(1114861899), string.Empty);
 				primaryActionButton.Text = StringTable.ains(1114684971);
 				ApplyReadOnlyState(false);
 				break;
@@ -663,7 +663,7 @@ public sealed partial class CalculationForm : XtraForm
 				validateButton.Enabled = true;
 				approveButton2.Enabled = true;
 				primaryActionButton.Image = iResLib.Properties.Resources.delete;
-				ValueConverter.aopc(this, 2, StringTable.ains(1115444577), StringTable.ains(1114861899), codeValue);
+				ValueConverter.SetFormTitle(this, 2, StringTable.ains(1115444577), StringTable.ains(1114861899), codeValue);
 				primaryActionButton.Text = StringTable.ains(1114676945);
 				// Runs after the general enable above. While the current code still equals
 				// originalCode, the second edit button stays disabled.
@@ -684,13 +684,13 @@ public sealed partial class CalculationForm : XtraForm
 				validateButton.Enabled = true;
 				approveButton2.Enabled = false;
 				primaryActionButton.Image = iResLib.Properties.Resources.refresh_16;
-				ValueConverter.aopc(this, 1, StringTable.ains(1115444607), StringTable.ains(1114861899), string.Empty);
+				ValueConverter.SetFormTitle(this, 1, StringTable.ains(1115444607), StringTable.ains(1114861899), string.Empty);
 				// A read-only form starts from a fresh record before its controls are locked by
 				// ApplyReadOnlyState(true).
 				InitializeNewRecord();
 				primaryActionButton.Text = StringTable.ains(1114684971);
 				ApplyReadOnlyState(true);
-				ValueConverter.aope(UiHelper.arst);
+				ValueConverter.ShowStatus(UiHelper.LocalizedText18);
 				break;
 		}
 	}

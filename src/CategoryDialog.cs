@@ -45,6 +45,5 @@ public sealed class CategoryDialog : ValueDialogBase
     public int ShowAndGetResult() { return this.ShowValues(); }
     public int ShowSelection() { return this.ShowValues(); }
     public string avah() { return this.StoredText("avah"); }
-    public int qdj() { return this.ShowValues(); }
     public string qdk() { return this.StoredText("qdk"); }
 }

@@ -40,7 +40,6 @@ public sealed class ChildForm : ValueDialogBase
     public int ShowAndGetResult() { return this.ShowValues(); }
     public object asw() { return this.StoredValue("asw"); }
     public object asx() { return this.StoredValue("asx"); }
-    public int auiy() { return this.ShowValues(); }
     public object auiz() { return this.StoredValue("auiz"); }
     public object aujb() { return this.StoredValue("aujb"); }
 }

@@ -26,5 +26,4 @@ public sealed class CodeDialog : ValueDialogBase
     public string GetValue() { return this.StoredText("Value"); }
     public int ShowInput() { return this.ShowValues(); }
     public string auri() { return this.StoredText("auri"); }
-    public int igz() { return this.ShowValues(); }
 }

@@ -30,6 +30,4 @@ public sealed class CodeSearchDialog : ValueDialogBase
     public string ShowAndGetCode() { return this.StoredText("ShowAndGetCode"); }
     public int auqh() { return this.ShowValues(); }
     public object auqi() { return this.StoredValue("auqi"); }
-    /// <summary>Redraws the window; the program calls it on the open ones after a save.</summary>
-    public void hby() { this.Refresh(); }
 }

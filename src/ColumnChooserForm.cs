@@ -23,6 +23,4 @@ public sealed class ColumnChooserForm : ValueDialogBase
 
     public string GetColumnList() { return this.StoredText("ColumnList"); }
     public bool IsConfirmed() { return this.Accepted; }
-    public string asps() { return this.GetColumnList(); }
-    public bool awie() { return this.Accepted; }
 }

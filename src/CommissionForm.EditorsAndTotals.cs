@@ -31,12 +31,12 @@ public sealed partial class CommissionForm : XtraForm {
     private void ApplyEditorState(bool as_) {            
         // When the permission check passes, the document number stays read-only in every mode.
         // Otherwise it follows the edit state.
-        if (Defaults.hel(StringTable.ains(1115387347), PermissionChecker.AccessLevel.handclear, true)) {
+        if (Defaults.HasAccess(StringTable.ains(1115387347), PermissionChecker.AccessLevel.handclear, true)) {
             this.nameEdit.Properties.ReadOnly = true;
         } else {
             this.nameEdit.Properties.ReadOnly = as_;
         }
-        if (Defaults.hel(StringTable.ains(1115387347), PermissionChecker.AccessLevel.handdate, true)) {
+        if (Defaults.HasAccess(StringTable.ains(1115387347), PermissionChecker.AccessLevel.handdate, true)) {
             this.DateEditor.Properties.ReadOnly = true;
         } else {
             this.DateEditor.Properties.ReadOnly = as_;
@@ -75,7 +75,7 @@ public sealed partial class CommissionForm : XtraForm {
         this.ExtraButton.Enabled = !as_;
         // Review, approve and receive are disabled outright when this permission check passes,
         // whatever the edit mode.
-        if (Defaults.hel(StringTable.ains(1115366410), PermissionChecker.AccessLevel.browse, false)) {
+        if (Defaults.HasAccess(StringTable.ains(1115366410), PermissionChecker.AccessLevel.browse, false)) {
             this.ReviewButton.Enabled = false;
             this.ApproveButton.Enabled = false;
             this.ReceiveButton.Enabled = false;
@@ -88,7 +88,7 @@ public sealed partial class CommissionForm : XtraForm {
         // Columns and editors are first locked as a baseline, and then unlocked one by one for
         // each further permission that passes. ProductCode accumulates one suffix for each granted
         // right.
-        if (Defaults.hel(StringTable.ains(1115387331), PermissionChecker.AccessLevel.browse, false)) {
+        if (Defaults.HasAccess(StringTable.ains(1115387331), PermissionChecker.AccessLevel.browse, false)) {
             this.DiscountColumn.OptionsColumn.ReadOnly = true;
             this.TaxColumn.OptionsColumn.ReadOnly = true;
             this.HistoryDateColumn.OptionsColumn.ReadOnly = true;
@@ -99,7 +99,7 @@ public sealed partial class CommissionForm : XtraForm {
             this.DiscountEditor.Enabled=false;
             this.RateEditor.Enabled=false;                
             ProductCode = StringTable.ains(1114669486);
-            if (Defaults.hel(StringTable.ains(1115387382),PermissionChecker.AccessLevel.browse, false)) {
+            if (Defaults.HasAccess(StringTable.ains(1115387382),PermissionChecker.AccessLevel.browse, false)) {
                 this.TaxColumn.OptionsColumn.ReadOnly =false ;
                 this.HistoryDateColumn.OptionsColumn.ReadOnly = false ;
                 this.HistoryNumberColumn.OptionsColumn.ReadOnly = false ;
@@ -110,7 +110,7 @@ public sealed partial class CommissionForm : XtraForm {
                 this.RateEditor.Enabled=!as_;                    
                 ProductCode += StringTable.ains(1114680445);
             }
-            if (Defaults.hel(StringTable.ains(1115387290),PermissionChecker.AccessLevel.browse, false)) {
+            if (Defaults.HasAccess(StringTable.ains(1115387290),PermissionChecker.AccessLevel.browse, false)) {
                 this.DiscountColumn.OptionsColumn.ReadOnly = false ;
                 ProductCode += StringTable.ains(1114674242);
             }                
@@ -355,7 +355,7 @@ public sealed partial class CommissionForm : XtraForm {
                     // Mode 1 with sub-mode 1 allocates per row as a percentage of each line
                     // amount. With sub-mode 2 it adds the fixed amount once per row, so three rows
                     // at 10 give 30.
-                    Quantity = Quantity + OpeningBalance / 100 * ValueConverter.awct(dr[StringTable.ains(1114637804)]);
+                    Quantity = Quantity + OpeningBalance / 100 * ValueConverter.ToDecimal(dr[StringTable.ains(1114637804)]);
                 } else if (FirstRow == 2) {
                     // 如果分摊属性为第二种
                     Quantity = Quantity + OpeningBalance;
@@ -365,7 +365,7 @@ public sealed partial class CommissionForm : XtraForm {
             if (PageNumber == 1) {
                 // 如果分摊属性为第一种
                 if (LastRow == 1) {
-                    UnitPrice = UnitPrice + ClosingBalance / 100 * ValueConverter.awct(dr[StringTable.ains(1114637804)]);
+                    UnitPrice = UnitPrice + ClosingBalance / 100 * ValueConverter.ToDecimal(dr[StringTable.ains(1114637804)]);
                 } else if (LastRow == 2) {
                     // 如果分摊属性为第二种
                     UnitPrice = UnitPrice + ClosingBalance;
@@ -375,7 +375,7 @@ public sealed partial class CommissionForm : XtraForm {
             if (ColumnIndex == 1) {
                 // 如果分摊属性为第一种
                 if (ItemCount == 1) {
-                    Discount = Discount + FreightCharge / 100 * ValueConverter.awct(dr[StringTable.ains(1114637804)]);
+                    Discount = Discount + FreightCharge / 100 * ValueConverter.ToDecimal(dr[StringTable.ains(1114637804)]);
                 } else if (ItemCount == 2) {
                     // 如果分摊属性为第二种
                     Discount = Discount + FreightCharge;
@@ -385,7 +385,7 @@ public sealed partial class CommissionForm : XtraForm {
             if (MaxRows == 1) {
                 // 如果分摊属性为第一种
                 if (ParentId == 1) {
-                    TaxAmount = TaxAmount + InsuranceCharge / 100 * ValueConverter.awct(dr[StringTable.ains(1114637804)]);
+                    TaxAmount = TaxAmount + InsuranceCharge / 100 * ValueConverter.ToDecimal(dr[StringTable.ains(1114637804)]);
                 } else if (ParentId == 2) {
                     // 如果分摊属性为第二种
                     TaxAmount = TaxAmount + InsuranceCharge;
@@ -395,23 +395,23 @@ public sealed partial class CommissionForm : XtraForm {
             if (SerialNumber == 3) {
                 // Mode 3 adds a per-row value that CalculateAmount computes from three columns of
                 // each line.
-                Quantity = Quantity + CalculateAmount(ValueConverter.awcr(dr[StringTable.ains(1114663214)]),ValueConverter.awcr(dr[StringTable.ains(1114663403)]),
-                    ValueConverter.awct(dr[StringTable.ains(1114679962)]));
+                Quantity = Quantity + CalculateAmount(ValueConverter.ToText(dr[StringTable.ains(1114663214)]),ValueConverter.ToText(dr[StringTable.ains(1114663403)]),
+                    ValueConverter.ToDecimal(dr[StringTable.ains(1114679962)]));
             }
             // 当折让分摊为第二种时
             if (PageNumber == 3) {
-                UnitPrice = UnitPrice + CalculateAmount(ValueConverter.awcr(dr[StringTable.ains(1114663214)]), ValueConverter.awcr(dr[StringTable.ains(1114663403)]),
-                    ValueConverter.awct(dr[StringTable.ains(1114679962)]));
+                UnitPrice = UnitPrice + CalculateAmount(ValueConverter.ToText(dr[StringTable.ains(1114663214)]), ValueConverter.ToText(dr[StringTable.ains(1114663403)]),
+                    ValueConverter.ToDecimal(dr[StringTable.ains(1114679962)]));
             }
             // 当现金折扣分摊为第二种时
             if (ColumnIndex == 3) {
-                Discount = Discount + CalculateAmount(ValueConverter.awcr(dr[StringTable.ains(1114663214)]), ValueConverter.awcr(dr[StringTable.ains(1114663403)]),
-                    ValueConverter.awct(dr[StringTable.ains(1114679962)]));
+                Discount = Discount + CalculateAmount(ValueConverter.ToText(dr[StringTable.ains(1114663214)]), ValueConverter.ToText(dr[StringTable.ains(1114663403)]),
+                    ValueConverter.ToDecimal(dr[StringTable.ains(1114679962)]));
             }
             // 当其他折扣分摊为第二种时
             if (MaxRows == 3) {
-                TaxAmount = TaxAmount + CalculateAmount(ValueConverter.awcr(dr[StringTable.ains(1114663214)]), ValueConverter.awcr(dr[StringTable.ains(1114663403)]),
-                    ValueConverter.awct(dr[StringTable.ains(1114679962)]));
+                TaxAmount = TaxAmount + CalculateAmount(ValueConverter.ToText(dr[StringTable.ains(1114663214)]), ValueConverter.ToText(dr[StringTable.ains(1114663403)]),
+                    ValueConverter.ToDecimal(dr[StringTable.ains(1114679962)]));
             }
         }
 
@@ -454,10 +454,10 @@ public sealed partial class CommissionForm : XtraForm {
         foreach (DataRow ag in dt.Rows) {
             // ay adds up the line-amount column, and the same column is the per-row base used for
             // allocation in ComputeTotals.
-            ay = ay + ValueConverter.awct(ag[StringTable.ains(1114637804)]);
-            CashAmount = CashAmount + ValueConverter.awct(ag[StringTable.ains(1114698715)]);
-            CreditAmount = CreditAmount + ValueConverter.awct(ag[StringTable.ains(1115372148)]);
-            awtaxamt = awtaxamt + ValueConverter.awct(ag[StringTable.ains(1114833634)]);
+            ay = ay + ValueConverter.ToDecimal(ag[StringTable.ains(1114637804)]);
+            CashAmount = CashAmount + ValueConverter.ToDecimal(ag[StringTable.ains(1114698715)]);
+            CreditAmount = CreditAmount + ValueConverter.ToDecimal(ag[StringTable.ains(1115372148)]);
+            awtaxamt = awtaxamt + ValueConverter.ToDecimal(ag[StringTable.ains(1114833634)]);
             ai++;
         }
         

@@ -52,7 +52,7 @@ public sealed partial class CommissionForm : XtraForm
 
         // A row with no item code is refused and the error is shown on the code column; the checks
         // below still run for the same row.
-        if (code.Equals(string.Empty)) { GridColumn column = gridView.Columns[StringTable.ains(1114663675)]; e.Valid = false; gridView.SetColumnError(column, UiHelper.arsc); SendKeys.Send(StringTable.ains(1114641750)); }
+        if (code.Equals(string.Empty)) { GridColumn column = gridView.Columns[StringTable.ains(1114663675)]; e.Valid = false; gridView.SetColumnError(column, UiHelper.LocalizedText02); SendKeys.Send(StringTable.ains(1114641750)); }
         
         // The price is looked up again only when the row carries this flag and the row was started
         // as a new entry (IsLoaded).
@@ -61,24 +61,24 @@ public sealed partial class CommissionForm : XtraForm
             IsEditable = true;
 
             fieldValidator = new FieldValidator2(code);
-            fieldValidator.azj(key);
+            fieldValidator.SetCode(key);
 
             // The price is recalculated only when the validator returns 0; an empty key takes the
             // lookup without a key, any other key is passed through.
-            if (fieldValidator.aujp() == 0)
+            if (fieldValidator.ShowValidation() == 0)
             {
-                if (fieldValidator.azj().Equals(string.Empty))
+                if (fieldValidator.GetCode().Equals(string.Empty))
                 {
-                    price = ClockService.urd(code, SupplierLookup.EditValue.ToString(), unit, quantity, TypeCombo.Text, Convert.ToDecimal(rateEdit.EditValue));
+                    price = ClockService.GetPrice(code, SupplierLookup.EditValue.ToString(), unit, quantity, TypeCombo.Text, Convert.ToDecimal(rateEdit.EditValue));
                 }
                 else
                 {
-                    price = ClockService.urd(code, SupplierLookup.EditValue.ToString(), unit, quantity, TypeCombo.Text, Convert.ToDecimal(rateEdit.EditValue), fieldValidator.azj());
+                    price = ClockService.CalculatePrice(code, SupplierLookup.EditValue.ToString(), unit, quantity, TypeCombo.Text, Convert.ToDecimal(rateEdit.EditValue), fieldValidator.GetCode());
                 }
                 
                 // The key from the validator is written back so later unit changes reuse the same
                 // key.
-                gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114769751), fieldValidator.azj());
+                gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114769751), fieldValidator.GetCode());
             }
         }
 
@@ -156,11 +156,11 @@ public sealed partial class CommissionForm : XtraForm
            if (key.Equals(string.Empty))
            {
                // Same lookup rule as in ValidateRow: without a key the lookup is made without it.
-               price = ClockService.urd(code, SupplierLookup.EditValue.ToString(), unit, quantity, TypeCombo.Text, Convert.ToDecimal(rateEdit.EditValue));
+               price = ClockService.GetPrice(code, SupplierLookup.EditValue.ToString(), unit, quantity, TypeCombo.Text, Convert.ToDecimal(rateEdit.EditValue));
            }
            else
            {
-               price = ClockService.urd(code, SupplierLookup.EditValue.ToString(), unit, quantity, TypeCombo.Text, Convert.ToDecimal(rateEdit.EditValue), key);
+               price = ClockService.CalculatePrice(code, SupplierLookup.EditValue.ToString(), unit, quantity, TypeCombo.Text, Convert.ToDecimal(rateEdit.EditValue), key);
            }
            
            gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
@@ -171,13 +171,13 @@ public sealed partial class CommissionForm : XtraForm
 
            // The amount is worked out from two other cells of the row and a mode text, and must
            // follow the price update above.
-           decimal amount = ClockService.ure(firstValue, secondValue, mode);
+           decimal amount = ClockService.CalculateDiscountAmount(firstValue, secondValue, mode);
 
            gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), amount);
 
            // Price lookup for a single unit, stored as the conversion value that ValidateRow later
            // multiplies by quantity.
-           decimal converted = ClockService.urd(code, unit, decimal.One);
+           decimal converted = ClockService.ConvertToBaseQuantity(code, unit, decimal.One);
 
            gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), converted);
        }
@@ -258,9 +258,9 @@ public sealed partial class CommissionForm : XtraForm
             // edit is refused and the pending cache is reset.
             if (!IsLoaded)
             {
-                e.ErrorText = UiHelper.arsh;
+                e.ErrorText = UiHelper.LocalizedText07;
                 e.Valid = false;
-                PendingCache.eia();
+                PendingCache.Clear();
                 return;
             }
 
@@ -307,7 +307,7 @@ public sealed partial class CommissionForm : XtraForm
 
                 // The item is checked for one unit against the row limit before it is accepted; if
                 // the check fails the cell is refused.
-                if (!ClockService.urd(PendingCache.aumi(), decimal.One, PendingCache.eie(), PaymentCombo.Text, PendingCache.eil(), formMode, limit))
+                if (!ClockService.CheckStock(PendingCache.aumi(), decimal.One, PendingCache.eie(), PaymentCombo.Text, PendingCache.eil(), formMode, limit))
                 {
                     SendKeys.Send(StringTable.ains(1114641750));
                     e.Valid = false;
@@ -329,7 +329,7 @@ public sealed partial class CommissionForm : XtraForm
                 // The key is sent twice on an unknown code before the cell is cleared and refused.
                 SendKeys.Send(StringTable.ains(1114641750));
                 SendKeys.Send(StringTable.ains(1114641750));
-                e.ErrorText = UiHelper.arsc;
+                e.ErrorText = UiHelper.LocalizedText02;
                 e.Value = null;
                 e.Valid = false;
                 return;
@@ -341,7 +341,7 @@ public sealed partial class CommissionForm : XtraForm
             {
                 // A new quantity is checked with the same call as the code, with the typed amount
                 // in place of one.
-                if (!ClockService.urd(PendingCache.aumi(), Convert.ToDecimal(e.Value), PendingCache.eie(), PaymentCombo.Text, PendingCache.eil(), formMode, limit))
+                if (!ClockService.CheckStock(PendingCache.aumi(), Convert.ToDecimal(e.Value), PendingCache.eie(), PaymentCombo.Text, PendingCache.eil(), formMode, limit))
                 {
                     SendKeys.Send(StringTable.ains(1114641750));
                     e.Valid = false;
@@ -468,7 +468,7 @@ public sealed partial class CommissionForm : XtraForm
 
         if (formMode == ValueConverter.EditMode.Transaksi || formMode == ValueConverter.EditMode.Tampil)
         {
-            System.Windows.Forms.DialogResult result = MessageBox.Show(string.Format(StringTable.ains(1114701815), nameEdit.EditValue), AppInfo.ahln, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            System.Windows.Forms.DialogResult result = MessageBox.Show(string.Format(StringTable.ains(1114701815), nameEdit.EditValue), AppInfo.Title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             // Yes keeps the form open and hands over to the save path instead of closing.
             if (result == DialogResult.Yes)
             {
@@ -494,17 +494,17 @@ public sealed partial class CommissionForm : XtraForm
 
         Binder.SaveHistory(RecordId, SaveKey, false, string.Empty, string.Empty);
 
-        ValueConverter.aope(UiHelper.arsr);
+        ValueConverter.ShowStatus(UiHelper.EmptyText);
     }
 
     private void SelectItemFromDialog(Object sender, EventArgs e)
     {
         LookupDialog dialog; dialog= new LookupDialog();
-        if (dialog.aurc() == 1)
+        if (dialog.Run() == 1)
         {
             Binder.SetupLookUpFiltered(SupplierLookup, StringTable.ains(1114699693));
-            SupplierLookup.EditValue = dialog.hpf();
-            TypeCombo.EditValue = Binder.GetFirstDisplayName(dialog.hpf());
+            SupplierLookup.EditValue = dialog.GetSelectedCode();
+            TypeCombo.EditValue = Binder.GetFirstDisplayName(dialog.GetSelectedCode());
             RecalculateAllRows();
             ResetModeIfNeeded();
         }
@@ -562,7 +562,7 @@ public sealed partial class CommissionForm : XtraForm
         // A supplier must be chosen before the category lookup can run.
         if (SupplierLookup.Text.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.ains(1115388857), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.ains(1115388857), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             SupplierLookup.Focus();
             return;
         }
@@ -762,32 +762,32 @@ public sealed partial class CommissionForm : XtraForm
 
     private void LogNewItemAction(Object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arsv);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText20);
     }
 
     private void LogSaveAction(Object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arsw);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText21);
     }
 
     private void LogPrintAction(Object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.LocalizedText22);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText22);
     }
 
     private void LogExportAction(Object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arty);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText49);
     }
 
     private void LogDeleteAction(Object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.LocalizedText24);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText24);
     }
 
     private void LogCloseAction(Object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arta);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText25);
     }
 
     /// <summary>
@@ -796,7 +796,7 @@ public sealed partial class CommissionForm : XtraForm
     /// </summary>
     private void LogEditModeOn(Object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artb); KeyPreview = false;
+        ValueConverter.ShowStatus(UiHelper.LocalizedText26); KeyPreview = false;
     }
 
     private void EnableKeyPreview(Object sender, EventArgs e)
@@ -807,139 +807,139 @@ public sealed partial class CommissionForm : XtraForm
 
     private void LogFindAction(Object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artc);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText27);
     }
 
     private void LogFilterAction(Object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artd);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText28);
     }
 
     private void LogSortAction(Object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arte);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText29);
     }
 
     private void LogReportAction(Object sender, EventArgs e)
     {
-        KeyPreview = false; ValueConverter.aope(UiHelper.LocalizedText34);
+        KeyPreview = false; ValueConverter.ShowStatus(UiHelper.LocalizedText34);
     }
 
     private void LogRefreshAction(Object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artp);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText40);
     }
 
     private void LogCopyAction(Object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.LocalizedText41);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText41);
     }
 
     private void LogPasteAction(Object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artr);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText42);
     }
 
     private void LogUndoAction(Object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arts);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText43);
         EditAmountValue(sender, e);
     }
 
     private void LogRedoAction(Object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artu);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText45);
     }
 
     private void LogImportAction(Object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artx);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText48);
     }
 
     private void LogPreviewAction(Object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artt);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText44);
     }
 
     private void LogSettingsAction(Object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artz);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
     }
 
     private void LogHelpAction(Object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artz);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
     }
 
     private void LogAboutAction(Object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artz);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
     }
 
     private void LogPrintPreviewAction(Object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artz);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
     }
 
     private void LogLockAction(Object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artz);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
     }
 
     private void LogClearSelection(Object sender, EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void LogClearFilter(Object sender, EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void LogClearSearch(Object sender, EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void LogClearCache(Object sender, EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
 
     }
 
     private void LogClearDraft(Object sender, EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void LogPrintListAction(Object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artp);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText40);
     }
 
     private void LogPasteItemAction(Object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artu);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText45);
     }
 
     private void LogTransferAction(Object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artv);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText46);
     }
 
     private void LogArchiveAction(Object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artw);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText47);
     }
 
     private void LogBackupAction(Object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artx);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText48);
     }
 
     private void LogRestoreAction(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artx);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText48);
     }
 
     #endregion

@@ -35,10 +35,10 @@ public sealed partial class CommissionForm : XtraForm
         message = StringTable.ains(1115371967);
         foreach (DataRow row in EntryTable.Rows)
         {
-            code = ValueConverter.awcr(row[StringTable.ains(1114679833)]);
-            quantity = ValueConverter.awcu(row[StringTable.ains(1114698715)]);
-            itemName = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
-            multiplier = ValueConverter.awct(row[StringTable.ains(1115372093)]);
+            code = ValueConverter.ToText(row[StringTable.ains(1114679833)]);
+            quantity = ValueConverter.ToInt(row[StringTable.ains(1114698715)]);
+            itemName = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
+            multiplier = ValueConverter.ToDecimal(row[StringTable.ains(1115372093)]);
             // The per-unit multiplier scales the quantity before it is compared with the detail
             // count. Convert.ToInt32 rounds a fractional multiplier to the nearest integer, with
             // halves going to even, so 2.5 becomes 2. A quantity of 3 with multiplier 2 therefore
@@ -47,13 +47,13 @@ public sealed partial class CommissionForm : XtraForm
 
             // Only rows whose flag column equals this value are checked. Rows with any other flag
             // are never counted as mismatches.
-            if (ValueConverter.awcr(row[StringTable.ains(1114769599)]).Equals(StringTable.ains(1114675194)))
+            if (ValueConverter.ToText(row[StringTable.ains(1114769599)]).Equals(StringTable.ains(1114675194)))
             {
                 detailCount = CountDetailRows(code);
                 if (quantity != detailCount)
                 {
                     message = message + StringTable.ains(1114928185) + itemName + StringTable.ains(1114670877) +
-                        ValueConverter.awcr(row[StringTable.ains(1114645252)]) + StringTable.ains(1115375216);
+                        ValueConverter.ToText(row[StringTable.ains(1114645252)]) + StringTable.ains(1115375216);
                     mismatches++;
                 }
             }
@@ -66,7 +66,7 @@ public sealed partial class CommissionForm : XtraForm
         {
             if (!IsExternalCall)
             {
-                MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
             return 1;
         }
@@ -82,7 +82,7 @@ public sealed partial class CommissionForm : XtraForm
         int count = 0;
         foreach (DataRow row in DetailTable.Rows)
         {
-            if (ValueConverter.awcr(row[StringTable.ains(1114679833)]).Equals(code))
+            if (ValueConverter.ToText(row[StringTable.ains(1114679833)]).Equals(code))
             {
                 count++;
             }
@@ -98,7 +98,7 @@ public sealed partial class CommissionForm : XtraForm
         int count = 0;
         foreach (DataRow row in DetailTable.Rows)
         {
-            if (ValueConverter.awcr(row[StringTable.ains(1115393228)]).Equals(code))
+            if (ValueConverter.ToText(row[StringTable.ains(1115393228)]).Equals(code))
             {
                 count++;
             }
@@ -116,24 +116,24 @@ public sealed partial class CommissionForm : XtraForm
         string detailId = string.Empty;
         DataTable rows = null;
 
-        writer.ojc(RecordWriter3.BatchAction.Table);
-        writer.ojc(query);
-        writer.ojd(StringTable.ains(1115386032), recordId);
+        writer.Begin(RecordWriter3.BatchAction.Table);
+        writer.SetSql(query);
+        writer.SetValue(StringTable.ains(1115386032), recordId);
         // A positive result from the read means failure. In that case rows stays null, so
         // returning here avoids iterating it.
-        if (writer.ojc(ref rows) > 0)
+        if (writer.Run(ref rows) > 0)
         {
             return;
         }
 
         foreach (DataRow row in rows.Rows)
         {
-            detailId = ValueConverter.awcr(row[StringTable.ains(1115342924)]);
-            string code = ValueConverter.awcr(row[StringTable.ains(1114679833)]);
+            detailId = ValueConverter.ToText(row[StringTable.ains(1115342924)]);
+            string code = ValueConverter.ToText(row[StringTable.ains(1114679833)]);
             // The first argument joins the detail id and the code with a separator.
-            ClockService.urf(detailId + StringTable.ains(1114678098) + code,
-                ValueConverter.awcr(row[StringTable.ains(1114679816)]),
-                ValueConverter.awcr(row[StringTable.ains(1114663675)]), ref writer);
+            ClockService.ClearImportLinks(detailId + StringTable.ains(1114678098) + code,
+                ValueConverter.ToText(row[StringTable.ains(1114679816)]),
+                ValueConverter.ToText(row[StringTable.ains(1114663675)]), ref writer);
         }
     }
 
@@ -157,10 +157,10 @@ public sealed partial class CommissionForm : XtraForm
         {
             foreach (DataRow row in DetailTable.Rows)
             {
-                detailId = ValueConverter.awcr(row[StringTable.ains(1115342924)]);
-                writer.ojc(RecordWriter3.BatchAction.Sql, StringTable.ains(1114959092));
-                writer.ojc(StringTable.ains(1114958470), StringTable.ains(1114673589), detailId, StringTable.ains(1114674021));
-                writer.ojf();
+                detailId = ValueConverter.ToText(row[StringTable.ains(1115342924)]);
+                writer.Begin(RecordWriter3.BatchAction.Sql, StringTable.ains(1114959092));
+                writer.AddWhere(StringTable.ains(1114958470), StringTable.ains(1114673589), detailId, StringTable.ains(1114674021));
+                writer.EndCommand();
             }
         }
 
@@ -181,24 +181,24 @@ public sealed partial class CommissionForm : XtraForm
         {
             // The code is taken from nameEdit on every row, so all postings in this call share it.
             code = nameEdit.Text.Trim();
-            detailId = ValueConverter.awcr(row[StringTable.ains(1115342924)]);
+            detailId = ValueConverter.ToText(row[StringTable.ains(1115342924)]);
 
             // For rows carrying this state value, the item code is prefixed with the form code.
             // Other rows use the stored code as it is.
-            if (ValueConverter.awcr(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+            if (ValueConverter.ToText(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
             {
-                itemCode = code + ValueConverter.awcr(row[StringTable.ains(1114679833)]);
+                itemCode = code + ValueConverter.ToText(row[StringTable.ains(1114679833)]);
 
                 // The two postings per row are written only when the setting is 0. With any other
                 // value, the loop queues nothing for lines.
                 if (AppSettings.aoop == 0)
                 {
                     ClockService.urd(detailId, itemCode, code, DateEditor.DateTime, TargetCode,
-                        PaymentCombo.EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1114663675)]),
-                        ValueConverter.awct(row[StringTable.ains(1114663786)]), ref writer);
+                        PaymentCombo.EditValue.ToString(), ValueConverter.ToText(row[StringTable.ains(1114663675)]),
+                        ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ref writer);
 
-                    ClockService.urd(detailId, ValueConverter.awcr(row[StringTable.ains(1114663675)]), itemCode,
-                        ValueConverter.awcr(row[StringTable.ains(1115393228)]), (string)null, code, TargetCode,
+                    ClockService.urd(detailId, ValueConverter.ToText(row[StringTable.ains(1114663675)]), itemCode,
+                        ValueConverter.ToText(row[StringTable.ains(1115393228)]), (string)null, code, TargetCode,
                         StringTable.ains(1114674978), ref writer);
                 }
             }
@@ -208,21 +208,21 @@ public sealed partial class CommissionForm : XtraForm
                 // Statements already queued for earlier rows stay in the writer.
                 if (formMode == ValueConverter.EditMode.None)
                 {
-                    MessageBox.Show(StringTable.ains(1115386029), AppInfo.ahln,
+                    MessageBox.Show(StringTable.ains(1115386029), AppInfo.Title,
                         MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 
                     return -1;
                 }
-                itemCode = ValueConverter.awcr(row[StringTable.ains(1114679833)]);
+                itemCode = ValueConverter.ToText(row[StringTable.ains(1114679833)]);
 
                 if (AppSettings.aoop == 0)
                 {
                     ClockService.urd(detailId, itemCode, code, DateEditor.DateTime, TargetCode,
-                        PaymentCombo.EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1114663675)]),
-                        ValueConverter.awct(row[StringTable.ains(1114663786)]), ref writer);
+                        PaymentCombo.EditValue.ToString(), ValueConverter.ToText(row[StringTable.ains(1114663675)]),
+                        ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ref writer);
 
-                    ClockService.urd(detailId, ValueConverter.awcr(row[StringTable.ains(1114663675)]), itemCode,
-                        ValueConverter.awcr(row[StringTable.ains(1115393228)]), (string)null, code, TargetCode,
+                    ClockService.urd(detailId, ValueConverter.ToText(row[StringTable.ains(1114663675)]), itemCode,
+                        ValueConverter.ToText(row[StringTable.ains(1115393228)]), (string)null, code, TargetCode,
                         StringTable.ains(1114674978), ref writer);
                 }
             }
@@ -280,28 +280,28 @@ public sealed partial class CommissionForm : XtraForm
         decimal computed;
 
         DataTable rows = null;
-        writer.ojc(RecordWriter3.BatchAction.Table);
-        writer.ojc(query);
-        writer.ojd(StringTable.ains(1114679816), code);
+        writer.Begin(RecordWriter3.BatchAction.Table);
+        writer.SetSql(query);
+        writer.SetValue(StringTable.ains(1114679816), code);
         // A failed read posts nothing, and the caller is not told.
-        if (writer.ojc(ref rows) > 0)
+        if (writer.Run(ref rows) > 0)
         {
             return;
         }
         computed = default(decimal);
         foreach (DataRow row in rows.Rows)
         {
-            amount = ValueConverter.awct(row[StringTable.ains(1114927170)]);
+            amount = ValueConverter.ToDecimal(row[StringTable.ains(1114927170)]);
             // Amounts are rounded away from zero to the configured number of decimals. With 2
             // decimals, 10.125 becomes 10.13.
             amount = Math.Round(amount, AppSettings.aohd, MidpointRounding.AwayFromZero);
-            account = ValueConverter.awcr(row[StringTable.ains(1114927217)]);
+            account = ValueConverter.ToText(row[StringTable.ains(1114927217)]);
 
             // For the first two types, the posted amount comes from the ClockService calculation
             // rather than the row's amount. The rounded row amount is ignored for them.
             if (transactionType.Equals(StringTable.ains(1115338168)) || transactionType.Equals(StringTable.ains(1114680627)))
             {
-                computed = ClockService.urd(code, TypeCombo.Text, Convert.ToDecimal(rateEdit.EditValue),
+                computed = ClockService.GetAccountAmount(code, TypeCombo.Text, Convert.ToDecimal(rateEdit.EditValue),
                     account, transactionType, ref writer);
                 // The first type always replaces the row's account with a fixed lookup.
                 if (transactionType.Equals(StringTable.ains(1115338168)))
@@ -351,12 +351,12 @@ public sealed partial class CommissionForm : XtraForm
     /// </summary>
     private void LoadRecord(string recordId)
     {
-        ClientService.aocl(StringTable.ains(1115386249));
-        ClientService.aocl(StringTable.ains(1114698231), recordId);
+        ClientService.SetSql(StringTable.ains(1115386249));
+        ClientService.AddParameter(StringTable.ains(1114698231), recordId);
         DataTable header = null;
 
         // On query failure it returns before IsNew is touched, so IsNew keeps its earlier value.
-        if (ClientService.aocl(StringTable.ains(1114678444), ref header, true) > 0)
+        if (ClientService.Query(StringTable.ains(1114678444), ref header, true) > 0)
         {
             return;
         }
@@ -366,82 +366,82 @@ public sealed partial class CommissionForm : XtraForm
         // but before the fields are filled.
         if (!SkipSave)
         {
-            Binder.SaveHistory(recordId, SaveKey, true, ValueConverter.aopd(), PermissionChecker.ChildSettings);
+            Binder.SaveHistory(recordId, SaveKey, true, ValueConverter.GetMachineName(), PermissionChecker.ChildSettings);
         }
 
         if (header != null && header.Rows.Count > 0)
         {
             DataRow row = header.Rows[0];
 
-            nameEdit.EditValue = ValueConverter.awcr(row[StringTable.ains(1114679816)]);
-            CustomerEditor.EditValue = ValueConverter.awcr(row[StringTable.ains(1114698511)]);
+            nameEdit.EditValue = ValueConverter.ToText(row[StringTable.ains(1114679816)]);
+            CustomerEditor.EditValue = ValueConverter.ToText(row[StringTable.ains(1114698511)]);
 
-            PaymentType = ValueConverter.awcr(row[StringTable.ains(1115362039)]);
-            PaymentCombo.EditValue = ValueConverter.awcr(row[StringTable.ains(1115362039)]);
+            PaymentType = ValueConverter.ToText(row[StringTable.ains(1115362039)]);
+            PaymentCombo.EditValue = ValueConverter.ToText(row[StringTable.ains(1115362039)]);
 
-            DateEditor.EditValue = ValueConverter.aopc(row[StringTable.ains(1114686090)]);
-            SupplierLookup.EditValue = ValueConverter.awcr(row[StringTable.ains(1114698741)]);
-            WarehouseLookup.EditValue = ValueConverter.awcr(row[StringTable.ains(1115386425)]);
-            Unit = ValueConverter.awcr(row[StringTable.ains(1115386425)]);
-            Color = ValueConverter.awcr(row[StringTable.ains(1115386409)]);
-            Size = ValueConverter.awcr(row[StringTable.ains(1115386586)]);
-            Lot = ValueConverter.awcr(row[StringTable.ains(1115386571)]);
-            Unit = ValueConverter.awcr(row[StringTable.ains(1115386425)]);
-            Color = ValueConverter.awcr(row[StringTable.ains(1115386409)]);
-            Size = ValueConverter.awcr(row[StringTable.ains(1115386586)]);
-            Lot = ValueConverter.awcr(row[StringTable.ains(1115386571)]);
-            SearchEditor.EditValue = ValueConverter.awcr(row[StringTable.ains(1115372528)]);
-            TypeCombo.EditValue = ValueConverter.awcr(row[StringTable.ains(1114681173)]);
-            rateEdit.EditValue = ValueConverter.awct(row[StringTable.ains(1114698528)]);
-            NoteEditor.EditValue = ValueConverter.awcr(row[StringTable.ains(1114686122)]);
-            TotalEditor.EditValue = ValueConverter.awct(row[StringTable.ains(1114645807)]);
-            DiscountEditor.EditValue = ValueConverter.awct(row[StringTable.ains(1115417659)]);
-            TaxEditor.EditValue = ValueConverter.awct(row[StringTable.ains(1114760759)]);
-            FreightEditor.EditValue = ValueConverter.awct(row[StringTable.ains(1115372470)]);
-            StatusCombo.EditValue = ValueConverter.awcr(row[StringTable.ains(1114887335)]);
-            TaxRateEditor.EditValue = ValueConverter.awct(row[StringTable.ains(1115372422)]);
-            Quantity = ValueConverter.awct(row[StringTable.ains(1115386729)]);
-            UnitPrice = ValueConverter.awct(row[StringTable.ains(1115386727)]);
-            Discount = ValueConverter.awct(row[StringTable.ains(1115386645)]);
-            TaxAmount = ValueConverter.awct(row[StringTable.ains(1115386627)]);
-            SupplierCode = ValueConverter.awcr(row[StringTable.ains(1115372455)]);
-            WarehouseName = ValueConverter.awcr(row[StringTable.ains(1115386620)]);
-            WarehouseCode = ValueConverter.awcr(row[StringTable.ains(1115386592)]);
-            ShipMode = ValueConverter.awcr(row[StringTable.ains(1114919451)]);
-            ReferenceNoEditor.EditValue = ValueConverter.awcr(row[StringTable.ains(1115371607)]);
+            DateEditor.EditValue = ValueConverter.FromDbNull(row[StringTable.ains(1114686090)]);
+            SupplierLookup.EditValue = ValueConverter.ToText(row[StringTable.ains(1114698741)]);
+            WarehouseLookup.EditValue = ValueConverter.ToText(row[StringTable.ains(1115386425)]);
+            Unit = ValueConverter.ToText(row[StringTable.ains(1115386425)]);
+            Color = ValueConverter.ToText(row[StringTable.ains(1115386409)]);
+            Size = ValueConverter.ToText(row[StringTable.ains(1115386586)]);
+            Lot = ValueConverter.ToText(row[StringTable.ains(1115386571)]);
+            Unit = ValueConverter.ToText(row[StringTable.ains(1115386425)]);
+            Color = ValueConverter.ToText(row[StringTable.ains(1115386409)]);
+            Size = ValueConverter.ToText(row[StringTable.ains(1115386586)]);
+            Lot = ValueConverter.ToText(row[StringTable.ains(1115386571)]);
+            SearchEditor.EditValue = ValueConverter.ToText(row[StringTable.ains(1115372528)]);
+            TypeCombo.EditValue = ValueConverter.ToText(row[StringTable.ains(1114681173)]);
+            rateEdit.EditValue = ValueConverter.ToDecimal(row[StringTable.ains(1114698528)]);
+            NoteEditor.EditValue = ValueConverter.ToText(row[StringTable.ains(1114686122)]);
+            TotalEditor.EditValue = ValueConverter.ToDecimal(row[StringTable.ains(1114645807)]);
+            DiscountEditor.EditValue = ValueConverter.ToDecimal(row[StringTable.ains(1115417659)]);
+            TaxEditor.EditValue = ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]);
+            FreightEditor.EditValue = ValueConverter.ToDecimal(row[StringTable.ains(1115372470)]);
+            StatusCombo.EditValue = ValueConverter.ToText(row[StringTable.ains(1114887335)]);
+            TaxRateEditor.EditValue = ValueConverter.ToDecimal(row[StringTable.ains(1115372422)]);
+            Quantity = ValueConverter.ToDecimal(row[StringTable.ains(1115386729)]);
+            UnitPrice = ValueConverter.ToDecimal(row[StringTable.ains(1115386727)]);
+            Discount = ValueConverter.ToDecimal(row[StringTable.ains(1115386645)]);
+            TaxAmount = ValueConverter.ToDecimal(row[StringTable.ains(1115386627)]);
+            SupplierCode = ValueConverter.ToText(row[StringTable.ains(1115372455)]);
+            WarehouseName = ValueConverter.ToText(row[StringTable.ains(1115386620)]);
+            WarehouseCode = ValueConverter.ToText(row[StringTable.ains(1115386592)]);
+            ShipMode = ValueConverter.ToText(row[StringTable.ains(1114919451)]);
+            ReferenceNoEditor.EditValue = ValueConverter.ToText(row[StringTable.ains(1115371607)]);
             DateTime dueDate;
             decimal returnedAmount;
             string modeText;
 
             // When the value in the first column is present, its lowercased text becomes the
             // label. Otherwise the fallback column is read.
-            if (ValueConverter.awcy(row[StringTable.ains(1115417916)]).HasValue == true)
+            if (ValueConverter.ToNullableBool(row[StringTable.ains(1115417916)]).HasValue == true)
             {
-                modeText = ValueConverter.awcx(row[StringTable.ains(1115417916)]).ToString();
+                modeText = ValueConverter.ToBool(row[StringTable.ains(1115417916)]).ToString();
                 ModeLabel = modeText.ToLower();
             }
             else
             {
-                ModeLabel = ValueConverter.awcr(row[StringTable.ains(1115417890)]);
+                ModeLabel = ValueConverter.ToText(row[StringTable.ains(1115417890)]);
             }
 
-            PackingCharge = ValueConverter.awct(row[StringTable.ains(1115386516)]);
-            HandlingCharge = ValueConverter.awct(row[StringTable.ains(1115386499)]);
-            Owner = ValueConverter.awcr(row[StringTable.ains(1115386559)]);
-            Modifier = ValueConverter.awcr(row[StringTable.ains(1115386532)]);
-            Creator = ValueConverter.awcr(row[StringTable.ains(1115386710)]);
-            Status = ValueConverter.awcr(row[StringTable.ains(1115389562)]);
+            PackingCharge = ValueConverter.ToDecimal(row[StringTable.ains(1115386516)]);
+            HandlingCharge = ValueConverter.ToDecimal(row[StringTable.ains(1115386499)]);
+            Owner = ValueConverter.ToText(row[StringTable.ains(1115386559)]);
+            Modifier = ValueConverter.ToText(row[StringTable.ains(1115386532)]);
+            Creator = ValueConverter.ToText(row[StringTable.ains(1115386710)]);
+            Status = ValueConverter.ToText(row[StringTable.ains(1115389562)]);
             Voucher = SupplierLookup.EditValue.ToString();
-            Tag = ValueConverter.awcr(row[StringTable.ains(1114773093)]);
-            AmountEditor.EditValue = ValueConverter.awct(row[StringTable.ains(1115149258)]);
-            Rounding = ValueConverter.awct(row[StringTable.ains(1115149258)]);
-            ReceiverEditor.EditValue = ValueConverter.awcr(row[StringTable.ains(1115149279)]);
-            Memo = ValueConverter.awcr(row[StringTable.ains(1115149279)]);
-            PaidAmount = ValueConverter.awct(row[StringTable.ains(1115346981)]);
+            Tag = ValueConverter.ToText(row[StringTable.ains(1114773093)]);
+            AmountEditor.EditValue = ValueConverter.ToDecimal(row[StringTable.ains(1115149258)]);
+            Rounding = ValueConverter.ToDecimal(row[StringTable.ains(1115149258)]);
+            ReceiverEditor.EditValue = ValueConverter.ToText(row[StringTable.ains(1115149279)]);
+            Memo = ValueConverter.ToText(row[StringTable.ains(1115149279)]);
+            PaidAmount = ValueConverter.ToDecimal(row[StringTable.ains(1115346981)]);
             // DueAmount keeps the stored amount. PaidAmount then adds whatever ClockService.avgc
             // returns for the search text, so a stored 100 plus 25 gives 125.
             DueAmount = PaidAmount;
-            PaidAmount = ClockService.avgc(SearchEditor.Text) + PaidAmount;
+            PaidAmount = ClockService.CalculateTotal(SearchEditor.Text) + PaidAmount;
 
             // An empty memo re-enables scanning. Any text in the memo disables it.
             if (Memo.Trim().Equals(String.Empty) == false)
@@ -456,12 +456,12 @@ public sealed partial class CommissionForm : XtraForm
             // were. Any exception here is swallowed.
             try
             {
-                DueDateEditor.EditValue = ValueConverter.awcq(row[StringTable.ains(1115367395)]).Date;
+                DueDateEditor.EditValue = ValueConverter.ToDateTime(row[StringTable.ains(1115367395)]).Date;
 
-                dueDate = ValueConverter.awcq(row[StringTable.ains(1115367395)]).Date;
+                dueDate = ValueConverter.ToDateTime(row[StringTable.ains(1115367395)]).Date;
                 // The day count is the difference between the two dates only, so 1 March to 31
                 // March gives 30.
-                TimeSpan span = dueDate - ValueConverter.awcq(row[StringTable.ains(1114686090)]).Date;
+                TimeSpan span = dueDate - ValueConverter.ToDateTime(row[StringTable.ains(1114686090)]).Date;
                 DaysSpin.Value = span.Days;
             }
             catch (Exception)
@@ -479,8 +479,8 @@ public sealed partial class CommissionForm : XtraForm
             formMode = ValueConverter.EditMode.Transaksi;
             ApplyModeButtons();
 
-            decimal settledAmount = ValueConverter.awct(row[StringTable.ains(1114914924)]);
-            returnedAmount = ValueConverter.awct(row[StringTable.ains(1114914846)]);
+            decimal settledAmount = ValueConverter.ToDecimal(row[StringTable.ains(1114914924)]);
+            returnedAmount = ValueConverter.ToDecimal(row[StringTable.ains(1114914846)]);
 
             // Any settled or returned amount locks the supplier, the type, the rate and the add
             // and extra buttons. LoadEntryRows applies the same lock from line quantities.
@@ -520,10 +520,10 @@ public sealed partial class CommissionForm : XtraForm
         decimal returnedQuantity = default(decimal);
         decimal paidQuantity = default(decimal);
 
-        ClientService.aocl(StringTable.ains(1115389546));
-        ClientService.aocl(StringTable.ains(1114698231), recordId);
+        ClientService.SetSql(StringTable.ains(1115389546));
+        ClientService.AddParameter(StringTable.ains(1114698231), recordId);
         DataTable rows = null;
-        if (ClientService.aocl(StringTable.ains(1114678444), ref rows, true) > 0)
+        if (ClientService.Query(StringTable.ains(1114678444), ref rows, true) > 0)
         {
             return;
         }
@@ -537,9 +537,9 @@ public sealed partial class CommissionForm : XtraForm
 
                 // The line's code is converted to a number so that lineCounter ends at the highest
                 // code seen. New lines can then number on from it.
-                lineNo = Convert.ToInt32(ValueConverter.awcc(ValueConverter.awcr(source[StringTable.ains(1114679833)])));
+                lineNo = Convert.ToInt32(ValueConverter.DigitsOnly(ValueConverter.ToText(source[StringTable.ains(1114679833)])));
 
-                newRow[StringTable.ains(1114679833)] = ValueConverter.awcr(source[StringTable.ains(1114679833)]);
+                newRow[StringTable.ains(1114679833)] = ValueConverter.ToText(source[StringTable.ains(1114679833)]);
 
                 // Loaded rows get the unchanged state, except under a forced external call, which
                 // marks them with a different state.
@@ -550,45 +550,45 @@ public sealed partial class CommissionForm : XtraForm
                 else
                     newRow[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
 
-                newRow[StringTable.ains(1114769599)] = ValueConverter.awcr(source[StringTable.ains(1114769599)]);
-                newRow[StringTable.ains(1114682231)] = ValueConverter.awcr(source[StringTable.ains(1114682231)]);
-                newRow[StringTable.ains(1114698683)] = ValueConverter.awcu(source[StringTable.ains(1114698683)]);
-                newRow[StringTable.ains(1114663675)] = ValueConverter.awcr(source[StringTable.ains(1114663675)]);
-                newRow[StringTable.ains(1114645252)] = ValueConverter.awcr(source[StringTable.ains(1114645252)]);
-                newRow[StringTable.ains(1114698715)] = ValueConverter.awct(source[StringTable.ains(1114698715)]);
+                newRow[StringTable.ains(1114769599)] = ValueConverter.ToText(source[StringTable.ains(1114769599)]);
+                newRow[StringTable.ains(1114682231)] = ValueConverter.ToText(source[StringTable.ains(1114682231)]);
+                newRow[StringTable.ains(1114698683)] = ValueConverter.ToInt(source[StringTable.ains(1114698683)]);
+                newRow[StringTable.ains(1114663675)] = ValueConverter.ToText(source[StringTable.ains(1114663675)]);
+                newRow[StringTable.ains(1114645252)] = ValueConverter.ToText(source[StringTable.ains(1114645252)]);
+                newRow[StringTable.ains(1114698715)] = ValueConverter.ToDecimal(source[StringTable.ains(1114698715)]);
                 // The loaded quantity is copied into a second column as well. This keeps the value
                 // the line had when it was loaded.
-                newRow[StringTable.ains(1115387144)] = ValueConverter.awct(source[StringTable.ains(1114698715)]);
-                newRow[StringTable.ains(1115372148)] = ValueConverter.awct(source[StringTable.ains(1115372148)]);
-                newRow[StringTable.ains(1114663655)] = ValueConverter.awcr(source[StringTable.ains(1114663655)]);
-                newRow[StringTable.ains(1114663786)] = ValueConverter.awct(source[StringTable.ains(1114663786)]);
-                newRow[StringTable.ains(1114760780)] = ValueConverter.awct(source[StringTable.ains(1114760780)]);
-                newRow[StringTable.ains(1114760946)] = ValueConverter.awct(source[StringTable.ains(1114760946)]);
-                newRow[StringTable.ains(1114760883)] = ValueConverter.awct(source[StringTable.ains(1114760883)]);
-                newRow[StringTable.ains(1114761076)] = ValueConverter.awct(source[StringTable.ains(1114761076)]);
-                newRow[StringTable.ains(1114637804)] = ValueConverter.awct(source[StringTable.ains(1114637804)]);
-                newRow[StringTable.ains(1114637804)] = ValueConverter.awct(source[StringTable.ains(1114637804)]);
-                newRow[StringTable.ains(1114760759)] = ValueConverter.awct(source[StringTable.ains(1114760759)]);
-                newRow[StringTable.ains(1115372050)] = ValueConverter.awcr(source[StringTable.ains(1115372050)]);
-                newRow[StringTable.ains(1115415788)] = ValueConverter.awcr(source[StringTable.ains(1115415788)]);
-                newRow[StringTable.ains(1114663320)] = ValueConverter.awcr(source[StringTable.ains(1114663320)]);
-                newRow[StringTable.ains(1114676363)] = ValueConverter.awcr(source[StringTable.ains(1114676363)]);
-                newRow[StringTable.ains(1114769580)] = ValueConverter.awcr(source[StringTable.ains(1114769580)]);
-                newRow[StringTable.ains(1114833634)] = ClockService.ure(ValueConverter.awct(source[StringTable.ains(1114637804)]),
-                    ValueConverter.awct(source[StringTable.ains(1114760759)]), ValueConverter.awcr(source[StringTable.ains(1114773093)]));
-                newRow[StringTable.ains(1114769751)] = ValueConverter.awcr(source[StringTable.ains(1114769751)]);
-                newRow[StringTable.ains(1114769789)] = ValueConverter.awcr(source[StringTable.ains(1114887198)]);
-                newRow[StringTable.ains(1115372093)] = ValueConverter.awct(source[StringTable.ains(1115372093)]);
-                newRow[StringTable.ains(1114887458)] = ValueConverter.aopc(source[StringTable.ains(1114887458)]);
-                newRow[StringTable.ains(1114771203)] = ValueConverter.awcr(source[StringTable.ains(1114771203)]);
-                newRow[StringTable.ains(1114887174)] = ValueConverter.awcr(source[StringTable.ains(1114773093)]);
-                newRow[StringTable.ains(1115372079)] = ValueConverter.awct(source[StringTable.ains(1114760759)]);
+                newRow[StringTable.ains(1115387144)] = ValueConverter.ToDecimal(source[StringTable.ains(1114698715)]);
+                newRow[StringTable.ains(1115372148)] = ValueConverter.ToDecimal(source[StringTable.ains(1115372148)]);
+                newRow[StringTable.ains(1114663655)] = ValueConverter.ToText(source[StringTable.ains(1114663655)]);
+                newRow[StringTable.ains(1114663786)] = ValueConverter.ToDecimal(source[StringTable.ains(1114663786)]);
+                newRow[StringTable.ains(1114760780)] = ValueConverter.ToDecimal(source[StringTable.ains(1114760780)]);
+                newRow[StringTable.ains(1114760946)] = ValueConverter.ToDecimal(source[StringTable.ains(1114760946)]);
+                newRow[StringTable.ains(1114760883)] = ValueConverter.ToDecimal(source[StringTable.ains(1114760883)]);
+                newRow[StringTable.ains(1114761076)] = ValueConverter.ToDecimal(source[StringTable.ains(1114761076)]);
+                newRow[StringTable.ains(1114637804)] = ValueConverter.ToDecimal(source[StringTable.ains(1114637804)]);
+                newRow[StringTable.ains(1114637804)] = ValueConverter.ToDecimal(source[StringTable.ains(1114637804)]);
+                newRow[StringTable.ains(1114760759)] = ValueConverter.ToDecimal(source[StringTable.ains(1114760759)]);
+                newRow[StringTable.ains(1115372050)] = ValueConverter.ToText(source[StringTable.ains(1115372050)]);
+                newRow[StringTable.ains(1115415788)] = ValueConverter.ToText(source[StringTable.ains(1115415788)]);
+                newRow[StringTable.ains(1114663320)] = ValueConverter.ToText(source[StringTable.ains(1114663320)]);
+                newRow[StringTable.ains(1114676363)] = ValueConverter.ToText(source[StringTable.ains(1114676363)]);
+                newRow[StringTable.ains(1114769580)] = ValueConverter.ToText(source[StringTable.ains(1114769580)]);
+                newRow[StringTable.ains(1114833634)] = ClockService.CalculateDiscountAmount(ValueConverter.ToDecimal(source[StringTable.ains(1114637804)]),
+                    ValueConverter.ToDecimal(source[StringTable.ains(1114760759)]), ValueConverter.ToText(source[StringTable.ains(1114773093)]));
+                newRow[StringTable.ains(1114769751)] = ValueConverter.ToText(source[StringTable.ains(1114769751)]);
+                newRow[StringTable.ains(1114769789)] = ValueConverter.ToText(source[StringTable.ains(1114887198)]);
+                newRow[StringTable.ains(1115372093)] = ValueConverter.ToDecimal(source[StringTable.ains(1115372093)]);
+                newRow[StringTable.ains(1114887458)] = ValueConverter.FromDbNull(source[StringTable.ains(1114887458)]);
+                newRow[StringTable.ains(1114771203)] = ValueConverter.ToText(source[StringTable.ains(1114771203)]);
+                newRow[StringTable.ains(1114887174)] = ValueConverter.ToText(source[StringTable.ains(1114773093)]);
+                newRow[StringTable.ains(1115372079)] = ValueConverter.ToDecimal(source[StringTable.ains(1114760759)]);
 
                 EntryTable.Rows.Add(newRow);
                 // Returned and paid quantities are only summed here. Together they decide the lock
                 // below.
-                returnedQuantity += ValueConverter.awct(source[StringTable.ains(1114887408)]);
-                paidQuantity += ValueConverter.awct(source[StringTable.ains(1115389805)]);
+                returnedQuantity += ValueConverter.ToDecimal(source[StringTable.ains(1114887408)]);
+                paidQuantity += ValueConverter.ToDecimal(source[StringTable.ains(1115389805)]);
 
                 if (lineNo > lineCounter)
                 {
@@ -616,11 +616,11 @@ public sealed partial class CommissionForm : XtraForm
     /// </summary>
     private void LoadDetailRows(string recordId)
     {
-        ClientService.aocl(StringTable.ains(1115377787));
-        ClientService.aocl(StringTable.ains(1114698231), recordId);
+        ClientService.SetSql(StringTable.ains(1115377787));
+        ClientService.AddParameter(StringTable.ains(1114698231), recordId);
 
         DataTable rows = null;
-        if (ClientService.aocl(StringTable.ains(1114678444), ref rows, true) > 0)
+        if (ClientService.Query(StringTable.ains(1114678444), ref rows, true) > 0)
         {
             return;
         }
@@ -630,13 +630,13 @@ public sealed partial class CommissionForm : XtraForm
             for (int index = 0; index < rows.Rows.Count; index++)
             {
                 DataRow newRow = DetailTable.NewRow();
-                newRow[StringTable.ains(1114679833)] = ValueConverter.awcr(rows.Rows[index][StringTable.ains(1114679833)]);
-                newRow[StringTable.ains(1115393228)] = ValueConverter.awcr(rows.Rows[index][StringTable.ains(1115393228)]);
+                newRow[StringTable.ains(1114679833)] = ValueConverter.ToText(rows.Rows[index][StringTable.ains(1114679833)]);
+                newRow[StringTable.ains(1115393228)] = ValueConverter.ToText(rows.Rows[index][StringTable.ains(1115393228)]);
                 newRow[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
-                newRow[StringTable.ains(1114663675)] = ValueConverter.awcr(rows.Rows[index][StringTable.ains(1114663675)]);
-                newRow[StringTable.ains(1115342924)] = ValueConverter.awcr(rows.Rows[index][StringTable.ains(1115342924)]);
-                newRow[StringTable.ains(1115378765)] = ValueConverter.awcr(rows.Rows[index][StringTable.ains(1115378765)]);
-                newRow[StringTable.ains(1114663786)] = ValueConverter.awct(rows.Rows[index][StringTable.ains(1114663786)]);
+                newRow[StringTable.ains(1114663675)] = ValueConverter.ToText(rows.Rows[index][StringTable.ains(1114663675)]);
+                newRow[StringTable.ains(1115342924)] = ValueConverter.ToText(rows.Rows[index][StringTable.ains(1115342924)]);
+                newRow[StringTable.ains(1115378765)] = ValueConverter.ToText(rows.Rows[index][StringTable.ains(1115378765)]);
+                newRow[StringTable.ains(1114663786)] = ValueConverter.ToDecimal(rows.Rows[index][StringTable.ains(1114663786)]);
                 DetailTable.Rows.Add(newRow);
             }
         }
@@ -648,10 +648,10 @@ public sealed partial class CommissionForm : XtraForm
     /// </summary>
     private void LoadSummaryRows(string recordId)
     {
-        ClientService.aocl(StringTable.ains(1115377699));
-        ClientService.aocl(StringTable.ains(1114958484), PaymentCombo.Text);
+        ClientService.SetSql(StringTable.ains(1115377699));
+        ClientService.AddParameter(StringTable.ains(1114958484), PaymentCombo.Text);
         DataTable rows = null;
-        if (ClientService.aocl(StringTable.ains(1114678444), ref rows, true) > 0)
+        if (ClientService.Query(StringTable.ains(1114678444), ref rows, true) > 0)
         {
             return;
         }
@@ -661,11 +661,11 @@ public sealed partial class CommissionForm : XtraForm
             for (int index = 0; index < rows.Rows.Count; index++)
             {
                 DataRow newRow = SummaryTable.NewRow();
-                newRow[StringTable.ains(1114679833)] = ValueConverter.awcr(rows.Rows[index][StringTable.ains(1114679833)]);
+                newRow[StringTable.ains(1114679833)] = ValueConverter.ToText(rows.Rows[index][StringTable.ains(1114679833)]);
                 newRow[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
-                newRow[StringTable.ains(1114663675)] = ValueConverter.awcr(rows.Rows[index][StringTable.ains(1114663675)]);
-                newRow[StringTable.ains(1115342924)] = ValueConverter.awcr(rows.Rows[index][StringTable.ains(1115342924)]);
-                newRow[StringTable.ains(1114663786)] = ValueConverter.awct(rows.Rows[index][StringTable.ains(1114663786)]);
+                newRow[StringTable.ains(1114663675)] = ValueConverter.ToText(rows.Rows[index][StringTable.ains(1114663675)]);
+                newRow[StringTable.ains(1115342924)] = ValueConverter.ToText(rows.Rows[index][StringTable.ains(1115342924)]);
+                newRow[StringTable.ains(1114663786)] = ValueConverter.ToDecimal(rows.Rows[index][StringTable.ains(1114663786)]);
                 SummaryTable.Rows.Add(newRow);
             }
         }
@@ -677,13 +677,13 @@ public sealed partial class CommissionForm : XtraForm
     /// </summary>
     private void LoadHeader(string recordId)
     {
-        ClientService.aocl(StringTable.ains(1115389713));
-        ClientService.aocl(StringTable.ains(1114698231), recordId);
-        ClientService.aocl(StringTable.ains(1114667188), TargetCode);
+        ClientService.SetSql(StringTable.ains(1115389713));
+        ClientService.AddParameter(StringTable.ains(1114698231), recordId);
+        ClientService.AddParameter(StringTable.ains(1114667188), TargetCode);
 
         DataTable header = null;
 
-        if (ClientService.aocl(StringTable.ains(1114678444), ref header, true) > 0)
+        if (ClientService.Query(StringTable.ains(1114678444), ref header, true) > 0)
         {
             return;
         }
@@ -691,47 +691,47 @@ public sealed partial class CommissionForm : XtraForm
         {
             DataRow row = header.Rows[0];
 
-            SupplierLookup.EditValue = ValueConverter.awcr(row[StringTable.ains(1114698741)]);
-            WarehouseLookup.EditValue = ValueConverter.awcr(row[StringTable.ains(1115386425)]);
-            TypeCombo.EditValue = ValueConverter.awcr(row[StringTable.ains(1114681173)]);
-            rateEdit.EditValue = ValueConverter.awct(row[StringTable.ains(1114698528)]);
-            PaymentCombo.EditValue = ValueConverter.awcr(row[StringTable.ains(1115361941)]);
-            NoteEditor.EditValue = ValueConverter.awcr(row[StringTable.ains(1114686122)]);
-            TotalEditor.EditValue = ValueConverter.awct(row[StringTable.ains(1114645807)]);
-            DiscountEditor.EditValue = ValueConverter.awct(row[StringTable.ains(1115417659)]);
-            TaxEditor.EditValue = ValueConverter.awct(row[StringTable.ains(1114760759)]);
-            FreightEditor.EditValue = ValueConverter.awct(row[StringTable.ains(1115372470)]);
+            SupplierLookup.EditValue = ValueConverter.ToText(row[StringTable.ains(1114698741)]);
+            WarehouseLookup.EditValue = ValueConverter.ToText(row[StringTable.ains(1115386425)]);
+            TypeCombo.EditValue = ValueConverter.ToText(row[StringTable.ains(1114681173)]);
+            rateEdit.EditValue = ValueConverter.ToDecimal(row[StringTable.ains(1114698528)]);
+            PaymentCombo.EditValue = ValueConverter.ToText(row[StringTable.ains(1115361941)]);
+            NoteEditor.EditValue = ValueConverter.ToText(row[StringTable.ains(1114686122)]);
+            TotalEditor.EditValue = ValueConverter.ToDecimal(row[StringTable.ains(1114645807)]);
+            DiscountEditor.EditValue = ValueConverter.ToDecimal(row[StringTable.ains(1115417659)]);
+            TaxEditor.EditValue = ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]);
+            FreightEditor.EditValue = ValueConverter.ToDecimal(row[StringTable.ains(1115372470)]);
 
-            if (ValueConverter.awcy(row[StringTable.ains(1115417916)]).HasValue == true)
+            if (ValueConverter.ToNullableBool(row[StringTable.ains(1115417916)]).HasValue == true)
             {
-                String modeText = ValueConverter.awcx(row[StringTable.ains(1115417916)]).ToString();
+                String modeText = ValueConverter.ToBool(row[StringTable.ains(1115417916)]).ToString();
                 ModeLabel = modeText.ToLower();
             }
             else
             {
-                ModeLabel = ValueConverter.awcr(row[StringTable.ains(1115417890)]);
+                ModeLabel = ValueConverter.ToText(row[StringTable.ains(1115417890)]);
             }
-            Unit = ValueConverter.awcr(row[StringTable.ains(1115386425)]);
-            Color = ValueConverter.awcr(row[StringTable.ains(1115386409)]);
-            Size = ValueConverter.awcr(row[StringTable.ains(1115386586)]);
-            Lot = ValueConverter.awcr(row[StringTable.ains(1115386571)]);
+            Unit = ValueConverter.ToText(row[StringTable.ains(1115386425)]);
+            Color = ValueConverter.ToText(row[StringTable.ains(1115386409)]);
+            Size = ValueConverter.ToText(row[StringTable.ains(1115386586)]);
+            Lot = ValueConverter.ToText(row[StringTable.ains(1115386571)]);
             // These four fields read the same columns as Unit, Color, Size and Lot, so each pair
             // holds equal values after loading.
-            Grade = ValueConverter.awcr(row[StringTable.ains(1115386425)]);
-            Expiry = ValueConverter.awcr(row[StringTable.ains(1115386409)]);
-            Batch = ValueConverter.awcr(row[StringTable.ains(1115386586)]);
-            Location = ValueConverter.awcr(row[StringTable.ains(1115386571)]);
-            TaxRateEditor.EditValue = ValueConverter.awct(row[StringTable.ains(1115372422)]);
+            Grade = ValueConverter.ToText(row[StringTable.ains(1115386425)]);
+            Expiry = ValueConverter.ToText(row[StringTable.ains(1115386409)]);
+            Batch = ValueConverter.ToText(row[StringTable.ains(1115386586)]);
+            Location = ValueConverter.ToText(row[StringTable.ains(1115386571)]);
+            TaxRateEditor.EditValue = ValueConverter.ToDecimal(row[StringTable.ains(1115372422)]);
 
-            Quantity = ValueConverter.awct(row[StringTable.ains(1115386729)]);
-            UnitPrice = ValueConverter.awct(row[StringTable.ains(1115386727)]);
-            Discount = ValueConverter.awct(row[StringTable.ains(1115386645)]);
-            TaxAmount = ValueConverter.awct(row[StringTable.ains(1115386627)]);
+            Quantity = ValueConverter.ToDecimal(row[StringTable.ains(1115386729)]);
+            UnitPrice = ValueConverter.ToDecimal(row[StringTable.ains(1115386727)]);
+            Discount = ValueConverter.ToDecimal(row[StringTable.ains(1115386645)]);
+            TaxAmount = ValueConverter.ToDecimal(row[StringTable.ains(1115386627)]);
 
-            StatusCombo.EditValue = ValueConverter.awcr(row[StringTable.ains(1114887335)]);
+            StatusCombo.EditValue = ValueConverter.ToText(row[StringTable.ains(1114887335)]);
 
-            Tag = ValueConverter.awcr(row[StringTable.ains(1114773093)]);
-            AmountEditor.EditValue = ValueConverter.awct(row[StringTable.ains(1115149258)]);
+            Tag = ValueConverter.ToText(row[StringTable.ains(1114773093)]);
+            AmountEditor.EditValue = ValueConverter.ToDecimal(row[StringTable.ains(1115149258)]);
 
             PaidAmount = 0;
             DueAmount = PaidAmount;

@@ -11,10 +11,10 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         SelectionDialog2 dialog = new SelectionDialog2();
         // A result of 1 means a choice was made. The lookup is rebound before its value is set, so
         // the chosen id can be matched against the list. Any other result clears the selection.
-        if (dialog.avhi() == 1)
+        if (dialog.ShowAndGetResult() == 1)
         {
             Binder.SetupLookUpFiltered(WarehouseLookup, "SELECT waresourcecenterid,waresourcecenterno,'['+waresourcecenterno+']'+waresourceid_4 FROM UFiDM4.DBO.waresourcecenter  ORDER BY waresourcecenterno");
-            WarehouseLookup.EditValue = dialog.vfi();
+            WarehouseLookup.EditValue = dialog.GetSelectedCode();
             ResetModeIfNeeded();
         }
         else
@@ -70,7 +70,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
     {
         // In Add mode the user can cancel the replacement. In any other mode all rows are
         // recalculated without asking.
-        if (AppSettings.aoml.Equals("Add") && MessageBox.Show("Do you want to replace the pricing plan of all goods?", AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.No)
+        if (AppSettings.aoml.Equals("Add") && MessageBox.Show("Do you want to replace the pricing plan of all goods?", AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.No)
         {
             return;
         }
@@ -114,33 +114,33 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
             DiscountEditor.EditValue = netPrice;
             foreach (System.Data.DataRow row in table.Rows)
             {
-                goodsId = ValueConverter.awcr(row["waregoodsid"]);
-                modelId = ValueConverter.awcr(row["waremodelid"]);
-                quantity = ValueConverter.awct(row["warequantity"]);
-                taxPrice = ValueConverter.awct(row["waretaxprice"]);
-                orderDetailId = ValueConverter.awcr(row["waresourceorderdetailid"]);
+                goodsId = ValueConverter.ToText(row["waregoodsid"]);
+                modelId = ValueConverter.ToText(row["waremodelid"]);
+                quantity = ValueConverter.ToDecimal(row["warequantity"]);
+                taxPrice = ValueConverter.ToDecimal(row["waretaxprice"]);
+                orderDetailId = ValueConverter.ToText(row["waresourceorderdetailid"]);
                 // These four values are zeroed for each row so that ApplyRateRules, which takes
                 // them by ref, starts from zero rather than from the previous row's result.
                 netPrice = 0;
                 stockQuantity = 0;
                 stockWeight = 0;
                 stockUnitPrice = 0;
-                ClockService.urd(goodsId, modelId, out goodsCode, out goodsName, out goodsSpec, out goodsUnit);
+                ClockService.GetItemDetails(goodsId, modelId, out goodsCode, out goodsName, out goodsSpec, out goodsUnit);
                 // Rows with no source order detail are priced from the supplier, model, quantity,
                 // type and rate alone. Rows linked to an order detail pass its id as well.
                 if (orderDetailId.Equals(string.Empty))
                 {
-                    taxPrice = ClockService.urd(goodsId, SupplierLookup.EditValue.ToString(), modelId, quantity, TypeCombo.Text, Convert.ToDecimal(rateEdit.EditValue));
+                    taxPrice = ClockService.GetPrice(goodsId, SupplierLookup.EditValue.ToString(), modelId, quantity, TypeCombo.Text, Convert.ToDecimal(rateEdit.EditValue));
                 }
                 else
                 {
-                    taxPrice = ClockService.urd(goodsId, SupplierLookup.EditValue.ToString(), modelId, quantity, TypeCombo.Text, Convert.ToDecimal(rateEdit.EditValue), orderDetailId);
+                    taxPrice = ClockService.CalculatePrice(goodsId, SupplierLookup.EditValue.ToString(), modelId, quantity, TypeCombo.Text, Convert.ToDecimal(rateEdit.EditValue), orderDetailId);
                 }
                 Binder.ApplyRateRules(goodsId, Reference, modelId, GetEntryDateTime(), taxPrice, ref netPrice, ref stockQuantity, ref stockWeight, ref stockUnitPrice, string.Empty);
                 lineAmount = UiHelper.CalculateNetPrice(quantity, taxPrice, netPrice, stockQuantity, stockWeight, stockUnitPrice);
                 
                 // Any value other than "Y", including empty or DBNull, is normalised to "N".
-                if (!ValueConverter.awcr(row["istaxexempt"]).Equals("Y"))
+                if (!ValueConverter.ToText(row["istaxexempt"]).Equals("Y"))
                 {
                     row["istaxexempt"] = "N";
                 }
@@ -159,20 +159,20 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
             DiscountEditor.EditValue = 0m;
             foreach (System.Data.DataRow row in table.Rows)
             {
-                modelId = ValueConverter.awcr(row["waremodelid"]);
-                goodsId = ValueConverter.awcr(row["waregoodsid"]);
-                quantity = ValueConverter.awct(row["warequantity"]);
-                taxPrice = ValueConverter.awct(row["waretaxprice"]);
-                orderDetailId = ValueConverter.awcr(row["waresourceorderdetailid"]);
+                modelId = ValueConverter.ToText(row["waremodelid"]);
+                goodsId = ValueConverter.ToText(row["waregoodsid"]);
+                quantity = ValueConverter.ToDecimal(row["warequantity"]);
+                taxPrice = ValueConverter.ToDecimal(row["waretaxprice"]);
+                orderDetailId = ValueConverter.ToText(row["waresourceorderdetailid"]);
                 
-                ClockService.urd(goodsId, modelId, out goodsCode, out goodsName, out goodsSpec, out goodsUnit);
+                ClockService.GetItemDetails(goodsId, modelId, out goodsCode, out goodsName, out goodsSpec, out goodsUnit);
                 if (orderDetailId.Equals(string.Empty))
                 {
-                    taxPrice = ClockService.urd(goodsId, SupplierLookup.EditValue.ToString(), modelId, quantity, TypeCombo.Text, Convert.ToDecimal(rateEdit.EditValue));
+                    taxPrice = ClockService.GetPrice(goodsId, SupplierLookup.EditValue.ToString(), modelId, quantity, TypeCombo.Text, Convert.ToDecimal(rateEdit.EditValue));
                 }
                 else
                 {
-                    taxPrice = ClockService.urd(goodsId, SupplierLookup.EditValue.ToString(), modelId, quantity, TypeCombo.Text, Convert.ToDecimal(rateEdit.EditValue), orderDetailId);
+                    taxPrice = ClockService.CalculatePrice(goodsId, SupplierLookup.EditValue.ToString(), modelId, quantity, TypeCombo.Text, Convert.ToDecimal(rateEdit.EditValue), orderDetailId);
                 }
 
                 // In this branch the supplier fee details are fetched per row with the real goods
@@ -180,7 +180,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
                 Binder.GetFeeDetails(SupplierLookup.EditValue.ToString(), goodsId, out discountFlag, out netPrice, out stockQuantity,  out stockWeight,out stockUnitPrice);
                 Binder.ApplyRateRules(goodsId, Reference, modelId, GetEntryDateTime(), taxPrice, ref netPrice, ref stockQuantity, ref stockWeight, ref stockUnitPrice,string.Empty);
                 lineAmount = UiHelper.CalculateNetPrice(quantity, taxPrice, netPrice, stockQuantity, stockWeight, stockUnitPrice);
-                if (!ValueConverter.awcr(row["istaxexempt"]).Equals("Y"))
+                if (!ValueConverter.ToText(row["istaxexempt"]).Equals("Y"))
                 {
                     row["istaxexempt"] =  "N";                    
                 }
@@ -265,7 +265,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         // HintPainter may never have been created, so it is checked for null before use.
         if (HintPainter != null)
         {
-            HintPainter.ajoe();
+            HintPainter.Close();
         }
     }
     private void HandleRowCellClick(object sender, DevExpress.XtraGrid.Views.Grid.RowCellClickEventArgs e)
@@ -306,15 +306,15 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
             {
             }
             dialog = new AmountDialog();
-            dialog.lwy(rebateRate);//Discount rate
-            dialog.lwy(rebate);//original discount amount
-            if (dialog.autq() == 1)
+            dialog.SetText(rebateRate);//Discount rate
+            dialog.SetAmount(rebate);//original discount amount
+            if (dialog.ShowAndGetResult() == 1)
             {
-                rebateRate = dialog.lwy();
-                rebate = dialog.auto();
+                rebateRate = dialog.GetText();
+                rebate = dialog.GetAmount();
                 // The receivable amount excluding tax is computed from the line amount read before
                 // the dialog opened, together with the discount and rate the dialog returned.
-                decimal receivable = ClockService.ure(lineAmount, rebate, rebateRate);
+                decimal receivable = ClockService.CalculateDiscountAmount(lineAmount, rebate, rebateRate);
                 gridView.SetRowCellValue(e.RowHandle, "warerebaterate", rebateRate);
                 gridView.SetRowCellValue(e.RowHandle, "warerebate", rebate);    
                 // warenetweight is given the discount amount, the same value just written to
@@ -329,14 +329,14 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
     {
         decimal amount = Convert.ToDecimal(AmountEditor.EditValue);
         AmountDialog dialog = new AmountDialog();
-        dialog.lwy(Tag);
-        dialog.lwy(amount);
+        dialog.SetText(Tag);
+        dialog.SetAmount(amount);
         // The tag and amount are replaced only when the dialog returns 1, and the total is then
         // normalised again.
-        if (dialog.autq() == 1)
+        if (dialog.ShowAndGetResult() == 1)
         {
-            Tag = dialog.lwy();
-            AmountEditor.EditValue = dialog.auto();
+            Tag = dialog.GetText();
+            AmountEditor.EditValue = dialog.GetAmount();
             NormalizeTotalEdit(null, null);
         }
     }
@@ -392,16 +392,16 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
             orderDetailNo = gridView.GetRowCellValue(rowHandle, "waresourceorderdetailno").ToString();//Transaction serial number-purchase order serial number
             taxExempt = gridView.GetRowCellValue(rowHandle, "istaxexempt").ToString();//Free tax
             modelId = gridView.GetRowCellValue(rowHandle, "waremodelid").ToString();//Specification model available in stock
-            quantity = ValueConverter.awct(gridView.GetRowCellValue(rowHandle, "warequantity"));//quantity
-            netPrice = ValueConverter.awct(gridView.GetRowCellValue(rowHandle, "warenetprice"));//net price
-            stockQuantity = ValueConverter.awct(gridView.GetRowCellValue(rowHandle, "warewarehousengquantity"));//Inventory Count Quantity
-            stockWeight = ValueConverter.awct(gridView.GetRowCellValue(rowHandle, "warewarehousengweight"));//Inventory weight
-            stockUnitPrice = ValueConverter.awct(gridView.GetRowCellValue(rowHandle, "warewarehousenguprice"));//Weighted unit price
-            taxPrice = ValueConverter.awct(gridView.GetRowCellValue(rowHandle, "waretaxprice"));//price including tax
-            lineAmount = ValueConverter.awct(gridView.GetRowCellValue(rowHandle, "warelineamount"));//Tax-included amount
-            receivablePrice = ValueConverter.awct(gridView.GetRowCellValue(rowHandle, "warendaptereceivableprice"));//Accounts receivable (excluding tax)
+            quantity = ValueConverter.ToDecimal(gridView.GetRowCellValue(rowHandle, "warequantity"));//quantity
+            netPrice = ValueConverter.ToDecimal(gridView.GetRowCellValue(rowHandle, "warenetprice"));//net price
+            stockQuantity = ValueConverter.ToDecimal(gridView.GetRowCellValue(rowHandle, "warewarehousengquantity"));//Inventory Count Quantity
+            stockWeight = ValueConverter.ToDecimal(gridView.GetRowCellValue(rowHandle, "warewarehousengweight"));//Inventory weight
+            stockUnitPrice = ValueConverter.ToDecimal(gridView.GetRowCellValue(rowHandle, "warewarehousenguprice"));//Weighted unit price
+            taxPrice = ValueConverter.ToDecimal(gridView.GetRowCellValue(rowHandle, "waretaxprice"));//price including tax
+            lineAmount = ValueConverter.ToDecimal(gridView.GetRowCellValue(rowHandle, "warelineamount"));//Tax-included amount
+            receivablePrice = ValueConverter.ToDecimal(gridView.GetRowCellValue(rowHandle, "warendaptereceivableprice"));//Accounts receivable (excluding tax)
             orderDetailId = gridView.GetRowCellValue(rowHandle, "waresourceorderdetailid").ToString();//Line Transaction ID
-            rebate = ValueConverter.awct(gridView.GetRowCellValue(rowHandle, "warerebate"));//Discount amount
+            rebate = ValueConverter.ToDecimal(gridView.GetRowCellValue(rowHandle, "warerebate"));//Discount amount
             rebateRate = gridView.GetRowCellValue(rowHandle, "warerebaterate").ToString();//Discount rate
         }
         catch (System.Exception Ex)
@@ -412,7 +412,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 		//If product is not chosen, not saved
         if (goodsId.Equals(string.Empty))
         {
-            MessageBox.Show(string.Format("Please select a product", new object[0]), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format("Please select a product", new object[0]), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         
@@ -437,11 +437,11 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         entry.eqw(lineAmount);
         entry.eqx(rebate);
         entry.eqy(receivablePrice);
-        entry.eoz = orderDetailId;
+        entry.Remark = orderDetailId;
         entry.eqw(rebateRate);
         // The grid is updated only when the entry returns 0. The values read back come from the
         // entry, so whatever the save changed is what the row shows.
-        if ((int)entry.aund() == 0)
+        if ((int)entry.ShowEditor() == 0)
         {
             gridView.SetRowCellValue(rowHandle, "waremodelid", entry.eqo());
             gridView.SetRowCellValue(rowHandle, "warequantity", entry.aunc());            
@@ -530,7 +530,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         // If the user declines, the text is put back to RecordId and the change is undone.
         if (!nameEdit.Text.Trim().Equals(RecordId))
         {
-            if (MessageBox.Show("Changed data will not be saved. Do you want to continue?", AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+            if (MessageBox.Show("Changed data will not be saved. Do you want to continue?", AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
             {
                 nameEdit.EditValue = RecordId;
             }
@@ -637,25 +637,25 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         //if the goods are not selected, they are not saved
         if (goodsId.Equals(string.Empty))
         {
-            MessageBox.Show(string.Format("Please select a product", new object[0]), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format("Please select a product", new object[0]), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         validator = new FieldValidator2(goodsId);
-        validator.azj(orderDetailId);
+        validator.SetCode(orderDetailId);
         // The row is repriced only when the validator returns 0. The order detail id it ends with
         // is written back, and it may differ from the one passed in.
-        if ((int)validator.aujp() == 0)
+        if ((int)validator.ShowValidation() == 0)
         {
-            if (validator.azj().Equals(string.Empty))
+            if (validator.GetCode().Equals(string.Empty))
             {
-                taxPrice = ClockService.urd(goodsId, SupplierLookup.EditValue.ToString(), modelId, quantity, TypeCombo.Text, Convert.ToDecimal(rateEdit.EditValue));
+                taxPrice = ClockService.GetPrice(goodsId, SupplierLookup.EditValue.ToString(), modelId, quantity, TypeCombo.Text, Convert.ToDecimal(rateEdit.EditValue));
             }
             else
             {
-                taxPrice = ClockService.urd(goodsId, SupplierLookup.EditValue.ToString(), modelId, quantity, TypeCombo.Text, Convert.ToDecimal(rateEdit.EditValue), validator.azj());
+                taxPrice = ClockService.CalculatePrice(goodsId, SupplierLookup.EditValue.ToString(), modelId, quantity, TypeCombo.Text, Convert.ToDecimal(rateEdit.EditValue), validator.GetCode());
             }
             gridView.SetRowCellValue(rowHandle, "waretaxprice", taxPrice);
-            gridView.SetRowCellValue(rowHandle, "waresourceorderdetailid", validator.azj());
+            gridView.SetRowCellValue(rowHandle, "waresourceorderdetailid", validator.GetCode());
             gridView.RefreshData();
          }
     }
@@ -671,16 +671,16 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
     {
         new RecordWriter3();
         QueryRunner query = new QueryRunner(ConfigValues.Session);
-       query.aocl("usp_getdiscountbaseonamount");
-        query.aocl("@sysno_goods", (object)goodsId);
-        query.aocl("@sysno_srockskuid", (object)skuId);
+       query.SetSql("usp_getdiscountbaseonamount");
+        query.AddParameter("@sysno_goods", (object)goodsId);
+        query.AddParameter("@sysno_srockskuid", (object)skuId);
         DataTable table = null; 
-        query.aocl("inputparams", ref table, true);
+        query.Query("inputparams", ref table, true);
         decimal rate;
         rate = default(decimal);
         foreach (object item in table.Rows)
         {
-            rate = ValueConverter.awct(((DataRow)item)["discountrate"]);
+            rate = ValueConverter.ToDecimal(((DataRow)item)["discountrate"]);
 
 			
         }

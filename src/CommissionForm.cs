@@ -154,7 +154,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         }
 
         HintPainter = new DataSession(HintLabel);
-        HintPainter.ajod();
+        HintPainter.Begin();
 
         MemoEditor.BackColor = this.BackColor;
         MemoEditor.BorderStyle = BorderStyles.NoBorder;
@@ -170,11 +170,11 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         ValueConverter.aopc(TopPanel); ValueConverter.aopc(DeleteButton); ValueConverter.aopc(CancelButton);
         ValueConverter.aopc(PrimaryButton); ValueConverter.aopc(EditButton); ValueConverter.aopc(PrintButton);
         ValueConverter.aopd(gridView);
-        ValueConverter.aopi(CodeColumn); ValueConverter.aopi(NameColumn); ValueConverter.aopi(DateColumn); ValueConverter.aopi(UnitColumn);
-        ValueConverter.aopi(QuantityColumn); ValueConverter.aopi(PriceColumn); ValueConverter.aopi(ExpiryColumn); ValueConverter.aopi(SizeColumn);
-        ValueConverter.aopi(LotColumn); ValueConverter.aopi(DiscountColumn); ValueConverter.aopi(TaxColumn); ValueConverter.aopi(HistoryDateColumn);
-        ValueConverter.aopi(HistoryNumberColumn); ValueConverter.aopi(HistoryAmountColumn); ValueConverter.aopi(TotalColumn); ValueConverter.aopi(NoteColumn);
-        ValueConverter.aopi(WeightColumn); ValueConverter.aopi(CreatedColumn);
+        ValueConverter.ApplyStyle(CodeColumn); ValueConverter.ApplyStyle(NameColumn); ValueConverter.ApplyStyle(DateColumn); ValueConverter.ApplyStyle(UnitColumn);
+        ValueConverter.ApplyStyle(QuantityColumn); ValueConverter.ApplyStyle(PriceColumn); ValueConverter.ApplyStyle(ExpiryColumn); ValueConverter.ApplyStyle(SizeColumn);
+        ValueConverter.ApplyStyle(LotColumn); ValueConverter.ApplyStyle(DiscountColumn); ValueConverter.ApplyStyle(TaxColumn); ValueConverter.ApplyStyle(HistoryDateColumn);
+        ValueConverter.ApplyStyle(HistoryNumberColumn); ValueConverter.ApplyStyle(HistoryAmountColumn); ValueConverter.ApplyStyle(TotalColumn); ValueConverter.ApplyStyle(NoteColumn);
+        ValueConverter.ApplyStyle(WeightColumn); ValueConverter.ApplyStyle(CreatedColumn);
     }
     public void ReloadData()
     {
@@ -301,7 +301,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
             ScanButton.Enabled = true;
 
             this.PrimaryButton.Image = global::iResLib.Properties.Resources.refresh_16;
-            ValueConverter.aopc(this, 1, "ADD", "Y", "");
+            ValueConverter.SetFormTitle(this, 1, "ADD", "Y", "");
             PrimaryButton.Text = "BARU";
 
             ApplyEditorState(false);
@@ -318,7 +318,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
             ScanButton.Enabled = false;
 
             this.PrimaryButton.Image = global::iResLib.Properties.Resources.delete;
-            ValueConverter.aopc(this, 2, "EDIT", "Y", RecordId);
+            ValueConverter.SetFormTitle(this, 2, "EDIT", "Y", RecordId);
             PrimaryButton.Text = "HAPUS";
         }
         else if (formMode == ValueConverter.EditMode.Ubah)
@@ -330,7 +330,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
             SaveButton.Enabled = true;
             ScanButton.Enabled = false;
             this.PrimaryButton.Image = global::iResLib.Properties.Resources.delete;
-            ValueConverter.aopc(this, 2, "EDIT", "Y", RecordId);
+            ValueConverter.SetFormTitle(this, 2, "EDIT", "Y", RecordId);
             PrimaryButton.Text = "HAPUS";
         }
         else if (formMode == ValueConverter.EditMode.Hapus)
@@ -347,7 +347,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 
 
             this.PrimaryButton.Image = global::iResLib.Properties.Resources.refresh_16;
-            ValueConverter.aopc(this, 1, "ADD", "Y", "");
+            ValueConverter.SetFormTitle(this, 1, "ADD", "Y", "");
             // After a delete the form is reset to an empty new entry, so the primary button turns
             // back into "BARU".
             ResetFields();
@@ -356,7 +356,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 
             ApplyEditorState(true);
 
-            ValueConverter.aope(UiHelper.arst);
+            ValueConverter.ShowStatus(UiHelper.LocalizedText18);
         }
     }
 
@@ -379,23 +379,23 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         // not taken from the previous instance.
         Translator = new JournalWriter3();
 
-        SupplierCode = Translator.avwd("sysaddr");
-        WarehouseName = Translator.avwd("sysprov");
-        SupplierName = Translator.avwd("syscity");
-        WarehouseCode = Translator.avwd("sysphone");
+        SupplierCode = Translator.FindIisValue("sysaddr");
+        WarehouseName = Translator.FindIisValue("sysprov");
+        SupplierName = Translator.FindIisValue("syscity");
+        WarehouseCode = Translator.FindIisValue("sysphone");
         // The setting compared against the default of AppSettings.DisplayMode decides which key the ship mode is
         // read from, so the same form serves both configurations.
         if (AppSettings.aooo == default(AppSettings.DisplayMode))
         {
-            ShipMode = Translator.avwd("syskdfk");
+            ShipMode = Translator.FindIisValue("syskdfk");
         }
         else
         {
-            ShipMode = Translator.avwd("syskdcbg");
+            ShipMode = Translator.FindIisValue("syskdcbg");
         }
 
         nameEdit.Text = "";
-        CustomerEditor.EditValue = AppSettings.aogx;
+        CustomerEditor.EditValue = AppSettings.OfficeCode;
 
         // When the user may edit the date it starts at the local clock. When the date is read-only
         // it comes from ClockService, so a value the user cannot change does not depend on the
@@ -422,7 +422,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         // about to be replaced while it is being refilled.
         gridControl.DataSource = null;
 
-        ModeEditor.EditValue = PermissionChecker.heh;
+        ModeEditor.EditValue = PermissionChecker.ChildSettings;
         TotalEditor.EditValue = 0m;
         
         ProductPicture.Image = null;
@@ -445,7 +445,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         Tag = "";
         Rounding = 0;
 
-        ValueConverter.aope(UiHelper.arsr);
+        ValueConverter.ShowStatus(UiHelper.EmptyText);
         Binder.FillCodeCombo(TypeCombo);
         Binder.SetupLookUpFiltered(SupplierLookup, "KARY_NIP");
         Binder.SetupLookUpFiltered(WarehouseLookup, "pelanggan_kode");
@@ -479,33 +479,33 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         Modifier = "";
         Status = "";
         
-        ValueConverter.aopc(FreightEditor, true);
-        ValueConverter.aopg(rateEdit);
+        ValueConverter.FormatAmount(FreightEditor, true);
+        ValueConverter.FormatRate(rateEdit);
         ValueConverter.aopd(DiscountEditor);
-        ValueConverter.aopc(RateEditor, true);
+        ValueConverter.FormatAmount(RateEditor, true);
         ValueConverter.aope(AmountEditor);
-        ValueConverter.aopc(TaxEditor, true);
-        ValueConverter.aopc(TotalEditor, true);
-        ValueConverter.aopc(TaxRateEditor, true);
-        ValueConverter.aopd(CommentEditor, true);
+        ValueConverter.FormatAmount(TaxEditor, true);
+        ValueConverter.FormatAmount(TotalEditor, true);
+        ValueConverter.FormatAmount(TaxRateEditor, true);
+        ValueConverter.FormatAmount(CommentEditor, true);
 
         ValueConverter.aopd(UnitRepository);
         ValueConverter.aope(PriceRepository);
         ValueConverter.aopd(QuantityRepository);
-        ValueConverter.aopf(DiscountRepository);
+        ValueConverter.FormatAmount(DiscountRepository);
 
-        ValueConverter.aopf(HistoryDateRepository); ValueConverter.aopf(HistoryNumberRepository); ValueConverter.aopf(HistoryAmountRepository);
-        ValueConverter.aopg(ReceivedRepository);
-        ValueConverter.aoph(UnitColumn);
-        ValueConverter.aoph(QuantityColumn);
+        ValueConverter.FormatAmount(HistoryDateRepository); ValueConverter.FormatAmount(HistoryNumberRepository); ValueConverter.FormatAmount(HistoryAmountRepository);
+        ValueConverter.FormatRate(ReceivedRepository);
+        ValueConverter.FormatQuantity(UnitColumn);
+        ValueConverter.FormatQuantity(QuantityColumn);
 
-        ValueConverter.aopf(DiscountColumn);
+        ValueConverter.FormatAmount(DiscountColumn);
         ValueConverter.aope(TaxColumn);
 
         ValueConverter.aope(HistoryDateColumn); ValueConverter.aope(HistoryNumberColumn); ValueConverter.aope(HistoryAmountColumn);
 
-        ValueConverter.aopf(TotalColumn);
-        ValueConverter.aopg(NoteColumn);
+        ValueConverter.FormatAmount(TotalColumn);
+        ValueConverter.FormatRate(NoteColumn);
         // The date editor is set up one way in view mode and another way in every other mode. This
         // goes together with the read-only check earlier, which picks where the default date comes
         // from.

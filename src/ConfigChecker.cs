@@ -119,12 +119,6 @@ internal sealed class ConfigChecker
         return Copy(query, table, new string[0], out error);
     }
 
-    /// <summary>Merges the rows the query reads into the local table on the key column.</summary>
-    public int gba(string query, string table, string keyColumn, out string error)
-    {
-        return Copy(query, table, new string[] { keyColumn }, out error);
-    }
-
     /// <summary>
     /// Reads the rows and queues their merge on the key column into writer (a new writer on this
     /// reader's database when null); with commit the writer is committed at once. The rows and the
@@ -139,7 +133,7 @@ internal sealed class ConfigChecker
     public int CheckTable(string table, string keyColumn, out string message)
     {
         Reset();
-        return gba(table, table, keyColumn, out message);
+        return CopySettings(table, table, keyColumn, out message);
     }
 
     /// <summary>The startup copy of one table; with replaceAll (or no key) its rows are replaced.</summary>

@@ -44,6 +44,4 @@ public sealed class ConfirmDialog : ValueDialogBase
         this.ShowDialog();
         return choice;
     }
-
-    public int vba(string message) { return this.ShowChoice(message); }
 }

@@ -138,7 +138,6 @@ public sealed class ContactEditorForm : ValueDialogBase
     public string akon() { return this.StoredText("akon"); }
     public string avwp() { return this.StoredText("avwp"); }
     public decimal avwq() { return this.StoredNumber("avwq"); }
-    public int avwr() { return this.ShowValues(); }
     public decimal avwt() { return this.StoredNumber("avwt"); }
     public decimal avwv() { return this.StoredNumber("avwv"); }
     public decimal avww() { return this.StoredNumber("avww"); }

@@ -26,10 +26,4 @@ public sealed class CustomerEditorDialog : ValueDialogBase
     public string GetAccount() { return this.StoredText("Account"); }
     public string GetCode() { return this.StoredText("Code"); }
     public int ShowAndGetResult() { return this.ShowValues(); }
-    public int avka() { return this.ShowValues(); }
-    /// <summary>The first value the callers add a row from (its code or name), as GetCode.</summary>
-    public string ymz() { return this.GetCode(); }
-
-    /// <summary>The row's key that the callers check against their grid, as GetAccount.</summary>
-    public string yna() { return this.GetAccount(); }
 }

@@ -52,8 +52,8 @@ internal sealed class DataAccess3
         sqlcom = StringTable.ains(1114748493) + locCode + StringTable.ains(1115396006) + EscapeSql(pDocNo) + StringTable.ains(1114674174) + locCode + StringTable.ains(1114748441) + locCode;
 
         DT = null;
-        filter.gzb(sqlcom);
-        filter.gza(StringTable.ains(1114678356), (object)pPosID);
+        filter.SetCommand(sqlcom);
+        filter.AddParameter(StringTable.ains(1114678356), (object)pPosID);
 
         // A non-zero return from gza means the query failed; DT is not read in that case.
         if (filter.gza(out DT, out afftectedrows) != 0)
@@ -67,7 +67,7 @@ internal sealed class DataAccess3
         // which gives false.
         foreach (DataRow dr1 in DT.Rows)
         {
-            rowAffected = ValueConverter.awcu(dr1[StringTable.ains(1114679962)]);
+            rowAffected = ValueConverter.ToInt(dr1[StringTable.ains(1114679962)]);
         }
 
         if (rowAffected > 0)
@@ -94,7 +94,7 @@ internal sealed class DataAccess3
         sqlcom = StringTable.ains(1114748493) + locCode + StringTable.ains(1115396006) + EscapeSql(pDocNo) + StringTable.ains(1115395150) + locCode;
 
         DT = null;
-        filter.gzb(sqlcom);
+        filter.SetCommand(sqlcom);
 
         if (filter.gza(out DT, out afftectedrows) != 0)
         {
@@ -105,7 +105,7 @@ internal sealed class DataAccess3
 
         foreach (DataRow dr1 in DT.Rows)
         {
-            rowAffected = ValueConverter.awcu(dr1[StringTable.ains(1114679962)]);
+            rowAffected = ValueConverter.ToInt(dr1[StringTable.ains(1114679962)]);
         }
 
         if (rowAffected > 0)
@@ -137,9 +137,9 @@ internal sealed class DataAccess3
         // gzb with no argument starts a new command. That command is aimed at a table and given
         // two bound values, and gzd ends it before gza runs it.
         filter.gzb();
-        filter.gza(FilterState.CommandKind.Table, tableName);
-        filter.gzc(StringTable.ains(1115077813), (object)pFirstValue);
-        filter.gzc(StringTable.ains(1115140411), (object)pSecondValue);
+        filter.SetCommand(FilterState.CommandKind.Table, tableName);
+        filter.BindValue(StringTable.ains(1115077813), (object)pFirstValue);
+        filter.BindValue(StringTable.ains(1115140411), (object)pSecondValue);
         filter.gzd();
 
         err = filter.gza(out strErr);
@@ -168,9 +168,9 @@ internal sealed class DataAccess3
         // Each script is set up in this order: action kind, then source and target table, then the
         // key column mapping, and only then run with hed(out). The four RunNthCheck methods below
         // differ only in table, script and key.
-        scriptRunner.hed(ScriptRunner.ActionKind.Upsert);
-        scriptRunner.hed(posStr, tableName);
-        scriptRunner.hed(tableName, StringTable.ains(1114681173), StringTable.ains(1114681173));
+        scriptRunner.SetAction(ScriptRunner.ActionKind.Upsert);
+        scriptRunner.SetSource(posStr, tableName);
+        scriptRunner.SetKey(tableName, StringTable.ains(1114681173), StringTable.ains(1114681173));
 
         if (scriptRunner.hed(out strErr) != 0)
         {
@@ -190,9 +190,9 @@ internal sealed class DataAccess3
         int errCode = 0;
         string posStr = StringTable.ains(1115395242);
 
-        scriptRunner.hed(ScriptRunner.ActionKind.Upsert);
-        scriptRunner.hed(posStr, tableName);
-        scriptRunner.hed(tableName, StringTable.ains(1114676363), StringTable.ains(1114676363));
+        scriptRunner.SetAction(ScriptRunner.ActionKind.Upsert);
+        scriptRunner.SetSource(posStr, tableName);
+        scriptRunner.SetKey(tableName, StringTable.ains(1114676363), StringTable.ains(1114676363));
 
         if (scriptRunner.hed(out strErr) != 0)
         {
@@ -212,9 +212,9 @@ internal sealed class DataAccess3
         int errCode = 0;
         string posStr = StringTable.ains(1115395438);
 
-        scriptRunner.hed(ScriptRunner.ActionKind.Upsert);
-        scriptRunner.hed(posStr, tableName);
-        scriptRunner.hed(tableName, StringTable.ains(1114663320), StringTable.ains(1114663320));
+        scriptRunner.SetAction(ScriptRunner.ActionKind.Upsert);
+        scriptRunner.SetSource(posStr, tableName);
+        scriptRunner.SetKey(tableName, StringTable.ains(1114663320), StringTable.ains(1114663320));
 
         if (scriptRunner.hed(out strErr) != 0)
         {
@@ -234,9 +234,9 @@ internal sealed class DataAccess3
         int errCode = 0;
         string posStr = StringTable.ains(1115395363);
 
-        scriptRunner.hed(ScriptRunner.ActionKind.Upsert);
-        scriptRunner.hed(posStr, tableName);
-        scriptRunner.hed(tableName, StringTable.ains(1114663403), StringTable.ains(1114663403));
+        scriptRunner.SetAction(ScriptRunner.ActionKind.Upsert);
+        scriptRunner.SetSource(posStr, tableName);
+        scriptRunner.SetKey(tableName, StringTable.ains(1114663403), StringTable.ains(1114663403));
 
         if (scriptRunner.hed(out strErr) != 0)
         {
@@ -260,9 +260,9 @@ internal sealed class DataAccess3
         int errCode = 0;
         string posStr = StringTable.ains(1115400403);
 
-        scriptRunner.hed(ScriptRunner.ActionKind.Upsert);
-        scriptRunner.hed(posStr, tableName, StringTable.ains(1114684745), pKeyValue);
-        scriptRunner.hed(tableName, StringTable.ains(1114749281), StringTable.ains(1114749281));
+        scriptRunner.SetAction(ScriptRunner.ActionKind.Upsert);
+        scriptRunner.SetSource(posStr, tableName, StringTable.ains(1114684745), pKeyValue);
+        scriptRunner.SetKey(tableName, StringTable.ains(1114749281), StringTable.ains(1114749281));
 
         if (scriptRunner.hed(out strErr) != 0)
         {
@@ -292,10 +292,10 @@ internal sealed class DataAccess3
         posStr = StringTable.ains(1115400455);
 
         DataTable DT = null;
-        queryRunner.aocl(posStr);
-        queryRunner.aocl(StringTable.ains(1115404258), (object)pKeyValue);
+        queryRunner.SetSql(posStr);
+        queryRunner.AddParameter(StringTable.ains(1115404258), (object)pKeyValue);
 
-        if (queryRunner.aocl(StringTable.ains(1115394282), ref DT, out strErr, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1115394282), ref DT, out strErr, true) > 0)
         {
             // Replaces, rather than appends to, any earlier text, prefixing the table name to the
             // query error.
@@ -307,12 +307,12 @@ internal sealed class DataAccess3
 
         foreach (DataRow dr1 in DT.Rows)
         {
-            string rowValue = ValueConverter.awcr(dr1[StringTable.ains(1114681232)]);
+            string rowValue = ValueConverter.ToText(dr1[StringTable.ains(1114681232)]);
 
             posStr = StringTable.ains(1115404182);
-            scriptRunner.hed(ScriptRunner.ActionKind.Upsert);
-            scriptRunner.hed(posStr, tableName, StringTable.ains(1114681232), rowValue);
-            scriptRunner.hed(tableName, StringTable.ains(1114681232), StringTable.ains(1114681232));
+            scriptRunner.SetAction(ScriptRunner.ActionKind.Upsert);
+            scriptRunner.SetSource(posStr, tableName, StringTable.ains(1114681232), rowValue);
+            scriptRunner.SetKey(tableName, StringTable.ains(1114681232), StringTable.ains(1114681232));
 
             if (scriptRunner.hed(out strErr) != 0)
             {
@@ -333,9 +333,9 @@ internal sealed class DataAccess3
         int errCode = 0;
         string posStr = StringTable.ains(1115403328);
 
-        scriptRunner.hed(ScriptRunner.ActionKind.Upsert);
-        scriptRunner.hed(posStr, tableName, StringTable.ains(1114684745), pKeyValue);
-        scriptRunner.hed(tableName, StringTable.ains(1114749296), StringTable.ains(1114749296));
+        scriptRunner.SetAction(ScriptRunner.ActionKind.Upsert);
+        scriptRunner.SetSource(posStr, tableName, StringTable.ains(1114684745), pKeyValue);
+        scriptRunner.SetKey(tableName, StringTable.ains(1114749296), StringTable.ains(1114749296));
 
         if (scriptRunner.hed(out strErr) != 0)
         {
@@ -355,9 +355,9 @@ internal sealed class DataAccess3
         int errCode = 0;
         string posStr = StringTable.ains(1115403441);
 
-        scriptRunner.hed(ScriptRunner.ActionKind.Upsert);
-        scriptRunner.hed(posStr, tableName, StringTable.ains(1114684745), pKeyValue);
-        scriptRunner.hed(tableName, StringTable.ains(1114644440), StringTable.ains(1114644440));
+        scriptRunner.SetAction(ScriptRunner.ActionKind.Upsert);
+        scriptRunner.SetSource(posStr, tableName, StringTable.ains(1114684745), pKeyValue);
+        scriptRunner.SetKey(tableName, StringTable.ains(1114644440), StringTable.ains(1114644440));
 
         if (scriptRunner.hed(out strErr) != 0)
         {
@@ -377,9 +377,9 @@ internal sealed class DataAccess3
         int errCode = 0;
         string posStr = StringTable.ains(1115403720);
 
-        scriptRunner.hed(ScriptRunner.ActionKind.Upsert);
-        scriptRunner.hed(posStr, tableName, StringTable.ains(1114684745), pKeyValue);
-        scriptRunner.hed(tableName, StringTable.ains(1114644440), StringTable.ains(1114644440));
+        scriptRunner.SetAction(ScriptRunner.ActionKind.Upsert);
+        scriptRunner.SetSource(posStr, tableName, StringTable.ains(1114684745), pKeyValue);
+        scriptRunner.SetKey(tableName, StringTable.ains(1114644440), StringTable.ains(1114644440));
 
         if (scriptRunner.hed(out strErr) != 0)
         {
@@ -416,9 +416,9 @@ internal sealed class DataAccess3
 
         tableName = StringTable.ains(1114747656);
         posStr = StringTable.ains(1115402848);
-        scriptRunner.hed(ScriptRunner.ActionKind.Upsert);
-        scriptRunner.hed(posStr, tableName, StringTable.ains(1114684745), pKeyValue);
-        scriptRunner.hed(tableName, StringTable.ains(1114644440), StringTable.ains(1114644440));
+        scriptRunner.SetAction(ScriptRunner.ActionKind.Upsert);
+        scriptRunner.SetSource(posStr, tableName, StringTable.ains(1114684745), pKeyValue);
+        scriptRunner.SetKey(tableName, StringTable.ains(1114644440), StringTable.ains(1114644440));
         if (scriptRunner.hed(out strErr) != 0)
         {
             strRes += strErr;
@@ -427,9 +427,9 @@ internal sealed class DataAccess3
 
         tableName = StringTable.ains(1114743022);
         posStr = StringTable.ains(1115403114);
-        scriptRunner.hed(ScriptRunner.ActionKind.Upsert);
-        scriptRunner.hed(posStr, tableName, StringTable.ains(1114684745), pKeyValue);
-        scriptRunner.hed(tableName, StringTable.ains(1114749281), StringTable.ains(1114749281));
+        scriptRunner.SetAction(ScriptRunner.ActionKind.Upsert);
+        scriptRunner.SetSource(posStr, tableName, StringTable.ains(1114684745), pKeyValue);
+        scriptRunner.SetKey(tableName, StringTable.ains(1114749281), StringTable.ains(1114749281));
         if (scriptRunner.hed(out strErr) != 0)
         {
             strRes += strErr;
@@ -438,9 +438,9 @@ internal sealed class DataAccess3
 
         tableName = StringTable.ains(1114749263);
         posStr = StringTable.ains(1115402336);
-        scriptRunner.hed(ScriptRunner.ActionKind.Upsert);
-        scriptRunner.hed(posStr, tableName, StringTable.ains(1114684745), pKeyValue);
-        scriptRunner.hed(tableName, StringTable.ains(1114749296), StringTable.ains(1114749296));
+        scriptRunner.SetAction(ScriptRunner.ActionKind.Upsert);
+        scriptRunner.SetSource(posStr, tableName, StringTable.ains(1114684745), pKeyValue);
+        scriptRunner.SetKey(tableName, StringTable.ains(1114749296), StringTable.ains(1114749296));
         if (scriptRunner.hed(out strErr) != 0)
         {
             strRes += strErr;
@@ -449,9 +449,9 @@ internal sealed class DataAccess3
 
         tableName = StringTable.ains(1114747687);
         posStr = StringTable.ains(1115402598);
-        scriptRunner.hed(ScriptRunner.ActionKind.Upsert);
-        scriptRunner.hed(posStr, tableName, StringTable.ains(1114684745), pKeyValue);
-        scriptRunner.hed(tableName, StringTable.ains(1114644440), StringTable.ains(1114644440));
+        scriptRunner.SetAction(ScriptRunner.ActionKind.Upsert);
+        scriptRunner.SetSource(posStr, tableName, StringTable.ains(1114684745), pKeyValue);
+        scriptRunner.SetKey(tableName, StringTable.ains(1114644440), StringTable.ains(1114644440));
         if (scriptRunner.hed(out strErr) != 0)
         {
             strRes += strErr;
@@ -460,9 +460,9 @@ internal sealed class DataAccess3
 
         tableName = StringTable.ains(1114747711);
         posStr = StringTable.ains(1115405931);
-        scriptRunner.hed(ScriptRunner.ActionKind.Upsert);
-        scriptRunner.hed(posStr, tableName, StringTable.ains(1114684745), pKeyValue);
-        scriptRunner.hed(tableName, StringTable.ains(1114644440), StringTable.ains(1114644440));
+        scriptRunner.SetAction(ScriptRunner.ActionKind.Upsert);
+        scriptRunner.SetSource(posStr, tableName, StringTable.ains(1114684745), pKeyValue);
+        scriptRunner.SetKey(tableName, StringTable.ains(1114644440), StringTable.ains(1114644440));
         if (scriptRunner.hed(out strErr) != 0)
         {
             strRes += strErr;
@@ -471,9 +471,9 @@ internal sealed class DataAccess3
 
         tableName = StringTable.ains(1114665182);
         posStr = StringTable.ains(1115406199);
-        scriptRunner.hed(ScriptRunner.ActionKind.Upsert);
-        scriptRunner.hed(posStr, tableName, StringTable.ains(1114684745), pKeyValue);
-        scriptRunner.hed(tableName, StringTable.ains(1114663214), StringTable.ains(1114663214));
+        scriptRunner.SetAction(ScriptRunner.ActionKind.Upsert);
+        scriptRunner.SetSource(posStr, tableName, StringTable.ains(1114684745), pKeyValue);
+        scriptRunner.SetKey(tableName, StringTable.ains(1114663214), StringTable.ains(1114663214));
         if (scriptRunner.hed(out strErr) != 0)
         {
             strRes += strErr;
@@ -484,12 +484,12 @@ internal sealed class DataAccess3
         posStr = StringTable.ains(1115405434);
 
         DataTable DT = null;
-        queryRunner.aocl(posStr);
-        queryRunner.aocl(StringTable.ains(1115404258), (object)pKeyValue);
+        queryRunner.SetSql(posStr);
+        queryRunner.AddParameter(StringTable.ains(1115404258), (object)pKeyValue);
 
         // A failed lookup here discards the error text gathered from the six upserts above and
         // reports only this failure with err 1, although those upserts have already run.
-        if (queryRunner.aocl(StringTable.ains(1115394282), ref DT, out strErr, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1115394282), ref DT, out strErr, true) > 0)
         {
             strRes = tableName + StringTable.ains(1115394276) + strErr;
             errCode = 1;
@@ -499,12 +499,12 @@ internal sealed class DataAccess3
 
         foreach (DataRow dr1 in DT.Rows)
         {
-            string rowValue = ValueConverter.awcr(dr1[StringTable.ains(1114681232)]);
+            string rowValue = ValueConverter.ToText(dr1[StringTable.ains(1114681232)]);
 
             posStr = StringTable.ains(1115404182);
-            scriptRunner.hed(ScriptRunner.ActionKind.Upsert);
-            scriptRunner.hed(posStr, tableName, StringTable.ains(1114681232), rowValue);
-            scriptRunner.hed(tableName, StringTable.ains(1114681232), StringTable.ains(1114681232));
+            scriptRunner.SetAction(ScriptRunner.ActionKind.Upsert);
+            scriptRunner.SetSource(posStr, tableName, StringTable.ains(1114681232), rowValue);
+            scriptRunner.SetKey(tableName, StringTable.ains(1114681232), StringTable.ains(1114681232));
 
             if (scriptRunner.hed(out strErr) != 0)
             {
@@ -525,9 +525,9 @@ internal sealed class DataAccess3
         int errCode = 0;
         string posStr = StringTable.ains(1115404998);
 
-        scriptRunner.hed(ScriptRunner.ActionKind.Upsert);
-        scriptRunner.hed(posStr, tableName, StringTable.ains(1114684745), pKeyValue);
-        scriptRunner.hed(tableName, StringTable.ains(1114644440), StringTable.ains(1114644440));
+        scriptRunner.SetAction(ScriptRunner.ActionKind.Upsert);
+        scriptRunner.SetSource(posStr, tableName, StringTable.ains(1114684745), pKeyValue);
+        scriptRunner.SetKey(tableName, StringTable.ains(1114644440), StringTable.ains(1114644440));
 
         if (scriptRunner.hed(out strErr) != 0)
         {
@@ -547,9 +547,9 @@ internal sealed class DataAccess3
         int errCode = 0;
         string posStr = StringTable.ains(1115405158);
 
-        scriptRunner.hed(ScriptRunner.ActionKind.Upsert);
-        scriptRunner.hed(posStr, tableName, StringTable.ains(1114684745), pKeyValue);
-        scriptRunner.hed(tableName, StringTable.ains(1114644440), StringTable.ains(1114644440));
+        scriptRunner.SetAction(ScriptRunner.ActionKind.Upsert);
+        scriptRunner.SetSource(posStr, tableName, StringTable.ains(1114684745), pKeyValue);
+        scriptRunner.SetKey(tableName, StringTable.ains(1114644440), StringTable.ains(1114644440));
 
         if (scriptRunner.hed(out strErr) != 0)
         {
@@ -569,9 +569,9 @@ internal sealed class DataAccess3
         int errCode = 0;
         string posStr = StringTable.ains(1115405246);
 
-        scriptRunner.hed(ScriptRunner.ActionKind.Upsert);
-        scriptRunner.hed(posStr, tableName, StringTable.ains(1114684745), pKeyValue);
-        scriptRunner.hed(tableName, StringTable.ains(1114663214), StringTable.ains(1114663214));
+        scriptRunner.SetAction(ScriptRunner.ActionKind.Upsert);
+        scriptRunner.SetSource(posStr, tableName, StringTable.ains(1114684745), pKeyValue);
+        scriptRunner.SetKey(tableName, StringTable.ains(1114663214), StringTable.ains(1114663214));
 
         if (scriptRunner.hed(out strErr) != 0)
         {
@@ -591,9 +591,9 @@ internal sealed class DataAccess3
         int errCode = 0;
         string posStr = StringTable.ains(1115404509);
 
-        scriptRunner.hed(ScriptRunner.ActionKind.Upsert);
-        scriptRunner.hed(posStr, tableName, StringTable.ains(1114684745), pKeyValue);
-        scriptRunner.hed(tableName, StringTable.ains(1114749434), StringTable.ains(1114749434));
+        scriptRunner.SetAction(ScriptRunner.ActionKind.Upsert);
+        scriptRunner.SetSource(posStr, tableName, StringTable.ains(1114684745), pKeyValue);
+        scriptRunner.SetKey(tableName, StringTable.ains(1114749434), StringTable.ains(1114749434));
 
         if (scriptRunner.hed(out strErr) != 0)
         {
@@ -616,8 +616,8 @@ internal sealed class DataAccess3
         int errCode = 0;
         string posStr = StringTable.ains(1115404473);
 
-        scriptRunner.hed(ScriptRunner.ActionKind.Insert);
-        scriptRunner.hed(posStr, tableName, StringTable.ains(1114684745), pKeyValue);
+        scriptRunner.SetAction(ScriptRunner.ActionKind.Insert);
+        scriptRunner.SetSource(posStr, tableName, StringTable.ains(1114684745), pKeyValue);
 
         if (scriptRunner.hed(out strErr) != 0)
         {
@@ -637,9 +637,9 @@ internal sealed class DataAccess3
         int errCode = 0;
         string posStr = StringTable.ains(1115404569);
 
-        scriptRunner.hed(ScriptRunner.ActionKind.Upsert);
-        scriptRunner.hed(posStr, tableName, StringTable.ains(1114684745), pKeyValue);
-        scriptRunner.hed(tableName, StringTable.ains(1114749314), StringTable.ains(1114749314));
+        scriptRunner.SetAction(ScriptRunner.ActionKind.Upsert);
+        scriptRunner.SetSource(posStr, tableName, StringTable.ains(1114684745), pKeyValue);
+        scriptRunner.SetKey(tableName, StringTable.ains(1114749314), StringTable.ains(1114749314));
 
         if (scriptRunner.hed(out strErr) != 0)
         {
@@ -660,8 +660,8 @@ internal sealed class DataAccess3
         string posStr = StringTable.ains(1115404741);
 
         // Insert action with no key mapping, the same shape as RunFlagCommand.
-        scriptRunner.hed(ScriptRunner.ActionKind.Insert);
-        scriptRunner.hed(posStr, tableName, StringTable.ains(1114684745), pKeyValue);
+        scriptRunner.SetAction(ScriptRunner.ActionKind.Insert);
+        scriptRunner.SetSource(posStr, tableName, StringTable.ains(1114684745), pKeyValue);
 
         if (scriptRunner.hed(out strErr) != 0)
         {

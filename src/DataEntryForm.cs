@@ -100,17 +100,17 @@ public sealed partial class DataEntryForm : XtraForm
 		}
 		else
 		{
-			journalWriter.ajzj(partnerLookUp, StringTable.ains(1114674242));
+			journalWriter.PopulateRepositoryLookUp(partnerLookUp, StringTable.ains(1114674242));
 		}
 		CreateGridTable();
-		ValueConverter.aoph(priceEdit);
+		ValueConverter.FormatQuantity(priceEdit);
 		ValueConverter.aope(secondPriceEdit);
 		ValueConverter.aopd(priceColumn);
-		ValueConverter.aopf(secondPriceColumn);
+		ValueConverter.FormatAmount(secondPriceColumn);
 		ValueConverter.aopc(dateEdit);
 		// The period always starts on the first day of the configured month. It is the key used
 		// for every load, save and rate lookup.
-		periodStart = new DateTime(AppSettings.aohr, AppSettings.aohq, 1);
+		periodStart = new DateTime(AppSettings.PeriodYear, AppSettings.PeriodMonth, 1);
 		periodLabel.Text = StringTable.ains(1114652352) + periodStart.ToString(StringTable.ains(1114652384));
 		warningLabel.Text = StringTable.ains(1114652487);
 		rateCache.LoadRates(periodStart);
@@ -158,7 +158,7 @@ public sealed partial class DataEntryForm : XtraForm
 		{
 			// Unsaved edits are discarded only after the user confirms. Choosing No keeps both the
 			// grid and the edited state, and puts back the code and mode the grid was loaded for.
-			if (MessageBox.Show(StringTable.ains(1114651679), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+			if (MessageBox.Show(StringTable.ains(1114651679), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
 			{
 				restoringSelection = true;
 				try
@@ -187,13 +187,13 @@ public sealed partial class DataEntryForm : XtraForm
 			tableName = StringTable.ains(1114955708);
 			sql = StringTable.ains(1115597940);
 		}
-		queryRunner.aocl(sql);
-		queryRunner.aocl(StringTable.ains(1114637786), codeLookUp.EditValue);
-		queryRunner.aocl(StringTable.ains(1114651744), periodStart);
+		queryRunner.SetSql(sql);
+		queryRunner.AddParameter(StringTable.ains(1114637786), codeLookUp.EditValue);
+		queryRunner.AddParameter(StringTable.ains(1114651744), periodStart);
 		DataTable source = null;
 		// When the query result is greater than zero, the method returns with the grid already
 		// cleared.
-		if (queryRunner.aocl(tableName, ref source, true) > 0)
+		if (queryRunner.Query(tableName, ref source, true) > 0)
 		{
 			return;
 		}
@@ -203,18 +203,18 @@ public sealed partial class DataEntryForm : XtraForm
 			dataRow = gridTable.NewRow();
 			// The code is copied into the original-key column as well. Save uses that copy to find
 			// the stored row to update and to tell which stored rows were removed from the grid.
-			dataRow[StringTable.ains(1114644440)] = ValueConverter.awcr(sourceRow[StringTable.ains(1114684745)]);
+			dataRow[StringTable.ains(1114644440)] = ValueConverter.ToText(sourceRow[StringTable.ains(1114684745)]);
 			// Loaded rows get a marker that means unchanged. Cell edits replace it with the update
 			// marker, and save writes only rows whose marker has changed.
 			dataRow[StringTable.ains(1114651939)] = StringTable.ains(1114641560);
-			dataRow[StringTable.ains(1114684745)] = ValueConverter.awcr(sourceRow[StringTable.ains(1114684745)]);
-			dataRow[StringTable.ains(1114687429)] = ValueConverter.awcr(sourceRow[StringTable.ains(1114687429)]);
-			dataRow[StringTable.ains(1114679850)] = ValueConverter.aopc(sourceRow[StringTable.ains(1114679850)]);
-			dataRow[StringTable.ains(1114955595)] = ValueConverter.aopc(sourceRow[StringTable.ains(1114955595)]);
-			dataRow[StringTable.ains(1114654508)] = ValueConverter.awcr(sourceRow[StringTable.ains(1114654508)]);
-			dataRow[StringTable.ains(1114681173)] = ValueConverter.awcr(sourceRow[StringTable.ains(1114681173)]);
-			dataRow[StringTable.ains(1114680047)] = ValueConverter.awct(sourceRow[StringTable.ains(1114680047)]);
-			dataRow[StringTable.ains(1114955536)] = ValueConverter.awct(sourceRow[StringTable.ains(1114955536)]);
+			dataRow[StringTable.ains(1114684745)] = ValueConverter.ToText(sourceRow[StringTable.ains(1114684745)]);
+			dataRow[StringTable.ains(1114687429)] = ValueConverter.ToText(sourceRow[StringTable.ains(1114687429)]);
+			dataRow[StringTable.ains(1114679850)] = ValueConverter.FromDbNull(sourceRow[StringTable.ains(1114679850)]);
+			dataRow[StringTable.ains(1114955595)] = ValueConverter.FromDbNull(sourceRow[StringTable.ains(1114955595)]);
+			dataRow[StringTable.ains(1114654508)] = ValueConverter.ToText(sourceRow[StringTable.ains(1114654508)]);
+			dataRow[StringTable.ains(1114681173)] = ValueConverter.ToText(sourceRow[StringTable.ains(1114681173)]);
+			dataRow[StringTable.ains(1114680047)] = ValueConverter.ToDecimal(sourceRow[StringTable.ains(1114680047)]);
+			dataRow[StringTable.ains(1114955536)] = ValueConverter.ToDecimal(sourceRow[StringTable.ains(1114955536)]);
 			gridTable.Rows.Add(dataRow);
 		}
 	}
@@ -228,13 +228,13 @@ public sealed partial class DataEntryForm : XtraForm
 		errorCount = 0;
 		if (codeLookUp.Text.Trim().Equals(string.Empty))
 		{
-			MessageBox.Show(StringTable.ains(1115598148), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(StringTable.ains(1115598148), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			codeLookUp.Focus();
 			return;
 		}
 		// The progress bar starts at 20, row writes advance it through the 20 to 80 band, and it
 		// reaches 100 on success.
-		ValueConverter.awcd(20);
+		ValueConverter.SetProgress(20);
 		DataTable dataTable;
 		dataTable = (DataTable)gridControl.DataSource;
 		string text;
@@ -250,11 +250,11 @@ public sealed partial class DataEntryForm : XtraForm
 				// over its limit aborts the whole save.
 				for (rowIndex = 0; rowIndex < dataTable.Rows.Count; rowIndex++)
 				{
-					text = ValueConverter.awcr(dataTable.Rows[rowIndex][StringTable.ains(1114679816)]);
-					amount = ValueConverter.awct(dataTable.Rows[rowIndex][StringTable.ains(1114914940)]);
+					text = ValueConverter.ToText(dataTable.Rows[rowIndex][StringTable.ains(1114679816)]);
+					amount = ValueConverter.ToDecimal(dataTable.Rows[rowIndex][StringTable.ains(1114914940)]);
 					if (reportService.GetBalance(text) > amount)
 					{
-						MessageBox.Show(StringTable.ains(1115380276), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+						MessageBox.Show(StringTable.ains(1115380276), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 						return;
 					}
 				}
@@ -263,11 +263,11 @@ public sealed partial class DataEntryForm : XtraForm
 			{
 				for (rowIndex = 0; rowIndex < dataTable.Rows.Count; rowIndex++)
 				{
-					text = ValueConverter.awcr(dataTable.Rows[rowIndex][StringTable.ains(1114679816)]);
-					amount = ValueConverter.awct(dataTable.Rows[rowIndex][StringTable.ains(1114914940)]);
+					text = ValueConverter.ToText(dataTable.Rows[rowIndex][StringTable.ains(1114679816)]);
+					amount = ValueConverter.ToDecimal(dataTable.Rows[rowIndex][StringTable.ains(1114914940)]);
 					if (reportService.GetThreshold(text) > amount)
 					{
-						MessageBox.Show(StringTable.ains(1115380276), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+						MessageBox.Show(StringTable.ains(1115380276), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 						return;
 					}
 				}
@@ -286,11 +286,11 @@ public sealed partial class DataEntryForm : XtraForm
 			sourceCode = StringTable.ains(1114654685);
 			selectSql = StringTable.ains(1115597388);
 		}
-		queryRunner.aocl(selectSql);
-		queryRunner.aocl(StringTable.ains(1114637786), codeLookUp.EditValue);
-		queryRunner.aocl(StringTable.ains(1114651744), periodStart);
+		queryRunner.SetSql(selectSql);
+		queryRunner.AddParameter(StringTable.ains(1114637786), codeLookUp.EditValue);
+		queryRunner.AddParameter(StringTable.ains(1114651744), periodStart);
 		DataTable stored = null;
-		if (queryRunner.aocl(tableName, ref stored, true) > 0)
+		if (queryRunner.Query(tableName, ref stored, true) > 0)
 		{
 			return;
 		}
@@ -300,16 +300,16 @@ public sealed partial class DataEntryForm : XtraForm
 		// period.
 		foreach (object storedRow in stored.Rows)
 		{
-			string storedCode = ValueConverter.awcr(((DataRow)storedRow)[StringTable.ains(1114684745)]);
-			if (ValueConverter.aopd(gridTable, StringTable.ains(1114644440), storedCode) != -1)
+			string storedCode = ValueConverter.ToText(((DataRow)storedRow)[StringTable.ains(1114684745)]);
+			if (ValueConverter.FindRowIndex(gridTable, StringTable.ains(1114644440), storedCode) != -1)
 			{
 				continue;
 			}
-			queryRunner.aocl(QueryRunner.CommandKind.Delete, tableName);
-			queryRunner.aocl(StringTable.ains(1114684745), StringTable.ains(1114673589), storedCode, string.Empty);
+			queryRunner.Begin(QueryRunner.CommandKind.Delete, tableName);
+			queryRunner.AddWhere(StringTable.ains(1114684745), StringTable.ains(1114673589), storedCode, string.Empty);
 			try
 			{
-				queryRunner.aocn();
+				queryRunner.Execute();
 			}
 			catch (DatabaseException ex)
 			{
@@ -323,31 +323,31 @@ public sealed partial class DataEntryForm : XtraForm
 		// loop, so rows after it are not written.
 		foreach (DataRow row in gridTable.Rows)
 		{
-			string originalKey = ValueConverter.awcr(row[StringTable.ains(1114644440)]);
-			string code = ValueConverter.awcr(row[StringTable.ains(1114684745)]);
+			string originalKey = ValueConverter.ToText(row[StringTable.ains(1114644440)]);
+			string code = ValueConverter.ToText(row[StringTable.ains(1114684745)]);
 			processed++;
-			ValueConverter.aopc(gridTable.Rows.Count, processed, 20, 80);
-			if (ValueConverter.awcr(row[StringTable.ains(1114651939)]).Equals(StringTable.ains(1114642200)))
+			ValueConverter.UpdateProgress(gridTable.Rows.Count, processed, 20, 80);
+			if (ValueConverter.ToText(row[StringTable.ains(1114651939)]).Equals(StringTable.ains(1114642200)))
 			{
-				queryRunner.aocl(QueryRunner.CommandKind.Update, tableName);
-				queryRunner.aocn(StringTable.ains(1114684745), code);
-				queryRunner.aocn(StringTable.ains(1114698741), codeLookUp.EditValue);
-				queryRunner.aocn(StringTable.ains(1114687429), sourceCode);
-				queryRunner.aocn(StringTable.ains(1114679850), ValueConverter.aopc(row[StringTable.ains(1114679850)]));
-				queryRunner.aocn(StringTable.ains(1114955595), ValueConverter.aopc(row[StringTable.ains(1114955595)]));
-				queryRunner.aocn(StringTable.ains(1114654508), ValueConverter.awcr(row[StringTable.ains(1114654508)]));
-				queryRunner.aocn(StringTable.ains(1114681173), ValueConverter.awcr(row[StringTable.ains(1114681173)]));
-				queryRunner.aocn(StringTable.ains(1114680047), ValueConverter.awct(row[StringTable.ains(1114680047)]));
-				queryRunner.aocn(StringTable.ains(1114955536), ValueConverter.awct(row[StringTable.ains(1114955536)]));
-				queryRunner.aocn(StringTable.ains(1114681700), DateTime.Now);
-				queryRunner.aocn(StringTable.ains(1114955520), periodStart);
-				queryRunner.aocn(StringTable.ains(1114698111), PermissionChecker.ChildSettings);
+				queryRunner.Begin(QueryRunner.CommandKind.Update, tableName);
+				queryRunner.SetValue(StringTable.ains(1114684745), code);
+				queryRunner.SetValue(StringTable.ains(1114698741), codeLookUp.EditValue);
+				queryRunner.SetValue(StringTable.ains(1114687429), sourceCode);
+				queryRunner.SetValue(StringTable.ains(1114679850), ValueConverter.FromDbNull(row[StringTable.ains(1114679850)]));
+				queryRunner.SetValue(StringTable.ains(1114955595), ValueConverter.FromDbNull(row[StringTable.ains(1114955595)]));
+				queryRunner.SetValue(StringTable.ains(1114654508), ValueConverter.ToText(row[StringTable.ains(1114654508)]));
+				queryRunner.SetValue(StringTable.ains(1114681173), ValueConverter.ToText(row[StringTable.ains(1114681173)]));
+				queryRunner.SetValue(StringTable.ains(1114680047), ValueConverter.ToDecimal(row[StringTable.ains(1114680047)]));
+				queryRunner.SetValue(StringTable.ains(1114955536), ValueConverter.ToDecimal(row[StringTable.ains(1114955536)]));
+				queryRunner.SetValue(StringTable.ains(1114681700), DateTime.Now);
+				queryRunner.SetValue(StringTable.ains(1114955520), periodStart);
+				queryRunner.SetValue(StringTable.ains(1114698111), PermissionChecker.ChildSettings);
 				// The update matches on the key the row was loaded with, not on the code now in
 				// the cell. This way a row is still found when its code was edited.
-				queryRunner.aocl(StringTable.ains(1114684745), StringTable.ains(1114673589), originalKey, string.Empty);
+				queryRunner.AddWhere(StringTable.ains(1114684745), StringTable.ains(1114673589), originalKey, string.Empty);
 				try
 				{
-					queryRunner.aocn();
+					queryRunner.Execute();
 					continue;
 				}
 				catch (DatabaseException ex)
@@ -360,25 +360,25 @@ public sealed partial class DataEntryForm : XtraForm
 			// A row carries either the update marker or the insert marker, never both. The update
 			// branch above ends with continue or break, so this check only sees rows that did not
 			// take it.
-			if (ValueConverter.awcr(row[StringTable.ains(1114651939)]).Equals(StringTable.ains(1114642196)))
+			if (ValueConverter.ToText(row[StringTable.ains(1114651939)]).Equals(StringTable.ains(1114642196)))
 			{
-				queryRunner.aocl(QueryRunner.CommandKind.Insert, tableName);
-				queryRunner.aocm(StringTable.ains(1114684745), ValueConverter.awcr(row[StringTable.ains(1114684745)]));
-				queryRunner.aocm(StringTable.ains(1114698741), codeLookUp.EditValue);
-				queryRunner.aocm(StringTable.ains(1114698511), AppSettings.aogx);
-				queryRunner.aocm(StringTable.ains(1114687429), sourceCode);
-				queryRunner.aocm(StringTable.ains(1114679850), ValueConverter.aopc(row[StringTable.ains(1114679850)]));
-				queryRunner.aocm(StringTable.ains(1114955595), ValueConverter.aopc(row[StringTable.ains(1114955595)]));
-				queryRunner.aocm(StringTable.ains(1114654508), ValueConverter.awcr(row[StringTable.ains(1114654508)]));
-				queryRunner.aocm(StringTable.ains(1114681173), ValueConverter.awcr(row[StringTable.ains(1114681173)]));
-				queryRunner.aocm(StringTable.ains(1114680047), ValueConverter.awct(row[StringTable.ains(1114680047)]));
-				queryRunner.aocm(StringTable.ains(1114955536), ValueConverter.awct(row[StringTable.ains(1114955536)]));
-				queryRunner.aocm(StringTable.ains(1114681700), DateTime.Now);
-				queryRunner.aocm(StringTable.ains(1114955520), periodStart);
-				queryRunner.aocm(StringTable.ains(1114698696), PermissionChecker.ChildSettings);
+				queryRunner.Begin(QueryRunner.CommandKind.Insert, tableName);
+				queryRunner.SetValue(StringTable.ains(1114684745), ValueConverter.ToText(row[StringTable.ains(1114684745)]));
+				queryRunner.SetValue(StringTable.ains(1114698741), codeLookUp.EditValue);
+				queryRunner.SetValue(StringTable.ains(1114698511), AppSettings.OfficeCode);
+				queryRunner.SetValue(StringTable.ains(1114687429), sourceCode);
+				queryRunner.SetValue(StringTable.ains(1114679850), ValueConverter.FromDbNull(row[StringTable.ains(1114679850)]));
+				queryRunner.SetValue(StringTable.ains(1114955595), ValueConverter.FromDbNull(row[StringTable.ains(1114955595)]));
+				queryRunner.SetValue(StringTable.ains(1114654508), ValueConverter.ToText(row[StringTable.ains(1114654508)]));
+				queryRunner.SetValue(StringTable.ains(1114681173), ValueConverter.ToText(row[StringTable.ains(1114681173)]));
+				queryRunner.SetValue(StringTable.ains(1114680047), ValueConverter.ToDecimal(row[StringTable.ains(1114680047)]));
+				queryRunner.SetValue(StringTable.ains(1114955536), ValueConverter.ToDecimal(row[StringTable.ains(1114955536)]));
+				queryRunner.SetValue(StringTable.ains(1114681700), DateTime.Now);
+				queryRunner.SetValue(StringTable.ains(1114955520), periodStart);
+				queryRunner.SetValue(StringTable.ains(1114698696), PermissionChecker.ChildSettings);
 				try
 				{
-					queryRunner.aocn();
+					queryRunner.Execute();
 				}
 				catch (DatabaseException ex)
 				{
@@ -392,19 +392,19 @@ public sealed partial class DataEntryForm : XtraForm
 		// mode is reset first so that LoadRows does not ask to discard changes.
 		if (errorCount == 0)
 		{
-			NoOpHelper.aayf(NoOpHelper.AuditAction.Edit, codeLookUp.EditValue.ToString(), StringTable.ains(1115597483), string.Empty, string.Empty, NoOpHelper.AuditSource.Form, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, UserName);
-			ValueConverter.awcd(100);
+			NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Edit, codeLookUp.EditValue.ToString(), StringTable.ains(1115597483), string.Empty, string.Empty, NoOpHelper.AuditSource.Form, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, UserName);
+			ValueConverter.SetProgress(100);
 			editMode = ValueConverter.EditMode.isInUpdateMode;
 			LoadRows();
 			RunPostSaveUpdates();
-			MessageBox.Show(StringTable.ains(1114651266), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.ains(1114651266), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 		}
 		else
 		{
 			// On failure the mode is also reset, so the changes are no longer treated as unsaved.
 			// The error text collects the message of the command that failed.
 			editMode = ValueConverter.EditMode.isInUpdateMode;
-			ErrorReporter.qbz(StringTable.ains(1114651296), errors);
+			ErrorReporter.Show(StringTable.ains(1114651296), errors);
 		}
 	}
 
@@ -417,25 +417,25 @@ public sealed partial class DataEntryForm : XtraForm
 	{
 		string sql = string.Empty;
 		sql = StringTable.ains(1114998765);
-		queryRunner.aocl(sql);
-		queryRunner.aocl(StringTable.ains(1114639657), codeLookUp.EditValue);
-		queryRunner.aocl(StringTable.ains(1114651744), periodStart);
+		queryRunner.SetSql(sql);
+		queryRunner.AddParameter(StringTable.ains(1114639657), codeLookUp.EditValue);
+		queryRunner.AddParameter(StringTable.ains(1114651744), periodStart);
 		try
 		{
-			queryRunner.aocm();
+			queryRunner.Execute();
 		}
 		catch (Exception)
 		{
 		}
 		sql = StringTable.ains(1115597647);
-		queryRunner.aocl(sql);
-		queryRunner.aocl(StringTable.ains(1114639657), codeLookUp.EditValue);
-		queryRunner.aocl(StringTable.ains(1114651744), periodStart);
+		queryRunner.SetSql(sql);
+		queryRunner.AddParameter(StringTable.ains(1114639657), codeLookUp.EditValue);
+		queryRunner.AddParameter(StringTable.ains(1114651744), periodStart);
 		try
 		{
-			if (queryRunner.aocm() == 0)
+			if (queryRunner.Execute() == 0)
 			{
-				NoOpHelper.aayf(NoOpHelper.AuditAction.Edit, string.Empty, StringTable.ains(1115596853), string.Empty, string.Empty, NoOpHelper.AuditSource.Form, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, UserName);
+				NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Edit, string.Empty, StringTable.ains(1115596853), string.Empty, string.Empty, NoOpHelper.AuditSource.Form, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, UserName);
 			}
 		}
 		catch (Exception)
@@ -466,12 +466,12 @@ public sealed partial class DataEntryForm : XtraForm
 	private void pickButton_Click(object sender, EventArgs e)
 	{
 		ItemPicker picker = new ItemPicker();
-		if (picker.awdn() == 1)
+		if (picker.Run() == 1)
 		{
 			// The lookup is refilled before the picked value is assigned, so a code the list did
 			// not contain before can still be selected.
 			appDataService.SetupLookUpFiltered(codeLookUp, StringTable.ains(1114698946));
-			codeLookUp.EditValue = picker.apau();
+			codeLookUp.EditValue = picker.GetSelectedCode();
 		}
 	}
 
@@ -585,9 +585,9 @@ public sealed partial class DataEntryForm : XtraForm
 		}
 		// The code is checked for duplicates only when it is not blank and the row has a flag
 		// other than the loaded marker. Rows that were loaded unchanged skip the database lookup.
-		if (!text2.ToString().Trim().Equals(string.Empty) && !text3.Equals(string.Empty) && !text3.Equals(StringTable.ains(1114641560)) && queryRunner.aocl(tableName, StringTable.ains(1114684745), text2) == 1)
+		if (!text2.ToString().Trim().Equals(string.Empty) && !text3.Equals(string.Empty) && !text3.Equals(StringTable.ains(1114641560)) && queryRunner.RecordExists(tableName, StringTable.ains(1114684745), text2) == 1)
 		{
-			e.ErrorText = UiHelper.arsn;
+			e.ErrorText = UiHelper.LocalizedText13;
 			e.Valid = false;
 		}
 	}
@@ -648,22 +648,22 @@ public sealed partial class DataEntryForm : XtraForm
 		}
 		if (code.Trim().Equals(string.Empty))
 		{
-			gridView.SetColumnError(codeCol, UiHelper.arsm);
+			gridView.SetColumnError(codeCol, UiHelper.LocalizedText12);
 			e.Valid = false;
 		}
 		if (startDate.ToString().Equals(string.Empty))
 		{
-			gridView.SetColumnError(startDateCol, UiHelper.arso);
+			gridView.SetColumnError(startDateCol, UiHelper.LocalizedText14);
 			e.Valid = false;
 		}
 		if (endDate.ToString().Equals(string.Empty))
 		{
-			gridView.SetColumnError(endDateCol, UiHelper.arsp);
+			gridView.SetColumnError(endDateCol, UiHelper.LocalizedText15);
 			e.Valid = false;
 		}
 		if (partner.Trim().Equals(string.Empty))
 		{
-			gridView.SetColumnError(partnerCol, UiHelper.arsq);
+			gridView.SetColumnError(partnerCol, UiHelper.LocalizedText16);
 			e.Valid = false;
 		}
 		SetNewRowState(true);
@@ -690,9 +690,9 @@ public sealed partial class DataEntryForm : XtraForm
 
 	private void saveButton_Click(object sender, EventArgs e)
 	{
-		ValueConverter.awce();
+		ValueConverter.HideProgress();
 		SaveRows();
-		ValueConverter.aope();
+		ValueConverter.SetActivity();
 	}
 
 	private void deleteButton_Click(object sender, EventArgs e)
@@ -724,7 +724,7 @@ public sealed partial class DataEntryForm : XtraForm
 		{
 			return;
 		}
-		if (MessageBox.Show(string.Format(StringTable.ains(1115597010), text), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+		if (MessageBox.Show(string.Format(StringTable.ains(1115597010), text), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 		{
 			gridView.DeleteRow(num);
 		}
@@ -741,7 +741,7 @@ public sealed partial class DataEntryForm : XtraForm
 		// was not touched closes without asking.
 		if (editMode == ValueConverter.EditMode.isEdited || editMode == ValueConverter.EditMode.none)
 		{
-			DialogResult dialogResult = MessageBox.Show(string.Format(StringTable.ains(1114654661), string.Empty), AppInfo.ahln, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+			DialogResult dialogResult = MessageBox.Show(string.Format(StringTable.ains(1114654661), string.Empty), AppInfo.Title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 			// Yes saves but keeps the form open, because the close is cancelled. The user closes
 			// again after seeing the result of the save.
 			if (dialogResult == DialogResult.Yes)
@@ -760,7 +760,7 @@ public sealed partial class DataEntryForm : XtraForm
 				editMode = ValueConverter.EditMode.isInUpdateMode;
 			}
 		}
-		ValueConverter.aope(UiHelper.arsr);
+		ValueConverter.ShowStatus(UiHelper.EmptyText);
 	}
 
 	private void importButton_Click(object sender, EventArgs e)
@@ -779,7 +779,7 @@ public sealed partial class DataEntryForm : XtraForm
 
 	private void clearButton_Click(object sender, EventArgs e)
 	{
-		if (MessageBox.Show(string.Format(StringTable.ains(1115597025), codeLookUp.Text), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+		if (MessageBox.Show(string.Format(StringTable.ains(1115597025), codeLookUp.Text), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 		{
 			// Only the grid is emptied. The stored rows are deleted when the user next saves.
 			gridTable.Rows.Clear();

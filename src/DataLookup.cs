@@ -43,8 +43,8 @@ internal sealed class DataLookup
 
         dt = null;
 
-        this.filter.gzb(q);
-        this.filter.gza(StringTable.ains(1114678356), value);
+        this.filter.SetCommand(q);
+        this.filter.AddParameter(StringTable.ains(1114678356), value);
 
         // A non-zero code means the query failed; the error text in msg is dropped and the result
         // stays false.
@@ -58,7 +58,7 @@ internal sealed class DataLookup
         // false.
         foreach (DataRow dr in dt.Rows)
         {
-            jml = ValueConverter.awcu(dr[StringTable.ains(1114679962)]);
+            jml = ValueConverter.ToInt(dr[StringTable.ains(1114679962)]);
         }
         if (jml > 0)
         {
@@ -86,9 +86,9 @@ internal sealed class DataLookup
         }
 
         this.filter.gzb();
-        this.filter.gza(FilterState.CommandKind.Procedure, command);
-        this.filter.gzc(StringTable.ains(1115077813), name);
-        this.filter.gzc(StringTable.ains(1115140411), key);
+        this.filter.SetCommand(FilterState.CommandKind.Procedure, command);
+        this.filter.BindValue(StringTable.ains(1115077813), name);
+        this.filter.BindValue(StringTable.ains(1115140411), key);
         this.filter.gzd();
 
         code = this.filter.gza(out msg);
@@ -115,12 +115,12 @@ internal sealed class DataLookup
         pq = StringTable.ains(1115404711);
         DataTable dt = null;
 
-        this.queryRunner.aocl(pq);
-        this.queryRunner.aocl(StringTable.ains(1114749281), value);
+        this.queryRunner.SetSql(pq);
+        this.queryRunner.AddParameter(StringTable.ains(1114749281), value);
 
         // The query error returns at once, before dt is used, since dt may not be filled when the
         // call fails.
-        if (this.queryRunner.aocl(StringTable.ains(1115394282), ref dt, out eMsg, true) > 0)
+        if (this.queryRunner.Query(StringTable.ains(1115394282), ref dt, out eMsg, true) > 0)
         {
             strRslt = tableName + StringTable.ains(1115394276) + eMsg;
             rsltCode = 1;
@@ -130,13 +130,13 @@ internal sealed class DataLookup
 
         foreach (DataRow rdr in dt.Rows)
         {
-            string exp = ValueConverter.awcr(rdr[StringTable.ains(1114644793)]);
+            string exp = ValueConverter.ToText(rdr[StringTable.ains(1114644793)]);
             pq = StringTable.ains(1115404182);
             // Each row starts a fresh script, so one row's failure does not stop the remaining
             // rows.
-            this.scriptRunner.hed(ScriptRunner.ActionKind.Begin);
-            this.scriptRunner.hed(pq, tableName, StringTable.ains(1114681232), exp);
-            this.scriptRunner.hed(StringTable.ains(1114681084), StringTable.ains(1114681232), StringTable.ains(1114681232));
+            this.scriptRunner.SetAction(ScriptRunner.ActionKind.Begin);
+            this.scriptRunner.SetSource(pq, tableName, StringTable.ains(1114681232), exp);
+            this.scriptRunner.SetKey(StringTable.ains(1114681084), StringTable.ains(1114681232), StringTable.ains(1114681232));
             if (this.scriptRunner.hed(out eMsg) != 0)
             {
                 strRslt += eMsg;
@@ -158,9 +158,9 @@ internal sealed class DataLookup
         int rsltCode = 0;
         string pq = StringTable.ains(1115408024);
 
-        this.scriptRunner.hed(ScriptRunner.ActionKind.Begin);
-        this.scriptRunner.hed(pq, tableName, StringTable.ains(1114771203), value);
-        this.scriptRunner.hed(tableName, StringTable.ains(1114771203), StringTable.ains(1114771203));
+        this.scriptRunner.SetAction(ScriptRunner.ActionKind.Begin);
+        this.scriptRunner.SetSource(pq, tableName, StringTable.ains(1114771203), value);
+        this.scriptRunner.SetKey(tableName, StringTable.ains(1114771203), StringTable.ains(1114771203));
 
         if (this.scriptRunner.hed(out eMsg) != 0)
         {
@@ -182,9 +182,9 @@ internal sealed class DataLookup
         int rsltCode = 0;
         string pq = StringTable.ains(1115408201);
 
-        this.scriptRunner.hed(ScriptRunner.ActionKind.Begin);
-        this.scriptRunner.hed(pq, tableName, StringTable.ains(1114749264), value);
-        this.scriptRunner.hed(tableName, StringTable.ains(1114749264), StringTable.ains(1114749264));
+        this.scriptRunner.SetAction(ScriptRunner.ActionKind.Begin);
+        this.scriptRunner.SetSource(pq, tableName, StringTable.ains(1114749264), value);
+        this.scriptRunner.SetKey(tableName, StringTable.ains(1114749264), StringTable.ains(1114749264));
 
         if (this.scriptRunner.hed(out eMsg) != 0)
         {

@@ -34,7 +34,7 @@ internal sealed class DataRefresher
         NameValueCollection values = new NameValueCollection();
         string rs = string.Empty;
 
-        values["versionNo"] = AppInfo.ahlr;
+        values["versionNo"] = AppInfo.Title;
         ServiceClient h = new ServiceClient();
         if (h.SendViaURI(AppSettings.aoot + "/new_bls/update_ipos5_pva", values, 10000, out rs))
         {
@@ -114,8 +114,8 @@ internal sealed class DataRefresher
         iShow = 0;
         foreach (DataRow r in dt.Rows)
         {
-            DateTime_s = ValueConverter.awcr(r["Timedate_Display_s"]);
-            Campaign_code = ValueConverter.awcr(r["Campaign_code"]);
+            DateTime_s = ValueConverter.ToText(r["Timedate_Display_s"]);
+            Campaign_code = ValueConverter.ToText(r["Campaign_code"]);
 
             // A timestamp that does not match yyyyMMddHHmmss still adds a row, but with a blank
             // date. For example, "20240131083000" becomes "31/01/2024 08:30:00".

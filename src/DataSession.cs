@@ -44,7 +44,4 @@ internal sealed class DataSession
         }
         label.Visible = !label.Visible;
     }
-
-    public void ajod() { Begin(); }
-    public void ajoe() { Close(); }
 }

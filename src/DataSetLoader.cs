@@ -22,10 +22,10 @@ internal sealed class DataSetLoader
         this.reportData.Tables.Clear();
         DataTable dataTableResult;
         var strSqlPrimary = StringTable.ains(1115067943);
-        this.queryRunner.aocl(strSqlPrimary);
-        this.queryRunner.aocl(StringTable.ains(1114735336), (object)this.toDate);
+        this.queryRunner.SetSql(strSqlPrimary);
+        this.queryRunner.AddParameter(StringTable.ains(1114735336), (object)this.toDate);
         dataTableResult = null;
-        if (this.queryRunner.aocl("SalesTrans", ref dataTableResult, true) > 0)
+        if (this.queryRunner.Query("SalesTrans", ref dataTableResult, true) > 0)
         {
             return null;
         }
@@ -33,10 +33,10 @@ internal sealed class DataSetLoader
         dataTableResult = null;
 
         strSqlPrimary = StringTable.ains(1115067487);
-        this.queryRunner.aocl(strSqlPrimary);
-        this.queryRunner.aocl(StringTable.ains(1114735336), (object)this.toDate);
+        this.queryRunner.SetSql(strSqlPrimary);
+        this.queryRunner.AddParameter(StringTable.ains(1114735336), (object)this.toDate);
         dataTableResult = null;
-        if (this.queryRunner.aocl("SalesEntry", ref dataTableResult, true) > 0)
+        if (this.queryRunner.Query("SalesEntry", ref dataTableResult, true) > 0)
         {
             return null;
         }
@@ -44,10 +44,10 @@ internal sealed class DataSetLoader
         dataTableResult = null;
 
         strSqlPrimary = StringTable.ains(1114985297);
-        this.queryRunner.aocl(strSqlPrimary);
-        this.queryRunner.aocl(StringTable.ains(1114735336), (object)this.toDate);
+        this.queryRunner.SetSql(strSqlPrimary);
+        this.queryRunner.AddParameter(StringTable.ains(1114735336), (object)this.toDate);
         dataTableResult = null;
-        if (this.queryRunner.aocl("OrdEntry", ref dataTableResult, true) > 0)
+        if (this.queryRunner.Query("OrdEntry", ref dataTableResult, true) > 0)
         {
             return null;
         }

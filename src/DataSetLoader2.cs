@@ -26,22 +26,22 @@ sealed class DataSetLoader2
         reportData.Tables.Clear();
 
         string query = "select * from RptHdr where RptType=@0";
-        queryRunner.aocl(query);
-        queryRunner.aocl("0", reportType);
+        queryRunner.SetSql(query);
+        queryRunner.AddParameter("0", reportType);
         DataTable tmpDt = null;
         // Any positive return from the query call is treated as failure and the whole load returns
         // null, not a partial dataset.
-        if (queryRunner.aocl("RptHdr", ref tmpDt, true) > 0)
+        if (queryRunner.Query("RptHdr", ref tmpDt, true) > 0)
             return null;
         NumberToWords.AddWordsColumn(tmpDt, StringTable.ains(1114915844));
         reportData.Tables.Add(tmpDt);
         tmpDt = null;
 
         query = "select * from RptDtl where RptType=@0";
-        queryRunner.aocl(query);
-        queryRunner.aocl("0", reportType);
+        queryRunner.SetSql(query);
+        queryRunner.AddParameter("0", reportType);
         tmpDt = null;
-        if (queryRunner.aocl("RptDtl", ref tmpDt, true) > 0)
+        if (queryRunner.Query("RptDtl", ref tmpDt, true) > 0)
             return null;
         reportData.Tables.Add(tmpDt);
         tmpDt = null;

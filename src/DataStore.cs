@@ -94,12 +94,6 @@ internal sealed class DataStore
         return runner;
     }
 
-    public void hfd() { Open(); }
-    public void auqv() { Close(); }
-    public void hfd(string sql) { SetQuery(sql); }
-    public void hfd(string name, object value) { AddParameter(name, value); }
     public int hfd(string tableName, ref DataTable table) { return Fill(tableName, ref table); }
-    public void hfd(SessionOption option, string table) { Begin(option, table); }
-    public void hfd(string column, string op, object value, string joiner) { AddWhere(column, op, value, joiner); }
     public int hfd(out string error) { return Execute(out error); }
 }

@@ -23,6 +23,4 @@ internal sealed class DatabaseException : Exception
         DbException db = InnerException as DbException;
         return db != null ? db.ErrorCode.ToString() : string.Empty;
     }
-
-    public string apwh() { return GetErrorCode(); }
 }

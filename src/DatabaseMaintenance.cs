@@ -44,8 +44,8 @@ internal sealed class DatabaseMaintenance
         dtTmp = null;
         // The statement must be set before the parameter is added, and both before the query runs,
         // because the FilterState keeps this state between calls.
-        m_Lx.gzb(strSql);
-        m_Lx.gza(StringTable.ains(1114678356), (object)paramValue);
+        m_Lx.SetCommand(strSql);
+        m_Lx.AddParameter(StringTable.ains(1114678356), (object)paramValue);
         // Any non-zero result means failure. dtTmp is not read in that case, so a null table is
         // never iterated.
         if ((m_Lx.gza(out dtTmp, out strMessage)) != 0)
@@ -55,7 +55,7 @@ internal sealed class DatabaseMaintenance
         // and gives false.
         foreach (DataRow Rw in dtTmp.Rows)
         {
-            iRet = ValueConverter.awcu(Rw[StringTable.ains(1114679962)]);
+            iRet = ValueConverter.ToInt(Rw[StringTable.ains(1114679962)]);
         }
 
         if (iRet > 0)
@@ -80,13 +80,13 @@ internal sealed class DatabaseMaintenance
         strSql = StringTable.ains(1114748493) + keyName + StringTable.ains(1115396006) + tableName +
                  StringTable.ains(1115395150) + keyName;
         dtTmp = null;
-        m_Lx.gzb(strSql);
+        m_Lx.SetCommand(strSql);
         if ((m_Lx.gza(out dtTmp, out strMessage)) != 0)
             return Flag_OK;
         iRet = 0;
         foreach (DataRow Rw in dtTmp.Rows)
         {
-            iRet = ValueConverter.awcu(Rw[StringTable.ains(1114679962)]);
+            iRet = ValueConverter.ToInt(Rw[StringTable.ains(1114679962)]);
         }
 
         if (iRet > 0)
@@ -118,9 +118,9 @@ internal sealed class DatabaseMaintenance
         // Calling gzb with no arguments resets the command state first, so parameters from an
         // earlier call on the shared FilterState are not carried over.
         m_Lx.gzb();
-        m_Lx.gza(FilterState.CommandKind.Text, strSql);
-        m_Lx.gzc(StringTable.ains(1115077813), (object)firstValue);
-        m_Lx.gzc(StringTable.ains(1115140411), (object)secondValue);
+        m_Lx.SetCommand(FilterState.CommandKind.Text, strSql);
+        m_Lx.BindValue(StringTable.ains(1115077813), (object)firstValue);
+        m_Lx.BindValue(StringTable.ains(1115140411), (object)secondValue);
         // gzd must come after both parameters are added and before gza runs the command.
         m_Lx.gzd();
         // This overwrites the 0 set at the start. Callers should test iRet rather than whether the
@@ -147,8 +147,8 @@ internal sealed class DatabaseMaintenance
         string strSql = StringTable.ains(1115395226);
         // The action kind must be set before the script and table are given. ScriptRunner keeps
         // this state until hed(out) runs it.
-        Pcls.hed(ScriptRunner.ActionKind.Execute);
-        Pcls.hed(strSql, strTable);
+        Pcls.SetAction(ScriptRunner.ActionKind.Execute);
+        Pcls.SetSource(strSql, strTable);
         if (Pcls.hed(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
@@ -166,8 +166,8 @@ internal sealed class DatabaseMaintenance
         int Exit_Code = 0;
 
         string strSql = StringTable.ains(1115395242);
-        Pcls.hed(ScriptRunner.ActionKind.Execute);
-        Pcls.hed(strSql, strTable);
+        Pcls.SetAction(ScriptRunner.ActionKind.Execute);
+        Pcls.SetSource(strSql, strTable);
         if (Pcls.hed(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
@@ -185,8 +185,8 @@ internal sealed class DatabaseMaintenance
         int Exit_Code = 0;
 
         string strSql = StringTable.ains(1115395438);
-        Pcls.hed(ScriptRunner.ActionKind.Execute);
-        Pcls.hed(strSql, strTable);
+        Pcls.SetAction(ScriptRunner.ActionKind.Execute);
+        Pcls.SetSource(strSql, strTable);
         if (Pcls.hed(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
@@ -204,8 +204,8 @@ internal sealed class DatabaseMaintenance
         int Exit_Code = 0;
 
         string strSql = StringTable.ains(1115395363);
-        Pcls.hed(ScriptRunner.ActionKind.Execute);
-        Pcls.hed(strSql, strTable);
+        Pcls.SetAction(ScriptRunner.ActionKind.Execute);
+        Pcls.SetSource(strSql, strTable);
         if (Pcls.hed(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
@@ -228,10 +228,10 @@ internal sealed class DatabaseMaintenance
         int Exit_Code = 0;
 
         string strSql = StringTable.ains(1115395483);
-        Pcls.hed(ScriptRunner.ActionKind.Update);
-        Pcls.hed(strSql, strTable, StringTable.ains(1114684745), keyValue);
+        Pcls.SetAction(ScriptRunner.ActionKind.Update);
+        Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
         // The same string is passed twice, as both the second and third argument.
-        Pcls.hed(strTable, StringTable.ains(1114681232), StringTable.ains(1114681232));
+        Pcls.SetKey(strTable, StringTable.ains(1114681232), StringTable.ains(1114681232));
         if (Pcls.hed(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
@@ -249,9 +249,9 @@ internal sealed class DatabaseMaintenance
         int Exit_Code = 0;
 
         string strSql = StringTable.ains(1115394899);
-        Pcls.hed(ScriptRunner.ActionKind.Update);
-        Pcls.hed(strSql, strTable, StringTable.ains(1114684745), keyValue);
-        Pcls.hed(strTable, StringTable.ains(1114749296), StringTable.ains(1114749296));
+        Pcls.SetAction(ScriptRunner.ActionKind.Update);
+        Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
+        Pcls.SetKey(strTable, StringTable.ains(1114749296), StringTable.ains(1114749296));
         if (Pcls.hed(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
@@ -269,8 +269,8 @@ internal sealed class DatabaseMaintenance
         int Exit_Code = 0;
 
         string strSql = StringTable.ains(1115394117);
-        Pcls.hed(ScriptRunner.ActionKind.Execute);
-        Pcls.hed(strSql, strTable);
+        Pcls.SetAction(ScriptRunner.ActionKind.Execute);
+        Pcls.SetSource(strSql, strTable);
         if (Pcls.hed(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
@@ -295,11 +295,11 @@ internal sealed class DatabaseMaintenance
         DataTable dtParent = null;
         DataTable dtChild = null;
 
-        m_mCM4cls.aocl(StringTable.ains(1115394071));
-        m_mCM4cls.aocl(StringTable.ains(1114744429), (object)keyValue);
+        m_mCM4cls.SetSql(StringTable.ains(1115394071));
+        m_mCM4cls.AddParameter(StringTable.ains(1114744429), (object)keyValue);
         // The trailing true and a result above zero mark failure here. This is the opposite sense
         // from ScriptRunner, where any non-zero result is an error.
-        if (m_mCM4cls.aocl(StringTable.ains(1115394282), ref dtParent, out ErrMsg, true) > 0)
+        if (m_mCM4cls.Query(StringTable.ains(1115394282), ref dtParent, out ErrMsg, true) > 0)
         {
             // This assigns rather than appends, so on this early exit the text holds only the
             // lookup error, with the table name and a separator in front.
@@ -313,12 +313,12 @@ internal sealed class DatabaseMaintenance
         // reused, so each lookup replaces the previous parent's rows.
         foreach (DataRow Rw in dtParent.Rows)
         {
-            string parentKey = ValueConverter.awcr(Rw[StringTable.ains(1114735476)]);
-            m_mCM4cls.aocl(StringTable.ains(1115394207));
-            m_mCM4cls.aocl(StringTable.ains(1115326457), (object)parentKey);
+            string parentKey = ValueConverter.ToText(Rw[StringTable.ains(1114735476)]);
+            m_mCM4cls.SetSql(StringTable.ains(1115394207));
+            m_mCM4cls.AddParameter(StringTable.ains(1115326457), (object)parentKey);
             // A child lookup failure ends the whole method with code 1. Script errors already
             // gathered for earlier parents are replaced by this message.
-            if (m_mCM4cls.aocl(StringTable.ains(1115394282), ref dtChild, out ErrMsg, true) > 0)
+            if (m_mCM4cls.Query(StringTable.ains(1115394282), ref dtChild, out ErrMsg, true) > 0)
             {
                 strStr = strTable + StringTable.ains(1115394276) + ErrMsg;
                 Exit_Code = 1;
@@ -328,11 +328,11 @@ internal sealed class DatabaseMaintenance
 
             foreach (DataRow RwChild in dtChild.Rows)
             {
-                string childKey = ValueConverter.awcr(RwChild[StringTable.ains(1114839651)]);
+                string childKey = ValueConverter.ToText(RwChild[StringTable.ains(1114839651)]);
                 string strSql = StringTable.ains(1115394383);
-                Pcls.hed(ScriptRunner.ActionKind.Update);
-                Pcls.hed(strSql, strTable, StringTable.ains(1114749281), childKey);
-                Pcls.hed(strTable, StringTable.ains(1114749281), StringTable.ains(1114749281));
+                Pcls.SetAction(ScriptRunner.ActionKind.Update);
+                Pcls.SetSource(strSql, strTable, StringTable.ains(1114749281), childKey);
+                Pcls.SetKey(strTable, StringTable.ains(1114749281), StringTable.ains(1114749281));
                 // Errors are appended and the loop continues. For example, if 3 of 10 children
                 // fail, all 10 are attempted and the result is code 2 with 3 messages joined
                 // together.
@@ -360,9 +360,9 @@ internal sealed class DatabaseMaintenance
         DataTable dtParent = null;
         DataTable dtChild = null;
 
-        m_mCM4cls.aocl(StringTable.ains(1115394071));
-        m_mCM4cls.aocl(StringTable.ains(1114744429), (object)keyValue);
-        if (m_mCM4cls.aocl(StringTable.ains(1115394282), ref dtParent, out ErrMsg, true) > 0)
+        m_mCM4cls.SetSql(StringTable.ains(1115394071));
+        m_mCM4cls.AddParameter(StringTable.ains(1114744429), (object)keyValue);
+        if (m_mCM4cls.Query(StringTable.ains(1115394282), ref dtParent, out ErrMsg, true) > 0)
         {
             strStr = strTable + StringTable.ains(1115394276) + ErrMsg;
             Exit_Code = 1;
@@ -372,10 +372,10 @@ internal sealed class DatabaseMaintenance
 
         foreach (DataRow Rw in dtParent.Rows)
         {
-            string parentKey = ValueConverter.awcr(Rw[StringTable.ains(1114735476)]);
-            m_mCM4cls.aocl(StringTable.ains(1115394307));
-            m_mCM4cls.aocl(StringTable.ains(1115326457), (object)parentKey);
-            if (m_mCM4cls.aocl(StringTable.ains(1115394282), ref dtChild, out ErrMsg, true) > 0)
+            string parentKey = ValueConverter.ToText(Rw[StringTable.ains(1114735476)]);
+            m_mCM4cls.SetSql(StringTable.ains(1115394307));
+            m_mCM4cls.AddParameter(StringTable.ains(1115326457), (object)parentKey);
+            if (m_mCM4cls.Query(StringTable.ains(1115394282), ref dtChild, out ErrMsg, true) > 0)
             {
                 strStr = strTable + StringTable.ains(1115394276) + ErrMsg;
                 Exit_Code = 1;
@@ -385,11 +385,11 @@ internal sealed class DatabaseMaintenance
 
             foreach (DataRow RwChild in dtChild.Rows)
             {
-                string childKey = ValueConverter.awcr(RwChild[StringTable.ains(1114839571)]);
+                string childKey = ValueConverter.ToText(RwChild[StringTable.ains(1114839571)]);
                 string strSql = StringTable.ains(1115394546);
-                Pcls.hed(ScriptRunner.ActionKind.Update);
-                Pcls.hed(strSql, strTable, StringTable.ains(1114749281), childKey);
-                Pcls.hed(strTable, StringTable.ains(1114749281), StringTable.ains(1114749281));
+                Pcls.SetAction(ScriptRunner.ActionKind.Update);
+                Pcls.SetSource(strSql, strTable, StringTable.ains(1114749281), childKey);
+                Pcls.SetKey(strTable, StringTable.ains(1114749281), StringTable.ains(1114749281));
                 if (Pcls.hed(out ErrMsg) != 0)
                 {
                     strStr += ErrMsg;
@@ -411,9 +411,9 @@ internal sealed class DatabaseMaintenance
         // The script text is built from three joined parts. ExecuteUpdateScript uses the same
         // first part with different second and third parts.
         string strSql = StringTable.ains(1115394476) + StringTable.ains(1115397749) + StringTable.ains(1114675220);
-        Pcls.hed(ScriptRunner.ActionKind.Update);
-        Pcls.hed(strSql, strTable, StringTable.ains(1114684745), keyValue);
-        Pcls.hed(strTable, StringTable.ains(1114749281), StringTable.ains(1114749281));
+        Pcls.SetAction(ScriptRunner.ActionKind.Update);
+        Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
+        Pcls.SetKey(strTable, StringTable.ains(1114749281), StringTable.ains(1114749281));
         if (Pcls.hed(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
@@ -431,9 +431,9 @@ internal sealed class DatabaseMaintenance
         int Exit_Code = 0;
 
         string strSql = StringTable.ains(1115394476) + StringTable.ains(1115394071) + StringTable.ains(1114670854);
-        Pcls.hed(ScriptRunner.ActionKind.Update);
-        Pcls.hed(strSql, strTable, StringTable.ains(1114684745), keyValue);
-        Pcls.hed(strTable, StringTable.ains(1114749281), StringTable.ains(1114749281));
+        Pcls.SetAction(ScriptRunner.ActionKind.Update);
+        Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
+        Pcls.SetKey(strTable, StringTable.ains(1114749281), StringTable.ains(1114749281));
         if (Pcls.hed(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
@@ -451,9 +451,9 @@ internal sealed class DatabaseMaintenance
         int Exit_Code = 0;
 
         string strSql = StringTable.ains(1115397953);
-        Pcls.hed(ScriptRunner.ActionKind.Update);
-        Pcls.hed(strSql, strTable, StringTable.ains(1114684745), keyValue);
-        Pcls.hed(strTable, StringTable.ains(1114663214), StringTable.ains(1114663214));
+        Pcls.SetAction(ScriptRunner.ActionKind.Update);
+        Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
+        Pcls.SetKey(strTable, StringTable.ains(1114663214), StringTable.ains(1114663214));
         if (Pcls.hed(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
@@ -471,9 +471,9 @@ internal sealed class DatabaseMaintenance
         int Exit_Code = 0;
 
         string strSql = StringTable.ains(1115398121);
-        Pcls.hed(ScriptRunner.ActionKind.Update);
-        Pcls.hed(strSql, strTable, StringTable.ains(1114684745), keyValue);
-        Pcls.hed(strTable, StringTable.ains(1114644440), StringTable.ains(1114644440));
+        Pcls.SetAction(ScriptRunner.ActionKind.Update);
+        Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
+        Pcls.SetKey(strTable, StringTable.ains(1114644440), StringTable.ains(1114644440));
         if (Pcls.hed(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
@@ -491,9 +491,9 @@ internal sealed class DatabaseMaintenance
         int Exit_Code = 0;
 
         string strSql = StringTable.ains(1115397171);
-        Pcls.hed(ScriptRunner.ActionKind.Update);
-        Pcls.hed(strSql, strTable, StringTable.ains(1114684745), keyValue);
-        Pcls.hed(strTable, StringTable.ains(1114644440), StringTable.ains(1114644440));
+        Pcls.SetAction(ScriptRunner.ActionKind.Update);
+        Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
+        Pcls.SetKey(strTable, StringTable.ains(1114644440), StringTable.ains(1114644440));
         if (Pcls.hed(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
@@ -511,9 +511,9 @@ internal sealed class DatabaseMaintenance
         int Exit_Code = 0;
 
         string strSql = StringTable.ains(1115397470);
-        Pcls.hed(ScriptRunner.ActionKind.Update);
-        Pcls.hed(strSql, strTable, StringTable.ains(1114684745), keyValue);
-        Pcls.hed(strTable, StringTable.ains(1114644440), StringTable.ains(1114644440));
+        Pcls.SetAction(ScriptRunner.ActionKind.Update);
+        Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
+        Pcls.SetKey(strTable, StringTable.ains(1114644440), StringTable.ains(1114644440));
         if (Pcls.hed(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
@@ -548,9 +548,9 @@ internal sealed class DatabaseMaintenance
         // again because ScriptRunner state is reconfigured for each run.
         strTable = StringTable.ains(1114747656);
         strSql = StringTable.ains(1115397575);
-        Pcls.hed(ScriptRunner.ActionKind.Update);
-        Pcls.hed(strSql, strTable, StringTable.ains(1114684745), keyValue);
-        Pcls.hed(strTable, StringTable.ains(1114644440), StringTable.ains(1114644440));
+        Pcls.SetAction(ScriptRunner.ActionKind.Update);
+        Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
+        Pcls.SetKey(strTable, StringTable.ains(1114644440), StringTable.ains(1114644440));
         if (Pcls.hed(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
@@ -561,9 +561,9 @@ internal sealed class DatabaseMaintenance
         // after it. Each step's table, column and script stay paired as written.
         strTable = StringTable.ains(1114743022);
         strSql = StringTable.ains(1115396610);
-        Pcls.hed(ScriptRunner.ActionKind.Update);
-        Pcls.hed(strSql, strTable, StringTable.ains(1114684745), keyValue);
-        Pcls.hed(strTable, StringTable.ains(1114749281), StringTable.ains(1114749281));
+        Pcls.SetAction(ScriptRunner.ActionKind.Update);
+        Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
+        Pcls.SetKey(strTable, StringTable.ains(1114749281), StringTable.ains(1114749281));
         if (Pcls.hed(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
@@ -572,9 +572,9 @@ internal sealed class DatabaseMaintenance
 
         strTable = StringTable.ains(1114747687);
         strSql = StringTable.ains(1115396980);
-        Pcls.hed(ScriptRunner.ActionKind.Update);
-        Pcls.hed(strSql, strTable, StringTable.ains(1114684745), keyValue);
-        Pcls.hed(strTable, StringTable.ains(1114644440), StringTable.ains(1114644440));
+        Pcls.SetAction(ScriptRunner.ActionKind.Update);
+        Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
+        Pcls.SetKey(strTable, StringTable.ains(1114644440), StringTable.ains(1114644440));
         if (Pcls.hed(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
@@ -583,9 +583,9 @@ internal sealed class DatabaseMaintenance
 
         strTable = StringTable.ains(1114747711);
         strSql = StringTable.ains(1115397050);
-        Pcls.hed(ScriptRunner.ActionKind.Update);
-        Pcls.hed(strSql, strTable, StringTable.ains(1114684745), keyValue);
-        Pcls.hed(strTable, StringTable.ains(1114644440), StringTable.ains(1114644440));
+        Pcls.SetAction(ScriptRunner.ActionKind.Update);
+        Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
+        Pcls.SetKey(strTable, StringTable.ains(1114644440), StringTable.ains(1114644440));
         if (Pcls.hed(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
@@ -596,9 +596,9 @@ internal sealed class DatabaseMaintenance
         // and ExecuteUnlockScript.
         strTable = StringTable.ains(1114665182);
         strSql = StringTable.ains(1115396344);
-        Pcls.hed(ScriptRunner.ActionKind.Update);
-        Pcls.hed(strSql, strTable, StringTable.ains(1114684745), keyValue);
-        Pcls.hed(strTable, StringTable.ains(1114663214), StringTable.ains(1114663214));
+        Pcls.SetAction(ScriptRunner.ActionKind.Update);
+        Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
+        Pcls.SetKey(strTable, StringTable.ains(1114663214), StringTable.ains(1114663214));
         if (Pcls.hed(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
@@ -616,9 +616,9 @@ internal sealed class DatabaseMaintenance
         int Exit_Code = 0;
 
         string strSql = StringTable.ains(1115396370);
-        Pcls.hed(ScriptRunner.ActionKind.Update);
-        Pcls.hed(strSql, strTable, StringTable.ains(1114684745), keyValue);
-        Pcls.hed(strTable, StringTable.ains(1114644440), StringTable.ains(1114644440));
+        Pcls.SetAction(ScriptRunner.ActionKind.Update);
+        Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
+        Pcls.SetKey(strTable, StringTable.ains(1114644440), StringTable.ains(1114644440));
         if (Pcls.hed(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
@@ -636,9 +636,9 @@ internal sealed class DatabaseMaintenance
         int Exit_Code = 0;
 
         string strSql = StringTable.ains(1115396515);
-        Pcls.hed(ScriptRunner.ActionKind.Update);
-        Pcls.hed(strSql, strTable, StringTable.ains(1114684745), keyValue);
-        Pcls.hed(strTable, StringTable.ains(1114663214), StringTable.ains(1114663214));
+        Pcls.SetAction(ScriptRunner.ActionKind.Update);
+        Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
+        Pcls.SetKey(strTable, StringTable.ains(1114663214), StringTable.ains(1114663214));
         if (Pcls.hed(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
@@ -656,9 +656,9 @@ internal sealed class DatabaseMaintenance
         int Exit_Code = 0;
 
         string strSql = StringTable.ains(1115399821);
-        Pcls.hed(ScriptRunner.ActionKind.Update);
-        Pcls.hed(strSql, strTable, StringTable.ains(1114684745), keyValue);
-        Pcls.hed(strTable, StringTable.ains(1114644440), StringTable.ains(1114644440));
+        Pcls.SetAction(ScriptRunner.ActionKind.Update);
+        Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
+        Pcls.SetKey(strTable, StringTable.ains(1114644440), StringTable.ains(1114644440));
         if (Pcls.hed(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
@@ -676,9 +676,9 @@ internal sealed class DatabaseMaintenance
         int Exit_Code = 0;
 
         string strSql = StringTable.ains(1115399976);
-        Pcls.hed(ScriptRunner.ActionKind.Update);
-        Pcls.hed(strSql, strTable, StringTable.ains(1114684745), keyValue);
-        Pcls.hed(strTable, StringTable.ains(1114644440), StringTable.ains(1114644440));
+        Pcls.SetAction(ScriptRunner.ActionKind.Update);
+        Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
+        Pcls.SetKey(strTable, StringTable.ains(1114644440), StringTable.ains(1114644440));
         if (Pcls.hed(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
@@ -696,9 +696,9 @@ internal sealed class DatabaseMaintenance
         int Exit_Code = 0;
 
         string strSql = StringTable.ains(1115399288);
-        Pcls.hed(ScriptRunner.ActionKind.Update);
-        Pcls.hed(strSql, strTable, StringTable.ains(1114684745), keyValue);
-        Pcls.hed(strTable, StringTable.ains(1114644440), StringTable.ains(1114644440));
+        Pcls.SetAction(ScriptRunner.ActionKind.Update);
+        Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
+        Pcls.SetKey(strTable, StringTable.ains(1114644440), StringTable.ains(1114644440));
         if (Pcls.hed(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
@@ -729,9 +729,9 @@ internal sealed class DatabaseMaintenance
 
         strTable = StringTable.ains(1114747656);
         strSql = StringTable.ains(1115399317);
-        Pcls.hed(ScriptRunner.ActionKind.Update);
-        Pcls.hed(strSql, strTable, StringTable.ains(1114684745), keyValue);
-        Pcls.hed(strTable, StringTable.ains(1114644440), StringTable.ains(1114644440));
+        Pcls.SetAction(ScriptRunner.ActionKind.Update);
+        Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
+        Pcls.SetKey(strTable, StringTable.ains(1114644440), StringTable.ains(1114644440));
         if (Pcls.hed(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
@@ -740,9 +740,9 @@ internal sealed class DatabaseMaintenance
 
         strTable = StringTable.ains(1114743022);
         strSql = StringTable.ains(1115399647);
-        Pcls.hed(ScriptRunner.ActionKind.Update);
-        Pcls.hed(strSql, strTable, StringTable.ains(1114684745), keyValue);
-        Pcls.hed(strTable, StringTable.ains(1114749281), StringTable.ains(1114749281));
+        Pcls.SetAction(ScriptRunner.ActionKind.Update);
+        Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
+        Pcls.SetKey(strTable, StringTable.ains(1114749281), StringTable.ains(1114749281));
         if (Pcls.hed(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
@@ -751,9 +751,9 @@ internal sealed class DatabaseMaintenance
 
         strTable = StringTable.ains(1114747687);
         strSql = StringTable.ains(1115398671);
-        Pcls.hed(ScriptRunner.ActionKind.Update);
-        Pcls.hed(strSql, strTable, StringTable.ains(1114684745), keyValue);
-        Pcls.hed(strTable, StringTable.ains(1114644440), StringTable.ains(1114644440));
+        Pcls.SetAction(ScriptRunner.ActionKind.Update);
+        Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
+        Pcls.SetKey(strTable, StringTable.ains(1114644440), StringTable.ains(1114644440));
         if (Pcls.hed(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
@@ -762,9 +762,9 @@ internal sealed class DatabaseMaintenance
 
         strTable = StringTable.ains(1114747711);
         strSql = StringTable.ains(1115398996);
-        Pcls.hed(ScriptRunner.ActionKind.Update);
-        Pcls.hed(strSql, strTable, StringTable.ains(1114684745), keyValue);
-        Pcls.hed(strTable, StringTable.ains(1114644440), StringTable.ains(1114644440));
+        Pcls.SetAction(ScriptRunner.ActionKind.Update);
+        Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
+        Pcls.SetKey(strTable, StringTable.ains(1114644440), StringTable.ains(1114644440));
         if (Pcls.hed(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
@@ -773,9 +773,9 @@ internal sealed class DatabaseMaintenance
 
         strTable = StringTable.ains(1114665182);
         strSql = StringTable.ains(1115399057);
-        Pcls.hed(ScriptRunner.ActionKind.Update);
-        Pcls.hed(strSql, strTable, StringTable.ains(1114684745), keyValue);
-        Pcls.hed(strTable, StringTable.ains(1114663214), StringTable.ains(1114663214));
+        Pcls.SetAction(ScriptRunner.ActionKind.Update);
+        Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
+        Pcls.SetKey(strTable, StringTable.ains(1114663214), StringTable.ains(1114663214));
         if (Pcls.hed(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
@@ -793,9 +793,9 @@ internal sealed class DatabaseMaintenance
         int Exit_Code = 0;
 
         string strSql = StringTable.ains(1115398393);
-        Pcls.hed(ScriptRunner.ActionKind.Update);
-        Pcls.hed(strSql, strTable, StringTable.ains(1114684745), keyValue);
-        Pcls.hed(strTable, StringTable.ains(1114644440), StringTable.ains(1114644440));
+        Pcls.SetAction(ScriptRunner.ActionKind.Update);
+        Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
+        Pcls.SetKey(strTable, StringTable.ains(1114644440), StringTable.ains(1114644440));
         if (Pcls.hed(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
@@ -817,8 +817,8 @@ internal sealed class DatabaseMaintenance
         int Exit_Code = 0;
 
         string strSql = StringTable.ains(1115398409);
-        Pcls.hed(ScriptRunner.ActionKind.Delete);
-        Pcls.hed(strSql, strTable, StringTable.ains(1114684745), keyValue);
+        Pcls.SetAction(ScriptRunner.ActionKind.Delete);
+        Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
         if (Pcls.hed(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
@@ -836,8 +836,8 @@ internal sealed class DatabaseMaintenance
         int Exit_Code = 0;
 
         string strSql = StringTable.ains(1115398641);
-        Pcls.hed(ScriptRunner.ActionKind.Delete);
-        Pcls.hed(strSql, strTable, StringTable.ains(1114684745), keyValue);
+        Pcls.SetAction(ScriptRunner.ActionKind.Delete);
+        Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
         if (Pcls.hed(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
@@ -855,8 +855,8 @@ internal sealed class DatabaseMaintenance
         int Exit_Code = 0;
 
         string strSql = StringTable.ains(1115401755);
-        Pcls.hed(ScriptRunner.ActionKind.Delete);
-        Pcls.hed(strSql, strTable, StringTable.ains(1114684745), keyValue);
+        Pcls.SetAction(ScriptRunner.ActionKind.Delete);
+        Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
         if (Pcls.hed(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
@@ -874,8 +874,8 @@ internal sealed class DatabaseMaintenance
         int Exit_Code = 0;
 
         string strSql = StringTable.ains(1115401933);
-        Pcls.hed(ScriptRunner.ActionKind.Delete);
-        Pcls.hed(strSql, strTable, StringTable.ains(1114684745), keyValue);
+        Pcls.SetAction(ScriptRunner.ActionKind.Delete);
+        Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
         if (Pcls.hed(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
@@ -897,8 +897,8 @@ internal sealed class DatabaseMaintenance
         int Exit_Code = 0;
 
         string strSql = StringTable.ains(1115402006);
-        Pcls.hed(ScriptRunner.ActionKind.Delete);
-        Pcls.hed(strSql, strTable, StringTable.ains(1114644440), keyValue);
+        Pcls.SetAction(ScriptRunner.ActionKind.Delete);
+        Pcls.SetSource(strSql, strTable, StringTable.ains(1114644440), keyValue);
         if (Pcls.hed(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
@@ -916,8 +916,8 @@ internal sealed class DatabaseMaintenance
         int Exit_Code = 0;
 
         string strSql = StringTable.ains(1115402238);
-        Pcls.hed(ScriptRunner.ActionKind.Delete);
-        Pcls.hed(strSql, strTable, StringTable.ains(1114684745), keyValue);
+        Pcls.SetAction(ScriptRunner.ActionKind.Delete);
+        Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
         if (Pcls.hed(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
@@ -935,8 +935,8 @@ internal sealed class DatabaseMaintenance
         int Exit_Code = 0;
 
         string strSql = StringTable.ains(1115401311);
-        Pcls.hed(ScriptRunner.ActionKind.Delete);
-        Pcls.hed(strSql, strTable, StringTable.ains(1114684745), keyValue);
+        Pcls.SetAction(ScriptRunner.ActionKind.Delete);
+        Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
         if (Pcls.hed(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
@@ -954,8 +954,8 @@ internal sealed class DatabaseMaintenance
         int Exit_Code = 0;
 
         string strSql = StringTable.ains(1115401360);
-        Pcls.hed(ScriptRunner.ActionKind.Delete);
-        Pcls.hed(strSql, strTable, StringTable.ains(1114684745), keyValue);
+        Pcls.SetAction(ScriptRunner.ActionKind.Delete);
+        Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
         if (Pcls.hed(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
@@ -973,8 +973,8 @@ internal sealed class DatabaseMaintenance
         int Exit_Code = 0;
 
         string strSql = StringTable.ains(1115401668);
-        Pcls.hed(ScriptRunner.ActionKind.Delete);
-        Pcls.hed(strSql, strTable, StringTable.ains(1114684745), keyValue);
+        Pcls.SetAction(ScriptRunner.ActionKind.Delete);
+        Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
         if (Pcls.hed(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
@@ -992,8 +992,8 @@ internal sealed class DatabaseMaintenance
         int Exit_Code = 0;
 
         string strSql = StringTable.ains(1115401653);
-        Pcls.hed(ScriptRunner.ActionKind.Delete);
-        Pcls.hed(strSql, strTable, StringTable.ains(1114684745), keyValue);
+        Pcls.SetAction(ScriptRunner.ActionKind.Delete);
+        Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
         if (Pcls.hed(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
@@ -1011,8 +1011,8 @@ internal sealed class DatabaseMaintenance
         int Exit_Code = 0;
 
         string strSql = StringTable.ains(1115400801);
-        Pcls.hed(ScriptRunner.ActionKind.Delete);
-        Pcls.hed(strSql, strTable, StringTable.ains(1114684745), keyValue);
+        Pcls.SetAction(ScriptRunner.ActionKind.Delete);
+        Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
         if (Pcls.hed(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
@@ -1034,8 +1034,8 @@ internal sealed class DatabaseMaintenance
         int Exit_Code = 0;
 
         string strSql = StringTable.ains(1115400860);
-        Pcls.hed(ScriptRunner.ActionKind.Delete);
-        Pcls.hed(strSql, strTable, StringTable.ains(1114743482), keyValue);
+        Pcls.SetAction(ScriptRunner.ActionKind.Delete);
+        Pcls.SetSource(strSql, strTable, StringTable.ains(1114743482), keyValue);
         if (Pcls.hed(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
@@ -1057,9 +1057,9 @@ internal sealed class DatabaseMaintenance
         int Exit_Code = 0;
 
         string strSql = StringTable.ains(1115401084);
-        Pcls.hed(ScriptRunner.ActionKind.Update);
-        Pcls.hed(strSql, strTable, StringTable.ains(1114743482), keyValue);
-        Pcls.hed(strTable, StringTable.ains(1114655535), StringTable.ains(1114655535));
+        Pcls.SetAction(ScriptRunner.ActionKind.Update);
+        Pcls.SetSource(strSql, strTable, StringTable.ains(1114743482), keyValue);
+        Pcls.SetKey(strTable, StringTable.ains(1114655535), StringTable.ains(1114655535));
         if (Pcls.hed(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
@@ -1077,8 +1077,8 @@ internal sealed class DatabaseMaintenance
         int Exit_Code = 0;
 
         string strSql = StringTable.ains(1115401119);
-        Pcls.hed(ScriptRunner.ActionKind.Delete);
-        Pcls.hed(strSql, strTable, StringTable.ains(1114743482), keyValue);
+        Pcls.SetAction(ScriptRunner.ActionKind.Delete);
+        Pcls.SetSource(strSql, strTable, StringTable.ains(1114743482), keyValue);
         if (Pcls.hed(out ErrMsg) != 0)
         {
             strStr += ErrMsg;

@@ -60,7 +60,7 @@ internal sealed class DatabasePatcher
         String targetFile = Path.Combine(Application.StartupPath, AppSettings.aonn);
 
         String targetConfig = AppSettings.awbr();
-        String targetReport = AppSettings.aopa();
+        String targetReport = AppSettings.GetReportDatabasePath();
 
         if (!File.Exists(targetConfig))
         {
@@ -83,7 +83,7 @@ internal sealed class DatabasePatcher
         try
         {
             String targetConfig = AppSettings.awbr();
-            String targetReport = AppSettings.aopa();
+            String targetReport = AppSettings.GetReportDatabasePath();
 
             config = new SQLiteConnection("Data Source=" + targetConfig + ";Version=3;");
             config.Open();
@@ -96,7 +96,7 @@ internal sealed class DatabasePatcher
         {
             result = 1;
 
-            MessageBox.Show("Tidak bisa connect ke database SQLite: \r\nError: " + ex.Message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show("Tidak bisa connect ke database SQLite: \r\nError: " + ex.Message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
         return result;
     }
@@ -161,7 +161,7 @@ internal sealed class DatabasePatcher
     /// </summary>
     void SaveLog()
     {
-        String appUserProfilePath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\" + AppInfo.ahlr + @"\" + AppSettings.aogv;
+        String appUserProfilePath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\" + AppInfo.Title + @"\" + AppSettings.aogv;
 
         if (!Directory.Exists(appUserProfilePath)) Directory.CreateDirectory(appUserProfilePath);
 
@@ -229,7 +229,7 @@ internal sealed class DatabasePatcher
                 "VALUES ('NOVALIDASI','DbVersion','','','-1','-1','','','')";
             if (ExecuteNonQuery(SQL, config, out Err) != 0)
             {
-                MessageBox.Show("Error: " + Err, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Error: " + Err, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return 2;
             }
             // Strips spaces and '-' from FORMKODE and upper-cases it. Both statements go in one
@@ -240,7 +240,7 @@ internal sealed class DatabasePatcher
 
             if (ExecuteNonQuery(SQL, config, out Err) != 0)
             {
-                MessageBox.Show("Error: " + Err, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Error: " + Err, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return 3;
             }
         }
@@ -263,7 +263,7 @@ internal sealed class DatabasePatcher
                 "VALUES ('NOVALIDASI','DbVersion','','','-1','-1','','','')";
             if (ExecuteNonQuery(SQL, report, out Err) != 0)
             {
-                MessageBox.Show("Error: " + Err, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Error: " + Err, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return 5;
             }
             SQL = "UPDATE FORMULIR SET FORMKODE=UPPER(Replace(REPLACE(FORMKODE,' ',''), '-', ''))";
@@ -272,7 +272,7 @@ internal sealed class DatabasePatcher
 
             if (ExecuteNonQuery(SQL, report, out Err) != 0)
             {
-                MessageBox.Show("Error: " + Err, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Error: " + Err, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return 6;
             }
         }
@@ -300,14 +300,14 @@ internal sealed class DatabasePatcher
         // from PrepareConfig unchanged.
         foreach (DataRow dr in dt.Rows)
         {
-            versiConfig = ValueConverter.awcu(dr["NilaiInt2"]);
+            versiConfig = ValueConverter.ToInt(dr["NilaiInt2"]);
         }
 
         SQL = "select NamaConfignya, NilaiInt2 from config where NamaConfignya='DbVersion'";
         if (ExecuteQueryToDataTable(SQL, report, out dt1, out Err) != 0) return;
         foreach (DataRow dr in dt1.Rows)
         {
-            versiReport = ValueConverter.awcu(dr["NilaiInt2"]);
+            versiReport = ValueConverter.ToInt(dr["NilaiInt2"]);
         }
     }
 
@@ -1049,7 +1049,7 @@ internal sealed class DatabasePatcher
         rCnt = 1;
         foreach (DataRow dr in dt.Rows)
         {
-            rCnt = ValueConverter.awcu(dr["IDX_Name"]);
+            rCnt = ValueConverter.ToInt(dr["IDX_Name"]);
         }
 
         // Each statement is built from a stored prefix, the index number, and a stored suffix. The
@@ -1117,7 +1117,7 @@ internal sealed class DatabasePatcher
         rCnt = 1;
         foreach (DataRow dr in dt.Rows)
         {
-            rCnt = ValueConverter.awcu(dr["IDX_Name"]);
+            rCnt = ValueConverter.ToInt(dr["IDX_Name"]);
         }
 
         SQL = StringTable.ains(1114807564) + rCnt.ToString() + StringTable.ains(1114809938);
@@ -1190,7 +1190,7 @@ internal sealed class DatabasePatcher
         rCnt = 1;
         foreach (DataRow dr in dt.Rows)
         {
-            rCnt = ValueConverter.awcu(dr["IDX_Name"]);
+            rCnt = ValueConverter.ToInt(dr["IDX_Name"]);
         }
 
         SQL = StringTable.ains(1114808565) + rCnt.ToString() + StringTable.ains(1114808651);
@@ -1243,7 +1243,7 @@ internal sealed class DatabasePatcher
         rCnt = 1;
         foreach (DataRow dr in dt.Rows)
         {
-            rCnt = ValueConverter.awcu(dr["IDX_Name"]);
+            rCnt = ValueConverter.ToInt(dr["IDX_Name"]);
         }
 
         // The first stored statement here has no index number. The two numbered rows that follow
@@ -1300,7 +1300,7 @@ internal sealed class DatabasePatcher
         rCnt = 1;
         foreach (DataRow dr in dt.Rows)
         {
-            rCnt = ValueConverter.awcu(dr["IDX_Name"]);
+            rCnt = ValueConverter.ToInt(dr["IDX_Name"]);
         }
 
         // Nine stored statements without index numbers come first, then seven numbered rows that
@@ -1375,7 +1375,7 @@ internal sealed class DatabasePatcher
         // and the script comes whole from AppSettings.
         foreach (DataRow dr in dt.Rows)
         {
-            ValueConverter.awcu(dr["IDX_Name"]);
+            ValueConverter.ToInt(dr["IDX_Name"]);
         }
 
         SQL = AppSettings.awcw;
@@ -1428,7 +1428,7 @@ internal sealed class DatabasePatcher
         rCnt = 1;
         foreach (DataRow dr in dt.Rows)
         {
-            rCnt = ValueConverter.awcu(dr["IDX_Name"]);
+            rCnt = ValueConverter.ToInt(dr["IDX_Name"]);
         }
 
         SQL = StringTable.ains(1114808802) + rCnt.ToString() + StringTable.ains(1114814403);
@@ -1481,7 +1481,7 @@ internal sealed class DatabasePatcher
         rCnt = 1;
         foreach (DataRow dr in dt.Rows)
         {
-            rCnt = ValueConverter.awcu(dr["IDX_Name"]);
+            rCnt = ValueConverter.ToInt(dr["IDX_Name"]);
         }
 
         SQL = StringTable.ains(1114807564) + rCnt.ToString() + StringTable.ains(1114813466);
@@ -1535,7 +1535,7 @@ internal sealed class DatabasePatcher
         rCnt = 1;
         foreach (DataRow dr in dt.Rows)
         {
-            rCnt = ValueConverter.awcu(dr["IDX_Name"]);
+            rCnt = ValueConverter.ToInt(dr["IDX_Name"]);
         }
 
         SQL = StringTable.ains(1114808802) + rCnt.ToString() + StringTable.ains(1114813916);
@@ -1586,7 +1586,7 @@ internal sealed class DatabasePatcher
         rCnt = 1;
         foreach (DataRow dr in dt.Rows)
         {
-            rCnt = ValueConverter.awcu(dr["IDX_Name"]);
+            rCnt = ValueConverter.ToInt(dr["IDX_Name"]);
         }
 
         SQL = StringTable.ains(1114808802) + rCnt.ToString() + StringTable.ains(1114813003);
@@ -1637,7 +1637,7 @@ internal sealed class DatabasePatcher
         rCnt = 1;
         foreach (DataRow dr in dt.Rows)
         {
-            rCnt = ValueConverter.awcu(dr["IDX_Name"]);
+            rCnt = ValueConverter.ToInt(dr["IDX_Name"]);
         }
 
         SQL = StringTable.ains(1114808802) + rCnt.ToString() + StringTable.ains(1114813168);
@@ -1690,7 +1690,7 @@ internal sealed class DatabasePatcher
         rCnt = 1;
         foreach (DataRow dr in dt.Rows)
         {
-            rCnt = ValueConverter.awcu(dr["IDX_Name"]);
+            rCnt = ValueConverter.ToInt(dr["IDX_Name"]);
         }
 
         SQL = StringTable.ains(1114813319) + rCnt.ToString() + StringTable.ains(1114812424);
@@ -1741,7 +1741,7 @@ internal sealed class DatabasePatcher
         rCnt = 1;
         foreach (DataRow dr in dt.Rows)
         {
-            rCnt = ValueConverter.awcu(dr["IDX_Name"]);
+            rCnt = ValueConverter.ToInt(dr["IDX_Name"]);
         }
 
         SQL = StringTable.ains(1114808802) + rCnt.ToString() + StringTable.ains(1114812544);
@@ -1818,7 +1818,7 @@ internal sealed class DatabasePatcher
         rCnt = 1;
         foreach (DataRow dr in dt.Rows)
         {
-            rCnt = ValueConverter.awcu(dr["IDX_Name"]);
+            rCnt = ValueConverter.ToInt(dr["IDX_Name"]);
         }
 
         SQL = StringTable.ains(1114808802) + rCnt.ToString() + StringTable.ains(1114812850);
@@ -1871,7 +1871,7 @@ internal sealed class DatabasePatcher
         rCnt = 1;
         foreach (DataRow dr in dt.Rows)
         {
-            rCnt = ValueConverter.awcu(dr["IDX_Name"]);
+            rCnt = ValueConverter.ToInt(dr["IDX_Name"]);
         }
 
         SQL = StringTable.ains(1114808802) + rCnt.ToString() + StringTable.ains(1114816183);
@@ -1957,7 +1957,7 @@ internal sealed class DatabasePatcher
         rCnt = 1;
         foreach (DataRow dr in dt.Rows)
         {
-            rCnt = ValueConverter.awcu(dr["IDX_Name"]);
+            rCnt = ValueConverter.ToInt(dr["IDX_Name"]);
         }
 
         SQL = StringTable.ains(1114808802) + rCnt.ToString() + StringTable.ains(1114815412);
@@ -2014,7 +2014,7 @@ internal sealed class DatabasePatcher
         rCnt = 1;
         foreach (DataRow dr in dt.Rows)
         {
-            rCnt = ValueConverter.awcu(dr["IDX_Name"]);
+            rCnt = ValueConverter.ToInt(dr["IDX_Name"]);
         }
 
         SQL = StringTable.ains(1114808802) + rCnt.ToString() + StringTable.ains(1114814886);
@@ -2065,7 +2065,7 @@ internal sealed class DatabasePatcher
         rCnt = 1;
         foreach (DataRow dr in dt.Rows)
         {
-            rCnt = ValueConverter.awcu(dr["IDX_Name"]);
+            rCnt = ValueConverter.ToInt(dr["IDX_Name"]);
         }
 
         SQL = StringTable.ains(1114813319) + rCnt.ToString() + StringTable.ains(1114818254);
@@ -2141,7 +2141,7 @@ internal sealed class DatabasePatcher
         rCnt = 1;
         foreach (DataRow dr in dt.Rows)
         {
-            rCnt = ValueConverter.awcu(dr["IDX_Name"]);
+            rCnt = ValueConverter.ToInt(dr["IDX_Name"]);
         }
 
         SQL = StringTable.ains(1114813319) + rCnt.ToString() + StringTable.ains(1114818438);
@@ -2194,7 +2194,7 @@ internal sealed class DatabasePatcher
         rCnt = 1;
         foreach (DataRow dr in dt.Rows)
         {
-            rCnt = ValueConverter.awcu(dr["IDX_Name"]);
+            rCnt = ValueConverter.ToInt(dr["IDX_Name"]);
         }
 
         SQL = StringTable.ains(1114807564) + rCnt.ToString() + StringTable.ains(1114817719);
@@ -2245,7 +2245,7 @@ internal sealed class DatabasePatcher
         rCnt = 1;
         foreach (DataRow dr in dt.Rows)
         {
-            rCnt = ValueConverter.awcu(dr["IDX_Name"]);
+            rCnt = ValueConverter.ToInt(dr["IDX_Name"]);
         }
 
         SQL = StringTable.ains(1114808802) + rCnt.ToString() + StringTable.ains(1114818037);
@@ -2302,7 +2302,7 @@ internal sealed class DatabasePatcher
         rCnt = 1;
         foreach (DataRow dr in dt.Rows)
         {
-            rCnt = ValueConverter.awcu(dr["IDX_Name"]);
+            rCnt = ValueConverter.ToInt(dr["IDX_Name"]);
         }
 
         SQL = StringTable.ains(1114807564) + rCnt.ToString() + StringTable.ains(1114817458);
@@ -2357,7 +2357,7 @@ internal sealed class DatabasePatcher
         rCnt = 1;
         foreach (DataRow dr in dt.Rows)
         {
-            rCnt = ValueConverter.awcu(dr["IDX_Name"]);
+            rCnt = ValueConverter.ToInt(dr["IDX_Name"]);
         }
 
         SQL = StringTable.ains(1114807564) + rCnt.ToString() + StringTable.ains(1114816926);
@@ -2408,7 +2408,7 @@ internal sealed class DatabasePatcher
         rCnt = 1;
         foreach (DataRow dr in dt.Rows)
         {
-            rCnt = ValueConverter.awcu(dr["IDX_Name"]);
+            rCnt = ValueConverter.ToInt(dr["IDX_Name"]);
         }
 
         SQL = StringTable.ains(1114807564) + rCnt.ToString() + StringTable.ains(1114820200);

@@ -84,10 +84,10 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 itemToBasePrice = 0;
             }
 
-            currentItem.eia();
+            currentItem.Clear();
 
             // Assign counter
-            counter = ValueConverter.awci(mainTable);
+            counter = ValueConverter.GetMaxLineNumber(mainTable);
 
             itemQty = 1;
             try
@@ -105,12 +105,12 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             {
                 if (priceLevel.Equals(string.Empty))
                 {
-                    itemPrice = priceCalculator.urd(itemCode, itemLookUpEdit.EditValue.ToString(), cashCode, itemQty, priceTypeComboBox.Text,
+                    itemPrice = priceCalculator.GetPrice(itemCode, itemLookUpEdit.EditValue.ToString(), cashCode, itemQty, priceTypeComboBox.Text,
                         Convert.ToDecimal(rateEdit2.EditValue));
                 }
                 else
                 {
-                    itemPrice = priceCalculator.urd(itemCode, itemLookUpEdit.EditValue.ToString(),
+                    itemPrice = priceCalculator.CalculatePrice(itemCode, itemLookUpEdit.EditValue.ToString(),
                         cashCode, itemQty, priceTypeComboBox.Text,
                         Convert.ToDecimal(rateEdit2.EditValue), priceLevel);
                 }
@@ -119,7 +119,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 itemPrice = System.Math.Round(itemPrice, AppSettings.aohd);
 
                 // Relate original item price with tax
-                itemToBasePrice = priceCalculator.ure(itemPrice, itemTaxAmount, (string)null);
+                itemToBasePrice = priceCalculator.CalculateDiscountAmount(itemPrice, itemTaxAmount, (string)null);
                 // Rounding uses AppSettings.aohd places with the default to-even rule. With 2
                 // places, 12.345 becomes 12.34 and 12.355 becomes 12.36.
                 itemToBasePrice = System.Math.Round(itemToBasePrice, AppSettings.aohd);
@@ -133,13 +133,13 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 {
                     if (AppSettings.aomm.Equals(StringTable.ains(1114680445)))
                     {
-                        itemBaseLevelPrice = priceCalculator.urf(itemCode, cashCode,
+                        itemBaseLevelPrice = priceCalculator.GetCostPrice(itemCode, cashCode,
                             priceTypeComboBox.Text, Convert.ToDecimal(rateEdit2.EditValue));
                         string mssgItemLevelPercent = appDataService.GetThresholdMessage(itemPrice,
                             itemBaseLevelPrice, true);
                         if (mssgItemLevelPercent != null && mssgItemLevelPercent != string.Empty)
                         {
-                            MessageBox.Show(mssgItemLevelPercent, AppInfo.ahln,
+                            MessageBox.Show(mssgItemLevelPercent, AppInfo.Title,
                                 MessageBoxButtons.OK,
                                 MessageBoxIcon.Asterisk);
 
@@ -147,7 +147,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                             // base-level price, not merely inside the threshold band.
                             if (itemPrice <= itemBaseLevelPrice)
                             {
-                                MessageBox.Show(UiHelper.arul, AppInfo.ahln,
+                                MessageBox.Show(UiHelper.LocalizedText62, AppInfo.Title,
                                         MessageBoxButtons.OK,
                                         MessageBoxIcon.Asterisk);
                             }
@@ -158,7 +158,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 }
             }
             // Unit cost is always looked up for a quantity of 1, whatever the mode.
-            unitCost = priceCalculator.urd(itemCode, cashCode, 1m);
+            unitCost = priceCalculator.ConvertToBaseQuantity(itemCode, cashCode, 1m);
 
             lineTag = string.Empty;
 
@@ -266,12 +266,12 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 {
                     if (priceLevel.Equals(string.Empty))
                     {
-                        itemPrice = priceCalculator.urd(itemCode, itemLookUpEdit.EditValue.ToString(), cashCode, itemQty, priceTypeComboBox.Text,
+                        itemPrice = priceCalculator.GetPrice(itemCode, itemLookUpEdit.EditValue.ToString(), cashCode, itemQty, priceTypeComboBox.Text,
                             Convert.ToDecimal(rateEdit2.EditValue));
                     }
                     else
                     {
-                        itemPrice = priceCalculator.urd(itemCode, itemLookUpEdit.EditValue.ToString(),
+                        itemPrice = priceCalculator.CalculatePrice(itemCode, itemLookUpEdit.EditValue.ToString(),
                             cashCode, itemQty, priceTypeComboBox.Text,
                             Convert.ToDecimal(rateEdit2.EditValue), priceLevel);
                     }
@@ -295,7 +295,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 itemTaxAmount = System.Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
                 // The base price is derived from the line amount and its tax, not from the unit
                 // price.
-                itemToBasePrice = priceCalculator.ure(itemAmount, itemTaxAmount, (string)null);
+                itemToBasePrice = priceCalculator.CalculateDiscountAmount(itemAmount, itemTaxAmount, (string)null);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), itemToBasePrice);
             }
             catch (Exception)
@@ -362,19 +362,19 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                         // like with like against the base-level price. The net amount was already
                         // written above from the entered price.
                         itemPrice = UiHelper.CalculatePriceBeforeTax(itemQty, itemPrice, itemDiscount, itemDiscount2, itemDiscount3, itemAdjustment);
-                        itemBaseLevelPrice = priceCalculator.urf(itemCode, cashCode,
+                        itemBaseLevelPrice = priceCalculator.GetCostPrice(itemCode, cashCode,
                             priceTypeComboBox.Text, Convert.ToDecimal(rateEdit2.EditValue));
                         string mssgItemLevelPercent = appDataService.GetThresholdMessage(itemPrice, itemBaseLevelPrice, true);
                         if (mssgItemLevelPercent != null && mssgItemLevelPercent != string.Empty)
                         {
-                            DialogResult answer = MessageBox.Show(mssgItemLevelPercent, AppInfo.ahln,
+                            DialogResult answer = MessageBox.Show(mssgItemLevelPercent, AppInfo.Title,
                                 MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                             // The second prompt appears only if the first was accepted and the
                             // price is at or below the base-level price. Cancel on either prompt
                             // triggers the restore below.
                             if (answer == DialogResult.OK && itemPrice <= itemBaseLevelPrice)
                             {
-                                answer = MessageBox.Show(UiHelper.arul + StringTable.ains(1115453841), AppInfo.ahln,
+                                answer = MessageBox.Show(UiHelper.LocalizedText62 + StringTable.ains(1115453841), AppInfo.Title,
                                     MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
                             }
                             if (answer == DialogResult.Cancel || answer == DialogResult.Ignore)
@@ -399,7 +399,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 }
 
                 itemTaxAmount = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
-                itemToBasePrice = priceCalculator.ure(itemAmount, itemTaxAmount, (string)null);
+                itemToBasePrice = priceCalculator.CalculateDiscountAmount(itemAmount, itemTaxAmount, (string)null);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), itemToBasePrice);
             }
             catch (Exception)
@@ -433,16 +433,16 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                         {
                         }
                         itemPrice = UiHelper.CalculatePriceBeforeTax(itemQty, itemPrice, itemDiscount, itemDiscount2, itemDiscount3, itemAdjustment);
-                        itemBaseLevelPrice = priceCalculator.urf(itemCode, cashCode,
+                        itemBaseLevelPrice = priceCalculator.GetCostPrice(itemCode, cashCode,
                             priceTypeComboBox.Text, Convert.ToDecimal(rateEdit2.EditValue));
                         string mssgItemLevelPercent = appDataService.GetThresholdMessage(itemPrice, itemBaseLevelPrice, true);
                         if (mssgItemLevelPercent != null && mssgItemLevelPercent != string.Empty)
                         {
-                            DialogResult answer = MessageBox.Show(mssgItemLevelPercent, AppInfo.ahln,
+                            DialogResult answer = MessageBox.Show(mssgItemLevelPercent, AppInfo.Title,
                                 MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                             if (answer == DialogResult.OK && itemPrice <= itemBaseLevelPrice)
                             {
-                                answer = MessageBox.Show(UiHelper.arul + StringTable.ains(1115453841), AppInfo.ahln,
+                                answer = MessageBox.Show(UiHelper.LocalizedText62 + StringTable.ains(1115453841), AppInfo.Title,
                                     MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
                             }
                             if (answer == DialogResult.Cancel || answer == DialogResult.Ignore)
@@ -465,7 +465,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 }
 
                 itemTaxAmount = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
-                itemToBasePrice = priceCalculator.ure(itemAmount, itemTaxAmount, (string)null);
+                itemToBasePrice = priceCalculator.CalculateDiscountAmount(itemAmount, itemTaxAmount, (string)null);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), itemToBasePrice);
             }
             catch (Exception)
@@ -482,7 +482,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 itemAmount = System.Math.Round(Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.aohd);
                 itemTaxAmount = System.Math.Abs(Convert.ToDecimal(editVal));
 
-                itemToBasePrice = priceCalculator.ure(itemAmount, itemTaxAmount, (string)null);
+                itemToBasePrice = priceCalculator.CalculateDiscountAmount(itemAmount, itemTaxAmount, (string)null);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), itemToBasePrice);
 
                 if (!rowStatus.Equals(StringTable.ains(1114642196)))
@@ -556,7 +556,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             GridColumn col = gridView.Columns[StringTable.ains(1114663675)];
             e.Valid = false;
 
-            gridView.SetColumnError(col, UiHelper.arsc);
+            gridView.SetColumnError(col, UiHelper.LocalizedText02);
             SendKeys.Send(StringTable.ains(1114641750));
         }
         // Price-level repricing applies only to this price type while a row is being added.
@@ -564,22 +564,22 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         {
             alip = true;
             validator = new FieldValidator2(itemCode);
-            validator.azj(priceLevel);
+            validator.SetCode(priceLevel);
             // The price is recomputed only when aujp converts to zero. An empty level falls back
             // to default pricing.
-            if (Convert.ToInt32(validator.aujp()) == 0)
+            if (Convert.ToInt32(validator.ShowValidation()) == 0)
             {
-                if (validator.azj().Equals(string.Empty))
+                if (validator.GetCode().Equals(string.Empty))
                 {
-                    itemPrice = priceCalculator.urd(itemCode, itemLookUpEdit.EditValue.ToString(), cashCode, itemQty, priceTypeComboBox.Text,
+                    itemPrice = priceCalculator.GetPrice(itemCode, itemLookUpEdit.EditValue.ToString(), cashCode, itemQty, priceTypeComboBox.Text,
                         Convert.ToDecimal(rateEdit2.EditValue));
                 }
                 else
                 {
-                    itemPrice = priceCalculator.urd(itemCode, itemLookUpEdit.EditValue.ToString(), cashCode, itemQty, priceTypeComboBox.Text,
-                        Convert.ToDecimal(rateEdit2.EditValue), validator.azj());
+                    itemPrice = priceCalculator.CalculatePrice(itemCode, itemLookUpEdit.EditValue.ToString(), cashCode, itemQty, priceTypeComboBox.Text,
+                        Convert.ToDecimal(rateEdit2.EditValue), validator.GetCode());
                 }
-                gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114769751), validator.azj());
+                gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114769751), validator.GetCode());
             }
         }
         // This item type is forced to whole quantities. For example, 3.7 becomes 3, and the value

@@ -59,7 +59,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                     // banker's rounding. With 2 decimals, 12.345 becomes 12.34, and a factor of 6
                     // gives 74.04.
                     amount = System.Math.Round(amount, AppSettings.aohd);
-                    factor = priceCalculator.urf(itemCode, unitValue);
+                    factor = priceCalculator.GetBaseUnitPrice(itemCode, unitValue);
                     gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), amount * factor);
                 }
                 else
@@ -70,11 +70,11 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                     {
                         // The account lookup must hold a value here, or ToString on a null
                         // EditValue throws outside the try block.
-                        amount = priceCalculator.urd(itemCode, itemLookUpEdit.EditValue.ToString(), unitValue, quantity, priceTypeComboBox.Text, System.Convert.ToDecimal(rateEdit2.EditValue));
+                        amount = priceCalculator.GetPrice(itemCode, itemLookUpEdit.EditValue.ToString(), unitValue, quantity, priceTypeComboBox.Text, System.Convert.ToDecimal(rateEdit2.EditValue));
                     }
                     else
                     {
-                        amount = priceCalculator.urd(itemCode, itemLookUpEdit.EditValue.ToString(), unitValue, quantity, priceTypeComboBox.Text, System.Convert.ToDecimal(rateEdit2.EditValue), priceGroup);
+                        amount = priceCalculator.CalculatePrice(itemCode, itemLookUpEdit.EditValue.ToString(), unitValue, quantity, priceTypeComboBox.Text, System.Convert.ToDecimal(rateEdit2.EditValue), priceGroup);
                     }
                     amount = System.Math.Round(amount, AppSettings.aohd);
                     gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), amount);
@@ -85,11 +85,11 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 unitValue = e.Value.ToString();
                 if (priceGroup.Equals(string.Empty))
                 {
-                    amount = priceCalculator.urd(itemCode, itemLookUpEdit.EditValue.ToString(), unitValue, quantity, priceTypeComboBox.Text, System.Convert.ToDecimal(rateEdit2.EditValue));
+                    amount = priceCalculator.GetPrice(itemCode, itemLookUpEdit.EditValue.ToString(), unitValue, quantity, priceTypeComboBox.Text, System.Convert.ToDecimal(rateEdit2.EditValue));
                 }
                 else
                 {
-                    amount = priceCalculator.urd(itemCode, itemLookUpEdit.EditValue.ToString(), unitValue, quantity, priceTypeComboBox.Text, System.Convert.ToDecimal(rateEdit2.EditValue), priceGroup);
+                    amount = priceCalculator.CalculatePrice(itemCode, itemLookUpEdit.EditValue.ToString(), unitValue, quantity, priceTypeComboBox.Text, System.Convert.ToDecimal(rateEdit2.EditValue), priceGroup);
                 }
                 amount = System.Math.Round(amount, AppSettings.aohd);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), amount);
@@ -98,11 +98,11 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             // reflects the new amount's effect on the base and rate columns.
             decimal baseValue = System.Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
             decimal rateValue = System.Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
-            decimal computedValue = priceCalculator.ure(baseValue, rateValue, (string)null);
+            decimal computedValue = priceCalculator.CalculateDiscountAmount(baseValue, rateValue, (string)null);
             gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), computedValue);
             // The unit factor is taken for a quantity of one, so it stays per-unit whatever the
             // row quantity is.
-            decimal unitFactor = priceCalculator.urd(itemCode, unitValue, decimal.One);
+            decimal unitFactor = priceCalculator.ConvertToBaseQuantity(itemCode, unitValue, decimal.One);
             gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), unitFactor);
         }
     }
@@ -117,9 +117,9 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         total = default(decimal);
         foreach (System.Data.DataRow row in detailTable.Rows)
         {
-            if (ValueConverter.awcr(row[StringTable.ains(1115390203)]).Equals(code))
+            if (ValueConverter.ToText(row[StringTable.ains(1115390203)]).Equals(code))
             {
-                total += ValueConverter.awct(row[StringTable.ains(1114637804)]);
+                total += ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]);
             }
         }
         return total;
@@ -196,9 +196,9 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             // is rejected and the lookup item is reset.
             if (!isAdding)
             {
-                e.ErrorText = UiHelper.arsh;
+                e.ErrorText = UiHelper.LocalizedText07;
                 e.Valid = false;
-                previousItem.eia();
+                previousItem.Clear();
                 return;
             }
             result = -1;
@@ -277,7 +277,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             // is not written into the row.
             System.Windows.Forms.SendKeys.Send(StringTable.ains(1114641750));
             System.Windows.Forms.SendKeys.Send(StringTable.ains(1114641750));
-            e.ErrorText = UiHelper.arsc;
+            e.ErrorText = UiHelper.LocalizedText02;
             e.Value = null;
             e.Valid = false;
             return;
@@ -352,7 +352,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         // form closes straight away.
         if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.New)
         {
-            System.Windows.Forms.DialogResult answer = System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1114701815), codeEdit.EditValue), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.YesNoCancel, System.Windows.Forms.MessageBoxIcon.Question);
+            System.Windows.Forms.DialogResult answer = System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1114701815), codeEdit.EditValue), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.YesNoCancel, System.Windows.Forms.MessageBoxIcon.Question);
             // Yes starts the save path and keeps the form open, so closing must be requested again
             // afterwards.
             if (answer == System.Windows.Forms.DialogResult.Yes)
@@ -375,7 +375,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         }
         // History is written on every close that gets this far, whatever was answered.
         appDataService.SaveHistory(documentNumber, reportName, false, string.Empty, string.Empty);
-        ValueConverter.aope(UiHelper.arsr);
+        ValueConverter.ShowStatus(UiHelper.EmptyText);
     }
 
     /// <summary>
@@ -385,11 +385,11 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
     private void OnLookupButtonClick(object sender, System.EventArgs e)
     {
         LookupDialog dialog = new LookupDialog();
-        if (dialog.aurc() == 1)
+        if (dialog.Run() == 1)
         {
             appDataService.SetupLookUpFiltered(itemLookUpEdit, StringTable.ains(1114699693));
-            itemLookUpEdit.EditValue = dialog.hpf();
-            priceTypeComboBox.EditValue = appDataService.GetFirstDisplayName(dialog.hpf());
+            itemLookUpEdit.EditValue = dialog.GetSelectedCode();
+            priceTypeComboBox.EditValue = appDataService.GetFirstDisplayName(dialog.GetSelectedCode());
             RefreshItemDetails();
             ResetModeAfterSave();
             return;
@@ -409,7 +409,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
     {
         if (itemLookUpEdit.Text.Trim().Equals(string.Empty))
         {
-            System.Windows.Forms.MessageBox.Show(StringTable.ains(1115388857), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(StringTable.ains(1115388857), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             itemLookUpEdit.Focus();
             return;
         }
@@ -607,32 +607,32 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
     private void OnNameHintClick(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arsv);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText20);
     }
 
     private void OnCodeHintClick(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arsw);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText21);
     }
 
     private void OnUnitHintClick(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.LocalizedText22);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText22);
     }
 
     private void OnPriceHintClick(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arty);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText49);
     }
 
     private void OnTaxHintClick(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.LocalizedText24);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText24);
     }
 
     private void OnDiscountHintClick(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arta);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText25);
     }
 
     /// <summary>
@@ -641,7 +641,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void OnDetailsEnter(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artb);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText26);
         base.KeyPreview = false;
     }
 
@@ -651,138 +651,138 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
     }
     private void OnNoteHintClick(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artc);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText27);
     }
 
     private void OnDateHintClick(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artd);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText28);
     }
 
     private void OnCountHintClick(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arte);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText29);
     }
 
     private void OnSummaryEnter(object sender, System.EventArgs e)
     {
         base.KeyPreview = false;
-        ValueConverter.aope(UiHelper.LocalizedText34);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText34);
     }
 
     private void OnSummaryHintClick(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artp);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText40);
     }
 
     private void OnTotalHintClick(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.LocalizedText41);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText41);
     }
 
     private void OnVatHintClick(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artr);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText42);
     }
 
     private void OnDiscountRateHintClick(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arts);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText43);
     }
 
     private void OnFreightHintClick(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artu);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText45);
     }
 
     private void OnWeightHintClick(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artx);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText48);
     }
 
     private void OnVolumeHintClick(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artt);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText44);
     }
 
     private void OnBarcodeHintClick(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artz);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
     }
 
     private void OnSerialHintClick(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artz);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
     }
 
     private void OnLotHintClick(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artz);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
     }
 
     private void OnExpiryHintClick(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artz);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
     }
 
     private void OnBatchHintClick(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artz);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
     }
 
     private void OnBlankHintOne(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void OnBlankHintTwo(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void OnBlankHintThree(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void OnBlankHintFour(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void OnBlankHintFive(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void OnReplyHintClick(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artp);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText40);
     }
 
     private void OnAckHintClick(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artu);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText45);
     }
 
     private void OnNoticeHintClick(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artv);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText46);
     }
 
     private void OnAlertHintClick(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artw);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText47);
     }
 
     private void OnHeaderHintClick(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artx);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText48);
     }
 
     private void OnRemarkHintClick(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artx);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText48);
     }
 
     /// <summary>
@@ -974,12 +974,12 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         }
         if (itemCode.Equals(string.Empty))
         {
-            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115376649), new object[0]), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115376649), new object[0]), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             return;
         }
         if (returnedQuantity > decimal.Zero)
         {
-            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115483466), new object[0]), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115483466), new object[0]), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             return;
         }
         entry = new EntryRecord(lineKey, itemCode, modeComboBox.EditValue.ToString());
@@ -1007,7 +1007,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         entry.eqy(unitFactor);
         // Values are written back only when the editor returns 0. The grid is refreshed so totals
         // pick up the new values.
-        if ((int)entry.aund() == 0)
+        if ((int)entry.ShowEditor() == 0)
         {
             gridView.SetRowCellValue(rowHandle, StringTable.ains(1114663655), entry.eqo());
             gridView.SetRowCellValue(rowHandle, StringTable.ains(1114698715), entry.aunc());
@@ -1029,7 +1029,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void OnPrintClick(object sender, System.EventArgs e)
     {
-        if (!permissionChecker.hel(StringTable.ains(1115435209), PermissionChecker.AccessLevel.View, true))
+        if (!permissionChecker.HasAccess(StringTable.ains(1115435209), PermissionChecker.AccessLevel.View, true))
         {
             return;
         }
@@ -1051,7 +1051,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
     {
         if (dataSession != null)
         {
-            dataSession.ajoe();
+            dataSession.Close();
         }
     }
 }

@@ -19,10 +19,10 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 		// Each query follows the same three steps: set the command, bind the parameters, then
 		// execute. A result above zero from the execute call means failure, and the caller returns
 		// without touching the grid tables.
-		dataService.aocl(StringTable.ains(1115386249));
-		dataService.aocl(StringTable.ains(1114698231), (object)recordId);
+		dataService.SetSql(StringTable.ains(1115386249));
+		dataService.AddParameter(StringTable.ains(1114698231), (object)recordId);
 		DataTable therTable = null;
-		if (dataService.aocl(StringTable.ains(1114678444), ref therTable, true) > 0)
+		if (dataService.Query(StringTable.ains(1114678444), ref therTable, true) > 0)
 		{
 			return;
 		}
@@ -35,74 +35,74 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 		{
 			// History is written before the header fields are filled, and only while skipHistory is
 			// false.
-			appDataService.SaveHistory(recordId, reportName, true, ValueConverter.aopd(), PermissionChecker.heh);
+			appDataService.SaveHistory(recordId, reportName, true, ValueConverter.GetMachineName(), PermissionChecker.ChildSettings);
 		}
 		if (therTable != null && therTable.Rows.Count > 0)
 		{
-			codeEdit.EditValue = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1114679816)]);
-			extraInfoEdit.EditValue = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1114698511)]);
-			algy = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115362039)]);
+			codeEdit.EditValue = ValueConverter.ToText(therTable.Rows[0][StringTable.ains(1114679816)]);
+			extraInfoEdit.EditValue = ValueConverter.ToText(therTable.Rows[0][StringTable.ains(1114698511)]);
+			algy = ValueConverter.ToText(therTable.Rows[0][StringTable.ains(1115362039)]);
 			// statusFilterComboBox must be filled before LoadSummaryRows runs, because that query binds statusFilterComboBox.Text
 			// rather than recordId.
-			statusFilterComboBox.EditValue = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115362039)]);
-			dateEdit.EditValue = ValueConverter.aopc(therTable.Rows[0][StringTable.ains(1114686090)]);
-			itemLookUpEdit.EditValue = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1114698741)]);
-			addressLine1 = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115386425)]);
-			addressLine2 = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115386409)]);
-			alho = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115386586)]);
-			postalCode = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115386571)]);
-			lookupCodeEdit.EditValue = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115372528)]);
-			priceTypeComboBox.EditValue = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1114681173)]);
-			rateEdit2.EditValue = ValueConverter.awct(therTable.Rows[0][StringTable.ains(1114698528)]);
-			remarkEdit.EditValue = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1114686122)]);
-			rateEdit.EditValue = ValueConverter.awct(therTable.Rows[0][StringTable.ains(1114645807)]);
-			modeComboBox.EditValue = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1114887335)]);
-			alha = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115473676)]);
-			customerName = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115372455)]);
-			customerCode = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115386620)]);
-			alhd = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115461971)]);
-			alhe = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115473727)]);
-			labelSourceText = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1114914816)]);
-			labelCustomerText = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115461955)]);
-			departmentName = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115386592)]);
-			alhi = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115462003)]);
-			costCentre = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115461987)]);
+			statusFilterComboBox.EditValue = ValueConverter.ToText(therTable.Rows[0][StringTable.ains(1115362039)]);
+			dateEdit.EditValue = ValueConverter.FromDbNull(therTable.Rows[0][StringTable.ains(1114686090)]);
+			itemLookUpEdit.EditValue = ValueConverter.ToText(therTable.Rows[0][StringTable.ains(1114698741)]);
+			addressLine1 = ValueConverter.ToText(therTable.Rows[0][StringTable.ains(1115386425)]);
+			addressLine2 = ValueConverter.ToText(therTable.Rows[0][StringTable.ains(1115386409)]);
+			alho = ValueConverter.ToText(therTable.Rows[0][StringTable.ains(1115386586)]);
+			postalCode = ValueConverter.ToText(therTable.Rows[0][StringTable.ains(1115386571)]);
+			lookupCodeEdit.EditValue = ValueConverter.ToText(therTable.Rows[0][StringTable.ains(1115372528)]);
+			priceTypeComboBox.EditValue = ValueConverter.ToText(therTable.Rows[0][StringTable.ains(1114681173)]);
+			rateEdit2.EditValue = ValueConverter.ToDecimal(therTable.Rows[0][StringTable.ains(1114698528)]);
+			remarkEdit.EditValue = ValueConverter.ToText(therTable.Rows[0][StringTable.ains(1114686122)]);
+			rateEdit.EditValue = ValueConverter.ToDecimal(therTable.Rows[0][StringTable.ains(1114645807)]);
+			modeComboBox.EditValue = ValueConverter.ToText(therTable.Rows[0][StringTable.ains(1114887335)]);
+			alha = ValueConverter.ToText(therTable.Rows[0][StringTable.ains(1115473676)]);
+			customerName = ValueConverter.ToText(therTable.Rows[0][StringTable.ains(1115372455)]);
+			customerCode = ValueConverter.ToText(therTable.Rows[0][StringTable.ains(1115386620)]);
+			alhd = ValueConverter.ToText(therTable.Rows[0][StringTable.ains(1115461971)]);
+			alhe = ValueConverter.ToText(therTable.Rows[0][StringTable.ains(1115473727)]);
+			labelSourceText = ValueConverter.ToText(therTable.Rows[0][StringTable.ains(1114914816)]);
+			labelCustomerText = ValueConverter.ToText(therTable.Rows[0][StringTable.ains(1115461955)]);
+			departmentName = ValueConverter.ToText(therTable.Rows[0][StringTable.ains(1115386592)]);
+			alhi = ValueConverter.ToText(therTable.Rows[0][StringTable.ains(1115462003)]);
+			costCentre = ValueConverter.ToText(therTable.Rows[0][StringTable.ains(1115461987)]);
 			// When the first column holds a value, its text is stored in lower case. Otherwise the
 			// second column's text is stored as it is.
 			string valueText;
-			if (ValueConverter.awcy(therTable.Rows[0][StringTable.ains(1115417916)]).HasValue)
+			if (ValueConverter.ToNullableBool(therTable.Rows[0][StringTable.ains(1115417916)]).HasValue)
 			{
-				valueText = ValueConverter.awcx(therTable.Rows[0][StringTable.ains(1115417916)]).ToString();
+				valueText = ValueConverter.ToBool(therTable.Rows[0][StringTable.ains(1115417916)]).ToString();
 				alih = valueText.ToLower();
 			}
 			else
 			{
-				alih = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115417890)]);
+				alih = ValueConverter.ToText(therTable.Rows[0][StringTable.ains(1115417890)]);
 			}
-			lowerLimit = ValueConverter.awct(therTable.Rows[0][StringTable.ains(1115386516)]);
-			roundingAmount = ValueConverter.awct(therTable.Rows[0][StringTable.ains(1115386499)]);
-			searchText = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115386559)]);
-			searchName = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115386532)]);
-			alhy = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115386710)]);
-			alia = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115389562)]);
+			lowerLimit = ValueConverter.ToDecimal(therTable.Rows[0][StringTable.ains(1115386516)]);
+			roundingAmount = ValueConverter.ToDecimal(therTable.Rows[0][StringTable.ains(1115386499)]);
+			searchText = ValueConverter.ToText(therTable.Rows[0][StringTable.ains(1115386559)]);
+			searchName = ValueConverter.ToText(therTable.Rows[0][StringTable.ains(1115386532)]);
+			alhy = ValueConverter.ToText(therTable.Rows[0][StringTable.ains(1115386710)]);
+			alia = ValueConverter.ToText(therTable.Rows[0][StringTable.ains(1115389562)]);
 			// This reads itemLookUpEdit after line 38 has set it. ToString on its EditValue needs that value
 			// to be non-null.
 			savedPartyCode = itemLookUpEdit.EditValue.ToString();
-			alij = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115149279)]);
-			currency = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115417643)]);
-			carriedAmount = ValueConverter.awct(therTable.Rows[0][StringTable.ains(1115346981)]);
+			alij = ValueConverter.ToText(therTable.Rows[0][StringTable.ains(1115149279)]);
+			currency = ValueConverter.ToText(therTable.Rows[0][StringTable.ains(1115417643)]);
+			carriedAmount = ValueConverter.ToDecimal(therTable.Rows[0][StringTable.ains(1115346981)]);
 			// settledAmount keeps the stored value. carriedAmount then has priceCalculator.avgc of lookupCodeEdit's text added to it.
 			// With a stored 50 and avgc returning 20, settledAmount is 50 and carriedAmount is 70.
 			settledAmount = carriedAmount;
-			carriedAmount = priceCalculator.avgc(lookupCodeEdit.Text) + carriedAmount;
-			baseAmount = ValueConverter.awct(therTable.Rows[0][StringTable.ains(1115473697)]);
-			ValueConverter.awct(therTable.Rows[0][StringTable.ains(1115372470)]);
+			carriedAmount = priceCalculator.CalculateTotal(lookupCodeEdit.Text) + carriedAmount;
+			baseAmount = ValueConverter.ToDecimal(therTable.Rows[0][StringTable.ains(1115473697)]);
+			ValueConverter.ToDecimal(therTable.Rows[0][StringTable.ains(1115372470)]);
 			// The order matters. LoadDetailRows raises mainRowCount to the highest stored line
 			// number, and later generated lines count up from that value.
 			LoadBonusRows(recordId);
 			LoadSummaryRows(recordId);
 			LoadDetailRows(recordId);
-			decimal @decimal = ValueConverter.awct(therTable.Rows[0][StringTable.ains(1115528848)]);
+			decimal @decimal = ValueConverter.ToDecimal(therTable.Rows[0][StringTable.ains(1115528848)]);
 			// editMode is still the mode the form was opened in at this point. The lock applies only
 			// when that mode is Edit and the stored value is above zero. The line below then switches the
 			// form to Delete (the loaded state).
@@ -118,8 +118,8 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 			LoadLedgerRows(recordId);
 			editMode = ValueConverter.EditMode.Delete;
 			ApplyModeButtons();
-			var refundedQuantity = ValueConverter.awct(therTable.Rows[0][StringTable.ains(1114914924)]);
-			var returnedQuantity = ValueConverter.awct(therTable.Rows[0][StringTable.ains(1114914846)]);
+			var refundedQuantity = ValueConverter.ToDecimal(therTable.Rows[0][StringTable.ains(1114914924)]);
+			var returnedQuantity = ValueConverter.ToDecimal(therTable.Rows[0][StringTable.ains(1114914846)]);
 			// Any refunded or returned quantity makes the customer and rate fields read-only. Zero
 			// in both leaves them editable.
 			if (refundedQuantity + returnedQuantity > 0)
@@ -152,10 +152,10 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 	private void LoadDetailRows(string recordId)
 	{
 		int lineNumber = 0;
-		dataService.aocl(StringTable.ains(1115389546));
-		dataService.aocl(StringTable.ains(1114698231), (object)recordId);
+		dataService.SetSql(StringTable.ains(1115389546));
+		dataService.AddParameter(StringTable.ains(1114698231), (object)recordId);
 		DataTable therTable = null;
-		if (dataService.aocl(StringTable.ains(1114678444), ref therTable, true) > 0)
+		if (dataService.Query(StringTable.ains(1114678444), ref therTable, true) > 0)
 		{
 			return;
 		}
@@ -168,8 +168,8 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 				// The stored line identifier is converted to an integer so that mainRowCount can
 				// track the largest one. Convert.ToInt32 throws if the awcc result cannot be
 				// converted.
-				lineNumber = Convert.ToInt32(ValueConverter.awcc(ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114679833)])));
-				dataRow[StringTable.ains(1114679833)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114679833)]);
+				lineNumber = Convert.ToInt32(ValueConverter.DigitsOnly(ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114679833)])));
+				dataRow[StringTable.ains(1114679833)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114679833)]);
 				// The row status depends on suppressRefresh and isReload. It only differs when both are true, and
 				// in every other case it gets the same default marker.
 				if (!suppressRefresh)
@@ -184,41 +184,41 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 				{
 					dataRow[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
 				}
-				dataRow[StringTable.ains(1114769599)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114769599)]);
-				dataRow[StringTable.ains(1114682231)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114682231)]);
-				dataRow[StringTable.ains(1114698683)] = ValueConverter.awcu(therTable.Rows[i][StringTable.ains(1114698683)]);
-				dataRow[StringTable.ains(1114663675)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114663675)]);
-				dataRow[StringTable.ains(1114645252)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114645252)]);
-				dataRow[StringTable.ains(1114698715)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114698715)]);
+				dataRow[StringTable.ains(1114769599)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114769599)]);
+				dataRow[StringTable.ains(1114682231)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114682231)]);
+				dataRow[StringTable.ains(1114698683)] = ValueConverter.ToInt(therTable.Rows[i][StringTable.ains(1114698683)]);
+				dataRow[StringTable.ains(1114663675)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114663675)]);
+				dataRow[StringTable.ains(1114645252)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114645252)]);
+				dataRow[StringTable.ains(1114698715)] = ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1114698715)]);
 				// A second column keeps a copy of the loaded quantity, so the original stays
 				// available after the quantity is edited.
-				dataRow[StringTable.ains(1115387144)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114698715)]);
-				dataRow[StringTable.ains(1115372148)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1115372148)]);
-				dataRow[StringTable.ains(1115434656)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1115434656)]);
+				dataRow[StringTable.ains(1115387144)] = ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1114698715)]);
+				dataRow[StringTable.ains(1115372148)] = ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1115372148)]);
+				dataRow[StringTable.ains(1115434656)] = ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1115434656)]);
 				// The same kind of snapshot is kept for this loaded value.
-				dataRow[StringTable.ains(1115526562)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1115434656)]);
-				dataRow[StringTable.ains(1114663655)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114663655)]);
-				dataRow[StringTable.ains(1114663786)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114663786)]);
-				dataRow[StringTable.ains(1114760780)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114760780)]);
-				dataRow[StringTable.ains(1114760946)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114760946)]);
-				dataRow[StringTable.ains(1114760883)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114760883)]);
-				dataRow[StringTable.ains(1114761076)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114761076)]);
-				dataRow[StringTable.ains(1114637804)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114637804)]);
-				dataRow[StringTable.ains(1114637804)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114637804)]);
-				dataRow[StringTable.ains(1114760759)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114760759)]);
-				dataRow[StringTable.ains(1115372050)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1115372050)]);
-				dataRow[StringTable.ains(1115415788)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1115415788)]);
-				dataRow[StringTable.ains(1114663320)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114663320)]);
-				dataRow[StringTable.ains(1114676363)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114676363)]);
-				dataRow[StringTable.ains(1114769580)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114769580)]);
+				dataRow[StringTable.ains(1115526562)] = ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1115434656)]);
+				dataRow[StringTable.ains(1114663655)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114663655)]);
+				dataRow[StringTable.ains(1114663786)] = ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1114663786)]);
+				dataRow[StringTable.ains(1114760780)] = ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1114760780)]);
+				dataRow[StringTable.ains(1114760946)] = ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1114760946)]);
+				dataRow[StringTable.ains(1114760883)] = ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1114760883)]);
+				dataRow[StringTable.ains(1114761076)] = ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1114761076)]);
+				dataRow[StringTable.ains(1114637804)] = ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1114637804)]);
+				dataRow[StringTable.ains(1114637804)] = ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1114637804)]);
+				dataRow[StringTable.ains(1114760759)] = ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1114760759)]);
+				dataRow[StringTable.ains(1115372050)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1115372050)]);
+				dataRow[StringTable.ains(1115415788)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1115415788)]);
+				dataRow[StringTable.ains(1114663320)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114663320)]);
+				dataRow[StringTable.ains(1114676363)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114676363)]);
+				dataRow[StringTable.ains(1114769580)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114769580)]);
 				// The tax amount is computed again from the stored amount and the stored tax rate
 				// rather than read from the record.
-				dataRow[StringTable.ains(1114833634)] = priceCalculator.ure(ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114637804)]), ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114760759)]), null);
-				dataRow[StringTable.ains(1114769751)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114769751)]);
-				dataRow[StringTable.ains(1114769789)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114887198)]);
-				dataRow[StringTable.ains(1115372093)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1115372093)]);
-				dataRow[StringTable.ains(1114887458)] = ValueConverter.aopc(therTable.Rows[i][StringTable.ains(1114887458)]);
-				dataRow[StringTable.ains(1114771203)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114771203)]);
+				dataRow[StringTable.ains(1114833634)] = priceCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1114637804)]), ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1114760759)]), null);
+				dataRow[StringTable.ains(1114769751)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114769751)]);
+				dataRow[StringTable.ains(1114769789)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114887198)]);
+				dataRow[StringTable.ains(1115372093)] = ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1115372093)]);
+				dataRow[StringTable.ains(1114887458)] = ValueConverter.FromDbNull(therTable.Rows[i][StringTable.ains(1114887458)]);
+				dataRow[StringTable.ains(1114771203)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114771203)]);
 				mainTable.Rows.Add(dataRow);
 				// mainRowCount only ever grows here, so it ends at the highest line number loaded.
 				if (lineNumber > mainRowCount)
@@ -236,10 +236,10 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 	/// </summary>
 	private void LoadBonusRows(string recordId)
 	{
-		dataService.aocl(StringTable.ains(1115377787));
-		dataService.aocl(StringTable.ains(1114698231), (object)recordId);
+		dataService.SetSql(StringTable.ains(1115377787));
+		dataService.AddParameter(StringTable.ains(1114698231), (object)recordId);
 		DataTable therTable = null;
-		if (dataService.aocl(StringTable.ains(1114678444), ref therTable, true) > 0)
+		if (dataService.Query(StringTable.ains(1114678444), ref therTable, true) > 0)
 		{
 			return;
 		}
@@ -249,13 +249,13 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 			for (int i = 0; i < therTable.Rows.Count; i++)
 			{
 				DataRow dataRow = bonusTable.NewRow();
-				dataRow[StringTable.ains(1114679833)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114679833)]);
-				dataRow[StringTable.ains(1115393228)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1115393228)]);
+				dataRow[StringTable.ains(1114679833)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114679833)]);
+				dataRow[StringTable.ains(1115393228)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1115393228)]);
 				dataRow[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
-				dataRow[StringTable.ains(1114663675)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114663675)]);
-				dataRow[StringTable.ains(1115342924)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1115342924)]);
-				dataRow[StringTable.ains(1115378765)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1115378765)]);
-				dataRow[StringTable.ains(1114663786)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114663786)]);
+				dataRow[StringTable.ains(1114663675)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114663675)]);
+				dataRow[StringTable.ains(1115342924)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1115342924)]);
+				dataRow[StringTable.ains(1115378765)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1115378765)]);
+				dataRow[StringTable.ains(1114663786)] = ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1114663786)]);
 				bonusTable.Rows.Add(dataRow);
 			}
 		}
@@ -267,10 +267,10 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 	/// </summary>
 	private void LoadSummaryRows(string recordId)
 	{
-		dataService.aocl(StringTable.ains(1115377699));
-		dataService.aocl(StringTable.ains(1114958484), (object)statusFilterComboBox.Text);
+		dataService.SetSql(StringTable.ains(1115377699));
+		dataService.AddParameter(StringTable.ains(1114958484), (object)statusFilterComboBox.Text);
 		DataTable therTable = null;
-		if (dataService.aocl(StringTable.ains(1114678444), ref therTable, true) > 0)
+		if (dataService.Query(StringTable.ains(1114678444), ref therTable, true) > 0)
 		{
 			return;
 		}
@@ -280,11 +280,11 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 			for (int i = 0; i < therTable.Rows.Count; i++)
 			{
 				DataRow dataRow = pendingCopyTable.NewRow();
-				dataRow[StringTable.ains(1114679833)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114679833)]);
+				dataRow[StringTable.ains(1114679833)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114679833)]);
 				dataRow[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
-				dataRow[StringTable.ains(1114663675)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114663675)]);
-				dataRow[StringTable.ains(1115342924)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1115342924)]);
-				dataRow[StringTable.ains(1114663786)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114663786)]);
+				dataRow[StringTable.ains(1114663675)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114663675)]);
+				dataRow[StringTable.ains(1115342924)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1115342924)]);
+				dataRow[StringTable.ains(1114663786)] = ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1114663786)]);
 				pendingCopyTable.Rows.Add(dataRow);
 			}
 		}
@@ -296,30 +296,30 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 	/// </summary>
 	private void LoadFormFields(string recordId)
 	{
-		dataService.aocl(StringTable.ains(1115389713));
-		dataService.aocl(StringTable.ains(1114698231), (object)recordId);
-		dataService.aocl(StringTable.ains(1114667188), (object)currentMode);
+		dataService.SetSql(StringTable.ains(1115389713));
+		dataService.AddParameter(StringTable.ains(1114698231), (object)recordId);
+		dataService.AddParameter(StringTable.ains(1114667188), (object)currentMode);
 		DataTable therTable = null;
-		if (dataService.aocl(StringTable.ains(1114678444), ref therTable, true) > 0)
+		if (dataService.Query(StringTable.ains(1114678444), ref therTable, true) > 0)
 		{
 			return;
 		}
 		if (therTable != null && therTable.Rows.Count > 0)
 		{
-			itemLookUpEdit.EditValue = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1114698741)]);
-			priceTypeComboBox.EditValue = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1114681173)]);
-			rateEdit2.EditValue = ValueConverter.awct(therTable.Rows[0][StringTable.ains(1114698528)]);
-			statusFilterComboBox.EditValue = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115361941)]);
-			remarkEdit.EditValue = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1114686122)]);
-			rateEdit.EditValue = ValueConverter.awct(therTable.Rows[0][StringTable.ains(1114645807)]);
-			if (ValueConverter.awcy(therTable.Rows[0][StringTable.ains(1115417916)]).HasValue)
+			itemLookUpEdit.EditValue = ValueConverter.ToText(therTable.Rows[0][StringTable.ains(1114698741)]);
+			priceTypeComboBox.EditValue = ValueConverter.ToText(therTable.Rows[0][StringTable.ains(1114681173)]);
+			rateEdit2.EditValue = ValueConverter.ToDecimal(therTable.Rows[0][StringTable.ains(1114698528)]);
+			statusFilterComboBox.EditValue = ValueConverter.ToText(therTable.Rows[0][StringTable.ains(1115361941)]);
+			remarkEdit.EditValue = ValueConverter.ToText(therTable.Rows[0][StringTable.ains(1114686122)]);
+			rateEdit.EditValue = ValueConverter.ToDecimal(therTable.Rows[0][StringTable.ains(1114645807)]);
+			if (ValueConverter.ToNullableBool(therTable.Rows[0][StringTable.ains(1115417916)]).HasValue)
 			{
-				string valueText = ValueConverter.awcx(therTable.Rows[0][StringTable.ains(1115417916)]).ToString();
+				string valueText = ValueConverter.ToBool(therTable.Rows[0][StringTable.ains(1115417916)]).ToString();
 				alih = valueText.ToLower();
 			}
 			else
 			{
-				alih = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115417890)]);
+				alih = ValueConverter.ToText(therTable.Rows[0][StringTable.ains(1115417890)]);
 			}
 			BuildJournalRows(recordId);
 		}
@@ -330,10 +330,10 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 	/// </summary>
 	private void BuildJournalRows(string recordId)
 	{
-		dataService.aocl(StringTable.ains(1115528838));
-		dataService.aocl(StringTable.ains(1114698231), (object)recordId);
+		dataService.SetSql(StringTable.ains(1115528838));
+		dataService.AddParameter(StringTable.ains(1114698231), (object)recordId);
 		DataTable therTable = null;
-		if (dataService.aocl(StringTable.ains(1114678444), ref therTable, true) > 0)
+		if (dataService.Query(StringTable.ains(1114678444), ref therTable, true) > 0)
 		{
 			return;
 		}
@@ -345,34 +345,34 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 		{
 			for (int i = 0; i < therTable.Rows.Count; i++)
 			{
-				string code = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114663675)]);
-				string kind = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114682231)]);
-				string sourceId = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114679833)]);
+				string code = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114663675)]);
+				string kind = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114682231)]);
+				string sourceId = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114679833)]);
 				// mainRowCount is incremented before it is used in the identifier. Generated lines
 				// therefore continue from the highest number already seen, and two lines created
 				// in the same tick still differ.
 				mainRowCount++;
-				decimal price = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114663786)]);
-				decimal quantity = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1115374515)]);
-				decimal discountPercent = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114760780)]);
+				decimal price = ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1114663786)]);
+				decimal quantity = ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1115374515)]);
+				decimal discountPercent = ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1114760780)]);
 				string lineId = StringTable.ains(1114678098) + extraInfoEdit.Text + StringTable.ains(1114678098) + DateTime.Now.Ticks + StringTable.ains(1114678098) + mainRowCount;
 				DataRow dataRow = mainTable.NewRow();
 				dataRow[StringTable.ains(1114679833)] = lineId;
 				// New rows get a status marker different from the one used for loaded rows.
 				// RecalculateMethod keeps this marker in place.
 				dataRow[StringTable.ains(1114638846)] = StringTable.ains(1114642196);
-				dataRow[StringTable.ains(1114769599)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114769599)]);
+				dataRow[StringTable.ains(1114769599)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114769599)]);
 				dataRow[StringTable.ains(1114682231)] = kind;
-				dataRow[StringTable.ains(1114698683)] = ValueConverter.awcu(therTable.Rows[i][StringTable.ains(1114698683)]);
+				dataRow[StringTable.ains(1114698683)] = ValueConverter.ToInt(therTable.Rows[i][StringTable.ains(1114698683)]);
 				dataRow[StringTable.ains(1114663675)] = code;
-				dataRow[StringTable.ains(1114645252)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114645252)]);
+				dataRow[StringTable.ains(1114645252)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114645252)]);
 				// The quantity is written into three columns, so the current quantity and both
 				// snapshot columns start out equal.
 				dataRow[StringTable.ains(1114698715)] = quantity;
 				dataRow[StringTable.ains(1115372148)] = quantity;
 				dataRow[StringTable.ains(1115387144)] = quantity;
 				dataRow[StringTable.ains(1115434656)] = 0;
-				dataRow[StringTable.ains(1114663655)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114663655)]);
+				dataRow[StringTable.ains(1114663655)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114663655)]);
 				dataRow[StringTable.ains(1114663786)] = price;
 				dataRow[StringTable.ains(1114760780)] = discountPercent;
 				dataRow[StringTable.ains(1114760946)] = 0m;
@@ -382,19 +382,19 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 				// AppSettings.aohd places. For example, a price of 200, a discount of 10 and a
 				// quantity of 3 give (200 - 20) * 3 = 540.
 				dataRow[StringTable.ains(1114637804)] = Math.Round((price - discountPercent / 100m * price) * quantity, AppSettings.aohd);
-				dataRow[StringTable.ains(1114760759)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114760759)]);
+				dataRow[StringTable.ains(1114760759)] = ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1114760759)]);
 				// The source line identifier is kept on the new row, while the new row's own
 				// identifier comes from lineId.
-				dataRow[StringTable.ains(1115372050)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114679833)]);
-				dataRow[StringTable.ains(1115415788)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1115415788)]);
-				dataRow[StringTable.ains(1114663320)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114663320)]);
-				dataRow[StringTable.ains(1114676363)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114676363)]);
-				dataRow[StringTable.ains(1114833634)] = priceCalculator.ure(ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114637804)]), ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114760759)]), null);
-				dataRow[StringTable.ains(1114769751)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114769751)]);
-				dataRow[StringTable.ains(1114769789)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114887198)]);
-				dataRow[StringTable.ains(1115372093)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1115372093)]);
-				dataRow[StringTable.ains(1114887458)] = ValueConverter.aopc(therTable.Rows[i][StringTable.ains(1114887458)]);
-				dataRow[StringTable.ains(1114771203)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114771203)]);
+				dataRow[StringTable.ains(1115372050)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114679833)]);
+				dataRow[StringTable.ains(1115415788)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1115415788)]);
+				dataRow[StringTable.ains(1114663320)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114663320)]);
+				dataRow[StringTable.ains(1114676363)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114676363)]);
+				dataRow[StringTable.ains(1114833634)] = priceCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1114637804)]), ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1114760759)]), null);
+				dataRow[StringTable.ains(1114769751)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114769751)]);
+				dataRow[StringTable.ains(1114769789)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114887198)]);
+				dataRow[StringTable.ains(1115372093)] = ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1115372093)]);
+				dataRow[StringTable.ains(1114887458)] = ValueConverter.FromDbNull(therTable.Rows[i][StringTable.ains(1114887458)]);
+				dataRow[StringTable.ains(1114771203)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114771203)]);
 				mainTable.Rows.Add(dataRow);
 				// Ledger entries are generated only in the two document modes, and only for lines
 				// of one kind. They are linked through lineId to the row just added.
@@ -416,11 +416,11 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 	/// </summary>
 	private void LoadLedgerRows(string recordId)
 	{
-		dataService.aocl(StringTable.ains(1115436140));
-		dataService.aocl(StringTable.ains(1114698231), (object)recordId);
-		dataService.aocl(StringTable.ains(1114839342), (object)currentMode);
+		dataService.SetSql(StringTable.ains(1115436140));
+		dataService.AddParameter(StringTable.ains(1114698231), (object)recordId);
+		dataService.AddParameter(StringTable.ains(1114839342), (object)currentMode);
 		DataTable therTable = null;
-		if (dataService.aocl(StringTable.ains(1114678444), ref therTable, true) > 0)
+		if (dataService.Query(StringTable.ains(1114678444), ref therTable, true) > 0)
 		{
 			return;
 		}
@@ -430,8 +430,8 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 			for (int i = 0; i < therTable.Rows.Count; i++)
 			{
 				DataRow dataRow = detailTable.NewRow();
-				dataRow[StringTable.ains(1114679833)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114679833)]);
-				dataRow[StringTable.ains(1115390203)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1115390203)]);
+				dataRow[StringTable.ains(1114679833)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114679833)]);
+				dataRow[StringTable.ains(1115390203)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1115390203)]);
 				if (!suppressRefresh)
 				{
 					dataRow[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
@@ -447,20 +447,20 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 				// A second status column always starts with the default marker for loaded ledger
 				// rows.
 				dataRow[StringTable.ains(1115525084)] = StringTable.ains(1114641560);
-				dataRow[StringTable.ains(1114769599)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114769599)]);
+				dataRow[StringTable.ains(1114769599)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114769599)]);
 				// The kind column is filled from a different source column in the ledger query.
-				dataRow[StringTable.ains(1114682231)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1115389434)]);
-				dataRow[StringTable.ains(1114663675)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114663675)]);
-				dataRow[StringTable.ains(1114773296)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114773296)]);
-				dataRow[StringTable.ains(1114645252)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114645252)]);
-				dataRow[StringTable.ains(1114698715)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114698715)]);
-				dataRow[StringTable.ains(1114663655)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114663655)]);
-				dataRow[StringTable.ains(1115389417)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1115389417)]);
-				dataRow[StringTable.ains(1115463159)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1115463159)]);
-				dataRow[StringTable.ains(1114663786)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114663786)]);
-				dataRow[StringTable.ains(1114637804)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114637804)]);
-				dataRow[StringTable.ains(1114700248)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1115470988)]);
-				dataRow[StringTable.ains(1115372093)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1115372093)]);
+				dataRow[StringTable.ains(1114682231)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1115389434)]);
+				dataRow[StringTable.ains(1114663675)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114663675)]);
+				dataRow[StringTable.ains(1114773296)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114773296)]);
+				dataRow[StringTable.ains(1114645252)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114645252)]);
+				dataRow[StringTable.ains(1114698715)] = ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1114698715)]);
+				dataRow[StringTable.ains(1114663655)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114663655)]);
+				dataRow[StringTable.ains(1115389417)] = ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1115389417)]);
+				dataRow[StringTable.ains(1115463159)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1115463159)]);
+				dataRow[StringTable.ains(1114663786)] = ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1114663786)]);
+				dataRow[StringTable.ains(1114637804)] = ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1114637804)]);
+				dataRow[StringTable.ains(1114700248)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1115470988)]);
+				dataRow[StringTable.ains(1115372093)] = ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1115372093)]);
 				detailTable.Rows.Add(dataRow);
 			}
 		}
@@ -472,12 +472,12 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 	/// </summary>
 	private void AddLedgerEntry(string recordId, string sourceId, string lineId, string entryType)
 	{
-		dataService.aocl(StringTable.ains(1115436378));
-		dataService.aocl(StringTable.ains(1114698231), (object)recordId);
-		dataService.aocl(StringTable.ains(1114839342), (object)entryType);
-		dataService.aocl(StringTable.ains(1115436475), (object)sourceId);
+		dataService.SetSql(StringTable.ains(1115436378));
+		dataService.AddParameter(StringTable.ains(1114698231), (object)recordId);
+		dataService.AddParameter(StringTable.ains(1114839342), (object)entryType);
+		dataService.AddParameter(StringTable.ains(1115436475), (object)sourceId);
 		DataTable therTable = null;
-		if (dataService.aocl(StringTable.ains(1114678444), ref therTable, true) > 0)
+		if (dataService.Query(StringTable.ains(1114678444), ref therTable, true) > 0)
 		{
 			return;
 		}
@@ -485,7 +485,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 		{
 			for (int i = 0; i < therTable.Rows.Count; i++)
 			{
-				string code = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114663675)]);
+				string code = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114663675)]);
 				// The identifier combines extraInfoEdit, the item code, the current time shifted by a
 				// random 0 to 999 ms, and the loop index. The index keeps the identifiers distinct
 				// inside one call.
@@ -496,19 +496,19 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 				// Both status columns get the marker for new rows.
 				dataRow[StringTable.ains(1114638846)] = StringTable.ains(1114642196);
 				dataRow[StringTable.ains(1115525084)] = StringTable.ains(1114642196);
-				dataRow[StringTable.ains(1114769599)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114769599)]);
-				dataRow[StringTable.ains(1114682231)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1115389434)]);
-				dataRow[StringTable.ains(1114663675)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114663675)]);
-				dataRow[StringTable.ains(1114773296)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114773296)]);
-				dataRow[StringTable.ains(1114645252)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114645252)]);
-				dataRow[StringTable.ains(1114698715)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114698715)]);
-				dataRow[StringTable.ains(1114663655)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114663655)]);
-				dataRow[StringTable.ains(1115389417)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1115389417)]);
-				dataRow[StringTable.ains(1115463159)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1115463159)]);
-				dataRow[StringTable.ains(1114663786)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114663786)]);
-				dataRow[StringTable.ains(1114637804)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114637804)]);
-				dataRow[StringTable.ains(1114700248)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1115470988)]);
-				dataRow[StringTable.ains(1115372093)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1115372093)]);
+				dataRow[StringTable.ains(1114769599)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114769599)]);
+				dataRow[StringTable.ains(1114682231)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1115389434)]);
+				dataRow[StringTable.ains(1114663675)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114663675)]);
+				dataRow[StringTable.ains(1114773296)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114773296)]);
+				dataRow[StringTable.ains(1114645252)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114645252)]);
+				dataRow[StringTable.ains(1114698715)] = ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1114698715)]);
+				dataRow[StringTable.ains(1114663655)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114663655)]);
+				dataRow[StringTable.ains(1115389417)] = ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1115389417)]);
+				dataRow[StringTable.ains(1115463159)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1115463159)]);
+				dataRow[StringTable.ains(1114663786)] = ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1114663786)]);
+				dataRow[StringTable.ains(1114637804)] = ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1114637804)]);
+				dataRow[StringTable.ains(1114700248)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1115470988)]);
+				dataRow[StringTable.ains(1115372093)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1115372093)]);
 				detailTable.Rows.Add(dataRow);
 			}
 		}
@@ -541,31 +541,31 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 		foreach (DataRow dataRow in dataSource.Rows)
 		{
 			dataRow.BeginEdit();
-			code = ValueConverter.awcr(dataRow[StringTable.ains(1114663675)]);
-			unit = ValueConverter.awcr(dataRow[StringTable.ains(1114663655)]);
-			quantity = ValueConverter.awct(dataRow[StringTable.ains(1114698715)]);
-			priceGroup = ValueConverter.awcr(dataRow[StringTable.ains(1114769751)]);
-			price = ValueConverter.awct(dataRow[StringTable.ains(1114663786)]);
+			code = ValueConverter.ToText(dataRow[StringTable.ains(1114663675)]);
+			unit = ValueConverter.ToText(dataRow[StringTable.ains(1114663655)]);
+			quantity = ValueConverter.ToDecimal(dataRow[StringTable.ains(1114698715)]);
+			priceGroup = ValueConverter.ToText(dataRow[StringTable.ains(1114769751)]);
+			price = ValueConverter.ToDecimal(dataRow[StringTable.ains(1114663786)]);
 			if (!currentMode.Equals(DocumentTypes.afyb) && !currentMode.Equals(DocumentTypes.afyc))
 			{
 				// The price lookup takes a price group only when the row has one. An empty group
 				// uses the overload without it.
 				if (priceGroup.Equals(string.Empty))
 				{
-					price = priceCalculator.urd(code, itemLookUpEdit.EditValue.ToString(), unit, quantity, priceTypeComboBox.Text, Convert.ToDecimal(rateEdit2.EditValue));
+					price = priceCalculator.GetPrice(code, itemLookUpEdit.EditValue.ToString(), unit, quantity, priceTypeComboBox.Text, Convert.ToDecimal(rateEdit2.EditValue));
 				}
 				else
 				{
-					price = priceCalculator.urd(code, itemLookUpEdit.EditValue.ToString(), unit, quantity, priceTypeComboBox.Text, Convert.ToDecimal(rateEdit2.EditValue), priceGroup);
+					price = priceCalculator.CalculatePrice(code, itemLookUpEdit.EditValue.ToString(), unit, quantity, priceTypeComboBox.Text, Convert.ToDecimal(rateEdit2.EditValue), priceGroup);
 				}
 			}
 			price = Math.Round(price, AppSettings.aohd);
 			dataRow[StringTable.ains(1114663786)] = price;
 			// This applies the same discount formula as BuildJournalRows: (price - discount% / 100
 			// * price) * quantity, rounded to aohd places.
-			dataRow[StringTable.ains(1114637804)] = Math.Round((price - ValueConverter.awct(dataRow[StringTable.ains(1114760780)]) / 100m * price) * ValueConverter.awct(dataRow[StringTable.ains(1114698715)]), AppSettings.aohd);
+			dataRow[StringTable.ains(1114637804)] = Math.Round((price - ValueConverter.ToDecimal(dataRow[StringTable.ains(1114760780)]) / 100m * price) * ValueConverter.ToDecimal(dataRow[StringTable.ains(1114698715)]), AppSettings.aohd);
 			// Repriced rows that carry the new-row marker keep it. All others get the changed marker.
-			if (!ValueConverter.awcr(dataRow[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+			if (!ValueConverter.ToText(dataRow[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
 			{
 				dataRow[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
 			}
@@ -576,16 +576,16 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 			foreach (DataRow dataRow2 in detailTable.Rows)
 			{
 				dataRow2.BeginEdit();
-				code = ValueConverter.awcr(dataRow2[StringTable.ains(1114773296)]);
-				unit = ValueConverter.awcr(dataRow2[StringTable.ains(1114663655)]);
-				quantity = ValueConverter.awct(dataRow2[StringTable.ains(1114698715)]);
-				price = priceCalculator.urd(code, itemLookUpEdit.EditValue.ToString(), unit, quantity, priceTypeComboBox.Text, Convert.ToDecimal(rateEdit2.EditValue));
+				code = ValueConverter.ToText(dataRow2[StringTable.ains(1114773296)]);
+				unit = ValueConverter.ToText(dataRow2[StringTable.ains(1114663655)]);
+				quantity = ValueConverter.ToDecimal(dataRow2[StringTable.ains(1114698715)]);
+				price = priceCalculator.GetPrice(code, itemLookUpEdit.EditValue.ToString(), unit, quantity, priceTypeComboBox.Text, Convert.ToDecimal(rateEdit2.EditValue));
 				price = Math.Round(price, AppSettings.aohd);
 				dataRow2[StringTable.ains(1114663786)] = price;
 				// Ledger amounts are price times quantity, with no discount applied and no
 				// rounding after the multiplication.
-				dataRow2[StringTable.ains(1114637804)] = price * ValueConverter.awct(dataRow2[StringTable.ains(1114698715)]);
-				if (!ValueConverter.awcr(dataRow2[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+				dataRow2[StringTable.ains(1114637804)] = price * ValueConverter.ToDecimal(dataRow2[StringTable.ains(1114698715)]);
+				if (!ValueConverter.ToText(dataRow2[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
 				{
 					dataRow2[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
 				}
@@ -627,14 +627,14 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 		foreach (DataRow dataRow in dataSource.Rows)
 		{
 			dataRow.BeginEdit();
-			code = ValueConverter.awcr(dataRow[StringTable.ains(1114663675)]);
+			code = ValueConverter.ToText(dataRow[StringTable.ains(1114663675)]);
 			if (modeComboBox.Text.Equals(StringTable.ains(1115022791)))
 			{
 				// The rate is looked up per item code. The tax amount is then derived from the
 				// row's current amount, so amounts must be up to date before this runs.
-				taxRate = priceCalculator.urd(code, out rateText);
-				amount = ValueConverter.awct(dataRow[StringTable.ains(1114637804)]);
-				taxAmount = priceCalculator.ure(amount, taxRate, null);
+				taxRate = priceCalculator.CalculateCommission(code, out rateText);
+				amount = ValueConverter.ToDecimal(dataRow[StringTable.ains(1114637804)]);
+				taxAmount = priceCalculator.CalculateDiscountAmount(amount, taxRate, null);
 				dataRow[StringTable.ains(1114760759)] = taxRate;
 				dataRow[StringTable.ains(1114833634)] = taxAmount;
 			}
@@ -650,7 +650,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 			}
 			// Rows that carry the new-row marker keep it. All other rows are given the changed
 			// marker.
-			if (!ValueConverter.awcr(dataRow[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+			if (!ValueConverter.ToText(dataRow[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
 			{
 				dataRow[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
 			}

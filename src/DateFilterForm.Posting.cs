@@ -26,14 +26,14 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         {
             quantity = 0;
             parentQuantity = 0;
-            code = ValueConverter.awcr(dr[StringTable.ains(1114679833)]);
+            code = ValueConverter.ToText(dr[StringTable.ains(1114679833)]);
 
-            quantity = ValueConverter.awcu(dr[StringTable.ains(1114698715)]);
+            quantity = ValueConverter.ToInt(dr[StringTable.ains(1114698715)]);
 
-            unit = ValueConverter.awcr(dr[StringTable.ains(1114663675)]);
-            baseUnit = ValueConverter.awcr(dr[StringTable.ains(1114663655)]);
+            unit = ValueConverter.ToText(dr[StringTable.ains(1114663675)]);
+            baseUnit = ValueConverter.ToText(dr[StringTable.ains(1114663655)]);
 
-            factor = priceCalculator.urd(unit, baseUnit, 1m);
+            factor = priceCalculator.ConvertToBaseQuantity(unit, baseUnit, 1m);
             // Quantity is scaled by the unit-to-base factor truncated to an int, so a factor of
             // 2.5 counts as 2. Both sides of the check below must be in base units or every
             // multi-unit line fails.
@@ -44,7 +44,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             // parent of 3 needing 2 per unit expects 6 tracked rows.
             parentQuantity = quantity;
 
-            if (ValueConverter.awcr(dr[StringTable.ains(1114769599)]).Equals(StringTable.ains(1114675194)))
+            if (ValueConverter.ToText(dr[StringTable.ains(1114769599)]).Equals(StringTable.ains(1114675194)))
             {
                 // For a tracked line, the quantity in base units must equal the number of
                 // bonusTable rows carrying this code. A line of 4 with 3 rows is reported and
@@ -52,14 +52,14 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 expected = CountRowsByKey(code);
                 if (quantity != expected)
                 {
-                    message = message + StringTable.ains(1114928185) + unit + StringTable.ains(1114670877) + ValueConverter.awcr(dr[StringTable.ains(1114645252)]) + StringTable.ains(1115375216);
+                    message = message + StringTable.ains(1114928185) + unit + StringTable.ains(1114670877) + ValueConverter.ToText(dr[StringTable.ains(1114645252)]) + StringTable.ains(1115375216);
                     errorCount++;
                 }
             }
 
             // Only this line state, and only in the two document modes checked below, causes the
             // child lines in detailTable to be checked against their parent.
-            if (ValueConverter.awcr(dr[StringTable.ains(1114682231)]).Equals(StringTable.ains(1114674298)))
+            if (ValueConverter.ToText(dr[StringTable.ains(1114682231)]).Equals(StringTable.ains(1114674298)))
             {
                 if (currentMode.Equals(DocumentTypes.afyb) || currentMode.Equals(DocumentTypes.afyc))
                 {
@@ -71,22 +71,22 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
                         // A child belongs to this parent when its parent column equals the
                         // parent's code. Only children of the tracked type are counted.
-                        if (ValueConverter.awcr(dr1[StringTable.ains(1115390203)]).Equals(code) && ValueConverter.awcr(dr1[StringTable.ains(1114769599)]).Equals(StringTable.ains(1114675194)))
+                        if (ValueConverter.ToText(dr1[StringTable.ains(1115390203)]).Equals(code) && ValueConverter.ToText(dr1[StringTable.ains(1114769599)]).Equals(StringTable.ains(1114675194)))
                         {
-                            quantity = ValueConverter.awcu(dr1[StringTable.ains(1114698715)]);
-                            unit = ValueConverter.awcr(dr1[StringTable.ains(1114773296)]);
-                            baseUnit = ValueConverter.awcr(dr1[StringTable.ains(1114663655)]);
+                            quantity = ValueConverter.ToInt(dr1[StringTable.ains(1114698715)]);
+                            unit = ValueConverter.ToText(dr1[StringTable.ains(1114773296)]);
+                            baseUnit = ValueConverter.ToText(dr1[StringTable.ains(1114663655)]);
                             // Children are counted against bonusTable by the parent-code column,
                             // not the item-code column that CountRowsByKey uses.
-                            expected = CountRowsByCode(ValueConverter.awcr(dr1[StringTable.ains(1114679833)]));
+                            expected = CountRowsByCode(ValueConverter.ToText(dr1[StringTable.ains(1114679833)]));
 
-                            factor = priceCalculator.urd(unit, baseUnit, 1m);
+                            factor = priceCalculator.ConvertToBaseQuantity(unit, baseUnit, 1m);
                             // Child quantity × factor × parent base quantity must equal the
                             // child's row count. For example, 2 per unit × factor 1 × parent 3 = 6
                             // rows.
                             if (quantity * Convert.ToInt32(factor) * parentQuantity != expected)
                             {
-                                message = message + StringTable.ains(1115526021) + unit + StringTable.ains(1114670877) + ValueConverter.awcr(dr1[StringTable.ains(1114645252)]) + StringTable.ains(1115375216);
+                                message = message + StringTable.ains(1115526021) + unit + StringTable.ains(1114670877) + ValueConverter.ToText(dr1[StringTable.ains(1114645252)]) + StringTable.ains(1115375216);
                                 errorCount++;
                             }
                         }
@@ -114,7 +114,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 // stops with no message.
                 if (!suppressRefresh)
                 {
-                    System.Windows.Forms.MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    System.Windows.Forms.MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
 
                 result = 1;
@@ -123,7 +123,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             {
                 // In asking mode, Yes lets the save go on despite the count mismatches, and No
                 // stops it.
-                if (System.Windows.Forms.MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == System.Windows.Forms.DialogResult.Yes)
+                if (System.Windows.Forms.MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == System.Windows.Forms.DialogResult.Yes)
                 {
                     result = 0;
                 }
@@ -146,7 +146,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
         foreach (object dr in bonusTable.Rows)
         {
-            if (ValueConverter.awcr(((DataRow)dr)[StringTable.ains(1114679833)]).Equals(key))
+            if (ValueConverter.ToText(((DataRow)dr)[StringTable.ains(1114679833)]).Equals(key))
             {
                 count++;
             }
@@ -165,7 +165,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
         foreach (object dr in bonusTable.Rows)
         {
-            if (ValueConverter.awcr(((DataRow)dr)[StringTable.ains(1115393228)]).Equals(code))
+            if (ValueConverter.ToText(((DataRow)dr)[StringTable.ains(1115393228)]).Equals(code))
             {
                 count++;
             }
@@ -183,12 +183,12 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         string sql = string.Empty;
         sql = StringTable.ains(1115526055);
 
-        writer.ojc(RecordWriter3.BatchAction.Execute, StringTable.ains(1114685032));
-        writer.ojc(sql);
-        writer.ojd(StringTable.ains(1115367140), amount);
-        writer.ojd(StringTable.ains(1114644440), code);
-        writer.ojd(StringTable.ains(1114663214), secondCode);
-        writer.ojf();
+        writer.Begin(RecordWriter3.BatchAction.Execute, StringTable.ains(1114685032));
+        writer.SetSql(sql);
+        writer.SetValue(StringTable.ains(1115367140), amount);
+        writer.SetValue(StringTable.ains(1114644440), code);
+        writer.SetValue(StringTable.ains(1114663214), secondCode);
+        writer.EndCommand();
     }
 
     /// <summary>
@@ -208,11 +208,11 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         {
             foreach (object dr in bonusTable.Rows)
             {
-                uniqueCode = ValueConverter.awcr(((DataRow)dr)[StringTable.ains(1115342924)]);
+                uniqueCode = ValueConverter.ToText(((DataRow)dr)[StringTable.ains(1115342924)]);
 
-                writer.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1114959092));
-                writer.ojc(StringTable.ains(1114958470), StringTable.ains(1114673589), uniqueCode, StringTable.ains(1114674021));
-                writer.ojf();
+                writer.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1114959092));
+                writer.AddWhere(StringTable.ains(1114958470), StringTable.ains(1114673589), uniqueCode, StringTable.ains(1114674021));
+                writer.EndCommand();
             }
         }
 
@@ -234,20 +234,20 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             // The number is read from codeEdit on each pass, so it can differ from the
             // documentNumber that was reversed above.
             number = codeEdit.Text.Trim();
-            uniqueCode = ValueConverter.awcr(dr[StringTable.ains(1115342924)]);
+            uniqueCode = ValueConverter.ToText(dr[StringTable.ains(1115342924)]);
 
             // Rows with this flag are new. Their item and parent codes get the document number as
             // a prefix, so they are unique for each document. Other rows keep their stored codes
             // as they are.
-            if (ValueConverter.awcr(dr[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+            if (ValueConverter.ToText(dr[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
             {
-                itemCode = number + ValueConverter.awcr(dr[StringTable.ains(1114679833)]);
+                itemCode = number + ValueConverter.ToText(dr[StringTable.ains(1114679833)]);
                 parentCode = string.Empty;
                 // A row without a parent code keeps an empty parentCode rather than the bare
                 // document number.
-                if (!ValueConverter.awcr(dr[StringTable.ains(1115393228)]).Equals(string.Empty))
+                if (!ValueConverter.ToText(dr[StringTable.ains(1115393228)]).Equals(string.Empty))
                 {
-                    parentCode = number + ValueConverter.awcr(dr[StringTable.ains(1115393228)]);
+                    parentCode = number + ValueConverter.ToText(dr[StringTable.ains(1115393228)]);
                 }
 
                 if (AppSettings.aoop == AppSettings.PostingMode.Immediate)
@@ -255,38 +255,38 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                     decimal amount = 0;
                     // Costing uses the parent code when there is one, and the row's own code when
                     // there is not. The amount found is written into the header row below.
-                    if (!ValueConverter.awcr(dr[StringTable.ains(1115393228)]).Equals(string.Empty))
+                    if (!ValueConverter.ToText(dr[StringTable.ains(1115393228)]).Equals(string.Empty))
                     {
-                        amount = priceCalculator.urd(uniqueCode, parentCode, number, dateEdit.DateTime, currentMode, statusFilterComboBox.EditValue.ToString(), ValueConverter.awcr(dr[StringTable.ains(1114663675)]), ValueConverter.awct(dr[StringTable.ains(1114663786)]), ref writer);
+                        amount = priceCalculator.urd(uniqueCode, parentCode, number, dateEdit.DateTime, currentMode, statusFilterComboBox.EditValue.ToString(), ValueConverter.ToText(dr[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(dr[StringTable.ains(1114663786)]), ref writer);
                     }
                     else
                     {
-                        amount = priceCalculator.urd(uniqueCode, itemCode, number, dateEdit.DateTime, currentMode, statusFilterComboBox.EditValue.ToString(), ValueConverter.awcr(dr[StringTable.ains(1114663675)]), ValueConverter.awct(dr[StringTable.ains(1114663786)]), ref writer);
+                        amount = priceCalculator.urd(uniqueCode, itemCode, number, dateEdit.DateTime, currentMode, statusFilterComboBox.EditValue.ToString(), ValueConverter.ToText(dr[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(dr[StringTable.ains(1114663786)]), ref writer);
                     }
-                    priceCalculator.urd(uniqueCode, ValueConverter.awcr(dr[StringTable.ains(1114663675)]), itemCode, parentCode, (string)null, number, currentMode, StringTable.ains(1114674978), ref writer);
-                    WriteHeaderRow(ref writer, parentCode, ValueConverter.awcr(dr[StringTable.ains(1114663675)]), amount);
+                    priceCalculator.urd(uniqueCode, ValueConverter.ToText(dr[StringTable.ains(1114663675)]), itemCode, parentCode, (string)null, number, currentMode, StringTable.ains(1114674978), ref writer);
+                    WriteHeaderRow(ref writer, parentCode, ValueConverter.ToText(dr[StringTable.ains(1114663675)]), amount);
                 }
             }
             else
             {
-                itemCode = ValueConverter.awcr(dr[StringTable.ains(1114679833)]);
-                parentCode = ValueConverter.awcr(dr[StringTable.ains(1115393228)]);
+                itemCode = ValueConverter.ToText(dr[StringTable.ains(1114679833)]);
+                parentCode = ValueConverter.ToText(dr[StringTable.ains(1115393228)]);
 
                 // In deferred mode, existing rows write nothing here. Costing and journal entries
                 // for them are left for later.
                 if (AppSettings.aoop == AppSettings.PostingMode.Immediate)
                 {
                     decimal amount = 0;
-                    if (!ValueConverter.awcr(dr[StringTable.ains(1115393228)]).Equals(string.Empty))
+                    if (!ValueConverter.ToText(dr[StringTable.ains(1115393228)]).Equals(string.Empty))
                     {
-                        amount = priceCalculator.urd(uniqueCode, parentCode, number, dateEdit.DateTime, currentMode, statusFilterComboBox.EditValue.ToString(), ValueConverter.awcr(dr[StringTable.ains(1114663675)]), ValueConverter.awct(dr[StringTable.ains(1114663786)]), ref writer);
+                        amount = priceCalculator.urd(uniqueCode, parentCode, number, dateEdit.DateTime, currentMode, statusFilterComboBox.EditValue.ToString(), ValueConverter.ToText(dr[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(dr[StringTable.ains(1114663786)]), ref writer);
                     }
                     else
                     {
-                        amount = priceCalculator.urd(uniqueCode, itemCode, number, dateEdit.DateTime, currentMode, statusFilterComboBox.EditValue.ToString(), ValueConverter.awcr(dr[StringTable.ains(1114663675)]), ValueConverter.awct(dr[StringTable.ains(1114663786)]), ref writer);
+                        amount = priceCalculator.urd(uniqueCode, itemCode, number, dateEdit.DateTime, currentMode, statusFilterComboBox.EditValue.ToString(), ValueConverter.ToText(dr[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(dr[StringTable.ains(1114663786)]), ref writer);
                     }
-                    priceCalculator.urd(uniqueCode, ValueConverter.awcr(dr[StringTable.ains(1114663675)]), itemCode, parentCode, (string)null, number, currentMode, StringTable.ains(1114674978), ref writer);
-                    WriteHeaderRow(ref writer, parentCode, ValueConverter.awcr(dr[StringTable.ains(1114663675)]), amount);
+                    priceCalculator.urd(uniqueCode, ValueConverter.ToText(dr[StringTable.ains(1114663675)]), itemCode, parentCode, (string)null, number, currentMode, StringTable.ains(1114674978), ref writer);
+                    WriteHeaderRow(ref writer, parentCode, ValueConverter.ToText(dr[StringTable.ains(1114663675)]), amount);
                 }
             }
         }
@@ -305,24 +305,24 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
         DataTable dt = null;
 
-        writer.ojc(RecordWriter3.BatchAction.Query);
-        writer.ojc(sql);
-        writer.ojd(StringTable.ains(1115386032), number);
+        writer.Begin(RecordWriter3.BatchAction.Query);
+        writer.SetSql(sql);
+        writer.SetValue(StringTable.ains(1115386032), number);
 
         // A nonzero result from the query is taken as failure, and the method returns without
         // reversing anything.
-        if (writer.ojc(ref dt) > 0) { return; }
+        if (writer.Run(ref dt) > 0) { return; }
 
         foreach (DataRow dr in dt.Rows)
         {
-            uniqueCode = ValueConverter.awcr(dr[StringTable.ains(1115342924)]);
-            string itemCode = ValueConverter.awcr(dr[StringTable.ains(1114679833)]);
-            string parentCode = ValueConverter.awcr(dr[StringTable.ains(1115393228)]);
+            uniqueCode = ValueConverter.ToText(dr[StringTable.ains(1115342924)]);
+            string itemCode = ValueConverter.ToText(dr[StringTable.ains(1114679833)]);
+            string parentCode = ValueConverter.ToText(dr[StringTable.ains(1115393228)]);
 
             // Each stored row is reversed twice: once under its item code and once under its
             // parent code. Both are joined to the unique code with the same separator.
-            priceCalculator.urf(uniqueCode + StringTable.ains(1114678098) + itemCode, ValueConverter.awcr(dr[StringTable.ains(1114679816)]), ValueConverter.awcr(dr[StringTable.ains(1114663675)]), ref writer);
-            priceCalculator.urf(uniqueCode + StringTable.ains(1114678098) + parentCode, ValueConverter.awcr(dr[StringTable.ains(1114679816)]), ValueConverter.awcr(dr[StringTable.ains(1114663675)]), ref writer);
+            priceCalculator.ClearImportLinks(uniqueCode + StringTable.ains(1114678098) + itemCode, ValueConverter.ToText(dr[StringTable.ains(1114679816)]), ValueConverter.ToText(dr[StringTable.ains(1114663675)]), ref writer);
+            priceCalculator.ClearImportLinks(uniqueCode + StringTable.ains(1114678098) + parentCode, ValueConverter.ToText(dr[StringTable.ains(1114679816)]), ValueConverter.ToText(dr[StringTable.ains(1114663675)]), ref writer);
         }
     }
 
@@ -340,47 +340,47 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         string sql = StringTable.ains(1115525341);
         DataTable existingRows = null;
 
-        writer.ojc(RecordWriter3.BatchAction.Query);
-        writer.ojc(sql);
-        writer.ojd(StringTable.ains(1114679816), number);
+        writer.Begin(RecordWriter3.BatchAction.Query);
+        writer.SetSql(sql);
+        writer.SetValue(StringTable.ains(1114679816), number);
 
-        if (writer.ojc(ref existingRows) > 0) { return; }
+        if (writer.Run(ref existingRows) > 0) { return; }
 
         foreach (DataRow dr in existingRows.Rows)
         {
-            code = ValueConverter.awcr(dr[StringTable.ains(1114679833)]);
-            string unit = ValueConverter.awcr(dr[StringTable.ains(1114773296)]);
-            string baseUnit = ValueConverter.awcr(dr[StringTable.ains(1114663655)]);
-            string costType = ValueConverter.awcr(dr[StringTable.ains(1115389434)]);
-            decimal unitCost = ValueConverter.awct(dr[StringTable.ains(1114959212)]);
+            code = ValueConverter.ToText(dr[StringTable.ains(1114679833)]);
+            string unit = ValueConverter.ToText(dr[StringTable.ains(1114773296)]);
+            string baseUnit = ValueConverter.ToText(dr[StringTable.ains(1114663655)]);
+            string costType = ValueConverter.ToText(dr[StringTable.ains(1115389434)]);
+            decimal unitCost = ValueConverter.ToDecimal(dr[StringTable.ains(1114959212)]);
 
             // A stored line whose code is missing from detailTable was deleted in the form. Its effect is
             // undone, and then its row is deleted.
-            if (ValueConverter.aopd(detailTable, StringTable.ains(1114679833), code) == -1)
+            if (ValueConverter.FindRowIndex(detailTable, StringTable.ains(1114679833), code) == -1)
             {
-                DataRow existing = ValueConverter.awcl(existingRows, StringTable.ains(1114679833), code);
-                decimal existingQuantity = ValueConverter.awct(existing[StringTable.ains(1114698715)]);
+                DataRow existing = ValueConverter.FindRow(existingRows, StringTable.ains(1114679833), code);
+                decimal existingQuantity = ValueConverter.ToDecimal(existing[StringTable.ains(1114698715)]);
 
                 if (AppSettings.aoop == AppSettings.PostingMode.Immediate)
                 {
                     // In immediate mode, the stock given back is the stored quantity × its stored
                     // rate at the stored unit cost.
-                    priceCalculator.ure(unit, algy, baseUnit, ValueConverter.awct(dr[StringTable.ains(1114698715)]) * ValueConverter.awct(dr[StringTable.ains(1115389417)]), unitCost, costType, true, ref writer);
-                    priceCalculator.urd(code, ValueConverter.awcr(dr[StringTable.ains(1114679816)]), ValueConverter.awcr(dr[StringTable.ains(1114773296)]), ref writer);
+                    priceCalculator.ure(unit, algy, baseUnit, ValueConverter.ToDecimal(dr[StringTable.ains(1114698715)]) * ValueConverter.ToDecimal(dr[StringTable.ains(1115389417)]), unitCost, costType, true, ref writer);
+                    priceCalculator.ClearImportLinks(code, ValueConverter.ToText(dr[StringTable.ains(1114679816)]), ValueConverter.ToText(dr[StringTable.ains(1114773296)]), ref writer);
                 }
                 else if (AppSettings.aoop == AppSettings.PostingMode.Deferred)
                 {
-                    string existingUnit = ValueConverter.awcr(existing[StringTable.ains(1114773296)]);
-                    string existingBaseUnit = ValueConverter.awcr(existing[StringTable.ains(1114663655)]);
-                    decimal existingCost = ValueConverter.awct(existing[StringTable.ains(1115288874)]);
+                    string existingUnit = ValueConverter.ToText(existing[StringTable.ains(1114773296)]);
+                    string existingBaseUnit = ValueConverter.ToText(existing[StringTable.ains(1114663655)]);
+                    decimal existingCost = ValueConverter.ToDecimal(existing[StringTable.ains(1115288874)]);
                     // Deferred mode undoes the line with the stored cost column instead. The
                     // quantity is likewise the stored quantity × its stored rate.
-                    priceCalculator.urd(code, documentNo, algy, existingUnit, existingQuantity * ValueConverter.awct(dr[StringTable.ains(1115389417)]), existingBaseUnit, existingCost, ref writer);
+                    priceCalculator.urd(code, documentNo, algy, existingUnit, existingQuantity * ValueConverter.ToDecimal(dr[StringTable.ains(1115389417)]), existingBaseUnit, existingCost, ref writer);
                 }
 
-                writer.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1115389337));
-                writer.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), code, string.Empty);
-                writer.ojf();
+                writer.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1115389337));
+                writer.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), code, string.Empty);
+                writer.EndCommand();
             }
         }
 
@@ -390,31 +390,31 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
         foreach (DataRow line in detailTable.Rows)
         {
-            code = ValueConverter.awcr(line[StringTable.ains(1114679833)]);
-            string parentCode = ValueConverter.awcr(line[StringTable.ains(1115390203)]);
+            code = ValueConverter.ToText(line[StringTable.ains(1114679833)]);
+            string parentCode = ValueConverter.ToText(line[StringTable.ains(1115390203)]);
             // rate and label come from the parent line in mainTable. Every quantity below is scaled by
             // this rate, for example 5 × rate 12 = 60 base units.
             UiHelper.ReadAmountAndLabel(mainTable, parentCode, ref rate, ref label);
-            string kind = ValueConverter.awcr(line[StringTable.ains(1114700248)]);
-            string flag = ValueConverter.awcr(line[StringTable.ains(1114638846)]);
+            string kind = ValueConverter.ToText(line[StringTable.ains(1114700248)]);
+            string flag = ValueConverter.ToText(line[StringTable.ains(1114638846)]);
 
             // This flag marks a changed line that already exists. The stored row is updated in
             // full, and the stock change is posted as the old amount put back plus the new amount
             // taken out.
             if (flag.Equals(StringTable.ains(1114642200)))
             {
-                DataRow existing = ValueConverter.awcl(existingRows, StringTable.ains(1114679833), code);
-                string oldUnit = ValueConverter.awcr(existing[StringTable.ains(1114773296)]);
-                string newUnit = ValueConverter.awcr(line[StringTable.ains(1114773296)]);
-                string oldBaseUnit = ValueConverter.awcr(existing[StringTable.ains(1114663655)]);
-                string newBaseUnit = ValueConverter.awcr(line[StringTable.ains(1114663655)]);
-                decimal oldQuantity = ValueConverter.awct(existing[StringTable.ains(1114698715)]);
-                decimal newQuantity = ValueConverter.awct(line[StringTable.ains(1114698715)]);
-                string lineMode = ValueConverter.awcr(line[StringTable.ains(1114682231)]);
-                string lineType = ValueConverter.awcr(line[StringTable.ains(1114769599)]);
-                decimal oldRate = ValueConverter.awct(existing[StringTable.ains(1115389417)]);
-                decimal oldCost = ValueConverter.awct(existing[StringTable.ains(1114959212)]);
-                decimal newCost = ValueConverter.awct(line[StringTable.ains(1114959212)]);
+                DataRow existing = ValueConverter.FindRow(existingRows, StringTable.ains(1114679833), code);
+                string oldUnit = ValueConverter.ToText(existing[StringTable.ains(1114773296)]);
+                string newUnit = ValueConverter.ToText(line[StringTable.ains(1114773296)]);
+                string oldBaseUnit = ValueConverter.ToText(existing[StringTable.ains(1114663655)]);
+                string newBaseUnit = ValueConverter.ToText(line[StringTable.ains(1114663655)]);
+                decimal oldQuantity = ValueConverter.ToDecimal(existing[StringTable.ains(1114698715)]);
+                decimal newQuantity = ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]);
+                string lineMode = ValueConverter.ToText(line[StringTable.ains(1114682231)]);
+                string lineType = ValueConverter.ToText(line[StringTable.ains(1114769599)]);
+                decimal oldRate = ValueConverter.ToDecimal(existing[StringTable.ains(1115389417)]);
+                decimal oldCost = ValueConverter.ToDecimal(existing[StringTable.ains(1114959212)]);
+                decimal newCost = ValueConverter.ToDecimal(line[StringTable.ains(1114959212)]);
                 decimal value = 0;
 
                 // Only this line type carries a value. For the two kinds named here, the value is
@@ -424,11 +424,11 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 {
                     if (kind.Equals(StringTable.ains(1114770109)) || kind.Equals(StringTable.ains(1114770103)))
                     {
-                        value = ValueConverter.awct(line[StringTable.ains(1114663786)]) * rate * ValueConverter.awct(line[StringTable.ains(1114698715)]);
+                        value = ValueConverter.ToDecimal(line[StringTable.ains(1114663786)]) * rate * ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]);
                     }
                     else if (AppSettings.aoop == AppSettings.PostingMode.Immediate)
                     {
-                        value = priceCalculator.avga(ValueConverter.awcr(line[StringTable.ains(1114679833)]), number, postDate, currentMode, lineMode, statusFilterComboBox.EditValue.ToString(), ValueConverter.awcr(line[StringTable.ains(1114773296)]), ValueConverter.awct(line[StringTable.ains(1114698715)]) * rate, ValueConverter.awcr(line[StringTable.ains(1114663655)]), newCost, ref writer);
+                        value = priceCalculator.avga(ValueConverter.ToText(line[StringTable.ains(1114679833)]), number, postDate, currentMode, lineMode, statusFilterComboBox.EditValue.ToString(), ValueConverter.ToText(line[StringTable.ains(1114773296)]), ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]) * rate, ValueConverter.ToText(line[StringTable.ains(1114663655)]), newCost, ref writer);
                     }
                 }
                 else
@@ -436,25 +436,25 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                     value = 0;
                 }
 
-                writer.ojc(RecordWriter3.BatchAction.Update, StringTable.ains(1115389337));
-                writer.ojd(StringTable.ains(1114679833), ValueConverter.awcr(line[StringTable.ains(1114679833)]));
-                writer.ojd(StringTable.ains(1115390203), ValueConverter.awcr(line[StringTable.ains(1115390203)]));
-                writer.ojd(StringTable.ains(1114679816), number);
-                writer.ojd(StringTable.ains(1114682231), currentMode);
-                writer.ojd(StringTable.ains(1114663675), ValueConverter.awcr(line[StringTable.ains(1114663675)]));
-                writer.ojd(StringTable.ains(1114773296), ValueConverter.awcr(line[StringTable.ains(1114773296)]));
-                writer.ojd(StringTable.ains(1114698715), ValueConverter.awct(line[StringTable.ains(1114698715)]));
-                writer.ojd(StringTable.ains(1114663655), ValueConverter.awcr(line[StringTable.ains(1114663655)]));
-                writer.ojd(StringTable.ains(1114663786), ValueConverter.awct(line[StringTable.ains(1114663786)]));
-                writer.ojd(StringTable.ains(1115389417), rate);
-                writer.ojd(StringTable.ains(1115463159), label);
-                writer.ojd(StringTable.ains(1114637804), ValueConverter.awct(line[StringTable.ains(1114637804)]));
-                writer.ojd(StringTable.ains(1114681700), DateTime.Now);
-                writer.ojd(StringTable.ains(1115470988), kind);
-                writer.ojd(StringTable.ains(1115525385), value);
-                writer.ojd(StringTable.ains(1114959212), newCost);
-                writer.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), code, string.Empty);
-                writer.ojf();
+                writer.Begin(RecordWriter3.BatchAction.Update, StringTable.ains(1115389337));
+                writer.SetValue(StringTable.ains(1114679833), ValueConverter.ToText(line[StringTable.ains(1114679833)]));
+                writer.SetValue(StringTable.ains(1115390203), ValueConverter.ToText(line[StringTable.ains(1115390203)]));
+                writer.SetValue(StringTable.ains(1114679816), number);
+                writer.SetValue(StringTable.ains(1114682231), currentMode);
+                writer.SetValue(StringTable.ains(1114663675), ValueConverter.ToText(line[StringTable.ains(1114663675)]));
+                writer.SetValue(StringTable.ains(1114773296), ValueConverter.ToText(line[StringTable.ains(1114773296)]));
+                writer.SetValue(StringTable.ains(1114698715), ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]));
+                writer.SetValue(StringTable.ains(1114663655), ValueConverter.ToText(line[StringTable.ains(1114663655)]));
+                writer.SetValue(StringTable.ains(1114663786), ValueConverter.ToDecimal(line[StringTable.ains(1114663786)]));
+                writer.SetValue(StringTable.ains(1115389417), rate);
+                writer.SetValue(StringTable.ains(1115463159), label);
+                writer.SetValue(StringTable.ains(1114637804), ValueConverter.ToDecimal(line[StringTable.ains(1114637804)]));
+                writer.SetValue(StringTable.ains(1114681700), DateTime.Now);
+                writer.SetValue(StringTable.ains(1115470988), kind);
+                writer.SetValue(StringTable.ains(1115525385), value);
+                writer.SetValue(StringTable.ains(1114959212), newCost);
+                writer.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), code, string.Empty);
+                writer.EndCommand();
 
                 if (AppSettings.aoop == AppSettings.PostingMode.Immediate)
                 {
@@ -464,47 +464,47 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 }
                 else if (AppSettings.aoop == AppSettings.PostingMode.Deferred)
                 {
-                    decimal existingCost = ValueConverter.awct(existing[StringTable.ains(1115288874)]);
-                    priceCalculator.urd(code, number, newUnit, lineMode, algy, oldQuantity * oldRate, oldBaseUnit, existingCost, statusFilterComboBox.EditValue.ToString(), newQuantity * rate, newBaseUnit, ref writer);
+                    decimal existingCost = ValueConverter.ToDecimal(existing[StringTable.ains(1115288874)]);
+                    priceCalculator.UpdateAltStockChange(code, number, newUnit, lineMode, algy, oldQuantity * oldRate, oldBaseUnit, existingCost, statusFilterComboBox.EditValue.ToString(), newQuantity * rate, newBaseUnit, ref writer);
                     // In deferred mode the value is recalculated from the unit's current cost ×
                     // rate × quantity. The row just written is then updated with it.
-                    value = priceCalculator.avgm(ValueConverter.awcr(line[StringTable.ains(1114773296)]), statusFilterComboBox.EditValue.ToString(), ref writer);
-                    value = value * rate * ValueConverter.awct(line[StringTable.ains(1114698715)]);
+                    value = priceCalculator.avgm(ValueConverter.ToText(line[StringTable.ains(1114773296)]), statusFilterComboBox.EditValue.ToString(), ref writer);
+                    value = value * rate * ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]);
 
-                    writer.ojc(RecordWriter3.BatchAction.Update, StringTable.ains(1115389337));
-                    writer.ojd(StringTable.ains(1115525385), value);
-                    writer.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), code, string.Empty);
-                    writer.ojf();
+                    writer.Begin(RecordWriter3.BatchAction.Update, StringTable.ains(1115389337));
+                    writer.SetValue(StringTable.ains(1115525385), value);
+                    writer.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), code, string.Empty);
+                    writer.EndCommand();
                 }
             }
             else if (flag.Equals(StringTable.ains(1114642196)))
             {
-                string newCode = number + ValueConverter.awcr(line[StringTable.ains(1114679833)]);
-                string newParentCode = number + ValueConverter.awcr(line[StringTable.ains(1115390203)]);
-                string parentFlag = ValueConverter.awcr(line[StringTable.ains(1115525084)]);
+                string newCode = number + ValueConverter.ToText(line[StringTable.ains(1114679833)]);
+                string newParentCode = number + ValueConverter.ToText(line[StringTable.ains(1115390203)]);
+                string parentFlag = ValueConverter.ToText(line[StringTable.ains(1115525084)]);
                 // On edit, a parent that was not new itself already has its stored code, so the
                 // prefix would point to a row that does not exist.
                 if (editMode == ValueConverter.EditMode.Edit && !parentFlag.Equals(StringTable.ains(1114642196)))
                 {
-                    newParentCode = ValueConverter.awcr(line[StringTable.ains(1115390203)]);
+                    newParentCode = ValueConverter.ToText(line[StringTable.ains(1115390203)]);
                 }
-                string unit = ValueConverter.awcr(line[StringTable.ains(1114773296)]);
-                string baseUnit = ValueConverter.awcr(line[StringTable.ains(1114663655)]);
-                decimal quantity = ValueConverter.awct(line[StringTable.ains(1114698715)]);
-                string lineMode = ValueConverter.awcr(line[StringTable.ains(1114682231)]);
-                string lineType = ValueConverter.awcr(line[StringTable.ains(1114769599)]);
-                decimal unitCost = ValueConverter.awct(line[StringTable.ains(1114959212)]);
+                string unit = ValueConverter.ToText(line[StringTable.ains(1114773296)]);
+                string baseUnit = ValueConverter.ToText(line[StringTable.ains(1114663655)]);
+                decimal quantity = ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]);
+                string lineMode = ValueConverter.ToText(line[StringTable.ains(1114682231)]);
+                string lineType = ValueConverter.ToText(line[StringTable.ains(1114769599)]);
+                decimal unitCost = ValueConverter.ToDecimal(line[StringTable.ains(1114959212)]);
                 decimal value = 0;
 
                 if (lineType.Equals(StringTable.ains(1114674954)))
                 {
                     if (kind.Equals(StringTable.ains(1114770109)) || kind.Equals(StringTable.ains(1114770103)))
                     {
-                        value = ValueConverter.awct(line[StringTable.ains(1114663786)]) * rate * ValueConverter.awct(line[StringTable.ains(1114698715)]);
+                        value = ValueConverter.ToDecimal(line[StringTable.ains(1114663786)]) * rate * ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]);
                     }
                     else if (AppSettings.aoop == AppSettings.PostingMode.Immediate)
                     {
-                        value = priceCalculator.avga(newCode, number, postDate, currentMode, lineMode, statusFilterComboBox.EditValue.ToString(), ValueConverter.awcr(line[StringTable.ains(1114773296)]), ValueConverter.awct(line[StringTable.ains(1114698715)]) * rate, ValueConverter.awcr(line[StringTable.ains(1114663655)]), unitCost, ref writer);
+                        value = priceCalculator.avga(newCode, number, postDate, currentMode, lineMode, statusFilterComboBox.EditValue.ToString(), ValueConverter.ToText(line[StringTable.ains(1114773296)]), ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]) * rate, ValueConverter.ToText(line[StringTable.ains(1114663655)]), unitCost, ref writer);
                     }
                 }
                 else
@@ -512,24 +512,24 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                     value = 0;
                 }
 
-                writer.ojc(RecordWriter3.BatchAction.Insert, StringTable.ains(1115389337));
-                writer.ojd(StringTable.ains(1114679833), newCode);
-                writer.ojd(StringTable.ains(1115390203), newParentCode);
-                writer.ojd(StringTable.ains(1114679816), number);
-                writer.ojd(StringTable.ains(1114682231), currentMode);
-                writer.ojd(StringTable.ains(1114663675), ValueConverter.awcr(line[StringTable.ains(1114663675)]));
-                writer.ojd(StringTable.ains(1114773296), ValueConverter.awcr(line[StringTable.ains(1114773296)]));
-                writer.ojd(StringTable.ains(1114698715), ValueConverter.awct(line[StringTable.ains(1114698715)]));
-                writer.ojd(StringTable.ains(1114663655), ValueConverter.awcr(line[StringTable.ains(1114663655)]));
-                writer.ojd(StringTable.ains(1114663786), ValueConverter.awct(line[StringTable.ains(1114663786)]));
-                writer.ojd(StringTable.ains(1115389417), rate);
-                writer.ojd(StringTable.ains(1115463159), label);
-                writer.ojd(StringTable.ains(1114637804), ValueConverter.awct(line[StringTable.ains(1114637804)]));
-                writer.ojd(StringTable.ains(1114681700), DateTime.Now);
-                writer.ojd(StringTable.ains(1115470988), kind);
-                writer.ojd(StringTable.ains(1115525385), value);
-                writer.ojd(StringTable.ains(1114959212), unitCost);
-                writer.ojf();
+                writer.Begin(RecordWriter3.BatchAction.Insert, StringTable.ains(1115389337));
+                writer.SetValue(StringTable.ains(1114679833), newCode);
+                writer.SetValue(StringTable.ains(1115390203), newParentCode);
+                writer.SetValue(StringTable.ains(1114679816), number);
+                writer.SetValue(StringTable.ains(1114682231), currentMode);
+                writer.SetValue(StringTable.ains(1114663675), ValueConverter.ToText(line[StringTable.ains(1114663675)]));
+                writer.SetValue(StringTable.ains(1114773296), ValueConverter.ToText(line[StringTable.ains(1114773296)]));
+                writer.SetValue(StringTable.ains(1114698715), ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]));
+                writer.SetValue(StringTable.ains(1114663655), ValueConverter.ToText(line[StringTable.ains(1114663655)]));
+                writer.SetValue(StringTable.ains(1114663786), ValueConverter.ToDecimal(line[StringTable.ains(1114663786)]));
+                writer.SetValue(StringTable.ains(1115389417), rate);
+                writer.SetValue(StringTable.ains(1115463159), label);
+                writer.SetValue(StringTable.ains(1114637804), ValueConverter.ToDecimal(line[StringTable.ains(1114637804)]));
+                writer.SetValue(StringTable.ains(1114681700), DateTime.Now);
+                writer.SetValue(StringTable.ains(1115470988), kind);
+                writer.SetValue(StringTable.ains(1115525385), value);
+                writer.SetValue(StringTable.ains(1114959212), unitCost);
+                writer.EndCommand();
 
                 if (AppSettings.aoop == AppSettings.PostingMode.Immediate)
                 {
@@ -539,32 +539,32 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 }
                 else if (AppSettings.aoop == AppSettings.PostingMode.Deferred)
                 {
-                    priceCalculator.urd(newCode, number, statusFilterComboBox.EditValue.ToString(), lineMode, unit, quantity * rate, baseUnit, ref writer);
-                    value = priceCalculator.avgm(ValueConverter.awcr(line[StringTable.ains(1114773296)]), statusFilterComboBox.EditValue.ToString(), ref writer);
-                    value = value * rate * ValueConverter.awct(line[StringTable.ains(1114698715)]);
+                    priceCalculator.PostStockOutSummary(newCode, number, statusFilterComboBox.EditValue.ToString(), lineMode, unit, quantity * rate, baseUnit, ref writer);
+                    value = priceCalculator.avgm(ValueConverter.ToText(line[StringTable.ains(1114773296)]), statusFilterComboBox.EditValue.ToString(), ref writer);
+                    value = value * rate * ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]);
 
-                    writer.ojc(RecordWriter3.BatchAction.Update, StringTable.ains(1115389337));
-                    writer.ojd(StringTable.ains(1115525385), value);
-                    writer.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), newCode, string.Empty);
-                    writer.ojf();
+                    writer.Begin(RecordWriter3.BatchAction.Update, StringTable.ains(1115389337));
+                    writer.SetValue(StringTable.ains(1115525385), value);
+                    writer.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), newCode, string.Empty);
+                    writer.EndCommand();
                 }
             }
             else if (flag.Equals(StringTable.ains(1115302977)))
             {
-                string lineCode = ValueConverter.awcr(line[StringTable.ains(1114679833)]);
-                string unit = ValueConverter.awcr(line[StringTable.ains(1114773296)]);
-                string baseUnit = ValueConverter.awcr(line[StringTable.ains(1114663655)]);
-                decimal quantity = ValueConverter.awct(line[StringTable.ains(1114698715)]);
-                string lineMode = ValueConverter.awcr(line[StringTable.ains(1114682231)]);
-                string lineType = ValueConverter.awcr(line[StringTable.ains(1114769599)]);
-                decimal unitCost = ValueConverter.awct(line[StringTable.ains(1114959212)]);
+                string lineCode = ValueConverter.ToText(line[StringTable.ains(1114679833)]);
+                string unit = ValueConverter.ToText(line[StringTable.ains(1114773296)]);
+                string baseUnit = ValueConverter.ToText(line[StringTable.ains(1114663655)]);
+                decimal quantity = ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]);
+                string lineMode = ValueConverter.ToText(line[StringTable.ains(1114682231)]);
+                string lineType = ValueConverter.ToText(line[StringTable.ains(1114769599)]);
+                decimal unitCost = ValueConverter.ToDecimal(line[StringTable.ains(1114959212)]);
                 decimal value = 0;
 
                 if (lineType.Equals(StringTable.ains(1114674954)))
                 {
                     if (kind.Equals(StringTable.ains(1114770109)) || kind.Equals(StringTable.ains(1114770103)))
                     {
-                        value = ValueConverter.awct(line[StringTable.ains(1114663786)]) * rate * ValueConverter.awct(line[StringTable.ains(1114698715)]);
+                        value = ValueConverter.ToDecimal(line[StringTable.ains(1114663786)]) * rate * ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]);
                     }
                     else
                     {
@@ -576,39 +576,39 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                     value = 0;
                 }
 
-                writer.ojc(RecordWriter3.BatchAction.Update, StringTable.ains(1115389337));
-                writer.ojd(StringTable.ains(1115389417), rate);
-                writer.ojd(StringTable.ains(1115463159), label);
-                writer.ojd(StringTable.ains(1115525385), value);
-                writer.ojd(StringTable.ains(1114959212), unitCost);
-                writer.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), code, string.Empty);
-                writer.ojf();
+                writer.Begin(RecordWriter3.BatchAction.Update, StringTable.ains(1115389337));
+                writer.SetValue(StringTable.ains(1115389417), rate);
+                writer.SetValue(StringTable.ains(1115463159), label);
+                writer.SetValue(StringTable.ains(1115525385), value);
+                writer.SetValue(StringTable.ains(1114959212), unitCost);
+                writer.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), code, string.Empty);
+                writer.EndCommand();
             }
             else
             {
-                DataRow existing = ValueConverter.awcl(existingRows, StringTable.ains(1114679833), code);
-                string oldUnit = ValueConverter.awcr(existing[StringTable.ains(1114773296)]);
-                string newUnit = ValueConverter.awcr(line[StringTable.ains(1114773296)]);
-                string oldBaseUnit = ValueConverter.awcr(existing[StringTable.ains(1114663655)]);
-                string newBaseUnit = ValueConverter.awcr(line[StringTable.ains(1114663655)]);
-                decimal oldQuantity = ValueConverter.awct(existing[StringTable.ains(1114698715)]);
-                decimal newQuantity = ValueConverter.awct(line[StringTable.ains(1114698715)]);
-                string lineMode = ValueConverter.awcr(line[StringTable.ains(1114682231)]);
-                string lineType = ValueConverter.awcr(line[StringTable.ains(1114769599)]);
-                decimal oldRate = ValueConverter.awct(existing[StringTable.ains(1115389417)]);
-                decimal oldCost = ValueConverter.awct(existing[StringTable.ains(1114959212)]);
-                decimal newCost = ValueConverter.awct(line[StringTable.ains(1114959212)]);
+                DataRow existing = ValueConverter.FindRow(existingRows, StringTable.ains(1114679833), code);
+                string oldUnit = ValueConverter.ToText(existing[StringTable.ains(1114773296)]);
+                string newUnit = ValueConverter.ToText(line[StringTable.ains(1114773296)]);
+                string oldBaseUnit = ValueConverter.ToText(existing[StringTable.ains(1114663655)]);
+                string newBaseUnit = ValueConverter.ToText(line[StringTable.ains(1114663655)]);
+                decimal oldQuantity = ValueConverter.ToDecimal(existing[StringTable.ains(1114698715)]);
+                decimal newQuantity = ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]);
+                string lineMode = ValueConverter.ToText(line[StringTable.ains(1114682231)]);
+                string lineType = ValueConverter.ToText(line[StringTable.ains(1114769599)]);
+                decimal oldRate = ValueConverter.ToDecimal(existing[StringTable.ains(1115389417)]);
+                decimal oldCost = ValueConverter.ToDecimal(existing[StringTable.ains(1114959212)]);
+                decimal newCost = ValueConverter.ToDecimal(line[StringTable.ains(1114959212)]);
                 decimal value = 0;
 
                 if (lineType.Equals(StringTable.ains(1114674954)))
                 {
                     if (kind.Equals(StringTable.ains(1114770109)) || kind.Equals(StringTable.ains(1114770103)))
                     {
-                        value = ValueConverter.awct(line[StringTable.ains(1114663786)]) * rate * ValueConverter.awct(line[StringTable.ains(1114698715)]);
+                        value = ValueConverter.ToDecimal(line[StringTable.ains(1114663786)]) * rate * ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]);
                     }
                     else if (AppSettings.aoop == AppSettings.PostingMode.Immediate)
                     {
-                        value = priceCalculator.avga(ValueConverter.awcr(line[StringTable.ains(1114679833)]), number, postDate, currentMode, lineMode, statusFilterComboBox.EditValue.ToString(), ValueConverter.awcr(line[StringTable.ains(1114773296)]), ValueConverter.awct(line[StringTable.ains(1114698715)]) * rate, ValueConverter.awcr(line[StringTable.ains(1114663655)]), newCost, ref writer);
+                        value = priceCalculator.avga(ValueConverter.ToText(line[StringTable.ains(1114679833)]), number, postDate, currentMode, lineMode, statusFilterComboBox.EditValue.ToString(), ValueConverter.ToText(line[StringTable.ains(1114773296)]), ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]) * rate, ValueConverter.ToText(line[StringTable.ains(1114663655)]), newCost, ref writer);
                     }
                 }
                 else
@@ -616,13 +616,13 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                     value = 0;
                 }
 
-                writer.ojc(RecordWriter3.BatchAction.Update, StringTable.ains(1115389337));
-                writer.ojd(StringTable.ains(1115389417), rate);
-                writer.ojd(StringTable.ains(1115463159), label);
-                writer.ojd(StringTable.ains(1115525385), value);
-                writer.ojd(StringTable.ains(1114959212), newCost);
-                writer.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), code, string.Empty);
-                writer.ojf();
+                writer.Begin(RecordWriter3.BatchAction.Update, StringTable.ains(1115389337));
+                writer.SetValue(StringTable.ains(1115389417), rate);
+                writer.SetValue(StringTable.ains(1115463159), label);
+                writer.SetValue(StringTable.ains(1115525385), value);
+                writer.SetValue(StringTable.ains(1114959212), newCost);
+                writer.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), code, string.Empty);
+                writer.EndCommand();
 
                 if (AppSettings.aoop == AppSettings.PostingMode.Immediate)
                 {
@@ -630,15 +630,15 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 }
                 else if (AppSettings.aoop == AppSettings.PostingMode.Deferred)
                 {
-                    decimal existingCost = ValueConverter.awct(existing[StringTable.ains(1115288874)]);
-                    priceCalculator.urd(code, number, newUnit, lineMode, algy, oldQuantity * oldRate, oldBaseUnit, existingCost, statusFilterComboBox.EditValue.ToString(), newQuantity * rate, newBaseUnit, ref writer);
-                    value = priceCalculator.avgm(ValueConverter.awcr(line[StringTable.ains(1114773296)]), statusFilterComboBox.EditValue.ToString(), ref writer);
-                    value = value * rate * ValueConverter.awct(line[StringTable.ains(1114698715)]);
+                    decimal existingCost = ValueConverter.ToDecimal(existing[StringTable.ains(1115288874)]);
+                    priceCalculator.UpdateAltStockChange(code, number, newUnit, lineMode, algy, oldQuantity * oldRate, oldBaseUnit, existingCost, statusFilterComboBox.EditValue.ToString(), newQuantity * rate, newBaseUnit, ref writer);
+                    value = priceCalculator.avgm(ValueConverter.ToText(line[StringTable.ains(1114773296)]), statusFilterComboBox.EditValue.ToString(), ref writer);
+                    value = value * rate * ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]);
 
-                    writer.ojc(RecordWriter3.BatchAction.Update, StringTable.ains(1115389337));
-                    writer.ojd(StringTable.ains(1115525385), value);
-                    writer.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), code, string.Empty);
-                    writer.ojf();
+                    writer.Begin(RecordWriter3.BatchAction.Update, StringTable.ains(1115389337));
+                    writer.SetValue(StringTable.ains(1115525385), value);
+                    writer.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), code, string.Empty);
+                    writer.EndCommand();
                 }
             }
         }
@@ -690,26 +690,26 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         query = StringTable.ains(1115386140) + table + StringTable.ains(1115419818) + idColumn + StringTable.ains(1115420145) + table;
         DataTable dt = null;
 
-        writer.ojc(RecordWriter3.BatchAction.Query);
-        writer.ojc(query);
-        writer.ojd(StringTable.ains(1114679816), code);
+        writer.Begin(RecordWriter3.BatchAction.Query);
+        writer.SetSql(query);
+        writer.SetValue(StringTable.ains(1114679816), code);
 
         // A nonzero result from the query is taken as failure, and nothing is posted.
-        if (writer.ojc(ref dt) > 0) { return; }
+        if (writer.Run(ref dt) > 0) { return; }
 
         foreach (DataRow dr in dt.Rows)
         {
-            amount = ValueConverter.awct(dr[StringTable.ains(1114927170)]);
+            amount = ValueConverter.ToDecimal(dr[StringTable.ains(1114927170)]);
             // Amounts are rounded to AppSettings.aohd decimal places, with halves rounded away
             // from zero. With 2 places, 1.005 becomes 1.01.
             amount = Math.Round(amount, AppSettings.aohd, MidpointRounding.AwayFromZero);
-            refNo = ValueConverter.awcr(dr[StringTable.ains(1114927217)]);
+            refNo = ValueConverter.ToText(dr[StringTable.ains(1114927217)]);
 
             // For the first two source types the posted amount is recalculated with the form's
             // exchange rate, and the stored amount is not used.
             if (sourceType.Equals(StringTable.ains(1114689329)) || sourceType.Equals(StringTable.ains(1114680627)))
             {
-                computed = priceCalculator.urd(code, priceTypeComboBox.Text, Convert.ToDecimal(rateEdit2.EditValue), refNo, sourceType, ref writer);
+                computed = priceCalculator.GetAccountAmount(code, priceTypeComboBox.Text, Convert.ToDecimal(rateEdit2.EditValue), refNo, sourceType, ref writer);
 
                 // Only positive amounts are posted. The entry counter algn goes up only when an
                 // entry is actually written, so entry numbers have no gaps.
@@ -758,26 +758,26 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
         DataTable dt = null;
 
-        writer.ojc(RecordWriter3.BatchAction.Query);
-        writer.ojc(query);
-        writer.ojd(StringTable.ains(1114679816), code);
-        writer.ojd(StringTable.ains(1115470988), sourceType);
+        writer.Begin(RecordWriter3.BatchAction.Query);
+        writer.SetSql(query);
+        writer.SetValue(StringTable.ains(1114679816), code);
+        writer.SetValue(StringTable.ains(1115470988), sourceType);
 
-        if (writer.ojc(ref dt) > 0) { return; }
+        if (writer.Run(ref dt) > 0) { return; }
 
         foreach (DataRow dr in dt.Rows)
         {
-            amount = ValueConverter.awct(dr[StringTable.ains(1115528943)]);
+            amount = ValueConverter.ToDecimal(dr[StringTable.ains(1115528943)]);
 
             amount = Math.Round(amount, AppSettings.aohd, MidpointRounding.AwayFromZero);
 
-            refNo = ValueConverter.awcr(dr[StringTable.ains(1114927217)]);
+            refNo = ValueConverter.ToText(dr[StringTable.ains(1114927217)]);
 
             // For this source type the rounded stored amount is replaced by a recalculated one.
             // That value is not rounded again.
             if (sourceType.Equals(StringTable.ains(1114684731)))
             {
-                amount = priceCalculator.urf(code, priceTypeComboBox.Text, Convert.ToDecimal(rateEdit2.EditValue), refNo, sourceType, ref writer);
+                amount = priceCalculator.GetAccountAmount(code, priceTypeComboBox.Text, Convert.ToDecimal(rateEdit2.EditValue), refNo, sourceType, ref writer);
             }
 
             if (amount > 0)

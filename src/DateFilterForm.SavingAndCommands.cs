@@ -31,12 +31,12 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             // returns before anything is read or written.
             if (this.currentMode.Equals(DocumentTypes.afyd) || this.currentMode.Equals(DocumentTypes.afye))
             {
-                if (!permissionChecker.hel(StringTable.ains(1115425490), PermissionChecker.AccessLevel.Edit, true, out approverId))
+                if (!permissionChecker.CheckPermission(StringTable.ains(1115425490), PermissionChecker.AccessLevel.Edit, true, out approverId))
                     return;
             }
             else if (this.currentMode.Equals(DocumentTypes.afyb) || this.currentMode.Equals(DocumentTypes.afyc))
             {
-                if (!permissionChecker.hel(StringTable.ains(1115525633), PermissionChecker.AccessLevel.Edit, true, out approverId))
+                if (!permissionChecker.CheckPermission(StringTable.ains(1115525633), PermissionChecker.AccessLevel.Edit, true, out approverId))
                     return;
             }
 
@@ -44,21 +44,21 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
             decimal remain = 0;
 
-            remainTable = this.dataService.awbm(StringTable.ains(1114743747)
+            remainTable = this.dataService.SelectWhere(StringTable.ains(1114743747)
                             , StringTable.ains(1114679816)
                             , (object)this.documentNumber);
 
             // Only the first row of the lookup is read, so a table with no rows throws here
             // instead of being treated as zero.
             if (remainTable != null)
-                remain = ValueConverter.awct(remainTable.Rows[0][StringTable.ains(1115528848)]);
+                remain = ValueConverter.ToDecimal(remainTable.Rows[0][StringTable.ains(1115528848)]);
 
             // A document with a remaining balance above zero cannot be saved in Edit or Copy mode.
             // When the lookup returns no table, remain stays 0 and the save goes ahead.
             if (remain > 0)
             {
                 message = StringTable.ains(1115468858);
-                System.Windows.Forms.MessageBox.Show(message, AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                System.Windows.Forms.MessageBox.Show(message, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                 return;
             }
         }
@@ -68,7 +68,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         code = this.codeEdit.Text.Trim();
         // The calls to awcd with 0, 30, 50, 60, 80 and 100 advance a progress value in steps as
         // the save goes on.
-        ValueConverter.awcd(0);
+        ValueConverter.SetProgress(0);
         if (up == true)
         {
             if (this.editMode == ValueConverter.EditMode.New)
@@ -82,14 +82,14 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
             // Answering No returns before any write. In New, Edit and Delete a message is always
             // set, so the box is never empty in those modes.
-            if (MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+            if (MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                 return;
         }
 
 
         if (this.editMode == ValueConverter.EditMode.New)
         {
-            ValueConverter.awcd(50);
+            ValueConverter.SetProgress(50);
             // The code is written to codeTracker unless it matches that fixed value, compared in
             // upper case.
             if (this.codeEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587))
@@ -97,16 +97,16 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             this.editMode = ValueConverter.EditMode.View;
             this.ApplyModeButtons();
 
-            ValueConverter.awcd(100);
+            ValueConverter.SetProgress(100);
         }
         else if (this.editMode == ValueConverter.EditMode.Edit || this.editMode == ValueConverter.EditMode.Delete)
         {
             writer = new RecordWriter3();
             string error = string.Empty;
-            ValueConverter.awcd(30);
+            ValueConverter.SetProgress(30);
             // Every posting below is added to this one writer and runs together when ojc(out
             // error) is called, so the order of the calls is the order of the batch.
-            writer.ojd();
+            writer.Reset();
             this.journalPoster.ajzj(documentId, ref writer);
 
             // The ledger table is written only in Average posting mode.
@@ -115,7 +115,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
             this.priceCalculator.uri(documentId, this.currentMode, StringTable.ains(1114675194), ref writer);
 
-            ValueConverter.awcd(50);
+            ValueConverter.SetProgress(50);
 
             // Detail entries are posted only for types afyb and afyc. Record totals are posted for
             // every type.
@@ -124,21 +124,21 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
             this.PostRecordTotals(documentId, ref writer);
 
-            ValueConverter.awcd(60);
+            ValueConverter.SetProgress(60);
             // Each of these Where blocks limits its batch step to rows whose key equals
             // documentId. The block for postingGroup comes before the block for reportName.
-            writer.ojc(RecordWriter3.BatchAction.Where, this.postingGroup);
-            writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), (object)documentId, string.Empty);
-            writer.ojf();
-            ValueConverter.awcd(80);
+            writer.Begin(RecordWriter3.BatchAction.Where, this.postingGroup);
+            writer.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), (object)documentId, string.Empty);
+            writer.EndCommand();
+            ValueConverter.SetProgress(80);
 
-            writer.ojc(RecordWriter3.BatchAction.Where, this.reportName);
-            writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), (object)documentId, string.Empty);
-            writer.ojf();
+            writer.Begin(RecordWriter3.BatchAction.Where, this.reportName);
+            writer.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), (object)documentId, string.Empty);
+            writer.EndCommand();
 
             // A result of 0 is success. Any other value leaves the form in Edit or Copy and shows
             // the error, so the user can try again.
-            int result = writer.ojc(out error);
+            int result = writer.Execute(out error);
             writer = null;
 
             if (result == 0)
@@ -146,8 +146,8 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 // The audit entry is written only when suppressRefresh is false.
                 if (this.suppressRefresh == false)
                 {
-                    NoOpHelper.aayf(NoOpHelper.AuditAction.Transfer, this.currentMode, StringTable.ains(1115529133), string.Empty, documentId, NoOpHelper.AuditSource.Update, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(),
-                                    AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, approverId);
+                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Transfer, this.currentMode, StringTable.ains(1115529133), string.Empty, documentId, NoOpHelper.AuditSource.Update, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(),
+                                    AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, approverId);
                 }
 
                 this.RefreshOpenChildForms();
@@ -161,12 +161,12 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 this.editMode = ValueConverter.EditMode.View;
                 this.ApplyModeButtons();
 
-                ValueConverter.awcd(100);
+                ValueConverter.SetProgress(100);
             }
             else
             {
                 message = string.Format(StringTable.ains(1115244322), code);
-                ErrorReporter.qbz(message, error);
+                ErrorReporter.Show(message, error);
             }
         }
     }
@@ -182,22 +182,22 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         string unitId;
         System.Data.DataTable table = null;
 
-        writer.ojc(RecordWriter3.BatchAction.Query);
-        writer.ojc(procedure);
-        writer.ojd(StringTable.ains(1114679816), (object)documentId);
+        writer.Begin(RecordWriter3.BatchAction.Query);
+        writer.SetSql(procedure);
+        writer.SetValue(StringTable.ains(1114679816), (object)documentId);
 
-        if (writer.ojc(ref table) > 0)
+        if (writer.Run(ref table) > 0)
             return;
 
         foreach (System.Data.DataRow dataRow in table.Rows)
         {
-            code = ValueConverter.awcr(dataRow[StringTable.ains(1114679833)]);
-            string serial = ValueConverter.awcr(dataRow[StringTable.ains(1115389434)]);
-            ValueConverter.awcr(dataRow[StringTable.ains(1114769599)]);
-            string stockId = ValueConverter.awcr(dataRow[StringTable.ains(1114773296)]);
-            unitId = ValueConverter.awcr(dataRow[StringTable.ains(1114663655)]);
-            ValueConverter.awct(dataRow[StringTable.ains(1114959212)]);
-            decimal cost = ValueConverter.awct(dataRow[StringTable.ains(1114959212)]);
+            code = ValueConverter.ToText(dataRow[StringTable.ains(1114679833)]);
+            string serial = ValueConverter.ToText(dataRow[StringTable.ains(1115389434)]);
+            ValueConverter.ToText(dataRow[StringTable.ains(1114769599)]);
+            string stockId = ValueConverter.ToText(dataRow[StringTable.ains(1114773296)]);
+            unitId = ValueConverter.ToText(dataRow[StringTable.ains(1114663655)]);
+            ValueConverter.ToDecimal(dataRow[StringTable.ains(1114959212)]);
+            decimal cost = ValueConverter.ToDecimal(dataRow[StringTable.ains(1114959212)]);
 
             // Average mode posts stock through ure plus a short urd. Lot mode posts only the
             // longer urd. Any other mode skips both, but the Where step below still runs for each
@@ -206,19 +206,19 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             {
                 // The quantity posted is the product of two row columns. For example, 3 and 12
                 // post 36.
-                this.priceCalculator.ure(stockId, this.algy, unitId, ValueConverter.awct(dataRow[StringTable.ains(1114698715)]) * ValueConverter.awct(dataRow[StringTable.ains(1115389417)]),
+                this.priceCalculator.ure(stockId, this.algy, unitId, ValueConverter.ToDecimal(dataRow[StringTable.ains(1114698715)]) * ValueConverter.ToDecimal(dataRow[StringTable.ains(1115389417)]),
                     cost, serial, true, ref writer);
-                this.priceCalculator.urd(code, documentId, ValueConverter.awcr(dataRow[StringTable.ains(1114773296)]), ref writer);
+                this.priceCalculator.ClearImportLinks(code, documentId, ValueConverter.ToText(dataRow[StringTable.ains(1114773296)]), ref writer);
             }
             else if (AppSettings.aoop == AppSettings.PostingMode.Lot)
-                this.priceCalculator.urd(code, documentId, this.algy, ValueConverter.awcr(dataRow[StringTable.ains(1115002902)]),
-                    ValueConverter.awct(dataRow[StringTable.ains(1114698715)]) * ValueConverter.awct(dataRow[StringTable.ains(1115389417)]), unitId,
-                    ValueConverter.awct(dataRow[StringTable.ains(1115288874)]), ref writer);
+                this.priceCalculator.urd(code, documentId, this.algy, ValueConverter.ToText(dataRow[StringTable.ains(1115002902)]),
+                    ValueConverter.ToDecimal(dataRow[StringTable.ains(1114698715)]) * ValueConverter.ToDecimal(dataRow[StringTable.ains(1115389417)]), unitId,
+                    ValueConverter.ToDecimal(dataRow[StringTable.ains(1115288874)]), ref writer);
 
             // This Where step is added once per row and keyed on that row's code.
-            writer.ojc(RecordWriter3.BatchAction.Where, StringTable.ains(1115389337));
-            writer.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), (object)code, string.Empty);
-            writer.ojf();
+            writer.Begin(RecordWriter3.BatchAction.Where, StringTable.ains(1115389337));
+            writer.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), (object)code, string.Empty);
+            writer.EndCommand();
         }
     }
 
@@ -229,39 +229,39 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
     private void PostSourceRows(string documentId, string customer, ref RecordWriter3 writer)
     {
         string code = string.Empty;
-        this.dataService.aocl(StringTable.ains(1115528338));
-        this.dataService.aocl(StringTable.ains(1114698231), (object)documentId);
-        this.dataService.aocl(StringTable.ains(1115388664), (object)customer);
+        this.dataService.SetSql(StringTable.ains(1115528338));
+        this.dataService.AddParameter(StringTable.ains(1114698231), (object)documentId);
+        this.dataService.AddParameter(StringTable.ains(1115388664), (object)customer);
 
         string unitId;
         System.Data.DataTable table = null;
 
-        if (this.dataService.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+        if (this.dataService.Query(StringTable.ains(1114678444), ref table, true) > 0)
             return;
 
         foreach (System.Data.DataRow dataRow in table.Rows)
         {
-            code = ValueConverter.awcr(dataRow[StringTable.ains(1114679833)]);
-            string serial = ValueConverter.awcr(dataRow[StringTable.ains(1115389434)]);
-            ValueConverter.awcr(dataRow[StringTable.ains(1114769599)]);
-            string stockId = ValueConverter.awcr(dataRow[StringTable.ains(1114773296)]);
-            unitId = ValueConverter.awcr(dataRow[StringTable.ains(1114663655)]);
-            decimal cost = ValueConverter.awct(dataRow[StringTable.ains(1114959212)]);
+            code = ValueConverter.ToText(dataRow[StringTable.ains(1114679833)]);
+            string serial = ValueConverter.ToText(dataRow[StringTable.ains(1115389434)]);
+            ValueConverter.ToText(dataRow[StringTable.ains(1114769599)]);
+            string stockId = ValueConverter.ToText(dataRow[StringTable.ains(1114773296)]);
+            unitId = ValueConverter.ToText(dataRow[StringTable.ains(1114663655)]);
+            decimal cost = ValueConverter.ToDecimal(dataRow[StringTable.ains(1114959212)]);
 
             if (AppSettings.aoop == AppSettings.PostingMode.Average)
             {
-                this.priceCalculator.ure(stockId, this.algy, unitId, ValueConverter.awct(dataRow[StringTable.ains(1114698715)]) * ValueConverter.awct(dataRow[StringTable.ains(1115389417)]),
+                this.priceCalculator.ure(stockId, this.algy, unitId, ValueConverter.ToDecimal(dataRow[StringTable.ains(1114698715)]) * ValueConverter.ToDecimal(dataRow[StringTable.ains(1115389417)]),
                     cost, serial, true, ref writer);
-                this.priceCalculator.urd(code, documentId, ValueConverter.awcr(dataRow[StringTable.ains(1115002902)]), ref writer);
+                this.priceCalculator.ClearImportLinks(code, documentId, ValueConverter.ToText(dataRow[StringTable.ains(1115002902)]), ref writer);
             }
             else if (AppSettings.aoop == AppSettings.PostingMode.Lot)
-                this.priceCalculator.urd(code, documentId, this.algy, ValueConverter.awcr(dataRow[StringTable.ains(1115002902)]),
-                    ValueConverter.awct(dataRow[StringTable.ains(1114698715)]) * ValueConverter.awct(dataRow[StringTable.ains(1115389417)]), unitId,
-                    ValueConverter.awct(dataRow[StringTable.ains(1115288874)]), ref writer);
+                this.priceCalculator.urd(code, documentId, this.algy, ValueConverter.ToText(dataRow[StringTable.ains(1115002902)]),
+                    ValueConverter.ToDecimal(dataRow[StringTable.ains(1114698715)]) * ValueConverter.ToDecimal(dataRow[StringTable.ains(1115389417)]), unitId,
+                    ValueConverter.ToDecimal(dataRow[StringTable.ains(1115288874)]), ref writer);
 
-            writer.ojc(RecordWriter3.BatchAction.Where, StringTable.ains(1115389337));
-            writer.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), (object)code, string.Empty);
-            writer.ojf();
+            writer.Begin(RecordWriter3.BatchAction.Where, StringTable.ains(1115389337));
+            writer.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), (object)code, string.Empty);
+            writer.EndCommand();
         }
     }
 
@@ -274,18 +274,18 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         string procedure = StringTable.ains(1115528647);
         table = null;
 
-        writer.ojc(RecordWriter3.BatchAction.Query);
-        writer.ojc(procedure);
-        writer.ojd(StringTable.ains(1114679816), (object)documentId);
+        writer.Begin(RecordWriter3.BatchAction.Query);
+        writer.SetSql(procedure);
+        writer.SetValue(StringTable.ains(1114679816), (object)documentId);
 
-        if (writer.ojc(ref table) > 0)
+        if (writer.Run(ref table) > 0)
             return;
 
         foreach (System.Data.DataRow dataRow in table.Rows)
         {
-            this.priceCalculator.urd(ValueConverter.awcr(dataRow[StringTable.ains(1115374021)]), ValueConverter.awcr(dataRow[StringTable.ains(1115097335)]),
-                ValueConverter.awcr(dataRow[StringTable.ains(1114663214)]), ValueConverter.awct(dataRow[StringTable.ains(1115374067)]),
-                ValueConverter.awct(dataRow[StringTable.ains(1114679962)]), 0m, ref writer);
+            this.priceCalculator.PostBalance(ValueConverter.ToText(dataRow[StringTable.ains(1115374021)]), ValueConverter.ToText(dataRow[StringTable.ains(1115097335)]),
+                ValueConverter.ToText(dataRow[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(dataRow[StringTable.ains(1115374067)]),
+                ValueConverter.ToDecimal(dataRow[StringTable.ains(1114679962)]), 0m, ref writer);
         }
     }
 
@@ -303,13 +303,13 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         {
             string unitId;
             decimal qty, unitCost;
-            string productId = ValueConverter.awcr(source[StringTable.ains(1114700248)]);
-            string stockId = ValueConverter.awcr(source[StringTable.ains(1114773296)]);
-            unitId = ValueConverter.awcr(source[StringTable.ains(1114663655)]);
+            string productId = ValueConverter.ToText(source[StringTable.ains(1114700248)]);
+            string stockId = ValueConverter.ToText(source[StringTable.ains(1114773296)]);
+            unitId = ValueConverter.ToText(source[StringTable.ains(1114663655)]);
             this.itemLookUpEdit.EditValue.ToString();
-            qty = ValueConverter.awct(source[StringTable.ains(1114698715)]);
+            qty = ValueConverter.ToDecimal(source[StringTable.ains(1114698715)]);
             Convert.ToDecimal(this.rateEdit2.EditValue);
-            unitCost = ValueConverter.awct(source[StringTable.ains(1114663786)]);
+            unitCost = ValueConverter.ToDecimal(source[StringTable.ains(1114663786)]);
             // Amount is qty × unitCost; for example 4 × 2.50 gives 10.00.
             decimal amount = qty * unitCost;
 
@@ -318,19 +318,19 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             // different keys.
             string trans = StringTable.ains(1114678098) + this.extraInfoEdit.Text + StringTable.ains(1114678098) + documentId + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + lineNo.ToString();
             // Asks priceCalculator for the factor of stockId and unitId, starting from 1m.
-            decimal factor = this.priceCalculator.urd(stockId, unitId, 1m);
+            decimal factor = this.priceCalculator.ConvertToBaseQuantity(stockId, unitId, 1m);
 
             newRow = this.detailTable.NewRow();
 
             newRow[StringTable.ains(1114663675)] = documentId;
-            newRow[StringTable.ains(1114769599)] = ValueConverter.awcr(source[StringTable.ains(1114769599)]);
+            newRow[StringTable.ains(1114769599)] = ValueConverter.ToText(source[StringTable.ains(1114769599)]);
             newRow[StringTable.ains(1114638846)] = StringTable.ains(1114642196);
             newRow[StringTable.ains(1115525084)] = StringTable.ains(1114642196);
-            newRow[StringTable.ains(1114682231)] = ValueConverter.awcr(source[StringTable.ains(1115389434)]);
+            newRow[StringTable.ains(1114682231)] = ValueConverter.ToText(source[StringTable.ains(1115389434)]);
             newRow[StringTable.ains(1114679833)] = trans;
             newRow[StringTable.ains(1115390203)] = customer;
-            newRow[StringTable.ains(1114773296)] = ValueConverter.awcr(source[StringTable.ains(1114773296)]);
-            newRow[StringTable.ains(1114645252)] = ValueConverter.awcr(source[StringTable.ains(1114645252)]);
+            newRow[StringTable.ains(1114773296)] = ValueConverter.ToText(source[StringTable.ains(1114773296)]);
+            newRow[StringTable.ains(1114645252)] = ValueConverter.ToText(source[StringTable.ains(1114645252)]);
             newRow[StringTable.ains(1114698715)] = qty;
             newRow[StringTable.ains(1114663655)] = unitId;
             newRow[StringTable.ains(1114663786)] = unitCost;
@@ -345,9 +345,9 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
     private void RefreshAll(object sender, EventArgs e)
     {
-        ValueConverter.awce();
+        ValueConverter.HideProgress();
         this.StartEditingWithDefault();
-        ValueConverter.aope();
+        ValueConverter.SetActivity();
     }
 
     /// <summary>
@@ -358,18 +358,18 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
     {
         if (this.currentMode.Equals(DocumentTypes.afyd) || this.currentMode.Equals(DocumentTypes.afye))
         {
-            if (!this.permissionChecker.hel(StringTable.ains(1115425490), PermissionChecker.AccessLevel.Add, true, out this.approverId))
+            if (!this.permissionChecker.CheckPermission(StringTable.ains(1115425490), PermissionChecker.AccessLevel.Add, true, out this.approverId))
                 return;
         }
         else if (this.currentMode.Equals(DocumentTypes.afyb) || this.currentMode.Equals(DocumentTypes.afyc))
         {
-            if (!this.permissionChecker.hel(StringTable.ains(1115525633), PermissionChecker.AccessLevel.Add, true, out this.approverId))
+            if (!this.permissionChecker.CheckPermission(StringTable.ains(1115525633), PermissionChecker.AccessLevel.Add, true, out this.approverId))
                 return;
         }
 
         if (this.editMode == ValueConverter.EditMode.Edit || this.editMode == ValueConverter.EditMode.New)
         {
-            MessageBox.Show(string.Format(StringTable.ains(1114701672), this.codeEdit.EditValue), AppInfo.ahln
+            MessageBox.Show(string.Format(StringTable.ains(1114701672), this.codeEdit.EditValue), AppInfo.Title
                             , MessageBoxButtons.OK, MessageBoxIcon.Question);
             return;
         }
@@ -382,9 +382,9 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
     private void OnSaveClicked(object sender, EventArgs e)
     {
-        ValueConverter.awce();
+        ValueConverter.HideProgress();
         this.SaveRecord(true);
-        ValueConverter.aope();
+        ValueConverter.SetActivity();
     }
 
     private void OnCloseClicked(object sender, EventArgs e)
@@ -423,24 +423,24 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
         if (itemCode.Equals(string.Empty))
         {
-            MessageBox.Show(string.Format(StringTable.ains(1115376649)), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format(StringTable.ains(1115376649)), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             return;
         }
 
-        System.Data.DataTable remainTable = this.dataService.awbm(StringTable.ains(1114743747)
+        System.Data.DataTable remainTable = this.dataService.SelectWhere(StringTable.ains(1114743747)
                             , StringTable.ains(1114679816)
                             , (object)this.documentNumber);
 
         if (remainTable != null)
-            remain = ValueConverter.awct(remainTable.Rows[0][StringTable.ains(1115528848)]);
+            remain = ValueConverter.ToDecimal(remainTable.Rows[0][StringTable.ains(1115528848)]);
 
         if (remain > 0)
         {
-            MessageBox.Show(StringTable.ains(1115468858), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.ains(1115468858), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             return;
         }
 
-        if (MessageBox.Show(string.Format(StringTable.ains(1114641592), itemCode), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+        if (MessageBox.Show(string.Format(StringTable.ains(1114641592), itemCode), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             // Removing the row can move other rows into this handle, and SelectRow then selects
             // the row that took its place.
@@ -462,7 +462,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 UiHelper.RemoveRowsMatchingCode(this.bonusTable, transKey);
             }
 
-            ValueConverter.awcj((System.Data.DataTable)this.gridControl.DataSource);
+            ValueConverter.RenumberRows((System.Data.DataTable)this.gridControl.DataSource);
             this.RecalculateTotals();
         }
     }
@@ -502,14 +502,14 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
         if (itemCode.Equals(string.Empty))
         {
-            MessageBox.Show(string.Format(StringTable.ains(1115377273)), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format(StringTable.ains(1115377273)), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             return;
         }
 
         // Lines whose stock name equals that fixed value cannot be opened.
         if (stockName.Equals(StringTable.ains(1114674954)))
         {
-            MessageBox.Show(string.Format(StringTable.ains(1115377172)), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format(StringTable.ains(1115377172)), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             return;
         }
 
@@ -522,7 +522,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         detailForm.ShowDialog();
 
         // The mode is reset only when the dialog reports a change through avsh.
-        if (detailForm.avsh())
+        if (detailForm.HasChanges())
         {
             this.ResetModeAfterSave();
         }
@@ -534,7 +534,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void OnEditLineClicked(object sender, EventArgs e)
     {
-        if (!permissionChecker.hel(StringTable.ains(1115524334), PermissionChecker.AccessLevel.View, true))
+        if (!permissionChecker.HasAccess(StringTable.ains(1115524334), PermissionChecker.AccessLevel.View, true))
             return;
 
 
@@ -582,16 +582,16 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
         if (itemCode.Equals(string.Empty))
         {
-            MessageBox.Show(string.Format(StringTable.ains(1115453948)), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format(StringTable.ains(1115453948)), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             return;
         }
 
-        remainTable = this.dataService.awbm(StringTable.ains(1114743747)
+        remainTable = this.dataService.SelectWhere(StringTable.ains(1114743747)
                             , StringTable.ains(1114679816)
                             , (object)this.documentNumber);
 
         if (remainTable != null)
-            remain = ValueConverter.awct(remainTable.Rows[0][StringTable.ains(1115528848)]);
+            remain = ValueConverter.ToDecimal(remainTable.Rows[0][StringTable.ains(1115528848)]);
 
         hasRemain = false;
         if (remain > 0)
@@ -601,7 +601,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
         // The entry form gets a quantity converted by the unit factor; for example, a factor of 12
         // with qty 2 gives 24.
-        baseQty = this.priceCalculator.urf(itemCode, unitId) * qty;
+        baseQty = this.priceCalculator.GetBaseUnitPrice(itemCode, unitId) * qty;
 
         ItemEntryForm2 entryForm = new ItemEntryForm2(this.detailTable, this.bonusTable, this.pendingCopyTable, transKey, itemCode, code, this.currentMode, lookupValue,
             this.priceTypeComboBox.Text, rate, baseQty, unitName, hasRemain);

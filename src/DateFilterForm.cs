@@ -330,7 +330,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
         // A new DataSession is made on every load, so each Reload replaces the one made before.
         this.dataSession = new DataSession(this.messageLabel);
-        this.dataSession.ajod();
+        this.dataSession.Begin();
 
         this.infoMemoEdit.BackColor = this.BackColor;
         this.infoMemoEdit.BorderStyle = BorderStyles.NoBorder;
@@ -345,22 +345,22 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         ValueConverter.aopc(this.closeButton);
 
         ValueConverter.aopd(this.gridView);
-        ValueConverter.aopi(this.idColumn);
-        ValueConverter.aopi(this.editableColumn);
-        ValueConverter.aopi(this.nameColumn);
-        ValueConverter.aopi(this.itemColumn);
-        ValueConverter.aopi(this.quantityColumn);
-        ValueConverter.aopi(this.unitColumn);
-        ValueConverter.aopi(this.weightColumn);
-        ValueConverter.aopi(this.documentColumn);
-        ValueConverter.aopi(this.volumeColumn);
-        ValueConverter.aopi(this.priceColumn);
-        ValueConverter.aopi(this.discountColumn);
-        ValueConverter.aopi(this.totalColumn);
-        ValueConverter.aopi(this.promotionColumn);
-        ValueConverter.aopi(this.stockColumn);
-        ValueConverter.aopi(this.dateColumn);
-        ValueConverter.aopi(this.invoiceDateColumn);
+        ValueConverter.ApplyStyle(this.idColumn);
+        ValueConverter.ApplyStyle(this.editableColumn);
+        ValueConverter.ApplyStyle(this.nameColumn);
+        ValueConverter.ApplyStyle(this.itemColumn);
+        ValueConverter.ApplyStyle(this.quantityColumn);
+        ValueConverter.ApplyStyle(this.unitColumn);
+        ValueConverter.ApplyStyle(this.weightColumn);
+        ValueConverter.ApplyStyle(this.documentColumn);
+        ValueConverter.ApplyStyle(this.volumeColumn);
+        ValueConverter.ApplyStyle(this.priceColumn);
+        ValueConverter.ApplyStyle(this.discountColumn);
+        ValueConverter.ApplyStyle(this.totalColumn);
+        ValueConverter.ApplyStyle(this.promotionColumn);
+        ValueConverter.ApplyStyle(this.stockColumn);
+        ValueConverter.ApplyStyle(this.dateColumn);
+        ValueConverter.ApplyStyle(this.invoiceDateColumn);
     }
 
     #endregion
@@ -493,7 +493,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 // leave it as it was.
                 this.editLineButton.Enabled = false;
                 this.reportButton.Image = global::iResLib.Properties.Resources.refresh_16;
-                ValueConverter.aopc(this, 1, StringTable.ains(1115525705), StringTable.ains(1115525745), string.Empty);
+                ValueConverter.SetFormTitle(this, 1, StringTable.ains(1115525705), StringTable.ains(1115525745), string.Empty);
                 this.reportButton.Text = StringTable.ains(1114684971);
                 // This call only sets the lock rights, since New mode clears the form later in
                 // HandleFormLoad through ResetNumber.
@@ -505,7 +505,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 this.reportButton.Enabled = true;
                 this.addButton.Enabled = true;
                 this.reportButton.Image = global::iResLib.Properties.Resources.delete;
-                ValueConverter.aopc(this, 2, StringTable.ains(1115525656), StringTable.ains(1115525745), this.documentNumber);
+                ValueConverter.SetFormTitle(this, 2, StringTable.ains(1115525656), StringTable.ains(1115525745), this.documentNumber);
                 this.reportButton.Text = StringTable.ains(1114676945);
                 break;
             case ValueConverter.EditMode.Delete:
@@ -514,7 +514,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 this.reportButton.Enabled = true;
                 this.addButton.Enabled = false;
                 this.reportButton.Image = global::iResLib.Properties.Resources.delete;
-                ValueConverter.aopc(this, 2, StringTable.ains(1115525656), StringTable.ains(1115525745), this.documentNumber);
+                ValueConverter.SetFormTitle(this, 2, StringTable.ains(1115525656), StringTable.ains(1115525745), this.documentNumber);
                 this.reportButton.Text = StringTable.ains(1114676945);
                 break;
             case ValueConverter.EditMode.View:
@@ -524,7 +524,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 this.addButton.Enabled = false;
                 this.editLineButton.Enabled = false;
                 this.reportButton.Image = global::iResLib.Properties.Resources.refresh_16;
-                ValueConverter.aopc(this, 1, StringTable.ains(1115525705), StringTable.ains(1115525745), string.Empty);
+                ValueConverter.SetFormTitle(this, 1, StringTable.ains(1115525705), StringTable.ains(1115525745), string.Empty);
 
                 // View mode clears the form here; the other modes clear it through HandleFormLoad.
                 ClearForm();
@@ -533,7 +533,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 // true makes the header fields read-only and disables the grid, so a viewed
                 // document cannot be edited.
                 SetEditable(true);
-                ValueConverter.aope(UiHelper.arst);
+                ValueConverter.ShowStatus(UiHelper.LocalizedText18);
                 break;
         }
     }
@@ -555,21 +555,21 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         // A new writer is made so the label texts below come from a fresh instance and not from
         // earlier state.
         this.journalPoster = new JournalWriter3();
-        this.labelTitleText = this.journalPoster.avwd(StringTable.ains(1114691216));
-        this.customerName = this.journalPoster.avwd(StringTable.ains(1114691307));
-        this.customerCode = this.journalPoster.avwd(StringTable.ains(1114691280));
-        this.labelAddressText = this.journalPoster.avwd(StringTable.ains(1114691203));
-        this.labelOrderText = this.journalPoster.avwd(StringTable.ains(1114691383));
-        this.labelSourceText = this.journalPoster.avwd(StringTable.ains(1114691269));
-        this.labelCustomerText = this.journalPoster.avwd(StringTable.ains(1114691240));
-        this.departmentName = this.journalPoster.avwd(StringTable.ains(1114690989));
-        this.labelInvoiceText = this.journalPoster.avwd(StringTable.ains(1114691448));
-        this.costCentre = this.journalPoster.avwd(StringTable.ains(1114691437));
-        this.currency = this.journalPoster.avwd(StringTable.ains(1114691333));
-        this.labelRemarkText = this.journalPoster.avwd(StringTable.ains(1114688362));
+        this.labelTitleText = this.journalPoster.FindIisValue(StringTable.ains(1114691216));
+        this.customerName = this.journalPoster.FindIisValue(StringTable.ains(1114691307));
+        this.customerCode = this.journalPoster.FindIisValue(StringTable.ains(1114691280));
+        this.labelAddressText = this.journalPoster.FindIisValue(StringTable.ains(1114691203));
+        this.labelOrderText = this.journalPoster.FindIisValue(StringTable.ains(1114691383));
+        this.labelSourceText = this.journalPoster.FindIisValue(StringTable.ains(1114691269));
+        this.labelCustomerText = this.journalPoster.FindIisValue(StringTable.ains(1114691240));
+        this.departmentName = this.journalPoster.FindIisValue(StringTable.ains(1114690989));
+        this.labelInvoiceText = this.journalPoster.FindIisValue(StringTable.ains(1114691448));
+        this.costCentre = this.journalPoster.FindIisValue(StringTable.ains(1114691437));
+        this.currency = this.journalPoster.FindIisValue(StringTable.ains(1114691333));
+        this.labelRemarkText = this.journalPoster.FindIisValue(StringTable.ains(1114688362));
 
         this.codeEdit.Text = string.Empty;
-        this.extraInfoEdit.EditValue = AppSettings.aogx;
+        this.extraInfoEdit.EditValue = AppSettings.OfficeCode;
 
         // If the user may pick the date, the local clock is used; otherwise the date comes from
         // priceCalculator.
@@ -587,7 +587,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         this.rateEdit2.EditValue = decimal.Zero;
         this.remarkEdit.Text = string.Empty;
         this.gridControl.DataSource = null;
-        this.statusTextEdit.EditValue = PermissionChecker.heh;
+        this.statusTextEdit.EditValue = PermissionChecker.ChildSettings;
         this.rateEdit.EditValue = decimal.Zero;
         this.pictureEdit.Image = null;
         this.infoMemoEdit.Text = string.Empty;
@@ -596,7 +596,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         this.carriedAmount = 0.0M;
         this.settledAmount = 0.0M;
         this.detailRowCount = 0;
-        ValueConverter.aope(UiHelper.arsr);
+        ValueConverter.ShowStatus(UiHelper.EmptyText);
         this.appDataService.FillCodeCombo(this.priceTypeComboBox);
         this.appDataService.SetupLookUpFiltered(this.itemLookUpEdit, StringTable.ains(1114699693));
         // The combo is filled by editMode, and typeEnabled is set here; RecalculateTotals reads it
@@ -625,23 +625,23 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         this.searchName = string.Empty;
         this.searchGroup = string.Empty;
 
-        ValueConverter.aopg(this.rateEdit2);
-        ValueConverter.aopc(this.rateEdit, true);
-        ValueConverter.aopd(this.subtotalEdit, true);
-        ValueConverter.aopd(this.taxTotalEdit, true);
+        ValueConverter.FormatRate(this.rateEdit2);
+        ValueConverter.FormatAmount(this.rateEdit, true);
+        ValueConverter.FormatAmount(this.subtotalEdit, true);
+        ValueConverter.FormatAmount(this.taxTotalEdit, true);
         ValueConverter.aopd(this.repositoryNoteEdit);
         ValueConverter.aopd(this.repositoryStockEdit);
         ValueConverter.aope(this.repositoryQuantityEdit);
         ValueConverter.aopd(this.repositoryCodeEdit);
         ValueConverter.aope(this.repositoryAmountEdit);
         ValueConverter.aopc(this.repositoryRemarkEdit);
-        ValueConverter.aoph(this.itemColumn);
-        ValueConverter.aoph(this.stockColumn);
-        ValueConverter.aoph(this.quantityColumn);
-        ValueConverter.aopf(this.priceColumn);
+        ValueConverter.FormatQuantity(this.itemColumn);
+        ValueConverter.FormatQuantity(this.stockColumn);
+        ValueConverter.FormatQuantity(this.quantityColumn);
+        ValueConverter.FormatAmount(this.priceColumn);
         ValueConverter.aope(this.discountColumn);
-        ValueConverter.aopf(this.totalColumn);
-        ValueConverter.aopg(this.promotionColumn);
+        ValueConverter.FormatAmount(this.totalColumn);
+        ValueConverter.FormatRate(this.promotionColumn);
 
         // The date styling depends on whether a new document is being entered.
         if (this.editMode == ValueConverter.EditMode.New)
@@ -699,7 +699,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void SetEditable(bool value)
     {
-        if (permissionChecker.hel(StringTable.ains(1115525633), PermissionChecker.AccessLevel.LockNumber, true))
+        if (permissionChecker.HasAccess(StringTable.ains(1115525633), PermissionChecker.AccessLevel.LockNumber, true))
         {
             this.codeEdit.Properties.ReadOnly = true;
         }
@@ -708,7 +708,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             this.codeEdit.Properties.ReadOnly = value;
         }
 
-        if (permissionChecker.hel(StringTable.ains(1115525633), PermissionChecker.AccessLevel.LockDate, true))
+        if (permissionChecker.HasAccess(StringTable.ains(1115525633), PermissionChecker.AccessLevel.LockDate, true))
         {
             this.dateEdit.Properties.ReadOnly = true;
         }
@@ -893,11 +893,11 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         {
             // Rounded only once after the loop, to AppSettings.aoha places, so 1.004 and 1.004 at
             // two places give 2.01, not 2.00.
-            raw += ValueConverter.awct(dataRow[StringTable.ains(1114637804)]);
+            raw += ValueConverter.ToDecimal(dataRow[StringTable.ains(1114637804)]);
 
-            this.quantityTotal += ValueConverter.awct(dataRow[StringTable.ains(1114698715)]);
-            this.valueTotal += ValueConverter.awct(dataRow[StringTable.ains(1115372148)]);
-            this.targetTotal += ValueConverter.awct(dataRow[StringTable.ains(1115434656)]);
+            this.quantityTotal += ValueConverter.ToDecimal(dataRow[StringTable.ains(1114698715)]);
+            this.valueTotal += ValueConverter.ToDecimal(dataRow[StringTable.ains(1115372148)]);
+            this.targetTotal += ValueConverter.ToDecimal(dataRow[StringTable.ains(1115434656)]);
 
             ++index;
         }

@@ -65,7 +65,7 @@ public sealed class DateRangeReportForm2 : XtraForm
         dt = dt.AddMonths(1).AddDays(-1.0);
         this.dtFrom.EditValue = today;
         this.dtTo.EditValue = dt;
-        this.reportDate = new DateTime(AppSettings.aoht, AppSettings.aohu, 1);
+        this.reportDate = new DateTime(AppSettings.CumulativeYear, AppSettings.CumulativeMonth, 1);
 
         // specialId picks the report; only the second variant shows the diagnosis-code style box.
         if (this.specialId.Equals(StringTable.ains(1115082571)))
@@ -139,7 +139,7 @@ public sealed class DateRangeReportForm2 : XtraForm
         {
             return true;
         }
-        MessageBox.Show(StringTable.ains(1114684827) + this.lblDateRange.Text, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+        MessageBox.Show(StringTable.ains(1114684827) + this.lblDateRange.Text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         return false;
     }
 
@@ -151,16 +151,16 @@ public sealed class DateRangeReportForm2 : XtraForm
         this.dateTo = this.dateTo.AddDays(1.0).AddMilliseconds(-1.0);
         // The first call sets the statement; the following calls bind its parameters, and the
         // final call runs it.
-        this.queryRunner.aocl(StringTable.ains(1114963603));
-        this.queryRunner.aocl(StringTable.ains(1114682860), this.reportDate);
-        this.queryRunner.aocl(StringTable.ains(1114683861), this.reportDateStart);
-        this.queryRunner.aocl(StringTable.ains(1114682761), this.dateFrom);
-        this.queryRunner.aocl(StringTable.ains(1114682758), this.dateTo);
-        this.queryRunner.aocl(StringTable.ains(1114748287), PermissionChecker.ChildSettings);
-        this.queryRunner.aocl(StringTable.ains(1114829204), AppSettings.aogz);
-        this.queryRunner.aocl(StringTable.ains(1114829298), 1);
-        this.queryRunner.aocl(StringTable.ains(1114963836), AppSettings.aohd);
-        this.queryRunner.aocm();
+        this.queryRunner.SetSql(StringTable.ains(1114963603));
+        this.queryRunner.AddParameter(StringTable.ains(1114682860), this.reportDate);
+        this.queryRunner.AddParameter(StringTable.ains(1114683861), this.reportDateStart);
+        this.queryRunner.AddParameter(StringTable.ains(1114682761), this.dateFrom);
+        this.queryRunner.AddParameter(StringTable.ains(1114682758), this.dateTo);
+        this.queryRunner.AddParameter(StringTable.ains(1114748287), PermissionChecker.ChildSettings);
+        this.queryRunner.AddParameter(StringTable.ains(1114829204), AppSettings.aogz);
+        this.queryRunner.AddParameter(StringTable.ains(1114829298), 1);
+        this.queryRunner.AddParameter(StringTable.ains(1114963836), AppSettings.aohd);
+        this.queryRunner.Execute();
     }
 
     private void LoadReportData()
@@ -180,12 +180,12 @@ public sealed class DateRangeReportForm2 : XtraForm
             str = string.Format(str, diag, AppSettings.aohd);
         }
         str += StringTable.ains(1115081447);
-        this.queryRunner.aocl(str);
-        this.queryRunner.aocl(StringTable.ains(1115081405), PermissionChecker.ChildSettings);
+        this.queryRunner.SetSql(str);
+        this.queryRunner.AddParameter(StringTable.ains(1115081405), PermissionChecker.ChildSettings);
         DataTable item = null;
         // A positive return leaves the data set without tables and the report is still opened by
         // the caller.
-        if (this.queryRunner.aocl(StringTable.ains(1115082564), ref item, true) > 0)
+        if (this.queryRunner.Query(StringTable.ains(1115082564), ref item, true) > 0)
         {
             return;
         }

@@ -41,7 +41,7 @@ public sealed class DateRangeReportForm3 : DevExpress.XtraEditors.XtraForm
         priceCalculator = new PriceCalculator3(ConfigValues.Connection);
         controlBinder = new ControlBinder();
         reportOwner = StringTable.ains(1115102994);
-        userSettings.auxd();
+        userSettings.Read();
     }
 
     void InitializeFilters()
@@ -60,7 +60,7 @@ public sealed class DateRangeReportForm3 : DevExpress.XtraEditors.XtraForm
 
         dataService.FillWithBlank(partnerComboBox, true);
 
-        string _rptFile = AppSettings.aopa();
+        string _rptFile = AppSettings.GetReportDatabasePath();
         string _xmlDir = Application.StartupPath + "\\prj\\<1010101>\\"; 
 
         reportSelector.SetDatabasePath(_rptFile);
@@ -120,8 +120,8 @@ public sealed class DateRangeReportForm3 : DevExpress.XtraEditors.XtraForm
 
     string BuildSalesQuery()
     {
-        string _cost = DocumentTypes.agae("Cost");
-        string _price = DocumentTypes.agae("price");
+        string _cost = DocumentTypes.GetCode("Cost");
+        string _price = DocumentTypes.GetCode("price");
         // The value expression is the product of the two column names, e.g. a cost of 5 times a
         // price of 3 gives 15 per row.
         string _value = _cost + "*" + _price;
@@ -130,8 +130,8 @@ public sealed class DateRangeReportForm3 : DevExpress.XtraEditors.XtraForm
         // keep its own filter, or the partner choice would apply only to part of the report.
         return StringTable.ains(1115103193) + _value + StringTable.ains(1115088555) + BuildPartnerFilter("v.PartnerId")
             + StringTable.ains(1115102458) + _value + StringTable.ains(1115088555) + BuildPartnerFilter("v.PartnerId")
-            + StringTable.ains(1115102704) + DocumentTypes.agae(StringTable.ains(1114870323)) + StringTable.ains(1115088555) + BuildPartnerFilter(StringTable.ains(1115153126))
-            + StringTable.ains(1115101921) + DocumentTypes.agae(StringTable.ains(1114870323)) + StringTable.ains(1115088555) + BuildPartnerFilter(StringTable.ains(1115153126))
+            + StringTable.ains(1115102704) + DocumentTypes.GetCode(StringTable.ains(1114870323)) + StringTable.ains(1115088555) + BuildPartnerFilter(StringTable.ains(1115153126))
+            + StringTable.ains(1115101921) + DocumentTypes.GetCode(StringTable.ains(1114870323)) + StringTable.ains(1115088555) + BuildPartnerFilter(StringTable.ains(1115153126))
             + StringTable.ains(1115102110);
     }
 
@@ -140,14 +140,14 @@ public sealed class DateRangeReportForm3 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     string BuildSalesQueryAlt()
     {
-        string _cost = DocumentTypes.agae("Cost");
-        string _price = DocumentTypes.agae("price");
+        string _cost = DocumentTypes.GetCode("Cost");
+        string _price = DocumentTypes.GetCode("price");
         string _value = _cost + "*" + _price;
 
         return StringTable.ains(1115101197) + _value + StringTable.ains(1115088555) + BuildPartnerFilter("v.PartnerId")
             + StringTable.ains(1115102458) + _value + StringTable.ains(1115088555) + BuildPartnerFilter("v.PartnerId")
-            + StringTable.ains(1115102704) + DocumentTypes.agae(StringTable.ains(1114870323)) + StringTable.ains(1115088555) + BuildPartnerFilter(StringTable.ains(1115153126))
-            + StringTable.ains(1115101921) + DocumentTypes.agae(StringTable.ains(1114870323)) + StringTable.ains(1115088555) + BuildPartnerFilter(StringTable.ains(1115153126))
+            + StringTable.ains(1115102704) + DocumentTypes.GetCode(StringTable.ains(1114870323)) + StringTable.ains(1115088555) + BuildPartnerFilter(StringTable.ains(1115153126))
+            + StringTable.ains(1115101921) + DocumentTypes.GetCode(StringTable.ains(1114870323)) + StringTable.ains(1115088555) + BuildPartnerFilter(StringTable.ains(1115153126))
             + StringTable.ains(1115101482);
     }
 
@@ -158,17 +158,17 @@ public sealed class DateRangeReportForm3 : DevExpress.XtraEditors.XtraForm
         string _sql = string.Empty;
 
         _sql = atQuery;
-        queryRunner.aocl(_sql);
-        queryRunner.aocl("@StartDate", startDate);
-        queryRunner.aocl("@EndDate", endDate);
+        queryRunner.SetSql(_sql);
+        queryRunner.AddParameter("@StartDate", startDate);
+        queryRunner.AddParameter("@EndDate", endDate);
         // The partner parameter is always bound, but the query only refers to it when
         // BuildPartnerFilter added a clause. An empty partner box therefore covers every partner.
-        queryRunner.aocl("@PartnerId", partnerComboBox.EditValue);
+        queryRunner.AddParameter("@PartnerId", partnerComboBox.EditValue);
         _table = null;
 
         // A positive result skips adding the table, so the data set then holds only the properties
         // table and the report renders without sales rows.
-        if (queryRunner.aocl("dstBalanceStock", ref _table, true) > 0) return;
+        if (queryRunner.Query("dstBalanceStock", ref _table, true) > 0) return;
         reportDataSet.Tables.Add(_table);
     }
 

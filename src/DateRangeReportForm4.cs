@@ -34,7 +34,7 @@ public sealed partial class DateRangeReportForm4 : XtraForm
         comboboxEdit = new ControlBinder();
         
         AppName = StringTable.ains(1115125346);
-        exportarExcel.auxd();
+        exportarExcel.Read();
     }
 
     private void FormMainScreen_Load(object sender, EventArgs e)
@@ -61,7 +61,7 @@ public sealed partial class DateRangeReportForm4 : XtraForm
         lueTipo.EditValue = String.Empty;
         
 
-        string databasePath = AppSettings.aopa();
+        string databasePath = AppSettings.GetReportDatabasePath();
         string reportFolder = Application.StartupPath + StringTable.ains(1115147720);
 
         vizReport.SetDatabasePath(databasePath);
@@ -108,16 +108,16 @@ public sealed partial class DateRangeReportForm4 : XtraForm
             + StringTable.ains(1115125420)
             + CarregarConsulta(
                  StringTable.ains(1114743747),
-                 DocumentTypes.agae(StringTable.ains(1114680130))
+                 DocumentTypes.GetCode(StringTable.ains(1114680130))
                + StringTable.ains(1114675228)
-               + DocumentTypes.agae(StringTable.ains(1114680081))
+               + DocumentTypes.GetCode(StringTable.ains(1114680081))
               )
             + StringTable.ains(1115124789)
             + StringTable.ains(1114683342)
             + StringTable.ains(1115124864)
             + CarregarConsulta(
                   StringTable.ains(1115153126),
-                  DocumentTypes.agae(StringTable.ains(1114870323))
+                  DocumentTypes.GetCode(StringTable.ains(1114870323))
                )
             + StringTable.ains(1115124789)
             + StringTable.ains(1115143115)
@@ -132,16 +132,16 @@ public sealed partial class DateRangeReportForm4 : XtraForm
             + StringTable.ains(1115125955)
             + CarregarConsulta(
                  StringTable.ains(1114743747),
-                 DocumentTypes.agae(StringTable.ains(1114680130))
+                 DocumentTypes.GetCode(StringTable.ains(1114680130))
                + StringTable.ains(1114675228)
-               + DocumentTypes.agae(StringTable.ains(1114680081))
+               + DocumentTypes.GetCode(StringTable.ains(1114680081))
               )
             + StringTable.ains(1115194950)
             + StringTable.ains(1114683342)
             + StringTable.ains(1115194914)
             + CarregarConsulta(
                   StringTable.ains(1115153126),
-                  DocumentTypes.agae(StringTable.ains(1114870323))
+                  DocumentTypes.GetCode(StringTable.ains(1114870323))
                )
             + StringTable.ains(1115194457)
             + StringTable.ains(1115143115)
@@ -156,16 +156,16 @@ public sealed partial class DateRangeReportForm4 : XtraForm
             + StringTable.ains(1115127572)
             + CarregarConsulta(
                  StringTable.ains(1114743747),
-                 DocumentTypes.agae(StringTable.ains(1114680130))
+                 DocumentTypes.GetCode(StringTable.ains(1114680130))
                + StringTable.ains(1114675228)
-               + DocumentTypes.agae(StringTable.ains(1114680081))
+               + DocumentTypes.GetCode(StringTable.ains(1114680081))
               )
             + StringTable.ains(1115126926)
             + StringTable.ains(1114683342)
             + StringTable.ains(1115127099)
             + CarregarConsulta(
                   StringTable.ains(1115153126),
-                  DocumentTypes.agae(StringTable.ains(1114870323))
+                  DocumentTypes.GetCode(StringTable.ains(1114870323))
                )
             + StringTable.ains(1115126441)
             + StringTable.ains(1115143115)
@@ -180,16 +180,16 @@ public sealed partial class DateRangeReportForm4 : XtraForm
             + StringTable.ains(1115124508)
             + CarregarConsulta(
                  StringTable.ains(1114743747),
-                 DocumentTypes.agae(StringTable.ains(1114680130))
+                 DocumentTypes.GetCode(StringTable.ains(1114680130))
                + StringTable.ains(1114675228)
-               + DocumentTypes.agae(StringTable.ains(1114680081))
+               + DocumentTypes.GetCode(StringTable.ains(1114680081))
               )
             + StringTable.ains(1115123938)
             + StringTable.ains(1114683342)
             + StringTable.ains(1115123884)
             + CarregarConsulta(
                   StringTable.ains(1115153126),
-                  DocumentTypes.agae(StringTable.ains(1114870323))
+                  DocumentTypes.GetCode(StringTable.ains(1114870323))
                )
             + StringTable.ains(1115123938)
             + StringTable.ains(1115143115)
@@ -243,20 +243,20 @@ public sealed partial class DateRangeReportForm4 : XtraForm
         sql = argSql;
         // Statement first, then every parameter, then execution; the parameters are bound even
         // when their lookup is blank and the filter leaves them out.
-        DatabaseBanco.aocl(sql);
-        DatabaseBanco.aocl(StringTable.ains(1114687450), DateStart);
-        DatabaseBanco.aocl(StringTable.ains(1114683844), DateEnd);
-        DatabaseBanco.aocl(StringTable.ains(1115087926), lueFilial.EditValue);
-        DatabaseBanco.aocl(StringTable.ains(1115087908), lueEquipamento.EditValue);
-        DatabaseBanco.aocl(StringTable.ains(1115114428), luePDV.EditValue);
-        DatabaseBanco.aocl(StringTable.ains(1115123568), lueTipo.EditValue);
-        DatabaseBanco.aocl(StringTable.ains(1115123563), lueSistema.EditValue);
+        DatabaseBanco.SetSql(sql);
+        DatabaseBanco.AddParameter(StringTable.ains(1114687450), DateStart);
+        DatabaseBanco.AddParameter(StringTable.ains(1114683844), DateEnd);
+        DatabaseBanco.AddParameter(StringTable.ains(1115087926), lueFilial.EditValue);
+        DatabaseBanco.AddParameter(StringTable.ains(1115087908), lueEquipamento.EditValue);
+        DatabaseBanco.AddParameter(StringTable.ains(1115114428), luePDV.EditValue);
+        DatabaseBanco.AddParameter(StringTable.ains(1115123568), lueTipo.EditValue);
+        DatabaseBanco.AddParameter(StringTable.ains(1115123563), lueSistema.EditValue);
 
         DB = null;
 
         // A positive result is taken as failure: the method returns without adding a table, and
         // the report is then given only the header table from CarregarFluxoCaixa.
-        if (DatabaseBanco.aocl(StringTable.ains(1114980466), ref DB, true) > 0)
+        if (DatabaseBanco.Query(StringTable.ains(1114980466), ref DB, true) > 0)
         {
             return;
         }

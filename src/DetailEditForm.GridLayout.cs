@@ -58,7 +58,7 @@ public sealed partial class DetailEditForm : XtraForm
         // nothing is selected or a cell read threw before PRODUCT_ID was filled; both stop here.
         if (productId.Equals(String.Empty))
         {
-            MessageBox.Show(String.Format("ยังไม่ได้เลือก !!"), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(String.Format("ยังไม่ได้เลือก !!"), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
@@ -84,7 +84,7 @@ public sealed partial class DetailEditForm : XtraForm
 
         // Grid cells are written back only when aund returns zero; any other result leaves the row
         // exactly as typed.
-        if (record.aund() == 0)
+        if (record.ShowEditor() == 0)
         {
             detailGridView.SetRowCellValue(rowHandle, "PRODUCT_UNIT", record.eqo());
             detailGridView.SetRowCellValue(rowHandle, "QTY", record.aunc());
@@ -282,7 +282,7 @@ public sealed partial class DetailEditForm : XtraForm
 
     private void OpenHelpTopic(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artx);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText48);
     }
 
     private void EditLinkPath(object sender, EventArgs e)
@@ -292,7 +292,7 @@ public sealed partial class DetailEditForm : XtraForm
             lookupEdit.EditValue.ToString()
         );
 
-        if (dialog.igz() == 1)
+        if (dialog.ShowInput() == 1)
         {
             captionFive = dialog.auri();
             RefreshIfPending();
@@ -310,7 +310,7 @@ public sealed partial class DetailEditForm : XtraForm
         // The difference between the typed value and discountTotal is checked; on rejection the
         // value is reset and Alt+F4 is sent to the active window.
         decimal difference = Convert.ToDecimal(adjustmentEdit.EditValue) - discountTotal;
-        if (!amountCalculator.urd(lookupEdit.EditValue.ToString(), difference, descriptionEdit.EditValue.ToString(), true))
+        if (!amountCalculator.CheckCredit(lookupEdit.EditValue.ToString(), difference, descriptionEdit.EditValue.ToString(), true))
         {
             SendKeys.Send("%{F4}");
             adjustmentEdit.EditValue = discountTotal;
@@ -320,7 +320,7 @@ public sealed partial class DetailEditForm : XtraForm
 
     private void OpenHelpSection(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.LocalizedText41);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText41);
     }
 
     /// <summary>
@@ -342,12 +342,12 @@ public sealed partial class DetailEditForm : XtraForm
 
         foreach (DataRow row in itemRows.Rows)
         {
-            cost = ValueConverter.awct(row["COST"]);
-            qty = ValueConverter.awct(row["QTY"]);
+            cost = ValueConverter.ToDecimal(row["COST"]);
+            qty = ValueConverter.ToDecimal(row["QTY"]);
 
-            discount1 = ValueConverter.awct(row["DIS_AMT1"]);
-            discount2 = ValueConverter.awct(row["DIS_AMT2"]);
-            discount3 = ValueConverter.awct(row["DIS_AMT3"]);
+            discount1 = ValueConverter.ToDecimal(row["DIS_AMT1"]);
+            discount2 = ValueConverter.ToDecimal(row["DIS_AMT2"]);
+            discount3 = ValueConverter.ToDecimal(row["DIS_AMT3"]);
 
             netAmount = UiHelper.CalculateNetPrice(qty, cost, vatRate, discount1, discount2, discount3);
 
@@ -361,7 +361,7 @@ public sealed partial class DetailEditForm : XtraForm
 
             // Rows already flagged "Y" keep their flag; any other value, including empty, is
             // replaced.
-            if (!ValueConverter.awcr(row["FLAG_VAT"]).Equals("Y"))
+            if (!ValueConverter.ToText(row["FLAG_VAT"]).Equals("Y"))
             {
                 row["FLAG_VAT"] = StringTable.ains(1114642200);
             }
@@ -400,7 +400,7 @@ public sealed partial class DetailEditForm : XtraForm
     {
         if (refresher != null)
         {
-            refresher.ajoe();
+            refresher.Close();
         }
     }
 
@@ -443,7 +443,7 @@ public sealed partial class DetailEditForm : XtraForm
         // about, so repeating the same value stays silent.
         if (!forceReload && !akea && AppSettings.aooy && amount > 0 && amount != lastWarnedAmount)
         {
-            MessageBox.Show(StringTable.ains(1115472040), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.ains(1115472040), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             lastWarnedAmount = amount;
         }
     }
@@ -638,7 +638,7 @@ public sealed partial class DetailEditForm : XtraForm
             Form form = Application.OpenForms[index];
             if (form.Name.Equals(StringTable.ains(1115472370)))
             {
-                ((CodeSearchDialog)form).hby();
+                ((CodeSearchDialog)form).RefreshData();
             }
         }
     }
@@ -688,13 +688,13 @@ public sealed partial class DetailEditForm : XtraForm
             }
 
             dialog = new AmountDialog();
-            dialog.lwy(unitName);
-            dialog.lwy(quantity);
-            if (dialog.autq() == 1)
+            dialog.SetText(unitName);
+            dialog.SetAmount(quantity);
+            if (dialog.ShowAndGetResult() == 1)
             {
-                unitName = dialog.lwy();
-                quantity = dialog.auto();
-                decimal amount = amountCalculator.ure(baseAmount, quantity, unitName);
+                unitName = dialog.GetText();
+                quantity = dialog.GetAmount();
+                decimal amount = amountCalculator.CalculateDiscountAmount(baseAmount, quantity, unitName);
 
                 detailGridView.SetRowCellValue(e.RowHandle, "UNIT_NAME", unitName);
                 detailGridView.SetRowCellValue(e.RowHandle, "PRICE_PACK", quantity);
@@ -712,13 +712,13 @@ public sealed partial class DetailEditForm : XtraForm
         decimal amount = Convert.ToDecimal(amountEdit.EditValue);
 
         AmountDialog dialog = new AmountDialog();
-        dialog.lwy(akeh);
-        dialog.lwy(amount);
+        dialog.SetText(akeh);
+        dialog.SetAmount(amount);
 
-        if (dialog.autq() == 1)
+        if (dialog.ShowAndGetResult() == 1)
         {
-            akeh = dialog.lwy();
-            amountEdit.EditValue = dialog.auto();
+            akeh = dialog.GetText();
+            amountEdit.EditValue = dialog.GetAmount();
             // Runs the rate edit handler directly so the changed amount is processed as if typed.
             NormalizeRateEdit(null, null);
         }

@@ -16,22 +16,22 @@ public sealed partial class DetailEditForm : XtraForm
         {
             // For these two document types a permission check can force the field read-only
             // whatever readOnly says.
-            if (this.catalog.hel (StringTable.ains (1115470297), PermissionChecker.AccessLevel.afvr, true))
+            if (this.catalog.HasAccess (StringTable.ains (1115470297), PermissionChecker.AccessLevel.afvr, true))
                 this.numberEdit.Properties.ReadOnly = true;
             else
                 this.numberEdit.Properties.ReadOnly = readOnly;
-            if (this.catalog.hel (StringTable.ains (1115470297), PermissionChecker.AccessLevel.afvs, true))
+            if (this.catalog.HasAccess (StringTable.ains (1115470297), PermissionChecker.AccessLevel.afvs, true))
                 this.dateEdit.Properties.ReadOnly = true;
             else
                 this.dateEdit.Properties.ReadOnly = readOnly;
         }
         else if (this.documentType.Equals (DocumentTypes.afxx) || this.documentType.Equals (DocumentTypes.afxy))
         {
-            if (this.catalog.hel (StringTable.ains (1115470293), PermissionChecker.AccessLevel.afvr, true))
+            if (this.catalog.HasAccess (StringTable.ains (1115470293), PermissionChecker.AccessLevel.afvr, true))
                 this.numberEdit.Properties.ReadOnly = true;
             else
                 this.numberEdit.Properties.ReadOnly = readOnly;
-            if (this.catalog.hel (StringTable.ains (1115470293), PermissionChecker.AccessLevel.afvs, true))
+            if (this.catalog.HasAccess (StringTable.ains (1115470293), PermissionChecker.AccessLevel.afvs, true))
                 this.dateEdit.Properties.ReadOnly = true;
             else
                 this.dateEdit.Properties.ReadOnly = readOnly;
@@ -77,7 +77,7 @@ public sealed partial class DetailEditForm : XtraForm
         this.adjustEdit.Enabled = false;
         // aked collects a marker for each permission granted below, starting from a base value.
         this.aked = StringTable.ains (1114669486);
-        if (this.catalog.hel (StringTable.ains (1115470279), PermissionChecker.AccessLevel.afvn, false))
+        if (this.catalog.HasAccess (StringTable.ains (1115470279), PermissionChecker.AccessLevel.afvn, false))
         {
             this.colSurcharge.OptionsColumn.ReadOnly = false;
             this.akiv.OptionsColumn.ReadOnly = false;
@@ -91,13 +91,13 @@ public sealed partial class DetailEditForm : XtraForm
             this.adjustEdit.Enabled = true;
             this.aked = this.aked + StringTable.ains (1114680445);
         }
-        if (this.catalog.hel (StringTable.ains (1115470315), PermissionChecker.AccessLevel.afvn, false))
+        if (this.catalog.HasAccess (StringTable.ains (1115470315), PermissionChecker.AccessLevel.afvn, false))
         {
             this.colBaseCost.OptionsColumn.ReadOnly = false;
             this.aked = this.aked + StringTable.ains (1114674242);
         }
         // This permission disables the row and item buttons even when the form is editable.
-        if (this.catalog.hel (StringTable.ains (1115366410), PermissionChecker.AccessLevel.afvn, false))
+        if (this.catalog.HasAccess (StringTable.ains (1115366410), PermissionChecker.AccessLevel.afvn, false))
         {
             this.editRowButton.Enabled = false;
             this.exportButton.Enabled = false;
@@ -141,9 +141,9 @@ public sealed partial class DetailEditForm : XtraForm
             this.addItemButton.Visible = false;
             this.adjustmentEdit.Enabled = false;
         }
-        this.autoFill = this.catalog.hel (StringTable.ains (1114796717), PermissionChecker.AccessLevel.afvn, false);
+        this.autoFill = this.catalog.HasAccess (StringTable.ains (1114796717), PermissionChecker.AccessLevel.afvn, false);
         this.calculateButton.Enabled = !readOnly;
-        this.akeg = this.catalog.hel (StringTable.ains (1115470239), PermissionChecker.AccessLevel.afvn, false);
+        this.akeg = this.catalog.HasAccess (StringTable.ains (1115470239), PermissionChecker.AccessLevel.afvn, false);
         // Without this permission the cost, surcharge and payment controls are hidden, and the
         // remaining controls are moved left to close the gaps.
         if (!this.akeg)
@@ -357,15 +357,15 @@ public sealed partial class DetailEditForm : XtraForm
             return;
         foreach (DataRow item in table.Rows)
         {
-            lineTotal = lineTotal + ValueConverter.awct (item[StringTable.ains (1114637804)]);
-            this.taxAmount = this.taxAmount + ValueConverter.awct (item[StringTable.ains (1114698715)]);
-            this.netAmount = this.netAmount + ValueConverter.awct (item[StringTable.ains (1115372148)]);
-            if (ValueConverter.awcr (item[StringTable.ains (1114682231)]).Equals (StringTable.ains (1114680445)))
-                flaggedSum = flaggedSum + Math.Round (ValueConverter.awct (item[StringTable.ains (1114833634)]), AppSettings.aohd);
-            allSum = allSum + Math.Round (ValueConverter.awct (item[StringTable.ains (1114833634)]), AppSettings.aohd);
-            decimal quantity = ValueConverter.awct (item[StringTable.ains (1115372148)]);
-            if (!ValueConverter.awcr (item[StringTable.ains (1115372050)]).Trim ().Equals (string.Empty) && quantity > 0)
-                linkedSum = linkedSum + ValueConverter.awct (item[StringTable.ains (1114637804)]);
+            lineTotal = lineTotal + ValueConverter.ToDecimal (item[StringTable.ains (1114637804)]);
+            this.taxAmount = this.taxAmount + ValueConverter.ToDecimal (item[StringTable.ains (1114698715)]);
+            this.netAmount = this.netAmount + ValueConverter.ToDecimal (item[StringTable.ains (1115372148)]);
+            if (ValueConverter.ToText (item[StringTable.ains (1114682231)]).Equals (StringTable.ains (1114680445)))
+                flaggedSum = flaggedSum + Math.Round (ValueConverter.ToDecimal (item[StringTable.ains (1114833634)]), AppSettings.aohd);
+            allSum = allSum + Math.Round (ValueConverter.ToDecimal (item[StringTable.ains (1114833634)]), AppSettings.aohd);
+            decimal quantity = ValueConverter.ToDecimal (item[StringTable.ains (1115372148)]);
+            if (!ValueConverter.ToText (item[StringTable.ains (1115372050)]).Trim ().Equals (string.Empty) && quantity > 0)
+                linkedSum = linkedSum + ValueConverter.ToDecimal (item[StringTable.ains (1114637804)]);
             count++;
         }
         // The covered amount starts as the sum of line totals for rows with a non-blank link value

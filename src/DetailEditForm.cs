@@ -321,7 +321,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         // A new DataSession bound to memoLabel is created on every call, so the previous one is
         // replaced rather than reused.
         refresher = new DataSession(memoLabel);
-        refresher.ajod();
+        refresher.Begin();
 
         // Matching the memo's back colour to the form lets it blend in with the surrounding
         // background.
@@ -337,25 +337,25 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         ValueConverter.aopc(agentButton);
         ValueConverter.aopd(detailGridView);
 
-        ValueConverter.aopi(codeColumn);
-        ValueConverter.aopi(packingColumn);
-        ValueConverter.aopi(colCode);
-        ValueConverter.aopi(sourceColumn);
-        ValueConverter.aopi(codeColumn2);
-        ValueConverter.aopi(colInsurance);
-        ValueConverter.aopi(realAmountColumn);
-        ValueConverter.aopi(reportIdColumn);
-        ValueConverter.aopi(colFreight);
-        ValueConverter.aopi(ptCountColumn);
-        ValueConverter.aopi(colBaseCost);
-        ValueConverter.aopi(colSurcharge);
-        ValueConverter.aopi(nonCoverColumn);
-        ValueConverter.aopi(batchColumn);
-        ValueConverter.aopi(realPartyColumn);
-        ValueConverter.aopi(remarkColumn);
-        ValueConverter.aopi(stampColumn);
-        ValueConverter.aopi(colGrossValue);
-        ValueConverter.aopi(colNetValue);
+        ValueConverter.ApplyStyle(codeColumn);
+        ValueConverter.ApplyStyle(packingColumn);
+        ValueConverter.ApplyStyle(colCode);
+        ValueConverter.ApplyStyle(sourceColumn);
+        ValueConverter.ApplyStyle(codeColumn2);
+        ValueConverter.ApplyStyle(colInsurance);
+        ValueConverter.ApplyStyle(realAmountColumn);
+        ValueConverter.ApplyStyle(reportIdColumn);
+        ValueConverter.ApplyStyle(colFreight);
+        ValueConverter.ApplyStyle(ptCountColumn);
+        ValueConverter.ApplyStyle(colBaseCost);
+        ValueConverter.ApplyStyle(colSurcharge);
+        ValueConverter.ApplyStyle(nonCoverColumn);
+        ValueConverter.ApplyStyle(batchColumn);
+        ValueConverter.ApplyStyle(realPartyColumn);
+        ValueConverter.ApplyStyle(remarkColumn);
+        ValueConverter.ApplyStyle(stampColumn);
+        ValueConverter.ApplyStyle(colGrossValue);
+        ValueConverter.ApplyStyle(colNetValue);
     }
 
     private void CreateDetailTable()
@@ -444,7 +444,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
                 agentButton.Enabled = false;
 
                 printButton.Image = iResLib.Properties.Resources.refresh_16;
-                ValueConverter.aopc(this, 1, StringTable.ains(1115470086), StringTable.ains(1114692665), string.Empty);
+                ValueConverter.SetFormTitle(this, 1, StringTable.ains(1115470086), StringTable.ains(1114692665), string.Empty);
                 printButton.Text = StringTable.ains(1114684971);
 
                 ApplyFieldStates(false);
@@ -461,7 +461,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
 
                 agentButton.Enabled = true;
                 printButton.Image = iResLib.Properties.Resources.delete;
-                ValueConverter.aopc(this, 2, StringTable.ains(1115470135), StringTable.ains(1114692665), documentNo);
+                ValueConverter.SetFormTitle(this, 2, StringTable.ains(1115470135), StringTable.ains(1114692665), documentNo);
                 printButton.Text = StringTable.ains(1114676945);
 
                 break;
@@ -474,7 +474,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
 
                 agentButton.Enabled = true;
                 printButton.Image = iResLib.Properties.Resources.delete;
-                ValueConverter.aopc(this, 2, StringTable.ains(1115470135), StringTable.ains(1114692665), documentNo);
+                ValueConverter.SetFormTitle(this, 2, StringTable.ains(1115470135), StringTable.ains(1114692665), documentNo);
                 printButton.Text = StringTable.ains(1114676945);
 
                 break;
@@ -489,7 +489,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
                 copyButton.Enabled = false;
                 agentButton.Enabled = false;
                 printButton.Image = iResLib.Properties.Resources.refresh_16;
-                ValueConverter.aopc(this, 1, StringTable.ains(1115470086), StringTable.ains(1114692665), string.Empty);
+                ValueConverter.SetFormTitle(this, 1, StringTable.ains(1115470086), StringTable.ains(1114692665), string.Empty);
                 ReloadRecord();
 
                 printButton.Text = StringTable.ains(1114684971);
@@ -518,19 +518,19 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         // rather than cached from the constructor.
         rowLoader = new JournalWriter3();
 
-        captionOne = rowLoader.avwd(StringTable.ains(1114687585));
-        captionTwo = rowLoader.avwd(StringTable.ains(1114687612));
-        captionThree = rowLoader.avwd(StringTable.ains(1114688417));
-        captionFour = rowLoader.avwd(StringTable.ains(1114687508));
-        captionFive = rowLoader.avwd(StringTable.ains(1114687531));
-        captionSix = rowLoader.avwd(StringTable.ains(1114687574));
-        captionSeven = rowLoader.avwd(StringTable.ains(1114690989));
-        captionEight = rowLoader.avwd(StringTable.ains(1114687545));
-        captionNine = rowLoader.avwd(StringTable.ains(1114688346));
-        captionTen = rowLoader.avwd(StringTable.ains(1114688362));
+        captionOne = rowLoader.FindIisValue(StringTable.ains(1114687585));
+        captionTwo = rowLoader.FindIisValue(StringTable.ains(1114687612));
+        captionThree = rowLoader.FindIisValue(StringTable.ains(1114688417));
+        captionFour = rowLoader.FindIisValue(StringTable.ains(1114687508));
+        captionFive = rowLoader.FindIisValue(StringTable.ains(1114687531));
+        captionSix = rowLoader.FindIisValue(StringTable.ains(1114687574));
+        captionSeven = rowLoader.FindIisValue(StringTable.ains(1114690989));
+        captionEight = rowLoader.FindIisValue(StringTable.ains(1114687545));
+        captionNine = rowLoader.FindIisValue(StringTable.ains(1114688346));
+        captionTen = rowLoader.FindIisValue(StringTable.ains(1114688362));
 
         numberEdit.Text = string.Empty;
-        descriptionEdit.EditValue = AppSettings.aogx;
+        descriptionEdit.EditValue = AppSettings.OfficeCode;
         // An editable date field starts at the local clock time. A read-only one takes its value
         // from amountCalculator instead, so the user cannot change it and the value comes from
         // that calculator.
@@ -572,7 +572,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         itemCode = string.Empty;
         codeEdit.EditValue = string.Empty;
         memoEdit.Text = string.Empty;
-        ValueConverter.aope(UiHelper.arsr);
+        ValueConverter.ShowStatus(UiHelper.EmptyText);
         comboLookup.FillCodeCombo(locationComboBox);
 
         // Captions and the source lookup filter switch between two pairs of document types. Any
@@ -620,39 +620,39 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         paidEdit.EditValue = 0m;
         feeEdit.EditValue = 0m;
 
-        ValueConverter.aopc(rateEdit, true);
-        ValueConverter.aopc(paidEdit, true);
-        ValueConverter.aopc(feeEdit, true);
-        ValueConverter.aopc(changeEdit, true);
+        ValueConverter.FormatAmount(rateEdit, true);
+        ValueConverter.FormatAmount(paidEdit, true);
+        ValueConverter.FormatAmount(feeEdit, true);
+        ValueConverter.FormatAmount(changeEdit, true);
 
-        ValueConverter.aopg(advanceEdit);
+        ValueConverter.FormatRate(advanceEdit);
         ValueConverter.aopd(quantityEdit);
         ValueConverter.aopd(countEdit);
-        ValueConverter.aopc(sumEdit, true);
+        ValueConverter.FormatAmount(sumEdit, true);
         ValueConverter.aope(amountEdit);
-        ValueConverter.aopc(totalEdit, true);
-        ValueConverter.aopd(adjustEdit, true);
-        ValueConverter.aopc(otherTaxEdit, true);
-        ValueConverter.aopc(averageEdit, true);
-        ValueConverter.aopc(valueEdit, true);
+        ValueConverter.FormatAmount(totalEdit, true);
+        ValueConverter.FormatAmount(adjustEdit, true);
+        ValueConverter.FormatAmount(otherTaxEdit, true);
+        ValueConverter.FormatAmount(averageEdit, true);
+        ValueConverter.FormatAmount(valueEdit, true);
         ValueConverter.aopd(amountRepository);
         ValueConverter.aope(nameRepository);
         ValueConverter.aopd(codeRepository);
-        ValueConverter.aopf(priceRepository);
-        ValueConverter.aopf(valueRepository);
-        ValueConverter.aopf(percentRepository);
-        ValueConverter.aopf(unitRepository);
-        ValueConverter.aopg(quantityRepository);
-        ValueConverter.aoph(sourceColumn);
-        ValueConverter.aoph(codeColumn2);
-        ValueConverter.aoph(colInsurance);
-        ValueConverter.aopf(colBaseCost);
+        ValueConverter.FormatAmount(priceRepository);
+        ValueConverter.FormatAmount(valueRepository);
+        ValueConverter.FormatAmount(percentRepository);
+        ValueConverter.FormatAmount(unitRepository);
+        ValueConverter.FormatRate(quantityRepository);
+        ValueConverter.FormatQuantity(sourceColumn);
+        ValueConverter.FormatQuantity(codeColumn2);
+        ValueConverter.FormatQuantity(colInsurance);
+        ValueConverter.FormatAmount(colBaseCost);
         ValueConverter.aope(colSurcharge);
         ValueConverter.aope(nonCoverColumn);
         ValueConverter.aope(batchColumn);
         ValueConverter.aope(realPartyColumn);
-        ValueConverter.aopf(remarkColumn);
-        ValueConverter.aopg(stampColumn);
+        ValueConverter.FormatAmount(remarkColumn);
+        ValueConverter.FormatRate(stampColumn);
 
         // The date editor is set up one way in ADD mode and another way in every other mode.
         if (editMode == ValueConverter.EditMode.ADD)

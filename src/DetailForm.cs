@@ -49,5 +49,4 @@ public sealed class DetailForm : ValueDialogBase
     public void SetWarehouse(string value) { this.Put("Warehouse", value); }
     public void afxd(bool value) { this.Put("afxd", value); }
     public void afxd(string value) { this.Put("afxd", value); }
-    public bool avsh() { return this.Accepted; }
 }

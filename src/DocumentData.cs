@@ -51,8 +51,6 @@ public partial class DocumentData : XtraForm
         return 2;
     }
 
-    public int avif() { return ShowAndGetResult(); }
-
     /// <summary>The window the dialog is shown over.</summary>
     public void SetOwner(object value)
     {
@@ -739,8 +737,6 @@ public partial class DocumentData : XtraForm
         values["VoucherAmount"] = value;
     }
 
-
-    public ValueConverter.EditMode wnq { get; set; }
 
     public string wnr
     {

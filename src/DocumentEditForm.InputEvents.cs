@@ -59,7 +59,7 @@ public sealed partial class DocumentEditForm : XtraForm
                 if (documentType.Equals(DocumentTypes.afzq) || documentType.Equals(DocumentTypes.afzr))
                 {
                     price = this.SumAmountByCode(groupKey);
-                    unitRate = pricingService.urf(itemCode, unitName);
+                    unitRate = pricingService.GetBaseUnitPrice(itemCode, unitName);
 
                     // This path skips the rounding to AppSettings.aohd that the other paths apply.
                     gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price * unitRate);
@@ -70,13 +70,13 @@ public sealed partial class DocumentEditForm : XtraForm
                     // never passed as an option.
                     if (priceOption.Equals(string.Empty))
                     {
-                        price = pricingService.urd(itemCode, customerLookUp.EditValue.ToString(),
+                        price = pricingService.GetPrice(itemCode, customerLookUp.EditValue.ToString(),
                         unitName, quantity, categoryCombo.Text,
                         Convert.ToDecimal(amountEdit.EditValue));
                     }
                     else
                     {
-                        price = pricingService.urd(itemCode, customerLookUp.EditValue.ToString(),
+                        price = pricingService.CalculatePrice(itemCode, customerLookUp.EditValue.ToString(),
                         unitName, quantity, categoryCombo.Text,
                         Convert.ToDecimal(amountEdit.EditValue),
                         priceOption);
@@ -91,13 +91,13 @@ public sealed partial class DocumentEditForm : XtraForm
 
                 if (priceOption.Equals(string.Empty))
                 {
-                    price = pricingService.urd(itemCode, customerLookUp.EditValue.ToString(),
+                    price = pricingService.GetPrice(itemCode, customerLookUp.EditValue.ToString(),
                     unitName, quantity, categoryCombo.Text,
                     Convert.ToDecimal(amountEdit.EditValue));
                 }
                 else
                 {
-                    price = pricingService.urd(itemCode, customerLookUp.EditValue.ToString(),
+                    price = pricingService.CalculatePrice(itemCode, customerLookUp.EditValue.ToString(),
                     unitName, quantity, categoryCombo.Text,
                     Convert.ToDecimal(amountEdit.EditValue),
                     priceOption);
@@ -111,13 +111,13 @@ public sealed partial class DocumentEditForm : XtraForm
             decimal amount = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
             decimal rate = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
             string taxType = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)));
-            decimal lineTotal = pricingService.ure(amount, rate, taxType);
+            decimal lineTotal = pricingService.CalculateDiscountAmount(amount, rate, taxType);
 
             gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), lineTotal);
 
             // Looks up the price for a quantity of 1 in the new unit, with no customer or
             // category, for the per-unit column.
-            decimal unitPrice = pricingService.urd(itemCode, unitName, 1);
+            decimal unitPrice = pricingService.GetCost(itemCode, unitName, 1);
 
             gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), unitPrice);
         }
@@ -197,7 +197,7 @@ public sealed partial class DocumentEditForm : XtraForm
             // while a new row is being set up.
             if (!isLoaded)
             {
-                e.ErrorText = UiHelper.arsh;
+                e.ErrorText = UiHelper.LocalizedText07;
                 e.Valid = false;
                 return;
             }
@@ -265,7 +265,7 @@ public sealed partial class DocumentEditForm : XtraForm
                 System.Windows.Forms.SendKeys.Send(StringTable.ains(1114641750));
                 System.Windows.Forms.SendKeys.Send(StringTable.ains(1114641750));
 
-                e.ErrorText = UiHelper.arsc;
+                e.ErrorText = UiHelper.LocalizedText02;
                 // Clearing e.Value while marking it invalid keeps the bad code out of the cell.
                 e.Value = null;
                 e.Valid = false;
@@ -366,27 +366,27 @@ public sealed partial class DocumentEditForm : XtraForm
             hasChanges = true;
 
             validator = new FieldValidator2(itemCode);
-            validator.azj(priceOption);
+            validator.SetCode(priceOption);
 
-            if (validator.aujp() == 0)
+            if (validator.ShowValidation() == 0)
             {
-                if (validator.azj().Equals(string.Empty))
+                if (validator.GetCode().Equals(string.Empty))
                 {
                     // This price is computed but the row is still written with it later, after
                     // rounding; the option is also written back.
-                    price = pricingService.urd(itemCode, customerLookUp.EditValue.ToString(),
+                    price = pricingService.GetPrice(itemCode, customerLookUp.EditValue.ToString(),
                     unitName, quantity, categoryCombo.Text,
                     Convert.ToDecimal(amountEdit.EditValue));
                 }
                 else
                 {
-                    price = pricingService.urd(itemCode, customerLookUp.EditValue.ToString(),
+                    price = pricingService.CalculatePrice(itemCode, customerLookUp.EditValue.ToString(),
                     unitName, quantity, categoryCombo.Text,
                     Convert.ToDecimal(amountEdit.EditValue),
-                    validator.azj());
+                    validator.GetCode());
                 }
 
-                gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114769751), validator.azj());
+                gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114769751), validator.GetCode());
             }
         }
         // For one unit type, the fraction is dropped before the sign, so -2.7 becomes -3 and is
@@ -443,7 +443,7 @@ public sealed partial class DocumentEditForm : XtraForm
     {
         if (currentMode == ValueConverter.EditMode.Edit || currentMode == ValueConverter.EditMode.New)
         {
-            DialogResult answer = MessageBox.Show(String.Format(StringTable.ains(1114701815), documentNumberEdit.EditValue), AppInfo.ahln,
+            DialogResult answer = MessageBox.Show(String.Format(StringTable.ains(1114701815), documentNumberEdit.EditValue), AppInfo.Title,
                 MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 
             if (answer == DialogResult.Yes)
@@ -467,7 +467,7 @@ public sealed partial class DocumentEditForm : XtraForm
         }
 
         // Runs on every close that is not cancelled, including when no question was asked.
-        ValueConverter.aope(UiHelper.arsr);
+        ValueConverter.ShowStatus(UiHelper.EmptyText);
     }
     private void OpenItemDetails(object sender, EventArgs e)
     {
@@ -639,11 +639,11 @@ public sealed partial class DocumentEditForm : XtraForm
         LookupDialog dialog = new LookupDialog();
 
         // Only a result of 1 applies the pick; anything else clears the customer.
-        if (dialog.aurc() == 1)
+        if (dialog.Run() == 1)
         {
             codeValidator.SetupLookUpFiltered(customerLookUp, StringTable.ains(1114699693));
-            customerLookUp.EditValue = dialog.hpf();
-            categoryCombo.EditValue = codeValidator.GetFirstDisplayName(Convert.ToString(dialog.hpf()));
+            customerLookUp.EditValue = dialog.GetSelectedCode();
+            categoryCombo.EditValue = codeValidator.GetFirstDisplayName(Convert.ToString(dialog.GetSelectedCode()));
             ExitSuspendedMode();
         }
         else
@@ -672,34 +672,34 @@ public sealed partial class DocumentEditForm : XtraForm
     }
     private void OnHelpIntroClick(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arsv);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText20);
     }
     private void OnHelpSetupClick(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arsw);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText21);
     }
     private void OnHelpReportsClick(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.LocalizedText22);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText22);
     }
     private void OnHelpPrintClick(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arty);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText49);
     }
     private void OnHelpExportClick(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.LocalizedText24);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText24);
     }
     private void OnHelpAboutClick(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arta);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText25);
     }
     private void OnDialogEnter(object sender, EventArgs e)
     {
         // Key preview is off while the dialog area has focus, so the form shortcuts do not take
         // its keys. Leaving turns it back on.
         base.KeyPreview = false;
-        ValueConverter.aope(UiHelper.LocalizedText34);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText34);
     }
     private void OnDialogLeave(object sender, EventArgs e)
     {
@@ -714,28 +714,28 @@ public sealed partial class DocumentEditForm : XtraForm
     }
     private void OnMenuNewClick(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artp);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText40);
     }
     private void OnMenuEditClick(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.LocalizedText41);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText41);
     }
     private void OnMenuDeleteClick(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artr);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText42);
     }
     private void OnMenuRefreshClick(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arts);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText43);
         EditManualAmount(sender, e);
     }
     private void OnMenuPrintClick(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artu);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText45);
     }
     private void OnMenuExportClick(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artx);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText48);
     }
     private void HandleIdleEventThree(object sender, EventArgs e)
     {
@@ -743,51 +743,51 @@ public sealed partial class DocumentEditForm : XtraForm
     }
     private void OnFieldAEnter(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artz);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
     }
     private void OnFieldBEnter(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artz);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
     }
     private void OnFieldCEnter(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artz);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
     }
     private void OnFieldDEnter(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artz);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
     }
     private void OnFieldEEnter(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artz);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
     }
     private void OnFieldFEnter(object sender, EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
     private void OnFieldGEnter(object sender, EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
     private void OnFieldHEnter(object sender, EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
     private void OnFieldIEnter(object sender, EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
     private void OnFieldJEnter(object sender, EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
     private void OnFieldKEnter(object sender, EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
     private void OnHelpTopicClick(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arud);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText54);
     }
     private void OnInvalidRowException(object sender, DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventArgs e)
     {
@@ -816,10 +816,10 @@ public sealed partial class DocumentEditForm : XtraForm
     {
         SelectionDialog2 dialog = new SelectionDialog2();
 
-        if (dialog.avhi() == 1)
+        if (dialog.ShowAndGetResult() == 1)
         {
             codeValidator.SetupLookUpFiltered(branchLookUp, StringTable.ains(1114840329));
-            branchLookUp.EditValue = dialog.vfi();
+            branchLookUp.EditValue = dialog.GetSelectedCode();
             ExitSuspendedMode();
         }
         else
@@ -848,7 +848,7 @@ public sealed partial class DocumentEditForm : XtraForm
         dialog.akol(taxBase);
         dialog.akom(fourthDiscountTotal);
 
-        if (dialog.avwr() == 1)
+        if (dialog.ShowAndGetResult() == 1)
         {
             analysisCodeOne = Convert.ToString(dialog.avwp());
             analysisCodeTwo = dialog.akok();
@@ -939,9 +939,9 @@ public sealed partial class DocumentEditForm : XtraForm
         decimal total = 0;
         foreach (DataRow row in detailTable.Rows)
         {
-            if (ValueConverter.awcr(row[StringTable.ains(1115390203)]).Equals(code))
+            if (ValueConverter.ToText(row[StringTable.ains(1115390203)]).Equals(code))
             {
-                total += ValueConverter.awct(row[StringTable.ains(1114637804)]);
+                total += ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]);
             }
         }
         return total;

@@ -32,12 +32,12 @@ public sealed partial class DocumentEditForm : DevExpress.XtraEditors.XtraForm
         this.adjustmentTotal = 0;
         foreach (DataRow current in table.Rows)
         {
-            subtotal += ValueConverter.awct(current[StringTable.ains(1114637804)]);
-            this.bonusTotal += ValueConverter.awct(current[StringTable.ains(1114698715)]);
-            this.adjustmentTotal += ValueConverter.awct(current[StringTable.ains(1115466156)]);
-            itemRate = ValueConverter.awct(current[StringTable.ains(1114760759)]);
-            itemQuantity = ValueConverter.awct(current[StringTable.ains(1114637804)]);
-            itemAmount = this.pricingService.ure(itemQuantity, itemRate, ValueConverter.awcr(current[StringTable.ains(1114887174)]));
+            subtotal += ValueConverter.ToDecimal(current[StringTable.ains(1114637804)]);
+            this.bonusTotal += ValueConverter.ToDecimal(current[StringTable.ains(1114698715)]);
+            this.adjustmentTotal += ValueConverter.ToDecimal(current[StringTable.ains(1115466156)]);
+            itemRate = ValueConverter.ToDecimal(current[StringTable.ains(1114760759)]);
+            itemQuantity = ValueConverter.ToDecimal(current[StringTable.ains(1114637804)]);
+            itemAmount = this.pricingService.CalculateDiscountAmount(itemQuantity, itemRate, ValueConverter.ToText(current[StringTable.ains(1114887174)]));
             itemAmountSum += itemAmount;
         }
         subtotal = decimal.Round(subtotal, AppSettings.aoha);

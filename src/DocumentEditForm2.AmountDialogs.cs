@@ -47,15 +47,15 @@ public sealed partial class DocumentEditForm2 : XtraForm
             {
             }
             amountDialog = new AmountDialog();
-            amountDialog.lwy(Para_Birim);
-            amountDialog.lwy(din);
+            amountDialog.SetText(Para_Birim);
+            amountDialog.SetAmount(din);
             // Only a result of 1 writes back to the row; any other result leaves the row and
             // totals unchanged.
-            if (amountDialog.autq() == 1)
+            if (amountDialog.ShowAndGetResult() == 1)
             {
-                Para_Birim = amountDialog.lwy();
-                din = amountDialog.auto();
-                var Tutar = pricingService.ure(Para_Kur, din, Para_Birim);
+                Para_Birim = amountDialog.GetText();
+                din = amountDialog.GetAmount();
+                var Tutar = pricingService.CalculateDiscountAmount(Para_Kur, din, Para_Birim);
                 itemsGridView.SetRowCellValue(e.RowHandle, "para_birim", Para_Birim);
                 itemsGridView.SetRowCellValue(e.RowHandle, "cari_para_birim", din);
                 // doviz_kuru receives the entered amount, the same value as cari_para_birim.
@@ -72,12 +72,12 @@ public sealed partial class DocumentEditForm2 : XtraForm
     {
         var t = Convert.ToDecimal(amountEdit3.EditValue);
         AmountDialog Parametre = new AmountDialog();
-        Parametre.lwy(currentLabel);
-        Parametre.lwy(t);
-        if (Parametre.autq() == 1)
+        Parametre.SetText(currentLabel);
+        Parametre.SetAmount(t);
+        if (Parametre.ShowAndGetResult() == 1)
         {
-            currentLabel = Parametre.lwy();
-            amountEdit3.EditValue = Parametre.auto();
+            currentLabel = Parametre.GetText();
+            amountEdit3.EditValue = Parametre.GetAmount();
             // Called with null sender and args, so the handler must not rely on either.
             OnPriceLeave(null, null);
         }

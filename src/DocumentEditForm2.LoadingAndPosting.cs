@@ -42,14 +42,14 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
         {
             // Only item rows whose column equals this value are checked. All other rows are never
             // counted as errors.
-            if (ValueConverter.awcr(dr[StringTable.ains(1114769599)]).Equals(StringTable.ains(1114675194)))
+            if (ValueConverter.ToText(dr[StringTable.ains(1114769599)]).Equals(StringTable.ains(1114675194)))
             {
-                int quantity = ValueConverter.awcu(dr[StringTable.ains(1114698715)]);
-                itemName = ValueConverter.awcr(dr[StringTable.ains(1114663675)]);
+                int quantity = ValueConverter.ToInt(dr[StringTable.ains(1114698715)]);
+                itemName = ValueConverter.ToText(dr[StringTable.ains(1114663675)]);
                 // Detail rows are matched to this item only by the same code column value, so the
                 // count covers every row in detailTable with that code, whatever its state.
-                recordedCount = CountRowsByCode(ValueConverter.awcr(dr[StringTable.ains(1114679833)]));
-                rate = ValueConverter.awct(dr[StringTable.ains(1115372093)]);
+                recordedCount = CountRowsByCode(ValueConverter.ToText(dr[StringTable.ains(1114679833)]));
+                rate = ValueConverter.ToDecimal(dr[StringTable.ains(1115372093)]);
 
                 // Convert.ToInt32 rounds the rate to the nearest whole number, with halves going
                 // to the even neighbour, before multiplying. For example, quantity 3 and rate 2
@@ -57,7 +57,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                 // 6 as well. Any other row count flags the item.
                 if (quantity * Convert.ToInt32(rate) != recordedCount)
                 {
-                    message = message + StringTable.ains(1114928185) + itemName + StringTable.ains(1114670877) + ValueConverter.awcr(dr[StringTable.ains(1114645252)]) + StringTable.ains(1115375216);
+                    message = message + StringTable.ains(1114928185) + itemName + StringTable.ains(1114670877) + ValueConverter.ToText(dr[StringTable.ains(1114645252)]) + StringTable.ains(1115375216);
                     errorCount++;
                 }
             }
@@ -70,7 +70,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
             // While a reload is pending the warning is not shown, but the method still returns 1,
             // so callers see the failure without the user being told.
             if (!isReloadPending)
-                System.Windows.Forms.MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK,
+                System.Windows.Forms.MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK,
                     MessageBoxIcon.Exclamation);
 
             result = 1;
@@ -89,7 +89,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
 
         foreach (DataRow dr in detailTable.Rows)
         {
-            if (ValueConverter.awcr(dr[StringTable.ains(1114679833)]).Equals(arc))
+            if (ValueConverter.ToText(dr[StringTable.ains(1114679833)]).Equals(arc))
                 count++;
         }
 
@@ -157,26 +157,26 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
 
         DataTable table = null;
 
-        writer.ojc(RecordWriter3.BatchAction.Select);
-        writer.ojc(reference);
-        writer.ojd(StringTable.ains(1114679816), code);
+        writer.Begin(RecordWriter3.BatchAction.Select);
+        writer.SetSql(reference);
+        writer.SetValue(StringTable.ains(1114679816), code);
 
         // A result above zero means the select failed. The method returns before touching table,
         // so no entries are written for this call.
-        if (writer.ojc(ref table) > 0)
+        if (writer.Run(ref table) > 0)
         {
             return;
         }
 
         foreach (DataRow dr in table.Rows)
         {
-            amount = ValueConverter.awct(dr[StringTable.ains(1114927170)]);
-            quantity = ValueConverter.awcr(dr[StringTable.ains(1114927217)]);
+            amount = ValueConverter.ToDecimal(dr[StringTable.ains(1114927170)]);
+            quantity = ValueConverter.ToText(dr[StringTable.ains(1114927217)]);
 
             // For this mode, the quantity read from the row is replaced by the value ajzk gives
             // for the branch's document type.
             if (mode.Equals(StringTable.ains(1115371640)))
-                quantity = JournalWriter3.ResolveCodeName(DocumentTypes.agad(branchCode));
+                quantity = JournalWriter3.ResolveCodeName(DocumentTypes.GetCode(branchCode));
 
             // Rows with a zero or negative amount are skipped entirely. They take no sequence
             // number and produce no entry.
@@ -186,7 +186,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                 {
                     //Subtract Issue Discount
                     decimal itemDiscount = Math.Round(
-                        ValueConverter.awct(dr[StringTable.ains(1114833634)]), AppSettings.aohd,
+                        ValueConverter.ToDecimal(dr[StringTable.ains(1114833634)]), AppSettings.aohd,
                         MidpointRounding.AwayFromZero);
                     // The discount is taken off only when the action matches and this setting also
                     // matches. It is rounded to the configured places first, so the subtraction
@@ -239,25 +239,25 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
 
             DataTable table = null;
 
-            writer.ojc(RecordWriter3.BatchAction.Select);
-            writer.ojc(referenceText);
-            writer.ojd(StringTable.ains(1115346294), referenceID);
+            writer.Begin(RecordWriter3.BatchAction.Select);
+            writer.SetSql(referenceText);
+            writer.SetValue(StringTable.ains(1115346294), referenceID);
 
             // A failed select ends the whole method, so the detail rows below are not written
             // either.
-            if (writer.ojc(ref table) > 0)
+            if (writer.Run(ref table) > 0)
             {
                 return;
             }
 
             foreach (DataRow dr in table.Rows)
             {
-                stockCode = ValueConverter.awcr(dr[StringTable.ains(1115342924)]);
+                stockCode = ValueConverter.ToText(dr[StringTable.ains(1115342924)]);
 
                 // A lookup result of -1 means detailTable has no row with this stock code.
-                if (ValueConverter.aopd(detailTable, StringTable.ains(1115342924), stockCode) == -1)
-                    pricingService.uri(stockCode, ValueConverter.awcr(dr[StringTable.ains(1114663675)]),
-                        ValueConverter.awcr(dr[StringTable.ains(1114679833)]), branchCode, ref writer);
+                if (ValueConverter.FindRowIndex(detailTable, StringTable.ains(1115342924), stockCode) == -1)
+                    pricingService.uri(stockCode, ValueConverter.ToText(dr[StringTable.ains(1114663675)]),
+                        ValueConverter.ToText(dr[StringTable.ains(1114679833)]), branchCode, ref writer);
 
             }
 
@@ -280,57 +280,57 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
             // referenceID is overwritten with the code field on every row, so the document number
             // used in edit mode above does not reach the calls below.
             referenceID = codeEdit.Text.Trim();
-            qty = ValueConverter.awct(dr[StringTable.ains(1114663786)]);
+            qty = ValueConverter.ToDecimal(dr[StringTable.ains(1114663786)]);
 
-            if (ValueConverter.awcr(dr[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+            if (ValueConverter.ToText(dr[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
             {
                 // The barcode for these rows is the document code followed by the row's own code,
                 // so it changes if either one changes.
-                barcode = referenceID + ValueConverter.awcr(dr[StringTable.ains(1114679833)]);
+                barcode = referenceID + ValueConverter.ToText(dr[StringTable.ains(1114679833)]);
 
                 //Get Barcodes from detailTable
-                pricingService.urd(ValueConverter.awcr(dr[StringTable.ains(1115342924)]), ValueConverter.awcr(dr[StringTable.ains(1114663675)]),
+                pricingService.urd(ValueConverter.ToText(dr[StringTable.ains(1115342924)]), ValueConverter.ToText(dr[StringTable.ains(1114663675)]),
                     barcode, referenceID, branchCode,
                     Convert.ToString(paymentCombo.EditValue), qty, ref writer);
             }
-            else if (ValueConverter.awcr(dr[StringTable.ains(1114638846)]).Equals(StringTable.ains(1115299487)))
+            else if (ValueConverter.ToText(dr[StringTable.ains(1114638846)]).Equals(StringTable.ains(1115299487)))
             {
-                barcode = ValueConverter.awcr(dr[StringTable.ains(1114679833)]);
+                barcode = ValueConverter.ToText(dr[StringTable.ains(1114679833)]);
 
                 if (isBulkMode)
                 {
-                    stockCode = ValueConverter.awcr(dr[StringTable.ains(1115342924)]);
+                    stockCode = ValueConverter.ToText(dr[StringTable.ains(1115342924)]);
                 
                     // The two deletes are queued before urd in the same batch, so the rows for
                     // this stock code and barcode are removed before the new ones are written.
-                    writer.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1114959092));
-                    writer.ojc(StringTable.ains(1114958470), StringTable.ains(1114673589), stockCode,
+                    writer.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1114959092));
+                    writer.AddWhere(StringTable.ains(1114958470), StringTable.ains(1114673589), stockCode,
                         StringTable.ains(1114674021));
 
-                    writer.ojf();
+                    writer.EndCommand();
 
-                    writer.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1115007464));
-                    writer.ojc(StringTable.ains(1114958470), StringTable.ains(1114673589), stockCode,
+                    writer.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1115007464));
+                    writer.AddWhere(StringTable.ains(1114958470), StringTable.ains(1114673589), stockCode,
                         StringTable.ains(1114745452));
-                    writer.ojc(StringTable.ains(1114644440), StringTable.ains(1114673589), barcode,
+                    writer.AddWhere(StringTable.ains(1114644440), StringTable.ains(1114673589), barcode,
                         StringTable.ains(1114674021));
 
-                    writer.ojf();
+                    writer.EndCommand();
                 }
 
-                pricingService.urd(ValueConverter.awcr(dr[StringTable.ains(1115342924)]), ValueConverter.awcr(dr[StringTable.ains(1114663675)]),
+                pricingService.urd(ValueConverter.ToText(dr[StringTable.ains(1115342924)]), ValueConverter.ToText(dr[StringTable.ains(1114663675)]),
                     barcode, referenceID, branchCode,
                     Convert.ToString(paymentCombo.EditValue), qty, ref writer);
 
-                pricingService.urj(barcode, ValueConverter.awcr(dr[StringTable.ains(1115342924)]), ValueConverter.awcr(dr[StringTable.ains(1114663675)]),
+                pricingService.DeleteDetailsIn(barcode, ValueConverter.ToText(dr[StringTable.ains(1115342924)]), ValueConverter.ToText(dr[StringTable.ains(1114663675)]),
                     referenceID, ref writer);
-                pricingService.urj(barcode, ValueConverter.awcr(dr[StringTable.ains(1115342924)]), ValueConverter.awcr(dr[StringTable.ains(1114663675)]),
+                pricingService.DeleteDetailsIn(barcode, ValueConverter.ToText(dr[StringTable.ains(1115342924)]), ValueConverter.ToText(dr[StringTable.ains(1114663675)]),
                     referenceID, ref writer); //Duplicate function call
             }
             else
             {
-                barcode = ValueConverter.awcr(dr[StringTable.ains(1114679833)]);
-                pricingService.urf(ValueConverter.awcr(dr[StringTable.ains(1115342924)]), ValueConverter.awcr(dr[StringTable.ains(1114663675)]), barcode, documentNumber,
+                barcode = ValueConverter.ToText(dr[StringTable.ains(1114679833)]);
+                pricingService.urf(ValueConverter.ToText(dr[StringTable.ains(1115342924)]), ValueConverter.ToText(dr[StringTable.ains(1114663675)]), barcode, documentNumber,
                     referenceID, branchCode, Convert.ToString(paymentCombo.EditValue), qty, ref writer);
             }
 
@@ -347,11 +347,11 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
     /// </param>
     private void LoadRecord(string reference)
     {
-        dataAccess.aocl(StringTable.ains(1115374758));
-        dataAccess.aocl(StringTable.ains(1114698231), reference);
+        dataAccess.SetSql(StringTable.ains(1115374758));
+        dataAccess.AddParameter(StringTable.ains(1114698231), reference);
 
         DataTable table = null;
-        if (dataAccess.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+        if (dataAccess.Query(StringTable.ains(1114678444), ref table, true) > 0)
             return;
 
         ResetFields();
@@ -359,58 +359,58 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
         // History is recorded on every load unless skipSave is set, even if the query returns no
         // rows.
         if (!skipSave)
-            catalogService.SaveHistory(reference, dataKey, true, ValueConverter.aopd(), PermissionChecker.ChildSettings);
+            catalogService.SaveHistory(reference, dataKey, true, ValueConverter.GetMachineName(), PermissionChecker.ChildSettings);
 
         if (table != null && table.Rows.Count > 0)
         {
-            codeEdit.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114679816)]);
-            descriptionEdit.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114698511)]);
+            codeEdit.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114679816)]);
+            descriptionEdit.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114698511)]);
             // The same column fills both discountTypeText and paymentCombo.
-            discountTypeText = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115361941)]);
-            paymentCombo.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115361941)]);
+            discountTypeText = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115361941)]);
+            paymentCombo.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115361941)]);
 
-            dateEdit.EditValue = ValueConverter.aopc(table.Rows[0][StringTable.ains(1114686090)]);
-            customerLookUp.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114698741)]);
-            referenceEdit.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115372528)]);
-            categoryEdit.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114681173)]);
-            amountEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1114698528)]);
+            dateEdit.EditValue = ValueConverter.FromDbNull(table.Rows[0][StringTable.ains(1114686090)]);
+            customerLookUp.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114698741)]);
+            referenceEdit.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115372528)]);
+            categoryEdit.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114681173)]);
+            amountEdit.EditValue = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1114698528)]);
 
-            noteEdit.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114686122)]);
-            baseAmountEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1114645807)]);
-            interestEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1114760759)]);
-            feeEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1115372470)]);
-            amountEdit2.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1115372422)]);
+            noteEdit.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114686122)]);
+            baseAmountEdit.EditValue = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1114645807)]);
+            interestEdit.EditValue = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1114760759)]);
+            feeEdit.EditValue = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1115372470)]);
+            amountEdit2.EditValue = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1115372422)]);
             String dueDate;
 
             // If the first due column converts to a value, it is stored as lower-case text.
             // Otherwise the second column's text is used as it is.
-            if (ValueConverter.awcy(table.Rows[0][StringTable.ains(1115417916)]) != null)
+            if (ValueConverter.ToNullableBool(table.Rows[0][StringTable.ains(1115417916)]) != null)
             {
-                dueDate = ValueConverter.awcx(table.Rows[0][StringTable.ains(1115417916)]).ToString();
+                dueDate = ValueConverter.ToBool(table.Rows[0][StringTable.ains(1115417916)]).ToString();
                 dueDateText = dueDate.ToLower();
             }
             else
             {
-                dueDateText = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115417890)]);
+                dueDateText = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115417890)]);
             }
 
-            actionComboEdit.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114887335)]);
-            referenceCode = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115372455)]);
-            sourceCode = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114919451)]);
+            actionComboEdit.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114887335)]);
+            referenceCode = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115372455)]);
+            sourceCode = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114919451)]);
 
-            currentLabel = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114773093)]);
-            categoryEdit2.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115371607)]);
+            currentLabel = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114773093)]);
+            categoryEdit2.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115371607)]);
 
-            amountEdit3.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1115149258)]);
-            balanceAmount = ValueConverter.awct(table.Rows[0][StringTable.ains(1115149258)]);
+            amountEdit3.EditValue = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1115149258)]);
+            balanceAmount = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1115149258)]);
 
             try
             {
-                dueDateEdit.EditValue = ValueConverter.awcq(table.Rows[0][StringTable.ains(1115367395)]).Date;
+                dueDateEdit.EditValue = ValueConverter.ToDateTime(table.Rows[0][StringTable.ains(1115367395)]).Date;
                 // The day count is the due date minus the document date, ignoring times. For
                 // example, a due date of the 10th and a document date of the 3rd give 7.
-                TimeSpan span = ValueConverter.awcq(table.Rows[0][StringTable.ains(1115367395)]).Date
-                    - ValueConverter.awcq(table.Rows[0][StringTable.ains(1114686090)]).Date;
+                TimeSpan span = ValueConverter.ToDateTime(table.Rows[0][StringTable.ains(1115367395)]).Date
+                    - ValueConverter.ToDateTime(table.Rows[0][StringTable.ains(1114686090)]).Date;
                 daysSpin.Value = span.Days;
             }
             catch (Exception)
@@ -428,8 +428,8 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
             closeMode = ValueConverter.EditMode.UPDATE;
             ApplyModeState();
 
-            decimal settledAmount = ValueConverter.awct(table.Rows[0][StringTable.ains(1114914924)]);
-            decimal adjustedAmount = ValueConverter.awct(table.Rows[0][StringTable.ains(1114914846)]);
+            decimal settledAmount = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1114914924)]);
+            decimal adjustedAmount = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1114914846)]);
 
             // Any settled or adjusted amount above zero locks the customer, the category, the
             // amount and adding items.
@@ -467,11 +467,11 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
     /// </param>
     private void LoadItems(string reference)
     {
-        dataAccess.aocl(StringTable.ains(1115374871));
-        dataAccess.aocl(StringTable.ains(1114698231), reference);
+        dataAccess.SetSql(StringTable.ains(1115374871));
+        dataAccess.AddParameter(StringTable.ains(1114698231), reference);
         int itemNumber = 0;
         DataTable table = null;
-        if (dataAccess.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+        if (dataAccess.Query(StringTable.ains(1114678444), ref table, true) > 0)
             return;
 
         BuildItemsTable();
@@ -483,11 +483,11 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
 
                 // itemCount ends up as the largest numeric code found in the loaded rows, so
                 // numbering for later rows continues after it.
-                itemNumber = Convert.ToInt32(ValueConverter.awcc(ValueConverter.awcr(table.Rows[i][StringTable.ains(
+                itemNumber = Convert.ToInt32(ValueConverter.DigitsOnly(ValueConverter.ToText(table.Rows[i][StringTable.ains(
                     1114679833)])));
 
                 dr[StringTable.ains(1114679833)] =
-                    ValueConverter.awcr(table.Rows[i][StringTable.ains(1114679833)]);
+                    ValueConverter.ToText(table.Rows[i][StringTable.ains(1114679833)]);
 
                 // Every loaded item gets a state, and bulk mode uses a different one.
                 if (!isBulkMode)
@@ -499,51 +499,51 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                     dr[StringTable.ains(1114638846)] = StringTable.ains(1115302977);
                 }
 
-                dr[StringTable.ains(1114769599)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114769599)]);
-                dr[StringTable.ains(1114682231)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114682231)]);
-                dr[StringTable.ains(1114698683)] = ValueConverter.awcu(table.Rows[i][StringTable.ains(1114698683)]);
+                dr[StringTable.ains(1114769599)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1114769599)]);
+                dr[StringTable.ains(1114682231)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1114682231)]);
+                dr[StringTable.ains(1114698683)] = ValueConverter.ToInt(table.Rows[i][StringTable.ains(1114698683)]);
 
-                dr[StringTable.ains(1114663675)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114663675)]);
+                dr[StringTable.ains(1114663675)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1114663675)]);
 
-                dr[StringTable.ains(1114645252)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114645252)]);
-                dr[StringTable.ains(1114698715)] = ValueConverter.awct(table.Rows[i][StringTable.ains(1114698715)]);
-                dr[StringTable.ains(1115372148)] = ValueConverter.awct(table.Rows[i][StringTable.ains(1115372148)]);
+                dr[StringTable.ains(1114645252)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1114645252)]);
+                dr[StringTable.ains(1114698715)] = ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1114698715)]);
+                dr[StringTable.ains(1115372148)] = ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1115372148)]);
 
-                dr[StringTable.ains(1114663655)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114663655)]);
+                dr[StringTable.ains(1114663655)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1114663655)]);
 
-                dr[StringTable.ains(1114663786)] = ValueConverter.awct(table.Rows[i][StringTable.ains(1114663786)]);
-                dr[StringTable.ains(1114760780)] = ValueConverter.awct(table.Rows[i][StringTable.ains(1114760780)]);
-                dr[StringTable.ains(1114637804)] = ValueConverter.awct(table.Rows[i][StringTable.ains(1114637804)]);
-                dr[StringTable.ains(1114637804)] = ValueConverter.awct(table.Rows[i][StringTable.ains(1114637804)]);
-                dr[StringTable.ains(1114760759)] = ValueConverter.awct(table.Rows[i][StringTable.ains(1114760759)]);
+                dr[StringTable.ains(1114663786)] = ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1114663786)]);
+                dr[StringTable.ains(1114760780)] = ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1114760780)]);
+                dr[StringTable.ains(1114637804)] = ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1114637804)]);
+                dr[StringTable.ains(1114637804)] = ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1114637804)]);
+                dr[StringTable.ains(1114760759)] = ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1114760759)]);
 
-                dr[StringTable.ains(1115372050)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1115372050)]);
-                dr[StringTable.ains(1115415788)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1115415788)]);
+                dr[StringTable.ains(1115372050)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1115372050)]);
+                dr[StringTable.ains(1115415788)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1115415788)]);
 
-                dr[StringTable.ains(1114663320)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114663320)]);
-                dr[StringTable.ains(1114676363)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114676363)]);
+                dr[StringTable.ains(1114663320)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1114663320)]);
+                dr[StringTable.ains(1114676363)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1114676363)]);
                 // A fixed value is written into this column for each loaded row, not read from the
                 // source.
                 dr[StringTable.ains(1115372032)] = StringTable.ains(1114674954);
 
                 // The per-row value is computed by ure from the amount, interest and label
                 // columns, not read from the source.
-                dr[StringTable.ains(1114833634)] = pricingService.ure(ValueConverter.awct(table.Rows[i][StringTable.ains(
+                dr[StringTable.ains(1114833634)] = pricingService.CalculateDiscountAmount(ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(
                     1114637804)]),
-                    ValueConverter.awct(table.Rows[i][StringTable.ains(1114760759)]),
-                    ValueConverter.awcr(table.Rows[i][StringTable.ains(1114773093)]));
+                    ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1114760759)]),
+                    ValueConverter.ToText(table.Rows[i][StringTable.ains(1114773093)]));
 
-                dr[StringTable.ains(1115372093)] = ValueConverter.awct(table.Rows[i][StringTable.ains(
+                dr[StringTable.ains(1115372093)] = ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(
                     1115372093)]);
 
-                dr[StringTable.ains(1114887458)] = ValueConverter.aopc(table.Rows[i][StringTable.ains(1114887458)]);
+                dr[StringTable.ains(1114887458)] = ValueConverter.FromDbNull(table.Rows[i][StringTable.ains(1114887458)]);
 
-                dr[StringTable.ains(1114771203)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(
+                dr[StringTable.ains(1114771203)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(
                     1114771203)]);
 
-                dr[StringTable.ains(1114887174)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114773093)]);
+                dr[StringTable.ains(1114887174)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1114773093)]);
                 // The interest column is copied into a second column as well.
-                dr[StringTable.ains(1115372079)] = ValueConverter.awct(table.Rows[i][StringTable.ains(1114760759)]);
+                dr[StringTable.ains(1115372079)] = ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1114760759)]);
 
                 itemsTable.Rows.Add(dr);
 
@@ -571,12 +571,12 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
     /// </param>
     private void LoadDetails(string reference)
     {
-        dataAccess.aocl(StringTable.ains(1115374186));
-        dataAccess.aocl(StringTable.ains(1114698231), reference);
-        dataAccess.aocl(StringTable.ains(1115374277), branchCode);
+        dataAccess.SetSql(StringTable.ains(1115374186));
+        dataAccess.AddParameter(StringTable.ains(1114698231), reference);
+        dataAccess.AddParameter(StringTable.ains(1115374277), branchCode);
 
         DataTable table = null;
-        if (dataAccess.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+        if (dataAccess.Query(StringTable.ains(1114678444), ref table, true) > 0)
             return;
 
         BuildDetailsTable();
@@ -587,13 +587,13 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
             {
                 DataRow dr = detailTable.NewRow();
 
-                dr[StringTable.ains(1114679833)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(
+                dr[StringTable.ains(1114679833)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(
                     1114679833)]);
                 dr[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
-                dr[StringTable.ains(1114663675)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114663675)]);
+                dr[StringTable.ains(1114663675)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1114663675)]);
 
-                dr[StringTable.ains(1115342924)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1115342924)]);
-                dr[StringTable.ains(1114663786)] = ValueConverter.awct(table.Rows[i][StringTable.ains(1114663786)]);
+                dr[StringTable.ains(1115342924)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1115342924)]);
+                dr[StringTable.ains(1114663786)] = ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1114663786)]);
 
                 detailTable.Rows.Add(dr);
             }
@@ -609,27 +609,27 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void LoadHeader(string reference)
     {
-        dataAccess.aocl(StringTable.ains(1115374323));
-        dataAccess.aocl(StringTable.ains(1114698231), reference);
+        dataAccess.SetSql(StringTable.ains(1115374323));
+        dataAccess.AddParameter(StringTable.ains(1114698231), reference);
         DataTable table = null;
-        if (dataAccess.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+        if (dataAccess.Query(StringTable.ains(1114678444), ref table, true) > 0)
             return;
 
         if (table != null)
         {
             if (table.Rows.Count > 0)
             {
-                customerLookUp.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114698741)]);
-                categoryEdit.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114681173)]);
-                amountEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1114698528)]);
+                customerLookUp.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114698741)]);
+                categoryEdit.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114681173)]);
+                amountEdit.EditValue = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1114698528)]);
 
-                paymentCombo.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115361941)]);
-                noteEdit.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114686122)]);
-                baseAmountEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1114645807)]);
-                feeEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1115372470)]);
-                currentLabel = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114773093)]);
-                actionComboEdit.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114887335)]);
-                amountEdit3.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1115149258)]);
+                paymentCombo.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115361941)]);
+                noteEdit.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114686122)]);
+                baseAmountEdit.EditValue = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1114645807)]);
+                feeEdit.EditValue = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1115372470)]);
+                currentLabel = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114773093)]);
+                actionComboEdit.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114887335)]);
+                amountEdit3.EditValue = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1115149258)]);
 
                 RebuildItemRows(reference);
             }
@@ -643,12 +643,12 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
     /// </param>
     private void RebuildItemRows(string reference)
     {
-        dataAccess.aocl(StringTable.ains(1115374241));
-        dataAccess.aocl(StringTable.ains(1114698231), reference);
+        dataAccess.SetSql(StringTable.ains(1115374241));
+        dataAccess.AddParameter(StringTable.ains(1114698231), reference);
         int i;
 
         DataTable table = null;
-        if (dataAccess.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+        if (dataAccess.Query(StringTable.ains(1114678444), ref table, true) > 0)
             return;
 
         BuildItemsTable();
@@ -658,7 +658,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
             for (i = 0; i < table.Rows.Count; i++)
             {
                 DataRow dr;
-                string itemCode = ValueConverter.awcr(table.Rows[i][StringTable.ains(
+                string itemCode = ValueConverter.ToText(table.Rows[i][StringTable.ains(
                     1114663675)]);
                 // The new code is built as prefix + description text + item code + prefix +
                 // 1-based row number. For example, the third row ends in "3", so codes stay
@@ -671,55 +671,55 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
 
                 dr[StringTable.ains(1114679833)] = code;
                 dr[StringTable.ains(1114638846)] = StringTable.ains(1114642196);
-                dr[StringTable.ains(1114769599)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(
+                dr[StringTable.ains(1114769599)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(
                     1114769599)]);
 
-                dr[StringTable.ains(1114682231)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(
+                dr[StringTable.ains(1114682231)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(
                     1114682231)]);
-                dr[StringTable.ains(1114698683)] = ValueConverter.awcu(table.Rows[i][StringTable.ains(
+                dr[StringTable.ains(1114698683)] = ValueConverter.ToInt(table.Rows[i][StringTable.ains(
                     1114698683)]);
 
-                dr[StringTable.ains(1114663675)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(
+                dr[StringTable.ains(1114663675)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(
                     1114663675)]);
 
-                dr[StringTable.ains(1114645252)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114645252)]);
+                dr[StringTable.ains(1114645252)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1114645252)]);
                 // Both quantity columns come from the same source column.
-                dr[StringTable.ains(1114698715)] = ValueConverter.awct(table.Rows[i][StringTable.ains(
+                dr[StringTable.ains(1114698715)] = ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(
                     1115374515)]);
-                dr[StringTable.ains(1115372148)] = ValueConverter.awct(table.Rows[i][StringTable.ains(
+                dr[StringTable.ains(1115372148)] = ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(
                     1115374515)]);
 
-                dr[StringTable.ains(1114663655)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(
+                dr[StringTable.ains(1114663655)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(
                     1114663655)]);
 
-                dr[StringTable.ains(1114663786)] = ValueConverter.awct(table.Rows[i][StringTable.ains(1114663786)]);
-                dr[StringTable.ains(1114760780)] = ValueConverter.awct(table.Rows[i][StringTable.ains(
+                dr[StringTable.ains(1114663786)] = ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1114663786)]);
+                dr[StringTable.ains(1114760780)] = ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(
                     1114760780)]);
-                dr[StringTable.ains(1114637804)] = ValueConverter.awct(table.Rows[i][StringTable.ains(
+                dr[StringTable.ains(1114637804)] = ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(
                     1114637804)]);
-                dr[StringTable.ains(1114760759)] = ValueConverter.awct(table.Rows[i][StringTable.ains(
+                dr[StringTable.ains(1114760759)] = ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(
                     1114760759)]);
 
                 // The source code is kept in a separate column, because the code column above is
                 // replaced with the generated one.
-                dr[StringTable.ains(1115372050)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114679833)]);
+                dr[StringTable.ains(1115372050)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1114679833)]);
 
                 dr[StringTable.ains(1115372032)] = StringTable.ains(1114674954); 
                 
-                dr[StringTable.ains(1114833634)] = pricingService.ure(ValueConverter.awct(table.Rows[i][StringTable.ains(
+                dr[StringTable.ains(1114833634)] = pricingService.CalculateDiscountAmount(ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(
                     1114637804)]),
-                    ValueConverter.awct(table.Rows[i][StringTable.ains(1114760759)]),
-                    ValueConverter.awcr(table.Rows[i][StringTable.ains(1114773093)]));
+                    ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1114760759)]),
+                    ValueConverter.ToText(table.Rows[i][StringTable.ains(1114773093)]));
 
-                dr[StringTable.ains(1115372093)] = ValueConverter.awct(table.Rows[i][StringTable.ains(
+                dr[StringTable.ains(1115372093)] = ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(
                     1115372093)]);
 
-                dr[StringTable.ains(1114887458)] = ValueConverter.aopc(table.Rows[i][StringTable.ains(1114887458)]);
+                dr[StringTable.ains(1114887458)] = ValueConverter.FromDbNull(table.Rows[i][StringTable.ains(1114887458)]);
 
-                dr[StringTable.ains(1114771203)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(
+                dr[StringTable.ains(1114771203)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(
                     1114771203)]);
 
-                dr[StringTable.ains(1114887174)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114773093)]);
+                dr[StringTable.ains(1114887174)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1114773093)]);
 
                 itemsTable.Rows.Add(dr);
 
@@ -760,12 +760,12 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
         {
             dr.BeginEdit();
 
-            itemCode = ValueConverter.awcr(dr[StringTable.ains(1114663675)]);
-            tax = ValueConverter.awcr(dr[StringTable.ains(1114663655)]);
+            itemCode = ValueConverter.ToText(dr[StringTable.ains(1114663675)]);
+            tax = ValueConverter.ToText(dr[StringTable.ains(1114663655)]);
 
             // Convert.ToDecimal throws if amountEdit holds a value that cannot be converted to
             // decimal.
-            unitPrice = pricingService.urf(itemCode,
+            unitPrice = pricingService.GetCostPrice(itemCode,
                 tax, categoryEdit.Text,
                 Convert.ToDecimal(amountEdit.EditValue));
 
@@ -777,8 +777,8 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
             // Line total = (price - discount% / 100 * price) * quantity. For example, price 200,
             // discount 10 and quantity 3 give (200 - 20) * 3 = 540.
             dr[StringTable.ains(1114637804)] =
-                Math.Round((unitPrice - ValueConverter.awct(dr[StringTable.ains(1114760780)]) / 100 *
-                unitPrice) * ValueConverter.awct(dr[StringTable.ains(1114698715)]), AppSettings.aohd);
+                Math.Round((unitPrice - ValueConverter.ToDecimal(dr[StringTable.ains(1114760780)]) / 100 *
+                unitPrice) * ValueConverter.ToDecimal(dr[StringTable.ains(1114698715)]), AppSettings.aohd);
 
             // Every repriced row gets this state, which replaces the state it had before.
             dr[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
@@ -811,7 +811,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
         {
             // ADDITIONAL and UPDATE both require delete permission before anything else runs.
             // LastReference is filled here and passed to the audit record later.
-            if (!accessChecker.hel(StringTable.ains(1115372279), PermissionChecker.AccessLevel.Delete, true, out LastReference))
+            if (!accessChecker.CheckPermission(StringTable.ains(1115372279), PermissionChecker.AccessLevel.Delete, true, out LastReference))
                 return;
         }
 
@@ -825,7 +825,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
         if (AppSettings.aoop.Equals(AppSettings.PostingMode.Direct))
         {
             // A non-zero result from the pre-check stops the save before any prompt or write.
-            if (pricingService.ure(string.Empty, documentNo, branchCode, string.Empty) != 0)
+            if (pricingService.CheckItemUsage(string.Empty, documentNo, branchCode, string.Empty) != 0)
                 return;
         }
         else if (AppSettings.aoop.Equals(AppSettings.PostingMode.Ledger))
@@ -837,7 +837,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                     return;
         }
 
-        ValueConverter.awcd(0);
+        ValueConverter.SetProgress(0);
         // Stops when the document number is not this value and avgg returns 2. The user is told
         // only when showPrompt is set.
         if ((documentNumber.Trim().ToUpper() != StringTable.ains(1114698587) &&
@@ -846,7 +846,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
             if (showPrompt)
             {
                 message = string.Format(StringTable.ains(1115374499), code);
-                System.Windows.Forms.MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK,
+                System.Windows.Forms.MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK,
                     MessageBoxIcon.Asterisk);
             }
             return;
@@ -863,7 +863,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                 message = string.Format(StringTable.ains(1114827241), code);
             }
 
-            if (System.Windows.Forms.MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.YesNo,
+            if (System.Windows.Forms.MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.YesNo,
                  MessageBoxIcon.Question) == DialogResult.No)
                 return;
         }
@@ -872,7 +872,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
         // goes back to Idle.
         if (closeMode.Equals(ValueConverter.EditMode.INSERT))
         {
-            ValueConverter.awcd(50);
+            ValueConverter.SetProgress(50);
             if (codeEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587))
             {
                 documentReader.WriteValue(code);
@@ -880,7 +880,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
             //End Edit Mode
             closeMode = ValueConverter.EditMode.DELETE;
             ApplyModeState();
-            ValueConverter.awcd(100);
+            ValueConverter.SetProgress(100);
         }
         else if (closeMode.Equals(ValueConverter.EditMode.ADDITIONAL) || closeMode.Equals(ValueConverter.EditMode.UPDATE))
         {
@@ -889,29 +889,29 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
             // Every step from here is queued on one writer and runs together at ojc(out error).
             // Reversals are queued before the deletes.
             writer = new RecordWriter3();
-            ValueConverter.awcd(30);
+            ValueConverter.SetProgress(30);
             configReader.ajzj(documentNo, ref writer);
             ProcessDetailRows(documentNo, ref writer);
 
             pricingService.ure(documentNo, branchCode, ref writer);
-            ValueConverter.awcd(60);
+            ValueConverter.SetProgress(60);
 
             if (AppSettings.aoop.Equals(AppSettings.PostingMode.Direct))
                 pricingService.urd(string.Empty, documentNo, branchCode, PriceCalculator3.PostingKind.Reversal, ref writer);
 
             // deleteQuery rows are removed before dataKey rows, both matched by the document
             // number.
-            writer.ojc(RecordWriter3.BatchAction.Delete, deleteQuery);
-            writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), documentNo,
+            writer.Begin(RecordWriter3.BatchAction.Delete, deleteQuery);
+            writer.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), documentNo,
                 string.Empty);
-            writer.ojf();
-            ValueConverter.awcd(80);
-            writer.ojc(RecordWriter3.BatchAction.Delete, dataKey);
-            writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), documentNo,
+            writer.EndCommand();
+            ValueConverter.SetProgress(80);
+            writer.Begin(RecordWriter3.BatchAction.Delete, dataKey);
+            writer.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), documentNo,
                 string.Empty);
-            writer.ojf();
-            ValueConverter.awcd(100);
-            int result = writer.ojc(out error);
+            writer.EndCommand();
+            ValueConverter.SetProgress(100);
+            int result = writer.Execute(out error);
             writer = null;
 
             // Only a result of 0 counts as success. The audit record is written only then, and it
@@ -919,10 +919,10 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
             if (result == 0)
             {
                 if (!isReloadPending)
-                    NoOpHelper.aayf(NoOpHelper.AuditAction.Delete, branchCode, StringTable.ains(1115373571),
+                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Delete, branchCode, StringTable.ains(1115373571),
                         string.Empty, documentNo, NoOpHelper.AuditSource.Production, PermissionChecker.ChildSettings,
-                        AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx,
-                        DateTime.Now, AppInfo.ahlr,
+                        AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode,
+                        DateTime.Now, AppInfo.Title,
                         Application.ProductVersion, LastReference);
                 CloseMatchingForms();
 
@@ -938,7 +938,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
             {
                 // On failure the mode is left as it was, so the form stays on the same record.
                 message = string.Format(StringTable.ains(1115244322), code);
-                ErrorReporter.qbz(message, error);
+                ErrorReporter.Show(message, error);
             }
         }
 
@@ -951,11 +951,11 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
         /// </summary>
         private void ProcessDetailRows(string reference, ref RecordWriter3 writer)
         {
-            dataAccess.aocl(StringTable.ains(1115373605));
-            dataAccess.aocl(StringTable.ains(1114698231), reference);
+            dataAccess.SetSql(StringTable.ains(1115373605));
+            dataAccess.AddParameter(StringTable.ains(1114698231), reference);
 
             DataTable table = null;
-            if (dataAccess.aocl(deleteQuery, ref table, true) > 0)
+            if (dataAccess.Query(deleteQuery, ref table, true) > 0)
                 return;
 
             if (table == null)
@@ -964,24 +964,24 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
             foreach (DataRow row in table.Rows)
             {
                 if (AppSettings.aoop.Equals(AppSettings.PostingMode.Direct))
-                    pricingService.urd(ValueConverter.awcr(row[StringTable.ains(1114663214)]), discountTypeText,
-                    ValueConverter.awcr(row[StringTable.ains(1114663403)]),
-                    -1 * ValueConverter.awct(row[StringTable.ains(1114679962)]), ValueConverter.awct(row[StringTable.ains(1114959212)]), ValueConverter.awcr(row[StringTable.ains(1114682231)]), false, ref writer);
+                    pricingService.PostBalance(ValueConverter.ToText(row[StringTable.ains(1114663214)]), discountTypeText,
+                    ValueConverter.ToText(row[StringTable.ains(1114663403)]),
+                    -1 * ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]), ValueConverter.ToText(row[StringTable.ains(1114682231)]), false, ref writer);
                 else if (AppSettings.aoop.Equals(AppSettings.PostingMode.Ledger))
                 {
-                    decimal otherAmount = ValueConverter.awct(row[StringTable.ains(1114666594)]);
-                    pricingService.urd(ValueConverter.awcr(row[StringTable.ains(
-                        1114644440)]), reference, ValueConverter.awcr(row[StringTable.ains(1115140411)]),
-                        ValueConverter.awcr(row[StringTable.ains(1114663214)]),
-                        ValueConverter.awct(row[StringTable.ains(1114679962)]),
-                        ValueConverter.awcr(row[StringTable.ains(1114663403)]),
+                    decimal otherAmount = ValueConverter.ToDecimal(row[StringTable.ains(1114666594)]);
+                    pricingService.urd(ValueConverter.ToText(row[StringTable.ains(
+                        1114644440)]), reference, ValueConverter.ToText(row[StringTable.ains(1115140411)]),
+                        ValueConverter.ToText(row[StringTable.ains(1114663214)]),
+                        ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]),
+                        ValueConverter.ToText(row[StringTable.ains(1114663403)]),
                         otherAmount, decimal.Zero, ref writer);
                 }
 
                 // This call runs for every row whatever the posting mode.
-                pricingService.urd(ValueConverter.awcr(row[StringTable.ains(1115374021)]),
-                    ValueConverter.awcr(row[StringTable.ains(1115097335)]),
-                    ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awct(row[StringTable.ains(1115374067)]), ValueConverter.awct(row[StringTable.ains(1114679962)]), decimal.Zero, ref writer
+                pricingService.PostBalance(ValueConverter.ToText(row[StringTable.ains(1115374021)]),
+                    ValueConverter.ToText(row[StringTable.ains(1115097335)]),
+                    ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1115374067)]), ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]), decimal.Zero, ref writer
                     );
             }
             table = null;
@@ -990,10 +990,10 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
     private void OnRefreshClicked(object sender, EventArgs e)
     {
         // awce and aope are called around SaveEntry as a pair.
-        ValueConverter.awce();
+        ValueConverter.HideProgress();
         string message = String.Empty;
         SaveEntry(true, out message);
-        ValueConverter.aope();
+        ValueConverter.SetActivity();
     }
 
     #endregion

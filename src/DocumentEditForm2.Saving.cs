@@ -23,7 +23,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
         // In edit mode the permission check is skipped while a reload is pending or in bulk mode.
         // The out argument also refreshes LastReference, which is written to the header and the
         // audit log further down.
-        if (closeMode == ValueConverter.EditMode.ADDITIONAL && !isReloadPending && !isBulkMode && !accessChecker.hel(StringTable.ains(1115372279), PermissionChecker.AccessLevel.Edit, true, out LastReference))
+        if (closeMode == ValueConverter.EditMode.ADDITIONAL && !isReloadPending && !isBulkMode && !accessChecker.CheckPermission(StringTable.ains(1115372279), PermissionChecker.AccessLevel.Edit, true, out LastReference))
         {
             return result;
         }
@@ -57,7 +57,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
         if (codeEdit.Text.Trim().Equals(string.Empty))
         {
             message = StringTable.ains(1114699216);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             codeEdit.Focus();
             // Writes the trimmed value back into the editor, so stray spaces around the number are
             // dropped.
@@ -68,7 +68,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
         if (dateEdit.EditValue == null)
         {
             message = StringTable.ains(1114699253);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             dateEdit.Focus();
             return result;
         }
@@ -76,7 +76,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
         if ((!isReloadPending) && (customerLookUp.Text.Trim().Equals(string.Empty)))
         {
             message = StringTable.ains(1115366436);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             customerLookUp.Focus();
             return result;
         }
@@ -84,7 +84,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
         if (categoryEdit.EditValue == null)
         {
             message = StringTable.ains(1114698445);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             categoryEdit.Focus();
             return result;
         }
@@ -95,7 +95,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
         if (entryRows == null)
         {
             message = StringTable.ains(1114645555);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             itemsGrid.Focus();
             return result;
         }
@@ -103,7 +103,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
         if (entryRows.Rows.Count == 0)
         {
             message = StringTable.ains(1114645555);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             itemsGrid.Focus();
             return result;
         }
@@ -125,7 +125,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                     if (!valid)
                     {
                         message = StringTable.ains(1115372171) + paymentCombo.EditValue.ToString() + StringTable.ains(1115372361);
-                        MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return result;
                     }
                 }
@@ -139,7 +139,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                 if (!valid)
                 {
                     message = StringTable.ains(1115372171) + paymentCombo.EditValue.ToString() + StringTable.ains(1115372361);
-                    MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return result;
                 }
             }
@@ -164,7 +164,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
         if (feeValue < 0)
         {
             message = StringTable.ains(1115372402);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return result;
         }
 
@@ -192,7 +192,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
         // Progress is reported only in interactive saves. Reloads skip every progress, audit and
         // dialog step.
         if (!isReloadPending)
-            ValueConverter.awcd(10);
+            ValueConverter.SetProgress(10);
 
         if (closeMode == ValueConverter.EditMode.INSERT)
         {
@@ -205,23 +205,23 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
             }
 
             //verify that the entry number does not exist yet
-            flag = dataAccess.aocl(dataKey, StringTable.ains(1114679816), (object)entryNo);
+            flag = dataAccess.RecordExists(dataKey, StringTable.ains(1114679816), (object)entryNo);
 
             if (flag == 1)
             {
                 message = string.Format(StringTable.ains(1114698582), entryNo);
-                MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 codeEdit.Focus();
                 return result;
             }
 
             //check for deleted entries
-            flag = dataAccess.aocl(sourceKey, StringTable.ains(1114679816), (object)entryNo);
+            flag = dataAccess.RecordExists(sourceKey, StringTable.ains(1114679816), (object)entryNo);
 
             if (flag == 1)
             {
                 message = string.Format(StringTable.ains(1114698582), entryNo);
-                MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 codeEdit.Focus();
                 return result;
             }
@@ -248,119 +248,119 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
             strQuerySer = new RecordWriter3();
             // One batch carries the header, every line, the stock, package and ledger entries, and
             // the journal. Nothing is written until ojc(out args) runs it near the end.
-            strQuerySer.ojd();
-            strQuerySer.ojc(RecordWriter3.BatchAction.Insert, dataKey);
-            strQuerySer.ojd(StringTable.ains(1114679816), (object)entryNo);
-            strQuerySer.ojd(StringTable.ains(1114698511), (object)descriptionEdit.EditValue);
-            strQuerySer.ojd(StringTable.ains(1115361941), (object)paymentCombo.EditValue);
-            strQuerySer.ojd(StringTable.ains(1114686090), (object)entryDate);
-            strQuerySer.ojd(StringTable.ains(1114682231), (object)branchCode);
-            strQuerySer.ojd(StringTable.ains(1114698741), (object)customerLookUp.EditValue);
-            strQuerySer.ojd(StringTable.ains(1115372528), (object)referenceEdit.EditValue);
-            strQuerySer.ojd(StringTable.ains(1114681173), (object)categoryEdit.EditValue);
-            strQuerySer.ojd(StringTable.ains(1114698528), (object)amountEdit.EditValue);
+            strQuerySer.Reset();
+            strQuerySer.Begin(RecordWriter3.BatchAction.Insert, dataKey);
+            strQuerySer.SetValue(StringTable.ains(1114679816), (object)entryNo);
+            strQuerySer.SetValue(StringTable.ains(1114698511), (object)descriptionEdit.EditValue);
+            strQuerySer.SetValue(StringTable.ains(1115361941), (object)paymentCombo.EditValue);
+            strQuerySer.SetValue(StringTable.ains(1114686090), (object)entryDate);
+            strQuerySer.SetValue(StringTable.ains(1114682231), (object)branchCode);
+            strQuerySer.SetValue(StringTable.ains(1114698741), (object)customerLookUp.EditValue);
+            strQuerySer.SetValue(StringTable.ains(1115372528), (object)referenceEdit.EditValue);
+            strQuerySer.SetValue(StringTable.ains(1114681173), (object)categoryEdit.EditValue);
+            strQuerySer.SetValue(StringTable.ains(1114698528), (object)amountEdit.EditValue);
             // noteEdit.EditValue must not be null, since ToString is called on it.
-            strQuerySer.ojd(StringTable.ains(1114686122), (object)noteEdit.EditValue.ToString());
-            strQuerySer.ojd(StringTable.ains(1115372513), (object)netSum);
-            strQuerySer.ojd(StringTable.ains(1115372433), (object)grossSum);
-            strQuerySer.ojd(StringTable.ains(1114645807), (object)baseAmountEdit.EditValue);
-            strQuerySer.ojd(StringTable.ains(1114760759), (object)interestEdit.EditValue);
-            strQuerySer.ojd(StringTable.ains(1115372422), (object)amountEdit2.EditValue);
-            strQuerySer.ojd(StringTable.ains(1115372470), (object)feeEdit.EditValue);
-            strQuerySer.ojd(StringTable.ains(1114698696), (object)statusEdit.EditValue);
-            strQuerySer.ojd(StringTable.ains(1114681700), (object)DateTime.Now);
-            strQuerySer.ojd(StringTable.ains(1115417890), (object)dueDateText);
-            strQuerySer.ojd(StringTable.ains(1115372455), (object)referenceCode);
-            strQuerySer.ojd(StringTable.ains(1114919451), (object)sourceCode);
-            strQuerySer.ojd(StringTable.ains(1114914940), (object)feeEdit.EditValue);
-            strQuerySer.ojd(StringTable.ains(1115371607), (object)categoryEdit2.EditValue);
+            strQuerySer.SetValue(StringTable.ains(1114686122), (object)noteEdit.EditValue.ToString());
+            strQuerySer.SetValue(StringTable.ains(1115372513), (object)netSum);
+            strQuerySer.SetValue(StringTable.ains(1115372433), (object)grossSum);
+            strQuerySer.SetValue(StringTable.ains(1114645807), (object)baseAmountEdit.EditValue);
+            strQuerySer.SetValue(StringTable.ains(1114760759), (object)interestEdit.EditValue);
+            strQuerySer.SetValue(StringTable.ains(1115372422), (object)amountEdit2.EditValue);
+            strQuerySer.SetValue(StringTable.ains(1115372470), (object)feeEdit.EditValue);
+            strQuerySer.SetValue(StringTable.ains(1114698696), (object)statusEdit.EditValue);
+            strQuerySer.SetValue(StringTable.ains(1114681700), (object)DateTime.Now);
+            strQuerySer.SetValue(StringTable.ains(1115417890), (object)dueDateText);
+            strQuerySer.SetValue(StringTable.ains(1115372455), (object)referenceCode);
+            strQuerySer.SetValue(StringTable.ains(1114919451), (object)sourceCode);
+            strQuerySer.SetValue(StringTable.ains(1114914940), (object)feeEdit.EditValue);
+            strQuerySer.SetValue(StringTable.ains(1115371607), (object)categoryEdit2.EditValue);
 
             // An empty due-date editor stores today's date. Otherwise only the date part is kept
             // and the time is dropped.
             if (dueDateEdit.EditValue == null)
             {
-                strQuerySer.ojd(StringTable.ains(1115367395), (object)DateTime.Today);
+                strQuerySer.SetValue(StringTable.ains(1115367395), (object)DateTime.Today);
             }
             else
             {
-                strQuerySer.ojd(StringTable.ains(1115367395), (object)dueDateEdit.DateTime.Date);
+                strQuerySer.SetValue(StringTable.ains(1115367395), (object)dueDateEdit.DateTime.Date);
             }
-            strQuerySer.ojd(StringTable.ains(1114698692), (object)AppSettings.aoik);
-            strQuerySer.ojd(StringTable.ains(1114928486), (object)ValueConverter.aopd());
+            strQuerySer.SetValue(StringTable.ains(1114698692), (object)AppSettings.aoik);
+            strQuerySer.SetValue(StringTable.ains(1114928486), (object)ValueConverter.GetMachineName());
 
-            strQuerySer.ojd(StringTable.ains(1115149258), (object)amountEdit3.EditValue);
-            strQuerySer.ojd(StringTable.ains(1114887335), (object)actionComboEdit.EditValue);
+            strQuerySer.SetValue(StringTable.ains(1115149258), (object)amountEdit3.EditValue);
+            strQuerySer.SetValue(StringTable.ains(1114887335), (object)actionComboEdit.EditValue);
 
             // An empty label is stored as an explicit null rather than an empty string.
             if (!string.IsNullOrEmpty(currentLabel))
             {
-                strQuerySer.ojd(StringTable.ains(1114773093), (object)currentLabel);
+                strQuerySer.SetValue(StringTable.ains(1114773093), (object)currentLabel);
             }
             else
             {
-                strQuerySer.ojd(StringTable.ains(1114773093), (object)null);
+                strQuerySer.SetValue(StringTable.ains(1114773093), (object)null);
             }
 
             // This column is left out entirely when there is no reference, so the database default
             // applies.
             if (!string.IsNullOrEmpty(LastReference))
             {
-                strQuerySer.ojd(StringTable.ains(1114698643), (object)LastReference);
+                strQuerySer.SetValue(StringTable.ains(1114698643), (object)LastReference);
             }
 
-            strQuerySer.ojf();
+            strQuerySer.EndCommand();
 
             if (!isReloadPending)
-                ValueConverter.awcd(20);
+                ValueConverter.SetProgress(20);
 
             // Each grid row becomes one detail insert followed by its postings. Progress moves
             // from 20 to 80 as rows are processed.
             foreach (DataRow row in entryRows.Rows)
             {
-                string itemCode = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
-                string itemName = ValueConverter.awcr(row[StringTable.ains(1114663655)]);
-                decimal quantity = ValueConverter.awct(row[StringTable.ains(1114698715)]);
-                string rowBranch = ValueConverter.awcr(row[StringTable.ains(1114682231)]);
+                string itemCode = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
+                string itemName = ValueConverter.ToText(row[StringTable.ains(1114663655)]);
+                decimal quantity = ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]);
+                string rowBranch = ValueConverter.ToText(row[StringTable.ains(1114682231)]);
 
-                string itemOption = ValueConverter.awcr(row[StringTable.ains(1115372032)]);
-                decimal rowCost = ValueConverter.awct(row[StringTable.ains(1115372093)]);
+                string itemOption = ValueConverter.ToText(row[StringTable.ains(1115372032)]);
+                decimal rowCost = ValueConverter.ToDecimal(row[StringTable.ains(1115372093)]);
 
                 //insert details
-                detailId = entryNo + ValueConverter.awcr(row[StringTable.ains(1114679833)]);
-                strQuerySer.ojc(RecordWriter3.BatchAction.Insert, deleteQuery);
-                strQuerySer.ojd(StringTable.ains(1114679833), (object)detailId);
-                strQuerySer.ojd(StringTable.ains(1114698683), (object)ValueConverter.awcu(row[StringTable.ains(1114698683)]));
-                strQuerySer.ojd(StringTable.ains(1114679816), (object)entryNo);
-                strQuerySer.ojd(StringTable.ains(1114663675), (object)ValueConverter.awcr(row[StringTable.ains(1114663675)]));
-                strQuerySer.ojd(StringTable.ains(1114698715), (object)ValueConverter.awct(row[StringTable.ains(1114698715)]));
-                strQuerySer.ojd(StringTable.ains(1115372148), (object)ValueConverter.awct(row[StringTable.ains(1115372148)]));
-                strQuerySer.ojd(StringTable.ains(1114663655), (object)ValueConverter.awcr(row[StringTable.ains(1114663655)]));
-                strQuerySer.ojd(StringTable.ains(1114663786), (object)ValueConverter.awct(row[StringTable.ains(1114663786)]));
-                strQuerySer.ojd(StringTable.ains(1114760780), (object)ValueConverter.awct(row[StringTable.ains(1114760780)]));
-                strQuerySer.ojd(StringTable.ains(1114637804), (object)ValueConverter.awct(row[StringTable.ains(1114637804)]));
-                strQuerySer.ojd(StringTable.ains(1114760759), (object)ValueConverter.awct(row[StringTable.ains(1114760759)]));
-                strQuerySer.ojd(StringTable.ains(1114681700), (object)DateTime.Now);
-                strQuerySer.ojd(StringTable.ains(1115372050), (object)ValueConverter.awcr(row[StringTable.ains(1115372050)]));
-                strQuerySer.ojd(StringTable.ains(1115415788), (object)ValueConverter.awcr(row[StringTable.ains(1115415788)]));
-                strQuerySer.ojd(StringTable.ains(1114959212), (object)rowCost);
-                strQuerySer.ojd(StringTable.ains(1114887458), ValueConverter.aopc(row[StringTable.ains(1114887458)]));
-                strQuerySer.ojd(StringTable.ains(1114771203), (object)ValueConverter.awcr(row[StringTable.ains(1114771203)]));
-                if (!string.IsNullOrEmpty(ValueConverter.awcr(row[StringTable.ains(1114887174)])))
+                detailId = entryNo + ValueConverter.ToText(row[StringTable.ains(1114679833)]);
+                strQuerySer.Begin(RecordWriter3.BatchAction.Insert, deleteQuery);
+                strQuerySer.SetValue(StringTable.ains(1114679833), (object)detailId);
+                strQuerySer.SetValue(StringTable.ains(1114698683), (object)ValueConverter.ToInt(row[StringTable.ains(1114698683)]));
+                strQuerySer.SetValue(StringTable.ains(1114679816), (object)entryNo);
+                strQuerySer.SetValue(StringTable.ains(1114663675), (object)ValueConverter.ToText(row[StringTable.ains(1114663675)]));
+                strQuerySer.SetValue(StringTable.ains(1114698715), (object)ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]));
+                strQuerySer.SetValue(StringTable.ains(1115372148), (object)ValueConverter.ToDecimal(row[StringTable.ains(1115372148)]));
+                strQuerySer.SetValue(StringTable.ains(1114663655), (object)ValueConverter.ToText(row[StringTable.ains(1114663655)]));
+                strQuerySer.SetValue(StringTable.ains(1114663786), (object)ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]));
+                strQuerySer.SetValue(StringTable.ains(1114760780), (object)ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]));
+                strQuerySer.SetValue(StringTable.ains(1114637804), (object)ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]));
+                strQuerySer.SetValue(StringTable.ains(1114760759), (object)ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]));
+                strQuerySer.SetValue(StringTable.ains(1114681700), (object)DateTime.Now);
+                strQuerySer.SetValue(StringTable.ains(1115372050), (object)ValueConverter.ToText(row[StringTable.ains(1115372050)]));
+                strQuerySer.SetValue(StringTable.ains(1115415788), (object)ValueConverter.ToText(row[StringTable.ains(1115415788)]));
+                strQuerySer.SetValue(StringTable.ains(1114959212), (object)rowCost);
+                strQuerySer.SetValue(StringTable.ains(1114887458), ValueConverter.FromDbNull(row[StringTable.ains(1114887458)]));
+                strQuerySer.SetValue(StringTable.ains(1114771203), (object)ValueConverter.ToText(row[StringTable.ains(1114771203)]));
+                if (!string.IsNullOrEmpty(ValueConverter.ToText(row[StringTable.ains(1114887174)])))
                 {
-                    strQuerySer.ojd(StringTable.ains(1114773093), (object)ValueConverter.awcr(row[StringTable.ains(1114887174)]));
+                    strQuerySer.SetValue(StringTable.ains(1114773093), (object)ValueConverter.ToText(row[StringTable.ains(1114887174)]));
                 }
                 else
                 {
-                    strQuerySer.ojd(StringTable.ains(1114773093), (object)null);
+                    strQuerySer.SetValue(StringTable.ains(1114773093), (object)null);
                 }
 
-                strQuerySer.ojf();
+                strQuerySer.EndCommand();
 
                 // The net amount is the line amount minus whatever the pricing service derives
                 // from the amount, the interest column and the row's label. For example, an amount
                 // of 100 with a derived 15 gives a net of 85.
-                decimal netAmount = ValueConverter.awct(row[StringTable.ains(1114663786)]) - pricingService.urd(ValueConverter.awct(row[StringTable.ains(1114663786)]), ValueConverter.awct(row[StringTable.ains(1114760759)]), ValueConverter.awcr(row[StringTable.ains(1114887174)]));
-                decimal totalAmount = ValueConverter.awct(row[StringTable.ains(1114887407)]);
+                decimal netAmount = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]) - pricingService.CalculateDiscountAmount(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
+                decimal totalAmount = ValueConverter.ToDecimal(row[StringTable.ains(1114887407)]);
                 decimal numRecStatus = 0;
                 string ledgerId = detailId;
 
@@ -368,33 +368,33 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                 // the cost. Simple posts without cost. Any other mode posts no ledger line here.
                 if (AppSettings.aoop == AppSettings.PostingMode.Standard)
                 {
-                    pricingService.urd(ledgerId, entryNo, entryDate, branchCode, paymentCombo.EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), netAmount, totalAmount, numRecStatus, rowCost, ref strQuerySer);
+                    pricingService.urd(ledgerId, entryNo, entryDate, branchCode, paymentCombo.EditValue.ToString(), ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), netAmount, totalAmount, numRecStatus, rowCost, ref strQuerySer);
 
                     //insert packages for accountability
-                    pricingService.urd(itemCode, paymentCombo.Text, itemName, quantity, rowCost, rowBranch, false, ref strQuerySer);
+                    pricingService.PostBalance(itemCode, paymentCombo.Text, itemName, quantity, rowCost, rowBranch, false, ref strQuerySer);
                 }
                 else
                 {
                     if (AppSettings.aoop == AppSettings.PostingMode.Simple)
                     {
-                        pricingService.urd(ledgerId, entryNo, entryDate, branchCode, paymentCombo.Text, ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), netAmount, totalAmount, numRecStatus, ref strQuerySer);
+                        pricingService.urd(ledgerId, entryNo, entryDate, branchCode, paymentCombo.Text, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), netAmount, totalAmount, numRecStatus, ref strQuerySer);
                     }
                 }
 
                 // The stock move is called with an old quantity of 0 and a new quantity equal to
                 // the row quantity, because a new line has nothing to reverse.
-                pricingService.urd(ValueConverter.awcr(row[StringTable.ains(1115372050)]), referenceEdit.Text, ValueConverter.awcr(row[StringTable.ains(1114663675)]), ValueConverter.awct(row[StringTable.ains(1115372148)]), 0, ValueConverter.awct(row[StringTable.ains(1114698715)]), ref strQuerySer);
+                pricingService.PostBalance(ValueConverter.ToText(row[StringTable.ains(1115372050)]), referenceEdit.Text, ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1115372148)]), 0, ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ref strQuerySer);
 
                 // Only rows whose option equals this constant get the extra package record.
                 if (itemOption.Equals(StringTable.ains(1114675194)))
                 {
-                    pricingService.urd(itemCode, itemName, ValueConverter.awct(row[StringTable.ains(1114663786)]), ValueConverter.awct(row[StringTable.ains(1114760780)]), Convert.ToString(categoryEdit.EditValue), Convert.ToDecimal(amountEdit.EditValue), ref strQuerySer);
+                    pricingService.urd(itemCode, itemName, ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]), Convert.ToString(categoryEdit.EditValue), Convert.ToDecimal(amountEdit.EditValue), ref strQuerySer);
                 }
 
                 serial += 1;
 
                 if (!isReloadPending)
-                    ValueConverter.aopc((decimal)entryRows.Rows.Count, serial, 20, 80);
+                    ValueConverter.UpdateProgress((decimal)entryRows.Rows.Count, serial, 20, 80);
             }
 
             // If the number changed from the one the form opened with, rows tied to the old number
@@ -434,7 +434,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
 
             // Runs the whole batch. A return of 0 means success; args holds the error text on
             // failure.
-            flag = strQuerySer.ojc(out args);
+            flag = strQuerySer.Execute(out args);
             strQuerySer = null;
             entrySequence = 0;
 
@@ -442,7 +442,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
             {
                 if (!isReloadPending)
                 {
-                    NoOpHelper.aayf(NoOpHelper.AuditAction.Save, branchCode, StringTable.ains(1115371636), string.Empty, entryNo, NoOpHelper.AuditSource.New, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, LastReference);
+                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Save, branchCode, StringTable.ains(1115371636), string.Empty, entryNo, NoOpHelper.AuditSource.New, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, LastReference);
                 }
 
                 // After a save, documentNumber and discountTypeText become the baseline for the
@@ -467,7 +467,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                         }
                     }
 
-                    MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
 
                 closeMode = ValueConverter.EditMode.UPDATE;
@@ -477,7 +477,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                 CloseMatchingForms();
 
                 if (!isReloadPending)
-                    ValueConverter.aope(UiHelper.arsu);
+                    ValueConverter.ShowStatus(UiHelper.LocalizedText19);
 
                 result = 0;
             }
@@ -497,7 +497,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                 // says.
                 resultMessage = args;
                 if (!isReloadPending)
-                    ErrorReporter.qbz(message, args);
+                    ErrorReporter.Show(message, args);
             }
 
         }
@@ -511,18 +511,18 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
 
                 if (!isReloadPending)
                 {
-                    MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     codeEdit.Focus();
                 }
                 return result;
             }
 
             //verify if the entry has already been removed
-            flag = dataAccess.aocl(dataKey, StringTable.ains(1114679816), (object)documentNumber);
+            flag = dataAccess.RecordExists(dataKey, StringTable.ains(1114679816), (object)documentNumber);
             if (flag == 0)
             {
                 message = string.Format(StringTable.ains(1114697974), documentNumber);
-                MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                 closeMode = ValueConverter.EditMode.DELETE;
                 ApplyModeState();
@@ -532,29 +532,29 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
             //if the edited entry number already exists
             if (!entryNo.Equals(documentNumber))
             {
-                flag = dataAccess.aocl(dataKey, StringTable.ains(1114679816), (object)entryNo);
+                flag = dataAccess.RecordExists(dataKey, StringTable.ains(1114679816), (object)entryNo);
                 if (flag == 1)
                 {
                     message = string.Format(StringTable.ains(1114698582), entryNo);
-                    MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     codeEdit.Focus();
                     return result;
                 }
 
                 //check for deleted entries
-                flag = dataAccess.aocl(sourceKey, StringTable.ains(1114679816), (object)entryNo);
+                flag = dataAccess.RecordExists(sourceKey, StringTable.ains(1114679816), (object)entryNo);
                 if (flag == 1)
                 {
                     message = string.Format(StringTable.ains(1114698582), entryNo);
-                    MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     codeEdit.Focus();
                     return result;
                 }
 
-                if (ValueConverter.aopc(entryRows))
+                if (ValueConverter.HasRows(entryRows))
                 {
                     message = string.Format(StringTable.ains(1115371543), entryNo);
-                    MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     codeEdit.Focus();
                     codeEdit.Text = documentNumber;
                     return result;
@@ -573,7 +573,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
             // When aopc(entryRows) holds, catalogService.afkq must return an empty string for the
             // save to continue. These two checks return -1 and show a dialog only when showMessage
             // is set.
-            if (ValueConverter.aopc(entryRows))
+            if (ValueConverter.HasRows(entryRows))
             {
                 string changedInfo = catalogService.FindEarlierAmount(detailTable, entryDate);
                 if (changedInfo != string.Empty)
@@ -583,7 +583,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
 
                     if (showMessage)
                     {
-                        MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
 
                     return result;
@@ -598,7 +598,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
 
                 if (showMessage)
                 {
-                    MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
 
                 return result;
@@ -608,78 +608,78 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
             updateQuery = new RecordWriter3();
             // The header update is keyed on documentNumber, the old number, while it writes
             // entryNo, so a rename happens in this single statement.
-            updateQuery.ojd();
-            updateQuery.ojc(RecordWriter3.BatchAction.Update, dataKey);
-            updateQuery.ojd(StringTable.ains(1114679816), (object)entryNo);
-            updateQuery.ojd(StringTable.ains(1114686090), (object)entryDate);
-            updateQuery.ojd(StringTable.ains(1114682231), (object)branchCode);
-            updateQuery.ojd(StringTable.ains(1114698741), (object)customerLookUp.EditValue);
-            updateQuery.ojd(StringTable.ains(1115372528), (object)referenceEdit.EditValue);
-            updateQuery.ojd(StringTable.ains(1114681173), (object)categoryEdit.EditValue);
-            updateQuery.ojd(StringTable.ains(1114698528), (object)amountEdit.EditValue);
-            updateQuery.ojd(StringTable.ains(1115361941), (object)paymentCombo.EditValue);
-            updateQuery.ojd(StringTable.ains(1114686122), (object)noteEdit.EditValue.ToString());
-            updateQuery.ojd(StringTable.ains(1115372513), (object)netSum);
-            updateQuery.ojd(StringTable.ains(1115372433), (object)grossSum);
-            updateQuery.ojd(StringTable.ains(1114645807), (object)baseAmountEdit.EditValue);
-            updateQuery.ojd(StringTable.ains(1114760759), (object)interestEdit.EditValue);
-            updateQuery.ojd(StringTable.ains(1115372422), (object)amountEdit2.EditValue);
-            updateQuery.ojd(StringTable.ains(1115372470), (object)feeEdit.EditValue);
+            updateQuery.Reset();
+            updateQuery.Begin(RecordWriter3.BatchAction.Update, dataKey);
+            updateQuery.SetValue(StringTable.ains(1114679816), (object)entryNo);
+            updateQuery.SetValue(StringTable.ains(1114686090), (object)entryDate);
+            updateQuery.SetValue(StringTable.ains(1114682231), (object)branchCode);
+            updateQuery.SetValue(StringTable.ains(1114698741), (object)customerLookUp.EditValue);
+            updateQuery.SetValue(StringTable.ains(1115372528), (object)referenceEdit.EditValue);
+            updateQuery.SetValue(StringTable.ains(1114681173), (object)categoryEdit.EditValue);
+            updateQuery.SetValue(StringTable.ains(1114698528), (object)amountEdit.EditValue);
+            updateQuery.SetValue(StringTable.ains(1115361941), (object)paymentCombo.EditValue);
+            updateQuery.SetValue(StringTable.ains(1114686122), (object)noteEdit.EditValue.ToString());
+            updateQuery.SetValue(StringTable.ains(1115372513), (object)netSum);
+            updateQuery.SetValue(StringTable.ains(1115372433), (object)grossSum);
+            updateQuery.SetValue(StringTable.ains(1114645807), (object)baseAmountEdit.EditValue);
+            updateQuery.SetValue(StringTable.ains(1114760759), (object)interestEdit.EditValue);
+            updateQuery.SetValue(StringTable.ains(1115372422), (object)amountEdit2.EditValue);
+            updateQuery.SetValue(StringTable.ains(1115372470), (object)feeEdit.EditValue);
 
             // During a reload the status and modified time are left as they are.
             if (!isReloadPending)
             {
-                updateQuery.ojd(StringTable.ains(1114698111), (object)statusEdit.EditValue);
-                updateQuery.ojd(StringTable.ains(1114681700), (object)DateTime.Now);
+                updateQuery.SetValue(StringTable.ains(1114698111), (object)statusEdit.EditValue);
+                updateQuery.SetValue(StringTable.ains(1114681700), (object)DateTime.Now);
             }
-            updateQuery.ojd(StringTable.ains(1115417890), (object)dueDateText);
-            updateQuery.ojd(StringTable.ains(1115372455), (object)referenceCode);
-            updateQuery.ojd(StringTable.ains(1114919451), (object)sourceCode);
-            updateQuery.ojd(StringTable.ains(1114914940), (object)feeEdit.EditValue);
-            updateQuery.ojd(StringTable.ains(1115371607), (object)categoryEdit2.EditValue);
+            updateQuery.SetValue(StringTable.ains(1115417890), (object)dueDateText);
+            updateQuery.SetValue(StringTable.ains(1115372455), (object)referenceCode);
+            updateQuery.SetValue(StringTable.ains(1114919451), (object)sourceCode);
+            updateQuery.SetValue(StringTable.ains(1114914940), (object)feeEdit.EditValue);
+            updateQuery.SetValue(StringTable.ains(1115371607), (object)categoryEdit2.EditValue);
 
             if (dueDateEdit.EditValue == null)
             {
-                updateQuery.ojd(StringTable.ains(1115367395), (object)DateTime.Today);
+                updateQuery.SetValue(StringTable.ains(1115367395), (object)DateTime.Today);
             }
             else
             {
-                updateQuery.ojd(StringTable.ains(1115367395), (object)dueDateEdit.DateTime.Date);
+                updateQuery.SetValue(StringTable.ains(1115367395), (object)dueDateEdit.DateTime.Date);
             }
 
-            updateQuery.ojd(StringTable.ains(1115149258), (object)amountEdit3.EditValue);
-            updateQuery.ojd(StringTable.ains(1114887335), (object)actionComboEdit.EditValue);
+            updateQuery.SetValue(StringTable.ains(1115149258), (object)amountEdit3.EditValue);
+            updateQuery.SetValue(StringTable.ains(1114887335), (object)actionComboEdit.EditValue);
 
             if (!string.IsNullOrEmpty(currentLabel))
             {
-                updateQuery.ojd(StringTable.ains(1114773093), (object)currentLabel);
+                updateQuery.SetValue(StringTable.ains(1114773093), (object)currentLabel);
             }
             else
             {
-                updateQuery.ojd(StringTable.ains(1114773093), (object)null);
+                updateQuery.SetValue(StringTable.ains(1114773093), (object)null);
             }
 
             if (!string.IsNullOrEmpty(LastReference))
             {
-                updateQuery.ojd(StringTable.ains(1114698643), (object)LastReference);
+                updateQuery.SetValue(StringTable.ains(1114698643), (object)LastReference);
             }
 
-            updateQuery.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), (object)documentNumber, string.Empty);
-            updateQuery.ojf();
+            updateQuery.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), (object)documentNumber, string.Empty);
+            updateQuery.EndCommand();
 
             if (!isReloadPending)
-                ValueConverter.awcd(20);
+                ValueConverter.SetProgress(20);
 
             // Stored lines are read by the old number, documentNumber, before the batch runs. A nonzero
             // return aborts the save with -1 even though the batch has been built.
             string selectKey = StringTable.ains(1115371661);
             oldRows = null;
 
-            updateQuery.ojc(RecordWriter3.BatchAction.Select);
-            updateQuery.ojc(selectKey);
-            updateQuery.ojd(StringTable.ains(1114679816), (object)documentNumber);
+            updateQuery.Begin(RecordWriter3.BatchAction.Select);
+            updateQuery.SetSql(selectKey);
+            updateQuery.SetValue(StringTable.ains(1114679816), (object)documentNumber);
 
-            if (updateQuery.ojc(ref oldRows) > 0) return result;
+            if (updateQuery.Run(ref oldRows) > 0) return result;
 
             serial = 0;
 
@@ -690,47 +690,47 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                 // effects are reversed before the delete is queued.
                 foreach (DataRow oldRow in oldRows.Rows)
                 {
-                    detailId = ValueConverter.awcr(oldRow[StringTable.ains(1114679833)]);
+                    detailId = ValueConverter.ToText(oldRow[StringTable.ains(1114679833)]);
 
-                    if (ValueConverter.aopd(entryRows, StringTable.ains(1114679833), detailId) == -1)
+                    if (ValueConverter.FindRowIndex(entryRows, StringTable.ains(1114679833), detailId) == -1)
                     {
-                        DataRow storedRow = ValueConverter.awcl(oldRows, StringTable.ains(1114679833), detailId);
+                        DataRow storedRow = ValueConverter.FindRow(oldRows, StringTable.ains(1114679833), detailId);
 
-                        decimal oldQuantity = ValueConverter.awct(storedRow[StringTable.ains(1114698715)]);
-                        string oldBranch = ValueConverter.awcr(oldRow[StringTable.ains(1114682231)]);
+                        decimal oldQuantity = ValueConverter.ToDecimal(storedRow[StringTable.ains(1114698715)]);
+                        string oldBranch = ValueConverter.ToText(oldRow[StringTable.ains(1114682231)]);
 
-                        pricingService.urd(ValueConverter.awcr(storedRow[StringTable.ains(1115372050)]), referenceEdit.Text, ValueConverter.awcr(oldRow[StringTable.ains(1114663675)]), ValueConverter.awct(storedRow[StringTable.ains(1115372148)]), oldQuantity, decimal.Zero, ref updateQuery);
+                        pricingService.PostBalance(ValueConverter.ToText(storedRow[StringTable.ains(1115372050)]), referenceEdit.Text, ValueConverter.ToText(oldRow[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(storedRow[StringTable.ains(1115372148)]), oldQuantity, decimal.Zero, ref updateQuery);
 
-                        pricingService.urh(ValueConverter.awcr(oldRow[StringTable.ains(1114679816)]), ValueConverter.awcr(oldRow[StringTable.ains(1114663675)]), ValueConverter.awcr(oldRow[StringTable.ains(1114679833)]), branchCode, ref updateQuery);
+                        pricingService.urh(ValueConverter.ToText(oldRow[StringTable.ains(1114679816)]), ValueConverter.ToText(oldRow[StringTable.ains(1114663675)]), ValueConverter.ToText(oldRow[StringTable.ains(1114679833)]), branchCode, ref updateQuery);
 
                         if (AppSettings.aoop == AppSettings.PostingMode.Standard)
                         {
                             // The package reversal uses the negated old quantity and the
                             // previously saved payment text.
-                            pricingService.urd(ValueConverter.awcr(oldRow[StringTable.ains(1114663675)]), discountTypeText, ValueConverter.awcr(oldRow[StringTable.ains(1114663655)]), decimal.MinusOne * ValueConverter.awct(oldRow[StringTable.ains(1114698715)]), ValueConverter.awct(oldRow[StringTable.ains(1114959212)]), oldBranch, false, ref updateQuery);
+                            pricingService.PostBalance(ValueConverter.ToText(oldRow[StringTable.ains(1114663675)]), discountTypeText, ValueConverter.ToText(oldRow[StringTable.ains(1114663655)]), decimal.MinusOne * ValueConverter.ToDecimal(oldRow[StringTable.ains(1114698715)]), ValueConverter.ToDecimal(oldRow[StringTable.ains(1114959212)]), oldBranch, false, ref updateQuery);
                             pricingService.urd(detailId, entryNo, branchCode, PriceCalculator3.PostingKind.Removal, ref updateQuery);
                         }
                         else
                         {
                             if (AppSettings.aoop == AppSettings.PostingMode.Simple)
                             {
-                                decimal oldAmount = ValueConverter.awct(oldRow[StringTable.ains(1114666594)]);
+                                decimal oldAmount = ValueConverter.ToDecimal(oldRow[StringTable.ains(1114666594)]);
                                 decimal newAmount = 0;
-                                string oldUnit = ValueConverter.awcr(oldRow[StringTable.ains(1114663403)]);
-                                string oldAccount = ValueConverter.awcr(oldRow[StringTable.ains(1114663214)]);
-                                decimal oldValue = ValueConverter.awct(oldRow[StringTable.ains(1114679962)]);
+                                string oldUnit = ValueConverter.ToText(oldRow[StringTable.ains(1114663403)]);
+                                string oldAccount = ValueConverter.ToText(oldRow[StringTable.ains(1114663214)]);
+                                decimal oldValue = ValueConverter.ToDecimal(oldRow[StringTable.ains(1114679962)]);
                                 pricingService.urd(detailId, entryNo, discountTypeText, oldAccount, oldValue, oldUnit, oldAmount, newAmount, ref updateQuery);
                             }
                         }
 
-                        updateQuery.ojc(RecordWriter3.BatchAction.Delete, deleteQuery);
-                        updateQuery.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), (object)detailId, string.Empty);
-                        updateQuery.ojf();
+                        updateQuery.Begin(RecordWriter3.BatchAction.Delete, deleteQuery);
+                        updateQuery.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), (object)detailId, string.Empty);
+                        updateQuery.EndCommand();
 
                         serial += 1;
 
                         if (!isReloadPending)
-                            ValueConverter.aopc((decimal)entryRows.Rows.Count, serial, 20, 20);
+                            ValueConverter.UpdateProgress((decimal)entryRows.Rows.Count, serial, 20, 20);
                     }
                 }
             }
@@ -744,71 +744,71 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                 // lookup.
                 foreach (DataRow row in entryRows.Rows)
                 {
-                    rowId = ValueConverter.awcr(row[StringTable.ains(1114679833)]);
+                    rowId = ValueConverter.ToText(row[StringTable.ains(1114679833)]);
 
                     //update row
-                    if (ValueConverter.awcr(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642200)))
+                    if (ValueConverter.ToText(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642200)))
                     {
                         // A changed row must still exist in oldRows. The lookup result is used
                         // without a null check.
-                        DataRow storedRow = ValueConverter.awcl(oldRows, StringTable.ains(1114679833), rowId);
+                        DataRow storedRow = ValueConverter.FindRow(oldRows, StringTable.ains(1114679833), rowId);
 
-                        string oldItemCode = ValueConverter.awcr(storedRow[StringTable.ains(1114663675)]);
-                        string newItemCode = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
-                        string oldItemName = ValueConverter.awcr(storedRow[StringTable.ains(1114663655)]);
-                        string newItemName = ValueConverter.awcr(row[StringTable.ains(1114663655)]);
-                        decimal oldQuantity = ValueConverter.awct(storedRow[StringTable.ains(1114698715)]);
-                        decimal newQuantity = ValueConverter.awct(row[StringTable.ains(1114698715)]);
-                        string rowBranch = ValueConverter.awcr(row[StringTable.ains(1114682231)]);
-                        string itemOption = ValueConverter.awcr(row[StringTable.ains(1115372032)]);
-                        decimal oldCost = ValueConverter.awct(storedRow[StringTable.ains(1114959212)]);
-                        decimal newCost = ValueConverter.awct(row[StringTable.ains(1114959212)]);
+                        string oldItemCode = ValueConverter.ToText(storedRow[StringTable.ains(1114663675)]);
+                        string newItemCode = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
+                        string oldItemName = ValueConverter.ToText(storedRow[StringTable.ains(1114663655)]);
+                        string newItemName = ValueConverter.ToText(row[StringTable.ains(1114663655)]);
+                        decimal oldQuantity = ValueConverter.ToDecimal(storedRow[StringTable.ains(1114698715)]);
+                        decimal newQuantity = ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]);
+                        string rowBranch = ValueConverter.ToText(row[StringTable.ains(1114682231)]);
+                        string itemOption = ValueConverter.ToText(row[StringTable.ains(1115372032)]);
+                        decimal oldCost = ValueConverter.ToDecimal(storedRow[StringTable.ains(1114959212)]);
+                        decimal newCost = ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]);
 
-                        updateQuery.ojc(RecordWriter3.BatchAction.Update, deleteQuery);
-                        updateQuery.ojd(StringTable.ains(1114679833), (object)rowId);
-                        updateQuery.ojd(StringTable.ains(1114679816), (object)entryNo);
-                        updateQuery.ojd(StringTable.ains(1114698683), (object)ValueConverter.awcu(row[StringTable.ains(1114698683)]));
-                        updateQuery.ojd(StringTable.ains(1114663675), (object)ValueConverter.awcr(row[StringTable.ains(1114663675)]));
-                        updateQuery.ojd(StringTable.ains(1114698715), (object)ValueConverter.awct(row[StringTable.ains(1114698715)]));
-                        updateQuery.ojd(StringTable.ains(1115372148), (object)ValueConverter.awct(row[StringTable.ains(1115372148)]));
-                        updateQuery.ojd(StringTable.ains(1114663655), (object)ValueConverter.awcr(row[StringTable.ains(1114663655)]));
-                        updateQuery.ojd(StringTable.ains(1114663786), (object)ValueConverter.awct(row[StringTable.ains(1114663786)]));
-                        updateQuery.ojd(StringTable.ains(1114760780), (object)ValueConverter.awct(row[StringTable.ains(1114760780)]));
-                        updateQuery.ojd(StringTable.ains(1114637804), (object)ValueConverter.awct(row[StringTable.ains(1114637804)]));
-                        updateQuery.ojd(StringTable.ains(1114760759), (object)ValueConverter.awct(row[StringTable.ains(1114760759)]));
-                        updateQuery.ojd(StringTable.ains(1114681700), (object)DateTime.Now);
-                        updateQuery.ojd(StringTable.ains(1115372050), (object)ValueConverter.awcr(row[StringTable.ains(1115372050)]));
-                        updateQuery.ojd(StringTable.ains(1115415788), (object)ValueConverter.awcr(row[StringTable.ains(1115415788)]));
-                        updateQuery.ojd(StringTable.ains(1114959212), (object)newCost);
-                        updateQuery.ojd(StringTable.ains(1114887458), ValueConverter.aopc(row[StringTable.ains(1114887458)]));
-                        updateQuery.ojd(StringTable.ains(1114771203), (object)ValueConverter.awcr(row[StringTable.ains(1114771203)]));
+                        updateQuery.Begin(RecordWriter3.BatchAction.Update, deleteQuery);
+                        updateQuery.SetValue(StringTable.ains(1114679833), (object)rowId);
+                        updateQuery.SetValue(StringTable.ains(1114679816), (object)entryNo);
+                        updateQuery.SetValue(StringTable.ains(1114698683), (object)ValueConverter.ToInt(row[StringTable.ains(1114698683)]));
+                        updateQuery.SetValue(StringTable.ains(1114663675), (object)ValueConverter.ToText(row[StringTable.ains(1114663675)]));
+                        updateQuery.SetValue(StringTable.ains(1114698715), (object)ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]));
+                        updateQuery.SetValue(StringTable.ains(1115372148), (object)ValueConverter.ToDecimal(row[StringTable.ains(1115372148)]));
+                        updateQuery.SetValue(StringTable.ains(1114663655), (object)ValueConverter.ToText(row[StringTable.ains(1114663655)]));
+                        updateQuery.SetValue(StringTable.ains(1114663786), (object)ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]));
+                        updateQuery.SetValue(StringTable.ains(1114760780), (object)ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]));
+                        updateQuery.SetValue(StringTable.ains(1114637804), (object)ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]));
+                        updateQuery.SetValue(StringTable.ains(1114760759), (object)ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]));
+                        updateQuery.SetValue(StringTable.ains(1114681700), (object)DateTime.Now);
+                        updateQuery.SetValue(StringTable.ains(1115372050), (object)ValueConverter.ToText(row[StringTable.ains(1115372050)]));
+                        updateQuery.SetValue(StringTable.ains(1115415788), (object)ValueConverter.ToText(row[StringTable.ains(1115415788)]));
+                        updateQuery.SetValue(StringTable.ains(1114959212), (object)newCost);
+                        updateQuery.SetValue(StringTable.ains(1114887458), ValueConverter.FromDbNull(row[StringTable.ains(1114887458)]));
+                        updateQuery.SetValue(StringTable.ains(1114771203), (object)ValueConverter.ToText(row[StringTable.ains(1114771203)]));
 
-                        if (!string.IsNullOrEmpty(ValueConverter.awcr(row[StringTable.ains(1114887174)])))
+                        if (!string.IsNullOrEmpty(ValueConverter.ToText(row[StringTable.ains(1114887174)])))
                         {
-                            updateQuery.ojd(StringTable.ains(1114773093), (object)ValueConverter.awcr(row[StringTable.ains(1114887174)]));
+                            updateQuery.SetValue(StringTable.ains(1114773093), (object)ValueConverter.ToText(row[StringTable.ains(1114887174)]));
                         }
                         else
                         {
-                            updateQuery.ojd(StringTable.ains(1114773093), (object)null);
+                            updateQuery.SetValue(StringTable.ains(1114773093), (object)null);
                         }
 
-                        updateQuery.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), (object)rowId, string.Empty);
-                        updateQuery.ojf();
+                        updateQuery.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), (object)rowId, string.Empty);
+                        updateQuery.EndCommand();
 
                         //update stocks
-                        pricingService.urd(ValueConverter.awcr(storedRow[StringTable.ains(1115372050)]), referenceEdit.Text, oldItemCode, ValueConverter.awct(storedRow[StringTable.ains(1115372148)]), oldQuantity, newQuantity, ref updateQuery);
+                        pricingService.PostBalance(ValueConverter.ToText(storedRow[StringTable.ains(1115372050)]), referenceEdit.Text, oldItemCode, ValueConverter.ToDecimal(storedRow[StringTable.ains(1115372148)]), oldQuantity, newQuantity, ref updateQuery);
 
-                        decimal netAmount = ValueConverter.awct(row[StringTable.ains(1114663786)]) - pricingService.urd(ValueConverter.awct(row[StringTable.ains(1114663786)]), ValueConverter.awct(row[StringTable.ains(1114760759)]), ValueConverter.awcr(row[StringTable.ains(1114887174)]));
-                        decimal totalAmount = ValueConverter.awct(row[StringTable.ains(1114887407)]);
+                        decimal netAmount = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]) - pricingService.CalculateDiscountAmount(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
+                        decimal totalAmount = ValueConverter.ToDecimal(row[StringTable.ains(1114887407)]);
                         decimal totalAmountNew = 0;
 
                         // Existing lines post against their stored ledger id, while new lines use
                         // the composed detail id.
-                        string ledgerId = ValueConverter.awcr(row[StringTable.ains(1114644440)]);
+                        string ledgerId = ValueConverter.ToText(row[StringTable.ains(1114644440)]);
 
                         if (AppSettings.aoop == AppSettings.PostingMode.Standard)
                         {
-                            pricingService.ure(ledgerId, entryNo, entryDate, branchCode, paymentCombo.Text, ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), netAmount, totalAmount, totalAmountNew, newCost, ref updateQuery);
+                            pricingService.ure(ledgerId, entryNo, entryDate, branchCode, paymentCombo.Text, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), netAmount, totalAmount, totalAmountNew, newCost, ref updateQuery);
 
                             pricingService.urd(oldItemCode, discountTypeText, oldItemName, decimal.MinusOne * oldQuantity, oldCost, paymentCombo.Text, newItemName, newQuantity, newCost, rowBranch, false, ref updateQuery);
                         }
@@ -816,9 +816,9 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                         {
                             if (AppSettings.aoop == AppSettings.PostingMode.Simple)
                             {
-                                decimal oldAmount = ValueConverter.awct(storedRow[StringTable.ains(1114663786)]);
+                                decimal oldAmount = ValueConverter.ToDecimal(storedRow[StringTable.ains(1114663786)]);
                                 decimal oldReceived = 0;
-                                decimal newAmount = ValueConverter.awct(row[StringTable.ains(1114663786)]);
+                                decimal newAmount = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]);
                                 decimal newReceived = 0;
                                 pricingService.urd(rowId, entryNo, newItemCode, discountTypeText, oldQuantity, oldItemName, oldAmount, oldReceived, paymentCombo.Text, newQuantity, newItemName, newAmount, newReceived, ref updateQuery);
                             }
@@ -827,83 +827,83 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                         //add to packages for accountability
                         if (itemOption.Equals(StringTable.ains(1114675194)))
                         {
-                            pricingService.urd(newItemCode, newItemName, ValueConverter.awct(row[StringTable.ains(1114663786)]), ValueConverter.awct(row[StringTable.ains(1114760780)]), Convert.ToString(categoryEdit.EditValue), Convert.ToDecimal(amountEdit.EditValue), ref updateQuery);
+                            pricingService.urd(newItemCode, newItemName, ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]), Convert.ToString(categoryEdit.EditValue), Convert.ToDecimal(amountEdit.EditValue), ref updateQuery);
                         }
                     }
-                    else if (ValueConverter.awcr(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+                    else if (ValueConverter.ToText(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
                     {
                         //add new row
-                        string itemCode = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
-                        string itemName = ValueConverter.awcr(row[StringTable.ains(1114663655)]);
-                        decimal quantity = ValueConverter.awct(row[StringTable.ains(1114698715)]);
-                        string rowBranch = ValueConverter.awcr(row[StringTable.ains(1114682231)]);
-                        string itemOption = ValueConverter.awcr(row[StringTable.ains(1115372032)]);
+                        string itemCode = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
+                        string itemName = ValueConverter.ToText(row[StringTable.ains(1114663655)]);
+                        decimal quantity = ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]);
+                        string rowBranch = ValueConverter.ToText(row[StringTable.ains(1114682231)]);
+                        string itemOption = ValueConverter.ToText(row[StringTable.ains(1115372032)]);
                         // New lines are prefixed with the number the same way as in add mode.
-                        string newDetailId = entryNo + ValueConverter.awcr(row[StringTable.ains(1114679833)]);
-                        decimal rowCost = ValueConverter.awct(row[StringTable.ains(1114959212)]);
+                        string newDetailId = entryNo + ValueConverter.ToText(row[StringTable.ains(1114679833)]);
+                        decimal rowCost = ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]);
 
-                        updateQuery.ojc(RecordWriter3.BatchAction.Insert, deleteQuery);
-                        updateQuery.ojd(StringTable.ains(1114679833), (object)newDetailId);
-                        updateQuery.ojd(StringTable.ains(1114698683), (object)ValueConverter.awcu(row[StringTable.ains(1114698683)]));
-                        updateQuery.ojd(StringTable.ains(1114679816), (object)entryNo);
-                        updateQuery.ojd(StringTable.ains(1114663675), (object)ValueConverter.awcr(row[StringTable.ains(1114663675)]));
-                        updateQuery.ojd(StringTable.ains(1114698715), (object)ValueConverter.awct(row[StringTable.ains(1114698715)]));
-                        updateQuery.ojd(StringTable.ains(1115372148), (object)ValueConverter.awct(row[StringTable.ains(1115372148)]));
-                        updateQuery.ojd(StringTable.ains(1114663655), (object)ValueConverter.awcr(row[StringTable.ains(1114663655)]));
-                        updateQuery.ojd(StringTable.ains(1114663786), (object)ValueConverter.awct(row[StringTable.ains(1114663786)]));
-                        updateQuery.ojd(StringTable.ains(1114760780), (object)ValueConverter.awct(row[StringTable.ains(1114760780)]));
-                        updateQuery.ojd(StringTable.ains(1114637804), (object)ValueConverter.awct(row[StringTable.ains(1114637804)]));
-                        updateQuery.ojd(StringTable.ains(1114760759), (object)ValueConverter.awct(row[StringTable.ains(1114760759)]));
-                        updateQuery.ojd(StringTable.ains(1114681700), (object)DateTime.Now);
-                        updateQuery.ojd(StringTable.ains(1115372050), (object)ValueConverter.awcr(row[StringTable.ains(1115372050)]));
-                        updateQuery.ojd(StringTable.ains(1115415788), (object)ValueConverter.awcr(row[StringTable.ains(1115415788)]));
-                        updateQuery.ojd(StringTable.ains(1114959212), (object)rowCost);
-                        updateQuery.ojd(StringTable.ains(1114887458), ValueConverter.aopc(row[StringTable.ains(1114887458)]));
-                        updateQuery.ojd(StringTable.ains(1114771203), (object)ValueConverter.awcr(row[StringTable.ains(1114771203)]));
-                        if (!string.IsNullOrEmpty(ValueConverter.awcr(row[StringTable.ains(1114887174)])))
+                        updateQuery.Begin(RecordWriter3.BatchAction.Insert, deleteQuery);
+                        updateQuery.SetValue(StringTable.ains(1114679833), (object)newDetailId);
+                        updateQuery.SetValue(StringTable.ains(1114698683), (object)ValueConverter.ToInt(row[StringTable.ains(1114698683)]));
+                        updateQuery.SetValue(StringTable.ains(1114679816), (object)entryNo);
+                        updateQuery.SetValue(StringTable.ains(1114663675), (object)ValueConverter.ToText(row[StringTable.ains(1114663675)]));
+                        updateQuery.SetValue(StringTable.ains(1114698715), (object)ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]));
+                        updateQuery.SetValue(StringTable.ains(1115372148), (object)ValueConverter.ToDecimal(row[StringTable.ains(1115372148)]));
+                        updateQuery.SetValue(StringTable.ains(1114663655), (object)ValueConverter.ToText(row[StringTable.ains(1114663655)]));
+                        updateQuery.SetValue(StringTable.ains(1114663786), (object)ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]));
+                        updateQuery.SetValue(StringTable.ains(1114760780), (object)ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]));
+                        updateQuery.SetValue(StringTable.ains(1114637804), (object)ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]));
+                        updateQuery.SetValue(StringTable.ains(1114760759), (object)ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]));
+                        updateQuery.SetValue(StringTable.ains(1114681700), (object)DateTime.Now);
+                        updateQuery.SetValue(StringTable.ains(1115372050), (object)ValueConverter.ToText(row[StringTable.ains(1115372050)]));
+                        updateQuery.SetValue(StringTable.ains(1115415788), (object)ValueConverter.ToText(row[StringTable.ains(1115415788)]));
+                        updateQuery.SetValue(StringTable.ains(1114959212), (object)rowCost);
+                        updateQuery.SetValue(StringTable.ains(1114887458), ValueConverter.FromDbNull(row[StringTable.ains(1114887458)]));
+                        updateQuery.SetValue(StringTable.ains(1114771203), (object)ValueConverter.ToText(row[StringTable.ains(1114771203)]));
+                        if (!string.IsNullOrEmpty(ValueConverter.ToText(row[StringTable.ains(1114887174)])))
                         {
-                            updateQuery.ojd(StringTable.ains(1114773093), (object)ValueConverter.awcr(row[StringTable.ains(1114887174)]));
+                            updateQuery.SetValue(StringTable.ains(1114773093), (object)ValueConverter.ToText(row[StringTable.ains(1114887174)]));
                         }
                         else
                         {
-                            updateQuery.ojd(StringTable.ains(1114773093), (object)null);
+                            updateQuery.SetValue(StringTable.ains(1114773093), (object)null);
                         }
-                        updateQuery.ojf();
+                        updateQuery.EndCommand();
 
-                        decimal netAmount = ValueConverter.awct(row[StringTable.ains(1114663786)]) - pricingService.urd(ValueConverter.awct(row[StringTable.ains(1114663786)]), ValueConverter.awct(row[StringTable.ains(1114760759)]), ValueConverter.awcr(row[StringTable.ains(1114887174)]));
-                        decimal totalAmount = ValueConverter.awct(row[StringTable.ains(1114887407)]);
+                        decimal netAmount = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]) - pricingService.CalculateDiscountAmount(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
+                        decimal totalAmount = ValueConverter.ToDecimal(row[StringTable.ains(1114887407)]);
                         decimal numRecStatus = 0;
                         string ledgerId = newDetailId;
 
                         if (AppSettings.aoop == AppSettings.PostingMode.Standard)
                         {
-                            pricingService.urd(ledgerId, entryNo, entryDate, branchCode, paymentCombo.Text, ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), netAmount, totalAmount, numRecStatus, rowCost, ref updateQuery);
+                            pricingService.urd(ledgerId, entryNo, entryDate, branchCode, paymentCombo.Text, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), netAmount, totalAmount, numRecStatus, rowCost, ref updateQuery);
 
                             //add packages for accountability
-                            pricingService.urd(itemCode, paymentCombo.Text, itemName, quantity, rowCost, rowBranch, false, ref updateQuery);
+                            pricingService.PostBalance(itemCode, paymentCombo.Text, itemName, quantity, rowCost, rowBranch, false, ref updateQuery);
                         }
                         else
                         {
                             if (AppSettings.aoop == AppSettings.PostingMode.Simple)
                             {
-                                pricingService.urd(ledgerId, entryNo, entryDate, branchCode, paymentCombo.Text, ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), netAmount, totalAmount, numRecStatus, ref updateQuery);
+                                pricingService.urd(ledgerId, entryNo, entryDate, branchCode, paymentCombo.Text, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), netAmount, totalAmount, numRecStatus, ref updateQuery);
                             }
                         }
 
                         if (itemOption.Equals(StringTable.ains(1114675194)))
                         {
-                            pricingService.urd(itemCode, itemName, ValueConverter.awct(row[StringTable.ains(1114663786)]), ValueConverter.awct(row[StringTable.ains(1114760780)]), Convert.ToString(categoryEdit.EditValue), Convert.ToDecimal(amountEdit.EditValue), ref updateQuery);
+                            pricingService.urd(itemCode, itemName, ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]), Convert.ToString(categoryEdit.EditValue), Convert.ToDecimal(amountEdit.EditValue), ref updateQuery);
                         }
                     }
-                    else if (ValueConverter.awcr(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1115302977)))
+                    else if (ValueConverter.ToText(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1115302977)))
                     {
-                        string itemCode = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
-                        string itemName = ValueConverter.awcr(row[StringTable.ains(1114663655)]);
-                        decimal quantity = ValueConverter.awct(row[StringTable.ains(1114698715)]);
-                        string ledgerId = ValueConverter.awcr(row[StringTable.ains(1114679833)]);
-                        decimal rowCost = ValueConverter.awct(row[StringTable.ains(1114959212)]);
-                        decimal netAmount = ValueConverter.awct(row[StringTable.ains(1114663786)]) - pricingService.urd(ValueConverter.awct(row[StringTable.ains(1114663786)]), ValueConverter.awct(row[StringTable.ains(1114760759)]), ValueConverter.awcr(row[StringTable.ains(1114887174)]));
-                        decimal totalAmount = ValueConverter.awct(row[StringTable.ains(1114887407)]);
+                        string itemCode = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
+                        string itemName = ValueConverter.ToText(row[StringTable.ains(1114663655)]);
+                        decimal quantity = ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]);
+                        string ledgerId = ValueConverter.ToText(row[StringTable.ains(1114679833)]);
+                        decimal rowCost = ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]);
+                        decimal netAmount = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]) - pricingService.CalculateDiscountAmount(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
+                        decimal totalAmount = ValueConverter.ToDecimal(row[StringTable.ains(1114887407)]);
                         decimal numRecStatus = 0;
 
                         // Lines in this state only repost the ledger in Standard mode. No detail
@@ -918,24 +918,24 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                         // Unchanged lines still repost the ledger. Packages move only when the
                         // payment text changed, and the only column updated is the one holding the
                         // converted row value.
-                        DataRow storedRow = ValueConverter.awcl(oldRows, StringTable.ains(1114679833), rowId);
+                        DataRow storedRow = ValueConverter.FindRow(oldRows, StringTable.ains(1114679833), rowId);
 
-                        string oldItemCode = ValueConverter.awcr(storedRow[StringTable.ains(1114663675)]);
-                        string oldItemName = ValueConverter.awcr(storedRow[StringTable.ains(1114663655)]);
-                        string newItemName = ValueConverter.awcr(row[StringTable.ains(1114663655)]);
-                        decimal oldQuantity = ValueConverter.awct(storedRow[StringTable.ains(1114698715)]);
-                        decimal newQuantity = ValueConverter.awct(row[StringTable.ains(1114698715)]);
-                        string rowBranch = ValueConverter.awcr(row[StringTable.ains(1114682231)]);
-                        decimal oldCost = ValueConverter.awct(storedRow[StringTable.ains(1114959212)]);
-                        decimal newCost = ValueConverter.awct(row[StringTable.ains(1114959212)]);
-                        decimal netAmount = ValueConverter.awct(row[StringTable.ains(1114663786)]) - pricingService.urd(ValueConverter.awct(row[StringTable.ains(1114663786)]), ValueConverter.awct(row[StringTable.ains(1114760759)]), ValueConverter.awcr(row[StringTable.ains(1114887174)]));
-                        decimal totalAmount = ValueConverter.awct(row[StringTable.ains(1114887407)]);
+                        string oldItemCode = ValueConverter.ToText(storedRow[StringTable.ains(1114663675)]);
+                        string oldItemName = ValueConverter.ToText(storedRow[StringTable.ains(1114663655)]);
+                        string newItemName = ValueConverter.ToText(row[StringTable.ains(1114663655)]);
+                        decimal oldQuantity = ValueConverter.ToDecimal(storedRow[StringTable.ains(1114698715)]);
+                        decimal newQuantity = ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]);
+                        string rowBranch = ValueConverter.ToText(row[StringTable.ains(1114682231)]);
+                        decimal oldCost = ValueConverter.ToDecimal(storedRow[StringTable.ains(1114959212)]);
+                        decimal newCost = ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]);
+                        decimal netAmount = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]) - pricingService.CalculateDiscountAmount(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
+                        decimal totalAmount = ValueConverter.ToDecimal(row[StringTable.ains(1114887407)]);
                         decimal totalAmountNew = 0;
-                        string ledgerId = ValueConverter.awcr(row[StringTable.ains(1114644440)]);
+                        string ledgerId = ValueConverter.ToText(row[StringTable.ains(1114644440)]);
 
                         if (AppSettings.aoop == AppSettings.PostingMode.Standard)
                         {
-                            pricingService.ure(ledgerId, entryNo, entryDate, branchCode, paymentCombo.Text, ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), netAmount, totalAmount, totalAmountNew, newCost, ref updateQuery);
+                            pricingService.ure(ledgerId, entryNo, entryDate, branchCode, paymentCombo.Text, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), netAmount, totalAmount, totalAmountNew, newCost, ref updateQuery);
 
                             if (!discountTypeText.Equals(paymentCombo.Text))
                             {
@@ -943,16 +943,16 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                             }
                         }
 
-                        updateQuery.ojc(RecordWriter3.BatchAction.Update, deleteQuery);
-                        updateQuery.ojd(StringTable.ains(1114679833), (object)rowId);
-                        updateQuery.ojd(StringTable.ains(1114698683), (object)ValueConverter.awcu(row[StringTable.ains(1114698683)]));
-                        updateQuery.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), (object)rowId, string.Empty);
-                        updateQuery.ojf();
+                        updateQuery.Begin(RecordWriter3.BatchAction.Update, deleteQuery);
+                        updateQuery.SetValue(StringTable.ains(1114679833), (object)rowId);
+                        updateQuery.SetValue(StringTable.ains(1114698683), (object)ValueConverter.ToInt(row[StringTable.ains(1114698683)]));
+                        updateQuery.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), (object)rowId, string.Empty);
+                        updateQuery.EndCommand();
                     }
                     serial += 1;
 
                     if (!isReloadPending)
-                        ValueConverter.aopc((decimal)entryRows.Rows.Count, serial, 20, 80);
+                        ValueConverter.UpdateProgress((decimal)entryRows.Rows.Count, serial, 20, 80);
                 }
             }
 
@@ -989,7 +989,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
 
             // Runs the whole edit batch at once, so validation failures after this point cannot
             // leave partial writes.
-            flag = updateQuery.ojc(out args);
+            flag = updateQuery.Execute(out args);
             updateQuery = null;
             entrySequence = 0;
 
@@ -997,7 +997,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
             {
                 if (!isReloadPending)
                 {
-                    NoOpHelper.aayf(NoOpHelper.AuditAction.Save, branchCode, StringTable.ains(1115371934), string.Empty, entryNo, NoOpHelper.AuditSource.Edit, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, LastReference);
+                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Save, branchCode, StringTable.ains(1115371934), string.Empty, entryNo, NoOpHelper.AuditSource.Edit, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, LastReference);
                 }
 
                 documentNumber = entryNo;
@@ -1023,7 +1023,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                         }
                     }
 
-                    MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
 
                 // A full background sync starts only after a successful interactive save in
@@ -1042,10 +1042,10 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                     CloseMatchingForms();
 
                 if (!isReloadPending)
-                    ValueConverter.aope(UiHelper.arsu);
+                    ValueConverter.ShowStatus(UiHelper.LocalizedText19);
 
                 if (!isReloadPending)
-                    ValueConverter.awcd(100);
+                    ValueConverter.SetProgress(100);
             }
             else
             {
@@ -1057,7 +1057,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                 // in add mode.
                 if (showMessage)
                 {
-                    ErrorReporter.qbz(message, args);
+                    ErrorReporter.Show(message, args);
                 }
             }
         }

@@ -275,21 +275,21 @@ public sealed partial class DocumentEditForm2 : XtraForm
         ValueConverter.aopc(cancelButton);
         ValueConverter.aopc(postButton);
         ValueConverter.aopd(itemsGridView);
-        ValueConverter.aopi(codeColumn);
-        ValueConverter.aopi(descriptionColumn);
-        ValueConverter.aopi(unitColumn);
-        ValueConverter.aopi(amountColumn);
-        ValueConverter.aopi(quantityColumn);
-        ValueConverter.aopi(priceColumn);
-        ValueConverter.aopi(pageColumn);
-        ValueConverter.aopi(reasonColumn);
-        ValueConverter.aopi(sortColumn);
-        ValueConverter.aopi(discountColumn);
-        ValueConverter.aopi(taxColumn);
-        ValueConverter.aopi(anchorColumn);
-        ValueConverter.aopi(commentColumn);
-        ValueConverter.aopi(statusColumn);
-        ValueConverter.aopi(updatedColumn);
+        ValueConverter.ApplyStyle(codeColumn);
+        ValueConverter.ApplyStyle(descriptionColumn);
+        ValueConverter.ApplyStyle(unitColumn);
+        ValueConverter.ApplyStyle(amountColumn);
+        ValueConverter.ApplyStyle(quantityColumn);
+        ValueConverter.ApplyStyle(priceColumn);
+        ValueConverter.ApplyStyle(pageColumn);
+        ValueConverter.ApplyStyle(reasonColumn);
+        ValueConverter.ApplyStyle(sortColumn);
+        ValueConverter.ApplyStyle(discountColumn);
+        ValueConverter.ApplyStyle(taxColumn);
+        ValueConverter.ApplyStyle(anchorColumn);
+        ValueConverter.ApplyStyle(commentColumn);
+        ValueConverter.ApplyStyle(statusColumn);
+        ValueConverter.ApplyStyle(updatedColumn);
     }
 
     /// <summary>
@@ -364,7 +364,7 @@ public sealed partial class DocumentEditForm2 : XtraForm
 					actionButton.Enabled = false;
 					postButton.Enabled = false;
 					primaryButton.Image = iResLib.Properties.Resources.refresh_16;
-					ValueConverter.aopc(this, 1, StringTable.ains(1115372254), StringTable.ains(1114777200), string.Empty);
+					ValueConverter.SetFormTitle(this, 1, StringTable.ains(1115372254), StringTable.ains(1114777200), string.Empty);
 					primaryButton.Text = StringTable.ains(1114684971);
 					ApplyReadOnly(false);
 					break;
@@ -377,7 +377,7 @@ public sealed partial class DocumentEditForm2 : XtraForm
 					saveButton.Enabled = true;
 					postButton.Enabled = true;
 					primaryButton.Image = iResLib.Properties.Resources.delete;
-					ValueConverter.aopc(this, 2, StringTable.ains(1115372226), StringTable.ains(1114777200), documentNumber);
+					ValueConverter.SetFormTitle(this, 2, StringTable.ains(1115372226), StringTable.ains(1114777200), documentNumber);
 					primaryButton.Text = StringTable.ains(1114676945);
 					break;
 				}
@@ -389,7 +389,7 @@ public sealed partial class DocumentEditForm2 : XtraForm
 					saveButton.Enabled = false;
 					postButton.Enabled = true;
 					primaryButton.Image = iResLib.Properties.Resources.delete;
-					ValueConverter.aopc(this, 2, StringTable.ains(1115372226), StringTable.ains(1114777200), documentNumber);
+					ValueConverter.SetFormTitle(this, 2, StringTable.ains(1115372226), StringTable.ains(1114777200), documentNumber);
 					primaryButton.Text = StringTable.ains(1114676945);
 					break;
 				}
@@ -402,11 +402,11 @@ public sealed partial class DocumentEditForm2 : XtraForm
 					actionButton.Enabled = false;
 					postButton.Enabled = false;
 					primaryButton.Image = iResLib.Properties.Resources.refresh_16;
-					ValueConverter.aopc(this, 1, StringTable.ains(1115372254), StringTable.ains(1114777200), string.Empty);
+					ValueConverter.SetFormTitle(this, 1, StringTable.ains(1115372254), StringTable.ains(1114777200), string.Empty);
 					ResetFields();
 					primaryButton.Text = StringTable.ains(1114684971);
 					ApplyReadOnly(true);
-					ValueConverter.aope(UiHelper.arst);
+					ValueConverter.ShowStatus(UiHelper.LocalizedText18);
 					break;
 				}
         }
@@ -427,17 +427,17 @@ public sealed partial class DocumentEditForm2 : XtraForm
         // A new JournalWriter3 is created on every reset, so the values read below reflect its
         // state at that moment.
         configReader = new JournalWriter3();
-        referenceCode = configReader.avwd(StringTable.ains(1114687868));
+        referenceCode = configReader.FindIisValue(StringTable.ains(1114687868));
         if (AppSettings.aooo == 0)
         {
-            sourceCode = configReader.avwd(StringTable.ains(1114687855));
+            sourceCode = configReader.FindIisValue(StringTable.ains(1114687855));
         }
         else
         {
-            sourceCode = configReader.avwd(StringTable.ains(1114680833));
+            sourceCode = configReader.FindIisValue(StringTable.ains(1114680833));
         }
         codeEdit.Text = string.Empty;
-        descriptionEdit.EditValue = AppSettings.aogx;
+        descriptionEdit.EditValue = AppSettings.OfficeCode;
         // An editable date defaults to the local clock. A read-only date takes its value from
         // pricingService instead, so the user cannot backdate or forward-date it through the
         // clock.
@@ -459,10 +459,10 @@ public sealed partial class DocumentEditForm2 : XtraForm
         discountEdit.EditValue = 0m;
         noteEdit.Text = string.Empty;
         itemsGrid.DataSource = null;
-        statusEdit.EditValue = PermissionChecker.heh;
+        statusEdit.EditValue = PermissionChecker.ChildSettings;
         baseAmountEdit.EditValue = 0m;
         imageEdit.Image = null;
-        ValueConverter.aope(UiHelper.arsr);
+        ValueConverter.ShowStatus(UiHelper.EmptyText);
         catalogService.FillCodeCombo(categoryEdit);
         catalogService.SetupLookUpFiltered(customerLookUp, StringTable.ains(1114698946));
         catalogService.FillByMode(paymentCombo, closeMode, out comboHasItems);
@@ -481,24 +481,24 @@ public sealed partial class DocumentEditForm2 : XtraForm
         footerPanel.Visible = AppSettings.aolr;
         daysSpin.Value = AppSettings.aogy;
         feeEdit.EditValue = 0m;
-        ValueConverter.aopc(interestEdit, true);
-        ValueConverter.aopc(feeEdit, true);
-        ValueConverter.aopg(amountEdit);
-        ValueConverter.aopc(baseAmountEdit, true);
-        ValueConverter.aopc(amountEdit2, true);
-        ValueConverter.aopd(discountEdit, true);
+        ValueConverter.FormatAmount(interestEdit, true);
+        ValueConverter.FormatAmount(feeEdit, true);
+        ValueConverter.FormatRate(amountEdit);
+        ValueConverter.FormatAmount(baseAmountEdit, true);
+        ValueConverter.FormatAmount(amountEdit2, true);
+        ValueConverter.FormatAmount(discountEdit, true);
         ValueConverter.aope(amountEdit3);
         ValueConverter.aopd(priceRepository);
         ValueConverter.aope(descriptionRepository);
         ValueConverter.aopd(codeRepository);
-        ValueConverter.aopf(unitRepository);
-        ValueConverter.aopg(amountRepository);
-        ValueConverter.aoph(amountColumn);
-        ValueConverter.aoph(quantityColumn);
-        ValueConverter.aopf(discountColumn);
+        ValueConverter.FormatAmount(unitRepository);
+        ValueConverter.FormatRate(amountRepository);
+        ValueConverter.FormatQuantity(amountColumn);
+        ValueConverter.FormatQuantity(quantityColumn);
+        ValueConverter.FormatAmount(discountColumn);
         ValueConverter.aope(taxColumn);
-        ValueConverter.aopf(anchorColumn);
-        ValueConverter.aopg(commentColumn);
+        ValueConverter.FormatAmount(anchorColumn);
+        ValueConverter.FormatRate(commentColumn);
         if (closeMode == ValueConverter.EditMode.INSERT)
         {
             ValueConverter.aopd(dateEdit);
@@ -539,7 +539,7 @@ public sealed partial class DocumentEditForm2 : XtraForm
     /// </summary>
     private void ApplyReadOnly(bool readOnly)
     {
-        if (accessChecker.hel(StringTable.ains(1115372279), PermissionChecker.AccessLevel.KHINH_RO, true))
+        if (accessChecker.HasAccess(StringTable.ains(1115372279), PermissionChecker.AccessLevel.KHINH_RO, true))
         {
             codeEdit.Properties.ReadOnly = true;
         }
@@ -547,7 +547,7 @@ public sealed partial class DocumentEditForm2 : XtraForm
         {
             codeEdit.Properties.ReadOnly = readOnly;
         }
-        if (accessChecker.hel(StringTable.ains(1115372279), PermissionChecker.AccessLevel.DU_RO, true))
+        if (accessChecker.HasAccess(StringTable.ains(1115372279), PermissionChecker.AccessLevel.DU_RO, true))
         {
             dateEdit.Properties.ReadOnly = true;
         }
@@ -582,7 +582,7 @@ public sealed partial class DocumentEditForm2 : XtraForm
         exportButton.Enabled = !readOnly;
         // With the KHONG_CO access level, these three buttons stay disabled even when the form is
         // editable.
-        if (accessChecker.hel(StringTable.ains(1115366410), PermissionChecker.AccessLevel.KHONG_CO, false))
+        if (accessChecker.HasAccess(StringTable.ains(1115366410), PermissionChecker.AccessLevel.KHONG_CO, false))
         {
             confirmButton.Enabled = false;
             auxiliaryButton.Enabled = false;
@@ -725,13 +725,13 @@ public sealed partial class DocumentEditForm2 : XtraForm
         rowCount = 0;
         foreach (DataRow dataRow in dataTable.Rows)
         {
-            subtotal += ValueConverter.awct(dataRow[StringTable.ains(1114637804)]);
-            netSum += ValueConverter.awct(dataRow[StringTable.ains(1114698715)]);
-            grossSum += ValueConverter.awct(dataRow[StringTable.ains(1115372148)]);
+            subtotal += ValueConverter.ToDecimal(dataRow[StringTable.ains(1114637804)]);
+            netSum += ValueConverter.ToDecimal(dataRow[StringTable.ains(1114698715)]);
+            grossSum += ValueConverter.ToDecimal(dataRow[StringTable.ains(1115372148)]);
             // Each row's surcharge is rounded to aohd places before it is added, so the total is a
             // sum of rounded values. For example, 0.005 + 0.005 rounded to 2 places gives 0.00 +
             // 0.00 = 0.00, not 0.01. Math.Round here uses banker's rounding by default.
-            rowInterestTotal += System.Math.Round(ValueConverter.awct(dataRow[StringTable.ains(1114833634)]), AppSettings.aohd);
+            rowInterestTotal += System.Math.Round(ValueConverter.ToDecimal(dataRow[StringTable.ains(1114833634)]), AppSettings.aohd);
             rowCount++;
         }
         subtotal = System.Math.Round(subtotal, AppSettings.aoha);

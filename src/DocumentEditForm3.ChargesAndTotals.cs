@@ -210,7 +210,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
             {
                 if (FirstBasis == 1)
                 {
-                    FirstAmount = FirstAmount + FirstBase / 100 * ValueConverter.awct(row[StringTable.ain("LineAmount")]);
+                    FirstAmount = FirstAmount + FirstBase / 100 * ValueConverter.ToDecimal(row[StringTable.ain("LineAmount")]);
                 }
                 else if (FirstBasis == 2)
                 {
@@ -223,7 +223,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
             {
                 if (SecondBasis == 1)
                 {
-                    SecondAmount = SecondAmount + SecondBase / 100 * ValueConverter.awct(row[StringTable.ain("LineAmount")]);
+                    SecondAmount = SecondAmount + SecondBase / 100 * ValueConverter.ToDecimal(row[StringTable.ain("LineAmount")]);
                 }
                 else if (SecondBasis == 2)
                 {
@@ -234,7 +234,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
             {
                 if (ThirdBasis == 1)
                 {
-                    ThirdAmount = ThirdAmount + ThirdBase / 100 * ValueConverter.awct(row[StringTable.ain("LineAmount")]);
+                    ThirdAmount = ThirdAmount + ThirdBase / 100 * ValueConverter.ToDecimal(row[StringTable.ain("LineAmount")]);
                 }
                 else if (ThirdBasis == 2)
                 {
@@ -245,7 +245,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
             {
                 if (FourthBasis == 1)
                 {
-                    FourthAmount = FourthAmount + FourthBase / 100 * ValueConverter.awct(row[StringTable.ain("LineAmount")]);
+                    FourthAmount = FourthAmount + FourthBase / 100 * ValueConverter.ToDecimal(row[StringTable.ain("LineAmount")]);
                 }
                 else if (FourthBasis == 2)
                 {
@@ -254,19 +254,19 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
             }
             if (FirstKind == 3)
             {
-                FirstAmount = FirstAmount + CalculateConvertedTotal(ValueConverter.awcr(row[StringTable.ain("GroupCode")]), ValueConverter.awcr(row[StringTable.ain("SubGroupCode")]), ValueConverter.awct(row[StringTable.ain("LineAmount")]));
+                FirstAmount = FirstAmount + CalculateConvertedTotal(ValueConverter.ToText(row[StringTable.ain("GroupCode")]), ValueConverter.ToText(row[StringTable.ain("SubGroupCode")]), ValueConverter.ToDecimal(row[StringTable.ain("LineAmount")]));
             }
             if (SecondKind == 3)
             {
-                SecondAmount = SecondAmount + CalculateConvertedTotal(ValueConverter.awcr(row[StringTable.ain("GroupCode")]), ValueConverter.awcr(row[StringTable.ain("SubGroupCode")]), ValueConverter.awct(row[StringTable.ain("LineAmount")]));
+                SecondAmount = SecondAmount + CalculateConvertedTotal(ValueConverter.ToText(row[StringTable.ain("GroupCode")]), ValueConverter.ToText(row[StringTable.ain("SubGroupCode")]), ValueConverter.ToDecimal(row[StringTable.ain("LineAmount")]));
             }
             if (ThirdKind == 3)
             {
-                ThirdAmount = ThirdAmount + CalculateConvertedTotal(ValueConverter.awcr(row[StringTable.ain("GroupCode")]), ValueConverter.awcr(row[StringTable.ain("SubGroupCode")]), ValueConverter.awct(row[StringTable.ain("LineAmount")]));
+                ThirdAmount = ThirdAmount + CalculateConvertedTotal(ValueConverter.ToText(row[StringTable.ain("GroupCode")]), ValueConverter.ToText(row[StringTable.ain("SubGroupCode")]), ValueConverter.ToDecimal(row[StringTable.ain("LineAmount")]));
             }
             if (FourthKind == 3)
             {
-                FourthAmount = FourthAmount + CalculateConvertedTotal(ValueConverter.awcr(row[StringTable.ain("GroupCode")]), ValueConverter.awcr(row[StringTable.ain("SubGroupCode")]), ValueConverter.awct(row[StringTable.ain("LineAmount")]));
+                FourthAmount = FourthAmount + CalculateConvertedTotal(ValueConverter.ToText(row[StringTable.ain("GroupCode")]), ValueConverter.ToText(row[StringTable.ain("SubGroupCode")]), ValueConverter.ToDecimal(row[StringTable.ain("LineAmount")]));
             }
         }
         // An empty filter switches a charge off entirely and overrides whatever its kind produced.
@@ -311,13 +311,13 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 
         foreach (DataRow row in itemTable.Rows)
         {
-            grossTotal = grossTotal + ValueConverter.awct(row[StringTable.ain("LineAmount")]);
+            grossTotal = grossTotal + ValueConverter.ToDecimal(row[StringTable.ain("LineAmount")]);
             // QuantityTotal holds the summed line VAT and WeightTotal the summed withholding,
             // whatever their names suggest.
-            QuantityTotal = QuantityTotal + ValueConverter.awct(row[StringTable.ain("LineVat")]);
-            WeightTotal = WeightTotal + ValueConverter.awct(row[StringTable.ain("LineWht")]);
-            includeVat = ValueConverter.awct(row[StringTable.ain("LineIncludeVat")]);
-            lineAmount = ValueConverter.awct(row[StringTable.ain("LineAmount")]);
+            QuantityTotal = QuantityTotal + ValueConverter.ToDecimal(row[StringTable.ain("LineVat")]);
+            WeightTotal = WeightTotal + ValueConverter.ToDecimal(row[StringTable.ain("LineWht")]);
+            includeVat = ValueConverter.ToDecimal(row[StringTable.ain("LineIncludeVat")]);
+            lineAmount = ValueConverter.ToDecimal(row[StringTable.ain("LineAmount")]);
             // The discount percent is applied to each line before the extra amount is worked out,
             // so the extra is based on the discounted line amount. For example, 10% on a line of
             // 50 leaves 45.
@@ -329,7 +329,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
             }
             // The extra amounts are added up here but are only used when the surcharge mode is
             // Extra.
-            extraAmount = priceCalculator.ure(lineAmount, includeVat, ValueConverter.awcr(row[StringTable.ain("VatRate")]));
+            extraAmount = priceCalculator.CalculateDiscountAmount(lineAmount, includeVat, ValueConverter.ToText(row[StringTable.ain("VatRate")]));
             extraTotal = extraTotal + extraAmount;
         }
         // The gross total is rounded with aoha, while the discount, surcharge and grand total use

@@ -38,7 +38,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 	/// </summary>
 	private void RecalculateSelectedRow(object sender, EventArgs e)
 	{
-		if (!accessChecker.hel(StringTable.ains(1115387290), PermissionChecker.AccessLevel.View, true))
+		if (!accessChecker.HasAccess(StringTable.ains(1115387290), PermissionChecker.AccessLevel.View, true))
 		{
 			return;
 		}
@@ -70,29 +70,29 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 		}
 		if (prime_code.Equals(string.Empty))
 		{
-			MessageBox.Show(string.Format(StringTable.ains(1115376649), new object[0]), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(string.Format(StringTable.ains(1115376649), new object[0]), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 		validator = new FieldValidator2(prime_code);
-		validator.azj(retn_unit);
+		validator.SetCode(retn_unit);
 		// Pricing only runs when the validator reports status zero. Otherwise the row is left
 		// unchanged and no message is shown.
-		if ((int)validator.aujp() == 0)
+		if ((int)validator.ShowValidation() == 0)
 		{
 			// With no unit set, the overload without a unit is called. Otherwise the unit is
 			// passed through.
-			if (validator.azj().Equals(string.Empty))
+			if (validator.GetCode().Equals(string.Empty))
 			{
-				num = priceCalculator.urd(prime_code, customerLookUp.EditValue.ToString(), lot_no, d2, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue));
+				num = priceCalculator.GetPrice(prime_code, customerLookUp.EditValue.ToString(), lot_no, d2, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue));
 			}
 			else
 			{
-				num = priceCalculator.urd(prime_code, customerLookUp.EditValue.ToString(), lot_no, d2, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), validator.azj());
+				num = priceCalculator.CalculatePrice(prime_code, customerLookUp.EditValue.ToString(), lot_no, d2, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), validator.GetCode());
 			}
 			// Rounded to the configured number of decimals before it is stored in the grid.
 			num = System.Math.Round(num, AppSettings.aohd);
 			gridView.SetRowCellValue(selectedIndex, StringTable.ains(1114663786), num);
-			gridView.SetRowCellValue(selectedIndex, StringTable.ains(1114769751), validator.azj());
+			gridView.SetRowCellValue(selectedIndex, StringTable.ains(1114769751), validator.GetCode());
 			gridView.RefreshData();
 		}
 	}
@@ -102,17 +102,17 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 		// The writer created here is never used.
 		new RecordWriter3();
 		QueryRunner query = new QueryRunner(ConfigValues.Session);
-		query.aocl(StringTable.ains(1115388032));
-		query.aocl(StringTable.ains(1114667153), heel);
-		query.aocl(StringTable.ains(1114790467), bed_typ);
+		query.SetSql(StringTable.ains(1115388032));
+		query.AddParameter(StringTable.ains(1114667153), heel);
+		query.AddParameter(StringTable.ains(1114790467), bed_typ);
 		DataTable aa = null;
-		query.aocl(StringTable.ains(1114678444), ref aa, true);
+		query.Query(StringTable.ains(1114678444), ref aa, true);
 		decimal num = 0m;
 		// When several rate rows match, the last one read wins. When none match, the result is
 		// zero whatever qty is.
 		foreach (DataRow dataRow in aa.Rows)
 		{
-			num = ValueConverter.awct(dataRow[StringTable.ains(1114783266)]);
+			num = ValueConverter.ToDecimal(dataRow[StringTable.ains(1114783266)]);
 		}
 		// The rate is multiplied by the quantity, for example a rate of 1.25 with qty 8 gives
 		// 10.00. The result is not rounded here.
@@ -134,154 +134,154 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 		if (documentNumber.Trim().Equals(string.Empty))
 		{
 			documentNumber = Calculator.GetNextNumber(StringTable.ains(1114742951), StringTable.ains(1114655535));
-			that.ojc(RecordWriter3.BatchAction.Insert, StringTable.ains(1114742951));
-			that.ojd(StringTable.ains(1114655535), documentNumber);
-			that.ojd(StringTable.ains(1115433076), customerLookUp.EditValue);
-			that.ojd(StringTable.ains(1114769323), firstName);
-			that.ojd(StringTable.ains(1114768472), itemBarcode);
-			that.ojd(StringTable.ains(1114768469), itemName);
-			that.ojd(StringTable.ains(1114768125), city);
-			that.ojd(StringTable.ains(1114768224), batchCode);
-			that.ojd(StringTable.ains(1114768145), country);
-			that.ojd(StringTable.ains(1114769311), itemCost);
-			that.ojd(StringTable.ains(1114749296), AppSettings.aogx);
+			that.Begin(RecordWriter3.BatchAction.Insert, StringTable.ains(1114742951));
+			that.SetValue(StringTable.ains(1114655535), documentNumber);
+			that.SetValue(StringTable.ains(1115433076), customerLookUp.EditValue);
+			that.SetValue(StringTable.ains(1114769323), firstName);
+			that.SetValue(StringTable.ains(1114768472), itemBarcode);
+			that.SetValue(StringTable.ains(1114768469), itemName);
+			that.SetValue(StringTable.ains(1114768125), city);
+			that.SetValue(StringTable.ains(1114768224), batchCode);
+			that.SetValue(StringTable.ains(1114768145), country);
+			that.SetValue(StringTable.ains(1114769311), itemCost);
+			that.SetValue(StringTable.ains(1114749296), AppSettings.OfficeCode);
 			// Optional text fields are only sent when non-empty, so an existing stored value is
 			// kept rather than blanked when the form field is empty. Removing these guards would
 			// clear those columns on every save.
 			if (!string.IsNullOrEmpty(itemSerial))
 			{
-				that.ojd(StringTable.ains(1114768110), itemSerial);
+				that.SetValue(StringTable.ains(1114768110), itemSerial);
 			}
 			if (!string.IsNullOrEmpty(comment))
 			{
-				that.ojd(StringTable.ains(1114768018), comment);
+				that.SetValue(StringTable.ains(1114768018), comment);
 			}
 			if (!string.IsNullOrEmpty(barcode))
 			{
-				that.ojd(StringTable.ains(1114768208), barcode);
+				that.SetValue(StringTable.ains(1114768208), barcode);
 			}
 			if (!string.IsNullOrEmpty(expiryValue))
 			{
-				that.ojd(StringTable.ains(1114768199), expiryValue);
+				that.SetValue(StringTable.ains(1114768199), expiryValue);
 			}
 			if (!string.IsNullOrEmpty(batchNumber))
 			{
-				that.ojd(StringTable.ains(1114768056), batchNumber);
+				that.SetValue(StringTable.ains(1114768056), batchNumber);
 			}
 			if (!string.IsNullOrEmpty(itemPackSize))
 			{
-				that.ojd(StringTable.ains(1114768043), itemPackSize);
+				that.SetValue(StringTable.ains(1114768043), itemPackSize);
 			}
 			if (!string.IsNullOrEmpty(itemPackUnit))
 			{
-				that.ojd(StringTable.ains(1114768132), itemPackUnit);
+				that.SetValue(StringTable.ains(1114768132), itemPackUnit);
 			}
 			if (!string.IsNullOrEmpty(barcodeText))
 			{
-				that.ojd(StringTable.ains(1114768172), barcodeText);
+				that.SetValue(StringTable.ains(1114768172), barcodeText);
 			}
-			that.ojf();
+			that.EndCommand();
 		}
 		else
 		{
-			that.ojc(RecordWriter3.BatchAction.Update, StringTable.ains(1114742951));
-			that.ojd(StringTable.ains(1115433076), customerLookUp.EditValue);
-			that.ojd(StringTable.ains(1114769323), firstName);
-			that.ojd(StringTable.ains(1114768472), itemBarcode);
-			that.ojd(StringTable.ains(1114768469), itemName);
-			that.ojd(StringTable.ains(1114768125), city);
-			that.ojd(StringTable.ains(1114768224), batchCode);
-			that.ojd(StringTable.ains(1114768145), country);
-			that.ojd(StringTable.ains(1114769311), itemCost);
+			that.Begin(RecordWriter3.BatchAction.Update, StringTable.ains(1114742951));
+			that.SetValue(StringTable.ains(1115433076), customerLookUp.EditValue);
+			that.SetValue(StringTable.ains(1114769323), firstName);
+			that.SetValue(StringTable.ains(1114768472), itemBarcode);
+			that.SetValue(StringTable.ains(1114768469), itemName);
+			that.SetValue(StringTable.ains(1114768125), city);
+			that.SetValue(StringTable.ains(1114768224), batchCode);
+			that.SetValue(StringTable.ains(1114768145), country);
+			that.SetValue(StringTable.ains(1114769311), itemCost);
 			if (!string.IsNullOrEmpty(itemSerial))
 			{
-				that.ojd(StringTable.ains(1114768110), itemSerial);
+				that.SetValue(StringTable.ains(1114768110), itemSerial);
 			}
 			if (!string.IsNullOrEmpty(comment))
 			{
-				that.ojd(StringTable.ains(1114768018), comment);
+				that.SetValue(StringTable.ains(1114768018), comment);
 			}
 			if (!string.IsNullOrEmpty(barcode))
 			{
-				that.ojd(StringTable.ains(1114768208), barcode);
+				that.SetValue(StringTable.ains(1114768208), barcode);
 			}
 			if (!string.IsNullOrEmpty(expiryValue))
 			{
-				that.ojd(StringTable.ains(1114768199), expiryValue);
+				that.SetValue(StringTable.ains(1114768199), expiryValue);
 			}
 			if (!string.IsNullOrEmpty(batchNumber))
 			{
-				that.ojd(StringTable.ains(1114768056), batchNumber);
+				that.SetValue(StringTable.ains(1114768056), batchNumber);
 			}
 			if (!string.IsNullOrEmpty(itemPackSize))
 			{
-				that.ojd(StringTable.ains(1114768043), itemPackSize);
+				that.SetValue(StringTable.ains(1114768043), itemPackSize);
 			}
 			if (!string.IsNullOrEmpty(itemPackUnit))
 			{
-				that.ojd(StringTable.ains(1114768132), itemPackUnit);
+				that.SetValue(StringTable.ains(1114768132), itemPackUnit);
 			}
 			if (!string.IsNullOrEmpty(barcodeText))
 			{
-				that.ojd(StringTable.ains(1114768172), barcodeText);
+				that.SetValue(StringTable.ains(1114768172), barcodeText);
 			}
-			that.ojc(StringTable.ains(1114655535), StringTable.ains(1114673589), documentNumber, StringTable.ains(1114674021));
-			that.ojf();
+			that.AddWhere(StringTable.ains(1114655535), StringTable.ains(1114673589), documentNumber, StringTable.ains(1114674021));
+			that.EndCommand();
 		}
 		// The line is inserted, not updated, when the check on pub_no fails or the form is in new
 		// mode. Every field is then written, including three fixed values that the update branch
 		// leaves untouched.
 		if (!Calculator.HasRecordsFor(pub_no) || loadMode == ValueConverter.EditMode.New)
 		{
-			that.ojc(RecordWriter3.BatchAction.Insert, StringTable.ains(1114743478));
-			that.ojd(StringTable.ains(1114743482), pub_no);
-			that.ojd(StringTable.ains(1114743258), documentNumber);
-			that.ojd(StringTable.ains(1115065736), itemAlias);
-			that.ojd(StringTable.ains(1115065793), itemPosition);
-			that.ojd(StringTable.ains(1115065832), filterText);
-			that.ojd(StringTable.ains(1115065852), commissionRate);
-			that.ojd(StringTable.ains(1115433061), baseAmount);
-			that.ojd(StringTable.ains(1114745477), lineTotal);
-			that.ojd(StringTable.ains(1115065830), isActive);
-			that.ojd(StringTable.ains(1115423101), StringTable.ains(1115135530));
-			that.ojd(StringTable.ains(1115423087), string.Empty);
-			that.ojd(StringTable.ains(1115423004), string.Empty);
-			that.ojd(StringTable.ains(1115426685), itemPackNote);
-			that.ojf();
+			that.Begin(RecordWriter3.BatchAction.Insert, StringTable.ains(1114743478));
+			that.SetValue(StringTable.ains(1114743482), pub_no);
+			that.SetValue(StringTable.ains(1114743258), documentNumber);
+			that.SetValue(StringTable.ains(1115065736), itemAlias);
+			that.SetValue(StringTable.ains(1115065793), itemPosition);
+			that.SetValue(StringTable.ains(1115065832), filterText);
+			that.SetValue(StringTable.ains(1115065852), commissionRate);
+			that.SetValue(StringTable.ains(1115433061), baseAmount);
+			that.SetValue(StringTable.ains(1114745477), lineTotal);
+			that.SetValue(StringTable.ains(1115065830), isActive);
+			that.SetValue(StringTable.ains(1115423101), StringTable.ains(1115135530));
+			that.SetValue(StringTable.ains(1115423087), string.Empty);
+			that.SetValue(StringTable.ains(1115423004), string.Empty);
+			that.SetValue(StringTable.ains(1115426685), itemPackNote);
+			that.EndCommand();
 			return;
 		}
-		that.ojc(RecordWriter3.BatchAction.Update, StringTable.ains(1114743478));
-		that.ojd(StringTable.ains(1114743482), pub_no);
-		that.ojd(StringTable.ains(1114743258), documentNumber);
-		that.ojd(StringTable.ains(1115065736), itemAlias);
+		that.Begin(RecordWriter3.BatchAction.Update, StringTable.ains(1114743478));
+		that.SetValue(StringTable.ains(1114743482), pub_no);
+		that.SetValue(StringTable.ains(1114743258), documentNumber);
+		that.SetValue(StringTable.ains(1115065736), itemAlias);
 		// In edit mode a negative position is replaced by the value loaded alongside it, so the
 		// stored position is never overwritten with a negative one.
 		if (loadMode == ValueConverter.EditMode.Edit && itemPosition < 0)
 		{
-			that.ojd(StringTable.ains(1115065793), absoluteQuantity);
+			that.SetValue(StringTable.ains(1115065793), absoluteQuantity);
 		}
 		else
 		{
-			that.ojd(StringTable.ains(1115065793), itemPosition);
+			that.SetValue(StringTable.ains(1115065793), itemPosition);
 		}
-		that.ojd(StringTable.ains(1115065832), filterText);
-		that.ojd(StringTable.ains(1115065852), commissionRate);
-		that.ojd(StringTable.ains(1115433061), baseAmount);
-		that.ojd(StringTable.ains(1114745477), lineTotal);
-		that.ojd(StringTable.ains(1115065830), isActive);
-		that.ojd(StringTable.ains(1115426685), itemPackNote);
-		that.ojc(StringTable.ains(1114743482), StringTable.ains(1114673589), NameText, string.Empty);
-		that.ojf();
+		that.SetValue(StringTable.ains(1115065832), filterText);
+		that.SetValue(StringTable.ains(1115065852), commissionRate);
+		that.SetValue(StringTable.ains(1115433061), baseAmount);
+		that.SetValue(StringTable.ains(1114745477), lineTotal);
+		that.SetValue(StringTable.ains(1115065830), isActive);
+		that.SetValue(StringTable.ains(1115426685), itemPackNote);
+		that.AddWhere(StringTable.ains(1114743482), StringTable.ains(1114673589), NameText, string.Empty);
+		that.EndCommand();
 	}
 
 	private void LoadDocument2(string heel)
 	{
-		dataAccess.aocl(StringTable.ains(1115432977));
-		dataAccess.aocl(StringTable.ains(1114698231), heel);
+		dataAccess.SetSql(StringTable.ains(1115432977));
+		dataAccess.AddParameter(StringTable.ains(1114698231), heel);
 		DataTable aa = null;
 		// A positive return from the query is treated as failure, and the form fields keep their
 		// previous values.
-		if (dataAccess.aocl(StringTable.ains(1114678444), ref aa, true) > 0)
+		if (dataAccess.Query(StringTable.ains(1114678444), ref aa, true) > 0)
 		{
 			return;
 		}
@@ -289,31 +289,31 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 		// from the same column, so the edit-mode save can fall back to the loaded value.
 		if (aa != null && aa.Rows.Count > 0)
 		{
-			documentNumber = ValueConverter.awcr(aa.Rows[0][StringTable.ains(1115433345)]);
-			firstName = ValueConverter.awcr(aa.Rows[0][StringTable.ains(1114769323)]);
-			itemBarcode = ValueConverter.awcr(aa.Rows[0][StringTable.ains(1114768472)]);
-			itemName = ValueConverter.awcr(aa.Rows[0][StringTable.ains(1114768469)]);
-			city = ValueConverter.awcr(aa.Rows[0][StringTable.ains(1114768125)]);
-			batchCode = ValueConverter.awcr(aa.Rows[0][StringTable.ains(1114768224)]);
-			country = ValueConverter.awcr(aa.Rows[0][StringTable.ains(1114768145)]);
-			itemCost = ValueConverter.awcr(aa.Rows[0][StringTable.ains(1114769311)]);
-			commissionRate = ValueConverter.awct(aa.Rows[0][StringTable.ains(1115065852)]);
-			baseAmount = ValueConverter.awct(aa.Rows[0][StringTable.ains(1115433061)]);
-			itemAlias = ValueConverter.awcr(aa.Rows[0][StringTable.ains(1115065736)]);
-			itemPosition = ValueConverter.awcu(aa.Rows[0][StringTable.ains(1115065793)]);
-			absoluteQuantity = ValueConverter.awcu(aa.Rows[0][StringTable.ains(1115065793)]);
-			filterText = ValueConverter.awcr(aa.Rows[0][StringTable.ains(1115065832)]);
-			lineTotal = ValueConverter.awct(aa.Rows[0][StringTable.ains(1114745477)]);
-			isActive = ValueConverter.awcx(aa.Rows[0][StringTable.ains(1115065830)]);
-			barcode = ValueConverter.awcr(aa.Rows[0][StringTable.ains(1114768208)]);
-			expiryValue = ValueConverter.awcr(aa.Rows[0][StringTable.ains(1114768199)]);
-			batchNumber = ValueConverter.awcr(aa.Rows[0][StringTable.ains(1114768056)]);
-			itemPackSize = ValueConverter.awcr(aa.Rows[0][StringTable.ains(1114768043)]);
-			itemPackUnit = ValueConverter.awcr(aa.Rows[0][StringTable.ains(1114768132)]);
-			barcodeText = ValueConverter.awcr(aa.Rows[0][StringTable.ains(1114768172)]);
-			itemSerial = ValueConverter.awcr(aa.Rows[0][StringTable.ains(1114768110)]);
-			comment = ValueConverter.awcr(aa.Rows[0][StringTable.ains(1114768018)]);
-			itemPackNote = ValueConverter.awcr(aa.Rows[0][StringTable.ains(1115426685)]);
+			documentNumber = ValueConverter.ToText(aa.Rows[0][StringTable.ains(1115433345)]);
+			firstName = ValueConverter.ToText(aa.Rows[0][StringTable.ains(1114769323)]);
+			itemBarcode = ValueConverter.ToText(aa.Rows[0][StringTable.ains(1114768472)]);
+			itemName = ValueConverter.ToText(aa.Rows[0][StringTable.ains(1114768469)]);
+			city = ValueConverter.ToText(aa.Rows[0][StringTable.ains(1114768125)]);
+			batchCode = ValueConverter.ToText(aa.Rows[0][StringTable.ains(1114768224)]);
+			country = ValueConverter.ToText(aa.Rows[0][StringTable.ains(1114768145)]);
+			itemCost = ValueConverter.ToText(aa.Rows[0][StringTable.ains(1114769311)]);
+			commissionRate = ValueConverter.ToDecimal(aa.Rows[0][StringTable.ains(1115065852)]);
+			baseAmount = ValueConverter.ToDecimal(aa.Rows[0][StringTable.ains(1115433061)]);
+			itemAlias = ValueConverter.ToText(aa.Rows[0][StringTable.ains(1115065736)]);
+			itemPosition = ValueConverter.ToInt(aa.Rows[0][StringTable.ains(1115065793)]);
+			absoluteQuantity = ValueConverter.ToInt(aa.Rows[0][StringTable.ains(1115065793)]);
+			filterText = ValueConverter.ToText(aa.Rows[0][StringTable.ains(1115065832)]);
+			lineTotal = ValueConverter.ToDecimal(aa.Rows[0][StringTable.ains(1114745477)]);
+			isActive = ValueConverter.ToBool(aa.Rows[0][StringTable.ains(1115065830)]);
+			barcode = ValueConverter.ToText(aa.Rows[0][StringTable.ains(1114768208)]);
+			expiryValue = ValueConverter.ToText(aa.Rows[0][StringTable.ains(1114768199)]);
+			batchNumber = ValueConverter.ToText(aa.Rows[0][StringTable.ains(1114768056)]);
+			itemPackSize = ValueConverter.ToText(aa.Rows[0][StringTable.ains(1114768043)]);
+			itemPackUnit = ValueConverter.ToText(aa.Rows[0][StringTable.ains(1114768132)]);
+			barcodeText = ValueConverter.ToText(aa.Rows[0][StringTable.ains(1114768172)]);
+			itemSerial = ValueConverter.ToText(aa.Rows[0][StringTable.ains(1114768110)]);
+			comment = ValueConverter.ToText(aa.Rows[0][StringTable.ains(1114768018)]);
+			itemPackNote = ValueConverter.ToText(aa.Rows[0][StringTable.ains(1115426685)]);
 		}
 	}
 

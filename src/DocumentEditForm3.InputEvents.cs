@@ -65,7 +65,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
                 if (documentType.Equals(DocumentTypes.afzq) || documentType.Equals(DocumentTypes.afzr))
                 {
                     price = SumByCategory(categoryKey);
-                    factor = priceCalculator.urf(code, unit);
+                    factor = priceCalculator.GetBaseUnitPrice(code, unit);
                     // This path writes price * factor straight to the price cell and then falls
                     // through, so the rounding below stores that same scaled price.
                     gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price * factor);
@@ -78,28 +78,28 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
                     // leaves price at zero.
                     if (AppSettings.aohl.Equals(StringTable.ains(1114666542)))
                     {
-                        price = priceCalculator.urd(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114666542));
+                        price = priceCalculator.CalculatePrice(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114666542));
                     }
                     else if (AppSettings.aohl.Equals(StringTable.ains(1114674986)))
                     {
-                        price = priceCalculator.urd(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114674986));
+                        price = priceCalculator.CalculatePrice(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114674986));
                     }
                     else if (AppSettings.aohl.Equals(StringTable.ains(1114675074)))
                     {
-                        price = priceCalculator.urd(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114675074));
+                        price = priceCalculator.CalculatePrice(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114675074));
                     }
                     else if (AppSettings.aohl.Equals(StringTable.ains(1114675122)))
                     {
-                        price = priceCalculator.urd(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114675122));
+                        price = priceCalculator.CalculatePrice(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114675122));
                     }
                 }
                 else if (priceLevel.Equals(string.Empty))
                 {
-                    price = priceCalculator.urd(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue));
+                    price = priceCalculator.GetPrice(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue));
                 }
                 else
                 {
-                    price = priceCalculator.urd(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), priceLevel);
+                    price = priceCalculator.CalculatePrice(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), priceLevel);
                 }
             }
             else
@@ -109,28 +109,28 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
                 {
                     if (AppSettings.aohl.Equals(StringTable.ains(1114666542)))
                     {
-                        price = priceCalculator.urd(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114666542));
+                        price = priceCalculator.CalculatePrice(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114666542));
                     }
                     else if (AppSettings.aohl.Equals(StringTable.ains(1114674986)))
                     {
-                        price = priceCalculator.urd(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114674986));
+                        price = priceCalculator.CalculatePrice(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114674986));
                     }
                     else if (AppSettings.aohl.Equals(StringTable.ains(1114675074)))
                     {
-                        price = priceCalculator.urd(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114675074));
+                        price = priceCalculator.CalculatePrice(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114675074));
                     }
                     else if (AppSettings.aohl.Equals(StringTable.ains(1114675122)))
                     {
-                        price = priceCalculator.urd(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114675122));
+                        price = priceCalculator.CalculatePrice(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114675122));
                     }
                 }
                 else if (priceLevel.Equals(string.Empty))
                 {
-                    price = priceCalculator.urd(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue));
+                    price = priceCalculator.GetPrice(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue));
                 }
                 else
                 {
-                    price = priceCalculator.urd(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), priceLevel);
+                    price = priceCalculator.CalculatePrice(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), priceLevel);
                 }
             }
 
@@ -143,9 +143,9 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
             string rateMode = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)));
             // The converted value depends on the amount, rate and rate mode read back from the row
             // after the new price was written, so this must stay after the SetRowCellValue above.
-            decimal converted = priceCalculator.ure(amount, rate, rateMode);
+            decimal converted = priceCalculator.CalculateDiscountAmount(amount, rate, rateMode);
             gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), converted);
-            decimal unitFactor = priceCalculator.urd(code, unit, decimal.One);
+            decimal unitFactor = priceCalculator.ConvertToBaseQuantity(code, unit, decimal.One);
             gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), unitFactor);
         }
     }
@@ -210,7 +210,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
             // reject a change of code.
             if (!hasChanges)
             {
-                e.ErrorText = UiHelper.arsh;
+                e.ErrorText = UiHelper.LocalizedText07;
                 e.Valid = false;
                 return;
             }
@@ -273,7 +273,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 
             SendKeys.Send(StringTable.ains(1114641750));
             SendKeys.Send(StringTable.ains(1114641750));
-            e.ErrorText = UiHelper.arsc;
+            e.ErrorText = UiHelper.LocalizedText02;
             e.Value = null;
             e.Valid = false;
             return;
@@ -379,21 +379,21 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
         {
             isRecalculating = true;
             validator = new FieldValidator2(code);
-            validator.azj(priceLevel);
+            validator.SetCode(priceLevel);
             // The price from the validator is used only when aujp returns 0, and the resolved
             // price level is written back to the row.
-            if (validator.aujp() == 0)
+            if (validator.ShowValidation() == 0)
             {
-                if (validator.azj().Equals(string.Empty))
+                if (validator.GetCode().Equals(string.Empty))
                 {
-                    price = priceCalculator.urd(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue));
+                    price = priceCalculator.GetPrice(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue));
                 }
                 else
                 {
-                    price = priceCalculator.urd(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), validator.azj());
+                    price = priceCalculator.CalculatePrice(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), validator.GetCode());
                 }
 
-                gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114769751), validator.azj());
+                gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114769751), validator.GetCode());
             }
         }
 
@@ -499,7 +499,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
     {
         if (loadMode == ValueConverter.EditMode.Edit || loadMode == ValueConverter.EditMode.New)
         {
-            DialogResult answer = MessageBox.Show(string.Format(StringTable.ains(1114701815), NameEdit.EditValue), AppInfo.ahln, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            DialogResult answer = MessageBox.Show(string.Format(StringTable.ains(1114701815), NameEdit.EditValue), AppInfo.Title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             // Yes: save through SaveEntry, then cancel the close so the form remains open.
             if (answer == DialogResult.Yes)
             {
@@ -524,7 +524,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 
         // These two calls run on every close that is not cancelled, whatever the mode or answer.
         Calculator.SaveHistory(NameText, bindingKey, false, string.Empty, string.Empty);
-        ValueConverter.aope(UiHelper.arsr);
+        ValueConverter.ShowStatus(UiHelper.EmptyText);
     }
 
     /// <summary>
@@ -718,11 +718,11 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
     private void OnLookupClick(object sender, System.EventArgs e)
     {
         LookupDialog dialog = new LookupDialog();
-        if (dialog.aurc() == 1)
+        if (dialog.Run() == 1)
         {
             Calculator.SetupLookUpFiltered(customerLookUp, StringTable.ains(1114699693));
-            customerLookUp.EditValue = dialog.hpf();
-            regionComboBox.EditValue = Calculator.GetFirstDisplayName(Convert.ToString(dialog.hpf()));
+            customerLookUp.EditValue = dialog.GetSelectedCode();
+            regionComboBox.EditValue = Calculator.GetFirstDisplayName(Convert.ToString(dialog.GetSelectedCode()));
             RevertFromSaved();
         }
         else
@@ -752,17 +752,17 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 
     private void OnReportMenuClick(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arsv);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText20);
     }
 
     private void OnExportMenuClick(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arsw);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText21);
     }
 
     private void OnEditMenuClick(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.LocalizedText22);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText22);
         if (AppSettings.aolc.Equals(StringTable.ains(1115021874)))
         {
             codeSearchBox.Visible = true;
@@ -773,17 +773,17 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 
     private void OnPrintMenuClick(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arty);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText49);
     }
 
     private void OnPreviewMenuClick(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.LocalizedText24);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText24);
     }
 
     private void OnCloseMenuClick(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arta);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText25);
     }
 
     private void OnDetailsEnter(object sender, System.EventArgs e)
@@ -791,7 +791,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
         // Key preview is off while the details area has focus, so the form's shortcuts do not take
         // its keys; it is turned back on when focus leaves.
         KeyPreview = false;
-        ValueConverter.aope(UiHelper.LocalizedText34);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText34);
     }
 
     private void OnDetailsLeave(object sender, System.EventArgs e)
@@ -807,33 +807,33 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 
     private void OnHelpMenuClick(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artp);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText40);
     }
 
     private void OnAboutMenuClick(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.LocalizedText41);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText41);
     }
 
     private void OnSettingsMenuClick(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artr);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText42);
     }
 
     private void OnRefreshMenuClick(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arts);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText43);
         OnAmountEdit(sender, e);
     }
 
     private void OnCopyMenuClick(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artu);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText45);
     }
 
     private void OnPasteMenuClick(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artx);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText48);
     }
 
     private void OnNoOpClick(object sender, System.EventArgs e)
@@ -842,61 +842,61 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 
     private void OnUndoMenuClick(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artz);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
     }
 
     private void OnRedoMenuClick(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artz);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
     }
 
     private void OnCutMenuClick(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artz);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
     }
 
     private void OnFindMenuClick(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artz);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
     }
 
     private void OnReplaceMenuClick(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artz);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
     }
 
     private void OnSortMenuClick(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void OnFilterMenuClick(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void OnGroupMenuClick(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void OnTotalsMenuClick(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void OnExportPdfClick(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void OnExportExcelClick(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void OnMailMenuClick(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arud);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText54);
     }
 }

@@ -15,23 +15,23 @@ public sealed partial class DocumentEditForm3 : XtraForm
 	{
 		string lineKey = string.Empty;
 
-		DuplicateChecker6.aocl(StringTable.ains(1115470932));
-		DuplicateChecker6.aocl(StringTable.ains(1114698231), documentNo);
-		DuplicateChecker6.aocl(StringTable.ains(1115388664), code);
+		DuplicateChecker6.SetSql(StringTable.ains(1115470932));
+		DuplicateChecker6.AddParameter(StringTable.ains(1114698231), documentNo);
+		DuplicateChecker6.AddParameter(StringTable.ains(1115388664), code);
 		DataTable result = null;
 		// A positive return counts as failure. The method then returns without queuing anything on
 		// the writer.
-		bool failed = DuplicateChecker6.aocl(StringTable.ains(1114678444), ref result, true) > 0;
+		bool failed = DuplicateChecker6.Query(StringTable.ains(1114678444), ref result, true) > 0;
 		if (failed)
 		{
 			return;
 		}
 		foreach (DataRow row in result.Rows)
 		{
-			lineKey = ValueConverter.awcr(row[StringTable.ains(1114679833)]);
-			writer.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1115470894));
-			writer.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), lineKey, string.Empty);
-			writer.ojf();
+			lineKey = ValueConverter.ToText(row[StringTable.ains(1114679833)]);
+			writer.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1115470894));
+			writer.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), lineKey, string.Empty);
+			writer.EndCommand();
 		}
 	}
 
@@ -52,10 +52,10 @@ public sealed partial class DocumentEditForm3 : XtraForm
 		amount = default(decimal);
 		label = string.Empty;
 		documentNo = NameText.Trim();
-		DuplicateChecker6.aocl(StringTable.ains(1115471061));
-		DuplicateChecker6.aocl(StringTable.ains(1114698231), documentNo);
+		DuplicateChecker6.SetSql(StringTable.ains(1115471061));
+		DuplicateChecker6.AddParameter(StringTable.ains(1114698231), documentNo);
 		existing = null;
-		bool failed = DuplicateChecker6.aocl(StringTable.ains(1114678444), ref existing, true) > 0;
+		bool failed = DuplicateChecker6.Query(StringTable.ains(1114678444), ref existing, true) > 0;
 		if (failed)
 		{
 			return;
@@ -64,73 +64,73 @@ public sealed partial class DocumentEditForm3 : XtraForm
 		// delete for it is queued.
 		foreach (DataRow existingRow in existing.Rows)
 		{
-			lineKey = ValueConverter.awcr(existingRow[StringTable.ains(1114679833)]);
-			bool removed = ValueConverter.aopd(this.lineTable, StringTable.ains(1114679833), lineKey) == -1;
+			lineKey = ValueConverter.ToText(existingRow[StringTable.ains(1114679833)]);
+			bool removed = ValueConverter.FindRowIndex(this.lineTable, StringTable.ains(1114679833), lineKey) == -1;
 			if (removed)
 			{
-				writer.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1115470894));
-				writer.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), lineKey, string.Empty);
-				writer.ojf();
+				writer.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1115470894));
+				writer.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), lineKey, string.Empty);
+				writer.EndCommand();
 			}
 		}
 		documentNo = ((Control)this.NameEdit).Text.Trim();
 		foreach (DataRow row in this.lineTable.Rows)
 		{
-			rowKey = ValueConverter.awcr(row[StringTable.ains(1114679833)]);
-			string itemCode = ValueConverter.awcr(row[StringTable.ains(1115390203)]);
+			rowKey = ValueConverter.ToText(row[StringTable.ains(1114679833)]);
+			string itemCode = ValueConverter.ToText(row[StringTable.ains(1115390203)]);
 			UiHelper.ReadAmountAndLabel(this.itemTable, itemCode, ref amount, ref label);
 			// Rows flagged modified become updates keyed by their existing line key. Rows flagged
 			// added become inserts. Rows with any other state are skipped.
-			bool modified = ValueConverter.awcr(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642200));
+			bool modified = ValueConverter.ToText(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642200));
 			if (modified)
 			{
-				ValueConverter.awcr(ValueConverter.awcl(existing, StringTable.ains(1114679833), rowKey)[StringTable.ains(1114773296)]);
-				ValueConverter.awcr(row[StringTable.ains(1114773296)]);
-				writer.ojc(RecordWriter3.BatchAction.Update, StringTable.ains(1115470894));
-				writer.ojd(StringTable.ains(1114679833), ValueConverter.awcr(row[StringTable.ains(1114679833)]));
-				writer.ojd(StringTable.ains(1115390203), ValueConverter.awcr(row[StringTable.ains(1115390203)]));
-				writer.ojd(StringTable.ains(1114679816), documentNo);
-				writer.ojd(StringTable.ains(1114682231), this.documentType);
-				writer.ojd(StringTable.ains(1114663675), ValueConverter.awcr(row[StringTable.ains(1114663675)]));
-				writer.ojd(StringTable.ains(1114773296), ValueConverter.awcr(row[StringTable.ains(1114773296)]));
-				writer.ojd(StringTable.ains(1114698715), ValueConverter.awct(row[StringTable.ains(1114698715)]));
-				writer.ojd(StringTable.ains(1114663655), ValueConverter.awcr(row[StringTable.ains(1114663655)]));
-				writer.ojd(StringTable.ains(1114663786), ValueConverter.awct(row[StringTable.ains(1114663786)]));
-				writer.ojd(StringTable.ains(1115389417), amount);
-				writer.ojd(StringTable.ains(1115463159), label);
-				writer.ojd(StringTable.ains(1114637804), ValueConverter.awct(row[StringTable.ains(1114637804)]));
-				writer.ojd(StringTable.ains(1114681700), DateTime.Now);
-				writer.ojd(StringTable.ains(1115470988), ValueConverter.awcr(row[StringTable.ains(1114700248)]));
-				writer.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), rowKey, string.Empty);
-				writer.ojf();
+				ValueConverter.ToText(ValueConverter.FindRow(existing, StringTable.ains(1114679833), rowKey)[StringTable.ains(1114773296)]);
+				ValueConverter.ToText(row[StringTable.ains(1114773296)]);
+				writer.Begin(RecordWriter3.BatchAction.Update, StringTable.ains(1115470894));
+				writer.SetValue(StringTable.ains(1114679833), ValueConverter.ToText(row[StringTable.ains(1114679833)]));
+				writer.SetValue(StringTable.ains(1115390203), ValueConverter.ToText(row[StringTable.ains(1115390203)]));
+				writer.SetValue(StringTable.ains(1114679816), documentNo);
+				writer.SetValue(StringTable.ains(1114682231), this.documentType);
+				writer.SetValue(StringTable.ains(1114663675), ValueConverter.ToText(row[StringTable.ains(1114663675)]));
+				writer.SetValue(StringTable.ains(1114773296), ValueConverter.ToText(row[StringTable.ains(1114773296)]));
+				writer.SetValue(StringTable.ains(1114698715), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]));
+				writer.SetValue(StringTable.ains(1114663655), ValueConverter.ToText(row[StringTable.ains(1114663655)]));
+				writer.SetValue(StringTable.ains(1114663786), ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]));
+				writer.SetValue(StringTable.ains(1115389417), amount);
+				writer.SetValue(StringTable.ains(1115463159), label);
+				writer.SetValue(StringTable.ains(1114637804), ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]));
+				writer.SetValue(StringTable.ains(1114681700), DateTime.Now);
+				writer.SetValue(StringTable.ains(1115470988), ValueConverter.ToText(row[StringTable.ains(1114700248)]));
+				writer.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), rowKey, string.Empty);
+				writer.EndCommand();
 			}
 			else
 			{
-				bool added = ValueConverter.awcr(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196));
+				bool added = ValueConverter.ToText(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196));
 				if (added)
 				{
 					string newKey;
 					// New lines get the document number as a prefix on their key and code, so
 					// their stored keys are tied to this document.
-					newKey = documentNo + ValueConverter.awcr(row[StringTable.ains(1114679833)]);
+					newKey = documentNo + ValueConverter.ToText(row[StringTable.ains(1114679833)]);
 					string newCode;
-					newCode = documentNo + ValueConverter.awcr(row[StringTable.ains(1115390203)]);
-					writer.ojc(RecordWriter3.BatchAction.Insert, StringTable.ains(1115470894));
-					writer.ojd(StringTable.ains(1114679833), newKey);
-					writer.ojd(StringTable.ains(1115390203), newCode);
-					writer.ojd(StringTable.ains(1114679816), documentNo);
-					writer.ojd(StringTable.ains(1114682231), this.documentType);
-					writer.ojd(StringTable.ains(1114663675), ValueConverter.awcr(row[StringTable.ains(1114663675)]));
-					writer.ojd(StringTable.ains(1114773296), ValueConverter.awcr(row[StringTable.ains(1114773296)]));
-					writer.ojd(StringTable.ains(1114698715), ValueConverter.awct(row[StringTable.ains(1114698715)]));
-					writer.ojd(StringTable.ains(1114663655), ValueConverter.awcr(row[StringTable.ains(1114663655)]));
-					writer.ojd(StringTable.ains(1114663786), ValueConverter.awct(row[StringTable.ains(1114663786)]));
-					writer.ojd(StringTable.ains(1115389417), amount);
-					writer.ojd(StringTable.ains(1115463159), label);
-					writer.ojd(StringTable.ains(1114637804), ValueConverter.awct(row[StringTable.ains(1114637804)]));
-					writer.ojd(StringTable.ains(1114681700), DateTime.Now);
-					writer.ojd(StringTable.ains(1115470988), ValueConverter.awcr(row[StringTable.ains(1114700248)]));
-					writer.ojf();
+					newCode = documentNo + ValueConverter.ToText(row[StringTable.ains(1115390203)]);
+					writer.Begin(RecordWriter3.BatchAction.Insert, StringTable.ains(1115470894));
+					writer.SetValue(StringTable.ains(1114679833), newKey);
+					writer.SetValue(StringTable.ains(1115390203), newCode);
+					writer.SetValue(StringTable.ains(1114679816), documentNo);
+					writer.SetValue(StringTable.ains(1114682231), this.documentType);
+					writer.SetValue(StringTable.ains(1114663675), ValueConverter.ToText(row[StringTable.ains(1114663675)]));
+					writer.SetValue(StringTable.ains(1114773296), ValueConverter.ToText(row[StringTable.ains(1114773296)]));
+					writer.SetValue(StringTable.ains(1114698715), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]));
+					writer.SetValue(StringTable.ains(1114663655), ValueConverter.ToText(row[StringTable.ains(1114663655)]));
+					writer.SetValue(StringTable.ains(1114663786), ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]));
+					writer.SetValue(StringTable.ains(1115389417), amount);
+					writer.SetValue(StringTable.ains(1115463159), label);
+					writer.SetValue(StringTable.ains(1114637804), ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]));
+					writer.SetValue(StringTable.ains(1114681700), DateTime.Now);
+					writer.SetValue(StringTable.ains(1115470988), ValueConverter.ToText(row[StringTable.ains(1114700248)]));
+					writer.EndCommand();
 				}
 			}
 		}
@@ -138,10 +138,10 @@ public sealed partial class DocumentEditForm3 : XtraForm
 
 	private void LoadDocument(string documentNo)
 	{
-		DuplicateChecker6.aocl(StringTable.ains(1115469635));
-		DuplicateChecker6.aocl(StringTable.ains(1114698231), documentNo);
+		DuplicateChecker6.SetSql(StringTable.ains(1115469635));
+		DuplicateChecker6.AddParameter(StringTable.ains(1114698231), documentNo);
 		DataTable header = null;
-		bool failed = DuplicateChecker6.aocl(StringTable.ains(1114678444), ref header, true) > 0;
+		bool failed = DuplicateChecker6.Query(StringTable.ains(1114678444), ref header, true) > 0;
 		if (failed)
 		{
 			return;
@@ -152,72 +152,72 @@ public sealed partial class DocumentEditForm3 : XtraForm
 		bool audit = !this.skipAudit;
 		if (audit)
 		{
-			this.Calculator.SaveHistory(documentNo, this.bindingKey, true, ValueConverter.aopd(), PermissionChecker.ChildSettings);
+			this.Calculator.SaveHistory(documentNo, this.bindingKey, true, ValueConverter.GetMachineName(), PermissionChecker.ChildSettings);
 		}
 		// With no header row the form stays reset and no detail rows are loaded.
 		bool found = header != null && header.Rows.Count > 0;
 		if (found)
 		{
-			((BaseEdit)this.NameEdit).EditValue = ValueConverter.awcr(header.Rows[0][StringTable.ains(1114679816)]);
-			((BaseEdit)this.descriptionEdit).EditValue = ValueConverter.awcr(header.Rows[0][StringTable.ains(1114698511)]);
-			this.termsValue = ValueConverter.awcr(header.Rows[0][StringTable.ains(1115361941)]);
-			((BaseEdit)this.termsCombo).EditValue = ValueConverter.awcr(header.Rows[0][StringTable.ains(1115361941)]);
-			((BaseEdit)this.documentDate).EditValue = ValueConverter.aopc(header.Rows[0][StringTable.ains(1114686090)]);
-			((BaseEdit)this.customerLookUp).EditValue = ValueConverter.awcr(header.Rows[0][StringTable.ains(1114698741)]);
-			this.currencyText = ValueConverter.awcr(header.Rows[0][StringTable.ains(1115386425)]);
-			this.typeText = ValueConverter.awcr(header.Rows[0][StringTable.ains(1115386409)]);
-			this.notesText = ValueConverter.awcr(header.Rows[0][StringTable.ains(1115386586)]);
-			this.termsText = ValueConverter.awcr(header.Rows[0][StringTable.ains(1115386571)]);
-			((BaseEdit)this.clientLookup).EditValue = ValueConverter.awcr(header.Rows[0][StringTable.ains(1115386425)]);
-			((BaseEdit)this.dateBox).EditValue = ValueConverter.aopc(header.Rows[0][StringTable.ains(1115367531)]);
-			((BaseEdit)this.regionComboBox).EditValue = ValueConverter.awcr(header.Rows[0][StringTable.ains(1114681173)]);
-			((BaseEdit)this.amountTextBox).EditValue = ValueConverter.awct(header.Rows[0][StringTable.ains(1114698528)]);
-			((BaseEdit)this.notesMemo).EditValue = ValueConverter.awcr(header.Rows[0][StringTable.ains(1114686122)]);
-			((BaseEdit)this.GrossTotalEdit).EditValue = ValueConverter.awct(header.Rows[0][StringTable.ains(1114645807)]);
-			((BaseEdit)this.DiscountPercentEdit).EditValue = ValueConverter.awct(header.Rows[0][StringTable.ains(1115417659)]);
-			((BaseEdit)this.SurchargeAmountEdit).EditValue = ValueConverter.awct(header.Rows[0][StringTable.ains(1114760759)]);
-			((BaseEdit)this.GrandTotalEdit).EditValue = ValueConverter.awct(header.Rows[0][StringTable.ains(1115372470)]);
-			((BaseEdit)this.typeCombo).EditValue = UiHelper.MapLevelReverse(ValueConverter.awcr(header.Rows[0][StringTable.ains(1114700248)]));
-			((BaseEdit)this.AdditionalEdit).EditValue = ValueConverter.awct(header.Rows[0][StringTable.ains(1115372422)]);
+			((BaseEdit)this.NameEdit).EditValue = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114679816)]);
+			((BaseEdit)this.descriptionEdit).EditValue = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114698511)]);
+			this.termsValue = ValueConverter.ToText(header.Rows[0][StringTable.ains(1115361941)]);
+			((BaseEdit)this.termsCombo).EditValue = ValueConverter.ToText(header.Rows[0][StringTable.ains(1115361941)]);
+			((BaseEdit)this.documentDate).EditValue = ValueConverter.FromDbNull(header.Rows[0][StringTable.ains(1114686090)]);
+			((BaseEdit)this.customerLookUp).EditValue = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114698741)]);
+			this.currencyText = ValueConverter.ToText(header.Rows[0][StringTable.ains(1115386425)]);
+			this.typeText = ValueConverter.ToText(header.Rows[0][StringTable.ains(1115386409)]);
+			this.notesText = ValueConverter.ToText(header.Rows[0][StringTable.ains(1115386586)]);
+			this.termsText = ValueConverter.ToText(header.Rows[0][StringTable.ains(1115386571)]);
+			((BaseEdit)this.clientLookup).EditValue = ValueConverter.ToText(header.Rows[0][StringTable.ains(1115386425)]);
+			((BaseEdit)this.dateBox).EditValue = ValueConverter.FromDbNull(header.Rows[0][StringTable.ains(1115367531)]);
+			((BaseEdit)this.regionComboBox).EditValue = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114681173)]);
+			((BaseEdit)this.amountTextBox).EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.ains(1114698528)]);
+			((BaseEdit)this.notesMemo).EditValue = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114686122)]);
+			((BaseEdit)this.GrossTotalEdit).EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.ains(1114645807)]);
+			((BaseEdit)this.DiscountPercentEdit).EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.ains(1115417659)]);
+			((BaseEdit)this.SurchargeAmountEdit).EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.ains(1114760759)]);
+			((BaseEdit)this.GrandTotalEdit).EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.ains(1115372470)]);
+			((BaseEdit)this.typeCombo).EditValue = UiHelper.MapLevelReverse(ValueConverter.ToText(header.Rows[0][StringTable.ains(1114700248)]));
+			((BaseEdit)this.AdditionalEdit).EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.ains(1115372422)]);
 			// When the first mode column holds a value, its text is lower-cased and used.
 			// Otherwise the second column's text is taken as it is.
-			bool hasMode = ValueConverter.awcy(header.Rows[0][StringTable.ains(1115417916)]).HasValue;
+			bool hasMode = ValueConverter.ToNullableBool(header.Rows[0][StringTable.ains(1115417916)]).HasValue;
 			if (hasMode)
 			{
-				string mode = ValueConverter.awcx(header.Rows[0][StringTable.ains(1115417916)]).ToString();
+				string mode = ValueConverter.ToBool(header.Rows[0][StringTable.ains(1115417916)]).ToString();
 				this.AddToTotalMode = mode.ToLower();
 			}
 			else
 			{
-				this.AddToTotalMode = ValueConverter.awcr(header.Rows[0][StringTable.ains(1115417890)]);
+				this.AddToTotalMode = ValueConverter.ToText(header.Rows[0][StringTable.ains(1115417890)]);
 			}
-			((BaseEdit)this.PaidEdit).EditValue = ValueConverter.awct(header.Rows[0][StringTable.ains(1115346981)]);
-			((BaseEdit)this.SurchargeModeCombo).EditValue = ValueConverter.awcr(header.Rows[0][StringTable.ains(1114887335)]);
-			this.FirstFilter = ValueConverter.awcr(header.Rows[0][StringTable.ains(1115386425)]);
-			this.SecondFilter = ValueConverter.awcr(header.Rows[0][StringTable.ains(1115386409)]);
-			this.ThirdFilter = ValueConverter.awcr(header.Rows[0][StringTable.ains(1115386586)]);
-			this.FourthFilter = ValueConverter.awcr(header.Rows[0][StringTable.ains(1115386571)]);
-			this.FirstAmount = ValueConverter.awct(header.Rows[0][StringTable.ains(1115386729)]);
-			this.SecondAmount = ValueConverter.awct(header.Rows[0][StringTable.ains(1115386727)]);
-			this.ThirdAmount = ValueConverter.awct(header.Rows[0][StringTable.ains(1115386645)]);
-			this.FourthAmount = ValueConverter.awct(header.Rows[0][StringTable.ains(1115386627)]);
-			this.RoundingMode = ValueConverter.awcr(header.Rows[0][StringTable.ains(1114773093)]);
-			((BaseEdit)this.SurchargePercentEdit).EditValue = ValueConverter.awct(header.Rows[0][StringTable.ains(1115149258)]);
-			this.exchangeRate = ValueConverter.awct(header.Rows[0][StringTable.ains(1115149258)]);
-			this.captionA = ValueConverter.awcr(header.Rows[0][StringTable.ains(1115417643)]);
-			this.captionB = ValueConverter.awcr(header.Rows[0][StringTable.ains(1115417305)]);
-			bool hasCaption = !string.IsNullOrEmpty(ValueConverter.awcr(header.Rows[0][StringTable.ains(1115417843)]));
+			((BaseEdit)this.PaidEdit).EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.ains(1115346981)]);
+			((BaseEdit)this.SurchargeModeCombo).EditValue = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114887335)]);
+			this.FirstFilter = ValueConverter.ToText(header.Rows[0][StringTable.ains(1115386425)]);
+			this.SecondFilter = ValueConverter.ToText(header.Rows[0][StringTable.ains(1115386409)]);
+			this.ThirdFilter = ValueConverter.ToText(header.Rows[0][StringTable.ains(1115386586)]);
+			this.FourthFilter = ValueConverter.ToText(header.Rows[0][StringTable.ains(1115386571)]);
+			this.FirstAmount = ValueConverter.ToDecimal(header.Rows[0][StringTable.ains(1115386729)]);
+			this.SecondAmount = ValueConverter.ToDecimal(header.Rows[0][StringTable.ains(1115386727)]);
+			this.ThirdAmount = ValueConverter.ToDecimal(header.Rows[0][StringTable.ains(1115386645)]);
+			this.FourthAmount = ValueConverter.ToDecimal(header.Rows[0][StringTable.ains(1115386627)]);
+			this.RoundingMode = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114773093)]);
+			((BaseEdit)this.SurchargePercentEdit).EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.ains(1115149258)]);
+			this.exchangeRate = ValueConverter.ToDecimal(header.Rows[0][StringTable.ains(1115149258)]);
+			this.captionA = ValueConverter.ToText(header.Rows[0][StringTable.ains(1115417643)]);
+			this.captionB = ValueConverter.ToText(header.Rows[0][StringTable.ains(1115417305)]);
+			bool hasCaption = !string.IsNullOrEmpty(ValueConverter.ToText(header.Rows[0][StringTable.ains(1115417843)]));
 			if (hasCaption)
 			{
-				this.captionC = ValueConverter.awcr(header.Rows[0][StringTable.ains(1115417843)]);
+				this.captionC = ValueConverter.ToText(header.Rows[0][StringTable.ains(1115417843)]);
 			}
 			this.lastCustomer = ((BaseEdit)this.customerLookUp).EditValue.ToString();
-			this.itemDescription = ValueConverter.awcr(header.Rows[0][StringTable.ains(1115062668)]);
+			this.itemDescription = ValueConverter.ToText(header.Rows[0][StringTable.ains(1115062668)]);
 			// Totals are recalculated from the loaded header values before the detail rows are
 			// loaded into the grid.
 			this.RecalculateFromSource();
 			this.LoadDetailRows(documentNo);
-			decimal linkedAmount = ValueConverter.awct(header.Rows[0][StringTable.ains(1115468808)]);
+			decimal linkedAmount = ValueConverter.ToDecimal(header.Rows[0][StringTable.ains(1115468808)]);
 			// The lock is tested against the mode the form was opened in. It must run before the
 			// mode is switched to Modified below, or it could never match Edit.
 			bool locked = this.loadMode == ValueConverter.EditMode.Edit && linkedAmount > 0m;
@@ -251,10 +251,10 @@ public sealed partial class DocumentEditForm3 : XtraForm
 		decimal rate;
 
 		int lineNumber = 0;
-		DuplicateChecker6.aocl(StringTable.ains(1115471037));
-		DuplicateChecker6.aocl(StringTable.ains(1114698231), documentNo);
+		DuplicateChecker6.SetSql(StringTable.ains(1115471037));
+		DuplicateChecker6.AddParameter(StringTable.ains(1114698231), documentNo);
 		details = null;
-		bool failed = DuplicateChecker6.aocl(StringTable.ains(1114678444), ref details, true) > 0;
+		bool failed = DuplicateChecker6.Query(StringTable.ains(1114678444), ref details, true) > 0;
 		if (failed)
 		{
 			return;
@@ -268,45 +268,45 @@ public sealed partial class DocumentEditForm3 : XtraForm
 			for (index = 0; index < details.Rows.Count; index++)
 			{
 				newRow = this.itemTable.NewRow();
-				lineNumber = Convert.ToInt32(ValueConverter.awcc(ValueConverter.awcr(details.Rows[index][StringTable.ains(1114679833)])));
-				newRow[StringTable.ains(1114679833)] = ValueConverter.awcr(details.Rows[index][StringTable.ains(1114679833)]);
+				lineNumber = Convert.ToInt32(ValueConverter.DigitsOnly(ValueConverter.ToText(details.Rows[index][StringTable.ains(1114679833)])));
+				newRow[StringTable.ains(1114679833)] = ValueConverter.ToText(details.Rows[index][StringTable.ains(1114679833)]);
 				// Loaded lines get the unchanged state marker. WriteChangedItems only writes rows
 				// carrying the modified or added marker, so untouched lines are not written back.
 				newRow[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
-				newRow[StringTable.ains(1114769599)] = ValueConverter.awcr(details.Rows[index][StringTable.ains(1114769599)]);
-				newRow[StringTable.ains(1114682231)] = ValueConverter.awcr(details.Rows[index][StringTable.ains(1114682231)]);
-				newRow[StringTable.ains(1114698683)] = ValueConverter.awcu(details.Rows[index][StringTable.ains(1114698683)]);
-				newRow[StringTable.ains(1114663675)] = ValueConverter.awcr(details.Rows[index][StringTable.ains(1114663675)]);
-				newRow[StringTable.ains(1114645252)] = ValueConverter.awcr(details.Rows[index][StringTable.ains(1114645252)]);
-				newRow[StringTable.ains(1114698715)] = ValueConverter.awct(details.Rows[index][StringTable.ains(1114698715)]);
-				newRow[StringTable.ains(1115466156)] = ValueConverter.awct(details.Rows[index][StringTable.ains(1115466156)]);
+				newRow[StringTable.ains(1114769599)] = ValueConverter.ToText(details.Rows[index][StringTable.ains(1114769599)]);
+				newRow[StringTable.ains(1114682231)] = ValueConverter.ToText(details.Rows[index][StringTable.ains(1114682231)]);
+				newRow[StringTable.ains(1114698683)] = ValueConverter.ToInt(details.Rows[index][StringTable.ains(1114698683)]);
+				newRow[StringTable.ains(1114663675)] = ValueConverter.ToText(details.Rows[index][StringTable.ains(1114663675)]);
+				newRow[StringTable.ains(1114645252)] = ValueConverter.ToText(details.Rows[index][StringTable.ains(1114645252)]);
+				newRow[StringTable.ains(1114698715)] = ValueConverter.ToDecimal(details.Rows[index][StringTable.ains(1114698715)]);
+				newRow[StringTable.ains(1115466156)] = ValueConverter.ToDecimal(details.Rows[index][StringTable.ains(1115466156)]);
 				// The same source value fills two columns. One can be edited while the other keeps
 				// the loaded value.
-				newRow[StringTable.ains(1115469404)] = ValueConverter.awct(details.Rows[index][StringTable.ains(1115466156)]);
-				newRow[StringTable.ains(1114663655)] = ValueConverter.awcr(details.Rows[index][StringTable.ains(1114663655)]);
-				newRow[StringTable.ains(1114663786)] = ValueConverter.awct(details.Rows[index][StringTable.ains(1114663786)]);
-				newRow[StringTable.ains(1114760780)] = ValueConverter.awct(details.Rows[index][StringTable.ains(1114760780)]);
-				newRow[StringTable.ains(1114637804)] = ValueConverter.awct(details.Rows[index][StringTable.ains(1114637804)]);
-				newRow[StringTable.ains(1114637804)] = ValueConverter.awct(details.Rows[index][StringTable.ains(1114637804)]);
-				newRow[StringTable.ains(1114760759)] = ValueConverter.awct(details.Rows[index][StringTable.ains(1114760759)]);
-				newRow[StringTable.ains(1115415788)] = ValueConverter.awcr(details.Rows[index][StringTable.ains(1115415788)]);
-				newRow[StringTable.ains(1114663320)] = ValueConverter.awcr(details.Rows[index][StringTable.ains(1114663320)]);
-				newRow[StringTable.ains(1114676363)] = ValueConverter.awcr(details.Rows[index][StringTable.ains(1114676363)]);
-				newRow[StringTable.ains(1114833634)] = this.priceCalculator.ure(ValueConverter.awct(details.Rows[index][StringTable.ains(1114637804)]), ValueConverter.awct(details.Rows[index][StringTable.ains(1114760759)]), ValueConverter.awcr(details.Rows[index][StringTable.ains(1114773093)]));
-				newRow[StringTable.ains(1114769751)] = ValueConverter.awcr(details.Rows[index][StringTable.ains(1114769751)]);
-				newRow[StringTable.ains(1114769789)] = ValueConverter.awcr(details.Rows[index][StringTable.ains(1114887198)]);
-				newRow[StringTable.ains(1114887458)] = ValueConverter.aopc(details.Rows[index][StringTable.ains(1114887458)]);
-				newRow[StringTable.ains(1114771203)] = ValueConverter.awcr(details.Rows[index][StringTable.ains(1114771203)]);
-				newRow[StringTable.ains(1114887174)] = ValueConverter.awcr(details.Rows[index][StringTable.ains(1114773093)]);
-				newRow[StringTable.ains(1115372079)] = ValueConverter.awct(details.Rows[index][StringTable.ains(1114760759)]);
+				newRow[StringTable.ains(1115469404)] = ValueConverter.ToDecimal(details.Rows[index][StringTable.ains(1115466156)]);
+				newRow[StringTable.ains(1114663655)] = ValueConverter.ToText(details.Rows[index][StringTable.ains(1114663655)]);
+				newRow[StringTable.ains(1114663786)] = ValueConverter.ToDecimal(details.Rows[index][StringTable.ains(1114663786)]);
+				newRow[StringTable.ains(1114760780)] = ValueConverter.ToDecimal(details.Rows[index][StringTable.ains(1114760780)]);
+				newRow[StringTable.ains(1114637804)] = ValueConverter.ToDecimal(details.Rows[index][StringTable.ains(1114637804)]);
+				newRow[StringTable.ains(1114637804)] = ValueConverter.ToDecimal(details.Rows[index][StringTable.ains(1114637804)]);
+				newRow[StringTable.ains(1114760759)] = ValueConverter.ToDecimal(details.Rows[index][StringTable.ains(1114760759)]);
+				newRow[StringTable.ains(1115415788)] = ValueConverter.ToText(details.Rows[index][StringTable.ains(1115415788)]);
+				newRow[StringTable.ains(1114663320)] = ValueConverter.ToText(details.Rows[index][StringTable.ains(1114663320)]);
+				newRow[StringTable.ains(1114676363)] = ValueConverter.ToText(details.Rows[index][StringTable.ains(1114676363)]);
+				newRow[StringTable.ains(1114833634)] = this.priceCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(details.Rows[index][StringTable.ains(1114637804)]), ValueConverter.ToDecimal(details.Rows[index][StringTable.ains(1114760759)]), ValueConverter.ToText(details.Rows[index][StringTable.ains(1114773093)]));
+				newRow[StringTable.ains(1114769751)] = ValueConverter.ToText(details.Rows[index][StringTable.ains(1114769751)]);
+				newRow[StringTable.ains(1114769789)] = ValueConverter.ToText(details.Rows[index][StringTable.ains(1114887198)]);
+				newRow[StringTable.ains(1114887458)] = ValueConverter.FromDbNull(details.Rows[index][StringTable.ains(1114887458)]);
+				newRow[StringTable.ains(1114771203)] = ValueConverter.ToText(details.Rows[index][StringTable.ains(1114771203)]);
+				newRow[StringTable.ains(1114887174)] = ValueConverter.ToText(details.Rows[index][StringTable.ains(1114773093)]);
+				newRow[StringTable.ains(1115372079)] = ValueConverter.ToDecimal(details.Rows[index][StringTable.ains(1114760759)]);
 				// A stored rate of zero or less counts as missing. A lookup by item and unit is
 				// tried, and if that is also not positive the rate falls back to 1, so later
 				// conversions never multiply by zero or a negative.
-				rate = ValueConverter.awct(details.Rows[index][StringTable.ains(1115372093)]);
+				rate = ValueConverter.ToDecimal(details.Rows[index][StringTable.ains(1115372093)]);
 				bool missingRate = rate <= 0m;
 				if (missingRate)
 				{
-					rate = this.priceCalculator.urd(ValueConverter.awcr(details.Rows[index][StringTable.ains(1114663675)]), ValueConverter.awcr(details.Rows[index][StringTable.ains(1114663655)]), 1m);
+					rate = this.priceCalculator.ConvertToBaseQuantity(ValueConverter.ToText(details.Rows[index][StringTable.ains(1114663675)]), ValueConverter.ToText(details.Rows[index][StringTable.ains(1114663655)]), 1m);
 					bool stillMissing = rate <= 0m;
 					if (stillMissing)
 					{
@@ -335,11 +335,11 @@ public sealed partial class DocumentEditForm3 : XtraForm
 
 	private void LoadSourceRows(string documentNo)
 	{
-		DuplicateChecker6.aocl(StringTable.ains(1115471234));
-		DuplicateChecker6.aocl(StringTable.ains(1114698231), documentNo);
-		DuplicateChecker6.aocl(StringTable.ains(1114839342), this.documentType);
+		DuplicateChecker6.SetSql(StringTable.ains(1115471234));
+		DuplicateChecker6.AddParameter(StringTable.ains(1114698231), documentNo);
+		DuplicateChecker6.AddParameter(StringTable.ains(1114839342), this.documentType);
 		DataTable source = null;
-		bool failed = DuplicateChecker6.aocl(StringTable.ains(1114678444), ref source, true) > 0;
+		bool failed = DuplicateChecker6.Query(StringTable.ains(1114678444), ref source, true) > 0;
 		if (failed)
 		{
 			return;
@@ -351,20 +351,20 @@ public sealed partial class DocumentEditForm3 : XtraForm
 			for (int index = 0; index < source.Rows.Count; index++)
 			{
 				DataRow newRow = this.lineTable.NewRow();
-				newRow[StringTable.ains(1114679833)] = ValueConverter.awcr(source.Rows[index][StringTable.ains(1114679833)]);
-				newRow[StringTable.ains(1115390203)] = ValueConverter.awcr(source.Rows[index][StringTable.ains(1115390203)]);
+				newRow[StringTable.ains(1114679833)] = ValueConverter.ToText(source.Rows[index][StringTable.ains(1114679833)]);
+				newRow[StringTable.ains(1115390203)] = ValueConverter.ToText(source.Rows[index][StringTable.ains(1115390203)]);
 				newRow[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
-				newRow[StringTable.ains(1114769599)] = ValueConverter.awcr(source.Rows[index][StringTable.ains(1114769599)]);
-				newRow[StringTable.ains(1114663675)] = ValueConverter.awcr(source.Rows[index][StringTable.ains(1114663675)]);
-				newRow[StringTable.ains(1114773296)] = ValueConverter.awcr(source.Rows[index][StringTable.ains(1114773296)]);
-				newRow[StringTable.ains(1114645252)] = ValueConverter.awcr(source.Rows[index][StringTable.ains(1114645252)]);
-				newRow[StringTable.ains(1114698715)] = ValueConverter.awct(source.Rows[index][StringTable.ains(1114698715)]);
-				newRow[StringTable.ains(1114663655)] = ValueConverter.awcr(source.Rows[index][StringTable.ains(1114663655)]);
-				newRow[StringTable.ains(1115389417)] = ValueConverter.awct(source.Rows[index][StringTable.ains(1115389417)]);
-				newRow[StringTable.ains(1115463159)] = ValueConverter.awcr(source.Rows[index][StringTable.ains(1115463159)]);
-				newRow[StringTable.ains(1114663786)] = ValueConverter.awct(source.Rows[index][StringTable.ains(1114663786)]);
-				newRow[StringTable.ains(1114637804)] = ValueConverter.awct(source.Rows[index][StringTable.ains(1114637804)]);
-				newRow[StringTable.ains(1114700248)] = ValueConverter.awcr(source.Rows[index][StringTable.ains(1115470988)]);
+				newRow[StringTable.ains(1114769599)] = ValueConverter.ToText(source.Rows[index][StringTable.ains(1114769599)]);
+				newRow[StringTable.ains(1114663675)] = ValueConverter.ToText(source.Rows[index][StringTable.ains(1114663675)]);
+				newRow[StringTable.ains(1114773296)] = ValueConverter.ToText(source.Rows[index][StringTable.ains(1114773296)]);
+				newRow[StringTable.ains(1114645252)] = ValueConverter.ToText(source.Rows[index][StringTable.ains(1114645252)]);
+				newRow[StringTable.ains(1114698715)] = ValueConverter.ToDecimal(source.Rows[index][StringTable.ains(1114698715)]);
+				newRow[StringTable.ains(1114663655)] = ValueConverter.ToText(source.Rows[index][StringTable.ains(1114663655)]);
+				newRow[StringTable.ains(1115389417)] = ValueConverter.ToDecimal(source.Rows[index][StringTable.ains(1115389417)]);
+				newRow[StringTable.ains(1115463159)] = ValueConverter.ToText(source.Rows[index][StringTable.ains(1115463159)]);
+				newRow[StringTable.ains(1114663786)] = ValueConverter.ToDecimal(source.Rows[index][StringTable.ains(1114663786)]);
+				newRow[StringTable.ains(1114637804)] = ValueConverter.ToDecimal(source.Rows[index][StringTable.ains(1114637804)]);
+				newRow[StringTable.ains(1114700248)] = ValueConverter.ToText(source.Rows[index][StringTable.ains(1115470988)]);
 				this.lineTable.Rows.Add(newRow);
 			}
 		}
@@ -401,10 +401,10 @@ public sealed partial class DocumentEditForm3 : XtraForm
 		foreach (DataRow row in lines.Rows)
 		{
 			row.BeginEdit();
-			itemCode = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
-			unit = ValueConverter.awcr(row[StringTable.ains(1114663655)]);
-			quantity = ValueConverter.awct(row[StringTable.ains(1114698715)]);
-			priceLevel = ValueConverter.awcr(row[StringTable.ains(1114769751)]);
+			itemCode = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
+			unit = ValueConverter.ToText(row[StringTable.ains(1114663655)]);
+			quantity = ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]);
+			priceLevel = ValueConverter.ToText(row[StringTable.ains(1114769751)]);
 			// For these two document types no price-list lookup runs. The row's own stored unit
 			// price is rounded and used instead.
 			bool usesPriceList = !this.documentType.Equals(DocumentTypes.afzq) && !this.documentType.Equals(DocumentTypes.afzr);
@@ -412,16 +412,16 @@ public sealed partial class DocumentEditForm3 : XtraForm
 			{
 				if (priceLevel.Equals(string.Empty))
 				{
-					price = this.priceCalculator.urd(itemCode, ((BaseEdit)this.customerLookUp).EditValue.ToString(), unit, quantity, ((Control)this.regionComboBox).Text, Convert.ToDecimal(((BaseEdit)this.amountTextBox).EditValue));
+					price = this.priceCalculator.GetPrice(itemCode, ((BaseEdit)this.customerLookUp).EditValue.ToString(), unit, quantity, ((Control)this.regionComboBox).Text, Convert.ToDecimal(((BaseEdit)this.amountTextBox).EditValue));
 				}
 				else
 				{
-					price = this.priceCalculator.urd(itemCode, ((BaseEdit)this.customerLookUp).EditValue.ToString(), unit, quantity, ((Control)this.regionComboBox).Text, Convert.ToDecimal(((BaseEdit)this.amountTextBox).EditValue), priceLevel);
+					price = this.priceCalculator.CalculatePrice(itemCode, ((BaseEdit)this.customerLookUp).EditValue.ToString(), unit, quantity, ((Control)this.regionComboBox).Text, Convert.ToDecimal(((BaseEdit)this.amountTextBox).EditValue), priceLevel);
 				}
 			}
 			else
 			{
-				price = ValueConverter.awct(row[StringTable.ains(1114663786)]);
+				price = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]);
 			}
 			price = Math.Round(price, AppSettings.aohd);
 			// The rounded unit price is stored first, and the line total below is computed from
@@ -430,8 +430,8 @@ public sealed partial class DocumentEditForm3 : XtraForm
 			// Division binds before subtraction, so this is (price minus percent of price) times
 			// quantity. For example, price 10, percent 5 and quantity 3 give (10 - 0.5) * 3 =
 			// 28.5, then rounded to AppSettings.aohd places.
-			row[StringTable.ains(1114637804)] = Math.Round((price - ValueConverter.awct(row[StringTable.ains(1114760780)]) / 100m * price) * ValueConverter.awct(row[StringTable.ains(1114698715)]), AppSettings.aohd);
-			if (!ValueConverter.awcr(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+			row[StringTable.ains(1114637804)] = Math.Round((price - ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]) / 100m * price) * ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), AppSettings.aohd);
+			if (!ValueConverter.ToText(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
 			{
 				row[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
 			}
@@ -456,42 +456,42 @@ public sealed partial class DocumentEditForm3 : XtraForm
 		foreach (DataRow row in lines.Rows)
 		{
 			row.BeginEdit();
-			itemCode = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
-			ValueConverter.awcr(row[StringTable.ains(1114682231)]);
-			rateMode = ValueConverter.awcr(row[StringTable.ains(1114887174)]);
+			itemCode = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
+			ValueConverter.ToText(row[StringTable.ains(1114682231)]);
+			rateMode = ValueConverter.ToText(row[StringTable.ains(1114887174)]);
 			// Only the first surcharge mode computes a rate. Every other mode clears the rate, the
 			// converted amount and the rate mode on each row.
 			bool applyRate = ((Control)this.SurchargeModeCombo).Text.Equals(StringTable.ains(1115022791));
 			if (applyRate)
 			{
-				amount = ValueConverter.awct(row[StringTable.ains(1114637804)]);
+				amount = ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]);
 				converted = default(decimal);
 				// The rate source depends on currentCaption: a per-item lookup, the form's
 				// basePrice and RoundingMode, a rate parsed from the description text, or the
 				// application defaults. All four are applied through the same conversion.
 				if (this.currentCaption.Equals(StringTable.ains(1114680445)))
 				{
-					rate = this.priceCalculator.urd(itemCode, out rateMode);
-					converted = this.priceCalculator.ure(amount, rate, rateMode);
+					rate = this.priceCalculator.CalculateCommission(itemCode, out rateMode);
+					converted = this.priceCalculator.CalculateDiscountAmount(amount, rate, rateMode);
 				}
 				else if (this.currentCaption.Equals(StringTable.ains(1114674242)))
 				{
 					rate = this.basePrice;
 					rateMode = this.RoundingMode;
-					converted = this.priceCalculator.ure(amount, rate, rateMode);
+					converted = this.priceCalculator.CalculateDiscountAmount(amount, rate, rateMode);
 				}
 				else if (this.currentCaption.Equals(StringTable.ains(1114674298)))
 				{
 					string textMode;
 					rate = this.priceCalculator.ure(((Control)this.descriptionEdit).Text, out textMode);
 					rateMode = textMode;
-					converted = this.priceCalculator.ure(amount, rate, rateMode);
+					converted = this.priceCalculator.CalculateDiscountAmount(amount, rate, rateMode);
 				}
 				else
 				{
 					rate = AppSettings.aoho;
 					rateMode = AppSettings.aomh;
-					converted = this.priceCalculator.ure(amount, rate, rateMode);
+					converted = this.priceCalculator.CalculateDiscountAmount(amount, rate, rateMode);
 				}
 				row[StringTable.ains(1114760759)] = rate;
 				row[StringTable.ains(1114833634)] = converted;
@@ -511,7 +511,7 @@ public sealed partial class DocumentEditForm3 : XtraForm
 			}
 			// Rows still marked as added keep that marker, so they are inserted rather than
 			// updated on save. Every other row is flagged modified.
-			bool notNew = !ValueConverter.awcr(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196));
+			bool notNew = !ValueConverter.ToText(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196));
 			if (notNew)
 			{
 				row[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
@@ -528,13 +528,13 @@ public sealed partial class DocumentEditForm3 : XtraForm
 		int lineNumber = 1;
 		foreach (DataRow source in this.codeLookup.FetchRowsByCode(itemCode).Rows)
 		{
-			string lineType = ValueConverter.awcr(source[StringTable.ains(1114700248)]);
-			string reference = ValueConverter.awcr(source[StringTable.ains(1114773296)]);
-			string unit = ValueConverter.awcr(source[StringTable.ains(1114663655)]);
+			string lineType = ValueConverter.ToText(source[StringTable.ains(1114700248)]);
+			string reference = ValueConverter.ToText(source[StringTable.ains(1114773296)]);
+			string unit = ValueConverter.ToText(source[StringTable.ains(1114663655)]);
 			string customer = ((BaseEdit)this.customerLookUp).EditValue.ToString();
-			decimal quantity = ValueConverter.awct(source[StringTable.ains(1114698715)]);
+			decimal quantity = ValueConverter.ToDecimal(source[StringTable.ains(1114698715)]);
 			decimal regionAmount = Convert.ToDecimal(((BaseEdit)this.amountTextBox).EditValue);
-			decimal price = this.priceCalculator.urd(reference, customer, unit, quantity, ((Control)this.regionComboBox).Text, regionAmount);
+			decimal price = this.priceCalculator.GetPrice(reference, customer, unit, quantity, ((Control)this.regionComboBox).Text, regionAmount);
 			price = Math.Round(price, AppSettings.aohd);
 			decimal total = quantity * price;
 			// The key joins the description, item code, current ticks and a running line number.
@@ -542,12 +542,12 @@ public sealed partial class DocumentEditForm3 : XtraForm
 			string lineKey = StringTable.ains(1114678098) + ((Control)this.descriptionEdit).Text + StringTable.ains(1114678098) + itemCode + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + lineNumber.ToString();
 			DataRow newRow = this.lineTable.NewRow();
 			newRow[StringTable.ains(1114663675)] = itemCode;
-			newRow[StringTable.ains(1114769599)] = ValueConverter.awcr(source[StringTable.ains(1114769599)]);
+			newRow[StringTable.ains(1114769599)] = ValueConverter.ToText(source[StringTable.ains(1114769599)]);
 			newRow[StringTable.ains(1114638846)] = StringTable.ains(1114642196);
 			newRow[StringTable.ains(1114679833)] = lineKey;
 			newRow[StringTable.ains(1115390203)] = code;
-			newRow[StringTable.ains(1114773296)] = ValueConverter.awcr(source[StringTable.ains(1114773296)]);
-			newRow[StringTable.ains(1114645252)] = ValueConverter.awcr(source[StringTable.ains(1114645252)]);
+			newRow[StringTable.ains(1114773296)] = ValueConverter.ToText(source[StringTable.ains(1114773296)]);
+			newRow[StringTable.ains(1114645252)] = ValueConverter.ToText(source[StringTable.ains(1114645252)]);
 			newRow[StringTable.ains(1114698715)] = quantity;
 			newRow[StringTable.ains(1114663655)] = unit;
 			newRow[StringTable.ains(1114663786)] = price;
@@ -577,18 +577,18 @@ public sealed partial class DocumentEditForm3 : XtraForm
 			bool guarded = this.documentType.Equals(DocumentTypes.afzu) || this.documentType.Equals(DocumentTypes.afzv);
 			if (guarded)
 			{
-				bool denied = !this.accessChecker.hel(StringTable.ains(1115470585), PermissionChecker.AccessLevel.Delete, true, out this.exportPath);
+				bool denied = !this.accessChecker.CheckPermission(StringTable.ains(1115470585), PermissionChecker.AccessLevel.Delete, true, out this.exportPath);
 				if (denied)
 				{
 					return;
 				}
 			}
 			decimal linkedAmount = default(decimal);
-			existing = DuplicateChecker6.awbm(StringTable.ains(1114743169), StringTable.ains(1114679816), this.NameText);
+			existing = DuplicateChecker6.SelectWhere(StringTable.ains(1114743169), StringTable.ains(1114679816), this.NameText);
 			bool hasRecord = existing != null;
 			if (hasRecord)
 			{
-				linkedAmount = ValueConverter.awct(existing.Rows[0][StringTable.ains(1115468808)]);
+				linkedAmount = ValueConverter.ToDecimal(existing.Rows[0][StringTable.ains(1115468808)]);
 			}
 			// A document with a positive linked amount cannot be deleted. The user is told and
 			// nothing is written.
@@ -596,14 +596,14 @@ public sealed partial class DocumentEditForm3 : XtraForm
 			if (isLinked)
 			{
 				message = StringTable.ains(1115468858);
-				MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
 			}
 		}
 		documentNo = this.NameText.Trim();
 		name = ((Control)this.NameEdit).Text.Trim();
 		// awcd is called with rising values (0, 20, 30, 50, 80, 100) as the steps complete.
-		ValueConverter.awcd(0);
+		ValueConverter.SetProgress(0);
 		if (confirm)
 		{
 			if (this.loadMode == ValueConverter.EditMode.New)
@@ -614,7 +614,7 @@ public sealed partial class DocumentEditForm3 : XtraForm
 			{
 				message = string.Format(StringTable.ains(1114647581), name);
 			}
-			bool declined = MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No;
+			bool declined = MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No;
 			if (declined)
 			{
 				return;
@@ -625,15 +625,15 @@ public sealed partial class DocumentEditForm3 : XtraForm
 		bool isNew = this.loadMode == ValueConverter.EditMode.New;
 		if (isNew)
 		{
-			ValueConverter.awcd(50);
+			ValueConverter.SetProgress(50);
 			bool releaseName = ((Control)this.NameEdit).Text.Trim().ToUpper() != StringTable.ains(1114698587);
 			if (releaseName)
 			{
-				this.Localizer.alvk(name);
+				this.Localizer.WriteValue(name);
 			}
 			this.loadMode = ValueConverter.EditMode.View;
 			this.ApplyModeState();
-			ValueConverter.awcd(100);
+			ValueConverter.SetProgress(100);
 			return;
 		}
 		bool isStored = this.loadMode == ValueConverter.EditMode.Edit || this.loadMode == ValueConverter.EditMode.Modified;
@@ -641,7 +641,7 @@ public sealed partial class DocumentEditForm3 : XtraForm
 		{
 			approval = new SessionStateHolder(ConfigValues.Session);
 			// A rejected approval stops the operation before any record is queued.
-			bool rejected = approval.aauc(this, this.documentType, ValueConverter.EditMode.Delete, documentNo) == SessionStateHolder.ApprovalResult.Rejected;
+			bool rejected = approval.RequestApproval(this, this.documentType, ValueConverter.EditMode.Delete, documentNo) == SessionStateHolder.ApprovalResult.Rejected;
 			if (rejected)
 			{
 				return;
@@ -651,7 +651,7 @@ public sealed partial class DocumentEditForm3 : XtraForm
 			writer = new RecordWriter3();
 			string error = string.Empty;
 			this.textResolver.ajzj(documentNo, ref writer);
-			ValueConverter.awcd(20);
+			ValueConverter.SetProgress(20);
 			// Only these two document types have an extra record keyed by document number, which
 			// must be deleted too.
 			bool hasItemRecords = this.documentType.Equals(DocumentTypes.afzq) || this.documentType.Equals(DocumentTypes.afzr);
@@ -659,16 +659,16 @@ public sealed partial class DocumentEditForm3 : XtraForm
 			{
 				this.WriteSingleRecord(documentNo, ref writer);
 			}
-			ValueConverter.awcd(30);
-			writer.ojc(RecordWriter3.BatchAction.Delete, this.tabKey);
-			writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), documentNo, string.Empty);
-			writer.ojf();
-			ValueConverter.awcd(50);
-			writer.ojc(RecordWriter3.BatchAction.Delete, this.bindingKey);
-			writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), documentNo, string.Empty);
-			writer.ojf();
-			ValueConverter.awcd(80);
-			int result = writer.ojc(out error);
+			ValueConverter.SetProgress(30);
+			writer.Begin(RecordWriter3.BatchAction.Delete, this.tabKey);
+			writer.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), documentNo, string.Empty);
+			writer.EndCommand();
+			ValueConverter.SetProgress(50);
+			writer.Begin(RecordWriter3.BatchAction.Delete, this.bindingKey);
+			writer.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), documentNo, string.Empty);
+			writer.EndCommand();
+			ValueConverter.SetProgress(80);
+			int result = writer.Execute(out error);
 			writer = null;
 			// Only a zero result counts as success. On any other result the error text is shown,
 			// and the form keeps its mode.
@@ -677,7 +677,7 @@ public sealed partial class DocumentEditForm3 : XtraForm
 			{
 				// The audit entry is written only after the batch has succeeded, so a failed
 				// delete is never logged.
-				NoOpHelper.aayf(NoOpHelper.AuditAction.Delete, this.documentType, StringTable.ains(1115450843), string.Empty, documentNo, NoOpHelper.AuditSource.Form, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, this.exportPath);
+				NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Delete, this.documentType, StringTable.ains(1115450843), string.Empty, documentNo, NoOpHelper.AuditSource.Form, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, this.exportPath);
 				// A second approval call is made only when the current role is Supervisor.
 				bool needsApproval = AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Supervisor;
 				if (needsApproval)
@@ -690,23 +690,23 @@ public sealed partial class DocumentEditForm3 : XtraForm
 				bool releaseName = ((Control)this.NameEdit).Text.Trim().ToUpper() != StringTable.ains(1114698587);
 				if (releaseName)
 				{
-					this.Localizer.alvk(name);
+					this.Localizer.WriteValue(name);
 				}
 				this.loadMode = ValueConverter.EditMode.View;
 				this.ApplyModeState();
-				ValueConverter.awcd(100);
+				ValueConverter.SetProgress(100);
 				return;
 			}
 			message = StringTable.ains(1114701656) + error;
-			MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 		}
 	}
 
 	private void WriteSingleRecord(string documentNo, ref RecordWriter3 writer)
 	{
-		writer.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1115470894));
-		writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), documentNo, string.Empty);
-		writer.ojf();
+		writer.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1115470894));
+		writer.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), documentNo, string.Empty);
+		writer.EndCommand();
 	}
 
 	/// <summary>
@@ -714,9 +714,9 @@ public sealed partial class DocumentEditForm3 : XtraForm
 	/// </summary>
 	private void OnRefreshClick(object sender, EventArgs e)
 	{
-		ValueConverter.awce();
+		ValueConverter.HideProgress();
 		this.SaveEntry();
-		ValueConverter.aope();
+		ValueConverter.SetActivity();
 	}
 
 	private void OnConfirmClick(object sender, EventArgs e)
@@ -726,7 +726,7 @@ public sealed partial class DocumentEditForm3 : XtraForm
 		bool guardedA = this.documentType.Equals(DocumentTypes.afzu) || this.documentType.Equals(DocumentTypes.afzv);
 		if (guardedA)
 		{
-			bool denied = !this.accessChecker.hel(StringTable.ains(1115470585), PermissionChecker.AccessLevel.Add, true, out this.exportPath);
+			bool denied = !this.accessChecker.CheckPermission(StringTable.ains(1115470585), PermissionChecker.AccessLevel.Add, true, out this.exportPath);
 			if (denied)
 			{
 				return;
@@ -737,7 +737,7 @@ public sealed partial class DocumentEditForm3 : XtraForm
 			bool guardedB = this.documentType.Equals(DocumentTypes.afzw) || this.documentType.Equals(DocumentTypes.afzx);
 			if (guardedB)
 			{
-				bool denied = !this.accessChecker.hel(StringTable.ains(1115471397), PermissionChecker.AccessLevel.Add, true, out this.exportPath);
+				bool denied = !this.accessChecker.CheckPermission(StringTable.ains(1115471397), PermissionChecker.AccessLevel.Add, true, out this.exportPath);
 				if (denied)
 				{
 					return;
@@ -748,7 +748,7 @@ public sealed partial class DocumentEditForm3 : XtraForm
 				bool guardedC = this.documentType.Equals(DocumentTypes.afzq) || this.documentType.Equals(DocumentTypes.afzr);
 				if (guardedC)
 				{
-					bool denied = !this.accessChecker.hel(StringTable.ains(1115470570), PermissionChecker.AccessLevel.Add, true, out this.exportPath);
+					bool denied = !this.accessChecker.CheckPermission(StringTable.ains(1115470570), PermissionChecker.AccessLevel.Add, true, out this.exportPath);
 					if (denied)
 					{
 						return;
@@ -761,7 +761,7 @@ public sealed partial class DocumentEditForm3 : XtraForm
 		bool unsaved = this.loadMode == ValueConverter.EditMode.Edit || this.loadMode == ValueConverter.EditMode.New;
 		if (unsaved)
 		{
-			MessageBox.Show(string.Format(StringTable.ains(1114701672), ((BaseEdit)this.NameEdit).EditValue), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Question);
+			MessageBox.Show(string.Format(StringTable.ains(1114701672), ((BaseEdit)this.NameEdit).EditValue), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Question);
 		}
 		else
 		{
@@ -774,9 +774,9 @@ public sealed partial class DocumentEditForm3 : XtraForm
 
 	private void OnSaveClick(object sender, EventArgs e)
 	{
-		ValueConverter.awce();
+		ValueConverter.HideProgress();
 		this.SaveDocument(true);
-		ValueConverter.aope();
+		ValueConverter.SetActivity();
 	}
 
 	private void OnCloseClick(object sender, EventArgs e)

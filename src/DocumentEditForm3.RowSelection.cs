@@ -29,10 +29,10 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 		// Lines that already carry a charged amount are refused; a zero or unreadable amount lets
 		// the delete go ahead.
 		if (chargedAmount > 0) {
-			MessageBox.Show(string.Format(StringTable.ains(1115468988), new object[0]), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+			MessageBox.Show(string.Format(StringTable.ains(1115468988), new object[0]), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
 			return;
 		}
-		if (MessageBox.Show(string.Format(StringTable.ains(1114641592), itemCode), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
+		if (MessageBox.Show(string.Format(StringTable.ains(1114641592), itemCode), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
 			gridView.DeleteRow(rowHandle);
 			// Selecting the same handle after the delete moves the selection to the row that took
 			// the deleted line's place.
@@ -46,7 +46,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 			}
 			// The totals are recomputed only after the grid and lineTable have both dropped the
 			// line.
-			ValueConverter.awcj((DataTable)ItemsGrid.DataSource);
+			ValueConverter.RenumberRows((DataTable)ItemsGrid.DataSource);
 			ComputeSummary();
 		}
 	}

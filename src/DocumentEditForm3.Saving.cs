@@ -23,7 +23,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 		{
 			if (documentType.Equals(DocumentTypes.afzu) || documentType.Equals(DocumentTypes.afzv))
 			{
-				if (!(accessChecker.hel("verif_DEVELOPER", PermissionChecker.AccessLevel.BARANGMASUKRETUR, true, out exportPath)))
+				if (!(accessChecker.CheckPermission("verif_DEVELOPER", PermissionChecker.AccessLevel.BARANGMASUKRETUR, true, out exportPath)))
 					return;
 			}
 		}
@@ -57,7 +57,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 		if (NameEdit.Text.Trim().Equals(string.Empty))
 		{
 			args = "BillNo harus Tidak Boleh Kosong!";
-			MessageBox.Show(args, AppInfo.ahln,
+			MessageBox.Show(args, AppInfo.Title,
 				MessageBoxButtons.OK,
 				MessageBoxIcon.Warning);
 			NameEdit.Focus();
@@ -67,7 +67,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 		else if (documentDate.EditValue == null)
 		{
 			args = "Bill Date Tidak Boleh Kosong!";
-			MessageBox.Show(args, AppInfo.ahln,
+			MessageBox.Show(args, AppInfo.Title,
 				MessageBoxButtons.OK,
 				MessageBoxIcon.Warning);
 			documentDate.Focus();
@@ -76,7 +76,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 		else if (customerLookUp.Text.Trim().Equals(string.Empty))
 		{
 			args = "Kode Cashier Tidak Boleh Kosong !";
-			MessageBox.Show(args, AppInfo.ahln,
+			MessageBox.Show(args, AppInfo.Title,
 				MessageBoxButtons.OK,
 				MessageBoxIcon.Warning);
 			customerLookUp.Focus();
@@ -85,7 +85,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 		else if (regionComboBox.EditValue == null)
 		{
 			args = "Shift Tidak Boleh Kosong!";
-			MessageBox.Show(args, AppInfo.ahln,
+			MessageBox.Show(args, AppInfo.Title,
 				MessageBoxButtons.OK,
 				MessageBoxIcon.Warning);
 			regionComboBox.Focus();
@@ -102,7 +102,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 		if (gross_bill < 0)
 		{
 			args = "Bill Value Tidak Boleh Minus.,  Periksa Kembali Pada Grid Detailnya Ada Yang berBalik Nilai";
-			MessageBox.Show(args, AppInfo.ahln,
+			MessageBox.Show(args, AppInfo.Title,
 				MessageBoxButtons.OK,
 				MessageBoxIcon.Warning);
 			return;
@@ -110,7 +110,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 		else if(to_be_paid > gross_bill)
 		{
 			args = "Total Paid Tidak Boleh Melebihi Bill Value !";
-			MessageBox.Show(args, AppInfo.ahln,
+			MessageBox.Show(args, AppInfo.Title,
 				MessageBoxButtons.OK,
 				MessageBoxIcon.Warning);
 			PaidEdit.Focus();
@@ -123,7 +123,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 		if (detailTable == null)
 		{
 			args = "Tidak Ada Data Untuk Disimpan !";
-			MessageBox.Show(args, AppInfo.ahln,
+			MessageBox.Show(args, AppInfo.Title,
 				MessageBoxButtons.OK,
 				MessageBoxIcon.Warning);
 			return;
@@ -133,7 +133,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 		if (detailTable.Rows.Count == 0)
 		{
 			args = "Tidak Ada Data Untuk Disimpan !";
-			MessageBox.Show(args, AppInfo.ahln,
+			MessageBox.Show(args, AppInfo.Title,
 				MessageBoxButtons.OK,
 				MessageBoxIcon.Warning);
 			return;
@@ -151,7 +151,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 				if (!registered)
 				{
 					args = "Kode Customer ( " + termsCombo.EditValue.ToString() + " ) Tidak Terdaftar !";
-					MessageBox.Show(args, AppInfo.ahln,
+					MessageBox.Show(args, AppInfo.Title,
 						MessageBoxButtons.OK,
 						MessageBoxIcon.Warning);
 					return;
@@ -166,7 +166,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 				if (!registered)
 				{
 					args = "Kode BarCode ( " + FirstFilter + " ) Tidak Terdaftar !";
-					MessageBox.Show(args, AppInfo.ahln,
+					MessageBox.Show(args, AppInfo.Title,
 						MessageBoxButtons.OK,
 						MessageBoxIcon.Warning);
 					return;
@@ -179,7 +179,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 				if (!registered)
 				{
 					args = "Kode BarCode ( " + SecondFilter + " ) Tidak Terdaftar !";
-					MessageBox.Show(args, AppInfo.ahln,
+					MessageBox.Show(args, AppInfo.Title,
 						MessageBoxButtons.OK,
 						MessageBoxIcon.Warning);
 					return;
@@ -192,7 +192,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 				if (!registered)
 				{
 					args = "Kode BarCode ( " + ThirdFilter + " ) Tidak Terdaftar !";
-					MessageBox.Show(args, AppInfo.ahln,
+					MessageBox.Show(args, AppInfo.Title,
 						MessageBoxButtons.OK,
 						MessageBoxIcon.Warning);
 					return;
@@ -205,7 +205,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 				if (!registered)
 				{
 					args = "Kode BarCode ( " + FourthFilter + " ) Tidak Terdaftar !";
-					MessageBox.Show(args, AppInfo.ahln,
+					MessageBox.Show(args, AppInfo.Title,
 						MessageBoxButtons.OK,
 						MessageBoxIcon.Warning);
 					return;
@@ -215,7 +215,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 			if (priceCalculator.urd(NameEdit.Text, 1) > 0)
 			{
 				args = "BillNo Sudah Terdaftar Di Database !";
-				MessageBox.Show(args, AppInfo.ahln,
+				MessageBox.Show(args, AppInfo.Title,
 					MessageBoxButtons.OK,
 					MessageBoxIcon.Warning);
 				return;
@@ -230,7 +230,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 			if (!customerRegistered)
 			{
 				args = "Kode Customer ( " + termsCombo.EditValue.ToString() + " ) Tidak Terdaftar !";
-				MessageBox.Show(args, AppInfo.ahln,
+				MessageBox.Show(args, AppInfo.Title,
 					MessageBoxButtons.OK,
 					MessageBoxIcon.Warning);
 				return;
@@ -242,7 +242,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 				if (!firstRegistered)
 				{
 					args = "Kode BarCode ( " + FirstFilter + " ) Tidak Terdaftar !";
-					MessageBox.Show(args, AppInfo.ahln,
+					MessageBox.Show(args, AppInfo.Title,
 						MessageBoxButtons.OK,
 						MessageBoxIcon.Warning);
 					return;
@@ -255,7 +255,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 				if (!secondRegistered)
 				{
 					args = "Kode BarCode ( " + SecondFilter + " ) Tidak Terdaftar !";
-					MessageBox.Show(args, AppInfo.ahln,
+					MessageBox.Show(args, AppInfo.Title,
 						MessageBoxButtons.OK,
 						MessageBoxIcon.Warning);
 					return;
@@ -268,7 +268,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 				if (!thirdRegistered)
 				{
 					args = "Kode BarCode ( " + ThirdFilter + " ) Tidak Terdaftar !";
-					MessageBox.Show(args, AppInfo.ahln,
+					MessageBox.Show(args, AppInfo.Title,
 						MessageBoxButtons.OK,
 						MessageBoxIcon.Warning);
 					return;
@@ -281,7 +281,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 				if (!fourthRegistered)
 				{
 					args = "Kode BarCode ( " + FourthFilter + " ) Tidak Terdaftar !";
-					MessageBox.Show(args, AppInfo.ahln,
+					MessageBox.Show(args, AppInfo.Title,
 						MessageBoxButtons.OK,
 						MessageBoxIcon.Warning);
 					return;
@@ -294,7 +294,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 		/////////////PERSIAPAN DATA SEBELUM SIMPAN//		
 		billDate = DateTime.Now;
 		counter = 0;
-		ValueConverter.awcd(10);
+		ValueConverter.SetProgress(10);
 
 		if (loadMode == ValueConverter.EditMode.New)
 		{
@@ -309,22 +309,22 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 
 			// The number must be absent from both the bindingKey table and the defaultKey table. A
 			// return of 1 from aocl means it was found.
-			result = dataAccess.aocl(bindingKey, "bill_no", billNo);
+			result = dataAccess.RecordExists(bindingKey, "bill_no", billNo);
 			if (result == 1)
 			{
 				args = string.Format("BillNo : {0} Sudah Ada Di Database Server, Ganti Dengan Yang Lain !", billNo);
-				MessageBox.Show(args, AppInfo.ahln,
+				MessageBox.Show(args, AppInfo.Title,
 					MessageBoxButtons.OK,
 					MessageBoxIcon.Warning);
 				NameEdit.Focus();
 				return;
 			}
 
-			result = dataAccess.aocl(defaultKey, "bill_no", billNo);
+			result = dataAccess.RecordExists(defaultKey, "bill_no", billNo);
 			if (result == 1)
 			{
 				args = string.Format("BillNo : {0} Sudah Ada Di Database Server, Ganti Dengan Yang Lain !", billNo);
-				MessageBox.Show(args, AppInfo.ahln,
+				MessageBox.Show(args, AppInfo.Title,
 					MessageBoxButtons.OK,
 					MessageBoxIcon.Warning);
 				NameEdit.Focus();
@@ -348,77 +348,77 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 			insertWriter = new RecordWriter3();
 			// From here every ojc/ojf only queues work on this writer. Nothing is final until
 			// ojc(out errorText) returns 0.
-			insertWriter.ojd(); // mulai transaction
+			insertWriter.Reset(); // mulai transaction
 
 			//insert header bill
-			insertWriter.ojc(RecordWriter3.BatchAction.Insert, bindingKey); //isi nama tabel itu sendiri
-			insertWriter.ojd("bill_no", billNo); //billhd bill_no
-			insertWriter.ojd("cashier_code", descriptionEdit.EditValue); //billhd cashier_code
-			insertWriter.ojd("cust_code", termsCombo.EditValue); // billhd cust_code
-			insertWriter.ojd("bill_date", billDate);  //billhd bill_date
-			insertWriter.ojd("user_id", documentType); //billhd user_id
-			insertWriter.ojd("tax", dateBox.EditValue); //billhd tax
-			insertWriter.ojd("service_charge", UiHelper.MapLevel(typeCombo.Text));
-			insertWriter.ojd("gross_bill", customerLookUp.EditValue);
+			insertWriter.Begin(RecordWriter3.BatchAction.Insert, bindingKey); //isi nama tabel itu sendiri
+			insertWriter.SetValue("bill_no", billNo); //billhd bill_no
+			insertWriter.SetValue("cashier_code", descriptionEdit.EditValue); //billhd cashier_code
+			insertWriter.SetValue("cust_code", termsCombo.EditValue); // billhd cust_code
+			insertWriter.SetValue("bill_date", billDate);  //billhd bill_date
+			insertWriter.SetValue("user_id", documentType); //billhd user_id
+			insertWriter.SetValue("tax", dateBox.EditValue); //billhd tax
+			insertWriter.SetValue("service_charge", UiHelper.MapLevel(typeCombo.Text));
+			insertWriter.SetValue("gross_bill", customerLookUp.EditValue);
 			// On insert, empty optional fields are left out of the row. Edit writes explicit nulls
 			// for them instead.
 			if(!clientLookup.Text.Trim().Equals(string.Empty))
-				insertWriter.ojd("bill_gross_disc", clientLookup.EditValue);
+				insertWriter.SetValue("bill_gross_disc", clientLookup.EditValue);
 			if (!SecondFilter.Trim().Equals(string.Empty))
-				insertWriter.ojd("bill_cupon3", SecondFilter); //coupon3	
+				insertWriter.SetValue("bill_cupon3", SecondFilter); //coupon3	
 			if (!ThirdFilter.Trim().Equals(string.Empty))
-				insertWriter.ojd("bill_cupon4", ThirdFilter); //coupon4
+				insertWriter.SetValue("bill_cupon4", ThirdFilter); //coupon4
 			if (!FourthFilter.Trim().Equals(string.Empty))
-				insertWriter.ojd("bill_cupon5", FourthFilter); //coupon5
-			insertWriter.ojd("barcode", regionComboBox.EditValue);
-			insertWriter.ojd("financial", amountTextBox.EditValue);
-			insertWriter.ojd("store_code", Convert.ToString(notesMemo.EditValue));
-			insertWriter.ojd("currency_code", QuantityTotal);
-			insertWriter.ojd("kurs", WeightTotal);
-			insertWriter.ojd("bill_disc", GrossTotalEdit.EditValue);
-			insertWriter.ojd("employee_disc", DiscountPercentEdit.EditValue);
-			insertWriter.ojd("discretionary_disc", DeductionEdit.EditValue);
-			insertWriter.ojd("promo_disc", SurchargeAmountEdit.EditValue);
-			insertWriter.ojd("item_disc_value", AdditionalEdit.EditValue);
-			insertWriter.ojd("paid", PaidEdit.EditValue);
-			insertWriter.ojd("balance", GrandTotalEdit.EditValue);
-			insertWriter.ojd("change", currencyEdit.EditValue);
-			insertWriter.ojd("bill_cupon1", AddToTotalMode);
-			insertWriter.ojd("bill_cupon2", FirstAmount);
-			insertWriter.ojd("bill_cupon6", SecondAmount);
-			insertWriter.ojd("bill_cupon7", ThirdAmount);
-			insertWriter.ojd("bill_cupon8", FourthAmount);
-			insertWriter.ojd("last_edit_date", DateTime.Now); //tanggal entry data
-			insertWriter.ojd("rn", SurchargePercentEdit.EditValue);
-			insertWriter.ojd("pos_code", captionA); //pos code
-			insertWriter.ojd("session_no", captionB);
-			insertWriter.ojd("sales_man", SurchargeModeCombo.EditValue);
-			insertWriter.ojd("shift_date", captionC);
-			insertWriter.ojd("member_type_code", itemDescription);
+				insertWriter.SetValue("bill_cupon5", FourthFilter); //coupon5
+			insertWriter.SetValue("barcode", regionComboBox.EditValue);
+			insertWriter.SetValue("financial", amountTextBox.EditValue);
+			insertWriter.SetValue("store_code", Convert.ToString(notesMemo.EditValue));
+			insertWriter.SetValue("currency_code", QuantityTotal);
+			insertWriter.SetValue("kurs", WeightTotal);
+			insertWriter.SetValue("bill_disc", GrossTotalEdit.EditValue);
+			insertWriter.SetValue("employee_disc", DiscountPercentEdit.EditValue);
+			insertWriter.SetValue("discretionary_disc", DeductionEdit.EditValue);
+			insertWriter.SetValue("promo_disc", SurchargeAmountEdit.EditValue);
+			insertWriter.SetValue("item_disc_value", AdditionalEdit.EditValue);
+			insertWriter.SetValue("paid", PaidEdit.EditValue);
+			insertWriter.SetValue("balance", GrandTotalEdit.EditValue);
+			insertWriter.SetValue("change", currencyEdit.EditValue);
+			insertWriter.SetValue("bill_cupon1", AddToTotalMode);
+			insertWriter.SetValue("bill_cupon2", FirstAmount);
+			insertWriter.SetValue("bill_cupon6", SecondAmount);
+			insertWriter.SetValue("bill_cupon7", ThirdAmount);
+			insertWriter.SetValue("bill_cupon8", FourthAmount);
+			insertWriter.SetValue("last_edit_date", DateTime.Now); //tanggal entry data
+			insertWriter.SetValue("rn", SurchargePercentEdit.EditValue);
+			insertWriter.SetValue("pos_code", captionA); //pos code
+			insertWriter.SetValue("session_no", captionB);
+			insertWriter.SetValue("sales_man", SurchargeModeCombo.EditValue);
+			insertWriter.SetValue("shift_date", captionC);
+			insertWriter.SetValue("member_type_code", itemDescription);
 			// An empty member code is written as null rather than an empty string.
 			if (!string.IsNullOrEmpty(RoundingMode))
 			{
-				insertWriter.ojd("sales_member_code", RoundingMode);
+				insertWriter.SetValue("sales_member_code", RoundingMode);
 			}
 			else
 			{
-				insertWriter.ojd("sales_member_code", null);
+				insertWriter.SetValue("sales_member_code", null);
 			}
 			if (!string.IsNullOrEmpty(exportPath))
 			{
-				insertWriter.ojd("verif_DEVELOPER", exportPath);
+				insertWriter.SetValue("verif_DEVELOPER", exportPath);
 			}
 
 			// ojf closes the header statement. The next ojc starts a new statement on the same
 			// transaction.
-			insertWriter.ojf(); //simpan
+			insertWriter.EndCommand(); //simpan
 
 			if (isEditing.Equals(true))
 			{
 				this.FillRequestParameters(customerLookUp.EditValue.ToString(), billNo, ref insertWriter);
 			}
 
-			ValueConverter.awcd(20);
+			ValueConverter.SetProgress(20);
 
 			//insert detail bill
 			foreach (DataRow detailRow in detailTable.Rows)
@@ -426,43 +426,43 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 				string pluCode;
 				decimal net_sales;
 
-				net_sales = ValueConverter.awct(detailRow["net_sales"]);
+				net_sales = ValueConverter.ToDecimal(detailRow["net_sales"]);
 				// Detail plu_code is stored with the bill number as a prefix. For bill "B001" and
 				// grid code "123", the stored value is "B001123".
-				pluCode = billNo + ValueConverter.awcr(detailRow["plu_code"]);
-				insertWriter.ojc(RecordWriter3.BatchAction.Insert, tabKey); //isi nama tabel detail yg mau diinsert
-				insertWriter.ojd("plu_code", pluCode); //billdt plu_code
-				insertWriter.ojd("modified_cost", ValueConverter.awcu(detailRow["modified_cost"])); //modified cost
-				insertWriter.ojd("bill_no", billNo); //billdt bill_no
-				insertWriter.ojd("quantity", ValueConverter.awcr(detailRow["quantity"])); //billdt quantity
-				insertWriter.ojd("bill_price", ValueConverter.awct(detailRow["bill_price"])); //billdt bill_price
-				insertWriter.ojd("promo_price", ValueConverter.awct(detailRow["promo_price"])); //promo_price
-				insertWriter.ojd("price", ValueConverter.awcr(detailRow["price"]));
-				insertWriter.ojd("cost", ValueConverter.awct(detailRow["cost"])); //item cost
-				insertWriter.ojd("client_disc", ValueConverter.awct(detailRow["client_disc"]));
-				insertWriter.ojd("card_disc", ValueConverter.awct(detailRow["card_disc"]));
-				insertWriter.ojd("promo_disc", ValueConverter.awct(detailRow["promo_disc"]));
-				insertWriter.ojd("last_edit_date", DateTime.Now);
-				insertWriter.ojd("disc_detail", ValueConverter.awcr(detailRow["disc_detail"]));
-				insertWriter.ojd("promo_type", ValueConverter.awcr(detailRow["promo_type"]));
-				insertWriter.ojd("net_sales", net_sales);
-				insertWriter.ojd("discretionary_disc_type", ValueConverter.aopc(detailRow["discretionary_disc_type"]));
-				insertWriter.ojd("last_stock", ValueConverter.awcr(detailRow["last_stock"]));
-				if (!string.IsNullOrEmpty(ValueConverter.awcr(detailRow["verif_DEVELOPER"])))
+				pluCode = billNo + ValueConverter.ToText(detailRow["plu_code"]);
+				insertWriter.Begin(RecordWriter3.BatchAction.Insert, tabKey); //isi nama tabel detail yg mau diinsert
+				insertWriter.SetValue("plu_code", pluCode); //billdt plu_code
+				insertWriter.SetValue("modified_cost", ValueConverter.ToInt(detailRow["modified_cost"])); //modified cost
+				insertWriter.SetValue("bill_no", billNo); //billdt bill_no
+				insertWriter.SetValue("quantity", ValueConverter.ToText(detailRow["quantity"])); //billdt quantity
+				insertWriter.SetValue("bill_price", ValueConverter.ToDecimal(detailRow["bill_price"])); //billdt bill_price
+				insertWriter.SetValue("promo_price", ValueConverter.ToDecimal(detailRow["promo_price"])); //promo_price
+				insertWriter.SetValue("price", ValueConverter.ToText(detailRow["price"]));
+				insertWriter.SetValue("cost", ValueConverter.ToDecimal(detailRow["cost"])); //item cost
+				insertWriter.SetValue("client_disc", ValueConverter.ToDecimal(detailRow["client_disc"]));
+				insertWriter.SetValue("card_disc", ValueConverter.ToDecimal(detailRow["card_disc"]));
+				insertWriter.SetValue("promo_disc", ValueConverter.ToDecimal(detailRow["promo_disc"]));
+				insertWriter.SetValue("last_edit_date", DateTime.Now);
+				insertWriter.SetValue("disc_detail", ValueConverter.ToText(detailRow["disc_detail"]));
+				insertWriter.SetValue("promo_type", ValueConverter.ToText(detailRow["promo_type"]));
+				insertWriter.SetValue("net_sales", net_sales);
+				insertWriter.SetValue("discretionary_disc_type", ValueConverter.FromDbNull(detailRow["discretionary_disc_type"]));
+				insertWriter.SetValue("last_stock", ValueConverter.ToText(detailRow["last_stock"]));
+				if (!string.IsNullOrEmpty(ValueConverter.ToText(detailRow["verif_DEVELOPER"])))
 				{
-					insertWriter.ojd("sales_member_code", ValueConverter.awcr(detailRow["verif_DEVELOPER"]));
+					insertWriter.SetValue("sales_member_code", ValueConverter.ToText(detailRow["verif_DEVELOPER"]));
 				}
 				else
 				{
-					insertWriter.ojd("sales_member_code", null);
+					insertWriter.SetValue("sales_member_code", null);
 				}
-				insertWriter.ojf(); //simpan
+				insertWriter.EndCommand(); //simpan
 
 				////
 				counter++;
 				// Progress runs from 20 to 80 in proportion to the rows written. With 4 rows, each
 				// row adds a quarter of that span.
-				ValueConverter.aopc(detailTable.Rows.Count, counter, 20, 80);
+				ValueConverter.UpdateProgress(detailTable.Rows.Count, counter, 20, 80);
 			}
 
 			//transfer table cuppon  
@@ -480,14 +480,14 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 			}
 			///
 
-			result = insertWriter.ojc(out errorText);
+			result = insertWriter.Execute(out errorText);
 
 			// The writer is dropped so it cannot be used again after commit.
 			insertWriter = null;
 
 			if (result == 0) //jika insert berhasil
 			{
-				NoOpHelper.aayf(NoOpHelper.AuditAction.Transaksi, documentType, "Penjualan", string.Empty, billNo, NoOpHelper.AuditSource.Input, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, exportPath);
+				NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Transaksi, documentType, "Penjualan", string.Empty, billNo, NoOpHelper.AuditSource.Input, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, exportPath);
 				//cek akses, untuk pelaporan
 				if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Pusat)
 				{
@@ -507,7 +507,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 					args = args + h;
 				}
 
-				MessageBox.Show(args, AppInfo.ahln,
+				MessageBox.Show(args, AppInfo.Title,
 					MessageBoxButtons.OK,
 					MessageBoxIcon.Information);
 				// After a successful save the form switches to Modified, so another click on save
@@ -515,7 +515,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 				loadMode = ValueConverter.EditMode.Modified;
 				this.ApplyModeState();
 				this.RefreshOpenForms();
-				ValueConverter.aope(UiHelper.arsu);
+				ValueConverter.ShowStatus(UiHelper.LocalizedText19);
 			}
 			else //Bila Gagal Simpan
 			{
@@ -526,7 +526,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 					loadMode = ValueConverter.EditMode.Edit; //kembali ke EDIT
 				}
 				args = String.Format("BillNo : {0} Gagal Disimpan ! \nKeterangan : {1}", billNo, errorText);
-				MessageBox.Show(args, AppInfo.ahln,
+				MessageBox.Show(args, AppInfo.Title,
 					MessageBoxButtons.OK,
 					MessageBoxIcon.Warning);
 			}
@@ -537,7 +537,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 			{
 				SessionStateHolder approval = new SessionStateHolder(ConfigValues.Session);
 				// Cancelling the approval prompt leaves the bill untouched.
-				if (approval.aauc(this, documentType, loadMode, NameText) == SessionStateHolder.ApprovalResult.Cancelled)
+				if (approval.RequestApproval(this, documentType, loadMode, NameText) == SessionStateHolder.ApprovalResult.Cancelled)
 				{
 					return;
 				}
@@ -546,7 +546,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 				if (NameEdit.Text.Trim().ToUpper() == "BILLNO BARU")
 				{
 					args = string.Format("BillNo : {0} Sudah Ada Di Database Server, Ganti Dengan Yang Lain !", billNo);
-					MessageBox.Show(args, AppInfo.ahln,
+					MessageBox.Show(args, AppInfo.Title,
 						MessageBoxButtons.OK,
 						MessageBoxIcon.Warning);
 					NameEdit.Focus();
@@ -555,13 +555,13 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 
 				//cek duplikat
 				//cek kevalidan bill no ketika di edit, jangan sampai double data
-				result = dataAccess.aocl(bindingKey, "bill_no", NameText);
+				result = dataAccess.RecordExists(bindingKey, "bill_no", NameText);
 				// If the bill being edited no longer exists, the form is cleared (View) instead of
 				// updating nothing.
 				if (result == 0)
 				{
 					args = string.Format("BillNo : {0} Tidak Ada Di Database Server, Ganti Dengan Yang Lain !", NameText);
-					MessageBox.Show(args, AppInfo.ahln,
+					MessageBox.Show(args, AppInfo.Title,
 						MessageBoxButtons.OK,
 						MessageBoxIcon.Warning);
 					loadMode = ValueConverter.EditMode.View;
@@ -570,23 +570,23 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 				}
 				else if (!billNo.Equals(NameText)) //bila edit, bisa ganti billno, billno semula bisa dihapus, jadi yg dicek hanya no bill yg diganti saja
 				{
-					result = dataAccess.aocl(bindingKey, "bill_no", billNo);
+					result = dataAccess.RecordExists(bindingKey, "bill_no", billNo);
 
 					if (result == 1)
 					{
 						args = string.Format("BillNo : {0} Sudah Ada Di Database Server, Ganti Dengan Yang Lain !", billNo);
-						MessageBox.Show(args, AppInfo.ahln,
+						MessageBox.Show(args, AppInfo.Title,
 							MessageBoxButtons.OK,
 							MessageBoxIcon.Warning);
 						NameEdit.Focus();
 						return;
 					}
 
-					result = dataAccess.aocl(defaultKey, "bill_no", billNo);
+					result = dataAccess.RecordExists(defaultKey, "bill_no", billNo);
 					if (result == 1)
 					{
 						args = string.Format("BillNo : {0} Sudah Ada Di Database Server, Ganti Dengan Yang Lain !", billNo);
-						MessageBox.Show(args, AppInfo.ahln,
+						MessageBox.Show(args, AppInfo.Title,
 							MessageBoxButtons.OK,
 							MessageBoxIcon.Warning);
 						NameEdit.Focus();
@@ -599,75 +599,75 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 
 				//inisialisasi objek baru
 				editWriter = new RecordWriter3();
-				editWriter.ojd(); //mulai transaction
+				editWriter.Reset(); //mulai transaction
 
 				//update header
-				editWriter.ojc(RecordWriter3.BatchAction.Update, bindingKey); //isi nama tabel itu sendiri
-				editWriter.ojd("bill_no", billNo); //billhd bill_no
-				editWriter.ojd("bill_date", billDate); //billhd bill_date
-				editWriter.ojd("user_id", documentType);
-				editWriter.ojd("service_charge", UiHelper.MapLevel(typeCombo.Text)); //service charge
-				editWriter.ojd("tax", dateBox.EditValue); //tax
-				editWriter.ojd("cust_code", termsCombo.EditValue); //cust code
-				editWriter.ojd("gross_bill", customerLookUp.EditValue); //gross bill
+				editWriter.Begin(RecordWriter3.BatchAction.Update, bindingKey); //isi nama tabel itu sendiri
+				editWriter.SetValue("bill_no", billNo); //billhd bill_no
+				editWriter.SetValue("bill_date", billDate); //billhd bill_date
+				editWriter.SetValue("user_id", documentType);
+				editWriter.SetValue("service_charge", UiHelper.MapLevel(typeCombo.Text)); //service charge
+				editWriter.SetValue("tax", dateBox.EditValue); //tax
+				editWriter.SetValue("cust_code", termsCombo.EditValue); //cust code
+				editWriter.SetValue("gross_bill", customerLookUp.EditValue); //gross bill
 				// Edit writes null for empty optional fields, so values cleared on the form are
 				// also cleared in the row.
 				if(!clientLookup.Text.Trim().Equals(string.Empty))
-					editWriter.ojd("bill_gross_disc", clientLookup.EditValue); //bill gross disc
+					editWriter.SetValue("bill_gross_disc", clientLookup.EditValue); //bill gross disc
 				else
-					editWriter.ojd("bill_gross_disc", null); //bill gross disc					
+					editWriter.SetValue("bill_gross_disc", null); //bill gross disc					
 				if (!SecondFilter.Trim().Equals(string.Empty))
-					editWriter.ojd("bill_cupon3", SecondFilter); //bill cupon3				
+					editWriter.SetValue("bill_cupon3", SecondFilter); //bill cupon3				
 				else
-					editWriter.ojd("bill_cupon3", null); //bill cupon3
+					editWriter.SetValue("bill_cupon3", null); //bill cupon3
 				if (!ThirdFilter.Trim().Equals(string.Empty))
-					editWriter.ojd("bill_cupon4", ThirdFilter); //bill cupon4
+					editWriter.SetValue("bill_cupon4", ThirdFilter); //bill cupon4
 				else
-					editWriter.ojd("bill_cupon4", null); //bill cupon4
+					editWriter.SetValue("bill_cupon4", null); //bill cupon4
 				if (!FourthFilter.Trim().Equals(string.Empty))
-					editWriter.ojd("bill_cupon5", FourthFilter); //bill cupon5
+					editWriter.SetValue("bill_cupon5", FourthFilter); //bill cupon5
 				else
-					editWriter.ojd("bill_cupon5", null); //bill cupon5
-				editWriter.ojd("barcode", regionComboBox.EditValue); //barcode
-				editWriter.ojd("financial", amountTextBox.EditValue); //financial
-				editWriter.ojd("store_code", Convert.ToString(notesMemo.EditValue)); //store_code
-				editWriter.ojd("bill_disc", GrossTotalEdit.EditValue);
-				editWriter.ojd("employee_disc", DiscountPercentEdit.EditValue);
-				editWriter.ojd("discretionary_disc", DeductionEdit.EditValue);
-				editWriter.ojd("promo_disc", SurchargeAmountEdit.EditValue);
-				editWriter.ojd("item_disc_value", AdditionalEdit.EditValue);
-				editWriter.ojd("paid", PaidEdit.EditValue);
-				editWriter.ojd("balance", GrandTotalEdit.EditValue);
-				editWriter.ojd("change", currencyEdit.EditValue);
-				editWriter.ojd("last_edit_date", DateTime.Now);
-				editWriter.ojd("currency_code", QuantityTotal);
-				editWriter.ojd("kurs", WeightTotal);
-				editWriter.ojd("shift_date", captionC);
-				editWriter.ojd("bill_cupon1", AddToTotalMode);
-				editWriter.ojd("bill_cupon2", FirstAmount);
-				editWriter.ojd("bill_cupon6", SecondAmount);
-				editWriter.ojd("bill_cupon7", ThirdAmount);
-				editWriter.ojd("bill_cupon8", FourthAmount);
-				editWriter.ojd("rn", SurchargePercentEdit.EditValue); //rn
-				editWriter.ojd("pos_code", captionA); //pos code
-				editWriter.ojd("session_no", captionB);
-				editWriter.ojd("sales_man", SurchargeModeCombo.EditValue);
+					editWriter.SetValue("bill_cupon5", null); //bill cupon5
+				editWriter.SetValue("barcode", regionComboBox.EditValue); //barcode
+				editWriter.SetValue("financial", amountTextBox.EditValue); //financial
+				editWriter.SetValue("store_code", Convert.ToString(notesMemo.EditValue)); //store_code
+				editWriter.SetValue("bill_disc", GrossTotalEdit.EditValue);
+				editWriter.SetValue("employee_disc", DiscountPercentEdit.EditValue);
+				editWriter.SetValue("discretionary_disc", DeductionEdit.EditValue);
+				editWriter.SetValue("promo_disc", SurchargeAmountEdit.EditValue);
+				editWriter.SetValue("item_disc_value", AdditionalEdit.EditValue);
+				editWriter.SetValue("paid", PaidEdit.EditValue);
+				editWriter.SetValue("balance", GrandTotalEdit.EditValue);
+				editWriter.SetValue("change", currencyEdit.EditValue);
+				editWriter.SetValue("last_edit_date", DateTime.Now);
+				editWriter.SetValue("currency_code", QuantityTotal);
+				editWriter.SetValue("kurs", WeightTotal);
+				editWriter.SetValue("shift_date", captionC);
+				editWriter.SetValue("bill_cupon1", AddToTotalMode);
+				editWriter.SetValue("bill_cupon2", FirstAmount);
+				editWriter.SetValue("bill_cupon6", SecondAmount);
+				editWriter.SetValue("bill_cupon7", ThirdAmount);
+				editWriter.SetValue("bill_cupon8", FourthAmount);
+				editWriter.SetValue("rn", SurchargePercentEdit.EditValue); //rn
+				editWriter.SetValue("pos_code", captionA); //pos code
+				editWriter.SetValue("session_no", captionB);
+				editWriter.SetValue("sales_man", SurchargeModeCombo.EditValue);
 				if (!string.IsNullOrEmpty(RoundingMode))
 				{
-					editWriter.ojd("sales_member_code", RoundingMode);
+					editWriter.SetValue("sales_member_code", RoundingMode);
 				}
 				else
 				{
-					editWriter.ojd("sales_member_code", null);
+					editWriter.SetValue("sales_member_code", null);
 				}
 				if (!string.IsNullOrEmpty(exportPath))
 				{
-					editWriter.ojd("verif_DEVELOPER", exportPath);
+					editWriter.SetValue("verif_DEVELOPER", exportPath);
 				}
 				// The WHERE clause uses the old number (NameText), so renaming the bill updates
 				// the existing row.
-				editWriter.ojc("bill_no", "=", NameText, string.Empty); //isi parameter where 
-				editWriter.ojf(); //simpan
+				editWriter.AddWhere("bill_no", "=", NameText, string.Empty); //isi parameter where 
+				editWriter.EndCommand(); //simpan
 
 				// isEditing adds the request parameters to the same transaction as the header.
 				if (isEditing)
@@ -676,7 +676,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 				}
 
 				///////
-				ValueConverter.awcd(20);
+				ValueConverter.SetProgress(20);
 				// The counter is reset so the progress of the detail pass starts from zero.
 				counter = 0;
 
@@ -684,12 +684,12 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 
 				string query = "select plu_code, user_id, bill_no from billdt where bill_no = @bill_no";
 				DataTable existingRows = null;
-				editWriter.ojc(RecordWriter3.BatchAction.Select);
-				editWriter.ojc(query);
-				editWriter.ojd("bill_no", NameText);
+				editWriter.Begin(RecordWriter3.BatchAction.Select);
+				editWriter.SetSql(query);
+				editWriter.SetValue("bill_no", NameText);
 				// A nonzero return from the select ends the method before commit, so none of the
 				// queued header changes are written.
-				if (editWriter.ojc(ref existingRows) > 0)
+				if (editWriter.Run(ref existingRows) > 0)
 				{
 					return;
 				}
@@ -698,28 +698,28 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 				{
 					foreach (DataRow existingRow in existingRows.Rows)
 					{
-						string deletedPlu = ValueConverter.awcr(existingRow["plu_code"]);
-						string editedBy = ValueConverter.awcr(existingRow["user_id"]);
+						string deletedPlu = ValueConverter.ToText(existingRow["plu_code"]);
+						string editedBy = ValueConverter.ToText(existingRow["user_id"]);
 
 						// Stored lines whose plu_code is no longer in the grid are deleted. For
 						// the afzq/afzr types, lines with user_id "mTYPE" first get code records
 						// written.
-						if (ValueConverter.aopd(detailTable, "plu_code", deletedPlu) == -1)
+						if (ValueConverter.FindRowIndex(detailTable, "plu_code", deletedPlu) == -1)
 						{
 							if (documentType.Equals(DocumentTypes.afzq) || documentType.Equals(DocumentTypes.afzr))
 							{
 								if (editedBy.Equals("mTYPE"))
 								{
-									this.WriteCodeRecords(ValueConverter.awcr(existingRow["bill_no"]), ValueConverter.awcr(existingRow["plu_code"]), ref editWriter);
+									this.WriteCodeRecords(ValueConverter.ToText(existingRow["bill_no"]), ValueConverter.ToText(existingRow["plu_code"]), ref editWriter);
 								}
 							}
 
 							//hapus berdasarkan plu_code
-							editWriter.ojc(RecordWriter3.BatchAction.Delete, tabKey);
-							editWriter.ojc("plu_code", "=", deletedPlu, string.Empty);
-							editWriter.ojf();
+							editWriter.Begin(RecordWriter3.BatchAction.Delete, tabKey);
+							editWriter.AddWhere("plu_code", "=", deletedPlu, string.Empty);
+							editWriter.EndCommand();
 
-							ValueConverter.aopc(detailTable.Rows.Count, counter, 20, 20);
+							ValueConverter.UpdateProgress(detailTable.Rows.Count, counter, 20, 20);
 						}
 					}
 				}
@@ -731,90 +731,90 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 					foreach (DataRow detailRow in detailTable.Rows)
 					{
 				   
-						string pluCode = ValueConverter.awcr(detailRow["plu_code"]);
+						string pluCode = ValueConverter.ToText(detailRow["plu_code"]);
 					
 						// Lines flagged TAMBAH_PLU rewrite every column of the existing detail
 						// row, matched on plu_code.
-						if (ValueConverter.awcr(detailRow["status_upd"]).Equals("TAMBAH_PLU"))
+						if (ValueConverter.ToText(detailRow["status_upd"]).Equals("TAMBAH_PLU"))
 						{
-							decimal net_sales = ValueConverter.awct(detailRow["net_sales"]);
-							editWriter.ojc(RecordWriter3.BatchAction.Update, tabKey);
-							editWriter.ojd("plu_code", pluCode); //plu_code
-							editWriter.ojd("bill_no", billNo); //bill_no
-							editWriter.ojd("modified_cost", ValueConverter.awcu(detailRow["modified_cost"])); //modified cost
-							editWriter.ojd("quantity", ValueConverter.awcr(detailRow["quantity"])); //quantity
-							editWriter.ojd("bill_price", ValueConverter.awct(detailRow["bill_price"])); //bill_price
-							editWriter.ojd("promo_price", ValueConverter.awct(detailRow["promo_price"])); //promo
-							editWriter.ojd("price", ValueConverter.awcr(detailRow["price"]));
-							editWriter.ojd("cost", ValueConverter.awct(detailRow["cost"])); //item cost
-							editWriter.ojd("client_disc", ValueConverter.awct(detailRow["client_disc"]));
-							editWriter.ojd("card_disc", ValueConverter.awct(detailRow["card_disc"]));
-							editWriter.ojd("promo_disc", ValueConverter.awct(detailRow["promo_disc"]));
-							editWriter.ojd("promo_type", ValueConverter.awcr(detailRow["promo_type"]));
-							editWriter.ojd("disc_detail", ValueConverter.awcr(detailRow["disc_detail"]));
-							editWriter.ojd("last_edit_date", DateTime.Now);
-							editWriter.ojd("net_sales", net_sales);
-							editWriter.ojd("discretionary_disc_type", ValueConverter.aopc(detailRow["discretionary_disc_type"]));
-							editWriter.ojd("last_stock", ValueConverter.awcr(detailRow["last_stock"]));
-							if (!string.IsNullOrEmpty(ValueConverter.awcr(detailRow["verif_DEVELOPER"])))
+							decimal net_sales = ValueConverter.ToDecimal(detailRow["net_sales"]);
+							editWriter.Begin(RecordWriter3.BatchAction.Update, tabKey);
+							editWriter.SetValue("plu_code", pluCode); //plu_code
+							editWriter.SetValue("bill_no", billNo); //bill_no
+							editWriter.SetValue("modified_cost", ValueConverter.ToInt(detailRow["modified_cost"])); //modified cost
+							editWriter.SetValue("quantity", ValueConverter.ToText(detailRow["quantity"])); //quantity
+							editWriter.SetValue("bill_price", ValueConverter.ToDecimal(detailRow["bill_price"])); //bill_price
+							editWriter.SetValue("promo_price", ValueConverter.ToDecimal(detailRow["promo_price"])); //promo
+							editWriter.SetValue("price", ValueConverter.ToText(detailRow["price"]));
+							editWriter.SetValue("cost", ValueConverter.ToDecimal(detailRow["cost"])); //item cost
+							editWriter.SetValue("client_disc", ValueConverter.ToDecimal(detailRow["client_disc"]));
+							editWriter.SetValue("card_disc", ValueConverter.ToDecimal(detailRow["card_disc"]));
+							editWriter.SetValue("promo_disc", ValueConverter.ToDecimal(detailRow["promo_disc"]));
+							editWriter.SetValue("promo_type", ValueConverter.ToText(detailRow["promo_type"]));
+							editWriter.SetValue("disc_detail", ValueConverter.ToText(detailRow["disc_detail"]));
+							editWriter.SetValue("last_edit_date", DateTime.Now);
+							editWriter.SetValue("net_sales", net_sales);
+							editWriter.SetValue("discretionary_disc_type", ValueConverter.FromDbNull(detailRow["discretionary_disc_type"]));
+							editWriter.SetValue("last_stock", ValueConverter.ToText(detailRow["last_stock"]));
+							if (!string.IsNullOrEmpty(ValueConverter.ToText(detailRow["verif_DEVELOPER"])))
 							{
-								editWriter.ojd("sales_member_code", ValueConverter.awcr(detailRow["verif_DEVELOPER"]));
+								editWriter.SetValue("sales_member_code", ValueConverter.ToText(detailRow["verif_DEVELOPER"]));
 							}
 							else
 							{
-								editWriter.ojd("sales_member_code", null);
+								editWriter.SetValue("sales_member_code", null);
 							}
-							editWriter.ojc("plu_code", "=", pluCode, string.Empty); //isi parameter where 
-							editWriter.ojf(); //simpan
+							editWriter.AddWhere("plu_code", "=", pluCode, string.Empty); //isi parameter where 
+							editWriter.EndCommand(); //simpan
 
 						}
-						else if (ValueConverter.awcr(detailRow["status_upd"]).Equals("UPDATE_PLU"))
+						else if (ValueConverter.ToText(detailRow["status_upd"]).Equals("UPDATE_PLU"))
 						{
-							decimal net_sales = ValueConverter.awct(detailRow["net_sales"]);
+							decimal net_sales = ValueConverter.ToDecimal(detailRow["net_sales"]);
 							// UPDATE_PLU lines are inserted with the bill-number prefix, like the
 							// lines of a new bill.
-							pluCode = billNo + ValueConverter.awcr(detailRow["plu_code"]);
+							pluCode = billNo + ValueConverter.ToText(detailRow["plu_code"]);
 
-							editWriter.ojc(RecordWriter3.BatchAction.Insert, tabKey); //isi nama tabel detail yg mau diinsert
-							editWriter.ojd("plu_code", pluCode); //plu_code
-							editWriter.ojd("modified_cost", ValueConverter.awcu(detailRow["modified_cost"])); //modified cost
-							editWriter.ojd("bill_no", billNo); //bill_no
-							editWriter.ojd("quantity", ValueConverter.awcr(detailRow["quantity"])); //quantity
-							editWriter.ojd("bill_price", ValueConverter.awct(detailRow["bill_price"])); //bill_price
-							editWriter.ojd("promo_price", ValueConverter.awct(detailRow["promo_price"])); //promo
-							editWriter.ojd("price", ValueConverter.awcr(detailRow["price"]));
-							editWriter.ojd("cost", ValueConverter.awct(detailRow["cost"])); //item cost
-							editWriter.ojd("client_disc", ValueConverter.awct(detailRow["client_disc"]));
-							editWriter.ojd("card_disc", ValueConverter.awct(detailRow["card_disc"]));
-							editWriter.ojd("promo_disc", ValueConverter.awct(detailRow["promo_disc"]));
-							editWriter.ojd("last_edit_date", DateTime.Now);
-							editWriter.ojd("promo_type", ValueConverter.awcr(detailRow["promo_type"]));
-							editWriter.ojd("disc_detail", ValueConverter.awcr(detailRow["disc_detail"]));
-							editWriter.ojd("net_sales", net_sales);
-							editWriter.ojd("discretionary_disc_type", ValueConverter.aopc(detailRow["discretionary_disc_type"]));
-							editWriter.ojd("last_stock", ValueConverter.awcr(detailRow["last_stock"]));
-							if (!string.IsNullOrEmpty(ValueConverter.awcr(detailRow["verif_DEVELOPER"])))
+							editWriter.Begin(RecordWriter3.BatchAction.Insert, tabKey); //isi nama tabel detail yg mau diinsert
+							editWriter.SetValue("plu_code", pluCode); //plu_code
+							editWriter.SetValue("modified_cost", ValueConverter.ToInt(detailRow["modified_cost"])); //modified cost
+							editWriter.SetValue("bill_no", billNo); //bill_no
+							editWriter.SetValue("quantity", ValueConverter.ToText(detailRow["quantity"])); //quantity
+							editWriter.SetValue("bill_price", ValueConverter.ToDecimal(detailRow["bill_price"])); //bill_price
+							editWriter.SetValue("promo_price", ValueConverter.ToDecimal(detailRow["promo_price"])); //promo
+							editWriter.SetValue("price", ValueConverter.ToText(detailRow["price"]));
+							editWriter.SetValue("cost", ValueConverter.ToDecimal(detailRow["cost"])); //item cost
+							editWriter.SetValue("client_disc", ValueConverter.ToDecimal(detailRow["client_disc"]));
+							editWriter.SetValue("card_disc", ValueConverter.ToDecimal(detailRow["card_disc"]));
+							editWriter.SetValue("promo_disc", ValueConverter.ToDecimal(detailRow["promo_disc"]));
+							editWriter.SetValue("last_edit_date", DateTime.Now);
+							editWriter.SetValue("promo_type", ValueConverter.ToText(detailRow["promo_type"]));
+							editWriter.SetValue("disc_detail", ValueConverter.ToText(detailRow["disc_detail"]));
+							editWriter.SetValue("net_sales", net_sales);
+							editWriter.SetValue("discretionary_disc_type", ValueConverter.FromDbNull(detailRow["discretionary_disc_type"]));
+							editWriter.SetValue("last_stock", ValueConverter.ToText(detailRow["last_stock"]));
+							if (!string.IsNullOrEmpty(ValueConverter.ToText(detailRow["verif_DEVELOPER"])))
 							{
-								editWriter.ojd("sales_member_code", ValueConverter.awcr(detailRow["verif_DEVELOPER"]));
+								editWriter.SetValue("sales_member_code", ValueConverter.ToText(detailRow["verif_DEVELOPER"]));
 							}
 							else
 							{
-								editWriter.ojd("sales_member_code", null);
+								editWriter.SetValue("sales_member_code", null);
 							}
-							editWriter.ojf(); //simpan
+							editWriter.EndCommand(); //simpan
 						}
 						else
 						{
 							//=============================================================PROSES PENENTUAN PARAMETER WHERE DETAIL================================================================//
-							editWriter.ojc(RecordWriter3.BatchAction.Update, tabKey);
-							editWriter.ojd("plu_code", pluCode); //plu_code
-							editWriter.ojd("modified_cost", ValueConverter.awcu(detailRow["modified_cost"])); //modified cost
-							editWriter.ojc("plu_code", "=", pluCode, string.Empty); //isi parameter where 
-							editWriter.ojf(); //simpan
+							editWriter.Begin(RecordWriter3.BatchAction.Update, tabKey);
+							editWriter.SetValue("plu_code", pluCode); //plu_code
+							editWriter.SetValue("modified_cost", ValueConverter.ToInt(detailRow["modified_cost"])); //modified cost
+							editWriter.AddWhere("plu_code", "=", pluCode, string.Empty); //isi parameter where 
+							editWriter.EndCommand(); //simpan
 						}
 
 						counter++;
-						ValueConverter.aopc(detailTable.Rows.Count, counter, 20, 80);
+						ValueConverter.UpdateProgress(detailTable.Rows.Count, counter, 20, 80);
 					}
 				}
 
@@ -839,13 +839,13 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 
 				// This commits the header, the deletes, the detail changes and the journal
 				// together. Only 0 means success.
-				result = editWriter.ojc(out errorText);
+				result = editWriter.Execute(out errorText);
 
 				editWriter = null;
 
 				if (result == 0) //jika update berhasil
 				{
-					NoOpHelper.aayf(NoOpHelper.AuditAction.Transaksi, documentType, "Penjualan", string.Empty, billNo, NoOpHelper.AuditSource.Edit, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, exportPath);
+					NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Transaksi, documentType, "Penjualan", string.Empty, billNo, NoOpHelper.AuditSource.Edit, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, exportPath);
 					//cek akses, untuk pelaporan
 					if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Pusat)
 					{
@@ -861,18 +861,18 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 					{
 						args = args + h;
 					}
-					MessageBox.Show(args, AppInfo.ahln,
+					MessageBox.Show(args, AppInfo.Title,
 						MessageBoxButtons.OK, MessageBoxIcon.Information);
 					loadMode = ValueConverter.EditMode.Modified;
 					this.ApplyModeState();
 					this.RefreshOpenForms();
-					ValueConverter.aope(UiHelper.arsu);
+					ValueConverter.ShowStatus(UiHelper.LocalizedText19);
 				}
 				else
 				{
 
 					args = String.Format("BillNo : {0} Gagal Disimpan ! \nKeterangan : {1}", billNo, errorText);
-					MessageBox.Show(args, AppInfo.ahln,
+					MessageBox.Show(args, AppInfo.Title,
 						MessageBoxButtons.OK,
 						MessageBoxIcon.Warning);
 				}

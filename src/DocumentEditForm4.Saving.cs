@@ -33,9 +33,9 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
         {
             if (this.documentType.Equals(DocumentTypes.afzo) || this.documentType.Equals(DocumentTypes.afzp))
             {
-                if (!this.permissions.hel(StringTable.ains(1114981772), PermissionChecker.AccessLevel.Modify, true, out this.approvalCode)) return;
+                if (!this.permissions.CheckPermission(StringTable.ains(1114981772), PermissionChecker.AccessLevel.Modify, true, out this.approvalCode)) return;
             }
-            else if (!this.permissions.hel(StringTable.ains(1115469330), PermissionChecker.AccessLevel.Modify, true, out this.approvalCode)) return;
+            else if (!this.permissions.CheckPermission(StringTable.ains(1115469330), PermissionChecker.AccessLevel.Modify, true, out this.approvalCode)) return;
         }
         #endregion
 
@@ -44,26 +44,26 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
         // so leading or trailing spaces disappear from the editor.
         if (((DevExpress.XtraEditors.BaseEdit)this.codeEdit).Text.Trim().Equals(String.Empty))
         {
-            MessageBox.Show(StringTable.ains(1114699216), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(StringTable.ains(1114699216), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             ((System.Windows.Forms.Control)(this.codeEdit)).Focus();
             ((DevExpress.XtraEditors.BaseEdit)(this.codeEdit)).EditValue = txBH;
             return;
         }
         if (((DevExpress.XtraEditors.BaseEdit)this.documentDateEdit).EditValue == null)
         {
-            MessageBox.Show(StringTable.ains(1114699253), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(StringTable.ains(1114699253), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             ((System.Windows.Forms.Control)(this.documentDateEdit)).Focus();
             return;
         }
         if (((DevExpress.XtraEditors.BaseEdit)this.customerLookup).Text.Trim().Equals(String.Empty))
         {
-            MessageBox.Show(StringTable.ains(1115366436), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(StringTable.ains(1115366436), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             ((System.Windows.Forms.Control)(this.customerLookup)).Focus();
             return;
         }
         if (((DevExpress.XtraEditors.BaseEdit)this.documentTypeCombo).EditValue == null)
         {
-            MessageBox.Show(StringTable.ains(1114698445), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(StringTable.ains(1114698445), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             ((System.Windows.Forms.Control)(this.documentTypeCombo)).Focus();
             return;
         }
@@ -72,7 +72,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
         // rejected.
         if (Math.Round(Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)this.netTotalEdit).EditValue), AppSettings.aohd) < 0)
         {
-            MessageBox.Show(StringTable.ains(1115372402), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(StringTable.ains(1115372402), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
         }
         cliDt = (DataTable)this.grid.DataSource;
@@ -80,12 +80,12 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
         // must have at least one line to be saved.
         if (cliDt == null)
         {
-            MessageBox.Show(StringTable.ains(1114645555), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(StringTable.ains(1114645555), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
         }
         if (cliDt.Rows.Count == 0)
         {
-            MessageBox.Show(StringTable.ains(1114645555), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(StringTable.ains(1114645555), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
         }
         // When editing, the staff check runs only if a stored owner exists and the owner was
@@ -97,7 +97,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             // all when editing.
             if (originalOwner != String.Empty && ((DevExpress.XtraEditors.BaseEdit)this.ownerEdit).EditValue.ToString() != originalOwner && (!appData.IsStatusPositiveAlt(((DevExpress.XtraEditors.BaseEdit)this.ownerEdit).EditValue.ToString())))
             {
-                MessageBox.Show(StringTable.ains(1115372171) + ((DevExpress.XtraEditors.BaseEdit)this.ownerEdit).EditValue.ToString() + StringTable.ains(1115372361), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(StringTable.ains(1115372171) + ((DevExpress.XtraEditors.BaseEdit)this.ownerEdit).EditValue.ToString() + StringTable.ains(1115372361), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
         }
@@ -105,7 +105,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
         {
             if (!appData.IsStatusPositiveAlt(((DevExpress.XtraEditors.BaseEdit)this.ownerEdit).EditValue.ToString()))
             {
-                MessageBox.Show(StringTable.ains(1115372171) + ((DevExpress.XtraEditors.BaseEdit)this.ownerEdit).EditValue.ToString() + StringTable.ains(1115372361), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(StringTable.ains(1115372171) + ((DevExpress.XtraEditors.BaseEdit)this.ownerEdit).EditValue.ToString() + StringTable.ains(1115372361), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
         }
@@ -113,7 +113,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
         // This default is replaced in both the add and edit branches before it is written.
         dtmTime = System.DateTime.Now;
         int i2 = 0;
-        ValueConverter.awcd(10);
+        ValueConverter.SetProgress(10);
         if (this.mode == ValueConverter.EditMode.AddNew)
         {
             // The upper-cased number is compared with a fixed marker. When it matches, a real
@@ -127,19 +127,19 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             // A result of 1 means the number already exists. The number is checked against both
             // listKey1 and listKey3, so it must be unused in both before an insert goes
             // ahead.
-            ckd = this.dataGateway.aocl(this.listKey1, StringTable.ains(1114679816), txBH);
+            ckd = this.dataGateway.RecordExists(this.listKey1, StringTable.ains(1114679816), txBH);
 
             if (ckd == 1)
             {
-                MessageBox.Show(string.Format(StringTable.ains(1114698582), txBH), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(string.Format(StringTable.ains(1114698582), txBH), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 ((System.Windows.Forms.Control)(this.codeEdit)).Focus();
                 return;
             }
-            ckd = this.dataGateway.aocl(this.listKey3, StringTable.ains(1114679816), txBH);
+            ckd = this.dataGateway.RecordExists(this.listKey3, StringTable.ains(1114679816), txBH);
 
             if (ckd == 1)
             {
-                MessageBox.Show(string.Format(StringTable.ains(1114698582), txBH), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(string.Format(StringTable.ains(1114698582), txBH), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 ((System.Windows.Forms.Control)(this.codeEdit)).Focus();
                 return;
             }
@@ -158,87 +158,87 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             ctr = new RecordWriter3();
             // Everything added to ctr from here on is queued. Nothing reaches the database until
             // ctr.ojc(out voe), so the header and its lines succeed or fail together.
-            ctr.ojd();
+            ctr.Reset();
 
-            ctr.ojc(RecordWriter3.BatchAction.Insert, this.listKey1);
-            ctr.ojd(StringTable.ains(1114679816), txBH);
-            ctr.ojd(StringTable.ains(1114698511), ((DevExpress.XtraEditors.BaseEdit)this.descriptionEdit).EditValue);
-            ctr.ojd(StringTable.ains(1115361941), ((DevExpress.XtraEditors.BaseEdit)this.ownerEdit).EditValue);
-            ctr.ojd(StringTable.ains(1114686090), dtmTime);
-            ctr.ojd(StringTable.ains(1114682231), documentType);
-            ctr.ojd(StringTable.ains(1115367531), ((DevExpress.XtraEditors.BaseEdit)this.dueDateEdit).EditValue);
-            ctr.ojd(StringTable.ains(1114700248), UiHelper.MapLevel(((DevExpress.XtraEditors.BaseEdit)this.categoryEdit).Text));
-            ctr.ojd(StringTable.ains(1114698741), ((DevExpress.XtraEditors.BaseEdit)this.customerLookup).EditValue);
-            ctr.ojd(StringTable.ains(1114681173), ((DevExpress.XtraEditors.BaseEdit)this.documentTypeCombo).EditValue);
-            ctr.ojd(StringTable.ains(1114698528), ((DevExpress.XtraEditors.BaseEdit)this.discountEdit2).EditValue);
-            ctr.ojd(StringTable.ains(1114686122), ((DevExpress.XtraEditors.BaseEdit)this.notesEdit).EditValue.ToString());
-            ctr.ojd(StringTable.ains(1115372513), totalAmount);
-            ctr.ojd(StringTable.ains(1115469358), totalTax);
-            ctr.ojd(StringTable.ains(1114645807), ((DevExpress.XtraEditors.BaseEdit)this.discountEdit).EditValue);
-            ctr.ojd(StringTable.ains(1114760759), ((DevExpress.XtraEditors.BaseEdit)this.taxAmountEdit).EditValue);
-            ctr.ojd(StringTable.ains(1115372470), ((DevExpress.XtraEditors.BaseEdit)this.netTotalEdit).EditValue);
-            ctr.ojd(StringTable.ains(1114698696), ((DevExpress.XtraEditors.BaseEdit)this.referenceEdit).EditValue);
-            ctr.ojd(StringTable.ains(1114681700), System.DateTime.Now);
-            ctr.ojd(StringTable.ains(1115149258), ((DevExpress.XtraEditors.BaseEdit)this.amountEdit).EditValue);
-            ctr.ojd(StringTable.ains(1115417643), accountCode);
-            ctr.ojd(StringTable.ains(1115417305), costCode);
-            ctr.ojd(StringTable.ains(1114887335), ((DevExpress.XtraEditors.BaseEdit)this.channelEdit).EditValue);
+            ctr.Begin(RecordWriter3.BatchAction.Insert, this.listKey1);
+            ctr.SetValue(StringTable.ains(1114679816), txBH);
+            ctr.SetValue(StringTable.ains(1114698511), ((DevExpress.XtraEditors.BaseEdit)this.descriptionEdit).EditValue);
+            ctr.SetValue(StringTable.ains(1115361941), ((DevExpress.XtraEditors.BaseEdit)this.ownerEdit).EditValue);
+            ctr.SetValue(StringTable.ains(1114686090), dtmTime);
+            ctr.SetValue(StringTable.ains(1114682231), documentType);
+            ctr.SetValue(StringTable.ains(1115367531), ((DevExpress.XtraEditors.BaseEdit)this.dueDateEdit).EditValue);
+            ctr.SetValue(StringTable.ains(1114700248), UiHelper.MapLevel(((DevExpress.XtraEditors.BaseEdit)this.categoryEdit).Text));
+            ctr.SetValue(StringTable.ains(1114698741), ((DevExpress.XtraEditors.BaseEdit)this.customerLookup).EditValue);
+            ctr.SetValue(StringTable.ains(1114681173), ((DevExpress.XtraEditors.BaseEdit)this.documentTypeCombo).EditValue);
+            ctr.SetValue(StringTable.ains(1114698528), ((DevExpress.XtraEditors.BaseEdit)this.discountEdit2).EditValue);
+            ctr.SetValue(StringTable.ains(1114686122), ((DevExpress.XtraEditors.BaseEdit)this.notesEdit).EditValue.ToString());
+            ctr.SetValue(StringTable.ains(1115372513), totalAmount);
+            ctr.SetValue(StringTable.ains(1115469358), totalTax);
+            ctr.SetValue(StringTable.ains(1114645807), ((DevExpress.XtraEditors.BaseEdit)this.discountEdit).EditValue);
+            ctr.SetValue(StringTable.ains(1114760759), ((DevExpress.XtraEditors.BaseEdit)this.taxAmountEdit).EditValue);
+            ctr.SetValue(StringTable.ains(1115372470), ((DevExpress.XtraEditors.BaseEdit)this.netTotalEdit).EditValue);
+            ctr.SetValue(StringTable.ains(1114698696), ((DevExpress.XtraEditors.BaseEdit)this.referenceEdit).EditValue);
+            ctr.SetValue(StringTable.ains(1114681700), System.DateTime.Now);
+            ctr.SetValue(StringTable.ains(1115149258), ((DevExpress.XtraEditors.BaseEdit)this.amountEdit).EditValue);
+            ctr.SetValue(StringTable.ains(1115417643), accountCode);
+            ctr.SetValue(StringTable.ains(1115417305), costCode);
+            ctr.SetValue(StringTable.ains(1114887335), ((DevExpress.XtraEditors.BaseEdit)this.channelEdit).EditValue);
             // An empty attachment name is stored as null, not as an empty string. The same rule
             // applies to each line's attachment below.
             if (!string.IsNullOrEmpty(attachmentName))
             {
-                ctr.ojd(StringTable.ains(1114773093), attachmentName);
+                ctr.SetValue(StringTable.ains(1114773093), attachmentName);
             }
             else
             {
-                ctr.ojd(StringTable.ains(1114773093), null);
+                ctr.SetValue(StringTable.ains(1114773093), null);
             }
             // The approval column is set only when an approval code exists. Otherwise the column
             // is left out of the insert.
             if (!string.IsNullOrEmpty(approvalCode))
             {
-                ctr.ojd(StringTable.ains(1114698643), approvalCode);
+                ctr.SetValue(StringTable.ains(1114698643), approvalCode);
             }
-            ctr.ojf();
-            ValueConverter.awcd(20);
+            ctr.EndCommand();
+            ValueConverter.SetProgress(20);
             foreach (DataRow ksDr in cliDt.Rows)
             {
-                decimal plJe = ValueConverter.awct(ksDr[StringTable.ains(1115372093)]);
+                decimal plJe = ValueConverter.ToDecimal(ksDr[StringTable.ains(1115372093)]);
 
                 // A new line's key is the document number followed by the grid key. For example,
                 // number A1 with grid key 3 gives A13. Lines saved this way carry the document
                 // number inside their own key.
-                string qSort = txBH + ValueConverter.awcr(ksDr[StringTable.ains(1114679833)]);
-                ctr.ojc(RecordWriter3.BatchAction.Insert, listKey2);
-                ctr.ojd(StringTable.ains(1114679833), qSort);
-                ctr.ojd(StringTable.ains(1114698683), ValueConverter.awcu(ksDr[StringTable.ains(1114698683)]));
-                ctr.ojd(StringTable.ains(1114679816), txBH);
-                ctr.ojd(StringTable.ains(1114663675), ValueConverter.awcr(ksDr[StringTable.ains(1114663675)]));
-                ctr.ojd(StringTable.ains(1114698715), ValueConverter.awct(ksDr[StringTable.ains(1114698715)]));
-                ctr.ojd(StringTable.ains(1115466156), ValueConverter.awct(ksDr[StringTable.ains(1115466156)]));
-                ctr.ojd(StringTable.ains(1114663655), ValueConverter.awcr(ksDr[StringTable.ains(1114663655)]));
-                ctr.ojd(StringTable.ains(1114663786), ValueConverter.awct(ksDr[StringTable.ains(1114663786)]));
-                ctr.ojd(StringTable.ains(1114760780), ValueConverter.awct(ksDr[StringTable.ains(1114760780)]));
-                ctr.ojd(StringTable.ains(1114637804), ValueConverter.awct(ksDr[StringTable.ains(1114637804)]));
-                ctr.ojd(StringTable.ains(1114760759), ValueConverter.awct(ksDr[StringTable.ains(1114760759)]));
-                ctr.ojd(StringTable.ains(1115415788), ValueConverter.awcr(ksDr[StringTable.ains(1115415788)]));
-                ctr.ojd(StringTable.ains(1114681700), System.DateTime.Now);
-                ctr.ojd(StringTable.ains(1114959212), plJe);
-                ctr.ojd(StringTable.ains(1114887458), ValueConverter.aopc(ksDr[StringTable.ains(1114887458)]));
-                ctr.ojd(StringTable.ains(1114771203), ValueConverter.awcr(ksDr[StringTable.ains(1114771203)]));
-                if (!string.IsNullOrEmpty(ValueConverter.awcr(ksDr[StringTable.ains(1114887174)])))
+                string qSort = txBH + ValueConverter.ToText(ksDr[StringTable.ains(1114679833)]);
+                ctr.Begin(RecordWriter3.BatchAction.Insert, listKey2);
+                ctr.SetValue(StringTable.ains(1114679833), qSort);
+                ctr.SetValue(StringTable.ains(1114698683), ValueConverter.ToInt(ksDr[StringTable.ains(1114698683)]));
+                ctr.SetValue(StringTable.ains(1114679816), txBH);
+                ctr.SetValue(StringTable.ains(1114663675), ValueConverter.ToText(ksDr[StringTable.ains(1114663675)]));
+                ctr.SetValue(StringTable.ains(1114698715), ValueConverter.ToDecimal(ksDr[StringTable.ains(1114698715)]));
+                ctr.SetValue(StringTable.ains(1115466156), ValueConverter.ToDecimal(ksDr[StringTable.ains(1115466156)]));
+                ctr.SetValue(StringTable.ains(1114663655), ValueConverter.ToText(ksDr[StringTable.ains(1114663655)]));
+                ctr.SetValue(StringTable.ains(1114663786), ValueConverter.ToDecimal(ksDr[StringTable.ains(1114663786)]));
+                ctr.SetValue(StringTable.ains(1114760780), ValueConverter.ToDecimal(ksDr[StringTable.ains(1114760780)]));
+                ctr.SetValue(StringTable.ains(1114637804), ValueConverter.ToDecimal(ksDr[StringTable.ains(1114637804)]));
+                ctr.SetValue(StringTable.ains(1114760759), ValueConverter.ToDecimal(ksDr[StringTable.ains(1114760759)]));
+                ctr.SetValue(StringTable.ains(1115415788), ValueConverter.ToText(ksDr[StringTable.ains(1115415788)]));
+                ctr.SetValue(StringTable.ains(1114681700), System.DateTime.Now);
+                ctr.SetValue(StringTable.ains(1114959212), plJe);
+                ctr.SetValue(StringTable.ains(1114887458), ValueConverter.FromDbNull(ksDr[StringTable.ains(1114887458)]));
+                ctr.SetValue(StringTable.ains(1114771203), ValueConverter.ToText(ksDr[StringTable.ains(1114771203)]));
+                if (!string.IsNullOrEmpty(ValueConverter.ToText(ksDr[StringTable.ains(1114887174)])))
                 {
-                    ctr.ojd(StringTable.ains(1114773093), ValueConverter.awcr(ksDr[StringTable.ains(1114887174)]));
+                    ctr.SetValue(StringTable.ains(1114773093), ValueConverter.ToText(ksDr[StringTable.ains(1114887174)]));
                 }
                 else
                 {
-                    ctr.ojd(StringTable.ains(1114773093), null);
+                    ctr.SetValue(StringTable.ains(1114773093), null);
                 }
-                ctr.ojf();
+                ctr.EndCommand();
                 i2++;
                 // The progress call receives the line count and the running index so it can report
                 // progress across the loop.
-                ValueConverter.aopc((decimal)cliDt.Rows.Count, i2, 20, 80);
+                ValueConverter.UpdateProgress((decimal)cliDt.Rows.Count, i2, 20, 80);
             }
             // If the number differs from the loaded one, cacheStore adds its own commands to the
             // same batch, so the related records are renumbered in the same execution.
@@ -248,29 +248,29 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             }
             // 0 means the whole batch succeeded, and voe carries the error text otherwise. ctr is
             // cleared right after, so each save builds a fresh batch.
-            ckd = ctr.ojc(out voe); // 执行操作
+            ckd = ctr.Execute(out voe); // 执行操作
             ctr = null;
             if (ckd == 0)
             { //成功
-                NoOpHelper.aayf(NoOpHelper.AuditAction.SaveDocument, string.Empty, StringTable.ains(1115469520), string.Empty, txBH, NoOpHelper.AuditSource.Add, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, System.DateTime.Now, AppInfo.ahlr, Application.ProductVersion, approvalCode);
+                NoOpHelper.WriteAudit(NoOpHelper.AuditAction.SaveDocument, string.Empty, StringTable.ains(1115469520), string.Empty, txBH, NoOpHelper.AuditSource.Add, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, Application.ProductVersion, approvalCode);
                 // documentNo must be updated before reloading. Later saves compare txBH with
                 // it to detect a renumber and to find the header row.
                 this.documentNo = txBH;
                 LoadDocument(txBH);
-                MessageBox.Show(string.Format(StringTable.ains(1114697822), txBH), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(string.Format(StringTable.ains(1114697822), txBH), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 // The mode is set after LoadDocument, which also sets View, so the final state
                 // does not depend on whether the reload found a row.
                 this.mode = ValueConverter.EditMode.View;
                 ApplyMode();
                 RefreshOpenForms();
-                ValueConverter.aope(UiHelper.arsu);
+                ValueConverter.ShowStatus(UiHelper.LocalizedText19);
             }
             else
             {
                 // A result of -2 switches the form into edit mode. A retry then follows the edit
                 // path instead of inserting again.
                 if (ckd == -2) this.mode = ValueConverter.EditMode.Edit;
-                MessageBox.Show(string.Format(StringTable.ains(1114697835), txBH, voe), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(string.Format(StringTable.ains(1114697835), txBH, voe), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             return;
         }
@@ -280,18 +280,18 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             // only for new documents.
             if (((DevExpress.XtraEditors.BaseEdit)this.codeEdit).Text.Trim().ToUpper() == StringTable.ains(1114698587))
             {
-                MessageBox.Show(string.Format(StringTable.ains(1114697783), txBH), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(string.Format(StringTable.ains(1114697783), txBH), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 ((System.Windows.Forms.Control)(this.codeEdit)).Focus();
                 return;
             }
 
             // Here a result of 0 means the stored header no longer exists. The form switches to
             // Browse mode (emptied and read-only) instead of writing to a missing row.
-            ckd = this.dataGateway.aocl(this.listKey1, StringTable.ains(1114679816), this.documentNo);
+            ckd = this.dataGateway.RecordExists(this.listKey1, StringTable.ains(1114679816), this.documentNo);
 
             if (ckd == 0)
             {
-                MessageBox.Show(string.Format(StringTable.ains(1114697974), this.documentNo), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(string.Format(StringTable.ains(1114697974), this.documentNo), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 this.mode = ValueConverter.EditMode.Browse;
                 ApplyMode();
                 return;
@@ -300,19 +300,19 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             // always match its own row.
             if (!txBH.Equals(this.documentNo))
             {
-                ckd = this.dataGateway.aocl(this.listKey1, StringTable.ains(1114679816), txBH);
+                ckd = this.dataGateway.RecordExists(this.listKey1, StringTable.ains(1114679816), txBH);
 
                 if (ckd == 1)
                 {
-                    MessageBox.Show(string.Format(StringTable.ains(1114698582), txBH), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(string.Format(StringTable.ains(1114698582), txBH), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     ((System.Windows.Forms.Control)(this.codeEdit)).Focus();
                     return;
                 }
-                ckd = this.dataGateway.aocl(this.listKey3, StringTable.ains(1114679816), txBH);
+                ckd = this.dataGateway.RecordExists(this.listKey3, StringTable.ains(1114679816), txBH);
 
                 if (ckd == 1)
                 {
-                    MessageBox.Show(string.Format(StringTable.ains(1114698582), txBH), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(string.Format(StringTable.ains(1114698582), txBH), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     ((System.Windows.Forms.Control)(this.codeEdit)).Focus();
                     return;
                 }
@@ -321,60 +321,60 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             // day is kept, not replaced by the clock.
             dtmTime = new DateTime(this.documentDateEdit.DateTime.Year, this.documentDateEdit.DateTime.Month, this.documentDateEdit.DateTime.Day, this.documentDateEdit.DateTime.Hour, this.documentDateEdit.DateTime.Minute, this.documentDateEdit.DateTime.Second);
             ctr = new RecordWriter3();
-            ctr.ojd();
+            ctr.Reset();
 
-            ctr.ojc(RecordWriter3.BatchAction.Update, this.listKey1);
-            ctr.ojd(StringTable.ains(1114679816), txBH);
-            ctr.ojd(StringTable.ains(1114686090), dtmTime);
-            ctr.ojd(StringTable.ains(1114682231), documentType);
-            ctr.ojd(StringTable.ains(1115367531), ((DevExpress.XtraEditors.BaseEdit)this.dueDateEdit).EditValue);
-            ctr.ojd(StringTable.ains(1115361941), ((DevExpress.XtraEditors.BaseEdit)this.ownerEdit).EditValue);
-            ctr.ojd(StringTable.ains(1114700248), UiHelper.MapLevel(((DevExpress.XtraEditors.BaseEdit)this.categoryEdit).Text));
-            ctr.ojd(StringTable.ains(1114698741), ((DevExpress.XtraEditors.BaseEdit)this.customerLookup).EditValue);
-            ctr.ojd(StringTable.ains(1114681173), ((DevExpress.XtraEditors.BaseEdit)this.documentTypeCombo).EditValue);
-            ctr.ojd(StringTable.ains(1114698528), ((DevExpress.XtraEditors.BaseEdit)this.discountEdit2).EditValue);
-            ctr.ojd(StringTable.ains(1114686122), ((DevExpress.XtraEditors.BaseEdit)this.notesEdit).EditValue.ToString());
-            ctr.ojd(StringTable.ains(1115372513), totalAmount);
-            ctr.ojd(StringTable.ains(1115469358), totalTax);
-            ctr.ojd(StringTable.ains(1114645807), ((DevExpress.XtraEditors.BaseEdit)this.discountEdit).EditValue);
-            ctr.ojd(StringTable.ains(1114760759), ((DevExpress.XtraEditors.BaseEdit)this.taxAmountEdit).EditValue);
-            ctr.ojd(StringTable.ains(1115372470), ((DevExpress.XtraEditors.BaseEdit)this.netTotalEdit).EditValue);
-            ctr.ojd(StringTable.ains(1114698111), ((DevExpress.XtraEditors.BaseEdit)this.referenceEdit).EditValue);
-            ctr.ojd(StringTable.ains(1114681700), System.DateTime.Now);
-            ctr.ojd(StringTable.ains(1115149258), ((DevExpress.XtraEditors.BaseEdit)this.amountEdit).EditValue);
-            ctr.ojd(StringTable.ains(1115417643), accountCode);
-            ctr.ojd(StringTable.ains(1115417305), costCode);
-            ctr.ojd(StringTable.ains(1114887335), ((DevExpress.XtraEditors.BaseEdit)this.channelEdit).EditValue);
+            ctr.Begin(RecordWriter3.BatchAction.Update, this.listKey1);
+            ctr.SetValue(StringTable.ains(1114679816), txBH);
+            ctr.SetValue(StringTable.ains(1114686090), dtmTime);
+            ctr.SetValue(StringTable.ains(1114682231), documentType);
+            ctr.SetValue(StringTable.ains(1115367531), ((DevExpress.XtraEditors.BaseEdit)this.dueDateEdit).EditValue);
+            ctr.SetValue(StringTable.ains(1115361941), ((DevExpress.XtraEditors.BaseEdit)this.ownerEdit).EditValue);
+            ctr.SetValue(StringTable.ains(1114700248), UiHelper.MapLevel(((DevExpress.XtraEditors.BaseEdit)this.categoryEdit).Text));
+            ctr.SetValue(StringTable.ains(1114698741), ((DevExpress.XtraEditors.BaseEdit)this.customerLookup).EditValue);
+            ctr.SetValue(StringTable.ains(1114681173), ((DevExpress.XtraEditors.BaseEdit)this.documentTypeCombo).EditValue);
+            ctr.SetValue(StringTable.ains(1114698528), ((DevExpress.XtraEditors.BaseEdit)this.discountEdit2).EditValue);
+            ctr.SetValue(StringTable.ains(1114686122), ((DevExpress.XtraEditors.BaseEdit)this.notesEdit).EditValue.ToString());
+            ctr.SetValue(StringTable.ains(1115372513), totalAmount);
+            ctr.SetValue(StringTable.ains(1115469358), totalTax);
+            ctr.SetValue(StringTable.ains(1114645807), ((DevExpress.XtraEditors.BaseEdit)this.discountEdit).EditValue);
+            ctr.SetValue(StringTable.ains(1114760759), ((DevExpress.XtraEditors.BaseEdit)this.taxAmountEdit).EditValue);
+            ctr.SetValue(StringTable.ains(1115372470), ((DevExpress.XtraEditors.BaseEdit)this.netTotalEdit).EditValue);
+            ctr.SetValue(StringTable.ains(1114698111), ((DevExpress.XtraEditors.BaseEdit)this.referenceEdit).EditValue);
+            ctr.SetValue(StringTable.ains(1114681700), System.DateTime.Now);
+            ctr.SetValue(StringTable.ains(1115149258), ((DevExpress.XtraEditors.BaseEdit)this.amountEdit).EditValue);
+            ctr.SetValue(StringTable.ains(1115417643), accountCode);
+            ctr.SetValue(StringTable.ains(1115417305), costCode);
+            ctr.SetValue(StringTable.ains(1114887335), ((DevExpress.XtraEditors.BaseEdit)this.channelEdit).EditValue);
             if (!string.IsNullOrEmpty(attachmentName))
             {
-                ctr.ojd(StringTable.ains(1114773093), attachmentName);
+                ctr.SetValue(StringTable.ains(1114773093), attachmentName);
             }
             else
             {
-                ctr.ojd(StringTable.ains(1114773093), null);
+                ctr.SetValue(StringTable.ains(1114773093), null);
             }
             if (!string.IsNullOrEmpty(approvalCode))
             {
-                ctr.ojd(StringTable.ains(1114698643), approvalCode);
+                ctr.SetValue(StringTable.ains(1114698643), approvalCode);
             }
             // The update finds the row by the number loaded at open time (documentNo), while
             // the new number is written as a value. This is what lets a renumber update the
             // existing row.
-            ctr.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), this.documentNo, string.Empty);
-            ctr.ojf();
+            ctr.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), this.documentNo, string.Empty);
+            ctr.EndCommand();
             #region 添加业务明细
-            ValueConverter.awcd(20);
+            ValueConverter.SetProgress(20);
             string netEditSql = StringTable.ains(1115469545) + this.listKey2 + StringTable.ains(1114642255);
             snDt = null;
             #region 删除原明细
-            ctr.ojc(RecordWriter3.BatchAction.Query);
+            ctr.Begin(RecordWriter3.BatchAction.Query);
             // The stored lines are read before the batch runs, so they reflect the database as it
             // was before this save.
-            ctr.ojc(netEditSql);
-            ctr.ojd(StringTable.ains(1114679816), txBH);
+            ctr.SetSql(netEditSql);
+            ctr.SetValue(StringTable.ains(1114679816), txBH);
             // A result above 0 is treated as failure and ends the save quietly. The queued header
             // update is never executed, so nothing is written.
-            if (ctr.ojc(ref snDt) > 0)
+            if (ctr.Run(ref snDt) > 0)
             {
                 return;
             }
@@ -383,17 +383,17 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             {
                 foreach (DataRow curr in snDt.Rows)
                 {
-                    string netSpm = ValueConverter.awcr(curr[StringTable.ains(1114679833)]);
+                    string netSpm = ValueConverter.ToText(curr[StringTable.ains(1114679833)]);
                     // A stored line whose key is not found in the grid (-1) is queued for
                     // deletion. Lines the user removed disappear in the same batch.
-                    if (ValueConverter.aopd(cliDt, StringTable.ains(1114679833), netSpm) == -1)
+                    if (ValueConverter.FindRowIndex(cliDt, StringTable.ains(1114679833), netSpm) == -1)
                     {
-                        ctr.ojc(RecordWriter3.BatchAction.Delete, this.listKey2); // 删除明细表
-                        ctr.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), netSpm, string.Empty);
-                        ctr.ojf();
+                        ctr.Begin(RecordWriter3.BatchAction.Delete, this.listKey2); // 删除明细表
+                        ctr.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), netSpm, string.Empty);
+                        ctr.EndCommand();
 
                         i2 = i2 + 1;
-                        ValueConverter.aopc((decimal)cliDt.Rows.Count, i2, 20, 20);
+                        ValueConverter.UpdateProgress((decimal)cliDt.Rows.Count, i2, 20, 20);
                     }
                 }
             }
@@ -408,94 +408,94 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
                 i2 = 0;
                 foreach (DataRow currDr in cliDt.Rows)
                 {
-                    string ef = ValueConverter.awcr(currDr[StringTable.ains(1114679833)]);
+                    string ef = ValueConverter.ToText(currDr[StringTable.ains(1114679833)]);
                     // A marker column on each grid row picks the action: a full update, an insert,
                     // or, for any other value, an update of one column only.
-                    if (ValueConverter.awcr(currDr[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642200)))
+                    if (ValueConverter.ToText(currDr[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642200)))
                     {
                         #region 更新记录
-                        decimal yjb = ValueConverter.awct(currDr[StringTable.ains(1114959212)]);
+                        decimal yjb = ValueConverter.ToDecimal(currDr[StringTable.ains(1114959212)]);
 
-                        ctr.ojc(RecordWriter3.BatchAction.Update, this.listKey2);
+                        ctr.Begin(RecordWriter3.BatchAction.Update, this.listKey2);
                         // An updated line keeps its grid key unchanged. Only new lines get the
                         // document-number prefix.
-                        ctr.ojd(StringTable.ains(1114679833), ef);
-                        ctr.ojd(StringTable.ains(1114679816), txBH);
-                        ctr.ojd(StringTable.ains(1114698683), ValueConverter.awcu(currDr[StringTable.ains(1114698683)]));
-                        ctr.ojd(StringTable.ains(1114663675), ValueConverter.awcr(currDr[StringTable.ains(1114663675)]));
-                        ctr.ojd(StringTable.ains(1114698715), ValueConverter.awct(currDr[StringTable.ains(1114698715)]));
-                        ctr.ojd(StringTable.ains(1115466156), ValueConverter.awct(currDr[StringTable.ains(1115466156)]));
-                        ctr.ojd(StringTable.ains(1114663655), ValueConverter.awcr(currDr[StringTable.ains(1114663655)]));
-                        ctr.ojd(StringTable.ains(1114663786), ValueConverter.awct(currDr[StringTable.ains(1114663786)]));
-                        ctr.ojd(StringTable.ains(1114760780), ValueConverter.awct(currDr[StringTable.ains(1114760780)]));
-                        ctr.ojd(StringTable.ains(1114637804), ValueConverter.awct(currDr[StringTable.ains(1114637804)]));
-                        ctr.ojd(StringTable.ains(1114760759), ValueConverter.awct(currDr[StringTable.ains(1114760759)]));
-                        ctr.ojd(StringTable.ains(1114681700), System.DateTime.Now);
-                        ctr.ojd(StringTable.ains(1115415788), ValueConverter.awcr(currDr[StringTable.ains(1115415788)]));
-                        ctr.ojd(StringTable.ains(1114959212), yjb);
-                        ctr.ojd(StringTable.ains(1114887458), ValueConverter.aopc(currDr[StringTable.ains(1114887458)]));
-                        ctr.ojd(StringTable.ains(1114771203), ValueConverter.awcr(currDr[StringTable.ains(1114771203)]));
-                        if (!string.IsNullOrEmpty(ValueConverter.awcr(currDr[StringTable.ains(1114887174)])))
+                        ctr.SetValue(StringTable.ains(1114679833), ef);
+                        ctr.SetValue(StringTable.ains(1114679816), txBH);
+                        ctr.SetValue(StringTable.ains(1114698683), ValueConverter.ToInt(currDr[StringTable.ains(1114698683)]));
+                        ctr.SetValue(StringTable.ains(1114663675), ValueConverter.ToText(currDr[StringTable.ains(1114663675)]));
+                        ctr.SetValue(StringTable.ains(1114698715), ValueConverter.ToDecimal(currDr[StringTable.ains(1114698715)]));
+                        ctr.SetValue(StringTable.ains(1115466156), ValueConverter.ToDecimal(currDr[StringTable.ains(1115466156)]));
+                        ctr.SetValue(StringTable.ains(1114663655), ValueConverter.ToText(currDr[StringTable.ains(1114663655)]));
+                        ctr.SetValue(StringTable.ains(1114663786), ValueConverter.ToDecimal(currDr[StringTable.ains(1114663786)]));
+                        ctr.SetValue(StringTable.ains(1114760780), ValueConverter.ToDecimal(currDr[StringTable.ains(1114760780)]));
+                        ctr.SetValue(StringTable.ains(1114637804), ValueConverter.ToDecimal(currDr[StringTable.ains(1114637804)]));
+                        ctr.SetValue(StringTable.ains(1114760759), ValueConverter.ToDecimal(currDr[StringTable.ains(1114760759)]));
+                        ctr.SetValue(StringTable.ains(1114681700), System.DateTime.Now);
+                        ctr.SetValue(StringTable.ains(1115415788), ValueConverter.ToText(currDr[StringTable.ains(1115415788)]));
+                        ctr.SetValue(StringTable.ains(1114959212), yjb);
+                        ctr.SetValue(StringTable.ains(1114887458), ValueConverter.FromDbNull(currDr[StringTable.ains(1114887458)]));
+                        ctr.SetValue(StringTable.ains(1114771203), ValueConverter.ToText(currDr[StringTable.ains(1114771203)]));
+                        if (!string.IsNullOrEmpty(ValueConverter.ToText(currDr[StringTable.ains(1114887174)])))
                         {
-                            ctr.ojd(StringTable.ains(1114773093), ValueConverter.awcr(currDr[StringTable.ains(1114887174)]));
+                            ctr.SetValue(StringTable.ains(1114773093), ValueConverter.ToText(currDr[StringTable.ains(1114887174)]));
                         }
                         else
                         {
-                            ctr.ojd(StringTable.ains(1114773093), null);
+                            ctr.SetValue(StringTable.ains(1114773093), null);
                         }
                         // The line is found by its own key, so changing the header number does not
                         // move it through this statement.
-                        ctr.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), ef, string.Empty);
-                        ctr.ojf();
+                        ctr.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), ef, string.Empty);
+                        ctr.EndCommand();
                         #endregion
                     }
-                    else if (ValueConverter.awcr(currDr[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+                    else if (ValueConverter.ToText(currDr[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
                     {
                         #region 添加记录
-                        decimal plJe = ValueConverter.awct(currDr[StringTable.ains(1114959212)]);
+                        decimal plJe = ValueConverter.ToDecimal(currDr[StringTable.ains(1114959212)]);
 
                         // New lines use the same prefixed key format as in add mode.
-                        string qSort = txBH + ValueConverter.awcr(currDr[StringTable.ains(1114679833)]);
-                        ctr.ojc(RecordWriter3.BatchAction.Insert, this.listKey2);
-                        ctr.ojd(StringTable.ains(1114679833), qSort);
-                        ctr.ojd(StringTable.ains(1114698683), ValueConverter.awcu(currDr[StringTable.ains(1114698683)]));
-                        ctr.ojd(StringTable.ains(1114679816), txBH);
-                        ctr.ojd(StringTable.ains(1114663675), ValueConverter.awcr(currDr[StringTable.ains(1114663675)]));
-                        ctr.ojd(StringTable.ains(1114698715), ValueConverter.awct(currDr[StringTable.ains(1114698715)]));
-                        ctr.ojd(StringTable.ains(1115466156), ValueConverter.awct(currDr[StringTable.ains(1115466156)]));
-                        ctr.ojd(StringTable.ains(1114663655), ValueConverter.awcr(currDr[StringTable.ains(1114663655)]));
-                        ctr.ojd(StringTable.ains(1114663786), ValueConverter.awct(currDr[StringTable.ains(1114663786)]));
-                        ctr.ojd(StringTable.ains(1114760780), ValueConverter.awct(currDr[StringTable.ains(1114760780)]));
-                        ctr.ojd(StringTable.ains(1114637804), ValueConverter.awct(currDr[StringTable.ains(1114637804)]));
-                        ctr.ojd(StringTable.ains(1114760759), ValueConverter.awct(currDr[StringTable.ains(1114760759)]));
-                        ctr.ojd(StringTable.ains(1115415788), ValueConverter.awcr(currDr[StringTable.ains(1115415788)]));
-                        ctr.ojd(StringTable.ains(1114681700), System.DateTime.Now);
-                        ctr.ojd(StringTable.ains(1114959212), plJe);
-                        ctr.ojd(StringTable.ains(1114887458), ValueConverter.aopc(currDr[StringTable.ains(1114887458)]));
-                        ctr.ojd(StringTable.ains(1114771203), ValueConverter.awcr(currDr[StringTable.ains(1114771203)]));
-                        if (!string.IsNullOrEmpty(ValueConverter.awcr(currDr[StringTable.ains(1114887174)])))
+                        string qSort = txBH + ValueConverter.ToText(currDr[StringTable.ains(1114679833)]);
+                        ctr.Begin(RecordWriter3.BatchAction.Insert, this.listKey2);
+                        ctr.SetValue(StringTable.ains(1114679833), qSort);
+                        ctr.SetValue(StringTable.ains(1114698683), ValueConverter.ToInt(currDr[StringTable.ains(1114698683)]));
+                        ctr.SetValue(StringTable.ains(1114679816), txBH);
+                        ctr.SetValue(StringTable.ains(1114663675), ValueConverter.ToText(currDr[StringTable.ains(1114663675)]));
+                        ctr.SetValue(StringTable.ains(1114698715), ValueConverter.ToDecimal(currDr[StringTable.ains(1114698715)]));
+                        ctr.SetValue(StringTable.ains(1115466156), ValueConverter.ToDecimal(currDr[StringTable.ains(1115466156)]));
+                        ctr.SetValue(StringTable.ains(1114663655), ValueConverter.ToText(currDr[StringTable.ains(1114663655)]));
+                        ctr.SetValue(StringTable.ains(1114663786), ValueConverter.ToDecimal(currDr[StringTable.ains(1114663786)]));
+                        ctr.SetValue(StringTable.ains(1114760780), ValueConverter.ToDecimal(currDr[StringTable.ains(1114760780)]));
+                        ctr.SetValue(StringTable.ains(1114637804), ValueConverter.ToDecimal(currDr[StringTable.ains(1114637804)]));
+                        ctr.SetValue(StringTable.ains(1114760759), ValueConverter.ToDecimal(currDr[StringTable.ains(1114760759)]));
+                        ctr.SetValue(StringTable.ains(1115415788), ValueConverter.ToText(currDr[StringTable.ains(1115415788)]));
+                        ctr.SetValue(StringTable.ains(1114681700), System.DateTime.Now);
+                        ctr.SetValue(StringTable.ains(1114959212), plJe);
+                        ctr.SetValue(StringTable.ains(1114887458), ValueConverter.FromDbNull(currDr[StringTable.ains(1114887458)]));
+                        ctr.SetValue(StringTable.ains(1114771203), ValueConverter.ToText(currDr[StringTable.ains(1114771203)]));
+                        if (!string.IsNullOrEmpty(ValueConverter.ToText(currDr[StringTable.ains(1114887174)])))
                         {
-                            ctr.ojd(StringTable.ains(1114773093), ValueConverter.awcr(currDr[StringTable.ains(1114887174)]));
+                            ctr.SetValue(StringTable.ains(1114773093), ValueConverter.ToText(currDr[StringTable.ains(1114887174)]));
                         }
                         else
                         {
-                            ctr.ojd(StringTable.ains(1114773093), null);
+                            ctr.SetValue(StringTable.ains(1114773093), null);
                         }
-                        ctr.ojf();
+                        ctr.EndCommand();
                         #endregion
                     }
                     else
                     {
                         // Rows that are neither edited nor new still get this single column
                         // rewritten, so every grid row is touched on each save.
-                        ctr.ojc(RecordWriter3.BatchAction.Update, this.listKey2);
-                        ctr.ojd(StringTable.ains(1114679833), ef);
-                        ctr.ojd(StringTable.ains(1114698683), ValueConverter.awcu(currDr[StringTable.ains(1114698683)]));
-                        ctr.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), ef, string.Empty);
-                        ctr.ojf();
+                        ctr.Begin(RecordWriter3.BatchAction.Update, this.listKey2);
+                        ctr.SetValue(StringTable.ains(1114679833), ef);
+                        ctr.SetValue(StringTable.ains(1114698683), ValueConverter.ToInt(currDr[StringTable.ains(1114698683)]));
+                        ctr.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), ef, string.Empty);
+                        ctr.EndCommand();
                     }
                     i2++;
-                    ValueConverter.aopc((decimal)cliDt.Rows.Count, i2, 20, 80);
+                    ValueConverter.UpdateProgress((decimal)cliDt.Rows.Count, i2, 20, 80);
                 }
             }
             #endregion
@@ -504,25 +504,25 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             {
                 this.cacheStore.BuildUpdateCommand(this.documentNo, txBH, ref ctr);
             }
-            ckd = ctr.ojc(out voe);
+            ckd = ctr.Execute(out voe);
             ctr = null;
             if (ckd == 0)
             {
                 // The audit entry is written only after the batch succeeds. The source marks this
                 // as an edit, where the add path marks it as an add.
-                NoOpHelper.aayf(NoOpHelper.AuditAction.SaveDocument, string.Empty, StringTable.ains(1115469484), string.Empty, txBH, NoOpHelper.AuditSource.Edit, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, System.DateTime.Now, AppInfo.ahlr, Application.ProductVersion, approvalCode);
+                NoOpHelper.WriteAudit(NoOpHelper.AuditAction.SaveDocument, string.Empty, StringTable.ains(1115469484), string.Empty, txBH, NoOpHelper.AuditSource.Edit, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, Application.ProductVersion, approvalCode);
                 this.documentNo = txBH;
                 LoadDocument(txBH);
-                MessageBox.Show(string.Format(StringTable.ains(1114697822), txBH), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(string.Format(StringTable.ains(1114697822), txBH), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 this.mode = ValueConverter.EditMode.View;
                 ApplyMode();
                 RefreshOpenForms();
-                ValueConverter.aope(UiHelper.arsu);
+                ValueConverter.ShowStatus(UiHelper.LocalizedText19);
                 // This stage call runs only on a successful edit. The add path has no matching
                 // call.
-                ValueConverter.awcd(100);
+                ValueConverter.SetProgress(100);
             }
-            else MessageBox.Show(string.Format(StringTable.ains(1114697835), txBH, voe), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            else MessageBox.Show(string.Format(StringTable.ains(1114697835), txBH, voe), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
     }
     /// <summary>
@@ -532,40 +532,40 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
     private void LoadDocument(string txBH)
     {
         // The gateway is set up with a statement and the document number before the query runs.
-        this.dataGateway.aocl(StringTable.ains(1115469635));
-        this.dataGateway.aocl(StringTable.ains(1114698231), txBH);
+        this.dataGateway.SetSql(StringTable.ains(1115469635));
+        this.dataGateway.AddParameter(StringTable.ains(1114698231), txBH);
         DataTable dt = null;
         // A result above 0 leaves every field as it was. No error is shown.
-        if (this.dataGateway.aocl(StringTable.ains(1114678444), ref dt, true) > 0)
+        if (this.dataGateway.Query(StringTable.ains(1114678444), ref dt, true) > 0)
             return;
         // If no header row matches, the form is left unchanged, including its mode.
         if (dt != null && dt.Rows.Count > 0)
         {
-            ((DevExpress.XtraEditors.BaseEdit)this.codeEdit).EditValue = ValueConverter.awcr(dt.Rows[0][StringTable.ains(1114679816)]);
-            ((DevExpress.XtraEditors.BaseEdit)this.descriptionEdit).EditValue = ValueConverter.awcr(dt.Rows[0][StringTable.ains(1114698511)]);
+            ((DevExpress.XtraEditors.BaseEdit)this.codeEdit).EditValue = ValueConverter.ToText(dt.Rows[0][StringTable.ains(1114679816)]);
+            ((DevExpress.XtraEditors.BaseEdit)this.descriptionEdit).EditValue = ValueConverter.ToText(dt.Rows[0][StringTable.ains(1114698511)]);
             // The loaded owner is kept separately so that Save can tell whether the user changed
             // it.
-            originalOwner = ValueConverter.awcr(dt.Rows[0][StringTable.ains(1115361941)]);
-            ((DevExpress.XtraEditors.BaseEdit)this.ownerEdit).EditValue = ValueConverter.awcr(dt.Rows[0][StringTable.ains(1115361941)]);
-            ((DevExpress.XtraEditors.BaseEdit)this.documentDateEdit).EditValue = ValueConverter.aopc(dt.Rows[0][StringTable.ains(1114686090)]);
-            ((DevExpress.XtraEditors.BaseEdit)this.customerLookup).EditValue = ValueConverter.awcr(dt.Rows[0][StringTable.ains(1114698741)]);
-            ((DevExpress.XtraEditors.BaseEdit)this.dueDateEdit).EditValue = ValueConverter.aopc(dt.Rows[0][StringTable.ains(1115367531)]);
-            ((DevExpress.XtraEditors.BaseEdit)this.documentTypeCombo).EditValue = ValueConverter.awcr(dt.Rows[0][StringTable.ains(1114681173)]);
-            ((DevExpress.XtraEditors.BaseEdit)this.discountEdit2).EditValue = ValueConverter.awct(dt.Rows[0][StringTable.ains(1114698528)]);
-            ((DevExpress.XtraEditors.BaseEdit)this.notesEdit).EditValue = ValueConverter.awcr(dt.Rows[0][StringTable.ains(1114686122)]);
-            ((DevExpress.XtraEditors.BaseEdit)this.discountEdit).EditValue = ValueConverter.awct(dt.Rows[0][StringTable.ains(1114645807)]);
-            ((DevExpress.XtraEditors.BaseEdit)this.taxAmountEdit).EditValue = ValueConverter.awct(dt.Rows[0][StringTable.ains(1114760759)]);
-            ((DevExpress.XtraEditors.BaseEdit)this.netTotalEdit).EditValue = ValueConverter.awct(dt.Rows[0][StringTable.ains(1115372470)]);
-            ((DevExpress.XtraEditors.BaseEdit)this.categoryEdit).EditValue = UiHelper.MapLevelReverse(ValueConverter.awcr(dt.Rows[0][StringTable.ains(1114700248)]));
-            ((DevExpress.XtraEditors.BaseEdit)this.channelEdit).EditValue = ValueConverter.awcr(dt.Rows[0][StringTable.ains(1114887335)]);
-            accountCode = ValueConverter.awcr(dt.Rows[0][StringTable.ains(1115417643)]);
-            costCode = ValueConverter.awcr(dt.Rows[0][StringTable.ains(1115417305)]);
+            originalOwner = ValueConverter.ToText(dt.Rows[0][StringTable.ains(1115361941)]);
+            ((DevExpress.XtraEditors.BaseEdit)this.ownerEdit).EditValue = ValueConverter.ToText(dt.Rows[0][StringTable.ains(1115361941)]);
+            ((DevExpress.XtraEditors.BaseEdit)this.documentDateEdit).EditValue = ValueConverter.FromDbNull(dt.Rows[0][StringTable.ains(1114686090)]);
+            ((DevExpress.XtraEditors.BaseEdit)this.customerLookup).EditValue = ValueConverter.ToText(dt.Rows[0][StringTable.ains(1114698741)]);
+            ((DevExpress.XtraEditors.BaseEdit)this.dueDateEdit).EditValue = ValueConverter.FromDbNull(dt.Rows[0][StringTable.ains(1115367531)]);
+            ((DevExpress.XtraEditors.BaseEdit)this.documentTypeCombo).EditValue = ValueConverter.ToText(dt.Rows[0][StringTable.ains(1114681173)]);
+            ((DevExpress.XtraEditors.BaseEdit)this.discountEdit2).EditValue = ValueConverter.ToDecimal(dt.Rows[0][StringTable.ains(1114698528)]);
+            ((DevExpress.XtraEditors.BaseEdit)this.notesEdit).EditValue = ValueConverter.ToText(dt.Rows[0][StringTable.ains(1114686122)]);
+            ((DevExpress.XtraEditors.BaseEdit)this.discountEdit).EditValue = ValueConverter.ToDecimal(dt.Rows[0][StringTable.ains(1114645807)]);
+            ((DevExpress.XtraEditors.BaseEdit)this.taxAmountEdit).EditValue = ValueConverter.ToDecimal(dt.Rows[0][StringTable.ains(1114760759)]);
+            ((DevExpress.XtraEditors.BaseEdit)this.netTotalEdit).EditValue = ValueConverter.ToDecimal(dt.Rows[0][StringTable.ains(1115372470)]);
+            ((DevExpress.XtraEditors.BaseEdit)this.categoryEdit).EditValue = UiHelper.MapLevelReverse(ValueConverter.ToText(dt.Rows[0][StringTable.ains(1114700248)]));
+            ((DevExpress.XtraEditors.BaseEdit)this.channelEdit).EditValue = ValueConverter.ToText(dt.Rows[0][StringTable.ains(1114887335)]);
+            accountCode = ValueConverter.ToText(dt.Rows[0][StringTable.ains(1115417643)]);
+            costCode = ValueConverter.ToText(dt.Rows[0][StringTable.ains(1115417305)]);
             // These codes have no editors. Save writes them back unchanged, so reloading them here
             // keeps a later save from blanking them.
-            attachmentName = ValueConverter.awcr(dt.Rows[0][StringTable.ains(1114773093)]);
-            ((DevExpress.XtraEditors.BaseEdit)this.amountEdit).EditValue = ValueConverter.awct(dt.Rows[0][StringTable.ains(1115149258)]);
+            attachmentName = ValueConverter.ToText(dt.Rows[0][StringTable.ains(1114773093)]);
+            ((DevExpress.XtraEditors.BaseEdit)this.amountEdit).EditValue = ValueConverter.ToDecimal(dt.Rows[0][StringTable.ains(1115149258)]);
             // grandTotal keeps the loaded amount apart from the editor, which the user can change.
-            grandTotal = ValueConverter.awct(dt.Rows[0][StringTable.ains(1115149258)]);
+            grandTotal = ValueConverter.ToDecimal(dt.Rows[0][StringTable.ains(1115149258)]);
             LoadRows(txBH);
             mode = ValueConverter.EditMode.View;
             ApplyMode();

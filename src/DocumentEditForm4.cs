@@ -225,24 +225,24 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
 
         ValueConverter.aopd(this.gridView);
 
-        ValueConverter.aopi(this.codeColumn);
-        ValueConverter.aopi(this.descriptionColumn);
-        ValueConverter.aopi(this.unitColumn);
-        ValueConverter.aopi(this.unitPriceColumn);
-        ValueConverter.aopi(this.vatColumn);
-        ValueConverter.aopi(this.dueColumn);
-        ValueConverter.aopi(this.quantityColumn);
-        ValueConverter.aopi(this.lineNumberColumn);
-        ValueConverter.aopi(this.priceColumn);
-        ValueConverter.aopi(this.discountColumn);
-        ValueConverter.aopi(this.taxColumn);
+        ValueConverter.ApplyStyle(this.codeColumn);
+        ValueConverter.ApplyStyle(this.descriptionColumn);
+        ValueConverter.ApplyStyle(this.unitColumn);
+        ValueConverter.ApplyStyle(this.unitPriceColumn);
+        ValueConverter.ApplyStyle(this.vatColumn);
+        ValueConverter.ApplyStyle(this.dueColumn);
+        ValueConverter.ApplyStyle(this.quantityColumn);
+        ValueConverter.ApplyStyle(this.lineNumberColumn);
+        ValueConverter.ApplyStyle(this.priceColumn);
+        ValueConverter.ApplyStyle(this.discountColumn);
+        ValueConverter.ApplyStyle(this.taxColumn);
 
-        ValueConverter.aopi(this.totalColumn);
+        ValueConverter.ApplyStyle(this.totalColumn);
 
-        ValueConverter.aopi(this.batchColumn);
-        ValueConverter.aopi(this.dateColumn);
+        ValueConverter.ApplyStyle(this.batchColumn);
+        ValueConverter.ApplyStyle(this.dateColumn);
 
-        ValueConverter.aopi(this.rowStatusColumn);
+        ValueConverter.ApplyStyle(this.rowStatusColumn);
     }
 
     /// <summary>
@@ -314,7 +314,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
                 this.printButton.Enabled = true;
                 this.printPreviewButton.Enabled = true;
                 this.actionButton.Image = iResLib.Properties.Resources.refresh_16;
-                ValueConverter.aopc(this, 1, StringTable.ains(1115469391), StringTable.ains(1115019038), string.Empty);
+                ValueConverter.SetFormTitle(this, 1, StringTable.ains(1115469391), StringTable.ains(1115019038), string.Empty);
                 this.actionButton.Text = StringTable.ains(1114684971); //Refresh
                 SetReadOnly(false); //mode=false, read only = false
                 break;
@@ -326,7 +326,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
                 this.printButton.Enabled = true;
                 this.printPreviewButton.Enabled = true;
                 this.actionButton.Image = iResLib.Properties.Resources.delete;
-                ValueConverter.aopc(this, 2, StringTable.ains(1115469416), StringTable.ains(1115019038), documentNo);
+                ValueConverter.SetFormTitle(this, 2, StringTable.ains(1115469416), StringTable.ains(1115019038), documentNo);
                 this.actionButton.Text = StringTable.ains(1114676945); //Delete
                 SetReadOnly(false);
                 break;
@@ -338,7 +338,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
                 this.printButton.Enabled = false;
                 this.printPreviewButton.Enabled = true;
                 this.actionButton.Image = iResLib.Properties.Resources.delete;
-                ValueConverter.aopc(this, 2, StringTable.ains(1115469416), StringTable.ains(1115019038), documentNo);
+                ValueConverter.SetFormTitle(this, 2, StringTable.ains(1115469416), StringTable.ains(1115019038), documentNo);
                 this.actionButton.Text = StringTable.ains(1114676945); //Delete
                 SetReadOnly(false);
                 break;
@@ -350,7 +350,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
                 this.printButton.Enabled = false;
                 this.printPreviewButton.Enabled = false;
                 this.actionButton.Image = iResLib.Properties.Resources.refresh_16;
-                ValueConverter.aopc(this, 1, StringTable.ains(1115469391), StringTable.ains(1115019038), string.Empty);
+                ValueConverter.SetFormTitle(this, 1, StringTable.ains(1115469391), StringTable.ains(1115019038), string.Empty);
 
                 // ResetForm runs before SetReadOnly(true). ResetForm chooses the documentDateEdit value from
                 // documentDateEdit's current read-only flag, so it sees the state the previous mode left.
@@ -359,7 +359,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
                 this.actionButton.Text = StringTable.ains(1114684971); //Refresh
                 SetReadOnly(true); //mode=true, read only = true
 
-                ValueConverter.aope(UiHelper.arst);
+                ValueConverter.ShowStatus(UiHelper.LocalizedText18);
                 break;
         }
     }
@@ -378,7 +378,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
         this.printPreviewButton.Visible = false;
 
         this.codeEdit.Text = string.Empty;
-        this.referenceEdit.EditValue = AppSettings.aogx; // current store endday
+        this.referenceEdit.EditValue = AppSettings.OfficeCode; // current store endday
 
         // An editable date starts at the current time. A read-only date, for example when the user
         // lacks date-override permission, takes priceCalculator.urd() instead.
@@ -396,8 +396,8 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
         this.customerLookup.EditValue = String.Empty;
         this.documentTypeCombo.Text = String.Empty;
 
-        this.taxOption = journalWriter.avwd(StringTable.ains(1114690132));
-        this.extraOption = journalWriter.avwd(StringTable.ains(1114690164));
+        this.taxOption = journalWriter.FindIisValue(StringTable.ains(1114690132));
+        this.extraOption = journalWriter.FindIisValue(StringTable.ains(1114690164));
 
         this.discountEdit2.EditValue = 0m;
         this.amountEdit.EditValue = 0m;
@@ -410,10 +410,10 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
         // orderTable further down, and CalculateTotals returns early while the source is null.
         this.grid.DataSource = null;
 
-        this.descriptionEdit.EditValue = PermissionChecker.heh;
+        this.descriptionEdit.EditValue = PermissionChecker.ChildSettings;
         this.imageEdit.Image = null;
 
-        ValueConverter.aope(UiHelper.arsr);
+        ValueConverter.ShowStatus(UiHelper.EmptyText);
 
         appData.FillCodeCombo(this.documentTypeCombo);
         appData.SetupLookUpFiltered(this.customerLookup, StringTable.ains(1114698946));
@@ -437,28 +437,28 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
         // filling.
         statusText = this.ownerEdit.Text;
 
-        ValueConverter.aopc(netTotalEdit, true);
-        ValueConverter.aopg(discountEdit2);
+        ValueConverter.FormatAmount(netTotalEdit, true);
+        ValueConverter.FormatRate(discountEdit2);
         ValueConverter.aope(amountEdit);
-        ValueConverter.aopc(taxAmountEdit, true);
-        ValueConverter.aopc(grossTotalEdit, true);
-        ValueConverter.aopd(discountEdit, true);
-        ValueConverter.aopd(balanceEdit, true);
+        ValueConverter.FormatAmount(taxAmountEdit, true);
+        ValueConverter.FormatAmount(grossTotalEdit, true);
+        ValueConverter.FormatAmount(discountEdit, true);
+        ValueConverter.FormatAmount(balanceEdit, true);
 
         ValueConverter.aopd(codeRepository);
         ValueConverter.aope(unitRepository);
         ValueConverter.aopd(amountRepository);
 
-        ValueConverter.aopf(descriptionRepository);
-        ValueConverter.aopg(priceRepository);
+        ValueConverter.FormatAmount(descriptionRepository);
+        ValueConverter.FormatRate(priceRepository);
         ValueConverter.aopd(quantityRepository);
-        ValueConverter.aoph(unitPriceColumn);
-        ValueConverter.aopf(discountColumn);
+        ValueConverter.FormatQuantity(unitPriceColumn);
+        ValueConverter.FormatAmount(discountColumn);
         ValueConverter.aope(taxColumn);
-        ValueConverter.aopf(totalColumn);
-        ValueConverter.aopg(batchColumn);
+        ValueConverter.FormatAmount(totalColumn);
+        ValueConverter.FormatRate(batchColumn);
 
-        ValueConverter.aoph(vatColumn);
+        ValueConverter.FormatQuantity(vatColumn);
 
         if (mode == ValueConverter.EditMode.AddNew)
         {
@@ -500,11 +500,11 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
         // Sales code
         if ((documentType.Equals(DocumentTypes.afzo)) || (documentType.Equals(DocumentTypes.afzp)))
         {
-            denied = permissions.hel(StringTable.ains(1114981772), PermissionChecker.AccessLevel.eSalesClk, true);
+            denied = permissions.HasAccess(StringTable.ains(1114981772), PermissionChecker.AccessLevel.eSalesClk, true);
         }
         else
         {
-            denied = permissions.hel(StringTable.ains(1115469330), PermissionChecker.AccessLevel.eSalesClk, true);
+            denied = permissions.HasAccess(StringTable.ains(1115469330), PermissionChecker.AccessLevel.eSalesClk, true);
         }
 
         // When hel returns true, the field is forced read-only whatever readOnly is.
@@ -521,11 +521,11 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
         // Sales code
         if ((documentType.Equals(DocumentTypes.afzo)) || (documentType.Equals(DocumentTypes.afzp)))
         {
-            denied = permissions.hel(StringTable.ains(1114981772), PermissionChecker.AccessLevel.eDteOveride, true);
+            denied = permissions.HasAccess(StringTable.ains(1114981772), PermissionChecker.AccessLevel.eDteOveride, true);
         }
         else
         {
-            denied = permissions.hel(StringTable.ains(1115469330), PermissionChecker.AccessLevel.eDteOveride, true);
+            denied = permissions.HasAccess(StringTable.ains(1115469330), PermissionChecker.AccessLevel.eDteOveride, true);
         }
 
         if (denied)
@@ -667,15 +667,15 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
 
         foreach (DataRow row in table.Rows)
         {
-            netTotal += ValueConverter.awct(row[StringTable.ains(1114637804)]);
-            this.totalAmount += ValueConverter.awct(row[StringTable.ains(1114698715)]);
-            this.totalTax += ValueConverter.awct(row[StringTable.ains(1115466156)]);
+            netTotal += ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]);
+            this.totalAmount += ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]);
+            this.totalTax += ValueConverter.ToDecimal(row[StringTable.ains(1115466156)]);
 
-            gross = ValueConverter.awct(row[StringTable.ains(1114760759)]); //gross
-            net = ValueConverter.awct(row[StringTable.ains(1114637804)]); // net
+            gross = ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]); //gross
+            net = ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]); // net
             // Each line's service amount comes from its net, its gross and a per-line flag. For
             // takeaway, these amounts are summed and displayed.
-            lineService = priceCalculator.ure(net, gross, ValueConverter.awcr(row[StringTable.ains(1114887174)])); // svc.
+            lineService = priceCalculator.CalculateDiscountAmount(net, gross, ValueConverter.ToText(row[StringTable.ains(1114887174)])); // svc.
 
             serviceTotal += lineService;
         }

@@ -20,7 +20,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void ApplyReadOnlyState(bool locked)
     {
-        if (formatter.hel(StringTable.ains(1115459159), PermissionChecker.AccessLevel.EditNumber, true))
+        if (formatter.HasAccess(StringTable.ains(1115459159), PermissionChecker.AccessLevel.EditNumber, true))
         {
             documentNumberEdit.Properties.ReadOnly = true;
         }
@@ -29,7 +29,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
             documentNumberEdit.Properties.ReadOnly = locked;
         }
 
-        if (formatter.hel(StringTable.ains(1115459159), PermissionChecker.AccessLevel.EditDate, true))
+        if (formatter.HasAccess(StringTable.ains(1115459159), PermissionChecker.AccessLevel.EditDate, true))
         {
             documentDateEdit.Properties.ReadOnly = true;
         }
@@ -65,7 +65,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
         hiddenButton.Enabled = false;
         hiddenButton.Visible = false;
 
-        if (formatter.hel(StringTable.ains(1115366410), PermissionChecker.AccessLevel.Open, false))
+        if (formatter.HasAccess(StringTable.ains(1115366410), PermissionChecker.AccessLevel.Open, false))
         {
             editButton.Enabled = false;
             downButton.Enabled = false;
@@ -86,7 +86,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
         // This right locks every price-related column first. The two nested rights each reopen
         // only their own subset and append a marker to defaultOwner, so the order of these steps
         // matters.
-        if (formatter.hel(StringTable.ains(1115387331), PermissionChecker.AccessLevel.Open, false))
+        if (formatter.HasAccess(StringTable.ains(1115387331), PermissionChecker.AccessLevel.Open, false))
         {
             colUnitPrice.OptionsColumn.ReadOnly = true;
             colAllowance.OptionsColumn.ReadOnly = true;
@@ -99,7 +99,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
             discountAmount.Enabled = false;
             defaultOwner = StringTable.ains(1114669486);
 
-            if (formatter.hel(StringTable.ains(1115387382), PermissionChecker.AccessLevel.Open, false))
+            if (formatter.HasAccess(StringTable.ains(1115387382), PermissionChecker.AccessLevel.Open, false))
             {
                 colAllowance.OptionsColumn.ReadOnly = false;
                 colA.OptionsColumn.ReadOnly = false;
@@ -111,7 +111,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
                 discountAmount.Enabled = true;
                 defaultOwner += StringTable.ains(1114680445);
             }
-            if (formatter.hel(StringTable.ains(1115387290), PermissionChecker.AccessLevel.Open, false))
+            if (formatter.HasAccess(StringTable.ains(1115387290), PermissionChecker.AccessLevel.Open, false))
             {
                 colUnitPrice.OptionsColumn.ReadOnly = false;
                 defaultOwner += StringTable.ains(1114674242);
@@ -350,7 +350,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
             {
                 if (chargeBasis1 == 1)
                 {
-                    chargeAmount1 += (chargeRate1 / 100) * ValueConverter.awct(rows[StringTable.ains(1114637804)]);
+                    chargeAmount1 += (chargeRate1 / 100) * ValueConverter.ToDecimal(rows[StringTable.ains(1114637804)]);
                 }
                 else if (chargeBasis1 == 2)
                 {
@@ -361,7 +361,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
             {
                 if (chargeBasis2 == 1)
                 {
-                    chargeAmount2 += (chargeRate2 / 100) * ValueConverter.awct(rows[StringTable.ains(1114637804)]);
+                    chargeAmount2 += (chargeRate2 / 100) * ValueConverter.ToDecimal(rows[StringTable.ains(1114637804)]);
                 }
                 else if (chargeBasis2 == 2)
                 {
@@ -372,7 +372,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
             {
                 if (chargeBasis3 == 1)
                 {
-                    chargeAmount3 += (chargeRate3 / 100) * ValueConverter.awct(rows[StringTable.ains(1114637804)]);
+                    chargeAmount3 += (chargeRate3 / 100) * ValueConverter.ToDecimal(rows[StringTable.ains(1114637804)]);
                 }
                 else if (chargeBasis3 == 2)
                 {
@@ -383,7 +383,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
             {
                 if (chargeBasis4 == 1)
                 {
-                    chargeAmount4 += (chargeRate4 / 100) * ValueConverter.awct(rows[StringTable.ains(1114637804)]);
+                    chargeAmount4 += (chargeRate4 / 100) * ValueConverter.ToDecimal(rows[StringTable.ains(1114637804)]);
                 }
                 else if (chargeBasis4 == 2)
                 {
@@ -394,19 +394,19 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
             // what it returns.
             if (chargeKind1 == 3)
             {
-                chargeAmount1 += CalculateAmount(ValueConverter.awcr(rows[StringTable.ains(1114663214)]), ValueConverter.awcr(rows[StringTable.ains(1114663403)]), ValueConverter.awct(rows[StringTable.ains(1114679962)]));
+                chargeAmount1 += CalculateAmount(ValueConverter.ToText(rows[StringTable.ains(1114663214)]), ValueConverter.ToText(rows[StringTable.ains(1114663403)]), ValueConverter.ToDecimal(rows[StringTable.ains(1114679962)]));
             }
             if (chargeKind2 == 3)
             {
-                chargeAmount2 += CalculateAmount(ValueConverter.awcr(rows[StringTable.ains(1114663214)]), ValueConverter.awcr(rows[StringTable.ains(1114663403)]), ValueConverter.awct(rows[StringTable.ains(1114679962)]));
+                chargeAmount2 += CalculateAmount(ValueConverter.ToText(rows[StringTable.ains(1114663214)]), ValueConverter.ToText(rows[StringTable.ains(1114663403)]), ValueConverter.ToDecimal(rows[StringTable.ains(1114679962)]));
             }
             if (chargeKind3 == 3)
             {
-                chargeAmount3 += CalculateAmount(ValueConverter.awcr(rows[StringTable.ains(1114663214)]), ValueConverter.awcr(rows[StringTable.ains(1114663403)]), ValueConverter.awct(rows[StringTable.ains(1114679962)]));
+                chargeAmount3 += CalculateAmount(ValueConverter.ToText(rows[StringTable.ains(1114663214)]), ValueConverter.ToText(rows[StringTable.ains(1114663403)]), ValueConverter.ToDecimal(rows[StringTable.ains(1114679962)]));
             }
             if (chargeKind4 == 3)
             {
-                chargeAmount4 += CalculateAmount(ValueConverter.awcr(rows[StringTable.ains(1114663214)]), ValueConverter.awcr(rows[StringTable.ains(1114663403)]), ValueConverter.awct(rows[StringTable.ains(1114679962)]));
+                chargeAmount4 += CalculateAmount(ValueConverter.ToText(rows[StringTable.ains(1114663214)]), ValueConverter.ToText(rows[StringTable.ains(1114663403)]), ValueConverter.ToDecimal(rows[StringTable.ains(1114679962)]));
             }
         }
 
@@ -446,17 +446,17 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
             // stay in, so one field can count while a later one is lost.
             try
             {
-                lineTotal += ValueConverter.awct(rows[StringTable.ains(1114637804)]);
-                balanceDue += ValueConverter.awct(rows[StringTable.ains(1114698715)]);
-                feeTotal += ValueConverter.awct(rows[StringTable.ains(1114913713)]);
-                paidAmount += ValueConverter.awct(rows[StringTable.ains(1115372148)]);
+                lineTotal += ValueConverter.ToDecimal(rows[StringTable.ains(1114637804)]);
+                balanceDue += ValueConverter.ToDecimal(rows[StringTable.ains(1114698715)]);
+                feeTotal += ValueConverter.ToDecimal(rows[StringTable.ains(1114913713)]);
+                paidAmount += ValueConverter.ToDecimal(rows[StringTable.ains(1115372148)]);
                 // Rows with this marker are added to deferredSum. Every row's tax field goes into
                 // taxSum, marked or not.
-                if (ValueConverter.awcr(rows[StringTable.ains(1114682231)]).Equals(StringTable.ains(1114674242)))
+                if (ValueConverter.ToText(rows[StringTable.ains(1114682231)]).Equals(StringTable.ains(1114674242)))
                 {
-                    deferredSum += ValueConverter.awct(rows[StringTable.ains(1114833634)]);
+                    deferredSum += ValueConverter.ToDecimal(rows[StringTable.ains(1114833634)]);
                 }
-                taxSum += ValueConverter.awct(rows[StringTable.ains(1114833634)]);
+                taxSum += ValueConverter.ToDecimal(rows[StringTable.ains(1114833634)]);
             }
             catch (Exception)
             {
@@ -634,10 +634,10 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
         }
 
         DataTable resultTable = null;
-        writer.ojc(RecordWriter3.BatchAction.Select);
-        writer.ojc(sql);
-        writer.ojd(StringTable.ains(1114679816), documentNo);
-        if (writer.ojc(ref resultTable) > 0)
+        writer.Begin(RecordWriter3.BatchAction.Select);
+        writer.SetSql(sql);
+        writer.SetValue(StringTable.ains(1114679816), documentNo);
+        if (writer.Run(ref resultTable) > 0)
         {
             return;
         }
@@ -645,8 +645,8 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
         decimal computedAmount = decimal.Zero;
         foreach (DataRow rows in resultTable.Rows)
         {
-            amount = ValueConverter.awct(rows[StringTable.ains(1114927170)]);
-            accountNo = ValueConverter.awcr(rows[StringTable.ains(1114927217)]);
+            amount = ValueConverter.ToDecimal(rows[StringTable.ains(1114927170)]);
+            accountNo = ValueConverter.ToText(rows[StringTable.ains(1114927217)]);
 
             // For these three types the amount is recomputed by amountCalculator, not read from
             // the row, and a result of zero or less is not posted. One of them is posted to a
@@ -671,9 +671,9 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
                 // positive.
                 if (paymentType.Equals(StringTable.ains(1114927692)) && this.actionCombo.Text.Equals(StringTable.ains(1115022791)))
                 {
-                    rateValue = ValueConverter.awct(rows[StringTable.ains(1114887345)]);
-                    rateType = ValueConverter.awcr(rows[StringTable.ains(1114773093)]);
-                    reduction = amountCalculator.ure(amount, rateValue, rateType);
+                    rateValue = ValueConverter.ToDecimal(rows[StringTable.ains(1114887345)]);
+                    rateType = ValueConverter.ToText(rows[StringTable.ains(1114773093)]);
+                    reduction = amountCalculator.CalculateDiscountAmount(amount, rateValue, rateType);
                     amount = Math.Round(amount, AppSettings.aohd);
                     if (rateValue > decimal.Zero)
                     {

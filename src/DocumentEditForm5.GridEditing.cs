@@ -28,7 +28,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
         // writes no batch at all.
         if (this.dateMode == ValueConverter.EditMode.mode_edit || this.dateMode == ValueConverter.EditMode.mode_hapus)
         {
-            if (!this.formatter.hel(StringTable.ains(1115459159), PermissionChecker.AccessLevel.Edit, true, out this.licenseToken))
+            if (!this.formatter.CheckPermission(StringTable.ains(1115459159), PermissionChecker.AccessLevel.Edit, true, out this.licenseToken))
             {
                 return;
             }
@@ -36,7 +36,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
         string text = string.Empty;
         string userName = this.documentNumber.Trim();
         string text2 = this.documentNumberEdit.Text.Trim();
-        ValueConverter.awcd(0);
+        ValueConverter.SetProgress(0);
         // A result of 2 from this load stops the save before any prompt or write. Other results
         // carry on.
         if (this.layoutHelper.LoadRecordsAlt(userName, confirm) == 2)
@@ -53,7 +53,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
             {
                 text = string.Format(StringTable.ains(1114827241), text2);
             }
-            if (MessageBox.Show(text, AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+            if (MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
             {
                 return;
             }
@@ -62,7 +62,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
         // View. Nothing is posted to the database on this path.
         if (this.dateMode == ValueConverter.EditMode.mode_baru)
         {
-            ValueConverter.awcd(50);
+            ValueConverter.SetProgress(50);
             // The number is written back only when the edited text, upper-cased, differs from this
             // fixed table string. A number matching it leaves the model's current value in place.
             if (this.documentNumberEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587))
@@ -72,7 +72,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
             this.secondaryDocumentModel.WriteValue(this.accountCode);
             this.dateMode = ValueConverter.EditMode.mode_selesai;
             this.ApplyModeState();
-            ValueConverter.awcd(100);
+            ValueConverter.SetProgress(100);
             return;
         }
         if (this.dateMode == ValueConverter.EditMode.mode_edit || this.dateMode == ValueConverter.EditMode.mode_hapus)
@@ -82,36 +82,36 @@ public sealed partial class DocumentEditForm5 : XtraForm
             // or fail as one batch.
             RecordWriter3 writer = new RecordWriter3();
             string str = string.Empty;
-            writer.ojd();
+            writer.Reset();
             // The values passed to this call rise through 0, 30, 50, 60, 80 and 100 as the save
             // moves forward. Keep them in increasing order if steps are added.
-            ValueConverter.awcd(30);
+            ValueConverter.SetProgress(30);
             this.documentWriter.ajzj(userName, ref writer);
-            ValueConverter.awcd(50);
+            ValueConverter.SetProgress(50);
             this.LoadLedgerEntries(userName, ref writer);
-            this.amountCalculator.urk(userName, this.defaultUnit, StringTable.ains(1114675194), ref writer);
+            this.amountCalculator.ClearImportLinks(userName, this.defaultUnit, StringTable.ains(1114675194), ref writer);
             // The ledger lines are queued after the amount records for the same document number,
             // so they land in the same batch after those records.
             this.PostLedgerLines(userName, ref writer);
             if (writer == null)
             {
                 text = string.Format(StringTable.ains(1115244322), text2);
-                ErrorReporter.qbz(text, str);
+                ErrorReporter.Show(text, str);
                 return;
             }
-            ValueConverter.awcd(60);
+            ValueConverter.SetProgress(60);
             // The footer statement runs before the header statement. Each one is bound to the
             // document number and then closed with ojf before the next one starts.
-            writer.ojc(RecordWriter3.BatchAction.Execute, this.footerText);
-            writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), userName, string.Empty);
-            writer.ojf();
-            ValueConverter.awcd(80);
-            writer.ojc(RecordWriter3.BatchAction.Execute, this.headerText);
-            writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), userName, string.Empty);
-            writer.ojf();
+            writer.Begin(RecordWriter3.BatchAction.Execute, this.footerText);
+            writer.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), userName, string.Empty);
+            writer.EndCommand();
+            ValueConverter.SetProgress(80);
+            writer.Begin(RecordWriter3.BatchAction.Execute, this.headerText);
+            writer.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), userName, string.Empty);
+            writer.EndCommand();
             // A return of 0 means the batch succeeded. Any other value sends str to the error
             // report and leaves the form in its current mode.
-            int num = writer.ojc(out str);
+            int num = writer.Execute(out str);
             writer = null;
             if (num == 0)
             {
@@ -119,7 +119,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
                 // switch to View still happen.
                 if (!this.isClosing)
                 {
-                    NoOpHelper.aayf(NoOpHelper.AuditAction.Save, string.Empty, StringTable.ains(1115463694), string.Empty, userName, NoOpHelper.AuditSource.Form, PermissionChecker.heh, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, this.licenseToken);
+                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Save, string.Empty, StringTable.ains(1115463694), string.Empty, userName, NoOpHelper.AuditSource.Form, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, this.licenseToken);
                 }
                 // Other open forms are refreshed only after a successful batch, so they never show
                 // a half-written document.
@@ -131,13 +131,13 @@ public sealed partial class DocumentEditForm5 : XtraForm
                 this.secondaryDocumentModel.WriteValue(this.accountCode);
                 this.dateMode = ValueConverter.EditMode.mode_selesai;
                 this.ApplyModeState();
-                ValueConverter.awcd(100);
+                ValueConverter.SetProgress(100);
                 return;
             }
             // On failure the mode stays Edit or Revise, so the user can correct the record and
             // save again.
             text = string.Format(StringTable.ains(1115244322), text2);
-            ErrorReporter.qbz(text, str);
+            ErrorReporter.Show(text, str);
         }
     }
 
@@ -150,12 +150,12 @@ public sealed partial class DocumentEditForm5 : XtraForm
         string text = string.Empty;
         text = StringTable.ains(1115463719);
         System.Data.DataTable dataTable = null;
-        writer.ojc(RecordWriter3.BatchAction.Query);
-        writer.ojc(text);
-        writer.ojd(StringTable.ains(1114679816), documentNo);
+        writer.Begin(RecordWriter3.BatchAction.Query);
+        writer.SetSql(text);
+        writer.SetValue(StringTable.ains(1114679816), documentNo);
         // A nonzero result from the query means it failed. The method then clears the writer and
         // returns, so the caller stops the save without running the batch.
-        if (writer.ojc(ref dataTable) > 0)
+        if (writer.Run(ref dataTable) > 0)
         {
             writer = null;
             return;
@@ -166,10 +166,10 @@ public sealed partial class DocumentEditForm5 : XtraForm
         }
         foreach (DataRow dataRow in dataTable.Rows)
         {
-            string IDMenu = ValueConverter.awcr(dataRow[StringTable.ains(1114644440)]);
-            string text2 = ValueConverter.awcr(dataRow[StringTable.ains(1115461942)]);
-            decimal num = ValueConverter.awct(dataRow[StringTable.ains(1114679962)]);
-            this.amountCalculator.urf(IDMenu, documentNo, ValueConverter.awcr(dataRow[StringTable.ains(1114887505)]), ValueConverter.awcr(dataRow[StringTable.ains(1114663214)]), ref writer);
+            string IDMenu = ValueConverter.ToText(dataRow[StringTable.ains(1114644440)]);
+            string text2 = ValueConverter.ToText(dataRow[StringTable.ains(1115461942)]);
+            decimal num = ValueConverter.ToDecimal(dataRow[StringTable.ains(1114679962)]);
+            this.amountCalculator.urf(IDMenu, documentNo, ValueConverter.ToText(dataRow[StringTable.ains(1114887505)]), ValueConverter.ToText(dataRow[StringTable.ains(1114663214)]), ref writer);
             // The stored amount is negated here. Each row also gets a urf call for its menu id
             // before its amount record is queued.
             RecordWriter2.WriteAmountRecord(text2, decimal.MinusOne * num, ref writer);
@@ -180,14 +180,14 @@ public sealed partial class DocumentEditForm5 : XtraForm
     private void ReloadData(object sender, System.EventArgs e)
     {
         // The awce and aope calls wrap the work here the same way they wrap a save.
-        ValueConverter.awce();
+        ValueConverter.HideProgress();
         this.TryPostPayments();
-        ValueConverter.aope();
+        ValueConverter.SetActivity();
     }
 
     private void StartNewRecord(object sender, System.EventArgs e)
     {
-        if (!this.formatter.hel(StringTable.ains(1115459159), PermissionChecker.AccessLevel.Add, true, out this.licenseToken))
+        if (!this.formatter.CheckPermission(StringTable.ains(1115459159), PermissionChecker.AccessLevel.Add, true, out this.licenseToken))
         {
             return;
         }
@@ -195,7 +195,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
         // form.
         if (this.dateMode == ValueConverter.EditMode.mode_edit || this.dateMode == ValueConverter.EditMode.mode_baru)
         {
-            MessageBox.Show(string.Format(StringTable.ains(1114701672), this.documentNumberEdit.EditValue), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Question);
+            MessageBox.Show(string.Format(StringTable.ains(1114701672), this.documentNumberEdit.EditValue), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Question);
             return;
         }
         // The form is reset before the mode changes to New, so ApplyModeState sees a cleared form.
@@ -208,9 +208,9 @@ public sealed partial class DocumentEditForm5 : XtraForm
 
     private void SaveButtonClick(object sender, System.EventArgs e)
     {
-        ValueConverter.awce();
+        ValueConverter.HideProgress();
         this.SaveRecord(true);
-        ValueConverter.aope();
+        ValueConverter.SetActivity();
     }
 
     private void CloseButtonClick(object sender, System.EventArgs e)
@@ -238,17 +238,17 @@ public sealed partial class DocumentEditForm5 : XtraForm
         }
         if (str.Equals(string.Empty))
         {
-            MessageBox.Show(string.Format(StringTable.ains(1115376649)), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format(StringTable.ains(1115376649)), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
-        if (MessageBox.Show(string.Format(StringTable.ains(1114641592), str), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+        if (MessageBox.Show(string.Format(StringTable.ains(1114641592), str), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             // After the grid row is deleted, the extras rows that share its line key are removed
             // too, so no orphaned extras remain. Totals are then recalculated from the updated
             // table.
             this.itemGridView.DeleteRow(num);
             UiHelper.RemoveRowsMatchingCode(this.extrasTable, str2);
-            ValueConverter.awcj((System.Data.DataTable)this.itemGrid.DataSource);
+            ValueConverter.RenumberRows((System.Data.DataTable)this.itemGrid.DataSource);
             this.RecalculateTotals();
         }
     }
@@ -364,8 +364,8 @@ public sealed partial class DocumentEditForm5 : XtraForm
                 num3 = 0m;
                 num10 = 0m;
             }
-            this.currentRecord.eia();
-            num12 = ValueConverter.awci(this.itemTable);
+            this.currentRecord.Clear();
+            num12 = ValueConverter.GetMaxLineNumber(this.itemTable);
             num2 = 1m;
             try
             {
@@ -377,7 +377,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
             {
             }
             num = Math.Round(num, AppSettings.aohd);
-            num10 = this.amountCalculator.ure(num, num3, startTime);
+            num10 = this.amountCalculator.CalculateDiscountAmount(num, num3, startTime);
             this.comboBinder.GetFeeDetails(this.customerLookup.EditValue.ToString(), text2, out text, out num4, out num5, out num6, out num7);
             // For this fee type the fee amount goes to amountEdit and is zeroed for the line, so
             // ApplyRateRules starts from 0 for that value.
@@ -468,7 +468,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
                     this.itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
                 }
                 num3 = Convert.ToDecimal(this.itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
-                num10 = this.amountCalculator.ure(num9, num3, startTime);
+                num10 = this.amountCalculator.CalculateDiscountAmount(num9, num3, startTime);
                 this.itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), num10);
             }
             catch (Exception)
@@ -505,7 +505,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
                     this.itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
                 }
                 num3 = Convert.ToDecimal(this.itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
-                num10 = this.amountCalculator.ure(num9, num3, startTime);
+                num10 = this.amountCalculator.CalculateDiscountAmount(num9, num3, startTime);
                 this.itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), num10);
             }
             catch (Exception)
@@ -527,7 +527,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
                     this.itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
                 }
                 num3 = Convert.ToDecimal(this.itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
-                num10 = this.amountCalculator.ure(num9, num3, startTime);
+                num10 = this.amountCalculator.CalculateDiscountAmount(num9, num3, startTime);
                 this.itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), num10);
             }
             catch (Exception)
@@ -543,7 +543,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
                 num9 = Math.Round(Convert.ToDecimal(this.itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.aohd);
                 num3 = Math.Abs(Convert.ToDecimal(let));
                 startTime = this.itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)).ToString();
-                num10 = this.amountCalculator.ure(num9, num3, startTime);
+                num10 = this.amountCalculator.CalculateDiscountAmount(num9, num3, startTime);
                 this.itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), num10);
                 if (!text4.Equals(StringTable.ains(1114642196)))
                 {
@@ -602,7 +602,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
         {
             GridColumn column = this.itemGridView.Columns[StringTable.ains(1114663675)];
             e.Valid = false;
-            this.itemGridView.SetColumnError(column, UiHelper.arsc);
+            this.itemGridView.SetColumnError(column, UiHelper.LocalizedText02);
             SendKeys.Send(StringTable.ains(1114641750));
         }
         // The quantity may not be larger than num4 plus num6. For example, num4 = 5, num = 10 and
@@ -610,7 +610,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
         // AppSettings.aohf places before the comparison.
         if (Math.Round(num4 - (num - num6), AppSettings.aohf) < 0m)
         {
-            MessageBox.Show(StringTable.ains(1115464042), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.ains(1115464042), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             SendKeys.Send(StringTable.ains(1114641750));
             num = num6;
         }
@@ -622,7 +622,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
             num = Math.Floor(num);
             if (this.canOpenDetail)
             {
-                num5 = this.amountCalculator.urd(text2, text5, num);
+                num5 = this.amountCalculator.ConvertToBaseQuantity(text2, text5, num);
                 DetailDialog dialog = new DetailDialog(text2, idservice, text4, (string)null, this.documentNumber, num5, this.defaultUnit, text3, this.extrasTable, this.balanceTable);
                 dialog.asgz(this.typeCombo.Text);
                 dialog.ShowDialog();

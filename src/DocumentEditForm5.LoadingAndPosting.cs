@@ -48,12 +48,12 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
             // Reset for every line so one line's count never carries into the next.
             nCount = 0;
 
-            itemKode = ValueConverter.awcr(DR[StringTable.ains(1114679833)]);
-            nCount = ValueConverter.awcu(DR[StringTable.ains(1114698715)]);
-            itemKodeSys = ValueConverter.awcr(DR[StringTable.ains(1114663675)]);
-            itemStok = ValueConverter.awcr(DR[StringTable.ains(1114663655)]);
+            itemKode = ValueConverter.ToText(DR[StringTable.ains(1114679833)]);
+            nCount = ValueConverter.ToInt(DR[StringTable.ains(1114698715)]);
+            itemKodeSys = ValueConverter.ToText(DR[StringTable.ains(1114663675)]);
+            itemStok = ValueConverter.ToText(DR[StringTable.ains(1114663655)]);
 
-            terkonv = amountCalculator.urd(itemKodeSys, itemStok, decimal.One);
+            terkonv = amountCalculator.ConvertToBaseQuantity(itemKodeSys, itemStok, decimal.One);
             // The conversion factor is turned into a whole number before it is multiplied.
             // Example: a quantity of 3 with a factor of 12 expects 36 detail rows. A fractional
             // factor is rounded by Convert.ToInt32, so a factor of 2.5 becomes 2.
@@ -61,7 +61,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
 
             // Only lines with this marker value are compared against detail rows. Other lines are
             // skipped and cannot raise the warning.
-            if (ValueConverter.awcr(DR[StringTable.ains(1114769599)]).Equals(StringTable.ains(1114675194)))
+            if (ValueConverter.ToText(DR[StringTable.ains(1114769599)]).Equals(StringTable.ains(1114675194)))
             {
                 // Each call scans the whole extras table, so the check costs item lines times
                 // detail rows.
@@ -69,7 +69,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
                 if (nCount != nKonv)
                 {
                     htmlBodyContent += StringTable.ains(1114928185) + itemKodeSys
-                                    + StringTable.ains(1114670877) + ValueConverter.awcr(DR[StringTable.ains(1114645252)])
+                                    + StringTable.ains(1114670877) + ValueConverter.ToText(DR[StringTable.ains(1114645252)])
                                     + StringTable.ains(1115375216);
                     nHsedErr += 1;
                 }
@@ -84,7 +84,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
         {
             if (!isClosing)
             {
-                MessageBox.Show(htmlBodyContent, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(htmlBodyContent, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
             nQty = 1;
         }
@@ -101,7 +101,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
 
         foreach (object DR in extrasTable.Rows)
         {
-            if (ValueConverter.awcr(((DataRow)DR)[StringTable.ains(1114679833)]).Equals(itemKode))
+            if (ValueConverter.ToText(((DataRow)DR)[StringTable.ains(1114679833)]).Equals(itemKode))
             {
                 nCounter += 1;
             }
@@ -119,7 +119,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
 
         foreach (object DR in extrasTable.Rows)
         {
-            if (ValueConverter.awcr(((DataRow)DR)[StringTable.ains(1115393228)]).Equals(itemKodeSys))
+            if (ValueConverter.ToText(((DataRow)DR)[StringTable.ains(1115393228)]).Equals(itemKodeSys))
             {
                 nCounter += 1;
             }
@@ -141,28 +141,28 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
 
         DataTable DT = null;
 
-        hasilQuery.ojc(RecordWriter3.BatchAction.Select);
-        hasilQuery.ojc(sQuery);
-        hasilQuery.ojd(StringTable.ains(1115386032), transNo);
+        hasilQuery.Begin(RecordWriter3.BatchAction.Select);
+        hasilQuery.SetSql(sQuery);
+        hasilQuery.SetValue(StringTable.ains(1115386032), transNo);
 
         // A positive result from the query means it failed. In that case no entries are processed
         // and the caller continues without them.
-        if (hasilQuery.ojc(ref DT) > 0)
+        if (hasilQuery.Run(ref DT) > 0)
         {
             return;
         }
 
         foreach (DataRow DR in DT.Rows)
         {
-            sKodeBarang = ValueConverter.awcr(DR[StringTable.ains(1115342924)]);
-            string st = ValueConverter.awcr(DR[StringTable.ains(1114679833)]);
+            sKodeBarang = ValueConverter.ToText(DR[StringTable.ains(1115342924)]);
+            string st = ValueConverter.ToText(DR[StringTable.ains(1114679833)]);
 
             // The first argument joins the row's key and code with a separator, so rows that share
             // a key but have different codes stay distinct.
             amountCalculator.urg(sKodeBarang + StringTable.ains(1114678098) + st,
-                                 ValueConverter.awcr(DR[StringTable.ains(1114679816)]),
-                                 ValueConverter.awcr(DR[StringTable.ains(1115390203)]),
-                                 ValueConverter.awcr(DR[StringTable.ains(1114663675)]),
+                                 ValueConverter.ToText(DR[StringTable.ains(1114679816)]),
+                                 ValueConverter.ToText(DR[StringTable.ains(1115390203)]),
+                                 ValueConverter.ToText(DR[StringTable.ains(1114663675)]),
                                  ref hasilQuery);
         }
     }
@@ -190,11 +190,11 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
         {
             foreach (DataRow DR in balanceTable.Rows)
             {
-                sKodeBarang = ValueConverter.awcr(DR[StringTable.ains(1115342924)]);
+                sKodeBarang = ValueConverter.ToText(DR[StringTable.ains(1115342924)]);
 
-                sq.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1114959092));
-                sq.ojc(StringTable.ains(1114958470), StringTable.ains(1114673589), sKodeBarang, StringTable.ains(1114674021));
-                sq.ojf();
+                sq.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1114959092));
+                sq.AddWhere(StringTable.ains(1114958470), StringTable.ains(1114673589), sKodeBarang, StringTable.ains(1114674021));
+                sq.EndCommand();
             }
         }
 
@@ -207,7 +207,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
         if (dateMode == ValueConverter.EditMode.mode_edit)
         {
             LoadLedgerEntries(tempItemKode, ref sq);
-            amountCalculator.urk(tempItemKode, defaultUnit, StringTable.ains(1114675194), ref sq);
+            amountCalculator.ClearImportLinks(tempItemKode, defaultUnit, StringTable.ains(1114675194), ref sq);
         }
 
         foreach (DataRow DR in extrasTable.Rows)
@@ -215,33 +215,33 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
             // Re-read on every row from the edit box, because the document number used above may
             // differ from the one typed in.
             tempItemKode = documentNumberEdit.Text.Trim();
-            sKodeBarang = ValueConverter.awcr(DR[StringTable.ains(1115342924)]);
+            sKodeBarang = ValueConverter.ToText(DR[StringTable.ains(1115342924)]);
 
             // Rows carrying this marker get a stock key built as document number plus row code.
             // Other rows use their code as it is and take their second value from a different
             // column.
-            if (ValueConverter.awcr(DR[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+            if (ValueConverter.ToText(DR[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
             {
-                sStokBarang = tempItemKode + ValueConverter.awcr(DR[StringTable.ains(1114679833)]);
+                sStokBarang = tempItemKode + ValueConverter.ToText(DR[StringTable.ains(1114679833)]);
 
-                amountCalculator.urd(sKodeBarang, ValueConverter.awcr(DR[StringTable.ains(1114663675)]), sStokBarang,
+                amountCalculator.urd(sKodeBarang, ValueConverter.ToText(DR[StringTable.ains(1114663675)]), sStokBarang,
                                      tempItemKode, defaultUnit, lMemo, ref sq);
 
-                amountCalculator.urd(sStokBarang, tempItemKode, ValueConverter.awcr(DR[StringTable.ains(1114679833)]),
+                amountCalculator.urd(sStokBarang, tempItemKode, ValueConverter.ToText(DR[StringTable.ains(1114679833)]),
                                      defaultUnit, (string)null, typeCombo.EditValue.ToString(),
-                                     ValueConverter.awcr(DR[StringTable.ains(1114663675)]), ValueConverter.awct(DR[StringTable.ains(1114663786)]),
+                                     ValueConverter.ToText(DR[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(DR[StringTable.ains(1114663786)]),
                                      (string)null, sKodeBarang, ref sq);
             }
             else
             {
-                sStokBarang = ValueConverter.awcr(DR[StringTable.ains(1114679833)]);
+                sStokBarang = ValueConverter.ToText(DR[StringTable.ains(1114679833)]);
 
-                amountCalculator.urd(sKodeBarang, ValueConverter.awcr(DR[StringTable.ains(1114663675)]), sStokBarang,
+                amountCalculator.urd(sKodeBarang, ValueConverter.ToText(DR[StringTable.ains(1114663675)]), sStokBarang,
                                      tempItemKode, defaultUnit, lMemo, ref sq);
 
-                amountCalculator.urd(sStokBarang, tempItemKode, ValueConverter.awcr(DR[StringTable.ains(1115390203)]),
+                amountCalculator.urd(sStokBarang, tempItemKode, ValueConverter.ToText(DR[StringTable.ains(1115390203)]),
                                      defaultUnit, (string)null, typeCombo.EditValue.ToString(),
-                                     ValueConverter.awcr(DR[StringTable.ains(1114663675)]), ValueConverter.awct(DR[StringTable.ains(1114663786)]),
+                                     ValueConverter.ToText(DR[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(DR[StringTable.ains(1114663786)]),
                                      (string)null, sKodeBarang, ref sq);
             }
         }
@@ -253,14 +253,14 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void LoadRecord(string transNo)
     {
-        catalogService.aocl(StringTable.ains(1115386249));
-        catalogService.aocl(StringTable.ains(1114698231), transNo);
+        catalogService.SetSql(StringTable.ains(1115386249));
+        catalogService.AddParameter(StringTable.ains(1114698231), transNo);
 
         DataTable DT = null;
 
         // On query failure the method returns before isNew is touched, so the form keeps its
         // previous state.
-        if (catalogService.aocl(StringTable.ains(1114678444), ref DT, true) > 0)
+        if (catalogService.Query(StringTable.ains(1114678444), ref DT, true) > 0)
         {
             return;
         }
@@ -271,22 +271,22 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
         if (DT != null && DT.Rows.Count > 0)
         {
             documentNumberEdit.EditValue = documentNumber;
-            nameEdit.EditValue = ValueConverter.awcr(DT.Rows[0][StringTable.ains(1114698511)]);
-            statusText = ValueConverter.awcr(DT.Rows[0][StringTable.ains(1115362039)]);
-            typeCombo.EditValue = ValueConverter.awcr(DT.Rows[0][StringTable.ains(1115362039)]);
-            customerLookup.EditValue = ValueConverter.awcr(DT.Rows[0][StringTable.ains(1114698741)]);
+            nameEdit.EditValue = ValueConverter.ToText(DT.Rows[0][StringTable.ains(1114698511)]);
+            statusText = ValueConverter.ToText(DT.Rows[0][StringTable.ains(1115362039)]);
+            typeCombo.EditValue = ValueConverter.ToText(DT.Rows[0][StringTable.ains(1115362039)]);
+            customerLookup.EditValue = ValueConverter.ToText(DT.Rows[0][StringTable.ains(1114698741)]);
             barcodeEdit.EditValue = newDocumentSeed;
-            statusCombo.EditValue = ValueConverter.awcr(DT.Rows[0][StringTable.ains(1114681173)]);
-            quantityEdit.EditValue = ValueConverter.awct(DT.Rows[0][StringTable.ains(1114698528)]);
-            barcodeInput.EditValue = ValueConverter.awcr(DT.Rows[0][StringTable.ains(1114686122)]);
-            amountEdit.EditValue = ValueConverter.awct(DT.Rows[0][StringTable.ains(1115417659)]);
-            freightEdit.EditValue = ValueConverter.awct(DT.Rows[0][StringTable.ains(1114760759)]);
-            actionCombo.EditValue = ValueConverter.awcr(DT.Rows[0][StringTable.ains(1114887335)]);
-            costEdit.EditValue = ValueConverter.awct(DT.Rows[0][StringTable.ains(1115372422)]);
+            statusCombo.EditValue = ValueConverter.ToText(DT.Rows[0][StringTable.ains(1114681173)]);
+            quantityEdit.EditValue = ValueConverter.ToDecimal(DT.Rows[0][StringTable.ains(1114698528)]);
+            barcodeInput.EditValue = ValueConverter.ToText(DT.Rows[0][StringTable.ains(1114686122)]);
+            amountEdit.EditValue = ValueConverter.ToDecimal(DT.Rows[0][StringTable.ains(1115417659)]);
+            freightEdit.EditValue = ValueConverter.ToDecimal(DT.Rows[0][StringTable.ains(1114760759)]);
+            actionCombo.EditValue = ValueConverter.ToText(DT.Rows[0][StringTable.ains(1114887335)]);
+            costEdit.EditValue = ValueConverter.ToDecimal(DT.Rows[0][StringTable.ains(1115372422)]);
 
             lastCustomerKey = customerLookup.EditValue.ToString();
-            pendingNote = ValueConverter.awcr(DT.Rows[0][StringTable.ains(1114773093)]);
-            discountEdit.EditValue = ValueConverter.awct(DT.Rows[0][StringTable.ains(1115149258)]);
+            pendingNote = ValueConverter.ToText(DT.Rows[0][StringTable.ains(1114773093)]);
+            discountEdit.EditValue = ValueConverter.ToDecimal(DT.Rows[0][StringTable.ains(1115149258)]);
 
             // The sub and secondary tables are filled before the main grid. Totals are
             // recalculated inside FillMainGrid, and later checks on item lines expect the detail
@@ -311,12 +311,12 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void LoadDetailRecord(string transNo)
     {
-        catalogService.aocl(StringTable.ains(1115465553));
-        catalogService.aocl(StringTable.ains(1114698231), transNo);
+        catalogService.SetSql(StringTable.ains(1115465553));
+        catalogService.AddParameter(StringTable.ains(1114698231), transNo);
 
         DataTable DT = null;
 
-        if (catalogService.aocl(StringTable.ains(1114678444), ref DT, true) > 0)
+        if (catalogService.Query(StringTable.ains(1114678444), ref DT, true) > 0)
         {
             return;
         }
@@ -327,37 +327,37 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
         if (DT != null && DT.Rows.Count > 0)
         {
             documentNumberEdit.EditValue = documentNumber;
-            nameEdit.EditValue = ValueConverter.awcr(DT.Rows[0][StringTable.ains(1114698511)]);
-            typeCombo.EditValue = ValueConverter.awcr(DT.Rows[0][StringTable.ains(1115362039)]);
-            documentDateEdit.EditValue = ValueConverter.aopc(DT.Rows[0][StringTable.ains(1114686090)]);
-            customerLookup.EditValue = ValueConverter.awcr(DT.Rows[0][StringTable.ains(1114698741)]);
-            statusCombo.EditValue = ValueConverter.awcr(DT.Rows[0][StringTable.ains(1114681173)]);
-            quantityEdit.EditValue = ValueConverter.awct(DT.Rows[0][StringTable.ains(1114698528)]);
-            barcodeInput.EditValue = ValueConverter.awcr(DT.Rows[0][StringTable.ains(1114686122)]);
-            grossAmount.EditValue = ValueConverter.awct(DT.Rows[0][StringTable.ains(1114645807)]);
-            amountEdit.EditValue = ValueConverter.awct(DT.Rows[0][StringTable.ains(1115417659)]);
-            freightEdit.EditValue = ValueConverter.awct(DT.Rows[0][StringTable.ains(1114760759)]);
-            marginEdit.EditValue = ValueConverter.awct(DT.Rows[0][StringTable.ains(1115372470)]);
-            actionCombo.EditValue = ValueConverter.awcr(DT.Rows[0][StringTable.ains(1114887335)]);
-            barcodeEdit.EditValue = ValueConverter.awcr(DT.Rows[0][StringTable.ains(1115461904)]);
-            costEdit.EditValue = ValueConverter.awct(DT.Rows[0][StringTable.ains(1115372422)]);
+            nameEdit.EditValue = ValueConverter.ToText(DT.Rows[0][StringTable.ains(1114698511)]);
+            typeCombo.EditValue = ValueConverter.ToText(DT.Rows[0][StringTable.ains(1115362039)]);
+            documentDateEdit.EditValue = ValueConverter.FromDbNull(DT.Rows[0][StringTable.ains(1114686090)]);
+            customerLookup.EditValue = ValueConverter.ToText(DT.Rows[0][StringTable.ains(1114698741)]);
+            statusCombo.EditValue = ValueConverter.ToText(DT.Rows[0][StringTable.ains(1114681173)]);
+            quantityEdit.EditValue = ValueConverter.ToDecimal(DT.Rows[0][StringTable.ains(1114698528)]);
+            barcodeInput.EditValue = ValueConverter.ToText(DT.Rows[0][StringTable.ains(1114686122)]);
+            grossAmount.EditValue = ValueConverter.ToDecimal(DT.Rows[0][StringTable.ains(1114645807)]);
+            amountEdit.EditValue = ValueConverter.ToDecimal(DT.Rows[0][StringTable.ains(1115417659)]);
+            freightEdit.EditValue = ValueConverter.ToDecimal(DT.Rows[0][StringTable.ains(1114760759)]);
+            marginEdit.EditValue = ValueConverter.ToDecimal(DT.Rows[0][StringTable.ains(1115372470)]);
+            actionCombo.EditValue = ValueConverter.ToText(DT.Rows[0][StringTable.ains(1114887335)]);
+            barcodeEdit.EditValue = ValueConverter.ToText(DT.Rows[0][StringTable.ains(1115461904)]);
+            costEdit.EditValue = ValueConverter.ToDecimal(DT.Rows[0][StringTable.ains(1115372422)]);
 
-            chargeAmount1 = ValueConverter.awct(DT.Rows[0][StringTable.ains(1115386729)]);
-            chargeAmount2 = ValueConverter.awct(DT.Rows[0][StringTable.ains(1115386727)]);
-            chargeAmount3 = ValueConverter.awct(DT.Rows[0][StringTable.ains(1115386645)]);
-            chargeAmount4 = ValueConverter.awct(DT.Rows[0][StringTable.ains(1115386627)]);
-            customText1 = ValueConverter.awcr(DT.Rows[0][StringTable.ains(1115372455)]);
-            customText2 = ValueConverter.awcr(DT.Rows[0][StringTable.ains(1115386620)]);
-            customText3 = ValueConverter.awcr(DT.Rows[0][StringTable.ains(1115461971)]);
-            customText4 = ValueConverter.awcr(DT.Rows[0][StringTable.ains(1114914816)]);
-            billingAddress = ValueConverter.awcr(DT.Rows[0][StringTable.ains(1115461955)]);
-            contactName = ValueConverter.awcr(DT.Rows[0][StringTable.ains(1115386592)]);
-            contactPhone = ValueConverter.awcr(DT.Rows[0][StringTable.ains(1115462003)]);
-            contactEmail = ValueConverter.awcr(DT.Rows[0][StringTable.ains(1115461987)]);
+            chargeAmount1 = ValueConverter.ToDecimal(DT.Rows[0][StringTable.ains(1115386729)]);
+            chargeAmount2 = ValueConverter.ToDecimal(DT.Rows[0][StringTable.ains(1115386727)]);
+            chargeAmount3 = ValueConverter.ToDecimal(DT.Rows[0][StringTable.ains(1115386645)]);
+            chargeAmount4 = ValueConverter.ToDecimal(DT.Rows[0][StringTable.ains(1115386627)]);
+            customText1 = ValueConverter.ToText(DT.Rows[0][StringTable.ains(1115372455)]);
+            customText2 = ValueConverter.ToText(DT.Rows[0][StringTable.ains(1115386620)]);
+            customText3 = ValueConverter.ToText(DT.Rows[0][StringTable.ains(1115461971)]);
+            customText4 = ValueConverter.ToText(DT.Rows[0][StringTable.ains(1114914816)]);
+            billingAddress = ValueConverter.ToText(DT.Rows[0][StringTable.ains(1115461955)]);
+            contactName = ValueConverter.ToText(DT.Rows[0][StringTable.ains(1115386592)]);
+            contactPhone = ValueConverter.ToText(DT.Rows[0][StringTable.ains(1115462003)]);
+            contactEmail = ValueConverter.ToText(DT.Rows[0][StringTable.ains(1115461987)]);
 
-            advancePaid.EditValue = ValueConverter.awct(DT.Rows[0][StringTable.ains(1115418057)]);
-            balanceDue2.EditValue = ValueConverter.awct(DT.Rows[0][StringTable.ains(1114914940)]);
-            referenceEdit.EditValue = ValueConverter.awcr(DT.Rows[0][StringTable.ains(1115371607)]);
+            advancePaid.EditValue = ValueConverter.ToDecimal(DT.Rows[0][StringTable.ains(1115418057)]);
+            balanceDue2.EditValue = ValueConverter.ToDecimal(DT.Rows[0][StringTable.ains(1114914940)]);
+            referenceEdit.EditValue = ValueConverter.ToText(DT.Rows[0][StringTable.ains(1115371607)]);
 
             decimal marginValue, advanceValue;
             DateTime dateValue;
@@ -365,40 +365,40 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
 
             // When the nullable form of the column has a value, its lower-cased text is used.
             // Otherwise the plain text column is read instead.
-            if (ValueConverter.awcy(DT.Rows[0][StringTable.ains(1115417916)]).HasValue)
+            if (ValueConverter.ToNullableBool(DT.Rows[0][StringTable.ains(1115417916)]).HasValue)
             {
-                filterValue = ValueConverter.awcx(DT.Rows[0][StringTable.ains(1115417916)]).ToString();
+                filterValue = ValueConverter.ToBool(DT.Rows[0][StringTable.ains(1115417916)]).ToString();
                 filterText = filterValue.ToLower();
             }
             else
             {
-                filterText = ValueConverter.awcr(DT.Rows[0][StringTable.ains(1115417890)]);
+                filterText = ValueConverter.ToText(DT.Rows[0][StringTable.ains(1115417890)]);
             }
 
-            extraCharge = ValueConverter.awct(DT.Rows[0][StringTable.ains(1115386516)]);
-            otherCharge = ValueConverter.awct(DT.Rows[0][StringTable.ains(1115386499)]);
+            extraCharge = ValueConverter.ToDecimal(DT.Rows[0][StringTable.ains(1115386516)]);
+            otherCharge = ValueConverter.ToDecimal(DT.Rows[0][StringTable.ains(1115386499)]);
             // Four amounts summed. Example: 100 + 50 + 10 + 5 gives a costPrice of 155.
             costPrice = Convert.ToDecimal(advancePaid.EditValue) + Convert.ToDecimal(balanceDue2.EditValue) + extraCharge + otherCharge;
 
-            noteOne = ValueConverter.awcr(DT.Rows[0][StringTable.ains(1115386559)]);
-            noteThree = ValueConverter.awcr(DT.Rows[0][StringTable.ains(1115386532)]);
-            noteTwo = ValueConverter.awcr(DT.Rows[0][StringTable.ains(1115386710)]);
-            noteFour = ValueConverter.awcr(DT.Rows[0][StringTable.ains(1115389562)]);
+            noteOne = ValueConverter.ToText(DT.Rows[0][StringTable.ains(1115386559)]);
+            noteThree = ValueConverter.ToText(DT.Rows[0][StringTable.ains(1115386532)]);
+            noteTwo = ValueConverter.ToText(DT.Rows[0][StringTable.ains(1115386710)]);
+            noteFour = ValueConverter.ToText(DT.Rows[0][StringTable.ains(1115389562)]);
 
             lastCustomerKey = customerLookup.EditValue.ToString();
-            pendingNote = ValueConverter.awcr(DT.Rows[0][StringTable.ains(1114773093)]);
-            discountEdit.EditValue = ValueConverter.awct(DT.Rows[0][StringTable.ains(1115149258)]);
-            rounding = ValueConverter.awct(DT.Rows[0][StringTable.ains(1115149258)]);
+            pendingNote = ValueConverter.ToText(DT.Rows[0][StringTable.ains(1114773093)]);
+            discountEdit.EditValue = ValueConverter.ToDecimal(DT.Rows[0][StringTable.ains(1115149258)]);
+            rounding = ValueConverter.ToDecimal(DT.Rows[0][StringTable.ains(1115149258)]);
 
             // A missing or unparsable date is ignored here. The due-date box and day count then
             // keep their reset values.
             try
             {
-                dateValue = ValueConverter.awcq(DT.Rows[0][StringTable.ains(1115367395)]);
+                dateValue = ValueConverter.ToDateTime(DT.Rows[0][StringTable.ains(1115367395)]);
                 dueDateEdit.EditValue = dateValue.Date;
 
-                DateTime dueDate = ValueConverter.awcq(DT.Rows[0][StringTable.ains(1115367395)]).Date;
-                dateValue = ValueConverter.awcq(DT.Rows[0][StringTable.ains(1114686090)]);
+                DateTime dueDate = ValueConverter.ToDateTime(DT.Rows[0][StringTable.ains(1115367395)]).Date;
+                dateValue = ValueConverter.ToDateTime(DT.Rows[0][StringTable.ains(1114686090)]);
                 // The day count is the due date minus the document date, both without the time
                 // part. Example: due on the 31st of a month, issued on the 1st, gives 30.
                 TimeSpan dueSpan = dueDate - dateValue.Date;
@@ -408,8 +408,8 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
             {
             }
 
-            marginValue = ValueConverter.awct(DT.Rows[0][StringTable.ains(1115372470)]);
-            advanceValue = ValueConverter.awct(DT.Rows[0][StringTable.ains(1115418057)]);
+            marginValue = ValueConverter.ToDecimal(DT.Rows[0][StringTable.ains(1115372470)]);
+            advanceValue = ValueConverter.ToDecimal(DT.Rows[0][StringTable.ains(1115418057)]);
 
             // The extra field appears only when the advance exceeds the margin, and it shows the
             // difference. Example: 150 − 100 = 50. Otherwise it is hidden and set to zero.
@@ -434,8 +434,8 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
             FillGridFromSource(transNo);
             ApplyModeState();
 
-            decimal pv = ValueConverter.awct(DT.Rows[0][StringTable.ains(1114914924)]);
-            decimal bv = ValueConverter.awct(DT.Rows[0][StringTable.ains(1114914846)]);
+            decimal pv = ValueConverter.ToDecimal(DT.Rows[0][StringTable.ains(1114914924)]);
+            decimal bv = ValueConverter.ToDecimal(DT.Rows[0][StringTable.ains(1114914846)]);
 
             // A positive sum of these two values locks the customer, status and quantity inputs
             // and disables the save and close buttons.
@@ -475,12 +475,12 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
                + StringTable.ains(1115464922) + AppSettings.aohf.ToString()
                + StringTable.ains(1115464853) + AppSettings.aohf.ToString()
                + StringTable.ains(1115465080);
-        catalogService.aocl(sQuery);
-        catalogService.aocl(StringTable.ains(1114698231), transNo);
+        catalogService.SetSql(sQuery);
+        catalogService.AddParameter(StringTable.ains(1114698231), transNo);
 
         DT = null;
 
-        if (catalogService.aocl(StringTable.ains(1114678444), ref DT, true) > 0)
+        if (catalogService.Query(StringTable.ains(1114678444), ref DT, true) > 0)
         {
             return;
         }
@@ -495,40 +495,40 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
 
                 // itemCount ends up as the largest numeric line code seen, so lines added later
                 // can continue numbering after it.
-                nCounter = Convert.ToInt32(ValueConverter.awcc(ValueConverter.awcr(DT.Rows[I][StringTable.ains(1114679833)])));
-                DR[StringTable.ains(1114679833)] = ValueConverter.awcr(DT.Rows[I][StringTable.ains(1114679833)]);
+                nCounter = Convert.ToInt32(ValueConverter.DigitsOnly(ValueConverter.ToText(DT.Rows[I][StringTable.ains(1114679833)])));
+                DR[StringTable.ains(1114679833)] = ValueConverter.ToText(DT.Rows[I][StringTable.ains(1114679833)]);
                 DR[StringTable.ains(1114638846)] = StringTable.ains(1114642196);
-                DR[StringTable.ains(1114769599)] = ValueConverter.awcr(DT.Rows[I][StringTable.ains(1114769599)]);
-                DR[StringTable.ains(1114682231)] = ValueConverter.awcr(DT.Rows[I][StringTable.ains(1114682231)]);
-                DR[StringTable.ains(1114698683)] = ValueConverter.awcu(DT.Rows[I][StringTable.ains(1114698683)]);
-                DR[StringTable.ains(1114663675)] = ValueConverter.awcr(DT.Rows[I][StringTable.ains(1114663675)]);
-                DR[StringTable.ains(1114645252)] = ValueConverter.awcr(DT.Rows[I][StringTable.ains(1114645252)]);
+                DR[StringTable.ains(1114769599)] = ValueConverter.ToText(DT.Rows[I][StringTable.ains(1114769599)]);
+                DR[StringTable.ains(1114682231)] = ValueConverter.ToText(DT.Rows[I][StringTable.ains(1114682231)]);
+                DR[StringTable.ains(1114698683)] = ValueConverter.ToInt(DT.Rows[I][StringTable.ains(1114698683)]);
+                DR[StringTable.ains(1114663675)] = ValueConverter.ToText(DT.Rows[I][StringTable.ains(1114663675)]);
+                DR[StringTable.ains(1114645252)] = ValueConverter.ToText(DT.Rows[I][StringTable.ains(1114645252)]);
                 // The quantity starts at zero here. This matters for ValidateRows, whose
                 // comparison then starts from zero for these lines.
                 DR[StringTable.ains(1114698715)] = 0;
-                DR[StringTable.ains(1114663655)] = ValueConverter.awcr(DT.Rows[I][StringTable.ains(1114663655)]);
-                DR[StringTable.ains(1114663786)] = ValueConverter.awct(DT.Rows[I][StringTable.ains(1114663786)]);
-                DR[StringTable.ains(1114760780)] = ValueConverter.awct(DT.Rows[I][StringTable.ains(1114760780)]);
+                DR[StringTable.ains(1114663655)] = ValueConverter.ToText(DT.Rows[I][StringTable.ains(1114663655)]);
+                DR[StringTable.ains(1114663786)] = ValueConverter.ToDecimal(DT.Rows[I][StringTable.ains(1114663786)]);
+                DR[StringTable.ains(1114760780)] = ValueConverter.ToDecimal(DT.Rows[I][StringTable.ains(1114760780)]);
                 DR[StringTable.ains(1114637804)] = 0;
-                DR[StringTable.ains(1114760759)] = ValueConverter.awct(DT.Rows[I][StringTable.ains(1114760759)]);
-                DR[StringTable.ains(1115415788)] = ValueConverter.awcr(DT.Rows[I][StringTable.ains(1115415788)]);
-                DR[StringTable.ains(1114663320)] = ValueConverter.awcr(DT.Rows[I][StringTable.ains(1114663320)]);
-                DR[StringTable.ains(1114676363)] = ValueConverter.awcr(DT.Rows[I][StringTable.ains(1114676363)]);
-                DR[StringTable.ains(1114833634)] = amountCalculator.ure(ValueConverter.awct(DT.Rows[I][StringTable.ains(1114637804)]),
-                                                                        ValueConverter.awct(DT.Rows[I][StringTable.ains(1114760759)]),
-                                                                        ValueConverter.awcr(DT.Rows[I][StringTable.ains(1114773093)]));
-                DR[StringTable.ains(1115372093)] = ValueConverter.awct(DT.Rows[I][StringTable.ains(1115372093)]);
-                DR[StringTable.ains(1114887458)] = ValueConverter.aopc(DT.Rows[I][StringTable.ains(1114887458)]);
-                DR[StringTable.ains(1114771203)] = ValueConverter.awcr(DT.Rows[I][StringTable.ains(1114771203)]);
-                DR[StringTable.ains(1114887174)] = ValueConverter.awcr(DT.Rows[I][StringTable.ains(1114773093)]);
+                DR[StringTable.ains(1114760759)] = ValueConverter.ToDecimal(DT.Rows[I][StringTable.ains(1114760759)]);
+                DR[StringTable.ains(1115415788)] = ValueConverter.ToText(DT.Rows[I][StringTable.ains(1115415788)]);
+                DR[StringTable.ains(1114663320)] = ValueConverter.ToText(DT.Rows[I][StringTable.ains(1114663320)]);
+                DR[StringTable.ains(1114676363)] = ValueConverter.ToText(DT.Rows[I][StringTable.ains(1114676363)]);
+                DR[StringTable.ains(1114833634)] = amountCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(DT.Rows[I][StringTable.ains(1114637804)]),
+                                                                        ValueConverter.ToDecimal(DT.Rows[I][StringTable.ains(1114760759)]),
+                                                                        ValueConverter.ToText(DT.Rows[I][StringTable.ains(1114773093)]));
+                DR[StringTable.ains(1115372093)] = ValueConverter.ToDecimal(DT.Rows[I][StringTable.ains(1115372093)]);
+                DR[StringTable.ains(1114887458)] = ValueConverter.FromDbNull(DT.Rows[I][StringTable.ains(1114887458)]);
+                DR[StringTable.ains(1114771203)] = ValueConverter.ToText(DT.Rows[I][StringTable.ains(1114771203)]);
+                DR[StringTable.ains(1114887174)] = ValueConverter.ToText(DT.Rows[I][StringTable.ains(1114773093)]);
 
                 // Net is gross minus two deductions. Example: 1000 − 50 − 100 = 850. Each value is
                 // rounded to the configured decimals afterwards.
-                itemNet = ValueConverter.awct(DT.Rows[I][StringTable.ains(1115464248)])
-                        - ValueConverter.awct(DT.Rows[I][StringTable.ains(1114887526)])
-                        - ValueConverter.awct(DT.Rows[I][StringTable.ains(1114887491)]);
-                itemGross = ValueConverter.awct(DT.Rows[I][StringTable.ains(1115464248)]);
-                itemDisc = ValueConverter.awct(DT.Rows[I][StringTable.ains(1114887491)]);
+                itemNet = ValueConverter.ToDecimal(DT.Rows[I][StringTable.ains(1115464248)])
+                        - ValueConverter.ToDecimal(DT.Rows[I][StringTable.ains(1114887526)])
+                        - ValueConverter.ToDecimal(DT.Rows[I][StringTable.ains(1114887491)]);
+                itemGross = ValueConverter.ToDecimal(DT.Rows[I][StringTable.ains(1115464248)]);
+                itemDisc = ValueConverter.ToDecimal(DT.Rows[I][StringTable.ains(1114887491)]);
 
                 itemNet = Math.Round(itemNet, AppSettings.aohf);
                 itemGross = Math.Round(itemGross, AppSettings.aohf);
@@ -564,12 +564,12 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
         DataTable DT;
         int nCounter = 0;
 
-        catalogService.aocl(StringTable.ains(1115464234));
-        catalogService.aocl(StringTable.ains(1114698231), sID);
+        catalogService.SetSql(StringTable.ains(1115464234));
+        catalogService.AddParameter(StringTable.ains(1114698231), sID);
 
         DT = null;
 
-        if (catalogService.aocl(StringTable.ains(1114678444), ref DT, true) > 0)
+        if (catalogService.Query(StringTable.ains(1114678444), ref DT, true) > 0)
         {
             return;
         }
@@ -582,8 +582,8 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
             {
                 DataRow DR = itemTable.NewRow();
 
-                nCounter = Convert.ToInt32(ValueConverter.awcc(ValueConverter.awcr(DT.Rows[I][StringTable.ains(1114679833)])));
-                DR[StringTable.ains(1114679833)] = ValueConverter.awcr(DT.Rows[I][StringTable.ains(1114679833)]);
+                nCounter = Convert.ToInt32(ValueConverter.DigitsOnly(ValueConverter.ToText(DT.Rows[I][StringTable.ains(1114679833)])));
+                DR[StringTable.ains(1114679833)] = ValueConverter.ToText(DT.Rows[I][StringTable.ains(1114679833)]);
                 // The row state depends on closing and forced reload. Only a forced reload during
                 // close gets the distinct marker.
                 if (!isClosing)
@@ -598,37 +598,37 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
                 {
                     DR[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
                 }
-                DR[StringTable.ains(1114769599)] = ValueConverter.awcr(DT.Rows[I][StringTable.ains(1114769599)]);
-                DR[StringTable.ains(1114682231)] = ValueConverter.awcr(DT.Rows[I][StringTable.ains(1114682231)]);
-                DR[StringTable.ains(1114698683)] = ValueConverter.awcu(DT.Rows[I][StringTable.ains(1114698683)]);
-                DR[StringTable.ains(1114663675)] = ValueConverter.awcr(DT.Rows[I][StringTable.ains(1114663675)]);
-                DR[StringTable.ains(1114645252)] = ValueConverter.awcr(DT.Rows[I][StringTable.ains(1114645252)]);
-                DR[StringTable.ains(1114698715)] = ValueConverter.awct(DT.Rows[I][StringTable.ains(1114698715)]);
-                DR[StringTable.ains(1115372148)] = ValueConverter.awct(DT.Rows[I][StringTable.ains(1115372148)]);
-                DR[StringTable.ains(1114663655)] = ValueConverter.awcr(DT.Rows[I][StringTable.ains(1114663655)]);
-                DR[StringTable.ains(1114663786)] = ValueConverter.awct(DT.Rows[I][StringTable.ains(1114663786)]);
-                DR[StringTable.ains(1114760780)] = ValueConverter.awct(DT.Rows[I][StringTable.ains(1114760780)]);
-                DR[StringTable.ains(1114637804)] = ValueConverter.awct(DT.Rows[I][StringTable.ains(1114637804)]);
-                DR[StringTable.ains(1114760759)] = ValueConverter.awct(DT.Rows[I][StringTable.ains(1114760759)]);
-                DR[StringTable.ains(1115372050)] = ValueConverter.awcr(DT.Rows[I][StringTable.ains(1115372050)]);
-                DR[StringTable.ains(1115415788)] = ValueConverter.awcr(DT.Rows[I][StringTable.ains(1115415788)]);
-                DR[StringTable.ains(1114663320)] = ValueConverter.awcr(DT.Rows[I][StringTable.ains(1114663320)]);
-                DR[StringTable.ains(1114676363)] = ValueConverter.awcr(DT.Rows[I][StringTable.ains(1114676363)]);
-                DR[StringTable.ains(1114833634)] = amountCalculator.ure(ValueConverter.awct(DT.Rows[I][StringTable.ains(1114637804)]),
-                                                                        ValueConverter.awct(DT.Rows[I][StringTable.ains(1114760759)]),
-                                                                        ValueConverter.awcr(DT.Rows[I][StringTable.ains(1114773093)]));
-                DR[StringTable.ains(1115462926)] = ValueConverter.awct(DT.Rows[I][StringTable.ains(1115287750)]);
-                DR[StringTable.ains(1115462960)] = ValueConverter.awct(DT.Rows[I][StringTable.ains(1115461893)]);
-                DR[StringTable.ains(1115463017)] = ValueConverter.awcr(DT.Rows[I][StringTable.ains(1115464482)]);
-                DR[StringTable.ains(1114913713)] = ValueConverter.awct(DT.Rows[I][StringTable.ains(1114887430)]);
-                DR[StringTable.ains(1115372093)] = ValueConverter.awct(DT.Rows[I][StringTable.ains(1114959212)]);
-                DR[StringTable.ains(1115387144)] = ValueConverter.awct(DT.Rows[I][StringTable.ains(1114698715)]);
+                DR[StringTable.ains(1114769599)] = ValueConverter.ToText(DT.Rows[I][StringTable.ains(1114769599)]);
+                DR[StringTable.ains(1114682231)] = ValueConverter.ToText(DT.Rows[I][StringTable.ains(1114682231)]);
+                DR[StringTable.ains(1114698683)] = ValueConverter.ToInt(DT.Rows[I][StringTable.ains(1114698683)]);
+                DR[StringTable.ains(1114663675)] = ValueConverter.ToText(DT.Rows[I][StringTable.ains(1114663675)]);
+                DR[StringTable.ains(1114645252)] = ValueConverter.ToText(DT.Rows[I][StringTable.ains(1114645252)]);
+                DR[StringTable.ains(1114698715)] = ValueConverter.ToDecimal(DT.Rows[I][StringTable.ains(1114698715)]);
+                DR[StringTable.ains(1115372148)] = ValueConverter.ToDecimal(DT.Rows[I][StringTable.ains(1115372148)]);
+                DR[StringTable.ains(1114663655)] = ValueConverter.ToText(DT.Rows[I][StringTable.ains(1114663655)]);
+                DR[StringTable.ains(1114663786)] = ValueConverter.ToDecimal(DT.Rows[I][StringTable.ains(1114663786)]);
+                DR[StringTable.ains(1114760780)] = ValueConverter.ToDecimal(DT.Rows[I][StringTable.ains(1114760780)]);
+                DR[StringTable.ains(1114637804)] = ValueConverter.ToDecimal(DT.Rows[I][StringTable.ains(1114637804)]);
+                DR[StringTable.ains(1114760759)] = ValueConverter.ToDecimal(DT.Rows[I][StringTable.ains(1114760759)]);
+                DR[StringTable.ains(1115372050)] = ValueConverter.ToText(DT.Rows[I][StringTable.ains(1115372050)]);
+                DR[StringTable.ains(1115415788)] = ValueConverter.ToText(DT.Rows[I][StringTable.ains(1115415788)]);
+                DR[StringTable.ains(1114663320)] = ValueConverter.ToText(DT.Rows[I][StringTable.ains(1114663320)]);
+                DR[StringTable.ains(1114676363)] = ValueConverter.ToText(DT.Rows[I][StringTable.ains(1114676363)]);
+                DR[StringTable.ains(1114833634)] = amountCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(DT.Rows[I][StringTable.ains(1114637804)]),
+                                                                        ValueConverter.ToDecimal(DT.Rows[I][StringTable.ains(1114760759)]),
+                                                                        ValueConverter.ToText(DT.Rows[I][StringTable.ains(1114773093)]));
+                DR[StringTable.ains(1115462926)] = ValueConverter.ToDecimal(DT.Rows[I][StringTable.ains(1115287750)]);
+                DR[StringTable.ains(1115462960)] = ValueConverter.ToDecimal(DT.Rows[I][StringTable.ains(1115461893)]);
+                DR[StringTable.ains(1115463017)] = ValueConverter.ToText(DT.Rows[I][StringTable.ains(1115464482)]);
+                DR[StringTable.ains(1114913713)] = ValueConverter.ToDecimal(DT.Rows[I][StringTable.ains(1114887430)]);
+                DR[StringTable.ains(1115372093)] = ValueConverter.ToDecimal(DT.Rows[I][StringTable.ains(1114959212)]);
+                DR[StringTable.ains(1115387144)] = ValueConverter.ToDecimal(DT.Rows[I][StringTable.ains(1114698715)]);
                 DR[StringTable.ains(1115463124)] = 0;
-                DR[StringTable.ains(1114887505)] = ValueConverter.awcr(DT.Rows[I][StringTable.ains(1114887505)]);
-                DR[StringTable.ains(1114887458)] = ValueConverter.aopc(DT.Rows[I][StringTable.ains(1114887458)]);
-                DR[StringTable.ains(1114771203)] = ValueConverter.awcr(DT.Rows[I][StringTable.ains(1114771203)]);
-                DR[StringTable.ains(1114887174)] = ValueConverter.awcr(DT.Rows[I][StringTable.ains(1114773093)]);
-                DR[StringTable.ains(1115372079)] = ValueConverter.awct(DT.Rows[I][StringTable.ains(1114760759)]);
+                DR[StringTable.ains(1114887505)] = ValueConverter.ToText(DT.Rows[I][StringTable.ains(1114887505)]);
+                DR[StringTable.ains(1114887458)] = ValueConverter.FromDbNull(DT.Rows[I][StringTable.ains(1114887458)]);
+                DR[StringTable.ains(1114771203)] = ValueConverter.ToText(DT.Rows[I][StringTable.ains(1114771203)]);
+                DR[StringTable.ains(1114887174)] = ValueConverter.ToText(DT.Rows[I][StringTable.ains(1114773093)]);
+                DR[StringTable.ains(1115372079)] = ValueConverter.ToDecimal(DT.Rows[I][StringTable.ains(1114760759)]);
 
                 itemTable.Rows.Add(DR);
 
@@ -647,12 +647,12 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
 
     private void FillSubGrid(string lKeterangan)
     {
-        catalogService.aocl(StringTable.ains(1115464660));
-        catalogService.aocl(StringTable.ains(1114698231), lKeterangan);
+        catalogService.SetSql(StringTable.ains(1115464660));
+        catalogService.AddParameter(StringTable.ains(1114698231), lKeterangan);
 
         DataTable DT = null;
 
-        if (catalogService.aocl(StringTable.ains(1114678444), ref DT, true) > 0)
+        if (catalogService.Query(StringTable.ains(1114678444), ref DT, true) > 0)
         {
             return;
         }
@@ -665,21 +665,21 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
             {
                 DataRow DR;
 
-                string lKode = ValueConverter.awcr(DT.Rows[I][StringTable.ains(1114679833)]);
-                string lKunci = ValueConverter.awcr(DT.Rows[I][StringTable.ains(1115342924)]);
+                string lKode = ValueConverter.ToText(DT.Rows[I][StringTable.ains(1114679833)]);
+                string lKunci = ValueConverter.ToText(DT.Rows[I][StringTable.ains(1115342924)]);
                 // Only rows the binder accepts for their key and code pair are added to the
                 // balance table.
                 if (comboBinder.HasDuplicateCode(lKunci, lKode))
                 {
                     DR = balanceTable.NewRow();
 
-                    DR[StringTable.ains(1114679833)] = ValueConverter.awcr(DT.Rows[I][StringTable.ains(1114679833)]);
-                    DR[StringTable.ains(1115393228)] = ValueConverter.awcr(DT.Rows[I][StringTable.ains(1115393228)]);
+                    DR[StringTable.ains(1114679833)] = ValueConverter.ToText(DT.Rows[I][StringTable.ains(1114679833)]);
+                    DR[StringTable.ains(1115393228)] = ValueConverter.ToText(DT.Rows[I][StringTable.ains(1115393228)]);
                     DR[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
-                    DR[StringTable.ains(1114663675)] = ValueConverter.awcr(DT.Rows[I][StringTable.ains(1114663675)]);
-                    DR[StringTable.ains(1115342924)] = ValueConverter.awcr(DT.Rows[I][StringTable.ains(1115342924)]);
-                    DR[StringTable.ains(1115378765)] = ValueConverter.awcr(DT.Rows[I][StringTable.ains(1115378765)]);
-                    DR[StringTable.ains(1114663786)] = ValueConverter.awcr(DT.Rows[I][StringTable.ains(1114663786)]);
+                    DR[StringTable.ains(1114663675)] = ValueConverter.ToText(DT.Rows[I][StringTable.ains(1114663675)]);
+                    DR[StringTable.ains(1115342924)] = ValueConverter.ToText(DT.Rows[I][StringTable.ains(1115342924)]);
+                    DR[StringTable.ains(1115378765)] = ValueConverter.ToText(DT.Rows[I][StringTable.ains(1115378765)]);
+                    DR[StringTable.ains(1114663786)] = ValueConverter.ToText(DT.Rows[I][StringTable.ains(1114663786)]);
 
                     balanceTable.Rows.Add(DR);
                 }
@@ -691,12 +691,12 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
 
     private void FillSecondaryGrid(string transNo)
     {
-        catalogService.aocl(StringTable.ains(1115463763));
-        catalogService.aocl(StringTable.ains(1114698231), transNo);
+        catalogService.SetSql(StringTable.ains(1115463763));
+        catalogService.AddParameter(StringTable.ains(1114698231), transNo);
 
         DataTable DT = null;
 
-        if (catalogService.aocl(StringTable.ains(1114678444), ref DT, true) > 0)
+        if (catalogService.Query(StringTable.ains(1114678444), ref DT, true) > 0)
         {
             return;
         }
@@ -709,12 +709,12 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
             {
                 DataRow DR = extrasTable.NewRow();
 
-                DR[StringTable.ains(1114679833)] = ValueConverter.awcr(DT.Rows[I][StringTable.ains(1114679833)]);
+                DR[StringTable.ains(1114679833)] = ValueConverter.ToText(DT.Rows[I][StringTable.ains(1114679833)]);
                 DR[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
-                DR[StringTable.ains(1114663675)] = ValueConverter.awcr(DT.Rows[I][StringTable.ains(1114663675)]);
-                DR[StringTable.ains(1115342924)] = ValueConverter.awcr(DT.Rows[I][StringTable.ains(1115342924)]);
-                DR[StringTable.ains(1114663786)] = ValueConverter.awcr(DT.Rows[I][StringTable.ains(1114663786)]);
-                DR[StringTable.ains(1115390203)] = ValueConverter.awcr(DT.Rows[I][StringTable.ains(1115390203)]);
+                DR[StringTable.ains(1114663675)] = ValueConverter.ToText(DT.Rows[I][StringTable.ains(1114663675)]);
+                DR[StringTable.ains(1115342924)] = ValueConverter.ToText(DT.Rows[I][StringTable.ains(1115342924)]);
+                DR[StringTable.ains(1114663786)] = ValueConverter.ToText(DT.Rows[I][StringTable.ains(1114663786)]);
+                DR[StringTable.ains(1115390203)] = ValueConverter.ToText(DT.Rows[I][StringTable.ains(1115390203)]);
 
                 extrasTable.Rows.Add(DR);
             }
@@ -749,7 +749,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
         {
             DR.BeginEdit();
 
-            mcPrice = ValueConverter.awct(DR[StringTable.ains(1114663786)]);
+            mcPrice = ValueConverter.ToDecimal(DR[StringTable.ains(1114663786)]);
             // The price is rounded before use, so the total is built from the stored, rounded
             // price.
             mcPrice = Math.Round(mcPrice, AppSettings.aohd);
@@ -757,8 +757,8 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
 
             // Total = (price − percent/100 × price) × quantity. Example: price 200, percent 10,
             // quantity 3 gives (200 − 20) × 3 = 540.
-            DR[StringTable.ains(1114637804)] = Math.Round((mcPrice - ValueConverter.awct(DR[StringTable.ains(1114760780)]) / 100m * mcPrice)
-                                                          * ValueConverter.awct(DR[StringTable.ains(1114698715)]), AppSettings.aohd);
+            DR[StringTable.ains(1114637804)] = Math.Round((mcPrice - ValueConverter.ToDecimal(DR[StringTable.ains(1114760780)]) / 100m * mcPrice)
+                                                          * ValueConverter.ToDecimal(DR[StringTable.ains(1114698715)]), AppSettings.aohd);
             // Marks the row as changed so that the save path treats it as modified.
             DR[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
 
@@ -807,15 +807,15 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
         {
             DR.BeginEdit();
 
-            sKode = ValueConverter.awcr(DR[StringTable.ains(1114663675)]);
-            sStok = ValueConverter.awcr(DR[StringTable.ains(1114887174)]);
+            sKode = ValueConverter.ToText(DR[StringTable.ains(1114663675)]);
+            sStok = ValueConverter.ToText(DR[StringTable.ains(1114887174)]);
 
             if (actionCombo.Text.Equals(StringTable.ains(1115022791)))
             {
-                terkonv = amountCalculator.urd(sKode, out sStok);
+                terkonv = amountCalculator.CalculateCommission(sKode, out sStok);
 
-                decimal subTotal = ValueConverter.awct(DR[StringTable.ains(1114637804)]);
-                decimal hasilKonv = amountCalculator.ure(subTotal, terkonv, sStok);
+                decimal subTotal = ValueConverter.ToDecimal(DR[StringTable.ains(1114637804)]);
+                decimal hasilKonv = amountCalculator.CalculateDiscountAmount(subTotal, terkonv, sStok);
 
                 DR[StringTable.ains(1114760759)] = terkonv;
                 DR[StringTable.ains(1114833634)] = hasilKonv;
@@ -836,7 +836,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
 
             // Rows that already carry this marker keep it, so their state is not overwritten with
             // the changed marker.
-            if (!ValueConverter.awcr(DR[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+            if (!ValueConverter.ToText(DR[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
             {
                 DR[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
             }

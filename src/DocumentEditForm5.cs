@@ -337,17 +337,17 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
 		ValueConverter.aopc(newButton);
 		ValueConverter.aopc(closeButton);
 		ValueConverter.aopd(itemGridView);
-		ValueConverter.aopi(colLineNo);
-		ValueConverter.aopi(colItemCode);
-		ValueConverter.aopi(colDescription);
-		ValueConverter.aopi(colSupplier);
-		ValueConverter.aopi(colQuantity);
-		ValueConverter.aopi(colTotal);
-		ValueConverter.aopi(colUnit);
-		ValueConverter.aopi(colRef);
-		ValueConverter.aopi(colCreated);
-		ValueConverter.aopi(colTax);
-		ValueConverter.aopi(colUnitPrice); ValueConverter.aopi(colAllowance); ValueConverter.aopi(colA); ValueConverter.aopi(colB); ValueConverter.aopi(amountColumn); ValueConverter.aopi(anchorColumn); ValueConverter.aopi(colDiscount); ValueConverter.aopi(colOwner); ValueConverter.aopi(colApproved);
+		ValueConverter.ApplyStyle(colLineNo);
+		ValueConverter.ApplyStyle(colItemCode);
+		ValueConverter.ApplyStyle(colDescription);
+		ValueConverter.ApplyStyle(colSupplier);
+		ValueConverter.ApplyStyle(colQuantity);
+		ValueConverter.ApplyStyle(colTotal);
+		ValueConverter.ApplyStyle(colUnit);
+		ValueConverter.ApplyStyle(colRef);
+		ValueConverter.ApplyStyle(colCreated);
+		ValueConverter.ApplyStyle(colTax);
+		ValueConverter.ApplyStyle(colUnitPrice); ValueConverter.ApplyStyle(colAllowance); ValueConverter.ApplyStyle(colA); ValueConverter.ApplyStyle(colB); ValueConverter.ApplyStyle(amountColumn); ValueConverter.ApplyStyle(anchorColumn); ValueConverter.ApplyStyle(colDiscount); ValueConverter.ApplyStyle(colOwner); ValueConverter.ApplyStyle(colApproved);
 	}
 	#endregion
 
@@ -512,7 +512,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
 				// number. Edit and delete modes share the other template (2) and pass
 				// documentNumber.
 				confirmButton.Image = iResLib.Properties.Resources.refresh_16;
-				ValueConverter.aopc(this, 1, StringTable.ains(1115463143), StringTable.ains(1115463041), string.Empty);
+				ValueConverter.SetFormTitle(this, 1, StringTable.ains(1115463143), StringTable.ains(1115463041), string.Empty);
 				confirmButton.Text = StringTable.ains(1114684971);
 				ApplyReadOnlyState(false);
 				break;
@@ -523,7 +523,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
 				deleteButton.Enabled = true;
 				browseButton.Enabled = true;
 				confirmButton.Image = iResLib.Properties.Resources.delete;
-				ValueConverter.aopc(this, 2, StringTable.ains(1115462232), StringTable.ains(1115463041), documentNumber);
+				ValueConverter.SetFormTitle(this, 2, StringTable.ains(1115462232), StringTable.ains(1115463041), documentNumber);
 				confirmButton.Text = StringTable.ains(1114676945);
 				break;
 
@@ -534,7 +534,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
 				deleteButton.Enabled = false;
 				browseButton.Enabled = true;
 				confirmButton.Image = iResLib.Properties.Resources.delete;
-				ValueConverter.aopc(this, 2, StringTable.ains(1115462232), StringTable.ains(1115463041), documentNumber);
+				ValueConverter.SetFormTitle(this, 2, StringTable.ains(1115462232), StringTable.ains(1115463041), documentNumber);
 				confirmButton.Text = StringTable.ains(1114676945);
 				break;
 
@@ -547,11 +547,11 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
 				deleteButton.Enabled = false;
 				browseButton.Enabled = false;
 				confirmButton.Image = iResLib.Properties.Resources.refresh_16;
-				ValueConverter.aopc(this, 1, StringTable.ains(1115463143), StringTable.ains(1115463041), string.Empty);
+				ValueConverter.SetFormTitle(this, 1, StringTable.ains(1115463143), StringTable.ains(1115463041), string.Empty);
 				ResetForm();
 				confirmButton.Text = StringTable.ains(1114684971);
 				ApplyReadOnlyState(true);
-				ValueConverter.aope(UiHelper.arst);
+				ValueConverter.ShowStatus(UiHelper.LocalizedText18);
 				break;
 		}
 	}
@@ -564,19 +564,19 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
 	private void ResetForm()
 	{
 		documentWriter = new JournalWriter3();
-		customerName = documentWriter.avwd(StringTable.ains(1114687924));
-		customText1 = documentWriter.avwd(StringTable.ains(1114687873));
-		customText2 = documentWriter.avwd(StringTable.ains(1114687978));
-		customText4 = documentWriter.avwd(StringTable.ains(1114687901));
+		customerName = documentWriter.FindIisValue(StringTable.ains(1114687924));
+		customText1 = documentWriter.FindIisValue(StringTable.ains(1114687873));
+		customText2 = documentWriter.FindIisValue(StringTable.ains(1114687978));
+		customText4 = documentWriter.FindIisValue(StringTable.ains(1114687901));
 		// billingName starts as a copy of customText4 rather than being read on its own.
 		billingName = customText4;
-		contactName = documentWriter.avwd(StringTable.ains(1114690989));
-		customText3 = documentWriter.avwd(StringTable.ains(1114691203));
-		contactPhone = documentWriter.avwd(StringTable.ains(1114691448));
-		contactEmail = documentWriter.avwd(StringTable.ains(1114691437));
-		deliveryAddress = documentWriter.avwd(StringTable.ains(1114688130));
+		contactName = documentWriter.FindIisValue(StringTable.ains(1114690989));
+		customText3 = documentWriter.FindIisValue(StringTable.ains(1114691203));
+		contactPhone = documentWriter.FindIisValue(StringTable.ains(1114691448));
+		contactEmail = documentWriter.FindIisValue(StringTable.ains(1114691437));
+		deliveryAddress = documentWriter.FindIisValue(StringTable.ains(1114688130));
 		documentNumberEdit.Text = string.Empty;
-		nameEdit.EditValue = AppSettings.aogx;
+		nameEdit.EditValue = AppSettings.OfficeCode;
 		// The date source depends on the editor's current ReadOnly flag. An editable date gets the
 		// local clock, and a read-only one gets the value from amountCalculator.urd(). This makes
 		// the result depend on whether ApplyReadOnlyState ran before this call.
@@ -588,7 +588,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
 		{
 			documentDateEdit.EditValue = amountCalculator.urd();
 		}
-		paymentTerms = documentWriter.avwd(StringTable.ains(1114688159));
+		paymentTerms = documentWriter.FindIisValue(StringTable.ains(1114688159));
 		customerLookup.EditValue = string.Empty;
 		statusCombo.Text = string.Empty;
 		quantityEdit.EditValue = 0M;
@@ -603,7 +603,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
 		// The grid is detached before the tables are rebuilt. It is bound again to the new
 		// itemTable near the end of this method.
 		itemGrid.DataSource = null;
-		currencyEdit.EditValue = PermissionChecker.heh;
+		currencyEdit.EditValue = PermissionChecker.ChildSettings;
 		grossAmount.EditValue = 0M;
 		pictureEdit.Image = null;
 		memoEdit.Text = string.Empty;
@@ -622,7 +622,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
 		rounding = 0;
 		deferredAmount = 0;
 		exchangeRate = 0;
-		ValueConverter.aope(UiHelper.arsr);
+		ValueConverter.ShowStatus(UiHelper.EmptyText);
 		// The combos are refilled on every reset, so their item lists and lookups always match the
 		// current data source.
 		comboBinder.FillCodeCombo(statusCombo);
@@ -647,39 +647,39 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
 		attachmentEdit.EditValue = 0M;
 		costPrice = 0; extraCharge = 0; otherCharge = 0;
 		noteOne = string.Empty; noteTwo = string.Empty; noteThree = string.Empty; noteFour = string.Empty;
-		ValueConverter.aopc(marginEdit, true);
-		ValueConverter.aopc(advancePaid, true);
-		ValueConverter.aopc(balanceDue2, true);
-		ValueConverter.aopg(quantityEdit);
+		ValueConverter.FormatAmount(marginEdit, true);
+		ValueConverter.FormatAmount(advancePaid, true);
+		ValueConverter.FormatAmount(balanceDue2, true);
+		ValueConverter.FormatRate(quantityEdit);
 		ValueConverter.aopd(amountEdit);
-		ValueConverter.aopc(discountAmount, true);
+		ValueConverter.FormatAmount(discountAmount, true);
 		ValueConverter.aope(discountEdit);
-		ValueConverter.aopc(freightEdit, true);
-		ValueConverter.aopc(grossAmount, true);
-		ValueConverter.aopc(costEdit, true);
-		ValueConverter.aopd(attachmentEdit, true);
-		ValueConverter.aopd(contactEdit, true);
-		ValueConverter.aopd(feeEdit, true);
+		ValueConverter.FormatAmount(freightEdit, true);
+		ValueConverter.FormatAmount(grossAmount, true);
+		ValueConverter.FormatAmount(costEdit, true);
+		ValueConverter.FormatAmount(attachmentEdit, true);
+		ValueConverter.FormatAmount(contactEdit, true);
+		ValueConverter.FormatAmount(feeEdit, true);
 		ValueConverter.aopd(repoNoteEdit);
 		ValueConverter.aope(repoQuantityEdit);
 		ValueConverter.aopd(repoDescriptionEdit);
-		ValueConverter.aopf(repoPriceEdit);
-		ValueConverter.aopf(repoUnitEdit);
-		ValueConverter.aopf(repoWarehouseEdit);
-		ValueConverter.aopf(repoSupplierEdit);
-		ValueConverter.aopg(repoTextEdit);
-		ValueConverter.aoph(colSupplier);
-		ValueConverter.aoph(colQuantity);
-		ValueConverter.aopf(colUnitPrice);
+		ValueConverter.FormatAmount(repoPriceEdit);
+		ValueConverter.FormatAmount(repoUnitEdit);
+		ValueConverter.FormatAmount(repoWarehouseEdit);
+		ValueConverter.FormatAmount(repoSupplierEdit);
+		ValueConverter.FormatRate(repoTextEdit);
+		ValueConverter.FormatQuantity(colSupplier);
+		ValueConverter.FormatQuantity(colQuantity);
+		ValueConverter.FormatAmount(colUnitPrice);
 		ValueConverter.aope(colAllowance);
 		ValueConverter.aope(colA);
 		ValueConverter.aope(colB);
 		ValueConverter.aope(amountColumn);
-		ValueConverter.aopf(anchorColumn);
-		ValueConverter.aopg(colDiscount);
-		ValueConverter.aoph(colPrice);
-		ValueConverter.aoph(colCost);
-		ValueConverter.aoph(colTotal);
+		ValueConverter.FormatAmount(anchorColumn);
+		ValueConverter.FormatRate(colDiscount);
+		ValueConverter.FormatQuantity(colPrice);
+		ValueConverter.FormatQuantity(colCost);
+		ValueConverter.FormatQuantity(colTotal);
 		// In both modes the cancel and reload buttons are shown. The modes differ only in how the
 		// date editor is set up and in whether the allowance column can be edited (new mode only).
 		if (dateMode == ValueConverter.EditMode.mode_baru)

@@ -48,10 +48,10 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
         // SaveChildEntries is called between ValueConverter.awce and ValueConverter.aope. Its
         // return value is what this method returns, and the error text it produces is dropped
         // here.
-        ValueConverter.awce();
+        ValueConverter.HideProgress();
         string err = string.Empty;
         int result = SaveChildEntries(true, out err);
-        ValueConverter.aope();
+        ValueConverter.SetActivity();
         return result;
     }
     private void UpdateNoteVisibility() {
@@ -162,7 +162,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
         }
         // An empty item code means no row was read, so the user is told and nothing is edited.
         if (itemCode.Equals(string.Empty)) {
-            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115376649), new object[0]), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115376649), new object[0]), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             return;
         }
         EntryRecord entry = new EntryRecord(lineId, itemCode, actionBox.EditValue.ToString());
@@ -185,12 +185,12 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
         entry.eqw(amount);
         entry.eqx(discountValue);
         entry.eqy(altValue);
-        entry.eoz = remark;
+        entry.Remark = remark;
         entry.eqw(discountType);
         entry.eqz(extraAmount);
         // The grid is written back only when the entry dialog returns 0. Any other result leaves
         // the row untouched.
-        if ((int)entry.aund() == 0) {
+        if ((int)entry.ShowEditor() == 0) {
             gridView.SetRowCellValue(rowHandle, StringTable.ains(1114663655), entry.eqo());
             gridView.SetRowCellValue(rowHandle, StringTable.ains(1114663786), entry.equ());
             gridView.SetRowCellValue(rowHandle, StringTable.ains(1114698715), entry.aunc());
@@ -208,14 +208,14 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
     }
     private void OnPrintClick(object sender, System.EventArgs e) {
         // Printing is blocked unless the permission check passes.
-        if (!licenseChecker.hel(StringTable.ains(1115435209), (PermissionChecker.AccessLevel)0, true)) {
+        if (!licenseChecker.HasAccess(StringTable.ains(1115435209), (PermissionChecker.AccessLevel)0, true)) {
             return;
         }
         FooterProvider.os_show(false);
     }
     private void OnActionChanged(object sender, System.EventArgs e) {
         // The permission result is worked out once and applies only to the first action branch.
-        bool allowed = licenseChecker.hel(StringTable.ains(1115434682), (PermissionChecker.AccessLevel)0, false);
+        bool allowed = licenseChecker.HasAccess(StringTable.ains(1115434682), (PermissionChecker.AccessLevel)0, false);
         if (actionBox.Text.Equals(StringTable.ains(1115022791))) {
             if (allowed) {
                 extraColumn.Visible = true;
@@ -259,7 +259,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
     private void OnFormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e) {
         // ownerView is notified on close only when one is set.
         if (ownerView != null) {
-            ownerView.ajoe();
+            ownerView.Close();
         }
     }
     private void OnCancelClick(object sender, System.EventArgs e) {
@@ -271,7 +271,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
             // A result of -1 means no record was found. The text stays selected so the user can
             // retype it, and the editor stays open.
             if (itemLookup.HasRecordForCodeAndKey(code, StringTable.ains(1114699693)) == -1) {
-                System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115435261), code), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115435261), code), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
                 quickSearchEdit.SelectAll();
                 return;
             }
@@ -298,13 +298,13 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
         int rowCount = 0;
         DataTable table = (DataTable)itemGrid.DataSource;
         if (table == null) {
-            System.Windows.Forms.MessageBox.Show(StringTable.ains(1114645555), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+            System.Windows.Forms.MessageBox.Show(StringTable.ains(1114645555), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
             return;
         }
-        rowCount = ValueConverter.awci(table);
+        rowCount = ValueConverter.GetMaxLineNumber(table);
         product = AppSettings.aomc;
         if (product.Trim().Equals(string.Empty)) {
-            System.Windows.Forms.MessageBox.Show(StringTable.ains(1114773514), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(StringTable.ains(1114773514), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             return;
         }
         int lookupResult = itemLookup.LookupPriceByCode(product, ref itemName, ref unitName, ref price, ref groupName, ref batchCode);
@@ -412,14 +412,14 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
             } catch (System.Exception) {
             }
             AmountDialog dialog = new AmountDialog();
-            dialog.lwy(discountType);
-            dialog.lwy(discountValue);
-            if (dialog.autq() == 1) {
-                discountType = dialog.lwy();
-                discountValue = dialog.auto();
+            dialog.SetText(discountType);
+            dialog.SetAmount(discountValue);
+            if (dialog.ShowAndGetResult() == 1) {
+                discountType = dialog.GetText();
+                discountValue = dialog.GetAmount();
                 // The net amount is computed from the row amount read before the dialog opened.
                 // The chosen discount value is written to two columns.
-                decimal netAmount = priceCalculator.ure(amount, discountValue, discountType);
+                decimal netAmount = priceCalculator.CalculateDiscountAmount(amount, discountValue, discountType);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114887174), discountType);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114760759), discountValue);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372079), discountValue);
@@ -433,11 +433,11 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
         AmountDialog dialog = new AmountDialog();
         // The dialog starts from the current calcMode and percent. Both are replaced only when it
         // returns 1.
-        dialog.lwy(calcMode);
-        dialog.lwy(percent);
-        if (dialog.autq() == 1) {
-            calcMode = dialog.lwy();
-            discountPercent.EditValue = dialog.auto();
+        dialog.SetText(calcMode);
+        dialog.SetAmount(percent);
+        if (dialog.ShowAndGetResult() == 1) {
+            calcMode = dialog.GetText();
+            discountPercent.EditValue = dialog.GetAmount();
             NormalizeAndRecalculate(null, null);
         }
     }
@@ -445,23 +445,23 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
         HandleStateReset();
     }
     private void OnAllocateClick(object sender, System.EventArgs e) {
-        if (!licenseChecker.hel(StringTable.ains(1115435183), (PermissionChecker.AccessLevel)0, true)) {
+        if (!licenseChecker.HasAccess(StringTable.ains(1115435183), (PermissionChecker.AccessLevel)0, true)) {
             return;
         }
         if (sourceLookup.Text.Trim().Equals(string.Empty)) {
-            System.Windows.Forms.MessageBox.Show(StringTable.ains(1115388857), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(StringTable.ains(1115388857), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             sourceLookup.Focus();
             return;
         }
         // In fee mode 2 with a positive rateAmountEdit, the user must confirm first, and answering No
         // aborts. The message box appears only when both earlier conditions hold, because && stops
         // at the first false condition.
-        if (FeeCalculator.alsy == 2 && System.Convert.ToDecimal(rateAmountEdit.EditValue) > decimal.Zero && System.Windows.Forms.MessageBox.Show(StringTable.ains(1115435345), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Exclamation) == System.Windows.Forms.DialogResult.No) {
+        if (FeeCalculator.alsy == 2 && System.Convert.ToDecimal(rateAmountEdit.EditValue) > decimal.Zero && System.Windows.Forms.MessageBox.Show(StringTable.ains(1115435345), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Exclamation) == System.Windows.Forms.DialogResult.No) {
             return;
         }
         // This level 5 permission is checked with the third argument false, and the result only
         // goes to the request.
-        bool allowed = licenseChecker.hel(StringTable.ains(1115435325), (PermissionChecker.AccessLevel)5, false);
+        bool allowed = licenseChecker.HasAccess(StringTable.ains(1115435325), (PermissionChecker.AccessLevel)5, false);
         AllocationRequest request = new AllocationRequest();
         if (FeeCalculator.alsy == 2) {
             request.aleg(StringTable.ains(1115435297));
@@ -472,7 +472,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
         request.alef(FeeCalculator.altb);
         request.SetOption(FeeCalculator.altc);
         // The same balance is passed to the request twice, through two setters.
-        decimal balance = priceCalculator.avgd(sourceLookup.EditValue.ToString());
+        decimal balance = priceCalculator.CalculateTotal(sourceLookup.EditValue.ToString());
         request.alef(allowed);
         request.aleg(balance);
         request.alef(balance);
@@ -556,7 +556,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
         }
     }
     private void OnRemarkClick(object sender, System.EventArgs e) {
-        if (!licenseChecker.hel(StringTable.ains(1115387290), (PermissionChecker.AccessLevel)0, true)) {
+        if (!licenseChecker.HasAccess(StringTable.ains(1115387290), (PermissionChecker.AccessLevel)0, true)) {
             return;
         }
         // The price variable here is filled from the quantity column and passed to priceCalculator.urd as it
@@ -578,24 +578,24 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
         } catch (System.Exception) {
         }
         if (phyCode.Equals(string.Empty)) {
-            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115376649), new object[0]), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115376649), new object[0]), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             return;
         }
         FieldValidator2 validator = new FieldValidator2(phyCode);
-        validator.azj(remark);
-        if ((int)validator.aujp() == 0) {
+        validator.SetCode(remark);
+        if ((int)validator.ShowValidation() == 0) {
             decimal newPrice;
             // An empty remark uses the urd overload without a remark argument.
-            if (validator.azj().Equals(string.Empty)) {
-                newPrice = priceCalculator.urd(phyCode, sourceLookup.EditValue.ToString(), unitName, price, accountTypeEdit.Text, System.Convert.ToDecimal(extraAmountEdit.EditValue));
+            if (validator.GetCode().Equals(string.Empty)) {
+                newPrice = priceCalculator.GetPrice(phyCode, sourceLookup.EditValue.ToString(), unitName, price, accountTypeEdit.Text, System.Convert.ToDecimal(extraAmountEdit.EditValue));
             } else {
-                newPrice = priceCalculator.urd(phyCode, sourceLookup.EditValue.ToString(), unitName, price, accountTypeEdit.Text, System.Convert.ToDecimal(extraAmountEdit.EditValue), validator.azj());
+                newPrice = priceCalculator.CalculatePrice(phyCode, sourceLookup.EditValue.ToString(), unitName, price, accountTypeEdit.Text, System.Convert.ToDecimal(extraAmountEdit.EditValue), validator.GetCode());
             }
             // The new price is rounded to the same number of decimals as new rows before it is
             // written back.
             newPrice = System.Math.Round(newPrice, AppSettings.aohd);
             gridView.SetRowCellValue(rowHandle, StringTable.ains(1114663786), newPrice);
-            gridView.SetRowCellValue(rowHandle, StringTable.ains(1114769751), validator.azj());
+            gridView.SetRowCellValue(rowHandle, StringTable.ains(1114769751), validator.GetCode());
             gridView.RefreshData();
         }
     }
@@ -605,13 +605,13 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
         isDirty = true;
     }
     private void OnHelpClick(object sender, System.EventArgs e) {
-        ValueConverter.aope(UiHelper.artx);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText48);
     }
     private void OnCommentClick(object sender, System.EventArgs e) {
         // The dialog edits customerName. The form is reset and marked changed only when the dialog
         // returns 1.
         CodeDialog codeDialog = new CodeDialog(StringTable.ains(1115435495), customerName, userEdit.EditValue.ToString(), sourceLookup.EditValue.ToString());
-        if (codeDialog.igz() == 1) {
+        if (codeDialog.ShowInput() == 1) {
             customerName = codeDialog.auri();
             HandleStateReset();
             isDirty = true;
@@ -625,7 +625,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
         decimal difference = System.Convert.ToDecimal(advanceAmount.EditValue) - originalAmount;
         // When priceCalculator.urd rejects the difference, a key sequence is sent and the advance is restored
         // to originalAmount.
-        if (!priceCalculator.urd(sourceLookup.EditValue.ToString(), difference, userEdit.EditValue.ToString(), true)) {
+        if (!priceCalculator.CheckCredit(sourceLookup.EditValue.ToString(), difference, userEdit.EditValue.ToString(), true)) {
             System.Windows.Forms.SendKeys.Send(StringTable.ains(1114641750));
             advanceAmount.EditValue = originalAmount;
             return;

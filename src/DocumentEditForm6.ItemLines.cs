@@ -17,37 +17,37 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 	#region Methods and Events
 	
 	private void LoadItems(string itemCode) {
-		queryRunner.aocl(StringTable.ains(1115436140));
-		queryRunner.aocl(StringTable.ains(1114698231), (object)itemCode);
-		queryRunner.aocl(StringTable.ains(1114839342), (object)userName);
+		queryRunner.SetSql(StringTable.ains(1115436140));
+		queryRunner.AddParameter(StringTable.ains(1114698231), (object)itemCode);
+		queryRunner.AddParameter(StringTable.ains(1114839342), (object)userName);
 		
 		DataTable dt1 = null;
 		// A positive return means the query failed; the method then exits before BuildHistoryTable, so
 		// the existing grid rows are kept.
-		if (queryRunner.aocl(StringTable.ains(1114678444), ref dt1, true) > 0) return;
+		if (queryRunner.Query(StringTable.ains(1114678444), ref dt1, true) > 0) return;
 		// Existing rows are cleared only after a successful query, so a reload replaces the lines
 		// and does not append to them.
 		BuildHistoryTable();
 		if (dt1 != null) {
 			for (int i = 0; i < dt1.Rows.Count; i ++) {
 				DataRow dr1 = gridTable.NewRow();
-				dr1[StringTable.ains(1114679833)] = ValueConverter.awcr(dt1.Rows[i][StringTable.ains(1114679833)]);
-				dr1[StringTable.ains(1115390203)] = ValueConverter.awcr(dt1.Rows[i][StringTable.ains(1115390203)]);
+				dr1[StringTable.ains(1114679833)] = ValueConverter.ToText(dt1.Rows[i][StringTable.ains(1114679833)]);
+				dr1[StringTable.ains(1115390203)] = ValueConverter.ToText(dt1.Rows[i][StringTable.ains(1115390203)]);
 				dr1[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
-				dr1[StringTable.ains(1114769599)] = ValueConverter.awcr(dt1.Rows[i][StringTable.ains(1114769599)]);
+				dr1[StringTable.ains(1114769599)] = ValueConverter.ToText(dt1.Rows[i][StringTable.ains(1114769599)]);
 				// The grid column is filled from a differently named source column, so the two
 				// names must be kept in step.
-				dr1[StringTable.ains(1114682231)] = ValueConverter.awcr(dt1.Rows[i][StringTable.ains(1115389434)]);
-				dr1[StringTable.ains(1114663675)] = ValueConverter.awcr(dt1.Rows[i][StringTable.ains(1114663675)]);
-				dr1[StringTable.ains(1114773296)] = ValueConverter.awcr(dt1.Rows[i][StringTable.ains(1114773296)]);
-				dr1[StringTable.ains(1114645252)] = ValueConverter.awcr(dt1.Rows[i][StringTable.ains(1114645252)]);
-				dr1[StringTable.ains(1114698715)] = ValueConverter.awct(dt1.Rows[i][StringTable.ains(1114698715)]);
-				dr1[StringTable.ains(1114663655)] = ValueConverter.awcr(dt1.Rows[i][StringTable.ains(1114663655)]);
-				dr1[StringTable.ains(1115389417)] = ValueConverter.awct(dt1.Rows[i][StringTable.ains(1115389417)]);
-				dr1[StringTable.ains(1115463159)] = ValueConverter.awcr(dt1.Rows[i][StringTable.ains(1115463159)]);
-				dr1[StringTable.ains(1114663786)] = ValueConverter.awct(dt1.Rows[i][StringTable.ains(1114663786)]);
-				dr1[StringTable.ains(1114637804)] = ValueConverter.awct(dt1.Rows[i][StringTable.ains(1114637804)]);
-				dr1[StringTable.ains(1114700248)] = ValueConverter.awcr(dt1.Rows[i][StringTable.ains(1115470988)]);
+				dr1[StringTable.ains(1114682231)] = ValueConverter.ToText(dt1.Rows[i][StringTable.ains(1115389434)]);
+				dr1[StringTable.ains(1114663675)] = ValueConverter.ToText(dt1.Rows[i][StringTable.ains(1114663675)]);
+				dr1[StringTable.ains(1114773296)] = ValueConverter.ToText(dt1.Rows[i][StringTable.ains(1114773296)]);
+				dr1[StringTable.ains(1114645252)] = ValueConverter.ToText(dt1.Rows[i][StringTable.ains(1114645252)]);
+				dr1[StringTable.ains(1114698715)] = ValueConverter.ToDecimal(dt1.Rows[i][StringTable.ains(1114698715)]);
+				dr1[StringTable.ains(1114663655)] = ValueConverter.ToText(dt1.Rows[i][StringTable.ains(1114663655)]);
+				dr1[StringTable.ains(1115389417)] = ValueConverter.ToDecimal(dt1.Rows[i][StringTable.ains(1115389417)]);
+				dr1[StringTable.ains(1115463159)] = ValueConverter.ToText(dt1.Rows[i][StringTable.ains(1115463159)]);
+				dr1[StringTable.ains(1114663786)] = ValueConverter.ToDecimal(dt1.Rows[i][StringTable.ains(1114663786)]);
+				dr1[StringTable.ains(1114637804)] = ValueConverter.ToDecimal(dt1.Rows[i][StringTable.ains(1114637804)]);
+				dr1[StringTable.ains(1114700248)] = ValueConverter.ToText(dt1.Rows[i][StringTable.ains(1115470988)]);
 				gridTable.Rows.Add(dr1);
 			}
 		}
@@ -56,18 +56,18 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 	
 	
 	private void AddItemsFromTable(string itemCode, string filter, string batchCode, string documentType) {
-		queryRunner.aocl(StringTable.ains(1115436378));
-		queryRunner.aocl(StringTable.ains(1114698231), (object)itemCode);
-		queryRunner.aocl(StringTable.ains(1114839342), (object)documentType);
-		queryRunner.aocl(StringTable.ains(1115436475), (object)filter);
+		queryRunner.SetSql(StringTable.ains(1115436378));
+		queryRunner.AddParameter(StringTable.ains(1114698231), (object)itemCode);
+		queryRunner.AddParameter(StringTable.ains(1114839342), (object)documentType);
+		queryRunner.AddParameter(StringTable.ains(1115436475), (object)filter);
 		
 		DataTable dt1 = null;
 		// Unlike LoadItems, nothing is cleared here: the returned rows are appended to the lines
 		// already in the grid.
-		if (queryRunner.aocl(StringTable.ains(1114678444), ref dt1, true) > 0) return;
+		if (queryRunner.Query(StringTable.ains(1114678444), ref dt1, true) > 0) return;
 		if (dt1 != null) {
 			for (int i = 0; i < dt1.Rows.Count; i ++) {
-				string str = ValueConverter.awcr(dt1.Rows[i][StringTable.ains(1114663675)]);
+				string str = ValueConverter.ToText(dt1.Rows[i][StringTable.ains(1114663675)]);
 				// The row key joins the header code, item code, current ticks and loop index, so
 				// rows added in one call differ even when DateTime.Now returns the same ticks for
 				// each.
@@ -76,18 +76,18 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 				dr1[StringTable.ains(1114679833)] = rowKey;
 				dr1[StringTable.ains(1115390203)] = batchCode;
 				dr1[StringTable.ains(1114638846)] = StringTable.ains(1114642196);
-				dr1[StringTable.ains(1114769599)] = ValueConverter.awcr(dt1.Rows[i][StringTable.ains(1114769599)]);
-				dr1[StringTable.ains(1114682231)] = ValueConverter.awcr(dt1.Rows[i][StringTable.ains(1115389434)]);
-				dr1[StringTable.ains(1114663675)] = ValueConverter.awcr(dt1.Rows[i][StringTable.ains(1114663675)]);
-				dr1[StringTable.ains(1114773296)] = ValueConverter.awcr(dt1.Rows[i][StringTable.ains(1114773296)]);
-				dr1[StringTable.ains(1114645252)] = ValueConverter.awcr(dt1.Rows[i][StringTable.ains(1114645252)]);
-				dr1[StringTable.ains(1114698715)] = ValueConverter.awct(dt1.Rows[i][StringTable.ains(1114698715)]);
-				dr1[StringTable.ains(1114663655)] = ValueConverter.awcr(dt1.Rows[i][StringTable.ains(1114663655)]);
-				dr1[StringTable.ains(1115389417)] = ValueConverter.awct(dt1.Rows[i][StringTable.ains(1115389417)]);
-				dr1[StringTable.ains(1115463159)] = ValueConverter.awcr(dt1.Rows[i][StringTable.ains(1115463159)]);
-				dr1[StringTable.ains(1114663786)] = ValueConverter.awct(dt1.Rows[i][StringTable.ains(1114663786)]);
-				dr1[StringTable.ains(1114637804)] = ValueConverter.awct(dt1.Rows[i][StringTable.ains(1114637804)]);
-				dr1[StringTable.ains(1114700248)] = ValueConverter.awcr(dt1.Rows[i][StringTable.ains(1115470988)]);
+				dr1[StringTable.ains(1114769599)] = ValueConverter.ToText(dt1.Rows[i][StringTable.ains(1114769599)]);
+				dr1[StringTable.ains(1114682231)] = ValueConverter.ToText(dt1.Rows[i][StringTable.ains(1115389434)]);
+				dr1[StringTable.ains(1114663675)] = ValueConverter.ToText(dt1.Rows[i][StringTable.ains(1114663675)]);
+				dr1[StringTable.ains(1114773296)] = ValueConverter.ToText(dt1.Rows[i][StringTable.ains(1114773296)]);
+				dr1[StringTable.ains(1114645252)] = ValueConverter.ToText(dt1.Rows[i][StringTable.ains(1114645252)]);
+				dr1[StringTable.ains(1114698715)] = ValueConverter.ToDecimal(dt1.Rows[i][StringTable.ains(1114698715)]);
+				dr1[StringTable.ains(1114663655)] = ValueConverter.ToText(dt1.Rows[i][StringTable.ains(1114663655)]);
+				dr1[StringTable.ains(1115389417)] = ValueConverter.ToDecimal(dt1.Rows[i][StringTable.ains(1115389417)]);
+				dr1[StringTable.ains(1115463159)] = ValueConverter.ToText(dt1.Rows[i][StringTable.ains(1115463159)]);
+				dr1[StringTable.ains(1114663786)] = ValueConverter.ToDecimal(dt1.Rows[i][StringTable.ains(1114663786)]);
+				dr1[StringTable.ains(1114637804)] = ValueConverter.ToDecimal(dt1.Rows[i][StringTable.ains(1114637804)]);
+				dr1[StringTable.ains(1114700248)] = ValueConverter.ToText(dt1.Rows[i][StringTable.ains(1115470988)]);
 				gridTable.Rows.Add(dr1);
 			}
 		}
@@ -114,16 +114,16 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 		if (dt == null) return;
 		foreach (DataRow dr1 in dt.Rows) {
 			dr1.BeginEdit();
-			itemCode = ValueConverter.awcr(dr1[StringTable.ains(1114663675)]);
-			unit = ValueConverter.awcr(dr1[StringTable.ains(1114663655)]);
-			qty = ValueConverter.awct(dr1[StringTable.ains(1114698715)]);
-			priceType = ValueConverter.awcr(dr1[StringTable.ains(1114769751)]);
+			itemCode = ValueConverter.ToText(dr1[StringTable.ains(1114663675)]);
+			unit = ValueConverter.ToText(dr1[StringTable.ains(1114663655)]);
+			qty = ValueConverter.ToDecimal(dr1[StringTable.ains(1114698715)]);
+			priceType = ValueConverter.ToText(dr1[StringTable.ains(1114769751)]);
 			// A row with no price type falls back to the overload without it; a non-empty type is
 			// passed through so that price list is used.
 			if (priceType.Equals(string.Empty)) {
-				price = priceCalculator.urd(itemCode, sourceLookup.EditValue.ToString(), unit, qty, accountTypeEdit.Text, Convert.ToDecimal(extraAmountEdit.EditValue));
+				price = priceCalculator.GetPrice(itemCode, sourceLookup.EditValue.ToString(), unit, qty, accountTypeEdit.Text, Convert.ToDecimal(extraAmountEdit.EditValue));
 			} else {
-				price = priceCalculator.urd(itemCode, sourceLookup.EditValue.ToString(), unit, qty, accountTypeEdit.Text, Convert.ToDecimal(extraAmountEdit.EditValue), priceType);
+				price = priceCalculator.CalculatePrice(itemCode, sourceLookup.EditValue.ToString(), unit, qty, accountTypeEdit.Text, Convert.ToDecimal(extraAmountEdit.EditValue), priceType);
 			}
 			// The unit price is rounded before the line amount is computed, so the amount is built
 			// from the rounded price and not the raw one.
@@ -132,7 +132,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 			// Discount is a percentage of the unit price, applied before quantity: price 20,
 			// discount 10, qty 3 gives (20 - 10 / 100 * 20) * 3 = 54, rounded to the configured
 			// decimals.
-			dr1[StringTable.ains(1114637804)] = Math.Round((price - ValueConverter.awct(dr1[StringTable.ains(1114760780)]) / 100 * price) * ValueConverter.awct(dr1[StringTable.ains(1114698715)]), AppSettings.aohd);
+			dr1[StringTable.ains(1114637804)] = Math.Round((price - ValueConverter.ToDecimal(dr1[StringTable.ains(1114760780)]) / 100 * price) * ValueConverter.ToDecimal(dr1[StringTable.ains(1114698715)]), AppSettings.aohd);
 			// Every recalculated row gets the same status marker, overwriting whatever status it
 			// was loaded with.
 			dr1[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
@@ -163,31 +163,31 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 		if (dt == null) return;
 		foreach (DataRow dr1 in dt.Rows) {
 			dr1.BeginEdit();
-			itemCode = ValueConverter.awcr(dr1[StringTable.ains(1114663675)]);
-			taxCode = ValueConverter.awcr(dr1[StringTable.ains(1114887174)]);
+			itemCode = ValueConverter.ToText(dr1[StringTable.ains(1114663675)]);
+			taxCode = ValueConverter.ToText(dr1[StringTable.ains(1114887174)]);
 			// The first action computes tax from the line amount; the second clears rate, tax and
 			// code; any other action also zeroes one more column.
 			if (actionBox.Text.Equals(StringTable.ains(1115022791))) {
-				baseAmount = ValueConverter.awct(dr1[StringTable.ains(1114637804)]);
+				baseAmount = ValueConverter.ToDecimal(dr1[StringTable.ains(1114637804)]);
 				taxAmount = 0;
 				// The tax rate and code come from one of four sources chosen by defaultFlag; the final
 				// branch uses the configured default rate and code.
 				if (defaultFlag.Equals(StringTable.ains(1114680445))) {
-					rate = priceCalculator.urd(itemCode, out taxCode);
-					taxAmount = priceCalculator.ure(baseAmount, rate, taxCode);
+					rate = priceCalculator.CalculateCommission(itemCode, out taxCode);
+					taxAmount = priceCalculator.CalculateDiscountAmount(baseAmount, rate, taxCode);
 				} else if (defaultFlag.Equals(StringTable.ains(1114674242))) {
 					rate = selectedRate;
 					taxCode = calcMode;
-					taxAmount = priceCalculator.ure(baseAmount, rate, taxCode);
+					taxAmount = priceCalculator.CalculateDiscountAmount(baseAmount, rate, taxCode);
 				} else if (defaultFlag.Equals(StringTable.ains(1114674298))) {
 					string code;
 					rate = priceCalculator.ure(userEdit.Text, out code);
 					taxCode = code;
-					taxAmount = priceCalculator.ure(baseAmount, rate, taxCode);
+					taxAmount = priceCalculator.CalculateDiscountAmount(baseAmount, rate, taxCode);
 				} else {
 					rate = AppSettings.aoho;
 					taxCode = AppSettings.aomh;
-					taxAmount = priceCalculator.ure(baseAmount, rate, taxCode);
+					taxAmount = priceCalculator.CalculateDiscountAmount(baseAmount, rate, taxCode);
 				}
 				dr1[StringTable.ains(1114760759)] = rate;
 				dr1[StringTable.ains(1114833634)] = taxAmount;
@@ -204,7 +204,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 			}
 			// Rows carrying the marker set when lines are added keep it; every other row is
 			// switched to the recalculated marker.
-			if (! ValueConverter.awcr(dr1[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196))) {
+			if (! ValueConverter.ToText(dr1[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196))) {
 				dr1[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
 			}
 			dr1.EndEdit();
@@ -219,14 +219,14 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 		// Changing an existing document requires delete-level access, because saving it first
 		// removes the stored document and then writes it again.
 		if (customerType == ValueConverter.EditMode.Edit || customerType == ValueConverter.EditMode.Review) {
-			if (! licenseChecker.hel(StringTable.ains(1115425490), PermissionChecker.AccessLevel.Delete, true, out licenseKey)) return;
+			if (! licenseChecker.CheckPermission(StringTable.ains(1115425490), PermissionChecker.AccessLevel.Delete, true, out licenseKey)) return;
 		}
 		string docNo, strINV;
 		RecordWriter3 c1;
 		string message = string.Empty;
 		docNo = documentNumber.Trim();
 		string ltt = descriptionEdit.Text.Trim();
-		ValueConverter.awcd(0);
+		ValueConverter.SetProgress(0);
 		// A result of 2 from validation aborts the save before any confirmation is asked.
 		if (validationService.LoadRecordsByMode(docNo, confirm, 0) == 2) return;
 		if (confirm) {
@@ -235,10 +235,10 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 			} else if (customerType == ValueConverter.EditMode.Edit || customerType == ValueConverter.EditMode.Review) {
 				message = string.Format(StringTable.ains(1114827241), ltt);
 			}
-			if (MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) return;
+			if (MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) return;
 		}
 		if (customerType == ValueConverter.EditMode.Add) {
-			ValueConverter.awcd(50);
+			ValueConverter.SetProgress(50);
 			if (descriptionEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587)) {
 				userCacheStore.WriteValue(ltt);
 			}
@@ -246,17 +246,17 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 			priceCalculator.urk(statusText);
 			customerType = ValueConverter.EditMode.View;
 			ApplyModeToControls();
-			ValueConverter.awcd(100);
+			ValueConverter.SetProgress(100);
 			return;
 		}
 		if (customerType == ValueConverter.EditMode.Edit || customerType == ValueConverter.EditMode.Review) {
 			SessionStateHolder uct = new SessionStateHolder(ConfigValues.Session);
-			if (uct.aauc(this, userName, ValueConverter.EditMode.Delete, docNo) == SessionStateHolder.ApprovalResult.Cancelled) {
+			if (uct.RequestApproval(this, userName, ValueConverter.EditMode.Delete, docNo) == SessionStateHolder.ApprovalResult.Cancelled) {
 				return;
 			}
 			// In standard posting mode a non-zero result from this check blocks the save before
 			// any write is queued.
-			if (AppSettings.aoop == AppSettings.PostingMode.Standard && priceCalculator.urd(string.Empty, docNo, true) != 0) return;
+			if (AppSettings.aoop == AppSettings.PostingMode.Standard && priceCalculator.ApplyItemChange(string.Empty, docNo, true) != 0) return;
 			c1 = new RecordWriter3();
 			decimal lrn;
 			DataTable dt1;
@@ -264,8 +264,8 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 			// Every step from here to the final ojc call adds to one batch on c1, so stock and
 			// ledger reversals and the row deletes are applied together or reported together by
 			// rcode.
-			c1.ojd();
-			ValueConverter.awcd(30);
+			c1.Reset();
+			ValueConverter.SetProgress(30);
 			journalWriter.ajzj(docNo, ref c1);
 			if (AppSettings.aoop == AppSettings.PostingMode.Standard) {
 				PostJournalLines(docNo, ref c1);
@@ -273,50 +273,50 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 			priceCalculator.urf(docNo, userName, ref c1);
 			priceCalculator.uri(docNo, userName, StringTable.ains(1114675194), ref c1);
 			priceCalculator.urd(documentNumber, ref c1);
-			ValueConverter.awcd(50);
+			ValueConverter.SetProgress(50);
 			// The document lines are read through the same writer, so their reversals are queued
 			// before the line and header rows are deleted further down.
 			LoadDocumentLines(docNo, ref c1);
 			string lsn = docNo + StringTable.ains(1115434326);
-			priceCalculator.urh(lsn, userName, StringTable.ains(1115434304), ref c1);
+			priceCalculator.ClearImportLinks(lsn, userName, StringTable.ains(1115434304), ref c1);
 			lrn = 0;
-			queryRunner.aocl(StringTable.ains(1115436450));
-			queryRunner.aocl(StringTable.ains(1114698231), (object)docNo);
-			queryRunner.aocl(StringTable.ains(1115472526), (object)sourceLookup.Text);
+			queryRunner.SetSql(StringTable.ains(1115436450));
+			queryRunner.AddParameter(StringTable.ains(1114698231), (object)docNo);
+			queryRunner.AddParameter(StringTable.ains(1115472526), (object)sourceLookup.Text);
 			dt1 = null;
-			if (queryRunner.aocl(StringTable.ains(1114678444), ref dt1, true) == 0 && dt1 != null) {
+			if (queryRunner.Query(StringTable.ains(1114678444), ref dt1, true) == 0 && dt1 != null) {
 				// Only the value from the last returned row is kept; it is then posted back
 				// negated to reverse it.
 				foreach (DataRow dr2 in dt1.Rows) {
-					lrn = ValueConverter.awct(dr2[StringTable.ains(1115346981)]);
+					lrn = ValueConverter.ToDecimal(dr2[StringTable.ains(1115346981)]);
 				}
 				if (lrn != 0) {
-					priceCalculator.urd(sourceLookup.Text, lrn * (-1), ref c1);
+					priceCalculator.AdjustBalance(sourceLookup.Text, lrn * (-1), ref c1);
 				}
 			}
-			ValueConverter.awcd(60);
+			ValueConverter.SetProgress(60);
 			// The delete from preferredUomKey2 is queued and sealed with ojf before the delete from preferredUomKey is
 			// queued.
-			c1.ojc(RecordWriter3.BatchAction.Delete, preferredUomKey2);
-			c1.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), (object)docNo, string.Empty);
-			c1.ojf();
-			ValueConverter.awcd(80);
-			c1.ojc(RecordWriter3.BatchAction.Delete, preferredUomKey);
-			c1.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), (object)docNo, string.Empty);
-			c1.ojf();
+			c1.Begin(RecordWriter3.BatchAction.Delete, preferredUomKey2);
+			c1.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), (object)docNo, string.Empty);
+			c1.EndCommand();
+			ValueConverter.SetProgress(80);
+			c1.Begin(RecordWriter3.BatchAction.Delete, preferredUomKey);
+			c1.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), (object)docNo, string.Empty);
+			c1.EndCommand();
 			// The batch runs only here; a non-zero rcode leaves the form in its edit mode and
 			// reports the text returned in outl.
-			int rcode = c1.ojc(out outl);
+			int rcode = c1.Execute(out outl);
 			c1 = null;
 			if (rcode == 0) {
 				priceCalculator.urk(statusText);
 				if (! isEditing) {
 					// The audit record is written only after the batch succeeded, and is skipped
 					// when isEditing is set.
-					NoOpHelper.aayf(NoOpHelper.AuditAction.Delete, userName, StringTable.ains(1115435578), string.Empty, docNo, NoOpHelper.AuditSource.Document, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, licenseKey);
+					NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Delete, userName, StringTable.ains(1115435578), string.Empty, docNo, NoOpHelper.AuditSource.Document, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, licenseKey);
 				}
 				if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Supervisor) {
-					uct.aauc(userName, ValueConverter.EditMode.Delete, docNo, string.Empty);
+					uct.RecordChange(userName, ValueConverter.EditMode.Delete, docNo, string.Empty);
 				}
 				RefreshOpenForms();
 				if (descriptionEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587)) {
@@ -325,12 +325,12 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 				templateCacheStore.WriteValue(notePrompt);
 				customerType = ValueConverter.EditMode.View;
 				ApplyModeToControls();
-				ValueConverter.awcd(100);
+				ValueConverter.SetProgress(100);
 				CloseMatchingForms();
 				return;
 			}
 			strINV = string.Format(StringTable.ains(1115244322), ltt);
-			ErrorReporter.qbz(strINV, outl);
+			ErrorReporter.Show(strINV, outl);
 		}
 	}
 	
@@ -339,23 +339,23 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 		DataTable dt1;
 		string sqlstr = StringTable.ains(1115435557);
 		dt1 = null;
-		writer.ojc(RecordWriter3.BatchAction.Select);
-		writer.ojc(sqlstr);
-		writer.ojd(StringTable.ains(1114679816), (object)docNo);
+		writer.Begin(RecordWriter3.BatchAction.Select);
+		writer.SetSql(sqlstr);
+		writer.SetValue(StringTable.ains(1114679816), (object)docNo);
 		// A failed select returns quietly, so the caller still goes on to delete the rows without
 		// per-line reversals.
-		if (writer.ojc(ref dt1) > 0) return;
+		if (writer.Run(ref dt1) > 0) return;
 		if (dt1 == null) return;
 		foreach (DataRow dr1 in dt1.Rows) {
-			priceCalculator.urd(ValueConverter.awcr(dr1[StringTable.ains(1115374021)]), ValueConverter.awcr(dr1[StringTable.ains(1115097335)]), ValueConverter.awcr(dr1[StringTable.ains(1114663214)]), ValueConverter.awct(dr1[StringTable.ains(1115374067)]), ValueConverter.awct(dr1[StringTable.ains(1114679962)]), 0, ref writer);
+			priceCalculator.UpdateStock(ValueConverter.ToText(dr1[StringTable.ains(1115374021)]), ValueConverter.ToText(dr1[StringTable.ains(1115097335)]), ValueConverter.ToText(dr1[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(dr1[StringTable.ains(1115374067)]), ValueConverter.ToDecimal(dr1[StringTable.ains(1114679962)]), 0, ref writer);
 			// Stock and ledger reversals per line apply only to two document types; the shape of
 			// the reversal depends on the posting mode.
 			if (userName.Equals(DocumentTypes.afyd) || userName.Equals(DocumentTypes.afye)) {
 				if (AppSettings.aoop == AppSettings.PostingMode.Standard) {
-					priceCalculator.urd(ValueConverter.awcr(dr1[StringTable.ains(1114644440)]), docNo, ValueConverter.awcr(dr1[StringTable.ains(1114663214)]), ref writer);
-					priceCalculator.urd(ValueConverter.awcr(dr1[StringTable.ains(1114663214)]), warehouseCode, ValueConverter.awcr(dr1[StringTable.ains(1114663403)]), ValueConverter.awct(dr1[StringTable.ains(1114679962)]), ValueConverter.awct(dr1[StringTable.ains(1114959212)]), ValueConverter.awcr(dr1[StringTable.ains(1114682231)]), false, ref writer);
+					priceCalculator.ClearImportLinks(ValueConverter.ToText(dr1[StringTable.ains(1114644440)]), docNo, ValueConverter.ToText(dr1[StringTable.ains(1114663214)]), ref writer);
+					priceCalculator.PostBalance(ValueConverter.ToText(dr1[StringTable.ains(1114663214)]), warehouseCode, ValueConverter.ToText(dr1[StringTable.ains(1114663403)]), ValueConverter.ToDecimal(dr1[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(dr1[StringTable.ains(1114959212)]), ValueConverter.ToText(dr1[StringTable.ains(1114682231)]), false, ref writer);
 				} else if (AppSettings.aoop == AppSettings.PostingMode.Detailed) {
-					priceCalculator.urd(ValueConverter.awcr(dr1[StringTable.ains(1114644440)]), ValueConverter.awcr(dr1[StringTable.ains(1114684745)]), ValueConverter.awcr(dr1[StringTable.ains(1115077813)]), ValueConverter.awcr(dr1[StringTable.ains(1114663214)]), ValueConverter.awct(dr1[StringTable.ains(1114679962)]), ValueConverter.awcr(dr1[StringTable.ains(1114663403)]), ValueConverter.awct(dr1[StringTable.ains(1115288874)]), ref writer);
+					priceCalculator.urd(ValueConverter.ToText(dr1[StringTable.ains(1114644440)]), ValueConverter.ToText(dr1[StringTable.ains(1114684745)]), ValueConverter.ToText(dr1[StringTable.ains(1115077813)]), ValueConverter.ToText(dr1[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(dr1[StringTable.ains(1114679962)]), ValueConverter.ToText(dr1[StringTable.ains(1114663403)]), ValueConverter.ToDecimal(dr1[StringTable.ains(1115288874)]), ref writer);
 				}
 			}
 		}
@@ -370,13 +370,13 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 		foreach (DataRow dr2 in itemLookup.FetchRowsByCode(itemCode).Rows) {
 			string unit;
 			decimal price;
-			string mtx = ValueConverter.awcr(dr2[StringTable.ains(1114700248)]);
-			string day = ValueConverter.awcr(dr2[StringTable.ains(1114773296)]);
-			unit = ValueConverter.awcr(dr2[StringTable.ains(1114663655)]);
+			string mtx = ValueConverter.ToText(dr2[StringTable.ains(1114700248)]);
+			string day = ValueConverter.ToText(dr2[StringTable.ains(1114773296)]);
+			unit = ValueConverter.ToText(dr2[StringTable.ains(1114663655)]);
 			string mpb = sourceLookup.EditValue.ToString();
-			qty = ValueConverter.awct(dr2[StringTable.ains(1114698715)]);
+			qty = ValueConverter.ToDecimal(dr2[StringTable.ains(1114698715)]);
 			decimal lSTB = Convert.ToDecimal(extraAmountEdit.EditValue);
-			price = priceCalculator.urd(day, mpb, unit, qty, accountTypeEdit.Text, lSTB);
+			price = priceCalculator.GetPrice(day, mpb, unit, qty, accountTypeEdit.Text, lSTB);
 			// The line amount is quantity times price with no discount and no rounding, unlike
 			// RecalculateRows.
 			decimal lpgs = qty * price;
@@ -385,13 +385,13 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 			string lrn = StringTable.ains(1114678098) + userEdit.Text + StringTable.ains(1114678098) + itemCode + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + i.ToString();
 			dr1 = gridTable.NewRow();
 			dr1[StringTable.ains(1114663675)] = itemCode;
-			dr1[StringTable.ains(1114769599)] = ValueConverter.awcr(dr2[StringTable.ains(1114769599)]);
+			dr1[StringTable.ains(1114769599)] = ValueConverter.ToText(dr2[StringTable.ains(1114769599)]);
 			dr1[StringTable.ains(1114638846)] = StringTable.ains(1114642196);
-			dr1[StringTable.ains(1114682231)] = ValueConverter.awcr(dr2[StringTable.ains(1115389434)]);
+			dr1[StringTable.ains(1114682231)] = ValueConverter.ToText(dr2[StringTable.ains(1115389434)]);
 			dr1[StringTable.ains(1114679833)] = lrn;
 			dr1[StringTable.ains(1115390203)] = batchCode;
-			dr1[StringTable.ains(1114773296)] = ValueConverter.awcr(dr2[StringTable.ains(1114773296)]);
-			dr1[StringTable.ains(1114645252)] = ValueConverter.awcr(dr2[StringTable.ains(1114645252)]);
+			dr1[StringTable.ains(1114773296)] = ValueConverter.ToText(dr2[StringTable.ains(1114773296)]);
+			dr1[StringTable.ains(1114645252)] = ValueConverter.ToText(dr2[StringTable.ains(1114645252)]);
 			dr1[StringTable.ains(1114698715)] = qty;
 			dr1[StringTable.ains(1114663655)] = unit;
 			dr1[StringTable.ains(1114663786)] = price;
@@ -404,16 +404,16 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 	
 	
 	private void OnRefreshClick(object sender, System.EventArgs e) {
-		ValueConverter.awce();
+		ValueConverter.HideProgress();
 		string astr = string.Empty;
 		SaveChildEntries(true, out astr);
-		ValueConverter.aope();
+		ValueConverter.SetActivity();
 	}
 	
 	private void OnNewClick(object sender, System.EventArgs e) {
-		if (! licenseChecker.hel(StringTable.ains(1115425490), PermissionChecker.AccessLevel.Add, true, out licenseKey)) return;
+		if (! licenseChecker.CheckPermission(StringTable.ains(1115425490), PermissionChecker.AccessLevel.Add, true, out licenseKey)) return;
 		if (customerType == ValueConverter.EditMode.Edit || customerType == ValueConverter.EditMode.Add) {
-			MessageBox.Show(string.Format(StringTable.ains(1114701672), descriptionEdit.EditValue), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Question);
+			MessageBox.Show(string.Format(StringTable.ains(1114701672), descriptionEdit.EditValue), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Question);
 			return;
 		}
 		customerType = ValueConverter.EditMode.Add;
@@ -424,9 +424,9 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 	}
 	
 	private void OnSaveClick(object sender, System.EventArgs e) {
-		ValueConverter.awce();
+		ValueConverter.HideProgress();
 		SaveDocument(true);
-		ValueConverter.aope();
+		ValueConverter.SetActivity();
 	}
 	
 	private void OnCloseClick(object sender, System.EventArgs e) {
@@ -450,13 +450,13 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 		} catch (System.Exception) {
 		}
 		if (pfd.Equals(string.Empty)) {
-			MessageBox.Show(string.Format(StringTable.ains(1115376649)), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(string.Format(StringTable.ains(1115376649)), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 		// In standard posting mode a non-zero result from this check for the line key stops the
 		// removal before the user is asked.
-		if (AppSettings.aoop == AppSettings.PostingMode.Standard && priceCalculator.urd(ltt, btdsc, true) != 0) return;
-		if (MessageBox.Show(string.Format(StringTable.ains(1114641592), pfd), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
+		if (AppSettings.aoop == AppSettings.PostingMode.Standard && priceCalculator.ApplyItemChange(ltt, btdsc, true) != 0) return;
+		if (MessageBox.Show(string.Format(StringTable.ains(1114641592), pfd), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
 			gridView.DeleteRow(rh);
 			gridView.SelectRow(rh);
 			// Linked entry rows are removed by the line key unless the line's column holds the
@@ -465,7 +465,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 				UiHelper.RemoveRowsMatchingCode(entryRowsTable, ltt);
 			}
 			// After the grid row is removed, totals are rebuilt so they no longer include it.
-			ValueConverter.awcj((DataTable)itemGrid.DataSource);
+			ValueConverter.RenumberRows((DataTable)itemGrid.DataSource);
 			RecalculateTotals2();
 			gridView.SelectRow(rh);
 		}
@@ -495,11 +495,11 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 		} catch (System.Exception) {
 		}
 		if (pfd.Equals(string.Empty)) {
-			MessageBox.Show(string.Format(StringTable.ains(1115377273)), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(string.Format(StringTable.ains(1115377273)), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 		if (lineType.Equals(StringTable.ains(1114674954))) {
-			MessageBox.Show(string.Format(StringTable.ains(1115377172)), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(string.Format(StringTable.ains(1115377172)), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 		// The amount passed on is the value of one column multiplied by the row's quantity.
@@ -509,7 +509,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 		lpf.ShowDialog();
 		// Changes are reset and marked only when the detail form reports that it changed
 		// something.
-		if (lpf.avsh()) {
+		if (lpf.HasChanges()) {
 			HandleStateReset();
 			hasChanges = true;
 		}

@@ -31,11 +31,11 @@ public sealed partial class DocumentEditForm6 : XtraForm
         for (int i = 0; i < table.Rows.Count; i++)
         {
             decimal lineExtra;
-            goodsTotal += ValueConverter.awct(table.Rows[i][StringTable.ains(1114637804)]);
-            adfs += ValueConverter.awct(table.Rows[i][StringTable.ains(1114698715)]);
-            adft += ValueConverter.awct(table.Rows[i][StringTable.ains(1115372148)]);
-            decimal tientra = ValueConverter.awct(table.Rows[i][StringTable.ains(1114760759)]);
-            decimal lineAmount = ValueConverter.awct(table.Rows[i][StringTable.ains(1114637804)]);
+            goodsTotal += ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1114637804)]);
+            adfs += ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1114698715)]);
+            adft += ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1115372148)]);
+            decimal tientra = ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1114760759)]);
+            decimal lineAmount = ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1114637804)]);
             // The same ratePercentEdit discount applies to every line and is read again for each row; each
             // line's discount is rounded on its own before priceCalculator.urd splits it.
             discountRate = Convert.ToDecimal(ratePercentEdit.EditValue);
@@ -44,19 +44,19 @@ public sealed partial class DocumentEditForm6 : XtraForm
                 // At 10% a line of 250 becomes 250 - 25 = 225.
                 lineAmount = lineAmount - Math.Round(discountRate / 100 * lineAmount, AppSettings.aohd);
             }
-            decimal lineResult = priceCalculator.urd(lineAmount, tientra, out lineExtra, ValueConverter.awcr(table.Rows[i][StringTable.ains(1114887174)]));
+            decimal lineResult = priceCalculator.CalculateVat(lineAmount, tientra, out lineExtra, ValueConverter.ToText(table.Rows[i][StringTable.ains(1114887174)]));
             extraTotal += lineExtra;
             lineResultTotal += lineResult;
-            if (ValueConverter.awcr(table.Rows[i][StringTable.ains(1114772287)]).Equals(StringTable.ains(1115388814)))
+            if (ValueConverter.ToText(table.Rows[i][StringTable.ains(1114772287)]).Equals(StringTable.ains(1115388814)))
             {
-                reducedTotal += ValueConverter.awct(table.Rows[i][StringTable.ains(1114637804)]);
+                reducedTotal += ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1114637804)]);
             }
-            decimal atot = ValueConverter.awct(table.Rows[i][StringTable.ains(1115372148)]);
+            decimal atot = ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1115372148)]);
             // A line adds to the confirmed total only when the column is non-blank and its amount
             // is positive.
-            if (!ValueConverter.awcr(table.Rows[i][StringTable.ains(1115372050)]).Trim().Equals(string.Empty) && atot > 0)
+            if (!ValueConverter.ToText(table.Rows[i][StringTable.ains(1115372050)]).Trim().Equals(string.Empty) && atot > 0)
             {
-                confirmedTotal += ValueConverter.awct(table.Rows[i][StringTable.ains(1114637804)]);
+                confirmedTotal += ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1114637804)]);
             }
             rowCount++;
         }

@@ -47,24 +47,24 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         foreach (DataRow row in primaryTable.Rows)
         {
             quantity = 0;
-            itemCode = ValueConverter.awcr(row[StringTable.ains(1114679833)]);
-            quantity = ValueConverter.awcu(row[StringTable.ains(1114698715)]);
-            itemName = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
-            conversion = ValueConverter.awct(row[StringTable.ains(1115372093)]);
+            itemCode = ValueConverter.ToText(row[StringTable.ains(1114679833)]);
+            quantity = ValueConverter.ToInt(row[StringTable.ains(1114698715)]);
+            itemName = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
+            conversion = ValueConverter.ToDecimal(row[StringTable.ains(1115372093)]);
             // Convert.ToInt32 rounds the conversion to the nearest whole number, with halves going
             // to the even number. For example, 1.5 becomes 2 and 2.5 also becomes 2. So 3 units
             // with a conversion of 12 expect 36 entry lines.
             quantity = quantity * Convert.ToInt32(conversion);
             // Only rows whose type column holds this one value are checked against the entry
             // lines. All other rows are skipped.
-            if (ValueConverter.awcr(row[StringTable.ains(1114769599)]).Equals(StringTable.ains(1114675194)))
+            if (ValueConverter.ToText(row[StringTable.ains(1114769599)]).Equals(StringTable.ains(1114675194)))
             {
                 lineCount = CountLinesByCode(itemCode);
                 // Each entry line stands for one unit, so the converted quantity must equal the
                 // number of lines that carry this item code.
                 if (quantity != lineCount)
                 {
-                    message = message + StringTable.ains(1114928185) + itemName + StringTable.ains(1114670877) + ValueConverter.awcr(row[StringTable.ains(1114645252)]) + StringTable.ains(1115375216);
+                    message = message + StringTable.ains(1114928185) + itemName + StringTable.ains(1114670877) + ValueConverter.ToText(row[StringTable.ains(1114645252)]) + StringTable.ains(1115375216);
                     mismatchCount++;
                 }
             }
@@ -86,7 +86,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             {
                 if (!isEditing)
                 {
-                    MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
                 result = 1;
             }
@@ -94,7 +94,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             {
                 // Answering Yes accepts the mismatch and lets the save go on. Answering No stops
                 // it.
-                if (MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
+                if (MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
                 {
                     result = 0;
                 }
@@ -118,7 +118,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
 
         foreach (object row in entryRowsTable.Rows)
         {
-            if (ValueConverter.awcr(((DataRow)row)[StringTable.ains(1114679833)]).Equals(itemCode))
+            if (ValueConverter.ToText(((DataRow)row)[StringTable.ains(1114679833)]).Equals(itemCode))
             {
                 count++;
             }
@@ -137,7 +137,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
 
         foreach (object row in entryRowsTable.Rows)
         {
-            if (ValueConverter.awcr(((DataRow)row)[StringTable.ains(1115393228)]).Equals(account))
+            if (ValueConverter.ToText(((DataRow)row)[StringTable.ains(1115393228)]).Equals(account))
             {
                 count++;
             }
@@ -166,10 +166,10 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         {
             foreach (object row in entryRowsTable.Rows)
             {
-                entryId = ValueConverter.awcr(((DataRow)row)[StringTable.ains(1115342924)]);
-                batch.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1114959092));
-                batch.ojc(StringTable.ains(1114958470), StringTable.ains(1114673589), (object)entryId, StringTable.ains(1114674021));
-                batch.ojf();
+                entryId = ValueConverter.ToText(((DataRow)row)[StringTable.ains(1115342924)]);
+                batch.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1114959092));
+                batch.AddWhere(StringTable.ains(1114958470), StringTable.ains(1114673589), (object)entryId, StringTable.ains(1114674021));
+                batch.EndCommand();
             }
         }
 
@@ -190,25 +190,25 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         foreach (DataRow row in entryRowsTable.Rows)
         {
             reference = descriptionEdit.Text.Trim();
-            entryId = ValueConverter.awcr(row[StringTable.ains(1115342924)]);
+            entryId = ValueConverter.ToText(row[StringTable.ains(1115342924)]);
             entryAccount = string.Empty;
             pairedAccount = string.Empty;
             // Lines with this status get the trimmed description put in front of their code to
             // form the account. Other statuses use the bare code.
-            if (ValueConverter.awcr(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+            if (ValueConverter.ToText(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
             {
-                entryAccount = reference + ValueConverter.awcr(row[StringTable.ains(1114679833)]);
-                if (!ValueConverter.awcr(row[StringTable.ains(1115393228)]).Equals(string.Empty))
+                entryAccount = reference + ValueConverter.ToText(row[StringTable.ains(1114679833)]);
+                if (!ValueConverter.ToText(row[StringTable.ains(1115393228)]).Equals(string.Empty))
                 {
-                    pairedAccount = reference + ValueConverter.awcr(row[StringTable.ains(1115393228)]);
+                    pairedAccount = reference + ValueConverter.ToText(row[StringTable.ains(1115393228)]);
                 }
 
                 if ((int)AppSettings.aoop == 0)
                 {
                     priceCalculator.urd(entryId, entryAccount, reference, documentDate.DateTime,
-                        userName, paymentMethodEdit.EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1114663675)]), ValueConverter.awct(row[StringTable.ains(1114663786)]), ref batch);
+                        userName, paymentMethodEdit.EditValue.ToString(), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ref batch);
 
-                    priceCalculator.urd(entryId, ValueConverter.awcr(row[StringTable.ains(1114663675)]), entryAccount, pairedAccount, null, reference, userName, StringTable.ains(1114674978), ref batch);
+                    priceCalculator.urd(entryId, ValueConverter.ToText(row[StringTable.ains(1114663675)]), entryAccount, pairedAccount, null, reference, userName, StringTable.ains(1114674978), ref batch);
                 }
             }
             else
@@ -222,20 +222,20 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                     // Without primaryTable, the item status shown in the warning stays empty.
                     if (primaryTable != null)
                     {
-                        itemStatus = ValueConverter.awcr(ValueConverter.awcl(primaryTable, StringTable.ains(1115433692), ValueConverter.awcr(row[StringTable.ains(1114663675)]))[StringTable.ains(1114638846)]);
+                        itemStatus = ValueConverter.ToText(ValueConverter.FindRow(primaryTable, StringTable.ains(1115433692), ValueConverter.ToText(row[StringTable.ains(1114663675)]))[StringTable.ains(1114638846)]);
                     }
 
-                    MessageBox.Show(StringTable.ains(1115433675) + ValueConverter.awcr(row[StringTable.ains(1114638846)]) + StringTable.ains(1115433634) + itemStatus, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(StringTable.ains(1115433675) + ValueConverter.ToText(row[StringTable.ains(1114638846)]) + StringTable.ains(1115433634) + itemStatus, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return -1;
                 }
 
-                entryAccount = ValueConverter.awcr(row[StringTable.ains(1114679833)]);
+                entryAccount = ValueConverter.ToText(row[StringTable.ains(1114679833)]);
                 if ((int)AppSettings.aoop == 0)
                 {
                     priceCalculator.urd(entryId, entryAccount, reference, documentDate.DateTime,
-                         userName, paymentMethodEdit.EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1114663675)]), ValueConverter.awct(row[StringTable.ains(1114663786)]), ref batch);
+                         userName, paymentMethodEdit.EditValue.ToString(), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ref batch);
 
-                    priceCalculator.urd(entryId, ValueConverter.awcr(row[StringTable.ains(1114663675)]), entryAccount, pairedAccount, null, reference, userName, StringTable.ains(1114674978), ref batch);
+                    priceCalculator.urd(entryId, ValueConverter.ToText(row[StringTable.ains(1114663675)]), entryAccount, pairedAccount, null, reference, userName, StringTable.ains(1114674978), ref batch);
                 }
             }
         }
@@ -255,10 +255,10 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         query = StringTable.ains(1115433804);
         DataTable rows = null;
 
-        batch.ojc(RecordWriter3.BatchAction.Query);
-        batch.ojc(query);
-        batch.ojd(StringTable.ains(1115386032), reference);
-        batch.ojc(ref rows);
+        batch.Begin(RecordWriter3.BatchAction.Query);
+        batch.SetSql(query);
+        batch.SetValue(StringTable.ains(1115386032), reference);
+        batch.Run(ref rows);
     }
 
     /// <summary>
@@ -273,22 +273,22 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         query = StringTable.ains(1115386109);
         DataTable rows = null;
 
-        batch.ojc(RecordWriter3.BatchAction.Query);
-        batch.ojc(query);
-        batch.ojd(StringTable.ains(1115386032), reference);
+        batch.Begin(RecordWriter3.BatchAction.Query);
+        batch.SetSql(query);
+        batch.SetValue(StringTable.ains(1115386032), reference);
         // A result above zero ends the method before any line is written.
-        if (batch.ojc(ref rows) > 0)
+        if (batch.Run(ref rows) > 0)
         {
             return;
         }
 
         foreach (DataRow row in rows.Rows)
         {
-            entryId = ValueConverter.awcr(row[StringTable.ains(1115342924)]);
-            string itemAccount = ValueConverter.awcr(row[StringTable.ains(1114679833)]);
-            string pairedAccount = ValueConverter.awcr(row[StringTable.ains(1115393228)]);
-            priceCalculator.urf(entryId + StringTable.ains(1114678098) + itemAccount, ValueConverter.awcr(row[StringTable.ains(1114679816)]), ValueConverter.awcr(row[StringTable.ains(1114663675)]), ref batch);
-            priceCalculator.urf(entryId + StringTable.ains(1114678098) + pairedAccount, ValueConverter.awcr(row[StringTable.ains(1114679816)]), ValueConverter.awcr(row[StringTable.ains(1114663675)]), ref batch);
+            entryId = ValueConverter.ToText(row[StringTable.ains(1115342924)]);
+            string itemAccount = ValueConverter.ToText(row[StringTable.ains(1114679833)]);
+            string pairedAccount = ValueConverter.ToText(row[StringTable.ains(1115393228)]);
+            priceCalculator.ClearImportLinks(entryId + StringTable.ains(1114678098) + itemAccount, ValueConverter.ToText(row[StringTable.ains(1114679816)]), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ref batch);
+            priceCalculator.ClearImportLinks(entryId + StringTable.ains(1114678098) + pairedAccount, ValueConverter.ToText(row[StringTable.ains(1114679816)]), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ref batch);
         }
     }
 
@@ -351,24 +351,24 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         allocated = 0;
         DataTable rows = null;
 
-        batch.ojc(RecordWriter3.BatchAction.Query);
-        batch.ojc(query);
-        batch.ojd(StringTable.ains(1114679816), documentCode);
+        batch.Begin(RecordWriter3.BatchAction.Query);
+        batch.SetSql(query);
+        batch.SetValue(StringTable.ains(1114679816), documentCode);
         // A result above zero ends the method with nothing posted.
-        if (batch.ojc(ref rows) > 0)
+        if (batch.Run(ref rows) > 0)
         {
             return;
         }
 
         foreach (DataRow row in rows.Rows)
         {
-            amount = ValueConverter.awct(row[StringTable.ains(1114927170)]);
-            account = ValueConverter.awcr(row[StringTable.ains(1114927217)]);
+            amount = ValueConverter.ToDecimal(row[StringTable.ains(1114927170)]);
+            account = ValueConverter.ToText(row[StringTable.ains(1114927217)]);
             // For these two types the row amount is ignored. The allocation returned for the
             // account is posted when it is above zero.
             if (distributionType.Equals(StringTable.ains(1114689329)) || distributionType.Equals(StringTable.ains(1114680627)))
             {
-                allocated = priceCalculator.urd(documentCode, accountTypeEdit.Text, Convert.ToDecimal(extraAmountEdit.EditValue), account, distributionType, ref batch);
+                allocated = priceCalculator.GetAccountAmount(documentCode, accountTypeEdit.Text, Convert.ToDecimal(extraAmountEdit.EditValue), account, distributionType, ref batch);
                 if (distributionType.Equals(StringTable.ains(1114689329)))
                 {
                     // Only the first type adds to openingBalance. WriteAllocationTotals takes openingBalance off the
@@ -410,11 +410,11 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                     }
                     if (distributionType.Equals(StringTable.ains(1114927692)) || distributionType.Equals(StringTable.ains(1114927639)))
                     {
-                        limitRate = ValueConverter.awct(row[StringTable.ains(1114887345)]);
-                        limitType = ValueConverter.awcr(row[StringTable.ains(1114773093)]);
+                        limitRate = ValueConverter.ToDecimal(row[StringTable.ains(1114887345)]);
+                        limitType = ValueConverter.ToText(row[StringTable.ains(1114773093)]);
                         // The limit deduction is worked out on the amount before it is rounded on
                         // the next line. It is only taken off when limitRate is above zero.
-                        deduction = priceCalculator.ure(amount, limitRate, limitType);
+                        deduction = priceCalculator.CalculateDiscountAmount(amount, limitRate, limitType);
                         amount = Math.Round(amount, AppSettings.aohd);
                         if (limitRate > Decimal.Zero)
                         {
@@ -512,13 +512,13 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         // The four totals are written together onto the document row that matches the trimmed
         // description.
         string documentCode = descriptionEdit.Text.Trim();
-        batch.ojc(RecordWriter3.BatchAction.Update, StringTable.ains(1114743747));
-        batch.ojd(StringTable.ains(1115418104), discountAmount);
-        batch.ojd(StringTable.ains(1115418102), taxAmount);
-        batch.ojd(StringTable.ains(1115418084), feeAmount);
-        batch.ojd(StringTable.ains(1115418002), chargeAmount);
-        batch.ojc(StringTable.ains(1114684745), StringTable.ains(1114673589), (object)documentCode, string.Empty);
-        batch.ojf();
+        batch.Begin(RecordWriter3.BatchAction.Update, StringTable.ains(1114743747));
+        batch.SetValue(StringTable.ains(1115418104), discountAmount);
+        batch.SetValue(StringTable.ains(1115418102), taxAmount);
+        batch.SetValue(StringTable.ains(1115418084), feeAmount);
+        batch.SetValue(StringTable.ains(1115418002), chargeAmount);
+        batch.AddWhere(StringTable.ains(1114684745), StringTable.ains(1114673589), (object)documentCode, string.Empty);
+        batch.EndCommand();
 
     }
 
@@ -529,164 +529,164 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         if (aden.Trim().Equals(string.Empty))
         {
             aden = appDataService.GetNextNumber(StringTable.ains(1114742951), StringTable.ains(1114655535));
-            batch.ojc(RecordWriter3.BatchAction.Insert, StringTable.ains(1114742951));
-            batch.ojd(StringTable.ains(1114655535), aden);
-            batch.ojd(StringTable.ains(1115433076), sourceLookup.EditValue);
-            batch.ojd(StringTable.ains(1114769323), adep);
-            batch.ojd(StringTable.ains(1114768472), adeq);
-            batch.ojd(StringTable.ains(1114768469), ader);
-            batch.ojd(StringTable.ains(1114768125), ades);
-            batch.ojd(StringTable.ains(1114768224), adet);
-            batch.ojd(StringTable.ains(1114768145), adeu);
-            batch.ojd(StringTable.ains(1114769311), adev);
+            batch.Begin(RecordWriter3.BatchAction.Insert, StringTable.ains(1114742951));
+            batch.SetValue(StringTable.ains(1114655535), aden);
+            batch.SetValue(StringTable.ains(1115433076), sourceLookup.EditValue);
+            batch.SetValue(StringTable.ains(1114769323), adep);
+            batch.SetValue(StringTable.ains(1114768472), adeq);
+            batch.SetValue(StringTable.ains(1114768469), ader);
+            batch.SetValue(StringTable.ains(1114768125), ades);
+            batch.SetValue(StringTable.ains(1114768224), adet);
+            batch.SetValue(StringTable.ains(1114768145), adeu);
+            batch.SetValue(StringTable.ains(1114769311), adev);
 
 
-            batch.ojd(StringTable.ains(1114749296), AppSettings.aogx);
+            batch.SetValue(StringTable.ains(1114749296), AppSettings.OfficeCode);
 
             // Optional fields are only written when they are not empty. On update, an empty value
             // leaves the stored value as it was.
             if (!string.IsNullOrEmpty(adfe))
             {
-                batch.ojd(StringTable.ains(1114768110), adfe);
+                batch.SetValue(StringTable.ains(1114768110), adfe);
             }
 
             if (!string.IsNullOrEmpty(adff))
             {
-                batch.ojd(StringTable.ains(1114768018), adff);
+                batch.SetValue(StringTable.ains(1114768018), adff);
             }
 
             if (!string.IsNullOrEmpty(adfg))
             {
-                batch.ojd(StringTable.ains(1114768208), adfg);
+                batch.SetValue(StringTable.ains(1114768208), adfg);
             }
 
             if (!string.IsNullOrEmpty(extraField4))
             {
-                batch.ojd(StringTable.ains(1114768199), extraField4);
+                batch.SetValue(StringTable.ains(1114768199), extraField4);
             }
 
             if (!string.IsNullOrEmpty(adfi))
             {
-                batch.ojd(StringTable.ains(1114768056), adfi);
+                batch.SetValue(StringTable.ains(1114768056), adfi);
             }
 
             if (!string.IsNullOrEmpty(extraField6))
             {
-                batch.ojd(StringTable.ains(1114768043), extraField6);
+                batch.SetValue(StringTable.ains(1114768043), extraField6);
             }
 
             if (!string.IsNullOrEmpty(extraField7))
             {
-                batch.ojd(StringTable.ains(1114768132), extraField7);
+                batch.SetValue(StringTable.ains(1114768132), extraField7);
             }
 
             if (!string.IsNullOrEmpty(adfl))
             {
-                batch.ojd(StringTable.ains(1114768172), adfl);
+                batch.SetValue(StringTable.ains(1114768172), adfl);
             }
-            batch.ojf();
+            batch.EndCommand();
         }
         else
         {
-            batch.ojc(RecordWriter3.BatchAction.Update, StringTable.ains(1114742951));
-            batch.ojd(StringTable.ains(1115433076), sourceLookup.EditValue);
-            batch.ojd(StringTable.ains(1114769323), adep);
-            batch.ojd(StringTable.ains(1114768472), adeq);
-            batch.ojd(StringTable.ains(1114768469), ader);
-            batch.ojd(StringTable.ains(1114768125), ades);
-            batch.ojd(StringTable.ains(1114768224), adet);
-            batch.ojd(StringTable.ains(1114768145), adeu);
-            batch.ojd(StringTable.ains(1114769311), adev);
+            batch.Begin(RecordWriter3.BatchAction.Update, StringTable.ains(1114742951));
+            batch.SetValue(StringTable.ains(1115433076), sourceLookup.EditValue);
+            batch.SetValue(StringTable.ains(1114769323), adep);
+            batch.SetValue(StringTable.ains(1114768472), adeq);
+            batch.SetValue(StringTable.ains(1114768469), ader);
+            batch.SetValue(StringTable.ains(1114768125), ades);
+            batch.SetValue(StringTable.ains(1114768224), adet);
+            batch.SetValue(StringTable.ains(1114768145), adeu);
+            batch.SetValue(StringTable.ains(1114769311), adev);
 
             if (!string.IsNullOrEmpty(adfe))
             {
-                batch.ojd(StringTable.ains(1114768110), adfe);
+                batch.SetValue(StringTable.ains(1114768110), adfe);
             }
 
             if (!string.IsNullOrEmpty(adff))
             {
-                batch.ojd(StringTable.ains(1114768018), adff);
+                batch.SetValue(StringTable.ains(1114768018), adff);
             }
 
             if (!string.IsNullOrEmpty(adfg))
             {
-                batch.ojd(StringTable.ains(1114768208), adfg);
+                batch.SetValue(StringTable.ains(1114768208), adfg);
             }
 
             if (!string.IsNullOrEmpty(extraField4))
             {
-                batch.ojd(StringTable.ains(1114768199), extraField4);
+                batch.SetValue(StringTable.ains(1114768199), extraField4);
             }
 
             if (!string.IsNullOrEmpty(adfi))
             {
-                batch.ojd(StringTable.ains(1114768056), adfi);
+                batch.SetValue(StringTable.ains(1114768056), adfi);
             }
 
             if (!string.IsNullOrEmpty(extraField6))
             {
-                batch.ojd(StringTable.ains(1114768043), extraField6);
+                batch.SetValue(StringTable.ains(1114768043), extraField6);
             }
 
             if (!string.IsNullOrEmpty(extraField7))
             {
-                batch.ojd(StringTable.ains(1114768132), extraField7);
+                batch.SetValue(StringTable.ains(1114768132), extraField7);
             }
 
             if (!string.IsNullOrEmpty(adfl))
             {
-                batch.ojd(StringTable.ains(1114768172), adfl);
+                batch.SetValue(StringTable.ains(1114768172), adfl);
             }
-            batch.ojc(StringTable.ains(1114655535), StringTable.ains(1114673589), (object)aden, StringTable.ains(1114674021));
-            batch.ojf();
+            batch.AddWhere(StringTable.ains(1114655535), StringTable.ains(1114673589), (object)aden, StringTable.ains(1114674021));
+            batch.EndCommand();
         }
 
         // The second record is inserted for new documents or when no records exist for documentNo.
         // Otherwise it is updated.
         if ((!appDataService.HasRecordsFor(documentNo)) || customerType == ValueConverter.EditMode.New)
         {
-            batch.ojc(RecordWriter3.BatchAction.Insert, StringTable.ains(1114743478));
-            batch.ojd(StringTable.ains(1114743482), documentNo);
-            batch.ojd(StringTable.ains(1114743258), aden);
-            batch.ojd(StringTable.ains(1115065736), documentReference);
-            batch.ojd(StringTable.ains(1115065793), adew);
-            batch.ojd(StringTable.ains(1115065832), adey);
-            batch.ojd(StringTable.ains(1115065852), adez);
-            batch.ojd(StringTable.ains(1115433061), adfa);
-            batch.ojd(StringTable.ains(1114745477), amountOutstanding);
-            batch.ojd(StringTable.ains(1115065830), adfd);
-            batch.ojd(StringTable.ains(1115423101), StringTable.ains(1115135530));
-            batch.ojd(StringTable.ains(1115423087), string.Empty);
-            batch.ojd(StringTable.ains(1115423004), string.Empty);
-            batch.ojd(StringTable.ains(1115426685), notes);
-            batch.ojf();
+            batch.Begin(RecordWriter3.BatchAction.Insert, StringTable.ains(1114743478));
+            batch.SetValue(StringTable.ains(1114743482), documentNo);
+            batch.SetValue(StringTable.ains(1114743258), aden);
+            batch.SetValue(StringTable.ains(1115065736), documentReference);
+            batch.SetValue(StringTable.ains(1115065793), adew);
+            batch.SetValue(StringTable.ains(1115065832), adey);
+            batch.SetValue(StringTable.ains(1115065852), adez);
+            batch.SetValue(StringTable.ains(1115433061), adfa);
+            batch.SetValue(StringTable.ains(1114745477), amountOutstanding);
+            batch.SetValue(StringTable.ains(1115065830), adfd);
+            batch.SetValue(StringTable.ains(1115423101), StringTable.ains(1115135530));
+            batch.SetValue(StringTable.ains(1115423087), string.Empty);
+            batch.SetValue(StringTable.ains(1115423004), string.Empty);
+            batch.SetValue(StringTable.ains(1115426685), notes);
+            batch.EndCommand();
         }
         else
         {
-            batch.ojc(RecordWriter3.BatchAction.Update, StringTable.ains(1114743478));
-            batch.ojd(StringTable.ains(1114743482), documentNo);
-            batch.ojd(StringTable.ains(1114743258), aden);
-            batch.ojd(StringTable.ains(1115065736), documentReference);
+            batch.Begin(RecordWriter3.BatchAction.Update, StringTable.ains(1114743478));
+            batch.SetValue(StringTable.ains(1114743482), documentNo);
+            batch.SetValue(StringTable.ains(1114743258), aden);
+            batch.SetValue(StringTable.ains(1115065736), documentReference);
             // In Edit mode a negative adew is replaced by adex. LoadHeader sets adex from the same
             // column as adew, so it keeps the value that was loaded.
             if (customerType == ValueConverter.EditMode.Edit && adew < 0)
             {
-                batch.ojd(StringTable.ains(1115065793), adex);
+                batch.SetValue(StringTable.ains(1115065793), adex);
             }
             else
             {
-                batch.ojd(StringTable.ains(1115065793), adew);
+                batch.SetValue(StringTable.ains(1115065793), adew);
             }
-            batch.ojd(StringTable.ains(1115065832), adey);
-            batch.ojd(StringTable.ains(1115065852), adez);
-            batch.ojd(StringTable.ains(1115433061), adfa);
-            batch.ojd(StringTable.ains(1114745477), amountOutstanding);
-            batch.ojd(StringTable.ains(1115065830), adfd);
-            batch.ojd(StringTable.ains(1115426685), notes);
+            batch.SetValue(StringTable.ains(1115065832), adey);
+            batch.SetValue(StringTable.ains(1115065852), adez);
+            batch.SetValue(StringTable.ains(1115433061), adfa);
+            batch.SetValue(StringTable.ains(1114745477), amountOutstanding);
+            batch.SetValue(StringTable.ains(1115065830), adfd);
+            batch.SetValue(StringTable.ains(1115426685), notes);
             // The update matches on documentNumber, while the value written above comes from
             // documentNo.
-            batch.ojc(StringTable.ains(1114743482), StringTable.ains(1114673589), (object)documentNumber, string.Empty);
-            batch.ojf();
+            batch.AddWhere(StringTable.ains(1114743482), StringTable.ains(1114673589), (object)documentNumber, string.Empty);
+            batch.EndCommand();
         }
     }
 
@@ -696,46 +696,46 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void LoadHeader(string documentNo, bool markLoaded)
     {
-        queryRunner.aocl(StringTable.ains(1115432977));
-        queryRunner.aocl(StringTable.ains(1114698231), documentNo);
+        queryRunner.SetSql(StringTable.ains(1115432977));
+        queryRunner.AddParameter(StringTable.ains(1114698231), documentNo);
         DataTable header = null;
-        if (queryRunner.aocl(StringTable.ains(1114678444), ref header, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114678444), ref header, true) > 0)
         {
             return;
         }
 
         if (header != null && header.Rows.Count > 0)
         {
-            aden = ValueConverter.awcr(header.Rows[0][StringTable.ains(1115433345)]);
+            aden = ValueConverter.ToText(header.Rows[0][StringTable.ains(1115433345)]);
 
-            adep = ValueConverter.awcr(header.Rows[0][StringTable.ains(1114769323)]);
-            adeq = ValueConverter.awcr(header.Rows[0][StringTable.ains(1114768472)]);
-            ader = ValueConverter.awcr(header.Rows[0][StringTable.ains(1114768469)]);
-            ades = ValueConverter.awcr(header.Rows[0][StringTable.ains(1114768125)]);
-            adet = ValueConverter.awcr(header.Rows[0][StringTable.ains(1114768224)]);
-            adeu = ValueConverter.awcr(header.Rows[0][StringTable.ains(1114768145)]);
-            adev = ValueConverter.awcr(header.Rows[0][StringTable.ains(1114769311)]);
+            adep = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114769323)]);
+            adeq = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114768472)]);
+            ader = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114768469)]);
+            ades = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114768125)]);
+            adet = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114768224)]);
+            adeu = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114768145)]);
+            adev = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114769311)]);
 
-            adez = ValueConverter.awct(header.Rows[0][StringTable.ains(1115065852)]);
-            adfa = ValueConverter.awct(header.Rows[0][StringTable.ains(1115433061)]);
+            adez = ValueConverter.ToDecimal(header.Rows[0][StringTable.ains(1115065852)]);
+            adfa = ValueConverter.ToDecimal(header.Rows[0][StringTable.ains(1115433061)]);
 
-            documentReference = ValueConverter.awcr(header.Rows[0][StringTable.ains(1115065736)]);
+            documentReference = ValueConverter.ToText(header.Rows[0][StringTable.ains(1115065736)]);
             // adew and adex are loaded from the same column. adex keeps the loaded value for
             // WriteHeaderRecord to fall back on.
-            adew = ValueConverter.awcu(header.Rows[0][StringTable.ains(1115065793)]);
-            adex = ValueConverter.awcu(header.Rows[0][StringTable.ains(1115065793)]);
-            adey = ValueConverter.awcr(header.Rows[0][StringTable.ains(1115065832)]);
-            amountOutstanding = ValueConverter.awct(header.Rows[0][StringTable.ains(1114745477)]);
-            adfd = ValueConverter.awcx(header.Rows[0][StringTable.ains(1115065830)]);
-            adfg = ValueConverter.awcr(header.Rows[0][StringTable.ains(1114768208)]);
-            extraField4 = ValueConverter.awcr(header.Rows[0][StringTable.ains(1114768199)]);
-            adfi = ValueConverter.awcr(header.Rows[0][StringTable.ains(1114768056)]);
-            extraField6 = ValueConverter.awcr(header.Rows[0][StringTable.ains(1114768043)]);
-            extraField7 = ValueConverter.awcr(header.Rows[0][StringTable.ains(1114768132)]);
-            adfl = ValueConverter.awcr(header.Rows[0][StringTable.ains(1114768172)]);
-            adfe = ValueConverter.awcr(header.Rows[0][StringTable.ains(1114768110)]);
-            adff = ValueConverter.awcr(header.Rows[0][StringTable.ains(1114768018)]);
-            notes = ValueConverter.awcr(header.Rows[0][StringTable.ains(1115426685)]);
+            adew = ValueConverter.ToInt(header.Rows[0][StringTable.ains(1115065793)]);
+            adex = ValueConverter.ToInt(header.Rows[0][StringTable.ains(1115065793)]);
+            adey = ValueConverter.ToText(header.Rows[0][StringTable.ains(1115065832)]);
+            amountOutstanding = ValueConverter.ToDecimal(header.Rows[0][StringTable.ains(1114745477)]);
+            adfd = ValueConverter.ToBool(header.Rows[0][StringTable.ains(1115065830)]);
+            adfg = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114768208)]);
+            extraField4 = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114768199)]);
+            adfi = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114768056)]);
+            extraField6 = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114768043)]);
+            extraField7 = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114768132)]);
+            adfl = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114768172)]);
+            adfe = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114768110)]);
+            adff = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114768018)]);
+            notes = ValueConverter.ToText(header.Rows[0][StringTable.ains(1115426685)]);
             // headerLoaded is only set when a row was found and the caller asked for it.
             if (markLoaded)
             {

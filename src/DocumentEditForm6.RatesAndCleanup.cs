@@ -12,66 +12,66 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
     {
         if (this.sourceLookup.Text.Trim().Equals(string.Empty))
         {
-            System.Windows.Forms.MessageBox.Show(StringTable.ains(1115388857), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(StringTable.ains(1115388857), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             this.sourceLookup.Focus();
             return;
         }
         // Reached only when the editor text is non-blank.
         ItemRecord item = new ItemRecord(this.sourceLookup.EditValue.ToString());
-        item.ases(this.aden);
-        item.aset(this.adeo);
-        item.aseu(this.adep);
-        item.asev(this.adeq);
-        item.asew(this.ader);
-        item.asex(this.ades);
-        item.asff(this.adet);
-        item.asfg(this.adeu);
-        item.asfa(this.adev);
-        item.ases(this.adez);
-        item.aset(this.adfa);
-        item.asfb(this.documentReference);
-        item.ases(this.adew);
-        item.asfc(this.adey);
-        item.ases(this.adfd);
-        item.aseu(this.amountOutstanding);
-        item.asfh(this.adfg);
-        item.asfi(this.extraField4);
-        item.asfj(this.adfi);
-        item.asfk(this.extraField6);
-        item.asfl(this.extraField7);
-        item.asfm(this.adfl);
-        item.asfd(this.adfe);
-        item.asfe(this.adff);
-        item.asfn(this.notes);
+        item.SetDocumentNumber(this.aden);
+        item.SetItemDescription(this.adeo);
+        item.SetFirstName(this.adep);
+        item.SetItemBarcode(this.adeq);
+        item.SetItemName(this.ader);
+        item.SetCity(this.ades);
+        item.SetBatchCode(this.adet);
+        item.SetCountry(this.adeu);
+        item.SetItemCost(this.adev);
+        item.SetCommissionRate(this.adez);
+        item.SetBaseAmount(this.adfa);
+        item.SetItemAlias(this.documentReference);
+        item.SetItemPosition(this.adew);
+        item.SetFilterText(this.adey);
+        item.SetIsActive(this.adfd);
+        item.SetLineTotal(this.amountOutstanding);
+        item.SetBarcode(this.adfg);
+        item.SetExpiryValue(this.extraField4);
+        item.SetBatchNumber(this.adfi);
+        item.SetItemPackSize(this.extraField6);
+        item.SetItemPackUnit(this.extraField7);
+        item.SetBarcodeText(this.adfl);
+        item.SetItemSerial(this.adfe);
+        item.SetComment(this.adff);
+        item.SetItemPackNote(this.notes);
         // The form's fields, the amount editor and headerLoaded change only when awgu returns 0;
         // on any other result the entry keeps its current values.
         if (item.awgu() == 0)
         {
-            this.aden = item.ases();
-            this.adeo = item.aset();
-            this.adep = item.aseu();
-            this.adeq = item.asev();
-            this.ader = item.asew();
-            this.ades = item.asex();
-            this.adet = item.asff();
-            this.adeu = item.asfg();
-            this.adev = item.asfa();
-            this.adez = item.awgr();
-            this.adfa = item.awgw();
-            this.documentReference = item.asfb();
-            this.adew = item.awgs();
-            this.adey = item.asfc();
-            this.adfd = item.awgt();
-            this.amountOutstanding = item.awgy();
-            this.adfg = item.asfh();
-            this.extraField4 = item.asfi();
-            this.adfi = item.asfj();
-            this.extraField6 = item.asfk();
-            this.extraField7 = item.asfl();
-            this.adfl = item.asfm();
-            this.adfe = item.asfd();
-            this.adff = item.asfe();
-            this.notes = item.asfn();
+            this.aden = item.GetDocumentNumber();
+            this.adeo = item.GetItemDescription();
+            this.adep = item.GetFirstName();
+            this.adeq = item.GetItemBarcode();
+            this.ader = item.GetItemName();
+            this.ades = item.GetCity();
+            this.adet = item.GetBatchCode();
+            this.adeu = item.GetCountry();
+            this.adev = item.GetItemCost();
+            this.adez = item.GetCommissionRate();
+            this.adfa = item.GetBaseAmount();
+            this.documentReference = item.GetItemAlias();
+            this.adew = item.GetItemPosition();
+            this.adey = item.GetFilterText();
+            this.adfd = item.GetIsActive();
+            this.amountOutstanding = item.GetLineTotal();
+            this.adfg = item.GetBarcode();
+            this.extraField4 = item.GetExpiryValue();
+            this.adfi = item.GetBatchNumber();
+            this.extraField6 = item.GetItemPackSize();
+            this.extraField7 = item.GetItemPackUnit();
+            this.adfl = item.GetBarcodeText();
+            this.adfe = item.GetItemSerial();
+            this.adff = item.GetComment();
+            this.notes = item.GetItemPackNote();
             this.firstAmountEdit.EditValue = this.amountOutstanding;
             this.HandleStateReset();
             this.headerLoaded = true;
@@ -82,18 +82,18 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
     {
         new RecordWriter3();
         QueryRunner query = new QueryRunner(ConfigValues.Session);
-        query.aocl(StringTable.ains(1115388032));
-        query.aocl(StringTable.ains(1114667153), code);
-        query.aocl(StringTable.ains(1114790467), type);
+        query.SetSql(StringTable.ains(1115388032));
+        query.AddParameter(StringTable.ains(1114667153), code);
+        query.AddParameter(StringTable.ains(1114790467), type);
         System.Data.DataTable table = null;
-        query.aocl(StringTable.ains(1114678444), ref table, true);
+        query.Query(StringTable.ains(1114678444), ref table, true);
         decimal rate;
         rate = 0m;
         // Only the last returned row's rate is kept, and with no rows the rate stays 0, so the
         // result is 0. For example, a rate of 0.2 on 150 gives 30.
         foreach (DataRow row in table.Rows)
         {
-            rate = ValueConverter.awct(row[StringTable.ains(1114783266)]);
+            rate = ValueConverter.ToDecimal(row[StringTable.ains(1114783266)]);
         }
         return rate * amount;
     }

@@ -486,7 +486,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         }
         // A new DataSession is created on every load and replaces the previous ownerView.
         ownerView = new DataSession(warningLabel);
-        ownerView.ajod();
+        ownerView.Begin();
         // Giving the memo the form's background and no border makes it read as plain text rather
         // than as an input box.
         infoMemo.BackColor = this.BackColor;
@@ -501,28 +501,28 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         // Applies to the grid view, then column by column. Columns not listed below, such as
         // supplierColumn or tagColumn, are not passed through aopi.
         ValueConverter.aopd(gridView);
-        ValueConverter.aopi(lineNumberColumn);
-        ValueConverter.aopi(codeColumn);
-        ValueConverter.aopi(descriptionColumn);
-        ValueConverter.aopi(batchColumn);
-        ValueConverter.aopi(unitColumn);
-        ValueConverter.aopi(versionColumn);
-        ValueConverter.aopi(qtyColumn);
-        ValueConverter.aopi(uomColumn);
-        ValueConverter.aopi(approvedColumn);
-        ValueConverter.aopi(costColumn);
-        ValueConverter.aopi(priceColumn);
-        ValueConverter.aopi(amountColumn);
-        ValueConverter.aopi(stockColumn);
-        ValueConverter.aopi(lotColumn);
-        ValueConverter.aopi(serialColumn);
-        ValueConverter.aopi(discountColumn);
-        ValueConverter.aopi(extraColumn);
-        ValueConverter.aopi(dueColumn);
-        ValueConverter.aopi(effectiveColumn);
+        ValueConverter.ApplyStyle(lineNumberColumn);
+        ValueConverter.ApplyStyle(codeColumn);
+        ValueConverter.ApplyStyle(descriptionColumn);
+        ValueConverter.ApplyStyle(batchColumn);
+        ValueConverter.ApplyStyle(unitColumn);
+        ValueConverter.ApplyStyle(versionColumn);
+        ValueConverter.ApplyStyle(qtyColumn);
+        ValueConverter.ApplyStyle(uomColumn);
+        ValueConverter.ApplyStyle(approvedColumn);
+        ValueConverter.ApplyStyle(costColumn);
+        ValueConverter.ApplyStyle(priceColumn);
+        ValueConverter.ApplyStyle(amountColumn);
+        ValueConverter.ApplyStyle(stockColumn);
+        ValueConverter.ApplyStyle(lotColumn);
+        ValueConverter.ApplyStyle(serialColumn);
+        ValueConverter.ApplyStyle(discountColumn);
+        ValueConverter.ApplyStyle(extraColumn);
+        ValueConverter.ApplyStyle(dueColumn);
+        ValueConverter.ApplyStyle(effectiveColumn);
         // The amount and discount controls are shown only when the user passes this View-level
         // check. The third argument is false for this call.
-        if (licenseChecker.hel(StringTable.ains(1115434682), PermissionChecker.AccessLevel.View, false)) {
+        if (licenseChecker.HasAccess(StringTable.ains(1115434682), PermissionChecker.AccessLevel.View, false)) {
             firstAmountLabel.Visible = true;
             approveButton.Visible = true;
             firstAmountEdit.Visible = true;
@@ -687,7 +687,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                 saveButton.Image = iResLib.Properties.Resources.refresh_16;
                 // New and View pass 1 with an empty document number, while Edit and Amend pass 2
                 // with documentNumber. The second string is the same in all four modes.
-                ValueConverter.aopc(this, 1, StringTable.ains(1115434819), StringTable.ains(1114643557), string.Empty);
+                ValueConverter.SetFormTitle(this, 1, StringTable.ains(1115434819), StringTable.ains(1114643557), string.Empty);
                 saveButton.Text = StringTable.ains(1114684971);
                 // New calls SetEditState(false) and View calls SetEditState(true). Edit and Amend
                 // do not call it here; Edit gets SetEditState(false) later, in HandleFormLoad.
@@ -702,7 +702,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                 noteButton.Enabled = false;
                 printListButton.Enabled = true;
                 saveButton.Image = iResLib.Properties.Resources.delete;
-                ValueConverter.aopc(this, 2, StringTable.ains(1115434868), StringTable.ains(1114643557), documentNumber);
+                ValueConverter.SetFormTitle(this, 2, StringTable.ains(1115434868), StringTable.ains(1114643557), documentNumber);
                 saveButton.Text = StringTable.ains(1114676945);
                 break;
             case ValueConverter.EditMode.Amend:
@@ -714,7 +714,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                 noteButton.Enabled = false;
                 printListButton.Enabled = true;
                 saveButton.Image = iResLib.Properties.Resources.delete;
-                ValueConverter.aopc(this, 2, StringTable.ains(1115434868), StringTable.ains(1114643557), documentNumber);
+                ValueConverter.SetFormTitle(this, 2, StringTable.ains(1115434868), StringTable.ains(1114643557), documentNumber);
                 saveButton.Text = StringTable.ains(1114676945);
                 break;
             // View is the only mode that disables save and print together,
@@ -733,12 +733,12 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                 noteButton.Enabled = false;
                 printListButton.Enabled = false;
                 saveButton.Image = iResLib.Properties.Resources.refresh_16;
-                ValueConverter.aopc(this, 1, StringTable.ains(1115434819), StringTable.ains(1114643557), string.Empty);
+                ValueConverter.SetFormTitle(this, 1, StringTable.ains(1115434819), StringTable.ains(1114643557), string.Empty);
                 ResetForm();
                 saveButton.Text = StringTable.ains(1114684971);
                 SetEditState(true);
                 // Called only in View mode, after ResetForm and SetEditState have run.
-                ValueConverter.aope(UiHelper.arst);
+                ValueConverter.ShowStatus(UiHelper.LocalizedText18);
                 break;
             default:
                 break;

@@ -60,7 +60,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         {
             // Yes runs ResolveStatus and keeps the form open. Cancel keeps the form open. No lets
             // the form close, and a new document is first passed to SaveRecord with false.
-            DialogResult result = MessageBox.Show(string.Format(StringTable.ains(1114701815), codeEdit.EditValue), AppInfo.ahln, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            DialogResult result = MessageBox.Show(string.Format(StringTable.ains(1114701815), codeEdit.EditValue), AppInfo.Title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             if (result == DialogResult.Yes)
             {
                 ResolveStatus();
@@ -82,7 +82,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         }
 
         // This runs only when the close goes ahead.
-        ValueConverter.aope(UiHelper.arsr);
+        ValueConverter.ShowStatus(UiHelper.EmptyText);
     }
 
     private void PickCustomer(object sender, EventArgs e)
@@ -90,13 +90,13 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         LookupDialog dialog = new LookupDialog();
         // Only a result of 1 from the dialog applies the selected customer. Any other result
         // blanks the lookup.
-        if (dialog.aurc() == 1)
+        if (dialog.Run() == 1)
         {
             // The lookup is filtered again before the new value is set, so the selected key can
             // match a row.
             appDataService.SetupLookUpFiltered(customerLookup, StringTable.ains(1114699693));
-            customerLookup.EditValue = dialog.hpf();
-            rateCombo.EditValue = appDataService.GetFirstDisplayName(dialog.hpf());
+            customerLookup.EditValue = dialog.GetSelectedCode();
+            rateCombo.EditValue = appDataService.GetFirstDisplayName(dialog.GetSelectedCode());
 
             ResetFormModeIfPending();
         }
@@ -429,36 +429,36 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
     //  transaksi event
     private void OnReportOpened(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arsv);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText20);
     }
 
     private void OnSummaryOpened(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arsw);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText21);
     }
     private void OnHistoryOpened(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.LocalizedText22);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText22);
     }
 
     private void OnExportClicked(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arty);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText49);
     }
 
     private void OnPrintClicked(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.LocalizedText24);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText24);
     }
 
     private void OnCloseMenuClicked(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arta);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText25);
     }
 
     private void OnEditorExited(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artb);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText26);
 
         // KeyPreview is switched off while the focus is outside the editor, and switched back on
         // by OnEditorEntered and OnFormActivated.
@@ -472,143 +472,143 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
     private void OnSearchClicked(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artc);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText27);
     }
 
     private void OnFilterClicked(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artd);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText28);
     }
 
     private void OnSortClicked(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arte);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText29);
     }
 
     private void OnClosingEditor(object sender, EventArgs e)
     {
         KeyPreview = false;
 
-        ValueConverter.aope(UiHelper.LocalizedText34);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText34);
     }
 
     private void OnRefreshClicked(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artp);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText40);
     }
 
     private void OnCopyClicked(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.LocalizedText41);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText41);
     }
 
     private void OnPasteClicked(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artr);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText42);
     }
 
     private void OnSaveClicked(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arts);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText43);
 
         EditAdjustment(sender, e);
     }
 
     private void OnUndoClicked(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artu);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText45);
     }
 
     private void OnRedoClicked(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artx);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText48);
     }
 
     private void OnHelpClicked(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artt);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText44);
     }
 
     private void OnAuditClicked(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artz);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
     }
 
     private void OnNotesClicked(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artz);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
     }
 
     private void OnAttachClicked(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artz);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
     }
 
     private void OnLinkClicked(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artz);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
     }
 
     private void OnMailClicked(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artz);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
     }
     //  transaksi event
 
     //  database event
     private void ClearFirstField(object sender, EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void ClearSecondField(object sender, EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void ClearThirdField(object sender, EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void ClearFourthField(object sender, EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void ClearFifthField(object sender, EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void OnPreviewClicked(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artp);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText40);
     }
 
     private void OnUndoMenuClicked(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artu);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText45);
     }
 
     private void OnReviseClicked(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artv);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText46);
     }
 
     private void OnApproveClicked(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artw);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText47);
     }
 
     private void OnArchiveClicked(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artx);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText48);
     }
 
     private void OnArchiveAltClicked(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artx);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText48);
     }
     //  database event
 
@@ -748,7 +748,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         // repriced without asking.
         if (AppSettings.aoml.Equals(StringTable.ains(1114680445)))
         {
-            if (MessageBox.Show(StringTable.ains(1115387907), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.No)
+            if (MessageBox.Show(StringTable.ains(1115387907), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.No)
             {
                 return;
             }
@@ -793,10 +793,10 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
             foreach (DataRow row in table.Rows)
             {
-                code = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
-                unit = ValueConverter.awcr(row[StringTable.ains(1114663655)]);
-                price = ValueConverter.awct(row[StringTable.ains(1114698715)]);
-                quantity = ValueConverter.awct(row[StringTable.ains(1114663786)]);
+                code = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
+                unit = ValueConverter.ToText(row[StringTable.ains(1114663655)]);
+                price = ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]);
+                quantity = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]);
 
                 // The discounts are reset for each row so that values from the row before cannot
                 // leak into the rate rules.
@@ -805,7 +805,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
                 discount3 = 0;
                 discount4 = 0;
 
-                priceCalculator.urd(code, unit,
+                priceCalculator.GetItemDetails(code, unit,
                     out info1, out info2, out info3, out info4);
 
                 appDataService.ApplyRateRules(code, planType, unit, GetSelectedDate(), quantity, ref discount1, ref discount2, ref discount3, ref discount4, string.Empty);
@@ -813,7 +813,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
                 netAmount = UiHelper.CalculateNetPrice(price, quantity, discount1, discount2, discount3, discount4);
                 // The row status is changed only when it does not already hold that one value, so
                 // a row marked that way keeps its mark.
-                if (!ValueConverter.awcr(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+                if (!ValueConverter.ToText(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
                 {
                     row[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
                 }
@@ -834,12 +834,12 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
             foreach (DataRow row in table.Rows)
             {
-                unit = ValueConverter.awcr(row[StringTable.ains(1114663655)]);
-                code = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
-                price = ValueConverter.awct(row[StringTable.ains(1114698715)]);
-                quantity = ValueConverter.awct(row[StringTable.ains(1114663786)]);
+                unit = ValueConverter.ToText(row[StringTable.ains(1114663655)]);
+                code = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
+                price = ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]);
+                quantity = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]);
 
-                priceCalculator.urd(
+                priceCalculator.GetItemDetails(
                     code, unit,
                     out info1, out info2, out info3, out info4);
 
@@ -849,7 +849,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
                 netAmount = UiHelper.CalculateNetPrice(price, quantity, discount1, discount2, discount3, discount4);
 
-                if (!ValueConverter.awcr(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+                if (!ValueConverter.ToText(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
                 {
                     row[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
                 }
@@ -925,12 +925,12 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         ResetFormModeIfPending();
         // The save runs between these two calls, and the result of SaveDocument goes back to the
         // caller.
-        ValueConverter.awce();
+        ValueConverter.HideProgress();
 
         string message;
         int result = SaveDocument(true, out message);
 
-        ValueConverter.aope();
+        ValueConverter.SetActivity();
 
         return result;
     }
@@ -948,7 +948,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
     private void ResetDocument(object sender, EventArgs e)
     {
         // A user without add permission cannot start a new document.
-        if (!permissionChecker.hel(StringTable.ains(1115459159), PermissionChecker.AccessLevel.Add, true, out authorizedUser))
+        if (!permissionChecker.CheckPermission(StringTable.ains(1115459159), PermissionChecker.AccessLevel.Add, true, out authorizedUser))
         {
             return;
         }
@@ -957,7 +957,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         // start.
         if (editMode == ValueConverter.EditMode.UpdateRecord || editMode == ValueConverter.EditMode.NewRecord)
         {
-            MessageBox.Show(string.Format(StringTable.ains(1114701672), codeEdit.EditValue), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Question);
+            MessageBox.Show(string.Format(StringTable.ains(1114701672), codeEdit.EditValue), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Question);
 
             return;
         }
@@ -1011,17 +1011,17 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
             }
 
             AmountDialog dialog = new AmountDialog();
-            dialog.lwy(label);
-            dialog.lwy(amount);
-            dialog.lwq = true;
-            if (dialog.autq() == 1)
+            dialog.SetText(label);
+            dialog.SetAmount(amount);
+            dialog.AllowNoteEdit = true;
+            if (dialog.ShowAndGetResult() == 1)
             {
-                label = dialog.lwy();
-                amount = dialog.auto();
+                label = dialog.GetText();
+                amount = dialog.GetAmount();
 
                 // The change is worked out from the total and amount read before the edit, and
                 // from the new amount.
-                decimal change = priceCalculator.ure(total, amount, label);
+                decimal change = priceCalculator.CalculateDiscountAmount(total, amount, label);
 
                 itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114887174), label);
                 itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114760759), amount);
@@ -1039,14 +1039,14 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         decimal amount = Convert.ToDecimal(adjustmentBox.EditValue);
 
         AmountDialog dialog = new AmountDialog();
-        dialog.lwy(adjustmentNote);
-        dialog.lwy(amount);
+        dialog.SetText(adjustmentNote);
+        dialog.SetAmount(amount);
 
-        if (dialog.autq() == 1)
+        if (dialog.ShowAndGetResult() == 1)
         {
-            adjustmentNote = dialog.lwy();
+            adjustmentNote = dialog.GetText();
 
-            adjustmentBox.EditValue = dialog.auto();
+            adjustmentBox.EditValue = dialog.GetAmount();
 
             // The new value goes through NormalizeAdjustment, which keeps it positive and
             // refreshes the totals.

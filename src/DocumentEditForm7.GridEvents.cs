@@ -104,9 +104,9 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
             }
             // This must run after every cached lookup value has been read, since the values are
             // taken from adub just above.
-            adub.eia();
+            adub.Clear();
 
-            inum = ValueConverter.awci(itemTable);
+            inum = ValueConverter.GetMaxLineNumber(itemTable);
 
             order = 1;
 
@@ -126,9 +126,9 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
             // exc is worked out from the unit price here, not from a line total. On a new row it
             // is stored as is, even though the quantity is set to 0.
-            exc = priceCalculator.ure(over1, _slvat, _pst);
+            exc = priceCalculator.CalculateDiscountAmount(over1, _slvat, _pst);
 
-            _trncost = priceCalculator.urd(topu, unit, decimal.One);
+            _trncost = priceCalculator.ConvertToBaseQuantity(topu, unit, decimal.One);
 
             // failgrn holds the row's stored counter, and it is -1 when that cell is missing or
             // fails to parse. A value of zero or less means the row is new, so every field is
@@ -230,7 +230,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
                 // and tax columns stay in step.
                 _slvat = Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
 
-                exc = priceCalculator.ure(_tot, _slvat, _pst);
+                exc = priceCalculator.CalculateDiscountAmount(_tot, _slvat, _pst);
 
                 itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), exc);
             }
@@ -280,7 +280,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
                 _slvat = Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
 
-                exc = priceCalculator.ure(_tot, _slvat, _pst);
+                exc = priceCalculator.CalculateDiscountAmount(_tot, _slvat, _pst);
 
                 itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), exc);
             }
@@ -312,7 +312,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
                 _slvat = Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
 
-                exc = priceCalculator.ure(_tot, _slvat, _pst);
+                exc = priceCalculator.CalculateDiscountAmount(_tot, _slvat, _pst);
 
                 itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), exc);
 
@@ -333,7 +333,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
                 _slvat = Math.Abs(Convert.ToDecimal(value));
                 _pst = itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)).ToString();
 
-                exc = priceCalculator.ure(_tot, _slvat, _pst);
+                exc = priceCalculator.CalculateDiscountAmount(_tot, _slvat, _pst);
 
                 itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), exc);
 
@@ -422,7 +422,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
             DevExpress.XtraGrid.Columns.GridColumn topuu = itemGridView.Columns[StringTable.ains(1114663675)];
             e.Valid = false;
 
-            itemGridView.SetColumnError(topuu, UiHelper.arsc);
+            itemGridView.SetColumnError(topuu, UiHelper.LocalizedText02);
             SendKeys.Send(StringTable.ains(1114641750));
         }
 
@@ -431,7 +431,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         // gives 5 - (8 - 2) = -1 and is rejected, while 7 gives 0 and passes.
         if (Math.Round(_cst - (con - _inf), AppSettings.aohf) < 0)
         {
-            MessageBox.Show(StringTable.ains(1115464042), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.ains(1115464042), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             SendKeys.Send(StringTable.ains(1114641750));
             // On a stock failure the quantity is set back to _inf and not to zero. It is still
             // written to the row further down, so the row is saved with that quantity and e.Valid
@@ -487,7 +487,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         // prompt and stops the recalculation.
         if (customerLookup.EditValue.Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.ains(1115460243), AppInfo.ahln, MessageBoxButtons.OK,
+            MessageBox.Show(StringTable.ains(1115460243), AppInfo.Title, MessageBoxButtons.OK,
                 MessageBoxIcon.Information);
             SendKeys.Send(StringTable.ains(1114641750));
             return;
@@ -517,7 +517,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         if (um.Equals(StringTable.ains(1114663655)))
         {
             vpro = e.Value.ToString();
-            _pr = priceCalculator.ure(topuu, vpro, vpro, _pr);
+            _pr = priceCalculator.GetCostPrice(topuu, vpro, vpro, _pr);
             _pr = Math.Round(_pr, AppSettings.aohd);
 
             itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), _pr);
@@ -526,11 +526,11 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
             decimal _lvl = Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
             String _pse = Convert.ToString(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)));
 
-            decimal _co = priceCalculator.ure(_ovg, _lvl, _pse);
+            decimal _co = priceCalculator.CalculateDiscountAmount(_ovg, _lvl, _pse);
 
             itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), _co);
 
-            decimal _proft = priceCalculator.urd(topuu, vpro, decimal.One);
+            decimal _proft = priceCalculator.ConvertToBaseQuantity(topuu, vpro, decimal.One);
 
             itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), _proft);
 
@@ -677,7 +677,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
             {
                 SendKeys.Send(StringTable.ains(1114641750));
                 SendKeys.Send(StringTable.ains(1114641750));
-                e.ErrorText = UiHelper.arsc;
+                e.ErrorText = UiHelper.LocalizedText02;
                 e.Value = null;
                 e.Valid = false;
                 return;

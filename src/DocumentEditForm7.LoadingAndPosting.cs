@@ -27,24 +27,24 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 		foreach (DataRow dataRow in this.itemTable.Rows)
 		{
 			currQty = 0;
-			string sISINo = ValueConverter.awcr(dataRow[StringTable.ains(1114679833)]);
-			currQty = ValueConverter.awcu(dataRow[StringTable.ains(1114698715)]);
-			string sItemCode = ValueConverter.awcr(dataRow[StringTable.ains(1114663675)]);
-			string sUnit = ValueConverter.awcr(dataRow[StringTable.ains(1114663655)]);
+			string sISINo = ValueConverter.ToText(dataRow[StringTable.ains(1114679833)]);
+			currQty = ValueConverter.ToInt(dataRow[StringTable.ains(1114698715)]);
+			string sItemCode = ValueConverter.ToText(dataRow[StringTable.ains(1114663675)]);
+			string sUnit = ValueConverter.ToText(dataRow[StringTable.ains(1114663655)]);
 			// The unit factor is truncated by Convert.ToInt32 before multiplying, so a fractional
 			// factor is rounded to an integer first. A line quantity of 3 with a factor of 12 must
 			// match 36 detail rows.
-			sQty = priceCalculator.urd(sItemCode, sUnit, decimal.One);
+			sQty = priceCalculator.ConvertToBaseQuantity(sItemCode, sUnit, decimal.One);
 			currQty = currQty * Convert.ToInt32(sQty);
 
 			// Only lines whose flag column equals this value are checked against detail rows;
 			// other lines are skipped and can never raise an error.
-			if (ValueConverter.awcr(dataRow[StringTable.ains(1114769599)]).Equals(StringTable.ains(1114675194)))
+			if (ValueConverter.ToText(dataRow[StringTable.ains(1114769599)]).Equals(StringTable.ains(1114675194)))
 			{
 				postedQty = this.CountDetailRows(sISINo);
 				if (currQty != postedQty)
 				{
-					msg += StringTable.ains(1114928185) + sItemCode + StringTable.ains(1114670877) + ValueConverter.awcr(dataRow[StringTable.ains(1114645252)]) + StringTable.ains(1115375216);
+					msg += StringTable.ains(1114928185) + sItemCode + StringTable.ains(1114670877) + ValueConverter.ToText(dataRow[StringTable.ains(1114645252)]) + StringTable.ains(1115375216);
 					error++;
 				}
 			}
@@ -58,7 +58,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 			// so the caller can stop.
 			if (!this.silentMode)
 			{
-				MessageBox.Show(msg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				MessageBox.Show(msg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			}
 			result = 1;
 		}
@@ -74,7 +74,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 		int v = 0;
 		foreach (object dr in this.detailTable.Rows)
 		{
-			if (ValueConverter.awcr(((DataRow)dr)[StringTable.ains(1114679833)]).Equals(sItemCode))
+			if (ValueConverter.ToText(((DataRow)dr)[StringTable.ains(1114679833)]).Equals(sItemCode))
 			{
 				v++;
 			}
@@ -91,7 +91,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 		int v = 0;
 		foreach (object dr in this.archiveTable.Rows)
 		{
-			if (ValueConverter.awcr(((DataRow)dr)[StringTable.ains(1115393228)]).Equals(sCode))
+			if (ValueConverter.ToText(((DataRow)dr)[StringTable.ains(1115393228)]).Equals(sCode))
 			{
 				v++;
 			}
@@ -110,22 +110,22 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 		string sSItemCode = string.Empty;
 		sSql = StringTable.ains(1115465370);
 		DataTable iTable = null;
-		oDb.ojc(RecordWriter3.BatchAction.Query);
-		oDb.ojc(sSql);
-		oDb.ojd(StringTable.ains(1115386032), (object)sCatatan);
+		oDb.Begin(RecordWriter3.BatchAction.Query);
+		oDb.SetSql(sSql);
+		oDb.SetValue(StringTable.ains(1115386032), (object)sCatatan);
 		// A positive return is a query failure and leaves the batch untouched; iTable is used only
 		// after a zero result.
-		if (oDb.ojc(ref iTable) > 0)
+		if (oDb.Run(ref iTable) > 0)
 		{
 			return;
 		}
 		foreach (DataRow dr in iTable.Rows)
 		{
-			sSItemCode = ValueConverter.awcr(dr[StringTable.ains(1115342924)]);
-			string sISINo = ValueConverter.awcr(dr[StringTable.ains(1114679833)]);
+			sSItemCode = ValueConverter.ToText(dr[StringTable.ains(1115342924)]);
+			string sISINo = ValueConverter.ToText(dr[StringTable.ains(1114679833)]);
 			// The first argument joins two columns around a fixed separator, so both parts must
 			// stay stable for the entry to be found again.
-			priceCalculator.urg(sSItemCode + StringTable.ains(1114678098) + sISINo, ValueConverter.awcr(dr[StringTable.ains(1114679816)]), ValueConverter.awcr(dr[StringTable.ains(1115390203)]), ValueConverter.awcr(dr[StringTable.ains(1114663675)]), ref oDb);
+			priceCalculator.urg(sSItemCode + StringTable.ains(1114678098) + sISINo, ValueConverter.ToText(dr[StringTable.ains(1114679816)]), ValueConverter.ToText(dr[StringTable.ains(1115390203)]), ValueConverter.ToText(dr[StringTable.ains(1114663675)]), ref oDb);
 		}
 	}
 
@@ -148,10 +148,10 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 		{
 			foreach (DataRow dr in this.detailTable.Rows)
 			{
-				sBarcode = ValueConverter.awcr(dr[StringTable.ains(1115342924)]);
-				oDb.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1114959092));
-				oDb.ojc(StringTable.ains(1114958470), StringTable.ains(1114673589), (object)sBarcode, StringTable.ains(1114674021));
-				oDb.ojf();
+				sBarcode = ValueConverter.ToText(dr[StringTable.ains(1115342924)]);
+				oDb.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1114959092));
+				oDb.AddWhere(StringTable.ains(1114958470), StringTable.ains(1114673589), (object)sBarcode, StringTable.ains(1114674021));
+				oDb.EndCommand();
 			}
 		}
 		sTransId = this.recordId;
@@ -160,28 +160,28 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 		if (this.editMode == ValueConverter.EditMode.NewRecord)
 		{
 			this.BuildLedgerEntries(sTransId, ref oDb);
-			priceCalculator.urk(sTransId, this.sourceKey, StringTable.ains(1114675194), ref oDb);
+			priceCalculator.ClearImportLinks(sTransId, this.sourceKey, StringTable.ains(1114675194), ref oDb);
 		}
 		foreach (DataRow dr in this.detailTable.Rows)
 		{
 			// The transaction number comes from the code box here rather than recordId, so a
 			// renumbered document posts its rows under the displayed code.
 			sTransId = this.codeEdit.Text.Trim();
-			sBarcode = ValueConverter.awcr(dr[StringTable.ains(1115342924)]);
+			sBarcode = ValueConverter.ToText(dr[StringTable.ains(1115342924)]);
 			// Rows with this status get a sub-id built from the transaction number plus the row
 			// number; other rows use the stored row number alone and read different columns for
 			// the location and reference.
-			if (ValueConverter.awcr(dr[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+			if (ValueConverter.ToText(dr[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
 			{
-				sSubTransId = sTransId + ValueConverter.awcr(dr[StringTable.ains(1114679833)]);
-				priceCalculator.ure(sBarcode, ValueConverter.awcr(dr[StringTable.ains(1114663675)]), sSubTransId, sTransId, this.sourceKey, ValueConverter.awcr(dr[StringTable.ains(1114679816)]), ref oDb);
-				priceCalculator.urd(sSubTransId, sTransId, ValueConverter.awcr(dr[StringTable.ains(1114679833)]), this.sourceKey, null, this.categoryCombo.EditValue.ToString(), ValueConverter.awcr(dr[StringTable.ains(1114663675)]), ValueConverter.awct(dr[StringTable.ains(1114663786)]), null, sBarcode, ref oDb);
+				sSubTransId = sTransId + ValueConverter.ToText(dr[StringTable.ains(1114679833)]);
+				priceCalculator.ure(sBarcode, ValueConverter.ToText(dr[StringTable.ains(1114663675)]), sSubTransId, sTransId, this.sourceKey, ValueConverter.ToText(dr[StringTable.ains(1114679816)]), ref oDb);
+				priceCalculator.urd(sSubTransId, sTransId, ValueConverter.ToText(dr[StringTable.ains(1114679833)]), this.sourceKey, null, this.categoryCombo.EditValue.ToString(), ValueConverter.ToText(dr[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(dr[StringTable.ains(1114663786)]), null, sBarcode, ref oDb);
 			}
 			else
 			{
-				sSubTransId = ValueConverter.awcr(dr[StringTable.ains(1114679833)]);
-				priceCalculator.ure(sBarcode, ValueConverter.awcr(dr[StringTable.ains(1114663675)]), sSubTransId, sTransId, this.sourceKey, ValueConverter.awcr(dr[StringTable.ains(1115466765)]), ref oDb);
-				priceCalculator.urd(sSubTransId, sTransId, ValueConverter.awcr(dr[StringTable.ains(1115390203)]), this.sourceKey, null, this.categoryCombo.EditValue.ToString(), ValueConverter.awcr(dr[StringTable.ains(1114663675)]), ValueConverter.awct(dr[StringTable.ains(1114663786)]), null, sBarcode, ref oDb);
+				sSubTransId = ValueConverter.ToText(dr[StringTable.ains(1114679833)]);
+				priceCalculator.ure(sBarcode, ValueConverter.ToText(dr[StringTable.ains(1114663675)]), sSubTransId, sTransId, this.sourceKey, ValueConverter.ToText(dr[StringTable.ains(1115466765)]), ref oDb);
+				priceCalculator.urd(sSubTransId, sTransId, ValueConverter.ToText(dr[StringTable.ains(1115390203)]), this.sourceKey, null, this.categoryCombo.EditValue.ToString(), ValueConverter.ToText(dr[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(dr[StringTable.ains(1114663786)]), null, sBarcode, ref oDb);
 			}
 		}
 	}
@@ -193,12 +193,12 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 	/// </summary>
 	private void LoadRecord(string sCode)
 	{
-		DataAccess2.aocl(StringTable.ains(1115465553));
-		DataAccess2.aocl(StringTable.ains(1114698231), (object)sCode);
+		DataAccess2.SetSql(StringTable.ains(1115465553));
+		DataAccess2.AddParameter(StringTable.ains(1114698231), (object)sCode);
 		DataTable dt = null;
 		// A positive return is a query failure; the method leaves without resetting isLoaded or
 		// the controls.
-		if (DataAccess2.aocl(StringTable.ains(1114678444), ref dt, true) > 0)
+		if (DataAccess2.Query(StringTable.ains(1114678444), ref dt, true) > 0)
 		{
 			return;
 		}
@@ -207,73 +207,73 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 		{
 			DataRow header = dt.Rows[0];
 			this.codeEdit.EditValue = this.recordId;
-			this.statusEdit.EditValue = ValueConverter.awcr(header[StringTable.ains(1114698511)]);
-			this.categoryCombo.EditValue = ValueConverter.awcr(header[StringTable.ains(1115362039)]);
-			this.dateEdit.EditValue = ValueConverter.aopc(header[StringTable.ains(1114686090)]);
-			this.customerLookup.EditValue = ValueConverter.awcr(header[StringTable.ains(1114698741)]);
-			this.rateCombo.EditValue = ValueConverter.awcr(header[StringTable.ains(1114681173)]);
-			this.amountEdit.EditValue = ValueConverter.awct(header[StringTable.ains(1114698528)]);
-			this.accountEdit.EditValue = ValueConverter.awcr(header[StringTable.ains(1114686122)]);
-			this.baseAmountEdit2.EditValue = ValueConverter.awct(header[StringTable.ains(1114645807)]);
-			this.baseAmountEdit.EditValue = ValueConverter.awct(header[StringTable.ains(1115417659)]);
-			this.netAmountEdit.EditValue = ValueConverter.awct(header[StringTable.ains(1114760759)]);
-			this.discountEdit.EditValue = ValueConverter.awct(header[StringTable.ains(1115372470)]);
-			this.methodCombo.EditValue = ValueConverter.awcr(header[StringTable.ains(1114887335)]);
-			this.amountEdit2.EditValue = ValueConverter.awct(header[StringTable.ains(1115372422)]);
-			this.amountOne = ValueConverter.awct(header[StringTable.ains(1115386729)]);
-			this.amountTwo = ValueConverter.awct(header[StringTable.ains(1115386727)]);
-			this.amountThree = ValueConverter.awct(header[StringTable.ains(1115386645)]);
-			this.amountFour = ValueConverter.awct(header[StringTable.ains(1115386627)]);
-			this.accountTwo = ValueConverter.awcr(header[StringTable.ains(1115372455)]);
-			this.accountThree = ValueConverter.awcr(header[StringTable.ains(1115386620)]);
-			this.accountFour = ValueConverter.awcr(header[StringTable.ains(1115461971)]);
-			this.accountFive = ValueConverter.awcr(header[StringTable.ains(1114914816)]);
-			this.accountSix = ValueConverter.awcr(header[StringTable.ains(1115461955)]);
-			this.accountSeven = ValueConverter.awcr(header[StringTable.ains(1115386592)]);
-			this.accountEight = ValueConverter.awcr(header[StringTable.ains(1115462003)]);
-			this.extraReference = ValueConverter.awcr(header[StringTable.ains(1115461987)]);
-			this.handlingEdit.EditValue = ValueConverter.awct(header[StringTable.ains(1115418057)]);
-			this.depositEdit.EditValue = ValueConverter.awct(header[StringTable.ains(1114914940)]);
-			this.interestEdit.EditValue = ValueConverter.awcr(header[StringTable.ains(1115371607)]);
+			this.statusEdit.EditValue = ValueConverter.ToText(header[StringTable.ains(1114698511)]);
+			this.categoryCombo.EditValue = ValueConverter.ToText(header[StringTable.ains(1115362039)]);
+			this.dateEdit.EditValue = ValueConverter.FromDbNull(header[StringTable.ains(1114686090)]);
+			this.customerLookup.EditValue = ValueConverter.ToText(header[StringTable.ains(1114698741)]);
+			this.rateCombo.EditValue = ValueConverter.ToText(header[StringTable.ains(1114681173)]);
+			this.amountEdit.EditValue = ValueConverter.ToDecimal(header[StringTable.ains(1114698528)]);
+			this.accountEdit.EditValue = ValueConverter.ToText(header[StringTable.ains(1114686122)]);
+			this.baseAmountEdit2.EditValue = ValueConverter.ToDecimal(header[StringTable.ains(1114645807)]);
+			this.baseAmountEdit.EditValue = ValueConverter.ToDecimal(header[StringTable.ains(1115417659)]);
+			this.netAmountEdit.EditValue = ValueConverter.ToDecimal(header[StringTable.ains(1114760759)]);
+			this.discountEdit.EditValue = ValueConverter.ToDecimal(header[StringTable.ains(1115372470)]);
+			this.methodCombo.EditValue = ValueConverter.ToText(header[StringTable.ains(1114887335)]);
+			this.amountEdit2.EditValue = ValueConverter.ToDecimal(header[StringTable.ains(1115372422)]);
+			this.amountOne = ValueConverter.ToDecimal(header[StringTable.ains(1115386729)]);
+			this.amountTwo = ValueConverter.ToDecimal(header[StringTable.ains(1115386727)]);
+			this.amountThree = ValueConverter.ToDecimal(header[StringTable.ains(1115386645)]);
+			this.amountFour = ValueConverter.ToDecimal(header[StringTable.ains(1115386627)]);
+			this.accountTwo = ValueConverter.ToText(header[StringTable.ains(1115372455)]);
+			this.accountThree = ValueConverter.ToText(header[StringTable.ains(1115386620)]);
+			this.accountFour = ValueConverter.ToText(header[StringTable.ains(1115461971)]);
+			this.accountFive = ValueConverter.ToText(header[StringTable.ains(1114914816)]);
+			this.accountSix = ValueConverter.ToText(header[StringTable.ains(1115461955)]);
+			this.accountSeven = ValueConverter.ToText(header[StringTable.ains(1115386592)]);
+			this.accountEight = ValueConverter.ToText(header[StringTable.ains(1115462003)]);
+			this.extraReference = ValueConverter.ToText(header[StringTable.ains(1115461987)]);
+			this.handlingEdit.EditValue = ValueConverter.ToDecimal(header[StringTable.ains(1115418057)]);
+			this.depositEdit.EditValue = ValueConverter.ToDecimal(header[StringTable.ains(1114914940)]);
+			this.interestEdit.EditValue = ValueConverter.ToText(header[StringTable.ains(1115371607)]);
 
 			// A typed status value wins and is lowered to lower case; otherwise the text column is
 			// used unchanged.
-			if (ValueConverter.awcy(header[StringTable.ains(1115417916)]).HasValue)
+			if (ValueConverter.ToNullableBool(header[StringTable.ains(1115417916)]).HasValue)
 			{
-				string sStatus = ValueConverter.awcx(header[StringTable.ains(1115417916)]).ToString();
+				string sStatus = ValueConverter.ToBool(header[StringTable.ains(1115417916)]).ToString();
 				this.statusText = sStatus.ToLower();
 			}
 			else
 			{
-				this.statusText = ValueConverter.awcr(header[StringTable.ains(1115417890)]);
+				this.statusText = ValueConverter.ToText(header[StringTable.ains(1115417890)]);
 			}
-			this.creditAmount = ValueConverter.awct(header[StringTable.ains(1115386516)]);
-			this.reserveAmount = ValueConverter.awct(header[StringTable.ains(1115386499)]);
+			this.creditAmount = ValueConverter.ToDecimal(header[StringTable.ains(1115386516)]);
+			this.reserveAmount = ValueConverter.ToDecimal(header[StringTable.ains(1115386499)]);
 			// Total charges are handling + fee + credit + reserve, for example 10 + 5 + 2 + 3 =
 			// 20. Both edit values must already hold decimals, which the lines above ensure.
 			this.depositAmount = Convert.ToDecimal(this.handlingEdit.EditValue) + Convert.ToDecimal(this.depositEdit.EditValue) + this.creditAmount + this.reserveAmount;
-			this.firstGroup = ValueConverter.awcr(header[StringTable.ains(1115386559)]);
-			this.otherGroup = ValueConverter.awcr(header[StringTable.ains(1115386532)]);
-			this.secondGroup = ValueConverter.awcr(header[StringTable.ains(1115386710)]);
-			this.thirdGroup = ValueConverter.awcr(header[StringTable.ains(1115389562)]);
+			this.firstGroup = ValueConverter.ToText(header[StringTable.ains(1115386559)]);
+			this.otherGroup = ValueConverter.ToText(header[StringTable.ains(1115386532)]);
+			this.secondGroup = ValueConverter.ToText(header[StringTable.ains(1115386710)]);
+			this.thirdGroup = ValueConverter.ToText(header[StringTable.ains(1115389562)]);
 			this.lastCode = this.customerLookup.EditValue.ToString();
-			this.adjustmentNote = ValueConverter.awcr(header[StringTable.ains(1114773093)]);
-			this.adjustmentBox.EditValue = ValueConverter.awct(header[StringTable.ains(1115149258)]);
-			this.commissionAmount = ValueConverter.awct(header[StringTable.ains(1115149258)]);
+			this.adjustmentNote = ValueConverter.ToText(header[StringTable.ains(1114773093)]);
+			this.adjustmentBox.EditValue = ValueConverter.ToDecimal(header[StringTable.ains(1115149258)]);
+			this.commissionAmount = ValueConverter.ToDecimal(header[StringTable.ains(1115149258)]);
 			// A missing or bad due date is ignored, leaving the due date and day count as they
 			// were. The day count is the due date minus the document date: due on the 15th for a
 			// document of the 1st gives 14.
 			try
 			{
-				DateTime dueDate = ValueConverter.awcq(header[StringTable.ains(1115367395)]).Date;
+				DateTime dueDate = ValueConverter.ToDateTime(header[StringTable.ains(1115367395)]).Date;
 				this.dueDateEdit.EditValue = dueDate;
-				TimeSpan span = dueDate - ValueConverter.awcq(header[StringTable.ains(1114686090)]).Date;
+				TimeSpan span = dueDate - ValueConverter.ToDateTime(header[StringTable.ains(1114686090)]).Date;
 				this.percentEdit.Value = (decimal)span.Days;
 			}
 			catch (Exception) { }
 
-			decimal mDiscount = ValueConverter.awct(header[StringTable.ains(1115372470)]);
-			decimal mHandling = ValueConverter.awct(header[StringTable.ains(1115418057)]);
+			decimal mDiscount = ValueConverter.ToDecimal(header[StringTable.ains(1115372470)]);
+			decimal mHandling = ValueConverter.ToDecimal(header[StringTable.ains(1115418057)]);
 			// The difference box is shown only when handling exceeds discount, for example 120 -
 			// 100 = 20; otherwise it is hidden and set to zero so later sums never see a stale
 			// value.
@@ -300,8 +300,8 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 			this.editMode = ValueConverter.EditMode.UpdateRecord;
 			this.ConfigureForMode();
 
-			decimal mPaidOne = ValueConverter.awct(header[StringTable.ains(1114914924)]);
-			decimal mPaidTwo = ValueConverter.awct(header[StringTable.ains(1114914846)]);
+			decimal mPaidOne = ValueConverter.ToDecimal(header[StringTable.ains(1114914924)]);
+			decimal mPaidTwo = ValueConverter.ToDecimal(header[StringTable.ains(1114914846)]);
 			// Once any payment is recorded, the customer, term and amount controls are locked so
 			// the paid document cannot be reassigned.
 			if (mPaidOne + mPaidTwo > 0)
@@ -324,10 +324,10 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 	{
 		DataTable dt;
 		int nNo = 0;
-		DataAccess2.aocl(StringTable.ains(1115464234));
-		DataAccess2.aocl(StringTable.ains(1114698231), (object)sCode);
+		DataAccess2.SetSql(StringTable.ains(1115464234));
+		DataAccess2.AddParameter(StringTable.ains(1114698231), (object)sCode);
 		dt = null;
-		if (DataAccess2.aocl(StringTable.ains(1114678444), ref dt, true) > 0)
+		if (DataAccess2.Query(StringTable.ains(1114678444), ref dt, true) > 0)
 		{
 			return;
 		}
@@ -340,8 +340,8 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 				DataRow newRow = this.itemTable.NewRow();
 				// The row number must parse as an integer; itemCount tracks the highest one so new
 				// lines continue after it, not after the row count.
-				nNo = Convert.ToInt32(ValueConverter.awcc(ValueConverter.awcr(source[StringTable.ains(1114679833)])));
-				newRow[StringTable.ains(1114679833)] = ValueConverter.awcr(source[StringTable.ains(1114679833)]);
+				nNo = Convert.ToInt32(ValueConverter.DigitsOnly(ValueConverter.ToText(source[StringTable.ains(1114679833)])));
+				newRow[StringTable.ains(1114679833)] = ValueConverter.ToText(source[StringTable.ains(1114679833)]);
 				// The row status depends on the mode: only silent rebuilds mark rows with the
 				// status that makes them be written again.
 				if (!this.silentMode)
@@ -356,38 +356,38 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 				{
 					newRow[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
 				}
-				newRow[StringTable.ains(1114769599)] = ValueConverter.awcr(source[StringTable.ains(1114769599)]);
-				newRow[StringTable.ains(1114682231)] = ValueConverter.awcr(source[StringTable.ains(1114682231)]);
-				newRow[StringTable.ains(1114698683)] = ValueConverter.awcu(source[StringTable.ains(1114698683)]);
-				newRow[StringTable.ains(1114663675)] = ValueConverter.awcr(source[StringTable.ains(1114663675)]);
-				newRow[StringTable.ains(1114645252)] = ValueConverter.awcr(source[StringTable.ains(1114645252)]);
-				newRow[StringTable.ains(1114698715)] = ValueConverter.awct(source[StringTable.ains(1114698715)]);
-				newRow[StringTable.ains(1115372148)] = ValueConverter.awct(source[StringTable.ains(1115372148)]);
-				newRow[StringTable.ains(1114663655)] = ValueConverter.awcr(source[StringTable.ains(1114663655)]);
-				newRow[StringTable.ains(1114663786)] = ValueConverter.awct(source[StringTable.ains(1114663786)]);
-				newRow[StringTable.ains(1114760780)] = ValueConverter.awct(source[StringTable.ains(1114760780)]);
-				newRow[StringTable.ains(1114637804)] = ValueConverter.awct(source[StringTable.ains(1114637804)]);
-				newRow[StringTable.ains(1114760759)] = ValueConverter.awct(source[StringTable.ains(1114760759)]);
-				newRow[StringTable.ains(1115372050)] = ValueConverter.awcr(source[StringTable.ains(1115372050)]);
-				newRow[StringTable.ains(1115415788)] = ValueConverter.awcr(source[StringTable.ains(1115415788)]);
-				newRow[StringTable.ains(1114663320)] = ValueConverter.awcr(source[StringTable.ains(1114663320)]);
-				newRow[StringTable.ains(1114676363)] = ValueConverter.awcr(source[StringTable.ains(1114676363)]);
-				newRow[StringTable.ains(1114833634)] = priceCalculator.ure(ValueConverter.awct(source[StringTable.ains(1114637804)]), ValueConverter.awct(source[StringTable.ains(1114760759)]), ValueConverter.awcr(source[StringTable.ains(1114773093)]));
-				newRow[StringTable.ains(1115462926)] = ValueConverter.awct(source[StringTable.ains(1115287750)]);
-				newRow[StringTable.ains(1115462960)] = ValueConverter.awct(source[StringTable.ains(1115461893)]);
-				newRow[StringTable.ains(1115463017)] = ValueConverter.awcr(source[StringTable.ains(1115464482)]);
-				newRow[StringTable.ains(1114913713)] = ValueConverter.awct(source[StringTable.ains(1114887430)]);
-				newRow[StringTable.ains(1115372093)] = ValueConverter.awct(source[StringTable.ains(1114959212)]);
+				newRow[StringTable.ains(1114769599)] = ValueConverter.ToText(source[StringTable.ains(1114769599)]);
+				newRow[StringTable.ains(1114682231)] = ValueConverter.ToText(source[StringTable.ains(1114682231)]);
+				newRow[StringTable.ains(1114698683)] = ValueConverter.ToInt(source[StringTable.ains(1114698683)]);
+				newRow[StringTable.ains(1114663675)] = ValueConverter.ToText(source[StringTable.ains(1114663675)]);
+				newRow[StringTable.ains(1114645252)] = ValueConverter.ToText(source[StringTable.ains(1114645252)]);
+				newRow[StringTable.ains(1114698715)] = ValueConverter.ToDecimal(source[StringTable.ains(1114698715)]);
+				newRow[StringTable.ains(1115372148)] = ValueConverter.ToDecimal(source[StringTable.ains(1115372148)]);
+				newRow[StringTable.ains(1114663655)] = ValueConverter.ToText(source[StringTable.ains(1114663655)]);
+				newRow[StringTable.ains(1114663786)] = ValueConverter.ToDecimal(source[StringTable.ains(1114663786)]);
+				newRow[StringTable.ains(1114760780)] = ValueConverter.ToDecimal(source[StringTable.ains(1114760780)]);
+				newRow[StringTable.ains(1114637804)] = ValueConverter.ToDecimal(source[StringTable.ains(1114637804)]);
+				newRow[StringTable.ains(1114760759)] = ValueConverter.ToDecimal(source[StringTable.ains(1114760759)]);
+				newRow[StringTable.ains(1115372050)] = ValueConverter.ToText(source[StringTable.ains(1115372050)]);
+				newRow[StringTable.ains(1115415788)] = ValueConverter.ToText(source[StringTable.ains(1115415788)]);
+				newRow[StringTable.ains(1114663320)] = ValueConverter.ToText(source[StringTable.ains(1114663320)]);
+				newRow[StringTable.ains(1114676363)] = ValueConverter.ToText(source[StringTable.ains(1114676363)]);
+				newRow[StringTable.ains(1114833634)] = priceCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(source[StringTable.ains(1114637804)]), ValueConverter.ToDecimal(source[StringTable.ains(1114760759)]), ValueConverter.ToText(source[StringTable.ains(1114773093)]));
+				newRow[StringTable.ains(1115462926)] = ValueConverter.ToDecimal(source[StringTable.ains(1115287750)]);
+				newRow[StringTable.ains(1115462960)] = ValueConverter.ToDecimal(source[StringTable.ains(1115461893)]);
+				newRow[StringTable.ains(1115463017)] = ValueConverter.ToText(source[StringTable.ains(1115464482)]);
+				newRow[StringTable.ains(1114913713)] = ValueConverter.ToDecimal(source[StringTable.ains(1114887430)]);
+				newRow[StringTable.ains(1115372093)] = ValueConverter.ToDecimal(source[StringTable.ains(1114959212)]);
 				// Keeps the loaded quantity in a second column so later edits can be compared with
 				// the stored value.
-				newRow[StringTable.ains(1115387144)] = ValueConverter.awct(source[StringTable.ains(1114698715)]);
+				newRow[StringTable.ains(1115387144)] = ValueConverter.ToDecimal(source[StringTable.ains(1114698715)]);
 				newRow[StringTable.ains(1115463124)] = 0;
-				newRow[StringTable.ains(1114887505)] = ValueConverter.awcr(source[StringTable.ains(1114887505)]);
-				newRow[StringTable.ains(1115466765)] = ValueConverter.awcr(source[StringTable.ains(1115461942)]);
-				newRow[StringTable.ains(1114887458)] = ValueConverter.aopc(source[StringTable.ains(1114887458)]);
-				newRow[StringTable.ains(1114771203)] = ValueConverter.awcr(source[StringTable.ains(1114771203)]);
-				newRow[StringTable.ains(1114887174)] = ValueConverter.awcr(source[StringTable.ains(1114773093)]);
-				newRow[StringTable.ains(1115372079)] = ValueConverter.awct(source[StringTable.ains(1114760759)]);
+				newRow[StringTable.ains(1114887505)] = ValueConverter.ToText(source[StringTable.ains(1114887505)]);
+				newRow[StringTable.ains(1115466765)] = ValueConverter.ToText(source[StringTable.ains(1115461942)]);
+				newRow[StringTable.ains(1114887458)] = ValueConverter.FromDbNull(source[StringTable.ains(1114887458)]);
+				newRow[StringTable.ains(1114771203)] = ValueConverter.ToText(source[StringTable.ains(1114771203)]);
+				newRow[StringTable.ains(1114887174)] = ValueConverter.ToText(source[StringTable.ains(1114773093)]);
+				newRow[StringTable.ains(1115372079)] = ValueConverter.ToDecimal(source[StringTable.ains(1114760759)]);
 				this.itemTable.Rows.Add(newRow);
 				if (nNo > this.itemCount)
 				{
@@ -402,10 +402,10 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
 	private void LoadLinkedRows(string sCode)
 	{
-		DataAccess2.aocl(StringTable.ains(1115467152));
-		DataAccess2.aocl(StringTable.ains(1114869133), (object)sCode);
+		DataAccess2.SetSql(StringTable.ains(1115467152));
+		DataAccess2.AddParameter(StringTable.ains(1114869133), (object)sCode);
 		DataTable dt = null;
-		if (DataAccess2.aocl(StringTable.ains(1114678444), ref dt, true) > 0)
+		if (DataAccess2.Query(StringTable.ains(1114678444), ref dt, true) > 0)
 		{
 			return;
 		}
@@ -417,22 +417,22 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 				DataRow source = dt.Rows[i];
 				// Archive rows already present in detailTable by barcode are skipped, so the two
 				// tables never hold the same barcode twice.
-				if (ValueConverter.aopd(this.detailTable, StringTable.ains(1115342924), ValueConverter.awcr(source[StringTable.ains(1115342924)])) == -1)
+				if (ValueConverter.FindRowIndex(this.detailTable, StringTable.ains(1115342924), ValueConverter.ToText(source[StringTable.ains(1115342924)])) == -1)
 				{
-					string sISINo = ValueConverter.awcr(source[StringTable.ains(1114679833)]);
-					string sBarcode = ValueConverter.awcr(source[StringTable.ains(1115342924)]);
+					string sISINo = ValueConverter.ToText(source[StringTable.ains(1114679833)]);
+					string sBarcode = ValueConverter.ToText(source[StringTable.ains(1115342924)]);
 					if (appDataService.HasDuplicateCode(sBarcode, sISINo))
 					{
 						DataRow newRow = this.archiveTable.NewRow();
-						newRow[StringTable.ains(1114679816)] = ValueConverter.awcr(source[StringTable.ains(1114679816)]);
-						newRow[StringTable.ains(1115466765)] = ValueConverter.awcr(source[StringTable.ains(1114679816)]);
-						newRow[StringTable.ains(1114679833)] = ValueConverter.awcr(source[StringTable.ains(1114679833)]);
-						newRow[StringTable.ains(1115393228)] = ValueConverter.awcr(source[StringTable.ains(1115393228)]);
+						newRow[StringTable.ains(1114679816)] = ValueConverter.ToText(source[StringTable.ains(1114679816)]);
+						newRow[StringTable.ains(1115466765)] = ValueConverter.ToText(source[StringTable.ains(1114679816)]);
+						newRow[StringTable.ains(1114679833)] = ValueConverter.ToText(source[StringTable.ains(1114679833)]);
+						newRow[StringTable.ains(1115393228)] = ValueConverter.ToText(source[StringTable.ains(1115393228)]);
 						newRow[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
-						newRow[StringTable.ains(1114663675)] = ValueConverter.awcr(source[StringTable.ains(1114663675)]);
-						newRow[StringTable.ains(1115342924)] = ValueConverter.awcr(source[StringTable.ains(1115342924)]);
-						newRow[StringTable.ains(1115378765)] = ValueConverter.awcr(source[StringTable.ains(1115378765)]);
-						newRow[StringTable.ains(1114663786)] = ValueConverter.awcr(source[StringTable.ains(1114663786)]);
+						newRow[StringTable.ains(1114663675)] = ValueConverter.ToText(source[StringTable.ains(1114663675)]);
+						newRow[StringTable.ains(1115342924)] = ValueConverter.ToText(source[StringTable.ains(1115342924)]);
+						newRow[StringTable.ains(1115378765)] = ValueConverter.ToText(source[StringTable.ains(1115378765)]);
+						newRow[StringTable.ains(1114663786)] = ValueConverter.ToText(source[StringTable.ains(1114663786)]);
 						this.archiveTable.Rows.Add(newRow);
 					}
 				}
@@ -443,10 +443,10 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
 	private void LoadItemRows(string sCode)
 	{
-		DataAccess2.aocl(StringTable.ains(1115463763));
-		DataAccess2.aocl(StringTable.ains(1114698231), (object)sCode);
+		DataAccess2.SetSql(StringTable.ains(1115463763));
+		DataAccess2.AddParameter(StringTable.ains(1114698231), (object)sCode);
 		DataTable dt = null;
-		if (DataAccess2.aocl(StringTable.ains(1114678444), ref dt, true) > 0)
+		if (DataAccess2.Query(StringTable.ains(1114678444), ref dt, true) > 0)
 		{
 			return;
 		}
@@ -457,13 +457,13 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 			{
 				DataRow source = dt.Rows[i];
 				DataRow newRow = this.detailTable.NewRow();
-				newRow[StringTable.ains(1114679833)] = ValueConverter.awcr(source[StringTable.ains(1114679833)]);
+				newRow[StringTable.ains(1114679833)] = ValueConverter.ToText(source[StringTable.ains(1114679833)]);
 				newRow[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
-				newRow[StringTable.ains(1114663675)] = ValueConverter.awcr(source[StringTable.ains(1114663675)]);
-				newRow[StringTable.ains(1115342924)] = ValueConverter.awcr(source[StringTable.ains(1115342924)]);
-				newRow[StringTable.ains(1114663786)] = ValueConverter.awcr(source[StringTable.ains(1114663786)]);
-				newRow[StringTable.ains(1115390203)] = ValueConverter.awcr(source[StringTable.ains(1115390203)]);
-				newRow[StringTable.ains(1115466765)] = ValueConverter.awcr(source[StringTable.ains(1115466765)]);
+				newRow[StringTable.ains(1114663675)] = ValueConverter.ToText(source[StringTable.ains(1114663675)]);
+				newRow[StringTable.ains(1115342924)] = ValueConverter.ToText(source[StringTable.ains(1115342924)]);
+				newRow[StringTable.ains(1114663786)] = ValueConverter.ToText(source[StringTable.ains(1114663786)]);
+				newRow[StringTable.ains(1115390203)] = ValueConverter.ToText(source[StringTable.ains(1115390203)]);
+				newRow[StringTable.ains(1115466765)] = ValueConverter.ToText(source[StringTable.ains(1115466765)]);
 				this.detailTable.Rows.Add(newRow);
 			}
 		}
@@ -488,13 +488,13 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 		foreach (DataRow row in dt.Rows)
 		{
 			row.BeginEdit();
-			mPrice = ValueConverter.awct(row[StringTable.ains(1114663786)]);
+			mPrice = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]);
 			mPrice = Math.Round(mPrice, AppSettings.aohd);
 			row[StringTable.ains(1114663786)] = mPrice;
 			// Line amount = (price - discount% x price) x quantity, rounded to the configured
 			// places. Price 200, 10% and quantity 3 give (200 - 20) x 3 = 540. The row is then
 			// marked changed.
-			row[StringTable.ains(1114637804)] = Math.Round((mPrice - ValueConverter.awct(row[StringTable.ains(1114760780)]) / 100m * mPrice) * ValueConverter.awct(row[StringTable.ains(1114698715)]), AppSettings.aohd);
+			row[StringTable.ains(1114637804)] = Math.Round((mPrice - ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]) / 100m * mPrice) * ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), AppSettings.aohd);
 			row[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
 			row.EndEdit();
 		}
@@ -529,15 +529,15 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 		foreach (DataRow row in dt.Rows)
 		{
 			row.BeginEdit();
-			sItemCode = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
-			sNote = ValueConverter.awcr(row[StringTable.ains(1114887174)]);
+			sItemCode = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
+			sNote = ValueConverter.ToText(row[StringTable.ains(1114887174)]);
 			// Only the first method computes a rate and result from the item; every other method
 			// clears the rate, result and note.
 			if (this.methodCombo.Text.Equals(StringTable.ains(1115022791)))
 			{
-				mRate = priceCalculator.urd(sItemCode, out sNote);
-				decimal mAmount = ValueConverter.awct(row[StringTable.ains(1114637804)]);
-				decimal mResult = priceCalculator.ure(mAmount, mRate, sNote);
+				mRate = priceCalculator.CalculateCommission(sItemCode, out sNote);
+				decimal mAmount = ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]);
+				decimal mResult = priceCalculator.CalculateDiscountAmount(mAmount, mRate, sNote);
 				row[StringTable.ains(1114760759)] = mRate;
 				row[StringTable.ains(1114833634)] = mResult;
 			}
@@ -555,7 +555,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 			}
 			// Rows already carrying the status checked here keep it; all others become changed so
 			// the save writes them.
-			if (!ValueConverter.awcr(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+			if (!ValueConverter.ToText(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
 			{
 				row[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
 			}
@@ -573,7 +573,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 	{
 		if (this.editMode == ValueConverter.EditMode.PostedRecord || this.editMode == ValueConverter.EditMode.UpdateRecord)
 		{
-			if (!permissionChecker.hel(StringTable.ains(1115459159), PermissionChecker.AccessLevel.Delete, true, out this.authorizedUser))
+			if (!permissionChecker.CheckPermission(StringTable.ains(1115459159), PermissionChecker.AccessLevel.Delete, true, out this.authorizedUser))
 			{
 				return;
 			}
@@ -581,7 +581,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 		string msg = string.Empty;
 		string sCode = this.recordId.Trim();
 		string sTransNo = this.codeEdit.Text.Trim();
-		ValueConverter.awcd(0);
+		ValueConverter.SetProgress(0);
 		// A result of 2 from the balance check stops the delete before any prompt or write.
 		if (reportService.LoadRecordsAlt(sCode, bConfirm) == 2)
 		{
@@ -597,7 +597,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 			{
 				msg = string.Format(StringTable.ains(1114827241), sTransNo);
 			}
-			if (MessageBox.Show(msg, AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+			if (MessageBox.Show(msg, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
 			{
 				return;
 			}
@@ -606,15 +606,15 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 		// released.
 		if (this.editMode == ValueConverter.EditMode.NewRecord)
 		{
-			ValueConverter.awcd(50);
+			ValueConverter.SetProgress(50);
 			if (this.codeEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587))
 			{
-				primaryCache.alvk(sTransNo);
+				primaryCache.WriteValue(sTransNo);
 			}
-			this.detailBinding.alvk(this.lastName);
+			this.detailBinding.WriteValue(this.lastName);
 			this.editMode = ValueConverter.EditMode.ReadOnly;
 			this.ConfigureForMode();
-			ValueConverter.awcd(100);
+			ValueConverter.SetProgress(100);
 			return;
 		}
 		if (this.editMode == ValueConverter.EditMode.PostedRecord || this.editMode == ValueConverter.EditMode.UpdateRecord)
@@ -624,24 +624,24 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 			// Nothing is written if that call fails.
 			RecordWriter3 oDb = new RecordWriter3();
 			string sError = string.Empty;
-			oDb.ojd();
-			ValueConverter.awcd(30);
+			oDb.Reset();
+			ValueConverter.SetProgress(30);
 			journalWriter.ajzj(sCode, ref oDb);
-			ValueConverter.awcd(50);
+			ValueConverter.SetProgress(50);
 			this.BuildLedgerEntries(sCode, ref oDb);
-			priceCalculator.urk(sCode, this.sourceKey, StringTable.ains(1114675194), ref oDb);
+			priceCalculator.ClearImportLinks(sCode, this.sourceKey, StringTable.ains(1114675194), ref oDb);
 			// Linked postings are reversed by writing the negative of each stored amount, so 150
 			// is offset by -150.
 			this.WriteLinkedEntries(sCode, ref oDb);
-			ValueConverter.awcd(60);
-			oDb.ojc(RecordWriter3.BatchAction.Delete, this.defaultType);
-			oDb.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), (object)sCode, string.Empty);
-			oDb.ojf();
-			ValueConverter.awcd(80);
-			oDb.ojc(RecordWriter3.BatchAction.Delete, this.defaultStatus);
-			oDb.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), (object)sCode, string.Empty);
-			oDb.ojf();
-			int nResult = oDb.ojc(out sError);
+			ValueConverter.SetProgress(60);
+			oDb.Begin(RecordWriter3.BatchAction.Delete, this.defaultType);
+			oDb.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), (object)sCode, string.Empty);
+			oDb.EndCommand();
+			ValueConverter.SetProgress(80);
+			oDb.Begin(RecordWriter3.BatchAction.Delete, this.defaultStatus);
+			oDb.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), (object)sCode, string.Empty);
+			oDb.EndCommand();
+			int nResult = oDb.Execute(out sError);
 			oDb = null;
 			// Zero means the batch committed; anything else reports the error and leaves the form
 			// in its current mode.
@@ -649,22 +649,22 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 			{
 				if (!this.silentMode)
 				{
-					NoOpHelper.aayf(NoOpHelper.AuditAction.Delete, string.Empty, StringTable.ains(1115463694), string.Empty, sCode, NoOpHelper.AuditSource.Transaction, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, this.authorizedUser);
+					NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Delete, string.Empty, StringTable.ains(1115463694), string.Empty, sCode, NoOpHelper.AuditSource.Transaction, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, this.authorizedUser);
 				}
 				this.RefreshOpenForms();
 				// The reference is released unless the code box holds this fixed value.
 				if (this.codeEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587))
 				{
-					primaryCache.alvk(sTransNo);
+					primaryCache.WriteValue(sTransNo);
 				}
-				this.detailBinding.alvk(this.lastName);
+				this.detailBinding.WriteValue(this.lastName);
 				this.editMode = ValueConverter.EditMode.ReadOnly;
 				this.ConfigureForMode();
-				ValueConverter.awcd(100);
+				ValueConverter.SetProgress(100);
 				return;
 			}
 			msg = string.Format(StringTable.ains(1115244322), sTransNo);
-			ErrorReporter.qbz(msg, sError);
+			ErrorReporter.Show(msg, sError);
 		}
 	}
 
@@ -674,10 +674,10 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 		string sSql = string.Empty;
 		sSql = StringTable.ains(1115463719);
 		iTable = null;
-		oDb.ojc(RecordWriter3.BatchAction.Query);
-		oDb.ojc(sSql);
-		oDb.ojd(StringTable.ains(1114679816), (object)sCatatan);
-		if (oDb.ojc(ref iTable) > 0)
+		oDb.Begin(RecordWriter3.BatchAction.Query);
+		oDb.SetSql(sSql);
+		oDb.SetValue(StringTable.ains(1114679816), (object)sCatatan);
+		if (oDb.Run(ref iTable) > 0)
 		{
 			return;
 		}
@@ -687,10 +687,10 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 		}
 		foreach (DataRow dr in iTable.Rows)
 		{
-			string sAccount = ValueConverter.awcr(dr[StringTable.ains(1114644440)]);
-			string sRecordCode = ValueConverter.awcr(dr[StringTable.ains(1115461942)]);
-			decimal mAmount = ValueConverter.awct(dr[StringTable.ains(1114679962)]);
-			priceCalculator.urf(sAccount, sCatatan, ValueConverter.awcr(dr[StringTable.ains(1114887505)]), ValueConverter.awcr(dr[StringTable.ains(1114663214)]), ref oDb);
+			string sAccount = ValueConverter.ToText(dr[StringTable.ains(1114644440)]);
+			string sRecordCode = ValueConverter.ToText(dr[StringTable.ains(1115461942)]);
+			decimal mAmount = ValueConverter.ToDecimal(dr[StringTable.ains(1114679962)]);
+			priceCalculator.urf(sAccount, sCatatan, ValueConverter.ToText(dr[StringTable.ains(1114887505)]), ValueConverter.ToText(dr[StringTable.ains(1114663214)]), ref oDb);
 			RecordWriter2.WriteAmountRecord(sRecordCode, decimal.MinusOne * mAmount, ref oDb);
 		}
 		iTable = null;
@@ -698,16 +698,16 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
 	private void OnRefreshClick(object sender, EventArgs e)
 	{
-		ValueConverter.awce();
+		ValueConverter.HideProgress();
 		this.ResolveStatus();
-		ValueConverter.aope();
+		ValueConverter.SetActivity();
 	}
 
 	private void OnSaveClick(object sender, EventArgs e)
 	{
-		ValueConverter.awce();
+		ValueConverter.HideProgress();
 		this.SaveRecord(true);
-		ValueConverter.aope();
+		ValueConverter.SetActivity();
 	}
 
 	private void OnCloseClick(object sender, EventArgs e)
@@ -733,16 +733,16 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 		catch (Exception) { }
 		if (sSelectedItemCode.Equals(string.Empty))
 		{
-			MessageBox.Show(string.Format(StringTable.ains(1115376649)), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(string.Format(StringTable.ains(1115376649)), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
-		if (MessageBox.Show(string.Format(StringTable.ains(1114641592), sSelectedItemCode), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+		if (MessageBox.Show(string.Format(StringTable.ains(1114641592), sSelectedItemCode), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 		{
 			this.itemGridView.DeleteRow(index);
 			// Detail rows tied to the deleted line's row number go too, so the quantity check does
 			// not count orphans.
 			UiHelper.RemoveRowsMatchingCode(this.detailTable, sSelectedNo);
-			ValueConverter.awcj((DataTable)this.itemGrid.DataSource);
+			ValueConverter.RenumberRows((DataTable)this.itemGrid.DataSource);
 			this.RefreshTotals();
 		}
 	}

@@ -20,7 +20,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
         // The permission prompt runs only when editing, not in silent mode, and not already
         // confirmed. The out value authorizationNote is written into the header and the audit
         // entry further down.
-        if (editMode == ValueConverter.EditMode.UpdateRecord && !silentMode && !readOnlyMode && !permissionChecker.hel(StringTable.ains(1115459159), PermissionChecker.AccessLevel.Modify, true, out authorizationNote))
+        if (editMode == ValueConverter.EditMode.UpdateRecord && !silentMode && !readOnlyMode && !permissionChecker.CheckPermission(StringTable.ains(1115459159), PermissionChecker.AccessLevel.Modify, true, out authorizationNote))
         {
             return result;
         }
@@ -55,7 +55,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
         if (codeEdit.Text.Trim().Equals(string.Empty))
         {
             message = StringTable.ains(1114699216);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             codeEdit.Focus();
             codeEdit.EditValue = code;
             return result;
@@ -64,7 +64,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
         if (dateEdit.EditValue == null)
         {
             message = StringTable.ains(1114699253);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             dateEdit.Focus();
             return result;
         }
@@ -72,7 +72,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
         if (Convert.ToString(customerLookup.EditValue).Trim().Equals(string.Empty))
         {
             message = StringTable.ains(1115387316);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             customerLookup.Focus();
             return result;
         }
@@ -80,7 +80,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
         if (rateCombo.EditValue == null)
         {
             message = StringTable.ains(1114698445);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             rateCombo.Focus();
             return result;
         }
@@ -92,7 +92,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
         if (details == null)
         {
             message = StringTable.ains(1114645555);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return result;
         }
         else
@@ -100,7 +100,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
             if (details.Rows.Count == 0)
             {
                 message = StringTable.ains(1114645555);
-                MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return result;
             }
         }
@@ -112,7 +112,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
         if (!categoryValid)
         {
             message = string.Concat(StringTable.ains(1115372171), categoryCombo.EditValue.ToString(), StringTable.ains(1115372361));
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return result;
         }
 
@@ -120,7 +120,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
         // and 100 on edit.
         if (silentMode == false)
         {
-            ValueConverter.awcd(10);
+            ValueConverter.SetProgress(10);
         }
 
         decimal handlingAmount, paidAmount;
@@ -146,7 +146,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
         if (handlingAmount + paidAmount + creditAmount + reserveAmount + discountBoxAmount < discountAmount)
         {
             message = StringTable.ains(1115461887);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return result;
         }
 
@@ -159,7 +159,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
         {
 
             message = StringTable.ains(1115461763);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return result;
 
         }
@@ -168,7 +168,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
         if (reportService.GetThreshold(code) > paidAmount)
         {
             message = StringTable.ains(1115380276);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return result;
         }
 
@@ -177,7 +177,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
         if (Convert.ToDecimal(feeEdit.EditValue) <= 0)
         {
             message = string.Format(StringTable.ains(1115380253), code);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             codeEdit.Focus();
             return result;
         }
@@ -197,7 +197,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
         ArrayList summaryLines = new ArrayList();
         foreach (DataRow summaryRow in details.Rows)
         {
-            summaryLines.Add(ValueConverter.awcr(summaryRow[StringTable.ains(1114663675)]) + StringTable.ains(1114675228) + ValueConverter.awcr(summaryRow[StringTable.ains(1114663403)]) + StringTable.ains(1114675228) + ValueConverter.awct(summaryRow[StringTable.ains(1114679962)]).ToString());
+            summaryLines.Add(ValueConverter.ToText(summaryRow[StringTable.ains(1114663675)]) + StringTable.ains(1114675228) + ValueConverter.ToText(summaryRow[StringTable.ains(1114663403)]) + StringTable.ains(1114675228) + ValueConverter.ToDecimal(summaryRow[StringTable.ains(1114679962)]).ToString());
         }
 
         // New document: the header and every line are inserted into a single batch, then posted
@@ -214,20 +214,20 @@ public sealed partial class DocumentEditForm7 : XtraForm
 
             // The code must be free in both the live header table and the archive table. A status
             // of 1 means it is taken.
-            status = DataAccess2.aocl(defaultStatus, StringTable.ains(1114679816), code);
+            status = DataAccess2.RecordExists(defaultStatus, StringTable.ains(1114679816), code);
             if (status == 1)
             {
                 message = string.Format(StringTable.ains(1114698582), code);
-                MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 codeEdit.Focus();
                 return result;
             }
 
-            status = DataAccess2.aocl(defaultFlag, StringTable.ains(1114679816), code);
+            status = DataAccess2.RecordExists(defaultFlag, StringTable.ains(1114679816), code);
             if (status == 1)
             {
                 message = string.Format(StringTable.ains(1114698582), code);
-                MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 codeEdit.Focus();
                 return result;
             }
@@ -248,154 +248,154 @@ public sealed partial class DocumentEditForm7 : XtraForm
 
             // Opens the batch. Nothing queued after this reaches the database until writer.ojc(out
             // errorText) commits it.
-            writer.ojd();
+            writer.Reset();
 
-            writer.ojc(RecordWriter3.BatchAction.Insert, defaultStatus);
-            writer.ojd(StringTable.ains(1114679816), code);
-            writer.ojd(StringTable.ains(1114698511), statusEdit.EditValue);
-            writer.ojd(StringTable.ains(1115362039), categoryCombo.EditValue);
+            writer.Begin(RecordWriter3.BatchAction.Insert, defaultStatus);
+            writer.SetValue(StringTable.ains(1114679816), code);
+            writer.SetValue(StringTable.ains(1114698511), statusEdit.EditValue);
+            writer.SetValue(StringTable.ains(1115362039), categoryCombo.EditValue);
 
-            writer.ojd(StringTable.ains(1114686090), documentDate);
-            writer.ojd(StringTable.ains(1114682231), sourceKey);
-            writer.ojd(StringTable.ains(1114698741), customerLookup.EditValue);
-            writer.ojd(StringTable.ains(1114681173), rateCombo.EditValue);
-            writer.ojd(StringTable.ains(1114698528), amountEdit.EditValue);
-            writer.ojd(StringTable.ains(1114686122), accountEdit.EditValue.ToString());
-            writer.ojd(StringTable.ains(1115372513), extraAmountOne);
-            writer.ojd(StringTable.ains(1115372433), extraAmountTwo);
-            writer.ojd(StringTable.ains(1114645807), baseAmountEdit2.EditValue);
-            writer.ojd(StringTable.ains(1115417659), baseAmountEdit.EditValue);
-            writer.ojd(StringTable.ains(1115077453), discountAmountEdit.EditValue);
-            writer.ojd(StringTable.ains(1114760759), netAmountEdit.EditValue);
-            writer.ojd(StringTable.ains(1115372422), amountEdit2.EditValue);
-            writer.ojd(StringTable.ains(1115372470), discountEdit.EditValue);
-            writer.ojd(StringTable.ains(1114698696), typeEdit.EditValue);
+            writer.SetValue(StringTable.ains(1114686090), documentDate);
+            writer.SetValue(StringTable.ains(1114682231), sourceKey);
+            writer.SetValue(StringTable.ains(1114698741), customerLookup.EditValue);
+            writer.SetValue(StringTable.ains(1114681173), rateCombo.EditValue);
+            writer.SetValue(StringTable.ains(1114698528), amountEdit.EditValue);
+            writer.SetValue(StringTable.ains(1114686122), accountEdit.EditValue.ToString());
+            writer.SetValue(StringTable.ains(1115372513), extraAmountOne);
+            writer.SetValue(StringTable.ains(1115372433), extraAmountTwo);
+            writer.SetValue(StringTable.ains(1114645807), baseAmountEdit2.EditValue);
+            writer.SetValue(StringTable.ains(1115417659), baseAmountEdit.EditValue);
+            writer.SetValue(StringTable.ains(1115077453), discountAmountEdit.EditValue);
+            writer.SetValue(StringTable.ains(1114760759), netAmountEdit.EditValue);
+            writer.SetValue(StringTable.ains(1115372422), amountEdit2.EditValue);
+            writer.SetValue(StringTable.ains(1115372470), discountEdit.EditValue);
+            writer.SetValue(StringTable.ains(1114698696), typeEdit.EditValue);
 
-            writer.ojd(StringTable.ains(1114681700), DateTime.Now);
-            writer.ojd(StringTable.ains(1115372455), accountTwo);
-            writer.ojd(StringTable.ains(1115386620), accountThree);
-            writer.ojd(StringTable.ains(1115461971), accountFour);
-            writer.ojd(StringTable.ains(1114914816), accountFive);
-            writer.ojd(StringTable.ains(1115461955), accountSix);
-            writer.ojd(StringTable.ains(1115386592), accountSeven);
-            writer.ojd(StringTable.ains(1115462003), accountEight);
-            writer.ojd(StringTable.ains(1115461987), extraReference);
-            writer.ojd(StringTable.ains(1115418057), handlingEdit.EditValue);
-            writer.ojd(StringTable.ains(1114914940), depositEdit.EditValue);
+            writer.SetValue(StringTable.ains(1114681700), DateTime.Now);
+            writer.SetValue(StringTable.ains(1115372455), accountTwo);
+            writer.SetValue(StringTable.ains(1115386620), accountThree);
+            writer.SetValue(StringTable.ains(1115461971), accountFour);
+            writer.SetValue(StringTable.ains(1114914816), accountFive);
+            writer.SetValue(StringTable.ains(1115461955), accountSix);
+            writer.SetValue(StringTable.ains(1115386592), accountSeven);
+            writer.SetValue(StringTable.ains(1115462003), accountEight);
+            writer.SetValue(StringTable.ains(1115461987), extraReference);
+            writer.SetValue(StringTable.ains(1115418057), handlingEdit.EditValue);
+            writer.SetValue(StringTable.ains(1114914940), depositEdit.EditValue);
 
-            writer.ojd(StringTable.ains(1115371607), interestEdit.EditValue);
+            writer.SetValue(StringTable.ains(1115371607), interestEdit.EditValue);
 
             // With no due date entered, today's date is stored.
             if (dueDateEdit.EditValue == null)
-                writer.ojd(StringTable.ains(1115367395), DateTime.Today);
+                writer.SetValue(StringTable.ains(1115367395), DateTime.Today);
             else
-                writer.ojd(StringTable.ains(1115367395), dueDateEdit.DateTime.Date);
-            writer.ojd(StringTable.ains(1115386516), creditAmount);
-            writer.ojd(StringTable.ains(1115386499), reserveAmount);
+                writer.SetValue(StringTable.ains(1115367395), dueDateEdit.DateTime.Date);
+            writer.SetValue(StringTable.ains(1115386516), creditAmount);
+            writer.SetValue(StringTable.ains(1115386499), reserveAmount);
 
             // Blank or whitespace-only group values are stored as null rather than as empty text.
             if (!firstGroup.Trim().Equals(string.Empty))
-                writer.ojd(StringTable.ains(1115386559), firstGroup);
+                writer.SetValue(StringTable.ains(1115386559), firstGroup);
             else
-                writer.ojd(StringTable.ains(1115386559), null);
+                writer.SetValue(StringTable.ains(1115386559), null);
 
             if (!otherGroup.Trim().Equals(string.Empty))
-                writer.ojd(StringTable.ains(1115386532), otherGroup);
+                writer.SetValue(StringTable.ains(1115386532), otherGroup);
             else
-                writer.ojd(StringTable.ains(1115386532), null);
+                writer.SetValue(StringTable.ains(1115386532), null);
 
-            writer.ojd(StringTable.ains(1115386710), secondGroup);
-            writer.ojd(StringTable.ains(1115386745), thirdGroup);
-            writer.ojd(StringTable.ains(1115417890), statusText);
+            writer.SetValue(StringTable.ains(1115386710), secondGroup);
+            writer.SetValue(StringTable.ains(1115386745), thirdGroup);
+            writer.SetValue(StringTable.ains(1115417890), statusText);
 
-            writer.ojd(StringTable.ains(1114698692), AppSettings.aoik);
-            writer.ojd(StringTable.ains(1114928486), ValueConverter.aopd());
+            writer.SetValue(StringTable.ains(1114698692), AppSettings.aoik);
+            writer.SetValue(StringTable.ains(1114928486), ValueConverter.GetMachineName());
 
-            writer.ojd(StringTable.ains(1114858985), 0m);
-            writer.ojd(StringTable.ains(1115149258), adjustmentBox.EditValue);
-            writer.ojd(StringTable.ains(1114887335), methodCombo.EditValue);
-            writer.ojd(StringTable.ains(1115303301), headerTextOne);
+            writer.SetValue(StringTable.ains(1114858985), 0m);
+            writer.SetValue(StringTable.ains(1115149258), adjustmentBox.EditValue);
+            writer.SetValue(StringTable.ains(1114887335), methodCombo.EditValue);
+            writer.SetValue(StringTable.ains(1115303301), headerTextOne);
             if (!string.IsNullOrEmpty(adjustmentNote))
-                writer.ojd(StringTable.ains(1114773093), adjustmentNote);
+                writer.SetValue(StringTable.ains(1114773093), adjustmentNote);
             else
-                writer.ojd(StringTable.ains(1114773093), null);
+                writer.SetValue(StringTable.ains(1114773093), null);
             // The authorization note is written only when present, so the column is left out
             // otherwise.
             if (!string.IsNullOrEmpty(authorizationNote))
-                writer.ojd(StringTable.ains(1114698643), authorizationNote);
-            writer.ojf();
+                writer.SetValue(StringTable.ains(1114698643), authorizationNote);
+            writer.EndCommand();
 
             if (silentMode == false)
             {
-                ValueConverter.awcd(20);
+                ValueConverter.SetProgress(20);
             }
 
             // Each grid row becomes a detail insert, an amount record, and, for stock rows, a
             // stock journal entry.
             foreach (DataRow detailRow in details.Rows)
             {
-                decimal quantity = ValueConverter.awct(detailRow[StringTable.ains(1114698715)]);
+                decimal quantity = ValueConverter.ToDecimal(detailRow[StringTable.ains(1114698715)]);
 
-                string rowType = ValueConverter.awcr(detailRow[StringTable.ains(1114682231)]);
+                string rowType = ValueConverter.ToText(detailRow[StringTable.ains(1114682231)]);
                 // Line keys are prefixed with the document code. For example, code "A1" and row
                 // key "7" give "A17", so keys stay unique across documents.
-                string detailKey = code + ValueConverter.awcr(detailRow[StringTable.ains(1114679833)]);
-                string stockFlag = ValueConverter.awcr(detailRow[StringTable.ains(1114769599)]);
-                decimal conversion = ValueConverter.awct(detailRow[StringTable.ains(1115372093)]);
+                string detailKey = code + ValueConverter.ToText(detailRow[StringTable.ains(1114679833)]);
+                string stockFlag = ValueConverter.ToText(detailRow[StringTable.ains(1114769599)]);
+                decimal conversion = ValueConverter.ToDecimal(detailRow[StringTable.ains(1115372093)]);
 
-                writer.ojc(RecordWriter3.BatchAction.Insert, defaultType);
-                writer.ojd(StringTable.ains(1114679833), detailKey);
-                writer.ojd(StringTable.ains(1114698683), ValueConverter.awcu(detailRow[StringTable.ains(1114698683)]));
-                writer.ojd(StringTable.ains(1114679816), code);
-                writer.ojd(StringTable.ains(1114663675), ValueConverter.awcr(detailRow[StringTable.ains(1114663675)]));
-                writer.ojd(StringTable.ains(1114698715), ValueConverter.awct(detailRow[StringTable.ains(1114698715)]));
-                writer.ojd(StringTable.ains(1115372148), ValueConverter.awct(detailRow[StringTable.ains(1115372148)]));
-                writer.ojd(StringTable.ains(1114663655), ValueConverter.awcr(detailRow[StringTable.ains(1114663655)]));
-                writer.ojd(StringTable.ains(1114663786), ValueConverter.awct(detailRow[StringTable.ains(1114663786)]));
-                writer.ojd(StringTable.ains(1114760780), ValueConverter.awct(detailRow[StringTable.ains(1114760780)]));
-                writer.ojd(StringTable.ains(1114760946), ValueConverter.awct(detailRow[StringTable.ains(1114760946)]));
-                writer.ojd(StringTable.ains(1114760883), ValueConverter.awct(detailRow[StringTable.ains(1114760883)]));
-                writer.ojd(StringTable.ains(1114761076), ValueConverter.awct(detailRow[StringTable.ains(1114761076)]));
-                writer.ojd(StringTable.ains(1114637804), ValueConverter.awct(detailRow[StringTable.ains(1114637804)]));
-                writer.ojd(StringTable.ains(1114760759), ValueConverter.awct(detailRow[StringTable.ains(1114760759)]));
-                writer.ojd(StringTable.ains(1114681700), DateTime.Now);
-                writer.ojd(StringTable.ains(1115372050), ValueConverter.awcr(detailRow[StringTable.ains(1115372050)]));
-                writer.ojd(StringTable.ains(1115415788), ValueConverter.awcr(detailRow[StringTable.ains(1115415788)]));
-                writer.ojd(StringTable.ains(1115287750), ValueConverter.awct(detailRow[StringTable.ains(1115462926)]));
-                writer.ojd(StringTable.ains(1115461893), ValueConverter.awct(detailRow[StringTable.ains(1115462960)]));
-                writer.ojd(StringTable.ains(1114887430), ValueConverter.awct(detailRow[StringTable.ains(1114913713)]));
-                writer.ojd(StringTable.ains(1115461942), ValueConverter.awcr(detailRow[StringTable.ains(1115466765)]));
+                writer.Begin(RecordWriter3.BatchAction.Insert, defaultType);
+                writer.SetValue(StringTable.ains(1114679833), detailKey);
+                writer.SetValue(StringTable.ains(1114698683), ValueConverter.ToInt(detailRow[StringTable.ains(1114698683)]));
+                writer.SetValue(StringTable.ains(1114679816), code);
+                writer.SetValue(StringTable.ains(1114663675), ValueConverter.ToText(detailRow[StringTable.ains(1114663675)]));
+                writer.SetValue(StringTable.ains(1114698715), ValueConverter.ToDecimal(detailRow[StringTable.ains(1114698715)]));
+                writer.SetValue(StringTable.ains(1115372148), ValueConverter.ToDecimal(detailRow[StringTable.ains(1115372148)]));
+                writer.SetValue(StringTable.ains(1114663655), ValueConverter.ToText(detailRow[StringTable.ains(1114663655)]));
+                writer.SetValue(StringTable.ains(1114663786), ValueConverter.ToDecimal(detailRow[StringTable.ains(1114663786)]));
+                writer.SetValue(StringTable.ains(1114760780), ValueConverter.ToDecimal(detailRow[StringTable.ains(1114760780)]));
+                writer.SetValue(StringTable.ains(1114760946), ValueConverter.ToDecimal(detailRow[StringTable.ains(1114760946)]));
+                writer.SetValue(StringTable.ains(1114760883), ValueConverter.ToDecimal(detailRow[StringTable.ains(1114760883)]));
+                writer.SetValue(StringTable.ains(1114761076), ValueConverter.ToDecimal(detailRow[StringTable.ains(1114761076)]));
+                writer.SetValue(StringTable.ains(1114637804), ValueConverter.ToDecimal(detailRow[StringTable.ains(1114637804)]));
+                writer.SetValue(StringTable.ains(1114760759), ValueConverter.ToDecimal(detailRow[StringTable.ains(1114760759)]));
+                writer.SetValue(StringTable.ains(1114681700), DateTime.Now);
+                writer.SetValue(StringTable.ains(1115372050), ValueConverter.ToText(detailRow[StringTable.ains(1115372050)]));
+                writer.SetValue(StringTable.ains(1115415788), ValueConverter.ToText(detailRow[StringTable.ains(1115415788)]));
+                writer.SetValue(StringTable.ains(1115287750), ValueConverter.ToDecimal(detailRow[StringTable.ains(1115462926)]));
+                writer.SetValue(StringTable.ains(1115461893), ValueConverter.ToDecimal(detailRow[StringTable.ains(1115462960)]));
+                writer.SetValue(StringTable.ains(1114887430), ValueConverter.ToDecimal(detailRow[StringTable.ains(1114913713)]));
+                writer.SetValue(StringTable.ains(1115461942), ValueConverter.ToText(detailRow[StringTable.ains(1115466765)]));
                 // The unprefixed row key is kept in a separate column. The edit branch later uses
                 // it as the source key.
-                writer.ojd(StringTable.ains(1114887505), ValueConverter.awcr(detailRow[StringTable.ains(1114679833)]));
-                writer.ojd(StringTable.ains(1114959212), conversion);
-                writer.ojd(StringTable.ains(1114887458), ValueConverter.aopc(detailRow[StringTable.ains(1114887458)]));
-                writer.ojd(StringTable.ains(1114771203), ValueConverter.awcr(detailRow[StringTable.ains(1114771203)]));
+                writer.SetValue(StringTable.ains(1114887505), ValueConverter.ToText(detailRow[StringTable.ains(1114679833)]));
+                writer.SetValue(StringTable.ains(1114959212), conversion);
+                writer.SetValue(StringTable.ains(1114887458), ValueConverter.FromDbNull(detailRow[StringTable.ains(1114887458)]));
+                writer.SetValue(StringTable.ains(1114771203), ValueConverter.ToText(detailRow[StringTable.ains(1114771203)]));
 
-                if (!string.IsNullOrEmpty(ValueConverter.awcr(detailRow[StringTable.ains(1114887174)])))
-                    writer.ojd(StringTable.ains(1114773093), ValueConverter.awcr(detailRow[StringTable.ains(1114887174)]));
+                if (!string.IsNullOrEmpty(ValueConverter.ToText(detailRow[StringTable.ains(1114887174)])))
+                    writer.SetValue(StringTable.ains(1114773093), ValueConverter.ToText(detailRow[StringTable.ains(1114887174)]));
                 else
-                    writer.ojd(StringTable.ains(1114773093), null);
+                    writer.SetValue(StringTable.ains(1114773093), null);
 
-                writer.ojf();
+                writer.EndCommand();
                 // Queued in the same batch as the detail row, so it is committed or dropped
                 // together with it.
-                RecordWriter2.WriteAmountRecord(ValueConverter.awcr(detailRow[StringTable.ains(1115466765)]), quantity, ref writer);
+                RecordWriter2.WriteAmountRecord(ValueConverter.ToText(detailRow[StringTable.ains(1115466765)]), quantity, ref writer);
 
                 // Only rows whose stock flag matches the marker value produce a stock journal
                 // entry.
                 if (stockFlag.Equals(StringTable.ains(1114674954)))
                 {
-                    priceCalculator.ure(detailKey, code, ValueConverter.awcr(detailRow[StringTable.ains(1114679833)]), sourceKey, rowType, categoryCombo.EditValue.ToString(),
-                        ValueConverter.awcr(detailRow[StringTable.ains(1114663675)]), ValueConverter.awct(detailRow[StringTable.ains(1114698715)]),
-                        ValueConverter.awcr(detailRow[StringTable.ains(1114663655)]), conversion, ref writer);
+                    priceCalculator.ure(detailKey, code, ValueConverter.ToText(detailRow[StringTable.ains(1114679833)]), sourceKey, rowType, categoryCombo.EditValue.ToString(),
+                        ValueConverter.ToText(detailRow[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(detailRow[StringTable.ains(1114698715)]),
+                        ValueConverter.ToText(detailRow[StringTable.ains(1114663655)]), conversion, ref writer);
                 }
 
                 counter++;
                 if (silentMode == false)
                 {
                     // Maps the progress of this row loop onto the 20 to 80 range of the bar.
-                    ValueConverter.aopc(details.Rows.Count, counter, 20, 80);
+                    ValueConverter.UpdateProgress(details.Rows.Count, counter, 20, 80);
                 }
             }
 
@@ -436,7 +436,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
             currentRowIndex = 0;
             // Commits the whole batch. Status 0 means success, and errorText carries the failure
             // text otherwise.
-            status = writer.ojc(out errorText);
+            status = writer.Execute(out errorText);
             // The writer is dropped after the commit. A later save builds a new one.
             writer = null;
 
@@ -445,8 +445,8 @@ public sealed partial class DocumentEditForm7 : XtraForm
                 if (silentMode == false)
                 {
                     // The audit entry is written only for interactive saves that succeeded.
-                    NoOpHelper.aayf(NoOpHelper.AuditAction.Operation, string.Empty, StringTable.ains(1115462108), string.Empty, code, NoOpHelper.AuditSource.New, PermissionChecker.ChildSettings, AppSettings.aoik,
-                        ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, authorizationNote);
+                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Operation, string.Empty, StringTable.ains(1115462108), string.Empty, code, NoOpHelper.AuditSource.New, PermissionChecker.ChildSettings, AppSettings.aoik,
+                        ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, authorizationNote);
                 }
 
                 // The saved code and category are updated only after a successful commit. Later
@@ -474,7 +474,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
                         }
                     }
 
-                    MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
 
                 // The form switches to view mode only on success. On failure the current mode is
@@ -483,7 +483,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
 
                 ConfigureForMode();
                 RefreshOpenForms();
-                ValueConverter.aope(UiHelper.arsu);
+                ValueConverter.ShowStatus(UiHelper.LocalizedText19);
                 result = 0;
             }
             else
@@ -499,7 +499,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
 
                 if (showMessages)
                 {
-                    ErrorReporter.qbz(message, errorText);
+                    ErrorReporter.Show(message, errorText);
                 }
 
                 result = 1;
@@ -517,19 +517,19 @@ public sealed partial class DocumentEditForm7 : XtraForm
                 if (codeEdit.Text.Trim().ToUpper() == StringTable.ains(1114698587))
                 {
                     message = string.Format(StringTable.ains(1114697783), code);
-                    MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     codeEdit.Focus();
                     return result;
                 }
 
                 // A status of 0 here means the record under the saved code no longer exists. The
                 // form is closed instead of saving.
-                status = DataAccess2.aocl(defaultStatus, StringTable.ains(1114679816), recordId);
+                status = DataAccess2.RecordExists(defaultStatus, StringTable.ains(1114679816), recordId);
 
                 if (status == 0)
                 {
                     message = string.Format(StringTable.ains(1114697974), recordId);
-                    MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 
                     editMode = ValueConverter.EditMode.ReadOnly;
                     ConfigureForMode();
@@ -541,29 +541,29 @@ public sealed partial class DocumentEditForm7 : XtraForm
                 if (!code.Equals(recordId))
                 {
 
-                    status = DataAccess2.aocl(defaultStatus, StringTable.ains(1114679816), code);
+                    status = DataAccess2.RecordExists(defaultStatus, StringTable.ains(1114679816), code);
                     if (status == 1)
                     {
                         message = string.Format(StringTable.ains(1114698582), code);
-                        MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         codeEdit.Focus();
                         return result;
                     }
 
-                    status = DataAccess2.aocl(defaultFlag, StringTable.ains(1114679816), code);
+                    status = DataAccess2.RecordExists(defaultFlag, StringTable.ains(1114679816), code);
 
                     if (status == 1)
                     {
                         message = string.Format(StringTable.ains(1114698582), code);
-                        MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         codeEdit.Focus();
                         return result;
                     }
 
-                    if (ValueConverter.aopc(details))
+                    if (ValueConverter.HasRows(details))
                     {
                         message = string.Format(StringTable.ains(1115378914), code);
-                        MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         codeEdit.Focus();
                         codeEdit.Text = recordId;
                         return result;
@@ -576,82 +576,82 @@ public sealed partial class DocumentEditForm7 : XtraForm
 
                 writer = new RecordWriter3();
 
-                writer.ojd();
+                writer.Reset();
 
-                writer.ojc(RecordWriter3.BatchAction.Update, defaultStatus);
-                writer.ojd(StringTable.ains(1114679816), code);
-                writer.ojd(StringTable.ains(1114686090), documentDate);
-                writer.ojd(StringTable.ains(1114682231), sourceKey);
-                writer.ojd(StringTable.ains(1114698741), customerLookup.EditValue);
-                writer.ojd(StringTable.ains(1114681173), rateCombo.EditValue);
-                writer.ojd(StringTable.ains(1114698528), amountEdit.EditValue);
-                writer.ojd(StringTable.ains(1115362039), categoryCombo.EditValue);
-                writer.ojd(StringTable.ains(1114686122), accountEdit.EditValue.ToString());
-                writer.ojd(StringTable.ains(1115372513), extraAmountOne);
-                writer.ojd(StringTable.ains(1115372433), extraAmountTwo);
-                writer.ojd(StringTable.ains(1114645807), baseAmountEdit2.EditValue);
-                writer.ojd(StringTable.ains(1115417659), baseAmountEdit.EditValue);
-                writer.ojd(StringTable.ains(1115077453), discountAmountEdit.EditValue);
-                writer.ojd(StringTable.ains(1114760759), netAmountEdit.EditValue);
-                writer.ojd(StringTable.ains(1115372422), amountEdit2.EditValue);
-                writer.ojd(StringTable.ains(1115372470), discountEdit.EditValue);
-                writer.ojd(StringTable.ains(1114698111), typeEdit.EditValue);
-                writer.ojd(StringTable.ains(1114681700), DateTime.Now);
+                writer.Begin(RecordWriter3.BatchAction.Update, defaultStatus);
+                writer.SetValue(StringTable.ains(1114679816), code);
+                writer.SetValue(StringTable.ains(1114686090), documentDate);
+                writer.SetValue(StringTable.ains(1114682231), sourceKey);
+                writer.SetValue(StringTable.ains(1114698741), customerLookup.EditValue);
+                writer.SetValue(StringTable.ains(1114681173), rateCombo.EditValue);
+                writer.SetValue(StringTable.ains(1114698528), amountEdit.EditValue);
+                writer.SetValue(StringTable.ains(1115362039), categoryCombo.EditValue);
+                writer.SetValue(StringTable.ains(1114686122), accountEdit.EditValue.ToString());
+                writer.SetValue(StringTable.ains(1115372513), extraAmountOne);
+                writer.SetValue(StringTable.ains(1115372433), extraAmountTwo);
+                writer.SetValue(StringTable.ains(1114645807), baseAmountEdit2.EditValue);
+                writer.SetValue(StringTable.ains(1115417659), baseAmountEdit.EditValue);
+                writer.SetValue(StringTable.ains(1115077453), discountAmountEdit.EditValue);
+                writer.SetValue(StringTable.ains(1114760759), netAmountEdit.EditValue);
+                writer.SetValue(StringTable.ains(1115372422), amountEdit2.EditValue);
+                writer.SetValue(StringTable.ains(1115372470), discountEdit.EditValue);
+                writer.SetValue(StringTable.ains(1114698111), typeEdit.EditValue);
+                writer.SetValue(StringTable.ains(1114681700), DateTime.Now);
 
-                writer.ojd(StringTable.ains(1115372455), accountTwo);
-                writer.ojd(StringTable.ains(1115386620), accountThree);
-                writer.ojd(StringTable.ains(1115461971), accountFour);
-                writer.ojd(StringTable.ains(1114914816), accountFive);
-                writer.ojd(StringTable.ains(1115461955), accountSix);
-                writer.ojd(StringTable.ains(1115386592), accountSeven);
-                writer.ojd(StringTable.ains(1115462003), accountEight);
-                writer.ojd(StringTable.ains(1115461987), extraReference);
-                writer.ojd(StringTable.ains(1115418057), handlingEdit.EditValue);
-                writer.ojd(StringTable.ains(1114914940), depositEdit.EditValue);
-                writer.ojd(StringTable.ains(1115371607), interestEdit.EditValue);
+                writer.SetValue(StringTable.ains(1115372455), accountTwo);
+                writer.SetValue(StringTable.ains(1115386620), accountThree);
+                writer.SetValue(StringTable.ains(1115461971), accountFour);
+                writer.SetValue(StringTable.ains(1114914816), accountFive);
+                writer.SetValue(StringTable.ains(1115461955), accountSix);
+                writer.SetValue(StringTable.ains(1115386592), accountSeven);
+                writer.SetValue(StringTable.ains(1115462003), accountEight);
+                writer.SetValue(StringTable.ains(1115461987), extraReference);
+                writer.SetValue(StringTable.ains(1115418057), handlingEdit.EditValue);
+                writer.SetValue(StringTable.ains(1114914940), depositEdit.EditValue);
+                writer.SetValue(StringTable.ains(1115371607), interestEdit.EditValue);
 
                 if (dueDateEdit.EditValue == null)
-                    writer.ojd(StringTable.ains(1115367395), DateTime.Today);
+                    writer.SetValue(StringTable.ains(1115367395), DateTime.Today);
                 else
-                    writer.ojd(StringTable.ains(1115367395), dueDateEdit.DateTime.Date);
+                    writer.SetValue(StringTable.ains(1115367395), dueDateEdit.DateTime.Date);
 
-                writer.ojd(StringTable.ains(1115386516), creditAmount);
-                writer.ojd(StringTable.ains(1115386499), reserveAmount);
+                writer.SetValue(StringTable.ains(1115386516), creditAmount);
+                writer.SetValue(StringTable.ains(1115386499), reserveAmount);
 
                 if (!firstGroup.Trim().Equals(string.Empty))
-                    writer.ojd(StringTable.ains(1115386559), firstGroup);
+                    writer.SetValue(StringTable.ains(1115386559), firstGroup);
                 else
-                    writer.ojd(StringTable.ains(1115386559), null);
+                    writer.SetValue(StringTable.ains(1115386559), null);
 
                 if (!otherGroup.Trim().Equals(string.Empty))
-                    writer.ojd(StringTable.ains(1115386532), otherGroup);
+                    writer.SetValue(StringTable.ains(1115386532), otherGroup);
                 else
-                    writer.ojd(StringTable.ains(1115386532), null);
+                    writer.SetValue(StringTable.ains(1115386532), null);
 
-                writer.ojd(StringTable.ains(1115386710), secondGroup);
-                writer.ojd(StringTable.ains(1115386745), thirdGroup);
-                writer.ojd(StringTable.ains(1115417890), statusText);
-                writer.ojd(StringTable.ains(1114858985), 0m);
-                writer.ojd(StringTable.ains(1115149258), adjustmentBox.EditValue);
-                writer.ojd(StringTable.ains(1114887335), methodCombo.EditValue);
-                writer.ojd(StringTable.ains(1115346981), discountBox.EditValue);
-                writer.ojd(StringTable.ains(1115303301), headerTextOne);
+                writer.SetValue(StringTable.ains(1115386710), secondGroup);
+                writer.SetValue(StringTable.ains(1115386745), thirdGroup);
+                writer.SetValue(StringTable.ains(1115417890), statusText);
+                writer.SetValue(StringTable.ains(1114858985), 0m);
+                writer.SetValue(StringTable.ains(1115149258), adjustmentBox.EditValue);
+                writer.SetValue(StringTable.ains(1114887335), methodCombo.EditValue);
+                writer.SetValue(StringTable.ains(1115346981), discountBox.EditValue);
+                writer.SetValue(StringTable.ains(1115303301), headerTextOne);
                 if (!string.IsNullOrEmpty(adjustmentNote))
-                    writer.ojd(StringTable.ains(1114773093), adjustmentNote);
+                    writer.SetValue(StringTable.ains(1114773093), adjustmentNote);
                 else
-                    writer.ojd(StringTable.ains(1114773093), null);
+                    writer.SetValue(StringTable.ains(1114773093), null);
                 if (!string.IsNullOrEmpty(authorizationNote))
-                    writer.ojd(StringTable.ains(1114698643), authorizationNote);
+                    writer.SetValue(StringTable.ains(1114698643), authorizationNote);
 
                 // The update is matched on the saved code, so renaming rewrites the existing row
                 // instead of creating a new one.
-                writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), recordId, string.Empty);
+                writer.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), recordId, string.Empty);
 
-                writer.ojf();
+                writer.EndCommand();
 
                 if (silentMode == false)
                 {
-                    ValueConverter.awcd(20);
+                    ValueConverter.SetProgress(20);
                 }
 
                 string detailQuery = StringTable.ains(1115466897);
@@ -659,11 +659,11 @@ public sealed partial class DocumentEditForm7 : XtraForm
 
                 // Reads the stored line items inside the batch. A non-zero return ends the save
                 // with -1 before anything is committed.
-                writer.ojc(RecordWriter3.BatchAction.Select);
-                writer.ojc(detailQuery);
-                writer.ojd(StringTable.ains(1114679816), recordId);
+                writer.Begin(RecordWriter3.BatchAction.Select);
+                writer.SetSql(detailQuery);
+                writer.SetValue(StringTable.ains(1114679816), recordId);
 
-                if (writer.ojc(ref existing) > 0)
+                if (writer.Run(ref existing) > 0)
                 {
                     return result;
                 }
@@ -676,24 +676,24 @@ public sealed partial class DocumentEditForm7 : XtraForm
                     // reversed, their amount is reversed, and the detail row is deleted.
                     foreach (DataRow oldRow in existing.Rows)
                     {
-                        string oldKey = ValueConverter.awcr(oldRow[StringTable.ains(1114679833)]);
-                        if (ValueConverter.aopd(details, StringTable.ains(1114679833), oldKey) == -1)
+                        string oldKey = ValueConverter.ToText(oldRow[StringTable.ains(1114679833)]);
+                        if (ValueConverter.FindRowIndex(details, StringTable.ains(1114679833), oldKey) == -1)
                         {
-                            priceCalculator.urf(oldKey, ValueConverter.awcr(oldRow[StringTable.ains(1114679816)]), ValueConverter.awcr(oldRow[StringTable.ains(1114887505)]),
-                                ValueConverter.awcr(oldRow[StringTable.ains(1114663675)]), ref writer);
+                            priceCalculator.urf(oldKey, ValueConverter.ToText(oldRow[StringTable.ains(1114679816)]), ValueConverter.ToText(oldRow[StringTable.ains(1114887505)]),
+                                ValueConverter.ToText(oldRow[StringTable.ains(1114663675)]), ref writer);
 
                             // The quantity is negated to undo the original amount record. For
                             // example, 5 becomes -5.
-                            RecordWriter2.WriteAmountRecord(ValueConverter.awcr(oldRow[StringTable.ains(1115466765)]), decimal.MinusOne * ValueConverter.awct(oldRow[StringTable.ains(1114698715)]), ref writer);
+                            RecordWriter2.WriteAmountRecord(ValueConverter.ToText(oldRow[StringTable.ains(1115466765)]), decimal.MinusOne * ValueConverter.ToDecimal(oldRow[StringTable.ains(1114698715)]), ref writer);
 
-                            writer.ojc(RecordWriter3.BatchAction.Delete, defaultType);
-                            writer.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), oldKey, string.Empty);
-                            writer.ojf();
+                            writer.Begin(RecordWriter3.BatchAction.Delete, defaultType);
+                            writer.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), oldKey, string.Empty);
+                            writer.EndCommand();
 
                             counter++;
                             if (silentMode == false)
                             {
-                                ValueConverter.aopc(details.Rows.Count, counter, 20, 20);
+                                ValueConverter.UpdateProgress(details.Rows.Count, counter, 20, 20);
                             }
                         }
                     }
@@ -702,128 +702,128 @@ public sealed partial class DocumentEditForm7 : XtraForm
                 counter = 0;
                 foreach (DataRow detailRow in details.Rows)
                 {
-                    string lineKey = ValueConverter.awcr(detailRow[StringTable.ains(1114679833)]);
+                    string lineKey = ValueConverter.ToText(detailRow[StringTable.ains(1114679833)]);
 
                     // Rows are handled by their state marker: changed rows are updated, added rows
                     // are inserted, one state only reposts stock, and all others update a single
                     // field.
-                    if (ValueConverter.awcr(detailRow[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642200)))
+                    if (ValueConverter.ToText(detailRow[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642200)))
                     {
                         // The stored row gives the old quantity so that the amount can be reversed
                         // before the new one is applied.
-                        DataRow previousRow = ValueConverter.awcl(existing, StringTable.ains(1114679833), lineKey);
-                        decimal oldQuantity = ValueConverter.awct(previousRow[StringTable.ains(1114698715)]);
-                        decimal newQuantity = ValueConverter.awct(detailRow[StringTable.ains(1114698715)]);
-                        string rowType = ValueConverter.awcr(detailRow[StringTable.ains(1114682231)]);
-                        string stockFlag = ValueConverter.awcr(detailRow[StringTable.ains(1114769599)]);
-                        decimal conversion = ValueConverter.awct(detailRow[StringTable.ains(1115372093)]);
+                        DataRow previousRow = ValueConverter.FindRow(existing, StringTable.ains(1114679833), lineKey);
+                        decimal oldQuantity = ValueConverter.ToDecimal(previousRow[StringTable.ains(1114698715)]);
+                        decimal newQuantity = ValueConverter.ToDecimal(detailRow[StringTable.ains(1114698715)]);
+                        string rowType = ValueConverter.ToText(detailRow[StringTable.ains(1114682231)]);
+                        string stockFlag = ValueConverter.ToText(detailRow[StringTable.ains(1114769599)]);
+                        decimal conversion = ValueConverter.ToDecimal(detailRow[StringTable.ains(1115372093)]);
 
-                        writer.ojc(RecordWriter3.BatchAction.Update, defaultType);
-                        writer.ojd(StringTable.ains(1114679816), code);
-                        writer.ojd(StringTable.ains(1114698683), ValueConverter.awcu(detailRow[StringTable.ains(1114698683)]));
-                        writer.ojd(StringTable.ains(1114663675), ValueConverter.awcr(detailRow[StringTable.ains(1114663675)]));
-                        writer.ojd(StringTable.ains(1114698715), ValueConverter.awct(detailRow[StringTable.ains(1114698715)]));
-                        writer.ojd(StringTable.ains(1115372148), ValueConverter.awct(detailRow[StringTable.ains(1115372148)]));
-                        writer.ojd(StringTable.ains(1114663655), ValueConverter.awcr(detailRow[StringTable.ains(1114663655)]));
-                        writer.ojd(StringTable.ains(1114663786), ValueConverter.awct(detailRow[StringTable.ains(1114663786)]));
-                        writer.ojd(StringTable.ains(1114760780), ValueConverter.awct(detailRow[StringTable.ains(1114760780)]));
-                        writer.ojd(StringTable.ains(1114760946), ValueConverter.awct(detailRow[StringTable.ains(1114760946)]));
-                        writer.ojd(StringTable.ains(1114760883), ValueConverter.awct(detailRow[StringTable.ains(1114760883)]));
-                        writer.ojd(StringTable.ains(1114761076), ValueConverter.awct(detailRow[StringTable.ains(1114761076)]));
-                        writer.ojd(StringTable.ains(1114637804), ValueConverter.awct(detailRow[StringTable.ains(1114637804)]));
-                        writer.ojd(StringTable.ains(1114760759), ValueConverter.awct(detailRow[StringTable.ains(1114760759)]));
-                        writer.ojd(StringTable.ains(1114681700), DateTime.Now);
-                        writer.ojd(StringTable.ains(1115372050), ValueConverter.awcr(detailRow[StringTable.ains(1115372050)]));
-                        writer.ojd(StringTable.ains(1115415788), ValueConverter.awcr(detailRow[StringTable.ains(1115415788)]));
-                        writer.ojd(StringTable.ains(1115287750), ValueConverter.awct(detailRow[StringTable.ains(1115462926)]));
-                        writer.ojd(StringTable.ains(1115461893), ValueConverter.awct(detailRow[StringTable.ains(1115462960)]));
-                        writer.ojd(StringTable.ains(1114887430), ValueConverter.awct(detailRow[StringTable.ains(1114913713)]));
-                        writer.ojd(StringTable.ains(1115461942), ValueConverter.awcr(detailRow[StringTable.ains(1115466765)]));
-                        writer.ojd(StringTable.ains(1114887505), ValueConverter.awcr(detailRow[StringTable.ains(1114887505)]));
-                        writer.ojd(StringTable.ains(1114959212), conversion);
-                        writer.ojd(StringTable.ains(1114887458), ValueConverter.aopc(detailRow[StringTable.ains(1114887458)]));
+                        writer.Begin(RecordWriter3.BatchAction.Update, defaultType);
+                        writer.SetValue(StringTable.ains(1114679816), code);
+                        writer.SetValue(StringTable.ains(1114698683), ValueConverter.ToInt(detailRow[StringTable.ains(1114698683)]));
+                        writer.SetValue(StringTable.ains(1114663675), ValueConverter.ToText(detailRow[StringTable.ains(1114663675)]));
+                        writer.SetValue(StringTable.ains(1114698715), ValueConverter.ToDecimal(detailRow[StringTable.ains(1114698715)]));
+                        writer.SetValue(StringTable.ains(1115372148), ValueConverter.ToDecimal(detailRow[StringTable.ains(1115372148)]));
+                        writer.SetValue(StringTable.ains(1114663655), ValueConverter.ToText(detailRow[StringTable.ains(1114663655)]));
+                        writer.SetValue(StringTable.ains(1114663786), ValueConverter.ToDecimal(detailRow[StringTable.ains(1114663786)]));
+                        writer.SetValue(StringTable.ains(1114760780), ValueConverter.ToDecimal(detailRow[StringTable.ains(1114760780)]));
+                        writer.SetValue(StringTable.ains(1114760946), ValueConverter.ToDecimal(detailRow[StringTable.ains(1114760946)]));
+                        writer.SetValue(StringTable.ains(1114760883), ValueConverter.ToDecimal(detailRow[StringTable.ains(1114760883)]));
+                        writer.SetValue(StringTable.ains(1114761076), ValueConverter.ToDecimal(detailRow[StringTable.ains(1114761076)]));
+                        writer.SetValue(StringTable.ains(1114637804), ValueConverter.ToDecimal(detailRow[StringTable.ains(1114637804)]));
+                        writer.SetValue(StringTable.ains(1114760759), ValueConverter.ToDecimal(detailRow[StringTable.ains(1114760759)]));
+                        writer.SetValue(StringTable.ains(1114681700), DateTime.Now);
+                        writer.SetValue(StringTable.ains(1115372050), ValueConverter.ToText(detailRow[StringTable.ains(1115372050)]));
+                        writer.SetValue(StringTable.ains(1115415788), ValueConverter.ToText(detailRow[StringTable.ains(1115415788)]));
+                        writer.SetValue(StringTable.ains(1115287750), ValueConverter.ToDecimal(detailRow[StringTable.ains(1115462926)]));
+                        writer.SetValue(StringTable.ains(1115461893), ValueConverter.ToDecimal(detailRow[StringTable.ains(1115462960)]));
+                        writer.SetValue(StringTable.ains(1114887430), ValueConverter.ToDecimal(detailRow[StringTable.ains(1114913713)]));
+                        writer.SetValue(StringTable.ains(1115461942), ValueConverter.ToText(detailRow[StringTable.ains(1115466765)]));
+                        writer.SetValue(StringTable.ains(1114887505), ValueConverter.ToText(detailRow[StringTable.ains(1114887505)]));
+                        writer.SetValue(StringTable.ains(1114959212), conversion);
+                        writer.SetValue(StringTable.ains(1114887458), ValueConverter.FromDbNull(detailRow[StringTable.ains(1114887458)]));
 
-                        writer.ojd(StringTable.ains(1114771203), ValueConverter.awcr(detailRow[StringTable.ains(1114771203)]));
+                        writer.SetValue(StringTable.ains(1114771203), ValueConverter.ToText(detailRow[StringTable.ains(1114771203)]));
 
-                        if (!string.IsNullOrEmpty(ValueConverter.awcr(detailRow[StringTable.ains(1114887174)])))
-                            writer.ojd(StringTable.ains(1114773093), ValueConverter.awcr(detailRow[StringTable.ains(1114887174)]));
+                        if (!string.IsNullOrEmpty(ValueConverter.ToText(detailRow[StringTable.ains(1114887174)])))
+                            writer.SetValue(StringTable.ains(1114773093), ValueConverter.ToText(detailRow[StringTable.ains(1114887174)]));
                         else
-                            writer.ojd(StringTable.ains(1114773093), null);
+                            writer.SetValue(StringTable.ains(1114773093), null);
 
-                        writer.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), lineKey, string.Empty);
-                        writer.ojf();
+                        writer.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), lineKey, string.Empty);
+                        writer.EndCommand();
 
                         // The old quantity is reversed, then the new one is applied. For example,
                         // old 3 and new 5 post -3 then +5, a net change of +2.
-                        RecordWriter2.WriteAmountRecord(ValueConverter.awcr(detailRow[StringTable.ains(1115466765)]), decimal.MinusOne * oldQuantity, ref writer);
-                        RecordWriter2.WriteAmountRecord(ValueConverter.awcr(detailRow[StringTable.ains(1115466765)]), newQuantity, ref writer);
+                        RecordWriter2.WriteAmountRecord(ValueConverter.ToText(detailRow[StringTable.ains(1115466765)]), decimal.MinusOne * oldQuantity, ref writer);
+                        RecordWriter2.WriteAmountRecord(ValueConverter.ToText(detailRow[StringTable.ains(1115466765)]), newQuantity, ref writer);
 
                         if (stockFlag.Equals(StringTable.ains(1114674954)))
                         {
-                            priceCalculator.ure(lineKey, code, ValueConverter.awcr(detailRow[StringTable.ains(1114887505)]), sourceKey, rowType, categoryCombo.EditValue.ToString(),
-                                ValueConverter.awcr(detailRow[StringTable.ains(1114663675)]), newQuantity, ValueConverter.awcr(detailRow[StringTable.ains(1114663655)]), conversion, ref writer);
+                            priceCalculator.ure(lineKey, code, ValueConverter.ToText(detailRow[StringTable.ains(1114887505)]), sourceKey, rowType, categoryCombo.EditValue.ToString(),
+                                ValueConverter.ToText(detailRow[StringTable.ains(1114663675)]), newQuantity, ValueConverter.ToText(detailRow[StringTable.ains(1114663655)]), conversion, ref writer);
                         }
                     }
-                    else if (ValueConverter.awcr(detailRow[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+                    else if (ValueConverter.ToText(detailRow[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
                     {
-                        string rowType = ValueConverter.awcr(detailRow[StringTable.ains(1114682231)]);
+                        string rowType = ValueConverter.ToText(detailRow[StringTable.ains(1114682231)]);
                         // Added rows get the same code prefix as on a new document.
-                        string newKey = code + ValueConverter.awcr(detailRow[StringTable.ains(1114679833)]);
-                        string stockFlag = ValueConverter.awcr(detailRow[StringTable.ains(1114769599)]);
-                        decimal conversion = ValueConverter.awct(detailRow[StringTable.ains(1115372093)]);
+                        string newKey = code + ValueConverter.ToText(detailRow[StringTable.ains(1114679833)]);
+                        string stockFlag = ValueConverter.ToText(detailRow[StringTable.ains(1114769599)]);
+                        decimal conversion = ValueConverter.ToDecimal(detailRow[StringTable.ains(1115372093)]);
 
-                        writer.ojc(RecordWriter3.BatchAction.Insert, defaultType);
-                        writer.ojd(StringTable.ains(1114679833), newKey);
-                        writer.ojd(StringTable.ains(1114698683), ValueConverter.awcu(detailRow[StringTable.ains(1114698683)]));
-                        writer.ojd(StringTable.ains(1114679816), code);
-                        writer.ojd(StringTable.ains(1114663675), ValueConverter.awcr(detailRow[StringTable.ains(1114663675)]));
-                        writer.ojd(StringTable.ains(1114698715), ValueConverter.awct(detailRow[StringTable.ains(1114698715)]));
-                        writer.ojd(StringTable.ains(1115372148), ValueConverter.awct(detailRow[StringTable.ains(1115372148)]));
-                        writer.ojd(StringTable.ains(1114663655), ValueConverter.awcr(detailRow[StringTable.ains(1114663655)]));
-                        writer.ojd(StringTable.ains(1114663786), ValueConverter.awct(detailRow[StringTable.ains(1114663786)]));
-                        writer.ojd(StringTable.ains(1114760780), ValueConverter.awct(detailRow[StringTable.ains(1114760780)]));
-                        writer.ojd(StringTable.ains(1114760946), ValueConverter.awct(detailRow[StringTable.ains(1114760946)]));
-                        writer.ojd(StringTable.ains(1114760883), ValueConverter.awct(detailRow[StringTable.ains(1114760883)]));
-                        writer.ojd(StringTable.ains(1114761076), ValueConverter.awct(detailRow[StringTable.ains(1114761076)]));
-                        writer.ojd(StringTable.ains(1114637804), ValueConverter.awct(detailRow[StringTable.ains(1114637804)]));
-                        writer.ojd(StringTable.ains(1114760759), ValueConverter.awct(detailRow[StringTable.ains(1114760759)]));
-                        writer.ojd(StringTable.ains(1114681700), DateTime.Now);
-                        writer.ojd(StringTable.ains(1115372050), ValueConverter.awcr(detailRow[StringTable.ains(1115372050)]));
-                        writer.ojd(StringTable.ains(1115415788), ValueConverter.awcr(detailRow[StringTable.ains(1115415788)]));
-                        writer.ojd(StringTable.ains(1115287750), ValueConverter.awct(detailRow[StringTable.ains(1115462926)]));
-                        writer.ojd(StringTable.ains(1115461893), ValueConverter.awct(detailRow[StringTable.ains(1115462960)]));
-                        writer.ojd(StringTable.ains(1114887430), ValueConverter.awct(detailRow[StringTable.ains(1114913713)]));
-                        writer.ojd(StringTable.ains(1115461942), ValueConverter.awcr(detailRow[StringTable.ains(1115466765)]));
-                        writer.ojd(StringTable.ains(1114887505), ValueConverter.awcr(detailRow[StringTable.ains(1114679833)]));
-                        writer.ojd(StringTable.ains(1114959212), conversion);
-                        writer.ojd(StringTable.ains(1114887458), ValueConverter.aopc(detailRow[StringTable.ains(1114887458)]));
-                        writer.ojd(StringTable.ains(1114771203), ValueConverter.awcr(detailRow[StringTable.ains(1114771203)]));
+                        writer.Begin(RecordWriter3.BatchAction.Insert, defaultType);
+                        writer.SetValue(StringTable.ains(1114679833), newKey);
+                        writer.SetValue(StringTable.ains(1114698683), ValueConverter.ToInt(detailRow[StringTable.ains(1114698683)]));
+                        writer.SetValue(StringTable.ains(1114679816), code);
+                        writer.SetValue(StringTable.ains(1114663675), ValueConverter.ToText(detailRow[StringTable.ains(1114663675)]));
+                        writer.SetValue(StringTable.ains(1114698715), ValueConverter.ToDecimal(detailRow[StringTable.ains(1114698715)]));
+                        writer.SetValue(StringTable.ains(1115372148), ValueConverter.ToDecimal(detailRow[StringTable.ains(1115372148)]));
+                        writer.SetValue(StringTable.ains(1114663655), ValueConverter.ToText(detailRow[StringTable.ains(1114663655)]));
+                        writer.SetValue(StringTable.ains(1114663786), ValueConverter.ToDecimal(detailRow[StringTable.ains(1114663786)]));
+                        writer.SetValue(StringTable.ains(1114760780), ValueConverter.ToDecimal(detailRow[StringTable.ains(1114760780)]));
+                        writer.SetValue(StringTable.ains(1114760946), ValueConverter.ToDecimal(detailRow[StringTable.ains(1114760946)]));
+                        writer.SetValue(StringTable.ains(1114760883), ValueConverter.ToDecimal(detailRow[StringTable.ains(1114760883)]));
+                        writer.SetValue(StringTable.ains(1114761076), ValueConverter.ToDecimal(detailRow[StringTable.ains(1114761076)]));
+                        writer.SetValue(StringTable.ains(1114637804), ValueConverter.ToDecimal(detailRow[StringTable.ains(1114637804)]));
+                        writer.SetValue(StringTable.ains(1114760759), ValueConverter.ToDecimal(detailRow[StringTable.ains(1114760759)]));
+                        writer.SetValue(StringTable.ains(1114681700), DateTime.Now);
+                        writer.SetValue(StringTable.ains(1115372050), ValueConverter.ToText(detailRow[StringTable.ains(1115372050)]));
+                        writer.SetValue(StringTable.ains(1115415788), ValueConverter.ToText(detailRow[StringTable.ains(1115415788)]));
+                        writer.SetValue(StringTable.ains(1115287750), ValueConverter.ToDecimal(detailRow[StringTable.ains(1115462926)]));
+                        writer.SetValue(StringTable.ains(1115461893), ValueConverter.ToDecimal(detailRow[StringTable.ains(1115462960)]));
+                        writer.SetValue(StringTable.ains(1114887430), ValueConverter.ToDecimal(detailRow[StringTable.ains(1114913713)]));
+                        writer.SetValue(StringTable.ains(1115461942), ValueConverter.ToText(detailRow[StringTable.ains(1115466765)]));
+                        writer.SetValue(StringTable.ains(1114887505), ValueConverter.ToText(detailRow[StringTable.ains(1114679833)]));
+                        writer.SetValue(StringTable.ains(1114959212), conversion);
+                        writer.SetValue(StringTable.ains(1114887458), ValueConverter.FromDbNull(detailRow[StringTable.ains(1114887458)]));
+                        writer.SetValue(StringTable.ains(1114771203), ValueConverter.ToText(detailRow[StringTable.ains(1114771203)]));
 
-                        if (!string.IsNullOrEmpty(ValueConverter.awcr(detailRow[StringTable.ains(1114887174)])))
-                            writer.ojd(StringTable.ains(1114773093), ValueConverter.awcr(detailRow[StringTable.ains(1114887174)]));
+                        if (!string.IsNullOrEmpty(ValueConverter.ToText(detailRow[StringTable.ains(1114887174)])))
+                            writer.SetValue(StringTable.ains(1114773093), ValueConverter.ToText(detailRow[StringTable.ains(1114887174)]));
                         else
-                            writer.ojd(StringTable.ains(1114773093), null);
-                        writer.ojf();
+                            writer.SetValue(StringTable.ains(1114773093), null);
+                        writer.EndCommand();
 
-                        RecordWriter2.WriteAmountRecord(ValueConverter.awcr(detailRow[StringTable.ains(1115466765)]), ValueConverter.awct(detailRow[StringTable.ains(1114698715)]), ref writer);
+                        RecordWriter2.WriteAmountRecord(ValueConverter.ToText(detailRow[StringTable.ains(1115466765)]), ValueConverter.ToDecimal(detailRow[StringTable.ains(1114698715)]), ref writer);
 
                         if (stockFlag.Equals(StringTable.ains(1114674954)))
                         {
-                            priceCalculator.ure(newKey, code, ValueConverter.awcr(detailRow[StringTable.ains(1114679833)]), sourceKey, rowType, categoryCombo.EditValue.ToString(),
-                                ValueConverter.awcr(detailRow[StringTable.ains(1114663675)]), ValueConverter.awct(detailRow[StringTable.ains(1114698715)]), ValueConverter.awcr(detailRow[StringTable.ains(1114663655)]), conversion, ref writer);
+                            priceCalculator.ure(newKey, code, ValueConverter.ToText(detailRow[StringTable.ains(1114679833)]), sourceKey, rowType, categoryCombo.EditValue.ToString(),
+                                ValueConverter.ToText(detailRow[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(detailRow[StringTable.ains(1114698715)]), ValueConverter.ToText(detailRow[StringTable.ains(1114663655)]), conversion, ref writer);
                         }
                     }
 
-                    else if (ValueConverter.awcr(detailRow[StringTable.ains(1114638846)]).Equals(StringTable.ains(1115302977)))
+                    else if (ValueConverter.ToText(detailRow[StringTable.ains(1114638846)]).Equals(StringTable.ains(1115302977)))
                     {
-                        string productCode = ValueConverter.awcr(detailRow[StringTable.ains(1114663675)]);
-                        string unitCode = ValueConverter.awcr(detailRow[StringTable.ains(1114663655)]);
-                        decimal quantity = ValueConverter.awct(detailRow[StringTable.ains(1114698715)]);
-                        string rowType = ValueConverter.awcr(detailRow[StringTable.ains(1114682231)]);
-                        string stockFlag = ValueConverter.awcr(detailRow[StringTable.ains(1114769599)]);
-                        string rowKey = ValueConverter.awcr(detailRow[StringTable.ains(1114679833)]);
-                        string sourceKey = ValueConverter.awcr(detailRow[StringTable.ains(1114887505)]);
-                        decimal conversion = ValueConverter.awct(detailRow[StringTable.ains(1115372093)]);
+                        string productCode = ValueConverter.ToText(detailRow[StringTable.ains(1114663675)]);
+                        string unitCode = ValueConverter.ToText(detailRow[StringTable.ains(1114663655)]);
+                        decimal quantity = ValueConverter.ToDecimal(detailRow[StringTable.ains(1114698715)]);
+                        string rowType = ValueConverter.ToText(detailRow[StringTable.ains(1114682231)]);
+                        string stockFlag = ValueConverter.ToText(detailRow[StringTable.ains(1114769599)]);
+                        string rowKey = ValueConverter.ToText(detailRow[StringTable.ains(1114679833)]);
+                        string sourceKey = ValueConverter.ToText(detailRow[StringTable.ains(1114887505)]);
+                        decimal conversion = ValueConverter.ToDecimal(detailRow[StringTable.ains(1115372093)]);
 
                         // This state writes no detail row. It reposts stock only for the two
                         // listed document types, and only for stock rows.
@@ -837,17 +837,17 @@ public sealed partial class DocumentEditForm7 : XtraForm
                     else
                     {
                         // Other rows only have this one column rewritten, matched on the line key.
-                        writer.ojc(RecordWriter3.BatchAction.Update, defaultType);
-                        writer.ojd(StringTable.ains(1114679833), lineKey);
-                        writer.ojd(StringTable.ains(1114698683), ValueConverter.awcu(detailRow[StringTable.ains(1114698683)]));
+                        writer.Begin(RecordWriter3.BatchAction.Update, defaultType);
+                        writer.SetValue(StringTable.ains(1114679833), lineKey);
+                        writer.SetValue(StringTable.ains(1114698683), ValueConverter.ToInt(detailRow[StringTable.ains(1114698683)]));
 
-                        writer.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), lineKey, string.Empty);
-                        writer.ojf();
+                        writer.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), lineKey, string.Empty);
+                        writer.EndCommand();
                     }
                     counter++;
                     if (silentMode == false)
                     {
-                        ValueConverter.aopc(details.Rows.Count, counter, 20, 80);
+                        ValueConverter.UpdateProgress(details.Rows.Count, counter, 20, 80);
                     }
                 }
 
@@ -855,7 +855,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
                 existing = null;
                 if (silentMode == false)
                 {
-                    ValueConverter.awcd(100);
+                    ValueConverter.SetProgress(100);
                 }
 
                 if (!recordId.Equals(code))
@@ -888,15 +888,15 @@ public sealed partial class DocumentEditForm7 : XtraForm
                     Convert.ToString(rateCombo.EditValue), Convert.ToDecimal(amountEdit.EditValue), JournalWriter3.SettingKeyFour, sourceKey, ref writer);
                 currentRowIndex = 0;
 
-                status = writer.ojc(out errorText);
+                status = writer.Execute(out errorText);
 
                 writer = null;
                 if (status == 0)
                 {
                     if (silentMode == false)
                     {
-                        NoOpHelper.aayf(NoOpHelper.AuditAction.Operation, string.Empty, StringTable.ains(1115465410), string.Empty,
-                             code, NoOpHelper.AuditSource.Edit, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr,
+                        NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Operation, string.Empty, StringTable.ains(1115465410), string.Empty,
+                             code, NoOpHelper.AuditSource.Edit, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title,
                              Application.ProductVersion, authorizationNote);
                     }
 
@@ -922,18 +922,18 @@ public sealed partial class DocumentEditForm7 : XtraForm
                         }
 
 
-                        MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
 
                     editMode = ValueConverter.EditMode.PostedRecord;
 
                     ConfigureForMode();
                     RefreshOpenForms();
-                    ValueConverter.aope(UiHelper.arsu);
+                    ValueConverter.ShowStatus(UiHelper.LocalizedText19);
 
                     if (silentMode == false)
                     {
-                        ValueConverter.awcd(100);
+                        ValueConverter.SetProgress(100);
                     }
 
                     result = 0;
@@ -943,7 +943,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
                     message = string.Format(StringTable.ains(1115366870), code);
                     resultMessage = errorText;
                     // In the edit branch the error is reported even when showMessages is false.
-                    ErrorReporter.qbz(message, errorText);
+                    ErrorReporter.Show(message, errorText);
 
                     result = 1;
                 }

@@ -9,7 +9,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
     {
         // A true result from hel for this right forces the field read-only, even when the document
         // itself is editable.
-        if (permissionChecker.hel(StringTable.ains(1115459159), PermissionChecker.AccessLevel.EditCode, true))
+        if (permissionChecker.HasAccess(StringTable.ains(1115459159), PermissionChecker.AccessLevel.EditCode, true))
         {
             codeEdit.Properties.ReadOnly = true;
         }
@@ -17,7 +17,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         {
             codeEdit.Properties.ReadOnly = readOnly;
         }
-        if (permissionChecker.hel(StringTable.ains(1115459159), PermissionChecker.AccessLevel.EditDate, true))
+        if (permissionChecker.HasAccess(StringTable.ains(1115459159), PermissionChecker.AccessLevel.EditDate, true))
         {
             dateEdit.Properties.ReadOnly = true;
         }
@@ -65,7 +65,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         closeAllButton.Enabled = false;
         closeAllButton.Visible = false;
 
-        if (permissionChecker.hel(StringTable.ains(1115366410), PermissionChecker.AccessLevel.None, false))
+        if (permissionChecker.HasAccess(StringTable.ains(1115366410), PermissionChecker.AccessLevel.None, false))
         {
             editRowButton.Enabled = false;
             lastButton.Enabled = false;
@@ -87,7 +87,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         // With this restriction, the price-related columns and amount editors are locked first.
         // Each narrower right checked below then unlocks only its own part and appends its text to
         // adsd.
-        if (permissionChecker.hel(StringTable.ains(1115387331), PermissionChecker.AccessLevel.None, false))
+        if (permissionChecker.HasAccess(StringTable.ains(1115387331), PermissionChecker.AccessLevel.None, false))
         {
             priceColumn.OptionsColumn.ReadOnly = true;
             amountColumn.OptionsColumn.ReadOnly = true;
@@ -101,7 +101,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
             adsd = StringTable.ains(1114669486);
 
-            if (permissionChecker.hel(StringTable.ains(1115387382), PermissionChecker.AccessLevel.None, false))
+            if (permissionChecker.HasAccess(StringTable.ains(1115387382), PermissionChecker.AccessLevel.None, false))
             {
                 amountColumn.OptionsColumn.ReadOnly = false;
                 discountColumn.OptionsColumn.ReadOnly = false;
@@ -114,7 +114,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
                 adsd += StringTable.ains(1114680445);
             }
 
-            if (permissionChecker.hel(StringTable.ains(1115387290), PermissionChecker.AccessLevel.None, false))
+            if (permissionChecker.HasAccess(StringTable.ains(1115387290), PermissionChecker.AccessLevel.None, false))
             {
                 priceColumn.OptionsColumn.ReadOnly = false;
                 adsd += StringTable.ains(1114674242);
@@ -345,7 +345,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
                     // Basis 1 is a percent of the row value, so with a base of 5 and a row of 200
                     // the row adds 10. Basis 2 adds the flat base once per row, and any other
                     // basis adds nothing.
-                    this.amountOne += this.baseOne / 100 * ValueConverter.awct(row[StringTable.ains(1114637804)]);
+                    this.amountOne += this.baseOne / 100 * ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]);
                 }
                 else if (this.basisOne == 2)
                 {
@@ -356,7 +356,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
             {
                 if (this.basisTwo == 1)
                 {
-                    this.amountTwo += this.baseTwo / 100 * ValueConverter.awct(row[StringTable.ains(1114637804)]);
+                    this.amountTwo += this.baseTwo / 100 * ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]);
                 }
                 else if (this.basisTwo == 2)
                 {
@@ -367,7 +367,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
             {
                 if (this.basisThree == 1)
                 {
-                    this.amountThree += this.baseThree / 100 * ValueConverter.awct(row[StringTable.ains(1114637804)]);
+                    this.amountThree += this.baseThree / 100 * ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]);
                 }
                 else if (this.basisThree == 2)
                 {
@@ -378,7 +378,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
             {
                 if (this.basisFour == 1)
                 {
-                    this.amountFour += this.baseFour / 100 * ValueConverter.awct(row[StringTable.ains(1114637804)]);
+                    this.amountFour += this.baseFour / 100 * ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]);
                 }
                 else if (this.basisFour == 2)
                 {
@@ -388,19 +388,19 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
             if (this.modeOne == 3)
             {
-                this.amountOne += this.CalculateAmount(ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awcr(row[StringTable.ains(1114663403)]), ValueConverter.awct(row[StringTable.ains(1114679962)]));
+                this.amountOne += this.CalculateAmount(ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToText(row[StringTable.ains(1114663403)]), ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]));
             }
             if (this.modeTwo == 3)
             {
-                this.amountTwo += this.CalculateAmount(ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awcr(row[StringTable.ains(1114663403)]), ValueConverter.awct(row[StringTable.ains(1114679962)]));
+                this.amountTwo += this.CalculateAmount(ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToText(row[StringTable.ains(1114663403)]), ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]));
             }
             if (this.modeThree == 3)
             {
-                this.amountThree += this.CalculateAmount(ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awcr(row[StringTable.ains(1114663403)]), ValueConverter.awct(row[StringTable.ains(1114679962)]));
+                this.amountThree += this.CalculateAmount(ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToText(row[StringTable.ains(1114663403)]), ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]));
             }
             if (this.modeFour == 3)
             {
-                this.amountFour += this.CalculateAmount(ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awcr(row[StringTable.ains(1114663403)]), ValueConverter.awct(row[StringTable.ains(1114679962)]));
+                this.amountFour += this.CalculateAmount(ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToText(row[StringTable.ains(1114663403)]), ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]));
             }
         }// end foreach
 
@@ -458,18 +458,18 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
             // turn affects the lock decision below.
             try
             {
-                rowTotal += ValueConverter.awct(row[StringTable.ains(1114637804)]);
-                extraAmountOne += ValueConverter.awct(row[StringTable.ains(1114698715)]);
-                extraAmountThree += ValueConverter.awct(row[StringTable.ains(1114913713)]);
-                extraAmountTwo += ValueConverter.awct(row[StringTable.ains(1115372148)]);
+                rowTotal += ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]);
+                extraAmountOne += ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]);
+                extraAmountThree += ValueConverter.ToDecimal(row[StringTable.ains(1114913713)]);
+                extraAmountTwo += ValueConverter.ToDecimal(row[StringTable.ains(1115372148)]);
 
-                if (ValueConverter.awcr(row[StringTable.ains(1114682231)]).Equals(StringTable.ains(1114674242)))
+                if (ValueConverter.ToText(row[StringTable.ains(1114682231)]).Equals(StringTable.ains(1114674242)))
                 {
 
-                    matchedTotal += ValueConverter.awct(row[StringTable.ains(1114833634)]);
+                    matchedTotal += ValueConverter.ToDecimal(row[StringTable.ains(1114833634)]);
                 }
 
-                adjustmentTotal += ValueConverter.awct(row[StringTable.ains(1114833634)]);
+                adjustmentTotal += ValueConverter.ToDecimal(row[StringTable.ains(1114833634)]);
                 rowCount++;
             }
             catch (Exception)
@@ -661,18 +661,18 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         }
 
         DataTable table = null;
-        writer.ojc(RecordWriter3.BatchAction.Query);
-        writer.ojc(query);
-        writer.ojd(StringTable.ains(1114679816), code);
+        writer.Begin(RecordWriter3.BatchAction.Query);
+        writer.SetSql(query);
+        writer.SetValue(StringTable.ains(1114679816), code);
         // Lines are posted only when the call returns zero or less, and table is then read
         // directly.
-        if (writer.ojc(ref table) <= 0)
+        if (writer.Run(ref table) <= 0)
         {
             effect = 0;
             for (int index = 0; index < table.Rows.Count; ++index)
             {
-                amount = ValueConverter.awct(table.Rows[index][StringTable.ains(1114927170)]);
-                account = ValueConverter.awcr(table.Rows[index][StringTable.ains(1114927217)]);
+                amount = ValueConverter.ToDecimal(table.Rows[index][StringTable.ains(1114927170)]);
+                account = ValueConverter.ToText(table.Rows[index][StringTable.ains(1114927217)]);
                 // For these three types, the posted value comes from urd rather than from the row
                 // amount, and a line is written only when that result is positive. For the third
                 // of them, the account is replaced with a fixed resolved account.
@@ -700,9 +700,9 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
                     // the subtraction.
                     if (typeCode.Equals(StringTable.ains(1114927692)) && methodCombo.Text.Equals(StringTable.ains(1115022791)))
                     {
-                        normalPrice = ValueConverter.awct(table.Rows[index][StringTable.ains(1114887345)]);
-                        refCode = ValueConverter.awcr(table.Rows[index][StringTable.ains(1114773093)]);
-                        taxPart = this.priceCalculator.ure(amount, normalPrice, refCode);
+                        normalPrice = ValueConverter.ToDecimal(table.Rows[index][StringTable.ains(1114887345)]);
+                        refCode = ValueConverter.ToText(table.Rows[index][StringTable.ains(1114773093)]);
+                        taxPart = this.priceCalculator.CalculateDiscountAmount(amount, normalPrice, refCode);
                         amount = Math.Round(amount, AppSettings.aohd);
                         if (normalPrice > 0)
                         {

@@ -20,31 +20,31 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 
     private void OpenFirstDocument(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arsv);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText20);
     }
     private void OpenSecondDocument(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arsw);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText21);
     }
     private void OpenThirdDocument(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.LocalizedText22);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText22);
     }
     private void OpenFourthDocument(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arty);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText49);
     }
     private void OpenFifthDocument(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.LocalizedText24);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText24);
     }
     private void OpenSixthDocument(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arta);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText25);
     }
     private void OpenSeventhDocument(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artb);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText26);
         // Key preview is turned off while this page is open, so form-level shortcuts do not take
         // keys meant for it. EnableKeyPreview and OnFormActivated turn it back on.
         KeyPreview = false;
@@ -55,15 +55,15 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
     }
     private void OpenEighthDocument(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artc);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText27);
     }
     private void OpenNinthDocument(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artd);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText28);
     }
     private void OpenTenthDocument(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arte);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText29);
     }
     private void OpenEleventhDocument(object sender, System.EventArgs e)
     {
@@ -71,103 +71,103 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         // OpenSeventhDocument. Form-level key handling stays off until EnableKeyPreview or
         // OnFormActivated runs.
         KeyPreview = false;
-        ValueConverter.aope(UiHelper.arth);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText32);
     }
     private void OpenTwelfthDocument(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artp);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText40);
     }
     private void OpenThirteenthDocument(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.LocalizedText41);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText41);
     }
     private void OpenFourteenthDocument(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artr);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText42);
     }
     private void OpenFifteenthDocument(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arts);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText43);
         // This page also opens the amount dialog at once, so the price and currency are prompted
         // for as soon as it is shown.
         ApplyAmountDialog(sender, e);
     }
     private void OpenSixteenthDocument(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artu);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText45);
     }
     private void OpenSeventeenthDocument(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artx);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText48);
     }
     private void OpenEighteenthDocument(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artt);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText44);
     }
     private void OpenNineteenthDocument(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artz);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
     }
     private void OpenTwentiethDocument(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artz);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
     }
     private void OpenTwentyFirstDocument(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artz);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
     }
     private void OpenTwentySecondDocument(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artz);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
     }
     private void OpenTwentyThirdDocument(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artz);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
     }
 
     private void ClearFirstPage(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
     private void ClearSecondPage(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
     private void ClearThirdPage(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
     private void ClearFourthPage(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
     private void ClearFifthPage(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
     private void OpenTwentyFourthDocument(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artp);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText40);
     }
     private void OpenTwentyFifthDocument(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artu);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText45);
     }
     private void OpenTwentySixthDocument(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artv);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText46);
     }
     private void OpenTwentySeventhDocument(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artw);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText47);
     }
     private void OpenTwentyEighthDocument(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artx);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText48);
     }
     private void OpenTwentyNinthDocument(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artx);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText48);
     }
 
     private void PickDateFilter(object sender, System.EventArgs e)
@@ -230,13 +230,13 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         decimal paidAmount = Convert.ToDecimal(paidEdit.EditValue);
         if (accountLookUp.Text.Trim().Equals(string.Empty))
         {
-            System.Windows.Forms.MessageBox.Show(StringTable.ains(1115476876), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+            System.Windows.Forms.MessageBox.Show(StringTable.ains(1115476876), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
             accountLookUp.Focus();
             return;
         }
         if (paidAmount <= System.Convert.ToDecimal(0.00))
         {
-            System.Windows.Forms.MessageBox.Show(StringTable.ains(1115476909), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+            System.Windows.Forms.MessageBox.Show(StringTable.ains(1115476909), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
             return;
         }
         InvoiceSaver saver;
@@ -424,7 +424,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                 // invalid, so the editor shows the error with an empty cell.
                 SendKeys.Send(StringTable.ains(1114641750));
                 SendKeys.Send(StringTable.ains(1114641750));
-                e.ErrorText = UiHelper.arsc;
+                e.ErrorText = UiHelper.LocalizedText02;
                 e.Value = null;
                 e.Valid = false;
             }
@@ -466,7 +466,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             value = e.Value.ToString();
             // A change in this column recomputes three values in order: the derived quantity, then
             // the line total from quantity, price and discount text, then the pack total quantity.
-            gbldcm = amountCalculator.urd(gblstr, id, value, hsnum);
+            gbldcm = amountCalculator.GetCostPrice(gblstr, id, value, hsnum);
             // Math.Round on a decimal uses banker's rounding by default. With 2 places, 1.005
             // becomes 1.00 and 1.015 becomes 1.02.
             gbldcm = Math.Round(gbldcm, AppSettings.aohd);
@@ -475,11 +475,11 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             decimal qtyx = Convert.ToDecimal(entryView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
             decimal pricex = Convert.ToDecimal(entryView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
             string discstrx = Convert.ToString(entryView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)));
-            decimal totalamt = amountCalculator.ure(qtyx, pricex, discstrx);
+            decimal totalamt = amountCalculator.CalculateDiscountAmount(qtyx, pricex, discstrx);
 
             entryView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), totalamt);
 
-            decimal packtotalqty = amountCalculator.urd(gblstr, value, 1);
+            decimal packtotalqty = amountCalculator.GetCost(gblstr, value, 1);
             entryView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), packtotalqty);
         }
     }
@@ -541,12 +541,12 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         // has no lines. Lines already entered would otherwise belong to a different account.
         if (formStatus == ValueConverter.ViewMode.Modify)
         {
-            MessageBox.Show(StringTable.ains(1115460407), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.ains(1115460407), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
         if (dt.Rows.Count > 0)
         {
-            MessageBox.Show(StringTable.ains(1115459651), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.ains(1115459651), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
 
@@ -564,16 +564,16 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
     {
         if (descriptionEdit.Text.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.ains(1115476069), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.ains(1115476069), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
 
         // The dialog is only opened once some text is entered. A result of 1 adds a row for the
         // returned pair.
         CustomerEditorDialog frm = new CustomerEditorDialog(descriptionEdit.Text, categoryCode);
-        if (frm.avka() == 1)
+        if (frm.ShowAndGetResult() == 1)
         {
-            AddEntryRow(Convert.ToString(frm.ymz()), Convert.ToString(frm.yna()));
+            AddEntryRow(Convert.ToString(frm.GetCode()), Convert.ToString(frm.GetAccount()));
 
         }
 
@@ -588,17 +588,17 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         string rowKey = string.Empty;
 
         // A code already present in the entry table is refused, so each code appears at most once.
-        if (ValueConverter.aopd(entryTable, StringTable.ains(1115346733), code) > -1)
+        if (ValueConverter.FindRowIndex(entryTable, StringTable.ains(1115346733), code) > -1)
         {
-            MessageBox.Show(StringTable.ains(1115459814), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.ains(1115459814), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
 
-        dataGateway.aocl(StringTable.ains(1115476012));
-        dataGateway.aocl(StringTable.ains(1114869133), code);
+        dataGateway.SetSql(StringTable.ains(1115476012));
+        dataGateway.AddParameter(StringTable.ains(1114869133), code);
         dt = null;
         // A positive return from the query ends here without adding a row or recalculating.
-        if (dataGateway.aocl(StringTable.ains(1114678444), ref dt, true) > 0)
+        if (dataGateway.Query(StringTable.ains(1114678444), ref dt, true) > 0)
         {
             return;
         }
@@ -607,32 +607,32 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             // Only the first row of the query result is used.
             irow = 0;
             maxSequence += 1;
-            seq = ValueConverter.awci(entryTable);
+            seq = ValueConverter.GetMaxLineNumber(entryTable);
             // The key joins the code text, the current tick count and a running counter. Two rows
             // added within the same tick still get different keys.
             rowKey = StringTable.ains(1114678098) + codeEdit.Text + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + maxSequence.ToString();
             // The sequence is one more than the value returned for the table. For an empty table
             // returning 0, the first line gets 1.
             seq += 1;
-            string colValue = ValueConverter.awcr(dt.Rows[irow][StringTable.ains(1114682231)]);
+            string colValue = ValueConverter.ToText(dt.Rows[irow][StringTable.ains(1114682231)]);
             newRow = entryTable.NewRow();
             newRow[StringTable.ains(1114679833)] = rowKey;
             newRow[StringTable.ains(1114638846)] = StringTable.ains(1114642196);
-            newRow[StringTable.ains(1114769599)] = ValueConverter.awcr(dt.Rows[irow][StringTable.ains(1114769599)]);
+            newRow[StringTable.ains(1114769599)] = ValueConverter.ToText(dt.Rows[irow][StringTable.ains(1114769599)]);
             newRow[StringTable.ains(1114682231)] = colValue;
             newRow[StringTable.ains(1114698683)] = seq;
-            newRow[StringTable.ains(1114663675)] = ValueConverter.awcr(dt.Rows[irow][StringTable.ains(1114663675)]);
-            newRow[StringTable.ains(1114645252)] = ValueConverter.awcr(dt.Rows[irow][StringTable.ains(1114645252)]);
+            newRow[StringTable.ains(1114663675)] = ValueConverter.ToText(dt.Rows[irow][StringTable.ains(1114663675)]);
+            newRow[StringTable.ains(1114645252)] = ValueConverter.ToText(dt.Rows[irow][StringTable.ains(1114645252)]);
             // Both zeroed columns start at 0 rather than taking the query's values.
             newRow[StringTable.ains(1114698715)] = 0;
-            newRow[StringTable.ains(1114663655)] = ValueConverter.awcr(dt.Rows[irow][StringTable.ains(1114663655)]);
-            newRow[StringTable.ains(1114663786)] = ValueConverter.awct(dt.Rows[irow][StringTable.ains(1114663786)]);
-            newRow[StringTable.ains(1114760780)] = ValueConverter.awct(dt.Rows[irow][StringTable.ains(1114760780)]);
+            newRow[StringTable.ains(1114663655)] = ValueConverter.ToText(dt.Rows[irow][StringTable.ains(1114663655)]);
+            newRow[StringTable.ains(1114663786)] = ValueConverter.ToDecimal(dt.Rows[irow][StringTable.ains(1114663786)]);
+            newRow[StringTable.ains(1114760780)] = ValueConverter.ToDecimal(dt.Rows[irow][StringTable.ains(1114760780)]);
             newRow[StringTable.ains(1114637804)] = 0;
-            newRow[StringTable.ains(1114760759)] = ValueConverter.awct(dt.Rows[irow][StringTable.ains(1114760759)]);
-            newRow[StringTable.ains(1115372050)] = ValueConverter.awcr(dt.Rows[irow][StringTable.ains(1115372050)]);
-            newRow[StringTable.ains(1115346733)] = ValueConverter.awcr(dt.Rows[irow][StringTable.ains(1114644440)]);
-            newRow[StringTable.ains(1114887174)] = ValueConverter.awcr(dt.Rows[irow][StringTable.ains(1114773093)]);
+            newRow[StringTable.ains(1114760759)] = ValueConverter.ToDecimal(dt.Rows[irow][StringTable.ains(1114760759)]);
+            newRow[StringTable.ains(1115372050)] = ValueConverter.ToText(dt.Rows[irow][StringTable.ains(1115372050)]);
+            newRow[StringTable.ains(1115346733)] = ValueConverter.ToText(dt.Rows[irow][StringTable.ains(1114644440)]);
+            newRow[StringTable.ains(1114887174)] = ValueConverter.ToText(dt.Rows[irow][StringTable.ains(1114773093)]);
             entryTable.Rows.Add(newRow);
         }
         // Totals are recalculated even when the query returned no table.
@@ -715,7 +715,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             }
             if (dt.Rows.Count > 0)
             {
-                MessageBox.Show(StringTable.ains(1115381301), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(StringTable.ains(1115381301), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 accountLookUp.EditValue = customerName;
                 e.Cancel = true;
                 return;
@@ -804,7 +804,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         CodeDialog frm = new CodeDialog(StringTable.ains(1115472027), memoFive, codeEdit.EditValue.ToString(), accountLookUp.EditValue.ToString());
         // The report fields change only when the dialog returns 1. reportChanged records that a
         // new value was chosen.
-        if (frm.igz() == 1)
+        if (frm.ShowInput() == 1)
         {
             memoFive = frm.auri();
             ResetWorkflowState();
@@ -862,18 +862,18 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             catch (System.Exception) { }
 
             frm = new AmountDialog();
-            frm.lwy(discstr);
-            frm.lwy(discpc);
-            frm.lwq = true;
+            frm.SetText(discstr);
+            frm.SetAmount(discpc);
+            frm.AllowNoteEdit = true;
 
-            if (frm.autq() == 1)
+            if (frm.ShowAndGetResult() == 1)
             {
-                discstr = frm.lwy();
-                discpc = frm.auto();
+                discstr = frm.GetText();
+                discpc = frm.GetAmount();
                 // The line amount is computed from the values read before the dialog and the
                 // dialog's new discount. The discount value is written to two columns so they stay
                 // equal.
-                decimal tmpamt = amountCalculator.ure(price, discpc, discstr);
+                decimal tmpamt = amountCalculator.CalculateDiscountAmount(price, discpc, discstr);
                 entryView.SetRowCellValue(e.RowHandle, StringTable.ains(1114887174), discstr);
 
                 entryView.SetRowCellValue(e.RowHandle, StringTable.ains(1114760759), discpc);
@@ -900,13 +900,13 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         decimal price = System.Convert.ToDecimal(maxEdit.EditValue);
         AmountDialog frm = new AmountDialog();
 
-        frm.lwy(currencyCode);
-        frm.lwy(price);
+        frm.SetText(currencyCode);
+        frm.SetAmount(price);
 
-        if (frm.autq() == 1)
+        if (frm.ShowAndGetResult() == 1)
         {
-            currencyCode = frm.lwy();
-            maxEdit.EditValue = frm.auto();
+            currencyCode = frm.GetText();
+            maxEdit.EditValue = frm.GetAmount();
             // A confirmed dialog updates currency and price first, then refreshes totals with the
             // new price.
             OnMaxEditValueChanged(null, null);

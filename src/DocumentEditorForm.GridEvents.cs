@@ -88,7 +88,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                 num3 = new decimal();
                 num5 = new decimal();
             }
-            num6 = ValueConverter.awci(this.entryTable);
+            num6 = ValueConverter.GetMaxLineNumber(this.entryTable);
             // Quantity defaults to 1 when the grid cell cannot be read. num7 stays -1 in that
             // case, which sends the line down the new-line path.
             num = new decimal(1);
@@ -104,9 +104,9 @@ public sealed partial class DocumentEditorForm : XtraForm
             // so stored and recalculated totals agree.
             num4 = Math.Round(num4, AppSettings.aohd);
             num17 = Math.Round(num17, AppSettings.aohd);
-            num5 = this.amountCalculator.ure((((num17 != 0M) ? num17 : num4) * num), num3, str17);
+            num5 = this.amountCalculator.CalculateDiscountAmount((((num17 != 0M) ? num17 : num4) * num), num3, str17);
             num5 = Math.Round(num5, AppSettings.aohd);
-            num19 = this.amountCalculator.urd(str15, str3, new decimal(1));
+            num19 = this.amountCalculator.ConvertToBaseQuantity(str15, str3, new decimal(1));
             str12 = string.Empty;
             // A line without a positive ErpId has never been numbered. It gets a fresh RID and
             // ErpId, and every column is filled. An already numbered line keeps both and only has
@@ -224,7 +224,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                 // them to the new line amount.
                 num3 = Convert.ToDecimal(this.entryView.GetRowCellValue(e.RowHandle, "gridColumnDiscValue"));
                 str17 = Convert.ToString(this.entryView.GetRowCellValue(e.RowHandle, "gridColumnKodeWarehouse"));
-                num5 = this.amountCalculator.ure(num16, num3, str17);
+                num5 = this.amountCalculator.CalculateDiscountAmount(num16, num3, str17);
                 this.entryView.SetRowCellValue(e.RowHandle, "gridColumnTotalStok1", num5);
             }
             catch (Exception)
@@ -247,7 +247,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                 }
                 str17 = Convert.ToString(this.entryView.GetRowCellValue(e.RowHandle, "gridColumnKodeWarehouse"));
                 num3 = Convert.ToDecimal(this.entryView.GetRowCellValue(e.RowHandle, "gridColumnDiscValue"));
-                decimal num13 = this.amountCalculator.ure(num10, num3, str17);
+                decimal num13 = this.amountCalculator.CalculateDiscountAmount(num10, num3, str17);
                 this.entryView.SetRowCellValue(e.RowHandle, "gridColumnTotalStok1", num13);
             }
             catch (Exception)
@@ -275,7 +275,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                 this.gridLoaded = false;
                 str17 = Convert.ToString(this.entryView.GetRowCellValue(e.RowHandle, "gridColumnKodeWarehouse"));
                 num3 = Convert.ToDecimal(this.entryView.GetRowCellValue(e.RowHandle, "gridColumnDiscValue"));
-                decimal num12 = this.amountCalculator.ure(num9, num3, str17);
+                decimal num12 = this.amountCalculator.CalculateDiscountAmount(num9, num3, str17);
                 this.entryView.SetRowCellValue(e.RowHandle, "gridColumnTotalStok1", num12);
             }
             catch (Exception)
@@ -291,7 +291,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                 decimal num8 = Math.Round(Convert.ToDecimal(this.entryView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.aohd);
                 num3 = Math.Abs(Convert.ToDecimal(obj2));
                 str17 = Convert.ToString(this.entryView.GetRowCellValue(e.RowHandle, "gridColumnKodeWarehouse"));
-                decimal num11 = this.amountCalculator.ure(num8, num3, str17);
+                decimal num11 = this.amountCalculator.CalculateDiscountAmount(num8, num3, str17);
                 this.entryView.SetRowCellValue(e.RowHandle, "gridColumnTotalStok1", num11);
                 if (!str16.Equals("0"))
                 {
@@ -447,7 +447,7 @@ public sealed partial class DocumentEditorForm : XtraForm
         {
             if ((this.accessLevel == ValueConverter.EditMode.Update) || (this.accessLevel == ValueConverter.EditMode.Insert))
             {
-                DialogResult result = MessageBox.Show(string.Format("Anda yakin untuk menyimpan data dengan No Faktur : {0} ?", this.referenceEdit.EditValue), AppInfo.ahln, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+                DialogResult result = MessageBox.Show(string.Format("Anda yakin untuk menyimpan data dengan No Faktur : {0} ?", this.referenceEdit.EditValue), AppInfo.Title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
                 if (result == DialogResult.Yes)
                 {
                     string str3 = string.Empty;
@@ -471,7 +471,7 @@ public sealed partial class DocumentEditorForm : XtraForm
             }
             // Reached after No, or directly in modes other than Edit and New.
             this.allocator.SaveHistory(this.documentId, this.finalizeKey, false, string.Empty, string.Empty);
-            ValueConverter.aope(UiHelper.arsr);
+            ValueConverter.ShowStatus(UiHelper.EmptyText);
         }
     }
 
@@ -483,16 +483,16 @@ public sealed partial class DocumentEditorForm : XtraForm
             // The account can only be chosen while the document has no lines.
             if (dataSource.Rows.Count > 0)
             {
-                MessageBox.Show("Data masukan barang tidak bisa dirubah", AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show("Data masukan barang tidak bisa dirubah", AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
             else
             {
                 ItemPicker picker = new ItemPicker();
-                if (picker.awdn() == 1)
+                if (picker.Run() == 1)
                 {
                     this.allocator.SetupLookUpFiltered(this.accountLookUp, "isi");
-                    this.accountLookUp.EditValue = picker.apau();
-                    this.typeCombo.EditValue = this.allocator.GetFirstDisplayName(Convert.ToString(picker.apau()));
+                    this.accountLookUp.EditValue = picker.GetSelectedCode();
+                    this.typeCombo.EditValue = this.allocator.GetFirstDisplayName(Convert.ToString(picker.GetSelectedCode()));
                 }
                 else
                 {
@@ -511,7 +511,7 @@ public sealed partial class DocumentEditorForm : XtraForm
 
     private void HandleFormActivated(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artx);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText48);
     }
 
     private void OnPaymentValueChanged(object sender, EventArgs e)

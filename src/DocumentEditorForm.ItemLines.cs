@@ -29,13 +29,13 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
     {
         // SALEITEM is cleared first so the query below returns only rows loaded for this invoice,
         // not rows left from an earlier call.
-        this.dataGateway.aocl("DELETE FROM SALEITEM");
-        this.dataGateway.aocl(StringTable.ains(1115378653), invoiceNo);
+        this.dataGateway.SetSql("DELETE FROM SALEITEM");
+        this.dataGateway.AddParameter(StringTable.ains(1115378653), invoiceNo);
         System.Data.DataRow dataRow;
         System.Data.DataTable dataTable = null;
         // A positive return is treated as failure; the method then leaves allocationTable and
         // lastAmount as they were, without calling BuildTotalsTable.
-        if (this.dataGateway.aocl("SELECT * FROM SALEITEM", ref dataTable, true) > 0)
+        if (this.dataGateway.Query("SELECT * FROM SALEITEM", ref dataTable, true) > 0)
         {
             return;
         }
@@ -46,12 +46,12 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         foreach (System.Data.DataRow current in dataTable.Rows)
         {
             dataRow = this.allocationTable.NewRow();
-            dataRow[StringTable.ains(1115326819)] = ValueConverter.awcr(current[StringTable.ains(1115326819)]);
+            dataRow[StringTable.ains(1115326819)] = ValueConverter.ToText(current[StringTable.ains(1115326819)]);
             // RI_ROIT_UNIT and RO_ROIT_UNIT_O start from the same amount; the _O column keeps the
             // loaded value while the other may be edited later.
-            dataRow["RO_ROIT_UNIT"] = ValueConverter.awct(current["PU_TTL_UTP_AMN"]);
-            dataRow["RO_ROIT_UNIT_O"] = ValueConverter.awct(current["PU_TTL_UTP_AMN"]);
-            this.lastAmount += ValueConverter.awct(current["PU_TTL_UTP_AMN"]);
+            dataRow["RO_ROIT_UNIT"] = ValueConverter.ToDecimal(current["PU_TTL_UTP_AMN"]);
+            dataRow["RO_ROIT_UNIT_O"] = ValueConverter.ToDecimal(current["PU_TTL_UTP_AMN"]);
+            this.lastAmount += ValueConverter.ToDecimal(current["PU_TTL_UTP_AMN"]);
             this.allocationTable.Rows.Add(dataRow);
         }
     }
@@ -72,16 +72,16 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         foreach (System.Data.DataRow current in dataTable.Rows)
         {
             current.BeginEdit();
-            itemCode = ValueConverter.awcr(current["RI_ITEM_CODE"]);
-            itemName = ValueConverter.awcr(current["RI_ITEM_NAME"]);
+            itemCode = ValueConverter.ToText(current["RI_ITEM_CODE"]);
+            itemName = ValueConverter.ToText(current["RI_ITEM_NAME"]);
             // Each line's unit price is derived from its code, name, the selected type and the
             // value in amountEdit; Convert.ToDecimal throws if that value is not convertible.
-            num = this.amountCalculator.urf(itemCode, itemName, this.typeCombo.Text, System.Convert.ToDecimal(this.amountEdit.EditValue));
+            num = this.amountCalculator.GetCostPrice(itemCode, itemName, this.typeCombo.Text, System.Convert.ToDecimal(this.amountEdit.EditValue));
             num = System.Math.Round(num, AppSettings.aohd);
             current["RI_UNIT"] = num;
             // Pre-tax line amount is (unit - rate% of unit) * qty, rounded to AppSettings.aohd
             // places. Example: unit 100, rate 13, qty 2 gives (100 - 13) * 2 = 174.
-            current["RI_UNIT_PRE_TAX_AMOUNT"] = System.Math.Round((num - ValueConverter.awct(current["RI_TAX_RATE"]) / 100m * num) * ValueConverter.awct(current["RI_UNIT_QTY"]), AppSettings.aohd);
+            current["RI_UNIT_PRE_TAX_AMOUNT"] = System.Math.Round((num - ValueConverter.ToDecimal(current["RI_TAX_RATE"]) / 100m * num) * ValueConverter.ToDecimal(current["RI_UNIT_QTY"]), AppSettings.aohd);
             // Every recalculated line is marked with the same lock value, overwriting whatever the
             // line held before.
             current["RI_USE_LOCK_UNIT"] = StringTable.ains(1114642200);
@@ -118,14 +118,14 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         foreach (System.Data.DataRow current in dataTable.Rows)
         {
             current.BeginEdit();
-            itemCode = ValueConverter.awcr(current["RI_ITEM_CODE"]);
-            itemName = ValueConverter.awcr(current[StringTable.ains(1115346733)]);
-            curCode = ValueConverter.awcr(current["RI_CURRENCY"]);
+            itemCode = ValueConverter.ToText(current["RI_ITEM_CODE"]);
+            itemName = ValueConverter.ToText(current[StringTable.ains(1115346733)]);
+            curCode = ValueConverter.ToText(current["RI_CURRENCY"]);
             // Only in manual-rate mode are rates and currency amounts computed; every other mode
             // clears rate, currency amount and currency on each line.
             if (this.directionEdit.Text.Equals("手工汇率"))
             {
-                amount = ValueConverter.awct(current["RI_UNIT_PRE_TAX_AMOUNT"]);
+                amount = ValueConverter.ToDecimal(current["RI_UNIT_PRE_TAX_AMOUNT"]);
                 decimal num2 = default(decimal);
                 // Lines with an empty name take their rate from pricingMode: N per item, H the
                 // form's default rate and currency, T the rate for the code in codeEdit, anything
@@ -134,34 +134,34 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                 {
                     if (this.pricingMode.Equals("N"))
                     {
-                        num = this.amountCalculator.urd(itemCode, out curCode);
-                        num2 = this.amountCalculator.ure(amount, num, curCode);
+                        num = this.amountCalculator.CalculateCommission(itemCode, out curCode);
+                        num2 = this.amountCalculator.CalculateDiscountAmount(amount, num, curCode);
                     }
                     else if (this.pricingMode.Equals("H"))
                     {
                         num = this.defaultPrice;
                         curCode = this.currencyCode;
-                        num2 = this.amountCalculator.ure(amount, num, curCode);
+                        num2 = this.amountCalculator.CalculateDiscountAmount(amount, num, curCode);
                     }
                     else if (this.pricingMode.Equals("T"))
                     {
                         string text;
                         num = this.amountCalculator.ure(this.codeEdit.Text, out text);
                         curCode = text;
-                        num2 = this.amountCalculator.ure(amount, num, curCode);
+                        num2 = this.amountCalculator.CalculateDiscountAmount(amount, num, curCode);
                     }
                     else
                     {
                         num = AppSettings.aoho;
                         curCode = AppSettings.aomh;
-                        num2 = this.amountCalculator.ure(amount, num, curCode);
+                        num2 = this.amountCalculator.CalculateDiscountAmount(amount, num, curCode);
                     }
                 }
                 else
                 {
                     // Lines with a name look up the rate by both code and name.
                     num = this.amountCalculator.urd(itemCode, itemName, out curCode);
-                    num2 = this.amountCalculator.ure(amount, num, curCode);
+                    num2 = this.amountCalculator.CalculateDiscountAmount(amount, num, curCode);
                 }
                 // Rate, converted amount and currency are written together so a line never carries
                 // a rate from one currency with an amount from another.
@@ -183,7 +183,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             }
             // A line already holding the other lock value keeps it; any other value is reset to
             // the default lock value.
-            if (!ValueConverter.awcr(current["RI_USE_LOCK_UNIT"]).Equals(StringTable.ains(1114642196)))
+            if (!ValueConverter.ToText(current["RI_USE_LOCK_UNIT"]).Equals(StringTable.ains(1114642196)))
             {
                 current["RI_USE_LOCK_UNIT"] = StringTable.ains(1114642200);
             }
@@ -198,7 +198,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         // Update and Approve require modify permission; Insert does not pass through this check.
         if (this.accessLevel == ValueConverter.EditMode.Update || this.accessLevel == ValueConverter.EditMode.Approve)
         {
-            if (!this.featureGate.hel("$百货采购单", PermissionChecker.AccessLevel.Modify, true, out this.licenseToken))
+            if (!this.featureGate.CheckPermission("$百货采购单", PermissionChecker.AccessLevel.Modify, true, out this.licenseToken))
             {
                 return;
             }
@@ -206,7 +206,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         string text3 = string.Empty;
         string text = this.documentId;
         string text2 = this.referenceEdit.Text.Trim();
-        ValueConverter.awcd(0);
+        ValueConverter.SetProgress(0);
         if (confirm)
         {
             if (this.accessLevel == ValueConverter.EditMode.Insert)
@@ -219,7 +219,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             }
             // The prompt is shown only when confirm is true; with any access level other than Insert,
             // Update or Approve the message text stays empty.
-            if (MessageBox.Show(text3, AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No)
+            if (MessageBox.Show(text3, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No)
             {
                 return;
             }
@@ -228,7 +228,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         // and switches to ViewOnly.
         if (this.accessLevel == ValueConverter.EditMode.Insert)
         {
-            ValueConverter.awcd(50);
+            ValueConverter.SetProgress(50);
             // A reference typed as AUTO, in any case, is not stored, so the next automatic number
             // is left unchanged.
             if (this.referenceEdit.Text.Trim().ToUpper() != "AUTO")
@@ -237,7 +237,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             }
             this.accessLevel = ValueConverter.EditMode.ViewOnly;
             this.ConfigureButtons();
-            ValueConverter.awcd(100);
+            ValueConverter.SetProgress(100);
             return;
         }
         else
@@ -248,10 +248,10 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                 RecordWriter3 writer = new RecordWriter3();
                 // All ledger, void, posting and line changes are queued on one writer and
                 // submitted together by the ojc(out) call below.
-                writer.ojd();
+                writer.Reset();
                 this.ledgerWriter.ajzj(text, ref writer);
                 this.BuildVoidReport(text, ref writer);
-                ValueConverter.awcd(30);
+                ValueConverter.SetProgress(30);
                 // Detail posting is queued only under direct posting mode.
                 if (AppSettings.aoop == AppSettings.PostingMode.Direct)
                 {
@@ -260,17 +260,17 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                 this.amountCalculator.urf(text, this.categoryCode, ref writer);
                 this.amountCalculator.uri(text, this.categoryCode, StringTable.ains(1114675194), ref writer);
                 this.ApplyDocumentLines(text, ref writer);
-                ValueConverter.awcd(60);
+                ValueConverter.SetProgress(60);
                 // Each parameter update is queued as its own batch step against prepareKey and
                 // then finalizeKey, both keyed on the document id.
-                writer.ojc(RecordWriter3.BatchAction.Update, this.prepareKey);
-                writer.ojc(StringTable.ains(1114679816), "PP_PARAM_VAL_1", text, string.Empty);
-                writer.ojf();
-                ValueConverter.awcd(80);
-                writer.ojc(RecordWriter3.BatchAction.Update, this.finalizeKey);
-                writer.ojc(StringTable.ains(1114679816), "PP_PARAM_VAL_1", text, string.Empty);
-                writer.ojf();
-                int num = writer.ojc(out empty);
+                writer.Begin(RecordWriter3.BatchAction.Update, this.prepareKey);
+                writer.AddWhere(StringTable.ains(1114679816), "PP_PARAM_VAL_1", text, string.Empty);
+                writer.EndCommand();
+                ValueConverter.SetProgress(80);
+                writer.Begin(RecordWriter3.BatchAction.Update, this.finalizeKey);
+                writer.AddWhere(StringTable.ains(1114679816), "PP_PARAM_VAL_1", text, string.Empty);
+                writer.EndCommand();
+                int num = writer.Execute(out empty);
                 writer = null;
                 // Only a zero result counts as success; any other value leaves the form in its
                 // edit state and reports the error text returned by the writer.
@@ -280,7 +280,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                     // success steps still run.
                     if (!this.auditSuppressed)
                     {
-                        NoOpHelper.aayf(NoOpHelper.AuditAction.Modify, string.Empty, "账单处理", string.Empty, text, NoOpHelper.AuditSource.Document, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, System.DateTime.Now, AppInfo.ahlr, Application.ProductVersion, this.licenseToken);
+                        NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Modify, string.Empty, "账单处理", string.Empty, text, NoOpHelper.AuditSource.Document, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, Application.ProductVersion, this.licenseToken);
                     }
                     this.RefreshOpenViews();
                     if (this.referenceEdit.Text.Trim().ToUpper() != "AUTO")
@@ -289,11 +289,11 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                     }
                     this.accessLevel = ValueConverter.EditMode.ViewOnly;
                     this.ConfigureButtons();
-                    ValueConverter.awcd(100);
+                    ValueConverter.SetProgress(100);
                     return;
                 }
                 text3 = string.Format("账单·{0}·保存失败", text2);
-                ErrorReporter.qbz(text3, empty);
+                ErrorReporter.Show(text3, empty);
             }
             return;
         }
@@ -304,12 +304,12 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         System.Data.DataTable dataTable;
         string sql = "SELECT * FROM POSFSX13NEGOSALEITEM NEGOSALEITEM " + "LEFT JOIN POSFSXXPAYTYPE PAYTYPE ON NEGOSALEITEM.PT_CODE = PAYTYPE.PT_CODE " + "WHERE NEGOI_INV_NO = @NEGOI_INV_NO";
         dataTable = null;
-        writer.ojc(RecordWriter3.BatchAction.Query);
-        writer.ojc(sql);
-        writer.ojd(StringTable.ains(1114679816), invoiceNo);
+        writer.Begin(RecordWriter3.BatchAction.Query);
+        writer.SetSql(sql);
+        writer.SetValue(StringTable.ains(1114679816), invoiceNo);
         // A positive result or a null table ends the method, so no per-line posting entries are
         // queued.
-        if (writer.ojc(ref dataTable) > 0)
+        if (writer.Run(ref dataTable) > 0)
         {
             return;
         }
@@ -323,13 +323,13 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             // RE_CODE and MV_CODE.
             if (AppSettings.aoop == AppSettings.PostingMode.Direct)
             {
-                string reCode = ValueConverter.awcr(current["RE_CODE"]);
-                this.amountCalculator.ure(reCode, invoiceNo, ValueConverter.awcr(current["PT_TYPE"]), ValueConverter.awcr(current["NEGOI_ITEM_CODE"]), ref writer);
-                this.amountCalculator.urd(ValueConverter.awcr(current["NEGOI_ITEM_CODE"]), this.defaultCode, ValueConverter.awcr(current["NEGOI_ITEM_NAME"]), ValueConverter.awct(current["NI_NORMAL_UNIT"]), ValueConverter.awct(current["NEGOI_UNIT_QTY"]), ValueConverter.awcr(current["NI_NORMAL_CURRENCY"]), true, ref writer);
+                string reCode = ValueConverter.ToText(current["RE_CODE"]);
+                this.amountCalculator.ure(reCode, invoiceNo, ValueConverter.ToText(current["PT_TYPE"]), ValueConverter.ToText(current["NEGOI_ITEM_CODE"]), ref writer);
+                this.amountCalculator.PostBalance(ValueConverter.ToText(current["NEGOI_ITEM_CODE"]), this.defaultCode, ValueConverter.ToText(current["NEGOI_ITEM_NAME"]), ValueConverter.ToDecimal(current["NI_NORMAL_UNIT"]), ValueConverter.ToDecimal(current["NEGOI_UNIT_QTY"]), ValueConverter.ToText(current["NI_NORMAL_CURRENCY"]), true, ref writer);
             }
             else if (AppSettings.aoop == AppSettings.PostingMode.Batch)
             {
-                this.amountCalculator.urg(ValueConverter.awcr(current["RE_CODE"]), ValueConverter.awcr(current["MV_CODE"]), ValueConverter.awcr(current[StringTable.ains(1115378684)]), ValueConverter.awcr(current[StringTable.ains(1115140411)]), ValueConverter.awcr(current["NEGOI_ITEM_CODE"]), ValueConverter.awct(current["NI_NORMAL_UNIT"]), ValueConverter.awcr(current["NEGOI_ITEM_NAME"]), ref writer);
+                this.amountCalculator.urg(ValueConverter.ToText(current["RE_CODE"]), ValueConverter.ToText(current["MV_CODE"]), ValueConverter.ToText(current[StringTable.ains(1115378684)]), ValueConverter.ToText(current[StringTable.ains(1115140411)]), ValueConverter.ToText(current["NEGOI_ITEM_CODE"]), ValueConverter.ToDecimal(current["NI_NORMAL_UNIT"]), ValueConverter.ToText(current["NEGOI_ITEM_NAME"]), ref writer);
             }
         }
         dataTable = null;
@@ -337,16 +337,16 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 
     private void SyncSummary(object sender, System.EventArgs e)
     {
-        ValueConverter.awce();
+        ValueConverter.HideProgress();
         string text = string.Empty;
         // The returned message text is not used here.
         this.TrySaveRecord(true, out text);
-        ValueConverter.aope();
+        ValueConverter.SetActivity();
     }
 
     private void NewDocumentClick(object sender, System.EventArgs e)
     {
-        if (!this.featureGate.hel("$百货采购单", PermissionChecker.AccessLevel.New, true, out this.licenseToken))
+        if (!this.featureGate.CheckPermission("$百货采购单", PermissionChecker.AccessLevel.New, true, out this.licenseToken))
         {
             return;
         }
@@ -354,7 +354,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         // by this check.
         if (this.accessLevel == ValueConverter.EditMode.Update || this.accessLevel == ValueConverter.EditMode.Insert)
         {
-            MessageBox.Show(string.Format("操作提示:\n\n    有未保存完毕的账单·{0}·存在", this.referenceEdit.EditValue), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Question);
+            MessageBox.Show(string.Format("操作提示:\n\n    有未保存完毕的账单·{0}·存在", this.referenceEdit.EditValue), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Question);
             return;
         }
         this.accessLevel = ValueConverter.EditMode.Insert;
@@ -366,9 +366,9 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 
     private void SaveButtonClick(object sender, System.EventArgs e)
     {
-        ValueConverter.awce();
+        ValueConverter.HideProgress();
         this.SaveDocument(true);
-        ValueConverter.aope();
+        ValueConverter.SetActivity();
     }
 
     private void CloseButtonClick(object sender, System.EventArgs e)
@@ -406,7 +406,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         {
             return;
         }
-        if (MessageBox.Show(string.Format("是否确定需要删除商品 [ {0} ]", text), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
+        if (MessageBox.Show(string.Format("是否确定需要删除商品 [ {0} ]", text), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
         {
             // The row is deleted before reselecting the same index, so the line that moved into
             // that position becomes selected.
@@ -420,7 +420,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             // Change records sharing this line's key are removed with the line so they are not
             // applied on save.
             UiHelper.RemoveRowsMatchingCode(this.changesTable, text2);
-            ValueConverter.awcj((System.Data.DataTable)this.entryGrid.DataSource);
+            ValueConverter.RenumberRows((System.Data.DataTable)this.entryGrid.DataSource);
             this.RecalculateTotals();
         }
     }
@@ -442,7 +442,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             return;
         }
         System.Data.DataRow dataRow2 = matches[0];
-        decimal num = ValueConverter.awct(dataRow2["RO_ROIT_COUNT"]);
+        decimal num = ValueConverter.ToDecimal(dataRow2["RO_ROIT_COUNT"]);
         dataRow2["RO_ROIT_COUNT"] = num + count;
     }
 
@@ -477,14 +477,14 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         }
         if (empty.Equals(string.Empty))
         {
-            MessageBox.Show(string.Format("商品参数错误, 请重试", new object[0]), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format("商品参数错误, 请重试", new object[0]), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         // The string comparison matches only a value formatted exactly as "0.0000"; zero in
         // another format passes this check.
         if (empty2.Equals("0.0000"))
         {
-            MessageBox.Show(string.Format("进货单价不能为0 !", new object[0]), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format("进货单价不能为0 !", new object[0]), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         // The amount passed to the dialog is rate * quantity, for example 2.5 * 4 = 10.
@@ -493,7 +493,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         detailForm.afxd(this.accountEdit.Text);
         detailForm.ShowDialog();
         // The workflow state is reset only when the dialog reports a change.
-        if (detailForm.avsh())
+        if (detailForm.HasChanges())
         {
             this.ResetWorkflowState();
         }

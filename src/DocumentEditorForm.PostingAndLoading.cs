@@ -34,21 +34,21 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 		foreach (DataRow row in entryTable.Rows)
 		{
 			// Only rows carrying this one marker value are checked; all other rows are skipped.
-			if (ValueConverter.awcr(row[StringTable.ains(1114769599)]).Equals(StringTable.ains(1114675194)))
+			if (ValueConverter.ToText(row[StringTable.ains(1114769599)]).Equals(StringTable.ains(1114675194)))
 			{
-				int num4 = ValueConverter.awcu(row[StringTable.ains(1114698715)]);
-				text2 = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
-				text3 = ValueConverter.awcr(row[StringTable.ains(1114663655)]);
-				num2 = CountMatchingRows(ValueConverter.awcr(row[StringTable.ains(1114679833)]));
+				int num4 = ValueConverter.ToInt(row[StringTable.ains(1114698715)]);
+				text2 = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
+				text3 = ValueConverter.ToText(row[StringTable.ains(1114663655)]);
+				num2 = CountMatchingRows(ValueConverter.ToText(row[StringTable.ains(1114679833)]));
 				// The factor goes through Convert.ToInt32, which rounds to the nearest even
 				// integer. A factor of 2.5 becomes 2, so a quantity of 3 then expects 6 change
 				// records, not 7.5.
-				num3 = amountCalculator.urd(text2, text3, decimal.One);
+				num3 = amountCalculator.ConvertToBaseQuantity(text2, text3, decimal.One);
 				if (num4 * Convert.ToInt32(num3) != num2)
 				{
 					// Each mismatch adds one line to the message; num counts them, so the warning
 					// appears only when num is above zero.
-					text = text + StringTable.ains(1114928185) + text2 + StringTable.ains(1114670877) + ValueConverter.awcr(row[StringTable.ains(1114645252)]) + StringTable.ains(1115375216);
+					text = text + StringTable.ains(1114928185) + text2 + StringTable.ains(1114670877) + ValueConverter.ToText(row[StringTable.ains(1114645252)]) + StringTable.ains(1115375216);
 					num++;
 				}
 			}
@@ -66,11 +66,11 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 			{
 				if (!auditSuppressed)
 				{
-					MessageBox.Show(text, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				}
 				return 1;
 			}
-			if (MessageBox.Show(text, AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
+			if (MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
 			{
 				return 0;
 			}
@@ -88,7 +88,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 		int num = 0;
 		foreach (DataRow row in changesTable.Rows)
 		{
-			if (ValueConverter.awcr(row[StringTable.ains(1114679833)]).Equals(code))
+			if (ValueConverter.ToText(row[StringTable.ains(1114679833)]).Equals(code))
 			{
 				num++;
 			}
@@ -107,18 +107,18 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 		string text;
 		fieldName = StringTable.ains(1115378221);
 		DataTable dataTable = null;
-		mkVar.ojc(RecordWriter3.BatchAction.Query);
-		mkVar.ojc(fieldName);
-		mkVar.ojd(StringTable.ains(1115378400), documentNumber);
-		if (mkVar.ojc(ref dataTable) > 0)
+		mkVar.Begin(RecordWriter3.BatchAction.Query);
+		mkVar.SetSql(fieldName);
+		mkVar.SetValue(StringTable.ains(1115378400), documentNumber);
+		if (mkVar.Run(ref dataTable) > 0)
 		{
 			return;
 		}
 		foreach (DataRow row in dataTable.Rows)
 		{
-			text = ValueConverter.awcr(row[StringTable.ains(1115342924)]);
-			string pageCode = ValueConverter.awcr(row[StringTable.ains(1114679833)]);
-			amountCalculator.ure(text + StringTable.ains(1114678098) + pageCode, ValueConverter.awcr(row[StringTable.ains(1114679816)]), ValueConverter.awcr(row[StringTable.ains(1115346733)]), ValueConverter.awcr(row[StringTable.ains(1114663675)]), ref mkVar);
+			text = ValueConverter.ToText(row[StringTable.ains(1115342924)]);
+			string pageCode = ValueConverter.ToText(row[StringTable.ains(1114679833)]);
+			amountCalculator.ure(text + StringTable.ains(1114678098) + pageCode, ValueConverter.ToText(row[StringTable.ains(1114679816)]), ValueConverter.ToText(row[StringTable.ains(1115346733)]), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ref mkVar);
 		}
 	}
 
@@ -135,10 +135,10 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 		{
 			foreach (DataRow row in changesTable.Rows)
 			{
-				empNo = ValueConverter.awcr(row[StringTable.ains(1115342924)]);
-				mkVar.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1114959092));
-				mkVar.ojc(StringTable.ains(1114958470), StringTable.ains(1114673589), empNo, StringTable.ains(1114674021));
-				mkVar.ojf();
+				empNo = ValueConverter.ToText(row[StringTable.ains(1115342924)]);
+				mkVar.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1114959092));
+				mkVar.AddWhere(StringTable.ains(1114958470), StringTable.ains(1114673589), empNo, StringTable.ains(1114674021));
+				mkVar.EndCommand();
 			}
 		}
 		// Only in Update (edit) mode is the existing document reversed first: its detail rows are handled
@@ -157,27 +157,27 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 			// The reference is read again on every pass, so every record uses the value in the
 			// form at save time.
 			text = referenceEdit.Text.Trim();
-			empNo = ValueConverter.awcr(row2[StringTable.ains(1115342924)]);
+			empNo = ValueConverter.ToText(row2[StringTable.ains(1115342924)]);
 			// Rows flagged with this state get a key made of the reference followed by the row
 			// code. Other rows use the bare row code as the key.
-			if (ValueConverter.awcr(row2[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+			if (ValueConverter.ToText(row2[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
 			{
-				text2 = text + ValueConverter.awcr(row2[StringTable.ains(1114679833)]);
-				amountCalculator.urd(empNo, ValueConverter.awcr(row2[StringTable.ains(1114663675)]), text2, null, ValueConverter.awcr(row2[StringTable.ains(1115346733)]), text, categoryCode, StringTable.ains(1114674978), ref mkVar);
+				text2 = text + ValueConverter.ToText(row2[StringTable.ains(1114679833)]);
+				amountCalculator.urd(empNo, ValueConverter.ToText(row2[StringTable.ains(1114663675)]), text2, null, ValueConverter.ToText(row2[StringTable.ains(1115346733)]), text, categoryCode, StringTable.ains(1114674978), ref mkVar);
 				// The second write happens only in local posting mode. In server mode it is left
 				// out and only the first call goes into the batch.
 				if (AppSettings.aoop == AppSettings.PostingMode.Local)
 				{
-					amountCalculator.urd(text2, text, ValueConverter.awcr(row2[StringTable.ains(1115346733)]), categoryCode, accountEdit.EditValue.ToString(), ValueConverter.awcr(row2[StringTable.ains(1114663675)]), empNo, ValueConverter.awct(row2[StringTable.ains(1114663786)]), ref mkVar);
+					amountCalculator.urd(text2, text, ValueConverter.ToText(row2[StringTable.ains(1115346733)]), categoryCode, accountEdit.EditValue.ToString(), ValueConverter.ToText(row2[StringTable.ains(1114663675)]), empNo, ValueConverter.ToDecimal(row2[StringTable.ains(1114663786)]), ref mkVar);
 				}
 			}
 			else
 			{
-				text2 = ValueConverter.awcr(row2[StringTable.ains(1114679833)]);
-				amountCalculator.urd(empNo, ValueConverter.awcr(row2[StringTable.ains(1114663675)]), text2, null, ValueConverter.awcr(row2[StringTable.ains(1115346733)]), text, categoryCode, StringTable.ains(1114674978), ref mkVar);
+				text2 = ValueConverter.ToText(row2[StringTable.ains(1114679833)]);
+				amountCalculator.urd(empNo, ValueConverter.ToText(row2[StringTable.ains(1114663675)]), text2, null, ValueConverter.ToText(row2[StringTable.ains(1115346733)]), text, categoryCode, StringTable.ains(1114674978), ref mkVar);
 				if (AppSettings.aoop == AppSettings.PostingMode.Local)
 				{
-					amountCalculator.urd(text2, text, ValueConverter.awcr(row2[StringTable.ains(1115346733)]), categoryCode, accountEdit.EditValue.ToString(), ValueConverter.awcr(row2[StringTable.ains(1114663675)]), empNo, ValueConverter.awct(row2[StringTable.ains(1114663786)]), ref mkVar);
+					amountCalculator.urd(text2, text, ValueConverter.ToText(row2[StringTable.ains(1115346733)]), categoryCode, accountEdit.EditValue.ToString(), ValueConverter.ToText(row2[StringTable.ains(1114663675)]), empNo, ValueConverter.ToDecimal(row2[StringTable.ains(1114663786)]), ref mkVar);
 				}
 			}
 		}
@@ -241,10 +241,10 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 			empNo = StringTable.ains(1115477638) + fieldName + StringTable.ains(1115477810) + AppSettings.aohd.ToString() + StringTable.ains(1115375503) + text + StringTable.ains(1115374798) + fieldName;
 		}
 		DataTable dataTable = null;
-		writer.ojc(RecordWriter3.BatchAction.Query);
-		writer.ojc(empNo);
-		writer.ojd(StringTable.ains(1114679816), fieldName2);
-		if (writer.ojc(ref dataTable) > 0)
+		writer.Begin(RecordWriter3.BatchAction.Query);
+		writer.SetSql(empNo);
+		writer.SetValue(StringTable.ains(1114679816), fieldName2);
+		if (writer.Run(ref dataTable) > 0)
 		{
 			return;
 		}
@@ -252,12 +252,12 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 		{
 			// Amounts are rounded half away from zero to AppSettings.aohd places before testing
 			// and posting, so 2.345 at 2 places gives 2.35.
-			num = Math.Round(ValueConverter.awct(row[StringTable.ains(1114927170)]), AppSettings.aohd, MidpointRounding.AwayFromZero);
-			a = ValueConverter.awcr(row[StringTable.ains(1114927217)]);
+			num = Math.Round(ValueConverter.ToDecimal(row[StringTable.ains(1114927170)]), AppSettings.aohd, MidpointRounding.AwayFromZero);
+			a = ValueConverter.ToText(row[StringTable.ains(1114927217)]);
 			// For this kind, the account comes from the document category instead of the row.
 			if (kind.Equals(StringTable.ains(1115371640)))
 			{
-				a = JournalWriter3.ResolveCodeName(DocumentTypes.agad(categoryCode));
+				a = JournalWriter3.ResolveCodeName(DocumentTypes.GetCode(categoryCode));
 			}
 			// Zero and negative amounts are skipped before any discount is taken off, so a row
 			// cannot become eligible only after the subtraction.
@@ -265,7 +265,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 			{
 				continue;
 			}
-			decimal num2 = Math.Round(ValueConverter.awct(row[StringTable.ains(1114833634)]), AppSettings.aohd, MidpointRounding.AwayFromZero);
+			decimal num2 = Math.Round(ValueConverter.ToDecimal(row[StringTable.ains(1114833634)]), AppSettings.aohd, MidpointRounding.AwayFromZero);
 			// The discount is subtracted only when both setting values match. For example, 100.00
 			// minus 15.00 posts 85.00. This can give zero or a negative amount, which is still
 			// posted.
@@ -305,10 +305,10 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 		meterNo = documentNumber;
 		fieldName = StringTable.ains(1115378333);
 		DataTable dataTable = null;
-		writer.ojc(RecordWriter3.BatchAction.Query);
-		writer.ojc(fieldName);
-		writer.ojd(StringTable.ains(1115378521), meterNo);
-		if (writer.ojc(ref dataTable) > 0)
+		writer.Begin(RecordWriter3.BatchAction.Query);
+		writer.SetSql(fieldName);
+		writer.SetValue(StringTable.ains(1115378521), meterNo);
+		if (writer.Run(ref dataTable) > 0)
 		{
 			return;
 		}
@@ -316,35 +316,35 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 		AppDataService.ApplyTaxAllocation((DataTable)entryGrid.DataSource, ref allocationTable, allocationTable, Convert.ToDecimal(baseAmountEdit.EditValue), Convert.ToDecimal(maxEdit.EditValue), dataGateway, currencyCode);
 		foreach (DataRow row in allocationTable.Rows)
 		{
-			index = ValueConverter.awcr(row[StringTable.ains(1115326819)]);
-			num = ValueConverter.awct(row[StringTable.ains(1115326738)]);
+			index = ValueConverter.ToText(row[StringTable.ains(1115326819)]);
+			num = ValueConverter.ToDecimal(row[StringTable.ains(1115326738)]);
 			num2 = meterNo;
 			// TryGetBalance goes through dataGateway, not the batch writer, so it sees committed
 			// data and not rows already queued in this batch.
 			if (!TryGetBalance(num2, index, ref num3))
 			{
 				balanceUpdater.WriteEntryReport(index, accountCode, Math.Round(num, AppSettings.aohd, MidpointRounding.AwayFromZero), decimal.Zero, ref writer);
-				writer.ojc(RecordWriter3.BatchAction.Insert, StringTable.ains(1115378500));
-				writer.ojd(StringTable.ains(1115378521), num2);
-				writer.ojd(StringTable.ains(1115326819), index);
-				writer.ojd(StringTable.ains(1115378519), Math.Round(num, AppSettings.aohd, MidpointRounding.AwayFromZero));
-				writer.ojf();
+				writer.Begin(RecordWriter3.BatchAction.Insert, StringTable.ains(1115378500));
+				writer.SetValue(StringTable.ains(1115378521), num2);
+				writer.SetValue(StringTable.ains(1115326819), index);
+				writer.SetValue(StringTable.ains(1115378519), Math.Round(num, AppSettings.aohd, MidpointRounding.AwayFromZero));
+				writer.EndCommand();
 				continue;
 			}
 			balanceUpdater.WriteEntryReport(index, accountCode, Math.Round(num, AppSettings.aohd, MidpointRounding.AwayFromZero), decimal.Zero, ref writer);
-			writer.ojc(RecordWriter3.BatchAction.Update, StringTable.ains(1115378500));
+			writer.Begin(RecordWriter3.BatchAction.Update, StringTable.ains(1115378500));
 			// Adds the new amount on top of the stored one. For example, a stored 40.00 plus
 			// 10.004 at 2 places gives 50.00.
-			writer.ojd(StringTable.ains(1115378519), num3 + Math.Round(num, AppSettings.aohd, MidpointRounding.AwayFromZero));
-			writer.ojc(StringTable.ains(1115378521), StringTable.ains(1114673589), num2, StringTable.ains(1114745452));
-			writer.ojc(StringTable.ains(1115326819), StringTable.ains(1114673589), index, string.Empty);
-			writer.ojf();
+			writer.SetValue(StringTable.ains(1115378519), num3 + Math.Round(num, AppSettings.aohd, MidpointRounding.AwayFromZero));
+			writer.AddWhere(StringTable.ains(1115378521), StringTable.ains(1114673589), num2, StringTable.ains(1114745452));
+			writer.AddWhere(StringTable.ains(1115326819), StringTable.ains(1114673589), index, string.Empty);
+			writer.EndCommand();
 		}
 		// Runs after all the updates, so any allocation that nets to zero is removed within the
 		// same batch.
-		writer.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1115378500));
-		writer.ojc(StringTable.ains(1115378519), StringTable.ains(1114673589), 0, string.Empty);
-		writer.ojf();
+		writer.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1115378500));
+		writer.AddWhere(StringTable.ains(1115378519), StringTable.ains(1114673589), 0, string.Empty);
+		writer.EndCommand();
 	}
 
 	/// <summary>
@@ -368,41 +368,41 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 		text3 = documentNumber;
 		text4 = StringTable.ains(1115378333);
 		DataTable dataTable = null;
-		mkVar.ojc(RecordWriter3.BatchAction.Query);
-		mkVar.ojc(text4);
-		mkVar.ojd(StringTable.ains(1115378521), text3);
-		if (mkVar.ojc(ref dataTable) > 0)
+		mkVar.Begin(RecordWriter3.BatchAction.Query);
+		mkVar.SetSql(text4);
+		mkVar.SetValue(StringTable.ains(1115378521), text3);
+		if (mkVar.Run(ref dataTable) > 0)
 		{
 			return;
 		}
 		foreach (DataRow row in dataTable.Rows)
 		{
-			text = ValueConverter.awcr(row[StringTable.ains(1115326819)]);
-			num = ValueConverter.awct(row[StringTable.ains(1115378519)]);
+			text = ValueConverter.ToText(row[StringTable.ains(1115326819)]);
+			num = ValueConverter.ToDecimal(row[StringTable.ains(1115378519)]);
 			str = text3;
 			// A result of -1 means the key is absent from allocationTable.
-			if (ValueConverter.aopd(allocationTable, StringTable.ains(1115326819), text) == -1)
+			if (ValueConverter.FindRowIndex(allocationTable, StringTable.ains(1115326819), text) == -1)
 			{
 				balanceUpdater.WriteEntryReport(text, accountCode, num * decimal.MinusOne, decimal.Zero, ref mkVar);
-				mkVar.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1115378500));
-				mkVar.ojc(StringTable.ains(1115378521), StringTable.ains(1114673589), str, StringTable.ains(1114745452));
-				mkVar.ojc(StringTable.ains(1115326819), StringTable.ains(1114673589), text, string.Empty);
-				mkVar.ojf();
+				mkVar.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1115378500));
+				mkVar.AddWhere(StringTable.ains(1115378521), StringTable.ains(1114673589), str, StringTable.ains(1114745452));
+				mkVar.AddWhere(StringTable.ains(1115326819), StringTable.ains(1114673589), text, string.Empty);
+				mkVar.EndCommand();
 			}
 		}
 		foreach (DataRow row2 in allocationTable.Rows)
 		{
-			text = ValueConverter.awcr(row2[StringTable.ains(1115326819)]);
-			num = ValueConverter.awct(row2[StringTable.ains(1115326738)]);
+			text = ValueConverter.ToText(row2[StringTable.ains(1115326819)]);
+			num = ValueConverter.ToDecimal(row2[StringTable.ains(1115326738)]);
 			str = text3;
 			if (!TryGetBalance(str, text, ref num3))
 			{
 				balanceUpdater.WriteEntryReport(text, accountCode, num, decimal.Zero, ref mkVar);
-				mkVar.ojc(RecordWriter3.BatchAction.Insert, StringTable.ains(1115378500));
-				mkVar.ojd(StringTable.ains(1115378521), str);
-				mkVar.ojd(StringTable.ains(1115326819), text);
-				mkVar.ojd(StringTable.ains(1115378519), num);
-				mkVar.ojf();
+				mkVar.Begin(RecordWriter3.BatchAction.Insert, StringTable.ains(1115378500));
+				mkVar.SetValue(StringTable.ains(1115378521), str);
+				mkVar.SetValue(StringTable.ains(1115326819), text);
+				mkVar.SetValue(StringTable.ains(1115378519), num);
+				mkVar.EndCommand();
 			}
 			else
 			{
@@ -410,11 +410,11 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 				// is set to 45.
 				num2 = num - num3;
 				balanceUpdater.WriteEntryReport(text, accountCode, num2, decimal.Zero, ref mkVar);
-				mkVar.ojc(RecordWriter3.BatchAction.Update, StringTable.ains(1115378500));
-				mkVar.ojd(StringTable.ains(1115378519), num);
-				mkVar.ojc(StringTable.ains(1115378521), StringTable.ains(1114673589), str, StringTable.ains(1114745452));
-				mkVar.ojc(StringTable.ains(1115326819), StringTable.ains(1114673589), text, string.Empty);
-				mkVar.ojf();
+				mkVar.Begin(RecordWriter3.BatchAction.Update, StringTable.ains(1115378500));
+				mkVar.SetValue(StringTable.ains(1115378519), num);
+				mkVar.AddWhere(StringTable.ains(1115378521), StringTable.ains(1114673589), str, StringTable.ains(1114745452));
+				mkVar.AddWhere(StringTable.ains(1115326819), StringTable.ains(1114673589), text, string.Empty);
+				mkVar.EndCommand();
 			}
 		}
 	}
@@ -427,11 +427,11 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 	private bool TryGetBalance(string documentNumber, string key, ref decimal amount)
 	{
 		bool result = false;
-		dataGateway.aocl(StringTable.ains(1115378536));
-		dataGateway.aocl(StringTable.ains(1115378653), documentNumber);
-		dataGateway.aocl(StringTable.ains(1115378636), key);
+		dataGateway.SetSql(StringTable.ains(1115378536));
+		dataGateway.AddParameter(StringTable.ains(1115378653), documentNumber);
+		dataGateway.AddParameter(StringTable.ains(1115378636), key);
 		DataTable dataTable = null;
-		if (dataGateway.aocl(StringTable.ains(1114678444), ref dataTable, true) > 0)
+		if (dataGateway.Query(StringTable.ains(1114678444), ref dataTable, true) > 0)
 		{
 			return result;
 		}
@@ -442,7 +442,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 		if (dataTable.Rows.Count > 0)
 		{
 			result = true;
-			amount = ValueConverter.awct(dataTable.Rows[0][StringTable.ains(1115378519)]);
+			amount = ValueConverter.ToDecimal(dataTable.Rows[0][StringTable.ains(1115378519)]);
 		}
 		return result;
 	}
@@ -453,11 +453,11 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 	private bool TryGetPriorBalance(string documentNumber, string key, ref decimal amount)
 	{
 		bool result = false;
-		dataGateway.aocl(StringTable.ains(1115477020));
-		dataGateway.aocl(StringTable.ains(1115378653), documentNumber);
-		dataGateway.aocl(StringTable.ains(1115378636), key);
+		dataGateway.SetSql(StringTable.ains(1115477020));
+		dataGateway.AddParameter(StringTable.ains(1115378653), documentNumber);
+		dataGateway.AddParameter(StringTable.ains(1115378636), key);
 		DataTable dataTable = null;
-		if (dataGateway.aocl(StringTable.ains(1114678444), ref dataTable, true) > 0)
+		if (dataGateway.Query(StringTable.ains(1114678444), ref dataTable, true) > 0)
 		{
 			return result;
 		}
@@ -468,7 +468,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 		if (dataTable.Rows.Count > 0)
 		{
 			result = true;
-			amount = ValueConverter.awct(dataTable.Rows[0][StringTable.ains(1115378519)]);
+			amount = ValueConverter.ToDecimal(dataTable.Rows[0][StringTable.ains(1115378519)]);
 		}
 		return result;
 	}
@@ -482,7 +482,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 		num = default(decimal);
 		foreach (DataRow row in allocationTable.Rows)
 		{
-			num += ValueConverter.awct(row[StringTable.ains(1115326738)]);
+			num += ValueConverter.ToDecimal(row[StringTable.ains(1115326738)]);
 		}
 		return num;
 	}
@@ -494,62 +494,62 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 	/// </summary>
 	private void LoadRecord(string id)
 	{
-		dataGateway.aocl(StringTable.ains(1115374758));
-		dataGateway.aocl(StringTable.ains(1114698231), (object)id);
+		dataGateway.SetSql(StringTable.ains(1115374758));
+		dataGateway.AddParameter(StringTable.ains(1114698231), (object)id);
 		DataTable dataTable = null;
-		if (dataGateway.aocl(StringTable.ains(1114678444), ref dataTable, true) > 0)
+		if (dataGateway.Query(StringTable.ains(1114678444), ref dataTable, true) > 0)
 		{
 			return;
 		}
 		if (!isLoaded)
 		{
 			// History is saved only on the first load, before the fields are filled.
-			allocator.SaveHistory(id, finalizeKey, true, ValueConverter.aopd(), PermissionChecker.ChildSettings);
+			allocator.SaveHistory(id, finalizeKey, true, ValueConverter.GetMachineName(), PermissionChecker.ChildSettings);
 		}
 		if (dataTable != null && dataTable.Rows.Count > 0)
 		{
-			referenceEdit.EditValue = ValueConverter.awcr(dataTable.Rows[0][StringTable.ains(1114679816)]);
-			codeEdit.EditValue = ValueConverter.awcr(dataTable.Rows[0][StringTable.ains(1114698511)]);
-			dateEdit.EditValue = ValueConverter.aopc(dataTable.Rows[0][StringTable.ains(1114686090)]);
-			accountLookUp.EditValue = ValueConverter.awcr(dataTable.Rows[0][StringTable.ains(1114698741)]);
-			defaultCode = ValueConverter.awcr(dataTable.Rows[0][StringTable.ains(1115361941)]);
-			accountEdit.EditValue = ValueConverter.awcr(dataTable.Rows[0][StringTable.ains(1115361941)]);
-			typeCombo.EditValue = ValueConverter.awcr(dataTable.Rows[0][StringTable.ains(1114681173)]);
-			amountEdit.EditValue = ValueConverter.awct(dataTable.Rows[0][StringTable.ains(1114698528)]);
-			enableCheck.EditValue = ValueConverter.awcx(dataTable.Rows[0][StringTable.ains(1115474394)]);
-			descriptionText.EditValue = ValueConverter.awcr(dataTable.Rows[0][StringTable.ains(1114686122)]);
-			grossTotalEdit.EditValue = ValueConverter.awct(dataTable.Rows[0][StringTable.ains(1114645807)]);
-			baseAmountEdit.EditValue = ValueConverter.awct(dataTable.Rows[0][StringTable.ains(1115417659)]);
-			discountEdit2.EditValue = ValueConverter.awct(dataTable.Rows[0][StringTable.ains(1114760759)]);
+			referenceEdit.EditValue = ValueConverter.ToText(dataTable.Rows[0][StringTable.ains(1114679816)]);
+			codeEdit.EditValue = ValueConverter.ToText(dataTable.Rows[0][StringTable.ains(1114698511)]);
+			dateEdit.EditValue = ValueConverter.FromDbNull(dataTable.Rows[0][StringTable.ains(1114686090)]);
+			accountLookUp.EditValue = ValueConverter.ToText(dataTable.Rows[0][StringTable.ains(1114698741)]);
+			defaultCode = ValueConverter.ToText(dataTable.Rows[0][StringTable.ains(1115361941)]);
+			accountEdit.EditValue = ValueConverter.ToText(dataTable.Rows[0][StringTable.ains(1115361941)]);
+			typeCombo.EditValue = ValueConverter.ToText(dataTable.Rows[0][StringTable.ains(1114681173)]);
+			amountEdit.EditValue = ValueConverter.ToDecimal(dataTable.Rows[0][StringTable.ains(1114698528)]);
+			enableCheck.EditValue = ValueConverter.ToBool(dataTable.Rows[0][StringTable.ains(1115474394)]);
+			descriptionText.EditValue = ValueConverter.ToText(dataTable.Rows[0][StringTable.ains(1114686122)]);
+			grossTotalEdit.EditValue = ValueConverter.ToDecimal(dataTable.Rows[0][StringTable.ains(1114645807)]);
+			baseAmountEdit.EditValue = ValueConverter.ToDecimal(dataTable.Rows[0][StringTable.ains(1115417659)]);
+			discountEdit2.EditValue = ValueConverter.ToDecimal(dataTable.Rows[0][StringTable.ains(1114760759)]);
 			// This field is assigned twice with the same value.
-			discountEdit.EditValue = ValueConverter.awct(dataTable.Rows[0][StringTable.ains(1115372470)]);
-			discountEdit.EditValue = ValueConverter.awct(dataTable.Rows[0][StringTable.ains(1115372470)]);
-			advanceEdit.EditValue = ValueConverter.awct(dataTable.Rows[0][StringTable.ains(1115372422)]);
-			directionEdit.EditValue = ValueConverter.awcr(dataTable.Rows[0][StringTable.ains(1114887335)]);
+			discountEdit.EditValue = ValueConverter.ToDecimal(dataTable.Rows[0][StringTable.ains(1115372470)]);
+			discountEdit.EditValue = ValueConverter.ToDecimal(dataTable.Rows[0][StringTable.ains(1115372470)]);
+			advanceEdit.EditValue = ValueConverter.ToDecimal(dataTable.Rows[0][StringTable.ains(1115372422)]);
+			directionEdit.EditValue = ValueConverter.ToText(dataTable.Rows[0][StringTable.ains(1114887335)]);
 			// When the flag column holds a value, it takes priority and is lower-cased; otherwise
 			// the text column is used.
-			if (ValueConverter.awcy(dataTable.Rows[0][StringTable.ains(1115417916)]).HasValue)
+			if (ValueConverter.ToNullableBool(dataTable.Rows[0][StringTable.ains(1115417916)]).HasValue)
 			{
-				string flag = ValueConverter.awcx(dataTable.Rows[0][StringTable.ains(1115417916)]).ToString();
+				string flag = ValueConverter.ToBool(dataTable.Rows[0][StringTable.ains(1115417916)]).ToString();
 				paymentMode = flag.ToLower();
 			}
 			else
 			{
-				paymentMode = ValueConverter.awcr(dataTable.Rows[0][StringTable.ains(1115417890)]);
+				paymentMode = ValueConverter.ToText(dataTable.Rows[0][StringTable.ains(1115417890)]);
 			}
-			dateFilter = ValueConverter.awcr(dataTable.Rows[0][StringTable.ains(1115473676)]);
-			fromFilter = ValueConverter.awcr(dataTable.Rows[0][StringTable.ains(1115372455)]);
-			memoThree = ValueConverter.awcr(dataTable.Rows[0][StringTable.ains(1115386620)]);
-			departmentFilter = ValueConverter.awcr(dataTable.Rows[0][StringTable.ains(1115461971)]);
-			memoFive = ValueConverter.awcr(dataTable.Rows[0][StringTable.ains(1115473727)]);
-			memoSix = ValueConverter.awcr(dataTable.Rows[0][StringTable.ains(1114914816)]);
-			changeEdit.EditValue = ValueConverter.awct(dataTable.Rows[0][StringTable.ains(1115418057)]);
-			creditEdit.EditValue = ValueConverter.awct(dataTable.Rows[0][StringTable.ains(1115473697)]);
-			paidEdit.EditValue = ValueConverter.awct(dataTable.Rows[0][StringTable.ains(1114914940)]);
-			currencyCode = ValueConverter.awcr(dataTable.Rows[0][StringTable.ains(1114773093)]);
-			maxEdit.EditValue = ValueConverter.awct(dataTable.Rows[0][StringTable.ains(1115149258)]);
-			totalAmount = ValueConverter.awct(dataTable.Rows[0][StringTable.ains(1115149258)]);
-			descriptionEdit.EditValue = ValueConverter.awcr(dataTable.Rows[0][StringTable.ains(1115378684)]);
+			dateFilter = ValueConverter.ToText(dataTable.Rows[0][StringTable.ains(1115473676)]);
+			fromFilter = ValueConverter.ToText(dataTable.Rows[0][StringTable.ains(1115372455)]);
+			memoThree = ValueConverter.ToText(dataTable.Rows[0][StringTable.ains(1115386620)]);
+			departmentFilter = ValueConverter.ToText(dataTable.Rows[0][StringTable.ains(1115461971)]);
+			memoFive = ValueConverter.ToText(dataTable.Rows[0][StringTable.ains(1115473727)]);
+			memoSix = ValueConverter.ToText(dataTable.Rows[0][StringTable.ains(1114914816)]);
+			changeEdit.EditValue = ValueConverter.ToDecimal(dataTable.Rows[0][StringTable.ains(1115418057)]);
+			creditEdit.EditValue = ValueConverter.ToDecimal(dataTable.Rows[0][StringTable.ains(1115473697)]);
+			paidEdit.EditValue = ValueConverter.ToDecimal(dataTable.Rows[0][StringTable.ains(1114914940)]);
+			currencyCode = ValueConverter.ToText(dataTable.Rows[0][StringTable.ains(1114773093)]);
+			maxEdit.EditValue = ValueConverter.ToDecimal(dataTable.Rows[0][StringTable.ains(1115149258)]);
+			totalAmount = ValueConverter.ToDecimal(dataTable.Rows[0][StringTable.ains(1115149258)]);
+			descriptionEdit.EditValue = ValueConverter.ToText(dataTable.Rows[0][StringTable.ains(1115378684)]);
 			documentDate = dateEdit.DateTime;
 			customerName = accountLookUp.EditValue.ToString();
 			// LoadLog filters on accountEdit.Text, so it must run after accountEdit is filled
@@ -578,7 +578,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 		// the notice only follows a successful grid load.
 		if (web && !auditSuppressed)
 		{
-			MessageBox.Show(StringTable.ains(1115477186), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.ains(1115477186), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			ResetWorkflowState();
 		}
 	}
@@ -589,15 +589,15 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 	/// </summary>
 	private void LoadRecordAmounts(string itemCode, ref decimal price, ref string unit, ref decimal factor)
 	{
-		dataGateway.aocl(StringTable.ains(1115378669));
-		dataGateway.aocl(StringTable.ains(1115344292), itemCode);
+		dataGateway.SetSql(StringTable.ains(1115378669));
+		dataGateway.AddParameter(StringTable.ains(1115344292), itemCode);
 		DataTable dataTable = null;
-		if (dataGateway.aocl(StringTable.ains(1114678444), ref dataTable, true) <= 0)
+		if (dataGateway.Query(StringTable.ains(1114678444), ref dataTable, true) <= 0)
 		{
 			DataRow dataRow = dataTable.Rows[0];
-			price = ValueConverter.awct(dataRow[StringTable.ains(1114679962)]);
-			unit = ValueConverter.awcr(dataRow[StringTable.ains(1114663403)]);
-			factor = ValueConverter.awct(dataRow[StringTable.ains(1114666594)]);
+			price = ValueConverter.ToDecimal(dataRow[StringTable.ains(1114679962)]);
+			unit = ValueConverter.ToText(dataRow[StringTable.ains(1114663403)]);
+			factor = ValueConverter.ToDecimal(dataRow[StringTable.ains(1114666594)]);
 		}
 	}
 
@@ -607,15 +607,15 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 	/// </summary>
 	private void LoadCurrentAmounts(string itemCode, ref decimal price, ref string unit, ref decimal factor)
 	{
-		dataGateway.aocl(StringTable.ains(1115477372));
-		dataGateway.aocl(StringTable.ains(1115344292), itemCode);
+		dataGateway.SetSql(StringTable.ains(1115477372));
+		dataGateway.AddParameter(StringTable.ains(1115344292), itemCode);
 		DataTable dataTable = null;
-		if (dataGateway.aocl(StringTable.ains(1114678444), ref dataTable, true) <= 0)
+		if (dataGateway.Query(StringTable.ains(1114678444), ref dataTable, true) <= 0)
 		{
 			DataRow dataRow = dataTable.Rows[0];
-			price = ValueConverter.awct(dataRow[StringTable.ains(1114679962)]);
-			unit = ValueConverter.awcr(dataRow[StringTable.ains(1114663403)]);
-			factor = ValueConverter.awct(dataRow[StringTable.ains(1114666594)]);
+			price = ValueConverter.ToDecimal(dataRow[StringTable.ains(1114679962)]);
+			unit = ValueConverter.ToText(dataRow[StringTable.ains(1114663403)]);
+			factor = ValueConverter.ToDecimal(dataRow[StringTable.ains(1114666594)]);
 		}
 	}
 
@@ -641,10 +641,10 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 		empNo = string.Empty;
 		// Cleared before the query, so a failed load also reports that no line was repriced.
 		web = false;
-		dataGateway.aocl(StringTable.ains(1115477500));
-		dataGateway.aocl(StringTable.ains(1114698231), id);
+		dataGateway.SetSql(StringTable.ains(1115477500));
+		dataGateway.AddParameter(StringTable.ains(1114698231), id);
 		dataTable = null;
-		if (dataGateway.aocl(StringTable.ains(1114678444), ref dataTable, true) > 0)
+		if (dataGateway.Query(StringTable.ains(1114678444), ref dataTable, true) > 0)
 		{
 			return;
 		}
@@ -654,8 +654,8 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 			for (num = 0; num < dataTable.Rows.Count; num++)
 			{
 				row = entryTable.NewRow();
-				num2 = Convert.ToInt32(ValueConverter.awcc(ValueConverter.awcr(dataTable.Rows[num][StringTable.ains(1114679833)])));
-				row[StringTable.ains(1114679833)] = ValueConverter.awcr(dataTable.Rows[num][StringTable.ains(1114679833)]);
+				num2 = Convert.ToInt32(ValueConverter.DigitsOnly(ValueConverter.ToText(dataTable.Rows[num][StringTable.ains(1114679833)])));
+				row[StringTable.ains(1114679833)] = ValueConverter.ToText(dataTable.Rows[num][StringTable.ains(1114679833)]);
 				if (!isAdjustment)
 				{
 					row[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
@@ -664,29 +664,29 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 				{
 					row[StringTable.ains(1114638846)] = StringTable.ains(1115302977);
 				}
-				row[StringTable.ains(1114769599)] = ValueConverter.awcr(dataTable.Rows[num][StringTable.ains(1114769599)]);
-				row[StringTable.ains(1114682231)] = ValueConverter.awcr(dataTable.Rows[num][StringTable.ains(1114682231)]);
-				row[StringTable.ains(1114698683)] = ValueConverter.awcu(dataTable.Rows[num][StringTable.ains(1114698683)]);
-				row[StringTable.ains(1114663675)] = ValueConverter.awcr(dataTable.Rows[num][StringTable.ains(1114663675)]);
-				row[StringTable.ains(1114645252)] = ValueConverter.awcr(dataTable.Rows[num][StringTable.ains(1114645252)]);
-				row[StringTable.ains(1114698715)] = ValueConverter.awct(dataTable.Rows[num][StringTable.ains(1114698715)]);
-				row[StringTable.ains(1115372148)] = ValueConverter.awct(dataTable.Rows[num][StringTable.ains(1115372148)]);
-				row[StringTable.ains(1114663655)] = ValueConverter.awcr(dataTable.Rows[num][StringTable.ains(1114663655)]);
-				row[StringTable.ains(1114663786)] = ValueConverter.awct(dataTable.Rows[num][StringTable.ains(1114663786)]);
-				row[StringTable.ains(1114760780)] = ValueConverter.awct(dataTable.Rows[num][StringTable.ains(1114760780)]);
-				row[StringTable.ains(1114637804)] = ValueConverter.awct(dataTable.Rows[num][StringTable.ains(1114637804)]);
-				row[StringTable.ains(1114760759)] = ValueConverter.awct(dataTable.Rows[num][StringTable.ains(1114760759)]);
-				row[StringTable.ains(1115372050)] = ValueConverter.awcr(dataTable.Rows[num][StringTable.ains(1115372050)]);
-				row[StringTable.ains(1115346733)] = ValueConverter.awcr(dataTable.Rows[num][StringTable.ains(1115346733)]);
-				row[StringTable.ains(1115415788)] = ValueConverter.awcr(dataTable.Rows[num][StringTable.ains(1115415788)]);
-				row[StringTable.ains(1114663320)] = ValueConverter.awcr(dataTable.Rows[num][StringTable.ains(1114663320)]);
-				row[StringTable.ains(1114676363)] = ValueConverter.awcr(dataTable.Rows[num][StringTable.ains(1114676363)]);
-				row[StringTable.ains(1114833634)] = amountCalculator.ure(ValueConverter.awct(dataTable.Rows[num][StringTable.ains(1114637804)]), ValueConverter.awct(dataTable.Rows[num][StringTable.ains(1114760759)]), ValueConverter.awcr(dataTable.Rows[num][StringTable.ains(1114773093)]));
-				row[StringTable.ains(1115372093)] = ValueConverter.awct(dataTable.Rows[num][StringTable.ains(1115372093)]);
-				row[StringTable.ains(1114887458)] = ValueConverter.aopc(dataTable.Rows[num][StringTable.ains(1114887458)]);
-				row[StringTable.ains(1114771203)] = ValueConverter.awcr(dataTable.Rows[num][StringTable.ains(1114771203)]);
-				row[StringTable.ains(1114887174)] = ValueConverter.awcr(dataTable.Rows[num][StringTable.ains(1114773093)]);
-				row[StringTable.ains(1115372079)] = ValueConverter.awct(dataTable.Rows[num][StringTable.ains(1114760759)]);
+				row[StringTable.ains(1114769599)] = ValueConverter.ToText(dataTable.Rows[num][StringTable.ains(1114769599)]);
+				row[StringTable.ains(1114682231)] = ValueConverter.ToText(dataTable.Rows[num][StringTable.ains(1114682231)]);
+				row[StringTable.ains(1114698683)] = ValueConverter.ToInt(dataTable.Rows[num][StringTable.ains(1114698683)]);
+				row[StringTable.ains(1114663675)] = ValueConverter.ToText(dataTable.Rows[num][StringTable.ains(1114663675)]);
+				row[StringTable.ains(1114645252)] = ValueConverter.ToText(dataTable.Rows[num][StringTable.ains(1114645252)]);
+				row[StringTable.ains(1114698715)] = ValueConverter.ToDecimal(dataTable.Rows[num][StringTable.ains(1114698715)]);
+				row[StringTable.ains(1115372148)] = ValueConverter.ToDecimal(dataTable.Rows[num][StringTable.ains(1115372148)]);
+				row[StringTable.ains(1114663655)] = ValueConverter.ToText(dataTable.Rows[num][StringTable.ains(1114663655)]);
+				row[StringTable.ains(1114663786)] = ValueConverter.ToDecimal(dataTable.Rows[num][StringTable.ains(1114663786)]);
+				row[StringTable.ains(1114760780)] = ValueConverter.ToDecimal(dataTable.Rows[num][StringTable.ains(1114760780)]);
+				row[StringTable.ains(1114637804)] = ValueConverter.ToDecimal(dataTable.Rows[num][StringTable.ains(1114637804)]);
+				row[StringTable.ains(1114760759)] = ValueConverter.ToDecimal(dataTable.Rows[num][StringTable.ains(1114760759)]);
+				row[StringTable.ains(1115372050)] = ValueConverter.ToText(dataTable.Rows[num][StringTable.ains(1115372050)]);
+				row[StringTable.ains(1115346733)] = ValueConverter.ToText(dataTable.Rows[num][StringTable.ains(1115346733)]);
+				row[StringTable.ains(1115415788)] = ValueConverter.ToText(dataTable.Rows[num][StringTable.ains(1115415788)]);
+				row[StringTable.ains(1114663320)] = ValueConverter.ToText(dataTable.Rows[num][StringTable.ains(1114663320)]);
+				row[StringTable.ains(1114676363)] = ValueConverter.ToText(dataTable.Rows[num][StringTable.ains(1114676363)]);
+				row[StringTable.ains(1114833634)] = amountCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(dataTable.Rows[num][StringTable.ains(1114637804)]), ValueConverter.ToDecimal(dataTable.Rows[num][StringTable.ains(1114760759)]), ValueConverter.ToText(dataTable.Rows[num][StringTable.ains(1114773093)]));
+				row[StringTable.ains(1115372093)] = ValueConverter.ToDecimal(dataTable.Rows[num][StringTable.ains(1115372093)]);
+				row[StringTable.ains(1114887458)] = ValueConverter.FromDbNull(dataTable.Rows[num][StringTable.ains(1114887458)]);
+				row[StringTable.ains(1114771203)] = ValueConverter.ToText(dataTable.Rows[num][StringTable.ains(1114771203)]);
+				row[StringTable.ains(1114887174)] = ValueConverter.ToText(dataTable.Rows[num][StringTable.ains(1114773093)]);
+				row[StringTable.ains(1115372079)] = ValueConverter.ToDecimal(dataTable.Rows[num][StringTable.ains(1114760759)]);
 				// If a lookup fails or finds nothing, num6, empNo and num5 stay at the empty values
 				// set here.
 				num6 = 0m;
@@ -694,22 +694,22 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 				num5 = 0m;
 				if (enableCheck.EditValue.Equals(false))
 				{
-					LoadRecordAmounts(ValueConverter.awcr(dataTable.Rows[num][StringTable.ains(1115346733)]), ref num6, ref empNo, ref num5);
+					LoadRecordAmounts(ValueConverter.ToText(dataTable.Rows[num][StringTable.ains(1115346733)]), ref num6, ref empNo, ref num5);
 				}
 				else
 				{
-					LoadCurrentAmounts(ValueConverter.awcr(dataTable.Rows[num][StringTable.ains(1115346733)]), ref num6, ref empNo, ref num5);
+					LoadCurrentAmounts(ValueConverter.ToText(dataTable.Rows[num][StringTable.ains(1115346733)]), ref num6, ref empNo, ref num5);
 				}
-				row[StringTable.ains(1115303027)] = ValueConverter.awcr(dataTable.Rows[num][StringTable.ains(1115303027)]);
+				row[StringTable.ains(1115303027)] = ValueConverter.ToText(dataTable.Rows[num][StringTable.ains(1115303027)]);
 				row[StringTable.ains(1115379690)] = num6;
 				row[StringTable.ains(1115379611)] = empNo;
 				row[StringTable.ains(1115379596)] = num5;
-				row[StringTable.ains(1115302968)] = ValueConverter.awct(dataTable.Rows[num][StringTable.ains(1115302968)]);
-				row[StringTable.ains(1115302952)] = ValueConverter.awct(dataTable.Rows[num][StringTable.ains(1115302968)]);
-				decimal num8 = ValueConverter.awct(dataTable.Rows[num][StringTable.ains(1114663786)]);
-				num7 = ValueConverter.awct(dataTable.Rows[num][StringTable.ains(1114698715)]);
-				num3 = amountCalculator.urd(ValueConverter.awcr(dataTable.Rows[num][StringTable.ains(1114663675)]), empNo, ValueConverter.awcr(dataTable.Rows[num][StringTable.ains(1114663655)]), num5);
-				num4 = ValueConverter.awct(dataTable.Rows[num][StringTable.ains(1114760780)]);
+				row[StringTable.ains(1115302968)] = ValueConverter.ToDecimal(dataTable.Rows[num][StringTable.ains(1115302968)]);
+				row[StringTable.ains(1115302952)] = ValueConverter.ToDecimal(dataTable.Rows[num][StringTable.ains(1115302968)]);
+				decimal num8 = ValueConverter.ToDecimal(dataTable.Rows[num][StringTable.ains(1114663786)]);
+				num7 = ValueConverter.ToDecimal(dataTable.Rows[num][StringTable.ains(1114698715)]);
+				num3 = amountCalculator.GetCostPrice(ValueConverter.ToText(dataTable.Rows[num][StringTable.ains(1114663675)]), empNo, ValueConverter.ToText(dataTable.Rows[num][StringTable.ains(1114663655)]), num5);
+				num4 = ValueConverter.ToDecimal(dataTable.Rows[num][StringTable.ains(1114760780)]);
 				decimal num9 = default(decimal);
 				decimal num10 = num3;
 				decimal num11 = Math.Round(num8, AppSettings.aohd);
@@ -747,10 +747,10 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 	/// </summary>
 	private void LoadChanges(string id)
 	{
-		dataGateway.aocl(StringTable.ains(1115377787));
-		dataGateway.aocl(StringTable.ains(1114698231), id);
+		dataGateway.SetSql(StringTable.ains(1115377787));
+		dataGateway.AddParameter(StringTable.ains(1114698231), id);
 		DataTable dataTable = null;
-		if (dataGateway.aocl(StringTable.ains(1114678444), ref dataTable, true) <= 0)
+		if (dataGateway.Query(StringTable.ains(1114678444), ref dataTable, true) <= 0)
 		{
 			BuildHistoryTable();
 			if (dataTable != null)
@@ -758,13 +758,13 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 				for (int i = 0; i < dataTable.Rows.Count; i++)
 				{
 					DataRow dataRow = changesTable.NewRow();
-					dataRow[StringTable.ains(1114679833)] = ValueConverter.awcr(dataTable.Rows[i][StringTable.ains(1114679833)]);
-					dataRow[StringTable.ains(1115346733)] = ValueConverter.awcr(dataTable.Rows[i][StringTable.ains(1115346733)]);
+					dataRow[StringTable.ains(1114679833)] = ValueConverter.ToText(dataTable.Rows[i][StringTable.ains(1114679833)]);
+					dataRow[StringTable.ains(1115346733)] = ValueConverter.ToText(dataTable.Rows[i][StringTable.ains(1115346733)]);
 					dataRow[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
-					dataRow[StringTable.ains(1114663675)] = ValueConverter.awcr(dataTable.Rows[i][StringTable.ains(1114663675)]);
-					dataRow[StringTable.ains(1115342924)] = ValueConverter.awcr(dataTable.Rows[i][StringTable.ains(1115342924)]);
-					dataRow[StringTable.ains(1115378765)] = ValueConverter.awcr(dataTable.Rows[i][StringTable.ains(1115378765)]);
-					dataRow[StringTable.ains(1114663786)] = ValueConverter.awcr(dataTable.Rows[i][StringTable.ains(1114663786)]);
+					dataRow[StringTable.ains(1114663675)] = ValueConverter.ToText(dataTable.Rows[i][StringTable.ains(1114663675)]);
+					dataRow[StringTable.ains(1115342924)] = ValueConverter.ToText(dataTable.Rows[i][StringTable.ains(1115342924)]);
+					dataRow[StringTable.ains(1115378765)] = ValueConverter.ToText(dataTable.Rows[i][StringTable.ains(1115378765)]);
+					dataRow[StringTable.ains(1114663786)] = ValueConverter.ToText(dataTable.Rows[i][StringTable.ains(1114663786)]);
 					changesTable.Rows.Add(dataRow);
 				}
 			}
@@ -778,10 +778,10 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 	/// </summary>
 	private void LoadLog(string id)
 	{
-		dataGateway.aocl(StringTable.ains(1115377699));
-		dataGateway.aocl(StringTable.ains(1114958484), accountEdit.Text);
+		dataGateway.SetSql(StringTable.ains(1115377699));
+		dataGateway.AddParameter(StringTable.ains(1114958484), accountEdit.Text);
 		DataTable dataTable = null;
-		if (dataGateway.aocl(StringTable.ains(1114678444), ref dataTable, true) <= 0)
+		if (dataGateway.Query(StringTable.ains(1114678444), ref dataTable, true) <= 0)
 		{
 			BuildLinesTable();
 			if (dataTable != null)
@@ -789,14 +789,14 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 				for (int i = 0; i < dataTable.Rows.Count; i++)
 				{
 					DataRow dataRow = logTable.NewRow();
-					dataRow[StringTable.ains(1114679833)] = ValueConverter.awcr(dataTable.Rows[i][StringTable.ains(1114679833)]);
-					dataRow[StringTable.ains(1115379644)] = ValueConverter.awcr(dataTable.Rows[i][StringTable.ains(1114958503)]);
-					dataRow[StringTable.ains(1115379630)] = ValueConverter.awcr(dataTable.Rows[i][StringTable.ains(1114687429)]);
+					dataRow[StringTable.ains(1114679833)] = ValueConverter.ToText(dataTable.Rows[i][StringTable.ains(1114679833)]);
+					dataRow[StringTable.ains(1115379644)] = ValueConverter.ToText(dataTable.Rows[i][StringTable.ains(1114958503)]);
+					dataRow[StringTable.ains(1115379630)] = ValueConverter.ToText(dataTable.Rows[i][StringTable.ains(1114687429)]);
 					dataRow[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
-					dataRow[StringTable.ains(1114663675)] = ValueConverter.awcr(dataTable.Rows[i][StringTable.ains(1114663675)]);
-					dataRow[StringTable.ains(1115342924)] = ValueConverter.awcr(dataTable.Rows[i][StringTable.ains(1115342924)]);
-					dataRow[StringTable.ains(1114663786)] = ValueConverter.awcr(dataTable.Rows[i][StringTable.ains(1114663786)]);
-					dataRow[StringTable.ains(1115378781)] = ValueConverter.awcr(dataTable.Rows[i][StringTable.ains(1114684745)]);
+					dataRow[StringTable.ains(1114663675)] = ValueConverter.ToText(dataTable.Rows[i][StringTable.ains(1114663675)]);
+					dataRow[StringTable.ains(1115342924)] = ValueConverter.ToText(dataTable.Rows[i][StringTable.ains(1115342924)]);
+					dataRow[StringTable.ains(1114663786)] = ValueConverter.ToText(dataTable.Rows[i][StringTable.ains(1114663786)]);
+					dataRow[StringTable.ains(1115378781)] = ValueConverter.ToText(dataTable.Rows[i][StringTable.ains(1114684745)]);
 					logTable.Rows.Add(dataRow);
 				}
 			}

@@ -20,7 +20,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         // Only edits of an existing document need the modify permission, and the check is skipped
         // when the audit is suppressed or the document is an adjustment. A passing check fills
         // licenseToken, which is written into the header and the audit entry later.
-        if (accessLevel == ValueConverter.EditMode.Update && !auditSuppressed && !isAdjustment && !featureGate.hel(StringTable.ains(1115474719), PermissionChecker.AccessLevel.Modify, true, out licenseToken))
+        if (accessLevel == ValueConverter.EditMode.Update && !auditSuppressed && !isAdjustment && !featureGate.CheckPermission(StringTable.ains(1115474719), PermissionChecker.AccessLevel.Modify, true, out licenseToken))
         {
             return result;
         }
@@ -42,7 +42,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         if (docNo.Equals(string.Empty))
         {
             strMsg = StringTable.ains(1114699216);
-            MessageBox.Show(strMsg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(strMsg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             referenceEdit.Focus();
             referenceEdit.EditValue = docNo;
             return result;
@@ -51,7 +51,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         if (dateEdit.EditValue == null)
         {
             strMsg = StringTable.ains(1114699253);
-            MessageBox.Show(strMsg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(strMsg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             dateEdit.Focus();
             return result;
         }
@@ -59,7 +59,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         if (Convert.ToString(accountLookUp.EditValue).Trim().Equals(string.Empty))
         {
             strMsg = StringTable.ains(1115366436);
-            MessageBox.Show(strMsg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(strMsg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             accountLookUp.Focus();
             return result;
         }
@@ -67,7 +67,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         if (typeCombo.EditValue == null)
         {
             strMsg = StringTable.ains(1114698445);
-            MessageBox.Show(strMsg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(strMsg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             typeCombo.Focus();
             return result;
         }
@@ -76,7 +76,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         if (dtDetail == null || dtDetail.Rows.Count == 0)
         {
             strMsg = StringTable.ains(1114645555);
-            MessageBox.Show(strMsg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(strMsg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return result;
         }
 
@@ -88,7 +88,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             resultMessage = strMsg;
             if (!auditSuppressed)
             {
-                MessageBox.Show(strMsg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(strMsg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 toggleButton.Focus();
             }
             return result;
@@ -100,7 +100,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         if (Math.Round(Convert.ToDecimal(discountEdit.EditValue), AppSettings.aohd) != Math.Round(Convert.ToDecimal(changeEdit.EditValue) + Convert.ToDecimal(creditEdit.EditValue) + Convert.ToDecimal(paidEdit.EditValue), AppSettings.aohd))
         {
             strMsg = StringTable.ains(1115474042);
-            MessageBox.Show(strMsg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(strMsg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             toggleButton.Focus();
             return result;
         }
@@ -115,7 +115,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             if (needsCheck && !allocator.IsStatusPositiveAlt(accountCode))
             {
                 strMsg = StringTable.ains(1115372171) + accountCode + StringTable.ains(1115372361);
-                MessageBox.Show(strMsg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(strMsg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return result;
             }
         }
@@ -130,7 +130,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         if (Convert.ToDecimal(discountEdit.EditValue) < decimal.Zero)
         {
             strMsg = StringTable.ains(1115372402);
-            MessageBox.Show(strMsg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(strMsg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return result;
         }
 
@@ -155,7 +155,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             if (!string.IsNullOrEmpty(duplicate))
             {
                 strMsg = StringTable.ains(1115474245) + duplicate + StringTable.ains(1115474294);
-                MessageBox.Show(strMsg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(strMsg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return result;
             }
         }
@@ -166,7 +166,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 
         if (!auditSuppressed)
         {
-            ValueConverter.awcd(10);
+            ValueConverter.SetProgress(10);
         }
 
         #region ...신규
@@ -183,10 +183,10 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             // A number taken in either the live table (finalizeKey) or the table named by
             // connectionKey is refused. A document could otherwise reuse a number that only exists
             // in that table.
-            if (dataGateway.aocl(finalizeKey, StringTable.ains(1114679816), docNo) == 1 || dataGateway.aocl(connectionKey, StringTable.ains(1114679816), docNo) == 1)
+            if (dataGateway.RecordExists(finalizeKey, StringTable.ains(1114679816), docNo) == 1 || dataGateway.RecordExists(connectionKey, StringTable.ains(1114679816), docNo) == 1)
             {
                 strMsg = string.Format(StringTable.ains(1114698582), docNo);
-                MessageBox.Show(strMsg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(strMsg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 referenceEdit.Focus();
                 return result;
             }
@@ -208,7 +208,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             // The pending-changes table is checked against the save date only when aopc reports it
             // applies to the grid. A non-empty message means the date falls in a blocked period,
             // and the save stops.
-            if (ValueConverter.aopc(dtDetail))
+            if (ValueConverter.HasRows(dtDetail))
             {
                 strMsg = allocator.FindLaterRecord(changesTable, saveDate);
                 if (strMsg != string.Empty)
@@ -216,7 +216,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                     resultMessage = strMsg;
                     if (showMessage)
                     {
-                        MessageBox.Show(strMsg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        MessageBox.Show(strMsg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                     return result;
                 }
@@ -230,7 +230,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                 resultMessage = strMsg;
                 if (showMessage)
                 {
-                    MessageBox.Show(strMsg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(strMsg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
                 return result;
             }
@@ -239,110 +239,110 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             // writer.ojc(out errorText) runs, so the header, lines, stock and ledger succeed or
             // fail together.
             RecordWriter3 writer = new RecordWriter3();
-            writer.ojd();
-            writer.ojc(RecordWriter3.BatchAction.Insert, finalizeKey);
-            writer.ojd(StringTable.ains(1114679816), docNo);
-            writer.ojd(StringTable.ains(1114698511), codeEdit.EditValue);
-            writer.ojd(StringTable.ains(1115361941), accountEdit.EditValue);
-            writer.ojd(StringTable.ains(1114686090), saveDate);
-            writer.ojd(StringTable.ains(1114682231), categoryCode);
-            writer.ojd(StringTable.ains(1114698741), accountLookUp.EditValue);
-            writer.ojd(StringTable.ains(1114681173), typeCombo.EditValue);
-            writer.ojd(StringTable.ains(1114698528), amountEdit.EditValue);
-            writer.ojd(StringTable.ains(1115474394), enableCheck.EditValue);
-            writer.ojd(StringTable.ains(1114686122), descriptionText.EditValue.ToString());
-            writer.ojd(StringTable.ains(1115372513), totalTax);
-            writer.ojd(StringTable.ains(1115372433), runningTotal);
-            writer.ojd(StringTable.ains(1114645807), grossTotalEdit.EditValue);
-            writer.ojd(StringTable.ains(1115417659), baseAmountEdit.EditValue);
-            writer.ojd(StringTable.ains(1115077453), roundingEdit.EditValue);
-            writer.ojd(StringTable.ains(1114760759), discountEdit2.EditValue);
-            writer.ojd(StringTable.ains(1115372422), advanceEdit.EditValue);
-            writer.ojd(StringTable.ains(1115372470), discountEdit.EditValue);
-            writer.ojd(StringTable.ains(1114698696), typeEdit.EditValue);
-            writer.ojd(StringTable.ains(1114681700), DateTime.Now);
-            writer.ojd(StringTable.ains(1115473676), dateFilter);
-            writer.ojd(StringTable.ains(1115372455), fromFilter);
-            writer.ojd(StringTable.ains(1115386620), memoThree);
-            writer.ojd(StringTable.ains(1115461971), departmentFilter);
-            writer.ojd(StringTable.ains(1115473727), memoFive);
-            writer.ojd(StringTable.ains(1114914816), memoSix);
-            writer.ojd(StringTable.ains(1115386592), sortOrder);
-            writer.ojd(StringTable.ains(1115418057), changeEdit.EditValue);
-            writer.ojd(StringTable.ains(1115473697), creditEdit.EditValue);
-            writer.ojd(StringTable.ains(1114914940), paidEdit.EditValue);
-            writer.ojd(StringTable.ains(1115417890), paymentMode);
-            writer.ojd(StringTable.ains(1114698692), AppSettings.aoik);
-            writer.ojd(StringTable.ains(1115149258), maxEdit.EditValue);
-            writer.ojd(StringTable.ains(1114887335), directionEdit.EditValue);
+            writer.Reset();
+            writer.Begin(RecordWriter3.BatchAction.Insert, finalizeKey);
+            writer.SetValue(StringTable.ains(1114679816), docNo);
+            writer.SetValue(StringTable.ains(1114698511), codeEdit.EditValue);
+            writer.SetValue(StringTable.ains(1115361941), accountEdit.EditValue);
+            writer.SetValue(StringTable.ains(1114686090), saveDate);
+            writer.SetValue(StringTable.ains(1114682231), categoryCode);
+            writer.SetValue(StringTable.ains(1114698741), accountLookUp.EditValue);
+            writer.SetValue(StringTable.ains(1114681173), typeCombo.EditValue);
+            writer.SetValue(StringTable.ains(1114698528), amountEdit.EditValue);
+            writer.SetValue(StringTable.ains(1115474394), enableCheck.EditValue);
+            writer.SetValue(StringTable.ains(1114686122), descriptionText.EditValue.ToString());
+            writer.SetValue(StringTable.ains(1115372513), totalTax);
+            writer.SetValue(StringTable.ains(1115372433), runningTotal);
+            writer.SetValue(StringTable.ains(1114645807), grossTotalEdit.EditValue);
+            writer.SetValue(StringTable.ains(1115417659), baseAmountEdit.EditValue);
+            writer.SetValue(StringTable.ains(1115077453), roundingEdit.EditValue);
+            writer.SetValue(StringTable.ains(1114760759), discountEdit2.EditValue);
+            writer.SetValue(StringTable.ains(1115372422), advanceEdit.EditValue);
+            writer.SetValue(StringTable.ains(1115372470), discountEdit.EditValue);
+            writer.SetValue(StringTable.ains(1114698696), typeEdit.EditValue);
+            writer.SetValue(StringTable.ains(1114681700), DateTime.Now);
+            writer.SetValue(StringTable.ains(1115473676), dateFilter);
+            writer.SetValue(StringTable.ains(1115372455), fromFilter);
+            writer.SetValue(StringTable.ains(1115386620), memoThree);
+            writer.SetValue(StringTable.ains(1115461971), departmentFilter);
+            writer.SetValue(StringTable.ains(1115473727), memoFive);
+            writer.SetValue(StringTable.ains(1114914816), memoSix);
+            writer.SetValue(StringTable.ains(1115386592), sortOrder);
+            writer.SetValue(StringTable.ains(1115418057), changeEdit.EditValue);
+            writer.SetValue(StringTable.ains(1115473697), creditEdit.EditValue);
+            writer.SetValue(StringTable.ains(1114914940), paidEdit.EditValue);
+            writer.SetValue(StringTable.ains(1115417890), paymentMode);
+            writer.SetValue(StringTable.ains(1114698692), AppSettings.aoik);
+            writer.SetValue(StringTable.ains(1115149258), maxEdit.EditValue);
+            writer.SetValue(StringTable.ains(1114887335), directionEdit.EditValue);
             // A blank description is left out of the insert rather than written as an empty
             // string.
             if (!descriptionEdit.Text.Trim().Equals(string.Empty))
             {
-                writer.ojd(StringTable.ains(1115378684), descriptionEdit.Text);
+                writer.SetValue(StringTable.ains(1115378684), descriptionEdit.Text);
             }
-            writer.ojd(StringTable.ains(1115303207), branch);
+            writer.SetValue(StringTable.ains(1115303207), branch);
             // An empty currency code is stored as null, not as an empty string. Line 298 does the
             // same per row.
-            writer.ojd(StringTable.ains(1114773093), string.IsNullOrEmpty(currencyCode) ? null : currencyCode);
+            writer.SetValue(StringTable.ains(1114773093), string.IsNullOrEmpty(currencyCode) ? null : currencyCode);
             // licenseToken is set only by the permission check above. When empty, the column is
             // omitted.
             if (!string.IsNullOrEmpty(licenseToken))
             {
-                writer.ojd(StringTable.ains(1114698643), licenseToken);
+                writer.SetValue(StringTable.ains(1114698643), licenseToken);
             }
-            writer.ojf();
+            writer.EndCommand();
 
             if (!auditSuppressed)
             {
-                ValueConverter.awcd(20);
+                ValueConverter.SetProgress(20);
             }
 
             foreach (DataRow row in dtDetail.Rows)
             {
-                string itemCode = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
-                string unitCode = ValueConverter.awcr(row[StringTable.ains(1114663655)]);
-                decimal quantity = ValueConverter.awct(row[StringTable.ains(1114698715)]);
-                string rowCategory = ValueConverter.awcr(row[StringTable.ains(1114682231)]);
-                string rowType = ValueConverter.awcr(row[StringTable.ains(1114769599)]);
-                decimal lineAmount = ValueConverter.awct(row[StringTable.ains(1114959212)]);
+                string itemCode = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
+                string unitCode = ValueConverter.ToText(row[StringTable.ains(1114663655)]);
+                decimal quantity = ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]);
+                string rowCategory = ValueConverter.ToText(row[StringTable.ains(1114682231)]);
+                string rowType = ValueConverter.ToText(row[StringTable.ains(1114769599)]);
+                decimal lineAmount = ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]);
                 // Stored line numbers are the document number with the grid's line suffix
                 // appended. For example, "A100" + "001" gives "A100001". The edit branch relies on
                 // saved rows already carrying this full form.
-                string lineNo = docNo + ValueConverter.awcr(row[StringTable.ains(1114679833)]);
-                string allocationKey = ValueConverter.awcr(row[StringTable.ains(1115303027)]);
-                string rowCurrency = ValueConverter.awcr(row[StringTable.ains(1114887174)]);
+                string lineNo = docNo + ValueConverter.ToText(row[StringTable.ains(1114679833)]);
+                string allocationKey = ValueConverter.ToText(row[StringTable.ains(1115303027)]);
+                string rowCurrency = ValueConverter.ToText(row[StringTable.ains(1114887174)]);
 
-                writer.ojc(RecordWriter3.BatchAction.Insert, prepareKey);
-                writer.ojd(StringTable.ains(1114679833), lineNo);
-                writer.ojd(StringTable.ains(1114698683), ValueConverter.awcu(row[StringTable.ains(1114698683)]));
-                writer.ojd(StringTable.ains(1114679816), docNo);
-                writer.ojd(StringTable.ains(1114663675), itemCode);
-                writer.ojd(StringTable.ains(1114698715), quantity);
-                writer.ojd(StringTable.ains(1115372148), ValueConverter.awct(row[StringTable.ains(1115372148)]));
-                writer.ojd(StringTable.ains(1114663655), unitCode);
-                writer.ojd(StringTable.ains(1114663786), ValueConverter.awct(row[StringTable.ains(1114663786)]));
-                writer.ojd(StringTable.ains(1114760780), ValueConverter.awct(row[StringTable.ains(1114760780)]));
-                writer.ojd(StringTable.ains(1114637804), ValueConverter.awct(row[StringTable.ains(1114637804)]));
-                writer.ojd(StringTable.ains(1114760759), ValueConverter.awct(row[StringTable.ains(1114760759)]));
-                writer.ojd(StringTable.ains(1114681700), DateTime.Now);
-                writer.ojd(StringTable.ains(1115372050), ValueConverter.awcr(row[StringTable.ains(1115372050)]));
-                writer.ojd(StringTable.ains(1115346733), ValueConverter.awcr(row[StringTable.ains(1115346733)]));
-                writer.ojd(StringTable.ains(1115415788), ValueConverter.awcr(row[StringTable.ains(1115415788)]));
-                writer.ojd(StringTable.ains(1115303027), allocationKey);
-                writer.ojd(StringTable.ains(1114959212), lineAmount);
-                writer.ojd(StringTable.ains(1115302968), ValueConverter.awct(row[StringTable.ains(1115302968)]));
-                writer.ojd(StringTable.ains(1114887458), ValueConverter.aopc(row[StringTable.ains(1114887458)]));
-                writer.ojd(StringTable.ains(1114771203), ValueConverter.awcr(row[StringTable.ains(1114771203)]));
-                writer.ojd(StringTable.ains(1114773093), string.IsNullOrEmpty(rowCurrency) ? null : rowCurrency);
-                writer.ojf();
+                writer.Begin(RecordWriter3.BatchAction.Insert, prepareKey);
+                writer.SetValue(StringTable.ains(1114679833), lineNo);
+                writer.SetValue(StringTable.ains(1114698683), ValueConverter.ToInt(row[StringTable.ains(1114698683)]));
+                writer.SetValue(StringTable.ains(1114679816), docNo);
+                writer.SetValue(StringTable.ains(1114663675), itemCode);
+                writer.SetValue(StringTable.ains(1114698715), quantity);
+                writer.SetValue(StringTable.ains(1115372148), ValueConverter.ToDecimal(row[StringTable.ains(1115372148)]));
+                writer.SetValue(StringTable.ains(1114663655), unitCode);
+                writer.SetValue(StringTable.ains(1114663786), ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]));
+                writer.SetValue(StringTable.ains(1114760780), ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]));
+                writer.SetValue(StringTable.ains(1114637804), ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]));
+                writer.SetValue(StringTable.ains(1114760759), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]));
+                writer.SetValue(StringTable.ains(1114681700), DateTime.Now);
+                writer.SetValue(StringTable.ains(1115372050), ValueConverter.ToText(row[StringTable.ains(1115372050)]));
+                writer.SetValue(StringTable.ains(1115346733), ValueConverter.ToText(row[StringTable.ains(1115346733)]));
+                writer.SetValue(StringTable.ains(1115415788), ValueConverter.ToText(row[StringTable.ains(1115415788)]));
+                writer.SetValue(StringTable.ains(1115303027), allocationKey);
+                writer.SetValue(StringTable.ains(1114959212), lineAmount);
+                writer.SetValue(StringTable.ains(1115302968), ValueConverter.ToDecimal(row[StringTable.ains(1115302968)]));
+                writer.SetValue(StringTable.ains(1114887458), ValueConverter.FromDbNull(row[StringTable.ains(1114887458)]));
+                writer.SetValue(StringTable.ains(1114771203), ValueConverter.ToText(row[StringTable.ains(1114771203)]));
+                writer.SetValue(StringTable.ains(1114773093), string.IsNullOrEmpty(rowCurrency) ? null : rowCurrency);
+                writer.EndCommand();
 
                 // Without enableCheck, each line's allocation amount is applied against its
                 // allocation key. Zero is passed as the previous amount because a new line had
                 // nothing before.
                 if (!enableCheck.Checked)
                 {
-                    AdjustLedgerAmounts(allocationKey, ValueConverter.awct(row[StringTable.ains(1115302968)]), decimal.Zero);
+                    AdjustLedgerAmounts(allocationKey, ValueConverter.ToDecimal(row[StringTable.ains(1115302968)]), decimal.Zero);
                 }
 
                 // The stock movement depends on the global posting mode. Standard posts per item;
@@ -350,12 +350,12 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                 if (AppSettings.aoop == AppSettings.PostingMode.Standard)
                 {
                     // The quantity is negated, so a line of 5 moves stock by -5.
-                    amountCalculator.urd(itemCode, accountEdit.Text, unitCode, decimal.MinusOne * quantity, lineAmount, rowCategory, true, ref writer);
+                    amountCalculator.PostBalance(itemCode, accountEdit.Text, unitCode, decimal.MinusOne * quantity, lineAmount, rowCategory, true, ref writer);
                     // Only rows of the one matching row type get the extra per-line posting keyed
                     // by the full line number.
                     if (rowType.Equals(StringTable.ains(1114674954)))
                     {
-                        amountCalculator.urd(lineNo, docNo, ValueConverter.awcr(row[StringTable.ains(1115346733)]), categoryCode, accountEdit.EditValue.ToString(), itemCode, quantity, unitCode, lineAmount, ref writer);
+                        amountCalculator.urd(lineNo, docNo, ValueConverter.ToText(row[StringTable.ains(1115346733)]), categoryCode, accountEdit.EditValue.ToString(), itemCode, quantity, unitCode, lineAmount, ref writer);
                     }
                 }
                 else if (AppSettings.aoop == AppSettings.PostingMode.Itemized)
@@ -366,7 +366,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                 rowIndex++;
                 if (!auditSuppressed)
                 {
-                    ValueConverter.aopc((decimal)dtDetail.Rows.Count, rowIndex, 20, 80);
+                    ValueConverter.UpdateProgress((decimal)dtDetail.Rows.Count, rowIndex, 20, 80);
                 }
             }
 
@@ -449,12 +449,12 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             postingSequence = 0;
 
             // The whole queued batch runs here. Any non-zero result means none of it applied.
-            rtCd = writer.ojc(out errorText);
+            rtCd = writer.Execute(out errorText);
             if (rtCd == 0)
             {
                 if (!auditSuppressed)
                 {
-                    NoOpHelper.aayf(NoOpHelper.AuditAction.Save, categoryCode, StringTable.ains(1115474374), string.Empty, docNo, NoOpHelper.AuditSource.New, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, licenseToken);
+                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Save, categoryCode, StringTable.ains(1115474374), string.Empty, docNo, NoOpHelper.AuditSource.New, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, licenseToken);
                 }
 
                 // The saved account, date and number become the new baseline. A later edit
@@ -483,7 +483,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                             strMsg += notice;
                         }
                     }
-                    MessageBox.Show(strMsg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show(strMsg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
 
                 // After a save, the form drops to view mode. Editing again needs an explicit
@@ -493,7 +493,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                 RefreshOpenViews();
                 if (!auditSuppressed)
                 {
-                    ValueConverter.aope(UiHelper.arsu);
+                    ValueConverter.ShowStatus(UiHelper.LocalizedText19);
                 }
                 result = 0;
             }
@@ -510,7 +510,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                 strMsg = string.Format(StringTable.ains(1115366870), docNo);
                 if (showMessage)
                 {
-                    ErrorReporter.qbz(strMsg, errorText);
+                    ErrorReporter.Show(strMsg, errorText);
                 }
             }
         }
@@ -527,7 +527,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                 resultMessage = strMsg;
                 if (!auditSuppressed)
                 {
-                    MessageBox.Show(strMsg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(strMsg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     referenceEdit.Focus();
                 }
                 return result;
@@ -535,10 +535,10 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 
             // If the document no longer exists under its loaded number, the form switches to
             // deleted mode and disables its buttons through ConfigureButtons.
-            if (dataGateway.aocl(finalizeKey, StringTable.ains(1114679816), documentId) == 0)
+            if (dataGateway.RecordExists(finalizeKey, StringTable.ains(1114679816), documentId) == 0)
             {
                 strMsg = string.Format(StringTable.ains(1114697974), documentId);
-                MessageBox.Show(strMsg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(strMsg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 accessLevel = ValueConverter.EditMode.ViewOnly;
                 ConfigureButtons();
                 return result;
@@ -548,20 +548,20 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             // document.
             if (!docNo.Equals(documentId))
             {
-                if (dataGateway.aocl(finalizeKey, StringTable.ains(1114679816), docNo) == 1 || dataGateway.aocl(connectionKey, StringTable.ains(1114679816), docNo) == 1)
+                if (dataGateway.RecordExists(finalizeKey, StringTable.ains(1114679816), docNo) == 1 || dataGateway.RecordExists(connectionKey, StringTable.ains(1114679816), docNo) == 1)
                 {
                     strMsg = string.Format(StringTable.ains(1114698582), docNo);
-                    MessageBox.Show(strMsg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(strMsg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     referenceEdit.Focus();
                     return result;
                 }
 
                 // A rename is refused when aopc reports the grid case. The number box is put back
                 // to the loaded number.
-                if (ValueConverter.aopc(dtDetail))
+                if (ValueConverter.HasRows(dtDetail))
                 {
                     strMsg = string.Format(StringTable.ains(1115378914), docNo);
-                    MessageBox.Show(strMsg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(strMsg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     referenceEdit.Focus();
                     referenceEdit.Text = documentId;
                     return result;
@@ -573,7 +573,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             // its parts drops any fraction of a second.
             saveDate = new DateTime(picked.Year, picked.Month, picked.Day, picked.Hour, picked.Minute, picked.Second);
 
-            if (ValueConverter.aopc(dtDetail))
+            if (ValueConverter.HasRows(dtDetail))
             {
                 strMsg = allocator.FindLaterRecord(changesTable, saveDate);
                 if (strMsg != string.Empty)
@@ -581,7 +581,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                     resultMessage = strMsg;
                     if (showMessage)
                     {
-                        MessageBox.Show(strMsg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        MessageBox.Show(strMsg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                     return result;
                 }
@@ -593,70 +593,70 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                 resultMessage = strMsg;
                 if (showMessage)
                 {
-                    MessageBox.Show(strMsg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(strMsg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
                 return result;
             }
 
             // As in the new branch, everything below is only queued until the batch runs.
             RecordWriter3 writer = new RecordWriter3();
-            writer.ojd();
-            writer.ojc(RecordWriter3.BatchAction.Update, finalizeKey);
-            writer.ojd(StringTable.ains(1114679816), docNo);
-            writer.ojd(StringTable.ains(1114686090), saveDate);
-            writer.ojd(StringTable.ains(1114682231), categoryCode);
-            writer.ojd(StringTable.ains(1115361941), accountEdit.EditValue);
-            writer.ojd(StringTable.ains(1114698741), accountLookUp.EditValue);
-            writer.ojd(StringTable.ains(1114681173), typeCombo.EditValue);
-            writer.ojd(StringTable.ains(1114698528), amountEdit.EditValue);
-            writer.ojd(StringTable.ains(1115474394), enableCheck.EditValue);
-            writer.ojd(StringTable.ains(1114686122), descriptionText.EditValue.ToString());
-            writer.ojd(StringTable.ains(1115372513), totalTax);
-            writer.ojd(StringTable.ains(1115372433), runningTotal);
-            writer.ojd(StringTable.ains(1114645807), grossTotalEdit.EditValue);
-            writer.ojd(StringTable.ains(1115417659), baseAmountEdit.EditValue);
-            writer.ojd(StringTable.ains(1115077453), roundingEdit.EditValue);
-            writer.ojd(StringTable.ains(1114760759), discountEdit2.EditValue);
-            writer.ojd(StringTable.ains(1115372422), advanceEdit.EditValue);
-            writer.ojd(StringTable.ains(1115372470), discountEdit.EditValue);
+            writer.Reset();
+            writer.Begin(RecordWriter3.BatchAction.Update, finalizeKey);
+            writer.SetValue(StringTable.ains(1114679816), docNo);
+            writer.SetValue(StringTable.ains(1114686090), saveDate);
+            writer.SetValue(StringTable.ains(1114682231), categoryCode);
+            writer.SetValue(StringTable.ains(1115361941), accountEdit.EditValue);
+            writer.SetValue(StringTable.ains(1114698741), accountLookUp.EditValue);
+            writer.SetValue(StringTable.ains(1114681173), typeCombo.EditValue);
+            writer.SetValue(StringTable.ains(1114698528), amountEdit.EditValue);
+            writer.SetValue(StringTable.ains(1115474394), enableCheck.EditValue);
+            writer.SetValue(StringTable.ains(1114686122), descriptionText.EditValue.ToString());
+            writer.SetValue(StringTable.ains(1115372513), totalTax);
+            writer.SetValue(StringTable.ains(1115372433), runningTotal);
+            writer.SetValue(StringTable.ains(1114645807), grossTotalEdit.EditValue);
+            writer.SetValue(StringTable.ains(1115417659), baseAmountEdit.EditValue);
+            writer.SetValue(StringTable.ains(1115077453), roundingEdit.EditValue);
+            writer.SetValue(StringTable.ains(1114760759), discountEdit2.EditValue);
+            writer.SetValue(StringTable.ains(1115372422), advanceEdit.EditValue);
+            writer.SetValue(StringTable.ains(1115372470), discountEdit.EditValue);
             // The modifier and modified time are updated only for audited saves, so a suppressed
             // save leaves them as they were.
             if (!auditSuppressed)
             {
-                writer.ojd(StringTable.ains(1114698111), typeEdit.EditValue);
-                writer.ojd(StringTable.ains(1114681700), DateTime.Now);
+                writer.SetValue(StringTable.ains(1114698111), typeEdit.EditValue);
+                writer.SetValue(StringTable.ains(1114681700), DateTime.Now);
             }
-            writer.ojd(StringTable.ains(1115473676), dateFilter);
-            writer.ojd(StringTable.ains(1115372455), fromFilter);
-            writer.ojd(StringTable.ains(1115386620), memoThree);
-            writer.ojd(StringTable.ains(1115461971), departmentFilter);
-            writer.ojd(StringTable.ains(1115473727), memoFive);
-            writer.ojd(StringTable.ains(1114914816), memoSix);
-            writer.ojd(StringTable.ains(1115386592), sortOrder);
-            writer.ojd(StringTable.ains(1115418057), changeEdit.EditValue);
-            writer.ojd(StringTable.ains(1115473697), creditEdit.EditValue);
-            writer.ojd(StringTable.ains(1114914940), paidEdit.EditValue);
-            writer.ojd(StringTable.ains(1115149258), maxEdit.EditValue);
-            writer.ojd(StringTable.ains(1114887335), directionEdit.EditValue);
-            writer.ojd(StringTable.ains(1115417890), paymentMode);
+            writer.SetValue(StringTable.ains(1115473676), dateFilter);
+            writer.SetValue(StringTable.ains(1115372455), fromFilter);
+            writer.SetValue(StringTable.ains(1115386620), memoThree);
+            writer.SetValue(StringTable.ains(1115461971), departmentFilter);
+            writer.SetValue(StringTable.ains(1115473727), memoFive);
+            writer.SetValue(StringTable.ains(1114914816), memoSix);
+            writer.SetValue(StringTable.ains(1115386592), sortOrder);
+            writer.SetValue(StringTable.ains(1115418057), changeEdit.EditValue);
+            writer.SetValue(StringTable.ains(1115473697), creditEdit.EditValue);
+            writer.SetValue(StringTable.ains(1114914940), paidEdit.EditValue);
+            writer.SetValue(StringTable.ains(1115149258), maxEdit.EditValue);
+            writer.SetValue(StringTable.ains(1114887335), directionEdit.EditValue);
+            writer.SetValue(StringTable.ains(1115417890), paymentMode);
             if (!descriptionEdit.Text.Trim().Equals(string.Empty))
             {
-                writer.ojd(StringTable.ains(1115378684), descriptionEdit.Text);
+                writer.SetValue(StringTable.ains(1115378684), descriptionEdit.Text);
             }
-            writer.ojd(StringTable.ains(1115303207), branch);
-            writer.ojd(StringTable.ains(1114773093), string.IsNullOrEmpty(currencyCode) ? null : currencyCode);
+            writer.SetValue(StringTable.ains(1115303207), branch);
+            writer.SetValue(StringTable.ains(1114773093), string.IsNullOrEmpty(currencyCode) ? null : currencyCode);
             if (!string.IsNullOrEmpty(licenseToken))
             {
-                writer.ojd(StringTable.ains(1114698643), licenseToken);
+                writer.SetValue(StringTable.ains(1114698643), licenseToken);
             }
             // The update matches on the loaded number, not the edited one. This is what lets a
             // rename change the key of the existing header.
-            writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), documentId, string.Empty);
-            writer.ojf();
+            writer.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), documentId, string.Empty);
+            writer.EndCommand();
 
             if (!auditSuppressed)
             {
-                ValueConverter.awcd(20);
+                ValueConverter.SetProgress(20);
             }
 
             // 저장된 품목 조회
@@ -664,10 +664,10 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             DataTable savedRows = null;
             // The saved lines are read now so they can be compared with the grid. If the read
             // fails, the save returns -1 and the batch is never run.
-            writer.ojc(RecordWriter3.BatchAction.Select);
-            writer.ojc(selectKey);
-            writer.ojd(StringTable.ains(1114679816), docNo);
-            if (writer.ojc(ref savedRows) > 0)
+            writer.Begin(RecordWriter3.BatchAction.Select);
+            writer.SetSql(selectKey);
+            writer.SetValue(StringTable.ains(1114679816), docNo);
+            if (writer.Run(ref savedRows) > 0)
             {
                 return result;
             }
@@ -680,15 +680,15 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                 // 삭제된 품목
                 foreach (DataRow saved in savedRows.Rows)
                 {
-                    string lineNo = ValueConverter.awcr(saved[StringTable.ains(1114679833)]);
-                    if (ValueConverter.aopd(dtDetail, StringTable.ains(1114679833), lineNo) == -1)
+                    string lineNo = ValueConverter.ToText(saved[StringTable.ains(1114679833)]);
+                    if (ValueConverter.FindRowIndex(dtDetail, StringTable.ains(1114679833), lineNo) == -1)
                     {
                         // The saved row is looked up again by its full line number, which the grid
                         // row still carries.
-                        DataRow savedRow = ValueConverter.awcl(savedRows, StringTable.ains(1114679833), lineNo);
-                        decimal savedQty = ValueConverter.awct(savedRow[StringTable.ains(1114698715)]);
-                        string savedCategory = ValueConverter.awcr(saved[StringTable.ains(1114682231)]);
-                        string savedAllocation = ValueConverter.awcr(saved[StringTable.ains(1115303027)]);
+                        DataRow savedRow = ValueConverter.FindRow(savedRows, StringTable.ains(1114679833), lineNo);
+                        decimal savedQty = ValueConverter.ToDecimal(savedRow[StringTable.ains(1114698715)]);
+                        string savedCategory = ValueConverter.ToText(saved[StringTable.ains(1114682231)]);
+                        string savedAllocation = ValueConverter.ToText(saved[StringTable.ains(1115303027)]);
 
                         if (!enableCheck.Checked)
                         {
@@ -700,26 +700,26 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                         // line was saved.
                         if (AppSettings.aoop == AppSettings.PostingMode.Standard)
                         {
-                            amountCalculator.urd(ValueConverter.awcr(saved[StringTable.ains(1114663675)]), defaultCode, ValueConverter.awcr(saved[StringTable.ains(1114663655)]), ValueConverter.awct(saved[StringTable.ains(1114698715)]), ValueConverter.awct(saved[StringTable.ains(1114959212)]), savedCategory, true, ref writer);
-                            amountCalculator.ure(lineNo, ValueConverter.awcr(saved[StringTable.ains(1114679816)]), ValueConverter.awcr(saved[StringTable.ains(1115346733)]), ValueConverter.awcr(saved[StringTable.ains(1114663675)]), ref writer);
+                            amountCalculator.PostBalance(ValueConverter.ToText(saved[StringTable.ains(1114663675)]), defaultCode, ValueConverter.ToText(saved[StringTable.ains(1114663655)]), ValueConverter.ToDecimal(saved[StringTable.ains(1114698715)]), ValueConverter.ToDecimal(saved[StringTable.ains(1114959212)]), savedCategory, true, ref writer);
+                            amountCalculator.ure(lineNo, ValueConverter.ToText(saved[StringTable.ains(1114679816)]), ValueConverter.ToText(saved[StringTable.ains(1115346733)]), ValueConverter.ToText(saved[StringTable.ains(1114663675)]), ref writer);
                         }
                         else if (AppSettings.aoop == AppSettings.PostingMode.Itemized)
                         {
-                            string savedItem = ValueConverter.awcr(savedRow[StringTable.ains(1114663675)]);
-                            string savedUnit = ValueConverter.awcr(savedRow[StringTable.ains(1114663655)]);
+                            string savedItem = ValueConverter.ToText(savedRow[StringTable.ains(1114663675)]);
+                            string savedUnit = ValueConverter.ToText(savedRow[StringTable.ains(1114663655)]);
                             amountCalculator.urg(lineNo, docNo, savedAllocation, defaultCode, savedItem, savedQty, savedUnit, ref writer);
                         }
 
-                        writer.ojc(RecordWriter3.BatchAction.Delete, prepareKey);
-                        writer.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), lineNo, string.Empty);
-                        writer.ojf();
+                        writer.Begin(RecordWriter3.BatchAction.Delete, prepareKey);
+                        writer.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), lineNo, string.Empty);
+                        writer.EndCommand();
 
                         rowIndex++;
                         if (!auditSuppressed)
                         {
                             // Progress for deletions uses its own arguments; the main row loop
                             // below reports with the same ones the new branch uses.
-                            ValueConverter.aopc((decimal)dtDetail.Rows.Count, rowIndex, 20, 20);
+                            ValueConverter.UpdateProgress((decimal)dtDetail.Rows.Count, rowIndex, 20, 20);
                         }
                     }
                 }
@@ -732,57 +732,57 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                 rowIndex = 0;
                 foreach (DataRow row in dtDetail.Rows)
                 {
-                    string lineNo = ValueConverter.awcr(row[StringTable.ains(1114679833)]);
-                    string rowState = ValueConverter.awcr(row[StringTable.ains(1114638846)]);
+                    string lineNo = ValueConverter.ToText(row[StringTable.ains(1114679833)]);
+                    string rowState = ValueConverter.ToText(row[StringTable.ains(1114638846)]);
 
                     if (rowState.Equals(StringTable.ains(1114642200)))
                     {
                         // 변경된 품목
-                        DataRow savedRow = ValueConverter.awcl(savedRows, StringTable.ains(1114679833), lineNo);
-                        string oldItem = ValueConverter.awcr(savedRow[StringTable.ains(1114663675)]);
-                        string newItem = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
-                        string oldUnit = ValueConverter.awcr(savedRow[StringTable.ains(1114663655)]);
-                        string newUnit = ValueConverter.awcr(row[StringTable.ains(1114663655)]);
-                        decimal oldQty = ValueConverter.awct(savedRow[StringTable.ains(1114698715)]);
-                        decimal newQty = ValueConverter.awct(row[StringTable.ains(1114698715)]);
-                        string rowCategory = ValueConverter.awcr(row[StringTable.ains(1114682231)]);
-                        string rowType = ValueConverter.awcr(row[StringTable.ains(1114769599)]);
-                        decimal oldAmount = ValueConverter.awct(savedRow[StringTable.ains(1114959212)]);
-                        decimal newAmount = ValueConverter.awct(row[StringTable.ains(1114959212)]);
+                        DataRow savedRow = ValueConverter.FindRow(savedRows, StringTable.ains(1114679833), lineNo);
+                        string oldItem = ValueConverter.ToText(savedRow[StringTable.ains(1114663675)]);
+                        string newItem = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
+                        string oldUnit = ValueConverter.ToText(savedRow[StringTable.ains(1114663655)]);
+                        string newUnit = ValueConverter.ToText(row[StringTable.ains(1114663655)]);
+                        decimal oldQty = ValueConverter.ToDecimal(savedRow[StringTable.ains(1114698715)]);
+                        decimal newQty = ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]);
+                        string rowCategory = ValueConverter.ToText(row[StringTable.ains(1114682231)]);
+                        string rowType = ValueConverter.ToText(row[StringTable.ains(1114769599)]);
+                        decimal oldAmount = ValueConverter.ToDecimal(savedRow[StringTable.ains(1114959212)]);
+                        decimal newAmount = ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]);
 
                         // A changed line is rewritten in full under its existing line number.
                         // Unlike added lines, it uses the header currency rather than the row's
                         // currency.
-                        writer.ojc(RecordWriter3.BatchAction.Update, prepareKey);
-                        writer.ojd(StringTable.ains(1114679833), lineNo);
-                        writer.ojd(StringTable.ains(1114679816), docNo);
-                        writer.ojd(StringTable.ains(1114698683), ValueConverter.awcu(row[StringTable.ains(1114698683)]));
-                        writer.ojd(StringTable.ains(1114663675), newItem);
-                        writer.ojd(StringTable.ains(1114698715), newQty);
-                        writer.ojd(StringTable.ains(1115372148), ValueConverter.awct(row[StringTable.ains(1115372148)]));
-                        writer.ojd(StringTable.ains(1114663655), newUnit);
-                        writer.ojd(StringTable.ains(1114663786), ValueConverter.awct(row[StringTable.ains(1114663786)]));
-                        writer.ojd(StringTable.ains(1114760780), ValueConverter.awct(row[StringTable.ains(1114760780)]));
-                        writer.ojd(StringTable.ains(1114637804), ValueConverter.awct(row[StringTable.ains(1114637804)]));
-                        writer.ojd(StringTable.ains(1114760759), ValueConverter.awct(row[StringTable.ains(1114760759)]));
-                        writer.ojd(StringTable.ains(1114681700), DateTime.Now);
-                        writer.ojd(StringTable.ains(1115372050), ValueConverter.awcr(row[StringTable.ains(1115372050)]));
-                        writer.ojd(StringTable.ains(1115346733), ValueConverter.awcr(row[StringTable.ains(1115346733)]));
-                        writer.ojd(StringTable.ains(1115415788), ValueConverter.awcr(row[StringTable.ains(1115415788)]));
-                        writer.ojd(StringTable.ains(1115303027), ValueConverter.awcr(row[StringTable.ains(1115303027)]));
-                        writer.ojd(StringTable.ains(1114959212), newAmount);
-                        writer.ojd(StringTable.ains(1115302968), ValueConverter.awct(row[StringTable.ains(1115302968)]));
-                        writer.ojd(StringTable.ains(1114887458), ValueConverter.aopc(row[StringTable.ains(1114887458)]));
-                        writer.ojd(StringTable.ains(1114771203), ValueConverter.awcr(row[StringTable.ains(1114771203)]));
-                        writer.ojd(StringTable.ains(1114773093), string.IsNullOrEmpty(currencyCode) ? null : currencyCode);
-                        writer.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), lineNo, string.Empty);
-                        writer.ojf();
+                        writer.Begin(RecordWriter3.BatchAction.Update, prepareKey);
+                        writer.SetValue(StringTable.ains(1114679833), lineNo);
+                        writer.SetValue(StringTable.ains(1114679816), docNo);
+                        writer.SetValue(StringTable.ains(1114698683), ValueConverter.ToInt(row[StringTable.ains(1114698683)]));
+                        writer.SetValue(StringTable.ains(1114663675), newItem);
+                        writer.SetValue(StringTable.ains(1114698715), newQty);
+                        writer.SetValue(StringTable.ains(1115372148), ValueConverter.ToDecimal(row[StringTable.ains(1115372148)]));
+                        writer.SetValue(StringTable.ains(1114663655), newUnit);
+                        writer.SetValue(StringTable.ains(1114663786), ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]));
+                        writer.SetValue(StringTable.ains(1114760780), ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]));
+                        writer.SetValue(StringTable.ains(1114637804), ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]));
+                        writer.SetValue(StringTable.ains(1114760759), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]));
+                        writer.SetValue(StringTable.ains(1114681700), DateTime.Now);
+                        writer.SetValue(StringTable.ains(1115372050), ValueConverter.ToText(row[StringTable.ains(1115372050)]));
+                        writer.SetValue(StringTable.ains(1115346733), ValueConverter.ToText(row[StringTable.ains(1115346733)]));
+                        writer.SetValue(StringTable.ains(1115415788), ValueConverter.ToText(row[StringTable.ains(1115415788)]));
+                        writer.SetValue(StringTable.ains(1115303027), ValueConverter.ToText(row[StringTable.ains(1115303027)]));
+                        writer.SetValue(StringTable.ains(1114959212), newAmount);
+                        writer.SetValue(StringTable.ains(1115302968), ValueConverter.ToDecimal(row[StringTable.ains(1115302968)]));
+                        writer.SetValue(StringTable.ains(1114887458), ValueConverter.FromDbNull(row[StringTable.ains(1114887458)]));
+                        writer.SetValue(StringTable.ains(1114771203), ValueConverter.ToText(row[StringTable.ains(1114771203)]));
+                        writer.SetValue(StringTable.ains(1114773093), string.IsNullOrEmpty(currencyCode) ? null : currencyCode);
+                        writer.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), lineNo, string.Empty);
+                        writer.EndCommand();
 
                         if (!enableCheck.Checked)
                         {
                             // For changed lines, the previous allocation amount is passed along
                             // with the new one, so the key is adjusted by the difference.
-                            AdjustLedgerAmounts(ValueConverter.awcr(row[StringTable.ains(1115303027)]), ValueConverter.awct(row[StringTable.ains(1115302968)]), ValueConverter.awct(row[StringTable.ains(1115302952)]));
+                            AdjustLedgerAmounts(ValueConverter.ToText(row[StringTable.ains(1115303027)]), ValueConverter.ToDecimal(row[StringTable.ains(1115302968)]), ValueConverter.ToDecimal(row[StringTable.ains(1115302952)]));
                         }
 
                         if (AppSettings.aoop == AppSettings.PostingMode.Standard)
@@ -794,110 +794,110 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                             amountCalculator.urd(oldItem, defaultCode, oldUnit, oldQty, oldAmount, accountEdit.Text, newUnit, decimal.MinusOne * newQty, newAmount, rowCategory, true, ref writer);
                             if (rowType.Equals(StringTable.ains(1114674954)))
                             {
-                                amountCalculator.urd(lineNo, docNo, ValueConverter.awcr(row[StringTable.ains(1115346733)]), categoryCode, accountEdit.EditValue.ToString(), newItem, newQty, newUnit, newAmount, ref writer);
+                                amountCalculator.urd(lineNo, docNo, ValueConverter.ToText(row[StringTable.ains(1115346733)]), categoryCode, accountEdit.EditValue.ToString(), newItem, newQty, newUnit, newAmount, ref writer);
                             }
                         }
                         else if (AppSettings.aoop == AppSettings.PostingMode.Itemized)
                         {
-                            amountCalculator.urd(lineNo, docNo, ValueConverter.awcr(row[StringTable.ains(1115303027)]), newItem, defaultCode, oldQty, oldUnit, accountEdit.EditValue.ToString(), newQty, newUnit, ref writer);
+                            amountCalculator.urd(lineNo, docNo, ValueConverter.ToText(row[StringTable.ains(1115303027)]), newItem, defaultCode, oldQty, oldUnit, accountEdit.EditValue.ToString(), newQty, newUnit, ref writer);
                         }
                     }
                     else if (rowState.Equals(StringTable.ains(1114642196)))
                     {
                         // 추가된 품목
-                        string itemCode = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
-                        string unitCode = ValueConverter.awcr(row[StringTable.ains(1114663655)]);
-                        decimal quantity = ValueConverter.awct(row[StringTable.ains(1114698715)]);
-                        decimal lineAmount = ValueConverter.awct(row[StringTable.ains(1114959212)]);
+                        string itemCode = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
+                        string unitCode = ValueConverter.ToText(row[StringTable.ains(1114663655)]);
+                        decimal quantity = ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]);
+                        decimal lineAmount = ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]);
                         // Added rows carry only the grid suffix, so the document number is
                         // prefixed here. Rows from the saved set already hold the full form.
                         string newLineNo = docNo + lineNo;
-                        string rowCurrency = ValueConverter.awcr(row[StringTable.ains(1114887174)]);
+                        string rowCurrency = ValueConverter.ToText(row[StringTable.ains(1114887174)]);
 
-                        writer.ojc(RecordWriter3.BatchAction.Insert, prepareKey);
-                        writer.ojd(StringTable.ains(1114679833), newLineNo);
-                        writer.ojd(StringTable.ains(1114698683), ValueConverter.awcu(row[StringTable.ains(1114698683)]));
-                        writer.ojd(StringTable.ains(1114679816), docNo);
-                        writer.ojd(StringTable.ains(1114663675), itemCode);
-                        writer.ojd(StringTable.ains(1114698715), quantity);
-                        writer.ojd(StringTable.ains(1115372148), ValueConverter.awct(row[StringTable.ains(1115372148)]));
-                        writer.ojd(StringTable.ains(1114663655), unitCode);
-                        writer.ojd(StringTable.ains(1114663786), ValueConverter.awct(row[StringTable.ains(1114663786)]));
-                        writer.ojd(StringTable.ains(1114760780), ValueConverter.awct(row[StringTable.ains(1114760780)]));
-                        writer.ojd(StringTable.ains(1114637804), ValueConverter.awct(row[StringTable.ains(1114637804)]));
-                        writer.ojd(StringTable.ains(1114760759), ValueConverter.awct(row[StringTable.ains(1114760759)]));
-                        writer.ojd(StringTable.ains(1114681700), DateTime.Now);
-                        writer.ojd(StringTable.ains(1115372050), ValueConverter.awcr(row[StringTable.ains(1115372050)]));
-                        writer.ojd(StringTable.ains(1115346733), ValueConverter.awcr(row[StringTable.ains(1115346733)]));
-                        writer.ojd(StringTable.ains(1115415788), ValueConverter.awcr(row[StringTable.ains(1115415788)]));
-                        writer.ojd(StringTable.ains(1115303027), ValueConverter.awcr(row[StringTable.ains(1115303027)]));
-                        writer.ojd(StringTable.ains(1114959212), lineAmount);
-                        writer.ojd(StringTable.ains(1115302968), ValueConverter.awct(row[StringTable.ains(1115302968)]));
-                        writer.ojd(StringTable.ains(1114887458), ValueConverter.aopc(row[StringTable.ains(1114887458)]));
-                        writer.ojd(StringTable.ains(1114771203), ValueConverter.awcr(row[StringTable.ains(1114771203)]));
-                        writer.ojd(StringTable.ains(1114773093), string.IsNullOrEmpty(rowCurrency) ? null : rowCurrency);
-                        writer.ojf();
+                        writer.Begin(RecordWriter3.BatchAction.Insert, prepareKey);
+                        writer.SetValue(StringTable.ains(1114679833), newLineNo);
+                        writer.SetValue(StringTable.ains(1114698683), ValueConverter.ToInt(row[StringTable.ains(1114698683)]));
+                        writer.SetValue(StringTable.ains(1114679816), docNo);
+                        writer.SetValue(StringTable.ains(1114663675), itemCode);
+                        writer.SetValue(StringTable.ains(1114698715), quantity);
+                        writer.SetValue(StringTable.ains(1115372148), ValueConverter.ToDecimal(row[StringTable.ains(1115372148)]));
+                        writer.SetValue(StringTable.ains(1114663655), unitCode);
+                        writer.SetValue(StringTable.ains(1114663786), ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]));
+                        writer.SetValue(StringTable.ains(1114760780), ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]));
+                        writer.SetValue(StringTable.ains(1114637804), ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]));
+                        writer.SetValue(StringTable.ains(1114760759), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]));
+                        writer.SetValue(StringTable.ains(1114681700), DateTime.Now);
+                        writer.SetValue(StringTable.ains(1115372050), ValueConverter.ToText(row[StringTable.ains(1115372050)]));
+                        writer.SetValue(StringTable.ains(1115346733), ValueConverter.ToText(row[StringTable.ains(1115346733)]));
+                        writer.SetValue(StringTable.ains(1115415788), ValueConverter.ToText(row[StringTable.ains(1115415788)]));
+                        writer.SetValue(StringTable.ains(1115303027), ValueConverter.ToText(row[StringTable.ains(1115303027)]));
+                        writer.SetValue(StringTable.ains(1114959212), lineAmount);
+                        writer.SetValue(StringTable.ains(1115302968), ValueConverter.ToDecimal(row[StringTable.ains(1115302968)]));
+                        writer.SetValue(StringTable.ains(1114887458), ValueConverter.FromDbNull(row[StringTable.ains(1114887458)]));
+                        writer.SetValue(StringTable.ains(1114771203), ValueConverter.ToText(row[StringTable.ains(1114771203)]));
+                        writer.SetValue(StringTable.ains(1114773093), string.IsNullOrEmpty(rowCurrency) ? null : rowCurrency);
+                        writer.EndCommand();
 
-                        string rowCategory = ValueConverter.awcr(row[StringTable.ains(1114682231)]);
-                        string rowType = ValueConverter.awcr(row[StringTable.ains(1114769599)]);
+                        string rowCategory = ValueConverter.ToText(row[StringTable.ains(1114682231)]);
+                        string rowType = ValueConverter.ToText(row[StringTable.ains(1114769599)]);
 
                         if (!enableCheck.Checked)
                         {
-                            AdjustLedgerAmounts(ValueConverter.awcr(row[StringTable.ains(1115303027)]), ValueConverter.awct(row[StringTable.ains(1115302968)]), decimal.Zero);
+                            AdjustLedgerAmounts(ValueConverter.ToText(row[StringTable.ains(1115303027)]), ValueConverter.ToDecimal(row[StringTable.ains(1115302968)]), decimal.Zero);
                         }
 
                         if (AppSettings.aoop == AppSettings.PostingMode.Standard)
                         {
-                            amountCalculator.urd(itemCode, accountEdit.Text, unitCode, decimal.MinusOne * quantity, lineAmount, rowCategory, true, ref writer);
+                            amountCalculator.PostBalance(itemCode, accountEdit.Text, unitCode, decimal.MinusOne * quantity, lineAmount, rowCategory, true, ref writer);
                             if (rowType.Equals(StringTable.ains(1114674954)))
                             {
-                                amountCalculator.urd(newLineNo, docNo, ValueConverter.awcr(row[StringTable.ains(1115346733)]), categoryCode, accountEdit.EditValue.ToString(), itemCode, quantity, unitCode, lineAmount, ref writer);
+                                amountCalculator.urd(newLineNo, docNo, ValueConverter.ToText(row[StringTable.ains(1115346733)]), categoryCode, accountEdit.EditValue.ToString(), itemCode, quantity, unitCode, lineAmount, ref writer);
                             }
                         }
                         else if (AppSettings.aoop == AppSettings.PostingMode.Itemized)
                         {
-                            amountCalculator.urf(newLineNo, docNo, ValueConverter.awcr(row[StringTable.ains(1115303027)]), accountEdit.Text, itemCode, quantity, unitCode, ref writer);
+                            amountCalculator.urf(newLineNo, docNo, ValueConverter.ToText(row[StringTable.ains(1115303027)]), accountEdit.Text, itemCode, quantity, unitCode, ref writer);
                         }
                     }
                     else if (rowState.Equals(StringTable.ains(1115302977)))
                     {
-                        decimal lineAmount = ValueConverter.awct(row[StringTable.ains(1114959212)]);
-                        string rowType = ValueConverter.awcr(row[StringTable.ains(1114769599)]);
+                        decimal lineAmount = ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]);
+                        string rowType = ValueConverter.ToText(row[StringTable.ains(1114769599)]);
 
                         if (!enableCheck.Checked)
                         {
-                            AdjustLedgerAmounts(ValueConverter.awcr(row[StringTable.ains(1115303027)]), ValueConverter.awct(row[StringTable.ains(1115302968)]), decimal.Zero);
+                            AdjustLedgerAmounts(ValueConverter.ToText(row[StringTable.ains(1115303027)]), ValueConverter.ToDecimal(row[StringTable.ains(1115302968)]), decimal.Zero);
                         }
 
                         if (rowType.Equals(StringTable.ains(1114674954)))
                         {
-                            amountCalculator.urd(lineNo, docNo, ValueConverter.awcr(row[StringTable.ains(1115346733)]), categoryCode, accountEdit.EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1114663675)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), lineAmount, ref writer);
+                            amountCalculator.urd(lineNo, docNo, ValueConverter.ToText(row[StringTable.ains(1115346733)]), categoryCode, accountEdit.EditValue.ToString(), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), lineAmount, ref writer);
                         }
                     }
                     else
                     {
                         // 변경 없는 품목
-                        DataRow savedRow = ValueConverter.awcl(savedRows, StringTable.ains(1114679833), lineNo);
-                        string oldItem = ValueConverter.awcr(savedRow[StringTable.ains(1114663675)]);
-                        string oldUnit = ValueConverter.awcr(savedRow[StringTable.ains(1114663655)]);
-                        string newUnit = ValueConverter.awcr(row[StringTable.ains(1114663655)]);
-                        decimal oldQty = ValueConverter.awct(savedRow[StringTable.ains(1114698715)]);
-                        decimal newQty = ValueConverter.awct(row[StringTable.ains(1114698715)]);
-                        string rowCategory = ValueConverter.awcr(row[StringTable.ains(1114682231)]);
-                        string rowType = ValueConverter.awcr(row[StringTable.ains(1114769599)]);
-                        decimal oldAmount = ValueConverter.awct(savedRow[StringTable.ains(1114959212)]);
-                        decimal newAmount = ValueConverter.awct(row[StringTable.ains(1114959212)]);
+                        DataRow savedRow = ValueConverter.FindRow(savedRows, StringTable.ains(1114679833), lineNo);
+                        string oldItem = ValueConverter.ToText(savedRow[StringTable.ains(1114663675)]);
+                        string oldUnit = ValueConverter.ToText(savedRow[StringTable.ains(1114663655)]);
+                        string newUnit = ValueConverter.ToText(row[StringTable.ains(1114663655)]);
+                        decimal oldQty = ValueConverter.ToDecimal(savedRow[StringTable.ains(1114698715)]);
+                        decimal newQty = ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]);
+                        string rowCategory = ValueConverter.ToText(row[StringTable.ains(1114682231)]);
+                        string rowType = ValueConverter.ToText(row[StringTable.ains(1114769599)]);
+                        decimal oldAmount = ValueConverter.ToDecimal(savedRow[StringTable.ains(1114959212)]);
+                        decimal newAmount = ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]);
 
                         if (AppSettings.aoop == AppSettings.PostingMode.Standard)
                         {
                             amountCalculator.urd(oldItem, defaultCode, oldUnit, oldQty, oldAmount, accountEdit.Text, newUnit, decimal.MinusOne * newQty, newAmount, rowCategory, true, ref writer);
                         }
 
-                        writer.ojc(RecordWriter3.BatchAction.Update, prepareKey);
-                        writer.ojd(StringTable.ains(1114679833), lineNo);
-                        writer.ojd(StringTable.ains(1114698683), ValueConverter.awcu(row[StringTable.ains(1114698683)]));
-                        writer.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), lineNo, string.Empty);
-                        writer.ojf();
+                        writer.Begin(RecordWriter3.BatchAction.Update, prepareKey);
+                        writer.SetValue(StringTable.ains(1114679833), lineNo);
+                        writer.SetValue(StringTable.ains(1114698683), ValueConverter.ToInt(row[StringTable.ains(1114698683)]));
+                        writer.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), lineNo, string.Empty);
+                        writer.EndCommand();
 
                         // The extra per-line posting is repeated only when the date or the number
                         // changed since loading, because those values are part of that posting.
@@ -905,7 +905,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                         {
                             if (rowType.Equals(StringTable.ains(1114674954)))
                             {
-                                amountCalculator.urd(lineNo, docNo, ValueConverter.awcr(row[StringTable.ains(1115346733)]), categoryCode, accountEdit.EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1114663675)]), newQty, newUnit, newAmount, ref writer);
+                                amountCalculator.urd(lineNo, docNo, ValueConverter.ToText(row[StringTable.ains(1115346733)]), categoryCode, accountEdit.EditValue.ToString(), ValueConverter.ToText(row[StringTable.ains(1114663675)]), newQty, newUnit, newAmount, ref writer);
                             }
                         }
                     }
@@ -913,7 +913,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                     rowIndex++;
                     if (!auditSuppressed)
                     {
-                        ValueConverter.aopc((decimal)dtDetail.Rows.Count, rowIndex, 20, 80);
+                        ValueConverter.UpdateProgress((decimal)dtDetail.Rows.Count, rowIndex, 20, 80);
                     }
                 }
             }
@@ -990,12 +990,12 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                 JournalWriter3.SettingKeyOne, categoryCode, ref writer);
             postingSequence = 0;
 
-            rtCd = writer.ojc(out errorText);
+            rtCd = writer.Execute(out errorText);
             if (rtCd == 0)
             {
                 if (!auditSuppressed)
                 {
-                    NoOpHelper.aayf(NoOpHelper.AuditAction.Save, categoryCode, StringTable.ains(1115477734), string.Empty, docNo, NoOpHelper.AuditSource.Edit, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, licenseToken);
+                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Save, categoryCode, StringTable.ains(1115477734), string.Empty, docNo, NoOpHelper.AuditSource.Edit, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, licenseToken);
                 }
 
                 defaultCode = accountEdit.Text;
@@ -1019,7 +1019,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                             strMsg += notice;
                         }
                     }
-                    MessageBox.Show(strMsg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show(strMsg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
 
                 // In edit mode, views are refreshed only for audited saves, whereas the new branch
@@ -1029,8 +1029,8 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                 if (!auditSuppressed)
                 {
                     RefreshOpenViews();
-                    ValueConverter.aope(UiHelper.arsu);
-                    ValueConverter.awcd(100);
+                    ValueConverter.ShowStatus(UiHelper.LocalizedText19);
+                    ValueConverter.SetProgress(100);
                 }
                 result = 0;
             }
@@ -1041,7 +1041,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                 strMsg = string.Format(StringTable.ains(1115366870), docNo);
                 if (showMessage)
                 {
-                    ErrorReporter.qbz(strMsg, errorText);
+                    ErrorReporter.Show(strMsg, errorText);
                 }
                 result = 1;
             }

@@ -299,9 +299,9 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         ValueConverter.aopc(topPanel); // 外框
         ValueConverter.aopc(deleteItemButton); ValueConverter.aopc(closeButton); ValueConverter.aopc(primaryButton); ValueConverter.aopc(editItemButton); ValueConverter.aopc(toggleButton); ValueConverter.aopc(exportButton);
         ValueConverter.aopd(entryView); // Detail view
-        ValueConverter.aopi(idColumn); ValueConverter.aopi(remarkColumn); ValueConverter.aopi(amountColumn); ValueConverter.aopi(unitColumn); ValueConverter.aopi(selectColumn); ValueConverter.aopi(vatColumn); ValueConverter.aopi(descriptionColumn);
-        ValueConverter.aopi(modifiedColumn); ValueConverter.aopi(sequenceColumn); ValueConverter.aopi(approvedColumn); ValueConverter.aopi(quantityColumn); ValueConverter.aopi(priceColumn); ValueConverter.aopi(anchorColumn);
-        ValueConverter.aopi(detailColumn); ValueConverter.aopi(batchColumn); ValueConverter.aopi(expiryColumn);
+        ValueConverter.ApplyStyle(idColumn); ValueConverter.ApplyStyle(remarkColumn); ValueConverter.ApplyStyle(amountColumn); ValueConverter.ApplyStyle(unitColumn); ValueConverter.ApplyStyle(selectColumn); ValueConverter.ApplyStyle(vatColumn); ValueConverter.ApplyStyle(descriptionColumn);
+        ValueConverter.ApplyStyle(modifiedColumn); ValueConverter.ApplyStyle(sequenceColumn); ValueConverter.ApplyStyle(approvedColumn); ValueConverter.ApplyStyle(quantityColumn); ValueConverter.ApplyStyle(priceColumn); ValueConverter.ApplyStyle(anchorColumn);
+        ValueConverter.ApplyStyle(detailColumn); ValueConverter.ApplyStyle(batchColumn); ValueConverter.ApplyStyle(expiryColumn);
 
     }
 
@@ -419,7 +419,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                 closeButton.Enabled = true;
                 actionButton.Enabled = false;
                 primaryButton.Image = iResLib.Properties.Resources.refresh_16;
-                ValueConverter.aopc(this, 1, "FMain", "WPOS_MASTER", String.Empty);
+                ValueConverter.SetFormTitle(this, 1, "FMain", "WPOS_MASTER", String.Empty);
                 primaryButton.Text = "待 檢 查";
                 ApplyReadOnly(false);
                 break;
@@ -429,7 +429,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                 primaryButton.Enabled = true;
                 closeButton.Enabled = true;
                 primaryButton.Image = iResLib.Properties.Resources.delete;
-                ValueConverter.aopc(this, 2, "FSaleScrAns", "WPOS_MASTER", documentId);
+                ValueConverter.SetFormTitle(this, 2, "FSaleScrAns", "WPOS_MASTER", documentId);
                 primaryButton.Text = "刪除";
                 break;
             case ValueConverter.EditMode.Approve:
@@ -439,7 +439,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                 // Approve matches Update except that closeButton is disabled.
                 closeButton.Enabled = false;
                 primaryButton.Image = iResLib.Properties.Resources.delete;
-                ValueConverter.aopc(this, 2, "FSaleScrAns", "WPOS_MASTER", documentId);
+                ValueConverter.SetFormTitle(this, 2, "FSaleScrAns", "WPOS_MASTER", documentId);
                 primaryButton.Text = "刪除";
                 break;
             case ValueConverter.EditMode.ViewOnly:
@@ -449,14 +449,14 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                 closeButton.Enabled = false;
                 actionButton.Enabled = false;
                 primaryButton.Image = iResLib.Properties.Resources.refresh_16;
-                ValueConverter.aopc(this, 1, "FMain", "WPOS_MASTER", String.Empty);
+                ValueConverter.SetFormTitle(this, 1, "FMain", "WPOS_MASTER", String.Empty);
                 // ViewOnly clears the form here and then locks all fields with
                 // ApplyReadOnly(true). Reset has to come first, because it turns some controls
                 // back on.
                 ResetForm();
                 primaryButton.Text = "待 檢 查";
                 ApplyReadOnly(true);
-                ValueConverter.aope(UiHelper.arst);
+                ValueConverter.ShowStatus(UiHelper.LocalizedText18);
                 break;
         }
 
@@ -484,7 +484,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         approverName = ledgerWriter.FindIisValue("ApproverName");
 
         referenceEdit.Text = string.Empty;
-        codeEdit.EditValue = AppSettings.aogx;
+        codeEdit.EditValue = AppSettings.OfficeCode;
         // A user who may edit the date gets the current time. A read-only date is taken from the
         // calculator, because the user cannot correct it.
         if (!dateEdit.Properties.ReadOnly)
@@ -519,7 +519,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         saveButton.Enabled = true;
         enableCheck.Enabled = true;
 
-        ValueConverter.aope(UiHelper.arsr);
+        ValueConverter.ShowStatus(UiHelper.EmptyText);
         allocator.FillByMode(accountEdit, accessLevel, out isReadOnly);
         allocator.FillCodeCombo(typeCombo);
         allocator.SetupLookUpFiltered(accountLookUp, "Account");
@@ -549,29 +549,29 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         paidEdit.EditValue = 0m;
         changeEdit.EditValue = 0m;
         creditEdit.EditValue = 0m;
-        ValueConverter.aopc(discountEdit, true);
-        ValueConverter.aopc(changeEdit, true);
-        ValueConverter.aopc(creditEdit, true);
-        ValueConverter.aopc(paidEdit, true);
-        ValueConverter.aopg(amountEdit);
+        ValueConverter.FormatAmount(discountEdit, true);
+        ValueConverter.FormatAmount(changeEdit, true);
+        ValueConverter.FormatAmount(creditEdit, true);
+        ValueConverter.FormatAmount(paidEdit, true);
+        ValueConverter.FormatRate(amountEdit);
         ValueConverter.aopd(baseAmountEdit);
-        ValueConverter.aopc(roundingEdit, true);
+        ValueConverter.FormatAmount(roundingEdit, true);
         ValueConverter.aope(maxEdit);
-        ValueConverter.aopc(discountEdit2, true);
-        ValueConverter.aopd(totalTaxEdit, true);
-        ValueConverter.aopc(grossTotalEdit, true);
-        ValueConverter.aopc(advanceEdit, true);
+        ValueConverter.FormatAmount(discountEdit2, true);
+        ValueConverter.FormatAmount(totalTaxEdit, true);
+        ValueConverter.FormatAmount(grossTotalEdit, true);
+        ValueConverter.FormatAmount(advanceEdit, true);
         ValueConverter.aopd(noteRepository);
         ValueConverter.aope(taxRepository);
         ValueConverter.aopd(priceRepository);
-        ValueConverter.aopf(discountRepository);
-        ValueConverter.aopg(qtyRepository);
-        ValueConverter.aoph(selectColumn);
-        ValueConverter.aoph(vatColumn);
-        ValueConverter.aopf(quantityColumn);
+        ValueConverter.FormatAmount(discountRepository);
+        ValueConverter.FormatRate(qtyRepository);
+        ValueConverter.FormatQuantity(selectColumn);
+        ValueConverter.FormatQuantity(vatColumn);
+        ValueConverter.FormatAmount(quantityColumn);
         ValueConverter.aope(priceColumn);
-        ValueConverter.aopf(anchorColumn);
-        ValueConverter.aopg(detailColumn);
+        ValueConverter.FormatAmount(anchorColumn);
+        ValueConverter.FormatRate(detailColumn);
         // New documents and existing ones get different date editor styling. accessLevel must
         // therefore be set before ResetForm runs.
         if (accessLevel == ValueConverter.EditMode.Insert)
@@ -614,11 +614,11 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         //權限控制GridView
 
         //Master
-        if (featureGate.hel("SaleMaster", PermissionChecker.AccessLevel.NoEditReference, true)) { ((DevExpress.XtraEditors.Repository.RepositoryItem)referenceEdit.Properties).ReadOnly = true; }
+        if (featureGate.HasAccess("SaleMaster", PermissionChecker.AccessLevel.NoEditReference, true)) { ((DevExpress.XtraEditors.Repository.RepositoryItem)referenceEdit.Properties).ReadOnly = true; }
         else { ((DevExpress.XtraEditors.Repository.RepositoryItem)referenceEdit.Properties).ReadOnly = readOnly; }
         // Each permission check sets the field read-only whatever readOnly says, so a user without
         // the right can never edit it, even in Insert mode.
-        if (featureGate.hel("SaleMaster", PermissionChecker.AccessLevel.NoEditDate, true)) { ((DevExpress.XtraEditors.Repository.RepositoryItem)dateEdit.Properties).ReadOnly = true; }
+        if (featureGate.HasAccess("SaleMaster", PermissionChecker.AccessLevel.NoEditDate, true)) { ((DevExpress.XtraEditors.Repository.RepositoryItem)dateEdit.Properties).ReadOnly = true; }
         else { ((DevExpress.XtraEditors.Repository.RepositoryItem)dateEdit.Properties).ReadOnly = readOnly; }
         ((DevExpress.XtraEditors.Repository.RepositoryItem)accountLookUp.Properties).ReadOnly = readOnly;
         ((DevExpress.XtraEditors.Repository.RepositoryItem)typeCombo.Properties).ReadOnly = readOnly;
@@ -645,7 +645,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 
         // Without SaleAdjust access the six adjustment buttons are disabled whatever readOnly
         // says. Otherwise they follow readOnly.
-        if (featureGate.hel("SaleAdjust", PermissionChecker.AccessLevel.NoAccess, false))
+        if (featureGate.HasAccess("SaleAdjust", PermissionChecker.AccessLevel.NoAccess, false))
         {
             moveDownButton.Enabled = false; copyButton.Enabled = false; moveUpButton.Enabled = false; reopenButton.Enabled = false; cancelButton.Enabled = false; sortButton.Enabled = false;
         }

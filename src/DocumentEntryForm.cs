@@ -263,17 +263,17 @@ public sealed class DocumentEntryForm : XtraForm
         ValueConverter.aopc(this.btnPrint);
         ValueConverter.aopc(this.btnClose);
         ValueConverter.aopd(this.viewDetails);
-        ValueConverter.aopi(this.colType);
-        ValueConverter.aopi(this.colRefDocNo);
-        ValueConverter.aopi(this.colSource);
-        ValueConverter.aopi(this.colRefDate);
-        ValueConverter.aopi(this.colDocDate);
-        ValueConverter.aopi(this.colCurrency);
-        ValueConverter.aopi(this.colRate);
-        ValueConverter.aopi(this.colOriginalAmount);
-        ValueConverter.aopi(this.colDeduction);
-        ValueConverter.aopi(this.colAmount);
-        ValueConverter.aopi(this.colAdjustment);
+        ValueConverter.ApplyStyle(this.colType);
+        ValueConverter.ApplyStyle(this.colRefDocNo);
+        ValueConverter.ApplyStyle(this.colSource);
+        ValueConverter.ApplyStyle(this.colRefDate);
+        ValueConverter.ApplyStyle(this.colDocDate);
+        ValueConverter.ApplyStyle(this.colCurrency);
+        ValueConverter.ApplyStyle(this.colRate);
+        ValueConverter.ApplyStyle(this.colOriginalAmount);
+        ValueConverter.ApplyStyle(this.colDeduction);
+        ValueConverter.ApplyStyle(this.colAmount);
+        ValueConverter.ApplyStyle(this.colAdjustment);
     }
     #endregion
 
@@ -323,7 +323,7 @@ public sealed class DocumentEntryForm : XtraForm
                 this.btnDelete.Enabled = true;
                 this.btnSave.Enabled = true;
                 this.btnDelete.Image = Resources.refresh_16;
-                ValueConverter.aopc(this, 1, StringTable.ains(1115482662), StringTable.ains(1115482831), string.Empty);
+                ValueConverter.SetFormTitle(this, 1, StringTable.ains(1115482662), StringTable.ains(1115482831), string.Empty);
                 this.btnDelete.Text = StringTable.ains(1114684971);
 
                 this.SetReadOnly(false);
@@ -336,7 +336,7 @@ public sealed class DocumentEntryForm : XtraForm
                 this.btnDelete.Enabled = true;
                 this.btnSave.Enabled = true;
                 this.btnDelete.Image = Resources.delete;
-                ValueConverter.aopc(this, 2, StringTable.ains(1115482860), StringTable.ains(1115482831), this.currentDocNo);
+                ValueConverter.SetFormTitle(this, 2, StringTable.ains(1115482860), StringTable.ains(1115482831), this.currentDocNo);
                 this.btnDelete.Text = StringTable.ains(1114676945);
 
                 this.SetReadOnly(false);
@@ -351,7 +351,7 @@ public sealed class DocumentEntryForm : XtraForm
                 this.btnDelete.Enabled = true;
                 this.btnSave.Enabled = false;
                 this.btnDelete.Image = Resources.delete;
-                ValueConverter.aopc(this, 2, StringTable.ains(1115482860), StringTable.ains(1115482831), this.currentDocNo);
+                ValueConverter.SetFormTitle(this, 2, StringTable.ains(1115482860), StringTable.ains(1115482831), this.currentDocNo);
                 this.btnDelete.Text = StringTable.ains(1114676945);
 
                 this.SetReadOnly(false);
@@ -364,7 +364,7 @@ public sealed class DocumentEntryForm : XtraForm
                 this.btnDelete.Enabled = false;
                 this.btnSave.Enabled = false;
                 this.btnDelete.Image = Resources.refresh_16;
-                ValueConverter.aopc(this, 1, StringTable.ains(1115482662), StringTable.ains(1115482831), string.Empty);
+                ValueConverter.SetFormTitle(this, 1, StringTable.ains(1115482662), StringTable.ains(1115482831), string.Empty);
 
                 // Idle clears the form before locking it, so no stale document stays on screen.
                 this.ResetForm();
@@ -372,7 +372,7 @@ public sealed class DocumentEntryForm : XtraForm
 
                 this.SetReadOnly(true);
 
-                ValueConverter.aope(UiHelper.arst);
+                ValueConverter.ShowStatus(UiHelper.LocalizedText18);
                 break;
         }
     }
@@ -384,9 +384,9 @@ public sealed class DocumentEntryForm : XtraForm
     /// </summary>
     private void ResetForm()
     {
-        this.referenceKey = this.journalWriter.avwd(StringTable.ains(1114691422));
+        this.referenceKey = this.journalWriter.FindIisValue(StringTable.ains(1114691422));
         this.txtDocNo.Text = string.Empty;
-        this.txtTerminal.EditValue = AppSettings.aogx;
+        this.txtTerminal.EditValue = AppSettings.OfficeCode;
         // When the user may edit the date, the local clock is used. When the date is locked, the
         // date comes from priceCalculator instead.
         if (!this.dteDocDate.Properties.ReadOnly)
@@ -409,18 +409,18 @@ public sealed class DocumentEntryForm : XtraForm
         this.txtTotalIn.EditValue = 0m;
         this.chkPost.Checked = false;
         this.cboPaymentMode.Enabled = true;
-        ValueConverter.aope(UiHelper.arsr);
+        ValueConverter.ShowStatus(UiHelper.EmptyText);
         UiHelper.FillByCategory(this.cboPaymentMode, StringTable.ains(1115017960));
         this.appData.SetupLookUpFiltered(this.lkpSource, StringTable.ains(1114840329));
         // Administrators see the full account list. Other roles get a filtered list, and the same
         // rule is applied again on lkpAccount_Enter.
         if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Administrator || AppSettings.CurrentLicenseLevel == AppSettings.UserRole.SystemAdmin)
         {
-            this.journalWriter.ajzj(this.lkpAccount, string.Empty, true, false);
+            this.journalWriter.PopulateLookUpWithFlags(this.lkpAccount, string.Empty, true, false);
         }
         else
         {
-            this.journalWriter.ajzj(this.lkpAccount, StringTable.ains(1114677748), true, true);
+            this.journalWriter.PopulateLookUpWithFlags(this.lkpAccount, StringTable.ains(1114677748), true, true);
         }
         this.lkpAccount.EditValue = string.Empty;
 
@@ -431,16 +431,16 @@ public sealed class DocumentEntryForm : XtraForm
         this.txtTotalAmount.Enabled = false;
         this.txtTotalOut.Enabled = false;
         this.txtTotalIn.Enabled = false;
-        ValueConverter.aopg(this.txtRate);
-        ValueConverter.aopc(this.txtTotalAmount, true);
-        ValueConverter.aopc(this.txtTotalOut, true);
-        ValueConverter.aopc(this.txtTotalIn, true);
+        ValueConverter.FormatRate(this.txtRate);
+        ValueConverter.FormatAmount(this.txtTotalAmount, true);
+        ValueConverter.FormatAmount(this.txtTotalOut, true);
+        ValueConverter.FormatAmount(this.txtTotalIn, true);
         ValueConverter.aope(this.repoDeduction);
         ValueConverter.aope(this.repoAdjustment);
-        ValueConverter.aopf(this.colOriginalAmount);
-        ValueConverter.aopf(this.colDeduction);
-        ValueConverter.aopf(this.colAmount);
-        ValueConverter.aopf(this.colAdjustment);
+        ValueConverter.FormatAmount(this.colOriginalAmount);
+        ValueConverter.FormatAmount(this.colDeduction);
+        ValueConverter.FormatAmount(this.colAmount);
+        ValueConverter.FormatAmount(this.colAdjustment);
         ValueConverter.aopd(this.colRate);
         if (this.editMode == ValueConverter.EditMode.Add)
         {
@@ -459,7 +459,7 @@ public sealed class DocumentEntryForm : XtraForm
         this.dteFrom.DateTime = this.periodStart;
         this.dteTo.DateTime = this.periodEnd;
         CacheHub cacheHub = new CacheHub(ConfigValues.Session.BuildConnectionString());
-        cacheHub.lgs();
+        cacheHub.Refresh();
     }
 
     /// <summary>
@@ -469,7 +469,7 @@ public sealed class DocumentEntryForm : XtraForm
     /// </summary>
     private void SetReadOnly(bool readOnly)
     {
-        if (this.permissionChecker.hel(StringTable.ains(1115482774), PermissionChecker.AccessLevel.LockDocumentNo, true))
+        if (this.permissionChecker.HasAccess(StringTable.ains(1115482774), PermissionChecker.AccessLevel.LockDocumentNo, true))
         {
             this.txtDocNo.Properties.ReadOnly = true;
         }
@@ -477,7 +477,7 @@ public sealed class DocumentEntryForm : XtraForm
         {
             this.txtDocNo.Properties.ReadOnly = readOnly;
         }
-        if (this.permissionChecker.hel(StringTable.ains(1115482774), PermissionChecker.AccessLevel.LockDate, true))
+        if (this.permissionChecker.HasAccess(StringTable.ains(1115482774), PermissionChecker.AccessLevel.LockDate, true))
         {
             this.dteDocDate.Properties.ReadOnly = true;
         }
@@ -504,7 +504,7 @@ public sealed class DocumentEntryForm : XtraForm
         this.btnRemoveRows.Enabled = !readOnly;
         this.btnSelectSource.Enabled = !readOnly;
         this.txtCurrency.Enabled = false;
-        if (this.permissionChecker.hel(StringTable.ains(1115366410), PermissionChecker.AccessLevel.Restricted, false))
+        if (this.permissionChecker.HasAccess(StringTable.ains(1115366410), PermissionChecker.AccessLevel.Restricted, false))
         {
             this.btnReference.Enabled = false;
         }
@@ -601,9 +601,9 @@ public sealed class DocumentEntryForm : XtraForm
 
         foreach (DataRow dr in dt.Rows)
         {
-            amount = ValueConverter.awct(dr[StringTable.ains(1115367298)]);
+            amount = ValueConverter.ToDecimal(dr[StringTable.ains(1115367298)]);
             total += amount;
-            if (ValueConverter.awcr(dr[StringTable.ains(1115482664)]).Equals(StringTable.ains(1114679517)))
+            if (ValueConverter.ToText(dr[StringTable.ains(1115482664)]).Equals(StringTable.ains(1114679517)))
             {
                 totalOut += Math.Abs(amount);
             }
@@ -629,7 +629,7 @@ public sealed class DocumentEntryForm : XtraForm
     /// </summary>
     private void SaveDocument()
     {
-        if (this.editMode == ValueConverter.EditMode.Edit && !this.permissionChecker.hel(StringTable.ains(1115482774), PermissionChecker.AccessLevel.Edit, true, out this.authorizationNote))
+        if (this.editMode == ValueConverter.EditMode.Edit && !this.permissionChecker.CheckPermission(StringTable.ains(1115482774), PermissionChecker.AccessLevel.Edit, true, out this.authorizationNote))
             return;
 
         AccessChecker4 accessCheck = new AccessChecker4(ConfigValues.Session, true);
@@ -659,7 +659,7 @@ public sealed class DocumentEntryForm : XtraForm
         if (this.txtDocNo.Text.Trim().Equals(string.Empty))
         {
             message = StringTable.ains(1114699216);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             this.txtDocNo.Focus();
             this.txtDocNo.EditValue = docNo;
             return;
@@ -668,7 +668,7 @@ public sealed class DocumentEntryForm : XtraForm
         if (this.dteDocDate.EditValue == null)
         {
             message = StringTable.ains(1114699253);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             this.dteDocDate.Focus();
             return;
         }
@@ -676,7 +676,7 @@ public sealed class DocumentEntryForm : XtraForm
         if (this.lkpSource.Text.Trim().Equals(string.Empty))
         {
             message = StringTable.ains(1115366436);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             this.lkpSource.Focus();
             return;
         }
@@ -685,14 +685,14 @@ public sealed class DocumentEntryForm : XtraForm
         if (this.lkpAccount.EditValue.ToString().Equals(string.Empty))
         {
             message = StringTable.ains(1114645526);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             this.lkpAccount.Focus();
             return;
         }
         if (this.lkpAccount.Text.Trim().Equals(string.Empty))
         {
             message = StringTable.ains(1114698445);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             this.txtCurrency.Focus();
             return;
         }
@@ -702,13 +702,13 @@ public sealed class DocumentEntryForm : XtraForm
         if (dt == null)
         {
             message = StringTable.ains(1115366635);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
         if (dt.Rows.Count == 0)
         {
             message = StringTable.ains(1115366635);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
         // A document needs a positive In total. A grid with only out-type lines is refused even
@@ -716,7 +716,7 @@ public sealed class DocumentEntryForm : XtraForm
         if (Convert.ToDecimal(this.txtTotalIn.EditValue) <= 0m)
         {
             message = StringTable.ains(1115482790);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
 
@@ -727,7 +727,7 @@ public sealed class DocumentEntryForm : XtraForm
         if (checkSource && !this.appData.IsStatusPositive(sourceCode))
         {
             message = StringTable.ains(1115386492) + sourceCode + StringTable.ains(1115372361);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
 
@@ -739,7 +739,7 @@ public sealed class DocumentEntryForm : XtraForm
         int count = 0;
         // Progress indicator steps: 10 before writing, 20 after the master row, 20 to 80 across
         // the lines, and 100 when done.
-        ValueConverter.awcd(10);
+        ValueConverter.SetProgress(10);
 
         DataTable existingRows;
 
@@ -754,20 +754,20 @@ public sealed class DocumentEntryForm : XtraForm
             }
             // The number must be free in both the live table and the archive table. A result of 1
             // means it already exists.
-            num = this.queryRunner.aocl(this.masterTableName, StringTable.ains(1114679816), (object)docNo);
+            num = this.queryRunner.RecordExists(this.masterTableName, StringTable.ains(1114679816), (object)docNo);
             if (num == 1)
             {
                 message = string.Format(StringTable.ains(1114698582), docNo);
-                MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 this.txtDocNo.Focus();
                 return;
             }
 
-            num = this.queryRunner.aocl(this.archiveTableName, StringTable.ains(1114679816), (object)docNo);
+            num = this.queryRunner.RecordExists(this.archiveTableName, StringTable.ains(1114679816), (object)docNo);
             if (num == 1)
             {
                 message = string.Format(StringTable.ains(1114698582), docNo);
-                MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 this.txtDocNo.Focus();
                 return;
             }
@@ -794,68 +794,68 @@ public sealed class DocumentEntryForm : XtraForm
             toDate = new DateTime(toDate.Year, toDate.Month, toDate.Day, toDate.Hour, toDate.Minute, toDate.Second);
 
             writer = new RecordWriter3();
-            writer.ojc(RecordWriter3.BatchAction.Insert, this.masterTableName);
-            writer.ojd(StringTable.ains(1114679816), docNo);
-            writer.ojd(StringTable.ains(1114698511), this.txtTerminal.EditValue);
-            writer.ojd(StringTable.ains(1114686090), docDate);
-            writer.ojd(StringTable.ains(1114682231), this.documentType);
-            writer.ojd(StringTable.ains(1114698741), this.lkpSource.EditValue);
-            writer.ojd(StringTable.ains(1114681173), this.txtCurrency.EditValue);
-            writer.ojd(StringTable.ains(1114698528), this.txtRate.EditValue);
-            writer.ojd(StringTable.ains(1115366776), this.txtTotalAmount.EditValue);
-            writer.ojd(StringTable.ains(1115366761), this.lkpAccount.EditValue);
-            writer.ojd(StringTable.ains(1115366681), UiHelper.MapOptionCode(this.cboPaymentMode.EditValue.ToString()));
-            writer.ojd(StringTable.ains(1114752562), this.txtPaymentRef.Text);
-            writer.ojd(StringTable.ains(1114686122), this.memRemark.EditValue.ToString());
-            writer.ojd(StringTable.ains(1114698696), this.txtStation.EditValue);
-            writer.ojd(StringTable.ains(1114681700), DateTime.Now);
-            writer.ojd(StringTable.ains(1114698692), AppSettings.aoik);
-            writer.ojd(StringTable.ains(1114916057), this.chkPost.Checked);
-            writer.ojd(StringTable.ains(1115482981), fromDate);
-            writer.ojd(StringTable.ains(1115482903), toDate);
-            writer.ojd(StringTable.ains(1115482937), this.referenceKey);
+            writer.Begin(RecordWriter3.BatchAction.Insert, this.masterTableName);
+            writer.SetValue(StringTable.ains(1114679816), docNo);
+            writer.SetValue(StringTable.ains(1114698511), this.txtTerminal.EditValue);
+            writer.SetValue(StringTable.ains(1114686090), docDate);
+            writer.SetValue(StringTable.ains(1114682231), this.documentType);
+            writer.SetValue(StringTable.ains(1114698741), this.lkpSource.EditValue);
+            writer.SetValue(StringTable.ains(1114681173), this.txtCurrency.EditValue);
+            writer.SetValue(StringTable.ains(1114698528), this.txtRate.EditValue);
+            writer.SetValue(StringTable.ains(1115366776), this.txtTotalAmount.EditValue);
+            writer.SetValue(StringTable.ains(1115366761), this.lkpAccount.EditValue);
+            writer.SetValue(StringTable.ains(1115366681), UiHelper.MapOptionCode(this.cboPaymentMode.EditValue.ToString()));
+            writer.SetValue(StringTable.ains(1114752562), this.txtPaymentRef.Text);
+            writer.SetValue(StringTable.ains(1114686122), this.memRemark.EditValue.ToString());
+            writer.SetValue(StringTable.ains(1114698696), this.txtStation.EditValue);
+            writer.SetValue(StringTable.ains(1114681700), DateTime.Now);
+            writer.SetValue(StringTable.ains(1114698692), AppSettings.aoik);
+            writer.SetValue(StringTable.ains(1114916057), this.chkPost.Checked);
+            writer.SetValue(StringTable.ains(1115482981), fromDate);
+            writer.SetValue(StringTable.ains(1115482903), toDate);
+            writer.SetValue(StringTable.ains(1115482937), this.referenceKey);
 
             if (!string.IsNullOrEmpty(this.authorizationNote))
             {
-                writer.ojd(StringTable.ains(1114698643), this.authorizationNote);
+                writer.SetValue(StringTable.ains(1114698643), this.authorizationNote);
             }
 
             // Closes the master insert command in the batch. Each ojc(BatchAction, table) opens a
             // command, ojd adds fields, and ojf closes it.
-            writer.ojf();
+            writer.EndCommand();
 
-            ValueConverter.awcd(20);
+            ValueConverter.SetProgress(20);
             foreach (DataRow dr in dt.Rows)
             {
-                refDocNo = ValueConverter.awcr(dr[StringTable.ains(1115326810)]);
-                typeCode = ValueConverter.awcr(dr[StringTable.ains(1115482664)]);
-                source = ValueConverter.awcr(dr[StringTable.ains(1114698741)]);
+                refDocNo = ValueConverter.ToText(dr[StringTable.ains(1115326810)]);
+                typeCode = ValueConverter.ToText(dr[StringTable.ains(1115482664)]);
+                source = ValueConverter.ToText(dr[StringTable.ains(1114698741)]);
 
                 // Line keys are prefixed with the document number, so keys from different
                 // documents cannot collide in the detail table.
-                string lineKey = docNo + ValueConverter.awcr(dr[StringTable.ains(1114679833)]);
+                string lineKey = docNo + ValueConverter.ToText(dr[StringTable.ains(1114679833)]);
 
                 // This compares the document's In total, not the line, so either every line is
                 // written or none is. Save has already required a positive In total.
                 if (Convert.ToDecimal(this.txtTotalIn.EditValue) > 0m)
                 {
-                    writer.ojc(RecordWriter3.BatchAction.Insert, this.detailTableName);
-                    writer.ojd(StringTable.ains(1114679833), lineKey);
-                    writer.ojd(StringTable.ains(1114679816), docNo);
-                    writer.ojd(StringTable.ains(1115326810), refDocNo);
-                    writer.ojd(StringTable.ains(1114682231), typeCode);
-                    writer.ojd(StringTable.ains(1114681173), ValueConverter.awcr(dr[StringTable.ains(1114681173)]));
-                    writer.ojd(StringTable.ains(1115367316), ValueConverter.awct(dr[StringTable.ains(1115367316)]));
-                    writer.ojd(StringTable.ains(1115367298), ValueConverter.awct(dr[StringTable.ains(1115367298)]));
-                    writer.ojd(StringTable.ains(1114681700), DateTime.Now);
-                    writer.ojd(StringTable.ains(1114698741), source);
-                    writer.ojf();
+                    writer.Begin(RecordWriter3.BatchAction.Insert, this.detailTableName);
+                    writer.SetValue(StringTable.ains(1114679833), lineKey);
+                    writer.SetValue(StringTable.ains(1114679816), docNo);
+                    writer.SetValue(StringTable.ains(1115326810), refDocNo);
+                    writer.SetValue(StringTable.ains(1114682231), typeCode);
+                    writer.SetValue(StringTable.ains(1114681173), ValueConverter.ToText(dr[StringTable.ains(1114681173)]));
+                    writer.SetValue(StringTable.ains(1115367316), ValueConverter.ToDecimal(dr[StringTable.ains(1115367316)]));
+                    writer.SetValue(StringTable.ains(1115367298), ValueConverter.ToDecimal(dr[StringTable.ains(1115367298)]));
+                    writer.SetValue(StringTable.ains(1114681700), DateTime.Now);
+                    writer.SetValue(StringTable.ains(1114698741), source);
+                    writer.EndCommand();
 
                     // Each line adds a notice against its referenced record in the same batch. The
                     // true flag marks it as applied.
                     this.reportService.WriteNoticeReport(refDocNo, typeCode, source, true, ref writer);
                     count++;
-                    ValueConverter.aopc(dt.Rows.Count, count, 20, 80);
+                    ValueConverter.UpdateProgress(dt.Rows.Count, count, 20, 80);
                 }
             }
             // Payment modes other than this code write a journal entry for the total against the
@@ -873,19 +873,19 @@ public sealed class DocumentEntryForm : XtraForm
 
             // A result of 0 means the batch committed. The writer is dropped either way so it
             // cannot be committed again.
-            num = writer.ojc(out error);
+            num = writer.Execute(out error);
             writer = null;
 
             if (num == 0)
             {
-                NoOpHelper.aayf(NoOpHelper.AuditAction.DocumentEntry, this.documentType, StringTable.ains(1115482912), string.Empty, docNo, NoOpHelper.AuditSource.Add, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, this.authorizationNote);
+                NoOpHelper.WriteAudit(NoOpHelper.AuditAction.DocumentEntry, this.documentType, StringTable.ains(1115482912), string.Empty, docNo, NoOpHelper.AuditSource.Add, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, this.authorizationNote);
 
                 // Approvers also record the action with the approval holder after the commit,
                 // using the same number as old and new.
                 if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Approver)
                 {
                     SessionStateHolder approval = new SessionStateHolder(ConfigValues.Session);
-                    approval.aauc(this.documentType, this.editMode, docNo, docNo);
+                    approval.RecordChange(this.documentType, this.editMode, docNo, docNo);
                 }
 
                 this.currentDocNo = docNo;
@@ -898,12 +898,12 @@ public sealed class DocumentEntryForm : XtraForm
                 {
                     message += warning;
                 }
-                MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.editMode = ValueConverter.EditMode.View;
                 this.ApplyMode();
                 this.RefreshBrowsers();
-                ValueConverter.aope(UiHelper.arsu);
-                ValueConverter.awcd(100);
+                ValueConverter.ShowStatus(UiHelper.LocalizedText19);
+                ValueConverter.SetProgress(100);
                 return;
             }
             // A result of -2 keeps the form in Edit mode. It is set before the error report, and
@@ -914,7 +914,7 @@ public sealed class DocumentEntryForm : XtraForm
             }
             message = string.Format(StringTable.ains(1115366870), docNo);
 
-            ErrorReporter.qbz(message, error);
+            ErrorReporter.Show(message, error);
             return;
         }
 
@@ -924,7 +924,7 @@ public sealed class DocumentEntryForm : XtraForm
 
             // Edits need approval before anything is written. A rejection ends the save with
             // nothing changed.
-            if (approval.aauc(this, this.documentType, this.editMode, this.currentDocNo) == SessionStateHolder.ApprovalResult.Rejected)
+            if (approval.RequestApproval(this, this.documentType, this.editMode, this.currentDocNo) == SessionStateHolder.ApprovalResult.Rejected)
             {
                 return;
             }
@@ -933,17 +933,17 @@ public sealed class DocumentEntryForm : XtraForm
             if (this.txtDocNo.Text.Trim().ToUpper() == StringTable.ains(1114698587))
             {
                 message = string.Format(StringTable.ains(1114697783), docNo);
-                MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 this.txtDocNo.Focus();
                 return;
             }
             // The document may have been deleted elsewhere since it was opened. In that case the
             // form drops to Idle and is cleared.
-            num = this.queryRunner.aocl(this.masterTableName, StringTable.ains(1114679816), (object)this.currentDocNo);
+            num = this.queryRunner.RecordExists(this.masterTableName, StringTable.ains(1114679816), (object)this.currentDocNo);
             if (num == 0)
             {
                 message = string.Format(StringTable.ains(1114697974), this.currentDocNo);
-                MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 this.editMode = ValueConverter.EditMode.Idle;
                 this.ApplyMode();
                 return;
@@ -952,19 +952,19 @@ public sealed class DocumentEntryForm : XtraForm
             // A rename must pass the same free-number checks as a new document.
             if (!docNo.Equals(this.currentDocNo))
             {
-                num = this.queryRunner.aocl(this.masterTableName, StringTable.ains(1114679816), (object)docNo);
+                num = this.queryRunner.RecordExists(this.masterTableName, StringTable.ains(1114679816), (object)docNo);
                 if (num == 1)
                 {
                     message = string.Format(StringTable.ains(1114698582), docNo);
-                    MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     this.txtDocNo.Focus();
                     return;
                 }
-                num = this.queryRunner.aocl(this.archiveTableName, StringTable.ains(1114679816), (object)docNo);
+                num = this.queryRunner.RecordExists(this.archiveTableName, StringTable.ains(1114679816), (object)docNo);
                 if (num == 1)
                 {
                     message = string.Format(StringTable.ains(1114698582), docNo);
-                    MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     this.txtDocNo.Focus();
                     return;
                 }
@@ -982,42 +982,42 @@ public sealed class DocumentEntryForm : XtraForm
             toDate = new DateTime(toDate.Year, toDate.Month, toDate.Day, toDate.Hour, toDate.Minute, toDate.Second);
 
             writer = new RecordWriter3();
-            writer.ojc(RecordWriter3.BatchAction.Update, this.masterTableName);
-            writer.ojd(StringTable.ains(1114679816), docNo);
-            writer.ojd(StringTable.ains(1114698511), this.txtTerminal.EditValue);
-            writer.ojd(StringTable.ains(1114686090), docDate);
-            writer.ojd(StringTable.ains(1114682231), this.documentType);
-            writer.ojd(StringTable.ains(1114698741), this.lkpSource.EditValue);
-            writer.ojd(StringTable.ains(1114681173), this.txtCurrency.EditValue);
-            writer.ojd(StringTable.ains(1114698528), this.txtRate.EditValue);
-            writer.ojd(StringTable.ains(1115366776), this.txtTotalAmount.EditValue);
-            writer.ojd(StringTable.ains(1115366761), this.lkpAccount.EditValue);
-            writer.ojd(StringTable.ains(1115366681), UiHelper.MapOptionCode(this.cboPaymentMode.EditValue.ToString()));
-            writer.ojd(StringTable.ains(1114752562), this.txtPaymentRef.Text);
-            writer.ojd(StringTable.ains(1114686122), this.memRemark.EditValue.ToString());
-            writer.ojd(StringTable.ains(1114698111), this.txtStation.EditValue);
-            writer.ojd(StringTable.ains(1114681700), DateTime.Now);
-            writer.ojd(StringTable.ains(1114916057), this.chkPost.Checked);
-            writer.ojd(StringTable.ains(1115482981), fromDate);
-            writer.ojd(StringTable.ains(1115482903), toDate);
-            writer.ojd(StringTable.ains(1115482937), this.referenceKey);
+            writer.Begin(RecordWriter3.BatchAction.Update, this.masterTableName);
+            writer.SetValue(StringTable.ains(1114679816), docNo);
+            writer.SetValue(StringTable.ains(1114698511), this.txtTerminal.EditValue);
+            writer.SetValue(StringTable.ains(1114686090), docDate);
+            writer.SetValue(StringTable.ains(1114682231), this.documentType);
+            writer.SetValue(StringTable.ains(1114698741), this.lkpSource.EditValue);
+            writer.SetValue(StringTable.ains(1114681173), this.txtCurrency.EditValue);
+            writer.SetValue(StringTable.ains(1114698528), this.txtRate.EditValue);
+            writer.SetValue(StringTable.ains(1115366776), this.txtTotalAmount.EditValue);
+            writer.SetValue(StringTable.ains(1115366761), this.lkpAccount.EditValue);
+            writer.SetValue(StringTable.ains(1115366681), UiHelper.MapOptionCode(this.cboPaymentMode.EditValue.ToString()));
+            writer.SetValue(StringTable.ains(1114752562), this.txtPaymentRef.Text);
+            writer.SetValue(StringTable.ains(1114686122), this.memRemark.EditValue.ToString());
+            writer.SetValue(StringTable.ains(1114698111), this.txtStation.EditValue);
+            writer.SetValue(StringTable.ains(1114681700), DateTime.Now);
+            writer.SetValue(StringTable.ains(1114916057), this.chkPost.Checked);
+            writer.SetValue(StringTable.ains(1115482981), fromDate);
+            writer.SetValue(StringTable.ains(1115482903), toDate);
+            writer.SetValue(StringTable.ains(1115482937), this.referenceKey);
             if (!string.IsNullOrEmpty(this.authorizationNote))
             {
-                writer.ojd(StringTable.ains(1114698643), this.authorizationNote);
+                writer.SetValue(StringTable.ains(1114698643), this.authorizationNote);
             }
             // The update targets the original number, so renaming the document rewrites the key in
             // the same command.
-            writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), (object)this.currentDocNo, string.Empty);
-            writer.ojf();
+            writer.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), (object)this.currentDocNo, string.Empty);
+            writer.EndCommand();
 
-            ValueConverter.awcd(20);
+            ValueConverter.SetProgress(20);
 
             // Reads the stored lines of the original number. They are used to find lines removed
             // from the grid and to reverse old notices.
-            this.queryRunner.aocl(StringTable.ains(1114673202) + this.detailTableName + StringTable.ains(1114642255));
-            this.queryRunner.aocl(StringTable.ains(1114698231), (object)this.currentDocNo);
+            this.queryRunner.SetSql(StringTable.ains(1114673202) + this.detailTableName + StringTable.ains(1114642255));
+            this.queryRunner.AddParameter(StringTable.ains(1114698231), (object)this.currentDocNo);
             existingRows = null;
-            if (this.queryRunner.aocl(this.detailTableName, ref existingRows, true) > 0)
+            if (this.queryRunner.Query(this.detailTableName, ref existingRows, true) > 0)
             {
                 return;
             }
@@ -1031,92 +1031,92 @@ public sealed class DocumentEntryForm : XtraForm
                 // their referenced records.
                 foreach (DataRow dr in existingRows.Rows)
                 {
-                    rowKey = ValueConverter.awcr(dr[StringTable.ains(1114679833)]);
-                    if (ValueConverter.aopd(dt, StringTable.ains(1114679833), rowKey) == -1)
+                    rowKey = ValueConverter.ToText(dr[StringTable.ains(1114679833)]);
+                    if (ValueConverter.FindRowIndex(dt, StringTable.ains(1114679833), rowKey) == -1)
                     {
-                        ValueConverter.awcl(existingRows, StringTable.ains(1114679833), rowKey);
-                        refDocNo = ValueConverter.awcr(dr[StringTable.ains(1115326810)]);
+                        ValueConverter.FindRow(existingRows, StringTable.ains(1114679833), rowKey);
+                        refDocNo = ValueConverter.ToText(dr[StringTable.ains(1115326810)]);
                         // Stored type values are already codes, so they are passed as they are,
                         // like the code column used for new lines.
-                        typeCode = ValueConverter.awcr(dr[StringTable.ains(1114682231)]);
-                        source = ValueConverter.awcr(dr[StringTable.ains(1114698741)]);
+                        typeCode = ValueConverter.ToText(dr[StringTable.ains(1114682231)]);
+                        source = ValueConverter.ToText(dr[StringTable.ains(1114698741)]);
                         this.reportService.WriteNoticeReport(refDocNo, typeCode, source, false, ref writer);
-                        writer.ojc(RecordWriter3.BatchAction.Delete, this.detailTableName);
-                        writer.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), (object)rowKey, string.Empty);
-                        writer.ojf();
+                        writer.Begin(RecordWriter3.BatchAction.Delete, this.detailTableName);
+                        writer.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), (object)rowKey, string.Empty);
+                        writer.EndCommand();
                         count++;
-                        ValueConverter.aopc(dt.Rows.Count, count, 20, 20);
+                        ValueConverter.UpdateProgress(dt.Rows.Count, count, 20, 20);
                     }
                 }
             }
             // A renamed document moves its remaining stored lines to the new number.
             if (!docNo.Equals(this.currentDocNo))
             {
-                writer.ojc(RecordWriter3.BatchAction.Update, this.detailTableName);
-                writer.ojd(StringTable.ains(1114679816), docNo);
-                writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), (object)this.currentDocNo, string.Empty);
-                writer.ojf();
+                writer.Begin(RecordWriter3.BatchAction.Update, this.detailTableName);
+                writer.SetValue(StringTable.ains(1114679816), docNo);
+                writer.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), (object)this.currentDocNo, string.Empty);
+                writer.EndCommand();
             }
             count = 0;
             foreach (DataRow dr in dt.Rows)
             {
-                rowKey = ValueConverter.awcr(dr[StringTable.ains(1114679833)]);
+                rowKey = ValueConverter.ToText(dr[StringTable.ains(1114679833)]);
                 // Rows marked as changed by CellValueChanged are updated by key. Their old notice
                 // data is taken from the stored row, and the new source from the grid.
-                if (ValueConverter.awcr(dr[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642200)))
+                if (ValueConverter.ToText(dr[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642200)))
                 {
-                    writer.ojc(RecordWriter3.BatchAction.Update, this.detailTableName);
+                    writer.Begin(RecordWriter3.BatchAction.Update, this.detailTableName);
 
-                    typeCode = ValueConverter.awcr(dr[StringTable.ains(1115482664)]);
+                    typeCode = ValueConverter.ToText(dr[StringTable.ains(1115482664)]);
 
-                    writer.ojd(StringTable.ains(1114679833), ValueConverter.awcr(dr[StringTable.ains(1114679833)]));
-                    writer.ojd(StringTable.ains(1114679816), docNo);
-                    writer.ojd(StringTable.ains(1115326810), ValueConverter.awcr(dr[StringTable.ains(1115326810)]));
-                    writer.ojd(StringTable.ains(1114682231), typeCode);
-                    writer.ojd(StringTable.ains(1114681173), ValueConverter.awcr(dr[StringTable.ains(1114681173)]));
-                    writer.ojd(StringTable.ains(1115367316), ValueConverter.awct(dr[StringTable.ains(1115367316)]));
-                    writer.ojd(StringTable.ains(1115367298), ValueConverter.awct(dr[StringTable.ains(1115367298)]));
-                    writer.ojd(StringTable.ains(1114681700), DateTime.Now);
-                    writer.ojd(StringTable.ains(1114698741), ValueConverter.awcr(dr[StringTable.ains(1114698741)]));
-                    writer.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), (object)rowKey, string.Empty);
-                    writer.ojf();
+                    writer.SetValue(StringTable.ains(1114679833), ValueConverter.ToText(dr[StringTable.ains(1114679833)]));
+                    writer.SetValue(StringTable.ains(1114679816), docNo);
+                    writer.SetValue(StringTable.ains(1115326810), ValueConverter.ToText(dr[StringTable.ains(1115326810)]));
+                    writer.SetValue(StringTable.ains(1114682231), typeCode);
+                    writer.SetValue(StringTable.ains(1114681173), ValueConverter.ToText(dr[StringTable.ains(1114681173)]));
+                    writer.SetValue(StringTable.ains(1115367316), ValueConverter.ToDecimal(dr[StringTable.ains(1115367316)]));
+                    writer.SetValue(StringTable.ains(1115367298), ValueConverter.ToDecimal(dr[StringTable.ains(1115367298)]));
+                    writer.SetValue(StringTable.ains(1114681700), DateTime.Now);
+                    writer.SetValue(StringTable.ains(1114698741), ValueConverter.ToText(dr[StringTable.ains(1114698741)]));
+                    writer.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), (object)rowKey, string.Empty);
+                    writer.EndCommand();
 
                     // The stored row is looked up by key, so a changed row must already exist in
                     // existingRows.
-                    DataRow existing = ValueConverter.awcl(existingRows, StringTable.ains(1114679833), rowKey);
-                    refDocNo = ValueConverter.awcr(existing[StringTable.ains(1115326810)]);
-                    typeCode = ValueConverter.awcr(existing[StringTable.ains(1114682231)]);
-                    source = ValueConverter.awcr(dr[StringTable.ains(1114698741)]);
+                    DataRow existing = ValueConverter.FindRow(existingRows, StringTable.ains(1114679833), rowKey);
+                    refDocNo = ValueConverter.ToText(existing[StringTable.ains(1115326810)]);
+                    typeCode = ValueConverter.ToText(existing[StringTable.ains(1114682231)]);
+                    source = ValueConverter.ToText(dr[StringTable.ains(1114698741)]);
                     this.reportService.WriteNoticeReport(refDocNo, typeCode, source, true, ref writer);
                 }
-                else if (ValueConverter.awcr(dr[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+                else if (ValueConverter.ToText(dr[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
                 {
-                    refDocNo = ValueConverter.awcr(dr[StringTable.ains(1115326810)]);
-                    typeCode = ValueConverter.awcr(dr[StringTable.ains(1115482664)]);
-                    source = ValueConverter.awcr(dr[StringTable.ains(1114698741)]);
+                    refDocNo = ValueConverter.ToText(dr[StringTable.ains(1115326810)]);
+                    typeCode = ValueConverter.ToText(dr[StringTable.ains(1115482664)]);
+                    source = ValueConverter.ToText(dr[StringTable.ains(1114698741)]);
 
-                    string lineKey = docNo + ValueConverter.awcr(dr[StringTable.ains(1114679833)]);
+                    string lineKey = docNo + ValueConverter.ToText(dr[StringTable.ains(1114679833)]);
 
                     if (Convert.ToDecimal(this.txtTotalIn.EditValue) > 0m)
                     {
-                        writer.ojc(RecordWriter3.BatchAction.Insert, this.detailTableName);
+                        writer.Begin(RecordWriter3.BatchAction.Insert, this.detailTableName);
 
-                        writer.ojd(StringTable.ains(1114679833), lineKey);
-                        writer.ojd(StringTable.ains(1114679816), docNo);
-                        writer.ojd(StringTable.ains(1115326810), ValueConverter.awcr(dr[StringTable.ains(1115326810)]));
-                        writer.ojd(StringTable.ains(1114682231), typeCode);
-                        writer.ojd(StringTable.ains(1114681173), ValueConverter.awcr(dr[StringTable.ains(1114681173)]));
-                        writer.ojd(StringTable.ains(1115367316), ValueConverter.awct(dr[StringTable.ains(1115367316)]));
-                        writer.ojd(StringTable.ains(1115367298), ValueConverter.awct(dr[StringTable.ains(1115367298)]));
-                        writer.ojd(StringTable.ains(1114681700), DateTime.Now);
-                        writer.ojd(StringTable.ains(1114698741), ValueConverter.awcr(dr[StringTable.ains(1114698741)]));
-                        writer.ojf();
+                        writer.SetValue(StringTable.ains(1114679833), lineKey);
+                        writer.SetValue(StringTable.ains(1114679816), docNo);
+                        writer.SetValue(StringTable.ains(1115326810), ValueConverter.ToText(dr[StringTable.ains(1115326810)]));
+                        writer.SetValue(StringTable.ains(1114682231), typeCode);
+                        writer.SetValue(StringTable.ains(1114681173), ValueConverter.ToText(dr[StringTable.ains(1114681173)]));
+                        writer.SetValue(StringTable.ains(1115367316), ValueConverter.ToDecimal(dr[StringTable.ains(1115367316)]));
+                        writer.SetValue(StringTable.ains(1115367298), ValueConverter.ToDecimal(dr[StringTable.ains(1115367298)]));
+                        writer.SetValue(StringTable.ains(1114681700), DateTime.Now);
+                        writer.SetValue(StringTable.ains(1114698741), ValueConverter.ToText(dr[StringTable.ains(1114698741)]));
+                        writer.EndCommand();
 
                         this.reportService.WriteNoticeReport(refDocNo, typeCode, source, true, ref writer);
                     }
                 }
                 count++;
-                ValueConverter.aopc(dt.Rows.Count, count, 20, 80);
+                ValueConverter.UpdateProgress(dt.Rows.Count, count, 20, 80);
             }
 
             // Clears the document's existing journal entries in this batch before any are written
@@ -1139,15 +1139,15 @@ public sealed class DocumentEntryForm : XtraForm
             {
                 this.cacheStore.BuildUpdateCommand(this.currentDocNo, docNo, ref writer);
             }
-            num = writer.ojc(out error);
+            num = writer.Execute(out error);
             writer = null;
             if (num == 0)
             {
-                NoOpHelper.aayf(NoOpHelper.AuditAction.DocumentEntry, this.documentType, StringTable.ains(1115483077), string.Empty, docNo, NoOpHelper.AuditSource.Edit, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, this.authorizationNote);
+                NoOpHelper.WriteAudit(NoOpHelper.AuditAction.DocumentEntry, this.documentType, StringTable.ains(1115483077), string.Empty, docNo, NoOpHelper.AuditSource.Edit, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, this.authorizationNote);
 
                 if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Approver)
                 {
-                    approval.aauc(this.documentType, this.editMode, docNo, this.currentDocNo);
+                    approval.RecordChange(this.documentType, this.editMode, docNo, this.currentDocNo);
                 }
 
                 this.currentDocNo = docNo;
@@ -1161,18 +1161,18 @@ public sealed class DocumentEntryForm : XtraForm
                     message += warning;
                 }
 
-                MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.editMode = ValueConverter.EditMode.View;
                 this.ApplyMode();
                 this.RefreshBrowsers();
-                ValueConverter.aope(UiHelper.arsu);
-                ValueConverter.awcd(100);
+                ValueConverter.ShowStatus(UiHelper.LocalizedText19);
+                ValueConverter.SetProgress(100);
                 return;
             }
 
             message = string.Format(StringTable.ains(1115366870), docNo);
 
-            ErrorReporter.qbz(message, error);
+            ErrorReporter.Show(message, error);
         }
     }
 
@@ -1182,13 +1182,13 @@ public sealed class DocumentEntryForm : XtraForm
     /// </summary>
     private void PostJournalEntries(string docNo, string remark, ref RecordWriter3 writer)
     {
-        this.queryRunner.aocl(StringTable.ains(1115483032));
-        this.queryRunner.aocl(StringTable.ains(1114735336), (object)docNo);
+        this.queryRunner.SetSql(StringTable.ains(1115483032));
+        this.queryRunner.AddParameter(StringTable.ains(1114735336), (object)docNo);
 
         DateTime entryDate;
         DataTable dt = null;
 
-        if (this.queryRunner.aocl(this.detailTableName, ref dt, true) > 0)
+        if (this.queryRunner.Query(this.detailTableName, ref dt, true) > 0)
             return;
 
         decimal amount = 0m;
@@ -1198,11 +1198,11 @@ public sealed class DocumentEntryForm : XtraForm
         // A fresh prefix is requested for each row, so every entry gets its own reference.
         foreach (DataRow dr in dt.Rows)
         {
-            string prefix = this.journalWriter.avwd(StringTable.ains(1114691240));
-            account = ValueConverter.awcr(dr[StringTable.ains(1114915942)]);
-            amount = ValueConverter.awct(dr[StringTable.ains(1114915844)]);
-            source = ValueConverter.awcr(dr[StringTable.ains(1114749296)]);
-            entryDate = ValueConverter.aopc(dr[StringTable.ains(1115365459)], this.dteDocDate.DateTime);
+            string prefix = this.journalWriter.FindIisValue(StringTable.ains(1114691240));
+            account = ValueConverter.ToText(dr[StringTable.ains(1114915942)]);
+            amount = ValueConverter.ToDecimal(dr[StringTable.ains(1114915844)]);
+            source = ValueConverter.ToText(dr[StringTable.ains(1114749296)]);
+            entryDate = ValueConverter.ToDateTime(dr[StringTable.ains(1115365459)], this.dteDocDate.DateTime);
             this.journalWriter.ajzj(docNo, entryDate, string.Empty, account, prefix, amount, 0m, remark, source, JournalWriter3.SettingKeyTwo, StringTable.ains(1114674946), ref writer);
         }
     }
@@ -1215,33 +1215,33 @@ public sealed class DocumentEntryForm : XtraForm
     /// </summary>
     private void LoadDocument(string docNo)
     {
-        this.queryRunner.aocl(StringTable.ains(1115482457));
-        this.queryRunner.aocl(StringTable.ains(1114698231), (object)docNo);
+        this.queryRunner.SetSql(StringTable.ains(1115482457));
+        this.queryRunner.AddParameter(StringTable.ains(1114698231), (object)docNo);
         DataTable dt = null;
-        if (this.queryRunner.aocl(this.detailTableName, ref dt, true) > 0)
+        if (this.queryRunner.Query(this.detailTableName, ref dt, true) > 0)
         {
             return;
         }
         if (dt != null && dt.Rows.Count > 0)
         {
-            this.txtDocNo.EditValue = ValueConverter.awcr(dt.Rows[0][StringTable.ains(1114679816)]);
-            this.txtTerminal.EditValue = ValueConverter.awcr(dt.Rows[0][StringTable.ains(1114698511)]);
-            this.dteDocDate.EditValue = ValueConverter.aopc(dt.Rows[0][StringTable.ains(1114686090)]);
+            this.txtDocNo.EditValue = ValueConverter.ToText(dt.Rows[0][StringTable.ains(1114679816)]);
+            this.txtTerminal.EditValue = ValueConverter.ToText(dt.Rows[0][StringTable.ains(1114698511)]);
+            this.dteDocDate.EditValue = ValueConverter.FromDbNull(dt.Rows[0][StringTable.ains(1114686090)]);
             // The original source is kept apart from the editor value so that save can tell
             // whether the source was changed.
-            this.originalSource = ValueConverter.awcr(dt.Rows[0][StringTable.ains(1114698741)]);
-            this.lkpSource.EditValue = ValueConverter.awcr(dt.Rows[0][StringTable.ains(1114698741)]);
-            this.txtCurrency.EditValue = ValueConverter.awcr(dt.Rows[0][StringTable.ains(1114681173)]);
-            this.txtRate.EditValue = ValueConverter.awct(dt.Rows[0][StringTable.ains(1114698528)]);
-            this.txtTotalAmount.EditValue = ValueConverter.awct(dt.Rows[0][StringTable.ains(1115366776)]);
-            this.lkpAccount.EditValue = ValueConverter.awcr(dt.Rows[0][StringTable.ains(1115366761)]);
-            this.cboPaymentMode.EditValue = UiHelper.MapOptionLabel(ValueConverter.awcr(dt.Rows[0][StringTable.ains(1115366681)]));
-            this.txtPaymentRef.EditValue = ValueConverter.awcr(dt.Rows[0][StringTable.ains(1114752562)]);
-            this.memRemark.EditValue = ValueConverter.awcr(dt.Rows[0][StringTable.ains(1114686122)]);
-            this.chkPost.Checked = ValueConverter.awcx(dt.Rows[0][StringTable.ains(1114916057)]);
-            this.dteFrom.EditValue = ValueConverter.aopc(dt.Rows[0][StringTable.ains(1115482981)]);
-            this.dteTo.EditValue = ValueConverter.aopc(dt.Rows[0][StringTable.ains(1115482903)]);
-            this.referenceKey = ValueConverter.awcr(dt.Rows[0][StringTable.ains(1115482937)]);
+            this.originalSource = ValueConverter.ToText(dt.Rows[0][StringTable.ains(1114698741)]);
+            this.lkpSource.EditValue = ValueConverter.ToText(dt.Rows[0][StringTable.ains(1114698741)]);
+            this.txtCurrency.EditValue = ValueConverter.ToText(dt.Rows[0][StringTable.ains(1114681173)]);
+            this.txtRate.EditValue = ValueConverter.ToDecimal(dt.Rows[0][StringTable.ains(1114698528)]);
+            this.txtTotalAmount.EditValue = ValueConverter.ToDecimal(dt.Rows[0][StringTable.ains(1115366776)]);
+            this.lkpAccount.EditValue = ValueConverter.ToText(dt.Rows[0][StringTable.ains(1115366761)]);
+            this.cboPaymentMode.EditValue = UiHelper.MapOptionLabel(ValueConverter.ToText(dt.Rows[0][StringTable.ains(1115366681)]));
+            this.txtPaymentRef.EditValue = ValueConverter.ToText(dt.Rows[0][StringTable.ains(1114752562)]);
+            this.memRemark.EditValue = ValueConverter.ToText(dt.Rows[0][StringTable.ains(1114686122)]);
+            this.chkPost.Checked = ValueConverter.ToBool(dt.Rows[0][StringTable.ains(1114916057)]);
+            this.dteFrom.EditValue = ValueConverter.FromDbNull(dt.Rows[0][StringTable.ains(1115482981)]);
+            this.dteTo.EditValue = ValueConverter.FromDbNull(dt.Rows[0][StringTable.ains(1115482903)]);
+            this.referenceKey = ValueConverter.ToText(dt.Rows[0][StringTable.ains(1115482937)]);
 
             this.currentDocNo = docNo;
             this.LoadDetails(docNo);
@@ -1270,10 +1270,10 @@ public sealed class DocumentEntryForm : XtraForm
         sql += StringTable.ains(1115482596);
         sql += StringTable.ains(1115485798);
 
-        this.queryRunner.aocl(sql);
-        this.queryRunner.aocl(StringTable.ains(1114698231), (object)docNo);
+        this.queryRunner.SetSql(sql);
+        this.queryRunner.AddParameter(StringTable.ains(1114698231), (object)docNo);
         dt = null;
-        if (this.queryRunner.aocl(this.detailTableName, ref dt, true) > 0)
+        if (this.queryRunner.Query(this.detailTableName, ref dt, true) > 0)
         {
             return;
         }
@@ -1283,19 +1283,19 @@ public sealed class DocumentEntryForm : XtraForm
             for (num = 0; num < dt.Rows.Count; num++)
             {
                 dr = this.detailRows.NewRow();
-                dr[StringTable.ains(1114679833)] = ValueConverter.awcr(dt.Rows[num][StringTable.ains(1114679833)]);
+                dr[StringTable.ains(1114679833)] = ValueConverter.ToText(dt.Rows[num][StringTable.ains(1114679833)]);
                 dr[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
-                dr[StringTable.ains(1115326810)] = ValueConverter.awcr(dt.Rows[num][StringTable.ains(1115326810)]);
-                dr[StringTable.ains(1114686090)] = ValueConverter.aopc(dt.Rows[num][StringTable.ains(1114686090)]);
+                dr[StringTable.ains(1115326810)] = ValueConverter.ToText(dt.Rows[num][StringTable.ains(1115326810)]);
+                dr[StringTable.ains(1114686090)] = ValueConverter.FromDbNull(dt.Rows[num][StringTable.ains(1114686090)]);
                 // The visible type column holds the display name, and a second column keeps the
                 // raw code. Totals and save read the code column.
-                dr[StringTable.ains(1114682231)] = UiHelper.MapCodeToName(ValueConverter.awcr(dt.Rows[num][StringTable.ains(1114682231)]));
-                dr[StringTable.ains(1115482664)] = ValueConverter.awcr(dt.Rows[num][StringTable.ains(1114682231)]);
-                dr[StringTable.ains(1114681173)] = ValueConverter.awcr(dt.Rows[num][StringTable.ains(1114681173)]);
-                dr[StringTable.ains(1115367316)] = ValueConverter.awct(dt.Rows[num][StringTable.ains(1115367316)]);
-                dr[StringTable.ains(1115367298)] = ValueConverter.awct(dt.Rows[num][StringTable.ains(1115367298)]);
-                dr[StringTable.ains(1114914940)] = ValueConverter.awct(dt.Rows[num][StringTable.ains(1115367298)]);
-                dr[StringTable.ains(1114698741)] = ValueConverter.awcr(dt.Rows[num][StringTable.ains(1114698741)]);
+                dr[StringTable.ains(1114682231)] = UiHelper.MapCodeToName(ValueConverter.ToText(dt.Rows[num][StringTable.ains(1114682231)]));
+                dr[StringTable.ains(1115482664)] = ValueConverter.ToText(dt.Rows[num][StringTable.ains(1114682231)]);
+                dr[StringTable.ains(1114681173)] = ValueConverter.ToText(dt.Rows[num][StringTable.ains(1114681173)]);
+                dr[StringTable.ains(1115367316)] = ValueConverter.ToDecimal(dt.Rows[num][StringTable.ains(1115367316)]);
+                dr[StringTable.ains(1115367298)] = ValueConverter.ToDecimal(dt.Rows[num][StringTable.ains(1115367298)]);
+                dr[StringTable.ains(1114914940)] = ValueConverter.ToDecimal(dt.Rows[num][StringTable.ains(1115367298)]);
+                dr[StringTable.ains(1114698741)] = ValueConverter.ToText(dt.Rows[num][StringTable.ains(1114698741)]);
                 this.detailRows.Rows.Add(dr);
             }
         }
@@ -1328,12 +1328,12 @@ public sealed class DocumentEntryForm : XtraForm
         this.periodEnd = this.dteTo.DateTime;
 
         sql += StringTable.ains(1115485729);
-        this.queryRunner.aocl(sql);
-        this.queryRunner.aocl(StringTable.ains(1114637786), (object)sourceCode);
-        this.queryRunner.aocl(StringTable.ains(1114687450), (object)this.periodStart);
-        this.queryRunner.aocl(StringTable.ains(1114683844), (object)this.periodEnd);
+        this.queryRunner.SetSql(sql);
+        this.queryRunner.AddParameter(StringTable.ains(1114637786), (object)sourceCode);
+        this.queryRunner.AddParameter(StringTable.ains(1114687450), (object)this.periodStart);
+        this.queryRunner.AddParameter(StringTable.ains(1114683844), (object)this.periodEnd);
         dt = null;
-        if (this.queryRunner.aocl(StringTable.ains(1114912994), ref dt, true) > 0)
+        if (this.queryRunner.Query(StringTable.ains(1114912994), ref dt, true) > 0)
         {
             return;
         }
@@ -1342,14 +1342,14 @@ public sealed class DocumentEntryForm : XtraForm
             for (num = 0; num < dt.Rows.Count; num++)
             {
                 this.lineCounter++;
-                refDocNo = ValueConverter.awcr(dt.Rows[num][StringTable.ains(1114679816)]);
+                refDocNo = ValueConverter.ToText(dt.Rows[num][StringTable.ains(1114679816)]);
                 // The key is the wrapper string, terminal, reference number, wrapper string again
                 // and the running index. The index keeps two rows with the same reference unique
                 // within one load.
                 rowKey = StringTable.ains(1114678098) + this.txtTerminal.Text + refDocNo + StringTable.ains(1114678098) + this.lineCounter.ToString();
-                rate = ValueConverter.awct(dt.Rows[num][StringTable.ains(1115367316)]);
-                amount = ValueConverter.awct(dt.Rows[num][StringTable.ains(1115484289)]);
-                typeCode = ValueConverter.awcr(dt.Rows[num][StringTable.ains(1114682231)]);
+                rate = ValueConverter.ToDecimal(dt.Rows[num][StringTable.ains(1115367316)]);
+                amount = ValueConverter.ToDecimal(dt.Rows[num][StringTable.ains(1115484289)]);
+                typeCode = ValueConverter.ToText(dt.Rows[num][StringTable.ains(1114682231)]);
 
                 dr = this.detailRows.NewRow();
                 dr[StringTable.ains(1114679833)] = rowKey;
@@ -1357,8 +1357,8 @@ public sealed class DocumentEntryForm : XtraForm
                 dr[StringTable.ains(1115326810)] = refDocNo;
                 dr[StringTable.ains(1114682231)] = UiHelper.MapCodeToName(typeCode);
                 dr[StringTable.ains(1115482664)] = typeCode;
-                dr[StringTable.ains(1114686090)] = ValueConverter.aopc(dt.Rows[num][StringTable.ains(1114686090)]);
-                dr[StringTable.ains(1114681173)] = ValueConverter.awcr(dt.Rows[num][StringTable.ains(1114681173)]);
+                dr[StringTable.ains(1114686090)] = ValueConverter.FromDbNull(dt.Rows[num][StringTable.ains(1114686090)]);
+                dr[StringTable.ains(1114681173)] = ValueConverter.ToText(dt.Rows[num][StringTable.ains(1114681173)]);
                 dr[StringTable.ains(1115367316)] = rate;
                 // Two type codes are stored as negative amounts, for example 250 becomes -250, so
                 // the signed total nets them against the in lines.
@@ -1368,7 +1368,7 @@ public sealed class DocumentEntryForm : XtraForm
                 }
                 dr[StringTable.ains(1115367298)] = amount;
                 dr[StringTable.ains(1114914940)] = amount;
-                dr[StringTable.ains(1114698741)] = ValueConverter.awcr(dt.Rows[num][StringTable.ains(1115386425)]);
+                dr[StringTable.ains(1114698741)] = ValueConverter.ToText(dt.Rows[num][StringTable.ains(1115386425)]);
                 this.detailRows.Rows.Add(dr);
             }
             // Totals are computed only when the query returned a table. A null result leaves the
@@ -1406,7 +1406,7 @@ public sealed class DocumentEntryForm : XtraForm
     {
         if (this.editMode == ValueConverter.EditMode.Edit || this.editMode == ValueConverter.EditMode.View)
         {
-            if (!this.permissionChecker.hel(StringTable.ains(1115482774), PermissionChecker.AccessLevel.Delete, true, out this.authorizationNote))
+            if (!this.permissionChecker.CheckPermission(StringTable.ains(1115482774), PermissionChecker.AccessLevel.Delete, true, out this.authorizationNote))
             {
                 return;
             }
@@ -1426,15 +1426,15 @@ public sealed class DocumentEntryForm : XtraForm
             {
                 message = string.Format(StringTable.ains(1114827241), enteredNo);
             }
-            if (MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+            if (MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
             {
                 return;
             }
         }
-        ValueConverter.awcd(0);
+        ValueConverter.SetProgress(0);
         if (this.editMode == ValueConverter.EditMode.Add)
         {
-            ValueConverter.awcd(50);
+            ValueConverter.SetProgress(50);
             // A typed number other than the placeholder is written back to the cache, so it can be
             // offered again.
             if (this.txtDocNo.Text.Trim().ToUpper() != StringTable.ains(1114698587))
@@ -1443,14 +1443,14 @@ public sealed class DocumentEntryForm : XtraForm
             }
             this.editMode = ValueConverter.EditMode.Idle;
             this.ApplyMode();
-            ValueConverter.awcd(100);
+            ValueConverter.SetProgress(100);
             return;
         }
         if (this.editMode == ValueConverter.EditMode.Edit || this.editMode == ValueConverter.EditMode.View)
         {
             SessionStateHolder approval = new SessionStateHolder(ConfigValues.Session);
             // Deletion needs approval first. A rejection leaves everything as it was.
-            if (approval.aauc(this, this.documentType, ValueConverter.EditMode.Delete, docNo) == SessionStateHolder.ApprovalResult.Rejected)
+            if (approval.RequestApproval(this, this.documentType, ValueConverter.EditMode.Delete, docNo) == SessionStateHolder.ApprovalResult.Rejected)
             {
                 return;
             }
@@ -1463,26 +1463,26 @@ public sealed class DocumentEntryForm : XtraForm
             if (writer == null)
             {
                 message = string.Format(StringTable.ains(1115244322), docNo);
-                ErrorReporter.qbz(message, error);
+                ErrorReporter.Show(message, error);
                 return;
             }
-            ValueConverter.awcd(30);
-            writer.ojc(RecordWriter3.BatchAction.Delete, this.detailTableName);
-            writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), (object)docNo, string.Empty);
-            writer.ojf();
-            ValueConverter.awcd(60);
-            writer.ojc(RecordWriter3.BatchAction.Delete, this.masterTableName);
-            writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), (object)docNo, string.Empty);
-            writer.ojf();
-            ValueConverter.awcd(100);
-            int result = writer.ojc(out error);
+            ValueConverter.SetProgress(30);
+            writer.Begin(RecordWriter3.BatchAction.Delete, this.detailTableName);
+            writer.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), (object)docNo, string.Empty);
+            writer.EndCommand();
+            ValueConverter.SetProgress(60);
+            writer.Begin(RecordWriter3.BatchAction.Delete, this.masterTableName);
+            writer.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), (object)docNo, string.Empty);
+            writer.EndCommand();
+            ValueConverter.SetProgress(100);
+            int result = writer.Execute(out error);
             writer = null;
             if (result == 0)
             {
-                NoOpHelper.aayf(NoOpHelper.AuditAction.DocumentEntry, this.documentType, StringTable.ains(1115484350), string.Empty, docNo, NoOpHelper.AuditSource.Delete, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, this.authorizationNote);
+                NoOpHelper.WriteAudit(NoOpHelper.AuditAction.DocumentEntry, this.documentType, StringTable.ains(1115484350), string.Empty, docNo, NoOpHelper.AuditSource.Delete, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, this.authorizationNote);
                 if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Approver)
                 {
-                    approval.aauc(this.documentType, ValueConverter.EditMode.Delete, docNo, string.Empty);
+                    approval.RecordChange(this.documentType, ValueConverter.EditMode.Delete, docNo, string.Empty);
                 }
                 this.RefreshBrowsers();
                 if (this.txtDocNo.Text.Trim().ToUpper() != StringTable.ains(1114698587))
@@ -1494,7 +1494,7 @@ public sealed class DocumentEntryForm : XtraForm
                 return;
             }
             message = string.Format(StringTable.ains(1115244322), docNo);
-            ErrorReporter.qbz(message, error);
+            ErrorReporter.Show(message, error);
         }
     }
 
@@ -1510,10 +1510,10 @@ public sealed class DocumentEntryForm : XtraForm
         string typeCode = string.Empty;
         string source = string.Empty;
         sql = StringTable.ains(1114673202) + this.detailTableName + StringTable.ains(1114642255);
-        this.queryRunner.aocl(sql);
-        this.queryRunner.aocl(StringTable.ains(1114698231), (object)docNo);
+        this.queryRunner.SetSql(sql);
+        this.queryRunner.AddParameter(StringTable.ains(1114698231), (object)docNo);
         dt = null;
-        if (this.queryRunner.aocl(this.detailTableName, ref dt, true) > 0)
+        if (this.queryRunner.Query(this.detailTableName, ref dt, true) > 0)
         {
             writer = null;
             return;
@@ -1524,9 +1524,9 @@ public sealed class DocumentEntryForm : XtraForm
         }
         foreach (DataRow dr in dt.Rows)
         {
-            refDocNo = ValueConverter.awcr(dr[StringTable.ains(1115326810)]);
-            typeCode = ValueConverter.awcr(dr[StringTable.ains(1114682231)]);
-            source = ValueConverter.awcr(dr[StringTable.ains(1114698741)]);
+            refDocNo = ValueConverter.ToText(dr[StringTable.ains(1115326810)]);
+            typeCode = ValueConverter.ToText(dr[StringTable.ains(1114682231)]);
+            source = ValueConverter.ToText(dr[StringTable.ains(1114698741)]);
             this.reportService.WriteNoticeReport(refDocNo, typeCode, source, false, ref writer);
         }
     }
@@ -1563,20 +1563,20 @@ public sealed class DocumentEntryForm : XtraForm
     /// </summary>
     private void btnSave_Click(object sender, EventArgs e)
     {
-        ValueConverter.awce();
+        ValueConverter.HideProgress();
         this.SaveDocument();
-        ValueConverter.aope();
+        ValueConverter.SetActivity();
     }
 
     private void btnNew_Click(object sender, EventArgs e)
     {
-        if (!this.permissionChecker.hel(StringTable.ains(1115482774), PermissionChecker.AccessLevel.Add, true, out this.authorizationNote))
+        if (!this.permissionChecker.CheckPermission(StringTable.ains(1115482774), PermissionChecker.AccessLevel.Add, true, out this.authorizationNote))
         {
             return;
         }
         if (this.editMode == ValueConverter.EditMode.Edit || this.editMode == ValueConverter.EditMode.Add)
         {
-            MessageBox.Show(string.Format(StringTable.ains(1114701672), this.txtDocNo.EditValue), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Question);
+            MessageBox.Show(string.Format(StringTable.ains(1114701672), this.txtDocNo.EditValue), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Question);
             return;
         }
         this.ResetForm();
@@ -1587,9 +1587,9 @@ public sealed class DocumentEntryForm : XtraForm
 
     private void btnDelete_Click(object sender, EventArgs e)
     {
-        ValueConverter.awce();
+        ValueConverter.HideProgress();
         this.DeleteDocument(true);
-        ValueConverter.aope();
+        ValueConverter.SetActivity();
     }
 
     private void btnClose_Click(object sender, EventArgs e)
@@ -1616,7 +1616,7 @@ public sealed class DocumentEntryForm : XtraForm
         }
         // Rows without a reference number are never removed through this path.
         if (refDocNo.Equals(string.Empty)) return;
-        if (MessageBox.Show(string.Format(StringTable.ains(1115369376), refDocNo), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+        if (MessageBox.Show(string.Format(StringTable.ains(1115369376), refDocNo), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             this.viewDetails.DeleteRow(num);
             this.CalculateTotals();
@@ -1627,10 +1627,10 @@ public sealed class DocumentEntryForm : XtraForm
     {
         if (this.viewDetails.GetSelectedRows().Length == 0)
         {
-            MessageBox.Show(StringTable.ains(1114794714), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.ains(1114794714), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
-        if (MessageBox.Show(string.Format(StringTable.ains(1114844951), new object[0]), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+        if (MessageBox.Show(string.Format(StringTable.ains(1114844951), new object[0]), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
         {
             return;
         }
@@ -1694,8 +1694,8 @@ public sealed class DocumentEntryForm : XtraForm
     /// </summary>
     private void viewDetails_ValidateRow(object sender, DevExpress.XtraGrid.Views.Base.ValidateRowEventArgs e)
     {
-        decimal adjustment = ValueConverter.awct(this.viewDetails.GetRowCellValue(e.RowHandle, StringTable.ains(1114914846)));
-        decimal deduction = ValueConverter.awct(this.viewDetails.GetRowCellValue(e.RowHandle, StringTable.ains(1114914924)));
+        decimal adjustment = ValueConverter.ToDecimal(this.viewDetails.GetRowCellValue(e.RowHandle, StringTable.ains(1114914846)));
+        decimal deduction = ValueConverter.ToDecimal(this.viewDetails.GetRowCellValue(e.RowHandle, StringTable.ains(1114914924)));
         adjustment = Math.Abs(adjustment);
         deduction = Math.Abs(deduction);
         this.viewDetails.SetRowCellValue(e.RowHandle, StringTable.ains(1114914846), adjustment);
@@ -1715,7 +1715,7 @@ public sealed class DocumentEntryForm : XtraForm
     {
         if (this.editMode == ValueConverter.EditMode.Edit || this.editMode == ValueConverter.EditMode.Add)
         {
-            DialogResult dr = MessageBox.Show(string.Format(StringTable.ains(1114701815), this.txtDocNo.EditValue), AppInfo.ahln, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            DialogResult dr = MessageBox.Show(string.Format(StringTable.ains(1114701815), this.txtDocNo.EditValue), AppInfo.Title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             if (dr == DialogResult.Yes)
             {
                 this.SaveDocument();
@@ -1732,7 +1732,7 @@ public sealed class DocumentEntryForm : XtraForm
                 this.DeleteDocument(false);
             }
         }
-        ValueConverter.aope(UiHelper.arsr);
+        ValueConverter.ShowStatus(UiHelper.EmptyText);
     }
 
     private void btnPrint_Click(object sender, EventArgs e)
@@ -1867,11 +1867,11 @@ public sealed class DocumentEntryForm : XtraForm
 
         // A result of 1 means a source was picked. The lookup list is refilled before its value is
         // set so the picked code is present. Any other result clears the source.
-        if (selectionDialog.avhi() == 1)
+        if (selectionDialog.ShowAndGetResult() == 1)
         {
             this.appData.SetupLookUpFiltered(this.lkpSource, StringTable.ains(1114840329));
-            this.lkpSource.EditValue = selectionDialog.vfi();
-            this.LoadSourceRecords(selectionDialog.vfi());
+            this.lkpSource.EditValue = selectionDialog.GetSelectedCode();
+            this.LoadSourceRecords(selectionDialog.GetSelectedCode());
             return;
         }
         this.lkpSource.EditValue = string.Empty;
@@ -1879,62 +1879,62 @@ public sealed class DocumentEntryForm : XtraForm
 
     private void txtDocNo_Enter(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arsv);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText20);
     }
 
     private void dteDocDate_Enter(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arsw);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText21);
     }
 
     private void lkpSource_Enter(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.LocalizedText22);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText22);
     }
 
     private void txtRate_Enter(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arta);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText25);
     }
 
     private void gridDetails_Enter(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arth);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText32);
     }
 
     private void memRemark_Enter(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artp);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText40);
     }
 
     private void btnRemoveRows_Enter(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artz);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
     }
 
     private void btnNew_Enter(object sender, EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void btnSave_Enter(object sender, EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void btnDelete_Enter(object sender, EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void btnPrint_Enter(object sender, EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void btnClose_Enter(object sender, EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     /// <summary>
@@ -1974,10 +1974,10 @@ public sealed class DocumentEntryForm : XtraForm
     {
         if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Administrator || AppSettings.CurrentLicenseLevel == AppSettings.UserRole.SystemAdmin)
         {
-            this.journalWriter.ajzj(this.lkpAccount, string.Empty, true, false);
+            this.journalWriter.PopulateLookUpWithFlags(this.lkpAccount, string.Empty, true, false);
             return;
         }
-        this.journalWriter.ajzj(this.lkpAccount, StringTable.ains(1114677748), true, true);
+        this.journalWriter.PopulateLookUpWithFlags(this.lkpAccount, StringTable.ains(1114677748), true, true);
     }
 
     /// <summary>
@@ -1990,7 +1990,7 @@ public sealed class DocumentEntryForm : XtraForm
 
     private void dteFrom_Enter(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arsw);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText21);
     }
 
     /// <summary>
@@ -2017,7 +2017,7 @@ public sealed class DocumentEntryForm : XtraForm
 
     private void dteTo_Enter(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arsw);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText21);
     }
 
     private void txtDocNo_Leave(object sender, EventArgs e)

@@ -149,16 +149,16 @@ public sealed class DocumentListForm : XtraForm
             billing[row] = dgvList.GetRowCellValue(rows[row], StringTable.ains(1114684745)).ToString();
 
             cp = new RecordWriter3();
-            cp.ojc(RecordWriter3.BatchAction.Update, _Module);
+            cp.Begin(RecordWriter3.BatchAction.Update, _Module);
             if (e.Item.Hint == StringTable.ains(1114680445))
-                cp.ojd(StringTable.ains(1114700156), true);
+                cp.SetValue(StringTable.ains(1114700156), true);
             else if (e.Item.Hint == StringTable.ains(1114674242))
-                cp.ojd(StringTable.ains(1114700156), false);
-            cp.ojc(StringTable.ains(1114684745), StringTable.ains(1114673589), billing[row], string.Empty);
-            cp.ojf();
+                cp.SetValue(StringTable.ains(1114700156), false);
+            cp.AddWhere(StringTable.ains(1114684745), StringTable.ains(1114673589), billing[row], string.Empty);
+            cp.EndCommand();
             // The result of each row write is not checked. The grid is refreshed once after all
             // rows.
-            int result = cp.ojc(out ls_Message);
+            int result = cp.Execute(out ls_Message);
             cp = null;
         }
         RefreshGrid();
@@ -195,7 +195,7 @@ public sealed class DocumentListForm : XtraForm
                 cmbStatus.Visible = false;
                 lblStatus.Visible = false;
             }
-            this.cmbParameter.SelectedItem = AppSettings.aogx;
+            this.cmbParameter.SelectedItem = AppSettings.OfficeCode;
         }
         else if (AppSettings.aoos == AppSettings.ReportScope.Branch)
         {
@@ -221,7 +221,7 @@ public sealed class DocumentListForm : XtraForm
                 cmbStatus.Visible = false;
                 lblStatus.Visible = false;
             }
-            this.cmbParameter.SelectedItem = AppSettings.aogx;
+            this.cmbParameter.SelectedItem = AppSettings.OfficeCode;
         }
         else if (AppSettings.aoos == AppSettings.ReportScope.Server)
         {
@@ -247,7 +247,7 @@ public sealed class DocumentListForm : XtraForm
                 cmbStatus.Visible = false;
                 lblStatus.Visible = false;
             }
-            this.cmbParameter.SelectedItem = AppSettings.aogx;
+            this.cmbParameter.SelectedItem = AppSettings.OfficeCode;
         }
         else if (AppSettings.aoos == AppSettings.ReportScope.Client)
         {
@@ -273,7 +273,7 @@ public sealed class DocumentListForm : XtraForm
                 cmbStatus.Visible = false;
                 lblStatus.Visible = false;
             }
-            this.cmbParameter.SelectedItem = AppSettings.aogx;
+            this.cmbParameter.SelectedItem = AppSettings.OfficeCode;
         }
     }
 
@@ -320,7 +320,7 @@ public sealed class DocumentListForm : XtraForm
 
         barMngToolsHdr.AddHandler(new GridContextMenu.ItemInvokedHandler(_doAction));
 
-        ValueConverter.aopc(dgvList, StringTable.ains(1114686184)
+        ValueConverter.AddGridColumn(dgvList, StringTable.ains(1114686184)
             , StringTable.ains(1114684745)
             , StringTable.ains(1114684745)
             , 120
@@ -329,7 +329,7 @@ public sealed class DocumentListForm : XtraForm
             , true
             , 0);
 
-        ValueConverter.aopc(dgvList, StringTable.ains(1114686090)
+        ValueConverter.AddGridColumn(dgvList, StringTable.ains(1114686090)
             , StringTable.ains(1114679850)
             , StringTable.ains(1114679850)
             , 120
@@ -338,7 +338,7 @@ public sealed class DocumentListForm : XtraForm
             , true
             , 1);
 
-        ValueConverter.aopc(dgvList, StringTable.ains(1115362044)
+        ValueConverter.AddGridColumn(dgvList, StringTable.ains(1115362044)
             , StringTable.ains(1115362039)
             , StringTable.ains(1115362039)
             , 80
@@ -347,7 +347,7 @@ public sealed class DocumentListForm : XtraForm
             , true
             , 1);
 
-        ValueConverter.aopc(dgvList, StringTable.ains(1115361944)
+        ValueConverter.AddGridColumn(dgvList, StringTable.ains(1115361944)
             , StringTable.ains(1115361941)
             , StringTable.ains(1115361941)
             , 80
@@ -356,7 +356,7 @@ public sealed class DocumentListForm : XtraForm
             , true
             , 1);
 
-        ValueConverter.aopc(dgvList, StringTable.ains(1114686122)
+        ValueConverter.AddGridColumn(dgvList, StringTable.ains(1114686122)
             , StringTable.ains(1114680024)
             , StringTable.ains(1114680024)
             , 150
@@ -365,7 +365,7 @@ public sealed class DocumentListForm : XtraForm
             , true
             , 1);
 
-        ValueConverter.aopc(dgvList, StringTable.ains(1114700271)
+        ValueConverter.AddGridColumn(dgvList, StringTable.ains(1114700271)
             , StringTable.ains(1114698696)
             , StringTable.ains(1114698696)
             , 80
@@ -374,7 +374,7 @@ public sealed class DocumentListForm : XtraForm
             , true
             , 1);
 
-        ValueConverter.aopc(dgvList, StringTable.ains(1114700171)
+        ValueConverter.AddGridColumn(dgvList, StringTable.ains(1114700171)
             , StringTable.ains(1114698111)
             , StringTable.ains(1114698111)
             , 80
@@ -383,7 +383,7 @@ public sealed class DocumentListForm : XtraForm
             , true
             , 1);
 
-        ValueConverter.aopc(dgvList, StringTable.ains(1114700215)
+        ValueConverter.AddGridColumn(dgvList, StringTable.ains(1114700215)
             , StringTable.ains(1114698643)
             , StringTable.ains(1114698643)
             , 80
@@ -394,7 +394,7 @@ public sealed class DocumentListForm : XtraForm
 
         if (lv_sJenisTransaksi.Equals(ActionKeys.amjj))
         {
-            ValueConverter.aopc(dgvList, StringTable.ains(1114636389)
+            ValueConverter.AddGridColumn(dgvList, StringTable.ains(1114636389)
                 , StringTable.ains(1114700156)
                 , StringTable.ains(1114700156)
                 , 120
@@ -403,7 +403,7 @@ public sealed class DocumentListForm : XtraForm
                 , true
                 , 1);
 
-            ValueConverter.aopc(dgvList, StringTable.ains(1114637915)
+            ValueConverter.AddGridColumn(dgvList, StringTable.ains(1114637915)
                 , StringTable.ains(1114637910)
                 , StringTable.ains(1114637910)
                 , 80
@@ -415,7 +415,7 @@ public sealed class DocumentListForm : XtraForm
 
         if (lv_sJenisTransaksi.Equals(ActionKeys.amjk))
         {
-            ValueConverter.aopc(dgvList, StringTable.ains(1114636389)
+            ValueConverter.AddGridColumn(dgvList, StringTable.ains(1114636389)
                 , StringTable.ains(1115531241)
                 , StringTable.ains(1115531241)
                 , 120
@@ -424,7 +424,7 @@ public sealed class DocumentListForm : XtraForm
                 , true
                 , 1);
 
-            ValueConverter.aopc(dgvList, StringTable.ains(1115531798)
+            ValueConverter.AddGridColumn(dgvList, StringTable.ains(1115531798)
                 , StringTable.ains(1115531206)
                 , StringTable.ains(1115531206)
                 , 80
@@ -434,7 +434,7 @@ public sealed class DocumentListForm : XtraForm
                 , 1);
         }
 
-        ValueConverter.aopc(dgvList, StringTable.ains(1114637888)
+        ValueConverter.AddGridColumn(dgvList, StringTable.ains(1114637888)
             , StringTable.ains(1114687429)
             , StringTable.ains(1114687429)
             , 80
@@ -601,23 +601,23 @@ public sealed class DocumentListForm : XtraForm
         source_sql += filter;
         source_sql_1 += filter;
 
-        svr.aocl(source_sql_1);
-        svr.aocl(StringTable.ains(1114698231), (object)(StringTable.ains(1114637616) + txtSearchBilling.Text + StringTable.ains(1114637616)));
-        svr.aocl(StringTable.ains(1114637608), (object)(StringTable.ains(1114637616) + txtSearchBilling.Text + StringTable.ains(1114637616)));
-        svr.aocl(StringTable.ains(1114958484), cmbParameter.EditValue);
-        svr.aocl(StringTable.ains(1114687450), dtpStartDate.EditValue);
-        svr.aocl(StringTable.ains(1114683844), (object)tanggal_akhir);
+        svr.SetSql(source_sql_1);
+        svr.AddParameter(StringTable.ains(1114698231), (object)(StringTable.ains(1114637616) + txtSearchBilling.Text + StringTable.ains(1114637616)));
+        svr.AddParameter(StringTable.ains(1114637608), (object)(StringTable.ains(1114637616) + txtSearchBilling.Text + StringTable.ains(1114637616)));
+        svr.AddParameter(StringTable.ains(1114958484), cmbParameter.EditValue);
+        svr.AddParameter(StringTable.ains(1114687450), dtpStartDate.EditValue);
+        svr.AddParameter(StringTable.ains(1114683844), (object)tanggal_akhir);
         // The cutoff parameter is bound only when a day count was chosen. When it was not, the
         // filter text that uses it is not added either.
         if (lv_described > 0)
         {
-            svr.aocl(StringTable.ains(1114637767), (object)ls_endDate);
+            svr.AddParameter(StringTable.ains(1114637767), (object)ls_endDate);
         }
         result = null;
 
         // A positive return from the runner means the query failed. The method stops here and the
         // grid keeps its old rows and paging labels.
-        if (svr.aocl(StringTable.ains(1114678444), ref result, true) > 0)
+        if (svr.Query(StringTable.ains(1114678444), ref result, true) > 0)
         {
             return;
         }
@@ -705,19 +705,19 @@ public sealed class DocumentListForm : XtraForm
                     + (lv_lCrPage * AppSettings.aogw).ToString()
                     + StringTable.ains(1114674021);
 
-        svr_temp.aocl(source_sql);
-        svr_temp.aocl(StringTable.ains(1114698231), (object)(StringTable.ains(1114637616) + txtSearchBilling.Text + StringTable.ains(1114637616)));
-        svr_temp.aocl(StringTable.ains(1114637608), (object)(StringTable.ains(1114637616) + txtSearchBilling.Text + StringTable.ains(1114637616)));
-        svr_temp.aocl(StringTable.ains(1114958484), cmbParameter.EditValue);
-        svr_temp.aocl(StringTable.ains(1114687450), dtpStartDate.EditValue);
-        svr_temp.aocl(StringTable.ains(1114683844), (object)tanggal_akhir);
+        svr_temp.SetSql(source_sql);
+        svr_temp.AddParameter(StringTable.ains(1114698231), (object)(StringTable.ains(1114637616) + txtSearchBilling.Text + StringTable.ains(1114637616)));
+        svr_temp.AddParameter(StringTable.ains(1114637608), (object)(StringTable.ains(1114637616) + txtSearchBilling.Text + StringTable.ains(1114637616)));
+        svr_temp.AddParameter(StringTable.ains(1114958484), cmbParameter.EditValue);
+        svr_temp.AddParameter(StringTable.ains(1114687450), dtpStartDate.EditValue);
+        svr_temp.AddParameter(StringTable.ains(1114683844), (object)tanggal_akhir);
         if (lv_described > 0)
         {
-            svr_temp.aocl(StringTable.ains(1114637767), (object)ls_endDate);
+            svr_temp.AddParameter(StringTable.ains(1114637767), (object)ls_endDate);
         }
 
         result = null;
-        if (svr_temp.aocl(StringTable.ains(1114678444), ref result, true) > 0)
+        if (svr_temp.Query(StringTable.ains(1114678444), ref result, true) > 0)
         {
             return;
         }
@@ -731,7 +731,7 @@ public sealed class DocumentListForm : XtraForm
             lp_n = 0;
             foreach (System.Data.DataRow dr in result.Rows)
             {
-                string pickup_st = ValueConverter.awcr(dr[StringTable.ains(1114687429)]);
+                string pickup_st = ValueConverter.ToText(dr[StringTable.ains(1114687429)]);
                 if (pickup_st.Equals(DocumentTypes.KeyGroupB))
                 {
                     result.Rows[lp_n][StringTable.ains(1114637910)] = StringTable.ains(1115531902);
@@ -817,7 +817,7 @@ public sealed class DocumentListForm : XtraForm
         txtSearchBilling.Text = string.Empty;
         if (lv_sJenisTransaksi.Equals(ActionKeys.amji))
         {
-            cmbParameter.EditValue = AppSettings.aogx;
+            cmbParameter.EditValue = AppSettings.OfficeCode;
         }
         RefreshGrid();
     }
@@ -842,10 +842,10 @@ public sealed class DocumentListForm : XtraForm
         if (lv_sJenisTransaksi.Equals(ActionKeys.amji))
         {
             string approval_trans;
-            if (!formHelper.hel(StringTable.ains(1115527567), PermissionChecker.AccessLevel.Create, true, out approval_trans)) return;
+            if (!formHelper.CheckPermission(StringTable.ains(1115527567), PermissionChecker.AccessLevel.Create, true, out approval_trans)) return;
             form_trans = new EntryEditorForm2(DocumentTypes.KeyGroupA);
             form_trans.approvalReference = approval_trans;
-            if (ValueConverter.aopc(form_trans, this.MdiParent, false, true))
+            if (ValueConverter.IsFormOpen(form_trans, this.MdiParent, false, true))
             {
                 form_trans = null;
                 return;
@@ -856,10 +856,10 @@ public sealed class DocumentListForm : XtraForm
         else if (lv_sJenisTransaksi.Equals(ActionKeys.amjj))
         {
             string approval_issue;
-            if (!formHelper.hel(StringTable.ains(1115527603), PermissionChecker.AccessLevel.Create, true, out approval_issue)) return;
+            if (!formHelper.CheckPermission(StringTable.ains(1115527603), PermissionChecker.AccessLevel.Create, true, out approval_issue)) return;
             form_issue = new EntryEditorForm2(DocumentTypes.KeyGroupB);
             form_issue.approvalReference = approval_issue;
-            if (ValueConverter.aopc(form_issue, this.MdiParent, false, true))
+            if (ValueConverter.IsFormOpen(form_issue, this.MdiParent, false, true))
             {
                 form_issue = null;
                 return;
@@ -870,10 +870,10 @@ public sealed class DocumentListForm : XtraForm
         else if (lv_sJenisTransaksi.Equals(ActionKeys.amjk))
         {
             string approval_adj;
-            if (!formHelper.hel(StringTable.ains(1115532106), PermissionChecker.AccessLevel.Create, true, out approval_adj)) return;
+            if (!formHelper.CheckPermission(StringTable.ains(1115532106), PermissionChecker.AccessLevel.Create, true, out approval_adj)) return;
             form_adj = new EntryEditorForm2(DocumentTypes.afxq);
             form_adj.approvalReference = approval_adj;
-            if (ValueConverter.aopc(form_adj, this.MdiParent, false, true))
+            if (ValueConverter.IsFormOpen(form_adj, this.MdiParent, false, true))
             {
                 form_adj = null;
                 return;
@@ -912,26 +912,26 @@ public sealed class DocumentListForm : XtraForm
         catch (Exception)
         {
             ls_msg = StringTable.ains(1114685906);
-            MessageBox.Show(ls_msg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(ls_msg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
         if (lv_sJenisTransaksi.Equals(ActionKeys.amjj) && status.Equals(StringTable.ains(1114699976))
         && AppSettings.aoos == AppSettings.ReportScope.Client)
         {
             ls_msg = StringTable.ains(1115532144);
-            MessageBox.Show(ls_msg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(ls_msg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
         }
 
-        ls_msg = lv_clsKeuangan.GetDuplicateMessage(BILL_NO, _Module, ValueConverter.aopd(), PermissionChecker.ChildSettings);
+        ls_msg = lv_clsKeuangan.GetDuplicateMessage(BILL_NO, _Module, ValueConverter.GetMachineName(), PermissionChecker.ChildSettings);
         if (ls_msg != string.Empty)
         {
-            MessageBox.Show(ls_msg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+            MessageBox.Show(ls_msg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Stop);
             return;
         }
 
         form_trans = new EntryEditorForm2(BILL_NO, pickup_st);
-        if (ValueConverter.aopc(form_trans, this.MdiParent, false, true, BILL_NO))
+        if (ValueConverter.IsFormOpen(form_trans, this.MdiParent, false, true, BILL_NO))
         {
             form_trans = null;
             return;
@@ -953,15 +953,15 @@ public sealed class DocumentListForm : XtraForm
         string trans_Start = string.Empty;
         if (lv_sJenisTransaksi.Equals(ActionKeys.amji))
         {
-            if (!formHelper.hel(StringTable.ains(1115527567), PermissionChecker.AccessLevel.Delete, true, out trans_Start)) return;
+            if (!formHelper.CheckPermission(StringTable.ains(1115527567), PermissionChecker.AccessLevel.Delete, true, out trans_Start)) return;
         }
         else if (lv_sJenisTransaksi.Equals(ActionKeys.amjj))
         {
-            if (!formHelper.hel(StringTable.ains(1115527603), PermissionChecker.AccessLevel.Delete, true, out trans_Start)) return;
+            if (!formHelper.CheckPermission(StringTable.ains(1115527603), PermissionChecker.AccessLevel.Delete, true, out trans_Start)) return;
         }
         else if (lv_sJenisTransaksi.Equals(ActionKeys.amjk))
         {
-            if (!formHelper.hel(StringTable.ains(1115532106), PermissionChecker.AccessLevel.Delete, true, out trans_Start)) return;
+            if (!formHelper.CheckPermission(StringTable.ains(1115532106), PermissionChecker.AccessLevel.Delete, true, out trans_Start)) return;
         }
 
         msg = string.Empty;
@@ -973,14 +973,14 @@ public sealed class DocumentListForm : XtraForm
         if (dgvList.GetSelectedRows().Length == 0)
         {
             pickup_st = StringTable.ains(1114794714);
-            MessageBox.Show(pickup_st, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(pickup_st, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
         // At this point the message argument is still empty, because msg is only filled inside the
         // loop below.
         pickup_st = string.Format(StringTable.ains(1115532033), msg);
-        if (MessageBox.Show(pickup_st, AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+        if (MessageBox.Show(pickup_st, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
         {
             return;
         }
@@ -991,12 +991,12 @@ public sealed class DocumentListForm : XtraForm
             docrefno = dgvList.GetRowCellValue(lv_intSelectedRow, StringTable.ains(1114687429)).ToString();
             doc_dt = dgvList.GetRowCellValue(lv_intSelectedRow, StringTable.ains(1115140411)).ToString();
 
-            pickup_st = lv_clsKeuangan.GetDuplicateMessage(msg, _Module, ValueConverter.aopd(), PermissionChecker.ChildSettings);
+            pickup_st = lv_clsKeuangan.GetDuplicateMessage(msg, _Module, ValueConverter.GetMachineName(), PermissionChecker.ChildSettings);
             // A non-empty message from the duplicate check stops the whole loop, not just this
             // row. The grid is not refreshed in that case.
             if (pickup_st != string.Empty)
             {
-                MessageBox.Show(pickup_st, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                MessageBox.Show(pickup_st, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 return;
             }
             _doValidasi(true, msg, docrefno, doc_dt, trans_Start);
@@ -1005,7 +1005,7 @@ public sealed class DocumentListForm : XtraForm
         if (status_valid == 0)
         {
             pickup_st = StringTable.ains(1114685906);
-            MessageBox.Show(pickup_st, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(pickup_st, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
         RefreshGrid();
@@ -1021,23 +1021,23 @@ public sealed class DocumentListForm : XtraForm
     {
         string ls_msg = string.Empty;
 
-        svr_util.aocl(StringTable.ains(1115386109));
-        svr_util.aocl(StringTable.ains(1115458209), (object)av);
+        svr_util.SetSql(StringTable.ains(1115386109));
+        svr_util.AddParameter(StringTable.ains(1115458209), (object)av);
         System.Data.DataTable result = null;
-        if (svr_util.aocl(StringTable.ains(1114678444), ref result, true) > 0)
+        if (svr_util.Query(StringTable.ains(1114678444), ref result, true) > 0)
         {
             return;
         }
 
         foreach (System.Data.DataRow grc in result.Rows)
         {
-            ls_msg = ValueConverter.awcr(grc[StringTable.ains(1115342924)]);
-            string pickup_cd = ValueConverter.awcr(grc[StringTable.ains(1114679833)]);
-            string model = ValueConverter.awcr(grc[StringTable.ains(1115393228)]);
+            ls_msg = ValueConverter.ToText(grc[StringTable.ains(1115342924)]);
+            string pickup_cd = ValueConverter.ToText(grc[StringTable.ains(1114679833)]);
+            string model = ValueConverter.ToText(grc[StringTable.ains(1115393228)]);
             if (AppSettings.aoop == AppSettings.PostingMode.Standard)
             {
-                lv_clsStok.urg(ls_msg + StringTable.ains(1114678098) + pickup_cd, ValueConverter.awcr(grc[StringTable.ains(1114679816)]), ValueConverter.awcr(grc[StringTable.ains(1114663675)]), ref lp_query);
-                lv_clsStok.urg(ls_msg + StringTable.ains(1114678098) + model, ValueConverter.awcr(grc[StringTable.ains(1114679816)]), ValueConverter.awcr(grc[StringTable.ains(1114663675)]), ref lp_query);
+                lv_clsStok.ClearImportLinks(ls_msg + StringTable.ains(1114678098) + pickup_cd, ValueConverter.ToText(grc[StringTable.ains(1114679816)]), ValueConverter.ToText(grc[StringTable.ains(1114663675)]), ref lp_query);
+                lv_clsStok.ClearImportLinks(ls_msg + StringTable.ains(1114678098) + model, ValueConverter.ToText(grc[StringTable.ains(1114679816)]), ValueConverter.ToText(grc[StringTable.ains(1114663675)]), ref lp_query);
             }
         }
     }
@@ -1056,13 +1056,13 @@ public sealed class DocumentListForm : XtraForm
         lv_sKodeTipe = Pickup_cd;
         string period_yyyymm = transdate;
         // The numbers passed here mark progress from 0 to 100 as the batch is built.
-        ValueConverter.awcd(0);
+        ValueConverter.SetProgress(0);
 
         // The check that must pass before deleting depends on the posting mode. In average mode
         // the check is also skipped when the setting compared here matches that value.
         if (AppSettings.aoop == AppSettings.PostingMode.Standard)
         {
-            if (lv_clsStok.ure(string.Empty, Bill_no, lv_sKodeTipe, string.Empty) != 0)
+            if (lv_clsStok.CheckItemUsage(string.Empty, Bill_no, lv_sKodeTipe, string.Empty) != 0)
             {
                 return;
             }
@@ -1077,7 +1077,7 @@ public sealed class DocumentListForm : XtraForm
 
         RecordWriter3 lp_query = new RecordWriter3();
         string err_message = string.Empty;
-        ValueConverter.awcd(15);
+        ValueConverter.SetProgress(15);
 
         // Journal reversal is always queued for the other three type codes. For the first type
         // code it is queued only when the setting flag is on.
@@ -1090,52 +1090,52 @@ public sealed class DocumentListForm : XtraForm
             lv_clsDocFlow.ajzj(Bill_no, ref lp_query);
         }
 
-        ValueConverter.awcd(30);
+        ValueConverter.SetProgress(30);
         // Stock, state and cost reversals are queued before the row deletes. They read the
         // document's rows inside this batch, so deleting first would leave them nothing to
         // reverse.
-        lv_clsStok.avgj(Bill_no, lv_sKodeTipe, ref lp_query);
+        lv_clsStok.AppendReversal(Bill_no, lv_sKodeTipe, ref lp_query);
         _updateState(Bill_no, ref lp_query);
-        lv_clsStok.urj(Bill_no, lv_sKodeTipe, StringTable.ains(1114675194), ref lp_query);
+        lv_clsStok.ClearImportLinks(Bill_no, lv_sKodeTipe, StringTable.ains(1114675194), ref lp_query);
 
-        ValueConverter.awcd(45);
+        ValueConverter.SetProgress(45);
         _doUpdateCost(Bill_no, ref lp_query);
         if (lp_query == null)
         {
-            ErrorReporter.qbz(string.Format(StringTable.ains(1115244322), par), err_message);
+            ErrorReporter.Show(string.Format(StringTable.ains(1115244322), par), err_message);
             return;
         }
 
-        ValueConverter.awcd(60);
+        ValueConverter.SetProgress(60);
         // Detail rows are deleted before the header row, both keyed by the document number.
-        lp_query.ojc(RecordWriter3.BatchAction.Delete, _Objek);
-        lp_query.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), Bill_no, string.Empty);
-        lp_query.ojf();
+        lp_query.Begin(RecordWriter3.BatchAction.Delete, _Objek);
+        lp_query.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), Bill_no, string.Empty);
+        lp_query.EndCommand();
 
-        ValueConverter.awcd(80);
-        lp_query.ojc(RecordWriter3.BatchAction.Delete, _Module);
-        lp_query.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), Bill_no, string.Empty);
-        lp_query.ojf();
+        ValueConverter.SetProgress(80);
+        lp_query.Begin(RecordWriter3.BatchAction.Delete, _Module);
+        lp_query.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), Bill_no, string.Empty);
+        lp_query.EndCommand();
 
-        ValueConverter.awcd(100);
+        ValueConverter.SetProgress(100);
         // Runs the whole queued batch. A result of 0 means success, and only then is the audit
         // record written. Any other result goes to the error reporter with the runner's message,
         // and no audit record is made.
-        int result = lp_query.ojc(out err_message);
+        int result = lp_query.Execute(out err_message);
         lp_query = null;
 
         if (result == 0)
         {
-            NoOpHelper.aayf(NoOpHelper.AuditAction.DeleteAdjustment, lv_sKodeTipe, StringTable.ains(1115529367), string.Empty
+            NoOpHelper.WriteAudit(NoOpHelper.AuditAction.DeleteAdjustment, lv_sKodeTipe, StringTable.ains(1115529367), string.Empty
                 , Bill_no
                 , NoOpHelper.AuditSource.Desktop
                 , PermissionChecker.ChildSettings
-                , AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion
+                , AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion
                 , av);
         }
         else
         {
-            ErrorReporter.qbz(string.Format(StringTable.ains(1115244322), par), err_message);
+            ErrorReporter.Show(string.Format(StringTable.ains(1115244322), par), err_message);
         }
     }
 
@@ -1169,12 +1169,12 @@ public sealed class DocumentListForm : XtraForm
         }
 
         System.Data.DataTable result = null;
-        svr_util.aocl(source_sql);
-        svr_util.aocl(StringTable.ains(1114698231), (object)av);
+        svr_util.SetSql(source_sql);
+        svr_util.AddParameter(StringTable.ains(1114698231), (object)av);
         result = null;
         // A runner error clears the writer so the caller stops the delete. A null table means
         // nothing is queued, and the delete batch goes on without the cost reversal.
-        if (svr_util.aocl(_Objek, ref result, true) > 0)
+        if (svr_util.Query(_Objek, ref result, true) > 0)
         {
             lp_query = null;
             return;
@@ -1187,15 +1187,15 @@ public sealed class DocumentListForm : XtraForm
 
         foreach (System.Data.DataRow drTipe in result.Rows)
         {
-            trans_cd = ValueConverter.awcr(drTipe[StringTable.ains(1114663675)]);
-            pickup_sl = ValueConverter.awcr(drTipe[StringTable.ains(1114663655)]);
-            trans_qty = ValueConverter.awct(drTipe[StringTable.ains(1114698715)]);
-            unit_cd = ValueConverter.awcr(drTipe[StringTable.ains(1114682231)]);
+            trans_cd = ValueConverter.ToText(drTipe[StringTable.ains(1114663675)]);
+            pickup_sl = ValueConverter.ToText(drTipe[StringTable.ains(1114663655)]);
+            trans_qty = ValueConverter.ToDecimal(drTipe[StringTable.ains(1114698715)]);
+            unit_cd = ValueConverter.ToText(drTipe[StringTable.ains(1114682231)]);
 
-            trans_st = ValueConverter.awcr(drTipe[StringTable.ains(1115532413)]);
-            doc_type = ValueConverter.awcr(drTipe[StringTable.ains(1115077813)]);
-            model = ValueConverter.awcr(drTipe[StringTable.ains(1115140411)]);
-            sell_price = ValueConverter.awct(drTipe[StringTable.ains(1114959212)]);
+            trans_st = ValueConverter.ToText(drTipe[StringTable.ains(1115532413)]);
+            doc_type = ValueConverter.ToText(drTipe[StringTable.ains(1115077813)]);
+            model = ValueConverter.ToText(drTipe[StringTable.ains(1115140411)]);
+            sell_price = ValueConverter.ToDecimal(drTipe[StringTable.ains(1114959212)]);
 
             // Each type code has its own call pattern per posting mode. Standard mode cancels the
             // posting and reposts with the negated quantity. Average mode makes one call with the
@@ -1204,13 +1204,13 @@ public sealed class DocumentListForm : XtraForm
             {
                 if (AppSettings.aoop == AppSettings.PostingMode.Standard)
                 {
-                    lv_clsStok.ure(ValueConverter.awcr(drTipe[StringTable.ains(1114644440)]), av, ValueConverter.awcr(drTipe[StringTable.ains(1114663214)]), ref lp_query);
+                    lv_clsStok.ClearImportLinks(ValueConverter.ToText(drTipe[StringTable.ains(1114644440)]), av, ValueConverter.ToText(drTipe[StringTable.ains(1114663214)]), ref lp_query);
                     lv_clsStok.urd(string.Empty, av, trans_st, PriceCalculator3.PostingKind.Cancel, ref lp_query);
                     lv_clsStok.urd(trans_cd, doc_type, pickup_sl, trans_qty, sell_price, model, pickup_sl, decimal.MinusOne * trans_qty, sell_price, unit_cd, false, ref lp_query);
                 }
                 else if (AppSettings.aoop == AppSettings.PostingMode.Average)
                 {
-                    lv_clsStok.ure(ValueConverter.awcr(drTipe[StringTable.ains(1114644440)]), av, doc_type, model, trans_cd, trans_qty * decimal.MinusOne, pickup_sl, ref lp_query);
+                    lv_clsStok.ure(ValueConverter.ToText(drTipe[StringTable.ains(1114644440)]), av, doc_type, model, trans_cd, trans_qty * decimal.MinusOne, pickup_sl, ref lp_query);
                 }
             }
             else if (trans_st.Equals(DocumentTypes.KeyGroupC))
@@ -1222,44 +1222,44 @@ public sealed class DocumentListForm : XtraForm
                     // branch-level call below is skipped.
                     if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Cashier)
                     {
-                        lv_clsStok.urd(trans_cd, model, pickup_sl, decimal.MinusOne * trans_qty, sell_price, unit_cd, false, ref lp_query);
+                        lv_clsStok.PostBalance(trans_cd, model, pickup_sl, decimal.MinusOne * trans_qty, sell_price, unit_cd, false, ref lp_query);
                     }
                     else
                     {
                         lv_clsStok.urd(trans_cd, doc_type, pickup_sl, trans_qty, sell_price, model, pickup_sl, decimal.MinusOne * trans_qty, sell_price, unit_cd, false, ref lp_query);
-                        string branch_cd = ValueConverter.awcr(drTipe[StringTable.ains(1115532385)]);
-                        lv_clsStok.ure(branch_cd, av, ValueConverter.awcr(drTipe[StringTable.ains(1114663214)]), ref lp_query);
+                        string branch_cd = ValueConverter.ToText(drTipe[StringTable.ains(1115532385)]);
+                        lv_clsStok.ClearImportLinks(branch_cd, av, ValueConverter.ToText(drTipe[StringTable.ains(1114663214)]), ref lp_query);
                     }
                 }
                 else if (AppSettings.aoop == AppSettings.PostingMode.Average)
                 {
-                    lv_clsStok.ure(ValueConverter.awcr(drTipe[StringTable.ains(1114644440)]), av, doc_type, model, trans_cd, trans_qty * decimal.MinusOne, pickup_sl, ref lp_query);
+                    lv_clsStok.ure(ValueConverter.ToText(drTipe[StringTable.ains(1114644440)]), av, doc_type, model, trans_cd, trans_qty * decimal.MinusOne, pickup_sl, ref lp_query);
                 }
             }
             else if (trans_st.Equals(DocumentTypes.KeyGroupB))
             {
                 if (AppSettings.aoop == AppSettings.PostingMode.Standard)
                 {
-                    lv_clsStok.ure(ValueConverter.awcr(drTipe[StringTable.ains(1114644440)]), av, ValueConverter.awcr(drTipe[StringTable.ains(1114663214)]), ref lp_query);
+                    lv_clsStok.ClearImportLinks(ValueConverter.ToText(drTipe[StringTable.ains(1114644440)]), av, ValueConverter.ToText(drTipe[StringTable.ains(1114663214)]), ref lp_query);
                     lv_clsStok.urd(string.Empty, av, trans_st, PriceCalculator3.PostingKind.Cancel, ref lp_query);
                     lv_clsStok.urd(trans_cd, doc_type, pickup_sl, trans_qty, sell_price, model, pickup_sl, decimal.MinusOne * trans_qty, sell_price, unit_cd, false, ref lp_query);
                 }
                 else if (AppSettings.aoop == AppSettings.PostingMode.Average)
                 {
-                    lv_clsStok.ure(ValueConverter.awcr(drTipe[StringTable.ains(1114644440)]), av, doc_type, model, trans_cd, trans_qty * decimal.MinusOne, pickup_sl, ref lp_query);
+                    lv_clsStok.ure(ValueConverter.ToText(drTipe[StringTable.ains(1114644440)]), av, doc_type, model, trans_cd, trans_qty * decimal.MinusOne, pickup_sl, ref lp_query);
                 }
             }
             else if (trans_st.Equals(DocumentTypes.afxq))
             {
                 if (AppSettings.aoop == AppSettings.PostingMode.Standard)
                 {
-                    lv_clsStok.ure(ValueConverter.awcr(drTipe[StringTable.ains(1114644440)]), av, ValueConverter.awcr(drTipe[StringTable.ains(1114663214)]), ref lp_query);
+                    lv_clsStok.ClearImportLinks(ValueConverter.ToText(drTipe[StringTable.ains(1114644440)]), av, ValueConverter.ToText(drTipe[StringTable.ains(1114663214)]), ref lp_query);
                     lv_clsStok.urd(string.Empty, av, trans_st, PriceCalculator3.PostingKind.Cancel, ref lp_query);
                     lv_clsStok.urd(trans_cd, doc_type, pickup_sl, trans_qty, sell_price, model, pickup_sl, decimal.MinusOne * trans_qty, sell_price, unit_cd, false, ref lp_query);
                 }
                 else if (AppSettings.aoop == AppSettings.PostingMode.Average)
                 {
-                    lv_clsStok.ure(ValueConverter.awcr(drTipe[StringTable.ains(1114644440)]), av, doc_type, model, trans_cd, trans_qty * decimal.MinusOne, pickup_sl, ref lp_query);
+                    lv_clsStok.ure(ValueConverter.ToText(drTipe[StringTable.ains(1114644440)]), av, doc_type, model, trans_cd, trans_qty * decimal.MinusOne, pickup_sl, ref lp_query);
                 }
             }
         }
@@ -1272,9 +1272,9 @@ public sealed class DocumentListForm : XtraForm
     /// </summary>
     private void _doCancelStock(string ls_filnama, ref RecordWriter3 lp_query)
     {
-        lp_query.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1115389337));
-        lp_query.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), ls_filnama, string.Empty);
-        lp_query.ojf();
+        lp_query.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1115389337));
+        lp_query.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), ls_filnama, string.Empty);
+        lp_query.EndCommand();
     }
 
     /// <summary>
@@ -1337,13 +1337,13 @@ public sealed class DocumentListForm : XtraForm
     {
         if (e.Control == true)
         {
-            ValueConverter.aopc(e.KeyCode, cmbCriteria, btnNew);
+            ValueConverter.HandleShortcut(e.KeyCode, cmbCriteria, btnNew);
         }
     }
 
     private void gridControl1_Enter(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artk);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText35);
     }
 
     /// <summary>
@@ -1361,7 +1361,7 @@ public sealed class DocumentListForm : XtraForm
         }
         catch (Exception)
         {
-            MessageBox.Show(StringTable.ains(1114685906), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.ains(1114685906), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
         lv_intReturn = 1;
@@ -1389,12 +1389,12 @@ public sealed class DocumentListForm : XtraForm
 
     private void _setBrowseState(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artk);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText35);
     }
 
     private void _SetBrowseBillNoState(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artk);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText35);
     }
 
     /// <summary>
@@ -1484,16 +1484,16 @@ public sealed class DocumentListForm : XtraForm
     private System.Collections.ArrayList avje()
     {
         System.Data.DataTable result = null;
-        svr_util.aocl(StringTable.ains(1115535193));
-        svr_util.aocl(StringTable.ains(1114678444), ref result, true);
+        svr_util.SetSql(StringTable.ains(1115535193));
+        svr_util.Query(StringTable.ains(1114678444), ref result, true);
         System.Collections.ArrayList ar_dlist = new System.Collections.ArrayList();
         if (result != null)
         {
             for (int lp_i = 0; lp_i < result.Rows.Count; lp_i++)
             {
-                if (!ValueConverter.awcr(result.Rows[lp_i][StringTable.ains(1114749296)]).Equals(string.Empty))
+                if (!ValueConverter.ToText(result.Rows[lp_i][StringTable.ains(1114749296)]).Equals(string.Empty))
                 {
-                    string dlist = ValueConverter.awcr(result.Rows[lp_i][StringTable.ains(1114749296)]);
+                    string dlist = ValueConverter.ToText(result.Rows[lp_i][StringTable.ains(1114749296)]);
                     ar_dlist.Add(dlist);
                 }
             }
@@ -1505,16 +1505,16 @@ public sealed class DocumentListForm : XtraForm
     private System.Collections.ArrayList avjf()
     {
         System.Data.DataTable result = null;
-        svr_util.aocl(StringTable.ains(1114836566));
-        svr_util.aocl(StringTable.ains(1114678444), ref result, true);
+        svr_util.SetSql(StringTable.ains(1114836566));
+        svr_util.Query(StringTable.ains(1114678444), ref result, true);
         System.Collections.ArrayList ar_dlist = new System.Collections.ArrayList();
         if (result != null)
         {
             for (int lp_i = 0; lp_i < result.Rows.Count; lp_i++)
             {
-                if (!ValueConverter.awcr(result.Rows[lp_i][StringTable.ains(1114749296)]).Equals(string.Empty))
+                if (!ValueConverter.ToText(result.Rows[lp_i][StringTable.ains(1114749296)]).Equals(string.Empty))
                 {
-                    string dlist = ValueConverter.awcr(result.Rows[lp_i][StringTable.ains(1114749296)]);
+                    string dlist = ValueConverter.ToText(result.Rows[lp_i][StringTable.ains(1114749296)]);
                     ar_dlist.Add(dlist);
                 }
             }
@@ -1526,16 +1526,16 @@ public sealed class DocumentListForm : XtraForm
     private System.Collections.ArrayList avjh()
     {
         System.Data.DataTable result = null;
-        svr_util.aocl(StringTable.ains(1115535108));
-        svr_util.aocl(StringTable.ains(1114678444), ref result, true);
+        svr_util.SetSql(StringTable.ains(1115535108));
+        svr_util.Query(StringTable.ains(1114678444), ref result, true);
         System.Collections.ArrayList ar_dlist = new System.Collections.ArrayList();
         if (result != null)
         {
             for (int lp_i = 0; lp_i < result.Rows.Count; lp_i++)
             {
-                if (!ValueConverter.awcr(result.Rows[lp_i][StringTable.ains(1114749296)]).Equals(string.Empty))
+                if (!ValueConverter.ToText(result.Rows[lp_i][StringTable.ains(1114749296)]).Equals(string.Empty))
                 {
-                    string dlist = ValueConverter.awcr(result.Rows[lp_i][StringTable.ains(1114749296)]);
+                    string dlist = ValueConverter.ToText(result.Rows[lp_i][StringTable.ains(1114749296)]);
                     ar_dlist.Add(dlist);
                 }
             }
@@ -1547,16 +1547,16 @@ public sealed class DocumentListForm : XtraForm
     private System.Collections.ArrayList avji()
     {
         System.Data.DataTable result = null;
-        svr_util.aocl(StringTable.ains(1115535355));
-        svr_util.aocl(StringTable.ains(1114678444), ref result, true);
+        svr_util.SetSql(StringTable.ains(1115535355));
+        svr_util.Query(StringTable.ains(1114678444), ref result, true);
         System.Collections.ArrayList ar_dlist = new System.Collections.ArrayList();
         if (result != null)
         {
             for (int lp_i = 0; lp_i < result.Rows.Count; lp_i++)
             {
-                if (!ValueConverter.awcr(result.Rows[lp_i][StringTable.ains(1114646133)]).Equals(string.Empty))
+                if (!ValueConverter.ToText(result.Rows[lp_i][StringTable.ains(1114646133)]).Equals(string.Empty))
                 {
-                    string dlist = ValueConverter.awcr(result.Rows[lp_i][StringTable.ains(1114646133)]);
+                    string dlist = ValueConverter.ToText(result.Rows[lp_i][StringTable.ains(1114646133)]);
                     ar_dlist.Add(dlist);
                 }
             }
@@ -1576,14 +1576,14 @@ public sealed class DocumentListForm : XtraForm
     /// </summary>
     private string getInventoryType(string av)
     {
-        svr_util.aocl(StringTable.ains(1115532306));
-        svr_util.aocl(StringTable.ains(1114698231), (object)av);
+        svr_util.SetSql(StringTable.ains(1115532306));
+        svr_util.AddParameter(StringTable.ains(1114698231), (object)av);
         System.Data.DataTable result = null;
         string whto = string.Empty;
-        svr_util.aocl(StringTable.ains(1114678444), ref result, true);
+        svr_util.Query(StringTable.ains(1114678444), ref result, true);
         foreach (System.Data.DataRow drr in result.Rows)
         {
-            whto = ValueConverter.awcr(drr[StringTable.ains(1114687429)]);
+            whto = ValueConverter.ToText(drr[StringTable.ains(1114687429)]);
         }
         return whto;
     }

@@ -245,7 +245,7 @@ public sealed class DocumentManagerForm : DevExpress.XtraEditors.XtraForm
 		}
 		catch (Exception ex)
 		{
-			MessageBox.Show(StringTable.ains(1114666373) + ex.Message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+			MessageBox.Show(StringTable.ains(1114666373) + ex.Message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			return;
 		}
 
@@ -422,21 +422,21 @@ public sealed class DocumentManagerForm : DevExpress.XtraEditors.XtraForm
 		// Rows go to the builder in table order, with one report line per row.
 		foreach (DataRow lodrRow in laaResult.Rows)
 		{
-			liLevel = ValueConverter.awcu(lodrRow[StringTable.ains(1114698715)]);
-			lsNo = ValueConverter.awcr(lodrRow[StringTable.ains(1114663625)]);
-			lsAccCode = ValueConverter.awcr(lodrRow[StringTable.ains(1114663675)]);
-			lsDesc = ValueConverter.awcr(lodrRow[StringTable.ains(1114663658)]);
-			lsName = ValueConverter.awcr(lodrRow[StringTable.ains(1114645252)]);
-			lsType = ValueConverter.awcr(lodrRow[StringTable.ains(1114663655)]);
-			lsFormat = ValueConverter.awcr(lodrRow[StringTable.ains(1114686122)]);
-			lsGroup = ValueConverter.awcr(lodrRow[StringTable.ains(1114663572)]);
-			lsHeader = ValueConverter.awcr(lodrRow[StringTable.ains(1114700248)]);
-			lsClass = ValueConverter.awcr(lodrRow[StringTable.ains(1114663610)]);
-			lsFooter = ValueConverter.awcr(lodrRow[StringTable.ains(1114663552)]);
+			liLevel = ValueConverter.ToInt(lodrRow[StringTable.ains(1114698715)]);
+			lsNo = ValueConverter.ToText(lodrRow[StringTable.ains(1114663625)]);
+			lsAccCode = ValueConverter.ToText(lodrRow[StringTable.ains(1114663675)]);
+			lsDesc = ValueConverter.ToText(lodrRow[StringTable.ains(1114663658)]);
+			lsName = ValueConverter.ToText(lodrRow[StringTable.ains(1114645252)]);
+			lsType = ValueConverter.ToText(lodrRow[StringTable.ains(1114663655)]);
+			lsFormat = ValueConverter.ToText(lodrRow[StringTable.ains(1114686122)]);
+			lsGroup = ValueConverter.ToText(lodrRow[StringTable.ains(1114663572)]);
+			lsHeader = ValueConverter.ToText(lodrRow[StringTable.ains(1114700248)]);
+			lsClass = ValueConverter.ToText(lodrRow[StringTable.ains(1114663610)]);
+			lsFooter = ValueConverter.ToText(lodrRow[StringTable.ains(1114663552)]);
 			// Amounts are rounded to AppSettings.aohd decimals with Math.Round's default to-even
 			// rule. With 2 decimals, 1234.565 becomes 1234.56 and 1234.575 becomes 1234.58.
-			ldBudget = System.Math.Round(ValueConverter.awct(lodrRow[StringTable.ains(1114663786)]), AppSettings.aohd);
-			ldValue = System.Math.Round(ValueConverter.awct(lodrRow[StringTable.ains(1114663774)]), AppSettings.aohd);
+			ldBudget = System.Math.Round(ValueConverter.ToDecimal(lodrRow[StringTable.ains(1114663786)]), AppSettings.aohd);
+			ldValue = System.Math.Round(ValueConverter.ToDecimal(lodrRow[StringTable.ains(1114663774)]), AppSettings.aohd);
 
 			if (lberinama)
 			{
@@ -537,37 +537,37 @@ public sealed class DocumentManagerForm : DevExpress.XtraEditors.XtraForm
 
 		foreach (DataRow lodrRow in loMasterSel.Rows)
 		{
-			liLevel = ValueConverter.awcu(lodrRow[StringTable.ains(1114698715)]);
-			lsNo = ValueConverter.awcr(lodrRow[StringTable.ains(1114663625)]);
-			lsAccCode = ValueConverter.awcr(lodrRow[StringTable.ains(1114663675)]);
-			lsName = ValueConverter.awcr(lodrRow[StringTable.ains(1114645252)]);
-			lsType = ValueConverter.awcr(lodrRow[StringTable.ains(1114663655)]);
-			lsFormat = ValueConverter.awcr(lodrRow[StringTable.ains(1114686122)]);
-			lsGroup = ValueConverter.awcr(lodrRow[StringTable.ains(1114663572)]);
-			lsHeader = ValueConverter.awcr(lodrRow[StringTable.ains(1114700248)]);
-			lsFooter = ValueConverter.awcr(lodrRow[StringTable.ains(1114663552)]);
-			ldValue1 = System.Math.Round(ValueConverter.awct(lodrRow[StringTable.ains(1114663774)]), AppSettings.aohd);
-			ldValue2 = System.Math.Round(ValueConverter.awct(lodrRow[StringTable.ains(1114663748)]), AppSettings.aohd);
-			ldValue3 = System.Math.Round(ValueConverter.awct(lodrRow[StringTable.ains(1114663864)]), AppSettings.aohd);
-			ldValue4 = System.Math.Round(ValueConverter.awct(lodrRow[StringTable.ains(1114663854)]), AppSettings.aohd);
-			ldValue5 = System.Math.Round(ValueConverter.awct(lodrRow[StringTable.ains(1114662996)]), AppSettings.aohd);
+			liLevel = ValueConverter.ToInt(lodrRow[StringTable.ains(1114698715)]);
+			lsNo = ValueConverter.ToText(lodrRow[StringTable.ains(1114663625)]);
+			lsAccCode = ValueConverter.ToText(lodrRow[StringTable.ains(1114663675)]);
+			lsName = ValueConverter.ToText(lodrRow[StringTable.ains(1114645252)]);
+			lsType = ValueConverter.ToText(lodrRow[StringTable.ains(1114663655)]);
+			lsFormat = ValueConverter.ToText(lodrRow[StringTable.ains(1114686122)]);
+			lsGroup = ValueConverter.ToText(lodrRow[StringTable.ains(1114663572)]);
+			lsHeader = ValueConverter.ToText(lodrRow[StringTable.ains(1114700248)]);
+			lsFooter = ValueConverter.ToText(lodrRow[StringTable.ains(1114663552)]);
+			ldValue1 = System.Math.Round(ValueConverter.ToDecimal(lodrRow[StringTable.ains(1114663774)]), AppSettings.aohd);
+			ldValue2 = System.Math.Round(ValueConverter.ToDecimal(lodrRow[StringTable.ains(1114663748)]), AppSettings.aohd);
+			ldValue3 = System.Math.Round(ValueConverter.ToDecimal(lodrRow[StringTable.ains(1114663864)]), AppSettings.aohd);
+			ldValue4 = System.Math.Round(ValueConverter.ToDecimal(lodrRow[StringTable.ains(1114663854)]), AppSettings.aohd);
+			ldValue5 = System.Math.Round(ValueConverter.ToDecimal(lodrRow[StringTable.ains(1114662996)]), AppSettings.aohd);
 			// Rates are read without rounding, unlike the five value columns above.
-			ldRate1 = ValueConverter.awct(lodrRow[StringTable.ains(1114663034)]);
-			ldRate2 = ValueConverter.awct(lodrRow[StringTable.ains(1114663031)]);
-			ldRate3 = ValueConverter.awct(lodrRow[StringTable.ains(1114663012)]);
-			ldRate4 = ValueConverter.awct(lodrRow[StringTable.ains(1114662929)]);
-			lsInfo1 = ValueConverter.awcr(lodrRow[StringTable.ains(1114663688)]);
-			lsInfo2 = ValueConverter.awcr(lodrRow[StringTable.ains(1114663686)]);
-			lsInfo3 = ValueConverter.awcr(lodrRow[StringTable.ains(1114663732)]);
-			lsInfo4 = ValueConverter.awcr(lodrRow[StringTable.ains(1114663714)]);
-			lsInfo5 = ValueConverter.awcr(lodrRow[StringTable.ains(1114663888)]);
-			lsInfo6 = ValueConverter.awcr(lodrRow[StringTable.ains(1114663878)]);
-			lsInfo7 = ValueConverter.awcr(lodrRow[StringTable.ains(1114663916)]);
-			lsInfo8 = ValueConverter.awcr(lodrRow[StringTable.ains(1114663826)]);
-			ldRate5 = ValueConverter.awct(lodrRow[StringTable.ains(1114662926)]);
-			ldRate6 = ValueConverter.awct(lodrRow[StringTable.ains(1114662972)]);
-			ldRate7 = ValueConverter.awct(lodrRow[StringTable.ains(1114662954)]);
-			ldRate8 = ValueConverter.awct(lodrRow[StringTable.ains(1114663128)]);
+			ldRate1 = ValueConverter.ToDecimal(lodrRow[StringTable.ains(1114663034)]);
+			ldRate2 = ValueConverter.ToDecimal(lodrRow[StringTable.ains(1114663031)]);
+			ldRate3 = ValueConverter.ToDecimal(lodrRow[StringTable.ains(1114663012)]);
+			ldRate4 = ValueConverter.ToDecimal(lodrRow[StringTable.ains(1114662929)]);
+			lsInfo1 = ValueConverter.ToText(lodrRow[StringTable.ains(1114663688)]);
+			lsInfo2 = ValueConverter.ToText(lodrRow[StringTable.ains(1114663686)]);
+			lsInfo3 = ValueConverter.ToText(lodrRow[StringTable.ains(1114663732)]);
+			lsInfo4 = ValueConverter.ToText(lodrRow[StringTable.ains(1114663714)]);
+			lsInfo5 = ValueConverter.ToText(lodrRow[StringTable.ains(1114663888)]);
+			lsInfo6 = ValueConverter.ToText(lodrRow[StringTable.ains(1114663878)]);
+			lsInfo7 = ValueConverter.ToText(lodrRow[StringTable.ains(1114663916)]);
+			lsInfo8 = ValueConverter.ToText(lodrRow[StringTable.ains(1114663826)]);
+			ldRate5 = ValueConverter.ToDecimal(lodrRow[StringTable.ains(1114662926)]);
+			ldRate6 = ValueConverter.ToDecimal(lodrRow[StringTable.ains(1114662972)]);
+			ldRate7 = ValueConverter.ToDecimal(lodrRow[StringTable.ains(1114662954)]);
+			ldRate8 = ValueConverter.ToDecimal(lodrRow[StringTable.ains(1114663128)]);
 
 			if (lberinama)
 			{
@@ -660,7 +660,7 @@ public sealed class DocumentManagerForm : DevExpress.XtraEditors.XtraForm
 
 		if (teAccCode.Text.Trim().Equals(string.Empty))
 		{
-			MessageBox.Show(StringTable.ains(1114665545), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+			MessageBox.Show(StringTable.ains(1114665545), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			teAccCode.Focus();
 			return;
 		}
@@ -680,7 +680,7 @@ public sealed class DocumentManagerForm : DevExpress.XtraEditors.XtraForm
 
 			if (crClassCode.Text.Trim().Equals(string.Empty))
 			{
-				MessageBox.Show(StringTable.ains(1114665577), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				MessageBox.Show(StringTable.ains(1114665577), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				crClassCode.Focus();
 				return;
 			}
@@ -695,8 +695,8 @@ public sealed class DocumentManagerForm : DevExpress.XtraEditors.XtraForm
 
 			// Both amounts use the account and class code returned by the lookup, not the raw text
 			// the user entered.
-			ldValue = calculateFunc.urd(lsAccCode, string.Empty, lsClassCode, decimal.One, AppSettings.aogz, decimal.One);
-			ldFirst = System.Math.Round(calculateFunc.urf(lsAccCode, lsClassCode, AppSettings.aogz, decimal.One), AppSettings.aohd);
+			ldValue = calculateFunc.GetPrice(lsAccCode, string.Empty, lsClassCode, decimal.One, AppSettings.aogz, decimal.One);
+			ldFirst = System.Math.Round(calculateFunc.GetCostPrice(lsAccCode, lsClassCode, AppSettings.aogz, decimal.One), AppSettings.aohd);
 			ldLast = System.Math.Round(ldValue, AppSettings.aohd);
 		}
 
@@ -751,7 +751,7 @@ public sealed class DocumentManagerForm : DevExpress.XtraEditors.XtraForm
 		string lssimpan = System.Windows.Forms.Application.StartupPath + listFolder + StringTable.ains(1114673164) + loselected + fileExtension;
 
 		// konfirmasi penghapusan laporan yang dipilih
-		if (MessageBox.Show(StringTable.ains(1114665484) + loselected + StringTable.ains(1114665527), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+		if (MessageBox.Show(StringTable.ains(1114665484) + loselected + StringTable.ains(1114665527), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
 		{
 			return;
 		}
@@ -768,7 +768,7 @@ public sealed class DocumentManagerForm : DevExpress.XtraEditors.XtraForm
 		}
 		catch (System.Exception ex)
 		{
-			ErrorReporter.qbz(string.Format(StringTable.ains(1114665693), loselected), ex.Message);
+			ErrorReporter.Show(string.Format(StringTable.ains(1114665693), loselected), ex.Message);
 		}
 	}
 	#endregion
@@ -931,19 +931,19 @@ public sealed class DocumentManagerForm : DevExpress.XtraEditors.XtraForm
 		}
 
 		// If the group option matches none of the four values, an empty query text is passed.
-		datasetFunc.aocl(lsGroupOptionJenLaporan);
+		datasetFunc.SetSql(lsGroupOptionJenLaporan);
 		// Filter values are passed as separate parameters, including empty text from filters that
 		// are not set.
-		datasetFunc.aocl(StringTable.ains(1114667153), teAccCode.Text);
-		datasetFunc.aocl(StringTable.ains(1114667137), teAccCode.Text);
-		datasetFunc.aocl(StringTable.ains(1114667188), seRef.Text);
-		datasetFunc.aocl(StringTable.ains(1114667169), crIRA.Text);
-		datasetFunc.aocl(StringTable.ains(1114667359), seClass.Text);
+		datasetFunc.AddParameter(StringTable.ains(1114667153), teAccCode.Text);
+		datasetFunc.AddParameter(StringTable.ains(1114667137), teAccCode.Text);
+		datasetFunc.AddParameter(StringTable.ains(1114667188), seRef.Text);
+		datasetFunc.AddParameter(StringTable.ains(1114667169), crIRA.Text);
+		datasetFunc.AddParameter(StringTable.ains(1114667359), seClass.Text);
 
 		// Cleared first so that only the call below can supply the result table.
 		loResult = null;
 
-		datasetFunc.aocl(lsQueryName, ref loResult, true);
+		datasetFunc.Query(lsQueryName, ref loResult, true);
 
 		lsArrange = ((string)sgArrangeReportBy.EditValue).ToString();
 
@@ -967,22 +967,22 @@ public sealed class DocumentManagerForm : DevExpress.XtraEditors.XtraForm
 			{
 				foreach (DataRow locall1 in loResult.Rows)
 				{
-					locall1[StringTable.ains(1114663774)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.awct(locall1[StringTable.ains(1114666534)]), AppSettings.aohd)));
+					locall1[StringTable.ains(1114663774)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall1[StringTable.ains(1114666534)]), AppSettings.aohd)));
 				}
 			}
 			else if (lsArrange.Equals(StringTable.ains(1114666588)))
 			{
 				foreach (DataRow locall2 in loResult.Rows)
 				{
-					locall2[StringTable.ains(1114663748)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.awct(locall2[StringTable.ains(1114666711)]), AppSettings.aohd)));
+					locall2[StringTable.ains(1114663748)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall2[StringTable.ains(1114666711)]), AppSettings.aohd)));
 				}
 			}
 			else
 			{
 				foreach (DataRow locall3 in loResult.Rows)
 				{
-					locall3[StringTable.ains(1114663774)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.awct(locall3[StringTable.ains(1114666534)]), AppSettings.aohd)));
-					locall3[StringTable.ains(1114663748)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.awct(locall3[StringTable.ains(1114666711)]), AppSettings.aohd)));
+					locall3[StringTable.ains(1114663774)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall3[StringTable.ains(1114666534)]), AppSettings.aohd)));
+					locall3[StringTable.ains(1114663748)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall3[StringTable.ains(1114666711)]), AppSettings.aohd)));
 				}
 			}
 		}
@@ -994,22 +994,22 @@ public sealed class DocumentManagerForm : DevExpress.XtraEditors.XtraForm
 			{
 				foreach (DataRow locall4 in loResult.Rows)
 				{
-					locall4[StringTable.ains(1114663774)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.awct(locall4[StringTable.ains(1114666534)]), AppSettings.aohd)));
+					locall4[StringTable.ains(1114663774)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall4[StringTable.ains(1114666534)]), AppSettings.aohd)));
 				}
 			}
 			else if (lsArrange.Equals(StringTable.ains(1114666588)))
 			{
 				foreach (DataRow locall5 in loResult.Rows)
 				{
-					locall5[StringTable.ains(1114663748)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.awct(locall5[StringTable.ains(1114666711)]), AppSettings.aohd)));
+					locall5[StringTable.ains(1114663748)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall5[StringTable.ains(1114666711)]), AppSettings.aohd)));
 				}
 			}
 			else
 			{
 				foreach (DataRow locall6 in loResult.Rows)
 				{
-					locall6[StringTable.ains(1114663774)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.awct(locall6[StringTable.ains(1114666534)]), AppSettings.aohd)));
-					locall6[StringTable.ains(1114663748)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.awct(locall6[StringTable.ains(1114666711)]), AppSettings.aohd)));
+					locall6[StringTable.ains(1114663774)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall6[StringTable.ains(1114666534)]), AppSettings.aohd)));
+					locall6[StringTable.ains(1114663748)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall6[StringTable.ains(1114666711)]), AppSettings.aohd)));
 				}
 			}
 		}
@@ -1021,7 +1021,7 @@ public sealed class DocumentManagerForm : DevExpress.XtraEditors.XtraForm
 			{
 				foreach (DataRow locall7 in loResult.Rows)
 				{
-					locall7[StringTable.ains(1114663774)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.awct(locall7[StringTable.ains(1114666534)]), AppSettings.aohd)));
+					locall7[StringTable.ains(1114663774)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall7[StringTable.ains(1114666534)]), AppSettings.aohd)));
 				}
 			}
 			else if (lsArrange.Equals(StringTable.ains(1114666588)))
@@ -1030,21 +1030,21 @@ public sealed class DocumentManagerForm : DevExpress.XtraEditors.XtraForm
 				// the first two group types.
 				foreach (DataRow locall8 in loResult.Rows)
 				{
-					locall8[StringTable.ains(1114663748)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.awct(locall8[StringTable.ains(1114666711)]), AppSettings.aohd)));
-					locall8[StringTable.ains(1114663864)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.awct(locall8[StringTable.ains(1114666630)]), AppSettings.aohd)));
-					locall8[StringTable.ains(1114663854)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.awct(locall8[StringTable.ains(1114666675)]), AppSettings.aohd)));
-					locall8[StringTable.ains(1114662996)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.awct(locall8[StringTable.ains(1114666656)]), AppSettings.aohd)));
+					locall8[StringTable.ains(1114663748)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall8[StringTable.ains(1114666711)]), AppSettings.aohd)));
+					locall8[StringTable.ains(1114663864)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall8[StringTable.ains(1114666630)]), AppSettings.aohd)));
+					locall8[StringTable.ains(1114663854)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall8[StringTable.ains(1114666675)]), AppSettings.aohd)));
+					locall8[StringTable.ains(1114662996)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall8[StringTable.ains(1114666656)]), AppSettings.aohd)));
 				}
 			}
 			else
 			{
 				foreach (DataRow locall9 in loResult.Rows)
 				{
-					locall9[StringTable.ains(1114663774)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.awct(locall9[StringTable.ains(1114666534)]), AppSettings.aohd)));
-					locall9[StringTable.ains(1114663748)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.awct(locall9[StringTable.ains(1114666711)]), AppSettings.aohd)));
-					locall9[StringTable.ains(1114663864)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.awct(locall9[StringTable.ains(1114666630)]), AppSettings.aohd)));
-					locall9[StringTable.ains(1114663854)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.awct(locall9[StringTable.ains(1114666675)]), AppSettings.aohd)));
-					locall9[StringTable.ains(1114662996)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.awct(locall9[StringTable.ains(1114666656)]), AppSettings.aohd)));
+					locall9[StringTable.ains(1114663774)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall9[StringTable.ains(1114666534)]), AppSettings.aohd)));
+					locall9[StringTable.ains(1114663748)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall9[StringTable.ains(1114666711)]), AppSettings.aohd)));
+					locall9[StringTable.ains(1114663864)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall9[StringTable.ains(1114666630)]), AppSettings.aohd)));
+					locall9[StringTable.ains(1114663854)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall9[StringTable.ains(1114666675)]), AppSettings.aohd)));
+					locall9[StringTable.ains(1114662996)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall9[StringTable.ains(1114666656)]), AppSettings.aohd)));
 				}
 			}
 		}
@@ -1056,28 +1056,28 @@ public sealed class DocumentManagerForm : DevExpress.XtraEditors.XtraForm
 			{
 				foreach (DataRow locall10 in loResult.Rows)
 				{
-					locall10[StringTable.ains(1114663774)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.awct(locall10[StringTable.ains(1114666534)]), AppSettings.aohd)));
+					locall10[StringTable.ains(1114663774)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall10[StringTable.ains(1114666534)]), AppSettings.aohd)));
 				}
 			}
 			else if (lsArrange.Equals(StringTable.ains(1114666588)))
 			{
 				foreach (DataRow locall11 in loResult.Rows)
 				{
-					locall11[StringTable.ains(1114663748)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.awct(locall11[StringTable.ains(1114666711)]), AppSettings.aohd)));
-					locall11[StringTable.ains(1114663864)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.awct(locall11[StringTable.ains(1114666630)]), AppSettings.aohd)));
-					locall11[StringTable.ains(1114663854)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.awct(locall11[StringTable.ains(1114666675)]), AppSettings.aohd)));
-					locall11[StringTable.ains(1114662996)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.awct(locall11[StringTable.ains(1114666656)]), AppSettings.aohd)));
+					locall11[StringTable.ains(1114663748)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall11[StringTable.ains(1114666711)]), AppSettings.aohd)));
+					locall11[StringTable.ains(1114663864)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall11[StringTable.ains(1114666630)]), AppSettings.aohd)));
+					locall11[StringTable.ains(1114663854)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall11[StringTable.ains(1114666675)]), AppSettings.aohd)));
+					locall11[StringTable.ains(1114662996)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall11[StringTable.ains(1114666656)]), AppSettings.aohd)));
 				}
 			}
 			else
 			{
 				foreach (DataRow locall12 in loResult.Rows)
 				{
-					locall12[StringTable.ains(1114663774)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.awct(locall12[StringTable.ains(1114666534)]), AppSettings.aohd)));
-					locall12[StringTable.ains(1114663748)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.awct(locall12[StringTable.ains(1114666711)]), AppSettings.aohd)));
-					locall12[StringTable.ains(1114663864)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.awct(locall12[StringTable.ains(1114666630)]), AppSettings.aohd)));
-					locall12[StringTable.ains(1114663854)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.awct(locall12[StringTable.ains(1114666675)]), AppSettings.aohd)));
-					locall12[StringTable.ains(1114662996)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.awct(locall12[StringTable.ains(1114666656)]), AppSettings.aohd)));
+					locall12[StringTable.ains(1114663774)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall12[StringTable.ains(1114666534)]), AppSettings.aohd)));
+					locall12[StringTable.ains(1114663748)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall12[StringTable.ains(1114666711)]), AppSettings.aohd)));
+					locall12[StringTable.ains(1114663864)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall12[StringTable.ains(1114666630)]), AppSettings.aohd)));
+					locall12[StringTable.ains(1114663854)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall12[StringTable.ains(1114666675)]), AppSettings.aohd)));
+					locall12[StringTable.ains(1114662996)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall12[StringTable.ains(1114666656)]), AppSettings.aohd)));
 				}
 			}
 		}
@@ -1267,7 +1267,7 @@ public sealed class DocumentManagerForm : DevExpress.XtraEditors.XtraForm
 	{
 		PermissionChecker loAkses = new PermissionChecker();
 		// Stops silently when the permission check fails.
-		if (!loAkses.hel(StringTable.ains(1114667340), PermissionChecker.AccessLevel.UMUM, true))
+		if (!loAkses.HasAccess(StringTable.ains(1114667340), PermissionChecker.AccessLevel.UMUM, true))
 		{
 			return;
 		}

@@ -161,8 +161,6 @@ public static class DocumentTypes
         return (key ?? string.Empty).Trim();
     }
 
-    public static string agae(string key) { return GetCode(key); }
-    public static string agad(string key) { return GetCode(key); }
     public static string Quote(string key) { return GetCode(key); }
     public static string Format(string key) { return GetCode(key); }
     public static string FormatKey(string key) { return GetCode(key); }

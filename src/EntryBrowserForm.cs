@@ -252,23 +252,23 @@ public sealed class EntryBrowserForm : DevExpress.XtraEditors.XtraForm
         this.gridMenu.AddStandardButtons(true, true, true, false, false);
         this.gridMenu.AddHandler(new GridContextMenu.ItemInvokedHandler(GridMenu_ItemInvoked));
         //
-        ValueConverter.aopc(this.gridView1, StringTable.ains(1114686184), StringTable.ains(1114679816), StringTable.ains(1114679816), 120, false, string.Empty, true, 0);
-        ValueConverter.aopc(this.gridView1, StringTable.ains(1114686090), StringTable.ains(1114686090), StringTable.ains(1114686090), 120, false, StringTable.ains(1114675090), true, 1);
-        ValueConverter.aopc(this.gridView1, StringTable.ains(1115361941), StringTable.ains(1115361941), StringTable.ains(1115361941), 120, false, string.Empty, false, 1);
-        ValueConverter.aopc(this.gridView1, StringTable.ains(1114700226), StringTable.ains(1114698741), StringTable.ains(1114698741), 70, false, string.Empty, true, 1);
-        ValueConverter.aopc(this.gridView1, StringTable.ains(1114682340), StringTable.ains(1114682340), StringTable.ains(1114682340), 150, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(this.gridView1, StringTable.ains(1114686184), StringTable.ains(1114679816), StringTable.ains(1114679816), 120, false, string.Empty, true, 0);
+        ValueConverter.AddGridColumn(this.gridView1, StringTable.ains(1114686090), StringTable.ains(1114686090), StringTable.ains(1114686090), 120, false, StringTable.ains(1114675090), true, 1);
+        ValueConverter.AddGridColumn(this.gridView1, StringTable.ains(1115361941), StringTable.ains(1115361941), StringTable.ains(1115361941), 120, false, string.Empty, false, 1);
+        ValueConverter.AddGridColumn(this.gridView1, StringTable.ains(1114700226), StringTable.ains(1114698741), StringTable.ains(1114698741), 70, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(this.gridView1, StringTable.ains(1114682340), StringTable.ains(1114682340), StringTable.ains(1114682340), 150, false, string.Empty, true, 1);
         //
-        ValueConverter.aopc(this.gridView1, StringTable.ains(1115526351), StringTable.ains(1115526351), StringTable.ains(1115140363), 90, false, StringTable.ains(1114674954) + AppSettings.aohf.ToString(), true, 1);
-        ValueConverter.aopc(this.gridView1, StringTable.ains(1114686122), StringTable.ains(1114686122), StringTable.ains(1114686122), 150, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(this.gridView1, StringTable.ains(1115526351), StringTable.ains(1115526351), StringTable.ains(1115140363), 90, false, StringTable.ains(1114674954) + AppSettings.aohf.ToString(), true, 1);
+        ValueConverter.AddGridColumn(this.gridView1, StringTable.ains(1114686122), StringTable.ains(1114686122), StringTable.ains(1114686122), 150, false, string.Empty, true, 1);
         //
-        ValueConverter.aopc(this.gridView1, StringTable.ains(1114689368), StringTable.ains(1114681173), StringTable.ains(1114681173), 70, false, string.Empty, true, 1);
-        ValueConverter.aopc(this.gridView1, StringTable.ains(1114700271), StringTable.ains(1114698696), StringTable.ains(1114698696), 80, false, string.Empty, true, 1);
-        ValueConverter.aopc(this.gridView1, StringTable.ains(1114700171), StringTable.ains(1114698111), StringTable.ains(1114698111), 80, false, string.Empty, true, 1);
-        ValueConverter.aopc(this.gridView1, StringTable.ains(1114700215), StringTable.ains(1114698643), StringTable.ains(1114698643), 80, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(this.gridView1, StringTable.ains(1114689368), StringTable.ains(1114681173), StringTable.ains(1114681173), 70, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(this.gridView1, StringTable.ains(1114700271), StringTable.ains(1114698696), StringTable.ains(1114698696), 80, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(this.gridView1, StringTable.ains(1114700171), StringTable.ains(1114698111), StringTable.ains(1114698111), 80, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(this.gridView1, StringTable.ains(1114700215), StringTable.ains(1114698643), StringTable.ains(1114698643), 80, false, string.Empty, true, 1);
         //
-        ValueConverter.aopc(this.gridView1, StringTable.ains(1114637915), StringTable.ains(1114637910), StringTable.ains(1114637910), 80, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(this.gridView1, StringTable.ains(1114637915), StringTable.ains(1114637910), StringTable.ains(1114637910), 80, false, string.Empty, true, 1);
         //
-        ValueConverter.aopc(this.gridView1, StringTable.ains(1114637888), StringTable.ains(1114687429), StringTable.ains(1114687429), 80, false, string.Empty, false, -1);
+        ValueConverter.AddGridColumn(this.gridView1, StringTable.ains(1114637888), StringTable.ains(1114687429), StringTable.ains(1114687429), 80, false, string.Empty, false, -1);
         //
         this.cbHD.Properties.Items.Add(StringTable.ains(1114686184));
         this.cbHD.Properties.Items.Add(StringTable.ains(1114686090));
@@ -446,28 +446,28 @@ public sealed class EntryBrowserForm : DevExpress.XtraEditors.XtraForm
         s1 = s1 + s;
         s2 = s2 + s;
 
-        this.countQuery.aocl(s2);
+        this.countQuery.SetSql(s2);
         // The search text is wrapped on both sides and bound to every searched column, so one text
         // box matches any of them.
-        this.countQuery.aocl(StringTable.ains(1114698231), StringTable.ains(1114637616) + this.teSearch.Text + StringTable.ains(1114637616));
-        this.countQuery.aocl(StringTable.ains(1114637786), StringTable.ains(1114637616) + this.teSearch.Text + StringTable.ains(1114637616));
-        this.countQuery.aocl(StringTable.ains(1114637771), StringTable.ains(1114637616) + this.teSearch.Text + StringTable.ains(1114637616));
-        this.countQuery.aocl(StringTable.ains(1114880262), StringTable.ains(1114637616) + this.teSearch.Text + StringTable.ains(1114637616));
-        this.countQuery.aocl(StringTable.ains(1114637608), StringTable.ains(1114637616) + this.teSearch.Text + StringTable.ains(1114637616));
-        this.countQuery.aocl(StringTable.ains(1114958484), this.cbWh.EditValue);
-        this.countQuery.aocl(StringTable.ains(1114687450), this.noNgayCt1.EditValue);
-        this.countQuery.aocl(StringTable.ains(1114683844), ldNgayMax);
+        this.countQuery.AddParameter(StringTable.ains(1114698231), StringTable.ains(1114637616) + this.teSearch.Text + StringTable.ains(1114637616));
+        this.countQuery.AddParameter(StringTable.ains(1114637786), StringTable.ains(1114637616) + this.teSearch.Text + StringTable.ains(1114637616));
+        this.countQuery.AddParameter(StringTable.ains(1114637771), StringTable.ains(1114637616) + this.teSearch.Text + StringTable.ains(1114637616));
+        this.countQuery.AddParameter(StringTable.ains(1114880262), StringTable.ains(1114637616) + this.teSearch.Text + StringTable.ains(1114637616));
+        this.countQuery.AddParameter(StringTable.ains(1114637608), StringTable.ains(1114637616) + this.teSearch.Text + StringTable.ains(1114637616));
+        this.countQuery.AddParameter(StringTable.ains(1114958484), this.cbWh.EditValue);
+        this.countQuery.AddParameter(StringTable.ains(1114687450), this.noNgayCt1.EditValue);
+        this.countQuery.AddParameter(StringTable.ains(1114683844), ldNgayMax);
 
         if (li > 0)
         {
-            this.countQuery.aocl(StringTable.ains(1114637767), ldNgayLoc);
+            this.countQuery.AddParameter(StringTable.ains(1114637767), ldNgayLoc);
         }
 
         dt = null;
 
         // A non-zero return from the count query ends the refresh here. The grid, labels and page
         // state keep their previous values.
-        if (this.countQuery.aocl(StringTable.ains(1114678444), ref dt, true) > 0)
+        if (this.countQuery.Query(StringTable.ains(1114678444), ref dt, true) > 0)
         {
             return;
         }
@@ -549,24 +549,24 @@ public sealed class EntryBrowserForm : DevExpress.XtraEditors.XtraForm
         // page index 2, the query skips 40 rows and returns rows 41 to 60.
         s1 = s1 + StringTable.ains(1114636831) + Convert.ToString(AppSettings.aogw) + StringTable.ains(1114636812) + Convert.ToString(this.pageIndex * AppSettings.aogw) + StringTable.ains(1114674021);
 
-        this.listQuery.aocl(s1);
-        this.listQuery.aocl(StringTable.ains(1114698231), StringTable.ains(1114637616) + this.teSearch.Text + StringTable.ains(1114637616));
-        this.listQuery.aocl(StringTable.ains(1114637786), StringTable.ains(1114637616) + this.teSearch.Text + StringTable.ains(1114637616));
-        this.listQuery.aocl(StringTable.ains(1114637771), StringTable.ains(1114637616) + this.teSearch.Text + StringTable.ains(1114637616));
-        this.listQuery.aocl(StringTable.ains(1114880262), StringTable.ains(1114637616) + this.teSearch.Text + StringTable.ains(1114637616));
-        this.listQuery.aocl(StringTable.ains(1114637608), StringTable.ains(1114637616) + this.teSearch.Text + StringTable.ains(1114637616));
-        this.listQuery.aocl(StringTable.ains(1114958484), this.cbWh.EditValue);
-        this.listQuery.aocl(StringTable.ains(1114687450), this.noNgayCt1.EditValue);
-        this.listQuery.aocl(StringTable.ains(1114683844), ldNgayMax);
+        this.listQuery.SetSql(s1);
+        this.listQuery.AddParameter(StringTable.ains(1114698231), StringTable.ains(1114637616) + this.teSearch.Text + StringTable.ains(1114637616));
+        this.listQuery.AddParameter(StringTable.ains(1114637786), StringTable.ains(1114637616) + this.teSearch.Text + StringTable.ains(1114637616));
+        this.listQuery.AddParameter(StringTable.ains(1114637771), StringTable.ains(1114637616) + this.teSearch.Text + StringTable.ains(1114637616));
+        this.listQuery.AddParameter(StringTable.ains(1114880262), StringTable.ains(1114637616) + this.teSearch.Text + StringTable.ains(1114637616));
+        this.listQuery.AddParameter(StringTable.ains(1114637608), StringTable.ains(1114637616) + this.teSearch.Text + StringTable.ains(1114637616));
+        this.listQuery.AddParameter(StringTable.ains(1114958484), this.cbWh.EditValue);
+        this.listQuery.AddParameter(StringTable.ains(1114687450), this.noNgayCt1.EditValue);
+        this.listQuery.AddParameter(StringTable.ains(1114683844), ldNgayMax);
         if (li > 0)
         {
-            this.listQuery.aocl(StringTable.ains(1114637767), ldNgayLoc);
+            this.listQuery.AddParameter(StringTable.ains(1114637767), ldNgayLoc);
         }
         dt = null;
 
 
         // If the list query fails, the grid keeps the previous data source.
-        if (this.listQuery.aocl(StringTable.ains(1114678444), ref dt, true) > 0)
+        if (this.listQuery.Query(StringTable.ains(1114678444), ref dt, true) > 0)
         {
             return;
         }
@@ -576,7 +576,7 @@ public sealed class EntryBrowserForm : DevExpress.XtraEditors.XtraForm
         li1 = 0;
         foreach (DataRow dr in dt.Rows)
         {
-            if (ValueConverter.awcr(dr[StringTable.ains(1114687429)]).Equals(DocumentTypes.afxs))
+            if (ValueConverter.ToText(dr[StringTable.ains(1114687429)]).Equals(DocumentTypes.afxs))
             {
                 dt.Rows[li1][StringTable.ains(1114637910)] = StringTable.ains(1114699976);
             }
@@ -651,7 +651,7 @@ public sealed class EntryBrowserForm : DevExpress.XtraEditors.XtraForm
     private void clear_Click(object sender, EventArgs ev)
     {
         this.teSearch.Text = string.Empty;
-        this.cbWh.EditValue = AppSettings.aogx;
+        this.cbWh.EditValue = AppSettings.OfficeCode;
         this.ReloadGrid();
     }
     private void of_change(object sender, EventArgs ev)
@@ -671,13 +671,13 @@ public sealed class EntryBrowserForm : DevExpress.XtraEditors.XtraForm
         string s2;
 
         // check user rights
-        if (!this.permissionChecker.hel(StringTable.ains(1115470293), PermissionChecker.AccessLevel.Add, true, out s2))
+        if (!this.permissionChecker.CheckPermission(StringTable.ains(1115470293), PermissionChecker.AccessLevel.Add, true, out s2))
         {
             return;
         }
         EntryEditorForm4 cNhap = new EntryEditorForm4(DocumentTypes.afxx);
         cNhap.authorizationCode = s2;
-        if (ValueConverter.aopc(cNhap, this.MdiParent, false, true))
+        if (ValueConverter.IsFormOpen(cNhap, this.MdiParent, false, true))
         {
             cNhap = null;
         }
@@ -701,7 +701,7 @@ public sealed class EntryBrowserForm : DevExpress.XtraEditors.XtraForm
         string s4;
 
         // check user right
-        if (!this.permissionChecker.hel(StringTable.ains(1115470293), PermissionChecker.AccessLevel.Edit, true, out s4))
+        if (!this.permissionChecker.CheckPermission(StringTable.ains(1115470293), PermissionChecker.AccessLevel.Edit, true, out s4))
         {
             return;
         }
@@ -716,7 +716,7 @@ public sealed class EntryBrowserForm : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception)
         {
-            MessageBox.Show(StringTable.ains(1114685906), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.ains(1114685906), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
@@ -728,7 +728,7 @@ public sealed class EntryBrowserForm : DevExpress.XtraEditors.XtraForm
 
         // When the helper returns true the editor is discarded; otherwise it is shown as an MDI
         // child of this form's parent.
-        if (ValueConverter.aopc(n, this.MdiParent, false, true, s1))
+        if (ValueConverter.IsFormOpen(n, this.MdiParent, false, true, s1))
         {
             n = null;
         }
@@ -748,7 +748,7 @@ public sealed class EntryBrowserForm : DevExpress.XtraEditors.XtraForm
         int li;
         string s1, s2, s3, s4;
 
-        if (!this.permissionChecker.hel(StringTable.ains(1115470293), PermissionChecker.AccessLevel.Delete, true, out s4))
+        if (!this.permissionChecker.CheckPermission(StringTable.ains(1115470293), PermissionChecker.AccessLevel.Delete, true, out s4))
         {
             return;
         }
@@ -762,10 +762,10 @@ public sealed class EntryBrowserForm : DevExpress.XtraEditors.XtraForm
         // check
         if (this.gridView1.GetSelectedRows().Length == 0)
         {
-            MessageBox.Show(StringTable.ains(1114794714), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.ains(1114794714), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
-        if (MessageBox.Show(String.Format(StringTable.ains(1115526386)), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+        if (MessageBox.Show(String.Format(StringTable.ains(1115526386)), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
         {
             return;
         }
@@ -782,7 +782,7 @@ public sealed class EntryBrowserForm : DevExpress.XtraEditors.XtraForm
 
         if (li == 0)
         {
-            MessageBox.Show(StringTable.ains(1114685906), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.ains(1114685906), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         this.ReloadGrid();
@@ -807,7 +807,7 @@ public sealed class EntryBrowserForm : DevExpress.XtraEditors.XtraForm
         // for one setting value.
         if (AppSettings.aoop == AppSettings.PostingMode.Standard)
         {
-            if (this.priceCalculator.ure(string.Empty, ls1, s5, string.Empty) != 0)
+            if (this.priceCalculator.CheckItemUsage(string.Empty, ls1, s5, string.Empty) != 0)
             {
                 return;
             }
@@ -827,14 +827,14 @@ public sealed class EntryBrowserForm : DevExpress.XtraEditors.XtraForm
         {
             if (ls)
             {
-                MessageBox.Show(String.Format(StringTable.ains(1115374499), s4), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(String.Format(StringTable.ains(1115374499), s4), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             return;
         }
 
         // start process.
-        ValueConverter.awcd(0);
-        ValueConverter.awcd(30);
+        ValueConverter.SetProgress(0);
+        ValueConverter.SetProgress(30);
         // variables
         s6 = string.Empty;
         //
@@ -842,33 +842,33 @@ public sealed class EntryBrowserForm : DevExpress.XtraEditors.XtraForm
         this.journalWriter.ajzj(ls1, ref maChinh);
         this.priceCalculator.ure(ls1, s5, ref maChinh);
         this.ReverseDetails(ls1, ref maChinh);
-        ValueConverter.awcd(50);
+        ValueConverter.SetProgress(50);
         this.priceCalculator.urd(string.Empty, ls1, s5, PriceCalculator3.PostingKind.Delete, ref maChinh);
         //
-        maChinh.ojc(RecordWriter3.BatchAction.Delete, this.lydjCT);
-        maChinh.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), ls1, string.Empty);
-        maChinh.ojf();
+        maChinh.Begin(RecordWriter3.BatchAction.Delete, this.lydjCT);
+        maChinh.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), ls1, string.Empty);
+        maChinh.EndCommand();
         //
-        ValueConverter.awcd(80);
-        maChinh.ojc(RecordWriter3.BatchAction.Delete, this.lydjHD);
-        maChinh.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), ls1, string.Empty);
-        maChinh.ojf();
+        ValueConverter.SetProgress(80);
+        maChinh.Begin(RecordWriter3.BatchAction.Delete, this.lydjHD);
+        maChinh.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), ls1, string.Empty);
+        maChinh.EndCommand();
 
         // main
-        int ll = maChinh.ojc(out s6);
+        int ll = maChinh.Execute(out s6);
         maChinh = null;
 
 
         if (ll == 0)
         {
 
-            NoOpHelper.aayf(NoOpHelper.AuditAction.Delete, s5, StringTable.ains(1115526789), string.Empty, ls1, NoOpHelper.AuditSource.Inventory, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, System.DateTime.Now, AppInfo.ahlr, Application.ProductVersion, ls4);
+            NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Delete, s5, StringTable.ains(1115526789), string.Empty, ls1, NoOpHelper.AuditSource.Inventory, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, Application.ProductVersion, ls4);
 
-            ValueConverter.awcd(100);
+            ValueConverter.SetProgress(100);
         }
         else
         {
-            ErrorReporter.qbz(string.Format(StringTable.ains(1115244322), s4), s6);
+            ErrorReporter.Show(string.Format(StringTable.ains(1115244322), s4), s6);
         }
     }
     /// <summary>
@@ -885,12 +885,12 @@ public sealed class EntryBrowserForm : DevExpress.XtraEditors.XtraForm
 
         s2 = string.Empty;
 
-        detailQuery.aocl(StringTable.ains(1115526332));
-        detailQuery.aocl(StringTable.ains(1114698231), ls);
+        detailQuery.SetSql(StringTable.ains(1115526332));
+        detailQuery.AddParameter(StringTable.ains(1114698231), ls);
 
         // return.
         dt = null;
-        if (this.detailQuery.aocl(this.lydjCT, ref dt, true) > 0)
+        if (this.detailQuery.Query(this.lydjCT, ref dt, true) > 0)
         {
             return;
         }
@@ -906,24 +906,24 @@ public sealed class EntryBrowserForm : DevExpress.XtraEditors.XtraForm
             // skip this step but still get the quantity reversal below.
             if (this.documentKind.Equals(ActionKeys.amjq))
             {
-                this.priceCalculator.urd(ValueConverter.awcr(dr[StringTable.ains(1115374021)]), ValueConverter.awcr(dr[StringTable.ains(1115097335)]), ValueConverter.awcr(dr[StringTable.ains(1114663214)]), ValueConverter.awct(dr[StringTable.ains(1115374067)]), ValueConverter.awct(dr[StringTable.ains(1114679962)]), decimal.Zero, ref ms);
+                this.priceCalculator.PostBalance(ValueConverter.ToText(dr[StringTable.ains(1115374021)]), ValueConverter.ToText(dr[StringTable.ains(1115097335)]), ValueConverter.ToText(dr[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(dr[StringTable.ains(1115374067)]), ValueConverter.ToDecimal(dr[StringTable.ains(1114679962)]), decimal.Zero, ref ms);
             }
             else if (this.documentKind.Equals(ActionKeys.amjs))
             {
-                this.priceCalculator.ure(ValueConverter.awcr(dr[StringTable.ains(1115374021)]), ValueConverter.awcr(dr[StringTable.ains(1115097335)]), ValueConverter.awcr(dr[StringTable.ains(1114663214)]), ValueConverter.awct(dr[StringTable.ains(1115374067)]), ValueConverter.awct(dr[StringTable.ains(1114679962)]), decimal.Zero, ref ms);
+                this.priceCalculator.ure(ValueConverter.ToText(dr[StringTable.ains(1115374021)]), ValueConverter.ToText(dr[StringTable.ains(1115097335)]), ValueConverter.ToText(dr[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(dr[StringTable.ains(1115374067)]), ValueConverter.ToDecimal(dr[StringTable.ains(1114679962)]), decimal.Zero, ref ms);
             }
             // Quantity is negated so the posting undoes the original movement.
-            this.priceCalculator.urd(ValueConverter.awcr(dr[StringTable.ains(1114663214)]), ValueConverter.awcr(dr[StringTable.ains(1115140411)]), ValueConverter.awcr(dr[StringTable.ains(1114663403)]), decimal.MinusOne * ValueConverter.awct(dr[StringTable.ains(1114679962)]), ValueConverter.awct(dr[StringTable.ains(1114959212)]), ValueConverter.awcr(dr[StringTable.ains(1114682231)]), false, ref ms);
+            this.priceCalculator.PostBalance(ValueConverter.ToText(dr[StringTable.ains(1114663214)]), ValueConverter.ToText(dr[StringTable.ains(1115140411)]), ValueConverter.ToText(dr[StringTable.ains(1114663403)]), decimal.MinusOne * ValueConverter.ToDecimal(dr[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(dr[StringTable.ains(1114959212)]), ValueConverter.ToText(dr[StringTable.ains(1114682231)]), false, ref ms);
             // These two values are overwritten on each row, so the total reversal below uses the
             // values from the last row read.
-            s2 = ValueConverter.awcr(dr[StringTable.ains(1115097335)]);
-            ldSum = ValueConverter.awct(dr[StringTable.ains(1115346981)]);
+            s2 = ValueConverter.ToText(dr[StringTable.ains(1115097335)]);
+            ldSum = ValueConverter.ToDecimal(dr[StringTable.ains(1115346981)]);
         }
 
         // The summed amount is reversed only when it is non-zero.
         if (ldSum != decimal.Zero)
         {
-            this.priceCalculator.urd(s2, ldSum * decimal.MinusOne, ref ms);
+            this.priceCalculator.AdjustBalance(s2, ldSum * decimal.MinusOne, ref ms);
         }
 
         // return.
@@ -983,12 +983,12 @@ public sealed class EntryBrowserForm : DevExpress.XtraEditors.XtraForm
     {
         if (ev.Control)
         {
-            ValueConverter.aopc(ev.KeyCode, this.cbLyDo, this.btAdd);
+            ValueConverter.HandleShortcut(ev.KeyCode, this.cbLyDo, this.btAdd);
         }
     }
     private void gridControl1_Enter(object sender, EventArgs ev)
     {
-        ValueConverter.aope(UiHelper.artk);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText35);
     }
     /// <summary>
     /// Stores the key and two display fields of the first selected row, sets the result to 1 and
@@ -1010,7 +1010,7 @@ public sealed class EntryBrowserForm : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception)
         {
-            MessageBox.Show(StringTable.ains(1114685906), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.ains(1114685906), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         this.resultCode = 1;
@@ -1032,11 +1032,11 @@ public sealed class EntryBrowserForm : DevExpress.XtraEditors.XtraForm
     }
     private void teSearch_Enter(object sender, EventArgs ev)
     {
-        ValueConverter.aope(UiHelper.artk);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText35);
     }
     private void cbHD_Enter(object sender, EventArgs ev)
     {
-        ValueConverter.aope(UiHelper.artk);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText35);
     }
 
     private void mo_KeyDown(object sender, KeyEventArgs ev)
@@ -1107,7 +1107,7 @@ public sealed class EntryBrowserForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void mo_Closing(object sender, FormClosingEventArgs ev)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
     private void cbWh_SelectedIndexChanged(object sender, EventArgs ev)
     {
@@ -1167,7 +1167,7 @@ public sealed class EntryBrowserForm : DevExpress.XtraEditors.XtraForm
         catch (Exception)
         {
             this.message = StringTable.ains(1114685906);
-            MessageBox.Show(this.message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(this.message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         DetailForm3 detail = new DetailForm3(this.documentKind, this.selectedNumber, this);
@@ -1202,20 +1202,20 @@ public sealed class EntryBrowserForm : DevExpress.XtraEditors.XtraForm
         for (limax = 0; limax < arrNo.Length; limax++)
         {
             xQuat = new RecordWriter3();
-            xQuat.ojc(RecordWriter3.BatchAction.Update, this.lydjHD);
+            xQuat.Begin(RecordWriter3.BatchAction.Update, this.lydjHD);
 
             if (eventArgs.Item.Hint == StringTable.ains(1114680445))
             {
-                xQuat.ojd(StringTable.ains(1114700156), true);
+                xQuat.SetValue(StringTable.ains(1114700156), true);
             }
             else if (eventArgs.Item.Hint == StringTable.ains(1114674242))
             {
-                xQuat.ojd(StringTable.ains(1114700156), false);
+                xQuat.SetValue(StringTable.ains(1114700156), false);
             }
-            xQuat.ojc(StringTable.ains(1114684745), StringTable.ains(1114673589), arrNo[limax], string.Empty);
-            xQuat.ojf();
+            xQuat.AddWhere(StringTable.ains(1114684745), StringTable.ains(1114673589), arrNo[limax], string.Empty);
+            xQuat.EndCommand();
 
-            int i = xQuat.ojc(out ss);
+            int i = xQuat.Execute(out ss);
             xQuat = null;
             if (i == 0)
             {

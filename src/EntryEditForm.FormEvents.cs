@@ -45,7 +45,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 			_unitCode = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114638846)));
 			_linkKey = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1115346733)));
 			_refCode = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1115303027)));
-			priceCalculator.urf(_dsc1, _dsn1, statusEdit.Text, Convert.ToDecimal(amountEdit.EditValue));
+			priceCalculator.GetCostPrice(_dsc1, _dsn1, statusEdit.Text, Convert.ToDecimal(amountEdit.EditValue));
 			_rate = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1115372093)));
 		}
 		catch (Exception ex) { }
@@ -189,7 +189,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 			{
 				System.Windows.Forms.SendKeys.Send(StringTable.ains(1114641750));
 				System.Windows.Forms.SendKeys.Send(StringTable.ains(1114641750));
-				e.ErrorText = UiHelper.arsc;
+				e.ErrorText = UiHelper.LocalizedText02;
 				e.Value = null;
 				e.Valid = false;
 			}
@@ -214,7 +214,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 		}
 		if (editMode == ValueConverter.EditMode.Add || editMode == ValueConverter.EditMode.New)
 		{
-			DialogResult _result = MessageBox.Show(string.Format(StringTable.ains(1114701815), codeEdit.EditValue), AppInfo.ahln, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+			DialogResult _result = MessageBox.Show(string.Format(StringTable.ains(1114701815), codeEdit.EditValue), AppInfo.Title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 			// Yes saves and keeps the form open. Cancel keeps it open. No closes the form, and in
 			// New mode it first calls SaveRecord(false).
 			if (_result == DialogResult.Yes)
@@ -236,7 +236,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 		}
 		// Runs on every close that gets past the prompts above.
 		appData.SaveHistory(recordId, historyKey, false, string.Empty, string.Empty);
-		ValueConverter.aope(UiHelper.arsr);
+		ValueConverter.ShowStatus(UiHelper.EmptyText);
 	}
 	/// <summary>
 	/// Picks a record for the header. This is only allowed while the grid has no lines, so existing
@@ -248,15 +248,15 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 		if (_data == null) { return; }
 		if (_data.Rows.Count > 0)
 		{
-			MessageBox.Show(StringTable.ains(1115460427), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(StringTable.ains(1115460427), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			return;
 		}
 		LookupDialog _lookupDialog = new LookupDialog();
-		if (_lookupDialog.aurc() == 1)
+		if (_lookupDialog.Run() == 1)
 		{
 			appData.SetupLookUpFiltered(customerLookup, StringTable.ains(1114699693));
-			customerLookup.EditValue = _lookupDialog.hpf();
-			statusEdit.EditValue = appData.GetFirstDisplayName(_lookupDialog.hpf());
+			customerLookup.EditValue = _lookupDialog.GetSelectedCode();
+			statusEdit.EditValue = appData.GetFirstDisplayName(_lookupDialog.GetSelectedCode());
 			return;
 		}
 		// When the dialog does not return 1, the selection is cleared instead of keeping the old
@@ -430,27 +430,27 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 	}
 	private void ShowNoticeR(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.arsv);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText20);
 	}
 	private void ShowNoticeS(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.arsw);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText21);
 	}
 	private void ShowNoticeT(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.LocalizedText22);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText22);
 	}
 	private void ShowNoticeU(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.arty);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText49);
 	}
 	private void ShowNoticeV(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.LocalizedText24);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText24);
 	}
 	private void ShowNoticeW(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.arta);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText25);
 	}
 	private void OnPlaceholderX(object sender, EventArgs e)
 	{
@@ -474,7 +474,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 	private void DisableKeyPreview(object sender, EventArgs e)
 	{
 		KeyPreview = false;
-		ValueConverter.aope(UiHelper.arth);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText32);
 	}
 	private void EnableKeyPreview(object sender, EventArgs e)
 	{
@@ -489,97 +489,97 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 	}
 	private void ShowNoticeKe(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artp);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText40);
 	}
 	private void ShowNoticeKf(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.LocalizedText41);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText41);
 	}
 	private void ShowNoticeKg(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artr);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText42);
 	}
 	private void ShowNoticeKh(object sender, EventArgs e)
 	{
 		// Shows the hint and then runs the add-code action.
-		ValueConverter.aope(UiHelper.arts);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText43);
 		OnCodeAddClicked(sender, e);
 	}
 	private void ShowNoticeKi(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artu);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText45);
 	}
 	private void ShowNoticeKj(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artx);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText48);
 	}
 	private void ShowNoticeKk(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artt);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText44);
 	}
 	private void ShowNoticeKl(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artz);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText50);
 	}
 	private void ShowNoticeKm(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artz);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText50);
 	}
 	private void ShowNoticeKn(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artz);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText50);
 	}
 	private void ShowNoticeKo(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artz);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText50);
 	}
 	private void ShowNoticeKp(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artz);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText50);
 	}
 	private void ClearNoticeQ(object sender, EventArgs e)
 	{
-		ValueConverter.aope(string.Empty);
+		ValueConverter.ShowStatus(string.Empty);
 	}
 	private void ClearNoticeR(object sender, EventArgs e)
 	{
-		ValueConverter.aope(string.Empty);
+		ValueConverter.ShowStatus(string.Empty);
 	}
 	private void ClearNoticeS(object sender, EventArgs e)
 	{
-		ValueConverter.aope(string.Empty);
+		ValueConverter.ShowStatus(string.Empty);
 	}
 	private void ClearNoticeT(object sender, EventArgs e)
 	{
-		ValueConverter.aope(string.Empty);
+		ValueConverter.ShowStatus(string.Empty);
 	}
 	private void ClearNoticeU(object sender, EventArgs e)
 	{
-		ValueConverter.aope(string.Empty);
+		ValueConverter.ShowStatus(string.Empty);
 	}
 	private void ShowNoticeKv(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artp);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText40);
 	}
 	private void ShowNoticeKw(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artu);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText45);
 	}
 	private void ShowNoticeKx(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artv);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText46);
 	}
 	private void ShowNoticeKy(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artw);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText47);
 	}
 	private void ShowNoticeKz(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artx);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText48);
 	}
 	private void ShowNoticeLa(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artx);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText48);
 	}
 	private void OpenLookupForFirstField(object sender, EventArgs e)
 	{
@@ -723,7 +723,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 		// stops.
 		if (_proCode.Equals(string.Empty))
 		{
-			MessageBox.Show(string.Format(StringTable.ains(1115376649)), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(string.Format(StringTable.ains(1115376649)), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 		_record = new EntryRecord(_lineKey, _proCode);
@@ -742,7 +742,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 		_record.eqw(_lineAmount);
 		_record.eqy(_rate);
 		_record.eqw(_refCode);
-		if (_record.aund() == 0)
+		if (_record.ShowEditor() == 0)
 		{
 			gridView.SetRowCellValue(_rowHandle, StringTable.ains(1114663655), _record.eqo());
 			gridView.SetRowCellValue(_rowHandle, StringTable.ains(1114698715), _record.aunc());
@@ -770,16 +770,16 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 		DataTable _data = (DataTable)grid.DataSource;
 		if (editMode == ValueConverter.EditMode.Add)
 		{
-			MessageBox.Show(StringTable.ains(1115460407), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(StringTable.ains(1115460407), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			return;
 		}
 		if (_data.Rows.Count > 0)
 		{
-			MessageBox.Show(StringTable.ains(1115459651), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(StringTable.ains(1115459651), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			return;
 		}
 		ChildForm _childForm = new ChildForm(StringTable.ains(1114680945));
-		if (_childForm.auiy() == 1)
+		if (_childForm.ShowAndGetResult() == 1)
 		{
 			referenceNumberEdit.EditValue = _childForm.auiz();
 			customerLookup.EditValue = _childForm.aujb();
@@ -794,13 +794,13 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 		// A reference number has to be set first, because it is passed to the dialog.
 		if (referenceNumberEdit.Text.Trim().Equals(string.Empty))
 		{
-			MessageBox.Show(StringTable.ains(1115459623), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(StringTable.ains(1115459623), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			return;
 		}
 		CustomerEditorDialog _editorDialog = new CustomerEditorDialog(referenceNumberEdit.Text, StringTable.ains(1114679517));
-		if (_editorDialog.avka() == 1)
+		if (_editorDialog.ShowAndGetResult() == 1)
 		{
-			AddRecordRow(_editorDialog.ymz(), _editorDialog.yna());
+			AddRecordRow(_editorDialog.GetCode(), _editorDialog.GetAccount());
 		}
 	}
 	private void AddRecordRow(string name, string code)
@@ -811,16 +811,16 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 		string _lineKey = string.Empty;
 		_lineNo = 0;
 		// A code that is already in the table is rejected, so each code gets at most one line.
-		if (ValueConverter.aopd(lineTable, StringTable.ains(1115457886), code) > -1)
+		if (ValueConverter.FindRowIndex(lineTable, StringTable.ains(1115457886), code) > -1)
 		{
-			MessageBox.Show(StringTable.ains(1115459814), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(StringTable.ains(1115459814), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			return;
 		}
-		queryRunner.aocl(StringTable.ains(1115344559));
-		queryRunner.aocl(StringTable.ains(1114869133), (object)code);
+		queryRunner.SetSql(StringTable.ains(1115344559));
+		queryRunner.AddParameter(StringTable.ains(1114869133), (object)code);
 		_table = null;
 		// A result above 0 ends the method with no new line and no recalculation.
-		if (queryRunner.aocl(StringTable.ains(1114678444), ref _table, true) > 0)
+		if (queryRunner.Query(StringTable.ains(1114678444), ref _table, true) > 0)
 		{
 			return;
 		}
@@ -828,32 +828,32 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 		{
 			_index = 0;
 			itemCount++;
-			_lineNo = ValueConverter.awci(lineTable);
+			_lineNo = ValueConverter.GetMaxLineNumber(lineTable);
 			// The key joins the amount text, the current ticks and a running counter, so two lines
 			// added in the same tick still get different keys.
 			_lineKey = StringTable.ains(1114678098) + amountEdit2.Text + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + itemCount.ToString();
 			// The new line number is one past the value returned from lineTable. For example, a
 			// return of 4 gives line 5.
 			_lineNo++;
-			string _unitCode = ValueConverter.awcr(_table.Rows[_index][StringTable.ains(1114682231)]);
+			string _unitCode = ValueConverter.ToText(_table.Rows[_index][StringTable.ains(1114682231)]);
 			_row = lineTable.NewRow();
 			_row[StringTable.ains(1114679833)] = _lineKey;
 			_row[StringTable.ains(1114638846)] = StringTable.ains(1114642196);
-			_row[StringTable.ains(1114769599)] = ValueConverter.awcr(_table.Rows[_index][StringTable.ains(1114769599)]);
+			_row[StringTable.ains(1114769599)] = ValueConverter.ToText(_table.Rows[_index][StringTable.ains(1114769599)]);
 			_row[StringTable.ains(1114682231)] = _unitCode;
 			_row[StringTable.ains(1114698683)] = _lineNo;
-			_row[StringTable.ains(1114663675)] = ValueConverter.awcr(_table.Rows[_index][StringTable.ains(1114663675)]);
-			_row[StringTable.ains(1114645252)] = ValueConverter.awcr(_table.Rows[_index][StringTable.ains(1114645252)]);
+			_row[StringTable.ains(1114663675)] = ValueConverter.ToText(_table.Rows[_index][StringTable.ains(1114663675)]);
+			_row[StringTable.ains(1114645252)] = ValueConverter.ToText(_table.Rows[_index][StringTable.ains(1114645252)]);
 			// Quantity and line amount start at 0, so the line adds nothing to the totals until it
 			// is edited.
 			_row[StringTable.ains(1114698715)] = 0;
-			_row[StringTable.ains(1115372148)] = ValueConverter.awct(_table.Rows[_index][StringTable.ains(1115372148)]);
-			_row[StringTable.ains(1114663655)] = ValueConverter.awcr(_table.Rows[_index][StringTable.ains(1114663655)]);
-			_row[StringTable.ains(1114663786)] = ValueConverter.awct(_table.Rows[_index][StringTable.ains(1114663786)]);
-			_row[StringTable.ains(1114760780)] = ValueConverter.awct(_table.Rows[_index][StringTable.ains(1114760780)]);
+			_row[StringTable.ains(1115372148)] = ValueConverter.ToDecimal(_table.Rows[_index][StringTable.ains(1115372148)]);
+			_row[StringTable.ains(1114663655)] = ValueConverter.ToText(_table.Rows[_index][StringTable.ains(1114663655)]);
+			_row[StringTable.ains(1114663786)] = ValueConverter.ToDecimal(_table.Rows[_index][StringTable.ains(1114663786)]);
+			_row[StringTable.ains(1114760780)] = ValueConverter.ToDecimal(_table.Rows[_index][StringTable.ains(1114760780)]);
 			_row[StringTable.ains(1114637804)] = 0;
-			_row[StringTable.ains(1114760759)] = ValueConverter.awct(_table.Rows[_index][StringTable.ains(1114760759)]);
-			_row[StringTable.ains(1115457886)] = ValueConverter.awcr(_table.Rows[_index][StringTable.ains(1114644440)]);
+			_row[StringTable.ains(1114760759)] = ValueConverter.ToDecimal(_table.Rows[_index][StringTable.ains(1114760759)]);
+			_row[StringTable.ains(1115457886)] = ValueConverter.ToText(_table.Rows[_index][StringTable.ains(1114644440)]);
 			lineTable.Rows.Add(_row);
 		}
 		CalculateTotals();

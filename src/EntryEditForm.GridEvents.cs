@@ -26,12 +26,12 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
                     // BeginEdit and EndEdit wrap each row so its discount columns and status
                     // change as one edit instead of raising a change per column.
                     dtCTHoaDon.Rows[i].BeginEdit();
-                    magiamgia = ValueConverter.awcr(dtCTHoaDon.Rows[i]["ma_giamgia"]);
-                    tiengiamTongHd = ValueConverter.awcr(dtCTHoaDon.Rows[i]["tiengiam_tonghd"]);
-                    ma_chietkhau = ValueConverter.awcr(dtCTHoaDon.Rows[i]["ma_chietkhau"]);
+                    magiamgia = ValueConverter.ToText(dtCTHoaDon.Rows[i]["ma_giamgia"]);
+                    tiengiamTongHd = ValueConverter.ToText(dtCTHoaDon.Rows[i]["tiengiam_tonghd"]);
+                    ma_chietkhau = ValueConverter.ToText(dtCTHoaDon.Rows[i]["ma_chietkhau"]);
                     if (discountTypeEdit.Text.Equals(StringTable.ains(1115022791)))
                     {
-                        decimal thanhtiendgia = ValueConverter.awct(dtCTHoaDon.Rows[i]["thanhtien"]);
+                        decimal thanhtiendgia = ValueConverter.ToDecimal(dtCTHoaDon.Rows[i]["thanhtien"]);
                         decimal ti_le_chiet_khau = 0;
                         decimal tien_chiet_khau = 0;
                         // An empty document-level amount means the line's discount comes from the
@@ -43,14 +43,14 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
                             {
                                 // The out parameter replaces the code read from the row, so the
                                 // code written back is the one the rate was resolved with.
-                                ti_le_chiet_khau = priceCalculator.urd(magiamgia, out ma_chietkhau);
-                                tien_chiet_khau = priceCalculator.ure(thanhtiendgia, ti_le_chiet_khau, ma_chietkhau);
+                                ti_le_chiet_khau = priceCalculator.CalculateCommission(magiamgia, out ma_chietkhau);
+                                tien_chiet_khau = priceCalculator.CalculateDiscountAmount(thanhtiendgia, ti_le_chiet_khau, ma_chietkhau);
                             }
                             else if (adjustmentMode.Equals(StringTable.ains(1114674242)))
                             {
                                 ti_le_chiet_khau = baseAmount;
                                 ma_chietkhau = batchNumber;
-                                tien_chiet_khau = priceCalculator.ure(thanhtiendgia, ti_le_chiet_khau, ma_chietkhau);
+                                tien_chiet_khau = priceCalculator.CalculateDiscountAmount(thanhtiendgia, ti_le_chiet_khau, ma_chietkhau);
                             }
                             else if (adjustmentMode.Equals(StringTable.ains(1114674298)))
                             {
@@ -59,7 +59,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
                                 // is returned alongside it.
                                 ti_le_chiet_khau = priceCalculator.ure(amountEdit2.Text, out _ma_chietkhau);
                                 ma_chietkhau = _ma_chietkhau;
-                                tien_chiet_khau = priceCalculator.ure(thanhtiendgia, ti_le_chiet_khau, ma_chietkhau);
+                                tien_chiet_khau = priceCalculator.CalculateDiscountAmount(thanhtiendgia, ti_le_chiet_khau, ma_chietkhau);
                             }
                             else
                             {
@@ -67,13 +67,13 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
                                 // rate and code.
                                 ti_le_chiet_khau = AppSettings.aoho;
                                 ma_chietkhau = AppSettings.aomh;
-                                tien_chiet_khau = priceCalculator.ure(thanhtiendgia, ti_le_chiet_khau, ma_chietkhau);
+                                tien_chiet_khau = priceCalculator.CalculateDiscountAmount(thanhtiendgia, ti_le_chiet_khau, ma_chietkhau);
                             }
                         }
                         else
                         {
                             ti_le_chiet_khau = priceCalculator.ure(magiamgia, tiengiamTongHd, out ma_chietkhau);
-                            tien_chiet_khau = priceCalculator.ure(thanhtiendgia, ti_le_chiet_khau, ma_chietkhau);
+                            tien_chiet_khau = priceCalculator.CalculateDiscountAmount(thanhtiendgia, ti_le_chiet_khau, ma_chietkhau);
                         }
                         // Rate, amount and code are written together so the three columns always
                         // describe the same discount.
@@ -95,7 +95,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
                     }
                     // The status is overwritten only when it is not already the one excluded
                     // value. A row in that state keeps it through recalculation.
-                    if (!ValueConverter.awcr(dtCTHoaDon.Rows[i]["tinhtrang_tb"]).Equals(StringTable.ains(1114642196)))
+                    if (!ValueConverter.ToText(dtCTHoaDon.Rows[i]["tinhtrang_tb"]).Equals(StringTable.ains(1114642196)))
                     {
                         dtCTHoaDon.Rows[i]["tinhtrang_tb"] = StringTable.ains(1114642200);
                     }
@@ -143,12 +143,12 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
             {
                 decimal value = Convert.ToDecimal(numericEdit.EditValue);
                 AmountDialog frm = new AmountDialog();
-                frm.lwy(batchNumber);
-                frm.lwy(value);
-                if (frm.autq() == 1)
+                frm.SetText(batchNumber);
+                frm.SetAmount(value);
+                if (frm.ShowAndGetResult() == 1)
                 {
-                    batchNumber = frm.lwy();
-                    numericEdit.EditValue = frm.auto();
+                    batchNumber = frm.GetText();
+                    numericEdit.EditValue = frm.GetAmount();
                     // The amount-edit handler is reused with null arguments so the new code and
                     // value go through the same path as a manual edit.
                     AbsoluteAmountEdit(null, null);
@@ -247,19 +247,19 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
                     }
                     catch (Exception) { }
                     AmountDialog frmTax = new AmountDialog();
-                    frmTax.lwy(ma_chietkhau);
-                    frmTax.lwy(ptien_luu_tru);
+                    frmTax.SetText(ma_chietkhau);
+                    frmTax.SetAmount(ptien_luu_tru);
                     // This flag is set only for this dialog, not for the one opened from the
                     // code-add button.
-                    frmTax.lwq = true;
+                    frmTax.AllowNoteEdit = true;
                     // Nothing is written unless the dialog returns 1.
-                    if (frmTax.autq()==1)
+                    if (frmTax.ShowAndGetResult()==1)
                     {
-                        ma_chietkhau = frmTax.lwy();
-                        ptien_luu_tru = frmTax.auto();
+                        ma_chietkhau = frmTax.GetText();
+                        ptien_luu_tru = frmTax.GetAmount();
                         // The discount amount is computed from the line total using the rate and
                         // code just chosen, before any cell is changed.
-                        decimal src_pttl_chietkhau = priceCalculator.ure(pttl_chietkhau, ptien_luu_tru, ma_chietkhau);
+                        decimal src_pttl_chietkhau = priceCalculator.CalculateDiscountAmount(pttl_chietkhau, ptien_luu_tru, ma_chietkhau);
                         gridView.SetRowCellValue(e.RowHandle, "ma_chietkhau", ma_chietkhau);
                         gridView.SetRowCellValue(e.RowHandle, "tl_chietkhau", ptien_luu_tru);
                         gridView.SetRowCellValue(e.RowHandle, "tien_goc_chietkhau", ptien_luu_tru);

@@ -23,10 +23,10 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 
         foreach (DataRow row in lineTable.Rows)
         {
-            String lineId = ValueConverter.awcr(row[StringTable.ains(1114679833)]);
-            int expected = ValueConverter.awcu(row[StringTable.ains(1114698715)]);
-            String itemCode = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
-            decimal factor = ValueConverter.awct(row[StringTable.ains(1115372093)]);
+            String lineId = ValueConverter.ToText(row[StringTable.ains(1114679833)]);
+            int expected = ValueConverter.ToInt(row[StringTable.ains(1114698715)]);
+            String itemCode = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
+            decimal factor = ValueConverter.ToDecimal(row[StringTable.ains(1115372093)]);
             // Convert.ToInt32 on a decimal rounds to the nearest whole number, with ties going to
             // even. A factor of 2.5 becomes 2 and 3.5 becomes 4, so a fractional factor changes
             // the expected count.
@@ -34,12 +34,12 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 
             // Only lines whose column holds this one value are compared. All other lines are never
             // counted as mismatches.
-            if (ValueConverter.awcr(row[StringTable.ains(1114769599)]).Equals(StringTable.ains(1114675194)))
+            if (ValueConverter.ToText(row[StringTable.ains(1114769599)]).Equals(StringTable.ains(1114675194)))
             {
                 int linked = CountLinkedRows(lineId);
                 if (expected != linked)
                 {
-                    message = message + StringTable.ains(1114928185) + itemCode + StringTable.ains(1114670877) + ValueConverter.awcr(row[StringTable.ains(1114645252)]) + StringTable.ains(1115375216);
+                    message = message + StringTable.ains(1114928185) + itemCode + StringTable.ains(1114670877) + ValueConverter.ToText(row[StringTable.ains(1114645252)]) + StringTable.ains(1115375216);
                     mismatchCount++;
                 }
             }
@@ -53,7 +53,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         {
             if (!isEmbedded)
             {
-                MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
             result = 1;
         }
@@ -70,7 +70,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         int count = 0;
         foreach (DataRow row in entryTable.Rows)
         {
-            if (ValueConverter.awcr(row[StringTable.ains(1114679833)]).Equals(lineId))
+            if (ValueConverter.ToText(row[StringTable.ains(1114679833)]).Equals(lineId))
             {
                 count++;
             }
@@ -120,28 +120,28 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         String query = StringTable.ains(1115386140) + debitColumn + StringTable.ains(1115419818) + creditColumn + StringTable.ains(1115386353) + debitColumn;
 
         DataTable table = null;
-        writer.ojc(RecordWriter3.BatchAction.Query);
-        writer.ojc(query);
-        writer.ojd(StringTable.ains(1114679816), (object)documentCode);
+        writer.Begin(RecordWriter3.BatchAction.Query);
+        writer.SetSql(query);
+        writer.SetValue(StringTable.ains(1114679816), (object)documentCode);
         // A nonzero return from the query call is treated as failure, and nothing is posted.
-        if (writer.ojc(ref table) > 0)
+        if (writer.Run(ref table) > 0)
         {
             return;
         }
 
         foreach (DataRow row in table.Rows)
         {
-            decimal amount = ValueConverter.awct(row[StringTable.ains(1114927170)]);
+            decimal amount = ValueConverter.ToDecimal(row[StringTable.ains(1114927170)]);
             // Amounts are rounded away from zero here, so with 2 places 2.345 becomes 2.35, where
             // the default rule would give 2.34.
             amount = Math.Round(amount, AppSettings.aohd, MidpointRounding.AwayFromZero);
-            String account = ValueConverter.awcr(row[StringTable.ains(1114927217)]);
+            String account = ValueConverter.ToText(row[StringTable.ains(1114927217)]);
 
             // For these two types the posted amount comes from priceCalculator.uri, not from the
             // row's amount. A line is written only when that result is positive.
             if (paymentType.Equals(StringTable.ains(1115338168)) || paymentType.Equals(StringTable.ains(1114680627)))
             {
-                decimal lineAmount = priceCalculator.uri(documentCode, statusEdit.Text, Convert.ToDecimal(amountEdit.EditValue), account, paymentType, ref writer);
+                decimal lineAmount = priceCalculator.GetAccountAmount(documentCode, statusEdit.Text, Convert.ToDecimal(amountEdit.EditValue), account, paymentType, ref writer);
 
                 // For this type the row's account is always replaced by a fixed journal account
                 // before posting.
@@ -180,18 +180,18 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
     {
         String query = StringTable.ains(1115378221);
         DataTable table = null;
-        writer.ojc(RecordWriter3.BatchAction.Query);
-        writer.ojc(query);
-        writer.ojd(StringTable.ains(1115378400), (object)documentNumber);
-        if (writer.ojc(ref table) > 0)
+        writer.Begin(RecordWriter3.BatchAction.Query);
+        writer.SetSql(query);
+        writer.SetValue(StringTable.ains(1115378400), (object)documentNumber);
+        if (writer.Run(ref table) > 0)
         {
             return;
         }
 
         foreach (DataRow row in table.Rows)
         {
-            String lineId = ValueConverter.awcr(row[StringTable.ains(1114679833)]);
-            priceCalculator.urd(lineId, ValueConverter.awcr(row[StringTable.ains(1114679816)]), ValueConverter.awcr(row[StringTable.ains(1115346733)]), ValueConverter.awcr(row[StringTable.ains(1114663675)]), ref writer);
+            String lineId = ValueConverter.ToText(row[StringTable.ains(1114679833)]);
+            priceCalculator.urd(lineId, ValueConverter.ToText(row[StringTable.ains(1114679816)]), ValueConverter.ToText(row[StringTable.ains(1115346733)]), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ref writer);
         }
     }
 
@@ -236,43 +236,43 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
             // The document code is taken from the editor on every row, replacing the recordId
             // value used above. Written rows therefore carry the code as currently shown.
             documentCode = codeEdit.Text.Trim();
-            entryId = ValueConverter.awcr(row[StringTable.ains(1115342924)]);
-            String rowState = ValueConverter.awcr(row[StringTable.ains(1114638846)]);
+            entryId = ValueConverter.ToText(row[StringTable.ains(1115342924)]);
+            String rowState = ValueConverter.ToText(row[StringTable.ains(1114638846)]);
 
             // Rows in this state get the document code as a prefix to the line id. Rows in any
             // other state keep their line id as stored.
             if (rowState.Equals(StringTable.ains(1114642196)))
             {
-                lineKey = documentCode + ValueConverter.awcr(row[StringTable.ains(1114679833)]);
+                lineKey = documentCode + ValueConverter.ToText(row[StringTable.ains(1114679833)]);
             }
             else if (rowState.Equals(StringTable.ains(1115299487)))
             {
-                lineKey = ValueConverter.awcr(row[StringTable.ains(1114679833)]);
+                lineKey = ValueConverter.ToText(row[StringTable.ains(1114679833)]);
                 if (isInnerForm)
                 {
                     // Two deletes are queued per copied row: one keyed by entry id, and one keyed
                     // by entry id plus line key. Each is closed with ojf before the next one
                     // starts.
-                    writer.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1114959092));
-                    writer.ojc(StringTable.ains(1114958470), StringTable.ains(1114673589), (object)entryId, StringTable.ains(1114674021));
-                    writer.ojf();
-                    writer.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1115007464));
-                    writer.ojc(StringTable.ains(1114958470), StringTable.ains(1114673589), (object)entryId, StringTable.ains(1114745452));
-                    writer.ojc(StringTable.ains(1114644440), StringTable.ains(1114673589), (object)lineKey, StringTable.ains(1114674021));
-                    writer.ojf();
+                    writer.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1114959092));
+                    writer.AddWhere(StringTable.ains(1114958470), StringTable.ains(1114673589), (object)entryId, StringTable.ains(1114674021));
+                    writer.EndCommand();
+                    writer.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1115007464));
+                    writer.AddWhere(StringTable.ains(1114958470), StringTable.ains(1114673589), (object)entryId, StringTable.ains(1114745452));
+                    writer.AddWhere(StringTable.ains(1114644440), StringTable.ains(1114673589), (object)lineKey, StringTable.ains(1114674021));
+                    writer.EndCommand();
                 }
             }
             else
             {
-                lineKey = ValueConverter.awcr(row[StringTable.ains(1114679833)]);
+                lineKey = ValueConverter.ToText(row[StringTable.ains(1114679833)]);
             }
 
-            priceCalculator.ure(entryId, ValueConverter.awcr(row[StringTable.ains(1114663675)]), lineKey, ValueConverter.awcr(row[StringTable.ains(1115346733)]), documentCode, referenceId, Convert.ToString(categoryComboBox.EditValue), ValueConverter.awct(row[StringTable.ains(1114663786)]), ref writer);
+            priceCalculator.ure(entryId, ValueConverter.ToText(row[StringTable.ains(1114663675)]), lineKey, ValueConverter.ToText(row[StringTable.ains(1115346733)]), documentCode, referenceId, Convert.ToString(categoryComboBox.EditValue), ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ref writer);
             // Linked entries are written only when AppSettings.aoop is 0, the same condition used
             // when clearing them.
             if (AppSettings.aoop == 0)
             {
-                priceCalculator.urd(lineKey, documentCode, ValueConverter.awcr(row[StringTable.ains(1115346733)]), referenceId, categoryComboBox.EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1114663675)]), entryId, ref writer);
+                priceCalculator.urd(lineKey, documentCode, ValueConverter.ToText(row[StringTable.ains(1115346733)]), referenceId, categoryComboBox.EditValue.ToString(), ValueConverter.ToText(row[StringTable.ains(1114663675)]), entryId, ref writer);
             }
         }
     }
@@ -284,10 +284,10 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void LoadRecord(String documentNumber)
     {
-        queryRunner.aocl(StringTable.ains(1115386249));
-        queryRunner.aocl(StringTable.ains(1114698231), (object)documentNumber);
+        queryRunner.SetSql(StringTable.ains(1115386249));
+        queryRunner.AddParameter(StringTable.ains(1114698231), (object)documentNumber);
         DataTable table = null;
-        if (queryRunner.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114678444), ref table, true) > 0)
         {
             return;
         }
@@ -298,47 +298,47 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         // came back.
         if (!skipHistory)
         {
-            appData.SaveHistory(documentNumber, historyKey, true, ValueConverter.aopd(), PermissionChecker.ChildSettings);
+            appData.SaveHistory(documentNumber, historyKey, true, ValueConverter.GetMachineName(), PermissionChecker.ChildSettings);
         }
 
         if (table != null && table.Rows.Count > 0)
         {
             DataRow row = table.Rows[0];
 
-            codeEdit.EditValue = ValueConverter.awcr(row[StringTable.ains(1114679816)]);
-            amountEdit2.EditValue = ValueConverter.awcr(row[StringTable.ains(1114698511)]);
-            lastPartyId = ValueConverter.awcr(row[StringTable.ains(1115362039)]);
-            categoryComboBox.EditValue = ValueConverter.awcr(row[StringTable.ains(1115362039)]);
-            dateEdit.EditValue = ValueConverter.aopc(row[StringTable.ains(1114686090)]);
-            customerLookup.EditValue = ValueConverter.awcr(row[StringTable.ains(1114698741)]);
-            statusEdit.EditValue = ValueConverter.awcr(row[StringTable.ains(1114681173)]);
-            amountEdit.EditValue = ValueConverter.awct(row[StringTable.ains(1114698528)]);
-            noteEdit.EditValue = ValueConverter.awcr(row[StringTable.ains(1114686122)]);
-            discountEdit.EditValue = ValueConverter.awct(row[StringTable.ains(1114645807)]);
-            discountTypeEdit.EditValue = ValueConverter.awcr(row[StringTable.ains(1114887335)]);
-            subtotalEdit.EditValue = ValueConverter.awct(row[StringTable.ains(1114760759)]);
-            netTotalEdit.EditValue = ValueConverter.awct(row[StringTable.ains(1115372470)]);
-            discountAmountEdit.EditValue = ValueConverter.awct(row[StringTable.ains(1115372422)]);
+            codeEdit.EditValue = ValueConverter.ToText(row[StringTable.ains(1114679816)]);
+            amountEdit2.EditValue = ValueConverter.ToText(row[StringTable.ains(1114698511)]);
+            lastPartyId = ValueConverter.ToText(row[StringTable.ains(1115362039)]);
+            categoryComboBox.EditValue = ValueConverter.ToText(row[StringTable.ains(1115362039)]);
+            dateEdit.EditValue = ValueConverter.FromDbNull(row[StringTable.ains(1114686090)]);
+            customerLookup.EditValue = ValueConverter.ToText(row[StringTable.ains(1114698741)]);
+            statusEdit.EditValue = ValueConverter.ToText(row[StringTable.ains(1114681173)]);
+            amountEdit.EditValue = ValueConverter.ToDecimal(row[StringTable.ains(1114698528)]);
+            noteEdit.EditValue = ValueConverter.ToText(row[StringTable.ains(1114686122)]);
+            discountEdit.EditValue = ValueConverter.ToDecimal(row[StringTable.ains(1114645807)]);
+            discountTypeEdit.EditValue = ValueConverter.ToText(row[StringTable.ains(1114887335)]);
+            subtotalEdit.EditValue = ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]);
+            netTotalEdit.EditValue = ValueConverter.ToDecimal(row[StringTable.ains(1115372470)]);
+            discountAmountEdit.EditValue = ValueConverter.ToDecimal(row[StringTable.ains(1115372422)]);
 
             // The date mode comes from one column, lowercased, when it holds a value. Otherwise it
             // falls back to a second column as stored.
-            if (ValueConverter.awcy(row[StringTable.ains(1115417916)]).HasValue)
+            if (ValueConverter.ToNullableBool(row[StringTable.ains(1115417916)]).HasValue)
             {
-                String dateValue = ValueConverter.awcx(row[StringTable.ains(1115417916)]).ToString();
+                String dateValue = ValueConverter.ToBool(row[StringTable.ains(1115417916)]).ToString();
                 dateMode = dateValue.ToLower();
             }
             else
             {
-                dateMode = ValueConverter.awcr(row[StringTable.ains(1115417890)]);
+                dateMode = ValueConverter.ToText(row[StringTable.ains(1115417890)]);
             }
 
-            costCode = ValueConverter.awcr(row[StringTable.ains(1115372455)]);
-            accountCode = ValueConverter.awcr(row[StringTable.ains(1115386620)]);
-            ownerName = ValueConverter.awcr(row[StringTable.ains(1115386592)]);
-            branchCode = ValueConverter.awcr(row[StringTable.ains(1114919451)]);
-            batchNumber = ValueConverter.awcr(row[StringTable.ains(1114773093)]);
-            numericEdit.EditValue = ValueConverter.awct(row[StringTable.ains(1115149258)]);
-            del = ValueConverter.awct(row[StringTable.ains(1115149258)]);
+            costCode = ValueConverter.ToText(row[StringTable.ains(1115372455)]);
+            accountCode = ValueConverter.ToText(row[StringTable.ains(1115386620)]);
+            ownerName = ValueConverter.ToText(row[StringTable.ains(1115386592)]);
+            branchCode = ValueConverter.ToText(row[StringTable.ains(1114919451)]);
+            batchNumber = ValueConverter.ToText(row[StringTable.ains(1114773093)]);
+            numericEdit.EditValue = ValueConverter.ToDecimal(row[StringTable.ains(1115149258)]);
+            del = ValueConverter.ToDecimal(row[StringTable.ains(1115149258)]);
             // customerLookup.EditValue was just set from a converted value, so it is read back
             // here as text.
             lastSearch = customerLookup.EditValue.ToString();
@@ -367,10 +367,10 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         String rateUnit = String.Empty;
         decimal rateFactor = 0;
 
-        queryRunner.aocl(StringTable.ains(1115461446));
-        queryRunner.aocl(StringTable.ains(1114698231), (object)documentNumber);
+        queryRunner.SetSql(StringTable.ains(1115461446));
+        queryRunner.AddParameter(StringTable.ains(1114698231), (object)documentNumber);
         DataTable table = null;
-        if (queryRunner.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114678444), ref table, true) > 0)
         {
             return;
         }
@@ -384,47 +384,47 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
                 DataRow source = table.Rows[i];
                 DataRow row = lineTable.NewRow();
 
-                lineNumber = Convert.ToInt32(ValueConverter.awcc(ValueConverter.awcr(source[StringTable.ains(1114679833)])));
+                lineNumber = Convert.ToInt32(ValueConverter.DigitsOnly(ValueConverter.ToText(source[StringTable.ains(1114679833)])));
 
-                row[StringTable.ains(1114679833)] = ValueConverter.awcr(source[StringTable.ains(1114679833)]);
+                row[StringTable.ains(1114679833)] = ValueConverter.ToText(source[StringTable.ains(1114679833)]);
                 row[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
                 if (isInnerForm)
                 {
                     row[StringTable.ains(1114638846)] = StringTable.ains(1115302977);
                 }
-                row[StringTable.ains(1114769599)] = ValueConverter.awcr(source[StringTable.ains(1114769599)]);
-                row[StringTable.ains(1114682231)] = ValueConverter.awcr(source[StringTable.ains(1114682231)]);
-                row[StringTable.ains(1114698683)] = ValueConverter.awcu(source[StringTable.ains(1114698683)]);
-                row[StringTable.ains(1114663675)] = ValueConverter.awcr(source[StringTable.ains(1114663675)]);
-                row[StringTable.ains(1114645252)] = ValueConverter.awcr(source[StringTable.ains(1114645252)]);
-                row[StringTable.ains(1114698715)] = ValueConverter.awct(source[StringTable.ains(1114698715)]);
-                row[StringTable.ains(1115457860)] = ValueConverter.awct(source[StringTable.ains(1114698715)]);
-                row[StringTable.ains(1115372148)] = ValueConverter.awct(source[StringTable.ains(1115372148)]);
-                row[StringTable.ains(1114663655)] = ValueConverter.awcr(source[StringTable.ains(1114663655)]);
-                row[StringTable.ains(1115457909)] = ValueConverter.awcr(source[StringTable.ains(1114663655)]);
-                row[StringTable.ains(1114663786)] = ValueConverter.awct(source[StringTable.ains(1114663786)]);
-                row[StringTable.ains(1114760780)] = ValueConverter.awct(source[StringTable.ains(1114760780)]);
-                row[StringTable.ains(1114637804)] = ValueConverter.awct(source[StringTable.ains(1114637804)]);
-                row[StringTable.ains(1114760759)] = ValueConverter.awct(source[StringTable.ains(1114760759)]);
-                row[StringTable.ains(1115372050)] = ValueConverter.awcr(source[StringTable.ains(1115372050)]);
-                row[StringTable.ains(1115415788)] = ValueConverter.awcr(source[StringTable.ains(1115415788)]);
-                row[StringTable.ains(1114663320)] = ValueConverter.awcr(source[StringTable.ains(1114663320)]);
-                row[StringTable.ains(1114676363)] = ValueConverter.awcr(source[StringTable.ains(1114676363)]);
-                row[StringTable.ains(1115346733)] = ValueConverter.awcr(source[StringTable.ains(1115295113)]);
-                row[StringTable.ains(1115303027)] = ValueConverter.awcr(source[StringTable.ains(1115378684)]);
-                row[StringTable.ains(1114833634)] = priceCalculator.ure(ValueConverter.awct(source[StringTable.ains(1114637804)]), ValueConverter.awct(source[StringTable.ains(1114760759)]), ValueConverter.awcr(source[StringTable.ains(1114773093)]));
-                row[StringTable.ains(1115372093)] = ValueConverter.awct(source[StringTable.ains(1115372093)]);
-                row[StringTable.ains(1114887458)] = ValueConverter.aopc(source[StringTable.ains(1114887458)]);
-                row[StringTable.ains(1114771203)] = ValueConverter.awcr(source[StringTable.ains(1114771203)]);
-                row[StringTable.ains(1114887174)] = ValueConverter.awcr(source[StringTable.ains(1114773093)]);
-                row[StringTable.ains(1115372079)] = ValueConverter.awct(source[StringTable.ains(1114760759)]);
+                row[StringTable.ains(1114769599)] = ValueConverter.ToText(source[StringTable.ains(1114769599)]);
+                row[StringTable.ains(1114682231)] = ValueConverter.ToText(source[StringTable.ains(1114682231)]);
+                row[StringTable.ains(1114698683)] = ValueConverter.ToInt(source[StringTable.ains(1114698683)]);
+                row[StringTable.ains(1114663675)] = ValueConverter.ToText(source[StringTable.ains(1114663675)]);
+                row[StringTable.ains(1114645252)] = ValueConverter.ToText(source[StringTable.ains(1114645252)]);
+                row[StringTable.ains(1114698715)] = ValueConverter.ToDecimal(source[StringTable.ains(1114698715)]);
+                row[StringTable.ains(1115457860)] = ValueConverter.ToDecimal(source[StringTable.ains(1114698715)]);
+                row[StringTable.ains(1115372148)] = ValueConverter.ToDecimal(source[StringTable.ains(1115372148)]);
+                row[StringTable.ains(1114663655)] = ValueConverter.ToText(source[StringTable.ains(1114663655)]);
+                row[StringTable.ains(1115457909)] = ValueConverter.ToText(source[StringTable.ains(1114663655)]);
+                row[StringTable.ains(1114663786)] = ValueConverter.ToDecimal(source[StringTable.ains(1114663786)]);
+                row[StringTable.ains(1114760780)] = ValueConverter.ToDecimal(source[StringTable.ains(1114760780)]);
+                row[StringTable.ains(1114637804)] = ValueConverter.ToDecimal(source[StringTable.ains(1114637804)]);
+                row[StringTable.ains(1114760759)] = ValueConverter.ToDecimal(source[StringTable.ains(1114760759)]);
+                row[StringTable.ains(1115372050)] = ValueConverter.ToText(source[StringTable.ains(1115372050)]);
+                row[StringTable.ains(1115415788)] = ValueConverter.ToText(source[StringTable.ains(1115415788)]);
+                row[StringTable.ains(1114663320)] = ValueConverter.ToText(source[StringTable.ains(1114663320)]);
+                row[StringTable.ains(1114676363)] = ValueConverter.ToText(source[StringTable.ains(1114676363)]);
+                row[StringTable.ains(1115346733)] = ValueConverter.ToText(source[StringTable.ains(1115295113)]);
+                row[StringTable.ains(1115303027)] = ValueConverter.ToText(source[StringTable.ains(1115378684)]);
+                row[StringTable.ains(1114833634)] = priceCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(source[StringTable.ains(1114637804)]), ValueConverter.ToDecimal(source[StringTable.ains(1114760759)]), ValueConverter.ToText(source[StringTable.ains(1114773093)]));
+                row[StringTable.ains(1115372093)] = ValueConverter.ToDecimal(source[StringTable.ains(1115372093)]);
+                row[StringTable.ains(1114887458)] = ValueConverter.FromDbNull(source[StringTable.ains(1114887458)]);
+                row[StringTable.ains(1114771203)] = ValueConverter.ToText(source[StringTable.ains(1114771203)]);
+                row[StringTable.ains(1114887174)] = ValueConverter.ToText(source[StringTable.ains(1114773093)]);
+                row[StringTable.ains(1115372079)] = ValueConverter.ToDecimal(source[StringTable.ains(1114760759)]);
 
                 // The rate values are passed by reference and are reset per row. A code with
                 // no rate row gets zero values and an empty unit.
                 rate = 0;
                 rateUnit = String.Empty;
                 rateFactor = 0;
-                ReadRateInfo(ValueConverter.awcr(source[StringTable.ains(1115346733)]), ref rate, ref rateUnit, ref rateFactor);
+                ReadRateInfo(ValueConverter.ToText(source[StringTable.ains(1115346733)]), ref rate, ref rateUnit, ref rateFactor);
                 row[StringTable.ains(1114882093)] = rate;
                 row[StringTable.ains(1114882108)] = rateUnit;
                 row[StringTable.ains(1114737381)] = rateFactor;
@@ -448,10 +448,10 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void ReadRateInfo(String code, ref decimal rate, ref String unit, ref decimal factor)
     {
-        queryRunner.aocl(StringTable.ains(1115460697));
-        queryRunner.aocl(StringTable.ains(1115344292), (object)code);
+        queryRunner.SetSql(StringTable.ains(1115460697));
+        queryRunner.AddParameter(StringTable.ains(1115344292), (object)code);
         DataTable table = null;
-        if (queryRunner.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114678444), ref table, true) > 0)
         {
             return;
         }
@@ -462,9 +462,9 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         }
 
         DataRow row = table.Rows[0];
-        rate = ValueConverter.awct(row[StringTable.ains(1114679962)]);
-        unit = ValueConverter.awcr(row[StringTable.ains(1114663403)]);
-        factor = ValueConverter.awct(row[StringTable.ains(1114666594)]);
+        rate = ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]);
+        unit = ValueConverter.ToText(row[StringTable.ains(1114663403)]);
+        factor = ValueConverter.ToDecimal(row[StringTable.ains(1114666594)]);
     }
 
     /// <summary>
@@ -473,10 +473,10 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void LoadLinkedEntries(String code)
     {
-        queryRunner.aocl(StringTable.ains(1115460663));
-        queryRunner.aocl(StringTable.ains(1115344292), (object)code);
+        queryRunner.SetSql(StringTable.ains(1115460663));
+        queryRunner.AddParameter(StringTable.ains(1115344292), (object)code);
         DataTable table = null;
-        if (queryRunner.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114678444), ref table, true) > 0)
         {
             return;
         }
@@ -488,17 +488,17 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
             for (int i = 0; i < table.Rows.Count; i++)
             {
                 DataRow source = table.Rows[i];
-                if (ValueConverter.aopd(entryTable, StringTable.ains(1115342924), ValueConverter.awcr(source[StringTable.ains(1115342924)])) == -1)
+                if (ValueConverter.FindRowIndex(entryTable, StringTable.ains(1115342924), ValueConverter.ToText(source[StringTable.ains(1115342924)])) == -1)
                 {
                     DataRow row = postingTable.NewRow();
-                    row[StringTable.ains(1114679833)] = ValueConverter.awcr(source[StringTable.ains(1114679833)]);
-                    row[StringTable.ains(1115379644)] = ValueConverter.awcr(source[StringTable.ains(1114958503)]);
-                    row[StringTable.ains(1115379630)] = ValueConverter.awcr(source[StringTable.ains(1114687429)]);
+                    row[StringTable.ains(1114679833)] = ValueConverter.ToText(source[StringTable.ains(1114679833)]);
+                    row[StringTable.ains(1115379644)] = ValueConverter.ToText(source[StringTable.ains(1114958503)]);
+                    row[StringTable.ains(1115379630)] = ValueConverter.ToText(source[StringTable.ains(1114687429)]);
                     row[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
-                    row[StringTable.ains(1114663675)] = ValueConverter.awcr(source[StringTable.ains(1114663675)]);
-                    row[StringTable.ains(1115342924)] = ValueConverter.awcr(source[StringTable.ains(1115342924)]);
-                    row[StringTable.ains(1115378781)] = ValueConverter.awcr(source[StringTable.ains(1114684745)]);
-                    row[StringTable.ains(1114663786)] = ValueConverter.awct(source[StringTable.ains(1114663786)]);
+                    row[StringTable.ains(1114663675)] = ValueConverter.ToText(source[StringTable.ains(1114663675)]);
+                    row[StringTable.ains(1115342924)] = ValueConverter.ToText(source[StringTable.ains(1115342924)]);
+                    row[StringTable.ains(1115378781)] = ValueConverter.ToText(source[StringTable.ains(1114684745)]);
+                    row[StringTable.ains(1114663786)] = ValueConverter.ToDecimal(source[StringTable.ains(1114663786)]);
                     postingTable.Rows.Add(row);
                 }
             }
@@ -507,11 +507,11 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 
     private void LoadDetailRows(String documentNumber)
     {
-        queryRunner.aocl(StringTable.ains(1115460959));
-        queryRunner.aocl(StringTable.ains(1114698231), (object)documentNumber);
-        queryRunner.aocl(StringTable.ains(1114839342), (object)referenceId);
+        queryRunner.SetSql(StringTable.ains(1115460959));
+        queryRunner.AddParameter(StringTable.ains(1114698231), (object)documentNumber);
+        queryRunner.AddParameter(StringTable.ains(1114839342), (object)referenceId);
         DataTable table = null;
-        if (queryRunner.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114678444), ref table, true) > 0)
         {
             return;
         }
@@ -524,12 +524,12 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
             {
                 DataRow source = table.Rows[i];
                 DataRow row = entryTable.NewRow();
-                row[StringTable.ains(1114679833)] = ValueConverter.awcr(source[StringTable.ains(1114679833)]);
-                row[StringTable.ains(1115346733)] = ValueConverter.awcr(source[StringTable.ains(1115346733)]);
+                row[StringTable.ains(1114679833)] = ValueConverter.ToText(source[StringTable.ains(1114679833)]);
+                row[StringTable.ains(1115346733)] = ValueConverter.ToText(source[StringTable.ains(1115346733)]);
                 row[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
-                row[StringTable.ains(1114663675)] = ValueConverter.awcr(source[StringTable.ains(1114663675)]);
-                row[StringTable.ains(1115342924)] = ValueConverter.awcr(source[StringTable.ains(1115342924)]);
-                row[StringTable.ains(1114663786)] = ValueConverter.awct(source[StringTable.ains(1114663786)]);
+                row[StringTable.ains(1114663675)] = ValueConverter.ToText(source[StringTable.ains(1114663675)]);
+                row[StringTable.ains(1115342924)] = ValueConverter.ToText(source[StringTable.ains(1115342924)]);
+                row[StringTable.ains(1114663786)] = ValueConverter.ToDecimal(source[StringTable.ains(1114663786)]);
                 entryTable.Rows.Add(row);
             }
         }
@@ -537,10 +537,10 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 
     private void LoadHeaderValues(String documentNumber)
     {
-        queryRunner.aocl(StringTable.ains(1115374323));
-        queryRunner.aocl(StringTable.ains(1114698231), (object)documentNumber);
+        queryRunner.SetSql(StringTable.ains(1115374323));
+        queryRunner.AddParameter(StringTable.ains(1114698231), (object)documentNumber);
         DataTable table = null;
-        if (queryRunner.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114678444), ref table, true) > 0)
         {
             return;
         }
@@ -548,15 +548,15 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         if (table != null && table.Rows.Count > 0)
         {
             DataRow row = table.Rows[0];
-            customerLookup.EditValue = ValueConverter.awcr(row[StringTable.ains(1114698741)]);
-            statusEdit.EditValue = ValueConverter.awcr(row[StringTable.ains(1114681173)]);
-            amountEdit.EditValue = ValueConverter.awct(row[StringTable.ains(1114698528)]);
-            categoryComboBox.EditValue = ValueConverter.awcr(row[StringTable.ains(1115362039)]);
-            noteEdit.EditValue = ValueConverter.awcr(row[StringTable.ains(1114686122)]);
-            discountEdit.EditValue = ValueConverter.awct(row[StringTable.ains(1114645807)]);
-            netTotalEdit.EditValue = ValueConverter.awct(row[StringTable.ains(1115372470)]);
-            discountTypeEdit.EditValue = ValueConverter.awcr(row[StringTable.ains(1114887335)]);
-            numericEdit.EditValue = ValueConverter.awct(row[StringTable.ains(1115149258)]);
+            customerLookup.EditValue = ValueConverter.ToText(row[StringTable.ains(1114698741)]);
+            statusEdit.EditValue = ValueConverter.ToText(row[StringTable.ains(1114681173)]);
+            amountEdit.EditValue = ValueConverter.ToDecimal(row[StringTable.ains(1114698528)]);
+            categoryComboBox.EditValue = ValueConverter.ToText(row[StringTable.ains(1115362039)]);
+            noteEdit.EditValue = ValueConverter.ToText(row[StringTable.ains(1114686122)]);
+            discountEdit.EditValue = ValueConverter.ToDecimal(row[StringTable.ains(1114645807)]);
+            netTotalEdit.EditValue = ValueConverter.ToDecimal(row[StringTable.ains(1115372470)]);
+            discountTypeEdit.EditValue = ValueConverter.ToText(row[StringTable.ains(1114887335)]);
+            numericEdit.EditValue = ValueConverter.ToDecimal(row[StringTable.ains(1115149258)]);
             LoadLineItems(documentNumber);
         }
     }
@@ -569,10 +569,10 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void LoadLineItems(String documentNumber)
     {
-        queryRunner.aocl(StringTable.ains(1115374241));
-        queryRunner.aocl(StringTable.ains(1114698231), (object)documentNumber);
+        queryRunner.SetSql(StringTable.ains(1115374241));
+        queryRunner.AddParameter(StringTable.ains(1114698231), (object)documentNumber);
         DataTable table = null;
-        if (queryRunner.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114678444), ref table, true) > 0)
         {
             return;
         }
@@ -584,28 +584,28 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
             for (int i = 0; i < table.Rows.Count; i++)
             {
                 DataRow source = table.Rows[i];
-                String itemCode = ValueConverter.awcr(source[StringTable.ains(1114663675)]);
+                String itemCode = ValueConverter.ToText(source[StringTable.ains(1114663675)]);
                 String lineId = StringTable.ains(1114678098) + amountEdit2.Text + itemCode + StringTable.ains(1114678098) + (i + 1).ToString();
 
                 DataRow row = lineTable.NewRow();
                 row[StringTable.ains(1114679833)] = lineId;
                 row[StringTable.ains(1114638846)] = StringTable.ains(1114642196);
-                row[StringTable.ains(1114769599)] = ValueConverter.awcr(source[StringTable.ains(1114769599)]);
-                row[StringTable.ains(1114682231)] = ValueConverter.awcr(source[StringTable.ains(1114682231)]);
-                row[StringTable.ains(1114698683)] = ValueConverter.awcu(source[StringTable.ains(1114698683)]);
-                row[StringTable.ains(1114663675)] = ValueConverter.awcr(source[StringTable.ains(1114663675)]);
-                row[StringTable.ains(1114645252)] = ValueConverter.awcr(source[StringTable.ains(1114645252)]);
+                row[StringTable.ains(1114769599)] = ValueConverter.ToText(source[StringTable.ains(1114769599)]);
+                row[StringTable.ains(1114682231)] = ValueConverter.ToText(source[StringTable.ains(1114682231)]);
+                row[StringTable.ains(1114698683)] = ValueConverter.ToInt(source[StringTable.ains(1114698683)]);
+                row[StringTable.ains(1114663675)] = ValueConverter.ToText(source[StringTable.ains(1114663675)]);
+                row[StringTable.ains(1114645252)] = ValueConverter.ToText(source[StringTable.ains(1114645252)]);
                 // Both the quantity and the second quantity column are taken from the same source
                 // column.
-                row[StringTable.ains(1114698715)] = ValueConverter.awct(source[StringTable.ains(1115374515)]);
-                row[StringTable.ains(1115372148)] = ValueConverter.awct(source[StringTable.ains(1115374515)]);
-                row[StringTable.ains(1114663655)] = ValueConverter.awcr(source[StringTable.ains(1114663655)]);
-                row[StringTable.ains(1114663786)] = ValueConverter.awct(source[StringTable.ains(1114663786)]);
-                row[StringTable.ains(1114760780)] = ValueConverter.awct(source[StringTable.ains(1114760780)]);
-                row[StringTable.ains(1114637804)] = ValueConverter.awct(source[StringTable.ains(1114637804)]);
-                row[StringTable.ains(1114760759)] = ValueConverter.awct(source[StringTable.ains(1114760759)]);
-                row[StringTable.ains(1115372050)] = ValueConverter.awcr(source[StringTable.ains(1114679833)]);
-                row[StringTable.ains(1115372093)] = ValueConverter.awct(source[StringTable.ains(1115372093)]);
+                row[StringTable.ains(1114698715)] = ValueConverter.ToDecimal(source[StringTable.ains(1115374515)]);
+                row[StringTable.ains(1115372148)] = ValueConverter.ToDecimal(source[StringTable.ains(1115374515)]);
+                row[StringTable.ains(1114663655)] = ValueConverter.ToText(source[StringTable.ains(1114663655)]);
+                row[StringTable.ains(1114663786)] = ValueConverter.ToDecimal(source[StringTable.ains(1114663786)]);
+                row[StringTable.ains(1114760780)] = ValueConverter.ToDecimal(source[StringTable.ains(1114760780)]);
+                row[StringTable.ains(1114637804)] = ValueConverter.ToDecimal(source[StringTable.ains(1114637804)]);
+                row[StringTable.ains(1114760759)] = ValueConverter.ToDecimal(source[StringTable.ains(1114760759)]);
+                row[StringTable.ains(1115372050)] = ValueConverter.ToText(source[StringTable.ains(1114679833)]);
+                row[StringTable.ains(1115372093)] = ValueConverter.ToDecimal(source[StringTable.ains(1115372093)]);
                 row[StringTable.ains(1115372032)] = StringTable.ains(1114674954);
                 lineTable.Rows.Add(row);
 
@@ -635,9 +635,9 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         foreach (DataRow row in table.Rows)
         {
             row.BeginEdit();
-            String itemCode = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
-            String unit = ValueConverter.awcr(row[StringTable.ains(1114663655)]);
-            decimal price = priceCalculator.urf(itemCode, unit, statusEdit.Text, Convert.ToDecimal(amountEdit.EditValue));
+            String itemCode = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
+            String unit = ValueConverter.ToText(row[StringTable.ains(1114663655)]);
+            decimal price = priceCalculator.GetCostPrice(itemCode, unit, statusEdit.Text, Convert.ToDecimal(amountEdit.EditValue));
             // The unit price is rounded to AppSettings.aohd places with the default midpoint rule,
             // which differs from the away-from-zero rounding used when posting.
             price = Math.Round(price, AppSettings.aohd);
@@ -645,7 +645,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
             // Line total is price less a percentage discount of price, times quantity. For
             // example, price 10, discount 20 and quantity 3 give (10 - 20/100*10) * 3 = 24.
             // Math.Round here uses its default midpoint rule, rounding ties to even.
-            row[StringTable.ains(1114637804)] = Math.Round((price - ValueConverter.awct(row[StringTable.ains(1114760780)]) / 100m * price) * ValueConverter.awct(row[StringTable.ains(1114698715)]), AppSettings.aohd);
+            row[StringTable.ains(1114637804)] = Math.Round((price - ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]) / 100m * price) * ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), AppSettings.aohd);
             row[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
             row.EndEdit();
         }
@@ -674,7 +674,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
     {
         if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.Saved)
         {
-            if (!permissionChecker.hel(StringTable.ains(1115457845), PermissionChecker.AccessLevel.Edit, true, out ReferenceCode))
+            if (!permissionChecker.CheckPermission(StringTable.ains(1115457845), PermissionChecker.AccessLevel.Edit, true, out ReferenceCode))
             {
                 return;
             }
@@ -684,7 +684,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         String documentCode = recordId.Trim();
         String displayCode = codeEdit.Text.Trim();
 
-        ValueConverter.awcd(0);
+        ValueConverter.SetProgress(0);
 
         // The document-in-use check is skipped for one reserved code. When avgg returns 2 the save
         // is abandoned, with a message only if showMessage is set.
@@ -693,7 +693,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
             if (showMessage)
             {
                 message = String.Format(StringTable.ains(1115374499), displayCode);
-                MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             return;
         }
@@ -709,7 +709,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
                 message = String.Format(StringTable.ains(1114827241), displayCode);
             }
 
-            if (MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+            if (MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
             {
                 return;
             }
@@ -717,14 +717,14 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 
         if (editMode == ValueConverter.EditMode.New)
         {
-            ValueConverter.awcd(50);
+            ValueConverter.SetProgress(50);
             if (codeEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587))
             {
                 cacheStore.WriteValue(displayCode);
             }
             editMode = ValueConverter.EditMode.View;
             ApplyEditMode();
-            ValueConverter.awcd(100);
+            ValueConverter.SetProgress(100);
             return;
         }
 
@@ -734,9 +734,9 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
             // All steps below are queued on one writer and run together by ojc(out errorMessage).
             // A result of 0 means the whole batch succeeded.
             RecordWriter3 writer = new RecordWriter3();
-            writer.ojd();
+            writer.Reset();
 
-            ValueConverter.awcd(30);
+            ValueConverter.SetProgress(30);
             // Journal and linked entries are cleared before the document rows are deleted, all
             // within the same batch.
             journalWriter.ajzj(documentCode, ref writer);
@@ -745,21 +745,21 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
                 SaveLinkedEntries(documentCode, ref writer);
             }
             priceCalculator.ure(documentCode, referenceId, ref writer);
-            priceCalculator.urh(documentCode, StringTable.ains(1115457985), ref writer);
+            priceCalculator.AppendReversal(documentCode, StringTable.ains(1115457985), ref writer);
             PostLedgerRows(documentCode, ref writer);
 
-            ValueConverter.awcd(60);
-            writer.ojc(RecordWriter3.BatchAction.Delete, ledgerKey);
-            writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), (object)documentCode, String.Empty);
-            writer.ojf();
+            ValueConverter.SetProgress(60);
+            writer.Begin(RecordWriter3.BatchAction.Delete, ledgerKey);
+            writer.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), (object)documentCode, String.Empty);
+            writer.EndCommand();
 
-            ValueConverter.awcd(80);
-            writer.ojc(RecordWriter3.BatchAction.Delete, historyKey);
-            writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), (object)documentCode, String.Empty);
-            writer.ojf();
+            ValueConverter.SetProgress(80);
+            writer.Begin(RecordWriter3.BatchAction.Delete, historyKey);
+            writer.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), (object)documentCode, String.Empty);
+            writer.EndCommand();
 
-            ValueConverter.awcd(100);
-            int result = writer.ojc(out errorMessage);
+            ValueConverter.SetProgress(100);
+            int result = writer.Execute(out errorMessage);
 
             if (result == 0)
             {
@@ -767,7 +767,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
                 {
                     // The audit entry is written only on success and only when the form is not
                     // reloaded in place (isEmbedded).
-                    NoOpHelper.aayf(NoOpHelper.AuditAction.Delete, String.Empty, StringTable.ains(1115460904), String.Empty, documentCode, NoOpHelper.AuditSource.Transaction, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, ReferenceCode);
+                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Delete, String.Empty, StringTable.ains(1115460904), String.Empty, documentCode, NoOpHelper.AuditSource.Transaction, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, ReferenceCode);
                 }
 
                 RefreshOpenEditors();
@@ -784,7 +784,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
             }
 
             message = String.Format(StringTable.ains(1115244322), displayCode);
-            ErrorReporter.qbz(message, errorMessage);
+            ErrorReporter.Show(message, errorMessage);
         }
     }
 }

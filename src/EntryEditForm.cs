@@ -24,7 +24,7 @@ public sealed partial class EntryEditForm : XtraForm
         // In Edit mode, the permission check runs only when the form is not reloaded in place
         // (isEmbedded) nor reloaded as new (isInnerForm). The check also fills ReferenceCode, which the header and the audit entry
         // later write out.
-        if (((this.editMode == ValueConverter.EditMode.Edit) && !this.isEmbedded) && (!this.isInnerForm && !this.permissionChecker.hel(StringTable.ains(1115457845), PermissionChecker.AccessLevel.Edit, true, out this.ReferenceCode)))
+        if (((this.editMode == ValueConverter.EditMode.Edit) && !this.isEmbedded) && (!this.isInnerForm && !this.permissionChecker.CheckPermission(StringTable.ains(1115457845), PermissionChecker.AccessLevel.Edit, true, out this.ReferenceCode)))
         {
             return result;
         }
@@ -49,7 +49,7 @@ public sealed partial class EntryEditForm : XtraForm
         if (this.codeEdit.Text.Trim().Equals(string.Empty))
         {
             message = StringTable.ains(1114699216);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             this.codeEdit.Focus();
             this.codeEdit.EditValue = code;
             return result;
@@ -57,7 +57,7 @@ public sealed partial class EntryEditForm : XtraForm
         if (this.dateEdit.EditValue == null)
         {
             message = StringTable.ains(1114699253);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             this.dateEdit.Focus();
             return result;
         }
@@ -66,14 +66,14 @@ public sealed partial class EntryEditForm : XtraForm
         if (Convert.ToString(this.customerLookup.EditValue).Trim().Equals(string.Empty))
         {
             message = StringTable.ains(1115387316);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             this.customerLookup.Focus();
             return result;
         }
         if (this.statusEdit.EditValue == null)
         {
             message = StringTable.ains(1114698445);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             this.statusEdit.Focus();
             return result;
         }
@@ -83,14 +83,14 @@ public sealed partial class EntryEditForm : XtraForm
         if (table == null)
         {
             message = StringTable.ains(1114645555);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             this.grid.Focus();
             return result;
         }
         if (table.Rows.Count == 0)
         {
             message = StringTable.ains(1114645555);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             this.grid.Focus();
             return result;
         }
@@ -111,7 +111,7 @@ public sealed partial class EntryEditForm : XtraForm
                     if (!partyActive)
                     {
                         message = (StringTable.ains(1115372171) + this.categoryComboBox.EditValue.ToString()) + StringTable.ains(1115372361);
-                        MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return result;
                     }
                 }
@@ -123,7 +123,7 @@ public sealed partial class EntryEditForm : XtraForm
                 if (!partyActive)
                 {
                     message = (StringTable.ains(1115372171) + this.categoryComboBox.EditValue.ToString()) + StringTable.ains(1115372361);
-                    MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return result;
                 }
             }
@@ -154,7 +154,7 @@ public sealed partial class EntryEditForm : XtraForm
         int processed = 0;
         if (!this.isEmbedded)
         {
-            ValueConverter.awcd(10);
+            ValueConverter.SetProgress(10);
         }
         // Add path. It validates the number, builds a single insert batch for the header, the
         // lines, the stock and cost effects, the payments and the journal, and then commits
@@ -170,19 +170,19 @@ public sealed partial class EntryEditForm : XtraForm
             }
             // The number must be unused both in the main table and in the table named by
             // typeKey. A match in either one stops the save before anything is written.
-            status = this.queryRunner.aocl(this.historyKey, StringTable.ains(1114679816), code);
+            status = this.queryRunner.RecordExists(this.historyKey, StringTable.ains(1114679816), code);
             if (status == 1)
             {
                 message = string.Format(StringTable.ains(1114698582), code);
-                MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 this.codeEdit.Focus();
                 return result;
             }
-            status = this.queryRunner.aocl(this.typeKey, StringTable.ains(1114679816), code);
+            status = this.queryRunner.RecordExists(this.typeKey, StringTable.ains(1114679816), code);
             if (status == 1)
             {
                 message = string.Format(StringTable.ains(1114698582), code);
-                MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 this.codeEdit.Focus();
                 return result;
             }
@@ -199,7 +199,7 @@ public sealed partial class EntryEditForm : XtraForm
             }
             // The period check against entryTable runs only when the table test passes. A
             // non-empty message stops the save.
-            if (ValueConverter.aopc(table))
+            if (ValueConverter.HasRows(table))
             {
                 string periodMessage = this.appData.FindLaterDate(this.entryTable, postingDate);
                 if (periodMessage != string.Empty)
@@ -208,7 +208,7 @@ public sealed partial class EntryEditForm : XtraForm
                     resultMessage = message;
                     if (showMessages)
                     {
-                        MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     }
                     return result;
                 }
@@ -221,151 +221,151 @@ public sealed partial class EntryEditForm : XtraForm
                 resultMessage = message;
                 if (showMessages)
                 {
-                    MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
                 return result;
             }
             // The batch is opened and the header insert is queued. Nothing reaches the database
             // until the commit call further down.
             insertWriter = new RecordWriter3();
-            insertWriter.ojd();
-            insertWriter.ojc(RecordWriter3.BatchAction.Insert, this.historyKey);
-            insertWriter.ojd(StringTable.ains(1114679816), code);
-            insertWriter.ojd(StringTable.ains(1114698511), this.amountEdit2.EditValue);
-            insertWriter.ojd(StringTable.ains(1115362039), this.categoryComboBox.EditValue);
-            insertWriter.ojd(StringTable.ains(1114686090), postingDate);
-            insertWriter.ojd(StringTable.ains(1114682231), this.referenceId);
-            insertWriter.ojd(StringTable.ains(1114698741), this.customerLookup.EditValue);
-            insertWriter.ojd(StringTable.ains(1114681173), this.statusEdit.EditValue);
-            insertWriter.ojd(StringTable.ains(1114698528), this.amountEdit.EditValue);
-            insertWriter.ojd(StringTable.ains(1114686122), this.noteEdit.EditValue.ToString());
-            insertWriter.ojd(StringTable.ains(1115372513), this.discountTotal);
-            insertWriter.ojd(StringTable.ains(1115372433), this.grossTotal);
-            insertWriter.ojd(StringTable.ains(1114645807), this.discountEdit.EditValue);
-            insertWriter.ojd(StringTable.ains(1114760759), this.subtotalEdit.EditValue);
-            insertWriter.ojd(StringTable.ains(1115372422), this.discountAmountEdit.EditValue);
-            insertWriter.ojd(StringTable.ains(1115372470), this.netTotalEdit.EditValue);
-            insertWriter.ojd(StringTable.ains(1114698696), this.paymentTermEdit.EditValue);
-            insertWriter.ojd(StringTable.ains(1114681700), DateTime.Now);
-            insertWriter.ojd(StringTable.ains(1115417890), this.dateMode);
-            insertWriter.ojd(StringTable.ains(1114919451), this.branchCode);
-            insertWriter.ojd(StringTable.ains(1115386620), this.accountCode);
-            insertWriter.ojd(StringTable.ains(1115372455), this.costCode);
+            insertWriter.Reset();
+            insertWriter.Begin(RecordWriter3.BatchAction.Insert, this.historyKey);
+            insertWriter.SetValue(StringTable.ains(1114679816), code);
+            insertWriter.SetValue(StringTable.ains(1114698511), this.amountEdit2.EditValue);
+            insertWriter.SetValue(StringTable.ains(1115362039), this.categoryComboBox.EditValue);
+            insertWriter.SetValue(StringTable.ains(1114686090), postingDate);
+            insertWriter.SetValue(StringTable.ains(1114682231), this.referenceId);
+            insertWriter.SetValue(StringTable.ains(1114698741), this.customerLookup.EditValue);
+            insertWriter.SetValue(StringTable.ains(1114681173), this.statusEdit.EditValue);
+            insertWriter.SetValue(StringTable.ains(1114698528), this.amountEdit.EditValue);
+            insertWriter.SetValue(StringTable.ains(1114686122), this.noteEdit.EditValue.ToString());
+            insertWriter.SetValue(StringTable.ains(1115372513), this.discountTotal);
+            insertWriter.SetValue(StringTable.ains(1115372433), this.grossTotal);
+            insertWriter.SetValue(StringTable.ains(1114645807), this.discountEdit.EditValue);
+            insertWriter.SetValue(StringTable.ains(1114760759), this.subtotalEdit.EditValue);
+            insertWriter.SetValue(StringTable.ains(1115372422), this.discountAmountEdit.EditValue);
+            insertWriter.SetValue(StringTable.ains(1115372470), this.netTotalEdit.EditValue);
+            insertWriter.SetValue(StringTable.ains(1114698696), this.paymentTermEdit.EditValue);
+            insertWriter.SetValue(StringTable.ains(1114681700), DateTime.Now);
+            insertWriter.SetValue(StringTable.ains(1115417890), this.dateMode);
+            insertWriter.SetValue(StringTable.ains(1114919451), this.branchCode);
+            insertWriter.SetValue(StringTable.ains(1115386620), this.accountCode);
+            insertWriter.SetValue(StringTable.ains(1115372455), this.costCode);
             // netTotalEdit is written to two columns, so both always start out equal.
-            insertWriter.ojd(StringTable.ains(1114914940), this.netTotalEdit.EditValue);
-            insertWriter.ojd(StringTable.ains(1115386592), this.ownerName);
-            insertWriter.ojd(StringTable.ains(1114698692), AppSettings.aoik);
-            insertWriter.ojd(StringTable.ains(1114928486), ValueConverter.aopd());
-            insertWriter.ojd(StringTable.ains(1115149258), this.numericEdit.EditValue);
+            insertWriter.SetValue(StringTable.ains(1114914940), this.netTotalEdit.EditValue);
+            insertWriter.SetValue(StringTable.ains(1115386592), this.ownerName);
+            insertWriter.SetValue(StringTable.ains(1114698692), AppSettings.aoik);
+            insertWriter.SetValue(StringTable.ains(1114928486), ValueConverter.GetMachineName());
+            insertWriter.SetValue(StringTable.ains(1115149258), this.numericEdit.EditValue);
             // The reference column is added only when the editor has text, so an empty editor
             // leaves the column to the table's default.
             if (!this.referenceNumberEdit.Text.Trim().Equals(string.Empty))
             {
-                insertWriter.ojd(StringTable.ains(1115378684), this.referenceNumberEdit.Text);
+                insertWriter.SetValue(StringTable.ains(1115378684), this.referenceNumberEdit.Text);
             }
-            insertWriter.ojd(StringTable.ains(1114887335), this.discountTypeEdit.EditValue);
+            insertWriter.SetValue(StringTable.ains(1114887335), this.discountTypeEdit.EditValue);
             // An empty batchNumber is written as an explicit null, not as an empty string.
             if (!string.IsNullOrEmpty(this.batchNumber))
             {
-                insertWriter.ojd(StringTable.ains(1114773093), this.batchNumber);
+                insertWriter.SetValue(StringTable.ains(1114773093), this.batchNumber);
             }
             else
             {
-                insertWriter.ojd(StringTable.ains(1114773093), null);
+                insertWriter.SetValue(StringTable.ains(1114773093), null);
             }
             // ReferenceCode is written only when set, and it is usually filled by the permission
             // check above.
             if (!string.IsNullOrEmpty(this.ReferenceCode))
             {
-                insertWriter.ojd(StringTable.ains(1114698643), this.ReferenceCode);
+                insertWriter.SetValue(StringTable.ains(1114698643), this.ReferenceCode);
             }
-            insertWriter.ojf();
+            insertWriter.EndCommand();
             if (!this.isEmbedded)
             {
-                ValueConverter.awcd(20);
+                ValueConverter.SetProgress(20);
             }
             // Each grid row becomes a line insert plus its stock effects. Every effect is queued
             // on the same insertWriter, so a failed commit leaves none of them applied.
             foreach (DataRow row in table.Rows)
             {
-                ValueConverter.awcr(row[StringTable.ains(1114644440)]);
-                string itemCode = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
-                string unit = ValueConverter.awcr(row[StringTable.ains(1114663655)]);
-                decimal quantity = ValueConverter.awct(row[StringTable.ains(1114698715)]);
-                string lineUser = ValueConverter.awcr(row[StringTable.ains(1114682231)]);
-                string lineType = ValueConverter.awcr(row[StringTable.ains(1114769599)]);
-                ValueConverter.awcr(row[StringTable.ains(1115372032)]);
+                ValueConverter.ToText(row[StringTable.ains(1114644440)]);
+                string itemCode = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
+                string unit = ValueConverter.ToText(row[StringTable.ains(1114663655)]);
+                decimal quantity = ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]);
+                string lineUser = ValueConverter.ToText(row[StringTable.ains(1114682231)]);
+                string lineType = ValueConverter.ToText(row[StringTable.ains(1114769599)]);
+                ValueConverter.ToText(row[StringTable.ains(1115372032)]);
                 // The stored line id is the document code followed by the row's own id. For
                 // example, code D1 and row id 7 give D17. A row id that already starts with the
                 // code gets the code added a second time.
-                string lineId = code + ValueConverter.awcr(row[StringTable.ains(1114679833)]);
-                decimal rate = ValueConverter.awct(row[StringTable.ains(1114959212)]);
+                string lineId = code + ValueConverter.ToText(row[StringTable.ains(1114679833)]);
+                decimal rate = ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]);
                 // Line rows are inserted through ledgerKey. The same script is used for the
                 // deletes and updates in the Edit path.
-                insertWriter.ojc(RecordWriter3.BatchAction.Insert, this.ledgerKey);
-                insertWriter.ojd(StringTable.ains(1114679833), lineId);
-                insertWriter.ojd(StringTable.ains(1114698683), ValueConverter.awcu(row[StringTable.ains(1114698683)]));
-                insertWriter.ojd(StringTable.ains(1114679816), code);
-                insertWriter.ojd(StringTable.ains(1114663675), ValueConverter.awcr(row[StringTable.ains(1114663675)]));
-                insertWriter.ojd(StringTable.ains(1114698715), ValueConverter.awct(row[StringTable.ains(1114698715)]));
-                insertWriter.ojd(StringTable.ains(1115372148), ValueConverter.awct(row[StringTable.ains(1115372148)]));
-                insertWriter.ojd(StringTable.ains(1114663655), ValueConverter.awcr(row[StringTable.ains(1114663655)]));
-                insertWriter.ojd(StringTable.ains(1114663786), ValueConverter.awct(row[StringTable.ains(1114663786)]));
-                insertWriter.ojd(StringTable.ains(1114760780), ValueConverter.awct(row[StringTable.ains(1114760780)]));
-                insertWriter.ojd(StringTable.ains(1114637804), ValueConverter.awct(row[StringTable.ains(1114637804)]));
-                insertWriter.ojd(StringTable.ains(1114760759), ValueConverter.awct(row[StringTable.ains(1114760759)]));
-                insertWriter.ojd(StringTable.ains(1114681700), DateTime.Now);
-                insertWriter.ojd(StringTable.ains(1115372050), ValueConverter.awcr(row[StringTable.ains(1115372050)]));
-                insertWriter.ojd(StringTable.ains(1115415788), ValueConverter.awcr(row[StringTable.ains(1115415788)]));
-                insertWriter.ojd(StringTable.ains(1115346733), ValueConverter.awcr(row[StringTable.ains(1115346733)]));
-                insertWriter.ojd(StringTable.ains(1115303027), ValueConverter.awcr(row[StringTable.ains(1115303027)]));
-                insertWriter.ojd(StringTable.ains(1114959212), rate);
-                insertWriter.ojd(StringTable.ains(1114887458), ValueConverter.aopc(row[StringTable.ains(1114887458)]));
-                insertWriter.ojd(StringTable.ains(1114771203), ValueConverter.awcr(row[StringTable.ains(1114771203)]));
+                insertWriter.Begin(RecordWriter3.BatchAction.Insert, this.ledgerKey);
+                insertWriter.SetValue(StringTable.ains(1114679833), lineId);
+                insertWriter.SetValue(StringTable.ains(1114698683), ValueConverter.ToInt(row[StringTable.ains(1114698683)]));
+                insertWriter.SetValue(StringTable.ains(1114679816), code);
+                insertWriter.SetValue(StringTable.ains(1114663675), ValueConverter.ToText(row[StringTable.ains(1114663675)]));
+                insertWriter.SetValue(StringTable.ains(1114698715), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]));
+                insertWriter.SetValue(StringTable.ains(1115372148), ValueConverter.ToDecimal(row[StringTable.ains(1115372148)]));
+                insertWriter.SetValue(StringTable.ains(1114663655), ValueConverter.ToText(row[StringTable.ains(1114663655)]));
+                insertWriter.SetValue(StringTable.ains(1114663786), ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]));
+                insertWriter.SetValue(StringTable.ains(1114760780), ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]));
+                insertWriter.SetValue(StringTable.ains(1114637804), ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]));
+                insertWriter.SetValue(StringTable.ains(1114760759), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]));
+                insertWriter.SetValue(StringTable.ains(1114681700), DateTime.Now);
+                insertWriter.SetValue(StringTable.ains(1115372050), ValueConverter.ToText(row[StringTable.ains(1115372050)]));
+                insertWriter.SetValue(StringTable.ains(1115415788), ValueConverter.ToText(row[StringTable.ains(1115415788)]));
+                insertWriter.SetValue(StringTable.ains(1115346733), ValueConverter.ToText(row[StringTable.ains(1115346733)]));
+                insertWriter.SetValue(StringTable.ains(1115303027), ValueConverter.ToText(row[StringTable.ains(1115303027)]));
+                insertWriter.SetValue(StringTable.ains(1114959212), rate);
+                insertWriter.SetValue(StringTable.ains(1114887458), ValueConverter.FromDbNull(row[StringTable.ains(1114887458)]));
+                insertWriter.SetValue(StringTable.ains(1114771203), ValueConverter.ToText(row[StringTable.ains(1114771203)]));
                 // An empty value from the source column is written as null, the same way the
                 // header batch value is.
-                if (!string.IsNullOrEmpty(ValueConverter.awcr(row[StringTable.ains(1114887174)])))
+                if (!string.IsNullOrEmpty(ValueConverter.ToText(row[StringTable.ains(1114887174)])))
                 {
-                    insertWriter.ojd(StringTable.ains(1114773093), ValueConverter.awcr(row[StringTable.ains(1114887174)]));
+                    insertWriter.SetValue(StringTable.ains(1114773093), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
                 }
                 else
                 {
-                    insertWriter.ojd(StringTable.ains(1114773093), null);
+                    insertWriter.SetValue(StringTable.ains(1114773093), null);
                 }
-                insertWriter.ojf();
+                insertWriter.EndCommand();
                 string stockLineId = lineId;
                 // The net price is the row price minus the amount the provider works out from that
                 // price, the subtotal column and the row's batch value. For example, 100 minus 10
                 // gives 90.
-                decimal netPrice = ValueConverter.awct(row[StringTable.ains(1114663786)]) - this.priceCalculator.urd(ValueConverter.awct(row[StringTable.ains(1114663786)]), ValueConverter.awct(row[StringTable.ains(1114760759)]), ValueConverter.awcr(row[StringTable.ains(1114887174)]));
-                decimal cost = ValueConverter.awct(row[StringTable.ains(1114887407)]);
+                decimal netPrice = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]) - this.priceCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
+                decimal cost = ValueConverter.ToDecimal(row[StringTable.ains(1114887407)]);
                 // The new line queues an entry with quantity as the first amount and zero as the
                 // second. In the Edit path the same call gets new and old values, so here there is
                 // no earlier value to offset.
-                this.priceCalculator.urd(lineId, itemCode, quantity, 0M, unit, this.customerLookup.EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1115346733)]), StringTable.ains(1115457985), ref insertWriter);
+                this.priceCalculator.urd(lineId, itemCode, quantity, 0M, unit, this.customerLookup.EditValue.ToString(), ValueConverter.ToText(row[StringTable.ains(1115346733)]), StringTable.ains(1115457985), ref insertWriter);
                 // The posting mode picks the stock entries. Standard mode queues per-item entries,
                 // with an extra one for the listed line type. Detailed mode queues one entry with
                 // the net price and cost.
                 if (AppSettings.aoop == AppSettings.PostingMode.Standard)
                 {
-                    this.priceCalculator.urd(itemCode, this.categoryComboBox.Text, unit, quantity, rate, lineUser, false, ref insertWriter);
+                    this.priceCalculator.PostBalance(itemCode, this.categoryComboBox.Text, unit, quantity, rate, lineUser, false, ref insertWriter);
                     if (lineType.Equals(StringTable.ains(1114674954)))
                     {
-                        this.priceCalculator.urd(lineId, code, ValueConverter.awcr(row[StringTable.ains(1115346733)]), this.referenceId, lineUser, this.categoryComboBox.EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1114663675)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), rate, ref insertWriter);
+                        this.priceCalculator.PostEntry(lineId, code, ValueConverter.ToText(row[StringTable.ains(1115346733)]), this.referenceId, lineUser, this.categoryComboBox.EditValue.ToString(), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), rate, ref insertWriter);
                     }
-                    this.priceCalculator.urd(ValueConverter.awcr(row[StringTable.ains(1115346733)]), this.referenceNumberEdit.Text, ValueConverter.awcr(row[StringTable.ains(1114663675)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), rate, ref insertWriter);
+                    this.priceCalculator.PostStockOut(ValueConverter.ToText(row[StringTable.ains(1115346733)]), this.referenceNumberEdit.Text, ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), rate, ref insertWriter);
                 }
                 else if (AppSettings.aoop == AppSettings.PostingMode.Detailed)
                 {
-                    string location = ValueConverter.awcr(row[StringTable.ains(1115303027)]);
-                    this.priceCalculator.urd(stockLineId, code, location, postingDate, this.referenceId, this.categoryComboBox.Text, ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), netPrice, cost, 0M, ref insertWriter);
+                    string location = ValueConverter.ToText(row[StringTable.ains(1115303027)]);
+                    this.priceCalculator.urd(stockLineId, code, location, postingDate, this.referenceId, this.categoryComboBox.Text, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), netPrice, cost, 0M, ref insertWriter);
                 }
                 processed++;
                 if (!this.isEmbedded)
                 {
                     // Progress goes from 20 to 80 in step with the rows. For example, 5 of 10 rows
                     // report about 50.
-                    ValueConverter.aopc((decimal) table.Rows.Count, processed, 20, 80);
+                    ValueConverter.UpdateProgress((decimal) table.Rows.Count, processed, 20, 80);
                 }
             }
             // When the document number no longer matches the code, the number registry moves the
@@ -399,13 +399,13 @@ public sealed partial class EntryEditForm : XtraForm
             this.lineCounter = 0;
             // The single commit. A status of 0 means success, and any other value leaves the form
             // in its current mode, except -2 in the Add path.
-            status = insertWriter.ojc(out errorText);
+            status = insertWriter.Execute(out errorText);
             insertWriter = null;
             if (status == 0)
             {
                 if (!this.isEmbedded)
                 {
-                    NoOpHelper.aayf(NoOpHelper.AuditAction.Transaction, this.referenceId, StringTable.ains(1115458045), string.Empty, code, NoOpHelper.AuditSource.Insert, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, this.ReferenceCode);
+                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Transaction, this.referenceId, StringTable.ains(1115458045), string.Empty, code, NoOpHelper.AuditSource.Insert, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, this.ReferenceCode);
                 }
                 // recordId and lastPartyId are set only after a successful commit, so a failed
                 // save keeps comparing against the stored values.
@@ -430,14 +430,14 @@ public sealed partial class EntryEditForm : XtraForm
                             message = message + warning;
                         }
                     }
-                    MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 this.editMode = ValueConverter.EditMode.Saved;
                 this.ApplyEditMode();
                 this.RefreshOpenEditors();
                 if (!this.isEmbedded)
                 {
-                    ValueConverter.aope(UiHelper.arsu);
+                    ValueConverter.ShowStatus(UiHelper.LocalizedText19);
                 }
             }
             else
@@ -455,7 +455,7 @@ public sealed partial class EntryEditForm : XtraForm
                 resultMessage = errorText;
                 if (showMessages)
                 {
-                    ErrorReporter.qbz(message, errorText);
+                    ErrorReporter.Show(message, errorText);
                 }
             }
         }
@@ -469,18 +469,18 @@ public sealed partial class EntryEditForm : XtraForm
                 resultMessage = message;
                 if (!this.isEmbedded)
                 {
-                    MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     this.codeEdit.Focus();
                 }
                 return result;
             }
             // A status of 0 means the stored document is gone. The form drops to mode None and
             // nothing is written.
-            status = this.queryRunner.aocl(this.historyKey, StringTable.ains(1114679816), this.recordId);
+            status = this.queryRunner.RecordExists(this.historyKey, StringTable.ains(1114679816), this.recordId);
             if (status == 0)
             {
                 message = string.Format(StringTable.ains(1114697974), this.recordId);
-                MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 this.editMode = ValueConverter.EditMode.None;
                 this.ApplyEditMode();
                 return result;
@@ -489,26 +489,26 @@ public sealed partial class EntryEditForm : XtraForm
             // refused and the editor goes back to recordId.
             if (!code.Equals(this.recordId))
             {
-                status = this.queryRunner.aocl(this.historyKey, StringTable.ains(1114679816), code);
+                status = this.queryRunner.RecordExists(this.historyKey, StringTable.ains(1114679816), code);
                 if (status == 1)
                 {
                     message = string.Format(StringTable.ains(1114698582), code);
-                    MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     this.codeEdit.Focus();
                     return result;
                 }
-                status = this.queryRunner.aocl(this.typeKey, StringTable.ains(1114679816), code);
+                status = this.queryRunner.RecordExists(this.typeKey, StringTable.ains(1114679816), code);
                 if (status == 1)
                 {
                     message = string.Format(StringTable.ains(1114698582), code);
-                    MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     this.codeEdit.Focus();
                     return result;
                 }
-                if (ValueConverter.aopc(table))
+                if (ValueConverter.HasRows(table))
                 {
                     message = string.Format(StringTable.ains(1115378914), code);
-                    MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     this.codeEdit.Focus();
                     this.codeEdit.Text = this.recordId;
                     return result;
@@ -517,7 +517,7 @@ public sealed partial class EntryEditForm : XtraForm
             // In Edit mode the full date and time from the editor are kept. The Add path uses the
             // current time of day instead.
             postingDate = new DateTime(this.dateEdit.DateTime.Year, this.dateEdit.DateTime.Month, this.dateEdit.DateTime.Day, this.dateEdit.DateTime.Hour, this.dateEdit.DateTime.Minute, this.dateEdit.DateTime.Second);
-            if (ValueConverter.aopc(table))
+            if (ValueConverter.HasRows(table))
             {
                 string periodMessage = this.appData.FindLaterDate(this.entryTable, postingDate);
                 if (periodMessage != string.Empty)
@@ -526,7 +526,7 @@ public sealed partial class EntryEditForm : XtraForm
                     resultMessage = message;
                     if (showMessages)
                     {
-                        MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     }
                     return result;
                 }
@@ -537,77 +537,77 @@ public sealed partial class EntryEditForm : XtraForm
                 resultMessage = message;
                 if (showMessages)
                 {
-                    MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
                 return result;
             }
             // The update batch is keyed by recordId, while the code column takes the new code,
             // so a renamed document is updated in place.
             updateWriter = new RecordWriter3();
-            updateWriter.ojd();
-            updateWriter.ojc(RecordWriter3.BatchAction.Update, this.historyKey);
-            updateWriter.ojd(StringTable.ains(1114679816), code);
-            updateWriter.ojd(StringTable.ains(1114686090), postingDate);
-            updateWriter.ojd(StringTable.ains(1114682231), this.referenceId);
-            updateWriter.ojd(StringTable.ains(1114698741), this.customerLookup.EditValue);
-            updateWriter.ojd(StringTable.ains(1114681173), this.statusEdit.EditValue);
-            updateWriter.ojd(StringTable.ains(1114698528), this.amountEdit.EditValue);
-            updateWriter.ojd(StringTable.ains(1115362039), this.categoryComboBox.EditValue);
-            updateWriter.ojd(StringTable.ains(1114686122), this.noteEdit.EditValue.ToString());
-            updateWriter.ojd(StringTable.ains(1115372513), this.discountTotal);
-            updateWriter.ojd(StringTable.ains(1115372433), this.grossTotal);
-            updateWriter.ojd(StringTable.ains(1114645807), this.discountEdit.EditValue);
-            updateWriter.ojd(StringTable.ains(1114760759), this.subtotalEdit.EditValue);
-            updateWriter.ojd(StringTable.ains(1115372422), this.discountAmountEdit.EditValue);
-            updateWriter.ojd(StringTable.ains(1115372470), this.netTotalEdit.EditValue);
+            updateWriter.Reset();
+            updateWriter.Begin(RecordWriter3.BatchAction.Update, this.historyKey);
+            updateWriter.SetValue(StringTable.ains(1114679816), code);
+            updateWriter.SetValue(StringTable.ains(1114686090), postingDate);
+            updateWriter.SetValue(StringTable.ains(1114682231), this.referenceId);
+            updateWriter.SetValue(StringTable.ains(1114698741), this.customerLookup.EditValue);
+            updateWriter.SetValue(StringTable.ains(1114681173), this.statusEdit.EditValue);
+            updateWriter.SetValue(StringTable.ains(1114698528), this.amountEdit.EditValue);
+            updateWriter.SetValue(StringTable.ains(1115362039), this.categoryComboBox.EditValue);
+            updateWriter.SetValue(StringTable.ains(1114686122), this.noteEdit.EditValue.ToString());
+            updateWriter.SetValue(StringTable.ains(1115372513), this.discountTotal);
+            updateWriter.SetValue(StringTable.ains(1115372433), this.grossTotal);
+            updateWriter.SetValue(StringTable.ains(1114645807), this.discountEdit.EditValue);
+            updateWriter.SetValue(StringTable.ains(1114760759), this.subtotalEdit.EditValue);
+            updateWriter.SetValue(StringTable.ains(1115372422), this.discountAmountEdit.EditValue);
+            updateWriter.SetValue(StringTable.ains(1115372470), this.netTotalEdit.EditValue);
             // The payment term and timestamp are written only when not reloaded in place (isEmbedded). The payment term
             // here uses a different column than the one the Add path writes.
             if (!this.isEmbedded)
             {
-                updateWriter.ojd(StringTable.ains(1114698111), this.paymentTermEdit.EditValue);
-                updateWriter.ojd(StringTable.ains(1114681700), DateTime.Now);
+                updateWriter.SetValue(StringTable.ains(1114698111), this.paymentTermEdit.EditValue);
+                updateWriter.SetValue(StringTable.ains(1114681700), DateTime.Now);
             }
-            updateWriter.ojd(StringTable.ains(1115417890), this.dateMode);
-            updateWriter.ojd(StringTable.ains(1115372455), this.costCode);
-            updateWriter.ojd(StringTable.ains(1115386620), this.accountCode);
-            updateWriter.ojd(StringTable.ains(1115386592), this.ownerName);
-            updateWriter.ojd(StringTable.ains(1114919451), this.branchCode);
-            updateWriter.ojd(StringTable.ains(1114914940), this.netTotalEdit.EditValue);
-            updateWriter.ojd(StringTable.ains(1115149258), this.numericEdit.EditValue);
+            updateWriter.SetValue(StringTable.ains(1115417890), this.dateMode);
+            updateWriter.SetValue(StringTable.ains(1115372455), this.costCode);
+            updateWriter.SetValue(StringTable.ains(1115386620), this.accountCode);
+            updateWriter.SetValue(StringTable.ains(1115386592), this.ownerName);
+            updateWriter.SetValue(StringTable.ains(1114919451), this.branchCode);
+            updateWriter.SetValue(StringTable.ains(1114914940), this.netTotalEdit.EditValue);
+            updateWriter.SetValue(StringTable.ains(1115149258), this.numericEdit.EditValue);
             if (!this.referenceNumberEdit.Text.Trim().Equals(string.Empty))
             {
-                updateWriter.ojd(StringTable.ains(1115378684), this.referenceNumberEdit.Text);
+                updateWriter.SetValue(StringTable.ains(1115378684), this.referenceNumberEdit.Text);
             }
-            updateWriter.ojd(StringTable.ains(1114887335), this.discountTypeEdit.EditValue);
+            updateWriter.SetValue(StringTable.ains(1114887335), this.discountTypeEdit.EditValue);
             if (!string.IsNullOrEmpty(this.batchNumber))
             {
-                updateWriter.ojd(StringTable.ains(1114773093), this.batchNumber);
+                updateWriter.SetValue(StringTable.ains(1114773093), this.batchNumber);
             }
             else
             {
-                updateWriter.ojd(StringTable.ains(1114773093), null);
+                updateWriter.SetValue(StringTable.ains(1114773093), null);
             }
             if (!string.IsNullOrEmpty(this.ReferenceCode))
             {
-                updateWriter.ojd(StringTable.ains(1114698643), this.ReferenceCode);
+                updateWriter.SetValue(StringTable.ains(1114698643), this.ReferenceCode);
             }
             // The filter matches on recordId, which is the number as stored and not the value
             // that may have been renamed.
-            updateWriter.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), this.recordId, string.Empty);
-            updateWriter.ojf();
+            updateWriter.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), this.recordId, string.Empty);
+            updateWriter.EndCommand();
             if (!this.isEmbedded)
             {
-                ValueConverter.awcd(20);
+                ValueConverter.SetProgress(20);
             }
             // The saved lines are read through the same writer by code. If the rename is still
             // uncommitted, this read may find none. A positive return stops the save without
             // committing the queued header update.
             string linesQuery = StringTable.ains(1115457943);
             DataTable savedLines = null;
-            updateWriter.ojc(RecordWriter3.BatchAction.Select);
-            updateWriter.ojc(linesQuery);
-            updateWriter.ojd(StringTable.ains(1114679816), code);
-            if (updateWriter.ojc(ref savedLines) > 0)
+            updateWriter.Begin(RecordWriter3.BatchAction.Select);
+            updateWriter.SetSql(linesQuery);
+            updateWriter.SetValue(StringTable.ains(1114679816), code);
+            if (updateWriter.Run(ref savedLines) > 0)
             {
                 return result;
             }
@@ -618,46 +618,46 @@ public sealed partial class EntryEditForm : XtraForm
                 // in the grid is reversed and then deleted.
                 foreach (DataRow savedRow in savedLines.Rows)
                 {
-                    string lineId = ValueConverter.awcr(savedRow[StringTable.ains(1114679833)]);
-                    string savedItem = ValueConverter.awcr(savedRow[StringTable.ains(1114663675)]);
-                    ValueConverter.awcr(savedRow[StringTable.ains(1115378684)]);
-                    string savedUser = ValueConverter.awcr(savedRow[StringTable.ains(1114682231)]);
-                    if (ValueConverter.aopd(table, StringTable.ains(1114679833), lineId) == -1)
+                    string lineId = ValueConverter.ToText(savedRow[StringTable.ains(1114679833)]);
+                    string savedItem = ValueConverter.ToText(savedRow[StringTable.ains(1114663675)]);
+                    ValueConverter.ToText(savedRow[StringTable.ains(1115378684)]);
+                    string savedUser = ValueConverter.ToText(savedRow[StringTable.ains(1114682231)]);
+                    if (ValueConverter.FindRowIndex(table, StringTable.ains(1114679833), lineId) == -1)
                     {
-                        DataRow removedRow = ValueConverter.awcl(savedLines, StringTable.ains(1114679833), lineId);
-                        decimal removedQuantity = ValueConverter.awct(removedRow[StringTable.ains(1114698715)]);
-                        string removedUnit = ValueConverter.awcr(removedRow[StringTable.ains(1114663403)]);
+                        DataRow removedRow = ValueConverter.FindRow(savedLines, StringTable.ains(1114679833), lineId);
+                        decimal removedQuantity = ValueConverter.ToDecimal(removedRow[StringTable.ains(1114698715)]);
+                        string removedUnit = ValueConverter.ToText(removedRow[StringTable.ains(1114663403)]);
                         if (AppSettings.aoop == AppSettings.PostingMode.Standard)
                         {
                             // The reversals use negative quantities and lastPartyId, the party the
                             // line was posted under.
-                            this.priceCalculator.urd(ValueConverter.awcr(savedRow[StringTable.ains(1115346733)]), this.referenceNumberEdit.Text, ValueConverter.awcr(savedRow[StringTable.ains(1114663675)]), ValueConverter.awct(removedRow[StringTable.ains(1114698715)]) * decimal.MinusOne, ValueConverter.awcr(removedRow[StringTable.ains(1114663655)]), ValueConverter.awct(removedRow[StringTable.ains(1114959212)]), ref updateWriter);
-                            this.priceCalculator.urd(ValueConverter.awcr(savedRow[StringTable.ains(1114663675)]), this.lastPartyId, ValueConverter.awcr(savedRow[StringTable.ains(1114663655)]), decimal.MinusOne * ValueConverter.awct(savedRow[StringTable.ains(1114698715)]), ValueConverter.awct(savedRow[StringTable.ains(1114959212)]), savedUser, false, ref updateWriter);
-                            this.priceCalculator.urd(lineId, ValueConverter.awcr(savedRow[StringTable.ains(1114679816)]), ValueConverter.awcr(savedRow[StringTable.ains(1115346733)]), ValueConverter.awcr(savedRow[StringTable.ains(1114663675)]), ref updateWriter);
+                            this.priceCalculator.PostStockOut(ValueConverter.ToText(savedRow[StringTable.ains(1115346733)]), this.referenceNumberEdit.Text, ValueConverter.ToText(savedRow[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(removedRow[StringTable.ains(1114698715)]) * decimal.MinusOne, ValueConverter.ToText(removedRow[StringTable.ains(1114663655)]), ValueConverter.ToDecimal(removedRow[StringTable.ains(1114959212)]), ref updateWriter);
+                            this.priceCalculator.PostBalance(ValueConverter.ToText(savedRow[StringTable.ains(1114663675)]), this.lastPartyId, ValueConverter.ToText(savedRow[StringTable.ains(1114663655)]), decimal.MinusOne * ValueConverter.ToDecimal(savedRow[StringTable.ains(1114698715)]), ValueConverter.ToDecimal(savedRow[StringTable.ains(1114959212)]), savedUser, false, ref updateWriter);
+                            this.priceCalculator.urd(lineId, ValueConverter.ToText(savedRow[StringTable.ains(1114679816)]), ValueConverter.ToText(savedRow[StringTable.ains(1115346733)]), ValueConverter.ToText(savedRow[StringTable.ains(1114663675)]), ref updateWriter);
                         }
                         else if (AppSettings.aoop == AppSettings.PostingMode.Detailed)
                         {
-                            decimal netPrice = ValueConverter.awct(savedRow[StringTable.ains(1114666594)]) - this.priceCalculator.urd(ValueConverter.awct(savedRow[StringTable.ains(1114666594)]), ValueConverter.awct(savedRow[StringTable.ains(1114887345)]), ValueConverter.awcr(savedRow[StringTable.ains(1114773093)]));
-                            decimal cost = ValueConverter.awct(savedRow[StringTable.ains(1114887407)]);
-                            string unitName = ValueConverter.awcr(savedRow[StringTable.ains(1114663403)]);
-                            string location = ValueConverter.awcr(savedRow[StringTable.ains(1114663214)]);
-                            decimal amount = ValueConverter.awct(savedRow[StringTable.ains(1114679962)]);
-                            string reference = ValueConverter.awcr(savedRow[StringTable.ains(1115378684)]);
-                            this.priceCalculator.urd(reference, lineId, code, this.lastPartyId, location, amount, unitName, netPrice, cost, ref updateWriter);
+                            decimal netPrice = ValueConverter.ToDecimal(savedRow[StringTable.ains(1114666594)]) - this.priceCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(savedRow[StringTable.ains(1114666594)]), ValueConverter.ToDecimal(savedRow[StringTable.ains(1114887345)]), ValueConverter.ToText(savedRow[StringTable.ains(1114773093)]));
+                            decimal cost = ValueConverter.ToDecimal(savedRow[StringTable.ains(1114887407)]);
+                            string unitName = ValueConverter.ToText(savedRow[StringTable.ains(1114663403)]);
+                            string location = ValueConverter.ToText(savedRow[StringTable.ains(1114663214)]);
+                            decimal amount = ValueConverter.ToDecimal(savedRow[StringTable.ains(1114679962)]);
+                            string reference = ValueConverter.ToText(savedRow[StringTable.ains(1115378684)]);
+                            this.priceCalculator.PostSale(reference, lineId, code, this.lastPartyId, location, amount, unitName, netPrice, cost, ref updateWriter);
                         }
                         // The removed value is the quantity times the provider's figure for the
                         // item and unit. For example, 3 times 12 gives 36, and that value is
                         // passed as the old amount with zero as the new one.
                         decimal removedValue = removedQuantity * this.priceCalculator.avgl(savedItem, removedUnit, ref updateWriter);
-                        this.priceCalculator.urd(lineId, savedItem, 0M, removedValue, removedUnit, this.customerLookup.EditValue.ToString(), ValueConverter.awcr(savedRow[StringTable.ains(1115346733)]), StringTable.ains(1115457985), ref updateWriter);
-                        updateWriter.ojc(RecordWriter3.BatchAction.Delete, this.ledgerKey);
-                        updateWriter.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), lineId, string.Empty);
-                        updateWriter.ojf();
+                        this.priceCalculator.urd(lineId, savedItem, 0M, removedValue, removedUnit, this.customerLookup.EditValue.ToString(), ValueConverter.ToText(savedRow[StringTable.ains(1115346733)]), StringTable.ains(1115457985), ref updateWriter);
+                        updateWriter.Begin(RecordWriter3.BatchAction.Delete, this.ledgerKey);
+                        updateWriter.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), lineId, string.Empty);
+                        updateWriter.EndCommand();
                         processed++;
                         if (!this.isEmbedded)
                         {
                             // Removal progress stays inside the 20 band.
-                            ValueConverter.aopc((decimal) table.Rows.Count, processed, 20, 20);
+                            ValueConverter.UpdateProgress((decimal) table.Rows.Count, processed, 20, 20);
                         }
                     }
                 }
@@ -669,186 +669,186 @@ public sealed partial class EntryEditForm : XtraForm
                 processed = 0;
                 foreach (DataRow row in table.Rows)
                 {
-                    string lineId = ValueConverter.awcr(row[StringTable.ains(1114679833)]);
+                    string lineId = ValueConverter.ToText(row[StringTable.ains(1114679833)]);
                     // The row state decides the handling: changed rows are updated and rebooked,
                     // new rows are inserted, the third state posts stock effects only, and any
                     // other state updates the single field and moves the party if it changed.
-                    if (ValueConverter.awcr(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642200)))
+                    if (ValueConverter.ToText(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642200)))
                     {
                         // A changed row must have a saved match. If no matching row exists, the
                         // reads that follow will fail.
-                        DataRow savedRow = ValueConverter.awcl(savedLines, StringTable.ains(1114679833), lineId);
-                        ValueConverter.awcr(row[StringTable.ains(1115372050)]);
-                        string oldItem = ValueConverter.awcr(savedRow[StringTable.ains(1114663675)]);
-                        string newItem = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
-                        string oldUnit = ValueConverter.awcr(savedRow[StringTable.ains(1114663655)]);
-                        string newUnit = ValueConverter.awcr(row[StringTable.ains(1114663655)]);
-                        decimal oldQuantity = ValueConverter.awct(savedRow[StringTable.ains(1114698715)]);
-                        decimal newQuantity = ValueConverter.awct(row[StringTable.ains(1114698715)]);
-                        string lineUser = ValueConverter.awcr(row[StringTable.ains(1114682231)]);
-                        string lineType = ValueConverter.awcr(row[StringTable.ains(1114769599)]);
-                        ValueConverter.awcr(row[StringTable.ains(1115372032)]);
-                        decimal oldRate = ValueConverter.awct(savedRow[StringTable.ains(1114959212)]);
-                        decimal newRate = ValueConverter.awct(row[StringTable.ains(1114959212)]);
-                        updateWriter.ojc(RecordWriter3.BatchAction.Update, this.ledgerKey);
-                        updateWriter.ojd(StringTable.ains(1114679833), lineId);
-                        updateWriter.ojd(StringTable.ains(1114679816), code);
-                        updateWriter.ojd(StringTable.ains(1114698683), ValueConverter.awcu(row[StringTable.ains(1114698683)]));
-                        updateWriter.ojd(StringTable.ains(1114663675), ValueConverter.awcr(row[StringTable.ains(1114663675)]));
-                        updateWriter.ojd(StringTable.ains(1114698715), ValueConverter.awct(row[StringTable.ains(1114698715)]));
-                        updateWriter.ojd(StringTable.ains(1115372148), ValueConverter.awct(row[StringTable.ains(1115372148)]));
-                        updateWriter.ojd(StringTable.ains(1114663655), ValueConverter.awcr(row[StringTable.ains(1114663655)]));
-                        updateWriter.ojd(StringTable.ains(1114663786), ValueConverter.awct(row[StringTable.ains(1114663786)]));
-                        updateWriter.ojd(StringTable.ains(1114760780), ValueConverter.awct(row[StringTable.ains(1114760780)]));
-                        updateWriter.ojd(StringTable.ains(1114637804), ValueConverter.awct(row[StringTable.ains(1114637804)]));
-                        updateWriter.ojd(StringTable.ains(1114760759), ValueConverter.awct(row[StringTable.ains(1114760759)]));
-                        updateWriter.ojd(StringTable.ains(1114681700), DateTime.Now);
-                        updateWriter.ojd(StringTable.ains(1115372050), ValueConverter.awcr(row[StringTable.ains(1115372050)]));
-                        updateWriter.ojd(StringTable.ains(1115415788), ValueConverter.awcr(row[StringTable.ains(1115415788)]));
-                        updateWriter.ojd(StringTable.ains(1115346733), ValueConverter.awcr(row[StringTable.ains(1115346733)]));
-                        updateWriter.ojd(StringTable.ains(1115303027), ValueConverter.awcr(row[StringTable.ains(1115303027)]));
-                        updateWriter.ojd(StringTable.ains(1114959212), newRate);
-                        updateWriter.ojd(StringTable.ains(1114887458), ValueConverter.aopc(row[StringTable.ains(1114887458)]));
-                        updateWriter.ojd(StringTable.ains(1114771203), ValueConverter.awcr(row[StringTable.ains(1114771203)]));
-                        if (!string.IsNullOrEmpty(ValueConverter.awcr(row[StringTable.ains(1114887174)])))
+                        DataRow savedRow = ValueConverter.FindRow(savedLines, StringTable.ains(1114679833), lineId);
+                        ValueConverter.ToText(row[StringTable.ains(1115372050)]);
+                        string oldItem = ValueConverter.ToText(savedRow[StringTable.ains(1114663675)]);
+                        string newItem = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
+                        string oldUnit = ValueConverter.ToText(savedRow[StringTable.ains(1114663655)]);
+                        string newUnit = ValueConverter.ToText(row[StringTable.ains(1114663655)]);
+                        decimal oldQuantity = ValueConverter.ToDecimal(savedRow[StringTable.ains(1114698715)]);
+                        decimal newQuantity = ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]);
+                        string lineUser = ValueConverter.ToText(row[StringTable.ains(1114682231)]);
+                        string lineType = ValueConverter.ToText(row[StringTable.ains(1114769599)]);
+                        ValueConverter.ToText(row[StringTable.ains(1115372032)]);
+                        decimal oldRate = ValueConverter.ToDecimal(savedRow[StringTable.ains(1114959212)]);
+                        decimal newRate = ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]);
+                        updateWriter.Begin(RecordWriter3.BatchAction.Update, this.ledgerKey);
+                        updateWriter.SetValue(StringTable.ains(1114679833), lineId);
+                        updateWriter.SetValue(StringTable.ains(1114679816), code);
+                        updateWriter.SetValue(StringTable.ains(1114698683), ValueConverter.ToInt(row[StringTable.ains(1114698683)]));
+                        updateWriter.SetValue(StringTable.ains(1114663675), ValueConverter.ToText(row[StringTable.ains(1114663675)]));
+                        updateWriter.SetValue(StringTable.ains(1114698715), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]));
+                        updateWriter.SetValue(StringTable.ains(1115372148), ValueConverter.ToDecimal(row[StringTable.ains(1115372148)]));
+                        updateWriter.SetValue(StringTable.ains(1114663655), ValueConverter.ToText(row[StringTable.ains(1114663655)]));
+                        updateWriter.SetValue(StringTable.ains(1114663786), ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]));
+                        updateWriter.SetValue(StringTable.ains(1114760780), ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]));
+                        updateWriter.SetValue(StringTable.ains(1114637804), ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]));
+                        updateWriter.SetValue(StringTable.ains(1114760759), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]));
+                        updateWriter.SetValue(StringTable.ains(1114681700), DateTime.Now);
+                        updateWriter.SetValue(StringTable.ains(1115372050), ValueConverter.ToText(row[StringTable.ains(1115372050)]));
+                        updateWriter.SetValue(StringTable.ains(1115415788), ValueConverter.ToText(row[StringTable.ains(1115415788)]));
+                        updateWriter.SetValue(StringTable.ains(1115346733), ValueConverter.ToText(row[StringTable.ains(1115346733)]));
+                        updateWriter.SetValue(StringTable.ains(1115303027), ValueConverter.ToText(row[StringTable.ains(1115303027)]));
+                        updateWriter.SetValue(StringTable.ains(1114959212), newRate);
+                        updateWriter.SetValue(StringTable.ains(1114887458), ValueConverter.FromDbNull(row[StringTable.ains(1114887458)]));
+                        updateWriter.SetValue(StringTable.ains(1114771203), ValueConverter.ToText(row[StringTable.ains(1114771203)]));
+                        if (!string.IsNullOrEmpty(ValueConverter.ToText(row[StringTable.ains(1114887174)])))
                         {
-                            updateWriter.ojd(StringTable.ains(1114773093), ValueConverter.awcr(row[StringTable.ains(1114887174)]));
+                            updateWriter.SetValue(StringTable.ains(1114773093), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
                         }
                         else
                         {
-                            updateWriter.ojd(StringTable.ains(1114773093), null);
+                            updateWriter.SetValue(StringTable.ains(1114773093), null);
                         }
-                        updateWriter.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), lineId, string.Empty);
-                        updateWriter.ojf();
+                        updateWriter.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), lineId, string.Empty);
+                        updateWriter.EndCommand();
                         // The old and new values are quantity times rate. For example, 2 at 5
                         // becomes 3 at 5, so 10 becomes 15, and both values go to the provider.
                         decimal newValue = newQuantity * newRate;
                         decimal oldValue = oldQuantity * oldRate;
-                        this.priceCalculator.urd(lineId, newItem, newValue, oldValue, newUnit, this.customerLookup.EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1115346733)]), StringTable.ains(1115457985), ref updateWriter);
+                        this.priceCalculator.urd(lineId, newItem, newValue, oldValue, newUnit, this.customerLookup.EditValue.ToString(), ValueConverter.ToText(row[StringTable.ains(1115346733)]), StringTable.ains(1115457985), ref updateWriter);
                         if (AppSettings.aoop == AppSettings.PostingMode.Standard)
                         {
                             if (lineType.Equals(StringTable.ains(1114674954)))
                             {
-                                this.priceCalculator.urd(lineId, code, ValueConverter.awcr(row[StringTable.ains(1115346733)]), this.referenceId, lineUser, this.categoryComboBox.EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1114663675)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), newRate, ref updateWriter);
+                                this.priceCalculator.PostEntry(lineId, code, ValueConverter.ToText(row[StringTable.ains(1115346733)]), this.referenceId, lineUser, this.categoryComboBox.EditValue.ToString(), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), newRate, ref updateWriter);
                                 // The old item and party are reversed and the new ones booked in
                                 // one call. This happens only for the listed line type.
                                 this.priceCalculator.urd(oldItem, this.lastPartyId, oldUnit, decimal.MinusOne * oldQuantity, oldRate, this.categoryComboBox.Text, newUnit, newQuantity, newRate, lineUser, false, ref updateWriter);
-                                this.priceCalculator.urd(ValueConverter.awcr(row[StringTable.ains(1115346733)]), this.referenceNumberEdit.Text, oldItem, oldQuantity * decimal.MinusOne, oldUnit, oldRate, ref updateWriter);
-                                this.priceCalculator.urd(ValueConverter.awcr(row[StringTable.ains(1115346733)]), this.referenceNumberEdit.Text, newItem, newQuantity, newUnit, newRate, ref updateWriter);
+                                this.priceCalculator.PostStockOut(ValueConverter.ToText(row[StringTable.ains(1115346733)]), this.referenceNumberEdit.Text, oldItem, oldQuantity * decimal.MinusOne, oldUnit, oldRate, ref updateWriter);
+                                this.priceCalculator.PostStockOut(ValueConverter.ToText(row[StringTable.ains(1115346733)]), this.referenceNumberEdit.Text, newItem, newQuantity, newUnit, newRate, ref updateWriter);
                             }
                         }
                         else if (AppSettings.aoop == AppSettings.PostingMode.Detailed)
                         {
-                            decimal oldNetPrice = ValueConverter.awct(savedRow[StringTable.ains(1114663786)]) - this.priceCalculator.urd(ValueConverter.awct(savedRow[StringTable.ains(1114663786)]), ValueConverter.awct(savedRow[StringTable.ains(1114760759)]), ValueConverter.awcr(row[StringTable.ains(1114887174)]));
-                            decimal oldCost = ValueConverter.awct(savedRow[StringTable.ains(1114887407)]);
-                            decimal newNetPrice = ValueConverter.awct(row[StringTable.ains(1114663786)]) - this.priceCalculator.urd(ValueConverter.awct(row[StringTable.ains(1114663786)]), ValueConverter.awct(row[StringTable.ains(1114760759)]), ValueConverter.awcr(row[StringTable.ains(1114887174)]));
-                            decimal newCost = ValueConverter.awct(row[StringTable.ains(1114887407)]);
-                            string warehouse = ValueConverter.awcr(row[StringTable.ains(1115346733)]);
+                            decimal oldNetPrice = ValueConverter.ToDecimal(savedRow[StringTable.ains(1114663786)]) - this.priceCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(savedRow[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(savedRow[StringTable.ains(1114760759)]), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
+                            decimal oldCost = ValueConverter.ToDecimal(savedRow[StringTable.ains(1114887407)]);
+                            decimal newNetPrice = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]) - this.priceCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
+                            decimal newCost = ValueConverter.ToDecimal(row[StringTable.ains(1114887407)]);
+                            string warehouse = ValueConverter.ToText(row[StringTable.ains(1115346733)]);
                             this.priceCalculator.urd(lineId, code, warehouse, newItem, this.lastPartyId, oldQuantity, oldUnit, oldNetPrice, oldCost, this.categoryComboBox.Text, newQuantity, newUnit, newNetPrice, newCost, ref updateWriter);
                         }
                     }
-                    else if (ValueConverter.awcr(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+                    else if (ValueConverter.ToText(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
                     {
-                        string itemCode = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
-                        string unit = ValueConverter.awcr(row[StringTable.ains(1114663655)]);
-                        decimal quantity = ValueConverter.awct(row[StringTable.ains(1114698715)]);
-                        string lineUser = ValueConverter.awcr(row[StringTable.ains(1114682231)]);
-                        string lineType = ValueConverter.awcr(row[StringTable.ains(1114769599)]);
-                        ValueConverter.awcr(row[StringTable.ains(1115372032)]);
-                        ValueConverter.awcr(row[StringTable.ains(1115372050)]);
+                        string itemCode = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
+                        string unit = ValueConverter.ToText(row[StringTable.ains(1114663655)]);
+                        decimal quantity = ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]);
+                        string lineUser = ValueConverter.ToText(row[StringTable.ains(1114682231)]);
+                        string lineType = ValueConverter.ToText(row[StringTable.ains(1114769599)]);
+                        ValueConverter.ToText(row[StringTable.ains(1115372032)]);
+                        ValueConverter.ToText(row[StringTable.ains(1115372050)]);
                         // New rows get code prepended, the same as in the Add path. Changed rows
                         // keep their stored id as it is.
-                        string newLineId = code + ValueConverter.awcr(row[StringTable.ains(1114679833)]);
-                        decimal rate = ValueConverter.awct(row[StringTable.ains(1114959212)]);
-                        updateWriter.ojc(RecordWriter3.BatchAction.Insert, this.ledgerKey);
-                        updateWriter.ojd(StringTable.ains(1114679833), newLineId);
-                        updateWriter.ojd(StringTable.ains(1114698683), ValueConverter.awcu(row[StringTable.ains(1114698683)]));
-                        updateWriter.ojd(StringTable.ains(1114679816), code);
-                        updateWriter.ojd(StringTable.ains(1114663675), ValueConverter.awcr(row[StringTable.ains(1114663675)]));
-                        updateWriter.ojd(StringTable.ains(1114698715), ValueConverter.awct(row[StringTable.ains(1114698715)]));
-                        updateWriter.ojd(StringTable.ains(1115372148), ValueConverter.awct(row[StringTable.ains(1115372148)]));
-                        updateWriter.ojd(StringTable.ains(1114663655), ValueConverter.awcr(row[StringTable.ains(1114663655)]));
-                        updateWriter.ojd(StringTable.ains(1114663786), ValueConverter.awct(row[StringTable.ains(1114663786)]));
-                        updateWriter.ojd(StringTable.ains(1114760780), ValueConverter.awct(row[StringTable.ains(1114760780)]));
-                        updateWriter.ojd(StringTable.ains(1114637804), ValueConverter.awct(row[StringTable.ains(1114637804)]));
-                        updateWriter.ojd(StringTable.ains(1114760759), ValueConverter.awct(row[StringTable.ains(1114760759)]));
-                        updateWriter.ojd(StringTable.ains(1114681700), DateTime.Now);
-                        updateWriter.ojd(StringTable.ains(1115372050), ValueConverter.awcr(row[StringTable.ains(1115372050)]));
-                        updateWriter.ojd(StringTable.ains(1115415788), ValueConverter.awcr(row[StringTable.ains(1115415788)]));
-                        updateWriter.ojd(StringTable.ains(1115346733), ValueConverter.awcr(row[StringTable.ains(1115346733)]));
-                        updateWriter.ojd(StringTable.ains(1115303027), ValueConverter.awcr(row[StringTable.ains(1115303027)]));
-                        updateWriter.ojd(StringTable.ains(1114959212), rate);
-                        updateWriter.ojd(StringTable.ains(1114887458), ValueConverter.aopc(row[StringTable.ains(1114887458)]));
-                        updateWriter.ojd(StringTable.ains(1114771203), ValueConverter.awcr(row[StringTable.ains(1114771203)]));
-                        if (!string.IsNullOrEmpty(ValueConverter.awcr(row[StringTable.ains(1114887174)])))
+                        string newLineId = code + ValueConverter.ToText(row[StringTable.ains(1114679833)]);
+                        decimal rate = ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]);
+                        updateWriter.Begin(RecordWriter3.BatchAction.Insert, this.ledgerKey);
+                        updateWriter.SetValue(StringTable.ains(1114679833), newLineId);
+                        updateWriter.SetValue(StringTable.ains(1114698683), ValueConverter.ToInt(row[StringTable.ains(1114698683)]));
+                        updateWriter.SetValue(StringTable.ains(1114679816), code);
+                        updateWriter.SetValue(StringTable.ains(1114663675), ValueConverter.ToText(row[StringTable.ains(1114663675)]));
+                        updateWriter.SetValue(StringTable.ains(1114698715), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]));
+                        updateWriter.SetValue(StringTable.ains(1115372148), ValueConverter.ToDecimal(row[StringTable.ains(1115372148)]));
+                        updateWriter.SetValue(StringTable.ains(1114663655), ValueConverter.ToText(row[StringTable.ains(1114663655)]));
+                        updateWriter.SetValue(StringTable.ains(1114663786), ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]));
+                        updateWriter.SetValue(StringTable.ains(1114760780), ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]));
+                        updateWriter.SetValue(StringTable.ains(1114637804), ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]));
+                        updateWriter.SetValue(StringTable.ains(1114760759), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]));
+                        updateWriter.SetValue(StringTable.ains(1114681700), DateTime.Now);
+                        updateWriter.SetValue(StringTable.ains(1115372050), ValueConverter.ToText(row[StringTable.ains(1115372050)]));
+                        updateWriter.SetValue(StringTable.ains(1115415788), ValueConverter.ToText(row[StringTable.ains(1115415788)]));
+                        updateWriter.SetValue(StringTable.ains(1115346733), ValueConverter.ToText(row[StringTable.ains(1115346733)]));
+                        updateWriter.SetValue(StringTable.ains(1115303027), ValueConverter.ToText(row[StringTable.ains(1115303027)]));
+                        updateWriter.SetValue(StringTable.ains(1114959212), rate);
+                        updateWriter.SetValue(StringTable.ains(1114887458), ValueConverter.FromDbNull(row[StringTable.ains(1114887458)]));
+                        updateWriter.SetValue(StringTable.ains(1114771203), ValueConverter.ToText(row[StringTable.ains(1114771203)]));
+                        if (!string.IsNullOrEmpty(ValueConverter.ToText(row[StringTable.ains(1114887174)])))
                         {
-                            updateWriter.ojd(StringTable.ains(1114773093), ValueConverter.awcr(row[StringTable.ains(1114887174)]));
+                            updateWriter.SetValue(StringTable.ains(1114773093), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
                         }
                         else
                         {
-                            updateWriter.ojd(StringTable.ains(1114773093), null);
+                            updateWriter.SetValue(StringTable.ains(1114773093), null);
                         }
-                        updateWriter.ojf();
+                        updateWriter.EndCommand();
                         decimal value = quantity * rate;
-                        this.priceCalculator.urd(newLineId, itemCode, value, 0M, unit, this.customerLookup.EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1115346733)]), StringTable.ains(1115457985), ref updateWriter);
+                        this.priceCalculator.urd(newLineId, itemCode, value, 0M, unit, this.customerLookup.EditValue.ToString(), ValueConverter.ToText(row[StringTable.ains(1115346733)]), StringTable.ains(1115457985), ref updateWriter);
                         if (AppSettings.aoop == AppSettings.PostingMode.Standard)
                         {
                             if (lineType.Equals(StringTable.ains(1114674954)))
                             {
-                                this.priceCalculator.urd(newLineId, code, ValueConverter.awcr(row[StringTable.ains(1115346733)]), this.referenceId, lineUser, this.categoryComboBox.EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1114663675)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), rate, ref updateWriter);
+                                this.priceCalculator.PostEntry(newLineId, code, ValueConverter.ToText(row[StringTable.ains(1115346733)]), this.referenceId, lineUser, this.categoryComboBox.EditValue.ToString(), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), rate, ref updateWriter);
                             }
-                            this.priceCalculator.urd(ValueConverter.awcr(row[StringTable.ains(1115346733)]), this.referenceNumberEdit.Text, ValueConverter.awcr(row[StringTable.ains(1114663675)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), rate, ref updateWriter);
-                            this.priceCalculator.urd(itemCode, this.categoryComboBox.Text, unit, quantity, rate, lineUser, false, ref updateWriter);
+                            this.priceCalculator.PostStockOut(ValueConverter.ToText(row[StringTable.ains(1115346733)]), this.referenceNumberEdit.Text, ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), rate, ref updateWriter);
+                            this.priceCalculator.PostBalance(itemCode, this.categoryComboBox.Text, unit, quantity, rate, lineUser, false, ref updateWriter);
                         }
                         else if (AppSettings.aoop == AppSettings.PostingMode.Detailed)
                         {
-                            decimal netPrice = ValueConverter.awct(row[StringTable.ains(1114663786)]) - this.priceCalculator.urd(ValueConverter.awct(row[StringTable.ains(1114663786)]), ValueConverter.awct(row[StringTable.ains(1114760759)]), ValueConverter.awcr(row[StringTable.ains(1114887174)]));
-                            decimal cost = ValueConverter.awct(row[StringTable.ains(1114887407)]);
+                            decimal netPrice = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]) - this.priceCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
+                            decimal cost = ValueConverter.ToDecimal(row[StringTable.ains(1114887407)]);
                             string stockLineId = newLineId;
-                            this.priceCalculator.urd(stockLineId, code, ValueConverter.awcr(row[StringTable.ains(1115303027)]), postingDate, this.referenceId, this.categoryComboBox.Text, ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), netPrice, cost, 0M, ref updateWriter);
+                            this.priceCalculator.urd(stockLineId, code, ValueConverter.ToText(row[StringTable.ains(1115303027)]), postingDate, this.referenceId, this.categoryComboBox.Text, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), netPrice, cost, 0M, ref updateWriter);
                         }
                     }
-                    else if (ValueConverter.awcr(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1115302977)))
+                    else if (ValueConverter.ToText(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1115302977)))
                     {
-                        string itemCode = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
-                        string unit = ValueConverter.awcr(row[StringTable.ains(1114663655)]);
-                        decimal quantity = ValueConverter.awct(row[StringTable.ains(1114698715)]);
-                        string lineUser = ValueConverter.awcr(row[StringTable.ains(1114682231)]);
-                        string lineType = ValueConverter.awcr(row[StringTable.ains(1114769599)]);
-                        decimal rate = ValueConverter.awct(row[StringTable.ains(1114959212)]);
+                        string itemCode = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
+                        string unit = ValueConverter.ToText(row[StringTable.ains(1114663655)]);
+                        decimal quantity = ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]);
+                        string lineUser = ValueConverter.ToText(row[StringTable.ains(1114682231)]);
+                        string lineType = ValueConverter.ToText(row[StringTable.ains(1114769599)]);
+                        decimal rate = ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]);
                         if (AppSettings.aoop == AppSettings.PostingMode.Standard)
                         {
                             if (lineType.Equals(StringTable.ains(1114674954)))
                             {
-                                this.priceCalculator.urd(lineId, code, ValueConverter.awcr(row[StringTable.ains(1115346733)]), this.referenceId, lineUser, this.categoryComboBox.EditValue.ToString(), itemCode, quantity, unit, rate, ref updateWriter);
+                                this.priceCalculator.PostEntry(lineId, code, ValueConverter.ToText(row[StringTable.ains(1115346733)]), this.referenceId, lineUser, this.categoryComboBox.EditValue.ToString(), itemCode, quantity, unit, rate, ref updateWriter);
                             }
-                            this.priceCalculator.urd(ValueConverter.awcr(row[StringTable.ains(1115346733)]), this.referenceNumberEdit.Text, itemCode, quantity, unit, rate, ref updateWriter);
+                            this.priceCalculator.PostStockOut(ValueConverter.ToText(row[StringTable.ains(1115346733)]), this.referenceNumberEdit.Text, itemCode, quantity, unit, rate, ref updateWriter);
                         }
                         else if (AppSettings.aoop == AppSettings.PostingMode.Detailed)
                         {
-                            decimal netPrice = ValueConverter.awct(row[StringTable.ains(1114663786)]) - this.priceCalculator.urd(ValueConverter.awct(row[StringTable.ains(1114663786)]), ValueConverter.awct(row[StringTable.ains(1114760759)]), ValueConverter.awcr(row[StringTable.ains(1114887174)]));
-                            decimal cost = ValueConverter.awct(row[StringTable.ains(1114887407)]);
-                            string warehouse = ValueConverter.awcr(row[StringTable.ains(1115346733)]);
-                            this.priceCalculator.urd(warehouse, code, ValueConverter.awcr(row[StringTable.ains(1115303027)]), postingDate, this.referenceId, this.categoryComboBox.Text, ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), netPrice, cost, 0M, ref updateWriter);
+                            decimal netPrice = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]) - this.priceCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
+                            decimal cost = ValueConverter.ToDecimal(row[StringTable.ains(1114887407)]);
+                            string warehouse = ValueConverter.ToText(row[StringTable.ains(1115346733)]);
+                            this.priceCalculator.urd(warehouse, code, ValueConverter.ToText(row[StringTable.ains(1115303027)]), postingDate, this.referenceId, this.categoryComboBox.Text, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), netPrice, cost, 0M, ref updateWriter);
                         }
                     }
                     else
                     {
-                        DataRow savedRow = ValueConverter.awcl(savedLines, StringTable.ains(1114679833), lineId);
-                        string oldItem = ValueConverter.awcr(savedRow[StringTable.ains(1114663675)]);
-                        ValueConverter.awcr(row[StringTable.ains(1114663675)]);
-                        string oldUnit = ValueConverter.awcr(savedRow[StringTable.ains(1114663655)]);
-                        string newUnit = ValueConverter.awcr(row[StringTable.ains(1114663655)]);
-                        decimal oldQuantity = ValueConverter.awct(savedRow[StringTable.ains(1114698715)]);
-                        decimal newQuantity = ValueConverter.awct(row[StringTable.ains(1114698715)]);
-                        string lineUser = ValueConverter.awcr(row[StringTable.ains(1114682231)]);
-                        decimal oldRate = ValueConverter.awct(savedRow[StringTable.ains(1114959212)]);
-                        decimal newRate = ValueConverter.awct(row[StringTable.ains(1114959212)]);
-                        updateWriter.ojc(RecordWriter3.BatchAction.Update, this.ledgerKey);
-                        updateWriter.ojd(StringTable.ains(1114679833), lineId);
-                        updateWriter.ojd(StringTable.ains(1114698683), ValueConverter.awcu(row[StringTable.ains(1114698683)]));
-                        updateWriter.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), lineId, string.Empty);
-                        updateWriter.ojf();
+                        DataRow savedRow = ValueConverter.FindRow(savedLines, StringTable.ains(1114679833), lineId);
+                        string oldItem = ValueConverter.ToText(savedRow[StringTable.ains(1114663675)]);
+                        ValueConverter.ToText(row[StringTable.ains(1114663675)]);
+                        string oldUnit = ValueConverter.ToText(savedRow[StringTable.ains(1114663655)]);
+                        string newUnit = ValueConverter.ToText(row[StringTable.ains(1114663655)]);
+                        decimal oldQuantity = ValueConverter.ToDecimal(savedRow[StringTable.ains(1114698715)]);
+                        decimal newQuantity = ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]);
+                        string lineUser = ValueConverter.ToText(row[StringTable.ains(1114682231)]);
+                        decimal oldRate = ValueConverter.ToDecimal(savedRow[StringTable.ains(1114959212)]);
+                        decimal newRate = ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]);
+                        updateWriter.Begin(RecordWriter3.BatchAction.Update, this.ledgerKey);
+                        updateWriter.SetValue(StringTable.ains(1114679833), lineId);
+                        updateWriter.SetValue(StringTable.ains(1114698683), ValueConverter.ToInt(row[StringTable.ains(1114698683)]));
+                        updateWriter.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), lineId, string.Empty);
+                        updateWriter.EndCommand();
                         // The party move is queued only when the party text changed from
                         // lastPartyId.
                         if (!this.lastPartyId.Equals(this.categoryComboBox.Text))
@@ -859,7 +859,7 @@ public sealed partial class EntryEditForm : XtraForm
                     processed++;
                     if (!this.isEmbedded)
                     {
-                        ValueConverter.aopc((decimal) table.Rows.Count, processed, 20, 80);
+                        ValueConverter.UpdateProgress((decimal) table.Rows.Count, processed, 20, 80);
                     }
                 }
             }
@@ -890,13 +890,13 @@ public sealed partial class EntryEditForm : XtraForm
             this.lineCounter = 0;
             // The single commit for the update path. recordId and lastPartyId stay unchanged
             // until it succeeds.
-            status = updateWriter.ojc(out errorText);
+            status = updateWriter.Execute(out errorText);
             updateWriter = null;
             if (status == 0)
             {
                 if (!this.isEmbedded)
                 {
-                    NoOpHelper.aayf(NoOpHelper.AuditAction.Transaction, this.referenceId, StringTable.ains(1115461294), string.Empty, code, NoOpHelper.AuditSource.Update, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, this.ReferenceCode);
+                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Transaction, this.referenceId, StringTable.ains(1115461294), string.Empty, code, NoOpHelper.AuditSource.Update, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, this.ReferenceCode);
                 }
                 result = 0;
                 this.recordId = code;
@@ -917,7 +917,7 @@ public sealed partial class EntryEditForm : XtraForm
                             message = message + warning;
                         }
                     }
-                    MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 this.editMode = ValueConverter.EditMode.Saved;
                 this.ApplyEditMode();
@@ -927,11 +927,11 @@ public sealed partial class EntryEditForm : XtraForm
                 }
                 if (!this.isEmbedded)
                 {
-                    ValueConverter.aope(UiHelper.arsu);
+                    ValueConverter.ShowStatus(UiHelper.LocalizedText19);
                 }
                 if (!this.isEmbedded)
                 {
-                    ValueConverter.awcd(100);
+                    ValueConverter.SetProgress(100);
                 }
             }
             else
@@ -941,7 +941,7 @@ public sealed partial class EntryEditForm : XtraForm
                 resultMessage = errorText;
                 if (showMessages)
                 {
-                    ErrorReporter.qbz(message, errorText);
+                    ErrorReporter.Show(message, errorText);
                 }
             }
         }

@@ -7,12 +7,12 @@ public sealed partial class EntryEditForm2 : XtraForm
 {
     private void LoadRecord(string key)
     {
-        database.aocl(StringTable.ains(1115469635));
-        database.aocl(StringTable.ains(1114698231), key);
+        database.SetSql(StringTable.ains(1115469635));
+        database.AddParameter(StringTable.ains(1114698231), key);
         DataTable header = null;
         // A return value above zero from this call ends the load before ResetForm runs, so the
         // form keeps whatever it showed before.
-        if (database.aocl(StringTable.ains(1114678444), ref header, true) > 0)
+        if (database.Query(StringTable.ains(1114678444), ref header, true) > 0)
         {
             return;
         }
@@ -22,7 +22,7 @@ public sealed partial class EntryEditForm2 : XtraForm
         ResetForm();
         if (!skipAutoSave)
         {
-            accountRepository.SaveHistory(key, entryCode, true, ValueConverter.aopd(), PermissionChecker.ChildSettings);
+            accountRepository.SaveHistory(key, entryCode, true, ValueConverter.GetMachineName(), PermissionChecker.ChildSettings);
         }
 
         // An empty result still leaves the form reset and the history saved, but nothing is filled
@@ -33,56 +33,56 @@ public sealed partial class EntryEditForm2 : XtraForm
         }
 
         DataRow row = header.Rows[0];
-        codeEdit.EditValue = ValueConverter.awcr(row[StringTable.ains(1114679816)]);
-        descriptionEdit2.EditValue = ValueConverter.awcr(row[StringTable.ains(1114698511)]);
-        categoryText = ValueConverter.awcr(row[StringTable.ains(1115361941)]);
-        subCategoryEdit.EditValue = ValueConverter.awcr(row[StringTable.ains(1115361941)]);
-        documentDateEdit.EditValue = ValueConverter.aopc(row[StringTable.ains(1114686090)]);
-        customerLookUp.EditValue = ValueConverter.awcr(row[StringTable.ains(1114698741)]);
-        dueDateEdit.EditValue = ValueConverter.aopc(row[StringTable.ains(1115367531)]);
-        categoryCombo.EditValue = ValueConverter.awcr(row[StringTable.ains(1114681173)]);
-        amountEdit2.EditValue = ValueConverter.awct(row[StringTable.ains(1114698528)]);
-        descriptionEdit.EditValue = ValueConverter.awcr(row[StringTable.ains(1114686122)]);
-        grossTotalEdit.EditValue = ValueConverter.awct(row[StringTable.ains(1114645807)]);
-        baseAmountInput.EditValue = ValueConverter.awct(row[StringTable.ains(1115473690)]);
-        lengthEdit.EditValue = ValueConverter.awct(row[StringTable.ains(1115417659)]);
-        discountAmount.EditValue = ValueConverter.awct(row[StringTable.ains(1114760759)]);
-        paidAmountEdit.EditValue = ValueConverter.awct(row[StringTable.ains(1115346981)]);
-        batchEdit.EditValue = ValueConverter.awct(row[StringTable.ains(1115372470)]);
-        batchEdit2.EditValue = ValueConverter.awct(row[StringTable.ains(1115372422)]);
+        codeEdit.EditValue = ValueConverter.ToText(row[StringTable.ains(1114679816)]);
+        descriptionEdit2.EditValue = ValueConverter.ToText(row[StringTable.ains(1114698511)]);
+        categoryText = ValueConverter.ToText(row[StringTable.ains(1115361941)]);
+        subCategoryEdit.EditValue = ValueConverter.ToText(row[StringTable.ains(1115361941)]);
+        documentDateEdit.EditValue = ValueConverter.FromDbNull(row[StringTable.ains(1114686090)]);
+        customerLookUp.EditValue = ValueConverter.ToText(row[StringTable.ains(1114698741)]);
+        dueDateEdit.EditValue = ValueConverter.FromDbNull(row[StringTable.ains(1115367531)]);
+        categoryCombo.EditValue = ValueConverter.ToText(row[StringTable.ains(1114681173)]);
+        amountEdit2.EditValue = ValueConverter.ToDecimal(row[StringTable.ains(1114698528)]);
+        descriptionEdit.EditValue = ValueConverter.ToText(row[StringTable.ains(1114686122)]);
+        grossTotalEdit.EditValue = ValueConverter.ToDecimal(row[StringTable.ains(1114645807)]);
+        baseAmountInput.EditValue = ValueConverter.ToDecimal(row[StringTable.ains(1115473690)]);
+        lengthEdit.EditValue = ValueConverter.ToDecimal(row[StringTable.ains(1115417659)]);
+        discountAmount.EditValue = ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]);
+        paidAmountEdit.EditValue = ValueConverter.ToDecimal(row[StringTable.ains(1115346981)]);
+        batchEdit.EditValue = ValueConverter.ToDecimal(row[StringTable.ains(1115372470)]);
+        batchEdit2.EditValue = ValueConverter.ToDecimal(row[StringTable.ains(1115372422)]);
 
         // Prefers the nullable value from the first column, lower-cased, and falls back to the
         // text of the second column only when it has no value.
-        if (ValueConverter.awcy(row[StringTable.ains(1115417916)]).HasValue)
+        if (ValueConverter.ToNullableBool(row[StringTable.ains(1115417916)]).HasValue)
         {
-            chargeType = ValueConverter.awcx(row[StringTable.ains(1115417916)]).ToString().ToLower();
+            chargeType = ValueConverter.ToBool(row[StringTable.ains(1115417916)]).ToString().ToLower();
         }
         else
         {
-            chargeType = ValueConverter.awcr(row[StringTable.ains(1115417890)]);
+            chargeType = ValueConverter.ToText(row[StringTable.ains(1115417890)]);
         }
 
-        categoryEdit.EditValue = UiHelper.MapLevelReverse(ValueConverter.awcr(row[StringTable.ains(1114700248)]));
-        modeCombo.EditValue = ValueConverter.awcr(row[StringTable.ains(1114887335)]);
-        calcBasis = ValueConverter.awcr(row[StringTable.ains(1114773093)]);
-        captionOne = ValueConverter.awcr(row[StringTable.ains(1115417643)]);
-        batchNumber = ValueConverter.awcr(row[StringTable.ains(1115417305)]);
-        amountEdit.EditValue = ValueConverter.awct(row[StringTable.ains(1115149258)]);
+        categoryEdit.EditValue = UiHelper.MapLevelReverse(ValueConverter.ToText(row[StringTable.ains(1114700248)]));
+        modeCombo.EditValue = ValueConverter.ToText(row[StringTable.ains(1114887335)]);
+        calcBasis = ValueConverter.ToText(row[StringTable.ains(1114773093)]);
+        captionOne = ValueConverter.ToText(row[StringTable.ains(1115417643)]);
+        batchNumber = ValueConverter.ToText(row[StringTable.ains(1115417305)]);
+        amountEdit.EditValue = ValueConverter.ToDecimal(row[StringTable.ains(1115149258)]);
         // The same stored value goes to both the editor and the field, so later steps can read it
         // without going through the control.
-        amount = ValueConverter.awct(row[StringTable.ains(1115149258)]);
+        amount = ValueConverter.ToDecimal(row[StringTable.ains(1115149258)]);
         // captionFour is replaced only by a non-empty value; otherwise it keeps whatever it held
         // before.
-        if (!string.IsNullOrEmpty(ValueConverter.awcr(row[StringTable.ains(1115417843)])))
+        if (!string.IsNullOrEmpty(ValueConverter.ToText(row[StringTable.ains(1115417843)])))
         {
-            captionFour = ValueConverter.awcr(row[StringTable.ains(1115417843)]);
+            captionFour = ValueConverter.ToText(row[StringTable.ains(1115417843)]);
         }
 
         // Lines load before the paid-amount check so their own paid values are in the grid when
         // the fields are locked.
         LoadLines(key);
 
-        decimal paidAmount = ValueConverter.awct(row[StringTable.ains(1115468808)]);
+        decimal paidAmount = ValueConverter.ToDecimal(row[StringTable.ains(1115468808)]);
         // A recorded payment freezes the customer, code, mode and amount inputs, because those
         // feed values that a payment already depends on.
         if (editMode == ValueConverter.EditMode.Browse && paidAmount > decimal.Zero)
@@ -113,10 +113,10 @@ public sealed partial class EntryEditForm2 : XtraForm
     /// </summary>
     private void LoadLines(string key)
     {
-        database.aocl(StringTable.ains(1115469613));
-        database.aocl(StringTable.ains(1114698231), key);
+        database.SetSql(StringTable.ains(1115469613));
+        database.AddParameter(StringTable.ains(1114698231), key);
         DataTable lines = null;
-        if (database.aocl(StringTable.ains(1114678444), ref lines, true) > 0)
+        if (database.Query(StringTable.ains(1114678444), ref lines, true) > 0)
         {
             return;
         }
@@ -129,43 +129,43 @@ public sealed partial class EntryEditForm2 : XtraForm
                 DataRow row = rowTable.NewRow();
                 // Line numbers are parsed so itemRowIndex follows the largest one; for lines 3, 7,
                 // 5 it ends at 7.
-                int lineNumber = Convert.ToInt32(ValueConverter.awcc(ValueConverter.awcr(source[StringTable.ains(1114679833)])));
-                row[StringTable.ains(1114679833)] = ValueConverter.awcr(source[StringTable.ains(1114679833)]);
+                int lineNumber = Convert.ToInt32(ValueConverter.DigitsOnly(ValueConverter.ToText(source[StringTable.ains(1114679833)])));
+                row[StringTable.ains(1114679833)] = ValueConverter.ToText(source[StringTable.ains(1114679833)]);
                 row[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
-                row[StringTable.ains(1114769599)] = ValueConverter.awcr(source[StringTable.ains(1114769599)]);
-                row[StringTable.ains(1114698683)] = ValueConverter.awcu(source[StringTable.ains(1114698683)]);
-                row[StringTable.ains(1114663675)] = ValueConverter.awcr(source[StringTable.ains(1114663675)]);
-                row[StringTable.ains(1114645252)] = ValueConverter.awcr(source[StringTable.ains(1114645252)]);
-                row[StringTable.ains(1114698715)] = ValueConverter.awct(source[StringTable.ains(1114698715)]);
-                row[StringTable.ains(1115466156)] = ValueConverter.awct(source[StringTable.ains(1115466156)]);
+                row[StringTable.ains(1114769599)] = ValueConverter.ToText(source[StringTable.ains(1114769599)]);
+                row[StringTable.ains(1114698683)] = ValueConverter.ToInt(source[StringTable.ains(1114698683)]);
+                row[StringTable.ains(1114663675)] = ValueConverter.ToText(source[StringTable.ains(1114663675)]);
+                row[StringTable.ains(1114645252)] = ValueConverter.ToText(source[StringTable.ains(1114645252)]);
+                row[StringTable.ains(1114698715)] = ValueConverter.ToDecimal(source[StringTable.ains(1114698715)]);
+                row[StringTable.ains(1115466156)] = ValueConverter.ToDecimal(source[StringTable.ains(1115466156)]);
                 // The paid value goes into two columns: the first is checked before a line is
                 // deleted, and the second controls whether the amount column can be edited.
-                row[StringTable.ains(1115469404)] = ValueConverter.awct(source[StringTable.ains(1115466156)]);
-                row[StringTable.ains(1114663655)] = ValueConverter.awcr(source[StringTable.ains(1114663655)]);
-                row[StringTable.ains(1114663786)] = ValueConverter.awct(source[StringTable.ains(1114663786)]);
-                row[StringTable.ains(1114760780)] = ValueConverter.awct(source[StringTable.ains(1114760780)]);
-                row[StringTable.ains(1114637804)] = ValueConverter.awct(source[StringTable.ains(1114637804)]);
-                row[StringTable.ains(1114760759)] = ValueConverter.awct(source[StringTable.ains(1114760759)]);
-                row[StringTable.ains(1115415788)] = ValueConverter.awcr(source[StringTable.ains(1115415788)]);
-                row[StringTable.ains(1114663320)] = ValueConverter.awcr(source[StringTable.ains(1114663320)]);
-                row[StringTable.ains(1114676363)] = ValueConverter.awcr(source[StringTable.ains(1114676363)]);
-                row[StringTable.ains(1114833634)] = priceCalculator.ure(
-                    ValueConverter.awct(source[StringTable.ains(1114637804)]),
-                    ValueConverter.awct(source[StringTable.ains(1114760759)]),
-                    ValueConverter.awcr(source[StringTable.ains(1114773093)]));
-                row[StringTable.ains(1114887458)] = ValueConverter.aopc(source[StringTable.ains(1114887458)]);
-                row[StringTable.ains(1114771203)] = ValueConverter.awcr(source[StringTable.ains(1114771203)]);
-                row[StringTable.ains(1114887174)] = ValueConverter.awcr(source[StringTable.ains(1114773093)]);
-                row[StringTable.ains(1115372079)] = ValueConverter.awct(source[StringTable.ains(1114760759)]);
+                row[StringTable.ains(1115469404)] = ValueConverter.ToDecimal(source[StringTable.ains(1115466156)]);
+                row[StringTable.ains(1114663655)] = ValueConverter.ToText(source[StringTable.ains(1114663655)]);
+                row[StringTable.ains(1114663786)] = ValueConverter.ToDecimal(source[StringTable.ains(1114663786)]);
+                row[StringTable.ains(1114760780)] = ValueConverter.ToDecimal(source[StringTable.ains(1114760780)]);
+                row[StringTable.ains(1114637804)] = ValueConverter.ToDecimal(source[StringTable.ains(1114637804)]);
+                row[StringTable.ains(1114760759)] = ValueConverter.ToDecimal(source[StringTable.ains(1114760759)]);
+                row[StringTable.ains(1115415788)] = ValueConverter.ToText(source[StringTable.ains(1115415788)]);
+                row[StringTable.ains(1114663320)] = ValueConverter.ToText(source[StringTable.ains(1114663320)]);
+                row[StringTable.ains(1114676363)] = ValueConverter.ToText(source[StringTable.ains(1114676363)]);
+                row[StringTable.ains(1114833634)] = priceCalculator.CalculateDiscountAmount(
+                    ValueConverter.ToDecimal(source[StringTable.ains(1114637804)]),
+                    ValueConverter.ToDecimal(source[StringTable.ains(1114760759)]),
+                    ValueConverter.ToText(source[StringTable.ains(1114773093)]));
+                row[StringTable.ains(1114887458)] = ValueConverter.FromDbNull(source[StringTable.ains(1114887458)]);
+                row[StringTable.ains(1114771203)] = ValueConverter.ToText(source[StringTable.ains(1114771203)]);
+                row[StringTable.ains(1114887174)] = ValueConverter.ToText(source[StringTable.ains(1114773093)]);
+                row[StringTable.ains(1115372079)] = ValueConverter.ToDecimal(source[StringTable.ains(1114760759)]);
 
                 // A rate of zero or less is looked up from item and unit, and if that is still not
                 // positive it becomes 1, so later divisions by the rate cannot hit zero.
-                decimal unitRate = ValueConverter.awct(source[StringTable.ains(1115372093)]);
+                decimal unitRate = ValueConverter.ToDecimal(source[StringTable.ains(1115372093)]);
                 if (unitRate <= decimal.Zero)
                 {
-                    unitRate = priceCalculator.urd(
-                        ValueConverter.awcr(source[StringTable.ains(1114663675)]),
-                        ValueConverter.awcr(source[StringTable.ains(1114663655)]),
+                    unitRate = priceCalculator.ConvertToBaseQuantity(
+                        ValueConverter.ToText(source[StringTable.ains(1114663675)]),
+                        ValueConverter.ToText(source[StringTable.ains(1114663655)]),
                         decimal.One);
                     if (unitRate <= decimal.Zero)
                     {
@@ -207,15 +207,15 @@ public sealed partial class EntryEditForm2 : XtraForm
         foreach (DataRow row in lines.Rows)
         {
             row.BeginEdit();
-            string itemCode = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
-            string unitCode = ValueConverter.awcr(row[StringTable.ains(1114663655)]);
-            decimal price = priceCalculator.urf(itemCode, unitCode, categoryCombo.Text, Convert.ToDecimal(amountEdit2.EditValue));
+            string itemCode = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
+            string unitCode = ValueConverter.ToText(row[StringTable.ains(1114663655)]);
+            decimal price = priceCalculator.GetCostPrice(itemCode, unitCode, categoryCombo.Text, Convert.ToDecimal(amountEdit2.EditValue));
             price = Math.Round(price, AppSettings.aohd);
             row[StringTable.ains(1114663786)] = price;
             // Line total = (price − discount% × price) × quantity, rounded. For example, price 10,
             // 20% and quantity 3 gives (10 − 2) × 3 = 24.
             row[StringTable.ains(1114637804)] = Math.Round(
-                (price - ValueConverter.awct(row[StringTable.ains(1114760780)]) / 100m * price) * ValueConverter.awct(row[StringTable.ains(1114698715)]),
+                (price - ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]) / 100m * price) * ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]),
                 AppSettings.aohd);
             // Every repriced row is flagged with the changed-state marker, so the save path treats
             // it as modified.
@@ -241,16 +241,16 @@ public sealed partial class EntryEditForm2 : XtraForm
         foreach (DataRow row in lines.Rows)
         {
             row.BeginEdit();
-            string itemCode = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
-            string basis = ValueConverter.awcr(row[StringTable.ains(1114887174)]);
+            string itemCode = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
+            string basis = ValueConverter.ToText(row[StringTable.ains(1114887174)]);
 
             if (modeCombo.Text.Equals(StringTable.ains(1115022791)))
             {
-                decimal lineTotal = ValueConverter.awct(row[StringTable.ains(1114637804)]);
+                decimal lineTotal = ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]);
                 decimal rate;
                 if (calcMethod.Equals(StringTable.ains(1114680445)))
                 {
-                    rate = priceCalculator.urd(itemCode, out basis);
+                    rate = priceCalculator.CalculateCommission(itemCode, out basis);
                 }
                 else if (calcMethod.Equals(StringTable.ains(1114674242)))
                 {
@@ -267,7 +267,7 @@ public sealed partial class EntryEditForm2 : XtraForm
                     basis = AppSettings.aomh;
                 }
 
-                decimal charge = priceCalculator.ure(lineTotal, rate, basis);
+                decimal charge = priceCalculator.CalculateDiscountAmount(lineTotal, rate, basis);
                 row[StringTable.ains(1114760759)] = rate;
                 row[StringTable.ains(1114833634)] = charge;
                 row[StringTable.ains(1114887174)] = basis;
@@ -281,7 +281,7 @@ public sealed partial class EntryEditForm2 : XtraForm
 
             // A row that already carries the other state marker keeps it, so it is never
             // downgraded to the plain changed marker.
-            if (!ValueConverter.awcr(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+            if (!ValueConverter.ToText(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
             {
                 row[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
             }
@@ -311,18 +311,18 @@ public sealed partial class EntryEditForm2 : XtraForm
         string code = codeEdit.Text.Trim();
         // Progress starts at 0 and reaches 100 only on a path that finishes. An early return
         // leaves it where it stopped.
-        ValueConverter.awcd(0);
+        ValueConverter.SetProgress(0);
 
         if (editMode == ValueConverter.EditMode.Browse || editMode == ValueConverter.EditMode.Edit)
         {
             if (entryType.Equals(DocumentTypes.afzo) || entryType.Equals(DocumentTypes.afzp))
             {
-                if (!accessChecker.hel(StringTable.ains(1114981772), PermissionChecker.AccessLevel.Delete, true, out LastMessage))
+                if (!accessChecker.CheckPermission(StringTable.ains(1114981772), PermissionChecker.AccessLevel.Delete, true, out LastMessage))
                 {
                     return;
                 }
             }
-            else if (!accessChecker.hel(StringTable.ains(1115469330), PermissionChecker.AccessLevel.Delete, true, out LastMessage))
+            else if (!accessChecker.CheckPermission(StringTable.ains(1115469330), PermissionChecker.AccessLevel.Delete, true, out LastMessage))
             {
                 return;
             }
@@ -330,15 +330,15 @@ public sealed partial class EntryEditForm2 : XtraForm
             decimal paidAmount = decimal.Zero;
             // Paid status is read again from the database and not from the form, so a payment
             // recorded after the form loaded still blocks the delete.
-            DataTable header = database.awbm(StringTable.ains(1114743169), StringTable.ains(1114679816), recordKey);
+            DataTable header = database.SelectWhere(StringTable.ains(1114743169), StringTable.ains(1114679816), recordKey);
             if (header != null)
             {
-                paidAmount = ValueConverter.awct(header.Rows[0][StringTable.ains(1115468808)]);
+                paidAmount = ValueConverter.ToDecimal(header.Rows[0][StringTable.ains(1115468808)]);
             }
             if (paidAmount > decimal.Zero)
             {
                 message = StringTable.ains(1115468858);
-                MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
         }
@@ -353,7 +353,7 @@ public sealed partial class EntryEditForm2 : XtraForm
             {
                 message = string.Format(StringTable.ains(1114647581), code);
             }
-            if (MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+            if (MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
             {
                 return;
             }
@@ -363,7 +363,7 @@ public sealed partial class EntryEditForm2 : XtraForm
         // to Find (cleared and locked).
         if (editMode == ValueConverter.EditMode.Add)
         {
-            ValueConverter.awcd(50);
+            ValueConverter.SetProgress(50);
             // Unless the code equals the fixed placeholder value, it is handed back to the
             // navigator.
             if (codeEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587))
@@ -372,34 +372,34 @@ public sealed partial class EntryEditForm2 : XtraForm
             }
             editMode = ValueConverter.EditMode.Find;
             ApplyEditMode();
-            ValueConverter.awcd(100);
+            ValueConverter.SetProgress(100);
             return;
         }
 
         if (editMode == ValueConverter.EditMode.Browse || editMode == ValueConverter.EditMode.Edit)
         {
-            ValueConverter.awcd(30);
+            ValueConverter.SetProgress(30);
             string error = string.Empty;
             RecordWriter3 writer = new RecordWriter3();
             // Both delete batches are queued first and executed by one final call, and its result
             // decides success.
             importer.ajzj(key, ref writer);
-            writer.ojc(RecordWriter3.BatchAction.Delete, defaultCode);
-            writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), key, string.Empty);
-            writer.ojf();
-            ValueConverter.awcd(60);
-            writer.ojc(RecordWriter3.BatchAction.Delete, entryCode);
-            writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), key, string.Empty);
-            writer.ojf();
-            int result = writer.ojc(out error);
+            writer.Begin(RecordWriter3.BatchAction.Delete, defaultCode);
+            writer.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), key, string.Empty);
+            writer.EndCommand();
+            ValueConverter.SetProgress(60);
+            writer.Begin(RecordWriter3.BatchAction.Delete, entryCode);
+            writer.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), key, string.Empty);
+            writer.EndCommand();
+            int result = writer.Execute(out error);
 
             // The audit record and the refresh of other open forms happen only when the result is
             // zero.
             if (result == 0)
             {
-                NoOpHelper.aayf(NoOpHelper.AuditAction.Delete, string.Empty, StringTable.ains(1115483305), string.Empty, key,
-                    NoOpHelper.AuditSource.Desktop, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(),
-                    AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, LastMessage);
+                NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Delete, string.Empty, StringTable.ains(1115483305), string.Empty, key,
+                    NoOpHelper.AuditSource.Desktop, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(),
+                    AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, LastMessage);
                 RefreshOpenForms();
                 if (codeEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587))
                 {
@@ -407,32 +407,32 @@ public sealed partial class EntryEditForm2 : XtraForm
                 }
                 editMode = ValueConverter.EditMode.Find;
                 ApplyEditMode();
-                ValueConverter.awcd(100);
+                ValueConverter.SetProgress(100);
                 return;
             }
 
             message = StringTable.ains(1114701656) + error;
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
     }
 
     private void RefreshAll(object sender, EventArgs e)
     {
-        ValueConverter.awce();
+        ValueConverter.HideProgress();
         SaveRecord();
-        ValueConverter.aope();
+        ValueConverter.SetActivity();
     }
 
     private void BeginNewRecord(object sender, EventArgs e)
     {
         if (entryType.Equals(DocumentTypes.afzo) || entryType.Equals(DocumentTypes.afzp))
         {
-            if (!accessChecker.hel(StringTable.ains(1114981772), PermissionChecker.AccessLevel.Add, true, out LastMessage))
+            if (!accessChecker.CheckPermission(StringTable.ains(1114981772), PermissionChecker.AccessLevel.Add, true, out LastMessage))
             {
                 return;
             }
         }
-        else if (!accessChecker.hel(StringTable.ains(1115469330), PermissionChecker.AccessLevel.Add, true, out LastMessage))
+        else if (!accessChecker.CheckPermission(StringTable.ains(1115469330), PermissionChecker.AccessLevel.Add, true, out LastMessage))
         {
             return;
         }
@@ -441,7 +441,7 @@ public sealed partial class EntryEditForm2 : XtraForm
         // finish it first.
         if (editMode == ValueConverter.EditMode.Browse || editMode == ValueConverter.EditMode.Add)
         {
-            MessageBox.Show(string.Format(StringTable.ains(1114701672), codeEdit.EditValue), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Question);
+            MessageBox.Show(string.Format(StringTable.ains(1114701672), codeEdit.EditValue), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Question);
             return;
         }
 
@@ -453,9 +453,9 @@ public sealed partial class EntryEditForm2 : XtraForm
 
     private void HandleSaveClick(object sender, EventArgs e)
     {
-        ValueConverter.awce();
+        ValueConverter.HideProgress();
         SaveRecord(true);
-        ValueConverter.aope();
+        ValueConverter.SetActivity();
     }
 
     private void HandleCloseClick(object sender, EventArgs e)
@@ -489,16 +489,16 @@ public sealed partial class EntryEditForm2 : XtraForm
         // the payment relies on.
         if (paidAmount > decimal.Zero)
         {
-            MessageBox.Show(string.Format(StringTable.ains(1115468988)), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format(StringTable.ains(1115468988)), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
-        if (MessageBox.Show(string.Format(StringTable.ains(1114641592), itemCode), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+        if (MessageBox.Show(string.Format(StringTable.ains(1114641592), itemCode), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             gridView.DeleteRow(rowHandle);
             gridView.SelectRow(rowHandle);
             // Runs after the grid row is removed and before the totals are recomputed.
-            ValueConverter.awcj((DataTable)itemGrid.DataSource);
+            ValueConverter.RenumberRows((DataTable)itemGrid.DataSource);
             Recalculate();
         }
     }

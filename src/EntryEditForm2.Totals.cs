@@ -33,12 +33,12 @@ public partial class EntryEditForm2 : DevExpress.XtraEditors.XtraForm
 
         foreach (DataRow dr in dtb.Rows)
         {
-            thucustomck += ValueConverter.awct(dr[StringTable.ains(1114637804)]);
-            subtotal += ValueConverter.awct(dr[StringTable.ains(1114698715)]);
-            taxTotal += ValueConverter.awct(dr[StringTable.ains(1115466156)]);
-            soluong = ValueConverter.awct(dr[StringTable.ains(1114760759)]);
-            giaban = ValueConverter.awct(dr[StringTable.ains(1114637804)]);
-            ckdong = priceCalculator.ure(giaban, soluong, ValueConverter.awcr(dr[StringTable.ains(1114887174)]));
+            thucustomck += ValueConverter.ToDecimal(dr[StringTable.ains(1114637804)]);
+            subtotal += ValueConverter.ToDecimal(dr[StringTable.ains(1114698715)]);
+            taxTotal += ValueConverter.ToDecimal(dr[StringTable.ains(1115466156)]);
+            soluong = ValueConverter.ToDecimal(dr[StringTable.ains(1114760759)]);
+            giaban = ValueConverter.ToDecimal(dr[StringTable.ains(1114637804)]);
+            ckdong = priceCalculator.CalculateDiscountAmount(giaban, soluong, ValueConverter.ToText(dr[StringTable.ains(1114887174)]));
             tongck += ckdong;
         }
 

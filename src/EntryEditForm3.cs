@@ -168,15 +168,15 @@ public sealed class EntryEditForm3 : XtraForm {
         ValueConverter.aopc(btnClose);
         ValueConverter.aopc(btnAllocate);
         ValueConverter.aopd(gridViewItems);
-        ValueConverter.aopi(colReference);
-        ValueConverter.aopi(colDate);
-        ValueConverter.aopi(colDueDate);
-        ValueConverter.aopi(colCurrency);
-        ValueConverter.aopi(colOrderPrice);
-        ValueConverter.aopi(colSubtotal);
-        ValueConverter.aopi(colRebate);
-        ValueConverter.aopi(colRemaining);
-        ValueConverter.aopi(colAmount);
+        ValueConverter.ApplyStyle(colReference);
+        ValueConverter.ApplyStyle(colDate);
+        ValueConverter.ApplyStyle(colDueDate);
+        ValueConverter.ApplyStyle(colCurrency);
+        ValueConverter.ApplyStyle(colOrderPrice);
+        ValueConverter.ApplyStyle(colSubtotal);
+        ValueConverter.ApplyStyle(colRebate);
+        ValueConverter.ApplyStyle(colRemaining);
+        ValueConverter.ApplyStyle(colAmount);
     }
 
     private void CreateItemTable() {
@@ -206,7 +206,7 @@ public sealed class EntryEditForm3 : XtraForm {
                 btnDelete.Enabled    = true;
                 btnSave.Enabled = true;
                 btnDelete.Image = iResLib.Properties.Resources.refresh_16;
-                ValueConverter.aopc(this, 1, StringTable.ains(1115367346), StringTable.ains(1115366490), string.Empty);
+                ValueConverter.SetFormTitle(this, 1, StringTable.ains(1115367346), StringTable.ains(1115366490), string.Empty);
                 btnDelete.Text       = StringTable.ains(1114684971);
                 SetReadOnly(false);
                 break;
@@ -216,7 +216,7 @@ public sealed class EntryEditForm3 : XtraForm {
                 btnDelete.Enabled    = true;
                 btnSave.Enabled = true;
                 btnDelete.Image = iResLib.Properties.Resources.delete;
-                ValueConverter.aopc(this, 2, StringTable.ains(1115366525), StringTable.ains(1115366490), _currentNumber);
+                ValueConverter.SetFormTitle(this, 2, StringTable.ains(1115366525), StringTable.ains(1115366490), _currentNumber);
                 btnDelete.Text       = StringTable.ains(1114676945);
                 SetReadOnly(false);
                 break;
@@ -226,7 +226,7 @@ public sealed class EntryEditForm3 : XtraForm {
                 btnDelete.Enabled = true;
                 btnSave.Enabled = false;
                 btnDelete.Image = iResLib.Properties.Resources.delete;
-                ValueConverter.aopc(this, 2, StringTable.ains(1115366525), StringTable.ains(1115366490), _currentNumber);
+                ValueConverter.SetFormTitle(this, 2, StringTable.ains(1115366525), StringTable.ains(1115366490), _currentNumber);
                 btnDelete.Text       = StringTable.ains(1114676945);
                 SetReadOnly(false);
                 break;
@@ -236,11 +236,11 @@ public sealed class EntryEditForm3 : XtraForm {
                 btnDelete.Enabled    = false;
                 btnSave.Enabled = false;
                 btnDelete.Image = iResLib.Properties.Resources.refresh_16;
-                ValueConverter.aopc(this, 1, StringTable.ains(1115367346), StringTable.ains(1115366490), string.Empty);
+                ValueConverter.SetFormTitle(this, 1, StringTable.ains(1115367346), StringTable.ains(1115366490), string.Empty);
                 ResetForm();
                 btnDelete.Text = StringTable.ains(1114684971);
                 SetReadOnly(true);
-                ValueConverter.aope(UiHelper.arst);
+                ValueConverter.ShowStatus(UiHelper.LocalizedText18);
                 break;
         }
     }
@@ -250,11 +250,11 @@ public sealed class EntryEditForm3 : XtraForm {
     /// the account list is narrowed unless the user is an administrator or owner.
     /// </summary>
     private void ResetForm() {
-        _primaryAccount = _journal.avwd(StringTable.ains(1114687816));
-        _contraAccount = _journal.avwd(StringTable.ains(1114690818));
-        _cashAccount = _journal.avwd(StringTable.ains(1114687763));
+        _primaryAccount = _journal.FindIisValue(StringTable.ains(1114687816));
+        _contraAccount = _journal.FindIisValue(StringTable.ains(1114690818));
+        _cashAccount = _journal.FindIisValue(StringTable.ains(1114687763));
         txtNumber.Text = string.Empty;
-        txtUser.EditValue = AppSettings.aogx;
+        txtUser.EditValue = AppSettings.OfficeCode;
         // When the date is locked, the reset uses the date from _priceCalculator.urd() instead of
         // the local clock.
         if (!dateEntry.Properties.ReadOnly)
@@ -272,13 +272,13 @@ public sealed class EntryEditForm3 : XtraForm {
         chkPosted.Checked = false;
         cboPaymentType.Enabled = true;
         _originalTotal = 0;
-        ValueConverter.aope(UiHelper.arsr);
+        ValueConverter.ShowStatus(UiHelper.EmptyText);
         UiHelper.FillByCategory(cboPaymentType, StringTable.ains(1115017981));
         _appData.SetupLookUpFiltered(lookupParty, StringTable.ains(1114698946));
         if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Administrator || AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Owner) {
-            _journal.ajzj(lookupAccount, string.Empty, true, false);
+            _journal.PopulateLookUpWithFlags(lookupAccount, string.Empty, true, false);
         } else {
-            _journal.ajzj(lookupAccount, StringTable.ains(1114680622), true, true);
+            _journal.PopulateLookUpWithFlags(lookupAccount, StringTable.ains(1114680622), true, true);
         }
         lookupAccount.EditValue = string.Empty;
         CreateItemTable();
@@ -286,15 +286,15 @@ public sealed class EntryEditForm3 : XtraForm {
         chkPosted.Checked = true;
         txtRebateTotal.Enabled = false;
         txtTotal.Enabled = false;
-        ValueConverter.aopg(txtRate);
-        ValueConverter.aopc(txtTotal, true);
-        ValueConverter.aopc(txtRebateTotal, true);
+        ValueConverter.FormatRate(txtRate);
+        ValueConverter.FormatAmount(txtTotal, true);
+        ValueConverter.FormatAmount(txtRebateTotal, true);
         ValueConverter.aope(repoRebate);
         ValueConverter.aope(repoAmount);
-        ValueConverter.aopf(colSubtotal);
-        ValueConverter.aopf(colRebate);
-        ValueConverter.aopf(colRemaining);
-        ValueConverter.aopf(colAmount);
+        ValueConverter.FormatAmount(colSubtotal);
+        ValueConverter.FormatAmount(colRebate);
+        ValueConverter.FormatAmount(colRemaining);
+        ValueConverter.FormatAmount(colAmount);
         ValueConverter.aopd(colOrderPrice);
         if (_mode == ValueConverter.EditMode.New) {
             ValueConverter.aopd(dateEntry);
@@ -302,7 +302,7 @@ public sealed class EntryEditForm3 : XtraForm {
             ValueConverter.aopc(dateEntry);
         }
         CacheHub cache = new CacheHub(ConfigValues.Session.BuildConnectionString());
-        cache.lgs();
+        cache.Refresh();
         // Reset marks the grid as clean so that leaving it does not trigger a redundant total
         // recalculation.
         _gridDirty = false;
@@ -314,11 +314,11 @@ public sealed class EntryEditForm3 : XtraForm {
     /// loaded party.
     /// </summary>
     private void SetReadOnly(bool readOnly) {
-        if (_permission.hel(StringTable.ains(1115366502), PermissionChecker.AccessLevel.NumberField, true))
+        if (_permission.HasAccess(StringTable.ains(1115366502), PermissionChecker.AccessLevel.NumberField, true))
             txtNumber.Properties.ReadOnly = true;
         else
             txtNumber.Properties.ReadOnly = readOnly;
-        if (_permission.hel(StringTable.ains(1115366502), PermissionChecker.AccessLevel.DateField, true))
+        if (_permission.HasAccess(StringTable.ains(1115366502), PermissionChecker.AccessLevel.DateField, true))
             dateEntry.Properties.ReadOnly = true;
         else
             dateEntry.Properties.ReadOnly = readOnly;
@@ -334,7 +334,7 @@ public sealed class EntryEditForm3 : XtraForm {
         txtCurrency.Enabled = false;
         btnContraAccount.Enabled = !readOnly;
         // Without approval permission, the contra account button stays disabled whatever the mode.
-        if (_permission.hel(StringTable.ains(1115366410), PermissionChecker.AccessLevel.Approve, false))
+        if (_permission.HasAccess(StringTable.ains(1115366410), PermissionChecker.AccessLevel.Approve, false))
             btnContraAccount.Enabled = false;
         else
             btnContraAccount.Enabled = !readOnly;
@@ -403,9 +403,9 @@ public sealed class EntryEditForm3 : XtraForm {
         if (items == null)
             return;
         foreach (DataRow row in items.Rows) {
-            amount = ValueConverter.awct(row[StringTable.ains(1114914846)]);
-            remaining = ValueConverter.awct(row[StringTable.ains(1115367298)]);
-            rebate = ValueConverter.awct(row[StringTable.ains(1114914924)]);
+            amount = ValueConverter.ToDecimal(row[StringTable.ains(1114914846)]);
+            remaining = ValueConverter.ToDecimal(row[StringTable.ains(1115367298)]);
+            rebate = ValueConverter.ToDecimal(row[StringTable.ains(1114914924)]);
             totalAmount += amount;
             totalRebate += rebate;
             totalRemaining += remaining;
@@ -419,7 +419,7 @@ public sealed class EntryEditForm3 : XtraForm {
     private void SaveEntry() {
         // Editing needs permission. The check may also fill ApprovalReason, which is then written
         // to the header and the audit record.
-        if (_mode == ValueConverter.EditMode.Edit && !_permission.hel(StringTable.ains(1115366502), PermissionChecker.AccessLevel.Edit, true, out ApprovalReason))
+        if (_mode == ValueConverter.EditMode.Edit && !_permission.CheckPermission(StringTable.ains(1115366502), PermissionChecker.AccessLevel.Edit, true, out ApprovalReason))
             return;
         AccessChecker4 checker = new AccessChecker4(ConfigValues.Session, true);
         if (!checker.arqd(_headerTable, StringTable.ains(1114684745), StringTable.ains(1114687429), _ownerCode))
@@ -437,20 +437,20 @@ public sealed class EntryEditForm3 : XtraForm {
             return;
         if (txtNumber.Text.Trim().Equals(string.Empty)) {
             message = StringTable.ains(1114699216);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             txtNumber.Focus();
             txtNumber.EditValue = number;
             return;
         }
         if (dateEntry.EditValue == null) {
             message = StringTable.ains(1114699253);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             dateEntry.Focus();
             return;
         }
         if (lookupParty.Text.Trim().Equals(string.Empty)) {
             message = StringTable.ains(1115366436);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             lookupParty.Focus();
             return;
         }
@@ -458,32 +458,32 @@ public sealed class EntryEditForm3 : XtraForm {
         // display text.
         if (lookupAccount.EditValue.ToString().Equals(string.Empty)) {
             message = StringTable.ains(1114645526);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             lookupAccount.Focus();
             return;
         }
         if (lookupAccount.Text.Trim().Equals(string.Empty)) {
             message = StringTable.ains(1114698445);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             txtCurrency.Focus();
             return;
         }
         DataTable items = (DataTable)gridItems.DataSource;
         if (items == null) {
             message = StringTable.ains(1115366635);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
         if (items.Rows.Count == 0) {
             message = StringTable.ains(1115366635);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
         // A zero or negative total is allowed, but only after the user confirms. No is the default
         // button.
         if (Convert.ToDecimal(txtTotal.EditValue) <= 0) {
             message = StringTable.ains(1115366531);
-            if (MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
+            if (MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
                 return;
         }
         // For this payment type with changed amounts, the difference from the loaded total is
@@ -491,12 +491,12 @@ public sealed class EntryEditForm3 : XtraForm {
         // save.
         if (_amountChanged && cboPaymentType.Text.Equals(StringTable.ains(1115077510))) {
             decimal difference = Convert.ToDecimal(txtTotal.EditValue) - _originalTotal;
-            if (!_priceCalculator.urd(lookupParty.EditValue.ToString(), difference, txtUser.EditValue.ToString(), true))
+            if (!_priceCalculator.CheckCredit(lookupParty.EditValue.ToString(), difference, txtUser.EditValue.ToString(), true))
                 return;
         }
         DateTime entryDate = DateTime.Now;
         int progress = 0;
-        ValueConverter.awcd(10);
+        ValueConverter.SetProgress(10);
         if (_mode == ValueConverter.EditMode.New) {
             // The placeholder number is swapped for the next stored number only at save time, so
             // an unsaved form never uses up a number.
@@ -506,17 +506,17 @@ public sealed class EntryEditForm3 : XtraForm {
             }
             // A new number must be free in both header tables. aocl returning 1 is treated as
             // already taken.
-            result = _queryRunner.aocl(_headerTable, StringTable.ains(1114679816), number);
+            result = _queryRunner.RecordExists(_headerTable, StringTable.ains(1114679816), number);
             if (result == 1) {
                 message = string.Format(StringTable.ains(1114698582), number);
-                MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 txtNumber.Focus();
                 return;
             }
-            result = _queryRunner.aocl(_otherHeaderTable, StringTable.ains(1114679816), number);
+            result = _queryRunner.RecordExists(_otherHeaderTable, StringTable.ains(1114679816), number);
             if (result == 1) {
                 message = string.Format(StringTable.ains(1114698582), number);
-                MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 txtNumber.Focus();
                 return;
             }
@@ -528,62 +528,62 @@ public sealed class EntryEditForm3 : XtraForm {
                 entryDate = _priceCalculator.urd();
             }
             RecordWriter3 writer = new RecordWriter3();
-            writer.ojc(RecordWriter3.BatchAction.Insert, _headerTable);
-            writer.ojd(StringTable.ains(1114679816), number);
-            writer.ojd(StringTable.ains(1114698511), txtUser.EditValue);
-            writer.ojd(StringTable.ains(1114686090), entryDate);
-            writer.ojd(StringTable.ains(1114682231), _ownerCode);
-            writer.ojd(StringTable.ains(1114698741), lookupParty.EditValue);
-            writer.ojd(StringTable.ains(1114681173), txtCurrency.EditValue);
-            writer.ojd(StringTable.ains(1114698528), txtRate.EditValue);
-            writer.ojd(StringTable.ains(1115366776), txtTotal.EditValue);
-            writer.ojd(StringTable.ains(1115366761), lookupAccount.EditValue);
-            writer.ojd(StringTable.ains(1114915893), txtRebateTotal.EditValue);
-            writer.ojd(StringTable.ains(1114915862), _contraAccount);
-            writer.ojd(StringTable.ains(1115366681), UiHelper.MapOptionCode(cboPaymentType.EditValue.ToString()));
-            writer.ojd(StringTable.ains(1114752562), txtReference.Text);
-            writer.ojd(StringTable.ains(1114686122), memoNotes.EditValue.ToString());
-            writer.ojd(StringTable.ains(1114698696), txtBranch.EditValue);
-            writer.ojd(StringTable.ains(1114681700), DateTime.Now);
-            writer.ojd(StringTable.ains(1114698692), AppSettings.aoik);
-            writer.ojd(StringTable.ains(1114916057), chkPosted.Checked);
+            writer.Begin(RecordWriter3.BatchAction.Insert, _headerTable);
+            writer.SetValue(StringTable.ains(1114679816), number);
+            writer.SetValue(StringTable.ains(1114698511), txtUser.EditValue);
+            writer.SetValue(StringTable.ains(1114686090), entryDate);
+            writer.SetValue(StringTable.ains(1114682231), _ownerCode);
+            writer.SetValue(StringTable.ains(1114698741), lookupParty.EditValue);
+            writer.SetValue(StringTable.ains(1114681173), txtCurrency.EditValue);
+            writer.SetValue(StringTable.ains(1114698528), txtRate.EditValue);
+            writer.SetValue(StringTable.ains(1115366776), txtTotal.EditValue);
+            writer.SetValue(StringTable.ains(1115366761), lookupAccount.EditValue);
+            writer.SetValue(StringTable.ains(1114915893), txtRebateTotal.EditValue);
+            writer.SetValue(StringTable.ains(1114915862), _contraAccount);
+            writer.SetValue(StringTable.ains(1115366681), UiHelper.MapOptionCode(cboPaymentType.EditValue.ToString()));
+            writer.SetValue(StringTable.ains(1114752562), txtReference.Text);
+            writer.SetValue(StringTable.ains(1114686122), memoNotes.EditValue.ToString());
+            writer.SetValue(StringTable.ains(1114698696), txtBranch.EditValue);
+            writer.SetValue(StringTable.ains(1114681700), DateTime.Now);
+            writer.SetValue(StringTable.ains(1114698692), AppSettings.aoik);
+            writer.SetValue(StringTable.ains(1114916057), chkPosted.Checked);
             if (!string.IsNullOrEmpty(ApprovalReason))
-                writer.ojd(StringTable.ains(1114698643), ApprovalReason);
-            writer.ojf();
-            ValueConverter.awcd(20);
+                writer.SetValue(StringTable.ains(1114698643), ApprovalReason);
+            writer.EndCommand();
+            ValueConverter.SetProgress(20);
             int journalLine = 0;
             foreach (DataRow row in items.Rows) {
-                amount = ValueConverter.awct(row[StringTable.ains(1114914846)]);
-                rebate = ValueConverter.awct(row[StringTable.ains(1114914924)]);
-                reference = ValueConverter.awcr(row[StringTable.ains(1115326810)]);
-                ownerField = ValueConverter.awcr(row[StringTable.ains(1114682231)]);
+                amount = ValueConverter.ToDecimal(row[StringTable.ains(1114914846)]);
+                rebate = ValueConverter.ToDecimal(row[StringTable.ains(1114914924)]);
+                reference = ValueConverter.ToText(row[StringTable.ains(1115326810)]);
+                ownerField = ValueConverter.ToText(row[StringTable.ains(1114682231)]);
                 // The stored item number is the entry number followed by the grid's item number,
                 // which ties each detail row to its header.
-                string itemNumber = number + ValueConverter.awcr(row[StringTable.ains(1114679833)]);
+                string itemNumber = number + ValueConverter.ToText(row[StringTable.ains(1114679833)]);
                 // Rows with neither amount nor rebate are skipped entirely, so they get no detail
                 // record, journal line or summary.
                 if (amount > 0 || rebate > 0) {
-                    writer.ojc(RecordWriter3.BatchAction.Insert, _detailTable);
-                    writer.ojd(StringTable.ains(1114679833), itemNumber);
-                    writer.ojd(StringTable.ains(1114679816), number);
-                    writer.ojd(StringTable.ains(1115326810), reference);
-                    writer.ojd(StringTable.ains(1114682231), ownerField);
-                    writer.ojd(StringTable.ains(1114681173), ValueConverter.awcr(row[StringTable.ains(1114681173)]));
-                    writer.ojd(StringTable.ains(1115367316), ValueConverter.awct(row[StringTable.ains(1115367316)]));
-                    writer.ojd(StringTable.ains(1114914940), ValueConverter.awct(row[StringTable.ains(1114914940)]));
-                    writer.ojd(StringTable.ains(1114914924), rebate);
-                    writer.ojd(StringTable.ains(1115367298), ValueConverter.awct(row[StringTable.ains(1115367298)]));
-                    writer.ojd(StringTable.ains(1114914846), amount);
-                    writer.ojd(StringTable.ains(1114681700), DateTime.Now);
-                    writer.ojf();
-                    string memo = ValueConverter.awcr(row[StringTable.ains(1114654508)]);
+                    writer.Begin(RecordWriter3.BatchAction.Insert, _detailTable);
+                    writer.SetValue(StringTable.ains(1114679833), itemNumber);
+                    writer.SetValue(StringTable.ains(1114679816), number);
+                    writer.SetValue(StringTable.ains(1115326810), reference);
+                    writer.SetValue(StringTable.ains(1114682231), ownerField);
+                    writer.SetValue(StringTable.ains(1114681173), ValueConverter.ToText(row[StringTable.ains(1114681173)]));
+                    writer.SetValue(StringTable.ains(1115367316), ValueConverter.ToDecimal(row[StringTable.ains(1115367316)]));
+                    writer.SetValue(StringTable.ains(1114914940), ValueConverter.ToDecimal(row[StringTable.ains(1114914940)]));
+                    writer.SetValue(StringTable.ains(1114914924), rebate);
+                    writer.SetValue(StringTable.ains(1115367298), ValueConverter.ToDecimal(row[StringTable.ains(1115367298)]));
+                    writer.SetValue(StringTable.ains(1114914846), amount);
+                    writer.SetValue(StringTable.ains(1114681700), DateTime.Now);
+                    writer.EndCommand();
+                    string memo = ValueConverter.ToText(row[StringTable.ains(1114654508)]);
                     string description = StringTable.ains(1114918473) + reference + StringTable.ains(1114670877) + memoNotes.Text;
                     // Each row gets its own journal line and summary update in the same batch as
                     // the header, so one commit writes all of them or none.
                     _journal.ajzj(number, entryDate, memo, rebate, amount, description, Convert.ToString(txtUser.EditValue), JournalWriter3.SettingKeyFour, StringTable.ains(1114675082), paymentType, ref writer, ref journalLine);
                     _reportService.WriteSummaryReport(reference, ownerField, rebate, amount, ref writer);
                     progress++;
-                    ValueConverter.aopc(items.Rows.Count, progress, 20, 80);
+                    ValueConverter.UpdateProgress(items.Rows.Count, progress, 20, 80);
                 }
             }
             _journal.ajzj(number, entryDate, lookupAccount.EditValue.ToString(), _contraAccount, Convert.ToDecimal(txtTotal.EditValue), Convert.ToDecimal(txtRebateTotal.EditValue), memoNotes.Text, Convert.ToString(txtUser.EditValue), JournalWriter3.SettingKeyFour, StringTable.ains(1114675082), paymentType, ref writer, ref journalLine);
@@ -595,25 +595,25 @@ public sealed class EntryEditForm3 : XtraForm {
                 if (cboPaymentType.Text.Equals(StringTable.ains(1115077510)) && Convert.ToDecimal(txtTotal.EditValue) != 0)
                     _priceCalculator.urd(number, lookupAccount.EditValue.ToString(), entryDate, _ownerCode, Convert.ToDecimal(txtTotal.EditValue), lookupParty.EditValue.ToString(), txtUser.EditValue.ToString(), StringTable.ains(1115366665), ref writer);
             }
-            result = writer.ojc(out errorText);
+            result = writer.Execute(out errorText);
             writer = null;
             // On success the entry is reloaded from storage, which sets View mode, and the other
             // ledger list windows are refreshed.
             if (result == 0) {
                 _amountChanged = false;
-                NoOpHelper.aayf(NoOpHelper.AuditAction.PaymentEntry, ownerField, StringTable.ains(1115366662), string.Empty, number, NoOpHelper.AuditSource.Added, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, ApprovalReason);
+                NoOpHelper.WriteAudit(NoOpHelper.AuditAction.PaymentEntry, ownerField, StringTable.ains(1115366662), string.Empty, number, NoOpHelper.AuditSource.Added, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, ApprovalReason);
                 _currentNumber = number;
                 LoadEntry(number);
                 message = string.Format(StringTable.ains(1114697822), number);
                 string warning = _appData.BuildYearWarning(entryDate);
                 if (warning != string.Empty)
                     message += warning;
-                MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 _mode = ValueConverter.EditMode.View;
                 ApplyMode();
                 RefreshLedgerLists();
-                ValueConverter.aope(UiHelper.arsu);
-                ValueConverter.awcd(100);
+                ValueConverter.ShowStatus(UiHelper.LocalizedText19);
+                ValueConverter.SetProgress(100);
                 return;
             }
             // A -2 result from the commit leaves the form in Edit mode. Any other failure only
@@ -621,7 +621,7 @@ public sealed class EntryEditForm3 : XtraForm {
             if (result == -2)
                 _mode = ValueConverter.EditMode.Edit;
             message = string.Format(StringTable.ains(1115366870), number);
-            ErrorReporter.qbz(message, errorText);
+            ErrorReporter.Show(message, errorText);
             return;
         }
         // Edit save runs as a single writer batch. It updates the header, removes the old journal,
@@ -630,16 +630,16 @@ public sealed class EntryEditForm3 : XtraForm {
         if (_mode == ValueConverter.EditMode.Edit) {
             if (txtNumber.Text.Trim().ToUpper() == StringTable.ains(1114698587)) {
                 message = string.Format(StringTable.ains(1114697783), number);
-                MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 txtNumber.Focus();
                 return;
             }
             // If the stored entry no longer exists, the form drops to None mode instead of writing
             // an update against a missing header.
-            result = _queryRunner.aocl(_headerTable, StringTable.ains(1114679816), _currentNumber);
+            result = _queryRunner.RecordExists(_headerTable, StringTable.ains(1114679816), _currentNumber);
             if (result == 0) {
                 message = string.Format(StringTable.ains(1114697974), _currentNumber);
-                MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 _mode = ValueConverter.EditMode.None;
                 ApplyMode();
                 return;
@@ -647,17 +647,17 @@ public sealed class EntryEditForm3 : XtraForm {
             // Duplicate checks run only when the number was changed, and against both header
             // tables, just as for a new entry.
             if (!number.Equals(_currentNumber)) {
-                result = _queryRunner.aocl(_headerTable, StringTable.ains(1114679816), number);
+                result = _queryRunner.RecordExists(_headerTable, StringTable.ains(1114679816), number);
                 if (result == 1) {
                     message = string.Format(StringTable.ains(1114698582), number);
-                    MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     txtNumber.Focus();
                     return;
                 }
-                result = _queryRunner.aocl(_otherHeaderTable, StringTable.ains(1114679816), number);
+                result = _queryRunner.RecordExists(_otherHeaderTable, StringTable.ains(1114679816), number);
                 if (result == 1) {
                     message = string.Format(StringTable.ains(1114698582), number);
-                    MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     txtNumber.Focus();
                     return;
                 }
@@ -666,62 +666,62 @@ public sealed class EntryEditForm3 : XtraForm {
             // before anything is queued.
             if (paymentType.Equals(StringTable.ains(1114679437)) && chkPosted.Checked && _originalTotal != Convert.ToDecimal(txtTotal.EditValue)) {
                 message = StringTable.ains(1115366882);
-                MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
             // An edited entry keeps the full date and time from the picker, whereas a new entry
             // takes the date from the picker and the time from the clock.
             entryDate = new DateTime(dateEntry.DateTime.Year, dateEntry.DateTime.Month, dateEntry.DateTime.Day, dateEntry.DateTime.Hour, dateEntry.DateTime.Minute, dateEntry.DateTime.Second);
             RecordWriter3 writer = new RecordWriter3();
-            writer.ojc(RecordWriter3.BatchAction.Update, _headerTable);
-            writer.ojd(StringTable.ains(1114679816), number);
-            writer.ojd(StringTable.ains(1114698511), txtUser.EditValue);
-            writer.ojd(StringTable.ains(1114686090), entryDate);
-            writer.ojd(StringTable.ains(1114682231), _ownerCode);
-            writer.ojd(StringTable.ains(1114698741), lookupParty.EditValue);
-            writer.ojd(StringTable.ains(1114681173), txtCurrency.EditValue);
-            writer.ojd(StringTable.ains(1114698528), txtRate.EditValue);
-            writer.ojd(StringTable.ains(1115366776), txtTotal.EditValue);
-            writer.ojd(StringTable.ains(1115366761), lookupAccount.EditValue);
-            writer.ojd(StringTable.ains(1114915893), txtRebateTotal.EditValue);
-            writer.ojd(StringTable.ains(1114915862), _contraAccount);
-            writer.ojd(StringTable.ains(1115366681), UiHelper.MapOptionCode(cboPaymentType.EditValue.ToString()));
-            writer.ojd(StringTable.ains(1114752562), txtReference.Text);
-            writer.ojd(StringTable.ains(1114686122), memoNotes.EditValue.ToString());
-            writer.ojd(StringTable.ains(1114698111), txtBranch.EditValue);
-            writer.ojd(StringTable.ains(1114681700), DateTime.Now);
-            writer.ojd(StringTable.ains(1114916057), chkPosted.Checked);
+            writer.Begin(RecordWriter3.BatchAction.Update, _headerTable);
+            writer.SetValue(StringTable.ains(1114679816), number);
+            writer.SetValue(StringTable.ains(1114698511), txtUser.EditValue);
+            writer.SetValue(StringTable.ains(1114686090), entryDate);
+            writer.SetValue(StringTable.ains(1114682231), _ownerCode);
+            writer.SetValue(StringTable.ains(1114698741), lookupParty.EditValue);
+            writer.SetValue(StringTable.ains(1114681173), txtCurrency.EditValue);
+            writer.SetValue(StringTable.ains(1114698528), txtRate.EditValue);
+            writer.SetValue(StringTable.ains(1115366776), txtTotal.EditValue);
+            writer.SetValue(StringTable.ains(1115366761), lookupAccount.EditValue);
+            writer.SetValue(StringTable.ains(1114915893), txtRebateTotal.EditValue);
+            writer.SetValue(StringTable.ains(1114915862), _contraAccount);
+            writer.SetValue(StringTable.ains(1115366681), UiHelper.MapOptionCode(cboPaymentType.EditValue.ToString()));
+            writer.SetValue(StringTable.ains(1114752562), txtReference.Text);
+            writer.SetValue(StringTable.ains(1114686122), memoNotes.EditValue.ToString());
+            writer.SetValue(StringTable.ains(1114698111), txtBranch.EditValue);
+            writer.SetValue(StringTable.ains(1114681700), DateTime.Now);
+            writer.SetValue(StringTable.ains(1114916057), chkPosted.Checked);
             if (!string.IsNullOrEmpty(ApprovalReason))
-                writer.ojd(StringTable.ains(1114698643), ApprovalReason);
-            writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), _currentNumber, string.Empty);
-            writer.ojf();
-            ValueConverter.awcd(20);
+                writer.SetValue(StringTable.ains(1114698643), ApprovalReason);
+            writer.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), _currentNumber, string.Empty);
+            writer.EndCommand();
+            ValueConverter.SetProgress(20);
             // The existing journal for the old number is queued for removal first. Every row below
             // then writes fresh journal lines, so lines are never doubled.
             _journal.ajzj(_currentNumber, ref writer);
-            ValueConverter.awcd(20);
-            _queryRunner.aocl(StringTable.ains(1114673202) + _detailTable + StringTable.ains(1114642255));
-            _queryRunner.aocl(StringTable.ains(1114698231), _currentNumber);
+            ValueConverter.SetProgress(20);
+            _queryRunner.SetSql(StringTable.ains(1114673202) + _detailTable + StringTable.ains(1114642255));
+            _queryRunner.AddParameter(StringTable.ains(1114698231), _currentNumber);
             DataTable savedItems = null;
-            if (_queryRunner.aocl(_detailTable, ref savedItems, true) > 0)
+            if (_queryRunner.Query(_detailTable, ref savedItems, true) > 0)
                 return;
             progress = 0;
             if (savedItems != null) {
                 foreach (DataRow saved in savedItems.Rows) {
-                    string savedItemNumber = ValueConverter.awcr(saved[StringTable.ains(1114679833)]);
+                    string savedItemNumber = ValueConverter.ToText(saved[StringTable.ains(1114679833)]);
                     // Saved rows no longer in the grid are deleted. Their summary effect is
                     // reversed by passing negated rebate and amount.
-                    if (ValueConverter.aopd(items, StringTable.ains(1114679833), savedItemNumber) == -1) {
-                        amount = ValueConverter.awct(saved[StringTable.ains(1114914846)]);
-                        rebate = ValueConverter.awct(saved[StringTable.ains(1114914924)]);
-                        reference = ValueConverter.awcr(saved[StringTable.ains(1115326810)]);
-                        ownerField = ValueConverter.awcr(saved[StringTable.ains(1114682231)]);
+                    if (ValueConverter.FindRowIndex(items, StringTable.ains(1114679833), savedItemNumber) == -1) {
+                        amount = ValueConverter.ToDecimal(saved[StringTable.ains(1114914846)]);
+                        rebate = ValueConverter.ToDecimal(saved[StringTable.ains(1114914924)]);
+                        reference = ValueConverter.ToText(saved[StringTable.ains(1115326810)]);
+                        ownerField = ValueConverter.ToText(saved[StringTable.ains(1114682231)]);
                         _reportService.WriteSummaryReport(reference, ownerField, rebate * -1, amount * -1, ref writer);
-                        writer.ojc(RecordWriter3.BatchAction.Delete, _detailTable);
-                        writer.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), savedItemNumber, string.Empty);
-                        writer.ojf();
+                        writer.Begin(RecordWriter3.BatchAction.Delete, _detailTable);
+                        writer.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), savedItemNumber, string.Empty);
+                        writer.EndCommand();
                         progress++;
-                        ValueConverter.aopc(items.Rows.Count, progress, 20, 20);
+                        ValueConverter.UpdateProgress(items.Rows.Count, progress, 20, 20);
                     }
                 }
             }
@@ -731,83 +731,83 @@ public sealed class EntryEditForm3 : XtraForm {
             // journal line below is written.
             if (savedItems != null) {
                 foreach (DataRow row in items.Rows) {
-                    string itemNumber = ValueConverter.awcr(row[StringTable.ains(1114679833)]);
+                    string itemNumber = ValueConverter.ToText(row[StringTable.ains(1114679833)]);
                     // Changed rows are updated in place, and the summary receives only the
                     // difference from the saved values. Example: saved amount 200 and new amount
                     // 350 post +150.
-                    if (ValueConverter.awcr(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642200))) {
-                        writer.ojc(RecordWriter3.BatchAction.Update, _detailTable);
-                        writer.ojd(StringTable.ains(1114679833), ValueConverter.awcr(row[StringTable.ains(1114679833)]));
-                        writer.ojd(StringTable.ains(1114679816), number);
-                        writer.ojd(StringTable.ains(1115326810), ValueConverter.awcr(row[StringTable.ains(1115326810)]));
-                        writer.ojd(StringTable.ains(1114682231), ValueConverter.awcr(row[StringTable.ains(1114682231)]));
-                        writer.ojd(StringTable.ains(1114681173), ValueConverter.awcr(row[StringTable.ains(1114681173)]));
-                        writer.ojd(StringTable.ains(1115367316), ValueConverter.awct(row[StringTable.ains(1115367316)]));
-                        writer.ojd(StringTable.ains(1114914940), ValueConverter.awct(row[StringTable.ains(1114914940)]));
-                        writer.ojd(StringTable.ains(1114914924), ValueConverter.awct(row[StringTable.ains(1114914924)]));
-                        writer.ojd(StringTable.ains(1115367298), ValueConverter.awct(row[StringTable.ains(1115367298)]));
-                        writer.ojd(StringTable.ains(1114914846), ValueConverter.awct(row[StringTable.ains(1114914846)]));
-                        writer.ojd(StringTable.ains(1114681700), DateTime.Now);
-                        writer.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), itemNumber, string.Empty);
-                        writer.ojf();
-                        DataRow saved = ValueConverter.awcl(savedItems, StringTable.ains(1114679833), itemNumber);
-                        amount = ValueConverter.awct(saved[StringTable.ains(1114914846)]);
-                        rebate = ValueConverter.awct(saved[StringTable.ains(1114914924)]);
-                        reference = ValueConverter.awcr(saved[StringTable.ains(1115326810)]);
-                        ownerField = ValueConverter.awcr(saved[StringTable.ains(1114682231)]);
-                        amount = ValueConverter.awct(row[StringTable.ains(1114914846)]) - amount;
-                        rebate = ValueConverter.awct(row[StringTable.ains(1114914924)]) - rebate;
+                    if (ValueConverter.ToText(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642200))) {
+                        writer.Begin(RecordWriter3.BatchAction.Update, _detailTable);
+                        writer.SetValue(StringTable.ains(1114679833), ValueConverter.ToText(row[StringTable.ains(1114679833)]));
+                        writer.SetValue(StringTable.ains(1114679816), number);
+                        writer.SetValue(StringTable.ains(1115326810), ValueConverter.ToText(row[StringTable.ains(1115326810)]));
+                        writer.SetValue(StringTable.ains(1114682231), ValueConverter.ToText(row[StringTable.ains(1114682231)]));
+                        writer.SetValue(StringTable.ains(1114681173), ValueConverter.ToText(row[StringTable.ains(1114681173)]));
+                        writer.SetValue(StringTable.ains(1115367316), ValueConverter.ToDecimal(row[StringTable.ains(1115367316)]));
+                        writer.SetValue(StringTable.ains(1114914940), ValueConverter.ToDecimal(row[StringTable.ains(1114914940)]));
+                        writer.SetValue(StringTable.ains(1114914924), ValueConverter.ToDecimal(row[StringTable.ains(1114914924)]));
+                        writer.SetValue(StringTable.ains(1115367298), ValueConverter.ToDecimal(row[StringTable.ains(1115367298)]));
+                        writer.SetValue(StringTable.ains(1114914846), ValueConverter.ToDecimal(row[StringTable.ains(1114914846)]));
+                        writer.SetValue(StringTable.ains(1114681700), DateTime.Now);
+                        writer.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), itemNumber, string.Empty);
+                        writer.EndCommand();
+                        DataRow saved = ValueConverter.FindRow(savedItems, StringTable.ains(1114679833), itemNumber);
+                        amount = ValueConverter.ToDecimal(saved[StringTable.ains(1114914846)]);
+                        rebate = ValueConverter.ToDecimal(saved[StringTable.ains(1114914924)]);
+                        reference = ValueConverter.ToText(saved[StringTable.ains(1115326810)]);
+                        ownerField = ValueConverter.ToText(saved[StringTable.ains(1114682231)]);
+                        amount = ValueConverter.ToDecimal(row[StringTable.ains(1114914846)]) - amount;
+                        rebate = ValueConverter.ToDecimal(row[StringTable.ains(1114914924)]) - rebate;
                         _reportService.WriteSummaryReport(reference, ownerField, rebate, amount, ref writer);
                         // The journal uses the full new values, not the delta, because the old
                         // journal was removed earlier in this batch.
-                        amount = ValueConverter.awct(row[StringTable.ains(1114914846)]);
-                        rebate = ValueConverter.awct(row[StringTable.ains(1114914924)]);
-                        string memo = ValueConverter.awcr(row[StringTable.ains(1114654508)]);
+                        amount = ValueConverter.ToDecimal(row[StringTable.ains(1114914846)]);
+                        rebate = ValueConverter.ToDecimal(row[StringTable.ains(1114914924)]);
+                        string memo = ValueConverter.ToText(row[StringTable.ains(1114654508)]);
                         string description = StringTable.ains(1114918473) + reference + StringTable.ains(1114670877) + memoNotes.Text;
                         _journal.ajzj(number, entryDate, memo, rebate, amount, description, Convert.ToString(txtUser.EditValue), JournalWriter3.SettingKeyFour, StringTable.ains(1114675082), paymentType, ref writer, ref journalLine);
-                    } else if (ValueConverter.awcr(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196))) {
-                        amount = ValueConverter.awct(row[StringTable.ains(1114914846)]);
-                        rebate = ValueConverter.awct(row[StringTable.ains(1114914924)]);
-                        reference = ValueConverter.awcr(row[StringTable.ains(1115326810)]);
-                        ownerField = ValueConverter.awcr(row[StringTable.ains(1114682231)]);
-                        string newItemNumber = number + ValueConverter.awcr(row[StringTable.ains(1114679833)]);
+                    } else if (ValueConverter.ToText(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196))) {
+                        amount = ValueConverter.ToDecimal(row[StringTable.ains(1114914846)]);
+                        rebate = ValueConverter.ToDecimal(row[StringTable.ains(1114914924)]);
+                        reference = ValueConverter.ToText(row[StringTable.ains(1115326810)]);
+                        ownerField = ValueConverter.ToText(row[StringTable.ains(1114682231)]);
+                        string newItemNumber = number + ValueConverter.ToText(row[StringTable.ains(1114679833)]);
                         // New rows with zero amount and zero rebate are not stored, which matches
                         // new-entry saving.
                         if (amount > 0 || rebate > 0) {
-                            writer.ojc(RecordWriter3.BatchAction.Insert, _detailTable);
-                            writer.ojd(StringTable.ains(1114679833), newItemNumber);
-                            writer.ojd(StringTable.ains(1114679816), number);
-                            writer.ojd(StringTable.ains(1115326810), ValueConverter.awcr(row[StringTable.ains(1115326810)]));
-                            writer.ojd(StringTable.ains(1114682231), ValueConverter.awcr(row[StringTable.ains(1114682231)]));
-                            writer.ojd(StringTable.ains(1114681173), ValueConverter.awcr(row[StringTable.ains(1114681173)]));
-                            writer.ojd(StringTable.ains(1115367316), ValueConverter.awct(row[StringTable.ains(1115367316)]));
-                            writer.ojd(StringTable.ains(1114914940), ValueConverter.awct(row[StringTable.ains(1114914940)]));
-                            writer.ojd(StringTable.ains(1114914924), ValueConverter.awct(row[StringTable.ains(1114914924)]));
-                            writer.ojd(StringTable.ains(1115367298), ValueConverter.awct(row[StringTable.ains(1115367298)]));
-                            writer.ojd(StringTable.ains(1114914846), ValueConverter.awct(row[StringTable.ains(1114914846)]));
-                            writer.ojd(StringTable.ains(1114681700), DateTime.Now);
-                            writer.ojf();
+                            writer.Begin(RecordWriter3.BatchAction.Insert, _detailTable);
+                            writer.SetValue(StringTable.ains(1114679833), newItemNumber);
+                            writer.SetValue(StringTable.ains(1114679816), number);
+                            writer.SetValue(StringTable.ains(1115326810), ValueConverter.ToText(row[StringTable.ains(1115326810)]));
+                            writer.SetValue(StringTable.ains(1114682231), ValueConverter.ToText(row[StringTable.ains(1114682231)]));
+                            writer.SetValue(StringTable.ains(1114681173), ValueConverter.ToText(row[StringTable.ains(1114681173)]));
+                            writer.SetValue(StringTable.ains(1115367316), ValueConverter.ToDecimal(row[StringTable.ains(1115367316)]));
+                            writer.SetValue(StringTable.ains(1114914940), ValueConverter.ToDecimal(row[StringTable.ains(1114914940)]));
+                            writer.SetValue(StringTable.ains(1114914924), ValueConverter.ToDecimal(row[StringTable.ains(1114914924)]));
+                            writer.SetValue(StringTable.ains(1115367298), ValueConverter.ToDecimal(row[StringTable.ains(1115367298)]));
+                            writer.SetValue(StringTable.ains(1114914846), ValueConverter.ToDecimal(row[StringTable.ains(1114914846)]));
+                            writer.SetValue(StringTable.ains(1114681700), DateTime.Now);
+                            writer.EndCommand();
                             _reportService.WriteSummaryReport(reference, ownerField, rebate, amount, ref writer);
-                            string memo = ValueConverter.awcr(row[StringTable.ains(1114654508)]);
+                            string memo = ValueConverter.ToText(row[StringTable.ains(1114654508)]);
                             string description = StringTable.ains(1114918473) + reference + StringTable.ains(1114670877) + memoNotes.Text;
                             _journal.ajzj(number, entryDate, memo, rebate, amount, description, Convert.ToString(txtUser.EditValue), JournalWriter3.SettingKeyFour, StringTable.ains(1114675082), paymentType, ref writer, ref journalLine);
                         }
                     } else {
                         if (!_currentNumber.Equals(number)) {
-                            writer.ojc(RecordWriter3.BatchAction.Update, _detailTable);
-                            writer.ojd(StringTable.ains(1114679816), number);
-                            writer.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), itemNumber, string.Empty);
-                            writer.ojf();
+                            writer.Begin(RecordWriter3.BatchAction.Update, _detailTable);
+                            writer.SetValue(StringTable.ains(1114679816), number);
+                            writer.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), itemNumber, string.Empty);
+                            writer.EndCommand();
                         }
-                        amount = ValueConverter.awct(row[StringTable.ains(1114914846)]);
-                        rebate = ValueConverter.awct(row[StringTable.ains(1114914924)]);
-                        reference = ValueConverter.awcr(row[StringTable.ains(1115326810)]);
-                        string memo = ValueConverter.awcr(row[StringTable.ains(1114654508)]);
+                        amount = ValueConverter.ToDecimal(row[StringTable.ains(1114914846)]);
+                        rebate = ValueConverter.ToDecimal(row[StringTable.ains(1114914924)]);
+                        reference = ValueConverter.ToText(row[StringTable.ains(1115326810)]);
+                        string memo = ValueConverter.ToText(row[StringTable.ains(1114654508)]);
                         string description = StringTable.ains(1114918473) + reference + StringTable.ains(1114670877) + memoNotes.Text;
                         _journal.ajzj(number, entryDate, memo, rebate, amount, description, Convert.ToString(txtUser.EditValue), JournalWriter3.SettingKeyFour, StringTable.ains(1114675082), paymentType, ref writer, ref journalLine);
                     }
                     progress++;
-                    ValueConverter.aopc(items.Rows.Count, progress, 20, 80);
+                    ValueConverter.UpdateProgress(items.Rows.Count, progress, 20, 80);
                 }
             }
             // The closing line for the whole entry carries the account, contra account and both
@@ -826,27 +826,27 @@ public sealed class EntryEditForm3 : XtraForm {
                 if (cboPaymentType.Text.Equals(StringTable.ains(1115077510)) && Convert.ToDecimal(txtTotal.EditValue) != 0)
                     _priceCalculator.urd(number, lookupAccount.EditValue.ToString(), entryDate, _ownerCode, Convert.ToDecimal(txtTotal.EditValue), lookupParty.EditValue.ToString(), txtUser.EditValue.ToString(), StringTable.ains(1115366665), ref writer);
             }
-            result = writer.ojc(out errorText);
+            result = writer.Execute(out errorText);
             writer = null;
             if (result == 0) {
                 _amountChanged = false;
-                NoOpHelper.aayf(NoOpHelper.AuditAction.PaymentEntry, ownerField, StringTable.ains(1115365991), string.Empty, number, NoOpHelper.AuditSource.Changed, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, ApprovalReason);
+                NoOpHelper.WriteAudit(NoOpHelper.AuditAction.PaymentEntry, ownerField, StringTable.ains(1115365991), string.Empty, number, NoOpHelper.AuditSource.Changed, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, ApprovalReason);
                 _currentNumber = number;
                 LoadEntry(number);
                 message = string.Format(StringTable.ains(1114697822), number);
                 string warning = _appData.BuildYearWarning(entryDate);
                 if (warning != string.Empty)
                     message += warning;
-                MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 _mode = ValueConverter.EditMode.View;
                 ApplyMode();
                 RefreshLedgerLists();
-                ValueConverter.aope(UiHelper.arsu);
-                ValueConverter.awcd(100);
+                ValueConverter.ShowStatus(UiHelper.LocalizedText19);
+                ValueConverter.SetProgress(100);
                 return;
             }
             message = string.Format(StringTable.ains(1115366870), number);
-            ErrorReporter.qbz(message, errorText);
+            ErrorReporter.Show(message, errorText);
         }
     }
 
@@ -856,10 +856,10 @@ public sealed class EntryEditForm3 : XtraForm {
     /// status.
     /// </summary>
     private void WriteClearingJournal(string number, string previousNumber, string notes, ref RecordWriter3 writer) {
-        _queryRunner.aocl(StringTable.ains(1115365941));
-        _queryRunner.aocl(StringTable.ains(1114735336), previousNumber);
+        _queryRunner.SetSql(StringTable.ains(1115365941));
+        _queryRunner.AddParameter(StringTable.ains(1114735336), previousNumber);
         DataTable rows = null;
-        if (_queryRunner.aocl(_detailTable, ref rows, true) > 0)
+        if (_queryRunner.Query(_detailTable, ref rows, true) > 0)
             return;
         int journalLine = 0;
         DateTime entryDate = dateEntry.DateTime;
@@ -868,17 +868,17 @@ public sealed class EntryEditForm3 : XtraForm {
         string status = string.Empty;
         string account = string.Empty;
         foreach (DataRow row in rows.Rows) {
-            string reference = ValueConverter.awcr(row[StringTable.ains(1114915258)]);
-            string memo = ValueConverter.awcr(row[StringTable.ains(1114654508)]);
-            string paymentType = ValueConverter.awcr(row[StringTable.ains(1114915965)]);
-            decimal amount = ValueConverter.awct(row[StringTable.ains(1114955630)]);
-            account = ValueConverter.awcr(row[StringTable.ains(1114915942)]);
-            status = ValueConverter.awcr(row[StringTable.ains(1115366309)]);
-            total = ValueConverter.awct(row[StringTable.ains(1114915844)]);
-            user = ValueConverter.awcr(row[StringTable.ains(1114749296)]);
+            string reference = ValueConverter.ToText(row[StringTable.ains(1114915258)]);
+            string memo = ValueConverter.ToText(row[StringTable.ains(1114654508)]);
+            string paymentType = ValueConverter.ToText(row[StringTable.ains(1114915965)]);
+            decimal amount = ValueConverter.ToDecimal(row[StringTable.ains(1114955630)]);
+            account = ValueConverter.ToText(row[StringTable.ains(1114915942)]);
+            status = ValueConverter.ToText(row[StringTable.ains(1115366309)]);
+            total = ValueConverter.ToDecimal(row[StringTable.ains(1114915844)]);
+            user = ValueConverter.ToText(row[StringTable.ains(1114749296)]);
             // The date of each row falls back to the picker's date when the stored value cannot be
             // read.
-            entryDate = ValueConverter.aopc(row[StringTable.ains(1115365459)], dateEntry.DateTime);
+            entryDate = ValueConverter.ToDateTime(row[StringTable.ains(1115365459)], dateEntry.DateTime);
             string description = StringTable.ains(1114918473) + reference + StringTable.ains(1114670877) + notes;
             if (status.Equals(StringTable.ains(1115017981)))
                 _journal.ajzj(number, entryDate, memo, decimal.Zero, amount, description, user, JournalWriter3.SettingKeyFour, StringTable.ains(1114675082), paymentType, ref writer, ref journalLine);
@@ -892,27 +892,27 @@ public sealed class EntryEditForm3 : XtraForm {
     /// form is left as it was.
     /// </summary>
     private void LoadEntry(string number) {
-        _queryRunner.aocl(StringTable.ains(1115365446));
-        _queryRunner.aocl(StringTable.ains(1114698231), number);
+        _queryRunner.SetSql(StringTable.ains(1115365446));
+        _queryRunner.AddParameter(StringTable.ains(1114698231), number);
         DataTable header = null;
-        if (_queryRunner.aocl(_detailTable, ref header, true) > 0)
+        if (_queryRunner.Query(_detailTable, ref header, true) > 0)
             return;
         if (header != null && header.Rows.Count > 0) {
-            txtNumber.EditValue = ValueConverter.awcr(header.Rows[0][StringTable.ains(1114679816)]);
-            txtUser.EditValue = ValueConverter.awcr(header.Rows[0][StringTable.ains(1114698511)]);
-            dateEntry.EditValue = ValueConverter.aopc(header.Rows[0][StringTable.ains(1114686090)]);
-            lookupParty.EditValue = ValueConverter.awcr(header.Rows[0][StringTable.ains(1114698741)]);
-            txtCurrency.EditValue = ValueConverter.awcr(header.Rows[0][StringTable.ains(1114681173)]);
-            txtRate.EditValue = ValueConverter.awct(header.Rows[0][StringTable.ains(1114698528)]);
-            txtTotal.EditValue = ValueConverter.awct(header.Rows[0][StringTable.ains(1115366776)]);
+            txtNumber.EditValue = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114679816)]);
+            txtUser.EditValue = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114698511)]);
+            dateEntry.EditValue = ValueConverter.FromDbNull(header.Rows[0][StringTable.ains(1114686090)]);
+            lookupParty.EditValue = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114698741)]);
+            txtCurrency.EditValue = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114681173)]);
+            txtRate.EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.ains(1114698528)]);
+            txtTotal.EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.ains(1115366776)]);
             // The loaded total is kept as the baseline for the total checks on save.
-            _originalTotal = ValueConverter.awct(header.Rows[0][StringTable.ains(1115366776)]);
-            lookupAccount.EditValue = ValueConverter.awcr(header.Rows[0][StringTable.ains(1115366761)]);
-            cboPaymentType.EditValue = UiHelper.MapOptionLabel(ValueConverter.awcr(header.Rows[0][StringTable.ains(1115366681)]));
-            txtReference.EditValue = ValueConverter.awcr(header.Rows[0][StringTable.ains(1114752562)]);
-            memoNotes.EditValue = ValueConverter.awcr(header.Rows[0][StringTable.ains(1114686122)]);
-            chkPosted.Checked = ValueConverter.awcx(header.Rows[0][StringTable.ains(1114916057)]);
-            _contraAccount = ValueConverter.awcr(header.Rows[0][StringTable.ains(1114915862)]);
+            _originalTotal = ValueConverter.ToDecimal(header.Rows[0][StringTable.ains(1115366776)]);
+            lookupAccount.EditValue = ValueConverter.ToText(header.Rows[0][StringTable.ains(1115366761)]);
+            cboPaymentType.EditValue = UiHelper.MapOptionLabel(ValueConverter.ToText(header.Rows[0][StringTable.ains(1115366681)]));
+            txtReference.EditValue = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114752562)]);
+            memoNotes.EditValue = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114686122)]);
+            chkPosted.Checked = ValueConverter.ToBool(header.Rows[0][StringTable.ains(1114916057)]);
+            _contraAccount = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114915862)]);
             _currentNumber = number;
             // The rows are loaded before the mode is set to View. Loading recalculates totals,
             // which calls MarkEdited, so setting View afterwards keeps the freshly loaded entry
@@ -930,36 +930,36 @@ public sealed class EntryEditForm3 : XtraForm {
         query += StringTable.ains(1115365557);
         query += StringTable.ains(1115365692);
         query += StringTable.ains(1115365787);
-        _queryRunner.aocl(query);
-        _queryRunner.aocl(StringTable.ains(1114698231), number);
+        _queryRunner.SetSql(query);
+        _queryRunner.AddParameter(StringTable.ains(1114698231), number);
         rows = null;
-        if (_queryRunner.aocl(_detailTable, ref rows, true) > 0)
+        if (_queryRunner.Query(_detailTable, ref rows, true) > 0)
             return;
         CreateItemTable();
         if (rows != null) {
             for (int i = 0; i < rows.Rows.Count; i++) {
                 DataRow item = _itemTable.NewRow();
-                item[StringTable.ains(1114679833)] = ValueConverter.awcr(rows.Rows[i][StringTable.ains(1114679833)]);
+                item[StringTable.ains(1114679833)] = ValueConverter.ToText(rows.Rows[i][StringTable.ains(1114679833)]);
                 // With markChanged set, every row is flagged as changed and its amount cleared to
                 // 0. Otherwise rows keep their stored amount and the unchanged type.
                 if (markChanged)
                     item[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
                 else
                     item[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
-                item[StringTable.ains(1115326810)] = ValueConverter.awcr(rows.Rows[i][StringTable.ains(1115326810)]);
-                item[StringTable.ains(1114686090)] = ValueConverter.aopc(rows.Rows[i][StringTable.ains(1114686090)]);
-                item[StringTable.ains(1115367395)] = ValueConverter.aopc(rows.Rows[i][StringTable.ains(1115367395)]);
-                item[StringTable.ains(1114682231)] = ValueConverter.awcr(rows.Rows[i][StringTable.ains(1114682231)]);
-                item[StringTable.ains(1114681173)] = ValueConverter.awcr(rows.Rows[i][StringTable.ains(1114681173)]);
-                item[StringTable.ains(1114654508)] = ValueConverter.awcr(rows.Rows[i][StringTable.ains(1114654508)]);
-                item[StringTable.ains(1115367316)] = ValueConverter.awct(rows.Rows[i][StringTable.ains(1115367316)]);
-                item[StringTable.ains(1114914940)] = ValueConverter.awct(rows.Rows[i][StringTable.ains(1114914940)]);
-                item[StringTable.ains(1114914924)] = ValueConverter.awct(rows.Rows[i][StringTable.ains(1114914924)]);
-                item[StringTable.ains(1115367298)] = ValueConverter.awct(rows.Rows[i][StringTable.ains(1115367298)]);
+                item[StringTable.ains(1115326810)] = ValueConverter.ToText(rows.Rows[i][StringTable.ains(1115326810)]);
+                item[StringTable.ains(1114686090)] = ValueConverter.FromDbNull(rows.Rows[i][StringTable.ains(1114686090)]);
+                item[StringTable.ains(1115367395)] = ValueConverter.FromDbNull(rows.Rows[i][StringTable.ains(1115367395)]);
+                item[StringTable.ains(1114682231)] = ValueConverter.ToText(rows.Rows[i][StringTable.ains(1114682231)]);
+                item[StringTable.ains(1114681173)] = ValueConverter.ToText(rows.Rows[i][StringTable.ains(1114681173)]);
+                item[StringTable.ains(1114654508)] = ValueConverter.ToText(rows.Rows[i][StringTable.ains(1114654508)]);
+                item[StringTable.ains(1115367316)] = ValueConverter.ToDecimal(rows.Rows[i][StringTable.ains(1115367316)]);
+                item[StringTable.ains(1114914940)] = ValueConverter.ToDecimal(rows.Rows[i][StringTable.ains(1114914940)]);
+                item[StringTable.ains(1114914924)] = ValueConverter.ToDecimal(rows.Rows[i][StringTable.ains(1114914924)]);
+                item[StringTable.ains(1115367298)] = ValueConverter.ToDecimal(rows.Rows[i][StringTable.ains(1115367298)]);
                 if (markChanged)
                     item[StringTable.ains(1114914846)] = 0;
                 else
-                    item[StringTable.ains(1114914846)] = ValueConverter.awct(rows.Rows[i][StringTable.ains(1114914846)]);
+                    item[StringTable.ains(1114914846)] = ValueConverter.ToDecimal(rows.Rows[i][StringTable.ains(1114914846)]);
                 _itemTable.Rows.Add(item);
             }
         }
@@ -979,23 +979,23 @@ public sealed class EntryEditForm3 : XtraForm {
         _itemTable.Rows.Clear();
         gridItems.DataSource = null;
         query += StringTable.ains(1115369171);
-        _queryRunner.aocl(query);
-        _queryRunner.aocl(StringTable.ains(1114637786), partyCode);
+        _queryRunner.SetSql(query);
+        _queryRunner.AddParameter(StringTable.ains(1114637786), partyCode);
         DataTable rows = null;
-        if (_queryRunner.aocl(StringTable.ains(1114912994), ref rows, true) > 0)
+        if (_queryRunner.Query(StringTable.ains(1114912994), ref rows, true) > 0)
             return;
         if (rows != null) {
             for (int i = 0; i < rows.Rows.Count; i++) {
                 _rowCounter++;
-                string reference = ValueConverter.awcr(rows.Rows[i][StringTable.ains(1114679816)]);
+                string reference = ValueConverter.ToText(rows.Rows[i][StringTable.ains(1114679816)]);
                 // The item number joins the user text, the invoice reference and a running
                 // counter, so two rows for the same reference still get distinct keys. _rowCounter
                 // is reset at the top of this method, so numbering restarts at 1 on every reload.
                 string itemNumber = StringTable.ains(1114678098) + txtUser.Text + reference + StringTable.ains(1114678098) + _rowCounter.ToString();
-                decimal subtotal = ValueConverter.awct(rows.Rows[i][StringTable.ains(1114914940)]);
-                decimal rebate = ValueConverter.awct(rows.Rows[i][StringTable.ains(1114914924)]);
-                decimal amount = ValueConverter.awct(rows.Rows[i][StringTable.ains(1114914846)]);
-                decimal orderPrice = ValueConverter.awct(rows.Rows[i][StringTable.ains(1115367316)]);
+                decimal subtotal = ValueConverter.ToDecimal(rows.Rows[i][StringTable.ains(1114914940)]);
+                decimal rebate = ValueConverter.ToDecimal(rows.Rows[i][StringTable.ains(1114914924)]);
+                decimal amount = ValueConverter.ToDecimal(rows.Rows[i][StringTable.ains(1114914846)]);
+                decimal orderPrice = ValueConverter.ToDecimal(rows.Rows[i][StringTable.ains(1115367316)]);
                 // Worked example: an invoice row with subtotal 1000, rebate 50 and 200 already
                 // paid gives remaining 750. The row then starts fresh. Subtotal and remaining both
                 // hold 750, and rebate and amount are 0, so later edits measure against what is
@@ -1005,11 +1005,11 @@ public sealed class EntryEditForm3 : XtraForm {
                 item[StringTable.ains(1114679833)] = itemNumber;
                 item[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
                 item[StringTable.ains(1115326810)] = reference;
-                item[StringTable.ains(1114682231)] = ValueConverter.awcr(rows.Rows[i][StringTable.ains(1114682231)]);
-                item[StringTable.ains(1114686090)] = ValueConverter.aopc(rows.Rows[i][StringTable.ains(1114686090)]);
-                item[StringTable.ains(1115367395)] = ValueConverter.aopc(rows.Rows[i][StringTable.ains(1115367395)]);
-                item[StringTable.ains(1114681173)] = ValueConverter.awcr(rows.Rows[i][StringTable.ains(1114681173)]);
-                item[StringTable.ains(1114654508)] = ValueConverter.awcr(rows.Rows[i][StringTable.ains(1114654508)]);
+                item[StringTable.ains(1114682231)] = ValueConverter.ToText(rows.Rows[i][StringTable.ains(1114682231)]);
+                item[StringTable.ains(1114686090)] = ValueConverter.FromDbNull(rows.Rows[i][StringTable.ains(1114686090)]);
+                item[StringTable.ains(1115367395)] = ValueConverter.FromDbNull(rows.Rows[i][StringTable.ains(1115367395)]);
+                item[StringTable.ains(1114681173)] = ValueConverter.ToText(rows.Rows[i][StringTable.ains(1114681173)]);
+                item[StringTable.ains(1114654508)] = ValueConverter.ToText(rows.Rows[i][StringTable.ains(1114654508)]);
                 item[StringTable.ains(1115367316)] = orderPrice;
                 item[StringTable.ains(1114914940)] = remaining;
                 item[StringTable.ains(1114914924)] = 0;
@@ -1034,8 +1034,8 @@ public sealed class EntryEditForm3 : XtraForm {
         if (items != null) {
             for (int i = 0; i < items.Rows.Count; i++) {
                 _rowCounter++;
-                decimal subtotal = ValueConverter.awct(items.Rows[i][StringTable.ains(1114914940)]);
-                decimal rebate = ValueConverter.awct(items.Rows[i][StringTable.ains(1114914924)]);
+                decimal subtotal = ValueConverter.ToDecimal(items.Rows[i][StringTable.ains(1114914940)]);
+                decimal rebate = ValueConverter.ToDecimal(items.Rows[i][StringTable.ains(1114914924)]);
                 // Remaining here is subtotal minus rebate only, so any amount already typed on the
                 // row is overwritten, not added to.
                 decimal remaining = subtotal - rebate;
@@ -1059,8 +1059,8 @@ public sealed class EntryEditForm3 : XtraForm {
         DataTable items = (DataTable)gridItems.DataSource;
         if (items != null) {
             for (int i = 0; i < items.Rows.Count; i++) {
-                decimal subtotal = ValueConverter.awct(items.Rows[i][StringTable.ains(1114914940)]);
-                decimal rebate = ValueConverter.awct(items.Rows[i][StringTable.ains(1114914924)]);
+                decimal subtotal = ValueConverter.ToDecimal(items.Rows[i][StringTable.ains(1114914940)]);
+                decimal rebate = ValueConverter.ToDecimal(items.Rows[i][StringTable.ains(1114914924)]);
                 // Same rule as allocation: each row is paid its full subtotal minus rebate,
                 // replacing whatever amount was there.
                 decimal remaining = subtotal - rebate;
@@ -1094,7 +1094,7 @@ public sealed class EntryEditForm3 : XtraForm {
     /// </summary>
     private void DeleteEntry(bool confirm) {
         if (_mode == ValueConverter.EditMode.Edit || _mode == ValueConverter.EditMode.View) {
-            if (!_permission.hel(StringTable.ains(1115366502), PermissionChecker.AccessLevel.Delete, true, out ApprovalReason))
+            if (!_permission.CheckPermission(StringTable.ains(1115366502), PermissionChecker.AccessLevel.Delete, true, out ApprovalReason))
                 return;
         }
         string message = string.Empty;
@@ -1105,19 +1105,19 @@ public sealed class EntryEditForm3 : XtraForm {
                 message = string.Format(StringTable.ains(1115369465), typedNumber);
             else if (_mode == ValueConverter.EditMode.Edit || _mode == ValueConverter.EditMode.View)
                 message = string.Format(StringTable.ains(1114827241), typedNumber);
-            if (MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+            if (MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                 return;
         }
-        ValueConverter.awcd(0);
+        ValueConverter.SetProgress(0);
         if (_mode == ValueConverter.EditMode.New) {
-            ValueConverter.awcd(50);
+            ValueConverter.SetProgress(50);
             // The placeholder number is never written back, so only real numbers return to the
             // store.
             if (txtNumber.Text.Trim().ToUpper() != StringTable.ains(1114698587))
                 _numberStore.WriteValue(typedNumber);
             _mode = ValueConverter.EditMode.None;
             ApplyMode();
-            ValueConverter.awcd(100);
+            ValueConverter.SetProgress(100);
             return;
         }
         if (_mode == ValueConverter.EditMode.Edit || _mode == ValueConverter.EditMode.View) {
@@ -1130,22 +1130,22 @@ public sealed class EntryEditForm3 : XtraForm {
             ReverseItemSummaries(number, ref writer);
             if (writer == null) {
                 message = string.Format(StringTable.ains(1115244322), number);
-                ErrorReporter.qbz(message, errorText);
+                ErrorReporter.Show(message, errorText);
                 return;
             }
-            ValueConverter.awcd(30);
-            writer.ojc(RecordWriter3.BatchAction.Delete, _detailTable);
-            writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), number, string.Empty);
-            writer.ojf();
-            ValueConverter.awcd(60);
-            writer.ojc(RecordWriter3.BatchAction.Delete, _headerTable);
-            writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), number, string.Empty);
-            writer.ojf();
-            ValueConverter.awcd(100);
-            int result = writer.ojc(out errorText);
+            ValueConverter.SetProgress(30);
+            writer.Begin(RecordWriter3.BatchAction.Delete, _detailTable);
+            writer.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), number, string.Empty);
+            writer.EndCommand();
+            ValueConverter.SetProgress(60);
+            writer.Begin(RecordWriter3.BatchAction.Delete, _headerTable);
+            writer.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), number, string.Empty);
+            writer.EndCommand();
+            ValueConverter.SetProgress(100);
+            int result = writer.Execute(out errorText);
             writer = null;
             if (result == 0) {
-                NoOpHelper.aayf(NoOpHelper.AuditAction.PaymentEntry, string.Empty, StringTable.ains(1115369361), string.Empty, number, NoOpHelper.AuditSource.Removed, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, ApprovalReason);
+                NoOpHelper.WriteAudit(NoOpHelper.AuditAction.PaymentEntry, string.Empty, StringTable.ains(1115369361), string.Empty, number, NoOpHelper.AuditSource.Removed, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, ApprovalReason);
                 RefreshLedgerLists();
                 if (txtNumber.Text.Trim().ToUpper() != StringTable.ains(1114698587))
                     _numberStore.WriteValue(typedNumber);
@@ -1154,7 +1154,7 @@ public sealed class EntryEditForm3 : XtraForm {
                 return;
             }
             message = string.Format(StringTable.ains(1115244322), number);
-            ErrorReporter.qbz(message, errorText);
+            ErrorReporter.Show(message, errorText);
         }
     }
 
@@ -1166,20 +1166,20 @@ public sealed class EntryEditForm3 : XtraForm {
     private void ReverseItemSummaries(string number, ref RecordWriter3 writer) {
         string query = string.Empty;
         query = StringTable.ains(1114673202) + _detailTable + StringTable.ains(1114642255);
-        _queryRunner.aocl(query);
-        _queryRunner.aocl(StringTable.ains(1114698231), number);
+        _queryRunner.SetSql(query);
+        _queryRunner.AddParameter(StringTable.ains(1114698231), number);
         DataTable rows = null;
-        if (_queryRunner.aocl(_detailTable, ref rows, true) > 0) {
+        if (_queryRunner.Query(_detailTable, ref rows, true) > 0) {
             writer = null;
             return;
         }
         if (rows == null)
             return;
         foreach (DataRow row in rows.Rows) {
-            decimal amount = ValueConverter.awct(row[StringTable.ains(1114914846)]);
-            decimal rebate = ValueConverter.awct(row[StringTable.ains(1114914924)]);
-            string reference = ValueConverter.awcr(row[StringTable.ains(1115326810)]);
-            string ownerField = ValueConverter.awcr(row[StringTable.ains(1114682231)]);
+            decimal amount = ValueConverter.ToDecimal(row[StringTable.ains(1114914846)]);
+            decimal rebate = ValueConverter.ToDecimal(row[StringTable.ains(1114914924)]);
+            string reference = ValueConverter.ToText(row[StringTable.ains(1115326810)]);
+            string ownerField = ValueConverter.ToText(row[StringTable.ains(1114682231)]);
             _reportService.WriteSummaryReport(reference, ownerField, rebate * -1, amount * -1, ref writer);
         }
     }
@@ -1216,18 +1216,18 @@ public sealed class EntryEditForm3 : XtraForm {
     }
 
     private void btnSave_Click(object sender, EventArgs e) {
-        ValueConverter.awce();
+        ValueConverter.HideProgress();
         SaveEntry();
-        ValueConverter.aope();
+        ValueConverter.SetActivity();
     }
 
     private void btnNew_Click(object sender, EventArgs e) {
-        if (!_permission.hel(StringTable.ains(1115366502), PermissionChecker.AccessLevel.Add, true, out ApprovalReason))
+        if (!_permission.CheckPermission(StringTable.ains(1115366502), PermissionChecker.AccessLevel.Add, true, out ApprovalReason))
             return;
         // A new entry cannot be started while one is open for entry or editing. The user is told
         // to finish it first.
         if (_mode == ValueConverter.EditMode.Edit || _mode == ValueConverter.EditMode.New) {
-            MessageBox.Show(string.Format(StringTable.ains(1114701672), txtNumber.EditValue), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Question);
+            MessageBox.Show(string.Format(StringTable.ains(1114701672), txtNumber.EditValue), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Question);
             return;
         }
         ResetForm();
@@ -1237,9 +1237,9 @@ public sealed class EntryEditForm3 : XtraForm {
     }
 
     private void btnDelete_Click(object sender, EventArgs e) {
-        ValueConverter.awce();
+        ValueConverter.HideProgress();
         DeleteEntry(true);
-        ValueConverter.aope();
+        ValueConverter.SetActivity();
     }
 
     private void btnClose_Click(object sender, EventArgs e) {
@@ -1261,7 +1261,7 @@ public sealed class EntryEditForm3 : XtraForm {
         }
         if (reference.Equals(string.Empty))
             return;
-        if (MessageBox.Show(string.Format(StringTable.ains(1115369376), reference), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
+        if (MessageBox.Show(string.Format(StringTable.ains(1115369376), reference), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
             gridViewItems.DeleteRow(rowHandle);
             RecalculateTotals();
         }
@@ -1316,7 +1316,7 @@ public sealed class EntryEditForm3 : XtraForm {
             // An amount larger than the row's remaining is replaced by the remaining, so a row can
             // never be overpaid through the editor.
             if (entered > remaining) {
-                MessageBox.Show(StringTable.ains(1115368564) + StringTable.ains(1115368509) + remaining.ToString(numberFormat) + StringTable.ains(1114675397) + StringTable.ains(1115368483) + entered.ToString(numberFormat) + StringTable.ains(1114675397) + StringTable.ains(1115368651), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(StringTable.ains(1115368564) + StringTable.ains(1115368509) + remaining.ToString(numberFormat) + StringTable.ains(1114675397) + StringTable.ains(1115368483) + entered.ToString(numberFormat) + StringTable.ains(1114675397) + StringTable.ains(1115368651), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 e.Value = remaining;
             }
         }
@@ -1325,7 +1325,7 @@ public sealed class EntryEditForm3 : XtraForm {
             decimal remaining = Convert.ToDecimal(gridViewItems.GetRowCellValue(rowHandle, StringTable.ains(1115367298)));
             // An over-large rebate is reset to 0 rather than capped, unlike the amount column.
             if (entered > remaining) {
-                MessageBox.Show(StringTable.ains(1115368584) + StringTable.ains(1115368509) + remaining.ToString(numberFormat) + StringTable.ains(1114675397) + StringTable.ains(1115368483) + entered.ToString(numberFormat) + StringTable.ains(1114675397) + StringTable.ains(1115368788), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(StringTable.ains(1115368584) + StringTable.ains(1115368509) + remaining.ToString(numberFormat) + StringTable.ains(1114675397) + StringTable.ains(1115368483) + entered.ToString(numberFormat) + StringTable.ains(1114675397) + StringTable.ains(1115368788), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 e.Value = 0;
             }
         }
@@ -1341,7 +1341,7 @@ public sealed class EntryEditForm3 : XtraForm {
     /// </summary>
     private void EntryEditForm3_FormClosing(object sender, FormClosingEventArgs e) {
         if (_mode == ValueConverter.EditMode.Edit || _mode == ValueConverter.EditMode.New) {
-            DialogResult answer = MessageBox.Show(string.Format(StringTable.ains(1114701815), txtNumber.EditValue), AppInfo.ahln, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            DialogResult answer = MessageBox.Show(string.Format(StringTable.ains(1114701815), txtNumber.EditValue), AppInfo.Title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             if (answer == DialogResult.Yes) {
                 SaveEntry();
                 e.Cancel = true;
@@ -1354,7 +1354,7 @@ public sealed class EntryEditForm3 : XtraForm {
             if (answer == DialogResult.No && _mode == ValueConverter.EditMode.New)
                 DeleteEntry(false);
         }
-        ValueConverter.aope(UiHelper.arsr);
+        ValueConverter.ShowStatus(UiHelper.EmptyText);
     }
 
     private void btnPrint_Click(object sender, EventArgs e) {
@@ -1454,61 +1454,61 @@ public sealed class EntryEditForm3 : XtraForm {
     /// </summary>
     private void btnPickAccount_Click(object sender, EventArgs e) {
         ItemPicker picker = new ItemPicker();
-        if (picker.awdn() == 1) {
+        if (picker.Run() == 1) {
             _appData.SetupLookUpFiltered(lookupParty, StringTable.ains(1114698946));
-            lookupParty.EditValue = picker.apau();
-            LoadOutstanding(picker.apau());
+            lookupParty.EditValue = picker.GetSelectedCode();
+            LoadOutstanding(picker.GetSelectedCode());
             return;
         }
         lookupParty.EditValue = string.Empty;
     }
 
     private void txtNumber_Enter(object sender, EventArgs e) {
-        ValueConverter.aope(UiHelper.arsv);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText20);
     }
 
     private void dateEntry_Enter(object sender, EventArgs e) {
-        ValueConverter.aope(UiHelper.arsw);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText21);
     }
 
     private void lookupParty_Enter(object sender, EventArgs e) {
-        ValueConverter.aope(UiHelper.LocalizedText22);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText22);
     }
 
     private void txtRate_Enter(object sender, EventArgs e) {
-        ValueConverter.aope(UiHelper.arta);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText25);
     }
 
     private void gridItems_Enter(object sender, EventArgs e) {
-        ValueConverter.aope(UiHelper.arth);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText32);
     }
 
     private void memoNotes_Enter(object sender, EventArgs e) {
-        ValueConverter.aope(UiHelper.artp);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText40);
     }
 
     private void btnDeleteRow_Enter(object sender, EventArgs e) {
-        ValueConverter.aope(UiHelper.artz);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
     }
 
     private void btnNew_Enter(object sender, EventArgs e) {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void btnSave_Enter(object sender, EventArgs e) {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void btnDelete_Enter(object sender, EventArgs e) {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void btnPrint_Enter(object sender, EventArgs e) {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void btnClose_Enter(object sender, EventArgs e) {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     /// <summary>
@@ -1544,10 +1544,10 @@ public sealed class EntryEditForm3 : XtraForm {
 
     private void lookupAccount_Enter(object sender, EventArgs e) {
         if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Administrator || AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Owner) {
-            _journal.ajzj(lookupAccount, string.Empty, true, false);
+            _journal.PopulateLookUpWithFlags(lookupAccount, string.Empty, true, false);
             return;
         }
-        _journal.ajzj(lookupAccount, StringTable.ains(1114680622), true, true);
+        _journal.PopulateLookUpWithFlags(lookupAccount, StringTable.ains(1114680622), true, true);
     }
 
     /// <summary>
@@ -1611,7 +1611,7 @@ public sealed class EntryEditForm3 : XtraForm {
             // Allocation is refused when nothing is outstanding. A dialog result of 1 cancels, and
             // 2 supplies the amount to spread.
             if (_totalRemaining <= 0) {
-                MessageBox.Show(StringTable.ains(1115368908), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(StringTable.ains(1115368908), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
             AllocationDialog dialog = new AllocationDialog();

@@ -18,12 +18,12 @@ public sealed partial class EntryEditForm4 : XtraForm
     private void LoadLines(string noNota)
     {
         int nomor = 0;
-        database.aocl(StringTable.ains(1115380725));
-        database.aocl(StringTable.ains(1114698231), noNota);
+        database.SetSql(StringTable.ains(1115380725));
+        database.AddParameter(StringTable.ains(1114698231), noNota);
         DataTable temp_dt = null;
         // A positive return means the query failed. The method returns before CreateItemsTable, so
         // the existing grid data stays in place.
-        if (database.aocl(StringTable.ains(1114678444), ref temp_dt, true) > 0) return;
+        if (database.Query(StringTable.ains(1114678444), ref temp_dt, true) > 0) return;
 
         // The items table is rebuilt only after a successful query. A null result still gives an
         // empty grid and zero totals.
@@ -36,41 +36,41 @@ public sealed partial class EntryEditForm4 : XtraForm
                 DataRow dr = itemsTable.NewRow();
                 // The line number is parsed from the same column as the row key. A non-numeric
                 // value makes Convert.ToInt32 throw and stops the load.
-                nomor = Convert.ToInt32(ValueConverter.awcc(ValueConverter.awcr(temp_dt.Rows[i][StringTable.ains(1114679833)])));
-                dr[StringTable.ains(1114679833)] = ValueConverter.awcr(temp_dt.Rows[i][StringTable.ains(1114679833)]);
+                nomor = Convert.ToInt32(ValueConverter.DigitsOnly(ValueConverter.ToText(temp_dt.Rows[i][StringTable.ains(1114679833)])));
+                dr[StringTable.ains(1114679833)] = ValueConverter.ToText(temp_dt.Rows[i][StringTable.ains(1114679833)]);
                 dr[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
-                dr[StringTable.ains(1114769599)] = ValueConverter.awcr(temp_dt.Rows[i][StringTable.ains(1114769599)]);
-                dr[StringTable.ains(1114682231)] = ValueConverter.awcr(temp_dt.Rows[i][StringTable.ains(1114682231)]);
-                dr[StringTable.ains(1114698683)] = ValueConverter.awcu(temp_dt.Rows[i][StringTable.ains(1114698683)]);
-                dr[StringTable.ains(1114663675)] = ValueConverter.awcr(temp_dt.Rows[i][StringTable.ains(1114663675)]);
-                dr[StringTable.ains(1114645252)] = ValueConverter.awcr(temp_dt.Rows[i][StringTable.ains(1114645252)]);
-                dr[StringTable.ains(1115381208)] = ValueConverter.awct(temp_dt.Rows[i][StringTable.ains(1115381208)]);
-                dr[StringTable.ains(1115381207)] = ValueConverter.awct(temp_dt.Rows[i][StringTable.ains(1115381207)]);
-                dr[StringTable.ains(1115381227)] = ValueConverter.awct(temp_dt.Rows[i][StringTable.ains(1115381227)]);
-                dr[StringTable.ains(1115381145)] = ValueConverter.awct(temp_dt.Rows[i][StringTable.ains(1115381145)]);
-                dr[StringTable.ains(1115381132)] = ValueConverter.awct(temp_dt.Rows[i][StringTable.ains(1115381132)]);
-                dr[StringTable.ains(1114663655)] = ValueConverter.awcr(temp_dt.Rows[i][StringTable.ains(1114663655)]);
-                dr[StringTable.ains(1114663786)] = ValueConverter.awct(temp_dt.Rows[i][StringTable.ains(1114663786)]);
-                dr[StringTable.ains(1114760780)] = ValueConverter.awct(temp_dt.Rows[i][StringTable.ains(1114760780)]);
-                dr[StringTable.ains(1114637804)] = ValueConverter.awct(temp_dt.Rows[i][StringTable.ains(1114637804)]);
-                dr[StringTable.ains(1114760759)] = ValueConverter.awct(temp_dt.Rows[i][StringTable.ains(1114760759)]);
-                dr[StringTable.ains(1115372050)] = ValueConverter.awcr(temp_dt.Rows[i][StringTable.ains(1115372050)]);
-                dr[StringTable.ains(1115415788)] = ValueConverter.awcr(temp_dt.Rows[i][StringTable.ains(1115415788)]);
-                dr[StringTable.ains(1114663320)] = ValueConverter.awcr(temp_dt.Rows[i][StringTable.ains(1114663320)]);
-                dr[StringTable.ains(1114676363)] = ValueConverter.awcr(temp_dt.Rows[i][StringTable.ains(1114676363)]);
+                dr[StringTable.ains(1114769599)] = ValueConverter.ToText(temp_dt.Rows[i][StringTable.ains(1114769599)]);
+                dr[StringTable.ains(1114682231)] = ValueConverter.ToText(temp_dt.Rows[i][StringTable.ains(1114682231)]);
+                dr[StringTable.ains(1114698683)] = ValueConverter.ToInt(temp_dt.Rows[i][StringTable.ains(1114698683)]);
+                dr[StringTable.ains(1114663675)] = ValueConverter.ToText(temp_dt.Rows[i][StringTable.ains(1114663675)]);
+                dr[StringTable.ains(1114645252)] = ValueConverter.ToText(temp_dt.Rows[i][StringTable.ains(1114645252)]);
+                dr[StringTable.ains(1115381208)] = ValueConverter.ToDecimal(temp_dt.Rows[i][StringTable.ains(1115381208)]);
+                dr[StringTable.ains(1115381207)] = ValueConverter.ToDecimal(temp_dt.Rows[i][StringTable.ains(1115381207)]);
+                dr[StringTable.ains(1115381227)] = ValueConverter.ToDecimal(temp_dt.Rows[i][StringTable.ains(1115381227)]);
+                dr[StringTable.ains(1115381145)] = ValueConverter.ToDecimal(temp_dt.Rows[i][StringTable.ains(1115381145)]);
+                dr[StringTable.ains(1115381132)] = ValueConverter.ToDecimal(temp_dt.Rows[i][StringTable.ains(1115381132)]);
+                dr[StringTable.ains(1114663655)] = ValueConverter.ToText(temp_dt.Rows[i][StringTable.ains(1114663655)]);
+                dr[StringTable.ains(1114663786)] = ValueConverter.ToDecimal(temp_dt.Rows[i][StringTable.ains(1114663786)]);
+                dr[StringTable.ains(1114760780)] = ValueConverter.ToDecimal(temp_dt.Rows[i][StringTable.ains(1114760780)]);
+                dr[StringTable.ains(1114637804)] = ValueConverter.ToDecimal(temp_dt.Rows[i][StringTable.ains(1114637804)]);
+                dr[StringTable.ains(1114760759)] = ValueConverter.ToDecimal(temp_dt.Rows[i][StringTable.ains(1114760759)]);
+                dr[StringTable.ains(1115372050)] = ValueConverter.ToText(temp_dt.Rows[i][StringTable.ains(1115372050)]);
+                dr[StringTable.ains(1115415788)] = ValueConverter.ToText(temp_dt.Rows[i][StringTable.ains(1115415788)]);
+                dr[StringTable.ains(1114663320)] = ValueConverter.ToText(temp_dt.Rows[i][StringTable.ains(1114663320)]);
+                dr[StringTable.ains(1114676363)] = ValueConverter.ToText(temp_dt.Rows[i][StringTable.ains(1114676363)]);
                 dr[StringTable.ains(1115372032)] = StringTable.ains(1114674954);
                 // The stored total and the other amount column are passed to serverClock.ure to
                 // fill a derived column for each line.
-                dr[StringTable.ains(1114833634)] = this.serverClock.ure(
-                            ValueConverter.awct(temp_dt.Rows[i][StringTable.ains(1114637804)]),
-                            ValueConverter.awct(temp_dt.Rows[i][StringTable.ains(1114760759)]),
+                dr[StringTable.ains(1114833634)] = this.serverClock.CalculateDiscountAmount(
+                            ValueConverter.ToDecimal(temp_dt.Rows[i][StringTable.ains(1114637804)]),
+                            ValueConverter.ToDecimal(temp_dt.Rows[i][StringTable.ains(1114760759)]),
                             null);
-                dr[StringTable.ains(1115372093)] = ValueConverter.awct(temp_dt.Rows[i][StringTable.ains(1115372093)]);
-                dr[StringTable.ains(1114887458)] = ValueConverter.aopc(temp_dt.Rows[i][StringTable.ains(1114887458)]);
-                dr[StringTable.ains(1114771203)] = ValueConverter.awcr(temp_dt.Rows[i][StringTable.ains(1114771203)]);
+                dr[StringTable.ains(1115372093)] = ValueConverter.ToDecimal(temp_dt.Rows[i][StringTable.ains(1115372093)]);
+                dr[StringTable.ains(1114887458)] = ValueConverter.FromDbNull(temp_dt.Rows[i][StringTable.ains(1114887458)]);
+                dr[StringTable.ains(1114771203)] = ValueConverter.ToText(temp_dt.Rows[i][StringTable.ains(1114771203)]);
                 // The target column is filled from a different source column, unlike the lines
                 // above that copy a column of the same name.
-                dr[StringTable.ains(1114887174)] = ValueConverter.awcr(temp_dt.Rows[i][StringTable.ains(1114773093)]);
+                dr[StringTable.ains(1114887174)] = ValueConverter.ToText(temp_dt.Rows[i][StringTable.ains(1114773093)]);
 
                 itemsTable.Rows.Add(dr);
 
@@ -91,13 +91,13 @@ public sealed partial class EntryEditForm4 : XtraForm
     /// <param name="noNota">Nomor Nota</param>
     private void LoadReminders(string noNota)
     {
-        database.aocl(StringTable.ains(1115379915));
-        database.aocl(StringTable.ains(1114698231), noNota);
-        database.aocl(StringTable.ains(1115374277), this.branchCode);
+        database.SetSql(StringTable.ains(1115379915));
+        database.AddParameter(StringTable.ains(1114698231), noNota);
+        database.AddParameter(StringTable.ains(1115374277), this.branchCode);
 
         DataTable temp_dt = null;
         // On a query failure the reminder table is left as it was and not rebuilt.
-        if (database.aocl(StringTable.ains(1114678444), ref temp_dt, true) > 0) return;
+        if (database.Query(StringTable.ains(1114678444), ref temp_dt, true) > 0) return;
 
         CreateSummaryTable();
 
@@ -108,10 +108,10 @@ public sealed partial class EntryEditForm4 : XtraForm
                 DataRow dr = reminderItems.NewRow();
                 // The key column here is filled from a different source column than the one
                 // LoadLines uses.
-                dr[StringTable.ains(1114679833)] = ValueConverter.awcr(temp_dt.Rows[i][StringTable.ains(1115379873)]);
+                dr[StringTable.ains(1114679833)] = ValueConverter.ToText(temp_dt.Rows[i][StringTable.ains(1115379873)]);
                 dr[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
-                dr[StringTable.ains(1114663675)] = ValueConverter.awcr(temp_dt.Rows[i][StringTable.ains(1114663675)]);
-                dr[StringTable.ains(1115342924)] = ValueConverter.awcr(temp_dt.Rows[i][StringTable.ains(1115342924)]);
+                dr[StringTable.ains(1114663675)] = ValueConverter.ToText(temp_dt.Rows[i][StringTable.ains(1114663675)]);
+                dr[StringTable.ains(1115342924)] = ValueConverter.ToText(temp_dt.Rows[i][StringTable.ains(1115342924)]);
                 reminderItems.Rows.Add(dr);
             }
         }
@@ -125,29 +125,29 @@ public sealed partial class EntryEditForm4 : XtraForm
     /// <param name="noNota">Nomor Nota</param>
     private void LoadHeader(string noNota)
     {
-        this.database.aocl(StringTable.ains(1115380048));
+        this.database.SetSql(StringTable.ains(1115380048));
 
-        this.database.aocl(StringTable.ains(1114698231), noNota);
+        this.database.AddParameter(StringTable.ains(1114698231), noNota);
 
         DataTable temp_dt = null;
 
-        if (this.database.aocl(StringTable.ains(1114678444), ref temp_dt, true) > 0)
+        if (this.database.Query(StringTable.ains(1114678444), ref temp_dt, true) > 0)
             return;
 
         // Only the first header row is read. An empty result leaves every editor unchanged and
         // skips the line reload.
         if(temp_dt != null && temp_dt.Rows.Count > 0)
         {
-            this.accountLookUp.EditValue = ValueConverter.awcr(temp_dt.Rows[0][StringTable.ains(1114698741)]);
-            this.categoryEdit.EditValue = ValueConverter.awcr(temp_dt.Rows[0][StringTable.ains(1114681173)]);
-            this.quantityEdit.EditValue = ValueConverter.awct(temp_dt.Rows[0][StringTable.ains(1114698528)]);
-            this.paymentComboBox.EditValue = ValueConverter.awcr(temp_dt.Rows[0][StringTable.ains(1115361941)]);
-            this.descriptionEdit.EditValue = ValueConverter.awcr(temp_dt.Rows[0][StringTable.ains(1114686122)]);
-            this.priceEdit.EditValue = ValueConverter.awct(temp_dt.Rows[0][StringTable.ains(1114645807)]);
-            this.amountEdit.EditValue = ValueConverter.awct(temp_dt.Rows[0][StringTable.ains(1115372470)]);
-            this.actionComboBox.EditValue = ValueConverter.awcr(temp_dt.Rows[0][StringTable.ains(1114887335)]);
-            this.amountEdit2.EditValue = ValueConverter.awct(temp_dt.Rows[0][StringTable.ains(1115149258)]);
-            this.attachmentPath = ValueConverter.awcr(temp_dt.Rows[0][StringTable.ains(1114773093)]);
+            this.accountLookUp.EditValue = ValueConverter.ToText(temp_dt.Rows[0][StringTable.ains(1114698741)]);
+            this.categoryEdit.EditValue = ValueConverter.ToText(temp_dt.Rows[0][StringTable.ains(1114681173)]);
+            this.quantityEdit.EditValue = ValueConverter.ToDecimal(temp_dt.Rows[0][StringTable.ains(1114698528)]);
+            this.paymentComboBox.EditValue = ValueConverter.ToText(temp_dt.Rows[0][StringTable.ains(1115361941)]);
+            this.descriptionEdit.EditValue = ValueConverter.ToText(temp_dt.Rows[0][StringTable.ains(1114686122)]);
+            this.priceEdit.EditValue = ValueConverter.ToDecimal(temp_dt.Rows[0][StringTable.ains(1114645807)]);
+            this.amountEdit.EditValue = ValueConverter.ToDecimal(temp_dt.Rows[0][StringTable.ains(1115372470)]);
+            this.actionComboBox.EditValue = ValueConverter.ToText(temp_dt.Rows[0][StringTable.ains(1114887335)]);
+            this.amountEdit2.EditValue = ValueConverter.ToDecimal(temp_dt.Rows[0][StringTable.ains(1115149258)]);
+            this.attachmentPath = ValueConverter.ToText(temp_dt.Rows[0][StringTable.ains(1114773093)]);
 
             // The lines are reloaded only after the header has been applied. The action combo box
             // is then locked so the loaded document's action cannot be changed.
@@ -173,11 +173,11 @@ public sealed partial class EntryEditForm4 : XtraForm
                   StringTable.ains(1115382998);
 
         DataTable temp_dt = null;
-        database.aocl(sql);
+        database.SetSql(sql);
 
-        database.aocl(StringTable.ains(1114698231), noNota);
+        database.AddParameter(StringTable.ains(1114698231), noNota);
 
-        if (database.aocl(StringTable.ains(1114678444), ref temp_dt, true) > 0) return;
+        if (database.Query(StringTable.ains(1114678444), ref temp_dt, true) > 0) return;
 
         CreateItemsTable();
 
@@ -185,7 +185,7 @@ public sealed partial class EntryEditForm4 : XtraForm
         {
             for (int i = 0; i < temp_dt.Rows.Count; i++)
             {
-                string kodeBarang = ValueConverter.awcr(temp_dt.Rows[i][StringTable.ains(1114663675)]);
+                string kodeBarang = ValueConverter.ToText(temp_dt.Rows[i][StringTable.ains(1114663675)]);
                 // The reference number is built from the branch text, the item code and the
                 // 1-based query position. Skipped rows still use up a position, so the numbers can
                 // have gaps.
@@ -195,11 +195,11 @@ public sealed partial class EntryEditForm4 : XtraForm
 
                 // The remaining quantity is the row quantity minus two other quantity columns. The
                 // next line subtracts the second one.
-                var jumlah = ValueConverter.awct(temp_dt.Rows[i][StringTable.ains(1114642862)]) - ValueConverter.awct(temp_dt.Rows[i][StringTable.ains(1115383019)]);
-                jumlah -= ValueConverter.awct(temp_dt.Rows[i][StringTable.ains(1114992095)]);
+                var jumlah = ValueConverter.ToDecimal(temp_dt.Rows[i][StringTable.ains(1114642862)]) - ValueConverter.ToDecimal(temp_dt.Rows[i][StringTable.ains(1115383019)]);
+                jumlah -= ValueConverter.ToDecimal(temp_dt.Rows[i][StringTable.ains(1114992095)]);
 
-                var hargaJual = ValueConverter.awct(temp_dt.Rows[i][StringTable.ains(1114663786)]);
-                var discPersen = ValueConverter.awct(temp_dt.Rows[i][StringTable.ains(1114760780)]);
+                var hargaJual = ValueConverter.ToDecimal(temp_dt.Rows[i][StringTable.ains(1114663786)]);
+                var discPersen = ValueConverter.ToDecimal(temp_dt.Rows[i][StringTable.ains(1114760780)]);
                 // Line total is the rounded quantity times the discounted unit price. For example,
                 // quantity 3, price 1000 and discount 10 give 3 * (1000 - 100) = 2700. Rounding
                 // uses the decimal places configured in AppSettings.aohd.
@@ -211,34 +211,34 @@ public sealed partial class EntryEditForm4 : XtraForm
                 {
                     dr[StringTable.ains(1114679833)] = noReff;
                     dr[StringTable.ains(1114638846)] = StringTable.ains(1114642196);
-                    dr[StringTable.ains(1114769599)] = ValueConverter.awcr(temp_dt.Rows[i][StringTable.ains(1114769599)]);
-                    dr[StringTable.ains(1114682231)] = ValueConverter.awcr(temp_dt.Rows[i][StringTable.ains(1114682231)]);
-                    dr[StringTable.ains(1114698683)] = ValueConverter.awcu(temp_dt.Rows[i][StringTable.ains(1114698683)]);
-                    dr[StringTable.ains(1114663675)] = ValueConverter.awcr(temp_dt.Rows[i][StringTable.ains(1114663675)]);
-                    dr[StringTable.ains(1114645252)] = ValueConverter.awcr(temp_dt.Rows[i][StringTable.ains(1114645252)]);
-                    dr[StringTable.ains(1115381208)] = ValueConverter.awct(temp_dt.Rows[i][StringTable.ains(1114698715)]);
-                    dr[StringTable.ains(1115381207)] = ValueConverter.awct(temp_dt.Rows[i][StringTable.ains(1115383015)]);
-                    dr[StringTable.ains(1115381243)] = ValueConverter.awct(temp_dt.Rows[i][StringTable.ains(1114642862)]);
-                    dr[StringTable.ains(1115381145)] = ValueConverter.awct(temp_dt.Rows[i][StringTable.ains(1115382920)]);
-                    dr[StringTable.ains(1115381132)] = ValueConverter.awct(temp_dt.Rows[i][StringTable.ains(1114913713)]);
+                    dr[StringTable.ains(1114769599)] = ValueConverter.ToText(temp_dt.Rows[i][StringTable.ains(1114769599)]);
+                    dr[StringTable.ains(1114682231)] = ValueConverter.ToText(temp_dt.Rows[i][StringTable.ains(1114682231)]);
+                    dr[StringTable.ains(1114698683)] = ValueConverter.ToInt(temp_dt.Rows[i][StringTable.ains(1114698683)]);
+                    dr[StringTable.ains(1114663675)] = ValueConverter.ToText(temp_dt.Rows[i][StringTable.ains(1114663675)]);
+                    dr[StringTable.ains(1114645252)] = ValueConverter.ToText(temp_dt.Rows[i][StringTable.ains(1114645252)]);
+                    dr[StringTable.ains(1115381208)] = ValueConverter.ToDecimal(temp_dt.Rows[i][StringTable.ains(1114698715)]);
+                    dr[StringTable.ains(1115381207)] = ValueConverter.ToDecimal(temp_dt.Rows[i][StringTable.ains(1115383015)]);
+                    dr[StringTable.ains(1115381243)] = ValueConverter.ToDecimal(temp_dt.Rows[i][StringTable.ains(1114642862)]);
+                    dr[StringTable.ains(1115381145)] = ValueConverter.ToDecimal(temp_dt.Rows[i][StringTable.ains(1115382920)]);
+                    dr[StringTable.ains(1115381132)] = ValueConverter.ToDecimal(temp_dt.Rows[i][StringTable.ains(1114913713)]);
                     dr[StringTable.ains(1115381227)] = jumlah;
-                    dr[StringTable.ains(1114663655)] = ValueConverter.awcr(temp_dt.Rows[i][StringTable.ains(1114663655)]);
+                    dr[StringTable.ains(1114663655)] = ValueConverter.ToText(temp_dt.Rows[i][StringTable.ains(1114663655)]);
                     dr[StringTable.ains(1114663786)] = Math.Round(hargaJual, AppSettings.aohd);
                     dr[StringTable.ains(1114760780)] = discPersen;
                     dr[StringTable.ains(1114637804)] = total;
-                    dr[StringTable.ains(1114760759)] = ValueConverter.awct(temp_dt.Rows[i][StringTable.ains(1114760759)]);
-                    dr[StringTable.ains(1115372050)] = ValueConverter.awcr(temp_dt.Rows[i][StringTable.ains(1114679833)]);
+                    dr[StringTable.ains(1114760759)] = ValueConverter.ToDecimal(temp_dt.Rows[i][StringTable.ains(1114760759)]);
+                    dr[StringTable.ains(1115372050)] = ValueConverter.ToText(temp_dt.Rows[i][StringTable.ains(1114679833)]);
                     dr[StringTable.ains(1115372032)] = StringTable.ains(1114674954);
                     // The derived column is computed from the newly calculated total, not from a
                     // stored value as in LoadLines.
-                    dr[StringTable.ains(1114833634)] = serverClock.ure(total, ValueConverter.awct(temp_dt.Rows[i][StringTable.ains(1114760759)]), null);
-                    dr[StringTable.ains(1115372093)] = ValueConverter.awct(temp_dt.Rows[i][StringTable.ains(1115372093)]);
-                    dr[StringTable.ains(1115415788)] = ValueConverter.awcr(temp_dt.Rows[i][StringTable.ains(1115415788)]);
-                    dr[StringTable.ains(1114663320)] = ValueConverter.awcr(temp_dt.Rows[i][StringTable.ains(1114663320)]);
-                    dr[StringTable.ains(1114676363)] = ValueConverter.awcr(temp_dt.Rows[i][StringTable.ains(1114676363)]);
-                    dr[StringTable.ains(1114887458)] = ValueConverter.aopc(temp_dt.Rows[i][StringTable.ains(1114887458)]);
-                    dr[StringTable.ains(1114771203)] = ValueConverter.awcr(temp_dt.Rows[i][StringTable.ains(1114771203)]);
-                    dr[StringTable.ains(1114887174)] = ValueConverter.awcr(temp_dt.Rows[i][StringTable.ains(1114773093)]);
+                    dr[StringTable.ains(1114833634)] = serverClock.CalculateDiscountAmount(total, ValueConverter.ToDecimal(temp_dt.Rows[i][StringTable.ains(1114760759)]), null);
+                    dr[StringTable.ains(1115372093)] = ValueConverter.ToDecimal(temp_dt.Rows[i][StringTable.ains(1115372093)]);
+                    dr[StringTable.ains(1115415788)] = ValueConverter.ToText(temp_dt.Rows[i][StringTable.ains(1115415788)]);
+                    dr[StringTable.ains(1114663320)] = ValueConverter.ToText(temp_dt.Rows[i][StringTable.ains(1114663320)]);
+                    dr[StringTable.ains(1114676363)] = ValueConverter.ToText(temp_dt.Rows[i][StringTable.ains(1114676363)]);
+                    dr[StringTable.ains(1114887458)] = ValueConverter.FromDbNull(temp_dt.Rows[i][StringTable.ains(1114887458)]);
+                    dr[StringTable.ains(1114771203)] = ValueConverter.ToText(temp_dt.Rows[i][StringTable.ains(1114771203)]);
+                    dr[StringTable.ains(1114887174)] = ValueConverter.ToText(temp_dt.Rows[i][StringTable.ains(1114773093)]);
 
                     itemsTable.Rows.Add(dr);
 
@@ -277,13 +277,13 @@ public sealed partial class EntryEditForm4 : XtraForm
         {
             dr.BeginEdit();
 
-            kodeBarang = ValueConverter.awcr(dr[StringTable.ains(1114663675)]);
-            nomorNota = ValueConverter.awcr(dr[StringTable.ains(1114663655)]);
+            kodeBarang = ValueConverter.ToText(dr[StringTable.ains(1114663675)]);
+            nomorNota = ValueConverter.ToText(dr[StringTable.ains(1114663655)]);
 
             // The unit price is taken again from serverClock.urf, using the category text and
             // quantity currently in the header.
             temp =
-                serverClock.urf(
+                serverClock.GetCostPrice(
                     kodeBarang,
                     nomorNota,
                     categoryEdit.Text,
@@ -293,7 +293,7 @@ public sealed partial class EntryEditForm4 : XtraForm
             dr[StringTable.ains(1114663786)] = temp;
             // The line total uses the same formula as RecalculateLines: (price - discount% of
             // price) * quantity, rounded to the configured decimals.
-            dr[StringTable.ains(1114637804)] = Math.Round((temp - ValueConverter.awct(dr[StringTable.ains(1114760780)]) / 100m * temp) * ValueConverter.awct(dr[StringTable.ains(1115381227)]), AppSettings.aohd);
+            dr[StringTable.ains(1114637804)] = Math.Round((temp - ValueConverter.ToDecimal(dr[StringTable.ains(1114760780)]) / 100m * temp) * ValueConverter.ToDecimal(dr[StringTable.ains(1115381227)]), AppSettings.aohd);
             dr[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
 
             dr.EndEdit();
@@ -323,7 +323,7 @@ public sealed partial class EntryEditForm4 : XtraForm
         // confirmation prompt, so a user without access is never asked.
         if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.Open)
         {
-            if (!accessChecker.hel(StringTable.ains(1115380303), PermissionChecker.AccessLevel.Delete, true, out authorizationCode))
+            if (!accessChecker.CheckPermission(StringTable.ains(1115380303), PermissionChecker.AccessLevel.Delete, true, out authorizationCode))
                 return;
         }
 
@@ -333,7 +333,7 @@ public sealed partial class EntryEditForm4 : XtraForm
         nomor = documentNumber.Trim();
         string nomorTampil = numberEdit.Text.Trim();
         // The awcd calls move progress through 0, 30, 60, 80 and 100 as the steps finish.
-        ValueConverter.awcd(0);
+        ValueConverter.SetProgress(0);
 
         if (confirm)
         {
@@ -346,7 +346,7 @@ public sealed partial class EntryEditForm4 : XtraForm
                 message = string.Format(StringTable.ains(1114827241), nomorTampil);
             }
 
-            if (MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+            if (MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                 return;
         }
 
@@ -354,14 +354,14 @@ public sealed partial class EntryEditForm4 : XtraForm
         // clears the form (Locked).
         if (editMode == ValueConverter.EditMode.New)
         {
-            ValueConverter.awcd(50);
+            ValueConverter.SetProgress(50);
             if (numberEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587))
             {
                 historyLogger.WriteValue(nomorTampil);
             }
             editMode = ValueConverter.EditMode.Locked;
             ApplyModeState();
-            ValueConverter.awcd(100);
+            ValueConverter.SetProgress(100);
             return;
         }
 
@@ -373,7 +373,7 @@ public sealed partial class EntryEditForm4 : XtraForm
 
             string errorMessage = string.Empty;
             writer = new RecordWriter3();
-            ValueConverter.awcd(30);
+            ValueConverter.SetProgress(30);
             documentLoader.ajzj(nomor, ref writer);
             // Each detail row adds a counter record with its value negated (times -1). This
             // reverses its earlier effect before the rows are deleted.
@@ -381,30 +381,30 @@ public sealed partial class EntryEditForm4 : XtraForm
             if (writer == null)
             {
                 message = string.Format(StringTable.ains(1115244322), nomorTampil);
-                ErrorReporter.qbz(message, errorMessage);
+                ErrorReporter.Show(message, errorMessage);
                 return;
             }
-            ValueConverter.awcd(60);
+            ValueConverter.SetProgress(60);
             // The detail rows are queued for deletion before the header rows, and each group is
             // closed with ojf. The batch is only executed by ojc(out errorMessage).
-            writer.ojc(RecordWriter3.BatchAction.Delete, detailTable);
-            writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), nomor, string.Empty);
-            writer.ojf();
-            ValueConverter.awcd(80);
-            writer.ojc(RecordWriter3.BatchAction.Delete, primaryTable);
-            writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), nomor, string.Empty);
-            writer.ojf();
-            ValueConverter.awcd(100);
-            int result = writer.ojc(out errorMessage);
+            writer.Begin(RecordWriter3.BatchAction.Delete, detailTable);
+            writer.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), nomor, string.Empty);
+            writer.EndCommand();
+            ValueConverter.SetProgress(80);
+            writer.Begin(RecordWriter3.BatchAction.Delete, primaryTable);
+            writer.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), nomor, string.Empty);
+            writer.EndCommand();
+            ValueConverter.SetProgress(100);
+            int result = writer.Execute(out errorMessage);
             writer = null;
 
             // The audit entry, closing matching forms and logging the number all happen only after
             // the batch succeeds. On failure the error is reported and the mode stays unchanged.
             if (result == 0)
             {
-                NoOpHelper.aayf(NoOpHelper.AuditAction.Delete, string.Empty, StringTable.ains(1115382968), string.Empty, nomor,
-                    NoOpHelper.AuditSource.Transaction, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(),
-                    AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, authorizationCode);
+                NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Delete, string.Empty, StringTable.ains(1115382968), string.Empty, nomor,
+                    NoOpHelper.AuditSource.Transaction, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(),
+                    AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, authorizationCode);
                 CloseMatchingForms();
                 if (numberEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587))
                 {
@@ -416,19 +416,19 @@ public sealed partial class EntryEditForm4 : XtraForm
             }
 
             message = string.Format(StringTable.ains(1115244322), nomorTampil);
-            ErrorReporter.qbz(message, errorMessage);
+            ErrorReporter.Show(message, errorMessage);
         }
     }
 
     private void PostDetailRows(string noNota, ref RecordWriter3 writer)
     {
-        database.aocl(StringTable.ains(1115383120));
-        database.aocl(StringTable.ains(1114698231), noNota);
+        database.SetSql(StringTable.ains(1115383120));
+        database.AddParameter(StringTable.ains(1114698231), noNota);
 
         DataTable temp_dt = null;
         // On a query failure the writer is cleared so the caller stops the delete. On a null result
         // no reversing records are added, and the delete batch continues without them.
-        if (database.aocl(detailTable, ref temp_dt, true) > 0)
+        if (database.Query(detailTable, ref temp_dt, true) > 0)
         {
             writer = null;
             return;
@@ -439,8 +439,8 @@ public sealed partial class EntryEditForm4 : XtraForm
         foreach (DataRow dr in temp_dt.Rows)
         {
             RecordWriter2.WriteCounterRecord(
-                ValueConverter.awcr(dr[StringTable.ains(1115374021)]),
-                ValueConverter.awct(dr[StringTable.ains(1115380407)]) * decimal.MinusOne,
+                ValueConverter.ToText(dr[StringTable.ains(1115374021)]),
+                ValueConverter.ToDecimal(dr[StringTable.ains(1115380407)]) * decimal.MinusOne,
                 ref writer);
         }
 
@@ -449,20 +449,20 @@ public sealed partial class EntryEditForm4 : XtraForm
 
     private void OnRefreshClick(object sender, EventArgs e)
     {
-        ValueConverter.awce();
+        ValueConverter.HideProgress();
         SaveRecord();
-        ValueConverter.aope();
+        ValueConverter.SetActivity();
     }
 
     private void OnEditClick(object sender, EventArgs e)
     {
-        if (!accessChecker.hel(StringTable.ains(1115380303), PermissionChecker.AccessLevel.Add, true, out authorizationCode))
+        if (!accessChecker.CheckPermission(StringTable.ains(1115380303), PermissionChecker.AccessLevel.Add, true, out authorizationCode))
             return;
 
         // A new document cannot be started while another one is being added or edited.
         if (editMode == ValueConverter.EditMode.Open || editMode == ValueConverter.EditMode.New)
         {
-            MessageBox.Show(string.Format(StringTable.ains(1114701672), numberEdit.EditValue), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Question);
+            MessageBox.Show(string.Format(StringTable.ains(1114701672), numberEdit.EditValue), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Question);
             return;
         }
 
@@ -474,9 +474,9 @@ public sealed partial class EntryEditForm4 : XtraForm
 
     private void OnSaveClick(object sender, EventArgs e)
     {
-        ValueConverter.awce();
+        ValueConverter.HideProgress();
         SaveDocument(true);
-        ValueConverter.aope();
+        ValueConverter.SetActivity();
     }
 
     private void OnCloseClick(object sender, EventArgs e)
@@ -502,12 +502,12 @@ public sealed partial class EntryEditForm4 : XtraForm
 
         if (kodeBarang.Equals(string.Empty)) return;
 
-        if (MessageBox.Show(string.Format(StringTable.ains(1114641592), kodeBarang), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+        if (MessageBox.Show(string.Format(StringTable.ains(1114641592), kodeBarang), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             gridView.DeleteRow(rowHandle);
             // The table is passed to awcj after the row is removed and before totals are
             // recalculated.
-            ValueConverter.awcj((DataTable)gridControl.DataSource);
+            ValueConverter.RenumberRows((DataTable)gridControl.DataSource);
             RecalculateTotals();
         }
     }
@@ -547,25 +547,25 @@ public sealed partial class EntryEditForm4 : XtraForm
 
         if (kodeBarang.Equals(string.Empty))
         {
-            MessageBox.Show(string.Format(StringTable.ains(1115377273)), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format(StringTable.ains(1115377273)), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
         // Lines whose type column matches this value cannot be opened in the line editor.
         if (jenis.Equals(StringTable.ains(1114674954)))
         {
-            MessageBox.Show(string.Format(StringTable.ains(1115377172)), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format(StringTable.ains(1115377172)), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
-        nilai = serverClock.urd(kodeBarang, nomorNota, jumlah);
-        decimal hargaDasar = serverClock.urf(kodeBarang, nomorNota);
-        decimal selisih = serverClock.urd(harga, hargaDasar);
+        nilai = serverClock.ConvertToBaseQuantity(kodeBarang, nomorNota, jumlah);
+        decimal hargaDasar = serverClock.GetBaseUnitPrice(kodeBarang, nomorNota);
+        decimal selisih = serverClock.CalculateLimit(harga, hargaDasar);
 
         LineEditorForm editor = new LineEditorForm(kodeBarang, nomor, null, nilai, branchCode, status, selisih, reminderItems);
         editor.ShowDialog();
 
-        if (editor.avkd())
+        if (editor.HasChanges())
         {
             RevertCancelMode();
         }

@@ -116,7 +116,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         {
             // Looks for an existing line with the same item code, unit and entry source; a match
             // adds to that line's quantity instead of adding a new row.
-            existingIndex = ValueConverter.aopc(dataTable, StringTable.ains(1114663675), StringTable.ains(1114663655), StringTable.ains(1114700248), itemCode, unit, entrySource);
+            existingIndex = ValueConverter.FindRowIndex(dataTable, StringTable.ains(1114663675), StringTable.ains(1114663655), StringTable.ains(1114700248), itemCode, unit, entrySource);
             if (existingIndex == -1)
             {
                 if (entrySource.Equals(StringTable.ains(1114640298)))
@@ -141,13 +141,13 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 }
                 if (entrySource.Equals(StringTable.ains(1114639730)))
                 {
-                    price = rateCalculator.urd(itemCode, customerLookUp.EditValue.ToString(), unit, quantity, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue));
+                    price = rateCalculator.GetPrice(itemCode, customerLookUp.EditValue.ToString(), unit, quantity, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue));
                 }
                 else
                 {
                     if (entrySource.Equals(StringTable.ains(1114640298)))
                     {
-                        price = rateCalculator.urf(itemCode, unit, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue));
+                        price = rateCalculator.GetCostPrice(itemCode, unit, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue));
                     }
                 }
                 // Price is rounded to the configured number of decimals before the unit
@@ -224,7 +224,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 }
                 // Row number is one past the value taken from the table; it is also used below to
                 // select the new row in the grid.
-                rowNumber = ValueConverter.awci(dataTable);
+                rowNumber = ValueConverter.GetMaxLineNumber(dataTable);
                 rowNumber++;
                 lineCounter++;
                 // The line key joins the description, the current tick count and a running
@@ -234,7 +234,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 {
                     // A false result stops the whole entry, so no row is added, the entry fields
                     // are not cleared and the stored previous values are not updated.
-                    if (!rateCalculator.urd(itemCode, quantity, unit, methodEdit.Text, itemType, editMode, decimal.One))
+                    if (!rateCalculator.CheckStock(itemCode, quantity, unit, methodEdit.Text, itemType, editMode, decimal.One))
                     {
                         return;
                     }
@@ -249,14 +249,14 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                             // text triggers a message, and a second message follows only when that
                             // price is at or below cost. The line is still added either way.
                             priceBeforeTax = UiHelper.CalculatePriceBeforeTax(quantity, price, discountRate, discount, surcharge, adjustment);
-                            costPrice = rateCalculator.urf(itemCode, unit, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue));
+                            costPrice = rateCalculator.GetCostPrice(itemCode, unit, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue));
                             priceWarning = dataService.GetThresholdMessage(priceBeforeTax, costPrice, false);
                             if (priceWarning != null && priceWarning != string.Empty)
                             {
-                                MessageBox.Show(priceWarning, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                                MessageBox.Show(priceWarning, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 if (priceBeforeTax <= costPrice)
                                 {
-                                    MessageBox.Show(UiHelper.arul, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                                    MessageBox.Show(UiHelper.LocalizedText62, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 }
                             }
                         }
@@ -266,8 +266,8 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 // Net amount uses the final quantity, price and discounts, and tax is worked out
                 // from that net amount, so this order must be kept.
                 netAmount = UiHelper.CalculateNetPrice(quantity, price, discountRate, discount, surcharge, adjustment);
-                taxAmount = rateCalculator.ure(netAmount, taxRate, taxCode);
-                unitFactor = rateCalculator.urd(itemCode, unit, decimal.One);
+                taxAmount = rateCalculator.CalculateDiscountAmount(netAmount, taxRate, taxCode);
+                unitFactor = rateCalculator.ConvertToBaseQuantity(itemCode, unit, decimal.One);
                 newRow = dataTable.NewRow();
                 newRow[StringTable.ains(1114679833)] = lineKey;
                 newRow[StringTable.ains(1114698683)] = rowNumber;
@@ -312,7 +312,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 }
                 dataTable.Rows.Add(newRow);
                 ComputeSummaryTotals();
-                AuditLog.atox(itemName, price.ToString(StringTable.ains(1114674954) + AppSettings.aohd.ToString()));
+                AuditLog.Write(itemName, price.ToString(StringTable.ains(1114674954) + AppSettings.aohd.ToString()));
                 gridView.ClearSelection();
                 // Selecting rowNumber - 1 assumes grid handles follow table order; any failure is
                 // ignored so a selection problem cannot undo the added row.
@@ -348,7 +348,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 // Rows[existingIndex - 1] treats the lookup result as 1-based, so -1 alone means
                 // "no matching line" and a hit at the first row arrives as 1.
                 existingRow = dataTable.Rows[existingIndex - 1];
-                rowState = ValueConverter.awcr(existingRow[StringTable.ains(1114638846)]);
+                rowState = ValueConverter.ToText(existingRow[StringTable.ains(1114638846)]);
                 // A merge changes the line's state only when it holds one particular value. Other
                 // states, including the one already matched, are left as they are.
                 if (!rowState.Equals(StringTable.ains(1114642200)))
@@ -362,7 +362,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 {
                     // The stock check uses the combined quantity, so adding 2 to an existing 5 is
                     // checked as 7.
-                    if (!rateCalculator.urd(itemCode, quantity + ValueConverter.awct(existingRow[StringTable.ains(1114698715)]), unit, methodEdit.Text, itemType, editMode, decimal.One))
+                    if (!rateCalculator.CheckStock(itemCode, quantity + ValueConverter.ToDecimal(existingRow[StringTable.ains(1114698715)]), unit, methodEdit.Text, itemType, editMode, decimal.One))
                     {
                         return;
                     }
@@ -371,24 +371,24 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 // the price is the one returned by the item lookup, rounded below.
                 if (entrySource.Equals(StringTable.ains(1114639730)))
                 {
-                    price = rateCalculator.urd(itemCode, customerLookUp.EditValue.ToString(), unit, quantity, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue));
+                    price = rateCalculator.GetPrice(itemCode, customerLookUp.EditValue.ToString(), unit, quantity, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue));
                 }
                 price = System.Math.Round(price, AppSettings.aohd);
                 lookupCache.ApplyConversion(unit, ref price, ref quantity);
-                AuditLog.atox(itemName, price.ToString(StringTable.ains(1114674954) + AppSettings.aohd.ToString()));
+                AuditLog.Write(itemName, price.ToString(StringTable.ains(1114674954) + AppSettings.aohd.ToString()));
                 // Quantity is added to the stored value, but price and unit are replaced. The
                 // line's earlier discounts are then read back so its net amount is worked out
                 // again with them.
-                existingRow[StringTable.ains(1114698715)] = quantity + ValueConverter.awct(existingRow[StringTable.ains(1114698715)]);
+                existingRow[StringTable.ains(1114698715)] = quantity + ValueConverter.ToDecimal(existingRow[StringTable.ains(1114698715)]);
                 existingRow[StringTable.ains(1114663655)] = unit;
                 existingRow[StringTable.ains(1114663786)] = price;
                 existingRow[StringTable.ains(1114769751)] = extraNote;
                 existingRow[StringTable.ains(1114769789)] = extraInfo;
-                discountRate = ValueConverter.awct(existingRow[StringTable.ains(1114760780)]);
-                discount = ValueConverter.awct(existingRow[StringTable.ains(1114760946)]);
-                surcharge = ValueConverter.awct(existingRow[StringTable.ains(1114760883)]);
-                adjustment = ValueConverter.awct(existingRow[StringTable.ains(1114761076)]);
-                existingRow[StringTable.ains(1114637804)] = UiHelper.CalculateNetPrice(ValueConverter.awct(existingRow[StringTable.ains(1114698715)]), price, discountRate, discount, surcharge, adjustment);
+                discountRate = ValueConverter.ToDecimal(existingRow[StringTable.ains(1114760780)]);
+                discount = ValueConverter.ToDecimal(existingRow[StringTable.ains(1114760946)]);
+                surcharge = ValueConverter.ToDecimal(existingRow[StringTable.ains(1114760883)]);
+                adjustment = ValueConverter.ToDecimal(existingRow[StringTable.ains(1114761076)]);
+                existingRow[StringTable.ains(1114637804)] = UiHelper.CalculateNetPrice(ValueConverter.ToDecimal(existingRow[StringTable.ains(1114698715)]), price, discountRate, discount, surcharge, adjustment);
             }
             ComputeSummaryTotals();
             LogAmountEntry();
@@ -420,7 +420,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         }
         else
         {
-            MessageBox.Show(StringTable.ains(1115446411), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.ains(1115446411), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
     }
     private void OnPrintClick(object sender, EventArgs e)
@@ -438,11 +438,11 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         {
             if (dataService.GetRecordCount(referenceEdit.Text) > 0 && AppSettings.aolb)
             {
-                if (MessageBox.Show(StringTable.ains(1115474245) + referenceEdit.Text + StringTable.ains(1115446432), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Hand) == DialogResult.Yes)
+                if (MessageBox.Show(StringTable.ains(1115474245) + referenceEdit.Text + StringTable.ains(1115446432), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Hand) == DialogResult.Yes)
                 {
                     return;
                 }
-                if (!permissions.hel(StringTable.ains(1115446734), PermissionChecker.AccessLevel.Access, true, out reason))
+                if (!permissions.CheckPermission(StringTable.ains(1115446734), PermissionChecker.AccessLevel.Access, true, out reason))
                 {
                     return;
                 }
@@ -455,7 +455,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             ReportBuilder builder = new ReportBuilder(documentCode);
             builder.Dispatch();
             builder.Start();
-            NoOpHelper.aayf(NoOpHelper.LogLevel.Print, referenceEdit.Text, StringTable.ains(1115446773), NoOpHelper.AuditSource.Default, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, reason);
+            NoOpHelper.WriteAudit(NoOpHelper.LogLevel.Print, referenceEdit.Text, StringTable.ains(1115446773), NoOpHelper.AuditSource.Default, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, reason);
             dataService.UpdateRecord(documentCode);
         }
         else
@@ -464,7 +464,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             {
                 ReportExporter3 exporter = new ReportExporter3();
                 exporter.ExportReport(documentCode);
-                NoOpHelper.aayf(NoOpHelper.LogLevel.Print, referenceEdit.Text, StringTable.ains(1115446665), NoOpHelper.AuditSource.Default, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, reason);
+                NoOpHelper.WriteAudit(NoOpHelper.LogLevel.Print, referenceEdit.Text, StringTable.ains(1115446665), NoOpHelper.AuditSource.Default, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, reason);
                 dataService.UpdateRecord(documentCode);
             }
             else
@@ -731,15 +731,15 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
     }
     private void OnEditorEnter1(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arsv);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText20);
     }
     private void OnEditorEnter2(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arsw);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText21);
     }
     private void OnAccountEditorEnter(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.LocalizedText22);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText22);
         // Under this setting, entering the account editor shows the quick-code box and gives it
         // focus with its text selected.
         if (AppSettings.aolc.Equals(StringTable.ains(1115021874)))
@@ -751,19 +751,19 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
     }
     private void OnEditorEnter3(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arty);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText49);
     }
     private void OnEditorEnter4(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.LocalizedText24);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText24);
     }
     private void OnEditorEnter5(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arta);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText25);
     }
     private void OnGridEnter(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artb);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText26);
         // Key preview is off while the grid or notes have focus, so keys reach those controls
         // first. The leave handlers turn it back on.
         base.KeyPreview = false;
@@ -774,102 +774,102 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
     }
     private void OnEditorEnter6(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artc);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText27);
     }
     private void OnEditorEnter7(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artd);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText28);
     }
     private void OnEditorEnter8(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arte);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText29);
     }
     private void OnNotesEnter(object sender, EventArgs e)
     {
         base.KeyPreview = false;
-        ValueConverter.aope(UiHelper.arti);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText33);
     }
     private void OnEditorEnter9(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artp);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText40);
     }
     private void OnEditorEnter10(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.LocalizedText41);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText41);
     }
     private void OnEditorEnter11(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artr);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText42);
     }
     private void OnDiscountEditorEnter(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arts);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText43);
         OnEditDiscountClick(sender, e);
     }
     private void OnEditorEnter12(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artu);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText45);
     }
     private void OnEditorEnter13(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artx);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText48);
     }
     private void OnEditorEnter14(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artt);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText44);
     }
     private void OnEditorEnter15(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artz);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
     }
     private void OnEditorEnter16(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artz);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
     }
     private void OnEditorEnter17(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artz);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
     }
     private void OnEditorEnter18(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artz);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
     }
     private void OnEditorEnter19(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artz);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
     }
     private void OnEditorLeave1(object sender, EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
     private void OnEditorLeave2(object sender, EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
     private void OnEditorLeave3(object sender, EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
     private void OnEditorLeave4(object sender, EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
     private void OnEditorLeave5(object sender, EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
     private void OnEditorEnter20(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artp);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText40);
     }
     private void OnEditorEnter21(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artc);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText27);
     }
     private void OnDetailGridEnter(object sender, EventArgs e)
     {
         base.KeyPreview = false;
-        ValueConverter.aope(UiHelper.artb);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText26);
     }
     private void OnDetailGridLeave(object sender, EventArgs e)
     {
@@ -877,11 +877,11 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
     }
     private void OnEditorEnter22(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arsy);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText23);
     }
     private void OnEditorEnter23(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arue);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText55);
     }
     private void OnLookup1Click(object sender, EventArgs e)
     {
@@ -941,7 +941,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
     {
         ComputeSummaryTotals();
         decimal quantity = System.Convert.ToDecimal(quantityEdit.EditValue);
-        AuditLog.atox(StringTable.ains(1115444525), quantity.ToString(StringTable.ains(1114674954) + AppSettings.aohd.ToString()));
+        AuditLog.Write(StringTable.ains(1115444525), quantity.ToString(StringTable.ains(1114674954) + AppSettings.aohd.ToString()));
     }
     private void OnGridInvalidRowException(object sender, InvalidRowExceptionEventArgs e)
     {
@@ -965,10 +965,10 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
     private void OnContactSelectClick(object sender, EventArgs e)
     {
         SelectionDialog2 dialog = new SelectionDialog2();
-        if (dialog.avhi() == 1)
+        if (dialog.ShowAndGetResult() == 1)
         {
             dataService.SetupLookUpFiltered(categoryLookUp, StringTable.ains(1114840329));
-            categoryLookUp.EditValue = dialog.vfi();
+            categoryLookUp.EditValue = dialog.GetSelectedCode();
             ClearPendingMode();
         }
     }
@@ -991,7 +991,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             // box and sets the account in upper case, which starts the account change handler.
             if (documentNumberer.HasRecordForCodeAndKey(quickCode, StringTable.ains(1114699693)) == -1)
             {
-                MessageBox.Show(string.Format(StringTable.ains(1115435261), quickCode), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(string.Format(StringTable.ains(1115435261), quickCode), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 contactEdit.SelectAll();
                 return;
             }
@@ -1022,7 +1022,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         editor.akok(payoutTierTwo);
         editor.akol(payoutTierThree);
         editor.akom(payoutTierFour);
-        if (editor.avwr() == 1)
+        if (editor.ShowAndGetResult() == 1)
         {
             tierCode = editor.akon();
             tierCodeOne = editor.GetCode();

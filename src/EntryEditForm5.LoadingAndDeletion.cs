@@ -13,13 +13,13 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void LoadRecord(string code)
     {
-        dataAccessor.aocl(StringTable.ains(1115454939));
-        dataAccessor.aocl(StringTable.ains(1114698231), code);
+        dataAccessor.SetSql(StringTable.ains(1115454939));
+        dataAccessor.AddParameter(StringTable.ains(1114698231), code);
         DataTable dt = null;
         // A positive return from the query call is treated as failure, and the method leaves
         // before isLoaded is cleared or any field is reset, so the form keeps whatever it showed
         // before.
-        if (dataAccessor.aocl(StringTable.ains(1114678444), ref dt, true) > 0)
+        if (dataAccessor.Query(StringTable.ains(1114678444), ref dt, true) > 0)
         {
             return;
         }
@@ -33,7 +33,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         // document code and the child permission settings.
         if (!isLocked)
         {
-            dataService.SaveHistory(code, documentCode, true, ValueConverter.aopd(), PermissionChecker.ChildSettings);
+            dataService.SaveHistory(code, documentCode, true, ValueConverter.GetMachineName(), PermissionChecker.ChildSettings);
         }
 
         // When the header query returns no rows, the form stays at the defaults set above and
@@ -41,102 +41,102 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         if (dt != null && dt.Rows.Count > 0)
         {
             DataRow row = dt.Rows[0];
-            referenceEdit.EditValue = ValueConverter.awcr(row[StringTable.ains(1114679816)]);
-            descriptionEdit.EditValue = ValueConverter.awcr(row[StringTable.ains(1114698511)]);
-            addressText = ValueConverter.awcr(row[StringTable.ains(1114682231)]);
-            methodCode = ValueConverter.awcr(row[StringTable.ains(1115362039)]);
+            referenceEdit.EditValue = ValueConverter.ToText(row[StringTable.ains(1114679816)]);
+            descriptionEdit.EditValue = ValueConverter.ToText(row[StringTable.ains(1114698511)]);
+            addressText = ValueConverter.ToText(row[StringTable.ains(1114682231)]);
+            methodCode = ValueConverter.ToText(row[StringTable.ains(1115362039)]);
             // The same column feeds both the methodCode field and the method editor.
             // FillReturnRows later filters on methodEdit.Text, so that editor must be filled
             // before it runs.
-            methodEdit.EditValue = ValueConverter.awcr(row[StringTable.ains(1115362039)]);
-            dateEdit.EditValue = ValueConverter.aopc(row[StringTable.ains(1114686090)]);
-            customerLookUp.EditValue = ValueConverter.awcr(row[StringTable.ains(1114698741)]);
+            methodEdit.EditValue = ValueConverter.ToText(row[StringTable.ains(1115362039)]);
+            dateEdit.EditValue = ValueConverter.FromDbNull(row[StringTable.ains(1114686090)]);
+            customerLookUp.EditValue = ValueConverter.ToText(row[StringTable.ains(1114698741)]);
             // One tier column fills three places: tierCode, its editor and tierCodeOne. The other
             // three tier codes each come from a column of their own.
-            tierCode = ValueConverter.awcr(row[StringTable.ains(1115386425)]);
-            contactEdit.EditValue = ValueConverter.awcr(row[StringTable.ains(1115386425)]);
-            tierCodeOne = ValueConverter.awcr(row[StringTable.ains(1115386425)]);
-            tierCodeTwo = ValueConverter.awcr(row[StringTable.ains(1115386409)]);
-            tierCodeThree = ValueConverter.awcr(row[StringTable.ains(1115386586)]);
-            tierCodeFour = ValueConverter.awcr(row[StringTable.ains(1115386571)]);
-            categoryCombo.EditValue = ValueConverter.awcr(row[StringTable.ains(1114681173)]);
-            discountEdit.EditValue = ValueConverter.awct(row[StringTable.ains(1114698528)]);
-            contactEdit.EditValue = ValueConverter.awcr(row[StringTable.ains(1114686122)]);
-            amountEdit.EditValue = ValueConverter.awct(row[StringTable.ains(1114645807)]);
-            discountEdit.EditValue = ValueConverter.awct(row[StringTable.ains(1115076976)]);
-            baseAmountEdit.EditValue = ValueConverter.awct(row[StringTable.ains(1115076893)]);
-            feeEdit.EditValue = ValueConverter.awct(row[StringTable.ains(1115417659)]);
-            pricingTypeCombo.EditValue = ValueConverter.awcr(row[StringTable.ains(1114887335)]);
-            discountAmountEdit.EditValue = ValueConverter.awct(row[StringTable.ains(1115451517)]);
-            offsetEdit.EditValue = ValueConverter.awct(row[StringTable.ains(1115451499)]);
-            quantityEdit.EditValue = ValueConverter.awct(row[StringTable.ains(1115372470)]);
+            tierCode = ValueConverter.ToText(row[StringTable.ains(1115386425)]);
+            contactEdit.EditValue = ValueConverter.ToText(row[StringTable.ains(1115386425)]);
+            tierCodeOne = ValueConverter.ToText(row[StringTable.ains(1115386425)]);
+            tierCodeTwo = ValueConverter.ToText(row[StringTable.ains(1115386409)]);
+            tierCodeThree = ValueConverter.ToText(row[StringTable.ains(1115386586)]);
+            tierCodeFour = ValueConverter.ToText(row[StringTable.ains(1115386571)]);
+            categoryCombo.EditValue = ValueConverter.ToText(row[StringTable.ains(1114681173)]);
+            discountEdit.EditValue = ValueConverter.ToDecimal(row[StringTable.ains(1114698528)]);
+            contactEdit.EditValue = ValueConverter.ToText(row[StringTable.ains(1114686122)]);
+            amountEdit.EditValue = ValueConverter.ToDecimal(row[StringTable.ains(1114645807)]);
+            discountEdit.EditValue = ValueConverter.ToDecimal(row[StringTable.ains(1115076976)]);
+            baseAmountEdit.EditValue = ValueConverter.ToDecimal(row[StringTable.ains(1115076893)]);
+            feeEdit.EditValue = ValueConverter.ToDecimal(row[StringTable.ains(1115417659)]);
+            pricingTypeCombo.EditValue = ValueConverter.ToText(row[StringTable.ains(1114887335)]);
+            discountAmountEdit.EditValue = ValueConverter.ToDecimal(row[StringTable.ains(1115451517)]);
+            offsetEdit.EditValue = ValueConverter.ToDecimal(row[StringTable.ains(1115451499)]);
+            quantityEdit.EditValue = ValueConverter.ToDecimal(row[StringTable.ains(1115372470)]);
             // Assigns the same value a second time; repeating it has no effect beyond raising the
             // editor's change handling again.
-            quantityEdit.EditValue = ValueConverter.awct(row[StringTable.ains(1115372470)]);
-            deductionEdit.EditValue = ValueConverter.awct(row[StringTable.ains(1115372422)]);
-            payoutTierOne = ValueConverter.awct(row[StringTable.ains(1115386729)]);
-            payoutTierTwo = ValueConverter.awct(row[StringTable.ains(1115386727)]);
-            payoutTierThree = ValueConverter.awct(row[StringTable.ains(1115386645)]);
-            payoutTierFour = ValueConverter.awct(row[StringTable.ains(1115386627)]);
-            regionName = ValueConverter.awcr(row[StringTable.ains(1115473676)]);
-            branchCode = ValueConverter.awcr(row[StringTable.ains(1115454850)]);
-            groupCode = ValueConverter.awcr(row[StringTable.ains(1115372455)]);
-            typeCode = ValueConverter.awcr(row[StringTable.ains(1115386620)]);
-            customerName = ValueConverter.awcr(row[StringTable.ains(1115461971)]);
-            revisionCode = ValueConverter.awcr(row[StringTable.ains(1115473727)]);
-            unitCode = ValueConverter.awcr(row[StringTable.ains(1114914816)]);
-            stationCode = ValueConverter.awcr(row[StringTable.ains(1115461955)]);
-            warehouseCode = ValueConverter.awcr(row[StringTable.ains(1115462003)]);
-            locationCode = ValueConverter.awcr(row[StringTable.ains(1115461987)]);
-            lotCode = ValueConverter.awcr(row[StringTable.ains(1115434197)]);
-            routeCode = ValueConverter.awcr(row[StringTable.ains(1115386592)]);
-            sectionCode = ValueConverter.awcr(row[StringTable.ains(1115434017)]);
-            materialCost = ValueConverter.awct(row[StringTable.ains(1115418057)]);
-            laborCost = ValueConverter.awct(row[StringTable.ains(1115473697)]);
-            overheadCost = ValueConverter.awct(row[StringTable.ains(1114914940)]);
-            marginCost = ValueConverter.awct(row[StringTable.ains(1115386516)]);
-            shippingCost = ValueConverter.awct(row[StringTable.ains(1115386499)]);
-            surchargeCost = ValueConverter.awct(row[StringTable.ains(1115434208)]);
+            quantityEdit.EditValue = ValueConverter.ToDecimal(row[StringTable.ains(1115372470)]);
+            deductionEdit.EditValue = ValueConverter.ToDecimal(row[StringTable.ains(1115372422)]);
+            payoutTierOne = ValueConverter.ToDecimal(row[StringTable.ains(1115386729)]);
+            payoutTierTwo = ValueConverter.ToDecimal(row[StringTable.ains(1115386727)]);
+            payoutTierThree = ValueConverter.ToDecimal(row[StringTable.ains(1115386645)]);
+            payoutTierFour = ValueConverter.ToDecimal(row[StringTable.ains(1115386627)]);
+            regionName = ValueConverter.ToText(row[StringTable.ains(1115473676)]);
+            branchCode = ValueConverter.ToText(row[StringTable.ains(1115454850)]);
+            groupCode = ValueConverter.ToText(row[StringTable.ains(1115372455)]);
+            typeCode = ValueConverter.ToText(row[StringTable.ains(1115386620)]);
+            customerName = ValueConverter.ToText(row[StringTable.ains(1115461971)]);
+            revisionCode = ValueConverter.ToText(row[StringTable.ains(1115473727)]);
+            unitCode = ValueConverter.ToText(row[StringTable.ains(1114914816)]);
+            stationCode = ValueConverter.ToText(row[StringTable.ains(1115461955)]);
+            warehouseCode = ValueConverter.ToText(row[StringTable.ains(1115462003)]);
+            locationCode = ValueConverter.ToText(row[StringTable.ains(1115461987)]);
+            lotCode = ValueConverter.ToText(row[StringTable.ains(1115434197)]);
+            routeCode = ValueConverter.ToText(row[StringTable.ains(1115386592)]);
+            sectionCode = ValueConverter.ToText(row[StringTable.ains(1115434017)]);
+            materialCost = ValueConverter.ToDecimal(row[StringTable.ains(1115418057)]);
+            laborCost = ValueConverter.ToDecimal(row[StringTable.ains(1115473697)]);
+            overheadCost = ValueConverter.ToDecimal(row[StringTable.ains(1114914940)]);
+            marginCost = ValueConverter.ToDecimal(row[StringTable.ains(1115386516)]);
+            shippingCost = ValueConverter.ToDecimal(row[StringTable.ains(1115386499)]);
+            surchargeCost = ValueConverter.ToDecimal(row[StringTable.ains(1115434208)]);
             // balanceDue reads the same column as overheadCost, so the two always start equal
             // after a load.
-            balanceDue = ValueConverter.awct(row[StringTable.ains(1114914940)]);
+            balanceDue = ValueConverter.ToDecimal(row[StringTable.ains(1114914940)]);
             // The total is the sum of the six cost fields read above and ignores balanceDue. For
             // example, costs of 10, 5, 2, 1, 1.5 and 0.5 give a total of 20.
             totalAmount = materialCost + laborCost + overheadCost + marginCost + shippingCost + surchargeCost;
-            salesRegion = ValueConverter.awcr(row[StringTable.ains(1115386559)]);
-            categoryCode = ValueConverter.awcr(row[StringTable.ains(1115386532)]);
-            projectCode = ValueConverter.awcr(row[StringTable.ains(1115434128)]);
-            priceListCode = ValueConverter.awcr(row[StringTable.ains(1115386710)]);
-            taxCode = ValueConverter.awcr(row[StringTable.ains(1115389562)]);
-            shipVia = ValueConverter.awcr(row[StringTable.ains(1115434118)]);
+            salesRegion = ValueConverter.ToText(row[StringTable.ains(1115386559)]);
+            categoryCode = ValueConverter.ToText(row[StringTable.ains(1115386532)]);
+            projectCode = ValueConverter.ToText(row[StringTable.ains(1115434128)]);
+            priceListCode = ValueConverter.ToText(row[StringTable.ains(1115386710)]);
+            taxCode = ValueConverter.ToText(row[StringTable.ains(1115389562)]);
+            shipVia = ValueConverter.ToText(row[StringTable.ains(1115434118)]);
             // When the first scenario column holds a value, its converted form is lower-cased and
             // used; otherwise the text of the fallback column is taken unchanged.
-            if (ValueConverter.awcy(row[StringTable.ains(1115417916)]).HasValue)
+            if (ValueConverter.ToNullableBool(row[StringTable.ains(1115417916)]).HasValue)
             {
-                string scenario = ValueConverter.awcx(row[StringTable.ains(1115417916)]).ToString();
+                string scenario = ValueConverter.ToBool(row[StringTable.ains(1115417916)]).ToString();
                 scenarioText = scenario.ToLower();
             }
             else
             {
-                scenarioText = ValueConverter.awcr(row[StringTable.ains(1115417890)]);
+                scenarioText = ValueConverter.ToText(row[StringTable.ains(1115417890)]);
             }
-            firstTaxMode = ValueConverter.awcr(row[StringTable.ains(1115451438)]);
-            lastLeadTimeValue = ValueConverter.awcr(row[StringTable.ains(1115451603)]);
-            discountEdit.EditValue = ValueConverter.awct(row[StringTable.ains(1115451418)]);
-            leadTimeValue = ValueConverter.awct(row[StringTable.ains(1115451418)]);
-            feeEdit2.EditValue = ValueConverter.awct(row[StringTable.ains(1115451402)]);
-            feeValue2 = ValueConverter.awct(row[StringTable.ains(1115451402)]);
+            firstTaxMode = ValueConverter.ToText(row[StringTable.ains(1115451438)]);
+            lastLeadTimeValue = ValueConverter.ToText(row[StringTable.ains(1115451603)]);
+            discountEdit.EditValue = ValueConverter.ToDecimal(row[StringTable.ains(1115451418)]);
+            leadTimeValue = ValueConverter.ToDecimal(row[StringTable.ains(1115451418)]);
+            feeEdit2.EditValue = ValueConverter.ToDecimal(row[StringTable.ains(1115451402)]);
+            feeValue2 = ValueConverter.ToDecimal(row[StringTable.ains(1115451402)]);
             // Throws if the customer editor's EditValue is null, so the customer value must have
             // been assigned above before this line runs.
             lastCustomerKey = customerLookUp.EditValue.ToString();
-            internalNotes = ValueConverter.awcr(row[StringTable.ains(1115417975)]);
-            remarks = ValueConverter.awcr(row[StringTable.ains(1115077543)]);
-            minimumMargin = ValueConverter.awct(row[StringTable.ains(1115077556)]);
+            internalNotes = ValueConverter.ToText(row[StringTable.ains(1115417975)]);
+            remarks = ValueConverter.ToText(row[StringTable.ains(1115077543)]);
+            minimumMargin = ValueConverter.ToDecimal(row[StringTable.ains(1115077556)]);
             // A missing or unconvertible delivery date fails the cast and is swallowed, so
             // deliveryDate keeps its earlier value instead of stopping the load.
             try
             {
-                deliveryDate = (DateTime)ValueConverter.aopc(row[StringTable.ains(1115367395)]);
+                deliveryDate = (DateTime)ValueConverter.FromDbNull(row[StringTable.ains(1115367395)]);
             }
             catch (Exception) { }
             // Runs after every header field is set and before documentDate is copied from the date
@@ -155,8 +155,8 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             // If the two stored amounts add up to more than zero, the customer, terms, category
             // and discount become read-only and their lookup buttons are disabled. With both at
             // zero the fields keep their current state.
-            decimal total = ValueConverter.awct(row[StringTable.ains(1114914924)]);
-            decimal paid = ValueConverter.awct(row[StringTable.ains(1114914846)]);
+            decimal total = ValueConverter.ToDecimal(row[StringTable.ains(1114914924)]);
+            decimal paid = ValueConverter.ToDecimal(row[StringTable.ains(1114914846)]);
             if (total + paid > decimal.Zero)
             {
                 customerLookUp.Properties.ReadOnly = true;
@@ -183,11 +183,11 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
     {
         DataTable dt;
         int lineNo = 0;
-        dataAccessor.aocl(StringTable.ains(1115454901));
-        dataAccessor.aocl(StringTable.ains(1114698231), code);
+        dataAccessor.SetSql(StringTable.ains(1115454901));
+        dataAccessor.AddParameter(StringTable.ains(1114698231), code);
         dt = null;
         // On a query error the table is not cleared and the grid keeps its earlier rows.
-        if (dataAccessor.aocl(StringTable.ains(1114678444), ref dt, true) > 0)
+        if (dataAccessor.Query(StringTable.ains(1114678444), ref dt, true) > 0)
         {
             return;
         }
@@ -201,8 +201,8 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 DataRow dr = dataTable.NewRow();
                 // Parses the line number as an integer; a value that cannot be converted throws
                 // and ends the whole bind.
-                lineNo = Convert.ToInt32(ValueConverter.awcc(ValueConverter.awcr(src[StringTable.ains(1114679833)])));
-                dr[StringTable.ains(1114679833)] = ValueConverter.awcr(src[StringTable.ains(1114679833)]);
+                lineNo = Convert.ToInt32(ValueConverter.DigitsOnly(ValueConverter.ToText(src[StringTable.ains(1114679833)])));
+                dr[StringTable.ains(1114679833)] = ValueConverter.ToText(src[StringTable.ains(1114679833)]);
                 // Sets the row-state column. Only silent mode combined with rewrite mode gets the
                 // second marker; every other case gets the first.
                 if (!silentMode)
@@ -217,40 +217,40 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 {
                     dr[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
                 }
-                dr[StringTable.ains(1114769599)] = ValueConverter.awcr(src[StringTable.ains(1114769599)]);
-                dr[StringTable.ains(1114682231)] = ValueConverter.awcr(src[StringTable.ains(1114682231)]);
-                dr[StringTable.ains(1114698683)] = ValueConverter.awcu(src[StringTable.ains(1114698683)]);
-                dr[StringTable.ains(1114663675)] = ValueConverter.awcr(src[StringTable.ains(1114663675)]);
-                dr[StringTable.ains(1114645252)] = ValueConverter.awcr(src[StringTable.ains(1114645252)]);
-                dr[StringTable.ains(1114698715)] = ValueConverter.awct(src[StringTable.ains(1114698715)]);
+                dr[StringTable.ains(1114769599)] = ValueConverter.ToText(src[StringTable.ains(1114769599)]);
+                dr[StringTable.ains(1114682231)] = ValueConverter.ToText(src[StringTable.ains(1114682231)]);
+                dr[StringTable.ains(1114698683)] = ValueConverter.ToInt(src[StringTable.ains(1114698683)]);
+                dr[StringTable.ains(1114663675)] = ValueConverter.ToText(src[StringTable.ains(1114663675)]);
+                dr[StringTable.ains(1114645252)] = ValueConverter.ToText(src[StringTable.ains(1114645252)]);
+                dr[StringTable.ains(1114698715)] = ValueConverter.ToDecimal(src[StringTable.ains(1114698715)]);
                 // This column is seeded with the same stored quantity as the column above, so it
                 // keeps the loaded quantity while the other can later be edited.
-                dr[StringTable.ains(1115387144)] = ValueConverter.awct(src[StringTable.ains(1114698715)]);
-                dr[StringTable.ains(1115372148)] = ValueConverter.awct(src[StringTable.ains(1115372148)]);
-                dr[StringTable.ains(1114663655)] = ValueConverter.awcr(src[StringTable.ains(1114663655)]);
-                dr[StringTable.ains(1114663786)] = ValueConverter.awct(src[StringTable.ains(1114663786)]);
-                dr[StringTable.ains(1114760780)] = ValueConverter.awct(src[StringTable.ains(1114760780)]);
-                dr[StringTable.ains(1114760946)] = ValueConverter.awct(src[StringTable.ains(1114760946)]);
-                dr[StringTable.ains(1114760883)] = ValueConverter.awct(src[StringTable.ains(1114760883)]);
-                dr[StringTable.ains(1114761076)] = ValueConverter.awct(src[StringTable.ains(1114761076)]);
-                dr[StringTable.ains(1114637804)] = ValueConverter.awct(src[StringTable.ains(1114637804)]);
+                dr[StringTable.ains(1115387144)] = ValueConverter.ToDecimal(src[StringTable.ains(1114698715)]);
+                dr[StringTable.ains(1115372148)] = ValueConverter.ToDecimal(src[StringTable.ains(1115372148)]);
+                dr[StringTable.ains(1114663655)] = ValueConverter.ToText(src[StringTable.ains(1114663655)]);
+                dr[StringTable.ains(1114663786)] = ValueConverter.ToDecimal(src[StringTable.ains(1114663786)]);
+                dr[StringTable.ains(1114760780)] = ValueConverter.ToDecimal(src[StringTable.ains(1114760780)]);
+                dr[StringTable.ains(1114760946)] = ValueConverter.ToDecimal(src[StringTable.ains(1114760946)]);
+                dr[StringTable.ains(1114760883)] = ValueConverter.ToDecimal(src[StringTable.ains(1114760883)]);
+                dr[StringTable.ains(1114761076)] = ValueConverter.ToDecimal(src[StringTable.ains(1114761076)]);
+                dr[StringTable.ains(1114637804)] = ValueConverter.ToDecimal(src[StringTable.ains(1114637804)]);
                 // The same column is assigned twice with the same value; only one write matters.
-                dr[StringTable.ains(1114637804)] = ValueConverter.awct(src[StringTable.ains(1114637804)]);
-                dr[StringTable.ains(1114760759)] = ValueConverter.awct(src[StringTable.ains(1114760759)]);
-                dr[StringTable.ains(1115372050)] = ValueConverter.awcr(src[StringTable.ains(1115372050)]);
-                dr[StringTable.ains(1115415788)] = ValueConverter.awcr(src[StringTable.ains(1115415788)]);
-                dr[StringTable.ains(1114663320)] = ValueConverter.awcr(src[StringTable.ains(1114663320)]);
-                dr[StringTable.ains(1115452156)] = ValueConverter.awcr(src[StringTable.ains(1115454124)]);
-                dr[StringTable.ains(1114769580)] = ValueConverter.awcr(src[StringTable.ains(1114769580)]);
+                dr[StringTable.ains(1114637804)] = ValueConverter.ToDecimal(src[StringTable.ains(1114637804)]);
+                dr[StringTable.ains(1114760759)] = ValueConverter.ToDecimal(src[StringTable.ains(1114760759)]);
+                dr[StringTable.ains(1115372050)] = ValueConverter.ToText(src[StringTable.ains(1115372050)]);
+                dr[StringTable.ains(1115415788)] = ValueConverter.ToText(src[StringTable.ains(1115415788)]);
+                dr[StringTable.ains(1114663320)] = ValueConverter.ToText(src[StringTable.ains(1114663320)]);
+                dr[StringTable.ains(1115452156)] = ValueConverter.ToText(src[StringTable.ains(1115454124)]);
+                dr[StringTable.ains(1114769580)] = ValueConverter.ToText(src[StringTable.ains(1114769580)]);
                 // The cost column is computed from the stored amount, rate and unit at load time
                 // rather than read back.
-                dr[StringTable.ains(1114833634)] = rateCalculator.ure(ValueConverter.awct(src[StringTable.ains(1114637804)]), ValueConverter.awct(src[StringTable.ains(1114760759)]), ValueConverter.awcr(src[StringTable.ains(1114773093)]));
-                dr[StringTable.ains(1115372093)] = ValueConverter.awct(src[StringTable.ains(1115372093)]);
-                dr[StringTable.ains(1114887458)] = ValueConverter.aopc(src[StringTable.ains(1114887458)]);
-                dr[StringTable.ains(1114771203)] = ValueConverter.awcr(src[StringTable.ains(1114771203)]);
-                dr[StringTable.ains(1114887174)] = ValueConverter.awcr(src[StringTable.ains(1114773093)]);
-                dr[StringTable.ains(1115372079)] = ValueConverter.awct(src[StringTable.ains(1114760759)]);
-                string kind = ValueConverter.awcr(src[StringTable.ains(1114700248)]);
+                dr[StringTable.ains(1114833634)] = rateCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(src[StringTable.ains(1114637804)]), ValueConverter.ToDecimal(src[StringTable.ains(1114760759)]), ValueConverter.ToText(src[StringTable.ains(1114773093)]));
+                dr[StringTable.ains(1115372093)] = ValueConverter.ToDecimal(src[StringTable.ains(1115372093)]);
+                dr[StringTable.ains(1114887458)] = ValueConverter.FromDbNull(src[StringTable.ains(1114887458)]);
+                dr[StringTable.ains(1114771203)] = ValueConverter.ToText(src[StringTable.ains(1114771203)]);
+                dr[StringTable.ains(1114887174)] = ValueConverter.ToText(src[StringTable.ains(1114773093)]);
+                dr[StringTable.ains(1115372079)] = ValueConverter.ToDecimal(src[StringTable.ains(1114760759)]);
+                string kind = ValueConverter.ToText(src[StringTable.ains(1114700248)]);
                 dr[StringTable.ains(1114700248)] = kind;
                 // The line kind chooses between two fixed values for this column. The same kind
                 // literal marks the lines handled by FillDispatchRows.
@@ -262,8 +262,8 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 {
                     dr[StringTable.ains(1115452139)] = StringTable.ains(1115454275);
                 }
-                dr[StringTable.ains(1114769751)] = ValueConverter.awcr(src[StringTable.ains(1114769751)]);
-                dr[StringTable.ains(1114769789)] = ValueConverter.awcr(src[StringTable.ains(1114887198)]);
+                dr[StringTable.ains(1114769751)] = ValueConverter.ToText(src[StringTable.ains(1114769751)]);
+                dr[StringTable.ains(1114769789)] = ValueConverter.ToText(src[StringTable.ains(1114887198)]);
                 dataTable.Rows.Add(dr);
                 if (lineNo > lineCounter)
                 {
@@ -288,16 +288,16 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         DataTable dt;
         foreach (DataRow line in lines.Rows)
         {
-            if (ValueConverter.awcr(line[StringTable.ains(1114700248)]).Equals(StringTable.ains(1114640298)))
+            if (ValueConverter.ToText(line[StringTable.ains(1114700248)]).Equals(StringTable.ains(1114640298)))
             {
-                dataAccessor.aocl(StringTable.ains(1115454310));
-                dataAccessor.aocl(StringTable.ains(1114698231), code);
-                dataAccessor.aocl(StringTable.ains(1115374277), documentName);
-                dataAccessor.aocl(StringTable.ains(1115454360), ValueConverter.awcr(line[StringTable.ains(1114679833)]));
+                dataAccessor.SetSql(StringTable.ains(1115454310));
+                dataAccessor.AddParameter(StringTable.ains(1114698231), code);
+                dataAccessor.AddParameter(StringTable.ains(1115374277), documentName);
+                dataAccessor.AddParameter(StringTable.ains(1115454360), ValueConverter.ToText(line[StringTable.ains(1114679833)]));
                 dt = null;
                 // A failed query returns at once, so rows added for earlier lines stay and later
                 // lines get none.
-                if (dataAccessor.aocl(StringTable.ains(1114678444), ref dt, true) > 0)
+                if (dataAccessor.Query(StringTable.ains(1114678444), ref dt, true) > 0)
                 {
                     return;
                 }
@@ -306,11 +306,11 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
                         DataRow dr = previousRows.NewRow();
-                        dr[StringTable.ains(1114679833)] = ValueConverter.awcr(dt.Rows[i][StringTable.ains(1114679833)]);
+                        dr[StringTable.ains(1114679833)] = ValueConverter.ToText(dt.Rows[i][StringTable.ains(1114679833)]);
                         dr[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
-                        dr[StringTable.ains(1114663675)] = ValueConverter.awcr(dt.Rows[i][StringTable.ains(1114663675)]);
-                        dr[StringTable.ains(1115342924)] = ValueConverter.awcr(dt.Rows[i][StringTable.ains(1115342924)]);
-                        dr[StringTable.ains(1114663786)] = ValueConverter.awct(dt.Rows[i][StringTable.ains(1114663786)]);
+                        dr[StringTable.ains(1114663675)] = ValueConverter.ToText(dt.Rows[i][StringTable.ains(1114663675)]);
+                        dr[StringTable.ains(1115342924)] = ValueConverter.ToText(dt.Rows[i][StringTable.ains(1115342924)]);
+                        dr[StringTable.ains(1114663786)] = ValueConverter.ToDecimal(dt.Rows[i][StringTable.ains(1114663786)]);
                         previousRows.Rows.Add(dr);
                     }
                 }
@@ -329,13 +329,13 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         DataTable dt;
         foreach (DataRow line in lines.Rows)
         {
-            if (ValueConverter.awcr(line[StringTable.ains(1114700248)]).Equals(StringTable.ains(1114639730)))
+            if (ValueConverter.ToText(line[StringTable.ains(1114700248)]).Equals(StringTable.ains(1114639730)))
             {
-                dataAccessor.aocl(StringTable.ains(1115454357));
-                dataAccessor.aocl(StringTable.ains(1114698231), code);
-                dataAccessor.aocl(StringTable.ains(1115454360), ValueConverter.awcr(line[StringTable.ains(1114679833)]));
+                dataAccessor.SetSql(StringTable.ains(1115454357));
+                dataAccessor.AddParameter(StringTable.ains(1114698231), code);
+                dataAccessor.AddParameter(StringTable.ains(1115454360), ValueConverter.ToText(line[StringTable.ains(1114679833)]));
                 dt = null;
-                if (dataAccessor.aocl(StringTable.ains(1114678444), ref dt, true) > 0)
+                if (dataAccessor.Query(StringTable.ains(1114678444), ref dt, true) > 0)
                 {
                     return;
                 }
@@ -344,13 +344,13 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
                         DataRow dr = allocationTable.NewRow();
-                        dr[StringTable.ains(1114679833)] = ValueConverter.awcr(dt.Rows[i][StringTable.ains(1114679833)]);
-                        dr[StringTable.ains(1115393228)] = ValueConverter.awcr(dt.Rows[i][StringTable.ains(1115393228)]);
+                        dr[StringTable.ains(1114679833)] = ValueConverter.ToText(dt.Rows[i][StringTable.ains(1114679833)]);
+                        dr[StringTable.ains(1115393228)] = ValueConverter.ToText(dt.Rows[i][StringTable.ains(1115393228)]);
                         dr[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
-                        dr[StringTable.ains(1114663675)] = ValueConverter.awcr(dt.Rows[i][StringTable.ains(1114663675)]);
-                        dr[StringTable.ains(1115342924)] = ValueConverter.awcr(dt.Rows[i][StringTable.ains(1115342924)]);
-                        dr[StringTable.ains(1115378765)] = ValueConverter.awcr(dt.Rows[i][StringTable.ains(1115378765)]);
-                        dr[StringTable.ains(1114663786)] = ValueConverter.awct(dt.Rows[i][StringTable.ains(1114663786)]);
+                        dr[StringTable.ains(1114663675)] = ValueConverter.ToText(dt.Rows[i][StringTable.ains(1114663675)]);
+                        dr[StringTable.ains(1115342924)] = ValueConverter.ToText(dt.Rows[i][StringTable.ains(1115342924)]);
+                        dr[StringTable.ains(1115378765)] = ValueConverter.ToText(dt.Rows[i][StringTable.ains(1115378765)]);
+                        dr[StringTable.ains(1114663786)] = ValueConverter.ToDecimal(dt.Rows[i][StringTable.ains(1114663786)]);
                         allocationTable.Rows.Add(dr);
                     }
                 }
@@ -364,10 +364,10 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void FillReturnRows(string code)
     {
-        dataAccessor.aocl(StringTable.ains(1115377699));
-        dataAccessor.aocl(StringTable.ains(1114958484), methodEdit.Text);
+        dataAccessor.SetSql(StringTable.ains(1115377699));
+        dataAccessor.AddParameter(StringTable.ains(1114958484), methodEdit.Text);
         DataTable dt = null;
-        if (dataAccessor.aocl(StringTable.ains(1114678444), ref dt, true) > 0)
+        if (dataAccessor.Query(StringTable.ains(1114678444), ref dt, true) > 0)
         {
             return;
         }
@@ -378,11 +378,11 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 DataRow dr = detailTable.NewRow();
-                dr[StringTable.ains(1114679833)] = ValueConverter.awcr(dt.Rows[i][StringTable.ains(1114679833)]);
+                dr[StringTable.ains(1114679833)] = ValueConverter.ToText(dt.Rows[i][StringTable.ains(1114679833)]);
                 dr[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
-                dr[StringTable.ains(1114663675)] = ValueConverter.awcr(dt.Rows[i][StringTable.ains(1114663675)]);
-                dr[StringTable.ains(1115342924)] = ValueConverter.awcr(dt.Rows[i][StringTable.ains(1115342924)]);
-                dr[StringTable.ains(1114663786)] = ValueConverter.awct(dt.Rows[i][StringTable.ains(1114663786)]);
+                dr[StringTable.ains(1114663675)] = ValueConverter.ToText(dt.Rows[i][StringTable.ains(1114663675)]);
+                dr[StringTable.ains(1115342924)] = ValueConverter.ToText(dt.Rows[i][StringTable.ains(1115342924)]);
+                dr[StringTable.ains(1114663786)] = ValueConverter.ToDecimal(dt.Rows[i][StringTable.ains(1114663786)]);
                 detailTable.Rows.Add(dr);
             }
         }
@@ -415,27 +415,27 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         foreach (DataRow dr in dt.Rows)
         {
             dr.BeginEdit();
-            itemCode = ValueConverter.awcr(dr[StringTable.ains(1114663675)]);
-            unit = ValueConverter.awcr(dr[StringTable.ains(1114663655)]);
-            quantity = ValueConverter.awct(dr[StringTable.ains(1114698715)]);
-            priceList = ValueConverter.awcr(dr[StringTable.ains(1114769751)]);
+            itemCode = ValueConverter.ToText(dr[StringTable.ains(1114663675)]);
+            unit = ValueConverter.ToText(dr[StringTable.ains(1114663655)]);
+            quantity = ValueConverter.ToDecimal(dr[StringTable.ains(1114698715)]);
+            priceList = ValueConverter.ToText(dr[StringTable.ains(1114769751)]);
             // An empty price list on the line uses the overload without a list; otherwise the
             // line's own list is passed on.
             if (priceList.Equals(string.Empty))
             {
                 // Throws if the customer EditValue is null, and if the discount value cannot be
                 // converted to a decimal.
-                price = rateCalculator.urd(itemCode, customerLookUp.EditValue.ToString(), unit, quantity, categoryCombo.Text, Convert.ToDecimal(discountEdit.EditValue));
+                price = rateCalculator.GetPrice(itemCode, customerLookUp.EditValue.ToString(), unit, quantity, categoryCombo.Text, Convert.ToDecimal(discountEdit.EditValue));
             }
             else
             {
-                price = rateCalculator.urd(itemCode, customerLookUp.EditValue.ToString(), unit, quantity, categoryCombo.Text, Convert.ToDecimal(discountEdit.EditValue), priceList);
+                price = rateCalculator.CalculatePrice(itemCode, customerLookUp.EditValue.ToString(), unit, quantity, categoryCombo.Text, Convert.ToDecimal(discountEdit.EditValue), priceList);
             }
             price = Math.Round(price, AppSettings.aohd);
             dr[StringTable.ains(1114663786)] = price;
             // Line amount = (price minus the discount percent of price) times quantity, rounded.
             // For example, price 50 with 10 percent and quantity 3 gives (50 - 5) * 3 = 135.
-            dr[StringTable.ains(1114637804)] = Math.Round((price - ValueConverter.awct(dr[StringTable.ains(1114760780)]) / 100m * price) * ValueConverter.awct(dr[StringTable.ains(1114698715)]), AppSettings.aohd);
+            dr[StringTable.ains(1114637804)] = Math.Round((price - ValueConverter.ToDecimal(dr[StringTable.ains(1114760780)]) / 100m * price) * ValueConverter.ToDecimal(dr[StringTable.ains(1114698715)]), AppSettings.aohd);
             // Every repriced line is marked with this state, whatever state it had before.
             dr[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
             dr.EndEdit();
@@ -479,36 +479,36 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         foreach (DataRow dr in dt.Rows)
         {
             dr.BeginEdit();
-            itemCode = ValueConverter.awcr(dr[StringTable.ains(1114663675)]);
+            itemCode = ValueConverter.ToText(dr[StringTable.ains(1114663675)]);
             if (pricingTypeCombo.Text.Equals(StringTable.ains(1115022791)))
             {
-                amount = ValueConverter.awct(dr[StringTable.ains(1114637804)]);
+                amount = ValueConverter.ToDecimal(dr[StringTable.ains(1114637804)]);
                 cost = 0;
                 // rateMode decides where the rate comes from: the item itself, the form's fixed
                 // rate and unit, the description text, or the configured default.
                 if (rateMode.Equals(StringTable.ains(1114680445)))
                 {
-                    rate = rateCalculator.urd(itemCode, out unit);
-                    cost = rateCalculator.ure(amount, rate, unit);
+                    rate = rateCalculator.CalculateCommission(itemCode, out unit);
+                    cost = rateCalculator.CalculateDiscountAmount(amount, rate, unit);
                 }
                 else if (rateMode.Equals(StringTable.ains(1114674242)))
                 {
                     rate = rateValue;
                     unit = rateUnit;
-                    cost = rateCalculator.ure(amount, rate, unit);
+                    cost = rateCalculator.CalculateDiscountAmount(amount, rate, unit);
                 }
                 else if (rateMode.Equals(StringTable.ains(1114674298)))
                 {
                     string descriptionUnit;
                     rate = rateCalculator.ure(descriptionEdit.Text, out descriptionUnit);
                     unit = descriptionUnit;
-                    cost = rateCalculator.ure(amount, rate, unit);
+                    cost = rateCalculator.CalculateDiscountAmount(amount, rate, unit);
                 }
                 else
                 {
                     rate = AppSettings.aoho;
                     unit = AppSettings.aomh;
-                    cost = rateCalculator.ure(amount, rate, unit);
+                    cost = rateCalculator.CalculateDiscountAmount(amount, rate, unit);
                 }
                 dr[StringTable.ains(1114760759)] = rate;
                 dr[StringTable.ains(1114833634)] = cost;
@@ -528,7 +528,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             }
             // Lines that already carry the other state marker keep it; every other line gets the
             // changed marker.
-            if (!ValueConverter.awcr(dr[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+            if (!ValueConverter.ToText(dr[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
             {
                 dr[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
             }
@@ -549,7 +549,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         // this check.
         if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.Review)
         {
-            if (!permissions.hel(StringTable.ains(1115452076), PermissionChecker.AccessLevel.Edit, true, out accessNote))
+            if (!permissions.CheckPermission(StringTable.ains(1115452076), PermissionChecker.AccessLevel.Edit, true, out accessNote))
             {
                 return;
             }
@@ -558,10 +558,10 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         string message = string.Empty;
         string code = accountCode.Trim();
         string reference = referenceEdit.Text.Trim();
-        ValueConverter.awcd(0);
+        ValueConverter.SetProgress(0);
         // With immediate posting, a nonzero result from this check blocks the removal and shows no
         // message.
-        if (AppSettings.aoop == AppSettings.PostingMode.Immediate && rateCalculator.ure(string.Empty, code, documentName, string.Empty) != 0)
+        if (AppSettings.aoop == AppSettings.PostingMode.Immediate && rateCalculator.CheckItemUsage(string.Empty, code, documentName, string.Empty) != 0)
         {
             return;
         }
@@ -572,7 +572,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             if (confirm)
             {
                 message = string.Format(StringTable.ains(1115374499), reference);
-                MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             return;
         }
@@ -586,7 +586,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             {
                 message = string.Format(StringTable.ains(1114827241), reference);
             }
-            if (MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+            if (MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
             {
                 return;
             }
@@ -596,14 +596,14 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         // form marked as saved.
         if (editMode == ValueConverter.EditMode.New)
         {
-            ValueConverter.awcd(50);
+            ValueConverter.SetProgress(50);
             if (referenceEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587))
             {
-                userContext.alvk(reference);
+                userContext.WriteValue(reference);
             }
             editMode = ValueConverter.EditMode.Insert;
             ApplyModeState();
-            ValueConverter.awcd(100);
+            ValueConverter.SetProgress(100);
             return;
         }
 
@@ -611,7 +611,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         {
             RecordWriter3 writer = new RecordWriter3();
             string error = string.Empty;
-            ValueConverter.awcd(30);
+            ValueConverter.SetProgress(30);
             // Every step from here is only queued on the writer. Nothing is written until the
             // commit, so the order below is the order in which the actions are applied.
             journalWriter.ajzj(code, ref writer);
@@ -625,61 +625,61 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             // are queued.
             foreach (DataRow dr in ((DataTable)itemGrid.DataSource).Rows)
             {
-                if (ValueConverter.awcr(dr[StringTable.ains(1114700248)]).Equals(StringTable.ains(1114639730)))
+                if (ValueConverter.ToText(dr[StringTable.ains(1114700248)]).Equals(StringTable.ains(1114639730)))
                 {
-                    rateCalculator.urm(code, ValueConverter.awcr(dr[StringTable.ains(1114679833)]), documentName, StringTable.ains(1114675194), ref writer);
+                    rateCalculator.DeleteDetailsIn(code, ValueConverter.ToText(dr[StringTable.ains(1114679833)]), documentName, StringTable.ains(1114675194), ref writer);
                 }
             }
             rateCalculator.ure(code, documentName, ref writer);
-            ValueConverter.awcd(50);
+            ValueConverter.SetProgress(50);
             ApplyLineUpdates(code, ref writer);
             if (lineUpdatesQueryFailed)
             {
                 message = string.Format(StringTable.ains(1115244322), reference);
-                ErrorReporter.qbz(message, error);
+                ErrorReporter.Show(message, error);
                 return;
             }
             // The key is the code with a fixed suffix appended.
             key = code + StringTable.ains(1115434326);
-            rateCalculator.urh(key, documentName, StringTable.ains(1115451637), ref writer);
-            ValueConverter.awcd(60);
+            rateCalculator.ClearImportLinks(key, documentName, StringTable.ains(1115451637), ref writer);
+            ValueConverter.SetProgress(60);
             if (AppSettings.aoop == AppSettings.PostingMode.Immediate)
             {
                 rateCalculator.urd(string.Empty, code, documentName, PriceCalculator3.PostingKind.Reverse, ref writer);
             }
             // The detail table is deleted before the document table; each delete is filtered on
             // the reference column matching the code.
-            writer.ojc(RecordWriter3.BatchAction.Delete, secondaryLabel);
-            writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), code, string.Empty);
-            writer.ojf();
-            ValueConverter.awcd(80);
-            writer.ojc(RecordWriter3.BatchAction.Delete, documentCode);
-            writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), code, string.Empty);
-            writer.ojf();
+            writer.Begin(RecordWriter3.BatchAction.Delete, secondaryLabel);
+            writer.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), code, string.Empty);
+            writer.EndCommand();
+            ValueConverter.SetProgress(80);
+            writer.Begin(RecordWriter3.BatchAction.Delete, documentCode);
+            writer.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), code, string.Empty);
+            writer.EndCommand();
             // The batch is committed here, and a result of 0 means success. Only then are the
             // audit entry written, the open windows refreshed, the sequence updated and the mode
             // set to saved.
-            int result = writer.ojc(out error);
+            int result = writer.Execute(out error);
             if (result == 0)
             {
                 // Silent mode writes no audit entry.
                 if (!silentMode)
                 {
-                    NoOpHelper.aayf(NoOpHelper.AuditAction.Delete, documentName, StringTable.ains(1115453539), string.Empty, code, NoOpHelper.AuditSource.Desktop, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, accessNote);
+                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Delete, documentName, StringTable.ains(1115453539), string.Empty, code, NoOpHelper.AuditSource.Desktop, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, accessNote);
                 }
                 RefreshOpenWindows();
                 if (referenceEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587))
                 {
-                    userContext.alvk(reference);
+                    userContext.WriteValue(reference);
                 }
                 editMode = ValueConverter.EditMode.Insert;
                 ApplyModeState();
-                ValueConverter.awcd(100);
+                ValueConverter.SetProgress(100);
                 return;
             }
             // On failure the mode is left unchanged, so the form still shows the stored record.
             message = string.Format(StringTable.ains(1115244322), reference);
-            ErrorReporter.qbz(message, error);
+            ErrorReporter.Show(message, error);
         }
     }
 
@@ -690,10 +690,10 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
     private void ApplyLineUpdates(string code, ref RecordWriter3 writer)
     {
         lineUpdatesQueryFailed = false;
-        dataAccessor.aocl(StringTable.ains(1115453441));
-        dataAccessor.aocl(StringTable.ains(1114698231), code);
+        dataAccessor.SetSql(StringTable.ains(1115453441));
+        dataAccessor.AddParameter(StringTable.ains(1114698231), code);
         DataTable dt = null;
-        if (dataAccessor.aocl(StringTable.ains(1114678444), ref dt, true) > 0)
+        if (dataAccessor.Query(StringTable.ains(1114678444), ref dt, true) > 0)
         {
             // A query error adds nothing to the writer and is flagged, so SaveRecord does not
             // commit the batch.
@@ -706,40 +706,40 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         }
         foreach (DataRow dr in dt.Rows)
         {
-            if (ValueConverter.awcr(dr[StringTable.ains(1114676363)]).Equals(StringTable.ains(1114640298)))
+            if (ValueConverter.ToText(dr[StringTable.ains(1114676363)]).Equals(StringTable.ains(1114640298)))
             {
                 if (AppSettings.aoop == AppSettings.PostingMode.Immediate)
                 {
                     // The quantity is negated for this kind. For example, a stored quantity of 4
                     // is passed as -4.
-                    rateCalculator.urd(ValueConverter.awcr(dr[StringTable.ains(1114663214)]), methodCode, ValueConverter.awcr(dr[StringTable.ains(1114663403)]), decimal.MinusOne * ValueConverter.awct(dr[StringTable.ains(1114679962)]), ValueConverter.awct(dr[StringTable.ains(1114959212)]), ValueConverter.awcr(dr[StringTable.ains(1114682231)]), false, ref writer);
+                    rateCalculator.PostBalance(ValueConverter.ToText(dr[StringTable.ains(1114663214)]), methodCode, ValueConverter.ToText(dr[StringTable.ains(1114663403)]), decimal.MinusOne * ValueConverter.ToDecimal(dr[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(dr[StringTable.ains(1114959212)]), ValueConverter.ToText(dr[StringTable.ains(1114682231)]), false, ref writer);
                 }
                 else if (AppSettings.aoop == AppSettings.PostingMode.Deferred)
                 {
                     // The net value is the stored amount minus the value the calculator derives
                     // from it, the rate column and the unit.
-                    decimal net = ValueConverter.awct(dr[StringTable.ains(1114666594)]) - rateCalculator.urd(ValueConverter.awct(dr[StringTable.ains(1114666594)]), ValueConverter.awct(dr[StringTable.ains(1114887345)]), ValueConverter.awcr(dr[StringTable.ains(1114773093)]));
-                    decimal cost = ValueConverter.awct(dr[StringTable.ains(1114887407)]);
-                    string source = ValueConverter.awcr(dr[StringTable.ains(1114644440)]);
-                    string batch = ValueConverter.awcr(dr[StringTable.ains(1115077813)]);
-                    string location = ValueConverter.awcr(dr[StringTable.ains(1114663403)]);
-                    string item = ValueConverter.awcr(dr[StringTable.ains(1114663214)]);
-                    decimal quantity = ValueConverter.awct(dr[StringTable.ains(1114679962)]);
+                    decimal net = ValueConverter.ToDecimal(dr[StringTable.ains(1114666594)]) - rateCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(dr[StringTable.ains(1114666594)]), ValueConverter.ToDecimal(dr[StringTable.ains(1114887345)]), ValueConverter.ToText(dr[StringTable.ains(1114773093)]));
+                    decimal cost = ValueConverter.ToDecimal(dr[StringTable.ains(1114887407)]);
+                    string source = ValueConverter.ToText(dr[StringTable.ains(1114644440)]);
+                    string batch = ValueConverter.ToText(dr[StringTable.ains(1115077813)]);
+                    string location = ValueConverter.ToText(dr[StringTable.ains(1114663403)]);
+                    string item = ValueConverter.ToText(dr[StringTable.ains(1114663214)]);
+                    decimal quantity = ValueConverter.ToDecimal(dr[StringTable.ains(1114679962)]);
                     rateCalculator.urd(source, code, batch, item, quantity, location, net, cost, ref writer);
                 }
             }
-            else if (ValueConverter.awcr(dr[StringTable.ains(1114676363)]).Equals(StringTable.ains(1114639730)))
+            else if (ValueConverter.ToText(dr[StringTable.ains(1114676363)]).Equals(StringTable.ains(1114639730)))
             {
                 if (AppSettings.aoop == AppSettings.PostingMode.Immediate)
                 {
                     // For this kind, immediate posting queues two calls: the first keyed on
                     // source, code and item, then the stock entry with a positive quantity.
-                    rateCalculator.urd(ValueConverter.awcr(dr[StringTable.ains(1114644440)]), code, ValueConverter.awcr(dr[StringTable.ains(1114663214)]), ref writer);
-                    rateCalculator.urd(ValueConverter.awcr(dr[StringTable.ains(1114663214)]), methodCode, ValueConverter.awcr(dr[StringTable.ains(1114663403)]), ValueConverter.awct(dr[StringTable.ains(1114679962)]), ValueConverter.awct(dr[StringTable.ains(1114959212)]), ValueConverter.awcr(dr[StringTable.ains(1114682231)]), false, ref writer);
+                    rateCalculator.ClearImportLinks(ValueConverter.ToText(dr[StringTable.ains(1114644440)]), code, ValueConverter.ToText(dr[StringTable.ains(1114663214)]), ref writer);
+                    rateCalculator.PostBalance(ValueConverter.ToText(dr[StringTable.ains(1114663214)]), methodCode, ValueConverter.ToText(dr[StringTable.ains(1114663403)]), ValueConverter.ToDecimal(dr[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(dr[StringTable.ains(1114959212)]), ValueConverter.ToText(dr[StringTable.ains(1114682231)]), false, ref writer);
                 }
                 else if (AppSettings.aoop == AppSettings.PostingMode.Deferred)
                 {
-                    rateCalculator.urd(ValueConverter.awcr(dr[StringTable.ains(1114644440)]), ValueConverter.awcr(dr[StringTable.ains(1114684745)]), ValueConverter.awcr(dr[StringTable.ains(1115077813)]), ValueConverter.awcr(dr[StringTable.ains(1114663214)]), ValueConverter.awct(dr[StringTable.ains(1114679962)]), ValueConverter.awcr(dr[StringTable.ains(1114663403)]), ValueConverter.awct(dr[StringTable.ains(1115288874)]), ref writer);
+                    rateCalculator.urd(ValueConverter.ToText(dr[StringTable.ains(1114644440)]), ValueConverter.ToText(dr[StringTable.ains(1114684745)]), ValueConverter.ToText(dr[StringTable.ains(1115077813)]), ValueConverter.ToText(dr[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(dr[StringTable.ains(1114679962)]), ValueConverter.ToText(dr[StringTable.ains(1114663403)]), ValueConverter.ToDecimal(dr[StringTable.ains(1115288874)]), ref writer);
                 }
             }
         }
@@ -747,16 +747,16 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 
     private void CloseForm(object sender, EventArgs e)
     {
-        ValueConverter.awce();
+        ValueConverter.HideProgress();
         string state = string.Empty;
         // The state returned by ReadEditState is not used.
         ReadEditState(out state);
-        ValueConverter.aope();
+        ValueConverter.SetActivity();
     }
 
     private void BeginNewRecord(object sender, EventArgs e)
     {
-        if (!permissions.hel(StringTable.ains(1115452076), PermissionChecker.AccessLevel.Add, true, out accessNote))
+        if (!permissions.CheckPermission(StringTable.ains(1115452076), PermissionChecker.AccessLevel.Add, true, out accessNote))
         {
             return;
         }
@@ -764,7 +764,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         // started.
         if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.New)
         {
-            MessageBox.Show(string.Format(StringTable.ains(1114701672), referenceEdit.EditValue), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Question);
+            MessageBox.Show(string.Format(StringTable.ains(1114701672), referenceEdit.EditValue), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Question);
             return;
         }
         editMode = ValueConverter.EditMode.New;
@@ -776,14 +776,14 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 
     private void OnSaveClick(object sender, EventArgs e)
     {
-        ValueConverter.awce();
+        ValueConverter.HideProgress();
         // Saving requires access to a permission key that differs from the one checked inside
         // SaveRecord; after that, SaveRecord runs with confirmation.
-        if (!permissions.hel(StringTable.ains(1115437963), PermissionChecker.AccessLevel.Access, true))
+        if (!permissions.HasAccess(StringTable.ains(1115437963), PermissionChecker.AccessLevel.Access, true))
         {
             return;
         }
         SaveRecord(true);
-        ValueConverter.aope();
+        ValueConverter.SetActivity();
     }
 }

@@ -16,7 +16,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         // values.
         if (quantity <= decimal.Zero)
         {
-            MessageBox.Show(StringTable.ains(1115435939), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.ains(1115435939), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
@@ -60,11 +60,11 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         Cancel.wpv(minimumMargin);
         Cancel.wpw(maximumMargin);
         Cancel.wqg(internalNotes);
-        Cancel.wnq = editMode;
+        Cancel.CustomerType = editMode;
         Cancel.wnr = balanceDue.ToString();
         // The dialog result picks the path. 1 leaves the form unchanged, 2 copies the edited
         // settings back, and 3 starts a new record.
-        int r = Cancel.avif();
+        int r = Cancel.ShowAndGetResult();
         if (r == 1)
         {
             return;
@@ -161,10 +161,10 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         isRecalculating = true;
 
         // These two calls bracket the save. Keep SaveEntry between them.
-        ValueConverter.awce();
+        ValueConverter.HideProgress();
         string audioText = string.Empty;
         int Result = SaveEntry(true, out audioText);
-        ValueConverter.aope();
+        ValueConverter.SetActivity();
 
         // When this setting is on, the footer is closed only if material cost is nonzero. When it
         // is off, the footer is always closed. Both paths return the same save result.
@@ -292,7 +292,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
     {
         // Confirmation is asked only when this setting matches. Answering No leaves every row
         // untouched.
-        if (AppSettings.aoml.Equals(StringTable.ains(1114680445)) && System.Windows.Forms.MessageBox.Show(StringTable.ains(1115387907), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1) == DialogResult.No)
+        if (AppSettings.aoml.Equals(StringTable.ains(1114680445)) && System.Windows.Forms.MessageBox.Show(StringTable.ains(1115387907), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1) == DialogResult.No)
         {
             return;
         }
@@ -343,13 +343,13 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             foreach (System.Data.DataRow r in dt.Rows)
             {
                 // Only rows of this type are repriced. Other rows keep their stored values.
-                if (ValueConverter.awcr(r[StringTable.ains(1114700248)]).Equals(StringTable.ains(1114639730)))
+                if (ValueConverter.ToText(r[StringTable.ains(1114700248)]).Equals(StringTable.ains(1114639730)))
                 {
-                    NaNo = ValueConverter.awcr(r[StringTable.ains(1114663675)]);
-                    HcModel = ValueConverter.awcr(r[StringTable.ains(1114663655)]);
-                    quantity = ValueConverter.awct(r[StringTable.ains(1114698715)]);
-                    price = ValueConverter.awct(r[StringTable.ains(1114663786)]);
-                    AcceptName = ValueConverter.awcr(r[StringTable.ains(1114769751)]);
+                    NaNo = ValueConverter.ToText(r[StringTable.ains(1114663675)]);
+                    HcModel = ValueConverter.ToText(r[StringTable.ains(1114663655)]);
+                    quantity = ValueConverter.ToDecimal(r[StringTable.ains(1114698715)]);
+                    price = ValueConverter.ToDecimal(r[StringTable.ains(1114663786)]);
+                    AcceptName = ValueConverter.ToText(r[StringTable.ains(1114769751)]);
                     // These are ref arguments to ApplyRateRules. They are reset for each row so
                     // values from the previous row do not carry into this one.
                     originalPrice = decimal.Zero;
@@ -357,15 +357,15 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                     baseOriginalPrice = decimal.Zero;
                     basePrice = decimal.Zero;
 
-                    rateCalculator.urd(NaNo, HcModel, out SuperUnit, out modelName, out unitName, out Remarks);
+                    rateCalculator.GetItemDetails(NaNo, HcModel, out SuperUnit, out modelName, out unitName, out Remarks);
                     // The overload that takes the accept name is used only when the row has one.
                     if (AcceptName.Equals(string.Empty))
                     {
-                        price = rateCalculator.urd(NaNo, customerLookUp.EditValue.ToString(), HcModel, quantity, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue));
+                        price = rateCalculator.GetPrice(NaNo, customerLookUp.EditValue.ToString(), HcModel, quantity, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue));
                     }
                     else
                     {
-                        price = rateCalculator.urd(NaNo, customerLookUp.EditValue.ToString(), HcModel, quantity, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue), AcceptName);
+                        price = rateCalculator.CalculatePrice(NaNo, customerLookUp.EditValue.ToString(), HcModel, quantity, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue), AcceptName);
                     }
 
                     // Rounded to the configured number of decimals. For example, 12.3456 with 2
@@ -376,7 +376,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                     profit = UiHelper.CalculateNetPrice(quantity, price, originalPrice, salePrice, baseOriginalPrice, basePrice);
                     // A row that already has the new-row marker keeps it. Any other state is set
                     // to the modified marker.
-                    if (!ValueConverter.awcr(r[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+                    if (!ValueConverter.ToText(r[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
                     {
                         r[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
                     }
@@ -399,23 +399,23 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 
             foreach (System.Data.DataRow r in dt.Rows)
             {
-                if (ValueConverter.awcr(r[StringTable.ains(1114700248)]).Equals(StringTable.ains(1114639730)))
+                if (ValueConverter.ToText(r[StringTable.ains(1114700248)]).Equals(StringTable.ains(1114639730)))
                 {
-                    NaNo = ValueConverter.awcr(r[StringTable.ains(1114663675)]);
-                    HcModel = ValueConverter.awcr(r[StringTable.ains(1114663655)]);
-                    quantity = ValueConverter.awct(r[StringTable.ains(1114698715)]);
-                    price = ValueConverter.awct(r[StringTable.ains(1114663786)]);
-                    AcceptName = ValueConverter.awcr(r[StringTable.ains(1114769751)]);
+                    NaNo = ValueConverter.ToText(r[StringTable.ains(1114663675)]);
+                    HcModel = ValueConverter.ToText(r[StringTable.ains(1114663655)]);
+                    quantity = ValueConverter.ToDecimal(r[StringTable.ains(1114698715)]);
+                    price = ValueConverter.ToDecimal(r[StringTable.ains(1114663786)]);
+                    AcceptName = ValueConverter.ToText(r[StringTable.ains(1114769751)]);
 
-                    rateCalculator.urd(NaNo, HcModel, out SuperUnit, out modelName, out unitName, out Remarks);
+                    rateCalculator.GetItemDetails(NaNo, HcModel, out SuperUnit, out modelName, out unitName, out Remarks);
 
                     if (AcceptName.Equals(string.Empty))
                     {
-                        price = rateCalculator.urd(NaNo, customerLookUp.EditValue.ToString(), HcModel, quantity, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue));
+                        price = rateCalculator.GetPrice(NaNo, customerLookUp.EditValue.ToString(), HcModel, quantity, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue));
                     }
                     else
                     {
-                        price = rateCalculator.urd(NaNo, customerLookUp.EditValue.ToString(), HcModel, quantity, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue), AcceptName);
+                        price = rateCalculator.CalculatePrice(NaNo, customerLookUp.EditValue.ToString(), HcModel, quantity, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue), AcceptName);
                     }
 
                     price = System.Math.Round(price, AppSettings.aohd);//四舍五入
@@ -424,7 +424,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                     dataService.ApplyRateRules(NaNo, operatorName, HcModel, ComposeOrderDate(), price, ref originalPrice, ref salePrice, ref baseOriginalPrice, ref basePrice, string.Empty);
 
                     profit = UiHelper.CalculateNetPrice(quantity, price, originalPrice, salePrice, baseOriginalPrice, basePrice);
-                    if (!ValueConverter.awcr(r[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+                    if (!ValueConverter.ToText(r[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
                     {
                         r[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
                     }
@@ -481,7 +481,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
     {
         // Exit is blocked unless the user has browse permission for this function. The permission
         // check shows its own message.
-        if (!permissions.hel(StringTable.ains(1115435209), PermissionChecker.AccessLevel.Browse, true))
+        if (!permissions.HasAccess(StringTable.ains(1115435209), PermissionChecker.AccessLevel.Browse, true))
         {
             return;
         }
@@ -551,7 +551,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 
         if (NaNo.Equals(string.Empty))
         {
-            MessageBox.Show(string.Format(StringTable.ains(1115376649)), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(string.Format(StringTable.ains(1115376649)), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
@@ -577,12 +577,12 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         en.eqy(extraValue);
         en.eqr(rowType);
 
-        en.eoz = AcceptName;
+        en.Remark = AcceptName;
         en.eqw(CurSuperUnit);
 
         // A result of 0 means the line edit was accepted. Only then are the edited values written
         // back to the selected row and the grid refreshed.
-        if (en.aund() == 0)
+        if (en.ShowEditor() == 0)
         {
             gridView.SetRowCellValue(CurRow, StringTable.ains(1114663655), en.eqo());
             gridView.SetRowCellValue(CurRow, StringTable.ains(1114698715), en.aunc());
@@ -670,15 +670,15 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             }
 
             AmountDialog dialog = new AmountDialog();
-            dialog.lwy(CurSuperUnit);
-            dialog.lwy(priceLevel);
-            if (dialog.autq() == 1)
+            dialog.SetText(CurSuperUnit);
+            dialog.SetAmount(priceLevel);
+            if (dialog.ShowAndGetResult() == 1)
             {
-                CurSuperUnit = dialog.lwy();
-                priceLevel = dialog.auto();
+                CurSuperUnit = dialog.GetText();
+                priceLevel = dialog.GetAmount();
                 // Profit is recalculated from the stored profit, the new level and the chosen
                 // unit. The new level is written to two columns so they stay the same.
-                decimal _Profit = rateCalculator.ure(profit, priceLevel, CurSuperUnit);
+                decimal _Profit = rateCalculator.CalculateDiscountAmount(profit, priceLevel, CurSuperUnit);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114887174), CurSuperUnit);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114760759), priceLevel);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372079), priceLevel);
@@ -693,12 +693,12 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         decimal currentValue = System.Convert.ToDecimal(discountEdit.EditValue);
 
         AmountDialog dialog = new AmountDialog();
-        dialog.lwy(firstTaxMode);
-        dialog.lwy(currentValue);
-        if (dialog.autq() == 1)
+        dialog.SetText(firstTaxMode);
+        dialog.SetAmount(currentValue);
+        if (dialog.ShowAndGetResult() == 1)
         {
-            firstTaxMode = dialog.lwy();
-            discountEdit.EditValue = dialog.auto();
+            firstTaxMode = dialog.GetText();
+            discountEdit.EditValue = dialog.GetAmount();
             // The change handler is called directly so totals reflect the new discount right away.
             OnDiscountChanged(null, null);
 
@@ -710,12 +710,12 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         decimal currentValue = System.Convert.ToDecimal(feeEdit2.EditValue);
 
         AmountDialog dialog = new AmountDialog();
-        dialog.lwy(lastLeadTimeValue);
-        dialog.lwy(currentValue);
-        if (dialog.autq() == 1)
+        dialog.SetText(lastLeadTimeValue);
+        dialog.SetAmount(currentValue);
+        if (dialog.ShowAndGetResult() == 1)
         {
-            lastLeadTimeValue = dialog.lwy();
-            feeEdit2.EditValue = dialog.auto();
+            lastLeadTimeValue = dialog.GetText();
+            feeEdit2.EditValue = dialog.GetAmount();
             OnFeeChanged(null, null);
 
         }
@@ -723,7 +723,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 
     private void OnLeadTimeMenuClick(object Sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arts);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText43);
         OnEditLeadTimeClick(Sender, e);
     }
 
@@ -752,16 +752,16 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         DataTable dt = (DataTable)itemGrid.DataSource;
         if (dt == null)
         {
-            System.Windows.Forms.MessageBox.Show(StringTable.ains(1114645555), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            System.Windows.Forms.MessageBox.Show(StringTable.ains(1114645555), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
         }
 
-        SearchType = ValueConverter.awci(dt);
+        SearchType = ValueConverter.GetMaxLineNumber(dt);
         itemCode = AppSettings.aomc;
 
         if (itemCode.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.ains(1114773514), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.ains(1114773514), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
@@ -819,7 +819,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 System.Data.DataRow dR = dataTable.Rows[RN - 1];
 
                 string state;
-                state = ValueConverter.awcr(dR[StringTable.ains(1114638846)]);
+                state = ValueConverter.ToText(dR[StringTable.ains(1114638846)]);
                 // The state changes to modified only when the row carries this one marker. Other
                 // states are left as they are.
                 if (!state.Equals(StringTable.ains(1114642200)))
@@ -831,15 +831,15 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 }
                 // Repeated codes merge into one line. For example, an existing 3 plus a new 2
                 // gives 5.
-                amount = ValueConverter.awct(dR[StringTable.ains(1114698715)]) + amount;
+                amount = ValueConverter.ToDecimal(dR[StringTable.ains(1114698715)]) + amount;
                 dR[StringTable.ains(1114698715)] = amount;
 
                 // The price is looked up again at the merged quantity, so a quantity-based price
                 // level can change the unit price of the whole line.
-                price = rateCalculator.urd(itemCode, customerLookUp.EditValue.ToString(), HcModel, ValueConverter.awct(dR[StringTable.ains(1114698715)]), categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue));
+                price = rateCalculator.GetPrice(itemCode, customerLookUp.EditValue.ToString(), HcModel, ValueConverter.ToDecimal(dR[StringTable.ains(1114698715)]), categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue));
                 price = System.Math.Round(price, AppSettings.aohd);//四舍五入
 
-                AuditLog.atox(Unit, price.ToString(StringTable.ains(1114674954) + AppSettings.aohd.ToString()));
+                AuditLog.Write(Unit, price.ToString(StringTable.ains(1114674954) + AppSettings.aohd.ToString()));
 
                 dR[StringTable.ains(1114663655)] = HcModel;
                 dR[StringTable.ains(1114663786)] = price;
@@ -859,7 +859,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         // meant for other windows.
         base.KeyPreview = false;
 
-        ValueConverter.aope(UiHelper.artb);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText26);
     }
 
     private void OnFormActivate(object Sender, EventArgs e)
@@ -894,7 +894,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 
     private void OnHelpClick(object Sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artc);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText27);
     }
 
     private System.DateTime ComposeOrderDate()

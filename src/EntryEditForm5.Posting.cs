@@ -18,7 +18,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 		}
 		foreach (object row in dataTable.Rows)
 		{
-			rowType = ValueConverter.awcr(((DataRow)row)[StringTable.ains(1114700248)]);
+			rowType = ValueConverter.ToText(((DataRow)row)[StringTable.ains(1114700248)]);
 			if (rowType.Equals(StringTable.ains(1114640298)))
 			{
 				primaryType = rowType;
@@ -32,7 +32,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 		// table missing either type warns and returns 1.
 		if (!primaryType.Equals(StringTable.ains(1114640298)) || !secondaryType.Equals(StringTable.ains(1114639730)))
 		{
-			MessageBox.Show(StringTable.ains(1115455069), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(StringTable.ains(1115455069), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			result = 1;
 		}
 		return result;
@@ -67,27 +67,27 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 		message = StringTable.ains(1115371967);
 		foreach (DataRow row in dataTable.Rows)
 		{
-			rowType = ValueConverter.awcr((object)row[StringTable.ains(1114700248)]);
-			lineNo = ValueConverter.awcr((object)row[StringTable.ains(1114679833)]);
+			rowType = ValueConverter.ToText((object)row[StringTable.ains(1114700248)]);
+			lineNo = ValueConverter.ToText((object)row[StringTable.ains(1114679833)]);
 			if (rowType.Equals(StringTable.ains(1114639730)))
 			{
 				expected = 0;
-				expected = ValueConverter.awcu((object)row[StringTable.ains(1114698715)]);
-				itemCode = ValueConverter.awcr((object)row[StringTable.ains(1114663675)]);
-				unit = ValueConverter.awcr((object)row[StringTable.ains(1114663655)]);
-				factor = rateCalculator.urd(itemCode, unit, decimal.One);
+				expected = ValueConverter.ToInt((object)row[StringTable.ains(1114698715)]);
+				itemCode = ValueConverter.ToText((object)row[StringTable.ains(1114663675)]);
+				unit = ValueConverter.ToText((object)row[StringTable.ains(1114663655)]);
+				factor = rateCalculator.ConvertToBaseQuantity(itemCode, unit, decimal.One);
 				// The quantity is scaled by the unit factor and converted to int, which rounds the
 				// factor to the nearest whole number. Example: quantity 3 with factor 12 expects
 				// 36 linked rows.
 				expected *= System.Convert.ToInt32(factor);
 				// Only rows carrying this flag value are checked; other rows of the type never
 				// count as mismatches.
-				if (ValueConverter.awcr((object)row[StringTable.ains(1114769599)]).Equals(StringTable.ains(1114675194)))
+				if (ValueConverter.ToText((object)row[StringTable.ains(1114769599)]).Equals(StringTable.ains(1114675194)))
 				{
 					actual = CountMatchesInSecondary(lineNo);
 					if (expected != actual)
 					{
-						message = message + StringTable.ains(1114928185) + itemCode + StringTable.ains(1114670877) + ValueConverter.awcr((object)row[StringTable.ains(1114645252)]) + StringTable.ains(1115375216);
+						message = message + StringTable.ains(1114928185) + itemCode + StringTable.ains(1114670877) + ValueConverter.ToText((object)row[StringTable.ains(1114645252)]) + StringTable.ains(1115375216);
 						secondaryMismatches++;
 					}
 				}
@@ -95,19 +95,19 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 			else if (rowType.Equals(StringTable.ains(1114640298)))
 			{
 				expected = 0;
-				if (ValueConverter.awcr((object)row[StringTable.ains(1114769599)]).Equals(StringTable.ains(1114675194)))
+				if (ValueConverter.ToText((object)row[StringTable.ains(1114769599)]).Equals(StringTable.ains(1114675194)))
 				{
-					expected = ValueConverter.awcu((object)row[StringTable.ains(1114698715)]);
-					itemCode = ValueConverter.awcr((object)row[StringTable.ains(1114663675)]);
-					unit = ValueConverter.awcr((object)row[StringTable.ains(1114663655)]);
+					expected = ValueConverter.ToInt((object)row[StringTable.ains(1114698715)]);
+					itemCode = ValueConverter.ToText((object)row[StringTable.ains(1114663675)]);
+					unit = ValueConverter.ToText((object)row[StringTable.ains(1114663655)]);
 					// Primary lines are counted against previousRows, secondary lines against
 					// allocationTable; both match on the line number column.
-					actual = CountMatchesInPrimary(ValueConverter.awcr((object)row[StringTable.ains(1114679833)]));
-					factor = rateCalculator.urd(itemCode, unit, decimal.One);
+					actual = CountMatchesInPrimary(ValueConverter.ToText((object)row[StringTable.ains(1114679833)]));
+					factor = rateCalculator.ConvertToBaseQuantity(itemCode, unit, decimal.One);
 					expected *= System.Convert.ToInt32(factor);
 					if (expected != actual)
 					{
-						message = message + StringTable.ains(1114928185) + itemCode + StringTable.ains(1114670877) + ValueConverter.awcr((object)row[StringTable.ains(1114645252)]) + StringTable.ains(1115375216);
+						message = message + StringTable.ains(1114928185) + itemCode + StringTable.ains(1114670877) + ValueConverter.ToText((object)row[StringTable.ains(1114645252)]) + StringTable.ains(1115375216);
 						primaryMismatches++;
 					}
 				}
@@ -126,11 +126,11 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 			{
 				if (!silentMode)
 				{
-					MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				}
 				result = 1;
 			}
-			else if (System.Windows.Forms.MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
+			else if (System.Windows.Forms.MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
 			{
 				result = 0;
 			}
@@ -146,7 +146,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 		int count = 0;
 		foreach (object row in previousRows.Rows)
 		{
-			if (ValueConverter.awcr((object)((DataRow)row)[StringTable.ains(1114679833)]).Equals(lineNo))
+			if (ValueConverter.ToText((object)((DataRow)row)[StringTable.ains(1114679833)]).Equals(lineNo))
 			{
 				count++;
 			}
@@ -158,7 +158,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 		int count = 0;
 		foreach (object row in allocationTable.Rows)
 		{
-			if (ValueConverter.awcr((object)((DataRow)row)[StringTable.ains(1114679833)]).Equals(lineNo))
+			if (ValueConverter.ToText((object)((DataRow)row)[StringTable.ains(1114679833)]).Equals(lineNo))
 			{
 				count++;
 			}
@@ -170,7 +170,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 		int count = 0;
 		foreach (object row in previousRows.Rows)
 		{
-			if (ValueConverter.awcr((object)((DataRow)row)[StringTable.ains(1115393228)]).Equals(reference))
+			if (ValueConverter.ToText((object)((DataRow)row)[StringTable.ains(1115393228)]).Equals(reference))
 			{
 				count++;
 			}
@@ -182,7 +182,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 		int count = 0;
 		foreach (object row in allocationTable.Rows)
 		{
-			if (ValueConverter.awcr((object)((DataRow)row)[StringTable.ains(1115393228)]).Equals(reference))
+			if (ValueConverter.ToText((object)((DataRow)row)[StringTable.ains(1115393228)]).Equals(reference))
 			{
 				count++;
 			}
@@ -192,46 +192,46 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 	private void PostLedgerLines(string reference, ref RecordWriter3 writer)
 	{
 		string lineId = string.Empty;
-		dataAccessor.aocl(StringTable.ains(1115386109));
-		dataAccessor.aocl(StringTable.ains(1115458209), (object)reference);
+		dataAccessor.SetSql(StringTable.ains(1115386109));
+		dataAccessor.AddParameter(StringTable.ains(1115458209), (object)reference);
 		DataTable lines = null;
 		// A result above zero from the query means nothing is posted.
-		if (dataAccessor.aocl(StringTable.ains(1114678444), ref lines, true) > 0)
+		if (dataAccessor.Query(StringTable.ains(1114678444), ref lines, true) > 0)
 		{
 			return;
 		}
 		foreach (DataRow line in lines.Rows)
 		{
-			lineId = ValueConverter.awcr((object)line[StringTable.ains(1115342924)]);
-			string lineNo = ValueConverter.awcr((object)line[StringTable.ains(1114679833)]);
-			rateCalculator.urd(lineId + StringTable.ains(1114678098) + lineNo, ValueConverter.awcr((object)line[StringTable.ains(1114679816)]), ValueConverter.awcr((object)line[StringTable.ains(1114663675)]), ref writer);
+			lineId = ValueConverter.ToText((object)line[StringTable.ains(1115342924)]);
+			string lineNo = ValueConverter.ToText((object)line[StringTable.ains(1114679833)]);
+			rateCalculator.ClearImportLinks(lineId + StringTable.ains(1114678098) + lineNo, ValueConverter.ToText((object)line[StringTable.ains(1114679816)]), ValueConverter.ToText((object)line[StringTable.ains(1114663675)]), ref writer);
 		}
 	}
 	private void PostSourceLines(string code, ref RecordWriter3 writer)
 	{
 		foreach (DataRow row in ((DataTable)itemGrid.DataSource).Rows)
 		{
-			if (ValueConverter.awcr((object)row[StringTable.ains(1114700248)]).Equals(StringTable.ains(1114639730)))
+			if (ValueConverter.ToText((object)row[StringTable.ains(1114700248)]).Equals(StringTable.ains(1114639730)))
 			{
 				string query = string.Empty;
 				string lineId = string.Empty;
 				query = StringTable.ains(1115455075);
 				DataTable lines = null;
-				writer.ojc(RecordWriter3.BatchAction.Query);
-				writer.ojc(query);
-				writer.ojd(StringTable.ains(1115386032), (object)code);
-				writer.ojd(StringTable.ains(1115455180), (object)ValueConverter.awcr((object)row[StringTable.ains(1114679833)]));
+				writer.Begin(RecordWriter3.BatchAction.Query);
+				writer.SetSql(query);
+				writer.SetValue(StringTable.ains(1115386032), (object)code);
+				writer.SetValue(StringTable.ains(1115455180), (object)ValueConverter.ToText((object)row[StringTable.ains(1114679833)]));
 				// A result above zero from the query ends the whole method, so grid rows after the
 				// failing one are not posted.
-				if (writer.ojc(ref lines) > 0)
+				if (writer.Run(ref lines) > 0)
 				{
 					return;
 				}
 				foreach (DataRow line in lines.Rows)
 				{
-					lineId = ValueConverter.awcr((object)line[StringTable.ains(1115342924)]);
-					string lineNo = ValueConverter.awcr((object)line[StringTable.ains(1114679833)]);
-					rateCalculator.urf(lineId + StringTable.ains(1114678098) + lineNo, ValueConverter.awcr((object)line[StringTable.ains(1114679816)]), ValueConverter.awcr((object)line[StringTable.ains(1114663675)]), ref writer);
+					lineId = ValueConverter.ToText((object)line[StringTable.ains(1115342924)]);
+					string lineNo = ValueConverter.ToText((object)line[StringTable.ains(1114679833)]);
+					rateCalculator.ClearImportLinks(lineId + StringTable.ains(1114678098) + lineNo, ValueConverter.ToText((object)line[StringTable.ains(1114679816)]), ValueConverter.ToText((object)line[StringTable.ains(1114663675)]), ref writer);
 				}
 			}
 		}
@@ -257,10 +257,10 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 			// before any new lines are written below.
 			foreach (object row in allocationTable.Rows)
 			{
-				lineId = ValueConverter.awcr((object)((DataRow)row)[StringTable.ains(1115342924)]);
-				writer.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1114959092));
-				writer.ojc(StringTable.ains(1114958470), StringTable.ains(1114673589), (object)lineId, StringTable.ains(1114674021));
-				writer.ojf();
+				lineId = ValueConverter.ToText((object)((DataRow)row)[StringTable.ains(1115342924)]);
+				writer.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1114959092));
+				writer.AddWhere(StringTable.ains(1114958470), StringTable.ains(1114673589), (object)lineId, StringTable.ains(1114674021));
+				writer.EndCommand();
 			}
 		}
 		if (editMode == ValueConverter.EditMode.Edit)
@@ -274,38 +274,38 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 			}
 			foreach (DataRow row in ((DataTable)itemGrid.DataSource).Rows)
 			{
-				if (ValueConverter.awcr((object)row[StringTable.ains(1114700248)]).Equals(StringTable.ains(1114639730)))
+				if (ValueConverter.ToText((object)row[StringTable.ains(1114700248)]).Equals(StringTable.ains(1114639730)))
 				{
-					rateCalculator.urm(docNo, ValueConverter.awcr((object)row[StringTable.ains(1114679833)]), documentName, StringTable.ains(1114675194), ref writer);
+					rateCalculator.DeleteDetailsIn(docNo, ValueConverter.ToText((object)row[StringTable.ains(1114679833)]), documentName, StringTable.ains(1114675194), ref writer);
 				}
 			}
 		}
 		foreach (DataRow row in allocationTable.Rows)
 		{
 			docNo = ((Control)referenceEdit).Text.Trim();
-			lineId = ValueConverter.awcr((object)row[StringTable.ains(1115342924)]);
-			if (ValueConverter.awcr((object)row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+			lineId = ValueConverter.ToText((object)row[StringTable.ains(1115342924)]);
+			if (ValueConverter.ToText((object)row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
 			{
 				// For new rows the line number gets the trimmed reference text as a prefix; other
 				// rows keep their stored line number and source reference.
-				lineNo = docNo + ValueConverter.awcr((object)row[StringTable.ains(1114679833)]);
+				lineNo = docNo + ValueConverter.ToText((object)row[StringTable.ains(1114679833)]);
 				if ((int)AppSettings.aoop == 0)
 				{
-					rateCalculator.urd(lineId, lineNo, docNo, dateEdit.DateTime, documentName, ((object)((BaseEdit)methodEdit).EditValue).ToString(), ValueConverter.awcr((object)row[StringTable.ains(1114663675)]), ValueConverter.awct((object)row[StringTable.ains(1114663786)]), ref writer);
+					rateCalculator.urd(lineId, lineNo, docNo, dateEdit.DateTime, documentName, ((object)((BaseEdit)methodEdit).EditValue).ToString(), ValueConverter.ToText((object)row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal((object)row[StringTable.ains(1114663786)]), ref writer);
 				}
 				// sourceRef keeps the value from the last non-new row, so a new row that follows
 				// one reuses that reference; it is empty until such a row is seen.
-				rateCalculator.urd(lineId, ValueConverter.awcr((object)row[StringTable.ains(1114663675)]), lineNo, sourceRef, (string)null, docNo, documentName, StringTable.ains(1114674978), ref writer);
+				rateCalculator.urd(lineId, ValueConverter.ToText((object)row[StringTable.ains(1114663675)]), lineNo, sourceRef, (string)null, docNo, documentName, StringTable.ains(1114674978), ref writer);
 			}
 			else
 			{
-				lineNo = ValueConverter.awcr((object)row[StringTable.ains(1114679833)]);
-				sourceRef = ValueConverter.awcr((object)row[StringTable.ains(1115393228)]);
+				lineNo = ValueConverter.ToText((object)row[StringTable.ains(1114679833)]);
+				sourceRef = ValueConverter.ToText((object)row[StringTable.ains(1115393228)]);
 				if ((int)AppSettings.aoop == 0)
 				{
-					rateCalculator.urd(lineId, lineNo, docNo, dateEdit.DateTime, documentName, ((object)((BaseEdit)methodEdit).EditValue).ToString(), ValueConverter.awcr((object)row[StringTable.ains(1114663675)]), ValueConverter.awct((object)row[StringTable.ains(1114663786)]), ref writer);
+					rateCalculator.urd(lineId, lineNo, docNo, dateEdit.DateTime, documentName, ((object)((BaseEdit)methodEdit).EditValue).ToString(), ValueConverter.ToText((object)row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal((object)row[StringTable.ains(1114663786)]), ref writer);
 				}
-				rateCalculator.urd(lineId, ValueConverter.awcr((object)row[StringTable.ains(1114663675)]), lineNo, sourceRef, (string)null, docNo, documentName, StringTable.ains(1114674978), ref writer);
+				rateCalculator.urd(lineId, ValueConverter.ToText((object)row[StringTable.ains(1114663675)]), lineNo, sourceRef, (string)null, docNo, documentName, StringTable.ains(1114674978), ref writer);
 			}
 		}
 	}
@@ -319,28 +319,28 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 		docNo = accountCode.Trim();
 		foreach (DataRow gridRow in ((DataTable)itemGrid.DataSource).Rows)
 		{
-			if (ValueConverter.awcr((object)gridRow[StringTable.ains(1114700248)]).Equals(StringTable.ains(1114640298)) && editMode == ValueConverter.EditMode.Edit)
+			if (ValueConverter.ToText((object)gridRow[StringTable.ains(1114700248)]).Equals(StringTable.ains(1114640298)) && editMode == ValueConverter.EditMode.Edit)
 			{
 				query = StringTable.ains(1115455224);
 				DataTable lines = null;
-				writer.ojc(RecordWriter3.BatchAction.Query);
-				writer.ojc(query);
-				writer.ojd(StringTable.ains(1115346294), (object)docNo);
-				writer.ojd(StringTable.ains(1115455180), (object)ValueConverter.awcr((object)gridRow[StringTable.ains(1114679833)]));
+				writer.Begin(RecordWriter3.BatchAction.Query);
+				writer.SetSql(query);
+				writer.SetValue(StringTable.ains(1115346294), (object)docNo);
+				writer.SetValue(StringTable.ains(1115455180), (object)ValueConverter.ToText((object)gridRow[StringTable.ains(1114679833)]));
 				// A failed lookup returns at once and skips both the re-marking and the posting
 				// loops below.
-				if (writer.ojc(ref lines) > 0)
+				if (writer.Run(ref lines) > 0)
 				{
 					return;
 				}
 				foreach (DataRow line in lines.Rows)
 				{
-					lineId = ValueConverter.awcr((object)line[StringTable.ains(1115342924)]);
+					lineId = ValueConverter.ToText((object)line[StringTable.ains(1115342924)]);
 					// Only stored lines whose id no longer appears in previousRows are passed to
 					// uri; lines still present are handled in the loops further down.
-					if (ValueConverter.aopd(previousRows, StringTable.ains(1115342924), lineId) == -1)
+					if (ValueConverter.FindRowIndex(previousRows, StringTable.ains(1115342924), lineId) == -1)
 					{
-						rateCalculator.uri(lineId, ValueConverter.awcr((object)line[StringTable.ains(1114663675)]), ValueConverter.awcr((object)line[StringTable.ains(1114679833)]), documentName, ref writer);
+						rateCalculator.uri(lineId, ValueConverter.ToText((object)line[StringTable.ains(1114663675)]), ValueConverter.ToText((object)line[StringTable.ains(1114679833)]), documentName, ref writer);
 					}
 				}
 			}
@@ -357,29 +357,29 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 		foreach (DataRow row in previousRows.Rows)
 		{
 			docNo = ((Control)referenceEdit).Text.Trim();
-			if (ValueConverter.awcr((object)row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+			if (ValueConverter.ToText((object)row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
 			{
-				lineNo = docNo + ValueConverter.awcr((object)row[StringTable.ains(1114679833)]);
-				rateCalculator.urf(ValueConverter.awcr((object)row[StringTable.ains(1115342924)]), ValueConverter.awcr((object)row[StringTable.ains(1114663675)]), lineNo, docNo, documentName, System.Convert.ToString((object)((BaseEdit)methodEdit).EditValue), ValueConverter.awct((object)row[StringTable.ains(1114663786)]), ref writer);
+				lineNo = docNo + ValueConverter.ToText((object)row[StringTable.ains(1114679833)]);
+				rateCalculator.urf(ValueConverter.ToText((object)row[StringTable.ains(1115342924)]), ValueConverter.ToText((object)row[StringTable.ains(1114663675)]), lineNo, docNo, documentName, System.Convert.ToString((object)((BaseEdit)methodEdit).EditValue), ValueConverter.ToDecimal((object)row[StringTable.ains(1114663786)]), ref writer);
 			}
-			else if (ValueConverter.awcr((object)row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1115299487)))
+			else if (ValueConverter.ToText((object)row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1115299487)))
 			{
-				lineNo = ValueConverter.awcr((object)row[StringTable.ains(1114679833)]);
+				lineNo = ValueConverter.ToText((object)row[StringTable.ains(1114679833)]);
 				if (rewriteMode)
 				{
-					lineId = ValueConverter.awcr((object)row[StringTable.ains(1115342924)]);
+					lineId = ValueConverter.ToText((object)row[StringTable.ains(1115342924)]);
 					// Both deletes for a line are queued before urf re-posts it, so the rewrite
 					// replaces the stored allocation rather than adding a second copy.
-					writer.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1114959092));
-					writer.ojc(StringTable.ains(1114958470), StringTable.ains(1114673589), (object)lineId, StringTable.ains(1114674021));
-					writer.ojf();
-					writer.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1115007464));
-					writer.ojc(StringTable.ains(1114958470), StringTable.ains(1114673589), (object)lineId, StringTable.ains(1114745452));
-					writer.ojc(StringTable.ains(1114644440), StringTable.ains(1114673589), (object)lineNo, StringTable.ains(1114674021));
-					writer.ojf();
+					writer.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1114959092));
+					writer.AddWhere(StringTable.ains(1114958470), StringTable.ains(1114673589), (object)lineId, StringTable.ains(1114674021));
+					writer.EndCommand();
+					writer.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1115007464));
+					writer.AddWhere(StringTable.ains(1114958470), StringTable.ains(1114673589), (object)lineId, StringTable.ains(1114745452));
+					writer.AddWhere(StringTable.ains(1114644440), StringTable.ains(1114673589), (object)lineNo, StringTable.ains(1114674021));
+					writer.EndCommand();
 				}
-				lineNo = ValueConverter.awcr((object)row[StringTable.ains(1114679833)]);
-				rateCalculator.urf(ValueConverter.awcr((object)row[StringTable.ains(1115342924)]), ValueConverter.awcr((object)row[StringTable.ains(1114663675)]), lineNo, docNo, documentName, System.Convert.ToString((object)((BaseEdit)methodEdit).EditValue), ValueConverter.awct((object)row[StringTable.ains(1114663786)]), ref writer);
+				lineNo = ValueConverter.ToText((object)row[StringTable.ains(1114679833)]);
+				rateCalculator.urf(ValueConverter.ToText((object)row[StringTable.ains(1115342924)]), ValueConverter.ToText((object)row[StringTable.ains(1114663675)]), lineNo, docNo, documentName, System.Convert.ToString((object)((BaseEdit)methodEdit).EditValue), ValueConverter.ToDecimal((object)row[StringTable.ains(1114663786)]), ref writer);
 			}
 		}
 	}
@@ -407,18 +407,18 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 		docNo = ((Control)referenceEdit).Text.Trim();
 		query = StringTable.ains(1115455357) + columnPart + StringTable.ains(1115455432) + tablePart + StringTable.ains(1115454464) + columnPart;
 		DataTable rows = null;
-		writer.ojc(RecordWriter3.BatchAction.Query);
-		writer.ojc(query);
-		writer.ojd(StringTable.ains(1114679816), (object)docNo);
-		if (writer.ojc(ref rows) > 0)
+		writer.Begin(RecordWriter3.BatchAction.Query);
+		writer.SetSql(query);
+		writer.SetValue(StringTable.ains(1114679816), (object)docNo);
+		if (writer.Run(ref rows) > 0)
 		{
 			return;
 		}
 		foreach (DataRow row in rows.Rows)
 		{
-			total = ValueConverter.awct((object)row[StringTable.ains(1114927170)]);
-			debitAccount = ValueConverter.awcr((object)row[StringTable.ains(1114650956)]);
-			creditAccount = ValueConverter.awcr((object)row[StringTable.ains(1114920287)]);
+			total = ValueConverter.ToDecimal((object)row[StringTable.ains(1114927170)]);
+			debitAccount = ValueConverter.ToText((object)row[StringTable.ains(1114650956)]);
+			creditAccount = ValueConverter.ToText((object)row[StringTable.ains(1114920287)]);
 			// Each amount is rounded away from zero to AppSettings.aohd decimals before posting,
 			// so 2.345 at two places becomes 2.35 and a line is never skewed by banker's rounding.
 			total = System.Math.Round(total, AppSettings.aohd, MidpointRounding.AwayFromZero);
@@ -498,18 +498,18 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 		query = StringTable.ains(1115455357) + columnPart + StringTable.ains(1115454683) + tablePart + StringTable.ains(1115454721) + columnPart;
 		computed = default(decimal);
 		DataTable rows = null;
-		writer.ojc(RecordWriter3.BatchAction.Query);
-		writer.ojc(query);
-		writer.ojd(StringTable.ains(1114679816), (object)docNo);
-		if (writer.ojc(ref rows) > 0)
+		writer.Begin(RecordWriter3.BatchAction.Query);
+		writer.SetSql(query);
+		writer.SetValue(StringTable.ains(1114679816), (object)docNo);
+		if (writer.Run(ref rows) > 0)
 		{
 			return;
 		}
 		foreach (DataRow row in rows.Rows)
 		{
-			amount = ValueConverter.awct((object)row[StringTable.ains(1114927170)]);
+			amount = ValueConverter.ToDecimal((object)row[StringTable.ains(1114927170)]);
 			amount = System.Math.Round(amount, AppSettings.aohd, MidpointRounding.AwayFromZero);
-			account = ValueConverter.awcr((object)row[StringTable.ains(1114927217)]);
+			account = ValueConverter.ToText((object)row[StringTable.ains(1114927217)]);
 
 			if (kind.Equals(StringTable.ains(1114689329)) || kind.Equals(StringTable.ains(1114680627)))
 			{
@@ -636,12 +636,12 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 		}
 		string docNo = ((Control)referenceEdit).Text.Trim();
 		// All four tier amounts are updated in one statement keyed on the trimmed reference text.
-		writer.ojc(RecordWriter3.BatchAction.Update, StringTable.ains(1115153126));
-		writer.ojd(StringTable.ains(1115418104), (object)payoutTierOne);
-		writer.ojd(StringTable.ains(1115418102), (object)payoutTierTwo);
-		writer.ojd(StringTable.ains(1115418084), (object)payoutTierThree);
-		writer.ojd(StringTable.ains(1115418002), (object)payoutTierFour);
-		writer.ojc(StringTable.ains(1114684745), StringTable.ains(1114673589), (object)docNo, string.Empty);
-		writer.ojf();
+		writer.Begin(RecordWriter3.BatchAction.Update, StringTable.ains(1115153126));
+		writer.SetValue(StringTable.ains(1115418104), (object)payoutTierOne);
+		writer.SetValue(StringTable.ains(1115418102), (object)payoutTierTwo);
+		writer.SetValue(StringTable.ains(1115418084), (object)payoutTierThree);
+		writer.SetValue(StringTable.ains(1115418002), (object)payoutTierFour);
+		writer.AddWhere(StringTable.ains(1114684745), StringTable.ains(1114673589), (object)docNo, string.Empty);
+		writer.EndCommand();
 	}
 }

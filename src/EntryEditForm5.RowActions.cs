@@ -28,12 +28,12 @@ public sealed partial class EntryEditForm5 : XtraForm {
         string message = string.Empty;
         // Deleting needs the first permission in every mode; a failed check returns silently here,
         // and the out message is kept for the audit record further down.
-        if (!this.permissions.hel(StringTable.ains(1115437963), PermissionChecker.AccessLevel.ear, true, out message)) {
+        if (!this.permissions.CheckPermission(StringTable.ains(1115437963), PermissionChecker.AccessLevel.ear, true, out message)) {
             return;
         }
         // In Edit mode a second, stricter permission is also required before any line can
         // be removed.
-        if (editMode == ValueConverter.EditMode.Edit && !this.permissions.hel(StringTable.ains(1115452076), PermissionChecker.AccessLevel.eat, true, out message)) {
+        if (editMode == ValueConverter.EditMode.Edit && !this.permissions.CheckPermission(StringTable.ains(1115452076), PermissionChecker.AccessLevel.eat, true, out message)) {
             return;
         }
         string account = accountCode.Trim();
@@ -54,13 +54,13 @@ public sealed partial class EntryEditForm5 : XtraForm {
         }
         // A line of this type is blocked from deletion when the rate calculator returns 2 for this
         // account, code, key and document; the user is told why and the row stays.
-        if (lineType.Equals(StringTable.ains(1114640298)) && this.rateCalculator.urg(account, code, lineKey, documentName) == 2) {
-            MessageBox.Show(String.Format(StringTable.ains(1115374050), code), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        if (lineType.Equals(StringTable.ains(1114640298)) && this.rateCalculator.CheckItemUsage(account, code, lineKey, documentName) == 2) {
+            MessageBox.Show(String.Format(StringTable.ains(1115374050), code), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         // The row is deleted only after the user answers Yes; every later step (side tables,
         // totals, audit) runs only on that path.
-        if (MessageBox.Show(String.Format(StringTable.ains(1114641592), code), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
+        if (MessageBox.Show(String.Format(StringTable.ains(1114641592), code), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
             this.gridView.DeleteRow(rowIndex);
             // After deletion, selection moves to the row above, or stays at index 0 when the first
             // row was removed, so the grid keeps a current row when one remains.
@@ -78,7 +78,7 @@ public sealed partial class EntryEditForm5 : XtraForm {
             }
             // Totals are recomputed only after both the grid row and its dependent rows are gone,
             // so the summary never counts a deleted line.
-            ValueConverter.awcj((DataTable)this.itemGrid.DataSource);
+            ValueConverter.RenumberRows((DataTable)this.itemGrid.DataSource);
             ComputeSummaryTotals();
             LogAmountEntry();
             // The audit record is written in every edit mode except the default one, and it
@@ -86,7 +86,7 @@ public sealed partial class EntryEditForm5 : XtraForm {
             if (editMode != default(ValueConverter.EditMode)) {
                 string logText;
                 logText = string.Format(StringTable.ains(1115447287), code);
-                NoOpHelper.aayf(NoOpHelper.AuditAction.aamf, documentName, logText, string.Empty, account, default(NoOpHelper.AuditSource), PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, message);
+                NoOpHelper.WriteAudit(NoOpHelper.AuditAction.aamf, documentName, logText, string.Empty, account, default(NoOpHelper.AuditSource), PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, message);
             }
         }
     }
@@ -119,12 +119,12 @@ public sealed partial class EntryEditForm5 : XtraForm {
         } catch (Exception) {
         }
         if (code.Equals(string.Empty)) {
-            MessageBox.Show(String.Format(StringTable.ains(1115377273)), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(String.Format(StringTable.ains(1115377273)), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         // Lines with this status cannot be edited; the user gets a message and no editor opens.
         if (status.Equals(StringTable.ains(1114674954))) {
-            MessageBox.Show(String.Format(StringTable.ains(1115377172)), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(String.Format(StringTable.ains(1115377172)), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
@@ -132,13 +132,13 @@ public sealed partial class EntryEditForm5 : XtraForm {
             // The editor receives price times quantity; for example, price 12.50 and quantity 4
             // give a total of 50.00.
             total = price * quantity;
-            rate = rateCalculator.urd(amount, total);
+            rate = rateCalculator.CalculateLimit(amount, total);
             LineEditorForm lineEditor;
             lineEditor = new LineEditorForm(code, lineKey, null, total, this.documentName, reference, rate, this.previousRows);
             lineEditor.ShowDialog();
             // When the editor reports a change, the pending mode is cleared so the form does not
             // stay in its earlier pending state.
-            if (lineEditor.avkd()) {
+            if (lineEditor.HasChanges()) {
                 ClearPendingMode();
                 return;
             }
@@ -150,7 +150,7 @@ public sealed partial class EntryEditForm5 : XtraForm {
             // form's current method.
             detailForm.afxd(methodEdit.Text);
             detailForm.ShowDialog();
-            if (detailForm.avsh()) {
+            if (detailForm.HasChanges()) {
                 ClearPendingMode();
             }
         }
@@ -174,12 +174,12 @@ public sealed partial class EntryEditForm5 : XtraForm {
         } catch (Exception) {
         }
         if (code.Equals(string.Empty)) {
-            MessageBox.Show(String.Format(StringTable.ains(1115453948)), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(String.Format(StringTable.ains(1115453948)), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         // The unit cost for the code and unit is multiplied by the quantity; for example, 3.20
         // times 5 gives 16.00.
-        decimal total = this.rateCalculator.urf(code, unitCode) * quantity;
+        decimal total = this.rateCalculator.GetBaseUnitPrice(code, unitCode) * quantity;
     }
 
     private void SelectedRowChanged(object sender, DevExpress.Data.SelectionChangedEventArgs e) {

@@ -55,7 +55,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         {
             DevExpress.XtraGrid.Columns.GridColumn itemColumn = gridView.Columns[StringTable.ains(1114663675)];
             e.Valid = false;
-            gridView.SetColumnError(itemColumn, UiHelper.arsc);
+            gridView.SetColumnError(itemColumn, UiHelper.LocalizedText02);
             SendKeys.Send(StringTable.ains(1114641750));
         }
 
@@ -65,20 +65,20 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         {
             hasChanges = true;
             FieldValidator2 validator = new FieldValidator2(itemCode);
-            validator.azj(serial);
-            if (validator.aujp() == 0)
+            validator.SetCode(serial);
+            if (validator.ShowValidation() == 0)
             {
                 // The overload with the extra argument is used only when the validator returned a
                 // non-empty value.
-                if (validator.azj().Equals(string.Empty))
+                if (validator.GetCode().Equals(string.Empty))
                 {
-                    total = rateCalculator.urd(itemCode, customerLookUp.EditValue.ToString(), priceCode, quantity, categoryCombo.Text, Convert.ToDecimal(unitPriceEdit.EditValue));
+                    total = rateCalculator.GetPrice(itemCode, customerLookUp.EditValue.ToString(), priceCode, quantity, categoryCombo.Text, Convert.ToDecimal(unitPriceEdit.EditValue));
                 }
                 else
                 {
-                    total = rateCalculator.urd(itemCode, customerLookUp.EditValue.ToString(), priceCode, quantity, categoryCombo.Text, Convert.ToDecimal(unitPriceEdit.EditValue), validator.azj());
+                    total = rateCalculator.CalculatePrice(itemCode, customerLookUp.EditValue.ToString(), priceCode, quantity, categoryCombo.Text, Convert.ToDecimal(unitPriceEdit.EditValue), validator.GetCode());
                 }
-                gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114769751), validator.azj());
+                gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114769751), validator.GetCode());
             }
         }
         if (rowType.Equals(StringTable.ains(1114675194)))
@@ -107,7 +107,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                     amount = unitPrice * quantity;
                     // adjusted is derived from the current total and the truncated amount, and the
                     // line editor works on previousRows.
-                    decimal adjusted = rateCalculator.urd(total, amount);
+                    decimal adjusted = rateCalculator.CalculateLimit(total, amount);
                     LineEditorForm lineEditor = new LineEditorForm(itemCode, unitCode, null, amount, documentName, batchCode, adjusted, previousRows);
                     lineEditor.ShowDialog();
                 }
@@ -178,16 +178,16 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             {
                 if (serial.Equals(string.Empty))
                 {
-                    total = rateCalculator.urd(itemCode, customerLookUp.EditValue.ToString(), priceCode, quantity, categoryCombo.Text, Convert.ToDecimal(unitPriceEdit.EditValue));
+                    total = rateCalculator.GetPrice(itemCode, customerLookUp.EditValue.ToString(), priceCode, quantity, categoryCombo.Text, Convert.ToDecimal(unitPriceEdit.EditValue));
                 }
                 else
                 {
-                    total = rateCalculator.urd(itemCode, customerLookUp.EditValue.ToString(), priceCode, quantity, categoryCombo.Text, Convert.ToDecimal(unitPriceEdit.EditValue), serial);
+                    total = rateCalculator.CalculatePrice(itemCode, customerLookUp.EditValue.ToString(), priceCode, quantity, categoryCombo.Text, Convert.ToDecimal(unitPriceEdit.EditValue), serial);
                 }
             }
             else if (kind.Equals(StringTable.ains(1114640298)))
             {
-                total = rateCalculator.urf(itemCode, priceCode, categoryCombo.Text, Convert.ToDecimal(unitPriceEdit.EditValue));
+                total = rateCalculator.GetCostPrice(itemCode, priceCode, categoryCombo.Text, Convert.ToDecimal(unitPriceEdit.EditValue));
             }
             total = Math.Round(total, AppSettings.aohd);
             gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), total);
@@ -196,9 +196,9 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             string costFlag = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)));
             // The cost recalculation and the per-store value run after the total for every kind,
             // including kinds whose total stayed 0.
-            decimal averageCost = rateCalculator.ure(price, netCost, costFlag);
+            decimal averageCost = rateCalculator.CalculateDiscountAmount(price, netCost, costFlag);
             gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), averageCost);
-            decimal maxPerStore = rateCalculator.urd(itemCode, priceCode, decimal.One);
+            decimal maxPerStore = rateCalculator.ConvertToBaseQuantity(itemCode, priceCode, decimal.One);
             gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), maxPerStore);
             return;
         }
@@ -213,9 +213,9 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         decimal sum = 0;
         foreach (DataRow row in ledgerTable.Rows)
         {
-            if (ValueConverter.awcr(row[StringTable.ains(1115390203)]).Equals(code))
+            if (ValueConverter.ToText(row[StringTable.ains(1115390203)]).Equals(code))
             {
-                sum += ValueConverter.awct(row[StringTable.ains(1114637804)]);
+                sum += ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]);
             }
         }
         return sum;
@@ -297,9 +297,9 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             // reject the edit and reset the detail panel.
             if (!isNewRow)
             {
-                e.ErrorText = UiHelper.arsh;
+                e.ErrorText = UiHelper.LocalizedText07;
                 e.Valid = false;
-                detailPanel.eia();
+                detailPanel.Clear();
                 return;
             }
             parts = new string[4];
@@ -366,7 +366,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                         // For the first kind, a quantity of 1 is checked against the looked-up
                         // item before the code is accepted. If the check fails, the cell stays
                         // invalid.
-                        if (kind.Equals(StringTable.ains(1114639730)) && !rateCalculator.urd(detailPanel.aumi(), decimal.One, detailPanel.eie(), methodEdit.Text, detailPanel.eil(), editMode, quantity))
+                        if (kind.Equals(StringTable.ains(1114639730)) && !rateCalculator.CheckStock(detailPanel.aumi(), decimal.One, detailPanel.eie(), methodEdit.Text, detailPanel.eil(), editMode, quantity))
                         {
                             SendKeys.Send(StringTable.ains(1114641750));
                             e.Valid = false;
@@ -380,7 +380,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                     // quantity check fails.
                     SendKeys.Send(StringTable.ains(1114641750));
                     SendKeys.Send(StringTable.ains(1114641750));
-                    e.ErrorText = UiHelper.arsc;
+                    e.ErrorText = UiHelper.LocalizedText02;
                     // The typed value is cleared so the rejected entry does not stay in the cell.
                     e.Value = null;
                     e.Valid = false;
@@ -416,7 +416,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                     detailPanel.eil(supplierCode);
                     currentRecord.eif(rateText);
                     currentRecord.eig(categoryCode);
-                    if (kind.Equals(StringTable.ains(1114639730)) && !rateCalculator.urd(detailPanel.aumi(), decimal.One, detailPanel.eie(), methodEdit.Text, detailPanel.eil(), editMode, quantity))
+                    if (kind.Equals(StringTable.ains(1114639730)) && !rateCalculator.CheckStock(detailPanel.aumi(), decimal.One, detailPanel.eie(), methodEdit.Text, detailPanel.eil(), editMode, quantity))
                     {
                         SendKeys.Send(StringTable.ains(1114641750));
                         e.Valid = false;
@@ -427,7 +427,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 }
                 SendKeys.Send(StringTable.ains(1114641750));
                 SendKeys.Send(StringTable.ains(1114641750));
-                e.ErrorText = UiHelper.arsc;
+                e.ErrorText = UiHelper.LocalizedText02;
                 e.Value = null;
                 e.Valid = false;
                 return;
@@ -461,7 +461,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 detailPanel.eil(supplierCode);
                 currentRecord.eif(rateText);
                 currentRecord.eig(categoryCode);
-                if (kind.Equals(StringTable.ains(1114639730)) && !rateCalculator.urd(detailPanel.aumi(), decimal.One, detailPanel.eie(), methodEdit.Text, detailPanel.eil(), editMode, quantity))
+                if (kind.Equals(StringTable.ains(1114639730)) && !rateCalculator.CheckStock(detailPanel.aumi(), decimal.One, detailPanel.eie(), methodEdit.Text, detailPanel.eil(), editMode, quantity))
                 {
                     SendKeys.Send(StringTable.ains(1114641750));
                     e.Valid = false;
@@ -472,7 +472,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             }
             SendKeys.Send(StringTable.ains(1114641750));
             SendKeys.Send(StringTable.ains(1114641750));
-            e.ErrorText = UiHelper.arsc;
+            e.ErrorText = UiHelper.LocalizedText02;
             e.Value = null;
             e.Valid = false;
             return;
@@ -481,7 +481,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         {
             // The new quantity is checked only for the first kind, and only when a value was
             // entered.
-            if (e.Value != null && kind.Equals(StringTable.ains(1114639730)) && !rateCalculator.urd(detailPanel.aumi(), Convert.ToDecimal(e.Value), detailPanel.eie(), methodEdit.Text, detailPanel.eil(), editMode, quantity))
+            if (e.Value != null && kind.Equals(StringTable.ains(1114639730)) && !rateCalculator.CheckStock(detailPanel.aumi(), Convert.ToDecimal(e.Value), detailPanel.eie(), methodEdit.Text, detailPanel.eil(), editMode, quantity))
             {
                 SendKeys.Send(StringTable.ains(1114641750));
                 e.Valid = false;
@@ -517,12 +517,12 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             // non-empty value in that column. A warning is shown and the value is cleared.
             foreach (DataRow row in previousRows.Rows)
             {
-                if (ValueConverter.awcr(row[StringTable.ains(1114679833)]).Equals(lineCode) && !ValueConverter.awcr(row[StringTable.ains(1115342924)]).Equals(string.Empty))
+                if (ValueConverter.ToText(row[StringTable.ains(1114679833)]).Equals(lineCode) && !ValueConverter.ToText(row[StringTable.ains(1115342924)]).Equals(string.Empty))
                 {
-                    System.Windows.Forms.MessageBox.Show(StringTable.ains(1115522633), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    System.Windows.Forms.MessageBox.Show(StringTable.ains(1115522633), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     SendKeys.Send(StringTable.ains(1114641750));
                     SendKeys.Send(StringTable.ains(1114641750));
-                    e.ErrorText = UiHelper.arsc;
+                    e.ErrorText = UiHelper.LocalizedText02;
                     e.Value = null;
                     e.Valid = false;
                     return;
@@ -616,7 +616,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void OnFormClosing(object sender, FormClosingEventArgs e)
     {
-        if (permissions.hel(StringTable.ains(1115446502), PermissionChecker.AccessLevel.Access, true) == false)
+        if (permissions.HasAccess(StringTable.ains(1115446502), PermissionChecker.AccessLevel.Access, true) == false)
         {
             e.Cancel = true;
             return;
@@ -633,7 +633,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         }
         if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.New)
         {
-            DialogResult answer = MessageBox.Show(string.Format(StringTable.ains(1114701815), referenceEdit.EditValue), AppInfo.ahln, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            DialogResult answer = MessageBox.Show(string.Format(StringTable.ains(1114701815), referenceEdit.EditValue), AppInfo.Title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             // Yes reads the edit state and keeps the form open. Cancel also keeps it open.
             if (answer.Equals(DialogResult.Yes))
             {
@@ -660,7 +660,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 
         // Runs for every close that reaches this point.
         dataService.SaveHistory(accountCode, documentCode, false, string.Empty, string.Empty);
-        ValueConverter.aope(UiHelper.arsr);
+        ValueConverter.ShowStatus(UiHelper.EmptyText);
         AuditLog.awjb();
     }
 
@@ -669,11 +669,11 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         LookupDialog dialog = new LookupDialog();
         // The lookup source is set up before EditValue is assigned, so the chosen value can be
         // found in the refreshed list.
-        if (dialog.aurc() == 1)
+        if (dialog.Run() == 1)
         {
             dataService.SetupLookUpFiltered(customerLookUp, StringTable.ains(1114699693));
-            customerLookUp.EditValue = dialog.hpf();
-            categoryCombo.EditValue = dataService.GetFirstDisplayName(dialog.hpf());
+            customerLookUp.EditValue = dialog.GetSelectedCode();
+            categoryCombo.EditValue = dataService.GetFirstDisplayName(dialog.GetSelectedCode());
         }
     }
 }

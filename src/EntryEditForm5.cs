@@ -271,25 +271,25 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         ValueConverter.aopc(closeButton);
         ValueConverter.aopc(backButton);
         ValueConverter.aopd(gridView);
-        ValueConverter.aopi(codeColumn);
-        ValueConverter.aopi(editableColumn);
-        ValueConverter.aopi(nameColumn);
-        ValueConverter.aopi(sequenceColumn);
-        ValueConverter.aopi(amountColumn);
-        ValueConverter.aopi(typeColumn);
-        ValueConverter.aopi(documentColumn);
-        ValueConverter.aopi(weightColumn);
-        ValueConverter.aopi(referenceDocumentColumn);
-        ValueConverter.aopi(noteColumn);
-        ValueConverter.aopi(statusColumn);
-        ValueConverter.aopi(itemColumn);
-        ValueConverter.aopi(quantityDetailColumn);
-        ValueConverter.aopi(priceColumn);
-        ValueConverter.aopi(referenceColumn);
-        ValueConverter.aopi(serialColumn);
-        ValueConverter.aopi(remarkColumn);
-        ValueConverter.aopi(taxColumn);
-        ValueConverter.aopi(expiryColumn);
+        ValueConverter.ApplyStyle(codeColumn);
+        ValueConverter.ApplyStyle(editableColumn);
+        ValueConverter.ApplyStyle(nameColumn);
+        ValueConverter.ApplyStyle(sequenceColumn);
+        ValueConverter.ApplyStyle(amountColumn);
+        ValueConverter.ApplyStyle(typeColumn);
+        ValueConverter.ApplyStyle(documentColumn);
+        ValueConverter.ApplyStyle(weightColumn);
+        ValueConverter.ApplyStyle(referenceDocumentColumn);
+        ValueConverter.ApplyStyle(noteColumn);
+        ValueConverter.ApplyStyle(statusColumn);
+        ValueConverter.ApplyStyle(itemColumn);
+        ValueConverter.ApplyStyle(quantityDetailColumn);
+        ValueConverter.ApplyStyle(priceColumn);
+        ValueConverter.ApplyStyle(referenceColumn);
+        ValueConverter.ApplyStyle(serialColumn);
+        ValueConverter.ApplyStyle(remarkColumn);
+        ValueConverter.ApplyStyle(taxColumn);
+        ValueConverter.ApplyStyle(expiryColumn);
     }
     #endregion
 
@@ -436,7 +436,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 backButton.Enabled = true;
                 approveButton.Enabled = true;
                 refreshButton.Image = iResLib.Properties.Resources.refresh_16;
-                ValueConverter.aopc(this, 1, StringTable.ains(1115452059), StringTable.ains(1114865307), string.Empty);
+                ValueConverter.SetFormTitle(this, 1, StringTable.ains(1115452059), StringTable.ains(1114865307), string.Empty);
                 refreshButton.Text = StringTable.ains(1114684971);
                 SetEditableState(false);
                 break;
@@ -450,7 +450,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 backButton.Enabled = true;
                 approveButton.Enabled = true;
                 refreshButton.Image = iResLib.Properties.Resources.delete;
-                ValueConverter.aopc(this, 2, StringTable.ains(1115452035), StringTable.ains(1114865307), accountCode);
+                ValueConverter.SetFormTitle(this, 2, StringTable.ains(1115452035), StringTable.ains(1114865307), accountCode);
                 refreshButton.Text = StringTable.ains(1114676945);
                 break;
             case ValueConverter.EditMode.Review:
@@ -461,7 +461,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 backButton.Enabled = true;
                 approveButton.Enabled = true;
                 refreshButton.Image = iResLib.Properties.Resources.delete;
-                ValueConverter.aopc(this, 2, StringTable.ains(1115452035), StringTable.ains(1114865307), accountCode);
+                ValueConverter.SetFormTitle(this, 2, StringTable.ains(1115452035), StringTable.ains(1114865307), accountCode);
                 refreshButton.Text = StringTable.ains(1114676945);
                 break;
             // Insert locks every command except save, so the entry has to be saved before the user
@@ -477,13 +477,13 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 backButton.Enabled = false;
                 approveButton.Enabled = false;
                 refreshButton.Image = iResLib.Properties.Resources.refresh_16;
-                ValueConverter.aopc(this, 1, StringTable.ains(1115452059), StringTable.ains(1114865307), string.Empty);
+                ValueConverter.SetFormTitle(this, 1, StringTable.ains(1115452059), StringTable.ains(1114865307), string.Empty);
                 // Defaults are set before SetEditableState(true), so the user starts from an
                 // already initialised document when the controls unlock.
                 InitializeDefaults();
                 refreshButton.Text = StringTable.ains(1114684971);
                 SetEditableState(true);
-                ValueConverter.aope(UiHelper.arst);
+                ValueConverter.ShowStatus(UiHelper.LocalizedText18);
                 break;
             default:
                 break;

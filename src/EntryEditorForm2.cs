@@ -242,19 +242,19 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
         ValueConverter.aopc(addButton2);
         ValueConverter.aopc(secondaryButton);
         ValueConverter.aopd(entryGridView);
-        ValueConverter.aopi(columnCode);
-        ValueConverter.aopi(codeColumn);
-        ValueConverter.aopi(columnQuantity);
-        ValueConverter.aopi(columnPrice);
-        ValueConverter.aopi(columnTotal);
+        ValueConverter.ApplyStyle(columnCode);
+        ValueConverter.ApplyStyle(codeColumn);
+        ValueConverter.ApplyStyle(columnQuantity);
+        ValueConverter.ApplyStyle(columnPrice);
+        ValueConverter.ApplyStyle(columnTotal);
 
-        ValueConverter.aopi(columnBarcode);
-        ValueConverter.aopi(columnSupplier);
-        ValueConverter.aopi(columnLocation);
+        ValueConverter.ApplyStyle(columnBarcode);
+        ValueConverter.ApplyStyle(columnSupplier);
+        ValueConverter.ApplyStyle(columnLocation);
 
-        ValueConverter.aopi(columnDiscount);
+        ValueConverter.ApplyStyle(columnDiscount);
 
-        ValueConverter.aopi(columnTax);
+        ValueConverter.ApplyStyle(columnTax);
     }
 
     /// <summary>
@@ -350,15 +350,15 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
 
                 if (documentType.Equals(DocumentTypes.KeyGroupA))
                 {
-                    ValueConverter.aopc(this, 1, StringTable.ains(1115527546), StringTable.ains(1115018295), String.Empty);
+                    ValueConverter.SetFormTitle(this, 1, StringTable.ains(1115527546), StringTable.ains(1115018295), String.Empty);
                 }
                 else if (documentType.Equals(DocumentTypes.KeyGroupB) || documentType.Equals(DocumentTypes.KeyGroupC))
                 {
-                    ValueConverter.aopc(this, 1, StringTable.ains(1115527521), StringTable.ains(1115018459), String.Empty);
+                    ValueConverter.SetFormTitle(this, 1, StringTable.ains(1115527521), StringTable.ains(1115018459), String.Empty);
                 }
                 else if (documentType.Equals(DocumentTypes.afxq))
                 {
-                    ValueConverter.aopc(this, 1, StringTable.ains(1115527434), StringTable.ains(1115018491), String.Empty);
+                    ValueConverter.SetFormTitle(this, 1, StringTable.ains(1115527434), StringTable.ains(1115018491), String.Empty);
                 }
 
                 primaryButton.Text = StringTable.ains(1114684971);
@@ -374,15 +374,15 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
 
                 if (documentType.Equals(DocumentTypes.KeyGroupA))
                 {
-                    ValueConverter.aopc(this, 2, StringTable.ains(1115527475), StringTable.ains(1115018295), currentCode);
+                    ValueConverter.SetFormTitle(this, 2, StringTable.ains(1115527475), StringTable.ains(1115018295), currentCode);
                 }
                 else if (documentType.Equals(DocumentTypes.KeyGroupB) || documentType.Equals(DocumentTypes.KeyGroupC))
                 {
-                    ValueConverter.aopc(this, 2, StringTable.ains(1115527643), StringTable.ains(1115018459), currentCode);
+                    ValueConverter.SetFormTitle(this, 2, StringTable.ains(1115527643), StringTable.ains(1115018459), currentCode);
                 }
                 else if (documentType.Equals(DocumentTypes.afxq))
                 {
-                    ValueConverter.aopc(this, 2, StringTable.ains(1115527621), StringTable.ains(1115018491), currentCode);
+                    ValueConverter.SetFormTitle(this, 2, StringTable.ains(1115527621), StringTable.ains(1115018491), currentCode);
                 }
 
                 primaryButton.Text = StringTable.ains(1114676945);
@@ -396,15 +396,15 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
 
                 if (documentType.Equals(DocumentTypes.KeyGroupA))
                 {
-                    ValueConverter.aopc(this, 2, StringTable.ains(1115527475), StringTable.ains(1115018295), currentCode);
+                    ValueConverter.SetFormTitle(this, 2, StringTable.ains(1115527475), StringTable.ains(1115018295), currentCode);
                 }
                 else if (documentType.Equals(DocumentTypes.KeyGroupB) || documentType.Equals(DocumentTypes.KeyGroupC))
                 {
-                    ValueConverter.aopc(this, 2, StringTable.ains(1115527643), StringTable.ains(1115018459), currentCode);
+                    ValueConverter.SetFormTitle(this, 2, StringTable.ains(1115527643), StringTable.ains(1115018459), currentCode);
                 }
                 else if (documentType.Equals(DocumentTypes.afxq))
                 {
-                    ValueConverter.aopc(this, 2, StringTable.ains(1115527621), StringTable.ains(1115018491), currentCode);
+                    ValueConverter.SetFormTitle(this, 2, StringTable.ains(1115527621), StringTable.ains(1115018491), currentCode);
                 }
 
                 primaryButton.Text = StringTable.ains(1114676945);
@@ -421,29 +421,29 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
 
                 if (documentType.Equals(DocumentTypes.KeyGroupA))
                 {
-                    ValueConverter.aopc(this, 1, StringTable.ains(1115527546), StringTable.ains(1115018295), String.Empty);
+                    ValueConverter.SetFormTitle(this, 1, StringTable.ains(1115527546), StringTable.ains(1115018295), String.Empty);
                 }
                 else if (documentType.Equals(DocumentTypes.KeyGroupB) || documentType.Equals(DocumentTypes.KeyGroupC))
                 {
-                    ValueConverter.aopc(this, 1, StringTable.ains(1115527521), StringTable.ains(1115018459), String.Empty);
+                    ValueConverter.SetFormTitle(this, 1, StringTable.ains(1115527521), StringTable.ains(1115018459), String.Empty);
                 }
                 else if (documentType.Equals(DocumentTypes.afxq))
                 {
                     // In View mode the afxq type uses the same title key as its Update and Delete
                     // cases, unlike the other two types.
-                    ValueConverter.aopc(this, 1, StringTable.ains(1115527621), StringTable.ains(1115018491), String.Empty);
+                    ValueConverter.SetFormTitle(this, 1, StringTable.ains(1115527621), StringTable.ains(1115018491), String.Empty);
                 }
                 ResetForm();
                 primaryButton.Text = StringTable.ains(1114684971);
                 ApplyReadOnly(true);  // khóa control khi click nút xem
-                ValueConverter.aope(UiHelper.arst);
+                ValueConverter.ShowStatus(UiHelper.LocalizedText18);
                 break;
         }
     }
 
     private void ClearCaches()
     {
-        CacheHub.lgf().lhc();
+        CacheHub.GetInstance().Refresh();
     }
 
     /// <summary>
@@ -464,7 +464,7 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
 
         ClearCaches();
         documentNumber.Text = String.Empty;
-        this.referenceEdit.EditValue = AppSettings.aogx;
+        this.referenceEdit.EditValue = AppSettings.OfficeCode;
         // The date's ReadOnly flag is read before ApplyReadOnly runs for this pass, so the choice
         // between the current time and the calculator's date comes from the previous pass or the
         // designer setting.
@@ -481,10 +481,10 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
         this.statusText.EditValue = PermissionChecker.ChildSettings;
         photoBox.Image = null;
         this.amountText.EditValue = 0m;
-        ValueConverter.aopd(amountText, true);
-        ValueConverter.aoph(columnPrice);
+        ValueConverter.FormatAmount(amountText, true);
+        ValueConverter.FormatQuantity(columnPrice);
         ValueConverter.aopd(nameEditor);
-        ValueConverter.aope(UiHelper.arsr);
+        ValueConverter.ShowStatus(UiHelper.EmptyText);
 
         if (documentType.Equals(DocumentTypes.KeyGroupA))
         {
@@ -513,7 +513,7 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
             this.Text = StringTable.ains(1115018491);
             auditTrail.FillLflCombo(categoryComboBox, true);
             auditTrail.FillLfmWithBlank(extraCombo);
-            this.accountLookUp.EditValue = lookupService.avwd(StringTable.ains(1114688398));
+            this.accountLookUp.EditValue = lookupService.FindIisValue(StringTable.ains(1114688398));
             partnerLabel.Visible = true; accountLookUp.Visible = true;
         }            
 
@@ -524,11 +524,11 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
         // role gets true.
         if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Administrator || AppSettings.CurrentLicenseLevel == AppSettings.UserRole.User) // Nếu là adminisrator or user
         {
-            lookupService.ajzj(accountLookUp, String.Empty, true, false);
+            lookupService.PopulateLookUpWithFlags(accountLookUp, String.Empty, true, false);
         }
         else
         {
-            lookupService.ajzj(accountLookUp, String.Empty, true, true);
+            lookupService.PopulateLookUpWithFlags(accountLookUp, String.Empty, true, true);
         }
 
         // The tables are rebuilt before summaries load and before the grid is rebound further
@@ -566,7 +566,7 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
         this.entryGrid.DataSource = this.gridTable;
         categoryComboBox.Enabled = true;
         accountLookUp.EditValue = String.Empty;
-        typeComboBox.EditValue = AppSettings.aogx;
+        typeComboBox.EditValue = AppSettings.OfficeCode;
         categoryComboBox.EditValue = String.Empty;
 
         // The category can be changed only in Insert mode; every other mode locks it.
@@ -603,7 +603,7 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
             vd = StringTable.ains(1115527603);
         }
 
-        if (accessControl.hel(vd, PermissionChecker.AccessLevel.EditNumber, true))  // kiểm tra bảo mật cho control số phiếu
+        if (accessControl.HasAccess(vd, PermissionChecker.AccessLevel.EditNumber, true))  // kiểm tra bảo mật cho control số phiếu
         {
             documentNumber.Properties.ReadOnly = true;
         }
@@ -612,7 +612,7 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
             documentNumber.Properties.ReadOnly = readOnly;
         }
 
-        if (accessControl.hel(vd, PermissionChecker.AccessLevel.EditDate, true)) // kiểm tra bảo mật cho contron ngày chứng từ
+        if (accessControl.HasAccess(vd, PermissionChecker.AccessLevel.EditDate, true)) // kiểm tra bảo mật cho contron ngày chứng từ
         {
             documentDate.Properties.ReadOnly = true;
         }
@@ -643,7 +643,7 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
 
         // This check passes false as its last argument, unlike the two checks above, and uses its
         // own key for every document type.
-        if (accessControl.hel(StringTable.ains(1115366410), PermissionChecker.AccessLevel.View, false))
+        if (accessControl.HasAccess(StringTable.ains(1115366410), PermissionChecker.AccessLevel.View, false))
         {
             accountLookUp.Properties.ReadOnly = true;
         }
@@ -719,7 +719,7 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
             // Only the decimal column added at CreateMainTable's eighth position is summed; rows
             // are counted regardless of state, so a row with that value 12.5 and another with 7.5
             // give 20.
-            totalAmount += ValueConverter.awct(dr[StringTable.ains(1114698715)]);
+            totalAmount += ValueConverter.ToDecimal(dr[StringTable.ains(1114698715)]);
         }
 
         amountText.EditValue = totalAmount;

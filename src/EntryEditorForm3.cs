@@ -28,7 +28,7 @@ public sealed class EntryEditorForm3 : XtraForm
         this.journal = new JournalWriter3();
         // Called before Load, so the user settings exist before SetupForm or SaveSettings use
         // them.
-        this.userSettings.avec();
+        this.userSettings.Load();
         this.allowClose = false;
     }
 
@@ -58,20 +58,20 @@ public sealed class EntryEditorForm3 : XtraForm
 
         // Fill combobox datasources
 
-        ValueConverter.aopc(this.cboMonth);
-        ValueConverter.aopc(this.cboPeriodMonth);
+        ValueConverter.FillMonths(this.cboMonth);
+        ValueConverter.FillMonths(this.cboPeriodMonth);
         // Set after the combo is filled, so the value can match one of its items.
         this.cboPeriodMonth.EditValue = "ธันวาคม/";
 
         // - Default to system month & year
 
-        this.cboMonth.EditValue = ValueConverter.aope(DateTime.Today.Month);
+        this.cboMonth.EditValue = ValueConverter.MonthName(DateTime.Today.Month);
         // The designer limits this spin editor to years 2000 to 2100.
         this.spnYear.Value = DateTime.Today.Year;
 
         // Define input masks
 
-        ValueConverter.aoph(this.repoValue);
+        ValueConverter.FormatQuantity(this.repoValue);
         ValueConverter.aopd(this.colValue);
         this.txtBranchCode.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
         this.txtBranchCode.Properties.Mask.EditMask = "\\d*";
@@ -213,22 +213,22 @@ public sealed class EntryEditorForm3 : XtraForm
         string defaultCode = String.Empty;
         this.query = new QueryRunner(ConfigValues.Session);
 
-        this.query.aocl("ความลับ.ดผ_ภท_ดึงข้อมูล");
+        this.query.SetSql("ความลับ.ดผ_ภท_ดึงข้อมูล");
 
         DataTable table = null;
         // A nonzero result means the query failed. The combo keeps its old items and selection.
-        if (this.query.aocl(StringTable.ains(1114638682), ref table, true) > 0)
+        if (this.query.Query(StringTable.ains(1114638682), ref table, true) > 0)
             return;
 
         combo.Properties.Items.Clear();
         foreach (DataRow row in table.Rows)
         {
-            combo.Properties.Items.Add(ValueConverter.awcr(row["สตริง"]));
+            combo.Properties.Items.Add(ValueConverter.ToText(row["สตริง"]));
 
             // If several rows are flagged, the last one read becomes the default. If none are
             // flagged, the default is empty.
-            if (ValueConverter.awcx(row["ไม่กำหนดเอง"]))
-                defaultCode = ValueConverter.awcr(row["สตริง"]);
+            if (ValueConverter.ToBool(row["ไม่กำหนดเอง"]))
+                defaultCode = ValueConverter.ToText(row["สตริง"]);
         }
 
         // Pass false after grid edits so the user's current choice is not replaced.
@@ -240,10 +240,10 @@ public sealed class EntryEditorForm3 : XtraForm
     {
         this.query = new QueryRunner(ConfigValues.Session);
 
-        this.query.aocl("ความลับ.ดผ_ภท_ดึงคั่นหมาย");
+        this.query.SetSql("ความลับ.ดผ_ภท_ดึงคั่นหมาย");
 
         DataTable table = null;
-        if (this.query.aocl(StringTable.ains(1114638682), ref table, true) > 0)
+        if (this.query.Query(StringTable.ains(1114638682), ref table, true) > 0)
             return;
         foreach (DataRow row in table.Rows)
         {
@@ -285,7 +285,7 @@ public sealed class EntryEditorForm3 : XtraForm
         {
             if (this.txtBranchCode.Text.Trim().Equals(String.Empty))
             {
-                MessageBox.Show("กรุณาใส่ข้อมูลให้เรียบร้อย", AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show("กรุณาใส่ข้อมูลให้เรียบร้อย", AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 tabMain.SelectedTabPageIndex = 0;
                 txtBranchCode.Focus();
                 return;
@@ -297,21 +297,21 @@ public sealed class EntryEditorForm3 : XtraForm
             // message rather than the missing-data one.
             if (this.txtSecondBranch.Text.Equals(this.txtBranchCode.Text))
             {
-                MessageBox.Show("รหัสสาขารวม ตรงกับ รหัสสาขาแยก", AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show("รหัสสาขารวม ตรงกับ รหัสสาขาแยก", AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 tabMain.SelectedTabPageIndex = 0;
                 txtSecondBranch.Focus();
                 return;
             }
             if (this.txtSecondBranch.Text.Trim().Equals(String.Empty))
             {
-                MessageBox.Show("กรุณาใส่ข้อมูลให้เรียบร้อย", AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show("กรุณาใส่ข้อมูลให้เรียบร้อย", AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 tabMain.SelectedTabPageIndex = 0;
                 txtSecondBranch.Focus();
                 return;
             }
             if (this.txtBranchCode.Text.Trim().Equals(String.Empty))
             {
-                MessageBox.Show("กรุณาใส่ข้อมูลให้เรียบร้อย", AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show("กรุณาใส่ข้อมูลให้เรียบร้อย", AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 tabMain.SelectedTabPageIndex = 0;
                 txtBranchCode.Focus();
                 return;
@@ -320,14 +320,14 @@ public sealed class EntryEditorForm3 : XtraForm
 
         if (this.txtTaxId.Text.Trim().Equals(String.Empty))
         {
-            MessageBox.Show("กรุณาใส่ข้อมูลให้เรียบร้อย", AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show("กรุณาใส่ข้อมูลให้เรียบร้อย", AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             tabMain.SelectedTabPageIndex = 0;
             txtTaxId.Focus();
             return;
         }
         if (this.txtFiling.Text.Trim().Equals(String.Empty))
         {
-            MessageBox.Show("กรุณาใส่ข้อมูลให้เรียบร้อย", AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show("กรุณาใส่ข้อมูลให้เรียบร้อย", AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             tabMain.SelectedTabPageIndex = 1;
             txtFiling.Focus();
             return;
@@ -344,66 +344,66 @@ public sealed class EntryEditorForm3 : XtraForm
             // updated on the existing row keyed by it.
             if (!code.Equals("สาขา 00000"))
             {
-                writer.ojc(RecordWriter3.BatchAction.Upsert, "ความลับ.ดผ_ภท_บันทึก");
-                writer.ojd("รหัสส", code);
-                writer.ojd("ไม่กำหนดเอง", "เครื่องหมายจริง");
-                writer.ojd("ประเภทเครื่องหมาย", this.txtTaxId.EditValue);
-                writer.ojc("รหัสส", "เงื่อนไขสตริง", "สาขา 00000", String.Empty);
-                writer.ojf();
-                AppSettings.aogx = code;
+                writer.Begin(RecordWriter3.BatchAction.Upsert, "ความลับ.ดผ_ภท_บันทึก");
+                writer.SetValue("รหัสส", code);
+                writer.SetValue("ไม่กำหนดเอง", "เครื่องหมายจริง");
+                writer.SetValue("ประเภทเครื่องหมาย", this.txtTaxId.EditValue);
+                writer.AddWhere("รหัสส", "เงื่อนไขสตริง", "สาขา 00000", String.Empty);
+                writer.EndCommand();
+                AppSettings.OfficeCode = code;
                 AppSettings.aoii = code;
             }
             else
             {
-                writer.ojc(RecordWriter3.BatchAction.Upsert, "ความลับ.ดผ_ภท_บันทึก");
-                writer.ojd("ประเภทเครื่องหมาย", this.txtTaxId.EditValue);
+                writer.Begin(RecordWriter3.BatchAction.Upsert, "ความลับ.ดผ_ภท_บันทึก");
+                writer.SetValue("ประเภทเครื่องหมาย", this.txtTaxId.EditValue);
 
                 // - The [important] record is "สาขา 00000" so do not insert
 
-                writer.ojc("รหัสส", "เงื่อนไขสตริง", code, String.Empty);
-                writer.ojf();
+                writer.AddWhere("รหัสส", "เงื่อนไขสตริง", code, String.Empty);
+                writer.EndCommand();
             }
         }
         else
         {
             // Both records for the previous mode are removed before the separate-branch rows are
             // inserted, so switching modes leaves no stale record of the other mode.
-            writer.ojc(RecordWriter3.BatchAction.Delete, "ความลับ.ดผ_ภท_บันทึก");
-            writer.ojc("รหัสส", "เงื่อนไขสตริง", "เครื่องหมายรวม", String.Empty);
-            writer.ojf();
+            writer.Begin(RecordWriter3.BatchAction.Delete, "ความลับ.ดผ_ภท_บันทึก");
+            writer.AddWhere("รหัสส", "เงื่อนไขสตริง", "เครื่องหมายรวม", String.Empty);
+            writer.EndCommand();
 
-            writer.ojc(RecordWriter3.BatchAction.Delete, "ความลับ.ดผ_ภท_บันทึก");
-            writer.ojc("รหัสส", "เงื่อนไขสตริง", "เครื่องหมายแยกแต่ละเครื่องหมาย", String.Empty);
-            writer.ojf();
+            writer.Begin(RecordWriter3.BatchAction.Delete, "ความลับ.ดผ_ภท_บันทึก");
+            writer.AddWhere("รหัสส", "เงื่อนไขสตริง", "เครื่องหมายแยกแต่ละเครื่องหมาย", String.Empty);
+            writer.EndCommand();
 
             code = this.txtBranchCode.Text.Trim();
             if (!code.Equals("สาขา 00000"))
             {
-                writer.ojc(RecordWriter3.BatchAction.Insert, "ความลับ.ดผ_ภท_บันทึก");
-                writer.ojd("รหัสส", code);
-                writer.ojd("ไม่กำหนดเอง", "เครื่องหมายรวม");
-                writer.ojd("ประเภทเครื่องหมาย", this.txtTaxId.EditValue);
-                writer.ojf();
+                writer.Begin(RecordWriter3.BatchAction.Insert, "ความลับ.ดผ_ภท_บันทึก");
+                writer.SetValue("รหัสส", code);
+                writer.SetValue("ไม่กำหนดเอง", "เครื่องหมายรวม");
+                writer.SetValue("ประเภทเครื่องหมาย", this.txtTaxId.EditValue);
+                writer.EndCommand();
 
-                writer.ojc(RecordWriter3.BatchAction.Upsert, "ความลับ.ดผ_ภท_งาน");
-                writer.ojd("เจตจำนง", code);
-                writer.ojf();
+                writer.Begin(RecordWriter3.BatchAction.Upsert, "ความลับ.ดผ_ภท_งาน");
+                writer.SetValue("เจตจำนง", code);
+                writer.EndCommand();
 
-                AppSettings.aogx = code;
+                AppSettings.OfficeCode = code;
                 AppSettings.aoii = code;
             }
 
             code = this.txtSecondBranch.Text.Trim();
             if (!code.Equals("สาขา 00000"))
             {
-                writer.ojc(RecordWriter3.BatchAction.Upsert, "ความลับ.ดผ_ภท_บันทึก");
-                writer.ojd("รหัสส", code);
-                writer.ojd("ไม่กำหนดเอง", "เครื่องหมายจริง");
+                writer.Begin(RecordWriter3.BatchAction.Upsert, "ความลับ.ดผ_ภท_บันทึก");
+                writer.SetValue("รหัสส", code);
+                writer.SetValue("ไม่กำหนดเอง", "เครื่องหมายจริง");
                 // In separate mode the second branch stores its own code in this column, not the
                 // tax ID as the combined branch does.
-                writer.ojd("ประเภทเครื่องหมาย", code);
-                writer.ojc("รหัสส", "เงื่อนไขสตริง", "สาขา 00000", String.Empty);
-                writer.ojf();
+                writer.SetValue("ประเภทเครื่องหมาย", code);
+                writer.AddWhere("รหัสส", "เงื่อนไขสตริง", "สาขา 00000", String.Empty);
+                writer.EndCommand();
             }
         }
 
@@ -411,9 +411,9 @@ public sealed class EntryEditorForm3 : XtraForm
 
         // A nonzero result means the queued branch writes failed. Return before ClearWorkData so
         // no work data is cleared unless the branch records were saved.
-        if (writer.ojc(out error) != 0)
+        if (writer.Execute(out error) != 0)
         {
-            MessageBox.Show("เกิดข้อผิดพลาดระหว่างบันทึกข้อมูล: " + error, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show("เกิดข้อผิดพลาดระหว่างบันทึกข้อมูล: " + error, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
@@ -443,25 +443,25 @@ public sealed class EntryEditorForm3 : XtraForm
                 ClearBranchData(code);
         }
 
-        this.query.aocl(QueryRunner.CommandKind.StoredProcedure, "ความลับ.ดผ_ภท_บันทึก_วันที่คั่น");
-        this.query.aocl("ความลับ.ดผ_ภท_บันทึก_วันที่คั่น", "เงื่อนไขสตริง");
+        this.query.Begin(QueryRunner.CommandKind.StoredProcedure, "ความลับ.ดผ_ภท_บันทึก_วันที่คั่น");
+        this.query.AddParameter("ความลับ.ดผ_ภท_บันทึก_วันที่คั่น", "เงื่อนไขสตริง");
 
-        this.query.aoco("การยื่นแบบชำระภาษี", this.txtFiling.Text);
-        this.query.aoco("ยอดภาษี", this.txtTax.Text);
-        this.query.aoco("เงินเพิ่ม", this.txtSurcharge.Text);
-        this.query.aoco("ภงด.3/ยังไม่ถึงกำหนด", this.txtPnd3.Text);
-        this.query.aoco("ภงด.53/ยังไม่ถึงกำหนด", this.txtPnd53.Text);
+        this.query.SetValue("การยื่นแบบชำระภาษี", this.txtFiling.Text);
+        this.query.SetValue("ยอดภาษี", this.txtTax.Text);
+        this.query.SetValue("เงินเพิ่ม", this.txtSurcharge.Text);
+        this.query.SetValue("ภงด.3/ยังไม่ถึงกำหนด", this.txtPnd3.Text);
+        this.query.SetValue("ภงด.53/ยังไม่ถึงกำหนด", this.txtPnd53.Text);
 
         // SelectedIndex is zero-based, so +1 gives months 1 to 12. With no selection it sends 0.
-        this.query.aoco("เดือนภ.ง.ด.3", (this.cboMonth.SelectedIndex + 1).ToString());
-        this.query.aoco("ปีภ.ง.ด.3", this.spnYear.EditValue.ToString());
-        this.query.aoco(StringTable.ains(1114753214), (this.cboPeriodMonth.SelectedIndex + 1).ToString());
-        this.query.aoco("เดือนภ.ง.ด.53", (this.cboMonth.SelectedIndex + 1).ToString());
-        this.query.aoco("ปีภ.ง.ด.53", this.spnYear.EditValue.ToString());
-        this.query.aoco("ผู้ทำรายการ", this.cboDefaultCode.Text);
+        this.query.SetValue("เดือนภ.ง.ด.3", (this.cboMonth.SelectedIndex + 1).ToString());
+        this.query.SetValue("ปีภ.ง.ด.3", this.spnYear.EditValue.ToString());
+        this.query.SetValue(StringTable.ains(1114753214), (this.cboPeriodMonth.SelectedIndex + 1).ToString());
+        this.query.SetValue("เดือนภ.ง.ด.53", (this.cboMonth.SelectedIndex + 1).ToString());
+        this.query.SetValue("ปีภ.ง.ด.53", this.spnYear.EditValue.ToString());
+        this.query.SetValue("ผู้ทำรายการ", this.cboDefaultCode.Text);
 
-        this.query.aoco("มาจาก", 1);
-        this.query.aoco("ความลับ_เวลา", 0);
+        this.query.SetValue("มาจาก", 1);
+        this.query.SetValue("ความลับ_เวลา", 0);
 
         branchType = String.Empty;
         // Only the real-mark type maps to a mode-specific value. Any other type sends the same
@@ -489,7 +489,7 @@ public sealed class EntryEditorForm3 : XtraForm
             }
         }
 
-        this.query.aoco("ประเภทเครื่องหมาย", branchType);
+        this.query.SetValue("ประเภทเครื่องหมาย", branchType);
 
         string salesOption = String.Empty;
         // An unmatched or empty sales option sends an empty string.
@@ -502,11 +502,11 @@ public sealed class EntryEditorForm3 : XtraForm
             salesOption = "ก.ยอดขาย";
         }
 
-        this.query.aoco("ก.ให้ยอดขาย", salesOption);
+        this.query.SetValue("ก.ให้ยอดขาย", salesOption);
 
         try
         {
-            this.query.aocn();
+            this.query.Execute();
 
             this.SaveCodeValues();
 
@@ -520,7 +520,7 @@ public sealed class EntryEditorForm3 : XtraForm
             if (failures == 0)
             {
                 MessageBox.Show("กรุณารอประมาณ 5-10 นาที หรืออาจจะต้องมากกว่านี้ เพื่อให้ระบบยืนยันการยื่น",
-                    AppInfo.ahln,
+                    AppInfo.Title,
                     MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
                 // allowClose is already true, so this close is not cancelled.
@@ -529,34 +529,34 @@ public sealed class EntryEditorForm3 : XtraForm
         }
         catch (Exception ex)
         {
-            ErrorReporter.qbz("เกิดข้อผิดพลาดระหว่างลบข้อมูลระบบงาน", ex.Message);
+            ErrorReporter.Show("เกิดข้อผิดพลาดระหว่างลบข้อมูลระบบงาน", ex.Message);
         }
     }
 
     private void ClearWorkData()
     {
-        this.query.aocl(AppTexts.GetAppTitle());
+        this.query.SetSql(AppTexts.GetAppTitle());
         try
         {
-            this.query.aocm();
+            this.query.Execute();
         }
         catch (DatabaseException exc)
         {
-            MessageBox.Show("เกิดข้อผิดพลาดระหว่างลบข้อมูลระบบงาน:  " + exc.Message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show("เกิดข้อผิดพลาดระหว่างลบข้อมูลระบบงาน:  " + exc.Message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
     }
 
     private void ClearBranchData(string code)
     {
-        this.query.aocl(AppTexts.GetAppDescription());
-        this.query.aocl("สตริง", code);
+        this.query.SetSql(AppTexts.GetAppDescription());
+        this.query.AddParameter("สตริง", code);
         try
         {
-            this.query.aocm();
+            this.query.Execute();
         }
         catch (DatabaseException exc)
         {
-            MessageBox.Show("เกิดข้อผิดพลาดระหว่างลบข้อมูลระบบงาน:  " + exc.Message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show("เกิดข้อผิดพลาดระหว่างลบข้อมูลระบบงาน:  " + exc.Message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
     }
 
@@ -569,11 +569,11 @@ public sealed class EntryEditorForm3 : XtraForm
         var defaultCode = this.cboDefaultCode.Text.Trim();
 
         sql = "ความลับ.ดผ_ภท_บันทึก_วันที่คั่น_สตริง";
-        this.query.aocl(sql);
+        this.query.SetSql(sql);
 
         try
         {
-            this.query.aocm();
+            this.query.Execute();
         }
         catch (DatabaseException)
         {
@@ -581,11 +581,11 @@ public sealed class EntryEditorForm3 : XtraForm
 
         foreach (DataRow row in this.codeTable.Rows)
         {
-            code = ValueConverter.awcr(row["สตริง"]);
+            code = ValueConverter.ToText(row["สตริง"]);
             value = 1;
 
             sql = "ความลับ.ดผ_ภท_บันทึก_วันที่คั่น_คำอธิบาย";
-            this.query.aocl(sql);
+            this.query.SetSql(sql);
 
             // The default code is always saved with value 1 and the default flag set, whatever the
             // grid holds. Other rows keep their grid value and take the radio option as
@@ -593,42 +593,42 @@ public sealed class EntryEditorForm3 : XtraForm
             if (code.Equals(defaultCode))
             {
                 value = 1;
-                this.query.aocl("มูลค่า", value);
-                this.query.aocl("ไม่กำหนดเอง", true);
-                this.query.aocl("คำอธิบาย", String.Empty);
+                this.query.AddParameter("มูลค่า", value);
+                this.query.AddParameter("ไม่กำหนดเอง", true);
+                this.query.AddParameter("คำอธิบาย", String.Empty);
             }
             else
             {
-                value = ValueConverter.awct(row["มูลค่า"]);
-                this.query.aocl("มูลค่า", value);
-                this.query.aocl("ไม่กำหนดเอง", false);
-                this.query.aocl("คำอธิบาย", this.rdoOption.EditValue);
+                value = ValueConverter.ToDecimal(row["มูลค่า"]);
+                this.query.AddParameter("มูลค่า", value);
+                this.query.AddParameter("ไม่กำหนดเอง", false);
+                this.query.AddParameter("คำอธิบาย", this.rdoOption.EditValue);
             }
 
-            this.query.aocl("สตริง", code);
+            this.query.AddParameter("สตริง", code);
             // Database errors for a single row are swallowed so the remaining rows are still
             // saved.
             try
             {
-                this.query.aocm();
+                this.query.Execute();
             }
             catch (DatabaseException)
             {
             }
 
-            var month = ValueConverter.awcb(this.cboMonth.Text);
+            var month = ValueConverter.GetMonthNumber(this.cboMonth.Text);
             var year = Convert.ToInt32(this.spnYear.EditValue);
             // The stored period is always day 1 of the chosen month and year.
             var periodDate = new DateTime(year, month, 1);
 
-            this.query.aocl(QueryRunner.CommandKind.Insert, "ความลับ.ดผ_ภท_บันทึก_วันที่คั่น");
-            this.query.aocm("สตริง", code);
-            this.query.aocm("เวลา", periodDate);
-            this.query.aocm("มูลค่า", value);
+            this.query.Begin(QueryRunner.CommandKind.Insert, "ความลับ.ดผ_ภท_บันทึก_วันที่คั่น");
+            this.query.SetValue("สตริง", code);
+            this.query.SetValue("เวลา", periodDate);
+            this.query.SetValue("มูลค่า", value);
 
             try
             {
-                this.query.aocn();
+                this.query.Execute();
             }
             catch (DatabaseException)
             {
@@ -638,9 +638,9 @@ public sealed class EntryEditorForm3 : XtraForm
         // Unlike the per-row calls, this final call is not wrapped, so a DatabaseException here
         // reaches SaveSettings' catch.
         sql = "ความลับ.ดผ_ภท_บันทึก_วันที่คั่น_คำอธิบาย";
-        this.query.aocl(sql);
-        this.query.aocl("สตริง", this.cboDefaultCode.EditValue);
-        this.query.aocm();
+        this.query.SetSql(sql);
+        this.query.AddParameter("สตริง", this.cboDefaultCode.EditValue);
+        this.query.Execute();
     }
 
     #endregion
@@ -710,9 +710,9 @@ public sealed class EntryEditorForm3 : XtraForm
                     // กรณีเพิ่มรายการใหม่
                     if (newValue.ToString().Trim().Equals(string.Empty) == false)
                     {
-                        this.query.aocl(QueryRunner.CommandKind.Insert, tableName);
-                        this.query.aocm(fieldCode, newValue);
-                        this.query.aocn();
+                        this.query.Begin(QueryRunner.CommandKind.Insert, tableName);
+                        this.query.SetValue(fieldCode, newValue);
+                        this.query.Execute();
                     }
                 }
                 else
@@ -720,10 +720,10 @@ public sealed class EntryEditorForm3 : XtraForm
                     // - กรณีแก้ไป
                     if (newValue.ToString().Trim().Equals(string.Empty) == false)
                     {
-                        this.query.aocl(QueryRunner.CommandKind.Update, tableName);
-                        this.query.aocn(fieldCode, newValue);
-                        this.query.aocl(fieldCode, "เงื่อนไขสตริง", originalCode, string.Empty);
-                        this.query.aocn();
+                        this.query.Begin(QueryRunner.CommandKind.Update, tableName);
+                        this.query.SetValue(fieldCode, newValue);
+                        this.query.AddWhere(fieldCode, "เงื่อนไขสตริง", originalCode, string.Empty);
+                        this.query.Execute();
                     }
                 }
 
@@ -737,20 +737,20 @@ public sealed class EntryEditorForm3 : XtraForm
         {
             if (newValue.ToString().Trim().Equals(string.Empty) == false)
             {
-                this.query.aocl(QueryRunner.CommandKind.Update, tableName);
-                this.query.aocn(fieldDescription, newValue);
-                this.query.aocl(fieldCode, "เงื่อนไขสตริง", originalCode, string.Empty);
-                this.query.aocn();
+                this.query.Begin(QueryRunner.CommandKind.Update, tableName);
+                this.query.SetValue(fieldDescription, newValue);
+                this.query.AddWhere(fieldCode, "เงื่อนไขสตริง", originalCode, string.Empty);
+                this.query.Execute();
             }
         }
         else if (e.Column.FieldName.Equals(this.fieldValue))
         {
             if (newValue != null)
             {
-                this.query.aocl(QueryRunner.CommandKind.Update, tableName);
-                this.query.aocn(fieldValue, newValue);
-                this.query.aocl(fieldCode, "เงื่อนไขสตริง", originalCode, string.Empty);
-                this.query.aocn();
+                this.query.Begin(QueryRunner.CommandKind.Update, tableName);
+                this.query.SetValue(fieldValue, newValue);
+                this.query.AddWhere(fieldCode, "เงื่อนไขสตริง", originalCode, string.Empty);
+                this.query.Execute();
             }
         }
     }
@@ -773,7 +773,7 @@ public sealed class EntryEditorForm3 : XtraForm
         {
             e.Valid = false;
 
-            MessageBox.Show("กรุณาบันทึกรหัสให้เรียบร้อย", AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show("กรุณาบันทึกรหัสให้เรียบร้อย", AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
@@ -804,19 +804,19 @@ public sealed class EntryEditorForm3 : XtraForm
         catch (Exception)
         {
             message = "คุณต้องเลือกรายการในตารางก่อน";
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
         message = string.Format("คุณแน่ใจหรือไม่ที่จะลบรหัส: {0} พร้อม(ไฟล์เอกสาร,รายการบันทึก) ?", code);
 
-        if (MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+        if (MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             try
             {
-                this.query.aocl(QueryRunner.CommandKind.Delete, tableName);
-                this.query.aocl(fieldCode, "เงื่อนไขสตริง", code, string.Empty);
-                this.query.aocn();
+                this.query.Begin(QueryRunner.CommandKind.Delete, tableName);
+                this.query.AddWhere(fieldCode, "เงื่อนไขสตริง", code, string.Empty);
+                this.query.Execute();
 
                 // The grid row is removed only after the database delete succeeds. The default
                 // combo is then reloaded, since the deleted code may have been the default.
@@ -825,8 +825,8 @@ public sealed class EntryEditorForm3 : XtraForm
             }
             catch (DatabaseException ex)
             {
-                message = string.Format("เกิดข้อผิดพลาด NDB-#{0}: {1}", ex.apwh(), ex.Message);
-                ErrorReporter.qbz("เกิดข้อผิดพลาดระหว่างลบข้อมูล", message);
+                message = string.Format("เกิดข้อผิดพลาด NDB-#{0}: {1}", ex.GetErrorCode(), ex.Message);
+                ErrorReporter.Show("เกิดข้อผิดพลาดระหว่างลบข้อมูล", message);
             }
         }
     }
@@ -838,7 +838,7 @@ public sealed class EntryEditorForm3 : XtraForm
         {
             // Keeps the grid in step with SaveCodeValues, which always stores 1 for the default
             // code.
-            if (ValueConverter.awcr(row["สตริง"]).Equals(defaultCode))
+            if (ValueConverter.ToText(row["สตริง"]).Equals(defaultCode))
                 row["มูลค่า"] = 1m;
         }
     }

@@ -32,7 +32,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
 		this.codeEdit.Text.Trim();
 		if (this.editState == ValueConverter.EditMode.Open || this.editState == ValueConverter.EditMode.New)
 		{
-			DialogResult dialogResult = MessageBox.Show(string.Format(StringTable.ains(1114701815), this.codeEdit.EditValue), AppInfo.ahln, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+			DialogResult dialogResult = MessageBox.Show(string.Format(StringTable.ains(1114701815), this.codeEdit.EditValue), AppInfo.Title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 			if (dialogResult == System.Windows.Forms.DialogResult.Yes)
 			{
 			    // Choosing Yes saves and then still cancels this close, so the form stays open
@@ -55,7 +55,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
 				this.SaveVoucher(false);
 			}
 		}
-		ValueConverter.aope(UiHelper.arsr);
+		ValueConverter.ShowStatus(UiHelper.EmptyText);
 	}
 
 	/// <summary>
@@ -67,11 +67,11 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
 		if (this.currentMode.Equals(DocumentTypes.afxr) || this.currentMode.Equals(DocumentTypes.afxs))
 		{
 			ItemPicker itemPicker = new ItemPicker();
-			if (itemPicker.awdn() == 1)
+			if (itemPicker.Run() == 1)
 			{
                 this.comboBinder.SetupLookUpFiltered(this.accountLookup, StringTable.ains(1114698946));
-				this.accountLookup.EditValue = itemPicker.apau();
-				this.categoryCombo.EditValue = this.comboBinder.GetFirstDisplayName(itemPicker.apau());
+				this.accountLookup.EditValue = itemPicker.GetSelectedCode();
+				this.categoryCombo.EditValue = this.comboBinder.GetFirstDisplayName(itemPicker.GetSelectedCode());
 			}
 			else
 			{
@@ -82,11 +82,11 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
 		if (this.currentMode.Equals(DocumentTypes.afxx) || this.currentMode.Equals(DocumentTypes.afxy))
 		{
 			LookupDialog lookupDialog = new LookupDialog();
-			if (lookupDialog.aurc() == 1)
+			if (lookupDialog.Run() == 1)
 			{
                 this.comboBinder.SetupLookUpFiltered(this.accountLookup, StringTable.ains(1114699693));
-				this.accountLookup.EditValue = lookupDialog.hpf();
-				this.categoryCombo.EditValue = this.comboBinder.GetFirstDisplayName(lookupDialog.hpf());
+				this.accountLookup.EditValue = lookupDialog.GetSelectedCode();
+				this.categoryCombo.EditValue = this.comboBinder.GetFirstDisplayName(lookupDialog.GetSelectedCode());
 				return;
 			}
 			this.accountLookup.EditValue = string.Empty;
@@ -110,7 +110,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
 	{
 		if (this.accountLookup.Text.Trim().Equals(string.Empty))
 		{
-			MessageBox.Show(StringTable.ains(1115388857), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.ains(1115388857), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			this.accountLookup.Focus();
 			return;
 		}
@@ -299,32 +299,32 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
 
 	private void OpenHelpOverview(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.arsv);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText20);
 	}
 
 	private void OpenHelpDetails(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.arsw);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText21);
 	}
 
 	private void OpenHelpIndex(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.LocalizedText22);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText22);
 	}
 
 	private void OpenHelpSearch(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.arty);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText49);
 	}
 
 	private void OpenHelpExamples(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.LocalizedText24);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText24);
 	}
 
 	private void OpenHelpGlossary(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.arta);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText25);
 	}
 
 	private void OnBlankEditChanged(object sender, EventArgs e)
@@ -354,7 +354,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
 	private void OnDeactivateKeyPreview(object sender, EventArgs e)
 	{
 		this.KeyPreview = false;
-		ValueConverter.aope(UiHelper.arth);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText32);
 	}
 
 	/// <summary>
@@ -373,117 +373,117 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
 
 	private void OpenHelpPrinting(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artp);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText40);
 	}
 
 	private void OpenHelpExport(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.LocalizedText41);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText41);
 	}
 
 	private void OpenHelpImport(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artr);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText42);
 	}
 
 	private void OpenHelpShortcuts(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.arts);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText43);
 	}
 
 	private void OpenHelpSettings(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artu);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText45);
 	}
 
 	private void OpenHelpReports(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artx);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText48);
 	}
 
 	private void OpenHelpFilters(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artt);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText44);
 	}
 
 	private void OpenHelpAbout(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artz);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText50);
 	}
 
 	private void OpenHelpRelated(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artz);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText50);
 	}
 
 	private void OpenHelpTips(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artz);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText50);
 	}
 
 	private void OpenHelpContext(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artz);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText50);
 	}
 
 	private void OpenHelpFaq(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artz);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText50);
 	}
 
 	private void ResetHelpContext(object sender, EventArgs e)
 	{
-		ValueConverter.aope(string.Empty);
+		ValueConverter.ShowStatus(string.Empty);
 	}
 
 	private void ResetHelpSection(object sender, EventArgs e)
 	{
-		ValueConverter.aope(string.Empty);
+		ValueConverter.ShowStatus(string.Empty);
 	}
 
 	private void ResetHelpPanel(object sender, EventArgs e)
 	{
-		ValueConverter.aope(string.Empty);
+		ValueConverter.ShowStatus(string.Empty);
 	}
 
 	private void ResetHelpLink(object sender, EventArgs e)
 	{
-		ValueConverter.aope(string.Empty);
+		ValueConverter.ShowStatus(string.Empty);
 	}
 
 	private void ResetHelpPage(object sender, EventArgs e)
 	{
-		ValueConverter.aope(string.Empty);
+		ValueConverter.ShowStatus(string.Empty);
 	}
 
 	private void OpenHelpNewRecord(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artp);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText40);
 	}
 
 	private void OpenHelpEditRecord(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artu);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText45);
 	}
 
 	private void OpenHelpDeleteRecord(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artv);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText46);
 	}
 
 	private void OpenHelpCopyRecord(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artw);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText47);
 	}
 
 	private void OpenHelpPrintRecord(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artx);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText48);
 	}
 
 	private void OpenHelpSaveRecord(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artx);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText48);
 	}
 
 	/// <summary>
@@ -642,7 +642,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
 	/// </summary>
 	private void OpenSelectedItem(object sender, EventArgs e)
 	{
-		if (!this.accessChecker.hel(StringTable.ains(1114868776), PermissionChecker.AccessLevel.View, true))
+		if (!this.accessChecker.HasAccess(StringTable.ains(1114868776), PermissionChecker.AccessLevel.View, true))
 		{
 			return;
 		}
@@ -733,7 +733,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
 		}
 		if (text.Equals(string.Empty))
 		{
-			MessageBox.Show(string.Format(StringTable.ains(1115376649), new object[0]), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(string.Format(StringTable.ains(1115376649), new object[0]), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 		EntryRecord entryRecord = new EntryRecord(text2, text, this.distributionModeBox.EditValue.ToString());
@@ -754,7 +754,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
 		entryRecord.eqy(num10);
 		// The grid is written back only when aund() returns 0. For any other result the row stays
 		// as the user left it.
-		if ((int)entryRecord.aund() == 0)
+		if ((int)entryRecord.ShowEditor() == 0)
 		{
 			this.detailGridView.SetRowCellValue(num, StringTable.ains(1114663655), entryRecord.eqo());
 			this.detailGridView.SetRowCellValue(num, StringTable.ains(1114698715), entryRecord.aunc());
@@ -888,7 +888,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
 	{
 		if (this.progressIndicator != null)
 		{
-			this.progressIndicator.ajoe();
+			this.progressIndicator.Close();
 		}
 	}
 
@@ -900,7 +900,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
 
 	private void OpenHelpCodes(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artx);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText48);
 	}
 
 	private void EditCustomTextSeven(object sender, EventArgs e)

@@ -52,26 +52,26 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
         }
         if (itemCode.Equals(string.Empty))
         {
-            MessageBox.Show(string.Format(StringTable.ains(1115377273), new object[0]), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(string.Format(StringTable.ains(1115377273), new object[0]), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
         // Lines of this type cannot be opened in the line editor.
         if (lineType.Equals(StringTable.ains(1114674954)))
         {
-            MessageBox.Show(string.Format(StringTable.ains(1115377172), new object[0]), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(string.Format(StringTable.ains(1115377172), new object[0]), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
         // Quantity and price are converted to the item's base unit through amountCalculator before
         // being handed to the editor.
-        baseQuantity = this.amountCalculator.urd(itemCode, unit, quantity);
-        decimal conversion = this.amountCalculator.urf(itemCode, unit);
-        decimal basePrice = this.amountCalculator.urd(price, conversion);
+        baseQuantity = this.amountCalculator.ConvertToBaseQuantity(itemCode, unit, quantity);
+        decimal conversion = this.amountCalculator.GetBaseUnitPrice(itemCode, unit);
+        decimal basePrice = this.amountCalculator.CalculateLimit(price, conversion);
         LineEditorForm editor = new LineEditorForm(itemCode, lineKey, null, baseQuantity, this.currentMode, rowState, basePrice, this.itemTable);
         editor.ShowDialog();
         // When the editor reports a change, the form goes back to edit mode so the change can be
         // saved.
-        if (editor.avkd())
+        if (editor.HasChanges())
         {
             this.ReturnToEditMode();
         }
@@ -194,8 +194,8 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 total = 0;
             }
             // Clears the draft so a later code change cannot pick up the fields of this item.
-            this.draftState.eia();
-            rowId = ValueConverter.awci(this.countTable);
+            this.draftState.Clear();
+            rowId = ValueConverter.GetMaxLineNumber(this.countTable);
             quantity = 1;
             try
             {
@@ -207,11 +207,11 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
             catch (Exception)
             {
             }
-            price = this.amountCalculator.urf(itemCode, unit, this.categoryCombo.Text, Convert.ToDecimal(this.factorBox.EditValue));
+            price = this.amountCalculator.GetCostPrice(itemCode, unit, this.categoryCombo.Text, Convert.ToDecimal(this.factorBox.EditValue));
             price = Math.Round(price, AppSettings.aohd);
-            total = this.amountCalculator.ure(price, taxRate, (string)null);
+            total = this.amountCalculator.CalculateDiscountAmount(price, taxRate, (string)null);
             total = Math.Round(total, AppSettings.aohd);
-            conversion = this.amountCalculator.urd(itemCode, unit, 1);
+            conversion = this.amountCalculator.GetCost(itemCode, unit, 1);
             lineKey = string.Empty;
             // These flags hold back the price and discount prompts while the row is being
             // filled here, including the price and the discount of 0 written below.
@@ -275,7 +275,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114676363), lotCode);
                 this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115415788), string.Empty);
                 // An existing row has its total recalculated here from the new quantity and price.
-                this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), this.amountCalculator.ure(Math.Round(Math.Abs(quantity) * price, AppSettings.aohd), taxRate, (string)null));
+                this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), this.amountCalculator.CalculateDiscountAmount(Math.Round(Math.Abs(quantity) * price, AppSettings.aohd), taxRate, (string)null));
             }
             this.comboBinder.FillRepositoryByQuery(this.categoryRepository, itemCode);
         }
@@ -311,7 +311,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                     this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
                 }
                 taxRate = Convert.ToDecimal(this.detailGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
-                total = this.amountCalculator.ure(amount, taxRate, (string)null);
+                total = this.amountCalculator.CalculateDiscountAmount(amount, taxRate, (string)null);
                 this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), total);
             }
             catch (Exception)
@@ -340,7 +340,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 // covers one price change only.
                 if (!this.hasChanges)
                 {
-                    if (MessageBox.Show(StringTable.ains(1115377198), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                    if (MessageBox.Show(StringTable.ains(1115377198), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
                         this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372032), StringTable.ains(1114675194));
                     }
@@ -351,7 +351,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 }
                 this.hasChanges = false;
                 taxRate = Convert.ToDecimal(this.detailGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
-                total = this.amountCalculator.ure(amount, taxRate, (string)null);
+                total = this.amountCalculator.CalculateDiscountAmount(amount, taxRate, (string)null);
                 this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), total);
             }
             catch (Exception)
@@ -379,7 +379,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 // is cleared after one pass, so the next discount edit prompts again.
                 if (!this.isLoading)
                 {
-                    if (MessageBox.Show(StringTable.ains(1115377341), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                    if (MessageBox.Show(StringTable.ains(1115377341), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
                         this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372032), StringTable.ains(1114675194));
                     }
@@ -390,7 +390,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 }
                 this.isLoading = false;
                 taxRate = Convert.ToDecimal(this.detailGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
-                total = this.amountCalculator.ure(amount, taxRate, (string)null);
+                total = this.amountCalculator.CalculateDiscountAmount(amount, taxRate, (string)null);
                 this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), total);
             }
             catch (Exception)
@@ -405,7 +405,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 // than recomputed from price and quantity.
                 amount = Math.Round(Convert.ToDecimal(this.detailGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.aohd);
                 taxRate = Math.Abs(Convert.ToDecimal(newValue));
-                total = this.amountCalculator.ure(amount, taxRate, (string)null);
+                total = this.amountCalculator.CalculateDiscountAmount(amount, taxRate, (string)null);
                 this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), total);
                 if (!rowState.Equals(StringTable.ains(1114642196)))
                 {
@@ -463,7 +463,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
             this.hasChanges = true;
             this.isLoading = true;
             unit = e.Value.ToString();
-            price = this.amountCalculator.urf(itemCode, unit, this.categoryCombo.Text, Convert.ToDecimal(this.factorBox.EditValue));
+            price = this.amountCalculator.GetCostPrice(itemCode, unit, this.categoryCombo.Text, Convert.ToDecimal(this.factorBox.EditValue));
             price = Math.Round(price, AppSettings.aohd);
             this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
             this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372032), StringTable.ains(1114674954));
@@ -471,9 +471,9 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
             // price at this point.
             decimal amount = System.Convert.ToDecimal(this.detailGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
             decimal taxRate = System.Convert.ToDecimal(this.detailGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
-            decimal total = this.amountCalculator.ure(amount, taxRate, (string)null);
+            decimal total = this.amountCalculator.CalculateDiscountAmount(amount, taxRate, (string)null);
             this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), total);
-            decimal conversion = this.amountCalculator.urd(itemCode, unit, 1);
+            decimal conversion = this.amountCalculator.GetCost(itemCode, unit, 1);
             this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), conversion);
         }
         this.UpdateTotals();
@@ -526,7 +526,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 baseQuantity = conversion * quantity;
                 // urd is given the base quantity here, while OpenSelectedRecord passes a unit
                 // conversion factor in the same position.
-                decimal basePrice = this.amountCalculator.urd(price, baseQuantity);
+                decimal basePrice = this.amountCalculator.CalculateLimit(price, baseQuantity);
                 LineEditorForm editor = new LineEditorForm(itemCode, lineKey, null, baseQuantity, this.currentMode, rowState, basePrice, this.itemTable);
                 editor.ShowDialog();
             }
@@ -594,7 +594,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
             // committed row is refused.
             if (!this.newRowPending)
             {
-                e.ErrorText = UiHelper.arsh;
+                e.ErrorText = UiHelper.LocalizedText07;
                 e.Valid = false;
                 return;
             }
@@ -628,7 +628,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 if (this.distributionModeBox.Text.Equals(StringTable.ains(1115022791)))
                 {
                     string message = string.Empty;
-                    taxRate = this.amountCalculator.urd(itemCode, out message);
+                    taxRate = this.amountCalculator.CalculateCommission(itemCode, out message);
                     this.draftState.eif(taxRate);
                 }
                 else if (this.distributionModeBox.Text.Equals(StringTable.ains(1114841010)))
@@ -654,7 +654,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 // The key is sent twice to move the cursor back into the rejected cell.
                 System.Windows.Forms.SendKeys.Send(StringTable.ains(1114641750));
                 System.Windows.Forms.SendKeys.Send(StringTable.ains(1114641750));
-                e.ErrorText = UiHelper.arsc;
+                e.ErrorText = UiHelper.LocalizedText02;
                 e.Value = (object)null;
                 e.Valid = false;
                 return;
@@ -666,12 +666,12 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
             // non-empty value in that column.
             foreach (DataRow row in this.itemTable.Rows)
             {
-                if (ValueConverter.awcr(row[StringTable.ains(1114679833)]).Equals(lineKey) && (!ValueConverter.awcr(row[StringTable.ains(1115342924)]).Equals(string.Empty)))
+                if (ValueConverter.ToText(row[StringTable.ains(1114679833)]).Equals(lineKey) && (!ValueConverter.ToText(row[StringTable.ains(1115342924)]).Equals(string.Empty)))
                 {
-                    MessageBox.Show(StringTable.ains(1115522633), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(StringTable.ains(1115522633), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     System.Windows.Forms.SendKeys.Send(StringTable.ains(1114641750));
                     System.Windows.Forms.SendKeys.Send(StringTable.ains(1114641750));
-                    e.ErrorText = UiHelper.arsc;
+                    e.ErrorText = UiHelper.LocalizedText02;
                     e.Value = (object)null;
                     e.Valid = false;
                     return;

@@ -25,20 +25,20 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
 
         foreach (DataRow drow in this.countTable.Rows)
         {
-            if (ValueConverter.awcr(drow[StringTable.ains(1114769599)]).Equals(StringTable.ains(1114675194)))
+            if (ValueConverter.ToText(drow[StringTable.ains(1114769599)]).Equals(StringTable.ains(1114675194)))
             {
-                int itemqty = ValueConverter.awcu(drow[StringTable.ains(1114698715)]);
-                itemCode = ValueConverter.awcr(drow[StringTable.ains(1114663675)]);
-                string kode = ValueConverter.awcr(drow[StringTable.ains(1114663655)]);
-                matchCount = this.CountMatchingRows(ValueConverter.awcr(drow[StringTable.ains(1114679833)]));
-                factor = ValueConverter.awct(drow[StringTable.ains(1115372093)]);
+                int itemqty = ValueConverter.ToInt(drow[StringTable.ains(1114698715)]);
+                itemCode = ValueConverter.ToText(drow[StringTable.ains(1114663675)]);
+                string kode = ValueConverter.ToText(drow[StringTable.ains(1114663655)]);
+                matchCount = this.CountMatchingRows(ValueConverter.ToText(drow[StringTable.ains(1114679833)]));
+                factor = ValueConverter.ToDecimal(drow[StringTable.ains(1115372093)]);
 
                 // Convert.ToInt32 rounds the factor to the nearest integer, with halves going to
                 // the even neighbour. A factor of 2.5 becomes 2, so a quantity of 3 then expects 6
                 // matching rows, not 7.5.
                 if (itemqty * System.Convert.ToInt32(factor) != matchCount)
                 {
-                    message = message + StringTable.ains(1114928185) + itemCode + StringTable.ains(1114670877) + ValueConverter.awcr(drow[StringTable.ains(1114645252)]) + StringTable.ains(1115375216);
+                    message = message + StringTable.ains(1114928185) + itemCode + StringTable.ains(1114670877) + ValueConverter.ToText(drow[StringTable.ains(1114645252)]) + StringTable.ains(1115375216);
                     errorCount = errorCount + 1;
                 }
             }
@@ -50,7 +50,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
             // In silent mode the dialog is suppressed, but the failure is still returned.
             if (!this.isSilent)
             {
-                System.Windows.Forms.MessageBox.Show(message, AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                System.Windows.Forms.MessageBox.Show(message, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
             }
 
             // The result is capped at 1, so callers get a pass or fail flag, not the number of bad
@@ -70,7 +70,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
 
         foreach (object row in this.itemTable.Rows)
         {
-            if (ValueConverter.awcr(((System.Data.DataRow)row)[StringTable.ains(1114679833)]).Equals(pop))
+            if (ValueConverter.ToText(((System.Data.DataRow)row)[StringTable.ains(1114679833)]).Equals(pop))
             {
                 murniQty = murniQty + 1;
             }
@@ -88,13 +88,13 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
         System.Data.DataTable resultTable = null;
         string varColumn = StringTable.ains(1115523853);
 
-        service.ojc(RecordWriter3.BatchAction.selectt);
-        service.ojc(varColumn);
-        service.ojd(StringTable.ains(1114684745), kd_brg);
-        service.ojd(StringTable.ains(1114663214), kd_lokasi);
-        service.ojd(StringTable.ains(1114887505), kd_batch);
+        service.Begin(RecordWriter3.BatchAction.selectt);
+        service.SetSql(varColumn);
+        service.SetValue(StringTable.ains(1114684745), kd_brg);
+        service.SetValue(StringTable.ains(1114663214), kd_lokasi);
+        service.SetValue(StringTable.ains(1114887505), kd_batch);
 
-        if (service.ojc(ref resultTable) > 0)
+        if (service.Run(ref resultTable) > 0)
         {
             return amount;
         }
@@ -103,7 +103,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
         // returned. An empty result returns zero.
         foreach (System.Data.DataRow row in resultTable.Rows)
         {
-            amount = ValueConverter.awct(row[StringTable.ains(1114745477)]);
+            amount = ValueConverter.ToDecimal(row[StringTable.ains(1114745477)]);
         }
 
         return amount;
@@ -119,19 +119,19 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
         System.Data.DataTable resultTable = null;
         string varColumn = StringTable.ains(1115524008);
 
-        service.ojc(RecordWriter3.BatchAction.selectt);
-        service.ojc(varColumn);
-        service.ojd(StringTable.ains(1114684745), kd_brg);
-        service.ojd(StringTable.ains(1114663214), kd_lokasi);
+        service.Begin(RecordWriter3.BatchAction.selectt);
+        service.SetSql(varColumn);
+        service.SetValue(StringTable.ains(1114684745), kd_brg);
+        service.SetValue(StringTable.ains(1114663214), kd_lokasi);
 
-        if (service.ojc(ref resultTable) > 0)
+        if (service.Run(ref resultTable) > 0)
         {
             return amount;
         }
 
         foreach (System.Data.DataRow row in resultTable.Rows)
         {
-            amount = ValueConverter.awct(row[StringTable.ains(1114745477)]);
+            amount = ValueConverter.ToDecimal(row[StringTable.ains(1114745477)]);
         }
 
         return amount;
@@ -164,26 +164,26 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
         query = StringTable.ains(1115523127) + column_jual + StringTable.ains(1115523212) + column_returjual + StringTable.ains(1115374798) + column_jual;
 
         DataTable lines = null;
-        service.ojc(RecordWriter3.BatchAction.selectt);
-        service.ojc(query);
-        service.ojd(StringTable.ains(1114679816), kd_obat);
+        service.Begin(RecordWriter3.BatchAction.selectt);
+        service.SetSql(query);
+        service.SetValue(StringTable.ains(1114679816), kd_obat);
 
-        if (service.ojc(ref lines) > 0)
+        if (service.Run(ref lines) > 0)
         {
             return;
         }
 
         foreach (DataRow drow in lines.Rows)
         {
-            temp_decimal = ValueConverter.awct(drow[StringTable.ains(1114927170)]);
+            temp_decimal = ValueConverter.ToDecimal(drow[StringTable.ains(1114927170)]);
             // Rounds away from zero to aohd places, unlike the default half-to-even rounding
             // elsewhere in this form. With 2 places, 2.345 becomes 2.35 here, not 2.34.
             temp_decimal = System.Math.Round(temp_decimal, AppSettings.aohd, System.MidpointRounding.AwayFromZero);
-            shift = ValueConverter.awcr(drow[StringTable.ains(1114927217)]);
+            shift = ValueConverter.ToText(drow[StringTable.ains(1114927217)]);
 
             if (AppSettings.aooo == AppSettings.DisplayMode.krt_jual && qwe.Equals(StringTable.ains(1114684731)))
             {
-                shift = JournalWriter3.ResolveCodeName(DocumentTypes.agad(this.currentMode));
+                shift = JournalWriter3.ResolveCodeName(DocumentTypes.GetCode(this.currentMode));
             }
 
             // Zero and negative amounts post nothing and do not advance lineCounter.
@@ -206,12 +206,12 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
 
     private void LoadVoucherHeader(string kd_pasien)
     {
-        this.database.aocl(StringTable.ains(1115374758));
-        this.database.aocl(StringTable.ains(1114698231), kd_pasien);
+        this.database.SetSql(StringTable.ains(1115374758));
+        this.database.AddParameter(StringTable.ains(1114698231), kd_pasien);
 
         System.Data.DataTable dtable = null;
 
-        if (this.database.aocl(this.detailStatement, ref dtable, true) > 0)
+        if (this.database.Query(this.detailStatement, ref dtable, true) > 0)
         {
             // If the query fails, the form is not reset and isLoaded is left as it was.
             return;
@@ -225,46 +225,46 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
 
         if (dtable != null && dtable.Rows.Count > 0)
         {
-            this.codeEdit.EditValue = ValueConverter.awcr(dtable.Rows[0][StringTable.ains(1114679816)]);
-            this.codeBox.EditValue = ValueConverter.awcr(dtable.Rows[0][StringTable.ains(1114698511)]);
-            this.paymentMode = ValueConverter.awcr(dtable.Rows[0][StringTable.ains(1115361941)]);
+            this.codeEdit.EditValue = ValueConverter.ToText(dtable.Rows[0][StringTable.ains(1114679816)]);
+            this.codeBox.EditValue = ValueConverter.ToText(dtable.Rows[0][StringTable.ains(1114698511)]);
+            this.paymentMode = ValueConverter.ToText(dtable.Rows[0][StringTable.ains(1115361941)]);
             // The same source column feeds both paymentMode and the category editor.
-            this.categoryComboEdit.EditValue = ValueConverter.awcr(dtable.Rows[0][StringTable.ains(1115361941)]);
-            this.dateEdit.EditValue = ValueConverter.aopc(dtable.Rows[0][StringTable.ains(1114686090)]);
-            this.accountLookup.EditValue = ValueConverter.awcr(dtable.Rows[0][StringTable.ains(1114698741)]);
-            this.descriptionEdit.EditValue = ValueConverter.awcr(dtable.Rows[0][StringTable.ains(1115372528)]);
-            this.categoryCombo.EditValue = ValueConverter.awcr(dtable.Rows[0][StringTable.ains(1114641069)]);
-            this.factorBox.EditValue = ValueConverter.awct(dtable.Rows[0][StringTable.ains(1114698528)]);
-            this.noteEdit.EditValue = ValueConverter.awcr(dtable.Rows[0][StringTable.ains(1114686122)]);
-            this.amountEdit.EditValue = ValueConverter.awct(dtable.Rows[0][StringTable.ains(1114645807)]);
-            this.companySettingOne = ValueConverter.awcr(dtable.Rows[0][StringTable.ains(1115473676)]);
-            this.companySettingTwo = ValueConverter.awcr(dtable.Rows[0][StringTable.ains(1115372455)]);
-            this.companySettingThree = ValueConverter.awcr(dtable.Rows[0][StringTable.ains(1115386620)]);
-            this.companySettingFour = ValueConverter.awcr(dtable.Rows[0][StringTable.ains(1115461971)]);
-            this.companySettingFive = ValueConverter.awcr(dtable.Rows[0][StringTable.ains(1115473727)]);
-            this.companySettingSix = ValueConverter.awcr(dtable.Rows[0][StringTable.ains(1114914816)]);
-            this.bankSettingOne = ValueConverter.awcr(dtable.Rows[0][StringTable.ains(1115386592)]);
-            this.bankSettingTwo = ValueConverter.awcr(dtable.Rows[0][StringTable.ains(1115417643)]);
+            this.categoryComboEdit.EditValue = ValueConverter.ToText(dtable.Rows[0][StringTable.ains(1115361941)]);
+            this.dateEdit.EditValue = ValueConverter.FromDbNull(dtable.Rows[0][StringTable.ains(1114686090)]);
+            this.accountLookup.EditValue = ValueConverter.ToText(dtable.Rows[0][StringTable.ains(1114698741)]);
+            this.descriptionEdit.EditValue = ValueConverter.ToText(dtable.Rows[0][StringTable.ains(1115372528)]);
+            this.categoryCombo.EditValue = ValueConverter.ToText(dtable.Rows[0][StringTable.ains(1114641069)]);
+            this.factorBox.EditValue = ValueConverter.ToDecimal(dtable.Rows[0][StringTable.ains(1114698528)]);
+            this.noteEdit.EditValue = ValueConverter.ToText(dtable.Rows[0][StringTable.ains(1114686122)]);
+            this.amountEdit.EditValue = ValueConverter.ToDecimal(dtable.Rows[0][StringTable.ains(1114645807)]);
+            this.companySettingOne = ValueConverter.ToText(dtable.Rows[0][StringTable.ains(1115473676)]);
+            this.companySettingTwo = ValueConverter.ToText(dtable.Rows[0][StringTable.ains(1115372455)]);
+            this.companySettingThree = ValueConverter.ToText(dtable.Rows[0][StringTable.ains(1115386620)]);
+            this.companySettingFour = ValueConverter.ToText(dtable.Rows[0][StringTable.ains(1115461971)]);
+            this.companySettingFive = ValueConverter.ToText(dtable.Rows[0][StringTable.ains(1115473727)]);
+            this.companySettingSix = ValueConverter.ToText(dtable.Rows[0][StringTable.ains(1114914816)]);
+            this.bankSettingOne = ValueConverter.ToText(dtable.Rows[0][StringTable.ains(1115386592)]);
+            this.bankSettingTwo = ValueConverter.ToText(dtable.Rows[0][StringTable.ains(1115417643)]);
 
-            if (ValueConverter.awcy(dtable.Rows[0][StringTable.ains(1115417916)]).HasValue)
+            if (ValueConverter.ToNullableBool(dtable.Rows[0][StringTable.ains(1115417916)]).HasValue)
             {
-                string anamnese = ValueConverter.awcx(dtable.Rows[0][StringTable.ains(1115417916)]).ToString();
+                string anamnese = ValueConverter.ToBool(dtable.Rows[0][StringTable.ains(1115417916)]).ToString();
                 this.filterCriteria = anamnese.ToLower();
             }
             else
             {
-                this.filterCriteria = ValueConverter.awcr(dtable.Rows[0][StringTable.ains(1115417890)]);
+                this.filterCriteria = ValueConverter.ToText(dtable.Rows[0][StringTable.ains(1115417890)]);
             }
 
-            this.distributionModeBox.EditValue = ValueConverter.awcr(dtable.Rows[0][StringTable.ains(1114887335)]);
+            this.distributionModeBox.EditValue = ValueConverter.ToText(dtable.Rows[0][StringTable.ains(1114887335)]);
 
-            this.currentTotal = ValueConverter.awct(dtable.Rows[0][StringTable.ains(1115346981)]);
+            this.currentTotal = ValueConverter.ToDecimal(dtable.Rows[0][StringTable.ains(1115346981)]);
             this.adjustmentAmount = this.currentTotal;
             // adjustmentAmount keeps the stored total as loaded. currentTotal also adds whatever
             // avgc derives from the description text. For example, a stored 100 with avgc
             // returning 15 gives currentTotal 115 and adjustmentAmount 100.
-            this.currentTotal = this.amountCalculator.avgc(this.descriptionEdit.Text) + this.currentTotal;
-            this.pendingAmount = ValueConverter.awct(dtable.Rows[0][StringTable.ains(1115473697)]);
+            this.currentTotal = this.amountCalculator.CalculateTotal(this.descriptionEdit.Text) + this.currentTotal;
+            this.pendingAmount = ValueConverter.ToDecimal(dtable.Rows[0][StringTable.ains(1115473697)]);
 
             // Lines are loaded before ApplyModeState, so the mode state applies to a grid that is
             // already filled.
@@ -273,8 +273,8 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
             this.editState = ValueConverter.EditMode.Edit;
             this.ApplyModeState();
 
-            decimal firstLock = ValueConverter.awct(dtable.Rows[0][StringTable.ains(1114914924)]);
-            decimal secondLock = ValueConverter.awct(dtable.Rows[0][StringTable.ains(1114914846)]);
+            decimal firstLock = ValueConverter.ToDecimal(dtable.Rows[0][StringTable.ains(1114914924)]);
+            decimal secondLock = ValueConverter.ToDecimal(dtable.Rows[0][StringTable.ains(1114914846)]);
 
             // Only the sum is tested. Any positive combined value makes the account, category and
             // factor read-only and disables adding.
@@ -312,11 +312,11 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
         System.Data.DataTable lineTable;
         int lineNumber = 0;
 
-        this.database.aocl(StringTable.ains(1115374871));
-        this.database.aocl(StringTable.ains(1114698231), pop);
+        this.database.SetSql(StringTable.ains(1115374871));
+        this.database.AddParameter(StringTable.ains(1114698231), pop);
         lineTable = null;
 
-        if (this.database.aocl(this.detailStatement, ref lineTable, true) > 0)
+        if (this.database.Query(this.detailStatement, ref lineTable, true) > 0)
         {
             return;
         }
@@ -332,9 +332,9 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 // The numeric part of each stored line key is parsed here. itemCount tracks the
                 // highest one, not the row count, so keys 1, 2 and 5 leave itemCount at 5 and new
                 // lines continue after 5.
-                lineNumber = System.Convert.ToInt32(ValueConverter.awcc(ValueConverter.awcr(lineTable.Rows[index][StringTable.ains(1114679833)])));
+                lineNumber = System.Convert.ToInt32(ValueConverter.DigitsOnly(ValueConverter.ToText(lineTable.Rows[index][StringTable.ains(1114679833)])));
 
-                row[StringTable.ains(1114679833)] = ValueConverter.awcr(lineTable.Rows[index][StringTable.ains(1114679833)]);
+                row[StringTable.ains(1114679833)] = ValueConverter.ToText(lineTable.Rows[index][StringTable.ains(1114679833)]);
 
                 if (!this.isCreditNote)
                 {
@@ -345,28 +345,28 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                     row[StringTable.ains(1114638846)] = StringTable.ains(1115302977);
                 }
 
-                row[StringTable.ains(1114769599)] = ValueConverter.awcr(lineTable.Rows[index][StringTable.ains(1114769599)]);
-                row[StringTable.ains(1114682231)] = ValueConverter.awcr(lineTable.Rows[index][StringTable.ains(1114682231)]);
-                row[StringTable.ains(1114698683)] = ValueConverter.awcu(lineTable.Rows[index][StringTable.ains(1114698683)]);
-                row[StringTable.ains(1114663675)] = ValueConverter.awcr(lineTable.Rows[index][StringTable.ains(1114663675)]);
-                row[StringTable.ains(1114645252)] = ValueConverter.awcr(lineTable.Rows[index][StringTable.ains(1114645252)]);
-                row[StringTable.ains(1114698715)] = ValueConverter.awct(lineTable.Rows[index][StringTable.ains(1114698715)]);
-                row[StringTable.ains(1115372148)] = ValueConverter.awct(lineTable.Rows[index][StringTable.ains(1115372148)]);
-                row[StringTable.ains(1115524478)] = ValueConverter.awct(lineTable.Rows[index][StringTable.ains(1115524478)]);
-                row[StringTable.ains(1114663655)] = ValueConverter.awcr(lineTable.Rows[index][StringTable.ains(1114663655)]);
-                row[StringTable.ains(1114663786)] = ValueConverter.awct(lineTable.Rows[index][StringTable.ains(1114663786)]);
-                row[StringTable.ains(1114760780)] = ValueConverter.awct(lineTable.Rows[index][StringTable.ains(1114760780)]);
-                row[StringTable.ains(1114637804)] = ValueConverter.awct(lineTable.Rows[index][StringTable.ains(1114637804)]);
-                row[StringTable.ains(1114760759)] = ValueConverter.awct(lineTable.Rows[index][StringTable.ains(1114760759)]);
-                row[StringTable.ains(1115372050)] = ValueConverter.awcr(lineTable.Rows[index][StringTable.ains(1115372050)]);
-                row[StringTable.ains(1115415788)] = ValueConverter.awcr(lineTable.Rows[index][StringTable.ains(1115415788)]);
-                row[StringTable.ains(1114663320)] = ValueConverter.awcr(lineTable.Rows[index][StringTable.ains(1114663320)]);
-                row[StringTable.ains(1114676363)] = ValueConverter.awcr(lineTable.Rows[index][StringTable.ains(1114676363)]);
+                row[StringTable.ains(1114769599)] = ValueConverter.ToText(lineTable.Rows[index][StringTable.ains(1114769599)]);
+                row[StringTable.ains(1114682231)] = ValueConverter.ToText(lineTable.Rows[index][StringTable.ains(1114682231)]);
+                row[StringTable.ains(1114698683)] = ValueConverter.ToInt(lineTable.Rows[index][StringTable.ains(1114698683)]);
+                row[StringTable.ains(1114663675)] = ValueConverter.ToText(lineTable.Rows[index][StringTable.ains(1114663675)]);
+                row[StringTable.ains(1114645252)] = ValueConverter.ToText(lineTable.Rows[index][StringTable.ains(1114645252)]);
+                row[StringTable.ains(1114698715)] = ValueConverter.ToDecimal(lineTable.Rows[index][StringTable.ains(1114698715)]);
+                row[StringTable.ains(1115372148)] = ValueConverter.ToDecimal(lineTable.Rows[index][StringTable.ains(1115372148)]);
+                row[StringTable.ains(1115524478)] = ValueConverter.ToDecimal(lineTable.Rows[index][StringTable.ains(1115524478)]);
+                row[StringTable.ains(1114663655)] = ValueConverter.ToText(lineTable.Rows[index][StringTable.ains(1114663655)]);
+                row[StringTable.ains(1114663786)] = ValueConverter.ToDecimal(lineTable.Rows[index][StringTable.ains(1114663786)]);
+                row[StringTable.ains(1114760780)] = ValueConverter.ToDecimal(lineTable.Rows[index][StringTable.ains(1114760780)]);
+                row[StringTable.ains(1114637804)] = ValueConverter.ToDecimal(lineTable.Rows[index][StringTable.ains(1114637804)]);
+                row[StringTable.ains(1114760759)] = ValueConverter.ToDecimal(lineTable.Rows[index][StringTable.ains(1114760759)]);
+                row[StringTable.ains(1115372050)] = ValueConverter.ToText(lineTable.Rows[index][StringTable.ains(1115372050)]);
+                row[StringTable.ains(1115415788)] = ValueConverter.ToText(lineTable.Rows[index][StringTable.ains(1115415788)]);
+                row[StringTable.ains(1114663320)] = ValueConverter.ToText(lineTable.Rows[index][StringTable.ains(1114663320)]);
+                row[StringTable.ains(1114676363)] = ValueConverter.ToText(lineTable.Rows[index][StringTable.ains(1114676363)]);
                 row[StringTable.ains(1115372032)] = StringTable.ains(1114674954);
-                row[StringTable.ains(1114833634)] = this.amountCalculator.ure(ValueConverter.awct(lineTable.Rows[index][StringTable.ains(1114637804)]), ValueConverter.awct(lineTable.Rows[index][StringTable.ains(1114760759)]), (string)null);
-                row[StringTable.ains(1115372093)] = ValueConverter.awct(lineTable.Rows[index][StringTable.ains(1115372093)]);
-                row[StringTable.ains(1114887458)] = ValueConverter.aopc(lineTable.Rows[index][StringTable.ains(1114887458)]);
-                row[StringTable.ains(1114771203)] = ValueConverter.awcr(lineTable.Rows[index][StringTable.ains(1114771203)]);
+                row[StringTable.ains(1114833634)] = this.amountCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(lineTable.Rows[index][StringTable.ains(1114637804)]), ValueConverter.ToDecimal(lineTable.Rows[index][StringTable.ains(1114760759)]), (string)null);
+                row[StringTable.ains(1115372093)] = ValueConverter.ToDecimal(lineTable.Rows[index][StringTable.ains(1115372093)]);
+                row[StringTable.ains(1114887458)] = ValueConverter.FromDbNull(lineTable.Rows[index][StringTable.ains(1114887458)]);
+                row[StringTable.ains(1114771203)] = ValueConverter.ToText(lineTable.Rows[index][StringTable.ains(1114771203)]);
 
                 this.countTable.Rows.Add(row);
 
@@ -388,26 +388,26 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
 
     private void LoadVoucherDefaults(string pop)
     {
-        this.database.aocl(StringTable.ains(1115523539));
-        this.database.aocl(StringTable.ains(1114698231), pop);
+        this.database.SetSql(StringTable.ains(1115523539));
+        this.database.AddParameter(StringTable.ains(1114698231), pop);
 
         System.Data.DataTable defaultsTable = null;
 
-        if (this.database.aocl(StringTable.ains(1114670711), ref defaultsTable, true) > 0)
+        if (this.database.Query(StringTable.ains(1114670711), ref defaultsTable, true) > 0)
         {
             return;
         }
 
         if (defaultsTable != null && defaultsTable.Rows.Count > 0)
         {
-            this.accountLookup.EditValue = ValueConverter.awcr(defaultsTable.Rows[0][StringTable.ains(1114698741)]);
-            this.categoryCombo.EditValue = ValueConverter.awcr(defaultsTable.Rows[0][StringTable.ains(1114641069)]);
-            this.factorBox.EditValue = ValueConverter.awct(defaultsTable.Rows[0][StringTable.ains(1114698528)]);
-            this.categoryComboEdit.EditValue = ValueConverter.awcr(defaultsTable.Rows[0][StringTable.ains(1115362039)]);
-            this.noteEdit.EditValue = ValueConverter.awcr(defaultsTable.Rows[0][StringTable.ains(1114686122)]);
-            this.amountEdit.EditValue = ValueConverter.awct(defaultsTable.Rows[0][StringTable.ains(1114645807)]);
-            this.distributionModeBox.EditValue = ValueConverter.awcr(defaultsTable.Rows[0][StringTable.ains(1114887335)]);
-            this.currentTotal = ValueConverter.awct(defaultsTable.Rows[0][StringTable.ains(1115346981)]);
+            this.accountLookup.EditValue = ValueConverter.ToText(defaultsTable.Rows[0][StringTable.ains(1114698741)]);
+            this.categoryCombo.EditValue = ValueConverter.ToText(defaultsTable.Rows[0][StringTable.ains(1114641069)]);
+            this.factorBox.EditValue = ValueConverter.ToDecimal(defaultsTable.Rows[0][StringTable.ains(1114698528)]);
+            this.categoryComboEdit.EditValue = ValueConverter.ToText(defaultsTable.Rows[0][StringTable.ains(1115362039)]);
+            this.noteEdit.EditValue = ValueConverter.ToText(defaultsTable.Rows[0][StringTable.ains(1114686122)]);
+            this.amountEdit.EditValue = ValueConverter.ToDecimal(defaultsTable.Rows[0][StringTable.ains(1114645807)]);
+            this.distributionModeBox.EditValue = ValueConverter.ToText(defaultsTable.Rows[0][StringTable.ains(1114887335)]);
+            this.currentTotal = ValueConverter.ToDecimal(defaultsTable.Rows[0][StringTable.ains(1115346981)]);
             this.adjustmentAmount = this.currentTotal;
             this.LoadDetailRows(pop);
         }
@@ -415,12 +415,12 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
 
     private void LoadDetailRows(string pop)
     {
-        this.database.aocl(StringTable.ains(1115523467));
-        this.database.aocl(StringTable.ains(1114698231), pop);
+        this.database.SetSql(StringTable.ains(1115523467));
+        this.database.AddParameter(StringTable.ains(1114698231), pop);
 
         System.Data.DataTable detailTable = null;
 
-        if (this.database.aocl(StringTable.ains(1114670711), ref detailTable, true) > 0)
+        if (this.database.Query(StringTable.ains(1114670711), ref detailTable, true) > 0)
         {
             return;
         }
@@ -432,7 +432,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
             int index = 0;
             while (index < detailTable.Rows.Count)
             {
-                string itemCode = ValueConverter.awcr(detailTable.Rows[index][StringTable.ains(1114663675)]);
+                string itemCode = ValueConverter.ToText(detailTable.Rows[index][StringTable.ains(1114663675)]);
                 // The line key is the marker, codeBox text, item code, the marker again, and a
                 // 1-based position. The position comes from row order in the result, so the same
                 // item on two rows still gets distinct keys.
@@ -440,42 +440,42 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
 
                 System.Data.DataRow row = this.countTable.NewRow();
 
-                decimal price = ValueConverter.awct(detailTable.Rows[index][StringTable.ains(1114663786)]);
-                decimal quantity = ValueConverter.awct(detailTable.Rows[index][StringTable.ains(1115374515)]);
-                decimal discount = ValueConverter.awct(detailTable.Rows[index][StringTable.ains(1114760780)]);
+                decimal price = ValueConverter.ToDecimal(detailTable.Rows[index][StringTable.ains(1114663786)]);
+                decimal quantity = ValueConverter.ToDecimal(detailTable.Rows[index][StringTable.ains(1115374515)]);
+                decimal discount = ValueConverter.ToDecimal(detailTable.Rows[index][StringTable.ains(1114760780)]);
 
                 row[StringTable.ains(1114679833)] = lineKey;
                 // Rows from the defaults get this status marker. ApplyDistribution leaves this
                 // marker unchanged.
                 row[StringTable.ains(1114638846)] = StringTable.ains(1114642196);
-                row[StringTable.ains(1114769599)] = ValueConverter.awcr(detailTable.Rows[index][StringTable.ains(1114769599)]);
-                row[StringTable.ains(1114682231)] = ValueConverter.awcr(detailTable.Rows[index][StringTable.ains(1114682231)]);
-                row[StringTable.ains(1114698683)] = ValueConverter.awcu(detailTable.Rows[index][StringTable.ains(1114698683)]);
-                row[StringTable.ains(1114663675)] = ValueConverter.awcr(detailTable.Rows[index][StringTable.ains(1114663675)]);
-                row[StringTable.ains(1114645252)] = ValueConverter.awcr(detailTable.Rows[index][StringTable.ains(1114645252)]);
+                row[StringTable.ains(1114769599)] = ValueConverter.ToText(detailTable.Rows[index][StringTable.ains(1114769599)]);
+                row[StringTable.ains(1114682231)] = ValueConverter.ToText(detailTable.Rows[index][StringTable.ains(1114682231)]);
+                row[StringTable.ains(1114698683)] = ValueConverter.ToInt(detailTable.Rows[index][StringTable.ains(1114698683)]);
+                row[StringTable.ains(1114663675)] = ValueConverter.ToText(detailTable.Rows[index][StringTable.ains(1114663675)]);
+                row[StringTable.ains(1114645252)] = ValueConverter.ToText(detailTable.Rows[index][StringTable.ains(1114645252)]);
                 // Quantity is written to two columns. The third quantity-like column takes the
                 // source's own value from another column.
                 row[StringTable.ains(1114698715)] = quantity;
                 row[StringTable.ains(1115372148)] = quantity;
-                row[StringTable.ains(1115524478)] = ValueConverter.awct(detailTable.Rows[index][StringTable.ains(1114698715)]);
-                row[StringTable.ains(1114663655)] = ValueConverter.awcr(detailTable.Rows[index][StringTable.ains(1114663655)]);
+                row[StringTable.ains(1115524478)] = ValueConverter.ToDecimal(detailTable.Rows[index][StringTable.ains(1114698715)]);
+                row[StringTable.ains(1114663655)] = ValueConverter.ToText(detailTable.Rows[index][StringTable.ains(1114663655)]);
                 row[StringTable.ains(1114663786)] = price;
                 row[StringTable.ains(1114760780)] = discount;
                 // Net line value is price minus discount percent of price, times quantity.
                 // Math.Round without a mode rounds halves to even. For example, price 10000,
                 // discount 10 and quantity 3 give (10000 - 1000) * 3 = 27000.
                 row[StringTable.ains(1114637804)] = System.Math.Round((price - discount / new decimal(100) * price) * quantity, AppSettings.aohd);
-                row[StringTable.ains(1114760759)] = ValueConverter.awct(detailTable.Rows[index][StringTable.ains(1114760759)]);
+                row[StringTable.ains(1114760759)] = ValueConverter.ToDecimal(detailTable.Rows[index][StringTable.ains(1114760759)]);
                 // The source row's own key is kept beside the newly built line key.
-                row[StringTable.ains(1115372050)] = ValueConverter.awcr(detailTable.Rows[index][StringTable.ains(1114679833)]);
+                row[StringTable.ains(1115372050)] = ValueConverter.ToText(detailTable.Rows[index][StringTable.ains(1114679833)]);
                 row[StringTable.ains(1115372032)] = StringTable.ains(1114675194);
-                row[StringTable.ains(1115415788)] = ValueConverter.awcr(detailTable.Rows[index][StringTable.ains(1115415788)]);
-                row[StringTable.ains(1114663320)] = ValueConverter.awcr(detailTable.Rows[index][StringTable.ains(1114663320)]);
-                row[StringTable.ains(1114676363)] = ValueConverter.awcr(detailTable.Rows[index][StringTable.ains(1114676363)]);
-                row[StringTable.ains(1114833634)] = this.amountCalculator.ure(ValueConverter.awct(detailTable.Rows[index][StringTable.ains(1114637804)]), ValueConverter.awct(detailTable.Rows[index][StringTable.ains(1114760759)]), (string)null);
-                row[StringTable.ains(1115372093)] = ValueConverter.awct(detailTable.Rows[index][StringTable.ains(1115372093)]);
-                row[StringTable.ains(1114887458)] = ValueConverter.aopc(detailTable.Rows[index][StringTable.ains(1114887458)]);
-                row[StringTable.ains(1114771203)] = ValueConverter.awcr(detailTable.Rows[index][StringTable.ains(1114771203)]);
+                row[StringTable.ains(1115415788)] = ValueConverter.ToText(detailTable.Rows[index][StringTable.ains(1115415788)]);
+                row[StringTable.ains(1114663320)] = ValueConverter.ToText(detailTable.Rows[index][StringTable.ains(1114663320)]);
+                row[StringTable.ains(1114676363)] = ValueConverter.ToText(detailTable.Rows[index][StringTable.ains(1114676363)]);
+                row[StringTable.ains(1114833634)] = this.amountCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(detailTable.Rows[index][StringTable.ains(1114637804)]), ValueConverter.ToDecimal(detailTable.Rows[index][StringTable.ains(1114760759)]), (string)null);
+                row[StringTable.ains(1115372093)] = ValueConverter.ToDecimal(detailTable.Rows[index][StringTable.ains(1115372093)]);
+                row[StringTable.ains(1114887458)] = ValueConverter.FromDbNull(detailTable.Rows[index][StringTable.ains(1114887458)]);
+                row[StringTable.ains(1114771203)] = ValueConverter.ToText(detailTable.Rows[index][StringTable.ains(1114771203)]);
 
                 this.countTable.Rows.Add(row);
                 // Here itemCount equals the number of rows added, because keys are numbered
@@ -516,18 +516,18 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
 
         foreach (System.Data.DataRow row in table.Rows)
         {
-            kd_brg = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
+            kd_brg = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
 
-            kd_satuan = ValueConverter.awcr(row[StringTable.ains(1114663655)]);
+            kd_satuan = ValueConverter.ToText(row[StringTable.ains(1114663655)]);
 
             // The price depends on item, unit, category text and factor. Convert.ToDecimal of a
             // null factor gives 0.
-            price = this.amountCalculator.urf(kd_brg, kd_satuan, this.categoryCombo.Text, System.Convert.ToDecimal(this.factorBox.EditValue));
+            price = this.amountCalculator.GetCostPrice(kd_brg, kd_satuan, this.categoryCombo.Text, System.Convert.ToDecimal(this.factorBox.EditValue));
             price = System.Math.Round(price, AppSettings.aohd);
 
             row[StringTable.ains(1114663786)] = price;
 
-            row[StringTable.ains(1114637804)] = System.Math.Round((price - ValueConverter.awct(row[StringTable.ains(1114760780)]) / new decimal(100) * price) * ValueConverter.awct(row[StringTable.ains(1114698715)]), AppSettings.aohd);
+            row[StringTable.ains(1114637804)] = System.Math.Round((price - ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]) / new decimal(100) * price) * ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), AppSettings.aohd);
             // Every repriced row is marked with this status, whatever it had before.
             row[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
         }
@@ -553,14 +553,14 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
             // BeginEdit/EndEdit group the column changes so each row raises its change once.
             row.BeginEdit();
 
-            kd_brg = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
+            kd_brg = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
 
             if (this.distributionModeBox.Text.Equals(StringTable.ains(1115022791)))
             {
-                price = this.amountCalculator.urd(kd_brg, out priceNote);
+                price = this.amountCalculator.CalculateCommission(kd_brg, out priceNote);
 
-                subtotal = ValueConverter.awct(row[StringTable.ains(1114637804)]);
-                result = this.amountCalculator.ure(subtotal, price, (string)null);
+                subtotal = ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]);
+                result = this.amountCalculator.CalculateDiscountAmount(subtotal, price, (string)null);
 
                 row[StringTable.ains(1114760759)] = price;
                 row[StringTable.ains(1114833634)] = result;
@@ -577,7 +577,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
             }
 
             // Rows still carrying the defaults marker keep it; all others are marked changed.
-            if (!ValueConverter.awcr(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+            if (!ValueConverter.ToText(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
             {
                 row[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
             }
@@ -609,14 +609,14 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
         {
             if (this.currentMode.Equals(DocumentTypes.afxr) || this.currentMode.Equals(DocumentTypes.afxs))
             {
-                if (!this.accessChecker.hel(StringTable.ains(1115470297), PermissionChecker.AccessLevel.Edit, true, out this.authorizationCode))
+                if (!this.accessChecker.CheckPermission(StringTable.ains(1115470297), PermissionChecker.AccessLevel.Edit, true, out this.authorizationCode))
                 {
                     return;
                 }
             }
             else if (this.currentMode.Equals(DocumentTypes.afxx) || this.currentMode.Equals(DocumentTypes.afxy))
             {
-                if (!this.accessChecker.hel(StringTable.ains(1115470293), PermissionChecker.AccessLevel.Edit, true, out this.authorizationCode))
+                if (!this.accessChecker.CheckPermission(StringTable.ains(1115470293), PermissionChecker.AccessLevel.Edit, true, out this.authorizationCode))
                 {
                     return;
                 }
@@ -631,7 +631,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
         // A non-zero result from the posting-mode check aborts the save silently.
         if (AppSettings.aoop == AppSettings.PostingMode.PERUSAHAAN)
         {
-            if (this.amountCalculator.ure(string.Empty, documentNo, this.currentMode, string.Empty) != 0)
+            if (this.amountCalculator.CheckItemUsage(string.Empty, documentNo, this.currentMode, string.Empty) != 0)
             {
                 return;
             }
@@ -651,13 +651,13 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
             if (ada_konfirm)
             {
                 message = string.Format(StringTable.ains(1115374499), codeText);
-                System.Windows.Forms.MessageBox.Show(message, AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                System.Windows.Forms.MessageBox.Show(message, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             }
 
             return;
         }
 
-        ValueConverter.awcd(0);
+        ValueConverter.SetProgress(0);
 
         // A result of 2 from the draft buffer stops the save before any confirmation.
         if (this.draftBuffer.LoadRecordsDetailed(documentNo, ada_konfirm) == 2)
@@ -677,7 +677,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
             }
 
             // Answering No leaves the form unchanged.
-            if (System.Windows.Forms.MessageBox.Show(message, AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No)
+            if (System.Windows.Forms.MessageBox.Show(message, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No)
             {
                 return;
             }
@@ -686,7 +686,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
         // A new entry writes no batch here; it only records the code and clears the mode.
         if (this.editState == ValueConverter.EditMode.New)
         {
-            ValueConverter.awcd(50);
+            ValueConverter.SetProgress(50);
 
             if (this.codeEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587))
             {
@@ -696,13 +696,13 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
             this.editState = ValueConverter.EditMode.Locked;
             this.ApplyModeState();
 
-            ValueConverter.awcd(100);
+            ValueConverter.SetProgress(100);
 
             return;
         }
         else if (this.editState == ValueConverter.EditMode.Open || this.editState == ValueConverter.EditMode.Edit)
         {
-            ValueConverter.awcd(30);
+            ValueConverter.SetProgress(30);
 
             string errorText = string.Empty;
 
@@ -716,27 +716,27 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
 
             this.AddJournalEntries(documentNo, ref INSTRUCTION_COMMAND);
 
-            ValueConverter.awcd(50);
+            ValueConverter.SetProgress(50);
 
             if (AppSettings.aoop == AppSettings.PostingMode.PERUSAHAAN)
             {
                 this.amountCalculator.urd(string.Empty, documentNo, this.currentMode, PriceCalculator3.PostingKind.STRUK, ref INSTRUCTION_COMMAND);
             }
 
-            INSTRUCTION_COMMAND.ojc(RecordWriter3.BatchAction.updatee, this.detailStatement);
+            INSTRUCTION_COMMAND.Begin(RecordWriter3.BatchAction.updatee, this.detailStatement);
 
-            INSTRUCTION_COMMAND.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), documentNo, string.Empty);
+            INSTRUCTION_COMMAND.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), documentNo, string.Empty);
 
-            INSTRUCTION_COMMAND.ojf();
+            INSTRUCTION_COMMAND.EndCommand();
 
-            ValueConverter.awcd(80);
+            ValueConverter.SetProgress(80);
 
-            INSTRUCTION_COMMAND.ojc(RecordWriter3.BatchAction.updatee, this.formTitle);
-            INSTRUCTION_COMMAND.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), documentNo, string.Empty);
+            INSTRUCTION_COMMAND.Begin(RecordWriter3.BatchAction.updatee, this.formTitle);
+            INSTRUCTION_COMMAND.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), documentNo, string.Empty);
 
-            INSTRUCTION_COMMAND.ojf();
+            INSTRUCTION_COMMAND.EndCommand();
 
-            int result = INSTRUCTION_COMMAND.ojc(out errorText);
+            int result = INSTRUCTION_COMMAND.Execute(out errorText);
             INSTRUCTION_COMMAND = null;
 
             // A status of 0 means the whole batch succeeded. Dependents are closed and the state
@@ -745,7 +745,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
             {
                 if (!this.isSilent)
                 {
-                    NoOpHelper.aayf(NoOpHelper.AuditAction.UpdateVoucher, this.currentMode, StringTable.ains(1115526789), string.Empty, documentNo, NoOpHelper.AuditSource.Transaction, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, System.DateTime.Now, AppInfo.ahlr, System.Windows.Forms.Application.ProductVersion, this.authorizationCode);
+                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.UpdateVoucher, this.currentMode, StringTable.ains(1115526789), string.Empty, documentNo, NoOpHelper.AuditSource.Transaction, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, System.Windows.Forms.Application.ProductVersion, this.authorizationCode);
                 }
 
                 this.CloseOpenDependents();
@@ -758,7 +758,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 this.editState = ValueConverter.EditMode.Locked;
                 this.ApplyModeState();
 
-                ValueConverter.awcd(100);
+                ValueConverter.SetProgress(100);
 
                 return;
             }
@@ -766,18 +766,18 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
             // On failure editState is left unchanged, so the user can save again from the same
             // screen.
             message = string.Format(StringTable.ains(1115244322), codeText);
-            ErrorReporter.qbz(message, errorText);
+            ErrorReporter.Show(message, errorText);
         }
     }
 
     private void AddJournalEntries(string pop, ref RecordWriter3 noc)
     {
-        this.database.aocl(StringTable.ains(1115526818));
-        this.database.aocl(StringTable.ains(1114698231), pop);
+        this.database.SetSql(StringTable.ains(1115526818));
+        this.database.AddParameter(StringTable.ains(1114698231), pop);
 
         System.Data.DataTable detailTable = null;
 
-        if (this.database.aocl(this.detailStatement, ref detailTable, true) > 0)
+        if (this.database.Query(this.detailStatement, ref detailTable, true) > 0)
         {
             return;
         }
@@ -792,33 +792,33 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
         {
             if (this.currentMode.Equals(DocumentTypes.afxr) || this.currentMode.Equals(DocumentTypes.afxs))
             {
-                this.amountCalculator.urd(ValueConverter.awcr(row[StringTable.ains(1115374021)]),
-                                        ValueConverter.awcr(row[StringTable.ains(1115097335)]),
-                                        ValueConverter.awcr(row[StringTable.ains(1114663214)]),
-                                        ValueConverter.awct(row[StringTable.ains(1115374067)]),
-                                        ValueConverter.awct(row[StringTable.ains(1114679962)]),
+                this.amountCalculator.PostBalance(ValueConverter.ToText(row[StringTable.ains(1115374021)]),
+                                        ValueConverter.ToText(row[StringTable.ains(1115097335)]),
+                                        ValueConverter.ToText(row[StringTable.ains(1114663214)]),
+                                        ValueConverter.ToDecimal(row[StringTable.ains(1115374067)]),
+                                        ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]),
                                         decimal.Zero,
                                         ref noc);
             }
             else if (this.currentMode.Equals(DocumentTypes.afxx) || this.currentMode.Equals(DocumentTypes.afxy))
             {
-                this.amountCalculator.ure(ValueConverter.awcr(row[StringTable.ains(1115374021)]),
-                                        ValueConverter.awcr(row[StringTable.ains(1115097335)]),
-                                        ValueConverter.awcr(row[StringTable.ains(1114663214)]),
-                                        ValueConverter.awct(row[StringTable.ains(1115374067)]),
-                                        ValueConverter.awct(row[StringTable.ains(1114679962)]),
+                this.amountCalculator.ure(ValueConverter.ToText(row[StringTable.ains(1115374021)]),
+                                        ValueConverter.ToText(row[StringTable.ains(1115097335)]),
+                                        ValueConverter.ToText(row[StringTable.ains(1114663214)]),
+                                        ValueConverter.ToDecimal(row[StringTable.ains(1115374067)]),
+                                        ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]),
                                         decimal.Zero,
                                         ref noc);
             }
 
             if (AppSettings.aoop == AppSettings.PostingMode.PERUSAHAAN)
             {
-                this.amountCalculator.urd(ValueConverter.awcr(row[StringTable.ains(1114663214)]),
+                this.amountCalculator.PostBalance(ValueConverter.ToText(row[StringTable.ains(1114663214)]),
                                         this.paymentMode,
-                                        ValueConverter.awcr(row[StringTable.ains(1114663403)]),
-                                        decimal.MinusOne * ValueConverter.awct(row[StringTable.ains(1114679962)]),
-                                        ValueConverter.awct(row[StringTable.ains(1114959212)]),
-                                        ValueConverter.awcr(row[StringTable.ains(1114682231)]),
+                                        ValueConverter.ToText(row[StringTable.ains(1114663403)]),
+                                        decimal.MinusOne * ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]),
+                                        ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]),
+                                        ValueConverter.ToText(row[StringTable.ains(1114682231)]),
                                         false,
                                         ref noc);
             }
@@ -828,20 +828,20 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 // rate column. For example, if urd returns 10 for an amount of 110, the net is
                 // 100.
                 decimal netAmount =
-                    ValueConverter.awct(row[StringTable.ains(1114666594)])
-                    - this.amountCalculator.urd(
-                    ValueConverter.awct(row[StringTable.ains(1114666594)]),
-                    ValueConverter.awct(row[StringTable.ains(1114887345)]),
+                    ValueConverter.ToDecimal(row[StringTable.ains(1114666594)])
+                    - this.amountCalculator.CalculateDiscountAmount(
+                    ValueConverter.ToDecimal(row[StringTable.ains(1114666594)]),
+                    ValueConverter.ToDecimal(row[StringTable.ains(1114887345)]),
                     (string)null);
 
-                decimal baseAmount = ValueConverter.awct(row[StringTable.ains(1114887407)]);
+                decimal baseAmount = ValueConverter.ToDecimal(row[StringTable.ains(1114887407)]);
 
-                string warehouse = ValueConverter.awcr(row[StringTable.ains(1114644440)]);
-                string batch = ValueConverter.awcr(row[StringTable.ains(1115140411)]);
-                string unit = ValueConverter.awcr(row[StringTable.ains(1114663403)]);
+                string warehouse = ValueConverter.ToText(row[StringTable.ains(1114644440)]);
+                string batch = ValueConverter.ToText(row[StringTable.ains(1115140411)]);
+                string unit = ValueConverter.ToText(row[StringTable.ains(1114663403)]);
 
-                string item = ValueConverter.awcr(row[StringTable.ains(1114663214)]);
-                decimal quantity = ValueConverter.awct(row[StringTable.ains(1114679962)]);
+                string item = ValueConverter.ToText(row[StringTable.ains(1114663214)]);
+                decimal quantity = ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]);
 
                 this.amountCalculator.urd(warehouse, pop, batch, item, quantity, unit, netAmount, baseAmount, ref noc);
             }
@@ -852,10 +852,10 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
 
     private void PrintButtonClick(object sender, System.EventArgs e)
     {
-        ValueConverter.awce();
+        ValueConverter.HideProgress();
         string result = string.Empty;
         this.SaveEntry(true, out result);
-        ValueConverter.aope();
+        ValueConverter.SetActivity();
     }
 
     private void ReopenButtonClick(object sender, System.EventArgs e)
@@ -864,14 +864,14 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
         {
             // Starting a new entry needs Add permission for the same document-type pairs that
             // saving checks with Edit permission.
-            if (!this.accessChecker.hel(StringTable.ains(1115470297), PermissionChecker.AccessLevel.Add, true, out this.authorizationCode))
+            if (!this.accessChecker.CheckPermission(StringTable.ains(1115470297), PermissionChecker.AccessLevel.Add, true, out this.authorizationCode))
             {
                 return;
             }
         }
         else if (this.currentMode.Equals(DocumentTypes.afxx) || this.currentMode.Equals(DocumentTypes.afxy))
         {
-            if (!this.accessChecker.hel(StringTable.ains(1115470293), PermissionChecker.AccessLevel.Add, true, out this.authorizationCode))
+            if (!this.accessChecker.CheckPermission(StringTable.ains(1115470293), PermissionChecker.AccessLevel.Add, true, out this.authorizationCode))
             {
                 return;
             }
@@ -880,7 +880,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
         // A new entry is refused while one is already being edited or added.
         if (this.editState == ValueConverter.EditMode.Open || this.editState == ValueConverter.EditMode.New)
         {
-            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1114701672), this.codeEdit.EditValue), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Question);
+            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1114701672), this.codeEdit.EditValue), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Question);
             return;
         }
 
@@ -892,9 +892,9 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
 
     private void SaveButtonClick(object sender, System.EventArgs e)
     {
-        ValueConverter.awce();
+        ValueConverter.HideProgress();
         this.SaveVoucher(true);
-        ValueConverter.aope();
+        ValueConverter.SetActivity();
     }
 
     private void CloseButtonClick(object sender, System.EventArgs e)
@@ -925,24 +925,24 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
         }
 
         // A non-zero result from the posting-mode check cancels the delete silently.
-        if (AppSettings.aoop == AppSettings.PostingMode.PERUSAHAAN && this.amountCalculator.ure(strRowNomorIndeks, documentNo, this.currentMode, string.Empty) != 0)
+        if (AppSettings.aoop == AppSettings.PostingMode.PERUSAHAAN && this.amountCalculator.CheckItemUsage(strRowNomorIndeks, documentNo, this.currentMode, string.Empty) != 0)
         {
             return;
         }
 
-        if (this.documentNumber.Trim().ToUpper() != StringTable.ains(1114698587) && this.amountCalculator.urg(documentNo, strRowNomorFisik, strRowNomorIndeks, this.currentMode) == 2)
+        if (this.documentNumber.Trim().ToUpper() != StringTable.ains(1114698587) && this.amountCalculator.CheckItemUsage(documentNo, strRowNomorFisik, strRowNomorIndeks, this.currentMode) == 2)
         {
-            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115374050), strRowNomorFisik), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115374050), strRowNomorFisik), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             return;
         }
 
-        if (System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1114641592), strRowNomorFisik), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
+        if (System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1114641592), strRowNomorFisik), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
         {
             this.detailGridView.DeleteRow(selectedRowHandle);
             // Item rows with the same key are removed, so the ValidateAmounts counts match the
             // remaining lines.
             UiHelper.RemoveRowsMatchingCode(this.itemTable, strRowNomorIndeks);
-            ValueConverter.awcj((System.Data.DataTable)this.detailGrid.DataSource);
+            ValueConverter.RenumberRows((System.Data.DataTable)this.detailGrid.DataSource);
             this.UpdateTotals();
         }
     }

@@ -20,7 +20,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
         int result = -1;
         // The edit-rights check is skipped for silent saves and credit notes. When it runs it
         // fills authorizationCode, which is later stored on the header and in the audit record.
-        if (editState == ValueConverter.EditMode.Open && !isSilent && !isCreditNote && !accessChecker.hel(StringTable.ains(1115470293), PermissionChecker.AccessLevel.Edit, true, out authorizationCode))
+        if (editState == ValueConverter.EditMode.Open && !isSilent && !isCreditNote && !accessChecker.CheckPermission(StringTable.ains(1115470293), PermissionChecker.AccessLevel.Edit, true, out authorizationCode))
         {
             return result;
         }
@@ -50,7 +50,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
         if (codeEdit.Text.Trim().Equals(string.Empty))
         {
             mSg = StringTable.ains(1114699216);
-            MessageBox.Show(mSg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(mSg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             codeEdit.Focus();
             // Restores the captured text after focusing the editor.
             codeEdit.EditValue = entryNumber;
@@ -60,7 +60,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
         if (dateEdit.EditValue == null)
         {
             mSg = StringTable.ains(1114699253);
-            MessageBox.Show(mSg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(mSg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             dateEdit.Focus();
             return result;
         }
@@ -68,7 +68,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
         if (Convert.ToString(accountLookup.EditValue).Trim().Equals(string.Empty))
         {
             mSg = StringTable.ains(1115387316);
-            MessageBox.Show(mSg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(mSg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             accountLookup.Focus();
             return result;
         }
@@ -76,7 +76,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
         if (categoryCombo.EditValue == null)
         {
             mSg = StringTable.ains(1114698445);
-            MessageBox.Show(mSg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(mSg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             categoryCombo.Focus();
             return result;
         }
@@ -86,7 +86,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
         if (quantityTotal <= decimal.Zero)
         {
             mSg = StringTable.ains(1115524550);
-            MessageBox.Show(mSg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(mSg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return result;
         }
 
@@ -95,7 +95,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
         if (quantityTotal > valueTotal)
         {
             mSg = StringTable.ains(1115524491);
-            MessageBox.Show(mSg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(mSg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return result;
         }
 
@@ -105,7 +105,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
         if (detailTable == null)
         {
             mSg = StringTable.ains(1114645555);
-            MessageBox.Show(mSg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(mSg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             detailGrid.Focus();
             return result;
         }
@@ -113,7 +113,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
         if (detailTable.Rows.Count == 0)
         {
             mSg = StringTable.ains(1114645555);
-            MessageBox.Show(mSg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(mSg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             detailGrid.Focus();
             return result;
         }
@@ -131,7 +131,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                     if (!allowed)
                     {
                         mSg = StringTable.ains(1115372171) + categoryComboEdit.EditValue.ToString() + StringTable.ains(1115372361);
-                        MessageBox.Show(mSg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        MessageBox.Show(mSg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return result;
                     }
                 }
@@ -143,7 +143,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 if (!allowed)
                 {
                     mSg = StringTable.ains(1115372171) + categoryComboEdit.EditValue.ToString() + StringTable.ains(1115372361);
-                    MessageBox.Show(mSg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(mSg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return result;
                 }
             }
@@ -165,20 +165,20 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
 
             // The number must be unused in both the header table and the table named by
             // headerText. A status of 1 means the number is already taken.
-            status = database.aocl(formTitle, StringTable.ains(1114679816), entryNumber);
+            status = database.RecordExists(formTitle, StringTable.ains(1114679816), entryNumber);
             if (status == 1)
             {
                 mSg = string.Format(StringTable.ains(1114698582), entryNumber);
-                MessageBox.Show(mSg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(mSg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 codeEdit.Focus();
                 return result;
             }
 
-            status = database.aocl(headerText, StringTable.ains(1114679816), entryNumber);
+            status = database.RecordExists(headerText, StringTable.ains(1114679816), entryNumber);
             if (status == 1)
             {
                 mSg = string.Format(StringTable.ains(1114698582), entryNumber);
-                MessageBox.Show(mSg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(mSg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 codeEdit.Focus();
                 return result;
             }
@@ -204,59 +204,59 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
             // The header insert is only queued here. The lines, postings and journal are added to
             // the same batch before it is sent.
             query = new RecordWriter3();
-            query.ojd();
-            query.ojc(RecordWriter3.BatchAction.Insert, formTitle);
-            query.ojd(StringTable.ains(1114679816), entryNumber);
-            query.ojd(StringTable.ains(1114698511), codeBox.EditValue);
-            query.ojd(StringTable.ains(1115361941), categoryComboEdit.EditValue);
-            query.ojd(StringTable.ains(1114686090), entryDate);
-            query.ojd(StringTable.ains(1114682231), currentMode);
-            query.ojd(StringTable.ains(1114698741), accountLookup.EditValue);
-            query.ojd(StringTable.ains(1115372528), descriptionEdit.EditValue);
-            query.ojd(StringTable.ains(1114641069), categoryCombo.EditValue);
-            query.ojd(StringTable.ains(1114698528), factorBox.EditValue);
-            query.ojd(StringTable.ains(1114686122), noteEdit.EditValue.ToString());
-            query.ojd(StringTable.ains(1115372513), totalQuantity);
-            query.ojd(StringTable.ains(1115372433), totalValue);
-            query.ojd(StringTable.ains(1114645807), amountEdit.EditValue);
-            query.ojd(StringTable.ains(1115372470), amountEdit.EditValue);
-            query.ojd(StringTable.ains(1114698696), categoryEdit.EditValue);
-            query.ojd(StringTable.ains(1114681700), DateTime.Now);
-            query.ojd(StringTable.ains(1115372455), companySettingTwo);
-            query.ojd(StringTable.ains(1115417890), filterCriteria);
-            query.ojd(StringTable.ains(1114698692), AppSettings.aoik);
-            query.ojd(StringTable.ains(1114928486), ValueConverter.aopd());
-            query.ojd(StringTable.ains(1114887335), distributionModeBox.EditValue);
+            query.Reset();
+            query.Begin(RecordWriter3.BatchAction.Insert, formTitle);
+            query.SetValue(StringTable.ains(1114679816), entryNumber);
+            query.SetValue(StringTable.ains(1114698511), codeBox.EditValue);
+            query.SetValue(StringTable.ains(1115361941), categoryComboEdit.EditValue);
+            query.SetValue(StringTable.ains(1114686090), entryDate);
+            query.SetValue(StringTable.ains(1114682231), currentMode);
+            query.SetValue(StringTable.ains(1114698741), accountLookup.EditValue);
+            query.SetValue(StringTable.ains(1115372528), descriptionEdit.EditValue);
+            query.SetValue(StringTable.ains(1114641069), categoryCombo.EditValue);
+            query.SetValue(StringTable.ains(1114698528), factorBox.EditValue);
+            query.SetValue(StringTable.ains(1114686122), noteEdit.EditValue.ToString());
+            query.SetValue(StringTable.ains(1115372513), totalQuantity);
+            query.SetValue(StringTable.ains(1115372433), totalValue);
+            query.SetValue(StringTable.ains(1114645807), amountEdit.EditValue);
+            query.SetValue(StringTable.ains(1115372470), amountEdit.EditValue);
+            query.SetValue(StringTable.ains(1114698696), categoryEdit.EditValue);
+            query.SetValue(StringTable.ains(1114681700), DateTime.Now);
+            query.SetValue(StringTable.ains(1115372455), companySettingTwo);
+            query.SetValue(StringTable.ains(1115417890), filterCriteria);
+            query.SetValue(StringTable.ains(1114698692), AppSettings.aoik);
+            query.SetValue(StringTable.ains(1114928486), ValueConverter.GetMachineName());
+            query.SetValue(StringTable.ains(1114887335), distributionModeBox.EditValue);
             // The authorization column is written only when the rights check returned a code.
             if (!string.IsNullOrEmpty(authorizationCode))
             {
-                query.ojd(StringTable.ains(1114698643), authorizationCode);
+                query.SetValue(StringTable.ains(1114698643), authorizationCode);
             }
 
-            query.ojf();
+            query.EndCommand();
             if (!isSilent)
             {
                 // Progress runs from 20 up to 80 across the lines and is shown only when not
                 // silent.
-                ValueConverter.awcd(20);
+                ValueConverter.SetProgress(20);
             }
 
             foreach (DataRow row in detailTable.Rows)
             {
-                string itemCode = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
-                string unitCode = ValueConverter.awcr(row[StringTable.ains(1114663655)]);
-                decimal quantity = ValueConverter.awct(row[StringTable.ains(1114698715)]);
-                string lineMode = ValueConverter.awcr(row[StringTable.ains(1114682231)]);
-                ValueConverter.awcr(row[StringTable.ains(1115372032)]);
+                string itemCode = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
+                string unitCode = ValueConverter.ToText(row[StringTable.ains(1114663655)]);
+                decimal quantity = ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]);
+                string lineMode = ValueConverter.ToText(row[StringTable.ains(1114682231)]);
+                ValueConverter.ToText(row[StringTable.ains(1115372032)]);
                 // The line key is the voucher number followed by the row key, so keys stay unique
                 // across vouchers.
-                string lineKey = entryNumber + ValueConverter.awcr(row[StringTable.ains(1114679833)]);
-                decimal lineFactor = ValueConverter.awct(row[StringTable.ains(1115372093)]);
-                decimal conversion = ValueConverter.awct(row[StringTable.ains(1115524478)]);
+                string lineKey = entryNumber + ValueConverter.ToText(row[StringTable.ains(1114679833)]);
+                decimal lineFactor = ValueConverter.ToDecimal(row[StringTable.ains(1115372093)]);
+                decimal conversion = ValueConverter.ToDecimal(row[StringTable.ains(1115524478)]);
                 decimal lineAmount = default(decimal);
                 decimal lineTotal = default(decimal);
                 decimal unitPrice = default(decimal);
-                lineAmount = LoadAmountByCodes(ref query, ValueConverter.awcr(row[StringTable.ains(1115372050)]), descriptionEdit.Text.Trim(), ValueConverter.awcr(row[StringTable.ains(1114663214)]));
+                lineAmount = LoadAmountByCodes(ref query, ValueConverter.ToText(row[StringTable.ains(1115372050)]), descriptionEdit.Text.Trim(), ValueConverter.ToText(row[StringTable.ains(1114663214)]));
                 decimal firstExtra = default(decimal);
                 decimal secondExtra = default(decimal);
                 string postingKey = lineKey;
@@ -271,57 +271,57 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                     lineTotal = Math.Round(lineTotal, AppSettings.aohd);
                 }
 
-                query.ojc(RecordWriter3.BatchAction.Insert, detailStatement);
-                query.ojd(StringTable.ains(1114679833), lineKey);
-                query.ojd(StringTable.ains(1114698683), ValueConverter.awcu(row[StringTable.ains(1114698683)]));
-                query.ojd(StringTable.ains(1114679816), entryNumber);
-                query.ojd(StringTable.ains(1114663675), ValueConverter.awcr(row[StringTable.ains(1114663675)]));
-                query.ojd(StringTable.ains(1114698715), ValueConverter.awct(row[StringTable.ains(1114698715)]));
-                query.ojd(StringTable.ains(1115372148), ValueConverter.awct(row[StringTable.ains(1115372148)]));
-                query.ojd(StringTable.ains(1115524478), ValueConverter.awct(row[StringTable.ains(1115524478)]));
-                query.ojd(StringTable.ains(1114663655), ValueConverter.awcr(row[StringTable.ains(1114663655)]));
-                query.ojd(StringTable.ains(1114663786), unitPrice);
-                query.ojd(StringTable.ains(1114760780), 0);
-                query.ojd(StringTable.ains(1114637804), lineTotal);
-                query.ojd(StringTable.ains(1114760759), 0);
-                query.ojd(StringTable.ains(1114681700), DateTime.Now);
-                query.ojd(StringTable.ains(1115372050), ValueConverter.awcr(row[StringTable.ains(1115372050)]));
-                query.ojd(StringTable.ains(1115415788), ValueConverter.awcr(row[StringTable.ains(1115415788)]));
-                query.ojd(StringTable.ains(1114959212), lineFactor);
-                query.ojd(StringTable.ains(1114887458), ValueConverter.aopc(row[StringTable.ains(1114887458)]));
-                query.ojd(StringTable.ains(1114771203), ValueConverter.awcr(row[StringTable.ains(1114771203)]));
-                query.ojf();
-                ValueConverter.awct(row[StringTable.ains(1114698715)]);
-                ValueConverter.awct(row[StringTable.ains(1115372148)]);
-                ValueConverter.awct(row[StringTable.ains(1115524478)]);
-                ValueConverter.awct(row[StringTable.ains(1115524478)]);
+                query.Begin(RecordWriter3.BatchAction.Insert, detailStatement);
+                query.SetValue(StringTable.ains(1114679833), lineKey);
+                query.SetValue(StringTable.ains(1114698683), ValueConverter.ToInt(row[StringTable.ains(1114698683)]));
+                query.SetValue(StringTable.ains(1114679816), entryNumber);
+                query.SetValue(StringTable.ains(1114663675), ValueConverter.ToText(row[StringTable.ains(1114663675)]));
+                query.SetValue(StringTable.ains(1114698715), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]));
+                query.SetValue(StringTable.ains(1115372148), ValueConverter.ToDecimal(row[StringTable.ains(1115372148)]));
+                query.SetValue(StringTable.ains(1115524478), ValueConverter.ToDecimal(row[StringTable.ains(1115524478)]));
+                query.SetValue(StringTable.ains(1114663655), ValueConverter.ToText(row[StringTable.ains(1114663655)]));
+                query.SetValue(StringTable.ains(1114663786), unitPrice);
+                query.SetValue(StringTable.ains(1114760780), 0);
+                query.SetValue(StringTable.ains(1114637804), lineTotal);
+                query.SetValue(StringTable.ains(1114760759), 0);
+                query.SetValue(StringTable.ains(1114681700), DateTime.Now);
+                query.SetValue(StringTable.ains(1115372050), ValueConverter.ToText(row[StringTable.ains(1115372050)]));
+                query.SetValue(StringTable.ains(1115415788), ValueConverter.ToText(row[StringTable.ains(1115415788)]));
+                query.SetValue(StringTable.ains(1114959212), lineFactor);
+                query.SetValue(StringTable.ains(1114887458), ValueConverter.FromDbNull(row[StringTable.ains(1114887458)]));
+                query.SetValue(StringTable.ains(1114771203), ValueConverter.ToText(row[StringTable.ains(1114771203)]));
+                query.EndCommand();
+                ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]);
+                ValueConverter.ToDecimal(row[StringTable.ains(1115372148)]);
+                ValueConverter.ToDecimal(row[StringTable.ains(1115524478)]);
+                ValueConverter.ToDecimal(row[StringTable.ains(1115524478)]);
                 totalAmount += lineTotal;
                 // Standard mode posts both the price movement and the stock movement. Extended
                 // mode posts only the price entry, and any other mode posts neither.
                 if (AppSettings.aoop == AppSettings.PostingMode.Standard)
                 {
-                    amountCalculator.urd(postingKey, entryNumber, entryDate, currentMode, categoryComboEdit.Text, ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), unitPrice, firstExtra, secondExtra, lineFactor, ref query);
-                    amountCalculator.urd(itemCode, categoryComboEdit.Text, unitCode, quantity, lineFactor, lineMode, false, ref query);
+                    amountCalculator.urd(postingKey, entryNumber, entryDate, currentMode, categoryComboEdit.Text, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), unitPrice, firstExtra, secondExtra, lineFactor, ref query);
+                    amountCalculator.PostBalance(itemCode, categoryComboEdit.Text, unitCode, quantity, lineFactor, lineMode, false, ref query);
                 }
                 else if (AppSettings.aoop == AppSettings.PostingMode.Extended)
                 {
-                    amountCalculator.urd(postingKey, entryNumber, entryDate, currentMode, categoryComboEdit.Text, ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), unitPrice, firstExtra, secondExtra, ref query);
+                    amountCalculator.urd(postingKey, entryNumber, entryDate, currentMode, categoryComboEdit.Text, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), unitPrice, firstExtra, secondExtra, ref query);
                 }
 
-                amountCalculator.ure(ValueConverter.awcr(row[StringTable.ains(1115372050)]), descriptionEdit.Text, ValueConverter.awcr(row[StringTable.ains(1114663675)]), ValueConverter.awct(row[StringTable.ains(1115372148)]), decimal.Zero, ValueConverter.awct(row[StringTable.ains(1114698715)]), ref query);
+                amountCalculator.ure(ValueConverter.ToText(row[StringTable.ains(1115372050)]), descriptionEdit.Text, ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1115372148)]), decimal.Zero, ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ref query);
                 processed++;
                 if (!isSilent)
                 {
-                    ValueConverter.aopc(detailTable.Rows.Count, processed, 20, 80);
+                    ValueConverter.UpdateProgress(detailTable.Rows.Count, processed, 20, 80);
                 }
             }
 
             // Overwrites both header amount columns, which were first written from amountEdit,
             // with the sum of the rounded line totals computed in this loop.
-            query.ojc(RecordWriter3.BatchAction.Update, formTitle);
-            query.ojd(StringTable.ains(1114645807), totalAmount);
-            query.ojd(StringTable.ains(1115372470), totalAmount);
-            query.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), entryNumber, string.Empty);
+            query.Begin(RecordWriter3.BatchAction.Update, formTitle);
+            query.SetValue(StringTable.ains(1114645807), totalAmount);
+            query.SetValue(StringTable.ains(1115372470), totalAmount);
+            query.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), entryNumber, string.Empty);
             // When the number on screen differs from the last saved number, references are moved
             // from the old number to the new one inside the same batch.
             if (!documentNumber.Equals(entryNumber))
@@ -343,14 +343,14 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
             lineCounter = 0;
             // Queued writes are only sent here. The status returned decides success, and 0 means
             // the batch succeeded.
-            status = query.ojc(out errorText);
+            status = query.Execute(out errorText);
             // The writer is dropped after sending. A new one is built on the next save.
             query = null;
             if (status == 0)
             {
                 if (!isSilent)
                 {
-                    NoOpHelper.aayf(NoOpHelper.AuditAction.EntryVoucher, currentMode, StringTable.ains(1115523661), string.Empty, entryNumber, NoOpHelper.AuditSource.New, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, authorizationCode);
+                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.EntryVoucher, currentMode, StringTable.ains(1115523661), string.Empty, entryNumber, NoOpHelper.AuditSource.New, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, authorizationCode);
                 }
 
                 result = 0;
@@ -376,7 +376,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                         }
                     }
 
-                    MessageBox.Show(mSg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show(mSg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
 
                 // The form becomes read-only only after a successful commit. On failure it stays
@@ -386,7 +386,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 CloseOpenDependents();
                 if (!isSilent)
                 {
-                    ValueConverter.aope(UiHelper.arsu);
+                    ValueConverter.ShowStatus(UiHelper.LocalizedText19);
                 }
             }
             else
@@ -403,7 +403,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 mSg = string.Format(StringTable.ains(1115366870), entryNumber);
                 if (showMessage)
                 {
-                    ErrorReporter.qbz(mSg, errorText);
+                    ErrorReporter.Show(mSg, errorText);
                 }
             }
         }
@@ -417,7 +417,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 message = mSg;
                 if (!isSilent)
                 {
-                    MessageBox.Show(mSg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(mSg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     codeEdit.Focus();
                 }
 
@@ -426,11 +426,11 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
 
             // A status of 0 means the voucher no longer exists, so the form is cleared (Locked) and
             // nothing is written.
-            status = database.aocl(formTitle, StringTable.ains(1114679816), documentNumber);
+            status = database.RecordExists(formTitle, StringTable.ains(1114679816), documentNumber);
             if (status == 0)
             {
                 mSg = string.Format(StringTable.ains(1114697974), documentNumber);
-                MessageBox.Show(mSg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(mSg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 editState = ValueConverter.EditMode.Locked;
                 ApplyModeState();
                 return result;
@@ -440,20 +440,20 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
             // always allowed.
             if (!entryNumber.Equals(documentNumber))
             {
-                status = database.aocl(formTitle, StringTable.ains(1114679816), entryNumber);
+                status = database.RecordExists(formTitle, StringTable.ains(1114679816), entryNumber);
                 if (status == 1)
                 {
                     mSg = string.Format(StringTable.ains(1114698582), entryNumber);
-                    MessageBox.Show(mSg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(mSg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     codeEdit.Focus();
                     return result;
                 }
 
-                status = database.aocl(headerText, StringTable.ains(1114679816), entryNumber);
+                status = database.RecordExists(headerText, StringTable.ains(1114679816), entryNumber);
                 if (status == 1)
                 {
                     mSg = string.Format(StringTable.ains(1114698582), entryNumber);
-                    MessageBox.Show(mSg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(mSg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     codeEdit.Focus();
                     return result;
                 }
@@ -476,65 +476,65 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 message = mSg;
                 if (showMessage)
                 {
-                    MessageBox.Show(mSg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(mSg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
 
                 return result;
             }
 
             editQuery = new RecordWriter3();
-            editQuery.ojd();
-            editQuery.ojc(RecordWriter3.BatchAction.Update, formTitle);
-            editQuery.ojd(StringTable.ains(1114679816), entryNumber);
-            editQuery.ojd(StringTable.ains(1114686090), entryDate);
-            editQuery.ojd(StringTable.ains(1114682231), currentMode);
-            editQuery.ojd(StringTable.ains(1114698741), accountLookup.EditValue);
-            editQuery.ojd(StringTable.ains(1115372528), descriptionEdit.EditValue);
-            editQuery.ojd(StringTable.ains(1114641069), categoryCombo.EditValue);
-            editQuery.ojd(StringTable.ains(1114698528), factorBox.EditValue);
-            editQuery.ojd(StringTable.ains(1115361941), categoryComboEdit.EditValue);
-            editQuery.ojd(StringTable.ains(1114686122), noteEdit.EditValue.ToString());
-            editQuery.ojd(StringTable.ains(1115372513), totalQuantity);
-            editQuery.ojd(StringTable.ains(1115372433), totalValue);
-            editQuery.ojd(StringTable.ains(1114645807), amountEdit.EditValue);
-            editQuery.ojd(StringTable.ains(1115372470), amountEdit.EditValue);
+            editQuery.Reset();
+            editQuery.Begin(RecordWriter3.BatchAction.Update, formTitle);
+            editQuery.SetValue(StringTable.ains(1114679816), entryNumber);
+            editQuery.SetValue(StringTable.ains(1114686090), entryDate);
+            editQuery.SetValue(StringTable.ains(1114682231), currentMode);
+            editQuery.SetValue(StringTable.ains(1114698741), accountLookup.EditValue);
+            editQuery.SetValue(StringTable.ains(1115372528), descriptionEdit.EditValue);
+            editQuery.SetValue(StringTable.ains(1114641069), categoryCombo.EditValue);
+            editQuery.SetValue(StringTable.ains(1114698528), factorBox.EditValue);
+            editQuery.SetValue(StringTable.ains(1115361941), categoryComboEdit.EditValue);
+            editQuery.SetValue(StringTable.ains(1114686122), noteEdit.EditValue.ToString());
+            editQuery.SetValue(StringTable.ains(1115372513), totalQuantity);
+            editQuery.SetValue(StringTable.ains(1115372433), totalValue);
+            editQuery.SetValue(StringTable.ains(1114645807), amountEdit.EditValue);
+            editQuery.SetValue(StringTable.ains(1115372470), amountEdit.EditValue);
             // The category and timestamp columns are written only for interactive saves; silent
             // saves leave them as stored.
             if (!isSilent)
             {
-                editQuery.ojd(StringTable.ains(1114698111), categoryEdit.EditValue);
-                editQuery.ojd(StringTable.ains(1114681700), DateTime.Now);
+                editQuery.SetValue(StringTable.ains(1114698111), categoryEdit.EditValue);
+                editQuery.SetValue(StringTable.ains(1114681700), DateTime.Now);
             }
 
-            editQuery.ojd(StringTable.ains(1115372455), companySettingTwo);
-            editQuery.ojd(StringTable.ains(1115417890), filterCriteria);
-            editQuery.ojd(StringTable.ains(1114887335), distributionModeBox.EditValue);
+            editQuery.SetValue(StringTable.ains(1115372455), companySettingTwo);
+            editQuery.SetValue(StringTable.ains(1115417890), filterCriteria);
+            editQuery.SetValue(StringTable.ains(1114887335), distributionModeBox.EditValue);
             if (!string.IsNullOrEmpty(authorizationCode))
             {
-                editQuery.ojd(StringTable.ains(1114698643), authorizationCode);
+                editQuery.SetValue(StringTable.ains(1114698643), authorizationCode);
             }
 
             // The row is matched on documentNumber, the number it was last saved under, while
             // entryNumber is written as the new value. This lets a renumbered voucher keep its
             // row.
-            editQuery.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), documentNumber, string.Empty);
-            editQuery.ojf();
+            editQuery.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), documentNumber, string.Empty);
+            editQuery.EndCommand();
             // Resets the status so a leftover value from the duplicate checks does not carry into
             // the commit result.
             status = 0;
             if (!isSilent)
             {
-                ValueConverter.awcd(20);
+                ValueConverter.SetProgress(20);
             }
 
             string detailQuery = StringTable.ains(1115523691);
             DataTable savedDetails = null;
             // Loads the lines as last saved. A non-zero return stops the save with -1, and
             // everything queued in editQuery so far is dropped without being sent.
-            editQuery.ojc(RecordWriter3.BatchAction.Select);
-            editQuery.ojc(detailQuery);
-            editQuery.ojd(StringTable.ains(1114679816), documentNumber);
-            if (editQuery.ojc(ref savedDetails) > 0)
+            editQuery.Begin(RecordWriter3.BatchAction.Select);
+            editQuery.SetSql(detailQuery);
+            editQuery.SetValue(StringTable.ains(1114679816), documentNumber);
+            if (editQuery.Run(ref savedDetails) > 0)
             {
                 return result;
             }
@@ -547,48 +547,48 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 // below.
                 foreach (DataRow savedRow in savedDetails.Rows)
                 {
-                    string savedKey = ValueConverter.awcr(savedRow[StringTable.ains(1114679833)]);
-                    if (ValueConverter.aopd(detailTable, StringTable.ains(1114679833), savedKey) == -1)
+                    string savedKey = ValueConverter.ToText(savedRow[StringTable.ains(1114679833)]);
+                    if (ValueConverter.FindRowIndex(detailTable, StringTable.ains(1114679833), savedKey) == -1)
                     {
-                        DataRow removedRow = ValueConverter.awcl(savedDetails, StringTable.ains(1114679833), savedKey);
-                        decimal removedQuantity = ValueConverter.awct(removedRow[StringTable.ains(1114698715)]);
-                        string removedMode = ValueConverter.awcr(savedRow[StringTable.ains(1114682231)]);
+                        DataRow removedRow = ValueConverter.FindRow(savedDetails, StringTable.ains(1114679833), savedKey);
+                        decimal removedQuantity = ValueConverter.ToDecimal(removedRow[StringTable.ains(1114698715)]);
+                        string removedMode = ValueConverter.ToText(savedRow[StringTable.ains(1114682231)]);
                         if (currentMode.Equals(DocumentTypes.afxr) || currentMode.Equals(DocumentTypes.afxs))
                         {
-                            amountCalculator.urd(ValueConverter.awcr(removedRow[StringTable.ains(1115372050)]), descriptionEdit.Text, ValueConverter.awcr(savedRow[StringTable.ains(1114663675)]), ValueConverter.awct(removedRow[StringTable.ains(1115372148)]), removedQuantity, decimal.Zero, ref editQuery);
+                            amountCalculator.PostBalance(ValueConverter.ToText(removedRow[StringTable.ains(1115372050)]), descriptionEdit.Text, ValueConverter.ToText(savedRow[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(removedRow[StringTable.ains(1115372148)]), removedQuantity, decimal.Zero, ref editQuery);
                         }
                         else if (currentMode.Equals(DocumentTypes.afxx) || currentMode.Equals(DocumentTypes.afxy))
                         {
-                            amountCalculator.ure(ValueConverter.awcr(removedRow[StringTable.ains(1115372050)]), descriptionEdit.Text, ValueConverter.awcr(savedRow[StringTable.ains(1114663675)]), ValueConverter.awct(removedRow[StringTable.ains(1115372148)]), removedQuantity, decimal.Zero, ref editQuery);
+                            amountCalculator.ure(ValueConverter.ToText(removedRow[StringTable.ains(1115372050)]), descriptionEdit.Text, ValueConverter.ToText(savedRow[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(removedRow[StringTable.ains(1115372148)]), removedQuantity, decimal.Zero, ref editQuery);
                         }
 
-                        amountCalculator.urh(ValueConverter.awcr(savedRow[StringTable.ains(1114679816)]), ValueConverter.awcr(savedRow[StringTable.ains(1114663675)]), ValueConverter.awcr(savedRow[StringTable.ains(1114679833)]), currentMode, ref editQuery);
+                        amountCalculator.urh(ValueConverter.ToText(savedRow[StringTable.ains(1114679816)]), ValueConverter.ToText(savedRow[StringTable.ains(1114663675)]), ValueConverter.ToText(savedRow[StringTable.ains(1114679833)]), currentMode, ref editQuery);
                         if (AppSettings.aoop == AppSettings.PostingMode.Standard)
                         {
                             // The saved quantity is multiplied by -1, so this call takes back the
                             // stock the removed line had added. For example, a saved quantity of 4
                             // is posted as -4.
-                            amountCalculator.urd(ValueConverter.awcr(savedRow[StringTable.ains(1114663675)]), paymentMode, ValueConverter.awcr(savedRow[StringTable.ains(1114663655)]), decimal.MinusOne * ValueConverter.awct(savedRow[StringTable.ains(1114698715)]), ValueConverter.awct(savedRow[StringTable.ains(1114959212)]), removedMode, false, ref editQuery);
+                            amountCalculator.PostBalance(ValueConverter.ToText(savedRow[StringTable.ains(1114663675)]), paymentMode, ValueConverter.ToText(savedRow[StringTable.ains(1114663655)]), decimal.MinusOne * ValueConverter.ToDecimal(savedRow[StringTable.ains(1114698715)]), ValueConverter.ToDecimal(savedRow[StringTable.ains(1114959212)]), removedMode, false, ref editQuery);
                             amountCalculator.urd(savedKey, entryNumber, currentMode, PriceCalculator3.PostingKind.Reverse, ref editQuery);
                         }
                         else if (AppSettings.aoop == AppSettings.PostingMode.Extended)
                         {
                             // The net price is the stored price minus the amount calculated from
                             // it and the second stored value.
-                            decimal netPrice = ValueConverter.awct(savedRow[StringTable.ains(1114666594)]) - amountCalculator.urd(ValueConverter.awct(savedRow[StringTable.ains(1114666594)]), ValueConverter.awct(savedRow[StringTable.ains(1114887345)]), (string)null);
-                            decimal discount = ValueConverter.awct(savedRow[StringTable.ains(1114887407)]);
-                            string warehouse = ValueConverter.awcr(savedRow[StringTable.ains(1114663403)]);
-                            string reference = ValueConverter.awcr(savedRow[StringTable.ains(1114663214)]);
-                            decimal rate = ValueConverter.awct(savedRow[StringTable.ains(1114679962)]);
+                            decimal netPrice = ValueConverter.ToDecimal(savedRow[StringTable.ains(1114666594)]) - amountCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(savedRow[StringTable.ains(1114666594)]), ValueConverter.ToDecimal(savedRow[StringTable.ains(1114887345)]), (string)null);
+                            decimal discount = ValueConverter.ToDecimal(savedRow[StringTable.ains(1114887407)]);
+                            string warehouse = ValueConverter.ToText(savedRow[StringTable.ains(1114663403)]);
+                            string reference = ValueConverter.ToText(savedRow[StringTable.ains(1114663214)]);
+                            decimal rate = ValueConverter.ToDecimal(savedRow[StringTable.ains(1114679962)]);
                             amountCalculator.urd(savedKey, entryNumber, paymentMode, reference, rate, warehouse, netPrice, discount, ref editQuery);
                         }
 
-                        editQuery.ojc(RecordWriter3.BatchAction.Delete, detailStatement);
-                        editQuery.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), savedKey, string.Empty);
-                        editQuery.ojf();
+                        editQuery.Begin(RecordWriter3.BatchAction.Delete, detailStatement);
+                        editQuery.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), savedKey, string.Empty);
+                        editQuery.EndCommand();
                         if (!isSilent)
                         {
-                            ValueConverter.aopc(detailTable.Rows.Count, processed, 20, 20);
+                            ValueConverter.UpdateProgress(detailTable.Rows.Count, processed, 20, 20);
                         }
                     }
                 }
@@ -599,34 +599,34 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 processed = 0;
                 foreach (DataRow row in detailTable.Rows)
                 {
-                    string lineKey = ValueConverter.awcr(row[StringTable.ains(1114679833)]);
+                    string lineKey = ValueConverter.ToText(row[StringTable.ains(1114679833)]);
                     // A row carrying this status marker is compared with its saved version. The
                     // old quantity, unit and factor are reversed and the new ones posted in a
                     // single call.
-                    if (ValueConverter.awcr(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642200)))
+                    if (ValueConverter.ToText(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642200)))
                     {
-                        DataRow previousRow = ValueConverter.awcl(savedDetails, StringTable.ains(1114679833), lineKey);
-                        string sourceCode = ValueConverter.awcr(row[StringTable.ains(1115372050)]);
-                        string oldItemCode = ValueConverter.awcr(previousRow[StringTable.ains(1114663675)]);
-                        string newItemCode = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
-                        string oldUnit = ValueConverter.awcr(previousRow[StringTable.ains(1114663655)]);
-                        string newUnit = ValueConverter.awcr(row[StringTable.ains(1114663655)]);
-                        decimal oldQuantity = ValueConverter.awct(previousRow[StringTable.ains(1114698715)]);
-                        decimal newQuantity = ValueConverter.awct(row[StringTable.ains(1114698715)]);
-                        string lineMode = ValueConverter.awcr(row[StringTable.ains(1114682231)]);
-                        ValueConverter.awcr(row[StringTable.ains(1115372032)]);
-                        decimal oldFactor = ValueConverter.awct(previousRow[StringTable.ains(1114959212)]);
-                        decimal lineFactor = ValueConverter.awct(row[StringTable.ains(1115372093)]);
-                        decimal conversion = ValueConverter.awct(row[StringTable.ains(1115524478)]);
+                        DataRow previousRow = ValueConverter.FindRow(savedDetails, StringTable.ains(1114679833), lineKey);
+                        string sourceCode = ValueConverter.ToText(row[StringTable.ains(1115372050)]);
+                        string oldItemCode = ValueConverter.ToText(previousRow[StringTable.ains(1114663675)]);
+                        string newItemCode = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
+                        string oldUnit = ValueConverter.ToText(previousRow[StringTable.ains(1114663655)]);
+                        string newUnit = ValueConverter.ToText(row[StringTable.ains(1114663655)]);
+                        decimal oldQuantity = ValueConverter.ToDecimal(previousRow[StringTable.ains(1114698715)]);
+                        decimal newQuantity = ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]);
+                        string lineMode = ValueConverter.ToText(row[StringTable.ains(1114682231)]);
+                        ValueConverter.ToText(row[StringTable.ains(1115372032)]);
+                        decimal oldFactor = ValueConverter.ToDecimal(previousRow[StringTable.ains(1114959212)]);
+                        decimal lineFactor = ValueConverter.ToDecimal(row[StringTable.ains(1115372093)]);
+                        decimal conversion = ValueConverter.ToDecimal(row[StringTable.ains(1115524478)]);
                         decimal lineAmount = default(decimal);
                         decimal lineTotal = default(decimal);
                         decimal unitPrice = default(decimal);
-                        lineAmount = LoadAmountByCodes(ref editQuery, ValueConverter.awcr(row[StringTable.ains(1115372050)]), descriptionEdit.Text.Trim(), ValueConverter.awcr(row[StringTable.ains(1114663214)]));
+                        lineAmount = LoadAmountByCodes(ref editQuery, ValueConverter.ToText(row[StringTable.ains(1115372050)]), descriptionEdit.Text.Trim(), ValueConverter.ToText(row[StringTable.ains(1114663214)]));
                         decimal firstExtra = default(decimal);
                         decimal secondExtra = default(decimal);
                         // Postings for an existing row use the key stored in the row, not the key
                         // built from the voucher number.
-                        string postingKey = ValueConverter.awcr(row[StringTable.ains(1114644440)]);
+                        string postingKey = ValueConverter.ToText(row[StringTable.ains(1114644440)]);
                         if (newQuantity > decimal.Zero)
                         {
                             unitPrice = lineAmount / conversion;
@@ -634,27 +634,27 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                             lineTotal = Math.Round(lineTotal, AppSettings.aohd);
                         }
 
-                        editQuery.ojc(RecordWriter3.BatchAction.Update, detailStatement);
-                        editQuery.ojd(StringTable.ains(1114679833), lineKey);
-                        editQuery.ojd(StringTable.ains(1114679816), entryNumber);
-                        editQuery.ojd(StringTable.ains(1114698683), ValueConverter.awcu(row[StringTable.ains(1114698683)]));
-                        editQuery.ojd(StringTable.ains(1114663675), ValueConverter.awcr(row[StringTable.ains(1114663675)]));
-                        editQuery.ojd(StringTable.ains(1114698715), ValueConverter.awct(row[StringTable.ains(1114698715)]));
-                        editQuery.ojd(StringTable.ains(1115372148), ValueConverter.awct(row[StringTable.ains(1115372148)]));
-                        editQuery.ojd(StringTable.ains(1115524478), ValueConverter.awct(row[StringTable.ains(1115524478)]));
-                        editQuery.ojd(StringTable.ains(1114663655), ValueConverter.awcr(row[StringTable.ains(1114663655)]));
-                        editQuery.ojd(StringTable.ains(1114663786), unitPrice);
-                        editQuery.ojd(StringTable.ains(1114760780), 0);
-                        editQuery.ojd(StringTable.ains(1114637804), lineTotal);
-                        editQuery.ojd(StringTable.ains(1114760759), 0);
-                        editQuery.ojd(StringTable.ains(1114681700), DateTime.Now);
-                        editQuery.ojd(StringTable.ains(1115372050), sourceCode);
-                        editQuery.ojd(StringTable.ains(1115415788), ValueConverter.awcr(row[StringTable.ains(1115415788)]));
-                        editQuery.ojd(StringTable.ains(1114959212), lineFactor);
-                        editQuery.ojd(StringTable.ains(1114887458), ValueConverter.aopc(row[StringTable.ains(1114887458)]));
-                        editQuery.ojd(StringTable.ains(1114771203), ValueConverter.awcr(row[StringTable.ains(1114771203)]));
-                        editQuery.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), lineKey, string.Empty);
-                        editQuery.ojf();
+                        editQuery.Begin(RecordWriter3.BatchAction.Update, detailStatement);
+                        editQuery.SetValue(StringTable.ains(1114679833), lineKey);
+                        editQuery.SetValue(StringTable.ains(1114679816), entryNumber);
+                        editQuery.SetValue(StringTable.ains(1114698683), ValueConverter.ToInt(row[StringTable.ains(1114698683)]));
+                        editQuery.SetValue(StringTable.ains(1114663675), ValueConverter.ToText(row[StringTable.ains(1114663675)]));
+                        editQuery.SetValue(StringTable.ains(1114698715), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]));
+                        editQuery.SetValue(StringTable.ains(1115372148), ValueConverter.ToDecimal(row[StringTable.ains(1115372148)]));
+                        editQuery.SetValue(StringTable.ains(1115524478), ValueConverter.ToDecimal(row[StringTable.ains(1115524478)]));
+                        editQuery.SetValue(StringTable.ains(1114663655), ValueConverter.ToText(row[StringTable.ains(1114663655)]));
+                        editQuery.SetValue(StringTable.ains(1114663786), unitPrice);
+                        editQuery.SetValue(StringTable.ains(1114760780), 0);
+                        editQuery.SetValue(StringTable.ains(1114637804), lineTotal);
+                        editQuery.SetValue(StringTable.ains(1114760759), 0);
+                        editQuery.SetValue(StringTable.ains(1114681700), DateTime.Now);
+                        editQuery.SetValue(StringTable.ains(1115372050), sourceCode);
+                        editQuery.SetValue(StringTable.ains(1115415788), ValueConverter.ToText(row[StringTable.ains(1115415788)]));
+                        editQuery.SetValue(StringTable.ains(1114959212), lineFactor);
+                        editQuery.SetValue(StringTable.ains(1114887458), ValueConverter.FromDbNull(row[StringTable.ains(1114887458)]));
+                        editQuery.SetValue(StringTable.ains(1114771203), ValueConverter.ToText(row[StringTable.ains(1114771203)]));
+                        editQuery.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), lineKey, string.Empty);
+                        editQuery.EndCommand();
                         if (newQuantity > decimal.Zero)
                         {
                             // Recomputes the total from the unrounded price. For example, an
@@ -667,7 +667,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                         totalAmount += lineTotal;
                         if (AppSettings.aoop == AppSettings.PostingMode.Standard)
                         {
-                            amountCalculator.ure(postingKey, entryNumber, entryDate, currentMode, categoryComboEdit.Text, ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), unitPrice, firstExtra, secondExtra, lineFactor, ref editQuery);
+                            amountCalculator.ure(postingKey, entryNumber, entryDate, currentMode, categoryComboEdit.Text, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), unitPrice, firstExtra, secondExtra, lineFactor, ref editQuery);
                             // One call carries the old item with its quantity negated and the new
                             // item with its new quantity. A change of item or unit therefore moves
                             // stock between both.
@@ -675,31 +675,31 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                         }
                         else if (AppSettings.aoop == AppSettings.PostingMode.Extended)
                         {
-                            decimal oldNetPrice = ValueConverter.awct(previousRow[StringTable.ains(1114663786)]) - amountCalculator.urd(ValueConverter.awct(previousRow[StringTable.ains(1114663786)]), ValueConverter.awct(previousRow[StringTable.ains(1114760759)]), (string)null);
-                            decimal oldDiscount = ValueConverter.awct(previousRow[StringTable.ains(1114887407)]);
-                            decimal newNetPrice = ValueConverter.awct(row[StringTable.ains(1114663786)]) - amountCalculator.urd(ValueConverter.awct(row[StringTable.ains(1114663786)]), ValueConverter.awct(row[StringTable.ains(1114760759)]), (string)null);
-                            decimal newDiscount = ValueConverter.awct(row[StringTable.ains(1114887407)]);
+                            decimal oldNetPrice = ValueConverter.ToDecimal(previousRow[StringTable.ains(1114663786)]) - amountCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(previousRow[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(previousRow[StringTable.ains(1114760759)]), (string)null);
+                            decimal oldDiscount = ValueConverter.ToDecimal(previousRow[StringTable.ains(1114887407)]);
+                            decimal newNetPrice = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]) - amountCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]), (string)null);
+                            decimal newDiscount = ValueConverter.ToDecimal(row[StringTable.ains(1114887407)]);
                             amountCalculator.urd(lineKey, entryNumber, newItemCode, paymentMode, oldQuantity, oldUnit, oldNetPrice, oldDiscount, categoryComboEdit.Text, newQuantity, newUnit, newNetPrice, newDiscount, ref editQuery);
                         }
 
-                        amountCalculator.ure(ValueConverter.awcr(previousRow[StringTable.ains(1115372050)]), descriptionEdit.Text, oldItemCode, ValueConverter.awct(row[StringTable.ains(1115372148)]), oldQuantity, newQuantity, ref editQuery);
+                        amountCalculator.ure(ValueConverter.ToText(previousRow[StringTable.ains(1115372050)]), descriptionEdit.Text, oldItemCode, ValueConverter.ToDecimal(row[StringTable.ains(1115372148)]), oldQuantity, newQuantity, ref editQuery);
                     }
-                    else if (ValueConverter.awcr(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1115302977)))
+                    else if (ValueConverter.ToText(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1115302977)))
                     {
-                        string itemCode = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
-                        string unitCode = ValueConverter.awcr(row[StringTable.ains(1114663655)]);
-                        decimal quantity = ValueConverter.awct(row[StringTable.ains(1114698715)]);
-                        ValueConverter.awcr(row[StringTable.ains(1114682231)]);
-                        ValueConverter.awcr(row[StringTable.ains(1115372032)]);
-                        string rowKey = ValueConverter.awcr(row[StringTable.ains(1114679833)]);
+                        string itemCode = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
+                        string unitCode = ValueConverter.ToText(row[StringTable.ains(1114663655)]);
+                        decimal quantity = ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]);
+                        ValueConverter.ToText(row[StringTable.ains(1114682231)]);
+                        ValueConverter.ToText(row[StringTable.ains(1115372032)]);
+                        string rowKey = ValueConverter.ToText(row[StringTable.ains(1114679833)]);
                         // The factor for an added row is looked up from its item and unit instead
                         // of being read from the grid.
-                        decimal itemFactor = amountCalculator.urd(itemCode, unitCode, decimal.One, ref editQuery);
-                        decimal conversion = ValueConverter.awct(row[StringTable.ains(1115524478)]);
+                        decimal itemFactor = amountCalculator.GetCostPrice(itemCode, unitCode, decimal.One, ref editQuery);
+                        decimal conversion = ValueConverter.ToDecimal(row[StringTable.ains(1115524478)]);
                         decimal lineAmount = default(decimal);
                         decimal lineTotal = default(decimal);
                         decimal unitPrice = default(decimal);
-                        lineAmount = LoadAmountByCodes(ref editQuery, ValueConverter.awcr(row[StringTable.ains(1115372050)]), descriptionEdit.Text.Trim(), ValueConverter.awcr(row[StringTable.ains(1114663214)]));
+                        lineAmount = LoadAmountByCodes(ref editQuery, ValueConverter.ToText(row[StringTable.ains(1115372050)]), descriptionEdit.Text.Trim(), ValueConverter.ToText(row[StringTable.ains(1114663214)]));
                         decimal firstExtra = default(decimal);
                         decimal secondExtra = default(decimal);
                         string postingKey = rowKey;
@@ -717,37 +717,37 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                         }
                         else if (AppSettings.aoop == AppSettings.PostingMode.Extended)
                         {
-                            amountCalculator.urd(postingKey, entryNumber, entryDate, currentMode, categoryComboEdit.Text, ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), unitPrice, firstExtra, secondExtra, ref editQuery);
+                            amountCalculator.urd(postingKey, entryNumber, entryDate, currentMode, categoryComboEdit.Text, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), unitPrice, firstExtra, secondExtra, ref editQuery);
                         }
 
-                        editQuery.ojc(RecordWriter3.BatchAction.Update, detailStatement);
-                        editQuery.ojd(StringTable.ains(1114663786), unitPrice);
-                        editQuery.ojd(StringTable.ains(1114637804), lineTotal);
-                        editQuery.ojd(StringTable.ains(1114698683), ValueConverter.awcu(row[StringTable.ains(1114698683)]));
-                        editQuery.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), lineKey, string.Empty);
-                        editQuery.ojf();
-                        amountCalculator.ure(ValueConverter.awcr(row[StringTable.ains(1115372050)]), descriptionEdit.Text, itemCode, ValueConverter.awct(row[StringTable.ains(1115372148)]), decimal.Zero, quantity, ref editQuery);
+                        editQuery.Begin(RecordWriter3.BatchAction.Update, detailStatement);
+                        editQuery.SetValue(StringTable.ains(1114663786), unitPrice);
+                        editQuery.SetValue(StringTable.ains(1114637804), lineTotal);
+                        editQuery.SetValue(StringTable.ains(1114698683), ValueConverter.ToInt(row[StringTable.ains(1114698683)]));
+                        editQuery.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), lineKey, string.Empty);
+                        editQuery.EndCommand();
+                        amountCalculator.ure(ValueConverter.ToText(row[StringTable.ains(1115372050)]), descriptionEdit.Text, itemCode, ValueConverter.ToDecimal(row[StringTable.ains(1115372148)]), decimal.Zero, quantity, ref editQuery);
                     }
                     else
                     {
-                        DataRow previousRow = ValueConverter.awcl(savedDetails, StringTable.ains(1114679833), lineKey);
-                        string oldItemCode = ValueConverter.awcr(previousRow[StringTable.ains(1114663675)]);
-                        string newItemCode = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
-                        string oldUnit = ValueConverter.awcr(previousRow[StringTable.ains(1114663655)]);
-                        string newUnit = ValueConverter.awcr(row[StringTable.ains(1114663655)]);
-                        decimal oldQuantity = ValueConverter.awct(previousRow[StringTable.ains(1114698715)]);
-                        decimal newQuantity = ValueConverter.awct(row[StringTable.ains(1114698715)]);
-                        string lineMode = ValueConverter.awcr(row[StringTable.ains(1114682231)]);
-                        decimal oldFactor = ValueConverter.awct(previousRow[StringTable.ains(1114959212)]);
-                        decimal newFactor = ValueConverter.awct(row[StringTable.ains(1114959212)]);
-                        decimal conversion = ValueConverter.awct(row[StringTable.ains(1115524478)]);
+                        DataRow previousRow = ValueConverter.FindRow(savedDetails, StringTable.ains(1114679833), lineKey);
+                        string oldItemCode = ValueConverter.ToText(previousRow[StringTable.ains(1114663675)]);
+                        string newItemCode = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
+                        string oldUnit = ValueConverter.ToText(previousRow[StringTable.ains(1114663655)]);
+                        string newUnit = ValueConverter.ToText(row[StringTable.ains(1114663655)]);
+                        decimal oldQuantity = ValueConverter.ToDecimal(previousRow[StringTable.ains(1114698715)]);
+                        decimal newQuantity = ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]);
+                        string lineMode = ValueConverter.ToText(row[StringTable.ains(1114682231)]);
+                        decimal oldFactor = ValueConverter.ToDecimal(previousRow[StringTable.ains(1114959212)]);
+                        decimal newFactor = ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]);
+                        decimal conversion = ValueConverter.ToDecimal(row[StringTable.ains(1115524478)]);
                         decimal lineAmount = default(decimal);
                         decimal lineTotal = default(decimal);
                         decimal unitPrice = default(decimal);
-                        lineAmount = LoadAmountByCodes(ref editQuery, ValueConverter.awcr(row[StringTable.ains(1115372050)]), descriptionEdit.Text.Trim(), ValueConverter.awcr(row[StringTable.ains(1114663214)]));
+                        lineAmount = LoadAmountByCodes(ref editQuery, ValueConverter.ToText(row[StringTable.ains(1115372050)]), descriptionEdit.Text.Trim(), ValueConverter.ToText(row[StringTable.ains(1114663214)]));
                         decimal firstExtra = default(decimal);
                         decimal secondExtra = default(decimal);
-                        string postingKey = ValueConverter.awcr(row[StringTable.ains(1114644440)]);
+                        string postingKey = ValueConverter.ToText(row[StringTable.ains(1114644440)]);
                         if (newQuantity > decimal.Zero)
                         {
                             unitPrice = lineAmount / conversion;
@@ -756,23 +756,23 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                         }
 
                         totalAmount += lineTotal;
-                        editQuery.ojc(RecordWriter3.BatchAction.Update, detailStatement);
-                        editQuery.ojd(StringTable.ains(1114663786), unitPrice);
-                        editQuery.ojd(StringTable.ains(1114637804), lineTotal);
-                        editQuery.ojd(StringTable.ains(1114698683), ValueConverter.awcu(row[StringTable.ains(1114698683)]));
-                        editQuery.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), lineKey, string.Empty);
-                        editQuery.ojf();
+                        editQuery.Begin(RecordWriter3.BatchAction.Update, detailStatement);
+                        editQuery.SetValue(StringTable.ains(1114663786), unitPrice);
+                        editQuery.SetValue(StringTable.ains(1114637804), lineTotal);
+                        editQuery.SetValue(StringTable.ains(1114698683), ValueConverter.ToInt(row[StringTable.ains(1114698683)]));
+                        editQuery.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), lineKey, string.Empty);
+                        editQuery.EndCommand();
                         if (AppSettings.aoop == AppSettings.PostingMode.Standard)
                         {
-                            amountCalculator.ure(postingKey, entryNumber, entryDate, currentMode, categoryComboEdit.Text, ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), unitPrice, firstExtra, secondExtra, newFactor, ref editQuery);
+                            amountCalculator.ure(postingKey, entryNumber, entryDate, currentMode, categoryComboEdit.Text, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), unitPrice, firstExtra, secondExtra, newFactor, ref editQuery);
                             amountCalculator.urd(oldItemCode, paymentMode, oldUnit, decimal.MinusOne * oldQuantity, oldFactor, categoryComboEdit.Text, newUnit, newQuantity, newFactor, lineMode, false, ref editQuery);
                         }
                         else if (AppSettings.aoop == AppSettings.PostingMode.Extended)
                         {
-                            decimal oldNetPrice = ValueConverter.awct(previousRow[StringTable.ains(1114663786)]) - amountCalculator.urd(ValueConverter.awct(previousRow[StringTable.ains(1114663786)]), ValueConverter.awct(previousRow[StringTable.ains(1114760759)]), (string)null);
-                            decimal oldDiscount = ValueConverter.awct(previousRow[StringTable.ains(1114887407)]);
-                            decimal newNetPrice = ValueConverter.awct(row[StringTable.ains(1114663786)]) - amountCalculator.urd(ValueConverter.awct(row[StringTable.ains(1114663786)]), ValueConverter.awct(row[StringTable.ains(1114760759)]), (string)null);
-                            decimal newDiscount = ValueConverter.awct(row[StringTable.ains(1114887407)]);
+                            decimal oldNetPrice = ValueConverter.ToDecimal(previousRow[StringTable.ains(1114663786)]) - amountCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(previousRow[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(previousRow[StringTable.ains(1114760759)]), (string)null);
+                            decimal oldDiscount = ValueConverter.ToDecimal(previousRow[StringTable.ains(1114887407)]);
+                            decimal newNetPrice = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]) - amountCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]), (string)null);
+                            decimal newDiscount = ValueConverter.ToDecimal(row[StringTable.ains(1114887407)]);
                             amountCalculator.urd(lineKey, entryNumber, newItemCode, paymentMode, oldQuantity, oldUnit, oldNetPrice, oldDiscount, categoryComboEdit.Text, newQuantity, newUnit, newNetPrice, newDiscount, ref editQuery);
                         }
                     }
@@ -780,7 +780,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                     processed++;
                     if (!isSilent)
                     {
-                        ValueConverter.aopc(detailTable.Rows.Count, processed, 20, 80);
+                        ValueConverter.UpdateProgress(detailTable.Rows.Count, processed, 20, 80);
                     }
                 }
             }
@@ -792,10 +792,10 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 inventoryService.alvk(documentNumber, entryNumber, ref editQuery);
             }
 
-            editQuery.ojc(RecordWriter3.BatchAction.Update, formTitle);
-            editQuery.ojd(StringTable.ains(1114645807), totalAmount);
-            editQuery.ojd(StringTable.ains(1115372470), totalAmount);
-            editQuery.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), entryNumber, string.Empty);
+            editQuery.Begin(RecordWriter3.BatchAction.Update, formTitle);
+            editQuery.SetValue(StringTable.ains(1114645807), totalAmount);
+            editQuery.SetValue(StringTable.ains(1115372470), totalAmount);
+            editQuery.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), entryNumber, string.Empty);
             // Clears the journal already held under the old number before the new journal lines
             // are added below, so an edit does not post the voucher twice.
             ledgerPoster.ajzj(documentNumber, ref editQuery);
@@ -807,13 +807,13 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
             PostLines(ref editQuery, journalNote, StringTable.ains(1114680627), StringTable.ains(1114675178), entryDate);
             ledgerPoster.ajzj(string.Empty, decimal.Zero, string.Empty, ref lineCounter, contactSettingTwo, journalAmount, StringTable.ains(1114675130), 0, string.Empty, decimal.Zero, string.Empty, 0, filterCriteria, string.Empty, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, entryNumber, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), journalNote, Convert.ToString(codeBox.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(factorBox.EditValue), JournalWriter3.SettingKeySeven, currentMode, ref editQuery);
             lineCounter = 0;
-            status = editQuery.ojc(out errorText);
+            status = editQuery.Execute(out errorText);
             editQuery = null;
             if (status == 0)
             {
                 if (!isSilent)
                 {
-                    NoOpHelper.aayf(NoOpHelper.AuditAction.EntryVoucher, currentMode, StringTable.ains(1115523937), string.Empty, entryNumber, NoOpHelper.AuditSource.Edit, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, authorizationCode);
+                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.EntryVoucher, currentMode, StringTable.ains(1115523937), string.Empty, entryNumber, NoOpHelper.AuditSource.Edit, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, authorizationCode);
                 }
 
                 result = 0;
@@ -837,7 +837,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                         }
                     }
 
-                    MessageBox.Show(mSg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show(mSg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
 
                 editState = ValueConverter.EditMode.Edit;
@@ -847,8 +847,8 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 if (!isSilent)
                 {
                     CloseOpenDependents();
-                    ValueConverter.aope(UiHelper.arsu);
-                    ValueConverter.awcd(100);
+                    ValueConverter.ShowStatus(UiHelper.LocalizedText19);
+                    ValueConverter.SetProgress(100);
                 }
             }
             else
@@ -858,7 +858,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 mSg = string.Format(StringTable.ains(1115366870), entryNumber);
                 if (showMessage)
                 {
-                    ErrorReporter.qbz(mSg, errorText);
+                    ErrorReporter.Show(mSg, errorText);
                 }
             }
         }

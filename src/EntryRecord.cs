@@ -40,7 +40,6 @@ public sealed class EntryRecord : ValueDialogBase
         this.Put("Mode", mode);
     }
 
-    public string eoz { get { return this.StoredText("Remark"); } set { this.Put("Remark", value); } }
     public string Remark { get { return this.StoredText("Remark"); } set { this.Put("Remark", value); } }
     public string PriceCode { get { return this.StoredText("PriceCode"); } set { this.Put("PriceCode", value); } }
     public string PriceType { get { return this.StoredText("PriceType"); } set { this.Put("PriceType", value); } }
@@ -85,7 +84,6 @@ public sealed class EntryRecord : ValueDialogBase
         return this.ShowValues() == 1 ? EditResult.Saved : EditResult.Cancelled;
     }
 
-    public EditResult aund() { return this.ShowEditor(); }
     public DialogStatus ShowEntryDialog() { return this.ShowEditor() == EditResult.Saved ? DialogStatus.Ok : DialogStatus.Cancel; }
     public int Save() { return (int)this.ShowEditor(); }
 

@@ -11,7 +11,6 @@ internal static class ErrorReporter
         MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
     }
 
-    public static void qbz(string message, string detail) { Show(message, detail); }
     public static void Report(string message, string detail) { Show(message, detail); }
     public static void ShowError(string message, string detail) { Show(message, detail); }
 }

@@ -198,7 +198,7 @@ public sealed partial class ExcelImportForm
         this.Name = "ExcelImportForm";
         this.ShowInTaskbar = false;
         this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-        this.Text = AppInfo.ahln;
+        this.Text = AppInfo.Title;
         this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ExcelImportForm_FormClosing);
         ((System.ComponentModel.ISupportInitialize)(this.filePathTextEdit.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.sheetComboBox.Properties)).EndInit();

@@ -48,7 +48,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
             // goes on to the audit and completion steps.
             if (AppState.CurrentMode == AppState.LicenseLevel.Limited && this.amountValidator.GetDefaultRate() > AppState.aihe)
             {
-                MessageBox.Show(StringTable.ains(1114883624), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(StringTable.ains(1114883624), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 break;
             }
             try
@@ -442,7 +442,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                 // through SaveFileCode, and its return value is stored in place of the cell text.
                 if (fileCode.Trim().Equals(string.Empty))
                 {
-                    fileCode = AppSettings.aogx;
+                    fileCode = AppSettings.OfficeCode;
                 }
                 else
                 {
@@ -523,71 +523,71 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                     // aocl starts a new text command, and each aocm adds a named parameter.
                     // Optional columns are added only when they have a value, so the command text
                     // has to accept either form.
-                    this.dataWriter.aocl(QueryRunner.CommandKind.Text, StringTable.ains(1114665182));
-                    this.dataWriter.aocm(StringTable.ains(1114663214), itemCode);
-                    this.dataWriter.aocm(StringTable.ains(1114663420), secondaryText);
+                    this.dataWriter.Begin(QueryRunner.CommandKind.Text, StringTable.ains(1114665182));
+                    this.dataWriter.SetValue(StringTable.ains(1114663214), itemCode);
+                    this.dataWriter.SetValue(StringTable.ains(1114663420), secondaryText);
                     if (!shortName.Trim().Equals(string.Empty))
                     {
                         // The names, description, audit text and file code go through Save*
                         // helpers, and the helpers' return values are what gets stored, not the
                         // raw cell text.
-                        this.dataWriter.aocm(StringTable.ains(1114676363), this.SaveShortName(shortName));
+                        this.dataWriter.SetValue(StringTable.ains(1114676363), this.SaveShortName(shortName));
                     }
                     if (!longName.Trim().Equals(string.Empty))
                     {
-                        this.dataWriter.aocm(StringTable.ains(1114663320), this.SaveLongName(longName));
+                        this.dataWriter.SetValue(StringTable.ains(1114663320), this.SaveLongName(longName));
                     }
-                    this.dataWriter.aocm(StringTable.ains(1114663403), this.SaveDescription(spec1));
-                    this.dataWriter.aocm(StringTable.ains(1114681173), AppSettings.aogz);
-                    this.dataWriter.aocm(StringTable.ains(1114687429), optionFlag);
-                    this.dataWriter.aocm(StringTable.ains(1114796805), statusA);
-                    this.dataWriter.aocm(StringTable.ains(1114903935), statusB);
-                    this.dataWriter.aocm(StringTable.ains(1114772240), extraAmount);
-                    this.dataWriter.aocm(StringTable.ains(1114791129), header);
-                    this.dataWriter.aocm(StringTable.ains(1114663316), column36Text);
-                    this.dataWriter.aocm(StringTable.ains(1114680024), column41Text);
+                    this.dataWriter.SetValue(StringTable.ains(1114663403), this.SaveDescription(spec1));
+                    this.dataWriter.SetValue(StringTable.ains(1114681173), AppSettings.aogz);
+                    this.dataWriter.SetValue(StringTable.ains(1114687429), optionFlag);
+                    this.dataWriter.SetValue(StringTable.ains(1114796805), statusA);
+                    this.dataWriter.SetValue(StringTable.ains(1114903935), statusB);
+                    this.dataWriter.SetValue(StringTable.ains(1114772240), extraAmount);
+                    this.dataWriter.SetValue(StringTable.ains(1114791129), header);
+                    this.dataWriter.SetValue(StringTable.ains(1114663316), column36Text);
+                    this.dataWriter.SetValue(StringTable.ains(1114680024), column41Text);
                     if (!auditText.Trim().Equals(string.Empty))
                     {
-                        this.dataWriter.aocm(StringTable.ains(1114735428), this.SaveAuditEntry(auditText));
+                        this.dataWriter.SetValue(StringTable.ains(1114735428), this.SaveAuditEntry(auditText));
                     }
-                    this.dataWriter.aocm(StringTable.ains(1114666534), cost1);
-                    this.dataWriter.aocm(StringTable.ains(1114866471), price1);
+                    this.dataWriter.SetValue(StringTable.ains(1114666534), cost1);
+                    this.dataWriter.SetValue(StringTable.ains(1114866471), price1);
                     // The stored margin comes from CalculatePercentChange(cost1, price1). The same
                     // value is written again on the pricing record for specification 1.
-                    this.dataWriter.aocm(StringTable.ains(1114920108), this.amountValidator.CalculatePercentChange(cost1, price1));
-                    this.dataWriter.aocm(StringTable.ains(1114878667), StringTable.ains(1114675194));
-                    this.dataWriter.aocm(StringTable.ains(1114769756), fileCode);
-                    this.dataWriter.aocm(StringTable.ains(1114920287), this.customFieldOne);
-                    this.dataWriter.aocm(StringTable.ains(1114920269), this.customFieldTwo);
-                    this.dataWriter.aocm(StringTable.ains(1114650956), this.customFieldThree);
-                    this.dataWriter.aocm(StringTable.ains(1114920306), this.customFieldFour);
-                    this.dataWriter.aocm(StringTable.ains(1114920289), this.customFieldFive);
-                    this.dataWriter.aocm(StringTable.ains(1114769795), this.customFieldSix);
-                    this.dataWriter.aocm(StringTable.ains(1114773087), this.customFieldSeven);
-                    this.dataWriter.aocm(StringTable.ains(1114769834), this.customFieldEight);
-                    this.dataWriter.aocm(StringTable.ains(1114887198), false);
-                    this.dataWriter.aocm(StringTable.ains(1114791119), postingType);
-                    this.dataWriter.aocm(StringTable.ains(1114773015), taxCode);
+                    this.dataWriter.SetValue(StringTable.ains(1114920108), this.amountValidator.CalculatePercentChange(cost1, price1));
+                    this.dataWriter.SetValue(StringTable.ains(1114878667), StringTable.ains(1114675194));
+                    this.dataWriter.SetValue(StringTable.ains(1114769756), fileCode);
+                    this.dataWriter.SetValue(StringTable.ains(1114920287), this.customFieldOne);
+                    this.dataWriter.SetValue(StringTable.ains(1114920269), this.customFieldTwo);
+                    this.dataWriter.SetValue(StringTable.ains(1114650956), this.customFieldThree);
+                    this.dataWriter.SetValue(StringTable.ains(1114920306), this.customFieldFour);
+                    this.dataWriter.SetValue(StringTable.ains(1114920289), this.customFieldFive);
+                    this.dataWriter.SetValue(StringTable.ains(1114769795), this.customFieldSix);
+                    this.dataWriter.SetValue(StringTable.ains(1114773087), this.customFieldSeven);
+                    this.dataWriter.SetValue(StringTable.ains(1114769834), this.customFieldEight);
+                    this.dataWriter.SetValue(StringTable.ains(1114887198), false);
+                    this.dataWriter.SetValue(StringTable.ains(1114791119), postingType);
+                    this.dataWriter.SetValue(StringTable.ains(1114773015), taxCode);
                     // The two timestamps are read separately, so they can differ by a few ticks.
-                    this.dataWriter.aocm(StringTable.ains(1114681700), System.DateTime.Now);
-                    this.dataWriter.aocm(StringTable.ains(1114772256), System.DateTime.Now);
+                    this.dataWriter.SetValue(StringTable.ains(1114681700), System.DateTime.Now);
+                    this.dataWriter.SetValue(StringTable.ains(1114772256), System.DateTime.Now);
                     if (!string.IsNullOrEmpty(taxType))
                     {
-                        this.dataWriter.aocm(StringTable.ains(1114773093), taxType);
+                        this.dataWriter.SetValue(StringTable.ains(1114773093), taxType);
                     }
                     if (!string.IsNullOrEmpty(statusC))
                     {
-                        this.dataWriter.aocm(StringTable.ains(1114773039), statusC);
+                        this.dataWriter.SetValue(StringTable.ains(1114773039), statusC);
                     }
                     if (!string.IsNullOrEmpty(shortCode))
                     {
-                        this.dataWriter.aocm(StringTable.ains(1114773049), shortCode);
+                        this.dataWriter.SetValue(StringTable.ains(1114773049), shortCode);
                     }
                     try
                     {
                         // aocn runs the command. Only DatabaseException is caught here, so any
                         // other exception goes up and out of the import.
-                        this.dataWriter.aocn();
+                        this.dataWriter.Execute();
                         saved = true;
                     }
                     catch (DatabaseException ex3)
@@ -618,7 +618,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                         // again.
                                         specId = string.Concat(new string[]
                                         {
-                                            AppSettings.aogx,
+                                            AppSettings.OfficeCode,
                                             StringTable.ains(1114678098),
                                             itemCode,
                                             StringTable.ains(1114678098),
@@ -626,33 +626,33 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                             StringTable.ains(1114678098),
                                             specIndex.ToString()
                                         });
-                                        this.dataWriter.aocl(QueryRunner.CommandKind.Text, StringTable.ains(1114747711));
-                                        this.dataWriter.aocm(StringTable.ains(1114644440), specId);
-                                        this.dataWriter.aocm(StringTable.ains(1114663214), itemCode);
-                                        this.dataWriter.aocm(StringTable.ains(1114663403), this.SaveDescription(spec1));
+                                        this.dataWriter.Begin(QueryRunner.CommandKind.Text, StringTable.ains(1114747711));
+                                        this.dataWriter.SetValue(StringTable.ains(1114644440), specId);
+                                        this.dataWriter.SetValue(StringTable.ains(1114663214), itemCode);
+                                        this.dataWriter.SetValue(StringTable.ains(1114663403), this.SaveDescription(spec1));
                                         // Specification 1 always has a unit count of 1.
                                         // Specifications 2–4 use the counts from columns 13–15.
-                                        this.dataWriter.aocm(StringTable.ains(1114772204), 1);
+                                        this.dataWriter.SetValue(StringTable.ains(1114772204), 1);
                                         // Cost is written for specification 1 only when the option
                                         // is enabled. Specifications 2–4 are reached only in that
                                         // case anyway.
                                         if (optionEnabled.Equals(true))
                                         {
-                                            this.dataWriter.aocm(StringTable.ains(1114666534), cost1);
+                                            this.dataWriter.SetValue(StringTable.ains(1114666534), cost1);
                                         }
                                         // Specification 1 gets its own flag value, and
                                         // specifications 2–4 share a different one.
-                                        this.dataWriter.aocm(StringTable.ains(1114687429), StringTable.ains(1114675178));
-                                        this.dataWriter.aocm(StringTable.ains(1114783287), extraA1);
-                                        this.dataWriter.aocm(StringTable.ains(1114783266), extraB1);
+                                        this.dataWriter.SetValue(StringTable.ains(1114687429), StringTable.ains(1114675178));
+                                        this.dataWriter.SetValue(StringTable.ains(1114783287), extraA1);
+                                        this.dataWriter.SetValue(StringTable.ains(1114783266), extraB1);
                                         if (!specCode1.Trim().Equals(string.Empty))
                                         {
-                                            this.dataWriter.aocm(StringTable.ains(1114663370), specCode1);
+                                            this.dataWriter.SetValue(StringTable.ains(1114663370), specCode1);
                                         }
-                                        this.dataWriter.aocm(StringTable.ains(1114785709), System.DateTime.Now);
+                                        this.dataWriter.SetValue(StringTable.ains(1114785709), System.DateTime.Now);
                                         try
                                         {
-                                            this.dataWriter.aocn();
+                                            this.dataWriter.Execute();
                                             saved = true;
                                         }
                                         catch (DatabaseException ex4)
@@ -676,7 +676,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                     {
                                         specId = string.Concat(new string[]
                                         {
-                                            AppSettings.aogx,
+                                            AppSettings.OfficeCode,
                                             StringTable.ains(1114678098),
                                             itemCode,
                                             StringTable.ains(1114678098),
@@ -684,23 +684,23 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                             StringTable.ains(1114678098),
                                             specIndex.ToString()
                                         });
-                                        this.dataWriter.aocl(QueryRunner.CommandKind.Text, StringTable.ains(1114747711));
-                                        this.dataWriter.aocm(StringTable.ains(1114644440), specId);
-                                        this.dataWriter.aocm(StringTable.ains(1114663214), itemCode);
-                                        this.dataWriter.aocm(StringTable.ains(1114663403), this.SaveDescription(spec2));
-                                        this.dataWriter.aocm(StringTable.ains(1114772204), unitCount2);
-                                        this.dataWriter.aocm(StringTable.ains(1114666534), cost2);
-                                        this.dataWriter.aocm(StringTable.ains(1114687429), StringTable.ains(1114675130));
-                                        this.dataWriter.aocm(StringTable.ains(1114783287), extraA2);
-                                        this.dataWriter.aocm(StringTable.ains(1114783266), extraB2);
-                                        this.dataWriter.aocm(StringTable.ains(1114785709), System.DateTime.Now);
+                                        this.dataWriter.Begin(QueryRunner.CommandKind.Text, StringTable.ains(1114747711));
+                                        this.dataWriter.SetValue(StringTable.ains(1114644440), specId);
+                                        this.dataWriter.SetValue(StringTable.ains(1114663214), itemCode);
+                                        this.dataWriter.SetValue(StringTable.ains(1114663403), this.SaveDescription(spec2));
+                                        this.dataWriter.SetValue(StringTable.ains(1114772204), unitCount2);
+                                        this.dataWriter.SetValue(StringTable.ains(1114666534), cost2);
+                                        this.dataWriter.SetValue(StringTable.ains(1114687429), StringTable.ains(1114675130));
+                                        this.dataWriter.SetValue(StringTable.ains(1114783287), extraA2);
+                                        this.dataWriter.SetValue(StringTable.ains(1114783266), extraB2);
+                                        this.dataWriter.SetValue(StringTable.ains(1114785709), System.DateTime.Now);
                                         if (!specCode2.Trim().Equals(string.Empty))
                                         {
-                                            this.dataWriter.aocm(StringTable.ains(1114663370), specCode2);
+                                            this.dataWriter.SetValue(StringTable.ains(1114663370), specCode2);
                                         }
                                         try
                                         {
-                                            this.dataWriter.aocn();
+                                            this.dataWriter.Execute();
                                             saved = true;
                                         }
                                         catch (DatabaseException ex5)
@@ -717,7 +717,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                     {
                                         specId = string.Concat(new string[]
                                         {
-                                            AppSettings.aogx,
+                                            AppSettings.OfficeCode,
                                             StringTable.ains(1114678098),
                                             itemCode,
                                             StringTable.ains(1114678098),
@@ -725,23 +725,23 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                             StringTable.ains(1114678098),
                                             specIndex.ToString()
                                         });
-                                        this.dataWriter.aocl(QueryRunner.CommandKind.Text, StringTable.ains(1114747711));
-                                        this.dataWriter.aocm(StringTable.ains(1114644440), specId);
-                                        this.dataWriter.aocm(StringTable.ains(1114663214), itemCode);
-                                        this.dataWriter.aocm(StringTable.ains(1114663403), this.SaveDescription(spec3));
-                                        this.dataWriter.aocm(StringTable.ains(1114772204), unitCount3);
-                                        this.dataWriter.aocm(StringTable.ains(1114666534), cost3);
-                                        this.dataWriter.aocm(StringTable.ains(1114687429), StringTable.ains(1114675130));
-                                        this.dataWriter.aocm(StringTable.ains(1114783287), extraA3);
-                                        this.dataWriter.aocm(StringTable.ains(1114783266), extraB3);
-                                        this.dataWriter.aocm(StringTable.ains(1114785709), System.DateTime.Now);
+                                        this.dataWriter.Begin(QueryRunner.CommandKind.Text, StringTable.ains(1114747711));
+                                        this.dataWriter.SetValue(StringTable.ains(1114644440), specId);
+                                        this.dataWriter.SetValue(StringTable.ains(1114663214), itemCode);
+                                        this.dataWriter.SetValue(StringTable.ains(1114663403), this.SaveDescription(spec3));
+                                        this.dataWriter.SetValue(StringTable.ains(1114772204), unitCount3);
+                                        this.dataWriter.SetValue(StringTable.ains(1114666534), cost3);
+                                        this.dataWriter.SetValue(StringTable.ains(1114687429), StringTable.ains(1114675130));
+                                        this.dataWriter.SetValue(StringTable.ains(1114783287), extraA3);
+                                        this.dataWriter.SetValue(StringTable.ains(1114783266), extraB3);
+                                        this.dataWriter.SetValue(StringTable.ains(1114785709), System.DateTime.Now);
                                         if (!specCode3.Trim().Equals(string.Empty))
                                         {
-                                            this.dataWriter.aocm(StringTable.ains(1114663370), specCode3);
+                                            this.dataWriter.SetValue(StringTable.ains(1114663370), specCode3);
                                         }
                                         try
                                         {
-                                            this.dataWriter.aocn();
+                                            this.dataWriter.Execute();
                                             saved = true;
                                         }
                                         catch (DatabaseException ex6)
@@ -758,7 +758,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                     {
                                         specId = string.Concat(new string[]
                                         {
-                                            AppSettings.aogx,
+                                            AppSettings.OfficeCode,
                                             StringTable.ains(1114678098),
                                             itemCode,
                                             StringTable.ains(1114678098),
@@ -766,23 +766,23 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                             StringTable.ains(1114678098),
                                             specIndex.ToString()
                                         });
-                                        this.dataWriter.aocl(QueryRunner.CommandKind.Text, StringTable.ains(1114747711));
-                                        this.dataWriter.aocm(StringTable.ains(1114644440), specId);
-                                        this.dataWriter.aocm(StringTable.ains(1114663214), itemCode);
-                                        this.dataWriter.aocm(StringTable.ains(1114663403), this.SaveDescription(spec4));
-                                        this.dataWriter.aocm(StringTable.ains(1114772204), unitCount4);
-                                        this.dataWriter.aocm(StringTable.ains(1114666534), cost4);
-                                        this.dataWriter.aocm(StringTable.ains(1114687429), StringTable.ains(1114675130));
-                                        this.dataWriter.aocm(StringTable.ains(1114783287), extraA4);
-                                        this.dataWriter.aocm(StringTable.ains(1114783266), extraB4);
-                                        this.dataWriter.aocm(StringTable.ains(1114785709), System.DateTime.Now);
+                                        this.dataWriter.Begin(QueryRunner.CommandKind.Text, StringTable.ains(1114747711));
+                                        this.dataWriter.SetValue(StringTable.ains(1114644440), specId);
+                                        this.dataWriter.SetValue(StringTable.ains(1114663214), itemCode);
+                                        this.dataWriter.SetValue(StringTable.ains(1114663403), this.SaveDescription(spec4));
+                                        this.dataWriter.SetValue(StringTable.ains(1114772204), unitCount4);
+                                        this.dataWriter.SetValue(StringTable.ains(1114666534), cost4);
+                                        this.dataWriter.SetValue(StringTable.ains(1114687429), StringTable.ains(1114675130));
+                                        this.dataWriter.SetValue(StringTable.ains(1114783287), extraA4);
+                                        this.dataWriter.SetValue(StringTable.ains(1114783266), extraB4);
+                                        this.dataWriter.SetValue(StringTable.ains(1114785709), System.DateTime.Now);
                                         if (!specCode4.Trim().Equals(string.Empty))
                                         {
-                                            this.dataWriter.aocm(StringTable.ains(1114663370), specCode4);
+                                            this.dataWriter.SetValue(StringTable.ains(1114663370), specCode4);
                                         }
                                         try
                                         {
-                                            this.dataWriter.aocn();
+                                            this.dataWriter.Execute();
                                             saved = true;
                                         }
                                         catch (DatabaseException ex7)
@@ -812,21 +812,21 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                             // item code, a second separator, and the specification
                                             // name. Importing the same item and specification
                                             // again reuses the same id.
-                                            serialId = AppSettings.aogx + StringTable.ains(1114678098) + itemCode + StringTable.ains(1114775161) + spec1;
-                                            this.dataWriter.aocl(QueryRunner.CommandKind.Text, StringTable.ains(1114747687));
-                                            this.dataWriter.aocm(StringTable.ains(1114644440), serialId);
-                                            this.dataWriter.aocm(StringTable.ains(1114663214), itemCode);
-                                            this.dataWriter.aocm(StringTable.ains(1114771872), header);
-                                            this.dataWriter.aocm(StringTable.ains(1114663403), this.SaveDescription(spec1));
-                                            this.dataWriter.aocm(StringTable.ains(1114737381), price1);
-                                            this.dataWriter.aocm(StringTable.ains(1114785724), this.amountValidator.CalculatePercentChange(cost1, price1));
-                                            this.dataWriter.aocm(StringTable.ains(1114785709), System.DateTime.Now);
+                                            serialId = AppSettings.OfficeCode + StringTable.ains(1114678098) + itemCode + StringTable.ains(1114775161) + spec1;
+                                            this.dataWriter.Begin(QueryRunner.CommandKind.Text, StringTable.ains(1114747687));
+                                            this.dataWriter.SetValue(StringTable.ains(1114644440), serialId);
+                                            this.dataWriter.SetValue(StringTable.ains(1114663214), itemCode);
+                                            this.dataWriter.SetValue(StringTable.ains(1114771872), header);
+                                            this.dataWriter.SetValue(StringTable.ains(1114663403), this.SaveDescription(spec1));
+                                            this.dataWriter.SetValue(StringTable.ains(1114737381), price1);
+                                            this.dataWriter.SetValue(StringTable.ains(1114785724), this.amountValidator.CalculatePercentChange(cost1, price1));
+                                            this.dataWriter.SetValue(StringTable.ains(1114785709), System.DateTime.Now);
                                             try
                                             {
                                                 // A failed pricing insert is counted and logged, but
                                                 // it does not change `saved`, so it does not block
                                                 // the stock posting below.
-                                                this.dataWriter.aocn();
+                                                this.dataWriter.Execute();
                                             }
                                             catch (DatabaseException ex8)
                                             {
@@ -838,18 +838,18 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                     case 2:
                                         if (optionEnabled.Equals(true) && !spec2.Equals(string.Empty))
                                         {
-                                            serialId = AppSettings.aogx + StringTable.ains(1114678098) + itemCode + StringTable.ains(1114775161) + spec2;
-                                            this.dataWriter.aocl(QueryRunner.CommandKind.Text, StringTable.ains(1114747687));
-                                            this.dataWriter.aocm(StringTable.ains(1114644440), serialId);
-                                            this.dataWriter.aocm(StringTable.ains(1114663214), itemCode);
-                                            this.dataWriter.aocm(StringTable.ains(1114771872), header);
-                                            this.dataWriter.aocm(StringTable.ains(1114663403), this.SaveDescription(spec2));
-                                            this.dataWriter.aocm(StringTable.ains(1114737381), price2);
-                                            this.dataWriter.aocm(StringTable.ains(1114785724), this.amountValidator.CalculatePercentChange(cost2, price2));
-                                            this.dataWriter.aocm(StringTable.ains(1114785709), System.DateTime.Now);
+                                            serialId = AppSettings.OfficeCode + StringTable.ains(1114678098) + itemCode + StringTable.ains(1114775161) + spec2;
+                                            this.dataWriter.Begin(QueryRunner.CommandKind.Text, StringTable.ains(1114747687));
+                                            this.dataWriter.SetValue(StringTable.ains(1114644440), serialId);
+                                            this.dataWriter.SetValue(StringTable.ains(1114663214), itemCode);
+                                            this.dataWriter.SetValue(StringTable.ains(1114771872), header);
+                                            this.dataWriter.SetValue(StringTable.ains(1114663403), this.SaveDescription(spec2));
+                                            this.dataWriter.SetValue(StringTable.ains(1114737381), price2);
+                                            this.dataWriter.SetValue(StringTable.ains(1114785724), this.amountValidator.CalculatePercentChange(cost2, price2));
+                                            this.dataWriter.SetValue(StringTable.ains(1114785709), System.DateTime.Now);
                                             try
                                             {
-                                                this.dataWriter.aocn();
+                                                this.dataWriter.Execute();
                                             }
                                             catch (DatabaseException ex9)
                                             {
@@ -861,18 +861,18 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                     case 3:
                                         if (optionEnabled.Equals(true) && !spec3.Equals(string.Empty))
                                         {
-                                            serialId = AppSettings.aogx + StringTable.ains(1114678098) + itemCode + StringTable.ains(1114775161) + spec3;
-                                            this.dataWriter.aocl(QueryRunner.CommandKind.Text, StringTable.ains(1114747687));
-                                            this.dataWriter.aocm(StringTable.ains(1114644440), serialId);
-                                            this.dataWriter.aocm(StringTable.ains(1114663214), itemCode);
-                                            this.dataWriter.aocm(StringTable.ains(1114771872), header);
-                                            this.dataWriter.aocm(StringTable.ains(1114663403), this.SaveDescription(spec3));
-                                            this.dataWriter.aocm(StringTable.ains(1114737381), price3);
-                                            this.dataWriter.aocm(StringTable.ains(1114785724), this.amountValidator.CalculatePercentChange(cost3, price3));
-                                            this.dataWriter.aocm(StringTable.ains(1114785709), System.DateTime.Now);
+                                            serialId = AppSettings.OfficeCode + StringTable.ains(1114678098) + itemCode + StringTable.ains(1114775161) + spec3;
+                                            this.dataWriter.Begin(QueryRunner.CommandKind.Text, StringTable.ains(1114747687));
+                                            this.dataWriter.SetValue(StringTable.ains(1114644440), serialId);
+                                            this.dataWriter.SetValue(StringTable.ains(1114663214), itemCode);
+                                            this.dataWriter.SetValue(StringTable.ains(1114771872), header);
+                                            this.dataWriter.SetValue(StringTable.ains(1114663403), this.SaveDescription(spec3));
+                                            this.dataWriter.SetValue(StringTable.ains(1114737381), price3);
+                                            this.dataWriter.SetValue(StringTable.ains(1114785724), this.amountValidator.CalculatePercentChange(cost3, price3));
+                                            this.dataWriter.SetValue(StringTable.ains(1114785709), System.DateTime.Now);
                                             try
                                             {
-                                                this.dataWriter.aocn();
+                                                this.dataWriter.Execute();
                                             }
                                             catch (DatabaseException ex10)
                                             {
@@ -884,18 +884,18 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                     case 4:
                                         if (optionEnabled.Equals(true) && !spec4.Equals(string.Empty))
                                         {
-                                            serialId = AppSettings.aogx + StringTable.ains(1114678098) + itemCode + StringTable.ains(1114775161) + spec4;
-                                            this.dataWriter.aocl(QueryRunner.CommandKind.Text, StringTable.ains(1114747687));
-                                            this.dataWriter.aocm(StringTable.ains(1114644440), serialId);
-                                            this.dataWriter.aocm(StringTable.ains(1114663214), itemCode);
-                                            this.dataWriter.aocm(StringTable.ains(1114771872), header);
-                                            this.dataWriter.aocm(StringTable.ains(1114663403), this.SaveDescription(spec4));
-                                            this.dataWriter.aocm(StringTable.ains(1114737381), price4);
-                                            this.dataWriter.aocm(StringTable.ains(1114785724), this.amountValidator.CalculatePercentChange(cost4, price4));
-                                            this.dataWriter.aocm(StringTable.ains(1114785709), System.DateTime.Now);
+                                            serialId = AppSettings.OfficeCode + StringTable.ains(1114678098) + itemCode + StringTable.ains(1114775161) + spec4;
+                                            this.dataWriter.Begin(QueryRunner.CommandKind.Text, StringTable.ains(1114747687));
+                                            this.dataWriter.SetValue(StringTable.ains(1114644440), serialId);
+                                            this.dataWriter.SetValue(StringTable.ains(1114663214), itemCode);
+                                            this.dataWriter.SetValue(StringTable.ains(1114771872), header);
+                                            this.dataWriter.SetValue(StringTable.ains(1114663403), this.SaveDescription(spec4));
+                                            this.dataWriter.SetValue(StringTable.ains(1114737381), price4);
+                                            this.dataWriter.SetValue(StringTable.ains(1114785724), this.amountValidator.CalculatePercentChange(cost4, price4));
+                                            this.dataWriter.SetValue(StringTable.ains(1114785709), System.DateTime.Now);
                                             try
                                             {
-                                                this.dataWriter.aocn();
+                                                this.dataWriter.Execute();
                                             }
                                             catch (DatabaseException ex11)
                                             {
@@ -936,7 +936,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
         }
         // The audit record is written only when the loop finishes, either normally or through the
         // limit check. Every early return above skips it; there the failure callback resets isBusy.
-        NoOpHelper.aayf(NoOpHelper.LogLevel.Import, string.Empty, StringTable.ains(1114923374), NoOpHelper.AuditSource.Local, PermissionChecker.heh, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, System.DateTime.Now, AppInfo.ahlr, Application.ProductVersion, this.ExportFilePath);
+        NoOpHelper.WriteAudit(NoOpHelper.LogLevel.Import, string.Empty, StringTable.ains(1114923374), NoOpHelper.AuditSource.Local, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, Application.ProductVersion, this.ExportFilePath);
         // On this path isBusy is cleared here; after an early return ShowFailureAndReset clears it.
         this.isBusy = false;
         if (base.InvokeRequired)

@@ -28,14 +28,14 @@ public sealed partial class ExcelImportForm : XtraForm
 
     private void LoadSettings()
     {
-        this.customFieldOne = this.configReader.avwd("ظهری حقیقی نیم سال اول");
-        this.customFieldTwo = this.configReader.avwd("ظهری حقیقی کل سال");
-        this.customFieldThree = this.configReader.avwd("پرداختی حقیقی");
-        this.customFieldFour = this.configReader.avwd("ظهری تکمیلی نیم سال اول");
-        this.customFieldFive = this.configReader.avwd("ظهری تکمیلی کل سال");
-        this.customFieldSix = this.configReader.avwd("تعداد فرزند");
-        this.customFieldSeven = this.configReader.avwd("نحوه محاسبه حق بیمه");
-        this.customFieldEight = this.configReader.avwd("ظهری عائله مندی");
+        this.customFieldOne = this.configReader.FindIisValue("ظهری حقیقی نیم سال اول");
+        this.customFieldTwo = this.configReader.FindIisValue("ظهری حقیقی کل سال");
+        this.customFieldThree = this.configReader.FindIisValue("پرداختی حقیقی");
+        this.customFieldFour = this.configReader.FindIisValue("ظهری تکمیلی نیم سال اول");
+        this.customFieldFive = this.configReader.FindIisValue("ظهری تکمیلی کل سال");
+        this.customFieldSix = this.configReader.FindIisValue("تعداد فرزند");
+        this.customFieldSeven = this.configReader.FindIisValue("نحوه محاسبه حق بیمه");
+        this.customFieldEight = this.configReader.FindIisValue("ظهری عائله مندی");
         this.titleLabel.Text = "آپلود بیمه محاسبه حق بیمه";
     }
 
@@ -63,7 +63,7 @@ public sealed partial class ExcelImportForm : XtraForm
         this.exporter = new WorkbookReader(this.selectedFilePath);
         if (this.exporter.Open() != 0)
         {
-            MessageBox.Show(this.exporter.GetErrorMessage(), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(this.exporter.GetErrorMessage(), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             this.filePathTextEdit.Text = string.Empty;
         }
         else if (base.InvokeRequired)
@@ -94,7 +94,7 @@ public sealed partial class ExcelImportForm : XtraForm
         string sheetName = this.sheetComboBox.Text.Trim();
         if (this.startButton.Text.Equals("توقف فرآیند"))
         {
-            if (MessageBox.Show("آیا مطمئن هستید که می خواهید فرآیند محاسبه حداکثر بیمه برای پرسنل را متوقف نمایید؟", AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
+            if (MessageBox.Show("آیا مطمئن هستید که می خواهید فرآیند محاسبه حداکثر بیمه برای پرسنل را متوقف نمایید؟", AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
             {
                 // Thread.Abort raises ThreadAbortException inside the worker, deferred until the
                 // inserts of the current row are done. The form is then reset
@@ -103,7 +103,7 @@ public sealed partial class ExcelImportForm : XtraForm
                 this.workerThread = null;
                 this.isBusy = false;
                 // A user stop is recorded in the audit log before the form is reset.
-                NoOpHelper.aayf(NoOpHelper.LogLevel.Operation, string.Empty, "درخواست متوقف سازی فرآیند از کاربر", NoOpHelper.AuditSource.User, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, this.ExportFilePath);
+                NoOpHelper.WriteAudit(NoOpHelper.LogLevel.Operation, string.Empty, "درخواست متوقف سازی فرآیند از کاربر", NoOpHelper.AuditSource.User, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, this.ExportFilePath);
                 this.ShowSuccessAndReset();
                 return;
             }
@@ -112,12 +112,12 @@ public sealed partial class ExcelImportForm : XtraForm
         {
             if (this.selectedFilePath.Equals(string.Empty))
             {
-                MessageBox.Show("فایل حداکثر بیمه را وارد کنید.", AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show("فایل حداکثر بیمه را وارد کنید.", AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
             if (!File.Exists(this.selectedFilePath))
             {
-                MessageBox.Show("فایل مورد مظر حداکثر بیمه یافت نشد.", AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show("فایل مورد مظر حداکثر بیمه یافت نشد.", AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
             if (this.filePathTextEdit.Text.Equals(string.Empty))
@@ -126,7 +126,7 @@ public sealed partial class ExcelImportForm : XtraForm
             }
             if (sheetName.Equals(string.Empty))
             {
-                MessageBox.Show("برگه مورد نظر در فایل مورد نظر جهت ثبت بیمه پرسنل یافت نشد", AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show("برگه مورد نظر در فایل مورد نظر جهت ثبت بیمه پرسنل یافت نشد", AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
             this.logPath = string.Empty;
@@ -176,7 +176,7 @@ public sealed partial class ExcelImportForm : XtraForm
             }
             else
             {
-                MessageBox.Show("پارامترهای مورد نظر در برگه نمیتواند به صحت مورد بررسی قرار بگیرد", AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show("پارامترهای مورد نظر در برگه نمیتواند به صحت مورد بررسی قرار بگیرد", AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 this.ShowFailureAndReset();
             }
         }
@@ -186,13 +186,13 @@ public sealed partial class ExcelImportForm : XtraForm
     {
         try
         {
-            this.dataWriter.aocl(QueryRunner.CommandKind.Delete, "BimehMafasa");
-            this.dataWriter.aocl("Person", "امکان حذف بیمه وجود ندارد", person, string.Empty);
-            this.dataWriter.aocn();
+            this.dataWriter.Begin(QueryRunner.CommandKind.Delete, "BimehMafasa");
+            this.dataWriter.AddWhere("Person", "امکان حذف بیمه وجود ندارد", person, string.Empty);
+            this.dataWriter.Execute();
         }
         catch (DatabaseException ex)
         {
-            string.Format("خطا در حذف بیمه ثبت شده به شماره پرسنلی {0} - {1}", ex.apwh(), ex.Message);
+            string.Format("خطا در حذف بیمه ثبت شده به شماره پرسنلی {0} - {1}", ex.GetErrorCode(), ex.Message);
         }
     }
 
@@ -224,7 +224,7 @@ public sealed partial class ExcelImportForm : XtraForm
             // rows. Rows already written stay in the database.
             if (AppState.CurrentMode == AppState.LicenseLevel.Limited && this.amountValidator.GetDefaultRate() > AppState.aihe)
             {
-                MessageBox.Show("تعداد کاربران مجاز برای اتصال به سامانه از حداکثر مجاز بیشتر است. لطفا با شماره پشتیبانی تماس بگیرید.", AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show("تعداد کاربران مجاز برای اتصال به سامانه از حداکثر مجاز بیشتر است. لطفا با شماره پشتیبانی تماس بگیرید.", AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 break;
             }
             try
@@ -470,7 +470,7 @@ public sealed partial class ExcelImportForm : XtraForm
                 // through SaveFileCode, and later serves as the person argument of PostEntry.
                 if (yearEndOfWork.Trim().Equals(string.Empty))
                 {
-                    yearEndOfWork = AppSettings.aogx;
+                    yearEndOfWork = AppSettings.OfficeCode;
                 }
                 else
                 {
@@ -505,70 +505,70 @@ public sealed partial class ExcelImportForm : XtraForm
                 {
                 if (!person.Equals(string.Empty))
                 {
-                    this.dataWriter.aocl(QueryRunner.CommandKind.Insert, "BimehMafasa");
-                    this.dataWriter.aocm("Person", person);
-                    this.dataWriter.aocm("PersonnelName", fatherName);
+                    this.dataWriter.Begin(QueryRunner.CommandKind.Insert, "BimehMafasa");
+                    this.dataWriter.SetValue("Person", person);
+                    this.dataWriter.SetValue("PersonnelName", fatherName);
                     if (!birthDate.Trim().Equals(string.Empty))
                     {
-                        this.dataWriter.aocm("FatherName", this.SaveShortName(birthDate));
+                        this.dataWriter.SetValue("FatherName", this.SaveShortName(birthDate));
                     }
 
                     if (!nationalCode.Trim().Equals(string.Empty))
                     {
-                        this.dataWriter.aocm("Course", this.SaveLongName(nationalCode));
+                        this.dataWriter.SetValue("Course", this.SaveLongName(nationalCode));
                     }
 
-                    this.dataWriter.aocm("BirthDate", this.SaveDescription(position));
-                    this.dataWriter.aocm("YearId", AppSettings.aogz);
-                    this.dataWriter.aocm("Kind", yearPay);
-                    this.dataWriter.aocm("UsMF", yearBeginOfWork);
-                    this.dataWriter.aocm(StringTable.ains(1114903935), mVinCode);
-                    this.dataWriter.aocm(StringTable.ains(1114772240), extraAmount);
-                    this.dataWriter.aocm("MofradatType", sheetType);
-                    this.dataWriter.aocm("YearBeginOfWork", something22);
-                    this.dataWriter.aocm(StringTable.ains(1114680024), extraNote);
-                    this.dataWriter.aocm(StringTable.ains(1114773015), something25);
+                    this.dataWriter.SetValue("BirthDate", this.SaveDescription(position));
+                    this.dataWriter.SetValue("YearId", AppSettings.aogz);
+                    this.dataWriter.SetValue("Kind", yearPay);
+                    this.dataWriter.SetValue("UsMF", yearBeginOfWork);
+                    this.dataWriter.SetValue(StringTable.ains(1114903935), mVinCode);
+                    this.dataWriter.SetValue(StringTable.ains(1114772240), extraAmount);
+                    this.dataWriter.SetValue("MofradatType", sheetType);
+                    this.dataWriter.SetValue("YearBeginOfWork", something22);
+                    this.dataWriter.SetValue(StringTable.ains(1114680024), extraNote);
+                    this.dataWriter.SetValue(StringTable.ains(1114773015), something25);
                     if (!something23.Trim().Equals(string.Empty))
                     {
-                        this.dataWriter.aocm(StringTable.ains(1114735428), this.SaveAuditEntry(something23));
+                        this.dataWriter.SetValue(StringTable.ains(1114735428), this.SaveAuditEntry(something23));
                     }
-                    this.dataWriter.aocm("Sum_Kind4", insuranceShare);
-                    this.dataWriter.aocm("HoghoughZaribMashmooleMaliat", taxableSalary);
+                    this.dataWriter.SetValue("Sum_Kind4", insuranceShare);
+                    this.dataWriter.SetValue("HoghoughZaribMashmooleMaliat", taxableSalary);
                     // This stored value is derived from insuranceShare and taxableSalary, so it
                     // follows any change to either column.
-                    this.dataWriter.aocm(StringTable.ains(1114920108), this.amountValidator.CalculatePercentChange(insuranceShare, taxableSalary));
-                    this.dataWriter.aocm(StringTable.ains(1114878667), "دارم");
-                    this.dataWriter.aocm("YearEndOfWork", yearEndOfWork);
+                    this.dataWriter.SetValue(StringTable.ains(1114920108), this.amountValidator.CalculatePercentChange(insuranceShare, taxableSalary));
+                    this.dataWriter.SetValue(StringTable.ains(1114878667), "دارم");
+                    this.dataWriter.SetValue("YearEndOfWork", yearEndOfWork);
                     // These eight values are read once, when the form is built. Every row of the
                     // run gets the same values, and a settings change only applies after the form
                     // is reopened.
-                    this.dataWriter.aocm("GetNowIsHalfyMofrad", this.customFieldOne);
-                    this.dataWriter.aocm("GetNowIsFullMofrad", this.customFieldTwo);
-                    this.dataWriter.aocm("GetLastIsHalfyMofrad", this.customFieldThree);
-                    this.dataWriter.aocm("GetLastIsFullMofrad", this.customFieldFour);
-                    this.dataWriter.aocm("ForeignerFamiliesCountInShortLife", this.customFieldFive);
-                    this.dataWriter.aocm("ParsiFamiliesCountInShortLife", this.customFieldSix);
-                    this.dataWriter.aocm("SomeThing21", this.customFieldSeven);
-                    this.dataWriter.aocm("SomeThing", this.customFieldEight);
-                    this.dataWriter.aocm("IsLocked", false);
-                    this.dataWriter.aocm("YearPayment", sex);
-                    this.dataWriter.aocm("CreateDate", DateTime.Now);
-                    this.dataWriter.aocm("LastEditDate", DateTime.Now);
+                    this.dataWriter.SetValue("GetNowIsHalfyMofrad", this.customFieldOne);
+                    this.dataWriter.SetValue("GetNowIsFullMofrad", this.customFieldTwo);
+                    this.dataWriter.SetValue("GetLastIsHalfyMofrad", this.customFieldThree);
+                    this.dataWriter.SetValue("GetLastIsFullMofrad", this.customFieldFour);
+                    this.dataWriter.SetValue("ForeignerFamiliesCountInShortLife", this.customFieldFive);
+                    this.dataWriter.SetValue("ParsiFamiliesCountInShortLife", this.customFieldSix);
+                    this.dataWriter.SetValue("SomeThing21", this.customFieldSeven);
+                    this.dataWriter.SetValue("SomeThing", this.customFieldEight);
+                    this.dataWriter.SetValue("IsLocked", false);
+                    this.dataWriter.SetValue("YearPayment", sex);
+                    this.dataWriter.SetValue("CreateDate", DateTime.Now);
+                    this.dataWriter.SetValue("LastEditDate", DateTime.Now);
                     if (!string.IsNullOrEmpty(something24))
                     {
-                        this.dataWriter.aocm("SomeThing23", something24);
+                        this.dataWriter.SetValue("SomeThing23", something24);
                     }
                     if (!string.IsNullOrEmpty(mVinActivationTermDate))
                     {
-                        this.dataWriter.aocm("SomeThing22", mVinActivationTermDate);
+                        this.dataWriter.SetValue("SomeThing22", mVinActivationTermDate);
                     }
                     if (!string.IsNullOrEmpty(mVinExpierDate))
                     {
-                        this.dataWriter.aocm("SomeThing25", mVinExpierDate);
+                        this.dataWriter.SetValue("SomeThing25", mVinExpierDate);
                     }
                     try
                     {
-                        this.dataWriter.aocn();
+                        this.dataWriter.Execute();
                         saved = true;
                     }
                     catch (DatabaseException ex)
@@ -584,24 +584,24 @@ public sealed partial class ExcelImportForm : XtraForm
                         // The child IdNo is built from AppSettings.aogx, the person code, the
                         // current tick count and "_1". Two rows for the same person therefore
                         // differ only by tick count.
-                        text4 = AppSettings.aogx + "_" + person + "_" + DateTime.Now.Ticks.ToString() + "_1";
-                        this.dataWriter.aocl(QueryRunner.CommandKind.Insert, "BimehKosouratFarzand");
-                        this.dataWriter.aocm("IdNo", text4);
-                        this.dataWriter.aocm("Person", person);
-                        this.dataWriter.aocm("BirthDate", this.SaveDescription(position));
-                        this.dataWriter.aocm("YearId", 1);
+                        text4 = AppSettings.OfficeCode + "_" + person + "_" + DateTime.Now.Ticks.ToString() + "_1";
+                        this.dataWriter.Begin(QueryRunner.CommandKind.Insert, "BimehKosouratFarzand");
+                        this.dataWriter.SetValue("IdNo", text4);
+                        this.dataWriter.SetValue("Person", person);
+                        this.dataWriter.SetValue("BirthDate", this.SaveDescription(position));
+                        this.dataWriter.SetValue("YearId", 1);
                         if (!surname.Trim().Equals(string.Empty))
                         {
-                            this.dataWriter.aocm("FatherName", surname);
+                            this.dataWriter.SetValue("FatherName", surname);
                         }
-                        this.dataWriter.aocm("Sum_Kind4", insuranceShare);
-                        this.dataWriter.aocm("Kind", StringTable.ains(1114675178));
-                        this.dataWriter.aocm("SomeThing3", hoghoughSanavat);
-                        this.dataWriter.aocm("SomeThing4", secondaryAmount);
-                        this.dataWriter.aocm("LastEditDate", DateTime.Now);
+                        this.dataWriter.SetValue("Sum_Kind4", insuranceShare);
+                        this.dataWriter.SetValue("Kind", StringTable.ains(1114675178));
+                        this.dataWriter.SetValue("SomeThing3", hoghoughSanavat);
+                        this.dataWriter.SetValue("SomeThing4", secondaryAmount);
+                        this.dataWriter.SetValue("LastEditDate", DateTime.Now);
                         try
                         {
-                            this.dataWriter.aocn();
+                            this.dataWriter.Execute();
                             saved = true;
                         }
                         catch (DatabaseException ex2)
@@ -618,17 +618,17 @@ public sealed partial class ExcelImportForm : XtraForm
                         if (saved && sheetType.Equals("باز نشسته"))
                         {
                             string text5 = string.Empty;
-                            text5 = AppSettings.aogx + "_" + person + "_" + DateTime.Now.Ticks.ToString() + "_1";
-                            this.dataWriter.aocl(QueryRunner.CommandKind.Insert, "BimehKosouratJanbaz");
-                            this.dataWriter.aocm("IdNo", text5);
-                            this.dataWriter.aocm("Person", person);
-                            this.dataWriter.aocm("SomeThing23", "باز نشسته");
-                            this.dataWriter.aocm("BirthDate", this.SaveDescription(position));
-                            this.dataWriter.aocm(StringTable.ains(1114737381), taxableSalary);
-                            this.dataWriter.aocm("LastEditDate", DateTime.Now);
+                            text5 = AppSettings.OfficeCode + "_" + person + "_" + DateTime.Now.Ticks.ToString() + "_1";
+                            this.dataWriter.Begin(QueryRunner.CommandKind.Insert, "BimehKosouratJanbaz");
+                            this.dataWriter.SetValue("IdNo", text5);
+                            this.dataWriter.SetValue("Person", person);
+                            this.dataWriter.SetValue("SomeThing23", "باز نشسته");
+                            this.dataWriter.SetValue("BirthDate", this.SaveDescription(position));
+                            this.dataWriter.SetValue(StringTable.ains(1114737381), taxableSalary);
+                            this.dataWriter.SetValue("LastEditDate", DateTime.Now);
                             try
                             {
-                                this.dataWriter.aocn();
+                                this.dataWriter.Execute();
                             }
                             catch (DatabaseException ex3)
                             {
@@ -667,7 +667,7 @@ public sealed partial class ExcelImportForm : XtraForm
                 this.logPath = "پرسنلی جهت محاسبه بیمه ثبت نگردیده است";
             }
         }
-        NoOpHelper.aayf(NoOpHelper.LogLevel.Operation, string.Empty, "عملیات پایان وارد کردن بیمه پرسنل به سامانه", NoOpHelper.AuditSource.User, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, this.ExportFilePath);
+        NoOpHelper.WriteAudit(NoOpHelper.LogLevel.Operation, string.Empty, "عملیات پایان وارد کردن بیمه پرسنل به سامانه", NoOpHelper.AuditSource.User, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, this.ExportFilePath);
         this.isBusy = false;
         // This check is always true on the worker thread, so the completion step is marshalled to
         // the UI thread.
@@ -693,25 +693,25 @@ public sealed partial class ExcelImportForm : XtraForm
             string entryId = string.Empty;
             // The entry id joins the output file name, AppSettings.aogx, the tick count, a value
             // from ValueConverter.aopc(20) and the counter.
-            entryId = this.BuildOutputFileName() + "_" + AppSettings.aogx + "_" + DateTime.Now.Ticks.ToString() + "_" + ValueConverter.aopc(20) + "_" + this.entryCounter.ToString();
-            this.dataWriter.aocl(QueryRunner.CommandKind.Insert, "HesabFarze_Table");
-            this.dataWriter.aocm("IdNo", entryId);
-            this.dataWriter.aocm("RowNo", this.entryCounter);
-            this.dataWriter.aocm("TableName", tableName);
-            this.dataWriter.aocm("Date", entryDate);
-            this.dataWriter.aocm("LastEditDate", DateTime.Now);
-            this.dataWriter.aocm("AccountNo", accountNo);
-            this.dataWriter.aocm("SomeThing", "خودکار");
-            this.dataWriter.aocm("Person", person);
-            this.dataWriter.aocm("Value", amount);
-            this.dataWriter.aocm("SharhAzaKari", description);
-            this.dataWriter.aocm("BedBe", unitPrice);
+            entryId = this.BuildOutputFileName() + "_" + AppSettings.OfficeCode + "_" + DateTime.Now.Ticks.ToString() + "_" + ValueConverter.aopc(20) + "_" + this.entryCounter.ToString();
+            this.dataWriter.Begin(QueryRunner.CommandKind.Insert, "HesabFarze_Table");
+            this.dataWriter.SetValue("IdNo", entryId);
+            this.dataWriter.SetValue("RowNo", this.entryCounter);
+            this.dataWriter.SetValue("TableName", tableName);
+            this.dataWriter.SetValue("Date", entryDate);
+            this.dataWriter.SetValue("LastEditDate", DateTime.Now);
+            this.dataWriter.SetValue("AccountNo", accountNo);
+            this.dataWriter.SetValue("SomeThing", "خودکار");
+            this.dataWriter.SetValue("Person", person);
+            this.dataWriter.SetValue("Value", amount);
+            this.dataWriter.SetValue("SharhAzaKari", description);
+            this.dataWriter.SetValue("BedBe", unitPrice);
             // AmountVahed is amount times unit price. For example, 3 × 1500 gives 4500.
-            this.dataWriter.aocm("AmountVahed", amount * unitPrice);
-            this.dataWriter.aocm("TedadOmbors", 1);
+            this.dataWriter.SetValue("AmountVahed", amount * unitPrice);
+            this.dataWriter.SetValue("TedadOmbors", 1);
             try
             {
-                this.dataWriter.aocn();
+                this.dataWriter.Execute();
                 decimal someThing = unitPrice;
                 decimal extraOne = 0;
                 decimal extraTwo = 0;
@@ -727,7 +727,7 @@ public sealed partial class ExcelImportForm : XtraForm
                 }
                 if (AppSettings.aoop == AppSettings.PostingMode.Summary)
                 {
-                    this.priceCalculator.urd(referenceId, tableName, entryDate, this.periodCode, person, accountNo, amount, description, someThing, extraOne, extraTwo);
+                    this.priceCalculator.PostEntry(referenceId, tableName, entryDate, this.periodCode, person, accountNo, amount, description, someThing, extraOne, extraTwo);
                 }
             }
             catch (DatabaseException ex)
@@ -778,7 +778,7 @@ public sealed partial class ExcelImportForm : XtraForm
         this.ResetControls();
         if (!this.logPath.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(this, this.logPath, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(this, this.logPath, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
     }
 
@@ -792,7 +792,7 @@ public sealed partial class ExcelImportForm : XtraForm
         this.ResetControls();
         if (!this.logPath.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(this, this.logPath, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            MessageBox.Show(this, this.logPath, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
         }
     }
 
@@ -825,14 +825,14 @@ public sealed partial class ExcelImportForm : XtraForm
         long result = 0L;
         DataTable table = null;
         QueryRunner runner = new QueryRunner(ConfigValues.Session);
-        runner.aocl("SELECT MAX(RowNo) AS RowNo FROM HesabFarze_Table");
-        if (runner.aocl("HesabFarze_Table", ref table, true) > 0)
+        runner.SetSql("SELECT MAX(RowNo) AS RowNo FROM HesabFarze_Table");
+        if (runner.Query("HesabFarze_Table", ref table, true) > 0)
         {
             return result;
         }
         if (table != null && table.Rows.Count > 0)
         {
-            result = Convert.ToInt64(ValueConverter.awct(table.Rows[0]["RowNo"]));
+            result = Convert.ToInt64(ValueConverter.ToDecimal(table.Rows[0]["RowNo"]));
         }
         return result;
     }
@@ -865,10 +865,10 @@ public sealed partial class ExcelImportForm : XtraForm
             text = value.Substring(0, 5);
         }
         QueryRunner runner = new QueryRunner(ConfigValues.Session);
-        runner.aocl(QueryRunner.CommandKind.Insert, StringTable.ains(1114749263));
-        runner.aocm(StringTable.ains(1114749296), text);
-        runner.aocm(StringTable.ains(1114828820), StringTable.ains(1114828801));
-        try { runner.aocn(); }
+        runner.Begin(QueryRunner.CommandKind.Insert, StringTable.ains(1114749263));
+        runner.SetValue(StringTable.ains(1114749296), text);
+        runner.SetValue(StringTable.ains(1114828820), StringTable.ains(1114828801));
+        try { runner.Execute(); }
         catch (Exception) { }
         return text;
     }
@@ -885,10 +885,10 @@ public sealed partial class ExcelImportForm : XtraForm
             text = value.Substring(0, 19);
         }
         QueryRunner runner = new QueryRunner(ConfigValues.Session);
-        runner.aocl(QueryRunner.CommandKind.Insert, StringTable.ains(1114746918));
-        runner.aocm(StringTable.ains(1114676363), text);
-        runner.aocm(StringTable.ains(1114896402), text);
-        try { runner.aocn(); }
+        runner.Begin(QueryRunner.CommandKind.Insert, StringTable.ains(1114746918));
+        runner.SetValue(StringTable.ains(1114676363), text);
+        runner.SetValue(StringTable.ains(1114896402), text);
+        try { runner.Execute(); }
         catch (Exception) { }
         return text;
     }
@@ -904,10 +904,10 @@ public sealed partial class ExcelImportForm : XtraForm
             text = value.Substring(0, 19);
         }
         QueryRunner runner = new QueryRunner(ConfigValues.Session);
-        runner.aocl(QueryRunner.CommandKind.Insert, StringTable.ains(1114746930));
-        runner.aocm(StringTable.ains(1114663320), text);
-        runner.aocm(StringTable.ains(1114835718), text);
-        try { runner.aocn(); }
+        runner.Begin(QueryRunner.CommandKind.Insert, StringTable.ains(1114746930));
+        runner.SetValue(StringTable.ains(1114663320), text);
+        runner.SetValue(StringTable.ains(1114835718), text);
+        try { runner.Execute(); }
         catch (Exception) { }
         return text;
     }
@@ -923,10 +923,10 @@ public sealed partial class ExcelImportForm : XtraForm
             text = value.Substring(0, 19);
         }
         QueryRunner runner = new QueryRunner(ConfigValues.Session);
-        runner.aocl(QueryRunner.CommandKind.Insert, StringTable.ains(1114747082));
-        runner.aocm(StringTable.ains(1114663403), text);
-        runner.aocm(StringTable.ains(1114848403), text);
-        try { runner.aocn(); }
+        runner.Begin(QueryRunner.CommandKind.Insert, StringTable.ains(1114747082));
+        runner.SetValue(StringTable.ains(1114663403), text);
+        runner.SetValue(StringTable.ains(1114848403), text);
+        try { runner.Execute(); }
         catch (Exception) { }
         return text;
     }
@@ -943,12 +943,12 @@ public sealed partial class ExcelImportForm : XtraForm
             text = value.Substring(0, 19);
         }
         QueryRunner runner = new QueryRunner(ConfigValues.Session);
-        runner.aocl(QueryRunner.CommandKind.Insert, StringTable.ains(1114743022));
-        runner.aocm(StringTable.ains(1114749281), text);
-        runner.aocm(StringTable.ains(1114687429), StringTable.ains(1114698946));
-        runner.aocm(StringTable.ains(1114646133), value);
-        runner.aocm(StringTable.ains(1114681173), AppSettings.StoreCode);
-        try { runner.aocn(); }
+        runner.Begin(QueryRunner.CommandKind.Insert, StringTable.ains(1114743022));
+        runner.SetValue(StringTable.ains(1114749281), text);
+        runner.SetValue(StringTable.ains(1114687429), StringTable.ains(1114698946));
+        runner.SetValue(StringTable.ains(1114646133), value);
+        runner.SetValue(StringTable.ains(1114681173), AppSettings.StoreCode);
+        try { runner.Execute(); }
         catch (Exception) { }
         return text;
     }

@@ -24,16 +24,16 @@ internal sealed class ExchangeRateCache
 
         // The table is dropped and rebuilt on every load, and the unique index makes the insert
         // fail if one pmt_code would appear twice.
-        queryRunner.aocl("drop table if exists tmpextradiscount;create temp table if not exists tmpextradiscount (pmt_code char(13),cashback numeric(18,1));CREATE UNIQUE INDEX idx_promotion_m on tmpextradiscount(pmt_code);");
+        queryRunner.SetSql("drop table if exists tmpextradiscount;create temp table if not exists tmpextradiscount (pmt_code char(13),cashback numeric(18,1));CREATE UNIQUE INDEX idx_promotion_m on tmpextradiscount(pmt_code);");
 
         // Only redeem periods whose open and close dates cover the given date count. Values are
         // summed per mtx_code and stored to one decimal place.
-        queryRunner.aocl("insert into tmpextradiscount select m.mtx_code,sum(m.mtx_value) from tb_xmemberclub_promotion_m m inner join  (select max(bill_date),mem_pmt_code from tb_xmemberclub_promotion_redeem where date(opendate) <= @date and date(closedate) >= @date group by mem_pmt_code) r on r.mem_pmt_code = m.mem_pmt_code where m.pmt_type = '1' and m.mtx_voucher = '1' group by m.mtx_code;", oXDateTime);
+        queryRunner.AddParameter("insert into tmpextradiscount select m.mtx_code,sum(m.mtx_value) from tb_xmemberclub_promotion_m m inner join  (select max(bill_date),mem_pmt_code from tb_xmemberclub_promotion_redeem where date(opendate) <= @date and date(closedate) >= @date group by mem_pmt_code) r on r.mem_pmt_code = m.mem_pmt_code where m.pmt_type = '1' and m.mtx_voucher = '1' group by m.mtx_code;", oXDateTime);
 
         DataTable data = null;
 
         // A positive return from aocl leaves the cache as it was and skips the rebuild.
-        if (queryRunner.aocl("select pmt_code,cashback from tmpextradiscount;", ref data, true) > 0)
+        if (queryRunner.Query("select pmt_code,cashback from tmpextradiscount;", ref data, true) > 0)
         {
             return;
         }
@@ -41,7 +41,7 @@ internal sealed class ExchangeRateCache
         CashbackTable.Clear();
         foreach (DataRow dr in data.Rows)
         {
-            CashbackTable.Add(ValueConverter.awcr(dr["pmt_code"]), ValueConverter.awct(dr["cashback"]));
+            CashbackTable.Add(ValueConverter.ToText(dr["pmt_code"]), ValueConverter.ToDecimal(dr["cashback"]));
         }
     }
 

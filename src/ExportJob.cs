@@ -52,7 +52,7 @@ internal sealed class ExportJob
 
         checker.gba(StringTable.ains(1114747425));
         checker.gbb();
-        checker.gba("TERMINALNO", (object)AppSettings.aogx);
+        checker.gba("TERMINALNO", (object)AppSettings.OfficeCode);
 
         // A count above zero means the load failed. In that case, and when no table comes back,
         // the run ends with status 1 before any step runs.
@@ -157,7 +157,7 @@ internal sealed class ExportJob
         // them as a single batch. Only when that batch returns 0 are stock items flagged for
         // health guidance.
         writer = new RecordWriter3(connection);
-        writer.ojd();
+        writer.Reset();
 
         // The insert steps take the writer by ref so that every queued record ends up in the same
         // batch that ojc sends below.
@@ -191,7 +191,7 @@ internal sealed class ExportJob
         String batchResult = String.Empty;
         // Whatever ojc reports is passed back to the caller through result, whether the batch
         // succeeds or fails.
-        code = writer.ojc(out batchResult);
+        code = writer.Execute(out batchResult);
 
         result += batchResult;
 
@@ -202,7 +202,7 @@ internal sealed class ExportJob
             // warning and the loop moves on to the next row.
             foreach (DataRow row in stockTable.Rows)
             {
-                stockCode = ValueConverter.awcr(row[StringTable.ains(1114684745)]);
+                stockCode = ValueConverter.ToText(row[StringTable.ains(1114684745)]);
 
                 string exportResult = string.Empty;
 
@@ -248,9 +248,9 @@ internal sealed class ExportJob
         query = StringTable.ains(1114747135);
 
         checker.gbb();
-        checker.gba("TERMINALNO", (object)AppSettings.aogx);
+        checker.gba("TERMINALNO", (object)AppSettings.OfficeCode);
 
-        int code = checker.gba(query, StringTable.ains(1114665182), StringTable.ains(1114663214), out error);
+        int code = checker.CopySettings(query, StringTable.ains(1114665182), StringTable.ains(1114663214), out error);
 
         result = error;
         return code;
@@ -266,9 +266,9 @@ internal sealed class ExportJob
         query = "SELECT SID FROM RECIPESHORTCUTKEY";
 
         checker.gbb();
-        checker.gba("TERMINALNO", (object)AppSettings.aogx);
+        checker.gba("TERMINALNO", (object)AppSettings.OfficeCode);
 
-        int code = checker.gba(query, StringTable.ains(1114747711), StringTable.ains(1114644440), out error);
+        int code = checker.CopySettings(query, StringTable.ains(1114747711), StringTable.ains(1114644440), out error);
 
         result = error;
         return code;
@@ -286,9 +286,9 @@ internal sealed class ExportJob
         query = "SELECT GROUPCODE FROM STOCKRELATIONHEADER WHERE RELATIONSHIPGROUPCODE = 6000";
 
         checker.gbb();
-        checker.gba("TERMINALNO", (object)AppSettings.aogx);
+        checker.gba("TERMINALNO", (object)AppSettings.OfficeCode);
 
-        int code = checker.gba(query, StringTable.ains(1114747687), StringTable.ains(1114644440), out error);
+        int code = checker.CopySettings(query, StringTable.ains(1114747687), StringTable.ains(1114644440), out error);
 
         result = error;
         return code;
@@ -304,9 +304,9 @@ internal sealed class ExportJob
         query = "SELECT GROUPCODE FROM STOCKRELATIONHEADER WHERE RELATIONSHIPGROUPCODE = 5000";
 
         checker.gbb();
-        checker.gba("TERMINALNO", (object)AppSettings.aogx);
+        checker.gba("TERMINALNO", (object)AppSettings.OfficeCode);
 
-        int code = checker.gba(query, StringTable.ains(1114747656), StringTable.ains(1114644440), out error);
+        int code = checker.CopySettings(query, StringTable.ains(1114747656), StringTable.ains(1114644440), out error);
 
         result = error;
         return code;
@@ -322,9 +322,9 @@ internal sealed class ExportJob
         query = "SELECT SID FROM RECIPEFLAVOR";
 
         checker.gbb();
-        checker.gba("TERMINALNO", (object)AppSettings.aogx);
+        checker.gba("TERMINALNO", (object)AppSettings.OfficeCode);
 
-        int code = checker.gba(query, StringTable.ains(1114747848), StringTable.ains(1114644440), out error);
+        int code = checker.CopySettings(query, StringTable.ains(1114747848), StringTable.ains(1114644440), out error);
 
         result = error;
         return code;
@@ -345,7 +345,7 @@ internal sealed class ExportJob
         DataTable changes = null;
 
         checker.gbb();
-        checker.gba("TERMINALNO", (object)AppSettings.aogx);
+        checker.gba("TERMINALNO", (object)AppSettings.OfficeCode);
 
         code = checker.gba(ref writer, query, StringTable.ains(1114747804), StringTable.ains(1114684745), false, out table, out changes, out error);
         if (code != 0)
@@ -361,13 +361,13 @@ internal sealed class ExportJob
         }
         foreach (DataRow row in table.Rows)
         {
-            stockId = ValueConverter.awcr(row[StringTable.ains(1114684745)]);
+            stockId = ValueConverter.ToText(row[StringTable.ains(1114684745)]);
             // Every row queues a delete-then-insert record for the same key group, keyed on that
             // row's stock id.
-            writer.ojc(RecordWriter3.BatchAction.ajCmdTypeDelInsFor, StringTable.ains(1114747804));
-            writer.ojd(StringTable.ains(1114687429), (object)DocumentTypes.KeyGroupC);
-            writer.ojc(StringTable.ains(1114684745), StringTable.ains(1114673589), (object)stockId, string.Empty);
-            writer.ojf();
+            writer.Begin(RecordWriter3.BatchAction.ajCmdTypeDelInsFor, StringTable.ains(1114747804));
+            writer.SetValue(StringTable.ains(1114687429), (object)DocumentTypes.KeyGroupC);
+            writer.AddWhere(StringTable.ains(1114684745), StringTable.ains(1114673589), (object)stockId, string.Empty);
+            writer.EndCommand();
 
             // Recipe body postings are queued only when aoop is 0. The result of InsertRecipeBody
             // is ignored, so a failure there does not change this step's code.
@@ -375,7 +375,7 @@ internal sealed class ExportJob
             {
                 string bodyResult = string.Empty;
 
-                InsertRecipeBody(stockId, DocumentTypes.KeyGroupC, AppSettings.aogx, ref writer, out bodyResult);
+                InsertRecipeBody(stockId, DocumentTypes.KeyGroupC, AppSettings.OfficeCode, ref writer, out bodyResult);
             }
         }
         result = error;
@@ -392,7 +392,7 @@ internal sealed class ExportJob
         DataTable changes = null;
 
         checker.gbb();
-        checker.gba("TERMINALNO", (object)AppSettings.aogx);
+        checker.gba("TERMINALNO", (object)AppSettings.OfficeCode);
 
         code = checker.gba(ref writer, query, StringTable.ains(1114747788), StringTable.ains(1114644440), false, out table, out changes, out error);
         if (code != 0)
@@ -408,17 +408,17 @@ internal sealed class ExportJob
         }
         foreach (DataRow row in table.Rows)
         {
-            string id = ValueConverter.awcr(row[StringTable.ains(1114684745)]);
-            string recipeCode = ValueConverter.awcr(row[StringTable.ains(1114663214)]);
+            string id = ValueConverter.ToText(row[StringTable.ains(1114684745)]);
+            string recipeCode = ValueConverter.ToText(row[StringTable.ains(1114663214)]);
             // The value read here is discarded, so this call has no effect on the record.
-            ValueConverter.awcr(row[StringTable.ains(1114663403)]);
-            string useFlag = ValueConverter.awcr(row["USEYN"]);
+            ValueConverter.ToText(row[StringTable.ains(1114663403)]);
+            string useFlag = ValueConverter.ToText(row["USEYN"]);
 
             // Only the changes table receives this column's value. Nothing is queued on the writer
             // for this row.
-            ConfigChecker.auow(changes, StringTable.ains(1114679962), ValueConverter.awcr(row[StringTable.ains(1114679962)]));
+            ConfigChecker.auow(changes, StringTable.ains(1114679962), ValueConverter.ToText(row[StringTable.ains(1114679962)]));
 
-            priceCalculator.ure(recipeCode);
+            priceCalculator.GetBaseUnit(recipeCode);
 
             // ReadTotal runs only when the flag is exactly "Y". Any other value, including an
             // empty one, is skipped the same way as "N", and the returned total is ignored.
@@ -449,15 +449,15 @@ internal sealed class ExportJob
         // passed as parameters.
         String query = StringTable.ains(1114749479) + sourceName + StringTable.ains(1114749633);
 
-        runner.aocl(query);
-        runner.aocl(StringTable.ains(1114744429), (object)id);
-        runner.aocl(StringTable.ains(1114667153), (object)recipeCode);
+        runner.SetSql(query);
+        runner.AddParameter(StringTable.ains(1114744429), (object)id);
+        runner.AddParameter(StringTable.ains(1114667153), (object)recipeCode);
         DataTable table = null;
-        runner.aocl("RETEST", ref table, true);
+        runner.Query("RETEST", ref table, true);
         total = 0;
         foreach (DataRow row in table.Rows)
         {
-            total = ValueConverter.awcs(row[StringTable.ains(1114679962)]);
+            total = ValueConverter.ToDouble(row[StringTable.ains(1114679962)]);
         }
 
         readConnection.Close5(true);
@@ -491,12 +491,12 @@ internal sealed class ExportJob
         foreach (DataRow row in table.Rows)
         {
             // Apart from the two auow calls, these reads discard their values.
-            ValueConverter.awcr(row[StringTable.ains(1114644440)]);
-            ValueConverter.awcr(row[StringTable.ains(1114663214)]);
-            ConfigChecker.auow(changes, StringTable.ains(1114749866), ValueConverter.awcr(row[StringTable.ains(1114749866)]));
-            ConfigChecker.auow(changes, StringTable.ains(1114749020), ValueConverter.awcr(row[StringTable.ains(1114749020)]));
-            ValueConverter.awcr(row[StringTable.ains(1114749005)]);
-            ValueConverter.awcq(row[StringTable.ains(1114679850)]);
+            ValueConverter.ToText(row[StringTable.ains(1114644440)]);
+            ValueConverter.ToText(row[StringTable.ains(1114663214)]);
+            ConfigChecker.auow(changes, StringTable.ains(1114749866), ValueConverter.ToText(row[StringTable.ains(1114749866)]));
+            ConfigChecker.auow(changes, StringTable.ains(1114749020), ValueConverter.ToText(row[StringTable.ains(1114749020)]));
+            ValueConverter.ToText(row[StringTable.ains(1114749005)]);
+            ValueConverter.ToDateTime(row[StringTable.ains(1114679850)]);
         }
         result = error;
         return code;
@@ -514,7 +514,7 @@ internal sealed class ExportJob
         DataTable changes = null;
 
         checker.gbb();
-        checker.gba("TERMINALNO", (object)AppSettings.aogx);
+        checker.gba("TERMINALNO", (object)AppSettings.OfficeCode);
 
         int code =
             checker.gba(ref writer, query, StringTable.ains(1114679925), StringTable.ains(1114644440), false, out table, out changes, out error);

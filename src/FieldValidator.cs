@@ -22,8 +22,8 @@ internal sealed class FieldValidator
     public int Commit(string value)
     {
         this.value = value;
-        this.filterState.gza(this.value);
-        return this.filterState.gza();
+        this.filterState.Open(this.value);
+        return this.filterState.Connect();
     }
 
     /// <summary>
@@ -32,7 +32,7 @@ internal sealed class FieldValidator
     /// </summary>
     public void Reset()
     {
-        this.filterState.gze();
+        this.filterState.Release();
         this.filterState = null;
     }
 

@@ -57,15 +57,12 @@ public sealed class FieldValidator2 : ValueDialogBase
     // Other names the callers use for the calls above.
     public void Code(string code) { this.SetCode(code); }
     public string Code() { return this.GetCode(); }
-    public void azj(string code) { this.SetCode(code); }
-    public string azj() { return this.GetCode(); }
     public void SetPriceCode(string code) { this.SetCode(code); }
     public string GetPriceCode() { return this.GetCode(); }
     public void SetPriceList(string code) { this.SetCode(code); }
     public string GetPriceList() { return this.GetCode(); }
     public void SetReference(string code) { this.SetCode(code); }
     public string GetReference() { return this.GetCode(); }
-    public DialogStatus aujp() { return this.ShowValidation(); }
     public DialogStatus ShowPrompt() { return this.ShowValidation(); }
     public DialogStatus Validate() { return this.ShowValidation(); }
     public DialogStatus GetStatus() { return this.ShowValidation(); }

@@ -20,5 +20,4 @@ internal static class FileWriter
 
     public static void print_doc(string target, string text) { Write(target, text); }
     public static void WritePrintJob(string target, string text) { Write(target, text); }
-    public static void vgg(string target, string text) { Write(target, text); }
 }

@@ -17,7 +17,7 @@ public sealed class FilterReportForm : DevExpress.XtraEditors.XtraForm
         permissionChecker = new PermissionChecker();
         priceCalculator = new PriceCalculator3(ConfigValues.Session);
         binder = new ControlBinder();
-        userSettings.auxd();
+        userSettings.Read();
     }
 
     QueryRunner queryRunner;
@@ -74,7 +74,7 @@ public sealed class FilterReportForm : DevExpress.XtraEditors.XtraForm
         scopeCombo.EditValue = StringTable.ains(1114639145);
 
         string connectionString;
-        connectionString = AppSettings.aopa();
+        connectionString = AppSettings.GetReportDatabasePath();
         // The report folder is the startup path plus a fixed suffix, so layouts are looked up next
         // to the executable.
         string reportFolder = System.Windows.Forms.Application.StartupPath + StringTable.ains(1115147720);
@@ -123,9 +123,9 @@ public sealed class FilterReportForm : DevExpress.XtraEditors.XtraForm
     {
         string sql = string.Empty;
 
-        string firstSource = DocumentTypes.agae(StringTable.ains(1114680130)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114680081)) + StringTable.ains(1114954376);
-        string secondSource = DocumentTypes.agae(StringTable.ains(1114870323));
-        string thirdSource = DocumentTypes.agae(StringTable.ains(1114679414)) + StringTable.ains(1114956896);
+        string firstSource = DocumentTypes.GetCode(StringTable.ains(1114680130)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114680081)) + StringTable.ains(1114954376);
+        string secondSource = DocumentTypes.GetCode(StringTable.ains(1114870323));
+        string thirdSource = DocumentTypes.GetCode(StringTable.ains(1114679414)) + StringTable.ains(1114956896);
 
         // Scope indexes follow the item order set in InitializeFilters: 0 and 1 each select one
         // source group, and 2 selects both. Reordering those items changes which sources are
@@ -153,9 +153,9 @@ public sealed class FilterReportForm : DevExpress.XtraEditors.XtraForm
     {
         string sql = string.Empty;
 
-        string firstSource = DocumentTypes.agae(StringTable.ains(1114680130)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114680081)) + StringTable.ains(1114954376);
-        string secondSource = DocumentTypes.agae(StringTable.ains(1114870323));
-        string thirdSource = DocumentTypes.agae(StringTable.ains(1114679414)) + StringTable.ains(1114956896);
+        string firstSource = DocumentTypes.GetCode(StringTable.ains(1114680130)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114680081)) + StringTable.ains(1114954376);
+        string secondSource = DocumentTypes.GetCode(StringTable.ains(1114870323));
+        string thirdSource = DocumentTypes.GetCode(StringTable.ains(1114679414)) + StringTable.ains(1114956896);
 
         sql = StringTable.ains(1115169077);
         if (scopeCombo.SelectedIndex == 0 || scopeCombo.SelectedIndex == 2)
@@ -183,9 +183,9 @@ public sealed class FilterReportForm : DevExpress.XtraEditors.XtraForm
     {
         string sql = string.Empty;
 
-        string firstSource = DocumentTypes.agae(StringTable.ains(1114680130)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114680081)) + StringTable.ains(1114954376);
-        string secondSource = DocumentTypes.agae(StringTable.ains(1114870323));
-        string thirdSource = DocumentTypes.agae(StringTable.ains(1114679414)) + StringTable.ains(1114956896);
+        string firstSource = DocumentTypes.GetCode(StringTable.ains(1114680130)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114680081)) + StringTable.ains(1114954376);
+        string secondSource = DocumentTypes.GetCode(StringTable.ains(1114870323));
+        string thirdSource = DocumentTypes.GetCode(StringTable.ains(1114679414)) + StringTable.ains(1114956896);
 
         sql = StringTable.ains(1115171555);
         if (scopeCombo.SelectedIndex == 0 || scopeCombo.SelectedIndex == 2)
@@ -212,9 +212,9 @@ public sealed class FilterReportForm : DevExpress.XtraEditors.XtraForm
     {
         string sql = string.Empty;
 
-        string firstSource = DocumentTypes.agae(StringTable.ains(1114680130)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114680081)) + StringTable.ains(1114954376);
-        string secondSource = DocumentTypes.agae(StringTable.ains(1114870323));
-        string thirdSource = DocumentTypes.agae(StringTable.ains(1114679414)) + StringTable.ains(1114956896);
+        string firstSource = DocumentTypes.GetCode(StringTable.ains(1114680130)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114680081)) + StringTable.ains(1114954376);
+        string secondSource = DocumentTypes.GetCode(StringTable.ains(1114870323));
+        string thirdSource = DocumentTypes.GetCode(StringTable.ains(1114679414)) + StringTable.ains(1114956896);
 
         sql = StringTable.ains(1115174378);
         if (scopeCombo.SelectedIndex == 0 || scopeCombo.SelectedIndex == 2)
@@ -244,9 +244,9 @@ public sealed class FilterReportForm : DevExpress.XtraEditors.XtraForm
     {
         string sql = string.Empty;
 
-        string firstSource = DocumentTypes.agae(StringTable.ains(1114680130)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114680081)) + StringTable.ains(1114954376);
-        string secondSource = DocumentTypes.agae(StringTable.ains(1114870323));
-        string thirdSource = DocumentTypes.agae(StringTable.ains(1114679414)) + StringTable.ains(1114956896);
+        string firstSource = DocumentTypes.GetCode(StringTable.ains(1114680130)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114680081)) + StringTable.ains(1114954376);
+        string secondSource = DocumentTypes.GetCode(StringTable.ains(1114870323));
+        string thirdSource = DocumentTypes.GetCode(StringTable.ains(1114679414)) + StringTable.ains(1114956896);
 
         sql = StringTable.ains(1115176299);
         if (scopeCombo.SelectedIndex == 0 || scopeCombo.SelectedIndex == 2)
@@ -273,9 +273,9 @@ public sealed class FilterReportForm : DevExpress.XtraEditors.XtraForm
     {
         string sql = string.Empty;
 
-        string firstSource = DocumentTypes.agae(StringTable.ains(1114680130)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114680081)) + StringTable.ains(1114954376);
-        string secondSource = DocumentTypes.agae(StringTable.ains(1114870323));
-        string thirdSource = DocumentTypes.agae(StringTable.ains(1114679414)) + StringTable.ains(1114956896);
+        string firstSource = DocumentTypes.GetCode(StringTable.ains(1114680130)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114680081)) + StringTable.ains(1114954376);
+        string secondSource = DocumentTypes.GetCode(StringTable.ains(1114870323));
+        string thirdSource = DocumentTypes.GetCode(StringTable.ains(1114679414)) + StringTable.ains(1114956896);
 
         if (scopeCombo.SelectedIndex == 0 || scopeCombo.SelectedIndex == 2)
         {
@@ -384,21 +384,21 @@ public sealed class FilterReportForm : DevExpress.XtraEditors.XtraForm
         // same day. This does not stack across runs only because BuildReportData calls
         // UpdatePeriod first, which reloads selectedDate from the date editor.
         selectedDate = selectedDate.AddDays(1).AddMilliseconds(-1);
-        queryRunner.aocl(strsql);
+        queryRunner.SetSql(strsql);
         // Every parameter is always bound, even when its filter clause was left out, so the SQL
         // text decides which parameters are actually used.
-        queryRunner.aocl(StringTable.ains(1114976986), monthStart);
-        queryRunner.aocl(StringTable.ains(1115006475), selectedDate);
-        queryRunner.aocl(StringTable.ains(1115087926), fromCodeEdit.EditValue);
-        queryRunner.aocl(StringTable.ains(1115087908), toCodeEdit.EditValue);
-        queryRunner.aocl(StringTable.ains(1115123568), groupEdit.EditValue);
-        queryRunner.aocl(StringTable.ains(1115123563), typeEdit.EditValue);
-        queryRunner.aocl(StringTable.ains(1115215735), nameCombo.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1114976986), monthStart);
+        queryRunner.AddParameter(StringTable.ains(1115006475), selectedDate);
+        queryRunner.AddParameter(StringTable.ains(1115087926), fromCodeEdit.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1115087908), toCodeEdit.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1115123568), groupEdit.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1115123563), typeEdit.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1115215735), nameCombo.EditValue);
 
         DataTable table = null;
         // A result above zero is treated as failure: the method returns without adding a table,
         // and the report gets only the header.
-        if (queryRunner.aocl(StringTable.ains(1114982213), ref table, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114982213), ref table, true) > 0)
         {
             return;
         }

@@ -182,22 +182,12 @@ internal sealed class FilterState
 
     #region Other names the callers use
 
-    public void gza(string sourcePath) { Open(sourcePath); }
     public void Prepare(string sourcePath) { Open(sourcePath); }
-    public int gza() { return Connect(); }
     public void Prepare() { Connect(); }
-    public void auqa() { Apply(); }
-    public void gze() { Release(); }
 
-    public DataTable aupz(string tableOrQuery) { return GetTable(tableOrQuery); }
-
-    public void gzb(string sql) { SetCommand(sql); }
     public void gzb() { SetCommand(string.Empty); }
     // The command is complete once its values are bound; gza runs it.
     public void gzd() { }
-    public void gza(string name, object value) { AddParameter(name, value); }
-    public void gza(CommandKind kind, string name) { SetCommand(kind, name); }
-    public void gzc(string name, object value) { BindValue(name, value); }
     public int gza(out DataTable table, out string error) { return Execute(out table, out error); }
     public int gza(out string error) { return Execute(out error); }
 

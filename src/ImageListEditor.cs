@@ -158,7 +158,7 @@ public sealed class ImageListEditor : UserControl
   public void ReloadItems()
   {
     DataStore store = new DataStore(GetDatabasePath());
-    store.hfd();
+    store.Open();
     string query;
 
     System.Data.DataTable table = new System.Data.DataTable(StringTable.ains(1114673156));
@@ -171,8 +171,8 @@ public sealed class ImageListEditor : UserControl
       query = StringTable.ains(1114673202) + kind + StringTable.ains(1114673282);
     }
     
-    store.hfd(query);
-    store.hfd(StringTable.ains(1114673516), owner);
+    store.SetQuery(query);
+    store.AddParameter(StringTable.ains(1114673516), owner);
     store.hfd(StringTable.ains(1114673511), ref table);
 
     // All four lists and the visible items are cleared before refilling, keeping their indexes
@@ -197,7 +197,7 @@ public sealed class ImageListEditor : UserControl
       nextNumber++;
     }//foreach
     table = null;
-    store.auqv();
+    store.Close();
     store = null;      
   }
 
@@ -308,11 +308,11 @@ public sealed class ImageListEditor : UserControl
     }
     
     store = new DataStore(databasePath);
-    store.hfd();
+    store.Open();
     string errorText = string.Empty;
     
-    store.hfd(DataStore.SessionOption.agf, kind);
-    store.hfd(StringTable.ains(1114673627), StringTable.ains(1114673589), id, string.Empty);
+    store.Begin(DataStore.SessionOption.agf, kind);
+    store.AddWhere(StringTable.ains(1114673627), StringTable.ains(1114673589), id, string.Empty);
 
     // The file is removed only after the store reports 0. If the file delete throws, the record is
     // already gone and the method returns without reloading, so the list still shows the item.
@@ -342,7 +342,7 @@ public sealed class ImageListEditor : UserControl
 
     // The store stays open through the reload and is closed only on success; the early error
     // returns do not reach this call.
-    store.auqv();
+    store.Close();
     store = null;
   }    
 

@@ -74,8 +74,8 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
     private void LoadSettings()
     {
         labelControl_Caption1.Text = StringTable.ains(1114925561);
-        balanceAccountCode = journalWriter.avwd(StringTable.ains(1114688506));
-        balanceAccountCode2 = journalWriter.avwd(StringTable.ains(1114688346));
+        balanceAccountCode = journalWriter.FindIisValue(StringTable.ains(1114688506));
+        balanceAccountCode2 = journalWriter.FindIisValue(StringTable.ains(1114688346));
     }
 
     /// <summary>
@@ -108,7 +108,7 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
         workbookReader = new WorkbookReader(filePath);
         if (workbookReader.Open() != 0)
         {
-            MessageBox.Show(workbookReader.GetErrorMessage(), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(workbookReader.GetErrorMessage(), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
             textEdit_File.Text = string.Empty;
             return;
@@ -143,7 +143,7 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
 
         if (_save.Text.Equals(d.glMsg16))
         {
-            if (MessageBox.Show(d.glMsg19, AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
+            if (MessageBox.Show(d.glMsg19, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
             {
                 // Cancel aborts the worker thread wherever it is. Rows already committed by
                 // earlier RecordWriter3 batches stay in the database.
@@ -159,19 +159,19 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
 
         if (filePath.Equals(string.Empty))
         {
-            MessageBox.Show(d.glMsg21, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(d.glMsg21, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
         if (!File.Exists(filePath))
         {
-            MessageBox.Show(d.glMsg15, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(d.glMsg15, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
         if (ls_SheetName.Equals(string.Empty))
         {
-            MessageBox.Show(d.glMsg20, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(d.glMsg20, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
@@ -336,11 +336,11 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
         }
 
         //操作ログ
-        NoOpHelper.aayf(NoOpHelper.AuditAction.Import, string.Empty,
+        NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Import, string.Empty,
                             "入力伝票の取り込み[ImportForm2]", string.Empty,
-                                        string.Empty, NoOpHelper.AuditSource.Normal, PermissionChecker.heh,
-                                   AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now,
-                                   AppInfo.ahlr, Application.ProductVersion, operatorName);
+                                        string.Empty, NoOpHelper.AuditSource.Normal, PermissionChecker.ChildSettings,
+                                   AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now,
+                                   AppInfo.Title, Application.ProductVersion, operatorName);
 
         isRunning = false;
 
@@ -398,7 +398,7 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
 
         }
 
-        MessageBox.Show(this, d.glMsg24, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        MessageBox.Show(this, d.glMsg24, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }
 
     /// <summary>
@@ -431,7 +431,7 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
 
         }
 
-        MessageBox.Show(this, d.glMsg25, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        MessageBox.Show(this, d.glMsg25, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }
 
     /// <summary>
@@ -448,12 +448,12 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
 
         a_CoaCode = string.Empty;
 
-        queryRunner.aocl(StringTable.ains(1114928949));
+        queryRunner.SetSql(StringTable.ains(1114928949));
         // The code is upper-cased before the lookup, so lowercase codes in the sheet still match.
-        queryRunner.aocl(StringTable.ains(1114928235), as_Code.ToUpper());
+        queryRunner.AddParameter(StringTable.ains(1114928235), as_Code.ToUpper());
 
         DataTable getDataTable = null;
-        if (queryRunner.aocl(StringTable.ains(1114852991), ref getDataTable, true) != 0)
+        if (queryRunner.Query(StringTable.ains(1114852991), ref getDataTable, true) != 0)
         {
             return returnValue;
         }
@@ -463,7 +463,7 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
         // duplicate matches never raise an error.
         foreach (DataRow dataInformation in getDataTable.Rows)
         {
-            ls_Name = ValueConverter.awcr(dataInformation[StringTable.ains(1114663675)]);
+            ls_Name = ValueConverter.ToText(dataInformation[StringTable.ains(1114663675)]);
 
             li_loopIndex++;
         }
@@ -519,10 +519,10 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
         ln_Diff = as_Amount - ln_Current;
 
         memoText = as_GrName;
-        ls_Unit = priceCalculator.uri(as_CoaCode);
-        ln_Rate = priceCalculator.urf(as_CoaCode, ls_Unit, AppSettings.aogz, decimal.One);
-        ls_Kind = priceCalculator.ure(as_CoaCode);
-        ls_Status = priceCalculator.urf(as_CoaCode);
+        ls_Unit = priceCalculator.GetBaseUnit(as_CoaCode);
+        ln_Rate = priceCalculator.GetCostPrice(as_CoaCode, ls_Unit, AppSettings.aogz, decimal.One);
+        ls_Kind = priceCalculator.GetBaseUnit(as_CoaCode);
+        ls_Status = priceCalculator.GetBaseUnit(as_CoaCode);
         ls_SliNo = CreateSlipNumber();
         as_Dt = DateTime.Now;
 
@@ -546,32 +546,32 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
             {
                 // The key joins the account, the current tick count, the name and the converter
                 // value, so rows are kept unique even when the slip number repeats.
-                ls_Key = as_CoaCode + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + as_GrName + StringTable.ains(1114678098) + ValueConverter.aopd();
+                ls_Key = as_CoaCode + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + as_GrName + StringTable.ains(1114678098) + ValueConverter.GetMachineName();
 
                 trData = new RecordWriter3();
-                trData.ojd();
-                trData.ojc(RecordWriter3.BatchAction.Insert, StringTable.ains(1114928306));
-                trData.ojd(StringTable.ains(1114679833), ls_Key);
-                trData.ojd(StringTable.ains(1114928295), ls_SliNo);
-                trData.ojd(StringTable.ains(1114686090), as_Dt);
-                trData.ojd(StringTable.ains(1114663675), as_CoaCode);
-                trData.ojd(StringTable.ains(1114749296), as_GrName);
-                trData.ojd(StringTable.ains(1114663403), ls_Unit);
-                trData.ojd(StringTable.ains(1114928469), ln_Current);
-                trData.ojd(StringTable.ains(1114928454), as_Amount);
-                trData.ojd(StringTable.ains(1114928501), ln_Diff);
-                trData.ojd(StringTable.ains(1114666594), ln_Rate);
+                trData.Reset();
+                trData.Begin(RecordWriter3.BatchAction.Insert, StringTable.ains(1114928306));
+                trData.SetValue(StringTable.ains(1114679833), ls_Key);
+                trData.SetValue(StringTable.ains(1114928295), ls_SliNo);
+                trData.SetValue(StringTable.ains(1114686090), as_Dt);
+                trData.SetValue(StringTable.ains(1114663675), as_CoaCode);
+                trData.SetValue(StringTable.ains(1114749296), as_GrName);
+                trData.SetValue(StringTable.ains(1114663403), ls_Unit);
+                trData.SetValue(StringTable.ains(1114928469), ln_Current);
+                trData.SetValue(StringTable.ains(1114928454), as_Amount);
+                trData.SetValue(StringTable.ains(1114928501), ln_Diff);
+                trData.SetValue(StringTable.ains(1114666594), ln_Rate);
                 // The amount is always positive. The sign of the difference decides only which
                 // branch below chooses debit or credit.
-                trData.ojd(StringTable.ains(1114745477), ln_Rate * Math.Abs(ln_Diff));
-                trData.ojd(StringTable.ains(1114681232), balanceAccountCode);
-                trData.ojd(StringTable.ains(1114928486), ValueConverter.aopd());
-                trData.ojd(StringTable.ains(1114698696), PermissionChecker.heh);
-                trData.ojd(StringTable.ains(1114680024), as_DescText);
-                trData.ojd(StringTable.ains(1114959212), 1);
-                trData.ojd(StringTable.ains(1114681700), DateTime.Now);
+                trData.SetValue(StringTable.ains(1114745477), ln_Rate * Math.Abs(ln_Diff));
+                trData.SetValue(StringTable.ains(1114681232), balanceAccountCode);
+                trData.SetValue(StringTable.ains(1114928486), ValueConverter.GetMachineName());
+                trData.SetValue(StringTable.ains(1114698696), PermissionChecker.ChildSettings);
+                trData.SetValue(StringTable.ains(1114680024), as_DescText);
+                trData.SetValue(StringTable.ains(1114959212), 1);
+                trData.SetValue(StringTable.ains(1114681700), DateTime.Now);
 
-                trData.ojf();
+                trData.EndCommand();
 
                 ls_Memo = StringTable.ains(1114928405) + as_CoaCode + StringTable.ains(1114928388) + ls_SliNo;
                 if (!as_DescText.Equals(string.Empty))
@@ -590,7 +590,7 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
                     if (AppSettings.aoop == AppSettings.PostingMode.Standard)
                     {
                         priceCalculator.urd(ls_Key, ls_SliNo, as_Dt, slipType, as_GrName, as_CoaCode, ln_Round, ls_Unit, ln_Rate, decimal.Zero, decimal.Zero, decimal.One, ref trData);
-                        priceCalculator.urd(as_CoaCode, as_GrName, ls_Unit, ln_Round, decimal.One, ls_Kind, false, ref trData);
+                        priceCalculator.PostBalance(as_CoaCode, as_GrName, ls_Unit, ln_Round, decimal.One, ls_Kind, false, ref trData);
                     }
                     else if (AppSettings.aoop == AppSettings.PostingMode.Simple)
                     {
@@ -603,12 +603,12 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
                 {
                     if (AppSettings.aoop == AppSettings.PostingMode.Standard)
                     {
-                        priceCalculator.urd(as_CoaCode, as_GrName, ls_Unit, ln_Round, decimal.One, ls_Kind, true, ref trData);
+                        priceCalculator.PostBalance(as_CoaCode, as_GrName, ls_Unit, ln_Round, decimal.One, ls_Kind, true, ref trData);
                         priceCalculator.PostStockOut(ls_Key, ls_SliNo, as_Dt, slipType, ls_Kind, as_GrName, as_CoaCode, Math.Abs(ln_Round), ls_Unit, decimal.One, ref trData);
                     }
                     else if (AppSettings.aoop == AppSettings.PostingMode.Simple)
                     {
-                        priceCalculator.urd(ls_Key, ls_SliNo, as_GrName, ls_Kind, as_CoaCode, Math.Abs(ln_Round), ls_Unit, ref trData);
+                        priceCalculator.PostStockOutSummary(ls_Key, ls_SliNo, as_GrName, ls_Kind, as_CoaCode, Math.Abs(ln_Round), ls_Unit, ref trData);
                     }
 
                     PostDetailLines(ref trData, ls_Key, ls_Memo, StringTable.ains(1114680627), StringTable.ains(1114675130), StringTable.ains(1114666542), as_Dt);
@@ -616,7 +616,7 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
 
                 // Every insert and posting queued on trData is committed here in one call. A
                 // failure is logged and the loop goes on to the next row.
-                int ln_ret = trData.ojc(out ls_ErrMsg);
+                int ln_ret = trData.Execute(out ls_ErrMsg);
                 trData = null;
                 if (ln_ret != 0)
                 {
@@ -702,11 +702,11 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
         ls_SQL = StringTable.ains(1114927765) + ls_Column + StringTable.ains(1114927938) + ls_Table + StringTable.ains(1114928018) + ls_Sign + StringTable.ains(1114928042) + ls_Column;
 
         DataTable getDataTable = null;
-        as_Writer.ojc(RecordWriter3.BatchAction.Select);
-        as_Writer.ojc(ls_SQL);
-        as_Writer.ojd(StringTable.ains(1114679816), ls_Key);
+        as_Writer.Begin(RecordWriter3.BatchAction.Select);
+        as_Writer.SetSql(ls_SQL);
+        as_Writer.SetValue(StringTable.ains(1114679816), ls_Key);
         // A positive return is treated as an error, and no journal lines are written for this key.
-        if (as_Writer.ojc(ref getDataTable) > 0)
+        if (as_Writer.Run(ref getDataTable) > 0)
         {
             return;
         }
@@ -717,8 +717,8 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
         {
             foreach (DataRow dataInformation in getDataTable.Rows)
             {
-                ln_Amount = ValueConverter.awct(dataInformation[StringTable.ains(1114927170)]);
-                ls_AcCode = ValueConverter.awcr(dataInformation[StringTable.ains(1114927217)]);
+                ln_Amount = ValueConverter.ToDecimal(dataInformation[StringTable.ains(1114927170)]);
+                ls_AcCode = ValueConverter.ToText(dataInformation[StringTable.ains(1114927217)]);
                 if (ln_Amount > decimal.Zero)
                 {
                     // With aomf set, the account on each line is replaced by one derived from
@@ -759,11 +759,11 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
             ln_Cost = 0m;
             foreach (DataRow dataInformation in getDataTable.Rows)
             {
-                ln_Amount = ValueConverter.awct(dataInformation[StringTable.ains(1114927170)]);
-                ls_AcCode = ValueConverter.awcr(dataInformation[StringTable.ains(1114927217)]);
+                ln_Amount = ValueConverter.ToDecimal(dataInformation[StringTable.ains(1114927170)]);
+                ls_AcCode = ValueConverter.ToText(dataInformation[StringTable.ains(1114927217)]);
                 if (as_Type.Equals(StringTable.ains(1114689329)) || as_Type.Equals(StringTable.ains(1114680627)))
                 {
-                    ln_Cost = priceCalculator.urh(ls_Key, StringTable.ains(1114679479), decimal.One, ls_AcCode, as_Type, ref as_Writer);
+                    ln_Cost = priceCalculator.GetAccountAmount(ls_Key, StringTable.ains(1114679479), decimal.One, ls_AcCode, as_Type, ref as_Writer);
                     if (ln_Cost > decimal.Zero)
                     {
                         if (AppSettings.aomf && as_Type.Equals(StringTable.ains(1114680627)))
@@ -811,19 +811,19 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
 
         // The balance is taken as of the first day of the month set in AppSettings (the year comes
         // from aohr, the month from aohq).
-        startDate = new DateTime(AppSettings.aohr, AppSettings.aohq, 1);
+        startDate = new DateTime(AppSettings.PeriodYear, AppSettings.PeriodMonth, 1);
         balance = 0L;
         balanceQueryFailed = false;
 
-        queryRunner.aocl(d.SQLResource.Finance.AccountConfirm.Sql01);
-        queryRunner.aocl("PERIOD", as_CoaCode);
-        queryRunner.aocl("ATTRIBUTE", as_DrCrName);
-        queryRunner.aocl("DATE", startDate);
+        queryRunner.SetSql(d.SQLResource.Finance.AccountConfirm.Sql01);
+        queryRunner.AddParameter("PERIOD", as_CoaCode);
+        queryRunner.AddParameter("ATTRIBUTE", as_DrCrName);
+        queryRunner.AddParameter("DATE", startDate);
 
         DataTable getDataTable = null;
 
         // On a query error the failure is flagged so the caller posts nothing for this account.
-        if (queryRunner.aocl(StringTable.ains(1114638682), ref getDataTable, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114638682), ref getDataTable, true) > 0)
         {
             balanceQueryFailed = true;
             balance = 0L;
@@ -833,7 +833,7 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
         // If there are several rows, the last one wins. With no rows the balance stays zero.
         foreach (DataRow dataInformation in getDataTable.Rows)
         {
-            balance = ValueConverter.awct(dataInformation[v.amount]);
+            balance = ValueConverter.ToDecimal(dataInformation[v.amount]);
         }
 
         return balance;
@@ -902,7 +902,7 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
     /// <param name="e"></param>
     private void buttonX_Close_Click(object sender, EventArgs e)
     {
-        ValueConverter.aopf(Application.StartupPath + StringTable.ains(1114927316));
+        ValueConverter.FormatAmount(Application.StartupPath + StringTable.ains(1114927316));
     }
 
     /// <summary>

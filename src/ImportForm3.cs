@@ -128,13 +128,13 @@ public sealed class ImportForm3 : DevExpress.XtraEditors.XtraForm
 		this.itemTable = null;
 		this.hintLabel1.Text = StringTable.ains(1115359585);
 		this.hintLabel2.Text = StringTable.ains(1115359492);
-		ValueConverter.aopc(this.dayTillView, StringTable.ains(1115359638), StringTable.ains(1114771203), StringTable.ains(1114771203), 50, false, string.Empty, true, 0);
-		ValueConverter.aopc(this.dayTillView, StringTable.ains(1115359672), StringTable.ains(1114771250), StringTable.ains(1114771250), 150, false, string.Empty, true, 1);
-		ValueConverter.aopc(this.dayTillView, StringTable.ains(1115359658), StringTable.ains(1114770698), StringTable.ains(1114770698), 70, false, string.Empty, true, 2);
-		ValueConverter.aopc(this.dayTillView, StringTable.ains(1115360122), StringTable.ains(1114662033), StringTable.ains(1114662033), 50, true, string.Empty, true, 3);
-		ValueConverter.aopc(gridView1, StringTable.ains(1115362909), StringTable.ains(1114749264), StringTable.ains(1114749264), 50, false, string.Empty, true, 0);
-		ValueConverter.aopc(gridView1, StringTable.ains(1114767414), StringTable.ains(1114767461), StringTable.ains(1114767461), 150, false, string.Empty, true, 1);
-		ValueConverter.aopc(gridView1, StringTable.ains(1115360122), StringTable.ains(1114662033), StringTable.ains(1114662033), 50, true, string.Empty, true, 3);
+		ValueConverter.AddGridColumn(this.dayTillView, StringTable.ains(1115359638), StringTable.ains(1114771203), StringTable.ains(1114771203), 50, false, string.Empty, true, 0);
+		ValueConverter.AddGridColumn(this.dayTillView, StringTable.ains(1115359672), StringTable.ains(1114771250), StringTable.ains(1114771250), 150, false, string.Empty, true, 1);
+		ValueConverter.AddGridColumn(this.dayTillView, StringTable.ains(1115359658), StringTable.ains(1114770698), StringTable.ains(1114770698), 70, false, string.Empty, true, 2);
+		ValueConverter.AddGridColumn(this.dayTillView, StringTable.ains(1115360122), StringTable.ains(1114662033), StringTable.ains(1114662033), 50, true, string.Empty, true, 3);
+		ValueConverter.AddGridColumn(gridView1, StringTable.ains(1115362909), StringTable.ains(1114749264), StringTable.ains(1114749264), 50, false, string.Empty, true, 0);
+		ValueConverter.AddGridColumn(gridView1, StringTable.ains(1114767414), StringTable.ains(1114767461), StringTable.ains(1114767461), 150, false, string.Empty, true, 1);
+		ValueConverter.AddGridColumn(gridView1, StringTable.ains(1115360122), StringTable.ains(1114662033), StringTable.ains(1114662033), 50, true, string.Empty, true, 3);
 
 		this.LoadData();
 	}
@@ -145,7 +145,7 @@ public sealed class ImportForm3 : DevExpress.XtraEditors.XtraForm
 		// ProcessSelection makes its own count of ticks across both tables.
 		if (this.dayTillView.GetSelectedRows().Length == 0)
 		{
-			System.Windows.Forms.MessageBox.Show(StringTable.ains(1114685906), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			System.Windows.Forms.MessageBox.Show(StringTable.ains(1114685906), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 		}
 		else
 		{
@@ -159,19 +159,19 @@ public sealed class ImportForm3 : DevExpress.XtraEditors.XtraForm
 		// A new runner is made on every load and set to null after a successful one, so the runner
 		// built in the constructor is replaced here.
 		this.queryRunner = new QueryRunner(ConfigValues.Connection);
-		this.queryRunner.aocl(text);
+		this.queryRunner.SetSql(text);
 		// A result above zero from this call ends the load early, so neither grid is given its
 		// data source and the tables keep whatever state the call left them in.
-		if (this.queryRunner.aocl(StringTable.ains(1114678444), ref this.dayTillTable, true) > 0)
+		if (this.queryRunner.Query(StringTable.ains(1114678444), ref this.dayTillTable, true) > 0)
 		{
 			return;
 		}
 
 		text = StringTable.ains(1115362839);
-		this.queryRunner.aocl(text);
+		this.queryRunner.SetSql(text);
 		// The second table is read only after the first load succeeds; a result above zero here
 		// leaves both grids unbound.
-		if (this.queryRunner.aocl(StringTable.ains(1114678444), ref this.itemTable, true) > 0)
+		if (this.queryRunner.Query(StringTable.ains(1114678444), ref this.itemTable, true) > 0)
 		{
 			return;
 		}
@@ -196,18 +196,18 @@ public sealed class ImportForm3 : DevExpress.XtraEditors.XtraForm
 		int num = 0;
 		foreach (DataRow dataRow in this.dayTillTable.Rows)
 		{
-			if (ValueConverter.awcx(dataRow[StringTable.ains(1114662033)]))
+			if (ValueConverter.ToBool(dataRow[StringTable.ains(1114662033)]))
 			{
-				string text = ValueConverter.awcr(dataRow[StringTable.ains(1114771203)]);
+				string text = ValueConverter.ToText(dataRow[StringTable.ains(1114771203)]);
 				selectedCodes.Add(text);
 				num++;
 			}
 		}
 		foreach (DataRow dataRow2 in this.itemTable.Rows)
 		{
-			if (ValueConverter.awcx(dataRow2[StringTable.ains(1114662033)]))
+			if (ValueConverter.ToBool(dataRow2[StringTable.ains(1114662033)]))
 			{
-				string text2 = ValueConverter.awcr(dataRow2[StringTable.ains(1114749264)]);
+				string text2 = ValueConverter.ToText(dataRow2[StringTable.ains(1114749264)]);
 				selectedCodes.Add(text2);
 				num++;
 			}
@@ -216,7 +216,7 @@ public sealed class ImportForm3 : DevExpress.XtraEditors.XtraForm
 		// the processing.
 		if (num <= 0)
 		{
-			System.Windows.Forms.MessageBox.Show(StringTable.ains(1115363037), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			System.Windows.Forms.MessageBox.Show(StringTable.ains(1115363037), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 		}
 		else
 		{
@@ -245,11 +245,11 @@ public sealed class ImportForm3 : DevExpress.XtraEditors.XtraForm
 	private void ExportClicked(object sender, System.EventArgs e)
 	{
 		UserSettings2 settings = new UserSettings2();
-		settings.avec();
+		settings.Load();
 		string value = settings.aveg(StringTable.ains(1115407592));
 		settings.toj();
 		// The saved value is read between avec and toj on the settings object, then passed on.
-		ValueConverter.aopc(value);
+		ValueConverter.FromDbNull(value);
 	}
 
 	/// <summary>

@@ -147,7 +147,7 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm {
 		// the rejected path, so the checks in StartOrCancel still see a value.
 		workbookOpened = workbookReader.Open() == 0;
 		if (!workbookOpened) {
-			MessageBox.Show(workbookReader.GetErrorMessage(), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(workbookReader.GetErrorMessage(), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			txtFilePath.Text = string.Empty;
 			return;
 		}
@@ -170,13 +170,13 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm {
 	private void StartOrCancel() {
 		// The price permission is read again on each press. It decides for the whole run whether
 		// the sheet carries a price column, which shifts every later column by one.
-		canEditPrice = permissionChecker.hel(StringTable.ains(1114787232), PermissionChecker.AccessLevel.View, false);
+		canEditPrice = permissionChecker.HasAccess(StringTable.ains(1114787232), PermissionChecker.AccessLevel.View, false);
 		string str = cboSheet.Text.Trim();
 
 		// The process button's caption doubles as the run state. While it shows the cancel
 		// caption, a press asks to stop the running worker instead of starting a new one.
 		if (btnProcess.Text.Equals(StringTable.ains(1114849736))) {
-			DialogResult result = MessageBox.Show(StringTable.ains(1114849732), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
+			DialogResult result = MessageBox.Show(StringTable.ains(1114849732), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
 			if (result == DialogResult.Yes) {
 				// The worker is aborted mid-row, and FinishImport then runs on this thread. Rows
 				// already added to the work table are kept and handed back as the result, so a
@@ -186,7 +186,7 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm {
 				workerThread = null;
 				isProcessing = false;
 
-				NoOpHelper.aayf(NoOpHelper.AuditAction2.Import, string.Empty, StringTable.ains(1114919366), NoOpHelper.AuditSource.Application, PermissionChecker.heh, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, logTag);
+				NoOpHelper.WriteAudit(NoOpHelper.AuditAction2.Import, string.Empty, StringTable.ains(1114919366), NoOpHelper.AuditSource.Application, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, logTag);
 				FinishImport();
 			}
 			return;
@@ -195,17 +195,17 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm {
 		// Start checks run in order: a file was chosen, the file still exists, and a sheet was
 		// picked.
 		if (filePath.Equals(string.Empty)) {
-			MessageBox.Show(StringTable.ains(1114913518), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.ains(1114913518), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 
 		if (!File.Exists(filePath)) {
-			MessageBox.Show(StringTable.ains(1114913454), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.ains(1114913454), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 
 		if (str.Equals(string.Empty)) {
-			MessageBox.Show(StringTable.ains(1114913605), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.ains(1114913605), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 
@@ -415,7 +415,7 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm {
 					// Without the permission the sheet has no price column, and the price comes
 					// from the calculator for this item and unit at a quantity of one. The unit is
 					// read before this line, so the lookup uses the sheet's unit.
-					price = priceCalculator.urf(itemCode, unit, AppSettings.aogz, decimal.One);
+					price = priceCalculator.GetCostPrice(itemCode, unit, AppSettings.aogz, decimal.One);
 
 					cell = sheet.GetRow(rowIndex).GetCell(7);
 					if (cell != null) {
@@ -486,14 +486,14 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm {
 
 				// The lookup is built in steps: the query text first, then the item code
 				// parameter, then execution. The step order must stay as it is.
-				queryRunner.aocl(StringTable.ains(1114919322));
-				queryRunner.aocl(StringTable.ains(1114667153), itemCode);
+				queryRunner.SetSql(StringTable.ains(1114919322));
+				queryRunner.AddParameter(StringTable.ains(1114667153), itemCode);
 				DataTable lookup = null;
-				if (queryRunner.aocl(StringTable.ains(1114852991), ref lookup, true) == 0) {
+				if (queryRunner.Query(StringTable.ains(1114852991), ref lookup, true) == 0) {
 					// If the lookup returns several rows, the kind from the last row wins.
 					// kindFound is set only when at least one row comes back.
 					foreach (DataRow dataRow in lookup.Rows) {
-						itemKind = ValueConverter.awcr(dataRow[StringTable.ains(1114687429)]);
+						itemKind = ValueConverter.ToText(dataRow[StringTable.ains(1114687429)]);
 						kindFound = true;
 					}
 				}
@@ -625,7 +625,7 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm {
 			}
 		}
 
-		NoOpHelper.aayf(NoOpHelper.AuditAction2.Import, string.Empty, StringTable.ains(1114922654), NoOpHelper.AuditSource.Application, PermissionChecker.heh, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, logTag);
+		NoOpHelper.WriteAudit(NoOpHelper.AuditAction2.Import, string.Empty, StringTable.ains(1114922654), NoOpHelper.AuditSource.Application, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, logTag);
 
 		// The flag is cleared before handing back to the UI thread, so the form can close once
 		// FinishImport has run.
@@ -773,7 +773,7 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm {
 
 					// Here the price is taken from the calculator after the other columns are
 					// read. Layouts 2 to 5 use a different calculator method from layout 1.
-					price = priceCalculator.urg(itemCode, unit, AppSettings.aogz, decimal.One);
+					price = priceCalculator.GetCostPrice(itemCode, unit, AppSettings.aogz, decimal.One);
 				}
 			} catch (Exception err) {
 				logText = logText + StringTable.ains(1114916787) + itemCode + StringTable.ains(1114916093) + err.Message + StringTable.ains(1114675397);
@@ -787,12 +787,12 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm {
 			if (!itemCode.Equals(string.Empty)) {
 				bool kindFound = false;
 
-				queryRunner.aocl(StringTable.ains(1114922664));
-				queryRunner.aocl(StringTable.ains(1114667153), itemCode);
+				queryRunner.SetSql(StringTable.ains(1114922664));
+				queryRunner.AddParameter(StringTable.ains(1114667153), itemCode);
 				DataTable lookup = null;
-				if (queryRunner.aocl(StringTable.ains(1114852991), ref lookup, true) == 0) {
+				if (queryRunner.Query(StringTable.ains(1114852991), ref lookup, true) == 0) {
 					foreach (DataRow dataRow in lookup.Rows) {
-						itemKind = ValueConverter.awcr(dataRow[StringTable.ains(1114687429)]);
+						itemKind = ValueConverter.ToText(dataRow[StringTable.ains(1114687429)]);
 						kindFound = true;
 					}
 				}
@@ -847,7 +847,7 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm {
 			}
 		}
 
-		NoOpHelper.aayf(NoOpHelper.AuditAction2.Import, string.Empty, StringTable.ains(1114922056), NoOpHelper.AuditSource.Application, PermissionChecker.heh, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, logTag);
+		NoOpHelper.WriteAudit(NoOpHelper.AuditAction2.Import, string.Empty, StringTable.ains(1114922056), NoOpHelper.AuditSource.Application, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, logTag);
 
 		isProcessing = false;
 
@@ -979,7 +979,7 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm {
 						value2 = Convert.ToDecimal(cell.NumericCellValue);
 					}
 				} else {
-					price = priceCalculator.urg(itemCode, unit, AppSettings.aogz, decimal.One);
+					price = priceCalculator.GetCostPrice(itemCode, unit, AppSettings.aogz, decimal.One);
 
 					cell = sheet.GetRow(rowIndex).GetCell(9);
 					if (cell != null) {
@@ -1013,18 +1013,18 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm {
 			if (!itemCode.Equals(string.Empty)) {
 				bool kindFound = false;
 
-				queryRunner.aocl(StringTable.ains(1114922081));
-				queryRunner.aocl(StringTable.ains(1114667153), itemCode);
+				queryRunner.SetSql(StringTable.ains(1114922081));
+				queryRunner.AddParameter(StringTable.ains(1114667153), itemCode);
 				// The unit is a second key in the lookup. The same item with a different unit is
 				// looked up on its own.
-				queryRunner.aocl(StringTable.ains(1114790467), unit);
+				queryRunner.AddParameter(StringTable.ains(1114790467), unit);
 
 				DataTable lookup = null;
-				if (queryRunner.aocl(StringTable.ains(1114852991), ref lookup, true) == 0) {
+				if (queryRunner.Query(StringTable.ains(1114852991), ref lookup, true) == 0) {
 					foreach (DataRow dataRow in lookup.Rows) {
-						itemKind = ValueConverter.awcr(dataRow[StringTable.ains(1114687429)]);
-						storedUnitInfo = ValueConverter.awcr(dataRow[StringTable.ains(1114783444)]);
-						storedSource = ValueConverter.awcr(dataRow[StringTable.ains(1114771872)]);
+						itemKind = ValueConverter.ToText(dataRow[StringTable.ains(1114687429)]);
+						storedUnitInfo = ValueConverter.ToText(dataRow[StringTable.ains(1114783444)]);
+						storedSource = ValueConverter.ToText(dataRow[StringTable.ains(1114771872)]);
 						kindFound = true;
 					}
 				}
@@ -1081,7 +1081,7 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm {
 			}
 		}
 
-		NoOpHelper.aayf(NoOpHelper.AuditAction2.Import, string.Empty, StringTable.ains(1114922412), NoOpHelper.AuditSource.Application, PermissionChecker.heh, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, logTag);
+		NoOpHelper.WriteAudit(NoOpHelper.AuditAction2.Import, string.Empty, StringTable.ains(1114922412), NoOpHelper.AuditSource.Application, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, logTag);
 
 		isProcessing = false;
 
@@ -1250,7 +1250,7 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm {
 						value2 = Convert.ToDecimal(cell.NumericCellValue);
 					}
 				} else {
-					price = priceCalculator.urg(itemCode, unit, AppSettings.aogz, decimal.One);
+					price = priceCalculator.GetCostPrice(itemCode, unit, AppSettings.aogz, decimal.One);
 
 					cell = sheet.GetRow(rowIndex).GetCell(9);
 					if (cell != null) {
@@ -1309,20 +1309,20 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm {
 			if (!itemCode.Equals(string.Empty)) {
 				bool kindFound = false;
 
-				queryRunner.aocl(StringTable.ains(1114921537));
-				queryRunner.aocl(StringTable.ains(1114667153), itemCode);
-				queryRunner.aocl(StringTable.ains(1114790467), unit);
+				queryRunner.SetSql(StringTable.ains(1114921537));
+				queryRunner.AddParameter(StringTable.ains(1114667153), itemCode);
+				queryRunner.AddParameter(StringTable.ains(1114790467), unit);
 				DataTable lookup = null;
-				if (queryRunner.aocl(StringTable.ains(1114852991), ref lookup, true) == 0) {
+				if (queryRunner.Query(StringTable.ains(1114852991), ref lookup, true) == 0) {
 					foreach (DataRow dataRow in lookup.Rows) {
-						itemKind = ValueConverter.awcr(dataRow[StringTable.ains(1114687429)]);
-						unitInfo1 = ValueConverter.awcr(dataRow[StringTable.ains(1114783444)]);
-						unitInfo2 = ValueConverter.awcr(dataRow[StringTable.ains(1114783438)]);
-						unitInfo3 = ValueConverter.awcr(dataRow[StringTable.ains(1114783480)]);
-						unitInfo4 = ValueConverter.awcr(dataRow[StringTable.ains(1114783474)]);
-						unitInfo5 = ValueConverter.awcr(dataRow[StringTable.ains(1114783468)]);
-						unitInfo6 = ValueConverter.awcr(dataRow[StringTable.ains(1114783462)]);
-						storedSource = ValueConverter.awcr(dataRow[StringTable.ains(1114771872)]);
+						itemKind = ValueConverter.ToText(dataRow[StringTable.ains(1114687429)]);
+						unitInfo1 = ValueConverter.ToText(dataRow[StringTable.ains(1114783444)]);
+						unitInfo2 = ValueConverter.ToText(dataRow[StringTable.ains(1114783438)]);
+						unitInfo3 = ValueConverter.ToText(dataRow[StringTable.ains(1114783480)]);
+						unitInfo4 = ValueConverter.ToText(dataRow[StringTable.ains(1114783474)]);
+						unitInfo5 = ValueConverter.ToText(dataRow[StringTable.ains(1114783468)]);
+						unitInfo6 = ValueConverter.ToText(dataRow[StringTable.ains(1114783462)]);
+						storedSource = ValueConverter.ToText(dataRow[StringTable.ains(1114771872)]);
 						kindFound = true;
 					}
 				}
@@ -1393,7 +1393,7 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm {
 			}
 		}
 
-		NoOpHelper.aayf(NoOpHelper.AuditAction2.Import, string.Empty, StringTable.ains(1114921102), NoOpHelper.AuditSource.Application, PermissionChecker.heh, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, logTag);
+		NoOpHelper.WriteAudit(NoOpHelper.AuditAction2.Import, string.Empty, StringTable.ains(1114921102), NoOpHelper.AuditSource.Application, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, logTag);
 
 		isProcessing = false;
 
@@ -1571,7 +1571,7 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm {
 						value2 = Convert.ToDecimal(cell.NumericCellValue);
 					}
 				} else {
-					price = priceCalculator.urg(itemCode, unit, AppSettings.aogz, decimal.One);
+					price = priceCalculator.GetCostPrice(itemCode, unit, AppSettings.aogz, decimal.One);
 
 					cell = sheet.GetRow(rowIndex).GetCell(9);
 					if (cell != null) {
@@ -1640,21 +1640,21 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm {
 			if (!itemCode.Equals(string.Empty)) {
 				bool kindFound = false;
 
-				queryRunner.aocl(StringTable.ains(1114921122));
-				queryRunner.aocl(StringTable.ains(1114667153), itemCode);
-				queryRunner.aocl(StringTable.ains(1114790467), unit);
+				queryRunner.SetSql(StringTable.ains(1114921122));
+				queryRunner.AddParameter(StringTable.ains(1114667153), itemCode);
+				queryRunner.AddParameter(StringTable.ains(1114790467), unit);
 
 				DataTable lookup = null;
-				if (queryRunner.aocl(StringTable.ains(1114852991), ref lookup, true) == 0) {
+				if (queryRunner.Query(StringTable.ains(1114852991), ref lookup, true) == 0) {
 					foreach (DataRow dataRow in lookup.Rows) {
-						itemKind = ValueConverter.awcr(dataRow[StringTable.ains(1114687429)]);
-						unitInfo1 = ValueConverter.awcr(dataRow[StringTable.ains(1114783444)]);
-						unitInfo2 = ValueConverter.awcr(dataRow[StringTable.ains(1114783438)]);
-						unitInfo3 = ValueConverter.awcr(dataRow[StringTable.ains(1114783480)]);
-						unitInfo4 = ValueConverter.awcr(dataRow[StringTable.ains(1114783474)]);
+						itemKind = ValueConverter.ToText(dataRow[StringTable.ains(1114687429)]);
+						unitInfo1 = ValueConverter.ToText(dataRow[StringTable.ains(1114783444)]);
+						unitInfo2 = ValueConverter.ToText(dataRow[StringTable.ains(1114783438)]);
+						unitInfo3 = ValueConverter.ToText(dataRow[StringTable.ains(1114783480)]);
+						unitInfo4 = ValueConverter.ToText(dataRow[StringTable.ains(1114783474)]);
 						// The stored source is read but not kept. Both branches below always write
 						// this layout's own tag.
-						ValueConverter.awcr(dataRow[StringTable.ains(1114771872)]);
+						ValueConverter.ToText(dataRow[StringTable.ains(1114771872)]);
 						kindFound = true;
 					}
 				}
@@ -1721,7 +1721,7 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm {
 				logText = StringTable.ains(1114918600);
 			}
 		}
-		NoOpHelper.aayf(NoOpHelper.AuditAction2.Import, string.Empty, StringTable.ains(1114924088), NoOpHelper.AuditSource.Application, PermissionChecker.heh, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, logTag);
+		NoOpHelper.WriteAudit(NoOpHelper.AuditAction2.Import, string.Empty, StringTable.ains(1114924088), NoOpHelper.AuditSource.Application, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, logTag);
 
 		isProcessing = false;
 
@@ -1769,7 +1769,7 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm {
 		// every row read. After a cancel it holds only the rows added before the worker thread was
 		// aborted. Callers read it through GetResultTable.
 		resultTable = workTable.Copy();
-		MessageBox.Show(this, StringTable.ains(1114793044), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+		MessageBox.Show(this, StringTable.ains(1114793044), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 	}
 
 	/// <summary>
@@ -1794,7 +1794,7 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm {
 			workbookReader = null;
 		} catch (Exception) {}
 
-		MessageBox.Show(this, StringTable.ains(1114917902), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+		MessageBox.Show(this, StringTable.ains(1114917902), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 	}
 
 	private void btnProcess_Click(object sender, System.EventArgs e) {
@@ -1824,7 +1824,7 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm {
 	}
 
 	private void btnProcessLogs_Click(object sender, System.EventArgs e) {
-		ValueConverter.aopf(Application.StartupPath + StringTable.ains(1114924253));
+		ValueConverter.FormatAmount(Application.StartupPath + StringTable.ains(1114924253));
 	}
 
 	#endregion

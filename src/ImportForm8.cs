@@ -117,7 +117,7 @@ public sealed class ImportForm8 : DevExpress.XtraEditors.XtraForm
         // asks whether to cancel it.
         if (btnImport.Text.Equals("ยกเลิกนำเข้าข้อมูล"))
         {
-            if (MessageBox.Show("ยกเลิกการนำเข้าข้อมูล ใช้หรือไม่ ?", AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
+            if (MessageBox.Show("ยกเลิกการนำเข้าข้อมูล ใช้หรือไม่ ?", AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
             {
                 // Abort stops the worker wherever it is. Rows already written stay in the database
                 // and no audit entry is made.
@@ -130,17 +130,17 @@ public sealed class ImportForm8 : DevExpress.XtraEditors.XtraForm
         }
         if (fileName.Equals(string.Empty))
         {
-            MessageBox.Show("กรุณาระบุแหล่งที่อยู่ของข้อมูลที่ต้องการนำเข้า.", AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show("กรุณาระบุแหล่งที่อยู่ของข้อมูลที่ต้องการนำเข้า.", AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         if (!File.Exists(fileName))
         {
-            MessageBox.Show("ไม่พบที่อยู่ของไฟล์ข้อมูล เลือกแหล่งข้อมูลใหม่.", AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show("ไม่พบที่อยู่ของไฟล์ข้อมูล เลือกแหล่งข้อมูลใหม่.", AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         if (sheetName.Equals(string.Empty))
         {
-            MessageBox.Show("กรุณาระบุรายการที่ต้องการนำเข้าข้อมูล.", AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show("กรุณาระบุรายการที่ต้องการนำเข้าข้อมูล.", AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
@@ -531,172 +531,172 @@ public sealed class ImportForm8 : DevExpress.XtraEditors.XtraForm
                 if (existsResult > 0)
                 {
                     ///////    UPDATE    ///////
-                    queryRunner.aocl(QueryRunner.CommandKind.Update, StringTable.ains(1114743022));
+                    queryRunner.Begin(QueryRunner.CommandKind.Update, StringTable.ains(1114743022));
 
-                    queryRunner.aocn(StringTable.ains(1114749281), code);
+                    queryRunner.SetValue(StringTable.ains(1114749281), code);
                     // Both branches write the same literal "A" into this field.
-                    queryRunner.aocn(StringTable.ains(1114687429), "A");
-                    queryRunner.aocn(StringTable.ains(1114646133), column1.Trim());
-                    queryRunner.aocn(StringTable.ains(1114768472), column2.Trim());
-                    queryRunner.aocn(StringTable.ains(1114768469), column3.Trim());
-                    queryRunner.aocn(StringTable.ains(1114845087), column4.Trim());
-                    queryRunner.aocn(StringTable.ains(1114845070), column6.Trim());
-                    queryRunner.aocn(StringTable.ains(1114835251), column5.Trim());
-                    queryRunner.aocn(StringTable.ains(1114769311), column7.Trim());
-                    queryRunner.aocn(StringTable.ains(1114834565), column8.Trim());
-                    queryRunner.aocn(StringTable.ains(1114769323), column12.Trim());
-                    queryRunner.aocn(StringTable.ains(1114681173), AppSettings.aogz);
-                    queryRunner.aocn(StringTable.ains(1114844212), column9.Trim());
-                    queryRunner.aocn(StringTable.ains(1114844263), column10.Trim());
-                    queryRunner.aocn(StringTable.ains(1114844165), column11.Trim());
-                    queryRunner.aocn(StringTable.ains(1114833832), column13.Trim());
-                    queryRunner.aocn(StringTable.ains(1114680024), column14.Trim());
-                    queryRunner.aocn(StringTable.ains(1114911170), column20.Trim());
-                    queryRunner.aocn(StringTable.ains(1114839554), logo);
-                    queryRunner.aocn(StringTable.ains(1114839682), itemType.Trim());
+                    queryRunner.SetValue(StringTable.ains(1114687429), "A");
+                    queryRunner.SetValue(StringTable.ains(1114646133), column1.Trim());
+                    queryRunner.SetValue(StringTable.ains(1114768472), column2.Trim());
+                    queryRunner.SetValue(StringTable.ains(1114768469), column3.Trim());
+                    queryRunner.SetValue(StringTable.ains(1114845087), column4.Trim());
+                    queryRunner.SetValue(StringTable.ains(1114845070), column6.Trim());
+                    queryRunner.SetValue(StringTable.ains(1114835251), column5.Trim());
+                    queryRunner.SetValue(StringTable.ains(1114769311), column7.Trim());
+                    queryRunner.SetValue(StringTable.ains(1114834565), column8.Trim());
+                    queryRunner.SetValue(StringTable.ains(1114769323), column12.Trim());
+                    queryRunner.SetValue(StringTable.ains(1114681173), AppSettings.aogz);
+                    queryRunner.SetValue(StringTable.ains(1114844212), column9.Trim());
+                    queryRunner.SetValue(StringTable.ains(1114844263), column10.Trim());
+                    queryRunner.SetValue(StringTable.ains(1114844165), column11.Trim());
+                    queryRunner.SetValue(StringTable.ains(1114833832), column13.Trim());
+                    queryRunner.SetValue(StringTable.ains(1114680024), column14.Trim());
+                    queryRunner.SetValue(StringTable.ains(1114911170), column20.Trim());
+                    queryRunner.SetValue(StringTable.ains(1114839554), logo);
+                    queryRunner.SetValue(StringTable.ains(1114839682), itemType.Trim());
                     // A blank column 17 falls back to "I". A non-blank value is first registered
                     // as a lookup entry by tzFlag.
                     if (!column17.Trim().Equals(string.Empty))
                     {
-                        queryRunner.aocn(StringTable.ains(1114749184), tzFlag(column17));
+                        queryRunner.SetValue(StringTable.ains(1114749184), tzFlag(column17));
                     }
                     else
                     {
-                        queryRunner.aocn(StringTable.ains(1114749184), "I");
+                        queryRunner.SetValue(StringTable.ains(1114749184), "I");
                     }
 
                     // Blank columns 15 and 16 are left out of the statement entirely. On update,
                     // the stored values are therefore kept rather than cleared.
                     if (!column15.Trim().Equals(string.Empty))
                     {
-                        queryRunner.aocn(StringTable.ains(1114839651), tzType(column15));
+                        queryRunner.SetValue(StringTable.ains(1114839651), tzType(column15));
                     }
 
                     if (!column16.Trim().Equals(string.Empty))
                     {
-                        queryRunner.aocn(StringTable.ains(1114839571), tzStructure(column16));
+                        queryRunner.SetValue(StringTable.ains(1114839571), tzStructure(column16));
                     }
 
                     // A blank date is written as DBNull so that the update clears any earlier
                     // date.
                     if (!column18.Trim().Equals(string.Empty))
                     {
-                        queryRunner.aocn(StringTable.ains(1114839917), Convert.ToDateTime(column18.Trim()));
+                        queryRunner.SetValue(StringTable.ains(1114839917), Convert.ToDateTime(column18.Trim()));
                     }
                     else
                     {
-                        queryRunner.aocn(StringTable.ains(1114839917), DBNull.Value);
+                        queryRunner.SetValue(StringTable.ains(1114839917), DBNull.Value);
                     }
 
                     if (!column19.Trim().Equals(string.Empty))
                     {
-                        queryRunner.aocn(StringTable.ains(1114839700), category(column19.Trim()));
+                        queryRunner.SetValue(StringTable.ains(1114839700), category(column19.Trim()));
                     }
                     else
                     {
-                        queryRunner.aocn(StringTable.ains(1114839700), DBNull.Value);
+                        queryRunner.SetValue(StringTable.ains(1114839700), DBNull.Value);
                     }
-                    queryRunner.aocn(StringTable.ains(1114839729), taxType);
+                    queryRunner.SetValue(StringTable.ains(1114839729), taxType);
                     // A rate is stored only for the rated tax type. Every other tax type gets
                     // zero, even if taxRate was set.
-                    queryRunner.aocn(StringTable.ains(1114839714), taxType == StringTable.ains(1114674242) ? taxRate : decimal.Zero);
-                    queryRunner.aocn(StringTable.ains(1114773093), vatCode);
-                    queryRunner.aocn(StringTable.ains(1114839822), column26);
+                    queryRunner.SetValue(StringTable.ains(1114839714), taxType == StringTable.ains(1114674242) ? taxRate : decimal.Zero);
+                    queryRunner.SetValue(StringTable.ains(1114773093), vatCode);
+                    queryRunner.SetValue(StringTable.ains(1114839822), column26);
                     // Empty strings become null so that blank optional cells are stored as nulls,
                     // not as empty text.
-                    queryRunner.aocn(StringTable.ains(1114839656), column27 == string.Empty ? null : column27);
-                    queryRunner.aocn(StringTable.ains(1114839889), column28 == string.Empty ? null : column28);
-                    queryRunner.aocn(StringTable.ains(1114839869), column29 == string.Empty ? null : column29);
-                    queryRunner.aocn(StringTable.ains(1114839850), column30 == string.Empty ? null : column30);
-                    queryRunner.aocn(StringTable.ains(1114840025), column31 == string.Empty ? null : column31);
-                    queryRunner.aocn(StringTable.ains(1114840011), column32 == string.Empty ? null : column32);
-                    queryRunner.aocn(StringTable.ains(1114839883), column33 == string.Empty ? null : column33);
-                    queryRunner.aocn(StringTable.ains(1114839931), column34 == string.Empty ? null : column34);
-                    queryRunner.aocn(StringTable.ains(1114840007), column35 == string.Empty ? null : column35);
+                    queryRunner.SetValue(StringTable.ains(1114839656), column27 == string.Empty ? null : column27);
+                    queryRunner.SetValue(StringTable.ains(1114839889), column28 == string.Empty ? null : column28);
+                    queryRunner.SetValue(StringTable.ains(1114839869), column29 == string.Empty ? null : column29);
+                    queryRunner.SetValue(StringTable.ains(1114839850), column30 == string.Empty ? null : column30);
+                    queryRunner.SetValue(StringTable.ains(1114840025), column31 == string.Empty ? null : column31);
+                    queryRunner.SetValue(StringTable.ains(1114840011), column32 == string.Empty ? null : column32);
+                    queryRunner.SetValue(StringTable.ains(1114839883), column33 == string.Empty ? null : column33);
+                    queryRunner.SetValue(StringTable.ains(1114839931), column34 == string.Empty ? null : column34);
+                    queryRunner.SetValue(StringTable.ains(1114840007), column35 == string.Empty ? null : column35);
 
                     // The update is keyed on the trimmed item code only.
-                    queryRunner.aocl(StringTable.ains(1114749281), "=", code, string.Empty);
+                    queryRunner.AddWhere(StringTable.ains(1114749281), "=", code, string.Empty);
                 }
                 else
                 {
                     ///////     INSERT     ///////
-                    queryRunner.aocl(QueryRunner.CommandKind.Insert, StringTable.ains(1114743022));
+                    queryRunner.Begin(QueryRunner.CommandKind.Insert, StringTable.ains(1114743022));
 
                     // The insert writes the same fields as the update. In addition, it writes one
                     // fixed field that the update never touches.
-                    queryRunner.aocm(StringTable.ains(1114749281), code);
-                    queryRunner.aocm(StringTable.ains(1114687429), "A");
-                    queryRunner.aocm(StringTable.ains(1114646133), column1.Trim());
-                    queryRunner.aocm(StringTable.ains(1114768472), column2.Trim());
-                    queryRunner.aocm(StringTable.ains(1114768469), column3.Trim());
-                    queryRunner.aocm(StringTable.ains(1114845087), column4.Trim());
-                    queryRunner.aocm(StringTable.ains(1114845070), column6.Trim());
-                    queryRunner.aocm(StringTable.ains(1114835251), column5.Trim());
-                    queryRunner.aocm(StringTable.ains(1114769311), column7.Trim());
-                    queryRunner.aocm(StringTable.ains(1114834565), column8.Trim());
-                    queryRunner.aocm(StringTable.ains(1114769323), column12.Trim());
-                    queryRunner.aocm(StringTable.ains(1114681173), AppSettings.aogz);
-                    queryRunner.aocm(StringTable.ains(1114844212), column9.Trim());
-                    queryRunner.aocm(StringTable.ains(1114844263), column10.Trim());
-                    queryRunner.aocm(StringTable.ains(1114844165), column11.Trim());
-                    queryRunner.aocm(StringTable.ains(1114833832), column13.Trim());
-                    queryRunner.aocm(StringTable.ains(1114680024), column14.Trim());
-                    queryRunner.aocm(StringTable.ains(1114911170), column20.Trim());
-                    queryRunner.aocm(StringTable.ains(1114839682), itemType);
-                    queryRunner.aocm(StringTable.ains(1114839801), StringTable.ains(1114675194));
-                    queryRunner.aocm(StringTable.ains(1114839554), logo);
+                    queryRunner.SetValue(StringTable.ains(1114749281), code);
+                    queryRunner.SetValue(StringTable.ains(1114687429), "A");
+                    queryRunner.SetValue(StringTable.ains(1114646133), column1.Trim());
+                    queryRunner.SetValue(StringTable.ains(1114768472), column2.Trim());
+                    queryRunner.SetValue(StringTable.ains(1114768469), column3.Trim());
+                    queryRunner.SetValue(StringTable.ains(1114845087), column4.Trim());
+                    queryRunner.SetValue(StringTable.ains(1114845070), column6.Trim());
+                    queryRunner.SetValue(StringTable.ains(1114835251), column5.Trim());
+                    queryRunner.SetValue(StringTable.ains(1114769311), column7.Trim());
+                    queryRunner.SetValue(StringTable.ains(1114834565), column8.Trim());
+                    queryRunner.SetValue(StringTable.ains(1114769323), column12.Trim());
+                    queryRunner.SetValue(StringTable.ains(1114681173), AppSettings.aogz);
+                    queryRunner.SetValue(StringTable.ains(1114844212), column9.Trim());
+                    queryRunner.SetValue(StringTable.ains(1114844263), column10.Trim());
+                    queryRunner.SetValue(StringTable.ains(1114844165), column11.Trim());
+                    queryRunner.SetValue(StringTable.ains(1114833832), column13.Trim());
+                    queryRunner.SetValue(StringTable.ains(1114680024), column14.Trim());
+                    queryRunner.SetValue(StringTable.ains(1114911170), column20.Trim());
+                    queryRunner.SetValue(StringTable.ains(1114839682), itemType);
+                    queryRunner.SetValue(StringTable.ains(1114839801), StringTable.ains(1114675194));
+                    queryRunner.SetValue(StringTable.ains(1114839554), logo);
                     if (!column17.Trim().Equals(string.Empty))
                     {
-                        queryRunner.aocm(StringTable.ains(1114749184), tzFlag(column17));
+                        queryRunner.SetValue(StringTable.ains(1114749184), tzFlag(column17));
                     }
                     else
                     {
-                        queryRunner.aocm(StringTable.ains(1114749184), "I");
+                        queryRunner.SetValue(StringTable.ains(1114749184), "I");
                     }
                     if (!column15.Trim().Equals(string.Empty))
                     {
-                        queryRunner.aocm(StringTable.ains(1114839651), tzType(column15));
+                        queryRunner.SetValue(StringTable.ains(1114839651), tzType(column15));
                     }
                     if (!column16.Trim().Equals(string.Empty))
                     {
-                        queryRunner.aocm(StringTable.ains(1114839571), tzStructure(column16));
+                        queryRunner.SetValue(StringTable.ains(1114839571), tzStructure(column16));
                     }
                     if (!column18.Trim().Equals(string.Empty))
                     {
-                        queryRunner.aocm(StringTable.ains(1114839917), Convert.ToDateTime(column18.Trim()));
+                        queryRunner.SetValue(StringTable.ains(1114839917), Convert.ToDateTime(column18.Trim()));
                     }
                     else
                     {
-                        queryRunner.aocm(StringTable.ains(1114839917), DBNull.Value);
+                        queryRunner.SetValue(StringTable.ains(1114839917), DBNull.Value);
                     }
                     if (!column19.Trim().Equals(string.Empty))
                     {
-                        queryRunner.aocm(StringTable.ains(1114839700), category(column19.Trim()));
+                        queryRunner.SetValue(StringTable.ains(1114839700), category(column19.Trim()));
                     }
                     else
                     {
-                        queryRunner.aocm(StringTable.ains(1114839700), DBNull.Value);
+                        queryRunner.SetValue(StringTable.ains(1114839700), DBNull.Value);
                     }
-                    queryRunner.aocm(StringTable.ains(1114839729), taxType);
-                    queryRunner.aocm(StringTable.ains(1114839714), taxType == StringTable.ains(1114674242) ? taxRate : decimal.Zero);
-                    queryRunner.aocm(StringTable.ains(1114773093), vatCode);
-                    queryRunner.aocm(StringTable.ains(1114839822), column26);
-                    queryRunner.aocm(StringTable.ains(1114839656), column27 == string.Empty ? null : column27);
-                    queryRunner.aocm(StringTable.ains(1114839889), column28 == string.Empty ? null : column28);
-                    queryRunner.aocm(StringTable.ains(1114839869), column29 == string.Empty ? null : column29);
-                    queryRunner.aocm(StringTable.ains(1114839850), column30 == string.Empty ? null : column30);
-                    queryRunner.aocm(StringTable.ains(1114840025), column31 == string.Empty ? null : column31);
-                    queryRunner.aocm(StringTable.ains(1114840011), column32 == string.Empty ? null : column32);
-                    queryRunner.aocm(StringTable.ains(1114839883), column33 == string.Empty ? null : column33);
-                    queryRunner.aocm(StringTable.ains(1114839931), column34 == string.Empty ? null : column34);
-                    queryRunner.aocm(StringTable.ains(1114840007), column35 == string.Empty ? null : column35);
+                    queryRunner.SetValue(StringTable.ains(1114839729), taxType);
+                    queryRunner.SetValue(StringTable.ains(1114839714), taxType == StringTable.ains(1114674242) ? taxRate : decimal.Zero);
+                    queryRunner.SetValue(StringTable.ains(1114773093), vatCode);
+                    queryRunner.SetValue(StringTable.ains(1114839822), column26);
+                    queryRunner.SetValue(StringTable.ains(1114839656), column27 == string.Empty ? null : column27);
+                    queryRunner.SetValue(StringTable.ains(1114839889), column28 == string.Empty ? null : column28);
+                    queryRunner.SetValue(StringTable.ains(1114839869), column29 == string.Empty ? null : column29);
+                    queryRunner.SetValue(StringTable.ains(1114839850), column30 == string.Empty ? null : column30);
+                    queryRunner.SetValue(StringTable.ains(1114840025), column31 == string.Empty ? null : column31);
+                    queryRunner.SetValue(StringTable.ains(1114840011), column32 == string.Empty ? null : column32);
+                    queryRunner.SetValue(StringTable.ains(1114839883), column33 == string.Empty ? null : column33);
+                    queryRunner.SetValue(StringTable.ains(1114839931), column34 == string.Empty ? null : column34);
+                    queryRunner.SetValue(StringTable.ains(1114840007), column35 == string.Empty ? null : column35);
                 }
 
                 // Only DatabaseException is caught here. The failing row is logged and the loop
                 // moves on to the next row.
                 try
                 {
-                    queryRunner.aocn();
+                    queryRunner.Execute();
                 }
                 catch (DatabaseException ex)
                 {
@@ -718,7 +718,7 @@ public sealed class ImportForm8 : DevExpress.XtraEditors.XtraForm
             }
         }
 
-        NoOpHelper.aayf(NoOpHelper.LogLevel.Item, string.Empty, StringTable.ains(1114931031), NoOpHelper.AuditSource.eRequestSucceeded, PermissionChecker.heh, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, operatorName);
+        NoOpHelper.WriteAudit(NoOpHelper.LogLevel.Item, string.Empty, StringTable.ains(1114931031), NoOpHelper.AuditSource.eRequestSucceeded, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, operatorName);
 
         // This is cleared before the UI reset so that the closing guard no longer blocks once the
         // buttons are re-enabled.
@@ -739,10 +739,10 @@ public sealed class ImportForm8 : DevExpress.XtraEditors.XtraForm
         // and also when the query returns a non-zero status; callers then treat the item as new.
         int result = -1;
         DataTable table = null;
-        queryRunner.aocl(StringTable.ains(1114931049));
-        queryRunner.aocl(StringTable.ains(1114749281), itemCode);
+        queryRunner.SetSql(StringTable.ains(1114931049));
+        queryRunner.AddParameter(StringTable.ains(1114749281), itemCode);
 
-        if (queryRunner.aocl(StringTable.ains(1114743022), ref table, true) > 0) { return result; }
+        if (queryRunner.Query(StringTable.ains(1114743022), ref table, true) > 0) { return result; }
 
         if (table.Rows.Count > 0) { result = 1; }
 
@@ -767,13 +767,13 @@ public sealed class ImportForm8 : DevExpress.XtraEditors.XtraForm
         }
 
         QueryRunner cogeneral = new QueryRunner(ConfigValues.Session);
-        cogeneral.aocl(QueryRunner.CommandKind.Insert, StringTable.ains(1114743022));
-        cogeneral.aocm(StringTable.ains(1114749281), result);
-        cogeneral.aocm(StringTable.ains(1114687429), StringTable.ains(1114840329));
-        cogeneral.aocm(StringTable.ains(1114911077), 0);
-        cogeneral.aocm(StringTable.ains(1114646133), result);
+        cogeneral.Begin(QueryRunner.CommandKind.Insert, StringTable.ains(1114743022));
+        cogeneral.SetValue(StringTable.ains(1114749281), result);
+        cogeneral.SetValue(StringTable.ains(1114687429), StringTable.ains(1114840329));
+        cogeneral.SetValue(StringTable.ains(1114911077), 0);
+        cogeneral.SetValue(StringTable.ains(1114646133), result);
 
-        try { cogeneral.aocn(); }
+        try { cogeneral.Execute(); }
         catch (Exception) { }
 
         cogeneral = null;
@@ -792,11 +792,11 @@ public sealed class ImportForm8 : DevExpress.XtraEditors.XtraForm
         }
 
         QueryRunner cogeneral = new QueryRunner(ConfigValues.Session);
-        cogeneral.aocl(QueryRunner.CommandKind.Insert, StringTable.ains(1114749244));
-        cogeneral.aocm(StringTable.ains(1114749281), result);
-        cogeneral.aocm(StringTable.ains(1114844249), result);
+        cogeneral.Begin(QueryRunner.CommandKind.Insert, StringTable.ains(1114749244));
+        cogeneral.SetValue(StringTable.ains(1114749281), result);
+        cogeneral.SetValue(StringTable.ains(1114844249), result);
 
-        try { cogeneral.aocn(); }
+        try { cogeneral.Execute(); }
         catch (Exception) { }
 
         cogeneral = null;
@@ -814,11 +814,11 @@ public sealed class ImportForm8 : DevExpress.XtraEditors.XtraForm
         }
 
         QueryRunner cogeneral = new QueryRunner(ConfigValues.Session);
-        cogeneral.aocl(QueryRunner.CommandKind.Insert, StringTable.ains(1114749216));
-        cogeneral.aocm(StringTable.ains(1114749281), result);
-        cogeneral.aocm(StringTable.ains(1114844281), result);
+        cogeneral.Begin(QueryRunner.CommandKind.Insert, StringTable.ains(1114749216));
+        cogeneral.SetValue(StringTable.ains(1114749281), result);
+        cogeneral.SetValue(StringTable.ains(1114844281), result);
 
-        try { cogeneral.aocn(); }
+        try { cogeneral.Execute(); }
         catch (Exception) { }
 
         cogeneral = null;
@@ -837,11 +837,11 @@ public sealed class ImportForm8 : DevExpress.XtraEditors.XtraForm
         }
 
         QueryRunner cItem = new QueryRunner(ConfigValues.Session);
-        cItem.aocl(QueryRunner.CommandKind.Insert, StringTable.ains(1114749212));
-        cItem.aocm(StringTable.ains(1114749184), result);
-        cItem.aocm(StringTable.ains(1114841435), Type);
+        cItem.Begin(QueryRunner.CommandKind.Insert, StringTable.ains(1114749212));
+        cItem.SetValue(StringTable.ains(1114749184), result);
+        cItem.SetValue(StringTable.ains(1114841435), Type);
 
-        try { cItem.aocn(); }
+        try { cItem.Execute(); }
         catch (Exception) { }
 
         cItem = null;
@@ -865,7 +865,7 @@ public sealed class ImportForm8 : DevExpress.XtraEditors.XtraForm
     }
     private void ShowOpenError()
     {
-        MessageBox.Show(workbookReader.GetErrorMessage(), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        MessageBox.Show(workbookReader.GetErrorMessage(), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         txtFilePath.Text = string.Empty;
     }
     private void OnReadError()
@@ -923,7 +923,7 @@ public sealed class ImportForm8 : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception) { }
 
-        MessageBox.Show(this, "ยกเลิกการนำเข้าข้อมูล.", AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        MessageBox.Show(this, "ยกเลิกการนำเข้าข้อมูล.", AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }
     private void ResetAfterImport()
     {
@@ -945,7 +945,7 @@ public sealed class ImportForm8 : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception) { }
 
-        MessageBox.Show(this, "จัดทำและนำเข้าข้อมูลเรียบร้อย.", AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        MessageBox.Show(this, "จัดทำและนำเข้าข้อมูลเรียบร้อย.", AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }
     private void btnImport_Click(object sender, EventArgs e)
     {
@@ -972,7 +972,7 @@ public sealed class ImportForm8 : DevExpress.XtraEditors.XtraForm
     }
     private void btnInstructions_Click(object sender, EventArgs e)
     {
-        ValueConverter.aopf(Application.StartupPath + "\\velvatix_instruction_import_item.pdf");
+        ValueConverter.FormatAmount(Application.StartupPath + "\\velvatix_instruction_import_item.pdf");
     }
     #endregion
 

@@ -27,12 +27,12 @@ class InterfaceDataSetBuilder
 
         string sql = string.Empty;
         sql = StringTable.ains(1114987692);
-        queryRunner.aocl(sql);
-        queryRunner.aocl(StringTable.ains(1114735336), key);
+        queryRunner.SetSql(sql);
+        queryRunner.AddParameter(StringTable.ains(1114735336), key);
         DataTable table = null;
         // A result greater than zero means the query failed; the whole build then returns null,
         // not a partial set.
-        if (queryRunner.aocl(StringTable.ains(1114980466), ref table, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114980466), ref table, true) > 0)
         {
             return null;
         }
@@ -40,10 +40,10 @@ class InterfaceDataSetBuilder
         table = null;
 
         sql = StringTable.ains(1114988030);
-        queryRunner.aocl(sql);
-        queryRunner.aocl(StringTable.ains(1114735336), key);
+        queryRunner.SetSql(sql);
+        queryRunner.AddParameter(StringTable.ains(1114735336), key);
         table = null;
-        if (queryRunner.aocl(StringTable.ains(1114980717), ref table, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114980717), ref table, true) > 0)
         {
             return null;
         }
@@ -51,10 +51,10 @@ class InterfaceDataSetBuilder
         table = null;
 
         sql = StringTable.ains(1114986248);
-        queryRunner.aocl(sql);
-        queryRunner.aocl(StringTable.ains(1114735336), key);
+        queryRunner.SetSql(sql);
+        queryRunner.AddParameter(StringTable.ains(1114735336), key);
         table = null;
-        if (queryRunner.aocl(StringTable.ains(1114986427), ref table, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114986427), ref table, true) > 0)
         {
             return null;
         }
@@ -62,10 +62,10 @@ class InterfaceDataSetBuilder
         table = null;
 
         sql = StringTable.ains(1114987504);
-        queryRunner.aocl(sql);
-        queryRunner.aocl(StringTable.ains(1114735336), key);
+        queryRunner.SetSql(sql);
+        queryRunner.AddParameter(StringTable.ains(1114735336), key);
         table = null;
-        if (queryRunner.aocl(StringTable.ains(1114986741), ref table, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114986741), ref table, true) > 0)
         {
             return null;
         }

@@ -134,15 +134,15 @@ public class InterfaceSelectForm : XtraForm
             UserSettings2 settings = new UserSettings2();
             // The settings object is loaded before the value is set and then written back, so
             // other saved values are kept.
-            settings.avec();
+            settings.Load();
             settings.avee(StringTable.ains(1115015637), selectedInterface);
             settings.toj();
-            MessageBox.Show(StringTable.ains(1115015677), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.ains(1115015677), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             Close();
         }
         catch (Exception)
         {
-            MessageBox.Show(StringTable.ains(1114685906), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.ains(1114685906), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
     }
 

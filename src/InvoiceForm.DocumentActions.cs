@@ -19,37 +19,37 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void LoadPendingRows(string code)
     {
-        this.dataAccess.aocl(StringTable.ains(1115443154));
-        this.dataAccess.aocl(StringTable.ains(1115344292), code);
+        this.dataAccess.SetSql(StringTable.ains(1115443154));
+        this.dataAccess.AddParameter(StringTable.ains(1115344292), code);
         DataTable table = null;
         // A return value of zero or less is taken as success. On any positive result the detail
         // table is not rebuilt, and whatever it held before is left in place.
-        if (this.dataAccess.aocl(StringTable.ains(1114678444), ref table, true) <= 0)
+        if (this.dataAccess.Query(StringTable.ains(1114678444), ref table, true) <= 0)
         {
             this.BuildDetailTable();
             if (table != null)
             {
                 for (int i = 0; i < table.Rows.Count; i++)
                 {
-                    string str = ValueConverter.awcr(table.Rows[i][StringTable.ains(1115342924)]);
+                    string str = ValueConverter.ToText(table.Rows[i][StringTable.ains(1115342924)]);
                     // A return of -1 means the key was not found in the entry table. Only those
                     // rows are added, which keeps duplicates out across the two tables.
-                    if (ValueConverter.aopd(this.entryTable, StringTable.ains(1115342924), str) == -1)
+                    if (ValueConverter.FindRowIndex(this.entryTable, StringTable.ains(1115342924), str) == -1)
                     {
                         DataRow row = this.detailTable.NewRow();
-                        row[StringTable.ains(1114679833)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114679833)]);
+                        row[StringTable.ains(1114679833)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1114679833)]);
                         // The target column names differ from the source column names here, so the
                         // query's columns are mapped onto this table's own schema.
-                        row[StringTable.ains(1115379644)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114958503)]);
-                        row[StringTable.ains(1115379630)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114687429)]);
+                        row[StringTable.ains(1115379644)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1114958503)]);
+                        row[StringTable.ains(1115379630)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1114687429)]);
                         // Every loaded row gets the same fixed status. Later passes compare
                         // against this status to tell rows that came from the database apart from
                         // rows added in the form.
                         row[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
-                        row[StringTable.ains(1114663675)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114663675)]);
+                        row[StringTable.ains(1114663675)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1114663675)]);
                         row[StringTable.ains(1115342924)] = str;
-                        row[StringTable.ains(1114663786)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114663786)]);
-                        row[StringTable.ains(1115378781)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114684745)]);
+                        row[StringTable.ains(1114663786)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1114663786)]);
+                        row[StringTable.ains(1115378781)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1114684745)]);
                         this.detailTable.Rows.Add(row);
                     }
                 }
@@ -64,11 +64,11 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void LoadItemRows(string code)
     {
-        this.dataAccess.aocl(StringTable.ains(1115460959));
-        this.dataAccess.aocl(StringTable.ains(1114698231), code);
-        this.dataAccess.aocl(StringTable.ains(1114839342), this.branchCode);
+        this.dataAccess.SetSql(StringTable.ains(1115460959));
+        this.dataAccess.AddParameter(StringTable.ains(1114698231), code);
+        this.dataAccess.AddParameter(StringTable.ains(1114839342), this.branchCode);
         DataTable table = null;
-        if (this.dataAccess.aocl(StringTable.ains(1114796805), ref table, true) <= 0)
+        if (this.dataAccess.Query(StringTable.ains(1114796805), ref table, true) <= 0)
         {
             this.BuildHistoryTable();
             if (table != null)
@@ -76,14 +76,14 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                 for (int i = 0; i < table.Rows.Count; i++)
                 {
                     DataRow row = this.entryTable.NewRow();
-                    row[StringTable.ains(1114679833)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114679833)]);
-                    row[StringTable.ains(1115346733)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1115346733)]);
+                    row[StringTable.ains(1114679833)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1114679833)]);
+                    row[StringTable.ains(1115346733)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1115346733)]);
                     row[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
-                    row[StringTable.ains(1114663675)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114663675)]);
-                    row[StringTable.ains(1115342924)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1115342924)]);
+                    row[StringTable.ains(1114663675)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1114663675)]);
+                    row[StringTable.ains(1115342924)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1115342924)]);
                     // The amount column is converted with the decimal conversion here, while the
                     // other columns are read as strings.
-                    row[StringTable.ains(1114663786)] = ValueConverter.awct(table.Rows[i][StringTable.ains(1114663786)]);
+                    row[StringTable.ains(1114663786)] = ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1114663786)]);
                     this.entryTable.Rows.Add(row);
                 }
             }
@@ -98,10 +98,10 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void LoadDetailRows(string code)
     {
-        this.dataAccess.aocl(StringTable.ains(1115442257));
-        this.dataAccess.aocl(StringTable.ains(1114698231), code);
+        this.dataAccess.SetSql(StringTable.ains(1115442257));
+        this.dataAccess.AddParameter(StringTable.ains(1114698231), code);
         DataTable table = null;
-        if (this.dataAccess.aocl(StringTable.ains(1114678444), ref table, true) <= 0)
+        if (this.dataAccess.Query(StringTable.ains(1114678444), ref table, true) <= 0)
         {
             this.BuildReturnTable();
             if (table != null)
@@ -109,20 +109,20 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                 for (int i = 0; i < table.Rows.Count; i++)
                 {
                     DataRow row = this.detailRows.NewRow();
-                    row[StringTable.ains(1114679833)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114679833)]);
-                    row[StringTable.ains(1115390203)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1115390203)]);
+                    row[StringTable.ains(1114679833)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1114679833)]);
+                    row[StringTable.ains(1115390203)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1115390203)]);
                     row[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
-                    row[StringTable.ains(1114769599)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114769599)]);
-                    row[StringTable.ains(1114682231)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1115389434)]);
-                    row[StringTable.ains(1114663675)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114663675)]);
-                    row[StringTable.ains(1114773296)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114773296)]);
-                    row[StringTable.ains(1114645252)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114645252)]);
-                    row[StringTable.ains(1114698715)] = ValueConverter.awct(table.Rows[i][StringTable.ains(1114698715)]);
-                    row[StringTable.ains(1114663655)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114663655)]);
-                    row[StringTable.ains(1115389417)] = ValueConverter.awct(table.Rows[i][StringTable.ains(1115389417)]);
-                    row[StringTable.ains(1115463159)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1115463159)]);
-                    row[StringTable.ains(1114663786)] = ValueConverter.awct(table.Rows[i][StringTable.ains(1114663786)]);
-                    row[StringTable.ains(1114637804)] = ValueConverter.awct(table.Rows[i][StringTable.ains(1114637804)]);
+                    row[StringTable.ains(1114769599)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1114769599)]);
+                    row[StringTable.ains(1114682231)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1115389434)]);
+                    row[StringTable.ains(1114663675)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1114663675)]);
+                    row[StringTable.ains(1114773296)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1114773296)]);
+                    row[StringTable.ains(1114645252)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1114645252)]);
+                    row[StringTable.ains(1114698715)] = ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1114698715)]);
+                    row[StringTable.ains(1114663655)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1114663655)]);
+                    row[StringTable.ains(1115389417)] = ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1115389417)]);
+                    row[StringTable.ains(1115463159)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1115463159)]);
+                    row[StringTable.ains(1114663786)] = ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1114663786)]);
+                    row[StringTable.ains(1114637804)] = ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1114637804)]);
                     this.detailRows.Rows.Add(row);
                 }
             }
@@ -136,12 +136,12 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void LoadSummaryRows(string code)
     {
-        this.dataAccess.aocl(StringTable.ains(1115442332));
-        this.dataAccess.aocl(StringTable.ains(1115378653), code);
+        this.dataAccess.SetSql(StringTable.ains(1115442332));
+        this.dataAccess.AddParameter(StringTable.ains(1115378653), code);
         DataTable table2 = null;
         // On failure this returns before the total is reset, so the amount posted keeps its
         // previous value.
-        if (this.dataAccess.aocl(StringTable.ains(1114678444), ref table2, true) > 0)
+        if (this.dataAccess.Query(StringTable.ains(1114678444), ref table2, true) > 0)
         {
             return;
         }
@@ -152,10 +152,10 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
         foreach (DataRow row in table2.Rows)
         {
             DataRow row2 = this.detailTable2.NewRow();
-            row2[StringTable.ains(1115326819)] = ValueConverter.awcr(row[StringTable.ains(1115326819)]);
-            row2[StringTable.ains(1115326738)] = ValueConverter.awct(row[StringTable.ains(1115378519)]);
-            row2[StringTable.ains(1115326724)] = ValueConverter.awct(row[StringTable.ains(1115378519)]);
-            this.amountPosted += ValueConverter.awct(row[StringTable.ains(1115378519)]);
+            row2[StringTable.ains(1115326819)] = ValueConverter.ToText(row[StringTable.ains(1115326819)]);
+            row2[StringTable.ains(1115326738)] = ValueConverter.ToDecimal(row[StringTable.ains(1115378519)]);
+            row2[StringTable.ains(1115326724)] = ValueConverter.ToDecimal(row[StringTable.ains(1115378519)]);
+            this.amountPosted += ValueConverter.ToDecimal(row[StringTable.ains(1115378519)]);
             this.detailTable2.Rows.Add(row2);
         }
     }
@@ -182,20 +182,20 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             foreach (DataRow row in dataSource.Rows)
             {
                 row.BeginEdit();
-                itemCode = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
-                unit = ValueConverter.awcr(row[StringTable.ains(1114663655)]);
-                num2 = ValueConverter.awct(row[StringTable.ains(1114698715)]);
+                itemCode = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
+                unit = ValueConverter.ToText(row[StringTable.ains(1114663655)]);
+                num2 = ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]);
                 // This throws if the account lookup has no value or if the net amount is not
                 // convertible. Neither case is caught here.
-                num = this.balanceCalculator.urd(itemCode, this.accountLookup.EditValue.ToString(), unit, num2, this.taxCombo.Text, Convert.ToDecimal(this.netAmountEdit.EditValue));
+                num = this.balanceCalculator.GetPrice(itemCode, this.accountLookup.EditValue.ToString(), unit, num2, this.taxCombo.Text, Convert.ToDecimal(this.netAmountEdit.EditValue));
                 // The price is rounded before the line total is computed, so the total is based on
                 // the rounded price rather than the raw one.
                 num = Math.Round(num, AppSettings.aohd);
                 row[StringTable.ains(1114663786)] = num;
-                row[StringTable.ains(1114637804)] = Math.Round((num - ((ValueConverter.awct(row[StringTable.ains(1114760780)]) / 100M) * num)) * ValueConverter.awct(row[StringTable.ains(1114698715)]), AppSettings.aohd);
+                row[StringTable.ains(1114637804)] = Math.Round((num - ((ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]) / 100M) * num)) * ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), AppSettings.aohd);
                 // Marks the row as changed, so saving and deleting treat it as modified. Rows that
                 // carry the "new" status keep it.
-                if (!ValueConverter.awcr(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+                if (!ValueConverter.ToText(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
                 {
                     row[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
                 }
@@ -245,12 +245,12 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             foreach (DataRow row in dataSource.Rows)
             {
                 row.BeginEdit();
-                str2 = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
-                str3 = ValueConverter.awcr(row[StringTable.ains(1115346733)]);
-                str = ValueConverter.awcr(row[StringTable.ains(1114887174)]);
+                str2 = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
+                str3 = ValueConverter.ToText(row[StringTable.ains(1115346733)]);
+                str = ValueConverter.ToText(row[StringTable.ains(1114887174)]);
                 if (this.modeCombo.Text.Equals(StringTable.ains(1115022791)))
                 {
-                    num2 = ValueConverter.awct(row[StringTable.ains(1114637804)]);
+                    num2 = ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]);
                     decimal num3 = 0M;
                     // A row with no parent key takes its rate from the costing method. A row that
                     // has a parent key takes its rate from that parent instead.
@@ -258,21 +258,21 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                     {
                         if (this.costMethod.Equals(StringTable.ains(1114680445)))
                         {
-                            num = this.balanceCalculator.urd(str2, out str);
-                            num3 = this.balanceCalculator.ure(num2, num, str);
+                            num = this.balanceCalculator.CalculateCommission(str2, out str);
+                            num3 = this.balanceCalculator.CalculateDiscountAmount(num2, num, str);
                         }
                         else if (this.costMethod.Equals(StringTable.ains(1114674242)))
                         {
                             num = this.defaultRate;
                             str = this.currencyCode2;
-                            num3 = this.balanceCalculator.ure(num2, num, str);
+                            num3 = this.balanceCalculator.CalculateDiscountAmount(num2, num, str);
                         }
                         else if (this.costMethod.Equals(StringTable.ains(1114674298)))
                         {
                             string str4;
                             num = this.balanceCalculator.ure(this.currencyBox.Text, out str4);
                             str = str4;
-                            num3 = this.balanceCalculator.ure(num2, num, str);
+                            num3 = this.balanceCalculator.CalculateDiscountAmount(num2, num, str);
                         }
                         else
                         {
@@ -280,13 +280,13 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                             // and currency are used.
                             num = AppSettings.aoho;
                             str = AppSettings.aomh;
-                            num3 = this.balanceCalculator.ure(num2, num, str);
+                            num3 = this.balanceCalculator.CalculateDiscountAmount(num2, num, str);
                         }
                     }
                     else
                     {
                         num = this.balanceCalculator.ure(str2, str3, out str);
-                        num3 = this.balanceCalculator.ure(num2, num, str);
+                        num3 = this.balanceCalculator.CalculateDiscountAmount(num2, num, str);
                     }
                     row[StringTable.ains(1114760759)] = num;
                     row[StringTable.ains(1114833634)] = num3;
@@ -306,7 +306,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                 }
                 // Rows that carry the "new" status keep it. Every other row is marked as changed,
                 // so a row added in the form is never downgraded to an ordinary edit.
-                if (!ValueConverter.awcr(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+                if (!ValueConverter.ToText(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
                 {
                     row[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
                 }
@@ -326,7 +326,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
     {
         string format = string.Empty;
         // The access check applies only to edit and revise. Add mode skips it.
-        if (((this.editMode == ValueConverter.EditMode.Edit) || (this.editMode == ValueConverter.EditMode.View)) && !this.accessChecker.hel(StringTable.ains(1115440990), PermissionChecker.AccessLevel.Edit, true, out this.ErrorDetail))
+        if (((this.editMode == ValueConverter.EditMode.Edit) || (this.editMode == ValueConverter.EditMode.View)) && !this.accessChecker.CheckPermission(StringTable.ains(1115440990), PermissionChecker.AccessLevel.Edit, true, out this.ErrorDetail))
         {
             return;
         }
@@ -339,13 +339,13 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             if (showMessages)
             {
                 format = string.Format(StringTable.ains(1115374499), text);
-                MessageBox.Show(format, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(format, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
         else
         {
             // These calls advance a progress indicator from 0 to 100 as the save proceeds.
-            ValueConverter.awcd(0);
+            ValueConverter.SetProgress(0);
             if (this.calculator.LoadRecordsSimple(str2, showMessages) != 2)
             {
                 if (showMessages)
@@ -359,28 +359,28 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                         format = string.Format(StringTable.ains(1114827241), text);
                     }
                     // Answering No cancels the save before anything is queued.
-                    if (MessageBox.Show(format, AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+                    if (MessageBox.Show(format, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                     {
                         return;
                     }
                 }
                 if (this.editMode == ValueConverter.EditMode.New)
                 {
-                    ValueConverter.awcd(50);
+                    ValueConverter.SetProgress(50);
                     if (!this.searchBox.Text.Trim().ToUpper().Equals(StringTable.ains(1114698587)))
                     {
                         this.parameterSource.WriteValue(text);
                     }
                     this.editMode = ValueConverter.EditMode.Locked;
                     this.ApplyModeButtons();
-                    ValueConverter.awcd(100);
+                    ValueConverter.SetProgress(100);
                 }
                 else if ((this.editMode == ValueConverter.EditMode.Edit) || (this.editMode == ValueConverter.EditMode.View))
                 {
                     RecordWriter3 writer = new RecordWriter3();
                     string str3 = string.Empty;
-                    writer.ojd();
-                    ValueConverter.awcd(30);
+                    writer.Reset();
+                    ValueConverter.SetProgress(30);
                     // The order of the queued steps is deliberate. The document itself is queued
                     // first, then perpetual postings, balances, stock and ledger, and finally the
                     // two deletes keyed on this code. All of them are committed together further
@@ -393,26 +393,26 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                     this.balanceCalculator.urf(str2, this.branchCode, ref writer);
                     this.balanceCalculator.ure(str2, this.branchCode, ref writer);
                     this.PostStockEntries(str2, ref writer);
-                    ValueConverter.awcd(50);
+                    ValueConverter.SetProgress(50);
                     this.PostLedgerEntries(str2, ref writer);
-                    ValueConverter.awcd(60);
-                    writer.ojc(RecordWriter3.BatchAction.Delete, this.lineKey);
-                    writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), str2, string.Empty);
-                    writer.ojf();
-                    ValueConverter.awcd(80);
-                    writer.ojc(RecordWriter3.BatchAction.Delete, this.companyCode);
-                    writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), str2, string.Empty);
-                    writer.ojf();
+                    ValueConverter.SetProgress(60);
+                    writer.Begin(RecordWriter3.BatchAction.Delete, this.lineKey);
+                    writer.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), str2, string.Empty);
+                    writer.EndCommand();
+                    ValueConverter.SetProgress(80);
+                    writer.Begin(RecordWriter3.BatchAction.Delete, this.companyCode);
+                    writer.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), str2, string.Empty);
+                    writer.EndCommand();
                     // A result of zero means the whole batch committed. On any other result the
                     // mode stays unchanged and the error text returned by the writer is reported.
-                    int num = writer.ojc(out str3);
+                    int num = writer.Execute(out str3);
                     writer = null;
                     if (num == 0)
                     {
                         // No audit record is written while browsing.
                         if (!this.isBrowsing)
                         {
-                            NoOpHelper.aayf(NoOpHelper.AuditAction.Update, this.branchCode, StringTable.ains(1115440909), string.Empty, str2, NoOpHelper.AuditSource.Transaction, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, this.ErrorDetail);
+                            NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Update, this.branchCode, StringTable.ains(1115440909), string.Empty, str2, NoOpHelper.AuditSource.Transaction, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, this.ErrorDetail);
                         }
                         this.ResetCode();
                         if (!this.searchBox.Text.Trim().ToUpper().Equals(StringTable.ains(1114698587)))
@@ -421,12 +421,12 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                         }
                         this.editMode = ValueConverter.EditMode.Locked;
                         this.ApplyModeButtons();
-                        ValueConverter.awcd(100);
+                        ValueConverter.SetProgress(100);
                     }
                     else
                     {
                         format = string.Format(StringTable.ains(1115244322), text);
-                        ErrorReporter.qbz(format, str3);
+                        ErrorReporter.Show(format, str3);
                     }
                 }
             }
@@ -443,21 +443,21 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
         string str2 = string.Empty;
         decimal num;
         num = 0M;
-        this.dataAccess.aocl(StringTable.ains(1115439681));
-        this.dataAccess.aocl(StringTable.ains(1115378653), code);
+        this.dataAccess.SetSql(StringTable.ains(1115439681));
+        this.dataAccess.AddParameter(StringTable.ains(1115378653), code);
         DataTable table = null;
-        if (this.dataAccess.aocl(StringTable.ains(1114678444), ref table, true) <= 0)
+        if (this.dataAccess.Query(StringTable.ains(1114678444), ref table, true) <= 0)
         {
             foreach (DataRow row in table.Rows)
             {
-                str2 = ValueConverter.awcr(row[StringTable.ains(1115326819)]);
-                num = ValueConverter.awct(row[StringTable.ains(1115378519)]);
+                str2 = ValueConverter.ToText(row[StringTable.ains(1115326819)]);
+                num = ValueConverter.ToDecimal(row[StringTable.ains(1115378519)]);
                 this.calculator.WriteStatusReport(str2, this.currencyCode, num * -1M, 0M, ref writer);
                 this.calculator.WriteBalanceReport(str2, this.currencyCode, num * -1M, 0M, ref writer);
             }
-            writer.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1115401695));
-            writer.ojc(StringTable.ains(1115378521), StringTable.ains(1114673589), code, string.Empty);
-            writer.ojf();
+            writer.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1115401695));
+            writer.AddWhere(StringTable.ains(1115378521), StringTable.ains(1114673589), code, string.Empty);
+            writer.EndCommand();
         }
     }
 
@@ -472,31 +472,31 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
         string str2;
         string str3 = StringTable.ains(1115442522);
         table = null;
-        writer.ojc(RecordWriter3.BatchAction.Select);
-        writer.ojc(str3);
-        writer.ojd(StringTable.ains(1114679816), code);
-        if (writer.ojc(ref table) <= 0)
+        writer.Begin(RecordWriter3.BatchAction.Select);
+        writer.SetSql(str3);
+        writer.SetValue(StringTable.ains(1114679816), code);
+        if (writer.Run(ref table) <= 0)
         {
             if (table != null)
             {
                 foreach (DataRow row in table.Rows)
                 {
-                    str2 = ValueConverter.awcr(row[StringTable.ains(1114644440)]);
+                    str2 = ValueConverter.ToText(row[StringTable.ains(1114644440)]);
                     if (AppSettings.aoop == AppSettings.PostingMode.Perpetual)
                     {
-                        this.balanceCalculator.urd(str2, code, ValueConverter.awcr(row[StringTable.ains(1115295113)]), ValueConverter.awcr(row[StringTable.ains(1114663214)]), ref writer);
+                        this.balanceCalculator.urd(str2, code, ValueConverter.ToText(row[StringTable.ains(1115295113)]), ValueConverter.ToText(row[StringTable.ains(1114663214)]), ref writer);
                         // The quantity is negated so that the stock movement posted here is the
                         // reverse of the line.
-                        this.balanceCalculator.urd(ValueConverter.awcr(row[StringTable.ains(1115346733)]), ValueConverter.awcr(row[StringTable.ains(1115378684)]), ValueConverter.awcr(row[StringTable.ains(1114663675)]), ValueConverter.awct(row[StringTable.ains(1114698715)]) * -1M, ValueConverter.awcr(row[StringTable.ains(1114663655)]), ValueConverter.awct(row[StringTable.ains(1114959212)]), ref writer);
-                        this.balanceCalculator.urd(ValueConverter.awcr(row[StringTable.ains(1114663214)]), this.lastCode, ValueConverter.awcr(row[StringTable.ains(1114663403)]), -1M * ValueConverter.awct(row[StringTable.ains(1114679962)]), ValueConverter.awct(row[StringTable.ains(1114959212)]), ValueConverter.awcr(row[StringTable.ains(1114682231)]), false, ref writer);
+                        this.balanceCalculator.PostStockOut(ValueConverter.ToText(row[StringTable.ains(1115346733)]), ValueConverter.ToText(row[StringTable.ains(1115378684)]), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]) * -1M, ValueConverter.ToText(row[StringTable.ains(1114663655)]), ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]), ref writer);
+                        this.balanceCalculator.PostBalance(ValueConverter.ToText(row[StringTable.ains(1114663214)]), this.lastCode, ValueConverter.ToText(row[StringTable.ains(1114663403)]), -1M * ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]), ValueConverter.ToText(row[StringTable.ains(1114682231)]), false, ref writer);
                     }
                     else if (AppSettings.aoop == AppSettings.PostingMode.Periodic)
                     {
                         // The amount posted is the line value minus the computed part. For
                         // example, 100 minus a computed 15 posts 85.
-                        decimal num = ValueConverter.awct(row[StringTable.ains(1114666594)]) - this.balanceCalculator.urd(ValueConverter.awct(row[StringTable.ains(1114666594)]), ValueConverter.awct(row[StringTable.ains(1114887345)]), ValueConverter.awcr(row[StringTable.ains(1114773093)]));
-                        string str4 = ValueConverter.awcr(row[StringTable.ains(1115378684)]);
-                        this.balanceCalculator.urd(str4, str2, code, this.currencyBox.Text, ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awct(row[StringTable.ains(1114679962)]), ValueConverter.awcr(row[StringTable.ains(1114663403)]), num, ValueConverter.awct(row[StringTable.ains(1114887407)]), ref writer);
+                        decimal num = ValueConverter.ToDecimal(row[StringTable.ains(1114666594)]) - this.balanceCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(row[StringTable.ains(1114666594)]), ValueConverter.ToDecimal(row[StringTable.ains(1114887345)]), ValueConverter.ToText(row[StringTable.ains(1114773093)]));
+                        string str4 = ValueConverter.ToText(row[StringTable.ains(1115378684)]);
+                        this.balanceCalculator.PostSale(str4, str2, code, this.currencyBox.Text, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]), ValueConverter.ToText(row[StringTable.ains(1114663403)]), num, ValueConverter.ToDecimal(row[StringTable.ains(1114887407)]), ref writer);
                     }
                 }
             }
@@ -517,12 +517,12 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
         {
             string unit;
             decimal rate;
-            string str = ValueConverter.awcr(current[StringTable.ains(1114773296)]);
-            unit = ValueConverter.awcr(current[StringTable.ains(1114663655)]);
+            string str = ValueConverter.ToText(current[StringTable.ains(1114773296)]);
+            unit = ValueConverter.ToText(current[StringTable.ains(1114663655)]);
             string str3 = this.accountLookup.EditValue.ToString();
-            quantity = ValueConverter.awct(current[StringTable.ains(1114698715)]);
+            quantity = ValueConverter.ToDecimal(current[StringTable.ains(1114698715)]);
             decimal num5 = Convert.ToDecimal(this.netAmountEdit.EditValue);
-            rate = this.balanceCalculator.urd(str, str3, unit, quantity, this.taxCombo.Text, num5);
+            rate = this.balanceCalculator.GetPrice(str, str3, unit, quantity, this.taxCombo.Text, num5);
             // The line total here is quantity * rate with no discount and no rounding, unlike the
             // totals produced by the recalculation.
             decimal num6 = quantity * rate;
@@ -532,13 +532,13 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             string str4 = StringTable.ains(1114678098) + this.currencyBox.Text + StringTable.ains(1114678098) + itemCode + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + num2.ToString();
             row = this.detailRows.NewRow();
             row[StringTable.ains(1114663675)] = itemCode;
-            row[StringTable.ains(1114769599)] = ValueConverter.awcr(current[StringTable.ains(1114769599)]);
-            row[StringTable.ains(1114682231)] = ValueConverter.awcr(current[StringTable.ains(1115389434)]);
+            row[StringTable.ains(1114769599)] = ValueConverter.ToText(current[StringTable.ains(1114769599)]);
+            row[StringTable.ains(1114682231)] = ValueConverter.ToText(current[StringTable.ains(1115389434)]);
             row[StringTable.ains(1114638846)] = StringTable.ains(1114642196);
             row[StringTable.ains(1114679833)] = str4;
             row[StringTable.ains(1115390203)] = parentKey;
-            row[StringTable.ains(1114773296)] = ValueConverter.awcr(current[StringTable.ains(1114773296)]);
-            row[StringTable.ains(1114645252)] = ValueConverter.awcr(current[StringTable.ains(1114645252)]);
+            row[StringTable.ains(1114773296)] = ValueConverter.ToText(current[StringTable.ains(1114773296)]);
+            row[StringTable.ains(1114645252)] = ValueConverter.ToText(current[StringTable.ains(1114645252)]);
             row[StringTable.ains(1114698715)] = quantity;
             row[StringTable.ains(1114663655)] = unit;
             row[StringTable.ains(1114663786)] = rate;
@@ -550,10 +550,10 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 
     private void RefreshDetails(object sender, EventArgs e)
     {
-        ValueConverter.awce();
+        ValueConverter.HideProgress();
         string message = string.Empty;
         this.SaveEntry(true, out message);
-        ValueConverter.aope();
+        ValueConverter.SetActivity();
     }
 
     /// <summary>
@@ -562,13 +562,13 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void NewDocument(object sender, EventArgs e)
     {
-        if (!this.accessChecker.hel(StringTable.ains(1115440990), PermissionChecker.AccessLevel.Add, true, out this.ErrorDetail))
+        if (!this.accessChecker.CheckPermission(StringTable.ains(1115440990), PermissionChecker.AccessLevel.Add, true, out this.ErrorDetail))
         {
             return;
         }
         if ((this.editMode == ValueConverter.EditMode.Edit) || (this.editMode == ValueConverter.EditMode.New))
         {
-            MessageBox.Show(string.Format(StringTable.ains(1114701672), this.searchBox.EditValue), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Question);
+            MessageBox.Show(string.Format(StringTable.ains(1114701672), this.searchBox.EditValue), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Question);
             return;
         }
         this.editMode = ValueConverter.EditMode.New;
@@ -580,9 +580,9 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 
     private void OnSaveClick(object sender, EventArgs e)
     {
-        ValueConverter.awce();
+        ValueConverter.HideProgress();
         this.SaveDocument(true);
-        ValueConverter.aope();
+        ValueConverter.SetActivity();
     }
 
     private void OnCloseClick(object sender, EventArgs e)
@@ -610,7 +610,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
         else
         {
             DataRow row2 = rowArray[0];
-            decimal num = ValueConverter.awct(row2[StringTable.ains(1115302935)]);
+            decimal num = ValueConverter.ToDecimal(row2[StringTable.ains(1115302935)]);
             row2[StringTable.ains(1115302935)] = num + amount;
         }
     }
@@ -649,11 +649,11 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
         if (!itemCode.Equals(string.Empty))
         {
             // A result of 2 blocks the deletion unless the unit has the special value.
-            if (!this.defaultUnit.Trim().ToUpper().Equals(StringTable.ains(1114698587)) && (this.balanceCalculator.urg(str6, itemCode, rowKey, this.branchCode) == 2))
+            if (!this.defaultUnit.Trim().ToUpper().Equals(StringTable.ains(1114698587)) && (this.balanceCalculator.CheckItemUsage(str6, itemCode, rowKey, this.branchCode) == 2))
             {
-                MessageBox.Show(string.Format(StringTable.ains(1115374050), itemCode), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(string.Format(StringTable.ains(1115374050), itemCode), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
-            else if (MessageBox.Show(string.Format(StringTable.ains(1114641592), itemCode), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            else if (MessageBox.Show(string.Format(StringTable.ains(1114641592), itemCode), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 this.gridView.DeleteRow(selectedRow);
                 this.gridView.SelectRow(selectedRow);
@@ -664,7 +664,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                     this.AddBalance(balanceCode, balance);
                 }
                 UiHelper.RemoveRowsMatchingCode(this.entryTable, rowKey);
-                ValueConverter.awcj((DataTable) this.dataGrid.DataSource);
+                ValueConverter.RenumberRows((DataTable) this.dataGrid.DataSource);
                 this.RecalculateDocument();
             }
         }
@@ -701,7 +701,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             num2 = (decimal) this.gridView.GetRowCellValue(selectedRow, StringTable.ains(1114698715));
             decimal num4 = (decimal) this.gridView.GetRowCellValue(selectedRow, StringTable.ains(1114663786));
             str8 = this.gridView.GetRowCellValue(selectedRow, StringTable.ains(1115303027)).ToString();
-            this.balanceCalculator.urf(str2, str5, this.taxCombo.Text, Convert.ToDecimal(this.netAmountEdit.EditValue));
+            this.balanceCalculator.GetCostPrice(str2, str5, this.taxCombo.Text, Convert.ToDecimal(this.netAmountEdit.EditValue));
             num3 = (decimal) this.gridView.GetRowCellValue(selectedRow, StringTable.ains(1115372093));
         }
         catch (Exception)
@@ -709,11 +709,11 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
         }
         if (str2.Equals(string.Empty))
         {
-            MessageBox.Show(string.Format(StringTable.ains(1115377273), new object[0]), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format(StringTable.ains(1115377273), new object[0]), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
         else if (str6.Equals(StringTable.ains(1114674954)))
         {
-            MessageBox.Show(string.Format(StringTable.ains(1115377172), new object[0]), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format(StringTable.ains(1115377172), new object[0]), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
         else
         {
@@ -723,7 +723,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             decimal num = num3 * num2;
             DetailForm owner = new DetailForm(str2, str3, null, parentKey, this.defaultUnit, str8, num, this.branchCode, str4, this.entryTable, this.detailTable);
             owner.ShowDialog();
-            if (owner.avsh())
+            if (owner.HasChanges())
             {
                 this.ResetStatusIfPending();
             }

@@ -109,8 +109,8 @@ public sealed partial class InvoiceForm : XtraForm
                 taxRate = 0.00m;
                 taxAmount = 0.00m;
             }
-            currentLine.eia();
-            lineNumber = ValueConverter.awci(lineTable);
+            currentLine.Clear();
+            lineNumber = ValueConverter.GetMaxLineNumber(lineTable);
             // Defaults to 1 when the quantity cell is empty or not numeric, because the conversion
             // below then throws and is swallowed.
             quantity = 1;
@@ -123,8 +123,8 @@ public sealed partial class InvoiceForm : XtraForm
             // The tax is based on the line total, as in the quantity, discount and tax-rate
             // branches.
             lineTotal = UiHelper.CalculateNetPrice(quantity, price, discount, discount2, discount3, discount4);
-            taxAmount = balanceCalculator.ure(lineTotal, taxRate, taxCode);
-            unitConversion = balanceCalculator.urd(itemCode, unit, 1m);
+            taxAmount = balanceCalculator.CalculateDiscountAmount(lineTotal, taxRate, taxCode);
+            unitConversion = balanceCalculator.ConvertToBaseQuantity(itemCode, unit, 1m);
             rowKey = string.Empty;
             // maxLineNumber is incremented before it goes into the key. Two lines created within
             // the same clock tick still get different keys.
@@ -203,7 +203,7 @@ public sealed partial class InvoiceForm : XtraForm
                     gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
                 }
                 taxRate = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
-                taxAmount = balanceCalculator.ure(lineTotal, taxRate, taxCode);
+                taxAmount = balanceCalculator.CalculateDiscountAmount(lineTotal, taxRate, taxCode);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), taxAmount);
             }
             catch (Exception) { }
@@ -239,7 +239,7 @@ public sealed partial class InvoiceForm : XtraForm
                         gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
                     }
                     taxRate = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
-                    taxAmount = balanceCalculator.ure(lineTotal, taxRate, taxCode);
+                    taxAmount = balanceCalculator.CalculateDiscountAmount(lineTotal, taxRate, taxCode);
                     gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), taxAmount);
                 }
                 catch (Exception) { }
@@ -254,7 +254,7 @@ public sealed partial class InvoiceForm : XtraForm
                     lineTotal = Math.Round(Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.aohd);
                     taxRate = Math.Abs(Convert.ToDecimal(newValue));
                     taxCode = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)));
-                    taxAmount = balanceCalculator.ure(lineTotal, taxRate, taxCode);
+                    taxAmount = balanceCalculator.CalculateDiscountAmount(lineTotal, taxRate, taxCode);
                     gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), taxAmount);
                     if (!rowStatus.Equals(StringTable.ains(1114642196)))
                     {
@@ -352,7 +352,7 @@ public sealed partial class InvoiceForm : XtraForm
             rowStatus = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114638846)));
             referenceKey = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1115346733)));
             infoText1 = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1115303027)));
-            balanceCalculator.urf(rowKey, unit, taxCombo.Text, Convert.ToDecimal(netAmountEdit.EditValue));
+            balanceCalculator.GetCostPrice(rowKey, unit, taxCombo.Text, Convert.ToDecimal(netAmountEdit.EditValue));
             unitConversion = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1115372093)));
         }
         catch (Exception)
@@ -365,7 +365,7 @@ public sealed partial class InvoiceForm : XtraForm
         {
             GridColumn codeColumn = gridView.Columns[StringTable.ains(1114663675)];
             e.Valid = false;
-            gridView.SetColumnError(codeColumn, UiHelper.arsc);
+            gridView.SetColumnError(codeColumn, UiHelper.LocalizedText02);
             SendKeys.Send(StringTable.ains(1114641750));
         }
 
@@ -440,7 +440,7 @@ public sealed partial class InvoiceForm : XtraForm
             unit = e.Value.ToString();
             // The price is derived from the stored base price and base unit, not from the current
             // price. Switching units back and forth therefore does not compound.
-            price = balanceCalculator.ure(itemCode, baseUnit, unit, basePrice);
+            price = balanceCalculator.GetCostPrice(itemCode, baseUnit, unit, basePrice);
             price = Math.Round(price, AppSettings.aohd);
             gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
             // The line total is recomputed from the new price, and the tax is based on it.
@@ -450,9 +450,9 @@ public sealed partial class InvoiceForm : XtraForm
             gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), lineTotal);
             decimal taxRate = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
             string taxCode = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)));
-            decimal taxAmount = balanceCalculator.ure(lineTotal, taxRate, taxCode);
+            decimal taxAmount = balanceCalculator.CalculateDiscountAmount(lineTotal, taxRate, taxCode);
             gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), taxAmount);
-            decimal unitConversion = balanceCalculator.urd(itemCode, unit, 1m);
+            decimal unitConversion = balanceCalculator.ConvertToBaseQuantity(itemCode, unit, 1m);
             gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), unitConversion);
         }
     }
@@ -466,9 +466,9 @@ public sealed partial class InvoiceForm : XtraForm
         decimal total = 0m;
         foreach (DataRow row in detailRows.Rows)
         {
-            if (ValueConverter.awcr(row[StringTable.ains(1115390203)]).Equals(code))
+            if (ValueConverter.ToText(row[StringTable.ains(1115390203)]).Equals(code))
             {
-                total += ValueConverter.awct(row[StringTable.ains(1114637804)]);
+                total += ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]);
             }
         }
 
@@ -536,7 +536,7 @@ public sealed partial class InvoiceForm : XtraForm
             // take a new code.
             if (!isAddingRow)
             {
-                e.ErrorText = UiHelper.arsh;
+                e.ErrorText = UiHelper.LocalizedText07;
                 e.Valid = false;
                 return;
             }
@@ -593,7 +593,7 @@ public sealed partial class InvoiceForm : XtraForm
             // On an unknown code the cell value is cleared and the editor reports an error.
             SendKeys.Send(StringTable.ains(1114641750));
             SendKeys.Send(StringTable.ains(1114641750));
-            e.ErrorText = UiHelper.arsc;
+            e.ErrorText = UiHelper.LocalizedText02;
             e.Value = null;
             e.Valid = false;
         }

@@ -64,11 +64,11 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 
         DataTable table = null;
 
-        writer.ojc(RecordWriter3.BatchAction.Select);
-        writer.ojc(query);
-        writer.ojd(StringTable.ains(1114679816), documentCode);
+        writer.Begin(RecordWriter3.BatchAction.Select);
+        writer.SetSql(query);
+        writer.SetValue(StringTable.ains(1114679816), documentCode);
 
-        if (writer.ojc(ref table) > 0)
+        if (writer.Run(ref table) > 0)
         {
             return;
         }
@@ -77,8 +77,8 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
         // with zero rows posts nothing either.
         foreach (DataRow row in table.Rows)
         {
-            lineAmount = ValueConverter.awct(row[StringTable.ains(1114927170)]);
-            lineAccount = ValueConverter.awcr(row[StringTable.ains(1114927217)]);
+            lineAmount = ValueConverter.ToDecimal(row[StringTable.ains(1114927170)]);
+            lineAccount = ValueConverter.ToText(row[StringTable.ains(1114927217)]);
 
             if (entryType.Equals(StringTable.ains(1114689329)) ||
                 entryType.Equals(StringTable.ains(1114680627)))
@@ -86,7 +86,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                 // For the first two entry types, the amount posted comes from
                 // balanceCalculator.uri, not from the row's own amount column; the row supplies
                 // only the account.
-                postedAmount = this.balanceCalculator.uri(documentCode, this.taxCombo.Text, Convert.ToDecimal(this.netAmountEdit.EditValue), lineAccount, entryType, ref writer);
+                postedAmount = this.balanceCalculator.GetAccountAmount(documentCode, this.taxCombo.Text, Convert.ToDecimal(this.netAmountEdit.EditValue), lineAccount, entryType, ref writer);
 
                 // Only a positive computed amount produces a journal line; zero or negative
                 // results are skipped, but for the first entry type they still reach
@@ -139,12 +139,12 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                     if (entryType.Equals(StringTable.ains(1114927692)) ||
                         entryType.Equals(StringTable.ains(1114927639)))
                     {
-                        importTaxRate = ValueConverter.awct(row[StringTable.ains(1114887345)]);
-                        taxCode = ValueConverter.awcr(row[StringTable.ains(1114773093)]);
+                        importTaxRate = ValueConverter.ToDecimal(row[StringTable.ains(1114887345)]);
+                        taxCode = ValueConverter.ToText(row[StringTable.ains(1114773093)]);
 
                         // The tax is computed from the already discounted amount, so the discount
                         // has to be applied before this call.
-                        taxAmount = this.balanceCalculator.ure(lineAmount, importTaxRate, taxCode);
+                        taxAmount = this.balanceCalculator.CalculateDiscountAmount(lineAmount, importTaxRate, taxCode);
 
                         lineAmount = Math.Round(lineAmount, AppSettings.aohd);
 
@@ -242,13 +242,13 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 
         // All four amounts go into one update of the document row, keyed by the trimmed document
         // code from the search box.
-        writer.ojc(RecordWriter3.BatchAction.Update, StringTable.ains(1114743747));
-        writer.ojd(StringTable.ains(1115418104), this.firstDiscountAmount);
-        writer.ojd(StringTable.ains(1115418102), this.secondDiscountAmount);
-        writer.ojd(StringTable.ains(1115418084), this.grossAmount);
-        writer.ojd(StringTable.ains(1115418002), this.fourthDiscountAmount);
-        writer.ojc(StringTable.ains(1114684745), StringTable.ains(1114673589), documentCode, string.Empty);
-        writer.ojf();
+        writer.Begin(RecordWriter3.BatchAction.Update, StringTable.ains(1114743747));
+        writer.SetValue(StringTable.ains(1115418104), this.firstDiscountAmount);
+        writer.SetValue(StringTable.ains(1115418102), this.secondDiscountAmount);
+        writer.SetValue(StringTable.ains(1115418084), this.grossAmount);
+        writer.SetValue(StringTable.ains(1115418002), this.fourthDiscountAmount);
+        writer.AddWhere(StringTable.ains(1114684745), StringTable.ains(1114673589), documentCode, string.Empty);
+        writer.EndCommand();
     }
 
     private void PostDetails(string documentCode, ref RecordWriter3 writer)
@@ -265,13 +265,13 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 
         // The detail rows are read outside the batch writer, so the read sees committed data only,
         // not changes queued earlier in this batch.
-        this.dataAccess.aocl(StringTable.ains(1115439601));
+        this.dataAccess.SetSql(StringTable.ains(1115439601));
 
-        this.dataAccess.aocl(StringTable.ains(1115474940), documentCode);
+        this.dataAccess.AddParameter(StringTable.ains(1115474940), documentCode);
 
 
         DataTable table = null;
-        if (this.dataAccess.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+        if (this.dataAccess.Query(StringTable.ains(1114678444), ref table, true) > 0)
         {
             return;
         }
@@ -279,8 +279,8 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 
         foreach (DataRow row in table.Rows)
         {
-            lineAccount = ValueConverter.awcr(row[StringTable.ains(1115303027)]);
-            amount = ValueConverter.awct(row[StringTable.ains(1115303243)]);
+            lineAccount = ValueConverter.ToText(row[StringTable.ains(1115303027)]);
+            amount = ValueConverter.ToDecimal(row[StringTable.ains(1115303243)]);
 
             // Each detail line's amount is reversed by negating it and passing it to both report
             // writers, backing out its earlier effect.
@@ -294,12 +294,12 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
         // read returns no rows they stay as the empty string and zero set above.
         query = StringTable.ains(1115439545);
 
-        writer.ojc(RecordWriter3.BatchAction.Execute, StringTable.ains(1114685032));
-        writer.ojc(query);
-        writer.ojd(StringTable.ains(1115378521), this.searchBox.EditValue.ToString());
-        writer.ojd(StringTable.ains(1115326819), lineAccount);
-        writer.ojd(StringTable.ains(1115378519), amount);
-        writer.ojf();
+        writer.Begin(RecordWriter3.BatchAction.Execute, StringTable.ains(1114685032));
+        writer.SetSql(query);
+        writer.SetValue(StringTable.ains(1115378521), this.searchBox.EditValue.ToString());
+        writer.SetValue(StringTable.ains(1115326819), lineAccount);
+        writer.SetValue(StringTable.ains(1115378519), amount);
+        writer.EndCommand();
     }
 
     private void PostAllocations(ref RecordWriter3 writer, string documentCode)
@@ -327,12 +327,12 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 
 
 
-        writer.ojc(RecordWriter3.BatchAction.Select);
-        writer.ojc(query);
-        writer.ojd(StringTable.ains(1115378521), code);
+        writer.Begin(RecordWriter3.BatchAction.Select);
+        writer.SetSql(query);
+        writer.SetValue(StringTable.ains(1115378521), code);
 
 
-        if (writer.ojc(ref table) > 0)
+        if (writer.Run(ref table) > 0)
         {
             return;
         }
@@ -352,8 +352,8 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 
         foreach (DataRow row in detailTable2.Rows)
         {
-            lineAccount = ValueConverter.awcr(row[StringTable.ains(1115326819)]);
-            amount = ValueConverter.awct(row[StringTable.ains(1115326738)]);
+            lineAccount = ValueConverter.ToText(row[StringTable.ains(1115326819)]);
+            amount = ValueConverter.ToDecimal(row[StringTable.ains(1115326738)]);
 
             entryCode = code;
 
@@ -370,30 +370,30 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                 this.calculator.WriteStatusReport(lineAccount, currencyCode, amount, decimal.Zero, ref writer);
                 this.calculator.WriteBalanceReport(lineAccount, currencyCode, amount, decimal.Zero, ref writer);
 
-                writer.ojc(RecordWriter3.BatchAction.Insert, StringTable.ains(1115401695));
-                writer.ojd(StringTable.ains(1115378521), entryCode);
-                writer.ojd(StringTable.ains(1115326819), lineAccount);
-                writer.ojd(StringTable.ains(1115378519), amount);
-                writer.ojf();
+                writer.Begin(RecordWriter3.BatchAction.Insert, StringTable.ains(1115401695));
+                writer.SetValue(StringTable.ains(1115378521), entryCode);
+                writer.SetValue(StringTable.ains(1115326819), lineAccount);
+                writer.SetValue(StringTable.ains(1115378519), amount);
+                writer.EndCommand();
             }
             else
             {
                 this.calculator.WriteStatusReport(lineAccount, currencyCode, amount, decimal.Zero, ref writer);
                 this.calculator.WriteBalanceReport(lineAccount, currencyCode, amount, decimal.Zero, ref writer);
 
-                writer.ojc(RecordWriter3.BatchAction.Update, StringTable.ains(1115401695));
-                writer.ojd(StringTable.ains(1115378519), (existingAmount + amount));
-                writer.ojc(StringTable.ains(1115378521), StringTable.ains(1114673589), entryCode, StringTable.ains(1114745452));
-                writer.ojc(StringTable.ains(1115326819), StringTable.ains(1114673589), lineAccount, string.Empty);
-                writer.ojf();
+                writer.Begin(RecordWriter3.BatchAction.Update, StringTable.ains(1115401695));
+                writer.SetValue(StringTable.ains(1115378519), (existingAmount + amount));
+                writer.AddWhere(StringTable.ains(1115378521), StringTable.ains(1114673589), entryCode, StringTable.ains(1114745452));
+                writer.AddWhere(StringTable.ains(1115326819), StringTable.ains(1114673589), lineAccount, string.Empty);
+                writer.EndCommand();
             }
         }
 
         // After all lines are merged, rows whose amount is exactly zero are deleted from the
         // allocation table.
-        writer.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1115401695));
-        writer.ojc(StringTable.ains(1115378519), StringTable.ains(1114673589), 0, string.Empty);
-        writer.ojf();
+        writer.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1115401695));
+        writer.AddWhere(StringTable.ains(1115378519), StringTable.ains(1114673589), 0, string.Empty);
+        writer.EndCommand();
     }
 
     private int ValidateLines(bool askToContinue)
@@ -432,19 +432,19 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
         foreach (DataRow row in this.lineTable.Rows)
         {
             quantity = 0;
-            itemCode = ValueConverter.awcr(row[StringTable.ains(1114679833)]);
-            quantity = ValueConverter.awcu(row[StringTable.ains(1114698715)]);
-            itemName = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
+            itemCode = ValueConverter.ToText(row[StringTable.ains(1114679833)]);
+            quantity = ValueConverter.ToInt(row[StringTable.ains(1114698715)]);
+            itemName = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
 
 
-            conversion = ValueConverter.awct(row[StringTable.ains(1115372093)]);
+            conversion = ValueConverter.ToDecimal(row[StringTable.ains(1115372093)]);
             // The quantity is scaled by the unit conversion factor, and Convert.ToInt32 rounds a
             // fractional factor to even, so 2.5 becomes 2. The product is compared with a count of
             // entry rows.
             quantity *= Convert.ToInt32(conversion);
 
 
-            if (ValueConverter.awcr(row[StringTable.ains(1114769599)]).Equals(StringTable.ains(1114675194)))
+            if (ValueConverter.ToText(row[StringTable.ains(1114769599)]).Equals(StringTable.ains(1114675194)))
             {
                 // For lines whose flag column matches, the scaled quantity has to equal the number
                 // of entry rows with the same line code.
@@ -457,7 +457,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                     StringTable.ains(1114928185) +
                         itemName +
                         StringTable.ains(1114670877) +
-                        ValueConverter.awcr(row[StringTable.ains(1114645252)]) +
+                        ValueConverter.ToText(row[StringTable.ains(1114645252)]) +
                         StringTable.ains(1115375216);
                     mismatchCount++;
                 }
@@ -480,14 +480,14 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                 // While browsing, the warning is not shown but the result is still 1.
                 if (this.isBrowsing == false)
                 {
-                    System.Windows.Forms.MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    System.Windows.Forms.MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
                 result = 1;
             }
             else
             {
                 // In ask mode, Yes accepts the mismatches and returns 0; No returns 1.
-                if (System.Windows.Forms.MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
+                if (System.Windows.Forms.MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
                 {
                     result = 0;
                 }
@@ -506,7 +506,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
         int count = 0;
         foreach (DataRow row in this.entryTable.Rows)
         {
-            if (ValueConverter.awcr(row[StringTable.ains(1114679833)]).Equals(code))
+            if (ValueConverter.ToText(row[StringTable.ains(1114679833)]).Equals(code))
             {
                 count++;
             }
@@ -520,7 +520,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
         int count = 0;
         foreach (DataRow row in this.entryTable.Rows)
         {
-            if (ValueConverter.awcr(row[StringTable.ains(1115393228)]).Equals(code))
+            if (ValueConverter.ToText(row[StringTable.ains(1115393228)]).Equals(code))
             {
                 count++;
             }
@@ -537,20 +537,20 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 
         DataTable table = null;
 
-        writer.ojc(RecordWriter3.BatchAction.Select);
-        writer.ojc(query);
-        writer.ojd(StringTable.ains(1115378400), documentCode);
+        writer.Begin(RecordWriter3.BatchAction.Select);
+        writer.SetSql(query);
+        writer.SetValue(StringTable.ains(1115378400), documentCode);
 
-        if (writer.ojc(ref table) > 0)
+        if (writer.Run(ref table) > 0)
         {
             return;
         }
 
         foreach (DataRow row in table.Rows)
         {
-            string itemCode = ValueConverter.awcr(row[StringTable.ains(1114679833)]);
+            string itemCode = ValueConverter.ToText(row[StringTable.ains(1114679833)]);
 
-            this.balanceCalculator.urd(itemCode, ValueConverter.awcr(row[StringTable.ains(1114679816)]), ValueConverter.awcr(row[StringTable.ains(1115346733)]), ValueConverter.awcr(row[StringTable.ains(1114663675)]), ref writer);
+            this.balanceCalculator.urd(itemCode, ValueConverter.ToText(row[StringTable.ains(1114679816)]), ValueConverter.ToText(row[StringTable.ains(1115346733)]), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ref writer);
         }
     }
 
@@ -591,55 +591,55 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
         foreach (DataRow entry in this.entryTable.Rows)
         {
             documentCode = this.searchBox.Text.Trim();
-            serialCode = ValueConverter.awcr(entry[StringTable.ains(1115342924)]);
+            serialCode = ValueConverter.ToText(entry[StringTable.ains(1115342924)]);
 
-            if (ValueConverter.awcr(entry[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+            if (ValueConverter.ToText(entry[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
             {
                 // Entries in the first status get a line code prefixed with the document code; the
                 // other branches use the raw line code.
-                lineCode = documentCode + ValueConverter.awcr(entry[StringTable.ains(1114679833)]);
-                this.balanceCalculator.ure(ValueConverter.awcr(entry[StringTable.ains(1115342924)]), ValueConverter.awcr(entry[StringTable.ains(1114663675)]), lineCode, ValueConverter.awcr(entry[StringTable.ains(1115346733)]), documentCode, this.branchCode, Convert.ToString(this.currencyCombo.EditValue), ValueConverter.awct(entry[StringTable.ains(1114663786)]), ref writer);
+                lineCode = documentCode + ValueConverter.ToText(entry[StringTable.ains(1114679833)]);
+                this.balanceCalculator.ure(ValueConverter.ToText(entry[StringTable.ains(1115342924)]), ValueConverter.ToText(entry[StringTable.ains(1114663675)]), lineCode, ValueConverter.ToText(entry[StringTable.ains(1115346733)]), documentCode, this.branchCode, Convert.ToString(this.currencyCombo.EditValue), ValueConverter.ToDecimal(entry[StringTable.ains(1114663786)]), ref writer);
 
                 if ((int)AppSettings.aoop == 0)
                 {
-                    this.balanceCalculator.urd(lineCode, documentCode, ValueConverter.awcr(entry[StringTable.ains(1115346733)]), branchCode, this.currencyCombo.EditValue.ToString(), ValueConverter.awcr(entry[StringTable.ains(1114663675)]), serialCode, ref writer);
+                    this.balanceCalculator.urd(lineCode, documentCode, ValueConverter.ToText(entry[StringTable.ains(1115346733)]), branchCode, this.currencyCombo.EditValue.ToString(), ValueConverter.ToText(entry[StringTable.ains(1114663675)]), serialCode, ref writer);
                 }
             }
-            else if (ValueConverter.awcr(entry[StringTable.ains(1114638846)]).Equals(StringTable.ains(1115299487)))
+            else if (ValueConverter.ToText(entry[StringTable.ains(1114638846)]).Equals(StringTable.ains(1115299487)))
             {
-                lineCode = ValueConverter.awcr(entry[StringTable.ains(1114679833)]);
+                lineCode = ValueConverter.ToText(entry[StringTable.ains(1114679833)]);
 
                 if (forceReload)
                 {
-                    serialCode = ValueConverter.awcr(entry[StringTable.ains(1115342924)]);
+                    serialCode = ValueConverter.ToText(entry[StringTable.ains(1115342924)]);
 
                     // When forced, existing records for the serial and line are deleted before
                     // reposting, so a reload does not post them twice.
-                    writer.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1114959092));
-                    writer.ojc(StringTable.ains(1114958470), StringTable.ains(1114673589), serialCode, StringTable.ains(1114674021));
-                    writer.ojf();
+                    writer.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1114959092));
+                    writer.AddWhere(StringTable.ains(1114958470), StringTable.ains(1114673589), serialCode, StringTable.ains(1114674021));
+                    writer.EndCommand();
 
-                    writer.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1115007464));
-                    writer.ojc(StringTable.ains(1114958470), StringTable.ains(1114673589), serialCode, StringTable.ains(1114745452));
-                    writer.ojc(StringTable.ains(1114644440), StringTable.ains(1114673589), lineCode, StringTable.ains(1114674021));
-                    writer.ojf();
+                    writer.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1115007464));
+                    writer.AddWhere(StringTable.ains(1114958470), StringTable.ains(1114673589), serialCode, StringTable.ains(1114745452));
+                    writer.AddWhere(StringTable.ains(1114644440), StringTable.ains(1114673589), lineCode, StringTable.ains(1114674021));
+                    writer.EndCommand();
                 }
 
-                this.balanceCalculator.ure(ValueConverter.awcr(entry[StringTable.ains(1115342924)]), ValueConverter.awcr(entry[StringTable.ains(1114663675)]), lineCode, ValueConverter.awcr(entry[StringTable.ains(1115346733)]), documentCode, this.branchCode, Convert.ToString(this.currencyCombo.EditValue), ValueConverter.awct(entry[StringTable.ains(1114663786)]), ref writer);
+                this.balanceCalculator.ure(ValueConverter.ToText(entry[StringTable.ains(1115342924)]), ValueConverter.ToText(entry[StringTable.ains(1114663675)]), lineCode, ValueConverter.ToText(entry[StringTable.ains(1115346733)]), documentCode, this.branchCode, Convert.ToString(this.currencyCombo.EditValue), ValueConverter.ToDecimal(entry[StringTable.ains(1114663786)]), ref writer);
 
                 if ((int)AppSettings.aoop == 0)
                 {
-                    this.balanceCalculator.urd(lineCode, documentCode, ValueConverter.awcr(entry[StringTable.ains(1115346733)]), branchCode, this.currencyCombo.EditValue.ToString(), ValueConverter.awcr(entry[StringTable.ains(1114663675)]), serialCode, ref writer);
+                    this.balanceCalculator.urd(lineCode, documentCode, ValueConverter.ToText(entry[StringTable.ains(1115346733)]), branchCode, this.currencyCombo.EditValue.ToString(), ValueConverter.ToText(entry[StringTable.ains(1114663675)]), serialCode, ref writer);
                 }
             }
             else
             {
-                lineCode = ValueConverter.awcr(entry[StringTable.ains(1114679833)]);
-                this.balanceCalculator.ure(ValueConverter.awcr(entry[StringTable.ains(1115342924)]), ValueConverter.awcr(entry[StringTable.ains(1114663675)]), lineCode, ValueConverter.awcr(entry[StringTable.ains(1115346733)]), documentCode, this.branchCode, Convert.ToString(this.currencyCombo.EditValue), ValueConverter.awct(entry[StringTable.ains(1114663786)]), ref writer);
+                lineCode = ValueConverter.ToText(entry[StringTable.ains(1114679833)]);
+                this.balanceCalculator.ure(ValueConverter.ToText(entry[StringTable.ains(1115342924)]), ValueConverter.ToText(entry[StringTable.ains(1114663675)]), lineCode, ValueConverter.ToText(entry[StringTable.ains(1115346733)]), documentCode, this.branchCode, Convert.ToString(this.currencyCombo.EditValue), ValueConverter.ToDecimal(entry[StringTable.ains(1114663786)]), ref writer);
 
                 if ((int)AppSettings.aoop == 0)
                 {
-                    this.balanceCalculator.urd(lineCode, documentCode, ValueConverter.awcr(entry[StringTable.ains(1115346733)]), branchCode, this.currencyCombo.EditValue.ToString(), ValueConverter.awcr(entry[StringTable.ains(1114663675)]), serialCode, ref writer);
+                    this.balanceCalculator.urd(lineCode, documentCode, ValueConverter.ToText(entry[StringTable.ains(1115346733)]), branchCode, this.currencyCombo.EditValue.ToString(), ValueConverter.ToText(entry[StringTable.ains(1114663675)]), serialCode, ref writer);
                 }
             }
         }
@@ -654,13 +654,13 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 
         // Only the first matching row's amount is returned; a failed read or an empty table
         // reports not found and leaves the amount unchanged.
-        this.dataAccess.aocl(StringTable.ains(1115442697));
-        this.dataAccess.aocl(StringTable.ains(1115378653), documentCode);
-        this.dataAccess.aocl(StringTable.ains(1115378636), accountCode);
+        this.dataAccess.SetSql(StringTable.ains(1115442697));
+        this.dataAccess.AddParameter(StringTable.ains(1115378653), documentCode);
+        this.dataAccess.AddParameter(StringTable.ains(1115378636), accountCode);
 
 
         DataTable table = null;
-        if (this.dataAccess.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+        if (this.dataAccess.Query(StringTable.ains(1114678444), ref table, true) > 0)
         {
             return found;
         }
@@ -676,7 +676,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             found = true;
 
 
-            amount = ValueConverter.awct(table.Rows[0][StringTable.ains(1115378519)]);
+            amount = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1115378519)]);
         }
 
         return found;
@@ -689,7 +689,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 
         foreach (DataRow row in detailTable2.Rows)
         {
-            total += ValueConverter.awct(row[StringTable.ains(1115326738)]);
+            total += ValueConverter.ToDecimal(row[StringTable.ains(1115326738)]);
         }
 
         return total;
@@ -698,11 +698,11 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
     private void LoadRecord(string documentCode)
     {
 
-        this.dataAccess.aocl(StringTable.ains(1115386249));
-        this.dataAccess.aocl(StringTable.ains(1114698231), documentCode);
+        this.dataAccess.SetSql(StringTable.ains(1115386249));
+        this.dataAccess.AddParameter(StringTable.ains(1114698231), documentCode);
 
         DataTable table = null;
-        if (this.dataAccess.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+        if (this.dataAccess.Query(StringTable.ains(1114678444), ref table, true) > 0)
         {
             return;
         }
@@ -715,77 +715,77 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
         // recorded.
         if (skipSave.Equals(false))
         {
-            this.allocationService.SaveHistory(documentCode, this.companyCode, true, ValueConverter.aopd(), PermissionChecker.ChildSettings);
+            this.allocationService.SaveHistory(documentCode, this.companyCode, true, ValueConverter.GetMachineName(), PermissionChecker.ChildSettings);
         }
 
         if ((table != null) && (table.Rows.Count > 0))
         {
-            this.searchBox.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114679816)]);
-            this.currencyBox.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114698511)]);
-            lastCode = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115362039)]);
-            this.currencyCombo.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115362039)]);
-            this.documentDate.EditValue = ValueConverter.aopc(table.Rows[0][StringTable.ains(1114686090)]);
-            this.accountLookup.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114698741)]);
+            this.searchBox.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114679816)]);
+            this.currencyBox.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114698511)]);
+            lastCode = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115362039)]);
+            this.currencyCombo.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115362039)]);
+            this.documentDate.EditValue = ValueConverter.FromDbNull(table.Rows[0][StringTable.ains(1114686090)]);
+            this.accountLookup.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114698741)]);
 
-            customerCode = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115386425)]);
-            customerName = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115386409)]);
-            pendingVendor = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115386586)]);
-            pendingBatch = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115386571)]);
+            customerCode = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115386425)]);
+            customerName = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115386409)]);
+            pendingVendor = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115386586)]);
+            pendingBatch = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115386571)]);
 
-            this.customerLookup.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115386425)]);
+            this.customerLookup.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115386425)]);
 
-            pendingCode = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115386425)]);
-            pendingName = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115386409)]);
-            pendingType = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115386586)]);
-            pendingNote = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115386571)]);
+            pendingCode = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115386425)]);
+            pendingName = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115386409)]);
+            pendingType = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115386586)]);
+            pendingNote = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115386571)]);
 
 
-            this.taxCombo.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114681173)]);
-            this.netAmountEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1114698528)]);
-            this.noteEdit.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114686122)]);
-            this.grossAmountEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1114645807)]);
-            this.discountPercentEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1115417659)]);
-            this.modeCombo.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114887335)]);
-            this.taxBox.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1114760759)]);
-            this.balanceEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1115372470)]);
+            this.taxCombo.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114681173)]);
+            this.netAmountEdit.EditValue = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1114698528)]);
+            this.noteEdit.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114686122)]);
+            this.grossAmountEdit.EditValue = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1114645807)]);
+            this.discountPercentEdit.EditValue = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1115417659)]);
+            this.modeCombo.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114887335)]);
+            this.taxBox.EditValue = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1114760759)]);
+            this.balanceEdit.EditValue = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1115372470)]);
             // This assigns balanceEdit a second time from the same column as the line above.
-            this.balanceEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1115372470)]);
-            this.adjustmentEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1115372422)]);
-            firstDiscountAmount = ValueConverter.awct(table.Rows[0][StringTable.ains(1115386729)]);
-            secondDiscountAmount = ValueConverter.awct(table.Rows[0][StringTable.ains(1115386727)]);
-            grossAmount = ValueConverter.awct(table.Rows[0][StringTable.ains(1115386645)]);
-            fourthDiscountAmount = ValueConverter.awct(table.Rows[0][StringTable.ains(1115386627)]);
-            captionDate = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115473676)]);
-            captionCode = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115372455)]);
-            captionName = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115386620)]);
-            captionType = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115461971)]);
-            captionQty = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115473727)]);
-            captionUnit = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114914816)]);
-            captionPrice = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115461955)]);
-            captionTotal = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115434017)]);
-            captionTax = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115386592)]);
+            this.balanceEdit.EditValue = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1115372470)]);
+            this.adjustmentEdit.EditValue = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1115372422)]);
+            firstDiscountAmount = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1115386729)]);
+            secondDiscountAmount = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1115386727)]);
+            grossAmount = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1115386645)]);
+            fourthDiscountAmount = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1115386627)]);
+            captionDate = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115473676)]);
+            captionCode = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115372455)]);
+            captionName = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115386620)]);
+            captionType = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115461971)]);
+            captionQty = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115473727)]);
+            captionUnit = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114914816)]);
+            captionPrice = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115461955)]);
+            captionTotal = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115434017)]);
+            captionTax = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115386592)]);
             // When the typed column has a value it wins, lower-cased; otherwise the text column is
             // used.
-            if (ValueConverter.awcy(table.Rows[0][StringTable.ains(1115417916)]).HasValue)
+            if (ValueConverter.ToNullableBool(table.Rows[0][StringTable.ains(1115417916)]).HasValue)
             {
-                string flag = ValueConverter.awcx(table.Rows[0][StringTable.ains(1115417916)]).ToString();
+                string flag = ValueConverter.ToBool(table.Rows[0][StringTable.ains(1115417916)]).ToString();
                 messageKey = flag.ToLower();
             }
             else
             {
-                messageKey = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115417890)]);
+                messageKey = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115417890)]);
             }
 
-            this.cardBox.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1115418057)]);
-            this.bankEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1115473697)]);
-            this.cashBox.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1114914940)]);
+            this.cardBox.EditValue = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1115418057)]);
+            this.bankEdit.EditValue = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1115473697)]);
+            this.cashBox.EditValue = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1114914940)]);
 
-            currencyCode2 = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114773093)]);
+            currencyCode2 = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114773093)]);
 
-            this.amountBox.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1115149258)]);
-            closingBalance = ValueConverter.awct(table.Rows[0][StringTable.ains(1115149258)]);
+            this.amountBox.EditValue = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1115149258)]);
+            closingBalance = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1115149258)]);
 
-            this.codeBox.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115378684)]);
+            this.codeBox.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115378684)]);
 
             accountCode = this.accountLookup.EditValue.ToString();
             entryDate = this.documentDate.DateTime;
@@ -832,11 +832,11 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
         unitName = string.Empty;
         unitRate = decimal.Zero;
 
-        this.dataAccess.aocl(StringTable.ains(1115442943));
-        this.dataAccess.aocl(StringTable.ains(1114698231), documentCode);
+        this.dataAccess.SetSql(StringTable.ains(1115442943));
+        this.dataAccess.AddParameter(StringTable.ains(1114698231), documentCode);
 
         table = null;
-        if (this.dataAccess.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+        if (this.dataAccess.Query(StringTable.ains(1114678444), ref table, true) > 0)
         {
             return;
         }
@@ -852,9 +852,9 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 
                 // The line code is converted to a number only to keep maxLineNumber as the highest
                 // one loaded, so new lines are numbered after it.
-                lineNumber = Convert.ToInt32(ValueConverter.awcc(ValueConverter.awcr(table.Rows[index][StringTable.ains(1114679833)])));
+                lineNumber = Convert.ToInt32(ValueConverter.DigitsOnly(ValueConverter.ToText(table.Rows[index][StringTable.ains(1114679833)])));
 
-                row[StringTable.ains(1114679833)] = ValueConverter.awcr(table.Rows[index][StringTable.ains(1114679833)]);
+                row[StringTable.ains(1114679833)] = ValueConverter.ToText(table.Rows[index][StringTable.ains(1114679833)]);
                 // Loaded rows are marked with a status, or the reload status when forceReload is
                 // set, which PostPendingChanges later branches on.
                 row[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
@@ -864,47 +864,47 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                     row[StringTable.ains(1114638846)] = StringTable.ains(1115302977);
                 }
 
-                row[StringTable.ains(1114769599)] = ValueConverter.awcr(table.Rows[index][StringTable.ains(1114769599)]);
-                row[StringTable.ains(1114682231)] = ValueConverter.awcr(table.Rows[index][StringTable.ains(1114682231)]);
-                row[StringTable.ains(1114698683)] = ValueConverter.awcu(table.Rows[index][StringTable.ains(1114698683)]);
-                row[StringTable.ains(1114663675)] = ValueConverter.awcr(table.Rows[index][StringTable.ains(1114663675)]);
-                row[StringTable.ains(1114645252)] = ValueConverter.awcr(table.Rows[index][StringTable.ains(1114645252)]);
-                row[StringTable.ains(1114698715)] = ValueConverter.awct(table.Rows[index][StringTable.ains(1114698715)]);
-                row[StringTable.ains(1115372148)] = ValueConverter.awct(table.Rows[index][StringTable.ains(1115372148)]);
+                row[StringTable.ains(1114769599)] = ValueConverter.ToText(table.Rows[index][StringTable.ains(1114769599)]);
+                row[StringTable.ains(1114682231)] = ValueConverter.ToText(table.Rows[index][StringTable.ains(1114682231)]);
+                row[StringTable.ains(1114698683)] = ValueConverter.ToInt(table.Rows[index][StringTable.ains(1114698683)]);
+                row[StringTable.ains(1114663675)] = ValueConverter.ToText(table.Rows[index][StringTable.ains(1114663675)]);
+                row[StringTable.ains(1114645252)] = ValueConverter.ToText(table.Rows[index][StringTable.ains(1114645252)]);
+                row[StringTable.ains(1114698715)] = ValueConverter.ToDecimal(table.Rows[index][StringTable.ains(1114698715)]);
+                row[StringTable.ains(1115372148)] = ValueConverter.ToDecimal(table.Rows[index][StringTable.ains(1115372148)]);
 
-                row[StringTable.ains(1114663655)] = ValueConverter.awcr(table.Rows[index][StringTable.ains(1114663655)]);
-                row[StringTable.ains(1114663786)] = ValueConverter.awct(table.Rows[index][StringTable.ains(1114663786)]);
-                row[StringTable.ains(1114760780)] = ValueConverter.awct(table.Rows[index][StringTable.ains(1114760780)]);
-                row[StringTable.ains(1114637804)] = ValueConverter.awct(table.Rows[index][StringTable.ains(1114637804)]);
-                row[StringTable.ains(1114760759)] = ValueConverter.awct(table.Rows[index][StringTable.ains(1114760759)]);
-                row[StringTable.ains(1115372050)] = ValueConverter.awcr(table.Rows[index][StringTable.ains(1115372050)]);
-                row[StringTable.ains(1115346733)] = ValueConverter.awcr(table.Rows[index][StringTable.ains(1115346733)]);
-                row[StringTable.ains(1115415788)] = ValueConverter.awcr(table.Rows[index][StringTable.ains(1115415788)]);
-                row[StringTable.ains(1114663320)] = ValueConverter.awcr(table.Rows[index][StringTable.ains(1114663320)]);
-                row[StringTable.ains(1114676363)] = ValueConverter.awcr(table.Rows[index][StringTable.ains(1114676363)]);
-                row[StringTable.ains(1115303027)] = ValueConverter.awcr(table.Rows[index][StringTable.ains(1115303027)]);
+                row[StringTable.ains(1114663655)] = ValueConverter.ToText(table.Rows[index][StringTable.ains(1114663655)]);
+                row[StringTable.ains(1114663786)] = ValueConverter.ToDecimal(table.Rows[index][StringTable.ains(1114663786)]);
+                row[StringTable.ains(1114760780)] = ValueConverter.ToDecimal(table.Rows[index][StringTable.ains(1114760780)]);
+                row[StringTable.ains(1114637804)] = ValueConverter.ToDecimal(table.Rows[index][StringTable.ains(1114637804)]);
+                row[StringTable.ains(1114760759)] = ValueConverter.ToDecimal(table.Rows[index][StringTable.ains(1114760759)]);
+                row[StringTable.ains(1115372050)] = ValueConverter.ToText(table.Rows[index][StringTable.ains(1115372050)]);
+                row[StringTable.ains(1115346733)] = ValueConverter.ToText(table.Rows[index][StringTable.ains(1115346733)]);
+                row[StringTable.ains(1115415788)] = ValueConverter.ToText(table.Rows[index][StringTable.ains(1115415788)]);
+                row[StringTable.ains(1114663320)] = ValueConverter.ToText(table.Rows[index][StringTable.ains(1114663320)]);
+                row[StringTable.ains(1114676363)] = ValueConverter.ToText(table.Rows[index][StringTable.ains(1114676363)]);
+                row[StringTable.ains(1115303027)] = ValueConverter.ToText(table.Rows[index][StringTable.ains(1115303027)]);
 
                 // This runs one lookup per line; if the lookup fails or finds nothing, unitPrice,
                 // unitName and unitRate stay at the empty values set here.
                 unitPrice = decimal.Zero;
                 unitName = string.Empty;
                 unitRate = decimal.Zero;
-                this.ReadRecordValues(ValueConverter.awcr(table.Rows[index][StringTable.ains(1115346733)]), ref unitPrice, ref unitName, ref unitRate);
+                this.ReadRecordValues(ValueConverter.ToText(table.Rows[index][StringTable.ains(1115346733)]), ref unitPrice, ref unitName, ref unitRate);
                 row[StringTable.ains(1114882093)] = unitPrice;
                 row[StringTable.ains(1114882108)] = unitName;
                 row[StringTable.ains(1114737381)] = unitRate;
 
                 // The amount is copied into two columns so the original can be compared with an
                 // edited value later.
-                row[StringTable.ains(1115303243)] = ValueConverter.awct(table.Rows[index][StringTable.ains(1115303243)]);
-                row[StringTable.ains(1115303292)] = ValueConverter.awct(table.Rows[index][StringTable.ains(1115303243)]);
-                row[StringTable.ains(1114833634)] = this.balanceCalculator.ure(ValueConverter.awct(table.Rows[index][StringTable.ains(1114637804)]), ValueConverter.awct(table.Rows[index][StringTable.ains(1114760759)]), ValueConverter.awcr(table.Rows[index][StringTable.ains(1114773093)]));
-                row[StringTable.ains(1115372093)] = ValueConverter.awct(table.Rows[index][StringTable.ains(1115372093)]);
-                row[StringTable.ains(1114887458)] = ValueConverter.aopc(table.Rows[index][StringTable.ains(1114887458)]);
+                row[StringTable.ains(1115303243)] = ValueConverter.ToDecimal(table.Rows[index][StringTable.ains(1115303243)]);
+                row[StringTable.ains(1115303292)] = ValueConverter.ToDecimal(table.Rows[index][StringTable.ains(1115303243)]);
+                row[StringTable.ains(1114833634)] = this.balanceCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(table.Rows[index][StringTable.ains(1114637804)]), ValueConverter.ToDecimal(table.Rows[index][StringTable.ains(1114760759)]), ValueConverter.ToText(table.Rows[index][StringTable.ains(1114773093)]));
+                row[StringTable.ains(1115372093)] = ValueConverter.ToDecimal(table.Rows[index][StringTable.ains(1115372093)]);
+                row[StringTable.ains(1114887458)] = ValueConverter.FromDbNull(table.Rows[index][StringTable.ains(1114887458)]);
 
-                row[StringTable.ains(1114771203)] = ValueConverter.awcr(table.Rows[index][StringTable.ains(1114771203)]);
-                row[StringTable.ains(1114887174)] = ValueConverter.awcr(table.Rows[index][StringTable.ains(1114773093)]);
-                row[StringTable.ains(1115372079)] = ValueConverter.awct(table.Rows[index][StringTable.ains(1114760759)]);
+                row[StringTable.ains(1114771203)] = ValueConverter.ToText(table.Rows[index][StringTable.ains(1114771203)]);
+                row[StringTable.ains(1114887174)] = ValueConverter.ToText(table.Rows[index][StringTable.ains(1114773093)]);
+                row[StringTable.ains(1115372079)] = ValueConverter.ToDecimal(table.Rows[index][StringTable.ains(1114760759)]);
 
                 this.lineTable.Rows.Add(row);
 
@@ -922,13 +922,13 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 
     private void ReadRecordValues(string itemCode, ref decimal price, ref string unit, ref decimal rate)
     {
-        this.dataAccess.aocl(StringTable.ains(1115460697));
-        this.dataAccess.aocl(StringTable.ains(1115344292), itemCode);
+        this.dataAccess.SetSql(StringTable.ains(1115460697));
+        this.dataAccess.AddParameter(StringTable.ains(1115344292), itemCode);
 
         DataTable table = null;
         // On a failed or empty read the ref arguments are left untouched, so the caller keeps its
         // earlier values.
-        if (this.dataAccess.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+        if (this.dataAccess.Query(StringTable.ains(1114678444), ref table, true) > 0)
         {
             return;
         }
@@ -940,9 +940,9 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 
         DataRow row = table.Rows[0];
 
-        price = ValueConverter.awct(row[StringTable.ains(1114679962)]);
-        unit = ValueConverter.awcr(row[StringTable.ains(1114663403)]);
-        rate = ValueConverter.awct(row[StringTable.ains(1114666594)]);
+        price = ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]);
+        unit = ValueConverter.ToText(row[StringTable.ains(1114663403)]);
+        rate = ValueConverter.ToDecimal(row[StringTable.ains(1114666594)]);
     }
 
 }

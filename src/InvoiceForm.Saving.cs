@@ -26,7 +26,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
         // reloads skip it.
         if ((editMode == ValueConverter.EditMode.Edit) && (!isBrowsing) && (!forceReload))
         {
-            if (!accessChecker.hel(StringTable.ains(1115440990), PermissionChecker.AccessLevel.Edit, true, out ErrorDetail)) return result;
+            if (!accessChecker.CheckPermission(StringTable.ains(1115440990), PermissionChecker.AccessLevel.Edit, true, out ErrorDetail)) return result;
         }
         // The branch/company access check runs in every mode. isNew is handed to the checker, so
         // the rule applied can differ between new and existing records.
@@ -48,7 +48,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
         if (((DevExpress.XtraEditors.BaseEdit)searchBox).Text.Trim().Equals(String.Empty))
         {
             message = StringTable.ains(1114699216);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             ((System.Windows.Forms.Control)searchBox).Focus();
             ((DevExpress.XtraEditors.BaseEdit)searchBox).EditValue = entryNo;
             return result;
@@ -56,21 +56,21 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
         if (((DevExpress.XtraEditors.BaseEdit)documentDate).EditValue == null)
         {
             message = StringTable.ains(1114699253);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             ((System.Windows.Forms.Control)documentDate).Focus();
             return result;
         }
         if (System.Convert.ToString(((DevExpress.XtraEditors.BaseEdit)accountLookup).EditValue).Trim().Equals(String.Empty))
         {
             message = StringTable.ains(1115387316);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             ((System.Windows.Forms.Control)accountLookup).Focus();
             return result;
         }
         if (((DevExpress.XtraEditors.BaseEdit)taxCombo).EditValue == null)
         {
             message = StringTable.ains(1114698445);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             ((System.Windows.Forms.Control)taxCombo).Focus();
             return result;
         }
@@ -81,13 +81,13 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
         if (lines == null)
         {
             message = StringTable.ains(1114645555);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return result;
         }
         else if (lines.Rows.Count == 0)
         {
             message = StringTable.ains(1114645555);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return result;
         }
         // Customer and currency codes are only checked for an interactive save. A browsing save
@@ -107,7 +107,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                         if (!allocationService.IsStatusPositiveAlt(((DevExpress.XtraEditors.BaseEdit)currencyCombo).EditValue.ToString()))
                         {
                             message = StringTable.ains(1115471605);
-                            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             ((System.Windows.Forms.Control)currencyCombo).Focus();
                             ((DevExpress.XtraEditors.BaseEdit)currencyCombo).EditValue = lastCode;
                             return result;
@@ -121,7 +121,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                         if (!allocationService.IsStatusPositive(pendingCode))
                         {
                             message = StringTable.ains(1115386492) + pendingCode + StringTable.ains(1115372361);
-                            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             return result;
                         }
                     }
@@ -133,7 +133,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                         if (!allocationService.IsStatusPositive(pendingName))
                         {
                             message = StringTable.ains(1115386492) + pendingName + StringTable.ains(1115372361);
-                            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             return result;
                         }
                     }
@@ -147,7 +147,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                         if (!allocationService.IsStatusPositive(pendingType))
                         {
                             message = StringTable.ains(1115386492) + pendingType + StringTable.ains(1115372361);
-                            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             return result;
                         }
                     }
@@ -159,7 +159,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                         if (!allocationService.IsStatusPositive(pendingNote))
                         {
                             message = StringTable.ains(1115386492) + pendingNote + StringTable.ains(1115372361);
-                            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             return result;
                         }
                     }
@@ -172,7 +172,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                 if (!allocationService.IsStatusPositiveAlt(((DevExpress.XtraEditors.BaseEdit)currencyCombo).EditValue.ToString()))
                 {
                     message = StringTable.ains(1115471605);
-                    MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     ((System.Windows.Forms.Control)currencyCombo).Focus();
                     ((DevExpress.XtraEditors.BaseEdit)currencyCombo).EditValue = lastCode;
                     return result;
@@ -185,7 +185,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                         if (!allocationService.IsStatusPositive(pendingCode))
                         {
                             message = StringTable.ains(1115386492) + pendingCode + StringTable.ains(1115372361);
-                            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             return result;
                         }
                     }
@@ -197,7 +197,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                         if (!allocationService.IsStatusPositive(pendingName))
                         {
                             message = StringTable.ains(1115386492) + pendingName + StringTable.ains(1115372361);
-                            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             return result;
                         }
                     }
@@ -209,7 +209,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                     if (!allocationService.IsStatusPositive(pendingType))
                     {
                         message = StringTable.ains(1115386492) + pendingType + StringTable.ains(1115372361);
-                        MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return result;
                     }
                 }
@@ -218,7 +218,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                     if (!allocationService.IsStatusPositive(pendingNote))
                     {
                         message = StringTable.ains(1115386492) + pendingNote + StringTable.ains(1115372361);
-                        MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return result;
                     }
                 }
@@ -236,7 +236,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             errorMessage = message;
             if (!isBrowsing)
             {
-                MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 ((System.Windows.Forms.Control)clearButton).Focus();
             }
             return result;
@@ -246,7 +246,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             // Progress is reported only for an interactive save. The values grow as the save
             // proceeds: 10 here, 20 after the header, the per-line steps between 20 and 80, and
             // 100 at the end of an edit.
-            ValueConverter.awcd(10);
+            ValueConverter.SetProgress(10);
         }
         Decimal cardAmount;
         Decimal bankAmount;
@@ -270,7 +270,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
         if (balanceAmount < 0)
         {
             message = StringTable.ains(1115372402);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return result;
         }
         // This is the opposite bound to the one checked earlier: payments must cover the balance
@@ -280,7 +280,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
         if ((cardAmount + bankAmount + cashAmount) < balanceAmount)
         {
             message = StringTable.ains(1115461887);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return result;
         }
 
@@ -309,7 +309,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             if (!string.IsNullOrEmpty(duplicateCode))
             {
                 message = StringTable.ains(1115474245) + duplicateCode + StringTable.ains(1115439878);
-                MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return result;
             }
         }
@@ -327,9 +327,9 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
         foreach (DataRow tierRow in lines.Rows)
         {
             FeeCalculator.RateTier tier = new FeeCalculator.RateTier();
-            tier.Code = ValueConverter.awcr(tierRow[StringTable.ains(1114663675)]);
-            tier.altr = ValueConverter.awcr(tierRow[StringTable.ains(1114663403)]);
-            tier.alts = ValueConverter.awct(tierRow[StringTable.ains(1114679962)]);
+            tier.Code = ValueConverter.ToText(tierRow[StringTable.ains(1114663675)]);
+            tier.altr = ValueConverter.ToText(tierRow[StringTable.ains(1114663403)]);
+            tier.alts = ValueConverter.ToDecimal(tierRow[StringTable.ains(1114679962)]);
             rateTiers.Add(tier);
         }
 
@@ -344,19 +344,19 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             }
             // The number must be free both in the table keyed by companyCode and in the one keyed
             // by headerKey. A status of 1 from either lookup means it is taken.
-            status = dataAccess.aocl(companyCode, StringTable.ains(1114679816), entryNo);
+            status = dataAccess.RecordExists(companyCode, StringTable.ains(1114679816), entryNo);
             if (status == 1)
             {
                 message = string.Format(StringTable.ains(1114698582), entryNo);
-                MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 ((System.Windows.Forms.Control)searchBox).Focus();
                 return result;
             }
-            status = dataAccess.aocl(headerKey, StringTable.ains(1114679816), entryNo);
+            status = dataAccess.RecordExists(headerKey, StringTable.ains(1114679816), entryNo);
             if (status == 1)
             {
                 message = string.Format(StringTable.ains(1114698582), entryNo);
-                MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 ((System.Windows.Forms.Control)searchBox).Focus();
                 return result;
             }
@@ -376,7 +376,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             // The period check against entryTable runs only when ValueConverter.aopc accepts the
             // lines. A non-empty reply stops the save. Its message box appears only when
             // showMessages is set, but errorMessage is always filled.
-            if (ValueConverter.aopc(lines))
+            if (ValueConverter.HasRows(lines))
             {
                 string periodMessage = allocationService.FindLaterDate(entryTable, saveTime);
                 if (!periodMessage.Equals(String.Empty))
@@ -385,7 +385,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                     errorMessage = message;
                     if (showMessages)
                     {
-                        MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
                     return result;
                 }
@@ -398,7 +398,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                 errorMessage = message;
                 if (showMessages)
                 {
-                    MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
                 return result;
             }
@@ -406,145 +406,145 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             // writer. Nothing is stored until the single commit near the end, so an early return
             // after this point discards every queued change.
             RecordWriter3 writer = new RecordWriter3();
-            writer.ojd();
-            writer.ojc(RecordWriter3.BatchAction.Insert, companyCode);
-            writer.ojd(StringTable.ains(1114679816), entryNo);
-            writer.ojd(StringTable.ains(1114698511), ((DevExpress.XtraEditors.BaseEdit)currencyBox).EditValue);
-            writer.ojd(StringTable.ains(1115362039), ((DevExpress.XtraEditors.BaseEdit)currencyCombo).EditValue);
-            writer.ojd(StringTable.ains(1114686090), saveTime);
-            writer.ojd(StringTable.ains(1114682231), branchCode);
-            writer.ojd(StringTable.ains(1114698741), ((DevExpress.XtraEditors.BaseEdit)accountLookup).EditValue);
+            writer.Reset();
+            writer.Begin(RecordWriter3.BatchAction.Insert, companyCode);
+            writer.SetValue(StringTable.ains(1114679816), entryNo);
+            writer.SetValue(StringTable.ains(1114698511), ((DevExpress.XtraEditors.BaseEdit)currencyBox).EditValue);
+            writer.SetValue(StringTable.ains(1115362039), ((DevExpress.XtraEditors.BaseEdit)currencyCombo).EditValue);
+            writer.SetValue(StringTable.ains(1114686090), saveTime);
+            writer.SetValue(StringTable.ains(1114682231), branchCode);
+            writer.SetValue(StringTable.ains(1114698741), ((DevExpress.XtraEditors.BaseEdit)accountLookup).EditValue);
             // The optional customer, name, type, note and code fields are written on insert only
             // when they are non-empty. Blank values are left out of the row instead of being
             // written as blanks.
             if (!System.Convert.ToString(((DevExpress.XtraEditors.BaseEdit)customerLookup).EditValue).Trim().Equals(String.Empty))
             {
-                writer.ojd(StringTable.ains(1115386425), ((DevExpress.XtraEditors.BaseEdit)customerLookup).EditValue);
+                writer.SetValue(StringTable.ains(1115386425), ((DevExpress.XtraEditors.BaseEdit)customerLookup).EditValue);
             }
             if (!pendingName.Trim().Equals(String.Empty))
             {
-                writer.ojd(StringTable.ains(1115386409), pendingName);
+                writer.SetValue(StringTable.ains(1115386409), pendingName);
             }
             if (!pendingType.Trim().Equals(String.Empty))
             {
-                writer.ojd(StringTable.ains(1115386586), pendingType);
+                writer.SetValue(StringTable.ains(1115386586), pendingType);
             }
             if (!pendingNote.Trim().Equals(String.Empty))
             {
-                writer.ojd(StringTable.ains(1115386571), pendingNote);
+                writer.SetValue(StringTable.ains(1115386571), pendingNote);
             }
-            writer.ojd(StringTable.ains(1114681173), ((DevExpress.XtraEditors.BaseEdit)taxCombo).EditValue);
-            writer.ojd(StringTable.ains(1114698528), ((DevExpress.XtraEditors.BaseEdit)netAmountEdit).EditValue);
-            writer.ojd(StringTable.ains(1114686122), ((DevExpress.XtraEditors.BaseEdit)noteEdit).EditValue.ToString());
-            writer.ojd(StringTable.ains(1115372513), rate);
-            writer.ojd(StringTable.ains(1115372433), quantityTotal);
-            writer.ojd(StringTable.ains(1114645807), ((DevExpress.XtraEditors.BaseEdit)grossAmountEdit).EditValue);
-            writer.ojd(StringTable.ains(1115417659), ((DevExpress.XtraEditors.BaseEdit)discountPercentEdit).EditValue);
-            writer.ojd(StringTable.ains(1115077453), ((DevExpress.XtraEditors.BaseEdit)freightBox).EditValue);
-            writer.ojd(StringTable.ains(1114760759), ((DevExpress.XtraEditors.BaseEdit)taxBox).EditValue);
-            writer.ojd(StringTable.ains(1115372422), ((DevExpress.XtraEditors.BaseEdit)adjustmentEdit).EditValue);
-            writer.ojd(StringTable.ains(1115372470), ((DevExpress.XtraEditors.BaseEdit)balanceEdit).EditValue);
-            writer.ojd(StringTable.ains(1114698696), ((DevExpress.XtraEditors.BaseEdit)statusBox).EditValue);
-            writer.ojd(StringTable.ains(1114681700), DateTime.Now);
-            writer.ojd(StringTable.ains(1115473676), captionDate);
-            writer.ojd(StringTable.ains(1115372455), captionCode);
-            writer.ojd(StringTable.ains(1115386620), captionName);
-            writer.ojd(StringTable.ains(1115461971), captionType);
-            writer.ojd(StringTable.ains(1115473727), captionQty);
-            writer.ojd(StringTable.ains(1114914816), captionUnit);
-            writer.ojd(StringTable.ains(1115461955), captionPrice);
-            writer.ojd(StringTable.ains(1115434017), captionTotal);
-            writer.ojd(StringTable.ains(1115386592), captionTax);
-            writer.ojd(StringTable.ains(1115418057), ((DevExpress.XtraEditors.BaseEdit)cardBox).EditValue);
-            writer.ojd(StringTable.ains(1115473697), ((DevExpress.XtraEditors.BaseEdit)bankEdit).EditValue);
-            writer.ojd(StringTable.ains(1114914940), ((DevExpress.XtraEditors.BaseEdit)cashBox).EditValue);
-            writer.ojd(StringTable.ains(1115386729), firstDiscountAmount);
-            writer.ojd(StringTable.ains(1115386727), secondDiscountAmount);
-            writer.ojd(StringTable.ains(1115386645), grossAmount);
-            writer.ojd(StringTable.ains(1115386627), fourthDiscountAmount);
-            writer.ojd(StringTable.ains(1115417890), messageKey);
-            writer.ojd(StringTable.ains(1114698692), AppSettings.aoik);
-            writer.ojd(StringTable.ains(1114928486), ValueConverter.aopd());
+            writer.SetValue(StringTable.ains(1114681173), ((DevExpress.XtraEditors.BaseEdit)taxCombo).EditValue);
+            writer.SetValue(StringTable.ains(1114698528), ((DevExpress.XtraEditors.BaseEdit)netAmountEdit).EditValue);
+            writer.SetValue(StringTable.ains(1114686122), ((DevExpress.XtraEditors.BaseEdit)noteEdit).EditValue.ToString());
+            writer.SetValue(StringTable.ains(1115372513), rate);
+            writer.SetValue(StringTable.ains(1115372433), quantityTotal);
+            writer.SetValue(StringTable.ains(1114645807), ((DevExpress.XtraEditors.BaseEdit)grossAmountEdit).EditValue);
+            writer.SetValue(StringTable.ains(1115417659), ((DevExpress.XtraEditors.BaseEdit)discountPercentEdit).EditValue);
+            writer.SetValue(StringTable.ains(1115077453), ((DevExpress.XtraEditors.BaseEdit)freightBox).EditValue);
+            writer.SetValue(StringTable.ains(1114760759), ((DevExpress.XtraEditors.BaseEdit)taxBox).EditValue);
+            writer.SetValue(StringTable.ains(1115372422), ((DevExpress.XtraEditors.BaseEdit)adjustmentEdit).EditValue);
+            writer.SetValue(StringTable.ains(1115372470), ((DevExpress.XtraEditors.BaseEdit)balanceEdit).EditValue);
+            writer.SetValue(StringTable.ains(1114698696), ((DevExpress.XtraEditors.BaseEdit)statusBox).EditValue);
+            writer.SetValue(StringTable.ains(1114681700), DateTime.Now);
+            writer.SetValue(StringTable.ains(1115473676), captionDate);
+            writer.SetValue(StringTable.ains(1115372455), captionCode);
+            writer.SetValue(StringTable.ains(1115386620), captionName);
+            writer.SetValue(StringTable.ains(1115461971), captionType);
+            writer.SetValue(StringTable.ains(1115473727), captionQty);
+            writer.SetValue(StringTable.ains(1114914816), captionUnit);
+            writer.SetValue(StringTable.ains(1115461955), captionPrice);
+            writer.SetValue(StringTable.ains(1115434017), captionTotal);
+            writer.SetValue(StringTable.ains(1115386592), captionTax);
+            writer.SetValue(StringTable.ains(1115418057), ((DevExpress.XtraEditors.BaseEdit)cardBox).EditValue);
+            writer.SetValue(StringTable.ains(1115473697), ((DevExpress.XtraEditors.BaseEdit)bankEdit).EditValue);
+            writer.SetValue(StringTable.ains(1114914940), ((DevExpress.XtraEditors.BaseEdit)cashBox).EditValue);
+            writer.SetValue(StringTable.ains(1115386729), firstDiscountAmount);
+            writer.SetValue(StringTable.ains(1115386727), secondDiscountAmount);
+            writer.SetValue(StringTable.ains(1115386645), grossAmount);
+            writer.SetValue(StringTable.ains(1115386627), fourthDiscountAmount);
+            writer.SetValue(StringTable.ains(1115417890), messageKey);
+            writer.SetValue(StringTable.ains(1114698692), AppSettings.aoik);
+            writer.SetValue(StringTable.ains(1114928486), ValueConverter.GetMachineName());
             // The fee is stored with its sign flipped. A computed fee of 2.50 is saved as -2.50.
-            writer.ojd(StringTable.ains(1114858985), validator.CalculateFee(saveTime, ((DevExpress.XtraEditors.BaseEdit)accountLookup).EditValue.ToString(), System.Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)balanceEdit).EditValue), rateTiers) * -1);
-            writer.ojd(StringTable.ains(1115149258), ((DevExpress.XtraEditors.BaseEdit)amountBox).EditValue);
-            writer.ojd(StringTable.ains(1114887335), ((DevExpress.XtraEditors.BaseEdit)modeCombo).EditValue);
+            writer.SetValue(StringTable.ains(1114858985), validator.CalculateFee(saveTime, ((DevExpress.XtraEditors.BaseEdit)accountLookup).EditValue.ToString(), System.Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)balanceEdit).EditValue), rateTiers) * -1);
+            writer.SetValue(StringTable.ains(1115149258), ((DevExpress.XtraEditors.BaseEdit)amountBox).EditValue);
+            writer.SetValue(StringTable.ains(1114887335), ((DevExpress.XtraEditors.BaseEdit)modeCombo).EditValue);
 
             if (!((System.Windows.Forms.Control)codeBox).Text.Trim().Equals(String.Empty))
             {
-                writer.ojd(StringTable.ains(1115378684), ((System.Windows.Forms.Control)codeBox).Text);
+                writer.SetValue(StringTable.ains(1115378684), ((System.Windows.Forms.Control)codeBox).Text);
             }
-            writer.ojd(StringTable.ains(1115303207), formatKey);
+            writer.SetValue(StringTable.ains(1115303207), formatKey);
             // An empty currencyCode2 is written as an explicit null, so the column never holds an
             // empty string.
             if (!String.IsNullOrEmpty(currencyCode2))
             {
-                writer.ojd(StringTable.ains(1114773093), currencyCode2);
+                writer.SetValue(StringTable.ains(1114773093), currencyCode2);
             }
             else
             {
-                writer.ojd(StringTable.ains(1114773093), null);
+                writer.SetValue(StringTable.ains(1114773093), null);
             }
             if (!string.IsNullOrEmpty(ErrorDetail))
             {
-                writer.ojd(StringTable.ains(1114698643), ErrorDetail);
+                writer.SetValue(StringTable.ains(1114698643), ErrorDetail);
             }
             // Closes the header row. Line rows can be added to the same batch only after this.
-            writer.ojf();
+            writer.EndCommand();
             if (!isBrowsing)
             {
-                ValueConverter.awcd(20);
+                ValueConverter.SetProgress(20);
             }
             // Each grid row becomes a line row, followed by its stock or batch movements. All of
             // them go into the same batch as the header.
             foreach (DataRow line in lines.Rows)
             {
-                string commodityNo = ValueConverter.awcr(line[StringTable.ains(1114663675)]);
-                string colorNo = ValueConverter.awcr(line[StringTable.ains(1114663655)]);
-                decimal qty = ValueConverter.awct(line[StringTable.ains(1114698715)]);
-                string lineBranch = ValueConverter.awcr(line[StringTable.ains(1114682231)]);
-                string stockFlag = ValueConverter.awcr(line[StringTable.ains(1114769599)]);
-                decimal cost = ValueConverter.awct(line[StringTable.ains(1114959212)]);
+                string commodityNo = ValueConverter.ToText(line[StringTable.ains(1114663675)]);
+                string colorNo = ValueConverter.ToText(line[StringTable.ains(1114663655)]);
+                decimal qty = ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]);
+                string lineBranch = ValueConverter.ToText(line[StringTable.ains(1114682231)]);
+                string stockFlag = ValueConverter.ToText(line[StringTable.ains(1114769599)]);
+                decimal cost = ValueConverter.ToDecimal(line[StringTable.ains(1114959212)]);
                 // The stored line id is the invoice number with the grid row id appended; for
                 // example, "A100" with row id "3" gives "A1003". Line ids therefore depend on the
                 // number chosen above.
-                string lineId = entryNo + ValueConverter.awcr(line[StringTable.ains(1114679833)]);
+                string lineId = entryNo + ValueConverter.ToText(line[StringTable.ains(1114679833)]);
 
-                writer.ojc(RecordWriter3.BatchAction.Insert, lineKey);
-                writer.ojd(StringTable.ains(1114679833), lineId);
-                writer.ojd(StringTable.ains(1114698683), ValueConverter.awcu(line[StringTable.ains(1114698683)]));
-                writer.ojd(StringTable.ains(1114679816), entryNo);
-                writer.ojd(StringTable.ains(1114663675), ValueConverter.awcr(line[StringTable.ains(1114663675)]));
-                writer.ojd(StringTable.ains(1114698715), ValueConverter.awct(line[StringTable.ains(1114698715)]));
-                writer.ojd(StringTable.ains(1115372148), ValueConverter.awct(line[StringTable.ains(1115372148)]));
-                writer.ojd(StringTable.ains(1114663655), ValueConverter.awcr(line[StringTable.ains(1114663655)]));
-                writer.ojd(StringTable.ains(1114663786), ValueConverter.awct(line[StringTable.ains(1114663786)]));
-                writer.ojd(StringTable.ains(1114760780), ValueConverter.awct(line[StringTable.ains(1114760780)]));
-                writer.ojd(StringTable.ains(1114637804), ValueConverter.awct(line[StringTable.ains(1114637804)]));
-                writer.ojd(StringTable.ains(1114760759), ValueConverter.awct(line[StringTable.ains(1114760759)]));
-                writer.ojd(StringTable.ains(1114681700), System.DateTime.Now);
-                writer.ojd(StringTable.ains(1115372050), ValueConverter.awcr(line[StringTable.ains(1115372050)]));
-                writer.ojd(StringTable.ains(1115346733), ValueConverter.awcr(line[StringTable.ains(1115346733)]));
-                writer.ojd(StringTable.ains(1115415788), ValueConverter.awcr(line[StringTable.ains(1115415788)]));
-                writer.ojd(StringTable.ains(1114959212), cost);
-                writer.ojd(StringTable.ains(1115303027), ValueConverter.awcr(line[StringTable.ains(1115303027)]));
-                writer.ojd(StringTable.ains(1115303243), ValueConverter.awct(line[StringTable.ains(1115303243)]));
-                writer.ojd(StringTable.ains(1114887458), ValueConverter.aopc(line[StringTable.ains(1114887458)]));
-                writer.ojd(StringTable.ains(1114771203), ValueConverter.awcr(line[StringTable.ains(1114771203)]));
-                if (!string.IsNullOrEmpty(ValueConverter.awcr(line[StringTable.ains(1114887174)])))
+                writer.Begin(RecordWriter3.BatchAction.Insert, lineKey);
+                writer.SetValue(StringTable.ains(1114679833), lineId);
+                writer.SetValue(StringTable.ains(1114698683), ValueConverter.ToInt(line[StringTable.ains(1114698683)]));
+                writer.SetValue(StringTable.ains(1114679816), entryNo);
+                writer.SetValue(StringTable.ains(1114663675), ValueConverter.ToText(line[StringTable.ains(1114663675)]));
+                writer.SetValue(StringTable.ains(1114698715), ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]));
+                writer.SetValue(StringTable.ains(1115372148), ValueConverter.ToDecimal(line[StringTable.ains(1115372148)]));
+                writer.SetValue(StringTable.ains(1114663655), ValueConverter.ToText(line[StringTable.ains(1114663655)]));
+                writer.SetValue(StringTable.ains(1114663786), ValueConverter.ToDecimal(line[StringTable.ains(1114663786)]));
+                writer.SetValue(StringTable.ains(1114760780), ValueConverter.ToDecimal(line[StringTable.ains(1114760780)]));
+                writer.SetValue(StringTable.ains(1114637804), ValueConverter.ToDecimal(line[StringTable.ains(1114637804)]));
+                writer.SetValue(StringTable.ains(1114760759), ValueConverter.ToDecimal(line[StringTable.ains(1114760759)]));
+                writer.SetValue(StringTable.ains(1114681700), System.DateTime.Now);
+                writer.SetValue(StringTable.ains(1115372050), ValueConverter.ToText(line[StringTable.ains(1115372050)]));
+                writer.SetValue(StringTable.ains(1115346733), ValueConverter.ToText(line[StringTable.ains(1115346733)]));
+                writer.SetValue(StringTable.ains(1115415788), ValueConverter.ToText(line[StringTable.ains(1115415788)]));
+                writer.SetValue(StringTable.ains(1114959212), cost);
+                writer.SetValue(StringTable.ains(1115303027), ValueConverter.ToText(line[StringTable.ains(1115303027)]));
+                writer.SetValue(StringTable.ains(1115303243), ValueConverter.ToDecimal(line[StringTable.ains(1115303243)]));
+                writer.SetValue(StringTable.ains(1114887458), ValueConverter.FromDbNull(line[StringTable.ains(1114887458)]));
+                writer.SetValue(StringTable.ains(1114771203), ValueConverter.ToText(line[StringTable.ains(1114771203)]));
+                if (!string.IsNullOrEmpty(ValueConverter.ToText(line[StringTable.ains(1114887174)])))
                 {
-                    writer.ojd(StringTable.ains(1114773093), ValueConverter.awcr(line[StringTable.ains(1114887174)]));
+                    writer.SetValue(StringTable.ains(1114773093), ValueConverter.ToText(line[StringTable.ains(1114887174)]));
                 }
                 else
                 {
-                    writer.ojd(StringTable.ains(1114773093), null);
+                    writer.SetValue(StringTable.ains(1114773093), null);
                 }
-                writer.ojf();
+                writer.EndCommand();
 
                 // The net line amount is the line amount minus the part balanceCalculator derives
                 // from it with the tax figure and tax code. Only Batch mode uses it.
-                decimal netAmount = ValueConverter.awct(line[StringTable.ains(1114663786)]) - balanceCalculator.urd(ValueConverter.awct(line[StringTable.ains(1114663786)]), ValueConverter.awct(line[StringTable.ains(1114760759)]), ValueConverter.awcr(line[StringTable.ains(1114887174)]));
-                decimal pendingQty = ValueConverter.awct(line[StringTable.ains(1114887407)]);
+                decimal netAmount = ValueConverter.ToDecimal(line[StringTable.ains(1114663786)]) - balanceCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(line[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(line[StringTable.ains(1114760759)]), ValueConverter.ToText(line[StringTable.ains(1114887174)]));
+                decimal pendingQty = ValueConverter.ToDecimal(line[StringTable.ains(1114887407)]);
                 decimal discountPercent = System.Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)discountPercentEdit).EditValue);
                 if (AppSettings.aoop == AppSettings.PostingMode.Standard)
                 {
@@ -552,22 +552,22 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                     // flag matches. The two movements after it are posted for every line.
                     if (stockFlag.Equals(StringTable.ains(1114674954)))
                     {
-                        balanceCalculator.urd(lineId, entryNo, ValueConverter.awcr(line[StringTable.ains(1115346733)]), branchCode, lineBranch, ((DevExpress.XtraEditors.BaseEdit)currencyCombo).EditValue.ToString(), ValueConverter.awcr(line[StringTable.ains(1114663675)]), ValueConverter.awct(line[StringTable.ains(1114698715)]), ValueConverter.awcr(line[StringTable.ains(1114663655)]), cost, ref writer);
+                        balanceCalculator.PostEntry(lineId, entryNo, ValueConverter.ToText(line[StringTable.ains(1115346733)]), branchCode, lineBranch, ((DevExpress.XtraEditors.BaseEdit)currencyCombo).EditValue.ToString(), ValueConverter.ToText(line[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]), ValueConverter.ToText(line[StringTable.ains(1114663655)]), cost, ref writer);
                     }
-                    balanceCalculator.urd(commodityNo, ((DevExpress.XtraEditors.BaseEdit)currencyCombo).Text, colorNo, qty, cost, lineBranch, false, ref writer);
-                    balanceCalculator.urd(ValueConverter.awcr(line[StringTable.ains(1115346733)]), ((DevExpress.XtraEditors.BaseEdit)codeBox).Text, ValueConverter.awcr(line[StringTable.ains(1114663675)]), ValueConverter.awct(line[StringTable.ains(1114698715)]), ValueConverter.awcr(line[StringTable.ains(1114663655)]), cost, ref writer);
+                    balanceCalculator.PostBalance(commodityNo, ((DevExpress.XtraEditors.BaseEdit)currencyCombo).Text, colorNo, qty, cost, lineBranch, false, ref writer);
+                    balanceCalculator.PostStockOut(ValueConverter.ToText(line[StringTable.ains(1115346733)]), ((DevExpress.XtraEditors.BaseEdit)codeBox).Text, ValueConverter.ToText(line[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]), ValueConverter.ToText(line[StringTable.ains(1114663655)]), cost, ref writer);
                 }
                 else if (AppSettings.aoop == AppSettings.PostingMode.Batch)
                 {
-                    string branchNo = ValueConverter.awcr(line[StringTable.ains(1115303027)]);
-                    balanceCalculator.urd(lineId, entryNo, branchNo, saveTime, branchCode, ((DevExpress.XtraEditors.BaseEdit)currencyCombo).Text, ValueConverter.awcr(line[StringTable.ains(1114663214)]), ValueConverter.awct(line[StringTable.ains(1114698715)]), ValueConverter.awcr(line[StringTable.ains(1114663655)]), netAmount, pendingQty, discountPercent, ref writer);
+                    string branchNo = ValueConverter.ToText(line[StringTable.ains(1115303027)]);
+                    balanceCalculator.urd(lineId, entryNo, branchNo, saveTime, branchCode, ((DevExpress.XtraEditors.BaseEdit)currencyCombo).Text, ValueConverter.ToText(line[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]), ValueConverter.ToText(line[StringTable.ains(1114663655)]), netAmount, pendingQty, discountPercent, ref writer);
                 }
                 counter = (counter + 1);
                 if (!isBrowsing)
                 {
                     // Per-line progress is spread between 20 and 80 according to the counter and
                     // the row count.
-                    ValueConverter.aopc((decimal)lines.Rows.Count, counter, 20, 80);
+                    ValueConverter.UpdateProgress((decimal)lines.Rows.Count, counter, 20, 80);
                 }
             }
             // defaultUnit holds the number the form last saved or loaded. When it differs from the
@@ -627,7 +627,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 
             // This commits the whole batch. A status of 0 means everything was stored. The writer
             // is dropped afterwards and must not be reused.
-            status = writer.ojc(out detail);
+            status = writer.Execute(out detail);
             writer = null;
 
             if (status == 0)
@@ -636,7 +636,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                 {
                     // The audit record is written only after a successful commit and only when not
                     // browsing.
-                    NoOpHelper.aayf(NoOpHelper.AuditAction.Save, branchCode, StringTable.ains(1115440102), string.Empty, entryNo, NoOpHelper.AuditSource.NewRecord, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, System.Windows.Forms.Application.ProductVersion, ErrorDetail);
+                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Save, branchCode, StringTable.ains(1115440102), string.Empty, entryNo, NoOpHelper.AuditSource.NewRecord, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, System.Windows.Forms.Application.ProductVersion, ErrorDetail);
                 }
 
                 // For the reviewer role an approval record is written, with the new number passed
@@ -673,7 +673,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                             message += periodNotice;
                         }
                     }
-                    MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
 
                 editMode = ValueConverter.EditMode.View;
@@ -681,7 +681,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                 ShowCurrentTime(null, null);
                 if (!isBrowsing)
                 {
-                    ValueConverter.aope(UiHelper.arsu);
+                    ValueConverter.ShowStatus(UiHelper.LocalizedText19);
                 }
                 result = 0;
             }
@@ -699,7 +699,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                 message = string.Format(StringTable.ains(1115366870), entryNo);
                 // In Add mode a failure is always reported, whatever showMessages says. In Edit
                 // mode it is reported only when showMessages is set.
-                ErrorReporter.qbz(message, detail);
+                ErrorReporter.Show(message, detail);
             }
         }
         else if (editMode == ValueConverter.EditMode.Edit)
@@ -707,7 +707,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             // Approval is checked against the stored number (defaultUnit) before any other check.
             // A rejection stops the edit.
             SessionStateHolder approval = new SessionStateHolder(ConfigValues.Session);
-            if (approval.aauc(this, branchCode, editMode, defaultUnit) == SessionStateHolder.ApprovalResult.Rejected)
+            if (approval.RequestApproval(this, branchCode, editMode, defaultUnit) == SessionStateHolder.ApprovalResult.Rejected)
             {
                 return result;
             }
@@ -719,7 +719,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                 errorMessage = message;
                 if (!isBrowsing)
                 {
-                    MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     ((System.Windows.Forms.Control)searchBox).Focus();
                 }
 
@@ -727,11 +727,11 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             }
             // A status of 0 means the stored record no longer exists. The form is cleared (Locked)
             // instead of re-inserting it.
-            status = dataAccess.aocl(companyCode, StringTable.ains(1114679816), defaultUnit);
+            status = dataAccess.RecordExists(companyCode, StringTable.ains(1114679816), defaultUnit);
             if (status == 0)
             {
                 message = string.Format(StringTable.ains(1114697974), defaultUnit);
-                MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 editMode = ValueConverter.EditMode.Locked;
                 ApplyModeButtons();
                 return result;
@@ -741,26 +741,26 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             // the number box goes back to the stored number.
             if (!entryNo.Equals(defaultUnit))
             {
-                status = dataAccess.aocl(companyCode, StringTable.ains(1114679816), entryNo);
+                status = dataAccess.RecordExists(companyCode, StringTable.ains(1114679816), entryNo);
                 if (status == 1)
                 {
                     message = string.Format(StringTable.ains(1114698582), entryNo);
-                    MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     ((System.Windows.Forms.Control)searchBox).Focus();
                     return result;
                 }
-                status = dataAccess.aocl(headerKey, StringTable.ains(1114679816), entryNo);
+                status = dataAccess.RecordExists(headerKey, StringTable.ains(1114679816), entryNo);
                 if (status == 1)
                 {
                     message = string.Format(StringTable.ains(1114698582), entryNo);
-                    MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     ((System.Windows.Forms.Control)searchBox).Focus();
                     return result;
                 }
-                if (ValueConverter.aopc(lines))
+                if (ValueConverter.HasRows(lines))
                 {
                     message = string.Format(StringTable.ains(1115378914), entryNo);
-                    MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     ((System.Windows.Forms.Control)searchBox).Focus();
                     ((System.Windows.Forms.Control)searchBox).Text = defaultUnit;
                     return result;
@@ -769,7 +769,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             // An edit keeps the full date and time shown in the editor, unlike an insert, which
             // takes the time from the clock.
             saveTime = new DateTime(documentDate.DateTime.Year, documentDate.DateTime.Month, documentDate.DateTime.Day, documentDate.DateTime.Hour, documentDate.DateTime.Minute, documentDate.DateTime.Second);
-            if (ValueConverter.aopc(lines))
+            if (ValueConverter.HasRows(lines))
             {
                 string periodMessage = allocationService.FindLaterDate(entryTable, saveTime);
                 if (!periodMessage.Equals(String.Empty))
@@ -778,7 +778,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                     errorMessage = message;
                     if (showMessages)
                     {
-                        MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
                     return result;
                 }
@@ -789,109 +789,109 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                 errorMessage = message;
                 if (showMessages)
                 {
-                    MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
                 return result;
             }
             RecordWriter3 writer = new RecordWriter3();
-            writer.ojd();
-            writer.ojc(RecordWriter3.BatchAction.Update, companyCode);
-            writer.ojd(StringTable.ains(1114679816), entryNo);
-            writer.ojd(StringTable.ains(1114686090), saveTime);
-            writer.ojd(StringTable.ains(1114682231), branchCode);
-            writer.ojd(StringTable.ains(1114698741), ((DevExpress.XtraEditors.BaseEdit)accountLookup).EditValue);
+            writer.Reset();
+            writer.Begin(RecordWriter3.BatchAction.Update, companyCode);
+            writer.SetValue(StringTable.ains(1114679816), entryNo);
+            writer.SetValue(StringTable.ains(1114686090), saveTime);
+            writer.SetValue(StringTable.ains(1114682231), branchCode);
+            writer.SetValue(StringTable.ains(1114698741), ((DevExpress.XtraEditors.BaseEdit)accountLookup).EditValue);
             // On update an empty customer is written as null, so a removed customer is cleared.
             // The insert path simply leaves the column out.
             if (!System.Convert.ToString(((DevExpress.XtraEditors.BaseEdit)customerLookup).EditValue).Trim().Equals(String.Empty))
             {
-                writer.ojd(StringTable.ains(1115386425), ((DevExpress.XtraEditors.BaseEdit)customerLookup).EditValue);
+                writer.SetValue(StringTable.ains(1115386425), ((DevExpress.XtraEditors.BaseEdit)customerLookup).EditValue);
             }
             else
             {
-                writer.ojd(StringTable.ains(1115386425), null);
+                writer.SetValue(StringTable.ains(1115386425), null);
             }
 
             if (!pendingName.Trim().Equals(String.Empty))
             {
-                writer.ojd(StringTable.ains(1115386409), pendingName);
+                writer.SetValue(StringTable.ains(1115386409), pendingName);
             }
             if (!pendingType.Trim().Equals(String.Empty))
             {
-                writer.ojd(StringTable.ains(1115386586), pendingType);
+                writer.SetValue(StringTable.ains(1115386586), pendingType);
             }
             if (!pendingNote.Trim().Equals(String.Empty))
             {
-                writer.ojd(StringTable.ains(1115386571), pendingNote);
+                writer.SetValue(StringTable.ains(1115386571), pendingNote);
             }
-            writer.ojd(StringTable.ains(1114681173), ((DevExpress.XtraEditors.BaseEdit)taxCombo).EditValue);
-            writer.ojd(StringTable.ains(1114698528), ((DevExpress.XtraEditors.BaseEdit)netAmountEdit).EditValue);
-            writer.ojd(StringTable.ains(1115362039), ((DevExpress.XtraEditors.BaseEdit)currencyCombo).EditValue);
-            writer.ojd(StringTable.ains(1114686122), ((DevExpress.XtraEditors.BaseEdit)noteEdit).EditValue.ToString());
-            writer.ojd(StringTable.ains(1115372513), rate);
-            writer.ojd(StringTable.ains(1115372433), quantityTotal);
-            writer.ojd(StringTable.ains(1114645807), ((DevExpress.XtraEditors.BaseEdit)grossAmountEdit).EditValue);
-            writer.ojd(StringTable.ains(1115417659), ((DevExpress.XtraEditors.BaseEdit)discountPercentEdit).EditValue);
-            writer.ojd(StringTable.ains(1115077453), ((DevExpress.XtraEditors.BaseEdit)freightBox).EditValue);
-            writer.ojd(StringTable.ains(1114760759), ((DevExpress.XtraEditors.BaseEdit)taxBox).EditValue);
-            writer.ojd(StringTable.ains(1115372422), ((DevExpress.XtraEditors.BaseEdit)adjustmentEdit).EditValue);
-            writer.ojd(StringTable.ains(1115372470), ((DevExpress.XtraEditors.BaseEdit)balanceEdit).EditValue);
+            writer.SetValue(StringTable.ains(1114681173), ((DevExpress.XtraEditors.BaseEdit)taxCombo).EditValue);
+            writer.SetValue(StringTable.ains(1114698528), ((DevExpress.XtraEditors.BaseEdit)netAmountEdit).EditValue);
+            writer.SetValue(StringTable.ains(1115362039), ((DevExpress.XtraEditors.BaseEdit)currencyCombo).EditValue);
+            writer.SetValue(StringTable.ains(1114686122), ((DevExpress.XtraEditors.BaseEdit)noteEdit).EditValue.ToString());
+            writer.SetValue(StringTable.ains(1115372513), rate);
+            writer.SetValue(StringTable.ains(1115372433), quantityTotal);
+            writer.SetValue(StringTable.ains(1114645807), ((DevExpress.XtraEditors.BaseEdit)grossAmountEdit).EditValue);
+            writer.SetValue(StringTable.ains(1115417659), ((DevExpress.XtraEditors.BaseEdit)discountPercentEdit).EditValue);
+            writer.SetValue(StringTable.ains(1115077453), ((DevExpress.XtraEditors.BaseEdit)freightBox).EditValue);
+            writer.SetValue(StringTable.ains(1114760759), ((DevExpress.XtraEditors.BaseEdit)taxBox).EditValue);
+            writer.SetValue(StringTable.ains(1115372422), ((DevExpress.XtraEditors.BaseEdit)adjustmentEdit).EditValue);
+            writer.SetValue(StringTable.ains(1115372470), ((DevExpress.XtraEditors.BaseEdit)balanceEdit).EditValue);
             // The status column and the change timestamp are updated only for interactive saves.
             if (!isBrowsing)
             {
-                writer.ojd(StringTable.ains(1114698111), ((DevExpress.XtraEditors.BaseEdit)statusBox).EditValue);
-                writer.ojd(StringTable.ains(1114681700), DateTime.Now);
+                writer.SetValue(StringTable.ains(1114698111), ((DevExpress.XtraEditors.BaseEdit)statusBox).EditValue);
+                writer.SetValue(StringTable.ains(1114681700), DateTime.Now);
             }
 
-            writer.ojd(StringTable.ains(1115473676), captionDate);
-            writer.ojd(StringTable.ains(1115372455), captionCode);
-            writer.ojd(StringTable.ains(1115386620), captionName);
-            writer.ojd(StringTable.ains(1115461971), captionType);
-            writer.ojd(StringTable.ains(1115473727), captionQty);
-            writer.ojd(StringTable.ains(1114914816), captionUnit);
-            writer.ojd(StringTable.ains(1115461955), captionPrice);
-            writer.ojd(StringTable.ains(1115434017), captionTotal);
-            writer.ojd(StringTable.ains(1115386592), captionTax);
-            writer.ojd(StringTable.ains(1115418057), ((DevExpress.XtraEditors.BaseEdit)cardBox).EditValue);
-            writer.ojd(StringTable.ains(1115473697), ((DevExpress.XtraEditors.BaseEdit)bankEdit).EditValue);
-            writer.ojd(StringTable.ains(1114914940), ((DevExpress.XtraEditors.BaseEdit)cashBox).EditValue);
-            writer.ojd(StringTable.ains(1115386729), firstDiscountAmount);
-            writer.ojd(StringTable.ains(1115386727), secondDiscountAmount);
-            writer.ojd(StringTable.ains(1115386645), grossAmount);
-            writer.ojd(StringTable.ains(1115386627), fourthDiscountAmount);
-            writer.ojd(StringTable.ains(1115417890), messageKey);
+            writer.SetValue(StringTable.ains(1115473676), captionDate);
+            writer.SetValue(StringTable.ains(1115372455), captionCode);
+            writer.SetValue(StringTable.ains(1115386620), captionName);
+            writer.SetValue(StringTable.ains(1115461971), captionType);
+            writer.SetValue(StringTable.ains(1115473727), captionQty);
+            writer.SetValue(StringTable.ains(1114914816), captionUnit);
+            writer.SetValue(StringTable.ains(1115461955), captionPrice);
+            writer.SetValue(StringTable.ains(1115434017), captionTotal);
+            writer.SetValue(StringTable.ains(1115386592), captionTax);
+            writer.SetValue(StringTable.ains(1115418057), ((DevExpress.XtraEditors.BaseEdit)cardBox).EditValue);
+            writer.SetValue(StringTable.ains(1115473697), ((DevExpress.XtraEditors.BaseEdit)bankEdit).EditValue);
+            writer.SetValue(StringTable.ains(1114914940), ((DevExpress.XtraEditors.BaseEdit)cashBox).EditValue);
+            writer.SetValue(StringTable.ains(1115386729), firstDiscountAmount);
+            writer.SetValue(StringTable.ains(1115386727), secondDiscountAmount);
+            writer.SetValue(StringTable.ains(1115386645), grossAmount);
+            writer.SetValue(StringTable.ains(1115386627), fourthDiscountAmount);
+            writer.SetValue(StringTable.ains(1115417890), messageKey);
             // The fee is recalculated only for an interactive edit that is not a forced reload.
             // Otherwise the stored fee stays as it was.
             if (!forceReload && !isBrowsing)
             {
-                writer.ojd(StringTable.ains(1114858985), validator.CalculateFee(saveTime, ((DevExpress.XtraEditors.BaseEdit)accountLookup).EditValue.ToString(), System.Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)balanceEdit).EditValue), rateTiers) * -1);
+                writer.SetValue(StringTable.ains(1114858985), validator.CalculateFee(saveTime, ((DevExpress.XtraEditors.BaseEdit)accountLookup).EditValue.ToString(), System.Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)balanceEdit).EditValue), rateTiers) * -1);
             }
 
-            writer.ojd(StringTable.ains(1115149258), ((DevExpress.XtraEditors.BaseEdit)amountBox).EditValue);
-            writer.ojd(StringTable.ains(1114887335), ((DevExpress.XtraEditors.BaseEdit)modeCombo).EditValue);
+            writer.SetValue(StringTable.ains(1115149258), ((DevExpress.XtraEditors.BaseEdit)amountBox).EditValue);
+            writer.SetValue(StringTable.ains(1114887335), ((DevExpress.XtraEditors.BaseEdit)modeCombo).EditValue);
             if (!((System.Windows.Forms.Control)codeBox).Text.Trim().Equals(String.Empty))
             {
-                writer.ojd(StringTable.ains(1115378684), ((System.Windows.Forms.Control)codeBox).Text);
+                writer.SetValue(StringTable.ains(1115378684), ((System.Windows.Forms.Control)codeBox).Text);
             }
-            writer.ojd(StringTable.ains(1115303207), formatKey);
+            writer.SetValue(StringTable.ains(1115303207), formatKey);
             if (!String.IsNullOrEmpty(currencyCode2))
             {
-                writer.ojd(StringTable.ains(1114773093), currencyCode2);
+                writer.SetValue(StringTable.ains(1114773093), currencyCode2);
             }
             else
             {
-                writer.ojd(StringTable.ains(1114773093), null);
+                writer.SetValue(StringTable.ains(1114773093), null);
             }
             if (!string.IsNullOrEmpty(ErrorDetail))
             {
-                writer.ojd(StringTable.ains(1114698643), ErrorDetail);
+                writer.SetValue(StringTable.ains(1114698643), ErrorDetail);
             }
             // The header update is keyed by the old number (defaultUnit), which lets the row be
             // renumbered to entryNo in the same statement.
-            writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), defaultUnit, String.Empty);
-            writer.ojf();
+            writer.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), defaultUnit, String.Empty);
+            writer.EndCommand();
             if (!isBrowsing)
             {
-                ValueConverter.awcd(20);
+                ValueConverter.SetProgress(20);
             }
 
             string query = StringTable.ains(1115440056);
@@ -900,10 +900,10 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             // The stored lines are read through the same writer, using the new number as the
             // parameter. Any non-zero failure count returns before commit, and the queued header
             // update is discarded with the writer.
-            writer.ojc(RecordWriter3.BatchAction.Select);
-            writer.ojc(query);
-            writer.ojd(StringTable.ains(1114679816), entryNo);
-            if (writer.ojc(ref savedLines) > 0)
+            writer.Begin(RecordWriter3.BatchAction.Select);
+            writer.SetSql(query);
+            writer.SetValue(StringTable.ains(1114679816), entryNo);
+            if (writer.Run(ref savedLines) > 0)
             {
                 return result;
             }
@@ -916,36 +916,36 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                 // a stock movement is never posted twice for the same line.
                 foreach (DataRow savedRow in savedLines.Rows)
                 {
-                    string savedId = ValueConverter.awcr(savedRow[StringTable.ains(1114679833)]);
-                    string savedBranch = ValueConverter.awcr(savedRow[StringTable.ains(1114682231)]);
-                    if (ValueConverter.aopd(lines, StringTable.ains(1114679833), savedId) == -1)
+                    string savedId = ValueConverter.ToText(savedRow[StringTable.ains(1114679833)]);
+                    string savedBranch = ValueConverter.ToText(savedRow[StringTable.ains(1114682231)]);
+                    if (ValueConverter.FindRowIndex(lines, StringTable.ains(1114679833), savedId) == -1)
                     {
-                        DataRow savedLine = ValueConverter.awcl(savedLines, StringTable.ains(1114679833), savedId);
-                        PostDetails(ValueConverter.awcr(savedRow[StringTable.ains(1114679833)]), ref writer);
+                        DataRow savedLine = ValueConverter.FindRow(savedLines, StringTable.ains(1114679833), savedId);
+                        PostDetails(ValueConverter.ToText(savedRow[StringTable.ains(1114679833)]), ref writer);
                         if (AppSettings.aoop == AppSettings.PostingMode.Standard)
                         {
-                            balanceCalculator.urd(ValueConverter.awcr(savedRow[StringTable.ains(1115346733)]), ((DevExpress.XtraEditors.BaseEdit)codeBox).Text, ValueConverter.awcr(savedRow[StringTable.ains(1114663675)]), ValueConverter.awct(savedLine[StringTable.ains(1114698715)]) * -1, ValueConverter.awcr(savedLine[StringTable.ains(1114663655)]), ValueConverter.awct(savedLine[StringTable.ains(1114959212)]), ref writer);
+                            balanceCalculator.PostStockOut(ValueConverter.ToText(savedRow[StringTable.ains(1115346733)]), ((DevExpress.XtraEditors.BaseEdit)codeBox).Text, ValueConverter.ToText(savedRow[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(savedLine[StringTable.ains(1114698715)]) * -1, ValueConverter.ToText(savedLine[StringTable.ains(1114663655)]), ValueConverter.ToDecimal(savedLine[StringTable.ains(1114959212)]), ref writer);
                             // The stock reversal uses lastCode, the currency stored with the
                             // record, not the one now selected.
-                            balanceCalculator.urd(ValueConverter.awcr(savedRow[StringTable.ains(1114663675)]), lastCode, ValueConverter.awcr(savedRow[StringTable.ains(1114663655)]), decimal.MinusOne * ValueConverter.awct(savedRow[StringTable.ains(1114698715)]), ValueConverter.awct(savedRow[StringTable.ains(1114959212)]), savedBranch, false, ref writer);
-                            balanceCalculator.urd(savedId, ValueConverter.awcr(savedRow[StringTable.ains(1114679816)]), ValueConverter.awcr(savedRow[StringTable.ains(1115346733)]), ValueConverter.awcr(savedRow[StringTable.ains(1114663675)]), ref writer);
+                            balanceCalculator.PostBalance(ValueConverter.ToText(savedRow[StringTable.ains(1114663675)]), lastCode, ValueConverter.ToText(savedRow[StringTable.ains(1114663655)]), decimal.MinusOne * ValueConverter.ToDecimal(savedRow[StringTable.ains(1114698715)]), ValueConverter.ToDecimal(savedRow[StringTable.ains(1114959212)]), savedBranch, false, ref writer);
+                            balanceCalculator.urd(savedId, ValueConverter.ToText(savedRow[StringTable.ains(1114679816)]), ValueConverter.ToText(savedRow[StringTable.ains(1115346733)]), ValueConverter.ToText(savedRow[StringTable.ains(1114663675)]), ref writer);
                         }
                         else if (AppSettings.aoop == AppSettings.PostingMode.Batch)
                         {
-                            decimal savedNet = ValueConverter.awct(savedRow[StringTable.ains(1114666594)]) - balanceCalculator.urd(ValueConverter.awct(savedRow[StringTable.ains(1114666594)]), ValueConverter.awct(savedRow[StringTable.ains(1114887345)]), ValueConverter.awcr(savedRow[StringTable.ains(1114773093)]));
-                            decimal savedPending = ValueConverter.awct(savedRow[StringTable.ains(1114887407)]);
-                            string savedColor = ValueConverter.awcr(savedRow[StringTable.ains(1114663403)]);
-                            string savedStore = ValueConverter.awcr(savedRow[StringTable.ains(1114663214)]);
-                            decimal savedQty = ValueConverter.awct(savedRow[StringTable.ains(1114679962)]);
-                            string savedCode = ValueConverter.awcr(savedRow[StringTable.ains(1115378684)]);
+                            decimal savedNet = ValueConverter.ToDecimal(savedRow[StringTable.ains(1114666594)]) - balanceCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(savedRow[StringTable.ains(1114666594)]), ValueConverter.ToDecimal(savedRow[StringTable.ains(1114887345)]), ValueConverter.ToText(savedRow[StringTable.ains(1114773093)]));
+                            decimal savedPending = ValueConverter.ToDecimal(savedRow[StringTable.ains(1114887407)]);
+                            string savedColor = ValueConverter.ToText(savedRow[StringTable.ains(1114663403)]);
+                            string savedStore = ValueConverter.ToText(savedRow[StringTable.ains(1114663214)]);
+                            decimal savedQty = ValueConverter.ToDecimal(savedRow[StringTable.ains(1114679962)]);
+                            string savedCode = ValueConverter.ToText(savedRow[StringTable.ains(1115378684)]);
 
-                            balanceCalculator.urd(savedCode, savedId, entryNo, lastCode, savedStore, savedQty, savedColor, savedNet, savedPending, ref writer);
+                            balanceCalculator.PostSale(savedCode, savedId, entryNo, lastCode, savedStore, savedQty, savedColor, savedNet, savedPending, ref writer);
                         }
 
                         // The delete is keyed by the stored line id only.
-                        writer.ojc(RecordWriter3.BatchAction.Delete, lineKey);
-                        writer.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), savedId, String.Empty);
-                        writer.ojf();
+                        writer.Begin(RecordWriter3.BatchAction.Delete, lineKey);
+                        writer.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), savedId, String.Empty);
+                        writer.EndCommand();
                     }
                 }
             }
@@ -958,61 +958,61 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                 counter = 0;
                 foreach (DataRow row in lines.Rows)
                 {
-                    string rowId = ValueConverter.awcr(row[StringTable.ains(1114679833)]);
+                    string rowId = ValueConverter.ToText(row[StringTable.ains(1114679833)]);
                     // For a modified row the stored version is looked up by the same id. Its
                     // commodity, color, quantity and cost are reversed and the new values applied,
                     // so stock changes by the difference.
-                    if (ValueConverter.awcr(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642200)))
+                    if (ValueConverter.ToText(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642200)))
                     {
-                        DataRow previous = ValueConverter.awcl(savedLines, StringTable.ains(1114679833), rowId);
-                        string previousCommodity = ValueConverter.awcr(previous[StringTable.ains(1114663675)]);
-                        string commodity = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
-                        string previousColor = ValueConverter.awcr(previous[StringTable.ains(1114663655)]);
-                        string color = ValueConverter.awcr(row[StringTable.ains(1114663655)]);
-                        decimal previousQty = ValueConverter.awct(previous[StringTable.ains(1114698715)]);
-                        decimal qty = ValueConverter.awct(row[StringTable.ains(1114698715)]);
-                        string rowBranch = ValueConverter.awcr(row[StringTable.ains(1114682231)]);
-                        string stockFlag = ValueConverter.awcr(row[StringTable.ains(1114769599)]);
-                        decimal previousCost = ValueConverter.awct(previous[StringTable.ains(1114959212)]);
-                        decimal cost = ValueConverter.awct(row[StringTable.ains(1114959212)]);
+                        DataRow previous = ValueConverter.FindRow(savedLines, StringTable.ains(1114679833), rowId);
+                        string previousCommodity = ValueConverter.ToText(previous[StringTable.ains(1114663675)]);
+                        string commodity = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
+                        string previousColor = ValueConverter.ToText(previous[StringTable.ains(1114663655)]);
+                        string color = ValueConverter.ToText(row[StringTable.ains(1114663655)]);
+                        decimal previousQty = ValueConverter.ToDecimal(previous[StringTable.ains(1114698715)]);
+                        decimal qty = ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]);
+                        string rowBranch = ValueConverter.ToText(row[StringTable.ains(1114682231)]);
+                        string stockFlag = ValueConverter.ToText(row[StringTable.ains(1114769599)]);
+                        decimal previousCost = ValueConverter.ToDecimal(previous[StringTable.ains(1114959212)]);
+                        decimal cost = ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]);
 
-                        writer.ojc(RecordWriter3.BatchAction.Update, lineKey);
-                        writer.ojd(StringTable.ains(1114679833), rowId);
-                        writer.ojd(StringTable.ains(1114679816), entryNo);
-                        writer.ojd(StringTable.ains(1114698683), ValueConverter.awcu(row[StringTable.ains(1114698683)]));
-                        writer.ojd(StringTable.ains(1114663675), ValueConverter.awcr(row[StringTable.ains(1114663675)]));
-                        writer.ojd(StringTable.ains(1114698715), ValueConverter.awct(row[StringTable.ains(1114698715)]));
-                        writer.ojd(StringTable.ains(1115372148), ValueConverter.awct(row[StringTable.ains(1115372148)]));
-                        writer.ojd(StringTable.ains(1114663655), ValueConverter.awcr(row[StringTable.ains(1114663655)]));
-                        writer.ojd(StringTable.ains(1114663786), ValueConverter.awct(row[StringTable.ains(1114663786)]));
-                        writer.ojd(StringTable.ains(1114760780), ValueConverter.awct(row[StringTable.ains(1114760780)]));
-                        writer.ojd(StringTable.ains(1114637804), ValueConverter.awct(row[StringTable.ains(1114637804)]));
-                        writer.ojd(StringTable.ains(1114760759), ValueConverter.awct(row[StringTable.ains(1114760759)]));
-                        writer.ojd(StringTable.ains(1114681700), System.DateTime.Now);
-                        writer.ojd(StringTable.ains(1115372050), ValueConverter.awcr(row[StringTable.ains(1115372050)]));
-                        writer.ojd(StringTable.ains(1115346733), ValueConverter.awcr(row[StringTable.ains(1115346733)]));
-                        writer.ojd(StringTable.ains(1115415788), ValueConverter.awcr(row[StringTable.ains(1115415788)]));
-                        writer.ojd(StringTable.ains(1114959212), cost);
-                        writer.ojd(StringTable.ains(1115303027), ValueConverter.awcr(row[StringTable.ains(1115303027)]));
-                        writer.ojd(StringTable.ains(1115303243), ValueConverter.awct(row[StringTable.ains(1115303243)]));
-                        writer.ojd(StringTable.ains(1114887458), ValueConverter.aopc(row[StringTable.ains(1114887458)]));
-                        writer.ojd(StringTable.ains(1114771203), ValueConverter.awcr(row[StringTable.ains(1114771203)]));
-                        if (!string.IsNullOrEmpty(ValueConverter.awcr(row[StringTable.ains(1114887174)])))
+                        writer.Begin(RecordWriter3.BatchAction.Update, lineKey);
+                        writer.SetValue(StringTable.ains(1114679833), rowId);
+                        writer.SetValue(StringTable.ains(1114679816), entryNo);
+                        writer.SetValue(StringTable.ains(1114698683), ValueConverter.ToInt(row[StringTable.ains(1114698683)]));
+                        writer.SetValue(StringTable.ains(1114663675), ValueConverter.ToText(row[StringTable.ains(1114663675)]));
+                        writer.SetValue(StringTable.ains(1114698715), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]));
+                        writer.SetValue(StringTable.ains(1115372148), ValueConverter.ToDecimal(row[StringTable.ains(1115372148)]));
+                        writer.SetValue(StringTable.ains(1114663655), ValueConverter.ToText(row[StringTable.ains(1114663655)]));
+                        writer.SetValue(StringTable.ains(1114663786), ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]));
+                        writer.SetValue(StringTable.ains(1114760780), ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]));
+                        writer.SetValue(StringTable.ains(1114637804), ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]));
+                        writer.SetValue(StringTable.ains(1114760759), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]));
+                        writer.SetValue(StringTable.ains(1114681700), System.DateTime.Now);
+                        writer.SetValue(StringTable.ains(1115372050), ValueConverter.ToText(row[StringTable.ains(1115372050)]));
+                        writer.SetValue(StringTable.ains(1115346733), ValueConverter.ToText(row[StringTable.ains(1115346733)]));
+                        writer.SetValue(StringTable.ains(1115415788), ValueConverter.ToText(row[StringTable.ains(1115415788)]));
+                        writer.SetValue(StringTable.ains(1114959212), cost);
+                        writer.SetValue(StringTable.ains(1115303027), ValueConverter.ToText(row[StringTable.ains(1115303027)]));
+                        writer.SetValue(StringTable.ains(1115303243), ValueConverter.ToDecimal(row[StringTable.ains(1115303243)]));
+                        writer.SetValue(StringTable.ains(1114887458), ValueConverter.FromDbNull(row[StringTable.ains(1114887458)]));
+                        writer.SetValue(StringTable.ains(1114771203), ValueConverter.ToText(row[StringTable.ains(1114771203)]));
+                        if (!string.IsNullOrEmpty(ValueConverter.ToText(row[StringTable.ains(1114887174)])))
                         {
-                            writer.ojd(StringTable.ains(1114773093), ValueConverter.awcr(row[StringTable.ains(1114887174)]));
+                            writer.SetValue(StringTable.ains(1114773093), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
                         }
                         else
                         {
-                            writer.ojd(StringTable.ains(1114773093), null);
+                            writer.SetValue(StringTable.ains(1114773093), null);
                         }
 
-                        writer.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), rowId, String.Empty);
-                        writer.ojf();
+                        writer.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), rowId, String.Empty);
+                        writer.EndCommand();
                         if (AppSettings.aoop == AppSettings.PostingMode.Standard)
                         {
                             if (stockFlag.Equals(StringTable.ains(1114674954)))
                             {
-                                balanceCalculator.urd(rowId, entryNo, ValueConverter.awcr(row[StringTable.ains(1115346733)]), branchCode, rowBranch, ((DevExpress.XtraEditors.BaseEdit)currencyCombo).EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1114663675)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), cost, ref writer);
+                                balanceCalculator.PostEntry(rowId, entryNo, ValueConverter.ToText(row[StringTable.ains(1115346733)]), branchCode, rowBranch, ((DevExpress.XtraEditors.BaseEdit)currencyCombo).EditValue.ToString(), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), cost, ref writer);
                             }
                             // This single call reverses the previous values (quantity times
                             // -1, old currency) and applies the new ones. Example: 5 pieces
@@ -1021,120 +1021,120 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                             // Like the call above, these two calls reverse the old line in
                             // full and then post the new one in full, rather than posting only
                             // the difference.
-                            balanceCalculator.urd(ValueConverter.awcr(row[StringTable.ains(1115346733)]), ((DevExpress.XtraEditors.BaseEdit)codeBox).Text, previousCommodity, previousQty * Decimal.MinusOne, previousColor, previousCost, ref writer);
-                            balanceCalculator.urd(ValueConverter.awcr(row[StringTable.ains(1115346733)]), ((DevExpress.XtraEditors.BaseEdit)codeBox).Text, commodity, qty, color, cost, ref writer);
+                            balanceCalculator.PostStockOut(ValueConverter.ToText(row[StringTable.ains(1115346733)]), ((DevExpress.XtraEditors.BaseEdit)codeBox).Text, previousCommodity, previousQty * Decimal.MinusOne, previousColor, previousCost, ref writer);
+                            balanceCalculator.PostStockOut(ValueConverter.ToText(row[StringTable.ains(1115346733)]), ((DevExpress.XtraEditors.BaseEdit)codeBox).Text, commodity, qty, color, cost, ref writer);
                         }
                         else if (AppSettings.aoop == AppSettings.PostingMode.Batch)
                         {
                             // The previous net amount takes the tax code from the stored line, not
                             // from the current row.
-                            decimal previousNet = ValueConverter.awct(previous[StringTable.ains(1114663786)]) - balanceCalculator.urd(ValueConverter.awct(previous[StringTable.ains(1114663786)]), ValueConverter.awct(previous[StringTable.ains(1114760759)]), ValueConverter.awcr(previous[StringTable.ains(1114773093)]));
-                            decimal previousPending = ValueConverter.awct(previous[StringTable.ains(1114887407)]);
-                            decimal net = ValueConverter.awct(row[StringTable.ains(1114663786)]) - balanceCalculator.urd(ValueConverter.awct(row[StringTable.ains(1114663786)]), ValueConverter.awct(row[StringTable.ains(1114760759)]), ValueConverter.awcr(row[StringTable.ains(1114887174)]));
-                            decimal pending = ValueConverter.awct(row[StringTable.ains(1114887407)]);
-                            string rowStore = ValueConverter.awcr(row[StringTable.ains(1115346733)]);
+                            decimal previousNet = ValueConverter.ToDecimal(previous[StringTable.ains(1114663786)]) - balanceCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(previous[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(previous[StringTable.ains(1114760759)]), ValueConverter.ToText(previous[StringTable.ains(1114773093)]));
+                            decimal previousPending = ValueConverter.ToDecimal(previous[StringTable.ains(1114887407)]);
+                            decimal net = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]) - balanceCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
+                            decimal pending = ValueConverter.ToDecimal(row[StringTable.ains(1114887407)]);
+                            string rowStore = ValueConverter.ToText(row[StringTable.ains(1115346733)]);
 
                             balanceCalculator.urd(rowId, entryNo, rowStore, commodity, lastCode, previousQty, previousColor, previousNet, previousPending, ((DevExpress.XtraEditors.BaseEdit)currencyCombo).Text, qty, color, net, pending, ref writer);
                         }
                     }
-                    else if (ValueConverter.awcr(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+                    else if (ValueConverter.ToText(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
                     {
-                        string commodityNo = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
-                        string colorNo = ValueConverter.awcr(row[StringTable.ains(1114663655)]);
-                        decimal qty = ValueConverter.awct(row[StringTable.ains(1114698715)]);
-                        string rowBranch = ValueConverter.awcr(row[StringTable.ains(1114682231)]);
-                        string stockFlag = ValueConverter.awcr(row[StringTable.ains(1114769599)]);
-                        decimal cost = ValueConverter.awct(row[StringTable.ains(1114959212)]);
+                        string commodityNo = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
+                        string colorNo = ValueConverter.ToText(row[StringTable.ains(1114663655)]);
+                        decimal qty = ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]);
+                        string rowBranch = ValueConverter.ToText(row[StringTable.ains(1114682231)]);
+                        string stockFlag = ValueConverter.ToText(row[StringTable.ains(1114769599)]);
+                        decimal cost = ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]);
                         // A row added during the edit gets the same id form as on insert: the
                         // number followed by the grid row id.
-                        string newId = entryNo + ValueConverter.awcr(row[StringTable.ains(1114679833)]);
+                        string newId = entryNo + ValueConverter.ToText(row[StringTable.ains(1114679833)]);
 
-                        writer.ojc(RecordWriter3.BatchAction.Insert, lineKey);
-                        writer.ojd(StringTable.ains(1114679833), newId);
-                        writer.ojd(StringTable.ains(1114698683), ValueConverter.awcu(row[StringTable.ains(1114698683)]));
-                        writer.ojd(StringTable.ains(1114679816), entryNo);
-                        writer.ojd(StringTable.ains(1114663675), ValueConverter.awcr(row[StringTable.ains(1114663675)]));
-                        writer.ojd(StringTable.ains(1114698715), ValueConverter.awct(row[StringTable.ains(1114698715)]));
-                        writer.ojd(StringTable.ains(1115372148), ValueConverter.awct(row[StringTable.ains(1115372148)]));
-                        writer.ojd(StringTable.ains(1114663655), ValueConverter.awcr(row[StringTable.ains(1114663655)]));
-                        writer.ojd(StringTable.ains(1114663786), ValueConverter.awct(row[StringTable.ains(1114663786)]));
-                        writer.ojd(StringTable.ains(1114760780), ValueConverter.awct(row[StringTable.ains(1114760780)]));
-                        writer.ojd(StringTable.ains(1114637804), ValueConverter.awct(row[StringTable.ains(1114637804)]));
-                        writer.ojd(StringTable.ains(1114760759), ValueConverter.awct(row[StringTable.ains(1114760759)]));
-                        writer.ojd(StringTable.ains(1114681700), System.DateTime.Now);
-                        writer.ojd(StringTable.ains(1115372050), ValueConverter.awcr(row[StringTable.ains(1115372050)]));
-                        writer.ojd(StringTable.ains(1115346733), ValueConverter.awcr(row[StringTable.ains(1115346733)]));
-                        writer.ojd(StringTable.ains(1115415788), ValueConverter.awcr(row[StringTable.ains(1115415788)]));
-                        writer.ojd(StringTable.ains(1114959212), cost);
-                        writer.ojd(StringTable.ains(1115303027), ValueConverter.awcr(row[StringTable.ains(1115303027)]));
-                        writer.ojd(StringTable.ains(1115303243), ValueConverter.awct(row[StringTable.ains(1115303243)]));
-                        writer.ojd(StringTable.ains(1114887458), ValueConverter.aopc(row[StringTable.ains(1114887458)]));
-                        writer.ojd(StringTable.ains(1114771203), ValueConverter.awcr(row[StringTable.ains(1114771203)]));
-                        if (!string.IsNullOrEmpty(ValueConverter.awcr(row[StringTable.ains(1114887174)])))
+                        writer.Begin(RecordWriter3.BatchAction.Insert, lineKey);
+                        writer.SetValue(StringTable.ains(1114679833), newId);
+                        writer.SetValue(StringTable.ains(1114698683), ValueConverter.ToInt(row[StringTable.ains(1114698683)]));
+                        writer.SetValue(StringTable.ains(1114679816), entryNo);
+                        writer.SetValue(StringTable.ains(1114663675), ValueConverter.ToText(row[StringTable.ains(1114663675)]));
+                        writer.SetValue(StringTable.ains(1114698715), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]));
+                        writer.SetValue(StringTable.ains(1115372148), ValueConverter.ToDecimal(row[StringTable.ains(1115372148)]));
+                        writer.SetValue(StringTable.ains(1114663655), ValueConverter.ToText(row[StringTable.ains(1114663655)]));
+                        writer.SetValue(StringTable.ains(1114663786), ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]));
+                        writer.SetValue(StringTable.ains(1114760780), ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]));
+                        writer.SetValue(StringTable.ains(1114637804), ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]));
+                        writer.SetValue(StringTable.ains(1114760759), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]));
+                        writer.SetValue(StringTable.ains(1114681700), System.DateTime.Now);
+                        writer.SetValue(StringTable.ains(1115372050), ValueConverter.ToText(row[StringTable.ains(1115372050)]));
+                        writer.SetValue(StringTable.ains(1115346733), ValueConverter.ToText(row[StringTable.ains(1115346733)]));
+                        writer.SetValue(StringTable.ains(1115415788), ValueConverter.ToText(row[StringTable.ains(1115415788)]));
+                        writer.SetValue(StringTable.ains(1114959212), cost);
+                        writer.SetValue(StringTable.ains(1115303027), ValueConverter.ToText(row[StringTable.ains(1115303027)]));
+                        writer.SetValue(StringTable.ains(1115303243), ValueConverter.ToDecimal(row[StringTable.ains(1115303243)]));
+                        writer.SetValue(StringTable.ains(1114887458), ValueConverter.FromDbNull(row[StringTable.ains(1114887458)]));
+                        writer.SetValue(StringTable.ains(1114771203), ValueConverter.ToText(row[StringTable.ains(1114771203)]));
+                        if (!string.IsNullOrEmpty(ValueConverter.ToText(row[StringTable.ains(1114887174)])))
                         {
-                            writer.ojd(StringTable.ains(1114773093), ValueConverter.awcr(row[StringTable.ains(1114887174)]));
+                            writer.SetValue(StringTable.ains(1114773093), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
                         }
                         else
                         {
-                            writer.ojd(StringTable.ains(1114773093), null);
+                            writer.SetValue(StringTable.ains(1114773093), null);
                         }
-                        writer.ojf();
+                        writer.EndCommand();
                         if (AppSettings.aoop == AppSettings.PostingMode.Standard)
                         {
                             if (stockFlag.Equals(StringTable.ains(1114674954)))
                             {
-                                balanceCalculator.urd(newId, entryNo, ValueConverter.awcr(row[StringTable.ains(1115346733)]), branchCode, rowBranch, ((DevExpress.XtraEditors.BaseEdit)currencyCombo).EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1114663675)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), cost, ref writer);
+                                balanceCalculator.PostEntry(newId, entryNo, ValueConverter.ToText(row[StringTable.ains(1115346733)]), branchCode, rowBranch, ((DevExpress.XtraEditors.BaseEdit)currencyCombo).EditValue.ToString(), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), cost, ref writer);
                             }
-                            balanceCalculator.urd(ValueConverter.awcr(row[StringTable.ains(1115346733)]), ((DevExpress.XtraEditors.BaseEdit)codeBox).Text, ValueConverter.awcr(row[StringTable.ains(1114663675)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), cost, ref writer);
-                            balanceCalculator.urd(commodityNo, ((DevExpress.XtraEditors.BaseEdit)currencyCombo).Text, colorNo, qty, cost, rowBranch, false, ref writer);
+                            balanceCalculator.PostStockOut(ValueConverter.ToText(row[StringTable.ains(1115346733)]), ((DevExpress.XtraEditors.BaseEdit)codeBox).Text, ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), cost, ref writer);
+                            balanceCalculator.PostBalance(commodityNo, ((DevExpress.XtraEditors.BaseEdit)currencyCombo).Text, colorNo, qty, cost, rowBranch, false, ref writer);
                         }
                         else if (AppSettings.aoop == AppSettings.PostingMode.Batch)
                         {
-                            decimal net = ValueConverter.awct(row[StringTable.ains(1114663786)]) - balanceCalculator.urd(ValueConverter.awct(row[StringTable.ains(1114663786)]), ValueConverter.awct(row[StringTable.ains(1114760759)]), ValueConverter.awcr(row[StringTable.ains(1114887174)]));
-                            decimal pending = ValueConverter.awct(row[StringTable.ains(1114887407)]);
+                            decimal net = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]) - balanceCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
+                            decimal pending = ValueConverter.ToDecimal(row[StringTable.ains(1114887407)]);
                             decimal discountPercent = System.Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)discountPercentEdit).EditValue);
-                            balanceCalculator.urd(newId, entryNo, ValueConverter.awcr(row[StringTable.ains(1115303027)]), saveTime, branchCode, ((DevExpress.XtraEditors.BaseEdit)currencyCombo).Text, ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), net, pending, discountPercent, ref writer);
+                            balanceCalculator.urd(newId, entryNo, ValueConverter.ToText(row[StringTable.ains(1115303027)]), saveTime, branchCode, ((DevExpress.XtraEditors.BaseEdit)currencyCombo).Text, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), net, pending, discountPercent, ref writer);
                         }
                     }
-                    else if (ValueConverter.awcr(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1115302977)))
+                    else if (ValueConverter.ToText(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1115302977)))
                     {
-                        string rowBranch = ValueConverter.awcr(row[StringTable.ains(1114682231)]);
-                        string stockFlag = ValueConverter.awcr(row[StringTable.ains(1114769599)]);
-                        decimal cost = ValueConverter.awct(row[StringTable.ains(1114959212)]);
+                        string rowBranch = ValueConverter.ToText(row[StringTable.ains(1114682231)]);
+                        string stockFlag = ValueConverter.ToText(row[StringTable.ains(1114769599)]);
+                        decimal cost = ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]);
                         if (AppSettings.aoop == AppSettings.PostingMode.Standard)
                         {
                             if (stockFlag.Equals(StringTable.ains(1114674954)))
                             {
-                                balanceCalculator.urd(rowId, entryNo, ValueConverter.awcr(row[StringTable.ains(1115346733)]), branchCode, rowBranch, ((DevExpress.XtraEditors.BaseEdit)currencyCombo).EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1114663675)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), cost, ref writer);
+                                balanceCalculator.PostEntry(rowId, entryNo, ValueConverter.ToText(row[StringTable.ains(1115346733)]), branchCode, rowBranch, ((DevExpress.XtraEditors.BaseEdit)currencyCombo).EditValue.ToString(), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), cost, ref writer);
                             }
-                            balanceCalculator.urd(ValueConverter.awcr(row[StringTable.ains(1115346733)]), ((DevExpress.XtraEditors.BaseEdit)codeBox).Text, ValueConverter.awcr(row[StringTable.ains(1114663675)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), cost, ref writer);
+                            balanceCalculator.PostStockOut(ValueConverter.ToText(row[StringTable.ains(1115346733)]), ((DevExpress.XtraEditors.BaseEdit)codeBox).Text, ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), cost, ref writer);
                         }
                         else if (AppSettings.aoop == AppSettings.PostingMode.Batch)
                         {
-                            decimal net = ValueConverter.awct(row[StringTable.ains(1114663786)]) - balanceCalculator.urd(ValueConverter.awct(row[StringTable.ains(1114663786)]), ValueConverter.awct(row[StringTable.ains(1114760759)]), ValueConverter.awcr(row[StringTable.ains(1114887174)]));
-                            decimal pending = ValueConverter.awct(row[StringTable.ains(1114887407)]);
+                            decimal net = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]) - balanceCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
+                            decimal pending = ValueConverter.ToDecimal(row[StringTable.ains(1114887407)]);
                             decimal discountPercent = System.Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)discountPercentEdit).EditValue);
-                            balanceCalculator.urd(rowId, entryNo, ValueConverter.awcr(row[StringTable.ains(1115303027)]), saveTime, branchCode, ((DevExpress.XtraEditors.BaseEdit)currencyCombo).Text, ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), net, pending, discountPercent, ref writer);
+                            balanceCalculator.urd(rowId, entryNo, ValueConverter.ToText(row[StringTable.ains(1115303027)]), saveTime, branchCode, ((DevExpress.XtraEditors.BaseEdit)currencyCombo).Text, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), net, pending, discountPercent, ref writer);
                         }
                     }
                     else
                     {
-                        DataRow previous = ValueConverter.awcl(savedLines, StringTable.ains(1114679833), rowId);
-                        string stockFlag = ValueConverter.awcr(row[StringTable.ains(1114769599)]);
-                        string previousCommodity = ValueConverter.awcr(previous[StringTable.ains(1114663675)]);
-                        string previousColor = ValueConverter.awcr(previous[StringTable.ains(1114663655)]);
-                        string color = ValueConverter.awcr(row[StringTable.ains(1114663655)]);
-                        decimal previousQty = ValueConverter.awct(previous[StringTable.ains(1114698715)]);
-                        decimal qty = ValueConverter.awct(row[StringTable.ains(1114698715)]);
-                        string rowBranch = ValueConverter.awcr(row[StringTable.ains(1114682231)]);
-                        decimal previousCost = ValueConverter.awct(previous[StringTable.ains(1114959212)]);
-                        decimal cost = ValueConverter.awct(row[StringTable.ains(1114959212)]);
+                        DataRow previous = ValueConverter.FindRow(savedLines, StringTable.ains(1114679833), rowId);
+                        string stockFlag = ValueConverter.ToText(row[StringTable.ains(1114769599)]);
+                        string previousCommodity = ValueConverter.ToText(previous[StringTable.ains(1114663675)]);
+                        string previousColor = ValueConverter.ToText(previous[StringTable.ains(1114663655)]);
+                        string color = ValueConverter.ToText(row[StringTable.ains(1114663655)]);
+                        decimal previousQty = ValueConverter.ToDecimal(previous[StringTable.ains(1114698715)]);
+                        decimal qty = ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]);
+                        string rowBranch = ValueConverter.ToText(row[StringTable.ains(1114682231)]);
+                        decimal previousCost = ValueConverter.ToDecimal(previous[StringTable.ains(1114959212)]);
+                        decimal cost = ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]);
 
-                        writer.ojc(RecordWriter3.BatchAction.Update, lineKey);
-                        writer.ojd(StringTable.ains(1114679833), rowId);
-                        writer.ojd(StringTable.ains(1114698683), ValueConverter.awcu(row[StringTable.ains(1114698683)]));
-                        writer.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), rowId, String.Empty);
-                        writer.ojf();
+                        writer.Begin(RecordWriter3.BatchAction.Update, lineKey);
+                        writer.SetValue(StringTable.ains(1114679833), rowId);
+                        writer.SetValue(StringTable.ains(1114698683), ValueConverter.ToInt(row[StringTable.ains(1114698683)]));
+                        writer.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), rowId, String.Empty);
+                        writer.EndCommand();
 
                         // lastCode differs from the current currency only when the currency was
                         // switched in this edit. Then the old quantity and cost are moved over to
@@ -1148,7 +1148,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                         {
                             if (stockFlag.Equals(StringTable.ains(1114674954)) && (AppSettings.aoop == AppSettings.PostingMode.Standard))
                             {
-                                balanceCalculator.urd(rowId, entryNo, ValueConverter.awcr(row[StringTable.ains(1115346733)]), branchCode, rowBranch, ((DevExpress.XtraEditors.BaseEdit)currencyCombo).EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1114663675)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), cost, ref writer);
+                                balanceCalculator.PostEntry(rowId, entryNo, ValueConverter.ToText(row[StringTable.ains(1115346733)]), branchCode, rowBranch, ((DevExpress.XtraEditors.BaseEdit)currencyCombo).EditValue.ToString(), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), cost, ref writer);
                             }
                         }
                     }
@@ -1156,7 +1156,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                     counter = (counter + 1);
                     if (!isBrowsing)
                     {
-                        ValueConverter.aopc((decimal)lines.Rows.Count, counter, 20, 80);
+                        ValueConverter.UpdateProgress((decimal)lines.Rows.Count, counter, 20, 80);
                     }
                 }
             }
@@ -1185,7 +1185,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             }
             if (!isBrowsing)
             {
-                ValueConverter.awcd(100);
+                ValueConverter.SetProgress(100);
             }
             // The journal entries stored under the old number are handled before the new ones are
             // built under entryNo.
@@ -1216,13 +1216,13 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             documentBuilder.ajzj(captionTotal, firstDiscountAmount + secondDiscountAmount + grossAmount + fourthDiscountAmount, StringTable.ains(1114675178), entryCounter, entryNo, StringTable.ains(1114674994), saveTime, StringTable.ains(1114679482), noteText, System.Convert.ToString(((DevExpress.XtraEditors.BaseEdit)currencyBox).EditValue), System.Convert.ToString(((DevExpress.XtraEditors.BaseEdit)taxCombo).EditValue), System.Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)netAmountEdit).EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
             entryCounter = 0;
 
-            status = writer.ojc(out detail);
+            status = writer.Execute(out detail);
             writer = null;
             if (status == 0)
             {
                 if (!isBrowsing)
                 {
-                    NoOpHelper.aayf(NoOpHelper.AuditAction.Save, branchCode, StringTable.ains(1115439443), string.Empty, entryNo, NoOpHelper.AuditSource.UpdateRecord, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, System.Windows.Forms.Application.ProductVersion, ErrorDetail);
+                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Save, branchCode, StringTable.ains(1115439443), string.Empty, entryNo, NoOpHelper.AuditSource.UpdateRecord, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, System.Windows.Forms.Application.ProductVersion, ErrorDetail);
                 }
 
                 if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Reviewer)
@@ -1252,7 +1252,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                             message += periodNotice;
                         }
                     }
-                    MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
 
                 editMode = ValueConverter.EditMode.View;
@@ -1265,12 +1265,12 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                 }
                 if (!isBrowsing)
                 {
-                    ValueConverter.aope(UiHelper.arsu);
+                    ValueConverter.ShowStatus(UiHelper.LocalizedText19);
                 }
                 result = 0;
                 if (!isBrowsing)
                 {
-                    ValueConverter.awcd(100);
+                    ValueConverter.SetProgress(100);
                 }
             }
             else
@@ -1282,7 +1282,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                 errorMessage = detail;
                 if (showMessages)
                 {
-                    ErrorReporter.qbz(message, detail);
+                    ErrorReporter.Show(message, detail);
                 }
             }
         }

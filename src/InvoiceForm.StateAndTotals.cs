@@ -17,7 +17,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
     {
         // A true result from the permission check forces the field read-only, even when the form
         // is editable.
-        if (this.accessChecker.hel(StringTable.ains(1115440990), PermissionChecker.AccessLevel.EditNumber, true))
+        if (this.accessChecker.HasAccess(StringTable.ains(1115440990), PermissionChecker.AccessLevel.EditNumber, true))
         {
             this.searchBox.Properties.ReadOnly = true;
         }
@@ -26,7 +26,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             this.searchBox.Properties.ReadOnly = readOnly;
         }
 
-        if (this.accessChecker.hel(StringTable.ains(1115440990), PermissionChecker.AccessLevel.EditDate, true))
+        if (this.accessChecker.HasAccess(StringTable.ains(1115440990), PermissionChecker.AccessLevel.EditDate, true))
         {
             this.documentDate.Properties.ReadOnly = true;
         }
@@ -71,7 +71,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
         this.insertButton.Enabled = !readOnly;
 
         // When this check is true, the navigation buttons stay disabled even in edit mode.
-        if (accessChecker.hel(StringTable.ains(1115366410), PermissionChecker.AccessLevel.Browse, false))
+        if (accessChecker.HasAccess(StringTable.ains(1115366410), PermissionChecker.AccessLevel.Browse, false))
         {
             this.nextButton.Enabled = false;
             this.lastButton.Enabled = false;
@@ -349,7 +349,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             {
                 if (this.firstDiscountIsPercent == 1)
                 {
-                    this.firstDiscountAmount = this.firstDiscountAmount + (this.firstDiscountRate / 100 * ValueConverter.awct(xrow[StringTable.ains(1114637804)]));
+                    this.firstDiscountAmount = this.firstDiscountAmount + (this.firstDiscountRate / 100 * ValueConverter.ToDecimal(xrow[StringTable.ains(1114637804)]));
                 }
                 else if (this.firstDiscountIsPercent == 2)
                 {
@@ -360,7 +360,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             {
                 if (this.lastIndex == 1)
                 {
-                    this.secondDiscountAmount = this.secondDiscountAmount + (this.maxTotal / 100 * ValueConverter.awct(xrow[StringTable.ains(1114637804)]));
+                    this.secondDiscountAmount = this.secondDiscountAmount + (this.maxTotal / 100 * ValueConverter.ToDecimal(xrow[StringTable.ains(1114637804)]));
                 }
                 else if (this.lastIndex == 2)
                 {
@@ -371,7 +371,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             {
                 if (this.thirdDiscountIsPercent == 1)
                 {
-                    this.grossAmount = this.grossAmount + (this.averageTotal / 100 * ValueConverter.awct(xrow[StringTable.ains(1114637804)]));
+                    this.grossAmount = this.grossAmount + (this.averageTotal / 100 * ValueConverter.ToDecimal(xrow[StringTable.ains(1114637804)]));
                 }
                 else if (this.thirdDiscountIsPercent == 2)
                 {
@@ -382,7 +382,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             {
                 if (this.fourthDiscountIsPercent == 1)
                 {
-                    this.fourthDiscountAmount = this.fourthDiscountAmount + (this.fourthDiscountRate / 100 * ValueConverter.awct(xrow[StringTable.ains(1114637804)]));
+                    this.fourthDiscountAmount = this.fourthDiscountAmount + (this.fourthDiscountRate / 100 * ValueConverter.ToDecimal(xrow[StringTable.ains(1114637804)]));
                 }
                 else if (this.fourthDiscountIsPercent == 2)
                 {
@@ -393,23 +393,23 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             // Type 3 adds the ComputeAmount result of every line.
             if (this.firstDiscountType == 3)
             {
-                this.firstDiscountAmount = this.firstDiscountAmount + (ComputeAmount(ValueConverter.awcr(xrow[StringTable.ains(1114663214)]),
-                            ValueConverter.awcr(xrow[StringTable.ains(1114663403)]), ValueConverter.awct(xrow[StringTable.ains(1114679962)])));
+                this.firstDiscountAmount = this.firstDiscountAmount + (ComputeAmount(ValueConverter.ToText(xrow[StringTable.ains(1114663214)]),
+                            ValueConverter.ToText(xrow[StringTable.ains(1114663403)]), ValueConverter.ToDecimal(xrow[StringTable.ains(1114679962)])));
             }
             if (this.pageSize == 3)
             {
-                this.secondDiscountAmount = this.secondDiscountAmount + (ComputeAmount(ValueConverter.awcr(xrow[StringTable.ains(1114663214)]),
-                            ValueConverter.awcr(xrow[StringTable.ains(1114663403)]), ValueConverter.awct(xrow[StringTable.ains(1114679962)])));
+                this.secondDiscountAmount = this.secondDiscountAmount + (ComputeAmount(ValueConverter.ToText(xrow[StringTable.ains(1114663214)]),
+                            ValueConverter.ToText(xrow[StringTable.ains(1114663403)]), ValueConverter.ToDecimal(xrow[StringTable.ains(1114679962)])));
             }
             if (this.rowCount == 3)
             {
-                this.grossAmount = this.grossAmount + (ComputeAmount(ValueConverter.awcr(xrow[StringTable.ains(1114663214)]),
-                            ValueConverter.awcr(xrow[StringTable.ains(1114663403)]), ValueConverter.awct(xrow[StringTable.ains(1114679962)])));
+                this.grossAmount = this.grossAmount + (ComputeAmount(ValueConverter.ToText(xrow[StringTable.ains(1114663214)]),
+                            ValueConverter.ToText(xrow[StringTable.ains(1114663403)]), ValueConverter.ToDecimal(xrow[StringTable.ains(1114679962)])));
             }
             if (this.filterCount == 3)
             {
-                this.fourthDiscountAmount = this.fourthDiscountAmount + (ComputeAmount(ValueConverter.awcr(xrow[StringTable.ains(1114663214)]),
-                            ValueConverter.awcr(xrow[StringTable.ains(1114663403)]), ValueConverter.awct(xrow[StringTable.ains(1114679962)])));
+                this.fourthDiscountAmount = this.fourthDiscountAmount + (ComputeAmount(ValueConverter.ToText(xrow[StringTable.ains(1114663214)]),
+                            ValueConverter.ToText(xrow[StringTable.ains(1114663403)]), ValueConverter.ToDecimal(xrow[StringTable.ains(1114679962)])));
             }
         }
         // A slot with an empty pending value always ends at zero, whatever its type computed.
@@ -459,22 +459,22 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
         {
             decimal lineTax;
             lineTax = 0m;
-            grossTotal = grossTotal + ValueConverter.awct(xrow[StringTable.ains(1114637804)]);
-            this.rate = this.rate + ValueConverter.awct(xrow[StringTable.ains(1114698715)]);
-            this.quantityTotal = this.quantityTotal + ValueConverter.awct(xrow[StringTable.ains(1115372148)]);
-            cashTotal = cashTotal + ValueConverter.awct(xrow[StringTable.ains(1115303243)]);
+            grossTotal = grossTotal + ValueConverter.ToDecimal(xrow[StringTable.ains(1114637804)]);
+            this.rate = this.rate + ValueConverter.ToDecimal(xrow[StringTable.ains(1114698715)]);
+            this.quantityTotal = this.quantityTotal + ValueConverter.ToDecimal(xrow[StringTable.ains(1115372148)]);
+            cashTotal = cashTotal + ValueConverter.ToDecimal(xrow[StringTable.ains(1115303243)]);
 
             // The header discount lowers only the base used for line tax. grossTotal has already
             // taken the undiscounted amount. With 10 percent on a line of 80, tax is worked on 72.
-            var lineRate = ValueConverter.awct(xrow[StringTable.ains(1114760759)]);
-            var lineAmount = ValueConverter.awct(xrow[StringTable.ains(1114637804)]);
+            var lineRate = ValueConverter.ToDecimal(xrow[StringTable.ains(1114760759)]);
+            var lineAmount = ValueConverter.ToDecimal(xrow[StringTable.ains(1114637804)]);
             discountPercent = System.Convert.ToDecimal(this.discountPercentEdit.EditValue);
             if (discountPercent > 0m)
             {
                 var lineDiscount = discountPercent / 100 * lineAmount;
                 lineAmount = lineAmount - System.Math.Round(lineDiscount, AppSettings.aohd);
             }
-            lineTax = balanceCalculator.ure(lineAmount, lineRate, ValueConverter.awcr(xrow[StringTable.ains(1114887174)]));
+            lineTax = balanceCalculator.CalculateDiscountAmount(lineAmount, lineRate, ValueConverter.ToText(xrow[StringTable.ains(1114887174)]));
             lineTaxTotal = lineTaxTotal + lineTax;
             lineCount++;
         }

@@ -571,26 +571,26 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 		ValueConverter.aopc(this.editButton);
 		ValueConverter.aopc(this.printButton);
 		ValueConverter.aopd(this.gridView);
-		ValueConverter.aopi(this.colLineNo);
-		ValueConverter.aopi(this.colUnitCode);
-		ValueConverter.aopi(this.editableColumn);
-		ValueConverter.aopi(this.colDescription);
-		ValueConverter.aopi(this.colCustomer);
-		ValueConverter.aopi(this.colQuantity);
-		ValueConverter.aopi(this.colCategory);
-		ValueConverter.aopi(this.colUnit);
-		ValueConverter.aopi(this.colLocation);
-		ValueConverter.aopi(this.colFreight);
-		ValueConverter.aopi(this.colVendor);
-		ValueConverter.aopi(this.colPrice);
-		ValueConverter.aopi(this.colAmount);
-		ValueConverter.aopi(this.colDiscount);
-		ValueConverter.aopi(this.colTaxRate);
-		ValueConverter.aopi(this.colSubtotal);
-		ValueConverter.aopi(this.colTax);
-		ValueConverter.aopi(this.colNotes);
-		ValueConverter.aopi(this.colPaid);
-		ValueConverter.aopi(this.colChange);
+		ValueConverter.ApplyStyle(this.colLineNo);
+		ValueConverter.ApplyStyle(this.colUnitCode);
+		ValueConverter.ApplyStyle(this.editableColumn);
+		ValueConverter.ApplyStyle(this.colDescription);
+		ValueConverter.ApplyStyle(this.colCustomer);
+		ValueConverter.ApplyStyle(this.colQuantity);
+		ValueConverter.ApplyStyle(this.colCategory);
+		ValueConverter.ApplyStyle(this.colUnit);
+		ValueConverter.ApplyStyle(this.colLocation);
+		ValueConverter.ApplyStyle(this.colFreight);
+		ValueConverter.ApplyStyle(this.colVendor);
+		ValueConverter.ApplyStyle(this.colPrice);
+		ValueConverter.ApplyStyle(this.colAmount);
+		ValueConverter.ApplyStyle(this.colDiscount);
+		ValueConverter.ApplyStyle(this.colTaxRate);
+		ValueConverter.ApplyStyle(this.colSubtotal);
+		ValueConverter.ApplyStyle(this.colTax);
+		ValueConverter.ApplyStyle(this.colNotes);
+		ValueConverter.ApplyStyle(this.colPaid);
+		ValueConverter.ApplyStyle(this.colChange);
 	}
 
 	/// <summary>
@@ -758,7 +758,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 						this.primaryButton.Enabled = true;
 						this.removeButton.Enabled = false;
 						this.primaryButton.Image = Resources.delete;
-						ValueConverter.aopc(this, 2, StringTable.ains(1115439761), StringTable.ains(1115439860), this.defaultUnit);
+						ValueConverter.SetFormTitle(this, 2, StringTable.ains(1115439761), StringTable.ains(1115439860), this.defaultUnit);
 						this.primaryButton.Text = StringTable.ains(1114676945);
 					}
 				}
@@ -771,14 +771,14 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 					this.editButton2.Enabled = false;
 					this.applyButton.Enabled = false;
 					this.primaryButton.Image = Resources.refresh_16;
-					ValueConverter.aopc(this, 1, StringTable.ains(1115439809), StringTable.ains(1115439860), string.Empty);
+					ValueConverter.SetFormTitle(this, 1, StringTable.ains(1115439809), StringTable.ains(1115439860), string.Empty);
 					// Needs allocationService and documentBuilder to exist, so this branch only
 					// works once the constructor has assigned them. The constructors call this
 					// method after they do.
 					this.ResetFields();
 					this.primaryButton.Text = StringTable.ains(1114684971);
 					this.ApplyEditability(true);
-					ValueConverter.aope(UiHelper.arst);
+					ValueConverter.ShowStatus(UiHelper.LocalizedText18);
 				}
 			}
 			else
@@ -788,7 +788,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 				this.primaryButton.Enabled = true;
 				this.removeButton.Enabled = true;
 				this.primaryButton.Image = Resources.delete;
-				ValueConverter.aopc(this, 2, StringTable.ains(1115439761), StringTable.ains(1115439860), this.defaultUnit);
+				ValueConverter.SetFormTitle(this, 2, StringTable.ains(1115439761), StringTable.ains(1115439860), this.defaultUnit);
 				this.primaryButton.Text = StringTable.ains(1114676945);
 			}
 		}
@@ -801,7 +801,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 			this.editButton2.Enabled = false;
 			this.applyButton.Enabled = false;
 			this.primaryButton.Image = Resources.refresh_16;
-			ValueConverter.aopc(this, 1, StringTable.ains(1115439809), StringTable.ains(1115439860), string.Empty);
+			ValueConverter.SetFormTitle(this, 1, StringTable.ains(1115439809), StringTable.ains(1115439860), string.Empty);
 			this.primaryButton.Text = StringTable.ains(1114684971);
 			this.ApplyEditability(false);
 		}
@@ -849,22 +849,22 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 		}
 		// A fresh builder each time, so the captions below are loaded again on every reset.
 		this.documentBuilder = new JournalWriter3();
-		this.captionDate = this.documentBuilder.avwd(StringTable.ains(1114691463));
-		this.captionCode = this.documentBuilder.avwd(StringTable.ains(1114691476));
-		this.captionName = this.documentBuilder.avwd(StringTable.ains(1114691581));
-		this.captionType = this.documentBuilder.avwd(StringTable.ains(1114691496));
-		this.captionQty = this.documentBuilder.avwd(StringTable.ains(1114690679));
-		this.captionUnit = this.documentBuilder.avwd(StringTable.ains(1114691552));
+		this.captionDate = this.documentBuilder.FindIisValue(StringTable.ains(1114691463));
+		this.captionCode = this.documentBuilder.FindIisValue(StringTable.ains(1114691476));
+		this.captionName = this.documentBuilder.FindIisValue(StringTable.ains(1114691581));
+		this.captionType = this.documentBuilder.FindIisValue(StringTable.ains(1114691496));
+		this.captionQty = this.documentBuilder.FindIisValue(StringTable.ains(1114690679));
+		this.captionUnit = this.documentBuilder.FindIisValue(StringTable.ains(1114691552));
 		// captionUnitAlt always starts out the same as captionUnit.
 		this.captionUnitAlt = this.captionUnit;
-		this.captionPrice = this.documentBuilder.avwd(StringTable.ains(1114690651));
-		this.captionTotal = this.documentBuilder.avwd(StringTable.ains(1114690639));
-		this.captionTax = this.documentBuilder.avwd(StringTable.ains(1114690989));
-		this.captionPaid = this.documentBuilder.avwd(StringTable.ains(1114688346));
-		this.captionChange = this.documentBuilder.avwd(StringTable.ains(1114688130));
-		this.captionBalance = this.documentBuilder.avwd(StringTable.ains(1114688159));
+		this.captionPrice = this.documentBuilder.FindIisValue(StringTable.ains(1114690651));
+		this.captionTotal = this.documentBuilder.FindIisValue(StringTable.ains(1114690639));
+		this.captionTax = this.documentBuilder.FindIisValue(StringTable.ains(1114690989));
+		this.captionPaid = this.documentBuilder.FindIisValue(StringTable.ains(1114688346));
+		this.captionChange = this.documentBuilder.FindIisValue(StringTable.ains(1114688130));
+		this.captionBalance = this.documentBuilder.FindIisValue(StringTable.ains(1114688159));
 		this.searchBox.Text = string.Empty;
-		this.currencyBox.EditValue = AppSettings.aogx;
+		this.currencyBox.EditValue = AppSettings.OfficeCode;
 		// A read-only date box takes its date from balanceCalculator rather than the local clock,
 		// since the user cannot change it.
 		if (this.documentDate.Properties.ReadOnly)
@@ -890,7 +890,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 		// The grid is unbound here so that it does not show the old table while the tables are
 		// being rebuilt. Line 887 binds it again.
 		this.dataGrid.DataSource = null;
-		this.statusBox.EditValue = PermissionChecker.heh;
+		this.statusBox.EditValue = PermissionChecker.ChildSettings;
 		this.grossAmountEdit.EditValue = new decimal(0);
 		this.logoBox.Image = null;
 		this.pendingCode = string.Empty;
@@ -907,7 +907,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 		this.costMethod = StringTable.ains(1114669486);
 		this.currencyCode2 = string.Empty;
 		this.closingBalance = default(decimal);
-		ValueConverter.aope(UiHelper.arsr);
+		ValueConverter.ShowStatus(UiHelper.EmptyText);
 		this.allocationService.FillCodeCombo(taxCombo);
 		this.allocationService.SetupLookUpFiltered(accountLookup, StringTable.ains(1114699693));
 		this.allocationService.SetupLookUpFiltered(customerLookup, StringTable.ains(1114840329));
@@ -932,36 +932,36 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 		this.cashBox.EditValue = new decimal(0);
 		this.cardBox.EditValue = new decimal(0);
 		this.bankEdit.EditValue = new decimal(0);
-		ValueConverter.aopc(this.balanceEdit, true);
-		ValueConverter.aopc(this.cardBox, true);
-		ValueConverter.aopc(this.bankEdit, true);
-		ValueConverter.aopc(this.cashBox, true);
-		ValueConverter.aopg(this.netAmountEdit);
+		ValueConverter.FormatAmount(this.balanceEdit, true);
+		ValueConverter.FormatAmount(this.cardBox, true);
+		ValueConverter.FormatAmount(this.bankEdit, true);
+		ValueConverter.FormatAmount(this.cashBox, true);
+		ValueConverter.FormatRate(this.netAmountEdit);
 		ValueConverter.aopd(this.discountPercentEdit);
-		ValueConverter.aopc(this.freightBox, true);
+		ValueConverter.FormatAmount(this.freightBox, true);
 		ValueConverter.aope(this.amountBox);
-		ValueConverter.aopc(this.taxBox, true);
-		ValueConverter.aopd(this.remarkBox, true);
-		ValueConverter.aopc(this.grossAmountEdit, true);
-		ValueConverter.aopc(this.adjustmentEdit, true);
+		ValueConverter.FormatAmount(this.taxBox, true);
+		ValueConverter.FormatAmount(this.remarkBox, true);
+		ValueConverter.FormatAmount(this.grossAmountEdit, true);
+		ValueConverter.FormatAmount(this.adjustmentEdit, true);
 		ValueConverter.aopd(this.customerEditor);
 		ValueConverter.aope(this.priceEditor);
 		ValueConverter.aopd(this.amountEditor);
-		ValueConverter.aopf(this.quantityEditor);
-		ValueConverter.aopf(this.discountEditor);
-		ValueConverter.aopf(this.taxEditor);
-		ValueConverter.aopf(this.subtotalEditor);
-		ValueConverter.aopg(this.noteEditor);
-		ValueConverter.aoph(this.colCustomer);
-		ValueConverter.aoph(this.colQuantity);
-		ValueConverter.aoph(this.colCategory);
-		ValueConverter.aopf(this.colPrice);
+		ValueConverter.FormatAmount(this.quantityEditor);
+		ValueConverter.FormatAmount(this.discountEditor);
+		ValueConverter.FormatAmount(this.taxEditor);
+		ValueConverter.FormatAmount(this.subtotalEditor);
+		ValueConverter.FormatRate(this.noteEditor);
+		ValueConverter.FormatQuantity(this.colCustomer);
+		ValueConverter.FormatQuantity(this.colQuantity);
+		ValueConverter.FormatQuantity(this.colCategory);
+		ValueConverter.FormatAmount(this.colPrice);
 		ValueConverter.aope(this.colAmount);
 		ValueConverter.aope(this.colDiscount);
 		ValueConverter.aope(this.colTaxRate);
 		ValueConverter.aope(this.colSubtotal);
-		ValueConverter.aopf(this.colTax);
-		ValueConverter.aopg(this.colNotes);
+		ValueConverter.FormatAmount(this.colTax);
+		ValueConverter.FormatRate(this.colNotes);
 		// The date editor is set up one way for new documents and another for existing ones.
 		if (this.editMode == ValueConverter.EditMode.New)
 		{

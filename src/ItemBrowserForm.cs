@@ -225,20 +225,20 @@ public sealed class ItemBrowserForm : XtraForm
 
 
         String procName = StringTable.ains(1114681084);
-        queryRunner.aocl(StringTable.ains(1114685536));
-        queryRunner.aocl(StringTable.ains(1114685651), groupCode);
+        queryRunner.SetSql(StringTable.ains(1114685536));
+        queryRunner.AddParameter(StringTable.ains(1114685651), groupCode);
         newtable = null;
-        if (queryRunner.aocl(procName, ref newtable, true) > 0)
+        if (queryRunner.Query(procName, ref newtable, true) > 0)
         {
             return;
         }
         foreach (DataRow row in newtable.Rows)
         {
-            code = ValueConverter.awcr(row[StringTable.ains(1114681232)]);
-            ValueConverter.awcr(row[StringTable.ains(1114685635)]);
-            type = ValueConverter.awcr(row[StringTable.ains(1114687429)]);
-            name = ValueConverter.awcr(row[StringTable.ains(1114680661)]);
-            parentCode = ValueConverter.awcr(row[StringTable.ains(1114681173)]);
+            code = ValueConverter.ToText(row[StringTable.ains(1114681232)]);
+            ValueConverter.ToText(row[StringTable.ains(1114685635)]);
+            type = ValueConverter.ToText(row[StringTable.ains(1114687429)]);
+            name = ValueConverter.ToText(row[StringTable.ains(1114680661)]);
+            parentCode = ValueConverter.ToText(row[StringTable.ains(1114681173)]);
             // Values go in column order: code, name, type, parent code.
             node = tree.AppendNode(new object[] { code, name, type, parentCode }, parentNode);
             // query recursive data for sub group or user in sub group
@@ -262,23 +262,23 @@ public sealed class ItemBrowserForm : XtraForm
         parentCode = String.Empty;
 
         String procName = StringTable.ains(1114681084);
-        queryRunner.aocl(StringTable.ains(1114685683));
-        queryRunner.aocl(StringTable.ains(1114681177), parentGroupCode);
+        queryRunner.SetSql(StringTable.ains(1114685683));
+        queryRunner.AddParameter(StringTable.ains(1114681177), parentGroupCode);
         newtable = null;
         // A positive result from the query call is treated as a failure and adds no children below
         // this node.
-        if (queryRunner.aocl(procName, ref newtable, true) > 0)
+        if (queryRunner.Query(procName, ref newtable, true) > 0)
         {
             return;
         }
 
         foreach (DataRow row in newtable.Rows)
         {
-            code = ValueConverter.awcr(row[StringTable.ains(1114681232)]);
-            ValueConverter.awcr(row[StringTable.ains(1114685635)]);
-            type = ValueConverter.awcr(row[StringTable.ains(1114687429)]);
-            name = ValueConverter.awcr(row[StringTable.ains(1114680661)]);
-            parentCode = ValueConverter.awcr(row[StringTable.ains(1114681173)]);
+            code = ValueConverter.ToText(row[StringTable.ains(1114681232)]);
+            ValueConverter.ToText(row[StringTable.ains(1114685635)]);
+            type = ValueConverter.ToText(row[StringTable.ains(1114687429)]);
+            name = ValueConverter.ToText(row[StringTable.ains(1114680661)]);
+            parentCode = ValueConverter.ToText(row[StringTable.ains(1114681173)]);
             TreeListNode node = tree.AppendNode(new object[] { code, name, type, parentCode }, parentNode);
             // query recursive data for sub group or user in sub group
             AddChildNodes(tree, node, code);
@@ -303,19 +303,19 @@ public sealed class ItemBrowserForm : XtraForm
         parentCode = String.Empty;
 
         String procName = StringTable.ains(1114681084);
-        queryRunner.aocl(StringTable.ains(1114685614));
+        queryRunner.SetSql(StringTable.ains(1114685614));
         newtable = null;
-        if (queryRunner.aocl(procName, ref newtable, true) > 0)
+        if (queryRunner.Query(procName, ref newtable, true) > 0)
         {
             return;
         }
         foreach (DataRow row in newtable.Rows)
         {
-            code = ValueConverter.awcr(row[StringTable.ains(1114681232)]);
-            ValueConverter.awcr(row[StringTable.ains(1114685635)]);
-            type = ValueConverter.awcr(row[StringTable.ains(1114687429)]);
-            name = ValueConverter.awcr(row[StringTable.ains(1114680661)]);
-            parentCode = ValueConverter.awcr(row[StringTable.ains(1114681173)]);
+            code = ValueConverter.ToText(row[StringTable.ains(1114681232)]);
+            ValueConverter.ToText(row[StringTable.ains(1114685635)]);
+            type = ValueConverter.ToText(row[StringTable.ains(1114687429)]);
+            name = ValueConverter.ToText(row[StringTable.ains(1114680661)]);
+            parentCode = ValueConverter.ToText(row[StringTable.ains(1114681173)]);
             tree.AppendNode(new object[] { code, name, type, parentCode }, parentNode);
         }
         newtable = null;
@@ -355,20 +355,20 @@ public sealed class ItemBrowserForm : XtraForm
         {
             command = StringTable.ains(1114688733);
         }
-        queryRunner.aocl(command);
-        queryRunner.aocl(StringTable.ains(1114688651), userType);
+        queryRunner.SetSql(command);
+        queryRunner.AddParameter(StringTable.ains(1114688651), userType);
         newtable = null;
-        if (queryRunner.aocl(procName, ref newtable, true) > 0)
+        if (queryRunner.Query(procName, ref newtable, true) > 0)
         {
             return;
         }
         foreach (DataRow row in newtable.Rows)
         {
-            code = ValueConverter.awcr(row[StringTable.ains(1114681232)]);
-            ValueConverter.awcr(row[StringTable.ains(1114685635)]);
-            type = ValueConverter.awcr(row[StringTable.ains(1114687429)]);
-            name = ValueConverter.awcr(row[StringTable.ains(1114680661)]);
-            parentCode = ValueConverter.awcr(row[StringTable.ains(1114681173)]);
+            code = ValueConverter.ToText(row[StringTable.ains(1114681232)]);
+            ValueConverter.ToText(row[StringTable.ains(1114685635)]);
+            type = ValueConverter.ToText(row[StringTable.ains(1114687429)]);
+            name = ValueConverter.ToText(row[StringTable.ains(1114680661)]);
+            parentCode = ValueConverter.ToText(row[StringTable.ains(1114681173)]);
             tree.AppendNode(new object[] { code, name, type, parentCode }, parentNode);
         }
         newtable = null;
@@ -379,9 +379,9 @@ public sealed class ItemBrowserForm : XtraForm
     {
         // Runs after each add, edit or delete so that other screens read the changed users and
         // groups.
-        CacheRefresher refresher = CacheRefresher.ijc();
-        refresher.ije();
-        refresher.aurl();
+        CacheRefresher refresher = CacheRefresher.GetInstance();
+        refresher.Invalidate();
+        refresher.Invalidate();
     }
 
     /// <summary>
@@ -394,7 +394,7 @@ public sealed class ItemBrowserForm : XtraForm
         String permission;
         // The add right is checked before anything else; permission receives the value handed on
         // to the edit form.
-        bool haright = permissionChecker.hel(StringTable.ains(1114681446), PermissionChecker.AccessLevel.TPM_Add, true, out permission);
+        bool haright = permissionChecker.CheckPermission(StringTable.ains(1114681446), PermissionChecker.AccessLevel.TPM_Add, true, out permission);
         if (!(haright))
             return;
 
@@ -442,7 +442,7 @@ public sealed class ItemBrowserForm : XtraForm
     {
         String permission = String.Empty;
         // When AppSettings.aomy is set the edit check is skipped and permission stays empty.
-        if (!AppSettings.aomy && !permissionChecker.hel(StringTable.ains(1114681446), PermissionChecker.AccessLevel.TPM_Edit, true, out permission))
+        if (!AppSettings.aomy && !permissionChecker.CheckPermission(StringTable.ains(1114681446), PermissionChecker.AccessLevel.TPM_Edit, true, out permission))
             return;
 
         String selectedCode = String.Empty;
@@ -460,13 +460,13 @@ public sealed class ItemBrowserForm : XtraForm
         }
         catch (Exception)
         {
-            MessageBox.Show(StringTable.ains(1114685906), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.ains(1114685906), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
         if (selectedCode.Equals(String.Empty))
         {
-            MessageBox.Show(StringTable.ains(1114685906), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.ains(1114685906), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
@@ -512,7 +512,7 @@ public sealed class ItemBrowserForm : XtraForm
     private void btnDelete_Click(Object sender, EventArgs e)
     {
         String permission;
-        bool haright = permissionChecker.hel(StringTable.ains(1114681446), PermissionChecker.AccessLevel.TPM_Delete, true, out permission);
+        bool haright = permissionChecker.CheckPermission(StringTable.ains(1114681446), PermissionChecker.AccessLevel.TPM_Delete, true, out permission);
         if (!(haright))
             return;
 
@@ -525,24 +525,24 @@ public sealed class ItemBrowserForm : XtraForm
         }
         catch (Exception)
         {
-            MessageBox.Show(StringTable.ains(1114685906), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.ains(1114685906), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
         if (code.Equals(String.Empty))
         {
-            MessageBox.Show(StringTable.ains(1114685906), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.ains(1114685906), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
         // When this check returns true the entry is still in use and deletion is refused before
         // any confirmation is asked.
         if (journalWriter.QueryFirstFlag(code))
         {
-            MessageBox.Show(StringTable.ains(1114685943), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.ains(1114685943), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
-        if (MessageBox.Show(String.Format(StringTable.ains(1114685836), code), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+        if (MessageBox.Show(String.Format(StringTable.ains(1114685836), code), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             // Moving the remembered focus to the previous sibling lets the reload land next to the
             // removed entry; the first child keeps the old node, which will not be found again.
@@ -555,24 +555,24 @@ public sealed class ItemBrowserForm : XtraForm
             // written together by the final call.
             RecordWriter3 writer = new RecordWriter3();
             String errorMessage = String.Empty;
-            writer.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1114681084));
-            writer.ojc(StringTable.ains(1114685635), StringTable.ains(1114673589), code, String.Empty);
-            writer.ojf();
-            writer.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1114681084));
-            writer.ojc(StringTable.ains(1114681232), StringTable.ains(1114673589), code, String.Empty);
-            writer.ojf();
+            writer.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1114681084));
+            writer.AddWhere(StringTable.ains(1114685635), StringTable.ains(1114673589), code, String.Empty);
+            writer.EndCommand();
+            writer.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1114681084));
+            writer.AddWhere(StringTable.ains(1114681232), StringTable.ains(1114673589), code, String.Empty);
+            writer.EndCommand();
             // Zero means the batch was written; only then is the deletion logged, the tree
             // reloaded and the cache refreshed.
-            if (writer.ojc(out errorMessage) == 0)
+            if (writer.Execute(out errorMessage) == 0)
             {
-                NoOpHelper.aayf(NoOpHelper.AuditAction3.Delete, String.Empty, StringTable.ains(1114689112), String.Empty, String.Empty, code, NoOpHelper.AuditSource.Central, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, permission);
+                NoOpHelper.WriteAudit(NoOpHelper.AuditAction3.Delete, String.Empty, StringTable.ains(1114689112), String.Empty, String.Empty, code, NoOpHelper.AuditSource.Central, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, permission);
                 RefreshTree();
                 RefreshCache();
             }
             else
             {
                 // On failure nothing is logged and the tree is left as it was.
-                MessageBox.Show(String.Format(StringTable.ains(1114689102), errorMessage), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(String.Format(StringTable.ains(1114689102), errorMessage), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
     }
@@ -587,17 +587,17 @@ public sealed class ItemBrowserForm : XtraForm
 
     private void tabControl_Enter(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artl);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText36);
     }
 
     private void treeList_Enter(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artl);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText36);
     }
 
     private void ItemBrowserForm_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
     {
-        ValueConverter.aope(String.Empty);
+        ValueConverter.ShowStatus(String.Empty);
     }
 
     /// <summary>

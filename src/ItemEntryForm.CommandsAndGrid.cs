@@ -11,14 +11,14 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
 {
     private void LoadDetailRows(string documentId, ref RecordWriter3 writer)
     {
-        queryRunner.aocl(StringTable.ains(1115378026));
-        queryRunner.aocl(StringTable.ains(1114698231), documentId);
+        queryRunner.SetSql(StringTable.ains(1115378026));
+        queryRunner.AddParameter(StringTable.ains(1114698231), documentId);
 
         DataTable haveRecord = null;
 
         // A positive return from this call ends the method before any row is read, so nothing is
         // written for this document.
-        if( queryRunner.aocl(this.detailKey, ref haveRecord, true) > 0 ) {
+        if( queryRunner.Query(this.detailKey, ref haveRecord, true) > 0 ) {
             return;
         }
 
@@ -29,7 +29,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
 
         foreach (DataRow dr in haveRecord.Rows)
         {
-            string paymentId = ValueConverter.awcr(dr[StringTable.ains(1114644440)]);
+            string paymentId = ValueConverter.ToText(dr[StringTable.ains(1114644440)]);
 
             // The posting mode picks which pair of priceCalculator calls runs per row; a mode matching
             // neither branch skips every row without error.
@@ -37,19 +37,19 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
             {
                 // The first call receives the payment id and document id; the second reuses the
                 // same column read again plus this.previousStatus, so both must see the same row.
-                priceCalculator.ure(paymentId, documentId, ValueConverter.awcr(dr[StringTable.ains(1115295113)]),
-                           ValueConverter.awcr(dr[StringTable.ains(1114663214)]), ref writer);
+                priceCalculator.ure(paymentId, documentId, ValueConverter.ToText(dr[StringTable.ains(1115295113)]),
+                           ValueConverter.ToText(dr[StringTable.ains(1114663214)]), ref writer);
 
-                priceCalculator.urd( ValueConverter.awcr(dr[StringTable.ains(1114663214)]),
-                          this.previousStatus, ValueConverter.awcr(dr[StringTable.ains(1114663403)]),
-                          ValueConverter.awct(dr[StringTable.ains(1114679962)]), ValueConverter.awct(dr[StringTable.ains(1114959212)]), ValueConverter.awcr(dr[StringTable.ains(1114682231)]), true, ref writer);
+                priceCalculator.PostBalance( ValueConverter.ToText(dr[StringTable.ains(1114663214)]),
+                          this.previousStatus, ValueConverter.ToText(dr[StringTable.ains(1114663403)]),
+                          ValueConverter.ToDecimal(dr[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(dr[StringTable.ains(1114959212)]), ValueConverter.ToText(dr[StringTable.ains(1114682231)]), true, ref writer);
             }
             else if (AppSettings.aoop == AppSettings.PostingMode.ajm)
             {
                 // This mode posts each row through a single call that reads the payment id column
                 // directly instead of the local paymentId.
-                priceCalculator.urg(ValueConverter.awcr(dr[StringTable.ains(1114644440)]), ValueConverter.awcr(dr[StringTable.ains(1114684745)]), ValueConverter.awcr(dr[StringTable.ains(1115378684)]),
-                         ValueConverter.awcr(dr[StringTable.ains(1115140411)]), ValueConverter.awcr(dr[StringTable.ains(1114663214)]), ValueConverter.awct(dr[StringTable.ains(1114679962)]), ValueConverter.awcr(dr[StringTable.ains(1114663403)]), ref writer);
+                priceCalculator.urg(ValueConverter.ToText(dr[StringTable.ains(1114644440)]), ValueConverter.ToText(dr[StringTable.ains(1114684745)]), ValueConverter.ToText(dr[StringTable.ains(1115378684)]),
+                         ValueConverter.ToText(dr[StringTable.ains(1115140411)]), ValueConverter.ToText(dr[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(dr[StringTable.ains(1114679962)]), ValueConverter.ToText(dr[StringTable.ains(1114663403)]), ref writer);
             }
         }
         haveRecord = null;
@@ -59,7 +59,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
     {
         // awce and aope bracket the save; keep any new work between them so it runs inside the
         // same pair.
-        ValueConverter.awce();
+        ValueConverter.HideProgress();
 
         string message = string.Empty;
 
@@ -67,18 +67,18 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
         // from this handler.
         SaveRecord(true, out message);
 
-        ValueConverter.aope();
+        ValueConverter.SetActivity();
     }
 
     private void OnSaveClick(object sender, EventArgs e)
     {
-        if(!permissions.hel(StringTable.ains(1115378751), PermissionChecker.AccessLevel.fx, true, out approvalReference))
+        if(!permissions.CheckPermission(StringTable.ains(1115378751), PermissionChecker.AccessLevel.fx, true, out approvalReference))
             return;
 
         // A form already in either of these edit modes refuses to start a new entry and shows the
         // current code instead.
         if( mode == ValueConverter.EditMode.Edit || mode == ValueConverter.EditMode.New ) {
-            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1114701672), codeEdit.EditValue), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Question);
+            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1114701672), codeEdit.EditValue), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Question);
             return;
         }
 
@@ -92,11 +92,11 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
 
     private void OnSaveDocumentClick(object sender, EventArgs e)
     {
-            ValueConverter.awce();
+            ValueConverter.HideProgress();
             
             SaveEntry(true);
             
-            ValueConverter.aope();
+            ValueConverter.SetActivity();
     }
 
     private void OnCloseClick(object sender, EventArgs e)
@@ -138,7 +138,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
             return;
         }
 
-        if (System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1114641592), id), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == DialogResult.Yes)
+        if (System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1114641592), id), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == DialogResult.Yes)
         {
             // After DeleteRow the same handle now refers to the next row, which is selected so the
             // user stays in place.
@@ -152,7 +152,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
 
             // The grid's table is passed to awcj after the delete and before the totals are
             // recalculated.
-            ValueConverter.awcj((DataTable)this.entryGrid.DataSource );
+            ValueConverter.RenumberRows((DataTable)this.entryGrid.DataSource );
 
             this.RecalculateTotals();
         }
@@ -207,14 +207,14 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
 
         if (stockBarcodeId.Equals(string.Empty))
         {
-            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115377273)), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115377273)), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             return;
         }
 
         // Lines with this unit id are rejected before the dialog opens.
         if (unitId.Equals(StringTable.ains(1114674954)))
         {
-            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115377172)), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115377172)), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             return;
         }
 
@@ -229,7 +229,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
         uForm.ShowDialog();
 
         // Only when the dialog reports a change does the form go back to edit mode.
-        if( uForm.avsh())
+        if( uForm.HasChanges())
         {
             this.SwitchToEditMode();    
         }
@@ -388,7 +388,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
 
             // count starts from the number of rows in itemsTable and is bumped once below, giving this
             // line the next index.
-            count = ValueConverter.awci(itemsTable);
+            count = ValueConverter.GetMaxLineNumber(itemsTable);
 
             decimal knewVatRate = decimal.One;
 
@@ -408,9 +408,9 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
             stdCost = System.Math.Round(stdCost, AppSettings.aohd );
 
             // check discount
-            discountMax = priceCalculator.ure(stdCost, vat, vId);
+            discountMax = priceCalculator.CalculateDiscountAmount(stdCost, vat, vId);
 
-            decimal keyVatRate = priceCalculator.urd(skuId, barcode, decimal.One);
+            decimal keyVatRate = priceCalculator.ConvertToBaseQuantity(skuId, barcode, decimal.One);
 
             string skuLine = string.Empty;
 
@@ -501,7 +501,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
 
                 // The limit is recalculated from the new total so it never lags behind a price,
                 // quantity or discount change.
-                decimal newDis = priceCalculator.ure(discountPrice, rate, vCode);
+                decimal newDis = priceCalculator.CalculateDiscountAmount(discountPrice, rate, vCode);
 
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), newDis);
             }
@@ -530,7 +530,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 string vCode = this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)).ToString();
                 decimal rate = System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
 
-                decimal newDis = priceCalculator.ure(discountPrice, rate, vCode);
+                decimal newDis = priceCalculator.CalculateDiscountAmount(discountPrice, rate, vCode);
 
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), newDis);
             }
@@ -560,7 +560,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 string vCode = this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)).ToString();
                 decimal rate = System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
 
-                decimal newDis = priceCalculator.ure(discountPrice, rate, vCode);
+                decimal newDis = priceCalculator.CalculateDiscountAmount(discountPrice, rate, vCode);
 
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), newDis);
 
@@ -579,7 +579,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 decimal discountAmount = System.Math.Abs(System.Convert.ToDecimal(val));
                 string vCode = this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)).ToString();
 
-                decimal newDis = priceCalculator.ure(lineTotal, discountAmount, vCode);
+                decimal newDis = priceCalculator.CalculateDiscountAmount(lineTotal, discountAmount, vCode);
 
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), newDis);
 
@@ -739,7 +739,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
         {
             object suInId = this.codeEdit.EditValue;
 
-            System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1114701815), suInId), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.YesNoCancel, System.Windows.Forms.MessageBoxIcon.Question);
+            System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1114701815), suInId), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.YesNoCancel, System.Windows.Forms.MessageBoxIcon.Question);
             if (dialogResult == System.Windows.Forms.DialogResult.Yes)
             {
                 string ac = string.Empty;
@@ -766,6 +766,6 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
         appData.SaveHistory(documentNo, historyKey, false, string.Empty, string.Empty);
 
         
-        ValueConverter.aope( UiHelper.arsr);
+        ValueConverter.ShowStatus( UiHelper.EmptyText);
     }
 }

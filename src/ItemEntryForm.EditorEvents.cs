@@ -20,15 +20,15 @@ public sealed partial class ItemEntryForm : XtraForm
 		}
 		if (table.Rows.Count > 0)
 		{
-			MessageBox.Show(StringTable.ains(1115381301), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(StringTable.ains(1115381301), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			return;
 		}
 		ItemPicker picker = new ItemPicker();
-		if (picker.awdn() == (int)DialogResult.OK)
+		if (picker.Run() == (int)DialogResult.OK)
 		{
 			this.appData.SetupLookUpFiltered(this.accountEdit, StringTable.ains(1114698946));
-			this.accountEdit.EditValue = picker.apau();
-			this.modeCombo.EditValue = this.appData.GetFirstDisplayName(Convert.ToString(picker.apau()));
+			this.accountEdit.EditValue = picker.GetSelectedCode();
+			this.modeCombo.EditValue = this.appData.GetFirstDisplayName(Convert.ToString(picker.GetSelectedCode()));
 			return;
 		}
 		this.accountEdit.EditValue = string.Empty;
@@ -207,32 +207,32 @@ public sealed partial class ItemEntryForm : XtraForm
 
 	private void ShowHelpOverview(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.arsv);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText20);
 	}
 
 	private void ShowHelpDetail(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.arsw);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText21);
 	}
 
 	private void ShowHelpRates(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.LocalizedText22);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText22);
 	}
 
 	private void ShowHelpCodes(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.arty);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText49);
 	}
 
 	private void ShowHelpPeriod(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.LocalizedText24);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText24);
 	}
 
 	private void ShowHelpSummary(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.arta);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText25);
 	}
 
 	/// <summary>
@@ -241,7 +241,7 @@ public sealed partial class ItemEntryForm : XtraForm
 	/// </summary>
 	private void ShowHelpAndDisablePreview(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artb);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText26);
 		base.KeyPreview = false;
 	}
 
@@ -252,139 +252,139 @@ public sealed partial class ItemEntryForm : XtraForm
 
 	private void ShowHelpNotes(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artc);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText27);
 	}
 
 	private void ShowHelpFactors(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artd);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText28);
 	}
 
 	private void ShowHelpModes(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.arte);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText29);
 	}
 
 	private void DisablePreviewAndShowHelp(object sender, EventArgs e)
 	{
 		base.KeyPreview = false;
-		ValueConverter.aope(UiHelper.arth);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText32);
 	}
 
 	private void ShowHelpAmounts(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artp);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText40);
 	}
 
 	private void ShowHelpTotals(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.LocalizedText41);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText41);
 	}
 
 	private void ShowHelpFooter(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artr);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText42);
 	}
 
 	private void ShowHelpAndRefresh(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.arts);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText43);
 		this.EditNote(sender, e);
 	}
 
 	private void ShowHelpLines(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artu);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText45);
 	}
 
 	private void ShowHelpHeader(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artx);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText48);
 	}
 
 	private void ShowHelpRemarks(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artt);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText44);
 	}
 
 	private void ShowHelpSettings(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artz);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText50);
 	}
 
 	private void ShowHelpLimits(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artz);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText50);
 	}
 
 	private void ShowHelpOptions(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artz);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText50);
 	}
 
 	private void ShowHelpTax(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artz);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText50);
 	}
 
 	private void ShowHelpRounding(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artz);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText50);
 	}
 
 	private void ClearHelpText(object sender, EventArgs e)
 	{
-		ValueConverter.aope(string.Empty);
+		ValueConverter.ShowStatus(string.Empty);
 	}
 
 	private void ClearHelpPeriod(object sender, EventArgs e)
 	{
-		ValueConverter.aope(string.Empty);
+		ValueConverter.ShowStatus(string.Empty);
 	}
 
 	private void ClearHelpSummary(object sender, EventArgs e)
 	{
-		ValueConverter.aope(string.Empty);
+		ValueConverter.ShowStatus(string.Empty);
 	}
 
 	private void ClearHelpNotes(object sender, EventArgs e)
 	{
-		ValueConverter.aope(string.Empty);
+		ValueConverter.ShowStatus(string.Empty);
 	}
 
 	private void ClearHelpFooter(object sender, EventArgs e)
 	{
-		ValueConverter.aope(string.Empty);
+		ValueConverter.ShowStatus(string.Empty);
 	}
 
 	private void ShowHelpTotalsAlt(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artp);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText40);
 	}
 
 	private void ShowHelpLinesAlt(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artu);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText45);
 	}
 
 	private void ShowHelpHeaderAlt(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artv);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText46);
 	}
 
 	private void ShowHelpRemarksAlt(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artw);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText47);
 	}
 
 	private void ShowHelpDetailAlt(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artx);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText48);
 	}
 
 	private void ShowHelpDetailSecond(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artx);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText48);
 	}
 
 	private void EditGroupFilter(object sender, EventArgs e)
@@ -556,7 +556,7 @@ public sealed partial class ItemEntryForm : XtraForm
 			// error state set below.
 			SendKeys.Send(StringTable.ains(1114641750));
 			SendKeys.Send(StringTable.ains(1114641750));
-			e.ErrorText = UiHelper.arsc;
+			e.ErrorText = UiHelper.LocalizedText02;
 			// A null value together with Valid = false keeps the cell editor open and shows the
 			// error text.
 			e.Value = null;
@@ -604,15 +604,15 @@ public sealed partial class ItemEntryForm : XtraForm
 		if (fieldName.Equals(StringTable.ains(1114663655)))
 		{
 			newValue = e.Value.ToString();
-			amount = this.priceCalculator.urd(code, unit, newValue, factor);
+			amount = this.priceCalculator.GetCostPrice(code, unit, newValue, factor);
 			amount = Math.Round(amount, AppSettings.aohd);
 			this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), amount);
 			decimal price = Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
 			decimal rate = Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
 			string rateType = Convert.ToString(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)));
-			decimal total = this.priceCalculator.ure(price, rate, rateType);
+			decimal total = this.priceCalculator.CalculateDiscountAmount(price, rate, rateType);
 			this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), total);
-			decimal baseAmount = this.priceCalculator.urd(code, newValue, decimal.One);
+			decimal baseAmount = this.priceCalculator.ConvertToBaseQuantity(code, newValue, decimal.One);
 			this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), baseAmount);
 		}
 	}
@@ -744,12 +744,12 @@ public sealed partial class ItemEntryForm : XtraForm
 		foreach (DataRow row in table.Rows)
 		{
 			row.BeginEdit();
-			string code = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
-			string unit = ValueConverter.awcr(row[StringTable.ains(1115346733)]);
-			rateType = ValueConverter.awcr(row[StringTable.ains(1114887174)]);
+			string code = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
+			string unit = ValueConverter.ToText(row[StringTable.ains(1115346733)]);
+			rateType = ValueConverter.ToText(row[StringTable.ains(1114887174)]);
 			if (this.discountTypeEdit.Text.Equals(StringTable.ains(1115022791)))
 			{
-				decimal price = ValueConverter.awct(row[StringTable.ains(1114637804)]);
+				decimal price = ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]);
 				decimal total = default(decimal);
 				// A line with no unit takes its rate from calcBasis: from the item, from the
 				// stored balance and costCenter, from the progressiveEdit text, or from application defaults.
@@ -758,33 +758,33 @@ public sealed partial class ItemEntryForm : XtraForm
 				{
 					if (this.calcBasis.Equals(StringTable.ains(1114680445)))
 					{
-						rate = this.priceCalculator.urd(code, out rateType);
-						total = this.priceCalculator.ure(price, rate, rateType);
+						rate = this.priceCalculator.CalculateCommission(code, out rateType);
+						total = this.priceCalculator.CalculateDiscountAmount(price, rate, rateType);
 					}
 					else if (this.calcBasis.Equals(StringTable.ains(1114674242)))
 					{
 						rate = this.balance;
 						rateType = this.costCenter;
-						total = this.priceCalculator.ure(price, rate, rateType);
+						total = this.priceCalculator.CalculateDiscountAmount(price, rate, rateType);
 					}
 					else if (this.calcBasis.Equals(StringTable.ains(1114674298)))
 					{
 						string sourceType;
 						rate = this.priceCalculator.ure(this.progressiveEdit.Text, out sourceType);
 						rateType = sourceType;
-						total = this.priceCalculator.ure(price, rate, rateType);
+						total = this.priceCalculator.CalculateDiscountAmount(price, rate, rateType);
 					}
 					else
 					{
 						rate = AppSettings.aoho;
 						rateType = AppSettings.aomh;
-						total = this.priceCalculator.ure(price, rate, rateType);
+						total = this.priceCalculator.CalculateDiscountAmount(price, rate, rateType);
 					}
 				}
 				else
 				{
 					rate = this.priceCalculator.urd(code, unit, out rateType);
-					total = this.priceCalculator.ure(price, rate, rateType);
+					total = this.priceCalculator.CalculateDiscountAmount(price, rate, rateType);
 				}
 				row[StringTable.ains(1114760759)] = rate;
 				row[StringTable.ains(1114833634)] = total;
@@ -806,7 +806,7 @@ public sealed partial class ItemEntryForm : XtraForm
 			}
 			// Any status other than the one tested is overwritten. Every line touched here is
 			// therefore marked, except lines already in that state.
-			if (!ValueConverter.awcr(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+			if (!ValueConverter.ToText(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
 			{
 				row[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
 			}
@@ -844,7 +844,7 @@ public sealed partial class ItemEntryForm : XtraForm
 		}
 		if (table.Rows.Count > 0)
 		{
-			MessageBox.Show(StringTable.ains(1115381301), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(StringTable.ains(1115381301), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			this.accountEdit.EditValue = this.akpo;
 			e.Cancel = true;
 			return;
@@ -945,14 +945,14 @@ public sealed partial class ItemEntryForm : XtraForm
 			{
 			}
 			AmountDialog dialog = new AmountDialog();
-			dialog.lwy(rateType);
-			dialog.lwy(rate);
-			dialog.lwq = true;
-			if (dialog.autq() == 1)
+			dialog.SetText(rateType);
+			dialog.SetAmount(rate);
+			dialog.AllowNoteEdit = true;
+			if (dialog.ShowAndGetResult() == 1)
 			{
-				rateType = dialog.lwy();
-				rate = dialog.auto();
-				decimal value = this.priceCalculator.ure(price, rate, rateType);
+				rateType = dialog.GetText();
+				rate = dialog.GetAmount();
+				decimal value = this.priceCalculator.CalculateDiscountAmount(price, rate, rateType);
 				this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114887174), rateType);
 				this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114760759), rate);
 				this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372079), rate);
@@ -970,12 +970,12 @@ public sealed partial class ItemEntryForm : XtraForm
 	{
 		decimal rate = Convert.ToDecimal(this.discountRateEdit.EditValue);
 		AmountDialog dialog = new AmountDialog();
-		dialog.lwy(this.costCenter);
-		dialog.lwy(rate);
-		if (dialog.autq() == 1)
+		dialog.SetText(this.costCenter);
+		dialog.SetAmount(rate);
+		if (dialog.ShowAndGetResult() == 1)
 		{
-			this.costCenter = dialog.lwy();
-			this.discountRateEdit.EditValue = dialog.auto();
+			this.costCenter = dialog.GetText();
+			this.discountRateEdit.EditValue = dialog.GetAmount();
 			this.ApplyFactorAbs(null, null);
 		}
 	}

@@ -48,13 +48,13 @@ public sealed partial class ItemEntryForm : XtraForm
     {
       // Only lines whose type column equals this one value are checked. Every other line is
       // skipped and can never cause a mismatch.
-      if (((object) ValueConverter.awcr(dataRow[StringTable.ains(1114769599)])).Equals((object) StringTable.ains(1114675194)))
+      if (((object) ValueConverter.ToText(dataRow[StringTable.ains(1114769599)])).Equals((object) StringTable.ains(1114675194)))
       {
-        int num8 = ValueConverter.awcu(dataRow[StringTable.ains(1114698715)]);
-        str2 = ValueConverter.awcr(dataRow[StringTable.ains(1114663675)]);
-        string str3 = ValueConverter.awcr(dataRow[StringTable.ains(1114663655)]);
-        num4 = this.CountRowsByCode(ValueConverter.awcr(dataRow[StringTable.ains(1114679833)]));
-        num5 = ValueConverter.awct(dataRow[StringTable.ains(1115372093)]);
+        int num8 = ValueConverter.ToInt(dataRow[StringTable.ains(1114698715)]);
+        str2 = ValueConverter.ToText(dataRow[StringTable.ains(1114663675)]);
+        string str3 = ValueConverter.ToText(dataRow[StringTable.ains(1114663655)]);
+        num4 = this.CountRowsByCode(ValueConverter.ToText(dataRow[StringTable.ains(1114679833)]));
+        num5 = ValueConverter.ToDecimal(dataRow[StringTable.ains(1115372093)]);
         // The expected count is the quantity times the factor. For example, quantity 3 and factor
         // 2 require exactly 6 detail rows with the same code. Convert.ToInt32 rounds a fractional
         // factor to the nearest even integer, so 2.5 counts as 2.
@@ -62,7 +62,7 @@ public sealed partial class ItemEntryForm : XtraForm
         {
           // Each mismatching line adds one entry to the message, so the dialog lists every failing
           // line, not just the first.
-          str1 += StringTable.ains(1114928185) + str2 + StringTable.ains(1114670877) + ValueConverter.awcr(dataRow[StringTable.ains(1114645252)]) + StringTable.ains(1115375216);
+          str1 += StringTable.ains(1114928185) + str2 + StringTable.ains(1114670877) + ValueConverter.ToText(dataRow[StringTable.ains(1114645252)]) + StringTable.ains(1115375216);
           ++num1;
         }
       }
@@ -74,7 +74,7 @@ public sealed partial class ItemEntryForm : XtraForm
     {
       // A silent refresh still returns 1 on a mismatch. Only the dialog is suppressed.
       if (!this.suppressBrowserRefresh)
-        MessageBox.Show(str1, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+        MessageBox.Show(str1, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
       num3 = 1;
     }
     return num3;
@@ -89,7 +89,7 @@ public sealed partial class ItemEntryForm : XtraForm
     int num = 0;
     foreach (DataRow dataRow in (InternalDataCollectionBase) this.taxDetailTable.Rows)
     {
-      if (((object) ValueConverter.awcr(dataRow[StringTable.ains(1114679833)])).Equals((object) code))
+      if (((object) ValueConverter.ToText(dataRow[StringTable.ains(1114679833)])).Equals((object) code))
         ++num;
     }
     return num;
@@ -105,19 +105,19 @@ public sealed partial class ItemEntryForm : XtraForm
     string lineKey = string.Empty;
     sql = StringTable.ains(1115378221);
     DataTable table = (DataTable) null;
-    writer.ojc(RecordWriter3.BatchAction.Query);
-    writer.ojc(sql);
-    writer.ojd(StringTable.ains(1115378400), (object) entryNo);
+    writer.Begin(RecordWriter3.BatchAction.Query);
+    writer.SetSql(sql);
+    writer.SetValue(StringTable.ains(1115378400), (object) entryNo);
     // A nonzero result from the query is treated as failure, and nothing is queued for any row.
-    if (writer.ojc(ref table) > 0)
+    if (writer.Run(ref table) > 0)
       return;
     foreach (DataRow dataRow in (InternalDataCollectionBase) table.Rows)
     {
-      lineKey = ValueConverter.awcr(dataRow[StringTable.ains(1115342924)]);
-      string str = ValueConverter.awcr(dataRow[StringTable.ains(1114679833)]);
+      lineKey = ValueConverter.ToText(dataRow[StringTable.ains(1115342924)]);
+      string str = ValueConverter.ToText(dataRow[StringTable.ains(1114679833)]);
       // The key is the line key, a separator and the code. Both parts must match how the rows were
       // keyed when they were first posted.
-      this.priceCalculator.ure(lineKey + StringTable.ains(1114678098) + str, ValueConverter.awcr(dataRow[StringTable.ains(1114679816)]), ValueConverter.awcr(dataRow[StringTable.ains(1115346733)]), ValueConverter.awcr(dataRow[StringTable.ains(1114663675)]), ref writer);
+      this.priceCalculator.ure(lineKey + StringTable.ains(1114678098) + str, ValueConverter.ToText(dataRow[StringTable.ains(1114679816)]), ValueConverter.ToText(dataRow[StringTable.ains(1115346733)]), ValueConverter.ToText(dataRow[StringTable.ains(1114663675)]), ref writer);
     }
   }
 
@@ -136,10 +136,10 @@ public sealed partial class ItemEntryForm : XtraForm
     {
       foreach (DataRow dataRow in (InternalDataCollectionBase) this.taxDetailTable.Rows)
       {
-        lineKey = ValueConverter.awcr(dataRow[StringTable.ains(1115342924)]);
-        writer.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1114959092));
-        writer.ojc(StringTable.ains(1114958470), StringTable.ains(1114673589), (object) lineKey, StringTable.ains(1114674021));
-        writer.ojf();
+        lineKey = ValueConverter.ToText(dataRow[StringTable.ains(1115342924)]);
+        writer.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1114959092));
+        writer.AddWhere(StringTable.ains(1114958470), StringTable.ains(1114673589), (object) lineKey, StringTable.ains(1114674021));
+        writer.EndCommand();
       }
     }
     // When editing, the entry's previous postings are first passed through PostTaxRows and uri
@@ -156,24 +156,24 @@ public sealed partial class ItemEntryForm : XtraForm
       // The code comes from the edit box for every row, not from documentNo, so a renamed entry
       // posts its new lines under the new code.
       code = ((string) this.codeEdit.Text).Trim();
-      lineKey = ValueConverter.awcr(dataRow[StringTable.ains(1115342924)]);
+      lineKey = ValueConverter.ToText(dataRow[StringTable.ains(1115342924)]);
       // Rows with this flag get an item key made of the entry code plus the row code, so the key
       // is unique per entry. Other rows use the row code alone.
-      if (ValueConverter.awcr(dataRow[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+      if (ValueConverter.ToText(dataRow[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
       {
-        itemKey = code + ValueConverter.awcr(dataRow[StringTable.ains(1114679833)]);
-        this.priceCalculator.urd(lineKey, ValueConverter.awcr(dataRow[StringTable.ains(1114663675)]), itemKey, (string) null, ValueConverter.awcr(dataRow[StringTable.ains(1115346733)]), code, this.screenCode, StringTable.ains(1114674978), ref writer);
+        itemKey = code + ValueConverter.ToText(dataRow[StringTable.ains(1114679833)]);
+        this.priceCalculator.urd(lineKey, ValueConverter.ToText(dataRow[StringTable.ains(1114663675)]), itemKey, (string) null, ValueConverter.ToText(dataRow[StringTable.ains(1115346733)]), code, this.screenCode, StringTable.ains(1114674978), ref writer);
         // The second call runs only when the AppSettings.aoop setting is 0. It takes the account
         // from accountCombo, while the other branch takes it from progressiveEdit.
         if ((int) AppSettings.aoop == 0)
-          this.priceCalculator.urd(itemKey, code, ValueConverter.awcr(dataRow[StringTable.ains(1115346733)]), this.screenCode, ((object) this.accountCombo.EditValue).ToString(), ValueConverter.awcr(dataRow[StringTable.ains(1114663675)]), lineKey, ValueConverter.awct(dataRow[StringTable.ains(1114663786)]), ref writer);
+          this.priceCalculator.urd(itemKey, code, ValueConverter.ToText(dataRow[StringTable.ains(1115346733)]), this.screenCode, ((object) this.accountCombo.EditValue).ToString(), ValueConverter.ToText(dataRow[StringTable.ains(1114663675)]), lineKey, ValueConverter.ToDecimal(dataRow[StringTable.ains(1114663786)]), ref writer);
       }
       else
       {
-        itemKey = ValueConverter.awcr(dataRow[StringTable.ains(1114679833)]);
-        this.priceCalculator.urd(lineKey, ValueConverter.awcr(dataRow[StringTable.ains(1114663675)]), itemKey, (string) null, ValueConverter.awcr(dataRow[StringTable.ains(1115346733)]), code, this.screenCode, StringTable.ains(1114674978), ref writer);
+        itemKey = ValueConverter.ToText(dataRow[StringTable.ains(1114679833)]);
+        this.priceCalculator.urd(lineKey, ValueConverter.ToText(dataRow[StringTable.ains(1114663675)]), itemKey, (string) null, ValueConverter.ToText(dataRow[StringTable.ains(1115346733)]), code, this.screenCode, StringTable.ains(1114674978), ref writer);
         if ((int) AppSettings.aoop == 0)
-          this.priceCalculator.urd(itemKey, code, ValueConverter.awcr(dataRow[StringTable.ains(1115346733)]), this.screenCode, ((object) this.progressiveEdit.EditValue).ToString(), ValueConverter.awcr(dataRow[StringTable.ains(1114663675)]), lineKey, ValueConverter.awct(dataRow[StringTable.ains(1114663786)]), ref writer);
+          this.priceCalculator.urd(itemKey, code, ValueConverter.ToText(dataRow[StringTable.ains(1115346733)]), this.screenCode, ((object) this.progressiveEdit.EditValue).ToString(), ValueConverter.ToText(dataRow[StringTable.ains(1114663675)]), lineKey, ValueConverter.ToDecimal(dataRow[StringTable.ains(1114663786)]), ref writer);
       }
     }
   }
@@ -235,18 +235,18 @@ public sealed partial class ItemEntryForm : XtraForm
     // matches the Math.Round calls below.
     sql = StringTable.ains(1115375323) + amountColumn + StringTable.ains(1115375444) + AppSettings.aohd.ToString() + StringTable.ains(1115375503) + account + StringTable.ains(1115374798) + amountColumn;
     DataTable table = (DataTable) null;
-    writer.ojc(RecordWriter3.BatchAction.Query);
-    writer.ojc(sql);
-    writer.ojd(StringTable.ains(1114679816), (object) code);
+    writer.Begin(RecordWriter3.BatchAction.Query);
+    writer.SetSql(sql);
+    writer.SetValue(StringTable.ains(1114679816), (object) code);
     // A nonzero query result skips all postings, and currentStep stays unchanged.
-    if (writer.ojc(ref table) > 0)
+    if (writer.Run(ref table) > 0)
       return;
     foreach (DataRow dataRow in (InternalDataCollectionBase) table.Rows)
     {
-      amount = ValueConverter.awct(dataRow[StringTable.ains(1114927170)]);
-      account = ValueConverter.awcr(dataRow[StringTable.ains(1114927217)]);
+      amount = ValueConverter.ToDecimal(dataRow[StringTable.ains(1114927170)]);
+      account = ValueConverter.ToText(dataRow[StringTable.ains(1114927217)]);
       if (amountKind.Equals(StringTable.ains(1115371640)))
-        account = JournalWriter3.ResolveCodeName(DocumentTypes.agad(this.screenCode));
+        account = JournalWriter3.ResolveCodeName(DocumentTypes.GetCode(this.screenCode));
       // Zero and negative amounts are never posted.
       if (amount > Decimal.Zero)
       {
@@ -255,7 +255,7 @@ public sealed partial class ItemEntryForm : XtraForm
           // The discount is subtracted only when the discount type matches and the global setting
           // also matches. It is rounded away from zero first, so with 2 decimals 0.125 becomes
           // 0.13.
-          Decimal num = Math.Round(ValueConverter.awct(dataRow[StringTable.ains(1114833634)]), AppSettings.aohd, MidpointRounding.AwayFromZero);
+          Decimal num = Math.Round(ValueConverter.ToDecimal(dataRow[StringTable.ains(1114833634)]), AppSettings.aohd, MidpointRounding.AwayFromZero);
           if (AppSettings.aonb.Equals(StringTable.ains(1114680445)))
             amount -= num;
         }
@@ -295,54 +295,54 @@ public sealed partial class ItemEntryForm : XtraForm
     code = ((string) this.codeEdit.Text).Trim();
     sql = StringTable.ains(1115378333);
     DataTable table = (DataTable) null;
-    writer.ojc(RecordWriter3.BatchAction.Query);
-    writer.ojc(sql);
-    writer.ojd(StringTable.ains(1115378521), (object) code);
-    if (writer.ojc(ref table) > 0)
+    writer.Begin(RecordWriter3.BatchAction.Query);
+    writer.SetSql(sql);
+    writer.SetValue(StringTable.ains(1115378521), (object) code);
+    if (writer.Run(ref table) > 0)
       return;
     // Stored balance keys that no longer appear in balancesTable are reversed with the negated
     // amount and then deleted.
     foreach (DataRow dataRow in (InternalDataCollectionBase) table.Rows)
     {
-      balanceKey = ValueConverter.awcr(dataRow[StringTable.ains(1115326819)]);
-      amount = ValueConverter.awct(dataRow[StringTable.ains(1115378519)]);
+      balanceKey = ValueConverter.ToText(dataRow[StringTable.ains(1115326819)]);
+      amount = ValueConverter.ToDecimal(dataRow[StringTable.ains(1115378519)]);
       entryKey = code;
-      if (ValueConverter.aopd(this.balancesTable, StringTable.ains(1115326819), balanceKey) == -1)
+      if (ValueConverter.FindRowIndex(this.balancesTable, StringTable.ains(1115326819), balanceKey) == -1)
       {
         this.reportService.WriteEntryReport(balanceKey, this.akpl, amount * Decimal.MinusOne, Decimal.Zero, ref writer);
-        writer.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1115378500));
-        writer.ojc(StringTable.ains(1115378521), StringTable.ains(1114673589), (object) entryKey, StringTable.ains(1114745452));
-        writer.ojc(StringTable.ains(1115326819), StringTable.ains(1114673589), (object) balanceKey, string.Empty);
-        writer.ojf();
+        writer.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1115378500));
+        writer.AddWhere(StringTable.ains(1115378521), StringTable.ains(1114673589), (object) entryKey, StringTable.ains(1114745452));
+        writer.AddWhere(StringTable.ains(1115326819), StringTable.ains(1114673589), (object) balanceKey, string.Empty);
+        writer.EndCommand();
       }
     }
     // Each balance key in the form is either inserted with its full amount or updated, reporting
     // only the change. For example, a stored 100 and a current 150 report +50.
     foreach (DataRow dataRow in (InternalDataCollectionBase) this.balancesTable.Rows)
     {
-      balanceKey = ValueConverter.awcr(dataRow[StringTable.ains(1115326819)]);
-      amount = ValueConverter.awct(dataRow[StringTable.ains(1115326738)]);
+      balanceKey = ValueConverter.ToText(dataRow[StringTable.ains(1115326819)]);
+      amount = ValueConverter.ToDecimal(dataRow[StringTable.ains(1115326738)]);
       entryKey = code;
       Decimal previousAmount = new Decimal();
       // previousAmount starts at zero and is only overwritten when a stored row exists.
       if (!this.HasExistingAmount(entryKey, balanceKey, ref previousAmount))
       {
         this.reportService.WriteEntryReport(balanceKey, this.akpl, amount, Decimal.Zero, ref writer);
-        writer.ojc(RecordWriter3.BatchAction.Insert, StringTable.ains(1115378500));
-        writer.ojd(StringTable.ains(1115378521), (object) entryKey);
-        writer.ojd(StringTable.ains(1115326819), (object) balanceKey);
-        writer.ojd(StringTable.ains(1115378519), (object) amount);
-        writer.ojf();
+        writer.Begin(RecordWriter3.BatchAction.Insert, StringTable.ains(1115378500));
+        writer.SetValue(StringTable.ains(1115378521), (object) entryKey);
+        writer.SetValue(StringTable.ains(1115326819), (object) balanceKey);
+        writer.SetValue(StringTable.ains(1115378519), (object) amount);
+        writer.EndCommand();
       }
       else
       {
         Decimal difference = amount - previousAmount;
         this.reportService.WriteEntryReport(balanceKey, this.akpl, difference, Decimal.Zero, ref writer);
-        writer.ojc(RecordWriter3.BatchAction.Update, StringTable.ains(1115378500));
-        writer.ojd(StringTable.ains(1115378519), (object) amount);
-        writer.ojc(StringTable.ains(1115378521), StringTable.ains(1114673589), (object) entryKey, StringTable.ains(1114745452));
-        writer.ojc(StringTable.ains(1115326819), StringTable.ains(1114673589), (object) balanceKey, string.Empty);
-        writer.ojf();
+        writer.Begin(RecordWriter3.BatchAction.Update, StringTable.ains(1115378500));
+        writer.SetValue(StringTable.ains(1115378519), (object) amount);
+        writer.AddWhere(StringTable.ains(1115378521), StringTable.ains(1114673589), (object) entryKey, StringTable.ains(1114745452));
+        writer.AddWhere(StringTable.ains(1115326819), StringTable.ains(1114673589), (object) balanceKey, string.Empty);
+        writer.EndCommand();
       }
     }
   }
@@ -354,11 +354,11 @@ public sealed partial class ItemEntryForm : XtraForm
   private bool HasExistingAmount(string entryNo, string balanceKey, ref Decimal amount)
   {
     bool flag = false;
-    this.queryRunner.aocl(StringTable.ains(1115378536));
-    this.queryRunner.aocl(StringTable.ains(1115378653), (object) entryNo);
-    this.queryRunner.aocl(StringTable.ains(1115378636), (object) balanceKey);
+    this.queryRunner.SetSql(StringTable.ains(1115378536));
+    this.queryRunner.AddParameter(StringTable.ains(1115378653), (object) entryNo);
+    this.queryRunner.AddParameter(StringTable.ains(1115378636), (object) balanceKey);
     DataTable dataTable = (DataTable) null;
-    if (this.queryRunner.aocl(StringTable.ains(1114678444), ref dataTable, true) > 0)
+    if (this.queryRunner.Query(StringTable.ains(1114678444), ref dataTable, true) > 0)
       return flag;
     if (dataTable == null)
       return flag;
@@ -367,7 +367,7 @@ public sealed partial class ItemEntryForm : XtraForm
       flag = true;
       // Only the first matching row is read, so any further duplicates for the same pair are
       // ignored.
-      amount = ValueConverter.awct(dataTable.Rows[0][StringTable.ains(1115378519)]);
+      amount = ValueConverter.ToDecimal(dataTable.Rows[0][StringTable.ains(1115378519)]);
     }
     return flag;
   }
@@ -380,7 +380,7 @@ public sealed partial class ItemEntryForm : XtraForm
     Decimal num;
     num = new Decimal();
     foreach (DataRow dataRow in (InternalDataCollectionBase) this.balancesTable.Rows)
-      num += ValueConverter.awct(dataRow[StringTable.ains(1115326738)]);
+      num += ValueConverter.ToDecimal(dataRow[StringTable.ains(1115326738)]);
     return num;
   }
 
@@ -390,46 +390,46 @@ public sealed partial class ItemEntryForm : XtraForm
   /// </summary>
   private void LoadEntry(string entryNo)
   {
-    this.queryRunner.aocl(StringTable.ains(1115374758));
-    this.queryRunner.aocl(StringTable.ains(1114698231), (object) entryNo);
+    this.queryRunner.SetSql(StringTable.ains(1115374758));
+    this.queryRunner.AddParameter(StringTable.ains(1114698231), (object) entryNo);
     DataTable dataTable = (DataTable) null;
-    if (this.queryRunner.aocl(StringTable.ains(1114678444), ref dataTable, true) > 0)
+    if (this.queryRunner.Query(StringTable.ains(1114678444), ref dataTable, true) > 0)
       return;
     this.ResetForm();
     // History is recorded even when the entry number returns no rows.
     if (!this.skipHistory)
-      this.appData.SaveHistory(entryNo, this.historyKey, true, ValueConverter.aopd(), PermissionChecker.ChildSettings);
+      this.appData.SaveHistory(entryNo, this.historyKey, true, ValueConverter.GetMachineName(), PermissionChecker.ChildSettings);
     if (dataTable != null && dataTable.Rows.Count > 0)
     {
-      this.codeEdit.EditValue = (object) ValueConverter.awcr(dataTable.Rows[0][StringTable.ains(1114679816)]);
-      this.progressiveEdit.EditValue = (object) ValueConverter.awcr(dataTable.Rows[0][StringTable.ains(1114698511)]);
-      this.dateEdit.EditValue = ValueConverter.aopc(dataTable.Rows[0][StringTable.ains(1114686090)]);
-      this.accountEdit.EditValue = (object) ValueConverter.awcr(dataTable.Rows[0][StringTable.ains(1114698741)]);
-      this.previousStatus = ValueConverter.awcr(dataTable.Rows[0][StringTable.ains(1115361941)]);
-      this.accountCombo.EditValue = (object) ValueConverter.awcr(dataTable.Rows[0][StringTable.ains(1115361941)]);
-      this.modeCombo.EditValue = (object) ValueConverter.awcr(dataTable.Rows[0][StringTable.ains(1114681173)]);
-      this.amountEdit.EditValue = (object) ValueConverter.awct(dataTable.Rows[0][StringTable.ains(1114698528)]);
-      this.noteEdit.EditValue = (object) ValueConverter.awcr(dataTable.Rows[0][StringTable.ains(1114686122)]);
-      this.totalEdit.EditValue = (object) ValueConverter.awct(dataTable.Rows[0][StringTable.ains(1114645807)]);
-      this.commissionEdit.EditValue = (object) ValueConverter.awct(dataTable.Rows[0][StringTable.ains(1114760759)]);
-      this.prepaidEdit.EditValue = (object) ValueConverter.awct(dataTable.Rows[0][StringTable.ains(1115372470)]);
-      this.chargeEdit.EditValue = (object) ValueConverter.awct(dataTable.Rows[0][StringTable.ains(1115372422)]);
+      this.codeEdit.EditValue = (object) ValueConverter.ToText(dataTable.Rows[0][StringTable.ains(1114679816)]);
+      this.progressiveEdit.EditValue = (object) ValueConverter.ToText(dataTable.Rows[0][StringTable.ains(1114698511)]);
+      this.dateEdit.EditValue = ValueConverter.FromDbNull(dataTable.Rows[0][StringTable.ains(1114686090)]);
+      this.accountEdit.EditValue = (object) ValueConverter.ToText(dataTable.Rows[0][StringTable.ains(1114698741)]);
+      this.previousStatus = ValueConverter.ToText(dataTable.Rows[0][StringTable.ains(1115361941)]);
+      this.accountCombo.EditValue = (object) ValueConverter.ToText(dataTable.Rows[0][StringTable.ains(1115361941)]);
+      this.modeCombo.EditValue = (object) ValueConverter.ToText(dataTable.Rows[0][StringTable.ains(1114681173)]);
+      this.amountEdit.EditValue = (object) ValueConverter.ToDecimal(dataTable.Rows[0][StringTable.ains(1114698528)]);
+      this.noteEdit.EditValue = (object) ValueConverter.ToText(dataTable.Rows[0][StringTable.ains(1114686122)]);
+      this.totalEdit.EditValue = (object) ValueConverter.ToDecimal(dataTable.Rows[0][StringTable.ains(1114645807)]);
+      this.commissionEdit.EditValue = (object) ValueConverter.ToDecimal(dataTable.Rows[0][StringTable.ains(1114760759)]);
+      this.prepaidEdit.EditValue = (object) ValueConverter.ToDecimal(dataTable.Rows[0][StringTable.ains(1115372470)]);
+      this.chargeEdit.EditValue = (object) ValueConverter.ToDecimal(dataTable.Rows[0][StringTable.ains(1115372422)]);
       // When the first column has a value, it takes priority and is stored lowercased. Otherwise
       // the second column is used as stored.
-      if (ValueConverter.awcy(dataTable.Rows[0][StringTable.ains(1115417916)]).HasValue)
+      if (ValueConverter.ToNullableBool(dataTable.Rows[0][StringTable.ains(1115417916)]).HasValue)
       {
-        string lowerInvariant = ValueConverter.awcx(dataTable.Rows[0][StringTable.ains(1115417916)]).ToString();
+        string lowerInvariant = ValueConverter.ToBool(dataTable.Rows[0][StringTable.ains(1115417916)]).ToString();
         this.calcBase = lowerInvariant.ToLower();
       }
       else
-        this.calcBase = ValueConverter.awcr(dataTable.Rows[0][StringTable.ains(1115417890)]);
-      this.discountTypeEdit.EditValue = (object) ValueConverter.awcr(dataTable.Rows[0][StringTable.ains(1114887335)]);
-      this.akpr = ValueConverter.awcr(dataTable.Rows[0][StringTable.ains(1115372455)]);
-      this.currencyCode = ValueConverter.awcr(dataTable.Rows[0][StringTable.ains(1114919451)]);
-      this.costCenter = ValueConverter.awcr(dataTable.Rows[0][StringTable.ains(1114773093)]);
-      this.discountRateEdit.EditValue = (object) ValueConverter.awct(dataTable.Rows[0][StringTable.ains(1115149258)]);
+        this.calcBase = ValueConverter.ToText(dataTable.Rows[0][StringTable.ains(1115417890)]);
+      this.discountTypeEdit.EditValue = (object) ValueConverter.ToText(dataTable.Rows[0][StringTable.ains(1114887335)]);
+      this.akpr = ValueConverter.ToText(dataTable.Rows[0][StringTable.ains(1115372455)]);
+      this.currencyCode = ValueConverter.ToText(dataTable.Rows[0][StringTable.ains(1114919451)]);
+      this.costCenter = ValueConverter.ToText(dataTable.Rows[0][StringTable.ains(1114773093)]);
+      this.discountRateEdit.EditValue = (object) ValueConverter.ToDecimal(dataTable.Rows[0][StringTable.ains(1115149258)]);
       // The same column feeds both the visible discount rate and the discountAmount field.
-      this.discountAmount = ValueConverter.awct(dataTable.Rows[0][StringTable.ains(1115149258)]);
+      this.discountAmount = ValueConverter.ToDecimal(dataTable.Rows[0][StringTable.ains(1115149258)]);
       this.akpo = ((object) this.accountEdit.EditValue).ToString();
       // Detail rows must be loaded before the items, because the line checks count rows in
       // taxDetailTable.
@@ -478,10 +478,10 @@ public sealed partial class ItemEntryForm : XtraForm
     decimal num4 = new Decimal();
     decimal num5 = new Decimal();
     decimal num6 = new Decimal();
-    this.queryRunner.aocl(StringTable.ains(1115374871));
-    this.queryRunner.aocl(StringTable.ains(1114698231), (object) entryNo);
+    this.queryRunner.SetSql(StringTable.ains(1115374871));
+    this.queryRunner.AddParameter(StringTable.ains(1114698231), (object) entryNo);
     dataTable = (DataTable) null;
-    if (this.queryRunner.aocl(StringTable.ains(1114678444), ref dataTable, true) > 0)
+    if (this.queryRunner.Query(StringTable.ains(1114678444), ref dataTable, true) > 0)
       return;
     this.CreateItemsTable();
     if (dataTable != null)
@@ -491,52 +491,52 @@ public sealed partial class ItemEntryForm : XtraForm
         row = this.itemsTable.NewRow();
         // itemCount keeps the largest numeric code seen, so the next new line can be numbered
         // after it.
-        num2 = Convert.ToInt32(ValueConverter.awcc(ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114679833)])));
-        row[StringTable.ains(1114679833)] = (object) ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114679833)]);
+        num2 = Convert.ToInt32(ValueConverter.DigitsOnly(ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1114679833)])));
+        row[StringTable.ains(1114679833)] = (object) ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1114679833)]);
         // The row state depends on whether this is a full refresh. Rows repriced below are
         // overwritten with a third state.
         if (!this.reloadRequested)
           row[StringTable.ains(1114638846)] = (object) StringTable.ains(1114641560);
         else
           row[StringTable.ains(1114638846)] = (object) StringTable.ains(1115302977);
-        row[StringTable.ains(1114769599)] = (object) ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114769599)]);
-        row[StringTable.ains(1114682231)] = (object) ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114682231)]);
-        row[StringTable.ains(1114698683)] = (object) ValueConverter.awcu(dataTable.Rows[index][StringTable.ains(1114698683)]);
-        row[StringTable.ains(1114663675)] = (object) ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114663675)]);
-        row[StringTable.ains(1114645252)] = (object) ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114645252)]);
-        row[StringTable.ains(1114698715)] = (object) ValueConverter.awct(dataTable.Rows[index][StringTable.ains(1114698715)]);
-        row[StringTable.ains(1115372148)] = (object) ValueConverter.awct(dataTable.Rows[index][StringTable.ains(1115372148)]);
-        row[StringTable.ains(1114663655)] = (object) ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114663655)]);
-        row[StringTable.ains(1114663786)] = (object) ValueConverter.awct(dataTable.Rows[index][StringTable.ains(1114663786)]);
-        row[StringTable.ains(1114760780)] = (object) ValueConverter.awct(dataTable.Rows[index][StringTable.ains(1114760780)]);
-        row[StringTable.ains(1114637804)] = (object) ValueConverter.awct(dataTable.Rows[index][StringTable.ains(1114637804)]);
-        row[StringTable.ains(1114637804)] = (object) ValueConverter.awct(dataTable.Rows[index][StringTable.ains(1114637804)]);
-        row[StringTable.ains(1114760759)] = (object) ValueConverter.awct(dataTable.Rows[index][StringTable.ains(1114760759)]);
-        row[StringTable.ains(1115372050)] = (object) ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1115372050)]);
-        row[StringTable.ains(1115415788)] = (object) ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1115415788)]);
-        row[StringTable.ains(1114663320)] = (object) ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114663320)]);
-        row[StringTable.ains(1114676363)] = (object) ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114676363)]);
-        row[StringTable.ains(1114833634)] = (object) this.priceCalculator.ure(ValueConverter.awct(dataTable.Rows[index][StringTable.ains(1114637804)]), ValueConverter.awct(dataTable.Rows[index][StringTable.ains(1114760759)]), ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114773093)]));
-        row[StringTable.ains(1115346733)] = (object) ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1115295113)]);
-        row[StringTable.ains(1115303027)] = (object) ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1115378684)]);
-        row[StringTable.ains(1115372093)] = (object) ValueConverter.awct(dataTable.Rows[index][StringTable.ains(1115372093)]);
-        row[StringTable.ains(1114887458)] = ValueConverter.aopc(dataTable.Rows[index][StringTable.ains(1114887458)]);
-        row[StringTable.ains(1114771203)] = (object) ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114771203)]);
-        row[StringTable.ains(1114887174)] = (object) ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114773093)]);
-        row[StringTable.ains(1115372079)] = (object) ValueConverter.awct(dataTable.Rows[index][StringTable.ains(1114760759)]);
+        row[StringTable.ains(1114769599)] = (object) ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1114769599)]);
+        row[StringTable.ains(1114682231)] = (object) ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1114682231)]);
+        row[StringTable.ains(1114698683)] = (object) ValueConverter.ToInt(dataTable.Rows[index][StringTable.ains(1114698683)]);
+        row[StringTable.ains(1114663675)] = (object) ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1114663675)]);
+        row[StringTable.ains(1114645252)] = (object) ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1114645252)]);
+        row[StringTable.ains(1114698715)] = (object) ValueConverter.ToDecimal(dataTable.Rows[index][StringTable.ains(1114698715)]);
+        row[StringTable.ains(1115372148)] = (object) ValueConverter.ToDecimal(dataTable.Rows[index][StringTable.ains(1115372148)]);
+        row[StringTable.ains(1114663655)] = (object) ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1114663655)]);
+        row[StringTable.ains(1114663786)] = (object) ValueConverter.ToDecimal(dataTable.Rows[index][StringTable.ains(1114663786)]);
+        row[StringTable.ains(1114760780)] = (object) ValueConverter.ToDecimal(dataTable.Rows[index][StringTable.ains(1114760780)]);
+        row[StringTable.ains(1114637804)] = (object) ValueConverter.ToDecimal(dataTable.Rows[index][StringTable.ains(1114637804)]);
+        row[StringTable.ains(1114637804)] = (object) ValueConverter.ToDecimal(dataTable.Rows[index][StringTable.ains(1114637804)]);
+        row[StringTable.ains(1114760759)] = (object) ValueConverter.ToDecimal(dataTable.Rows[index][StringTable.ains(1114760759)]);
+        row[StringTable.ains(1115372050)] = (object) ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1115372050)]);
+        row[StringTable.ains(1115415788)] = (object) ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1115415788)]);
+        row[StringTable.ains(1114663320)] = (object) ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1114663320)]);
+        row[StringTable.ains(1114676363)] = (object) ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1114676363)]);
+        row[StringTable.ains(1114833634)] = (object) this.priceCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(dataTable.Rows[index][StringTable.ains(1114637804)]), ValueConverter.ToDecimal(dataTable.Rows[index][StringTable.ains(1114760759)]), ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1114773093)]));
+        row[StringTable.ains(1115346733)] = (object) ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1115295113)]);
+        row[StringTable.ains(1115303027)] = (object) ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1115378684)]);
+        row[StringTable.ains(1115372093)] = (object) ValueConverter.ToDecimal(dataTable.Rows[index][StringTable.ains(1115372093)]);
+        row[StringTable.ains(1114887458)] = ValueConverter.FromDbNull(dataTable.Rows[index][StringTable.ains(1114887458)]);
+        row[StringTable.ains(1114771203)] = (object) ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1114771203)]);
+        row[StringTable.ains(1114887174)] = (object) ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1114773093)]);
+        row[StringTable.ains(1115372079)] = (object) ValueConverter.ToDecimal(dataTable.Rows[index][StringTable.ains(1114760759)]);
         // LoadTaxRate leaves its outputs unchanged when the tax code has no row, so num3, str and
         // num4 are cleared first and such a line gets empty tax values.
         num3 = new Decimal();
         str = string.Empty;
         num4 = new Decimal();
-        this.LoadTaxRate(ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1115346733)]), ref num3, ref str, ref num4);
+        this.LoadTaxRate(ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1115346733)]), ref num3, ref str, ref num4);
         row[StringTable.ains(1115379690)] = (object) num3;
         row[StringTable.ains(1115379611)] = (object) str;
         row[StringTable.ains(1115379596)] = (object) num4;
-        Decimal num7 = ValueConverter.awct(dataTable.Rows[index][StringTable.ains(1114663786)]);
-        decimal num8 = ValueConverter.awct(dataTable.Rows[index][StringTable.ains(1114698715)]);
-        num6 = this.priceCalculator.urd(ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114663675)]), str, ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114663655)]), num4);
-        num5 = ValueConverter.awct(dataTable.Rows[index][StringTable.ains(1114760780)]);
+        Decimal num7 = ValueConverter.ToDecimal(dataTable.Rows[index][StringTable.ains(1114663786)]);
+        decimal num8 = ValueConverter.ToDecimal(dataTable.Rows[index][StringTable.ains(1114698715)]);
+        num6 = this.priceCalculator.GetCostPrice(ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1114663675)]), str, ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1114663655)]), num4);
+        num5 = ValueConverter.ToDecimal(dataTable.Rows[index][StringTable.ains(1114760780)]);
         num1 = new Decimal();
         // The stored price is compared after rounding to AppSettings.aohd decimals. Only a real
         // difference causes a reprice.
@@ -573,25 +573,25 @@ public sealed partial class ItemEntryForm : XtraForm
     ref string taxType,
     ref decimal taxBase)
   {
-    this.queryRunner.aocl(StringTable.ains(1115378669));
-    this.queryRunner.aocl(StringTable.ains(1115344292), (object) taxCode);
+    this.queryRunner.SetSql(StringTable.ains(1115378669));
+    this.queryRunner.AddParameter(StringTable.ains(1115344292), (object) taxCode);
     DataTable dataTable = (DataTable) null;
-    if (this.queryRunner.aocl(StringTable.ains(1114678444), ref dataTable, true) > 0)
+    if (this.queryRunner.Query(StringTable.ains(1114678444), ref dataTable, true) > 0)
       return;
     foreach (DataRow dataRow in (InternalDataCollectionBase) dataTable.Rows)
     {
-      taxRate = ValueConverter.awct(dataRow[StringTable.ains(1114679962)]);
-      taxType = ValueConverter.awcr(dataRow[StringTable.ains(1114663403)]);
-      taxBase = ValueConverter.awct(dataRow[StringTable.ains(1114666594)]);
+      taxRate = ValueConverter.ToDecimal(dataRow[StringTable.ains(1114679962)]);
+      taxType = ValueConverter.ToText(dataRow[StringTable.ains(1114663403)]);
+      taxBase = ValueConverter.ToDecimal(dataRow[StringTable.ains(1114666594)]);
     }
   }
 
   private void LoadDetailRows(string entryNo)
   {
-    this.queryRunner.aocl(StringTable.ains(1115377787));
-    this.queryRunner.aocl(StringTable.ains(1114698231), (object) entryNo);
+    this.queryRunner.SetSql(StringTable.ains(1115377787));
+    this.queryRunner.AddParameter(StringTable.ains(1114698231), (object) entryNo);
     DataTable dataTable = (DataTable) null;
-    if (this.queryRunner.aocl(StringTable.ains(1114678444), ref dataTable, true) > 0)
+    if (this.queryRunner.Query(StringTable.ains(1114678444), ref dataTable, true) > 0)
       return;
     // The table is recreated only after a successful query. A failed query keeps the previous
     // detail rows.
@@ -601,13 +601,13 @@ public sealed partial class ItemEntryForm : XtraForm
       for (int index = 0; index < dataTable.Rows.Count; ++index)
       {
         DataRow row = this.taxDetailTable.NewRow();
-        row[StringTable.ains(1114679833)] = (object) ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114679833)]);
-        row[StringTable.ains(1115346733)] = (object) ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1115346733)]);
+        row[StringTable.ains(1114679833)] = (object) ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1114679833)]);
+        row[StringTable.ains(1115346733)] = (object) ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1115346733)]);
         row[StringTable.ains(1114638846)] = (object) StringTable.ains(1114641560);
-        row[StringTable.ains(1114663675)] = (object) ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114663675)]);
-        row[StringTable.ains(1115342924)] = (object) ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1115342924)]);
-        row[StringTable.ains(1115378765)] = (object) ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1115378765)]);
-        row[StringTable.ains(1114663786)] = (object) ValueConverter.awct(dataTable.Rows[index][StringTable.ains(1114663786)]);
+        row[StringTable.ains(1114663675)] = (object) ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1114663675)]);
+        row[StringTable.ains(1115342924)] = (object) ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1115342924)]);
+        row[StringTable.ains(1115378765)] = (object) ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1115378765)]);
+        row[StringTable.ains(1114663786)] = (object) ValueConverter.ToDecimal(dataTable.Rows[index][StringTable.ains(1114663786)]);
         this.taxDetailTable.Rows.Add(row);
       }
     }
@@ -616,11 +616,11 @@ public sealed partial class ItemEntryForm : XtraForm
 
   private void LoadSubItems(string entryNo)
   {
-    this.queryRunner.aocl(StringTable.ains(1115377699));
+    this.queryRunner.SetSql(StringTable.ains(1115377699));
     // Sub-items are selected by the account text, not by the entry number that is passed in.
-    this.queryRunner.aocl(StringTable.ains(1114958484), (object) ((Control) this.accountCombo).Text);
+    this.queryRunner.AddParameter(StringTable.ains(1114958484), (object) ((Control) this.accountCombo).Text);
     DataTable dataTable = (DataTable) null;
-    if (this.queryRunner.aocl(StringTable.ains(1114678444), ref dataTable, true) > 0)
+    if (this.queryRunner.Query(StringTable.ains(1114678444), ref dataTable, true) > 0)
       return;
     this.CreateSubItemsTable();
     if (dataTable != null)
@@ -628,14 +628,14 @@ public sealed partial class ItemEntryForm : XtraForm
       for (int index = 0; index < dataTable.Rows.Count; ++index)
       {
         DataRow row = this.subItemsTable.NewRow();
-        row[StringTable.ains(1114679833)] = (object) ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114679833)]);
-        row[StringTable.ains(1115379644)] = (object) ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114958503)]);
-        row[StringTable.ains(1115379630)] = (object) ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114687429)]);
+        row[StringTable.ains(1114679833)] = (object) ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1114679833)]);
+        row[StringTable.ains(1115379644)] = (object) ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1114958503)]);
+        row[StringTable.ains(1115379630)] = (object) ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1114687429)]);
         row[StringTable.ains(1114638846)] = (object) StringTable.ains(1114641560);
-        row[StringTable.ains(1114663675)] = (object) ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114663675)]);
-        row[StringTable.ains(1115342924)] = (object) ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1115342924)]);
-        row[StringTable.ains(1114663786)] = (object) ValueConverter.awct(dataTable.Rows[index][StringTable.ains(1114663786)]);
-        row[StringTable.ains(1115378781)] = (object) ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114684745)]);
+        row[StringTable.ains(1114663675)] = (object) ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1114663675)]);
+        row[StringTable.ains(1115342924)] = (object) ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1115342924)]);
+        row[StringTable.ains(1114663786)] = (object) ValueConverter.ToDecimal(dataTable.Rows[index][StringTable.ains(1114663786)]);
+        row[StringTable.ains(1115378781)] = (object) ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1114684745)]);
         this.subItemsTable.Rows.Add(row);
       }
     }
@@ -644,10 +644,10 @@ public sealed partial class ItemEntryForm : XtraForm
 
   private void LoadBalances(string entryNo)
   {
-    this.queryRunner.aocl(StringTable.ains(1115377813));
-    this.queryRunner.aocl(StringTable.ains(1115378653), (object) entryNo);
+    this.queryRunner.SetSql(StringTable.ains(1115377813));
+    this.queryRunner.AddParameter(StringTable.ains(1115378653), (object) entryNo);
     DataTable dataTable = (DataTable) null;
-    if (this.queryRunner.aocl(StringTable.ains(1114678444), ref dataTable, true) > 0)
+    if (this.queryRunner.Query(StringTable.ains(1114678444), ref dataTable, true) > 0)
       return;
     this.CreateBalancesTable();
     // balanceTotal is reset here so that reloading an entry does not add to an earlier total.
@@ -655,9 +655,9 @@ public sealed partial class ItemEntryForm : XtraForm
     foreach (DataRow row1 in (InternalDataCollectionBase) dataTable.Rows)
     {
       DataRow row2 = this.balancesTable.NewRow();
-      row2[StringTable.ains(1115326819)] = (object) ValueConverter.awcr(row1[StringTable.ains(1115326819)]);
-      row2[StringTable.ains(1115326738)] = (object) ValueConverter.awct(row1[StringTable.ains(1115378519)]);
-      this.balanceTotal += ValueConverter.awct(row1[StringTable.ains(1115378519)]);
+      row2[StringTable.ains(1115326819)] = (object) ValueConverter.ToText(row1[StringTable.ains(1115326819)]);
+      row2[StringTable.ains(1115326738)] = (object) ValueConverter.ToDecimal(row1[StringTable.ains(1115378519)]);
+      this.balanceTotal += ValueConverter.ToDecimal(row1[StringTable.ains(1115378519)]);
       this.balancesTable.Rows.Add(row2);
     }
   }
@@ -681,14 +681,14 @@ public sealed partial class ItemEntryForm : XtraForm
     foreach (DataRow dataRow in (InternalDataCollectionBase) gridTable.Rows)
     {
       dataRow.BeginEdit();
-      str1 = ValueConverter.awcr(dataRow[StringTable.ains(1114663675)]);
-      str2 = ValueConverter.awcr(dataRow[StringTable.ains(1114663655)]);
-      num = this.priceCalculator.urf(str1, str2, ((Control) this.modeCombo).Text, Convert.ToDecimal(this.amountEdit.EditValue));
+      str1 = ValueConverter.ToText(dataRow[StringTable.ains(1114663675)]);
+      str2 = ValueConverter.ToText(dataRow[StringTable.ains(1114663655)]);
+      num = this.priceCalculator.GetCostPrice(str1, str2, ((Control) this.modeCombo).Text, Convert.ToDecimal(this.amountEdit.EditValue));
       num = Math.Round(num, AppSettings.aohd);
       dataRow[StringTable.ains(1114663786)] = (object) num;
       // Uses the same formula as LoadItems: round((price − disc% × price) × quantity). For
       // example, price 20, 5% and quantity 3 give 57.
-      dataRow[StringTable.ains(1114637804)] = (object) Math.Round((num - ValueConverter.awct(dataRow[StringTable.ains(1114760780)]) / new Decimal(100) * num) * ValueConverter.awct(dataRow[StringTable.ains(1114698715)]), AppSettings.aohd);
+      dataRow[StringTable.ains(1114637804)] = (object) Math.Round((num - ValueConverter.ToDecimal(dataRow[StringTable.ains(1114760780)]) / new Decimal(100) * num) * ValueConverter.ToDecimal(dataRow[StringTable.ains(1114698715)]), AppSettings.aohd);
       dataRow[StringTable.ains(1114638846)] = (object) StringTable.ains(1114642200);
       dataRow.EndEdit();
     }
@@ -716,34 +716,34 @@ public sealed partial class ItemEntryForm : XtraForm
     // or write.
     if (this.mode == ValueConverter.EditMode.Edit || this.mode == ValueConverter.EditMode.Modified)
     {
-      if (!this.permissions.hel(StringTable.ains(1115378751), PermissionChecker.AccessLevel.Delete, true, out this.approvalReference))
+      if (!this.permissions.CheckPermission(StringTable.ains(1115378751), PermissionChecker.AccessLevel.Delete, true, out this.approvalReference))
         return;
     }
     RecordWriter3 writer;
     string message = string.Empty;
     string str1 = this.documentNo.Trim();
     string str2 = ((string) this.codeEdit.Text).Trim();
-    ValueConverter.awcd(0);
+    ValueConverter.SetProgress(0);
     if (confirm)
     {
       if (this.mode == ValueConverter.EditMode.New)
         message = string.Format(StringTable.ains(1115369465), (object) str2);
       else if (this.mode == ValueConverter.EditMode.Edit || this.mode == ValueConverter.EditMode.Modified)
         message = string.Format(StringTable.ains(1114827241), (object) str2);
-      if (MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+      if (MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
         return;
     }
     // In Add mode nothing has been stored yet, so only the value is written back and the form
     // returns to browse mode.
     if (this.mode == ValueConverter.EditMode.New)
     {
-      ValueConverter.awcd(50);
+      ValueConverter.SetProgress(50);
       // The value is skipped when the trimmed, uppercased code equals this one marker.
       if (((string) this.codeEdit.Text).Trim().ToUpper() != StringTable.ains(1114698587))
         this.cacheStore.WriteValue(str2);
       this.mode = ValueConverter.EditMode.View;
       this.ApplyMode();
-      ValueConverter.awcd(100);
+      ValueConverter.SetProgress(100);
     }
     else
     {
@@ -753,44 +753,44 @@ public sealed partial class ItemEntryForm : XtraForm
       // Every reversal and deletion below is queued on one writer and applied by a single call. A
       // failure leaves the form in its current mode.
       writer = new RecordWriter3();
-      writer.ojd();
+      writer.Reset();
       // Balances are reversed before the journal and the rows are deleted, while their amounts are
       // still readable.
       this.RemoveBalances(str1, ref writer);
-      ValueConverter.awcd(30);
+      ValueConverter.SetProgress(30);
       this.journalWriter.ajzj(str1, ref writer);
       if ((int) AppSettings.aoop == 0)
         this.PostTaxRows(str1, ref writer);
       this.priceCalculator.uri(str1, this.screenCode, StringTable.ains(1114675194), ref writer);
       this.LoadDetailRows(str1, ref writer);
-      ValueConverter.awcd(60);
-      writer.ojc(RecordWriter3.BatchAction.Delete, this.detailKey);
-      writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), (object) str1, string.Empty);
-      writer.ojf();
-      ValueConverter.awcd(80);
-      writer.ojc(RecordWriter3.BatchAction.Delete, this.historyKey);
-      writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), (object) str1, string.Empty);
-      writer.ojf();
+      ValueConverter.SetProgress(60);
+      writer.Begin(RecordWriter3.BatchAction.Delete, this.detailKey);
+      writer.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), (object) str1, string.Empty);
+      writer.EndCommand();
+      ValueConverter.SetProgress(80);
+      writer.Begin(RecordWriter3.BatchAction.Delete, this.historyKey);
+      writer.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), (object) str1, string.Empty);
+      writer.EndCommand();
       // A result of 0 means success. Any other result shows the returned message and skips the
       // audit, the refresh and the mode change.
-      int result = writer.ojc(out msg);
+      int result = writer.Execute(out msg);
       writer = (RecordWriter3) null;
       if (result == 0)
       {
         // Silent refreshes write no audit entry.
         if (!this.suppressBrowserRefresh)
-          NoOpHelper.aayf(NoOpHelper.AuditAction.Delete, this.screenCode, StringTable.ains(1115378002), string.Empty, str1, NoOpHelper.AuditSource.Transaction, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, this.approvalReference);
+          NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Delete, this.screenCode, StringTable.ains(1115378002), string.Empty, str1, NoOpHelper.AuditSource.Transaction, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, this.approvalReference);
         this.RefreshBrowsers();
         if (((string) this.codeEdit.Text).Trim().ToUpper() != StringTable.ains(1114698587))
           this.cacheStore.WriteValue(str2);
         this.mode = ValueConverter.EditMode.View;
         this.ApplyMode();
-        ValueConverter.awcd(100);
+        ValueConverter.SetProgress(100);
       }
       else
       {
         message = string.Format(StringTable.ains(1115244322), (object) str2);
-        ErrorReporter.qbz(message, msg);
+        ErrorReporter.Show(message, msg);
       }
     }
   }
@@ -803,22 +803,22 @@ public sealed partial class ItemEntryForm : XtraForm
   {
     string str = string.Empty;
     decimal num = new Decimal();
-    this.queryRunner.aocl(StringTable.ains(1115378333));
-    this.queryRunner.aocl(StringTable.ains(1115378653), (object) entryNo);
+    this.queryRunner.SetSql(StringTable.ains(1115378333));
+    this.queryRunner.AddParameter(StringTable.ains(1115378653), (object) entryNo);
     DataTable dataTable = (DataTable) null;
     // If the query fails, nothing is queued, so neither the reversals nor the delete are added to
     // the batch.
-    if (this.queryRunner.aocl(StringTable.ains(1114678444), ref dataTable, true) > 0)
+    if (this.queryRunner.Query(StringTable.ains(1114678444), ref dataTable, true) > 0)
       return;
     foreach (DataRow dataRow in (InternalDataCollectionBase) dataTable.Rows)
     {
-      str = ValueConverter.awcr(dataRow[StringTable.ains(1115326819)]);
-      num = ValueConverter.awct(dataRow[StringTable.ains(1115378519)]);
+      str = ValueConverter.ToText(dataRow[StringTable.ains(1115326819)]);
+      num = ValueConverter.ToDecimal(dataRow[StringTable.ains(1115378519)]);
       this.reportService.WriteEntryReport(str, this.akpl, num * Decimal.MinusOne, Decimal.Zero, ref writer);
     }
-    writer.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1115378500));
-    writer.ojc(StringTable.ains(1115378521), StringTable.ains(1114673589), (object) entryNo, string.Empty);
-    writer.ojf();
+    writer.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1115378500));
+    writer.AddWhere(StringTable.ains(1115378521), StringTable.ains(1114673589), (object) entryNo, string.Empty);
+    writer.EndCommand();
   }
   private Decimal balanceTotal;
 }

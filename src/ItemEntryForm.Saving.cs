@@ -27,7 +27,7 @@ using DevExpress.XtraEditors;
                         // The extra permission check runs only for an interactive edit of an
                         // existing document. Silent or full refreshes skip it, and in that case
                         // approvalReference keeps whatever value it already had.
-                        if (!permissions.hel(StringTable.ains(1115378751), PermissionChecker.AccessLevel.fx, true, out approvalReference))
+                        if (!permissions.CheckPermission(StringTable.ains(1115378751), PermissionChecker.AccessLevel.fx, true, out approvalReference))
                         {
                             return -1;
                         }
@@ -54,7 +54,7 @@ using DevExpress.XtraEditors;
             if (codeEdit.Text.Trim().Equals(string.Empty))
             {
                 msg=StringTable.ains(1114699216);
-                MessageBox.Show(msg,AppInfo.ahln,MessageBoxButtons.OK,MessageBoxIcon.Warning);
+                MessageBox.Show(msg,AppInfo.Title,MessageBoxButtons.OK,MessageBoxIcon.Warning);
                 codeEdit.Focus();
                 codeEdit.EditValue = code;
                 return -1;
@@ -62,7 +62,7 @@ using DevExpress.XtraEditors;
             if (dateEdit.EditValue==null)
             {
                 msg=StringTable.ains(1114699253);
-                MessageBox.Show(msg,AppInfo.ahln,MessageBoxButtons.OK,MessageBoxIcon.Warning);
+                MessageBox.Show(msg,AppInfo.Title,MessageBoxButtons.OK,MessageBoxIcon.Warning);
                 dateEdit.Focus();
                 return -1;
             }
@@ -71,14 +71,14 @@ using DevExpress.XtraEditors;
             if (System.Convert.ToString(accountEdit.EditValue).Trim().Equals(string.Empty))
             {
                 msg = StringTable.ains(1115366436);
-                MessageBox.Show(msg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(msg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 accountEdit.Focus();
                 return -1;
             }
             if (modeCombo.EditValue==null)
             {
                 msg=StringTable.ains(1114698445);
-                MessageBox.Show(msg,AppInfo.ahln,MessageBoxButtons.OK,MessageBoxIcon.Warning);
+                MessageBox.Show(msg,AppInfo.Title,MessageBoxButtons.OK,MessageBoxIcon.Warning);
                 modeCombo.Focus();
                 return -1;
             }
@@ -88,7 +88,7 @@ using DevExpress.XtraEditors;
             if (table==null)
             {
                 msg=StringTable.ains(1114645555);
-                MessageBox.Show(msg,AppInfo.ahln,MessageBoxButtons.OK,MessageBoxIcon.Warning);
+                MessageBox.Show(msg,AppInfo.Title,MessageBoxButtons.OK,MessageBoxIcon.Warning);
                 return -1;
             }
             // An empty line table is refused with the same message as a missing one, so a document
@@ -96,7 +96,7 @@ using DevExpress.XtraEditors;
             if(table.Rows.Count==0)
             {
                 msg=StringTable.ains(1114645555);
-                MessageBox.Show(msg,AppInfo.ahln,MessageBoxButtons.OK,MessageBoxIcon.Warning);
+                MessageBox.Show(msg,AppInfo.Title,MessageBoxButtons.OK,MessageBoxIcon.Warning);
                 return -1;
             }
             if(!suppressBrowserRefresh)
@@ -114,7 +114,7 @@ using DevExpress.XtraEditors;
                             if (!(appData.IsStatusPositiveAlt(accountCombo.EditValue.ToString())))
                             {
                                 msg = StringTable.ains(1115372171) + accountCombo.EditValue.ToString() + StringTable.ains(1115372361);
-                                MessageBox.Show(msg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                MessageBox.Show(msg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 return -1;
                             }
                         }
@@ -131,7 +131,7 @@ using DevExpress.XtraEditors;
                     if (!(appData.IsStatusPositiveAlt(accountCombo.EditValue.ToString())))
                     {
                         msg = StringTable.ains(1115372171) + accountCombo.EditValue.ToString() + StringTable.ains(1115372361);
-                        MessageBox.Show(msg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        MessageBox.Show(msg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return -1;
                     }
 
@@ -170,7 +170,7 @@ using DevExpress.XtraEditors;
             int counter=0;   
             if(!suppressBrowserRefresh)
             {
-                ValueConverter.awcd(10);
+                ValueConverter.SetProgress(10);
             }
             switch(mode)
             {
@@ -184,19 +184,19 @@ using DevExpress.XtraEditors;
                     }
                     // The code must be free in both the document table and the lineKey table. A
                     // result of 1 means it already exists in that table.
-                    result=queryRunner.aocl(historyKey,StringTable.ains(1114679816),code);
+                    result=queryRunner.RecordExists(historyKey,StringTable.ains(1114679816),code);
                     if(result==1)
                     {
                         msg=string.Format(StringTable.ains(1114698582),code);
-                        MessageBox.Show(msg,AppInfo.ahln,MessageBoxButtons.OK,MessageBoxIcon.Warning);
+                        MessageBox.Show(msg,AppInfo.Title,MessageBoxButtons.OK,MessageBoxIcon.Warning);
                         codeEdit.Focus();
                         return -1;
                     }
-                    result=queryRunner.aocl(this.lineKey,StringTable.ains(1114679816),code);
+                    result=queryRunner.RecordExists(this.lineKey,StringTable.ains(1114679816),code);
                     if(result==1)
                     {
                         msg=string.Format(StringTable.ains(1114698582),code);
-                        MessageBox.Show(msg,AppInfo.ahln,MessageBoxButtons.OK,MessageBoxIcon.Warning);
+                        MessageBox.Show(msg,AppInfo.Title,MessageBoxButtons.OK,MessageBoxIcon.Warning);
                         codeEdit.Focus();
                         return -1;
                     }
@@ -213,7 +213,7 @@ using DevExpress.XtraEditors;
                     }
                     // Period checks run before any writes are queued. Failing either one returns
                     // -1 with nothing sent to the writer.
-                    if(ValueConverter.aopc(table))
+                    if(ValueConverter.HasRows(table))
                     {
                         string periodMsg=appData.FindLaterDate(taxDetailTable,postDate);
                         if(periodMsg!=string.Empty)
@@ -222,7 +222,7 @@ using DevExpress.XtraEditors;
                             message=msg;
                             if(showMessage)
                             {
-                                MessageBox.Show(msg,AppInfo.ahln,MessageBoxButtons.OK,MessageBoxIcon.Warning);
+                                MessageBox.Show(msg,AppInfo.Title,MessageBoxButtons.OK,MessageBoxIcon.Warning);
                             }
                             return -1;
                         }
@@ -233,7 +233,7 @@ using DevExpress.XtraEditors;
                         message=msg;
                         if(showMessage)
                         {
-                            MessageBox.Show(msg,AppInfo.ahln,MessageBoxButtons.OK,MessageBoxIcon.Warning);
+                            MessageBox.Show(msg,AppInfo.Title,MessageBoxButtons.OK,MessageBoxIcon.Warning);
                         }
                         return -1;
                     }
@@ -241,117 +241,117 @@ using DevExpress.XtraEditors;
                     // Nothing reaches storage until that final call, and a failure leaves it all
                     // unapplied.
                     RecordWriter3 writer=new RecordWriter3();
-                    writer.ojd();
-                    writer.ojc(RecordWriter3.BatchAction.opt,historyKey);
-                    writer.ojd(StringTable.ains(1114679816),code);
-                    writer.ojd(StringTable.ains(1114698511),progressiveEdit.EditValue);
-                    writer.ojd(StringTable.ains(1115361941),accountCombo.EditValue);
-                    writer.ojd(StringTable.ains(1114686090),postDate);
-                    writer.ojd(StringTable.ains(1114682231),screenCode);
-                    writer.ojd(StringTable.ains(1114698741),accountEdit.EditValue);
-                    writer.ojd(StringTable.ains(1114681173),modeCombo.EditValue);
-                    writer.ojd(StringTable.ains(1114698528),amountEdit.EditValue);
-                    writer.ojd(StringTable.ains(1114686122),noteEdit.EditValue.ToString());
-                    writer.ojd(StringTable.ains(1115372513),lineValueTotal);
-                    writer.ojd(StringTable.ains(1115372433),secondaryTotal);
-                    writer.ojd(StringTable.ains(1114645807),totalEdit.EditValue);
-                    writer.ojd(StringTable.ains(1114760759),commissionEdit.EditValue);
-                    writer.ojd(StringTable.ains(1115372422),chargeEdit.EditValue);
-                    writer.ojd(StringTable.ains(1115372470),prepaidEdit.EditValue);                    
-                    writer.ojd(StringTable.ains(1114698696),currencyEdit.EditValue);
+                    writer.Reset();
+                    writer.Begin(RecordWriter3.BatchAction.opt,historyKey);
+                    writer.SetValue(StringTable.ains(1114679816),code);
+                    writer.SetValue(StringTable.ains(1114698511),progressiveEdit.EditValue);
+                    writer.SetValue(StringTable.ains(1115361941),accountCombo.EditValue);
+                    writer.SetValue(StringTable.ains(1114686090),postDate);
+                    writer.SetValue(StringTable.ains(1114682231),screenCode);
+                    writer.SetValue(StringTable.ains(1114698741),accountEdit.EditValue);
+                    writer.SetValue(StringTable.ains(1114681173),modeCombo.EditValue);
+                    writer.SetValue(StringTable.ains(1114698528),amountEdit.EditValue);
+                    writer.SetValue(StringTable.ains(1114686122),noteEdit.EditValue.ToString());
+                    writer.SetValue(StringTable.ains(1115372513),lineValueTotal);
+                    writer.SetValue(StringTable.ains(1115372433),secondaryTotal);
+                    writer.SetValue(StringTable.ains(1114645807),totalEdit.EditValue);
+                    writer.SetValue(StringTable.ains(1114760759),commissionEdit.EditValue);
+                    writer.SetValue(StringTable.ains(1115372422),chargeEdit.EditValue);
+                    writer.SetValue(StringTable.ains(1115372470),prepaidEdit.EditValue);                    
+                    writer.SetValue(StringTable.ains(1114698696),currencyEdit.EditValue);
                     // Header timestamp is wall-clock time, separate from postDate, which may carry
                     // the chosen date.
-                    writer.ojd(StringTable.ains(1114681700),DateTime.Now);                    
-                    writer.ojd(StringTable.ains(1115372455),akpr);
-                    writer.ojd(StringTable.ains(1114919451),currencyCode);
-                    writer.ojd(StringTable.ains(1114914940),prepaidEdit.EditValue);
-                    writer.ojd(StringTable.ains(1115417890),calcBase);
-                    writer.ojd(StringTable.ains(1114698692),AppSettings.aoik);
-                    writer.ojd(StringTable.ains(1114928486),ValueConverter.aopd());
-                    writer.ojd(StringTable.ains(1115149258),discountRateEdit.EditValue);
-                    writer.ojd(StringTable.ains(1114887335),discountTypeEdit.EditValue);
+                    writer.SetValue(StringTable.ains(1114681700),DateTime.Now);                    
+                    writer.SetValue(StringTable.ains(1115372455),akpr);
+                    writer.SetValue(StringTable.ains(1114919451),currencyCode);
+                    writer.SetValue(StringTable.ains(1114914940),prepaidEdit.EditValue);
+                    writer.SetValue(StringTable.ains(1115417890),calcBase);
+                    writer.SetValue(StringTable.ains(1114698692),AppSettings.aoik);
+                    writer.SetValue(StringTable.ains(1114928486),ValueConverter.GetMachineName());
+                    writer.SetValue(StringTable.ains(1115149258),discountRateEdit.EditValue);
+                    writer.SetValue(StringTable.ains(1114887335),discountTypeEdit.EditValue);
                     //个性化数据
                     if (!string.IsNullOrEmpty(costCenter))
                     {
-                        writer.ojd(StringTable.ains(1114773093), costCenter);
+                        writer.SetValue(StringTable.ains(1114773093), costCenter);
                     }
                     else
                     {
-                        writer.ojd(StringTable.ains(1114773093), null);
+                        writer.SetValue(StringTable.ains(1114773093), null);
                     }
 
                     // The approval reference is added only when present, so the column is omitted
                     // from the statement when there is none.
                     if (!string.IsNullOrEmpty(approvalReference))
                     {
-                        writer.ojd(StringTable.ains(1114698643), approvalReference);
+                        writer.SetValue(StringTable.ains(1114698643), approvalReference);
                     }
 
-                    writer.ojf();
+                    writer.EndCommand();
                     if(!suppressBrowserRefresh)
                     {
-                        ValueConverter.awcd(20);
+                        ValueConverter.SetProgress(20);
                     }                    
                     // Each grid row becomes a detail insert followed by its stock postings, all
                     // inside the same batch.
                     foreach(System.Data.DataRow row in table.Rows)
                     {
-                        string itemCode=ValueConverter.awcr(row[StringTable.ains(1114663675)]);
-                        string location=ValueConverter.awcr(row[StringTable.ains(1114663655)]);
-                        decimal quantity=ValueConverter.awct(row[StringTable.ains(1114698715)]);
-                        string lineBase = ValueConverter.awcr(row[StringTable.ains(1114682231)]);
-                        string batchFlag =ValueConverter.awcr(row[StringTable.ains(1114769599)]);
+                        string itemCode=ValueConverter.ToText(row[StringTable.ains(1114663675)]);
+                        string location=ValueConverter.ToText(row[StringTable.ains(1114663655)]);
+                        decimal quantity=ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]);
+                        string lineBase = ValueConverter.ToText(row[StringTable.ains(1114682231)]);
+                        string batchFlag =ValueConverter.ToText(row[StringTable.ains(1114769599)]);
                         // The stored line key is the document code with the row's own key
                         // appended. For example, code "A1" and row key "3" give "A1" + "3". The
                         // line key is therefore unique only within the document code.
-                        lineKey=code+ValueConverter.awcr(row[StringTable.ains(1114679833)]);
-                        lineCost=ValueConverter.awct(row[StringTable.ains(1114959212)]);
+                        lineKey=code+ValueConverter.ToText(row[StringTable.ains(1114679833)]);
+                        lineCost=ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]);
 
-                        string lineRef = ValueConverter.awcr(row[StringTable.ains(1115303027)]);
+                        string lineRef = ValueConverter.ToText(row[StringTable.ains(1115303027)]);
 
 
 
-                        writer.ojc(RecordWriter3.BatchAction.opt,this.detailKey);
-                        writer.ojd(StringTable.ains(1114679833),lineKey);
-                        writer.ojd(StringTable.ains(1114698683),ValueConverter.awcu(row[StringTable.ains(1114698683)]));
-                        writer.ojd(StringTable.ains(1114679816),code);
-                        writer.ojd(StringTable.ains(1114663675),ValueConverter.awcr(row[StringTable.ains(1114663675)]));
-                        writer.ojd(StringTable.ains(1114698715),ValueConverter.awct(row[StringTable.ains(1114698715)]));
-                        writer.ojd(StringTable.ains(1115372148),ValueConverter.awct(row[StringTable.ains(1115372148)]));
-                        writer.ojd(StringTable.ains(1114663655),ValueConverter.awcr(row[StringTable.ains(1114663655)]));
-                        writer.ojd(StringTable.ains(1114663786),ValueConverter.awct(row[StringTable.ains(1114663786)]));
-                        writer.ojd(StringTable.ains(1114760780),ValueConverter.awct(row[StringTable.ains(1114760780)]));
-                        writer.ojd(StringTable.ains(1114637804),ValueConverter.awct(row[StringTable.ains(1114637804)]));
-                        writer.ojd(StringTable.ains(1114760759),ValueConverter.awct(row[StringTable.ains(1114760759)]));
-                        writer.ojd(StringTable.ains(1114681700),DateTime.Now);
-                        writer.ojd(StringTable.ains(1115372050),ValueConverter.awcr(row[StringTable.ains(1115372050)]));
-                        writer.ojd(StringTable.ains(1115415788),ValueConverter.awcr(row[StringTable.ains(1115415788)]));
-                        writer.ojd(StringTable.ains(1115346733),ValueConverter.awcr(row[StringTable.ains(1115346733)]));
-                        writer.ojd(StringTable.ains(1115303027), ValueConverter.awcr(row[StringTable.ains(1115303027)]));                       
-                        writer.ojd(StringTable.ains(1114959212),lineCost);
-                        writer.ojd(StringTable.ains(1114887458),ValueConverter.aopc(row[StringTable.ains(1114887458)]));
-                        writer.ojd(StringTable.ains(1114771203),ValueConverter.awcr(row[StringTable.ains(1114771203)]));
+                        writer.Begin(RecordWriter3.BatchAction.opt,this.detailKey);
+                        writer.SetValue(StringTable.ains(1114679833),lineKey);
+                        writer.SetValue(StringTable.ains(1114698683),ValueConverter.ToInt(row[StringTable.ains(1114698683)]));
+                        writer.SetValue(StringTable.ains(1114679816),code);
+                        writer.SetValue(StringTable.ains(1114663675),ValueConverter.ToText(row[StringTable.ains(1114663675)]));
+                        writer.SetValue(StringTable.ains(1114698715),ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]));
+                        writer.SetValue(StringTable.ains(1115372148),ValueConverter.ToDecimal(row[StringTable.ains(1115372148)]));
+                        writer.SetValue(StringTable.ains(1114663655),ValueConverter.ToText(row[StringTable.ains(1114663655)]));
+                        writer.SetValue(StringTable.ains(1114663786),ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]));
+                        writer.SetValue(StringTable.ains(1114760780),ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]));
+                        writer.SetValue(StringTable.ains(1114637804),ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]));
+                        writer.SetValue(StringTable.ains(1114760759),ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]));
+                        writer.SetValue(StringTable.ains(1114681700),DateTime.Now);
+                        writer.SetValue(StringTable.ains(1115372050),ValueConverter.ToText(row[StringTable.ains(1115372050)]));
+                        writer.SetValue(StringTable.ains(1115415788),ValueConverter.ToText(row[StringTable.ains(1115415788)]));
+                        writer.SetValue(StringTable.ains(1115346733),ValueConverter.ToText(row[StringTable.ains(1115346733)]));
+                        writer.SetValue(StringTable.ains(1115303027), ValueConverter.ToText(row[StringTable.ains(1115303027)]));                       
+                        writer.SetValue(StringTable.ains(1114959212),lineCost);
+                        writer.SetValue(StringTable.ains(1114887458),ValueConverter.FromDbNull(row[StringTable.ains(1114887458)]));
+                        writer.SetValue(StringTable.ains(1114771203),ValueConverter.ToText(row[StringTable.ains(1114771203)]));
 
                         //个性化
-                        if (!string.IsNullOrEmpty(ValueConverter.awcr(row[StringTable.ains(1114887174)])))
+                        if (!string.IsNullOrEmpty(ValueConverter.ToText(row[StringTable.ains(1114887174)])))
                         {
-                            writer.ojd(StringTable.ains(1114773093), ValueConverter.awcr(row[StringTable.ains(1114887174)]));
+                            writer.SetValue(StringTable.ains(1114773093), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
                         }
                         else
                         {
-                            writer.ojd(StringTable.ains(1114773093), null);
+                            writer.SetValue(StringTable.ains(1114773093), null);
                         }
 
-                        writer.ojf();
+                        writer.EndCommand();
                         // In this posting mode the quantity is sent negated, so issuing 5 posts -5
                         // to stock. Rows with the batch flag also get a batch-level entry with the
                         // positive quantity.
                         if(AppSettings.aoop==AppSettings.PostingMode.ajk)
                         {
-                            priceCalculator.urd(itemCode,accountCombo.Text,location,quantity*-1,lineCost,lineBase,true,ref writer);
+                            priceCalculator.PostBalance(itemCode,accountCombo.Text,location,quantity*-1,lineCost,lineBase,true,ref writer);
                             if(batchFlag.Equals(StringTable.ains(1114674954)))
                             {
-                                priceCalculator.urd(lineKey,code,ValueConverter.awcr(row[StringTable.ains(1115346733)]),screenCode,accountCombo.EditValue.ToString(),ValueConverter.awcr(row[StringTable.ains(1114663675)]),ValueConverter.awct(row[StringTable.ains(1114698715)]),ValueConverter.awcr(row[StringTable.ains(1114663655)]),lineCost,ref writer);
+                                priceCalculator.urd(lineKey,code,ValueConverter.ToText(row[StringTable.ains(1115346733)]),screenCode,accountCombo.EditValue.ToString(),ValueConverter.ToText(row[StringTable.ains(1114663675)]),ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]),ValueConverter.ToText(row[StringTable.ains(1114663655)]),lineCost,ref writer);
                             }
                         }
                         else if(AppSettings.aoop==AppSettings.PostingMode.akn)
@@ -365,7 +365,7 @@ using DevExpress.XtraEditors;
                         {
                             // Progress is scaled into the 20–80 band. For example, row 5 of 10
                             // reports about 50.
-                            ValueConverter.aopc(table.Rows.Count,counter,20,80);
+                            ValueConverter.UpdateProgress(table.Rows.Count,counter,20,80);
                         }
                     }
                     // When the code was regenerated or typed differently from the loaded number,
@@ -399,13 +399,13 @@ using DevExpress.XtraEditors;
                     journalWriter.ajzj(string.Empty,0.00m,string.Empty,ref currentStep,akpr,commissionAmount,StringTable.ains(1114675130),0,akps,feeAmount,StringTable.ains(1114675178),0,calcBase,akpt,StringTable.ains(1114675130),0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,currencyCode,prepaidAmount,StringTable.ains(1114675178),0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,code,StringTable.ains(1114674994),postDate,StringTable.ains(1114679482),note,Convert.ToString(progressiveEdit.EditValue),Convert.ToString(modeCombo.EditValue),Convert.ToDecimal(amountEdit.EditValue),JournalWriter3.SettingKeyFour,screenCode,ref writer);
                     // The one commit point. Its return value decides success, and the writer is
                     // dropped afterwards so it cannot be reused.
-                    result=writer.ojc(out errorText);
+                    result=writer.Execute(out errorText);
                     writer=null;
                     if(result==0)
                     {
                         if(!suppressBrowserRefresh)
                         {
-                            NoOpHelper.aayf(NoOpHelper.AuditAction.avr,screenCode,StringTable.ains(1115378889),string.Empty,code,NoOpHelper.AuditSource.avq,PermissionChecker.ChildSettings,AppSettings.aoik,ValueConverter.aopd(),AppSettings.aogx,DateTime.Now,AppInfo.ahlr,Application.ProductVersion,approvalReference);
+                            NoOpHelper.WriteAudit(NoOpHelper.AuditAction.avr,screenCode,StringTable.ains(1115378889),string.Empty,code,NoOpHelper.AuditSource.avq,PermissionChecker.ChildSettings,AppSettings.aoik,ValueConverter.GetMachineName(),AppSettings.OfficeCode,DateTime.Now,AppInfo.Title,Application.ProductVersion,approvalReference);
                         }
                         // These fields are updated only after a successful commit. They become the
                         // baseline for the next edit's type comparison and old-number lookups.
@@ -427,7 +427,7 @@ using DevExpress.XtraEditors;
                                     msg+=extraMsg;
                                 }
                             }
-                            MessageBox.Show(msg,AppInfo.ahln,MessageBoxButtons.OK,MessageBoxIcon.Information);
+                            MessageBox.Show(msg,AppInfo.Title,MessageBoxButtons.OK,MessageBoxIcon.Information);
                         }
                         // After a successful save the form leaves insert mode, so saving again
                         // goes through the edit branch instead of inserting a duplicate.
@@ -436,7 +436,7 @@ using DevExpress.XtraEditors;
                         this.RefreshBrowsers();
                         if(!suppressBrowserRefresh)
                         {
-                            ValueConverter.aope(UiHelper.arsu);
+                            ValueConverter.ShowStatus(UiHelper.LocalizedText19);
                         }
                         result=0;
                     }
@@ -454,7 +454,7 @@ using DevExpress.XtraEditors;
                        msg=string.Format(StringTable.ains(1115366870),code);
                        if(showMessage)
                        {
-                        ErrorReporter.qbz(msg,errorText);
+                        ErrorReporter.Show(msg,errorText);
                        }
                     }
                     break;
@@ -467,18 +467,18 @@ using DevExpress.XtraEditors;
                         message=msg;
                         if(!suppressBrowserRefresh)
                         {
-                            MessageBox.Show(msg,AppInfo.ahln,MessageBoxButtons.OK,MessageBoxIcon.Warning);
+                            MessageBox.Show(msg,AppInfo.Title,MessageBoxButtons.OK,MessageBoxIcon.Warning);
                             codeEdit.Focus();
                         }
                         return -1;
                     }
                     // A result of 0 means the document being edited no longer exists. The form
                     // switches mode and refuses to save instead of updating a missing record.
-                    result=queryRunner.aocl(historyKey,StringTable.ains(1114679816),documentNo);
+                    result=queryRunner.RecordExists(historyKey,StringTable.ains(1114679816),documentNo);
                     if(result==0)
                     {
                         msg=string.Format(StringTable.ains(1114697974),documentNo);
-                        MessageBox.Show(msg,AppInfo.ahln,MessageBoxButtons.OK,MessageBoxIcon.Warning);
+                        MessageBox.Show(msg,AppInfo.Title,MessageBoxButtons.OK,MessageBoxIcon.Warning);
                         mode=ValueConverter.EditMode.View;
                         this.ApplyMode();
                         return -1;
@@ -487,28 +487,28 @@ using DevExpress.XtraEditors;
                     // would otherwise collide with itself.
                     if(!code.Equals(documentNo))
                     {
-                        result=queryRunner.aocl(historyKey,StringTable.ains(1114679816),code);
+                        result=queryRunner.RecordExists(historyKey,StringTable.ains(1114679816),code);
                         if(result==1)
                         {
                          msg=string.Format(StringTable.ains(1114698582),code);
-                         MessageBox.Show(msg,AppInfo.ahln,MessageBoxButtons.OK,MessageBoxIcon.Warning);
+                         MessageBox.Show(msg,AppInfo.Title,MessageBoxButtons.OK,MessageBoxIcon.Warning);
                          codeEdit.Focus();
                          return -1;
                         }
-                         result=queryRunner.aocl(this.lineKey,StringTable.ains(1114679816),code);
+                         result=queryRunner.RecordExists(this.lineKey,StringTable.ains(1114679816),code);
                         if(result==1)
                         {
                          msg=string.Format(StringTable.ains(1114698582),code);
-                         MessageBox.Show(msg,AppInfo.ahln,MessageBoxButtons.OK,MessageBoxIcon.Warning);
+                         MessageBox.Show(msg,AppInfo.Title,MessageBoxButtons.OK,MessageBoxIcon.Warning);
                          codeEdit.Focus();
                          return -1;
                         }
                         // A changed code is refused under this table condition, and the editor is
                         // set back to the saved number.
-                        if(ValueConverter.aopc(table))
+                        if(ValueConverter.HasRows(table))
                         {
                             msg=string.Format(StringTable.ains(1115378914),code);
-                            MessageBox.Show(msg,AppInfo.ahln,MessageBoxButtons.OK,MessageBoxIcon.Warning);
+                            MessageBox.Show(msg,AppInfo.Title,MessageBoxButtons.OK,MessageBoxIcon.Warning);
                             codeEdit.Focus();
                             codeEdit.Text=documentNo;
                             return -1;
@@ -517,7 +517,7 @@ using DevExpress.XtraEditors;
                     // Edit keeps the full stored date and time from the editor, unlike insert,
                     // which takes the current clock time.
                     postDate=new DateTime(dateEdit.DateTime.Year,dateEdit.DateTime.Month,dateEdit.DateTime.Day,dateEdit.DateTime.Hour,dateEdit.DateTime.Minute,dateEdit.DateTime.Second);
-                    if(ValueConverter.aopc(table))
+                    if(ValueConverter.HasRows(table))
                     {
                         string dateMsg=appData.FindLaterDate(taxDetailTable,postDate);
                         if(dateMsg!=string.Empty)
@@ -526,7 +526,7 @@ using DevExpress.XtraEditors;
                             message=msg;
                             if(showMessage)
                             {
-                                MessageBox.Show(msg,AppInfo.ahln,MessageBoxButtons.OK,MessageBoxIcon.Warning);
+                                MessageBox.Show(msg,AppInfo.Title,MessageBoxButtons.OK,MessageBoxIcon.Warning);
                             }
                             return -1;
                         }
@@ -537,75 +537,75 @@ using DevExpress.XtraEditors;
                         message=msg;
                         if(showMessage)
                         {
-                            MessageBox.Show(msg,AppInfo.ahln,MessageBoxButtons.OK,MessageBoxIcon.Warning);
+                            MessageBox.Show(msg,AppInfo.Title,MessageBoxButtons.OK,MessageBoxIcon.Warning);
                         }
                         return -1;
                     }
                     writer=new RecordWriter3();
-                    writer.ojd();
-                    writer.ojc(RecordWriter3.BatchAction.opq,historyKey);
-                    writer.ojd(StringTable.ains(1114679816),code);
-                    writer.ojd(StringTable.ains(1114686090),postDate);
-                    writer.ojd(StringTable.ains(1114682231),screenCode);
-                    writer.ojd(StringTable.ains(1115361941),accountCombo.EditValue);
+                    writer.Reset();
+                    writer.Begin(RecordWriter3.BatchAction.opq,historyKey);
+                    writer.SetValue(StringTable.ains(1114679816),code);
+                    writer.SetValue(StringTable.ains(1114686090),postDate);
+                    writer.SetValue(StringTable.ains(1114682231),screenCode);
+                    writer.SetValue(StringTable.ains(1115361941),accountCombo.EditValue);
 
-                    writer.ojd(StringTable.ains(1114698741),accountEdit.EditValue);
-                    writer.ojd(StringTable.ains(1114681173),modeCombo.EditValue);
-                    writer.ojd(StringTable.ains(1114698528),amountEdit.EditValue);
-                    writer.ojd(StringTable.ains(1114686122),noteEdit.EditValue.ToString());
-                    writer.ojd(StringTable.ains(1115372513),lineValueTotal);
-                    writer.ojd(StringTable.ains(1115372433),secondaryTotal);
-                    writer.ojd(StringTable.ains(1114645807),totalEdit.EditValue);
-                    writer.ojd(StringTable.ains(1114760759),commissionEdit.EditValue);
-                    writer.ojd(StringTable.ains(1115372422),chargeEdit.EditValue);
-                    writer.ojd(StringTable.ains(1115372470),prepaidEdit.EditValue);
+                    writer.SetValue(StringTable.ains(1114698741),accountEdit.EditValue);
+                    writer.SetValue(StringTable.ains(1114681173),modeCombo.EditValue);
+                    writer.SetValue(StringTable.ains(1114698528),amountEdit.EditValue);
+                    writer.SetValue(StringTable.ains(1114686122),noteEdit.EditValue.ToString());
+                    writer.SetValue(StringTable.ains(1115372513),lineValueTotal);
+                    writer.SetValue(StringTable.ains(1115372433),secondaryTotal);
+                    writer.SetValue(StringTable.ains(1114645807),totalEdit.EditValue);
+                    writer.SetValue(StringTable.ains(1114760759),commissionEdit.EditValue);
+                    writer.SetValue(StringTable.ains(1115372422),chargeEdit.EditValue);
+                    writer.SetValue(StringTable.ains(1115372470),prepaidEdit.EditValue);
                     // These two columns are updated only on interactive saves. A silent refresh
                     // keeps the stored values.
                     if(!suppressBrowserRefresh)
                     {
-                        writer.ojd(StringTable.ains(1114698111),currencyEdit.EditValue);
-                        writer.ojd(StringTable.ains(1114681700),DateTime.Now);
+                        writer.SetValue(StringTable.ains(1114698111),currencyEdit.EditValue);
+                        writer.SetValue(StringTable.ains(1114681700),DateTime.Now);
                     }
                                        
-                    writer.ojd(StringTable.ains(1115372455),akpr);
-                    writer.ojd(StringTable.ains(1114919451),currencyCode);
-                    writer.ojd(StringTable.ains(1114914940),prepaidEdit.EditValue);
-                    writer.ojd(StringTable.ains(1115417890), calcBase); 
-                    writer.ojd(StringTable.ains(1115149258),discountRateEdit.EditValue);
-                    writer.ojd(StringTable.ains(1114887335),discountTypeEdit.EditValue);
+                    writer.SetValue(StringTable.ains(1115372455),akpr);
+                    writer.SetValue(StringTable.ains(1114919451),currencyCode);
+                    writer.SetValue(StringTable.ains(1114914940),prepaidEdit.EditValue);
+                    writer.SetValue(StringTable.ains(1115417890), calcBase); 
+                    writer.SetValue(StringTable.ains(1115149258),discountRateEdit.EditValue);
+                    writer.SetValue(StringTable.ains(1114887335),discountTypeEdit.EditValue);
                    
                     //个性化数据
                     if (!string.IsNullOrEmpty(costCenter))
                     {
-                        writer.ojd(StringTable.ains(1114773093), costCenter);
+                        writer.SetValue(StringTable.ains(1114773093), costCenter);
                     }
                     else
                     {
-                        writer.ojd(StringTable.ains(1114773093), null);
+                        writer.SetValue(StringTable.ains(1114773093), null);
                     }
 
                     if (!string.IsNullOrEmpty(approvalReference))
                     {
-                        writer.ojd(StringTable.ains(1114698643), approvalReference);
+                        writer.SetValue(StringTable.ains(1114698643), approvalReference);
                     }
 
                     // The header update is keyed on the number loaded with the form, documentNo,
                     // so a renamed code still targets the existing row.
-                    writer.ojc(StringTable.ains(1114679816),StringTable.ains(1114673589),documentNo,string.Empty);
-                    writer.ojf();
+                    writer.AddWhere(StringTable.ains(1114679816),StringTable.ains(1114673589),documentNo,string.Empty);
+                    writer.EndCommand();
                     if(!suppressBrowserRefresh)
                     {
-                        ValueConverter.awcd(20);
+                        ValueConverter.SetProgress(20);
                     }                    
                     // The saved lines are read back through the writer, keyed on the new code, to
                     // compare them with the grid. Any read error aborts the save with -1, and the
                     // queued statements are never committed.
                     string selectSql=StringTable.ains(1115378971);
                     System.Data.DataTable oldTable=null;
-                    writer.ojc(RecordWriter3.BatchAction.ops);
-                    writer.ojc(selectSql);
-                    writer.ojd(StringTable.ains(1114679816),code);
-                    if(writer.ojc(ref oldTable)>0)
+                    writer.Begin(RecordWriter3.BatchAction.ops);
+                    writer.SetSql(selectSql);
+                    writer.SetValue(StringTable.ains(1114679816),code);
+                    if(writer.Run(ref oldTable)>0)
                     {
                         return -1;
                     }
@@ -616,35 +616,35 @@ using DevExpress.XtraEditors;
                         // reversed under the previous type, then the detail row is deleted.
                         foreach(System.Data.DataRow oldLine in oldTable.Rows)
                         {
-                            lineId=ValueConverter.awcr(oldLine[StringTable.ains(1114679833)]);
-                            if(ValueConverter.aopd(table,StringTable.ains(1114679833),lineId)==-1)
+                            lineId=ValueConverter.ToText(oldLine[StringTable.ains(1114679833)]);
+                            if(ValueConverter.FindRowIndex(table,StringTable.ains(1114679833),lineId)==-1)
                             {
-                                oldRow=ValueConverter.awcl(oldTable,StringTable.ains(1114679833),lineId);
-                                decimal oldQuantity=ValueConverter.awct(oldRow[StringTable.ains(1114698715)]);
-                                string oldBaseCode = ValueConverter.awcr(oldLine[StringTable.ains(1114682231)]);
+                                oldRow=ValueConverter.FindRow(oldTable,StringTable.ains(1114679833),lineId);
+                                decimal oldQuantity=ValueConverter.ToDecimal(oldRow[StringTable.ains(1114698715)]);
+                                string oldBaseCode = ValueConverter.ToText(oldLine[StringTable.ains(1114682231)]);
                               
-                               string oldRef = ValueConverter.awcr(oldLine[StringTable.ains(1115303027)]);
+                               string oldRef = ValueConverter.ToText(oldLine[StringTable.ains(1115303027)]);
 
                                 if (AppSettings.aoop == AppSettings.PostingMode.ajk)
                                 {
                                     // The reversal posts the old quantity positive, which is the
                                     // opposite of the negative issue made when the line was saved.
-                                    priceCalculator.urd(ValueConverter.awcr(oldLine[StringTable.ains(1114663675)]),previousStatus,ValueConverter.awcr(oldLine[StringTable.ains(1114663655)]),ValueConverter.awct(oldLine[StringTable.ains(1114698715)]),ValueConverter.awct(oldLine[StringTable.ains(1114959212)]),oldBaseCode,true,ref writer);
-                                    priceCalculator.ure(lineId,ValueConverter.awcr(oldLine[StringTable.ains(1114679816)]),ValueConverter.awcr(oldLine[StringTable.ains(1115346733)]),ValueConverter.awcr(oldLine[StringTable.ains(1114663675)]),ref writer);
+                                    priceCalculator.PostBalance(ValueConverter.ToText(oldLine[StringTable.ains(1114663675)]),previousStatus,ValueConverter.ToText(oldLine[StringTable.ains(1114663655)]),ValueConverter.ToDecimal(oldLine[StringTable.ains(1114698715)]),ValueConverter.ToDecimal(oldLine[StringTable.ains(1114959212)]),oldBaseCode,true,ref writer);
+                                    priceCalculator.ure(lineId,ValueConverter.ToText(oldLine[StringTable.ains(1114679816)]),ValueConverter.ToText(oldLine[StringTable.ains(1115346733)]),ValueConverter.ToText(oldLine[StringTable.ains(1114663675)]),ref writer);
                                 }
                                 else if (AppSettings.aoop == AppSettings.PostingMode.akn)
                                 {
-                                    string oldItem = ValueConverter.awcr(oldRow[StringTable.ains(1114663675)]);
-                                    string oldLocation = ValueConverter.awcr(oldRow[StringTable.ains(1114663655)]);
+                                    string oldItem = ValueConverter.ToText(oldRow[StringTable.ains(1114663675)]);
+                                    string oldLocation = ValueConverter.ToText(oldRow[StringTable.ains(1114663655)]);
                                     priceCalculator.urg(lineId, code, oldRef, previousStatus, oldItem, oldQuantity, oldLocation, ref writer);
                                 }
-                                writer.ojc(RecordWriter3.BatchAction.opr,this.detailKey);
-                                writer.ojc(StringTable.ains(1114679833),StringTable.ains(1114673589),lineId,string.Empty);
-                                writer.ojf();
+                                writer.Begin(RecordWriter3.BatchAction.opr,this.detailKey);
+                                writer.AddWhere(StringTable.ains(1114679833),StringTable.ains(1114673589),lineId,string.Empty);
+                                writer.EndCommand();
                                 counter++;
                                 if(!suppressBrowserRefresh)
                                 {
-                                    ValueConverter.aopc(table.Rows.Count,counter,20,20);
+                                    ValueConverter.UpdateProgress(table.Rows.Count,counter,20,20);
                                 }
                             }
                         }
@@ -655,61 +655,61 @@ using DevExpress.XtraEditors;
                         counter=0;
                         foreach(System.Data.DataRow line in table.Rows)
                         {
-                            rowKey=ValueConverter.awcr(line[StringTable.ains(1114679833)]);
+                            rowKey=ValueConverter.ToText(line[StringTable.ains(1114679833)]);
                             // Each grid row's state column picks the path: changed, added, a
                             // batch-only state, or untouched.
-                            if(ValueConverter.awcr(line[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642200)))
+                            if(ValueConverter.ToText(line[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642200)))
                             {
-                                System.Data.DataRow savedRow=ValueConverter.awcl(oldTable,StringTable.ains(1114679833),rowKey);
-                                string remark=ValueConverter.awcr(line[StringTable.ains(1115372050)]);
-                                string savedItem=ValueConverter.awcr(savedRow[StringTable.ains(1114663675)]);
-                                string newItem=ValueConverter.awcr(line[StringTable.ains(1114663675)]);
-                                prevLocation=ValueConverter.awcr(savedRow[StringTable.ains(1114663655)]);
-                                currLocation=ValueConverter.awcr(line[StringTable.ains(1114663655)]);
-                                prevQuantity=ValueConverter.awct(savedRow[StringTable.ains(1114698715)]);
-                                currQuantity=ValueConverter.awct(line[StringTable.ains(1114698715)]);
+                                System.Data.DataRow savedRow=ValueConverter.FindRow(oldTable,StringTable.ains(1114679833),rowKey);
+                                string remark=ValueConverter.ToText(line[StringTable.ains(1115372050)]);
+                                string savedItem=ValueConverter.ToText(savedRow[StringTable.ains(1114663675)]);
+                                string newItem=ValueConverter.ToText(line[StringTable.ains(1114663675)]);
+                                prevLocation=ValueConverter.ToText(savedRow[StringTable.ains(1114663655)]);
+                                currLocation=ValueConverter.ToText(line[StringTable.ains(1114663655)]);
+                                prevQuantity=ValueConverter.ToDecimal(savedRow[StringTable.ains(1114698715)]);
+                                currQuantity=ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]);
 
-                                string newBaseCode = ValueConverter.awcr(line[StringTable.ains(1114682231)]);
-                                string newBatchFlag = ValueConverter.awcr(line[StringTable.ains(1114769599)]);
-                                decimal savedCost=ValueConverter.awct(savedRow[StringTable.ains(1114959212)]);
-                                newCost=ValueConverter.awct(line[StringTable.ains(1114959212)]);
+                                string newBaseCode = ValueConverter.ToText(line[StringTable.ains(1114682231)]);
+                                string newBatchFlag = ValueConverter.ToText(line[StringTable.ains(1114769599)]);
+                                decimal savedCost=ValueConverter.ToDecimal(savedRow[StringTable.ains(1114959212)]);
+                                newCost=ValueConverter.ToDecimal(line[StringTable.ains(1114959212)]);
                                 // A changed line rewrites every detail column, then posts one
                                 // movement that reverses the saved values and applies the new ones
                                 // with the quantity negated.
-                                writer.ojc(RecordWriter3.BatchAction.opq,this.detailKey);
-                                writer.ojd(StringTable.ains(1114679833),rowKey);
-                                writer.ojd(StringTable.ains(1114679816),code);
-                                writer.ojd(StringTable.ains(1114698683),ValueConverter.awcu(line[StringTable.ains(1114698683)]));
-                                writer.ojd(StringTable.ains(1114663675),ValueConverter.awcr(line[StringTable.ains(1114663675)]));
-                                writer.ojd(StringTable.ains(1114698715),ValueConverter.awct(line[StringTable.ains(1114698715)]));
-                                writer.ojd(StringTable.ains(1115372148),ValueConverter.awct(line[StringTable.ains(1115372148)]));
-                                writer.ojd(StringTable.ains(1114663655),ValueConverter.awcr(line[StringTable.ains(1114663655)]));
-                                writer.ojd(StringTable.ains(1114663786),ValueConverter.awct(line[StringTable.ains(1114663786)]));
-                                writer.ojd(StringTable.ains(1114760780),ValueConverter.awct(line[StringTable.ains(1114760780)]));
-                                writer.ojd(StringTable.ains(1114637804),ValueConverter.awct(line[StringTable.ains(1114637804)]));
-                                writer.ojd(StringTable.ains(1114760759),ValueConverter.awct(line[StringTable.ains(1114760759)]));
+                                writer.Begin(RecordWriter3.BatchAction.opq,this.detailKey);
+                                writer.SetValue(StringTable.ains(1114679833),rowKey);
+                                writer.SetValue(StringTable.ains(1114679816),code);
+                                writer.SetValue(StringTable.ains(1114698683),ValueConverter.ToInt(line[StringTable.ains(1114698683)]));
+                                writer.SetValue(StringTable.ains(1114663675),ValueConverter.ToText(line[StringTable.ains(1114663675)]));
+                                writer.SetValue(StringTable.ains(1114698715),ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]));
+                                writer.SetValue(StringTable.ains(1115372148),ValueConverter.ToDecimal(line[StringTable.ains(1115372148)]));
+                                writer.SetValue(StringTable.ains(1114663655),ValueConverter.ToText(line[StringTable.ains(1114663655)]));
+                                writer.SetValue(StringTable.ains(1114663786),ValueConverter.ToDecimal(line[StringTable.ains(1114663786)]));
+                                writer.SetValue(StringTable.ains(1114760780),ValueConverter.ToDecimal(line[StringTable.ains(1114760780)]));
+                                writer.SetValue(StringTable.ains(1114637804),ValueConverter.ToDecimal(line[StringTable.ains(1114637804)]));
+                                writer.SetValue(StringTable.ains(1114760759),ValueConverter.ToDecimal(line[StringTable.ains(1114760759)]));
                                 
-                                writer.ojd(StringTable.ains(1114681700),DateTime.Now);
-                                writer.ojd(StringTable.ains(1115372050),ValueConverter.awcr(line[StringTable.ains(1115372050)]));
-                                writer.ojd(StringTable.ains(1115415788),ValueConverter.awcr(line[StringTable.ains(1115415788)]));
-                                writer.ojd(StringTable.ains(1115346733),ValueConverter.awcr(line[StringTable.ains(1115346733)]));
-                                writer.ojd(StringTable.ains(1115303027), ValueConverter.awcr(line[StringTable.ains(1115303027)]));
-                                writer.ojd(StringTable.ains(1114959212),newCost);
-                                writer.ojd(StringTable.ains(1114887458),ValueConverter.aopc(line[StringTable.ains(1114887458)]));
-                                writer.ojd(StringTable.ains(1114771203),ValueConverter.awcr(line[StringTable.ains(1114771203)]));
+                                writer.SetValue(StringTable.ains(1114681700),DateTime.Now);
+                                writer.SetValue(StringTable.ains(1115372050),ValueConverter.ToText(line[StringTable.ains(1115372050)]));
+                                writer.SetValue(StringTable.ains(1115415788),ValueConverter.ToText(line[StringTable.ains(1115415788)]));
+                                writer.SetValue(StringTable.ains(1115346733),ValueConverter.ToText(line[StringTable.ains(1115346733)]));
+                                writer.SetValue(StringTable.ains(1115303027), ValueConverter.ToText(line[StringTable.ains(1115303027)]));
+                                writer.SetValue(StringTable.ains(1114959212),newCost);
+                                writer.SetValue(StringTable.ains(1114887458),ValueConverter.FromDbNull(line[StringTable.ains(1114887458)]));
+                                writer.SetValue(StringTable.ains(1114771203),ValueConverter.ToText(line[StringTable.ains(1114771203)]));
 
                                 //个性化数据
-                                if (!string.IsNullOrEmpty(ValueConverter.awcr(line[StringTable.ains(1114887174)])))
+                                if (!string.IsNullOrEmpty(ValueConverter.ToText(line[StringTable.ains(1114887174)])))
                                 {
-                                    writer.ojd(StringTable.ains(1114773093), ValueConverter.awcr(line[StringTable.ains(1114887174)]));
+                                    writer.SetValue(StringTable.ains(1114773093), ValueConverter.ToText(line[StringTable.ains(1114887174)]));
                                 }
                                 else
                                 {
-                                    writer.ojd(StringTable.ains(1114773093), null);
+                                    writer.SetValue(StringTable.ains(1114773093), null);
                                 }
 
-                                writer.ojc(StringTable.ains(1114679833),StringTable.ains(1114673589),rowKey,string.Empty);
-                                writer.ojf();
+                                writer.AddWhere(StringTable.ains(1114679833),StringTable.ains(1114673589),rowKey,string.Empty);
+                                writer.EndCommand();
                                 if(AppSettings.aoop==AppSettings.PostingMode.ajk)
                                 {
                                     // Old item, type, location, quantity and cost go in first,
@@ -718,106 +718,106 @@ using DevExpress.XtraEditors;
                                     priceCalculator.urd(savedItem,previousStatus,prevLocation,prevQuantity,savedCost,accountCombo.Text,currLocation,currQuantity*-1,newCost,newBaseCode,true,ref writer);
                                     if(newBatchFlag.Equals(StringTable.ains(1114674954)))
                                     {
-                                        priceCalculator.urd(rowKey,code,ValueConverter.awcr(line[StringTable.ains(1115346733)]),screenCode,accountCombo.EditValue.ToString(),ValueConverter.awcr(line[StringTable.ains(1114663675)]),ValueConverter.awct(line[StringTable.ains(1114698715)]),ValueConverter.awcr(line[StringTable.ains(1114663655)]),newCost,ref writer);
+                                        priceCalculator.urd(rowKey,code,ValueConverter.ToText(line[StringTable.ains(1115346733)]),screenCode,accountCombo.EditValue.ToString(),ValueConverter.ToText(line[StringTable.ains(1114663675)]),ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]),ValueConverter.ToText(line[StringTable.ains(1114663655)]),newCost,ref writer);
                                     }
                                 }
                                 else if(AppSettings.aoop==AppSettings.PostingMode.akn)
                                 {
-                                    priceCalculator.urd(rowKey, code, ValueConverter.awcr(line[StringTable.ains(1115303027)]),newItem, previousStatus, prevQuantity, prevLocation, accountCombo.EditValue.ToString(), currQuantity, currLocation, ref writer);
+                                    priceCalculator.urd(rowKey, code, ValueConverter.ToText(line[StringTable.ains(1115303027)]),newItem, previousStatus, prevQuantity, prevLocation, accountCombo.EditValue.ToString(), currQuantity, currLocation, ref writer);
 
                                 }
                             }
-                            else if(ValueConverter.awcr(line[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+                            else if(ValueConverter.ToText(line[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
                             {        
                                 // New lines during an edit get the same "code + row key" key as on
                                 // insert, and go through the same negated stock posting.
-                                newLineKey=code+ValueConverter.awcr(line[StringTable.ains(1114679833)]);
-                                string remark=ValueConverter.awcr(line[StringTable.ains(1115372050)]);
-                                string item=ValueConverter.awcr(line[StringTable.ains(1114663675)]);
-                                string location=ValueConverter.awcr(line[StringTable.ains(1114663655)]);
-                                decimal quantity=ValueConverter.awct(line[StringTable.ains(1114698715)]);
-                                string lineBase = ValueConverter.awcr(line[StringTable.ains(1114682231)]);
-                                string flag = ValueConverter.awcr(line[StringTable.ains(1114769599)]);
-                                addedCost=ValueConverter.awct(line[StringTable.ains(1114959212)]);
-                                writer.ojc(RecordWriter3.BatchAction.opt,this.detailKey);
-                                writer.ojd(StringTable.ains(1114679833),newLineKey);
-                                writer.ojd(StringTable.ains(1114698683),ValueConverter.awcu(line[StringTable.ains(1114698683)]));
-                                writer.ojd(StringTable.ains(1114679816),code);
-                                writer.ojd(StringTable.ains(1114663675),ValueConverter.awcr(line[StringTable.ains(1114663675)]));
-                                writer.ojd(StringTable.ains(1114698715),ValueConverter.awct(line[StringTable.ains(1114698715)]));
-                                writer.ojd(StringTable.ains(1115372148),ValueConverter.awct(line[StringTable.ains(1115372148)]));
-                                writer.ojd(StringTable.ains(1114663655),ValueConverter.awcr(line[StringTable.ains(1114663655)]));
-                                writer.ojd(StringTable.ains(1114663786),ValueConverter.awct(line[StringTable.ains(1114663786)]));
-                                writer.ojd(StringTable.ains(1114760780),ValueConverter.awct(line[StringTable.ains(1114760780)]));
-                                writer.ojd(StringTable.ains(1114637804),ValueConverter.awct(line[StringTable.ains(1114637804)]));
-                                writer.ojd(StringTable.ains(1114760759),ValueConverter.awct(line[StringTable.ains(1114760759)]));
+                                newLineKey=code+ValueConverter.ToText(line[StringTable.ains(1114679833)]);
+                                string remark=ValueConverter.ToText(line[StringTable.ains(1115372050)]);
+                                string item=ValueConverter.ToText(line[StringTable.ains(1114663675)]);
+                                string location=ValueConverter.ToText(line[StringTable.ains(1114663655)]);
+                                decimal quantity=ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]);
+                                string lineBase = ValueConverter.ToText(line[StringTable.ains(1114682231)]);
+                                string flag = ValueConverter.ToText(line[StringTable.ains(1114769599)]);
+                                addedCost=ValueConverter.ToDecimal(line[StringTable.ains(1114959212)]);
+                                writer.Begin(RecordWriter3.BatchAction.opt,this.detailKey);
+                                writer.SetValue(StringTable.ains(1114679833),newLineKey);
+                                writer.SetValue(StringTable.ains(1114698683),ValueConverter.ToInt(line[StringTable.ains(1114698683)]));
+                                writer.SetValue(StringTable.ains(1114679816),code);
+                                writer.SetValue(StringTable.ains(1114663675),ValueConverter.ToText(line[StringTable.ains(1114663675)]));
+                                writer.SetValue(StringTable.ains(1114698715),ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]));
+                                writer.SetValue(StringTable.ains(1115372148),ValueConverter.ToDecimal(line[StringTable.ains(1115372148)]));
+                                writer.SetValue(StringTable.ains(1114663655),ValueConverter.ToText(line[StringTable.ains(1114663655)]));
+                                writer.SetValue(StringTable.ains(1114663786),ValueConverter.ToDecimal(line[StringTable.ains(1114663786)]));
+                                writer.SetValue(StringTable.ains(1114760780),ValueConverter.ToDecimal(line[StringTable.ains(1114760780)]));
+                                writer.SetValue(StringTable.ains(1114637804),ValueConverter.ToDecimal(line[StringTable.ains(1114637804)]));
+                                writer.SetValue(StringTable.ains(1114760759),ValueConverter.ToDecimal(line[StringTable.ains(1114760759)]));
                                 
-                                writer.ojd(StringTable.ains(1114681700),DateTime.Now);
-                                writer.ojd(StringTable.ains(1115372050),ValueConverter.awcr(line[StringTable.ains(1115372050)]));
-                                writer.ojd(StringTable.ains(1115415788),ValueConverter.awcr(line[StringTable.ains(1115415788)]));
-                                writer.ojd(StringTable.ains(1115346733),ValueConverter.awcr(line[StringTable.ains(1115346733)]));
-                                writer.ojd(StringTable.ains(1115303027), ValueConverter.awcr(line[StringTable.ains(1115303027)]));
-                                writer.ojd(StringTable.ains(1114959212),addedCost);
-                                writer.ojd(StringTable.ains(1114887458),ValueConverter.aopc(line[StringTable.ains(1114887458)]));
-                                writer.ojd(StringTable.ains(1114771203),ValueConverter.awcr(line[StringTable.ains(1114771203)]));
+                                writer.SetValue(StringTable.ains(1114681700),DateTime.Now);
+                                writer.SetValue(StringTable.ains(1115372050),ValueConverter.ToText(line[StringTable.ains(1115372050)]));
+                                writer.SetValue(StringTable.ains(1115415788),ValueConverter.ToText(line[StringTable.ains(1115415788)]));
+                                writer.SetValue(StringTable.ains(1115346733),ValueConverter.ToText(line[StringTable.ains(1115346733)]));
+                                writer.SetValue(StringTable.ains(1115303027), ValueConverter.ToText(line[StringTable.ains(1115303027)]));
+                                writer.SetValue(StringTable.ains(1114959212),addedCost);
+                                writer.SetValue(StringTable.ains(1114887458),ValueConverter.FromDbNull(line[StringTable.ains(1114887458)]));
+                                writer.SetValue(StringTable.ains(1114771203),ValueConverter.ToText(line[StringTable.ains(1114771203)]));
 
                                 //个性化数据
-                                if (!string.IsNullOrEmpty(ValueConverter.awcr(line[StringTable.ains(1114887174)])))
+                                if (!string.IsNullOrEmpty(ValueConverter.ToText(line[StringTable.ains(1114887174)])))
                                 {
-                                    writer.ojd(StringTable.ains(1114773093), ValueConverter.awcr(line[StringTable.ains(1114887174)]));
+                                    writer.SetValue(StringTable.ains(1114773093), ValueConverter.ToText(line[StringTable.ains(1114887174)]));
                                 }
                                 else
                                 {
-                                    writer.ojd(StringTable.ains(1114773093), null);
+                                    writer.SetValue(StringTable.ains(1114773093), null);
                                 }
 
-                                writer.ojf();
+                                writer.EndCommand();
 
                                 if(AppSettings.aoop==AppSettings.PostingMode.ajk)
                                 {
-                                   priceCalculator.urd(ValueConverter.awcr(line[StringTable.ains(1114663675)]),accountCombo.Text,ValueConverter.awcr(line[StringTable.ains(1114663655)]),ValueConverter.awct(line[StringTable.ains(1114698715)])*-1,ValueConverter.awct(line[StringTable.ains(1114959212)]),lineBase,true,ref writer);
+                                   priceCalculator.PostBalance(ValueConverter.ToText(line[StringTable.ains(1114663675)]),accountCombo.Text,ValueConverter.ToText(line[StringTable.ains(1114663655)]),ValueConverter.ToDecimal(line[StringTable.ains(1114698715)])*-1,ValueConverter.ToDecimal(line[StringTable.ains(1114959212)]),lineBase,true,ref writer);
                                     if(flag.Equals(StringTable.ains(1114674954)))
                                     {
-                                        priceCalculator.urd(newLineKey,code,ValueConverter.awcr(line[StringTable.ains(1115346733)]),screenCode,accountCombo.EditValue.ToString(),ValueConverter.awcr(line[StringTable.ains(1114663675)]),ValueConverter.awct(line[StringTable.ains(1114698715)]),ValueConverter.awcr(line[StringTable.ains(1114663655)]),addedCost,ref writer);
+                                        priceCalculator.urd(newLineKey,code,ValueConverter.ToText(line[StringTable.ains(1115346733)]),screenCode,accountCombo.EditValue.ToString(),ValueConverter.ToText(line[StringTable.ains(1114663675)]),ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]),ValueConverter.ToText(line[StringTable.ains(1114663655)]),addedCost,ref writer);
                                     }
                                 }
                                 else if(AppSettings.aoop==AppSettings.PostingMode.akn)
                                 {
-                                    priceCalculator.urf(newLineKey,code,ValueConverter.awcr(line[StringTable.ains(1115303027)]),accountCombo.Text,item,ValueConverter.awct(line[StringTable.ains(1114698715)]),location,ref writer);
+                                    priceCalculator.urf(newLineKey,code,ValueConverter.ToText(line[StringTable.ains(1115303027)]),accountCombo.Text,item,ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]),location,ref writer);
                                 }
                             }
-                            else if (ValueConverter.awcr(line[StringTable.ains(1114638846)]).Equals(StringTable.ains(1115302977)))
+                            else if (ValueConverter.ToText(line[StringTable.ains(1114638846)]).Equals(StringTable.ains(1115302977)))
                             {
 
-                                string item = ValueConverter.awcr(line[StringTable.ains(1114663675)]);
-                                string location = ValueConverter.awcr(line[StringTable.ains(1114663655)]);
-                                decimal quantity = ValueConverter.awct(line[StringTable.ains(1114698715)]);
-                                decimal cost = ValueConverter.awct(line[StringTable.ains(1114959212)]);
+                                string item = ValueConverter.ToText(line[StringTable.ains(1114663675)]);
+                                string location = ValueConverter.ToText(line[StringTable.ains(1114663655)]);
+                                decimal quantity = ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]);
+                                decimal cost = ValueConverter.ToDecimal(line[StringTable.ains(1114959212)]);
 
-                                string detailKey = ValueConverter.awcr(line[StringTable.ains(1114679833)]);
+                                string detailKey = ValueConverter.ToText(line[StringTable.ains(1114679833)]);
                                 
-                                string lineBase = ValueConverter.awcr(line[StringTable.ains(1114682231)]);
-                                string flag = ValueConverter.awcr(line[StringTable.ains(1114769599)]);
+                                string lineBase = ValueConverter.ToText(line[StringTable.ains(1114682231)]);
+                                string flag = ValueConverter.ToText(line[StringTable.ains(1114769599)]);
                                 if (flag.Equals(StringTable.ains(1114674954)))
                                 {
-                                    priceCalculator.urd(detailKey, code, ValueConverter.awcr(line[StringTable.ains(1115346733)]), screenCode, accountCombo.EditValue.ToString(), item, quantity, location, cost, ref writer);
+                                    priceCalculator.urd(detailKey, code, ValueConverter.ToText(line[StringTable.ains(1115346733)]), screenCode, accountCombo.EditValue.ToString(), item, quantity, location, cost, ref writer);
                                 }
                             }
                             else
                             {
                                 // Untouched lines move stock only when the type changed. The
                                 // detail update then refreshes just one column.
-                                System.Data.DataRow savedLine=ValueConverter.awcl(oldTable,StringTable.ains(1114679833),rowKey);
-                                string remark=ValueConverter.awcr(line[StringTable.ains(1115372050)]);
-                                string savedItem=ValueConverter.awcr(savedLine[StringTable.ains(1114663675)]);
-                                string newItem=ValueConverter.awcr(line[StringTable.ains(1114663675)]);
-                                string savedLocation=ValueConverter.awcr(savedLine[StringTable.ains(1114663655)]);
-                                string newLocation=ValueConverter.awcr(line[StringTable.ains(1114663655)]);
-                                decimal savedQuantity=ValueConverter.awct(savedLine[StringTable.ains(1114698715)]);
-                                decimal newQuantity=ValueConverter.awct(line[StringTable.ains(1114698715)]);
-                                string newBaseCode = ValueConverter.awcr(line[StringTable.ains(1114682231)]);
-                                decimal savedCost=ValueConverter.awct(savedLine[StringTable.ains(1114959212)]);
-                                decimal currentCost=ValueConverter.awct(line[StringTable.ains(1114959212)]);
+                                System.Data.DataRow savedLine=ValueConverter.FindRow(oldTable,StringTable.ains(1114679833),rowKey);
+                                string remark=ValueConverter.ToText(line[StringTable.ains(1115372050)]);
+                                string savedItem=ValueConverter.ToText(savedLine[StringTable.ains(1114663675)]);
+                                string newItem=ValueConverter.ToText(line[StringTable.ains(1114663675)]);
+                                string savedLocation=ValueConverter.ToText(savedLine[StringTable.ains(1114663655)]);
+                                string newLocation=ValueConverter.ToText(line[StringTable.ains(1114663655)]);
+                                decimal savedQuantity=ValueConverter.ToDecimal(savedLine[StringTable.ains(1114698715)]);
+                                decimal newQuantity=ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]);
+                                string newBaseCode = ValueConverter.ToText(line[StringTable.ains(1114682231)]);
+                                decimal savedCost=ValueConverter.ToDecimal(savedLine[StringTable.ains(1114959212)]);
+                                decimal currentCost=ValueConverter.ToDecimal(line[StringTable.ains(1114959212)]);
                                 if (AppSettings.aoop == AppSettings.PostingMode.ajk)
                                 {
                                     if (!previousStatus.Equals(accountCombo.Text))
@@ -825,16 +825,16 @@ using DevExpress.XtraEditors;
                                         priceCalculator.urd(savedItem, previousStatus, savedLocation, savedQuantity, savedCost, accountCombo.Text, newLocation, newQuantity * -1, currentCost, newBaseCode, true, ref writer);
                                     }
                                 }
-                                writer.ojc(RecordWriter3.BatchAction.opq,this.detailKey);
-                                writer.ojd(StringTable.ains(1114679833),rowKey);
-                                writer.ojd(StringTable.ains(1114698683),ValueConverter.awcu(line[StringTable.ains(1114698683)]));
-                                writer.ojc(StringTable.ains(1114679833),StringTable.ains(1114673589),rowKey,string.Empty);
-                                writer.ojf();
+                                writer.Begin(RecordWriter3.BatchAction.opq,this.detailKey);
+                                writer.SetValue(StringTable.ains(1114679833),rowKey);
+                                writer.SetValue(StringTable.ains(1114698683),ValueConverter.ToInt(line[StringTable.ains(1114698683)]));
+                                writer.AddWhere(StringTable.ains(1114679833),StringTable.ains(1114673589),rowKey,string.Empty);
+                                writer.EndCommand();
                             }
                             counter++;
                             if(!suppressBrowserRefresh)
                             {
-                                ValueConverter.aopc(table.Rows.Count,counter,20,80);
+                                ValueConverter.UpdateProgress(table.Rows.Count,counter,20,80);
                             }
                         }
                     }
@@ -869,7 +869,7 @@ using DevExpress.XtraEditors;
 
                     journalWriter.ajzj(string.Empty,0.00m,string.Empty,ref currentStep,akpr,commissionAmount,StringTable.ains(1114675130),0,akps,feeAmount,StringTable.ains(1114675178),0,calcBase,akpt,StringTable.ains(1114675130),0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,currencyCode,prepaidAmount,StringTable.ains(1114675178),0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,code,StringTable.ains(1114674994),postDate,StringTable.ains(1114679482),noteText,Convert.ToString(progressiveEdit.EditValue),Convert.ToString(modeCombo.EditValue),Convert.ToDecimal(amountEdit.EditValue),JournalWriter3.SettingKeyFour,screenCode,ref writer);
 
-                    result=writer.ojc(out errorText);
+                    result=writer.Execute(out errorText);
                     writer=null;
                     // currentStep is reset after edit commits, whether it succeeded or failed. The
                     // insert branch never resets it.
@@ -878,7 +878,7 @@ using DevExpress.XtraEditors;
                     {
                         if(!suppressBrowserRefresh)
                         {
-                            NoOpHelper.aayf(NoOpHelper.AuditAction.avr,screenCode,StringTable.ains(1115378198),string.Empty,code,NoOpHelper.AuditSource.avs,PermissionChecker.ChildSettings,AppSettings.aoik,ValueConverter.aopd(),AppSettings.aogx,DateTime.Now,AppInfo.ahlr,Application.ProductVersion,approvalReference);
+                            NoOpHelper.WriteAudit(NoOpHelper.AuditAction.avr,screenCode,StringTable.ains(1115378198),string.Empty,code,NoOpHelper.AuditSource.avs,PermissionChecker.ChildSettings,AppSettings.aoik,ValueConverter.GetMachineName(),AppSettings.OfficeCode,DateTime.Now,AppInfo.Title,Application.ProductVersion,approvalReference);
                         }
                         result=0;
                         previousStatus=accountCombo.Text;
@@ -899,7 +899,7 @@ using DevExpress.XtraEditors;
                                     msg+=extraMsg;
                                 }
                             }
-                            MessageBox.Show(msg,AppInfo.ahln,MessageBoxButtons.OK,MessageBoxIcon.Information);
+                            MessageBox.Show(msg,AppInfo.Title,MessageBoxButtons.OK,MessageBoxIcon.Information);
                         }
                         mode=ValueConverter.EditMode.Modified;
                         this.ApplyMode();
@@ -911,11 +911,11 @@ using DevExpress.XtraEditors;
                         }
                         if(!suppressBrowserRefresh)
                         {
-                            ValueConverter.aope(UiHelper.arsu);
+                            ValueConverter.ShowStatus(UiHelper.LocalizedText19);
                         }
                         if(!suppressBrowserRefresh)
                         {
-                            ValueConverter.awcd(100);
+                            ValueConverter.SetProgress(100);
                         }
                     }
                     else
@@ -927,7 +927,7 @@ using DevExpress.XtraEditors;
                         message=errorText;
                         if(showMessage)
                         {
-                            ErrorReporter.qbz(msg,errorText);
+                            ErrorReporter.Show(msg,errorText);
                         }
                     }
                     break;

@@ -264,22 +264,22 @@ public sealed partial class ItemEntryForm : XtraForm
         ValueConverter.aopc(this.editItemButton);
         ValueConverter.aopc(this.cancelButton);
         ValueConverter.aopd(this.gridView);
-        ValueConverter.aopi(this.itemCodeColumn);
-        ValueConverter.aopi(this.gridColumn19);
-        ValueConverter.aopi(this.keyColumn);
-        ValueConverter.aopi(this.nameColumn);
-        ValueConverter.aopi(this.unitPriceColumn);
-        ValueConverter.aopi(this.gridColumn20);
-        ValueConverter.aopi(this.discountColumn);
-        ValueConverter.aopi(this.vatColumn);
-        ValueConverter.aopi(this.costColumn);
-        ValueConverter.aopi(this.unitColumn);
-        ValueConverter.aopi(this.lineTotalColumn);
-        ValueConverter.aopi(this.taxColumn);
-        ValueConverter.aopi(this.anchorColumn);
-        ValueConverter.aopi(this.postageColumn);
-        ValueConverter.aopi(this.reviewColumn);
-        ValueConverter.aopi(this.dueDateColumn);
+        ValueConverter.ApplyStyle(this.itemCodeColumn);
+        ValueConverter.ApplyStyle(this.gridColumn19);
+        ValueConverter.ApplyStyle(this.keyColumn);
+        ValueConverter.ApplyStyle(this.nameColumn);
+        ValueConverter.ApplyStyle(this.unitPriceColumn);
+        ValueConverter.ApplyStyle(this.gridColumn20);
+        ValueConverter.ApplyStyle(this.discountColumn);
+        ValueConverter.ApplyStyle(this.vatColumn);
+        ValueConverter.ApplyStyle(this.costColumn);
+        ValueConverter.ApplyStyle(this.unitColumn);
+        ValueConverter.ApplyStyle(this.lineTotalColumn);
+        ValueConverter.ApplyStyle(this.taxColumn);
+        ValueConverter.ApplyStyle(this.anchorColumn);
+        ValueConverter.ApplyStyle(this.postageColumn);
+        ValueConverter.ApplyStyle(this.reviewColumn);
+        ValueConverter.ApplyStyle(this.dueDateColumn);
     }
 
     /// <summary>
@@ -383,7 +383,7 @@ public sealed partial class ItemEntryForm : XtraForm
                 this.deleteButton.Enabled = true;
                 this.editButton.Enabled = false;
                 this.actionButton.Image = Resources.refresh_16;
-                ValueConverter.aopc(this, 1, StringTable.ains(1115378786), StringTable.ains(1115019205), string.Empty);
+                ValueConverter.SetFormTitle(this, 1, StringTable.ains(1115378786), StringTable.ains(1115019205), string.Empty);
                 this.actionButton.Text = StringTable.ains(1114684971);
                 this.SetReadOnly(false);
                 return;
@@ -394,7 +394,7 @@ public sealed partial class ItemEntryForm : XtraForm
                 this.actionButton.Enabled = true;
                 this.deleteButton.Enabled = true;
                 this.actionButton.Image = Resources.delete;
-                ValueConverter.aopc(this, 2, StringTable.ains(1115378696), StringTable.ains(1115019205), this.entryCode);
+                ValueConverter.SetFormTitle(this, 2, StringTable.ains(1115378696), StringTable.ains(1115019205), this.entryCode);
                 this.actionButton.Text = StringTable.ains(1114676945);
                 return;
 
@@ -405,7 +405,7 @@ public sealed partial class ItemEntryForm : XtraForm
                 // Modified differs from Edit only in disabling Save-new.
                 this.deleteButton.Enabled = false;
                 this.actionButton.Image = Resources.delete;
-                ValueConverter.aopc(this, 2, StringTable.ains(1115378696), StringTable.ains(1115019205), this.entryCode);
+                ValueConverter.SetFormTitle(this, 2, StringTable.ains(1115378696), StringTable.ains(1115019205), this.entryCode);
                 this.actionButton.Text = StringTable.ains(1114676945);
                 return;
 
@@ -416,13 +416,13 @@ public sealed partial class ItemEntryForm : XtraForm
                 this.deleteButton.Enabled = false;
                 this.editButton.Enabled = false;
                 this.actionButton.Image = Resources.refresh_16;
-                ValueConverter.aopc(this, 1, StringTable.ains(1115378786), StringTable.ains(1115019205), string.Empty);
+                ValueConverter.SetFormTitle(this, 1, StringTable.ains(1115378786), StringTable.ains(1115019205), string.Empty);
                 // View clears the form before locking it, so no earlier entry's data stays
                 // visible.
                 this.ResetForm();
                 this.actionButton.Text = StringTable.ains(1114684971);
                 this.SetReadOnly(true);
-                ValueConverter.aope(UiHelper.arst);
+                ValueConverter.ShowStatus(UiHelper.LocalizedText18);
                 return;
         }
     }
@@ -437,18 +437,18 @@ public sealed partial class ItemEntryForm : XtraForm
         }
         // A fresh writer on every reset, so account lookups below start from a new instance.
         this.journalWriter = new JournalWriter3();
-        this.journalAccount = this.journalWriter.avwd(StringTable.ains(1114687953));
+        this.journalAccount = this.journalWriter.FindIisValue(StringTable.ains(1114687953));
         // The tax account key depends on this setting.
         if (AppSettings.aooo == 0)
         {
-            this.taxAccount = this.journalWriter.avwd(StringTable.ains(1114687855));
+            this.taxAccount = this.journalWriter.FindIisValue(StringTable.ains(1114687855));
         }
         else
         {
-            this.taxAccount = this.journalWriter.avwd(StringTable.ains(1114680833));
+            this.taxAccount = this.journalWriter.FindIisValue(StringTable.ains(1114680833));
         }
         this.codeEdit.Text = string.Empty;
-        this.progressiveEdit.EditValue = AppSettings.aogx;
+        this.progressiveEdit.EditValue = AppSettings.OfficeCode;
         // This reads the read-only state left by the last SetReadOnly call. OnFormLoad resets the
         // form before calling SetReadOnly, so the previous state picks the date source.
         this.dateEdit.EditValue = this.dateEdit.Properties.ReadOnly ? ((object) this.priceCalculator.urd()) : ((object) DateTime.Now);
@@ -462,10 +462,10 @@ public sealed partial class ItemEntryForm : XtraForm
         // Unbind first so the grid does not stay attached to the old items table while the tables
         // are rebuilt.
         this.entryGrid.DataSource = null;
-        this.currencyEdit.EditValue = PermissionChecker.heh;
+        this.currencyEdit.EditValue = PermissionChecker.ChildSettings;
         this.totalEdit.EditValue = new decimal(0);
         this.itemPicture.Image = null;
-        ValueConverter.aope(UiHelper.arsr);
+        ValueConverter.ShowStatus(UiHelper.EmptyText);
         // docTypeEditable is filled here and later decides, with the row count, whether the doc
         // type stays editable.
         this.appData.FillByMode(this.accountCombo, this.mode, out this.docTypeEditable);
@@ -491,23 +491,23 @@ public sealed partial class ItemEntryForm : XtraForm
         this.taxAdjustment = 0M;
         this.picturePanel.Visible = AppSettings.aolr;
         this.prepaidEdit.EditValue = new decimal(0);
-        ValueConverter.aopc(this.prepaidEdit, true);
-        ValueConverter.aopg(this.amountEdit);
+        ValueConverter.FormatAmount(this.prepaidEdit, true);
+        ValueConverter.FormatRate(this.amountEdit);
         ValueConverter.aope(this.discountRateEdit);
-        ValueConverter.aopc(this.commissionEdit, true);
-        ValueConverter.aopc(this.totalEdit, true);
-        ValueConverter.aopc(this.chargeEdit, true);
+        ValueConverter.FormatAmount(this.commissionEdit, true);
+        ValueConverter.FormatAmount(this.totalEdit, true);
+        ValueConverter.FormatAmount(this.chargeEdit, true);
         ValueConverter.aopd(this.amountRepository);
         ValueConverter.aope(this.noteRepository);
         ValueConverter.aopd(this.costRepository);
-        ValueConverter.aopf(this.sourceRepository);
-        ValueConverter.aopg(this.descriptionRepository);
-        ValueConverter.aoph(this.gridColumn20);
-        ValueConverter.aoph(this.unitPriceColumn);
-        ValueConverter.aopf(this.lineTotalColumn);
+        ValueConverter.FormatAmount(this.sourceRepository);
+        ValueConverter.FormatRate(this.descriptionRepository);
+        ValueConverter.FormatQuantity(this.gridColumn20);
+        ValueConverter.FormatQuantity(this.unitPriceColumn);
+        ValueConverter.FormatAmount(this.lineTotalColumn);
         ValueConverter.aope(this.taxColumn);
-        ValueConverter.aopf(this.anchorColumn);
-        ValueConverter.aopg(this.postageColumn);
+        ValueConverter.FormatAmount(this.anchorColumn);
+        ValueConverter.FormatRate(this.postageColumn);
         if (this.mode == ValueConverter.EditMode.New)
         {
             ValueConverter.aopd(this.dateEdit);
@@ -541,7 +541,7 @@ public sealed partial class ItemEntryForm : XtraForm
     /// </summary>
     private void SetReadOnly(bool readOnly)
     {
-        if (this.permissions.hel(StringTable.ains(1115378751), PermissionChecker.AccessLevel.EditNumber, true))
+        if (this.permissions.HasAccess(StringTable.ains(1115378751), PermissionChecker.AccessLevel.EditNumber, true))
         {
             this.codeEdit.Properties.ReadOnly = true;
         }
@@ -549,7 +549,7 @@ public sealed partial class ItemEntryForm : XtraForm
         {
             this.codeEdit.Properties.ReadOnly = readOnly;
         }
-        if (this.permissions.hel(StringTable.ains(1115378751), PermissionChecker.AccessLevel.EditDate, true))
+        if (this.permissions.HasAccess(StringTable.ains(1115378751), PermissionChecker.AccessLevel.EditDate, true))
         {
             this.dateEdit.Properties.ReadOnly = true;
         }
@@ -578,7 +578,7 @@ public sealed partial class ItemEntryForm : XtraForm
         this.noteEdit.Properties.ReadOnly = readOnly;
         this.printTestButton.Enabled = !readOnly;
         // While this permission check is true, the cost buttons stay disabled in every mode.
-        if (this.permissions.hel(StringTable.ains(1115366410), PermissionChecker.AccessLevel.View, false))
+        if (this.permissions.HasAccess(StringTable.ains(1115366410), PermissionChecker.AccessLevel.View, false))
         {
             this.periodButton.Enabled = false;
             this.extraButton.Enabled = false;
@@ -700,11 +700,11 @@ public sealed partial class ItemEntryForm : XtraForm
         {
             foreach (DataRow row in dataSource.Rows)
             {
-                subtotal += ValueConverter.awct(row[StringTable.ains(1114637804)]);
-                this.lineValueTotal += ValueConverter.awct(row[StringTable.ains(1114698715)]);
+                subtotal += ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]);
+                this.lineValueTotal += ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]);
                 // Each line's tax is rounded before it is added, so the sum can differ from
                 // rounding the summed tax once.
-                lineTaxTotal += Math.Round(ValueConverter.awct(row[StringTable.ains(1114833634)]), AppSettings.aohd);
+                lineTaxTotal += Math.Round(ValueConverter.ToDecimal(row[StringTable.ains(1114833634)]), AppSettings.aohd);
                 count++;
             }
             // The subtotal is rounded to the aoha precision, while tax and grand total use aohd.

@@ -184,17 +184,17 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
         ValueConverter.aopd(repoQuantity3);
         ValueConverter.aope(repoPrice3);
 
-        ValueConverter.aoph(colQuantity1);
-        ValueConverter.aopf(colPrice1);
-        ValueConverter.aopf(colAmount1);
-        ValueConverter.aoph(colQuantity2);
-        ValueConverter.aopf(colPrice2);
-        ValueConverter.aopf(colAmount2);
-        ValueConverter.aoph(colQuantity3);
-        ValueConverter.aopf(colPrice3);
-        ValueConverter.aopf(colAmount3);
+        ValueConverter.FormatQuantity(colQuantity1);
+        ValueConverter.FormatAmount(colPrice1);
+        ValueConverter.FormatAmount(colAmount1);
+        ValueConverter.FormatQuantity(colQuantity2);
+        ValueConverter.FormatAmount(colPrice2);
+        ValueConverter.FormatAmount(colAmount2);
+        ValueConverter.FormatQuantity(colQuantity3);
+        ValueConverter.FormatAmount(colPrice3);
+        ValueConverter.FormatAmount(colAmount3);
 
-        ValueConverter.aopc(this.txtTotal, true);
+        ValueConverter.FormatAmount(this.txtTotal, true);
 
         // For this document type, prices and amounts are hidden in all three grids, along with the
         // balance.
@@ -390,13 +390,13 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
         for (int i = 0; i < allItems.Rows.Count; i++)
         {
             DataRow row = allItems.Rows[i];
-            if (ValueConverter.awcr(row[StringTable.ains(1115390203)]).Equals(documentId))
+            if (ValueConverter.ToText(row[StringTable.ains(1115390203)]).Equals(documentId))
             {
-                if (ValueConverter.awcr(row[StringTable.ains(1114700248)]).Equals(StringTable.ains(1114684731)))
+                if (ValueConverter.ToText(row[StringTable.ains(1114700248)]).Equals(StringTable.ains(1114684731)))
                 {
                     // Tracks the highest line number seen, so lineCounter continues above existing
                     // lines when new line ids are built.
-                    lineNumber = Convert.ToInt32(ValueConverter.awcc(ValueConverter.awcr(row[StringTable.ains(1114679833)])));
+                    lineNumber = Convert.ToInt32(ValueConverter.DigitsOnly(ValueConverter.ToText(row[StringTable.ains(1114679833)])));
 
                     items1.ImportRow(row);
                     items1Original.ImportRow(row);
@@ -404,18 +404,18 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
                     if (lineNumber > lineCounter)
                         lineCounter = lineNumber;
                 }
-                else if (ValueConverter.awcr(row[StringTable.ains(1114700248)]).Equals(StringTable.ains(1114770109)))
+                else if (ValueConverter.ToText(row[StringTable.ains(1114700248)]).Equals(StringTable.ains(1114770109)))
                 {
-                    lineNumber = Convert.ToInt32(ValueConverter.awcc(ValueConverter.awcr(row[StringTable.ains(1114679833)])));
+                    lineNumber = Convert.ToInt32(ValueConverter.DigitsOnly(ValueConverter.ToText(row[StringTable.ains(1114679833)])));
                     items2.ImportRow(row);
                     items2Original.ImportRow(row);
                     importedCount = importedCount + 1;
                     if (lineNumber > lineCounter)
                         lineCounter = lineNumber;
                 }
-                else if (ValueConverter.awcr(row[StringTable.ains(1114700248)]).Equals(StringTable.ains(1114770103)))
+                else if (ValueConverter.ToText(row[StringTable.ains(1114700248)]).Equals(StringTable.ains(1114770103)))
                 {
-                    lineNumber = Convert.ToInt32(ValueConverter.awcc(ValueConverter.awcr(row[StringTable.ains(1114679833)])));
+                    lineNumber = Convert.ToInt32(ValueConverter.DigitsOnly(ValueConverter.ToText(row[StringTable.ains(1114679833)])));
                     items3.ImportRow(row);
                     items3Original.ImportRow(row);
                     importedCount = importedCount + 1;
@@ -430,7 +430,7 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
         // later import the working or original rows back into allItems.
         for (int i = 0; i < importedCount; i++)
         {
-            ValueConverter.awcn(allItems, StringTable.ains(1115390203), documentId);
+            ValueConverter.RemoveRow(allItems, StringTable.ains(1115390203), documentId);
         }
 
 
@@ -550,18 +550,18 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
         decimal weightedSum = default(decimal);
         foreach (DataRow row in items1.Rows)
         {
-            sum = sum + ValueConverter.awct(row[StringTable.ains(1114637804)]);
-            weightedSum = weightedSum + (ValueConverter.awct(row[StringTable.ains(1114637804)]) * multiplier);
+            sum = sum + ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]);
+            weightedSum = weightedSum + (ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]) * multiplier);
         }
         foreach (DataRow row in items2.Rows)
         {
-            sum = sum + ValueConverter.awct(row[StringTable.ains(1114637804)]);
-            weightedSum = weightedSum + (ValueConverter.awct(row[StringTable.ains(1114637804)]) * multiplier);
+            sum = sum + ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]);
+            weightedSum = weightedSum + (ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]) * multiplier);
         }
         foreach (DataRow row in items3.Rows)
         {
-            sum = sum + ValueConverter.awct(row[StringTable.ains(1114637804)]);
-            weightedSum = weightedSum + (ValueConverter.awct(row[StringTable.ains(1114637804)]) * multiplier);
+            sum = sum + ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]);
+            weightedSum = weightedSum + (ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]) * multiplier);
         }
 
         txtTotal.EditValue = sum;
@@ -707,9 +707,9 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
             fieldName = viewItems1.FocusedColumn.FieldName;
 
             rowHandle = viewItems1.GetSelectedRows()[0];
-            ValueConverter.awcr(viewItems1.GetRowCellValue(rowHandle, StringTable.ains(1114638846))).ToString();
-            ValueConverter.awcr(viewItems1.GetRowCellValue(rowHandle, StringTable.ains(1114773296))).ToString();
-            ValueConverter.awcr(viewItems1.GetRowCellValue(rowHandle, StringTable.ains(1114679833))).ToString();
+            ValueConverter.ToText(viewItems1.GetRowCellValue(rowHandle, StringTable.ains(1114638846))).ToString();
+            ValueConverter.ToText(viewItems1.GetRowCellValue(rowHandle, StringTable.ains(1114773296))).ToString();
+            ValueConverter.ToText(viewItems1.GetRowCellValue(rowHandle, StringTable.ains(1114679833))).ToString();
 
         }
         catch (Exception)
@@ -719,7 +719,7 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
         {
             try
             {
-                code = ValueConverter.awcr(e.Value).Trim();
+                code = ValueConverter.ToText(e.Value).Trim();
             }
             catch { }
 
@@ -733,7 +733,7 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
             // take a new code.
             if (!isNewRow)
             {
-                e.ErrorText = UiHelper.arsh;
+                e.ErrorText = UiHelper.LocalizedText07;
                 e.Valid = false;
                 return;
             }
@@ -769,7 +769,7 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
                 SendKeys.Send(StringTable.ains(1114641750));
                 SendKeys.Send(StringTable.ains(1114641750));
 
-                e.ErrorText = UiHelper.arsc;
+                e.ErrorText = UiHelper.LocalizedText02;
                 e.Value = null;
                 e.Valid = false;
             }
@@ -825,7 +825,7 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
         {
             DevExpress.XtraGrid.Columns.GridColumn locationColumn = viewItems1.Columns[StringTable.ains(1114663675)];
             e.Valid = false;
-            viewItems1.SetColumnError(locationColumn, UiHelper.arsc);
+            viewItems1.SetColumnError(locationColumn, UiHelper.LocalizedText02);
             SendKeys.Send(StringTable.ains(1114641750));
         }
 
@@ -844,7 +844,7 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
                 // and quantity 2 give 12.
                 requiredQuantity = factor * quantity;
 
-                decimal lineValue = priceCalculator.urd(price, requiredQuantity);
+                decimal lineValue = priceCalculator.CalculateLimit(price, requiredQuantity);
 
 
                 if (documentType.Equals(StringTable.ains(1114679517)))
@@ -962,7 +962,7 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
             itemKind = currentItem.eih();
             price = currentItem.auml();
             itemSubKind = currentItem.eil();
-            currentItem.eia();
+            currentItem.Clear();
 
 
             quantity = Decimal.One;
@@ -981,9 +981,9 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
 
             // Price and factor come from the calculator for the item's default unit, not from the
             // lookup result.
-            price = priceCalculator.urf(code, unit, AppSettings.aogz, Decimal.One);
+            price = priceCalculator.GetCostPrice(code, unit, AppSettings.aogz, Decimal.One);
 
-            factor = priceCalculator.urd(code, unit, Decimal.One);
+            factor = priceCalculator.ConvertToBaseQuantity(code, unit, Decimal.One);
 
 
 
@@ -1127,11 +1127,11 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
         if (fieldName.Equals(StringTable.ains(1114663655)))
         {
             unit = e.Value.ToString();
-            price = priceCalculator.urf(code, unit, AppSettings.aogz, Decimal.One);
+            price = priceCalculator.GetCostPrice(code, unit, AppSettings.aogz, Decimal.One);
 
 
             viewItems1.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
-            decimal factor = priceCalculator.urd(code, unit, Decimal.One);
+            decimal factor = priceCalculator.ConvertToBaseQuantity(code, unit, Decimal.One);
             viewItems1.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), factor);
         }
 
@@ -1170,7 +1170,7 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
         }
 
 
-        if (MessageBox.Show(string.Format(StringTable.ains(1114641592), code), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+        if (MessageBox.Show(string.Format(StringTable.ains(1114641592), code), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
 
             viewItems1.DeleteRow(rowHandle);
@@ -1224,20 +1224,20 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
 
         if (code.Equals(string.Empty))
         {
-            MessageBox.Show(string.Format(StringTable.ains(1115377273)), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format(StringTable.ains(1115377273)), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
         // Lines of this kind have no detail entry.
         if (kind.Equals(StringTable.ains(1114674954)))
         {
-            MessageBox.Show(string.Format(StringTable.ains(1115377172)), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(string.Format(StringTable.ains(1115377172)), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
         decimal requiredQuantity = factor * quantity;
         requiredQuantity = requiredQuantity * multiplier;
-        decimal lineValue = priceCalculator.urd(price, requiredQuantity);
+        decimal lineValue = priceCalculator.CalculateLimit(price, requiredQuantity);
 
         // This document type uses the line editor, which also receives a line value; all other
         // types use the detail form.
@@ -1312,7 +1312,7 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
 
         if (closeResult == ValueConverter.CloseResult.aohn)
         {
-            if (!DocumentTypes.agad(documentType).Equals(ActionKeys.amjm))
+            if (!DocumentTypes.GetCode(documentType).Equals(ActionKeys.amjm))
             {
                 if (this.ValidateDetails() == 1)
                 {
@@ -1341,7 +1341,7 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
         int count = 0;
         foreach (var row in detailWorking.Rows)
         {
-            if (ValueConverter.awcr(((DataRow)row)[StringTable.ains(1115393228)]).Equals(lineId))
+            if (ValueConverter.ToText(((DataRow)row)[StringTable.ains(1115393228)]).Equals(lineId))
                 count++;
         }
         return count;
@@ -1352,7 +1352,7 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
         int count = 0;
         foreach (var row in extraWorking.Rows)
         {
-            if (ValueConverter.awcr(((DataRow)row)[StringTable.ains(1115393228)]).Equals(lineId))
+            if (ValueConverter.ToText(((DataRow)row)[StringTable.ains(1115393228)]).Equals(lineId))
                 count++;
         }
         return count;
@@ -1384,21 +1384,21 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
         message = StringTable.ains(1115371967);
         foreach (DataRow row in items1.Rows)
         {
-            if (ValueConverter.awcr(row[StringTable.ains(1114769599)]).Equals(StringTable.ains(1114675194)))
+            if (ValueConverter.ToText(row[StringTable.ains(1114769599)]).Equals(StringTable.ains(1114675194)))
             {
-                int quantity = ValueConverter.awcu(row[StringTable.ains(1114698715)]);
-                code = ValueConverter.awcr(row[StringTable.ains(1114773296)]);
-                ValueConverter.awcr(row[StringTable.ains(1114663655)]);
-                detailCount = CountDetailRows(ValueConverter.awcr(row[StringTable.ains(1114679833)]));
+                int quantity = ValueConverter.ToInt(row[StringTable.ains(1114698715)]);
+                code = ValueConverter.ToText(row[StringTable.ains(1114773296)]);
+                ValueConverter.ToText(row[StringTable.ains(1114663655)]);
+                detailCount = CountDetailRows(ValueConverter.ToText(row[StringTable.ains(1114679833)]));
 
-                factor = ValueConverter.awct(row[StringTable.ains(1115372093)]);
+                factor = ValueConverter.ToDecimal(row[StringTable.ains(1115372093)]);
 
                 // Needed count = quantity × factor × multiplier, with the factor and multiplier
                 // rounded to integers first. Example: quantity 2, factor 6, multiplier 1 needs 12
                 // rows, so 11 rows fails.
                 if (quantity * Convert.ToInt32(factor) * Convert.ToInt32(multiplier) > detailCount)
                 {
-                    message = message + StringTable.ains(1114928185) + code + StringTable.ains(1114670877) + ValueConverter.awcr(row[StringTable.ains(1114645252)]) + StringTable.ains(1115375216);
+                    message = message + StringTable.ains(1114928185) + code + StringTable.ains(1114670877) + ValueConverter.ToText(row[StringTable.ains(1114645252)]) + StringTable.ains(1115375216);
                     errorCount++;
 
                 }
@@ -1408,7 +1408,7 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
         message = message + StringTable.ains(1115375209);
         if (errorCount > 0)
         {
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             result = 1;
         }
 
@@ -1573,7 +1573,7 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
             return;
         }
 
-        if (MessageBox.Show(string.Format(StringTable.ains(1114641592), code), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+        if (MessageBox.Show(string.Format(StringTable.ains(1114641592), code), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             viewItems2.DeleteRow(rowHandle);
 
@@ -1604,7 +1604,7 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
             return;
         }
 
-        if (MessageBox.Show(string.Format(StringTable.ains(1114641592), code), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+        if (MessageBox.Show(string.Format(StringTable.ains(1114641592), code), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             viewItems3.DeleteRow(rowHandle);
 
@@ -1664,7 +1664,7 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
         {
             DevExpress.XtraGrid.Columns.GridColumn locationColumn = viewItems2.Columns[StringTable.ains(1114663675)];
             e.Valid = false;
-            viewItems2.SetColumnError(locationColumn, UiHelper.arsc);
+            viewItems2.SetColumnError(locationColumn, UiHelper.LocalizedText02);
             SendKeys.Send(StringTable.ains(1114641750));
         }
 
@@ -1675,10 +1675,10 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
             if (isNewRow)
             {
 
-                requiredQuantity = priceCalculator.urd(code, unit, quantity);
-                decimal unitPrice = priceCalculator.urf(code, unit);
+                requiredQuantity = priceCalculator.ConvertToBaseQuantity(code, unit, quantity);
+                decimal unitPrice = priceCalculator.GetBaseUnitPrice(code, unit);
 
-                decimal lineValue = priceCalculator.urd(price, unitPrice);
+                decimal lineValue = priceCalculator.CalculateLimit(price, unitPrice);
 
                 if (documentType.Equals(StringTable.ains(1114679517)))
                 {
@@ -1786,9 +1786,9 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
             fieldName = viewItems2.FocusedColumn.FieldName;
 
             rowHandle = viewItems2.GetSelectedRows()[0];
-            ValueConverter.awcr(viewItems2.GetRowCellValue(rowHandle, StringTable.ains(1114638846))).ToString();
-            ValueConverter.awcr(viewItems2.GetRowCellValue(rowHandle, StringTable.ains(1114773296))).ToString();
-            ValueConverter.awcr(viewItems2.GetRowCellValue(rowHandle, StringTable.ains(1114679833))).ToString();
+            ValueConverter.ToText(viewItems2.GetRowCellValue(rowHandle, StringTable.ains(1114638846))).ToString();
+            ValueConverter.ToText(viewItems2.GetRowCellValue(rowHandle, StringTable.ains(1114773296))).ToString();
+            ValueConverter.ToText(viewItems2.GetRowCellValue(rowHandle, StringTable.ains(1114679833))).ToString();
 
         }
         catch (Exception)
@@ -1798,7 +1798,7 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
         {
             try
             {
-                code = ValueConverter.awcr(e.Value).Trim();
+                code = ValueConverter.ToText(e.Value).Trim();
             }
             catch { }
 
@@ -1809,7 +1809,7 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
 
             if (!isNewRow)
             {
-                e.ErrorText = UiHelper.arsh;
+                e.ErrorText = UiHelper.LocalizedText07;
                 e.Valid = false;
                 return;
             }
@@ -1842,7 +1842,7 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
                 SendKeys.Send(StringTable.ains(1114641750));
                 SendKeys.Send(StringTable.ains(1114641750));
 
-                e.ErrorText = UiHelper.arsc;
+                e.ErrorText = UiHelper.LocalizedText02;
                 e.Value = null;
                 e.Valid = false;
             }
@@ -1890,7 +1890,7 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
             itemKind = currentItem.eih();
             price = currentItem.auml();
             itemSubKind = currentItem.eil();
-            currentItem.eia();
+            currentItem.Clear();
 
 
             quantity = Decimal.One;
@@ -2029,7 +2029,7 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
         if (fieldName.Equals(StringTable.ains(1114663655)))
         {
             unit = e.Value.ToString();
-            price = priceCalculator.urd(code, partyCode, unit, quantity, priceCode, rateValue);
+            price = priceCalculator.GetPrice(code, partyCode, unit, quantity, priceCode, rateValue);
 
             viewItems2.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
         }
@@ -2130,7 +2130,7 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
         {
             DevExpress.XtraGrid.Columns.GridColumn locationColumn = viewItems3.Columns[StringTable.ains(1114663675)];
             e.Valid = false;
-            viewItems3.SetColumnError(locationColumn, UiHelper.arsc);
+            viewItems3.SetColumnError(locationColumn, UiHelper.LocalizedText02);
             SendKeys.Send(StringTable.ains(1114641750));
         }
 
@@ -2141,10 +2141,10 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
             if (isNewRow)
             {
 
-                requiredQuantity = priceCalculator.urd(code, unit, quantity);
-                decimal unitPrice = priceCalculator.urf(code, unit);
+                requiredQuantity = priceCalculator.ConvertToBaseQuantity(code, unit, quantity);
+                decimal unitPrice = priceCalculator.GetBaseUnitPrice(code, unit);
 
-                decimal lineValue = priceCalculator.urd(price, unitPrice);
+                decimal lineValue = priceCalculator.CalculateLimit(price, unitPrice);
 
                 if (documentType.Equals(StringTable.ains(1114679517)))
                 {
@@ -2248,9 +2248,9 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
             fieldName = viewItems3.FocusedColumn.FieldName;
 
             rowHandle = viewItems3.GetSelectedRows()[0];
-            ValueConverter.awcr(viewItems3.GetRowCellValue(rowHandle, StringTable.ains(1114638846))).ToString();
-            ValueConverter.awcr(viewItems3.GetRowCellValue(rowHandle, StringTable.ains(1114773296))).ToString();
-            ValueConverter.awcr(viewItems3.GetRowCellValue(rowHandle, StringTable.ains(1114679833))).ToString();
+            ValueConverter.ToText(viewItems3.GetRowCellValue(rowHandle, StringTable.ains(1114638846))).ToString();
+            ValueConverter.ToText(viewItems3.GetRowCellValue(rowHandle, StringTable.ains(1114773296))).ToString();
+            ValueConverter.ToText(viewItems3.GetRowCellValue(rowHandle, StringTable.ains(1114679833))).ToString();
 
         }
         catch (Exception)
@@ -2260,7 +2260,7 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
         {
             try
             {
-                code = ValueConverter.awcr(e.Value).Trim();
+                code = ValueConverter.ToText(e.Value).Trim();
             }
             catch { }
 
@@ -2271,7 +2271,7 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
 
             if (!isNewRow)
             {
-                e.ErrorText = UiHelper.arsh;
+                e.ErrorText = UiHelper.LocalizedText07;
                 e.Valid = false;
                 return;
             }
@@ -2304,7 +2304,7 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
                 SendKeys.Send(StringTable.ains(1114641750));
                 SendKeys.Send(StringTable.ains(1114641750));
 
-                e.ErrorText = UiHelper.arsc;
+                e.ErrorText = UiHelper.LocalizedText02;
                 e.Value = null;
                 e.Valid = false;
             }
@@ -2351,7 +2351,7 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
             itemKind = currentItem.eih();
             price = currentItem.auml();
             itemSubKind = currentItem.eil();
-            currentItem.eia();
+            currentItem.Clear();
 
 
             quantity = Decimal.One;
@@ -2488,7 +2488,7 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
         if (fieldName.Equals(StringTable.ains(1114663655)))
         {
             unit = e.Value.ToString();
-            price = priceCalculator.urd(code, partyCode, unit, quantity, priceCode, rateValue);
+            price = priceCalculator.GetPrice(code, partyCode, unit, quantity, priceCode, rateValue);
 
             viewItems3.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
         }

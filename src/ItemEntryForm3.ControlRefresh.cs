@@ -121,7 +121,7 @@ public sealed partial class ItemEntryForm3 : XtraForm
     /// </summary>
     private void HandleFormClosing(object sender, FormClosingEventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     /// <summary>

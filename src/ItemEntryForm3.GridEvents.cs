@@ -977,12 +977,12 @@ public sealed partial class ItemEntryForm3 : XtraForm
         {
             if (this.categoryCombo.EditValue.ToString() != this.currentKey)
             {
-                if (this.stateTracker.hel(StringTable.ains(1114774287), PermissionChecker.AccessLevel.Access, true, out this.lookupMessage) == false)
+                if (this.stateTracker.CheckPermission(StringTable.ains(1114774287), PermissionChecker.AccessLevel.Access, true, out this.lookupMessage) == false)
                 {
                     ((DevExpress.XtraEditors.BaseEdit)categoryCombo).EditValue = this.currentKey;
                 }
 
-                else if (this.rateCalculator.ure(codeEdit.Text.ToString(), this.currentKey, true) == 0)
+                else if (this.rateCalculator.ApplyItemChange(codeEdit.Text.ToString(), this.currentKey, true) == 0)
                 {
                     ((DevExpress.XtraEditors.BaseEdit)categoryCombo).EditValue = this.currentKey;
                 }
@@ -1087,11 +1087,11 @@ public sealed partial class ItemEntryForm3 : XtraForm
         {
             if (this.enabledCheck.Checked != this.lastNewItemsChecked)
             {
-                if (this.stateTracker.hel(StringTable.ains(1114774334), PermissionChecker.AccessLevel.Access, true, out this.previousFlagNote) == false)
+                if (this.stateTracker.CheckPermission(StringTable.ains(1114774334), PermissionChecker.AccessLevel.Access, true, out this.previousFlagNote) == false)
                 {
                     this.enabledCheck.Checked = this.lastNewItemsChecked;
                 }
-                else if (this.rateCalculator.urd(this.codeEdit.Text.Trim(), true) == 0)
+                else if (this.rateCalculator.ApplyExclusion(this.codeEdit.Text.Trim(), true) == 0)
                 {
                     this.enabledCheck.Checked = this.lastNewItemsChecked;
                 }
@@ -1233,7 +1233,7 @@ public sealed partial class ItemEntryForm3 : XtraForm
             {
             }
 
-            price = rateCalculator.urf(code, unit, AppSettings.aogz, decimal.One);
+            price = rateCalculator.GetCostPrice(code, unit, AppSettings.aogz, decimal.One);
             string rowKey = string.Empty;
 
             if (rowState.Equals(string.Empty))
@@ -1258,7 +1258,7 @@ public sealed partial class ItemEntryForm3 : XtraForm
                 // Negative quantities and prices are stored as their absolute values. The amount
                 // is price × quantity, so for example 2.5 × 4 = 10.
                 qty = Math.Abs(Convert.ToDecimal(newValue));
-                price = rateCalculator.urf(code, unit, AppSettings.aogz, decimal.One);
+                price = rateCalculator.GetCostPrice(code, unit, AppSettings.aogz, decimal.One);
                 amount = price * qty;
                 detailGridView2.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
                 detailGridView2.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), amount);
@@ -1323,7 +1323,7 @@ public sealed partial class ItemEntryForm3 : XtraForm
         if (focusedField.Equals(StringTable.ains(1114663655)))
         {
             unit = e.Value.ToString();
-            price = rateCalculator.urf(code, unit, AppSettings.aogz, decimal.One);
+            price = rateCalculator.GetCostPrice(code, unit, AppSettings.aogz, decimal.One);
             detailGridView2.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
             ShowIdleState();
         }
@@ -1562,7 +1562,7 @@ public sealed partial class ItemEntryForm3 : XtraForm
         {
             SendKeys.Send(StringTable.ains(1114641750));
             SendKeys.Send(StringTable.ains(1114641750));
-            fe.ErrorText = UiHelper.arsc;
+            fe.ErrorText = UiHelper.LocalizedText02;
             fe.Value = null;
             fe.Valid = false;
         }
@@ -1593,9 +1593,9 @@ public sealed partial class ItemEntryForm3 : XtraForm
 
         // A code that already appears in the source table is rejected for a new row, even when the
         // catalogue lookup succeeded.
-        if (ValueConverter.aopd(this.lookupTable, StringTable.ains(1114773296), xvalue) > 0)
+        if (ValueConverter.FindRowIndex(this.lookupTable, StringTable.ains(1114773296), xvalue) > 0)
         {
-            fe.ErrorText = UiHelper.arsg;
+            fe.ErrorText = UiHelper.LocalizedText06;
             fe.Valid = false;
         }
     }

@@ -28,6 +28,4 @@ public sealed class ItemPicker : ValueDialogBase
     public int ShowAndGetResult() { return this.ShowValues(); }
     public int ShowPicker() { return this.ShowValues(); }
     public int ShowSearch() { return this.ShowValues(); }
-    public string apau() { return this.GetSelectedCode(); }
-    public int awdn() { return this.ShowValues(); }
 }

@@ -275,11 +275,11 @@ internal sealed class JournalWriter3
 
         // The two aocl calls that set up the statement and the key must come before the call that
         // fills data_table.
-        queryRunner.aocl(StringTable.ains(1114681056));
-        queryRunner.aocl(StringTable.ains(1114681177), key);
+        queryRunner.SetSql(StringTable.ains(1114681056));
+        queryRunner.AddParameter(StringTable.ains(1114681177), key);
 
         data_table = null;
-        if (queryRunner.aocl(sqlText, ref data_table, true) > 0)
+        if (queryRunner.Query(sqlText, ref data_table, true) > 0)
         {
             return user_id;
         }
@@ -291,7 +291,7 @@ internal sealed class JournalWriter3
 
         if (data_table.Rows.Count > 0)
         {
-            user_id = ValueConverter.awcr(data_table.Rows[0][StringTable.ains(1114681173)]);
+            user_id = ValueConverter.ToText(data_table.Rows[0][StringTable.ains(1114681173)]);
         }
 
         data_table = null;
@@ -308,11 +308,11 @@ internal sealed class JournalWriter3
         string sqlText = StringTable.ains(1114681084);
         bool Flag = false;
 
-        queryRunner.aocl(StringTable.ains(1114681156));
-        queryRunner.aocl(StringTable.ains(1114681093), key);
+        queryRunner.SetSql(StringTable.ains(1114681156));
+        queryRunner.AddParameter(StringTable.ains(1114681093), key);
 
         data_table = null;
-        if (queryRunner.aocl(sqlText, ref data_table, true) > 0)
+        if (queryRunner.Query(sqlText, ref data_table, true) > 0)
         {
             return Flag;
         }
@@ -324,7 +324,7 @@ internal sealed class JournalWriter3
 
         if (data_table.Rows.Count > 0)
         {
-            Flag = ValueConverter.awcx(data_table.Rows[0][StringTable.ains(1114681140)]);
+            Flag = ValueConverter.ToBool(data_table.Rows[0][StringTable.ains(1114681140)]);
         }
 
         data_table = null;
@@ -352,11 +352,11 @@ internal sealed class JournalWriter3
         string sqlText = StringTable.ains(1114681084);
         string user_name = string.Empty;
 
-        queryRunner.aocl(StringTable.ains(1114681122));
-        queryRunner.aocl(StringTable.ains(1114681314), key);
+        queryRunner.SetSql(StringTable.ains(1114681122));
+        queryRunner.AddParameter(StringTable.ains(1114681314), key);
 
         data_table = null;
-        if (queryRunner.aocl(sqlText, ref data_table, true) > 0)
+        if (queryRunner.Query(sqlText, ref data_table, true) > 0)
         {
             return user_name;
         }
@@ -368,7 +368,7 @@ internal sealed class JournalWriter3
 
         if (data_table.Rows.Count > 0)
         {
-            user_name = ValueConverter.awcr(data_table.Rows[0][StringTable.ains(1114681232)]);
+            user_name = ValueConverter.ToText(data_table.Rows[0][StringTable.ains(1114681232)]);
         }
 
         data_table = null;
@@ -385,11 +385,11 @@ internal sealed class JournalWriter3
         string sqlText = StringTable.ains(1114681084);
         string user_id = string.Empty;
 
-        queryRunner.aocl(StringTable.ains(1114681230));
-        queryRunner.aocl(StringTable.ains(1114681177), key);
+        queryRunner.SetSql(StringTable.ains(1114681230));
+        queryRunner.AddParameter(StringTable.ains(1114681177), key);
 
         data_table = null;
-        if (queryRunner.aocl(sqlText, ref data_table, true) > 0)
+        if (queryRunner.Query(sqlText, ref data_table, true) > 0)
         {
             return user_id;
         }
@@ -401,7 +401,7 @@ internal sealed class JournalWriter3
 
         if (data_table.Rows.Count > 0)
         {
-            user_id = ValueConverter.awcr(data_table.Rows[0][StringTable.ains(1114680398)]);
+            user_id = ValueConverter.ToText(data_table.Rows[0][StringTable.ains(1114680398)]);
         }
 
         data_table = null;
@@ -666,9 +666,9 @@ internal sealed class JournalWriter3
         DataTable data_table1;
         string sqlText = StringTable.ains(1114681084);
 
-        queryRunner.aocl(StringTable.ains(1114680525));
+        queryRunner.SetSql(StringTable.ains(1114680525));
         data_table1 = null;
-        if (queryRunner.aocl(sqlText, ref data_table1, true) > 0)
+        if (queryRunner.Query(sqlText, ref data_table1, true) > 0)
         {
             return;
         }
@@ -1274,9 +1274,9 @@ internal sealed class JournalWriter3
         data_table.Columns.Add(StringTable.ains(1114680773));
         data_table.Columns.Add(StringTable.ains(1114680808));
 
-        queryRunner.aocl(StringTable.ains(1114680731));
+        queryRunner.SetSql(StringTable.ains(1114680731));
         data_table = null;
-        if (queryRunner.aocl(StringTable.ains(1114678444), ref data_table, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114678444), ref data_table, true) > 0)
         {
             return;
         }
@@ -1647,39 +1647,39 @@ internal sealed class JournalWriter3
         // DateTime.Now has not advanced between calls.
         string gen_ref_docno = str_acctype + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + str_sys + StringTable.ains(1114678098) + user.ToString();
 
-        do_string.ojc(RecordWriter3.BatchAction.Start, StringTable.ains(1114679925));
+        do_string.Begin(RecordWriter3.BatchAction.Start, StringTable.ains(1114679925));
 
-        do_string.ojd(StringTable.ains(1114679833), gen_ref_docno);
-        do_string.ojd(StringTable.ains(1114676359), user);
-        do_string.ojd(StringTable.ains(1114679816), str_acctype);
-        do_string.ojd(StringTable.ains(1114679866), str_acc_int);
-        do_string.ojd(StringTable.ains(1114679850), acc_date);
-        do_string.ojd(StringTable.ains(1114676363), str_doc);
-        do_string.ojd(StringTable.ains(1114680024), str_doctype);
-        do_string.ojd(StringTable.ains(1114681232), str_sys);
-        do_string.ojd(StringTable.ains(1114681173), str_data_key);
-        do_string.ojd(StringTable.ains(1114680009), db);
-        do_string.ojd(StringTable.ains(1114680005), cr);
-        do_string.ojd(StringTable.ains(1114680050), str_key);
-        do_string.ojd(StringTable.ains(1114680047), amount);
+        do_string.SetValue(StringTable.ains(1114679833), gen_ref_docno);
+        do_string.SetValue(StringTable.ains(1114676359), user);
+        do_string.SetValue(StringTable.ains(1114679816), str_acctype);
+        do_string.SetValue(StringTable.ains(1114679866), str_acc_int);
+        do_string.SetValue(StringTable.ains(1114679850), acc_date);
+        do_string.SetValue(StringTable.ains(1114676363), str_doc);
+        do_string.SetValue(StringTable.ains(1114680024), str_doctype);
+        do_string.SetValue(StringTable.ains(1114681232), str_sys);
+        do_string.SetValue(StringTable.ains(1114681173), str_data_key);
+        do_string.SetValue(StringTable.ains(1114680009), db);
+        do_string.SetValue(StringTable.ains(1114680005), cr);
+        do_string.SetValue(StringTable.ains(1114680050), str_key);
+        do_string.SetValue(StringTable.ains(1114680047), amount);
         // Every caller here leaves one of db and cr at zero, so this sum stores the line's
         // unsigned amount. For example, db 0 and cr 250 stores 250.
-        do_string.ojd(StringTable.ains(1114679962), db + cr);
-        do_string.ojd(StringTable.ains(1114679959), str_action);
-        do_string.ojd(StringTable.ains(1114679940), refDocNo);
+        do_string.SetValue(StringTable.ains(1114679962), db + cr);
+        do_string.SetValue(StringTable.ains(1114679959), str_action);
+        do_string.SetValue(StringTable.ains(1114679940), refDocNo);
 
         // An empty cheque key is written as null, not as an empty string. The entry writers pass
         // line titles through this argument, so an untitled line stores null here.
         if (!str_data_key_cheque.Equals(string.Empty))
         {
-            do_string.ojd(StringTable.ains(1114679984), str_data_key_cheque);
+            do_string.SetValue(StringTable.ains(1114679984), str_data_key_cheque);
         }
         else
         {
-            do_string.ojd(StringTable.ains(1114679984), (object)null);
+            do_string.SetValue(StringTable.ains(1114679984), (object)null);
         }
 
-        do_string.ojf();
+        do_string.EndCommand();
     }
 
     /// <summary>
@@ -1689,11 +1689,11 @@ internal sealed class JournalWriter3
     /// </summary>
     public void WriteHeader(string gen_ref_docno, ref RecordWriter3 do_string)
     {
-        do_string.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1114679925));
+        do_string.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1114679925));
 
-        do_string.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), gen_ref_docno, string.Empty);
+        do_string.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), gen_ref_docno, string.Empty);
 
-        do_string.ojf();
+        do_string.EndCommand();
     }
 
     /// <summary>
@@ -3963,17 +3963,17 @@ internal sealed class JournalWriter3
         sqlText += StringTable.ains(1114682832);
         sqlText += StringTable.ains(1114682820);
 
-        queryRunner.aocl(sqlText);
-        queryRunner.aocl(StringTable.ains(1114681093), account);
-        queryRunner.aocl(StringTable.ains(1114682860), beginDate);
-        queryRunner.aocl(StringTable.ains(1114682778), endDate);
-        queryRunner.aocl(StringTable.ains(1114682761), monthStart);
-        queryRunner.aocl(StringTable.ains(1114682758), monthEnd);
+        queryRunner.SetSql(sqlText);
+        queryRunner.AddParameter(StringTable.ains(1114681093), account);
+        queryRunner.AddParameter(StringTable.ains(1114682860), beginDate);
+        queryRunner.AddParameter(StringTable.ains(1114682778), endDate);
+        queryRunner.AddParameter(StringTable.ains(1114682761), monthStart);
+        queryRunner.AddParameter(StringTable.ains(1114682758), monthEnd);
 
         data_table = null;
         // A positive result from aocl counts as a failed run and returns a zero balance. That is
         // the same value an account with no movement gives, so callers cannot tell the two apart.
-        if (queryRunner.aocl(StringTable.ains(1114673156), ref data_table, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114673156), ref data_table, true) > 0)
         {
             return balance;
         }
@@ -3986,7 +3986,7 @@ internal sealed class JournalWriter3
         // Only the first row is read. An empty result leaves the balance at zero.
         if (data_table.Rows.Count > 0)
         {
-            balance = ValueConverter.awct(data_table.Rows[0][StringTable.ains(1114682804)]);
+            balance = ValueConverter.ToDecimal(data_table.Rows[0][StringTable.ains(1114682804)]);
         }
 
         data_table = null;
@@ -4010,16 +4010,7 @@ internal sealed class JournalWriter3
 
     #region Short names used by the callers
 
-    public string avwd(string key) { return FindIisValue(key); }
-
-    public static decimal ajzj(string acct_type, decimal dc, decimal cr, decimal amt) { return ApplyBalance(acct_type, dc, cr, amt); }
     public static void ajzj(int month, int year, ref DateTime begin, ref DateTime end) { GetPeriodRange(month, year, ref begin, ref end); }
-    public void ajzj(LookUpEdit editor, string char_left, bool UseOtherAccount) { PopulateLookUp(editor, char_left, UseOtherAccount); }
-    public void ajzj(LookUpEdit editor, string char_left, bool UseOtherAccount, bool UseCashAccount) { PopulateLookUpWithFlags(editor, char_left, UseOtherAccount, UseCashAccount); }
-    public void ajzj(SearchLookUpEdit editor, string char_left, bool UseOtherAccount, bool UseCashAccount) { PopulateSearchLookUp(editor, char_left, UseOtherAccount, UseCashAccount); }
-    public void ajzj(SearchLookUpEdit editor) { SetupSearchLookUp(editor); }
-    public void ajzj(RepositoryItemLookUpEdit editor, string char_left) { PopulateRepositoryLookUp(editor, char_left); }
-    public decimal ajzj(DateTime accDate, string account) { return ComputeBalanceForDate(accDate, account); }
     public void ajzj(string gen_ref_docno, ref RecordWriter3 do_string) { WriteHeader(gen_ref_docno, ref do_string); }
 
     public void ajzj(int user, string str_acctype, string str_acc_int, DateTime acc_date, string str_doc, string str_doctype, string str_sys, string str_key, decimal db, decimal cr, string str_action, string str_data_key, decimal amount, string refDocNo, string str_data_key_cheque, ref RecordWriter3 do_string)

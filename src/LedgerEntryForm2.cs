@@ -287,15 +287,15 @@ public sealed class LedgerEntryForm2 : XtraForm
 		ValueConverter.aopc(closeButton);
 		ValueConverter.aopc(allocateButton);
 		ValueConverter.aopd(allocationView);
-		ValueConverter.aopi(invoiceColumn);
-		ValueConverter.aopi(dateColumn);
-		ValueConverter.aopi(dueDateColumn);
-		ValueConverter.aopi(currencyColumn);
-		ValueConverter.aopi(rateColumn);
-		ValueConverter.aopi(amountColumn);
-		ValueConverter.aopi(discountColumn);
-		ValueConverter.aopi(outstandingColumn);
-		ValueConverter.aopi(paymentColumn);
+		ValueConverter.ApplyStyle(invoiceColumn);
+		ValueConverter.ApplyStyle(dateColumn);
+		ValueConverter.ApplyStyle(dueDateColumn);
+		ValueConverter.ApplyStyle(currencyColumn);
+		ValueConverter.ApplyStyle(rateColumn);
+		ValueConverter.ApplyStyle(amountColumn);
+		ValueConverter.ApplyStyle(discountColumn);
+		ValueConverter.ApplyStyle(outstandingColumn);
+		ValueConverter.ApplyStyle(paymentColumn);
 	}
 
 	/// <summary>
@@ -336,7 +336,7 @@ public sealed class LedgerEntryForm2 : XtraForm
 			deleteButton.Enabled = true;
 			saveButton.Enabled = true;
 			deleteButton.Image = Resources.refresh_16;
-			ValueConverter.aopc(this, 1, StringTable.ains(1115371431), StringTable.ains(1115370560), string.Empty);
+			ValueConverter.SetFormTitle(this, 1, StringTable.ains(1115371431), StringTable.ains(1115370560), string.Empty);
 			deleteButton.Text = StringTable.ains(1114684971);
 			SetReadOnly(false);
 			break;
@@ -346,7 +346,7 @@ public sealed class LedgerEntryForm2 : XtraForm
 			deleteButton.Enabled = true;
 			saveButton.Enabled = true;
 			deleteButton.Image = Resources.delete;
-			ValueConverter.aopc(this, 2, StringTable.ains(1115370597), StringTable.ains(1115370560), documentNumber);
+			ValueConverter.SetFormTitle(this, 2, StringTable.ains(1115370597), StringTable.ains(1115370560), documentNumber);
 			deleteButton.Text = StringTable.ains(1114676945);
 			SetReadOnly(false);
 			break;
@@ -356,7 +356,7 @@ public sealed class LedgerEntryForm2 : XtraForm
 			deleteButton.Enabled = true;
 			saveButton.Enabled = false;
 			deleteButton.Image = Resources.delete;
-			ValueConverter.aopc(this, 2, StringTable.ains(1115370597), StringTable.ains(1115370560), documentNumber);
+			ValueConverter.SetFormTitle(this, 2, StringTable.ains(1115370597), StringTable.ains(1115370560), documentNumber);
 			deleteButton.Text = StringTable.ains(1114676945);
 			SetReadOnly(false);
 			break;
@@ -368,11 +368,11 @@ public sealed class LedgerEntryForm2 : XtraForm
 			deleteButton.Enabled = false;
 			saveButton.Enabled = false;
 			deleteButton.Image = Resources.refresh_16;
-			ValueConverter.aopc(this, 1, StringTable.ains(1115371431), StringTable.ains(1115370560), string.Empty);
+			ValueConverter.SetFormTitle(this, 1, StringTable.ains(1115371431), StringTable.ains(1115370560), string.Empty);
 			ResetForm();
 			deleteButton.Text = StringTable.ains(1114684971);
 			SetReadOnly(true);
-			ValueConverter.aope(UiHelper.arst);
+			ValueConverter.ShowStatus(UiHelper.LocalizedText18);
 			break;
 		}
 	}
@@ -384,11 +384,11 @@ public sealed class LedgerEntryForm2 : XtraForm
 	/// </summary>
 	private void ResetForm()
 	{
-		defaultJournalCode = journalWriter.avwd(StringTable.ains(1114691269));
-		journalAccount = journalWriter.avwd(StringTable.ains(1114690818));
-		defaultCashAccount = journalWriter.avwd(StringTable.ains(1114691166));
+		defaultJournalCode = journalWriter.FindIisValue(StringTable.ains(1114691269));
+		journalAccount = journalWriter.FindIisValue(StringTable.ains(1114690818));
+		defaultCashAccount = journalWriter.FindIisValue(StringTable.ains(1114691166));
 		numberEdit.Text = string.Empty;
-		branchEdit.EditValue = AppSettings.aogx;
+		branchEdit.EditValue = AppSettings.OfficeCode;
 		entryDateEdit.EditValue = DateTime.Now;
 		referenceEdit.EditValue = string.Empty;
 		customerLookUp.EditValue = string.Empty;
@@ -401,18 +401,18 @@ public sealed class LedgerEntryForm2 : XtraForm
 		confirmedCheck.Checked = false;
 		paymentTypeCombo.Enabled = true;
 		originalTotal = default(decimal);
-		ValueConverter.aope(UiHelper.arsr);
+		ValueConverter.ShowStatus(UiHelper.EmptyText);
 		UiHelper.FillByCategory(paymentTypeCombo, StringTable.ains(1115017954));
 		appData.SetupLookUpFiltered(customerLookUp, StringTable.ains(1114699693));
 		// Managers and administrators get the unfiltered account list, and other roles get the
 		// filtered one. OnAccountEnter repeats the same rule whenever the field is entered.
 		if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Manager || AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Administrator)
 		{
-			journalWriter.ajzj(accountLookUp, string.Empty, true, false);
+			journalWriter.PopulateLookUpWithFlags(accountLookUp, string.Empty, true, false);
 		}
 		else
 		{
-			journalWriter.ajzj(accountLookUp, StringTable.ains(1114680622), true, true);
+			journalWriter.PopulateLookUpWithFlags(accountLookUp, StringTable.ains(1114680622), true, true);
 		}
 		accountLookUp.EditValue = string.Empty;
 		CreateAllocationTable();
@@ -421,15 +421,15 @@ public sealed class LedgerEntryForm2 : XtraForm
 		confirmedCheck.Checked = true;
 		totalDiscountEdit.Enabled = false;
 		totalPaidEdit.Enabled = false;
-		ValueConverter.aopg(rateEdit);
-		ValueConverter.aopc(totalPaidEdit, true);
-		ValueConverter.aopc(totalDiscountEdit, true);
+		ValueConverter.FormatRate(rateEdit);
+		ValueConverter.FormatAmount(totalPaidEdit, true);
+		ValueConverter.FormatAmount(totalDiscountEdit, true);
 		ValueConverter.aope(discountRepositoryItem);
 		ValueConverter.aope(paymentRepositoryItem);
-		ValueConverter.aopf(amountColumn);
-		ValueConverter.aopf(discountColumn);
-		ValueConverter.aopf(outstandingColumn);
-		ValueConverter.aopf(paymentColumn);
+		ValueConverter.FormatAmount(amountColumn);
+		ValueConverter.FormatAmount(discountColumn);
+		ValueConverter.FormatAmount(outstandingColumn);
+		ValueConverter.FormatAmount(paymentColumn);
 		ValueConverter.aopd(rateColumn);
 		// The date editor is set up differently for new entries than for existing ones. ResetForm
 		// must therefore run after editMode is set when both are changed together.
@@ -450,7 +450,7 @@ public sealed class LedgerEntryForm2 : XtraForm
 	/// </summary>
 	private void SetReadOnly(bool readOnly)
 	{
-		if (permissionChecker.hel(StringTable.ains(1115370511), PermissionChecker.AccessLevel.ChangeNumber, true))
+		if (permissionChecker.HasAccess(StringTable.ains(1115370511), PermissionChecker.AccessLevel.ChangeNumber, true))
 		{
 			numberEdit.Properties.ReadOnly = true;
 		}
@@ -458,7 +458,7 @@ public sealed class LedgerEntryForm2 : XtraForm
 		{
 			numberEdit.Properties.ReadOnly = readOnly;
 		}
-		if (permissionChecker.hel(StringTable.ains(1115370511), PermissionChecker.AccessLevel.ChangeDate, true))
+		if (permissionChecker.HasAccess(StringTable.ains(1115370511), PermissionChecker.AccessLevel.ChangeDate, true))
 		{
 			entryDateEdit.Properties.ReadOnly = true;
 		}
@@ -475,7 +475,7 @@ public sealed class LedgerEntryForm2 : XtraForm
 		customerSearchButton.Enabled = !readOnly;
 		currencyEdit.Enabled = false;
 		journalAccountButton.Enabled = !readOnly;
-		if (permissionChecker.hel(StringTable.ains(1115366410), PermissionChecker.AccessLevel.Open, false))
+		if (permissionChecker.HasAccess(StringTable.ains(1115366410), PermissionChecker.AccessLevel.Open, false))
 		{
 			journalAccountButton.Enabled = false;
 		}
@@ -575,12 +575,12 @@ public sealed class LedgerEntryForm2 : XtraForm
 		{
 			// These calls read per-row values whose results are not used. The totals add up the
 			// row amounts without converting them by rate.
-			ValueConverter.awcr(row[StringTable.ains(1114682231)]);
-			text = ValueConverter.awcr(row[StringTable.ains(1114681173)]);
+			ValueConverter.ToText(row[StringTable.ains(1114682231)]);
+			text = ValueConverter.ToText(row[StringTable.ains(1114681173)]);
 			appData.GetExchangeRate(text);
-			totalPaid += ValueConverter.awct(row[StringTable.ains(1114914846)]);
-			totalDiscount += ValueConverter.awct(row[StringTable.ains(1114914924)]);
-			outstanding += ValueConverter.awct(row[StringTable.ains(1115367298)]);
+			totalPaid += ValueConverter.ToDecimal(row[StringTable.ains(1114914846)]);
+			totalDiscount += ValueConverter.ToDecimal(row[StringTable.ains(1114914924)]);
+			outstanding += ValueConverter.ToDecimal(row[StringTable.ains(1115367298)]);
 		}
 		totalOutstanding = outstanding;
 		totalPaidEdit.EditValue = totalPaid;
@@ -596,7 +596,7 @@ public sealed class LedgerEntryForm2 : XtraForm
 	{
 		// An edit needs the Edit permission. The authorization note it returns is stored on the
 		// header and in the audit record.
-		if (editMode == ValueConverter.EditMode.Edit && !permissionChecker.hel(StringTable.ains(1115370511), PermissionChecker.AccessLevel.Edit, true, out authorizationNote))
+		if (editMode == ValueConverter.EditMode.Edit && !permissionChecker.CheckPermission(StringTable.ains(1115370511), PermissionChecker.AccessLevel.Edit, true, out authorizationNote))
 		{
 			return;
 		}
@@ -619,32 +619,32 @@ public sealed class LedgerEntryForm2 : XtraForm
 		if (numberEdit.Text.Trim().Equals(string.Empty))
 		{
 			text = StringTable.ains(1114699216);
-			MessageBox.Show(text, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			numberEdit.Focus();
 			numberEdit.EditValue = number;
 		}
 		else if (entryDateEdit.EditValue == null)
 		{
 			text = StringTable.ains(1114699253);
-			MessageBox.Show(text, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			entryDateEdit.Focus();
 		}
 		else if (customerLookUp.Text.Trim().Equals(string.Empty))
 		{
 			text = StringTable.ains(1115366436);
-			MessageBox.Show(text, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			customerLookUp.Focus();
 		}
 		else if (accountLookUp.EditValue.ToString().Equals(string.Empty))
 		{
 			text = StringTable.ains(1114645526);
-			MessageBox.Show(text, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			accountLookUp.Focus();
 		}
 		else if (accountLookUp.Text.Trim().Equals(string.Empty))
 		{
 			text = StringTable.ains(1114698445);
-			MessageBox.Show(text, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			currencyEdit.Focus();
 		}
 		else
@@ -653,12 +653,12 @@ public sealed class LedgerEntryForm2 : XtraForm
 			if (dataTable == null)
 			{
 				text = StringTable.ains(1115366635);
-				MessageBox.Show(text, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			}
 			else if (dataTable.Rows.Count == 0)
 			{
 				text = StringTable.ains(1115366635);
-				MessageBox.Show(text, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			}
 			else
 			{
@@ -667,7 +667,7 @@ public sealed class LedgerEntryForm2 : XtraForm
 				if (Convert.ToDecimal(totalPaidEdit.EditValue) <= 0)
 				{
 					text = StringTable.ains(1115366531);
-					if (MessageBox.Show(text, AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
+					if (MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
 					{
 						return;
 					}
@@ -675,7 +675,7 @@ public sealed class LedgerEntryForm2 : XtraForm
 				// For the payment type checked here, only the change against the loaded total is
 				// tested. For example, a receipt loaded at 1000 and raised to 1200 is checked for
 				// 200. When the check fails, saving stops.
-				if (amountsChanged.Equals(true) && paymentTypeCombo.Text.Equals(StringTable.ains(1115077510)) && !priceCalculator.urd(customerLookUp.EditValue.ToString(), Convert.ToDecimal(totalPaidEdit.EditValue) - originalTotal, branchEdit.EditValue.ToString(), true))
+				if (amountsChanged.Equals(true) && paymentTypeCombo.Text.Equals(StringTable.ains(1115077510)) && !priceCalculator.CheckCredit(customerLookUp.EditValue.ToString(), Convert.ToDecimal(totalPaidEdit.EditValue) - originalTotal, branchEdit.EditValue.ToString(), true))
 				{
 					return;
 				}
@@ -685,7 +685,7 @@ public sealed class LedgerEntryForm2 : XtraForm
 				decimal discount = default(decimal);
 				string invoiceNumber = string.Empty;
 				string accountCode = string.Empty;
-				ValueConverter.awcd(10);
+				ValueConverter.SetProgress(10);
 				if (editMode == ValueConverter.EditMode.New)
 				{
 					// Only the auto-number marker causes a new number to be drawn. A number typed
@@ -697,16 +697,16 @@ public sealed class LedgerEntryForm2 : XtraForm
 					}
 					// The number must be free in both the live and the archive header tables. A
 					// count of 1 in either table blocks the insert.
-					if (queryRunner.aocl(headerTable, StringTable.ains(1114679816), number) == 1)
+					if (queryRunner.RecordExists(headerTable, StringTable.ains(1114679816), number) == 1)
 					{
 						text = string.Format(StringTable.ains(1114698582), number);
-						MessageBox.Show(text, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+						MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 						numberEdit.Focus();
 					}
-					else if (queryRunner.aocl(archiveHeaderTable, StringTable.ains(1114679816), number) == 1)
+					else if (queryRunner.RecordExists(archiveHeaderTable, StringTable.ains(1114679816), number) == 1)
 					{
 						text = string.Format(StringTable.ains(1114698582), number);
-						MessageBox.Show(text, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+						MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 						numberEdit.Focus();
 					}
 					else
@@ -724,58 +724,58 @@ public sealed class LedgerEntryForm2 : XtraForm
 							dateTime = priceCalculator.urd();
 						}
 						writer = new RecordWriter3();
-						writer.ojc(RecordWriter3.BatchAction.Insert, headerTable);
-						writer.ojd(StringTable.ains(1114679816), number);
-						writer.ojd(StringTable.ains(1114698511), branchEdit.EditValue);
-						writer.ojd(StringTable.ains(1114686090), dateTime);
-						writer.ojd(StringTable.ains(1114682231), ownerCode);
-						writer.ojd(StringTable.ains(1114698741), customerLookUp.EditValue);
-						writer.ojd(StringTable.ains(1114681173), currencyEdit.EditValue);
-						writer.ojd(StringTable.ains(1114698528), rateEdit.EditValue);
-						writer.ojd(StringTable.ains(1115366776), totalPaidEdit.EditValue);
-						writer.ojd(StringTable.ains(1115366761), accountLookUp.EditValue);
-						writer.ojd(StringTable.ains(1114915893), totalDiscountEdit.EditValue);
-						writer.ojd(StringTable.ains(1114915862), journalAccount);
-						writer.ojd(StringTable.ains(1115366681), UiHelper.MapOptionCode(paymentTypeCombo.EditValue.ToString()));
-						writer.ojd(StringTable.ains(1114752562), referenceEdit.Text);
-						writer.ojd(StringTable.ains(1114686122), notesEdit.EditValue.ToString());
-						writer.ojd(StringTable.ains(1114698696), userEdit.EditValue);
-						writer.ojd(StringTable.ains(1114681700), DateTime.Now);
-						writer.ojd(StringTable.ains(1114698692), AppSettings.aoik);
-						writer.ojd(StringTable.ains(1114916057), confirmedCheck.Checked);
+						writer.Begin(RecordWriter3.BatchAction.Insert, headerTable);
+						writer.SetValue(StringTable.ains(1114679816), number);
+						writer.SetValue(StringTable.ains(1114698511), branchEdit.EditValue);
+						writer.SetValue(StringTable.ains(1114686090), dateTime);
+						writer.SetValue(StringTable.ains(1114682231), ownerCode);
+						writer.SetValue(StringTable.ains(1114698741), customerLookUp.EditValue);
+						writer.SetValue(StringTable.ains(1114681173), currencyEdit.EditValue);
+						writer.SetValue(StringTable.ains(1114698528), rateEdit.EditValue);
+						writer.SetValue(StringTable.ains(1115366776), totalPaidEdit.EditValue);
+						writer.SetValue(StringTable.ains(1115366761), accountLookUp.EditValue);
+						writer.SetValue(StringTable.ains(1114915893), totalDiscountEdit.EditValue);
+						writer.SetValue(StringTable.ains(1114915862), journalAccount);
+						writer.SetValue(StringTable.ains(1115366681), UiHelper.MapOptionCode(paymentTypeCombo.EditValue.ToString()));
+						writer.SetValue(StringTable.ains(1114752562), referenceEdit.Text);
+						writer.SetValue(StringTable.ains(1114686122), notesEdit.EditValue.ToString());
+						writer.SetValue(StringTable.ains(1114698696), userEdit.EditValue);
+						writer.SetValue(StringTable.ains(1114681700), DateTime.Now);
+						writer.SetValue(StringTable.ains(1114698692), AppSettings.aoik);
+						writer.SetValue(StringTable.ains(1114916057), confirmedCheck.Checked);
 						if (!string.IsNullOrEmpty(authorizationNote))
 						{
-							writer.ojd(StringTable.ains(1114698643), authorizationNote);
+							writer.SetValue(StringTable.ains(1114698643), authorizationNote);
 						}
-						writer.ojf();
-						ValueConverter.awcd(20);
+						writer.EndCommand();
+						ValueConverter.SetProgress(20);
 						int num2 = 0;
 						// Only rows with a positive payment or discount are stored. A row's stored
 						// id is the receipt number followed by its grid id, so rows stay unique
 						// across receipts.
 						foreach (DataRow row in dataTable.Rows)
 						{
-							paid = ValueConverter.awct(row[StringTable.ains(1114914846)]);
-							discount = ValueConverter.awct(row[StringTable.ains(1114914924)]);
-							invoiceNumber = ValueConverter.awcr(row[StringTable.ains(1115326810)]);
-							accountCode = ValueConverter.awcr(row[StringTable.ains(1114682231)]);
-							string value = number + ValueConverter.awcr(row[StringTable.ains(1114679833)]);
+							paid = ValueConverter.ToDecimal(row[StringTable.ains(1114914846)]);
+							discount = ValueConverter.ToDecimal(row[StringTable.ains(1114914924)]);
+							invoiceNumber = ValueConverter.ToText(row[StringTable.ains(1115326810)]);
+							accountCode = ValueConverter.ToText(row[StringTable.ains(1114682231)]);
+							string value = number + ValueConverter.ToText(row[StringTable.ains(1114679833)]);
 							if (paid > 0 || discount > 0)
 							{
-								writer.ojc(RecordWriter3.BatchAction.Insert, detailTable);
-								writer.ojd(StringTable.ains(1114679833), value);
-								writer.ojd(StringTable.ains(1114679816), number);
-								writer.ojd(StringTable.ains(1115326810), invoiceNumber);
-								writer.ojd(StringTable.ains(1114682231), accountCode);
-								writer.ojd(StringTable.ains(1114681173), ValueConverter.awcr(row[StringTable.ains(1114681173)]));
-								writer.ojd(StringTable.ains(1115367316), ValueConverter.awct(row[StringTable.ains(1115367316)]));
-								writer.ojd(StringTable.ains(1114914940), ValueConverter.awct(row[StringTable.ains(1114914940)]));
-								writer.ojd(StringTable.ains(1114914924), discount);
-								writer.ojd(StringTable.ains(1115367298), ValueConverter.awct(row[StringTable.ains(1115367298)]));
-								writer.ojd(StringTable.ains(1114914846), paid);
-								writer.ojd(StringTable.ains(1114681700), DateTime.Now);
-								writer.ojf();
-								string lineAccount = ValueConverter.awcr(row[StringTable.ains(1114654508)]);
+								writer.Begin(RecordWriter3.BatchAction.Insert, detailTable);
+								writer.SetValue(StringTable.ains(1114679833), value);
+								writer.SetValue(StringTable.ains(1114679816), number);
+								writer.SetValue(StringTable.ains(1115326810), invoiceNumber);
+								writer.SetValue(StringTable.ains(1114682231), accountCode);
+								writer.SetValue(StringTable.ains(1114681173), ValueConverter.ToText(row[StringTable.ains(1114681173)]));
+								writer.SetValue(StringTable.ains(1115367316), ValueConverter.ToDecimal(row[StringTable.ains(1115367316)]));
+								writer.SetValue(StringTable.ains(1114914940), ValueConverter.ToDecimal(row[StringTable.ains(1114914940)]));
+								writer.SetValue(StringTable.ains(1114914924), discount);
+								writer.SetValue(StringTable.ains(1115367298), ValueConverter.ToDecimal(row[StringTable.ains(1115367298)]));
+								writer.SetValue(StringTable.ains(1114914846), paid);
+								writer.SetValue(StringTable.ains(1114681700), DateTime.Now);
+								writer.EndCommand();
+								string lineAccount = ValueConverter.ToText(row[StringTable.ains(1114654508)]);
 								string text3 = StringTable.ains(1114918473) + invoiceNumber + StringTable.ains(1114670877) + notesEdit.Text;
 								// Each stored row gets its own journal line. num2 is passed by ref
 								// and shared with the closing posting, so the line numbering
@@ -786,7 +786,7 @@ public sealed class LedgerEntryForm2 : XtraForm
 								// again.
 								reportService.WriteTotalReport(invoiceNumber, accountCode, discount, paid, ref writer);
 								num++;
-								ValueConverter.aopc(dataTable.Rows.Count, num, 20, 80);
+								ValueConverter.UpdateProgress(dataTable.Rows.Count, num, 20, 80);
 							}
 						}
 						// Closing posting for the whole receipt against the chosen cash account
@@ -808,11 +808,11 @@ public sealed class LedgerEntryForm2 : XtraForm
 						// Nothing is written until this commit. A result of 0 means success. After
 						// a failure, no state is reset, and a result of -2 leaves the form in Edit
 						// mode.
-						int num3 = writer.ojc(out errorText);
+						int num3 = writer.Execute(out errorText);
 						writer = null;
 						if (num3 == 0)
 						{
-							NoOpHelper.aayf(NoOpHelper.AuditAction.Payment, ownerCode, StringTable.ains(1115370699), string.Empty, number, NoOpHelper.AuditSource.Insert, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, authorizationNote);
+							NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Payment, ownerCode, StringTable.ains(1115370699), string.Empty, number, NoOpHelper.AuditSource.Insert, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, authorizationNote);
 							documentNumber = number;
 							amountsChanged = false;
 							// The receipt is reloaded from the database, so the grid shows the
@@ -824,12 +824,12 @@ public sealed class LedgerEntryForm2 : XtraForm
 							{
 								text += text4;
 							}
-							MessageBox.Show(text, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+							MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 							editMode = ValueConverter.EditMode.View;
 							ApplyEditMode();
 							RefreshTransactionLists();
-							ValueConverter.aope(UiHelper.arsu);
-							ValueConverter.awcd(100);
+							ValueConverter.ShowStatus(UiHelper.LocalizedText19);
+							ValueConverter.SetProgress(100);
 						}
 						else
 						{
@@ -838,7 +838,7 @@ public sealed class LedgerEntryForm2 : XtraForm
 								editMode = ValueConverter.EditMode.Edit;
 							}
 							text = string.Format(StringTable.ains(1115366870), number);
-							ErrorReporter.qbz(text, errorText);
+							ErrorReporter.Show(text, errorText);
 						}
 					}
 				}
@@ -849,17 +849,17 @@ public sealed class LedgerEntryForm2 : XtraForm
 					if (numberEdit.Text.Trim().ToUpper() == StringTable.ains(1114698587))
 					{
 						text = string.Format(StringTable.ains(1114697783), number);
-						MessageBox.Show(text, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+						MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 						numberEdit.Focus();
 					}
 					else
 					{
 						// The receipt is looked up by its loaded number, so a receipt deleted
 						// elsewhere sends the form to Idle and nothing is written.
-						if (queryRunner.aocl(headerTable, StringTable.ains(1114679816), documentNumber) == 0)
+						if (queryRunner.RecordExists(headerTable, StringTable.ains(1114679816), documentNumber) == 0)
 						{
 							text = string.Format(StringTable.ains(1114697974), documentNumber);
-							MessageBox.Show(text, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+							MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 							editMode = ValueConverter.EditMode.Idle;
 							ApplyEditMode();
 						}
@@ -869,17 +869,17 @@ public sealed class LedgerEntryForm2 : XtraForm
 							// live and the archive tables.
 							if (!number.Equals(documentNumber))
 							{
-								if (queryRunner.aocl(headerTable, StringTable.ains(1114679816), number) == 1)
+								if (queryRunner.RecordExists(headerTable, StringTable.ains(1114679816), number) == 1)
 								{
 									text = string.Format(StringTable.ains(1114698582), number);
-									MessageBox.Show(text, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+									MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 									numberEdit.Focus();
 									return;
 								}
-								if (queryRunner.aocl(archiveHeaderTable, StringTable.ains(1114679816), number) == 1)
+								if (queryRunner.RecordExists(archiveHeaderTable, StringTable.ains(1114679816), number) == 1)
 								{
 									text = string.Format(StringTable.ains(1114698582), number);
-									MessageBox.Show(text, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+									MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 									numberEdit.Focus();
 									return;
 								}
@@ -889,7 +889,7 @@ public sealed class LedgerEntryForm2 : XtraForm
 							if (paymentType.Equals(StringTable.ains(1114679437)) && confirmedCheck.Checked && originalTotal != Convert.ToDecimal(totalPaidEdit.EditValue))
 							{
 								text = StringTable.ains(1115366882);
-								MessageBox.Show(text, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+								MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 							}
 							else
 							{
@@ -897,40 +897,40 @@ public sealed class LedgerEntryForm2 : XtraForm
 								// take the current time of day the way a new receipt does.
 								dateTime = new DateTime(entryDateEdit.DateTime.Year, entryDateEdit.DateTime.Month, entryDateEdit.DateTime.Day, entryDateEdit.DateTime.Hour, entryDateEdit.DateTime.Minute, entryDateEdit.DateTime.Second);
 								writer = new RecordWriter3();
-								writer.ojc(RecordWriter3.BatchAction.Update, headerTable);
-								writer.ojd(StringTable.ains(1114679816), number);
-								writer.ojd(StringTable.ains(1114698511), branchEdit.EditValue);
-								writer.ojd(StringTable.ains(1114686090), dateTime);
-								writer.ojd(StringTable.ains(1114682231), ownerCode);
-								writer.ojd(StringTable.ains(1114698741), customerLookUp.EditValue);
-								writer.ojd(StringTable.ains(1114681173), currencyEdit.EditValue);
-								writer.ojd(StringTable.ains(1114698528), rateEdit.EditValue);
-								writer.ojd(StringTable.ains(1115366776), totalPaidEdit.EditValue);
-								writer.ojd(StringTable.ains(1115366761), accountLookUp.EditValue);
-								writer.ojd(StringTable.ains(1114915893), totalDiscountEdit.EditValue);
-								writer.ojd(StringTable.ains(1114915862), journalAccount);
-								writer.ojd(StringTable.ains(1115366681), UiHelper.MapOptionCode(paymentTypeCombo.EditValue.ToString()));
-								writer.ojd(StringTable.ains(1114752562), referenceEdit.Text);
-								writer.ojd(StringTable.ains(1114686122), notesEdit.EditValue.ToString());
-								writer.ojd(StringTable.ains(1114698111), userEdit.EditValue);
-								writer.ojd(StringTable.ains(1114681700), DateTime.Now);
-								writer.ojd(StringTable.ains(1114916057), confirmedCheck.Checked);
+								writer.Begin(RecordWriter3.BatchAction.Update, headerTable);
+								writer.SetValue(StringTable.ains(1114679816), number);
+								writer.SetValue(StringTable.ains(1114698511), branchEdit.EditValue);
+								writer.SetValue(StringTable.ains(1114686090), dateTime);
+								writer.SetValue(StringTable.ains(1114682231), ownerCode);
+								writer.SetValue(StringTable.ains(1114698741), customerLookUp.EditValue);
+								writer.SetValue(StringTable.ains(1114681173), currencyEdit.EditValue);
+								writer.SetValue(StringTable.ains(1114698528), rateEdit.EditValue);
+								writer.SetValue(StringTable.ains(1115366776), totalPaidEdit.EditValue);
+								writer.SetValue(StringTable.ains(1115366761), accountLookUp.EditValue);
+								writer.SetValue(StringTable.ains(1114915893), totalDiscountEdit.EditValue);
+								writer.SetValue(StringTable.ains(1114915862), journalAccount);
+								writer.SetValue(StringTable.ains(1115366681), UiHelper.MapOptionCode(paymentTypeCombo.EditValue.ToString()));
+								writer.SetValue(StringTable.ains(1114752562), referenceEdit.Text);
+								writer.SetValue(StringTable.ains(1114686122), notesEdit.EditValue.ToString());
+								writer.SetValue(StringTable.ains(1114698111), userEdit.EditValue);
+								writer.SetValue(StringTable.ains(1114681700), DateTime.Now);
+								writer.SetValue(StringTable.ains(1114916057), confirmedCheck.Checked);
 								if (!string.IsNullOrEmpty(authorizationNote))
 								{
-									writer.ojd(StringTable.ains(1114698643), authorizationNote);
+									writer.SetValue(StringTable.ains(1114698643), authorizationNote);
 								}
 								// The header is matched on the loaded number while the new number
 								// is written into it, which is how a renumber is applied.
-								writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), documentNumber, string.Empty);
-								writer.ojf();
-								ValueConverter.awcd(20);
+								writer.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), documentNumber, string.Empty);
+								writer.EndCommand();
+								ValueConverter.SetProgress(20);
 								// The stored detail rows are fetched before any changes, so the
 								// comparisons below use the old values. A positive query result
 								// stops the save with nothing committed.
-								queryRunner.aocl(StringTable.ains(1114673202) + detailTable + StringTable.ains(1114642255));
-								queryRunner.aocl(StringTable.ains(1114698231), documentNumber);
+								queryRunner.SetSql(StringTable.ains(1114673202) + detailTable + StringTable.ains(1114642255));
+								queryRunner.AddParameter(StringTable.ains(1114698231), documentNumber);
 								DataTable existing = null;
-								if (queryRunner.aocl(detailTable, ref existing, true) > 0)
+								if (queryRunner.Query(detailTable, ref existing, true) > 0)
 								{
 									return;
 								}
@@ -942,29 +942,29 @@ public sealed class LedgerEntryForm2 : XtraForm
 									// -300.
 									foreach (DataRow row2 in existing.Rows)
 									{
-										string rowId = ValueConverter.awcr(row2[StringTable.ains(1114679833)]);
-										if (ValueConverter.aopd(dataTable, StringTable.ains(1114679833), rowId) == -1)
+										string rowId = ValueConverter.ToText(row2[StringTable.ains(1114679833)]);
+										if (ValueConverter.FindRowIndex(dataTable, StringTable.ains(1114679833), rowId) == -1)
 										{
-											writer.ojc(RecordWriter3.BatchAction.Delete, detailTable);
-											writer.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), rowId, string.Empty);
-											writer.ojf();
-											paid = ValueConverter.awct(row2[StringTable.ains(1114914846)]);
-											discount = ValueConverter.awct(row2[StringTable.ains(1114914924)]);
-											invoiceNumber = ValueConverter.awcr(row2[StringTable.ains(1115326810)]);
-											accountCode = ValueConverter.awcr(row2[StringTable.ains(1114682231)]);
+											writer.Begin(RecordWriter3.BatchAction.Delete, detailTable);
+											writer.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), rowId, string.Empty);
+											writer.EndCommand();
+											paid = ValueConverter.ToDecimal(row2[StringTable.ains(1114914846)]);
+											discount = ValueConverter.ToDecimal(row2[StringTable.ains(1114914924)]);
+											invoiceNumber = ValueConverter.ToText(row2[StringTable.ains(1115326810)]);
+											accountCode = ValueConverter.ToText(row2[StringTable.ains(1114682231)]);
 											reportService.WriteTotalReport(invoiceNumber, accountCode, discount * decimal.MinusOne, paid * decimal.MinusOne, ref writer);
 											num++;
-											ValueConverter.aopc(dataTable.Rows.Count, num, 20, 20);
+											ValueConverter.UpdateProgress(dataTable.Rows.Count, num, 20, 20);
 										}
 									}
 								}
 								// A renumbered receipt moves its remaining stored lines to the new number.
 								if (!number.Equals(documentNumber))
 								{
-									writer.ojc(RecordWriter3.BatchAction.Update, detailTable);
-									writer.ojd(StringTable.ains(1114679816), number);
-									writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), documentNumber, string.Empty);
-									writer.ojf();
+									writer.Begin(RecordWriter3.BatchAction.Update, detailTable);
+									writer.SetValue(StringTable.ains(1114679816), number);
+									writer.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), documentNumber, string.Empty);
+									writer.EndCommand();
 								}
 								// This is the same call DeleteEntry queues before removing rows.
 								// It is queued before any new journal line, so it comes ahead of
@@ -981,67 +981,67 @@ public sealed class LedgerEntryForm2 : XtraForm
 									// above.
 									foreach (DataRow row3 in dataTable.Rows)
 									{
-										string rowKey = ValueConverter.awcr(row3[StringTable.ains(1114679833)]);
-										if (ValueConverter.awcr(row3[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642200)))
+										string rowKey = ValueConverter.ToText(row3[StringTable.ains(1114679833)]);
+										if (ValueConverter.ToText(row3[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642200)))
 										{
-											writer.ojc(RecordWriter3.BatchAction.Update, detailTable);
-											writer.ojd(StringTable.ains(1114679833), ValueConverter.awcr(row3[StringTable.ains(1114679833)]));
-											writer.ojd(StringTable.ains(1114679816), number);
-											writer.ojd(StringTable.ains(1115326810), ValueConverter.awcr(row3[StringTable.ains(1115326810)]));
-											writer.ojd(StringTable.ains(1114682231), ValueConverter.awcr(row3[StringTable.ains(1114682231)]));
-											writer.ojd(StringTable.ains(1114681173), ValueConverter.awcr(row3[StringTable.ains(1114681173)]));
-											writer.ojd(StringTable.ains(1115367316), ValueConverter.awct(row3[StringTable.ains(1115367316)]));
-											writer.ojd(StringTable.ains(1114914940), ValueConverter.awct(row3[StringTable.ains(1114914940)]));
-											writer.ojd(StringTable.ains(1114914924), ValueConverter.awct(row3[StringTable.ains(1114914924)]));
-											writer.ojd(StringTable.ains(1115367298), ValueConverter.awct(row3[StringTable.ains(1115367298)]));
-											writer.ojd(StringTable.ains(1114914846), ValueConverter.awct(row3[StringTable.ains(1114914846)]));
-											writer.ojd(StringTable.ains(1114681700), DateTime.Now);
-											writer.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), rowKey, string.Empty);
-											writer.ojf();
+											writer.Begin(RecordWriter3.BatchAction.Update, detailTable);
+											writer.SetValue(StringTable.ains(1114679833), ValueConverter.ToText(row3[StringTable.ains(1114679833)]));
+											writer.SetValue(StringTable.ains(1114679816), number);
+											writer.SetValue(StringTable.ains(1115326810), ValueConverter.ToText(row3[StringTable.ains(1115326810)]));
+											writer.SetValue(StringTable.ains(1114682231), ValueConverter.ToText(row3[StringTable.ains(1114682231)]));
+											writer.SetValue(StringTable.ains(1114681173), ValueConverter.ToText(row3[StringTable.ains(1114681173)]));
+											writer.SetValue(StringTable.ains(1115367316), ValueConverter.ToDecimal(row3[StringTable.ains(1115367316)]));
+											writer.SetValue(StringTable.ains(1114914940), ValueConverter.ToDecimal(row3[StringTable.ains(1114914940)]));
+											writer.SetValue(StringTable.ains(1114914924), ValueConverter.ToDecimal(row3[StringTable.ains(1114914924)]));
+											writer.SetValue(StringTable.ains(1115367298), ValueConverter.ToDecimal(row3[StringTable.ains(1115367298)]));
+											writer.SetValue(StringTable.ains(1114914846), ValueConverter.ToDecimal(row3[StringTable.ains(1114914846)]));
+											writer.SetValue(StringTable.ains(1114681700), DateTime.Now);
+											writer.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), rowKey, string.Empty);
+											writer.EndCommand();
 											// The previous stored values are looked up by row id.
 											// The report totals then receive only the difference.
 											// For example, a payment moved from 150 to 200 adds
 											// 50, and a discount moved from 20 to 0 adds -20.
-											DataRow previous = ValueConverter.awcl(existing, StringTable.ains(1114679833), rowKey);
-											decimal previousPaid = ValueConverter.awct(previous[StringTable.ains(1114914846)]);
-											decimal previousDiscount = ValueConverter.awct(previous[StringTable.ains(1114914924)]);
-											invoiceNumber = ValueConverter.awcr(previous[StringTable.ains(1115326810)]);
-											accountCode = ValueConverter.awcr(previous[StringTable.ains(1114682231)]);
-											paid = ValueConverter.awct(row3[StringTable.ains(1114914846)]);
-											discount = ValueConverter.awct(row3[StringTable.ains(1114914924)]);
-											string lineAccount = ValueConverter.awcr(row3[StringTable.ains(1114654508)]);
+											DataRow previous = ValueConverter.FindRow(existing, StringTable.ains(1114679833), rowKey);
+											decimal previousPaid = ValueConverter.ToDecimal(previous[StringTable.ains(1114914846)]);
+											decimal previousDiscount = ValueConverter.ToDecimal(previous[StringTable.ains(1114914924)]);
+											invoiceNumber = ValueConverter.ToText(previous[StringTable.ains(1115326810)]);
+											accountCode = ValueConverter.ToText(previous[StringTable.ains(1114682231)]);
+											paid = ValueConverter.ToDecimal(row3[StringTable.ains(1114914846)]);
+											discount = ValueConverter.ToDecimal(row3[StringTable.ains(1114914924)]);
+											string lineAccount = ValueConverter.ToText(row3[StringTable.ains(1114654508)]);
 											string text3 = StringTable.ains(1114918473) + invoiceNumber + StringTable.ains(1114670877) + notesEdit.Text;
 											journalWriter.ajzj(number, dateTime, lineAccount, discount, paid, text3, Convert.ToString(branchEdit.EditValue), JournalWriter3.SettingKeyFour, StringTable.ains(1114674946), paymentType, ref writer, ref num5);
-											paid = ValueConverter.awct(row3[StringTable.ains(1114914846)]) - previousPaid;
-											discount = ValueConverter.awct(row3[StringTable.ains(1114914924)]) - previousDiscount;
+											paid = ValueConverter.ToDecimal(row3[StringTable.ains(1114914846)]) - previousPaid;
+											discount = ValueConverter.ToDecimal(row3[StringTable.ains(1114914924)]) - previousDiscount;
 											reportService.WriteTotalReport(invoiceNumber, accountCode, discount, paid, ref writer);
 										}
-										else if (ValueConverter.awcr(row3[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+										else if (ValueConverter.ToText(row3[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
 										{
-											paid = ValueConverter.awct(row3[StringTable.ains(1114914846)]);
-											discount = ValueConverter.awct(row3[StringTable.ains(1114914924)]);
-											invoiceNumber = ValueConverter.awcr(row3[StringTable.ains(1115326810)]);
-											accountCode = ValueConverter.awcr(row3[StringTable.ains(1114682231)]);
-											string value2 = number + ValueConverter.awcr(row3[StringTable.ains(1114679833)]);
+											paid = ValueConverter.ToDecimal(row3[StringTable.ains(1114914846)]);
+											discount = ValueConverter.ToDecimal(row3[StringTable.ains(1114914924)]);
+											invoiceNumber = ValueConverter.ToText(row3[StringTable.ains(1115326810)]);
+											accountCode = ValueConverter.ToText(row3[StringTable.ains(1114682231)]);
+											string value2 = number + ValueConverter.ToText(row3[StringTable.ains(1114679833)]);
 											// Newly added rows are stored only when their payment
 											// is positive. A row with only a discount is skipped
 											// here, while the new-receipt path keeps such rows.
 											if (paid > 0)
 											{
-												writer.ojc(RecordWriter3.BatchAction.Insert, detailTable);
-												writer.ojd(StringTable.ains(1114679833), value2);
-												writer.ojd(StringTable.ains(1114679816), number);
-												writer.ojd(StringTable.ains(1115326810), ValueConverter.awcr(row3[StringTable.ains(1115326810)]));
-												writer.ojd(StringTable.ains(1114682231), ValueConverter.awcr(row3[StringTable.ains(1114682231)]));
-												writer.ojd(StringTable.ains(1114681173), ValueConverter.awcr(row3[StringTable.ains(1114681173)]));
-												writer.ojd(StringTable.ains(1115367316), ValueConverter.awct(row3[StringTable.ains(1115367316)]));
-												writer.ojd(StringTable.ains(1114914940), ValueConverter.awct(row3[StringTable.ains(1114914940)]));
-												writer.ojd(StringTable.ains(1114914924), ValueConverter.awct(row3[StringTable.ains(1114914924)]));
-												writer.ojd(StringTable.ains(1115367298), ValueConverter.awct(row3[StringTable.ains(1115367298)]));
-												writer.ojd(StringTable.ains(1114914846), ValueConverter.awct(row3[StringTable.ains(1114914846)]));
-												writer.ojd(StringTable.ains(1114681700), DateTime.Now);
-												writer.ojf();
-												string lineAccount = ValueConverter.awcr(row3[StringTable.ains(1114654508)]);
+												writer.Begin(RecordWriter3.BatchAction.Insert, detailTable);
+												writer.SetValue(StringTable.ains(1114679833), value2);
+												writer.SetValue(StringTable.ains(1114679816), number);
+												writer.SetValue(StringTable.ains(1115326810), ValueConverter.ToText(row3[StringTable.ains(1115326810)]));
+												writer.SetValue(StringTable.ains(1114682231), ValueConverter.ToText(row3[StringTable.ains(1114682231)]));
+												writer.SetValue(StringTable.ains(1114681173), ValueConverter.ToText(row3[StringTable.ains(1114681173)]));
+												writer.SetValue(StringTable.ains(1115367316), ValueConverter.ToDecimal(row3[StringTable.ains(1115367316)]));
+												writer.SetValue(StringTable.ains(1114914940), ValueConverter.ToDecimal(row3[StringTable.ains(1114914940)]));
+												writer.SetValue(StringTable.ains(1114914924), ValueConverter.ToDecimal(row3[StringTable.ains(1114914924)]));
+												writer.SetValue(StringTable.ains(1115367298), ValueConverter.ToDecimal(row3[StringTable.ains(1115367298)]));
+												writer.SetValue(StringTable.ains(1114914846), ValueConverter.ToDecimal(row3[StringTable.ains(1114914846)]));
+												writer.SetValue(StringTable.ains(1114681700), DateTime.Now);
+												writer.EndCommand();
+												string lineAccount = ValueConverter.ToText(row3[StringTable.ains(1114654508)]);
 												string text3 = StringTable.ains(1114918473) + invoiceNumber + StringTable.ains(1114670877) + notesEdit.Text;
 												journalWriter.ajzj(number, dateTime, lineAccount, discount, paid, text3, Convert.ToString(branchEdit.EditValue), JournalWriter3.SettingKeyFour, StringTable.ains(1114674946), paymentType, ref writer, ref num5);
 												reportService.WriteTotalReport(invoiceNumber, accountCode, discount, paid, ref writer);
@@ -1049,15 +1049,15 @@ public sealed class LedgerEntryForm2 : XtraForm
 										}
 										else
 										{
-											paid = ValueConverter.awct(row3[StringTable.ains(1114914846)]);
-											discount = ValueConverter.awct(row3[StringTable.ains(1114914924)]);
-											invoiceNumber = ValueConverter.awcr(row3[StringTable.ains(1115326810)]);
-											string lineAccount = ValueConverter.awcr(row3[StringTable.ains(1114654508)]);
+											paid = ValueConverter.ToDecimal(row3[StringTable.ains(1114914846)]);
+											discount = ValueConverter.ToDecimal(row3[StringTable.ains(1114914924)]);
+											invoiceNumber = ValueConverter.ToText(row3[StringTable.ains(1115326810)]);
+											string lineAccount = ValueConverter.ToText(row3[StringTable.ains(1114654508)]);
 											string text3 = StringTable.ains(1114918473) + invoiceNumber + StringTable.ains(1114670877) + notesEdit.Text;
 											journalWriter.ajzj(number, dateTime, lineAccount, discount, paid, text3, Convert.ToString(branchEdit.EditValue), JournalWriter3.SettingKeyFour, StringTable.ains(1114674946), paymentType, ref writer, ref num5);
 										}
 										num++;
-										ValueConverter.aopc(dataTable.Rows.Count, num, 20, 80);
+										ValueConverter.UpdateProgress(dataTable.Rows.Count, num, 20, 80);
 									}
 								}
 								journalWriter.ajzj(number, dateTime, accountLookUp.EditValue.ToString(), journalAccount, Convert.ToDecimal(totalPaidEdit.EditValue), Convert.ToDecimal(totalDiscountEdit.EditValue), notesEdit.Text, Convert.ToString(branchEdit.EditValue), JournalWriter3.SettingKeyFour, StringTable.ains(1114674946), paymentType, ref writer, ref num5);
@@ -1083,11 +1083,11 @@ public sealed class LedgerEntryForm2 : XtraForm
 										priceCalculator.urd(number, accountLookUp.EditValue.ToString(), dateTime, ownerCode, Convert.ToDecimal(totalPaidEdit.EditValue), customerLookUp.EditValue.ToString(), branchEdit.EditValue.ToString(), StringTable.ains(1115370718), ref writer);
 									}
 								}
-								int num7 = writer.ojc(out errorText);
+								int num7 = writer.Execute(out errorText);
 								writer = null;
 								if (num7 == 0)
 								{
-									NoOpHelper.aayf(NoOpHelper.AuditAction.Payment, ownerCode, StringTable.ains(1115370653), string.Empty, number, NoOpHelper.AuditSource.Update, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, authorizationNote);
+									NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Payment, ownerCode, StringTable.ains(1115370653), string.Empty, number, NoOpHelper.AuditSource.Update, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, authorizationNote);
 									documentNumber = number;
 									amountsChanged = false;
 									LoadEntry(number);
@@ -1097,17 +1097,17 @@ public sealed class LedgerEntryForm2 : XtraForm
 									{
 										text += text4;
 									}
-									MessageBox.Show(text, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+									MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 									editMode = ValueConverter.EditMode.View;
 									ApplyEditMode();
 									RefreshTransactionLists();
-									ValueConverter.aope(UiHelper.arsu);
-									ValueConverter.awcd(100);
+									ValueConverter.ShowStatus(UiHelper.LocalizedText19);
+									ValueConverter.SetProgress(100);
 								}
 								else
 								{
 									text = string.Format(StringTable.ains(1115366870), number);
-									ErrorReporter.qbz(text, errorText);
+									ErrorReporter.Show(text, errorText);
 								}
 							}
 						}
@@ -1124,10 +1124,10 @@ public sealed class LedgerEntryForm2 : XtraForm
 	/// </summary>
 	private void PostConfirmedEntries(string number, string originalNumber, string notes, ref RecordWriter3 writer)
 	{
-		queryRunner.aocl(StringTable.ains(1115370669));
-		queryRunner.aocl(StringTable.ains(1114735336), originalNumber);
+		queryRunner.SetSql(StringTable.ains(1115370669));
+		queryRunner.AddParameter(StringTable.ains(1114735336), originalNumber);
 		DataTable val = null;
-		if (queryRunner.aocl(detailTable, ref val, true) > 0)
+		if (queryRunner.Query(detailTable, ref val, true) > 0)
 		{
 			return;
 		}
@@ -1143,18 +1143,18 @@ public sealed class LedgerEntryForm2 : XtraForm
 		int counter = 0;
 		foreach (DataRow row in val.Rows)
 		{
-			string entryName = ValueConverter.awcr(row[StringTable.ains(1114915258)]);
-			string lineAccount = ValueConverter.awcr(row[StringTable.ains(1114654508)]);
-			string lineId = ValueConverter.awcr(row[StringTable.ains(1114915965)]);
-			decimal lineAmount = ValueConverter.awct(row[StringTable.ains(1114955630)]);
-			ValueConverter.awcr(row[StringTable.ains(1114680024)]);
-			contraAccount = ValueConverter.awcr(row[StringTable.ains(1114915942)]);
-			entryType = ValueConverter.awcr(row[StringTable.ains(1115366309)]);
-			total = ValueConverter.awct(row[StringTable.ains(1114915844)]);
-			branch = ValueConverter.awcr(row[StringTable.ains(1114749296)]);
+			string entryName = ValueConverter.ToText(row[StringTable.ains(1114915258)]);
+			string lineAccount = ValueConverter.ToText(row[StringTable.ains(1114654508)]);
+			string lineId = ValueConverter.ToText(row[StringTable.ains(1114915965)]);
+			decimal lineAmount = ValueConverter.ToDecimal(row[StringTable.ains(1114955630)]);
+			ValueConverter.ToText(row[StringTable.ains(1114680024)]);
+			contraAccount = ValueConverter.ToText(row[StringTable.ains(1114915942)]);
+			entryType = ValueConverter.ToText(row[StringTable.ains(1115366309)]);
+			total = ValueConverter.ToDecimal(row[StringTable.ains(1114915844)]);
+			branch = ValueConverter.ToText(row[StringTable.ains(1114749296)]);
 			// The date comes from the row, and the date in the editor is used when the row has no
 			// date.
-			entryDate = ValueConverter.aopc(row[StringTable.ains(1115365459)], entryDateEdit.DateTime);
+			entryDate = ValueConverter.ToDateTime(row[StringTable.ains(1115365459)], entryDateEdit.DateTime);
 			string description = StringTable.ains(1114918473) + entryName + StringTable.ains(1114670877) + notes;
 			if (entryType.Equals(StringTable.ains(1115017954)))
 			{
@@ -1174,28 +1174,28 @@ public sealed class LedgerEntryForm2 : XtraForm
 	/// </summary>
 	private void LoadEntry(string number)
 	{
-		queryRunner.aocl(StringTable.ains(1115370207));
-		queryRunner.aocl(StringTable.ains(1114698231), number);
+		queryRunner.SetSql(StringTable.ains(1115370207));
+		queryRunner.AddParameter(StringTable.ains(1114698231), number);
 		DataTable val = null;
-		if (queryRunner.aocl(detailTable, ref val, true) <= 0)
+		if (queryRunner.Query(detailTable, ref val, true) <= 0)
 		{
 			if (val != null && val.Rows.Count > 0)
 			{
-				numberEdit.EditValue = ValueConverter.awcr(val.Rows[0][StringTable.ains(1114679816)]);
-				branchEdit.EditValue = ValueConverter.awcr(val.Rows[0][StringTable.ains(1114698511)]);
-				entryDateEdit.EditValue = ValueConverter.aopc(val.Rows[0][StringTable.ains(1114686090)]);
-				customerLookUp.EditValue = ValueConverter.awcr(val.Rows[0][StringTable.ains(1114698741)]);
-				currencyEdit.EditValue = ValueConverter.awcr(val.Rows[0][StringTable.ains(1114681173)]);
-				rateEdit.EditValue = ValueConverter.awct(val.Rows[0][StringTable.ains(1114698528)]);
-				totalPaidEdit.EditValue = ValueConverter.awct(val.Rows[0][StringTable.ains(1115366776)]);
+				numberEdit.EditValue = ValueConverter.ToText(val.Rows[0][StringTable.ains(1114679816)]);
+				branchEdit.EditValue = ValueConverter.ToText(val.Rows[0][StringTable.ains(1114698511)]);
+				entryDateEdit.EditValue = ValueConverter.FromDbNull(val.Rows[0][StringTable.ains(1114686090)]);
+				customerLookUp.EditValue = ValueConverter.ToText(val.Rows[0][StringTable.ains(1114698741)]);
+				currencyEdit.EditValue = ValueConverter.ToText(val.Rows[0][StringTable.ains(1114681173)]);
+				rateEdit.EditValue = ValueConverter.ToDecimal(val.Rows[0][StringTable.ains(1114698528)]);
+				totalPaidEdit.EditValue = ValueConverter.ToDecimal(val.Rows[0][StringTable.ains(1115366776)]);
 				// originalTotal keeps the stored total, so later saves can compare against it or
 				// pass only the difference.
-				originalTotal = ValueConverter.awct(val.Rows[0][StringTable.ains(1115366776)]);
-				paymentTypeCombo.EditValue = UiHelper.MapOptionLabel(ValueConverter.awcr(val.Rows[0][StringTable.ains(1115366681)]));
-				accountLookUp.EditValue = ValueConverter.awcr(val.Rows[0][StringTable.ains(1115366761)]);
-				referenceEdit.EditValue = ValueConverter.awcr(val.Rows[0][StringTable.ains(1114752562)]);
-				notesEdit.EditValue = ValueConverter.awcr(val.Rows[0][StringTable.ains(1114686122)]);
-				confirmedCheck.Checked = ValueConverter.awcx(val.Rows[0][StringTable.ains(1114916057)]);
+				originalTotal = ValueConverter.ToDecimal(val.Rows[0][StringTable.ains(1115366776)]);
+				paymentTypeCombo.EditValue = UiHelper.MapOptionLabel(ValueConverter.ToText(val.Rows[0][StringTable.ains(1115366681)]));
+				accountLookUp.EditValue = ValueConverter.ToText(val.Rows[0][StringTable.ains(1115366761)]);
+				referenceEdit.EditValue = ValueConverter.ToText(val.Rows[0][StringTable.ains(1114752562)]);
+				notesEdit.EditValue = ValueConverter.ToText(val.Rows[0][StringTable.ains(1114686122)]);
+				confirmedCheck.Checked = ValueConverter.ToBool(val.Rows[0][StringTable.ains(1114916057)]);
 				documentNumber = number;
 				LoadAllocations(number, false);
 				editMode = ValueConverter.EditMode.View;
@@ -1217,10 +1217,10 @@ public sealed class LedgerEntryForm2 : XtraForm
 		text += StringTable.ains(1115370240);
 		text += StringTable.ains(1115370377);
 		text += StringTable.ains(1115369579);
-		queryRunner.aocl(text);
-		queryRunner.aocl(StringTable.ains(1114698231), number);
+		queryRunner.SetSql(text);
+		queryRunner.AddParameter(StringTable.ains(1114698231), number);
 		DataTable val = null;
-		if (queryRunner.aocl(detailTable, ref val, true) > 0)
+		if (queryRunner.Query(detailTable, ref val, true) > 0)
 		{
 			return;
 		}
@@ -1231,7 +1231,7 @@ public sealed class LedgerEntryForm2 : XtraForm
 			for (int i = 0; i < count; i++)
 			{
 				DataRow val2 = allocationTable.NewRow();
-				val2[StringTable.ains(1114679833)] = ValueConverter.awcr(val.Rows[i][StringTable.ains(1114679833)]);
+				val2[StringTable.ains(1114679833)] = ValueConverter.ToText(val.Rows[i][StringTable.ains(1114679833)]);
 				if (markModified.Equals(true))
 				{
 					val2[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
@@ -1240,24 +1240,24 @@ public sealed class LedgerEntryForm2 : XtraForm
 				{
 					val2[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
 				}
-				val2[StringTable.ains(1115326810)] = ValueConverter.awcr(val.Rows[i][StringTable.ains(1115326810)]);
-				val2[StringTable.ains(1114686090)] = ValueConverter.aopc(val.Rows[i][StringTable.ains(1114686090)]);
-				val2[StringTable.ains(1115367395)] = ValueConverter.aopc(val.Rows[i][StringTable.ains(1115367395)]);
-				val2[StringTable.ains(1114682231)] = ValueConverter.awcr(val.Rows[i][StringTable.ains(1114682231)]);
-				val2[StringTable.ains(1114681173)] = ValueConverter.awcr(val.Rows[i][StringTable.ains(1114681173)]);
-				val2[StringTable.ains(1115367316)] = ValueConverter.awct(val.Rows[i][StringTable.ains(1115367316)]);
-				val2[StringTable.ains(1114914940)] = ValueConverter.awct(val.Rows[i][StringTable.ains(1114914940)]);
-				val2[StringTable.ains(1114914924)] = ValueConverter.awct(val.Rows[i][StringTable.ains(1114914924)]);
-				val2[StringTable.ains(1115367298)] = ValueConverter.awct(val.Rows[i][StringTable.ains(1115367298)]);
+				val2[StringTable.ains(1115326810)] = ValueConverter.ToText(val.Rows[i][StringTable.ains(1115326810)]);
+				val2[StringTable.ains(1114686090)] = ValueConverter.FromDbNull(val.Rows[i][StringTable.ains(1114686090)]);
+				val2[StringTable.ains(1115367395)] = ValueConverter.FromDbNull(val.Rows[i][StringTable.ains(1115367395)]);
+				val2[StringTable.ains(1114682231)] = ValueConverter.ToText(val.Rows[i][StringTable.ains(1114682231)]);
+				val2[StringTable.ains(1114681173)] = ValueConverter.ToText(val.Rows[i][StringTable.ains(1114681173)]);
+				val2[StringTable.ains(1115367316)] = ValueConverter.ToDecimal(val.Rows[i][StringTable.ains(1115367316)]);
+				val2[StringTable.ains(1114914940)] = ValueConverter.ToDecimal(val.Rows[i][StringTable.ains(1114914940)]);
+				val2[StringTable.ains(1114914924)] = ValueConverter.ToDecimal(val.Rows[i][StringTable.ains(1114914924)]);
+				val2[StringTable.ains(1115367298)] = ValueConverter.ToDecimal(val.Rows[i][StringTable.ains(1115367298)]);
 				if (markModified.Equals(true))
 				{
 					val2[StringTable.ains(1114914846)] = 0;
 				}
 				else
 				{
-					val2[StringTable.ains(1114914846)] = ValueConverter.awct(val.Rows[i][StringTable.ains(1114914846)]);
+					val2[StringTable.ains(1114914846)] = ValueConverter.ToDecimal(val.Rows[i][StringTable.ains(1114914846)]);
 				}
-				val2[StringTable.ains(1114654508)] = ValueConverter.awcr(val.Rows[i][StringTable.ains(1114654508)]);
+				val2[StringTable.ains(1114654508)] = ValueConverter.ToText(val.Rows[i][StringTable.ains(1114654508)]);
 				allocationTable.Rows.Add(val2);
 			}
 		}
@@ -1281,10 +1281,10 @@ public sealed class LedgerEntryForm2 : XtraForm
 		allocationTable.Rows.Clear();
 		allocationGrid.DataSource = null;
 		text += StringTable.ains(1115369822);
-		queryRunner.aocl(text);
-		queryRunner.aocl(StringTable.ains(1114637786), customerCode);
+		queryRunner.SetSql(text);
+		queryRunner.AddParameter(StringTable.ains(1114637786), customerCode);
 		DataTable val = null;
-		if (queryRunner.aocl(StringTable.ains(1114912994), ref val, true) > 0)
+		if (queryRunner.Query(StringTable.ains(1114912994), ref val, true) > 0)
 		{
 			return;
 		}
@@ -1296,26 +1296,26 @@ public sealed class LedgerEntryForm2 : XtraForm
 		for (int i = 0; i < count; i++)
 		{
 			rowCounter++;
-			text3 = ValueConverter.awcr(val.Rows[i][StringTable.ains(1114679816)]);
+			text3 = ValueConverter.ToText(val.Rows[i][StringTable.ains(1114679816)]);
 			// The grid row id joins the branch, the invoice number and a running counter between
 			// separators, so two lines of the same invoice still get different ids.
 			text2 = StringTable.ains(1114678098) + branchEdit.Text + text3 + StringTable.ains(1114678098) + rowCounter.ToString();
-			decimal num = ValueConverter.awct(val.Rows[i][StringTable.ains(1114914940)]);
-			decimal num2 = ValueConverter.awct(val.Rows[i][StringTable.ains(1114914924)]);
-			decimal num3 = ValueConverter.awct(val.Rows[i][StringTable.ains(1114914846)]);
+			decimal num = ValueConverter.ToDecimal(val.Rows[i][StringTable.ains(1114914940)]);
+			decimal num2 = ValueConverter.ToDecimal(val.Rows[i][StringTable.ains(1114914924)]);
+			decimal num3 = ValueConverter.ToDecimal(val.Rows[i][StringTable.ains(1114914846)]);
 			// What is still due is the amount minus the discount and payment already recorded. For
 			// example, an amount of 1000 with 50 discounted and 300 paid leaves 650.
 			decimal num4 = num - num2 - num3;
-			decimal num5 = ValueConverter.awct(val.Rows[i][StringTable.ains(1115367316)]);
+			decimal num5 = ValueConverter.ToDecimal(val.Rows[i][StringTable.ains(1115367316)]);
 			DataRow val2 = allocationTable.NewRow();
 			val2[StringTable.ains(1114679833)] = text2;
 			val2[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
 			val2[StringTable.ains(1115326810)] = text3;
-			val2[StringTable.ains(1114682231)] = ValueConverter.awcr(val.Rows[i][StringTable.ains(1114682231)]);
-			val2[StringTable.ains(1114686090)] = ValueConverter.aopc(val.Rows[i][StringTable.ains(1114686090)]);
-			val2[StringTable.ains(1115367395)] = ValueConverter.aopc(val.Rows[i][StringTable.ains(1115367395)]);
-			val2[StringTable.ains(1114681173)] = ValueConverter.awcr(val.Rows[i][StringTable.ains(1114681173)]);
-			val2[StringTable.ains(1114654508)] = ValueConverter.awcr(val.Rows[i][StringTable.ains(1114654508)]);
+			val2[StringTable.ains(1114682231)] = ValueConverter.ToText(val.Rows[i][StringTable.ains(1114682231)]);
+			val2[StringTable.ains(1114686090)] = ValueConverter.FromDbNull(val.Rows[i][StringTable.ains(1114686090)]);
+			val2[StringTable.ains(1115367395)] = ValueConverter.FromDbNull(val.Rows[i][StringTable.ains(1115367395)]);
+			val2[StringTable.ains(1114681173)] = ValueConverter.ToText(val.Rows[i][StringTable.ains(1114681173)]);
+			val2[StringTable.ains(1114654508)] = ValueConverter.ToText(val.Rows[i][StringTable.ains(1114654508)]);
 			val2[StringTable.ains(1115367316)] = num5;
 			val2[StringTable.ains(1114914940)] = num4;
 			val2[StringTable.ains(1114914924)] = 0;
@@ -1345,8 +1345,8 @@ public sealed class LedgerEntryForm2 : XtraForm
 			for (num2 = 0; num2 < count; num2++)
 			{
 				rowCounter++;
-				decimal num3 = ValueConverter.awct(dataTable.Rows[num2][StringTable.ains(1114914940)]);
-				decimal num4 = ValueConverter.awct(dataTable.Rows[num2][StringTable.ains(1114914924)]);
+				decimal num3 = ValueConverter.ToDecimal(dataTable.Rows[num2][StringTable.ains(1114914940)]);
+				decimal num4 = ValueConverter.ToDecimal(dataTable.Rows[num2][StringTable.ains(1114914924)]);
 				decimal num6 = num3 - num4;
 				DataRow val = dataTable.Rows[num2];
 				val[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
@@ -1387,8 +1387,8 @@ public sealed class LedgerEntryForm2 : XtraForm
 			int count = dataTable.Rows.Count;
 			for (num = 0; num < count; num++)
 			{
-				decimal num5 = ValueConverter.awct(dataTable.Rows[num][StringTable.ains(1114914940)]);
-				num2 = ValueConverter.awct(dataTable.Rows[num][StringTable.ains(1114914924)]);
+				decimal num5 = ValueConverter.ToDecimal(dataTable.Rows[num][StringTable.ains(1114914940)]);
+				num2 = ValueConverter.ToDecimal(dataTable.Rows[num][StringTable.ains(1114914924)]);
 				num4 = num5 - num2;
 				DataRow val = dataTable.Rows[num];
 				val[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
@@ -1427,7 +1427,7 @@ public sealed class LedgerEntryForm2 : XtraForm
 	{
 		if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.View)
 		{
-			if (!permissionChecker.hel(StringTable.ains(1115370511), PermissionChecker.AccessLevel.Delete, true, out authorizationNote))
+			if (!permissionChecker.CheckPermission(StringTable.ains(1115370511), PermissionChecker.AccessLevel.Delete, true, out authorizationNote))
 			{
 				return;
 			}
@@ -1445,15 +1445,15 @@ public sealed class LedgerEntryForm2 : XtraForm
 			{
 				text = string.Format(StringTable.ains(1114827241), text3);
 			}
-			if (MessageBox.Show(text, AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+			if (MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
 			{
 				return;
 			}
 		}
-		ValueConverter.awcd(0);
+		ValueConverter.SetProgress(0);
 		if (editMode == ValueConverter.EditMode.New)
 		{
-			ValueConverter.awcd(50);
+			ValueConverter.SetProgress(50);
 			// Typed numbers are returned to numberStore so they can be reused. The auto-number
 			// marker never is.
 			if (numberEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587))
@@ -1462,7 +1462,7 @@ public sealed class LedgerEntryForm2 : XtraForm
 			}
 			editMode = ValueConverter.EditMode.Idle;
 			ApplyEditMode();
-			ValueConverter.awcd(100);
+			ValueConverter.SetProgress(100);
 			return;
 		}
 		if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.View)
@@ -1477,23 +1477,23 @@ public sealed class LedgerEntryForm2 : XtraForm
 			if (writer == null)
 			{
 				text = string.Format(StringTable.ains(1115244322), text2);
-				ErrorReporter.qbz(text, text4);
+				ErrorReporter.Show(text, text4);
 				return;
 			}
-			ValueConverter.awcd(30);
-			writer.ojc(RecordWriter3.BatchAction.Delete, detailTable);
-			writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), text2, string.Empty);
-			writer.ojf();
-			ValueConverter.awcd(60);
-			writer.ojc(RecordWriter3.BatchAction.Delete, headerTable);
-			writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), text2, string.Empty);
-			writer.ojf();
-			ValueConverter.awcd(100);
-			int num = writer.ojc(out text4);
+			ValueConverter.SetProgress(30);
+			writer.Begin(RecordWriter3.BatchAction.Delete, detailTable);
+			writer.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), text2, string.Empty);
+			writer.EndCommand();
+			ValueConverter.SetProgress(60);
+			writer.Begin(RecordWriter3.BatchAction.Delete, headerTable);
+			writer.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), text2, string.Empty);
+			writer.EndCommand();
+			ValueConverter.SetProgress(100);
+			int num = writer.Execute(out text4);
 			writer = null;
 			if (num == 0)
 			{
-				NoOpHelper.aayf(NoOpHelper.AuditAction.Payment, ownerCode, StringTable.ains(1115373125), string.Empty, text2, NoOpHelper.AuditSource.Delete, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, authorizationNote);
+				NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Payment, ownerCode, StringTable.ains(1115373125), string.Empty, text2, NoOpHelper.AuditSource.Delete, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, authorizationNote);
 				RefreshTransactionLists();
 				if (numberEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587))
 				{
@@ -1505,7 +1505,7 @@ public sealed class LedgerEntryForm2 : XtraForm
 			else
 			{
 				text = string.Format(StringTable.ains(1115244322), text2);
-				ErrorReporter.qbz(text, text4);
+				ErrorReporter.Show(text, text4);
 			}
 		}
 	}
@@ -1523,10 +1523,10 @@ public sealed class LedgerEntryForm2 : XtraForm
 		decimal paid = default(decimal);
 		decimal discount = default(decimal);
 		text = StringTable.ains(1114673202) + detailTable + StringTable.ains(1114642255);
-		queryRunner.aocl(text);
-		queryRunner.aocl(StringTable.ains(1114698231), number);
+		queryRunner.SetSql(text);
+		queryRunner.AddParameter(StringTable.ains(1114698231), number);
 		DataTable val = null;
-		if (queryRunner.aocl(detailTable, ref val, true) > 0)
+		if (queryRunner.Query(detailTable, ref val, true) > 0)
 		{
 			writer = null;
 			return;
@@ -1537,10 +1537,10 @@ public sealed class LedgerEntryForm2 : XtraForm
 		}
 		foreach (DataRow row in val.Rows)
 		{
-			paid = ValueConverter.awct(row[StringTable.ains(1114914846)]);
-			discount = ValueConverter.awct(row[StringTable.ains(1114914924)]);
-			text2 = ValueConverter.awcr(row[StringTable.ains(1115326810)]);
-			text3 = ValueConverter.awcr(row[StringTable.ains(1114682231)]);
+			paid = ValueConverter.ToDecimal(row[StringTable.ains(1114914846)]);
+			discount = ValueConverter.ToDecimal(row[StringTable.ains(1114914924)]);
+			text2 = ValueConverter.ToText(row[StringTable.ains(1115326810)]);
+			text3 = ValueConverter.ToText(row[StringTable.ains(1114682231)]);
 			reportService.WriteTotalReport(text2, text3, discount * decimal.MinusOne, paid * decimal.MinusOne, ref writer);
 		}
 	}
@@ -1588,14 +1588,14 @@ public sealed class LedgerEntryForm2 : XtraForm
 	/// </summary>
 	private void OnSaveClick(object sender, EventArgs e)
 	{
-		ValueConverter.awce();
+		ValueConverter.HideProgress();
 		SaveEntry();
-		ValueConverter.aope();
+		ValueConverter.SetActivity();
 	}
 
 	private void OnNewClick(object sender, EventArgs e)
 	{
-		if (!permissionChecker.hel(StringTable.ains(1115370511), PermissionChecker.AccessLevel.Add, true, out authorizationNote))
+		if (!permissionChecker.CheckPermission(StringTable.ains(1115370511), PermissionChecker.AccessLevel.Add, true, out authorizationNote))
 		{
 			return;
 		}
@@ -1603,7 +1603,7 @@ public sealed class LedgerEntryForm2 : XtraForm
 		// is reset.
 		if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.New)
 		{
-			MessageBox.Show(string.Format(StringTable.ains(1114701672), numberEdit.EditValue), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Question);
+			MessageBox.Show(string.Format(StringTable.ains(1114701672), numberEdit.EditValue), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Question);
 			return;
 		}
 		ResetForm();
@@ -1614,9 +1614,9 @@ public sealed class LedgerEntryForm2 : XtraForm
 
 	private void OnDeleteClick(object sender, EventArgs e)
 	{
-		ValueConverter.awce();
+		ValueConverter.HideProgress();
 		DeleteEntry(true);
-		ValueConverter.aope();
+		ValueConverter.SetActivity();
 	}
 
 	private void OnCloseClick(object sender, EventArgs e)
@@ -1646,7 +1646,7 @@ public sealed class LedgerEntryForm2 : XtraForm
 		{
 			return;
 		}
-		if (MessageBox.Show(string.Format(StringTable.ains(1115369376), text), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+		if (MessageBox.Show(string.Format(StringTable.ains(1115369376), text), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 		{
 			allocationView.DeleteRow(num);
 			RecalculateTotals();
@@ -1724,7 +1724,7 @@ public sealed class LedgerEntryForm2 : XtraForm
 			decimal num3 = Convert.ToDecimal(allocationView.GetRowCellValue(num, StringTable.ains(1115367298)));
 			if (num2 > num3)
 			{
-				MessageBox.Show(StringTable.ains(1115368564) + StringTable.ains(1115368509) + num3.ToString(StringTable.ains(1114674954) + AppSettings.aohd.ToString()) + StringTable.ains(1114675397) + StringTable.ains(1115368483) + num2.ToString(StringTable.ains(1114674954) + AppSettings.aohd.ToString()) + StringTable.ains(1114675397) + StringTable.ains(1115368651), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				MessageBox.Show(StringTable.ains(1115368564) + StringTable.ains(1115368509) + num3.ToString(StringTable.ains(1114674954) + AppSettings.aohd.ToString()) + StringTable.ains(1114675397) + StringTable.ains(1115368483) + num2.ToString(StringTable.ains(1114674954) + AppSettings.aohd.ToString()) + StringTable.ains(1114675397) + StringTable.ains(1115368651), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				e.Value = num3;
 			}
 		}
@@ -1734,7 +1734,7 @@ public sealed class LedgerEntryForm2 : XtraForm
 			decimal num5 = Convert.ToDecimal(allocationView.GetRowCellValue(num, StringTable.ains(1115367298)));
 			if (num4 > num5)
 			{
-				MessageBox.Show(StringTable.ains(1115368584) + StringTable.ains(1115368509) + num5.ToString(StringTable.ains(1114674954) + AppSettings.aohd.ToString()) + StringTable.ains(1114675397) + StringTable.ains(1115368483) + num4.ToString(StringTable.ains(1114674954) + AppSettings.aohd.ToString()) + StringTable.ains(1114675397) + StringTable.ains(1115368788), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				MessageBox.Show(StringTable.ains(1115368584) + StringTable.ains(1115368509) + num5.ToString(StringTable.ains(1114674954) + AppSettings.aohd.ToString()) + StringTable.ains(1114675397) + StringTable.ains(1115368483) + num4.ToString(StringTable.ains(1114674954) + AppSettings.aohd.ToString()) + StringTable.ains(1114675397) + StringTable.ains(1115368788), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				e.Value = 0;
 			}
 		}
@@ -1754,7 +1754,7 @@ public sealed class LedgerEntryForm2 : XtraForm
 	{
 		if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.New)
 		{
-			DialogResult dialogResult = MessageBox.Show(string.Format(StringTable.ains(1114701815), numberEdit.EditValue), AppInfo.ahln, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+			DialogResult dialogResult = MessageBox.Show(string.Format(StringTable.ains(1114701815), numberEdit.EditValue), AppInfo.Title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 			if (dialogResult == DialogResult.Yes)
 			{
 				SaveEntry();
@@ -1771,7 +1771,7 @@ public sealed class LedgerEntryForm2 : XtraForm
 				DeleteEntry(false);
 			}
 		}
-		ValueConverter.aope(UiHelper.arsr);
+		ValueConverter.ShowStatus(UiHelper.EmptyText);
 	}
 
 	private void OnPrintClick(object sender, EventArgs e)
@@ -1896,11 +1896,11 @@ public sealed class LedgerEntryForm2 : XtraForm
 	private void OnCustomerSearchClick(object sender, EventArgs e)
 	{
 		LookupDialog lookup = new LookupDialog();
-		if (lookup.aurc() == 1)
+		if (lookup.Run() == 1)
 		{
 			appData.SetupLookUpFiltered(customerLookUp, StringTable.ains(1114699693));
-			customerLookUp.EditValue = lookup.hpf();
-			LoadOpenInvoices(lookup.hpf());
+			customerLookUp.EditValue = lookup.GetSelectedCode();
+			LoadOpenInvoices(lookup.GetSelectedCode());
 		}
 		else
 		{
@@ -1910,62 +1910,62 @@ public sealed class LedgerEntryForm2 : XtraForm
 
 	private void OnNumberEnter(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.arsv);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText20);
 	}
 
 	private void OnDateEnter(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.arsw);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText21);
 	}
 
 	private void OnCustomerEnter(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.LocalizedText22);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText22);
 	}
 
 	private void OnRateEnter(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.arta);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText25);
 	}
 
 	private void OnGridEnter(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.arth);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText32);
 	}
 
 	private void OnNotesEnter(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artp);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText40);
 	}
 
 	private void OnRemoveRowEnter(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artz);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText50);
 	}
 
 	private void OnNewEnter(object sender, EventArgs e)
 	{
-		ValueConverter.aope(string.Empty);
+		ValueConverter.ShowStatus(string.Empty);
 	}
 
 	private void OnSaveEnter(object sender, EventArgs e)
 	{
-		ValueConverter.aope(string.Empty);
+		ValueConverter.ShowStatus(string.Empty);
 	}
 
 	private void OnDeleteEnter(object sender, EventArgs e)
 	{
-		ValueConverter.aope(string.Empty);
+		ValueConverter.ShowStatus(string.Empty);
 	}
 
 	private void OnPrintEnter(object sender, EventArgs e)
 	{
-		ValueConverter.aope(string.Empty);
+		ValueConverter.ShowStatus(string.Empty);
 	}
 
 	private void OnCloseEnter(object sender, EventArgs e)
 	{
-		ValueConverter.aope(string.Empty);
+		ValueConverter.ShowStatus(string.Empty);
 	}
 
 	/// <summary>
@@ -2013,11 +2013,11 @@ public sealed class LedgerEntryForm2 : XtraForm
 	{
 		if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Manager || AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Administrator)
 		{
-			journalWriter.ajzj(accountLookUp, string.Empty, true, false);
+			journalWriter.PopulateLookUpWithFlags(accountLookUp, string.Empty, true, false);
 		}
 		else
 		{
-			journalWriter.ajzj(accountLookUp, StringTable.ains(1114680622), true, true);
+			journalWriter.PopulateLookUpWithFlags(accountLookUp, StringTable.ains(1114680622), true, true);
 		}
 	}
 
@@ -2078,7 +2078,7 @@ public sealed class LedgerEntryForm2 : XtraForm
 		{
 			if (totalOutstanding <= 0)
 			{
-				MessageBox.Show(StringTable.ains(1115373078), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				MessageBox.Show(StringTable.ains(1115373078), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
 			}
 			AllocationDialog dialog = new AllocationDialog();

@@ -122,7 +122,7 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
                 deleteButton.Enabled = true;
                 saveButton.Enabled = true;
                 deleteButton.Image = iResLib.Properties.Resources.refresh_16;
-                ValueConverter.aopc(this, 1, StringTable.ains(1114648517), StringTable.ains(1114648368), string.Empty);
+                ValueConverter.SetFormTitle(this, 1, StringTable.ains(1114648517), StringTable.ains(1114648368), string.Empty);
                 deleteButton.Text = StringTable.ains(1114684971);
                 SetReadOnly(false);
                 break;
@@ -132,7 +132,7 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
                 deleteButton.Enabled = true;
                 saveButton.Enabled = true;
                 deleteButton.Image = iResLib.Properties.Resources.delete;
-                ValueConverter.aopc(this, 2, StringTable.ains(1114648557), StringTable.ains(1114648368), documentNumber);
+                ValueConverter.SetFormTitle(this, 2, StringTable.ains(1114648557), StringTable.ains(1114648368), documentNumber);
                 deleteButton.Text = StringTable.ains(1114676945);
                 SetReadOnly(false);
                 break;
@@ -142,7 +142,7 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
                 deleteButton.Enabled = true;
                 saveButton.Enabled = false;
                 deleteButton.Image = iResLib.Properties.Resources.delete;
-                ValueConverter.aopc(this, 2, StringTable.ains(1114648557), StringTable.ains(1114648368), documentNumber);
+                ValueConverter.SetFormTitle(this, 2, StringTable.ains(1114648557), StringTable.ains(1114648368), documentNumber);
                 deleteButton.Text = StringTable.ains(1114676945);
                 SetReadOnly(false);
                 break;
@@ -152,11 +152,11 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
                 deleteButton.Enabled = false;
                 saveButton.Enabled = false;
                 deleteButton.Image = iResLib.Properties.Resources.refresh_16;
-                ValueConverter.aopc(this, 1, StringTable.ains(1114648517), StringTable.ains(1114648368), string.Empty);
+                ValueConverter.SetFormTitle(this, 1, StringTable.ains(1114648517), StringTable.ains(1114648368), string.Empty);
                 ClearFields();
                 deleteButton.Text = StringTable.ains(1114684971);
                 SetReadOnly(true);
-                ValueConverter.aope(UiHelper.arst);
+                ValueConverter.ShowStatus(UiHelper.LocalizedText18);
                 break;
             default:
                 return;
@@ -169,7 +169,7 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
     /// <param name="readOnly"></param>
     void SetReadOnly(bool readOnly)
     {
-        if (permissionChecker.hel(StringTable.ains(1114648420), PermissionChecker.AccessLevel.FStoreLogSA1, true) == true)
+        if (permissionChecker.HasAccess(StringTable.ains(1114648420), PermissionChecker.AccessLevel.FStoreLogSA1, true) == true)
         {
             numberEdit.Properties.ReadOnly = true;
         }
@@ -177,7 +177,7 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
         {
             numberEdit.Properties.ReadOnly = readOnly;
         }
-        if (permissionChecker.hel(StringTable.ains(1114648420), PermissionChecker.AccessLevel.FStoreLogSA2, true) == true)
+        if (permissionChecker.HasAccess(StringTable.ains(1114648420), PermissionChecker.AccessLevel.FStoreLogSA2, true) == true)
         {
             dateEdit.Properties.ReadOnly = true;
         }
@@ -204,7 +204,7 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
     {
         numberEdit.Text = string.Empty;                           
 
-        branchEdit.EditValue = AppSettings.aogx;
+        branchEdit.EditValue = AppSettings.OfficeCode;
         dateEdit.EditValue = DateTime.Now;
         fromCurrencyCombo.Text = string.Empty;
         toCurrencyCombo.Text = string.Empty;
@@ -215,22 +215,22 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
         toCenterLookUp.EditValue = string.Empty;
         noteEdit.Text = string.Empty;
         userEdit.EditValue = PermissionChecker.ChildSettings;
-        ValueConverter.aope(UiHelper.arsr);
+        ValueConverter.ShowStatus(UiHelper.EmptyText);
         appData.FillCodeCombo(fromCurrencyCombo);
         appData.FillCodeCombo(toCurrencyCombo);
         if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Fk03F01 || AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Fk03F00)
         {
-            journalWriter.ajzj(fromAccountLookUp, StringTable.ains(1114677748), true, false);
-            journalWriter.ajzj(toAccountLookUp, StringTable.ains(1114677748), true, false);
-            journalWriter.ajzj(fromCenterLookUp);
-            journalWriter.ajzj(toCenterLookUp);
+            journalWriter.PopulateSearchLookUp(fromAccountLookUp, StringTable.ains(1114677748), true, false);
+            journalWriter.PopulateSearchLookUp(toAccountLookUp, StringTable.ains(1114677748), true, false);
+            journalWriter.SetupSearchLookUp(fromCenterLookUp);
+            journalWriter.SetupSearchLookUp(toCenterLookUp);
         }
         else
         {
-            journalWriter.ajzj(fromAccountLookUp, StringTable.ains(1114677748), true, true);
-            journalWriter.ajzj(toAccountLookUp, StringTable.ains(1114677748), true, true);
-            journalWriter.ajzj(fromCenterLookUp);
-            journalWriter.ajzj(toCenterLookUp);
+            journalWriter.PopulateSearchLookUp(fromAccountLookUp, StringTable.ains(1114677748), true, true);
+            journalWriter.PopulateSearchLookUp(toAccountLookUp, StringTable.ains(1114677748), true, true);
+            journalWriter.SetupSearchLookUp(fromCenterLookUp);
+            journalWriter.SetupSearchLookUp(toCenterLookUp);
         }
         lookUpPopulator = new LookUpPopulator();
         defaultFromValue = lookUpPopulator.GetTitle(StringTable.ains(1114648470));
@@ -242,10 +242,10 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
         fromCenterLookUp.EditValue = defaultFromValue;
         toCenterLookUp.EditValue = defaultToValue;
 
-        ValueConverter.aopg(fromRateEdit);
-        ValueConverter.aopg(toRateEdit);
-        ValueConverter.aopc(amountEdit, false);
-        ValueConverter.aopc(balanceEdit, true);             
+        ValueConverter.FormatRate(fromRateEdit);
+        ValueConverter.FormatRate(toRateEdit);
+        ValueConverter.FormatAmount(amountEdit, false);
+        ValueConverter.FormatAmount(balanceEdit, true);             
         if (editMode == ValueConverter.EditMode.Fm02F20)
         {
             ValueConverter.aopd(dateEdit);
@@ -284,7 +284,7 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
         }
         
         balanceEdit.Visible = false;
-        if (permissionChecker.hel(StringTable.ains(1114646172), PermissionChecker.AccessLevel.FPurchAccess, false))
+        if (permissionChecker.HasAccess(StringTable.ains(1114646172), PermissionChecker.AccessLevel.FPurchAccess, false))
         {
             balanceEdit.Visible = true;
         }
@@ -357,7 +357,7 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
         {
             // Deleting a saved record needs this permission; cancelling a new, unsaved entry does
             // not.
-            if (permissionChecker.hel(StringTable.ains(1114648420), PermissionChecker.AccessLevel.FPurchUpdatePO, true, out currentReference) == false)
+            if (permissionChecker.CheckPermission(StringTable.ains(1114648420), PermissionChecker.AccessLevel.FPurchUpdatePO, true, out currentReference) == false)
             {
                 return;
             }
@@ -365,7 +365,7 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
         string message = string.Empty;
         string tfrsCode = numberEdit.Text.Trim();
         string wrtAppCode = numberEdit.Text.Trim();
-        ValueConverter.awcd(0);
+        ValueConverter.SetProgress(0);
         if (confirm == true)
         {
             if (editMode == ValueConverter.EditMode.Fm02F20)
@@ -376,7 +376,7 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
             {
                 message = string.Format(StringTable.ains(1114647581), wrtAppCode);
             }
-            if (MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+            if (MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
             {
                 return;
             }
@@ -385,38 +385,38 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
         // the placeholder, because no number has been taken yet in that case.
         if (editMode == ValueConverter.EditMode.Fm02F20)
         {
-            ValueConverter.awcd(50);
+            ValueConverter.SetProgress(50);
             if (numberEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587))
             {
                 cacheStore.WriteValue(wrtAppCode);
             }
             editMode = ValueConverter.EditMode.Fm02F23;
             ApplyEditMode();
-            ValueConverter.awcd(100);
+            ValueConverter.SetProgress(100);
         }
         else if (editMode == ValueConverter.EditMode.Fm02F21 || editMode == ValueConverter.EditMode.Fm02F22)
         {
             RecordWriter3 dbCmd = new RecordWriter3();
             string errMsg = string.Empty;
-            ValueConverter.awcd(30);
+            ValueConverter.SetProgress(30);
             // Ledger lines, detail rows and the master row are deleted in one batch, detail before
             // master.
             journalWriter.ajzj(tfrsCode, ref dbCmd);
-            dbCmd.ojc(RecordWriter3.BatchAction.Delete, detailTable);
-            dbCmd.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), tfrsCode, string.Empty);
-            dbCmd.ojf();
+            dbCmd.Begin(RecordWriter3.BatchAction.Delete, detailTable);
+            dbCmd.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), tfrsCode, string.Empty);
+            dbCmd.EndCommand();
             
-            ValueConverter.awcd(60);
-            dbCmd.ojc(RecordWriter3.BatchAction.Delete, masterTable);
-            dbCmd.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), tfrsCode, string.Empty);
-            dbCmd.ojf();
+            ValueConverter.SetProgress(60);
+            dbCmd.Begin(RecordWriter3.BatchAction.Delete, masterTable);
+            dbCmd.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), tfrsCode, string.Empty);
+            dbCmd.EndCommand();
 
-            int intVal = dbCmd.ojc(out errMsg);
+            int intVal = dbCmd.Execute(out errMsg);
             dbCmd = null;
 
             if (intVal == 0)
             {
-                NoOpHelper.aayf(NoOpHelper.AuditAction3.mmLog, StringTable.ains(1114648368), StringTable.ains(1114648343), string.Empty, tfrsCode, string.Empty, NoOpHelper.AuditSource.LDelete, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, currentReference);
+                NoOpHelper.WriteAudit(NoOpHelper.AuditAction3.mmLog, StringTable.ains(1114648368), StringTable.ains(1114648343), string.Empty, tfrsCode, string.Empty, NoOpHelper.AuditSource.LDelete, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, currentReference);
                 RefreshListForms();
                 // After a delete the number is handed back to the cache store so it can be used
                 // again.
@@ -426,13 +426,13 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
                 }
                 editMode = ValueConverter.EditMode.Fm02F23;
                 ApplyEditMode();
-                ValueConverter.awcd(100);
+                ValueConverter.SetProgress(100);
                 return;
             }
             else
             {
                 message = StringTable.ains(1114701656) + errMsg;
-                MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
             }
         }            
@@ -467,9 +467,9 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
 
     void DeleteButtonClick(object sender, EventArgs e)
     {
-        ValueConverter.awce();
+        ValueConverter.HideProgress();
         CancelOrDelete(true);
-        ValueConverter.aope();
+        ValueConverter.SetActivity();
     }
 
     /// <summary>
@@ -478,13 +478,13 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     void NewButtonClick(object sender, EventArgs e)
     {
-        if (permissionChecker.hel(StringTable.ains(1114648420), PermissionChecker.AccessLevel.FPurchDelete, true, out currentReference) == false)
+        if (permissionChecker.CheckPermission(StringTable.ains(1114648420), PermissionChecker.AccessLevel.FPurchDelete, true, out currentReference) == false)
         {
             return;
         }
         if (editMode == ValueConverter.EditMode.Fm02F21 || editMode == ValueConverter.EditMode.Fm02F20)
         {
-            MessageBox.Show(string.Format(StringTable.ains(1114701672), numberEdit.EditValue), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Question);                                                 
+            MessageBox.Show(string.Format(StringTable.ains(1114701672), numberEdit.EditValue), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Question);                                                 
             return;
         }
         ClearFields();
@@ -500,25 +500,25 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
     void LoadRecord(string number)
     {            
         ClearFields();
-        queryRunner.aocl(StringTable.ains(1114647594));
-        queryRunner.aocl(StringTable.ains(1114698231), number);
+        queryRunner.SetSql(StringTable.ains(1114647594));
+        queryRunner.AddParameter(StringTable.ains(1114698231), number);
         DataTable mstRow = null;
-        if (queryRunner.aocl(StringTable.ains(1114678444), ref mstRow, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114678444), ref mstRow, true) > 0)
         {
             return;
         }
         if (mstRow != null && mstRow.Rows.Count > 0)
         {                
-            numberEdit.EditValue = ValueConverter.awcr(mstRow.Rows[0][StringTable.ains(1114679816)]);
-            branchEdit.EditValue = ValueConverter.awcr(mstRow.Rows[0][StringTable.ains(1114698511)]);
-            fromAccountLookUp.EditValue = ValueConverter.awcr(mstRow.Rows[0][StringTable.ains(1114681232)]);
-            dateEdit.EditValue = ValueConverter.aopc(mstRow.Rows[0][StringTable.ains(1114686090)]);
-            fromCurrencyCombo.EditValue = ValueConverter.awcr(mstRow.Rows[0][StringTable.ains(1114681173)]);
-            fromRateEdit.EditValue = ValueConverter.awct(mstRow.Rows[0][StringTable.ains(1114698528)]);
-            amountEdit.EditValue = ValueConverter.awct(mstRow.Rows[0][StringTable.ains(1114698715)]);
-            originalAmount = ValueConverter.awct(mstRow.Rows[0][StringTable.ains(1114698715)]);
-            noteEdit.EditValue = ValueConverter.awcr(mstRow.Rows[0][StringTable.ains(1114686122)]);
-            fromCenterLookUp.EditValue = ValueConverter.awcr(mstRow.Rows[0][StringTable.ains(1114679984)]);
+            numberEdit.EditValue = ValueConverter.ToText(mstRow.Rows[0][StringTable.ains(1114679816)]);
+            branchEdit.EditValue = ValueConverter.ToText(mstRow.Rows[0][StringTable.ains(1114698511)]);
+            fromAccountLookUp.EditValue = ValueConverter.ToText(mstRow.Rows[0][StringTable.ains(1114681232)]);
+            dateEdit.EditValue = ValueConverter.FromDbNull(mstRow.Rows[0][StringTable.ains(1114686090)]);
+            fromCurrencyCombo.EditValue = ValueConverter.ToText(mstRow.Rows[0][StringTable.ains(1114681173)]);
+            fromRateEdit.EditValue = ValueConverter.ToDecimal(mstRow.Rows[0][StringTable.ains(1114698528)]);
+            amountEdit.EditValue = ValueConverter.ToDecimal(mstRow.Rows[0][StringTable.ains(1114698715)]);
+            originalAmount = ValueConverter.ToDecimal(mstRow.Rows[0][StringTable.ains(1114698715)]);
+            noteEdit.EditValue = ValueConverter.ToText(mstRow.Rows[0][StringTable.ains(1114686122)]);
+            fromCenterLookUp.EditValue = ValueConverter.ToText(mstRow.Rows[0][StringTable.ains(1114679984)]);
             LoadDetail(number);
             editMode = ValueConverter.EditMode.Fm02F22;
             ApplyEditMode();
@@ -527,10 +527,10 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
 
     void LoadDetail(string number)
     {
-        queryRunner.aocl(StringTable.ains(1114645024));
-        queryRunner.aocl(StringTable.ains(1114698231), number);
+        queryRunner.SetSql(StringTable.ains(1114645024));
+        queryRunner.AddParameter(StringTable.ains(1114698231), number);
         DataTable dtlRow = null;
-        if (queryRunner.aocl(StringTable.ains(1114678444), ref dtlRow, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114678444), ref dtlRow, true) > 0)
         {
             return;
         }
@@ -538,11 +538,11 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
         // row is read.
         if (dtlRow != null)
         {
-            detailKeyEdit.EditValue = ValueConverter.awcr(dtlRow.Rows[0][StringTable.ains(1114679833)]);
-            toAccountLookUp.EditValue = ValueConverter.awcr(dtlRow.Rows[0][StringTable.ains(1114681232)]);
-            toRateEdit.EditValue = ValueConverter.awct(dtlRow.Rows[0][StringTable.ains(1114698528)]);
-            toCurrencyCombo.EditValue = ValueConverter.awcr(dtlRow.Rows[0][StringTable.ains(1114681173)]);
-            toCenterLookUp.EditValue = ValueConverter.awcr(dtlRow.Rows[0][StringTable.ains(1114679984)]);
+            detailKeyEdit.EditValue = ValueConverter.ToText(dtlRow.Rows[0][StringTable.ains(1114679833)]);
+            toAccountLookUp.EditValue = ValueConverter.ToText(dtlRow.Rows[0][StringTable.ains(1114681232)]);
+            toRateEdit.EditValue = ValueConverter.ToDecimal(dtlRow.Rows[0][StringTable.ains(1114698528)]);
+            toCurrencyCombo.EditValue = ValueConverter.ToText(dtlRow.Rows[0][StringTable.ains(1114681173)]);
+            toCenterLookUp.EditValue = ValueConverter.ToText(dtlRow.Rows[0][StringTable.ains(1114679984)]);
         }
         dtlRow = null;
     }
@@ -553,7 +553,7 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     void SaveRecord()
     {
-        if (editMode == ValueConverter.EditMode.Fm02F21 && permissionChecker.hel(StringTable.ains(1114648420), PermissionChecker.AccessLevel.FStoreLogSA3, true, out currentReference) == false)
+        if (editMode == ValueConverter.EditMode.Fm02F21 && permissionChecker.CheckPermission(StringTable.ains(1114648420), PermissionChecker.AccessLevel.FStoreLogSA3, true, out currentReference) == false)
         {
             return;
         }
@@ -574,7 +574,7 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
         if (numberEdit.Text.Trim().Equals(string.Empty))
         {
             message = StringTable.ains(1114699216);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             numberEdit.Focus();
             numberEdit.EditValue = number;
             return;
@@ -582,42 +582,42 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
         if (dateEdit.EditValue == null)
         {
             message = StringTable.ains(1114699253);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             dateEdit.Focus();
             return;
         }
         if (fromAccountLookUp.Text.Trim().Equals(string.Empty))
         {
             message = StringTable.ains(1114645526);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             fromAccountLookUp.Focus();
             return;
         }
         if (fromCenterLookUp.Text.Trim().Equals(string.Empty))
         {
             message = StringTable.ains(1114647703);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             fromCenterLookUp.Focus();
             return;
         }
         if (toCenterLookUp.Text.Trim().Equals(string.Empty))
         {
             message = StringTable.ains(1114647724);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             toCenterLookUp.Focus();
             return;
         }
         if (toAccountLookUp.Text.Trim().Equals(string.Empty))
         {
             message = StringTable.ains(1114647928);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             toAccountLookUp.Focus();
             return;
         }
         if (fromCurrencyCombo.EditValue == null)
         {
             message = StringTable.ains(1114698445);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             fromCurrencyCombo.Focus();
             return;
         }
@@ -630,22 +630,22 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
         if (qty <= 0)
         {
             message = StringTable.ains(1114647829);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             amountEdit.Focus();
             return;
         }
         // A new entry has originalAmount 0, so the whole amount is checked against the source
         // balance; a loaded entry only checks the increase. Example: saved 100, now 150, so the
         // balance must cover at least 50. Lowering the amount skips the check.
-        if (qty > originalAmount && journalWriter.ajzj(DateTime.Now, Convert.ToString(fromAccountLookUp.EditValue)) < qty - originalAmount)
+        if (qty > originalAmount && journalWriter.ComputeBalanceForDate(DateTime.Now, Convert.ToString(fromAccountLookUp.EditValue)) < qty - originalAmount)
         {
             message = StringTable.ains(1114698479);
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             amountEdit.Focus();
             return;
         }
         DateTime timeNow = DateTime.Now;
-        ValueConverter.awcd(10);
+        ValueConverter.SetProgress(10);
         string appPrcMet = appData.GetCurrencyName(fromCurrencyCombo.Text);
         string appPrcMet2 = appData.GetCurrencyName(toCurrencyCombo.Text);
         string fromCenter = fromCenterLookUp.EditValue.ToString();
@@ -668,20 +668,20 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
                     number = numberEdit.Text.Trim();
                 }
                 //check same data
-                i = queryRunner.aocl(masterTable, StringTable.ains(1114679816), number);
+                i = queryRunner.RecordExists(masterTable, StringTable.ains(1114679816), number);
                 if (i == 1)
                 {
                     message = string.Format(StringTable.ains(1114698582), number);
-                    MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     numberEdit.Focus();
                     return;
                 }
                 //check other doc no
-                i = queryRunner.aocl(otherTable, StringTable.ains(1114679816), number);
+                i = queryRunner.RecordExists(otherTable, StringTable.ains(1114679816), number);
                 if (i == 1)
                 {
                     message = string.Format(StringTable.ains(1114698582), number);
-                    MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     numberEdit.Focus();
                     return;
                 }
@@ -695,34 +695,34 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
                 timeNow = new DateTime(year, month, day, hour, minute, DateTime.Now.Second);
 
                 dbCmd = new RecordWriter3();
-                dbCmd.ojc(RecordWriter3.BatchAction.Insert, masterTable);
-                dbCmd.ojd(StringTable.ains(1114679816), number);
-                dbCmd.ojd(StringTable.ains(1114698511), branchEdit.EditValue);
-                dbCmd.ojd(StringTable.ains(1114681232), fromAccountLookUp.EditValue);
-                dbCmd.ojd(StringTable.ains(1114686090), timeNow);
+                dbCmd.Begin(RecordWriter3.BatchAction.Insert, masterTable);
+                dbCmd.SetValue(StringTable.ains(1114679816), number);
+                dbCmd.SetValue(StringTable.ains(1114698511), branchEdit.EditValue);
+                dbCmd.SetValue(StringTable.ains(1114681232), fromAccountLookUp.EditValue);
+                dbCmd.SetValue(StringTable.ains(1114686090), timeNow);
                 if (!fromCenter.Equals(string.Empty))
                 {
-                    dbCmd.ojd(StringTable.ains(1114679984), fromCenter);
+                    dbCmd.SetValue(StringTable.ains(1114679984), fromCenter);
                 }
                 else
                 {
-                    dbCmd.ojd(StringTable.ains(1114679984), null);
+                    dbCmd.SetValue(StringTable.ains(1114679984), null);
                 }
-                dbCmd.ojd(StringTable.ains(1114681173), fromCurrencyCombo.EditValue);
-                dbCmd.ojd(StringTable.ains(1114698528), fromRateEdit.EditValue);
-                dbCmd.ojd(StringTable.ains(1114682231), recordOwner);
-                dbCmd.ojd(StringTable.ains(1114698715), amountEdit.EditValue);
-                dbCmd.ojd(StringTable.ains(1114645807), amountEdit.EditValue);
-                dbCmd.ojd(StringTable.ains(1114686122), amountEdit.EditValue == null ? null : noteEdit.EditValue.ToString());
-                dbCmd.ojd(StringTable.ains(1114698696), userEdit.EditValue);
-                dbCmd.ojd(StringTable.ains(1114681700), DateTime.Now);
-                dbCmd.ojd(StringTable.ains(1114698692), AppSettings.aoik);
+                dbCmd.SetValue(StringTable.ains(1114681173), fromCurrencyCombo.EditValue);
+                dbCmd.SetValue(StringTable.ains(1114698528), fromRateEdit.EditValue);
+                dbCmd.SetValue(StringTable.ains(1114682231), recordOwner);
+                dbCmd.SetValue(StringTable.ains(1114698715), amountEdit.EditValue);
+                dbCmd.SetValue(StringTable.ains(1114645807), amountEdit.EditValue);
+                dbCmd.SetValue(StringTable.ains(1114686122), amountEdit.EditValue == null ? null : noteEdit.EditValue.ToString());
+                dbCmd.SetValue(StringTable.ains(1114698696), userEdit.EditValue);
+                dbCmd.SetValue(StringTable.ains(1114681700), DateTime.Now);
+                dbCmd.SetValue(StringTable.ains(1114698692), AppSettings.aoik);
                 if (!string.IsNullOrEmpty(currentReference))
                 {
-                    dbCmd.ojd(StringTable.ains(1114698643), currentReference);
+                    dbCmd.SetValue(StringTable.ains(1114698643), currentReference);
                 }
-                dbCmd.ojf();
-                ValueConverter.awcd(40);
+                dbCmd.EndCommand();
+                ValueConverter.SetProgress(40);
 
                 // The detail key joins the number, the branch and the current tick count, so two
                 // saves of the same number in the same branch still get different keys.
@@ -764,26 +764,26 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
                 }
                 targetAmount = Math.Round(targetAmount, AppSettings.aohd);
 
-                dbCmd.ojc(RecordWriter3.BatchAction.Insert, detailTable);
-                dbCmd.ojd(StringTable.ains(1114679833), detailKey);
-                dbCmd.ojd(StringTable.ains(1114698683), 1);
-                dbCmd.ojd(StringTable.ains(1114679816), number);
-                dbCmd.ojd(StringTable.ains(1114681232), toAccountLookUp.EditValue);
+                dbCmd.Begin(RecordWriter3.BatchAction.Insert, detailTable);
+                dbCmd.SetValue(StringTable.ains(1114679833), detailKey);
+                dbCmd.SetValue(StringTable.ains(1114698683), 1);
+                dbCmd.SetValue(StringTable.ains(1114679816), number);
+                dbCmd.SetValue(StringTable.ains(1114681232), toAccountLookUp.EditValue);
                 if (!toCenter.Equals(string.Empty))
                 {
-                    dbCmd.ojd(StringTable.ains(1114679984), toCenter);
+                    dbCmd.SetValue(StringTable.ains(1114679984), toCenter);
                 }
                 else
                 {
-                    dbCmd.ojd(StringTable.ains(1114679984), null);
+                    dbCmd.SetValue(StringTable.ains(1114679984), null);
                 }
-                dbCmd.ojd(StringTable.ains(1114681140), true);
-                dbCmd.ojd(StringTable.ains(1114681173), toCurrencyCombo.EditValue);
-                dbCmd.ojd(StringTable.ains(1114698528), toRateEdit.EditValue);
-                dbCmd.ojd(StringTable.ains(1114698715), targetAmount);
-                dbCmd.ojd(StringTable.ains(1114681700), DateTime.Now);
-                dbCmd.ojf();
-                ValueConverter.awcd(70);
+                dbCmd.SetValue(StringTable.ains(1114681140), true);
+                dbCmd.SetValue(StringTable.ains(1114681173), toCurrencyCombo.EditValue);
+                dbCmd.SetValue(StringTable.ains(1114698528), toRateEdit.EditValue);
+                dbCmd.SetValue(StringTable.ains(1114698715), targetAmount);
+                dbCmd.SetValue(StringTable.ains(1114681700), DateTime.Now);
+                dbCmd.EndCommand();
+                ValueConverter.SetProgress(70);
                 // When the saved number differs from the one reserved at start, the cache store's
                 // update command is added to the same batch so the reservation follows the change.
                 if (!documentNumber.Equals(number))
@@ -810,16 +810,16 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
                 
                 // Header, detail, cache and ledger commands run as one batch; 0 means all of it
                 // succeeded.
-                i = dbCmd.ojc(out errMsg);
+                i = dbCmd.Execute(out errMsg);
                 dbCmd = null;
                 if (i == 0)
                 {
-                    NoOpHelper.aayf(NoOpHelper.AuditAction3.mmLog, StringTable.ains(1114648368), StringTable.ains(1114647860), string.Empty, number, fromAccountLookUp.EditValue.ToString(), NoOpHelper.AuditSource.LAdd, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, currentReference);
+                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction3.mmLog, StringTable.ains(1114648368), StringTable.ains(1114647860), string.Empty, number, fromAccountLookUp.EditValue.ToString(), NoOpHelper.AuditSource.LAdd, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, currentReference);
                     documentNumber = number;
                     // Reloading after a successful save refreshes originalAmount, the detail key
                     // and the field values from what was actually stored.
                     LoadRecord(number);
-                    ValueConverter.awcd(100);
+                    ValueConverter.SetProgress(100);
                     message = string.Format(StringTable.ains(1114697822), number);
                     
                     warning = appData.BuildYearWarning(timeNow);
@@ -827,12 +827,12 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
                     {
                         message += warning;
                     }
-                    MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                     editMode = ValueConverter.EditMode.Fm02F22;
                     ApplyEditMode();
                     RefreshListForms();
-                    ValueConverter.aope(UiHelper.arsu);
+                    ValueConverter.ShowStatus(UiHelper.LocalizedText19);
                 }
                 else
                 {
@@ -843,23 +843,23 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
                         editMode = ValueConverter.EditMode.Fm02F21;
                     }
                     message = string.Format(StringTable.ains(1114697835), number, errMsg);
-                    MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
                 break;
             case ValueConverter.EditMode.Fm02F21:
                 if (numberEdit.Text.Trim().ToUpper() == StringTable.ains(1114698587))
                 {
                     message = string.Format(StringTable.ains(1114697783), number);
-                    MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     numberEdit.Focus();
                     return;
                 }
                 //check cant update
-                i = queryRunner.aocl(masterTable, StringTable.ains(1114679816), documentNumber);
+                i = queryRunner.RecordExists(masterTable, StringTable.ains(1114679816), documentNumber);
                 if (i == 0)
                 {
                     message = string.Format(StringTable.ains(1114697974), documentNumber);
-                    MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     editMode = ValueConverter.EditMode.Fm02F23;
                     ApplyEditMode();
                     return;
@@ -867,20 +867,20 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
                 //check cant update other doc no
                 if (!number.Equals(documentNumber))
                 {
-                    i = queryRunner.aocl(masterTable, StringTable.ains(1114679816), number);
+                    i = queryRunner.RecordExists(masterTable, StringTable.ains(1114679816), number);
                     if (i == 1)
                     {
                         message = string.Format(StringTable.ains(1114698582), number);
-                        MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         numberEdit.Focus();
                         return;
                     }
                     //check cant update other doc no
-                    i = queryRunner.aocl(otherTable, StringTable.ains(1114679816), number);
+                    i = queryRunner.RecordExists(otherTable, StringTable.ains(1114679816), number);
                     if (i == 1)
                     {
                         message = string.Format(StringTable.ains(1114698582), number);
-                        MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         numberEdit.Focus();
                         return;
                     }
@@ -896,34 +896,34 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
                 timeNow = new DateTime(year, month, day, hour, minute, dateEdit.DateTime.Second);
 
                 dbCmd = new RecordWriter3();
-                dbCmd.ojc(RecordWriter3.BatchAction.Update, masterTable);
-                dbCmd.ojd(StringTable.ains(1114679816), number);
-                dbCmd.ojd(StringTable.ains(1114698511), branchEdit.EditValue);
-                dbCmd.ojd(StringTable.ains(1114681232), fromAccountLookUp.EditValue);
-                dbCmd.ojd(StringTable.ains(1114686090), timeNow);
+                dbCmd.Begin(RecordWriter3.BatchAction.Update, masterTable);
+                dbCmd.SetValue(StringTable.ains(1114679816), number);
+                dbCmd.SetValue(StringTable.ains(1114698511), branchEdit.EditValue);
+                dbCmd.SetValue(StringTable.ains(1114681232), fromAccountLookUp.EditValue);
+                dbCmd.SetValue(StringTable.ains(1114686090), timeNow);
                 if (!fromCenter.Equals(string.Empty))
                 {
-                    dbCmd.ojd(StringTable.ains(1114679984), fromCenter);
+                    dbCmd.SetValue(StringTable.ains(1114679984), fromCenter);
                 }
                 else
                 {
-                    dbCmd.ojd(StringTable.ains(1114679984), null);
+                    dbCmd.SetValue(StringTable.ains(1114679984), null);
                 }
-                dbCmd.ojd(StringTable.ains(1114681173), fromCurrencyCombo.EditValue);
-                dbCmd.ojd(StringTable.ains(1114698528), fromRateEdit.EditValue);
-                dbCmd.ojd(StringTable.ains(1114682231), recordOwner);
-                dbCmd.ojd(StringTable.ains(1114698715), amountEdit.EditValue);
-                dbCmd.ojd(StringTable.ains(1114645807), amountEdit.EditValue);
-                dbCmd.ojd(StringTable.ains(1114686122), noteEdit.EditValue.ToString());
-                dbCmd.ojd(StringTable.ains(1114698111), userEdit.EditValue);
-                dbCmd.ojd(StringTable.ains(1114681700), DateTime.Now);
+                dbCmd.SetValue(StringTable.ains(1114681173), fromCurrencyCombo.EditValue);
+                dbCmd.SetValue(StringTable.ains(1114698528), fromRateEdit.EditValue);
+                dbCmd.SetValue(StringTable.ains(1114682231), recordOwner);
+                dbCmd.SetValue(StringTable.ains(1114698715), amountEdit.EditValue);
+                dbCmd.SetValue(StringTable.ains(1114645807), amountEdit.EditValue);
+                dbCmd.SetValue(StringTable.ains(1114686122), noteEdit.EditValue.ToString());
+                dbCmd.SetValue(StringTable.ains(1114698111), userEdit.EditValue);
+                dbCmd.SetValue(StringTable.ains(1114681700), DateTime.Now);
                 if (!string.IsNullOrEmpty(currentReference))
                 {
-                    dbCmd.ojd(StringTable.ains(1114698643), currentReference);
+                    dbCmd.SetValue(StringTable.ains(1114698643), currentReference);
                 }
-                dbCmd.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), documentNumber, string.Empty);
-                dbCmd.ojf();
-                ValueConverter.awcd(40);
+                dbCmd.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), documentNumber, string.Empty);
+                dbCmd.EndCommand();
+                ValueConverter.SetProgress(40);
 
                 // The detail row is updated by the key read in LoadDetail; the hidden
                 // detailKeyEdit must hold that key whenever an update runs.
@@ -963,26 +963,26 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
                 }
                 targetAmount = Math.Round(targetAmount, AppSettings.aohd);
 
-                dbCmd.ojc(RecordWriter3.BatchAction.Update, detailTable);
-                dbCmd.ojd(StringTable.ains(1114679816), number);
-                dbCmd.ojd(StringTable.ains(1114698683), 1);
-                dbCmd.ojd(StringTable.ains(1114681232), toAccountLookUp.EditValue);
-                dbCmd.ojd(StringTable.ains(1114681173), toCurrencyCombo.EditValue);
+                dbCmd.Begin(RecordWriter3.BatchAction.Update, detailTable);
+                dbCmd.SetValue(StringTable.ains(1114679816), number);
+                dbCmd.SetValue(StringTable.ains(1114698683), 1);
+                dbCmd.SetValue(StringTable.ains(1114681232), toAccountLookUp.EditValue);
+                dbCmd.SetValue(StringTable.ains(1114681173), toCurrencyCombo.EditValue);
                 if (!toCenter.Equals(string.Empty))
                 {
-                    dbCmd.ojd(StringTable.ains(1114679984), toCenter);
+                    dbCmd.SetValue(StringTable.ains(1114679984), toCenter);
                 }
                 else
                 {
-                    dbCmd.ojd(StringTable.ains(1114679984), null);
+                    dbCmd.SetValue(StringTable.ains(1114679984), null);
                 }
-                dbCmd.ojd(StringTable.ains(1114681140), true);
-                dbCmd.ojd(StringTable.ains(1114698528), toRateEdit.EditValue);
-                dbCmd.ojd(StringTable.ains(1114698715), targetAmount);
-                dbCmd.ojd(StringTable.ains(1114681700), DateTime.Now);
-                dbCmd.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), savedDetailKey, string.Empty);
-                dbCmd.ojf();
-                ValueConverter.awcd(70);
+                dbCmd.SetValue(StringTable.ains(1114681140), true);
+                dbCmd.SetValue(StringTable.ains(1114698528), toRateEdit.EditValue);
+                dbCmd.SetValue(StringTable.ains(1114698715), targetAmount);
+                dbCmd.SetValue(StringTable.ains(1114681700), DateTime.Now);
+                dbCmd.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), savedDetailKey, string.Empty);
+                dbCmd.EndCommand();
+                ValueConverter.SetProgress(70);
                 if (!documentNumber.Equals(number))
                 {
                     cacheStore.BuildUpdateCommand(documentNumber, number, ref dbCmd);
@@ -1005,31 +1005,31 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
                     journalWriter.ajzj(line, number, StringTable.ains(1114674994), timeNow, StringTable.ains(1114679482), note, toAccountLookUp.EditValue.ToString(), StringTable.ains(1114675178), debit, credit, Convert.ToString(branchEdit.EditValue), StringTable.ains(1114679479), 1m, JournalWriter3.SettingKeyFive, toCenter, ref dbCmd);
                 }
 
-                i = dbCmd.ojc(out errMsg);
+                i = dbCmd.Execute(out errMsg);
                 dbCmd = null;
                 if (i == 0)
                 {
-                    NoOpHelper.aayf(NoOpHelper.AuditAction3.mmLog, StringTable.ains(1114648368), StringTable.ains(1114648030), string.Empty, number, fromAccountLookUp.EditValue.ToString(), NoOpHelper.AuditSource.LEdit, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, currentReference);
+                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction3.mmLog, StringTable.ains(1114648368), StringTable.ains(1114648030), string.Empty, number, fromAccountLookUp.EditValue.ToString(), NoOpHelper.AuditSource.LEdit, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, currentReference);
                     documentNumber = number;
                     LoadRecord(number);
-                    ValueConverter.awcd(100);
+                    ValueConverter.SetProgress(100);
                     message = string.Format(StringTable.ains(1114697822), number);
                     warning = appData.BuildYearWarning(timeNow);
                     if (warning != string.Empty)
                     {
                         message += warning;
                     }
-                    MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                     editMode = ValueConverter.EditMode.Fm02F22;
                     ApplyEditMode();
                     RefreshListForms();
-                    ValueConverter.aope(UiHelper.arsu);
+                    ValueConverter.ShowStatus(UiHelper.LocalizedText19);
                 }
                 else
                 {
                     message = string.Format(StringTable.ains(1114697835), number, errMsg);
-                    MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
                 break;
             default:
@@ -1047,7 +1047,7 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
         // closes at once.
         if (editMode == ValueConverter.EditMode.Fm02F21 || editMode == ValueConverter.EditMode.Fm02F20)
         {
-            DialogResult result = MessageBox.Show(string.Format(StringTable.ains(1114701815), numberEdit.EditValue), AppInfo.ahln, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            DialogResult result = MessageBox.Show(string.Format(StringTable.ains(1114701815), numberEdit.EditValue), AppInfo.Title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             if (result == DialogResult.Yes)
             {                    
                 e.Cancel = true;
@@ -1066,7 +1066,7 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
                 }
             }
         }
-        ValueConverter.aope(UiHelper.arsr);           
+        ValueConverter.ShowStatus(UiHelper.EmptyText);           
     }
     void FromCurrencyChanged(object sender, EventArgs e)
     {
@@ -1090,7 +1090,7 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
         amountLabel.Text = StringTable.ains(1114648006) + fromCurrencyCombo.Text + StringTable.ains(1114679228);
         if (!fromAccountLookUp.EditValue.ToString().Equals(string.Empty))
         {
-            decimal balance = journalWriter.ajzj(DateTime.Now, fromAccountLookUp.EditValue.ToString());
+            decimal balance = journalWriter.ComputeBalanceForDate(DateTime.Now, fromAccountLookUp.EditValue.ToString());
             balanceEdit.EditValue = balance;
         }
         SwitchToEditMode();
@@ -1211,64 +1211,64 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
     }
     private void NumberEnter(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arsv);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText20);
     }
     private void DateEnter(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arsw);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText21);
     }
     private void FromAccountEnter(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artf);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText30);
         if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Fk03F01 || AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Fk03F00)
         {
-            journalWriter.ajzj(fromAccountLookUp, StringTable.ains(1114677748), true, false);
+            journalWriter.PopulateSearchLookUp(fromAccountLookUp, StringTable.ains(1114677748), true, false);
         }
         else
         {
-            journalWriter.ajzj(fromAccountLookUp, StringTable.ains(1114677748), true, true);
+            journalWriter.PopulateSearchLookUp(fromAccountLookUp, StringTable.ains(1114677748), true, true);
         }
     }
     private void ToAccountEnter(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artf);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText30);
         if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Fk03F01 || AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Fk03F00)
         {
-            journalWriter.ajzj(toAccountLookUp, StringTable.ains(1114677748), true, false);
+            journalWriter.PopulateSearchLookUp(toAccountLookUp, StringTable.ains(1114677748), true, false);
         }
         else
         {
-            journalWriter.ajzj(toAccountLookUp, StringTable.ains(1114677748), true, true);
+            journalWriter.PopulateSearchLookUp(toAccountLookUp, StringTable.ains(1114677748), true, true);
         }
 
     }
     private void AmountEnter(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artg);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText31);
     }
     private void NoteEnter(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artp);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText40);
     }
     private void NewButtonEnter(object sender, EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
     private void SaveButtonEnter(object sender, EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
     private void DeleteButtonEnter(object sender, EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
     private void PrintButtonEnter(object sender, EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
     private void CloseButtonEnter(object sender, EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
     protected override void Dispose(bool disposing)
     {

@@ -104,7 +104,7 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
     private void OnFormLoad(object sender, System.EventArgs e)
     {
         ResetForm();
-        appData.SaveRecordLog(StringTable.ains(1114741624), StringTable.ains(1114680445), ValueConverter.aopd(), PermissionChecker.heh);
+        appData.SaveRecordLog(StringTable.ains(1114741624), StringTable.ains(1114680445), ValueConverter.GetMachineName(), PermissionChecker.ChildSettings);
         documentMode = ValueConverter.EditMode.Browse;
         gridMenu = new GridContextMenu(this);
         gridMenu.SetMenuFlags(true, true);
@@ -119,14 +119,14 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
         ValueConverter.aopc(btnClose);
         ValueConverter.aopc(btnImport);
         ValueConverter.aopd(gridViewDetail);
-        ValueConverter.aopi(colNo);
-        ValueConverter.aopi(colItemCode);
-        ValueConverter.aopi(colItemName);
-        ValueConverter.aopi(colQuantity);
-        ValueConverter.aopi(colUnit);
-        ValueConverter.aopi(colWarehouse);
-        ValueConverter.aopi(colPrice);
-        ValueConverter.aopi(colAmount);
+        ValueConverter.ApplyStyle(colNo);
+        ValueConverter.ApplyStyle(colItemCode);
+        ValueConverter.ApplyStyle(colItemName);
+        ValueConverter.ApplyStyle(colQuantity);
+        ValueConverter.ApplyStyle(colUnit);
+        ValueConverter.ApplyStyle(colWarehouse);
+        ValueConverter.ApplyStyle(colPrice);
+        ValueConverter.ApplyStyle(colAmount);
     }
 
     private void OnGridMouseUp(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -153,7 +153,7 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
     private System.DateTime GetPeriodStart()
     {
         // The period is the first day of the month built from the configured values.
-        return new System.DateTime(AppSettings.aohr, AppSettings.aohq, 1);
+        return new System.DateTime(AppSettings.PeriodYear, AppSettings.PeriodMonth, 1);
     }
 
     private void CreateDetailTable()
@@ -225,7 +225,7 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
                 btnPrint.Enabled = false;
                 btnSerial.Enabled = false;
                 btnDelete.Image = iResLib.Properties.Resources.delete;
-                ValueConverter.aope(UiHelper.arst);
+                ValueConverter.ShowStatus(UiHelper.LocalizedText18);
                 break;
         }
     }
@@ -234,26 +234,26 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
     {
         appData.SaveRecordLog(StringTable.ains(1114741624), StringTable.ains(1114669486), string.Empty, string.Empty);
         journalWriter = new JournalWriter3();
-        txtWarehouse.EditValue = AppSettings.aogx;
-        journalNumber = journalWriter.avwd(StringTable.ains(1114688346));
+        txtWarehouse.EditValue = AppSettings.OfficeCode;
+        journalNumber = journalWriter.FindIisValue(StringTable.ains(1114688346));
         gridDetail.DataSource = null;
-        txtUser.EditValue = PermissionChecker.heh;
+        txtUser.EditValue = PermissionChecker.ChildSettings;
         txtTotal.EditValue = new decimal(0);
         picItem.Image = null;
-        ValueConverter.aope(UiHelper.arsr);
+        ValueConverter.ShowStatus(UiHelper.EmptyText);
         appData.FillRepositoryByMode(repoWarehouse);
         CreateDetailTable();
         CreateSerialTable();
         CreateSyncTable();
         panelPicture.Visible = AppSettings.aolr;
         txtTotalQuantity.EditValue = new decimal(0);
-        ValueConverter.aopd(txtTotalQuantity, true);
-        ValueConverter.aopc(txtTotal, true);
+        ValueConverter.FormatAmount(txtTotalQuantity, true);
+        ValueConverter.FormatAmount(txtTotal, true);
         ValueConverter.aope(repoPrice);
         ValueConverter.aopd(repoQuantity);
-        ValueConverter.aoph(colQuantity);
-        ValueConverter.aopf(colPrice);
-        ValueConverter.aopf(colAmount);
+        ValueConverter.FormatQuantity(colQuantity);
+        ValueConverter.FormatAmount(colPrice);
+        ValueConverter.FormatAmount(colAmount);
         gridDetail.DataSource = detailTable;
         colItemCode.OptionsColumn.AllowEdit = true;
         lblPeriod.Text = StringTable.ains(1114652352) + GetPeriodStart().ToString(StringTable.ains(1114652384));
@@ -288,8 +288,8 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
         }
         foreach (System.Data.DataRow row in table.Rows)
         {
-            total += ValueConverter.awct(row[StringTable.ains(1114637804)]);
-            totalQuantity += ValueConverter.awct(row[StringTable.ains(1114698715)]);
+            total += ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]);
+            totalQuantity += ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]);
         }
         total = System.Math.Round(total, AppSettings.aoha);
         txtTotal.EditValue = total;
@@ -342,36 +342,36 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
         }
         System.DateTime period = GetPeriodStart();
         RecordWriter3 writer = new RecordWriter3();
-        writer.ojd();
+        writer.Reset();
         // Removed lines are queued first. Their posted stock is reversed using the old quantity,
         // unit and conversion captured in DeleteDetailRow.
         foreach (System.Data.DataRow row in deletedTable.Rows)
         {
-            string key = ValueConverter.awcr(row[StringTable.ains(1114679833)]);
-            string itemCode = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
-            decimal quantity = ValueConverter.awct(row[StringTable.ains(1114698715)]);
-            string source = ValueConverter.awcr(row[StringTable.ains(1114682231)]);
-            string warehouse = ValueConverter.awcr(row[StringTable.ains(1114749296)]);
-            string unit = ValueConverter.awcr(row[StringTable.ains(1114663655)]);
-            decimal conversion = ValueConverter.awct(row[StringTable.ains(1114959212)]);
+            string key = ValueConverter.ToText(row[StringTable.ains(1114679833)]);
+            string itemCode = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
+            decimal quantity = ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]);
+            string source = ValueConverter.ToText(row[StringTable.ains(1114682231)]);
+            string warehouse = ValueConverter.ToText(row[StringTable.ains(1114749296)]);
+            string unit = ValueConverter.ToText(row[StringTable.ains(1114663655)]);
+            decimal conversion = ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]);
             stockCalculator.urh(documentNumber, itemCode, key, documentType, ref writer);
-            writer.ojc(RecordWriter3.BatchAction.Delete, detailTableName);
-            writer.ojc(StringTable.ains(1114887505), StringTable.ains(1114673589), (object)key, string.Empty);
-            writer.ojf();
+            writer.Begin(RecordWriter3.BatchAction.Delete, detailTableName);
+            writer.AddWhere(StringTable.ains(1114887505), StringTable.ains(1114673589), (object)key, string.Empty);
+            writer.EndCommand();
             if (AppSettings.aoop == AppSettings.PostingMode.Immediate)
             {
                 // Multiplying by -1 turns the stored quantity into a reversal. For example, 5
                 // becomes -5.
-                stockCalculator.urd(itemCode, warehouse, unit, decimal.MinusOne * quantity, conversion, source, false, ref writer);
+                stockCalculator.PostBalance(itemCode, warehouse, unit, decimal.MinusOne * quantity, conversion, source, false, ref writer);
                 stockCalculator.urd(key, documentNumber, documentType, PriceCalculator3.PostingKind.Detail, ref writer);
             }
             else if (AppSettings.aoop == AppSettings.PostingMode.Deferred)
             {
-                decimal cost = ValueConverter.awct(row[StringTable.ains(1114666594)]);
+                decimal cost = ValueConverter.ToDecimal(row[StringTable.ains(1114666594)]);
                 decimal zero = default(decimal);
-                string storedUnit = ValueConverter.awcr(row[StringTable.ains(1114663403)]);
-                string storedItem = ValueConverter.awcr(row[StringTable.ains(1114663214)]);
-                decimal storedQuantity = ValueConverter.awct(row[StringTable.ains(1114679962)]);
+                string storedUnit = ValueConverter.ToText(row[StringTable.ains(1114663403)]);
+                string storedItem = ValueConverter.ToText(row[StringTable.ains(1114663214)]);
+                decimal storedQuantity = ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]);
                 stockCalculator.urd(key, documentNumber, warehouse, storedItem, storedQuantity, storedUnit, cost, zero, ref writer);
             }
         }
@@ -380,38 +380,38 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
         // skipped.
         foreach (System.Data.DataRow row in rows.Rows)
         {
-            string key = ValueConverter.awcr(row[StringTable.ains(1114679833)]);
-            string status = ValueConverter.awcr(row[StringTable.ains(1114638846)]);
+            string key = ValueConverter.ToText(row[StringTable.ains(1114679833)]);
+            string status = ValueConverter.ToText(row[StringTable.ains(1114638846)]);
             // The price is rounded to AppSettings.aohd decimals before it is posted. The raw row
             // value is still written to the detail record.
-            decimal price = System.Math.Round(ValueConverter.awct(row[StringTable.ains(1114663786)]), AppSettings.aohd);
+            decimal price = System.Math.Round(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), AppSettings.aohd);
             if (status.Equals(StringTable.ains(1114642200)))
             {
-                string itemCode = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
-                string oldUnit = ValueConverter.awcr(row[StringTable.ains(1115505964)]);
-                string unit = ValueConverter.awcr(row[StringTable.ains(1114663655)]);
-                string oldWarehouse = ValueConverter.awcr(row[StringTable.ains(1115505932)]);
-                string warehouse = ValueConverter.awcr(row[StringTable.ains(1114749296)]);
-                decimal oldQuantity = ValueConverter.awct(row[StringTable.ains(1115505980)]);
-                decimal quantity = ValueConverter.awct(row[StringTable.ains(1114698715)]);
-                string source = ValueConverter.awcr(row[StringTable.ains(1114682231)]);
-                decimal oldConversion = ValueConverter.awct(row[StringTable.ains(1115505240)]);
-                decimal conversion = ValueConverter.awct(row[StringTable.ains(1114959212)]);
-                writer.ojc(RecordWriter3.BatchAction.Update, detailTableName);
-                writer.ojd(StringTable.ains(1114679816), (object)documentNumber);
-                writer.ojd(StringTable.ains(1114682231), (object)documentType);
-                writer.ojd(StringTable.ains(1114686090), (object)period);
-                writer.ojd(StringTable.ains(1114698683), (object)ValueConverter.awcu(row[StringTable.ains(1114698683)]));
-                writer.ojd(StringTable.ains(1114663675), (object)ValueConverter.awcr(row[StringTable.ains(1114663675)]));
-                writer.ojd(StringTable.ains(1114749296), (object)ValueConverter.awcr(row[StringTable.ains(1114749296)]));
-                writer.ojd(StringTable.ains(1114698715), (object)ValueConverter.awct(row[StringTable.ains(1114698715)]));
-                writer.ojd(StringTable.ains(1114663655), (object)ValueConverter.awcr(row[StringTable.ains(1114663655)]));
-                writer.ojd(StringTable.ains(1114663786), (object)ValueConverter.awct(row[StringTable.ains(1114663786)]));
-                writer.ojd(StringTable.ains(1114637804), (object)ValueConverter.awct(row[StringTable.ains(1114637804)]));
-                writer.ojd(StringTable.ains(1114959230), (object)System.DateTime.Now);
-                writer.ojd(StringTable.ains(1114959212), (object)conversion);
-                writer.ojc(StringTable.ains(1114887505), StringTable.ains(1114673589), (object)key, string.Empty);
-                writer.ojf();
+                string itemCode = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
+                string oldUnit = ValueConverter.ToText(row[StringTable.ains(1115505964)]);
+                string unit = ValueConverter.ToText(row[StringTable.ains(1114663655)]);
+                string oldWarehouse = ValueConverter.ToText(row[StringTable.ains(1115505932)]);
+                string warehouse = ValueConverter.ToText(row[StringTable.ains(1114749296)]);
+                decimal oldQuantity = ValueConverter.ToDecimal(row[StringTable.ains(1115505980)]);
+                decimal quantity = ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]);
+                string source = ValueConverter.ToText(row[StringTable.ains(1114682231)]);
+                decimal oldConversion = ValueConverter.ToDecimal(row[StringTable.ains(1115505240)]);
+                decimal conversion = ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]);
+                writer.Begin(RecordWriter3.BatchAction.Update, detailTableName);
+                writer.SetValue(StringTable.ains(1114679816), (object)documentNumber);
+                writer.SetValue(StringTable.ains(1114682231), (object)documentType);
+                writer.SetValue(StringTable.ains(1114686090), (object)period);
+                writer.SetValue(StringTable.ains(1114698683), (object)ValueConverter.ToInt(row[StringTable.ains(1114698683)]));
+                writer.SetValue(StringTable.ains(1114663675), (object)ValueConverter.ToText(row[StringTable.ains(1114663675)]));
+                writer.SetValue(StringTable.ains(1114749296), (object)ValueConverter.ToText(row[StringTable.ains(1114749296)]));
+                writer.SetValue(StringTable.ains(1114698715), (object)ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]));
+                writer.SetValue(StringTable.ains(1114663655), (object)ValueConverter.ToText(row[StringTable.ains(1114663655)]));
+                writer.SetValue(StringTable.ains(1114663786), (object)ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]));
+                writer.SetValue(StringTable.ains(1114637804), (object)ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]));
+                writer.SetValue(StringTable.ains(1114959230), (object)System.DateTime.Now);
+                writer.SetValue(StringTable.ains(1114959212), (object)conversion);
+                writer.AddWhere(StringTable.ains(1114887505), StringTable.ains(1114673589), (object)key, string.Empty);
+                writer.EndCommand();
                 if (AppSettings.aoop == AppSettings.PostingMode.Immediate)
                 {
                     // Both the old and the new warehouse, unit, quantity and conversion are
@@ -420,14 +420,14 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
                     stockCalculator.urd(itemCode, oldWarehouse, oldUnit, decimal.MinusOne * oldQuantity, oldConversion, warehouse, unit, quantity, conversion, source, false, ref writer);
                     decimal discount = default(decimal);
                     decimal discountAmount = default(decimal);
-                    string reference = ValueConverter.awcr(row[StringTable.ains(1114644440)]);
-                    stockCalculator.ure(reference, documentNumber, period, documentType, warehouse, ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), price, discount, discountAmount, conversion, ref writer);
+                    string reference = ValueConverter.ToText(row[StringTable.ains(1114644440)]);
+                    stockCalculator.ure(reference, documentNumber, period, documentType, warehouse, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), price, discount, discountAmount, conversion, ref writer);
                 }
                 else if (AppSettings.aoop == AppSettings.PostingMode.Deferred)
                 {
-                    decimal oldCost = ValueConverter.awct(row[StringTable.ains(1114663786)]);
+                    decimal oldCost = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]);
                     decimal oldZero = default(decimal);
-                    decimal newCost = ValueConverter.awct(row[StringTable.ains(1114663786)]);
+                    decimal newCost = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]);
                     decimal newZero = default(decimal);
                     stockCalculator.urd(key, documentNumber, itemCode, oldWarehouse, oldQuantity, oldUnit, oldCost, oldZero, warehouse, quantity, unit, newCost, newZero, ref writer);
                 }
@@ -436,57 +436,57 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
             }
             else if (status.Equals(StringTable.ains(1114642196)))
             {
-                string itemCode = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
-                string unit = ValueConverter.awcr(row[StringTable.ains(1114663655)]);
-                decimal quantity = ValueConverter.awct(row[StringTable.ains(1114698715)]);
-                string source = ValueConverter.awcr(row[StringTable.ains(1114682231)]);
-                string warehouse = ValueConverter.awcr(row[StringTable.ains(1114749296)]);
-                decimal conversion = ValueConverter.awct(row[StringTable.ains(1114959212)]);
-                writer.ojc(RecordWriter3.BatchAction.Insert, detailTableName);
-                writer.ojd(StringTable.ains(1114887505), (object)key);
-                writer.ojd(StringTable.ains(1114698683), (object)ValueConverter.awcu(row[StringTable.ains(1114698683)]));
-                writer.ojd(StringTable.ains(1114679816), (object)documentNumber);
-                writer.ojd(StringTable.ains(1114682231), (object)documentType);
-                writer.ojd(StringTable.ains(1114686090), (object)period);
-                writer.ojd(StringTable.ains(1114663214), (object)ValueConverter.awcr(row[StringTable.ains(1114663675)]));
-                writer.ojd(StringTable.ains(1114749296), (object)ValueConverter.awcr(row[StringTable.ains(1114749296)]));
-                writer.ojd(StringTable.ains(1114698715), (object)ValueConverter.awct(row[StringTable.ains(1114698715)]));
-                writer.ojd(StringTable.ains(1114663655), (object)ValueConverter.awcr(row[StringTable.ains(1114663655)]));
-                writer.ojd(StringTable.ains(1114663786), (object)ValueConverter.awct(row[StringTable.ains(1114663786)]));
-                writer.ojd(StringTable.ains(1114637804), (object)ValueConverter.awct(row[StringTable.ains(1114637804)]));
-                writer.ojd(StringTable.ains(1114959212), (object)conversion);
-                writer.ojd(StringTable.ains(1114959230), (object)System.DateTime.Now);
-                writer.ojf();
+                string itemCode = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
+                string unit = ValueConverter.ToText(row[StringTable.ains(1114663655)]);
+                decimal quantity = ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]);
+                string source = ValueConverter.ToText(row[StringTable.ains(1114682231)]);
+                string warehouse = ValueConverter.ToText(row[StringTable.ains(1114749296)]);
+                decimal conversion = ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]);
+                writer.Begin(RecordWriter3.BatchAction.Insert, detailTableName);
+                writer.SetValue(StringTable.ains(1114887505), (object)key);
+                writer.SetValue(StringTable.ains(1114698683), (object)ValueConverter.ToInt(row[StringTable.ains(1114698683)]));
+                writer.SetValue(StringTable.ains(1114679816), (object)documentNumber);
+                writer.SetValue(StringTable.ains(1114682231), (object)documentType);
+                writer.SetValue(StringTable.ains(1114686090), (object)period);
+                writer.SetValue(StringTable.ains(1114663214), (object)ValueConverter.ToText(row[StringTable.ains(1114663675)]));
+                writer.SetValue(StringTable.ains(1114749296), (object)ValueConverter.ToText(row[StringTable.ains(1114749296)]));
+                writer.SetValue(StringTable.ains(1114698715), (object)ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]));
+                writer.SetValue(StringTable.ains(1114663655), (object)ValueConverter.ToText(row[StringTable.ains(1114663655)]));
+                writer.SetValue(StringTable.ains(1114663786), (object)ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]));
+                writer.SetValue(StringTable.ains(1114637804), (object)ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]));
+                writer.SetValue(StringTable.ains(1114959212), (object)conversion);
+                writer.SetValue(StringTable.ains(1114959230), (object)System.DateTime.Now);
+                writer.EndCommand();
                 decimal discount = default(decimal);
                 decimal discountAmount = default(decimal);
                 if (AppSettings.aoop == AppSettings.PostingMode.Immediate)
                 {
-                    stockCalculator.urd(itemCode, warehouse, unit, quantity, conversion, source, false, ref writer);
-                    stockCalculator.urd(key, documentNumber, period, documentType, warehouse, ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), price, discount, discountAmount, conversion, ref writer);
+                    stockCalculator.PostBalance(itemCode, warehouse, unit, quantity, conversion, source, false, ref writer);
+                    stockCalculator.urd(key, documentNumber, period, documentType, warehouse, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), price, discount, discountAmount, conversion, ref writer);
                 }
                 else if (AppSettings.aoop == AppSettings.PostingMode.Deferred)
                 {
-                    stockCalculator.urd(key, documentNumber, period, documentType, warehouse, ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), price, discount, discountAmount, ref writer);
+                    stockCalculator.urd(key, documentNumber, period, documentType, warehouse, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), price, discount, discountAmount, ref writer);
                 }
             }
             else if (status.Equals(StringTable.ains(1115302977)))
             {
-                string warehouse = ValueConverter.awcr(row[StringTable.ains(1114749296)]);
-                decimal conversion = ValueConverter.awct(row[StringTable.ains(1115372093)]);
+                string warehouse = ValueConverter.ToText(row[StringTable.ains(1114749296)]);
+                decimal conversion = ValueConverter.ToDecimal(row[StringTable.ains(1115372093)]);
                 // The conversion is written back only when the stored value is zero or negative.
                 // Records that already have a positive value keep it.
-                if (ValueConverter.awct(row[StringTable.ains(1115506122)]) <= decimal.Zero)
+                if (ValueConverter.ToDecimal(row[StringTable.ains(1115506122)]) <= decimal.Zero)
                 {
-                    writer.ojc(RecordWriter3.BatchAction.Update, detailTableName);
-                    writer.ojd(StringTable.ains(1114959212), (object)conversion);
-                    writer.ojc(StringTable.ains(1114887505), StringTable.ains(1114673589), (object)key, string.Empty);
-                    writer.ojf();
+                    writer.Begin(RecordWriter3.BatchAction.Update, detailTableName);
+                    writer.SetValue(StringTable.ains(1114959212), (object)conversion);
+                    writer.AddWhere(StringTable.ains(1114887505), StringTable.ains(1114673589), (object)key, string.Empty);
+                    writer.EndCommand();
                 }
                 if (AppSettings.aoop == AppSettings.PostingMode.Immediate)
                 {
                     decimal discount = default(decimal);
                     decimal discountAmount = default(decimal);
-                    stockCalculator.urd(key, documentNumber, period, documentType, warehouse, ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), price, discount, discountAmount, conversion, ref writer);
+                    stockCalculator.urd(key, documentNumber, period, documentType, warehouse, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), price, discount, discountAmount, conversion, ref writer);
                 }
             }
         }
@@ -495,16 +495,16 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
         SaveSerials(ref writer);
         // Nothing reaches the database before this call. Every earlier step only queued
         // statements.
-        int status2 = writer.ojc(out error);
+        int status2 = writer.Execute(out error);
         if (!silentMode)
         {
-            ValueConverter.awcd(100);
+            ValueConverter.SetProgress(100);
         }
         if (status2 == 0)
         {
             if (!silentMode)
             {
-                NoOpHelper.aayf(NoOpHelper.AuditAction.SalesRequest, documentType, StringTable.ains(1115505229), string.Empty, documentNumber, NoOpHelper.AuditSource.Save, PermissionChecker.heh, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, System.DateTime.Now, AppInfo.ahlr, System.Windows.Forms.Application.ProductVersion, reportTitle);
+                NoOpHelper.WriteAudit(NoOpHelper.AuditAction.SalesRequest, documentType, StringTable.ains(1115505229), string.Empty, documentNumber, NoOpHelper.AuditSource.Save, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, System.Windows.Forms.Application.ProductVersion, reportTitle);
             }
             result = 0;
             text = string.Format(StringTable.ains(1115505258));
@@ -522,7 +522,7 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
                 LoadDocument(documentNumber);
                 if (showMessage)
                 {
-                    System.Windows.Forms.MessageBox.Show(text, AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                    System.Windows.Forms.MessageBox.Show(text, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                     if (AppSettings.aoop == AppSettings.PostingMode.Immediate)
                     {
                         // The background sync runs only in immediate posting mode and only when
@@ -535,9 +535,9 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
                 ApplyEditMode();
                 if (!silentMode)
                 {
-                    ValueConverter.aope(UiHelper.arsu);
+                    ValueConverter.ShowStatus(UiHelper.LocalizedText19);
                 }
-                ValueConverter.awcd(100);
+                ValueConverter.SetProgress(100);
             }
         }
         else
@@ -545,7 +545,7 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
             result = 1;
             text = string.Format(StringTable.ains(1115505166), documentNumber);
             message = text + StringTable.ains(1114670877) + error;
-            ErrorReporter.qbz(text, error);
+            ErrorReporter.Show(text, error);
         }
         return result;
     }
@@ -560,10 +560,10 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
         foreach (System.Data.DataRow row in detailTable.Rows)
         {
             row[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
-            row[StringTable.ains(1115505932)] = ValueConverter.awcr(row[StringTable.ains(1114749296)]);
-            row[StringTable.ains(1115505980)] = ValueConverter.awct(row[StringTable.ains(1114698715)]);
-            row[StringTable.ains(1115505964)] = ValueConverter.awcr(row[StringTable.ains(1114663655)]);
-            row[StringTable.ains(1115505240)] = ValueConverter.awct(row[StringTable.ains(1115372093)]);
+            row[StringTable.ains(1115505932)] = ValueConverter.ToText(row[StringTable.ains(1114749296)]);
+            row[StringTable.ains(1115505980)] = ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]);
+            row[StringTable.ains(1115505964)] = ValueConverter.ToText(row[StringTable.ains(1114663655)]);
+            row[StringTable.ains(1115505240)] = ValueConverter.ToDecimal(row[StringTable.ains(1115372093)]);
         }
     }
 
@@ -580,7 +580,7 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
 
     private void PrepareLogPath()
     {
-        logFolder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + StringTable.ains(1114759724) + AppInfo.ahlr + StringTable.ains(1115505375);
+        logFolder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + StringTable.ains(1114759724) + AppInfo.Title + StringTable.ains(1115505375);
         logFilePath = logFolder + StringTable.ains(1115505354);
     }
 
@@ -611,7 +611,7 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
                 }
             }
         }
-        ValueConverter.aopf(logFilePath);
+        ValueConverter.FormatAmount(logFilePath);
     }
 
     private int ValidateSerials(bool askToContinue)
@@ -632,20 +632,20 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
         string text = StringTable.ains(1115371967);
         foreach (System.Data.DataRow row in detailTable.Rows)
         {
-            if (ValueConverter.awcr(row[StringTable.ains(1114769599)]).Equals(StringTable.ains(1114675194)))
+            if (ValueConverter.ToText(row[StringTable.ains(1114769599)]).Equals(StringTable.ains(1114675194)))
             {
-                int quantity = ValueConverter.awcu(row[StringTable.ains(1114698715)]);
-                string itemCode = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
+                int quantity = ValueConverter.ToInt(row[StringTable.ains(1114698715)]);
+                string itemCode = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
                 // Serial rows are linked to a detail line only through the key column, so a line's
                 // key must not change once serials are recorded for it.
-                int serialCount = CountSerials(ValueConverter.awcr(row[StringTable.ains(1114679833)]));
-                decimal conversion = ValueConverter.awct(row[StringTable.ains(1115372093)]);
+                int serialCount = CountSerials(ValueConverter.ToText(row[StringTable.ains(1114679833)]));
+                decimal conversion = ValueConverter.ToDecimal(row[StringTable.ains(1115372093)]);
                 // The expected serial count is the quantity times the conversion, truncated to
                 // whole numbers. For example, 3 units with a conversion of 12 expect 36 serial
                 // rows with this line's key.
                 if (quantity * System.Convert.ToInt32(conversion) != serialCount)
                 {
-                    line = StringTable.ains(1114928185) + itemCode + StringTable.ains(1114670877) + ValueConverter.awcr(row[StringTable.ains(1114645252)]);
+                    line = StringTable.ains(1114928185) + itemCode + StringTable.ains(1114670877) + ValueConverter.ToText(row[StringTable.ains(1114645252)]);
                     // The check is <= and the counter starts at 0, so up to 51 mismatches go into
                     // the message. Every mismatch still goes into the log lines.
                     if (mismatches <= 50)
@@ -672,12 +672,12 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
                 // only the return value.
                 if (!silentMode)
                 {
-                    System.Windows.Forms.MessageBox.Show(text, AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                    System.Windows.Forms.MessageBox.Show(text, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
                     WriteLogFile();
                 }
                 result = 1;
             }
-            else if (System.Windows.Forms.MessageBox.Show(text, AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Exclamation) == System.Windows.Forms.DialogResult.Yes)
+            else if (System.Windows.Forms.MessageBox.Show(text, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Exclamation) == System.Windows.Forms.DialogResult.Yes)
             {
                 result = 0;
             }
@@ -694,7 +694,7 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
         int count = 0;
         foreach (System.Data.DataRow row in serialTable.Rows)
         {
-            if (ValueConverter.awcr(row[StringTable.ains(1114679833)]).Equals(key))
+            if (ValueConverter.ToText(row[StringTable.ains(1114679833)]).Equals(key))
             {
                 count++;
             }
@@ -719,11 +719,11 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
         }
         foreach (System.Data.DataRow row in rows.Rows)
         {
-            string rowKey = ValueConverter.awcr(row[StringTable.ains(1114679833)]);
+            string rowKey = ValueConverter.ToText(row[StringTable.ains(1114679833)]);
             if (key.Equals(rowKey))
             {
-                warehouse = ValueConverter.awcr(row[StringTable.ains(1114749296)]);
-                lineState = ValueConverter.awcr(row[StringTable.ains(1114651939)]);
+                warehouse = ValueConverter.ToText(row[StringTable.ains(1114749296)]);
+                lineState = ValueConverter.ToText(row[StringTable.ains(1114651939)]);
                 return;
             }
         }
@@ -739,34 +739,34 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
         string documentNumber = GetDocumentNumber();
         string query = StringTable.ains(1115374823);
         System.Data.DataTable existing = null;
-        writer.ojc(RecordWriter3.BatchAction.Select);
-        writer.ojc(query);
-        writer.ojd(StringTable.ains(1115346294), (object)documentNumber);
-        if (writer.ojc(ref existing) != 0)
+        writer.Begin(RecordWriter3.BatchAction.Select);
+        writer.SetSql(query);
+        writer.SetValue(StringTable.ains(1115346294), (object)documentNumber);
+        if (writer.Run(ref existing) != 0)
         {
             return;
         }
         foreach (System.Data.DataRow row in existing.Rows)
         {
-            string serial = ValueConverter.awcr(row[StringTable.ains(1115342924)]);
+            string serial = ValueConverter.ToText(row[StringTable.ains(1115342924)]);
             // -1 means the serial was not found in serialTable.
-            if (ValueConverter.aopd(serialTable, StringTable.ains(1115342924), serial) == -1)
+            if (ValueConverter.FindRowIndex(serialTable, StringTable.ains(1115342924), serial) == -1)
             {
-                stockCalculator.uri(serial, ValueConverter.awcr(row[StringTable.ains(1114663675)]), ValueConverter.awcr(row[StringTable.ains(1114679833)]), documentType, ref writer);
+                stockCalculator.uri(serial, ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToText(row[StringTable.ains(1114679833)]), documentType, ref writer);
             }
         }
         if (importMode)
         {
-            writer.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1114959092));
-            writer.ojf();
+            writer.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1114959092));
+            writer.EndCommand();
         }
         foreach (System.Data.DataRow row in serialTable.Rows)
         {
-            string key = ValueConverter.awcr(row[StringTable.ains(1114679833)]);
-            string itemCode = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
-            string status = ValueConverter.awcr(row[StringTable.ains(1114638846)]);
-            string serial = ValueConverter.awcr(row[StringTable.ains(1115342924)]);
-            decimal cost = ValueConverter.awct(row[StringTable.ains(1114666594)]);
+            string key = ValueConverter.ToText(row[StringTable.ains(1114679833)]);
+            string itemCode = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
+            string status = ValueConverter.ToText(row[StringTable.ains(1114638846)]);
+            string serial = ValueConverter.ToText(row[StringTable.ains(1115342924)]);
+            decimal cost = ValueConverter.ToDecimal(row[StringTable.ains(1114666594)]);
             string warehouse = string.Empty;
             string lineState;
             // The warehouse and line state come from the detail line with the same key. Both stay
@@ -782,39 +782,39 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
                 // before the serial is inserted again.
                 if (importMode)
                 {
-                    writer.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1115007464));
-                    writer.ojc(StringTable.ains(1114958470), StringTable.ains(1114673589), (object)serial, StringTable.ains(1114745452));
-                    writer.ojc(StringTable.ains(1114684745), StringTable.ains(1114673589), (object)documentNumber, StringTable.ains(1114674021));
-                    writer.ojf();
+                    writer.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1115007464));
+                    writer.AddWhere(StringTable.ains(1114958470), StringTable.ains(1114673589), (object)serial, StringTable.ains(1114745452));
+                    writer.AddWhere(StringTable.ains(1114684745), StringTable.ains(1114673589), (object)documentNumber, StringTable.ains(1114674021));
+                    writer.EndCommand();
                 }
                 stockCalculator.urd(serial, itemCode, key, documentNumber, documentType, warehouse, cost, ref writer);
             }
             else if (status.Equals(StringTable.ains(1114641560)) && lineState.Equals(StringTable.ains(1114642200)))
             {
-                writer.ojc(RecordWriter3.BatchAction.Update, StringTable.ains(1114959092));
-                writer.ojd(StringTable.ains(1114785709), (object)System.DateTime.Now);
-                writer.ojd(StringTable.ains(1114749296), (object)warehouse);
-                writer.ojd(StringTable.ains(1114687429), (object)documentType);
-                writer.ojd(StringTable.ains(1114684745), (object)documentNumber);
-                writer.ojd(StringTable.ains(1114666594), (object)cost);
-                writer.ojd(StringTable.ains(1114958517), (object)documentType);
-                writer.ojd(StringTable.ains(1114958503), (object)key);
-                writer.ojc(StringTable.ains(1114958470), StringTable.ains(1114673589), (object)serial, StringTable.ains(1114745452));
-                writer.ojc(StringTable.ains(1114644440), StringTable.ains(1114673589), (object)key, StringTable.ains(1114674021));
-                writer.ojf();
-                writer.ojc(RecordWriter3.BatchAction.Update, StringTable.ains(1115007464));
-                writer.ojd(StringTable.ains(1114785709), (object)System.DateTime.Now);
-                writer.ojd(StringTable.ains(1114749296), (object)warehouse);
-                writer.ojd(StringTable.ains(1114687429), (object)documentType);
-                writer.ojd(StringTable.ains(1114684745), (object)documentNumber);
-                writer.ojd(StringTable.ains(1114644440), (object)key);
-                writer.ojd(StringTable.ains(1114666594), (object)cost);
-                writer.ojd(StringTable.ains(1114958517), (object)documentType);
-                writer.ojd(StringTable.ains(1114958503), (object)key);
-                writer.ojc(StringTable.ains(1114958470), StringTable.ains(1114673589), (object)serial, StringTable.ains(1114745452));
-                writer.ojc(StringTable.ains(1114684745), StringTable.ains(1114673589), (object)documentNumber, StringTable.ains(1114745452));
-                writer.ojc(StringTable.ains(1114644440), StringTable.ains(1114673589), (object)key, StringTable.ains(1114674021));
-                writer.ojf();
+                writer.Begin(RecordWriter3.BatchAction.Update, StringTable.ains(1114959092));
+                writer.SetValue(StringTable.ains(1114785709), (object)System.DateTime.Now);
+                writer.SetValue(StringTable.ains(1114749296), (object)warehouse);
+                writer.SetValue(StringTable.ains(1114687429), (object)documentType);
+                writer.SetValue(StringTable.ains(1114684745), (object)documentNumber);
+                writer.SetValue(StringTable.ains(1114666594), (object)cost);
+                writer.SetValue(StringTable.ains(1114958517), (object)documentType);
+                writer.SetValue(StringTable.ains(1114958503), (object)key);
+                writer.AddWhere(StringTable.ains(1114958470), StringTable.ains(1114673589), (object)serial, StringTable.ains(1114745452));
+                writer.AddWhere(StringTable.ains(1114644440), StringTable.ains(1114673589), (object)key, StringTable.ains(1114674021));
+                writer.EndCommand();
+                writer.Begin(RecordWriter3.BatchAction.Update, StringTable.ains(1115007464));
+                writer.SetValue(StringTable.ains(1114785709), (object)System.DateTime.Now);
+                writer.SetValue(StringTable.ains(1114749296), (object)warehouse);
+                writer.SetValue(StringTable.ains(1114687429), (object)documentType);
+                writer.SetValue(StringTable.ains(1114684745), (object)documentNumber);
+                writer.SetValue(StringTable.ains(1114644440), (object)key);
+                writer.SetValue(StringTable.ains(1114666594), (object)cost);
+                writer.SetValue(StringTable.ains(1114958517), (object)documentType);
+                writer.SetValue(StringTable.ains(1114958503), (object)key);
+                writer.AddWhere(StringTable.ains(1114958470), StringTable.ains(1114673589), (object)serial, StringTable.ains(1114745452));
+                writer.AddWhere(StringTable.ains(1114684745), StringTable.ains(1114673589), (object)documentNumber, StringTable.ains(1114745452));
+                writer.AddWhere(StringTable.ains(1114644440), StringTable.ains(1114673589), (object)key, StringTable.ains(1114674021));
+                writer.EndCommand();
             }
         }
     }
@@ -847,11 +847,11 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
         {
             query = StringTable.ains(1115505538);
         }
-        queryRunner.aocl(query);
-        queryRunner.aocl(StringTable.ains(1114698231), (object)documentNumber);
+        queryRunner.SetSql(query);
+        queryRunner.AddParameter(StringTable.ains(1114698231), (object)documentNumber);
         System.Data.DataTable result = null;
         // A nonzero result returns early and leaves the existing tables and grid as they were.
-        if (queryRunner.aocl(detailTableName, ref result, true) > 0)
+        if (queryRunner.Query(detailTableName, ref result, true) > 0)
         {
             return;
         }
@@ -862,38 +862,38 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
             {
                 System.Data.DataRow source = result.Rows[i];
                 System.Data.DataRow row = detailTable.NewRow();
-                row[StringTable.ains(1114679833)] = ValueConverter.awcr(source[StringTable.ains(1114887505)]);
+                row[StringTable.ains(1114679833)] = ValueConverter.ToText(source[StringTable.ains(1114887505)]);
                 row[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
-                row[StringTable.ains(1114769599)] = ValueConverter.awcr(source[StringTable.ains(1114769599)]);
+                row[StringTable.ains(1114769599)] = ValueConverter.ToText(source[StringTable.ains(1114769599)]);
                 // Line numbers are reassigned as 1, 2, 3 and so on in query order. They are not
                 // taken from the stored rows.
                 row[StringTable.ains(1114698683)] = i + 1;
-                row[StringTable.ains(1114663675)] = ValueConverter.awcr(source[StringTable.ains(1114663675)]);
-                row[StringTable.ains(1114682231)] = ValueConverter.awcr(source[StringTable.ains(1115417612)]);
-                row[StringTable.ains(1114645252)] = ValueConverter.awcr(source[StringTable.ains(1114645252)]);
-                row[StringTable.ains(1114749296)] = ValueConverter.awcr(source[StringTable.ains(1114749296)]);
-                row[StringTable.ains(1115505932)] = ValueConverter.awcr(source[StringTable.ains(1114749296)]);
-                row[StringTable.ains(1114698715)] = ValueConverter.awct(source[StringTable.ains(1114698715)]);
-                row[StringTable.ains(1115505980)] = ValueConverter.awct(source[StringTable.ains(1114698715)]);
-                row[StringTable.ains(1115506122)] = ValueConverter.awct(source[StringTable.ains(1114959212)]);
-                row[StringTable.ains(1114663655)] = ValueConverter.awcr(source[StringTable.ains(1114663655)]);
-                row[StringTable.ains(1115505964)] = ValueConverter.awcr(source[StringTable.ains(1114663655)]);
-                row[StringTable.ains(1114663786)] = ValueConverter.awct(source[StringTable.ains(1114663786)]);
-                row[StringTable.ains(1114637804)] = ValueConverter.awct(source[StringTable.ains(1114637804)]);
-                decimal conversion = ValueConverter.awct(source[StringTable.ains(1115372093)]);
+                row[StringTable.ains(1114663675)] = ValueConverter.ToText(source[StringTable.ains(1114663675)]);
+                row[StringTable.ains(1114682231)] = ValueConverter.ToText(source[StringTable.ains(1115417612)]);
+                row[StringTable.ains(1114645252)] = ValueConverter.ToText(source[StringTable.ains(1114645252)]);
+                row[StringTable.ains(1114749296)] = ValueConverter.ToText(source[StringTable.ains(1114749296)]);
+                row[StringTable.ains(1115505932)] = ValueConverter.ToText(source[StringTable.ains(1114749296)]);
+                row[StringTable.ains(1114698715)] = ValueConverter.ToDecimal(source[StringTable.ains(1114698715)]);
+                row[StringTable.ains(1115505980)] = ValueConverter.ToDecimal(source[StringTable.ains(1114698715)]);
+                row[StringTable.ains(1115506122)] = ValueConverter.ToDecimal(source[StringTable.ains(1114959212)]);
+                row[StringTable.ains(1114663655)] = ValueConverter.ToText(source[StringTable.ains(1114663655)]);
+                row[StringTable.ains(1115505964)] = ValueConverter.ToText(source[StringTable.ains(1114663655)]);
+                row[StringTable.ains(1114663786)] = ValueConverter.ToDecimal(source[StringTable.ains(1114663786)]);
+                row[StringTable.ains(1114637804)] = ValueConverter.ToDecimal(source[StringTable.ains(1114637804)]);
+                decimal conversion = ValueConverter.ToDecimal(source[StringTable.ains(1115372093)]);
                 // The conversion falls back from the stored value, to a lookup by item and unit,
                 // to 1, so a loaded line never has a conversion of zero or less.
                 if (conversion <= decimal.Zero)
                 {
-                    conversion = stockCalculator.urd(ValueConverter.awcr(source[StringTable.ains(1114663675)]), ValueConverter.awcr(source[StringTable.ains(1114663655)]), decimal.One);
+                    conversion = stockCalculator.ConvertToBaseQuantity(ValueConverter.ToText(source[StringTable.ains(1114663675)]), ValueConverter.ToText(source[StringTable.ains(1114663655)]), decimal.One);
                     if (conversion <= decimal.Zero)
                     {
                         conversion = decimal.One;
                     }
                 }
                 row[StringTable.ains(1115372093)] = conversion;
-                decimal quantity = ValueConverter.awct(source[StringTable.ains(1114639104)]);
-                decimal openQuantity = ValueConverter.awct(source[StringTable.ains(1114976969)]);
+                decimal quantity = ValueConverter.ToDecimal(source[StringTable.ains(1114639104)]);
+                decimal openQuantity = ValueConverter.ToDecimal(source[StringTable.ains(1114976969)]);
                 // When the two quantities differ, the flag gets the value that OnShowingEditor
                 // uses to block edits in the warehouse column.
                 if (quantity == openQuantity)
@@ -913,11 +913,11 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
 
     private void LoadSerials(string documentNumber)
     {
-        queryRunner.aocl(StringTable.ains(1115374186));
-        queryRunner.aocl(StringTable.ains(1114698231), (object)documentNumber);
-        queryRunner.aocl(StringTable.ains(1115374277), (object)documentType);
+        queryRunner.SetSql(StringTable.ains(1115374186));
+        queryRunner.AddParameter(StringTable.ains(1114698231), (object)documentNumber);
+        queryRunner.AddParameter(StringTable.ains(1115374277), (object)documentType);
         System.Data.DataTable result = null;
-        if (queryRunner.aocl(StringTable.ains(1114796805), ref result, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114796805), ref result, true) > 0)
         {
             return;
         }
@@ -927,11 +927,11 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
             for (int i = 0; i < result.Rows.Count; i++)
             {
                 System.Data.DataRow row = serialTable.NewRow();
-                row[StringTable.ains(1114679833)] = ValueConverter.awcr(result.Rows[i][StringTable.ains(1114679833)]);
+                row[StringTable.ains(1114679833)] = ValueConverter.ToText(result.Rows[i][StringTable.ains(1114679833)]);
                 row[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
-                row[StringTable.ains(1114663675)] = ValueConverter.awcr(result.Rows[i][StringTable.ains(1114663675)]);
-                row[StringTable.ains(1115342924)] = ValueConverter.awcr(result.Rows[i][StringTable.ains(1115342924)]);
-                row[StringTable.ains(1114663786)] = ValueConverter.awct(result.Rows[i][StringTable.ains(1114663786)]);
+                row[StringTable.ains(1114663675)] = ValueConverter.ToText(result.Rows[i][StringTable.ains(1114663675)]);
+                row[StringTable.ains(1115342924)] = ValueConverter.ToText(result.Rows[i][StringTable.ains(1115342924)]);
+                row[StringTable.ains(1114663786)] = ValueConverter.ToDecimal(result.Rows[i][StringTable.ains(1114663786)]);
                 serialTable.Rows.Add(row);
             }
         }
@@ -941,7 +941,7 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
     {
         string documentNumber = GetDocumentNumber();
         // A nonzero result from this check stops the delete silently, even when confirm is true.
-        if (AppSettings.aoop == AppSettings.PostingMode.Immediate && stockCalculator.ure(string.Empty, documentNumber, documentType, string.Empty) != 0)
+        if (AppSettings.aoop == AppSettings.PostingMode.Immediate && stockCalculator.CheckItemUsage(string.Empty, documentNumber, documentType, string.Empty) != 0)
         {
             return;
         }
@@ -950,11 +950,11 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
         {
             if (confirm)
             {
-                System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115374499), documentNumber), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115374499), documentNumber), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             }
             return;
         }
-        ValueConverter.awcd(0);
+        ValueConverter.SetProgress(0);
         if (confirm)
         {
             LockConfirmDialog2 dialog = new LockConfirmDialog2();
@@ -962,7 +962,7 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
             {
                 return;
             }
-            if (System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115504806)), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No)
+            if (System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115504806)), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No)
             {
                 return;
             }
@@ -970,11 +970,11 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
         // A document still in New mode has nothing stored, so the form is only reset.
         if (documentMode == ValueConverter.EditMode.New)
         {
-            ValueConverter.awcd(50);
+            ValueConverter.SetProgress(50);
             editMode = ValueConverter.EditMode.Browse;
             documentMode = ValueConverter.EditMode.New;
             ApplyEditMode();
-            ValueConverter.awcd(100);
+            ValueConverter.SetProgress(100);
             ResetForm();
             return;
         }
@@ -984,37 +984,37 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
         {
             RecordWriter3 writer = new RecordWriter3();
             string error = string.Empty;
-            ValueConverter.awcd(15);
+            ValueConverter.SetProgress(15);
             if (AppSettings.aoop == AppSettings.PostingMode.Immediate)
             {
                 stockCalculator.urd(string.Empty, documentNumber, documentType, PriceCalculator3.PostingKind.Document, ref writer);
             }
             stockCalculator.ure(documentNumber, documentType, ref writer);
-            ValueConverter.awcd(30);
+            ValueConverter.SetProgress(30);
             ReverseDetails(documentNumber, ref writer);
-            ValueConverter.awcd(50);
-            writer.ojc(RecordWriter3.BatchAction.Delete, detailTableName);
-            writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), (object)documentNumber, string.Empty);
-            writer.ojf();
-            ValueConverter.awcd(80);
-            writer.ojc(RecordWriter3.BatchAction.Delete, headerTable);
-            writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), (object)documentNumber, string.Empty);
-            writer.ojf();
-            int status = writer.ojc(out error);
+            ValueConverter.SetProgress(50);
+            writer.Begin(RecordWriter3.BatchAction.Delete, detailTableName);
+            writer.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), (object)documentNumber, string.Empty);
+            writer.EndCommand();
+            ValueConverter.SetProgress(80);
+            writer.Begin(RecordWriter3.BatchAction.Delete, headerTable);
+            writer.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), (object)documentNumber, string.Empty);
+            writer.EndCommand();
+            int status = writer.Execute(out error);
             if (status == 0)
             {
                 if (!silentMode)
                 {
-                    NoOpHelper.aayf(NoOpHelper.AuditAction.SalesRequest, documentType, StringTable.ains(1115505828), string.Empty, documentNumber, NoOpHelper.AuditSource.Delete, PermissionChecker.heh, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, System.DateTime.Now, AppInfo.ahlr, System.Windows.Forms.Application.ProductVersion, reportTitle);
+                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.SalesRequest, documentType, StringTable.ains(1115505828), string.Empty, documentNumber, NoOpHelper.AuditSource.Delete, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, System.Windows.Forms.Application.ProductVersion, reportTitle);
                 }
                 editMode = ValueConverter.EditMode.Browse;
                 documentMode = ValueConverter.EditMode.New;
                 ApplyEditMode();
-                ValueConverter.awcd(100);
+                ValueConverter.SetProgress(100);
                 ResetForm();
                 return;
             }
-            ErrorReporter.qbz(string.Format(StringTable.ains(1115244322), documentNumber), error);
+            ErrorReporter.Show(string.Format(StringTable.ains(1115244322), documentNumber), error);
         }
     }
 
@@ -1023,10 +1023,10 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void ReverseDetails(string documentNumber, ref RecordWriter3 writer)
     {
-        queryRunner.aocl(StringTable.ains(1115504946));
-        queryRunner.aocl(StringTable.ains(1114698231), (object)documentNumber);
+        queryRunner.SetSql(StringTable.ains(1115504946));
+        queryRunner.AddParameter(StringTable.ains(1114698231), (object)documentNumber);
         System.Data.DataTable result = null;
-        if (queryRunner.aocl(detailTableName, ref result, true) > 0)
+        if (queryRunner.Query(detailTableName, ref result, true) > 0)
         {
             return;
         }
@@ -1038,17 +1038,17 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
         {
             if (AppSettings.aoop == AppSettings.PostingMode.Immediate)
             {
-                stockCalculator.urd(ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awcr(row[StringTable.ains(1114749296)]), ValueConverter.awcr(row[StringTable.ains(1114663403)]), decimal.MinusOne * ValueConverter.awct(row[StringTable.ains(1114679962)]), ValueConverter.awct(row[StringTable.ains(1114959212)]), ValueConverter.awcr(row[StringTable.ains(1115389434)]), false, ref writer);
+                stockCalculator.PostBalance(ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToText(row[StringTable.ains(1114749296)]), ValueConverter.ToText(row[StringTable.ains(1114663403)]), decimal.MinusOne * ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]), ValueConverter.ToText(row[StringTable.ains(1115389434)]), false, ref writer);
             }
             else if (AppSettings.aoop == AppSettings.PostingMode.Deferred)
             {
-                decimal cost = ValueConverter.awct(row[StringTable.ains(1114666594)]);
+                decimal cost = ValueConverter.ToDecimal(row[StringTable.ains(1114666594)]);
                 decimal zero = default(decimal);
-                string key = ValueConverter.awcr(row[StringTable.ains(1114887505)]);
-                string warehouse = ValueConverter.awcr(row[StringTable.ains(1114749296)]);
-                string unit = ValueConverter.awcr(row[StringTable.ains(1114663403)]);
-                string itemCode = ValueConverter.awcr(row[StringTable.ains(1114663214)]);
-                decimal quantity = ValueConverter.awct(row[StringTable.ains(1114679962)]);
+                string key = ValueConverter.ToText(row[StringTable.ains(1114887505)]);
+                string warehouse = ValueConverter.ToText(row[StringTable.ains(1114749296)]);
+                string unit = ValueConverter.ToText(row[StringTable.ains(1114663403)]);
+                string itemCode = ValueConverter.ToText(row[StringTable.ains(1114663214)]);
+                decimal quantity = ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]);
                 stockCalculator.urd(key, documentNumber, warehouse, itemCode, quantity, unit, cost, zero, ref writer);
             }
         }
@@ -1056,17 +1056,17 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
 
     private void OnSaveClick(object sender, System.EventArgs e)
     {
-        ValueConverter.awce();
+        ValueConverter.HideProgress();
         string message = string.Empty;
         SaveDocument(true, out message);
-        ValueConverter.aope();
+        ValueConverter.SetActivity();
     }
 
     private void OnDeleteClick(object sender, System.EventArgs e)
     {
-        ValueConverter.awce();
+        ValueConverter.HideProgress();
         DeleteDocument(true);
-        ValueConverter.aope();
+        ValueConverter.SetActivity();
     }
 
     private void OnCloseClick(object sender, System.EventArgs e)
@@ -1077,7 +1077,7 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
     private void OnDeleteRowClick(object sender, System.EventArgs e)
     {
         string documentNumber = GetDocumentNumber();
-        if (System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1114797865)), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No)
+        if (System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1114797865)), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No)
         {
             return;
         }
@@ -1124,14 +1124,14 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
         // Lines with the new status were never saved, so they skip the posting checks.
         if (!status.Equals(StringTable.ains(1114642196)))
         {
-            if (AppSettings.aoop == AppSettings.PostingMode.Immediate && stockCalculator.ure(key, documentNumber, documentType, string.Empty) != 0)
+            if (AppSettings.aoop == AppSettings.PostingMode.Immediate && stockCalculator.CheckItemUsage(key, documentNumber, documentType, string.Empty) != 0)
             {
                 return;
             }
             // A result of 2 blocks removal of this line.
-            if (stockCalculator.urg(documentNumber, itemCode, key, documentType) == 2)
+            if (stockCalculator.CheckItemUsage(documentNumber, itemCode, key, documentType) == 2)
             {
-                System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115374050), itemCode), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115374050), itemCode), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                 return;
             }
         }
@@ -1151,7 +1151,7 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
         gridViewDetail.SelectRow(rowHandle);
         // The line's serials are dropped with it, so they are not saved against a missing key.
         UiHelper.RemoveRowsMatchingCode(serialTable, key);
-        ValueConverter.awcj((System.Data.DataTable)gridDetail.DataSource);
+        ValueConverter.RenumberRows((System.Data.DataTable)gridDetail.DataSource);
     }
 
     private void OnSerialClick(object sender, System.EventArgs e)
@@ -1181,20 +1181,20 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
         }
         if (itemCode.Equals(string.Empty))
         {
-            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115377273)), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115377273)), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             return;
         }
         if (itemType.Equals(StringTable.ains(1114674954)))
         {
-            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115377172)), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115377172)), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             return;
         }
         // Serials are counted in base units. For example, 2 units with a conversion of 6 give 12.
         decimal baseQuantity = conversion * quantity;
-        decimal unitCost = stockCalculator.urd(price, baseQuantity);
+        decimal unitCost = stockCalculator.CalculateLimit(price, baseQuantity);
         LineEditorForm editor = new LineEditorForm(itemCode, key, null, baseQuantity, documentType, status, unitCost, serialTable);
         editor.ShowDialog();
-        if (editor.avkd())
+        if (editor.HasChanges())
         {
             MarkModified();
         }
@@ -1276,8 +1276,8 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
             itemType = currentItem.eih();
             price = currentItem.auml();
             source = currentItem.eil();
-            currentItem.eia();
-            lineCount = ValueConverter.awci(detailTable);
+            currentItem.Clear();
+            lineCount = ValueConverter.GetMaxLineNumber(detailTable);
             quantity = decimal.One;
             try
             {
@@ -1287,9 +1287,9 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
             catch (System.Exception)
             {
             }
-            price = stockCalculator.urf(itemCode, unit, AppSettings.aogz, decimal.One);
+            price = stockCalculator.GetCostPrice(itemCode, unit, AppSettings.aogz, decimal.One);
             price = System.Math.Round(price, AppSettings.aohd);
-            conversion = stockCalculator.urd(itemCode, unit, decimal.One);
+            conversion = stockCalculator.ConvertToBaseQuantity(itemCode, unit, decimal.One);
             // A line number of zero or less marks a row that has not been numbered yet. It gets a
             // fresh key, a line number and default values.
             if (lineNumber <= 0)
@@ -1298,7 +1298,7 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
                 lineCount++;
                 // The key joins the document number, the default warehouse, the current tick
                 // count, a further generated value and the line count with a separator.
-                string key = GetDocumentNumber() + StringTable.ains(1114678098) + AppSettings.aogx + StringTable.ains(1114678098) + System.DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + ValueConverter.aopc(20) + StringTable.ains(1114678098) + lineCount.ToString();
+                string key = GetDocumentNumber() + StringTable.ains(1114678098) + AppSettings.OfficeCode + StringTable.ains(1114678098) + System.DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + ValueConverter.aopc(20) + StringTable.ains(1114678098) + lineCount.ToString();
                 // A status is set only when it is empty, so a row that already has a status keeps
                 // it.
                 if (status.Equals(string.Empty))
@@ -1309,7 +1309,7 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
                 gridViewDetail.SetRowCellValue(e.RowHandle, StringTable.ains(1114698683), lineCount);
                 gridViewDetail.SetRowCellValue(e.RowHandle, StringTable.ains(1114645252), itemName);
                 gridViewDetail.SetRowCellValue(e.RowHandle, StringTable.ains(1114682231), source);
-                gridViewDetail.SetRowCellValue(e.RowHandle, StringTable.ains(1114749296), AppSettings.aogx);
+                gridViewDetail.SetRowCellValue(e.RowHandle, StringTable.ains(1114749296), AppSettings.OfficeCode);
                 gridViewDetail.SetRowCellValue(e.RowHandle, StringTable.ains(1114663655), unit);
                 gridViewDetail.SetRowCellValue(e.RowHandle, StringTable.ains(1114698715), quantity);
                 gridViewDetail.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
@@ -1401,9 +1401,9 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
         if (fieldName.Equals(StringTable.ains(1114663655)))
         {
             unit = e.Value.ToString();
-            price = stockCalculator.urf(itemCode, unit, AppSettings.aogz, decimal.One);
+            price = stockCalculator.GetCostPrice(itemCode, unit, AppSettings.aogz, decimal.One);
             gridViewDetail.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
-            decimal conversion = stockCalculator.urd(itemCode, unit, decimal.One);
+            decimal conversion = stockCalculator.ConvertToBaseQuantity(itemCode, unit, decimal.One);
             gridViewDetail.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), conversion);
         }
     }
@@ -1444,7 +1444,7 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
             if (isNewRow)
             {
                 decimal baseQuantity = conversion * quantity;
-                decimal unitCost = stockCalculator.urd(price, baseQuantity);
+                decimal unitCost = stockCalculator.CalculateLimit(price, baseQuantity);
                 LineEditorForm editor = new LineEditorForm(itemCode, key, null, baseQuantity, documentType, status, unitCost, serialTable);
                 editor.ShowDialog();
             }
@@ -1499,7 +1499,7 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
             // their item.
             if (!isNewRow)
             {
-                e.ErrorText = UiHelper.arsh;
+                e.ErrorText = UiHelper.LocalizedText07;
                 e.Valid = false;
                 return;
             }
@@ -1517,7 +1517,7 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
                 currentItem.eil(source);
                 currentItem.eig(note);
                 // An item with a price of zero or less needs the user's confirmation.
-                if (price <= decimal.Zero && System.Windows.Forms.MessageBox.Show(StringTable.ains(1115377459) + code + StringTable.ains(1115377446), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Exclamation) == System.Windows.Forms.DialogResult.No)
+                if (price <= decimal.Zero && System.Windows.Forms.MessageBox.Show(StringTable.ains(1115377459) + code + StringTable.ains(1115377446), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Exclamation) == System.Windows.Forms.DialogResult.No)
                 {
                     System.Windows.Forms.SendKeys.Send(StringTable.ains(1114641750));
                     e.Valid = false;
@@ -1528,7 +1528,7 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
             }
             System.Windows.Forms.SendKeys.Send(StringTable.ains(1114641750));
             System.Windows.Forms.SendKeys.Send(StringTable.ains(1114641750));
-            e.ErrorText = UiHelper.arsc;
+            e.ErrorText = UiHelper.LocalizedText02;
             e.Value = null;
             e.Valid = false;
         }
@@ -1549,7 +1549,7 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
         }
         if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.New)
         {
-            System.Windows.Forms.DialogResult answer = System.Windows.Forms.MessageBox.Show(StringTable.ains(1115547861), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.YesNoCancel, System.Windows.Forms.MessageBoxIcon.Question);
+            System.Windows.Forms.DialogResult answer = System.Windows.Forms.MessageBox.Show(StringTable.ains(1115547861), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.YesNoCancel, System.Windows.Forms.MessageBoxIcon.Question);
             if (answer == System.Windows.Forms.DialogResult.Yes)
             {
                 string message = string.Empty;
@@ -1570,7 +1570,7 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
             }
         }
         appData.SaveRecordLog(StringTable.ains(1114741624), StringTable.ains(1114669486), string.Empty, string.Empty);
-        ValueConverter.aope(UiHelper.arsr);
+        ValueConverter.ShowStatus(UiHelper.EmptyText);
     }
 
     private void OnPrintClick(object sender, System.EventArgs e)
@@ -1639,7 +1639,7 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
         // KeyPreview is turned off while the grid has focus so the grid receives its own keys.
         // OnGridLeave turns it back on.
         base.KeyPreview = false;
-        ValueConverter.aope(UiHelper.arth);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText32);
     }
 
     private void OnGridLeave(object sender, System.EventArgs e)
@@ -1654,32 +1654,32 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
 
     private void OnDeleteRowEnter(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artz);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
     }
 
     private void OnSerialEnter(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artz);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
     }
 
     private void OnSaveEnter(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void OnDeleteEnter(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void OnPrintEnter(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void OnCloseEnter(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void OnInvalidRowException(object sender, DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventArgs e)
@@ -1805,9 +1805,9 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
 
     private void LoadImportedDetails()
     {
-        queryRunner.aocl(StringTable.ains(1115508349));
+        queryRunner.SetSql(StringTable.ains(1115508349));
         System.Data.DataTable result = null;
-        if (queryRunner.aocl(detailTableName, ref result, true) > 0)
+        if (queryRunner.Query(detailTableName, ref result, true) > 0)
         {
             return;
         }
@@ -1818,28 +1818,28 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
             {
                 System.Data.DataRow source = result.Rows[i];
                 System.Data.DataRow row = detailTable.NewRow();
-                row[StringTable.ains(1114679833)] = ValueConverter.awcr(source[StringTable.ains(1114887505)]);
+                row[StringTable.ains(1114679833)] = ValueConverter.ToText(source[StringTable.ains(1114887505)]);
                 // Imported lines take the status that SaveDocument handles in its third branch.
                 // Their serials take the status that SaveSerials handles as imported.
                 row[StringTable.ains(1114638846)] = StringTable.ains(1115302977);
-                row[StringTable.ains(1114769599)] = ValueConverter.awcr(source[StringTable.ains(1114769599)]);
+                row[StringTable.ains(1114769599)] = ValueConverter.ToText(source[StringTable.ains(1114769599)]);
                 row[StringTable.ains(1114698683)] = i + 1;
-                row[StringTable.ains(1114663675)] = ValueConverter.awcr(source[StringTable.ains(1114663675)]);
-                row[StringTable.ains(1114682231)] = ValueConverter.awcr(source[StringTable.ains(1115417612)]);
-                row[StringTable.ains(1114645252)] = ValueConverter.awcr(source[StringTable.ains(1114645252)]);
-                row[StringTable.ains(1114749296)] = ValueConverter.awcr(source[StringTable.ains(1114749296)]);
-                row[StringTable.ains(1115505932)] = ValueConverter.awcr(source[StringTable.ains(1114749296)]);
-                row[StringTable.ains(1114698715)] = ValueConverter.awct(source[StringTable.ains(1114698715)]);
-                row[StringTable.ains(1115505980)] = ValueConverter.awct(source[StringTable.ains(1114698715)]);
-                row[StringTable.ains(1115506122)] = ValueConverter.awct(source[StringTable.ains(1114959212)]);
-                row[StringTable.ains(1114663655)] = ValueConverter.awcr(source[StringTable.ains(1114663655)]);
-                row[StringTable.ains(1115505964)] = ValueConverter.awcr(source[StringTable.ains(1114663655)]);
-                row[StringTable.ains(1114663786)] = ValueConverter.awct(source[StringTable.ains(1114663786)]);
-                row[StringTable.ains(1114637804)] = ValueConverter.awct(source[StringTable.ains(1114637804)]);
-                decimal conversion = ValueConverter.awct(source[StringTable.ains(1115372093)]);
+                row[StringTable.ains(1114663675)] = ValueConverter.ToText(source[StringTable.ains(1114663675)]);
+                row[StringTable.ains(1114682231)] = ValueConverter.ToText(source[StringTable.ains(1115417612)]);
+                row[StringTable.ains(1114645252)] = ValueConverter.ToText(source[StringTable.ains(1114645252)]);
+                row[StringTable.ains(1114749296)] = ValueConverter.ToText(source[StringTable.ains(1114749296)]);
+                row[StringTable.ains(1115505932)] = ValueConverter.ToText(source[StringTable.ains(1114749296)]);
+                row[StringTable.ains(1114698715)] = ValueConverter.ToDecimal(source[StringTable.ains(1114698715)]);
+                row[StringTable.ains(1115505980)] = ValueConverter.ToDecimal(source[StringTable.ains(1114698715)]);
+                row[StringTable.ains(1115506122)] = ValueConverter.ToDecimal(source[StringTable.ains(1114959212)]);
+                row[StringTable.ains(1114663655)] = ValueConverter.ToText(source[StringTable.ains(1114663655)]);
+                row[StringTable.ains(1115505964)] = ValueConverter.ToText(source[StringTable.ains(1114663655)]);
+                row[StringTable.ains(1114663786)] = ValueConverter.ToDecimal(source[StringTable.ains(1114663786)]);
+                row[StringTable.ains(1114637804)] = ValueConverter.ToDecimal(source[StringTable.ains(1114637804)]);
+                decimal conversion = ValueConverter.ToDecimal(source[StringTable.ains(1115372093)]);
                 if (conversion <= decimal.Zero)
                 {
-                    conversion = stockCalculator.urd(ValueConverter.awcr(source[StringTable.ains(1114663675)]), ValueConverter.awcr(source[StringTable.ains(1114663655)]), decimal.One);
+                    conversion = stockCalculator.ConvertToBaseQuantity(ValueConverter.ToText(source[StringTable.ains(1114663675)]), ValueConverter.ToText(source[StringTable.ains(1114663655)]), decimal.One);
                     if (conversion <= decimal.Zero)
                     {
                         conversion = decimal.One;
@@ -1850,9 +1850,9 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
             }
         }
         result = null;
-        queryRunner.aocl(StringTable.ains(1115508573));
-        queryRunner.aocl(StringTable.ains(1114880457), (object)StringTable.ains(1114639127));
-        if (queryRunner.aocl(StringTable.ains(1114796805), ref result, true) > 0)
+        queryRunner.SetSql(StringTable.ains(1115508573));
+        queryRunner.AddParameter(StringTable.ains(1114880457), (object)StringTable.ains(1114639127));
+        if (queryRunner.Query(StringTable.ains(1114796805), ref result, true) > 0)
         {
             return;
         }
@@ -1862,11 +1862,11 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
             for (int i = 0; i < result.Rows.Count; i++)
             {
                 System.Data.DataRow row = serialTable.NewRow();
-                row[StringTable.ains(1114679833)] = ValueConverter.awcr(result.Rows[i][StringTable.ains(1114679833)]);
+                row[StringTable.ains(1114679833)] = ValueConverter.ToText(result.Rows[i][StringTable.ains(1114679833)]);
                 row[StringTable.ains(1114638846)] = StringTable.ains(1115299487);
-                row[StringTable.ains(1114663675)] = ValueConverter.awcr(result.Rows[i][StringTable.ains(1114663675)]);
-                row[StringTable.ains(1115342924)] = ValueConverter.awcr(result.Rows[i][StringTable.ains(1115342924)]);
-                row[StringTable.ains(1114663786)] = ValueConverter.awct(result.Rows[i][StringTable.ains(1114663786)]);
+                row[StringTable.ains(1114663675)] = ValueConverter.ToText(result.Rows[i][StringTable.ains(1114663675)]);
+                row[StringTable.ains(1115342924)] = ValueConverter.ToText(result.Rows[i][StringTable.ains(1115342924)]);
+                row[StringTable.ains(1114663786)] = ValueConverter.ToDecimal(result.Rows[i][StringTable.ains(1114663786)]);
                 serialTable.Rows.Add(row);
             }
         }

@@ -116,8 +116,8 @@ public sealed class LedgerForm3 : DevExpress.XtraEditors.XtraForm
 
     private void SetupForm()
     {
-        ValueConverter.aopc(cboMonth);
-        cboMonth.EditValue = ValueConverter.aope(DateTime.Today.Month);
+        ValueConverter.FillMonths(cboMonth);
+        cboMonth.EditValue = ValueConverter.MonthName(DateTime.Today.Month);
         cboMonth.Properties.Items.Add(StringTable.ains(1114643599));
         cboMonth.Properties.DropDownRows = 13;
         // A negative month keeps today's month. 13 selects the extra item added above. 0 to 12 go
@@ -130,7 +130,7 @@ public sealed class LedgerForm3 : DevExpress.XtraEditors.XtraForm
             }
             else if (fmonth <= 13)
             {
-                cboMonth.EditValue = ValueConverter.aope(fmonth);
+                cboMonth.EditValue = ValueConverter.MonthName(fmonth);
             }
         }
         sdtYear.Value = DateTime.Today.Year;
@@ -139,13 +139,13 @@ public sealed class LedgerForm3 : DevExpress.XtraEditors.XtraForm
         // This extra store item is added after the fill. The StoreFilter methods compare the combo
         // text with this same string to decide whether to add a store condition.
         cboStore.Properties.Items.Add(StringTable.ains(1114639145));
-        ValueConverter.aoph(descp2);
-        ValueConverter.aoph(grossvl);
-        ValueConverter.aoph(discount);
-        ValueConverter.aopd(tedClosing, true);
-        ValueConverter.aopd(tedOpening, true);
-        ValueConverter.aopd(tedCredit, true);
-        ValueConverter.aopd(tedDebit, true);
+        ValueConverter.FormatQuantity(descp2);
+        ValueConverter.FormatQuantity(grossvl);
+        ValueConverter.FormatQuantity(discount);
+        ValueConverter.FormatAmount(tedClosing, true);
+        ValueConverter.FormatAmount(tedOpening, true);
+        ValueConverter.FormatAmount(tedCredit, true);
+        ValueConverter.FormatAmount(tedDebit, true);
         ValueConverter.aopd(gridView1);
         // A store passed in preselects the combo only when it is not blank.
         if (!fstr1.Trim().Equals(string.Empty))
@@ -300,13 +300,13 @@ public sealed class LedgerForm3 : DevExpress.XtraEditors.XtraForm
             // In whole-year mode the period starts in January. The exceptions are years equal to
             // AppSettings.aoht or AppSettings.aohr, which start at their configured month instead.
             // aoht is tested first, so it wins when both match.
-            if (nyear == AppSettings.aoht)
+            if (nyear == AppSettings.CumulativeYear)
             {
-                startDate = new DateTime(AppSettings.aoht, AppSettings.aohu, 1);
+                startDate = new DateTime(AppSettings.CumulativeYear, AppSettings.CumulativeMonth, 1);
             }
-            else if (nyear == AppSettings.aohr)
+            else if (nyear == AppSettings.PeriodYear)
             {
-                startDate = new DateTime(AppSettings.aohr, AppSettings.aohq, 1);
+                startDate = new DateTime(AppSettings.PeriodYear, AppSettings.PeriodMonth, 1);
             }
             else
             {
@@ -318,7 +318,7 @@ public sealed class LedgerForm3 : DevExpress.XtraEditors.XtraForm
         }
         else
         {
-            nmonth = ValueConverter.awcb(cboMonth.Text);
+            nmonth = ValueConverter.GetMonthNumber(cboMonth.Text);
             nyear = Convert.ToInt32(sdtYear.Value);
             dtbD1 = null;
             // January wraps to December of the previous year. Every other month steps back within
@@ -337,7 +337,7 @@ public sealed class LedgerForm3 : DevExpress.XtraEditors.XtraForm
             endDate = new DateTime(nyear, nmonth, 1).AddMonths(1).AddMilliseconds(-1d);
         }
 
-        openStart = new DateTime(AppSettings.aohr, AppSettings.aohq, 1);
+        openStart = new DateTime(AppSettings.PeriodYear, AppSettings.PeriodMonth, 1);
         dayBefore = startDate.AddDays(-1d);
         // The opening window ends at 23:59:59 on the day before the period starts. For example, a
         // March 2024 start gives an end of 2024-02-29 23:59:59, so leap days are handled by
@@ -346,13 +346,13 @@ public sealed class LedgerForm3 : DevExpress.XtraEditors.XtraForm
         // In the year that equals AppSettings.aohr, the opening window collapses to the single
         // instant openStart when the whole year is chosen or when the month equals
         // AppSettings.aohq.
-        if (nyear == AppSettings.aohr)
+        if (nyear == AppSettings.PeriodYear)
         {
             if (cboMonth.Text.Equals(StringTable.ains(1114643599)))
             {
                 openEnd = openStart;
             }
-            if (nmonth == AppSettings.aohq)
+            if (nmonth == AppSettings.PeriodMonth)
             {
                 openEnd = openStart;
             }
@@ -362,62 +362,62 @@ public sealed class LedgerForm3 : DevExpress.XtraEditors.XtraForm
         // at this point, so the grid keeps its old rows while Preview refuses to print.
         if (tedName.Text.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.ains(1114867790), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.ains(1114867790), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             tedName.Focus();
             return;
         }
 
         // opening balance up to the day before the period
         sqlBuf = StringTable.ains(1114867810) + StoreFilter7() + StringTable.ains(1114868194);
-        sqlBuf += DocumentTypes.agae(StringTable.ains(1114677667)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114680917)) + StringTable.ains(1114871582) + StoreFilter1();
-        sqlBuf += StringTable.ains(1114871561) + DocumentTypes.agae(StringTable.ains(1114679517)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114870927)) + StringTable.ains(1114871582) + StoreFilter2();
-        sqlBuf += StringTable.ains(1114870969) + DocumentTypes.agae(StringTable.ains(1114870323)) + StringTable.ains(1114870317) + StoreFilter3();
-        sqlBuf += StringTable.ains(1114870470) + DocumentTypes.agae(StringTable.ains(1114870323)) + StringTable.ains(1114869872) + StoreFilter3();
-        sqlBuf += StringTable.ains(1114869769) + DocumentTypes.agae(StringTable.ains(1114679517)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114870927)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114680911)) + StringTable.ains(1114871582) + StoreFilter2();
-        sqlBuf += StringTable.ains(1114870146) + DocumentTypes.agae(StringTable.ains(1114677667)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114680917)) + StringTable.ains(1114871582) + StoreFilter1();
-        sqlBuf += StringTable.ains(1114873606) + DocumentTypes.agae(StringTable.ains(1114680911)) + StringTable.ains(1114871582) + StoreFilter2();
+        sqlBuf += DocumentTypes.GetCode(StringTable.ains(1114677667)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114680917)) + StringTable.ains(1114871582) + StoreFilter1();
+        sqlBuf += StringTable.ains(1114871561) + DocumentTypes.GetCode(StringTable.ains(1114679517)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114870927)) + StringTable.ains(1114871582) + StoreFilter2();
+        sqlBuf += StringTable.ains(1114870969) + DocumentTypes.GetCode(StringTable.ains(1114870323)) + StringTable.ains(1114870317) + StoreFilter3();
+        sqlBuf += StringTable.ains(1114870470) + DocumentTypes.GetCode(StringTable.ains(1114870323)) + StringTable.ains(1114869872) + StoreFilter3();
+        sqlBuf += StringTable.ains(1114869769) + DocumentTypes.GetCode(StringTable.ains(1114679517)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114870927)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114680911)) + StringTable.ains(1114871582) + StoreFilter2();
+        sqlBuf += StringTable.ains(1114870146) + DocumentTypes.GetCode(StringTable.ains(1114677667)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114680917)) + StringTable.ains(1114871582) + StoreFilter1();
+        sqlBuf += StringTable.ains(1114873606) + DocumentTypes.GetCode(StringTable.ains(1114680911)) + StringTable.ains(1114871582) + StoreFilter2();
         sqlBuf += StringTable.ains(1114873158) + StoreFilter4() + StringTable.ains(1114872367) + StoreFilter5();
         sqlBuf += StringTable.ains(1114872723) + StoreFilter6() + StringTable.ains(1114872142) + StoreFilter6() + StringTable.ains(1114639724);
-        queryRunner.aocl(sqlBuf);
+        queryRunner.SetSql(sqlBuf);
         // The store parameter is bound even when every StoreFilter returned empty.
-        queryRunner.aocl(StringTable.ains(1114677498), cboStore.EditValue);
-        queryRunner.aocl(StringTable.ains(1114667153), tedName.EditValue);
-        queryRunner.aocl(StringTable.ains(1114687450), openStart);
-        queryRunner.aocl(StringTable.ains(1114683844), openEnd);
-        queryRunner.aocl(StringTable.ains(1114639834), prevMonth);
-        queryRunner.aocl(StringTable.ains(1114639829), prevYear);
+        queryRunner.AddParameter(StringTable.ains(1114677498), cboStore.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1114667153), tedName.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1114687450), openStart);
+        queryRunner.AddParameter(StringTable.ains(1114683844), openEnd);
+        queryRunner.AddParameter(StringTable.ains(1114639834), prevMonth);
+        queryRunner.AddParameter(StringTable.ains(1114639829), prevYear);
         dtbOpening = null;
         // A result above zero ends the load here. dtbD1 was already set to null above, so Preview
         // reports there is no data instead of printing the previous result.
-        if (queryRunner.aocl(StringTable.ains(1114875444), ref dtbOpening, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114875444), ref dtbOpening, true) > 0)
         {
             return;
         }
         // The opening balance is the sum over every returned row. With no rows it stays zero.
         foreach (DataRow row in dtbOpening.Rows)
         {
-            balance += ValueConverter.awct(row[StringTable.ains(1114679962)]);
+            balance += ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]);
         }
         openingBalance = balance;
 
         // transactions within the period
         sqlBuf = StringTable.ains(1114875430);
-        sqlBuf += DocumentTypes.agae(StringTable.ains(1114677667)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114680917)) + StringTable.ains(1114871582) + StoreFilter1();
-        sqlBuf += StringTable.ains(1114874915) + DocumentTypes.agae(StringTable.ains(1114679517)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114870927)) + StringTable.ains(1114871582) + StoreFilter2();
-        sqlBuf += StringTable.ains(1114874495) + DocumentTypes.agae(StringTable.ains(1114870323)) + StringTable.ains(1114870317) + StoreFilter3();
-        sqlBuf += StringTable.ains(1114874767) + DocumentTypes.agae(StringTable.ains(1114870323)) + StringTable.ains(1114874335) + StoreFilter3();
-        sqlBuf += StringTable.ains(1114874345) + DocumentTypes.agae(StringTable.ains(1114679517)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114870927)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114680911)) + StringTable.ains(1114871582) + StoreFilter2();
-        sqlBuf += StringTable.ains(1114877703) + DocumentTypes.agae(StringTable.ains(1114677667)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114680917)) + StringTable.ains(1114871582) + StoreFilter1();
-        sqlBuf += StringTable.ains(1114877268) + DocumentTypes.agae(StringTable.ains(1114680911)) + StringTable.ains(1114871582) + StoreFilter2();
+        sqlBuf += DocumentTypes.GetCode(StringTable.ains(1114677667)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114680917)) + StringTable.ains(1114871582) + StoreFilter1();
+        sqlBuf += StringTable.ains(1114874915) + DocumentTypes.GetCode(StringTable.ains(1114679517)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114870927)) + StringTable.ains(1114871582) + StoreFilter2();
+        sqlBuf += StringTable.ains(1114874495) + DocumentTypes.GetCode(StringTable.ains(1114870323)) + StringTable.ains(1114870317) + StoreFilter3();
+        sqlBuf += StringTable.ains(1114874767) + DocumentTypes.GetCode(StringTable.ains(1114870323)) + StringTable.ains(1114874335) + StoreFilter3();
+        sqlBuf += StringTable.ains(1114874345) + DocumentTypes.GetCode(StringTable.ains(1114679517)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114870927)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114680911)) + StringTable.ains(1114871582) + StoreFilter2();
+        sqlBuf += StringTable.ains(1114877703) + DocumentTypes.GetCode(StringTable.ains(1114677667)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114680917)) + StringTable.ains(1114871582) + StoreFilter1();
+        sqlBuf += StringTable.ains(1114877268) + DocumentTypes.GetCode(StringTable.ains(1114680911)) + StringTable.ains(1114871582) + StoreFilter2();
         sqlBuf += StringTable.ains(1114876595) + StoreFilter4() + StringTable.ains(1114876120) + StoreFilter5();
         sqlBuf += StringTable.ains(1114879561) + StoreFilter6() + StringTable.ains(1114879780) + StoreFilter6() + StringTable.ains(1114639178);
-        queryRunner.aocl(sqlBuf);
-        queryRunner.aocl(StringTable.ains(1114667153), tedName.EditValue);
-        queryRunner.aocl(StringTable.ains(1114687450), startDate);
-        queryRunner.aocl(StringTable.ains(1114683844), endDate);
-        queryRunner.aocl(StringTable.ains(1114677498), cboStore.EditValue);
+        queryRunner.SetSql(sqlBuf);
+        queryRunner.AddParameter(StringTable.ains(1114667153), tedName.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1114687450), startDate);
+        queryRunner.AddParameter(StringTable.ains(1114683844), endDate);
+        queryRunner.AddParameter(StringTable.ains(1114677498), cboStore.EditValue);
         dtbD1 = null;
-        if (queryRunner.aocl(StringTable.ains(1114879147), ref dtbD1, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114879147), ref dtbD1, true) > 0)
         {
             return;
         }
@@ -436,9 +436,9 @@ public sealed class LedgerForm3 : DevExpress.XtraEditors.XtraForm
         totalCredit = 0;
         foreach (DataRow row in dtbD1.Rows)
         {
-            typeCode = ValueConverter.awcr(row[StringTable.ains(1114687429)]);
-            debit = ValueConverter.awct(row[StringTable.ains(1114639104)]);
-            credit = ValueConverter.awct(row[StringTable.ains(1114639164)]);
+            typeCode = ValueConverter.ToText(row[StringTable.ains(1114687429)]);
+            debit = ValueConverter.ToDecimal(row[StringTable.ains(1114639104)]);
+            credit = ValueConverter.ToDecimal(row[StringTable.ains(1114639164)]);
             // A row moves the balance by its debit when the debit is positive, and otherwise by
             // its credit. The totals below add both columns on every row. Example: opening 100,
             // then debit 50 gives 150, then credit 30 gives 120.
@@ -456,7 +456,7 @@ public sealed class LedgerForm3 : DevExpress.XtraEditors.XtraForm
             // opening row.
             row[StringTable.ains(1114680024)] = UiHelper.MapCodeToName(typeCode);
             row[StringTable.ains(1114682804)] = balance;
-            row[StringTable.ains(1114879323)] = ValueConverter.awcr(row[StringTable.ains(1114879323)]);
+            row[StringTable.ains(1114879323)] = ValueConverter.ToText(row[StringTable.ains(1114879323)]);
         }
         tedCredit.EditValue = totalCredit;
         tedDebit.EditValue = totalDebit;
@@ -477,7 +477,7 @@ public sealed class LedgerForm3 : DevExpress.XtraEditors.XtraForm
         dstSource.Tables.Clear();
         if (dtbD1 == null)
         {
-            MessageBox.Show(StringTable.ains(1114643362), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.ains(1114643362), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
         // The data table is added before the header table, so it always comes first in dstSource.
@@ -554,13 +554,13 @@ public sealed class LedgerForm3 : DevExpress.XtraEditors.XtraForm
         // always matches what is shown.
         if (fchgHead)
         {
-            MessageBox.Show(StringTable.ains(1114642450), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.ains(1114642450), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             sbtLoad.Focus();
             return;
         }
         if (tedName.Text.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.ains(1114867790), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.ains(1114867790), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             tedName.Focus();
             return;
         }
@@ -634,7 +634,7 @@ public sealed class LedgerForm3 : DevExpress.XtraEditors.XtraForm
         string str2 = string.Empty; // document type
 
         // check access right
-        if (!permissionChecker.hel(StringTable.ains(1114879333), default(PermissionChecker.AccessLevel), true)) { return; }
+        if (!permissionChecker.HasAccess(StringTable.ains(1114879333), default(PermissionChecker.AccessLevel), true)) { return; }
 
         try
         {
@@ -646,7 +646,7 @@ public sealed class LedgerForm3 : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception)
         {
-            MessageBox.Show(StringTable.ains(1114685906), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.ains(1114685906), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 

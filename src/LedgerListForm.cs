@@ -233,18 +233,18 @@ public sealed class LedgerListForm : XtraForm
 		for (int i = 0; i < ids.Length; i++)
 		{
 			RecordWriter3 _bulkSQL = new RecordWriter3();
-			_bulkSQL.ojc(RecordWriter3.BatchAction.Update, this.tableName);
+			_bulkSQL.Begin(RecordWriter3.BatchAction.Update, this.tableName);
 			if (e.Item.Hint == StringTable.ains(1114680445))
 			{
-				_bulkSQL.ojd(StringTable.ains(1114700156), true);
+				_bulkSQL.SetValue(StringTable.ains(1114700156), true);
 			}
 			else if (e.Item.Hint == StringTable.ains(1114674242))
 			{
-				_bulkSQL.ojd(StringTable.ains(1114700156), false);
+				_bulkSQL.SetValue(StringTable.ains(1114700156), false);
 			}
-			_bulkSQL.ojc(StringTable.ains(1114684745), StringTable.ains(1114673589), ids[i], string.Empty);
-			_bulkSQL.ojf();
-			int result = _bulkSQL.ojc(out errorText);
+			_bulkSQL.AddWhere(StringTable.ains(1114684745), StringTable.ains(1114673589), ids[i], string.Empty);
+			_bulkSQL.EndCommand();
+			int result = _bulkSQL.Execute(out errorText);
 			_bulkSQL = null;
 			if (result == 0)
 			{
@@ -308,19 +308,19 @@ public sealed class LedgerListForm : XtraForm
 		this.gridMenu.AddHandler(new GridContextMenu.ItemInvokedHandler(this.OnGridMenuItemInvoked));
 		// Each call adds one grid column with its caption, field name, width and format. The last
 		// argument marks the first column differently from the others.
-		ValueConverter.aopc(this.gridView, StringTable.ains(1114686184), StringTable.ains(1114684745), StringTable.ains(1114684745), 120, false, string.Empty, true, 0);
-		ValueConverter.aopc(this.gridView, StringTable.ains(1114686090), StringTable.ains(1114679850), StringTable.ains(1114679850), 120, false, StringTable.ains(1114675090), true, 1);
-		ValueConverter.aopc(this.gridView, StringTable.ains(1115367476), StringTable.ains(1114915965), StringTable.ains(1114915965), 70, false, StringTable.ains(1114675090), true, 1);
-		ValueConverter.aopc(this.gridView, StringTable.ains(1114700272), StringTable.ains(1114735476), StringTable.ains(1114735476), 70, false, string.Empty, true, 1);
-		ValueConverter.aopc(this.gridView, StringTable.ains(1114682340), StringTable.ains(1114646133), StringTable.ains(1114646133), 150, false, string.Empty, true, 1);
-		ValueConverter.aopc(this.gridView, StringTable.ains(1114689368), StringTable.ains(1114681173), StringTable.ains(1114681173), 70, false, string.Empty, true, 1);
-		ValueConverter.aopc(this.gridView, StringTable.ains(1115367461), StringTable.ains(1115367626), StringTable.ains(1115367626), 100, false, string.Empty, true, 1);
-		ValueConverter.aopc(this.gridView, StringTable.ains(1114686122), StringTable.ains(1114680024), StringTable.ains(1114680024), 150, false, string.Empty, true, 1);
-		ValueConverter.aopc(this.gridView, StringTable.ains(1114760780), StringTable.ains(1114915893), StringTable.ains(1114915893), 130, false, StringTable.ains(1114674954) + AppSettings.aohd.ToString(), true, 1);
-		ValueConverter.aopc(this.gridView, StringTable.ains(1114637804), StringTable.ains(1114915844), StringTable.ains(1114915844), 130, false, StringTable.ains(1114674954) + AppSettings.aohd.ToString(), true, 1);
-		ValueConverter.aopc(this.gridView, StringTable.ains(1114700271), StringTable.ains(1114700191), StringTable.ains(1114700191), 80, false, StringTable.ains(1114674954), true, 1);
-		ValueConverter.aopc(this.gridView, StringTable.ains(1114700171), StringTable.ains(1114700219), StringTable.ains(1114700219), 80, false, StringTable.ains(1114674954), true, 1);
-		ValueConverter.aopc(this.gridView, StringTable.ains(1114700215), StringTable.ains(1114698643), StringTable.ains(1114698643), 80, false, StringTable.ains(1114674954), true, 1);
+		ValueConverter.AddGridColumn(this.gridView, StringTable.ains(1114686184), StringTable.ains(1114684745), StringTable.ains(1114684745), 120, false, string.Empty, true, 0);
+		ValueConverter.AddGridColumn(this.gridView, StringTable.ains(1114686090), StringTable.ains(1114679850), StringTable.ains(1114679850), 120, false, StringTable.ains(1114675090), true, 1);
+		ValueConverter.AddGridColumn(this.gridView, StringTable.ains(1115367476), StringTable.ains(1114915965), StringTable.ains(1114915965), 70, false, StringTable.ains(1114675090), true, 1);
+		ValueConverter.AddGridColumn(this.gridView, StringTable.ains(1114700272), StringTable.ains(1114735476), StringTable.ains(1114735476), 70, false, string.Empty, true, 1);
+		ValueConverter.AddGridColumn(this.gridView, StringTable.ains(1114682340), StringTable.ains(1114646133), StringTable.ains(1114646133), 150, false, string.Empty, true, 1);
+		ValueConverter.AddGridColumn(this.gridView, StringTable.ains(1114689368), StringTable.ains(1114681173), StringTable.ains(1114681173), 70, false, string.Empty, true, 1);
+		ValueConverter.AddGridColumn(this.gridView, StringTable.ains(1115367461), StringTable.ains(1115367626), StringTable.ains(1115367626), 100, false, string.Empty, true, 1);
+		ValueConverter.AddGridColumn(this.gridView, StringTable.ains(1114686122), StringTable.ains(1114680024), StringTable.ains(1114680024), 150, false, string.Empty, true, 1);
+		ValueConverter.AddGridColumn(this.gridView, StringTable.ains(1114760780), StringTable.ains(1114915893), StringTable.ains(1114915893), 130, false, StringTable.ains(1114674954) + AppSettings.aohd.ToString(), true, 1);
+		ValueConverter.AddGridColumn(this.gridView, StringTable.ains(1114637804), StringTable.ains(1114915844), StringTable.ains(1114915844), 130, false, StringTable.ains(1114674954) + AppSettings.aohd.ToString(), true, 1);
+		ValueConverter.AddGridColumn(this.gridView, StringTable.ains(1114700271), StringTable.ains(1114700191), StringTable.ains(1114700191), 80, false, StringTable.ains(1114674954), true, 1);
+		ValueConverter.AddGridColumn(this.gridView, StringTable.ains(1114700171), StringTable.ains(1114700219), StringTable.ains(1114700219), 80, false, StringTable.ains(1114674954), true, 1);
+		ValueConverter.AddGridColumn(this.gridView, StringTable.ains(1114700215), StringTable.ains(1114698643), StringTable.ains(1114698643), 80, false, StringTable.ains(1114674954), true, 1);
 		this.sortFieldComboBox.Properties.Items.Add(StringTable.ains(1114686184));
 		this.sortFieldComboBox.Properties.Items.Add(StringTable.ains(1114686090));
 		this.sortFieldComboBox.Properties.Items.Add(StringTable.ains(1114700084));
@@ -433,26 +433,26 @@ public sealed class LedgerListForm : XtraForm
 		// The count query and the page query get the same text parameters and date parameters in
 		// the same order. Both SQL strings share the same filter, so their parameter sets must
 		// stay in step or the record count won't match the rows shown.
-		this.countQuery.aocl(countSql);
-		this.countQuery.aocl(StringTable.ains(1114698231), StringTable.ains(1114637616) + this.searchTextEdit.Text + StringTable.ains(1114637616));
-		this.countQuery.aocl(StringTable.ains(1114637786), StringTable.ains(1114637616) + this.searchTextEdit.Text + StringTable.ains(1114637616));
-		this.countQuery.aocl(StringTable.ains(1114637771), StringTable.ains(1114637616) + this.searchTextEdit.Text + StringTable.ains(1114637616));
-		this.countQuery.aocl(StringTable.ains(1114880262), StringTable.ains(1114637616) + this.searchTextEdit.Text + StringTable.ains(1114637616));
-		this.countQuery.aocl(StringTable.ains(1114880310), StringTable.ains(1114637616) + this.searchTextEdit.Text + StringTable.ains(1114637616));
-		this.countQuery.aocl(StringTable.ains(1115371300), StringTable.ains(1114637616) + this.searchTextEdit.Text + StringTable.ains(1114637616));
-		this.countQuery.aocl(StringTable.ains(1115371476), StringTable.ains(1114637616) + this.searchTextEdit.Text + StringTable.ains(1114637616));
-		this.countQuery.aocl(StringTable.ains(1114687450), this.startDateEdit.EditValue);
-		this.countQuery.aocl(StringTable.ains(1114683844), endDate);
+		this.countQuery.SetSql(countSql);
+		this.countQuery.AddParameter(StringTable.ains(1114698231), StringTable.ains(1114637616) + this.searchTextEdit.Text + StringTable.ains(1114637616));
+		this.countQuery.AddParameter(StringTable.ains(1114637786), StringTable.ains(1114637616) + this.searchTextEdit.Text + StringTable.ains(1114637616));
+		this.countQuery.AddParameter(StringTable.ains(1114637771), StringTable.ains(1114637616) + this.searchTextEdit.Text + StringTable.ains(1114637616));
+		this.countQuery.AddParameter(StringTable.ains(1114880262), StringTable.ains(1114637616) + this.searchTextEdit.Text + StringTable.ains(1114637616));
+		this.countQuery.AddParameter(StringTable.ains(1114880310), StringTable.ains(1114637616) + this.searchTextEdit.Text + StringTable.ains(1114637616));
+		this.countQuery.AddParameter(StringTable.ains(1115371300), StringTable.ains(1114637616) + this.searchTextEdit.Text + StringTable.ains(1114637616));
+		this.countQuery.AddParameter(StringTable.ains(1115371476), StringTable.ains(1114637616) + this.searchTextEdit.Text + StringTable.ains(1114637616));
+		this.countQuery.AddParameter(StringTable.ains(1114687450), this.startDateEdit.EditValue);
+		this.countQuery.AddParameter(StringTable.ains(1114683844), endDate);
 		// The since-date parameter is added only when a day count was picked. It goes with the
 		// filter fragment appended above under the same condition.
 		if (days > 0)
 		{
-			this.countQuery.aocl(StringTable.ains(1114637767), sinceDate);
+			this.countQuery.AddParameter(StringTable.ains(1114637767), sinceDate);
 		}
 		table = null;
 		// A non-zero return from the query runner ends the refresh early. The grid then keeps its
 		// previous data and the paging labels may already be updated.
-		if (this.countQuery.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+		if (this.countQuery.Query(StringTable.ains(1114678444), ref table, true) > 0)
 		{
 			return;
 		}
@@ -531,22 +531,22 @@ public sealed class LedgerListForm : XtraForm
 		// 50 skips 100 rows. The LIMIT is the same page size used in the page count above, so the
 		// two queries agree on the number of pages.
 		pageSql = string.Concat(new string[] { pageSql, StringTable.ains(1114636831), AppSettings.aogw.ToString(), StringTable.ains(1114636812), (this.pageIndex * AppSettings.aogw).ToString(), StringTable.ains(1114674021) });
-		this.pageQuery.aocl(pageSql);
-		this.pageQuery.aocl(StringTable.ains(1114698231), StringTable.ains(1114637616) + this.searchTextEdit.Text + StringTable.ains(1114637616));
-		this.pageQuery.aocl(StringTable.ains(1114637786), StringTable.ains(1114637616) + this.searchTextEdit.Text + StringTable.ains(1114637616));
-		this.pageQuery.aocl(StringTable.ains(1114637771), StringTable.ains(1114637616) + this.searchTextEdit.Text + StringTable.ains(1114637616));
-		this.pageQuery.aocl(StringTable.ains(1114880262), StringTable.ains(1114637616) + this.searchTextEdit.Text + StringTable.ains(1114637616));
-		this.pageQuery.aocl(StringTable.ains(1114880310), StringTable.ains(1114637616) + this.searchTextEdit.Text + StringTable.ains(1114637616));
-		this.pageQuery.aocl(StringTable.ains(1115371300), StringTable.ains(1114637616) + this.searchTextEdit.Text + StringTable.ains(1114637616));
-		this.pageQuery.aocl(StringTable.ains(1115371476), StringTable.ains(1114637616) + this.searchTextEdit.Text + StringTable.ains(1114637616));
-		this.pageQuery.aocl(StringTable.ains(1114687450), this.startDateEdit.EditValue);
-		this.pageQuery.aocl(StringTable.ains(1114683844), endDate);
+		this.pageQuery.SetSql(pageSql);
+		this.pageQuery.AddParameter(StringTable.ains(1114698231), StringTable.ains(1114637616) + this.searchTextEdit.Text + StringTable.ains(1114637616));
+		this.pageQuery.AddParameter(StringTable.ains(1114637786), StringTable.ains(1114637616) + this.searchTextEdit.Text + StringTable.ains(1114637616));
+		this.pageQuery.AddParameter(StringTable.ains(1114637771), StringTable.ains(1114637616) + this.searchTextEdit.Text + StringTable.ains(1114637616));
+		this.pageQuery.AddParameter(StringTable.ains(1114880262), StringTable.ains(1114637616) + this.searchTextEdit.Text + StringTable.ains(1114637616));
+		this.pageQuery.AddParameter(StringTable.ains(1114880310), StringTable.ains(1114637616) + this.searchTextEdit.Text + StringTable.ains(1114637616));
+		this.pageQuery.AddParameter(StringTable.ains(1115371300), StringTable.ains(1114637616) + this.searchTextEdit.Text + StringTable.ains(1114637616));
+		this.pageQuery.AddParameter(StringTable.ains(1115371476), StringTable.ains(1114637616) + this.searchTextEdit.Text + StringTable.ains(1114637616));
+		this.pageQuery.AddParameter(StringTable.ains(1114687450), this.startDateEdit.EditValue);
+		this.pageQuery.AddParameter(StringTable.ains(1114683844), endDate);
 		if (days > 0)
 		{
-			this.pageQuery.aocl(StringTable.ains(1114637767), sinceDate);
+			this.pageQuery.AddParameter(StringTable.ains(1114637767), sinceDate);
 		}
 		table = null;
-		if (this.pageQuery.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+		if (this.pageQuery.Query(StringTable.ains(1114678444), ref table, true) > 0)
 		{
 			return;
 		}
@@ -558,7 +558,7 @@ public sealed class LedgerListForm : XtraForm
 		int rowIndex = 0;
 		foreach (DataRow dataRow in table.Rows)
 		{
-			if (ValueConverter.awcr(dataRow[StringTable.ains(1114687429)]).Equals(DocumentTypes.afxw))
+			if (ValueConverter.ToText(dataRow[StringTable.ains(1114687429)]).Equals(DocumentTypes.afxw))
 			{
 				table.Rows[rowIndex][StringTable.ains(1114637910)] = StringTable.ains(1114699976);
 			}
@@ -646,7 +646,7 @@ public sealed class LedgerListForm : XtraForm
 	private void OnNewClick(object sender, EventArgs e)
 	{
 		string value;
-		if (!this.permissionChecker.hel(StringTable.ains(1115366502), PermissionChecker.AccessLevel.Insert, true, out value))
+		if (!this.permissionChecker.CheckPermission(StringTable.ains(1115366502), PermissionChecker.AccessLevel.Insert, true, out value))
 		{
 			return;
 		}
@@ -656,7 +656,7 @@ public sealed class LedgerListForm : XtraForm
 		};
 		// When aopc returns true the editor is not shown; this is the same check the Edit path
 		// makes with the record id.
-		if (ValueConverter.aopc(editForm, base.MdiParent, false, true))
+		if (ValueConverter.IsFormOpen(editForm, base.MdiParent, false, true))
 		{
 			editForm = null;
 			return;
@@ -672,7 +672,7 @@ public sealed class LedgerListForm : XtraForm
 	private void OnEditClick(object sender, EventArgs e)
 	{
 		string reason = string.Empty;
-		if (!AppSettings.EnterpriseLicense && !this.permissionChecker.hel(StringTable.ains(1115366502), PermissionChecker.AccessLevel.Update, true, out reason))
+		if (!AppSettings.EnterpriseLicense && !this.permissionChecker.CheckPermission(StringTable.ains(1115366502), PermissionChecker.AccessLevel.Update, true, out reason))
 		{
 			return;
 		}
@@ -689,14 +689,14 @@ public sealed class LedgerListForm : XtraForm
 		}
 		catch (Exception)
 		{
-			System.Windows.Forms.MessageBox.Show(StringTable.ains(1114685906), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			System.Windows.Forms.MessageBox.Show(StringTable.ains(1114685906), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 		EntryEditForm3 editForm = new EntryEditForm3(id, status)
 		{
 			ApprovalReason = reason
 		};
-		if (ValueConverter.aopc(editForm, base.MdiParent, false, true, id))
+		if (ValueConverter.IsFormOpen(editForm, base.MdiParent, false, true, id))
 		{
 			editForm = null;
 			return;
@@ -713,7 +713,7 @@ public sealed class LedgerListForm : XtraForm
 	private void OnDeleteClick(object sender, EventArgs e)
 	{
 		string reason;
-		if (!this.permissionChecker.hel(StringTable.ains(1115366502), PermissionChecker.AccessLevel.Delete, true, out reason))
+		if (!this.permissionChecker.CheckPermission(StringTable.ains(1115366502), PermissionChecker.AccessLevel.Delete, true, out reason))
 		{
 			return;
 		}
@@ -722,10 +722,10 @@ public sealed class LedgerListForm : XtraForm
 		string status = string.Empty;
 		if (this.gridView.GetSelectedRows().Length == 0)
 		{
-			System.Windows.Forms.MessageBox.Show(StringTable.ains(1114794714), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			System.Windows.Forms.MessageBox.Show(StringTable.ains(1114794714), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
-		if (System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1114797865), new object[0]), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No)
+		if (System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1114797865), new object[0]), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No)
 		{
 			return;
 		}
@@ -742,7 +742,7 @@ public sealed class LedgerListForm : XtraForm
 		}
 		if (deletedCount == 0)
 		{
-			System.Windows.Forms.MessageBox.Show(StringTable.ains(1114685906), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			System.Windows.Forms.MessageBox.Show(StringTable.ains(1114685906), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 		this.RefreshList();
@@ -756,7 +756,7 @@ public sealed class LedgerListForm : XtraForm
 	/// </summary>
 	private void DeleteRecord(bool update, string veli_no, string userName, string derece)
 	{
-		ValueConverter.awcd(0);
+		ValueConverter.SetProgress(0);
 		string errorText = string.Empty;
 		RecordWriter3 _bulkSQL = new RecordWriter3();
 		this.journalWriter.ajzj(veli_no, ref _bulkSQL);
@@ -764,28 +764,28 @@ public sealed class LedgerListForm : XtraForm
 		this.ReverseDetailEntries(veli_no, ref _bulkSQL);
 		if (_bulkSQL == null)
 		{
-			ErrorReporter.qbz(string.Format(StringTable.ains(1115244322), veli_no), errorText);
+			ErrorReporter.Show(string.Format(StringTable.ains(1115244322), veli_no), errorText);
 			return;
 		}
-		ValueConverter.awcd(30);
-		_bulkSQL.ojc(RecordWriter3.BatchAction.Delete, this.detailTableName);
-		_bulkSQL.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), veli_no, string.Empty);
-		_bulkSQL.ojf();
-		ValueConverter.awcd(60);
-		_bulkSQL.ojc(RecordWriter3.BatchAction.Delete, this.tableName);
-		_bulkSQL.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), veli_no, string.Empty);
-		_bulkSQL.ojf();
-		ValueConverter.awcd(100);
-		int result = _bulkSQL.ojc(out errorText);
+		ValueConverter.SetProgress(30);
+		_bulkSQL.Begin(RecordWriter3.BatchAction.Delete, this.detailTableName);
+		_bulkSQL.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), veli_no, string.Empty);
+		_bulkSQL.EndCommand();
+		ValueConverter.SetProgress(60);
+		_bulkSQL.Begin(RecordWriter3.BatchAction.Delete, this.tableName);
+		_bulkSQL.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), veli_no, string.Empty);
+		_bulkSQL.EndCommand();
+		ValueConverter.SetProgress(100);
+		int result = _bulkSQL.Execute(out errorText);
 		_bulkSQL = null;
 		// The audit record is written only when the batch returns 0. Any other result is reported
 		// with its error text, and no audit entry is made.
 		if (result == 0)
 		{
-			NoOpHelper.aayf(NoOpHelper.AuditAction.puanListesi, string.Empty, StringTable.ains(1115369361), string.Empty, veli_no, NoOpHelper.AuditSource.Delete, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, System.Windows.Forms.Application.ProductVersion, derece);
+			NoOpHelper.WriteAudit(NoOpHelper.AuditAction.puanListesi, string.Empty, StringTable.ains(1115369361), string.Empty, veli_no, NoOpHelper.AuditSource.Delete, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, System.Windows.Forms.Application.ProductVersion, derece);
 			return;
 		}
-		ErrorReporter.qbz(string.Format(StringTable.ains(1115244322), veli_no), errorText);
+		ErrorReporter.Show(string.Format(StringTable.ains(1115244322), veli_no), errorText);
 	}
 
 	/// <summary>
@@ -808,10 +808,10 @@ public sealed class LedgerListForm : XtraForm
 		description = string.Empty;
 		table = null;
 		sql = StringTable.ains(1114673202) + this.detailTableName + StringTable.ains(1114642255);
-		this.detailQuery.aocl(sql);
-		this.detailQuery.aocl(StringTable.ains(1114698231), id);
+		this.detailQuery.SetSql(sql);
+		this.detailQuery.AddParameter(StringTable.ains(1114698231), id);
 		table = null;
-		if (this.detailQuery.aocl(this.detailTableName, ref table, true) > 0)
+		if (this.detailQuery.Query(this.detailTableName, ref table, true) > 0)
 		{
 			_bulkSQL = null;
 			return;
@@ -822,10 +822,10 @@ public sealed class LedgerListForm : XtraForm
 		}
 		foreach (DataRow row in table.Rows)
 		{
-			amount = ValueConverter.awct(row[StringTable.ains(1114914846)]);
-			quantity = ValueConverter.awct(row[StringTable.ains(1114914924)]);
-			code = ValueConverter.awcr(row[StringTable.ains(1115326810)]);
-			description = ValueConverter.awcr(row[StringTable.ains(1114682231)]);
+			amount = ValueConverter.ToDecimal(row[StringTable.ains(1114914846)]);
+			quantity = ValueConverter.ToDecimal(row[StringTable.ains(1114914924)]);
+			code = ValueConverter.ToText(row[StringTable.ains(1115326810)]);
+			description = ValueConverter.ToText(row[StringTable.ains(1114682231)]);
 			this.reportService.WriteSummaryReport(code, description, quantity * decimal.MinusOne, amount * decimal.MinusOne, ref _bulkSQL);
 		}
 	}
@@ -891,13 +891,13 @@ public sealed class LedgerListForm : XtraForm
 	{
 		if (e.Control)
 		{
-			ValueConverter.aopc(e.KeyCode, this.daysComboBox, this.newButton);
+			ValueConverter.HandleShortcut(e.KeyCode, this.daysComboBox, this.newButton);
 		}
 	}
 
 	private void OnGridEnter(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artk);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText35);
 	}
 
 	/// <summary>
@@ -1010,17 +1010,17 @@ public sealed class LedgerListForm : XtraForm
 
 	private void OnSearchEnter(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artk);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText35);
 	}
 
 	private void OnSortFieldEnter(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artk);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText35);
 	}
 
 	private void OnFormClosing(object sender, FormClosingEventArgs e)
 	{
-		ValueConverter.aope(string.Empty);
+		ValueConverter.ShowStatus(string.Empty);
 	}
 
 	/// <summary>
@@ -1093,7 +1093,7 @@ public sealed class LedgerListForm : XtraForm
 		catch (Exception)
 		{
 			this.errorMessage = StringTable.ains(1114685906);
-			System.Windows.Forms.MessageBox.Show(this.errorMessage, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			System.Windows.Forms.MessageBox.Show(this.errorMessage, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 		DetailForm3 detailForm = new DetailForm3(ActionKeys.amkj, this.selectedId, this);

@@ -34,6 +34,5 @@ public sealed class LineEditorForm : ValueDialogBase
     public void SetViewOnly() { this.SetValuesReadOnly(true); }
     public void ShowEditor() { this.ShowValues(); }
     public bool WasSaved() { return this.Accepted; }
-    public bool avkd() { return this.Accepted; }
     public void ypy(bool value) { this.Put("ypy", value); }
 }

@@ -109,11 +109,6 @@ public class LineItem
         values["Description"] = value;
     }
 
-    public void eia()
-    {
-        values.Clear();
-    }
-
     public void eia(object value)
     {
         values["eia"] = value;

@@ -40,7 +40,6 @@ public class LinePrinter
 
     public void Clear() { Begin(); }
     public void Line() { Begin(); }
-    public void omz() { Begin(); }
     public void popHeader() { Begin(); }
 
     /// <summary>The text cut or padded with spaces on the right to the width.</summary>
@@ -52,7 +51,6 @@ public class LinePrinter
 
     public string PadRight(string text, int size) { return AlignLeft(text, size); }
     public string createSpace(string text, int size) { return AlignLeft(text, size); }
-    public string auzl(string text, int size) { return AlignLeft(text, size); }
 
     /// <summary>The text cut or padded with spaces on the left to the width.</summary>
     public string AlignRight(string text, int size)
@@ -63,7 +61,6 @@ public class LinePrinter
 
     public string PadLeft(string text, int size) { return AlignRight(text, size); }
     public string createSpaceRight(string text, int size) { return AlignRight(text, size); }
-    public string ona(string text, int size) { return AlignRight(text, size); }
 
     /// <summary>The text aligned right over the whole line.</summary>
     public string createSpaceRight(string text) { return AlignRight(text, width); }
@@ -88,7 +85,6 @@ public class LinePrinter
     public string GetBlankLine(int size) { return BlankLine(size); }
     public string popHeader(int size) { return BlankLine(size); }
     public string Line(int size) { return BlankLine(size); }
-    public string omz(int size) { return BlankLine(size); }
 
     /// <summary>A rule over the whole line.</summary>
     public string PriceGroupLine()
@@ -106,7 +102,6 @@ public class LinePrinter
 
     public void popHeader(string text, int fontSize) { AddLine(text, fontSize); }
     public void Line(string text, int fontSize) { AddLine(text, fontSize); }
-    public void omz(string text, int fontSize) { AddLine(text, fontSize); }
 
     /// <summary>Adds the text as a line aligned as the flags say (None keeps it as it is).</summary>
     public void AddLine(string text, LineFlags flags, LineStyle style, int fontSize)
@@ -139,7 +134,6 @@ public class LinePrinter
     public void AddSeparator(int size, LineFlags flags, int fontSize) { AddRule(size, flags, fontSize); }
     public void popHeader(int size, LineFlags flags, int fontSize) { AddRule(size, flags, fontSize); }
     public void Line(int size, LineFlags flags, int fontSize) { AddRule(size, flags, fontSize); }
-    public void omz(int size, LineFlags flags, int fontSize) { AddRule(size, flags, fontSize); }
 
     /// <summary>The lines so far.</summary>
     public ArrayList GetLines()
@@ -147,15 +141,12 @@ public class LinePrinter
         return lines;
     }
 
-    public ArrayList auzi() { return GetLines(); }
     public ArrayList finalResult() { return GetLines(); }
 
     public int LineCount()
     {
         return lines.Count;
     }
-
-    public int auzh() { return LineCount(); }
 
     /// <summary>The font size that the setting's text holds; 0 when it holds no number.</summary>
     public int ParseFontSize(string text)

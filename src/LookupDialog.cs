@@ -28,6 +28,4 @@ public sealed class LookupDialog : ValueDialogBase
     public int ShowAndGetResult() { return this.ShowValues(); }
     public int ShowLookup() { return this.ShowValues(); }
     public int ShowPicker() { return this.ShowValues(); }
-    public int aurc() { return this.ShowValues(); }
-    public string hpf() { return this.GetSelectedCode(); }
 }

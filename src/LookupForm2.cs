@@ -134,7 +134,7 @@ public sealed class LookupForm2 : DevExpress.XtraEditors.XtraForm
         string description;
 
         Newtonsoft.Json.Linq.JObject response = Newtonsoft.Json.Linq.JObject.Parse(this.responseJson);
-        string code = ValueConverter.awcr(response[StringTable.ains(1114837922)][StringTable.ains(1114837085)]);
+        string code = ValueConverter.ToText(response[StringTable.ains(1114837922)][StringTable.ains(1114837085)]);
         // Header, lines and grid are filled only when the response code matches; any other code
         // leaves the form cleared.
         if (code.Equals(StringTable.ains(1114837064)))
@@ -142,13 +142,13 @@ public sealed class LookupForm2 : DevExpress.XtraEditors.XtraForm
             this.invoiceHeader = response[StringTable.ains(1114670711)][StringTable.ains(1115594307)];
             this.invoiceLines = response[StringTable.ains(1114670711)][StringTable.ains(1115594353)];
 
-            String tsidValue = ValueConverter.awcr(this.invoiceHeader[StringTable.ains(1115594336)]);
-            String header5 = ValueConverter.awcr(this.invoiceHeader[StringTable.ains(1114651939)]);
-            String dateText = ValueConverter.awcr(this.invoiceHeader[StringTable.ains(1115594259)]);
-            String header1 = ValueConverter.awcr(this.invoiceHeader[StringTable.ains(1115594246)]);
-            String header2 = ValueConverter.awcr(this.invoiceHeader[StringTable.ains(1115594281)]);
-            String header3 = ValueConverter.awcr(this.invoiceHeader[StringTable.ains(1115594461)]);
-            String header4 = ValueConverter.awcr(this.invoiceHeader[StringTable.ains(1115594442)]);
+            String tsidValue = ValueConverter.ToText(this.invoiceHeader[StringTable.ains(1115594336)]);
+            String header5 = ValueConverter.ToText(this.invoiceHeader[StringTable.ains(1114651939)]);
+            String dateText = ValueConverter.ToText(this.invoiceHeader[StringTable.ains(1115594259)]);
+            String header1 = ValueConverter.ToText(this.invoiceHeader[StringTable.ains(1115594246)]);
+            String header2 = ValueConverter.ToText(this.invoiceHeader[StringTable.ains(1115594281)]);
+            String header3 = ValueConverter.ToText(this.invoiceHeader[StringTable.ains(1115594461)]);
+            String header4 = ValueConverter.ToText(this.invoiceHeader[StringTable.ains(1115594442)]);
 
             // Text that DateTime.TryParse cannot read is shown as received; the
             // header fields are only set after this point.
@@ -165,14 +165,14 @@ public sealed class LookupForm2 : DevExpress.XtraEditors.XtraForm
                 // shows the last listed line first.
                 foreach (var line in this.invoiceLines.Reverse())
                 {
-                    amount = ValueConverter.awcr(line[StringTable.ains(1115594492)]) + StringTable.ains(1114670862) + ValueConverter.awcr(line[StringTable.ains(1115594464)]) + StringTable.ains(1114670854);
-                    description = ValueConverter.awcr(line[StringTable.ains(1115594388)]);
+                    amount = ValueConverter.ToText(line[StringTable.ains(1115594492)]) + StringTable.ains(1114670862) + ValueConverter.ToText(line[StringTable.ains(1115594464)]) + StringTable.ains(1114670854);
+                    description = ValueConverter.ToText(line[StringTable.ains(1115594388)]);
 
                     // The second part of the description is appended only when that field converts
                     // to a non-empty string.
-                    if (ValueConverter.awcr(line[StringTable.ains(1115594431)]) != String.Empty)
+                    if (ValueConverter.ToText(line[StringTable.ains(1115594431)]) != String.Empty)
                     {
-                        description = description + StringTable.ains(1115295120) + ValueConverter.awcr(line[StringTable.ains(1115594431)]) + StringTable.ains(1115416486);
+                        description = description + StringTable.ains(1115295120) + ValueConverter.ToText(line[StringTable.ains(1115594431)]) + StringTable.ains(1115416486);
                     }
 
                     row = linesTable.NewRow();

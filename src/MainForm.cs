@@ -100,8 +100,8 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
         canClose = false;
         this.lblDescription.Text = StringTable.ains(1114934420); //SQL Server features you can back-up
         this.lblStatus.Text = StringTable.ains(1114934822);
-        this.txtServer.EditValue = AppSettings.aoiq;
-        this.txtDatabase.EditValue = AppSettings.aoip;
+        this.txtServer.EditValue = AppSettings.DatabaseHost;
+        this.txtDatabase.EditValue = AppSettings.DatabaseName;
         this.progressBar.Properties.Stopped = true;
         this.btnViewLog.Visible = false;
     }
@@ -127,7 +127,7 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
         // The variable is set on this process only, just before the script runs, so the child
         // process started by aopc inherits it. It is cleared again right after the call, so later
         // launches from this process do not pick up the setting.
-        Environment.SetEnvironmentVariable(StringTable.ains(1114661396), AppSettings.aoin); //Environment Variable SQLCMDINI is a boot setup for SQL PROMPT
+        Environment.SetEnvironmentVariable(StringTable.ains(1114661396), AppSettings.DatabasePassword); //Environment Variable SQLCMDINI is a boot setup for SQL PROMPT
 
         string cmdFile = Application.StartupPath + StringTable.ains(1114661381); // \sql_pos\S1.cmd
 
@@ -136,11 +136,11 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
         // The server, file and database values are read from the controls on the worker thread.
         // The server and database boxes are read-only, and the Browse button is disabled during
         // the run, so these values cannot change while the thread reads them.
-        string cmdArgs = StringTable.ains(1114661584) + this.txtServer.Text.Trim() + StringTable.ains(1114661582) + AppSettings.aoim + StringTable.ains(1114661629) + AppSettings.aoio + StringTable.ains(1114661601)
-            + this.txtFile.Text.Trim() + StringTable.ains(1114661564) + AppSettings.aogl + this.txtDatabase.Text.Trim() + StringTable.ains(1114674021);
+        string cmdArgs = StringTable.ains(1114661584) + this.txtServer.Text.Trim() + StringTable.ains(1114661582) + AppSettings.DatabasePort + StringTable.ains(1114661629) + AppSettings.DatabaseUser + StringTable.ains(1114661601)
+            + this.txtFile.Text.Trim() + StringTable.ains(1114661564) + AppSettings.DatabasePrefix + this.txtDatabase.Text.Trim() + StringTable.ains(1114674021);
 
         String errorText = null;
-        ValueConverter.aopc(cmdFile, sqlFile, cmdArgs, ref errorText, ref output);
+        ValueConverter.ExecuteProcess(cmdFile, sqlFile, cmdArgs, ref errorText, ref output);
         // Cleared whether or not the script reported an error, since aopc returns its problems
         // through the ref arguments rather than stopping the run here.
         Environment.SetEnvironmentVariable(StringTable.ains(1114661396), String.Empty);
@@ -169,7 +169,7 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
 
         // The statement must be handed over before aocm runs; aocm is called with no arguments, so
         // it acts on whatever aocl last received.
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
 
         // Each step follows the same pattern: aocl takes the statement text, and aocm executes it
         // inside try. On success a marker is appended to results. On failure the count goes up by
@@ -178,7 +178,7 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
         // each other.
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114933847);//OK
         }
         catch (Exception ex)
@@ -190,10 +190,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
         SetStatus(StringTable.ains(1114933768)); // Creating ID Serial default values !
 
         sql = StringTable.ains(1114933812); //[Bil] Filling Serial 
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114933960);//OK
         }
         catch (Exception ex)
@@ -204,10 +204,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
         SetStatus(StringTable.ains(1114933901)); //Creating POS Store reference !
 
         sql = StringTable.ains(1114933950);//Store_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114934101);//OK
         }
         catch (Exception ex)
@@ -218,10 +218,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
         SetStatus(StringTable.ains(1114934042)); //Creating POS Setup reference !
 
         sql = StringTable.ains(1114934021);//posSetup_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114934235);//OK
         }
         catch (Exception ex)
@@ -231,10 +231,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
         }
         SetStatus(StringTable.ains(1114934244)); //Creating POS Users reference !
         sql = StringTable.ains(1114934156);//std_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114934177);//OK
         }
         catch (Exception ex)
@@ -245,10 +245,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
         // No status update precedes this step, so the label still shows the text set for the
         // previous group while it runs.
         sql = StringTable.ains(1114933354);//userfun_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114933263);//OK
         }
         catch (Exception ex)
@@ -259,10 +259,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
 
         SetStatus(StringTable.ains(1114933448)); //Creating POS Shortcut Keys reference !
         sql = StringTable.ains(1114933492);//shortcutKeys_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114933389);//OK
         }
         catch (Exception ex)
@@ -272,10 +272,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
         }
 
         sql = StringTable.ains(1114933582);//keyBoard_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114933607);//OK
         }
         catch (Exception ex)
@@ -286,10 +286,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
 
         SetStatus(StringTable.ains(1114933720)); //Creating POS Machine reference !
         sql = StringTable.ains(1114933752);//posMachine_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114933661);//OK
         }
         catch (Exception ex)
@@ -299,10 +299,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
         }
         SetStatus(StringTable.ains(1114936912)); //Creating POS Configuration table !
         sql = StringTable.ains(1114936959);// posCfg_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114936854);//OK
         }
         catch (Exception ex)
@@ -312,10 +312,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
         }
         SetStatus(StringTable.ains(1114937047)); //Creating POS setup parameter table !
         sql = StringTable.ains(1114937065);// posParams_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114936974);//OK
         }
         catch (Exception ex)
@@ -325,10 +325,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
         }
         SetStatus(StringTable.ains(1114937157)); //Creating POS Message table !
         sql = StringTable.ains(1114937191);//posMSGS_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114937149);//OK
         }
         catch (Exception ex)
@@ -337,10 +337,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
             results += StringTable.ains(1114937300) + ex.Message + StringTable.ains(1114675397);
         }
         sql = StringTable.ains(1114937312);//posMsgLogs_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114937222);//OK
         }
         catch (Exception ex)
@@ -349,10 +349,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
             results += StringTable.ains(1114936413) + ex.Message + StringTable.ains(1114675397);
         }
         sql = StringTable.ains(1114936425);//posMsgPipes_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114936335);//OK
         }
         catch (Exception ex)
@@ -361,10 +361,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
             results += StringTable.ains(1114936358) + ex.Message + StringTable.ains(1114675397);
         }
         sql = StringTable.ains(1114936562);//posMsgComment_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114936456);//OK
         }
         catch (Exception ex)
@@ -374,10 +374,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
         }
         SetStatus(StringTable.ains(1114936699)); //Creating POS Modifier table !
         sql = StringTable.ains(1114936678);//posModifier_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114936638);//OK
         }
         catch (Exception ex)
@@ -386,10 +386,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
             results += StringTable.ains(1114936795) + ex.Message + StringTable.ains(1114675397);
         }
         sql = StringTable.ains(1114936829);//posModiDtls_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114936725);//OK
         }
         catch (Exception ex)
@@ -399,10 +399,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
         }
         SetStatus(StringTable.ains(1114935892)); //Creating POS Screen !
         sql = StringTable.ains(1114935920);//posScreens_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114935817);//OK
         }
         catch (Exception ex)
@@ -411,10 +411,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
             results += StringTable.ains(1114935863) + ex.Message + StringTable.ains(1114675397);
         }
         sql = StringTable.ains(1114936010);//posAlphaSearch_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114936035);//OK
         }
         catch (Exception ex)
@@ -424,10 +424,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
         }
         SetStatus(StringTable.ains(1114935972)); //Creating POS Menu !
         sql = StringTable.ains(1114936186);//posMenu_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114936087);//OK
         }
         catch (Exception ex)
@@ -436,10 +436,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
             results += StringTable.ains(1114936106) + ex.Message + StringTable.ains(1114675397);
         }
         sql = StringTable.ains(1114936258);//posMenuqty_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114936223);//OK
         }
         catch (Exception ex)
@@ -449,10 +449,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
         }
         SetStatus(StringTable.ains(1114935370)); //Creating POS Reason table !
         sql = StringTable.ains(1114935393);//posVoidReasons_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114935359);//OK
         }
         catch (Exception ex)
@@ -461,10 +461,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
             results += StringTable.ains(1114935507) + ex.Message + StringTable.ains(1114675397);
         }
         sql = StringTable.ains(1114935532);//posRemarks_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114935482);//OK
         }
         catch (Exception ex)
@@ -473,10 +473,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
             results += StringTable.ains(1114935646) + ex.Message + StringTable.ains(1114675397);
         }
         sql = StringTable.ains(1114935671);//posReturnReasons_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114935565);//OK
         }
         catch (Exception ex)
@@ -488,10 +488,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
         // This step uses the same string id as the step at 216, so the same statement text is
         // passed to aocl a second time.
         sql = StringTable.ains(1114933752);
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114935777);//OK
         }
         catch (Exception ex)
@@ -501,10 +501,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
         }
         SetStatus(StringTable.ains(1114935712)); //Creating POS Reference tables !
         sql = StringTable.ains(1114938945);//posCountries_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114938908);//OK
         }
         catch (Exception ex)
@@ -513,10 +513,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
             results += StringTable.ains(1114938943) + ex.Message + StringTable.ains(1114675397);
         }
         sql = StringTable.ains(1114939095);//posCustomers_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114939106);//OK
         }
         catch (Exception ex)
@@ -526,10 +526,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
         }
         SetStatus(StringTable.ains(1114939229)); //Creating POS Series tables !
         sql = StringTable.ains(1114939203);//posSeries_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114939165);//OK
         }
         catch (Exception ex)
@@ -539,10 +539,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
         }
 
         sql = StringTable.ains(1114939356);//posSeriesNo_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114939379);//OK
         }
         catch (Exception ex)
@@ -552,10 +552,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
         }
 
         sql = StringTable.ains(1114939314);//posRefNo_mas_Proc                       
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114938447);//OK
         }
         catch (Exception ex)
@@ -565,10 +565,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
         }
 
         sql = StringTable.ains(1114938374);//posTrTypeSeries_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114938579);//OK
         }
         catch (Exception ex)
@@ -578,10 +578,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
         }
         SetStatus(StringTable.ains(1114938504)); //Creating POS Modules tables !
         sql = StringTable.ains(1114938549);//posModules_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114938696); //OK
         }
         catch (Exception ex)
@@ -590,10 +590,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
             results += StringTable.ains(1114938732) + ex.Message + StringTable.ains(1114675397);
         }
         sql = StringTable.ains(1114938629);//posPaidClass_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114938663);//OK
         }
         catch (Exception ex)
@@ -603,10 +603,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
         }
         SetStatus(StringTable.ains(1114938772)); //Creating POS multilingual tables !
         sql = StringTable.ains(1114938811);//language_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114937936);//OK
         }
         catch (Exception ex)
@@ -616,10 +616,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
         }
 
         sql = StringTable.ains(1114937873);//langMenu_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114937909);//OK
         }
         catch (Exception ex)
@@ -629,10 +629,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
         }
         SetStatus(StringTable.ains(1114938102)); //Creating POS report configuration tables !
         sql = StringTable.ains(1114938005);//rptConfig_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114938029);//OK
         }
         catch (Exception ex)
@@ -642,10 +642,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
         }
 
         sql = StringTable.ains(1114938132);//rptFolderConfig_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114938155);//OK
         }
         catch (Exception ex)
@@ -655,10 +655,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
         }
 
         sql = StringTable.ains(1114938258);//rptFieldConfig_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114938295);//OK
         }
         catch (Exception ex)
@@ -668,10 +668,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
         }
 
         sql = StringTable.ains(1114937368);//rptFilterConfig_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114937404);//OK
         }
         catch (Exception ex)
@@ -681,10 +681,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
         }
 
         sql = StringTable.ains(1114937581);//rptFilterType_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114937476);//OK
         }
         catch (Exception ex)
@@ -694,10 +694,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
         }
 
         sql = StringTable.ains(1114937727);//rptORderBy_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114937619);//OK
         }
         catch (Exception ex)
@@ -707,10 +707,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
         }
 
         sql = StringTable.ains(1114937800);//rptSumBy_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114937838);//OK
         }
         catch (Exception ex)
@@ -720,10 +720,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
         }
         SetStatus(StringTable.ains(1114941007)); //Creating POS Transaction tables !
         sql = StringTable.ains(1114941030);//posTrHd_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114940989);//OK
         }
         catch (Exception ex)
@@ -732,10 +732,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
             results += StringTable.ains(1114941136) + ex.Message + StringTable.ains(1114675397);
         }
         sql = StringTable.ains(1114941160);//posTrDt_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114941071);//OK
         }
         catch (Exception ex)
@@ -745,10 +745,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
         }
         SetStatus(StringTable.ains(1114941308)); //Creating POS Transaction Default Value
         sql = StringTable.ains(1114941287);//posTrDefVal_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114941246);//OK
         }
         catch (Exception ex)
@@ -758,10 +758,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
         }
         SetStatus(StringTable.ains(1114941383)); //Creating POS Transaction remarks table !
         sql = StringTable.ains(1114941336);//posTrRemarksLI_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114941372);//OK
         }
         catch (Exception ex)
@@ -770,10 +770,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
             results += StringTable.ains(1114940500) + ex.Message + StringTable.ains(1114675397);
         }
         sql = StringTable.ains(1114940513);//posTrRemarksHD_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114940421);//OK
         }
         catch (Exception ex)
@@ -783,10 +783,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
         }
         SetStatus(StringTable.ains(1114940650)); //Creating POS Transaction void comment table !
         sql = StringTable.ains(1114940565);//posTrVoidCmt_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114940588);//OK
         }
         catch (Exception ex)
@@ -795,10 +795,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
             results += StringTable.ains(1114940751) + ex.Message + StringTable.ains(1114675397);
         }
         sql = StringTable.ains(1114940775);//posTrReturnCmt_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114940729);//OK
         }
         catch (Exception ex)
@@ -807,10 +807,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
             results += StringTable.ains(1114940891) + ex.Message + StringTable.ains(1114675397);
         }
         sql = StringTable.ains(1114940914);//posTrRetail_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114940819);//OK
         }
         catch (Exception ex)
@@ -820,10 +820,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
         }
         SetStatus(StringTable.ains(1114939980)); //Creating POS Transaction tables !
         sql = StringTable.ains(1114940022);// posTrHdLI_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114939917);//OK
         }
         catch (Exception ex)
@@ -832,10 +832,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
             results += StringTable.ains(1114939951) + ex.Message + StringTable.ains(1114675397);
         }
         sql = StringTable.ains(1114940102);//posTrDtLI_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114940056);//OK
         }
         catch (Exception ex)
@@ -844,10 +844,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
             results += StringTable.ains(1114940089) + ex.Message + StringTable.ains(1114675397);
         }
         sql = StringTable.ains(1114940255);//posTrDefValLI_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114940272);//OK
         }
         catch (Exception ex)
@@ -858,10 +858,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
 
         SetStatus(StringTable.ains(1114940215)); //Creating POS Transaction void comment tables !
         sql = StringTable.ains(1114940369);//posTrvoidCmtLI_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114940393);//OK
         }
         catch (Exception ex)
@@ -872,10 +872,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
 
         SetStatus(StringTable.ains(1114940328)); //Creating POS Transaction Return comment tables !
         sql = StringTable.ains(1114939482);//posTrreturnCmtLI_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114939505);//OK
         }
         catch (Exception ex)
@@ -884,10 +884,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
             results += StringTable.ains(1114939417) + ex.Message + StringTable.ains(1114675397);
         }
         sql = StringTable.ains(1114939398);//posTrretailCmtLI_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114939611);//OK
         }
         catch (Exception ex)
@@ -897,10 +897,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
         }
         SetStatus(StringTable.ains(1114939616)); //Creating POS Transaction Cash Collector !
         sql = StringTable.ains(1114939543);//posCashCollectHd_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114939739);//OK
         }
         catch (Exception ex)
@@ -910,10 +910,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
         }
 
         sql = StringTable.ains(1114939662);//posCashCollectDt_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114939871);//OK
         }
         catch (Exception ex)
@@ -924,10 +924,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
         // The two cash collector steps that follow use statement ids distinct from the header and
         // detail steps just above, so all four run in turn.
         sql = StringTable.ains(1114939788);//posCashCollectHd_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114943056);//OK
         }
         catch (Exception ex)
@@ -936,10 +936,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
             results += StringTable.ains(1114943095) + ex.Message + StringTable.ains(1114675397);
         }
         sql = StringTable.ains(1114942979);//posCashCollectDt_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114943174);//OK
         }
         catch (Exception ex)
@@ -949,10 +949,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
         }
         SetStatus(StringTable.ains(1114943151));//Creating POS Transaction Summary !
         sql = StringTable.ains(1114943307);//posTrHdrSummary_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114943237);//OK
         }
         catch (Exception ex)
@@ -962,10 +962,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
         }
         SetStatus(StringTable.ains(1114943482));//Creating utilities system !!!
         sql = StringTable.ains(1114943471);//posrGenerateTrDummy_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114943409);//OK
         }
         catch (Exception ex)
@@ -975,10 +975,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
         }
         SetStatus(StringTable.ains(1114942584)); //Add POS Access Missing and Fixed !
         sql = StringTable.ains(1114942564);//posAccessFunCls_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114942527);//OK
         }
         catch (Exception ex)
@@ -988,10 +988,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
         }
         SetStatus(StringTable.ains(1114942708)); //Add POS Message Missing and Fixed !
         sql = StringTable.ains(1114942620);//posMessageCls_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114942801);//OK
         }
         catch (Exception ex)
@@ -1003,10 +1003,10 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
         // step.
         SetStatus(StringTable.ains(1114942708));
         sql = StringTable.ains(1114942748);//posAlphaFlag_mas_Proc
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
             results += StringTable.ains(1114942934);//OK
         }
         catch (Exception ex)
@@ -1025,8 +1025,8 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
         // The audit entry is written once per run, after every step has been tried, whatever the
         // failure count. Comments is a public field, so whatever the caller assigned before the
         // run is recorded with it.
-        NoOpHelper.aayf(NoOpHelper.LogLevel.CRED, string.Empty, StringTable.ains(1114942024), NoOpHelper.AuditSource.AUTH0, PermissionChecker.ChildSettings, AppSettings.aoik,
-            ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, Comments);
+        NoOpHelper.WriteAudit(NoOpHelper.LogLevel.CRED, string.Empty, StringTable.ains(1114942024), NoOpHelper.AuditSource.AUTH0, PermissionChecker.ChildSettings, AppSettings.aoik,
+            ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, Comments);
 
         // Same guard as at 97. The final callback is only marshalled when this code runs off the
         // UI thread.
@@ -1131,7 +1131,7 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
         // thread is started.
         if (this.txtFile.Text.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.ains(1114661254), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(StringTable.ains(1114661254), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             message = StringTable.ains(1114935188);
             SetStatus(message);
             return;
@@ -1139,7 +1139,7 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
 
         // The user must confirm before any work starts. Answering No leaves every control as it
         // was.
-        if (MessageBox.Show(StringTable.ains(1114942195), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+        if (MessageBox.Show(StringTable.ains(1114942195), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
         {
             message = StringTable.ains(1114942264);
             this.SetStatus(message);
@@ -1191,7 +1191,7 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
         if (this.taskDone)
         {
             // Answering No returns before canClose is set, so the form stays open.
-            if (MessageBox.Show(StringTable.ains(1114942367), AppInfo.ahln, MessageBoxButtons.YesNo,
+            if (MessageBox.Show(StringTable.ains(1114942367), AppInfo.Title, MessageBoxButtons.YesNo,
                 MessageBoxIcon.Question) == DialogResult.No)
             {
                 return;

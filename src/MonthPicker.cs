@@ -27,5 +27,4 @@ public sealed class MonthPicker : ValueDialogBase
     public int ShowPicker() { return this.ShowValues(); }
     public void ajou(System.DateTime value) { this.Put("ajou", value); }
     public System.DateTime ajov() { return this.StoredDate("ajov"); }
-    public int avwa() { return this.ShowValues(); }
 }

@@ -124,19 +124,19 @@ public sealed class MonthlyEntryForm : XtraForm
         } 
         else 
         { 
-        	journalWriter.ajzj(accountLookUpEdit, StringTable.ains(1114680445)); 
+        	journalWriter.PopulateRepositoryLookUp(accountLookUpEdit, StringTable.ains(1114680445)); 
         } 
 
         InitializeTable();
 
-        ValueConverter.aoph(rateEdit);
+        ValueConverter.FormatQuantity(rateEdit);
         ValueConverter.aope(amountEdit);
         ValueConverter.aopd(colRate);
-        ValueConverter.aopf(colAmount);
+        ValueConverter.FormatAmount(colAmount);
         ValueConverter.aopc(dateEdit);
 
         // Example: year 2024 and month 3 in settings give 1 March 2024, 00:00.
-        this.periodStart = new DateTime(AppSettings.aohr, AppSettings.aohq, 1);
+        this.periodStart = new DateTime(AppSettings.PeriodYear, AppSettings.PeriodMonth, 1);
 
         ((Control)this.periodLabel).Text = StringTable.ains(1114652352) + this.periodStart.ToString(StringTable.ains(1114652384)); 
         ((Control)this.noticeLabel).Text = StringTable.ains(1114652487);
@@ -196,7 +196,7 @@ public sealed class MonthlyEntryForm : XtraForm
             return;
         if (editMode == ValueConverter.EditMode.edit)
         {
-            if (MessageBox.Show(StringTable.ains(1114651679), AppInfo.ahln,
+            if (MessageBox.Show(StringTable.ains(1114651679), AppInfo.Title,
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
             {
                 restoringSelection = true;
@@ -232,13 +232,13 @@ public sealed class MonthlyEntryForm : XtraForm
     		this.tableName=StringTable.ains(1114956883); 
     		table=StringTable.ains(1115600607); 
     	} 
-    	this.queryRunner.aocl(table); 
-    	this.queryRunner.aocl(StringTable.ains(1114637786), ((BaseEdit)this.codeLookUp).EditValue); 
-    	this.queryRunner.aocl(StringTable.ains(1114651744), this.periodStart);
+    	this.queryRunner.SetSql(table); 
+    	this.queryRunner.AddParameter(StringTable.ains(1114637786), ((BaseEdit)this.codeLookUp).EditValue); 
+    	this.queryRunner.AddParameter(StringTable.ains(1114651744), this.periodStart);
         System.Data.DataTable tmpt = null;
     	// A positive return means the query failed. The grid is then left empty rather than half
     	// filled.
-    	if(this.queryRunner.aocl(this.tableName, ref tmpt, true)>0)
+    	if(this.queryRunner.Query(this.tableName, ref tmpt, true)>0)
     	    return;
 
     	foreach (DataRow dr in tmpt.Rows) 
@@ -246,16 +246,16 @@ public sealed class MonthlyEntryForm : XtraForm
         	row = entryTable.NewRow(); 
         	// The stored key is copied into both the original-key column and the editable key
         	// column. The "loaded" status marks the row as unchanged.
-        	row[StringTable.ains(1114644440)] = ValueConverter.awcr(dr[StringTable.ains(1114684745)]); 
+        	row[StringTable.ains(1114644440)] = ValueConverter.ToText(dr[StringTable.ains(1114684745)]); 
         	row[StringTable.ains(1114651939)] = StringTable.ains(1114641560);
-        	row[StringTable.ains(1114684745)] = ValueConverter.awcr(dr[StringTable.ains(1114684745)]);
-        	row[StringTable.ains(1114687429)] = ValueConverter.awcr(dr[StringTable.ains(1114687429)]);
-        	row[StringTable.ains(1114679850)] = ValueConverter.aopc(dr[StringTable.ains(1114679850)]);
-            row[StringTable.ains(1114955595)] = ValueConverter.aopc(dr[StringTable.ains(1114955595)]);
-        	row[StringTable.ains(1114654508)] = ValueConverter.awcr(dr[StringTable.ains(1114654508)]);
-        	row[StringTable.ains(1114681173)] = ValueConverter.awcr(dr[StringTable.ains(1114681173)]);
-        	row[StringTable.ains(1114680047)] = ValueConverter.awct(dr[StringTable.ains(1114680047)]);
-            row[StringTable.ains(1114955536)] = ValueConverter.awct(dr[StringTable.ains(1114955536)]);
+        	row[StringTable.ains(1114684745)] = ValueConverter.ToText(dr[StringTable.ains(1114684745)]);
+        	row[StringTable.ains(1114687429)] = ValueConverter.ToText(dr[StringTable.ains(1114687429)]);
+        	row[StringTable.ains(1114679850)] = ValueConverter.FromDbNull(dr[StringTable.ains(1114679850)]);
+            row[StringTable.ains(1114955595)] = ValueConverter.FromDbNull(dr[StringTable.ains(1114955595)]);
+        	row[StringTable.ains(1114654508)] = ValueConverter.ToText(dr[StringTable.ains(1114654508)]);
+        	row[StringTable.ains(1114681173)] = ValueConverter.ToText(dr[StringTable.ains(1114681173)]);
+        	row[StringTable.ains(1114680047)] = ValueConverter.ToDecimal(dr[StringTable.ains(1114680047)]);
+            row[StringTable.ains(1114955536)] = ValueConverter.ToDecimal(dr[StringTable.ains(1114955536)]);
             entryTable.Rows.Add(row); 
         }                
     }        
@@ -277,13 +277,13 @@ public sealed class MonthlyEntryForm : XtraForm
         int j = 0;
         if(this.codeLookUp.Text.Trim().Equals(string.Empty)) 
         { 
-            MessageBox.Show(StringTable.ains(1115600687), AppInfo.ahln, 
+            MessageBox.Show(StringTable.ains(1115600687), AppInfo.Title, 
                     MessageBoxButtons.OK, MessageBoxIcon.Exclamation); 
             this.codeLookUp.Focus(); 
                 return; 
         }
         // The progress steps are 20 here, 20 to 80 per row, and 100 on success.
-        ValueConverter.awcd(20); 
+        ValueConverter.SetProgress(20); 
 
         tmpt = (DataTable)this.entryGrid.DataSource; 
         sv = string.Empty; 
@@ -298,11 +298,11 @@ public sealed class MonthlyEntryForm : XtraForm
         	{ 
 	            for (p = 0; p < tmpt.Rows.Count; p++)
 	            { 
-	                sv = ValueConverter.awcr(tmpt.Rows[p][StringTable.ains(1114679816)]);
-	                bt = ValueConverter.awct(tmpt.Rows[p][StringTable.ains(1114914940)]);
+	                sv = ValueConverter.ToText(tmpt.Rows[p][StringTable.ains(1114679816)]);
+	                bt = ValueConverter.ToDecimal(tmpt.Rows[p][StringTable.ains(1114914940)]);
 	                if (reportService.GetTotal(sv) > bt)
 	                { 
-	                    MessageBox.Show(StringTable.ains(1115380276), AppInfo.ahln, 
+	                    MessageBox.Show(StringTable.ains(1115380276), AppInfo.Title, 
 	                            MessageBoxButtons.OK, MessageBoxIcon.Exclamation); 
                         return; 
                     } 
@@ -312,11 +312,11 @@ public sealed class MonthlyEntryForm : XtraForm
         	{ 
 	            for (p = 0; p < tmpt.Rows.Count; p++)
 	            { 
-	                sv = ValueConverter.awcr(tmpt.Rows[p][StringTable.ains(1114679816)]);
-	                bt = ValueConverter.awct(tmpt.Rows[p][StringTable.ains(1114914940)]);
+	                sv = ValueConverter.ToText(tmpt.Rows[p][StringTable.ains(1114679816)]);
+	                bt = ValueConverter.ToDecimal(tmpt.Rows[p][StringTable.ains(1114914940)]);
 	                if (this.reportService.GetLimit(sv) > bt)
 	                { 
-	                    MessageBox.Show(StringTable.ains(1115380276), AppInfo.ahln, 
+	                    MessageBox.Show(StringTable.ains(1115380276), AppInfo.Title, 
 	                            MessageBoxButtons.OK, MessageBoxIcon.Exclamation); 
                         return; 
                     } 
@@ -337,27 +337,27 @@ public sealed class MonthlyEntryForm : XtraForm
             entryType = StringTable.ains(1114654665);
             _execute = StringTable.ains(1115599912);
         }
-        this.queryRunner.aocl(_execute);
-        this.queryRunner.aocl(StringTable.ains(1114637786), ((BaseEdit)this.codeLookUp).EditValue);
-        this.queryRunner.aocl(StringTable.ains(1114651744), this.periodStart);
+        this.queryRunner.SetSql(_execute);
+        this.queryRunner.AddParameter(StringTable.ains(1114637786), ((BaseEdit)this.codeLookUp).EditValue);
+        this.queryRunner.AddParameter(StringTable.ains(1114651744), this.periodStart);
 
         string st;
         System.Data.DataTable param = null;
-        if (this.queryRunner.aocl(this.tableName, ref param, true) > 0)
+        if (this.queryRunner.Query(this.tableName, ref param, true) > 0)
             return;
 
         foreach (DataRow dr in param.Rows)
         { 
-        	st = ValueConverter.awcr(dr[StringTable.ains(1114684745)]); 
+        	st = ValueConverter.ToText(dr[StringTable.ains(1114684745)]); 
         	// Returns -1 when no grid row still has this stored key as its original key. That row
         	// was removed from the grid, so it is deleted here.
-        	if (ValueConverter.aopd(entryTable,StringTable.ains(1114644440),st)==-1)
+        	if (ValueConverter.FindRowIndex(entryTable,StringTable.ains(1114644440),st)==-1)
             {
-                this.queryRunner.aocl(QueryRunner.CommandKind.delete, tableName);
-                this.queryRunner.aocl(StringTable.ains(1114684745), StringTable.ains(1114673589), st, string.Empty);
+                this.queryRunner.Begin(QueryRunner.CommandKind.delete, tableName);
+                this.queryRunner.AddWhere(StringTable.ains(1114684745), StringTable.ains(1114673589), st, string.Empty);
                 try
                 {
-                    this.queryRunner.aocn();
+                    this.queryRunner.Execute();
                 }
                 catch (DatabaseException e)
                 {
@@ -376,31 +376,31 @@ public sealed class MonthlyEntryForm : XtraForm
         // few rows are written.
         foreach(DataRow dr in entryTable.Rows) 
         { 
-        	ws = ValueConverter.awcr(dr[StringTable.ains(1114644440)]); 
+        	ws = ValueConverter.ToText(dr[StringTable.ains(1114644440)]); 
         	j++; 
-        	ValueConverter.aopc((decimal)entryTable.Rows.Count, j, 20, 80); 
-        	if(ValueConverter.awcr(dr[StringTable.ains(1114651939)]).Equals(StringTable.ains(1114642200))) //EDIT
+        	ValueConverter.UpdateProgress((decimal)entryTable.Rows.Count, j, 20, 80); 
+        	if(ValueConverter.ToText(dr[StringTable.ains(1114651939)]).Equals(StringTable.ains(1114642200))) //EDIT
         	{ 
         		// Updates match on the original key (ws), not the edited one. A row whose key was
         		// changed is therefore renamed in place, not duplicated.
-        		this.queryRunner.aocl(QueryRunner.CommandKind.update, tableName); 
-        		this.queryRunner.aocn(StringTable.ains(1114684745), ValueConverter.awcr(dr[StringTable.ains(1114684745)]));
-        		this.queryRunner.aocn(StringTable.ains(1114698741), ((BaseEdit)this.codeLookUp).EditValue);
-        		this.queryRunner.aocn(StringTable.ains(1114687429), entryType);
-        		this.queryRunner.aocn(StringTable.ains(1114679850), ValueConverter.aopc(dr[StringTable.ains(1114679850)]));
-        		this.queryRunner.aocn(StringTable.ains(1114955595), ValueConverter.aopc(dr[StringTable.ains(1114955595)]));
-        		this.queryRunner.aocn(StringTable.ains(1114654508), ValueConverter.awcr(dr[StringTable.ains(1114654508)]));
-        		this.queryRunner.aocn(StringTable.ains(1114681173), ValueConverter.awcr(dr[StringTable.ains(1114681173)]));
-        		this.queryRunner.aocn(StringTable.ains(1114680047), ValueConverter.awct(dr[StringTable.ains(1114680047)]));
-                this.queryRunner.aocn(StringTable.ains(1114955536), ValueConverter.awct(dr[StringTable.ains(1114955536)]));
-                this.queryRunner.aocn(StringTable.ains(1114681700), DateTime.Now);
-        		this.queryRunner.aocn(StringTable.ains(1114955520), this.periodStart);
-                this.queryRunner.aocn(StringTable.ains(1114698111), PermissionChecker.heh);            		
+        		this.queryRunner.Begin(QueryRunner.CommandKind.update, tableName); 
+        		this.queryRunner.SetValue(StringTable.ains(1114684745), ValueConverter.ToText(dr[StringTable.ains(1114684745)]));
+        		this.queryRunner.SetValue(StringTable.ains(1114698741), ((BaseEdit)this.codeLookUp).EditValue);
+        		this.queryRunner.SetValue(StringTable.ains(1114687429), entryType);
+        		this.queryRunner.SetValue(StringTable.ains(1114679850), ValueConverter.FromDbNull(dr[StringTable.ains(1114679850)]));
+        		this.queryRunner.SetValue(StringTable.ains(1114955595), ValueConverter.FromDbNull(dr[StringTable.ains(1114955595)]));
+        		this.queryRunner.SetValue(StringTable.ains(1114654508), ValueConverter.ToText(dr[StringTable.ains(1114654508)]));
+        		this.queryRunner.SetValue(StringTable.ains(1114681173), ValueConverter.ToText(dr[StringTable.ains(1114681173)]));
+        		this.queryRunner.SetValue(StringTable.ains(1114680047), ValueConverter.ToDecimal(dr[StringTable.ains(1114680047)]));
+                this.queryRunner.SetValue(StringTable.ains(1114955536), ValueConverter.ToDecimal(dr[StringTable.ains(1114955536)]));
+                this.queryRunner.SetValue(StringTable.ains(1114681700), DateTime.Now);
+        		this.queryRunner.SetValue(StringTable.ains(1114955520), this.periodStart);
+                this.queryRunner.SetValue(StringTable.ains(1114698111), PermissionChecker.ChildSettings);            		
 
-        		this.queryRunner.aocl(StringTable.ains(1114684745), StringTable.ains(1114673589), ws, string.Empty);
+        		this.queryRunner.AddWhere(StringTable.ains(1114684745), StringTable.ains(1114673589), ws, string.Empty);
                 try
                 {
-                    this.queryRunner.aocn();
+                    this.queryRunner.Execute();
                     // On success this goes on to the next row; any failure ends the loop.
                     continue;
                 }
@@ -411,27 +411,27 @@ public sealed class MonthlyEntryForm : XtraForm
                     break;
                 }
             } 
-        	else if(ValueConverter.awcr(dr[StringTable.ains(1114651939)]).Equals(StringTable.ains(1114642196))) //NEW 
+        	else if(ValueConverter.ToText(dr[StringTable.ains(1114651939)]).Equals(StringTable.ains(1114642196))) //NEW 
         	{   
                 // Inserts also write the AppSettings value that updates leave untouched. An
                 // existing row keeps the value it was first given.
-                this.queryRunner.aocl(QueryRunner.CommandKind.insert, tableName); 
-        		this.queryRunner.aocm(StringTable.ains(1114684745), ValueConverter.awcr(dr[StringTable.ains(1114684745)]));
-        		this.queryRunner.aocm(StringTable.ains(1114698741), ((BaseEdit)this.codeLookUp).EditValue);
-        		this.queryRunner.aocm(StringTable.ains(1114698511), AppSettings.aogx);
-        		this.queryRunner.aocm(StringTable.ains(1114687429), entryType);
-        		this.queryRunner.aocm(StringTable.ains(1114679850), ValueConverter.aopc(dr[StringTable.ains(1114679850)]));
-        		this.queryRunner.aocm(StringTable.ains(1114955595), ValueConverter.aopc(dr[StringTable.ains(1114955595)]));
-        		this.queryRunner.aocm(StringTable.ains(1114654508), ValueConverter.awcr(dr[StringTable.ains(1114654508)]));
-        		this.queryRunner.aocm(StringTable.ains(1114681173), ValueConverter.awcr(dr[StringTable.ains(1114681173)]));
-        		this.queryRunner.aocm(StringTable.ains(1114680047), ValueConverter.awct(dr[StringTable.ains(1114680047)]));
-                this.queryRunner.aocm(StringTable.ains(1114955536), ValueConverter.awct(dr[StringTable.ains(1114955536)]));
-                this.queryRunner.aocm(StringTable.ains(1114681700), DateTime.Now);
-                this.queryRunner.aocm(StringTable.ains(1114955520), this.periodStart);
-                this.queryRunner.aocm(StringTable.ains(1114698696), PermissionChecker.heh); 
+                this.queryRunner.Begin(QueryRunner.CommandKind.insert, tableName); 
+        		this.queryRunner.SetValue(StringTable.ains(1114684745), ValueConverter.ToText(dr[StringTable.ains(1114684745)]));
+        		this.queryRunner.SetValue(StringTable.ains(1114698741), ((BaseEdit)this.codeLookUp).EditValue);
+        		this.queryRunner.SetValue(StringTable.ains(1114698511), AppSettings.OfficeCode);
+        		this.queryRunner.SetValue(StringTable.ains(1114687429), entryType);
+        		this.queryRunner.SetValue(StringTable.ains(1114679850), ValueConverter.FromDbNull(dr[StringTable.ains(1114679850)]));
+        		this.queryRunner.SetValue(StringTable.ains(1114955595), ValueConverter.FromDbNull(dr[StringTable.ains(1114955595)]));
+        		this.queryRunner.SetValue(StringTable.ains(1114654508), ValueConverter.ToText(dr[StringTable.ains(1114654508)]));
+        		this.queryRunner.SetValue(StringTable.ains(1114681173), ValueConverter.ToText(dr[StringTable.ains(1114681173)]));
+        		this.queryRunner.SetValue(StringTable.ains(1114680047), ValueConverter.ToDecimal(dr[StringTable.ains(1114680047)]));
+                this.queryRunner.SetValue(StringTable.ains(1114955536), ValueConverter.ToDecimal(dr[StringTable.ains(1114955536)]));
+                this.queryRunner.SetValue(StringTable.ains(1114681700), DateTime.Now);
+                this.queryRunner.SetValue(StringTable.ains(1114955520), this.periodStart);
+                this.queryRunner.SetValue(StringTable.ains(1114698696), PermissionChecker.ChildSettings); 
                 try
                 {
-                    this.queryRunner.aocn();
+                    this.queryRunner.Execute();
                 }
                 catch (DatabaseException ess)
                 {
@@ -445,13 +445,13 @@ public sealed class MonthlyEntryForm : XtraForm
     	// delete, update and insert succeeded.
     	if(p2==0)
     	{
-            NoOpHelper.aayf(NoOpHelper.AuditAction.save, ((object)this.codeLookUp.EditValue).ToString(), StringTable.ains(1115600151), string.Empty, string.Empty, NoOpHelper.AuditSource.application, PermissionChecker.heh, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, this.auditUser);
-    		ValueConverter.awcd(100);
+            NoOpHelper.WriteAudit(NoOpHelper.AuditAction.save, ((object)this.codeLookUp.EditValue).ToString(), StringTable.ains(1115600151), string.Empty, string.Empty, NoOpHelper.AuditSource.application, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, this.auditUser);
+    		ValueConverter.SetProgress(100);
             editMode= ValueConverter.EditMode.none; 
             // editMode is set to none first, so the reload does not ask about discarding changes.
             this.LoadEntries(); 
             this.UpdatePeriodStatus(); 
-            MessageBox.Show(StringTable.ains(1114651266), AppInfo.ahln, 
+            MessageBox.Show(StringTable.ains(1114651266), AppInfo.Title, 
                     MessageBoxButtons.OK, MessageBoxIcon.Asterisk); 
         }  
         else
@@ -459,7 +459,7 @@ public sealed class MonthlyEntryForm : XtraForm
         	// On failure the mode is still reset and the grid is not reloaded. Rows that were
         	// written and rows that were not stay side by side until a refresh.
         	editMode= ValueConverter.EditMode.none;
-            ErrorReporter.qbz(StringTable.ains(1114651296), fi);
+            ErrorReporter.Show(StringTable.ains(1114651296), fi);
         }  
     } 
     /// <summary>
@@ -487,25 +487,25 @@ public sealed class MonthlyEntryForm : XtraForm
         string st = string.Empty;
         //Update DB
         st = StringTable.ains(1114998765);
-        queryRunner.aocl(st);
-        queryRunner.aocl(StringTable.ains(1114639657), codeLookUp.EditValue);
-        queryRunner.aocl(StringTable.ains(1114651744), periodStart);
+        queryRunner.SetSql(st);
+        queryRunner.AddParameter(StringTable.ains(1114639657), codeLookUp.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1114651744), periodStart);
         try
         {
-            queryRunner.aocm();
+            queryRunner.Execute();
         }
         catch (Exception)
         {
 
         }
         st = StringTable.ains(1115600172);
-        queryRunner.aocl(st);
-        queryRunner.aocl(StringTable.ains(1114639657), codeLookUp.EditValue);
-        queryRunner.aocl(StringTable.ains(1114651744), periodStart);
+        queryRunner.SetSql(st);
+        queryRunner.AddParameter(StringTable.ains(1114639657), codeLookUp.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1114651744), periodStart);
         try
         {
-            if(queryRunner.aocm()==0)
-                NoOpHelper.aayf(NoOpHelper.AuditAction.update, string.Empty, StringTable.ains(1115599507), string.Empty, string.Empty, NoOpHelper.AuditSource.application, PermissionChecker.heh, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, this.auditUser);                
+            if(queryRunner.Execute()==0)
+                NoOpHelper.WriteAudit(NoOpHelper.AuditAction.update, string.Empty, StringTable.ains(1115599507), string.Empty, string.Empty, NoOpHelper.AuditSource.application, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, this.auditUser);                
         }
         catch (Exception)
         {
@@ -523,10 +523,10 @@ public sealed class MonthlyEntryForm : XtraForm
         LookupDialog f10find = new LookupDialog();
         // The lookup list is refilled before the value is set, so a code found by the dialog is in
         // the list when assigned.
-        if (f10find.aurc() == 1)
+        if (f10find.Run() == 1)
         {
             appData.SetupLookUpFiltered(codeLookUp, StringTable.ains(1114699693));
-            codeLookUp.EditValue = f10find.hpf();
+            codeLookUp.EditValue = f10find.GetSelectedCode();
         }
     }
 
@@ -643,9 +643,9 @@ public sealed class MonthlyEntryForm : XtraForm
                 if (hjg.Equals(string.Empty) || hjg.Equals(StringTable.ains(1114641560)))
                     return;
 
-                if (queryRunner.aocl(tableName, StringTable.ains(1114684745), sth) == 1)
+                if (queryRunner.RecordExists(tableName, StringTable.ains(1114684745), sth) == 1)
                 {
-                    e.ErrorText = UiHelper.arsn;
+                    e.ErrorText = UiHelper.LocalizedText13;
                     e.Valid = false;
                 }
             }
@@ -716,24 +716,24 @@ public sealed class MonthlyEntryForm : XtraForm
 
         if (gs.Trim().Equals(string.Empty)) 
         { 
-            ((ColumnView)entryView).SetColumnError(gd, UiHelper.arsm); 
+            ((ColumnView)entryView).SetColumnError(gd, UiHelper.LocalizedText12); 
             e.Valid = false; 
         } 
 
         if (nj.ToString().Equals(string.Empty)) 
         { 
-            ((ColumnView)entryView).SetColumnError(bx, UiHelper.arso); 
+            ((ColumnView)entryView).SetColumnError(bx, UiHelper.LocalizedText14); 
             e.Valid = false; 
         } 
         if (bc.ToString().Equals(string.Empty)) 
         { 
-            ((ColumnView)entryView).SetColumnError(ert, UiHelper.arsp); 
+            ((ColumnView)entryView).SetColumnError(ert, UiHelper.LocalizedText15); 
             e.Valid = false; 
         } 
 
         if (fdf.Trim().Equals(string.Empty)) 
         { 
-            ((ColumnView)entryView).SetColumnError(ac, UiHelper.arsq); 
+            ((ColumnView)entryView).SetColumnError(ac, UiHelper.LocalizedText16); 
             e.Valid = false; 
         } 
         SetRowEditing(true);
@@ -767,9 +767,9 @@ public sealed class MonthlyEntryForm : XtraForm
     /// </summary>
     private void SaveButton_Click(object sender, EventArgs e)
     {
-        ValueConverter.awce();
+        ValueConverter.HideProgress();
         SaveEntries();
-        ValueConverter.aope();
+        ValueConverter.SetActivity();
     }
 
     private void DeleteButton_Click(object sender, EventArgs e)
@@ -806,7 +806,7 @@ public sealed class MonthlyEntryForm : XtraForm
             }
         }  
 
-        if (MessageBox.Show(string.Format(StringTable.ains(1115597010), asd), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+        if (MessageBox.Show(string.Format(StringTable.ains(1115597010), asd), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             ((ColumnView)this.entryView).DeleteRow(hgs);
         }
@@ -821,7 +821,7 @@ public sealed class MonthlyEntryForm : XtraForm
     {
         if (editMode == ValueConverter.EditMode.edit || editMode == ValueConverter.EditMode.insert)
         {
-            DialogResult answer = MessageBox.Show(string.Format(StringTable.ains(1114654661), string.Empty), AppInfo.ahln, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            DialogResult answer = MessageBox.Show(string.Format(StringTable.ains(1114654661), string.Empty), AppInfo.Title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             // Yes saves but cancels the close. The user has to close again, and a failed save
             // leaves the form open.
             if (answer == DialogResult.Yes)
@@ -840,7 +840,7 @@ public sealed class MonthlyEntryForm : XtraForm
                 editMode = ValueConverter.EditMode.none;
             }
         }
-        ValueConverter.aope(UiHelper.arsr);
+        ValueConverter.ShowStatus(UiHelper.EmptyText);
     }
 
     private void ImportButton_Click(object sender, EventArgs e)
@@ -854,7 +854,7 @@ public sealed class MonthlyEntryForm : XtraForm
 
     private void ClearButton_Click(object sender, EventArgs e)
     {
-        if (MessageBox.Show(string.Format(StringTable.ains(1115599537), this.codeLookUp.Text), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+        if (MessageBox.Show(string.Format(StringTable.ains(1115599537), this.codeLookUp.Text), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             // Only the grid is cleared. On the next save every stored row for the code and period
             // is deleted.
@@ -897,17 +897,17 @@ public sealed class MonthlyEntryForm : XtraForm
     {
         if (((Control)this.codeLookUp).Text.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.ains(1115599721), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.ains(1115599721), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         if (this.entryTable.Rows.Count <= 0)
         {
-            MessageBox.Show(StringTable.ains(1115599622), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.ains(1115599622), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         if (this.transferCode == string.Empty)
         {
-            MessageBox.Show(StringTable.ains(1115599817) + ((Control)this.codeLookUp).Text + StringTable.ains(1115416486), AppInfo.ahln,
+            MessageBox.Show(StringTable.ains(1115599817) + ((Control)this.codeLookUp).Text + StringTable.ains(1115416486), AppInfo.Title,
                 MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
@@ -917,7 +917,7 @@ public sealed class MonthlyEntryForm : XtraForm
         string pwd = journalWriter.FindIitValue(this.transferCode);
         // The confirm text shows the target code joined to the value from avwf.
         pwd = this.transferCode + StringTable.ains(1114680792) + pwd;
-        if (MessageBox.Show(string.Format(StringTable.ains(1115599760) + ((Control)this.codeLookUp).Text + StringTable.ains(1115599783) + pwd + StringTable.ains(1115598955)), AppInfo.ahln,
+        if (MessageBox.Show(string.Format(StringTable.ains(1115599760) + ((Control)this.codeLookUp).Text + StringTable.ains(1115599783) + pwd + StringTable.ains(1115598955)), AppInfo.Title,
             MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
             return;
         //transfer
@@ -931,7 +931,7 @@ public sealed class MonthlyEntryForm : XtraForm
                 dr[StringTable.ains(1114651939)] = StringTable.ains(1114642200);
             }
         }
-        MessageBox.Show(StringTable.ains(1115598949), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        MessageBox.Show(StringTable.ains(1115598949), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }
     protected override void Dispose(bool disposing)
     {

@@ -79,7 +79,7 @@ public sealed class MonthlyReportForm4 : DevExpress.XtraEditors.XtraForm
 
 		// This is the starting value only. SetMonth and LoadMonthlyData replace it with the range
 		// start from the settings cache.
-		saleDateFrom = new DateTime(AppSettings.aoht, AppSettings.aohu, 1);
+		saleDateFrom = new DateTime(AppSettings.CumulativeYear, AppSettings.CumulativeMonth, 1);
 
 		summaryReportName = "ngapi";
 		detailReportName = "ngapid";
@@ -149,17 +149,17 @@ public sealed class MonthlyReportForm4 : DevExpress.XtraEditors.XtraForm
 			AppSettingsCache.GetMonthRange(timeFrom, out rangeStart, out rangeEnd);
 			saleDateFrom = rangeStart;
 
-			this.queryRunner.aocl("select * from trans where ch !='Y'");
+			this.queryRunner.SetSql("select * from trans where ch !='Y'");
 
-			queryRunner.aocl("and tgljual >= :TglJual1", saleDateFrom);
-			queryRunner.aocl("and tgljual <= :TglJual2", saleDateTo);
-			queryRunner.aocl("and jam >= :Jam1", timeFrom);
-			queryRunner.aocl("and jam <= :Jam2", timeTo);
+			queryRunner.AddParameter("and tgljual >= :TglJual1", saleDateFrom);
+			queryRunner.AddParameter("and tgljual <= :TglJual2", saleDateTo);
+			queryRunner.AddParameter("and jam >= :Jam1", timeFrom);
+			queryRunner.AddParameter("and jam <= :Jam2", timeTo);
 
 			DataTable dt = null;
 			// A positive result from this call stops the whole load. Months already read are
 			// dropped and no tables are added to reportData.
-			if (queryRunner.aocl("and type not in ('QUOT') order by transnmbr", ref dt, true) > 0) { return; }
+			if (queryRunner.Query("and type not in ('QUOT') order by transnmbr", ref dt, true) > 0) { return; }
 
 			decimal xnet, xpajak, xcash;
 			xnet = xpajak = xcash = 0;
@@ -167,11 +167,11 @@ public sealed class MonthlyReportForm4 : DevExpress.XtraEditors.XtraForm
 			string categoriIN = string.Empty;
 			foreach (DataRow row in dt.Rows)
 			{
-				string vType = ValueConverter.awcr(row["type"]);
+				string vType = ValueConverter.ToText(row["type"]);
 
-				xnet = ValueConverter.awct(row["total"]);
-				xpajak = ValueConverter.awct(row["tax"]);
-				ValueConverter.awcr(row["kodekategori"]);
+				xnet = ValueConverter.ToDecimal(row["total"]);
+				xpajak = ValueConverter.ToDecimal(row["tax"]);
+				ValueConverter.ToText(row["kodekategori"]);
 
 				if (vType.Equals("RET"))
 				{
@@ -185,20 +185,20 @@ public sealed class MonthlyReportForm4 : DevExpress.XtraEditors.XtraForm
 				}
 
 				DataRow r1 = reportTable.NewRow();
-				r1["bulan"] = ValueConverter.aope(mbln);
-				r1["kodekategori"] = ValueConverter.awcr(row["kodekategori"]);
-				r1["kategori"] = ValueConverter.awcr(row["kategori"]);
+				r1["bulan"] = ValueConverter.MonthName(mbln);
+				r1["kodekategori"] = ValueConverter.ToText(row["kodekategori"]);
+				r1["kategori"] = ValueConverter.ToText(row["kategori"]);
 				r1["netincomeperkategori"] = xcash;
 				reportTable.Rows.Add(r1);
 
-				string sCategoriid = ValueConverter.awcr(row["kategori"]);
+				string sCategoriid = ValueConverter.ToText(row["kategori"]);
 				// Each row adds "kategori::amount|", for example "Food::1,234.50|". An empty month
 				// leaves an empty string.
 				categoriIN = categoriIN + sCategoriid + "::" + string.Format("{0:#,##0.00}", xcash) + "|";
 			}
 
 			DataRow drtotal = categoryTable.NewRow();
-			drtotal["bln"] = ValueConverter.aope(mbln);
+			drtotal["bln"] = ValueConverter.MonthName(mbln);
 			drtotal["categoriid"] = categoriIN;
 
 			categoryTable.Rows.Add(drtotal);
@@ -319,7 +319,7 @@ public sealed class MonthlyReportForm4 : DevExpress.XtraEditors.XtraForm
 		}
            
 		// The wait message is shown before the long monthly load starts.
-		permissionChecker.hel("Tunggu Sebentar..!", PermissionChecker.AccessLevel.ins, false);
+		permissionChecker.HasAccess("Tunggu Sebentar..!", PermissionChecker.AccessLevel.ins, false);
 		LoadMonthlyData();
 		LoadParameters();
 

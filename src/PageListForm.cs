@@ -162,26 +162,26 @@ public sealed partial class PageListForm : XtraForm
         for (int i = 0; i < recordIds.Length; i++)
         {
             RecordWriter3 writer = new RecordWriter3();
-            writer.ojc(RecordWriter3.BatchAction.Update, tableName);
+            writer.Begin(RecordWriter3.BatchAction.Update, tableName);
             if (e.Item.Hint == StringTable.ains(1114680445))
             {
-                writer.ojd(StringTable.ains(1114700156), (object)true);
+                writer.SetValue(StringTable.ains(1114700156), (object)true);
             }
             else if (e.Item.Hint == StringTable.ains(1114674242))
             {
-                writer.ojd(StringTable.ains(1114700156), (object)false);
+                writer.SetValue(StringTable.ains(1114700156), (object)false);
             }
-            writer.ojc(StringTable.ains(1114684745), StringTable.ains(1114673589), (object)recordIds[i], string.Empty);
-            writer.ojf();
+            writer.AddWhere(StringTable.ains(1114684745), StringTable.ains(1114673589), (object)recordIds[i], string.Empty);
+            writer.EndCommand();
 
-            int result = writer.ojc(out error);
+            int result = writer.Execute(out error);
             if (result == 0)
             {
                 RefreshGrid();
             }
             else
             {
-                MessageBox.Show(error, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(error, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
     }
@@ -257,17 +257,17 @@ public sealed partial class PageListForm : XtraForm
             typeCaption = StringTable.ains(1114644855);
         }
 
-        ValueConverter.aopc(myGridView_user, StringTable.ains(1114686184), StringTable.ains(1114684745), StringTable.ains(1114684745), 120, false, string.Empty, true, 0);
-        ValueConverter.aopc(myGridView_user, StringTable.ains(1114686090), StringTable.ains(1114679850), StringTable.ains(1114679850), 120, false, StringTable.ains(1114675090), true, 1);
-        ValueConverter.aopc(myGridView_user, typeCaption, StringTable.ains(1114644793), StringTable.ains(1114644793), 150, false, string.Empty, true, 1);
-        ValueConverter.aopc(myGridView_user, StringTable.ains(1114686122), StringTable.ains(1114680024), StringTable.ains(1114680024), 200, false, string.Empty, true, 1);
-        ValueConverter.aopc(myGridView_user, StringTable.ains(1114689368), StringTable.ains(1114681173), StringTable.ains(1114681173), 70, false, string.Empty, true, 1);
-        ValueConverter.aopc(myGridView_user, StringTable.ains(1114698715), StringTable.ains(1114698715), StringTable.ains(1114698715), 100, false, StringTable.ains(1114674954) + AppSettings.aohd.ToString(), true, 1);
-        ValueConverter.aopc(myGridView_user, StringTable.ains(1114700271), StringTable.ains(1114700191), StringTable.ains(1114700191), 80, false, string.Empty, true, 1);
-        ValueConverter.aopc(myGridView_user, StringTable.ains(1114700171), StringTable.ains(1114700219), StringTable.ains(1114700219), 80, false, string.Empty, true, 1);
-        ValueConverter.aopc(myGridView_user, StringTable.ains(1114700215), StringTable.ains(1114698643), StringTable.ains(1114698643), 80, false, string.Empty, true, 1);
-        ValueConverter.aopc(myGridView_user, StringTable.ains(1114637915), StringTable.ains(1114637910), StringTable.ains(1114637910), 80, false, string.Empty, true, 1);
-        ValueConverter.aopc(myGridView_user, StringTable.ains(1114637888), StringTable.ains(1114687429), StringTable.ains(1114687429), 80, false, string.Empty, false, -1);
+        ValueConverter.AddGridColumn(myGridView_user, StringTable.ains(1114686184), StringTable.ains(1114684745), StringTable.ains(1114684745), 120, false, string.Empty, true, 0);
+        ValueConverter.AddGridColumn(myGridView_user, StringTable.ains(1114686090), StringTable.ains(1114679850), StringTable.ains(1114679850), 120, false, StringTable.ains(1114675090), true, 1);
+        ValueConverter.AddGridColumn(myGridView_user, typeCaption, StringTable.ains(1114644793), StringTable.ains(1114644793), 150, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(myGridView_user, StringTable.ains(1114686122), StringTable.ains(1114680024), StringTable.ains(1114680024), 200, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(myGridView_user, StringTable.ains(1114689368), StringTable.ains(1114681173), StringTable.ains(1114681173), 70, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(myGridView_user, StringTable.ains(1114698715), StringTable.ains(1114698715), StringTable.ains(1114698715), 100, false, StringTable.ains(1114674954) + AppSettings.aohd.ToString(), true, 1);
+        ValueConverter.AddGridColumn(myGridView_user, StringTable.ains(1114700271), StringTable.ains(1114700191), StringTable.ains(1114700191), 80, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(myGridView_user, StringTable.ains(1114700171), StringTable.ains(1114700219), StringTable.ains(1114700219), 80, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(myGridView_user, StringTable.ains(1114700215), StringTable.ains(1114698643), StringTable.ains(1114698643), 80, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(myGridView_user, StringTable.ains(1114637915), StringTable.ains(1114637910), StringTable.ains(1114637910), 80, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(myGridView_user, StringTable.ains(1114637888), StringTable.ains(1114687429), StringTable.ains(1114687429), 80, false, string.Empty, false, -1);
 
         comboBoxEdit_search_colume.Properties.Items.Add(StringTable.ains(1114686184));
         comboBoxEdit_search_colume.Properties.Items.Add(StringTable.ains(1114686090));
@@ -387,9 +387,9 @@ public sealed partial class PageListForm : XtraForm
         // Users who pass this view check get an extra clause tying results to AppSettings.aogx. It
         // is appended to both the page and the count query, so the two always filter the same
         // rows.
-        if (permissionChecker.hel(StringTable.ains(1114648262), PermissionChecker.AccessLevel.View, false))
+        if (permissionChecker.HasAccess(StringTable.ains(1114648262), PermissionChecker.AccessLevel.View, false))
         {
-            condition = condition + StringTable.ains(1114648302) + AppSettings.aogx + StringTable.ains(1114638199);
+            condition = condition + StringTable.ains(1114648302) + AppSettings.OfficeCode + StringTable.ains(1114638199);
         }
         pageSql += condition;
         countSql += condition;
@@ -410,25 +410,25 @@ public sealed partial class PageListForm : XtraForm
         pageSql += condition;
         countSql += condition;
 
-        countQuery.aocl(countSql);
+        countQuery.SetSql(countSql);
         // The search text is wrapped with the same string on both sides and bound under two names,
         // so both text clauses see the same pattern. The page query below repeats exactly these
         // bindings.
-        countQuery.aocl(StringTable.ains(1114698231), (object)(StringTable.ains(1114637616) + textEdit_search_content.Text + StringTable.ains(1114637616)));
-        countQuery.aocl(StringTable.ains(1114637608), (object)(StringTable.ains(1114637616) + textEdit_search_content.Text + StringTable.ains(1114637616)));
-        countQuery.aocl(StringTable.ains(1114687450), dt_end.EditValue);
-        countQuery.aocl(StringTable.ains(1114683844), (object)searchEnd);
+        countQuery.AddParameter(StringTable.ains(1114698231), (object)(StringTable.ains(1114637616) + textEdit_search_content.Text + StringTable.ains(1114637616)));
+        countQuery.AddParameter(StringTable.ains(1114637608), (object)(StringTable.ains(1114637616) + textEdit_search_content.Text + StringTable.ains(1114637616)));
+        countQuery.AddParameter(StringTable.ains(1114687450), dt_end.EditValue);
+        countQuery.AddParameter(StringTable.ains(1114683844), (object)searchEnd);
         // The since parameter is bound only for a positive day count. The clause itself was
         // appended whenever the item was non-empty, so the two steps must stay in step.
         if (days > 0)
         {
-            countQuery.aocl(StringTable.ains(1114637767), (object)since);
+            countQuery.AddParameter(StringTable.ains(1114637767), (object)since);
         }
 
         table = null;
         // A positive return means the query failed. The method then stops, leaving the grid and
         // pager labels as they were.
-        if (countQuery.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+        if (countQuery.Query(StringTable.ains(1114678444), ref table, true) > 0)
         {
             return;
         }
@@ -512,18 +512,18 @@ public sealed partial class PageListForm : XtraForm
         // page gives an offset of 40.
         pageSql = pageSql + StringTable.ains(1114636831) + AppSettings.aogw.ToString() + StringTable.ains(1114636812) + (pageIndex * AppSettings.aogw).ToString() + StringTable.ains(1114674021);
 
-        pageQuery.aocl(pageSql);
-        pageQuery.aocl(StringTable.ains(1114698231), (object)(StringTable.ains(1114637616) + textEdit_search_content.Text + StringTable.ains(1114637616)));
-        pageQuery.aocl(StringTable.ains(1114637608), (object)(StringTable.ains(1114637616) + textEdit_search_content.Text + StringTable.ains(1114637616)));
-        pageQuery.aocl(StringTable.ains(1114687450), dt_end.EditValue);
-        pageQuery.aocl(StringTable.ains(1114683844), (object)searchEnd);
+        pageQuery.SetSql(pageSql);
+        pageQuery.AddParameter(StringTable.ains(1114698231), (object)(StringTable.ains(1114637616) + textEdit_search_content.Text + StringTable.ains(1114637616)));
+        pageQuery.AddParameter(StringTable.ains(1114637608), (object)(StringTable.ains(1114637616) + textEdit_search_content.Text + StringTable.ains(1114637616)));
+        pageQuery.AddParameter(StringTable.ains(1114687450), dt_end.EditValue);
+        pageQuery.AddParameter(StringTable.ains(1114683844), (object)searchEnd);
         if (days > 0)
         {
-            pageQuery.aocl(StringTable.ains(1114637767), (object)since);
+            pageQuery.AddParameter(StringTable.ains(1114637767), (object)since);
         }
 
         table = null;
-        if (pageQuery.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+        if (pageQuery.Query(StringTable.ains(1114678444), ref table, true) > 0)
         {
             return;
         }
@@ -535,7 +535,7 @@ public sealed partial class PageListForm : XtraForm
         string transType = string.Empty;
         foreach (DataRow row in table.Rows)
         {
-            transType = ValueConverter.awcr(row[StringTable.ains(1114687429)]);
+            transType = ValueConverter.ToText(row[StringTable.ains(1114687429)]);
             if (transType.Equals(DocumentTypes.afzj) || transType.Equals(DocumentTypes.afzl) || transType.Equals(DocumentTypes.afzn))
             {
                 row[StringTable.ains(1114637910)] = StringTable.ains(1114699976);
@@ -626,14 +626,14 @@ public sealed partial class PageListForm : XtraForm
         if (menuPath.Equals(ActionKeys.amko))
         {
             string note;
-            if (!permissionChecker.hel(StringTable.ains(1114645592), PermissionChecker.AccessLevel.Add, true, out note))
+            if (!permissionChecker.CheckPermission(StringTable.ains(1114645592), PermissionChecker.AccessLevel.Add, true, out note))
             {
                 return;
             }
             LedgerEntryForm form = new LedgerEntryForm(DocumentTypes.afzi);
             form.AuthorizationNote = note;
             // When this call returns true the form is not shown.
-            if (ValueConverter.aopc(form, MdiParent, false, true))
+            if (ValueConverter.IsFormOpen(form, MdiParent, false, true))
             {
                 return;
             }
@@ -644,13 +644,13 @@ public sealed partial class PageListForm : XtraForm
         if (menuPath.Equals(ActionKeys.amkp))
         {
             string note;
-            if (!permissionChecker.hel(StringTable.ains(1114645576), PermissionChecker.AccessLevel.Add, true, out note))
+            if (!permissionChecker.CheckPermission(StringTable.ains(1114645576), PermissionChecker.AccessLevel.Add, true, out note))
             {
                 return;
             }
             LedgerEntryForm form = new LedgerEntryForm(DocumentTypes.afzk);
             form.AuthorizationNote = note;
-            if (ValueConverter.aopc(form, MdiParent, false, true))
+            if (ValueConverter.IsFormOpen(form, MdiParent, false, true))
             {
                 return;
             }
@@ -661,13 +661,13 @@ public sealed partial class PageListForm : XtraForm
         if (menuPath.Equals(ActionKeys.amkq))
         {
             string note;
-            if (!permissionChecker.hel(StringTable.ains(1114648420), PermissionChecker.AccessLevel.Add, true, out note))
+            if (!permissionChecker.CheckPermission(StringTable.ains(1114648420), PermissionChecker.AccessLevel.Add, true, out note))
             {
                 return;
             }
             LedgerEntryForm4 form = new LedgerEntryForm4(DocumentTypes.afzm);
             form.currentReference = note;
-            if (ValueConverter.aopc(form, MdiParent, false, true))
+            if (ValueConverter.IsFormOpen(form, MdiParent, false, true))
             {
                 return;
             }
@@ -695,20 +695,20 @@ public sealed partial class PageListForm : XtraForm
         }
         catch (Exception)
         {
-            MessageBox.Show(StringTable.ains(1114685906), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.ains(1114685906), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
         string note = string.Empty;
         if (menuPath.Equals(ActionKeys.amko))
         {
-            if (!AppSettings.aomy && !permissionChecker.hel(StringTable.ains(1114645592), PermissionChecker.AccessLevel.Edit, true, out note))
+            if (!AppSettings.aomy && !permissionChecker.CheckPermission(StringTable.ains(1114645592), PermissionChecker.AccessLevel.Edit, true, out note))
             {
                 return;
             }
             LedgerEntryForm form = new LedgerEntryForm(recordId, recordType);
             form.AuthorizationNote = note;
-            if (ValueConverter.aopc(form, MdiParent, false, true, recordId))
+            if (ValueConverter.IsFormOpen(form, MdiParent, false, true, recordId))
             {
                 return;
             }
@@ -718,13 +718,13 @@ public sealed partial class PageListForm : XtraForm
         }
         if (menuPath.Equals(ActionKeys.amkp))
         {
-            if (!AppSettings.aomy && !permissionChecker.hel(StringTable.ains(1114645576), PermissionChecker.AccessLevel.Edit, true, out note))
+            if (!AppSettings.aomy && !permissionChecker.CheckPermission(StringTable.ains(1114645576), PermissionChecker.AccessLevel.Edit, true, out note))
             {
                 return;
             }
             LedgerEntryForm form = new LedgerEntryForm(recordId, recordType);
             form.AuthorizationNote = note;
-            if (ValueConverter.aopc(form, MdiParent, false, true, recordId))
+            if (ValueConverter.IsFormOpen(form, MdiParent, false, true, recordId))
             {
                 return;
             }
@@ -734,13 +734,13 @@ public sealed partial class PageListForm : XtraForm
         }
         if (menuPath.Equals(ActionKeys.amkq))
         {
-            if (!AppSettings.aomy && !permissionChecker.hel(StringTable.ains(1114648420), PermissionChecker.AccessLevel.Edit, true, out note))
+            if (!AppSettings.aomy && !permissionChecker.CheckPermission(StringTable.ains(1114648420), PermissionChecker.AccessLevel.Edit, true, out note))
             {
                 return;
             }
             LedgerEntryForm4 form = new LedgerEntryForm4(recordId, recordType);
             form.currentReference = note;
-            if (ValueConverter.aopc(form, MdiParent, false, true, recordId))
+            if (ValueConverter.IsFormOpen(form, MdiParent, false, true, recordId))
             {
                 return;
             }
@@ -758,19 +758,19 @@ public sealed partial class PageListForm : XtraForm
         string note = string.Empty;
         if (menuPath.Equals(ActionKeys.amko))
         {
-            if (!permissionChecker.hel(StringTable.ains(1114645592), PermissionChecker.AccessLevel.Delete, true, out note))
+            if (!permissionChecker.CheckPermission(StringTable.ains(1114645592), PermissionChecker.AccessLevel.Delete, true, out note))
             {
                 return;
             }
         }
         else if (menuPath.Equals(ActionKeys.amkp))
         {
-            if (!permissionChecker.hel(StringTable.ains(1114645576), PermissionChecker.AccessLevel.Delete, true, out note))
+            if (!permissionChecker.CheckPermission(StringTable.ains(1114645576), PermissionChecker.AccessLevel.Delete, true, out note))
             {
                 return;
             }
         }
-        else if (menuPath.Equals(ActionKeys.amkq) && !permissionChecker.hel(StringTable.ains(1114648420), PermissionChecker.AccessLevel.Delete, true, out note))
+        else if (menuPath.Equals(ActionKeys.amkq) && !permissionChecker.CheckPermission(StringTable.ains(1114648420), PermissionChecker.AccessLevel.Delete, true, out note))
         {
             return;
         }
@@ -786,11 +786,11 @@ public sealed partial class PageListForm : XtraForm
         }
         catch (Exception)
         {
-            MessageBox.Show(StringTable.ains(1114685906), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.ains(1114685906), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
-        if (MessageBox.Show(string.Format(StringTable.ains(1114636859), recordId), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+        if (MessageBox.Show(string.Format(StringTable.ains(1114636859), recordId), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
         {
             return;
         }
@@ -800,13 +800,13 @@ public sealed partial class PageListForm : XtraForm
         // The journal entry is queued first in the same writer. The detail rows are then deleted
         // before the main row, and the whole set runs as one batch.
         journalWriter.ajzj(recordId, ref writer);
-        writer.ojc(RecordWriter3.BatchAction.Delete, detailTableName);
-        writer.ojc(StringTable.ains(1114684745), StringTable.ains(1114673589), (object)recordId, string.Empty);
-        writer.ojf();
-        writer.ojc(RecordWriter3.BatchAction.Delete, tableName);
-        writer.ojc(StringTable.ains(1114684745), StringTable.ains(1114673589), (object)recordId, string.Empty);
-        writer.ojf();
-        int result = writer.ojc(out error);
+        writer.Begin(RecordWriter3.BatchAction.Delete, detailTableName);
+        writer.AddWhere(StringTable.ains(1114684745), StringTable.ains(1114673589), (object)recordId, string.Empty);
+        writer.EndCommand();
+        writer.Begin(RecordWriter3.BatchAction.Delete, tableName);
+        writer.AddWhere(StringTable.ains(1114684745), StringTable.ains(1114673589), (object)recordId, string.Empty);
+        writer.EndCommand();
+        int result = writer.Execute(out error);
 
         // The audit entry is written only when the batch returns 0. On failure, the error text
         // from the writer is shown instead.
@@ -829,11 +829,11 @@ public sealed partial class PageListForm : XtraForm
                 logTitle = StringTable.ains(1114648343);
                 logModule = StringTable.ains(1114648368);
             }
-            NoOpHelper.aayf(NoOpHelper.AuditAction3.Delete, logModule, logTitle, string.Empty, recordId, recordNo, NoOpHelper.AuditSource.Form, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, note);
+            NoOpHelper.WriteAudit(NoOpHelper.AuditAction3.Delete, logModule, logTitle, string.Empty, recordId, recordNo, NoOpHelper.AuditSource.Form, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, note);
             RefreshGrid();
             return;
         }
-        MessageBox.Show(string.Format(StringTable.ains(1114689102), error), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        MessageBox.Show(string.Format(StringTable.ains(1114689102), error), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }
 
     private void O_checkButton_ok_checkedChanged(object sender, EventArgs e)
@@ -872,7 +872,7 @@ public sealed partial class PageListForm : XtraForm
     {
         if (e.Control)
         {
-            ValueConverter.aopc(e.KeyCode, comboBoxEdit_transTime, tool_btn_view);
+            ValueConverter.HandleShortcut(e.KeyCode, comboBoxEdit_transTime, tool_btn_view);
         }
     }
 
@@ -880,17 +880,17 @@ public sealed partial class PageListForm : XtraForm
     {
         // Single selection while the grid has focus; RefreshGrid restores multi-select.
         myGridView_user.OptionsSelection.MultiSelect = false;
-        ValueConverter.aope(UiHelper.artk);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText35);
     }
 
     private void OnEnter_InputSearch(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artk);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText35);
     }
 
     private void OnEnter_ConditionSearch(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artk);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText35);
     }
 
     /// <summary>
@@ -947,7 +947,7 @@ public sealed partial class PageListForm : XtraForm
 
     private void PageListForm_FormClosing(object sender, FormClosingEventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void OnGridViewPopupMenu(object sender, PopupMenuShowingEventArgs e)

@@ -153,9 +153,9 @@ public sealed class PageSelectionForm : DevExpress.XtraEditors.XtraForm
         {
             foreach (System.Data.DataRow row in this.selectedTable.Rows)
             {
-                if (this.documentNumber.Equals(ValueConverter.awcr(row[StringTable.ains(1114679833)])))
+                if (this.documentNumber.Equals(ValueConverter.ToText(row[StringTable.ains(1114679833)])))
                 {
-                    this.selectedListBox.Items.Add(ValueConverter.awcr(row[StringTable.ains(1115342924)]));
+                    this.selectedListBox.Items.Add(ValueConverter.ToText(row[StringTable.ains(1115342924)]));
                 }
             }
         }
@@ -163,25 +163,25 @@ public sealed class PageSelectionForm : DevExpress.XtraEditors.XtraForm
         {
             foreach (System.Data.DataRow row in this.selectedTable.Rows)
             {
-                if (this.referenceNumber.Equals(ValueConverter.awcr(row[StringTable.ains(1115393228)])))
+                if (this.referenceNumber.Equals(ValueConverter.ToText(row[StringTable.ains(1115393228)])))
                 {
-                    this.selectedListBox.Items.Add(ValueConverter.awcr(row[StringTable.ains(1115342924)]));
+                    this.selectedListBox.Items.Add(ValueConverter.ToText(row[StringTable.ains(1115342924)]));
                 }
             }
         }
         foreach (System.Data.DataRow row in this.availableTable.Rows)
         {
-            string entry = ValueConverter.awcr(row[StringTable.ains(1115342924)]);
+            string entry = ValueConverter.ToText(row[StringTable.ains(1115342924)]);
             // The filter document number stays empty here, so only the item-code branch below
             // applies unless it is set.
             if (!this.filterDocumentNumber.Equals(string.Empty))
             {
-                if (this.itemCodeLabel.Text.Equals(ValueConverter.awcr(row[StringTable.ains(1114663675)])) && this.filterDocumentNumber.Equals(ValueConverter.awcr(row[StringTable.ains(1114679833)])))
+                if (this.itemCodeLabel.Text.Equals(ValueConverter.ToText(row[StringTable.ains(1114663675)])) && this.filterDocumentNumber.Equals(ValueConverter.ToText(row[StringTable.ains(1114679833)])))
                 {
-                    this.availableListBox.Items.Add(ValueConverter.awcr(row[StringTable.ains(1115342924)]));
+                    this.availableListBox.Items.Add(ValueConverter.ToText(row[StringTable.ains(1115342924)]));
                 }
             }
-            else if (this.itemCodeLabel.Text.Equals(ValueConverter.awcr(row[StringTable.ains(1114663675)])))
+            else if (this.itemCodeLabel.Text.Equals(ValueConverter.ToText(row[StringTable.ains(1114663675)])))
             {
                 this.availableListBox.Items.Add(entry);
             }
@@ -207,7 +207,7 @@ public sealed class PageSelectionForm : DevExpress.XtraEditors.XtraForm
         }
         if (entry.Equals(string.Empty))
         {
-            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115602733), new object[0]), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115602733), new object[0]), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             this.availableListBox.Focus();
             return;
         }
@@ -215,13 +215,13 @@ public sealed class PageSelectionForm : DevExpress.XtraEditors.XtraForm
         // this item.
         if (ValueConverter.aopc(this.selectedListBox, entry))
         {
-            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115602903), new object[0]), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115602903), new object[0]), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             this.availableListBox.Focus();
             return;
         }
         if (ValueConverter.awco(this.selectedTable, StringTable.ains(1115342924), StringTable.ains(1114663675), entry, this.itemCodeLabel.Text))
         {
-            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115602857), new object[0]), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115602857), new object[0]), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             this.availableListBox.Focus();
             return;
         }
@@ -229,7 +229,7 @@ public sealed class PageSelectionForm : DevExpress.XtraEditors.XtraForm
         // If the quantity is zero or negative, nothing can be added.
         if (this.maxCount <= (decimal)this.selectedListBox.Items.Count)
         {
-            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115601989), new object[0]), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115601989), new object[0]), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             this.okButton.Focus();
             return;
         }
@@ -272,14 +272,14 @@ public sealed class PageSelectionForm : DevExpress.XtraEditors.XtraForm
             {
                 foreach (System.Data.DataRow row in this.availableTable.Rows)
                 {
-                    if (row.RowState != System.Data.DataRowState.Deleted && this.itemCodeLabel.Text.Equals(ValueConverter.awcr(row[StringTable.ains(1114663675)])) && this.selectedListBox.Items[index].ToString().Equals(ValueConverter.awcr(row[StringTable.ains(1115342924)])))
+                    if (row.RowState != System.Data.DataRowState.Deleted && this.itemCodeLabel.Text.Equals(ValueConverter.ToText(row[StringTable.ains(1114663675)])) && this.selectedListBox.Items[index].ToString().Equals(ValueConverter.ToText(row[StringTable.ains(1115342924)])))
                     {
                         // When several available rows match the entry and item, the last match
                         // wins; if none match, the values from the previous entry in this loop
                         // carry over.
-                        amount = ValueConverter.awct(row[StringTable.ains(1114663786)]);
-                        secondValue = ValueConverter.awcr(row[StringTable.ains(1114679816)]);
-                        thirdValue = ValueConverter.awcr(row[StringTable.ains(1115466765)]);
+                        amount = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]);
+                        secondValue = ValueConverter.ToText(row[StringTable.ains(1114679816)]);
+                        thirdValue = ValueConverter.ToText(row[StringTable.ains(1115466765)]);
                     }
                 }
                 newRow = this.selectedTable.NewRow();
@@ -450,11 +450,11 @@ public sealed class PageSelectionForm : DevExpress.XtraEditors.XtraForm
             return;
         }
         entry = this.selectedListBox.SelectedItem.ToString();
-        if (System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115601414), entry), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
+        if (System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115601414), entry), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
         {
             if (entry.Equals(string.Empty))
             {
-                System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115601151), new object[0]), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115601151), new object[0]), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                 this.selectedListBox.Focus();
                 return;
             }
@@ -462,13 +462,13 @@ public sealed class PageSelectionForm : DevExpress.XtraEditors.XtraForm
             // the table, as available.
             if (ValueConverter.aopc(this.availableListBox, entry))
             {
-                System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115602903), new object[0]), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115602903), new object[0]), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                 this.selectedListBox.Focus();
                 return;
             }
             if (ValueConverter.awco(this.availableTable, StringTable.ains(1115342924), StringTable.ains(1114663675), entry, this.itemCodeLabel.Text))
             {
-                System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115602857), new object[0]), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115602857), new object[0]), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                 this.selectedListBox.Focus();
                 return;
             }
@@ -531,7 +531,7 @@ public sealed class PageSelectionForm : DevExpress.XtraEditors.XtraForm
         // for the next scan.
         if (!ValueConverter.aopc(this.availableListBox, searchText))
         {
-            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115601126), new object[0]), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115601126), new object[0]), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             this.searchTextEdit.EditValue = string.Empty;
             this.searchTextEdit.Focus();
             return;
@@ -624,7 +624,7 @@ public sealed class PageSelectionForm : DevExpress.XtraEditors.XtraForm
         {
             foreach (System.Data.DataRow row in this.removedTable.Rows)
             {
-                if (this.itemCodeLabel.Text.Equals(ValueConverter.awcr(row[StringTable.ains(1114663675)])))
+                if (this.itemCodeLabel.Text.Equals(ValueConverter.ToText(row[StringTable.ains(1114663675)])))
                 {
                     this.availableTable.Rows.Add(row.ItemArray);
                 }

@@ -64,10 +64,10 @@ public sealed partial class PatchForm : DevExpress.XtraEditors.XtraForm
 
         LoadCompanyName();
 
-        _edtDatabaseName.EditValue = AppSettings.aoiq;
-        _edtDatasourceName.EditValue = AppSettings.aoip;
+        _edtDatabaseName.EditValue = AppSettings.DatabaseHost;
+        _edtDatasourceName.EditValue = AppSettings.DatabaseName;
 
-        _cboDestinationFolder.EditValue = AppSettings.aoip;
+        _cboDestinationFolder.EditValue = AppSettings.DatabaseName;
 
         _prgProcess.Properties.Stopped = true;
         _btnRestore.Visible = false;
@@ -98,7 +98,7 @@ public sealed partial class PatchForm : DevExpress.XtraEditors.XtraForm
         _script = string.Empty;
         // The connection uses the selected combo entry as its first argument, so it reflects
         // whatever the user picked before the worker started.
-        _connection = new DatabaseConnection(_cboDestinationFolder.EditValue.ToString(), AppSettings.aoio, AppSettings.aoin, AppSettings.aoiq, AppSettings.aoim);
+        _connection = new DatabaseConnection(_cboDestinationFolder.EditValue.ToString(), AppSettings.DatabaseUser, AppSettings.DatabasePassword, AppSettings.DatabaseHost, AppSettings.DatabasePort);
         if (_connection.Open3(true) != 0)
         {
             _restoreMessage = StringTable.ains(1114899907);
@@ -129,11 +129,11 @@ public sealed partial class PatchForm : DevExpress.XtraEditors.XtraForm
 
         // Check for any user is using current database
         _dt = null;
-        _runner.aocl("select * from icsys.uvwsysmonsql where applicationname = (select current_database())");
+        _runner.SetSql("select * from icsys.uvwsysmonsql where applicationname = (select current_database())");
         _dt = null;
         // Any returned row counts as a running session and cancels the operation. When nothing is
         // returned, _dt is expected to be filled for the loop below.
-        if (_runner.aocl(StringTable.ains(1114899051), ref _dt, true) > 0)
+        if (_runner.Query(StringTable.ains(1114899051), ref _dt, true) > 0)
         {
             _restoreMessage = "Có một phiên làm việc đang chạy." + Environment.NewLine +
                               "Phục hồi cơ sở dữ liệu bị hủy bỏ.";
@@ -154,14 +154,14 @@ public sealed partial class PatchForm : DevExpress.XtraEditors.XtraForm
         {
             // Each row adds "<name>.db;" to one batch script. For example, rows a and b give
             // "a.db;b.db;".
-            _script = _script + ValueConverter.awcr(_row["txtdatabasename"]) + ".db;";
+            _script = _script + ValueConverter.ToText(_row["txtdatabasename"]) + ".db;";
         }
 
-        _runner.aocl(_script);
+        _runner.SetSql(_script);
         try
         {
             // If executing the batch throws, the dump tool is never started.
-            _runner.aocm();
+            _runner.Execute();
         }
         catch (Exception)
         {
@@ -183,19 +183,19 @@ public sealed partial class PatchForm : DevExpress.XtraEditors.XtraForm
 
         // The variable is set only for the duration of the tool run and is reset to empty
         // afterwards, so later child processes of this application will not see the value.
-        Environment.SetEnvironmentVariable("KeepDbNameAlive", AppSettings.aoin);
+        Environment.SetEnvironmentVariable("KeepDbNameAlive", AppSettings.DatabasePassword);
 
         _toolPath = Application.StartupPath + StringTable.ains(1114661381);
         _workPath = Application.StartupPath + StringTable.ains(1114827595);
         // Embedded double quotes are removed from the user-supplied paths before they are placed
         // into the argument string.
         _arguments = StringTable.ains(1114661584) + _edtDatabaseName.Text.Trim()
-                   + StringTable.ains(1114661582) + AppSettings.aoim.ToString()
-                   + StringTable.ains(1114661629) + AppSettings.aoio
-                   + StringTable.ains(1114899169) + AppSettings.aogl + _cboDestinationFolder.Text.Trim().Replace("\"", string.Empty)
+                   + StringTable.ains(1114661582) + AppSettings.DatabasePort.ToString()
+                   + StringTable.ains(1114661629) + AppSettings.DatabaseUser
+                   + StringTable.ains(1114899169) + AppSettings.DatabasePrefix + _cboDestinationFolder.Text.Trim().Replace("\"", string.Empty)
                    + StringTable.ains(1114827543) + _edtDestinationPath.Text.Trim().Replace("\"", string.Empty)
                    + StringTable.ains(1114827579);
-        ValueConverter.aopc(_toolPath, _workPath, _arguments, ref _logPath, ref _output);
+        ValueConverter.ExecuteProcess(_toolPath, _workPath, _arguments, ref _logPath, ref _output);
         // The tool output is kept so the completion handler and the log button can show it later.
         this.g_strBackupMessage = _output;
 
@@ -213,7 +213,7 @@ public sealed partial class PatchForm : DevExpress.XtraEditors.XtraForm
         }
 
         //The Action Log And That Log Is Fleshing To Database
-        NoOpHelper.aayf(NoOpHelper.LogLevel.PstBackup, string.Empty, _restoreMessage, default(NoOpHelper.AuditSource), PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, System.DateTime.Now, AppInfo.ahlr, Application.ProductVersion, reportTag);
+        NoOpHelper.WriteAudit(NoOpHelper.LogLevel.PstBackup, string.Empty, _restoreMessage, default(NoOpHelper.AuditSource), PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, Application.ProductVersion, reportTag);
 
         _connection.Close5(true);
         _connection = null;
@@ -254,14 +254,14 @@ public sealed partial class PatchForm : DevExpress.XtraEditors.XtraForm
         if (this.g_strBackupMessage.IndexOf(StringTable.ains(1114934969)) >= 0)
         {
             message = StringTable.ains(1114899127);
-            MessageBox.Show(this, message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            MessageBox.Show(this, message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             InfoDialog errorDialog = new InfoDialog(StringTable.ains(1114899318), this.g_strBackupMessage);
             errorDialog.ShowDialog();
         }
         else
         {
             message = "Bạn có thể copy file sao lưu ngay bây giờ!";
-            MessageBox.Show(this, message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(this, message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             InfoDialog infoDialog = new InfoDialog(StringTable.ains(1114899318), this.g_strBackupMessage);
             infoDialog.ShowDialog();
         }
@@ -285,7 +285,7 @@ public sealed partial class PatchForm : DevExpress.XtraEditors.XtraForm
         _cboDestinationFolder.Enabled = true;
 
         message = "Lỗi phục hồi: " + this.g_strRestoreMessage;
-        MessageBox.Show(this, message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        MessageBox.Show(this, message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 
         this.Refresh();
         return;
@@ -317,7 +317,7 @@ public sealed partial class PatchForm : DevExpress.XtraEditors.XtraForm
         context.form = this;
         context.errorMessage = string.Empty;
 
-        System.Collections.ArrayList listd = DatabaseConnection.ListTableNames(_edtDatabaseName.Text, AppSettings.aoim, AppSettings.aoio, AppSettings.aoin, out context.errorMessage);
+        System.Collections.ArrayList listd = DatabaseConnection.ListTableNames(_edtDatabaseName.Text, AppSettings.DatabasePort, AppSettings.DatabaseUser, AppSettings.DatabasePassword, out context.errorMessage);
         if (listd == null)
         {
             if (this.InvokeRequired)
@@ -380,12 +380,12 @@ public sealed partial class PatchForm : DevExpress.XtraEditors.XtraForm
         SelectionDialog _selection;
         decimal _count;
         _count = default(decimal);
-        _database.aocl("select (select count(iid) from icsys.uvwsysperusr) as coun ");
+        _database.SetSql("select (select count(iid) from icsys.uvwsysperusr) as coun ");
         _dt = null;
-        _database.aocl(StringTable.ains(1114899051), ref _dt, true);
+        _database.Query(StringTable.ains(1114899051), ref _dt, true);
         foreach (object _dr in _dt.Rows)
         {
-            _count = ValueConverter.awct(((System.Data.DataRow)_dr)[StringTable.ains(1114898519)]);
+            _count = ValueConverter.ToDecimal(((System.Data.DataRow)_dr)[StringTable.ains(1114898519)]);
         }
         if (_count > decimal.Zero)
         {
@@ -413,7 +413,7 @@ public sealed partial class PatchForm : DevExpress.XtraEditors.XtraForm
         if (_edtDestinationPath.Text.Trim().Equals(string.Empty) == true)
         {
             MessageBox.Show("Bạn phải chọn thư mục cần sao lưu!",
-                            AppInfo.ahln,
+                            AppInfo.Title,
                             MessageBoxButtons.OK,
                             MessageBoxIcon.Exclamation);
             message = "Chọn thư mục cần sao lưu?";
@@ -424,7 +424,7 @@ public sealed partial class PatchForm : DevExpress.XtraEditors.XtraForm
         if (_cboDestinationFolder.Text.Trim().Equals(string.Empty) == true)
         {
             MessageBox.Show("Bạn phải chọn công ty hoặc showroom",
-                            AppInfo.ahln,
+                            AppInfo.Title,
                             MessageBoxButtons.OK,
                             MessageBoxIcon.Exclamation);
             message = "Xin thử lại";
@@ -443,7 +443,7 @@ public sealed partial class PatchForm : DevExpress.XtraEditors.XtraForm
                            + ""
                            + _edtDestinationPath.Text
                            + "xin xác nhận",
-                           AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+                           AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
             return;
 
         int _check = CheckExistionDatabase();
@@ -491,7 +491,7 @@ public sealed partial class PatchForm : DevExpress.XtraEditors.XtraForm
         // returning to the dialog.
         if (_operationFlag)
         {
-            if (MessageBox.Show(StringTable.ains(1114946433), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+            if (MessageBox.Show(StringTable.ains(1114946433), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
             {
                 return;
             }

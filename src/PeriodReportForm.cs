@@ -93,7 +93,7 @@ public sealed class PeriodReportForm : XtraForm
         currOption = StringTable.ains(1115205115);
         OptionText__ = OptionText;
 
-        this.lSets.auxd();
+        this.lSets.Read();
     }
 
     #endregion
@@ -145,7 +145,7 @@ public sealed class PeriodReportForm : XtraForm
 
         btnExport.Enabled = false;
 
-        string databasePath = AppSettings.aopa();
+        string databasePath = AppSettings.GetReportDatabasePath();
         string reportFolder = Application.StartupPath + StringTable.ains(1115147720);
 
         Report.SetDatabasePath(databasePath);
@@ -215,10 +215,10 @@ public sealed class PeriodReportForm : XtraForm
     {
         string ufSt = string.Empty;
         string dateText;
-        string fieldA = DocumentTypes.agae(StringTable.ains(1114680081)) + StringTable.ains(1114675228)
-            + DocumentTypes.agae(StringTable.ains(1114680130)) + StringTable.ains(1114954376);
-        string fieldB = DocumentTypes.agae(StringTable.ains(1114870323));
-        string fieldC = DocumentTypes.agae(StringTable.ains(1114679414)) + StringTable.ains(1114956896);
+        string fieldA = DocumentTypes.GetCode(StringTable.ains(1114680081)) + StringTable.ains(1114675228)
+            + DocumentTypes.GetCode(StringTable.ains(1114680130)) + StringTable.ains(1114954376);
+        string fieldB = DocumentTypes.GetCode(StringTable.ains(1114870323));
+        string fieldC = DocumentTypes.GetCode(StringTable.ains(1114679414)) + StringTable.ains(1114956896);
 
         dateText = currDate.ToString(StringTable.ains(1114679620));
 
@@ -253,10 +253,10 @@ public sealed class PeriodReportForm : XtraForm
     {
         string ufSt = string.Empty;
         string dateText;
-        string fieldA = DocumentTypes.agae(StringTable.ains(1114680081)) + StringTable.ains(1114675228)
-            + DocumentTypes.agae(StringTable.ains(1114680130)) + StringTable.ains(1114954376);
-        string fieldB = DocumentTypes.agae(StringTable.ains(1114870323));
-        string fieldC = DocumentTypes.agae(StringTable.ains(1114679414)) + StringTable.ains(1114956896);
+        string fieldA = DocumentTypes.GetCode(StringTable.ains(1114680081)) + StringTable.ains(1114675228)
+            + DocumentTypes.GetCode(StringTable.ains(1114680130)) + StringTable.ains(1114954376);
+        string fieldB = DocumentTypes.GetCode(StringTable.ains(1114870323));
+        string fieldC = DocumentTypes.GetCode(StringTable.ains(1114679414)) + StringTable.ains(1114956896);
 
         dateText = currDate.ToString(StringTable.ains(1114679620));
 
@@ -286,10 +286,10 @@ public sealed class PeriodReportForm : XtraForm
     {
         string ufSt;
         string dateText;
-        string fieldA = DocumentTypes.agae(StringTable.ains(1114680081)) + StringTable.ains(1114675228)
-            + DocumentTypes.agae(StringTable.ains(1114680130)) + StringTable.ains(1114954376);
-        string fieldB = DocumentTypes.agae(StringTable.ains(1114870323));
-        string fieldC = DocumentTypes.agae(StringTable.ains(1114679414)) + StringTable.ains(1114956896);
+        string fieldA = DocumentTypes.GetCode(StringTable.ains(1114680081)) + StringTable.ains(1114675228)
+            + DocumentTypes.GetCode(StringTable.ains(1114680130)) + StringTable.ains(1114954376);
+        string fieldB = DocumentTypes.GetCode(StringTable.ains(1114870323));
+        string fieldC = DocumentTypes.GetCode(StringTable.ains(1114679414)) + StringTable.ains(1114956896);
         string sep = StringTable.ains(1115059240);
         int days = (int)edDays.Value;
 
@@ -477,20 +477,20 @@ public sealed class PeriodReportForm : XtraForm
         // itself, which is why each run first resets it through reportRegular().
         currDate = currDate.AddDays(1d).AddMilliseconds(-1d);
 
-        _optCls.aocl(sql);
-        _optCls.aocl(StringTable.ains(1114976986), (object)fromDate);
-        _optCls.aocl(StringTable.ains(1115006475), (object)currDate);
+        _optCls.SetSql(sql);
+        _optCls.AddParameter(StringTable.ains(1114976986), (object)fromDate);
+        _optCls.AddParameter(StringTable.ains(1115006475), (object)currDate);
         // The editor values are passed as they are, and an empty lookup gives its own EditValue.
         // Filter text that refers to them is added only when the getFilter methods find text in
         // both editors.
-        _optCls.aocl(StringTable.ains(1115087926), lookBaseCurrency.EditValue);
-        _optCls.aocl(StringTable.ains(1115087908), lookReportCurrency.EditValue);
-        _optCls.aocl(StringTable.ains(1115215735), cmbName.EditValue);
+        _optCls.AddParameter(StringTable.ains(1115087926), lookBaseCurrency.EditValue);
+        _optCls.AddParameter(StringTable.ains(1115087908), lookReportCurrency.EditValue);
+        _optCls.AddParameter(StringTable.ains(1115215735), cmbName.EditValue);
 
         dtMem = null;
         // A result above zero means the query failed. In that case no data table is added, but the
         // caller still adds the header table, so the report gets only the header.
-        if (_optCls.aocl(StringTable.ains(1114982213), ref dtMem, true) > 0) { return; }
+        if (_optCls.Query(StringTable.ains(1114982213), ref dtMem, true) > 0) { return; }
 
         dsRpt.Tables.Add(dtMem);
     }
@@ -603,15 +603,15 @@ public sealed class PeriodReportForm : XtraForm
 
         // The export always uses the detail query, whichever report is picked in the Report list.
         // The parameters are bound the same way as in loadReportData.
-        _optCls.aocl(getDetailQuery());
-        _optCls.aocl(StringTable.ains(1114976986), (object)fromDate);
-        _optCls.aocl(StringTable.ains(1115006475), (object)currDate);
-        _optCls.aocl(StringTable.ains(1115087926), lookBaseCurrency.EditValue);
-        _optCls.aocl(StringTable.ains(1115087908), lookReportCurrency.EditValue);
-        _optCls.aocl(StringTable.ains(1115215735), cmbName.EditValue);
+        _optCls.SetSql(getDetailQuery());
+        _optCls.AddParameter(StringTable.ains(1114976986), (object)fromDate);
+        _optCls.AddParameter(StringTable.ains(1115006475), (object)currDate);
+        _optCls.AddParameter(StringTable.ains(1115087926), lookBaseCurrency.EditValue);
+        _optCls.AddParameter(StringTable.ains(1115087908), lookReportCurrency.EditValue);
+        _optCls.AddParameter(StringTable.ains(1115215735), cmbName.EditValue);
 
         DataTable dtMem = null;
-        if (_optCls.aocl(StringTable.ains(1114678444), ref dtMem, true) > 0) { return; }
+        if (_optCls.Query(StringTable.ains(1114678444), ref dtMem, true) > 0) { return; }
 
         // A new table is built on every export, so rows from an earlier export never pile up in
         // the grid.
@@ -622,14 +622,14 @@ public sealed class PeriodReportForm : XtraForm
             foreach (DataRow source in dtMem.Rows)
             {
                 DataRow row = dtRpt.NewRow();
-                row[StringTable.ains(1114749281)] = ValueConverter.awcr(source[StringTable.ains(1114749281)]);
-                row[StringTable.ains(1114646133)] = ValueConverter.awcr(source[StringTable.ains(1114646133)]);
-                row[StringTable.ains(1114684745)] = ValueConverter.awcr(source[StringTable.ains(1114684745)]);
-                row[StringTable.ains(1114679850)] = ValueConverter.aopc(source[StringTable.ains(1114679850)]);
+                row[StringTable.ains(1114749281)] = ValueConverter.ToText(source[StringTable.ains(1114749281)]);
+                row[StringTable.ains(1114646133)] = ValueConverter.ToText(source[StringTable.ains(1114646133)]);
+                row[StringTable.ains(1114684745)] = ValueConverter.ToText(source[StringTable.ains(1114684745)]);
+                row[StringTable.ains(1114679850)] = ValueConverter.FromDbNull(source[StringTable.ains(1114679850)]);
                 // The first amount is read from a source column whose name differs from the target
                 // column. The other two amounts are set to zero, because this load gives only one
                 // amount per line.
-                row[StringTable.ains(1114976969)] = ValueConverter.awct(source[StringTable.ains(1114887296)]);
+                row[StringTable.ains(1114976969)] = ValueConverter.ToDecimal(source[StringTable.ains(1114887296)]);
                 row[StringTable.ains(1115054269)] = 0;
                 row[StringTable.ains(1114887407)] = 0;
                 dtRpt.Rows.Add(row);
@@ -730,12 +730,12 @@ public sealed class PeriodReportForm : XtraForm
         try
         {
             gridReportView.ExportToXlsx(fileName);
-            MessageBox.Show(string.Format(StringTable.ains(1114793319)), AppInfo.ahln,
+            MessageBox.Show(string.Format(StringTable.ains(1114793319)), AppInfo.Title,
                 MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
         catch (Exception ex)
         {
-            MessageBox.Show(string.Format(StringTable.ains(1114793230), ex.Message), AppInfo.ahln,
+            MessageBox.Show(string.Format(StringTable.ains(1114793230), ex.Message), AppInfo.Title,
                 MessageBoxButtons.OK, MessageBoxIcon.Hand);
         }
     }

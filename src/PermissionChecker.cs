@@ -119,7 +119,6 @@ public class PermissionChecker
 
     /// <summary>The signed-in user as the audit records and the lock records name him.</summary>
     public static string ChildSettings = string.Empty;
-    public static string heh { get { return ChildSettings; } set { ChildSettings = value; } }
     public static string CurrentUser = string.Empty;
     public static string CurrentUserCode = string.Empty;
     public static string CurrentUserName = string.Empty;
@@ -182,15 +181,12 @@ public class PermissionChecker
         return HasAccess(key, default(AccessLevel), false);
     }
 
-    public bool hel(string key, AccessLevel level, bool showMessage) { return HasAccess(key, level, showMessage); }
-
     /// <summary>The same check with the level given by its name; an unknown name asks for any right.</summary>
     public bool hel(string key, string level, bool showMessage)
     {
         AccessLevel parsed;
         return HasAccess(key, Enum.TryParse(level, true, out parsed) ? parsed : default(AccessLevel), showMessage);
     }
-    public bool hel(string key, AccessLevel level, bool showMessage, out string note) { return HasAccess(key, level, showMessage, out note); }
     public bool CheckPermission(string key, AccessLevel level, bool showMessage) { return HasAccess(key, level, showMessage); }
     public bool CheckPermission(string key, AccessLevel level, bool showMessage, out string note) { return HasAccess(key, level, showMessage, out note); }
     public bool Authorize(string key, AccessLevel level, bool showMessage, out string note) { return HasAccess(key, level, showMessage, out note); }
@@ -248,7 +244,6 @@ public class PermissionChecker
     public void FillLocationCombo(ComboBoxEdit combo) { Fill(combo, AppSettings.StoreCode); }
     public void FillAllowedItems(ComboBoxEdit combo) { Fill(combo, AppSettings.StoreCode); }
     public void RefreshEditor(ComboBoxEdit combo) { Fill(combo, AppSettings.StoreCode); }
-    public void hem(ComboBoxEdit combo) { RefreshEditor(combo); }
 
     /// <summary>The access levels.</summary>
     public void FillLevelCombo(ComboBoxEdit combo) { Fill(combo, Enum.GetNames(typeof(AccessLevel))); }
@@ -256,9 +251,6 @@ public class PermissionChecker
 
     /// <summary>The printers installed on this computer.</summary>
     public void FillPrinterCombo(ComboBoxEdit combo) { ValueConverter.FillPrinters(combo); }
-
-    /// <summary>Fills the combo with the codes the user may pick: his store.</summary>
-    public void hel(ComboBoxEdit combo) { FillAllowedItems(combo); }
 
     public bool RequestPermission(string key, AccessLevel level, bool showMessage, out string note) { return HasAccess(key, level, showMessage, out note); }
 }

@@ -71,7 +71,7 @@ public sealed class ProgressForm3 : DevExpress.XtraEditors.XtraForm
         catch (ArgumentNullException e1) {
             // Display error to inform the user that the app was unable to
             //connect to the server.
-            DialogResult result = MessageBox.Show("ไม่สามารถโหลดได้\r\n" + e1.Message, AppInfo.ahln, MessageBoxButtons.RetryCancel, MessageBoxIcon.Error);
+            DialogResult result = MessageBox.Show("ไม่สามารถโหลดได้\r\n" + e1.Message, AppInfo.Title, MessageBoxButtons.RetryCancel, MessageBoxIcon.Error);
             if (result.Equals(DialogResult.Retry))
             {
                 //connect again
@@ -87,7 +87,7 @@ public sealed class ProgressForm3 : DevExpress.XtraEditors.XtraForm
         {
             // Display error to inform the user that the app was unable to
             //connect to the server.
-            DialogResult result = MessageBox.Show("ไม่สามารถโหลดได้\r\n" + vex.Message, AppInfo.ahln, MessageBoxButtons.RetryCancel, MessageBoxIcon.Error);
+            DialogResult result = MessageBox.Show("ไม่สามารถโหลดได้\r\n" + vex.Message, AppInfo.Title, MessageBoxButtons.RetryCancel, MessageBoxIcon.Error);
             if (result.Equals(DialogResult.Retry))
             {
                 //connect again
@@ -103,7 +103,7 @@ public sealed class ProgressForm3 : DevExpress.XtraEditors.XtraForm
         {
             // Display error to inform the user that the app was unable to
             //connect to the server.
-            DialogResult result = MessageBox.Show("ไม่สามารถโหลดได้\r\n" + wco.Message, AppInfo.ahln, MessageBoxButtons.RetryCancel, MessageBoxIcon.Error);
+            DialogResult result = MessageBox.Show("ไม่สามารถโหลดได้\r\n" + wco.Message, AppInfo.Title, MessageBoxButtons.RetryCancel, MessageBoxIcon.Error);
             if (result.Equals(DialogResult.Retry))
             {
                 //connect again

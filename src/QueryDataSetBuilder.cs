@@ -82,11 +82,11 @@ class QueryDataSetBuilder
         }
         sql += orderClause;
 
-        queryRunner.aocl(sql);
-        queryRunner.aocl(StringTable.ains(1114637786), searchText);
+        queryRunner.SetSql(sql);
+        queryRunner.AddParameter(StringTable.ains(1114637786), searchText);
         table = null;
         // A result greater than zero means the query failed, and the method returns null.
-        if (queryRunner.aocl(StringTable.ains(1114991887), ref table, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114991887), ref table, true) > 0)
         {
             return null;
         }
@@ -126,10 +126,10 @@ class QueryDataSetBuilder
         }
         sql += orderClause;
 
-        queryRunner.aocl(sql);
-        queryRunner.aocl(StringTable.ains(1114637786), searchText);
+        queryRunner.SetSql(sql);
+        queryRunner.AddParameter(StringTable.ains(1114637786), searchText);
         table = null;
-        if (queryRunner.aocl(StringTable.ains(1114991887), ref table, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114991887), ref table, true) > 0)
         {
             return null;
         }
@@ -159,10 +159,10 @@ class QueryDataSetBuilder
         // The order clause stays empty here, so nothing is appended.
         sql += orderClause;
 
-        queryRunner.aocl(sql);
-        queryRunner.aocl(StringTable.ains(1114744429), searchText);
+        queryRunner.SetSql(sql);
+        queryRunner.AddParameter(StringTable.ains(1114744429), searchText);
         table = null;
-        if (queryRunner.aocl(StringTable.ains(1114991887), ref table, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114991887), ref table, true) > 0)
         {
             return null;
         }

@@ -575,7 +575,6 @@ internal sealed class QueryRunner
 
     #region Other names the callers use
 
-    public void aocl(string sql) { SetSql(sql); }
     public void SetQuery(string sql) { SetSql(sql); }
     public void SetCommand(string sql) { SetSql(sql); }
     public void SetCommandText(string sql) { SetSql(sql); }
@@ -600,7 +599,6 @@ internal sealed class QueryRunner
     public void DbPrepare(string sql) { SetSql(sql); }
     public void SetProcedure(string name) { Begin(CommandKind.StoredProcedure, name); }
 
-    public void aocl(CommandKind commandKind, string table) { Begin(commandKind, table); }
     public void Prepare(CommandKind commandKind, string table) { Begin(commandKind, table); }
     public void BeginRecord(CommandKind commandKind, string table) { Begin(commandKind, table); }
     public void BeginCommand(CommandKind commandKind, string table) { Begin(commandKind, table); }
@@ -610,7 +608,6 @@ internal sealed class QueryRunner
     public void SqlAction(CommandKind commandKind, string table) { Begin(commandKind, table); }
     public void _AddCommandText(CommandKind commandKind, string table) { Begin(commandKind, table); }
 
-    public void aocl(string name, object value) { AddParameter(name, value); }
     public void setParam(string name, object value) { AddParameter(name, value); }
     public void addWithValue(string name, object value) { AddParameter(name, value); }
     public void AddParam(string name, object value) { AddParameter(name, value); }
@@ -633,9 +630,6 @@ internal sealed class QueryRunner
     public void AddCommand(string column, object value) { SetKey(column, value); }
     public void SqlActionFilter(string column, object value) { SetKey(column, value); }
 
-    public void aocm(string column, object value) { SetValue(column, value); }
-    public void aocn(string column, object value) { SetValue(column, value); }
-    public void aoco(string column, object value) { SetValue(column, value); }
     public void SetField(string column, object value) { SetValue(column, value); }
     public void SetParameter(string column, object value) { SetValue(column, value); }
     public void AddInsertValue(string column, object value) { SetValue(column, value); }
@@ -650,13 +644,10 @@ internal sealed class QueryRunner
     public void SqlActionPara(string column, object value) { SetValue(column, value); }
     public void SqlActionSet(string column, object value) { SetValue(column, value); }
 
-    public void aocl(string column, string op, object value, string joiner) { AddWhere(column, op, value, joiner); }
     public void AddCondition(string column, string op, object value, string joiner) { AddWhere(column, op, value, joiner); }
     public void _AddWhere(string column, string op, object value, string joiner) { AddWhere(column, op, value, joiner); }
     public void SqlActionFilter(string column, string op, object value, string joiner) { AddWhere(column, op, value, joiner); }
 
-    public int aocl(string table, ref DataTable result, bool newTable) { return Fill(table, ref result, newTable); }
-    public int aocl(string table, ref DataTable result, out string error, bool newTable) { return Fill(table, ref result, out error, newTable); }
     public int Query(string table, ref DataTable result, bool newTable) { return Fill(table, ref result, newTable); }
     public int Query(string table, ref DataTable result, out string error, bool newTable) { return Fill(table, ref result, out error, newTable); }
     public int Execute(string table, ref DataTable result, bool newTable) { return Fill(table, ref result, newTable); }
@@ -680,8 +671,6 @@ internal sealed class QueryRunner
     public int ExecuteTable(string table, ref DataTable result, bool newTable) { return Fill(table, ref result, newTable); }
     public int DbExecuteQuery(string table, ref DataTable result, bool newTable) { return Fill(table, ref result, newTable); }
 
-    public int aocm() { return Execute(); }
-    public int aocn() { return Execute(); }
     public int ExecuteSql() { return Execute(); }
     public int SaveRecord() { return Execute(); }
     public int ExecuteCommand() { return Execute(); }
@@ -689,26 +678,21 @@ internal sealed class QueryRunner
     public int lanjutkanPerintah() { return Execute(); }
     public int execSQL() { return Execute(); }
     public int ExecuteQuery() { return Execute(); }
-    public int awbh() { return Execute(); }
     public int Commit() { return Execute(); }
     public int SqlExecuteActions() { return Execute(); }
     public int DbExecuteNoQuery() { return Execute(); }
     public int Execute(out string error) { return ExecuteNonQuery(out error); }
-    public int aocl(out string error) { return ExecuteNonQuery(out error); }
     public int Execute(bool unused, out string error) { return ExecuteNonQuery(out error); }
     public object _ExecuteScalar() { return ExecuteScalar(); }
 
-    public int aocl(string table, string column, object value) { return RecordExists(table, column, value); }
     public int CheckExists(string table, string column, object value) { return RecordExists(table, column, value); }
     public int Exists(string table, string column, object value) { return RecordExists(table, column, value); }
     public int CheckRecord(string table, string column, object value) { return RecordExists(table, column, value); }
     public int CountByKey(string table, string column, object value) { return RecordExists(table, column, value); }
     public int CountByField(string table, string column, object value) { return RecordExists(table, column, value); }
-    public DataTable awbm(string table, string column, object value) { return SelectWhere(table, column, value); }
     public DataTable SelectByValue(string table, string column, object value) { return SelectWhere(table, column, value); }
     public DataTable GetRecord(string table, string column, object value) { return SelectWhere(table, column, value); }
     public int CountRows(string table, string column, object value) { return CountWhere(table, column, value); }
-    public int awbg(string table) { return TableExists(table); }
 
     #endregion
 }

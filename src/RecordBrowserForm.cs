@@ -107,7 +107,7 @@ public sealed class RecordBrowserForm : XtraForm
         oTransaksi = new JournalWriter3();
 
         btnPilih.Visible = false;
-        FormSet.avec();
+        FormSet.Load();
     }
 
     private void RecordBrowserForm_Load(object sender, EventArgs e)
@@ -211,23 +211,23 @@ public sealed class RecordBrowserForm : XtraForm
         for (i = 0; i < noTransaksi.Length; i++)
         {
             writer = new RecordWriter3();
-            writer.ojc(RecordWriter3.BatchAction.Update, psScKredit);
+            writer.Begin(RecordWriter3.BatchAction.Update, psScKredit);
             // The menu item is recognised by its hint text. Changing a hint in SetupStatusMenu
             // without changing it here means no status value is written.
             if (e.Item.Hint == StringTable.ains(1114680445))
             {
-                writer.ojd(StringTable.ains(1114700156), true);
+                writer.SetValue(StringTable.ains(1114700156), true);
             }
             else if (e.Item.Hint == StringTable.ains(1114674242))
             {
-                writer.ojd(StringTable.ains(1114700156), false);
+                writer.SetValue(StringTable.ains(1114700156), false);
             }
-            writer.ojc(StringTable.ains(1114684745), StringTable.ains(1114673589), noTransaksi[i], string.Empty);
-            writer.ojf();
+            writer.AddWhere(StringTable.ains(1114684745), StringTable.ains(1114673589), noTransaksi[i], string.Empty);
+            writer.EndCommand();
 
             // Each selected sale is submitted in its own batch, and the list reloads after every
             // success. A failure skips the reload, but the remaining rows are still processed.
-            int hasil = writer.ojc(out pesanError);
+            int hasil = writer.Execute(out pesanError);
             writer = null;
             if (hasil == 0)
             {
@@ -300,21 +300,21 @@ public sealed class RecordBrowserForm : XtraForm
         pComn.AddStandardButtons(true, true, true, false, false);
         pComn.AddHandler(new GridContextMenu.ItemInvokedHandler(pComn_ItemInvoked));
 
-        ValueConverter.aopc(gridView1, StringTable.ains(1114686184), StringTable.ains(1114684745), StringTable.ains(1114684745), 120, false, string.Empty, true, 0);
-        ValueConverter.aopc(gridView1, StringTable.ains(1114686090), StringTable.ains(1114679850), StringTable.ains(1114679850), 120, false, StringTable.ains(1114675090), true, 1);
-        ValueConverter.aopc(gridView1, StringTable.ains(1115373403), StringTable.ains(1114735476), StringTable.ains(1114735476), 70, false, string.Empty, true, 1);
-        ValueConverter.aopc(gridView1, StringTable.ains(1114682340), StringTable.ains(1114646133), StringTable.ains(1114646133), 150, false, string.Empty, true, 1);
-        ValueConverter.aopc(gridView1, StringTable.ains(1114689368), StringTable.ains(1114681173), StringTable.ains(1114681173), 70, false, string.Empty, true, 1);
-        ValueConverter.aopc(gridView1, StringTable.ains(1114686122), StringTable.ains(1114686122), StringTable.ains(1114686122), 150, false, string.Empty, true, 1);
-        ValueConverter.aopc(gridView1, StringTable.ains(1114637804), StringTable.ains(1114982423), StringTable.ains(1114982423), 130, false, StringTable.ains(1114674954) + AppSettings.aohd.ToString(), true, 1);
-        ValueConverter.aopc(gridView1, StringTable.ains(1114700271), StringTable.ains(1114700191), StringTable.ains(1114700191), 80, false, string.Empty, true, 1);
-        ValueConverter.aopc(gridView1, StringTable.ains(1114700171), StringTable.ains(1114700219), StringTable.ains(1114700219), 80, false, string.Empty, true, 1);
-        ValueConverter.aopc(gridView1, StringTable.ains(1114700215), StringTable.ains(1114698643), StringTable.ains(1114698643), 80, false, string.Empty, true, 1);
-        ValueConverter.aopc(gridView1, StringTable.ains(1114887341), StringTable.ains(1114887335), StringTable.ains(1114887335), 70, false, string.Empty, true, 1);
-        ValueConverter.aopc(gridView1, StringTable.ains(1114637915), StringTable.ains(1114637910), StringTable.ains(1114637910), 80, false, string.Empty, true, 1);
-        ValueConverter.aopc(gridView1, StringTable.ains(1114637888), StringTable.ains(1114687429), StringTable.ains(1114687429), 80, false, string.Empty, false, -1);
-        ValueConverter.aopc(gridView1, StringTable.ains(1115479432), StringTable.ains(1115479481), StringTable.ains(1115479481), 80, false, string.Empty, true, 1);
-        ValueConverter.aopc(gridView1, StringTable.ains(1115479468), StringTable.ains(1115303207), StringTable.ains(1115303207), 80, false, string.Empty, false, -1);
+        ValueConverter.AddGridColumn(gridView1, StringTable.ains(1114686184), StringTable.ains(1114684745), StringTable.ains(1114684745), 120, false, string.Empty, true, 0);
+        ValueConverter.AddGridColumn(gridView1, StringTable.ains(1114686090), StringTable.ains(1114679850), StringTable.ains(1114679850), 120, false, StringTable.ains(1114675090), true, 1);
+        ValueConverter.AddGridColumn(gridView1, StringTable.ains(1115373403), StringTable.ains(1114735476), StringTable.ains(1114735476), 70, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(gridView1, StringTable.ains(1114682340), StringTable.ains(1114646133), StringTable.ains(1114646133), 150, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(gridView1, StringTable.ains(1114689368), StringTable.ains(1114681173), StringTable.ains(1114681173), 70, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(gridView1, StringTable.ains(1114686122), StringTable.ains(1114686122), StringTable.ains(1114686122), 150, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(gridView1, StringTable.ains(1114637804), StringTable.ains(1114982423), StringTable.ains(1114982423), 130, false, StringTable.ains(1114674954) + AppSettings.aohd.ToString(), true, 1);
+        ValueConverter.AddGridColumn(gridView1, StringTable.ains(1114700271), StringTable.ains(1114700191), StringTable.ains(1114700191), 80, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(gridView1, StringTable.ains(1114700171), StringTable.ains(1114700219), StringTable.ains(1114700219), 80, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(gridView1, StringTable.ains(1114700215), StringTable.ains(1114698643), StringTable.ains(1114698643), 80, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(gridView1, StringTable.ains(1114887341), StringTable.ains(1114887335), StringTable.ains(1114887335), 70, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(gridView1, StringTable.ains(1114637915), StringTable.ains(1114637910), StringTable.ains(1114637910), 80, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(gridView1, StringTable.ains(1114637888), StringTable.ains(1114687429), StringTable.ains(1114687429), 80, false, string.Empty, false, -1);
+        ValueConverter.AddGridColumn(gridView1, StringTable.ains(1115479432), StringTable.ains(1115479481), StringTable.ains(1115479481), 80, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(gridView1, StringTable.ains(1115479468), StringTable.ains(1115303207), StringTable.ains(1115303207), 80, false, string.Empty, false, -1);
 
         // The saved hidden-column list is comma separated. Empty entries are skipped, and each
         // name must match a column added above.
@@ -490,21 +490,21 @@ public sealed class RecordBrowserForm : XtraForm
 
         // The count query must get exactly the same parameters as the data query further down. If
         // one is added or dropped on only one side, the page count will not match the rows shown.
-        oconDbJumlah.aocl(cmdCount);
-        oconDbJumlah.aocl(StringTable.ains(1114698231), StringTable.ains(1114637616) + textEditCari.Text + StringTable.ains(1114637616));
-        oconDbJumlah.aocl(StringTable.ains(1114637786), StringTable.ains(1114637616) + textEditCari.Text + StringTable.ains(1114637616));
-        oconDbJumlah.aocl(StringTable.ains(1114637771), StringTable.ains(1114637616) + textEditCari.Text + StringTable.ains(1114637616));
-        oconDbJumlah.aocl(StringTable.ains(1114880262), StringTable.ains(1114637616) + textEditCari.Text + StringTable.ains(1114637616));
-        oconDbJumlah.aocl(StringTable.ains(1114637608), StringTable.ains(1114637616) + textEditCari.Text + StringTable.ains(1114637616));
-        oconDbJumlah.aocl(StringTable.ains(1114958484), comboBoxMemberNoOrNama.EditValue);
-        oconDbJumlah.aocl(StringTable.ains(1114687450), dtpAwal.EditValue);
-        oconDbJumlah.aocl(StringTable.ains(1114683844), tglBulanTersimpan);
-        if (jmlHari > 0) { oconDbJumlah.aocl(StringTable.ains(1114637767), tglMundur); }
+        oconDbJumlah.SetSql(cmdCount);
+        oconDbJumlah.AddParameter(StringTable.ains(1114698231), StringTable.ains(1114637616) + textEditCari.Text + StringTable.ains(1114637616));
+        oconDbJumlah.AddParameter(StringTable.ains(1114637786), StringTable.ains(1114637616) + textEditCari.Text + StringTable.ains(1114637616));
+        oconDbJumlah.AddParameter(StringTable.ains(1114637771), StringTable.ains(1114637616) + textEditCari.Text + StringTable.ains(1114637616));
+        oconDbJumlah.AddParameter(StringTable.ains(1114880262), StringTable.ains(1114637616) + textEditCari.Text + StringTable.ains(1114637616));
+        oconDbJumlah.AddParameter(StringTable.ains(1114637608), StringTable.ains(1114637616) + textEditCari.Text + StringTable.ains(1114637616));
+        oconDbJumlah.AddParameter(StringTable.ains(1114958484), comboBoxMemberNoOrNama.EditValue);
+        oconDbJumlah.AddParameter(StringTable.ains(1114687450), dtpAwal.EditValue);
+        oconDbJumlah.AddParameter(StringTable.ains(1114683844), tglBulanTersimpan);
+        if (jmlHari > 0) { oconDbJumlah.AddParameter(StringTable.ains(1114637767), tglMundur); }
 
         userDataTable = null;
         // A non-zero return means the query failed. The method stops here, leaving the grid,
         // labels and paging buttons as they were.
-        if (oconDbJumlah.aocl(StringTable.ains(1114678444), ref userDataTable, true) > 0) { return; }
+        if (oconDbJumlah.Query(StringTable.ains(1114678444), ref userDataTable, true) > 0) { return; }
         if (userDataTable.Rows.Count > 0) { jmlDt = System.Convert.ToInt64(userDataTable.Rows[0][StringTable.ains(1114637804)]); }
         oconDbJumlah = null;
         // Page count is a ceiling division of the record total by the page size. For example, 45
@@ -571,19 +571,19 @@ public sealed class RecordBrowserForm : XtraForm
         // page skips 40 rows and shows rows 41 to 60.
         cmdSelect = cmdSelect + StringTable.ains(1114636831) + AppSettings.aogw.ToString() + StringTable.ains(1114636812) + (plPageIndex * AppSettings.aogw).ToString() + StringTable.ains(1114674021);
 
-        oconDbData.aocl(cmdSelect);
-        oconDbData.aocl(StringTable.ains(1114698231), StringTable.ains(1114637616) + textEditCari.Text + StringTable.ains(1114637616));
-        oconDbData.aocl(StringTable.ains(1114637786), StringTable.ains(1114637616) + textEditCari.Text + StringTable.ains(1114637616));
-        oconDbData.aocl(StringTable.ains(1114637771), StringTable.ains(1114637616) + textEditCari.Text + StringTable.ains(1114637616));
-        oconDbData.aocl(StringTable.ains(1114880262), StringTable.ains(1114637616) + textEditCari.Text + StringTable.ains(1114637616));
-        oconDbData.aocl(StringTable.ains(1114637608), StringTable.ains(1114637616) + textEditCari.Text + StringTable.ains(1114637616));
-        oconDbData.aocl(StringTable.ains(1114958484), comboBoxMemberNoOrNama.EditValue);
-        oconDbData.aocl(StringTable.ains(1114687450), dtpAwal.EditValue);
-        oconDbData.aocl(StringTable.ains(1114683844), tglBulanTersimpan);
-        if (jmlHari > 0) { oconDbData.aocl(StringTable.ains(1114637767), tglMundur); }
+        oconDbData.SetSql(cmdSelect);
+        oconDbData.AddParameter(StringTable.ains(1114698231), StringTable.ains(1114637616) + textEditCari.Text + StringTable.ains(1114637616));
+        oconDbData.AddParameter(StringTable.ains(1114637786), StringTable.ains(1114637616) + textEditCari.Text + StringTable.ains(1114637616));
+        oconDbData.AddParameter(StringTable.ains(1114637771), StringTable.ains(1114637616) + textEditCari.Text + StringTable.ains(1114637616));
+        oconDbData.AddParameter(StringTable.ains(1114880262), StringTable.ains(1114637616) + textEditCari.Text + StringTable.ains(1114637616));
+        oconDbData.AddParameter(StringTable.ains(1114637608), StringTable.ains(1114637616) + textEditCari.Text + StringTable.ains(1114637616));
+        oconDbData.AddParameter(StringTable.ains(1114958484), comboBoxMemberNoOrNama.EditValue);
+        oconDbData.AddParameter(StringTable.ains(1114687450), dtpAwal.EditValue);
+        oconDbData.AddParameter(StringTable.ains(1114683844), tglBulanTersimpan);
+        if (jmlHari > 0) { oconDbData.AddParameter(StringTable.ains(1114637767), tglMundur); }
 
         userDataTable = null;
-        if (oconDbData.aocl(StringTable.ains(1114678444), ref userDataTable, true) > 0) { return; }
+        if (oconDbData.Query(StringTable.ains(1114678444), ref userDataTable, true) > 0) { return; }
 
         // The display column is filled from the sale type code. Rows whose type matches neither
         // known code keep a null in it.
@@ -592,7 +592,7 @@ public sealed class RecordBrowserForm : XtraForm
         i = 0;
         foreach (DataRow p in userDataTable.Rows)
         {
-            tipe = ValueConverter.awcr(p[StringTable.ains(1114687429)]);
+            tipe = ValueConverter.ToText(p[StringTable.ains(1114687429)]);
             if (tipe.Equals(DocumentTypes.afyq))
             {
                 userDataTable.Rows[i][StringTable.ains(1114637910)] = StringTable.ains(1114699996);
@@ -671,7 +671,7 @@ public sealed class RecordBrowserForm : XtraForm
     private void btnReset_Click(object sender, EventArgs e)
     {
         textEditCari.Text = string.Empty;
-        comboBoxMemberNoOrNama.EditValue = AppSettings.aogx;
+        comboBoxMemberNoOrNama.EditValue = AppSettings.OfficeCode;
         ReloadRecords();
     }
     #endregion
@@ -742,22 +742,22 @@ public sealed class RecordBrowserForm : XtraForm
 
     private void gridControl1_KeyDown(object sender, KeyEventArgs e)
     {
-        if (e.Control) { ValueConverter.aopc(e.KeyCode, comboBoxPPJ, btnBaru); }
+        if (e.Control) { ValueConverter.HandleShortcut(e.KeyCode, comboBoxPPJ, btnBaru); }
     }
 
     private void gridControl1_Enter(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artk);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText35);
     }
 
     private void textEditCari_Enter(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artk);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText35);
     }
 
     private void comboBoxCari_Enter(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artk);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText35);
     }
 
     private void comboBoxMemberNoOrNama_SelectedIndexChanged(object sender, EventArgs e)
@@ -799,13 +799,13 @@ public sealed class RecordBrowserForm : XtraForm
         string pengesah;
         // Without Add permission nothing opens. The approver returned is passed on to whichever
         // form opens.
-        if (!FormLogin.hel(StringTable.ains(1115440990), PermissionChecker.AccessLevel.Add, true, out pengesah)) { return; }
+        if (!FormLogin.CheckPermission(StringTable.ains(1115440990), PermissionChecker.AccessLevel.Add, true, out pengesah)) { return; }
 
         if (AppSettings.aolo.Equals(StringTable.ains(1114680445)))
         {
             InvoiceForm formInvoice = new InvoiceForm(DocumentTypes.afyq);
             formInvoice.ErrorDetail = pengesah;
-            if (ValueConverter.aopc(formInvoice, base.MdiParent, false, true))
+            if (ValueConverter.IsFormOpen(formInvoice, base.MdiParent, false, true))
             {
                 formInvoice = null;
                 return;
@@ -820,7 +820,7 @@ public sealed class RecordBrowserForm : XtraForm
         {
             BillingForm formBilling = new BillingForm(DocumentTypes.afyq);
             formBilling.ReportPath = pengesah;
-            if (ValueConverter.aopc(formBilling, base.MdiParent, false, true))
+            if (ValueConverter.IsFormOpen(formBilling, base.MdiParent, false, true))
             {
                 formBilling = null;
                 return;
@@ -842,7 +842,7 @@ public sealed class RecordBrowserForm : XtraForm
 
         // With the pro license the permission prompt is skipped, so the approver passed on stays
         // empty.
-        if (!AppSettings.ProLicense && !FormLogin.hel(StringTable.ains(1115440990), PermissionChecker.AccessLevel.Edit, true, out pengesah)) { return; }
+        if (!AppSettings.ProLicense && !FormLogin.CheckPermission(StringTable.ains(1115440990), PermissionChecker.AccessLevel.Edit, true, out pengesah)) { return; }
 
         selectedRow = -1;
         noTransaksi = string.Empty;
@@ -860,15 +860,15 @@ public sealed class RecordBrowserForm : XtraForm
         catch (Exception)
         {
             pesan = StringTable.ains(1114685906);
-            MessageBox.Show(pesan, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(pesan, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
         // A non-empty message blocks opening the payment form for this sale.
-        pesan = oTransaksiPelunasan.GetDuplicateMessage(noTransaksi, psScKredit, ValueConverter.aopd(), PermissionChecker.ChildSettings);
+        pesan = oTransaksiPelunasan.GetDuplicateMessage(noTransaksi, psScKredit, ValueConverter.GetMachineName(), PermissionChecker.ChildSettings);
         if (pesan != string.Empty)
         {
-            MessageBox.Show(pesan, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            MessageBox.Show(pesan, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             return;
         }
 
@@ -878,7 +878,7 @@ public sealed class RecordBrowserForm : XtraForm
         {
             formBilling = new BillingForm(noTransaksi, tipeJual);
             formBilling.ReportPath = pengesah;
-            if (ValueConverter.aopc(formBilling, base.MdiParent, false, true, noTransaksi))
+            if (ValueConverter.IsFormOpen(formBilling, base.MdiParent, false, true, noTransaksi))
             {
                 formBilling = null;
                 return;
@@ -891,7 +891,7 @@ public sealed class RecordBrowserForm : XtraForm
 
         formInvoice = new InvoiceForm(noTransaksi, tipeJual);
         formInvoice.ErrorDetail = pengesah;
-        if (ValueConverter.aopc(formInvoice, base.MdiParent, false, true, noTransaksi))
+        if (ValueConverter.IsFormOpen(formInvoice, base.MdiParent, false, true, noTransaksi))
         {
             formInvoice = null;
             return;
@@ -907,7 +907,7 @@ public sealed class RecordBrowserForm : XtraForm
         int jumlah;
         string tipeJual, statusBayar, pengesah;
 
-        if (!FormLogin.hel(StringTable.ains(1115440990), PermissionChecker.AccessLevel.Delete, true, out pengesah)) { return; }
+        if (!FormLogin.CheckPermission(StringTable.ains(1115440990), PermissionChecker.AccessLevel.Delete, true, out pengesah)) { return; }
 
         noTransaksi = string.Empty;
         tipeJual = string.Empty;
@@ -918,12 +918,12 @@ public sealed class RecordBrowserForm : XtraForm
         if (gridView1.GetSelectedRows().Length == 0)
         {
             pesan = StringTable.ains(1114794714);
-            MessageBox.Show(pesan, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(pesan, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
         pesan = string.Format(StringTable.ains(1115440975), noTransaksi);
-        if (MessageBox.Show(pesan, AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+        if (MessageBox.Show(pesan, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
         {
             return;
         }
@@ -939,10 +939,10 @@ public sealed class RecordBrowserForm : XtraForm
 
             // A non-empty message means the sale may not be changed now, so the action stops
             // before anything is queued.
-            pesan = oTransaksiPelunasan.GetDuplicateMessage(noTransaksi, psScKredit, ValueConverter.aopd(), PermissionChecker.ChildSettings);
+            pesan = oTransaksiPelunasan.GetDuplicateMessage(noTransaksi, psScKredit, ValueConverter.GetMachineName(), PermissionChecker.ChildSettings);
             if (pesan != string.Empty)
             {
-                MessageBox.Show(pesan, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(pesan, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
 
@@ -952,7 +952,7 @@ public sealed class RecordBrowserForm : XtraForm
         if (jumlah == 0)
         {
             pesan = StringTable.ains(1114685906);
-            MessageBox.Show(pesan, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(pesan, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
@@ -966,16 +966,16 @@ public sealed class RecordBrowserForm : XtraForm
     private void HapusKartuPiutang(string noTransaksi, ref RecordWriter3 writer)
     {
         string kode = string.Empty;
-        oconDb.aocl(StringTable.ains(1115378221));
-        oconDb.aocl(StringTable.ains(1115381665), noTransaksi);
+        oconDb.SetSql(StringTable.ains(1115378221));
+        oconDb.AddParameter(StringTable.ains(1115381665), noTransaksi);
         System.Data.DataTable dataKartu = null;
-        if (oconDb.aocl(StringTable.ains(1114678444), ref dataKartu, true) > 0) { pbGagalMuat = true; return; }
+        if (oconDb.Query(StringTable.ains(1114678444), ref dataKartu, true) > 0) { pbGagalMuat = true; return; }
 
         foreach (DataRow p in dataKartu.Rows)
         {
-            kode = ValueConverter.awcr(p[StringTable.ains(1115342924)]);
-            string urut = ValueConverter.awcr(p[StringTable.ains(1114679833)]);
-            FormTab.urd(kode + StringTable.ains(1114678098) + urut, ValueConverter.awcr(p[StringTable.ains(1114679816)]), kode + StringTable.ains(1114678098) + ValueConverter.awcr(p[StringTable.ains(1115346733)]), ValueConverter.awcr(p[StringTable.ains(1114663675)]), ref writer);
+            kode = ValueConverter.ToText(p[StringTable.ains(1115342924)]);
+            string urut = ValueConverter.ToText(p[StringTable.ains(1114679833)]);
+            FormTab.urd(kode + StringTable.ains(1114678098) + urut, ValueConverter.ToText(p[StringTable.ains(1114679816)]), kode + StringTable.ains(1114678098) + ValueConverter.ToText(p[StringTable.ains(1115346733)]), ValueConverter.ToText(p[StringTable.ains(1114663675)]), ref writer);
         }
     }
 
@@ -989,7 +989,7 @@ public sealed class RecordBrowserForm : XtraForm
         string tipe = tipeJual;
         SessionStateHolder sesi = new SessionStateHolder(ConfigValues.Session);
         // A cancelled approval aborts before any writer is created, so nothing is queued.
-        if (sesi.aauc(this, tipe, ValueConverter.EditMode.Delete, noTransaksi) == SessionStateHolder.ApprovalResult.Cancelled) { return; }
+        if (sesi.RequestApproval(this, tipe, ValueConverter.EditMode.Delete, noTransaksi) == SessionStateHolder.ApprovalResult.Cancelled) { return; }
 
         // A return of 2 from either check stops the deletion. The message for the second check is
         // shown only when tampilPesan is set.
@@ -999,17 +999,17 @@ public sealed class RecordBrowserForm : XtraForm
         {
             if (tampilPesan)
             {
-                MessageBox.Show(string.Format(StringTable.ains(1115374499), nomor), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(string.Format(StringTable.ains(1115374499), nomor), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             return;
         }
 
-        ValueConverter.awcd(0);
+        ValueConverter.SetProgress(0);
         RecordWriter3 writer = new RecordWriter3();
         pbGagalMuat = false;
         string pesanError = string.Empty;
 
-        ValueConverter.awcd(30);
+        ValueConverter.SetProgress(30);
         oTransaksi.ajzj(noTransaksi, ref writer);
         // Receivable postings are reversed only in standard posting mode. The reversal path
         // depends on the payment status, in the same way the detail delete below does.
@@ -1027,7 +1027,7 @@ public sealed class RecordBrowserForm : XtraForm
         FormTab.urf(noTransaksi, tipe, ref writer);
         FormTab.ure(noTransaksi, tipe, ref writer);
 
-        ValueConverter.awcd(40);
+        ValueConverter.SetProgress(40);
         // Payments are reversed and removed before the detail and header rows, so every posting
         // reversal is queued ahead of the rows it refers to.
         HapusPelunasan(noTransaksi, ref writer);
@@ -1040,64 +1040,64 @@ public sealed class RecordBrowserForm : XtraForm
             HapusDetailKredit(noTransaksi, ref writer);
         }
 
-        ValueConverter.awcd(60);
+        ValueConverter.SetProgress(60);
         // Detail rows are queued for deletion before the header row.
-        writer.ojc(RecordWriter3.BatchAction.Delete, psScKreditDt);
-        writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), noTransaksi, string.Empty);
-        writer.ojf();
+        writer.Begin(RecordWriter3.BatchAction.Delete, psScKreditDt);
+        writer.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), noTransaksi, string.Empty);
+        writer.EndCommand();
 
-        ValueConverter.awcd(80);
-        writer.ojc(RecordWriter3.BatchAction.Delete, psScKredit);
-        writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), noTransaksi, string.Empty);
-        writer.ojf();
+        ValueConverter.SetProgress(80);
+        writer.Begin(RecordWriter3.BatchAction.Delete, psScKredit);
+        writer.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), noTransaksi, string.Empty);
+        writer.EndCommand();
 
         // A non-zero result skips the audit entry and reports the error text with the sale number.
-        int hasil = pbGagalMuat ? 1 : writer.ojc(out pesanError);
+        int hasil = pbGagalMuat ? 1 : writer.Execute(out pesanError);
         writer = null;
         if (hasil == 0)
         {
-            NoOpHelper.aayf(NoOpHelper.AuditAction.Delete, tipe, StringTable.ains(1115440909), string.Empty, noTransaksi, NoOpHelper.AuditSource.Desktop, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, System.DateTime.Now, AppInfo.ahlr, Application.ProductVersion, pengesah);
+            NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Delete, tipe, StringTable.ains(1115440909), string.Empty, noTransaksi, NoOpHelper.AuditSource.Desktop, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, Application.ProductVersion, pengesah);
             if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Kiosk)
             {
-                sesi.aauc(tipeJual, ValueConverter.EditMode.Delete, noTransaksi, string.Empty);
+                sesi.RecordChange(tipeJual, ValueConverter.EditMode.Delete, noTransaksi, string.Empty);
             }
-            ValueConverter.awcd(100);
+            ValueConverter.SetProgress(100);
             return;
         }
 
-        ErrorReporter.qbz(string.Format(StringTable.ains(1115244322), nomor), pesanError);
+        ErrorReporter.Show(string.Format(StringTable.ains(1115244322), nomor), pesanError);
     }
 
     private void HapusDetailKredit(string noTransaksi, ref RecordWriter3 writer)
     {
-        oconDb.aocl(StringTable.ains(1115440942));
-        oconDb.aocl(StringTable.ains(1114698231), noTransaksi);
+        oconDb.SetSql(StringTable.ains(1115440942));
+        oconDb.AddParameter(StringTable.ains(1114698231), noTransaksi);
         System.Data.DataTable dataDetail = null;
-        if (oconDb.aocl(StringTable.ains(1114678444), ref dataDetail, true) > 0) { pbGagalMuat = true; return; }
+        if (oconDb.Query(StringTable.ains(1114678444), ref dataDetail, true) > 0) { pbGagalMuat = true; return; }
         if (dataDetail == null) { return; }
 
         foreach (DataRow p in dataDetail.Rows)
         {
-            string kode = ValueConverter.awcr(p[StringTable.ains(1114644440)]);
+            string kode = ValueConverter.ToText(p[StringTable.ains(1114644440)]);
             if (AppSettings.aoop == AppSettings.PostingMode.Standard)
             {
-                FormTab.urd(kode, noTransaksi, ValueConverter.awcr(p[StringTable.ains(1115295113)]), ValueConverter.awcr(p[StringTable.ains(1114663214)]), ref writer);
+                FormTab.urd(kode, noTransaksi, ValueConverter.ToText(p[StringTable.ains(1115295113)]), ValueConverter.ToText(p[StringTable.ains(1114663214)]), ref writer);
                 // Quantities and amounts are negated so the posting cancels the original one,
                 // rather than adding a second one with the same sign.
-                FormTab.urd(ValueConverter.awcr(p[StringTable.ains(1115346733)]), ValueConverter.awcr(p[StringTable.ains(1115378684)]), ValueConverter.awcr(p[StringTable.ains(1114663675)]), ValueConverter.awct(p[StringTable.ains(1114698715)]) * decimal.MinusOne, ValueConverter.awcr(p[StringTable.ains(1114663655)]), ValueConverter.awct(p[StringTable.ains(1114959212)]), ref writer);
-                FormTab.urd(ValueConverter.awcr(p[StringTable.ains(1114663214)]), ValueConverter.awcr(p[StringTable.ains(1115077813)]), ValueConverter.awcr(p[StringTable.ains(1114663403)]), decimal.MinusOne * ValueConverter.awct(p[StringTable.ains(1114679962)]), ValueConverter.awct(p[StringTable.ains(1114959212)]), ValueConverter.awcr(p[StringTable.ains(1114682231)]), false, ref writer);
+                FormTab.PostStockOut(ValueConverter.ToText(p[StringTable.ains(1115346733)]), ValueConverter.ToText(p[StringTable.ains(1115378684)]), ValueConverter.ToText(p[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(p[StringTable.ains(1114698715)]) * decimal.MinusOne, ValueConverter.ToText(p[StringTable.ains(1114663655)]), ValueConverter.ToDecimal(p[StringTable.ains(1114959212)]), ref writer);
+                FormTab.PostBalance(ValueConverter.ToText(p[StringTable.ains(1114663214)]), ValueConverter.ToText(p[StringTable.ains(1115077813)]), ValueConverter.ToText(p[StringTable.ains(1114663403)]), decimal.MinusOne * ValueConverter.ToDecimal(p[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(p[StringTable.ains(1114959212)]), ValueConverter.ToText(p[StringTable.ains(1114682231)]), false, ref writer);
             }
             else if (AppSettings.aoop == AppSettings.PostingMode.Detailed)
             {
                 // The net value is the gross value minus the amount that urd computes from the
                 // second value and the code. It is used only in detailed posting mode.
-                decimal nilaiBersih = ValueConverter.awct(p[StringTable.ains(1114666594)]) - FormTab.urd(ValueConverter.awct(p[StringTable.ains(1114666594)]), ValueConverter.awct(p[StringTable.ains(1114887345)]), ValueConverter.awcr(p[StringTable.ains(1114773093)]));
-                decimal harga = ValueConverter.awct(p[StringTable.ains(1114887407)]);
-                string gudang = ValueConverter.awcr(p[StringTable.ains(1114663403)]);
-                string kodeItem = ValueConverter.awcr(p[StringTable.ains(1114663214)]);
-                decimal jumlah = ValueConverter.awct(p[StringTable.ains(1114679962)]);
-                string akun = ValueConverter.awcr(p[StringTable.ains(1115378684)]);
-                FormTab.urd(akun, kode, noTransaksi, ValueConverter.awcr(p[StringTable.ains(1115077813)]), kodeItem, jumlah, gudang, nilaiBersih, harga, ref writer);
+                decimal nilaiBersih = ValueConverter.ToDecimal(p[StringTable.ains(1114666594)]) - FormTab.CalculateDiscountAmount(ValueConverter.ToDecimal(p[StringTable.ains(1114666594)]), ValueConverter.ToDecimal(p[StringTable.ains(1114887345)]), ValueConverter.ToText(p[StringTable.ains(1114773093)]));
+                decimal harga = ValueConverter.ToDecimal(p[StringTable.ains(1114887407)]);
+                string gudang = ValueConverter.ToText(p[StringTable.ains(1114663403)]);
+                string kodeItem = ValueConverter.ToText(p[StringTable.ains(1114663214)]);
+                decimal jumlah = ValueConverter.ToDecimal(p[StringTable.ains(1114679962)]);
+                string akun = ValueConverter.ToText(p[StringTable.ains(1115378684)]);
+                FormTab.PostSale(akun, kode, noTransaksi, ValueConverter.ToText(p[StringTable.ains(1115077813)]), kodeItem, jumlah, gudang, nilaiBersih, harga, ref writer);
             }
         }
         dataDetail = null;
@@ -1105,26 +1105,26 @@ public sealed class RecordBrowserForm : XtraForm
 
     private void HapusDetailTunai(string noTransaksi, ref RecordWriter3 writer)
     {
-        oconDb.aocl(StringTable.ains(1115440272));
-        oconDb.aocl(StringTable.ains(1114698231), noTransaksi);
+        oconDb.SetSql(StringTable.ains(1115440272));
+        oconDb.AddParameter(StringTable.ains(1114698231), noTransaksi);
         System.Data.DataTable dataDetail = null;
-        if (oconDb.aocl(StringTable.ains(1114678444), ref dataDetail, true) > 0) { return; }
+        if (oconDb.Query(StringTable.ains(1114678444), ref dataDetail, true) > 0) { return; }
         if (dataDetail == null) { return; }
 
         foreach (DataRow p in dataDetail.Rows)
         {
-            string kode = ValueConverter.awcr(p[StringTable.ains(1114644440)]);
+            string kode = ValueConverter.ToText(p[StringTable.ains(1114644440)]);
             if (AppSettings.aoop == AppSettings.PostingMode.Standard)
             {
                 // The cash path reverses only stock in standard mode. The credit path above also
                 // reverses the account postings.
-                FormTab.urd(ValueConverter.awcr(p[StringTable.ains(1114663214)]), ValueConverter.awcr(p[StringTable.ains(1115077813)]), ValueConverter.awcr(p[StringTable.ains(1114663403)]), decimal.MinusOne * ValueConverter.awct(p[StringTable.ains(1114679962)]), ValueConverter.awct(p[StringTable.ains(1114959212)]), ValueConverter.awcr(p[StringTable.ains(1114682231)]), false, ref writer);
+                FormTab.PostBalance(ValueConverter.ToText(p[StringTable.ains(1114663214)]), ValueConverter.ToText(p[StringTable.ains(1115077813)]), ValueConverter.ToText(p[StringTable.ains(1114663403)]), decimal.MinusOne * ValueConverter.ToDecimal(p[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(p[StringTable.ains(1114959212)]), ValueConverter.ToText(p[StringTable.ains(1114682231)]), false, ref writer);
             }
             else if (AppSettings.aoop == AppSettings.PostingMode.Detailed)
             {
-                decimal nilaiBersih = ValueConverter.awct(p[StringTable.ains(1114666594)]) - FormTab.urd(ValueConverter.awct(p[StringTable.ains(1114666594)]), ValueConverter.awct(p[StringTable.ains(1114887345)]), ValueConverter.awcr(p[StringTable.ains(1114773093)]));
-                string akun = ValueConverter.awcr(p[StringTable.ains(1115378684)]);
-                FormTab.urd(akun, kode, noTransaksi, ValueConverter.awcr(p[StringTable.ains(1115077813)]), ValueConverter.awcr(p[StringTable.ains(1114663214)]), ValueConverter.awct(p[StringTable.ains(1114679962)]), ValueConverter.awcr(p[StringTable.ains(1114663403)]), nilaiBersih, ValueConverter.awct(p[StringTable.ains(1114887407)]), ref writer);
+                decimal nilaiBersih = ValueConverter.ToDecimal(p[StringTable.ains(1114666594)]) - FormTab.CalculateDiscountAmount(ValueConverter.ToDecimal(p[StringTable.ains(1114666594)]), ValueConverter.ToDecimal(p[StringTable.ains(1114887345)]), ValueConverter.ToText(p[StringTable.ains(1114773093)]));
+                string akun = ValueConverter.ToText(p[StringTable.ains(1115378684)]);
+                FormTab.PostSale(akun, kode, noTransaksi, ValueConverter.ToText(p[StringTable.ains(1115077813)]), ValueConverter.ToText(p[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(p[StringTable.ains(1114679962)]), ValueConverter.ToText(p[StringTable.ains(1114663403)]), nilaiBersih, ValueConverter.ToDecimal(p[StringTable.ains(1114887407)]), ref writer);
             }
         }
         dataDetail = null;
@@ -1139,24 +1139,24 @@ public sealed class RecordBrowserForm : XtraForm
         string kode = string.Empty;
         decimal nilai;
         nilai = default(decimal);
-        oconDb.aocl(StringTable.ains(1115439681));
-        oconDb.aocl(StringTable.ains(1115378653), noTransaksi);
+        oconDb.SetSql(StringTable.ains(1115439681));
+        oconDb.AddParameter(StringTable.ains(1115378653), noTransaksi);
         System.Data.DataTable dataPelunasan = null;
         // A failed query returns before the payment delete is queued, so the payment rows are left
         // in place.
-        if (oconDb.aocl(StringTable.ains(1114678444), ref dataPelunasan, true) > 0) { pbGagalMuat = true; return; }
+        if (oconDb.Query(StringTable.ains(1114678444), ref dataPelunasan, true) > 0) { pbGagalMuat = true; return; }
 
         foreach (DataRow p in dataPelunasan.Rows)
         {
-            kode = ValueConverter.awcr(p[StringTable.ains(1115326819)]);
-            nilai = ValueConverter.awct(p[StringTable.ains(1115378519)]);
+            kode = ValueConverter.ToText(p[StringTable.ains(1115326819)]);
+            nilai = ValueConverter.ToDecimal(p[StringTable.ains(1115378519)]);
             FormLog.WriteStatusReport(kode, psTransaksiPelunasan, nilai * decimal.MinusOne, decimal.Zero, ref writer);
             FormLog.WriteBalanceReport(kode, psTransaksiPelunasan, nilai * decimal.MinusOne, decimal.Zero, ref writer);
         }
 
-        writer.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1115401695));
-        writer.ojc(StringTable.ains(1115378521), StringTable.ains(1114673589), noTransaksi, string.Empty);
-        writer.ojf();
+        writer.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1115401695));
+        writer.AddWhere(StringTable.ains(1115378521), StringTable.ains(1114673589), noTransaksi, string.Empty);
+        writer.EndCommand();
     }
     #endregion
 
@@ -1172,7 +1172,7 @@ public sealed class RecordBrowserForm : XtraForm
         }
         catch (Exception)
         {
-            MessageBox.Show(StringTable.ains(1114685906), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.ains(1114685906), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
@@ -1190,7 +1190,7 @@ public sealed class RecordBrowserForm : XtraForm
 
     private void RecordBrowserForm_FormClosing(object sender, FormClosingEventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void ProsesTombol(Keys key, bool control, ref bool handled)
@@ -1268,20 +1268,20 @@ public sealed class RecordBrowserForm : XtraForm
 
     private string GetTipeTransaksi(string noTransaksi)
     {
-        oconDb.aocl(StringTable.ains(1115457592));
-        oconDb.aocl(StringTable.ains(1114698231), noTransaksi);
+        oconDb.SetSql(StringTable.ains(1115457592));
+        oconDb.AddParameter(StringTable.ains(1114698231), noTransaksi);
 
         System.Data.DataTable userDataTable = null;
 
         string tipe = string.Empty;
 
-        oconDb.aocl(StringTable.ains(1114678444), ref userDataTable, true);
+        oconDb.Query(StringTable.ains(1114678444), ref userDataTable, true);
 
         // If several rows come back, the type of the last row is returned. If there are no rows,
         // the result is an empty string.
         foreach (DataRow p in userDataTable.Rows)
         {
-            tipe = ValueConverter.awcr(p[StringTable.ains(1114687429)]);
+            tipe = ValueConverter.ToText(p[StringTable.ains(1114687429)]);
         }
 
         return tipe;
@@ -1297,7 +1297,7 @@ public sealed class RecordBrowserForm : XtraForm
         catch (Exception)
         {
             psPesan = StringTable.ains(1114685906);
-            MessageBox.Show(psPesan, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(psPesan, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
@@ -1328,9 +1328,9 @@ public sealed class RecordBrowserForm : XtraForm
     {
         ColumnChooserForm FormKolomDisplay = new ColumnChooserForm(AppSettings.aojh);
         FormKolomDisplay.ShowDialog();
-        if (FormKolomDisplay.awie())
+        if (FormKolomDisplay.IsConfirmed())
         {
-            AppSettings.aojh = FormKolomDisplay.asps();
+            AppSettings.aojh = FormKolomDisplay.GetColumnList();
             FormSet.avee(StringTable.ains(1114754368), AppSettings.aojh);
         }
     }

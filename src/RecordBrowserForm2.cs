@@ -95,7 +95,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         _objAap = new AppDataService(ConfigValues.Session);
         _objAey = new JournalWriter3();
         btnSelect.Visible = false;
-        _objAksesLap.avec();
+        _objAksesLap.Load();
     }
 
     #endregion
@@ -191,22 +191,22 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         for (int i = 0; i < decpt.Length; i++)
         {
             RecordWriter3 objDcUnpostVoid = new RecordWriter3();
-            objDcUnpostVoid.ojc(RecordWriter3.BatchAction.Update, _akses_form_lihat_tabel);
+            objDcUnpostVoid.Begin(RecordWriter3.BatchAction.Update, _akses_form_lihat_tabel);
 
             // The Hint strings must stay identical to the ones assigned in SetupPopupMenu, or
             // neither branch runs and only the key condition is written.
             if (e.Item.Hint == StringTable.ains(1114680445))
             {
-                objDcUnpostVoid.ojd(StringTable.ains(1114700156), true);
+                objDcUnpostVoid.SetValue(StringTable.ains(1114700156), true);
             }
             else if (e.Item.Hint == StringTable.ains(1114674242))
             {
-                objDcUnpostVoid.ojd(StringTable.ains(1114700156), false);
+                objDcUnpostVoid.SetValue(StringTable.ains(1114700156), false);
             }
 
-            objDcUnpostVoid.ojc(StringTable.ains(1114684745), StringTable.ains(1114673589), decpt[i], string.Empty);
-            objDcUnpostVoid.ojf();
-            int resultNonQ = objDcUnpostVoid.ojc(out strError);
+            objDcUnpostVoid.AddWhere(StringTable.ains(1114684745), StringTable.ains(1114673589), decpt[i], string.Empty);
+            objDcUnpostVoid.EndCommand();
+            int resultNonQ = objDcUnpostVoid.Execute(out strError);
             objDcUnpostVoid = null;
             if (resultNonQ == 0)
             {
@@ -214,7 +214,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
             }
             else
             {
-                MessageBox.Show(strError, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(strError, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
     }
@@ -292,7 +292,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
     private void btnBrowCancel_Click(object sender, EventArgs e)
     {
         teKeycode.Text = string.Empty;
-        acbBrowUnit.EditValue = AppSettings.aogx;
+        acbBrowUnit.EditValue = AppSettings.OfficeCode;
         ReloadRecords();
     }
 
@@ -308,7 +308,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
     private void btnAdd_Click(object sender, EventArgs e)
     {
         string accessKey;
-        if (!_objLog.hel(StringTable.ains(1115474719), PermissionChecker.AccessLevel.Add, true, out accessKey))
+        if (!_objLog.CheckPermission(StringTable.ains(1115474719), PermissionChecker.AccessLevel.Add, true, out accessKey))
         {
             return;
         }
@@ -318,7 +318,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
             frmAJ.licenseToken = accessKey;
             // A true result here means the form was not opened as a new window, so this instance
             // is dropped unshown.
-            if (ValueConverter.aopc(frmAJ, this.MdiParent, false, true))
+            if (ValueConverter.IsFormOpen(frmAJ, this.MdiParent, false, true))
             {
                 frmAJ = null;
                 return;
@@ -330,7 +330,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         {
             AccrualForm2 frmPC = new AccrualForm2(DocumentTypes.afxz);
             frmPC.StatusMessage = accessKey;
-            if (ValueConverter.aopc(frmPC, this.MdiParent, false, true))
+            if (ValueConverter.IsFormOpen(frmPC, this.MdiParent, false, true))
             {
                 frmPC = null;
                 return;
@@ -355,7 +355,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         string kunciTemplate = string.Empty;
         // With a standard license the permission check is skipped, and the template key stays
         // empty.
-        if (!AppSettings.StandardLicense && !_objLog.hel(StringTable.ains(1115474719), PermissionChecker.AccessLevel.Edit, true, out kunciTemplate))
+        if (!AppSettings.StandardLicense && !_objLog.CheckPermission(StringTable.ains(1115474719), PermissionChecker.AccessLevel.Edit, true, out kunciTemplate))
         {
             return;
         }
@@ -374,23 +374,23 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         catch (Exception)
         {
             strResult = StringTable.ains(1114685906);
-            MessageBox.Show(strResult, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(strResult, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
         // A non-empty message means the record cannot be opened now, for example because it is in
         // use elsewhere, and it blocks editing.
-        strResult = _objAap.GetDuplicateMessage(txnNo, _akses_form_lihat_tabel, ValueConverter.aopd(), PermissionChecker.ChildSettings);
+        strResult = _objAap.GetDuplicateMessage(txnNo, _akses_form_lihat_tabel, ValueConverter.GetMachineName(), PermissionChecker.ChildSettings);
         if (strResult != string.Empty)
         {
-            MessageBox.Show(strResult, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            MessageBox.Show(strResult, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             return;
         }
         if (strFlag.Equals(StringTable.ains(1114674242)))
         {
             frmPC = new AccrualForm2(txnNo, docType);
             frmPC.StatusMessage = kunciTemplate;
-            if (ValueConverter.aopc(frmPC, this.MdiParent, false, true, txnNo))
+            if (ValueConverter.IsFormOpen(frmPC, this.MdiParent, false, true, txnNo))
             {
                 frmPC = null;
                 return;
@@ -402,7 +402,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
 
         frmAJ = new DocumentEditorForm(txnNo, docType);
         frmAJ.licenseToken = kunciTemplate;
-        if (ValueConverter.aopc(frmAJ, this.MdiParent, false, true, txnNo))
+        if (ValueConverter.IsFormOpen(frmAJ, this.MdiParent, false, true, txnNo))
         {
             frmAJ = null;
             return;
@@ -422,7 +422,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         int barisTerpilih;
         string docType, entryMode, accessKey;
 
-        if (!_objLog.hel(StringTable.ains(1115474719), PermissionChecker.AccessLevel.Delete, true, out accessKey))
+        if (!_objLog.CheckPermission(StringTable.ains(1115474719), PermissionChecker.AccessLevel.Delete, true, out accessKey))
         {
             return;
         }
@@ -436,13 +436,13 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         if (grvBrowse.GetSelectedRows().Length == 0)
         {
             strResult = StringTable.ains(1114794714);
-            MessageBox.Show(strResult, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(strResult, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
         // The prompt defaults to Yes on Enter; only an explicit No cancels.
         strResult = string.Format(StringTable.ains(1114797865));
-        if (MessageBox.Show(strResult, AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+        if (MessageBox.Show(strResult, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
         {
             return;
         }
@@ -454,11 +454,11 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
             docType = grvBrowse.GetRowCellValue(a, StringTable.ains(1114687429)).ToString();
             entryMode = grvBrowse.GetRowCellValue(a, StringTable.ains(1115303207)).ToString();
 
-            strResult = _objAap.GetDuplicateMessage(Keycode, _akses_form_lihat_tabel, ValueConverter.aopd(), PermissionChecker.ChildSettings);
+            strResult = _objAap.GetDuplicateMessage(Keycode, _akses_form_lihat_tabel, ValueConverter.GetMachineName(), PermissionChecker.ChildSettings);
 
             if (strResult != string.Empty)
             {
-                MessageBox.Show(strResult, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(strResult, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
             VoidRecord(true, Keycode, docType, entryMode, accessKey);
@@ -467,7 +467,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         if (barisTerpilih == 0)
         {
             strResult = StringTable.ains(1114685906);
-            MessageBox.Show(strResult, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(strResult, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
@@ -518,13 +518,13 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
     {
         if (e.Control)
         {
-            ValueConverter.aopc(e.KeyCode, acbBrowDays, btnAdd);
+            ValueConverter.HandleShortcut(e.KeyCode, acbBrowDays, btnAdd);
         }
     }
 
     private void grdBrowse_Enter(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artk);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText35);
     }
 
     private void btnSelect_Click(object sender, EventArgs e)
@@ -538,7 +538,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception)
         {
-            MessageBox.Show(StringTable.ains(1114685906), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.ains(1114685906), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         _dialogResult = 1;
@@ -555,17 +555,17 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
 
     private void teKeycode_Enter(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artk);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText35);
     }
 
     private void acbBrow_Enter(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artk);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText35);
     }
 
     private void RecordBrowserForm2_FormClosing(object sender, FormClosingEventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     /// <summary>
@@ -690,9 +690,9 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
     {
         ColumnChooserForm frmColumns = new ColumnChooserForm(AppSettings.aojk);
         frmColumns.ShowDialog();
-        if (frmColumns.awie())
+        if (frmColumns.IsConfirmed())
         {
-            AppSettings.aojk = frmColumns.asps();
+            AppSettings.aojk = frmColumns.GetColumnList();
             _objAksesLap.avee(StringTable.ains(1114754360), AppSettings.aojk);
         }
     }
@@ -761,21 +761,21 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
 
         // The last two arguments appear to set visibility and position. The type and entry-mode
         // columns are added hidden, because Edit and Void still read them from each row.
-        ValueConverter.aopc(grvBrowse, StringTable.ains(1114686184), StringTable.ains(1114684745), StringTable.ains(1114684745), 120, false, string.Empty, true, 0);
-        ValueConverter.aopc(grvBrowse, StringTable.ains(1114686090), StringTable.ains(1114679850), StringTable.ains(1114679850), 120, false, StringTable.ains(1114675090), true, 1);
-        ValueConverter.aopc(grvBrowse, StringTable.ains(1114700272), StringTable.ains(1114735476), StringTable.ains(1114735476), 70, false, string.Empty, true, 1);
-        ValueConverter.aopc(grvBrowse, StringTable.ains(1114682340), StringTable.ains(1114646133), StringTable.ains(1114646133), 150, false, string.Empty, true, 1);
-        ValueConverter.aopc(grvBrowse, StringTable.ains(1114689368), StringTable.ains(1114681173), StringTable.ains(1114681173), 70, false, string.Empty, true, 1);
-        ValueConverter.aopc(grvBrowse, StringTable.ains(1114686122), StringTable.ains(1114680024), StringTable.ains(1114680024), 150, false, string.Empty, true, 1);
-        ValueConverter.aopc(grvBrowse, StringTable.ains(1114637804), StringTable.ains(1114982423), StringTable.ains(1114982423), 100, false, StringTable.ains(1114674954) + AppSettings.aohd.ToString(), true, 1);
-        ValueConverter.aopc(grvBrowse, StringTable.ains(1114700271), StringTable.ains(1114700191), StringTable.ains(1114700191), 80, false, string.Empty, true, 1);
-        ValueConverter.aopc(grvBrowse, StringTable.ains(1114700171), StringTable.ains(1114700219), StringTable.ains(1114700219), 80, false, string.Empty, true, 1);
-        ValueConverter.aopc(grvBrowse, StringTable.ains(1114887341), StringTable.ains(1114887335), StringTable.ains(1114887335), 70, false, string.Empty, true, 1);
-        ValueConverter.aopc(grvBrowse, StringTable.ains(1114637915), StringTable.ains(1114637910), StringTable.ains(1114637910), 80, false, string.Empty, true, 1);
-        ValueConverter.aopc(grvBrowse, StringTable.ains(1114637888), StringTable.ains(1114687429), StringTable.ains(1114687429), 80, false, string.Empty, false, -1);
-        ValueConverter.aopc(grvBrowse, StringTable.ains(1115479432), StringTable.ains(1115479481), StringTable.ains(1115479481), 80, false, string.Empty, true, 1);
-        ValueConverter.aopc(grvBrowse, StringTable.ains(1115479468), StringTable.ains(1115303207), StringTable.ains(1115303207), 80, false, string.Empty, false, -1);
-        ValueConverter.aopc(grvBrowse, StringTable.ains(1114700215), StringTable.ains(1114698643), StringTable.ains(1114698643), 80, false, StringTable.ains(1114674954), true, 1);
+        ValueConverter.AddGridColumn(grvBrowse, StringTable.ains(1114686184), StringTable.ains(1114684745), StringTable.ains(1114684745), 120, false, string.Empty, true, 0);
+        ValueConverter.AddGridColumn(grvBrowse, StringTable.ains(1114686090), StringTable.ains(1114679850), StringTable.ains(1114679850), 120, false, StringTable.ains(1114675090), true, 1);
+        ValueConverter.AddGridColumn(grvBrowse, StringTable.ains(1114700272), StringTable.ains(1114735476), StringTable.ains(1114735476), 70, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(grvBrowse, StringTable.ains(1114682340), StringTable.ains(1114646133), StringTable.ains(1114646133), 150, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(grvBrowse, StringTable.ains(1114689368), StringTable.ains(1114681173), StringTable.ains(1114681173), 70, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(grvBrowse, StringTable.ains(1114686122), StringTable.ains(1114680024), StringTable.ains(1114680024), 150, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(grvBrowse, StringTable.ains(1114637804), StringTable.ains(1114982423), StringTable.ains(1114982423), 100, false, StringTable.ains(1114674954) + AppSettings.aohd.ToString(), true, 1);
+        ValueConverter.AddGridColumn(grvBrowse, StringTable.ains(1114700271), StringTable.ains(1114700191), StringTable.ains(1114700191), 80, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(grvBrowse, StringTable.ains(1114700171), StringTable.ains(1114700219), StringTable.ains(1114700219), 80, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(grvBrowse, StringTable.ains(1114887341), StringTable.ains(1114887335), StringTable.ains(1114887335), 70, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(grvBrowse, StringTable.ains(1114637915), StringTable.ains(1114637910), StringTable.ains(1114637910), 80, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(grvBrowse, StringTable.ains(1114637888), StringTable.ains(1114687429), StringTable.ains(1114687429), 80, false, string.Empty, false, -1);
+        ValueConverter.AddGridColumn(grvBrowse, StringTable.ains(1115479432), StringTable.ains(1115479481), StringTable.ains(1115479481), 80, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(grvBrowse, StringTable.ains(1115479468), StringTable.ains(1115303207), StringTable.ains(1115303207), 80, false, string.Empty, false, -1);
+        ValueConverter.AddGridColumn(grvBrowse, StringTable.ains(1114700215), StringTable.ains(1114698643), StringTable.ains(1114698643), 80, false, StringTable.ains(1114674954), true, 1);
 
         // Restores the saved hidden columns. Each name must match an existing field name, or
         // ColumnByFieldName returns null and the assignment throws.
@@ -923,26 +923,26 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         // across several columns.
         string keyword = StringTable.ains(1114637616) + teKeycode.Text + StringTable.ains(1114637616);
 
-        _objDcKosongi.aocl(strCount);
-        _objDcKosongi.aocl(StringTable.ains(1114698231), keyword);
-        _objDcKosongi.aocl(StringTable.ains(1114637786), keyword);
-        _objDcKosongi.aocl(StringTable.ains(1114637771), keyword);
-        _objDcKosongi.aocl(StringTable.ains(1114880262), keyword);
-        _objDcKosongi.aocl(StringTable.ains(1114637608), keyword);
-        _objDcKosongi.aocl(StringTable.ains(1114958484), acbBrowUnit.EditValue);
-        _objDcKosongi.aocl(StringTable.ains(1114687450), dteStartDate.EditValue);
-        _objDcKosongi.aocl(StringTable.ains(1114683844), endDate);
+        _objDcKosongi.SetSql(strCount);
+        _objDcKosongi.AddParameter(StringTable.ains(1114698231), keyword);
+        _objDcKosongi.AddParameter(StringTable.ains(1114637786), keyword);
+        _objDcKosongi.AddParameter(StringTable.ains(1114637771), keyword);
+        _objDcKosongi.AddParameter(StringTable.ains(1114880262), keyword);
+        _objDcKosongi.AddParameter(StringTable.ains(1114637608), keyword);
+        _objDcKosongi.AddParameter(StringTable.ains(1114958484), acbBrowUnit.EditValue);
+        _objDcKosongi.AddParameter(StringTable.ains(1114687450), dteStartDate.EditValue);
+        _objDcKosongi.AddParameter(StringTable.ains(1114683844), endDate);
         // The cutoff parameter is only added when a day count is chosen, matching the extra WHERE
         // clause appended above under the same condition.
         if (days > 0)
         {
-            _objDcKosongi.aocl(StringTable.ains(1114637767), dtInvDate);
+            _objDcKosongi.AddParameter(StringTable.ains(1114637767), dtInvDate);
         }
 
         dtOutput = null;
         // A nonzero return means the query failed; the grid and labels keep their previous
         // contents.
-        if (_objDcKosongi.aocl(StringTable.ains(1114678444), ref dtOutput, true) > 0)
+        if (_objDcKosongi.Query(StringTable.ains(1114678444), ref dtOutput, true) > 0)
             return;
 
         if (dtOutput.Rows.Count > 0)
@@ -1027,22 +1027,22 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         // The offset is the zero-based page times the page size. With a page size of 50, page 3
         // (_currentPage = 2) skips 100 rows.
         strQ = strQ + StringTable.ains(1114636831) + AppSettings.aogw.ToString() + StringTable.ains(1114636812) + (_currentPage * AppSettings.aogw).ToString() + StringTable.ains(1114674021);
-        _objDc.aocl(strQ);
-        _objDc.aocl(StringTable.ains(1114698231), keyword);
-        _objDc.aocl(StringTable.ains(1114637786), keyword);
-        _objDc.aocl(StringTable.ains(1114637771), keyword);
-        _objDc.aocl(StringTable.ains(1114880262), keyword);
-        _objDc.aocl(StringTable.ains(1114637608), keyword);
-        _objDc.aocl(StringTable.ains(1114958484), acbBrowUnit.EditValue);
-        _objDc.aocl(StringTable.ains(1114687450), dteStartDate.EditValue);
-        _objDc.aocl(StringTable.ains(1114683844), endDate);
+        _objDc.SetSql(strQ);
+        _objDc.AddParameter(StringTable.ains(1114698231), keyword);
+        _objDc.AddParameter(StringTable.ains(1114637786), keyword);
+        _objDc.AddParameter(StringTable.ains(1114637771), keyword);
+        _objDc.AddParameter(StringTable.ains(1114880262), keyword);
+        _objDc.AddParameter(StringTable.ains(1114637608), keyword);
+        _objDc.AddParameter(StringTable.ains(1114958484), acbBrowUnit.EditValue);
+        _objDc.AddParameter(StringTable.ains(1114687450), dteStartDate.EditValue);
+        _objDc.AddParameter(StringTable.ains(1114683844), endDate);
         if (days > 0)
         {
-            _objDc.aocl(StringTable.ains(1114637767), dtInvDate);
+            _objDc.AddParameter(StringTable.ains(1114637767), dtInvDate);
         }
 
         dtOutput = null;
-        if (_objDc.aocl(StringTable.ains(1114678444), ref dtOutput, true) > 0)
+        if (_objDc.Query(StringTable.ains(1114678444), ref dtOutput, true) > 0)
             return;
 
         // The status column does not come from the query. Each row gets its status from its
@@ -1052,7 +1052,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         u = 0;
         foreach (DataRow dr in dtOutput.Rows)
         {
-            if (ValueConverter.awcr(dr[StringTable.ains(1114687429)]).Equals(DocumentTypes.afya))
+            if (ValueConverter.ToText(dr[StringTable.ains(1114687429)]).Equals(DocumentTypes.afya))
             {
                 dtOutput.Rows[u][StringTable.ains(1114637910)] = StringTable.ains(1114699976);
             }
@@ -1090,7 +1090,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
     private void VoidRecord(bool deleteMode, string txnNo, string docType, string entryMode, string accessKey)
     {
         string kunciTxn = txnNo;
-        ValueConverter.awcd(0);
+        ValueConverter.SetProgress(0);
         string outError = string.Empty;
 
         RecordWriter3 logObjDCUpdFin = new RecordWriter3();
@@ -1099,7 +1099,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         ReverseCashEntries(txnNo, docType, ref logObjDCUpdFin);
         // These calls are progress checkpoints (0, 30, 60, 80, 100) reported while the batch is
         // being built.
-        ValueConverter.awcd(30);
+        ValueConverter.SetProgress(30);
 
         // Journals are reversed here only in direct posting mode. The accrual entry mode uses its
         // own reversal, because its journal was written differently.
@@ -1119,51 +1119,51 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         else
             ReverseStockDetails(txnNo, ref logObjDCUpdFin);
 
-        ValueConverter.awcd(60);
+        ValueConverter.SetProgress(60);
         // Detail rows are queued for deletion before the header row, so the header goes last
         // within the batch.
-        logObjDCUpdFin.ojc(RecordWriter3.BatchAction.Delete, _akses_form_proses);
-        logObjDCUpdFin.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), txnNo, string.Empty);
-        logObjDCUpdFin.ojf();
+        logObjDCUpdFin.Begin(RecordWriter3.BatchAction.Delete, _akses_form_proses);
+        logObjDCUpdFin.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), txnNo, string.Empty);
+        logObjDCUpdFin.EndCommand();
 
-        ValueConverter.awcd(80);
-        logObjDCUpdFin.ojc(RecordWriter3.BatchAction.Delete, _akses_form_lihat_tabel);
-        logObjDCUpdFin.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), txnNo, string.Empty);
-        logObjDCUpdFin.ojf();
+        ValueConverter.SetProgress(80);
+        logObjDCUpdFin.Begin(RecordWriter3.BatchAction.Delete, _akses_form_lihat_tabel);
+        logObjDCUpdFin.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), txnNo, string.Empty);
+        logObjDCUpdFin.EndCommand();
 
         // A result of 0 means the whole batch succeeded, and only then is an audit entry written.
         // Any other result reports the error with the transaction number and logs nothing.
-        int resultNonQ = logObjDCUpdFin.ojc(out outError);
+        int resultNonQ = logObjDCUpdFin.Execute(out outError);
 
         logObjDCUpdFin = null;
 
-        ValueConverter.awcd(100);
+        ValueConverter.SetProgress(100);
 
         if (resultNonQ == 0)
         {
             //* Log
-            NoOpHelper.aayf(NoOpHelper.AuditAction.Delete, docType, StringTable.ains(1115476688), string.Empty, txnNo, NoOpHelper.AuditSource.Form, PermissionChecker.ChildSettings, AppSettings.aoik,
-                   ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, accessKey);
+            NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Delete, docType, StringTable.ains(1115476688), string.Empty, txnNo, NoOpHelper.AuditSource.Form, PermissionChecker.ChildSettings, AppSettings.aoik,
+                   ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, accessKey);
             return;
         }
-        ErrorReporter.qbz(string.Format(StringTable.ains(1115244322), kunciTxn), outError);
+        ErrorReporter.Show(string.Format(StringTable.ains(1115244322), kunciTxn), outError);
     }
 
     private void ReverseJournal(string txnNo, ref RecordWriter3 logObjDCUpd)
     {
         string p_CashBankCodes = string.Empty;
-        _objDcDeteks.aocl(StringTable.ains(1115378221));
-        _objDcDeteks.aocl(StringTable.ains(1115381665), txnNo);
+        _objDcDeteks.SetSql(StringTable.ains(1115378221));
+        _objDcDeteks.AddParameter(StringTable.ains(1115381665), txnNo);
         DataTable dtOutputHeader = null;
-        if (_objDcDeteks.aocl(StringTable.ains(1114678444), ref dtOutputHeader, true) > 0) return;
+        if (_objDcDeteks.Query(StringTable.ains(1114678444), ref dtOutputHeader, true) > 0) return;
         foreach (DataRow dr in dtOutputHeader.Rows)
         {
-            p_CashBankCodes = ValueConverter.awcr(dr[StringTable.ains(1115342924)]);
-            string p_TRANS_TYPE = ValueConverter.awcr(dr[StringTable.ains(1114679833)]);
+            p_CashBankCodes = ValueConverter.ToText(dr[StringTable.ains(1115342924)]);
+            string p_TRANS_TYPE = ValueConverter.ToText(dr[StringTable.ains(1114679833)]);
             _objDcDetil.ure(p_CashBankCodes + StringTable.ains(1114678098) + p_TRANS_TYPE,
-                ValueConverter.awcr(dr[StringTable.ains(1114679816)]),
-                ValueConverter.awcr(dr[StringTable.ains(1115346733)]),
-                ValueConverter.awcr(dr[StringTable.ains(1114663675)]),
+                ValueConverter.ToText(dr[StringTable.ains(1114679816)]),
+                ValueConverter.ToText(dr[StringTable.ains(1115346733)]),
+                ValueConverter.ToText(dr[StringTable.ains(1114663675)]),
                 ref logObjDCUpd);
         }
     }
@@ -1171,17 +1171,17 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
     private void ReverseAccrualJournal(string txnNo, ref RecordWriter3 logObjDCUpd)
     {
         string p_CashBankCodes = string.Empty;
-        _objDcDeteks.aocl(StringTable.ains(1115378221));
-        _objDcDeteks.aocl(StringTable.ains(1115381665), txnNo);
+        _objDcDeteks.SetSql(StringTable.ains(1115378221));
+        _objDcDeteks.AddParameter(StringTable.ains(1115381665), txnNo);
         DataTable dtOutputHeader = null;
-        if (_objDcDeteks.aocl(StringTable.ains(1114678444), ref dtOutputHeader, true) > 0) return;
+        if (_objDcDeteks.Query(StringTable.ains(1114678444), ref dtOutputHeader, true) > 0) return;
         foreach (DataRow dr in dtOutputHeader.Rows)
         {
-            p_CashBankCodes = ValueConverter.awcr(dr[StringTable.ains(1115342924)]);
-            string p_TRANS_TYPE = ValueConverter.awcr(dr[StringTable.ains(1114679833)]);
-            _objDcDetil.urf(p_CashBankCodes + StringTable.ains(1114678098) + p_TRANS_TYPE,
-                ValueConverter.awcr(dr[StringTable.ains(1114679816)]),
-                ValueConverter.awcr(dr[StringTable.ains(1114663675)]),
+            p_CashBankCodes = ValueConverter.ToText(dr[StringTable.ains(1115342924)]);
+            string p_TRANS_TYPE = ValueConverter.ToText(dr[StringTable.ains(1114679833)]);
+            _objDcDetil.ClearImportLinks(p_CashBankCodes + StringTable.ains(1114678098) + p_TRANS_TYPE,
+                ValueConverter.ToText(dr[StringTable.ains(1114679816)]),
+                ValueConverter.ToText(dr[StringTable.ains(1114663675)]),
                 ref logObjDCUpd);
         }
     }
@@ -1190,29 +1190,29 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
     {
         string accountCode = string.Empty;
         decimal amount = 0;
-        _objDcDeteks.aocl(StringTable.ains(1115378333));
-        _objDcDeteks.aocl(StringTable.ains(1115378653), txnNo);
+        _objDcDeteks.SetSql(StringTable.ains(1115378333));
+        _objDcDeteks.AddParameter(StringTable.ains(1115378653), txnNo);
         DataTable dtOutput = null;
-        if (_objDcDeteks.aocl(StringTable.ains(1114678444), ref dtOutput, true) > 0) return;
+        if (_objDcDeteks.Query(StringTable.ains(1114678444), ref dtOutput, true) > 0) return;
         foreach (DataRow dr in dtOutput.Rows)
         {
-            accountCode = ValueConverter.awcr(dr[StringTable.ains(1115326819)]);
-            amount = ValueConverter.awct(dr[StringTable.ains(1115378519)]);
+            accountCode = ValueConverter.ToText(dr[StringTable.ains(1115326819)]);
+            amount = ValueConverter.ToDecimal(dr[StringTable.ains(1115378519)]);
             // Each cash entry is posted back with its amount negated; for example, an entry of 250
             // is reversed with -250 before the cash rows are deleted.
             _objAgd.WriteEntryReport(accountCode, docType, amount * -1, 0, ref logObjDCUpd);
         }
-        logObjDCUpd.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1115378500));
-        logObjDCUpd.ojc(StringTable.ains(1115378521), StringTable.ains(1114673589), txnNo, string.Empty);
-        logObjDCUpd.ojf();
+        logObjDCUpd.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1115378500));
+        logObjDCUpd.AddWhere(StringTable.ains(1115378521), StringTable.ains(1114673589), txnNo, string.Empty);
+        logObjDCUpd.EndCommand();
     }
 
     private void ReverseStockDetails(string txnNo, ref RecordWriter3 logObjDCUpd)
     {
-        _objDcDeteks.aocl(StringTable.ains(1115476721));
-        _objDcDeteks.aocl(StringTable.ains(1114698231), txnNo);
+        _objDcDeteks.SetSql(StringTable.ains(1115476721));
+        _objDcDeteks.AddParameter(StringTable.ains(1114698231), txnNo);
         DataTable dtOutput = null;
-        if (_objDcDeteks.aocl(_akses_form_proses, ref dtOutput, true) > 0) return;
+        if (_objDcDeteks.Query(_akses_form_proses, ref dtOutput, true) > 0) return;
         // This guards against a null table even when the query reports success.
         if (dtOutput == null) return;
         foreach (DataRow dr in dtOutput.Rows)
@@ -1221,16 +1221,16 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
             // mode queues a single pending reversal per line instead.
             if (AppSettings.aoop == AppSettings.PostingMode.Direct)
             {
-                string itemCode = ValueConverter.awcr(dr[StringTable.ains(1114644440)]);
-                _objDcDetil.ure(itemCode, txnNo, ValueConverter.awcr(dr[StringTable.ains(1115295113)]), ValueConverter.awcr(dr[StringTable.ains(1114663214)]), ref logObjDCUpd);
-                _objDcDetil.urd(ValueConverter.awcr(dr[StringTable.ains(1114663214)]), ValueConverter.awcr(dr[StringTable.ains(1115140411)]), ValueConverter.awcr(dr[StringTable.ains(1114663403)]),
-                    ValueConverter.awct(dr[StringTable.ains(1114679962)]), ValueConverter.awct(dr[StringTable.ains(1114959212)]), ValueConverter.awcr(dr[StringTable.ains(1114682231)]), true, ref logObjDCUpd);
+                string itemCode = ValueConverter.ToText(dr[StringTable.ains(1114644440)]);
+                _objDcDetil.ure(itemCode, txnNo, ValueConverter.ToText(dr[StringTable.ains(1115295113)]), ValueConverter.ToText(dr[StringTable.ains(1114663214)]), ref logObjDCUpd);
+                _objDcDetil.PostBalance(ValueConverter.ToText(dr[StringTable.ains(1114663214)]), ValueConverter.ToText(dr[StringTable.ains(1115140411)]), ValueConverter.ToText(dr[StringTable.ains(1114663403)]),
+                    ValueConverter.ToDecimal(dr[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(dr[StringTable.ains(1114959212)]), ValueConverter.ToText(dr[StringTable.ains(1114682231)]), true, ref logObjDCUpd);
             }
             else if (AppSettings.aoop == AppSettings.PostingMode.Batch)
             {
-                _objDcDetil.urg(ValueConverter.awcr(dr[StringTable.ains(1114644440)]), ValueConverter.awcr(dr[StringTable.ains(1114684745)]), ValueConverter.awcr(dr[StringTable.ains(1115378684)]),
-                    ValueConverter.awcr(dr[StringTable.ains(1115140411)]), ValueConverter.awcr(dr[StringTable.ains(1114663214)]), ValueConverter.awct(dr[StringTable.ains(1114679962)]),
-                    ValueConverter.awcr(dr[StringTable.ains(1114663403)]), ref logObjDCUpd);
+                _objDcDetil.urg(ValueConverter.ToText(dr[StringTable.ains(1114644440)]), ValueConverter.ToText(dr[StringTable.ains(1114684745)]), ValueConverter.ToText(dr[StringTable.ains(1115378684)]),
+                    ValueConverter.ToText(dr[StringTable.ains(1115140411)]), ValueConverter.ToText(dr[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(dr[StringTable.ains(1114679962)]),
+                    ValueConverter.ToText(dr[StringTable.ains(1114663403)]), ref logObjDCUpd);
             }
         }
         dtOutput = null;
@@ -1238,25 +1238,25 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
 
     private void ReverseAccrualStockDetails(string txnNo, ref RecordWriter3 logObjDCUpd)
     {
-        _objDcDeteks.aocl(StringTable.ains(1115476721));
-        _objDcDeteks.aocl(StringTable.ains(1114698231), txnNo);
+        _objDcDeteks.SetSql(StringTable.ains(1115476721));
+        _objDcDeteks.AddParameter(StringTable.ains(1114698231), txnNo);
         DataTable dtOutput = null;
-        if (_objDcDeteks.aocl(_akses_form_proses, ref dtOutput, true) > 0) return;
+        if (_objDcDeteks.Query(_akses_form_proses, ref dtOutput, true) > 0) return;
         if (dtOutput == null) return;
         foreach (DataRow dr in dtOutput.Rows)
         {
             if (AppSettings.aoop == AppSettings.PostingMode.Direct)
             {
-                string itemCode = ValueConverter.awcr(dr[StringTable.ains(1114644440)]);
-                _objDcDetil.urd(itemCode, txnNo, ValueConverter.awcr(dr[StringTable.ains(1114663214)]), ref logObjDCUpd);
-                _objDcDetil.urd(ValueConverter.awcr(dr[StringTable.ains(1114663214)]), ValueConverter.awcr(dr[StringTable.ains(1115140411)]), ValueConverter.awcr(dr[StringTable.ains(1114663403)]),
-                    ValueConverter.awct(dr[StringTable.ains(1114679962)]), ValueConverter.awct(dr[StringTable.ains(1114959212)]), ValueConverter.awcr(dr[StringTable.ains(1114682231)]), false, ref logObjDCUpd);
+                string itemCode = ValueConverter.ToText(dr[StringTable.ains(1114644440)]);
+                _objDcDetil.ClearImportLinks(itemCode, txnNo, ValueConverter.ToText(dr[StringTable.ains(1114663214)]), ref logObjDCUpd);
+                _objDcDetil.PostBalance(ValueConverter.ToText(dr[StringTable.ains(1114663214)]), ValueConverter.ToText(dr[StringTable.ains(1115140411)]), ValueConverter.ToText(dr[StringTable.ains(1114663403)]),
+                    ValueConverter.ToDecimal(dr[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(dr[StringTable.ains(1114959212)]), ValueConverter.ToText(dr[StringTable.ains(1114682231)]), false, ref logObjDCUpd);
             }
             else if (AppSettings.aoop == AppSettings.PostingMode.Batch)
             {
-                _objDcDetil.urg(ValueConverter.awcr(dr[StringTable.ains(1114644440)]), ValueConverter.awcr(dr[StringTable.ains(1114684745)]), ValueConverter.awcr(dr[StringTable.ains(1115378684)]),
-                    ValueConverter.awcr(dr[StringTable.ains(1115140411)]), ValueConverter.awcr(dr[StringTable.ains(1114663214)]), ValueConverter.awct(dr[StringTable.ains(1114679962)]),
-                    ValueConverter.awcr(dr[StringTable.ains(1114663403)]), ref logObjDCUpd);
+                _objDcDetil.urg(ValueConverter.ToText(dr[StringTable.ains(1114644440)]), ValueConverter.ToText(dr[StringTable.ains(1114684745)]), ValueConverter.ToText(dr[StringTable.ains(1115378684)]),
+                    ValueConverter.ToText(dr[StringTable.ains(1115140411)]), ValueConverter.ToText(dr[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(dr[StringTable.ains(1114679962)]),
+                    ValueConverter.ToText(dr[StringTable.ains(1114663403)]), ref logObjDCUpd);
             }
         }
         dtOutput = null;

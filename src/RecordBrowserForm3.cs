@@ -92,7 +92,7 @@ public sealed class RecordBrowserForm3 : XtraForm
         _journalWriter = new JournalWriter3();
         _permissionChecker = new PermissionChecker();
         _priceCalculator = new PriceCalculator3(ConfigValues.Session);
-        _userSettings.avec();
+        _userSettings.Load();
     }
     #endregion
 
@@ -198,7 +198,7 @@ public sealed class RecordBrowserForm3 : XtraForm
 
     private void Form_FormClosing(object sender, FormClosingEventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void Form_KeyDown(object sender, KeyEventArgs e)
@@ -238,21 +238,21 @@ public sealed class RecordBrowserForm3 : XtraForm
         _gridMenu.AddStandardButtons(true, true, true, false, false);
         _gridMenu.AddHandler(new GridContextMenu.ItemInvokedHandler(GridMenu_ItemInvoked));
 
-        ValueConverter.aopc(gridViewRecords, StringTable.ains(1114686184), StringTable.ains(1114684745), StringTable.ains(1114684745), 120, false, string.Empty, true, 0);
-        ValueConverter.aopc(gridViewRecords, StringTable.ains(1114686090), StringTable.ains(1114679850), StringTable.ains(1114679850), 120, false, StringTable.ains(1114675090), true, 1);
-        ValueConverter.aopc(gridViewRecords, StringTable.ains(1115367476), StringTable.ains(1114915965), StringTable.ains(1114915965), 70, false, StringTable.ains(1114675090), true, 1);
-        ValueConverter.aopc(gridViewRecords, StringTable.ains(1114700272), StringTable.ains(1114735476), StringTable.ains(1114735476), 70, false, string.Empty, true, 1);
-        ValueConverter.aopc(gridViewRecords, StringTable.ains(1114682340), StringTable.ains(1114646133), StringTable.ains(1114646133), 150, false, string.Empty, true, 1);
-        ValueConverter.aopc(gridViewRecords, StringTable.ains(1114689368), StringTable.ains(1114681173), StringTable.ains(1114681173), 70, false, string.Empty, true, 1);
-        ValueConverter.aopc(gridViewRecords, StringTable.ains(1115367461), StringTable.ains(1115367626), StringTable.ains(1115367626), 100, false, string.Empty, true, 1);
-        ValueConverter.aopc(gridViewRecords, StringTable.ains(1114686122), StringTable.ains(1114680024), StringTable.ains(1114680024), 150, false, string.Empty, true, 1);
-        ValueConverter.aopc(gridViewRecords, StringTable.ains(1114760780), StringTable.ains(1114915893), StringTable.ains(1114915893), 130, false, StringTable.ains(1114674954) + AppSettings.aohd.ToString(), true, 1);
-        ValueConverter.aopc(gridViewRecords, StringTable.ains(1114637804), StringTable.ains(1114915844), StringTable.ains(1114915844), 130, false, StringTable.ains(1114674954) + AppSettings.aohd.ToString(), true, 1);
-        ValueConverter.aopc(gridViewRecords, StringTable.ains(1114700271), StringTable.ains(1114700191), StringTable.ains(1114700191), 80, false, string.Empty, true, 1);
-        ValueConverter.aopc(gridViewRecords, StringTable.ains(1114700171), StringTable.ains(1114700219), StringTable.ains(1114700219), 80, false, string.Empty, true, 1);
-        ValueConverter.aopc(gridViewRecords, StringTable.ains(1114637915), StringTable.ains(1114637910), StringTable.ains(1114637910), 80, false, string.Empty, true, 1);
-        ValueConverter.aopc(gridViewRecords, StringTable.ains(1114637888), StringTable.ains(1114687429), StringTable.ains(1114687429), 80, false, string.Empty, false, -1);
-        ValueConverter.aopc(gridViewRecords, StringTable.ains(1114700215), StringTable.ains(1114698643), StringTable.ains(1114698643), 80, false, StringTable.ains(1114674954), true, 1);
+        ValueConverter.AddGridColumn(gridViewRecords, StringTable.ains(1114686184), StringTable.ains(1114684745), StringTable.ains(1114684745), 120, false, string.Empty, true, 0);
+        ValueConverter.AddGridColumn(gridViewRecords, StringTable.ains(1114686090), StringTable.ains(1114679850), StringTable.ains(1114679850), 120, false, StringTable.ains(1114675090), true, 1);
+        ValueConverter.AddGridColumn(gridViewRecords, StringTable.ains(1115367476), StringTable.ains(1114915965), StringTable.ains(1114915965), 70, false, StringTable.ains(1114675090), true, 1);
+        ValueConverter.AddGridColumn(gridViewRecords, StringTable.ains(1114700272), StringTable.ains(1114735476), StringTable.ains(1114735476), 70, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(gridViewRecords, StringTable.ains(1114682340), StringTable.ains(1114646133), StringTable.ains(1114646133), 150, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(gridViewRecords, StringTable.ains(1114689368), StringTable.ains(1114681173), StringTable.ains(1114681173), 70, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(gridViewRecords, StringTable.ains(1115367461), StringTable.ains(1115367626), StringTable.ains(1115367626), 100, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(gridViewRecords, StringTable.ains(1114686122), StringTable.ains(1114680024), StringTable.ains(1114680024), 150, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(gridViewRecords, StringTable.ains(1114760780), StringTable.ains(1114915893), StringTable.ains(1114915893), 130, false, StringTable.ains(1114674954) + AppSettings.aohd.ToString(), true, 1);
+        ValueConverter.AddGridColumn(gridViewRecords, StringTable.ains(1114637804), StringTable.ains(1114915844), StringTable.ains(1114915844), 130, false, StringTable.ains(1114674954) + AppSettings.aohd.ToString(), true, 1);
+        ValueConverter.AddGridColumn(gridViewRecords, StringTable.ains(1114700271), StringTable.ains(1114700191), StringTable.ains(1114700191), 80, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(gridViewRecords, StringTable.ains(1114700171), StringTable.ains(1114700219), StringTable.ains(1114700219), 80, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(gridViewRecords, StringTable.ains(1114637915), StringTable.ains(1114637910), StringTable.ains(1114637910), 80, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(gridViewRecords, StringTable.ains(1114637888), StringTable.ains(1114687429), StringTable.ains(1114687429), 80, false, string.Empty, false, -1);
+        ValueConverter.AddGridColumn(gridViewRecords, StringTable.ains(1114700215), StringTable.ains(1114698643), StringTable.ains(1114698643), 80, false, StringTable.ains(1114674954), true, 1);
 
         // Hidden column names are stored as one comma-separated setting, and empty entries from
         // stray commas are skipped. A stored name with no matching grid column makes
@@ -355,22 +355,22 @@ public sealed class RecordBrowserForm3 : XtraForm
         for (index = 0; index < recordNumbers.Length; index++)
         {
             writer = new RecordWriter3();
-            writer.ojc(RecordWriter3.BatchAction.Update, _headerTable);
+            writer.Begin(RecordWriter3.BatchAction.Update, _headerTable);
             // The chosen menu item is identified by its hint text, so the hints set in
             // CreateStatusMenu must stay equal to the ones compared here. Any other hint still
             // runs the update without setting the status field.
             if (e.Item.Hint == StringTable.ains(1114680445))
             {
-                writer.ojd(StringTable.ains(1114700156), true);
+                writer.SetValue(StringTable.ains(1114700156), true);
             }
             else if (e.Item.Hint == StringTable.ains(1114674242))
             {
-                writer.ojd(StringTable.ains(1114700156), false);
+                writer.SetValue(StringTable.ains(1114700156), false);
             }
-            writer.ojc(StringTable.ains(1114684745), StringTable.ains(1114673589), recordNumbers[index], string.Empty);
-            writer.ojf();
+            writer.AddWhere(StringTable.ains(1114684745), StringTable.ains(1114673589), recordNumbers[index], string.Empty);
+            writer.EndCommand();
 
-            int result = writer.ojc(out errorMessage);
+            int result = writer.Execute(out errorMessage);
             writer = null;
             if (result == 0)
             {
@@ -433,22 +433,22 @@ public sealed class RecordBrowserForm3 : XtraForm
         // across all those fields. An empty filter still gets wrapped and bound.
         string filterValue = StringTable.ains(1114637616) + txtFilter.Text + StringTable.ains(1114637616);
 
-        runner.aocl(StringTable.ains(1114698231), filterValue);
-        runner.aocl(StringTable.ains(1114637786), filterValue);
-        runner.aocl(StringTable.ains(1114637771), filterValue);
-        runner.aocl(StringTable.ains(1114880262), filterValue);
-        runner.aocl(StringTable.ains(1114880310), filterValue);
-        runner.aocl(StringTable.ains(1115371300), filterValue);
-        runner.aocl(StringTable.ains(1115371476), filterValue);
+        runner.AddParameter(StringTable.ains(1114698231), filterValue);
+        runner.AddParameter(StringTable.ains(1114637786), filterValue);
+        runner.AddParameter(StringTable.ains(1114637771), filterValue);
+        runner.AddParameter(StringTable.ains(1114880262), filterValue);
+        runner.AddParameter(StringTable.ains(1114880310), filterValue);
+        runner.AddParameter(StringTable.ains(1115371300), filterValue);
+        runner.AddParameter(StringTable.ains(1115371476), filterValue);
         // The start date is taken straight from the editor, while the end date comes from the
         // value captured at the start of RefreshData.
-        runner.aocl(StringTable.ains(1114687450), dateStart.EditValue);
-        runner.aocl(StringTable.ains(1114683844), endDate);
+        runner.AddParameter(StringTable.ains(1114687450), dateStart.EditValue);
+        runner.AddParameter(StringTable.ains(1114683844), endDate);
         // The from-date parameter is bound only when a day count was chosen, because only then is
         // the matching criteria added to the SQL.
         if (days > 0)
         {
-            runner.aocl(StringTable.ains(1114637767), fromDate);
+            runner.AddParameter(StringTable.ains(1114637767), fromDate);
         }
     }
 
@@ -512,13 +512,13 @@ public sealed class RecordBrowserForm3 : XtraForm
         countSql += criteria;
 
         #region << Record Count >>
-        _countRunner.aocl(countSql);
+        _countRunner.SetSql(countSql);
         this.AddQueryParameters(_countRunner, days, fromDate, endDate);
 
         dt = null;
         // A positive return is treated as a failed query. The method leaves early, so the pager,
         // labels and grid keep their previous state.
-        if (_countRunner.aocl(StringTable.ains(1114678444), ref dt, true) > 0)
+        if (_countRunner.Query(StringTable.ains(1114678444), ref dt, true) > 0)
         {
             return;
         }
@@ -604,11 +604,11 @@ public sealed class RecordBrowserForm3 : XtraForm
         // at 20 per page skips 40 rows.
         pageSql = pageSql + StringTable.ains(1114636831) + AppSettings.aogw.ToString() + StringTable.ains(1114636812) + (_pageCurrent * AppSettings.aogw).ToString() + StringTable.ains(1114674021);
 
-        _pageRunner.aocl(pageSql);
+        _pageRunner.SetSql(pageSql);
         this.AddQueryParameters(_pageRunner, days, fromDate, endDate);
 
         dt = null;
-        if (_pageRunner.aocl(StringTable.ains(1114678444), ref dt, true) > 0)
+        if (_pageRunner.Query(StringTable.ains(1114678444), ref dt, true) > 0)
         {
             return;
         }
@@ -619,7 +619,7 @@ public sealed class RecordBrowserForm3 : XtraForm
         dt.Columns.Add(StringTable.ains(1114637910), typeof(string));
         foreach (DataRow row in dt.Rows)
         {
-            if (ValueConverter.awcr(row[StringTable.ains(1114687429)]).Equals(DocumentTypes.afxu))
+            if (ValueConverter.ToText(row[StringTable.ains(1114687429)]).Equals(DocumentTypes.afxu))
             {
                 row[StringTable.ains(1114637910)] = StringTable.ains(1114699976);
             }
@@ -654,7 +654,7 @@ public sealed class RecordBrowserForm3 : XtraForm
     private void NewRecord_Click(object sender, EventArgs e)
     {
         string reason;
-        if (!_permissionChecker.hel(StringTable.ains(1115478831), PermissionChecker.AccessLevel.Insert, true, out reason))
+        if (!_permissionChecker.CheckPermission(StringTable.ains(1115478831), PermissionChecker.AccessLevel.Insert, true, out reason))
         {
             return;
         }
@@ -662,7 +662,7 @@ public sealed class RecordBrowserForm3 : XtraForm
         TransactionEntryForm2 frm = new TransactionEntryForm2(DocumentTypes.afxt);
         frm.AuthorizationReason = reason;
         // A true return stops the new form from being shown and the form is dropped.
-        if (ValueConverter.aopc(frm, this.MdiParent, false, true))
+        if (ValueConverter.IsFormOpen(frm, this.MdiParent, false, true))
         {
             frm = null;
             return;
@@ -680,7 +680,7 @@ public sealed class RecordBrowserForm3 : XtraForm
 
         // The update permission check is skipped under a standard license. In that case, reason
         // stays empty.
-        if (!AppSettings.StandardLicense && !_permissionChecker.hel(StringTable.ains(1115478831), PermissionChecker.AccessLevel.Update, true, out reason))
+        if (!AppSettings.StandardLicense && !_permissionChecker.CheckPermission(StringTable.ains(1115478831), PermissionChecker.AccessLevel.Update, true, out reason))
         {
             return;
         }
@@ -698,13 +698,13 @@ public sealed class RecordBrowserForm3 : XtraForm
         }
         catch (Exception)
         {
-            MessageBox.Show(StringTable.ains(1114685906), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.ains(1114685906), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
         frm = new TransactionEntryForm2(recordNo, recordKind);
         frm.AuthorizationReason = reason;
-        if (ValueConverter.aopc(frm, this.MdiParent, false, true, recordNo))
+        if (ValueConverter.IsFormOpen(frm, this.MdiParent, false, true, recordNo))
         {
             frm = null;
             return;
@@ -718,7 +718,7 @@ public sealed class RecordBrowserForm3 : XtraForm
         int count;
         string recordNo, recordKind, reason;
 
-        if (!_permissionChecker.hel(StringTable.ains(1115478831), PermissionChecker.AccessLevel.Delete, true, out reason))
+        if (!_permissionChecker.CheckPermission(StringTable.ains(1115478831), PermissionChecker.AccessLevel.Delete, true, out reason))
         {
             return;
         }
@@ -731,11 +731,11 @@ public sealed class RecordBrowserForm3 : XtraForm
         // Because of it, the count check after the loop cannot be 0.
         if (gridViewRecords.GetSelectedRows().Length == 0)
         {
-            MessageBox.Show(StringTable.ains(1114794714), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.ains(1114794714), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
-        if (MessageBox.Show(string.Format(StringTable.ains(1114797865)), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+        if (MessageBox.Show(string.Format(StringTable.ains(1114797865)), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
         {
             return;
         }
@@ -750,7 +750,7 @@ public sealed class RecordBrowserForm3 : XtraForm
 
         if (count == 0)
         {
-            MessageBox.Show(StringTable.ains(1114685906), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.ains(1114685906), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
@@ -764,7 +764,7 @@ public sealed class RecordBrowserForm3 : XtraForm
     /// </summary>
     private void DeleteRecord(bool popupMessage, string recordNo, string recordKind, string reason)
     {
-        ValueConverter.awcd(0);
+        ValueConverter.SetProgress(0);
 
         string errorMessage = string.Empty;
         RecordWriter3 writer = new RecordWriter3();
@@ -775,33 +775,33 @@ public sealed class RecordBrowserForm3 : XtraForm
         this.ReverseEntries(recordNo, ref writer);
         if (writer == null)
         {
-            ErrorReporter.qbz(string.Format(StringTable.ains(1115244322), recordNo), errorMessage);
+            ErrorReporter.Show(string.Format(StringTable.ains(1115244322), recordNo), errorMessage);
             return;
         }
-        ValueConverter.awcd(30);
+        ValueConverter.SetProgress(30);
 
         // Detail rows are queued for deletion before the header rows.
-        writer.ojc(RecordWriter3.BatchAction.Delete, _detailTable);
-        writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), recordNo, string.Empty);
-        writer.ojf();
-        ValueConverter.awcd(60);
+        writer.Begin(RecordWriter3.BatchAction.Delete, _detailTable);
+        writer.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), recordNo, string.Empty);
+        writer.EndCommand();
+        ValueConverter.SetProgress(60);
 
-        writer.ojc(RecordWriter3.BatchAction.Delete, _headerTable);
-        writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), recordNo, string.Empty);
-        writer.ojf();
-        ValueConverter.awcd(100);
+        writer.Begin(RecordWriter3.BatchAction.Delete, _headerTable);
+        writer.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), recordNo, string.Empty);
+        writer.EndCommand();
+        ValueConverter.SetProgress(100);
 
         // An audit entry is written only when the batch returns 0. On any other result, the error
         // is reported with the record number and no audit entry is made.
-        int result = writer.ojc(out errorMessage);
+        int result = writer.Execute(out errorMessage);
         writer = null;
         if (result == 0)
         {
-            NoOpHelper.aayf(NoOpHelper.AuditAction.RecordDeleted, string.Empty, StringTable.ains(1115481234), string.Empty, recordNo, NoOpHelper.AuditSource.User, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, reason);
+            NoOpHelper.WriteAudit(NoOpHelper.AuditAction.RecordDeleted, string.Empty, StringTable.ains(1115481234), string.Empty, recordNo, NoOpHelper.AuditSource.User, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, reason);
             return;
         }
 
-        ErrorReporter.qbz(string.Format(StringTable.ains(1115244322), recordNo), errorMessage);
+        ErrorReporter.Show(string.Format(StringTable.ains(1115244322), recordNo), errorMessage);
     }
 
     private void ReverseEntries(string recordNo, ref RecordWriter3 writer)
@@ -817,12 +817,12 @@ public sealed class RecordBrowserForm3 : XtraForm
         dt = null;
 
         sql = StringTable.ains(1114673202) + _detailTable + StringTable.ains(1114642255);
-        _queryRunner.aocl(sql);
-        _queryRunner.aocl(StringTable.ains(1114698231), recordNo);
+        _queryRunner.SetSql(sql);
+        _queryRunner.AddParameter(StringTable.ains(1114698231), recordNo);
 
         // If the detail query fails, the writer is cleared so the deletes that follow do not run.
         // If it returns nothing, no reversal entries are queued.
-        if (_queryRunner.aocl(_detailTable, ref dt, true) > 0)
+        if (_queryRunner.Query(_detailTable, ref dt, true) > 0)
         {
             writer = null;
             return;
@@ -834,10 +834,10 @@ public sealed class RecordBrowserForm3 : XtraForm
 
         foreach (DataRow row in dt.Rows)
         {
-            amount = ValueConverter.awct(row[StringTable.ains(1114914846)]);
-            localAmount = ValueConverter.awct(row[StringTable.ains(1114914924)]);
-            account = ValueConverter.awcr(row[StringTable.ains(1115326810)]);
-            currency = ValueConverter.awcr(row[StringTable.ains(1114682231)]);
+            amount = ValueConverter.ToDecimal(row[StringTable.ains(1114914846)]);
+            localAmount = ValueConverter.ToDecimal(row[StringTable.ains(1114914924)]);
+            account = ValueConverter.ToText(row[StringTable.ains(1115326810)]);
+            currency = ValueConverter.ToText(row[StringTable.ains(1114682231)]);
             // Both amounts are negated. For example, a detail row of 100 with a local amount of
             // 3000 queues -100 and -3000 against the same account and currency.
             _reportService.WriteEntryReport(account, currency, localAmount * decimal.MinusOne, amount * decimal.MinusOne, ref writer);
@@ -972,23 +972,23 @@ public sealed class RecordBrowserForm3 : XtraForm
     {
         if (e.Control)
         {
-            ValueConverter.aopc(e.KeyCode, cmbDays, btnNew);
+            ValueConverter.HandleShortcut(e.KeyCode, cmbDays, btnNew);
         }
     }
 
     private void Grid_Enter(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artk);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText35);
     }
 
     private void Filter_Enter(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artk);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText35);
     }
 
     private void SortField_Enter(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artk);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText35);
     }
 
     /// <summary>
@@ -1055,7 +1055,7 @@ public sealed class RecordBrowserForm3 : XtraForm
     private void Import_Click(object sender, EventArgs e)
     {
         string reason;
-        if (!_permissionChecker.hel(StringTable.ains(1115480970), PermissionChecker.AccessLevel.View, true, out reason))
+        if (!_permissionChecker.CheckPermission(StringTable.ains(1115480970), PermissionChecker.AccessLevel.View, true, out reason))
         {
             return;
         }
@@ -1086,9 +1086,9 @@ public sealed class RecordBrowserForm3 : XtraForm
         ColumnChooserForm frm = new ColumnChooserForm(AppSettings.aojl);
         frm.ShowDialog();
         // The hidden-column setting is saved only when the chooser reports a confirmed result.
-        if (frm.awie())
+        if (frm.IsConfirmed())
         {
-            AppSettings.aojl = frm.asps();
+            AppSettings.aojl = frm.GetColumnList();
             _userSettings.avee(StringTable.ains(1114754336), AppSettings.aojl);
         }
     }

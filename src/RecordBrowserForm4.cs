@@ -152,22 +152,22 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm
 		for(vid = 0; vid < sId.Length; vid++)
 		{
 			vea = new RecordWriter3();
-			vea.ojc(RecordWriter3.BatchAction.Update, tblUtama_);
+			vea.Begin(RecordWriter3.BatchAction.Update, tblUtama_);
 			// Both popup items share this handler. The item's Hint tells them apart: the first
 			// sets the flag to true and the second sets it to false. Any other hint writes neither
 			// value.
 			if(e.Item.Hint == StringTable.ains(1114680445))
 			{
-				vea.ojd(StringTable.ains(1114700156), (object)true);
+				vea.SetValue(StringTable.ains(1114700156), (object)true);
 			}
 			else if(e.Item.Hint == StringTable.ains(1114674242))
 			{
-				vea.ojd(StringTable.ains(1114700156), (object)false);
+				vea.SetValue(StringTable.ains(1114700156), (object)false);
 			}
-			vea.ojc(StringTable.ains(1114684745), StringTable.ains(1114673589), (object)sId[vid], string.Empty);
-			vea.ojf();
+			vea.AddWhere(StringTable.ains(1114684745), StringTable.ains(1114673589), (object)sId[vid], string.Empty);
+			vea.EndCommand();
 
-			int vok = vea.ojc(out vmsgOut);
+			int vok = vea.Execute(out vmsgOut);
 			vea = null;
 			if(vok == 0)
 			{
@@ -237,26 +237,26 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm
 		mnuBlnc_.AddStandardButtons(true, true, true, false, false);
 		mnuBlnc_.AddHandler(new GridContextMenu.ItemInvokedHandler(miscSearch));
 
-		ValueConverter.aopc(gvbBlnc, StringTable.ains(1114686184), StringTable.ains(1114684745), StringTable.ains(1114684745), 120, false, string.Empty, true, 0);
-		ValueConverter.aopc(gvbBlnc, StringTable.ains(1114686090), StringTable.ains(1114679850), StringTable.ains(1114679850), 120, false, StringTable.ains(1114675090), true, 1);
-		ValueConverter.aopc(gvbBlnc, StringTable.ains(1114700248), StringTable.ains(1114700244), StringTable.ains(1114700244), 70, false, string.Empty, true, 1);
+		ValueConverter.AddGridColumn(gvbBlnc, StringTable.ains(1114686184), StringTable.ains(1114684745), StringTable.ains(1114684745), 120, false, string.Empty, true, 0);
+		ValueConverter.AddGridColumn(gvbBlnc, StringTable.ains(1114686090), StringTable.ains(1114679850), StringTable.ains(1114679850), 120, false, StringTable.ains(1114675090), true, 1);
+		ValueConverter.AddGridColumn(gvbBlnc, StringTable.ains(1114700248), StringTable.ains(1114700244), StringTable.ains(1114700244), 70, false, string.Empty, true, 1);
 		if(this.tipeData_.Equals(ActionKeys.amkr))
 		{
-			ValueConverter.aopc(gvbBlnc, StringTable.ains(1114700226), StringTable.ains(1114698741), StringTable.ains(1114698741), 70, false, string.Empty, true, 1);
+			ValueConverter.AddGridColumn(gvbBlnc, StringTable.ains(1114700226), StringTable.ains(1114698741), StringTable.ains(1114698741), 70, false, string.Empty, true, 1);
 		}
 		else if(this.tipeData_.Equals(ActionKeys.amks))
 		{
-			ValueConverter.aopc(gvbBlnc, StringTable.ains(1114700272), StringTable.ains(1114698741), StringTable.ains(1114698741), 70, false, string.Empty, true, 1);
+			ValueConverter.AddGridColumn(gvbBlnc, StringTable.ains(1114700272), StringTable.ains(1114698741), StringTable.ains(1114698741), 70, false, string.Empty, true, 1);
 		}
-		ValueConverter.aopc(gvbBlnc, StringTable.ains(1114682340), StringTable.ains(1114682340), StringTable.ains(1114682340), 150, false, string.Empty, true, 1);
-		ValueConverter.aopc(gvbBlnc, StringTable.ains(1114686122), StringTable.ains(1114680024), StringTable.ains(1114680024), 200, false, string.Empty, true, 1);
-		ValueConverter.aopc(gvbBlnc, StringTable.ains(1114689368), StringTable.ains(1114681173), StringTable.ains(1114681173), 70, false, string.Empty, true, 1);
-		ValueConverter.aopc(gvbBlnc, StringTable.ains(1114698715), StringTable.ains(1114698715), StringTable.ains(1114698715), 100, false, StringTable.ains(1114674954) + AppSettings.aohd.ToString(), true, 1);
-		ValueConverter.aopc(gvbBlnc, StringTable.ains(1114700271), StringTable.ains(1114700191), StringTable.ains(1114700191), 80, false, string.Empty, true, 1);
-		ValueConverter.aopc(gvbBlnc, StringTable.ains(1114700171), StringTable.ains(1114700219), StringTable.ains(1114700219), 80, false, string.Empty, true, 1);
-		ValueConverter.aopc(gvbBlnc, StringTable.ains(1114700215), StringTable.ains(1114698643), StringTable.ains(1114698643), 80, false, string.Empty, true, 1);
-		ValueConverter.aopc(gvbBlnc, StringTable.ains(1114637915), StringTable.ains(1114637910), StringTable.ains(1114637910), 80, false, string.Empty, true, 1);
-		ValueConverter.aopc(gvbBlnc, StringTable.ains(1114637888), StringTable.ains(1114687429), StringTable.ains(1114687429), 80, false, string.Empty, false, -1);
+		ValueConverter.AddGridColumn(gvbBlnc, StringTable.ains(1114682340), StringTable.ains(1114682340), StringTable.ains(1114682340), 150, false, string.Empty, true, 1);
+		ValueConverter.AddGridColumn(gvbBlnc, StringTable.ains(1114686122), StringTable.ains(1114680024), StringTable.ains(1114680024), 200, false, string.Empty, true, 1);
+		ValueConverter.AddGridColumn(gvbBlnc, StringTable.ains(1114689368), StringTable.ains(1114681173), StringTable.ains(1114681173), 70, false, string.Empty, true, 1);
+		ValueConverter.AddGridColumn(gvbBlnc, StringTable.ains(1114698715), StringTable.ains(1114698715), StringTable.ains(1114698715), 100, false, StringTable.ains(1114674954) + AppSettings.aohd.ToString(), true, 1);
+		ValueConverter.AddGridColumn(gvbBlnc, StringTable.ains(1114700271), StringTable.ains(1114700191), StringTable.ains(1114700191), 80, false, string.Empty, true, 1);
+		ValueConverter.AddGridColumn(gvbBlnc, StringTable.ains(1114700171), StringTable.ains(1114700219), StringTable.ains(1114700219), 80, false, string.Empty, true, 1);
+		ValueConverter.AddGridColumn(gvbBlnc, StringTable.ains(1114700215), StringTable.ains(1114698643), StringTable.ains(1114698643), 80, false, string.Empty, true, 1);
+		ValueConverter.AddGridColumn(gvbBlnc, StringTable.ains(1114637915), StringTable.ains(1114637910), StringTable.ains(1114637910), 80, false, string.Empty, true, 1);
+		ValueConverter.AddGridColumn(gvbBlnc, StringTable.ains(1114637888), StringTable.ains(1114687429), StringTable.ains(1114687429), 80, false, string.Empty, false, -1);
 
 		cboCariBy.Properties.Items.Add(StringTable.ains(1114686184));
 		cboCariBy.Properties.Items.Add(StringTable.ains(1114686090));
@@ -397,25 +397,25 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm
 		sqlData += vSql;
 		sqlPage += vSql;
 
-		dataPage_.aocl(sqlPage);
+		dataPage_.SetSql(sqlPage);
 		// The same search text, with the same string on both sides, is bound to four parameter
 		// names. The query text can therefore match on whichever of them it uses.
-		dataPage_.aocl(StringTable.ains(1114698231), (object)(StringTable.ains(1114637616) + txefCrtId.Text + StringTable.ains(1114637616)));
-		dataPage_.aocl(StringTable.ains(1114637608), (object)(StringTable.ains(1114637616) + txefCrtId.Text + StringTable.ains(1114637616)));
-		dataPage_.aocl(StringTable.ains(1114637786), (object)(StringTable.ains(1114637616) + txefCrtId.Text + StringTable.ains(1114637616)));
-		dataPage_.aocl(StringTable.ains(1114637771), (object)(StringTable.ains(1114637616) + txefCrtId.Text + StringTable.ains(1114637616)));
+		dataPage_.AddParameter(StringTable.ains(1114698231), (object)(StringTable.ains(1114637616) + txefCrtId.Text + StringTable.ains(1114637616)));
+		dataPage_.AddParameter(StringTable.ains(1114637608), (object)(StringTable.ains(1114637616) + txefCrtId.Text + StringTable.ains(1114637616)));
+		dataPage_.AddParameter(StringTable.ains(1114637786), (object)(StringTable.ains(1114637616) + txefCrtId.Text + StringTable.ains(1114637616)));
+		dataPage_.AddParameter(StringTable.ains(1114637771), (object)(StringTable.ains(1114637616) + txefCrtId.Text + StringTable.ains(1114637616)));
 
-		dataPage_.aocl(StringTable.ains(1114687450), dtefFromCrt.EditValue);
-		dataPage_.aocl(StringTable.ains(1114683844), (object)toCrt);
+		dataPage_.AddParameter(StringTable.ains(1114687450), dtefFromCrt.EditValue);
+		dataPage_.AddParameter(StringTable.ains(1114683844), (object)toCrt);
 
 		if(tmpNilai > 0)
 		{
-			dataPage_.aocl(StringTable.ains(1114637767), (object)tmp);
+			dataPage_.AddParameter(StringTable.ains(1114637767), (object)tmp);
 		}
 		dataItem = null;
 		// A nonzero return from the runner ends the refresh here. The grid, pager buttons and
 		// labels keep their previous state.
-		if(dataPage_.aocl(StringTable.ains(1114678444), ref dataItem, true) > 0) { return; }
+		if(dataPage_.Query(StringTable.ains(1114678444), ref dataItem, true) > 0) { return; }
 		if(dataItem.Rows.Count > 0)
 		{
 			maxData = System.Convert.ToInt64(dataItem.Rows[0][StringTable.ains(1114637804)]);
@@ -494,22 +494,22 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm
 		// For example, page index 2 with aogw 20 skips 40 rows.
 		sqlData = sqlData + StringTable.ains(1114636831) + AppSettings.aogw.ToString() + StringTable.ains(1114636812) + (halamanSaatIni_ * AppSettings.aogw).ToString() + StringTable.ains(1114674021);
 
-		dataAcc_.aocl(sqlData);
-		dataAcc_.aocl(StringTable.ains(1114698231), (object)(StringTable.ains(1114637616) + txefCrtId.Text + StringTable.ains(1114637616)));
-		dataAcc_.aocl(StringTable.ains(1114637608), (object)(StringTable.ains(1114637616) + txefCrtId.Text + StringTable.ains(1114637616)));
-		dataAcc_.aocl(StringTable.ains(1114637786), (object)(StringTable.ains(1114637616) + txefCrtId.Text + StringTable.ains(1114637616)));
-		dataAcc_.aocl(StringTable.ains(1114637771), (object)(StringTable.ains(1114637616) + txefCrtId.Text + StringTable.ains(1114637616)));
+		dataAcc_.SetSql(sqlData);
+		dataAcc_.AddParameter(StringTable.ains(1114698231), (object)(StringTable.ains(1114637616) + txefCrtId.Text + StringTable.ains(1114637616)));
+		dataAcc_.AddParameter(StringTable.ains(1114637608), (object)(StringTable.ains(1114637616) + txefCrtId.Text + StringTable.ains(1114637616)));
+		dataAcc_.AddParameter(StringTable.ains(1114637786), (object)(StringTable.ains(1114637616) + txefCrtId.Text + StringTable.ains(1114637616)));
+		dataAcc_.AddParameter(StringTable.ains(1114637771), (object)(StringTable.ains(1114637616) + txefCrtId.Text + StringTable.ains(1114637616)));
 
-		dataAcc_.aocl(StringTable.ains(1114687450), dtefFromCrt.EditValue);
-		dataAcc_.aocl(StringTable.ains(1114683844), (object)toCrt);
+		dataAcc_.AddParameter(StringTable.ains(1114687450), dtefFromCrt.EditValue);
+		dataAcc_.AddParameter(StringTable.ains(1114683844), (object)toCrt);
 
 		if(tmpNilai > 0)
 		{
-			dataAcc_.aocl(StringTable.ains(1114637767), (object)tmp);
+			dataAcc_.AddParameter(StringTable.ains(1114637767), (object)tmp);
 		}
 		dataItem = null;
 
-		if(dataAcc_.aocl(StringTable.ains(1114678444), ref dataItem, true) > 0) { return; }
+		if(dataAcc_.Query(StringTable.ains(1114678444), ref dataItem, true) > 0) { return; }
 
 		// This extra column is filled on the client from each row's type code. It is later read by
 		// mnuBlncCls to enable or disable the bulk button.
@@ -519,7 +519,7 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm
 		valid_akun = string.Empty;
 		foreach(DataRow r in dataItem.Rows)
 		{
-			valid_akun = ValueConverter.awcr(r[StringTable.ains(1114687429)]);
+			valid_akun = ValueConverter.ToText(r[StringTable.ains(1114687429)]);
 			// Only the afzz and agab codes get the second label. Every other value, including an
 			// empty one, gets the first label.
 			if(valid_akun.Equals(DocumentTypes.afzz) || valid_akun.Equals(DocumentTypes.agab))
@@ -616,7 +616,7 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm
 		if(this.tipeData_.Equals(ActionKeys.amkr))
 		{
 			string sOut;
-			if(!hakAkses_.hel(StringTable.ains(1114699095), PermissionChecker.AccessLevel.Add, true, out sOut))
+			if(!hakAkses_.CheckPermission(StringTable.ains(1114699095), PermissionChecker.AccessLevel.Add, true, out sOut))
 			{
 				return;
 			}
@@ -624,7 +624,7 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm
 			tAdd.ApprovalReference = sOut;
 			// When this call returns true, the new form is discarded and not shown. Otherwise it
 			// becomes an MDI child of this form's parent.
-			if(ValueConverter.aopc((Form)tAdd, this.MdiParent, false, true))
+			if(ValueConverter.IsFormOpen((Form)tAdd, this.MdiParent, false, true))
 			{
 				tAdd = null;
 				return;
@@ -635,13 +635,13 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm
 		else if(this.tipeData_.Equals(ActionKeys.amks))
 		{
 			string sOut;
-			if(!hakAkses_.hel(StringTable.ains(1114699135), PermissionChecker.AccessLevel.Add, true, out sOut))
+			if(!hakAkses_.CheckPermission(StringTable.ains(1114699135), PermissionChecker.AccessLevel.Add, true, out sOut))
 			{
 				return;
 			}
 			RecordEditForm5 tBud = new RecordEditForm5(DocumentTypes.agaa);
 			tBud.ApprovalReference = sOut;
-			if(ValueConverter.aopc((Form)tBud, this.MdiParent, false, true))
+			if(ValueConverter.IsFormOpen((Form)tBud, this.MdiParent, false, true))
 			{
 				tBud = null;
 				return;
@@ -669,7 +669,7 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm
 		}
 		catch (Exception)
 		{
-			MessageBox.Show(StringTable.ains(1114685906), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+			MessageBox.Show(StringTable.ains(1114685906), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
 			return;
 		}
 		if(this.tipeData_.Equals(ActionKeys.amkr))
@@ -679,14 +679,14 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm
 			// empty for the edit form.
 			if(!AppSettings.aomy)
 			{
-				if(!hakAkses_.hel(StringTable.ains(1114699095), PermissionChecker.AccessLevel.Edit, true, out sOut))
+				if(!hakAkses_.CheckPermission(StringTable.ains(1114699095), PermissionChecker.AccessLevel.Edit, true, out sOut))
 				{
 					return;
 				}
 			}
 			tNewMut = new RecordEditForm5(sId, judul);
 			tNewMut.ApprovalReference = sOut;
-			if(ValueConverter.aopc((Form)tNewMut, this.MdiParent, false, true))
+			if(ValueConverter.IsFormOpen((Form)tNewMut, this.MdiParent, false, true))
 			{
 				tNewMut = null;
 				return;
@@ -699,14 +699,14 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm
 			string sOut = string.Empty;
 			if(!AppSettings.aomy)
 			{
-				if(!hakAkses_.hel(StringTable.ains(1114699135), PermissionChecker.AccessLevel.Edit, true, out sOut))
+				if(!hakAkses_.CheckPermission(StringTable.ains(1114699135), PermissionChecker.AccessLevel.Edit, true, out sOut))
 				{
 					return;
 				}
 			}
 			tNewComp = new RecordEditForm5(sId, judul);
 			tNewComp.ApprovalReference = sOut;
-			if(ValueConverter.aopc((Form)tNewComp, this.MdiParent, false, true, sId))
+			if(ValueConverter.IsFormOpen((Form)tNewComp, this.MdiParent, false, true, sId))
 			{
 				tNewComp = null;
 				return;
@@ -723,14 +723,14 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm
 		// passed on to the audit entry.
 		if(this.tipeData_.Equals(ActionKeys.amkr))
 		{
-			if(!hakAkses_.hel(StringTable.ains(1114699095), PermissionChecker.AccessLevel.Delete, true, out sOut))
+			if(!hakAkses_.CheckPermission(StringTable.ains(1114699095), PermissionChecker.AccessLevel.Delete, true, out sOut))
 			{
 				return;
 			}
 		}
 		else if(this.tipeData_.Equals(ActionKeys.amks))
 		{
-			if(!hakAkses_.hel(StringTable.ains(1114699135), PermissionChecker.AccessLevel.Delete, true, out sOut))
+			if(!hakAkses_.CheckPermission(StringTable.ains(1114699135), PermissionChecker.AccessLevel.Delete, true, out sOut))
 			{
 				return;
 			}
@@ -745,35 +745,35 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm
 		}
 		catch (Exception)
 		{
-			MessageBox.Show(StringTable.ains(1114685906), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+			MessageBox.Show(StringTable.ains(1114685906), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
 			return;
 		}
 
-		if(MessageBox.Show(string.Format(StringTable.ains(1114636859), sId), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+		if(MessageBox.Show(string.Format(StringTable.ains(1114636859), sId), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 		{
 			// Everything goes into one batch. ajzj adds its entries first, then detail rows are
 			// deleted before the master row that they reference by the same id.
 			RecordWriter3 oeh = new RecordWriter3();
 			string msgOut = string.Empty;
 			packData_.ajzj(sId, ref oeh);
-			oeh.ojc(RecordWriter3.BatchAction.Delete, tblDetail_);
-			oeh.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), (object)sId, string.Empty);
-			oeh.ojf();
-			oeh.ojc(RecordWriter3.BatchAction.Delete, tblUtama_);
-			oeh.ojc(StringTable.ains(1114684745), StringTable.ains(1114673589), (object)sId, string.Empty);
-			oeh.ojf();
-			int dr = oeh.ojc(out msgOut);
+			oeh.Begin(RecordWriter3.BatchAction.Delete, tblDetail_);
+			oeh.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), (object)sId, string.Empty);
+			oeh.EndCommand();
+			oeh.Begin(RecordWriter3.BatchAction.Delete, tblUtama_);
+			oeh.AddWhere(StringTable.ains(1114684745), StringTable.ains(1114673589), (object)sId, string.Empty);
+			oeh.EndCommand();
+			int dr = oeh.Execute(out msgOut);
 			oeh = null;
 			// The audit entry is written, and the grid refreshed, only when the batch returned 0.
 			// On any other result the message text from the batch is shown instead.
 			if(dr == 0)
 			{
-				NoOpHelper.aayf(NoOpHelper.AuditAction3.Delete, string.Empty, StringTable.ains(1114701492), string.Empty, sId, string.Empty, NoOpHelper.AuditSource.Local, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, System.Windows.Forms.Application.ProductVersion, sOut);
+				NoOpHelper.WriteAudit(NoOpHelper.AuditAction3.Delete, string.Empty, StringTable.ains(1114701492), string.Empty, sId, string.Empty, NoOpHelper.AuditSource.Local, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, System.Windows.Forms.Application.ProductVersion, sOut);
 				RefreshData();
 			}
 			else
 			{
-				MessageBox.Show(string.Format(StringTable.ains(1114689102), msgOut), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+				MessageBox.Show(string.Format(StringTable.ains(1114689102), msgOut), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
 			}
 		}
 	}
@@ -826,7 +826,7 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm
 	private void GridViewBlnc_DoubleClick(object sender, EventArgs e)
 	{
 		this.gvbBlnc.OptionsSelection.MultiSelect = false;
-		ValueConverter.aope(UiHelper.artk);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText35);
 	}
 
 	private void gvbBlnc_MouseUp(object sender, MouseEventArgs e)
@@ -839,20 +839,20 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm
 
 	private void txefCrtId_Enter(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artk);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText35);
 	}
 
 	private void txecCrtIdKeyDown(object sender, KeyEventArgs e)
 	{
 		if(e.Control)
 		{
-			ValueConverter.aopc(e.KeyCode, (Control)cboHari, (Control)btnCrt);
+			ValueConverter.HandleShortcut(e.KeyCode, (Control)cboHari, (Control)btnCrt);
 		}
 	}
 
 	private void cboCariBy_Enter(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artk);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText35);
 	}
 
 	private void miscBlncCtxMnu_Close(Keys key, bool alt, ref bool hd)
@@ -890,7 +890,7 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm
 
 	private void RecordBrowserForm4_FormClosing(object sender, FormClosingEventArgs e)
 	{
-		ValueConverter.aope(string.Empty);
+		ValueConverter.ShowStatus(string.Empty);
 	}
 
 	private void gvbBlnc_PopupMenuShowing(object sender, PopupMenuShowingEventArgs e)
@@ -949,7 +949,7 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm
 		catch(Exception)
 		{
 			msg_ = StringTable.ains(1114685906);
-			MessageBox.Show(msg_, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+			MessageBox.Show(msg_, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
 			return;
 		}
 		DetailForm3 detail = new DetailForm3(tipeData_, selectedId_, this);

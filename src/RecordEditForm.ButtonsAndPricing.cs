@@ -24,59 +24,59 @@ public sealed partial class RecordEditForm : XtraForm {
 			this.itemCheckedCount++;
 			// The code joins AppSettings.aogx, the trimmed name and DateTime.Now.Ticks, so two
 			// saves of the same name still get different codes.
-			newCode = AppSettings.aogx + StringTable.ains(1114678098) + this.nameEdit.Text.Trim() + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114771656);
-			writer.ojc(RecordWriter3.BatchAction.Insert, StringTable.ains(1114747711));
-			writer.ojd(StringTable.ains(1114679833), newCode);
-			writer.ojd(StringTable.ains(1114663675), this.nameEdit.Text.Trim());
-			writer.ojd(StringTable.ains(1114663655), (this.categoryCombo.EditValue).ToString());
-			writer.ojd(StringTable.ains(1114770329), this.orderCountEdit.EditValue);
-			writer.ojd(StringTable.ains(1114770324), 1);
+			newCode = AppSettings.OfficeCode + StringTable.ains(1114678098) + this.nameEdit.Text.Trim() + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114771656);
+			writer.Begin(RecordWriter3.BatchAction.Insert, StringTable.ains(1114747711));
+			writer.SetValue(StringTable.ains(1114679833), newCode);
+			writer.SetValue(StringTable.ains(1114663675), this.nameEdit.Text.Trim());
+			writer.SetValue(StringTable.ains(1114663655), (this.categoryCombo.EditValue).ToString());
+			writer.SetValue(StringTable.ains(1114770329), this.orderCountEdit.EditValue);
+			writer.SetValue(StringTable.ains(1114770324), 1);
 			if (!this.emailEdit.Text.Trim().Equals(string.Empty)) {
-				writer.ojd(StringTable.ains(1114663625), this.emailEdit.Text);
+				writer.SetValue(StringTable.ains(1114663625), this.emailEdit.Text);
 			} else {
-				writer.ojd(StringTable.ains(1114663625), DBNull.Value);
+				writer.SetValue(StringTable.ains(1114663625), DBNull.Value);
 			}
-			writer.ojd(StringTable.ains(1114770309), this.remarksText.EditValue);
-			writer.ojd(StringTable.ains(1114770358), this.outcomeDepartmentLookup.EditValue);
-			writer.ojd(StringTable.ains(1114682231), StringTable.ains(1114675178));
-			writer.ojd(StringTable.ains(1114681700), DateTime.Now);
-			writer.ojf();
+			writer.SetValue(StringTable.ains(1114770309), this.remarksText.EditValue);
+			writer.SetValue(StringTable.ains(1114770358), this.outcomeDepartmentLookup.EditValue);
+			writer.SetValue(StringTable.ains(1114682231), StringTable.ains(1114675178));
+			writer.SetValue(StringTable.ains(1114681700), DateTime.Now);
+			writer.EndCommand();
 		} else {
 			// The update also writes a fresh code, so the key changes on every save. The
 			// where-clause below must use the old key from originalKeyEdit, not newCode.
-			newCode = AppSettings.aogx + StringTable.ains(1114678098) + this.nameEdit.Text.Trim() + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114771656);
-			writer.ojc(RecordWriter3.BatchAction.Update, StringTable.ains(1114747711));
-			writer.ojd(StringTable.ains(1114663675), this.nameEdit.Text.Trim());
-			writer.ojd(StringTable.ains(1114679833), newCode);
-			writer.ojd(StringTable.ains(1114663655), (this.categoryCombo.EditValue).ToString());
-			writer.ojd(StringTable.ains(1114770329), this.orderCountEdit.EditValue);
-			writer.ojd(StringTable.ains(1114770324), 1);
+			newCode = AppSettings.OfficeCode + StringTable.ains(1114678098) + this.nameEdit.Text.Trim() + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114771656);
+			writer.Begin(RecordWriter3.BatchAction.Update, StringTable.ains(1114747711));
+			writer.SetValue(StringTable.ains(1114663675), this.nameEdit.Text.Trim());
+			writer.SetValue(StringTable.ains(1114679833), newCode);
+			writer.SetValue(StringTable.ains(1114663655), (this.categoryCombo.EditValue).ToString());
+			writer.SetValue(StringTable.ains(1114770329), this.orderCountEdit.EditValue);
+			writer.SetValue(StringTable.ains(1114770324), 1);
 			if (!this.emailEdit.Text.Trim().Equals(string.Empty)) {
-				writer.ojd(StringTable.ains(1114663625), this.emailEdit.Text);
+				writer.SetValue(StringTable.ains(1114663625), this.emailEdit.Text);
 			} else {
-				writer.ojd(StringTable.ains(1114663625), DBNull.Value);
+				writer.SetValue(StringTable.ains(1114663625), DBNull.Value);
 			}
-			writer.ojd(StringTable.ains(1114770309), this.remarksText.EditValue);
-			writer.ojd(StringTable.ains(1114770358), this.outcomeDepartmentLookup.EditValue);
-			writer.ojd(StringTable.ains(1114682231), StringTable.ains(1114675178));
-			writer.ojd(StringTable.ains(1114681700), DateTime.Now);
+			writer.SetValue(StringTable.ains(1114770309), this.remarksText.EditValue);
+			writer.SetValue(StringTable.ains(1114770358), this.outcomeDepartmentLookup.EditValue);
+			writer.SetValue(StringTable.ains(1114682231), StringTable.ains(1114675178));
+			writer.SetValue(StringTable.ains(1114681700), DateTime.Now);
 			// Both conditions bind the update to the loaded record's old key. Dropping them would
 			// let the update touch every row in the table.
-			writer.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), this.originalKeyEdit.Text, StringTable.ains(1114745452));
-			writer.ojc(StringTable.ains(1114682231), StringTable.ains(1114673589), StringTable.ains(1114675178), string.Empty);
-			writer.ojf();
+			writer.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), this.originalKeyEdit.Text, StringTable.ains(1114745452));
+			writer.AddWhere(StringTable.ains(1114682231), StringTable.ains(1114673589), StringTable.ains(1114675178), string.Empty);
+			writer.EndCommand();
 		}
 		// Runs only when the name was edited since loading. Rows still filed under lastNameQuery
 		// are re-coded one by one so they follow the new name.
 		if (!this.nameEdit.Text.Trim().Equals(this.lastNameQuery)) {
 			text = StringTable.ains(1114787190);
 			this.dataAccess = new QueryRunner(ConfigValues.Session);
-			this.dataAccess.aocl(text);
-			this.dataAccess.aocl(StringTable.ains(1114773181), this.lastNameQuery);
+			this.dataAccess.SetSql(text);
+			this.dataAccess.AddParameter(StringTable.ains(1114773181), this.lastNameQuery);
 			dataTable = null;
 			// A positive result from aocl is treated as failure. The method then returns -1 with
 			// the header statement already queued in the writer.
-			if (this.dataAccess.aocl(StringTable.ains(1114747711), ref dataTable, true) > 0) {
+			if (this.dataAccess.Query(StringTable.ains(1114747711), ref dataTable, true) > 0) {
 				return num;
 			}
 			this.itemCheckedCount = 0;
@@ -85,11 +85,11 @@ public sealed partial class RecordEditForm : XtraForm {
 				// All rows re-coded in one save can share the same tick value. The running
 				// itemCheckedCount suffix keeps their codes distinct, for example
 				// "...|name|638...|1" and "...|name|638...|2".
-				newCode = AppSettings.aogx + StringTable.ains(1114678098) + this.nameEdit.Text.Trim() + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + this.itemCheckedCount.ToString();
-				writer.ojc(RecordWriter3.BatchAction.Update, StringTable.ains(1114747711));
-				writer.ojd(StringTable.ains(1114644440), newCode);
-				writer.ojc(StringTable.ains(1114644440), StringTable.ains(1114673589), ValueConverter.awcr(row[StringTable.ains(1114644440)]), string.Empty);
-				writer.ojf();
+				newCode = AppSettings.OfficeCode + StringTable.ains(1114678098) + this.nameEdit.Text.Trim() + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + this.itemCheckedCount.ToString();
+				writer.Begin(RecordWriter3.BatchAction.Update, StringTable.ains(1114747711));
+				writer.SetValue(StringTable.ains(1114644440), newCode);
+				writer.AddWhere(StringTable.ains(1114644440), StringTable.ains(1114673589), ValueConverter.ToText(row[StringTable.ains(1114644440)]), string.Empty);
+				writer.EndCommand();
 			}
 		}
 		return 0;
@@ -106,11 +106,11 @@ public sealed partial class RecordEditForm : XtraForm {
 		string deleteObjCodeList = string.Empty;
 		string text = string.Empty;
 		string keyJOKeyID = string.Empty;
-		this.dataAccess.aocl(StringTable.ains(1114775059));
-		this.dataAccess.aocl(StringTable.ains(1114773181), this.nameEdit.Text.Trim());
-		this.dataAccess.aocl(StringTable.ains(1114667188), printDoc);
+		this.dataAccess.SetSql(StringTable.ains(1114775059));
+		this.dataAccess.AddParameter(StringTable.ains(1114773181), this.nameEdit.Text.Trim());
+		this.dataAccess.AddParameter(StringTable.ains(1114667188), printDoc);
 		DataTable dataTable2 = null;
-		if (this.dataAccess.aocl(StringTable.ains(1114747848), ref dataTable2, true) > 0) {
+		if (this.dataAccess.Query(StringTable.ains(1114747848), ref dataTable2, true) > 0) {
 			return 0;
 		}
 		if (dataTable2 != null) {
@@ -118,11 +118,11 @@ public sealed partial class RecordEditForm : XtraForm {
 			// so it gets a delete statement. This pass must see the stored codes before the loop
 			// below re-codes the modified rows.
 			foreach (DataRow row in dataTable2.Rows) {
-				string text2 = ValueConverter.awcr(row[StringTable.ains(1114679833)]);
-				if (ValueConverter.aopd(dataTable, StringTable.ains(1114679833), text2) == -1) {
-					writer.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1114747848));
-					writer.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), text2, string.Empty);
-					writer.ojf();
+				string text2 = ValueConverter.ToText(row[StringTable.ains(1114679833)]);
+				if (ValueConverter.FindRowIndex(dataTable, StringTable.ains(1114679833), text2) == -1) {
+					writer.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1114747848));
+					writer.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), text2, string.Empty);
+					writer.EndCommand();
 				}
 			}
 		}
@@ -133,49 +133,49 @@ public sealed partial class RecordEditForm : XtraForm {
 		// in the same tick unique within one grid.
 		this.itemTotal = 0;
 		foreach (DataRow row2 in dataTable.Rows) {
-			text = ValueConverter.awcr(row2[StringTable.ains(1114638846)]);
-			keyJOKeyID = ValueConverter.awcr(row2[StringTable.ains(1114773296)]);
+			text = ValueConverter.ToText(row2[StringTable.ains(1114638846)]);
+			keyJOKeyID = ValueConverter.ToText(row2[StringTable.ains(1114773296)]);
 			this.itemTotal++;
 			// Branches on the row status: new rows are inserted, modified rows are rewritten in
 			// full, and the third status only gets a new code. Rows with any other status are left
 			// as they are.
 			if (text.Equals(StringTable.ains(1114642196))) {
-				deleteObjCodeList = AppSettings.aogx + StringTable.ains(1114678098) + this.nameEdit.Text.Trim() + StringTable.ains(1114678098) + printDoc + StringTable.ains(1114678098) + keyJOKeyID + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + this.itemTotal.ToString();
-				writer.ojc(RecordWriter3.BatchAction.Insert, StringTable.ains(1114747848));
-				writer.ojd(StringTable.ains(1114679833), deleteObjCodeList);
-				writer.ojd(StringTable.ains(1114663675), this.nameEdit.Text.Trim());
-				writer.ojd(StringTable.ains(1114773296), ValueConverter.awcr(row2[StringTable.ains(1114773296)]));
-				writer.ojd(StringTable.ains(1114698715), ValueConverter.awct(row2[StringTable.ains(1114698715)]));
-				writer.ojd(StringTable.ains(1114663655), ValueConverter.awcr(row2[StringTable.ains(1114663655)]));
-				writer.ojd(StringTable.ains(1114663786), ValueConverter.awct(row2[StringTable.ains(1114663786)]));
-				writer.ojd(StringTable.ains(1114637804), ValueConverter.awct(row2[StringTable.ains(1114637804)]));
-				writer.ojd(StringTable.ains(1114681700), DateTime.Now);
-				writer.ojd(StringTable.ains(1114700248), printDoc);
-				writer.ojf();
+				deleteObjCodeList = AppSettings.OfficeCode + StringTable.ains(1114678098) + this.nameEdit.Text.Trim() + StringTable.ains(1114678098) + printDoc + StringTable.ains(1114678098) + keyJOKeyID + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + this.itemTotal.ToString();
+				writer.Begin(RecordWriter3.BatchAction.Insert, StringTable.ains(1114747848));
+				writer.SetValue(StringTable.ains(1114679833), deleteObjCodeList);
+				writer.SetValue(StringTable.ains(1114663675), this.nameEdit.Text.Trim());
+				writer.SetValue(StringTable.ains(1114773296), ValueConverter.ToText(row2[StringTable.ains(1114773296)]));
+				writer.SetValue(StringTable.ains(1114698715), ValueConverter.ToDecimal(row2[StringTable.ains(1114698715)]));
+				writer.SetValue(StringTable.ains(1114663655), ValueConverter.ToText(row2[StringTable.ains(1114663655)]));
+				writer.SetValue(StringTable.ains(1114663786), ValueConverter.ToDecimal(row2[StringTable.ains(1114663786)]));
+				writer.SetValue(StringTable.ains(1114637804), ValueConverter.ToDecimal(row2[StringTable.ains(1114637804)]));
+				writer.SetValue(StringTable.ains(1114681700), DateTime.Now);
+				writer.SetValue(StringTable.ains(1114700248), printDoc);
+				writer.EndCommand();
 			} else if (text.Equals(StringTable.ains(1114642200))) {
 				// The old code is captured before newCode replaces it; the where-clause at the end
 				// of this branch needs the old value.
-				deleteObjCodeList = ValueConverter.awcr(row2[StringTable.ains(1114679833)]);
-				string newCode = AppSettings.aogx + StringTable.ains(1114678098) + this.nameEdit.Text.Trim() + StringTable.ains(1114678098) + printDoc + StringTable.ains(1114678098) + keyJOKeyID + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + this.itemTotal.ToString();
-				writer.ojc(RecordWriter3.BatchAction.Update, StringTable.ains(1114747848));
-				writer.ojd(StringTable.ains(1114663675), this.nameEdit.Text.Trim());
-				writer.ojd(StringTable.ains(1114679833), newCode);
-				writer.ojd(StringTable.ains(1114773296), ValueConverter.awcr(row2[StringTable.ains(1114773296)]));
-				writer.ojd(StringTable.ains(1114698715), ValueConverter.awct(row2[StringTable.ains(1114698715)]));
-				writer.ojd(StringTable.ains(1114663655), ValueConverter.awcr(row2[StringTable.ains(1114663655)]));
-				writer.ojd(StringTable.ains(1114663786), ValueConverter.awct(row2[StringTable.ains(1114663786)]));
-				writer.ojd(StringTable.ains(1114637804), ValueConverter.awct(row2[StringTable.ains(1114637804)]));
-				writer.ojd(StringTable.ains(1114681700), DateTime.Now);
-				writer.ojd(StringTable.ains(1114700248), printDoc);
-				writer.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), deleteObjCodeList, string.Empty);
-				writer.ojf();
+				deleteObjCodeList = ValueConverter.ToText(row2[StringTable.ains(1114679833)]);
+				string newCode = AppSettings.OfficeCode + StringTable.ains(1114678098) + this.nameEdit.Text.Trim() + StringTable.ains(1114678098) + printDoc + StringTable.ains(1114678098) + keyJOKeyID + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + this.itemTotal.ToString();
+				writer.Begin(RecordWriter3.BatchAction.Update, StringTable.ains(1114747848));
+				writer.SetValue(StringTable.ains(1114663675), this.nameEdit.Text.Trim());
+				writer.SetValue(StringTable.ains(1114679833), newCode);
+				writer.SetValue(StringTable.ains(1114773296), ValueConverter.ToText(row2[StringTable.ains(1114773296)]));
+				writer.SetValue(StringTable.ains(1114698715), ValueConverter.ToDecimal(row2[StringTable.ains(1114698715)]));
+				writer.SetValue(StringTable.ains(1114663655), ValueConverter.ToText(row2[StringTable.ains(1114663655)]));
+				writer.SetValue(StringTable.ains(1114663786), ValueConverter.ToDecimal(row2[StringTable.ains(1114663786)]));
+				writer.SetValue(StringTable.ains(1114637804), ValueConverter.ToDecimal(row2[StringTable.ains(1114637804)]));
+				writer.SetValue(StringTable.ains(1114681700), DateTime.Now);
+				writer.SetValue(StringTable.ains(1114700248), printDoc);
+				writer.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), deleteObjCodeList, string.Empty);
+				writer.EndCommand();
 			} else if (text.Equals(StringTable.ains(1114641560))) {
-				deleteObjCodeList = ValueConverter.awcr(row2[StringTable.ains(1114679833)]);
-				string newCode = AppSettings.aogx + StringTable.ains(1114678098) + this.nameEdit.Text.Trim() + StringTable.ains(1114678098) + printDoc + StringTable.ains(1114678098) + keyJOKeyID + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + this.itemTotal.ToString();
-				writer.ojc(RecordWriter3.BatchAction.Update, StringTable.ains(1114747848));
-				writer.ojd(StringTable.ains(1114679833), newCode);
-				writer.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), deleteObjCodeList, string.Empty);
-				writer.ojf();
+				deleteObjCodeList = ValueConverter.ToText(row2[StringTable.ains(1114679833)]);
+				string newCode = AppSettings.OfficeCode + StringTable.ains(1114678098) + this.nameEdit.Text.Trim() + StringTable.ains(1114678098) + printDoc + StringTable.ains(1114678098) + keyJOKeyID + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + this.itemTotal.ToString();
+				writer.Begin(RecordWriter3.BatchAction.Update, StringTable.ains(1114747848));
+				writer.SetValue(StringTable.ains(1114679833), newCode);
+				writer.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), deleteObjCodeList, string.Empty);
+				writer.EndCommand();
 			}
 		}
 		return 0;
@@ -190,7 +190,7 @@ public sealed partial class RecordEditForm : XtraForm {
 	}
 
 	private void HandleAddItemClick(object sender, EventArgs e) {
-		if (this.authorizer.hel(StringTable.ains(1114775210), PermissionChecker.AccessLevel.View, true)) {
+		if (this.authorizer.HasAccess(StringTable.ains(1114775210), PermissionChecker.AccessLevel.View, true)) {
 			CategoryEditForm categoryForm = new CategoryEditForm();
 			categoryForm.ShowDialog();
 			this.comboLoader.FillLfnCombo(this.secondComboEdit);
@@ -199,7 +199,7 @@ public sealed partial class RecordEditForm : XtraForm {
 	}
 
 	private void HandleAddPartnerClick(object sender, EventArgs e) {
-		if (this.authorizer.hel(StringTable.ains(1114775207), PermissionChecker.AccessLevel.View, true)) {
+		if (this.authorizer.HasAccess(StringTable.ains(1114775207), PermissionChecker.AccessLevel.View, true)) {
 			DetailDialog2 detailDialog = new DetailDialog2();
 			detailDialog.ShowDialog();
 			this.comboLoader.FillLfrCombo(this.categoryCombo2);
@@ -230,7 +230,7 @@ public sealed partial class RecordEditForm : XtraForm {
 	}
 
 	private void HandleConfirmCloseClick(object sender, EventArgs e) {
-		if (!(MessageBox.Show(string.Format(StringTable.ains(1114775396)), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No))
+		if (!(MessageBox.Show(string.Format(StringTable.ains(1114775396)), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No))
 		{
 			if (this.editMode == 0) {
 				this.ResetForm();
@@ -279,7 +279,7 @@ public sealed partial class RecordEditForm : XtraForm {
 		if (!text.Equals(string.Empty)) {
 			if (text.Trim().Equals(string.Empty)) {
 				e.Valid = false;
-				MessageBox.Show(StringTable.ains(1114775346), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				MessageBox.Show(StringTable.ains(1114775346), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
 		}
 	}
@@ -295,23 +295,23 @@ public sealed partial class RecordEditForm : XtraForm {
 			num = this.itemsGridView.GetSelectedRows()[0];
 			text = (this.itemsGridView.GetRowCellValue(num, StringTable.ains(1114679833))).ToString();
 		} catch (Exception) {
-			MessageBox.Show(StringTable.ains(1114827043), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.ains(1114827043), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
-		if (MessageBox.Show(string.Format(StringTable.ains(1114775498)), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
+		if (MessageBox.Show(string.Format(StringTable.ains(1114775498)), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
 			try {
 				// The delete runs at once, outside the save batch, so Cancel or Reset cannot undo
 				// it.
-				this.dataAccess.aocl(QueryRunner.CommandKind.Delete, StringTable.ains(1114747656));
-				this.dataAccess.aocl(StringTable.ains(1114679833), StringTable.ains(1114673589), text, string.Empty);
+				this.dataAccess.Begin(QueryRunner.CommandKind.Delete, StringTable.ains(1114747656));
+				this.dataAccess.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), text, string.Empty);
 				// The audit entry is written only when aocn returns 0. The grid row is removed in
 				// either case.
-				if (this.dataAccess.aocn() == 0) {
-					NoOpHelper.aayf(NoOpHelper.AuditAction2.Delete, this.nameEdit.Text, StringTable.ains(1114775485), NoOpHelper.AuditSource.Screen, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, this.StatusText);
+				if (this.dataAccess.Execute() == 0) {
+					NoOpHelper.WriteAudit(NoOpHelper.AuditAction2.Delete, this.nameEdit.Text, StringTable.ains(1114775485), NoOpHelper.AuditSource.Screen, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, this.StatusText);
 				}
 				this.itemsGridView.DeleteRow(num);
 			} catch (Exception ex) {
-				MessageBox.Show(string.Format(StringTable.ains(1114689102), ex.Message), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				MessageBox.Show(string.Format(StringTable.ains(1114689102), ex.Message), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
 		}
 		this.RefreshModeState();
@@ -350,7 +350,7 @@ public sealed partial class RecordEditForm : XtraForm {
 			}
 			// The unit price is always re-fetched through urf, so the value read from
 			// currentItem.auml just above is replaced.
-			d = this.changeTracker.urf(text4, text2, AppSettings.aogz, decimal.One);
+			d = this.changeTracker.GetCostPrice(text4, text2, AppSettings.aogz, decimal.One);
 			string empty = string.Empty;
 			// A missing or non-positive line id marks an unsaved line. Its code is blanked so that
 			// ApplyRowChanges inserts it rather than updating it.
@@ -378,7 +378,7 @@ public sealed partial class RecordEditForm : XtraForm {
 				// Math.Abs turns a negative quantity positive; a non-numeric value throws and the
 				// edit is ignored.
 				d2 = Math.Abs(Convert.ToDecimal(value));
-				d = this.changeTracker.urf(text4, text2, AppSettings.aogz, decimal.One);
+				d = this.changeTracker.GetCostPrice(text4, text2, AppSettings.aogz, decimal.One);
 				d3 = d * d2;
 				this.detailsGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), d);
 				this.detailsGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), d3);
@@ -422,7 +422,7 @@ public sealed partial class RecordEditForm : XtraForm {
 		if (!text3.Equals(StringTable.ains(1114663655)))
 			return;
 		text2 = e.Value.ToString();
-		d = this.changeTracker.urf(text, text2, AppSettings.aogz, decimal.One);
+		d = this.changeTracker.GetCostPrice(text, text2, AppSettings.aogz, decimal.One);
 		this.detailsGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), d);
 		this.RecalculateTotals();
 	}
@@ -434,13 +434,13 @@ public sealed partial class RecordEditForm : XtraForm {
 	private void RecalculateTotals() {
 		decimal d = 0;
 		foreach (DataRow row in this.codeTable.Rows) {
-			d += ValueConverter.awct(row[StringTable.ains(1114637804)]);
+			d += ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]);
 		}
 		foreach (DataRow row in this.historyTable.Rows) {
-			d += ValueConverter.awct(row[StringTable.ains(1114637804)]);
+			d += ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]);
 		}
 		foreach (DataRow row in this.detailTable.Rows) {
-			d += ValueConverter.awct(row[StringTable.ains(1114637804)]);
+			d += ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]);
 		}
 		this.balanceEdit.EditValue = d;
 		this.totalEdit.EditValue = d;
@@ -493,10 +493,10 @@ public sealed partial class RecordEditForm : XtraForm {
 			selectedRows = this.detailsGridView.GetSelectedRows()[0];
 			(this.detailsGridView.GetRowCellValue(selectedRows, StringTable.ains(1114679833))).ToString();
 		} catch (Exception) {
-			MessageBox.Show(StringTable.ains(1114827043), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.ains(1114827043), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
-		if (MessageBox.Show(string.Format(StringTable.ains(1114775458)), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
+		if (MessageBox.Show(string.Format(StringTable.ains(1114775458)), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
 			this.detailsGridView.DeleteRow(selectedRows);
 		}
 		this.RecalculateTotals();
@@ -627,7 +627,7 @@ public sealed partial class RecordEditForm : XtraForm {
 		if (inputDataTable != null) {
 			foreach (DataRow row in inputDataTable.Rows) {
 				num++;
-				if (!ValueConverter.awcr(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196))) {
+				if (!ValueConverter.ToText(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196))) {
 					row[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
 				}
 			}

@@ -11,14 +11,14 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
         {
             if (categoryCombo.EditValue.ToString() != currentCode)
             {
-                if (!authorizer.hel(StringTable.ains(1114774287), PermissionChecker.AccessLevel.Default, true, out categoryChangeRef))
+                if (!authorizer.CheckPermission(StringTable.ains(1114774287), PermissionChecker.AccessLevel.Default, true, out categoryChangeRef))
                 {
                     // Permission was refused, so the previous code is put back. Setting EditValue
                     // here can raise the change event again. That second pass ends quietly because
                     // the value then equals currentCode.
                     categoryCombo.EditValue = currentCode;
                 }
-                else if (changeTracker.ure(nameEdit.Text.ToString(), currentCode, true) == 0)
+                else if (changeTracker.ApplyItemChange(nameEdit.Text.ToString(), currentCode, true) == 0)
                 {
                     // A zero result from ure counts as a refusal, even though permission was
                     // granted.
@@ -171,7 +171,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
                 // and is processed after validation returns, not during it.
                 System.Windows.Forms.SendKeys.Send(StringTable.ains(1114641750));
                 System.Windows.Forms.SendKeys.Send(StringTable.ains(1114641750));
-                e.ErrorText = UiHelper.arsc;
+                e.ErrorText = UiHelper.LocalizedText02;
                 // Clearing e.Value makes the re-read below see an empty value, so a failed lookup
                 // always leaves through the empty branch and sends the key once more.
                 e.Value = null;
@@ -200,9 +200,9 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
             }
             // aopd returning more than zero means the code already exists in codeTable, and the
             // cell is rejected as a duplicate.
-            if (ValueConverter.aopd(codeTable, StringTable.ains(1114773296), value) > 0)
+            if (ValueConverter.FindRowIndex(codeTable, StringTable.ains(1114773296), value) > 0)
             {
-                e.ErrorText = UiHelper.arsg;
+                e.ErrorText = UiHelper.LocalizedText06;
                 e.Valid = false;
             }
         }
@@ -297,7 +297,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
     {
         if (editMode == ValueConverter.EditMode.FormState_OPEN || editMode == ValueConverter.EditMode.FormState_NEW)
         {
-            System.Windows.Forms.DialogResult answer = System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1114654661), nameEdit.Text), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.YesNoCancel, System.Windows.Forms.MessageBoxIcon.Question);
+            System.Windows.Forms.DialogResult answer = System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1114654661), nameEdit.Text), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.YesNoCancel, System.Windows.Forms.MessageBoxIcon.Question);
             if (answer == System.Windows.Forms.DialogResult.Yes)
             {
                 SaveRecord();
@@ -312,7 +312,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
         }
         // Only reached when the form is really closing. Passing an empty string to aope resets the
         // shared message.
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void RefreshOnEditChangeA(object sender, System.EventArgs e)
@@ -367,11 +367,11 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
         {
             if (activeCheck.Checked != isActive)
             {
-                if (!authorizer.hel(StringTable.ains(1114774334), PermissionChecker.AccessLevel.Default, true, out activeChangeRef))
+                if (!authorizer.CheckPermission(StringTable.ains(1114774334), PermissionChecker.AccessLevel.Default, true, out activeChangeRef))
                 {
                     activeCheck.Checked = isActive;
                 }
-                else if (changeTracker.urd(nameEdit.Text.Trim(), true) == 0)
+                else if (changeTracker.ApplyExclusion(nameEdit.Text.Trim(), true) == 0)
                 {
                     activeCheck.Checked = isActive;
                 }
@@ -404,7 +404,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
     {
         PermissionChecker checker = new PermissionChecker();
         string reference;
-        if (!checker.hel(StringTable.ains(1114774317), PermissionChecker.AccessLevel.Default, true, out reference))
+        if (!checker.CheckPermission(StringTable.ains(1114774317), PermissionChecker.AccessLevel.Default, true, out reference))
         {
             return;
         }
@@ -497,7 +497,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
 
     private void ShowUiMessage(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arui);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText59);
     }
 
     /// <summary>
@@ -515,14 +515,14 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
         string regionValue = regionLookup.EditValue == null ? null : regionLookup.EditValue.ToString();
         string secondValue = modifiedBranchLookup.EditValue == null ? null : modifiedBranchLookup.EditValue.ToString();
         string branchValue = branchLookup.EditValue == null ? null : branchLookup.EditValue.ToString();
-        editChecker.ajzj(stationLookup, StringTable.ains(1114675114), true);
-        editChecker.ajzj(cityLookup, StringTable.ains(1114674290), true);
-        editChecker.ajzj(districtLookup, StringTable.ains(1114680445), true);
-        editChecker.ajzj(areaLookup, StringTable.ains(1114674290), true);
-        editChecker.ajzj(departmentLookUp, string.Empty, true);
-        editChecker.ajzj(regionLookup, string.Empty, true);
-        editChecker.ajzj(modifiedBranchLookup, string.Empty, true);
-        editChecker.ajzj(branchLookup, string.Empty, true);
+        editChecker.PopulateLookUp(stationLookup, StringTable.ains(1114675114), true);
+        editChecker.PopulateLookUp(cityLookup, StringTable.ains(1114674290), true);
+        editChecker.PopulateLookUp(districtLookup, StringTable.ains(1114680445), true);
+        editChecker.PopulateLookUp(areaLookup, StringTable.ains(1114674290), true);
+        editChecker.PopulateLookUp(departmentLookUp, string.Empty, true);
+        editChecker.PopulateLookUp(regionLookup, string.Empty, true);
+        editChecker.PopulateLookUp(modifiedBranchLookup, string.Empty, true);
+        editChecker.PopulateLookUp(branchLookup, string.Empty, true);
         stationLookup.EditValue = firstValue;
         cityLookup.EditValue = cityValue;
         districtLookup.EditValue = districtValue;
@@ -620,7 +620,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
     {
         if (AppSettings.aomc.Trim().Equals(string.Empty))
         {
-            System.Windows.Forms.MessageBox.Show(StringTable.ains(1114773514), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+            System.Windows.Forms.MessageBox.Show(StringTable.ains(1114773514), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             return;
         }
     }
@@ -720,7 +720,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
             {
                 System.Windows.Forms.SendKeys.Send(StringTable.ains(1114641750));
                 System.Windows.Forms.SendKeys.Send(StringTable.ains(1114641750));
-                e.ErrorText = UiHelper.arsc;
+                e.ErrorText = UiHelper.LocalizedText02;
                 e.Value = null;
                 e.Valid = false;
             }
@@ -740,9 +740,9 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
             {
                 return;
             }
-            if (ValueConverter.aopd(historyTable, StringTable.ains(1114773296), value) > 0)
+            if (ValueConverter.FindRowIndex(historyTable, StringTable.ains(1114773296), value) > 0)
             {
-                e.ErrorText = UiHelper.arsg;
+                e.ErrorText = UiHelper.LocalizedText06;
                 e.Valid = false;
             }
         }
@@ -803,7 +803,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
         if (fieldName.Equals(StringTable.ains(1114663655)))
         {
             unit = e.Value.ToString();
-            price = changeTracker.urf(code, unit, AppSettings.aogz, decimal.One);
+            price = changeTracker.GetCostPrice(code, unit, AppSettings.aogz, decimal.One);
             logGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
             RecalculateTotals();
         }
@@ -857,7 +857,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
             }
             // The price from the item cache is replaced by the price for this unit from
             // changeTracker.urf.
-            price = changeTracker.urf(code, unit, AppSettings.aogz, decimal.One);
+            price = changeTracker.GetCostPrice(code, unit, AppSettings.aogz, decimal.One);
             string note = string.Empty;
             // A new row gets the first status value. An existing status is left alone.
             if (status.Equals(string.Empty))
@@ -882,7 +882,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
                 // A negative quantity is stored in the total as positive, but the quantity cell
                 // itself keeps the sign that was typed.
                 quantity = System.Math.Abs(System.Convert.ToDecimal(newValue));
-                price = changeTracker.urf(code, unit, AppSettings.aogz, decimal.One);
+                price = changeTracker.GetCostPrice(code, unit, AppSettings.aogz, decimal.One);
                 total = price * quantity;
                 logGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
                 logGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), total);

@@ -90,7 +90,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
         // The same key sequence is sent twice on purpose, before the error text is set.
         SendKeys.Send(StringTable.ains(1114641750));
         SendKeys.Send(StringTable.ains(1114641750));
-        e.ErrorText = UiHelper.arsc;
+        e.ErrorText = UiHelper.LocalizedText02;
         e.Value = null;
         e.Valid = false;
       }
@@ -121,9 +121,9 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
 
       // A count above zero means the code is already in detailTable, so the cell is rejected with
       // a separate error text.
-      if (ValueConverter.aopd(detailTable, StringTable.ains(1114773296), lInput) > 0)
+      if (ValueConverter.FindRowIndex(detailTable, StringTable.ains(1114773296), lInput) > 0)
       {
-        e.ErrorText = UiHelper.arsg;
+        e.ErrorText = UiHelper.LocalizedText06;
         e.Valid = false;
       }
     }
@@ -365,13 +365,13 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
     }
     catch (Exception)
     {
-      MessageBox.Show(StringTable.ains(1114827043), AppInfo.ahln, MessageBoxButtons.OK,
+      MessageBox.Show(StringTable.ains(1114827043), AppInfo.Title, MessageBoxButtons.OK,
         MessageBoxIcon.Asterisk);
       return;
     }
 
     if (MessageBox.Show(string.Format(StringTable.ains(1114775458)), 
-      AppInfo.ahln, MessageBoxButtons.YesNo, 
+      AppInfo.Title, MessageBoxButtons.YesNo, 
       MessageBoxIcon.Question) == DialogResult.Yes)
     {
       logGridView.DeleteRow(lRow);
@@ -397,13 +397,13 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
     }
     catch (Exception)
     {
-      MessageBox.Show(StringTable.ains(1114827043), AppInfo.ahln, MessageBoxButtons.OK,
+      MessageBox.Show(StringTable.ains(1114827043), AppInfo.Title, MessageBoxButtons.OK,
         MessageBoxIcon.Asterisk);
       return;
     }
 
     if (MessageBox.Show(string.Format(StringTable.ains(1114775458)),
-      AppInfo.ahln, MessageBoxButtons.YesNo,
+      AppInfo.Title, MessageBoxButtons.YesNo,
       MessageBoxIcon.Question) == DialogResult.Yes)
     {
       linkGridView.DeleteRow(lRow);
@@ -480,14 +480,14 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
       lSql = StringTable.ains(1114771636);
       dataAccess = new QueryRunner(ConfigValues.Session);
 
-      dataAccess.aocl(lSql);
-      dataAccess.aocl(StringTable.ains(1114667153), lastNameQuery);
+      dataAccess.SetSql(lSql);
+      dataAccess.AddParameter(StringTable.ains(1114667153), lastNameQuery);
 
       DataTable lTable = null;
 
       // A positive result is treated as failure, and -1 is returned before anything is queued in
       // the writer.
-      if (dataAccess.aocl(StringTable.ains(1114747687), ref lTable, true) > 0)
+      if (dataAccess.Query(StringTable.ains(1114747687), ref lTable, true) > 0)
       {
         return lResult;
       }
@@ -499,36 +499,36 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
       {
         itemCheckedCount++;
 
-        lKey = ValueConverter.awcr(row[StringTable.ains(1114644440)]);
-        string lKind = ValueConverter.awcr(row[StringTable.ains(1114771872)]);
-        string lSuffix = ValueConverter.awcr(row[StringTable.ains(1114663403)]);
+        lKey = ValueConverter.ToText(row[StringTable.ains(1114644440)]);
+        string lKind = ValueConverter.ToText(row[StringTable.ains(1114771872)]);
+        string lSuffix = ValueConverter.ToText(row[StringTable.ains(1114663403)]);
 
-        decimal lFirst = ValueConverter.awct(row[StringTable.ains(1114775133)]);
-        decimal lSecond = ValueConverter.awct(row[StringTable.ains(1114775113)]);
+        decimal lFirst = ValueConverter.ToDecimal(row[StringTable.ains(1114775133)]);
+        decimal lSecond = ValueConverter.ToDecimal(row[StringTable.ains(1114775113)]);
 
         if (lKind.Equals(StringTable.ains(1114674986)))
         {
-          lValue = AppSettings.aogx + StringTable.ains(1114678098) + nameEdit.Text.Trim() + StringTable.ains(1114775161) + lSuffix;
+          lValue = AppSettings.OfficeCode + StringTable.ains(1114678098) + nameEdit.Text.Trim() + StringTable.ains(1114775161) + lSuffix;
         }
         else if (lKind.Equals(StringTable.ains(1114675122)))
         {
-          lValue = AppSettings.aogx + StringTable.ains(1114678098) + nameEdit.Text.Trim() + StringTable.ains(1114775155) 
+          lValue = AppSettings.OfficeCode + StringTable.ains(1114678098) + nameEdit.Text.Trim() + StringTable.ains(1114775155) 
             + lFirst.ToString() + StringTable.ains(1114678098) + lSuffix;
         }
         else if (lKind.Equals(StringTable.ains(1114675074)))
         {
           // Ticks are appended, so this kind of value differs on every call.
-          lValue = AppSettings.aogx + StringTable.ains(1114678098) + nameEdit.Text.Trim() + StringTable.ains(1114775149) 
+          lValue = AppSettings.OfficeCode + StringTable.ains(1114678098) + nameEdit.Text.Trim() + StringTable.ains(1114775149) 
             + lSecond.ToString() + StringTable.ains(1114678098) + lSuffix + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString();
         }
         
         // Each row queues one action on the same table, sets one field to lValue and is keyed by
         // lKey. ojf completes that row's entry before the next.
-        writer.ojc(RecordWriter3.BatchAction.wau, StringTable.ains(1114747687));
-        writer.ojd(StringTable.ains(1114644440), lValue);
-        writer.ojc(StringTable.ains(1114644440), StringTable.ains(1114673589), lKey, string.Empty);
+        writer.Begin(RecordWriter3.BatchAction.wau, StringTable.ains(1114747687));
+        writer.SetValue(StringTable.ains(1114644440), lValue);
+        writer.AddWhere(StringTable.ains(1114644440), StringTable.ains(1114673589), lKey, string.Empty);
         
-        writer.ojf();
+        writer.EndCommand();
       }
     }
 

@@ -57,8 +57,8 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             {
                 taxRate = lineItem.aump();
             }
-            lineItem.eia();
-            rowCount = ValueConverter.awci(mainTable);
+            lineItem.Clear();
+            rowCount = ValueConverter.GetMaxLineNumber(mainTable);
             quantity = decimal.One;
             // If either read fails, quantity falls back to 1 and sequence to -1. A failed sequence
             // read therefore sends the row down the new-line path.
@@ -72,9 +72,9 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             }
             // The price is looked up for the item code, unit, typeCombo.Text and the value in
             // quantityEdit, then rounded to the configured number of decimals.
-            price = DateProvider.urf(itemCode, unit, typeCombo.Text, Convert.ToDecimal(quantityEdit.EditValue));
+            price = DateProvider.GetCostPrice(itemCode, unit, typeCombo.Text, Convert.ToDecimal(quantityEdit.EditValue));
             price = Math.Round(price, AppSettings.aohd);
-            conversion = DateProvider.urd(itemCode, unit, decimal.One);
+            conversion = DateProvider.ConvertToBaseQuantity(itemCode, unit, decimal.One);
 
             // A sequence of zero or less means the row has no number yet, so it is treated as a
             // new line and gets a fresh key and sequence. A row that already has one keeps its key
@@ -170,7 +170,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 taxRate = Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
                 // The tax is always recomputed from the freshly rounded line total. A change to
                 // quantity, price or discount therefore updates both cells together.
-                taxAmount = DateProvider.ure(lineTotal, taxRate, (string)null);
+                taxAmount = DateProvider.CalculateDiscountAmount(lineTotal, taxRate, (string)null);
                 itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), taxAmount);
                 MarkRowEdited(e.RowHandle, rowStatus);
             }
@@ -209,7 +209,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 lineTotal = Math.Round(quantity * (price - discount / 100m * price), AppSettings.aohd);
                 itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), lineTotal);
                 taxRate = Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
-                taxAmount = DateProvider.ure(lineTotal, taxRate, (string)null);
+                taxAmount = DateProvider.CalculateDiscountAmount(lineTotal, taxRate, (string)null);
                 itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), taxAmount);
                 MarkRowEdited(e.RowHandle, rowStatus);
             }
@@ -228,7 +228,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 lineTotal = Math.Round(quantity * (price - discount / 100m * price), AppSettings.aohd);
                 itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), lineTotal);
                 taxRate = Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
-                taxAmount = DateProvider.ure(lineTotal, taxRate, (string)null);
+                taxAmount = DateProvider.CalculateDiscountAmount(lineTotal, taxRate, (string)null);
                 itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), taxAmount);
                 MarkRowEdited(e.RowHandle, rowStatus);
             }
@@ -244,7 +244,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 // rounded, as the base for the tax.
                 lineTotal = Math.Round(Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.aohd);
                 taxRate = Math.Abs(Convert.ToDecimal(newValue));
-                taxAmount = DateProvider.ure(lineTotal, taxRate, (string)null);
+                taxAmount = DateProvider.CalculateDiscountAmount(lineTotal, taxRate, (string)null);
                 itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), taxAmount);
                 MarkRowEdited(e.RowHandle, rowStatus);
             }
@@ -324,7 +324,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 unit = e.Value.ToString();
                 price = SumByCode(rowKey);
                 price = Math.Round(price, AppSettings.aohd);
-                factor = DateProvider.urf(itemCode, unit);
+                factor = DateProvider.GetBaseUnitPrice(itemCode, unit);
                 itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price * factor);
             }
             else
@@ -333,11 +333,11 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 // The batch-aware price lookup is used only when the row carries a batch number.
                 if (batchNumber.Equals(string.Empty))
                 {
-                    price = DateProvider.urd(itemCode, accountEdit.EditValue.ToString(), unit, quantity, typeCombo.Text, Convert.ToDecimal(quantityEdit.EditValue));
+                    price = DateProvider.GetPrice(itemCode, accountEdit.EditValue.ToString(), unit, quantity, typeCombo.Text, Convert.ToDecimal(quantityEdit.EditValue));
                 }
                 else
                 {
-                    price = DateProvider.urd(itemCode, accountEdit.EditValue.ToString(), unit, quantity, typeCombo.Text, Convert.ToDecimal(quantityEdit.EditValue), batchNumber);
+                    price = DateProvider.CalculatePrice(itemCode, accountEdit.EditValue.ToString(), unit, quantity, typeCombo.Text, Convert.ToDecimal(quantityEdit.EditValue), batchNumber);
                 }
                 price = Math.Round(price, AppSettings.aohd);
                 itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
@@ -347,9 +347,9 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             // recompute after changing the price.
             decimal lineTotal = Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
             decimal taxRate = Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
-            decimal taxAmount = DateProvider.ure(lineTotal, taxRate, (string)null);
+            decimal taxAmount = DateProvider.CalculateDiscountAmount(lineTotal, taxRate, (string)null);
             itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), taxAmount);
-            decimal conversion = DateProvider.urd(itemCode, unit, decimal.One);
+            decimal conversion = DateProvider.ConvertToBaseQuantity(itemCode, unit, decimal.One);
             itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), conversion);
         }
     }
@@ -397,7 +397,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             // set. Otherwise the editor rejects the input.
             if (!flagEnabled)
             {
-                e.ErrorText = UiHelper.arsh;
+                e.ErrorText = UiHelper.LocalizedText07;
                 e.Valid = false;
                 return;
             }
@@ -455,7 +455,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
             SendKeys.Send(StringTable.ains(1114641750));
             SendKeys.Send(StringTable.ains(1114641750));
-            e.ErrorText = UiHelper.arsc;
+            e.ErrorText = UiHelper.LocalizedText02;
             e.Value = null;
             e.Valid = false;
         }
@@ -522,18 +522,18 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         if (trackingMode.Equals(StringTable.ains(1115388814)) && flagEnabled)
         {
             FieldValidator2 validator = new FieldValidator2(itemCode);
-            validator.azj(batchNumber);
-            if (validator.aujp() == 0)
+            validator.SetCode(batchNumber);
+            if (validator.ShowValidation() == 0)
             {
-                if (validator.azj().Equals(string.Empty))
+                if (validator.GetCode().Equals(string.Empty))
                 {
-                    price = DateProvider.urd(itemCode, accountEdit.EditValue.ToString(), unit, quantity, typeCombo.Text, Convert.ToDecimal(quantityEdit.EditValue));
+                    price = DateProvider.GetPrice(itemCode, accountEdit.EditValue.ToString(), unit, quantity, typeCombo.Text, Convert.ToDecimal(quantityEdit.EditValue));
                 }
                 else
                 {
-                    price = DateProvider.urd(itemCode, accountEdit.EditValue.ToString(), unit, quantity, typeCombo.Text, Convert.ToDecimal(quantityEdit.EditValue), validator.azj());
+                    price = DateProvider.CalculatePrice(itemCode, accountEdit.EditValue.ToString(), unit, quantity, typeCombo.Text, Convert.ToDecimal(quantityEdit.EditValue), validator.GetCode());
                 }
-                itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114769751), validator.azj());
+                itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114769751), validator.GetCode());
             }
         }
 
@@ -573,7 +573,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         // close.
         if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.New)
         {
-            DialogResult answer = MessageBox.Show(string.Format(StringTable.ains(1114701815), codeEdit.EditValue), AppInfo.ahln, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            DialogResult answer = MessageBox.Show(string.Format(StringTable.ains(1114701815), codeEdit.EditValue), AppInfo.Title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             if (answer == DialogResult.Yes)
             {
                 SaveRecord();
@@ -590,7 +590,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 SaveRecord(false);
             }
         }
-        ValueConverter.aope(UiHelper.arsr);
+        ValueConverter.ShowStatus(UiHelper.EmptyText);
     }
 
     private void OpenNotes(object sender, EventArgs e)

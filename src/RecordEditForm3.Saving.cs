@@ -8,7 +8,7 @@ public sealed partial class RecordEditForm3 : XtraForm
     private void SaveRecord() {
         // Edit mode needs the permission check to pass before anything else runs. It also fills
         // returnCode, which is written to the header and the audit entry whenever it is non-empty.
-        if (editMode == ValueConverter.EditMode.tuk_modeubah && !permissionChecker.hel(StringTable.ains(1115470570), PermissionChecker.AccessLevel.Edit, true, out returnCode)) return;
+        if (editMode == ValueConverter.EditMode.tuk_modeubah && !permissionChecker.CheckPermission(StringTable.ains(1115470570), PermissionChecker.AccessLevel.Edit, true, out returnCode)) return;
         AccessChecker4 DGetBuka = new AccessChecker4(ConfigValues.Session, true);
         // The batch access check runs for both modes, before validation, so a refused user never
         // sees field warnings.
@@ -28,22 +28,22 @@ public sealed partial class RecordEditForm3 : XtraForm
         // Fields are checked in a fixed order and only the first failing one is reported and
         // focused. On failure the trimmed value is put back into the editor.
         if (codeEdit.Text.Trim().Equals(string.Empty)) {
-            MessageBox.Show(StringTable.ains(1114699216), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(StringTable.ains(1114699216), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             codeEdit.Focus();
             codeEdit.EditValue = myValue;
             return;
         } else if (dateEdit.EditValue == null) {
-            MessageBox.Show(StringTable.ains(1114699253), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(StringTable.ains(1114699253), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             dateEdit.Focus();
             return;
         } else if (accountEdit.Text.Trim().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.ains(1115387316), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(StringTable.ains(1115387316), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             accountEdit.Focus();
             return;
         } else if (typeCombo.EditValue == null)
         {
-            MessageBox.Show(StringTable.ains(1114698445), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(StringTable.ains(1114698445), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             typeCombo.Focus();
             return;
         }
@@ -51,11 +51,11 @@ public sealed partial class RecordEditForm3 : XtraForm
         // saved without at least one line.
         dtdetail = (DataTable)itemsGrid.DataSource;
         if (dtdetail == null) {
-            MessageBox.Show(StringTable.ains(1114645555), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(StringTable.ains(1114645555), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
         }
         if (dtdetail.Rows.Count == 0) {
-            MessageBox.Show(StringTable.ains(1114645555), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(StringTable.ains(1114645555), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
         }
 
@@ -64,18 +64,18 @@ public sealed partial class RecordEditForm3 : XtraForm
             // stored value selectionText, and selectionText is non-empty. An unchanged status is accepted even if
             // the check would now fail.
             if (selectionText != string.Empty && roleCombo.EditValue.ToString() != selectionText && !appDataService.IsStatusPositiveAlt(roleCombo.EditValue.ToString())) {
-                MessageBox.Show(StringTable.ains(1115372171) + roleCombo.EditValue.ToString() + StringTable.ains(1115372361), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(StringTable.ains(1115372171) + roleCombo.EditValue.ToString() + StringTable.ains(1115372361), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
         } else if (!appDataService.IsStatusPositiveAlt(roleCombo.EditValue.ToString())) {
-            MessageBox.Show(StringTable.ains(1115372171) + roleCombo.EditValue.ToString() + StringTable.ains(1115372361), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(StringTable.ains(1115372171) + roleCombo.EditValue.ToString() + StringTable.ains(1115372361), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
         }
 
         lastMod = DateTime.Now;
         myIndex = 0;
 
-        ValueConverter.awcd(10);
+        ValueConverter.SetProgress(10);
         if (editMode == ValueConverter.EditMode.tuk_modetambahbaru) {
             // Typing the placeholder value asks for a generated number. myValue is read again
             // afterwards so the duplicate checks and every key below use the generated number.
@@ -86,15 +86,15 @@ public sealed partial class RecordEditForm3 : XtraForm
 
             // aocl returns 1 when the number already exists. The number must be free in both
             // detailBatchKey and auxiliaryText before anything is queued.
-            myScindex = queryRunner.aocl(detailBatchKey, StringTable.ains(1114679816), myValue);
+            myScindex = queryRunner.RecordExists(detailBatchKey, StringTable.ains(1114679816), myValue);
             if (myScindex == 1) {
-                MessageBox.Show(string.Format(StringTable.ains(1114698582), myValue), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(string.Format(StringTable.ains(1114698582), myValue), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 codeEdit.Focus();
                 return;
             }
-            myScindex = queryRunner.aocl(auxiliaryText, StringTable.ains(1114679816), myValue);
+            myScindex = queryRunner.RecordExists(auxiliaryText, StringTable.ains(1114679816), myValue);
             if (myScindex == 1) {
-                MessageBox.Show(string.Format(StringTable.ains(1114698582), myValue), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(string.Format(StringTable.ains(1114698582), myValue), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 codeEdit.Focus();
                 return;
             }
@@ -110,73 +110,73 @@ public sealed partial class RecordEditForm3 : XtraForm
             myEItem = new RecordWriter3();
             // The writer is reset before the header is queued. The header, lines, renames and
             // linked details then all go into one batch, which is run once.
-            myEItem.ojd();
+            myEItem.Reset();
             // master
-            myEItem.ojc(RecordWriter3.BatchAction.tambahbaru, detailBatchKey);
-            myEItem.ojd(StringTable.ains(1114679816), myValue);
-            myEItem.ojd(StringTable.ains(1114698511), operatorEdit.EditValue);
-            myEItem.ojd(StringTable.ains(1115361941), roleCombo.EditValue);
-            myEItem.ojd(StringTable.ains(1114686090), lastMod);
-            myEItem.ojd(StringTable.ains(1114682231), contextCode);
-            myEItem.ojd(StringTable.ains(1114700248), UiHelper.MapLevel(choiceCombo.Text));
-            myEItem.ojd(StringTable.ains(1114698741), accountEdit.EditValue);
+            myEItem.Begin(RecordWriter3.BatchAction.tambahbaru, detailBatchKey);
+            myEItem.SetValue(StringTable.ains(1114679816), myValue);
+            myEItem.SetValue(StringTable.ains(1114698511), operatorEdit.EditValue);
+            myEItem.SetValue(StringTable.ains(1115361941), roleCombo.EditValue);
+            myEItem.SetValue(StringTable.ains(1114686090), lastMod);
+            myEItem.SetValue(StringTable.ains(1114682231), contextCode);
+            myEItem.SetValue(StringTable.ains(1114700248), UiHelper.MapLevel(choiceCombo.Text));
+            myEItem.SetValue(StringTable.ains(1114698741), accountEdit.EditValue);
             // These three optional values are sent only when they are not blank, so blank ones
             // leave the column to its default.
-            if (!amountKey2.Trim().Equals(string.Empty)) myEItem.ojd(StringTable.ains(1115386409), amountKey2);
-            if (!amountKey3.Trim().Equals(string.Empty)) myEItem.ojd(StringTable.ains(1115386586), amountKey3);
-            if (!amountKey4.Trim().Equals(string.Empty)) myEItem.ojd(StringTable.ains(1115386571), amountKey4);
-            myEItem.ojd(StringTable.ains(1114681173), typeCombo.EditValue);
-            myEItem.ojd(StringTable.ains(1114698528), quantityEdit.EditValue);
-            myEItem.ojd(StringTable.ains(1114686122), memoEdit.EditValue.ToString());
-            myEItem.ojd(StringTable.ains(1115372513), totalValue);
-            myEItem.ojd(StringTable.ains(1115469358), totalCost);
-            myEItem.ojd(StringTable.ains(1114645807), arho.EditValue);
-            myEItem.ojd(StringTable.ains(1115372470), arho.EditValue);
-            myEItem.ojd(StringTable.ains(1114698696), settingsEdit.EditValue);
-            myEItem.ojd(StringTable.ains(1115417890), pendingCode);
-            myEItem.ojd(StringTable.ains(1115386729), reserveAmount1);
-            myEItem.ojd(StringTable.ains(1115386727), reserveAmount2);
-            myEItem.ojd(StringTable.ains(1115386645), reserveAmount3);
-            myEItem.ojd(StringTable.ains(1115386627), reserveAmount4);
-            myEItem.ojd(StringTable.ains(1114681700), DateTime.Now);
-            myEItem.ojd(StringTable.ains(1114887335), actionCombo.EditValue);
-            if (!String.IsNullOrEmpty(returnCode)) myEItem.ojd(StringTable.ains(1114698643), returnCode);
-            myEItem.ojf();
+            if (!amountKey2.Trim().Equals(string.Empty)) myEItem.SetValue(StringTable.ains(1115386409), amountKey2);
+            if (!amountKey3.Trim().Equals(string.Empty)) myEItem.SetValue(StringTable.ains(1115386586), amountKey3);
+            if (!amountKey4.Trim().Equals(string.Empty)) myEItem.SetValue(StringTable.ains(1115386571), amountKey4);
+            myEItem.SetValue(StringTable.ains(1114681173), typeCombo.EditValue);
+            myEItem.SetValue(StringTable.ains(1114698528), quantityEdit.EditValue);
+            myEItem.SetValue(StringTable.ains(1114686122), memoEdit.EditValue.ToString());
+            myEItem.SetValue(StringTable.ains(1115372513), totalValue);
+            myEItem.SetValue(StringTable.ains(1115469358), totalCost);
+            myEItem.SetValue(StringTable.ains(1114645807), arho.EditValue);
+            myEItem.SetValue(StringTable.ains(1115372470), arho.EditValue);
+            myEItem.SetValue(StringTable.ains(1114698696), settingsEdit.EditValue);
+            myEItem.SetValue(StringTable.ains(1115417890), pendingCode);
+            myEItem.SetValue(StringTable.ains(1115386729), reserveAmount1);
+            myEItem.SetValue(StringTable.ains(1115386727), reserveAmount2);
+            myEItem.SetValue(StringTable.ains(1115386645), reserveAmount3);
+            myEItem.SetValue(StringTable.ains(1115386627), reserveAmount4);
+            myEItem.SetValue(StringTable.ains(1114681700), DateTime.Now);
+            myEItem.SetValue(StringTable.ains(1114887335), actionCombo.EditValue);
+            if (!String.IsNullOrEmpty(returnCode)) myEItem.SetValue(StringTable.ains(1114698643), returnCode);
+            myEItem.EndCommand();
 
-            ValueConverter.awcd(20);
+            ValueConverter.SetProgress(20);
             foreach (DataRow dr in dtdetail.Rows) {
-                ValueConverter.awcr(dr[StringTable.ains(1114663675)]);
-                ValueConverter.awcr(dr[StringTable.ains(1114663655)]);
-                ValueConverter.awct(dr[StringTable.ains(1114698715)]);
-                decimal myValueQtyBanding = ValueConverter.awct(dr[StringTable.ains(1114959212)]);
+                ValueConverter.ToText(dr[StringTable.ains(1114663675)]);
+                ValueConverter.ToText(dr[StringTable.ains(1114663655)]);
+                ValueConverter.ToDecimal(dr[StringTable.ains(1114698715)]);
+                decimal myValueQtyBanding = ValueConverter.ToDecimal(dr[StringTable.ains(1114959212)]);
                 // A new line key is the header number followed by the grid row key. For example,
                 // header "A01" and row key "3" give "A013". This keeps line keys unique across
                 // headers.
-                string xvaluensubsidi = myValue + ValueConverter.awcr(dr[StringTable.ains(1114679833)]);
+                string xvaluensubsidi = myValue + ValueConverter.ToText(dr[StringTable.ains(1114679833)]);
 
-                myEItem.ojc(RecordWriter3.BatchAction.tambahbaru, captionText);
+                myEItem.Begin(RecordWriter3.BatchAction.tambahbaru, captionText);
                 //detail
-                myEItem.ojd(StringTable.ains(1114679833), xvaluensubsidi);
-                myEItem.ojd(StringTable.ains(1114698683), ValueConverter.awcu(dr[StringTable.ains(1114698683)]));
-                myEItem.ojd(StringTable.ains(1114679816), myValue);
-                myEItem.ojd(StringTable.ains(1114663675), ValueConverter.awcr(dr[StringTable.ains(1114663675)]));
-                myEItem.ojd(StringTable.ains(1114698715), ValueConverter.awct(dr[StringTable.ains(1114698715)]));
-                myEItem.ojd(StringTable.ains(1115466156), ValueConverter.awct(dr[StringTable.ains(1115466156)]));
-                myEItem.ojd(StringTable.ains(1114663655), ValueConverter.awcr(dr[StringTable.ains(1114663655)]));
-                myEItem.ojd(StringTable.ains(1114663786), ValueConverter.awct(dr[StringTable.ains(1114663786)]));
-                myEItem.ojd(StringTable.ains(1114760780), ValueConverter.awct(dr[StringTable.ains(1114760780)]));
-                myEItem.ojd(StringTable.ains(1114637804), ValueConverter.awct(dr[StringTable.ains(1114637804)]));
-                myEItem.ojd(StringTable.ains(1114760759), ValueConverter.awct(dr[StringTable.ains(1114760759)]));
-                myEItem.ojd(StringTable.ains(1114681700), DateTime.Now);
-                myEItem.ojd(StringTable.ains(1115415788), ValueConverter.awcr(dr[StringTable.ains(1115415788)]));
-                myEItem.ojd(StringTable.ains(1114769751), ValueConverter.awcr(dr[StringTable.ains(1114769751)]));
-                myEItem.ojd(StringTable.ains(1114959212), myValueQtyBanding);
-                myEItem.ojd(StringTable.ains(1114887458), ValueConverter.aopc(dr[StringTable.ains(1114887458)]));
-                myEItem.ojd(StringTable.ains(1114771203), ValueConverter.awcr(dr[StringTable.ains(1114771203)]));
-                myEItem.ojf();
+                myEItem.SetValue(StringTable.ains(1114679833), xvaluensubsidi);
+                myEItem.SetValue(StringTable.ains(1114698683), ValueConverter.ToInt(dr[StringTable.ains(1114698683)]));
+                myEItem.SetValue(StringTable.ains(1114679816), myValue);
+                myEItem.SetValue(StringTable.ains(1114663675), ValueConverter.ToText(dr[StringTable.ains(1114663675)]));
+                myEItem.SetValue(StringTable.ains(1114698715), ValueConverter.ToDecimal(dr[StringTable.ains(1114698715)]));
+                myEItem.SetValue(StringTable.ains(1115466156), ValueConverter.ToDecimal(dr[StringTable.ains(1115466156)]));
+                myEItem.SetValue(StringTable.ains(1114663655), ValueConverter.ToText(dr[StringTable.ains(1114663655)]));
+                myEItem.SetValue(StringTable.ains(1114663786), ValueConverter.ToDecimal(dr[StringTable.ains(1114663786)]));
+                myEItem.SetValue(StringTable.ains(1114760780), ValueConverter.ToDecimal(dr[StringTable.ains(1114760780)]));
+                myEItem.SetValue(StringTable.ains(1114637804), ValueConverter.ToDecimal(dr[StringTable.ains(1114637804)]));
+                myEItem.SetValue(StringTable.ains(1114760759), ValueConverter.ToDecimal(dr[StringTable.ains(1114760759)]));
+                myEItem.SetValue(StringTable.ains(1114681700), DateTime.Now);
+                myEItem.SetValue(StringTable.ains(1115415788), ValueConverter.ToText(dr[StringTable.ains(1115415788)]));
+                myEItem.SetValue(StringTable.ains(1114769751), ValueConverter.ToText(dr[StringTable.ains(1114769751)]));
+                myEItem.SetValue(StringTable.ains(1114959212), myValueQtyBanding);
+                myEItem.SetValue(StringTable.ains(1114887458), ValueConverter.FromDbNull(dr[StringTable.ains(1114887458)]));
+                myEItem.SetValue(StringTable.ains(1114771203), ValueConverter.ToText(dr[StringTable.ains(1114771203)]));
+                myEItem.EndCommand();
 
                 myIndex++;
-                ValueConverter.aopc((decimal)dtdetail.Rows.Count, myIndex, 20, 80);
+                ValueConverter.UpdateProgress((decimal)dtdetail.Rows.Count, myIndex, 20, 80);
             }
 
             if (!transactionCode.Equals(myValue)) {
@@ -191,23 +191,23 @@ public sealed partial class RecordEditForm3 : XtraForm
 
             // Nothing reaches the database before this call. The writer is dropped afterwards and
             // is never reused.
-            retVal = myEItem.ojc(out errMsg);
+            retVal = myEItem.Execute(out errMsg);
             myEItem = null;
 
             // Only 0 counts as success. transactionCode is updated only here, so a failed save still compares
             // against the old stored number.
             if (retVal == 0) {
-                NoOpHelper.aayf(NoOpHelper.AuditAction.adjustmentstockdeduction23, contextCode, StringTable.ains(1115524998), string.Empty, myValue, NoOpHelper.AuditSource.duw_tambahbaru, PermissionChecker.heh, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, returnCode);
+                NoOpHelper.WriteAudit(NoOpHelper.AuditAction.adjustmentstockdeduction23, contextCode, StringTable.ains(1115524998), string.Empty, myValue, NoOpHelper.AuditSource.duw_tambahbaru, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, returnCode);
 
                 transactionCode = myValue;
                 LoadHeader(myValue);
-                MessageBox.Show(string.Format(StringTable.ains(1114697822), myValue), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(string.Format(StringTable.ains(1114697822), myValue), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 // After a successful save the form switches to saved mode and reloads from the
                 // database, so the grid reflects the stored rows.
                 editMode = ValueConverter.EditMode.tuk_modesimpanoke;
                 ApplyModeState();
                 CloseOpenViews();
-                ValueConverter.aope(UiHelper.arsu);
+                ValueConverter.ShowStatus(UiHelper.LocalizedText19);
                 return;
             }
             // A result of -2 leaves the form in edit mode, so the next save goes through the
@@ -215,23 +215,23 @@ public sealed partial class RecordEditForm3 : XtraForm
             if (retVal == -2) {
                 editMode = ValueConverter.EditMode.tuk_modeubah;
             }
-            MessageBox.Show(string.Format(StringTable.ains(1114697835), myValue, errMsg), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(string.Format(StringTable.ains(1114697835), myValue, errMsg), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
         }
         if (editMode == ValueConverter.EditMode.tuk_modeubah) {
             // The generate placeholder is refused in edit mode, because an existing record keeps a
             // real number.
             if (codeEdit.Text.Trim().ToUpper() == StringTable.ains(1114698587)) {
-                MessageBox.Show(string.Format(StringTable.ains(1114697783), myValue), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(string.Format(StringTable.ains(1114697783), myValue), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 codeEdit.Focus();
                 return;
             }
 
             // A result of 0 for the original number means the record no longer exists. The form is
             // reset to empty mode instead of updating nothing.
-            myScindex = queryRunner.aocl(detailBatchKey, StringTable.ains(1114679816), transactionCode);
+            myScindex = queryRunner.RecordExists(detailBatchKey, StringTable.ains(1114679816), transactionCode);
             if (myScindex == 0) {
-                MessageBox.Show(string.Format(StringTable.ains(1114697974), transactionCode), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(string.Format(StringTable.ains(1114697974), transactionCode), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 editMode = ValueConverter.EditMode.tuk_modekosong;
                 ApplyModeState();
                 return;
@@ -240,16 +240,16 @@ public sealed partial class RecordEditForm3 : XtraForm
             // Duplicate checks run only when the number was changed. An unchanged number would
             // always match itself.
             if (!myValue.Equals(transactionCode)) {
-                myScindex = queryRunner.aocl(detailBatchKey, StringTable.ains(1114679816), myValue);
+                myScindex = queryRunner.RecordExists(detailBatchKey, StringTable.ains(1114679816), myValue);
                 if (myScindex == 1) {
-                    MessageBox.Show(string.Format(StringTable.ains(1114698582), myValue), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(string.Format(StringTable.ains(1114698582), myValue), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     codeEdit.Focus();
                     return;
                 }
 
-                myScindex = queryRunner.aocl(auxiliaryText, StringTable.ains(1114679816), myValue);
+                myScindex = queryRunner.RecordExists(auxiliaryText, StringTable.ains(1114679816), myValue);
                 if (myScindex == 1) {
-                    MessageBox.Show(string.Format(StringTable.ains(1114698582), myValue), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(string.Format(StringTable.ains(1114698582), myValue), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     codeEdit.Focus();
                     return;
                 }
@@ -260,63 +260,63 @@ public sealed partial class RecordEditForm3 : XtraForm
             lastMod = new DateTime(dateEdit.DateTime.Year, dateEdit.DateTime.Month, dateEdit.DateTime.Day, dateEdit.DateTime.Hour, dateEdit.DateTime.Minute, dateEdit.DateTime.Second);
 
             myEItem = new RecordWriter3();
-            myEItem.ojd();
-            myEItem.ojc(RecordWriter3.BatchAction.ubah, detailBatchKey);
-            myEItem.ojd(StringTable.ains(1114679816), myValue);
-            myEItem.ojd(StringTable.ains(1114686090), lastMod);
-            myEItem.ojd(StringTable.ains(1114682231), contextCode);
-            myEItem.ojd(StringTable.ains(1115361941), roleCombo.EditValue);
-            myEItem.ojd(StringTable.ains(1114700248), UiHelper.MapLevel(choiceCombo.Text));
-            myEItem.ojd(StringTable.ains(1114698741), accountEdit.EditValue);
-            myEItem.ojd(StringTable.ains(1114681173), typeCombo.EditValue);
-            myEItem.ojd(StringTable.ains(1114698528), quantityEdit.EditValue);
-            myEItem.ojd(StringTable.ains(1114686122), memoEdit.EditValue.ToString());
-            myEItem.ojd(StringTable.ains(1115372513), totalValue);
-            myEItem.ojd(StringTable.ains(1115469358), totalCost);
-            myEItem.ojd(StringTable.ains(1114645807), arho.EditValue);
-            myEItem.ojd(StringTable.ains(1114698111), settingsEdit.EditValue);
-            myEItem.ojd(StringTable.ains(1114681700), DateTime.Now);
-            myEItem.ojd(StringTable.ains(1115417890), pendingCode);
-            myEItem.ojd(StringTable.ains(1115372470), arho.EditValue);
-            myEItem.ojd(StringTable.ains(1115386729), reserveAmount1);
-            myEItem.ojd(StringTable.ains(1115386727), reserveAmount2);
-            myEItem.ojd(StringTable.ains(1115386645), reserveAmount3);
-            myEItem.ojd(StringTable.ains(1115386627), reserveAmount4);
-            myEItem.ojd(StringTable.ains(1114887335), actionCombo.EditValue);
-            if (!String.IsNullOrEmpty(returnCode)) myEItem.ojd(StringTable.ains(1114698643), returnCode);
+            myEItem.Reset();
+            myEItem.Begin(RecordWriter3.BatchAction.ubah, detailBatchKey);
+            myEItem.SetValue(StringTable.ains(1114679816), myValue);
+            myEItem.SetValue(StringTable.ains(1114686090), lastMod);
+            myEItem.SetValue(StringTable.ains(1114682231), contextCode);
+            myEItem.SetValue(StringTable.ains(1115361941), roleCombo.EditValue);
+            myEItem.SetValue(StringTable.ains(1114700248), UiHelper.MapLevel(choiceCombo.Text));
+            myEItem.SetValue(StringTable.ains(1114698741), accountEdit.EditValue);
+            myEItem.SetValue(StringTable.ains(1114681173), typeCombo.EditValue);
+            myEItem.SetValue(StringTable.ains(1114698528), quantityEdit.EditValue);
+            myEItem.SetValue(StringTable.ains(1114686122), memoEdit.EditValue.ToString());
+            myEItem.SetValue(StringTable.ains(1115372513), totalValue);
+            myEItem.SetValue(StringTable.ains(1115469358), totalCost);
+            myEItem.SetValue(StringTable.ains(1114645807), arho.EditValue);
+            myEItem.SetValue(StringTable.ains(1114698111), settingsEdit.EditValue);
+            myEItem.SetValue(StringTable.ains(1114681700), DateTime.Now);
+            myEItem.SetValue(StringTable.ains(1115417890), pendingCode);
+            myEItem.SetValue(StringTable.ains(1115372470), arho.EditValue);
+            myEItem.SetValue(StringTable.ains(1115386729), reserveAmount1);
+            myEItem.SetValue(StringTable.ains(1115386727), reserveAmount2);
+            myEItem.SetValue(StringTable.ains(1115386645), reserveAmount3);
+            myEItem.SetValue(StringTable.ains(1115386627), reserveAmount4);
+            myEItem.SetValue(StringTable.ains(1114887335), actionCombo.EditValue);
+            if (!String.IsNullOrEmpty(returnCode)) myEItem.SetValue(StringTable.ains(1114698643), returnCode);
             // The update targets the original number transactionCode, which lets the same statement rename
             // the header to myValue.
-            myEItem.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), transactionCode, string.Empty);
-            myEItem.ojf();
+            myEItem.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), transactionCode, string.Empty);
+            myEItem.EndCommand();
 
-            ValueConverter.awcd(20);
+            ValueConverter.SetProgress(20);
             myIndex = 0;
 
             // The stored lines are fetched by the current number. A non-zero result aborts the
             // save with no message and nothing executed.
             string myScript = StringTable.ains(1115450572);
             DataTable myTabm = null;
-            myEItem.ojc(RecordWriter3.BatchAction.skrip);
-            myEItem.ojc(myScript);
-            myEItem.ojd(StringTable.ains(1114679816), myValue);
-            if (myEItem.ojc(ref myTabm) > 0) return;
+            myEItem.Begin(RecordWriter3.BatchAction.skrip);
+            myEItem.SetSql(myScript);
+            myEItem.SetValue(StringTable.ains(1114679816), myValue);
+            if (myEItem.Run(ref myTabm) > 0) return;
 
             // Delete removed detail rows
             if (myTabm != null) {
                 foreach (DataRow myod in myTabm.Rows) {
-                    string myData = ValueConverter.awcr(myod[StringTable.ains(1114679833)]);
-                    string myDataSubs = ValueConverter.awcr(myod[StringTable.ains(1114682231)]);
+                    string myData = ValueConverter.ToText(myod[StringTable.ains(1114679833)]);
+                    string myDataSubs = ValueConverter.ToText(myod[StringTable.ains(1114682231)]);
                     // A stored line that is missing from the grid is deleted. For one context
                     // value its linked records are queued for deletion first, so they go before
                     // the line in the batch.
-                    if (ValueConverter.aopd(dtdetail, StringTable.ains(1114679833), myData) == -1) {
+                    if (ValueConverter.FindRowIndex(dtdetail, StringTable.ains(1114679833), myData) == -1) {
                         if (myDataSubs.Equals(StringTable.ains(1114674298))) {
-                            WriteDetailRows(ValueConverter.awcr(myod[StringTable.ains(1114679816)]), ValueConverter.awcr(myod[StringTable.ains(1114679833)]), ref myEItem);
+                            WriteDetailRows(ValueConverter.ToText(myod[StringTable.ains(1114679816)]), ValueConverter.ToText(myod[StringTable.ains(1114679833)]), ref myEItem);
                         }
-                        myEItem.ojc(RecordWriter3.BatchAction.hapus, captionText);
-                        myEItem.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), myData, string.Empty);
-                        myEItem.ojf();
-                        ValueConverter.aopc((decimal)dtdetail.Rows.Count, myIndex, 20, 20);
+                        myEItem.Begin(RecordWriter3.BatchAction.hapus, captionText);
+                        myEItem.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), myData, string.Empty);
+                        myEItem.EndCommand();
+                        ValueConverter.UpdateProgress((decimal)dtdetail.Rows.Count, myIndex, 20, 20);
                     }
                 }
             }
@@ -327,74 +327,74 @@ public sealed partial class RecordEditForm3 : XtraForm
                 // field, another inserts with a prefixed key, and any other value updates only a
                 // single field.
                 foreach (DataRow myDR in dtdetail.Rows) {
-                    string myValueTransID = ValueConverter.awcr(myDR[StringTable.ains(1114679833)]);
+                    string myValueTransID = ValueConverter.ToText(myDR[StringTable.ains(1114679833)]);
                     // An updated line keeps its existing key. Only inserted lines get the header
                     // prefix.
-                    if (ValueConverter.awcr(myDR[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642200))) {
-                        ValueConverter.awcr(myDR[StringTable.ains(1114663675)]);
-                        ValueConverter.awcr(myDR[StringTable.ains(1114663655)]);
-                        ValueConverter.awct(myDR[StringTable.ains(1114698715)]);
-                        decimal myValueQtyBanding = ValueConverter.awct(myDR[StringTable.ains(1114959212)]);
-                        myEItem.ojc(RecordWriter3.BatchAction.ubah, captionText);
+                    if (ValueConverter.ToText(myDR[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642200))) {
+                        ValueConverter.ToText(myDR[StringTable.ains(1114663675)]);
+                        ValueConverter.ToText(myDR[StringTable.ains(1114663655)]);
+                        ValueConverter.ToDecimal(myDR[StringTable.ains(1114698715)]);
+                        decimal myValueQtyBanding = ValueConverter.ToDecimal(myDR[StringTable.ains(1114959212)]);
+                        myEItem.Begin(RecordWriter3.BatchAction.ubah, captionText);
 
                         //detail
-                        myEItem.ojd(StringTable.ains(1114679833), myValueTransID);
-                        myEItem.ojd(StringTable.ains(1114679816), myValue);
-                        myEItem.ojd(StringTable.ains(1114698683), ValueConverter.awcu(myDR[StringTable.ains(1114698683)]));
-                        myEItem.ojd(StringTable.ains(1114663675), ValueConverter.awcr(myDR[StringTable.ains(1114663675)]));
-                        myEItem.ojd(StringTable.ains(1114698715), ValueConverter.awct(myDR[StringTable.ains(1114698715)]));
-                        myEItem.ojd(StringTable.ains(1115466156), ValueConverter.awct(myDR[StringTable.ains(1115466156)]));
-                        myEItem.ojd(StringTable.ains(1114663655), ValueConverter.awcr(myDR[StringTable.ains(1114663655)]));
-                        myEItem.ojd(StringTable.ains(1114663786), ValueConverter.awct(myDR[StringTable.ains(1114663786)]));
-                        myEItem.ojd(StringTable.ains(1114760780), ValueConverter.awct(myDR[StringTable.ains(1114760780)]));
-                        myEItem.ojd(StringTable.ains(1114637804), ValueConverter.awct(myDR[StringTable.ains(1114637804)]));
-                        myEItem.ojd(StringTable.ains(1114760759), ValueConverter.awct(myDR[StringTable.ains(1114760759)]));
-                        myEItem.ojd(StringTable.ains(1115415788), ValueConverter.awcr(myDR[StringTable.ains(1115415788)]));
-                        myEItem.ojd(StringTable.ains(1114681700), DateTime.Now);
-                        myEItem.ojd(StringTable.ains(1114769751), ValueConverter.awcr(myDR[StringTable.ains(1114769751)]));
-                        myEItem.ojd(StringTable.ains(1114959212), myValueQtyBanding);
-                        myEItem.ojd(StringTable.ains(1114887458), ValueConverter.aopc(myDR[StringTable.ains(1114887458)]));
-                        myEItem.ojd(StringTable.ains(1114771203), ValueConverter.awcr(myDR[StringTable.ains(1114771203)]));
-                        myEItem.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), myValueTransID, string.Empty);
-                        myEItem.ojf();
+                        myEItem.SetValue(StringTable.ains(1114679833), myValueTransID);
+                        myEItem.SetValue(StringTable.ains(1114679816), myValue);
+                        myEItem.SetValue(StringTable.ains(1114698683), ValueConverter.ToInt(myDR[StringTable.ains(1114698683)]));
+                        myEItem.SetValue(StringTable.ains(1114663675), ValueConverter.ToText(myDR[StringTable.ains(1114663675)]));
+                        myEItem.SetValue(StringTable.ains(1114698715), ValueConverter.ToDecimal(myDR[StringTable.ains(1114698715)]));
+                        myEItem.SetValue(StringTable.ains(1115466156), ValueConverter.ToDecimal(myDR[StringTable.ains(1115466156)]));
+                        myEItem.SetValue(StringTable.ains(1114663655), ValueConverter.ToText(myDR[StringTable.ains(1114663655)]));
+                        myEItem.SetValue(StringTable.ains(1114663786), ValueConverter.ToDecimal(myDR[StringTable.ains(1114663786)]));
+                        myEItem.SetValue(StringTable.ains(1114760780), ValueConverter.ToDecimal(myDR[StringTable.ains(1114760780)]));
+                        myEItem.SetValue(StringTable.ains(1114637804), ValueConverter.ToDecimal(myDR[StringTable.ains(1114637804)]));
+                        myEItem.SetValue(StringTable.ains(1114760759), ValueConverter.ToDecimal(myDR[StringTable.ains(1114760759)]));
+                        myEItem.SetValue(StringTable.ains(1115415788), ValueConverter.ToText(myDR[StringTable.ains(1115415788)]));
+                        myEItem.SetValue(StringTable.ains(1114681700), DateTime.Now);
+                        myEItem.SetValue(StringTable.ains(1114769751), ValueConverter.ToText(myDR[StringTable.ains(1114769751)]));
+                        myEItem.SetValue(StringTable.ains(1114959212), myValueQtyBanding);
+                        myEItem.SetValue(StringTable.ains(1114887458), ValueConverter.FromDbNull(myDR[StringTable.ains(1114887458)]));
+                        myEItem.SetValue(StringTable.ains(1114771203), ValueConverter.ToText(myDR[StringTable.ains(1114771203)]));
+                        myEItem.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), myValueTransID, string.Empty);
+                        myEItem.EndCommand();
                     }
-                    else if (ValueConverter.awcr(myDR[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196))) {
-                        ValueConverter.awcr(myDR[StringTable.ains(1114663675)]);
-                        ValueConverter.awcr(myDR[StringTable.ains(1114663655)]);
-                        ValueConverter.awct(myDR[StringTable.ains(1114698715)]);
-                        decimal myValueQtyBanding = ValueConverter.awct(myDR[StringTable.ains(1114959212)]);
-                        string myScanCode = myValue + ValueConverter.awcr(myDR[StringTable.ains(1114679833)]);
+                    else if (ValueConverter.ToText(myDR[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196))) {
+                        ValueConverter.ToText(myDR[StringTable.ains(1114663675)]);
+                        ValueConverter.ToText(myDR[StringTable.ains(1114663655)]);
+                        ValueConverter.ToDecimal(myDR[StringTable.ains(1114698715)]);
+                        decimal myValueQtyBanding = ValueConverter.ToDecimal(myDR[StringTable.ains(1114959212)]);
+                        string myScanCode = myValue + ValueConverter.ToText(myDR[StringTable.ains(1114679833)]);
 
-                        myEItem.ojc(RecordWriter3.BatchAction.tambahbaru, captionText);
+                        myEItem.Begin(RecordWriter3.BatchAction.tambahbaru, captionText);
                         //detail
-                        myEItem.ojd(StringTable.ains(1114679833), myScanCode);
-                        myEItem.ojd(StringTable.ains(1114698683), ValueConverter.awcu(myDR[StringTable.ains(1114698683)]));
-                        myEItem.ojd(StringTable.ains(1114679816), myValue);
-                        myEItem.ojd(StringTable.ains(1114663675), ValueConverter.awcr(myDR[StringTable.ains(1114663675)]));
-                        myEItem.ojd(StringTable.ains(1114698715), ValueConverter.awct(myDR[StringTable.ains(1114698715)]));
-                        myEItem.ojd(StringTable.ains(1115466156), ValueConverter.awct(myDR[StringTable.ains(1115466156)]));
-                        myEItem.ojd(StringTable.ains(1114663655), ValueConverter.awcr(myDR[StringTable.ains(1114663655)]));
-                        myEItem.ojd(StringTable.ains(1114663786), ValueConverter.awct(myDR[StringTable.ains(1114663786)]));
-                        myEItem.ojd(StringTable.ains(1114760780), ValueConverter.awct(myDR[StringTable.ains(1114760780)]));
-                        myEItem.ojd(StringTable.ains(1114637804), ValueConverter.awct(myDR[StringTable.ains(1114637804)]));
-                        myEItem.ojd(StringTable.ains(1114760759), ValueConverter.awct(myDR[StringTable.ains(1114760759)]));
-                        myEItem.ojd(StringTable.ains(1114681700), DateTime.Now);
-                        myEItem.ojd(StringTable.ains(1114769751), ValueConverter.awcr(myDR[StringTable.ains(1114769751)]));
-                        myEItem.ojd(StringTable.ains(1115415788), ValueConverter.awcr(myDR[StringTable.ains(1115415788)]));
-                        myEItem.ojd(StringTable.ains(1114959212), myValueQtyBanding);
-                        myEItem.ojd(StringTable.ains(1114887458), ValueConverter.aopc(myDR[StringTable.ains(1114887458)]));
-                        myEItem.ojd(StringTable.ains(1114771203), ValueConverter.awcr(myDR[StringTable.ains(1114771203)]));
-                        myEItem.ojf();
+                        myEItem.SetValue(StringTable.ains(1114679833), myScanCode);
+                        myEItem.SetValue(StringTable.ains(1114698683), ValueConverter.ToInt(myDR[StringTable.ains(1114698683)]));
+                        myEItem.SetValue(StringTable.ains(1114679816), myValue);
+                        myEItem.SetValue(StringTable.ains(1114663675), ValueConverter.ToText(myDR[StringTable.ains(1114663675)]));
+                        myEItem.SetValue(StringTable.ains(1114698715), ValueConverter.ToDecimal(myDR[StringTable.ains(1114698715)]));
+                        myEItem.SetValue(StringTable.ains(1115466156), ValueConverter.ToDecimal(myDR[StringTable.ains(1115466156)]));
+                        myEItem.SetValue(StringTable.ains(1114663655), ValueConverter.ToText(myDR[StringTable.ains(1114663655)]));
+                        myEItem.SetValue(StringTable.ains(1114663786), ValueConverter.ToDecimal(myDR[StringTable.ains(1114663786)]));
+                        myEItem.SetValue(StringTable.ains(1114760780), ValueConverter.ToDecimal(myDR[StringTable.ains(1114760780)]));
+                        myEItem.SetValue(StringTable.ains(1114637804), ValueConverter.ToDecimal(myDR[StringTable.ains(1114637804)]));
+                        myEItem.SetValue(StringTable.ains(1114760759), ValueConverter.ToDecimal(myDR[StringTable.ains(1114760759)]));
+                        myEItem.SetValue(StringTable.ains(1114681700), DateTime.Now);
+                        myEItem.SetValue(StringTable.ains(1114769751), ValueConverter.ToText(myDR[StringTable.ains(1114769751)]));
+                        myEItem.SetValue(StringTable.ains(1115415788), ValueConverter.ToText(myDR[StringTable.ains(1115415788)]));
+                        myEItem.SetValue(StringTable.ains(1114959212), myValueQtyBanding);
+                        myEItem.SetValue(StringTable.ains(1114887458), ValueConverter.FromDbNull(myDR[StringTable.ains(1114887458)]));
+                        myEItem.SetValue(StringTable.ains(1114771203), ValueConverter.ToText(myDR[StringTable.ains(1114771203)]));
+                        myEItem.EndCommand();
                     }
                     else {
-                        myEItem.ojc(RecordWriter3.BatchAction.ubah, captionText);
-                        myEItem.ojd(StringTable.ains(1114679833), myValueTransID);
-                        myEItem.ojd(StringTable.ains(1114698683), ValueConverter.awcu(myDR[StringTable.ains(1114698683)]));
-                        myEItem.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), myValueTransID, string.Empty);
-                        myEItem.ojf();
+                        myEItem.Begin(RecordWriter3.BatchAction.ubah, captionText);
+                        myEItem.SetValue(StringTable.ains(1114679833), myValueTransID);
+                        myEItem.SetValue(StringTable.ains(1114698683), ValueConverter.ToInt(myDR[StringTable.ains(1114698683)]));
+                        myEItem.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), myValueTransID, string.Empty);
+                        myEItem.EndCommand();
                     }
                     myIndex++;
-                    ValueConverter.aopc((decimal)dtdetail.Rows.Count, myIndex, 20, 80);
+                    ValueConverter.UpdateProgress((decimal)dtdetail.Rows.Count, myIndex, 20, 80);
                 }
             }
             myTabm = null;
@@ -406,22 +406,22 @@ public sealed partial class RecordEditForm3 : XtraForm
 
             WriteDetails(ref myEItem);
 
-            retVal = myEItem.ojc(out errMsg);
+            retVal = myEItem.Execute(out errMsg);
             myEItem = null;
 
             if (retVal == 0) {
-                NoOpHelper.aayf(NoOpHelper.AuditAction.adjustmentstockdeduction23, contextCode, StringTable.ains(1115525028), string.Empty, myValue, NoOpHelper.AuditSource.duw_ubah, PermissionChecker.heh, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, returnCode);
+                NoOpHelper.WriteAudit(NoOpHelper.AuditAction.adjustmentstockdeduction23, contextCode, StringTable.ains(1115525028), string.Empty, myValue, NoOpHelper.AuditSource.duw_ubah, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, returnCode);
 
                 transactionCode = myValue;
                 LoadHeader(myValue);
-                MessageBox.Show(string.Format(StringTable.ains(1114697822), myValue), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(string.Format(StringTable.ains(1114697822), myValue), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 editMode = ValueConverter.EditMode.tuk_modesimpanoke;
                 ApplyModeState();
                 CloseOpenViews();
-                ValueConverter.aope(UiHelper.arsu);
+                ValueConverter.ShowStatus(UiHelper.LocalizedText19);
                 return;
             }
-            MessageBox.Show(string.Format(StringTable.ains(1114697835), myValue, errMsg), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(string.Format(StringTable.ains(1114697835), myValue, errMsg), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
         }
     }
@@ -433,18 +433,18 @@ public sealed partial class RecordEditForm3 : XtraForm
     private void WriteDetailRows(string pGudang, string pBarang, ref RecordWriter3 pEltep) {
         string lcStr = string.Empty;
 
-        queryRunner.aocl(StringTable.ains(1115470932));
-        queryRunner.aocl(StringTable.ains(1114698231), pGudang);
-        queryRunner.aocl(StringTable.ains(1115388664), pBarang);
+        queryRunner.SetSql(StringTable.ains(1115470932));
+        queryRunner.AddParameter(StringTable.ains(1114698231), pGudang);
+        queryRunner.AddParameter(StringTable.ains(1115388664), pBarang);
         DataTable myDstore = null;
-        if (queryRunner.aocl(StringTable.ains(1114678444), ref myDstore, true) > 0) return;
+        if (queryRunner.Query(StringTable.ains(1114678444), ref myDstore, true) > 0) return;
 
         // One delete is queued per stored record, each matched by its own key.
         foreach (DataRow myDr in myDstore.Rows) {
-            lcStr = ValueConverter.awcr(myDr[StringTable.ains(1114679833)]);
-            pEltep.ojc(RecordWriter3.BatchAction.hapus, StringTable.ains(1115470894));
-            pEltep.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), lcStr, string.Empty);
-            pEltep.ojf();
+            lcStr = ValueConverter.ToText(myDr[StringTable.ains(1114679833)]);
+            pEltep.Begin(RecordWriter3.BatchAction.hapus, StringTable.ains(1115470894));
+            pEltep.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), lcStr, string.Empty);
+            pEltep.EndCommand();
         }
     }
 
@@ -467,18 +467,18 @@ public sealed partial class RecordEditForm3 : XtraForm
         // Stored records are looked up by the old number, because a rename queued earlier has not
         // run yet.
         myKey = transactionCode.Trim();
-        queryRunner.aocl(StringTable.ains(1115471061));
-        queryRunner.aocl(StringTable.ains(1114698231), myKey);
+        queryRunner.SetSql(StringTable.ains(1115471061));
+        queryRunner.AddParameter(StringTable.ains(1114698231), myKey);
         myTab = null;
         // A failed lookup returns without queuing anything, so neither deletes nor inserts happen.
-        if (queryRunner.aocl(StringTable.ains(1114678444), ref myTab, true) > 0) return;
+        if (queryRunner.Query(StringTable.ains(1114678444), ref myTab, true) > 0) return;
 
         foreach (DataRow myRow in myTab.Rows) {
-            myTransId = ValueConverter.awcr(myRow[StringTable.ains(1114679833)]);
-            if (ValueConverter.aopd(secondaryTable, StringTable.ains(1114679833), myTransId) == -1) {
-                pri.ojc(RecordWriter3.BatchAction.hapus, StringTable.ains(1115470894));
-                pri.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), myTransId, string.Empty);
-                pri.ojf();
+            myTransId = ValueConverter.ToText(myRow[StringTable.ains(1114679833)]);
+            if (ValueConverter.FindRowIndex(secondaryTable, StringTable.ains(1114679833), myTransId) == -1) {
+                pri.Begin(RecordWriter3.BatchAction.hapus, StringTable.ains(1115470894));
+                pri.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), myTransId, string.Empty);
+                pri.EndCommand();
             }
         }
 
@@ -486,62 +486,62 @@ public sealed partial class RecordEditForm3 : XtraForm
         // header.
         myKey = codeEdit.Text.Trim();
         foreach (DataRow myDR in secondaryTable.Rows) {
-            lineKey = ValueConverter.awcr(myDR[StringTable.ains(1114679833)]);
-            string itemKey = ValueConverter.awcr(myDR[StringTable.ains(1115390203)]);
+            lineKey = ValueConverter.ToText(myDR[StringTable.ains(1114679833)]);
+            string itemKey = ValueConverter.ToText(myDR[StringTable.ains(1115390203)]);
             // amount and unitLabel are passed by ref and written for every row, including rows
             // that are neither updated nor inserted.
             UiHelper.ReadAmountAndLabel(mainTable, itemKey, ref amount, ref unitLabel);
-            if (ValueConverter.awcr(myDR[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642200))) {
-                ValueConverter.awcr(ValueConverter.awcl(myTab, StringTable.ains(1114679833), lineKey)[StringTable.ains(1114773296)]);
-                ValueConverter.awcr(myDR[StringTable.ains(1114773296)]);
-                decimal myQty = ValueConverter.awct(myDR[StringTable.ains(1114959212)]);
-                pri.ojc(RecordWriter3.BatchAction.ubah, StringTable.ains(1115470894));
-                pri.ojd(StringTable.ains(1114679833), ValueConverter.awcr(myDR[StringTable.ains(1114679833)]));
-                pri.ojd(StringTable.ains(1115390203), ValueConverter.awcr(myDR[StringTable.ains(1115390203)]));
-                pri.ojd(StringTable.ains(1114679816), myKey);
-                pri.ojd(StringTable.ains(1114682231), contextCode);
-                pri.ojd(StringTable.ains(1114663675), ValueConverter.awcr(myDR[StringTable.ains(1114663675)]));
-                pri.ojd(StringTable.ains(1114773296), ValueConverter.awcr(myDR[StringTable.ains(1114773296)]));
-                pri.ojd(StringTable.ains(1114698715), ValueConverter.awct(myDR[StringTable.ains(1114698715)]));
-                pri.ojd(StringTable.ains(1114663655), ValueConverter.awcr(myDR[StringTable.ains(1114663655)]));
-                pri.ojd(StringTable.ains(1114663786), ValueConverter.awct(myDR[StringTable.ains(1114663786)]));
-                pri.ojd(StringTable.ains(1115389417), amount);
-                pri.ojd(StringTable.ains(1115463159), unitLabel);
-                pri.ojd(StringTable.ains(1114637804), ValueConverter.awct(myDR[StringTable.ains(1114637804)]));
-                pri.ojd(StringTable.ains(1114681700), DateTime.Now);
-                pri.ojd(StringTable.ains(1115470988), ValueConverter.awcr(myDR[StringTable.ains(1114700248)]));
-                pri.ojd(StringTable.ains(1115372093), myQty);
-                pri.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), lineKey, string.Empty);
-                pri.ojf();
-            } else if (ValueConverter.awcr(myDR[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196))) {
+            if (ValueConverter.ToText(myDR[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642200))) {
+                ValueConverter.ToText(ValueConverter.FindRow(myTab, StringTable.ains(1114679833), lineKey)[StringTable.ains(1114773296)]);
+                ValueConverter.ToText(myDR[StringTable.ains(1114773296)]);
+                decimal myQty = ValueConverter.ToDecimal(myDR[StringTable.ains(1114959212)]);
+                pri.Begin(RecordWriter3.BatchAction.ubah, StringTable.ains(1115470894));
+                pri.SetValue(StringTable.ains(1114679833), ValueConverter.ToText(myDR[StringTable.ains(1114679833)]));
+                pri.SetValue(StringTable.ains(1115390203), ValueConverter.ToText(myDR[StringTable.ains(1115390203)]));
+                pri.SetValue(StringTable.ains(1114679816), myKey);
+                pri.SetValue(StringTable.ains(1114682231), contextCode);
+                pri.SetValue(StringTable.ains(1114663675), ValueConverter.ToText(myDR[StringTable.ains(1114663675)]));
+                pri.SetValue(StringTable.ains(1114773296), ValueConverter.ToText(myDR[StringTable.ains(1114773296)]));
+                pri.SetValue(StringTable.ains(1114698715), ValueConverter.ToDecimal(myDR[StringTable.ains(1114698715)]));
+                pri.SetValue(StringTable.ains(1114663655), ValueConverter.ToText(myDR[StringTable.ains(1114663655)]));
+                pri.SetValue(StringTable.ains(1114663786), ValueConverter.ToDecimal(myDR[StringTable.ains(1114663786)]));
+                pri.SetValue(StringTable.ains(1115389417), amount);
+                pri.SetValue(StringTable.ains(1115463159), unitLabel);
+                pri.SetValue(StringTable.ains(1114637804), ValueConverter.ToDecimal(myDR[StringTable.ains(1114637804)]));
+                pri.SetValue(StringTable.ains(1114681700), DateTime.Now);
+                pri.SetValue(StringTable.ains(1115470988), ValueConverter.ToText(myDR[StringTable.ains(1114700248)]));
+                pri.SetValue(StringTable.ains(1115372093), myQty);
+                pri.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), lineKey, string.Empty);
+                pri.EndCommand();
+            } else if (ValueConverter.ToText(myDR[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196))) {
                 // New keys are prefixed with the current number. For example, "A01" plus "7" gives
                 // "A017".
-                string newLineKey = myKey + ValueConverter.awcr(myDR[StringTable.ains(1114679833)]);
-                scanKey = myKey + ValueConverter.awcr(myDR[StringTable.ains(1115390203)]);
-                string rowState = ValueConverter.awcr(myDR[StringTable.ains(1115525084)]);
-                decimal myQty = ValueConverter.awct(myDR[StringTable.ains(1115372093)]);
+                string newLineKey = myKey + ValueConverter.ToText(myDR[StringTable.ains(1114679833)]);
+                scanKey = myKey + ValueConverter.ToText(myDR[StringTable.ains(1115390203)]);
+                string rowState = ValueConverter.ToText(myDR[StringTable.ains(1115525084)]);
+                decimal myQty = ValueConverter.ToDecimal(myDR[StringTable.ains(1115372093)]);
                 // In edit mode a row whose own state is not the insert marker keeps its scan key
                 // unprefixed. Only rows that are new in both senses get the prefix.
                 if (editMode == ValueConverter.EditMode.tuk_modeubah && !rowState.Equals(StringTable.ains(1114642196))) {
-                    scanKey = ValueConverter.awcr(myDR[StringTable.ains(1115390203)]);
+                    scanKey = ValueConverter.ToText(myDR[StringTable.ains(1115390203)]);
                 }
-                pri.ojc(RecordWriter3.BatchAction.tambahbaru, StringTable.ains(1115470894));
-                pri.ojd(StringTable.ains(1114679833), newLineKey);
-                pri.ojd(StringTable.ains(1115390203), scanKey);
-                pri.ojd(StringTable.ains(1114679816), myKey);
-                pri.ojd(StringTable.ains(1114682231), contextCode);
-                pri.ojd(StringTable.ains(1114663675), ValueConverter.awcr(myDR[StringTable.ains(1114663675)]));
-                pri.ojd(StringTable.ains(1114773296), ValueConverter.awcr(myDR[StringTable.ains(1114773296)]));
-                pri.ojd(StringTable.ains(1114698715), ValueConverter.awct(myDR[StringTable.ains(1114698715)]));
-                pri.ojd(StringTable.ains(1114663655), ValueConverter.awcr(myDR[StringTable.ains(1114663655)]));
-                pri.ojd(StringTable.ains(1114663786), ValueConverter.awct(myDR[StringTable.ains(1114663786)]));
-                pri.ojd(StringTable.ains(1115389417), amount);
-                pri.ojd(StringTable.ains(1115463159), unitLabel);
-                pri.ojd(StringTable.ains(1114637804), ValueConverter.awct(myDR[StringTable.ains(1114637804)]));
-                pri.ojd(StringTable.ains(1114681700), DateTime.Now);
-                pri.ojd(StringTable.ains(1115470988), ValueConverter.awcr(myDR[StringTable.ains(1114700248)]));
-                pri.ojd(StringTable.ains(1115372093), myQty);
-                pri.ojf();
+                pri.Begin(RecordWriter3.BatchAction.tambahbaru, StringTable.ains(1115470894));
+                pri.SetValue(StringTable.ains(1114679833), newLineKey);
+                pri.SetValue(StringTable.ains(1115390203), scanKey);
+                pri.SetValue(StringTable.ains(1114679816), myKey);
+                pri.SetValue(StringTable.ains(1114682231), contextCode);
+                pri.SetValue(StringTable.ains(1114663675), ValueConverter.ToText(myDR[StringTable.ains(1114663675)]));
+                pri.SetValue(StringTable.ains(1114773296), ValueConverter.ToText(myDR[StringTable.ains(1114773296)]));
+                pri.SetValue(StringTable.ains(1114698715), ValueConverter.ToDecimal(myDR[StringTable.ains(1114698715)]));
+                pri.SetValue(StringTable.ains(1114663655), ValueConverter.ToText(myDR[StringTable.ains(1114663655)]));
+                pri.SetValue(StringTable.ains(1114663786), ValueConverter.ToDecimal(myDR[StringTable.ains(1114663786)]));
+                pri.SetValue(StringTable.ains(1115389417), amount);
+                pri.SetValue(StringTable.ains(1115463159), unitLabel);
+                pri.SetValue(StringTable.ains(1114637804), ValueConverter.ToDecimal(myDR[StringTable.ains(1114637804)]));
+                pri.SetValue(StringTable.ains(1114681700), DateTime.Now);
+                pri.SetValue(StringTable.ains(1115470988), ValueConverter.ToText(myDR[StringTable.ains(1114700248)]));
+                pri.SetValue(StringTable.ains(1115372093), myQty);
+                pri.EndCommand();
             }
         }
     }

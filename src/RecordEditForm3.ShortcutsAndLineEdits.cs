@@ -60,10 +60,10 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 
 	private void PickAccount(object sender, EventArgs e) {
 		LookupDialog dialog = new LookupDialog();
-		if (dialog.aurc() == 1) {
+		if (dialog.Run() == 1) {
 			this.appDataService.SetupLookUpFiltered(this.accountEdit, StringTable.ains(1114699693));
-			this.accountEdit.EditValue = dialog.hpf();
-			this.typeCombo.EditValue = this.appDataService.GetFirstDisplayName(System.Convert.ToString(dialog.hpf()));
+			this.accountEdit.EditValue = dialog.GetSelectedCode();
+			this.typeCombo.EditValue = this.appDataService.GetFirstDisplayName(System.Convert.ToString(dialog.GetSelectedCode()));
 			this.RevertToEditMode();
 		} else {
 			this.accountEdit.EditValue = string.Empty;
@@ -86,27 +86,27 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 	}
 
 	private void OpenFirstModule(object sender, EventArgs e) {
-		ValueConverter.aope(UiHelper.arsv);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText20);
 	}
 
 	private void OpenSecondModule(object sender, EventArgs e) {
-		ValueConverter.aope(UiHelper.arsw);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText21);
 	}
 
 	private void OpenThirdModule(object sender, EventArgs e) {
-		ValueConverter.aope(UiHelper.LocalizedText22);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText22);
 	}
 
 	private void OpenFourthModule(object sender, EventArgs e) {
-		ValueConverter.aope(UiHelper.arty);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText49);
 	}
 
 	private void OpenFifthModule(object sender, EventArgs e) {
-		ValueConverter.aope(UiHelper.LocalizedText24);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText24);
 	}
 
 	private void OpenSixthModule(object sender, EventArgs e) {
-		ValueConverter.aope(UiHelper.arta);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText25);
 	}
 
 	/// <summary>
@@ -115,7 +115,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 	/// </summary>
 	private void SuspendKeyPreviewAndOpen(object sender, EventArgs e) {
 		this.KeyPreview = false;
-		ValueConverter.aope(UiHelper.LocalizedText34);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText34);
 	}
 
 	/// <summary>
@@ -131,78 +131,78 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 	}
 
 	private void OpenSeventhModule(object sender, EventArgs e) {
-		ValueConverter.aope(UiHelper.artp);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText40);
 	}
 
 	private void OpenEighthModule(object sender, EventArgs e) {
-		ValueConverter.aope(UiHelper.LocalizedText41);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText41);
 	}
 
 	private void OpenNinthModule(object sender, EventArgs e) {
-		ValueConverter.aope(UiHelper.artr);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText42);
 	}
 
 	private void OpenTenthModule(object sender, EventArgs e) {
-		ValueConverter.aope(UiHelper.arts);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText43);
 	}
 
 	private void OpenEleventhModule(object sender, EventArgs e) {
-		ValueConverter.aope(UiHelper.artu);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText45);
 	}
 
 	private void OpenTwelfthModule(object sender, EventArgs e) {
-		ValueConverter.aope(UiHelper.artx);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText48);
 	}
 
 	private void HandleNoOpClick(object sender, EventArgs e) {
 	}
 
 	private void OpenAuditFromMenu(object sender, EventArgs e) {
-		ValueConverter.aope(UiHelper.artz);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText50);
 	}
 
 	private void OpenAuditFromToolbar(object sender, EventArgs e) {
-		ValueConverter.aope(UiHelper.artz);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText50);
 	}
 
 	private void OpenAuditFromContext(object sender, EventArgs e) {
-		ValueConverter.aope(UiHelper.artz);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText50);
 	}
 
 	private void OpenAuditFromGrid(object sender, EventArgs e) {
-		ValueConverter.aope(UiHelper.artz);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText50);
 	}
 
 	private void OpenAuditFromButton(object sender, EventArgs e) {
-		ValueConverter.aope(UiHelper.artz);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText50);
 	}
 
 	private void ClearModuleOne(object sender, EventArgs e) {
-		ValueConverter.aope(string.Empty);
+		ValueConverter.ShowStatus(string.Empty);
 	}
 
 	private void ClearModuleTwo(object sender, EventArgs e) {
-		ValueConverter.aope(string.Empty);
+		ValueConverter.ShowStatus(string.Empty);
 	}
 
 	private void ClearModuleThree(object sender, EventArgs e) {
-		ValueConverter.aope(string.Empty);
+		ValueConverter.ShowStatus(string.Empty);
 	}
 
 	private void ClearModuleFour(object sender, EventArgs e) {
-		ValueConverter.aope(string.Empty);
+		ValueConverter.ShowStatus(string.Empty);
 	}
 
 	private void ClearModuleFive(object sender, EventArgs e) {
-		ValueConverter.aope(string.Empty);
+		ValueConverter.ShowStatus(string.Empty);
 	}
 
 	private void ClearModuleSix(object sender, EventArgs e) {
-		ValueConverter.aope(string.Empty);
+		ValueConverter.ShowStatus(string.Empty);
 	}
 
 	private void OpenLastModule(object sender, EventArgs e) {
-		ValueConverter.aope(UiHelper.arud);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText54);
 	}
 
 	/// <summary>
@@ -259,7 +259,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 	/// and later fields stay zero or empty.
 	/// </summary>
 	private void AddItemLine(object sender, EventArgs e) {
-		if (!this.permissionChecker.hel(StringTable.ains(1115524334), PermissionChecker.AccessLevel.View, true)) {
+		if (!this.permissionChecker.HasAccess(StringTable.ains(1115524334), PermissionChecker.AccessLevel.View, true)) {
 			return;
 		}
 		int rowHandle = -1;
@@ -286,14 +286,14 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 		}
 		if (code.Equals(string.Empty)) {
 			System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115453948), new object[] {
-			}), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+			}), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
 			return;
 		}
 		decimal total;
 		total = System.Decimal.Zero;
 		// Total is the unit price for this code and price type times the row's quantity. For
 		// example, a price of 12 with a quantity of 3 gives 36.
-		total = this.DateProvider.urf(code, priceType) * rowQuantity;
+		total = this.DateProvider.GetBaseUnitPrice(code, priceType) * rowQuantity;
 		ItemEntryForm2 form = new ItemEntryForm2(this.secondaryTable, this.detailTable, this.detailTable, name, code, searchText, this.contextCode, account, this.typeCombo.Text, editQuantity, total, unit, false);
 		form.SetNoteText(this.roleCombo.Text);
 		form.SetEditButtonVisible(false);
@@ -338,8 +338,8 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 	private decimal SumByCode(string code) {
 		decimal total = System.Decimal.Zero;
 		foreach (DataRow row in this.secondaryTable.Rows) {
-			if (ValueConverter.awcr(row[StringTable.ains(1115390203)]).Equals(code)) {
-				total += ValueConverter.awct(row[StringTable.ains(1114637804)]);
+			if (ValueConverter.ToText(row[StringTable.ains(1115390203)]).Equals(code)) {
+				total += ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]);
 			}
 		}
 		return total;
@@ -367,7 +367,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 
 	private void EditDescription(object sender, EventArgs e) {
 		CategoryDialog dialog = new CategoryDialog(StringTable.ains(1115470650), this.journalValue2, StringTable.ains(1115470790), this.journalValue1);
-		if (dialog.qdj() == 1) {
+		if (dialog.Run() == 1) {
 			this.journalValue1 = dialog.qdk();
 			this.journalValue2 = dialog.avah();
 			this.RevertToEditMode();
@@ -466,12 +466,12 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 		}
 		if (code.Equals(string.Empty)) {
 			System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115376649), new object[] {
-			}), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+			}), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
 			return;
 		}
 		if (lockedAmount > 0) {
 			System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115483466), new object[] {
-			}), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+			}), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
 			return;
 		}
 		// Setters share names across overloads, so the argument type decides which field each call
@@ -494,7 +494,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 		record.eqw(total);
 		record.eqx(tax);
 		record.eqy(discount);
-		if (record.aund() == 0) {
+		if (record.ShowEditor() == 0) {
 			((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).SetRowCellValue(rowHandle, StringTable.ains(1114663655), (System.Object) (record.eqo()));
 			((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).SetRowCellValue(rowHandle, StringTable.ains(1114698715), (System.Object) (record.aunc()));
 			((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).SetRowCellValue(rowHandle, StringTable.ains(1114760780), (System.Object) (record.eqp()));
@@ -605,20 +605,20 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 		}
 		if (code.Equals(string.Empty)) {
 			System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115376649), new object[] {
-			}), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+			}), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
 			return;
 		}
 		validator = new FieldValidator2(code);
-		validator.azj(formula);
-		if (validator.aujp() == 0) {
-			if (validator.azj().Equals(string.Empty)) {
-				amount = this.DateProvider.urd(code, this.accountEdit.EditValue.ToString(), priceType, quantity, this.typeCombo.Text, System.Convert.ToDecimal(this.quantityEdit.EditValue));
+		validator.SetCode(formula);
+		if (validator.ShowValidation() == 0) {
+			if (validator.GetCode().Equals(string.Empty)) {
+				amount = this.DateProvider.GetPrice(code, this.accountEdit.EditValue.ToString(), priceType, quantity, this.typeCombo.Text, System.Convert.ToDecimal(this.quantityEdit.EditValue));
 			} else {
-				amount = this.DateProvider.urd(code, this.accountEdit.EditValue.ToString(), priceType, quantity, this.typeCombo.Text, System.Convert.ToDecimal(this.quantityEdit.EditValue), validator.azj());
+				amount = this.DateProvider.CalculatePrice(code, this.accountEdit.EditValue.ToString(), priceType, quantity, this.typeCombo.Text, System.Convert.ToDecimal(this.quantityEdit.EditValue), validator.GetCode());
 			}
 			amount = System.Math.Round(amount, AppSettings.aohd);
 			((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).SetRowCellValue(rowHandle, StringTable.ains(1114663786), (System.Object) (amount));
-			((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).SetRowCellValue(rowHandle, StringTable.ains(1114769751), (System.Object) (validator.azj()));
+			((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).SetRowCellValue(rowHandle, StringTable.ains(1114769751), (System.Object) (validator.GetCode()));
 			this.itemsView.RefreshData();
 		}
 	}
@@ -630,14 +630,14 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 	public decimal GetScaledTotal(string code, string type, decimal factor) {
 		new RecordWriter3();
 		QueryRunner query = new QueryRunner(ConfigValues.Connection);
-		query.aocl(StringTable.ains(1115388032));
-		query.aocl(StringTable.ains(1114667153), (object) code);
-		query.aocl(StringTable.ains(1114790467), (object) type);
+		query.SetSql(StringTable.ains(1115388032));
+		query.AddParameter(StringTable.ains(1114667153), (object) code);
+		query.AddParameter(StringTable.ains(1114790467), (object) type);
 		DataTable table = null;
-		query.aocl(StringTable.ains(1114678444), ref table, true);
+		query.Query(StringTable.ains(1114678444), ref table, true);
 		decimal value = System.Decimal.Zero;
 		foreach (DataRow row in table.Rows) {
-			value = ValueConverter.awct(row[StringTable.ains(1114783266)]);
+			value = ValueConverter.ToDecimal(row[StringTable.ains(1114783266)]);
 		}
 		return value * factor;
 	}

@@ -232,21 +232,21 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
         ValueConverter.aopc(optionButton);
 
         ValueConverter.aopd(itemsView);
-        ValueConverter.aopi(transactionColumn);
-        ValueConverter.aopi(itemColumn);
-        ValueConverter.aopi(codeColumn);
-        ValueConverter.aopi(unitColumn);
-        ValueConverter.aopi(categoryColumn);
-        ValueConverter.aopi(ownerColumn);
-        ValueConverter.aopi(sortColumn);
-        ValueConverter.aopi(detailColumn);
-        ValueConverter.aopi(labelColumn);
-        ValueConverter.aopi(optionColumn);
-        ValueConverter.aopi(remarkColumn);
-        ValueConverter.aopi(extraColumn);
-        ValueConverter.aopi(batchColumn);
-        ValueConverter.aopi(dateColumn);
-        ValueConverter.aopi(timeColumn);
+        ValueConverter.ApplyStyle(transactionColumn);
+        ValueConverter.ApplyStyle(itemColumn);
+        ValueConverter.ApplyStyle(codeColumn);
+        ValueConverter.ApplyStyle(unitColumn);
+        ValueConverter.ApplyStyle(categoryColumn);
+        ValueConverter.ApplyStyle(ownerColumn);
+        ValueConverter.ApplyStyle(sortColumn);
+        ValueConverter.ApplyStyle(detailColumn);
+        ValueConverter.ApplyStyle(labelColumn);
+        ValueConverter.ApplyStyle(optionColumn);
+        ValueConverter.ApplyStyle(remarkColumn);
+        ValueConverter.ApplyStyle(extraColumn);
+        ValueConverter.ApplyStyle(batchColumn);
+        ValueConverter.ApplyStyle(dateColumn);
+        ValueConverter.ApplyStyle(timeColumn);
     }
 
     #endregion
@@ -337,7 +337,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
                 confirmButton.Enabled = false;
 
                 modeButton.Image = iResLib.Properties.Resources.refresh_16;
-                ValueConverter.aopc(this, 1, StringTable.ains(1115525071), StringTable.ains(1115018942), string.Empty);
+                ValueConverter.SetFormTitle(this, 1, StringTable.ains(1115525071), StringTable.ains(1115018942), string.Empty);
                 modeButton.Text = StringTable.ains(1114684971);
                 // New-entry mode passes false, which leaves the header fields and grid editable,
                 // apart from the permission overrides in SetEditable.
@@ -351,7 +351,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
                 submitButton.Enabled = true;
 
                 modeButton.Image = iResLib.Properties.Resources.delete;
-                ValueConverter.aopc(this, 2, StringTable.ains(1115525110), StringTable.ains(1115018942), transactionCode);
+                ValueConverter.SetFormTitle(this, 2, StringTable.ains(1115525110), StringTable.ains(1115018942), transactionCode);
                 modeButton.Text = StringTable.ains(1114676945);
                 break;
             case ValueConverter.EditMode.update_transaksi:
@@ -361,7 +361,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
                 submitButton.Enabled = false;
 
                 modeButton.Image = iResLib.Properties.Resources.delete;
-                ValueConverter.aopc(this, 2, StringTable.ains(1115525110), StringTable.ains(1115018942), transactionCode);
+                ValueConverter.SetFormTitle(this, 2, StringTable.ains(1115525110), StringTable.ains(1115018942), transactionCode);
                 modeButton.Text = StringTable.ains(1114676945);
 
                 break;
@@ -376,12 +376,12 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
                 confirmButton.Enabled = false;
 
                 modeButton.Image = iResLib.Properties.Resources.refresh_16;
-                ValueConverter.aopc(this, 1, StringTable.ains(1115525071), StringTable.ains(1115018942), string.Empty);
+                ValueConverter.SetFormTitle(this, 1, StringTable.ains(1115525071), StringTable.ains(1115018942), string.Empty);
                 ResetFields();
                 modeButton.Text = StringTable.ains(1114684971);
                 // The argument is read_only, so true locks the fields.
                 SetEditable(true);
-                ValueConverter.aope(UiHelper.arst);
+                ValueConverter.ShowStatus(UiHelper.LocalizedText18);
                 break;
         }
     }
@@ -395,7 +395,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
     /// </summary>
     private void ResetFields() {
         codeEdit.Text = string.Empty;
-        operatorEdit.EditValue = AppSettings.aogx;
+        operatorEdit.EditValue = AppSettings.OfficeCode;
         // When the date is locked by permission or mode, the user cannot change it, so it comes
         // from DateProvider instead of the local clock.
         if (!dateEdit.Properties.ReadOnly)
@@ -405,10 +405,10 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 
         accountEdit.EditValue = string.Empty;
         typeCombo.Text = string.Empty;
-        journalValue1 = journalWriter.avwd(StringTable.ains(1114690116));
-        journalValue2 = journalWriter.avwd(StringTable.ains(1114690149));
-        journalValue3 = journalWriter.avwd(StringTable.ains(1114690989));
-        journalValue4 = journalWriter.avwd(StringTable.ains(1114691280));
+        journalValue1 = journalWriter.FindIisValue(StringTable.ains(1114690116));
+        journalValue2 = journalWriter.FindIisValue(StringTable.ains(1114690149));
+        journalValue3 = journalWriter.FindIisValue(StringTable.ains(1114690989));
+        journalValue4 = journalWriter.FindIisValue(StringTable.ains(1114691280));
 
         // Numeric editors are reset to the decimal 0m, not an int 0, so they hold the same type
         // that RecalculateTotals writes later.
@@ -435,7 +435,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 
         photoEdit.Image = null;
 
-        ValueConverter.aope(UiHelper.arsr);
+        ValueConverter.ShowStatus(UiHelper.EmptyText);
 
         appDataService.FillCodeCombo(typeCombo);
         appDataService.SetupLookUpFiltered(accountEdit, StringTable.ains(1114699693));
@@ -456,23 +456,23 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
         subtotalEdit.EditValue = 0m;
         totalCostEdit.EditValue = 0m;
 
-        ValueConverter.aopg(quantityEdit);
-        ValueConverter.aopc(totalQuantityEdit, true);
-        ValueConverter.aopd(subtotalEdit, true);
-        ValueConverter.aopd(totalCostEdit, true);
+        ValueConverter.FormatRate(quantityEdit);
+        ValueConverter.FormatAmount(totalQuantityEdit, true);
+        ValueConverter.FormatAmount(subtotalEdit, true);
+        ValueConverter.FormatAmount(totalCostEdit, true);
 
         ValueConverter.aope(codeRepository);
         ValueConverter.aopd(quantityRepository);
-        ValueConverter.aopf(percentRepository);
-        ValueConverter.aopg(amountRepository);
+        ValueConverter.FormatAmount(percentRepository);
+        ValueConverter.FormatRate(amountRepository);
         ValueConverter.aopd(noteRepository);
 
-        ValueConverter.aoph(unitColumn);
-        ValueConverter.aopf(labelColumn);
+        ValueConverter.FormatQuantity(unitColumn);
+        ValueConverter.FormatAmount(labelColumn);
         ValueConverter.aope(optionColumn);
-        ValueConverter.aopf(remarkColumn);
-        ValueConverter.aopg(extraColumn);
-        ValueConverter.aoph(batchColumn);
+        ValueConverter.FormatAmount(remarkColumn);
+        ValueConverter.FormatRate(extraColumn);
+        ValueConverter.FormatQuantity(batchColumn);
 
         // The date editor is set up one way for new transactions and another for existing ones.
         if (editMode == ValueConverter.EditMode.biasa_transaksi)
@@ -518,13 +518,13 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
     private void SetEditable(bool read_only) {
         // If this permission check passes, the code stays read-only even when the form is
         // otherwise editable.
-        if (permissionChecker.hel(StringTable.ains(1115470570), PermissionChecker.AccessLevel.master_transaksi_faktur_dibayar_beli, true))
+        if (permissionChecker.HasAccess(StringTable.ains(1115470570), PermissionChecker.AccessLevel.master_transaksi_faktur_dibayar_beli, true))
             codeEdit.Properties.ReadOnly = true;
         else
             codeEdit.Properties.ReadOnly = read_only;
 
         // The date follows the same rule under its own access level.
-        if (permissionChecker.hel(StringTable.ains(1115470570), PermissionChecker.AccessLevel.master_tanggal_faktur_beli, true))
+        if (permissionChecker.HasAccess(StringTable.ains(1115470570), PermissionChecker.AccessLevel.master_tanggal_faktur_beli, true))
             dateEdit.Properties.ReadOnly = true;
         else
             dateEdit.Properties.ReadOnly = read_only;
@@ -648,12 +648,12 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
         totalCost = 0;
 
         foreach (System.Data.DataRow pr in barang.Rows) {
-            nilai_qty = nilai_qty + ValueConverter.awct(pr[StringTable.ains(1114637804)]);
-            totalValue = totalValue + ValueConverter.awct(pr[StringTable.ains(1114698715)]);
-            totalCost = totalCost + ValueConverter.awct(pr[StringTable.ains(1115466156)]);
-            totpajak = ValueConverter.awct(pr[StringTable.ains(1114760759)]);
-            nilai_dpp = ValueConverter.awct(pr[StringTable.ains(1114637804)]);
-            nilai_ppn = DateProvider.ure(nilai_dpp, totpajak, null);
+            nilai_qty = nilai_qty + ValueConverter.ToDecimal(pr[StringTable.ains(1114637804)]);
+            totalValue = totalValue + ValueConverter.ToDecimal(pr[StringTable.ains(1114698715)]);
+            totalCost = totalCost + ValueConverter.ToDecimal(pr[StringTable.ains(1115466156)]);
+            totpajak = ValueConverter.ToDecimal(pr[StringTable.ains(1114760759)]);
+            nilai_dpp = ValueConverter.ToDecimal(pr[StringTable.ains(1114637804)]);
+            nilai_ppn = DateProvider.CalculateDiscountAmount(nilai_dpp, totpajak, null);
             sisa_qty = sisa_qty + nilai_ppn;
         }
 

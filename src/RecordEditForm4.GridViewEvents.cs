@@ -146,7 +146,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
 
         foreach (DataRow xrow in fsender.Rows)
         {
-            if (ValueConverter.awcr(xrow[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)) == false)
+            if (ValueConverter.ToText(xrow[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)) == false)
             {
                 xrow[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
             }
@@ -275,12 +275,12 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         {
             if (this.categoryComboBox.EditValue.ToString() != this.originalCode)
             {
-                if (this.lookupService2.hel(StringTable.ains(1114774287), PermissionChecker.AccessLevel.Access, true, out this.lookupMessage) == false)
+                if (this.lookupService2.CheckPermission(StringTable.ains(1114774287), PermissionChecker.AccessLevel.Access, true, out this.lookupMessage) == false)
                 {
                     ((DevExpress.XtraEditors.BaseEdit)categoryComboBox).EditValue = this.originalCode;
                 }
 
-                else if (this.changeTracker.ure(codeEdit2.Text.ToString(), this.originalCode, true) == 0)
+                else if (this.changeTracker.ApplyItemChange(codeEdit2.Text.ToString(), this.originalCode, true) == 0)
                 {
                     ((DevExpress.XtraEditors.BaseEdit)categoryComboBox).EditValue = this.originalCode;
                 }
@@ -449,15 +449,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         dataColumn09.VisibleIndex = 7;
         dataColumn19.VisibleIndex = 8;
 
-        icl();
-    }
-
-    /// <summary>
-    /// Runs after each column set is laid out. Its body is not in the sources, so the columns keep
-    /// the captions and widths set above.
-    /// </summary>
-    private void icl()
-    {
+        OnReservedHook();
     }
 
     /// <summary>
@@ -502,7 +494,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         dataColumn15.VisibleIndex = 16;
         dataColumn18.VisibleIndex = 17;
 
-        icl();
+        OnReservedHook();
 
         dataColumn07.Caption = StringTable.ains(1114785029);
         dataColumn09.Caption = StringTable.ains(1114785078);
@@ -545,7 +537,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         dataColumn21.VisibleIndex = 16;
         dataColumn23.VisibleIndex = 17;
 
-        icl();
+        OnReservedHook();
 
         dataColumn07.Caption = StringTable.ains(1114785029);
         dataColumn09.Caption = StringTable.ains(1114785078);
@@ -659,7 +651,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         {
             SendKeys.Send(StringTable.ains(1114641750));
             SendKeys.Send(StringTable.ains(1114641750));
-            fe.ErrorText = UiHelper.arsc;
+            fe.ErrorText = UiHelper.LocalizedText02;
             fe.Value = null;
             fe.Valid = false;
         }
@@ -690,9 +682,9 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
 
         // A code that already appears in the source table is rejected for a new row, even when the
         // catalogue lookup succeeded.
-        if (ValueConverter.aopd(this.sourceTable, StringTable.ains(1114773296), xvalue) > 0)
+        if (ValueConverter.FindRowIndex(this.sourceTable, StringTable.ains(1114773296), xvalue) > 0)
         {
-            fe.ErrorText = UiHelper.arsg;
+            fe.ErrorText = UiHelper.LocalizedText06;
             fe.Valid = false;
         }
     }
@@ -708,7 +700,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
     {
         if (this.editMode == ValueConverter.EditMode.Edit || this.editMode == ValueConverter.EditMode.New)
         {
-            DialogResult xanswer = MessageBox.Show(string.Format(StringTable.ains(1114654661), this.codeEdit2.Text), AppInfo.ahln, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            DialogResult xanswer = MessageBox.Show(string.Format(StringTable.ains(1114654661), this.codeEdit2.Text), AppInfo.Title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 
             if (xanswer == DialogResult.Yes)
             {
@@ -724,7 +716,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
             }
         }
 
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void RefreshOnDetailsB(object fsender, EventArgs fe)
@@ -778,11 +770,11 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         {
             if (this.allowNewItemsCheck.Checked != this.lastNewItemsChecked)
             {
-                if (this.lookupService2.hel(StringTable.ains(1114774334), PermissionChecker.AccessLevel.Access, true, out this.previousFlagNote) == false)
+                if (this.lookupService2.CheckPermission(StringTable.ains(1114774334), PermissionChecker.AccessLevel.Access, true, out this.previousFlagNote) == false)
                 {
                     this.allowNewItemsCheck.Checked = this.lastNewItemsChecked;
                 }
-                else if (this.changeTracker.urd(this.codeEdit2.Text.Trim(), true) == 0)
+                else if (this.changeTracker.ApplyExclusion(this.codeEdit2.Text.Trim(), true) == 0)
                 {
                     this.allowNewItemsCheck.Checked = this.lastNewItemsChecked;
                 }
@@ -827,7 +819,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         PermissionChecker xchecker = new PermissionChecker();
         string xmessage;
 
-        if (xchecker.hel(StringTable.ains(1114774317), PermissionChecker.AccessLevel.Access, true, out xmessage) == false)
+        if (xchecker.CheckPermission(StringTable.ains(1114774317), PermissionChecker.AccessLevel.Access, true, out xmessage) == false)
         {
             return;
         }
@@ -902,7 +894,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
 
     private void ShowInfoMessage(object fsender, EventArgs fe)
     {
-        ValueConverter.aope(UiHelper.arui);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText59);
     }
 
     private void CopyPickerToCode(object fsender, EventArgs fe)
@@ -925,14 +917,14 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         string xprod_type_sdesc = countryLookup.EditValue == null ? null : countryLookup.EditValue.ToString();
         string xvendor_sdesc = categoryLookup.EditValue == null ? null : categoryLookup.EditValue.ToString();
 
-        this.editHelper.ajzj(filterLookup5, StringTable.ains(1114675114), true);
-        this.editHelper.ajzj(filterLookup8, StringTable.ains(1114674290), true);
-        this.editHelper.ajzj(filterLookup7, StringTable.ains(1114680445), true);
-        this.editHelper.ajzj(cityLookup, StringTable.ains(1114674290), true);
-        this.editHelper.ajzj(filterLookup4, "", true);
-        this.editHelper.ajzj(filterLookup2, "", true);
-        this.editHelper.ajzj(countryLookup, "", true);
-        this.editHelper.ajzj(categoryLookup, "", true);
+        this.editHelper.PopulateLookUp(filterLookup5, StringTable.ains(1114675114), true);
+        this.editHelper.PopulateLookUp(filterLookup8, StringTable.ains(1114674290), true);
+        this.editHelper.PopulateLookUp(filterLookup7, StringTable.ains(1114680445), true);
+        this.editHelper.PopulateLookUp(cityLookup, StringTable.ains(1114674290), true);
+        this.editHelper.PopulateLookUp(filterLookup4, "", true);
+        this.editHelper.PopulateLookUp(filterLookup2, "", true);
+        this.editHelper.PopulateLookUp(countryLookup, "", true);
+        this.editHelper.PopulateLookUp(categoryLookup, "", true);
 
         filterLookup5.EditValue = xmgd_code;
         filterLookup8.EditValue = xbrand_code;

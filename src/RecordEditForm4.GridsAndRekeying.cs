@@ -46,53 +46,53 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
             // A fresh QueryRunner replaces the shared field, so any command text or parameters
             // already set on it are dropped.
             recordRepository = new QueryRunner(ConfigValues.Session);
-            recordRepository.aocl(queryText);
+            recordRepository.SetSql(queryText);
             // The lookup runs under the previously saved code, because the linked rows still carry
             // it until this batch runs.
-            recordRepository.aocl(StringTable.ains(1114667153), (object)lastSavedName);
-            recordRepository.aocl(StringTable.ains(1114771903), (object)kind);
+            recordRepository.AddParameter(StringTable.ains(1114667153), (object)lastSavedName);
+            recordRepository.AddParameter(StringTable.ains(1114771903), (object)kind);
 
             DataTable tbl = null;
 
             // A result above zero is treated as a failure and ends the method with -1 before
             // anything is queued.
-            if (recordRepository.aocl(StringTable.ains(1114747687), ref tbl, true) > 0)
+            if (recordRepository.Query(StringTable.ains(1114747687), ref tbl, true) > 0)
                 return Result;
 
             detailRowCount = 0;
             foreach (DataRow rom1 in tbl.Rows)
             {
                 detailRowCount++;
-                oldKey = ValueConverter.awcr(rom1[StringTable.ains(1114644440)]);
-                rowKind = ValueConverter.awcr(rom1[StringTable.ains(1114771872)]);
-                rowSuffix = ValueConverter.awcr(rom1[StringTable.ains(1114663403)]);
-                decimal firstNumber = ValueConverter.awct(rom1[StringTable.ains(1114775133)]);
-                decimal secondNumber = ValueConverter.awct(rom1[StringTable.ains(1114775113)]);
+                oldKey = ValueConverter.ToText(rom1[StringTable.ains(1114644440)]);
+                rowKind = ValueConverter.ToText(rom1[StringTable.ains(1114771872)]);
+                rowSuffix = ValueConverter.ToText(rom1[StringTable.ains(1114663403)]);
+                decimal firstNumber = ValueConverter.ToDecimal(rom1[StringTable.ains(1114775133)]);
+                decimal secondNumber = ValueConverter.ToDecimal(rom1[StringTable.ains(1114775113)]);
 
                 // The new key is built from the row's own kind. A row whose kind matches none of
                 // the three branches keeps the newKey left by the previous row, or an empty string
                 // if it is the first row, and is still updated with that value.
                 if (rowKind.Equals(StringTable.ains(1114674986)))
                 {
-                    newKey = AppSettings.aogx + StringTable.ains(1114678098) + codeEdit2.Text.Trim() + StringTable.ains(1114775161) + rowSuffix;
+                    newKey = AppSettings.OfficeCode + StringTable.ains(1114678098) + codeEdit2.Text.Trim() + StringTable.ains(1114775161) + rowSuffix;
                 }
                 else if (rowKind.Equals(StringTable.ains(1114675122)))
                 {
-                    newKey = AppSettings.aogx + StringTable.ains(1114678098) + codeEdit2.Text.Trim() + StringTable.ains(1114775155) + firstNumber.ToString() + StringTable.ains(1114678098) + rowSuffix;
+                    newKey = AppSettings.OfficeCode + StringTable.ains(1114678098) + codeEdit2.Text.Trim() + StringTable.ains(1114775155) + firstNumber.ToString() + StringTable.ains(1114678098) + rowSuffix;
                 }
                 else if (rowKind.Equals(StringTable.ains(1114675074)))
                 {
                     // This branch appends the current tick count, so the key differs on every save
                     // even when the code and suffix are unchanged.
-                    newKey = AppSettings.aogx + StringTable.ains(1114678098) + codeEdit2.Text.Trim() + StringTable.ains(1114775149) + secondNumber.ToString(StringTable.ains(1114775143)) + StringTable.ains(1114678098) + rowSuffix + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString();
+                    newKey = AppSettings.OfficeCode + StringTable.ains(1114678098) + codeEdit2.Text.Trim() + StringTable.ains(1114775149) + secondNumber.ToString(StringTable.ains(1114775143)) + StringTable.ains(1114678098) + rowSuffix + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString();
                 }
 
-                writer.ojc(RecordWriter3.BatchAction.Update, StringTable.ains(1114747687));
-                writer.ojd(StringTable.ains(1114644440), (object)newKey);
+                writer.Begin(RecordWriter3.BatchAction.Update, StringTable.ains(1114747687));
+                writer.SetValue(StringTable.ains(1114644440), (object)newKey);
                 // The update is matched on the old key read from the row, so it still finds the
                 // row even after earlier updates in the same batch have changed other rows.
-                writer.ojc(StringTable.ains(1114644440), StringTable.ains(1114673589), (object)oldKey, string.Empty);
-                writer.ojf();
+                writer.AddWhere(StringTable.ains(1114644440), StringTable.ains(1114673589), (object)oldKey, string.Empty);
+                writer.EndCommand();
             }
         }
 
@@ -114,11 +114,11 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         {
             queryText = StringTable.ains(1114784871);
             recordRepository = new QueryRunner(ConfigValues.Session);
-            recordRepository.aocl(queryText);
-            recordRepository.aocl(StringTable.ains(1114773181), (object)lastSavedName);
+            recordRepository.SetSql(queryText);
+            recordRepository.AddParameter(StringTable.ains(1114773181), (object)lastSavedName);
             tbl = null;
 
-            if (recordRepository.aocl(StringTable.ains(1114747711), ref tbl, true) > 0)
+            if (recordRepository.Query(StringTable.ains(1114747711), ref tbl, true) > 0)
                 return Result;
 
             detailRowCount = 0;
@@ -128,11 +128,11 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
                 // The counter is added after the ticks because rows handled within one clock tick
                 // would otherwise get the same key. For example, two rows read in the same tick
                 // end in "…ticks…1" and "…ticks…2".
-                string newKey = AppSettings.aogx + StringTable.ains(1114678098) + codeEdit2.Text.Trim() + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + detailRowCount.ToString();
-                writer.ojc(RecordWriter3.BatchAction.Update, StringTable.ains(1114747711));
-                writer.ojd(StringTable.ains(1114644440), (object)newKey);
-                writer.ojc(StringTable.ains(1114644440), StringTable.ains(1114673589), (object)ValueConverter.awcr(rom1[StringTable.ains(1114644440)]), string.Empty);
-                writer.ojf();
+                string newKey = AppSettings.OfficeCode + StringTable.ains(1114678098) + codeEdit2.Text.Trim() + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + detailRowCount.ToString();
+                writer.Begin(RecordWriter3.BatchAction.Update, StringTable.ains(1114747711));
+                writer.SetValue(StringTable.ains(1114644440), (object)newKey);
+                writer.AddWhere(StringTable.ains(1114644440), StringTable.ains(1114673589), (object)ValueConverter.ToText(rom1[StringTable.ains(1114644440)]), string.Empty);
+                writer.EndCommand();
             }
         }
 
@@ -169,32 +169,32 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         rowKey = string.Empty;
         string itemCode = string.Empty;
 
-        recordRepository.aocl(StringTable.ains(1114784962));
+        recordRepository.SetSql(StringTable.ains(1114784962));
         // The saved rows are looked up under the current code, not the last saved one. The
         // re-keying methods are therefore expected to have moved linked rows to the new code
         // first.
-        recordRepository.aocl(StringTable.ains(1114773181), (object)codeEdit2.Text.Trim());
-        recordRepository.aocl(StringTable.ains(1114667188), (object)kind);
+        recordRepository.AddParameter(StringTable.ains(1114773181), (object)codeEdit2.Text.Trim());
+        recordRepository.AddParameter(StringTable.ains(1114667188), (object)kind);
 
         DataTable tbl = null;
 
-        if (recordRepository.aocl(StringTable.ains(1114747848), ref tbl, true) > 0)
+        if (recordRepository.Query(StringTable.ains(1114747848), ref tbl, true) > 0)
             return -1;
 
         if (tbl != null)
         {
             foreach (DataRow rom1 in tbl.Rows)
             {
-                string savedKey = ValueConverter.awcr(rom1[StringTable.ains(1114679833)]);
+                string savedKey = ValueConverter.ToText(rom1[StringTable.ains(1114679833)]);
 
                 // A saved row is deleted only when its key is not found in the in-memory table,
                 // where -1 means not found. If the key is found, the rows loop below handles the
                 // row.
-                if (ValueConverter.aopd(sourceRows, StringTable.ains(1114679833), savedKey) == -1)
+                if (ValueConverter.FindRowIndex(sourceRows, StringTable.ains(1114679833), savedKey) == -1)
                 {
-                    writer.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1114747848));
-                    writer.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), (object)savedKey, string.Empty);
-                    writer.ojf();
+                    writer.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1114747848));
+                    writer.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), (object)savedKey, string.Empty);
+                    writer.EndCommand();
                 }
             }
         }
@@ -207,54 +207,54 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         mainRowCount = 0;
         foreach (DataRow rom1 in sourceRows.Rows)
         {
-            rowState = ValueConverter.awcr(rom1[StringTable.ains(1114638846)]);
-            itemCode = ValueConverter.awcr(rom1[StringTable.ains(1114773296)]);
+            rowState = ValueConverter.ToText(rom1[StringTable.ains(1114638846)]);
+            itemCode = ValueConverter.ToText(rom1[StringTable.ains(1114773296)]);
             mainRowCount++;
 
             if (rowState.Equals(StringTable.ains(1114642196)))
             {
                 // Keys join the user prefix, code, kind, item code, tick count and row counter.
                 // The counter keeps keys apart when several rows are processed within one tick.
-                rowKey = AppSettings.aogx + StringTable.ains(1114678098) + codeEdit2.Text.Trim() + StringTable.ains(1114678098) + kind + StringTable.ains(1114678098) + itemCode + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + mainRowCount.ToString();
-                writer.ojc(RecordWriter3.BatchAction.Insert, StringTable.ains(1114747848));
-                writer.ojd(StringTable.ains(1114679833), (object)rowKey);
-                writer.ojd(StringTable.ains(1114663675), (object)codeEdit2.Text.Trim());
-                writer.ojd(StringTable.ains(1114773296), (object)ValueConverter.awcr(rom1[StringTable.ains(1114773296)]));
-                writer.ojd(StringTable.ains(1114698715), (object)ValueConverter.awct(rom1[StringTable.ains(1114698715)]));
-                writer.ojd(StringTable.ains(1114663655), (object)ValueConverter.awcr(rom1[StringTable.ains(1114663655)]));
-                writer.ojd(StringTable.ains(1114663786), (object)ValueConverter.awct(rom1[StringTable.ains(1114663786)]));
-                writer.ojd(StringTable.ains(1114637804), (object)ValueConverter.awct(rom1[StringTable.ains(1114637804)]));
+                rowKey = AppSettings.OfficeCode + StringTable.ains(1114678098) + codeEdit2.Text.Trim() + StringTable.ains(1114678098) + kind + StringTable.ains(1114678098) + itemCode + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + mainRowCount.ToString();
+                writer.Begin(RecordWriter3.BatchAction.Insert, StringTable.ains(1114747848));
+                writer.SetValue(StringTable.ains(1114679833), (object)rowKey);
+                writer.SetValue(StringTable.ains(1114663675), (object)codeEdit2.Text.Trim());
+                writer.SetValue(StringTable.ains(1114773296), (object)ValueConverter.ToText(rom1[StringTable.ains(1114773296)]));
+                writer.SetValue(StringTable.ains(1114698715), (object)ValueConverter.ToDecimal(rom1[StringTable.ains(1114698715)]));
+                writer.SetValue(StringTable.ains(1114663655), (object)ValueConverter.ToText(rom1[StringTable.ains(1114663655)]));
+                writer.SetValue(StringTable.ains(1114663786), (object)ValueConverter.ToDecimal(rom1[StringTable.ains(1114663786)]));
+                writer.SetValue(StringTable.ains(1114637804), (object)ValueConverter.ToDecimal(rom1[StringTable.ains(1114637804)]));
                 // The time is taken at queue time, so each row can get a slightly different
                 // timestamp within one save.
-                writer.ojd(StringTable.ains(1114681700), (object)DateTime.Now);
-                writer.ojd(StringTable.ains(1114700248), (object)kind);
-                writer.ojf();
+                writer.SetValue(StringTable.ains(1114681700), (object)DateTime.Now);
+                writer.SetValue(StringTable.ains(1114700248), (object)kind);
+                writer.EndCommand();
             }
             else if (rowState.Equals(StringTable.ains(1114642200)))
             {
-                rowKey = ValueConverter.awcr(rom1[StringTable.ains(1114679833)]);
-                string newKey = AppSettings.aogx + StringTable.ains(1114678098) + codeEdit2.Text.Trim() + StringTable.ains(1114678098) + kind + StringTable.ains(1114678098) + itemCode + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + mainRowCount.ToString();
-                writer.ojc(RecordWriter3.BatchAction.Update, StringTable.ains(1114747848));
-                writer.ojd(StringTable.ains(1114663675), (object)codeEdit2.Text.Trim());
-                writer.ojd(StringTable.ains(1114679833), (object)newKey);
-                writer.ojd(StringTable.ains(1114773296), (object)ValueConverter.awcr(rom1[StringTable.ains(1114773296)]));
-                writer.ojd(StringTable.ains(1114698715), (object)ValueConverter.awct(rom1[StringTable.ains(1114698715)]));
-                writer.ojd(StringTable.ains(1114663655), (object)ValueConverter.awcr(rom1[StringTable.ains(1114663655)]));
-                writer.ojd(StringTable.ains(1114663786), (object)ValueConverter.awct(rom1[StringTable.ains(1114663786)]));
-                writer.ojd(StringTable.ains(1114637804), (object)ValueConverter.awct(rom1[StringTable.ains(1114637804)]));
-                writer.ojd(StringTable.ains(1114681700), (object)DateTime.Now);
-                writer.ojd(StringTable.ains(1114700248), (object)kind);
-                writer.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), (object)rowKey, string.Empty);
-                writer.ojf();
+                rowKey = ValueConverter.ToText(rom1[StringTable.ains(1114679833)]);
+                string newKey = AppSettings.OfficeCode + StringTable.ains(1114678098) + codeEdit2.Text.Trim() + StringTable.ains(1114678098) + kind + StringTable.ains(1114678098) + itemCode + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + mainRowCount.ToString();
+                writer.Begin(RecordWriter3.BatchAction.Update, StringTable.ains(1114747848));
+                writer.SetValue(StringTable.ains(1114663675), (object)codeEdit2.Text.Trim());
+                writer.SetValue(StringTable.ains(1114679833), (object)newKey);
+                writer.SetValue(StringTable.ains(1114773296), (object)ValueConverter.ToText(rom1[StringTable.ains(1114773296)]));
+                writer.SetValue(StringTable.ains(1114698715), (object)ValueConverter.ToDecimal(rom1[StringTable.ains(1114698715)]));
+                writer.SetValue(StringTable.ains(1114663655), (object)ValueConverter.ToText(rom1[StringTable.ains(1114663655)]));
+                writer.SetValue(StringTable.ains(1114663786), (object)ValueConverter.ToDecimal(rom1[StringTable.ains(1114663786)]));
+                writer.SetValue(StringTable.ains(1114637804), (object)ValueConverter.ToDecimal(rom1[StringTable.ains(1114637804)]));
+                writer.SetValue(StringTable.ains(1114681700), (object)DateTime.Now);
+                writer.SetValue(StringTable.ains(1114700248), (object)kind);
+                writer.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), (object)rowKey, string.Empty);
+                writer.EndCommand();
             }
             else if (rowState.Equals(StringTable.ains(1114641560)))
             {
-                rowKey = ValueConverter.awcr(rom1[StringTable.ains(1114679833)]);
-                string newKey = AppSettings.aogx + StringTable.ains(1114678098) + codeEdit2.Text.Trim() + StringTable.ains(1114678098) + kind + StringTable.ains(1114678098) + itemCode + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + mainRowCount.ToString();
-                writer.ojc(RecordWriter3.BatchAction.Update, StringTable.ains(1114747848));
-                writer.ojd(StringTable.ains(1114679833), (object)newKey);
-                writer.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), (object)rowKey, string.Empty);
-                writer.ojf();
+                rowKey = ValueConverter.ToText(rom1[StringTable.ains(1114679833)]);
+                string newKey = AppSettings.OfficeCode + StringTable.ains(1114678098) + codeEdit2.Text.Trim() + StringTable.ains(1114678098) + kind + StringTable.ains(1114678098) + itemCode + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + mainRowCount.ToString();
+                writer.Begin(RecordWriter3.BatchAction.Update, StringTable.ains(1114747848));
+                writer.SetValue(StringTable.ains(1114679833), (object)newKey);
+                writer.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), (object)rowKey, string.Empty);
+                writer.EndCommand();
             }
         }
 
@@ -277,7 +277,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
     {
         // Both edit dialogs need at least view permission. Afterwards the affected combo is
         // reloaded so that entries added in the dialog show up.
-        if (!lookupService2.hel(StringTable.ains(1114775210), PermissionChecker.AccessLevel.View, true))
+        if (!lookupService2.HasAccess(StringTable.ains(1114775210), PermissionChecker.AccessLevel.View, true))
             return;
 
         CategoryEditForm form = new CategoryEditForm();
@@ -288,7 +288,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
 
     private void OnEditDetailsClick(object sender, EventArgs e)
     {
-        if (!lookupService2.hel(StringTable.ains(1114775207), PermissionChecker.AccessLevel.View, true))
+        if (!lookupService2.HasAccess(StringTable.ains(1114775207), PermissionChecker.AccessLevel.View, true))
             return;
 
         DetailDialog2 form = new DetailDialog2();
@@ -333,7 +333,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
 
     private void OnClearClick(object sender, EventArgs e)
     {
-        if (MessageBox.Show(string.Format(StringTable.ains(1114775396)), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+        if (MessageBox.Show(string.Format(StringTable.ains(1114775396)), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
             return;
 
         // In New mode there is no saved record to go back to, so the form is only cleared.
@@ -413,7 +413,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         if (value.Trim().Equals(string.Empty))
         {
             e.Valid = false;
-            MessageBox.Show(StringTable.ains(1114775346), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.ains(1114775346), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
     }
@@ -466,23 +466,23 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception)
         {
-            MessageBox.Show(StringTable.ains(1114827043), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.ains(1114827043), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
-        if (MessageBox.Show(string.Format(StringTable.ains(1114775498)), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+        if (MessageBox.Show(string.Format(StringTable.ains(1114775498)), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             try
             {
                 // The saved row is deleted straight away rather than at save time. An audit entry
                 // is written only when the delete returns 0.
-                recordRepository.aocl(QueryRunner.CommandKind.Delete, StringTable.ains(1114747656));
-                recordRepository.aocl(StringTable.ains(1114679833), StringTable.ains(1114673589), (object)strTemp, string.Empty);
+                recordRepository.Begin(QueryRunner.CommandKind.Delete, StringTable.ains(1114747656));
+                recordRepository.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), (object)strTemp, string.Empty);
 
-                if (recordRepository.aocn() == 0)
+                if (recordRepository.Execute() == 0)
                 {
-                    NoOpHelper.aayf(NoOpHelper.AuditAction2.Delete, codeEdit2.Text, StringTable.ains(1114775485), NoOpHelper.AuditSource.Detail,
-                                    PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, AuthorizationToken);
+                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction2.Delete, codeEdit2.Text, StringTable.ains(1114775485), NoOpHelper.AuditSource.Detail,
+                                    PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, AuthorizationToken);
                 }
 
                 // The grid row is removed even when the database delete did not return 0.
@@ -491,7 +491,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
             catch (Exception errMsg)
             {
                 MessageBox.Show(string.Format(StringTable.ains(1114689102), errMsg.Message),
-                    AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
 
@@ -544,7 +544,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
             {
             }
 
-            price = changeTracker.urf(code, unit, AppSettings.aogz, decimal.One);
+            price = changeTracker.GetCostPrice(code, unit, AppSettings.aogz, decimal.One);
             string rowKey = string.Empty;
 
             if (!rowState.Equals(StringTable.ains(1114642196)))
@@ -569,7 +569,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
                 // Negative quantities and prices are stored as their absolute values. The amount
                 // is price × quantity, so for example 2.5 × 4 = 10.
                 qty = Math.Abs(Convert.ToDecimal(newValue));
-                price = changeTracker.urf(code, unit, AppSettings.aogz, decimal.One);
+                price = changeTracker.GetCostPrice(code, unit, AppSettings.aogz, decimal.One);
                 amount = price * qty;
                 detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
                 detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), amount);
@@ -634,7 +634,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         if (focusedField.Equals(StringTable.ains(1114663655)))
         {
             unit = e.Value.ToString();
-            price = changeTracker.urf(code, unit, AppSettings.aogz, decimal.One);
+            price = changeTracker.GetCostPrice(code, unit, AppSettings.aogz, decimal.One);
             detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
             RecalculateTotals();
         }
@@ -648,17 +648,17 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         // same sum.
         foreach (DataRow rom1 in sourceTable.Rows)
         {
-            total += ValueConverter.awct(rom1[StringTable.ains(1114637804)]);
+            total += ValueConverter.ToDecimal(rom1[StringTable.ains(1114637804)]);
         }
 
         foreach (DataRow rom1 in primaryItemsTable.Rows)
         {
-            total += ValueConverter.awct(rom1[StringTable.ains(1114637804)]);
+            total += ValueConverter.ToDecimal(rom1[StringTable.ains(1114637804)]);
         }
 
         foreach (DataRow rom1 in secondaryItemsTable.Rows)
         {
-            total += ValueConverter.awct(rom1[StringTable.ains(1114637804)]);
+            total += ValueConverter.ToDecimal(rom1[StringTable.ains(1114637804)]);
         }
 
         noteEditB.EditValue = total;
@@ -741,11 +741,11 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception)
         {
-            MessageBox.Show(StringTable.ains(1114827043), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.ains(1114827043), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
-        if (MessageBox.Show(string.Format(StringTable.ains(1114775458)), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+        if (MessageBox.Show(string.Format(StringTable.ains(1114775458)), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             detailGridView.DeleteRow(focusedRow);
         }
@@ -908,7 +908,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
     {
         if (editMode == ValueConverter.EditMode.Edit && activeTabKind == ValueConverter.EditMode.Edit)
         {
-            MessageBox.Show(StringTable.ains(1114784950), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.ains(1114784950), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             BuildSummaryTable();
         }
     }

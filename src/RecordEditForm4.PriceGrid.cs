@@ -109,14 +109,14 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
             // first base-price event after it is skipped.
             if (skipNextValueChange) { skipNextValueChange = false; return; }
 
-            GoodsP = ValueConverter.awdd(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114666534)));
-            PmethodS = ValueConverter.aope(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114783239)));
-            Disc1P = ValueConverter.awdd(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114783584)));
-            Disc2P = ValueConverter.awdd(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114783514)));
-            Disc3P = ValueConverter.awdd(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114783508)));
-            Disc4P = ValueConverter.awdd(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114783502)));
-            Disc5P = ValueConverter.awdd(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114783544)));
-            Disc6P = ValueConverter.awdd(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114783538)));
+            GoodsP = ValueConverter.ToDecimal(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114666534)));
+            PmethodS = ValueConverter.ToText(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114783239)));
+            Disc1P = ValueConverter.ToDecimal(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114783584)));
+            Disc2P = ValueConverter.ToDecimal(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114783514)));
+            Disc3P = ValueConverter.ToDecimal(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114783508)));
+            Disc4P = ValueConverter.ToDecimal(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114783502)));
+            Disc5P = ValueConverter.ToDecimal(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114783544)));
+            Disc6P = ValueConverter.ToDecimal(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114783538)));
 
             try
             {
@@ -159,8 +159,8 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
             {
                 if (pmethod.Equals(StringTable.ains(1114680445)) || pmethod.Equals(StringTable.ains(1114674298)))
                 {
-                    GoodsP = ValueConverter.awdd(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114666534)));
-                    PdiscP = ValueConverter.awdd(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114783584)));
+                    GoodsP = ValueConverter.ToDecimal(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114666534)));
+                    PdiscP = ValueConverter.ToDecimal(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114783584)));
                     // Example: a base of 80 and a percent of 25 give a price of 80 + 25/100 * 80 =
                     // 100.
                     Disc1P = GoodsP + PdiscP / 100 * GoodsP;
@@ -188,8 +188,8 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
             {
                 if (pmethod.Equals(StringTable.ains(1114680445)) || pmethod.Equals(StringTable.ains(1114674298)))
                 {
-                    GoodsP = ValueConverter.awdd(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114666534)));
-                    PdiscP = ValueConverter.awdd(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114783514)));
+                    GoodsP = ValueConverter.ToDecimal(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114666534)));
+                    PdiscP = ValueConverter.ToDecimal(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114783514)));
                     Disc2P = GoodsP + PdiscP / 100 * GoodsP;
                     if (!suppressAmountUpdate)
                     {
@@ -209,8 +209,8 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
             {
                 if (pmethod.Equals(StringTable.ains(1114680445)) || pmethod.Equals(StringTable.ains(1114674298)))
                 {
-                    GoodsP = ValueConverter.awdd(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114666534)));
-                    PdiscP = ValueConverter.awdd(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114783508)));
+                    GoodsP = ValueConverter.ToDecimal(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114666534)));
+                    PdiscP = ValueConverter.ToDecimal(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114783508)));
                     Disc3P = GoodsP + PdiscP / 100 * GoodsP;
                     if (!suppressAmountUpdate)
                     {
@@ -230,8 +230,8 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
             {
                 if (pmethod.Equals(StringTable.ains(1114680445)) || pmethod.Equals(StringTable.ains(1114674298)))
                 {
-                    GoodsP = ValueConverter.awdd(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114666534)));
-                    PdiscP = ValueConverter.awdd(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114783502)));
+                    GoodsP = ValueConverter.ToDecimal(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114666534)));
+                    PdiscP = ValueConverter.ToDecimal(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114783502)));
                     Disc4P = GoodsP + PdiscP / 100 * GoodsP;
                     if (!suppressAmountUpdate)
                     {
@@ -251,8 +251,8 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
             {
                 if (pmethod.Equals(StringTable.ains(1114680445)) || pmethod.Equals(StringTable.ains(1114674298)))
                 {
-                    GoodsP = ValueConverter.awdd(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114666534)));
-                    PdiscP = ValueConverter.awdd(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114783544)));
+                    GoodsP = ValueConverter.ToDecimal(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114666534)));
+                    PdiscP = ValueConverter.ToDecimal(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114783544)));
                     Disc5P = GoodsP + PdiscP / 100 * GoodsP;
                     if (!suppressAmountUpdate)
                     {
@@ -272,8 +272,8 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
             {
                 if (pmethod.Equals(StringTable.ains(1114680445)) || pmethod.Equals(StringTable.ains(1114674298)))
                 {
-                    GoodsP = ValueConverter.awdd(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114666534)));
-                    PdiscP = ValueConverter.awdd(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114783538)));
+                    GoodsP = ValueConverter.ToDecimal(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114666534)));
+                    PdiscP = ValueConverter.ToDecimal(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114783538)));
                     Disc6P = GoodsP + PdiscP / 100 * GoodsP;
                     if (!suppressAmountUpdate)
                     {
@@ -293,8 +293,8 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
             {
                 if (pmethod.Equals(StringTable.ains(1114680445)) || pmethod.Equals(StringTable.ains(1114674298)))
                 {
-                    GoodsP = ValueConverter.awdd(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114666534)));
-                    decimal PriceP = ValueConverter.awdd(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114783376)));
+                    GoodsP = ValueConverter.ToDecimal(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114666534)));
+                    decimal PriceP = ValueConverter.ToDecimal(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114783376)));
                     // With a zero base, decimal division below throws DivideByZeroException, which
                     // the catch swallows. The flag also blocks the percent write, so the percent
                     // cell keeps its old value.
@@ -328,8 +328,8 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
             {
                 if (pmethod.Equals(StringTable.ains(1114680445)) || pmethod.Equals(StringTable.ains(1114674298)))
                 {
-                    GoodsP = ValueConverter.awdd(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114666534)));
-                    decimal PriceP = ValueConverter.awdd(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114783370)));
+                    GoodsP = ValueConverter.ToDecimal(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114666534)));
+                    decimal PriceP = ValueConverter.ToDecimal(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114783370)));
                     if (GoodsP == 0)
                     {
                         baseValueIsZero = true;
@@ -354,8 +354,8 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
             {
                 if (pmethod.Equals(StringTable.ains(1114680445)) || pmethod.Equals(StringTable.ains(1114674298)))
                 {
-                    GoodsP = ValueConverter.awdd(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114666534)));
-                    decimal PriceP = ValueConverter.awdd(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114783364)));
+                    GoodsP = ValueConverter.ToDecimal(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114666534)));
+                    decimal PriceP = ValueConverter.ToDecimal(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114783364)));
                     if (GoodsP == 0)
                     {
                         baseValueIsZero = true;
@@ -380,8 +380,8 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
             {
                 if (pmethod.Equals(StringTable.ains(1114680445)) || pmethod.Equals(StringTable.ains(1114674298)))
                 {
-                    GoodsP = ValueConverter.awdd(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114666534)));
-                    decimal PriceP = ValueConverter.awdd(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114783422)));
+                    GoodsP = ValueConverter.ToDecimal(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114666534)));
+                    decimal PriceP = ValueConverter.ToDecimal(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114783422)));
                     if (GoodsP == 0)
                     {
                         baseValueIsZero = true;
@@ -406,8 +406,8 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
             {
                 if (pmethod.Equals(StringTable.ains(1114680445)) || pmethod.Equals(StringTable.ains(1114674298)))
                 {
-                    GoodsP = ValueConverter.awdd(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114666534)));
-                    decimal PriceP = ValueConverter.awdd(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114783400)));
+                    GoodsP = ValueConverter.ToDecimal(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114666534)));
+                    decimal PriceP = ValueConverter.ToDecimal(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114783400)));
                     if (GoodsP == 0)
                     {
                         baseValueIsZero = true;
@@ -432,8 +432,8 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
             {
                 if (pmethod.Equals(StringTable.ains(1114680445)) || pmethod.Equals(StringTable.ains(1114674298)))
                 {
-                    GoodsP = ValueConverter.awdd(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114666534)));
-                    decimal PriceP = ValueConverter.awdd(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114783394)));
+                    GoodsP = ValueConverter.ToDecimal(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114666534)));
+                    decimal PriceP = ValueConverter.ToDecimal(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114783394)));
                     if (GoodsP == 0)
                     {
                         baseValueIsZero = true;
@@ -637,21 +637,21 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         dt = (DataTable)gridControl.DataSource;
         foreach (DataRow row in dt.Rows)
         {
-            bc = ValueConverter.awct(row[StringTable.ains(1114772204)]);
-            prodid = ValueConverter.awcr(row[StringTable.ains(1114663403)]);
+            bc = ValueConverter.ToDecimal(row[StringTable.ains(1114772204)]);
+            prodid = ValueConverter.ToText(row[StringTable.ains(1114663403)]);
             if (bc <= 0)
             {
-                MessageBox.Show(string.Format("Себестоимость товара {0} равна 0", prodid), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(string.Format("Себестоимость товара {0} равна 0", prodid), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
             if (pr < bc)
             {
                 pr = bc;
-                dp = ValueConverter.awct(row[StringTable.ains(1114666534)]);
+                dp = ValueConverter.ToDecimal(row[StringTable.ains(1114666534)]);
             }
         }
         pp = dp / pr;
-        if (MessageBox.Show("Вы уверены, что хотите изменить цены всех товаров в прайс-листе в соответствии с товаром " + prodid + " и надбавкой " + pp.ToString("0." + AppSettings.aohd.ToString()) + "?", AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.No)
+        if (MessageBox.Show("Вы уверены, что хотите изменить цены всех товаров в прайс-листе в соответствии с товаром " + prodid + " и надбавкой " + pp.ToString("0." + AppSettings.aohd.ToString()) + "?", AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.No)
         {
             return;
         }
@@ -662,20 +662,20 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
 
         foreach (DataRow row in dt.Rows)
         {
-            bc = ValueConverter.awct(row[StringTable.ains(1114772204)]);
+            bc = ValueConverter.ToDecimal(row[StringTable.ains(1114772204)]);
             // The new base is cost times factor. For example, a cost of 40 at a factor of 1.5
             // gives 60.
             dp = bc * pp;
             // The state is read before the base is written, so a row already marked new keeps "N".
-            string scols = ValueConverter.awcr(row["recols"]);
+            string scols = ValueConverter.ToText(row["recols"]);
             row[StringTable.ains(1114666534)] = dp;
             decimal pdd1, pdd2, pdd3, pdd4,pdd5,pdd6, pddd1, pddd2, pddd3, pddd4, pddd5, pddd6;
-            pdd1 = ValueConverter.awct(row[StringTable.ains(1114783584)]);
-            pdd2 = ValueConverter.awct(row[StringTable.ains(1114783514)]);
-            pdd3 = ValueConverter.awct(row[StringTable.ains(1114783508)]);
-            pdd4 = ValueConverter.awct(row[StringTable.ains(1114783502)]);
-            pdd5 = ValueConverter.awct(row[StringTable.ains(1114783544)]);
-            pdd6 = ValueConverter.awct(row[StringTable.ains(1114783538)]);
+            pdd1 = ValueConverter.ToDecimal(row[StringTable.ains(1114783584)]);
+            pdd2 = ValueConverter.ToDecimal(row[StringTable.ains(1114783514)]);
+            pdd3 = ValueConverter.ToDecimal(row[StringTable.ains(1114783508)]);
+            pdd4 = ValueConverter.ToDecimal(row[StringTable.ains(1114783502)]);
+            pdd5 = ValueConverter.ToDecimal(row[StringTable.ains(1114783544)]);
+            pdd6 = ValueConverter.ToDecimal(row[StringTable.ains(1114783538)]);
             // Only in this mode are tier prices rebuilt from the row's stored percentages, which
             // remain unchanged. In other modes, only the base is rewritten.
             if (fixpricename.Equals(StringTable.ains(1114680445)))

@@ -30,54 +30,54 @@ public sealed partial class RecordEditForm4 : XtraForm
             strExtra2 = string.Empty;
             // The fields are reset just above and read again here, so no value from the previous
             // removed row can carry over.
-            strId = ValueConverter.awcr(drow[StringTable.ains(1114783710)]);
-            strCarNo = ValueConverter.awcr(drow[StringTable.ains(1114783693)]);
-            strCarType = ValueConverter.awcr(drow[StringTable.ains(1114783737)]);
-            strBrand = ValueConverter.awcr(drow[StringTable.ains(1114783733)]);
-            strColor = ValueConverter.awcr(drow[StringTable.ains(1114783713)]);
-            strExtra1 = ValueConverter.awcr(drow[StringTable.ains(1114783645)]);
-            strExtra2 = ValueConverter.awcr(drow[StringTable.ains(1114783625)]);
+            strId = ValueConverter.ToText(drow[StringTable.ains(1114783710)]);
+            strCarNo = ValueConverter.ToText(drow[StringTable.ains(1114783693)]);
+            strCarType = ValueConverter.ToText(drow[StringTable.ains(1114783737)]);
+            strBrand = ValueConverter.ToText(drow[StringTable.ains(1114783733)]);
+            strColor = ValueConverter.ToText(drow[StringTable.ains(1114783713)]);
+            strExtra1 = ValueConverter.ToText(drow[StringTable.ains(1114783645)]);
+            strExtra2 = ValueConverter.ToText(drow[StringTable.ains(1114783625)]);
             if (!strId.Trim().Equals(string.Empty))
             {
-                os.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1114747711));
+                os.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1114747711));
                 os.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), strId); 
-                os.ojf();
+                os.EndCommand();
             }
             if (!strCarNo.Trim().Equals(string.Empty))
             {
-                os.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1114747687));
+                os.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1114747687));
                 os.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), strCarNo);
-                os.ojf();
+                os.EndCommand();
             }
             if (!strCarType.Trim().Equals(string.Empty))
             {
-                os.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1114747687));
+                os.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1114747687));
                 os.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), strCarType);
-                os.ojf();
+                os.EndCommand();
             }
             if (!strBrand.Trim().Equals(string.Empty))
             {
-                os.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1114747687));
+                os.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1114747687));
                 os.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), strBrand);
-                os.ojf();
+                os.EndCommand();
             }
             if (!strColor.Trim().Equals(string.Empty))
             {
-                os.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1114747687));
+                os.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1114747687));
                 os.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), strColor);
-                os.ojf();
+                os.EndCommand();
             }
             if (!strExtra1.Trim().Equals(string.Empty))
             {
-                os.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1114747687));
+                os.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1114747687));
                 os.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), strExtra1);
-                os.ojf();
+                os.EndCommand();
             }
             if (!strExtra2.Trim().Equals(string.Empty))
             {
-                os.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1114747687));
+                os.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1114747687));
                 os.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), strExtra2);
-                os.ojf();
+                os.EndCommand();
             }
         }
 
@@ -102,43 +102,43 @@ public sealed partial class RecordEditForm4 : XtraForm
             // A fresh key is built on every save from the site code, the trimmed code and the
             // current tick count, so an update also rewrites the stored key; the old key in
             // valueEditD is what the update matches on.
-            string recordKey = AppSettings.aogx + separator + code + separator
+            string recordKey = AppSettings.OfficeCode + separator + code + separator
                 + DateTime.Now.Ticks.ToString() + StringTable.ains(1114771656);
 
             if (isNew)
             {
-                os.ojc(RecordWriter3.BatchAction.Insert, StringTable.ains(1114747711));
-                os.ojd(StringTable.ains(1114679833), recordKey);
-                os.ojd(StringTable.ains(1114663675), code);
+                os.Begin(RecordWriter3.BatchAction.Insert, StringTable.ains(1114747711));
+                os.SetValue(StringTable.ains(1114679833), recordKey);
+                os.SetValue(StringTable.ains(1114663675), code);
             }
             else
             {
-                os.ojc(RecordWriter3.BatchAction.Update, StringTable.ains(1114747711));
-                os.ojd(StringTable.ains(1114663675), code);
-                os.ojd(StringTable.ains(1114679833), recordKey);
+                os.Begin(RecordWriter3.BatchAction.Update, StringTable.ains(1114747711));
+                os.SetValue(StringTable.ains(1114663675), code);
+                os.SetValue(StringTable.ains(1114679833), recordKey);
             }
-            os.ojd(StringTable.ains(1114663655), categoryComboBox.EditValue.ToString());
-            os.ojd(StringTable.ains(1114770329), adjustmentEdit.EditValue);
-            os.ojd(StringTable.ains(1114770324), 1);
+            os.SetValue(StringTable.ains(1114663655), categoryComboBox.EditValue.ToString());
+            os.SetValue(StringTable.ains(1114770329), adjustmentEdit.EditValue);
+            os.SetValue(StringTable.ains(1114770324), 1);
             // A blank code is sent as DBNull rather than an empty string, so the column stays null
             // in the database.
             if (!codeEdit.Text.Trim().Equals(string.Empty))
             {
-                os.ojd(StringTable.ains(1114663625), codeEdit.Text);
+                os.SetValue(StringTable.ains(1114663625), codeEdit.Text);
             }
             else
             {
-                os.ojd(StringTable.ains(1114663625), DBNull.Value);
+                os.SetValue(StringTable.ains(1114663625), DBNull.Value);
             }
-            os.ojd(StringTable.ains(1114770309), amountEdit3.EditValue);
-            os.ojd(StringTable.ains(1114770358), amountEdit2.EditValue);
-            os.ojd(StringTable.ains(1114682231), StringTable.ains(1114675178));
-            os.ojd(StringTable.ains(1114681700), DateTime.Now);
+            os.SetValue(StringTable.ains(1114770309), amountEdit3.EditValue);
+            os.SetValue(StringTable.ains(1114770358), amountEdit2.EditValue);
+            os.SetValue(StringTable.ains(1114682231), StringTable.ains(1114675178));
+            os.SetValue(StringTable.ains(1114681700), DateTime.Now);
             if (!isNew)
             {
                 os.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), valueEditD.Text);
             }
-            os.ojf();
+            os.EndCommand();
 
             // In this mode the method returns early, so the per-row detail writes below never run
             // for it.
@@ -164,8 +164,8 @@ public sealed partial class RecordEditForm4 : XtraForm
         detailRowCount = 0;
         foreach (DataRow row in rows.Rows)
         {
-            decimal quantity = ValueConverter.awct(row[StringTable.ains(1114772204)]);
-            string rowState = ValueConverter.awcr(row[StringTable.ains(1114651939)]);
+            decimal quantity = ValueConverter.ToDecimal(row[StringTable.ains(1114772204)]);
+            string rowState = ValueConverter.ToText(row[StringTable.ains(1114651939)]);
             detailRowCount++;
 
             bool added = rowState.Equals(StringTable.ains(1114642196));
@@ -178,65 +178,65 @@ public sealed partial class RecordEditForm4 : XtraForm
                 // The row key adds detailRowCount after the ticks because several rows built
                 // within one clock tick would otherwise get identical keys; for example the third
                 // row gets the suffix separator plus "3".
-                string rowKey = AppSettings.aogx + separator + code + separator
+                string rowKey = AppSettings.OfficeCode + separator + code + separator
                     + DateTime.Now.Ticks.ToString() + separator + detailRowCount.ToString();
 
-                os.ojc(added ? RecordWriter3.BatchAction.Insert : RecordWriter3.BatchAction.Update, StringTable.ains(1114747711));
-                os.ojd(StringTable.ains(1114679833), rowKey);
-                os.ojd(StringTable.ains(1114663675), code);
-                os.ojd(StringTable.ains(1114663655), ValueConverter.awcr(row[StringTable.ains(1114663655)]));
-                os.ojd(StringTable.ains(1114770329), ValueConverter.awcu(row[StringTable.ains(1114770329)]));
-                string rowCode = ValueConverter.awcr(row[StringTable.ains(1114663625)]);
+                os.Begin(added ? RecordWriter3.BatchAction.Insert : RecordWriter3.BatchAction.Update, StringTable.ains(1114747711));
+                os.SetValue(StringTable.ains(1114679833), rowKey);
+                os.SetValue(StringTable.ains(1114663675), code);
+                os.SetValue(StringTable.ains(1114663655), ValueConverter.ToText(row[StringTable.ains(1114663655)]));
+                os.SetValue(StringTable.ains(1114770329), ValueConverter.ToInt(row[StringTable.ains(1114770329)]));
+                string rowCode = ValueConverter.ToText(row[StringTable.ains(1114663625)]);
                 // Added rows leave the code column out when it is blank, while modified rows write
                 // DBNull, so an existing value is cleared on update but never sent on insert.
                 if (added)
                 {
                     if (!rowCode.Trim().Equals(string.Empty))
                     {
-                        os.ojd(StringTable.ains(1114663625), rowCode);
+                        os.SetValue(StringTable.ains(1114663625), rowCode);
                     }
-                    os.ojd(StringTable.ains(1114770324), quantity);
+                    os.SetValue(StringTable.ains(1114770324), quantity);
                 }
                 else
                 {
-                    os.ojd(StringTable.ains(1114770324), quantity);
+                    os.SetValue(StringTable.ains(1114770324), quantity);
                     if (!rowCode.Trim().Equals(string.Empty))
                     {
-                        os.ojd(StringTable.ains(1114663625), rowCode);
+                        os.SetValue(StringTable.ains(1114663625), rowCode);
                     }
                     else
                     {
-                        os.ojd(StringTable.ains(1114663625), DBNull.Value);
+                        os.SetValue(StringTable.ains(1114663625), DBNull.Value);
                     }
                 }
-                os.ojd(StringTable.ains(1114770309), ValueConverter.awct(row[StringTable.ains(1114770309)]));
-                os.ojd(StringTable.ains(1114770358), ValueConverter.awct(row[StringTable.ains(1114770358)]));
+                os.SetValue(StringTable.ains(1114770309), ValueConverter.ToDecimal(row[StringTable.ains(1114770309)]));
+                os.SetValue(StringTable.ains(1114770358), ValueConverter.ToDecimal(row[StringTable.ains(1114770358)]));
                 // The status value depends on both the quantity being exactly one and a row flag
                 // matching a fixed string; any other quantity, including zero, takes the second
                 // status.
-                if (quantity == decimal.One && ValueConverter.awcr(row[StringTable.ains(1114783239)]) == StringTable.ains(1114785673))
+                if (quantity == decimal.One && ValueConverter.ToText(row[StringTable.ains(1114783239)]) == StringTable.ains(1114785673))
                 {
-                    os.ojd(StringTable.ains(1114682231), StringTable.ains(1114675178));
+                    os.SetValue(StringTable.ains(1114682231), StringTable.ains(1114675178));
                 }
                 else
                 {
-                    os.ojd(StringTable.ains(1114682231), StringTable.ains(1114675130));
+                    os.SetValue(StringTable.ains(1114682231), StringTable.ains(1114675130));
                 }
-                os.ojd(StringTable.ains(1114681700), DateTime.Now);
+                os.SetValue(StringTable.ains(1114681700), DateTime.Now);
                 // Modified rows are matched by the key already stored in the row, not by the newly
                 // built rowKey, which replaces it in the key column.
                 if (modified)
                 {
-                    os.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), ValueConverter.awcr(row[StringTable.ains(1114679833)]));
+                    os.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), ValueConverter.ToText(row[StringTable.ains(1114679833)]));
                 }
-                os.ojf();
+                os.EndCommand();
             }
 
-            string itemNo = ValueConverter.awcr(row[StringTable.ains(1114663403)]);
+            string itemNo = ValueConverter.ToText(row[StringTable.ains(1114663403)]);
 
             if (mode.Equals(StringTable.ains(1114674986)))
             {
-                string detailId = ValueConverter.awcr(row[StringTable.ains(1114783444)]).Trim();
+                string detailId = ValueConverter.ToText(row[StringTable.ains(1114783444)]).Trim();
                 bool isNewDetail = detailId.Equals(string.Empty);
                 if (isNewDetail)
                 {
@@ -245,21 +245,21 @@ public sealed partial class RecordEditForm4 : XtraForm
                 string code = codeEdit2.Text.Trim();
                 // Unlike the other keys, this detail key has no timestamp, so it stays the same
                 // for a given code and item number across saves.
-                string detailKey = AppSettings.aogx + separator + code + StringTable.ains(1114775161) + itemNo;
+                string detailKey = AppSettings.OfficeCode + separator + code + StringTable.ains(1114775161) + itemNo;
 
-                os.ojc(isNewDetail ? RecordWriter3.BatchAction.Insert : RecordWriter3.BatchAction.Update, StringTable.ains(1114747687));
-                os.ojd(StringTable.ains(1114644440), detailKey);
-                os.ojd(StringTable.ains(1114663214), code);
-                os.ojd(StringTable.ains(1114663403), itemNo);
-                os.ojd(StringTable.ains(1114771872), StringTable.ains(1114674986));
-                os.ojd(StringTable.ains(1114785724), ValueConverter.awct(row[StringTable.ains(1114783584)]));
-                os.ojd(StringTable.ains(1114737381), ValueConverter.awct(row[StringTable.ains(1114783376)]));
-                os.ojd(StringTable.ains(1114785709), DateTime.Now);
+                os.Begin(isNewDetail ? RecordWriter3.BatchAction.Insert : RecordWriter3.BatchAction.Update, StringTable.ains(1114747687));
+                os.SetValue(StringTable.ains(1114644440), detailKey);
+                os.SetValue(StringTable.ains(1114663214), code);
+                os.SetValue(StringTable.ains(1114663403), itemNo);
+                os.SetValue(StringTable.ains(1114771872), StringTable.ains(1114674986));
+                os.SetValue(StringTable.ains(1114785724), ValueConverter.ToDecimal(row[StringTable.ains(1114783584)]));
+                os.SetValue(StringTable.ains(1114737381), ValueConverter.ToDecimal(row[StringTable.ains(1114783376)]));
+                os.SetValue(StringTable.ains(1114785709), DateTime.Now);
                 if (!isNewDetail)
                 {
-                    os.ojc(StringTable.ains(1114644440), StringTable.ains(1114673589), ValueConverter.awcr(row[StringTable.ains(1114783444)]));
+                    os.ojc(StringTable.ains(1114644440), StringTable.ains(1114673589), ValueConverter.ToText(row[StringTable.ains(1114783444)]));
                 }
-                os.ojf();
+                os.EndCommand();
             }
 
             if (mode.Equals(StringTable.ains(1114675122)))
@@ -269,26 +269,26 @@ public sealed partial class RecordEditForm4 : XtraForm
                 // empty, and slot + 1 stores a 1-based position (1 to 6).
                 for (int slot = 0; slot < slotIdColumns.Length; slot++)
                 {
-                    string slotId = ValueConverter.awcr(row[StringTable.ains(slotIdColumns[slot])]).Trim();
+                    string slotId = ValueConverter.ToText(row[StringTable.ains(slotIdColumns[slot])]).Trim();
                     string code = codeEdit2.Text.Trim();
-                    string slotKey = AppSettings.aogx + separator + code + separator + slotType
+                    string slotKey = AppSettings.OfficeCode + separator + code + separator + slotType
                         + StringTable.ains(slotSuffixes[slot]) + itemNo;
                     bool isNewSlot = slotId.Equals(string.Empty);
 
-                    os.ojc(isNewSlot ? RecordWriter3.BatchAction.Insert : RecordWriter3.BatchAction.Update, StringTable.ains(1114747687));
-                    os.ojd(StringTable.ains(1114644440), slotKey);
-                    os.ojd(StringTable.ains(1114663214), code);
-                    os.ojd(StringTable.ains(1114663403), itemNo);
-                    os.ojd(StringTable.ains(1114775133), slot + 1);
-                    os.ojd(StringTable.ains(1114771872), slotType);
-                    os.ojd(StringTable.ains(1114785724), ValueConverter.awct(row[StringTable.ains(slotValueColumns[slot])]));
-                    os.ojd(StringTable.ains(1114737381), ValueConverter.awct(row[StringTable.ains(slotExtraColumns[slot])]));
-                    os.ojd(StringTable.ains(1114785709), DateTime.Now);
+                    os.Begin(isNewSlot ? RecordWriter3.BatchAction.Insert : RecordWriter3.BatchAction.Update, StringTable.ains(1114747687));
+                    os.SetValue(StringTable.ains(1114644440), slotKey);
+                    os.SetValue(StringTable.ains(1114663214), code);
+                    os.SetValue(StringTable.ains(1114663403), itemNo);
+                    os.SetValue(StringTable.ains(1114775133), slot + 1);
+                    os.SetValue(StringTable.ains(1114771872), slotType);
+                    os.SetValue(StringTable.ains(1114785724), ValueConverter.ToDecimal(row[StringTable.ains(slotValueColumns[slot])]));
+                    os.SetValue(StringTable.ains(1114737381), ValueConverter.ToDecimal(row[StringTable.ains(slotExtraColumns[slot])]));
+                    os.SetValue(StringTable.ains(1114785709), DateTime.Now);
                     if (!isNewSlot)
                     {
                         os.ojc(StringTable.ains(1114644440), StringTable.ains(1114673589), slotId);
                     }
-                    os.ojf();
+                    os.EndCommand();
                 }
             }
 
@@ -300,13 +300,13 @@ public sealed partial class RecordEditForm4 : XtraForm
                 // passes four into those longer arrays.
                 for (int slot = 0; slot < slotAmountColumns.Length; slot++)
                 {
-                    string slotId = ValueConverter.awcr(row[StringTable.ains(slotIdColumns[slot])]).Trim();
-                    decimal amount = ValueConverter.awct(row[StringTable.ains(slotAmountColumns[slot])]);
+                    string slotId = ValueConverter.ToText(row[StringTable.ains(slotIdColumns[slot])]).Trim();
+                    decimal amount = ValueConverter.ToDecimal(row[StringTable.ains(slotAmountColumns[slot])]);
                     string code = codeEdit2.Text.Trim();
                     // This key includes the amount formatted with a fixed pattern plus the current
                     // tick count, so a row updated in two saves gets a different key each time,
                     // and the same amount on the same item in one save still differs by ticks.
-                    string slotKey = AppSettings.aogx + separator + code + separator + slotType + separator
+                    string slotKey = AppSettings.OfficeCode + separator + code + separator + slotType + separator
                         + amount.ToString(StringTable.ains(1114775143)) + separator + itemNo + separator
                         + DateTime.Now.Ticks.ToString();
 
@@ -317,37 +317,37 @@ public sealed partial class RecordEditForm4 : XtraForm
                     {
                         if (amount > decimal.Zero)
                         {
-                            os.ojc(RecordWriter3.BatchAction.Insert, StringTable.ains(1114747687));
-                            os.ojd(StringTable.ains(1114644440), slotKey);
-                            os.ojd(StringTable.ains(1114663214), code);
-                            os.ojd(StringTable.ains(1114663403), itemNo);
-                            os.ojd(StringTable.ains(1114775113), amount);
-                            os.ojd(StringTable.ains(1114771872), slotType);
-                            os.ojd(StringTable.ains(1114785724), ValueConverter.awct(row[StringTable.ains(slotValueColumns[slot])]));
-                            os.ojd(StringTable.ains(1114737381), ValueConverter.awct(row[StringTable.ains(slotExtraColumns[slot])]));
-                            os.ojd(StringTable.ains(1114785709), DateTime.Now);
-                            os.ojf();
+                            os.Begin(RecordWriter3.BatchAction.Insert, StringTable.ains(1114747687));
+                            os.SetValue(StringTable.ains(1114644440), slotKey);
+                            os.SetValue(StringTable.ains(1114663214), code);
+                            os.SetValue(StringTable.ains(1114663403), itemNo);
+                            os.SetValue(StringTable.ains(1114775113), amount);
+                            os.SetValue(StringTable.ains(1114771872), slotType);
+                            os.SetValue(StringTable.ains(1114785724), ValueConverter.ToDecimal(row[StringTable.ains(slotValueColumns[slot])]));
+                            os.SetValue(StringTable.ains(1114737381), ValueConverter.ToDecimal(row[StringTable.ains(slotExtraColumns[slot])]));
+                            os.SetValue(StringTable.ains(1114785709), DateTime.Now);
+                            os.EndCommand();
                         }
                     }
                     else if (amount <= decimal.Zero)
                     {
-                        os.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1114747687));
+                        os.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1114747687));
                         os.ojc(StringTable.ains(1114644440), StringTable.ains(1114673589), slotId);
-                        os.ojf();
+                        os.EndCommand();
                     }
                     else
                     {
-                        os.ojc(RecordWriter3.BatchAction.Update, StringTable.ains(1114747687));
-                        os.ojd(StringTable.ains(1114644440), slotKey);
-                        os.ojd(StringTable.ains(1114663214), code);
-                        os.ojd(StringTable.ains(1114663403), itemNo);
-                        os.ojd(StringTable.ains(1114775113), amount);
-                        os.ojd(StringTable.ains(1114771872), slotType);
-                        os.ojd(StringTable.ains(1114785724), ValueConverter.awct(row[StringTable.ains(slotValueColumns[slot])]));
-                        os.ojd(StringTable.ains(1114737381), ValueConverter.awct(row[StringTable.ains(slotExtraColumns[slot])]));
-                        os.ojd(StringTable.ains(1114785709), DateTime.Now);
+                        os.Begin(RecordWriter3.BatchAction.Update, StringTable.ains(1114747687));
+                        os.SetValue(StringTable.ains(1114644440), slotKey);
+                        os.SetValue(StringTable.ains(1114663214), code);
+                        os.SetValue(StringTable.ains(1114663403), itemNo);
+                        os.SetValue(StringTable.ains(1114775113), amount);
+                        os.SetValue(StringTable.ains(1114771872), slotType);
+                        os.SetValue(StringTable.ains(1114785724), ValueConverter.ToDecimal(row[StringTable.ains(slotValueColumns[slot])]));
+                        os.SetValue(StringTable.ains(1114737381), ValueConverter.ToDecimal(row[StringTable.ains(slotExtraColumns[slot])]));
+                        os.SetValue(StringTable.ains(1114785709), DateTime.Now);
                         os.ojc(StringTable.ains(1114644440), StringTable.ains(1114673589), slotId);
-                        os.ojf();
+                        os.EndCommand();
                     }
                 }
             }

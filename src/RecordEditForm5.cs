@@ -187,14 +187,14 @@ public sealed class RecordEditForm5 : XtraForm
                 if (this.documentType.Equals(DocumentTypes.afzy)
                     || this.documentType.Equals(DocumentTypes.afzz))
                 {
-                    ValueConverter.aopc(this, 1, StringTable.ains(1114699417), StringTable.ains(1114699398), string.Empty);
+                    ValueConverter.SetFormTitle(this, 1, StringTable.ains(1114699417), StringTable.ains(1114699398), string.Empty);
                 }
                 else
                 {
                     if (this.documentType.Equals(DocumentTypes.agaa)
                         || this.documentType.Equals(DocumentTypes.agab))
                     {
-                        ValueConverter.aopc(this, 1, StringTable.ains(1114699438), StringTable.ains(1114699596), string.Empty);
+                        ValueConverter.SetFormTitle(this, 1, StringTable.ains(1114699438), StringTable.ains(1114699596), string.Empty);
                     }
                 }
                 this.deleteButton.Text = StringTable.ains(1114684971);
@@ -209,14 +209,14 @@ public sealed class RecordEditForm5 : XtraForm
                 if (this.documentType.Equals(DocumentTypes.afzy)
                     || this.documentType.Equals(DocumentTypes.afzz))
                 {
-                    ValueConverter.aopc(this, 2, StringTable.ains(1114699638), StringTable.ains(1114699398), this.documentNumber);
+                    ValueConverter.SetFormTitle(this, 2, StringTable.ains(1114699638), StringTable.ains(1114699398), this.documentNumber);
                 }
                 else
                 {
                     if (this.documentType.Equals(DocumentTypes.agaa)
                         || this.documentType.Equals(DocumentTypes.agab))
                     {
-                        ValueConverter.aopc(this, 2, StringTable.ains(1114699540), StringTable.ains(1114699596), this.documentNumber);
+                        ValueConverter.SetFormTitle(this, 2, StringTable.ains(1114699540), StringTable.ains(1114699596), this.documentNumber);
                     }
                 }
                 this.deleteButton.Text = StringTable.ains(1114676945);
@@ -231,14 +231,14 @@ public sealed class RecordEditForm5 : XtraForm
                 if (this.documentType.Equals(DocumentTypes.afzy)
                     || this.documentType.Equals(DocumentTypes.afzz))
                 {
-                    ValueConverter.aopc(this, 2, StringTable.ains(1114699638), StringTable.ains(1114699398), this.documentNumber);
+                    ValueConverter.SetFormTitle(this, 2, StringTable.ains(1114699638), StringTable.ains(1114699398), this.documentNumber);
                 }
                 else
                 {
                     if (this.documentType.Equals(DocumentTypes.agaa)
                         || this.documentType.Equals(DocumentTypes.agab))
                     {
-                        ValueConverter.aopc(this, 2, StringTable.ains(1114699540), StringTable.ains(1114699596), this.documentNumber);
+                        ValueConverter.SetFormTitle(this, 2, StringTable.ains(1114699540), StringTable.ains(1114699596), this.documentNumber);
                     }
                 }
                 this.deleteButton.Text = StringTable.ains(1114676945);
@@ -253,20 +253,20 @@ public sealed class RecordEditForm5 : XtraForm
                 if (this.documentType.Equals(DocumentTypes.afzy)
                     || this.documentType.Equals(DocumentTypes.afzz))
                 {
-                    ValueConverter.aopc(this, 1, StringTable.ains(1114699417), StringTable.ains(1114699398), string.Empty);
+                    ValueConverter.SetFormTitle(this, 1, StringTable.ains(1114699417), StringTable.ains(1114699398), string.Empty);
                 }
                 else
                 {
                     if (this.documentType.Equals(DocumentTypes.agaa)
                         || this.documentType.Equals(DocumentTypes.agab))
                     {
-                        ValueConverter.aopc(this, 1, StringTable.ains(1114699438), StringTable.ains(1114699596), string.Empty);
+                        ValueConverter.SetFormTitle(this, 1, StringTable.ains(1114699438), StringTable.ains(1114699596), string.Empty);
                     }
                 }
                 this.ResetFields();
                 this.deleteButton.Text = StringTable.ains(1114684971);
                 this.SetReadOnly(true);
-                ValueConverter.aope(UiHelper.arst);
+                ValueConverter.ShowStatus(UiHelper.LocalizedText18);
                 break;
         }
     }
@@ -289,8 +289,8 @@ public sealed class RecordEditForm5 : XtraForm
             this.directionCombo.EditValue = StringTable.ains(1114699686);
             // The default source and target accounts are read through journalWriter.avwd and put
             // into the account editors after the lookups are bound below.
-            this.sourceAccount = this.journalWriter.avwd(StringTable.ains(1114691203));
-            this.targetAccount = this.journalWriter.avwd(StringTable.ains(1114691383));
+            this.sourceAccount = this.journalWriter.FindIisValue(StringTable.ains(1114691203));
+            this.targetAccount = this.journalWriter.FindIisValue(StringTable.ains(1114691383));
         }
         else
         {
@@ -305,12 +305,12 @@ public sealed class RecordEditForm5 : XtraForm
                 this.directionCombo.Properties.Items.Add(StringTable.ains(1114699003));
                 this.directionCombo.Properties.Items.Add(StringTable.ains(1114698998));
                 this.directionCombo.EditValue = StringTable.ains(1114699003);
-                this.sourceAccount = this.journalWriter.avwd(StringTable.ains(1114687508));
-                this.targetAccount = this.journalWriter.avwd(StringTable.ains(1114687531));
+                this.sourceAccount = this.journalWriter.FindIisValue(StringTable.ains(1114687508));
+                this.targetAccount = this.journalWriter.FindIisValue(StringTable.ains(1114687531));
             }
         }
         this.numberEdit.Text = string.Empty;
-        this.branchEdit.EditValue = AppSettings.aogx;
+        this.branchEdit.EditValue = AppSettings.OfficeCode;
         this.dateEdit.EditValue = System.DateTime.Now;
         this.currencyCombo.Text = string.Empty;
         this.targetCurrencyCombo.Text = string.Empty;
@@ -332,7 +332,7 @@ public sealed class RecordEditForm5 : XtraForm
         this.journalNote3 = this.lookUpPopulator.GetTitle(StringTable.ains(1114698940));
         this.journalNote4 = this.lookUpPopulator.GetTitle(StringTable.ains(1114698913));
 
-        ValueConverter.aope(UiHelper.arsr);
+        ValueConverter.ShowStatus(UiHelper.EmptyText);
 
         this.dataService.FillCodeCombo(this.currencyCombo);
         this.dataService.FillCodeCombo(this.targetCurrencyCombo);
@@ -341,21 +341,21 @@ public sealed class RecordEditForm5 : XtraForm
         // other role gets true.
         if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Administrator || AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Owner)
         {
-            this.journalWriter.ajzj(this.sourceAccountEdit, StringTable.ains(1114677748), true, false);
-            this.journalWriter.ajzj(this.targetAccountEdit, string.Empty, true, false);
+            this.journalWriter.PopulateSearchLookUp(this.sourceAccountEdit, StringTable.ains(1114677748), true, false);
+            this.journalWriter.PopulateSearchLookUp(this.targetAccountEdit, string.Empty, true, false);
         }
         else
         {
-            this.journalWriter.ajzj(this.sourceAccountEdit, StringTable.ains(1114677748), true, true);
-            this.journalWriter.ajzj(this.targetAccountEdit, string.Empty, true, true);
+            this.journalWriter.PopulateSearchLookUp(this.sourceAccountEdit, StringTable.ains(1114677748), true, true);
+            this.journalWriter.PopulateSearchLookUp(this.targetAccountEdit, string.Empty, true, true);
         }
 
         this.sourceAccountEdit.EditValue = this.sourceAccount;
         this.targetAccountEdit.EditValue = this.targetAccount;
-        ValueConverter.aopg(this.rateEdit);
-        ValueConverter.aopg(this.targetRateEdit);
-        ValueConverter.aopc(this.amountEdit, false);
-        ValueConverter.aopc(this.balanceEdit, false);
+        ValueConverter.FormatRate(this.rateEdit);
+        ValueConverter.FormatRate(this.targetRateEdit);
+        ValueConverter.FormatAmount(this.amountEdit, false);
+        ValueConverter.FormatAmount(this.balanceEdit, false);
 
         // The date editor is set up one way for New records and another way for all other modes.
         if (this.mode == ValueConverter.EditMode.New)
@@ -375,7 +375,7 @@ public sealed class RecordEditForm5 : XtraForm
     {
         if (this.documentType.Equals(DocumentTypes.afzy) || this.documentType.Equals(DocumentTypes.afzz))
         {
-            if (this.permissionChecker.hel(StringTable.ains(1114699095), PermissionChecker.AccessLevel.ChangeNumber, true))
+            if (this.permissionChecker.HasAccess(StringTable.ains(1114699095), PermissionChecker.AccessLevel.ChangeNumber, true))
             {
                 this.numberEdit.Properties.ReadOnly = true;
             }
@@ -384,7 +384,7 @@ public sealed class RecordEditForm5 : XtraForm
                 this.numberEdit.Properties.ReadOnly = readOnly;
             }
 
-            if (this.permissionChecker.hel(StringTable.ains(1114699095), PermissionChecker.AccessLevel.ChangeDate, true))
+            if (this.permissionChecker.HasAccess(StringTable.ains(1114699095), PermissionChecker.AccessLevel.ChangeDate, true))
             {
                 this.dateEdit.Properties.ReadOnly = true;
             }
@@ -397,7 +397,7 @@ public sealed class RecordEditForm5 : XtraForm
         {
             if (this.documentType.Equals(DocumentTypes.agaa) || this.documentType.Equals(DocumentTypes.agab))
             {
-                if (this.permissionChecker.hel(StringTable.ains(1114699135), PermissionChecker.AccessLevel.ChangeNumber, true))
+                if (this.permissionChecker.HasAccess(StringTable.ains(1114699135), PermissionChecker.AccessLevel.ChangeNumber, true))
                 {
                     this.numberEdit.Properties.ReadOnly = true;
                 }
@@ -406,7 +406,7 @@ public sealed class RecordEditForm5 : XtraForm
                     this.numberEdit.Properties.ReadOnly = readOnly;
                 }
 
-                if (this.permissionChecker.hel(StringTable.ains(1114699135), PermissionChecker.AccessLevel.ChangeDate, true))
+                if (this.permissionChecker.HasAccess(StringTable.ains(1114699135), PermissionChecker.AccessLevel.ChangeDate, true))
                 {
                     this.dateEdit.Properties.ReadOnly = true;
                 }
@@ -503,7 +503,7 @@ public sealed class RecordEditForm5 : XtraForm
             if (this.documentType.Equals(DocumentTypes.afzy)
                 || this.documentType.Equals(DocumentTypes.afzz))
             {
-                if (!this.permissionChecker.hel(StringTable.ains(1114699095), PermissionChecker.AccessLevel.Edit, true
+                if (!this.permissionChecker.CheckPermission(StringTable.ains(1114699095), PermissionChecker.AccessLevel.Edit, true
                     , out this.ApprovalReference))
                 {
                     return;
@@ -514,7 +514,7 @@ public sealed class RecordEditForm5 : XtraForm
                 if (this.documentType.Equals(DocumentTypes.agaa)
                     || this.documentType.Equals(DocumentTypes.agab))
                 {
-                    if (!this.permissionChecker.hel(StringTable.ains(1114699135), PermissionChecker.AccessLevel.Edit, true
+                    if (!this.permissionChecker.CheckPermission(StringTable.ains(1114699135), PermissionChecker.AccessLevel.Edit, true
                         , out this.ApprovalReference))
                     {
                         return;
@@ -546,7 +546,7 @@ public sealed class RecordEditForm5 : XtraForm
         if (this.numberEdit.Text.Trim().Equals(string.Empty))
         {
             message = StringTable.ains(1114699216);
-            System.Windows.Forms.MessageBox.Show(message, AppInfo.ahln,
+            System.Windows.Forms.MessageBox.Show(message, AppInfo.Title,
                 System.Windows.Forms.MessageBoxButtons.OK,
                 System.Windows.Forms.MessageBoxIcon.Exclamation);
             this.numberEdit.Focus();
@@ -557,7 +557,7 @@ public sealed class RecordEditForm5 : XtraForm
         if (this.dateEdit.EditValue == null)
         {
             message = StringTable.ains(1114699253);
-            System.Windows.Forms.MessageBox.Show(message, AppInfo.ahln,
+            System.Windows.Forms.MessageBox.Show(message, AppInfo.Title,
                 System.Windows.Forms.MessageBoxButtons.OK,
                 System.Windows.Forms.MessageBoxIcon.Exclamation);
             this.dateEdit.Focus();
@@ -567,7 +567,7 @@ public sealed class RecordEditForm5 : XtraForm
         if (this.directionCombo.Text.Trim().Equals(string.Empty))
         {
             message = StringTable.ains(1114699157);
-            System.Windows.Forms.MessageBox.Show(message, AppInfo.ahln,
+            System.Windows.Forms.MessageBox.Show(message, AppInfo.Title,
                 System.Windows.Forms.MessageBoxButtons.OK,
                 System.Windows.Forms.MessageBoxIcon.Exclamation);
             this.directionCombo.Focus();
@@ -577,7 +577,7 @@ public sealed class RecordEditForm5 : XtraForm
         if (this.partnerLookUp.Text.Trim().Equals(string.Empty))
         {
             message = StringTable.ains(1114698321);
-            System.Windows.Forms.MessageBox.Show(message, AppInfo.ahln,
+            System.Windows.Forms.MessageBox.Show(message, AppInfo.Title,
                 System.Windows.Forms.MessageBoxButtons.OK,
                 System.Windows.Forms.MessageBoxIcon.Exclamation);
             this.partnerLookUp.Focus();
@@ -587,7 +587,7 @@ public sealed class RecordEditForm5 : XtraForm
         if (this.sourceAccountEdit.Text.Trim().Equals(string.Empty))
         {
             message = StringTable.ains(1114698258);
-            System.Windows.Forms.MessageBox.Show(message, AppInfo.ahln,
+            System.Windows.Forms.MessageBox.Show(message, AppInfo.Title,
                 System.Windows.Forms.MessageBoxButtons.OK,
                 System.Windows.Forms.MessageBoxIcon.Exclamation);
             this.sourceAccountEdit.Focus();
@@ -597,7 +597,7 @@ public sealed class RecordEditForm5 : XtraForm
         if (this.targetAccountEdit.Text.Trim().Equals(string.Empty))
         {
             message = StringTable.ains(1114698280);
-            System.Windows.Forms.MessageBox.Show(message, AppInfo.ahln,
+            System.Windows.Forms.MessageBox.Show(message, AppInfo.Title,
                 System.Windows.Forms.MessageBoxButtons.OK,
                 System.Windows.Forms.MessageBoxIcon.Exclamation);
             this.targetAccountEdit.Focus();
@@ -607,7 +607,7 @@ public sealed class RecordEditForm5 : XtraForm
         if (this.currencyCombo.EditValue == null)
         {
             message = StringTable.ains(1114698445);
-            System.Windows.Forms.MessageBox.Show(message, AppInfo.ahln,
+            System.Windows.Forms.MessageBox.Show(message, AppInfo.Title,
                 System.Windows.Forms.MessageBoxButtons.OK,
                 System.Windows.Forms.MessageBoxIcon.Exclamation);
             this.currencyCombo.Focus();
@@ -617,7 +617,7 @@ public sealed class RecordEditForm5 : XtraForm
         if (this.targetCurrencyCombo.EditValue == null)
         {
             message = StringTable.ains(1114698445);
-            System.Windows.Forms.MessageBox.Show(message, AppInfo.ahln,
+            System.Windows.Forms.MessageBox.Show(message, AppInfo.Title,
                 System.Windows.Forms.MessageBoxButtons.OK,
                 System.Windows.Forms.MessageBoxIcon.Exclamation);
             this.targetCurrencyCombo.Focus();
@@ -633,14 +633,14 @@ public sealed class RecordEditForm5 : XtraForm
         if (this.directionCombo.Text.Equals(StringTable.ains(1114698833))
             || this.directionCombo.Text.Equals(StringTable.ains(1114699003)))
         {
-            balance = this.journalWriter.ajzj(System.DateTime.Now, System.Convert.ToString(this.sourceAccountEdit.EditValue));
+            balance = this.journalWriter.ComputeBalanceForDate(System.DateTime.Now, System.Convert.ToString(this.sourceAccountEdit.EditValue));
             // On edit only the increase over the saved amount has to be covered by the source
             // balance. For example, saved 100 and new 150 needs a balance of at least 50, while
             // lowering the amount never fails here. In New mode originalAmount is zero.
             if (amount > this.originalAmount && balance < amount - this.originalAmount)
             {
                 message = StringTable.ains(1114698479);
-                System.Windows.Forms.MessageBox.Show(message, AppInfo.ahln,
+                System.Windows.Forms.MessageBox.Show(message, AppInfo.Title,
                     System.Windows.Forms.MessageBoxButtons.OK,
                     System.Windows.Forms.MessageBoxIcon.Exclamation);
                 this.amountEdit.Focus();
@@ -651,7 +651,7 @@ public sealed class RecordEditForm5 : XtraForm
             if (!this.sourceAccountEdit.EditValue.ToString().Equals(this.originalSourceAccount) && balance < amount)
             {
                 message = StringTable.ains(1114698479);
-                System.Windows.Forms.MessageBox.Show(message, AppInfo.ahln,
+                System.Windows.Forms.MessageBox.Show(message, AppInfo.Title,
                     System.Windows.Forms.MessageBoxButtons.OK,
                     System.Windows.Forms.MessageBoxIcon.Exclamation);
                 this.amountEdit.Focus();
@@ -669,7 +669,7 @@ public sealed class RecordEditForm5 : XtraForm
                 this.originalAmount, this.branchEdit.EditValue.ToString(), false))
             {
                 message = StringTable.ains(1114698368);
-                System.Windows.Forms.MessageBox.Show(message, AppInfo.ahln,
+                System.Windows.Forms.MessageBox.Show(message, AppInfo.Title,
                     System.Windows.Forms.MessageBoxButtons.OK,
                     System.Windows.Forms.MessageBoxIcon.Exclamation);
                 this.amountEdit.Focus();
@@ -682,7 +682,7 @@ public sealed class RecordEditForm5 : XtraForm
         sourceRateType = this.dataService.GetCurrencyName(this.currencyCombo.Text);
         targetRateType = this.dataService.GetCurrencyName(this.targetCurrencyCombo.Text);
 
-        ValueConverter.awcd(10);
+        ValueConverter.SetProgress(10);
 
         if (this.mode == ValueConverter.EditMode.New)
         {
@@ -697,22 +697,22 @@ public sealed class RecordEditForm5 : XtraForm
 
             // A number must be unused in both the header table and the history table. A result of
             // 1 means it already exists.
-            result = this.queryRunner.aocl(this.headerTable, StringTable.ains(1114679816), number);
+            result = this.queryRunner.RecordExists(this.headerTable, StringTable.ains(1114679816), number);
             if (result == 1)
             {
                 message = string.Format(StringTable.ains(1114698582), number);
-                System.Windows.Forms.MessageBox.Show(message, AppInfo.ahln,
+                System.Windows.Forms.MessageBox.Show(message, AppInfo.Title,
                     System.Windows.Forms.MessageBoxButtons.OK,
                     System.Windows.Forms.MessageBoxIcon.Exclamation);
                 this.numberEdit.Focus();
                 return;
             }
 
-            result = this.queryRunner.aocl(this.historyTable, StringTable.ains(1114679816), number);
+            result = this.queryRunner.RecordExists(this.historyTable, StringTable.ains(1114679816), number);
             if (result == 1)
             {
                 message = string.Format(StringTable.ains(1114698582), number);
-                System.Windows.Forms.MessageBox.Show(message, AppInfo.ahln,
+                System.Windows.Forms.MessageBox.Show(message, AppInfo.Title,
                     System.Windows.Forms.MessageBoxButtons.OK,
                     System.Windows.Forms.MessageBoxIcon.Exclamation);
                 this.numberEdit.Focus();
@@ -727,27 +727,27 @@ public sealed class RecordEditForm5 : XtraForm
                 System.DateTime.Now.Second);
 
             insertWriter = new RecordWriter3();
-            insertWriter.ojc(RecordWriter3.BatchAction.Insert, this.headerTable);
-            insertWriter.ojd(StringTable.ains(1114679816), number);
-            insertWriter.ojd(StringTable.ains(1114698511), this.branchEdit.EditValue);
-            insertWriter.ojd(StringTable.ains(1114681232), this.sourceAccountEdit.EditValue);
-            insertWriter.ojd(StringTable.ains(1114698544), this.targetAccountEdit.EditValue);
-            insertWriter.ojd(StringTable.ains(1114686090), postingDate);
-            insertWriter.ojd(StringTable.ains(1114681173), this.currencyCombo.EditValue);
-            insertWriter.ojd(StringTable.ains(1114698528), this.rateEdit.EditValue);
-            insertWriter.ojd(StringTable.ains(1114682231), this.documentType);
-            insertWriter.ojd(StringTable.ains(1114698715), this.amountEdit.EditValue);
-            insertWriter.ojd(StringTable.ains(1114686122), this.noteEdit.EditValue.ToString());
-            insertWriter.ojd(StringTable.ains(1114698696), this.userEdit.EditValue);
-            insertWriter.ojd(StringTable.ains(1114681700), System.DateTime.Now);
-            insertWriter.ojd(StringTable.ains(1114698692), AppSettings.aoik);
-            insertWriter.ojd(StringTable.ains(1114698741), this.partnerLookUp.EditValue);
-            insertWriter.ojd(StringTable.ains(1114698725), this.directionCombo.EditValue);
+            insertWriter.Begin(RecordWriter3.BatchAction.Insert, this.headerTable);
+            insertWriter.SetValue(StringTable.ains(1114679816), number);
+            insertWriter.SetValue(StringTable.ains(1114698511), this.branchEdit.EditValue);
+            insertWriter.SetValue(StringTable.ains(1114681232), this.sourceAccountEdit.EditValue);
+            insertWriter.SetValue(StringTable.ains(1114698544), this.targetAccountEdit.EditValue);
+            insertWriter.SetValue(StringTable.ains(1114686090), postingDate);
+            insertWriter.SetValue(StringTable.ains(1114681173), this.currencyCombo.EditValue);
+            insertWriter.SetValue(StringTable.ains(1114698528), this.rateEdit.EditValue);
+            insertWriter.SetValue(StringTable.ains(1114682231), this.documentType);
+            insertWriter.SetValue(StringTable.ains(1114698715), this.amountEdit.EditValue);
+            insertWriter.SetValue(StringTable.ains(1114686122), this.noteEdit.EditValue.ToString());
+            insertWriter.SetValue(StringTable.ains(1114698696), this.userEdit.EditValue);
+            insertWriter.SetValue(StringTable.ains(1114681700), System.DateTime.Now);
+            insertWriter.SetValue(StringTable.ains(1114698692), AppSettings.aoik);
+            insertWriter.SetValue(StringTable.ains(1114698741), this.partnerLookUp.EditValue);
+            insertWriter.SetValue(StringTable.ains(1114698725), this.directionCombo.EditValue);
             if (!string.IsNullOrEmpty(this.ApprovalReference))
             {
-                insertWriter.ojd(StringTable.ains(1114698643), this.ApprovalReference);
+                insertWriter.SetValue(StringTable.ains(1114698643), this.ApprovalReference);
             }
-            insertWriter.ojf();
+            insertWriter.EndCommand();
 
             // The detail key joins number, branch and the current tick count with a separator,
             // plus a suffix. The ticks keep keys distinct when the same number is saved again
@@ -809,18 +809,18 @@ public sealed class RecordEditForm5 : XtraForm
 
             // The header, detail and journal rows are all queued on one writer and run together by
             // insertWriter.ojc(out errorText) below.
-            insertWriter.ojc(RecordWriter3.BatchAction.Insert, this.detailTable);
-            insertWriter.ojd(StringTable.ains(1114679833), detailId);
+            insertWriter.Begin(RecordWriter3.BatchAction.Insert, this.detailTable);
+            insertWriter.SetValue(StringTable.ains(1114679833), detailId);
             // The detail line number is always 1. This form keeps exactly one detail row per
             // document, and LoadDetail reads only the first row.
-            insertWriter.ojd(StringTable.ains(1114698683), 1);
-            insertWriter.ojd(StringTable.ains(1114679816), number);
-            insertWriter.ojd(StringTable.ains(1114681232), this.targetAccountEdit.EditValue);
-            insertWriter.ojd(StringTable.ains(1114681173), this.targetCurrencyCombo.EditValue);
-            insertWriter.ojd(StringTable.ains(1114698528), this.targetRateEdit.EditValue);
-            insertWriter.ojd(StringTable.ains(1114698715), converted);
-            insertWriter.ojd(StringTable.ains(1114681700), System.DateTime.Now);
-            insertWriter.ojf();
+            insertWriter.SetValue(StringTable.ains(1114698683), 1);
+            insertWriter.SetValue(StringTable.ains(1114679816), number);
+            insertWriter.SetValue(StringTable.ains(1114681232), this.targetAccountEdit.EditValue);
+            insertWriter.SetValue(StringTable.ains(1114681173), this.targetCurrencyCombo.EditValue);
+            insertWriter.SetValue(StringTable.ains(1114698528), this.targetRateEdit.EditValue);
+            insertWriter.SetValue(StringTable.ains(1114698715), converted);
+            insertWriter.SetValue(StringTable.ains(1114681700), System.DateTime.Now);
+            insertWriter.EndCommand();
 
             debit = 0;
             credit = 0;
@@ -952,7 +952,7 @@ public sealed class RecordEditForm5 : XtraForm
                 }
             }
 
-            ValueConverter.awcd(20);
+            ValueConverter.SetProgress(20);
 
             // If the number saved differs from the one reserved when the form opened, the cache
             // store update is added to the same batch, so it only takes effect if the save
@@ -963,15 +963,15 @@ public sealed class RecordEditForm5 : XtraForm
             }
             // The batch runs once here. A result of 0 means success and any other value is
             // reported with errorText.
-            result = insertWriter.ojc(out errorText);
+            result = insertWriter.Execute(out errorText);
             insertWriter = null;
 
             if (result == 0)
             {
-                NoOpHelper.aayf(NoOpHelper.AuditAction3.Transaction, string.Empty, StringTable.ains(1114698665), string.Empty, number,
+                NoOpHelper.WriteAudit(NoOpHelper.AuditAction3.Transaction, string.Empty, StringTable.ains(1114698665), string.Empty, number,
                         this.sourceAccountEdit.EditValue.ToString(), NoOpHelper.AuditSource.Insert, PermissionChecker.ChildSettings,
-                        AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx,
-                        System.DateTime.Now, AppInfo.ahlr,
+                        AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode,
+                        System.DateTime.Now, AppInfo.Title,
                         System.Windows.Forms.Application.ProductVersion,
                         this.ApprovalReference);
 
@@ -985,13 +985,13 @@ public sealed class RecordEditForm5 : XtraForm
                 {
                     message += warning;
                 }
-                System.Windows.Forms.MessageBox.Show(message, AppInfo.ahln,
+                System.Windows.Forms.MessageBox.Show(message, AppInfo.Title,
                     System.Windows.Forms.MessageBoxButtons.OK,
                     System.Windows.Forms.MessageBoxIcon.Asterisk);
                 this.mode = ValueConverter.EditMode.View;
                 this.ApplyMode();
                 this.RefreshBrowsers();
-                ValueConverter.aope(UiHelper.arsu);
+                ValueConverter.ShowStatus(UiHelper.LocalizedText19);
             }
             else
             {
@@ -1003,7 +1003,7 @@ public sealed class RecordEditForm5 : XtraForm
                 }
 
                 message = string.Format(StringTable.ains(1114697835), number, errorText);
-                System.Windows.Forms.MessageBox.Show(message, AppInfo.ahln,
+                System.Windows.Forms.MessageBox.Show(message, AppInfo.Title,
                     System.Windows.Forms.MessageBoxButtons.OK,
                     System.Windows.Forms.MessageBoxIcon.Exclamation);
             }
@@ -1017,7 +1017,7 @@ public sealed class RecordEditForm5 : XtraForm
                 if (this.numberEdit.Text.Trim().ToUpper() == StringTable.ains(1114698587))
                 {
                     message = string.Format(StringTable.ains(1114697783), number);
-                    System.Windows.Forms.MessageBox.Show(message, AppInfo.ahln,
+                    System.Windows.Forms.MessageBox.Show(message, AppInfo.Title,
                         System.Windows.Forms.MessageBoxButtons.OK,
                         System.Windows.Forms.MessageBoxIcon.Exclamation);
                     this.numberEdit.Focus();
@@ -1026,12 +1026,12 @@ public sealed class RecordEditForm5 : XtraForm
 
                 // The record is looked up by the number it was loaded with. If it no longer
                 // exists, the form drops to Blank instead of updating nothing.
-                result = this.queryRunner.aocl(this.headerTable, StringTable.ains(1114679816), this.documentNumber);
+                result = this.queryRunner.RecordExists(this.headerTable, StringTable.ains(1114679816), this.documentNumber);
 
                 if (result == 0)
                 {
                     message = string.Format(StringTable.ains(1114697974), this.documentNumber);
-                    System.Windows.Forms.MessageBox.Show(message, AppInfo.ahln,
+                    System.Windows.Forms.MessageBox.Show(message, AppInfo.Title,
                         System.Windows.Forms.MessageBoxButtons.OK,
                         System.Windows.Forms.MessageBoxIcon.Exclamation);
                     this.mode = ValueConverter.EditMode.Blank;
@@ -1043,22 +1043,22 @@ public sealed class RecordEditForm5 : XtraForm
                 // and the history table, the same check as for an insert.
                 if (!number.Equals(this.documentNumber))
                 {
-                    result = this.queryRunner.aocl(this.headerTable, StringTable.ains(1114679816), number);
+                    result = this.queryRunner.RecordExists(this.headerTable, StringTable.ains(1114679816), number);
                     if (result == 1)
                     {
                         message = string.Format(StringTable.ains(1114698582), number);
-                        System.Windows.Forms.MessageBox.Show(message, AppInfo.ahln,
+                        System.Windows.Forms.MessageBox.Show(message, AppInfo.Title,
                             System.Windows.Forms.MessageBoxButtons.OK,
                             System.Windows.Forms.MessageBoxIcon.Exclamation);
                         this.numberEdit.Focus();
                         return;
                     }
 
-                    result = this.queryRunner.aocl(this.historyTable, StringTable.ains(1114679816), number);
+                    result = this.queryRunner.RecordExists(this.historyTable, StringTable.ains(1114679816), number);
                     if (result == 1)
                     {
                         message = string.Format(StringTable.ains(1114698582), number);
-                        System.Windows.Forms.MessageBox.Show(message, AppInfo.ahln,
+                        System.Windows.Forms.MessageBox.Show(message, AppInfo.Title,
                             System.Windows.Forms.MessageBoxButtons.OK,
                             System.Windows.Forms.MessageBoxIcon.Exclamation);
                         this.numberEdit.Focus();
@@ -1074,30 +1074,30 @@ public sealed class RecordEditForm5 : XtraForm
                     this.dateEdit.DateTime.Second);
 
                 updateWriter = new RecordWriter3();
-                updateWriter.ojc(RecordWriter3.BatchAction.Update, this.headerTable);
-                updateWriter.ojd(StringTable.ains(1114679816), number);
-                updateWriter.ojd(StringTable.ains(1114698511), this.branchEdit.EditValue);
-                updateWriter.ojd(StringTable.ains(1114681232), this.sourceAccountEdit.EditValue);
-                updateWriter.ojd(StringTable.ains(1114698544), this.targetAccountEdit.EditValue);
-                updateWriter.ojd(StringTable.ains(1114686090), postingDate);
-                updateWriter.ojd(StringTable.ains(1114681173), this.currencyCombo.EditValue);
-                updateWriter.ojd(StringTable.ains(1114698528), this.rateEdit.EditValue);
-                updateWriter.ojd(StringTable.ains(1114682231), this.documentType);
-                updateWriter.ojd(StringTable.ains(1114698715), this.amountEdit.EditValue);
-                updateWriter.ojd(StringTable.ains(1114686122), this.noteEdit.EditValue.ToString());
-                updateWriter.ojd(StringTable.ains(1114698111), this.userEdit.EditValue);
-                updateWriter.ojd(StringTable.ains(1114681700), System.DateTime.Now);
-                updateWriter.ojd(StringTable.ains(1114698741), this.partnerLookUp.EditValue);
-                updateWriter.ojd(StringTable.ains(1114698725), this.directionCombo.EditValue);
+                updateWriter.Begin(RecordWriter3.BatchAction.Update, this.headerTable);
+                updateWriter.SetValue(StringTable.ains(1114679816), number);
+                updateWriter.SetValue(StringTable.ains(1114698511), this.branchEdit.EditValue);
+                updateWriter.SetValue(StringTable.ains(1114681232), this.sourceAccountEdit.EditValue);
+                updateWriter.SetValue(StringTable.ains(1114698544), this.targetAccountEdit.EditValue);
+                updateWriter.SetValue(StringTable.ains(1114686090), postingDate);
+                updateWriter.SetValue(StringTable.ains(1114681173), this.currencyCombo.EditValue);
+                updateWriter.SetValue(StringTable.ains(1114698528), this.rateEdit.EditValue);
+                updateWriter.SetValue(StringTable.ains(1114682231), this.documentType);
+                updateWriter.SetValue(StringTable.ains(1114698715), this.amountEdit.EditValue);
+                updateWriter.SetValue(StringTable.ains(1114686122), this.noteEdit.EditValue.ToString());
+                updateWriter.SetValue(StringTable.ains(1114698111), this.userEdit.EditValue);
+                updateWriter.SetValue(StringTable.ains(1114681700), System.DateTime.Now);
+                updateWriter.SetValue(StringTable.ains(1114698741), this.partnerLookUp.EditValue);
+                updateWriter.SetValue(StringTable.ains(1114698725), this.directionCombo.EditValue);
                 if (!string.IsNullOrEmpty(this.ApprovalReference))
                 {
-                    updateWriter.ojd(StringTable.ains(1114698643), this.ApprovalReference);
+                    updateWriter.SetValue(StringTable.ains(1114698643), this.ApprovalReference);
                 }
                 // The update matches on the original documentNumber, not on the number typed, and
                 // that is what lets a rename go through.
-                updateWriter.ojc(StringTable.ains(1114679816),
+                updateWriter.AddWhere(StringTable.ains(1114679816),
                     StringTable.ains(1114673589), this.documentNumber, string.Empty);
-                updateWriter.ojf();
+                updateWriter.EndCommand();
 
                 // The detail key comes from the hidden detailIdEdit, which LoadDetail fills. It
                 // stays empty if no detail row was found.
@@ -1148,19 +1148,19 @@ public sealed class RecordEditForm5 : XtraForm
                 }
                 converted = System.Math.Round(converted, AppSettings.aohd);
 
-                updateWriter.ojc(RecordWriter3.BatchAction.Update, this.detailTable);
+                updateWriter.Begin(RecordWriter3.BatchAction.Update, this.detailTable);
                 // The detail row is re-pointed to the possibly new number and matched on its own
                 // key, so a rename carries the detail along.
-                updateWriter.ojd(StringTable.ains(1114679816), number);
-                updateWriter.ojd(StringTable.ains(1114698683), 1);
-                updateWriter.ojd(StringTable.ains(1114681232), this.targetAccountEdit.EditValue);
-                updateWriter.ojd(StringTable.ains(1114681173), this.targetCurrencyCombo.EditValue);
-                updateWriter.ojd(StringTable.ains(1114698528), this.targetRateEdit.EditValue);
-                updateWriter.ojd(StringTable.ains(1114698715), converted);
-                updateWriter.ojd(StringTable.ains(1114681700), System.DateTime.Now);
-                updateWriter.ojc(StringTable.ains(1114679833),
+                updateWriter.SetValue(StringTable.ains(1114679816), number);
+                updateWriter.SetValue(StringTable.ains(1114698683), 1);
+                updateWriter.SetValue(StringTable.ains(1114681232), this.targetAccountEdit.EditValue);
+                updateWriter.SetValue(StringTable.ains(1114681173), this.targetCurrencyCombo.EditValue);
+                updateWriter.SetValue(StringTable.ains(1114698528), this.targetRateEdit.EditValue);
+                updateWriter.SetValue(StringTable.ains(1114698715), converted);
+                updateWriter.SetValue(StringTable.ains(1114681700), System.DateTime.Now);
+                updateWriter.AddWhere(StringTable.ains(1114679833),
                     StringTable.ains(1114673589), detailId, string.Empty);
-                updateWriter.ojf();
+                updateWriter.EndCommand();
                 // This call queues the journal step for the original number, the same call Delete
                 // uses before it removes the detail and header rows. Fresh journal lines are then
                 // added under the new number.
@@ -1290,22 +1290,22 @@ public sealed class RecordEditForm5 : XtraForm
                     }
                 }
 
-                ValueConverter.awcd(20);
+                ValueConverter.SetProgress(20);
 
                 if (!this.documentNumber.Equals(number))
                 {
                     this.cacheStore.BuildUpdateCommand(this.documentNumber, number, ref updateWriter);
                 }
 
-                result = updateWriter.ojc(out errorText);
+                result = updateWriter.Execute(out errorText);
                 updateWriter = null;
 
                 if (result == 0)
                 {
-                    NoOpHelper.aayf(NoOpHelper.AuditAction3.Transaction, string.Empty, StringTable.ains(1114698091), string.Empty, number,
+                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction3.Transaction, string.Empty, StringTable.ains(1114698091), string.Empty, number,
                         this.sourceAccountEdit.EditValue.ToString(), NoOpHelper.AuditSource.Update, PermissionChecker.ChildSettings,
-                        AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx,
-                        System.DateTime.Now, AppInfo.ahlr,
+                        AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode,
+                        System.DateTime.Now, AppInfo.Title,
                         System.Windows.Forms.Application.ProductVersion,
                         this.ApprovalReference);
 
@@ -1317,21 +1317,21 @@ public sealed class RecordEditForm5 : XtraForm
                     {
                         message += warning;
                     }
-                    System.Windows.Forms.MessageBox.Show(message, AppInfo.ahln,
+                    System.Windows.Forms.MessageBox.Show(message, AppInfo.Title,
                         System.Windows.Forms.MessageBoxButtons.OK,
                         System.Windows.Forms.MessageBoxIcon.Asterisk);
                     this.mode = ValueConverter.EditMode.View;
                     this.ApplyMode();
                     this.RefreshBrowsers();
-                    ValueConverter.aope(UiHelper.arsu);
+                    ValueConverter.ShowStatus(UiHelper.LocalizedText19);
                     // The progress reaches 100 only on this path. The insert path stops at its
                     // last awcd call.
-                    ValueConverter.awcd(100);
+                    ValueConverter.SetProgress(100);
                 }
                 else
                 {
                     message = string.Format(StringTable.ains(1114697835), number, errorText);
-                    System.Windows.Forms.MessageBox.Show(message, AppInfo.ahln,
+                    System.Windows.Forms.MessageBox.Show(message, AppInfo.Title,
                         System.Windows.Forms.MessageBoxButtons.OK,
                         System.Windows.Forms.MessageBoxIcon.Exclamation);
                 }
@@ -1343,37 +1343,37 @@ public sealed class RecordEditForm5 : XtraForm
         // ResetFields runs first so that fields the query does not fill, such as the journal notes
         // and lookups, start from the defaults for the document type.
         this.ResetFields();
-        this.queryRunner.aocl(StringTable.ains(1114698014));
-        this.queryRunner.aocl(StringTable.ains(1114698231), (object)number);
+        this.queryRunner.SetSql(StringTable.ains(1114698014));
+        this.queryRunner.AddParameter(StringTable.ains(1114698231), (object)number);
 
         System.Data.DataTable table = null;
         // A positive return from the query is treated as failure, and the form is left reset
         // without loading anything.
-        if (this.queryRunner.aocl(StringTable.ains(1114678444), ref table
+        if (this.queryRunner.Query(StringTable.ains(1114678444), ref table
             , true) > 0)
             return;
         if (table != null && table.Rows.Count > 0)
         {
-            this.numberEdit.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114679816)]);
-            this.branchEdit.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114698511)]);
-            this.partnerLookUp.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114698741)]);
-            this.directionCombo.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114698725)]);
-            this.sourceAccountEdit.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114681232)]);
-            this.targetAccountEdit.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114698544)]);
-            this.dateEdit.EditValue = ValueConverter.aopc(table.Rows[0][StringTable.ains(1114686090)]);
-            this.currencyCombo.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114681173)]);
-            this.rateEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1114698528)]);
-            this.amountEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1114698715)]);
-            this.noteEdit.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114686122)]);
+            this.numberEdit.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114679816)]);
+            this.branchEdit.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114698511)]);
+            this.partnerLookUp.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114698741)]);
+            this.directionCombo.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114698725)]);
+            this.sourceAccountEdit.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114681232)]);
+            this.targetAccountEdit.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114698544)]);
+            this.dateEdit.EditValue = ValueConverter.FromDbNull(table.Rows[0][StringTable.ains(1114686090)]);
+            this.currencyCombo.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114681173)]);
+            this.rateEdit.EditValue = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1114698528)]);
+            this.amountEdit.EditValue = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1114698715)]);
+            this.noteEdit.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114686122)]);
 
             // sourceAccount and targetAccount seed the search dialogs. originalAmount and
             // originalSourceAccount are the baseline for the balance checks in Save.
-            this.sourceAccount = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114681232)]);
+            this.sourceAccount = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114681232)]);
             // targetAccount is overwritten again by LoadDetail, which reads the target account
             // from the detail row.
-            this.targetAccount = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114698544)]);
-            this.originalAmount = ValueConverter.awct(table.Rows[0][StringTable.ains(1114698715)]);
-            this.originalSourceAccount = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114681232)]);
+            this.targetAccount = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114698544)]);
+            this.originalAmount = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1114698715)]);
+            this.originalSourceAccount = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114681232)]);
 
             this.LoadDetail(number);
             // Mode is set to View after all editors are filled. Change events raised while loading
@@ -1386,19 +1386,19 @@ public sealed class RecordEditForm5 : XtraForm
     {
         // Only the first detail row is read. It supplies the target account, rate and currency,
         // which the header does not hold.
-        this.queryRunner.aocl(StringTable.ains(1114698138));
-        this.queryRunner.aocl(StringTable.ains(1114698231), (object)number);
+        this.queryRunner.SetSql(StringTable.ains(1114698138));
+        this.queryRunner.AddParameter(StringTable.ains(1114698231), (object)number);
 
         System.Data.DataTable table = null;
-        if (this.queryRunner.aocl(StringTable.ains(1114678444), ref table
+        if (this.queryRunner.Query(StringTable.ains(1114678444), ref table
             , true) > 0)
             return;
         if (table != null && table.Rows.Count > 0)
         {
-            this.detailIdEdit.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114679833)]);
-            this.targetAccountEdit.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114681232)]);
-            this.targetRateEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1114698528)]);
-            this.targetCurrencyCombo.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114681173)]);
+            this.detailIdEdit.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114679833)]);
+            this.targetAccountEdit.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114681232)]);
+            this.targetRateEdit.EditValue = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1114698528)]);
+            this.targetCurrencyCombo.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.ains(1114681173)]);
         }
 
         table = null;
@@ -1411,7 +1411,7 @@ public sealed class RecordEditForm5 : XtraForm
         {
             if (this.documentType.Equals(DocumentTypes.afzy) || this.documentType.Equals(DocumentTypes.afzz))
             {
-                if (!this.permissionChecker.hel(StringTable.ains(1114699095), PermissionChecker.AccessLevel.Delete, true
+                if (!this.permissionChecker.CheckPermission(StringTable.ains(1114699095), PermissionChecker.AccessLevel.Delete, true
             , out this.ApprovalReference))
                 {
                     return;
@@ -1421,7 +1421,7 @@ public sealed class RecordEditForm5 : XtraForm
             {
                 if (this.documentType.Equals(DocumentTypes.agaa) || this.documentType.Equals(DocumentTypes.agab))
                 {
-                    if (!this.permissionChecker.hel(StringTable.ains(1114699135), PermissionChecker.AccessLevel.Delete, true
+                    if (!this.permissionChecker.CheckPermission(StringTable.ains(1114699135), PermissionChecker.AccessLevel.Delete, true
                 , out this.ApprovalReference))
                     {
                         return;
@@ -1436,7 +1436,7 @@ public sealed class RecordEditForm5 : XtraForm
         // number can be used again.
         string reservedNumber = this.numberEdit.Text.Trim();
 
-        ValueConverter.awcd(0);
+        ValueConverter.SetProgress(0);
 
         if (confirm)
         {
@@ -1449,7 +1449,7 @@ public sealed class RecordEditForm5 : XtraForm
                 message = string.Format(StringTable.ains(1114701536), reservedNumber);
             }
 
-            if (System.Windows.Forms.MessageBox.Show(message, AppInfo.ahln,
+            if (System.Windows.Forms.MessageBox.Show(message, AppInfo.Title,
                 System.Windows.Forms.MessageBoxButtons.YesNo,
                 System.Windows.Forms.MessageBoxIcon.Question)
                 == System.Windows.Forms.DialogResult.No)
@@ -1462,7 +1462,7 @@ public sealed class RecordEditForm5 : XtraForm
         // store and blanks the form. The placeholder is never written back.
         if (this.mode == ValueConverter.EditMode.New)
         {
-            ValueConverter.awcd(50);
+            ValueConverter.SetProgress(50);
             if (this.numberEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587))
             {
                 this.cacheStore.WriteValue(reservedNumber);
@@ -1471,7 +1471,7 @@ public sealed class RecordEditForm5 : XtraForm
             this.mode = ValueConverter.EditMode.Blank;
             this.ApplyMode();
 
-            ValueConverter.awcd(100);
+            ValueConverter.SetProgress(100);
         }
         else
         {
@@ -1479,30 +1479,30 @@ public sealed class RecordEditForm5 : XtraForm
             {
                 RecordWriter3 writer = new RecordWriter3();
                 string errorText = string.Empty;
-                ValueConverter.awcd(30);
+                ValueConverter.SetProgress(30);
                 // The journal step, the detail delete and the header delete all go in one batch,
                 // in that order, so the rows that depend on the header are queued before it.
                 this.journalWriter.ajzj(number, ref writer);
-                ValueConverter.awcd(60);
-                writer.ojc(RecordWriter3.BatchAction.Delete, this.detailTable);
-                writer.ojc(StringTable.ains(1114679816),
+                ValueConverter.SetProgress(60);
+                writer.Begin(RecordWriter3.BatchAction.Delete, this.detailTable);
+                writer.AddWhere(StringTable.ains(1114679816),
                     StringTable.ains(1114673589), number, string.Empty);
-                writer.ojf();
+                writer.EndCommand();
 
-                writer.ojc(RecordWriter3.BatchAction.Delete, this.headerTable);
-                writer.ojc(StringTable.ains(1114679816),
+                writer.Begin(RecordWriter3.BatchAction.Delete, this.headerTable);
+                writer.AddWhere(StringTable.ains(1114679816),
                     StringTable.ains(1114673589), number, string.Empty);
-                writer.ojf();
+                writer.EndCommand();
 
-                int result = writer.ojc(out errorText);
+                int result = writer.Execute(out errorText);
                 writer = null;
 
                 if (result == 0)
                 {
-                    NoOpHelper.aayf(NoOpHelper.AuditAction3.Transaction, string.Empty, StringTable.ains(1114701492), string.Empty, number,
+                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction3.Transaction, string.Empty, StringTable.ains(1114701492), string.Empty, number,
                             string.Empty, NoOpHelper.AuditSource.Delete, PermissionChecker.ChildSettings,
-                            AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx,
-                            System.DateTime.Now, AppInfo.ahlr,
+                            AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode,
+                            System.DateTime.Now, AppInfo.Title,
                             System.Windows.Forms.Application.ProductVersion,
                             this.ApprovalReference);
 
@@ -1517,13 +1517,13 @@ public sealed class RecordEditForm5 : XtraForm
 
                     this.mode = ValueConverter.EditMode.Blank;
                     this.ApplyMode();
-                    ValueConverter.awcd(100);
+                    ValueConverter.SetProgress(100);
                 }
                 else
                 {
                     // On failure the form stays in its mode with the record still shown.
                     message = StringTable.ains(1114701656) + errorText;
-                    System.Windows.Forms.MessageBox.Show(message, AppInfo.ahln,
+                    System.Windows.Forms.MessageBox.Show(message, AppInfo.Title,
                         System.Windows.Forms.MessageBoxButtons.OK,
                         System.Windows.Forms.MessageBoxIcon.Asterisk);
                 }
@@ -1533,15 +1533,15 @@ public sealed class RecordEditForm5 : XtraForm
     private void OnSaveClick(object sender, System.EventArgs e)
     {
         // Save is bracketed by awce and aope whether it succeeds or returns early.
-        ValueConverter.awce();
+        ValueConverter.HideProgress();
         this.Save();
-        ValueConverter.aope();
+        ValueConverter.SetActivity();
     }
     private void OnNewClick(object sender, System.EventArgs e)
     {
         if (this.documentType.Equals(DocumentTypes.afzy) || this.documentType.Equals(DocumentTypes.afzz))
         {
-            if (!this.permissionChecker.hel(StringTable.ains(1114699095), PermissionChecker.AccessLevel.Insert, true
+            if (!this.permissionChecker.CheckPermission(StringTable.ains(1114699095), PermissionChecker.AccessLevel.Insert, true
                 , out this.ApprovalReference))
             {
                 return;
@@ -1551,7 +1551,7 @@ public sealed class RecordEditForm5 : XtraForm
         {
             if (this.documentType.Equals(DocumentTypes.agaa) || this.documentType.Equals(DocumentTypes.agab))
             {
-                if (!this.permissionChecker.hel(StringTable.ains(1114699135), PermissionChecker.AccessLevel.Insert, true
+                if (!this.permissionChecker.CheckPermission(StringTable.ains(1114699135), PermissionChecker.AccessLevel.Insert, true
                     , out this.ApprovalReference))
                 {
                     return;
@@ -1564,7 +1564,7 @@ public sealed class RecordEditForm5 : XtraForm
         {
             System.Windows.Forms.MessageBox.Show(
                 string.Format(StringTable.ains(1114701672), this.numberEdit.EditValue),
-                AppInfo.ahln,
+                AppInfo.Title,
                 System.Windows.Forms.MessageBoxButtons.OK,
                 System.Windows.Forms.MessageBoxIcon.Question);
         }
@@ -1581,9 +1581,9 @@ public sealed class RecordEditForm5 : XtraForm
     }
     private void OnDeleteClick(object sender, System.EventArgs e)
     {
-        ValueConverter.awce();
+        ValueConverter.HideProgress();
         this.Delete(true);
-        ValueConverter.aope();
+        ValueConverter.SetActivity();
     }
     private void OnCloseClick(object sender, System.EventArgs e)
     {
@@ -1601,7 +1601,7 @@ public sealed class RecordEditForm5 : XtraForm
         {
             System.Windows.Forms.DialogResult answer = System.Windows.Forms.MessageBox.Show(
                 string.Format(StringTable.ains(1114701815), this.numberEdit.EditValue),
-                AppInfo.ahln,
+                AppInfo.Title,
                 System.Windows.Forms.MessageBoxButtons.YesNoCancel,
                 System.Windows.Forms.MessageBoxIcon.Question);
             // "Yes" saves but still cancels this close, so the user sees the save result and
@@ -1629,7 +1629,7 @@ public sealed class RecordEditForm5 : XtraForm
             }
         }
 
-        ValueConverter.aope(UiHelper.arsr);
+        ValueConverter.ShowStatus(UiHelper.EmptyText);
     }
     private void OnPrintClick(object sender, System.EventArgs e)
     {
@@ -1697,7 +1697,7 @@ public sealed class RecordEditForm5 : XtraForm
         this.balanceEdit.EditValue = 0m;
         if (!this.sourceAccountEdit.EditValue.ToString().Equals(string.Empty))
         {
-            decimal balance = this.journalWriter.ajzj(System.DateTime.Now, this.sourceAccountEdit.EditValue.ToString());
+            decimal balance = this.journalWriter.ComputeBalanceForDate(System.DateTime.Now, this.sourceAccountEdit.EditValue.ToString());
             this.balanceEdit.EditValue = balance;
             this.sourceAccount = this.sourceAccountEdit.EditValue.ToString();
         }
@@ -1765,59 +1765,59 @@ public sealed class RecordEditForm5 : XtraForm
     }
     private void OnNumberEnter(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arsv);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText20);
     }
     private void OnDateEnter(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arsw);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText21);
     }
     private void OnCurrencyEnter(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.LocalizedText24);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText24);
     }
     private void OnRateEnter(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arta);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText25);
     }
     private void OnSourceAccountEnter(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artf);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText30);
         if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Administrator || AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Owner)
         {
-            this.journalWriter.ajzj(this.sourceAccountEdit, StringTable.ains(1114677748), true, false);
+            this.journalWriter.PopulateSearchLookUp(this.sourceAccountEdit, StringTable.ains(1114677748), true, false);
         }
         else
         {
-            this.journalWriter.ajzj(this.sourceAccountEdit, StringTable.ains(1114677748), true, true);
+            this.journalWriter.PopulateSearchLookUp(this.sourceAccountEdit, StringTable.ains(1114677748), true, true);
         }
     }
     private void OnAmountEnter(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artg);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText31);
     }
     private void OnNoteEnter(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artp);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText40);
     }
     private void OnNewEnter(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
     private void OnSaveEnter(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
     private void OnDeleteEnter(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
     private void OnPrintEnter(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
     private void OnCloseEnter(object sender, System.EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
     private void OnPartnerButtonClick(object sender, System.EventArgs e)
     {
@@ -1826,11 +1826,11 @@ public sealed class RecordEditForm5 : XtraForm
             LookupDialog dialog = new LookupDialog();
             // A confirmed pick sets the partner and takes the currency shown from it. A cancelled
             // pick clears the partner.
-            if (dialog.aurc() == 1)
+            if (dialog.Run() == 1)
             {
                 this.dataService.SetupLookUpFiltered(this.partnerLookUp, StringTable.ains(1114699693));
-                this.partnerLookUp.EditValue = dialog.hpf();
-                this.currencyCombo.EditValue = this.dataService.GetFirstDisplayName(dialog.hpf());
+                this.partnerLookUp.EditValue = dialog.GetSelectedCode();
+                this.currencyCombo.EditValue = this.dataService.GetFirstDisplayName(dialog.GetSelectedCode());
             }
             else
             {
@@ -1840,11 +1840,11 @@ public sealed class RecordEditForm5 : XtraForm
         else if (this.documentType.Equals(DocumentTypes.agaa) || this.documentType.Equals(DocumentTypes.agab))
         {
             ItemPicker picker = new ItemPicker();
-            if (picker.awdn() == 1)
+            if (picker.Run() == 1)
             {
                 this.dataService.SetupLookUpFiltered(this.partnerLookUp, StringTable.ains(1114698946));
-                this.partnerLookUp.EditValue = picker.apau();
-                this.currencyCombo.EditValue = this.dataService.GetFirstDisplayName(picker.apau());
+                this.partnerLookUp.EditValue = picker.GetSelectedCode();
+                this.currencyCombo.EditValue = this.dataService.GetFirstDisplayName(picker.GetSelectedCode());
             }
             else
             {
@@ -1856,11 +1856,11 @@ public sealed class RecordEditForm5 : XtraForm
     {
         if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Administrator || AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Owner)
         {
-            this.journalWriter.ajzj(this.targetAccountEdit, string.Empty, true, false);
+            this.journalWriter.PopulateSearchLookUp(this.targetAccountEdit, string.Empty, true, false);
         }
         else
         {
-            this.journalWriter.ajzj(this.targetAccountEdit, string.Empty, true, true);
+            this.journalWriter.PopulateSearchLookUp(this.targetAccountEdit, string.Empty, true, true);
         }
     }
     private void OnDirectionChanged(object sender, System.EventArgs e)
@@ -1913,7 +1913,7 @@ public sealed class RecordEditForm5 : XtraForm
         // The target account search is narrowed by the branch and the current partner.
         CodeDialog dialog = new CodeDialog(StringTable.ains(1114701035), this.targetAccount,
             this.branchEdit.EditValue.ToString(), System.Convert.ToString(this.partnerLookUp.EditValue));
-        if (dialog.igz() == 1)
+        if (dialog.ShowInput() == 1)
         {
             this.targetAccount = dialog.auri();
             this.targetAccountEdit.EditValue = this.targetAccount;

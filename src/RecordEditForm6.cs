@@ -77,12 +77,12 @@ public sealed class RecordEditForm6 : DevExpress.XtraEditors.XtraForm
         System.Data.DataTable oTable = new System.Data.DataTable("Temp");
 
         oSQL = new QueryRunner(ConfigValues.Session);
-        oSQL.aocl(@"SELECT *
+        oSQL.SetSql(@"SELECT *
                     FROM   taxitem");
-        oSQL.aocl(@"WHERE  KDPJK = '~A' ", kodePajak);
+        oSQL.AddParameter(@"WHERE  KDPJK = '~A' ", kodePajak);
         // Cleared so that a query that fills nothing is caught by the null check below.
         oTable = null;
-        if (oSQL.aocl(StringTable.ains(1114794109), ref oTable, true) > 0)
+        if (oSQL.Query(StringTable.ains(1114794109), ref oTable, true) > 0)
             return;
 
         // Fields are reset after the query, so a code with no matching row shows the defaults
@@ -92,11 +92,11 @@ public sealed class RecordEditForm6 : DevExpress.XtraEditors.XtraForm
             return;
         if (oTable.Rows.Count > 0)
         {
-            txtKodePajak.EditValue = ValueConverter.awcr(oTable.Rows[0]["KDPJK"]);
-            dteTglBerlaku.DateTime = ValueConverter.awcq(oTable.Rows[0]["TGLENT"]);
-            cboKodeGrup.EditValue = ValueConverter.awcr(oTable.Rows[0]["KDGRPJ"]);
-            txtPersen.EditValue = ValueConverter.awcr(oTable.Rows[0]["PRSTAX"]);
-            txtKodeIjin.EditValue = ValueConverter.awcr(oTable.Rows[0]["NOPJK"]);
+            txtKodePajak.EditValue = ValueConverter.ToText(oTable.Rows[0]["KDPJK"]);
+            dteTglBerlaku.DateTime = ValueConverter.ToDateTime(oTable.Rows[0]["TGLENT"]);
+            cboKodeGrup.EditValue = ValueConverter.ToText(oTable.Rows[0]["KDGRPJ"]);
+            txtPersen.EditValue = ValueConverter.ToText(oTable.Rows[0]["PRSTAX"]);
+            txtKodeIjin.EditValue = ValueConverter.ToText(oTable.Rows[0]["NOPJK"]);
         }
     }
 
@@ -108,7 +108,7 @@ public sealed class RecordEditForm6 : DevExpress.XtraEditors.XtraForm
         SessionStateHolder nAuthUser = new SessionStateHolder(ConfigValues.Session);
         // Approval is asked before any check or write; an nEmpty result ends the save with nothing
         // changed.
-        if (nAuthUser.aauc(this, StringTable.ains(1115422984), dataState, kodePajak) == SessionStateHolder.ApprovalResult.nEmpty)
+        if (nAuthUser.RequestApproval(this, StringTable.ains(1115422984), dataState, kodePajak) == SessionStateHolder.ApprovalResult.nEmpty)
         {
             return;
         }
@@ -118,7 +118,7 @@ public sealed class RecordEditForm6 : DevExpress.XtraEditors.XtraForm
         if (txtKodePajak.Text.Trim().Equals(string.Empty))
         {
             MessageBox.Show(@"Kode Pajak belum diisi.",
-                AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             txtKodePajak.Focus();
             return;
         }
@@ -126,21 +126,21 @@ public sealed class RecordEditForm6 : DevExpress.XtraEditors.XtraForm
         // nDataBlank, so Save here only runs approval, validation and the refocus.
         if (dataState == ValueConverter.EditMode.nDataEdit)
         {
-            oSQL.aocl(QueryRunner.CommandKind.Update, @"taxitem");
-            oSQL.aocn("TGLENT", dteTglBerlaku.DateTime);
-            oSQL.aocn("KDGRPJ", cboKodeGrup.EditValue);
-            oSQL.aocn("PRSTAX", txtPersen.EditValue);
-            oSQL.aocn("NOPJK", txtKodeIjin.EditValue);
+            oSQL.Begin(QueryRunner.CommandKind.Update, @"taxitem");
+            oSQL.SetValue("TGLENT", dteTglBerlaku.DateTime);
+            oSQL.SetValue("KDGRPJ", cboKodeGrup.EditValue);
+            oSQL.SetValue("PRSTAX", txtPersen.EditValue);
+            oSQL.SetValue("NOPJK", txtKodeIjin.EditValue);
             // The row is keyed by the code passed to the constructor, not by the text box, which
             // InitFields disables.
-            oSQL.aocl("KDPJK", StringTable.ains(1114673589), kodePajak, string.Empty);
+            oSQL.AddWhere("KDPJK", StringTable.ains(1114673589), kodePajak, string.Empty);
             try
             {
                 // Starting at -1 means a thrown DatabaseException leaves a nonzero result, so the
                 // failure branch reports developerMessage. Other exception types are not caught
                 // here.
                 nResult = -1;
-                nResult = oSQL.aocn();
+                nResult = oSQL.Execute();
             }
             catch (DatabaseException e)
             {
@@ -148,9 +148,9 @@ public sealed class RecordEditForm6 : DevExpress.XtraEditors.XtraForm
             }
             if (nResult == 0)
             {
-                NoOpHelper.aayf(NoOpHelper.AuditAction2.TaxItem, string.Empty, "Tax item", NoOpHelper.AuditSource.nSave, PermissionChecker.heh,
-                        AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, System.DateTime.Now,
-                        AppInfo.ahlr, System.Windows.Forms.Application.ProductVersion);
+                NoOpHelper.WriteAudit(NoOpHelper.AuditAction2.TaxItem, string.Empty, "Tax item", NoOpHelper.AuditSource.nSave, PermissionChecker.ChildSettings,
+                        AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now,
+                        AppInfo.Title, System.Windows.Forms.Application.ProductVersion);
                 // Branch stores are synced only for this license level, and only after a
                 // successful update and audit entry.
                 if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.subposterpadu)
@@ -159,12 +159,12 @@ public sealed class RecordEditForm6 : DevExpress.XtraEditors.XtraForm
                 }
                 RefreshListForm();
                 MessageBox.Show(String.Format(@"Tax item {0} (Telah disimpan)",
-                                txtKodePajak.Text), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                                txtKodePajak.Text), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 kodePajak = txtKodePajak.Text;
             }
             else
             {
-                ErrorReporter.qbz(String.Format(@"Tax item {0} (Gagal disimpan)",
+                ErrorReporter.Show(String.Format(@"Tax item {0} (Gagal disimpan)",
                             txtKodePajak.Text), developerMessage);
             }
         }

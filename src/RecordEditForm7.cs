@@ -63,7 +63,7 @@ public sealed partial class RecordEditForm7 : XtraForm
       txtName.EditValue        = string.Empty;
       chkChange.Checked        = false;
       txtBillingCode.Text      = string.Empty;
-      ValueConverter.aopd(txtServiceCount, true);
+      ValueConverter.FormatAmount(txtServiceCount, true);
    }
 
    ///<summary>查詢設定檔</summary>
@@ -71,13 +71,13 @@ public sealed partial class RecordEditForm7 : XtraForm
    {
       DataTable   dt = new DataTable(StringTable.ains(1114670711));
       queryRunner = new QueryRunner(ConfigValues.Session);
-      queryRunner.aocl(StringTable.ains(1114848679));
-      queryRunner.aocl(StringTable.ains(1114667169), originalKey);
+      queryRunner.SetSql(StringTable.ains(1114848679));
+      queryRunner.AddParameter(StringTable.ains(1114667169), originalKey);
       // dt is cleared first, so the null check below catches a call that hands back no table.
       dt = null;
       // A positive return ends the load here, leaving the blank fields ResetForm set in
       // OnFormLoad; only a zero or negative result goes on to copy the row.
-      if (queryRunner.aocl(StringTable.ains(1114847842), ref dt, true) > 0)
+      if (queryRunner.Query(StringTable.ains(1114847842), ref dt, true) > 0)
       {
          return;
       }
@@ -92,9 +92,9 @@ public sealed partial class RecordEditForm7 : XtraForm
       if (dt.Rows.Count > 0)
       {
          DataRow  dr = dt.Rows[0];
-         txtCode.EditValue        = ValueConverter.awcr(dr[StringTable.ains(1114663403)]);
-         txtName.EditValue        = ValueConverter.awcr(dr[StringTable.ains(1114848403)]);    
-         txtBillingCode.Text      = ValueConverter.awcr(dr[StringTable.ains(1114847759)]);
+         txtCode.EditValue        = ValueConverter.ToText(dr[StringTable.ains(1114663403)]);
+         txtName.EditValue        = ValueConverter.ToText(dr[StringTable.ains(1114848403)]);    
+         txtBillingCode.Text      = ValueConverter.ToText(dr[StringTable.ains(1114847759)]);
          // Updates match on originalKey, so it must hold the code as stored, not as the user later
          // edits it.
          originalKey              = txtCode.Text;
@@ -110,32 +110,32 @@ public sealed partial class RecordEditForm7 : XtraForm
       //* 檢查是否為空
       if (txtCode.Text.Trim().Equals(string.Empty))
       {
-         MessageBox.Show(StringTable.ains(1114647180), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+         MessageBox.Show(StringTable.ains(1114647180), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
          txtCode.Focus();
          return;
       }
 
       if (txtName.Text.Trim().Equals(string.Empty))
       {
-         MessageBox.Show(StringTable.ains(1114896642), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+         MessageBox.Show(StringTable.ains(1114896642), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
          txtName.Focus();
          return;
       }      
       if (editMode == ValueConverter.EditMode.Add)
       {
-         queryRunner.aocl(QueryRunner.CommandKind.Insert, StringTable.ains(1114747082));
-         queryRunner.aocm(StringTable.ains(1114663403), txtCode.EditValue);
-         queryRunner.aocm(StringTable.ains(1114848403), txtName.EditValue);
+         queryRunner.Begin(QueryRunner.CommandKind.Insert, StringTable.ains(1114747082));
+         queryRunner.SetValue(StringTable.ains(1114663403), txtCode.EditValue);
+         queryRunner.SetValue(StringTable.ains(1114848403), txtName.EditValue);
          // A blank billing code is stored as DBNull, not an empty string.
-         if (!txtBillingCode.Text.Trim().Equals(string.Empty))          queryRunner.aocm(StringTable.ains(1114847759), txtBillingCode.Text.Trim());
-         else                                                           queryRunner.aocm(StringTable.ains(1114847759), DBNull.Value);
+         if (!txtBillingCode.Text.Trim().Equals(string.Empty))          queryRunner.SetValue(StringTable.ains(1114847759), txtBillingCode.Text.Trim());
+         else                                                           queryRunner.SetValue(StringTable.ains(1114847759), DBNull.Value);
 
          try
          {
             // Resetting to -1 means a thrown DatabaseException leaves a non-zero result and falls
             // through to the error report.
             result = -1;
-            result = queryRunner.aocn();
+            result = queryRunner.Execute();
          }
          catch (DatabaseException ex)
          {
@@ -146,34 +146,34 @@ public sealed partial class RecordEditForm7 : XtraForm
          // happen only then.
          if (result == 0)
          {
-            NoOpHelper.aayf(NoOpHelper.AuditAction2.BillingMethodAdd, txtCode.EditValue.ToString(), StringTable.ains(1114847794), NoOpHelper.AuditSource.Insert, PermissionChecker.heh, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, sourceTag);
+            NoOpHelper.WriteAudit(NoOpHelper.AuditAction2.BillingMethodAdd, txtCode.EditValue.ToString(), StringTable.ains(1114847794), NoOpHelper.AuditSource.Insert, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, sourceTag);
 
             RefreshListForms();
-            MessageBox.Show(string.Format(StringTable.ains(1114847782), txtCode.Text), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(string.Format(StringTable.ains(1114847782), txtCode.Text), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             // The dialog stays open in Add mode, cleared for the next entry.
             ResetForm();
             originalKey = string.Empty;
          }
          else
          {
-            ErrorReporter.qbz(string.Format(StringTable.ains(1114847996), txtCode.Text), errorText);
+            ErrorReporter.Show(string.Format(StringTable.ains(1114847996), txtCode.Text), errorText);
          }
       }
       else if (editMode == ValueConverter.EditMode.Edit)
       {
-         queryRunner.aocl(QueryRunner.CommandKind.Update, StringTable.ains(1114747082));
-         queryRunner.aocn(StringTable.ains(1114663403), txtCode.EditValue);
-         queryRunner.aocn(StringTable.ains(1114848403), txtName.EditValue);
-         if (!txtBillingCode.Text.Trim().Equals(string.Empty))          queryRunner.aocn(StringTable.ains(1114847759), txtBillingCode.Text.Trim());
-         else                                                           queryRunner.aocn(StringTable.ains(1114847759), DBNull.Value);
+         queryRunner.Begin(QueryRunner.CommandKind.Update, StringTable.ains(1114747082));
+         queryRunner.SetValue(StringTable.ains(1114663403), txtCode.EditValue);
+         queryRunner.SetValue(StringTable.ains(1114848403), txtName.EditValue);
+         if (!txtBillingCode.Text.Trim().Equals(string.Empty))          queryRunner.SetValue(StringTable.ains(1114847759), txtBillingCode.Text.Trim());
+         else                                                           queryRunner.SetValue(StringTable.ains(1114847759), DBNull.Value);
          // Rows are matched by originalKey while the code column is set from txtCode, so editing
          // the code renames the record rather than creating a new one.
-         queryRunner.aocl(StringTable.ains(1114663403), StringTable.ains(1114673589), originalKey, string.Empty);
+         queryRunner.AddWhere(StringTable.ains(1114663403), StringTable.ains(1114673589), originalKey, string.Empty);
 
          try
          {
             result = -1;
-            result = queryRunner.aocn();
+            result = queryRunner.Execute();
          }
          catch (DatabaseException ex)
          {
@@ -182,17 +182,17 @@ public sealed partial class RecordEditForm7 : XtraForm
 
          if (result == 0)
          {
-            NoOpHelper.aayf(NoOpHelper.AuditAction2.BillingMethodEdit, txtCode.EditValue.ToString(), StringTable.ains(1114847903), NoOpHelper.AuditSource.Update, PermissionChecker.heh, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, sourceTag);
+            NoOpHelper.WriteAudit(NoOpHelper.AuditAction2.BillingMethodEdit, txtCode.EditValue.ToString(), StringTable.ains(1114847903), NoOpHelper.AuditSource.Update, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, sourceTag);
 
             RefreshListForms();
-            MessageBox.Show(string.Format(StringTable.ains(1114847782), txtCode.Text), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(string.Format(StringTable.ains(1114847782), txtCode.Text), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             // originalKey follows the saved code so that a second save from this dialog matches
             // the renamed row.
             originalKey = txtCode.Text;
          }
          else
          {
-            ErrorReporter.qbz(string.Format(StringTable.ains(1114847996), txtCode.Text), errorText);
+            ErrorReporter.Show(string.Format(StringTable.ains(1114847996), txtCode.Text), errorText);
          }
       }
       // Focus returns to the code box after both a successful and a failed save.

@@ -25,66 +25,66 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 		{
 			// The header key is rebuilt from the title and the current tick count on each save, so
 			// saving the same item twice produces two different keys.
-			key = ( AppSettings.aogx + StringTable.ains(1114678098) + titleEdit.Text.Trim() + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114771656) ) ;
+			key = ( AppSettings.OfficeCode + StringTable.ains(1114678098) + titleEdit.Text.Trim() + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114771656) ) ;
 
-			writer.ojc( RecordWriter3.BatchAction.Insert , StringTable.ains(1114747711) ) ;
-			writer.ojd( StringTable.ains(1114679833) , key ) ;
-			writer.ojd( StringTable.ains(1114663675) , titleEdit.Text.Trim() ) ;
-			writer.ojd( StringTable.ains(1114663655) , modeCombo.EditValue.ToString() ) ;
-			writer.ojd( StringTable.ains(1114770329) , quantityEdit.EditValue ) ;
-			writer.ojd( StringTable.ains(1114770324) , 1 ) ;
+			writer.Begin( RecordWriter3.BatchAction.Insert , StringTable.ains(1114747711) ) ;
+			writer.SetValue( StringTable.ains(1114679833) , key ) ;
+			writer.SetValue( StringTable.ains(1114663675) , titleEdit.Text.Trim() ) ;
+			writer.SetValue( StringTable.ains(1114663655) , modeCombo.EditValue.ToString() ) ;
+			writer.SetValue( StringTable.ains(1114770329) , quantityEdit.EditValue ) ;
+			writer.SetValue( StringTable.ains(1114770324) , 1 ) ;
 			// A detail text that is blank after trimming is stored as DBNull rather than as an
 			// empty or whitespace string.
 			if( detailEdit.Text.Trim().Equals( String.Empty ) == false )
 			{
-				writer.ojd( StringTable.ains(1114663625) , detailEdit.Text ) ;
+				writer.SetValue( StringTable.ains(1114663625) , detailEdit.Text ) ;
 			}
 			else
 			{
-				writer.ojd( StringTable.ains(1114663625) , DBNull.Value ) ;
+				writer.SetValue( StringTable.ains(1114663625) , DBNull.Value ) ;
 			}
-			writer.ojd( StringTable.ains(1114770309) , ReferenceText.EditValue ) ;
-			writer.ojd( StringTable.ains(1114770358) , discountEdit.EditValue ) ;
-			writer.ojd( StringTable.ains(1114682231) , StringTable.ains(1114675178) ) ;
-			writer.ojd( StringTable.ains(1114681700) , DateTime.Now ) ;
-			writer.ojf() ;
+			writer.SetValue( StringTable.ains(1114770309) , ReferenceText.EditValue ) ;
+			writer.SetValue( StringTable.ains(1114770358) , discountEdit.EditValue ) ;
+			writer.SetValue( StringTable.ains(1114682231) , StringTable.ains(1114675178) ) ;
+			writer.SetValue( StringTable.ains(1114681700) , DateTime.Now ) ;
+			writer.EndCommand() ;
 		}
 		else
 		{
-			key = ( AppSettings.aogx + StringTable.ains(1114678098) + titleEdit.Text.Trim() + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114771656) ) ;
+			key = ( AppSettings.OfficeCode + StringTable.ains(1114678098) + titleEdit.Text.Trim() + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114771656) ) ;
 
-			writer.ojc( RecordWriter3.BatchAction.Update , StringTable.ains(1114747711) ) ;
-			writer.ojd( StringTable.ains(1114663675) , titleEdit.Text.Trim() ) ;
-			writer.ojd( StringTable.ains(1114679833) , key ) ;
-			writer.ojd( StringTable.ains(1114663655) , modeCombo.EditValue.ToString() ) ;
-			writer.ojd( StringTable.ains(1114770329) , quantityEdit.EditValue ) ;
-			writer.ojd( StringTable.ains(1114770324) , 1 ) ;
+			writer.Begin( RecordWriter3.BatchAction.Update , StringTable.ains(1114747711) ) ;
+			writer.SetValue( StringTable.ains(1114663675) , titleEdit.Text.Trim() ) ;
+			writer.SetValue( StringTable.ains(1114679833) , key ) ;
+			writer.SetValue( StringTable.ains(1114663655) , modeCombo.EditValue.ToString() ) ;
+			writer.SetValue( StringTable.ains(1114770329) , quantityEdit.EditValue ) ;
+			writer.SetValue( StringTable.ains(1114770324) , 1 ) ;
 			if( detailEdit.Text.Trim().Equals( String.Empty ) == false )
 			{
-				writer.ojd( StringTable.ains(1114663625) , detailEdit.Text ) ;
+				writer.SetValue( StringTable.ains(1114663625) , detailEdit.Text ) ;
 			}
 			else
 			{
-				writer.ojd( StringTable.ains(1114663625) , DBNull.Value ) ;
+				writer.SetValue( StringTable.ains(1114663625) , DBNull.Value ) ;
 			}
-			writer.ojd( StringTable.ains(1114770309) , ReferenceText.EditValue ) ;
-			writer.ojd( StringTable.ains(1114770358) , discountEdit.EditValue ) ;
-			writer.ojd( StringTable.ains(1114682231) , StringTable.ains(1114675178) ) ;
-			writer.ojd( StringTable.ains(1114681700) , DateTime.Now ) ;
+			writer.SetValue( StringTable.ains(1114770309) , ReferenceText.EditValue ) ;
+			writer.SetValue( StringTable.ains(1114770358) , discountEdit.EditValue ) ;
+			writer.SetValue( StringTable.ains(1114682231) , StringTable.ains(1114675178) ) ;
+			writer.SetValue( StringTable.ains(1114681700) , DateTime.Now ) ;
 			// The update is matched on the value in codeEdit, not on the freshly built key set
 			// just above. The key column is therefore replaced in the same statement.
-			writer.ojc( StringTable.ains(1114679833) , StringTable.ains(1114673589) , codeEdit.Text , string.Empty ) ;
-			writer.ojf() ;
+			writer.AddWhere( StringTable.ains(1114679833) , StringTable.ains(1114673589) , codeEdit.Text , string.Empty ) ;
+			writer.EndCommand() ;
 		}
 
-		dataAccess.aocl( StringTable.ains(1114771649) ) ;
-		dataAccess.aocl( StringTable.ains(1114773181) , titleEdit.Text.Trim() ) ;
+		dataAccess.SetSql( StringTable.ains(1114771649) ) ;
+		dataAccess.AddParameter( StringTable.ains(1114773181) , titleEdit.Text.Trim() ) ;
 
 		DataTable existing = null ;
 		// The existing rows are loaded only after the header insert or update is queued. A
 		// non-zero return from the read ends the method with 0, and nothing from the grids is
 		// queued in that case.
-		if( dataAccess.aocl( StringTable.ains(1114747711) , ref existing , true ) > 0 )
+		if( dataAccess.Query( StringTable.ains(1114747711) , ref existing , true ) > 0 )
 		{
 			return 0 ;
 		}
@@ -97,15 +97,15 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 			{
 				// A stored row is left alone when its key is still in the grid table. A search
 				// result of -1 means the user removed it, so a delete is queued for that key.
-				string existingId = ValueConverter.awcr( existingRow[StringTable.ains(1114679833)] ) ;
-				if( ValueConverter.aopd( rows , StringTable.ains(1114679833) , existingId ) != -1 )
+				string existingId = ValueConverter.ToText( existingRow[StringTable.ains(1114679833)] ) ;
+				if( ValueConverter.FindRowIndex( rows , StringTable.ains(1114679833) , existingId ) != -1 )
 				{
 					continue ;
 				}
 
-				writer.ojc( RecordWriter3.BatchAction.Delete , StringTable.ains(1114747711) ) ;
-				writer.ojc( StringTable.ains(1114679833) , StringTable.ains(1114673589) , existingId , string.Empty ) ;
-				writer.ojf() ;
+				writer.Begin( RecordWriter3.BatchAction.Delete , StringTable.ains(1114747711) ) ;
+				writer.AddWhere( StringTable.ains(1114679833) , StringTable.ains(1114673589) , existingId , string.Empty ) ;
+				writer.EndCommand() ;
 			}
 		}
 
@@ -123,7 +123,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 
 		foreach( DataRow row in rows.Rows )
 		{
-			status			= ValueConverter.awcr( row[StringTable.ains(1114638846)] ) ;
+			status			= ValueConverter.ToText( row[StringTable.ains(1114638846)] ) ;
 			maxLineId++ ;
 
 			if( status.Equals( StringTable.ains(1114642196) ) == true )
@@ -131,66 +131,66 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 				// A new row's key joins the title, the current tick count and the row's running
 				// position. Two rows added in the same save share the tick count but keep distinct
 				// keys because the position differs, for example 3 and 4.
-				key = ( AppSettings.aogx + StringTable.ains(1114678098) + titleEdit.Text.Trim() + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + (maxLineId).ToString() ) ;
+				key = ( AppSettings.OfficeCode + StringTable.ains(1114678098) + titleEdit.Text.Trim() + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + (maxLineId).ToString() ) ;
 
-				writer.ojc( RecordWriter3.BatchAction.Insert , StringTable.ains(1114747711) ) ;
-				writer.ojd( StringTable.ains(1114679833) , key ) ;
-				writer.ojd( StringTable.ains(1114663675) , titleEdit.Text.Trim() ) ;
-				writer.ojd( StringTable.ains(1114663655) , ValueConverter.awcr( row[StringTable.ains(1114663655)] ) ) ;
+				writer.Begin( RecordWriter3.BatchAction.Insert , StringTable.ains(1114747711) ) ;
+				writer.SetValue( StringTable.ains(1114679833) , key ) ;
+				writer.SetValue( StringTable.ains(1114663675) , titleEdit.Text.Trim() ) ;
+				writer.SetValue( StringTable.ains(1114663655) , ValueConverter.ToText( row[StringTable.ains(1114663655)] ) ) ;
 				// Grid values are converted with ValueConverter before being queued, so a blank or
 				// null cell goes into the batch through the same converters as every other row.
-				writer.ojd( StringTable.ains(1114770329) , ValueConverter.awcu( row[StringTable.ains(1114770329)] ) ) ;
+				writer.SetValue( StringTable.ains(1114770329) , ValueConverter.ToInt( row[StringTable.ains(1114770329)] ) ) ;
 				// Unlike the edited-row branch below, a new row with blank detail text adds no
 				// detail column at all, so that column gets whatever the insert leaves unset.
-				if( ValueConverter.awcr( row[StringTable.ains(1114663625)] ).Trim().Equals( String.Empty ) == false )
+				if( ValueConverter.ToText( row[StringTable.ains(1114663625)] ).Trim().Equals( String.Empty ) == false )
 				{
-					writer.ojd( StringTable.ains(1114663625) , ValueConverter.awcr( row[StringTable.ains(1114663625)] ) ) ;
+					writer.SetValue( StringTable.ains(1114663625) , ValueConverter.ToText( row[StringTable.ains(1114663625)] ) ) ;
 				}
-				writer.ojd( StringTable.ains(1114770324) , ValueConverter.awct( row[StringTable.ains(1114770324)] ) );
-				writer.ojd( StringTable.ains(1114770309) , ValueConverter.awct( row[StringTable.ains(1114770309)] ) ) ;
-				writer.ojd( StringTable.ains(1114770358) , ValueConverter.awct( row[StringTable.ains(1114770358)] ) ) ;
-				writer.ojd( StringTable.ains(1114682231) , StringTable.ains(1114675130) ) ;
-				writer.ojd( StringTable.ains(1114681700) , DateTime.Now ) ;
-				writer.ojf() ;
+				writer.SetValue( StringTable.ains(1114770324) , ValueConverter.ToDecimal( row[StringTable.ains(1114770324)] ) );
+				writer.SetValue( StringTable.ains(1114770309) , ValueConverter.ToDecimal( row[StringTable.ains(1114770309)] ) ) ;
+				writer.SetValue( StringTable.ains(1114770358) , ValueConverter.ToDecimal( row[StringTable.ains(1114770358)] ) ) ;
+				writer.SetValue( StringTable.ains(1114682231) , StringTable.ains(1114675130) ) ;
+				writer.SetValue( StringTable.ains(1114681700) , DateTime.Now ) ;
+				writer.EndCommand() ;
 				continue ;
 			}
 			else if( status.Equals( StringTable.ains(1114642200) ) == true )
 			{
-				key = ( AppSettings.aogx + StringTable.ains(1114678098) + titleEdit.Text.Trim() + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + (maxLineId).ToString() ) ;
+				key = ( AppSettings.OfficeCode + StringTable.ains(1114678098) + titleEdit.Text.Trim() + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + (maxLineId).ToString() ) ;
 
-				writer.ojc( RecordWriter3.BatchAction.Update , StringTable.ains(1114747711) ) ;
-				writer.ojd( StringTable.ains(1114679833) , key ) ;
-				writer.ojd( StringTable.ains(1114663675) , titleEdit.Text.Trim() ) ;
-				writer.ojd( StringTable.ains(1114663655) , ValueConverter.awcr( row[StringTable.ains(1114663655)] ) ) ;
-				writer.ojd( StringTable.ains(1114770329) , ValueConverter.awcu( row[StringTable.ains(1114770329)] ) ) ;
-				writer.ojd( StringTable.ains(1114770324) , ValueConverter.awct( row[StringTable.ains(1114770324)] ) );
-				if( ValueConverter.awcr( row[StringTable.ains(1114663625)] ).Trim().Equals( String.Empty ) == false )
+				writer.Begin( RecordWriter3.BatchAction.Update , StringTable.ains(1114747711) ) ;
+				writer.SetValue( StringTable.ains(1114679833) , key ) ;
+				writer.SetValue( StringTable.ains(1114663675) , titleEdit.Text.Trim() ) ;
+				writer.SetValue( StringTable.ains(1114663655) , ValueConverter.ToText( row[StringTable.ains(1114663655)] ) ) ;
+				writer.SetValue( StringTable.ains(1114770329) , ValueConverter.ToInt( row[StringTable.ains(1114770329)] ) ) ;
+				writer.SetValue( StringTable.ains(1114770324) , ValueConverter.ToDecimal( row[StringTable.ains(1114770324)] ) );
+				if( ValueConverter.ToText( row[StringTable.ains(1114663625)] ).Trim().Equals( String.Empty ) == false )
 				{
-					writer.ojd( StringTable.ains(1114663625) , ValueConverter.awcr( row[StringTable.ains(1114663625)] ) ) ;
+					writer.SetValue( StringTable.ains(1114663625) , ValueConverter.ToText( row[StringTable.ains(1114663625)] ) ) ;
 				}
 				else
 				{
-                    writer.ojd(StringTable.ains(1114663625), DBNull.Value);
+                    writer.SetValue(StringTable.ains(1114663625), DBNull.Value);
 				}
-				writer.ojd( StringTable.ains(1114770309) , ValueConverter.awct( row[StringTable.ains(1114770309)] ) ) ;
-				writer.ojd( StringTable.ains(1114770358) , ValueConverter.awct( row[StringTable.ains(1114770358)] ) ) ;
-				writer.ojd( StringTable.ains(1114682231) , StringTable.ains(1114675130) ) ;
-				writer.ojd( StringTable.ains(1114681700) , DateTime.Now ) ;
-				writer.ojc( StringTable.ains(1114679833) , StringTable.ains(1114673589) , ValueConverter.awcr( row[StringTable.ains(1114679833)] ) , string.Empty ) ;
-				writer.ojf() ;
+				writer.SetValue( StringTable.ains(1114770309) , ValueConverter.ToDecimal( row[StringTable.ains(1114770309)] ) ) ;
+				writer.SetValue( StringTable.ains(1114770358) , ValueConverter.ToDecimal( row[StringTable.ains(1114770358)] ) ) ;
+				writer.SetValue( StringTable.ains(1114682231) , StringTable.ains(1114675130) ) ;
+				writer.SetValue( StringTable.ains(1114681700) , DateTime.Now ) ;
+				writer.AddWhere( StringTable.ains(1114679833) , StringTable.ains(1114673589) , ValueConverter.ToText( row[StringTable.ains(1114679833)] ) , string.Empty ) ;
+				writer.EndCommand() ;
 				continue ;
 			}
 			else if( status.Equals( StringTable.ains(1114641560) ) == true )
 			{
-				key = ( AppSettings.aogx + StringTable.ains(1114678098) + titleEdit.Text.Trim() + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + (maxLineId).ToString() ) ;
+				key = ( AppSettings.OfficeCode + StringTable.ains(1114678098) + titleEdit.Text.Trim() + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + (maxLineId).ToString() ) ;
 
-				writer.ojc( RecordWriter3.BatchAction.Update , StringTable.ains(1114747711) ) ;
-				writer.ojd( StringTable.ains(1114679833) , key ) ;
+				writer.Begin( RecordWriter3.BatchAction.Update , StringTable.ains(1114747711) ) ;
+				writer.SetValue( StringTable.ains(1114679833) , key ) ;
 				// Rows that are neither new nor edited still get an update, but only their key
 				// column changes. The WHERE matches the old key read from the grid, so every row
 				// is rekeyed on each save.
-				writer.ojc( StringTable.ains(1114679833) , StringTable.ains(1114673589) , ValueConverter.awcr( row[StringTable.ains(1114679833)] ) , string.Empty ) ;
-				writer.ojf() ;
+				writer.AddWhere( StringTable.ains(1114679833) , StringTable.ains(1114673589) , ValueConverter.ToText( row[StringTable.ains(1114679833)] ) , string.Empty ) ;
+				writer.EndCommand() ;
 				continue ;
 			}
 		}
@@ -223,14 +223,14 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 			}
 
 			dataAccess = new QueryRunner( ConfigValues.Session ) ;
-			dataAccess.aocl( query ) ;
-			dataAccess.aocl( StringTable.ains(1114667153) , currentCode ) ;
-			dataAccess.aocl( StringTable.ains(1114771903) , tableName ) ;
+			dataAccess.SetSql( query ) ;
+			dataAccess.AddParameter( StringTable.ains(1114667153) , currentCode ) ;
+			dataAccess.AddParameter( StringTable.ains(1114771903) , tableName ) ;
 
 			DataTable found = null ;
 			// If the lookup fails the method returns -1 and no update is queued. Otherwise it
 			// returns 0, even when nothing was rekeyed.
-			if( dataAccess.aocl( StringTable.ains(1114747687) , ref found , true ) > 0 )
+			if( dataAccess.Query( StringTable.ains(1114747687) , ref found , true ) > 0 )
 			{
 				return result ;
 			}
@@ -242,11 +242,11 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 			{
 				maxLineId++ ;
 
-				rowId			= ValueConverter.awcr( row[StringTable.ains(1114644440)] ) ;
-				type			= ValueConverter.awcr( row[StringTable.ains(1114771872)] ) ;
-				refCode			= ValueConverter.awcr( row[StringTable.ains(1114663403)] ) ;
-				decimal order	= ValueConverter.awct( row[StringTable.ains(1114775133)] ) ;
-				decimal amount	= ValueConverter.awct( row[StringTable.ains(1114775113)] ) ;
+				rowId			= ValueConverter.ToText( row[StringTable.ains(1114644440)] ) ;
+				type			= ValueConverter.ToText( row[StringTable.ains(1114771872)] ) ;
+				refCode			= ValueConverter.ToText( row[StringTable.ains(1114663403)] ) ;
+				decimal order	= ValueConverter.ToDecimal( row[StringTable.ains(1114775133)] ) ;
+				decimal amount	= ValueConverter.ToDecimal( row[StringTable.ains(1114775113)] ) ;
 
 				// How the key is built depends on the row type. One type uses only the reference
 				// code, one adds the order value, and one adds the formatted amount plus the tick
@@ -254,21 +254,21 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 				// empty string if it is the first.
 				if( type.Equals( StringTable.ains(1114674986) ) )
 				{
-					key = ( AppSettings.aogx + StringTable.ains(1114678098) + titleEdit.Text.Trim() + StringTable.ains(1114775161) + refCode ) ;
+					key = ( AppSettings.OfficeCode + StringTable.ains(1114678098) + titleEdit.Text.Trim() + StringTable.ains(1114775161) + refCode ) ;
 				}
 				else if( type.Equals( StringTable.ains(1114675122) ) )
 				{
-					key = ( AppSettings.aogx + StringTable.ains(1114678098) + titleEdit.Text.Trim() + StringTable.ains(1114775155) + order.ToString() + StringTable.ains(1114678098) + refCode ) ;
+					key = ( AppSettings.OfficeCode + StringTable.ains(1114678098) + titleEdit.Text.Trim() + StringTable.ains(1114775155) + order.ToString() + StringTable.ains(1114678098) + refCode ) ;
 				}
 				else if( type.Equals( StringTable.ains(1114675074) ) )
 				{
-					key = ( AppSettings.aogx + StringTable.ains(1114678098) + titleEdit.Text.Trim() + StringTable.ains(1114775149) + amount.ToString( StringTable.ains(1114775143) ) + StringTable.ains(1114678098) + refCode + StringTable.ains(1114678098) + (DateTime.Now ).Ticks.ToString() ) ;
+					key = ( AppSettings.OfficeCode + StringTable.ains(1114678098) + titleEdit.Text.Trim() + StringTable.ains(1114775149) + amount.ToString( StringTable.ains(1114775143) ) + StringTable.ains(1114678098) + refCode + StringTable.ains(1114678098) + (DateTime.Now ).Ticks.ToString() ) ;
 				}
 
-				writer.ojc( RecordWriter3.BatchAction.Update , StringTable.ains(1114747687) ) ;
-				writer.ojd( StringTable.ains(1114644440) , key ) ;
-				writer.ojc( StringTable.ains(1114644440) , StringTable.ains(1114673589) , rowId , string.Empty ) ;
-				writer.ojf() ;
+				writer.Begin( RecordWriter3.BatchAction.Update , StringTable.ains(1114747687) ) ;
+				writer.SetValue( StringTable.ains(1114644440) , key ) ;
+				writer.AddWhere( StringTable.ains(1114644440) , StringTable.ains(1114673589) , rowId , string.Empty ) ;
+				writer.EndCommand() ;
 
 			}
 		}
@@ -295,12 +295,12 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 		key			= string.Empty ;
 		subCode		= string.Empty ;
 
-		dataAccess.aocl( StringTable.ains(1114775059) ) ;
-		dataAccess.aocl( StringTable.ains(1114773181) , titleEdit.Text.Trim() ) ;
-		dataAccess.aocl( StringTable.ains(1114667188) , tableName ) ;
+		dataAccess.SetSql( StringTable.ains(1114775059) ) ;
+		dataAccess.AddParameter( StringTable.ains(1114773181) , titleEdit.Text.Trim() ) ;
+		dataAccess.AddParameter( StringTable.ains(1114667188) , tableName ) ;
 
 		DataTable existing = null ;
-		if( dataAccess.aocl( StringTable.ains(1114747848) , ref existing , true ) > 0 )
+		if( dataAccess.Query( StringTable.ains(1114747848) , ref existing , true ) > 0 )
 		{
 			return 0 ;
 		}
@@ -311,17 +311,17 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 
 			foreach( DataRow existingRow in existing.Rows )
 			{
-				string existingId	= ValueConverter.awcr( existingRow[StringTable.ains(1114679833)] ) ;
+				string existingId	= ValueConverter.ToText( existingRow[StringTable.ains(1114679833)] ) ;
 				// Stored rows whose key is missing from the chosen grid table are deleted. With a
 				// null table the search is not expected to find anything.
-				if( ValueConverter.aopd( table , StringTable.ains(1114679833) , existingId ) != -1 )
+				if( ValueConverter.FindRowIndex( table , StringTable.ains(1114679833) , existingId ) != -1 )
 				{
 					continue ;
 				}
 
-				writer.ojc( RecordWriter3.BatchAction.Delete , StringTable.ains(1114747848) ) ;
-				writer.ojc( StringTable.ains(1114679833) , StringTable.ains(1114673589) , existingId , string.Empty ) ;
-				writer.ojf() ;
+				writer.Begin( RecordWriter3.BatchAction.Delete , StringTable.ains(1114747848) ) ;
+				writer.AddWhere( StringTable.ains(1114679833) , StringTable.ains(1114673589) , existingId , string.Empty ) ;
+				writer.EndCommand() ;
 			}
 		}
 
@@ -336,62 +336,62 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 
 		foreach( DataRow row in table.Rows )
 		{
-			status		= ValueConverter.awcr( row[StringTable.ains(1114638846)] ) ;
-			subCode		= ValueConverter.awcr( row[StringTable.ains(1114773296)] ) ;
+			status		= ValueConverter.ToText( row[StringTable.ains(1114638846)] ) ;
+			subCode		= ValueConverter.ToText( row[StringTable.ains(1114773296)] ) ;
 
 			png++ ;
 
 			if( status.Equals( StringTable.ains(1114642196) ) == true )
 			{
-				key = ( AppSettings.aogx + StringTable.ains(1114678098) + titleEdit.Text.Trim() + StringTable.ains(1114678098) + tableName + StringTable.ains(1114678098) + subCode + StringTable.ains(1114678098) + (DateTime.Now).Ticks.ToString() + StringTable.ains(1114678098) + (png).ToString() ) ;
+				key = ( AppSettings.OfficeCode + StringTable.ains(1114678098) + titleEdit.Text.Trim() + StringTable.ains(1114678098) + tableName + StringTable.ains(1114678098) + subCode + StringTable.ains(1114678098) + (DateTime.Now).Ticks.ToString() + StringTable.ains(1114678098) + (png).ToString() ) ;
 
-				writer.ojc( RecordWriter3.BatchAction.Insert , StringTable.ains(1114747848) ) ;
-				writer.ojd( StringTable.ains(1114679833) , key ) ;
-				writer.ojd( StringTable.ains(1114663675) , titleEdit.Text.Trim() ) ;
-				writer.ojd( StringTable.ains(1114773296) , ValueConverter.awcr( row[StringTable.ains(1114773296)] ) ) ;
-				writer.ojd( StringTable.ains(1114698715) , ValueConverter.awct( row[StringTable.ains(1114698715)] ) ) ;
-				writer.ojd( StringTable.ains(1114663655) , ValueConverter.awcr( row[StringTable.ains(1114663655)] ) ) ;
-				writer.ojd( StringTable.ains(1114663786) , ValueConverter.awct( row[StringTable.ains(1114663786)] ) ) ;
-				writer.ojd( StringTable.ains(1114637804) , ValueConverter.awct( row[StringTable.ains(1114637804)] ) ) ;
-				writer.ojd( StringTable.ains(1114681700) , DateTime.Now ) ;
-				writer.ojd( StringTable.ains(1114700248) , tableName ) ;
-				writer.ojf() ;
+				writer.Begin( RecordWriter3.BatchAction.Insert , StringTable.ains(1114747848) ) ;
+				writer.SetValue( StringTable.ains(1114679833) , key ) ;
+				writer.SetValue( StringTable.ains(1114663675) , titleEdit.Text.Trim() ) ;
+				writer.SetValue( StringTable.ains(1114773296) , ValueConverter.ToText( row[StringTable.ains(1114773296)] ) ) ;
+				writer.SetValue( StringTable.ains(1114698715) , ValueConverter.ToDecimal( row[StringTable.ains(1114698715)] ) ) ;
+				writer.SetValue( StringTable.ains(1114663655) , ValueConverter.ToText( row[StringTable.ains(1114663655)] ) ) ;
+				writer.SetValue( StringTable.ains(1114663786) , ValueConverter.ToDecimal( row[StringTable.ains(1114663786)] ) ) ;
+				writer.SetValue( StringTable.ains(1114637804) , ValueConverter.ToDecimal( row[StringTable.ains(1114637804)] ) ) ;
+				writer.SetValue( StringTable.ains(1114681700) , DateTime.Now ) ;
+				writer.SetValue( StringTable.ains(1114700248) , tableName ) ;
+				writer.EndCommand() ;
 
 				continue ;
 			}
 
 			if( status.Equals( StringTable.ains(1114642200) ) == true )
 			{
-				key = ( AppSettings.aogx + StringTable.ains(1114678098) + titleEdit.Text.Trim() + StringTable.ains(1114678098) + tableName + StringTable.ains(1114678098) + subCode + StringTable.ains(1114678098) + (DateTime.Now).Ticks.ToString() + StringTable.ains(1114678098) + (png).ToString() ) ;
+				key = ( AppSettings.OfficeCode + StringTable.ains(1114678098) + titleEdit.Text.Trim() + StringTable.ains(1114678098) + tableName + StringTable.ains(1114678098) + subCode + StringTable.ains(1114678098) + (DateTime.Now).Ticks.ToString() + StringTable.ains(1114678098) + (png).ToString() ) ;
 				// The variable status is reused to hold the row's old key. It is the WHERE value
 				// for the update below, so it has to be read after the status test.
-				status = ValueConverter.awcr( row[StringTable.ains(1114679833)] ) ;
+				status = ValueConverter.ToText( row[StringTable.ains(1114679833)] ) ;
 
-				writer.ojc( RecordWriter3.BatchAction.Update , StringTable.ains(1114747848) ) ;
-				writer.ojd( StringTable.ains(1114679833) , key ) ;
-				writer.ojd( StringTable.ains(1114663675) , titleEdit.Text.Trim() ) ;
-				writer.ojd( StringTable.ains(1114773296) , ValueConverter.awcr( row[StringTable.ains(1114773296)] ) ) ;
-				writer.ojd( StringTable.ains(1114698715) , ValueConverter.awct( row[StringTable.ains(1114698715)] ) ) ;
-				writer.ojd( StringTable.ains(1114663655) , ValueConverter.awcr( row[StringTable.ains(1114663655)] ) ) ;
-				writer.ojd( StringTable.ains(1114663786) , ValueConverter.awct( row[StringTable.ains(1114663786)] ) ) ;
-				writer.ojd( StringTable.ains(1114637804) , ValueConverter.awct( row[StringTable.ains(1114637804)] ) ) ;
-				writer.ojd( StringTable.ains(1114681700) , DateTime.Now ) ;
-				writer.ojd( StringTable.ains(1114700248) , tableName ) ;
-				writer.ojc( StringTable.ains(1114679833) , StringTable.ains(1114673589) , status , string.Empty ) ;
-				writer.ojf() ;
+				writer.Begin( RecordWriter3.BatchAction.Update , StringTable.ains(1114747848) ) ;
+				writer.SetValue( StringTable.ains(1114679833) , key ) ;
+				writer.SetValue( StringTable.ains(1114663675) , titleEdit.Text.Trim() ) ;
+				writer.SetValue( StringTable.ains(1114773296) , ValueConverter.ToText( row[StringTable.ains(1114773296)] ) ) ;
+				writer.SetValue( StringTable.ains(1114698715) , ValueConverter.ToDecimal( row[StringTable.ains(1114698715)] ) ) ;
+				writer.SetValue( StringTable.ains(1114663655) , ValueConverter.ToText( row[StringTable.ains(1114663655)] ) ) ;
+				writer.SetValue( StringTable.ains(1114663786) , ValueConverter.ToDecimal( row[StringTable.ains(1114663786)] ) ) ;
+				writer.SetValue( StringTable.ains(1114637804) , ValueConverter.ToDecimal( row[StringTable.ains(1114637804)] ) ) ;
+				writer.SetValue( StringTable.ains(1114681700) , DateTime.Now ) ;
+				writer.SetValue( StringTable.ains(1114700248) , tableName ) ;
+				writer.AddWhere( StringTable.ains(1114679833) , StringTable.ains(1114673589) , status , string.Empty ) ;
+				writer.EndCommand() ;
 
 				continue ;
 			}
 
 			// Rows that are neither new nor edited fall through to here and have only their key
 			// replaced.
-			key = ( AppSettings.aogx + StringTable.ains(1114678098) + titleEdit.Text.Trim() + StringTable.ains(1114678098) + tableName + StringTable.ains(1114678098) + subCode + StringTable.ains(1114678098) + (DateTime.Now).Ticks.ToString() + StringTable.ains(1114678098) + (png).ToString() ) ;
-			status = ValueConverter.awcr( row[StringTable.ains(1114679833)] ) ;
+			key = ( AppSettings.OfficeCode + StringTable.ains(1114678098) + titleEdit.Text.Trim() + StringTable.ains(1114678098) + tableName + StringTable.ains(1114678098) + subCode + StringTable.ains(1114678098) + (DateTime.Now).Ticks.ToString() + StringTable.ains(1114678098) + (png).ToString() ) ;
+			status = ValueConverter.ToText( row[StringTable.ains(1114679833)] ) ;
 
-			writer.ojc( RecordWriter3.BatchAction.Update , StringTable.ains(1114747848) ) ;
-			writer.ojd( StringTable.ains(1114679833) , key ) ;
-			writer.ojc( StringTable.ains(1114679833) , StringTable.ains(1114673589) , status , string.Empty ) ;
-			writer.ojf() ;
+			writer.Begin( RecordWriter3.BatchAction.Update , StringTable.ains(1114747848) ) ;
+			writer.SetValue( StringTable.ains(1114679833) , key ) ;
+			writer.AddWhere( StringTable.ains(1114679833) , StringTable.ains(1114673589) , status , string.Empty ) ;
+			writer.EndCommand() ;
 		}
 
 		return 0 ;
@@ -406,11 +406,11 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 		newKey 		= string.Empty ;
 		key			= string.Empty ;
 
-		dataAccess.aocl( StringTable.ains(1114775238) ) ;
-		dataAccess.aocl( StringTable.ains(1114773181) , titleEdit.Text.Trim() ) ;
+		dataAccess.SetSql( StringTable.ains(1114775238) ) ;
+		dataAccess.AddParameter( StringTable.ains(1114773181) , titleEdit.Text.Trim() ) ;
 
 		DataTable existing = null ;
-		if( dataAccess.aocl( StringTable.ains(1114747848) , ref existing , true ) > 0 )
+		if( dataAccess.Query( StringTable.ains(1114747848) , ref existing , true ) > 0 )
 		{
 			return 0 ;
 		}
@@ -423,35 +423,35 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 
 			foreach( DataRow existingRow in existing.Rows )
 			{
-				existingType = ValueConverter.awcr( existingRow[StringTable.ains(1114773251)] ) ;
-				existingId = ValueConverter.awcr( existingRow[StringTable.ains(1114679833)] ) ;
+				existingType = ValueConverter.ToText( existingRow[StringTable.ains(1114773251)] ) ;
+				existingId = ValueConverter.ToText( existingRow[StringTable.ains(1114679833)] ) ;
 				// Each stored row is checked against the grid that matches its type column. A row
 				// with an unrecognised type is never deleted here.
 				if( existingType.Equals( StringTable.ains(1114675122) ) == true )
 				{
-					if( ValueConverter.aopd( firstDetailTable , StringTable.ains(1114679833) , existingId ) == -1 )
+					if( ValueConverter.FindRowIndex( firstDetailTable , StringTable.ains(1114679833) , existingId ) == -1 )
 					{
-						writer.ojc( RecordWriter3.BatchAction.Delete , StringTable.ains(1114747687) ) ;
-						writer.ojc( StringTable.ains(1114679833) , StringTable.ains(1114673589) , existingId , string.Empty ) ;
-						writer.ojf() ;
+						writer.Begin( RecordWriter3.BatchAction.Delete , StringTable.ains(1114747687) ) ;
+						writer.AddWhere( StringTable.ains(1114679833) , StringTable.ains(1114673589) , existingId , string.Empty ) ;
+						writer.EndCommand() ;
 					}
 				}
 				else if( existingType.Equals( StringTable.ains(1114675074) ) == true )
 				{
-					if( ValueConverter.aopd( secondDetailTable , StringTable.ains(1114679833) , existingId ) == -1 )
+					if( ValueConverter.FindRowIndex( secondDetailTable , StringTable.ains(1114679833) , existingId ) == -1 )
 					{
-						writer.ojc( RecordWriter3.BatchAction.Delete , StringTable.ains(1114747687) ) ;
-						writer.ojc( StringTable.ains(1114679833) , StringTable.ains(1114673589) , existingId , string.Empty ) ;
-						writer.ojf() ;
+						writer.Begin( RecordWriter3.BatchAction.Delete , StringTable.ains(1114747687) ) ;
+						writer.AddWhere( StringTable.ains(1114679833) , StringTable.ains(1114673589) , existingId , string.Empty ) ;
+						writer.EndCommand() ;
 					}
 				}
 				else if( existingType.Equals( StringTable.ains(1114674986) ) == true )
 				{
-					if( ValueConverter.aopd( thirdDetailTable , StringTable.ains(1114679833) , existingId ) == -1 )
+					if( ValueConverter.FindRowIndex( thirdDetailTable , StringTable.ains(1114679833) , existingId ) == -1 )
 					{
-						writer.ojc( RecordWriter3.BatchAction.Delete , StringTable.ains(1114747687) ) ;
-						writer.ojc( StringTable.ains(1114679833) , StringTable.ains(1114673589) , existingId , string.Empty ) ;
-						writer.ojf() ;
+						writer.Begin( RecordWriter3.BatchAction.Delete , StringTable.ains(1114747687) ) ;
+						writer.AddWhere( StringTable.ains(1114679833) , StringTable.ains(1114673589) , existingId , string.Empty ) ;
+						writer.EndCommand() ;
 					}
 				}
 			}
@@ -461,7 +461,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 		// exist before this method runs.
 		foreach( DataRow orderRow in firstDetailTable.Rows )
 		{
-			status			= ValueConverter.awcr( orderRow[StringTable.ains(1114638846)] ) ;
+			status			= ValueConverter.ToText( orderRow[StringTable.ains(1114638846)] ) ;
 			if( status.Equals( StringTable.ains(1114642196) ) == true )
 			{
 				// maxLeftId, maxMiddleId and maxRightId are incremented for each insert but do not
@@ -469,40 +469,40 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 				maxLeftId++ ;
 				// Order keys combine the title, the order value and the code, with no tick count.
 				// Two new rows with the same order and code would therefore get the same key.
-				key = ( AppSettings.aogx + StringTable.ains(1114678098) + titleEdit.Text.Trim() + StringTable.ains(1114775155) + ValueConverter.awcu( orderRow[StringTable.ains(1114770262)] ).ToString() + StringTable.ains(1114678098) + ValueConverter.awcr( orderRow[StringTable.ains(1114663655)] ) ) ;
+				key = ( AppSettings.OfficeCode + StringTable.ains(1114678098) + titleEdit.Text.Trim() + StringTable.ains(1114775155) + ValueConverter.ToInt( orderRow[StringTable.ains(1114770262)] ).ToString() + StringTable.ains(1114678098) + ValueConverter.ToText( orderRow[StringTable.ains(1114663655)] ) ) ;
 
-				writer.ojc( RecordWriter3.BatchAction.Insert , StringTable.ains(1114747687) ) ;
-				writer.ojd( StringTable.ains(1114679833) , key ) ;
-				writer.ojd( StringTable.ains(1114663675) , titleEdit.Text.Trim() ) ;
-				writer.ojd( StringTable.ains(1114663655) , ValueConverter.awcr( orderRow[StringTable.ains(1114663655)] ) ) ;
-				writer.ojd( StringTable.ains(1114770262) , ValueConverter.awcu( orderRow[StringTable.ains(1114770262)] ) ) ;
-				writer.ojd( StringTable.ains(1114773251) , StringTable.ains(1114675122) ) ;
-				writer.ojd( StringTable.ains(1114770242) , ValueConverter.awct( orderRow[StringTable.ains(1114770242)] ) ) ;
-				writer.ojd( StringTable.ains(1114770291) , ValueConverter.awct( orderRow[StringTable.ains(1114770291)] ) ) ;
-				writer.ojd( StringTable.ains(1114681700) , DateTime.Now ) ;
-				writer.ojf() ;
+				writer.Begin( RecordWriter3.BatchAction.Insert , StringTable.ains(1114747687) ) ;
+				writer.SetValue( StringTable.ains(1114679833) , key ) ;
+				writer.SetValue( StringTable.ains(1114663675) , titleEdit.Text.Trim() ) ;
+				writer.SetValue( StringTable.ains(1114663655) , ValueConverter.ToText( orderRow[StringTable.ains(1114663655)] ) ) ;
+				writer.SetValue( StringTable.ains(1114770262) , ValueConverter.ToInt( orderRow[StringTable.ains(1114770262)] ) ) ;
+				writer.SetValue( StringTable.ains(1114773251) , StringTable.ains(1114675122) ) ;
+				writer.SetValue( StringTable.ains(1114770242) , ValueConverter.ToDecimal( orderRow[StringTable.ains(1114770242)] ) ) ;
+				writer.SetValue( StringTable.ains(1114770291) , ValueConverter.ToDecimal( orderRow[StringTable.ains(1114770291)] ) ) ;
+				writer.SetValue( StringTable.ains(1114681700) , DateTime.Now ) ;
+				writer.EndCommand() ;
 				
 				continue ;
 			}
 
 			if( status.Equals( StringTable.ains(1114642200) ) == true )
 			{
-				newKey = ( AppSettings.aogx + StringTable.ains(1114678098) + titleEdit.Text.Trim() + StringTable.ains(1114775155) + ValueConverter.awcu( orderRow[StringTable.ains(1114770262)] ).ToString() + StringTable.ains(1114678098) + ValueConverter.awcr( orderRow[StringTable.ains(1114663655)] ) ) ;
+				newKey = ( AppSettings.OfficeCode + StringTable.ains(1114678098) + titleEdit.Text.Trim() + StringTable.ains(1114775155) + ValueConverter.ToInt( orderRow[StringTable.ains(1114770262)] ).ToString() + StringTable.ains(1114678098) + ValueConverter.ToText( orderRow[StringTable.ains(1114663655)] ) ) ;
 				// For edited rows the old key comes from the grid and the new key is rebuilt. The
 				// update matches on the old key and writes the new one.
-				key		= ValueConverter.awcr( orderRow[StringTable.ains(1114679833)] ) ;
+				key		= ValueConverter.ToText( orderRow[StringTable.ains(1114679833)] ) ;
 
-				writer.ojc( RecordWriter3.BatchAction.Update , StringTable.ains(1114747687) ) ;
-				writer.ojd( StringTable.ains(1114679833) , newKey ) ;
-				writer.ojd( StringTable.ains(1114663675) , titleEdit.Text.Trim() ) ;
-				writer.ojd( StringTable.ains(1114663655) , ValueConverter.awcr( orderRow[StringTable.ains(1114663655)] ) ) ;
-				writer.ojd( StringTable.ains(1114770262) , ValueConverter.awcu( orderRow[StringTable.ains(1114770262)] ) ) ;
-				writer.ojd( StringTable.ains(1114773251) , StringTable.ains(1114675122) ) ;
-				writer.ojd( StringTable.ains(1114770242) , ValueConverter.awct( orderRow[StringTable.ains(1114770242)] ) ) ;
-				writer.ojd( StringTable.ains(1114770291) , ValueConverter.awct( orderRow[StringTable.ains(1114770291)] ) ) ;
-				writer.ojd( StringTable.ains(1114681700) , DateTime.Now ) ;
-				writer.ojc( StringTable.ains(1114679833) , StringTable.ains(1114673589) , key , string.Empty ) ;
-				writer.ojf() ;
+				writer.Begin( RecordWriter3.BatchAction.Update , StringTable.ains(1114747687) ) ;
+				writer.SetValue( StringTable.ains(1114679833) , newKey ) ;
+				writer.SetValue( StringTable.ains(1114663675) , titleEdit.Text.Trim() ) ;
+				writer.SetValue( StringTable.ains(1114663655) , ValueConverter.ToText( orderRow[StringTable.ains(1114663655)] ) ) ;
+				writer.SetValue( StringTable.ains(1114770262) , ValueConverter.ToInt( orderRow[StringTable.ains(1114770262)] ) ) ;
+				writer.SetValue( StringTable.ains(1114773251) , StringTable.ains(1114675122) ) ;
+				writer.SetValue( StringTable.ains(1114770242) , ValueConverter.ToDecimal( orderRow[StringTable.ains(1114770242)] ) ) ;
+				writer.SetValue( StringTable.ains(1114770291) , ValueConverter.ToDecimal( orderRow[StringTable.ains(1114770291)] ) ) ;
+				writer.SetValue( StringTable.ains(1114681700) , DateTime.Now ) ;
+				writer.AddWhere( StringTable.ains(1114679833) , StringTable.ains(1114673589) , key , string.Empty ) ;
+				writer.EndCommand() ;
 
 				continue ;
 			}
@@ -510,44 +510,44 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 
 		foreach( DataRow sampleRow in secondDetailTable.Rows )
 		{
-			status			= ValueConverter.awcr( sampleRow[StringTable.ains(1114638846)] ) ;
+			status			= ValueConverter.ToText( sampleRow[StringTable.ains(1114638846)] ) ;
 			if( status.Equals( StringTable.ains(1114642196) ) == true )
 			{
 				maxMiddleId++ ;
 				// Sample keys include the tick count, so each new or edited sample row gets a
 				// fresh key on every save.
-				key = ( AppSettings.aogx + StringTable.ains(1114678098) + titleEdit.Text.Trim() + StringTable.ains(1114775149) + ValueConverter.awct( sampleRow[StringTable.ains(1114770185)] ).ToString( StringTable.ains(1114775143) ) + StringTable.ains(1114678098) + ValueConverter.awcr( sampleRow[StringTable.ains(1114663655)] ) + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() ) ;
+				key = ( AppSettings.OfficeCode + StringTable.ains(1114678098) + titleEdit.Text.Trim() + StringTable.ains(1114775149) + ValueConverter.ToDecimal( sampleRow[StringTable.ains(1114770185)] ).ToString( StringTable.ains(1114775143) ) + StringTable.ains(1114678098) + ValueConverter.ToText( sampleRow[StringTable.ains(1114663655)] ) + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() ) ;
 
-				writer.ojc( RecordWriter3.BatchAction.Insert , StringTable.ains(1114747687) ) ;
-				writer.ojd( StringTable.ains(1114679833) , key ) ;
-				writer.ojd( StringTable.ains(1114663675) , titleEdit.Text.Trim() ) ;
-				writer.ojd( StringTable.ains(1114663655) , ValueConverter.awcr( sampleRow[StringTable.ains(1114663655)] ) ) ;
-				writer.ojd( StringTable.ains(1114770185) , ValueConverter.awct( sampleRow[StringTable.ains(1114770185)] ) ) ;
-				writer.ojd( StringTable.ains(1114773251) , StringTable.ains(1114675074) ) ;
-				writer.ojd( StringTable.ains(1114770242) , ValueConverter.awct( sampleRow[StringTable.ains(1114770242)] ) ) ;
-				writer.ojd( StringTable.ains(1114770291) , ValueConverter.awct( sampleRow[StringTable.ains(1114770291)] ) ) ;
-				writer.ojd( StringTable.ains(1114681700) , DateTime.Now ) ;
-				writer.ojf() ;
+				writer.Begin( RecordWriter3.BatchAction.Insert , StringTable.ains(1114747687) ) ;
+				writer.SetValue( StringTable.ains(1114679833) , key ) ;
+				writer.SetValue( StringTable.ains(1114663675) , titleEdit.Text.Trim() ) ;
+				writer.SetValue( StringTable.ains(1114663655) , ValueConverter.ToText( sampleRow[StringTable.ains(1114663655)] ) ) ;
+				writer.SetValue( StringTable.ains(1114770185) , ValueConverter.ToDecimal( sampleRow[StringTable.ains(1114770185)] ) ) ;
+				writer.SetValue( StringTable.ains(1114773251) , StringTable.ains(1114675074) ) ;
+				writer.SetValue( StringTable.ains(1114770242) , ValueConverter.ToDecimal( sampleRow[StringTable.ains(1114770242)] ) ) ;
+				writer.SetValue( StringTable.ains(1114770291) , ValueConverter.ToDecimal( sampleRow[StringTable.ains(1114770291)] ) ) ;
+				writer.SetValue( StringTable.ains(1114681700) , DateTime.Now ) ;
+				writer.EndCommand() ;
 
 				continue ;
 			}
 
 			if( status.Equals( StringTable.ains(1114642200) ) == true )
 			{
-				newKey = ( AppSettings.aogx + StringTable.ains(1114678098) + titleEdit.Text.Trim() + StringTable.ains(1114775149) + ValueConverter.awct( sampleRow[StringTable.ains(1114770185)] ).ToString( StringTable.ains(1114775143) ) + StringTable.ains(1114678098) + ValueConverter.awcr( sampleRow[StringTable.ains(1114663655)] ) + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() ) ;
-				key		= ValueConverter.awcr( sampleRow[StringTable.ains(1114679833)] ) ;
+				newKey = ( AppSettings.OfficeCode + StringTable.ains(1114678098) + titleEdit.Text.Trim() + StringTable.ains(1114775149) + ValueConverter.ToDecimal( sampleRow[StringTable.ains(1114770185)] ).ToString( StringTable.ains(1114775143) ) + StringTable.ains(1114678098) + ValueConverter.ToText( sampleRow[StringTable.ains(1114663655)] ) + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() ) ;
+				key		= ValueConverter.ToText( sampleRow[StringTable.ains(1114679833)] ) ;
 
-				writer.ojc( RecordWriter3.BatchAction.Update , StringTable.ains(1114747687) ) ;
-				writer.ojd( StringTable.ains(1114679833) , newKey ) ;
-				writer.ojd( StringTable.ains(1114663675) , titleEdit.Text.Trim() ) ;
-				writer.ojd( StringTable.ains(1114663655) , ValueConverter.awcr( sampleRow[StringTable.ains(1114663655)] ) ) ;
-				writer.ojd( StringTable.ains(1114770185) , ValueConverter.awct( sampleRow[StringTable.ains(1114770185)] ) ) ;
-				writer.ojd( StringTable.ains(1114773251) , StringTable.ains(1114675074) ) ;
-				writer.ojd( StringTable.ains(1114770242) , ValueConverter.awct( sampleRow[StringTable.ains(1114770242)] ) ) ;
-				writer.ojd( StringTable.ains(1114770291) , ValueConverter.awct( sampleRow[StringTable.ains(1114770291)] ) ) ;
-				writer.ojd( StringTable.ains(1114681700) , DateTime.Now ) ;
-				writer.ojc( StringTable.ains(1114679833) , StringTable.ains(1114673589) , key , string.Empty ) ;
-				writer.ojf() ;
+				writer.Begin( RecordWriter3.BatchAction.Update , StringTable.ains(1114747687) ) ;
+				writer.SetValue( StringTable.ains(1114679833) , newKey ) ;
+				writer.SetValue( StringTable.ains(1114663675) , titleEdit.Text.Trim() ) ;
+				writer.SetValue( StringTable.ains(1114663655) , ValueConverter.ToText( sampleRow[StringTable.ains(1114663655)] ) ) ;
+				writer.SetValue( StringTable.ains(1114770185) , ValueConverter.ToDecimal( sampleRow[StringTable.ains(1114770185)] ) ) ;
+				writer.SetValue( StringTable.ains(1114773251) , StringTable.ains(1114675074) ) ;
+				writer.SetValue( StringTable.ains(1114770242) , ValueConverter.ToDecimal( sampleRow[StringTable.ains(1114770242)] ) ) ;
+				writer.SetValue( StringTable.ains(1114770291) , ValueConverter.ToDecimal( sampleRow[StringTable.ains(1114770291)] ) ) ;
+				writer.SetValue( StringTable.ains(1114681700) , DateTime.Now ) ;
+				writer.AddWhere( StringTable.ains(1114679833) , StringTable.ains(1114673589) , key , string.Empty ) ;
+				writer.EndCommand() ;
 
 				continue ;
 			}
@@ -555,40 +555,40 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 
 		foreach( DataRow itemRow in thirdDetailTable.Rows )
 		{
-			status			= ValueConverter.awcr( itemRow[StringTable.ains(1114638846)] ) ;
+			status			= ValueConverter.ToText( itemRow[StringTable.ains(1114638846)] ) ;
 			if( status.Equals( StringTable.ains(1114642196) ) == true )
 			{
 				maxRightId++ ;
-				key = ( AppSettings.aogx + StringTable.ains(1114678098) + titleEdit.Text.Trim() + StringTable.ains(1114775161) + ValueConverter.awcr( itemRow[StringTable.ains(1114663655)] ) ) ;
+				key = ( AppSettings.OfficeCode + StringTable.ains(1114678098) + titleEdit.Text.Trim() + StringTable.ains(1114775161) + ValueConverter.ToText( itemRow[StringTable.ains(1114663655)] ) ) ;
 
-				writer.ojc( RecordWriter3.BatchAction.Insert , StringTable.ains(1114747687) ) ;
-				writer.ojd( StringTable.ains(1114679833) , key ) ;
-				writer.ojd( StringTable.ains(1114663675) , titleEdit.Text.Trim() ) ;
-				writer.ojd( StringTable.ains(1114663655) , ValueConverter.awcr( itemRow[StringTable.ains(1114663655)] ) ) ;
-				writer.ojd( StringTable.ains(1114773251) , StringTable.ains(1114674986) ) ;
-				writer.ojd( StringTable.ains(1114770242) , ValueConverter.awct( itemRow[StringTable.ains(1114770242)] ) ) ;
-				writer.ojd( StringTable.ains(1114770291) , ValueConverter.awct( itemRow[StringTable.ains(1114770291)] ) ) ;
-				writer.ojd( StringTable.ains(1114681700) , DateTime.Now ) ;
-				writer.ojf() ;
+				writer.Begin( RecordWriter3.BatchAction.Insert , StringTable.ains(1114747687) ) ;
+				writer.SetValue( StringTable.ains(1114679833) , key ) ;
+				writer.SetValue( StringTable.ains(1114663675) , titleEdit.Text.Trim() ) ;
+				writer.SetValue( StringTable.ains(1114663655) , ValueConverter.ToText( itemRow[StringTable.ains(1114663655)] ) ) ;
+				writer.SetValue( StringTable.ains(1114773251) , StringTable.ains(1114674986) ) ;
+				writer.SetValue( StringTable.ains(1114770242) , ValueConverter.ToDecimal( itemRow[StringTable.ains(1114770242)] ) ) ;
+				writer.SetValue( StringTable.ains(1114770291) , ValueConverter.ToDecimal( itemRow[StringTable.ains(1114770291)] ) ) ;
+				writer.SetValue( StringTable.ains(1114681700) , DateTime.Now ) ;
+				writer.EndCommand() ;
 
 				continue ;
 			}
 
 			if( status.Equals( StringTable.ains(1114642200) ) == true )
 			{
-				newKey = ( AppSettings.aogx + StringTable.ains(1114678098) + titleEdit.Text.Trim() + StringTable.ains(1114775161) + ValueConverter.awcr( itemRow[StringTable.ains(1114663655)] ) ) ;
-				key		= ValueConverter.awcr( itemRow[StringTable.ains(1114679833)] ) ;
+				newKey = ( AppSettings.OfficeCode + StringTable.ains(1114678098) + titleEdit.Text.Trim() + StringTable.ains(1114775161) + ValueConverter.ToText( itemRow[StringTable.ains(1114663655)] ) ) ;
+				key		= ValueConverter.ToText( itemRow[StringTable.ains(1114679833)] ) ;
 
-				writer.ojc( RecordWriter3.BatchAction.Update , StringTable.ains(1114747687) ) ;
-				writer.ojd( StringTable.ains(1114679833) , newKey ) ;
-				writer.ojd( StringTable.ains(1114663675) , titleEdit.Text.Trim() ) ;
-				writer.ojd( StringTable.ains(1114663655) , ValueConverter.awcr( itemRow[StringTable.ains(1114663655)] ) ) ;
-				writer.ojd( StringTable.ains(1114773251) , StringTable.ains(1114674986) ) ;
-				writer.ojd( StringTable.ains(1114770242) , ValueConverter.awct( itemRow[StringTable.ains(1114770242)] ) ) ;
-				writer.ojd( StringTable.ains(1114770291) , ValueConverter.awct( itemRow[StringTable.ains(1114770291)] ) ) ;
-				writer.ojd( StringTable.ains(1114681700) , DateTime.Now ) ;
-				writer.ojc( StringTable.ains(1114679833) , StringTable.ains(1114673589) , key , string.Empty ) ;
-				writer.ojf() ;
+				writer.Begin( RecordWriter3.BatchAction.Update , StringTable.ains(1114747687) ) ;
+				writer.SetValue( StringTable.ains(1114679833) , newKey ) ;
+				writer.SetValue( StringTable.ains(1114663675) , titleEdit.Text.Trim() ) ;
+				writer.SetValue( StringTable.ains(1114663655) , ValueConverter.ToText( itemRow[StringTable.ains(1114663655)] ) ) ;
+				writer.SetValue( StringTable.ains(1114773251) , StringTable.ains(1114674986) ) ;
+				writer.SetValue( StringTable.ains(1114770242) , ValueConverter.ToDecimal( itemRow[StringTable.ains(1114770242)] ) ) ;
+				writer.SetValue( StringTable.ains(1114770291) , ValueConverter.ToDecimal( itemRow[StringTable.ains(1114770291)] ) ) ;
+				writer.SetValue( StringTable.ains(1114681700) , DateTime.Now ) ;
+				writer.AddWhere( StringTable.ains(1114679833) , StringTable.ains(1114673589) , key , string.Empty ) ;
+				writer.EndCommand() ;
 
 				continue ;
 			}
@@ -622,7 +622,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 	{
 		// A failed permission check for this screen returns before the dialog opens. The combo is
 		// refilled after the dialog closes, so a newly added category shows up right away.
-		if( permissionChecker.hel( StringTable.ains(1114775210) , PermissionChecker.AccessLevel.View , true ) == false )
+		if( permissionChecker.HasAccess( StringTable.ains(1114775210) , PermissionChecker.AccessLevel.View , true ) == false )
 		{
 			return ;
 		}
@@ -635,7 +635,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 
 	private void OnAddTypeClicked( object sender , EventArgs e )
 	{
-		if( permissionChecker.hel( StringTable.ains(1114775207) , PermissionChecker.AccessLevel.View , true ) == false )
+		if( permissionChecker.HasAccess( StringTable.ains(1114775207) , PermissionChecker.AccessLevel.View , true ) == false )
 		{
 			return ;
 		}
@@ -685,7 +685,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 
 	private void OnDeleteClicked( object sender , EventArgs e )
 	{
-		if( MessageBox.Show( string.Format(StringTable.ains(1114775396)) , AppInfo.ahln , MessageBoxButtons.YesNo , MessageBoxIcon.Question ) == DialogResult.No )
+		if( MessageBox.Show( string.Format(StringTable.ains(1114775396)) , AppInfo.Title , MessageBoxButtons.YesNo , MessageBoxIcon.Question ) == DialogResult.No )
 		{
 			return ;
 		}
@@ -772,7 +772,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
         if( value.Trim().Equals( string.Empty ) == true )
         {
             e.Valid			= false ;
-            MessageBox.Show( StringTable.ains(1114775346) , AppInfo.ahln , MessageBoxButtons.OK , MessageBoxIcon.Asterisk ) ;
+            MessageBox.Show( StringTable.ains(1114775346) , AppInfo.Title , MessageBoxButtons.OK , MessageBoxIcon.Asterisk ) ;
         }
     }
 }

@@ -35,32 +35,32 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
         }
         catch (System.Exception)
         {
-            MessageBox.Show(StringTable.ains(1114827043), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.ains(1114827043), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
         //是否删除询问
-        if (MessageBox.Show(string.Format(StringTable.ains(1114775498)), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+        if (MessageBox.Show(string.Format(StringTable.ains(1114775498)), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             try
             {
                 // The transaction command is queued before the delete command keyed on the row's
                 // record id. Both go through dataAccess and are executed by aocn.
-                dataAccess.aocl(QueryRunner.CommandKind.Transaction, StringTable.ains(1114747656));
-                dataAccess.aocl(StringTable.ains(1114679833), StringTable.ains(1114673589), strCurRecID, string.Empty);
+                dataAccess.Begin(QueryRunner.CommandKind.Transaction, StringTable.ains(1114747656));
+                dataAccess.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), strCurRecID, string.Empty);
                 // The audit entry is written only when aocn returns 0. Whatever aocn returns, the
                 // grid row is still removed below. Only an exception from the data calls skips the
                 // grid deletion and shows the error text instead.
-                if (dataAccess.aocn() == 0)
+                if (dataAccess.Execute() == 0)
                 {
-                    NoOpHelper.aayf(NoOpHelper.AuditAction2.Delete, titleEdit.Text, StringTable.ains(1114775485), NoOpHelper.AuditSource.Detail, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, System.DateTime.Now, AppInfo.ahlr, Application.ProductVersion, operatorName);
+                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction2.Delete, titleEdit.Text, StringTable.ains(1114775485), NoOpHelper.AuditSource.Detail, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, Application.ProductVersion, operatorName);
                 }
                 //删除行
                 detailGrid.DeleteRow(intRowIndex);
             }
             catch (System.Exception ex)
             {
-                MessageBox.Show(string.Format(StringTable.ains(1114689102), ex.Message), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(string.Format(StringTable.ains(1114689102), ex.Message), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
         // This runs whether the user confirmed, declined or hit an error.
@@ -115,7 +115,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
             }
             // The price looked up here replaces the auml value read above, so that earlier value
             // is never written.
-            decValue = priceCalculator.urf(stprodstrProdCode, stprodstrTallyClass, AppSettings.aogz, decimal.One);
+            decValue = priceCalculator.GetCostPrice(stprodstrProdCode, stprodstrTallyClass, AppSettings.aogz, decimal.One);
             stbackstrRecid = string.Empty;
             // Only an unstamped row gets the first status value. A row that already has a status
             // keeps it when its product changes.
@@ -143,7 +143,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
                 decBackSumm = System.Math.Abs(System.Convert.ToDecimal(obTag));
                 // The unit price is looked up again on every quantity edit, so a price the user
                 // typed by hand is replaced here.
-                decValue = priceCalculator.urf(stprodstrProdCode, stprodstrTallyClass, AppSettings.aogz, decimal.One);
+                decValue = priceCalculator.GetCostPrice(stprodstrProdCode, stprodstrTallyClass, AppSettings.aogz, decimal.One);
                 //固定总价
                 decBackSum = decValue * decBackSumm;
                 pendingGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), decValue);
@@ -213,7 +213,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
         if (strFocusedColumn.Equals(StringTable.ains(1114663655)))
         {
             strTallyClass = e.Value.ToString();
-            decValue = priceCalculator.urf(strProdCode, strTallyClass, AppSettings.aogz, decimal.One);
+            decValue = priceCalculator.GetCostPrice(strProdCode, strTallyClass, AppSettings.aogz, decimal.One);
             pendingGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), decValue);
             RecalculateTotals();
         }
@@ -230,15 +230,15 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
         // must have that column, or the indexer throws.
         foreach (DataRow row in itemRows.Rows)
         {
-            decTotalSum += ValueConverter.awct(row[StringTable.ains(1114637804)]);
+            decTotalSum += ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]);
         }
         foreach (DataRow row in itemTable.Rows)
         {
-            decTotalSum += ValueConverter.awct(row[StringTable.ains(1114637804)]);
+            decTotalSum += ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]);
         }
         foreach (DataRow row in componentTable.Rows)
         {
-            decTotalSum += ValueConverter.awct(row[StringTable.ains(1114637804)]);
+            decTotalSum += ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]);
         }
         mirrorBalanceEdit.EditValue = decTotalSum;
         grandTotalEdit.EditValue = decTotalSum;
@@ -320,11 +320,11 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
         }
         catch (System.Exception)
         {
-            MessageBox.Show(StringTable.ains(1114827043), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.ains(1114827043), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
         //是否删除询问
-        if (MessageBox.Show(string.Format(StringTable.ains(1114775458)), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+        if (MessageBox.Show(string.Format(StringTable.ains(1114775458)), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             pendingGridView.DeleteRow(intRowIndex);
         }
@@ -615,7 +615,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
             return;
         }
         //是否删除询问
-        if (MessageBox.Show(strPrompt, AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+        if (MessageBox.Show(strPrompt, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
         {
             return;
         }
@@ -649,7 +649,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
         {
             // Rows that carry the first status keep it. All other rows, including rows with no
             // status, get the second status.
-            if (!ValueConverter.awcr(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+            if (!ValueConverter.ToText(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
             {
                 row[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
             }
@@ -820,9 +820,9 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
         // A value already in thirdDetailTable is rejected, unless it equals the name already in the
         // selected row, so re-entering a row's own value passes. A failed read leaves the strings
         // empty, and then only the column check decides.
-        if (accountNo.Equals(StringTable.ains(1114663655)) && ValueConverter.aopd(thirdDetailTable, StringTable.ains(1114663655), provalue) > 0 && !strPaymentType.Equals(provalue))
+        if (accountNo.Equals(StringTable.ains(1114663655)) && ValueConverter.FindRowIndex(thirdDetailTable, StringTable.ains(1114663655), provalue) > 0 && !strPaymentType.Equals(provalue))
         {
-            e.ErrorText = UiHelper.arsi;
+            e.ErrorText = UiHelper.LocalizedText08;
             e.Valid = false;
         }
     }
@@ -856,7 +856,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
         if (valiNo.Equals(string.Empty))
         {
             e.Valid = false;
-            itemDetailView.SetColumnError(tempGridColMint, UiHelper.arse);
+            itemDetailView.SetColumnError(tempGridColMint, UiHelper.LocalizedText04);
         }
     }
 }

@@ -74,7 +74,7 @@ public sealed partial class RecordListForm2 : XtraForm
         permissionChecker = new PermissionChecker();
         appDataService = new AppDataService(ConfigValues.Session);
         priceCalculator = new PriceCalculator3(ConfigValues.Session);
-        userSettings.avec();
+        userSettings.Load();
     }
 
     /// <summary>
@@ -83,8 +83,8 @@ public sealed partial class RecordListForm2 : XtraForm
     /// </summary>
     private void RecordListForm2_Load(object sender, System.EventArgs e)
     {
-        canViewCostColumn = permissionChecker.hel(StringTable.ains(1114879394), PermissionChecker.AccessLevel.View, false);
-        canViewPriceColumn = permissionChecker.hel(StringTable.ains(1114878536), PermissionChecker.AccessLevel.View, false);
+        canViewCostColumn = permissionChecker.HasAccess(StringTable.ains(1114879394), PermissionChecker.AccessLevel.View, false);
+        canViewPriceColumn = permissionChecker.HasAccess(StringTable.ains(1114878536), PermissionChecker.AccessLevel.View, false);
 
         InitializeGridColumns();
 
@@ -92,7 +92,7 @@ public sealed partial class RecordListForm2 : XtraForm
         appDataService.FillAndSetEnabled(categoryCombo, true);
         // Setting the combos here raises their change handlers, but the loads they start return at
         // once, because isShown is still false.
-        categoryCombo.EditValue = AppSettings.aogx;
+        categoryCombo.EditValue = AppSettings.OfficeCode;
 
         appDataService.FillCodesCombo(groupCombo);
         groupCombo.EditValue = string.Empty;
@@ -180,7 +180,7 @@ public sealed partial class RecordListForm2 : XtraForm
             // isShown is set before StartLoading because the worker returns early while it is
             // false.
             StartLoading();
-            ValueConverter.aope(UiHelper.aruk);
+            ValueConverter.ShowStatus(UiHelper.LocalizedText61);
         }
     }
 
@@ -234,37 +234,37 @@ public sealed partial class RecordListForm2 : XtraForm
 
     private void InitializeGridColumns()
     {
-        ValueConverter.aopc(gridView, StringTable.ains(1114737465), StringTable.ains(1114663214), StringTable.ains(1114663214), 80, false, string.Empty, true, 0);
-        ValueConverter.aopc(gridView, StringTable.ains(1114735976), StringTable.ains(1114663370), StringTable.ains(1114663370), 110, false, string.Empty, true, 0);
-        ValueConverter.aopc(gridView, StringTable.ains(1114741786), StringTable.ains(1114663420), StringTable.ains(1114663420), 150, false, string.Empty, true, 1);
-        ValueConverter.aopc(gridView, StringTable.ains(1114796831), StringTable.ains(1114796810), StringTable.ains(1114796810), 60, false,
+        ValueConverter.AddGridColumn(gridView, StringTable.ains(1114737465), StringTable.ains(1114663214), StringTable.ains(1114663214), 80, false, string.Empty, true, 0);
+        ValueConverter.AddGridColumn(gridView, StringTable.ains(1114735976), StringTable.ains(1114663370), StringTable.ains(1114663370), 110, false, string.Empty, true, 0);
+        ValueConverter.AddGridColumn(gridView, StringTable.ains(1114741786), StringTable.ains(1114663420), StringTable.ains(1114663420), 150, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(gridView, StringTable.ains(1114796831), StringTable.ains(1114796810), StringTable.ains(1114796810), 60, false,
             StringTable.ains(1114674954) + AppSettings.aohf.ToString(), true, 1);
-        ValueConverter.aopc(gridView, StringTable.ains(1114663655), StringTable.ains(1114663403), StringTable.ains(1114663403), 60, false, string.Empty, true, 1);
-        ValueConverter.aopc(gridView, StringTable.ains(1114663552), StringTable.ains(1114663316), StringTable.ains(1114663316), 80, false, string.Empty, true, 1);
-        ValueConverter.aopc(gridView, StringTable.ains(1114700248), StringTable.ains(1114676363), StringTable.ains(1114676363), 70, false, string.Empty, true, 1);
-        ValueConverter.aopc(gridView, StringTable.ains(1114663572), StringTable.ains(1114663320), StringTable.ains(1114663320), 70, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(gridView, StringTable.ains(1114663655), StringTable.ains(1114663403), StringTable.ains(1114663403), 60, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(gridView, StringTable.ains(1114663552), StringTable.ains(1114663316), StringTable.ains(1114663316), 80, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(gridView, StringTable.ains(1114700248), StringTable.ains(1114676363), StringTable.ains(1114676363), 70, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(gridView, StringTable.ains(1114663572), StringTable.ains(1114663320), StringTable.ains(1114663320), 70, false, string.Empty, true, 1);
 
         // The cost and price columns are created only when the user may view them. If they are not
         // created, the hidden-column pass finds no column for them.
         if (canViewCostColumn == true)
         {
-            ValueConverter.aopc(gridView, StringTable.ains(1114736413), StringTable.ains(1114666534), StringTable.ains(1114666534), 100, false,
+            ValueConverter.AddGridColumn(gridView, StringTable.ains(1114736413), StringTable.ains(1114666534), StringTable.ains(1114666534), 100, false,
                 StringTable.ains(1114674954) + AppSettings.aohd.ToString(), true, 1);
         }
 
         if (canViewPriceColumn == true)
         {
-            ValueConverter.aopc(gridView, StringTable.ains(1114736399), StringTable.ains(1114737381), StringTable.ains(1114737381), 100, false,
+            ValueConverter.AddGridColumn(gridView, StringTable.ains(1114736399), StringTable.ains(1114737381), StringTable.ains(1114737381), 100, false,
                 StringTable.ains(1114674954) + AppSettings.aohd.ToString(), true, 1);
         }
 
-        ValueConverter.aopc(gridView, StringTable.ains(1114792657), StringTable.ains(1114687429), StringTable.ains(1114794539), 70, false, string.Empty, true, 1);
-        ValueConverter.aopc(gridView, StringTable.ains(1114878487), StringTable.ains(1114878520), StringTable.ains(1114878520), 80, false, string.Empty, true, 1);
-        ValueConverter.aopc(gridView, StringTable.ains(1114878505), StringTable.ains(1114772240), StringTable.ains(1114772240), 70, false,
+        ValueConverter.AddGridColumn(gridView, StringTable.ains(1114792657), StringTable.ains(1114687429), StringTable.ains(1114794539), 70, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(gridView, StringTable.ains(1114878487), StringTable.ains(1114878520), StringTable.ains(1114878520), 80, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(gridView, StringTable.ains(1114878505), StringTable.ains(1114772240), StringTable.ains(1114772240), 70, false,
             StringTable.ains(1114674954) + AppSettings.aohf.ToString(), true, 1);
-        ValueConverter.aopc(gridView, StringTable.ains(1114878681), StringTable.ains(1114878667), StringTable.ains(1114878667), 80, false, string.Empty, true, 1);
-        ValueConverter.aopc(gridView, StringTable.ains(1114686122), StringTable.ains(1114680024), StringTable.ains(1114680024), 150, false, string.Empty, true, 1);
-        ValueConverter.aopc(gridView, StringTable.ains(1114642658), StringTable.ains(1114735428), StringTable.ains(1114735428), 80, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(gridView, StringTable.ains(1114878681), StringTable.ains(1114878667), StringTable.ains(1114878667), 80, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(gridView, StringTable.ains(1114686122), StringTable.ains(1114680024), StringTable.ains(1114680024), 150, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(gridView, StringTable.ains(1114642658), StringTable.ains(1114735428), StringTable.ains(1114735428), 80, false, string.Empty, true, 1);
 
         // Hidden columns come from a comma-separated setting, and empty entries are skipped. Names
         // with no matching column are still kept in hiddenColumns, so they are saved again later.
@@ -448,45 +448,45 @@ public sealed partial class RecordListForm2 : XtraForm
 
         listSql = string.Format(listSql, priceColumns, categoryCombo.Text, filter);
 
-        countQuery.aocl(countSql);
+        countQuery.SetSql(countSql);
         // The search text is wrapped on both sides and bound as a parameter to each searchable
         // column, never spliced into the SQL. The count query and the list query must bind the
         // same set of parameters.
-        countQuery.aocl(StringTable.ains(1114667153), (StringTable.ains(1114637616) + searchValue + StringTable.ains(1114637616)));
-        countQuery.aocl(StringTable.ains(1114667137), (StringTable.ains(1114637616) + searchValue + StringTable.ains(1114637616)));
-        countQuery.aocl(StringTable.ains(1114790509), (StringTable.ains(1114637616) + searchValue + StringTable.ains(1114637616)));
-        countQuery.aocl(StringTable.ains(1114880262), (StringTable.ains(1114637616) + searchValue + StringTable.ains(1114637616)));
-        countQuery.aocl(StringTable.ains(1114880310), (StringTable.ains(1114637616) + searchValue + StringTable.ains(1114637616)));
-        countQuery.aocl(StringTable.ains(1114880472), (StringTable.ains(1114637616) + searchValue + StringTable.ains(1114637616)));
-        countQuery.aocl(StringTable.ains(1114667359), (StringTable.ains(1114637616) + searchValue + StringTable.ains(1114637616)));
+        countQuery.AddParameter(StringTable.ains(1114667153), (StringTable.ains(1114637616) + searchValue + StringTable.ains(1114637616)));
+        countQuery.AddParameter(StringTable.ains(1114667137), (StringTable.ains(1114637616) + searchValue + StringTable.ains(1114637616)));
+        countQuery.AddParameter(StringTable.ains(1114790509), (StringTable.ains(1114637616) + searchValue + StringTable.ains(1114637616)));
+        countQuery.AddParameter(StringTable.ains(1114880262), (StringTable.ains(1114637616) + searchValue + StringTable.ains(1114637616)));
+        countQuery.AddParameter(StringTable.ains(1114880310), (StringTable.ains(1114637616) + searchValue + StringTable.ains(1114637616)));
+        countQuery.AddParameter(StringTable.ains(1114880472), (StringTable.ains(1114637616) + searchValue + StringTable.ains(1114637616)));
+        countQuery.AddParameter(StringTable.ains(1114667359), (StringTable.ains(1114637616) + searchValue + StringTable.ains(1114637616)));
 
         // These optional parameters are bound only when the matching filter fragment was appended
         // above. The two conditions must stay in step, or the SQL and its parameters will not
         // match.
         if (searchByRadio.EditValue.ToString().Equals(StringTable.ains(1114669486)) == false)
         {
-            countQuery.aocl(StringTable.ains(1114880457), searchByRadio.EditValue);
+            countQuery.AddParameter(StringTable.ains(1114880457), searchByRadio.EditValue);
         }
 
         if (groupCombo.EditValue.ToString().Equals(string.Empty) == false)
         {
-            countQuery.aocl(StringTable.ains(1114790410), groupCombo.EditValue);
+            countQuery.AddParameter(StringTable.ains(1114790410), groupCombo.EditValue);
         }
 
         if (lfnCombo.EditValue.ToString().Equals(string.Empty) == false)
         {
-            countQuery.aocl(StringTable.ains(1114880453), lfnCombo.EditValue);
+            countQuery.AddParameter(StringTable.ains(1114880453), lfnCombo.EditValue);
         }
 
         if (lfrCombo.EditValue.ToString().Equals(string.Empty) == false)
         {
-            countQuery.aocl(StringTable.ains(1114880499), lfrCombo.EditValue);
+            countQuery.AddParameter(StringTable.ains(1114880499), lfrCombo.EditValue);
         }
 
         context.Table = null;
         // A positive return is taken as a failure. The error callback is invoked and the load
         // stops before any paging state changes.
-        if (countQuery.aocl(StringTable.ains(1114880481), ref context.Table, true) > 0)
+        if (countQuery.Query(StringTable.ains(1114880481), ref context.Table, true) > 0)
         {
             // This call is guarded by InvokeRequired. If the method ever ran on the UI thread, the
             // callback would not run at all.
@@ -541,36 +541,36 @@ public sealed partial class RecordListForm2 : XtraForm
         listSql += StringTable.ains(1114636831) + AppSettings.aogw.ToString() + StringTable.ains(1114636812) +
                    (currentPage * AppSettings.aogw).ToString() + StringTable.ains(1114674021);
 
-        listQuery.aocl(listSql);
-        listQuery.aocl(StringTable.ains(1114667153), (StringTable.ains(1114637616) + searchValue + StringTable.ains(1114637616)));
-        listQuery.aocl(StringTable.ains(1114667137), (StringTable.ains(1114637616) + searchValue + StringTable.ains(1114637616)));
-        listQuery.aocl(StringTable.ains(1114790509), (StringTable.ains(1114637616) + searchValue + StringTable.ains(1114637616)));
-        listQuery.aocl(StringTable.ains(1114880262), (StringTable.ains(1114637616) + searchValue + StringTable.ains(1114637616)));
-        listQuery.aocl(StringTable.ains(1114880310), (StringTable.ains(1114637616) + searchValue + StringTable.ains(1114637616)));
-        listQuery.aocl(StringTable.ains(1114880472), (StringTable.ains(1114637616) + searchValue + StringTable.ains(1114637616)));
-        listQuery.aocl(StringTable.ains(1114667359), (StringTable.ains(1114637616) + searchValue + StringTable.ains(1114637616)));
+        listQuery.SetSql(listSql);
+        listQuery.AddParameter(StringTable.ains(1114667153), (StringTable.ains(1114637616) + searchValue + StringTable.ains(1114637616)));
+        listQuery.AddParameter(StringTable.ains(1114667137), (StringTable.ains(1114637616) + searchValue + StringTable.ains(1114637616)));
+        listQuery.AddParameter(StringTable.ains(1114790509), (StringTable.ains(1114637616) + searchValue + StringTable.ains(1114637616)));
+        listQuery.AddParameter(StringTable.ains(1114880262), (StringTable.ains(1114637616) + searchValue + StringTable.ains(1114637616)));
+        listQuery.AddParameter(StringTable.ains(1114880310), (StringTable.ains(1114637616) + searchValue + StringTable.ains(1114637616)));
+        listQuery.AddParameter(StringTable.ains(1114880472), (StringTable.ains(1114637616) + searchValue + StringTable.ains(1114637616)));
+        listQuery.AddParameter(StringTable.ains(1114667359), (StringTable.ains(1114637616) + searchValue + StringTable.ains(1114637616)));
 
         if (searchByRadio.EditValue.ToString().Equals(StringTable.ains(1114669486)) == false)
         {
-            listQuery.aocl(StringTable.ains(1114880457), searchByRadio.EditValue);
+            listQuery.AddParameter(StringTable.ains(1114880457), searchByRadio.EditValue);
         }
 
         if (groupCombo.EditValue.ToString().Equals(string.Empty) == false)
         {
-            listQuery.aocl(StringTable.ains(1114790410), groupCombo.EditValue);
+            listQuery.AddParameter(StringTable.ains(1114790410), groupCombo.EditValue);
         }
 
         if (lfnCombo.EditValue.ToString().Equals(string.Empty) == false)
         {
-            listQuery.aocl(StringTable.ains(1114880453), lfnCombo.EditValue);
+            listQuery.AddParameter(StringTable.ains(1114880453), lfnCombo.EditValue);
         }
 
         if (lfrCombo.EditValue.ToString().Equals(string.Empty) == false)
         {
-            listQuery.aocl(StringTable.ains(1114880499), lfrCombo.EditValue);
+            listQuery.AddParameter(StringTable.ains(1114880499), lfrCombo.EditValue);
         }
 
-        if (listQuery.aocl(StringTable.ains(1114880393), ref context.Table, true) > 0)
+        if (listQuery.Query(StringTable.ains(1114880393), ref context.Table, true) > 0)
         {
             if (InvokeRequired) Invoke(new UiUpdateDelegate(context.apff));
             connection.Close5(true);
@@ -599,31 +599,31 @@ public sealed partial class RecordListForm2 : XtraForm
         // over between rows.
         foreach (DataRow row in context.Table.Rows)
         {
-            row[StringTable.ains(1114878520)] = UiHelper.MapCodeToChoice(ValueConverter.awcr(row[StringTable.ains(1114791119)]));
+            row[StringTable.ains(1114878520)] = UiHelper.MapCodeToChoice(ValueConverter.ToText(row[StringTable.ains(1114791119)]));
 
             // For rows that match both marker values, cost and price are copied from their own
             // source columns. All other rows go through the promotion logic below.
-            if (ValueConverter.awcr(row[StringTable.ains(1114791129)]) == StringTable.ains(1114666542) &&
-                ValueConverter.awcr(row[StringTable.ains(1114799101)]) == StringTable.ains(1114675178))
+            if (ValueConverter.ToText(row[StringTable.ains(1114791129)]) == StringTable.ains(1114666542) &&
+                ValueConverter.ToText(row[StringTable.ains(1114799101)]) == StringTable.ains(1114675178))
             {
-                row[StringTable.ains(1114666534)] = ValueConverter.awct(row[StringTable.ains(1114799086)]);
-                row[StringTable.ains(1114737381)] = ValueConverter.awct(row[StringTable.ains(1114798993)]);
+                row[StringTable.ains(1114666534)] = ValueConverter.ToDecimal(row[StringTable.ains(1114799086)]);
+                row[StringTable.ains(1114737381)] = ValueConverter.ToDecimal(row[StringTable.ains(1114798993)]);
             }
             else
             {
-                row[StringTable.ains(1114666534)] = ValueConverter.awct(row[StringTable.ains(1114798979)]);
+                row[StringTable.ains(1114666534)] = ValueConverter.ToDecimal(row[StringTable.ains(1114798979)]);
                 // When the flag is set and the promotion column is DBNull, the price falls back to
                 // the value also used as cost. When the flag is not set, the promotion column is
                 // converted as it is.
-                if (ValueConverter.awcx(row[StringTable.ains(1114799026)]))
+                if (ValueConverter.ToBool(row[StringTable.ains(1114799026)]))
                 {
                     promotionPrice = row[StringTable.ains(1114798170)] == DBNull.Value
-                        ? ValueConverter.awct(row[StringTable.ains(1114798979)])
-                        : ValueConverter.awct(row[StringTable.ains(1114798170)]);
+                        ? ValueConverter.ToDecimal(row[StringTable.ains(1114798979)])
+                        : ValueConverter.ToDecimal(row[StringTable.ains(1114798170)]);
                 }
                 else
                 {
-                    promotionPrice = ValueConverter.awct(row[StringTable.ains(1114798170)]);
+                    promotionPrice = ValueConverter.ToDecimal(row[StringTable.ains(1114798170)]);
                 }
 
                 row[StringTable.ains(1114737381)] = promotionPrice;
@@ -824,7 +824,7 @@ public sealed partial class RecordListForm2 : XtraForm
     private void OpenNewForm(string formType)
     {
         string token;
-        if (permissionChecker.hel(StringTable.ains(1114772830), PermissionChecker.AccessLevel.Add, true, out token) == false)
+        if (permissionChecker.CheckPermission(StringTable.ains(1114772830), PermissionChecker.AccessLevel.Add, true, out token) == false)
         {
             return;
         }
@@ -833,7 +833,7 @@ public sealed partial class RecordListForm2 : XtraForm
         {
             RecordEditorForm te = new RecordEditorForm { operatorName = token };
 
-            if (ValueConverter.aopc(te, MdiParent, false, true) == true)
+            if (ValueConverter.IsFormOpen(te, MdiParent, false, true) == true)
             {
                 te = null;
                 return;
@@ -848,7 +848,7 @@ public sealed partial class RecordListForm2 : XtraForm
         {
             RecordEditForm4 td = new RecordEditForm4 { AuthorizationToken = token };
 
-            if (ValueConverter.aopc(td, MdiParent, false, true) == true)
+            if (ValueConverter.IsFormOpen(td, MdiParent, false, true) == true)
             {
                 td = null;
                 return;
@@ -863,7 +863,7 @@ public sealed partial class RecordListForm2 : XtraForm
         {
             RecordEditForm tf = new RecordEditForm { StatusText = token };
 
-            if (ValueConverter.aopc(tf, MdiParent, false, true) == true)
+            if (ValueConverter.IsFormOpen(tf, MdiParent, false, true) == true)
             {
                 tf = null;
                 return;
@@ -894,7 +894,7 @@ public sealed partial class RecordListForm2 : XtraForm
         }
         catch (Exception)
         {
-            MessageBox.Show(StringTable.ains(1114685906), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.ains(1114685906), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
@@ -902,14 +902,14 @@ public sealed partial class RecordListForm2 : XtraForm
         {
             // ReadOnly needs only View permission and always opens the entry form, whatever the
             // default form type.
-            if (permissionChecker.hel(StringTable.ains(1114772830), PermissionChecker.AccessLevel.View, true) == false)
+            if (permissionChecker.HasAccess(StringTable.ains(1114772830), PermissionChecker.AccessLevel.View, true) == false)
             {
                 return;
             }
 
             var entryForm = new ItemEntryForm3(code);
 
-            if (ValueConverter.aopc(entryForm, MdiParent, false, true, code) == true)
+            if (ValueConverter.IsFormOpen(entryForm, MdiParent, false, true, code) == true)
             {
                 entryForm = null;
                 return;
@@ -923,7 +923,7 @@ public sealed partial class RecordListForm2 : XtraForm
         // The Edit permission check is skipped when that setting is true. In that case the token
         // stays empty.
         if (AppSettings.aomu == false &&
-            permissionChecker.hel(StringTable.ains(1114772830), PermissionChecker.AccessLevel.Edit, true, out token) == false)
+            permissionChecker.CheckPermission(StringTable.ains(1114772830), PermissionChecker.AccessLevel.Edit, true, out token) == false)
         {
             return;
         }
@@ -932,7 +932,7 @@ public sealed partial class RecordListForm2 : XtraForm
         {
             if (tableName.Equals(StringTable.ains(1114674298)) || tableName.Equals(StringTable.ains(1114674290)) || tableName.Equals(StringTable.ains(1114675114)))
             {
-                MessageBox.Show(StringTable.ains(1114883671), AppInfo.ahln, MessageBoxButtons.OK,
+                MessageBox.Show(StringTable.ains(1114883671), AppInfo.Title, MessageBoxButtons.OK,
                     MessageBoxIcon.Exclamation);
                 return;
             }
@@ -944,7 +944,7 @@ public sealed partial class RecordListForm2 : XtraForm
         {
             RecordEditorForm td = new RecordEditorForm(code) { operatorName = token };
 
-            if (ValueConverter.aopc(td, MdiParent, false, true, code) == true)
+            if (ValueConverter.IsFormOpen(td, MdiParent, false, true, code) == true)
             {
                 td = null;
             }
@@ -959,7 +959,7 @@ public sealed partial class RecordListForm2 : XtraForm
         {
             RecordEditForm4 te = new RecordEditForm4(code) { AuthorizationToken = token };
 
-            if (ValueConverter.aopc(te, MdiParent, false, true, code) == true)
+            if (ValueConverter.IsFormOpen(te, MdiParent, false, true, code) == true)
             {
                 te = null;
                 return;
@@ -975,7 +975,7 @@ public sealed partial class RecordListForm2 : XtraForm
         {
             RecordEditForm tf = new RecordEditForm(code) { StatusText = token };
 
-            if (ValueConverter.aopc(tf, MdiParent, false, true, code) == true)
+            if (ValueConverter.IsFormOpen(tf, MdiParent, false, true, code) == true)
             {
                 tf = null;
                 return;
@@ -991,7 +991,7 @@ public sealed partial class RecordListForm2 : XtraForm
         string code;
 
         string token;
-        var allowed = permissionChecker.hel(StringTable.ains(1114772830), PermissionChecker.AccessLevel.Add, true, out token);
+        var allowed = permissionChecker.CheckPermission(StringTable.ains(1114772830), PermissionChecker.AccessLevel.Add, true, out token);
         if (allowed == false)
         {
             return;
@@ -1001,7 +1001,7 @@ public sealed partial class RecordListForm2 : XtraForm
         // threshold.
         if (AppState.CurrentMode == AppState.LicenseLevel.Trial && appDataService.GetDefaultRate() >= AppState.aihe)
         {
-            MessageBox.Show(StringTable.ains(1114883624), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.ains(1114883624), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
 
@@ -1017,7 +1017,7 @@ public sealed partial class RecordListForm2 : XtraForm
         }
         catch (Exception)
         {
-            MessageBox.Show(StringTable.ains(1114685906), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.ains(1114685906), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
@@ -1025,7 +1025,7 @@ public sealed partial class RecordListForm2 : XtraForm
         {
             if (tableName.Equals(StringTable.ains(1114674298)) || tableName.Equals(StringTable.ains(1114674290)) || tableName.Equals(StringTable.ains(1114675114)))
             {
-                MessageBox.Show(StringTable.ains(1114883671), AppInfo.ahln, MessageBoxButtons.OK,
+                MessageBox.Show(StringTable.ains(1114883671), AppInfo.Title, MessageBoxButtons.OK,
                     MessageBoxIcon.Exclamation);
                 return;
             }
@@ -1034,7 +1034,7 @@ public sealed partial class RecordListForm2 : XtraForm
         {
             RecordEditorForm td = new RecordEditorForm(code, true) { operatorName = token };
 
-            if (ValueConverter.aopc(td, MdiParent, false, true, code) == true)
+            if (ValueConverter.IsFormOpen(td, MdiParent, false, true, code) == true)
             {
                 td = null;
             }
@@ -1049,7 +1049,7 @@ public sealed partial class RecordListForm2 : XtraForm
         {
             RecordEditForm4 te = new RecordEditForm4(code, true) { AuthorizationToken = token };
 
-            if (ValueConverter.aopc(te, MdiParent, false, true, code) == true)
+            if (ValueConverter.IsFormOpen(te, MdiParent, false, true, code) == true)
             {
                 te = null;
                 return;
@@ -1064,7 +1064,7 @@ public sealed partial class RecordListForm2 : XtraForm
         {
             RecordEditForm tf = new RecordEditForm(code, true) { StatusText = token };
 
-            if (ValueConverter.aopc(tf, MdiParent, false, true, code) == true)
+            if (ValueConverter.IsFormOpen(tf, MdiParent, false, true, code) == true)
             {
                 tf = null;
                 return;
@@ -1082,7 +1082,7 @@ public sealed partial class RecordListForm2 : XtraForm
     private void deleteButton_Click(object sender, System.EventArgs e)
     {
         string code, token;
-        var allowed = permissionChecker.hel(StringTable.ains(1114772830), PermissionChecker.AccessLevel.Delete, true, out token);
+        var allowed = permissionChecker.CheckPermission(StringTable.ains(1114772830), PermissionChecker.AccessLevel.Delete, true, out token);
         if (allowed == false)
         {
             return;
@@ -1092,12 +1092,12 @@ public sealed partial class RecordListForm2 : XtraForm
         int count = 0;
         if (gridView.GetSelectedRows().Length == 0)
         {
-            MessageBox.Show(StringTable.ains(1114794714), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.ains(1114794714), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
             return;
         }
 
-        if (MessageBox.Show(string.Format(StringTable.ains(1114883811)), AppInfo.ahln, MessageBoxButtons.YesNo,
+        if (MessageBox.Show(string.Format(StringTable.ains(1114883811)), AppInfo.Title, MessageBoxButtons.YesNo,
             MessageBoxIcon.Question) == DialogResult.No)
         {
             return;
@@ -1116,7 +1116,7 @@ public sealed partial class RecordListForm2 : XtraForm
         // non-zero, so this branch is not reached.
         if (count == 0)
         {
-            MessageBox.Show(StringTable.ains(1114685906), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.ains(1114685906), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
             return;
         }
@@ -1139,19 +1139,19 @@ public sealed partial class RecordListForm2 : XtraForm
         try
         {
             QueryRunner query = new QueryRunner(ConfigValues.Session);
-            query.aocl(QueryRunner.CommandKind.StoredProcedure, StringTable.ains(1114665182));
-            query.aocl(StringTable.ains(1114663675), StringTable.ains(1114673589), code, string.Empty);
-            if (query.aocn() == 0)
+            query.Begin(QueryRunner.CommandKind.StoredProcedure, StringTable.ains(1114665182));
+            query.AddWhere(StringTable.ains(1114663675), StringTable.ains(1114673589), code, string.Empty);
+            if (query.Execute() == 0)
             {
-                NoOpHelper.aayf(NoOpHelper.AuditAction2.Delete, code, StringTable.ains(1114779261), NoOpHelper.AuditSource.Catalog,
-                    PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now,
-                    AppInfo.ahlr, Application.ProductVersion, token);
+                NoOpHelper.WriteAudit(NoOpHelper.AuditAction2.Delete, code, StringTable.ains(1114779261), NoOpHelper.AuditSource.Catalog,
+                    PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now,
+                    AppInfo.Title, Application.ProductVersion, token);
             }
         }
         catch (DatabaseException ex)
         {
-            message = string.Format(StringTable.ains(1114832616), ex.apwh(), ex.Message);
-            ErrorReporter.qbz(StringTable.ains(1114832524), message);
+            message = string.Format(StringTable.ains(1114832616), ex.GetErrorCode(), ex.Message);
+            ErrorReporter.Show(StringTable.ains(1114832524), message);
         }
     }
 
@@ -1164,9 +1164,9 @@ public sealed partial class RecordListForm2 : XtraForm
         int result = -1;
 
         var dt = new DataTable(StringTable.ains(1114883761));
-        queryRunner.aocl(StringTable.ains(1114883750));
-        queryRunner.aocl(StringTable.ains(1114794049), code);
-        if (queryRunner.aocl(StringTable.ains(1114883761), ref dt, true) > 0)
+        queryRunner.SetSql(StringTable.ains(1114883750));
+        queryRunner.AddParameter(StringTable.ains(1114794049), code);
+        if (queryRunner.Query(StringTable.ains(1114883761), ref dt, true) > 0)
         {
             return 2;
         }
@@ -1176,7 +1176,7 @@ public sealed partial class RecordListForm2 : XtraForm
             dt.Columns.Add(StringTable.ains(1114866632));
             foreach (DataRow row in dt.Rows)
             {
-                row[StringTable.ains(1114866632)] = UiHelper.MapCodeToName(ValueConverter.awcr(row[StringTable.ains(1114682231)]));
+                row[StringTable.ains(1114866632)] = UiHelper.MapCodeToName(ValueConverter.ToText(row[StringTable.ains(1114682231)]));
             }
 
             var frm = new SelectionForm2(StringTable.ains(1114883411));
@@ -1213,7 +1213,7 @@ public sealed partial class RecordListForm2 : XtraForm
 
     private void detailButton_Click(object sender, System.EventArgs e)
     {
-        if (permissionChecker.hel(StringTable.ains(1114883541), PermissionChecker.AccessLevel.View, true) == false) return;
+        if (permissionChecker.HasAccess(StringTable.ains(1114883541), PermissionChecker.AccessLevel.View, true) == false) return;
 
         int index = -1;
         string code = string.Empty;
@@ -1225,13 +1225,13 @@ public sealed partial class RecordListForm2 : XtraForm
         }
         catch (Exception)
         {
-            MessageBox.Show(StringTable.ains(1114685906), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.ains(1114685906), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
         var te = new LedgerForm3(code, categoryCombo.EditValue.ToString());
 
-        if (ValueConverter.aopc(te, MdiParent, false, true) == true)
+        if (ValueConverter.IsFormOpen(te, MdiParent, false, true) == true)
         {
             te = null;
             return;
@@ -1243,7 +1243,7 @@ public sealed partial class RecordListForm2 : XtraForm
 
     private void OnCheckPermission(object sender, System.EventArgs e)
     {
-        permissionChecker.hel(StringTable.ains(1114772830), PermissionChecker.AccessLevel.View, true);
+        permissionChecker.HasAccess(StringTable.ains(1114772830), PermissionChecker.AccessLevel.View, true);
     }
 
     /// <summary>
@@ -1317,7 +1317,7 @@ public sealed partial class RecordListForm2 : XtraForm
     /// </summary>
     private void RecordListForm2_FormClosing(object sender, FormClosingEventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void categoryCombo_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -1425,9 +1425,9 @@ public sealed partial class RecordListForm2 : XtraForm
         ColumnChooserForm frm = new ColumnChooserForm(AppSettings.aojm);
         frm.ShowDialog();
 
-        if (frm.awie() == true)
+        if (frm.IsConfirmed() == true)
         {
-            AppSettings.aojm = frm.asps();
+            AppSettings.aojm = frm.GetColumnList();
 
             userSettings.avee(StringTable.ains(1114754504), AppSettings.aojm);
         }

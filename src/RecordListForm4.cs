@@ -242,20 +242,20 @@ public sealed class RecordListForm4 : XtraForm
 		for (index = 0; index < keys.Length; index++)
 		{
 			writer = new RecordWriter3();
-			writer.ojc(RecordWriter3.BatchAction.Update, headerTable);
+			writer.Begin(RecordWriter3.BatchAction.Update, headerTable);
 			if (e.Item.Hint == StringTable.ains(1114680445))
 			{
-				writer.ojd(StringTable.ains(1114700156), true);
+				writer.SetValue(StringTable.ains(1114700156), true);
 			}
 			else if (e.Item.Hint == StringTable.ains(1114674242))
 			{
-				writer.ojd(StringTable.ains(1114700156), false);
+				writer.SetValue(StringTable.ains(1114700156), false);
 			}
-			writer.ojc(StringTable.ains(1114684745), StringTable.ains(1114673589), keys[index], string.Empty);
-			writer.ojf();
+			writer.AddWhere(StringTable.ains(1114684745), StringTable.ains(1114673589), keys[index], string.Empty);
+			writer.EndCommand();
 			// A zero result means success. The grid is reloaded after each row rather than once at
 			// the end.
-			int result = writer.ojc(out errorMessage);
+			int result = writer.Execute(out errorMessage);
 			writer = null;
 			if (result == 0)
 			{
@@ -316,22 +316,22 @@ public sealed class RecordListForm4 : XtraForm
 		gridMenu.SetMenuFlags(true, true);
 		gridMenu.AddStandardButtons(true, true, true, false, false);
 		gridMenu.AddHandler(new GridContextMenu.ItemInvokedHandler(OnMenuItemInvoked));
-		ValueConverter.aopc(recordView, StringTable.ains(1114686184), StringTable.ains(1114684745), StringTable.ains(1114684745), 120, false, string.Empty, true, 0);
+		ValueConverter.AddGridColumn(recordView, StringTable.ains(1114686184), StringTable.ains(1114684745), StringTable.ains(1114684745), 120, false, string.Empty, true, 0);
 		if (documentKind.Equals(DocumentTypes.afys) || documentKind.Equals(DocumentTypes.afyt))
 		{
-			ValueConverter.aopc(recordView, StringTable.ains(1115361944), StringTable.ains(1115140411), StringTable.ains(1115140411), 65, false, string.Empty, true, 1);
+			ValueConverter.AddGridColumn(recordView, StringTable.ains(1115361944), StringTable.ains(1115140411), StringTable.ains(1115140411), 65, false, string.Empty, true, 1);
 		}
 		else if (documentKind.Equals(DocumentTypes.afyu) || documentKind.Equals(DocumentTypes.afyv))
 		{
-			ValueConverter.aopc(recordView, StringTable.ains(1115362044), StringTable.ains(1115077813), StringTable.ains(1115077813), 65, false, string.Empty, true, 1);
+			ValueConverter.AddGridColumn(recordView, StringTable.ains(1115362044), StringTable.ains(1115077813), StringTable.ains(1115077813), 65, false, string.Empty, true, 1);
 		}
-		ValueConverter.aopc(recordView, StringTable.ains(1114686090), StringTable.ains(1114679850), StringTable.ains(1114679850), 120, false, StringTable.ains(1114675090), true, 2);
-		ValueConverter.aopc(recordView, StringTable.ains(1114686122), StringTable.ains(1114680024), StringTable.ains(1114680024), 150, false, string.Empty, true, 3);
-		ValueConverter.aopc(recordView, StringTable.ains(1114700271), StringTable.ains(1114698696), StringTable.ains(1114698696), 80, false, string.Empty, true, 4);
-		ValueConverter.aopc(recordView, StringTable.ains(1114700171), StringTable.ains(1114698111), StringTable.ains(1114698111), 80, false, string.Empty, true, 5);
-		ValueConverter.aopc(recordView, StringTable.ains(1114700215), StringTable.ains(1114698643), StringTable.ains(1114698643), 80, false, StringTable.ains(1114674954), true, 6);
-		ValueConverter.aopc(recordView, StringTable.ains(1114637915), StringTable.ains(1114637910), StringTable.ains(1114637910), 80, false, string.Empty, true, 7);
-		ValueConverter.aopc(recordView, StringTable.ains(1114637888), StringTable.ains(1114687429), StringTable.ains(1114687429), 80, false, string.Empty, false, -1);
+		ValueConverter.AddGridColumn(recordView, StringTable.ains(1114686090), StringTable.ains(1114679850), StringTable.ains(1114679850), 120, false, StringTable.ains(1114675090), true, 2);
+		ValueConverter.AddGridColumn(recordView, StringTable.ains(1114686122), StringTable.ains(1114680024), StringTable.ains(1114680024), 150, false, string.Empty, true, 3);
+		ValueConverter.AddGridColumn(recordView, StringTable.ains(1114700271), StringTable.ains(1114698696), StringTable.ains(1114698696), 80, false, string.Empty, true, 4);
+		ValueConverter.AddGridColumn(recordView, StringTable.ains(1114700171), StringTable.ains(1114698111), StringTable.ains(1114698111), 80, false, string.Empty, true, 5);
+		ValueConverter.AddGridColumn(recordView, StringTable.ains(1114700215), StringTable.ains(1114698643), StringTable.ains(1114698643), 80, false, StringTable.ains(1114674954), true, 6);
+		ValueConverter.AddGridColumn(recordView, StringTable.ains(1114637915), StringTable.ains(1114637910), StringTable.ains(1114637910), 80, false, string.Empty, true, 7);
+		ValueConverter.AddGridColumn(recordView, StringTable.ains(1114637888), StringTable.ains(1114687429), StringTable.ains(1114687429), 80, false, string.Empty, false, -1);
 		sortFieldCombo.Properties.Items.Add(StringTable.ains(1114686184));
 		sortFieldCombo.Properties.Items.Add(StringTable.ains(1114686090));
 		sortFieldCombo.Properties.Items.Add(StringTable.ains(1114686122));
@@ -535,23 +535,23 @@ public sealed class RecordListForm4 : XtraForm
 		}
 		listSql += filter;
 		countSql += filter;
-		countQuery.aocl(countSql);
+		countQuery.SetSql(countSql);
 		// The search text is wrapped on both sides by the same string and bound as a parameter,
 		// not concatenated into the SQL. The count and list queries bind the same values so the
 		// count matches the rows that are paged.
-		countQuery.aocl(StringTable.ains(1114698231), StringTable.ains(1114637616) + searchTextEdit.Text + StringTable.ains(1114637616));
-		countQuery.aocl(StringTable.ains(1114637608), StringTable.ains(1114637616) + searchTextEdit.Text + StringTable.ains(1114637616));
-		countQuery.aocl(StringTable.ains(1114958484), branchCombo.EditValue);
-		countQuery.aocl(StringTable.ains(1114687450), startDateEdit.EditValue);
-		countQuery.aocl(StringTable.ains(1114683844), endDate);
+		countQuery.AddParameter(StringTable.ains(1114698231), StringTable.ains(1114637616) + searchTextEdit.Text + StringTable.ains(1114637616));
+		countQuery.AddParameter(StringTable.ains(1114637608), StringTable.ains(1114637616) + searchTextEdit.Text + StringTable.ains(1114637616));
+		countQuery.AddParameter(StringTable.ains(1114958484), branchCombo.EditValue);
+		countQuery.AddParameter(StringTable.ains(1114687450), startDateEdit.EditValue);
+		countQuery.AddParameter(StringTable.ains(1114683844), endDate);
 		if (days > 0)
 		{
-			countQuery.aocl(StringTable.ains(1114637767), sinceDate);
+			countQuery.AddParameter(StringTable.ains(1114637767), sinceDate);
 		}
 		table = null;
 		// A positive return means the query failed. The reload then stops and leaves the grid,
 		// labels and page buttons as they were.
-		if (countQuery.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+		if (countQuery.Query(StringTable.ains(1114678444), ref table, true) > 0)
 		{
 			return;
 		}
@@ -627,18 +627,18 @@ public sealed class RecordListForm4 : XtraForm
 		// The page size is the limit and currentPage times the page size is the offset. For
 		// example, page index 2 with a size of 25 skips 50 rows.
 		listSql = listSql + StringTable.ains(1114636831) + AppSettings.aogw.ToString() + StringTable.ains(1114636812) + (currentPage * AppSettings.aogw).ToString() + StringTable.ains(1114674021);
-		listQuery.aocl(listSql);
-		listQuery.aocl(StringTable.ains(1114698231), StringTable.ains(1114637616) + searchTextEdit.Text + StringTable.ains(1114637616));
-		listQuery.aocl(StringTable.ains(1114637608), StringTable.ains(1114637616) + searchTextEdit.Text + StringTable.ains(1114637616));
-		listQuery.aocl(StringTable.ains(1114958484), branchCombo.EditValue);
-		listQuery.aocl(StringTable.ains(1114687450), startDateEdit.EditValue);
-		listQuery.aocl(StringTable.ains(1114683844), endDate);
+		listQuery.SetSql(listSql);
+		listQuery.AddParameter(StringTable.ains(1114698231), StringTable.ains(1114637616) + searchTextEdit.Text + StringTable.ains(1114637616));
+		listQuery.AddParameter(StringTable.ains(1114637608), StringTable.ains(1114637616) + searchTextEdit.Text + StringTable.ains(1114637616));
+		listQuery.AddParameter(StringTable.ains(1114958484), branchCombo.EditValue);
+		listQuery.AddParameter(StringTable.ains(1114687450), startDateEdit.EditValue);
+		listQuery.AddParameter(StringTable.ains(1114683844), endDate);
 		if (days > 0)
 		{
-			listQuery.aocl(StringTable.ains(1114637767), sinceDate);
+			listQuery.AddParameter(StringTable.ains(1114637767), sinceDate);
 		}
 		table = null;
-		if (listQuery.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+		if (listQuery.Query(StringTable.ains(1114678444), ref table, true) > 0)
 		{
 			return;
 		}
@@ -649,7 +649,7 @@ public sealed class RecordListForm4 : XtraForm
 		rowIndex = 0;
 		foreach (object row in table.Rows)
 		{
-			rowType = ValueConverter.awcr(((DataRow)row)[StringTable.ains(1114687429)]);
+			rowType = ValueConverter.ToText(((DataRow)row)[StringTable.ains(1114687429)]);
 			if (rowType.Equals(DocumentTypes.afyt) || rowType.Equals(DocumentTypes.afyv))
 			{
 				table.Rows[rowIndex][StringTable.ains(1114637910)] = StringTable.ains(1114699976);
@@ -724,7 +724,7 @@ public sealed class RecordListForm4 : XtraForm
 	private void OnResetClick(object sender, EventArgs e)
 	{
 		searchTextEdit.Text = string.Empty;
-		branchCombo.EditValue = AppSettings.aogx;
+		branchCombo.EditValue = AppSettings.OfficeCode;
 		ReloadRecords();
 	}
 
@@ -747,13 +747,13 @@ public sealed class RecordListForm4 : XtraForm
 		if (documentKind.Equals(ActionKeys.amkm))
 		{
 			string entryNote;
-			if (!permissionChecker.hel(StringTable.ains(1115534407), PermissionChecker.AccessLevel.Add, true, out entryNote))
+			if (!permissionChecker.CheckPermission(StringTable.ains(1115534407), PermissionChecker.AccessLevel.Add, true, out entryNote))
 			{
 				return;
 			}
 			DocumentEntryForm2 entryForm = new DocumentEntryForm2();
 			entryForm.authorizationNote = entryNote;
-			if (ValueConverter.aopc(entryForm, MdiParent, false, true))
+			if (ValueConverter.IsFormOpen(entryForm, MdiParent, false, true))
 			{
 				entryForm = null;
 				return;
@@ -765,13 +765,13 @@ public sealed class RecordListForm4 : XtraForm
 		else
 		{
 			string transactionNote;
-			if (!permissionChecker.hel(StringTable.ains(1115533358), PermissionChecker.AccessLevel.Add, true, out transactionNote))
+			if (!permissionChecker.CheckPermission(StringTable.ains(1115533358), PermissionChecker.AccessLevel.Add, true, out transactionNote))
 			{
 				return;
 			}
 			TransactionEntryForm transactionForm = new TransactionEntryForm();
 			transactionForm.ReasonText = transactionNote;
-			if (ValueConverter.aopc(transactionForm, MdiParent, false, true))
+			if (ValueConverter.IsFormOpen(transactionForm, MdiParent, false, true))
 			{
 				transactionForm = null;
 				return;
@@ -800,19 +800,19 @@ public sealed class RecordListForm4 : XtraForm
 		catch (Exception)
 		{
 			message = StringTable.ains(1114685906);
-			MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
-		message = appDataService.GetDuplicateMessage(key, headerTable, ValueConverter.aopd(), PermissionChecker.ChildSettings);
+		message = appDataService.GetDuplicateMessage(key, headerTable, ValueConverter.GetMachineName(), PermissionChecker.ChildSettings);
 		if (message != string.Empty)
 		{
-			MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			return;
 		}
 		if (documentKind.Equals(ActionKeys.amkm))
 		{
 			DocumentEntryForm2 entryForm = new DocumentEntryForm2(key, StringTable.ains(1114680292));
-			if (ValueConverter.aopc(entryForm, MdiParent, false, true, key))
+			if (ValueConverter.IsFormOpen(entryForm, MdiParent, false, true, key))
 			{
 				entryForm = null;
 				return;
@@ -824,7 +824,7 @@ public sealed class RecordListForm4 : XtraForm
 		else
 		{
 			TransactionEntryForm transactionForm = new TransactionEntryForm(key, StringTable.ains(1114680248));
-			if (ValueConverter.aopc(transactionForm, MdiParent, false, true, key))
+			if (ValueConverter.IsFormOpen(transactionForm, MdiParent, false, true, key))
 			{
 				transactionForm = null;
 				return;
@@ -852,12 +852,12 @@ public sealed class RecordListForm4 : XtraForm
 		// These tests compare it against the two action keys.
 		if (kind.Equals(ActionKeys.amkm))
 		{
-			if (!permissionChecker.hel(StringTable.ains(1115534407), PermissionChecker.AccessLevel.Delete, true, out authorizationNote))
+			if (!permissionChecker.CheckPermission(StringTable.ains(1115534407), PermissionChecker.AccessLevel.Delete, true, out authorizationNote))
 			{
 				return;
 			}
 		}
-		else if (kind.Equals(ActionKeys.amkn) && !permissionChecker.hel(StringTable.ains(1115533358), PermissionChecker.AccessLevel.Delete, true, out authorizationNote))
+		else if (kind.Equals(ActionKeys.amkn) && !permissionChecker.CheckPermission(StringTable.ains(1115533358), PermissionChecker.AccessLevel.Delete, true, out authorizationNote))
 		{
 			return;
 		}
@@ -869,11 +869,11 @@ public sealed class RecordListForm4 : XtraForm
 		if (recordView.GetSelectedRows().Length == 0)
 		{
 			message = StringTable.ains(1114794714);
-			MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 		message = string.Format(StringTable.ains(1114797865));
-		if (MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+		if (MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
 		{
 			return;
 		}
@@ -885,10 +885,10 @@ public sealed class RecordListForm4 : XtraForm
 			deletedCount++;
 			key = recordView.GetRowCellValue(rowHandle, StringTable.ains(1114684745)).ToString();
 			rowType = recordView.GetRowCellValue(rowHandle, StringTable.ains(1114687429)).ToString();
-			message = appDataService.GetDuplicateMessage(key, headerTable, ValueConverter.aopd(), PermissionChecker.ChildSettings);
+			message = appDataService.GetDuplicateMessage(key, headerTable, ValueConverter.GetMachineName(), PermissionChecker.ChildSettings);
 			if (message != string.Empty)
 			{
-				MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
 			}
 			if (documentKind.Equals(ActionKeys.amkm))
@@ -904,7 +904,7 @@ public sealed class RecordListForm4 : XtraForm
 		if (deletedCount == 0)
 		{
 			message = StringTable.ains(1114685906);
-			MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 		ReloadRecords();
@@ -927,7 +927,7 @@ public sealed class RecordListForm4 : XtraForm
 		{
 			if (AppSettings.aoop == AppSettings.PostingMode.Standard)
 			{
-				if (priceCalculator.ure(string.Empty, key, type, string.Empty) != 0)
+				if (priceCalculator.CheckItemUsage(string.Empty, key, type, string.Empty) != 0)
 				{
 					return;
 				}
@@ -940,14 +940,14 @@ public sealed class RecordListForm4 : XtraForm
 			{
 				if (showMessage)
 				{
-					MessageBox.Show(string.Format(StringTable.ains(1115374499), displayKey), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+					MessageBox.Show(string.Format(StringTable.ains(1115374499), displayKey), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				}
 				return;
 			}
 		}
 		// These calls pass progress values from 0 to 100 in step with the batch stages below.
-		ValueConverter.awcd(0);
-		ValueConverter.awcd(30);
+		ValueConverter.SetProgress(0);
+		ValueConverter.SetProgress(30);
 		RecordWriter3 writer = new RecordWriter3();
 		string errorMessage = string.Empty;
 		// Journal reversals are added to the writer before the detail and header deletes, so
@@ -968,35 +968,35 @@ public sealed class RecordListForm4 : XtraForm
 			priceCalculator.uri(key, type, StringTable.ains(1114675194), ref writer);
 			ReverseTransactionDetails(key, ref writer);
 		}
-		ValueConverter.awcd(50);
+		ValueConverter.SetProgress(50);
 		// Detail rows are queued for deletion before the header rows, which keeps child rows from
 		// being left behind by a header delete.
-		writer.ojc(RecordWriter3.BatchAction.Delete, detailTable);
-		writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), key, string.Empty);
-		writer.ojf();
-		ValueConverter.awcd(80);
-		writer.ojc(RecordWriter3.BatchAction.Delete, headerTable);
-		writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), key, string.Empty);
-		writer.ojf();
-		ValueConverter.awcd(100);
-		int result = writer.ojc(out errorMessage);
+		writer.Begin(RecordWriter3.BatchAction.Delete, detailTable);
+		writer.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), key, string.Empty);
+		writer.EndCommand();
+		ValueConverter.SetProgress(80);
+		writer.Begin(RecordWriter3.BatchAction.Delete, headerTable);
+		writer.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), key, string.Empty);
+		writer.EndCommand();
+		ValueConverter.SetProgress(100);
+		int result = writer.Execute(out errorMessage);
 		writer = null;
 		if (result == 0)
 		{
 			if (type.Equals(DocumentTypes.afys) || type.Equals(DocumentTypes.afyt))
 			{
-				NoOpHelper.aayf(NoOpHelper.AuditAction.DeleteEntryDocument, string.Empty, StringTable.ains(1115533867), string.Empty, key, NoOpHelper.AuditSource.RecordList, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, authorizationNote);
+				NoOpHelper.WriteAudit(NoOpHelper.AuditAction.DeleteEntryDocument, string.Empty, StringTable.ains(1115533867), string.Empty, key, NoOpHelper.AuditSource.RecordList, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, authorizationNote);
 				return;
 			}
 			if (type.Equals(DocumentTypes.afyu) || type.Equals(DocumentTypes.afyv))
 			{
-				NoOpHelper.aayf(NoOpHelper.AuditAction.DeleteTransaction, string.Empty, StringTable.ains(1115533520), string.Empty, key, NoOpHelper.AuditSource.RecordList, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, authorizationNote);
+				NoOpHelper.WriteAudit(NoOpHelper.AuditAction.DeleteTransaction, string.Empty, StringTable.ains(1115533520), string.Empty, key, NoOpHelper.AuditSource.RecordList, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, authorizationNote);
 				return;
 			}
 		}
 		else
 		{
-			ErrorReporter.qbz(string.Format(StringTable.ains(1115244322), displayKey), errorMessage);
+			ErrorReporter.Show(string.Format(StringTable.ains(1115244322), displayKey), errorMessage);
 		}
 	}
 
@@ -1007,18 +1007,18 @@ public sealed class RecordListForm4 : XtraForm
 	private void ReverseTransactionEntries(string key, ref RecordWriter3 writer)
 	{
 		string accountCode = string.Empty;
-		queryRunner.aocl(StringTable.ains(1115386109));
-		queryRunner.aocl(StringTable.ains(1115458209), key);
+		queryRunner.SetSql(StringTable.ains(1115386109));
+		queryRunner.AddParameter(StringTable.ains(1115458209), key);
 		DataTable table = null;
-		if (queryRunner.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+		if (queryRunner.Query(StringTable.ains(1114678444), ref table, true) > 0)
 		{
 			return;
 		}
 		foreach (DataRow row in table.Rows)
 		{
-			accountCode = ValueConverter.awcr(row[StringTable.ains(1115342924)]);
-			string subCode = ValueConverter.awcr(row[StringTable.ains(1114679833)]);
-			priceCalculator.urf(accountCode + StringTable.ains(1114678098) + subCode, ValueConverter.awcr(row[StringTable.ains(1114679816)]), ValueConverter.awcr(row[StringTable.ains(1114663675)]), ref writer);
+			accountCode = ValueConverter.ToText(row[StringTable.ains(1115342924)]);
+			string subCode = ValueConverter.ToText(row[StringTable.ains(1114679833)]);
+			priceCalculator.ClearImportLinks(accountCode + StringTable.ains(1114678098) + subCode, ValueConverter.ToText(row[StringTable.ains(1114679816)]), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ref writer);
 		}
 	}
 
@@ -1028,10 +1028,10 @@ public sealed class RecordListForm4 : XtraForm
 	/// </summary>
 	private void ReverseDocumentDetails(string key, ref RecordWriter3 writer)
 	{
-		queryRunner.aocl(StringTable.ains(1115533565));
-		queryRunner.aocl(StringTable.ains(1114698231), key);
+		queryRunner.SetSql(StringTable.ains(1115533565));
+		queryRunner.AddParameter(StringTable.ains(1114698231), key);
 		DataTable table = null;
-		if (queryRunner.aocl(detailTable, ref table, true) > 0)
+		if (queryRunner.Query(detailTable, ref table, true) > 0)
 		{
 			return;
 		}
@@ -1043,17 +1043,17 @@ public sealed class RecordListForm4 : XtraForm
 		{
 			if (AppSettings.aoop == AppSettings.PostingMode.Standard)
 			{
-				priceCalculator.urd(ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awcr(row[StringTable.ains(1115140411)]), ValueConverter.awcr(row[StringTable.ains(1114663403)]), -1m * ValueConverter.awct(row[StringTable.ains(1114679962)]), ValueConverter.awct(row[StringTable.ains(1114959212)]), ValueConverter.awcr(row[StringTable.ains(1114682231)]), false, ref writer);
+				priceCalculator.PostBalance(ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToText(row[StringTable.ains(1115140411)]), ValueConverter.ToText(row[StringTable.ains(1114663403)]), -1m * ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]), ValueConverter.ToText(row[StringTable.ains(1114682231)]), false, ref writer);
 			}
 			else if (AppSettings.aoop == AppSettings.PostingMode.Detailed)
 			{
-				decimal firstAmount = ValueConverter.awct(row[StringTable.ains(1114666594)]);
-				decimal secondAmount = ValueConverter.awct(row[StringTable.ains(1114887407)]);
-				string lineKey = ValueConverter.awcr(row[StringTable.ains(1114644440)]);
-				string relatedKey = ValueConverter.awcr(row[StringTable.ains(1115140411)]);
-				string locationCode = ValueConverter.awcr(row[StringTable.ains(1114663403)]);
-				string itemCode = ValueConverter.awcr(row[StringTable.ains(1114663214)]);
-				decimal quantity = ValueConverter.awct(row[StringTable.ains(1114679962)]);
+				decimal firstAmount = ValueConverter.ToDecimal(row[StringTable.ains(1114666594)]);
+				decimal secondAmount = ValueConverter.ToDecimal(row[StringTable.ains(1114887407)]);
+				string lineKey = ValueConverter.ToText(row[StringTable.ains(1114644440)]);
+				string relatedKey = ValueConverter.ToText(row[StringTable.ains(1115140411)]);
+				string locationCode = ValueConverter.ToText(row[StringTable.ains(1114663403)]);
+				string itemCode = ValueConverter.ToText(row[StringTable.ains(1114663214)]);
+				decimal quantity = ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]);
 				priceCalculator.urd(lineKey, key, relatedKey, itemCode, quantity, locationCode, firstAmount, secondAmount, ref writer);
 			}
 		}
@@ -1066,10 +1066,10 @@ public sealed class RecordListForm4 : XtraForm
 	/// </summary>
 	private void ReverseTransactionDetails(string key, ref RecordWriter3 writer)
 	{
-		queryRunner.aocl(StringTable.ains(1115533717));
-		queryRunner.aocl(StringTable.ains(1114698231), key);
+		queryRunner.SetSql(StringTable.ains(1115533717));
+		queryRunner.AddParameter(StringTable.ains(1114698231), key);
 		DataTable table = null;
-		if (queryRunner.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+		if (queryRunner.Query(StringTable.ains(1114678444), ref table, true) > 0)
 		{
 			return;
 		}
@@ -1079,17 +1079,17 @@ public sealed class RecordListForm4 : XtraForm
 		}
 		foreach (DataRow row in table.Rows)
 		{
-			string itemCode = ValueConverter.awcr(row[StringTable.ains(1114663214)]);
-			decimal quantity = ValueConverter.awct(row[StringTable.ains(1114679962)]);
-			decimal price = ValueConverter.awct(row[StringTable.ains(1114959212)]);
+			string itemCode = ValueConverter.ToText(row[StringTable.ains(1114663214)]);
+			decimal quantity = ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]);
+			decimal price = ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]);
 			if (AppSettings.aoop == AppSettings.PostingMode.Standard)
 			{
-				priceCalculator.urd(ValueConverter.awcr(row[StringTable.ains(1114644440)]), key, ValueConverter.awcr(row[StringTable.ains(1114663214)]), ref writer);
-				priceCalculator.urd(itemCode, ValueConverter.awcr(row[StringTable.ains(1115077813)]), ValueConverter.awcr(row[StringTable.ains(1114663403)]), quantity, price, ValueConverter.awcr(row[StringTable.ains(1114682231)]), false, ref writer);
+				priceCalculator.ClearImportLinks(ValueConverter.ToText(row[StringTable.ains(1114644440)]), key, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ref writer);
+				priceCalculator.PostBalance(itemCode, ValueConverter.ToText(row[StringTable.ains(1115077813)]), ValueConverter.ToText(row[StringTable.ains(1114663403)]), quantity, price, ValueConverter.ToText(row[StringTable.ains(1114682231)]), false, ref writer);
 			}
 			else if (AppSettings.aoop == AppSettings.PostingMode.Detailed)
 			{
-				priceCalculator.urd(ValueConverter.awcr(row[StringTable.ains(1114644440)]), ValueConverter.awcr(row[StringTable.ains(1114684745)]), ValueConverter.awcr(row[StringTable.ains(1115077813)]), ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awct(row[StringTable.ains(1114679962)]), ValueConverter.awcr(row[StringTable.ains(1114663403)]), ValueConverter.awct(row[StringTable.ains(1115288874)]), ref writer);
+				priceCalculator.urd(ValueConverter.ToText(row[StringTable.ains(1114644440)]), ValueConverter.ToText(row[StringTable.ains(1114684745)]), ValueConverter.ToText(row[StringTable.ains(1115077813)]), ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]), ValueConverter.ToText(row[StringTable.ains(1114663403)]), ValueConverter.ToDecimal(row[StringTable.ains(1115288874)]), ref writer);
 			}
 		}
 		table = null;
@@ -1150,13 +1150,13 @@ public sealed class RecordListForm4 : XtraForm
 	{
 		if (e.Control)
 		{
-			ValueConverter.aopc(e.KeyCode, daysCombo, newButton);
+			ValueConverter.HandleShortcut(e.KeyCode, daysCombo, newButton);
 		}
 	}
 
 	private void OnGridEnter(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artk);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText35);
 	}
 
 	private void OnSortLabelClick(object sender, EventArgs e)
@@ -1178,7 +1178,7 @@ public sealed class RecordListForm4 : XtraForm
 		}
 		catch (Exception)
 		{
-			MessageBox.Show(StringTable.ains(1114685906), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.ains(1114685906), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 		dialogResultCode = 1;
@@ -1197,17 +1197,17 @@ public sealed class RecordListForm4 : XtraForm
 
 	private void OnSearchEnter(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artk);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText35);
 	}
 
 	private void OnSortFieldEnter(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artk);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText35);
 	}
 
 	private void OnFormClosing(object sender, FormClosingEventArgs e)
 	{
-		ValueConverter.aope(string.Empty);
+		ValueConverter.ShowStatus(string.Empty);
 	}
 
 	/// <summary>
@@ -1325,14 +1325,14 @@ public sealed class RecordListForm4 : XtraForm
 	/// </summary>
 	private string GetDocumentType(string key)
 	{
-		queryRunner.aocl(StringTable.ains(1115537057));
-		queryRunner.aocl(StringTable.ains(1114698231), key);
+		queryRunner.SetSql(StringTable.ains(1115537057));
+		queryRunner.AddParameter(StringTable.ains(1114698231), key);
 		DataTable table = null;
 		string documentType = string.Empty;
-		queryRunner.aocl(StringTable.ains(1114678444), ref table, true);
+		queryRunner.Query(StringTable.ains(1114678444), ref table, true);
 		foreach (object row in table.Rows)
 		{
-			documentType = ValueConverter.awcr(((DataRow)row)[StringTable.ains(1114687429)]);
+			documentType = ValueConverter.ToText(((DataRow)row)[StringTable.ains(1114687429)]);
 		}
 		return documentType;
 	}
@@ -1362,7 +1362,7 @@ public sealed class RecordListForm4 : XtraForm
 		catch (Exception)
 		{
 			messageText = StringTable.ains(1114685906);
-			MessageBox.Show(messageText, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(messageText, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 		DetailForm3 detailForm = new DetailForm3(documentKind, selectedRecordKey, this);

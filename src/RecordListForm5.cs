@@ -186,7 +186,7 @@ public sealed class RecordListForm5 : XtraForm
         dataService = new AppDataService(ConfigValues.Session);
         journalWriter = new JournalWriter3();
         
-        userSettings.avec();
+        userSettings.Load();
     }
 
     /// <summary>
@@ -298,17 +298,17 @@ public sealed class RecordListForm5 : XtraForm
         for (nLanguageRow = 0; nLanguageRow < asStrs.Length; nLanguageRow++)
         {
             RecordWriter3 writer = new RecordWriter3();
-            writer.ojc(RecordWriter3.BatchAction.UPDATE, headerTableName);
+            writer.Begin(RecordWriter3.BatchAction.UPDATE, headerTableName);
             // The menu item is identified by its hint text. The first hint sets the status flag to
             // true and the second to false.
             if (e.Item.Hint == StringTable.ains(1114680445))
-                writer.ojd(StringTable.ains(1114700156), true);
+                writer.SetValue(StringTable.ains(1114700156), true);
             else if (e.Item.Hint == StringTable.ains(1114674242))
-                writer.ojd(StringTable.ains(1114700156), false);
+                writer.SetValue(StringTable.ains(1114700156), false);
 
-            writer.ojc(StringTable.ains(1114684745), StringTable.ains(1114673589), asStrs[nLanguageRow], string.Empty);
-            writer.ojf();
-            int nResult = writer.ojc(out strErrorMsg);
+            writer.AddWhere(StringTable.ains(1114684745), StringTable.ains(1114673589), asStrs[nLanguageRow], string.Empty);
+            writer.EndCommand();
+            int nResult = writer.Execute(out strErrorMsg);
 
             writer = null;
             if (nResult == 0) ReloadRecords();
@@ -387,34 +387,34 @@ public sealed class RecordListForm5 : XtraForm
         gridMenu.AddStandardButtons(true, true, true, false, false);
         gridMenu.AddHandler(OnGridMenuItemInvoked);
 
-        ValueConverter.aopc(gridView, StringTable.ains(1114686184), StringTable.ains(1114679816), StringTable.ains(1114679816), 120, false, string.Empty, true, 0);
-        ValueConverter.aopc(gridView, StringTable.ains(1114686090), StringTable.ains(1114686090), StringTable.ains(1114686090), 120, false, StringTable.ains(1114675090),
+        ValueConverter.AddGridColumn(gridView, StringTable.ains(1114686184), StringTable.ains(1114679816), StringTable.ains(1114679816), 120, false, string.Empty, true, 0);
+        ValueConverter.AddGridColumn(gridView, StringTable.ains(1114686090), StringTable.ains(1114686090), StringTable.ains(1114686090), 120, false, StringTable.ains(1114675090),
                  true, 1);
-        ValueConverter.aopc(gridView, StringTable.ains(1115475808), StringTable.ains(1115361941), StringTable.ains(1115361941), 50, false, string.Empty, false, 1);
+        ValueConverter.AddGridColumn(gridView, StringTable.ains(1115475808), StringTable.ains(1115361941), StringTable.ains(1115361941), 50, false, string.Empty, false, 1);
         if (transactionKey.Equals(ActionKeys.amjq))
-            ValueConverter.aopc(gridView, StringTable.ains(1114700272), StringTable.ains(1114698741), StringTable.ains(1114698741), 70, false, string.Empty,
+            ValueConverter.AddGridColumn(gridView, StringTable.ains(1114700272), StringTable.ains(1114698741), StringTable.ains(1114698741), 70, false, string.Empty,
                      true, 1);
         else if (transactionKey.Equals(ActionKeys.amjs))
-            ValueConverter.aopc(gridView, StringTable.ains(1114700226), StringTable.ains(1114698741), StringTable.ains(1114698741), 70, false, string.Empty,
+            ValueConverter.AddGridColumn(gridView, StringTable.ains(1114700226), StringTable.ains(1114698741), StringTable.ains(1114698741), 70, false, string.Empty,
                      true, 1);
-        ValueConverter.aopc(gridView, StringTable.ains(1114682340), StringTable.ains(1114682340), StringTable.ains(1114682340), 150, false, string.Empty, true, 1);
-        ValueConverter.aopc(gridView, StringTable.ains(1114689368), StringTable.ains(1114681173), StringTable.ains(1114681173), 70, false, string.Empty, true, 1);
-        ValueConverter.aopc(gridView, StringTable.ains(1115458675), StringTable.ains(1115149279), StringTable.ains(1115149279), 100, false, string.Empty, true, 1);
-        ValueConverter.aopc(gridView, StringTable.ains(1114686122), StringTable.ains(1114686122), StringTable.ains(1114686122), 150, false, string.Empty, true, 1);
-        if (permissionChecker.hel(StringTable.ains(1115470239), PermissionChecker.AccessLevel.FRM5UCLKPRICE_ABLE_MODIFY, false))
+        ValueConverter.AddGridColumn(gridView, StringTable.ains(1114682340), StringTable.ains(1114682340), StringTable.ains(1114682340), 150, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(gridView, StringTable.ains(1114689368), StringTable.ains(1114681173), StringTable.ains(1114681173), 70, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(gridView, StringTable.ains(1115458675), StringTable.ains(1115149279), StringTable.ains(1115149279), 100, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(gridView, StringTable.ains(1114686122), StringTable.ains(1114686122), StringTable.ains(1114686122), 150, false, string.Empty, true, 1);
+        if (permissionChecker.HasAccess(StringTable.ains(1115470239), PermissionChecker.AccessLevel.FRM5UCLKPRICE_ABLE_MODIFY, false))
         {
-            ValueConverter.aopc(
+            ValueConverter.AddGridColumn(
                 gridView, StringTable.ains(1114637804), StringTable.ains(1115372470), StringTable.ains(1115372470), 100, false,
                 StringTable.ains(1114674954) + AppSettings.aohd, true, 1);
         }
-        ValueConverter.aopc(gridView, StringTable.ains(1114700271), StringTable.ains(1114698696), StringTable.ains(1114698696), 80, false, string.Empty, true, 1);
-        ValueConverter.aopc(gridView, StringTable.ains(1114700171), StringTable.ains(1114698111), StringTable.ains(1114698111), 80, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(gridView, StringTable.ains(1114700271), StringTable.ains(1114698696), StringTable.ains(1114698696), 80, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(gridView, StringTable.ains(1114700171), StringTable.ains(1114698111), StringTable.ains(1114698111), 80, false, string.Empty, true, 1);
         if (transactionKey.Equals(ActionKeys.amjq))
-            ValueConverter.aopc(
+            ValueConverter.AddGridColumn(
                 gridView, StringTable.ains(1114887341), StringTable.ains(1114887335), StringTable.ains(1114887335), 70, false, string.Empty, true, 1);
-        ValueConverter.aopc(gridView, StringTable.ains(1114637915), StringTable.ains(1114637910), StringTable.ains(1114637910), 80, false, string.Empty, true, 1);
-        ValueConverter.aopc(gridView, StringTable.ains(1114637888), StringTable.ains(1114687429), StringTable.ains(1114687429), 80, false, string.Empty, false, -1);
-        ValueConverter.aopc(gridView, StringTable.ains(1114700215), StringTable.ains(1114698643), StringTable.ains(1114698643), 80, false, StringTable.ains(1114674954), true, 1);
+        ValueConverter.AddGridColumn(gridView, StringTable.ains(1114637915), StringTable.ains(1114637910), StringTable.ains(1114637910), 80, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(gridView, StringTable.ains(1114637888), StringTable.ains(1114687429), StringTable.ains(1114687429), 80, false, string.Empty, false, -1);
+        ValueConverter.AddGridColumn(gridView, StringTable.ains(1114700215), StringTable.ains(1114698643), StringTable.ains(1114698643), 80, false, StringTable.ains(1114674954), true, 1);
 
         // Hidden columns come from a comma-separated setting, and empty entries from repeated or
         // trailing commas are skipped. Each name must match a column added above. A name whose
@@ -616,35 +616,35 @@ public sealed class RecordListForm5 : XtraForm
         strSQLHead += strSQL;
         strSQLBody += strSQL;
 
-        countQuery.aocl(strSQLBody);
+        countQuery.SetSql(strSQLBody);
         
         // Each search parameter wraps the search text in the same delimiter string on both sides,
         // so every searchable column is matched on the same wrapped text.
-        countQuery.aocl(StringTable.ains(1114698231), StringTable.ains(1114637616) + txtSearch.Text + StringTable.ains(1114637616));
-        countQuery.aocl(StringTable.ains(1114637786), StringTable.ains(1114637616) + txtSearch.Text + StringTable.ains(1114637616));
-        countQuery.aocl(StringTable.ains(1114637771), StringTable.ains(1114637616) + txtSearch.Text + StringTable.ains(1114637616));
-        countQuery.aocl(
+        countQuery.AddParameter(StringTable.ains(1114698231), StringTable.ains(1114637616) + txtSearch.Text + StringTable.ains(1114637616));
+        countQuery.AddParameter(StringTable.ains(1114637786), StringTable.ains(1114637616) + txtSearch.Text + StringTable.ains(1114637616));
+        countQuery.AddParameter(StringTable.ains(1114637771), StringTable.ains(1114637616) + txtSearch.Text + StringTable.ains(1114637616));
+        countQuery.AddParameter(
             StringTable.ains(1114880262),
             StringTable.ains(1114637616) +
             txtSearch.Text +
             StringTable.ains(1114637616));
-        countQuery.aocl(
+        countQuery.AddParameter(
             StringTable.ains(1114637608),
             StringTable.ains(1114637616) +
             txtSearch.Text +
             StringTable.ains(1114637616));
-        countQuery.aocl(StringTable.ains(1114958484), cboLocation.EditValue);
-        countQuery.aocl(StringTable.ains(1114687450), dtFrom.EditValue);
-        countQuery.aocl(StringTable.ains(1114683844), dtItemEdit1ToDateTime);
+        countQuery.AddParameter(StringTable.ains(1114958484), cboLocation.EditValue);
+        countQuery.AddParameter(StringTable.ains(1114687450), dtFrom.EditValue);
+        countQuery.AddParameter(StringTable.ains(1114683844), dtItemEdit1ToDateTime);
         if (nDays > 0)
-            countQuery.aocl(StringTable.ains(1114637767), dtDate);
+            countQuery.AddParameter(StringTable.ains(1114637767), dtDate);
 
         tblCount = null;
         // The count query runs with the same filter text and parameters as the list query; if the
         // two drift apart, the page count and the rows shown will no longer match. A nonzero
         // return means the query failed, and the method exits leaving the grid and labels as they
         // were.
-        if (countQuery.aocl(StringTable.ains(1114678444), ref tblCount, true) > 0) return;
+        if (countQuery.Query(StringTable.ains(1114678444), ref tblCount, true) > 0) return;
 
         if (tblCount.Rows.Count > 0)
             nTotalAmount = Convert.ToInt64(tblCount.Rows[0][StringTable.ains(1114637804)]);
@@ -712,30 +712,30 @@ public sealed class RecordListForm5 : XtraForm
         // page size, so page index 2 with 20 per page skips 40 rows.
         strSQLHead = strSQLHead + StringTable.ains(1114636831) + AppSettings.aogw + StringTable.ains(1114636812) + pageIndex * AppSettings.aogw +
                      StringTable.ains(1114674021);
-        bodyQuery.aocl(strSQLHead);
+        bodyQuery.SetSql(strSQLHead);
         
         
-        bodyQuery.aocl(StringTable.ains(1114698231), StringTable.ains(1114637616) + txtSearch.Text + StringTable.ains(1114637616));
-        bodyQuery.aocl(StringTable.ains(1114637786), StringTable.ains(1114637616) + txtSearch.Text + StringTable.ains(1114637616));
-        bodyQuery.aocl(StringTable.ains(1114637771), StringTable.ains(1114637616) + txtSearch.Text + StringTable.ains(1114637616));
-        bodyQuery.aocl(
+        bodyQuery.AddParameter(StringTable.ains(1114698231), StringTable.ains(1114637616) + txtSearch.Text + StringTable.ains(1114637616));
+        bodyQuery.AddParameter(StringTable.ains(1114637786), StringTable.ains(1114637616) + txtSearch.Text + StringTable.ains(1114637616));
+        bodyQuery.AddParameter(StringTable.ains(1114637771), StringTable.ains(1114637616) + txtSearch.Text + StringTable.ains(1114637616));
+        bodyQuery.AddParameter(
             StringTable.ains(1114880262),
             StringTable.ains(1114637616) +
             txtSearch.Text +
             StringTable.ains(1114637616));
-        bodyQuery.aocl(
+        bodyQuery.AddParameter(
             StringTable.ains(1114637608),
             StringTable.ains(1114637616) +
             txtSearch.Text +
             StringTable.ains(1114637616));
-        bodyQuery.aocl(StringTable.ains(1114958484), cboLocation.EditValue);
-        bodyQuery.aocl(StringTable.ains(1114687450), dtFrom.EditValue);
-        bodyQuery.aocl(StringTable.ains(1114683844), dtItemEdit1ToDateTime);
+        bodyQuery.AddParameter(StringTable.ains(1114958484), cboLocation.EditValue);
+        bodyQuery.AddParameter(StringTable.ains(1114687450), dtFrom.EditValue);
+        bodyQuery.AddParameter(StringTable.ains(1114683844), dtItemEdit1ToDateTime);
         if (nDays > 0)
-            bodyQuery.aocl(StringTable.ains(1114637767), dtDate);
+            bodyQuery.AddParameter(StringTable.ains(1114637767), dtDate);
 
         tblCount = null;
-        if (bodyQuery.aocl(StringTable.ains(1114678444), ref tblCount, true) > 0) return;
+        if (bodyQuery.Query(StringTable.ains(1114678444), ref tblCount, true) > 0) return;
         // A display column is added after loading. Each row gets one of two status captions,
         // chosen by comparing the row's type value with DocumentTypes.afxs; every other value gets
         // the other caption.
@@ -743,7 +743,7 @@ public sealed class RecordListForm5 : XtraForm
         int nIndex = 0;
         foreach (object atcRows in tblCount.Rows)
         {
-            if (ValueConverter.awcr(((DataRow) atcRows)[StringTable.ains(1114687429)]).Equals(DocumentTypes.afxs))
+            if (ValueConverter.ToText(((DataRow) atcRows)[StringTable.ains(1114687429)]).Equals(DocumentTypes.afxs))
             {
                 tblCount.Rows[nIndex][StringTable.ains(1114637910)] = StringTable.ains(1114699976);
             }
@@ -814,7 +814,7 @@ public sealed class RecordListForm5 : XtraForm
     private void OnClearClick(object sender, EventArgs e)
     {
         txtSearch.Text = string.Empty;
-        cboLocation.EditValue = AppSettings.aogx;
+        cboLocation.EditValue = AppSettings.OfficeCode;
         ReloadRecords();
     }
 
@@ -833,12 +833,12 @@ public sealed class RecordListForm5 : XtraForm
         string strErrMsg;
         // The permission check also returns a message, which is passed to the new form as its
         // approval note.
-        if (!permissionChecker.hel(StringTable.ains(1115470297), PermissionChecker.AccessLevel.FRM5UPROD_ADD, true, out strErrMsg))
+        if (!permissionChecker.CheckPermission(StringTable.ains(1115470297), PermissionChecker.AccessLevel.FRM5UPROD_ADD, true, out strErrMsg))
             return;
         
         DetailEditForm addForm = new DetailEditForm(DocumentTypes.afxr);
         addForm.approvalNote = strErrMsg;
-        if (ValueConverter.aopc(addForm, MdiParent, false, true))
+        if (ValueConverter.IsFormOpen(addForm, MdiParent, false, true))
         {
             addForm = null;
             return;
@@ -861,7 +861,7 @@ public sealed class RecordListForm5 : XtraForm
         // empty.
         if (!AppSettings.StandardLicense)
         {
-            if (!permissionChecker.hel(StringTable.ains(1115470297), PermissionChecker.AccessLevel.FRM5UPROD_MODIFY, true, out strPermissionMessage))
+            if (!permissionChecker.CheckPermission(StringTable.ains(1115470297), PermissionChecker.AccessLevel.FRM5UPROD_MODIFY, true, out strPermissionMessage))
             {
                 return;
             }
@@ -883,22 +883,22 @@ public sealed class RecordListForm5 : XtraForm
         catch (Exception)
         {
             strErrMsg = StringTable.ains(1114685906);
-            MessageBox.Show(strErrMsg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(strErrMsg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
         // A non-empty message from GetDuplicateMessage stops the edit. The message is shown and
         // the editor is not opened.
-        strErrMsg = dataService.GetDuplicateMessage(strTheProdCode, headerTableName, ValueConverter.aopd(), PermissionChecker.ChildSettings);
+        strErrMsg = dataService.GetDuplicateMessage(strTheProdCode, headerTableName, ValueConverter.GetMachineName(), PermissionChecker.ChildSettings);
         if (strErrMsg != string.Empty)
         {
-            MessageBox.Show(strErrMsg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(strErrMsg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
             return;
         }
 
         editForm = new DetailEditForm(strTheProdCode, strTheProdName);
         editForm.approvalNote = strPermissionMessage;
         // A true return from this call means no new editor is opened here.
-        if (ValueConverter.aopc(editForm, MdiParent, false, true, strTheProdCode))
+        if (ValueConverter.IsFormOpen(editForm, MdiParent, false, true, strTheProdCode))
         {
             editForm = null;
             return;
@@ -913,7 +913,7 @@ public sealed class RecordListForm5 : XtraForm
         string strErrMsg, strTheOrderNo, strTheCust;
         string strTheInvNo, strErrorMsg;
         int nTotalDeleted;
-        if (!permissionChecker.hel(StringTable.ains(1115470297), PermissionChecker.AccessLevel.FRM5UORDER3_PRINT, true, out strErrorMsg))
+        if (!permissionChecker.CheckPermission(StringTable.ains(1115470297), PermissionChecker.AccessLevel.FRM5UORDER3_PRINT, true, out strErrorMsg))
             return;
 
         strTheOrderNo = string.Empty;
@@ -928,12 +928,12 @@ public sealed class RecordListForm5 : XtraForm
         if (gridView.GetSelectedRows().Length == 0)
         {
             strErrMsg = StringTable.ains(1114794714);
-            MessageBox.Show(strErrMsg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(strErrMsg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
         strErrMsg = string.Format(StringTable.ains(1114797865));
-        if (MessageBox.Show(strErrMsg, AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) ==
+        if (MessageBox.Show(strErrMsg, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) ==
             DialogResult.No) return;
 
         foreach (int anInt in gridView.GetSelectedRows())
@@ -944,10 +944,10 @@ public sealed class RecordListForm5 : XtraForm
             strTheInvNo = gridView.GetRowCellValue(anInt, StringTable.ains(1115140411)).ToString();
             // A non-empty message for any record stops the loop at that record. Records already
             // deleted stay deleted, and the list is not reloaded on this path.
-            strErrMsg = dataService.GetDuplicateMessage(strTheOrderNo, headerTableName, ValueConverter.aopd(), PermissionChecker.ChildSettings);
+            strErrMsg = dataService.GetDuplicateMessage(strTheOrderNo, headerTableName, ValueConverter.GetMachineName(), PermissionChecker.ChildSettings);
             if (strErrMsg != string.Empty)
             {
-                MessageBox.Show(strErrMsg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(strErrMsg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             // The permission message from the delete check is passed through, so it is written
@@ -958,7 +958,7 @@ public sealed class RecordListForm5 : XtraForm
         if (nTotalDeleted == 0)
         {
             strErrMsg = StringTable.ains(1114685906);
-            MessageBox.Show(strErrMsg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(strErrMsg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
@@ -987,7 +987,7 @@ public sealed class RecordListForm5 : XtraForm
         // equals the compared value.
         if (AppSettings.aoop == AppSettings.PostingMode.RETAIL)
         {
-            if (priceCalculator.ure(string.Empty, docNo, strTheSupCode, string.Empty) != 0) return;
+            if (priceCalculator.CheckItemUsage(string.Empty, docNo, strTheSupCode, string.Empty) != 0) return;
         }
         else if (AppSettings.aoop == AppSettings.PostingMode.COSTING)
         {
@@ -1003,7 +1003,7 @@ public sealed class RecordListForm5 : XtraForm
                 strErrMsg = string.Format(StringTable.ains(1115374499), docNo);
                 MessageBox.Show(
                     strErrMsg,
-                    AppInfo.ahln,
+                    AppInfo.Title,
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Information);
             }
@@ -1014,9 +1014,9 @@ public sealed class RecordListForm5 : XtraForm
 
         // Progress is reported at 0, 30, 50, 80 and 100 percent as the steps below complete. A
         // result of 2 from LoadRecordsDetailed ends the deletion after 0 has been reported.
-        ValueConverter.awcd(0);
+        ValueConverter.SetProgress(0);
         if (reportService.LoadRecordsDetailed(docNo, showMessage) == 2) return;
-        ValueConverter.awcd(30);
+        ValueConverter.SetProgress(30);
 
         strErrMsg = string.Empty;
         // Every reversal and both deletes are queued on one writer and committed together by the
@@ -1028,39 +1028,39 @@ public sealed class RecordListForm5 : XtraForm
         priceCalculator.urf(docNo, strTheSupCode, ref writer);
         priceCalculator.ure(docNo, strTheSupCode, ref writer);
         ReverseDetailPostings(docNo, ref writer);
-        ValueConverter.awcd(50);
+        ValueConverter.SetProgress(50);
 
         priceCalculator.urd(string.Empty, docNo, strTheSupCode, PriceCalculator3.PostingKind.DFT_EDIT, ref writer);
 
         // The detail rows are queued for deletion before the header row. Both deletes are keyed on
         // the same document number.
-        writer.ojc(RecordWriter3.BatchAction.DELETE, detailTableName);
-        writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), docNo, string.Empty);
-        writer.ojf();
-        ValueConverter.awcd(80);
+        writer.Begin(RecordWriter3.BatchAction.DELETE, detailTableName);
+        writer.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), docNo, string.Empty);
+        writer.EndCommand();
+        ValueConverter.SetProgress(80);
 
 
-        writer.ojc(RecordWriter3.BatchAction.DELETE, headerTableName);
-        writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), docNo, string.Empty);
-        writer.ojf();
+        writer.Begin(RecordWriter3.BatchAction.DELETE, headerTableName);
+        writer.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), docNo, string.Empty);
+        writer.EndCommand();
 
-        int nResult1 = writer.ojc(out strErrMsg);
+        int nResult1 = writer.Execute(out strErrMsg);
         writer = null;
 
         // The audit entry is written only after a successful commit. A failure is reported with
         // the document number and the writer's error text instead.
         if (nResult1 == 0)
         {
-            NoOpHelper.aayf(
+            NoOpHelper.WriteAudit(
                 NoOpHelper.AuditAction.DFT_EDIT, strTheSupCode, StringTable.ains(1115472560), string.Empty, docNo,
-                NoOpHelper.AuditSource.DFT_INV, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now,
-                AppInfo.ahlr, Application.ProductVersion, permissionMessage);
+                NoOpHelper.AuditSource.DFT_INV, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now,
+                AppInfo.Title, Application.ProductVersion, permissionMessage);
 
-            ValueConverter.awcd(100);
+            ValueConverter.SetProgress(100);
         }
         else
         {
-            ErrorReporter.qbz(
+            ErrorReporter.Show(
                 string.Format(StringTable.ains(1115244322), strOrderNo), strErrMsg);
         }
     }
@@ -1073,54 +1073,54 @@ public sealed class RecordListForm5 : XtraForm
         DataTable adtDelivery = null;
         string strSupCode = string.Empty;
         decimal nTotalReturn = 0;
-        detailQuery.aocl(StringTable.ains(1115475406));
-        detailQuery.aocl(StringTable.ains(1114698231), docNo);
+        detailQuery.SetSql(StringTable.ains(1115475406));
+        detailQuery.AddParameter(StringTable.ains(1114698231), docNo);
         adtDelivery = null;
-        if (detailQuery.aocl(detailTableName, ref adtDelivery, true) > 0) return;
+        if (detailQuery.Query(detailTableName, ref adtDelivery, true) > 0) return;
         if (adtDelivery == null) return;
 
         foreach (DataRow adr in adtDelivery.Rows)
         {
             if (transactionKey.Equals(ActionKeys.amjq))
             {
-                priceCalculator.urd(
-                    ValueConverter.awcr(adr[StringTable.ains(1115374021)]), ValueConverter.awcr(adr[StringTable.ains(1115097335)]),
-                    ValueConverter.awcr(adr[StringTable.ains(1114663214)]), ValueConverter.awct(adr[StringTable.ains(1115374067)]),
-                    ValueConverter.awct(adr[StringTable.ains(1114679962)]),
+                priceCalculator.PostBalance(
+                    ValueConverter.ToText(adr[StringTable.ains(1115374021)]), ValueConverter.ToText(adr[StringTable.ains(1115097335)]),
+                    ValueConverter.ToText(adr[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(adr[StringTable.ains(1115374067)]),
+                    ValueConverter.ToDecimal(adr[StringTable.ains(1114679962)]),
                     decimal.Zero, ref writer);
             }
             else if (transactionKey.Equals(ActionKeys.amjs))
             {
                 priceCalculator.ure(
-                    ValueConverter.awcr(adr[StringTable.ains(1115374021)]), ValueConverter.awcr(adr[StringTable.ains(1115097335)]),
-                    ValueConverter.awcr(adr[StringTable.ains(1114663214)]), ValueConverter.awct(adr[StringTable.ains(1115374067)]),
-                    ValueConverter.awct(adr[StringTable.ains(1114679962)]),
+                    ValueConverter.ToText(adr[StringTable.ains(1115374021)]), ValueConverter.ToText(adr[StringTable.ains(1115097335)]),
+                    ValueConverter.ToText(adr[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(adr[StringTable.ains(1115374067)]),
+                    ValueConverter.ToDecimal(adr[StringTable.ains(1114679962)]),
                     decimal.Zero, ref writer);
             }
 
             if (AppSettings.aoop == AppSettings.PostingMode.RETAIL)
             {
-                priceCalculator.urd(
-                    ValueConverter.awcr(adr[StringTable.ains(1114663214)]), ValueConverter.awcr(adr[StringTable.ains(1115140411)]),
-                    ValueConverter.awcr(adr[StringTable.ains(1114663403)]), decimal.MinusOne * ValueConverter.awct(adr[StringTable.ains(1114679962)]),
-                    ValueConverter.awct(adr[StringTable.ains(1114959212)]), ValueConverter.awcr(adr[StringTable.ains(1114682231)]), false, ref writer);
+                priceCalculator.PostBalance(
+                    ValueConverter.ToText(adr[StringTable.ains(1114663214)]), ValueConverter.ToText(adr[StringTable.ains(1115140411)]),
+                    ValueConverter.ToText(adr[StringTable.ains(1114663403)]), decimal.MinusOne * ValueConverter.ToDecimal(adr[StringTable.ains(1114679962)]),
+                    ValueConverter.ToDecimal(adr[StringTable.ains(1114959212)]), ValueConverter.ToText(adr[StringTable.ains(1114682231)]), false, ref writer);
             }
             else if (AppSettings.aoop == AppSettings.PostingMode.COSTING)
             {
                 // In costing mode the stock difference is the stored stock value minus the amount
                 // computed by urd from the row's values. It is passed together with the
                 // weighted-average total cost of the row.
-                var nDiffStocks = ValueConverter.awct(adr[StringTable.ains(1114666594)]) -
-                                  priceCalculator.urd
-                                      (ValueConverter.awct(adr[StringTable.ains(1114666594)]),
-                                       ValueConverter.awct(adr[StringTable.ains(1114887345)]), ValueConverter.awcr(adr[StringTable.ains(1114773093)]));
+                var nDiffStocks = ValueConverter.ToDecimal(adr[StringTable.ains(1114666594)]) -
+                                  priceCalculator.CalculateDiscountAmount
+                                      (ValueConverter.ToDecimal(adr[StringTable.ains(1114666594)]),
+                                       ValueConverter.ToDecimal(adr[StringTable.ains(1114887345)]), ValueConverter.ToText(adr[StringTable.ains(1114773093)]));
 
-                decimal nTotalCostOfWeightedAverage = ValueConverter.awct(adr[StringTable.ains(1114887407)]);
-                string strCustCode = ValueConverter.awcr(adr[StringTable.ains(1114644440)]);
-                string strDeliveryNo = ValueConverter.awcr(adr[StringTable.ains(1115140411)]);
-                string strDeliveryLineNo = ValueConverter.awcr(adr[StringTable.ains(1114663403)]);
-                string strProdCode = ValueConverter.awcr(adr[StringTable.ains(1114663214)]);
-                decimal nQty = ValueConverter.awct(adr[StringTable.ains(1114679962)]);
+                decimal nTotalCostOfWeightedAverage = ValueConverter.ToDecimal(adr[StringTable.ains(1114887407)]);
+                string strCustCode = ValueConverter.ToText(adr[StringTable.ains(1114644440)]);
+                string strDeliveryNo = ValueConverter.ToText(adr[StringTable.ains(1115140411)]);
+                string strDeliveryLineNo = ValueConverter.ToText(adr[StringTable.ains(1114663403)]);
+                string strProdCode = ValueConverter.ToText(adr[StringTable.ains(1114663214)]);
+                decimal nQty = ValueConverter.ToDecimal(adr[StringTable.ains(1114679962)]);
 
                 priceCalculator.urd(
                     strCustCode, // Customer.
@@ -1137,11 +1137,11 @@ public sealed class RecordListForm5 : XtraForm
 
             // Only the last row's party code and return total are kept. A nonzero total is posted
             // once after the loop, negated.
-            strSupCode = ValueConverter.awcr(adr[StringTable.ains(1115097335)]);
-            nTotalReturn = ValueConverter.awct(adr[StringTable.ains(1115346981)]);
+            strSupCode = ValueConverter.ToText(adr[StringTable.ains(1115097335)]);
+            nTotalReturn = ValueConverter.ToDecimal(adr[StringTable.ains(1115346981)]);
         }
 
-        if (nTotalReturn != 0) priceCalculator.urd(strSupCode, nTotalReturn*decimal.MinusOne, ref writer);
+        if (nTotalReturn != 0) priceCalculator.AdjustBalance(strSupCode, nTotalReturn*decimal.MinusOne, ref writer);
         adtDelivery = null;
     }
 
@@ -1202,12 +1202,12 @@ public sealed class RecordListForm5 : XtraForm
     private void OnGridKeyDown(object sender, KeyEventArgs e)
     {
         if (e.Control)
-            ValueConverter.aopc(e.KeyCode, cboDays, btnAdd);
+            ValueConverter.HandleShortcut(e.KeyCode, cboDays, btnAdd);
     }
 
     private void OnGridEnter(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artk);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText35);
     }
 
     /// <summary>
@@ -1233,7 +1233,7 @@ public sealed class RecordListForm5 : XtraForm
         }
         catch (Exception)
         {
-            MessageBox.Show(StringTable.ains(1114685906), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.ains(1114685906), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
@@ -1255,12 +1255,12 @@ public sealed class RecordListForm5 : XtraForm
 
     private void OnSearchEnter(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artk);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText35);
     }
 
     private void OnSortByEnter(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artk);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText35);
     }
 
     private void OnFormKeyDown(object sender, KeyEventArgs e)
@@ -1315,7 +1315,7 @@ public sealed class RecordListForm5 : XtraForm
 
     private void OnFormClosing(object sender, FormClosingEventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void OnLocationChanged(object sender, EventArgs e)
@@ -1387,7 +1387,7 @@ public sealed class RecordListForm5 : XtraForm
         catch (Exception)
         {
             errorMessage = StringTable.ains(1114685906);
-            MessageBox.Show(errorMessage, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(errorMessage, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
         DetailForm3 detailForm = new DetailForm3(transactionKey, selectedNo, this);
@@ -1409,7 +1409,7 @@ public sealed class RecordListForm5 : XtraForm
         {
             Form aboForm = Application.OpenForms[nFormIndex];
             if (aboForm.Name.Equals(StringTable.ains(1115472370)))
-                ((CodeSearchDialog) aboForm).hby();
+                ((CodeSearchDialog) aboForm).RefreshData();
         }
     }
 
@@ -1437,9 +1437,9 @@ public sealed class RecordListForm5 : XtraForm
     {
         ColumnChooserForm chooser = new ColumnChooserForm(AppSettings.aojj);
         chooser.ShowDialog();
-        if (chooser.awie())
+        if (chooser.IsConfirmed())
         {
-            AppSettings.aojj = chooser.asps();
+            AppSettings.aojj = chooser.GetColumnList();
             userSettings.avee(StringTable.ains(1114754320), AppSettings.aojj);
         }
     }

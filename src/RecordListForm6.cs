@@ -79,8 +79,8 @@ public sealed class RecordListForm6 :
 
     private void InitializeTransaction()
     {
-        ValueConverter.aopf(colHarga);
-        ValueConverter.aopc(txtKas, true);
+        ValueConverter.FormatAmount(colHarga);
+        ValueConverter.FormatAmount(txtKas, true);
         if (_jenisTransaksi.Equals(StringTable.ains(1115017981)))
         {
             _obyPerkiraan.SetupLookUpFiltered(cmbKasBank, StringTable.ains(1114698946));
@@ -90,8 +90,8 @@ public sealed class RecordListForm6 :
             _transaksi = StringTable.ains(1115367389);
             _objectName = StringTable.ains(1114642658);
             _pesanCetak = StringTable.ains(1115605450);
-            _kodeReferensi = _modDasar.avwd(StringTable.ains(1114687816));
-            _notaReferensi = _modDasar.avwd(StringTable.ains(1115605446));
+            _kodeReferensi = _modDasar.FindIisValue(StringTable.ains(1114687816));
+            _notaReferensi = _modDasar.FindIisValue(StringTable.ains(1115605446));
         }
         else if (_jenisTransaksi.Equals(StringTable.ains(1115017954)))
         {
@@ -102,8 +102,8 @@ public sealed class RecordListForm6 :
             _transaksi = StringTable.ains(1115371423);
             _objectName = StringTable.ains(1114643803);
             _pesanCetak = StringTable.ains(1115605435);
-            _kodeReferensi = _modDasar.avwd(StringTable.ains(1114687901));
-            _notaReferensi = _modDasar.avwd(StringTable.ains(1115605431));
+            _kodeReferensi = _modDasar.FindIisValue(StringTable.ains(1114687901));
+            _notaReferensi = _modDasar.FindIisValue(StringTable.ains(1115605431));
         }
         // The value is set to an empty string, not null, because LoadData calls ToString on it.
         cmbKasBank.EditValue = string.Empty;
@@ -136,17 +136,17 @@ public sealed class RecordListForm6 :
             }
             query += StringTable.ains(1115608534);
         }
-        _objDariFileCSVUpload.aocl(query);
-        _objDariFileCSVUpload.aocl(StringTable.ains(1115048078), cmbKasBank.EditValue);
+        _objDariFileCSVUpload.SetSql(query);
+        _objDariFileCSVUpload.AddParameter(StringTable.ains(1115048078), cmbKasBank.EditValue);
         // The search text is wrapped on both sides by the same string before binding, so the query
         // receives a pattern rather than the raw text.
-        _objDariFileCSVUpload.aocl(StringTable.ains(1115606691), StringTable.ains(1114637616) + txtTanggal.Text + StringTable.ains(1114637616));
+        _objDariFileCSVUpload.AddParameter(StringTable.ains(1115606691), StringTable.ains(1114637616) + txtTanggal.Text + StringTable.ains(1114637616));
         // This is cleared before the fetch, so a failed fetch leaves it null and makes preview and
         // layout refuse to build a report.
         _tabelBarang = null;
         // A nonzero return means the fetch failed. The grid keeps its previous source and the
         // search flag stays set.
-        if (_objDariFileCSVUpload.aocl(StringTable.ains(1115606864), ref _tabelBarang, true) > 0)
+        if (_objDariFileCSVUpload.Query(StringTable.ains(1115606864), ref _tabelBarang, true) > 0)
         {
             return;
         }
@@ -169,7 +169,7 @@ public sealed class RecordListForm6 :
         total = 0;
         foreach (DataRow baris in tabel.Rows)
         {
-            total += ValueConverter.awdb(baris[StringTable.ains(1114915844)]);
+            total += ValueConverter.ToDecimal(baris[StringTable.ains(1114915844)]);
         }
         txtKas.EditValue = total;
     }
@@ -182,7 +182,7 @@ public sealed class RecordListForm6 :
         {
             if (_frmStatus == ValueConverter.EditMode.Baru)
             {
-                if (!_modKeamanan.hel(StringTable.ains(1115366502), PermissionChecker.AccessLevel.Tambah, true))
+                if (!_modKeamanan.HasAccess(StringTable.ains(1115366502), PermissionChecker.AccessLevel.Tambah, true))
                 {
                     return;
                 }
@@ -192,7 +192,7 @@ public sealed class RecordListForm6 :
         {
             if (_frmStatus == ValueConverter.EditMode.Baru)
             {
-                if (!_modKeamanan.hel(StringTable.ains(1115370511), PermissionChecker.AccessLevel.Tambah, true))
+                if (!_modKeamanan.HasAccess(StringTable.ains(1115370511), PermissionChecker.AccessLevel.Tambah, true))
                 {
                     return;
                 }
@@ -232,15 +232,15 @@ public sealed class RecordListForm6 :
             int urutan = 1;
             // The status is reset per row so a ticked row cannot carry its flag into the next one.
             status = false;
-            kodeTransaksi = ValueConverter.awcr(baris[StringTable.ains(1114684745)]);
-            keterangan = ValueConverter.awcr(baris[StringTable.ains(1114749296)]);
-            status = ValueConverter.awcx(baris[StringTable.ains(1114916057)]);
-            jumlah = ValueConverter.awct(baris[StringTable.ains(1114915844)]);
+            kodeTransaksi = ValueConverter.ToText(baris[StringTable.ains(1114684745)]);
+            keterangan = ValueConverter.ToText(baris[StringTable.ains(1114749296)]);
+            status = ValueConverter.ToBool(baris[StringTable.ains(1114916057)]);
+            jumlah = ValueConverter.ToDecimal(baris[StringTable.ains(1114915844)]);
             // This is overwritten per row with the row's own reference, so the balancing line
             // below uses the current row's value, not the one set in InitializeTransaction.
-            _notaReferensi = ValueConverter.awcr(baris[StringTable.ains(1114915942)]);
-            catatan = ValueConverter.awcr(baris[StringTable.ains(1114680024)]);
-            tanggal = ValueConverter.awcq(baris[StringTable.ains(1114679850)]);
+            _notaReferensi = ValueConverter.ToText(baris[StringTable.ains(1114915942)]);
+            catatan = ValueConverter.ToText(baris[StringTable.ains(1114680024)]);
+            tanggal = ValueConverter.ToDateTime(baris[StringTable.ains(1114679850)]);
             query = string.Empty;
             if (_jenisTransaksi.Equals(StringTable.ains(1115017981)))
             {
@@ -251,11 +251,11 @@ public sealed class RecordListForm6 :
                 query = StringTable.ains(1115608483);
             }
             tabelDetail = null;
-            _objDariFileCSVUpload.aocl(query);
-            _objDariFileCSVUpload.aocl(StringTable.ains(1114735336), kodeTransaksi);
+            _objDariFileCSVUpload.SetSql(query);
+            _objDariFileCSVUpload.AddParameter(StringTable.ains(1114735336), kodeTransaksi);
             // A nonzero result aborts the whole save before the batch is committed, so nothing
             // queued for earlier rows is written.
-            if (_objDariFileCSVUpload.aocl(StringTable.ains(1115605990), ref tabelDetail, true) > 0)
+            if (_objDariFileCSVUpload.Query(StringTable.ains(1115605990), ref tabelDetail, true) > 0)
             {
                 return;
             }
@@ -264,11 +264,11 @@ public sealed class RecordListForm6 :
             // keeps the two sides of the entry opposite.
             foreach (DataRow detail in tabelDetail.Rows)
             {
-                nomor = ValueConverter.awcr(detail[StringTable.ains(1114915258)]);
-                keteranganDetail = ValueConverter.awcr(detail[StringTable.ains(1114680024)]);
-                kodePerkiraan = ValueConverter.awcr(detail[StringTable.ains(1114654508)]);
-                jenis = ValueConverter.awcr(detail[StringTable.ains(1114915965)]);
-                nilai = ValueConverter.awct(detail[StringTable.ains(1114955630)]);
+                nomor = ValueConverter.ToText(detail[StringTable.ains(1114915258)]);
+                keteranganDetail = ValueConverter.ToText(detail[StringTable.ains(1114680024)]);
+                kodePerkiraan = ValueConverter.ToText(detail[StringTable.ains(1114654508)]);
+                jenis = ValueConverter.ToText(detail[StringTable.ains(1114915965)]);
+                nilai = ValueConverter.ToDecimal(detail[StringTable.ains(1114955630)]);
                 uraian = StringTable.ains(1114918473) + nomor + StringTable.ains(1114670877) + keteranganDetail;
                 if (_jenisTransaksi.Equals(StringTable.ains(1115017981)))
                 {
@@ -279,16 +279,16 @@ public sealed class RecordListForm6 :
                     _modDasar.ajzj(kodeTransaksi, tanggal, kodePerkiraan, decimal.Zero, nilai, uraian, keterangan, JournalWriter3.SettingKeyFour, StringTable.ains(1114674946), jenis, ref writer, ref urutan);
                 }
             }
-            writer.ojc(RecordWriter3.BatchAction.Tambah, _transaksi);
-            writer.ojd(StringTable.ains(1114916057), status);
+            writer.Begin(RecordWriter3.BatchAction.Tambah, _transaksi);
+            writer.SetValue(StringTable.ains(1114916057), status);
             // The posting date is written only for ticked rows. Unticked rows still get their
             // status updated to false but keep their stored date.
             if (status.Equals(true))
             {
-                writer.ojd(StringTable.ains(1115365459), tanggal);
+                writer.SetValue(StringTable.ains(1115365459), tanggal);
             }
-            writer.ojc(StringTable.ains(1114684745), StringTable.ains(1114673589), kodeTransaksi, string.Empty);
-            writer.ojf();
+            writer.AddWhere(StringTable.ains(1114684745), StringTable.ains(1114673589), kodeTransaksi, string.Empty);
+            writer.EndCommand();
             // The balancing journal line exists only for ticked rows. Unticked rows get a status
             // update and, from the loop above, their detail lines.
             if (status.Equals(true))
@@ -306,18 +306,18 @@ public sealed class RecordListForm6 :
         // This single commit covers every row. A zero result means success: it triggers the audit
         // record, resets the form to view mode and reloads the grid. Any other result reports the
         // returned error text and leaves the grid as edited.
-        int hasil = writer.ojc(out pesanKesalahan);
+        int hasil = writer.Execute(out pesanKesalahan);
         // The writer is dropped here so it is not reused after commit.
         writer = null;
         if (hasil == 0)
         {
-            NoOpHelper.aayf(NoOpHelper.AuditAction.Diubah, string.Empty, StringTable.ains(1115607855), string.Empty, kodeTransaksi, NoOpHelper.AuditSource.Invoice, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, CurrentUserName);
-            MessageBox.Show(string.Format(StringTable.ains(1114839215)), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Diubah, string.Empty, StringTable.ains(1115607855), string.Empty, kodeTransaksi, NoOpHelper.AuditSource.Invoice, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, CurrentUserName);
+            MessageBox.Show(string.Format(StringTable.ains(1114839215)), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             _frmStatus = ValueConverter.EditMode.Lihat;
             LoadData();
             return;
         }
-        ErrorReporter.qbz(string.Format(StringTable.ains(1115605941)), pesanKesalahan);
+        ErrorReporter.Show(string.Format(StringTable.ains(1115605941)), pesanKesalahan);
     }
 
     /// <summary>
@@ -331,7 +331,7 @@ public sealed class RecordListForm6 :
         _dataset.Tables.Clear();
         if (_tabelBarang == null)
         {
-            MessageBox.Show(StringTable.ains(1115605072), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.ains(1115605072), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
         _dataset.Tables.Add(_tabelBarang);
@@ -451,7 +451,7 @@ public sealed class RecordListForm6 :
     {
         if (_frmStatus == ValueConverter.EditMode.Baru || _frmStatus == ValueConverter.EditMode.Hapus)
         {
-            if (MessageBox.Show(string.Format(StringTable.ains(1115605110)), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+            if (MessageBox.Show(string.Format(StringTable.ains(1115605110)), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
             {
                 return;
             }
@@ -482,7 +482,7 @@ public sealed class RecordListForm6 :
     {
         if (_frmStatus == ValueConverter.EditMode.Baru || _frmStatus == ValueConverter.EditMode.Ubah)
         {
-            DialogResult jawaban = MessageBox.Show(string.Format(StringTable.ains(1114793021)), AppInfo.ahln, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            DialogResult jawaban = MessageBox.Show(string.Format(StringTable.ains(1114793021)), AppInfo.Title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             if (jawaban == DialogResult.Yes)
             {
                 e.Cancel = true;
@@ -543,7 +543,7 @@ public sealed class RecordListForm6 :
     {
         if (_sedangPencarianBarang)
         {
-            MessageBox.Show(StringTable.ains(1115604996), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.ains(1115604996), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             btnAmbil.Focus();
             return;
         }
@@ -574,7 +574,7 @@ public sealed class RecordListForm6 :
         string namaCetakan = _cetakan;
         if (_sedangPencarianBarang)
         {
-            MessageBox.Show(StringTable.ains(1115604996), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.ains(1115604996), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             btnAmbil.Focus();
             return;
         }

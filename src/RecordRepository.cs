@@ -33,19 +33,19 @@ using System.Xml;
 
             string Comand = StringTable.ains(1114748493) + IdTableColumnKey + StringTable.ains(1115396006) + IdTableName + StringTable.ains(1114674174) + IdTableColumnKey + StringTable.ains(1114748441) + IdTableColumnKey;
 
-            pQuery.aocl(Comand);
-            pQuery.aocl(StringTable.ains(1114678356), IdTableColumnValue);
+            pQuery.SetSql(Comand);
+            pQuery.AddParameter(StringTable.ains(1114678356), IdTableColumnValue);
 
             DataTable pResult = null;
 
-            pQuery.aocl(StringTable.ains(1114678444), ref pResult, true);
+            pQuery.Query(StringTable.ains(1114678444), ref pResult, true);
 
 
             int Count = 0;
 
             foreach (DataRow pRow in pResult.Rows)
             {
-                Count = ValueConverter.awcu(pRow[StringTable.ains(1114679962)]);
+                Count = ValueConverter.ToInt(pRow[StringTable.ains(1114679962)]);
             }
 
             if (Count > 0)
@@ -59,18 +59,18 @@ using System.Xml;
         {
             QueryRunner pQuery = new QueryRunner(ConfigValues.Session);
 
-            pQuery.aocl(StringTable.ains(1115519032));
-            pQuery.aocl(StringTable.ains(1114667153), IdTableColumnValue);
+            pQuery.SetSql(StringTable.ains(1115519032));
+            pQuery.AddParameter(StringTable.ains(1114667153), IdTableColumnValue);
 
             DataTable pResult = null;
 
             string Desc = string.Empty;
 
-            pQuery.aocl(StringTable.ains(1114678444), ref pResult, true);
+            pQuery.Query(StringTable.ains(1114678444), ref pResult, true);
 
             foreach (DataRow pRow in pResult.Rows)
             {
-                Desc = ValueConverter.awcr(pRow[StringTable.ains(1114676363)]);
+                Desc = ValueConverter.ToText(pRow[StringTable.ains(1114676363)]);
             }
 
             return Desc;
@@ -81,18 +81,18 @@ using System.Xml;
         {
             QueryRunner pQuery = new QueryRunner(ConfigValues.Session);
 
-            pQuery.aocl(StringTable.ains(1115519173));
-            pQuery.aocl(StringTable.ains(1114667153), IdTableColumnValue);
+            pQuery.SetSql(StringTable.ains(1115519173));
+            pQuery.AddParameter(StringTable.ains(1114667153), IdTableColumnValue);
 
             DataTable pResult = null;
 
             string Desc = string.Empty;
 
-            pQuery.aocl(StringTable.ains(1114678444), ref pResult, true);
+            pQuery.Query(StringTable.ains(1114678444), ref pResult, true);
 
             foreach (DataRow pRow in pResult.Rows)
             {
-                Desc = ValueConverter.awcr(pRow[StringTable.ains(1114663320)]);
+                Desc = ValueConverter.ToText(pRow[StringTable.ains(1114663320)]);
             }
 
             return Desc;
@@ -103,18 +103,18 @@ using System.Xml;
         {
             QueryRunner pQuery = new QueryRunner(ConfigValues.Session);
 
-            pQuery.aocl(StringTable.ains(1115519106));
-            pQuery.aocl(StringTable.ains(1114667153), IdTableColumnValue);
+            pQuery.SetSql(StringTable.ains(1115519106));
+            pQuery.AddParameter(StringTable.ains(1114667153), IdTableColumnValue);
 
             DataTable pResult = null;
 
             decimal Importe = 0;
 
-            pQuery.aocl(StringTable.ains(1114678444), ref pResult, true);
+            pQuery.Query(StringTable.ains(1114678444), ref pResult, true);
 
             foreach (DataRow pRow in pResult.Rows)
             {
-                Importe = ValueConverter.awct(pRow[StringTable.ains(1114866471)]);
+                Importe = ValueConverter.ToDecimal(pRow[StringTable.ains(1114866471)]);
             }
 
             return Importe;
@@ -125,18 +125,18 @@ using System.Xml;
         {
             QueryRunner pQuery = new QueryRunner(ConfigValues.Session);
 
-            pQuery.aocl(StringTable.ains(1115354060));
-            pQuery.aocl(StringTable.ains(1114667153), IdTableColumnValue);
+            pQuery.SetSql(StringTable.ains(1115354060));
+            pQuery.AddParameter(StringTable.ains(1114667153), IdTableColumnValue);
 
             DataTable pResult = null;
 
             string Desc = string.Empty;
 
-            pQuery.aocl(StringTable.ains(1114678444), ref pResult, true);
+            pQuery.Query(StringTable.ains(1114678444), ref pResult, true);
 
             foreach (DataRow pRow in pResult.Rows)
             {
-                Desc = ValueConverter.awcr(pRow[StringTable.ains(1114663420)]);
+                Desc = ValueConverter.ToText(pRow[StringTable.ains(1114663420)]);
             }
 
             return Desc;
@@ -147,19 +147,19 @@ using System.Xml;
         {
             QueryRunner pQuery = new QueryRunner(ConfigValues.Session);
 
-            pQuery.aocl(StringTable.ains(1115519300));
-            pQuery.aocl(StringTable.ains(1114850967), IdTableColumnValue);
-            pQuery.aocl(StringTable.ains(1115519272), IdFilterValue);
+            pQuery.SetSql(StringTable.ains(1115519300));
+            pQuery.AddParameter(StringTable.ains(1114850967), IdTableColumnValue);
+            pQuery.AddParameter(StringTable.ains(1115519272), IdFilterValue);
 
             DataTable pResult = null;
 
             string Desc = string.Empty;
 
-            pQuery.aocl(StringTable.ains(1114678444), ref pResult, true);
+            pQuery.Query(StringTable.ains(1114678444), ref pResult, true);
 
             foreach (DataRow pRow in pResult.Rows)
             {
-                Desc = ValueConverter.awcr(pRow[StringTable.ains(1114748183)]);
+                Desc = ValueConverter.ToText(pRow[StringTable.ains(1114748183)]);
             }
 
             return Desc;
@@ -172,13 +172,13 @@ using System.Xml;
             string sError = string.Empty;
 
             RecordWriter3 pWriter = new RecordWriter3();
-            pWriter.ojc(RecordWriter3.BatchAction.Update, StringTable.ains(1114748329));
-            pWriter.ojd(StringTable.ains(1114747465), Flag);
-            pWriter.ojc(StringTable.ains(1114748267), StringTable.ains(1114673589), IdEntry, StringTable.ains(1115342971));
-            pWriter.ojc(StringTable.ains(1114680398), StringTable.ains(1114673589), StringTable.ains(1115519448), string.Empty);
-            pWriter.ojf();
+            pWriter.Begin(RecordWriter3.BatchAction.Update, StringTable.ains(1114748329));
+            pWriter.SetValue(StringTable.ains(1114747465), Flag);
+            pWriter.AddWhere(StringTable.ains(1114748267), StringTable.ains(1114673589), IdEntry, StringTable.ains(1115342971));
+            pWriter.AddWhere(StringTable.ains(1114680398), StringTable.ains(1114673589), StringTable.ains(1115519448), string.Empty);
+            pWriter.EndCommand();
 
-            if (pWriter.ojc(out sError) != 0)
+            if (pWriter.Execute(out sError) != 0)
                 lResult = false;
             else
                 lResult = true;
@@ -246,17 +246,17 @@ using System.Xml;
                     {
                         if (sKey.Equals(pNodes.Item(n).InnerText))
                         {
-                            pWriter.ojc(RecordWriter3.BatchAction.Insert, StringTable.ains(1114743022));
+                            pWriter.Begin(RecordWriter3.BatchAction.Insert, StringTable.ains(1114743022));
                             for (int m = n; m < pNodes.Count; m++)
                             {
                                 XmlNode pNode = pNodes.Item(m);
                                 string sField = pNode.Attributes[StringTable.ains(1114831156)].Value;
                                 string sValue = pNode.InnerText;
-                                pWriter.ojd(sField, sValue == string.Empty ? null : sValue);
+                                pWriter.SetValue(sField, sValue == string.Empty ? null : sValue);
                                 if (sField.Equals(StringTable.ains(1114839714)))
                                     break;
                             }
-                            pWriter.ojf();
+                            pWriter.EndCommand();
                             break;
                         }
                     }
@@ -268,18 +268,18 @@ using System.Xml;
                     {
                         if (sKey.Equals(pNodes.Item(n).InnerText))
                         {
-                            pWriter.ojc(RecordWriter3.BatchAction.Update, StringTable.ains(1114743022));
+                            pWriter.Begin(RecordWriter3.BatchAction.Update, StringTable.ains(1114743022));
                             for (int m = n; m < pNodes.Count; m++)
                             {
                                 XmlNode pNode = pNodes.Item(m);
                                 string sField = pNode.Attributes[StringTable.ains(1114831156)].Value;
                                 string sValue = pNode.InnerText;
-                                pWriter.ojd(sField, sValue == string.Empty ? null : sValue);
+                                pWriter.SetValue(sField, sValue == string.Empty ? null : sValue);
                                 if (sField.Equals(StringTable.ains(1114839714)))
                                     break;
                             }
-                            pWriter.ojc(StringTable.ains(1114749281), StringTable.ains(1114673589), sKey, string.Empty);
-                            pWriter.ojf();
+                            pWriter.AddWhere(StringTable.ains(1114749281), StringTable.ains(1114673589), sKey, string.Empty);
+                            pWriter.EndCommand();
                             break;
                         }
                     }
@@ -297,20 +297,20 @@ using System.Xml;
                 int iStart = 0;
                 for (int r = 0; r < iRecords; r++)
                 {
-                    pWriter.ojc(RecordWriter3.BatchAction.Insert, StringTable.ains(1114743747));
+                    pWriter.Begin(RecordWriter3.BatchAction.Insert, StringTable.ains(1114743747));
                     for (int n = iStart; n < pNodes.Count; n++)
                     {
                         XmlNode pNode = pNodes.Item(n);
                         string sField = pNode.Attributes[StringTable.ains(1114831156)].Value;
                         string sValue = pNode.InnerText;
-                        pWriter.ojd(sField, sValue == string.Empty ? null : sValue);
+                        pWriter.SetValue(sField, sValue == string.Empty ? null : sValue);
                         if (sField.Equals(StringTable.ains(1115062668)))
                         {
                             iStart = n + 1;
                             break;
                         }
                     }
-                    pWriter.ojf();
+                    pWriter.EndCommand();
                 }
             }
 
@@ -325,20 +325,20 @@ using System.Xml;
                 int iStart = 0;
                 for (int r = 0; r < iRecords; r++)
                 {
-                    pWriter.ojc(RecordWriter3.BatchAction.Insert, StringTable.ains(1114743729));
+                    pWriter.Begin(RecordWriter3.BatchAction.Insert, StringTable.ains(1114743729));
                     for (int n = iStart; n < pNodes.Count; n++)
                     {
                         XmlNode pNode = pNodes.Item(n);
                         string sField = pNode.Attributes[StringTable.ains(1114831156)].Value;
                         string sValue = pNode.InnerText;
-                        pWriter.ojd(sField, sValue == string.Empty ? null : sValue);
+                        pWriter.SetValue(sField, sValue == string.Empty ? null : sValue);
                         if (sField.Equals(StringTable.ains(1115519381)))
                         {
                             iStart = n + 1;
                             break;
                         }
                     }
-                    pWriter.ojf();
+                    pWriter.EndCommand();
                 }
             }
 
@@ -353,20 +353,20 @@ using System.Xml;
                 int iStart = 0;
                 for (int r = 0; r < iRecords; r++)
                 {
-                    pWriter.ojc(RecordWriter3.BatchAction.Insert, StringTable.ains(1114743169));
+                    pWriter.Begin(RecordWriter3.BatchAction.Insert, StringTable.ains(1114743169));
                     for (int n = iStart; n < pNodes.Count; n++)
                     {
                         XmlNode pNode = pNodes.Item(n);
                         string sField = pNode.Attributes[StringTable.ains(1114831156)].Value;
                         string sValue = pNode.InnerText;
-                        pWriter.ojd(sField, sValue == string.Empty ? null : sValue);
+                        pWriter.SetValue(sField, sValue == string.Empty ? null : sValue);
                         if (sField.Equals(StringTable.ains(1114887335)))
                         {
                             iStart = n + 1;
                             break;
                         }
                     }
-                    pWriter.ojf();
+                    pWriter.EndCommand();
                 }
             }
 
@@ -381,20 +381,20 @@ using System.Xml;
                 int iStart = 0;
                 for (int r = 0; r < iRecords; r++)
                 {
-                    pWriter.ojc(RecordWriter3.BatchAction.Insert, StringTable.ains(1114746485));
+                    pWriter.Begin(RecordWriter3.BatchAction.Insert, StringTable.ains(1114746485));
                     for (int n = iStart; n < pNodes.Count; n++)
                     {
                         XmlNode pNode = pNodes.Item(n);
                         string sField = pNode.Attributes[StringTable.ains(1114831156)].Value;
                         string sValue = pNode.InnerText;
-                        pWriter.ojd(sField, sValue == string.Empty ? null : sValue);
+                        pWriter.SetValue(sField, sValue == string.Empty ? null : sValue);
                         if (sField.Equals(StringTable.ains(1114791129)))
                         {
                             iStart = n + 1;
                             break;
                         }
                     }
-                    pWriter.ojf();
+                    pWriter.EndCommand();
                 }
             }
         }
@@ -410,13 +410,13 @@ using System.Xml;
             sSQL = pDocument.DocumentElement.FirstChild.InnerText;
 
             QueryRunner pQuery = new QueryRunner(ConfigValues.Session);
-            pQuery.aocl(sSQL);
+            pQuery.SetSql(sSQL);
 
-            if (pQuery.aocl(StringTable.ains(1115394282), ref pResult, true) == 0 && pResult.Rows.Count != 0)
+            if (pQuery.Query(StringTable.ains(1115394282), ref pResult, true) == 0 && pResult.Rows.Count != 0)
             {
                 foreach (DataRow pRow in pResult.Rows)
                 {
-                    if (ValueConverter.awcx(pRow[StringTable.ains(1115531241)]))
+                    if (ValueConverter.ToBool(pRow[StringTable.ains(1115531241)]))
                         bExists = true;
                 }
             }
@@ -427,12 +427,12 @@ using System.Xml;
                 foreach (DataRow pRow in pResult.Rows)
                 {
                     RecordWriter3 pWriter = new RecordWriter3();
-                    pWriter.ojc(RecordWriter3.BatchAction.Update, StringTable.ains(1114747804));
-                    string sKey = ValueConverter.awcr(pRow[StringTable.ains(1114684745)]);
-                    pWriter.ojd(StringTable.ains(1115531241), true);
-                    pWriter.ojc(StringTable.ains(1114684745), StringTable.ains(1114673589), sKey, string.Empty);
-                    pWriter.ojf();
-                    pWriter.ojc(out sError);
+                    pWriter.Begin(RecordWriter3.BatchAction.Update, StringTable.ains(1114747804));
+                    string sKey = ValueConverter.ToText(pRow[StringTable.ains(1114684745)]);
+                    pWriter.SetValue(StringTable.ains(1115531241), true);
+                    pWriter.AddWhere(StringTable.ains(1114684745), StringTable.ains(1114673589), sKey, string.Empty);
+                    pWriter.EndCommand();
+                    pWriter.Execute(out sError);
                 }
             }
         }
@@ -448,20 +448,20 @@ using System.Xml;
             sSQL = pDocument.DocumentElement.FirstChild.InnerText;
 
             QueryRunner pQuery = new QueryRunner(ConfigValues.Session);
-            pQuery.aocl(sSQL);
+            pQuery.SetSql(sSQL);
 
-            if (pQuery.aocl(StringTable.ains(1115394282), ref pResult, true) == 0)
+            if (pQuery.Query(StringTable.ains(1115394282), ref pResult, true) == 0)
             {
                 string sResult = string.Empty;
                 foreach (DataRow pRow in pResult.Rows)
                 {
                     RecordWriter3 pWriter = new RecordWriter3();
-                    pWriter.ojc(RecordWriter3.BatchAction.Update, StringTable.ains(1114748329));
-                    string sKey = ValueConverter.awcr(pRow[StringTable.ains(1114748267)]);
-                    pWriter.ojd(StringTable.ains(1115588183), true);
-                    pWriter.ojc(StringTable.ains(1114748267), StringTable.ains(1114673589), sKey, string.Empty);
-                    pWriter.ojf();
-                    pWriter.ojc(out sResult);
+                    pWriter.Begin(RecordWriter3.BatchAction.Update, StringTable.ains(1114748329));
+                    string sKey = ValueConverter.ToText(pRow[StringTable.ains(1114748267)]);
+                    pWriter.SetValue(StringTable.ains(1115588183), true);
+                    pWriter.AddWhere(StringTable.ains(1114748267), StringTable.ains(1114673589), sKey, string.Empty);
+                    pWriter.EndCommand();
+                    pWriter.Execute(out sResult);
                     sError = sResult;
                 }
             }
@@ -501,9 +501,9 @@ using System.Xml;
             sSQL = pDocument.DocumentElement.FirstChild.InnerText;
 
             QueryRunner pQuery = new QueryRunner(ConfigValues.Session);
-            pQuery.aocl(sSQL);
+            pQuery.SetSql(sSQL);
 
-            if (pQuery.aocl(StringTable.ains(1115394282), ref pResult, true) == 0)
+            if (pQuery.Query(StringTable.ains(1115394282), ref pResult, true) == 0)
             {
                 if (pResult.Rows.Count != 0)
                 {
@@ -511,23 +511,23 @@ using System.Xml;
                     {
                         foreach (DataRow pRow in pResult.Rows)
                         {
-                            string sKey = ValueConverter.awcr(pRow[StringTable.ains(1114684745)]);
-                            string sId = ValueConverter.awcr(pRow[StringTable.ains(1114663214)]);
-                            decimal dCount = ValueConverter.awct(pRow[StringTable.ains(1114679962)]);
-                            string sText1 = ValueConverter.awcr(pRow[StringTable.ains(1114663403)]);
+                            string sKey = ValueConverter.ToText(pRow[StringTable.ains(1114684745)]);
+                            string sId = ValueConverter.ToText(pRow[StringTable.ains(1114663214)]);
+                            decimal dCount = ValueConverter.ToDecimal(pRow[StringTable.ains(1114679962)]);
+                            string sText1 = ValueConverter.ToText(pRow[StringTable.ains(1114663403)]);
                             string sCategory = GetCategory(sId);
                             string sLabel = GetLabel(sId);
                             string sDescription = GetDescription(sId);
                             decimal dAmount = GetAmount(sId);
-                            string sText2 = ValueConverter.awcr(pRow[StringTable.ains(1114644440)]);
-                            string sText3 = ValueConverter.awcr(pRow[StringTable.ains(1115588117)]);
-                            string sText4 = ValueConverter.awcr(pRow[StringTable.ains(1114771872)]);
-                            decimal dValue1 = ValueConverter.awct(pRow[StringTable.ains(1114775113)]);
-                            int iValue = ValueConverter.awcu(pRow[StringTable.ains(1114775133)]);
-                            decimal dValue2 = ValueConverter.awct(pRow[StringTable.ains(1114785724)]);
-                            string sText5 = ValueConverter.awcr(pRow[StringTable.ains(1114666845)]);
-                            decimal dValue3 = ValueConverter.awct(pRow[StringTable.ains(1114737381)]);
-                            DateTime dtDate = ValueConverter.awcq(pRow[StringTable.ains(1114785709)]);
+                            string sText2 = ValueConverter.ToText(pRow[StringTable.ains(1114644440)]);
+                            string sText3 = ValueConverter.ToText(pRow[StringTable.ains(1115588117)]);
+                            string sText4 = ValueConverter.ToText(pRow[StringTable.ains(1114771872)]);
+                            decimal dValue1 = ValueConverter.ToDecimal(pRow[StringTable.ains(1114775113)]);
+                            int iValue = ValueConverter.ToInt(pRow[StringTable.ains(1114775133)]);
+                            decimal dValue2 = ValueConverter.ToDecimal(pRow[StringTable.ains(1114785724)]);
+                            string sText5 = ValueConverter.ToText(pRow[StringTable.ains(1114666845)]);
+                            decimal dValue3 = ValueConverter.ToDecimal(pRow[StringTable.ains(1114737381)]);
+                            DateTime dtDate = ValueConverter.ToDateTime(pRow[StringTable.ains(1114785709)]);
 
                             string sRow = sKey + pDelimColumn + sId + pDelimColumn + dCount.ToString() + pDelimColumn + sText1 + pDelimColumn + sCategory + pDelimColumn + sLabel + pDelimColumn + sDescription + pDelimColumn + dAmount.ToString() + pDelimColumn + sText2 + pDelimColumn + sText3 + pDelimColumn + sText4 + pDelimColumn + dValue1.ToString() + pDelimColumn + iValue.ToString() + pDelimColumn + dValue2.ToString() + pDelimColumn + sText5 + pDelimColumn + dValue3.ToString() + pDelimColumn + dtDate.ToString();
 
@@ -561,9 +561,9 @@ using System.Xml;
             sSQL = pDocument.DocumentElement.FirstChild.InnerText;
 
             QueryRunner pQuery = new QueryRunner(ConfigValues.Session);
-            pQuery.aocl(sSQL);
+            pQuery.SetSql(sSQL);
 
-            if (pQuery.aocl(StringTable.ains(1115394282), ref pResult, true) == 0)
+            if (pQuery.Query(StringTable.ains(1115394282), ref pResult, true) == 0)
             {
                 wq pTable = new wq(StringTable.ains(1115588315), string.Empty);
 
@@ -615,20 +615,20 @@ using System.Xml;
             bool bValid = pPermission.auqs(sUser.Trim(), sPassword.Trim());
 
             QueryRunner pQuery = new QueryRunner(ConfigValues.Session);
-            pQuery.aocl(StringTable.ains(1115588289));
-            pQuery.aocl(StringTable.ains(1115588283), sUser);
+            pQuery.SetSql(StringTable.ains(1115588289));
+            pQuery.AddParameter(StringTable.ains(1115588283), sUser);
 
             DataTable pResult = null;
 
             bool bBlocked = true;
             string sStatus = string.Empty;
 
-            pQuery.aocl(StringTable.ains(1114678444), ref pResult, true);
+            pQuery.Query(StringTable.ains(1114678444), ref pResult, true);
 
             foreach (DataRow pRow in pResult.Rows)
             {
-                bBlocked = ValueConverter.awcx(pRow[StringTable.ains(1115588183)]);
-                sStatus = ValueConverter.awcr(pRow[StringTable.ains(1114680398)]);
+                bBlocked = ValueConverter.ToBool(pRow[StringTable.ains(1115588183)]);
+                sStatus = ValueConverter.ToText(pRow[StringTable.ains(1114680398)]);
             }
 
             if (bValid && sStatus.Equals(StringTable.ains(1115519448)))

@@ -38,10 +38,10 @@ internal sealed class RecordWriter {
       + StringTable.ains(1114674174) + movementTable + StringTable.ains(1114748441) + movementTable;
 
     System.Data.DataTable table = null;
-    this.filter.gzb(query);
+    this.filter.SetCommand(query);
     // Binds the warehouse field name as a parameter of the query built above, so that value never
     // goes into the SQL text.
-    this.filter.gza(StringTable.ains(1114678356), warehouseFieldName);
+    this.filter.AddParameter(StringTable.ains(1114678356), warehouseFieldName);
 
     string error = string.Empty;
 
@@ -54,7 +54,7 @@ internal sealed class RecordWriter {
     // Each row overwrites count, so only the last row decides the result. For an empty table count
     // stays 0 and the result is false.
     foreach (System.Data.DataRow row in table.Rows){
-      count = ValueConverter.awcu(row[StringTable.ains(1114679962)]);
+      count = ValueConverter.ToInt(row[StringTable.ains(1114679962)]);
     }
 
     if (count > 0) result = true;
@@ -72,7 +72,7 @@ internal sealed class RecordWriter {
       + StringTable.ains(1115395150) + movementTable;
 
     System.Data.DataTable table = null;
-    this.filter.gzb(query);
+    this.filter.SetCommand(query);
 
     string error = string.Empty;
     if (this.filter.gza(out table, out error) != 0) return result;
@@ -80,7 +80,7 @@ internal sealed class RecordWriter {
     int count = 0;
 
     foreach (System.Data.DataRow row in table.Rows){
-      count = ValueConverter.awcu(row[StringTable.ains(1114679962)]);
+      count = ValueConverter.ToInt(row[StringTable.ains(1114679962)]);
     }
 
     if (count > 0) result = true;
@@ -94,7 +94,7 @@ internal sealed class RecordWriter {
       + StringTable.ains(1115395150) + movementTable;
 
     System.Data.DataTable table = null;
-    this.filter.gzb(query);
+    this.filter.SetCommand(query);
 
     int queryStatus = this.filter.gza(out table, out error);
     if (queryStatus != 0) return queryStatus;
@@ -102,7 +102,7 @@ internal sealed class RecordWriter {
     int count = 0;
 
     foreach (System.Data.DataRow row in table.Rows){
-      count = ValueConverter.awcu(row[StringTable.ains(1114679962)]);
+      count = ValueConverter.ToInt(row[StringTable.ains(1114679962)]);
     }
 
     found = count > 0;
@@ -128,9 +128,9 @@ internal sealed class RecordWriter {
     // Resets the shared filter before it is set up for the procedure call, so nothing from an
     // earlier query carries over.
     this.filter.gzb();
-    this.filter.gza(FilterState.CommandKind.Procedure, commandName);
-    this.filter.gzc(StringTable.ains(1115077813), idb);
-    this.filter.gzc(StringTable.ains(1115140411), movementTable);
+    this.filter.SetCommand(FilterState.CommandKind.Procedure, commandName);
+    this.filter.BindValue(StringTable.ains(1115077813), idb);
+    this.filter.BindValue(StringTable.ains(1115140411), movementTable);
     this.filter.gzd();
 
     errorCode = this.filter.gza(out error);
@@ -157,8 +157,8 @@ internal sealed class RecordWriter {
     string query = StringTable.ains(1115395226);
     // The action kind must be set before the query and table are given, because the following hed
     // calls configure a single pending action.
-    this.scriptRunner.hed(ScriptRunner.ActionKind.Replace);
-    this.scriptRunner.hed(query, tableName);
+    this.scriptRunner.SetAction(ScriptRunner.ActionKind.Replace);
+    this.scriptRunner.SetSource(query, tableName);
     // A failed script sets status 2 and returns its message. Success leaves both the status (0)
     // and the result (empty) unchanged.
     if (this.scriptRunner.hed(out message) != 0){
@@ -180,8 +180,8 @@ internal sealed class RecordWriter {
     int status = 0;
 
     string query = StringTable.ains(1115395242);
-    this.scriptRunner.hed(ScriptRunner.ActionKind.Replace);
-    this.scriptRunner.hed(query, tableName);
+    this.scriptRunner.SetAction(ScriptRunner.ActionKind.Replace);
+    this.scriptRunner.SetSource(query, tableName);
     if (this.scriptRunner.hed(out message) != 0){
       result += message;
       status = 2;
@@ -201,8 +201,8 @@ internal sealed class RecordWriter {
     int status = 0;
 
     string query = StringTable.ains(1115395438);
-    this.scriptRunner.hed(ScriptRunner.ActionKind.Replace);
-    this.scriptRunner.hed(query, tableName);
+    this.scriptRunner.SetAction(ScriptRunner.ActionKind.Replace);
+    this.scriptRunner.SetSource(query, tableName);
     if (this.scriptRunner.hed(out message) != 0){
       result += message;
       status = 2;
@@ -222,8 +222,8 @@ internal sealed class RecordWriter {
     int status = 0;
 
     string query = StringTable.ains(1115395363);
-    this.scriptRunner.hed(ScriptRunner.ActionKind.Replace);
-    this.scriptRunner.hed(query, tableName);
+    this.scriptRunner.SetAction(ScriptRunner.ActionKind.Replace);
+    this.scriptRunner.SetSource(query, tableName);
     if (this.scriptRunner.hed(out message) != 0){
       result += message;
       status = 2;
@@ -249,9 +249,9 @@ internal sealed class RecordWriter {
     // The script is built from three fixed fragments joined in this order, and keyValue is bound
     // as a parameter rather than concatenated into it.
     string query = StringTable.ains(1115407657) + StringTable.ains(1115407857) + StringTable.ains(1114670854);
-    this.scriptRunner.hed(ScriptRunner.ActionKind.Upsert);
-    this.scriptRunner.hed(query, tableName, StringTable.ains(1115407781), keyValue);
-    this.scriptRunner.hed(tableName, StringTable.ains(1114749281), StringTable.ains(1114749281));
+    this.scriptRunner.SetAction(ScriptRunner.ActionKind.Upsert);
+    this.scriptRunner.SetSource(query, tableName, StringTable.ains(1115407781), keyValue);
+    this.scriptRunner.SetKey(tableName, StringTable.ains(1114749281), StringTable.ains(1114749281));
 
     if (this.scriptRunner.hed(out message) != 0){
       result += message;
@@ -271,9 +271,9 @@ internal sealed class RecordWriter {
     int status = 0;
 
     string query = StringTable.ains(1115406933);
-    this.scriptRunner.hed(ScriptRunner.ActionKind.Upsert);
-    this.scriptRunner.hed(query, tableName, StringTable.ains(1115407781), keyValue);
-    this.scriptRunner.hed(tableName, StringTable.ains(1114663214), StringTable.ains(1114663214));
+    this.scriptRunner.SetAction(ScriptRunner.ActionKind.Upsert);
+    this.scriptRunner.SetSource(query, tableName, StringTable.ains(1115407781), keyValue);
+    this.scriptRunner.SetKey(tableName, StringTable.ains(1114663214), StringTable.ains(1114663214));
 
     if (this.scriptRunner.hed(out message) != 0){
       result += message;
@@ -293,9 +293,9 @@ internal sealed class RecordWriter {
     int status = 0;
 
     string query = StringTable.ains(1115406856);
-    this.scriptRunner.hed(ScriptRunner.ActionKind.Upsert);
-    this.scriptRunner.hed(query, tableName, StringTable.ains(1115407781), keyValue);
-    this.scriptRunner.hed(tableName, StringTable.ains(1114644440), StringTable.ains(1114644440));
+    this.scriptRunner.SetAction(ScriptRunner.ActionKind.Upsert);
+    this.scriptRunner.SetSource(query, tableName, StringTable.ains(1115407781), keyValue);
+    this.scriptRunner.SetKey(tableName, StringTable.ains(1114644440), StringTable.ains(1114644440));
 
     if (this.scriptRunner.hed(out message) != 0){
       result += message;
@@ -315,9 +315,9 @@ internal sealed class RecordWriter {
     int status = 0;
 
     string query = StringTable.ains(1115407102);
-    this.scriptRunner.hed(ScriptRunner.ActionKind.Upsert);
-    this.scriptRunner.hed(query, tableName, StringTable.ains(1115407781), keyValue);
-    this.scriptRunner.hed(tableName, StringTable.ains(1114644440), StringTable.ains(1114644440));
+    this.scriptRunner.SetAction(ScriptRunner.ActionKind.Upsert);
+    this.scriptRunner.SetSource(query, tableName, StringTable.ains(1115407781), keyValue);
+    this.scriptRunner.SetKey(tableName, StringTable.ains(1114644440), StringTable.ains(1114644440));
 
     if (this.scriptRunner.hed(out message) != 0){
       result += message;
@@ -339,8 +339,8 @@ internal sealed class RecordWriter {
     string query = StringTable.ains(1115407011);
     // This step only inserts and passes no key column, so unlike the upsert steps it does not
     // match existing rows.
-    this.scriptRunner.hed(ScriptRunner.ActionKind.Insert);
-    this.scriptRunner.hed(query, tableName, StringTable.ains(1115407781), keyValue);
+    this.scriptRunner.SetAction(ScriptRunner.ActionKind.Insert);
+    this.scriptRunner.SetSource(query, tableName, StringTable.ains(1115407781), keyValue);
 
     if (this.scriptRunner.hed(out message) != 0){
       result += message;
@@ -384,9 +384,9 @@ internal sealed class RecordWriter {
     tableName = StringTable.ains(1114747656);
 
     query = StringTable.ains(1115407126);
-    this.scriptRunner.hed(ScriptRunner.ActionKind.Upsert);
-    this.scriptRunner.hed(query, tableName, StringTable.ains(1115407781), keyValue);
-    this.scriptRunner.hed(tableName, StringTable.ains(1114644440), StringTable.ains(1114644440));
+    this.scriptRunner.SetAction(ScriptRunner.ActionKind.Upsert);
+    this.scriptRunner.SetSource(query, tableName, StringTable.ains(1115407781), keyValue);
+    this.scriptRunner.SetKey(tableName, StringTable.ains(1114644440), StringTable.ains(1114644440));
 
     // A failing step does not stop the sequence. Its message is appended and the later steps still
     // run.
@@ -398,9 +398,9 @@ internal sealed class RecordWriter {
     tableName = StringTable.ains(1114743022);
     query = string.Empty;
     query = StringTable.ains(1115406427);
-    this.scriptRunner.hed(ScriptRunner.ActionKind.Upsert);
-    this.scriptRunner.hed(query, tableName, StringTable.ains(1115407781), keyValue);
-    this.scriptRunner.hed(tableName, StringTable.ains(1114749281), StringTable.ains(1114749281));
+    this.scriptRunner.SetAction(ScriptRunner.ActionKind.Upsert);
+    this.scriptRunner.SetSource(query, tableName, StringTable.ains(1115407781), keyValue);
+    this.scriptRunner.SetKey(tableName, StringTable.ains(1114749281), StringTable.ains(1114749281));
 
     if (this.scriptRunner.hed(out message) != 0){
 			result += message;
@@ -410,9 +410,9 @@ internal sealed class RecordWriter {
     tableName = StringTable.ains(1114747687);
     query = string.Empty;
     query = StringTable.ains(1115406560);
-    this.scriptRunner.hed(ScriptRunner.ActionKind.Upsert);
-    this.scriptRunner.hed(query, tableName, StringTable.ains(1115407781), keyValue);
-    this.scriptRunner.hed(tableName, StringTable.ains(1114644440), StringTable.ains(1114644440));
+    this.scriptRunner.SetAction(ScriptRunner.ActionKind.Upsert);
+    this.scriptRunner.SetSource(query, tableName, StringTable.ains(1115407781), keyValue);
+    this.scriptRunner.SetKey(tableName, StringTable.ains(1114644440), StringTable.ains(1114644440));
     
     if (this.scriptRunner.hed(out message) != 0){
 			result += message;
@@ -422,9 +422,9 @@ internal sealed class RecordWriter {
     tableName = StringTable.ains(1114747711);
     query = string.Empty;
     query = StringTable.ains(1115406655);
-    this.scriptRunner.hed(ScriptRunner.ActionKind.Upsert);
-    this.scriptRunner.hed(query, tableName, StringTable.ains(1115407781), keyValue);
-    this.scriptRunner.hed(tableName, StringTable.ains(1114644440), StringTable.ains(1114644440));
+    this.scriptRunner.SetAction(ScriptRunner.ActionKind.Upsert);
+    this.scriptRunner.SetSource(query, tableName, StringTable.ains(1115407781), keyValue);
+    this.scriptRunner.SetKey(tableName, StringTable.ains(1114644440), StringTable.ains(1114644440));
 
     if (this.scriptRunner.hed(out message) != 0){
 			result += message;
@@ -434,9 +434,9 @@ internal sealed class RecordWriter {
     tableName = StringTable.ains(1114665182);
     query = string.Empty;
     query = StringTable.ains(1115409990);
-    this.scriptRunner.hed(ScriptRunner.ActionKind.Upsert);
-    this.scriptRunner.hed(query, tableName, StringTable.ains(1115407781), keyValue);
-    this.scriptRunner.hed(tableName, StringTable.ains(1114663214), StringTable.ains(1114663214));
+    this.scriptRunner.SetAction(ScriptRunner.ActionKind.Upsert);
+    this.scriptRunner.SetSource(query, tableName, StringTable.ains(1115407781), keyValue);
+    this.scriptRunner.SetKey(tableName, StringTable.ains(1114663214), StringTable.ains(1114663214));
 
     if (this.scriptRunner.hed(out message) != 0){
 			result += message;
@@ -458,9 +458,9 @@ internal sealed class RecordWriter {
     int status = 0;
 
     string query = StringTable.ains(1115410066);
-    this.scriptRunner.hed(ScriptRunner.ActionKind.Upsert);
-    this.scriptRunner.hed(query, tableName, StringTable.ains(1115407781), keyValue);
-    this.scriptRunner.hed(tableName, StringTable.ains(1114644440), StringTable.ains(1114644440));
+    this.scriptRunner.SetAction(ScriptRunner.ActionKind.Upsert);
+    this.scriptRunner.SetSource(query, tableName, StringTable.ains(1115407781), keyValue);
+    this.scriptRunner.SetKey(tableName, StringTable.ains(1114644440), StringTable.ains(1114644440));
 
     if (this.scriptRunner.hed(out message) != 0){
       result += message;
@@ -483,8 +483,8 @@ internal sealed class RecordWriter {
     int status = 0;
     
     string query = StringTable.ains(1115394117);
-    this.scriptRunner.hed(ScriptRunner.ActionKind.Replace);
-    this.scriptRunner.hed(query, tableName);
+    this.scriptRunner.SetAction(ScriptRunner.ActionKind.Replace);
+    this.scriptRunner.SetSource(query, tableName);
 
     if (this.scriptRunner.hed(out message) != 0){
       result += message;

@@ -7,10 +7,10 @@ internal sealed class RecordWriter2 {
     public static void WriteCounterRecord(string uid, decimal intve, ref RecordWriter3 xsSql) {
         string str = StringTable.ains(1115367006);
         QueryRunner conLocal = new QueryRunner(ConfigValues.Session);
-        conLocal.aocl(str);
-        conLocal.aocl(StringTable.ains(1114869133), uid);
+        conLocal.SetSql(str);
+        conLocal.AddParameter(StringTable.ains(1114869133), uid);
         DataTable dt = null;
-        if (conLocal.aocl(StringTable.ains(1115018026), ref dt, true) > 0) {
+        if (conLocal.Query(StringTable.ains(1115018026), ref dt, true) > 0) {
             return;
         }
         if (dt == null) {
@@ -19,33 +19,33 @@ internal sealed class RecordWriter2 {
 
         string uname = string.Empty;
         foreach (DataRow dr in dt.Rows) {
-            uname = ValueConverter.awcr(dr[StringTable.ains(1114684745)]);
+            uname = ValueConverter.ToText(dr[StringTable.ains(1114684745)]);
             break;
         }
 
         str = StringTable.ains(1115366917);
-        xsSql.ojc(RecordWriter3.BatchAction.MmFull, StringTable.ains(1114685032));
-        xsSql.ojc(str);
-        xsSql.ojd(StringTable.ains(1115367140), intve);
-        xsSql.ojd(StringTable.ains(1114684745), uname);
-        xsSql.ojf();
+        xsSql.Begin(RecordWriter3.BatchAction.MmFull, StringTable.ains(1114685032));
+        xsSql.SetSql(str);
+        xsSql.SetValue(StringTable.ains(1115367140), intve);
+        xsSql.SetValue(StringTable.ains(1114684745), uname);
+        xsSql.EndCommand();
 
         str = StringTable.ains(1115367057);
-        xsSql.ojc(RecordWriter3.BatchAction.MmFull, StringTable.ains(1114685032));
-        xsSql.ojc(str);
-        xsSql.ojd(StringTable.ains(1115367140), intve);
-        xsSql.ojd(StringTable.ains(1114644440), uid);
-        xsSql.ojf();
+        xsSql.Begin(RecordWriter3.BatchAction.MmFull, StringTable.ains(1114685032));
+        xsSql.SetSql(str);
+        xsSql.SetValue(StringTable.ains(1115367140), intve);
+        xsSql.SetValue(StringTable.ains(1114644440), uid);
+        xsSql.EndCommand();
     }
 
     public static void WriteAmountRecord(string uname, decimal intve, ref RecordWriter3 xsSql) {
         string str = string.Empty;
 
         str = StringTable.ains(1115367290);
-        xsSql.ojc(RecordWriter3.BatchAction.MmFull, StringTable.ains(1114685032));
-        xsSql.ojc(str);
-        xsSql.ojd(StringTable.ains(1115367140), intve);
-        xsSql.ojd(StringTable.ains(1114684745), uname);
-        xsSql.ojf();
+        xsSql.Begin(RecordWriter3.BatchAction.MmFull, StringTable.ains(1114685032));
+        xsSql.SetSql(str);
+        xsSql.SetValue(StringTable.ains(1115367140), intve);
+        xsSql.SetValue(StringTable.ains(1114684745), uname);
+        xsSql.EndCommand();
     }
 }

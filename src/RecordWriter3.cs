@@ -297,12 +297,10 @@ internal sealed class RecordWriter3
 
     #region Other names the callers use
 
-    public void ojd() { Reset(); }
     public void Begin() { Reset(); }
     public void Clear() { Reset(); }
     public void BeginTransaction() { Reset(); }
 
-    public void ojc(BatchAction a, string table) { Begin(a, table); }
     public void Start(BatchAction a, string table) { Begin(a, table); }
     public void BeginCommand(BatchAction a, string table) { Begin(a, table); }
     public void StartCommand(BatchAction a, string table) { Begin(a, table); }
@@ -318,7 +316,6 @@ internal sealed class RecordWriter3
     public void Run(BatchAction a, string table) { Begin(a, table); }
     public void SetAction(BatchAction a, string table) { Begin(a, table); }
 
-    public void ojc(BatchAction a) { Begin(a); }
     public void Start(BatchAction a) { Begin(a); }
     public void StartCommand(BatchAction a) { Begin(a); }
     public void SetAction(BatchAction a) { Begin(a); }
@@ -329,7 +326,6 @@ internal sealed class RecordWriter3
     public void SetCommand(BatchAction a) { Begin(a); }
     public void BeginCommand(BatchAction a) { Begin(a); }
 
-    public void ojc(string sql) { SetSql(sql); }
     public void SetCommand(string sql) { SetSql(sql); }
     public void SetCommandText(string sql) { SetSql(sql); }
     public void SetQuery(string sql) { SetSql(sql); }
@@ -339,7 +335,6 @@ internal sealed class RecordWriter3
     public void SetTable(string sql) { SetSql(sql); }
     public void Run(string sql) { SetSql(sql); }
 
-    public void ojd(string column, object value) { SetValue(column, value); }
     public void AddValue(string column, object value) { SetValue(column, value); }
     public void AddField(string column, object value) { SetValue(column, value); }
     public void Add(string column, object value) { SetValue(column, value); }
@@ -349,7 +344,6 @@ internal sealed class RecordWriter3
     public void AddParameter(string column, object value) { SetValue(column, value); }
     public void AddFilter(string column, object value) { SetValue(column, value); }
 
-    public void ojc(string column, string op, object value, string joiner) { AddWhere(column, op, value, joiner); }
     public void ojc(string column, string op, object value) { AddWhere(column, op, value, string.Empty); }
     public void AddCondition(string column, string op, object value, string joiner) { AddWhere(column, op, value, joiner); }
     public void Where(string column, string op, object value, string joiner) { AddWhere(column, op, value, joiner); }
@@ -362,8 +356,6 @@ internal sealed class RecordWriter3
     public void Apply(string column, string op, object value, string joiner) { AddWhere(column, op, value, joiner); }
     public void AddFilter(string column, string op, object value, string joiner) { AddWhere(column, op, value, joiner); }
 
-    public void ojf() { EndCommand(); }
-    public void ojc() { EndCommand(); }
     public void Prepare() { EndCommand(); }
     public void AddCommand() { EndCommand(); }
     public void EndStatement() { EndCommand(); }
@@ -380,13 +372,11 @@ internal sealed class RecordWriter3
     public void Commit() { EndCommand(); }
     public void EndRecord() { EndCommand(); }
 
-    public int ojc(out string error) { return Commit(out error); }
     public int Execute(out string error) { return Commit(out error); }
     public int Apply(out string error) { return Commit(out error); }
     public int Run(out string error) { return Commit(out error); }
     public int _Execute(out string error) { return Commit(out error); }
 
-    public int ojc(ref DataTable table) { return Fill(ref table); }
     public int Run(ref DataTable table) { return Fill(ref table); }
     public int Query(ref DataTable table) { return Fill(ref table); }
     public int Select(ref DataTable table) { return Fill(ref table); }

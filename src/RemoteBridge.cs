@@ -13,7 +13,7 @@ internal sealed class RemoteBridge
 
     public void Initialize()
     {
-        AppHost.zsx().mgd(AppHost.zsv(), "", new object[]
+        AppHost.GetRuntime().InvokeAction(AppHost.GetModule(), "", new object[]
         {
             this
         });
@@ -21,7 +21,7 @@ internal sealed class RemoteBridge
 
     private int[] ProcessIntsA(int[] values)
     {
-        return (int[])AppHost.zsx().auvd(AppHost.zsv(), ">/A1r_ns5r", new object[]
+        return (int[])AppHost.GetRuntime().Invoke(AppHost.GetModule(), ">/A1r_ns5r", new object[]
         {
             this,
             values
@@ -30,7 +30,7 @@ internal sealed class RemoteBridge
 
     private int[] ProcessIntsB(int[] values)
     {
-        return (int[])AppHost.zsx().auvd(AppHost.zsv(), "kJ>-U_ns5s", new object[]
+        return (int[])AppHost.GetRuntime().Invoke(AppHost.GetModule(), "kJ>-U_ns5s", new object[]
         {
             this,
             values
@@ -39,7 +39,7 @@ internal sealed class RemoteBridge
 
     private int[] ProcessIntsC(int[] values)
     {
-        return (int[])AppHost.zsx().auvd(AppHost.zsv(), "GeqA;_ns5s", new object[]
+        return (int[])AppHost.GetRuntime().Invoke(AppHost.GetModule(), "GeqA;_ns5s", new object[]
         {
             this,
             values
@@ -48,7 +48,7 @@ internal sealed class RemoteBridge
 
     public byte[] ReadBytes(string key)
     {
-        return (byte[])AppHost.zsx().auvd(AppHost.zsv(), "=i&(q_ns4o", new object[]
+        return (byte[])AppHost.GetRuntime().Invoke(AppHost.GetModule(), "=i&(q_ns4o", new object[]
         {
             this,
             key
@@ -57,7 +57,7 @@ internal sealed class RemoteBridge
 
     private byte[] DecodeBytes(string text)
     {
-        return (byte[])AppHost.zsx().auvd(AppHost.zsv(), "k/#$T_ns4p", new object[]
+        return (byte[])AppHost.GetRuntime().Invoke(AppHost.GetModule(), "k/#$T_ns4p", new object[]
         {
             this,
             text
@@ -66,7 +66,7 @@ internal sealed class RemoteBridge
 
     public static byte[] FetchStaticBytes(string key)
     {
-        return (byte[])AppHost.zsx().auvd(AppHost.zsv(), "cb[T=_ns5$", new object[]
+        return (byte[])AppHost.GetRuntime().Invoke(AppHost.GetModule(), "cb[T=_ns5$", new object[]
         {
             key
         });
@@ -74,7 +74,7 @@ internal sealed class RemoteBridge
 
     public object[] InvokeByteArrayObjects(byte[] bytes)
     {
-        return (object[])AppHost.zsx().auvd(AppHost.zsv(), "=i&(q_ns5t", new object[]
+        return (object[])AppHost.GetRuntime().Invoke(AppHost.GetModule(), "=i&(q_ns5t", new object[]
         {
             this,
             bytes
@@ -83,7 +83,7 @@ internal sealed class RemoteBridge
 
     public void SendBytes(byte[] bytes)
     {
-        AppHost.zsx().mgd(AppHost.zsv(), "", new object[]
+        AppHost.GetRuntime().InvokeAction(AppHost.GetModule(), "", new object[]
         {
             this,
             bytes
@@ -92,7 +92,7 @@ internal sealed class RemoteBridge
 
     public byte[] FetchBytes(string key)
     {
-        return (byte[])AppHost.zsx().auvd(AppHost.zsv(), "+2Pq7_ns4i", new object[]
+        return (byte[])AppHost.GetRuntime().Invoke(AppHost.GetModule(), "+2Pq7_ns4i", new object[]
         {
             this,
             key
@@ -101,7 +101,7 @@ internal sealed class RemoteBridge
 
     public string FetchText(string key)
     {
-        return (string)AppHost.zsx().auvd(AppHost.zsv(), "9u4fe_ns4t", new object[]
+        return (string)AppHost.GetRuntime().Invoke(AppHost.GetModule(), "9u4fe_ns4t", new object[]
         {
             this,
             key
@@ -110,7 +110,7 @@ internal sealed class RemoteBridge
 
     private byte[] LoadBytes(string key)
     {
-        return (byte[])AppHost.zsx().auvd(AppHost.zsv(), "QGLPY_ns4k", new object[]
+        return (byte[])AppHost.GetRuntime().Invoke(AppHost.GetModule(), "QGLPY_ns4k", new object[]
         {
             this,
             key
@@ -119,7 +119,7 @@ internal sealed class RemoteBridge
 
     private byte[] ExpandByte(byte value)
     {
-        return (byte[])AppHost.zsx().auvd(AppHost.zsv(), "0u:iI_ns6$", new object[]
+        return (byte[])AppHost.GetRuntime().Invoke(AppHost.GetModule(), "0u:iI_ns6$", new object[]
         {
             this,
             value
@@ -128,7 +128,7 @@ internal sealed class RemoteBridge
 
     private string FormatIntA(int value)
     {
-        return (string)AppHost.zsx().auvd(AppHost.zsv(), "ik`UP_ns6'", new object[]
+        return (string)AppHost.GetRuntime().Invoke(AppHost.GetModule(), "ik`UP_ns6'", new object[]
         {
             this,
             value
@@ -137,7 +137,7 @@ internal sealed class RemoteBridge
 
     private string FormatIntB(int value)
     {
-        return (string)AppHost.zsx().auvd(AppHost.zsv(), "Do'E2_ns6(", new object[]
+        return (string)AppHost.GetRuntime().Invoke(AppHost.GetModule(), "Do'E2_ns6(", new object[]
         {
             this,
             value
@@ -146,7 +146,7 @@ internal sealed class RemoteBridge
 
     private string FormatIntC(int value)
     {
-        return (string)AppHost.zsx().auvd(AppHost.zsv(), "oYJMb_ns6*", new object[]
+        return (string)AppHost.GetRuntime().Invoke(AppHost.GetModule(), "oYJMb_ns6*", new object[]
         {
             this,
             value
@@ -155,7 +155,7 @@ internal sealed class RemoteBridge
 
     private int ParseIntA(string text)
     {
-        return (int)AppHost.zsx().auvd(AppHost.zsv(), "Yee;s_ns6,", new object[]
+        return (int)AppHost.GetRuntime().Invoke(AppHost.GetModule(), "Yee;s_ns6,", new object[]
         {
             this,
             text
@@ -164,7 +164,7 @@ internal sealed class RemoteBridge
 
     private int ParseIntB(string text)
     {
-        return (int)AppHost.zsx().auvd(AppHost.zsv(), "6c$a[_ns66", new object[]
+        return (int)AppHost.GetRuntime().Invoke(AppHost.GetModule(), "6c$a[_ns66", new object[]
         {
             this,
             text

@@ -42,7 +42,7 @@ internal sealed class ReportBuilder2
         // falling into the generic start error below.
         if (!System.IO.File.Exists(filePath))
         {
-            MessageBox.Show("No " + filePath + " please copy this file or select from menu to install", AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show("No " + filePath + " please copy this file or select from menu to install", AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
             return result;
         }
         try
@@ -56,7 +56,7 @@ internal sealed class ReportBuilder2
         }
         catch (Exception ex)
         {
-            MessageBox.Show("Print kitchen error " + ex.Message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show("Print kitchen error " + ex.Message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
             result = false;
         }
         return result;
@@ -388,7 +388,7 @@ internal sealed class ReportBuilder2
                     {
                         if (col.ColumnName.Equals(StringTable.ains(1114666534)))
                         {
-                            writer.bindparameter(StringTable.ains(1114666582), appDataService.BuildCodeFromChars(Convert.ToString(Math.Round(ValueConverter.awct(harrow[col.ColumnName]), AppSettings.aohd))));
+                            writer.bindparameter(StringTable.ains(1114666582), appDataService.BuildCodeFromChars(Convert.ToString(Math.Round(ValueConverter.ToDecimal(harrow[col.ColumnName]), AppSettings.aohd))));
                         }
                         else if (!col.ColumnName.Equals(StringTable.ains(1114666582)))
                         {
@@ -405,7 +405,7 @@ internal sealed class ReportBuilder2
                         if (col.ColumnName.Equals(StringTable.ains(1114666711)))
                         {
                             writer.bindparameter(col.ColumnName, harrow[col.ColumnName]);
-                            writer.bindparameter(StringTable.ains(1114666620), appDataService.BuildCodeFromChars(Convert.ToString(Math.Round(ValueConverter.awct(harrow[col.ColumnName]), AppSettings.aohd))));
+                            writer.bindparameter(StringTable.ains(1114666620), appDataService.BuildCodeFromChars(Convert.ToString(Math.Round(ValueConverter.ToDecimal(harrow[col.ColumnName]), AppSettings.aohd))));
                         }
                         else if (col.ColumnName.Equals(StringTable.ains(1114666534)))
                         {
@@ -425,22 +425,22 @@ internal sealed class ReportBuilder2
                         if (col.ColumnName.Equals(StringTable.ains(1114666711)))
                         {
                             writer.bindparameter(col.ColumnName, harrow[col.ColumnName]);
-                            writer.bindparameter(StringTable.ains(1114666620), appDataService.BuildCodeFromChars(Convert.ToString(Math.Round(ValueConverter.awct(harrow[col.ColumnName]), AppSettings.aohd))));
+                            writer.bindparameter(StringTable.ains(1114666620), appDataService.BuildCodeFromChars(Convert.ToString(Math.Round(ValueConverter.ToDecimal(harrow[col.ColumnName]), AppSettings.aohd))));
                         }
                         else if (col.ColumnName.Equals(StringTable.ains(1114666630)))
                         {
                             writer.bindparameter(col.ColumnName, harrow[col.ColumnName]);
-                            writer.bindparameter(StringTable.ains(1114666692), appDataService.BuildCodeFromChars(Convert.ToString(Math.Round(ValueConverter.awct(harrow[col.ColumnName]), AppSettings.aohd))));
+                            writer.bindparameter(StringTable.ains(1114666692), appDataService.BuildCodeFromChars(Convert.ToString(Math.Round(ValueConverter.ToDecimal(harrow[col.ColumnName]), AppSettings.aohd))));
                         }
                         else if (col.ColumnName.Equals(StringTable.ains(1114666675)))
                         {
                             writer.bindparameter(col.ColumnName, harrow[col.ColumnName]);
-                            writer.bindparameter(StringTable.ains(1114666730), appDataService.BuildCodeFromChars(Convert.ToString(Math.Round(ValueConverter.awct(harrow[col.ColumnName]), AppSettings.aohd))));
+                            writer.bindparameter(StringTable.ains(1114666730), appDataService.BuildCodeFromChars(Convert.ToString(Math.Round(ValueConverter.ToDecimal(harrow[col.ColumnName]), AppSettings.aohd))));
                         }
                         else if (col.ColumnName.Equals(StringTable.ains(1114666656)))
                         {
                             writer.bindparameter(col.ColumnName, harrow[col.ColumnName]);
-                            writer.bindparameter(StringTable.ains(1114666640), appDataService.BuildCodeFromChars(Convert.ToString(Math.Round(ValueConverter.awct(harrow[col.ColumnName]), AppSettings.aohd))));
+                            writer.bindparameter(StringTable.ains(1114666640), appDataService.BuildCodeFromChars(Convert.ToString(Math.Round(ValueConverter.ToDecimal(harrow[col.ColumnName]), AppSettings.aohd))));
                         }
                         else if (col.ColumnName.Equals(StringTable.ains(1114666534)))
                         {
@@ -464,26 +464,26 @@ internal sealed class ReportBuilder2
                         if (col.ColumnName.Equals(StringTable.ains(1114666711)))
                         {
                             writer.bindparameter(col.ColumnName, harrow[col.ColumnName]);
-                            writer.bindparameter(StringTable.ains(1114666620), appDataService.BuildCodeFromChars(Convert.ToString(Math.Round(ValueConverter.awct(harrow[col.ColumnName]), AppSettings.aohd))));
+                            writer.bindparameter(StringTable.ains(1114666620), appDataService.BuildCodeFromChars(Convert.ToString(Math.Round(ValueConverter.ToDecimal(harrow[col.ColumnName]), AppSettings.aohd))));
                         }
                         else if (col.ColumnName.Equals(StringTable.ains(1114666630)))
                         {
                             writer.bindparameter(col.ColumnName, harrow[col.ColumnName]);
-                            writer.bindparameter(StringTable.ains(1114666692), appDataService.BuildCodeFromChars(Convert.ToString(Math.Round(ValueConverter.awct(harrow[col.ColumnName]), AppSettings.aohd))));
+                            writer.bindparameter(StringTable.ains(1114666692), appDataService.BuildCodeFromChars(Convert.ToString(Math.Round(ValueConverter.ToDecimal(harrow[col.ColumnName]), AppSettings.aohd))));
                         }
                         else if (col.ColumnName.Equals(StringTable.ains(1114666675)))
                         {
                             writer.bindparameter(col.ColumnName, harrow[col.ColumnName]);
-                            writer.bindparameter(StringTable.ains(1114666730), appDataService.BuildCodeFromChars(Convert.ToString(Math.Round(ValueConverter.awct(harrow[col.ColumnName]), AppSettings.aohd))));
+                            writer.bindparameter(StringTable.ains(1114666730), appDataService.BuildCodeFromChars(Convert.ToString(Math.Round(ValueConverter.ToDecimal(harrow[col.ColumnName]), AppSettings.aohd))));
                         }
                         else if (col.ColumnName.Equals(StringTable.ains(1114666656)))
                         {
                             writer.bindparameter(col.ColumnName, harrow[col.ColumnName]);
-                            writer.bindparameter(StringTable.ains(1114666640), appDataService.BuildCodeFromChars(Convert.ToString(Math.Round(ValueConverter.awct(harrow[col.ColumnName]), AppSettings.aohd))));
+                            writer.bindparameter(StringTable.ains(1114666640), appDataService.BuildCodeFromChars(Convert.ToString(Math.Round(ValueConverter.ToDecimal(harrow[col.ColumnName]), AppSettings.aohd))));
                         }
                         else if (col.ColumnName.Equals(StringTable.ains(1114666534)))
                         {
-                            writer.bindparameter(StringTable.ains(1114666582), appDataService.BuildCodeFromChars(Convert.ToString(Math.Round(ValueConverter.awct(harrow[col.ColumnName]), AppSettings.aohd))));
+                            writer.bindparameter(StringTable.ains(1114666582), appDataService.BuildCodeFromChars(Convert.ToString(Math.Round(ValueConverter.ToDecimal(harrow[col.ColumnName]), AppSettings.aohd))));
                         }
                         else if (!col.ColumnName.Equals(StringTable.ains(1114666582)) &&
                                  !col.ColumnName.Equals(StringTable.ains(1114666620)) &&

@@ -40,13 +40,13 @@ internal sealed class ReportBuilder3
         QueryRunner dgImp = new QueryRunner(this.connection);
 
         //初始化SQL
-        dgImp.aocl(StringTable.ains(1115421532));
-        dgImp.aocl(StringTable.ains(1114958484), warehouseCode);
+        dgImp.SetSql(StringTable.ains(1115421532));
+        dgImp.AddParameter(StringTable.ains(1114958484), warehouseCode);
 
         //排程调用模块
         DataTable dtc = null;
         string message = string.Empty;
-        if (dgImp.aocl(StringTable.ains(1114678444), ref dtc, out message, true) > 0)
+        if (dgImp.Query(StringTable.ains(1114678444), ref dtc, out message, true) > 0)
         {
             this.ownerForm.Invoke(new UiAction(delegate
             {
@@ -60,7 +60,7 @@ internal sealed class ReportBuilder3
         foreach (DataRow dataRow in dtc.Rows)
         {
             //仓库代码
-            ValueConverter.awcr(dataRow[StringTable.ains(1114828820)]);
+            ValueConverter.ToText(dataRow[StringTable.ains(1114828820)]);
         }
 
         return true;
@@ -188,7 +188,7 @@ internal sealed class ReportBuilder3
         // One writer collects the output of every export step; it is only committed after all
         // steps have run and no row errors were found.
         writer = new RecordWriter3();
-        writer.ojd();
+        writer.Reset();
 
         //文件路径
         lastStep = exporter.ExportItems(ref writer);
@@ -420,7 +420,7 @@ internal sealed class ReportBuilder3
 
         // A non-zero return from the commit marks the run as failed and skips both period
         // procedures.
-        if (writer.ojc(out status) != 0)
+        if (writer.Execute(out status) != 0)
         {
             lastStep = StringTable.ains(1115420911);
             errorCount++;

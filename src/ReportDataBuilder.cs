@@ -45,12 +45,12 @@ internal sealed class ReportDataBuilder
             strSqlPrimary += StringTable.ains(1114991782);
         }
         strSqlPrimary += StringTable.ains(1114991982);
-        this.queryRunner.aocl(strSqlPrimary);
-        this.queryRunner.aocl("@ToDate", (object)this.toDate);
+        this.queryRunner.SetSql(strSqlPrimary);
+        this.queryRunner.AddParameter("@ToDate", (object)this.toDate);
         DataTable dataTableResult = null;
         // A positive return from the runner is treated as failure, so the caller gets null and no
         // partial tables.
-        if (this.queryRunner.aocl("tmpTBL_INV_ITEM", ref dataTableResult, true) > 0)
+        if (this.queryRunner.Query("tmpTBL_INV_ITEM", ref dataTableResult, true) > 0)
         {
             return null;
         }
@@ -63,11 +63,11 @@ internal sealed class ReportDataBuilder
             decimal num2 = 0M;
             decimal num3 = 0M;
             decimal num4 = 0M;
-            num2 = ValueConverter.awct(r["ItemQuantity"]);
-            num3 = ValueConverter.awct(r["TaxRate"]);
-            num4 = ValueConverter.awct(r["Discount"]);
+            num2 = ValueConverter.ToDecimal(r["ItemQuantity"]);
+            num3 = ValueConverter.ToDecimal(r["TaxRate"]);
+            num4 = ValueConverter.ToDecimal(r["Discount"]);
             // Net is the sales price minus tax collected minus discount, e.g. 110 - 10 - 5 = 95.
-            num = (ValueConverter.awct(r["SalesPrice"]) - ValueConverter.awct(r["TaxCollected"]) - num4);
+            num = (ValueConverter.ToDecimal(r["SalesPrice"]) - ValueConverter.ToDecimal(r["TaxCollected"]) - num4);
             r["Net"] = num;
             // Service Charge
             r["ServiceCharge"] = (num2 - num3 / 100 * num2) * num;
@@ -104,10 +104,10 @@ internal sealed class ReportDataBuilder
             strSqlPrimary += StringTable.ains(1114991782);
         }
         strSqlPrimary += StringTable.ains(1114991559);
-        this.queryRunner.aocl(strSqlPrimary);
-        this.queryRunner.aocl("@FromDate", (object)this.fromDate);
+        this.queryRunner.SetSql(strSqlPrimary);
+        this.queryRunner.AddParameter("@FromDate", (object)this.fromDate);
         DataTable dataTableResult = null;
-        if (this.queryRunner.aocl("tmpTBL_INV_ITEM", ref dataTableResult, true) > 0)
+        if (this.queryRunner.Query("tmpTBL_INV_ITEM", ref dataTableResult, true) > 0)
         {
             return null;
         }
@@ -119,10 +119,10 @@ internal sealed class ReportDataBuilder
             decimal num2 = 0M;
             decimal num3 = 0M;
             decimal num4 = 0M;
-            num2 = ValueConverter.awct(r["ItemQuantity"]);
-            num3 = ValueConverter.awct(r["TaxRate"]);
-            num4 = ValueConverter.awct(r["Discount"]);
-            num = (ValueConverter.awct(r["SalesPrice"]) - ValueConverter.awct(r["TaxCollected"]) - num4);
+            num2 = ValueConverter.ToDecimal(r["ItemQuantity"]);
+            num3 = ValueConverter.ToDecimal(r["TaxRate"]);
+            num4 = ValueConverter.ToDecimal(r["Discount"]);
+            num = (ValueConverter.ToDecimal(r["SalesPrice"]) - ValueConverter.ToDecimal(r["TaxCollected"]) - num4);
             r["Net"] = num;
             // Service Charge
             r["ServiceCharge"] = (num2 - num3 / 100 * num2) * num;

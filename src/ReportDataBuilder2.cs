@@ -68,15 +68,15 @@ sealed class ReportDataBuilder2
         sSQL += "   W_PROD_REPL_KEY = ";
         sSQL += "   @WPRODREPLKEY ";
 
-        queryRunner.aocl(sSQL);
+        queryRunner.SetSql(sSQL);
 
 
-        queryRunner.aocl("@WPRODREPLKEY", prodReplKey);
+        queryRunner.AddParameter("@WPRODREPLKEY", prodReplKey);
 
         dt = null;
         // A positive result from the query call counts as failure and the whole report comes back
         // as null, not as an empty set.
-        if (queryRunner.aocl("IPOS_POS_SALE_INVOICE_SR", ref dt, true) > 0)
+        if (queryRunner.Query("IPOS_POS_SALE_INVOICE_SR", ref dt, true) > 0)
         {
             return null;
         }
@@ -105,14 +105,14 @@ sealed class ReportDataBuilder2
             decimal valueX;
 
             icx = 0;
-            sInvcReplKey = ValueConverter.awcr(dr["W_INVOC_REPL_KEY"]);
-            dCostPrice = ValueConverter.awct(dr["W_PROD_COST_PRICE"]);
-            dSalePrice = ValueConverter.awct(dr["W_PROD_SALE_PRICE"]);
+            sInvcReplKey = ValueConverter.ToText(dr["W_INVOC_REPL_KEY"]);
+            dCostPrice = ValueConverter.ToDecimal(dr["W_PROD_COST_PRICE"]);
+            dSalePrice = ValueConverter.ToDecimal(dr["W_PROD_SALE_PRICE"]);
             // W_SERVICE_VALUE is not among the selected columns, so this lookup depends on the
             // table having a column of that name.
-            valueX = ValueConverter.awct(dr["W_SERVICE_VALUE"]);
+            valueX = ValueConverter.ToDecimal(dr["W_SERVICE_VALUE"]);
             // PROFIT is W_DISC minus W_SRVC_AMT minus the service value; e.g. 50 - 10 - 5 = 35.
-            dDisc = ValueConverter.awct(dr["W_DISC"]) - ValueConverter.awct(dr["W_SRVC_AMT"]) - valueX;
+            dDisc = ValueConverter.ToDecimal(dr["W_DISC"]) - ValueConverter.ToDecimal(dr["W_SRVC_AMT"]) - valueX;
 
             dr["PROFIT"] = dDisc;
             // REALPROFIT = (cost - sale/100 * cost) * PROFIT; e.g. cost 200, sale 10, PROFIT 35
@@ -122,13 +122,13 @@ sealed class ReportDataBuilder2
             sSQL = "select W_SERIAL_NO from IPOS_POS_SALE_INVOICE_SR_SERIAL ";
             sSQL += "   where W_INVOC_REPL_KEY = @INVOCREPLKEY ";
 
-            queryRunner.aocl(sSQL);
-            queryRunner.aocl("@INVOCREPLKEY", sInvcReplKey);
+            queryRunner.SetSql(sSQL);
+            queryRunner.AddParameter("@INVOCREPLKEY", sInvcReplKey);
 
             drx = null;
             // A failed serial lookup for any one row discards every row already processed and
             // returns null.
-            if (queryRunner.aocl("SERIAL_NO_TBL", ref drx, true) > 0)
+            if (queryRunner.Query("SERIAL_NO_TBL", ref drx, true) > 0)
             {
                 return null;
             }
@@ -143,7 +143,7 @@ sealed class ReportDataBuilder2
                 {
                     sSerialNo = ",";
                 }
-                sReplValue = sReplValue + sSerialNo + ValueConverter.awcr(drr["W_SERIAL_NO"]);
+                sReplValue = sReplValue + sSerialNo + ValueConverter.ToText(drr["W_SERIAL_NO"]);
                 icx++;
             }
 
@@ -217,14 +217,14 @@ sealed class ReportDataBuilder2
 
         sSQL += " ";
 
-        queryRunner.aocl(sSQL);
+        queryRunner.SetSql(sSQL);
 
         // The parameter is bound even when the search text is blank and the filter clause was left
         // out.
-        queryRunner.aocl("@WINVOCREPLKEY", searchText);
+        queryRunner.AddParameter("@WINVOCREPLKEY", searchText);
 
         DataTable dt = null;
-        if (queryRunner.aocl("IPOS_POS_SALE_INVOICE_SR", ref dt, true) > 0)
+        if (queryRunner.Query("IPOS_POS_SALE_INVOICE_SR", ref dt, true) > 0)
         {
             return null;
         }
@@ -248,12 +248,12 @@ sealed class ReportDataBuilder2
             decimal dDisc = 0;
 
             icx = 0;
-            sInvcReplKey = ValueConverter.awcr(dr["W_INVOC_REPL_KEY"]);
-            dCostPrice = ValueConverter.awct(dr["W_PROD_COST_PRICE"]);
-            dSalePrice = ValueConverter.awct(dr["W_PROD_SALE_PRICE"]);
+            sInvcReplKey = ValueConverter.ToText(dr["W_INVOC_REPL_KEY"]);
+            dCostPrice = ValueConverter.ToDecimal(dr["W_PROD_COST_PRICE"]);
+            dSalePrice = ValueConverter.ToDecimal(dr["W_PROD_SALE_PRICE"]);
 
             // PROFIT = W_DISC - W_SRVC_AMT; e.g. 50 - 10 = 40.
-            dDisc = ValueConverter.awct(dr["W_DISC"]) - ValueConverter.awct(dr["W_SRVC_AMT"]);
+            dDisc = ValueConverter.ToDecimal(dr["W_DISC"]) - ValueConverter.ToDecimal(dr["W_SRVC_AMT"]);
 
             dr["PROFIT"] = dDisc;
             dr["REALPROFIT"] = (dCostPrice - ((dSalePrice / 100) * dCostPrice)) * dDisc;
@@ -261,11 +261,11 @@ sealed class ReportDataBuilder2
             sSQL = "select W_SERIAL_NO from IPOS_POS_SALE_INVOICE_SR_SERIAL ";
             sSQL += "   where W_INVOC_REPL_KEY = @INVOCREPLKEY ";
 
-            queryRunner.aocl(sSQL);
-            queryRunner.aocl("@INVOCREPLKEY", sInvcReplKey);
+            queryRunner.SetSql(sSQL);
+            queryRunner.AddParameter("@INVOCREPLKEY", sInvcReplKey);
 
             drx = null;
-            if (queryRunner.aocl("SERIAL_NO_TBL", ref drx, true) > 0)
+            if (queryRunner.Query("SERIAL_NO_TBL", ref drx, true) > 0)
             {
                 return null;
             }
@@ -279,7 +279,7 @@ sealed class ReportDataBuilder2
                 {
                     sSerialNo = ",";
                 }
-                sReplValue = sReplValue + sSerialNo + ValueConverter.awcr(drr["W_SERIAL_NO"]);
+                sReplValue = sReplValue + sSerialNo + ValueConverter.ToText(drr["W_SERIAL_NO"]);
                 icx++;
             }
 

@@ -91,9 +91,9 @@ internal sealed class ReportDataBuilder3
                 {
                     DataRow row = table.Rows[0];
 
-                    date = ValueConverter.awcq(row[StringTable.ains(1114679850)]);
-                    amount = ValueConverter.awct(row[StringTable.ains(1114858985)]);
-                    code = ValueConverter.awcr(row[StringTable.ains(1114735476)]);
+                    date = ValueConverter.ToDateTime(row[StringTable.ains(1114679850)]);
+                    amount = ValueConverter.ToDecimal(row[StringTable.ains(1114858985)]);
+                    code = ValueConverter.ToText(row[StringTable.ains(1114735476)]);
 
                     periodText = feeCalculator.BuildPeriodText(date, amount, code);
                 }
@@ -135,11 +135,11 @@ internal sealed class ReportDataBuilder3
         sql = string.Empty;
         sql = StringTable.ains(1115063657) + typeFilter + StringTable.ains(1115063584);
 
-        queryRunner.aocl(sql);
-        queryRunner.aocl(StringTable.ains(1114735336), reportNo);
+        queryRunner.SetSql(sql);
+        queryRunner.AddParameter(StringTable.ains(1114735336), reportNo);
 
         table = null;
-        if (queryRunner.aocl(StringTable.ains(1114980466), ref table, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114980466), ref table, true) > 0)
             return null;
 
         AddPeriodColumn(table, StringTable.ains(1115062780));
@@ -153,18 +153,18 @@ internal sealed class ReportDataBuilder3
 
         foreach (DataRow row in table.Rows)
         {
-            masterFirst = ValueConverter.awcr(row[StringTable.ains(1115062764)]);
-            masterSecond = ValueConverter.awcr(row[StringTable.ains(1115062682)]);
-            masterThird = ValueConverter.awcr(row[StringTable.ains(1114769311)]);
-            masterFourth = ValueConverter.awcr(row[StringTable.ains(1114769323)]);
-            billType = ValueConverter.awcr(row[StringTable.ains(1115062668)]);
+            masterFirst = ValueConverter.ToText(row[StringTable.ains(1115062764)]);
+            masterSecond = ValueConverter.ToText(row[StringTable.ains(1115062682)]);
+            masterThird = ValueConverter.ToText(row[StringTable.ains(1114769311)]);
+            masterFourth = ValueConverter.ToText(row[StringTable.ains(1114769323)]);
+            billType = ValueConverter.ToText(row[StringTable.ains(1115062668)]);
 
-            category = ValueConverter.awcr(row[StringTable.ains(1114887335)]);
+            category = ValueConverter.ToText(row[StringTable.ains(1114887335)]);
 
-            amount = ValueConverter.awct(row[StringTable.ains(1114982456)]);
-            discount = ValueConverter.awct(row[StringTable.ains(1114887345)]);
+            amount = ValueConverter.ToDecimal(row[StringTable.ains(1114982456)]);
+            discount = ValueConverter.ToDecimal(row[StringTable.ains(1114887345)]);
 
-            if (ValueConverter.awcr(row[StringTable.ains(1114773093)]).Equals(StringTable.ains(1114922723)))
+            if (ValueConverter.ToText(row[StringTable.ains(1114773093)]).Equals(StringTable.ains(1114922723)))
             {
                 bonus = System.Math.Round(0.9166666666666666666666666667M * amount, AppSettings.aohd);
                 row[StringTable.ains(1115062716)] = bonus;
@@ -183,11 +183,11 @@ internal sealed class ReportDataBuilder3
 
         sql = StringTable.ains(1115062689) + GetBrandFilter(byBrand) + StringTable.ains(1115066188);
 
-        queryRunner.aocl(sql);
-        queryRunner.aocl(StringTable.ains(1114735336), reportNo);
+        queryRunner.SetSql(sql);
+        queryRunner.AddParameter(StringTable.ains(1114735336), reportNo);
 
         table = null;
-        if (queryRunner.aocl(StringTable.ains(1114980717), ref table, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114980717), ref table, true) > 0)
             return null;
 
         decimal adjustment = 0.0M;
@@ -199,13 +199,13 @@ internal sealed class ReportDataBuilder3
         {
             if (category.Equals(StringTable.ains(1115022791)))
             {
-                itemCode = ValueConverter.awcr(row[StringTable.ains(1114773093)]);
-                itemPrice = ValueConverter.awct(row[StringTable.ains(1114745477)]);
-                itemDiscount = ValueConverter.awct(row[StringTable.ains(1114887345)]);
+                itemCode = ValueConverter.ToText(row[StringTable.ains(1114773093)]);
+                itemPrice = ValueConverter.ToDecimal(row[StringTable.ains(1114745477)]);
+                itemDiscount = ValueConverter.ToDecimal(row[StringTable.ains(1114887345)]);
 
                 decimal itemAdjustment;
 
-                priceCalculator.urd(itemPrice, itemDiscount, out itemAdjustment, itemCode);
+                priceCalculator.CalculateVat(itemPrice, itemDiscount, out itemAdjustment, itemCode);
                 adjustment += itemAdjustment;
             }
         }
@@ -224,11 +224,11 @@ internal sealed class ReportDataBuilder3
 
         sql = StringTable.ains(1114986248);
 
-        queryRunner.aocl(sql);
-        queryRunner.aocl(StringTable.ains(1114735336), reportNo);
+        queryRunner.SetSql(sql);
+        queryRunner.AddParameter(StringTable.ains(1114735336), reportNo);
 
         table = null;
-        if (queryRunner.aocl(StringTable.ains(1114986427), ref table, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114986427), ref table, true) > 0)
             return null;
 
         reportData.Tables.Add(table);
@@ -236,11 +236,11 @@ internal sealed class ReportDataBuilder3
 
         sql = StringTable.ains(1114987504);
 
-        queryRunner.aocl(sql);
-        queryRunner.aocl(StringTable.ains(1114735336), reportNo);
+        queryRunner.SetSql(sql);
+        queryRunner.AddParameter(StringTable.ains(1114735336), reportNo);
 
         table = null;
-        if (queryRunner.aocl(StringTable.ains(1114986741), ref table, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114986741), ref table, true) > 0)
             return null;
 
         reportData.Tables.Add(table);
@@ -274,11 +274,11 @@ internal sealed class ReportDataBuilder3
 
         sql = StringTable.ains(1115065348);
 
-        queryRunner.aocl(sql);
-        queryRunner.aocl(StringTable.ains(1114735336), reportNo);
+        queryRunner.SetSql(sql);
+        queryRunner.AddParameter(StringTable.ains(1114735336), reportNo);
 
         table = null;
-        if (queryRunner.aocl(StringTable.ains(1115064224), ref table, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1115064224), ref table, true) > 0)
             return null;
 
         string detailA = string.Empty;
@@ -295,26 +295,26 @@ internal sealed class ReportDataBuilder3
         {
             foreach (DataRow row in table.Rows)
             {
-                lineFirst = ValueConverter.awcr(row[StringTable.ains(1114769323)]);
-                lineSecond = ValueConverter.awcr(row[StringTable.ains(1114768472)]);
-                lineThird = ValueConverter.awcr(row[StringTable.ains(1114769311)]);
+                lineFirst = ValueConverter.ToText(row[StringTable.ains(1114769323)]);
+                lineSecond = ValueConverter.ToText(row[StringTable.ains(1114768472)]);
+                lineThird = ValueConverter.ToText(row[StringTable.ains(1114769311)]);
                 lineFourth = string.Empty;
 
-                lineText = ValueConverter.aopd(ValueConverter.awcu(row[StringTable.ains(1115065793)]));
-                lineExtra1 = ValueConverter.awcr(row[StringTable.ains(1115065852)]);
-                lineExtra2 = ValueConverter.awcr(row[StringTable.ains(1115065832)]);
+                lineText = ValueConverter.ToText(ValueConverter.ToInt(row[StringTable.ains(1115065793)]));
+                lineExtra1 = ValueConverter.ToText(row[StringTable.ains(1115065852)]);
+                lineExtra2 = ValueConverter.ToText(row[StringTable.ains(1115065832)]);
 
-                useLookup = ValueConverter.awcx(row[StringTable.ains(1115065830)]);
-                lookupCode = ValueConverter.awcr(row[StringTable.ains(1115065736)]);
+                useLookup = ValueConverter.ToBool(row[StringTable.ains(1115065830)]);
+                lookupCode = ValueConverter.ToText(row[StringTable.ains(1115065736)]);
                 if (useLookup)
                     lineText = priceCalculator.url(lookupCode);
 
-                detailA = ValueConverter.awcr(row[StringTable.ains(1114768110)]);
-                detailB = ValueConverter.awcr(row[StringTable.ains(1114768018)]);
-                detailC = ValueConverter.awcr(row[StringTable.ains(1114768469)]);
-                detailD = ValueConverter.awcr(row[StringTable.ains(1114768125)]);
-                detailE = ValueConverter.awcr(row[StringTable.ains(1114768224)]);
-                detailF = ValueConverter.awcr(row[StringTable.ains(1114768145)]);
+                detailA = ValueConverter.ToText(row[StringTable.ains(1114768110)]);
+                detailB = ValueConverter.ToText(row[StringTable.ains(1114768018)]);
+                detailC = ValueConverter.ToText(row[StringTable.ains(1114768469)]);
+                detailD = ValueConverter.ToText(row[StringTable.ains(1114768125)]);
+                detailE = ValueConverter.ToText(row[StringTable.ains(1114768224)]);
+                detailF = ValueConverter.ToText(row[StringTable.ains(1114768145)]);
             }
         }
         else
@@ -326,12 +326,12 @@ internal sealed class ReportDataBuilder3
 
             foreach (DataRow row in table.Rows)
             {
-                lineText = ValueConverter.aopd(ValueConverter.awcu(row[StringTable.ains(1115065793)]));
-                lineExtra1 = ValueConverter.awcr(row[StringTable.ains(1115065852)]);
-                lineExtra2 = ValueConverter.awcr(row[StringTable.ains(1115065832)]);
+                lineText = ValueConverter.ToText(ValueConverter.ToInt(row[StringTable.ains(1115065793)]));
+                lineExtra1 = ValueConverter.ToText(row[StringTable.ains(1115065852)]);
+                lineExtra2 = ValueConverter.ToText(row[StringTable.ains(1115065832)]);
 
-                useLookup = ValueConverter.awcx(row[StringTable.ains(1115065830)]);
-                lookupCode = ValueConverter.awcr(row[StringTable.ains(1115065736)]);
+                useLookup = ValueConverter.ToBool(row[StringTable.ains(1115065830)]);
+                lookupCode = ValueConverter.ToText(row[StringTable.ains(1115065736)]);
                 if (useLookup)
                     lineText = priceCalculator.url(lookupCode);
             }

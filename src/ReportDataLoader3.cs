@@ -38,12 +38,12 @@ internal sealed class ReportDataLoader3
         {
             sql = "select FSL_TAKEOUT,FSY_CODE,FTI_ID,FSL_GRADENO,FSL_IDNO,FSL_USERNO,FSL_TMNO,FSC_SIGN,FSC_TYPE,FTI_TIME,FSC_NOTE,FSC_STATUS,FSC_BCH,FSL_COUNT,FSL_AMONEY,FSC_CTCODE,FSL_TMDATE,FSL_PSAM,FSL_UPTMNO,FSC_UPSIGN,FSL_UPFLAG,FSC_CASHOPER,FSC_POST from  TPAYMENTJNL where FSL_IDNO = @FSL_IDNO  and FSC_STATUS <> '*' and FSC_STATUS <> 'J' and FSC_STATUS <> 'P' order by  FTI_ID";
         }
-        queryRunner.aocl(sql);
-        queryRunner.aocl("FSL_IDNO", (object)idNo);
+        queryRunner.SetSql(sql);
+        queryRunner.AddParameter("FSL_IDNO", (object)idNo);
         table = null;
         // A positive result from the query means failure, so the whole load returns null and no
         // partial dataset is handed out.
-        if (queryRunner.aocl("SELECT_BILLS", ref table, true) > 0)
+        if (queryRunner.Query("SELECT_BILLS", ref table, true) > 0)
         {
             return null;
         }
@@ -59,10 +59,10 @@ internal sealed class ReportDataLoader3
         {
             sql = "select_uncompleteditem";
         }
-        queryRunner.aocl(sql);
-        queryRunner.aocl("FSL_IDNO", (object)idNo);
+        queryRunner.SetSql(sql);
+        queryRunner.AddParameter("FSL_IDNO", (object)idNo);
         table = null;
-        if (queryRunner.aocl("SELECT_DCOINS", ref table, true) > 0)
+        if (queryRunner.Query("SELECT_DCOINS", ref table, true) > 0)
         {
             return null;
         }

@@ -37,13 +37,13 @@ internal sealed class ReportDataLoader6
         //===================================================================================
         string sql = StringTable.ains(1114985566);
 
-        runner.aocl(sql);
-        runner.aocl(StringTable.ains(1114735336), (object)receiptId);
+        runner.SetSql(sql);
+        runner.AddParameter(StringTable.ains(1114735336), (object)receiptId);
 
         table = null;
         // Any nonzero result from the query aborts the whole build with null, leaving the dataset
         // partly filled; callers must treat null as failure.
-        if (runner.aocl(StringTable.ains(1114980466), ref table, true) > 0) return null;
+        if (runner.Query(StringTable.ains(1114980466), ref table, true) > 0) return null;
         NumberToWords.AddWordsColumn(table, StringTable.ains(1114982423));
         reportData.Tables.Add(table);
 
@@ -52,11 +52,11 @@ internal sealed class ReportDataLoader6
         table = null;
 
         sql = StringTable.ains(1114985861);
-        runner.aocl(sql);
-        runner.aocl(StringTable.ains(1114735336), (object)receiptId);
+        runner.SetSql(sql);
+        runner.AddParameter(StringTable.ains(1114735336), (object)receiptId);
         
         table = null;
-        if (runner.aocl(StringTable.ains(1114980717), ref table, true) > 0) return null;
+        if (runner.Query(StringTable.ains(1114980717), ref table, true) > 0) return null;
         reportData.Tables.Add(table);
 
         //MED
@@ -64,11 +64,11 @@ internal sealed class ReportDataLoader6
         table = null;
 
         sql = StringTable.ains(1114985297);
-        runner.aocl(sql);
-        runner.aocl(StringTable.ains(1114735336), (object)receiptId);
+        runner.SetSql(sql);
+        runner.AddParameter(StringTable.ains(1114735336), (object)receiptId);
 
         table = null;
-        if (runner.aocl(StringTable.ains(1114986427), ref table, true) > 0) return null;
+        if (runner.Query(StringTable.ains(1114986427), ref table, true) > 0) return null;
         reportData.Tables.Add(table);
         table = null;
 

@@ -23,11 +23,11 @@ internal sealed class ReportDataSource
         string sql = string.Empty;
         sql = StringTable.ains(1114989928);
 
-        queryRunner.aocl(sql);
-        queryRunner.aocl(StringTable.ains(1114735336), reportNo);
+        queryRunner.SetSql(sql);
+        queryRunner.AddParameter(StringTable.ains(1114735336), reportNo);
 
         DataTable table = null;
-        if (queryRunner.aocl(StringTable.ains(1114980466), ref table, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114980466), ref table, true) > 0)
             return null;
 
         reportData.Tables.Add(table);
@@ -35,11 +35,11 @@ internal sealed class ReportDataSource
 
         sql = StringTable.ains(1114858904);
 
-        queryRunner.aocl(sql);
-        queryRunner.aocl(StringTable.ains(1114735336), reportNo);
+        queryRunner.SetSql(sql);
+        queryRunner.AddParameter(StringTable.ains(1114735336), reportNo);
 
         table = null;
-        if (queryRunner.aocl(StringTable.ains(1114980717), ref table, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114980717), ref table, true) > 0)
             return null;
 
         reportData.Tables.Add(table);
@@ -47,11 +47,11 @@ internal sealed class ReportDataSource
 
         sql = StringTable.ains(1114986248);
 
-        queryRunner.aocl(sql);
-        queryRunner.aocl(StringTable.ains(1114735336), reportNo);
+        queryRunner.SetSql(sql);
+        queryRunner.AddParameter(StringTable.ains(1114735336), reportNo);
 
         table = null;
-        if (queryRunner.aocl(StringTable.ains(1114986427), ref table, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114986427), ref table, true) > 0)
             return null;
 
         reportData.Tables.Add(table);

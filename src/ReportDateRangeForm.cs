@@ -46,7 +46,7 @@ public sealed class ReportDateRangeForm : XtraForm
 
         Text = "Báo cáo bán hàng";
         reportCode = "BCBAN";
-        userSettings.auxd();
+        userSettings.Read();
     }
     /// <summary>
     /// Runs on Load rather than in the constructor, after the designer code has set up the
@@ -66,7 +66,7 @@ public sealed class ReportDateRangeForm : XtraForm
         tungay.EditValue = fromDate;
         denngay.EditValue = toDate;
 
-        string databasePath = AppSettings.aopa();
+        string databasePath = AppSettings.GetReportDatabasePath();
         string reportFolder = Application.StartupPath + @"\report\";
         van.SetDatabasePath(databasePath);
         van.SetOwner(reportCode);
@@ -132,13 +132,13 @@ public sealed class ReportDateRangeForm : XtraForm
         DataTable table;
         string sql = string.Empty;
         sql = query;
-        queryRunner.aocl(sql);
-        queryRunner.aocl("@TUNGAY", fromDate);
-        queryRunner.aocl("@DENNGAY", toDate);
+        queryRunner.SetSql(sql);
+        queryRunner.AddParameter("@TUNGAY", fromDate);
+        queryRunner.AddParameter("@DENNGAY", toDate);
         table = null;
         // A result above zero ends the method without adding the table, so the report is then
         // shown with the header table alone.
-        if (queryRunner.aocl("report", ref table, true) > 0)
+        if (queryRunner.Query("report", ref table, true) > 0)
         {
             return;
         }

@@ -18,11 +18,11 @@ public sealed class ReportDialog : DevExpress.XtraEditors.XtraForm
 
         queryRunner = new QueryRunner(ConfigValues.Connection);
 
-        userSettings.auxd();
+        userSettings.Read();
         criteria = string.Empty;
 
         dataLoaded = false;
-        documentType = DocumentTypes.agad(caption);
+        documentType = DocumentTypes.GetCode(caption);
     }
 
     public ReportDialog(string caption, string sCode)
@@ -31,11 +31,11 @@ public sealed class ReportDialog : DevExpress.XtraEditors.XtraForm
 
         queryRunner = new QueryRunner(ConfigValues.Connection);
 
-        userSettings.auxd();
+        userSettings.Read();
         criteria = caption;
 
         dataLoaded = false;
-        documentType = DocumentTypes.agad(sCode);
+        documentType = DocumentTypes.GetCode(sCode);
     }
 
     #region Variables ...
@@ -107,7 +107,7 @@ public sealed class ReportDialog : DevExpress.XtraEditors.XtraForm
 
     private void ReportDialog_FormClosing(object sender, FormClosingEventArgs e)
     {
-        userSettings.nou();
+        userSettings.Read();
     }
 
     private void reportList_Edited(object sender, EventArgs e)
@@ -139,7 +139,7 @@ public sealed class ReportDialog : DevExpress.XtraEditors.XtraForm
 
     private void InitializeReportList()
     {
-        string databasePath = AppSettings.aopa();
+        string databasePath = AppSettings.GetReportDatabasePath();
         string exeFolder = System.Windows.Forms.Application.StartupPath + this.fileName;
         this.reportList.SetDatabasePath(databasePath);
         this.reportList.SetOwner(documentType);

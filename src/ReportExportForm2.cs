@@ -32,7 +32,7 @@ public sealed class ReportExportForm2 : XtraForm
         dataService = new AppDataService(ConfigValues.Session);
         reportName = StringTable.ains(1115290146);
 
-        userSettings.auxd();
+        userSettings.Read();
     }
     #endregion
 
@@ -75,11 +75,11 @@ public sealed class ReportExportForm2 : XtraForm
         dataService.FillLfrCombo(cboComponentTo);
 
         // The month and year controls are hidden but are still filled with today's month and year.
-        ValueConverter.aopc(cboMonth);
-        cboMonth.EditValue = ValueConverter.aope(DateTime.Today.Month);
+        ValueConverter.FillMonths(cboMonth);
+        cboMonth.EditValue = ValueConverter.MonthName(DateTime.Today.Month);
         spnYear.Value = DateTime.Today.Year;
 
-        string databasePath = AppSettings.aopa();
+        string databasePath = AppSettings.GetReportDatabasePath();
         string reportFolder = Application.StartupPath + StringTable.ains(1115271973);
         reportEditor.SetDatabasePath(databasePath);
         reportEditor.SetOwner(reportName);
@@ -230,20 +230,20 @@ public sealed class ReportExportForm2 : XtraForm
     private string BuildDetailQuery()
     {
         return StringTable.ains(1115290044) + GetDiseaseFilter6() + GetRangeFilters()
-            + StringTable.ains(1115227920) + DocumentTypes.agae(StringTable.ains(1114677667)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114680917))
+            + StringTable.ains(1115227920) + DocumentTypes.GetCode(StringTable.ains(1114677667)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114680917))
             + StringTable.ains(1115227181) + GetDiseaseFilter1() + GetRangeFilters()
-            + StringTable.ains(1115227289) + DocumentTypes.agae(StringTable.ains(1114679517)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114870927))
+            + StringTable.ains(1115227289) + DocumentTypes.GetCode(StringTable.ains(1114679517)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114870927))
             + StringTable.ains(1115227580) + GetDiseaseFilter2() + GetRangeFilters()
             + StringTable.ains(1115226739) + GetDiseaseFilter3() + GetRangeFilters()
-            + StringTable.ains(1115226916) + DocumentTypes.agae(StringTable.ains(1114870323))
+            + StringTable.ains(1115226916) + DocumentTypes.GetCode(StringTable.ains(1114870323))
             + StringTable.ains(1115226352) + GetDiseaseFilter7() + GetRangeFilters()
-            + StringTable.ains(1115226454) + DocumentTypes.agae(StringTable.ains(1114870323))
+            + StringTable.ains(1115226454) + DocumentTypes.GetCode(StringTable.ains(1114870323))
             + StringTable.ains(1115229797) + GetDiseaseFilter7() + GetRangeFilters()
-            + StringTable.ains(1115229948) + DocumentTypes.agae(StringTable.ains(1114679517)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114870927)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114680911))
+            + StringTable.ains(1115229948) + DocumentTypes.GetCode(StringTable.ains(1114679517)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114870927)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114680911))
             + StringTable.ains(1115230085) + GetDiseaseFilter2() + GetRangeFilters()
-            + StringTable.ains(1115229307) + DocumentTypes.agae(StringTable.ains(1114677667)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114680917))
+            + StringTable.ains(1115229307) + DocumentTypes.GetCode(StringTable.ains(1114677667)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114680917))
             + StringTable.ains(1115229452) + GetDiseaseFilter1() + GetRangeFilters()
-            + StringTable.ains(1115229633) + DocumentTypes.agae(StringTable.ains(1114680911))
+            + StringTable.ains(1115229633) + DocumentTypes.GetCode(StringTable.ains(1114680911))
             + StringTable.ains(1115229021) + GetDiseaseFilter2() + GetRangeFilters()
             + StringTable.ains(1115228946) + GetDiseaseFilter4() + GetRangeFilters()
             + StringTable.ains(1115228401) + GetDiseaseFilter5() + GetRangeFilters()
@@ -257,24 +257,24 @@ public sealed class ReportExportForm2 : XtraForm
     private string BuildDetailQueryAlt()
     {
         return StringTable.ains(1115232032) + GetDiseaseFilter6() + GetRangeFilters()
-            + StringTable.ains(1115231405) + DocumentTypes.agae(StringTable.ains(1114677667)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114680917))
+            + StringTable.ains(1115231405) + DocumentTypes.GetCode(StringTable.ains(1114677667)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114680917))
             + StringTable.ains(1115227181) + GetDiseaseFilter1() + GetRangeFilters()
-            + StringTable.ains(1115230746) + DocumentTypes.agae(StringTable.ains(1114679517)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114870927))
+            + StringTable.ains(1115230746) + DocumentTypes.GetCode(StringTable.ains(1114679517)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114870927))
             + StringTable.ains(1115227580) + GetDiseaseFilter2() + GetRangeFilters()
-            + StringTable.ains(1115231189) + DocumentTypes.agae(StringTable.ains(1114679517)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114870927))
+            + StringTable.ains(1115231189) + DocumentTypes.GetCode(StringTable.ains(1114679517)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114870927))
             + StringTable.ains(1115227580) + GetDiseaseFilter2() + GetRangeFilters()
             + StringTable.ains(1115230345) + GetDiseaseFilter3() + GetRangeFilters()
-            + StringTable.ains(1115233810) + DocumentTypes.agae(StringTable.ains(1114870323))
+            + StringTable.ains(1115233810) + DocumentTypes.GetCode(StringTable.ains(1114870323))
             + StringTable.ains(1115226352) + GetDiseaseFilter7() + GetRangeFilters()
-            + StringTable.ains(1115234303) + DocumentTypes.agae(StringTable.ains(1114870323))
+            + StringTable.ains(1115234303) + DocumentTypes.GetCode(StringTable.ains(1114870323))
             + StringTable.ains(1115229797) + GetDiseaseFilter7() + GetRangeFilters()
-            + StringTable.ains(1115233447) + DocumentTypes.agae(StringTable.ains(1114679517)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114870927)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114680911))
+            + StringTable.ains(1115233447) + DocumentTypes.GetCode(StringTable.ains(1114679517)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114870927)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114680911))
             + StringTable.ains(1115230085) + GetDiseaseFilter2() + GetRangeFilters()
-            + StringTable.ains(1115232779) + DocumentTypes.agae(StringTable.ains(1114677667)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114680917))
+            + StringTable.ains(1115232779) + DocumentTypes.GetCode(StringTable.ains(1114677667)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114680917))
             + StringTable.ains(1115229452) + GetDiseaseFilter1() + GetRangeFilters()
-            + StringTable.ains(1115233273) + DocumentTypes.agae(StringTable.ains(1114677667)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114680917))
+            + StringTable.ains(1115233273) + DocumentTypes.GetCode(StringTable.ains(1114677667)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114680917))
             + StringTable.ains(1115229452) + GetDiseaseFilter1() + GetRangeFilters()
-            + StringTable.ains(1115232434) + DocumentTypes.agae(StringTable.ains(1114680911))
+            + StringTable.ains(1115232434) + DocumentTypes.GetCode(StringTable.ains(1114680911))
             + StringTable.ains(1115229021) + GetDiseaseFilter2() + GetRangeFilters()
             + StringTable.ains(1115235858) + GetDiseaseFilter4() + GetRangeFilters()
             + StringTable.ains(1115236246) + GetDiseaseFilter5() + GetRangeFilters()
@@ -288,20 +288,20 @@ public sealed class ReportExportForm2 : XtraForm
     private string BuildGroupedQuery()
     {
         return StringTable.ains(1115235054) + BuildDetailQuery()
-            + StringTable.ains(1115235291) + DocumentTypes.agae(StringTable.ains(1114677667)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114680917))
+            + StringTable.ains(1115235291) + DocumentTypes.GetCode(StringTable.ains(1114677667)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114680917))
             + StringTable.ains(1115234497) + GetDiseaseFilter1() + GetRangeFilters()
-            + StringTable.ains(1115227289) + DocumentTypes.agae(StringTable.ains(1114679517)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114870927))
+            + StringTable.ains(1115227289) + DocumentTypes.GetCode(StringTable.ains(1114679517)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114870927))
             + StringTable.ains(1115234489) + GetDiseaseFilter2() + GetRangeFilters()
             + StringTable.ains(1115234684) + GetDiseaseFilter3() + GetRangeFilters()
-            + StringTable.ains(1115226916) + DocumentTypes.agae(StringTable.ains(1114870323))
+            + StringTable.ains(1115226916) + DocumentTypes.GetCode(StringTable.ains(1114870323))
             + StringTable.ains(1115237929) + GetDiseaseFilter7() + GetRangeFilters()
-            + StringTable.ains(1115226454) + DocumentTypes.agae(StringTable.ains(1114870323))
+            + StringTable.ains(1115226454) + DocumentTypes.GetCode(StringTable.ains(1114870323))
             + StringTable.ains(1115238027) + GetDiseaseFilter7() + GetRangeFilters()
-            + StringTable.ains(1115229948) + DocumentTypes.agae(StringTable.ains(1114679517)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114870927)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114680911))
+            + StringTable.ains(1115229948) + DocumentTypes.GetCode(StringTable.ains(1114679517)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114870927)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114680911))
             + StringTable.ains(1115238254) + GetDiseaseFilter2() + GetRangeFilters()
-            + StringTable.ains(1115229307) + DocumentTypes.agae(StringTable.ains(1114677667)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114680917))
+            + StringTable.ains(1115229307) + DocumentTypes.GetCode(StringTable.ains(1114677667)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114680917))
             + StringTable.ains(1115238176) + GetDiseaseFilter1() + GetRangeFilters()
-            + StringTable.ains(1115229633) + DocumentTypes.agae(StringTable.ains(1114680911))
+            + StringTable.ains(1115229633) + DocumentTypes.GetCode(StringTable.ains(1114680911))
             + StringTable.ains(1115238369) + GetDiseaseFilter2() + GetRangeFilters()
             + StringTable.ains(1115238306) + GetDiseaseFilter4() + GetRangeFilters()
             + StringTable.ains(1115237644) + GetDiseaseFilter5() + GetRangeFilters()
@@ -314,24 +314,24 @@ public sealed class ReportExportForm2 : XtraForm
     private string BuildGroupedQueryAlt()
     {
         return StringTable.ains(1115235054) + BuildDetailQueryAlt()
-            + StringTable.ains(1115236465) + DocumentTypes.agae(StringTable.ains(1114677667)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114680917))
+            + StringTable.ains(1115236465) + DocumentTypes.GetCode(StringTable.ains(1114677667)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114680917))
             + StringTable.ains(1115234497) + GetDiseaseFilter1() + GetRangeFilters()
-            + StringTable.ains(1115230746) + DocumentTypes.agae(StringTable.ains(1114679517)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114870927))
+            + StringTable.ains(1115230746) + DocumentTypes.GetCode(StringTable.ains(1114679517)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114870927))
             + StringTable.ains(1115234489) + GetDiseaseFilter2() + GetRangeFilters()
-            + StringTable.ains(1115231189) + DocumentTypes.agae(StringTable.ains(1114679517)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114870927))
+            + StringTable.ains(1115231189) + DocumentTypes.GetCode(StringTable.ains(1114679517)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114870927))
             + StringTable.ains(1115234489) + GetDiseaseFilter2() + GetRangeFilters()
             + StringTable.ains(1115236667) + GetDiseaseFilter3() + GetRangeFilters()
-            + StringTable.ains(1115233810) + DocumentTypes.agae(StringTable.ains(1114870323))
+            + StringTable.ains(1115233810) + DocumentTypes.GetCode(StringTable.ains(1114870323))
             + StringTable.ains(1115237929) + GetDiseaseFilter7() + GetRangeFilters()
-            + StringTable.ains(1115234303) + DocumentTypes.agae(StringTable.ains(1114870323))
+            + StringTable.ains(1115234303) + DocumentTypes.GetCode(StringTable.ains(1114870323))
             + StringTable.ains(1115238027) + GetDiseaseFilter7() + GetRangeFilters()
-            + StringTable.ains(1115233447) + DocumentTypes.agae(StringTable.ains(1114679517)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114870927)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114680911))
+            + StringTable.ains(1115233447) + DocumentTypes.GetCode(StringTable.ains(1114679517)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114870927)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114680911))
             + StringTable.ains(1115238254) + GetDiseaseFilter2() + GetRangeFilters()
-            + StringTable.ains(1115232779) + DocumentTypes.agae(StringTable.ains(1114677667)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114680917))
+            + StringTable.ains(1115232779) + DocumentTypes.GetCode(StringTable.ains(1114677667)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114680917))
             + StringTable.ains(1115238176) + GetDiseaseFilter1() + GetRangeFilters()
-            + StringTable.ains(1115233273) + DocumentTypes.agae(StringTable.ains(1114677667)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114680917))
+            + StringTable.ains(1115233273) + DocumentTypes.GetCode(StringTable.ains(1114677667)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114680917))
             + StringTable.ains(1115238176) + GetDiseaseFilter1() + GetRangeFilters()
-            + StringTable.ains(1115232434) + DocumentTypes.agae(StringTable.ains(1114680911))
+            + StringTable.ains(1115232434) + DocumentTypes.GetCode(StringTable.ains(1114680911))
             + StringTable.ains(1115238369) + GetDiseaseFilter2() + GetRangeFilters()
             + StringTable.ains(1115240064) + GetDiseaseFilter4() + GetRangeFilters()
             + StringTable.ains(1115239424) + GetDiseaseFilter5() + GetRangeFilters()
@@ -348,13 +348,13 @@ public sealed class ReportExportForm2 : XtraForm
         string periodText, diseaseText, roomText, componentText, diagnosisText;
         TimeSpan span;
         int dayCount;
-        DateTime openingDate = new DateTime(AppSettings.aohr, AppSettings.aohq, 1);
+        DateTime openingDate = new DateTime(AppSettings.PeriodYear, AppSettings.PeriodMonth, 1);
         ReadDateRange();
         // A start before the opening month is rejected here before anything is cleared, so
         // reportData keeps the previous run's tables.
         if (startDate.Date < openingDate.Date)
         {
-            MessageBox.Show(StringTable.ains(1115239279) + openingDate.ToString(StringTable.ains(1114684926)), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.ains(1115239279) + openingDate.ToString(StringTable.ains(1114684926)), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
         // Only these two report keys build data. For any other key, reportData is left as the last
@@ -368,7 +368,7 @@ public sealed class ReportExportForm2 : XtraForm
             // opening date, the window's start and end are the same instant, so it holds nothing.
             if (openingDate.Date == startDate.Date)
             {
-                openingStart = new DateTime(AppSettings.aohr, AppSettings.aohq, 1);
+                openingStart = new DateTime(AppSettings.PeriodYear, AppSettings.PeriodMonth, 1);
                 openingEnd = openingStart;
             }
             else
@@ -376,7 +376,7 @@ public sealed class ReportExportForm2 : XtraForm
                 // For example, with an opening date of 1 Jan and a start of 15 Mar, the window
                 // runs from 1 Jan 00:00 to 14 Mar 23:59:59. Because the end is whole seconds, the
                 // final second's fractions fall outside it.
-                openingStart = new DateTime(AppSettings.aohr, AppSettings.aohq, 1);
+                openingStart = new DateTime(AppSettings.PeriodYear, AppSettings.PeriodMonth, 1);
                 DateTime previousDay = startDate.AddDays(-1);
                 openingEnd = new DateTime(previousDay.Year, previousDay.Month, previousDay.Day, 23, 59, 59);
             }
@@ -418,23 +418,23 @@ public sealed class ReportExportForm2 : XtraForm
             }
             query += StringTable.ains(1115241558);
             // The query text must be set before the named parameters are added to the same runner.
-            queryRunner.aocl(query);
-            queryRunner.aocl(StringTable.ains(1115241576), openingStart);
-            queryRunner.aocl(StringTable.ains(1115241497), openingEnd);
-            queryRunner.aocl(StringTable.ains(1114687450), startDate);
-            queryRunner.aocl(StringTable.ains(1114683844), endDate);
-            queryRunner.aocl(StringTable.ains(1115241483), cboDiseaseFrom.EditValue);
-            queryRunner.aocl(StringTable.ains(1115241530), cboDiseaseTo.EditValue);
-            queryRunner.aocl(StringTable.ains(1115048162), cboRoomFrom.EditValue);
-            queryRunner.aocl(StringTable.ains(1115048080), cboRoomTo.EditValue);
-            queryRunner.aocl(StringTable.ains(1115241513), cboComponentFrom.EditValue);
-            queryRunner.aocl(StringTable.ains(1115241511), cboComponentTo.EditValue);
-            queryRunner.aocl(StringTable.ains(1115241685), lkpDiagnosisFrom.EditValue);
-            queryRunner.aocl(StringTable.ains(1115241665), lkpDiagnosisTo.EditValue);
+            queryRunner.SetSql(query);
+            queryRunner.AddParameter(StringTable.ains(1115241576), openingStart);
+            queryRunner.AddParameter(StringTable.ains(1115241497), openingEnd);
+            queryRunner.AddParameter(StringTable.ains(1114687450), startDate);
+            queryRunner.AddParameter(StringTable.ains(1114683844), endDate);
+            queryRunner.AddParameter(StringTable.ains(1115241483), cboDiseaseFrom.EditValue);
+            queryRunner.AddParameter(StringTable.ains(1115241530), cboDiseaseTo.EditValue);
+            queryRunner.AddParameter(StringTable.ains(1115048162), cboRoomFrom.EditValue);
+            queryRunner.AddParameter(StringTable.ains(1115048080), cboRoomTo.EditValue);
+            queryRunner.AddParameter(StringTable.ains(1115241513), cboComponentFrom.EditValue);
+            queryRunner.AddParameter(StringTable.ains(1115241511), cboComponentTo.EditValue);
+            queryRunner.AddParameter(StringTable.ains(1115241685), lkpDiagnosisFrom.EditValue);
+            queryRunner.AddParameter(StringTable.ains(1115241665), lkpDiagnosisTo.EditValue);
             table = null;
             // A positive result ends here with the tables already cleared, so the template
             // receives an empty DataSet.
-            if (queryRunner.aocl(StringTable.ains(1115241725), ref table, true) > 0)
+            if (queryRunner.Query(StringTable.ains(1115241725), ref table, true) > 0)
             {
                 return;
             }
@@ -497,13 +497,13 @@ public sealed class ReportExportForm2 : XtraForm
     private void RunReport(int action)
     {
         string reportPath;
-        DateTime openingDate = new DateTime(AppSettings.aohr, AppSettings.aohq, 1);
+        DateTime openingDate = new DateTime(AppSettings.PeriodYear, AppSettings.PeriodMonth, 1);
         ReadDateRange();
         // This repeats the opening-date check so the message appears before the template path is
         // read. PrepareReportData checks again on its own.
         if (startDate.Date < openingDate.Date)
         {
-            MessageBox.Show(StringTable.ains(1115239279) + openingDate.ToString(StringTable.ains(1114684926)), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(StringTable.ains(1115239279) + openingDate.ToString(StringTable.ains(1114684926)), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
         switch (action)

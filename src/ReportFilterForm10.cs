@@ -80,7 +80,7 @@ public sealed class ReportFilterForm10 : XtraForm
         priceCalculator = new PriceCalculator3(ConfigValues.Connection);
         controlBinder = new ControlBinder();
         reportName = StringTable.ains(1115214959);
-        userSettings.auxd();
+        userSettings.Read();
     }
 
     private void InitializeFilters()
@@ -115,7 +115,7 @@ public sealed class ReportFilterForm10 : XtraForm
         statusCombo.Properties.Items.Add(StringTable.ains(1114639145));
         statusCombo.EditValue = StringTable.ains(1114639145);
 
-        string viewerSource = AppSettings.aopa();
+        string viewerSource = AppSettings.GetReportDatabasePath();
         string stylePath = Application.StartupPath + StringTable.ains(1115147720);
 
         reportSelector.SetDatabasePath(viewerSource);
@@ -408,25 +408,25 @@ public sealed class ReportFilterForm10 : XtraForm
         sql = query;
         // Every parameter is bound even when its filter clause was left out of the query text, so
         // the same binding list serves every combination of filters.
-        queryRunner.aocl(sql);
-        queryRunner.aocl(StringTable.ains(1114687450), (object)dateFrom);
-        queryRunner.aocl(StringTable.ains(1114683844), (object)dateTo);
-        queryRunner.aocl(StringTable.ains(1115087929), (object)fromCodeEdit.EditValue);
-        queryRunner.aocl(StringTable.ains(1114735336), (object)toCodeEdit.EditValue);
-        queryRunner.aocl(StringTable.ains(1115087926), (object)fromItemLookUp.EditValue);
-        queryRunner.aocl(StringTable.ains(1115087908), (object)toItemLookUp.EditValue);
-        queryRunner.aocl(StringTable.ains(1115088082), (object)group1LookUp.EditValue);
-        queryRunner.aocl(StringTable.ains(1115098429), (object)group2LookUp.EditValue);
-        queryRunner.aocl(StringTable.ains(1115098585), (object)group3LookUp.EditValue);
-        queryRunner.aocl(StringTable.ains(1115098565), (object)group4LookUp.EditValue);
-        queryRunner.aocl(StringTable.ains(1115088126), (object)firstTypeLookUp.EditValue);
-        queryRunner.aocl(StringTable.ains(1115088109), (object)secondTypeLookUp.EditValue);
-        queryRunner.aocl(StringTable.ains(1115215735), (object)nameCombo.EditValue);
+        queryRunner.SetSql(sql);
+        queryRunner.AddParameter(StringTable.ains(1114687450), (object)dateFrom);
+        queryRunner.AddParameter(StringTable.ains(1114683844), (object)dateTo);
+        queryRunner.AddParameter(StringTable.ains(1115087929), (object)fromCodeEdit.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1114735336), (object)toCodeEdit.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1115087926), (object)fromItemLookUp.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1115087908), (object)toItemLookUp.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1115088082), (object)group1LookUp.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1115098429), (object)group2LookUp.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1115098585), (object)group3LookUp.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1115098565), (object)group4LookUp.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1115088126), (object)firstTypeLookUp.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1115088109), (object)secondTypeLookUp.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1115215735), (object)nameCombo.EditValue);
 
         mechSalaryTable = null;
         // A positive return stops here without adding a table, so on that path reportData holds
         // only the settings table that PrepareReportData adds next.
-        if (queryRunner.aocl(StringTable.ains(1114982213), ref mechSalaryTable, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114982213), ref mechSalaryTable, true) > 0)
         {
             return;
         }

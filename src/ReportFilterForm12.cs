@@ -63,7 +63,7 @@ public sealed class ReportFilterForm12 : DevExpress.XtraEditors.XtraForm
         this.dataService = new AppDataService(ConfigValues.Connection);
         this.controlBinder = new ControlBinder();
         this.userSettings = new UserSettings();
-        this.userSettings.auxd();
+        this.userSettings.Read();
         this.reportDirectory = System.Windows.Forms.Application.StartupPath + "\\Lib\\reporter";
     }
     /// <summary>
@@ -325,19 +325,19 @@ public sealed class ReportFilterForm12 : DevExpress.XtraEditors.XtraForm
         // every stock time on the end date. Example: an end date of 5 March gives 5 March
         // 23:59:59.999.
         this.endTime = this.endDateEdit.DateTime.AddDays(1.0).AddMilliseconds(-1.0);
-        this.queryRunner.aocl(text);
-        this.queryRunner.aocl("@betweenID1", this.fromCodeEdit.EditValue);
-        this.queryRunner.aocl("@betweenID2", this.toCodeEdit.EditValue);
-        this.queryRunner.aocl("@dbetweenID1", this.fromDeptCombo.EditValue);
-        this.queryRunner.aocl("@dbetweenID2", this.toDeptCombo.EditValue);
-        this.queryRunner.aocl("@drugName", this.drugNameLookUp.EditValue);
-        this.queryRunner.aocl("@fbetweenID1", this.startTime);
-        this.queryRunner.aocl("@fbetweenID2", this.endTime);
-        this.queryRunner.aocl("@pszSupplyId", this.supplierCombo.EditValue);
+        this.queryRunner.SetSql(text);
+        this.queryRunner.AddParameter("@betweenID1", this.fromCodeEdit.EditValue);
+        this.queryRunner.AddParameter("@betweenID2", this.toCodeEdit.EditValue);
+        this.queryRunner.AddParameter("@dbetweenID1", this.fromDeptCombo.EditValue);
+        this.queryRunner.AddParameter("@dbetweenID2", this.toDeptCombo.EditValue);
+        this.queryRunner.AddParameter("@drugName", this.drugNameLookUp.EditValue);
+        this.queryRunner.AddParameter("@fbetweenID1", this.startTime);
+        this.queryRunner.AddParameter("@fbetweenID2", this.endTime);
+        this.queryRunner.AddParameter("@pszSupplyId", this.supplierCombo.EditValue);
         table = null;
         // A positive return from the query aborts the load and leaves reportData with no tables,
         // yet the callers still open the report window with that empty set.
-        if (this.queryRunner.aocl("drugsaleDetail", ref table, true) > 0)
+        if (this.queryRunner.Query("drugsaleDetail", ref table, true) > 0)
         {
             return;
         }

@@ -73,7 +73,7 @@ public sealed class ReportFilterForm13 : DevExpress.XtraEditors.XtraForm
 
         this.ownerName = StringTable.ains(1115192717);
 
-        this.userSettings.auxd();
+        this.userSettings.Read();
     }
 
 
@@ -84,9 +84,9 @@ public sealed class ReportFilterForm13 : DevExpress.XtraEditors.XtraForm
         this.endDate = this.endDate.AddMonths(1).AddMilliseconds(-1.0);
         this.dateFrom.EditValue = this.startDate;
         this.dateTo.EditValue = this.endDate;
-        this.periodStart = new DateTime(AppSettings.aohr, AppSettings.aohq, 1);
+        this.periodStart = new DateTime(AppSettings.PeriodYear, AppSettings.PeriodMonth, 1);
         this.dataService.SetupLookUpPair(this.lookupCodeFrom, this.lookupCodeTo, StringTable.ains(1114699693));
-        string html = AppSettings.aopa();
+        string html = AppSettings.GetReportDatabasePath();
         string text = Application.StartupPath + StringTable.ains(1115147720);
         this.reportList.SetDatabasePath(html);
         this.reportList.SetOwner(this.ownerName);
@@ -152,15 +152,15 @@ public sealed class ReportFilterForm13 : DevExpress.XtraEditors.XtraForm
     {
         string vssql2 = string.Empty;
         vssql2 = vssql;
-        this.queryRunner.aocl(vssql2);
-        this.queryRunner.aocl(StringTable.ains(1115260327), this.periodStart);
-        this.queryRunner.aocl(StringTable.ains(1114853203), this.startDate);
-        this.queryRunner.aocl(StringTable.ains(1114956644), this.startDate);
-        this.queryRunner.aocl(StringTable.ains(1115030510), this.endDate);
-        this.queryRunner.aocl(StringTable.ains(1115087926), this.lookupCodeFrom.EditValue);
-        this.queryRunner.aocl(StringTable.ains(1115087908), this.lookupCodeTo.EditValue);
+        this.queryRunner.SetSql(vssql2);
+        this.queryRunner.AddParameter(StringTable.ains(1115260327), this.periodStart);
+        this.queryRunner.AddParameter(StringTable.ains(1114853203), this.startDate);
+        this.queryRunner.AddParameter(StringTable.ains(1114956644), this.startDate);
+        this.queryRunner.AddParameter(StringTable.ains(1115030510), this.endDate);
+        this.queryRunner.AddParameter(StringTable.ains(1115087926), this.lookupCodeFrom.EditValue);
+        this.queryRunner.AddParameter(StringTable.ains(1115087908), this.lookupCodeTo.EditValue);
         DataTable vsdt = null;
-        if (this.queryRunner.aocl(StringTable.ains(1114980466), ref vsdt, true) > 0)
+        if (this.queryRunner.Query(StringTable.ains(1114980466), ref vsdt, true) > 0)
         {
             return;
         }

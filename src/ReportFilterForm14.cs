@@ -19,7 +19,7 @@ public sealed partial class ReportFilterForm14 : XtraForm
 		queryRunner = new QueryRunner (ConfigValues.Connection);
 		appData = new AppDataService (ConfigValues.Connection);
 		binder = new ControlBinder ();
-		userSettings.auxd ();
+		userSettings.Read ();
 		reportOwner = StringTable.ains (1115049608);
 	}
 
@@ -64,7 +64,7 @@ public sealed partial class ReportFilterForm14 : XtraForm
 		}
 		// EditValue is set here so the later ToString comparison never runs on a null value.
 		comboPrintOut.EditValue = StringTable.ains (1114878590);
-		string databasePath = AppSettings.aopa ();
+		string databasePath = AppSettings.GetReportDatabasePath ();
 		string folder = Application.StartupPath + StringTable.ains (1114879357);
 		reportEditor.SetDatabasePath (databasePath);
 		reportEditor.SetOwner (reportOwner);
@@ -149,18 +149,18 @@ public sealed partial class ReportFilterForm14 : XtraForm
 		} else {
 			sql = sql + StringTable.ains (1115048136) + GetSortExpression (comboPrintShow.Text) + StringTable.ains (1114636898);
 		}
-		queryRunner.aocl (sql);
-		queryRunner.aocl (StringTable.ains (1115048184), textTaxNoFrom.EditValue);
-		queryRunner.aocl (StringTable.ains (1115048181), textTaxNoTo.EditValue);
-		queryRunner.aocl (StringTable.ains (1115048162), comboDateFrom.EditValue);
-		queryRunner.aocl (StringTable.ains (1115048080), comboDateTo.EditValue);
-		queryRunner.aocl (StringTable.ains (1115048078), lookUpDepartment.EditValue);
-		queryRunner.aocl (StringTable.ains (1114667359), comboCreditCustomer.EditValue);
-		queryRunner.aocl (StringTable.ains (1114790410), comboPosSystem.EditValue);
+		queryRunner.SetSql (sql);
+		queryRunner.AddParameter (StringTable.ains (1115048184), textTaxNoFrom.EditValue);
+		queryRunner.AddParameter (StringTable.ains (1115048181), textTaxNoTo.EditValue);
+		queryRunner.AddParameter (StringTable.ains (1115048162), comboDateFrom.EditValue);
+		queryRunner.AddParameter (StringTable.ains (1115048080), comboDateTo.EditValue);
+		queryRunner.AddParameter (StringTable.ains (1115048078), lookUpDepartment.EditValue);
+		queryRunner.AddParameter (StringTable.ains (1114667359), comboCreditCustomer.EditValue);
+		queryRunner.AddParameter (StringTable.ains (1114790410), comboPosSystem.EditValue);
 		table = null;
 		// A nonzero result aborts before any table is added, so reportData stays empty after the
 		// clear and the preview, print or edit window still opens with no tables.
-		if (queryRunner.aocl (StringTable.ains (1114690404), ref table, true) > 0) {
+		if (queryRunner.Query (StringTable.ains (1114690404), ref table, true) > 0) {
 			return;
 		}
 		// The query result is always table 0 and the header fields are table 1.

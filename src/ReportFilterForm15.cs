@@ -57,7 +57,7 @@ public sealed class ReportFilterForm15 : DevExpress.XtraEditors.XtraForm
         permissionChecker = new PermissionChecker();
         controlBinder = new ControlBinder();
         reportOwner = StringTable.ains(1115129684);
-        userSettings.auxd();
+        userSettings.Read();
     }
 
     private void InitializeFilters()
@@ -88,7 +88,7 @@ public sealed class ReportFilterForm15 : DevExpress.XtraEditors.XtraForm
         typeCombo.Properties.Items.Add(StringTable.ains(1114639145));
         typeCombo.EditValue = StringTable.ains(1114639145);
 
-        string logLocation = AppSettings.aopa();
+        string logLocation = AppSettings.GetReportDatabasePath();
         string logBackup = Application.StartupPath + StringTable.ains(1115054226);
         layoutList.SetDatabasePath(logLocation);
         layoutList.SetOwner(reportOwner);
@@ -234,23 +234,23 @@ public sealed class ReportFilterForm15 : DevExpress.XtraEditors.XtraForm
 
         sql = query;
 
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
 
         // Parameters are bound after the SQL text and passed as raw editor values. Blank ranges
         // still get bound, but the query text from BuildFirstConditions/BuildSecondConditions does
         // not reference them.
-        queryRunner.aocl(StringTable.ains(1114687450), dateFrom);
-        queryRunner.aocl(StringTable.ains(1114683844), dateTo);
-        queryRunner.aocl(StringTable.ains(1115087929), codeFrom.EditValue);
-        queryRunner.aocl(StringTable.ains(1114735336), codeTo.EditValue);
-        queryRunner.aocl(StringTable.ains(1115087926), lookupFrom.EditValue);
-        queryRunner.aocl(StringTable.ains(1115087908), lookupTo.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1114687450), dateFrom);
+        queryRunner.AddParameter(StringTable.ains(1114683844), dateTo);
+        queryRunner.AddParameter(StringTable.ains(1115087929), codeFrom.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1114735336), codeTo.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1115087926), lookupFrom.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1115087908), lookupTo.EditValue);
 
         table = null;
 
         // A positive return is treated as failure. The result table is then not added, and the
         // report is produced with the header table only.
-        if (queryRunner.aocl(StringTable.ains(1114982340), ref table, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114982340), ref table, true) > 0)
         {
             return;
         }

@@ -17,7 +17,7 @@ public sealed class ReportFilterForm2 : XtraForm
     private DateTime dateBegin;
     private DateTime dateEnd;
     private string formId = string.Empty;
-    private string documentTypeCode = DocumentTypes.agae(StringTable.ains(1114679414));
+    private string documentTypeCode = DocumentTypes.GetCode(StringTable.ains(1114679414));
     private PriceCalculator3 priceCalculator;
 
     private System.ComponentModel.IContainer components;
@@ -54,7 +54,7 @@ public sealed class ReportFilterForm2 : XtraForm
         priceCalculator = new PriceCalculator3(ConfigValues.Session);
         controlBinder = new ControlBinder();
         formId = StringTable.ains(1115044095);
-        userSettings.auxd();
+        userSettings.Read();
     }
 
     private void InitializeFilters()
@@ -73,9 +73,9 @@ public sealed class ReportFilterForm2 : XtraForm
 
         dataService.SetupLookUpPair(lookupFromEdit, lookupToEdit, StringTable.ains(1114699693));
         dataService.FillAndSetEnabled(optionCombo, true);
-        permissionChecker.hel(groupCombo);
+        permissionChecker.FillAllowedItems(groupCombo);
 
-        string eReport  = AppSettings.aopa();
+        string eReport  = AppSettings.GetReportDatabasePath();
         string empPic   = System.Windows.Forms.Application.StartupPath + StringTable.ains(1115033603);
 
         reportList.SetDatabasePath(eReport);
@@ -192,22 +192,22 @@ public sealed class ReportFilterForm2 : XtraForm
         string eQueryStr = query;
 
         // Set query with all params
-        queryRunner.aocl(eQueryStr);
+        queryRunner.SetSql(eQueryStr);
         // Every parameter is bound on each run, even when its clause is absent from the query, so
         // the same bindings serve every query shape.
-        queryRunner.aocl(StringTable.ains(1114687450), dateBegin);
-        queryRunner.aocl(StringTable.ains(1114683844), dateEnd);
-        queryRunner.aocl(StringTable.ains(1115087929), codeFromEdit.EditValue);
-        queryRunner.aocl(StringTable.ains(1114735336), codeToEdit.EditValue);
-        queryRunner.aocl(StringTable.ains(1115087926), lookupFromEdit.EditValue);
-        queryRunner.aocl(StringTable.ains(1115087908), lookupToEdit.EditValue);
-        queryRunner.aocl(StringTable.ains(1115088031), optionCombo.EditValue);
-        queryRunner.aocl(StringTable.ains(1114748287), groupCombo.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1114687450), dateBegin);
+        queryRunner.AddParameter(StringTable.ains(1114683844), dateEnd);
+        queryRunner.AddParameter(StringTable.ains(1115087929), codeFromEdit.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1114735336), codeToEdit.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1115087926), lookupFromEdit.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1115087908), lookupToEdit.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1115088031), optionCombo.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1114748287), groupCombo.EditValue);
 
         table = null;
         // A positive result from the run makes the method return without adding a table, so the
         // report then gets only the header table.
-        if (queryRunner.aocl(StringTable.ains(1114980466), ref table, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114980466), ref table, true) > 0)
         {
             return;
         }

@@ -53,7 +53,7 @@ public sealed class ReportFilterForm3 : XtraForm
         priceCalculator = new PriceCalculator3(ConfigValues.Session);
         controlBinder = new ControlBinder();
         reportOwner = StringTable.ains(1115104796);
-        userSettings.auxd();
+        userSettings.Read();
     }
 
 
@@ -78,7 +78,7 @@ public sealed class ReportFilterForm3 : XtraForm
         appDataService.FillNamesCombo(nameComboBox);
         nameComboBox.EditValue = string.Empty;
 
-        string databasePath = AppSettings.aopa();
+        string databasePath = AppSettings.GetReportDatabasePath();
         string folder = Application.StartupPath + StringTable.ains(1115147720);
         reportListEditor.SetDatabasePath(databasePath);
         reportListEditor.SetOwner(reportOwner);
@@ -121,8 +121,8 @@ public sealed class ReportFilterForm3 : XtraForm
         string qa = string.Empty;
 
         qa += StringTable.ains(1115104770) + StringTable.ains(1115105110);
-        qa += BuildWhereClause(StringTable.ains(1114743747), DocumentTypes.agae(StringTable.ains(1114680130)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114680081))) + StringTable.ains(1115104315) + StringTable.ains(1114683342);
-        qa += StringTable.ains(1115104482) + BuildWhereClause(StringTable.ains(1115153126), DocumentTypes.agae(StringTable.ains(1114870323))) + StringTable.ains(1115104315) + StringTable.ains(1115143115);
+        qa += BuildWhereClause(StringTable.ains(1114743747), DocumentTypes.GetCode(StringTable.ains(1114680130)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114680081))) + StringTable.ains(1115104315) + StringTable.ains(1114683342);
+        qa += StringTable.ains(1115104482) + BuildWhereClause(StringTable.ains(1115153126), DocumentTypes.GetCode(StringTable.ains(1114870323))) + StringTable.ains(1115104315) + StringTable.ains(1115143115);
         qa += StringTable.ains(1115103831) + StringTable.ains(1115103849);
 
         return qa;
@@ -133,8 +133,8 @@ public sealed class ReportFilterForm3 : XtraForm
         string qa = string.Empty;
 
         qa += StringTable.ains(1115103760) + StringTable.ains(1115104083);
-        qa += BuildWhereClause(StringTable.ains(1114743747), DocumentTypes.agae(StringTable.ains(1114680130)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114680081))) + StringTable.ains(1115103283) + StringTable.ains(1114683342);
-        qa += StringTable.ains(1115103388) + BuildWhereClause(StringTable.ains(1115153126), DocumentTypes.agae(StringTable.ains(1114870323))) + StringTable.ains(1115106940) + StringTable.ains(1115143115);
+        qa += BuildWhereClause(StringTable.ains(1114743747), DocumentTypes.GetCode(StringTable.ains(1114680130)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114680081))) + StringTable.ains(1115103283) + StringTable.ains(1114683342);
+        qa += StringTable.ains(1115103388) + BuildWhereClause(StringTable.ains(1115153126), DocumentTypes.GetCode(StringTable.ains(1114870323))) + StringTable.ains(1115106940) + StringTable.ains(1115143115);
         qa += StringTable.ains(1115106855) + StringTable.ains(1115107060);
 
         return qa;
@@ -171,18 +171,18 @@ public sealed class ReportFilterForm3 : XtraForm
 
         // All five parameters are bound on every run, whether or not BuildWhereClause put their
         // conditions into the query text.
-        queryRunner.aocl(query);
-        queryRunner.aocl(StringTable.ains(1114687450), startDate);
-        queryRunner.aocl(StringTable.ains(1114683844), endDate);
-        queryRunner.aocl(StringTable.ains(1115087926), startCodeLookUp.EditValue);
-        queryRunner.aocl(StringTable.ains(1115087908), endCodeLookUp.EditValue);
-        queryRunner.aocl(StringTable.ains(1115107180), nameComboBox.EditValue);
+        queryRunner.SetSql(query);
+        queryRunner.AddParameter(StringTable.ains(1114687450), startDate);
+        queryRunner.AddParameter(StringTable.ains(1114683844), endDate);
+        queryRunner.AddParameter(StringTable.ains(1115087926), startCodeLookUp.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1115087908), endCodeLookUp.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1115107180), nameComboBox.EditValue);
 
         table = null;
         // A result above zero is treated as a failure. The data table is then left out and only
         // the header table is added, so the report opens with no rows rather than showing an
         // error.
-        if (queryRunner.aocl(StringTable.ains(1114980466), ref table, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114980466), ref table, true) > 0)
         {
             return;
         }

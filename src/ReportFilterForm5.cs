@@ -53,7 +53,7 @@ public sealed class ReportFilterForm5 : XtraForm
         this.priceCalculator = new PriceCalculator3(ConfigValues.Session);
         this.controlBinder = new ControlBinder();
         this.ownerName = StringTable.ains(1115162191);
-        this.userSettings.auxd();
+        this.userSettings.Read();
     }
 
     private void InitializeForm()
@@ -81,7 +81,7 @@ public sealed class ReportFilterForm5 : XtraForm
         this.typeCombo.Properties.Items.Add((object) StringTable.ains(1114639145));
         // Selects the third type by default, which includes every section in the query.
         this.typeCombo.EditValue = (object) StringTable.ains(1114639145);
-        string str1 = AppSettings.aopa();
+        string str1 = AppSettings.GetReportDatabasePath();
         string str2 = System.Windows.Forms.Application.StartupPath + StringTable.ains(1115147720);
         this.reportList.SetDatabasePath(str1);
         this.reportList.SetOwner(this.ownerName);
@@ -120,9 +120,9 @@ public sealed class ReportFilterForm5 : XtraForm
     private string BuildQuery()
     {
         string empty = string.Empty;
-        string s2 = DocumentTypes.agae(StringTable.ains(1114680081)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114680130)) + StringTable.ains(1114954376);
-        string s3 = DocumentTypes.agae(StringTable.ains(1114870323));
-        string s4 = DocumentTypes.agae(StringTable.ains(1114679414)) + StringTable.ains(1114956896);
+        string s2 = DocumentTypes.GetCode(StringTable.ains(1114680081)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114680130)) + StringTable.ains(1114954376);
+        string s3 = DocumentTypes.GetCode(StringTable.ains(1114870323));
+        string s4 = DocumentTypes.GetCode(StringTable.ains(1114679414)) + StringTable.ains(1114956896);
         // Today goes into the query text as a formatted string, while the dates and filters below
         // are passed as parameters.
         string s5 = this.today.ToString(StringTable.ains(1114679620));
@@ -189,17 +189,17 @@ public sealed class ReportFilterForm5 : XtraForm
         // PrepareData calls ReadDates first, which resets today, so repeated runs never push it
         // forward by more than one day.
         this.today = this.today.AddDays(1.0).AddMilliseconds(-1.0);
-        this.queryRunner.aocl(str);
-        this.queryRunner.aocl(StringTable.ains(1115006475), (object) this.today);
-        this.queryRunner.aocl(StringTable.ains(1114687450), (object) this.startDate);
-        this.queryRunner.aocl(StringTable.ains(1114683844), (object) this.endDate);
-        this.queryRunner.aocl(StringTable.ains(1115087926), this.fromLookUp.EditValue);
-        this.queryRunner.aocl(StringTable.ains(1115087908), this.toLookUp.EditValue);
-        this.queryRunner.aocl(StringTable.ains(1115215735), this.nameCombo.EditValue);
+        this.queryRunner.SetSql(str);
+        this.queryRunner.AddParameter(StringTable.ains(1115006475), (object) this.today);
+        this.queryRunner.AddParameter(StringTable.ains(1114687450), (object) this.startDate);
+        this.queryRunner.AddParameter(StringTable.ains(1114683844), (object) this.endDate);
+        this.queryRunner.AddParameter(StringTable.ains(1115087926), this.fromLookUp.EditValue);
+        this.queryRunner.AddParameter(StringTable.ains(1115087908), this.toLookUp.EditValue);
+        this.queryRunner.AddParameter(StringTable.ains(1115215735), this.nameCombo.EditValue);
         table = (System.Data.DataTable) null;
         // The table is added only when the call returns zero or less. On a result above zero, the
         // data set holds just the header table.
-        if (this.queryRunner.aocl(StringTable.ains(1114982213), ref table, true) > 0)
+        if (this.queryRunner.Query(StringTable.ains(1114982213), ref table, true) > 0)
             return;
         this.reportData.Tables.Add(table);
     }

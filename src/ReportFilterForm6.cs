@@ -56,7 +56,7 @@ public sealed class ReportFilterForm6 : XtraForm
 		this.permissionChecker = new PermissionChecker();
 		this.priceCalculator = new PriceCalculator3(ConfigValues.Connection);
 		this.controlBinder = new ControlBinder();
-		this.userSettings.auxd();
+		this.userSettings.Read();
 	}
 	private void InitializeFilters()
 	{
@@ -77,7 +77,7 @@ public sealed class ReportFilterForm6 : XtraForm
 		// The default type is the third item, which is index 2, so all query parts are included
 		// unless the user changes it.
 		this.typeCombo.EditValue = StringTable.ains(1114639145);
-		string path = AppSettings.aopa();
+		string path = AppSettings.GetReportDatabasePath();
 		string folder = Application.StartupPath + StringTable.ains(1115147720);
 		this.exportEditor.SetDatabasePath(path);
 		this.exportEditor.SetOwner(this.ownerKey);
@@ -118,9 +118,9 @@ public sealed class ReportFilterForm6 : XtraForm
 		string value = string.Empty;
 		// These table expressions are identical in all six builders. Only the surrounding
 		// fragments differ, so a change to a table name must be repeated in each builder.
-		string firstTable = DocumentTypes.agae(StringTable.ains(1114680130)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114680081)) + StringTable.ains(1114954376);
-		string text = DocumentTypes.agae(StringTable.ains(1114870323));
-		string text2 = DocumentTypes.agae(StringTable.ains(1114679414)) + StringTable.ains(1114956896);
+		string firstTable = DocumentTypes.GetCode(StringTable.ains(1114680130)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114680081)) + StringTable.ains(1114954376);
+		string text = DocumentTypes.GetCode(StringTable.ains(1114870323));
+		string text2 = DocumentTypes.GetCode(StringTable.ains(1114679414)) + StringTable.ains(1114956896);
 		value = StringTable.ains(1115179534);
 		// SelectedIndex 0 adds the first two parts, 1 adds only the third part, and 2 adds all
 		// three with a joining piece before the third. This relies on the order in which
@@ -145,9 +145,9 @@ public sealed class ReportFilterForm6 : XtraForm
 	private string BuildReportQuery2()
 	{
 		string value = string.Empty;
-		string firstTable = DocumentTypes.agae(StringTable.ains(1114680130)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114680081)) + StringTable.ains(1114954376);
-		string text = DocumentTypes.agae(StringTable.ains(1114870323));
-		string text2 = DocumentTypes.agae(StringTable.ains(1114679414)) + StringTable.ains(1114956896);
+		string firstTable = DocumentTypes.GetCode(StringTable.ains(1114680130)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114680081)) + StringTable.ains(1114954376);
+		string text = DocumentTypes.GetCode(StringTable.ains(1114870323));
+		string text2 = DocumentTypes.GetCode(StringTable.ains(1114679414)) + StringTable.ains(1114956896);
 		value = StringTable.ains(1115182482);
 		if (this.typeCombo.SelectedIndex == 0 || this.typeCombo.SelectedIndex == 2)
 		{
@@ -170,9 +170,9 @@ public sealed class ReportFilterForm6 : XtraForm
 	private string BuildReportQuery3()
 	{
 		string value = string.Empty;
-		string firstTable = DocumentTypes.agae(StringTable.ains(1114680130)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114680081)) + StringTable.ains(1114954376);
-		string text = DocumentTypes.agae(StringTable.ains(1114870323));
-		string text2 = DocumentTypes.agae(StringTable.ains(1114679414)) + StringTable.ains(1114956896);
+		string firstTable = DocumentTypes.GetCode(StringTable.ains(1114680130)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114680081)) + StringTable.ains(1114954376);
+		string text = DocumentTypes.GetCode(StringTable.ains(1114870323));
+		string text2 = DocumentTypes.GetCode(StringTable.ains(1114679414)) + StringTable.ains(1114956896);
 		if (this.typeCombo.SelectedIndex == 0 || this.typeCombo.SelectedIndex == 2)
 		{
 			value = value + StringTable.ains(1115181582) + firstTable + StringTable.ains(1115088555) + this.BuildFirstFilter();
@@ -191,9 +191,9 @@ public sealed class ReportFilterForm6 : XtraForm
 	private string BuildReportQuery4()
 	{
 		string value = string.Empty;
-		string firstTable = DocumentTypes.agae(StringTable.ains(1114680130)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114680081)) + StringTable.ains(1114954376);
-		string text = DocumentTypes.agae(StringTable.ains(1114870323));
-		string text2 = DocumentTypes.agae(StringTable.ains(1114679414)) + StringTable.ains(1114956896);
+		string firstTable = DocumentTypes.GetCode(StringTable.ains(1114680130)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114680081)) + StringTable.ains(1114954376);
+		string text = DocumentTypes.GetCode(StringTable.ains(1114870323));
+		string text2 = DocumentTypes.GetCode(StringTable.ains(1114679414)) + StringTable.ains(1114956896);
 		value = StringTable.ains(1115186821);
 		if (this.typeCombo.SelectedIndex == 0 || this.typeCombo.SelectedIndex == 2)
 		{
@@ -217,9 +217,9 @@ public sealed class ReportFilterForm6 : XtraForm
 	private string BuildReportQuery5()
 	{
 		string value = string.Empty;
-		string firstTable = DocumentTypes.agae(StringTable.ains(1114680130)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114680081)) + StringTable.ains(1114954376);
-		string text = DocumentTypes.agae(StringTable.ains(1114870323));
-		string text2 = DocumentTypes.agae(StringTable.ains(1114679414)) + StringTable.ains(1114956896);
+		string firstTable = DocumentTypes.GetCode(StringTable.ains(1114680130)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114680081)) + StringTable.ains(1114954376);
+		string text = DocumentTypes.GetCode(StringTable.ains(1114870323));
+		string text2 = DocumentTypes.GetCode(StringTable.ains(1114679414)) + StringTable.ains(1114956896);
 		value = StringTable.ains(1115188865);
 		if (this.typeCombo.SelectedIndex == 0 || this.typeCombo.SelectedIndex == 2)
 		{
@@ -241,9 +241,9 @@ public sealed class ReportFilterForm6 : XtraForm
 	private string BuildReportQuery6()
 	{
 		string value = string.Empty;
-		string firstTable = DocumentTypes.agae(StringTable.ains(1114680130)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114680081)) + StringTable.ains(1114954376);
-		string text = DocumentTypes.agae(StringTable.ains(1114870323));
-		string text2 = DocumentTypes.agae(StringTable.ains(1114679414)) + StringTable.ains(1114956896);
+		string firstTable = DocumentTypes.GetCode(StringTable.ains(1114680130)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114680081)) + StringTable.ains(1114954376);
+		string text = DocumentTypes.GetCode(StringTable.ains(1114870323));
+		string text2 = DocumentTypes.GetCode(StringTable.ains(1114679414)) + StringTable.ains(1114956896);
 		if (this.typeCombo.SelectedIndex == 0 || this.typeCombo.SelectedIndex == 2)
 		{
 			// This builder assigns the first part instead of appending to a prefix, so it has no
@@ -326,21 +326,21 @@ public sealed class ReportFilterForm6 : XtraForm
 		// method runs twice without RefreshPeriod in between, the end moves forward by about one
 		// more day each time.
 		this.selectedDate = this.selectedDate.AddDays(1.0).AddMilliseconds(-1.0);
-		this.queryRunner.aocl(sql);
+		this.queryRunner.SetSql(sql);
 		// Parameters are bound by name after the SQL is set, and every filter value is always
 		// supplied. This holds even when the matching clause was left out because its lookup was
 		// empty, so each query variant can use any subset of them.
-		this.queryRunner.aocl(StringTable.ains(1114976986), this.periodStart);
-		this.queryRunner.aocl(StringTable.ains(1115006475), this.selectedDate);
-		this.queryRunner.aocl(StringTable.ains(1115087926), this.fromLookUp.EditValue);
-		this.queryRunner.aocl(StringTable.ains(1115087908), this.toLookUp.EditValue);
-		this.queryRunner.aocl(StringTable.ains(1115123568), this.groupLookUp.EditValue);
-		this.queryRunner.aocl(StringTable.ains(1115123563), this.categoryLookUp.EditValue);
-		this.queryRunner.aocl(StringTable.ains(1115215735), this.nameCombo.EditValue);
+		this.queryRunner.AddParameter(StringTable.ains(1114976986), this.periodStart);
+		this.queryRunner.AddParameter(StringTable.ains(1115006475), this.selectedDate);
+		this.queryRunner.AddParameter(StringTable.ains(1115087926), this.fromLookUp.EditValue);
+		this.queryRunner.AddParameter(StringTable.ains(1115087908), this.toLookUp.EditValue);
+		this.queryRunner.AddParameter(StringTable.ains(1115123568), this.groupLookUp.EditValue);
+		this.queryRunner.AddParameter(StringTable.ains(1115123563), this.categoryLookUp.EditValue);
+		this.queryRunner.AddParameter(StringTable.ains(1115215735), this.nameCombo.EditValue);
 		dataTable = null;
 		// A result greater than zero leaves reportData without a data table. The header table is
 		// still added by PrepareReport, so the report receives company details but no rows.
-		if (this.queryRunner.aocl(StringTable.ains(1114982213), ref dataTable, true) > 0)
+		if (this.queryRunner.Query(StringTable.ains(1114982213), ref dataTable, true) > 0)
 		{
 			return;
 		}

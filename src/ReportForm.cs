@@ -58,8 +58,8 @@ public sealed class ReportForm : XtraForm
     	this.lookupMode = mode;
     	this.Text = StringTable.ains(1115201300);
     	this.reportOwner = StringTable.ains(1115201332);
-    	this.documentType = DocumentTypes.agae(StringTable.ains(1115018074));
-    	this.userSettings.auxd();
+    	this.documentType = DocumentTypes.GetCode(StringTable.ains(1115018074));
+    	this.userSettings.Read();
     }
 
     private void LoadDefaults()
@@ -75,13 +75,13 @@ public sealed class ReportForm : XtraForm
     	this.dateTo.EditValue = this.toDate;
     	this.dataService.SetupLookUpPair(this.cboGroupFrom, this.cboGroupTo, StringTable.ains(1114699693));
     	this.dataService.FillAndSetEnabled(this.cboPluFlag, true);
-    	this.permissionChecker.hel(this.cboDepartment);
+    	this.permissionChecker.FillAllowedItems(this.cboDepartment);
     	this.cboPrintMode.Properties.Items.Clear();
     	this.cboPrintMode.Properties.Items.Add(StringTable.ains(1114878590));
     	this.cboPrintMode.Properties.Items.Add(StringTable.ains(1115033725));
     	this.cboPrintMode.Properties.Items.Add(StringTable.ains(1115033630));
     	this.cboPrintMode.EditValue = StringTable.ains(1114878590);
-    	string str = AppSettings.aopa();
+    	string str = AppSettings.GetReportDatabasePath();
     	string path = Application.StartupPath + StringTable.ains(1115264947);
     	this.reportToolbar.SetDatabasePath(str);
     	this.reportToolbar.SetOwner(this.reportOwner);
@@ -174,21 +174,21 @@ public sealed class ReportForm : XtraForm
     	this.reportData.Tables.Clear();
     	string text = string.Empty;
     	text = query;
-    	this.queryRunner.aocl(text);
+    	this.queryRunner.SetSql(text);
     	// Every parameter is always bound, even for filters left empty, because the filter clause
     	// only adds conditions for filled fields; unused parameters carry no effect on the result.
-    	this.queryRunner.aocl(StringTable.ains(1114687450), this.fromDate);
-    	this.queryRunner.aocl(StringTable.ains(1114683844), this.toDate);
-    	this.queryRunner.aocl(StringTable.ains(1115087929), this.txtPluFrom.EditValue);
-    	this.queryRunner.aocl(StringTable.ains(1114735336), this.txtPluTo.EditValue);
-    	this.queryRunner.aocl(StringTable.ains(1115087926), this.cboGroupFrom.EditValue);
-    	this.queryRunner.aocl(StringTable.ains(1115087908), this.cboGroupTo.EditValue);
-    	this.queryRunner.aocl(StringTable.ains(1115088031), this.cboPluFlag.EditValue);
-    	this.queryRunner.aocl(StringTable.ains(1114748287), this.cboDepartment.EditValue);
+    	this.queryRunner.AddParameter(StringTable.ains(1114687450), this.fromDate);
+    	this.queryRunner.AddParameter(StringTable.ains(1114683844), this.toDate);
+    	this.queryRunner.AddParameter(StringTable.ains(1115087929), this.txtPluFrom.EditValue);
+    	this.queryRunner.AddParameter(StringTable.ains(1114735336), this.txtPluTo.EditValue);
+    	this.queryRunner.AddParameter(StringTable.ains(1115087926), this.cboGroupFrom.EditValue);
+    	this.queryRunner.AddParameter(StringTable.ains(1115087908), this.cboGroupTo.EditValue);
+    	this.queryRunner.AddParameter(StringTable.ains(1115088031), this.cboPluFlag.EditValue);
+    	this.queryRunner.AddParameter(StringTable.ains(1114748287), this.cboDepartment.EditValue);
     	System.Data.DataTable dataTable = null;
     	// A positive return from the run call makes the method leave before adding a table, so
     	// reportData holds no result table and the report gets only the header table added next.
-    	if (this.queryRunner.aocl(StringTable.ains(1114980466), ref dataTable, true) > 0)
+    	if (this.queryRunner.Query(StringTable.ains(1114980466), ref dataTable, true) > 0)
     	{
     		return;
     	}

@@ -34,7 +34,7 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
 
         // Called after the collaborators are built and the title is set. Controls are filled
         // later, in setDate on Load.
-        classVariable.auxd();
+        classVariable.Read();
     }
 
     /// <summary>
@@ -54,7 +54,7 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
 
         GeneratUtil.SetupLookUpPair(luePayTypeCode, luePayType, StringTable.ains(1114699693));
         GeneratUtil.FillAndSetEnabled(cbeCategory, true);
-        getDBCMB.hel(cbeCompany);
+        getDBCMB.FillAllowedItems(cbeCompany);
         GeneratUtil.FillStatusCombo(cbeLocation);
 
         // The three store choices are compared by text in getFilterCondition. Their order and
@@ -66,27 +66,27 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
         cbeStore.EditValue = StringTable.ains(1114639145);
 
         // Only this first column passes true. The other columns pass false.
-        ValueConverter.aopc(gvExpense, StringTable.ains(1114796915), StringTable.ains(1114796897), StringTable.ains(1114796897), 120, true, string.Empty, true, (int)DevExpress.Utils.HorzAlignment.Default);
-        ValueConverter.aopc(gvExpense, StringTable.ains(1114686184), StringTable.ains(1114684745), StringTable.ains(1114684745), 120, false, string.Empty, true, (int)DevExpress.Utils.HorzAlignment.Default);
-        ValueConverter.aopc(gvExpense, StringTable.ains(1114686090), StringTable.ains(1114679850), StringTable.ains(1114679850), 120, false, StringTable.ains(1114675090), true, (int)DevExpress.Utils.HorzAlignment.Near);
-        ValueConverter.aopc(gvExpense, StringTable.ains(1114643803), StringTable.ains(1115077122), StringTable.ains(1115077122), 130, false, string.Empty, true, (int)DevExpress.Utils.HorzAlignment.Near);
-        ValueConverter.aopc(gvExpense, StringTable.ains(1115425607), StringTable.ains(1114839822), StringTable.ains(1114839822), 130, false, string.Empty, true, (int)DevExpress.Utils.HorzAlignment.Near);
-        ValueConverter.aopc(gvExpense, StringTable.ains(1114686504), StringTable.ains(1114839656), StringTable.ains(1114839656), 130, false, string.Empty, true, (int)DevExpress.Utils.HorzAlignment.Near);
-        ValueConverter.aopc(gvExpense, StringTable.ains(1114841839), StringTable.ains(1114839889), StringTable.ains(1114839889), 130, false, string.Empty, true, (int)DevExpress.Utils.HorzAlignment.Near);
-        ValueConverter.aopc(gvExpense, StringTable.ains(1114841736), StringTable.ains(1114839869), StringTable.ains(1114839869), 100, false, string.Empty, true, (int)DevExpress.Utils.HorzAlignment.Near);
-        ValueConverter.aopc(gvExpense, StringTable.ains(1114841777), StringTable.ains(1114839850), StringTable.ains(1114839850), 100, false, string.Empty, true, (int)DevExpress.Utils.HorzAlignment.Near);
-        ValueConverter.aopc(gvExpense, StringTable.ains(1115425642), StringTable.ains(1114840011), StringTable.ains(1114840011), 100, false, string.Empty, true, (int)DevExpress.Utils.HorzAlignment.Near);
-        ValueConverter.aopc(gvExpense, StringTable.ains(1115425638), StringTable.ains(1114839883), StringTable.ains(1114839883), 130, false, string.Empty, true, (int)DevExpress.Utils.HorzAlignment.Near);
-        ValueConverter.aopc(gvExpense, StringTable.ains(1115425558), StringTable.ains(1114839931), StringTable.ains(1114839931), 130, false, string.Empty, true, (int)DevExpress.Utils.HorzAlignment.Near);
-        ValueConverter.aopc(gvExpense, StringTable.ains(1114833607), StringTable.ains(1114840025), StringTable.ains(1114840025), 100, false, string.Empty, true, (int)DevExpress.Utils.HorzAlignment.Near);
-        ValueConverter.aopc(gvExpense, StringTable.ains(1114887341), StringTable.ains(1114887335), StringTable.ains(1114887335), 70, false, string.Empty, true, (int)DevExpress.Utils.HorzAlignment.Near);
-        ValueConverter.aopc(gvExpense, StringTable.ains(1115458675), StringTable.ains(1115149279), StringTable.ains(1115149279), 100, false, string.Empty, true, (int)DevExpress.Utils.HorzAlignment.Near);
+        ValueConverter.AddGridColumn(gvExpense, StringTable.ains(1114796915), StringTable.ains(1114796897), StringTable.ains(1114796897), 120, true, string.Empty, true, (int)DevExpress.Utils.HorzAlignment.Default);
+        ValueConverter.AddGridColumn(gvExpense, StringTable.ains(1114686184), StringTable.ains(1114684745), StringTable.ains(1114684745), 120, false, string.Empty, true, (int)DevExpress.Utils.HorzAlignment.Default);
+        ValueConverter.AddGridColumn(gvExpense, StringTable.ains(1114686090), StringTable.ains(1114679850), StringTable.ains(1114679850), 120, false, StringTable.ains(1114675090), true, (int)DevExpress.Utils.HorzAlignment.Near);
+        ValueConverter.AddGridColumn(gvExpense, StringTable.ains(1114643803), StringTable.ains(1115077122), StringTable.ains(1115077122), 130, false, string.Empty, true, (int)DevExpress.Utils.HorzAlignment.Near);
+        ValueConverter.AddGridColumn(gvExpense, StringTable.ains(1115425607), StringTable.ains(1114839822), StringTable.ains(1114839822), 130, false, string.Empty, true, (int)DevExpress.Utils.HorzAlignment.Near);
+        ValueConverter.AddGridColumn(gvExpense, StringTable.ains(1114686504), StringTable.ains(1114839656), StringTable.ains(1114839656), 130, false, string.Empty, true, (int)DevExpress.Utils.HorzAlignment.Near);
+        ValueConverter.AddGridColumn(gvExpense, StringTable.ains(1114841839), StringTable.ains(1114839889), StringTable.ains(1114839889), 130, false, string.Empty, true, (int)DevExpress.Utils.HorzAlignment.Near);
+        ValueConverter.AddGridColumn(gvExpense, StringTable.ains(1114841736), StringTable.ains(1114839869), StringTable.ains(1114839869), 100, false, string.Empty, true, (int)DevExpress.Utils.HorzAlignment.Near);
+        ValueConverter.AddGridColumn(gvExpense, StringTable.ains(1114841777), StringTable.ains(1114839850), StringTable.ains(1114839850), 100, false, string.Empty, true, (int)DevExpress.Utils.HorzAlignment.Near);
+        ValueConverter.AddGridColumn(gvExpense, StringTable.ains(1115425642), StringTable.ains(1114840011), StringTable.ains(1114840011), 100, false, string.Empty, true, (int)DevExpress.Utils.HorzAlignment.Near);
+        ValueConverter.AddGridColumn(gvExpense, StringTable.ains(1115425638), StringTable.ains(1114839883), StringTable.ains(1114839883), 130, false, string.Empty, true, (int)DevExpress.Utils.HorzAlignment.Near);
+        ValueConverter.AddGridColumn(gvExpense, StringTable.ains(1115425558), StringTable.ains(1114839931), StringTable.ains(1114839931), 130, false, string.Empty, true, (int)DevExpress.Utils.HorzAlignment.Near);
+        ValueConverter.AddGridColumn(gvExpense, StringTable.ains(1114833607), StringTable.ains(1114840025), StringTable.ains(1114840025), 100, false, string.Empty, true, (int)DevExpress.Utils.HorzAlignment.Near);
+        ValueConverter.AddGridColumn(gvExpense, StringTable.ains(1114887341), StringTable.ains(1114887335), StringTable.ains(1114887335), 70, false, string.Empty, true, (int)DevExpress.Utils.HorzAlignment.Near);
+        ValueConverter.AddGridColumn(gvExpense, StringTable.ains(1115458675), StringTable.ains(1115149279), StringTable.ains(1115149279), 100, false, string.Empty, true, (int)DevExpress.Utils.HorzAlignment.Near);
         // This column's format string is built from a setting read when the form loads.
-        ValueConverter.aopc(gvExpense, StringTable.ains(1114637804), StringTable.ains(1114982423), StringTable.ains(1114982423), 130, false, StringTable.ains(1114674954) + AppSettings.aohd.ToString(), true, (int)DevExpress.Utils.HorzAlignment.Near);
-        ValueConverter.aopc(gvExpense, StringTable.ains(1114686122), StringTable.ains(1114680024), StringTable.ains(1114680024), 110, false, string.Empty, true, (int)DevExpress.Utils.HorzAlignment.Near);
-        ValueConverter.aopc(gvExpense, StringTable.ains(1115010019), StringTable.ains(1114928486), StringTable.ains(1114928486), 80, false, string.Empty, true, (int)DevExpress.Utils.HorzAlignment.Near);
-        ValueConverter.aopc(gvExpense, StringTable.ains(1114700271), StringTable.ains(1114700191), StringTable.ains(1114700191), 80, false, string.Empty, true, (int)DevExpress.Utils.HorzAlignment.Near);
-        ValueConverter.aopc(gvExpense, StringTable.ains(1114700171), StringTable.ains(1114700219), StringTable.ains(1114700219), 80, false, string.Empty, true, (int)DevExpress.Utils.HorzAlignment.Near);
+        ValueConverter.AddGridColumn(gvExpense, StringTable.ains(1114637804), StringTable.ains(1114982423), StringTable.ains(1114982423), 130, false, StringTable.ains(1114674954) + AppSettings.aohd.ToString(), true, (int)DevExpress.Utils.HorzAlignment.Near);
+        ValueConverter.AddGridColumn(gvExpense, StringTable.ains(1114686122), StringTable.ains(1114680024), StringTable.ains(1114680024), 110, false, string.Empty, true, (int)DevExpress.Utils.HorzAlignment.Near);
+        ValueConverter.AddGridColumn(gvExpense, StringTable.ains(1115010019), StringTable.ains(1114928486), StringTable.ains(1114928486), 80, false, string.Empty, true, (int)DevExpress.Utils.HorzAlignment.Near);
+        ValueConverter.AddGridColumn(gvExpense, StringTable.ains(1114700271), StringTable.ains(1114700191), StringTable.ains(1114700191), 80, false, string.Empty, true, (int)DevExpress.Utils.HorzAlignment.Near);
+        ValueConverter.AddGridColumn(gvExpense, StringTable.ains(1114700171), StringTable.ains(1114700219), StringTable.ains(1114700219), 80, false, string.Empty, true, (int)DevExpress.Utils.HorzAlignment.Near);
 
         this.rgStatus.EditValue = StringTable.ains(1114669486);
 
@@ -94,8 +94,8 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
         // the ticked rows.
         checkAll = false;
 
-        ValueConverter.aopc(cmbMonth);
-        cmbMonth.EditValue = ValueConverter.aope(DateTime.Today.Month);
+        ValueConverter.FillMonths(cmbMonth);
+        cmbMonth.EditValue = ValueConverter.MonthName(DateTime.Today.Month);
         cmbYear.Value = DateTime.Today.Year;
 
         // A batch size of 0 means none has been chosen yet. The XML export refuses to run until a
@@ -132,7 +132,7 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
     private string getFilterCondition()
     {
         string filter = string.Empty;
-        string allTypes = DocumentTypes.agae(StringTable.ains(1114680081)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114680130));
+        string allTypes = DocumentTypes.GetCode(StringTable.ains(1114680081)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114680130));
 
         // The store filter only applies when the form was opened with this type string. An
         // unmatched store text adds nothing.
@@ -140,11 +140,11 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
         {
             if (cbeStore.Text.Equals(StringTable.ains(1114643557)))
             {
-                filter = filter + StringTable.ains(1115088524) + DocumentTypes.agae(StringTable.ains(1114680130)) + StringTable.ains(1115088555);
+                filter = filter + StringTable.ains(1115088524) + DocumentTypes.GetCode(StringTable.ains(1114680130)) + StringTable.ains(1115088555);
             }
             else if (cbeStore.Text.Equals(StringTable.ains(1114861899)))
             {
-                filter = filter + StringTable.ains(1115088524) + DocumentTypes.agae(StringTable.ains(1114680081)) + StringTable.ains(1115088555);
+                filter = filter + StringTable.ains(1115088524) + DocumentTypes.GetCode(StringTable.ains(1114680081)) + StringTable.ains(1115088555);
             }
             else if (cbeStore.Text.Equals(StringTable.ains(1114639145)))
             {
@@ -241,7 +241,7 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
             // and year controls. For 2024 and month 2, this gives 1 Feb 00:00 to 29 Feb
             // 23:59:59.999.
             int year = Convert.ToInt32(cmbYear.Value);
-            int month = ValueConverter.awcb(cmbMonth.Text);
+            int month = ValueConverter.GetMonthNumber(cmbMonth.Text);
             fromDate = new DateTime(year, month, 1);
             toDate = new DateTime(year, month, 1);
             toDate = toDate.AddMonths(1).AddMilliseconds(-1);
@@ -252,20 +252,20 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
         strQ += getStatusFilter();
         strQ += StringTable.ains(1115040737);
 
-        classObj.aocl(strQ);
-        classObj.aocl(StringTable.ains(1114687450), fromDate);
-        classObj.aocl(StringTable.ains(1114683844), toDate);
-        classObj.aocl(StringTable.ains(1115087929), txtCodeFrom.EditValue);
-        classObj.aocl(StringTable.ains(1114735336), txtCodeTo.EditValue);
-        classObj.aocl(StringTable.ains(1115087926), luePayTypeCode.EditValue);
-        classObj.aocl(StringTable.ains(1115087908), luePayType.EditValue);
-        classObj.aocl(StringTable.ains(1115088031), cbeCategory.EditValue);
-        classObj.aocl(StringTable.ains(1114748287), cbeCompany.EditValue);
+        classObj.SetSql(strQ);
+        classObj.AddParameter(StringTable.ains(1114687450), fromDate);
+        classObj.AddParameter(StringTable.ains(1114683844), toDate);
+        classObj.AddParameter(StringTable.ains(1115087929), txtCodeFrom.EditValue);
+        classObj.AddParameter(StringTable.ains(1114735336), txtCodeTo.EditValue);
+        classObj.AddParameter(StringTable.ains(1115087926), luePayTypeCode.EditValue);
+        classObj.AddParameter(StringTable.ains(1115087908), luePayType.EditValue);
+        classObj.AddParameter(StringTable.ains(1115088031), cbeCategory.EditValue);
+        classObj.AddParameter(StringTable.ains(1114748287), cbeCompany.EditValue);
 
         DataTable tbl = null;
 
         // A positive result means the query failed. The grid and checkAll are left as they were.
-        if (classObj.aocl(StringTable.ains(1114980466), ref tbl, true) > 0)
+        if (classObj.Query(StringTable.ains(1114980466), ref tbl, true) > 0)
         {
             return;
         }
@@ -406,26 +406,26 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
                 if (rgType.EditValue.ToString().Equals(StringTable.ains(1114680445)))
                 {
                     int year = Convert.ToInt32(cmbYear.Value);
-                    int month = ValueConverter.awcb(cmbMonth.Text);
+                    int month = ValueConverter.GetMonthNumber(cmbMonth.Text);
                     fromDate = new DateTime(year, month, 1);
                     toDate = new DateTime(year, month, 1);
                     toDate = toDate.AddMonths(1).AddMilliseconds(-1);
                 }
 
                 querFormat = query;
-                classObj.aocl(querFormat);
-                classObj.aocl(StringTable.ains(1114687450), fromDate);
-                classObj.aocl(StringTable.ains(1114683844), toDate);
-                classObj.aocl(StringTable.ains(1115087929), txtCodeFrom.EditValue);
-                classObj.aocl(StringTable.ains(1114735336), txtCodeTo.EditValue);
-                classObj.aocl(StringTable.ains(1115087926), luePayTypeCode.EditValue);
-                classObj.aocl(StringTable.ains(1115087908), luePayType.EditValue);
-                classObj.aocl(StringTable.ains(1115088031), cbeCategory.EditValue);
-                classObj.aocl(StringTable.ains(1114748287), cbeCompany.EditValue);
+                classObj.SetSql(querFormat);
+                classObj.AddParameter(StringTable.ains(1114687450), fromDate);
+                classObj.AddParameter(StringTable.ains(1114683844), toDate);
+                classObj.AddParameter(StringTable.ains(1115087929), txtCodeFrom.EditValue);
+                classObj.AddParameter(StringTable.ains(1114735336), txtCodeTo.EditValue);
+                classObj.AddParameter(StringTable.ains(1115087926), luePayTypeCode.EditValue);
+                classObj.AddParameter(StringTable.ains(1115087908), luePayType.EditValue);
+                classObj.AddParameter(StringTable.ains(1115088031), cbeCategory.EditValue);
+                classObj.AddParameter(StringTable.ains(1114748287), cbeCompany.EditValue);
 
                 DataTable tblHeader = null;
                 // If the header query fails, the file keeps just its title lines.
-                if (classObj.aocl(StringTable.ains(1114980466), ref tblHeader, true) > 0)
+                if (classObj.Query(StringTable.ains(1114980466), ref tblHeader, true) > 0)
                 {
                     return;
                 }
@@ -438,14 +438,14 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
                         string docType = StringTable.ains(1115149094);
                         string zeroValue = StringTable.ains(1114669486);
                         // Punctuation is stripped from identity numbers before they are written.
-                        string taxNo = KeywordEscaper.StripPunctuation(ValueConverter.awcr(header[StringTable.ains(1115149279)]));
-                        DateTime docDate = ValueConverter.awcq(header[StringTable.ains(1114679850)]);
+                        string taxNo = KeywordEscaper.StripPunctuation(ValueConverter.ToText(header[StringTable.ains(1115149279)]));
+                        DateTime docDate = ValueConverter.ToDateTime(header[StringTable.ains(1114679850)]);
                         DateTime docDay = new DateTime(docDate.Year, docDate.Month, docDate.Day);
                         string docDateText = Convert.ToString(docDay.ToString(StringTable.ains(1114684926)));
                         string docMonth = Convert.ToString(docDate.Month);
                         string docYear = Convert.ToString(docDate.Year);
-                        string taxId = KeywordEscaper.StripPunctuation(ValueConverter.awcr(header[StringTable.ains(1114839656)]));
-                        string idNumber = KeywordEscaper.StripPunctuation(ValueConverter.awcr(header[StringTable.ains(1114839889)]));
+                        string taxId = KeywordEscaper.StripPunctuation(ValueConverter.ToText(header[StringTable.ains(1114839656)]));
+                        string idNumber = KeywordEscaper.StripPunctuation(ValueConverter.ToText(header[StringTable.ains(1114839889)]));
                         // A header without a tax id falls back to the other id number. Both are
                         // already stripped.
                         if (string.IsNullOrEmpty(taxId))
@@ -453,12 +453,12 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
                             taxId = idNumber;
                         }
                         string buyerId = taxId;
-                        string buyerName = ValueConverter.awcr(header[StringTable.ains(1115062764)]);
-                        string buyerAddress = ValueConverter.awcr(header[StringTable.ains(1114768472)]);
-                        percentage = ValueConverter.awct(header[StringTable.ains(1115149258)]);
+                        string buyerName = ValueConverter.ToText(header[StringTable.ains(1115062764)]);
+                        string buyerAddress = ValueConverter.ToText(header[StringTable.ains(1114768472)]);
+                        percentage = ValueConverter.ToDecimal(header[StringTable.ains(1115149258)]);
                         // Runs the detail query once to fill this header's commission and discount
                         // totals. The detail loop below then runs it again.
-                        calculateTotals(ValueConverter.awcr(header[StringTable.ains(1114684745)]), ValueConverter.awcr(header[StringTable.ains(1114887335)]), percentage, ref commissionTotal, ref discountTotal);
+                        calculateTotals(ValueConverter.ToText(header[StringTable.ains(1114684745)]), ValueConverter.ToText(header[StringTable.ains(1114887335)]), percentage, ref commissionTotal, ref discountTotal);
                         string flag1 = StringTable.ains(1114669486);
                         string blankText = string.Empty;
                         string flag2 = StringTable.ains(1114669486);
@@ -466,7 +466,7 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
                         string flag4 = StringTable.ains(1114669486);
                         string flag5 = StringTable.ains(1114669486);
                         string flag6 = StringTable.ains(1114669486);
-                        string referenceNo = ValueConverter.awcr(header[StringTable.ains(1114684745)]);
+                        string referenceNo = ValueConverter.ToText(header[StringTable.ains(1114684745)]);
                         string companyTaxId = AppSettingsCache.GetValue2(StringTable.ains(1114687412));
                         string companyName = Convert.ToString(AppSettingsCache.GetValue2(StringTable.ains(1114686585)));
 
@@ -489,11 +489,11 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
                         writer.WriteRow(line);
 
                         querFormat = getTypeReport();
-                        classObj.aocl(querFormat);
-                        classObj.aocl(StringTable.ains(1114735336), ValueConverter.awcr(header[StringTable.ains(1114684745)]));
+                        classObj.SetSql(querFormat);
+                        classObj.AddParameter(StringTable.ains(1114735336), ValueConverter.ToText(header[StringTable.ains(1114684745)]));
 
                         tblDetail = null;
-                        if (classObj.aocl(StringTable.ains(1114980717), ref tblDetail, true) > 0)
+                        if (classObj.Query(StringTable.ains(1114980717), ref tblDetail, true) > 0)
                         {
                             return;
                         }
@@ -502,28 +502,28 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
                         {
                             foreach (DataRow dr in tblDetail.Rows)
                             {
-                                itemCode = ValueConverter.awcr(dr[StringTable.ains(1114663214)]);
-                                itemName = ValueConverter.awcr(dr[StringTable.ains(1114663420)]);
+                                itemCode = ValueConverter.ToText(dr[StringTable.ains(1114663214)]);
+                                itemName = ValueConverter.ToText(dr[StringTable.ains(1114663420)]);
                                 // The quantity is rounded to whole units, and the price to 2
                                 // places. The amount is qty × price rounded to 0 places, so 2.5 ×
                                 // 10.25 gives 26.
-                                qtyText = Convert.ToString(Math.Round(ValueConverter.awct(dr[StringTable.ains(1114666594)]), 0));
-                                priceText = Convert.ToString(Math.Round(ValueConverter.awct(dr[StringTable.ains(1114679962)]), 2));
-                                amountText = Convert.ToString(Math.Round(ValueConverter.awct(dr[StringTable.ains(1114666594)]) * ValueConverter.awct(dr[StringTable.ains(1114679962)]), 0));
-                                decimal qty = Math.Round(ValueConverter.awct(dr[StringTable.ains(1114666594)]), 2);
-                                decimal price = Math.Round(ValueConverter.awct(dr[StringTable.ains(1114679962)]), 2);
-                                decimal discount = Math.Round(ValueConverter.awct(dr[StringTable.ains(1114745477)]), 2);
+                                qtyText = Convert.ToString(Math.Round(ValueConverter.ToDecimal(dr[StringTable.ains(1114666594)]), 0));
+                                priceText = Convert.ToString(Math.Round(ValueConverter.ToDecimal(dr[StringTable.ains(1114679962)]), 2));
+                                amountText = Convert.ToString(Math.Round(ValueConverter.ToDecimal(dr[StringTable.ains(1114666594)]) * ValueConverter.ToDecimal(dr[StringTable.ains(1114679962)]), 0));
+                                decimal qty = Math.Round(ValueConverter.ToDecimal(dr[StringTable.ains(1114666594)]), 2);
+                                decimal price = Math.Round(ValueConverter.ToDecimal(dr[StringTable.ains(1114679962)]), 2);
+                                decimal discount = Math.Round(ValueConverter.ToDecimal(dr[StringTable.ains(1114745477)]), 2);
                                 // Net is taken from values already rounded to 2 places. For
                                 // example, 3 × 9.99 − 1.50 = 28.47, which rounds to 28.
                                 netText = Convert.ToString(Math.Round(price * qty - discount, 0));
 
                                 // For this approval type, the commission comes from
                                 // priceCalculator, and the discount is what is left after it.
-                                if (ValueConverter.awcr(header[StringTable.ains(1114887335)]).Equals(StringTable.ains(1115022791)))
+                                if (ValueConverter.ToText(header[StringTable.ains(1114887335)]).Equals(StringTable.ains(1115022791)))
                                 {
-                                    decimal roundedDiscount = Math.Round(ValueConverter.awct(dr[StringTable.ains(1114745477)]));
-                                    decimal approvePercent = ValueConverter.awct(dr[StringTable.ains(1114887345)]);
-                                    decimal commission = priceCalculator.ure(roundedDiscount, approvePercent, (string)null);
+                                    decimal roundedDiscount = Math.Round(ValueConverter.ToDecimal(dr[StringTable.ains(1114745477)]));
+                                    decimal approvePercent = ValueConverter.ToDecimal(dr[StringTable.ains(1114887345)]);
+                                    decimal commission = priceCalculator.CalculateDiscountAmount(roundedDiscount, approvePercent, (string)null);
                                     // The remainder is rounded but the commission is floored. For
                                     // example, a discount of 1000 with a commission of 90.6 gives
                                     // a remainder of 909 and a commission of 90.
@@ -534,11 +534,11 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
                                 }
                                 else
                                 {
-                                    discountText = Convert.ToString(Math.Round(ValueConverter.awct(dr[StringTable.ains(1114745477)]), 0));
+                                    discountText = Convert.ToString(Math.Round(ValueConverter.ToDecimal(dr[StringTable.ains(1114745477)]), 0));
                                     // In the other case, the commission is the header percentage
                                     // of the discount, floored. For example, 10% of 1234 gives
                                     // 123.
-                                    commissionText = Convert.ToString(Math.Floor(ValueConverter.awct(dr[StringTable.ains(1114745477)]) * (percentage / 100)));
+                                    commissionText = Convert.ToString(Math.Floor(ValueConverter.ToDecimal(dr[StringTable.ains(1114745477)]) * (percentage / 100)));
                                 }
 
                                 extra1 = StringTable.ains(1114669486);
@@ -570,15 +570,15 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
 
                 // The user may open the finished file. The call uses the path from the save
                 // dialog.
-                if (MessageBox.Show(string.Format(StringTable.ains(1115427745)), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                if (MessageBox.Show(string.Format(StringTable.ains(1115427745)), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    ValueConverter.aopc(strPath);
+                    ValueConverter.FromDbNull(strPath);
                 }
             }
         }
         catch (Exception ex)
         {
-            MessageBox.Show(string.Format(StringTable.ains(1115149189), ex.Message), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(string.Format(StringTable.ains(1115149189), ex.Message), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
     }
 
@@ -596,12 +596,12 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
         decimal commissionSum = 0;
 
         string querFormat = getTypeReport();
-        classObj.aocl(querFormat);
-        classObj.aocl(StringTable.ains(1114735336), code);
+        classObj.SetSql(querFormat);
+        classObj.AddParameter(StringTable.ains(1114735336), code);
 
         tbl = null;
         // A failed detail query returns before the refs are assigned.
-        if (classObj.aocl(StringTable.ains(1114980717), ref tbl, true) > 0)
+        if (classObj.Query(StringTable.ains(1114980717), ref tbl, true) > 0)
         {
             return;
         }
@@ -613,9 +613,9 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
                 commission = 0;
                 if (approveType == StringTable.ains(1115022791))
                 {
-                    decimal roundedDiscount = Math.Round(ValueConverter.awct(row[StringTable.ains(1114745477)]));
-                    decimal approvePercent = ValueConverter.awct(row[StringTable.ains(1114887345)]);
-                    commission = priceCalculator.ure(roundedDiscount, approvePercent, (string)null);
+                    decimal roundedDiscount = Math.Round(ValueConverter.ToDecimal(row[StringTable.ains(1114745477)]));
+                    decimal approvePercent = ValueConverter.ToDecimal(row[StringTable.ains(1114887345)]);
+                    commission = priceCalculator.CalculateDiscountAmount(roundedDiscount, approvePercent, (string)null);
                     decimal remainder = Math.Round(roundedDiscount - commission);
                     commission = Math.Floor(commission);
                     discount = remainder;
@@ -623,8 +623,8 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
                 }
                 else
                 {
-                    discount = Math.Round(ValueConverter.awct(row[StringTable.ains(1114745477)]), 0);
-                    fee = Math.Floor(ValueConverter.awct(row[StringTable.ains(1114745477)]) * (percentage / 100));
+                    discount = Math.Round(ValueConverter.ToDecimal(row[StringTable.ains(1114745477)]), 0);
+                    fee = Math.Floor(ValueConverter.ToDecimal(row[StringTable.ains(1114745477)]) * (percentage / 100));
                 }
 
                 discountSum += discount;
@@ -724,18 +724,18 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
         strQ += getSelectedFilter();
         strQ += StringTable.ains(1115427182);
 
-        classObj.aocl(strQ);
-        classObj.aocl(StringTable.ains(1114687450), fromDate);
-        classObj.aocl(StringTable.ains(1114683844), toDate);
-        classObj.aocl(StringTable.ains(1115087929), txtCodeFrom.EditValue);
-        classObj.aocl(StringTable.ains(1114735336), txtCodeTo.EditValue);
-        classObj.aocl(StringTable.ains(1115087926), luePayTypeCode.EditValue);
-        classObj.aocl(StringTable.ains(1115087908), luePayType.EditValue);
-        classObj.aocl(StringTable.ains(1115088031), cbeCategory.EditValue);
-        classObj.aocl(StringTable.ains(1114748287), cbeCompany.EditValue);
+        classObj.SetSql(strQ);
+        classObj.AddParameter(StringTable.ains(1114687450), fromDate);
+        classObj.AddParameter(StringTable.ains(1114683844), toDate);
+        classObj.AddParameter(StringTable.ains(1115087929), txtCodeFrom.EditValue);
+        classObj.AddParameter(StringTable.ains(1114735336), txtCodeTo.EditValue);
+        classObj.AddParameter(StringTable.ains(1115087926), luePayTypeCode.EditValue);
+        classObj.AddParameter(StringTable.ains(1115087908), luePayType.EditValue);
+        classObj.AddParameter(StringTable.ains(1115088031), cbeCategory.EditValue);
+        classObj.AddParameter(StringTable.ains(1114748287), cbeCompany.EditValue);
 
         tbl = null;
-        result = classObj.aocl(StringTable.ains(1114980466), ref tbl, true);
+        result = classObj.Query(StringTable.ains(1114980466), ref tbl, true);
         if (result > 0)
         {
             return result;
@@ -753,11 +753,11 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
 
             foreach (DataRow row in tbl.Rows)
             {
-                taxId = ValueConverter.awcr(row[StringTable.ains(1114839656)]);
-                idNumber = ValueConverter.awcr(row[StringTable.ains(1114839889)]);
-                customerCode = ValueConverter.awcr(row[StringTable.ains(1115062764)]);
-                storeCode = ValueConverter.awcr(row[StringTable.ains(1114768472)]);
-                name = ValueConverter.awcr(row[StringTable.ains(1115077122)]);
+                taxId = ValueConverter.ToText(row[StringTable.ains(1114839656)]);
+                idNumber = ValueConverter.ToText(row[StringTable.ains(1114839889)]);
+                customerCode = ValueConverter.ToText(row[StringTable.ains(1115062764)]);
+                storeCode = ValueConverter.ToText(row[StringTable.ains(1114768472)]);
+                name = ValueConverter.ToText(row[StringTable.ains(1115077122)]);
 
                 // && binds tighter than ||. A row fails if both ids are empty, or if either of the
                 // other two fields is empty.
@@ -773,7 +773,7 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
             if (countInvalid > 0)
             {
                 countRowValidateGridGiven = countInvalid;
-                MessageBox.Show(validationDetail, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(validationDetail, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -803,7 +803,7 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
         {
             string message = StringTable.ains(1115430464);
             result = 1;
-            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         return result;
@@ -846,14 +846,14 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
         DataTable tbl = (DataTable)gcExpense.DataSource;
         if (tbl == null)
         {
-            MessageBox.Show(StringTable.ains(1115430421), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(StringTable.ains(1115430421), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
         }
         if (tbl != null)
         {
             if (tbl.Rows.Count <= 0)
             {
-                MessageBox.Show(StringTable.ains(1115430421), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(StringTable.ains(1115430421), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
         }
@@ -884,14 +884,14 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
         DataTable tbl = (DataTable)gcExpense.DataSource;
         if (tbl == null)
         {
-            MessageBox.Show(StringTable.ains(1115430421), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(StringTable.ains(1115430421), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
         }
         if (tbl != null)
         {
             if (tbl.Rows.Count <= 0)
             {
-                MessageBox.Show(StringTable.ains(1115430421), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(StringTable.ains(1115430421), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
         }
@@ -900,7 +900,7 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
         // start.
         if (string.IsNullOrEmpty(AppSettingsCache.GetValue2(StringTable.ains(1114902136))))
         {
-            MessageBox.Show(StringTable.ains(1115430442), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(StringTable.ains(1115430442), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
         }
 
@@ -943,12 +943,12 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
             // Both month-mode values are required, because every record in the file repeats them.
             if (string.IsNullOrEmpty(DocType))
             {
-                MessageBox.Show(StringTable.ains(1115430599), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(StringTable.ains(1115430599), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
             if (string.IsNullOrEmpty(newDocno))
             {
-                MessageBox.Show(StringTable.ains(1115430553), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(StringTable.ains(1115430553), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
         }
@@ -957,7 +957,7 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
         // count reaches maxRow.
         if (maxRow <= 0)
         {
-            MessageBox.Show(StringTable.ains(1115430578), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(StringTable.ains(1115430578), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
         }
 
@@ -1037,18 +1037,18 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
             companyCode = AppSettingsCache.GetValue2(StringTable.ains(1114686499));
 
             string querFormat = query;
-            classObj.aocl(querFormat);
-            classObj.aocl(StringTable.ains(1114687450), fromDate);
-            classObj.aocl(StringTable.ains(1114683844), toDate);
-            classObj.aocl(StringTable.ains(1115087929), txtCodeFrom.EditValue);
-            classObj.aocl(StringTable.ains(1114735336), txtCodeTo.EditValue);
-            classObj.aocl(StringTable.ains(1115087926), luePayTypeCode.EditValue);
-            classObj.aocl(StringTable.ains(1115087908), luePayType.EditValue);
-            classObj.aocl(StringTable.ains(1115088031), cbeCategory.EditValue);
-            classObj.aocl(StringTable.ains(1114748287), cbeCompany.EditValue);
+            classObj.SetSql(querFormat);
+            classObj.AddParameter(StringTable.ains(1114687450), fromDate);
+            classObj.AddParameter(StringTable.ains(1114683844), toDate);
+            classObj.AddParameter(StringTable.ains(1115087929), txtCodeFrom.EditValue);
+            classObj.AddParameter(StringTable.ains(1114735336), txtCodeTo.EditValue);
+            classObj.AddParameter(StringTable.ains(1115087926), luePayTypeCode.EditValue);
+            classObj.AddParameter(StringTable.ains(1115087908), luePayType.EditValue);
+            classObj.AddParameter(StringTable.ains(1115088031), cbeCategory.EditValue);
+            classObj.AddParameter(StringTable.ains(1114748287), cbeCompany.EditValue);
 
             DataTable tblHeader = null;
-            if (classObj.aocl(StringTable.ains(1114980466), ref tblHeader, true) > 0)
+            if (classObj.Query(StringTable.ains(1114980466), ref tblHeader, true) > 0)
             {
                 return;
             }
@@ -1082,43 +1082,43 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
                     }
 
                     DataTable tblDetail = null;
-                    percentage = ValueConverter.awct(header[StringTable.ains(1115149258)]);
-                    taxType = ValueConverter.awcr(header[StringTable.ains(1114773093)]);
+                    percentage = ValueConverter.ToDecimal(header[StringTable.ains(1115149258)]);
+                    taxType = ValueConverter.ToText(header[StringTable.ains(1114773093)]);
 
-                    DateTime docDate = ValueConverter.awcq(header[StringTable.ains(1114679850)]);
+                    DateTime docDate = ValueConverter.ToDateTime(header[StringTable.ains(1114679850)]);
                     DateTime docDay = new DateTime(docDate.Year, docDate.Month, docDate.Day);
                     invoiceDate = Convert.ToString(docDay.ToString(StringTable.ains(1114679620)));
                     invoiceOption = StringTable.ains(1115355787);
 
                     // An empty transaction code falls back to a fixed value.
-                    if (string.IsNullOrEmpty(ValueConverter.awcr(header[StringTable.ains(1115430712)])))
+                    if (string.IsNullOrEmpty(ValueConverter.ToText(header[StringTable.ains(1115430712)])))
                     {
                         transactionCode = StringTable.ains(1115149094);
                     }
                     else
                     {
-                        transactionCode = ValueConverter.awcr(header[StringTable.ains(1115430712)]);
+                        transactionCode = ValueConverter.ToText(header[StringTable.ains(1115430712)]);
                     }
 
-                    additionalInfo = ValueConverter.awcr(header[StringTable.ains(1115430710)]);
-                    customDoc = ValueConverter.awcr(header[StringTable.ains(1115430692)]);
+                    additionalInfo = ValueConverter.ToText(header[StringTable.ains(1115430710)]);
+                    customDoc = ValueConverter.ToText(header[StringTable.ains(1115430692)]);
 
                     // The header's own reference is preferred. Otherwise the document code is
                     // used.
-                    if (!string.IsNullOrEmpty(ValueConverter.awcr(header[StringTable.ains(1115430868)])))
+                    if (!string.IsNullOrEmpty(ValueConverter.ToText(header[StringTable.ains(1115430868)])))
                     {
-                        referenceNo = ValueConverter.awcr(header[StringTable.ains(1115430868)]);
+                        referenceNo = ValueConverter.ToText(header[StringTable.ains(1115430868)]);
                     }
                     else
                     {
-                        referenceNo = ValueConverter.awcr(header[StringTable.ains(1114684745)]);
+                        referenceNo = ValueConverter.ToText(header[StringTable.ains(1114684745)]);
                     }
 
-                    facilityStamp = ValueConverter.awcr(header[StringTable.ains(1115430850)]);
-                    customDocPeriod = ValueConverter.awcr(header[StringTable.ains(1115430902)]);
+                    facilityStamp = ValueConverter.ToText(header[StringTable.ains(1115430850)]);
+                    customDocPeriod = ValueConverter.ToText(header[StringTable.ains(1115430902)]);
                     sellerId = AppSettingsCache.GetValue2(StringTable.ains(1114902136));
 
-                    string idKind = ValueConverter.awcr(header[StringTable.ains(1114839822)]);
+                    string idKind = ValueConverter.ToText(header[StringTable.ains(1114839822)]);
                     buyerDocType = string.Empty;
                     buyerDocNumber = string.Empty;
                     // A blank id kind is treated like this kind. The buyer tax id is then the
@@ -1126,7 +1126,7 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
                     if (string.IsNullOrEmpty(idKind) || idKind.Equals(StringTable.ains(1114840175)))
                     {
                         buyerDocType = StringTable.ains(1114840175);
-                        buyerTaxId = KeywordEscaper.StripPunctuation(ValueConverter.awcr(header[StringTable.ains(1114839656)]));
+                        buyerTaxId = KeywordEscaper.StripPunctuation(ValueConverter.ToText(header[StringTable.ains(1114839656)]));
                     }
                     else
                     {
@@ -1136,38 +1136,38 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
                         if (idKind.Equals(StringTable.ains(1114841839)))
                         {
                             buyerDocType = StringTable.ains(1115430790);
-                            buyerDocNumber = KeywordEscaper.StripPunctuation(ValueConverter.awcr(header[StringTable.ains(1114839889)]));
+                            buyerDocNumber = KeywordEscaper.StripPunctuation(ValueConverter.ToText(header[StringTable.ains(1114839889)]));
                         }
                         else if (idKind.Equals(StringTable.ains(1114841753)))
                         {
                             buyerDocType = StringTable.ains(1114841753);
-                            buyerDocNumber = KeywordEscaper.StripPunctuation(ValueConverter.awcr(header[StringTable.ains(1114839869)]));
+                            buyerDocNumber = KeywordEscaper.StripPunctuation(ValueConverter.ToText(header[StringTable.ains(1114839869)]));
                         }
                         else if (idKind.Equals(StringTable.ains(1114841733)))
                         {
                             buyerDocType = StringTable.ains(1115430824);
-                            buyerDocNumber = KeywordEscaper.StripPunctuation(ValueConverter.awcr(header[StringTable.ains(1114839850)]));
+                            buyerDocNumber = KeywordEscaper.StripPunctuation(ValueConverter.ToText(header[StringTable.ains(1114839850)]));
                         }
                     }
 
-                    if (!string.IsNullOrEmpty(ValueConverter.awcr(header[StringTable.ains(1114840007)])))
+                    if (!string.IsNullOrEmpty(ValueConverter.ToText(header[StringTable.ains(1114840007)])))
                     {
-                        buyerCountry = ValueConverter.awcr(header[StringTable.ains(1114840007)]);
+                        buyerCountry = ValueConverter.ToText(header[StringTable.ains(1114840007)]);
                     }
                     else
                     {
                         buyerCountry = StringTable.ains(1114930825);
                     }
 
-                    buyerName = ValueConverter.awcr(header[StringTable.ains(1115062764)]);
-                    buyerAddress = ValueConverter.awcr(header[StringTable.ains(1114768472)]);
-                    buyerEmail = ValueConverter.awcr(header[StringTable.ains(1114840025)]);
+                    buyerName = ValueConverter.ToText(header[StringTable.ains(1115062764)]);
+                    buyerAddress = ValueConverter.ToText(header[StringTable.ains(1114768472)]);
+                    buyerEmail = ValueConverter.ToText(header[StringTable.ains(1114840025)]);
 
                     // Only the tax-id kind carries the header's branch id. Other kinds get a fixed
                     // value.
                     if (buyerDocType.Equals(StringTable.ains(1114840175)))
                     {
-                        buyerBranchId = ValueConverter.awcr(header[StringTable.ains(1114840011)]);
+                        buyerBranchId = ValueConverter.ToText(header[StringTable.ains(1114840011)]);
                     }
                     else
                     {
@@ -1175,11 +1175,11 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
                     }
 
                     querFormat = getTypeReport();
-                    classObj.aocl(querFormat);
-                    classObj.aocl(StringTable.ains(1114735336), ValueConverter.awcr(header[StringTable.ains(1114684745)]));
+                    classObj.SetSql(querFormat);
+                    classObj.AddParameter(StringTable.ains(1114735336), ValueConverter.ToText(header[StringTable.ains(1114684745)]));
 
                     tblDetail = null;
-                    if (classObj.aocl(StringTable.ains(1114980717), ref tblDetail, true) > 0)
+                    if (classObj.Query(StringTable.ains(1114980717), ref tblDetail, true) > 0)
                     {
                         return;
                     }
@@ -1211,16 +1211,16 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
 
                         foreach (DataRow item in tblDetail.Rows)
                         {
-                            if (!string.IsNullOrEmpty(ValueConverter.awcr(item[StringTable.ains(1114773039)])))
+                            if (!string.IsNullOrEmpty(ValueConverter.ToText(item[StringTable.ains(1114773039)])))
                             {
-                                itemOption = ValueConverter.awcr(item[StringTable.ains(1114773039)]);
+                                itemOption = ValueConverter.ToText(item[StringTable.ains(1114773039)]);
                             }
                             else
                             {
                                 itemOption = StringTable.ains(1114674789);
                             }
 
-                            string code = ValueConverter.awcr(item[StringTable.ains(1114773049)]);
+                            string code = ValueConverter.ToText(item[StringTable.ains(1114773049)]);
                             if (!string.IsNullOrEmpty(code))
                             {
                                 itemCode = code;
@@ -1230,43 +1230,43 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
                                 itemCode = StringTable.ains(1114655942);
                             }
 
-                            itemName = ValueConverter.awcr(item[StringTable.ains(1114663420)]);
+                            itemName = ValueConverter.ToText(item[StringTable.ains(1114663420)]);
 
-                            string unit = ValueConverter.awcr(item[StringTable.ains(1114847759)]);
+                            string unit = ValueConverter.ToText(item[StringTable.ains(1114847759)]);
                             if (!string.IsNullOrEmpty(unit))
                             {
                                 itemUnit = unit;
                             }
                             else
                             {
-                                itemUnit = getUnitCode(ValueConverter.awcr(item[StringTable.ains(1114663403)]));
+                                itemUnit = getUnitCode(ValueConverter.ToText(item[StringTable.ains(1114663403)]));
                             }
 
                             // InvariantCulture keeps '.' as the decimal separator whatever the
                             // machine locale.
-                            priceText = Convert.ToString(Math.Round(ValueConverter.awct(item[StringTable.ains(1114666594)]), 2), CultureInfo.InvariantCulture);
-                            qtyText = Convert.ToString(Math.Round(ValueConverter.awct(item[StringTable.ains(1114679962)]), 2), CultureInfo.InvariantCulture);
-                            decimal qty = Math.Round(ValueConverter.awct(item[StringTable.ains(1114666594)]), 2);
-                            decimal price = Math.Round(ValueConverter.awct(item[StringTable.ains(1114679962)]), 2);
-                            decimal discount = Math.Round(ValueConverter.awct(item[StringTable.ains(1114745477)]), 2);
+                            priceText = Convert.ToString(Math.Round(ValueConverter.ToDecimal(item[StringTable.ains(1114666594)]), 2), CultureInfo.InvariantCulture);
+                            qtyText = Convert.ToString(Math.Round(ValueConverter.ToDecimal(item[StringTable.ains(1114679962)]), 2), CultureInfo.InvariantCulture);
+                            decimal qty = Math.Round(ValueConverter.ToDecimal(item[StringTable.ains(1114666594)]), 2);
+                            decimal price = Math.Round(ValueConverter.ToDecimal(item[StringTable.ains(1114679962)]), 2);
+                            decimal discount = Math.Round(ValueConverter.ToDecimal(item[StringTable.ains(1114745477)]), 2);
                             discountText = Convert.ToString(Math.Round(price * qty - discount, 2), CultureInfo.InvariantCulture);
 
                             decimal otherTaxBaseValue = 0;
 
-                            if (ValueConverter.awcr(header[StringTable.ains(1114887335)]).Equals(StringTable.ains(1115022791)))
+                            if (ValueConverter.ToText(header[StringTable.ains(1114887335)]).Equals(StringTable.ains(1115022791)))
                             {
-                                decimal disc1 = Math.Round(ValueConverter.awct(item[StringTable.ains(1114887407)]), 2);
-                                decimal disc2 = Math.Round(ValueConverter.awct(item[StringTable.ains(1115077318)]), 2);
-                                decimal disc3 = Math.Round(ValueConverter.awct(item[StringTable.ains(1115077366)]), 2);
-                                decimal disc4 = Math.Round(ValueConverter.awct(item[StringTable.ains(1115077350)]), 2);
-                                decimal approvePercent = ValueConverter.awct(item[StringTable.ains(1114887345)]);
-                                string itemTaxType = ValueConverter.awcr(item[StringTable.ains(1114773093)]);
+                                decimal disc1 = Math.Round(ValueConverter.ToDecimal(item[StringTable.ains(1114887407)]), 2);
+                                decimal disc2 = Math.Round(ValueConverter.ToDecimal(item[StringTable.ains(1115077318)]), 2);
+                                decimal disc3 = Math.Round(ValueConverter.ToDecimal(item[StringTable.ains(1115077366)]), 2);
+                                decimal disc4 = Math.Round(ValueConverter.ToDecimal(item[StringTable.ains(1115077350)]), 2);
+                                decimal approvePercent = ValueConverter.ToDecimal(item[StringTable.ains(1114887345)]);
+                                string itemTaxType = ValueConverter.ToText(item[StringTable.ains(1114773093)]);
                                 // The approval percent is floored to a whole number before it is
                                 // used as the rate. For example, 11.7 becomes 11.
                                 approvePercent = Math.Floor(approvePercent);
 
                                 decimal otherBase = 0;
-                                decimal approved = priceCalculator.urd(qty, approvePercent, out otherBase, itemTaxType);
+                                decimal approved = priceCalculator.CalculateVat(qty, approvePercent, out otherBase, itemTaxType);
                                 // Approved quantity is removed before the amount is priced. For
                                 // example, 10 − 4 = 6, and 6 × 2.50 = 15.00 goes to
                                 // CalculateDiscountedPrice.
@@ -1304,7 +1304,7 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
                             }
                             else
                             {
-                                string baseText = Convert.ToString(Math.Round(ValueConverter.awct(item[StringTable.ains(1114745477)]), 2), CultureInfo.InvariantCulture);
+                                string baseText = Convert.ToString(Math.Round(ValueConverter.ToDecimal(item[StringTable.ains(1114745477)]), 2), CultureInfo.InvariantCulture);
                                 string otherBaseText = string.Empty;
                                 string amountText = string.Empty;
 
@@ -1312,7 +1312,7 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
                                 // decide the base and tax for every item.
                                 if (taxType.Equals(StringTable.ains(1114922723)))
                                 {
-                                    decimal discountValue = ValueConverter.awct(item[StringTable.ains(1114745477)]);
+                                    decimal discountValue = ValueConverter.ToDecimal(item[StringTable.ains(1114745477)]);
                                     decimal otherBase = Math.Round(OtherTaxBaseRatio * discountValue, 2);
                                     decimal taxAmount = ValueConverter.aopc(Convert.ToDecimal(percentage / 100) * otherBase);
                                     baseText = Convert.ToString(Math.Round(discountValue, 2), CultureInfo.InvariantCulture);
@@ -1322,9 +1322,9 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
                                 }
                                 else
                                 {
-                                    otherBaseText = Convert.ToString(Math.Round(ValueConverter.awct(item[StringTable.ains(1114745477)]), 2), CultureInfo.InvariantCulture);
-                                    amountText = Convert.ToString(ValueConverter.aopc(ValueConverter.awct(item[StringTable.ains(1114745477)]) * (percentage / 100)), CultureInfo.InvariantCulture);
-                                    otherTaxBaseValue = Math.Round(ValueConverter.awct(item[StringTable.ains(1114745477)]), 2);
+                                    otherBaseText = Convert.ToString(Math.Round(ValueConverter.ToDecimal(item[StringTable.ains(1114745477)]), 2), CultureInfo.InvariantCulture);
+                                    amountText = Convert.ToString(ValueConverter.aopc(ValueConverter.ToDecimal(item[StringTable.ains(1114745477)]) * (percentage / 100)), CultureInfo.InvariantCulture);
+                                    otherTaxBaseValue = Math.Round(ValueConverter.ToDecimal(item[StringTable.ains(1114745477)]), 2);
                                 }
 
                                 taxBaseText = baseText;
@@ -1336,7 +1336,7 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
 
                             // The extra rate is floored and applied to whichever other base the
                             // branch above set. For example, 10% of 1100.00 is 110.00 before aopc.
-                            decimal extraRate = ValueConverter.awct(item[StringTable.ains(1115430150)]);
+                            decimal extraRate = ValueConverter.ToDecimal(item[StringTable.ains(1115430150)]);
                             extraRate = Math.Floor(extraRate);
                             decimal extraTax = ValueConverter.aopc(extraRate / 100 * otherTaxBaseValue);
                             extraRateText = Convert.ToString(extraRate);
@@ -1388,15 +1388,15 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
 
             tblHeader = null;
 
-            if (MessageBox.Show(string.Format(StringTable.ains(1115429503)), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            if (MessageBox.Show(string.Format(StringTable.ains(1115429503)), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 // Offers the last file written. Earlier batch files are not opened.
-                ValueConverter.aopc(fileName);
+                ValueConverter.FromDbNull(fileName);
             }
         }
         catch (Exception ex)
         {
-            MessageBox.Show(string.Format(StringTable.ains(1115429410), ex.Message), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(string.Format(StringTable.ains(1115429410), ex.Message), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
     }
 
@@ -1449,25 +1449,25 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
             // Month mode always rebuilds the range here. The month and year written into each file
             // are taken from toDate.
             int year = Convert.ToInt32(cmbYear.Value);
-            int month = ValueConverter.awcb(cmbMonth.Text);
+            int month = ValueConverter.GetMonthNumber(cmbMonth.Text);
             fromDate = new DateTime(year, month, 1);
             toDate = new DateTime(year, month, 1);
             toDate = toDate.AddMonths(1).AddMilliseconds(-1);
             periodMonth = toDate.ToString(StringTable.ains(1115017238));
             periodYear = toDate.ToString(StringTable.ains(1115017272));
 
-            classObj.aocl(querFormat);
-            classObj.aocl(StringTable.ains(1114687450), fromDate);
-            classObj.aocl(StringTable.ains(1114683844), toDate);
-            classObj.aocl(StringTable.ains(1115087929), txtCodeFrom.EditValue);
-            classObj.aocl(StringTable.ains(1114735336), txtCodeTo.EditValue);
-            classObj.aocl(StringTable.ains(1115087926), luePayTypeCode.EditValue);
-            classObj.aocl(StringTable.ains(1115087908), luePayType.EditValue);
-            classObj.aocl(StringTable.ains(1115088031), cbeCategory.EditValue);
-            classObj.aocl(StringTable.ains(1114748287), cbeCompany.EditValue);
+            classObj.SetSql(querFormat);
+            classObj.AddParameter(StringTable.ains(1114687450), fromDate);
+            classObj.AddParameter(StringTable.ains(1114683844), toDate);
+            classObj.AddParameter(StringTable.ains(1115087929), txtCodeFrom.EditValue);
+            classObj.AddParameter(StringTable.ains(1114735336), txtCodeTo.EditValue);
+            classObj.AddParameter(StringTable.ains(1115087926), luePayTypeCode.EditValue);
+            classObj.AddParameter(StringTable.ains(1115087908), luePayType.EditValue);
+            classObj.AddParameter(StringTable.ains(1115088031), cbeCategory.EditValue);
+            classObj.AddParameter(StringTable.ains(1114748287), cbeCompany.EditValue);
 
             DataTable tblHeader = null;
-            if (classObj.aocl(StringTable.ains(1114980466), ref tblHeader, true) > 0)
+            if (classObj.Query(StringTable.ains(1114980466), ref tblHeader, true) > 0)
             {
                 return;
             }
@@ -1499,13 +1499,13 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
                     }
 
                     DataTable tblDetail = null;
-                    percentage = ValueConverter.awct(header[StringTable.ains(1115149258)]);
-                    taxType = ValueConverter.awcr(header[StringTable.ains(1114773093)]);
+                    percentage = ValueConverter.ToDecimal(header[StringTable.ains(1115149258)]);
+                    taxType = ValueConverter.ToText(header[StringTable.ains(1114773093)]);
                     // Both dialog values are copied unchanged into every record.
                     firstText = DocType;
-                    customerCode = ValueConverter.awcr(header[StringTable.ains(1115062764)]);
+                    customerCode = ValueConverter.ToText(header[StringTable.ains(1115062764)]);
 
-                    string idKind = ValueConverter.awcr(header[StringTable.ains(1114839822)]);
+                    string idKind = ValueConverter.ToText(header[StringTable.ains(1114839822)]);
                     // The default number and type apply when the id kind matches neither branch,
                     // or when the matching number is empty.
                     idNumber = StringTable.ains(1115430815);
@@ -1514,33 +1514,33 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
                     if (string.IsNullOrEmpty(idKind) || idKind.Equals(StringTable.ains(1114840175)))
                     {
                         idType = StringTable.ains(1114840175);
-                        if (!string.IsNullOrEmpty(ValueConverter.awcr(header[StringTable.ains(1114839656)])))
+                        if (!string.IsNullOrEmpty(ValueConverter.ToText(header[StringTable.ains(1114839656)])))
                         {
-                            idNumber = KeywordEscaper.StripPunctuation(ValueConverter.awcr(header[StringTable.ains(1114839656)]));
+                            idNumber = KeywordEscaper.StripPunctuation(ValueConverter.ToText(header[StringTable.ains(1114839656)]));
                         }
                     }
                     else if (idKind.Equals(StringTable.ains(1114841839)))
                     {
                         idType = idKind;
-                        if (!string.IsNullOrEmpty(ValueConverter.awcr(header[StringTable.ains(1114839889)])))
+                        if (!string.IsNullOrEmpty(ValueConverter.ToText(header[StringTable.ains(1114839889)])))
                         {
-                            idNumber = KeywordEscaper.StripPunctuation(ValueConverter.awcr(header[StringTable.ains(1114839889)]));
+                            idNumber = KeywordEscaper.StripPunctuation(ValueConverter.ToText(header[StringTable.ains(1114839889)]));
                         }
                     }
 
                     secondText = newDocno;
-                    referenceNo = ValueConverter.awcr(header[StringTable.ains(1114684745)]);
+                    referenceNo = ValueConverter.ToText(header[StringTable.ains(1114684745)]);
 
-                    DateTime docDate = ValueConverter.awcq(header[StringTable.ains(1114679850)]);
+                    DateTime docDate = ValueConverter.ToDateTime(header[StringTable.ains(1114679850)]);
                     DateTime docDay = new DateTime(docDate.Year, docDate.Month, docDate.Day);
                     docDateText = Convert.ToString(docDay.ToString(StringTable.ains(1114679620)));
 
                     querFormat = getTypeReport();
-                    classObj.aocl(querFormat);
-                    classObj.aocl(StringTable.ains(1114735336), ValueConverter.awcr(header[StringTable.ains(1114684745)]));
+                    classObj.SetSql(querFormat);
+                    classObj.AddParameter(StringTable.ains(1114735336), ValueConverter.ToText(header[StringTable.ains(1114684745)]));
 
                     tblDetail = null;
-                    if (classObj.aocl(StringTable.ains(1114980717), ref tblDetail, true) > 0)
+                    if (classObj.Query(StringTable.ains(1114980717), ref tblDetail, true) > 0)
                     {
                         return;
                     }
@@ -1549,22 +1549,22 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
                     {
                         foreach (DataRow item in tblDetail.Rows)
                         {
-                            decimal qty = Math.Round(ValueConverter.awct(item[StringTable.ains(1114666594)]), 2);
-                            decimal price = Math.Round(ValueConverter.awct(item[StringTable.ains(1114679962)]), 2);
+                            decimal qty = Math.Round(ValueConverter.ToDecimal(item[StringTable.ains(1114666594)]), 2);
+                            decimal price = Math.Round(ValueConverter.ToDecimal(item[StringTable.ains(1114679962)]), 2);
                             decimal otherTaxBaseValue = 0;
 
-                            if (ValueConverter.awcr(header[StringTable.ains(1114887335)]).Equals(StringTable.ains(1115022791)))
+                            if (ValueConverter.ToText(header[StringTable.ains(1114887335)]).Equals(StringTable.ains(1115022791)))
                             {
-                                decimal disc1 = Math.Round(ValueConverter.awct(item[StringTable.ains(1114887407)]), 2);
-                                decimal disc2 = Math.Round(ValueConverter.awct(item[StringTable.ains(1115077318)]), 2);
-                                decimal disc3 = Math.Round(ValueConverter.awct(item[StringTable.ains(1115077366)]), 2);
-                                decimal disc4 = Math.Round(ValueConverter.awct(item[StringTable.ains(1115077350)]), 2);
-                                decimal approvePercent = ValueConverter.awct(item[StringTable.ains(1114887345)]);
-                                string itemTaxType = ValueConverter.awcr(item[StringTable.ains(1114773093)]);
+                                decimal disc1 = Math.Round(ValueConverter.ToDecimal(item[StringTable.ains(1114887407)]), 2);
+                                decimal disc2 = Math.Round(ValueConverter.ToDecimal(item[StringTable.ains(1115077318)]), 2);
+                                decimal disc3 = Math.Round(ValueConverter.ToDecimal(item[StringTable.ains(1115077366)]), 2);
+                                decimal disc4 = Math.Round(ValueConverter.ToDecimal(item[StringTable.ains(1115077350)]), 2);
+                                decimal approvePercent = ValueConverter.ToDecimal(item[StringTable.ains(1114887345)]);
+                                string itemTaxType = ValueConverter.ToText(item[StringTable.ains(1114773093)]);
                                 approvePercent = Math.Floor(approvePercent);
 
                                 decimal otherBase = 0;
-                                decimal approved = priceCalculator.urd(qty, approvePercent, out otherBase, itemTaxType);
+                                decimal approved = priceCalculator.CalculateVat(qty, approvePercent, out otherBase, itemTaxType);
                                 // Same approval computation as generateXmlFile, with the remaining
                                 // quantity rounded before it is priced.
                                 decimal remainingAmount = Math.Round(Math.Round(qty - approved, 2) * price, 2);
@@ -1594,13 +1594,13 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
                             }
                             else
                             {
-                                string baseText = Convert.ToString(Math.Round(ValueConverter.awct(item[StringTable.ains(1114745477)]), 2), CultureInfo.InvariantCulture);
+                                string baseText = Convert.ToString(Math.Round(ValueConverter.ToDecimal(item[StringTable.ains(1114745477)]), 2), CultureInfo.InvariantCulture);
                                 string otherBaseText = string.Empty;
                                 string amountText = string.Empty;
 
                                 if (taxType.Equals(StringTable.ains(1114922723)))
                                 {
-                                    decimal discountValue = ValueConverter.awct(item[StringTable.ains(1114745477)]);
+                                    decimal discountValue = ValueConverter.ToDecimal(item[StringTable.ains(1114745477)]);
                                     decimal otherBase = Math.Round(OtherTaxBaseRatio * discountValue, 2);
                                     decimal taxAmount = ValueConverter.aopc(Convert.ToDecimal(percentage / 100) * otherBase);
                                     baseText = Convert.ToString(Math.Round(discountValue, 2), CultureInfo.InvariantCulture);
@@ -1610,9 +1610,9 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
                                 }
                                 else
                                 {
-                                    otherBaseText = Convert.ToString(Math.Round(ValueConverter.awct(item[StringTable.ains(1114745477)]), 2), CultureInfo.InvariantCulture);
-                                    amountText = Convert.ToString(ValueConverter.aopc(ValueConverter.awct(item[StringTable.ains(1114745477)]) * (percentage / 100)), CultureInfo.InvariantCulture);
-                                    otherTaxBaseValue = Math.Round(ValueConverter.awct(item[StringTable.ains(1114745477)]), 2);
+                                    otherBaseText = Convert.ToString(Math.Round(ValueConverter.ToDecimal(item[StringTable.ains(1114745477)]), 2), CultureInfo.InvariantCulture);
+                                    amountText = Convert.ToString(ValueConverter.aopc(ValueConverter.ToDecimal(item[StringTable.ains(1114745477)]) * (percentage / 100)), CultureInfo.InvariantCulture);
+                                    otherTaxBaseValue = Math.Round(ValueConverter.ToDecimal(item[StringTable.ains(1114745477)]), 2);
                                 }
 
                                 taxBaseText = baseText;
@@ -1622,7 +1622,7 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
 
                             // Extra tax is the floored extra rate applied to the other base chosen
                             // above.
-                            extraTaxText = Convert.ToString(ValueConverter.aopc(Math.Floor(ValueConverter.awct(item[StringTable.ains(1115430150)])) / 100 * otherTaxBaseValue), CultureInfo.InvariantCulture);
+                            extraTaxText = Convert.ToString(ValueConverter.aopc(Math.Floor(ValueConverter.ToDecimal(item[StringTable.ains(1115430150)])) / 100 * otherTaxBaseValue), CultureInfo.InvariantCulture);
 
                             writer.WriteStartElement(StringTable.ains(1115429628));
                             writer.WriteElementString(StringTable.ains(1115429985), firstText);
@@ -1663,14 +1663,14 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
 
             tblHeader = null;
 
-            if (MessageBox.Show(string.Format(StringTable.ains(1115429503)), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            if (MessageBox.Show(string.Format(StringTable.ains(1115429503)), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                ValueConverter.aopc(fileName);
+                ValueConverter.FromDbNull(fileName);
             }
         }
         catch (Exception ex)
         {
-            MessageBox.Show(string.Format(StringTable.ains(1115429410), ex.Message), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(string.Format(StringTable.ains(1115429410), ex.Message), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
     }
 
@@ -1692,18 +1692,18 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
         strQ += getSelectedFilter();
         strQ += StringTable.ains(1115428904);
 
-        classObj.aocl(strQ);
-        classObj.aocl(StringTable.ains(1114687450), fromDate);
-        classObj.aocl(StringTable.ains(1114683844), toDate);
-        classObj.aocl(StringTable.ains(1115087929), txtCodeFrom.EditValue);
-        classObj.aocl(StringTable.ains(1114735336), txtCodeTo.EditValue);
-        classObj.aocl(StringTable.ains(1115087926), luePayTypeCode.EditValue);
-        classObj.aocl(StringTable.ains(1115087908), luePayType.EditValue);
-        classObj.aocl(StringTable.ains(1115088031), cbeCategory.EditValue);
-        classObj.aocl(StringTable.ains(1114748287), cbeCompany.EditValue);
+        classObj.SetSql(strQ);
+        classObj.AddParameter(StringTable.ains(1114687450), fromDate);
+        classObj.AddParameter(StringTable.ains(1114683844), toDate);
+        classObj.AddParameter(StringTable.ains(1115087929), txtCodeFrom.EditValue);
+        classObj.AddParameter(StringTable.ains(1114735336), txtCodeTo.EditValue);
+        classObj.AddParameter(StringTable.ains(1115087926), luePayTypeCode.EditValue);
+        classObj.AddParameter(StringTable.ains(1115087908), luePayType.EditValue);
+        classObj.AddParameter(StringTable.ains(1115088031), cbeCategory.EditValue);
+        classObj.AddParameter(StringTable.ains(1114748287), cbeCompany.EditValue);
 
         tbl = null;
-        result = classObj.aocl(StringTable.ains(1114980466), ref tbl, true);
+        result = classObj.Query(StringTable.ains(1114980466), ref tbl, true);
         if (result > 0)
         {
             return result;
@@ -1725,15 +1725,15 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
 
             foreach (DataRow row in tbl.Rows)
             {
-                taxId = ValueConverter.awcr(row[StringTable.ains(1114839656)]);
-                idNumber = ValueConverter.awcr(row[StringTable.ains(1114839889)]);
-                customerCode = ValueConverter.awcr(row[StringTable.ains(1115062764)]);
-                storeCode = ValueConverter.awcr(row[StringTable.ains(1114768472)]);
-                name = ValueConverter.awcr(row[StringTable.ains(1115077122)]);
-                idType = ValueConverter.awcr(row[StringTable.ains(1114839822)]);
-                passportNo = ValueConverter.awcr(row[StringTable.ains(1114839869)]);
-                otherNo = ValueConverter.awcr(row[StringTable.ains(1114839850)]);
-                branchId = ValueConverter.awcr(row[StringTable.ains(1114840011)]);
+                taxId = ValueConverter.ToText(row[StringTable.ains(1114839656)]);
+                idNumber = ValueConverter.ToText(row[StringTable.ains(1114839889)]);
+                customerCode = ValueConverter.ToText(row[StringTable.ains(1115062764)]);
+                storeCode = ValueConverter.ToText(row[StringTable.ains(1114768472)]);
+                name = ValueConverter.ToText(row[StringTable.ains(1115077122)]);
+                idType = ValueConverter.ToText(row[StringTable.ains(1114839822)]);
+                passportNo = ValueConverter.ToText(row[StringTable.ains(1114839869)]);
+                otherNo = ValueConverter.ToText(row[StringTable.ains(1114839850)]);
+                branchId = ValueConverter.ToText(row[StringTable.ains(1114840011)]);
 
                 if (string.IsNullOrEmpty(idType) || idType.Equals(StringTable.ains(1114840175)))
                 {
@@ -1774,7 +1774,7 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
             if (countInvalid > 0)
             {
                 countRowValidateGridGiven = countInvalid;
-                MessageBox.Show(validationDetail, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(validationDetail, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 

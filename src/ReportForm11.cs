@@ -59,13 +59,13 @@ public sealed class ReportForm11 : DevExpress.XtraEditors.XtraForm
         this.cp = new AppDataService(ConfigValues.Session);
         this.Text = StringTable.ains(1115274510);
         e = StringTable.ains(1115274540);
-		this.NP.auxd();
+		this.NP.Read();
 	}
 
     private void lC_OnLoad(object sender, System.EventArgs e)
 	{
-        ValueConverter.aopc(this.cmb_yyyymm);
-        this.cmb_yyyymm.EditValue = ValueConverter.aope(System.DateTime.Today.Month);
+        ValueConverter.FillMonths(this.cmb_yyyymm);
+        this.cmb_yyyymm.EditValue = ValueConverter.MonthName(System.DateTime.Today.Month);
         // This entry is appended after the months are filled, so it sits last in the list and is
         // compared by text in lC_Return.
         this.cmb_yyyymm.Properties.Items.Add(StringTable.ains(1114643599));//全て
@@ -80,7 +80,7 @@ public sealed class ReportForm11 : DevExpress.XtraEditors.XtraForm
             }
             else if(iStoresIndex<=13)
             {
-                this.cmb_yyyymm.EditValue = ValueConverter.aope(iStoresIndex);
+                this.cmb_yyyymm.EditValue = ValueConverter.MonthName(iStoresIndex);
             }
         }
         this.txt_yyyy.Value = (decimal)System.DateTime.Today.Year;
@@ -98,7 +98,7 @@ public sealed class ReportForm11 : DevExpress.XtraEditors.XtraForm
         // The month end is computed as the next month's first day minus 1 ms. For 1 January this
         // gives 31 January 23:59:59.999.
         this.t_EndDate = this.t_EndDate.AddMonths(1).AddMilliseconds(-1.0);
-        string eF = AppSettings.aopa();
+        string eF = AppSettings.GetReportDatabasePath();
         string a = Application.StartupPath + StringTable.ains(1115271973);
         this.print.SetDatabasePath(eF);
         this.print.SetOwner(this.e);
@@ -216,13 +216,13 @@ public sealed class ReportForm11 : DevExpress.XtraEditors.XtraForm
             iYear = System.Convert.ToInt32(this.txt_yyyy.Value);
             // When the chosen year matches one of the configured years, the full-year period
             // starts at that configured month instead of January.
-            if (iYear == AppSettings.aoht)
+            if (iYear == AppSettings.CumulativeYear)
             {
-                dtBegin = new DateTime(AppSettings.aoht, AppSettings.aohu, 1);
+                dtBegin = new DateTime(AppSettings.CumulativeYear, AppSettings.CumulativeMonth, 1);
             }
-            else if (iYear == AppSettings.aohr)
+            else if (iYear == AppSettings.PeriodYear)
             {
-                dtBegin = new DateTime(AppSettings.aohr, AppSettings.aohq, 1);
+                dtBegin = new DateTime(AppSettings.PeriodYear, AppSettings.PeriodMonth, 1);
             }
             else
             {
@@ -235,7 +235,7 @@ public sealed class ReportForm11 : DevExpress.XtraEditors.XtraForm
         }
         else
         {
-            iMonth = ValueConverter.awcb(this.cmb_yyyymm.Text);
+            iMonth = ValueConverter.GetMonthNumber(this.cmb_yyyymm.Text);
             iYear = System.Convert.ToInt32(this.txt_yyyy.Value);
             this.dtData = null;
             dtBegin = new DateTime(iYear, iMonth, 1);
@@ -244,39 +244,39 @@ public sealed class ReportForm11 : DevExpress.XtraEditors.XtraForm
         }
         this.t_StartDate = dtBegin;
         this.t_EndDate = dtEnd;
-        DateTime dtOpening = new DateTime(AppSettings.aohr, AppSettings.aohq, 1);
+        DateTime dtOpening = new DateTime(AppSettings.PeriodYear, AppSettings.PeriodMonth, 1);
         DateTime dtPrevDay = dtBegin.AddDays(-1.0);
         // The carry-over point is 23:59:59 on the day before the period starts. For a start of 1
         // April, that is 31 March 23:59:59.
         DateTime dtCarryOver = new DateTime(dtPrevDay.Year, dtPrevDay.Month, dtPrevDay.Day, 23, 59, 59);
         // In the opening year, when the whole year or the opening month is chosen, the carry-over
         // point falls back to the opening date, since there is no earlier balance to carry over.
-        if (iYear == AppSettings.aohr)
+        if (iYear == AppSettings.PeriodYear)
         {
             if (this.cmb_yyyymm.Text.Equals(StringTable.ains(1114643599)))
             {
                 dtCarryOver = dtOpening;
             }
-            if (iMonth == AppSettings.aohq)
+            if (iMonth == AppSettings.PeriodMonth)
             {
                 dtCarryOver = dtOpening;
             }
         }
         sQuery = StringTable.ains(1115274708) + Select_Period() + StringTable.ains(1115273753)
-                + DocumentTypes.agae(StringTable.ains(1114677667)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114680917)) + StringTable.ains(1114871582)
+                + DocumentTypes.GetCode(StringTable.ains(1114677667)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114680917)) + StringTable.ains(1114871582)
                 + conditions_QuantitySplit() + conditions_ofSection() + StringTable.ains(1115274170)
-                + DocumentTypes.agae(StringTable.ains(1114679517)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114870927)) + StringTable.ains(1114871582)
+                + DocumentTypes.GetCode(StringTable.ains(1114679517)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114870927)) + StringTable.ains(1114871582)
                 + conditions_AmountSplit() + conditions_ofSection() + StringTable.ains(1115273497)
-                + DocumentTypes.agae(StringTable.ains(1114870323)) + StringTable.ains(1114870317)
+                + DocumentTypes.GetCode(StringTable.ains(1114870323)) + StringTable.ains(1114870317)
                 + conditions_PeriodSplit() + conditions_ofSection() + StringTable.ains(1115276997)
-                + DocumentTypes.agae(StringTable.ains(1114870323)) + StringTable.ains(1114869872)
+                + DocumentTypes.GetCode(StringTable.ains(1114870323)) + StringTable.ains(1114869872)
                 + conditions_PeriodSplit() + conditions_ofSection() + StringTable.ains(1115277231)
-                + DocumentTypes.agae(StringTable.ains(1114679517)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114870927)) + StringTable.ains(1114675228)
-                + DocumentTypes.agae(StringTable.ains(1114680911)) + StringTable.ains(1114871582)
+                + DocumentTypes.GetCode(StringTable.ains(1114679517)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114870927)) + StringTable.ains(1114675228)
+                + DocumentTypes.GetCode(StringTable.ains(1114680911)) + StringTable.ains(1114871582)
                 + conditions_AmountSplit() + conditions_ofSection() + StringTable.ains(1115276553)
-                + DocumentTypes.agae(StringTable.ains(1114677667)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114680917)) + StringTable.ains(1114871582)
+                + DocumentTypes.GetCode(StringTable.ains(1114677667)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114680917)) + StringTable.ains(1114871582)
                 + conditions_QuantitySplit() + conditions_ofSection() + StringTable.ains(1115276023)
-                + DocumentTypes.agae(StringTable.ains(1114680911)) + StringTable.ains(1114871582)
+                + DocumentTypes.GetCode(StringTable.ains(1114680911)) + StringTable.ains(1114871582)
                 + conditions_AmountSplit() + conditions_ofSection() + StringTable.ains(1115275364)
                 + conditions_ClassSplit() + conditions_ofSection() + StringTable.ains(1115275736)
                 + conditions_ItemSplit() + conditions_ofSection() + StringTable.ains(1115278997)
@@ -284,19 +284,19 @@ public sealed class ReportForm11 : DevExpress.XtraEditors.XtraForm
                 + conditions_ofItem_type() + conditions_ofSection() + StringTable.ains(1115278618);
         // The query text is set first, and the named parameters are then added in the order shown.
         // The store value is supplied under the same name twice.
-        this.cs.aocl(sQuery);
-        this.cs.aocl(StringTable.ains(1114677498), this.txt_store.EditValue);
-        this.cs.aocl(StringTable.ains(1115093760), (object)dtOpening);
-        this.cs.aocl(StringTable.ains(1115093809), (object)dtCarryOver);
-        this.cs.aocl(StringTable.ains(1114687450), (object)dtBegin);
-        this.cs.aocl(StringTable.ains(1114683844), (object)dtEnd);
-        this.cs.aocl(StringTable.ains(1114677498), this.txt_store.EditValue);
-        this.cs.aocl(StringTable.ains(1114790429), this.txt_breaker.EditValue);
-        this.cs.aocl(StringTable.ains(1114667359), this.txt_user.EditValue);
+        this.cs.SetSql(sQuery);
+        this.cs.AddParameter(StringTable.ains(1114677498), this.txt_store.EditValue);
+        this.cs.AddParameter(StringTable.ains(1115093760), (object)dtOpening);
+        this.cs.AddParameter(StringTable.ains(1115093809), (object)dtCarryOver);
+        this.cs.AddParameter(StringTable.ains(1114687450), (object)dtBegin);
+        this.cs.AddParameter(StringTable.ains(1114683844), (object)dtEnd);
+        this.cs.AddParameter(StringTable.ains(1114677498), this.txt_store.EditValue);
+        this.cs.AddParameter(StringTable.ains(1114790429), this.txt_breaker.EditValue);
+        this.cs.AddParameter(StringTable.ains(1114667359), this.txt_user.EditValue);
 
         // A positive return ends the method here, before the filtered table is built, so the
         // report then receives only the header table that Data_Of adds.
-        if (this.cs.aocl(StringTable.ains(1114690404), ref this.dtData, true) > 0)
+        if (this.cs.Query(StringTable.ains(1114690404), ref this.dtData, true) > 0)
         {
             return;
         }
@@ -318,8 +318,8 @@ public sealed class ReportForm11 : DevExpress.XtraEditors.XtraForm
         string sGcID = string.Empty, sGcName = string.Empty, sPcID = string.Empty, sPcName = string.Empty, sItemID = string.Empty, sItemName = string.Empty;
         foreach (System.Data.DataRow dataRow in this.dtData.Rows)
         {
-            decimal arrivals_amount = ValueConverter.awct(dataRow[StringTable.ains(1115141746)]), sales_amount = ValueConverter.awct(dataRow[StringTable.ains(1114639104)]);
-            decimal sales_quantity = ValueConverter.awct(dataRow[StringTable.ains(1114639164)]), gross_margin = ValueConverter.awct(dataRow[StringTable.ains(1114796810)]);
+            decimal arrivals_amount = ValueConverter.ToDecimal(dataRow[StringTable.ains(1115141746)]), sales_amount = ValueConverter.ToDecimal(dataRow[StringTable.ains(1114639104)]);
+            decimal sales_quantity = ValueConverter.ToDecimal(dataRow[StringTable.ains(1114639164)]), gross_margin = ValueConverter.ToDecimal(dataRow[StringTable.ains(1114796810)]);
             // Option 0 keeps items that had purchases or sales in the period but no positive sales
             // quantity, meaning they sold nothing.
             if (this.group_TaxSum.SelectedIndex == 0)
@@ -328,12 +328,12 @@ public sealed class ReportForm11 : DevExpress.XtraEditors.XtraForm
                 // activity at all never appear.
                 if (arrivals_amount + sales_amount > System.Convert.ToDecimal(0) && sales_quantity <= System.Convert.ToDecimal(0))
                 {
-                    sGcID = ValueConverter.awcr(dataRow[StringTable.ains(1114663214)]);
-                    sGcName = ValueConverter.awcr(dataRow[StringTable.ains(1114663420)]);
-                    sPcID = ValueConverter.awcr(dataRow[StringTable.ains(1114676363)]);
-                    sPcName = ValueConverter.awcr(dataRow[StringTable.ains(1114663320)]);
-                    sItemID = ValueConverter.awcr(dataRow[StringTable.ains(1114663316)]);
-                    sItemName = ValueConverter.awcr(dataRow[StringTable.ains(1114679959)]);
+                    sGcID = ValueConverter.ToText(dataRow[StringTable.ains(1114663214)]);
+                    sGcName = ValueConverter.ToText(dataRow[StringTable.ains(1114663420)]);
+                    sPcID = ValueConverter.ToText(dataRow[StringTable.ains(1114676363)]);
+                    sPcName = ValueConverter.ToText(dataRow[StringTable.ains(1114663320)]);
+                    sItemID = ValueConverter.ToText(dataRow[StringTable.ains(1114663316)]);
+                    sItemName = ValueConverter.ToText(dataRow[StringTable.ains(1114679959)]);
 
                     DataRow dataRow2I2 = tableI_new.NewRow();
                     dataRow2I2[StringTable.ains(1114663214)] = sGcID;
@@ -356,12 +356,12 @@ public sealed class ReportForm11 : DevExpress.XtraEditors.XtraForm
                 // 9 is kept and a quantity of 10 is not.
                 if (arrivals_amount + sales_amount > System.Convert.ToDecimal(0) && sales_quantity > System.Convert.ToDecimal(0) && sales_quantity < d_AmountMoreThan && gross_margin > System.Convert.ToDecimal(0) )
                 {
-                    sGcID = ValueConverter.awcr(dataRow[StringTable.ains(1114663214)]);
-                    sGcName = ValueConverter.awcr(dataRow[StringTable.ains(1114663420)]);
-                    sPcID = ValueConverter.awcr(dataRow[StringTable.ains(1114676363)]);
-                    sPcName = ValueConverter.awcr(dataRow[StringTable.ains(1114663320)]);
-                    sItemID = ValueConverter.awcr(dataRow[StringTable.ains(1114663316)]);
-                    sItemName = ValueConverter.awcr(dataRow[StringTable.ains(1114679959)]);
+                    sGcID = ValueConverter.ToText(dataRow[StringTable.ains(1114663214)]);
+                    sGcName = ValueConverter.ToText(dataRow[StringTable.ains(1114663420)]);
+                    sPcID = ValueConverter.ToText(dataRow[StringTable.ains(1114676363)]);
+                    sPcName = ValueConverter.ToText(dataRow[StringTable.ains(1114663320)]);
+                    sItemID = ValueConverter.ToText(dataRow[StringTable.ains(1114663316)]);
+                    sItemName = ValueConverter.ToText(dataRow[StringTable.ains(1114679959)]);
                     DataRow dataRow2I = tableI_new.NewRow();
                     dataRow2I[StringTable.ains(1114663214)] = sGcID;
                     dataRow2I[StringTable.ains(1114663420)] = sGcName;
@@ -385,20 +385,20 @@ public sealed class ReportForm11 : DevExpress.XtraEditors.XtraForm
     {
         return StringTable.ains(1115278820)
                 + conditions_of() + conditions_ofSection() + StringTable.ains(1115278200)
-                + DocumentTypes.agae(StringTable.ains(1114677667)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114680917)) + StringTable.ains(1114871582)
+                + DocumentTypes.GetCode(StringTable.ains(1114677667)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114680917)) + StringTable.ains(1114871582)
                 + conditions_QuantitySplit() + conditions_ofSection() + StringTable.ains(1115277531)
-                + DocumentTypes.agae(StringTable.ains(1114679517)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114870927)) + StringTable.ains(1114871582)
+                + DocumentTypes.GetCode(StringTable.ains(1114679517)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114870927)) + StringTable.ains(1114871582)
                 + conditions_AmountSplit() + conditions_ofSection() + StringTable.ains(1115277755)
-                + DocumentTypes.agae(StringTable.ains(1114870323)) + StringTable.ains(1114870317)
+                + DocumentTypes.GetCode(StringTable.ains(1114870323)) + StringTable.ains(1114870317)
                 + conditions_PeriodSplit() + conditions_ofSection() + StringTable.ains(1115281181)
-                + DocumentTypes.agae(StringTable.ains(1114870323)) + StringTable.ains(1114869872)
+                + DocumentTypes.GetCode(StringTable.ains(1114870323)) + StringTable.ains(1114869872)
                 + conditions_PeriodSplit() + conditions_ofSection() + StringTable.ains(1115280636)
-                + DocumentTypes.agae(StringTable.ains(1114679517)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114870927)) + StringTable.ains(1114675228)
-                + DocumentTypes.agae(StringTable.ains(1114680911)) + StringTable.ains(1114871582)
+                + DocumentTypes.GetCode(StringTable.ains(1114679517)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114870927)) + StringTable.ains(1114675228)
+                + DocumentTypes.GetCode(StringTable.ains(1114680911)) + StringTable.ains(1114871582)
                 + conditions_AmountSplit() + conditions_ofSection() + StringTable.ains(1115279964)
-                + DocumentTypes.agae(StringTable.ains(1114677667)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114680917)) + StringTable.ains(1114871582)
+                + DocumentTypes.GetCode(StringTable.ains(1114677667)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114680917)) + StringTable.ains(1114871582)
                 + conditions_QuantitySplit() + conditions_ofSection() + StringTable.ains(1115280187)
-                + DocumentTypes.agae(StringTable.ains(1114680911)) + StringTable.ains(1114871582)
+                + DocumentTypes.GetCode(StringTable.ains(1114680911)) + StringTable.ains(1114871582)
                 + conditions_AmountSplit() + conditions_ofSection() + StringTable.ains(1115279533)
                 + conditions_ClassSplit() + conditions_ofSection() + StringTable.ains(1115283046)
                 + conditions_ItemSplit() + conditions_ofSection() + StringTable.ains(1115283409)

@@ -73,7 +73,7 @@ public sealed class ReportForm12 : DevExpress.XtraEditors.XtraForm
         appDataService = new AppDataService(ConfigValues.Session);
         secondPermissionChecker = new PermissionChecker();
         priceCalculator = new PriceCalculator3(ConfigValues.Session);
-        userSettings.avec();
+        userSettings.Load();
         LoadSettings();
     }
     /// <summary>
@@ -119,47 +119,47 @@ public sealed class ReportForm12 : DevExpress.XtraEditors.XtraForm
         // A new LinePrinter per build, so reloading the preview never appends to lines from an
         // earlier build.
         printer = new LinePrinter(paperSize);
-        printer.omz();
+        printer.Begin();
         richTextBox1.Clear();
         
-         string_ = printer.auzl(StringTable.ains(1115243594), paperSize);
-        printer.omz(paperSize, LinePrinter.LineFlags.None, 0 );
-        printer.omz(string_, 0);
-        printer.omz(paperSize, LinePrinter.LineFlags.None, 0);
-        string_ = printer.auzl(StringTable.ains(1115243634), 13) + printer.ona(headerName, 27);
-        printer.omz(string_, 0);
-        string_ = printer.auzl(StringTable.ains(1115243622), 13) + printer.ona(headerCode, 27);
-        printer.omz(string_, 0);
-        string_ = printer.auzl(StringTable.ains(1115243531), 13) + printer.ona(headerDate, 27);
-        printer.omz(string_, 0);
-        string_ = printer.auzl(StringTable.ains(1115243568), 13) + printer.ona(headerAmount1.ToString(StringTable.ains(1114674954)), 27);
-        printer.omz(string_, 0);
-        string_ = printer.auzl(StringTable.ains(1115243557), 13) + printer.ona(headerAmount2.ToString(StringTable.ains(1114674954)), 27);
-        printer.omz(string_, 0);
-        string_ = printer.auzl(StringTable.ains(1115243722), 13) + printer.ona(headerAmount3.ToString(StringTable.ains(1114674954)), 27);
-        printer.omz(string_, 0);
-        string_ = printer.auzl(StringTable.ains(1115243775), 13) + printer.ona(headerAmount4.ToString(StringTable.ains(1114674954)), 27);
-        printer.omz(string_, 0);
-        string_ = printer.auzl(StringTable.ains(1115243748), 14) + printer.ona(headerNote1.ToString(), 26);
-        printer.omz(string_, 0);
-        string_ = printer.auzl(StringTable.ains(1115243657), 14) + printer.ona(headerNote2.ToString(), 26);
-        printer.omz(string_, 0);
-        printer.omz(paperSize, LinePrinter.LineFlags.None, 0);
+         string_ = printer.AlignLeft(StringTable.ains(1115243594), paperSize);
+        printer.AddRule(paperSize, LinePrinter.LineFlags.None, 0 );
+        printer.AddLine(string_, 0);
+        printer.AddRule(paperSize, LinePrinter.LineFlags.None, 0);
+        string_ = printer.AlignLeft(StringTable.ains(1115243634), 13) + printer.AlignRight(headerName, 27);
+        printer.AddLine(string_, 0);
+        string_ = printer.AlignLeft(StringTable.ains(1115243622), 13) + printer.AlignRight(headerCode, 27);
+        printer.AddLine(string_, 0);
+        string_ = printer.AlignLeft(StringTable.ains(1115243531), 13) + printer.AlignRight(headerDate, 27);
+        printer.AddLine(string_, 0);
+        string_ = printer.AlignLeft(StringTable.ains(1115243568), 13) + printer.AlignRight(headerAmount1.ToString(StringTable.ains(1114674954)), 27);
+        printer.AddLine(string_, 0);
+        string_ = printer.AlignLeft(StringTable.ains(1115243557), 13) + printer.AlignRight(headerAmount2.ToString(StringTable.ains(1114674954)), 27);
+        printer.AddLine(string_, 0);
+        string_ = printer.AlignLeft(StringTable.ains(1115243722), 13) + printer.AlignRight(headerAmount3.ToString(StringTable.ains(1114674954)), 27);
+        printer.AddLine(string_, 0);
+        string_ = printer.AlignLeft(StringTable.ains(1115243775), 13) + printer.AlignRight(headerAmount4.ToString(StringTable.ains(1114674954)), 27);
+        printer.AddLine(string_, 0);
+        string_ = printer.AlignLeft(StringTable.ains(1115243748), 14) + printer.AlignRight(headerNote1.ToString(), 26);
+        printer.AddLine(string_, 0);
+        string_ = printer.AlignLeft(StringTable.ains(1115243657), 14) + printer.AlignRight(headerNote2.ToString(), 26);
+        printer.AddLine(string_, 0);
+        printer.AddRule(paperSize, LinePrinter.LineFlags.None, 0);
         // Label 17 plus 40 gives 57 columns here, wider than the 40-column paper.
-        string_ = printer.auzl(StringTable.ains(1115243710), 17) + printer.auzl(string.Empty, 40);
-        printer.omz(string_, 0);
-        printer.omz(paperSize, LinePrinter.LineFlags.None, 0);
+        string_ = printer.AlignLeft(StringTable.ains(1115243710), 17) + printer.AlignLeft(string.Empty, 40);
+        printer.AddLine(string_, 0);
+        printer.AddRule(paperSize, LinePrinter.LineFlags.None, 0);
 
         for (int_ = 0; int_ < lineAmounts.Length; int_++)
         {
-            string_ = printer.auzl(StringTable.ains(1115243865), 18) + printer.ona(lineAmounts[int_].ToString(StringTable.ains(1114674954)), 22);
-            printer.omz(string_, 0);
+            string_ = printer.AlignLeft(StringTable.ains(1115243865), 18) + printer.AlignRight(lineAmounts[int_].ToString(StringTable.ains(1114674954)), 22);
+            printer.AddLine(string_, 0);
             
-            string_ = printer.auzl(StringTable.ains(1115243842), 18) + printer.ona(lineReferences[int_], 22);
-            printer.omz(string_, 0);
+            string_ = printer.AlignLeft(StringTable.ains(1115243842), 18) + printer.AlignRight(lineReferences[int_], 22);
+            printer.AddLine(string_, 0);
 
-            string_ = printer.auzl(StringTable.ains(1115243883), 18);
-            printer.omz(string_, 0);
+            string_ = printer.AlignLeft(StringTable.ains(1115243883), 18);
+            printer.AddLine(string_, 0);
 
             int char_ = 0;
             // Descriptions wrap in 36-character chunks after a 4-column indent, 4 + 36 = 40.
@@ -176,42 +176,42 @@ public sealed class ReportForm12 : DevExpress.XtraEditors.XtraForm
 
                 for (int i = 0; i < count; i++)
                 {
-                    string_ = printer.auzl(StringTable.ains(1115243796), 4) + printer.auzl(lineDescriptions[int_].Substring(char_, char_max), char_max);
-                    printer.omz(string_, 0);
+                    string_ = printer.AlignLeft(StringTable.ains(1115243796), 4) + printer.AlignLeft(lineDescriptions[int_].Substring(char_, char_max), char_max);
+                    printer.AddLine(string_, 0);
                     char_ = char_ + char_max;
                 }
 
                 if (extract != 0)
                 {
-                    string_ = printer.auzl(StringTable.ains(1115243796), 4) + printer.auzl(lineDescriptions[int_].Substring(char_), char_max);
-                    printer.omz(string_, 0);
+                    string_ = printer.AlignLeft(StringTable.ains(1115243796), 4) + printer.AlignLeft(lineDescriptions[int_].Substring(char_), char_max);
+                    printer.AddLine(string_, 0);
                 }
 
             }
             else//less than max
             {
-                string_ = printer.auzl(StringTable.ains(1115243796), 4) + printer.auzl(lineDescriptions[int_], 36);
-                printer.omz(string_, 0);
+                string_ = printer.AlignLeft(StringTable.ains(1115243796), 4) + printer.AlignLeft(lineDescriptions[int_], 36);
+                printer.AddLine(string_, 0);
             }
 
-            string_ = printer.auzl(StringTable.ains(1115243791), 40);
-            printer.omz(string_, 0);
+            string_ = printer.AlignLeft(StringTable.ains(1115243791), 40);
+            printer.AddLine(string_, 0);
 
         }
         // The print timestamp is taken when the preview is built, not when Print is pressed.
-        string_ = printer.auzl(StringTable.ains(1115243838), 13) + printer.auzl(System.DateTime.Now.ToString(StringTable.ains(1115243809)), 35);
-        printer.omz(string_, 0);
+        string_ = printer.AlignLeft(StringTable.ains(1115243838), 13) + printer.AlignLeft(System.DateTime.Now.ToString(StringTable.ains(1115243809)), 35);
+        printer.AddLine(string_, 0);
 
         // Adds feedLineCount extra lines after the content; zero or a negative count adds none.
         for (int_ = 1; int_ <= feedLineCount; int_++)
         {
-            string_ = printer.omz(paperSize);
-            printer.omz(string_, 0);
+            string_ = printer.BlankLine(paperSize);
+            printer.AddLine(string_, 0);
         }
 
         // The preview shows exactly the lines that SendToPrinter later writes, because both read
         // the same printer buffer.
-        foreach (string line in printer.auzi())
+        foreach (string line in printer.GetLines())
         {
             string text = line + StringTable.ains(1114675397);
             richTextBox1.AppendText(text);
@@ -227,46 +227,46 @@ public sealed class ReportForm12 : DevExpress.XtraEditors.XtraForm
         int int_ = 0;
         int paperSize = paperWidth; //40, 48, 30
         printer = new LinePrinter(paperSize);
-        printer.omz();
+        printer.Begin();
         richTextBox1.Clear();
 
-        string_ = printer.auzl(StringTable.ains(1115243594), paperSize);
-        printer.omz(paperSize, LinePrinter.LineFlags.None, 0);
-        printer.omz(string_, 0);
-        printer.omz(paperSize, LinePrinter.LineFlags.None, 0);
-        string_ = printer.auzl(StringTable.ains(1115243634), 13) + printer.ona(headerName, 35);
-        printer.omz(string_, 0);
-        string_ = printer.auzl(StringTable.ains(1115243622), 13) + printer.ona(headerCode, 35);
-        printer.omz(string_, 0);
-        string_ = printer.auzl(StringTable.ains(1115243531), 13) + printer.ona(headerDate, 35);
-        printer.omz(string_, 0);
-        string_ = printer.auzl(StringTable.ains(1115243568), 13) + printer.ona(headerAmount1.ToString(StringTable.ains(1114674954)), 35);
-        printer.omz(string_, 0);
-        string_ = printer.auzl(StringTable.ains(1115243557), 13) + printer.ona(headerAmount2.ToString(StringTable.ains(1114674954)), 35);
-        printer.omz(string_, 0);
-        string_ = printer.auzl(StringTable.ains(1115243722), 13) + printer.ona(headerAmount3.ToString(StringTable.ains(1114674954)), 35);
-        printer.omz(string_, 0);
-        string_ = printer.auzl(StringTable.ains(1115243775), 13) + printer.ona(headerAmount4.ToString(StringTable.ains(1114674954)), 35);
-        printer.omz(string_, 0);
-        string_ = printer.auzl(StringTable.ains(1115243748), 14) + printer.ona(headerNote1.ToString(), 34);
-        printer.omz(string_, 0);
-        string_ = printer.auzl(StringTable.ains(1115243657), 14) + printer.ona(headerNote2.ToString(), 34);
-        printer.omz(string_, 0);
-        printer.omz(paperSize, LinePrinter.LineFlags.None, 0);
-        string_ = printer.auzl(StringTable.ains(1115243710), 17) + printer.auzl(string.Empty, 40);
-        printer.omz(string_, 0);
-        printer.omz(paperSize, LinePrinter.LineFlags.None, 0);
+        string_ = printer.AlignLeft(StringTable.ains(1115243594), paperSize);
+        printer.AddRule(paperSize, LinePrinter.LineFlags.None, 0);
+        printer.AddLine(string_, 0);
+        printer.AddRule(paperSize, LinePrinter.LineFlags.None, 0);
+        string_ = printer.AlignLeft(StringTable.ains(1115243634), 13) + printer.AlignRight(headerName, 35);
+        printer.AddLine(string_, 0);
+        string_ = printer.AlignLeft(StringTable.ains(1115243622), 13) + printer.AlignRight(headerCode, 35);
+        printer.AddLine(string_, 0);
+        string_ = printer.AlignLeft(StringTable.ains(1115243531), 13) + printer.AlignRight(headerDate, 35);
+        printer.AddLine(string_, 0);
+        string_ = printer.AlignLeft(StringTable.ains(1115243568), 13) + printer.AlignRight(headerAmount1.ToString(StringTable.ains(1114674954)), 35);
+        printer.AddLine(string_, 0);
+        string_ = printer.AlignLeft(StringTable.ains(1115243557), 13) + printer.AlignRight(headerAmount2.ToString(StringTable.ains(1114674954)), 35);
+        printer.AddLine(string_, 0);
+        string_ = printer.AlignLeft(StringTable.ains(1115243722), 13) + printer.AlignRight(headerAmount3.ToString(StringTable.ains(1114674954)), 35);
+        printer.AddLine(string_, 0);
+        string_ = printer.AlignLeft(StringTable.ains(1115243775), 13) + printer.AlignRight(headerAmount4.ToString(StringTable.ains(1114674954)), 35);
+        printer.AddLine(string_, 0);
+        string_ = printer.AlignLeft(StringTable.ains(1115243748), 14) + printer.AlignRight(headerNote1.ToString(), 34);
+        printer.AddLine(string_, 0);
+        string_ = printer.AlignLeft(StringTable.ains(1115243657), 14) + printer.AlignRight(headerNote2.ToString(), 34);
+        printer.AddLine(string_, 0);
+        printer.AddRule(paperSize, LinePrinter.LineFlags.None, 0);
+        string_ = printer.AlignLeft(StringTable.ains(1115243710), 17) + printer.AlignLeft(string.Empty, 40);
+        printer.AddLine(string_, 0);
+        printer.AddRule(paperSize, LinePrinter.LineFlags.None, 0);
 
         for (int_ = 0; int_ < lineAmounts.Length; int_++)
         {
-            string_ = printer.auzl(StringTable.ains(1115243865), 18) + printer.ona(lineAmounts[int_].ToString(StringTable.ains(1114674954)), 30);
-            printer.omz(string_, 0);
+            string_ = printer.AlignLeft(StringTable.ains(1115243865), 18) + printer.AlignRight(lineAmounts[int_].ToString(StringTable.ains(1114674954)), 30);
+            printer.AddLine(string_, 0);
 
-            string_ = printer.auzl(StringTable.ains(1115243842), 18) + printer.ona(lineReferences[int_], 30);
-            printer.omz(string_, 0);
+            string_ = printer.AlignLeft(StringTable.ains(1115243842), 18) + printer.AlignRight(lineReferences[int_], 30);
+            printer.AddLine(string_, 0);
 
-            string_ = printer.auzl(StringTable.ains(1115243883), 18);
-            printer.omz(string_, 0);
+            string_ = printer.AlignLeft(StringTable.ains(1115243883), 18);
+            printer.AddLine(string_, 0);
 
             int char_ = 0;
             int char_max = 44;
@@ -279,15 +279,15 @@ public sealed class ReportForm12 : DevExpress.XtraEditors.XtraForm
 
                 for (int i = 0; i < count; i++)
                 {
-                    string_ = printer.auzl(StringTable.ains(1115243796), 4) + printer.auzl(lineDescriptions[int_].Substring(char_, char_max), char_max);
-                    printer.omz(string_, 0);
+                    string_ = printer.AlignLeft(StringTable.ains(1115243796), 4) + printer.AlignLeft(lineDescriptions[int_].Substring(char_, char_max), char_max);
+                    printer.AddLine(string_, 0);
                     char_ = char_ + char_max;
                 }
 
                 if (extract != 0)
                 {
-                    string_ = printer.auzl(StringTable.ains(1115243796), 4) + printer.auzl(lineDescriptions[int_].Substring(char_), char_max);
-                    printer.omz(string_, 0);
+                    string_ = printer.AlignLeft(StringTable.ains(1115243796), 4) + printer.AlignLeft(lineDescriptions[int_].Substring(char_), char_max);
+                    printer.AddLine(string_, 0);
                 }
 
             }
@@ -295,24 +295,24 @@ public sealed class ReportForm12 : DevExpress.XtraEditors.XtraForm
             {
                 // Short descriptions here are padded to 36, not 44, so they end narrower than the
                 // wrapped chunks.
-                string_ = printer.auzl(StringTable.ains(1115243796), 4) + printer.auzl(lineDescriptions[int_], 36);
-                printer.omz(string_, 0);
+                string_ = printer.AlignLeft(StringTable.ains(1115243796), 4) + printer.AlignLeft(lineDescriptions[int_], 36);
+                printer.AddLine(string_, 0);
             }
 
-            string_ = printer.auzl(StringTable.ains(1115243791), 48);
-            printer.omz(string_, 0);
+            string_ = printer.AlignLeft(StringTable.ains(1115243791), 48);
+            printer.AddLine(string_, 0);
 
         }
-        string_ = printer.auzl(StringTable.ains(1115243838), 13) + printer.auzl(System.DateTime.Now.ToString(StringTable.ains(1115243809)), 35);
-        printer.omz(string_, 0);
+        string_ = printer.AlignLeft(StringTable.ains(1115243838), 13) + printer.AlignLeft(System.DateTime.Now.ToString(StringTable.ains(1115243809)), 35);
+        printer.AddLine(string_, 0);
 
         for (int_ = 1; int_ <= feedLineCount; int_++)
         {
-            string_ = printer.omz(paperSize);
-            printer.omz(string_, 0);
+            string_ = printer.BlankLine(paperSize);
+            printer.AddLine(string_, 0);
         }
 
-        foreach (string line in printer.auzi())
+        foreach (string line in printer.GetLines())
         {
             string text = line + StringTable.ains(1114675397);
             richTextBox1.AppendText(text);
@@ -328,46 +328,46 @@ public sealed class ReportForm12 : DevExpress.XtraEditors.XtraForm
         int int_ = 0;
         int paperSize = paperWidth; //40, 48, 30
         printer = new LinePrinter(paperSize);
-        printer.omz();
+        printer.Begin();
         richTextBox1.Clear();
 
-        string_ = printer.auzl(StringTable.ains(1115243594), paperSize);
-        printer.omz(paperSize, LinePrinter.LineFlags.None, 0);
-        printer.omz(string_, 0);
-        printer.omz(paperSize, LinePrinter.LineFlags.None, 0);
-        string_ = printer.auzl(StringTable.ains(1115243634), 13) + printer.ona(headerName, 17);
-        printer.omz(string_, 0);
-        string_ = printer.auzl(StringTable.ains(1115243622), 13) + printer.ona(headerCode, 17);
-        printer.omz(string_, 0);
-        string_ = printer.auzl(StringTable.ains(1115243531), 13) + printer.ona(headerDate, 17);
-        printer.omz(string_, 0);
-        string_ = printer.auzl(StringTable.ains(1115243568), 13) + printer.ona(headerAmount1.ToString(StringTable.ains(1114674954)), 17);
-        printer.omz(string_, 0);
-        string_ = printer.auzl(StringTable.ains(1115243557), 13) + printer.ona(headerAmount2.ToString(StringTable.ains(1114674954)), 17);
-        printer.omz(string_, 0);
-        string_ = printer.auzl(StringTable.ains(1115243722), 13) + printer.ona(headerAmount3.ToString(StringTable.ains(1114674954)), 17);
-        printer.omz(string_, 0);
-        string_ = printer.auzl(StringTable.ains(1115243775), 13) + printer.ona(headerAmount4.ToString(StringTable.ains(1114674954)), 17);
-        printer.omz(string_, 0);
-        string_ = printer.auzl(StringTable.ains(1115243748), 14) + printer.ona(headerNote1.ToString(), 16);
-        printer.omz(string_, 0);
-        string_ = printer.auzl(StringTable.ains(1115243657), 14) + printer.ona(headerNote2.ToString(), 16);
-        printer.omz(string_, 0);
-        printer.omz(paperSize, LinePrinter.LineFlags.None, 0);
-        string_ = printer.auzl(StringTable.ains(1115243710), 17) + printer.auzl(string.Empty, 32);
-        printer.omz(string_, 0);
-        printer.omz(paperSize, LinePrinter.LineFlags.None, 0);
+        string_ = printer.AlignLeft(StringTable.ains(1115243594), paperSize);
+        printer.AddRule(paperSize, LinePrinter.LineFlags.None, 0);
+        printer.AddLine(string_, 0);
+        printer.AddRule(paperSize, LinePrinter.LineFlags.None, 0);
+        string_ = printer.AlignLeft(StringTable.ains(1115243634), 13) + printer.AlignRight(headerName, 17);
+        printer.AddLine(string_, 0);
+        string_ = printer.AlignLeft(StringTable.ains(1115243622), 13) + printer.AlignRight(headerCode, 17);
+        printer.AddLine(string_, 0);
+        string_ = printer.AlignLeft(StringTable.ains(1115243531), 13) + printer.AlignRight(headerDate, 17);
+        printer.AddLine(string_, 0);
+        string_ = printer.AlignLeft(StringTable.ains(1115243568), 13) + printer.AlignRight(headerAmount1.ToString(StringTable.ains(1114674954)), 17);
+        printer.AddLine(string_, 0);
+        string_ = printer.AlignLeft(StringTable.ains(1115243557), 13) + printer.AlignRight(headerAmount2.ToString(StringTable.ains(1114674954)), 17);
+        printer.AddLine(string_, 0);
+        string_ = printer.AlignLeft(StringTable.ains(1115243722), 13) + printer.AlignRight(headerAmount3.ToString(StringTable.ains(1114674954)), 17);
+        printer.AddLine(string_, 0);
+        string_ = printer.AlignLeft(StringTable.ains(1115243775), 13) + printer.AlignRight(headerAmount4.ToString(StringTable.ains(1114674954)), 17);
+        printer.AddLine(string_, 0);
+        string_ = printer.AlignLeft(StringTable.ains(1115243748), 14) + printer.AlignRight(headerNote1.ToString(), 16);
+        printer.AddLine(string_, 0);
+        string_ = printer.AlignLeft(StringTable.ains(1115243657), 14) + printer.AlignRight(headerNote2.ToString(), 16);
+        printer.AddLine(string_, 0);
+        printer.AddRule(paperSize, LinePrinter.LineFlags.None, 0);
+        string_ = printer.AlignLeft(StringTable.ains(1115243710), 17) + printer.AlignLeft(string.Empty, 32);
+        printer.AddLine(string_, 0);
+        printer.AddRule(paperSize, LinePrinter.LineFlags.None, 0);
 
         for (int_ = 0; int_ < lineAmounts.Length; int_++)
         {
-            string_ = printer.auzl(StringTable.ains(1115243865), 18) + printer.ona(lineAmounts[int_].ToString(StringTable.ains(1114674954)), 12);
-            printer.omz(string_, 0);
+            string_ = printer.AlignLeft(StringTable.ains(1115243865), 18) + printer.AlignRight(lineAmounts[int_].ToString(StringTable.ains(1114674954)), 12);
+            printer.AddLine(string_, 0);
 
-            string_ = printer.auzl(StringTable.ains(1115243842), 18) + printer.ona(lineReferences[int_], 12);
-            printer.omz(string_, 0);
+            string_ = printer.AlignLeft(StringTable.ains(1115243842), 18) + printer.AlignRight(lineReferences[int_], 12);
+            printer.AddLine(string_, 0);
 
-            string_ = printer.auzl(StringTable.ains(1115243883), 18);
-            printer.omz(string_, 0);
+            string_ = printer.AlignLeft(StringTable.ains(1115243883), 18);
+            printer.AddLine(string_, 0);
 
             int char_ = 0;
             int char_max = 26;
@@ -380,39 +380,39 @@ public sealed class ReportForm12 : DevExpress.XtraEditors.XtraForm
 
                 for (int i = 0; i < count; i++)
                 {
-                    string_ = printer.auzl(StringTable.ains(1115243796), 4) + printer.auzl(lineDescriptions[int_].Substring(char_, char_max), char_max);
-                    printer.omz(string_, 0);
+                    string_ = printer.AlignLeft(StringTable.ains(1115243796), 4) + printer.AlignLeft(lineDescriptions[int_].Substring(char_, char_max), char_max);
+                    printer.AddLine(string_, 0);
                     char_ = char_ + char_max;
                 }
 
                 if (extract != 0)
                 {
-                    string_ = printer.auzl(StringTable.ains(1115243796), 4) + printer.auzl(lineDescriptions[int_].Substring(char_), char_max);
-                    printer.omz(string_, 0);
+                    string_ = printer.AlignLeft(StringTable.ains(1115243796), 4) + printer.AlignLeft(lineDescriptions[int_].Substring(char_), char_max);
+                    printer.AddLine(string_, 0);
                 }
 
             }
             else//less than max
             {
-                string_ = printer.auzl(StringTable.ains(1115243796), 4) + printer.auzl(lineDescriptions[int_], 26);
-                printer.omz(string_, 0);
+                string_ = printer.AlignLeft(StringTable.ains(1115243796), 4) + printer.AlignLeft(lineDescriptions[int_], 26);
+                printer.AddLine(string_, 0);
             }
 
-            string_ = printer.auzl(StringTable.ains(1115243791), 30);
-            printer.omz(string_, 0);
+            string_ = printer.AlignLeft(StringTable.ains(1115243791), 30);
+            printer.AddLine(string_, 0);
 
         }
         // The timestamp row is 13 + 35 = 48 columns, wider than the 30-column paper.
-        string_ = printer.auzl(StringTable.ains(1115243838), 13) + printer.auzl(System.DateTime.Now.ToString(StringTable.ains(1115243809)), 35);
-        printer.omz(string_, 0);
+        string_ = printer.AlignLeft(StringTable.ains(1115243838), 13) + printer.AlignLeft(System.DateTime.Now.ToString(StringTable.ains(1115243809)), 35);
+        printer.AddLine(string_, 0);
 
         for (int_ = 1; int_ <= feedLineCount; int_++)
         {
-            string_ = printer.omz(paperSize);
-            printer.omz(string_, 0);
+            string_ = printer.BlankLine(paperSize);
+            printer.AddLine(string_, 0);
         }
 
-        foreach (string line in printer.auzi())
+        foreach (string line in printer.GetLines())
         {
             string text = line + StringTable.ains(1114675397);
             richTextBox1.AppendText(text);
@@ -445,14 +445,14 @@ public sealed class ReportForm12 : DevExpress.XtraEditors.XtraForm
     {
         if (printer == null)
         {
-            MessageBox.Show(StringTable.ains(1115243990), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.ains(1115243990), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
 
             return;
         }
-        if (printer.auzh() <= 0)
+        if (printer.LineCount() <= 0)
         {
-            MessageBox.Show(StringTable.ains(1115243990), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.ains(1115243990), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
 
@@ -480,7 +480,7 @@ public sealed class ReportForm12 : DevExpress.XtraEditors.XtraForm
     private void SendToPrinter()
     {
         //send the printer lines as one string
-        System.Collections.ArrayList lines = printer.auzi();
+        System.Collections.ArrayList lines = printer.GetLines();
         string content = string.Empty;
 
         foreach (string line in lines)
@@ -490,7 +490,7 @@ public sealed class ReportForm12 : DevExpress.XtraEditors.XtraForm
             content = content + line + StringTable.ains(1114675397);
         }
         // The whole statement goes out in one write to the configured printer path.
-        FileWriter.vgg(printerPath, content);
+        FileWriter.Write(printerPath, content);
 
     }
 

@@ -83,7 +83,7 @@ public sealed class ReportForm14 : XtraForm
 
         reportKind = StringTable.ains(1115054082);
         mode = pMode;
-        userSettings.auxd();
+        userSettings.Read();
     }
 
     #endregion Konstruktor
@@ -129,7 +129,7 @@ public sealed class ReportForm14 : XtraForm
 
         UpdatePeriod();
 
-        string pDatabasePath = AppSettings.aopa();
+        string pDatabasePath = AppSettings.GetReportDatabasePath();
         string pFilePath = Application.StartupPath + StringTable.ains(1115054226);
         reportList.SetDatabasePath(pDatabasePath);
         reportList.SetOwner(reportKind);
@@ -190,8 +190,8 @@ public sealed class ReportForm14 : XtraForm
     {
         string returnValue = string.Empty;
 
-        string primarySource = DocumentTypes.agae(StringTable.ains(1114677674)) + StringTable.ains(1114951705);
-        string secondarySource = DocumentTypes.agae(StringTable.ains(1114679390)) + StringTable.ains(1114954825);
+        string primarySource = DocumentTypes.GetCode(StringTable.ains(1114677674)) + StringTable.ains(1114951705);
+        string secondarySource = DocumentTypes.GetCode(StringTable.ains(1114679390)) + StringTable.ains(1114954825);
 
         string dateText = selectedDate.ToString(StringTable.ains(1114679620));
 
@@ -222,8 +222,8 @@ public sealed class ReportForm14 : XtraForm
     {
         string returnValue = string.Empty;
 
-        string primarySource = DocumentTypes.agae(StringTable.ains(1114677674)) + StringTable.ains(1114951705);
-        string secondarySource = DocumentTypes.agae(StringTable.ains(1114679390)) + StringTable.ains(1114954825);
+        string primarySource = DocumentTypes.GetCode(StringTable.ains(1114677674)) + StringTable.ains(1114951705);
+        string secondarySource = DocumentTypes.GetCode(StringTable.ains(1114679390)) + StringTable.ains(1114954825);
 
         string dateText = selectedDate.ToString(StringTable.ains(1114679620));
 
@@ -249,8 +249,8 @@ public sealed class ReportForm14 : XtraForm
 
     string BuildPackageQuery()
     {
-        string primarySource = DocumentTypes.agae(StringTable.ains(1114677674)) + StringTable.ains(1114951705);
-        string secondarySource = DocumentTypes.agae(StringTable.ains(1114679390)) + StringTable.ains(1114954825);
+        string primarySource = DocumentTypes.GetCode(StringTable.ains(1114677674)) + StringTable.ains(1114951705);
+        string secondarySource = DocumentTypes.GetCode(StringTable.ains(1114679390)) + StringTable.ains(1114954825);
         string dateText = selectedDate.ToString(StringTable.ains(1114679620));
         string rangeSeparator = StringTable.ains(1115059240);
 
@@ -426,19 +426,19 @@ public sealed class ReportForm14 : XtraForm
         // on.
         selectedDate = selectedDate.AddDays(1).AddMilliseconds(-1);
 
-        queryRunner.aocl(query);
-        queryRunner.aocl(StringTable.ains(1114976986), startDate);
-        queryRunner.aocl(StringTable.ains(1115006475), selectedDate);
+        queryRunner.SetSql(query);
+        queryRunner.AddParameter(StringTable.ains(1114976986), startDate);
+        queryRunner.AddParameter(StringTable.ains(1115006475), selectedDate);
 
-        queryRunner.aocl(StringTable.ains(1115087926), lkeFrom.EditValue);
-        queryRunner.aocl(StringTable.ains(1115087908), lkeTo.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1115087926), lkeFrom.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1115087908), lkeTo.EditValue);
 
         dt = null;
 
         // A result above zero is taken as failure. In that case no data table is added, but
         // PrepareReport still adds the header table, so the report opens with a header and no
         // rows.
-        if (queryRunner.aocl(StringTable.ains(1114982340), ref dt, true) > 0) { return; }
+        if (queryRunner.Query(StringTable.ains(1114982340), ref dt, true) > 0) { return; }
 
         reportData.Tables.Add(dt);
     }
@@ -513,16 +513,16 @@ public sealed class ReportForm14 : XtraForm
         // from the editor, so repeated exports do not drift.
         selectedDate = selectedDate.AddDays(1).AddMilliseconds(-1);
 
-        queryRunner.aocl(BuildSummaryQuery());
-        queryRunner.aocl(StringTable.ains(1114976986), startDate);
-        queryRunner.aocl(StringTable.ains(1115006475), selectedDate);
+        queryRunner.SetSql(BuildSummaryQuery());
+        queryRunner.AddParameter(StringTable.ains(1114976986), startDate);
+        queryRunner.AddParameter(StringTable.ains(1115006475), selectedDate);
 
-        queryRunner.aocl(StringTable.ains(1115087926), lkeFrom.EditValue);
-        queryRunner.aocl(StringTable.ains(1115087908), lkeTo.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1115087926), lkeFrom.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1115087908), lkeTo.EditValue);
 
         DataTable dt = null;
 
-        int status = queryRunner.aocl(StringTable.ains(1114678444), ref dt, out error, true);
+        int status = queryRunner.Query(StringTable.ains(1114678444), ref dt, out error, true);
         if (status > 0) { return status; }
 
         // A fresh table is made for each export, so rows never build up across runs. When the
@@ -535,14 +535,14 @@ public sealed class ReportForm14 : XtraForm
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 DataRow dr = reportTable.NewRow();
-                dr[StringTable.ains(1114749281)] = ValueConverter.awcr(dt.Rows[i][StringTable.ains(1114749281)]);
-                dr[StringTable.ains(1114646133)] = ValueConverter.awcr(dt.Rows[i][StringTable.ains(1114646133)]);
-                dr[StringTable.ains(1114684745)] = ValueConverter.awcr(dt.Rows[i][StringTable.ains(1114684745)]);
-                dr[StringTable.ains(1114679850)] = ValueConverter.aopc(dt.Rows[i][StringTable.ains(1114679850)]);
+                dr[StringTable.ains(1114749281)] = ValueConverter.ToText(dt.Rows[i][StringTable.ains(1114749281)]);
+                dr[StringTable.ains(1114646133)] = ValueConverter.ToText(dt.Rows[i][StringTable.ains(1114646133)]);
+                dr[StringTable.ains(1114684745)] = ValueConverter.ToText(dt.Rows[i][StringTable.ains(1114684745)]);
+                dr[StringTable.ains(1114679850)] = ValueConverter.FromDbNull(dt.Rows[i][StringTable.ains(1114679850)]);
 
                 // The amount comes from a different result column than the one it is stored under.
                 // The second and third amounts are always zero in the export.
-                dr[StringTable.ains(1114976969)] = ValueConverter.awct(dt.Rows[i][StringTable.ains(1114887296)]);
+                dr[StringTable.ains(1114976969)] = ValueConverter.ToDecimal(dt.Rows[i][StringTable.ains(1114887296)]);
                 dr[StringTable.ains(1115054269)] = 0;
                 dr[StringTable.ains(1114887407)] = 0;
                 reportTable.Rows.Add(dr);
@@ -626,15 +626,15 @@ public sealed class ReportForm14 : XtraForm
         string error;
         if (LoadGridData(out error) > 0)
         {
-            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1114793230), error), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1114793230), error), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
             return;
         }
         try
         {
             gridViewReport.ExportToXlsx(pFilePath);
-            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1114793319), new object[0]), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1114793319), new object[0]), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
-        catch (Exception ex) { System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1114793230), ex.Message), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Error); }
+        catch (Exception ex) { System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1114793230), ex.Message), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error); }
     }
 
     void cboType_SelectedIndexChanged(object sender, EventArgs e)

@@ -61,7 +61,7 @@ public sealed class ReportForm18 : XtraForm {
         priceCalculator = new PriceCalculator3(ConfigValues.Session);
         controlBinder = new ControlBinder();
         reportOwner = StringTable.ains(1115194723);
-        userSettings.auxd();
+        userSettings.Read();
     }
 
     private void InitializeFilters() {
@@ -85,7 +85,7 @@ public sealed class ReportForm18 : XtraForm {
         dataService.FillLfrCombo(cashBankCombo);
         cashBankCombo.EditValue = string.Empty;
 
-        string databasePath = AppSettings.aopa();
+        string databasePath = AppSettings.GetReportDatabasePath();
         string folder = Application.StartupPath + StringTable.ains(1115147720);
         reportList.SetDatabasePath(databasePath);
         reportList.SetOwner(reportOwner);
@@ -131,11 +131,11 @@ public sealed class ReportForm18 : XtraForm {
     private string BuildReportQuery3() {
         return StringTable.ains(1115194647) +
                StringTable.ains(1115125420) +
-               BuildFilter(StringTable.ains(1114743747), DocumentTypes.agae(StringTable.ains(1114680130)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114680081))) +
+               BuildFilter(StringTable.ains(1114743747), DocumentTypes.GetCode(StringTable.ains(1114680130)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114680081))) +
                StringTable.ains(1115124789) +
                StringTable.ains(1114683342) +
                StringTable.ains(1115124864) +
-               BuildFilter(StringTable.ains(1115153126), DocumentTypes.agae(StringTable.ains(1114870323))) +
+               BuildFilter(StringTable.ains(1115153126), DocumentTypes.GetCode(StringTable.ains(1114870323))) +
                StringTable.ains(1115124789) +
                StringTable.ains(1115143115) +
                StringTable.ains(1115124238) +
@@ -145,11 +145,11 @@ public sealed class ReportForm18 : XtraForm {
     private string BuildReportQuery1() {
         return StringTable.ains(1115193880) +
                StringTable.ains(1115194235) +
-               BuildFilter(StringTable.ains(1114743747), DocumentTypes.agae(StringTable.ains(1114680130)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114680081))) +
+               BuildFilter(StringTable.ains(1114743747), DocumentTypes.GetCode(StringTable.ains(1114680130)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114680081))) +
                StringTable.ains(1115193539) +
                StringTable.ains(1114683342) +
                StringTable.ains(1115123884) +
-               BuildFilter(StringTable.ains(1115153126), DocumentTypes.agae(StringTable.ains(1114870323))) +
+               BuildFilter(StringTable.ains(1115153126), DocumentTypes.GetCode(StringTable.ains(1114870323))) +
                StringTable.ains(1115193539) +
                StringTable.ains(1115143115) +
                StringTable.ains(1115127350) +
@@ -159,11 +159,11 @@ public sealed class ReportForm18 : XtraForm {
     private string BuildReportQuery4() {
         return StringTable.ains(1115193486) +
                StringTable.ains(1115127572) +
-               BuildFilter(StringTable.ains(1114743747), DocumentTypes.agae(StringTable.ains(1114680130)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114680081))) +
+               BuildFilter(StringTable.ains(1114743747), DocumentTypes.GetCode(StringTable.ains(1114680130)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114680081))) +
                StringTable.ains(1115126926) +
                StringTable.ains(1114683342) +
                StringTable.ains(1115193742) +
-               BuildFilter(StringTable.ains(1115153126), DocumentTypes.agae(StringTable.ains(1114870323))) +
+               BuildFilter(StringTable.ains(1115153126), DocumentTypes.GetCode(StringTable.ains(1114870323))) +
                StringTable.ains(1115126441) +
                StringTable.ains(1115143115) +
                StringTable.ains(1115126744) +
@@ -173,11 +173,11 @@ public sealed class ReportForm18 : XtraForm {
     private string BuildReportQuery2() {
         return StringTable.ains(1115197244) +
                StringTable.ains(1115125955) +
-               BuildFilter(StringTable.ains(1114743747), DocumentTypes.agae(StringTable.ains(1114680130)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114680081))) +
+               BuildFilter(StringTable.ains(1114743747), DocumentTypes.GetCode(StringTable.ains(1114680130)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114680081))) +
                StringTable.ains(1115194950) +
                StringTable.ains(1114683342) +
                StringTable.ains(1115194914) +
-               BuildFilter(StringTable.ains(1115153126), DocumentTypes.agae(StringTable.ains(1114870323))) +
+               BuildFilter(StringTable.ains(1115153126), DocumentTypes.GetCode(StringTable.ains(1114870323))) +
                StringTable.ains(1115194457) +
                StringTable.ains(1115143115) +
                StringTable.ains(1115194375) +
@@ -216,21 +216,21 @@ public sealed class ReportForm18 : XtraForm {
     private void LoadReportTable(string query) {
         string sql = string.Empty;
         sql = query;
-        queryRunner.aocl(sql);
-        queryRunner.aocl(StringTable.ains(1114687450), dateFrom);
-        queryRunner.aocl(StringTable.ains(1114683844), dateTo);
-        queryRunner.aocl(StringTable.ains(1115087926), objectFromLookUp.EditValue);
-        queryRunner.aocl(StringTable.ains(1115087908), objectToLookUp.EditValue);
-        queryRunner.aocl(StringTable.ains(1115114428), sellerLookUp.EditValue);
-        queryRunner.aocl(StringTable.ains(1115123568), receiverLookUp.EditValue);
-        queryRunner.aocl(StringTable.ains(1115123563), totalsLookUp.EditValue);
-        queryRunner.aocl(StringTable.ains(1115146128), reportByCombo.EditValue);
-        queryRunner.aocl(StringTable.ains(1114667359), cashBankCombo.EditValue);
+        queryRunner.SetSql(sql);
+        queryRunner.AddParameter(StringTable.ains(1114687450), dateFrom);
+        queryRunner.AddParameter(StringTable.ains(1114683844), dateTo);
+        queryRunner.AddParameter(StringTable.ains(1115087926), objectFromLookUp.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1115087908), objectToLookUp.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1115114428), sellerLookUp.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1115123568), receiverLookUp.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1115123563), totalsLookUp.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1115146128), reportByCombo.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1114667359), cashBankCombo.EditValue);
 
         // A positive result from the runner returns before the table is added. In that case
         // reportData holds only the header table.
         DataTable table = null;
-        if (queryRunner.aocl(StringTable.ains(1114980466), ref table, true) > 0) {
+        if (queryRunner.Query(StringTable.ains(1114980466), ref table, true) > 0) {
             return;
         }
         reportData.Tables.Add(table);

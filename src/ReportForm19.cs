@@ -92,17 +92,17 @@ public sealed partial class ReportForm19 : DevExpress.XtraEditors.XtraForm
         tPeriode2.EditValue = sampaiDate;
 
         //Periode Aktif
-        endDate = new DateTime(AppSettings.aoht, AppSettings.aohu, 1);
+        endDate = new DateTime(AppSettings.CumulativeYear, AppSettings.CumulativeMonth, 1);
 
 
         // Central or unset license levels may pick any customer; other levels get a filtered list.
         if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.PUSAT || AppSettings.CurrentLicenseLevel == 0)
         {
-            ClLap.ajzj(tCustomer, "", true, false);
+            ClLap.PopulateLookUpWithFlags(tCustomer, "", true, false);
         }
         else
         {
-            ClLap.ajzj(tCustomer, StringTable.ains(1114680622), true, true);
+            ClLap.PopulateLookUpWithFlags(tCustomer, StringTable.ains(1114680622), true, true);
         }
 
         tCustomer.EditValue = "";
@@ -152,7 +152,7 @@ public sealed partial class ReportForm19 : DevExpress.XtraEditors.XtraForm
 
         // The report is shown if the user has general read permission, or permission tied to the
         // selected customer value.
-        if (flt.hel(StringTable.ains(1114686615), PermissionChecker.AccessLevel.Read, false) || flt.hel(StringTable.ains(1114686615), ((object)tCustomer.EditValue).ToString(), true))
+        if (flt.HasAccess(StringTable.ains(1114686615), PermissionChecker.AccessLevel.Read, false) || flt.hel(StringTable.ains(1114686615), ((object)tCustomer.EditValue).ToString(), true))
         {
             if (!blankSq())
             {
@@ -187,11 +187,11 @@ public sealed partial class ReportForm19 : DevExpress.XtraEditors.XtraForm
         // as on load.
         if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.PUSAT || AppSettings.CurrentLicenseLevel == 0)
         {
-            ClLap.ajzj(tCustomer, "", true, false);
+            ClLap.PopulateLookUpWithFlags(tCustomer, "", true, false);
         }
         else
         {
-            ClLap.ajzj(tCustomer, StringTable.ains(1114680622), true, true);
+            ClLap.PopulateLookUpWithFlags(tCustomer, StringTable.ains(1114680622), true, true);
         }
 
         #endregion
@@ -243,7 +243,7 @@ public sealed partial class ReportForm19 : DevExpress.XtraEditors.XtraForm
             return true;
         }
 
-        MessageBox.Show("Tanggal di luar range periode aktif : " + lPeriodeAktif.Text, AppInfo.ahln,
+        MessageBox.Show("Tanggal di luar range periode aktif : " + lPeriodeAktif.Text, AppInfo.Title,
                         MessageBoxButtons.OK, MessageBoxIcon.Warning);
         return false;
     }
@@ -293,13 +293,13 @@ public sealed partial class ReportForm19 : DevExpress.XtraEditors.XtraForm
         // The customer and sales filters are inserted only when a customer is selected. An empty
         // lookup means all customers.
         sql = StringTable.ains(1114683910) + getSales() + StringTable.ains(1114684301) + getCustomer() + StringTable.ains(1114683560);
-        zsql.aocl(sql);
+        zsql.SetSql(sql);
         // endDate is the start of the active period set by calc. startDate and sampaiDate bound
         // the opening balance.
-        zsql.aocl(StringTable.ains(1114682860), endDate);
-        zsql.aocl(StringTable.ains(1114683861), startDate);
-        zsql.aocl(StringTable.ains(1114683844), sampaiDate);
-        zsql.aocl(StringTable.ains(1114681093), tCustomer.EditValue);
+        zsql.AddParameter(StringTable.ains(1114682860), endDate);
+        zsql.AddParameter(StringTable.ains(1114683861), startDate);
+        zsql.AddParameter(StringTable.ains(1114683844), sampaiDate);
+        zsql.AddParameter(StringTable.ains(1114681093), tCustomer.EditValue);
 
         decimal kurs;
         string tipe;
@@ -308,7 +308,7 @@ public sealed partial class ReportForm19 : DevExpress.XtraEditors.XtraForm
         DataTable TBL_ajs = null;
         // A nonzero return from the query aborts the fill. ds was cleared above, so only the
         // header table from display_data reaches the report.
-        if (zsql.aocl(StringTable.ains(1114684760), ref TBL_ajs, true) > 0)
+        if (zsql.Query(StringTable.ains(1114684760), ref TBL_ajs, true) > 0)
         {
             return;
         }
@@ -333,9 +333,9 @@ public sealed partial class ReportForm19 : DevExpress.XtraEditors.XtraForm
 
         foreach (DataRow drjual in TBL_ajs.Rows)
         {
-            vt = ValueConverter.awcr(drjual["VT"]);
-            debit = ValueConverter.awct(drjual["Debit"]);
-            kredit = ValueConverter.awct(drjual["Kredit"]);
+            vt = ValueConverter.ToText(drjual["VT"]);
+            debit = ValueConverter.ToDecimal(drjual["Debit"]);
+            kredit = ValueConverter.ToDecimal(drjual["Kredit"]);
 
             // The sign of the opening balance depends on VT. For any other VT, saldoAwal keeps the
             // value from the previous row.
@@ -351,15 +351,15 @@ public sealed partial class ReportForm19 : DevExpress.XtraEditors.XtraForm
             }
 
             dr1 = TBL_susuni.NewRow();
-            dr1["Faktur"] = ValueConverter.awcr(drjual["Faktur"]);
-            dr1["Susunan"] = ValueConverter.awcr(drjual["Susunan"]);
+            dr1["Faktur"] = ValueConverter.ToText(drjual["Faktur"]);
+            dr1["Susunan"] = ValueConverter.ToText(drjual["Susunan"]);
             dr1["Kronologis"] = 0;
             dr1["Tanggal"] = DBNull.Value;
-            dr1["VT"] = ValueConverter.awcr(drjual["VT"]);
+            dr1["VT"] = ValueConverter.ToText(drjual["VT"]);
             dr1["Keterangan"] = StringTable.ains(1114683892);
             dr1["Keterangan2"] = StringTable.ains(1114678098);
-            dr1["TYPE"] = ValueConverter.awcr(drjual["TYPE"]);
-            dr1["Harga Pokok"] = ValueConverter.awct(drjual["Harga Pokok"]);
+            dr1["TYPE"] = ValueConverter.ToText(drjual["TYPE"]);
+            dr1["Harga Pokok"] = ValueConverter.ToDecimal(drjual["Harga Pokok"]);
             dr1["Debit"] = 0;
             dr1["Kredit"] = 0;
             dr1["Saldo Debit"] = saldoAwal;
@@ -381,13 +381,13 @@ public sealed partial class ReportForm19 : DevExpress.XtraEditors.XtraForm
         {
             sql = StringTable.ains(1115080076) + getCustomer() + StringTable.ains(1114687260);
         }
-        zsql.aocl(sql);
-        zsql.aocl(StringTable.ains(1114687450), fromDate);
-        zsql.aocl(StringTable.ains(1114683844), sampaiDate);
-        zsql.aocl(StringTable.ains(1114681093), tCustomer.EditValue);
+        zsql.SetSql(sql);
+        zsql.AddParameter(StringTable.ains(1114687450), fromDate);
+        zsql.AddParameter(StringTable.ains(1114683844), sampaiDate);
+        zsql.AddParameter(StringTable.ains(1114681093), tCustomer.EditValue);
 
         TBL_ajs = null;
-        if (zsql.aocl(StringTable.ains(1114684760), ref TBL_ajs, true) > 0)
+        if (zsql.Query(StringTable.ains(1114684760), ref TBL_ajs, true) > 0)
         {
             return;
         }
@@ -395,16 +395,16 @@ public sealed partial class ReportForm19 : DevExpress.XtraEditors.XtraForm
         fakturLama = string.Empty;
         foreach (DataRow drjual in TBL_ajs.Rows)
         {
-            vt = ValueConverter.awcr(drjual["VT"]);
-            debit = ValueConverter.awct(drjual["Debit"]);
-            kredit = ValueConverter.awct(drjual["Kredit"]);
-            debitHP = ValueConverter.awct(drjual["Debit HP"]);
-            kreditHP = ValueConverter.awct(drjual["Kredit HP"]);
-            kurs = ValueConverter.awct(drjual["Harga Pokok"]);
-            faktur = ValueConverter.awcr(drjual["Faktur"]);
-            tipe = ValueConverter.awcr(drjual["TYPE"]);
-            mataUang = ValueConverter.awcr(drjual[StringTable.ains(1114687433)]);
-            operasi = ValueConverter.awcr(drjual[StringTable.ains(1114687429)]);
+            vt = ValueConverter.ToText(drjual["VT"]);
+            debit = ValueConverter.ToDecimal(drjual["Debit"]);
+            kredit = ValueConverter.ToDecimal(drjual["Kredit"]);
+            debitHP = ValueConverter.ToDecimal(drjual["Debit HP"]);
+            kreditHP = ValueConverter.ToDecimal(drjual["Kredit HP"]);
+            kurs = ValueConverter.ToDecimal(drjual["Harga Pokok"]);
+            faktur = ValueConverter.ToText(drjual["Faktur"]);
+            tipe = ValueConverter.ToText(drjual["TYPE"]);
+            mataUang = ValueConverter.ToText(drjual[StringTable.ains(1114687433)]);
+            operasi = ValueConverter.ToText(drjual[StringTable.ains(1114687429)]);
 
             // Kronologis counts rows within one Faktur and restarts at 1 when Faktur changes. This
             // only works if the query returns each Faktur's rows together. For example, A, A, B
@@ -425,20 +425,20 @@ public sealed partial class ReportForm19 : DevExpress.XtraEditors.XtraForm
             }
 
             druang = TBL_susuni.NewRow();
-            druang["Faktur"] = ValueConverter.awcr(drjual["Faktur"]);
-            druang["Susunan"] = ValueConverter.awcr(drjual["Susunan"]);
+            druang["Faktur"] = ValueConverter.ToText(drjual["Faktur"]);
+            druang["Susunan"] = ValueConverter.ToText(drjual["Susunan"]);
             druang["Kronologis"] = kronologis;
-            druang["Gudang"] = ValueConverter.awcr(drjual["Gudang"]);
-            druang["Tanggal"] = ValueConverter.aopc(drjual["Tanggal"]);
-            druang["Keterangan"] = ValueConverter.awcr(drjual["Keterangan"]);
-            druang["Keterangan2"] = ValueConverter.awcr(drjual["Keterangan2"]);
+            druang["Gudang"] = ValueConverter.ToText(drjual["Gudang"]);
+            druang["Tanggal"] = ValueConverter.FromDbNull(drjual["Tanggal"]);
+            druang["Keterangan"] = ValueConverter.ToText(drjual["Keterangan"]);
+            druang["Keterangan2"] = ValueConverter.ToText(drjual["Keterangan2"]);
             druang["TYPE"] = tipe;
             druang["Harga Pokok"] = kurs;
             druang["Debit"] = debit;
             druang["Kredit"] = kredit;
             druang["Debit HP"] = debitHP;
             druang["Kredit HP"] = kreditHP;
-            druang["VT"] = ValueConverter.awcr(drjual["VT"]);
+            druang["VT"] = ValueConverter.ToText(drjual["VT"]);
             TBL_susuni.Rows.Add(druang);
         }
 
@@ -458,14 +458,14 @@ public sealed partial class ReportForm19 : DevExpress.XtraEditors.XtraForm
 
         foreach (DataRowView drv in view)
         {
-            faktur = ValueConverter.awcr(drv["Faktur"]);
-            vt = ValueConverter.awcr(drv["VT"]);
-            debit = ValueConverter.awct(drv["Debit"]);
-            kredit = ValueConverter.awct(drv["Kredit"]);
-            debitHP = ValueConverter.awct(drv["Debit HP"]);
-            kreditHP = ValueConverter.awct(drv["Kredit HP"]);
-            kurs = ValueConverter.awct(drv["Harga Pokok"]);
-            tipe = ValueConverter.awcr(drv["TYPE"]);
+            faktur = ValueConverter.ToText(drv["Faktur"]);
+            vt = ValueConverter.ToText(drv["VT"]);
+            debit = ValueConverter.ToDecimal(drv["Debit"]);
+            kredit = ValueConverter.ToDecimal(drv["Kredit"]);
+            debitHP = ValueConverter.ToDecimal(drv["Debit HP"]);
+            kreditHP = ValueConverter.ToDecimal(drv["Kredit HP"]);
+            kurs = ValueConverter.ToDecimal(drv["Harga Pokok"]);
+            tipe = ValueConverter.ToText(drv["TYPE"]);
 
             // When the box is checked, each row is netted to one side. For example, debit 100 and
             // credit 30 become debit 70 and credit 0. Equal sides end up as credit 0.
@@ -502,14 +502,14 @@ public sealed partial class ReportForm19 : DevExpress.XtraEditors.XtraForm
             if (!faktur.Equals(fakturLama))
             {
                 fakturLama = faktur;
-                saldoHP = ValueConverter.awct(drv["Saldo Debit HP"]);
-                saldo = ValueConverter.awct(drv["Saldo Debit"]);
+                saldoHP = ValueConverter.ToDecimal(drv["Saldo Debit HP"]);
+                saldo = ValueConverter.ToDecimal(drv["Saldo Debit"]);
             }
 
             // JournalWriter3.ajzj applies debit and credit to the balance according to VT. The HP
             // and converted balances are kept separately.
-            saldoHP = JournalWriter3.ajzj(vt, debitHP, kreditHP, saldoHP);
-            saldo = JournalWriter3.ajzj(vt, debit, kredit, saldo);
+            saldoHP = JournalWriter3.ApplyBalance(vt, debitHP, kreditHP, saldoHP);
+            saldo = JournalWriter3.ApplyBalance(vt, debit, kredit, saldo);
 
             // The balance is written back through the view, so TBL_susuni also holds the running
             // totals.
@@ -519,12 +519,12 @@ public sealed partial class ReportForm19 : DevExpress.XtraEditors.XtraForm
             dr = dt.NewRow();
 
             dr["Faktur"] = faktur;
-            dr["Susunan"] = ValueConverter.awcr(drv["Susunan"]);
-            dr["Kronologis"] = ValueConverter.awcu(drv["Kronologis"]);
-            dr["Gudang"] = ValueConverter.awcr(drv["Gudang"]);
-            dr["Tanggal"] = ValueConverter.aopc(drv["Tanggal"]);
-            dr["Keterangan"] = ValueConverter.awcr(drv["Keterangan"]);
-            dr["Keterangan2"] = ValueConverter.awcr(drv["Keterangan2"]);
+            dr["Susunan"] = ValueConverter.ToText(drv["Susunan"]);
+            dr["Kronologis"] = ValueConverter.ToInt(drv["Kronologis"]);
+            dr["Gudang"] = ValueConverter.ToText(drv["Gudang"]);
+            dr["Tanggal"] = ValueConverter.FromDbNull(drv["Tanggal"]);
+            dr["Keterangan"] = ValueConverter.ToText(drv["Keterangan"]);
+            dr["Keterangan2"] = ValueConverter.ToText(drv["Keterangan2"]);
             dr["TYPE"] = tipe;
             dr["Harga Pokok"] = kurs;
             dr["Debit"] = debit;

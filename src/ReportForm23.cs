@@ -53,7 +53,7 @@ public sealed class ReportForm23 : XtraForm
         priceCalculator = new PriceCalculator3(ConfigValues.Connection);
         controlBinder = new ControlBinder();
         reportOwner = StringTable.ains(1115100480);
-        userSettings.auxd();
+        userSettings.Read();
     }
     #endregion Costructor
 
@@ -78,7 +78,7 @@ public sealed class ReportForm23 : XtraForm
         // the selection against the empty string.
         cboRegistro.EditValue = string.Empty;
 
-        string exportDirectory = AppSettings.aopa(), des_template = System.Windows.Forms.Application.StartupPath + StringTable.ains(1115147720);
+        string exportDirectory = AppSettings.GetReportDatabasePath(), des_template = System.Windows.Forms.Application.StartupPath + StringTable.ains(1115147720);
 
         ctbReports.SetDatabasePath(exportDirectory);
         ctbReports.SetOwner(reportOwner);
@@ -121,16 +121,16 @@ public sealed class ReportForm23 : XtraForm
 
     private string BuildQuery()
     {
-        string desde = DocumentTypes.agae(StringTable.ains(1114680081)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114680130));
+        string desde = DocumentTypes.GetCode(StringTable.ains(1114680081)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114680130));
 
-        return StringTable.ains(1115100522) + desde + StringTable.ains(1115099696) + DocumentTypes.agae(StringTable.ains(1114870323)) + StringTable.ains(1115100118) + GetRegisterFilter() + StringTable.ains(1115100094);
+        return StringTable.ains(1115100522) + desde + StringTable.ains(1115099696) + DocumentTypes.GetCode(StringTable.ains(1114870323)) + StringTable.ains(1115100118) + GetRegisterFilter() + StringTable.ains(1115100094);
     }
 
     private string BuildAlternateQuery()
     {
-        string desde = DocumentTypes.agae(StringTable.ains(1114680081)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114680130));
+        string desde = DocumentTypes.GetCode(StringTable.ains(1114680081)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114680130));
 
-        return StringTable.ains(1115099251) + desde + StringTable.ains(1115099396) + DocumentTypes.agae(StringTable.ains(1114870323)) + StringTable.ains(1115100118) + GetRegisterFilter() + StringTable.ains(1115102943);
+        return StringTable.ains(1115099251) + desde + StringTable.ains(1115099396) + DocumentTypes.GetCode(StringTable.ains(1114870323)) + StringTable.ains(1115100118) + GetRegisterFilter() + StringTable.ains(1115102943);
     }
 
     /// <summary>
@@ -158,22 +158,22 @@ public sealed class ReportForm23 : XtraForm
         string query = string.Empty;
         query = sql;
 
-        queryRunner.aocl(query);
-        queryRunner.aocl(StringTable.ains(1114687450), fechaDesde);
-        queryRunner.aocl(StringTable.ains(1114683844), fechaHasta);
+        queryRunner.SetSql(query);
+        queryRunner.AddParameter(StringTable.ains(1114687450), fechaDesde);
+        queryRunner.AddParameter(StringTable.ains(1114683844), fechaHasta);
 
         // This must match the test in GetRegisterFilter. Otherwise the query and its parameters
         // disagree.
         if (cboRegistro.EditValue.ToString().Equals(string.Empty) == false)
         {
-            queryRunner.aocl(StringTable.ains(1114770714), cboRegistro.EditValue);
+            queryRunner.AddParameter(StringTable.ains(1114770714), cboRegistro.EditValue);
         }
 
         table = null;
 
         // When this call returns a positive value, no sales table is added and the report gets
         // only the header table.
-        if (queryRunner.aocl(StringTable.ains(1114980466), ref table, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114980466), ref table, true) > 0)
         {
             return;
         }

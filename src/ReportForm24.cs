@@ -70,7 +70,7 @@ public sealed class ReportForm24 : XtraForm
 		this.priceCalculator = new PriceCalculator3(ConfigValues.Session);
 		this.controlBinder = new ControlBinder();
 		this.reportOwner = StringTable.ains(1115093063);
-		this.userSettings.auxd();
+		this.userSettings.Read();
 	}
 	
 	private void InitializeFilters()
@@ -101,7 +101,7 @@ public sealed class ReportForm24 : XtraForm
 		// The last item added is the default and selects every allowed type in
 		// BuildFilterCondition.
 		this.typeCombo.EditValue = StringTable.ains(1114639145);
-		string text = AppSettings.aopa();
+		string text = AppSettings.GetReportDatabasePath();
 		string initialDirectory = System.Windows.Forms.Application.StartupPath + StringTable.ains(1114684606);
 		this.reportList.SetDatabasePath(text);
 		this.reportList.SetOwner(this.reportOwner);
@@ -171,24 +171,24 @@ public sealed class ReportForm24 : XtraForm
 	private string BuildFilterCondition()
 	{
 		string text = string.Empty;
-		string by = DocumentTypes.agae(StringTable.ains(1114680081)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114680130));
+		string by = DocumentTypes.GetCode(StringTable.ains(1114680081)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114680130));
 		if (AppState.CurrentMode == AppState.LicenseLevel.Full)
 		{
-			by = by + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114680945));
+			by = by + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114680945));
 		}
 		// Matching is on the combo's display text, so the item strings added in InitializeFilters
 		// must equal these exactly; any other text falls through to the all-types branch.
 		if (this.typeCombo.Text.Equals(StringTable.ains(1114643557)))
 		{
-			text = text + StringTable.ains(1115088524) + DocumentTypes.agae(StringTable.ains(1114680130)) + StringTable.ains(1115088555);
+			text = text + StringTable.ains(1115088524) + DocumentTypes.GetCode(StringTable.ains(1114680130)) + StringTable.ains(1115088555);
 		}
 		else if (this.typeCombo.Text.Equals(StringTable.ains(1114861899)))
 		{
-			text = text + StringTable.ains(1115088524) + DocumentTypes.agae(StringTable.ains(1114680081)) + StringTable.ains(1115088555);
+			text = text + StringTable.ains(1115088524) + DocumentTypes.GetCode(StringTable.ains(1114680081)) + StringTable.ains(1115088555);
 		}
 		else if (this.typeCombo.Text.Equals(StringTable.ains(1115019229)))
 		{
-			text = text + StringTable.ains(1115088524) + DocumentTypes.agae(StringTable.ains(1114680945)) + StringTable.ains(1115088555);
+			text = text + StringTable.ains(1115088524) + DocumentTypes.GetCode(StringTable.ains(1114680945)) + StringTable.ains(1115088555);
 		}
 		else
 		{
@@ -211,16 +211,16 @@ public sealed class ReportForm24 : XtraForm
 	{
 		string cmd = string.Empty;
 		cmd = query;
-		this.queryRunner.aocl(cmd);
-		this.queryRunner.aocl(StringTable.ains(1114956644), this.dateFrom);
-		this.queryRunner.aocl(StringTable.ains(1115030510), this.dateTo);
-		this.queryRunner.aocl(StringTable.ains(1114667359), this.lfrCombo.EditValue);
-		this.queryRunner.aocl(StringTable.ains(1114790429), this.lfnCombo.EditValue);
+		this.queryRunner.SetSql(cmd);
+		this.queryRunner.AddParameter(StringTable.ains(1114956644), this.dateFrom);
+		this.queryRunner.AddParameter(StringTable.ains(1115030510), this.dateTo);
+		this.queryRunner.AddParameter(StringTable.ains(1114667359), this.lfrCombo.EditValue);
+		this.queryRunner.AddParameter(StringTable.ains(1114790429), this.lfnCombo.EditValue);
 		DataTable dataTable = null;
 		// The result of aocl is treated as a status: only a value of zero or less counts as
 		// success, and only then are shares computed and the table kept; on any other value
 		// nothing is added, so the report gets the header table alone.
-		if (this.queryRunner.aocl(StringTable.ains(1114980466), ref dataTable, true) <= 0)
+		if (this.queryRunner.Query(StringTable.ains(1114980466), ref dataTable, true) <= 0)
 		{
 			dataTable.Columns.Add(StringTable.ains(1115088013), typeof(decimal));
 			decimal d = 0m;
@@ -228,13 +228,13 @@ public sealed class ReportForm24 : XtraForm
 			// the full total before any share can be worked out.
 			foreach (DataRow dataRow in dataTable.Rows)
 			{
-				d += ValueConverter.awct(dataRow[StringTable.ains(1115030427)]);
+				d += ValueConverter.ToDecimal(dataRow[StringTable.ains(1115030427)]);
 			}
 			decimal d2 = 0m;
 			decimal d3 = 0m;
 			foreach (DataRow dataRow2 in dataTable.Rows)
 			{
-				d3 = ValueConverter.awct(dataRow2[StringTable.ains(1115030427)]);
+				d3 = ValueConverter.ToDecimal(dataRow2[StringTable.ains(1115030427)]);
 				try
 				{
 					// A zero total leaves d2 at its previous value, which is zero for every row

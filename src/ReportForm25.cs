@@ -49,7 +49,7 @@ public sealed class ReportForm25 : DevExpress.XtraEditors.XtraForm
         this._comment = StringTable.ains(1115152056);
 
         // The user settings are prepared in the constructor, before the form loads.
-        this._states.auxd();
+        this._states.Read();
     }
     /// <summary>
     /// Form yükleniyorken... Gerekli anarlar atanıyor
@@ -77,7 +77,7 @@ public sealed class ReportForm25 : DevExpress.XtraEditors.XtraForm
         // the user picks another item.
         this.comboBoxEditDestination.EditValue = StringTable.ains(1114639145);
 
-        string _companyName = AppSettings.aopa();
+        string _companyName = AppSettings.GetReportDatabasePath();
         string _logo = Application.StartupPath + StringTable.ains(1115147720);
 
         this.documentViewer1.SetDatabasePath(_companyName);
@@ -143,7 +143,7 @@ public sealed class ReportForm25 : DevExpress.XtraEditors.XtraForm
          + StringTable.ains(1114683342)
          + StringTable.ains(1115150966)
          + StringTable.ains(1115151361) + this.BuildSelectionFilter() + StringTable.ains(1114675220)
-         + StringTable.ains(1115151226) + DocumentTypes.agae(StringTable.ains(1114870323)) + StringTable.ains(1115088555)
+         + StringTable.ains(1115151226) + DocumentTypes.GetCode(StringTable.ains(1114870323)) + StringTable.ains(1115088555)
          + StringTable.ains(1115151131)
          + StringTable.ains(1115151405)
          + StringTable.ains(1115143115)
@@ -172,18 +172,18 @@ public sealed class ReportForm25 : DevExpress.XtraEditors.XtraForm
          + StringTable.ains(1114683342)
          + StringTable.ains(1115150966)
          + StringTable.ains(1115151361) + this.BuildSelectionFilter() + StringTable.ains(1114675220)
-         + StringTable.ains(1115151226) + DocumentTypes.agae(StringTable.ains(1114870323)) + StringTable.ains(1115088555)
+         + StringTable.ains(1115151226) + DocumentTypes.GetCode(StringTable.ains(1114870323)) + StringTable.ains(1115088555)
          + StringTable.ains(1115151131)
          + StringTable.ains(1115151405)
          + StringTable.ains(1115151153)
          + StringTable.ains(1115151143)
          + StringTable.ains(1114683342)
          + StringTable.ains(1115151345)
-         + StringTable.ains(1115150433) + DocumentTypes.agae(StringTable.ains(1114679517)) + StringTable.ains(1115088555)
+         + StringTable.ains(1115150433) + DocumentTypes.GetCode(StringTable.ains(1114679517)) + StringTable.ains(1115088555)
          + StringTable.ains(1115151361) + this.BuildSelectionFilter() + StringTable.ains(1114675220)
          + StringTable.ains(1115151405)
          + StringTable.ains(1114683342)
-         + StringTable.ains(1115150695) + DocumentTypes.agae(StringTable.ains(1114679517)) + StringTable.ains(1115088555)
+         + StringTable.ains(1115150695) + DocumentTypes.GetCode(StringTable.ains(1114679517)) + StringTable.ains(1115088555)
          + StringTable.ains(1115151361) + this.BuildSelectionFilter() + StringTable.ains(1114675220)
          + StringTable.ains(1115151793)
          + StringTable.ains(1115154136)
@@ -234,14 +234,14 @@ public sealed class ReportForm25 : DevExpress.XtraEditors.XtraForm
 
         // The query text goes in first, and then the two date parameters are bound to it by name.
         // The query strings must therefore contain both parameter names.
-        this._queryRunner.aocl(sql);
-        this._queryRunner.aocl(StringTable.ains(1114687450), this._beginDate);
-        this._queryRunner.aocl(StringTable.ains(1114683844), this._endDate);
+        this._queryRunner.SetSql(sql);
+        this._queryRunner.AddParameter(StringTable.ains(1114687450), this._beginDate);
+        this._queryRunner.AddParameter(StringTable.ains(1114683844), this._endDate);
 
         datatable1 = null;
         // A result greater than zero returns early without adding a table. The parameter table is
         // still added afterwards, so the report then gets header values but no rows.
-        if (this._queryRunner.aocl(StringTable.ains(1114980466), ref datatable1, true) > 0)
+        if (this._queryRunner.Query(StringTable.ains(1114980466), ref datatable1, true) > 0)
         {
             return;
         }
@@ -341,19 +341,19 @@ public sealed class ReportForm25 : DevExpress.XtraEditors.XtraForm
     {
         string str= string.Empty;
         // The third combo option filters on both document types at once.
-        string monter=DocumentTypes.agae(StringTable.ains(1114680081))+StringTable.ains(1114675228)+DocumentTypes.agae(StringTable.ains(1114680130));
+        string monter=DocumentTypes.GetCode(StringTable.ains(1114680081))+StringTable.ains(1114675228)+DocumentTypes.GetCode(StringTable.ains(1114680130));
 
         // If the combo text matches none of the three items, an empty string is returned and no
         // destination filter is applied.
         if (this.comboBoxEditDestination.Text.Equals(StringTable.ains(1114643557)))
         {
-            str = str + StringTable.ains(1115088524) + DocumentTypes.agae(StringTable.ains(1114680130)) + StringTable.ains(1115088555);
+            str = str + StringTable.ains(1115088524) + DocumentTypes.GetCode(StringTable.ains(1114680130)) + StringTable.ains(1115088555);
         }
         else
         {
             if (this.comboBoxEditDestination.Text.Equals(StringTable.ains(1114861899)))
             {
-                str = str + StringTable.ains(1115088524) + DocumentTypes.agae(StringTable.ains(1114680081)) + StringTable.ains(1115088555);
+                str = str + StringTable.ains(1115088524) + DocumentTypes.GetCode(StringTable.ains(1114680081)) + StringTable.ains(1115088555);
             }
             else if (this.comboBoxEditDestination.Text.Equals(StringTable.ains(1114639145)))
             {

@@ -16,7 +16,7 @@ public sealed partial class ReportForm26 : DevExpress.XtraEditors.XtraForm
     DataSet reportData = new DataSet("Hae");
     UserSettings userSettings = new UserSettings();
     string reportTitle = string.Empty;
-    string documentType = DocumentTypes.agae(StringTable.ains(1114679390));
+    string documentType = DocumentTypes.GetCode(StringTable.ains(1114679390));
 
     public ReportForm26()
     {
@@ -31,7 +31,7 @@ public sealed partial class ReportForm26 : DevExpress.XtraEditors.XtraForm
         priceCalculator = new PriceCalculator3(ConfigValues.Connection);
         controlBinder = new ControlBinder();
         reportTitle = StringTable.ains(1115038307);
-        userSettings.auxd();
+        userSettings.Read();
     }
 
     private void SetupControls()
@@ -48,9 +48,9 @@ public sealed partial class ReportForm26 : DevExpress.XtraEditors.XtraForm
 
         appData.SetupLookUpPair(cmbItemCode, cbItemCode, StringTable.ains(1114698946));
         appData.FillAndSetEnabled(cmbBy, true);
-        permissionChecker.hel(cbChain);
+        permissionChecker.FillAllowedItems(cbChain);
 
-        string headerStyle = AppSettings.aopa();
+        string headerStyle = AppSettings.GetReportDatabasePath();
         string htmlFile = System.Windows.Forms.Application.StartupPath +
             StringTable.ains(1115033603);
 
@@ -150,23 +150,23 @@ public sealed partial class ReportForm26 : DevExpress.XtraEditors.XtraForm
         reportData.Tables.Clear();
 
         sql = query;
-        queryRunner.aocl(sql);
+        queryRunner.SetSql(sql);
         // Every parameter is bound on every run, even when BuildFilter left out the clause that
         // uses it. Empty fields are therefore still sent, as their current EditValue.
-        queryRunner.aocl(StringTable.ains(1114687450), dateFrom);
-        queryRunner.aocl(StringTable.ains(1114683844), dateTo);
-        queryRunner.aocl(StringTable.ains(1115087929), txtChainTo.EditValue);
-        queryRunner.aocl(StringTable.ains(1114735336), txtTo.EditValue);
-        queryRunner.aocl(StringTable.ains(1115087926), cmbItemCode.EditValue);
-        queryRunner.aocl(StringTable.ains(1115087908), cbItemCode.EditValue);
-        queryRunner.aocl(StringTable.ains(1115088031), cmbBy.EditValue);
-        queryRunner.aocl(StringTable.ains(1114748287), cbChain.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1114687450), dateFrom);
+        queryRunner.AddParameter(StringTable.ains(1114683844), dateTo);
+        queryRunner.AddParameter(StringTable.ains(1115087929), txtChainTo.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1114735336), txtTo.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1115087926), cmbItemCode.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1115087908), cbItemCode.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1115088031), cmbBy.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1114748287), cbChain.EditValue);
 
         table = null;
 
         // A positive result means the run did not yield a table. The method returns early, so
         // reportData keeps only the header that PrepareReport adds afterwards.
-        if (queryRunner.aocl(StringTable.ains(1114980466), ref table, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114980466), ref table, true) > 0)
         {
             return;
         }

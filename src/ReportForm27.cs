@@ -54,7 +54,7 @@ public sealed class ReportForm27 : XtraForm
         priceCalculator = new PriceCalculator3(ConfigValues.Session);
         controlBinder = new ControlBinder();
         reportOwner = StringTable.ains(1115215958);
-        userSettings.auxd();
+        userSettings.Read();
     }
     #endregion
 
@@ -94,7 +94,7 @@ public sealed class ReportForm27 : XtraForm
         appDataService.FillNamesCombo(salesTypeCombo);
 
         string databasePath, reportFolder;
-        databasePath = AppSettings.aopa();
+        databasePath = AppSettings.GetReportDatabasePath();
         reportFolder = Application.StartupPath+StringTable.ains(1115147720);
 
         reportSelector.SetDatabasePath(databasePath);
@@ -408,7 +408,7 @@ public sealed class ReportForm27 : XtraForm
         }
         else
         {
-            MessageBox.Show(StringTable.ains(1114684827) + periodLabel.Text + string.Empty, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(StringTable.ains(1114684827) + periodLabel.Text + string.Empty, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             isValid = false;
         }
 
@@ -452,9 +452,9 @@ public sealed class ReportForm27 : XtraForm
         string previousId;
         decimal quantity;
 
-        string documentTypes1 = DocumentTypes.agae(StringTable.ains(1114680130)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114680081));
-        string documentTypes2 = DocumentTypes.agae(StringTable.ains(1114870323));
-        string documentTypes3 = DocumentTypes.agae(StringTable.ains(1114679414));
+        string documentTypes1 = DocumentTypes.GetCode(StringTable.ains(1114680130)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114680081));
+        string documentTypes2 = DocumentTypes.GetCode(StringTable.ains(1114870323));
+        string documentTypes3 = DocumentTypes.GetCode(StringTable.ains(1114679414));
 
         InitializeTables();
 
@@ -462,18 +462,18 @@ public sealed class ReportForm27 : XtraForm
         // dates bound below. BuildSalespersonFilter is called once per place that needs a filter,
         // and each call returns an identical fragment. Both filters add text only when their
         // controls are non-empty, so an empty selection leaves out that condition.
-        query = StringTable.ains(1115215887) + BuildSalespersonFilter() + StringTable.ains(1115216188) + documentTypes1 + StringTable.ains(1115088555) + BuildSalespersonFilter() + StringTable.ains(1115219467) + documentTypes2 + StringTable.ains(1115088555) + BuildSalespersonFilter() + StringTable.ains(1115219816) + documentTypes3 + StringTable.ains(1115088555) + BuildSalespersonFilter() + StringTable.ains(1115219021) + DocumentTypes.agae(StringTable.ains(1114679517)) + StringTable.ains(1115088555) + BuildSalespersonFilter() + StringTable.ains(1115219131) + BuildSalespersonFilter() + StringTable.ains(1115218515) + BuildSalespersonFilter() + StringTable.ains(1115218790) + BuildSalesTypeFilter() + StringTable.ains(1115218914);
-        queryRunner.aocl(query);
-        queryRunner.aocl(StringTable.ains(1114976986), periodStart);
-        queryRunner.aocl(StringTable.ains(1114687450), beginDate);
-        queryRunner.aocl(StringTable.ains(1115087926), fromSalespersonLookUp.EditValue);
-        queryRunner.aocl(StringTable.ains(1115087908), toSalespersonLookUp.EditValue);   
-        queryRunner.aocl(StringTable.ains(1115215735), salesTypeCombo.EditValue);
+        query = StringTable.ains(1115215887) + BuildSalespersonFilter() + StringTable.ains(1115216188) + documentTypes1 + StringTable.ains(1115088555) + BuildSalespersonFilter() + StringTable.ains(1115219467) + documentTypes2 + StringTable.ains(1115088555) + BuildSalespersonFilter() + StringTable.ains(1115219816) + documentTypes3 + StringTable.ains(1115088555) + BuildSalespersonFilter() + StringTable.ains(1115219021) + DocumentTypes.GetCode(StringTable.ains(1114679517)) + StringTable.ains(1115088555) + BuildSalespersonFilter() + StringTable.ains(1115219131) + BuildSalespersonFilter() + StringTable.ains(1115218515) + BuildSalespersonFilter() + StringTable.ains(1115218790) + BuildSalesTypeFilter() + StringTable.ains(1115218914);
+        queryRunner.SetSql(query);
+        queryRunner.AddParameter(StringTable.ains(1114976986), periodStart);
+        queryRunner.AddParameter(StringTable.ains(1114687450), beginDate);
+        queryRunner.AddParameter(StringTable.ains(1115087926), fromSalespersonLookUp.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1115087908), toSalespersonLookUp.EditValue);   
+        queryRunner.AddParameter(StringTable.ains(1115215735), salesTypeCombo.EditValue);
 
         result = null;
         // A nonzero return leaves the method with no table added to reportData. Only the
         // parameters table then reaches the report.
-        if (queryRunner.aocl(StringTable.ains(1114684760), ref result, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114684760), ref result, true) > 0)
         {
             return;
         }
@@ -485,13 +485,13 @@ public sealed class ReportForm27 : XtraForm
         serialNumber = string.Empty;
         foreach (DataRow row in result.Rows)
         {
-            recordId = ValueConverter.awcr(row[StringTable.ains(1114735476)]);
-            serialNumber = ValueConverter.awcr(row[StringTable.ains(1115128282)]);
-            quantity = ValueConverter.awct(row[StringTable.ains(1115129863)]);
+            recordId = ValueConverter.ToText(row[StringTable.ains(1114735476)]);
+            serialNumber = ValueConverter.ToText(row[StringTable.ains(1115128282)]);
+            quantity = ValueConverter.ToDecimal(row[StringTable.ains(1115129863)]);
 
             saleRow = salesTable.NewRow();
             saleRow[StringTable.ains(1114735476)] = recordId;
-            saleRow[StringTable.ains(1114646133)] = ValueConverter.awcr(row[StringTable.ains(1114646133)]);
+            saleRow[StringTable.ains(1114646133)] = ValueConverter.ToText(row[StringTable.ains(1114646133)]);
             saleRow[StringTable.ains(1115128282)] = serialNumber;
             saleRow[StringTable.ains(1114676359)] = 0;
             saleRow[StringTable.ains(1114684745)] = string.Empty;
@@ -510,41 +510,41 @@ public sealed class ReportForm27 : XtraForm
         // The second pass fetches the movements dated from beginDate to endDate. Each row carries
         // its own debit and credit and has no quantity, so the opening quantity comes only from
         // the first pass.
-        query = StringTable.ains(1115218868) + documentTypes1 + StringTable.ains(1115088555) + BuildSalespersonFilter() + StringTable.ains(1115218301) + documentTypes2 + StringTable.ains(1115088555) + BuildSalespersonFilter() + StringTable.ains(1115221533) + documentTypes3 + StringTable.ains(1115088555) + BuildSalespersonFilter() + StringTable.ains(1115221819) + DocumentTypes.agae(StringTable.ains(1114679517)) + StringTable.ains(1115088555) + BuildSalespersonFilter() + StringTable.ains(1115221046) + BuildSalespersonFilter() + StringTable.ains(1115221388) + BuildSalespersonFilter() + StringTable.ains(1115220858) + BuildSalespersonFilter() + StringTable.ains(1115220174) + BuildSalespersonFilter() + StringTable.ains(1115220384) + BuildSalesTypeFilter() + StringTable.ains(1115223597);
+        query = StringTable.ains(1115218868) + documentTypes1 + StringTable.ains(1115088555) + BuildSalespersonFilter() + StringTable.ains(1115218301) + documentTypes2 + StringTable.ains(1115088555) + BuildSalespersonFilter() + StringTable.ains(1115221533) + documentTypes3 + StringTable.ains(1115088555) + BuildSalespersonFilter() + StringTable.ains(1115221819) + DocumentTypes.GetCode(StringTable.ains(1114679517)) + StringTable.ains(1115088555) + BuildSalespersonFilter() + StringTable.ains(1115221046) + BuildSalespersonFilter() + StringTable.ains(1115221388) + BuildSalespersonFilter() + StringTable.ains(1115220858) + BuildSalespersonFilter() + StringTable.ains(1115220174) + BuildSalespersonFilter() + StringTable.ains(1115220384) + BuildSalesTypeFilter() + StringTable.ains(1115223597);
 
-        queryRunner.aocl(query);
-        queryRunner.aocl(StringTable.ains(1114682761), beginDate);
-        queryRunner.aocl(StringTable.ains(1114682758), endDate);
-        queryRunner.aocl(StringTable.ains(1115087926), fromSalespersonLookUp.EditValue);
-        queryRunner.aocl(StringTable.ains(1115087908), toSalespersonLookUp.EditValue);
-        queryRunner.aocl(StringTable.ains(1115215735), salesTypeCombo.EditValue);
+        queryRunner.SetSql(query);
+        queryRunner.AddParameter(StringTable.ains(1114682761), beginDate);
+        queryRunner.AddParameter(StringTable.ains(1114682758), endDate);
+        queryRunner.AddParameter(StringTable.ains(1115087926), fromSalespersonLookUp.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1115087908), toSalespersonLookUp.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1115215735), salesTypeCombo.EditValue);
 
         result = null;
-        if (queryRunner.aocl(StringTable.ains(1114684760), ref result, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114684760), ref result, true) > 0)
         {
             return;
         }
 
         foreach (DataRow row in result.Rows)
         {
-            recordId = ValueConverter.awcr(row[StringTable.ains(1114735476)]);
-            debit = (ValueConverter.awct(row[StringTable.ains(1114680009)]));	// Debit
-            credit = (ValueConverter.awct(row[StringTable.ains(1114680005)]));	// Credit
+            recordId = ValueConverter.ToText(row[StringTable.ains(1114735476)]);
+            debit = (ValueConverter.ToDecimal(row[StringTable.ains(1114680009)]));	// Debit
+            credit = (ValueConverter.ToDecimal(row[StringTable.ains(1114680005)]));	// Credit
 
             cashRow = salesTable.NewRow();
             cashRow[StringTable.ains(1114735476)] = recordId;
-            cashRow[StringTable.ains(1114646133)] = ValueConverter.awcr(row[StringTable.ains(1114646133)]);
+            cashRow[StringTable.ains(1114646133)] = ValueConverter.ToText(row[StringTable.ains(1114646133)]);
             // serialNumber still holds the value from the last row of the first pass, so every
             // movement row gets that same serial. If the first pass returned no rows, it is empty.
             cashRow[StringTable.ains(1115128282)] = serialNumber;
             cashRow[StringTable.ains(1114676359)] = 0;
-            cashRow[StringTable.ains(1114684745)] = ValueConverter.awcr(row[StringTable.ains(1114684745)]);
-            cashRow[StringTable.ains(1114679850)] = ValueConverter.aopc(row[StringTable.ains(1114679850)]);
-            cashRow[StringTable.ains(1114680024)] = ValueConverter.awcr(row[StringTable.ains(1114680024)]);
+            cashRow[StringTable.ains(1114684745)] = ValueConverter.ToText(row[StringTable.ains(1114684745)]);
+            cashRow[StringTable.ains(1114679850)] = ValueConverter.FromDbNull(row[StringTable.ains(1114679850)]);
+            cashRow[StringTable.ains(1114680024)] = ValueConverter.ToText(row[StringTable.ains(1114680024)]);
             cashRow[StringTable.ains(1114680009)] = debit;
             cashRow[StringTable.ains(1114680005)] = credit;
             cashRow[StringTable.ains(1114682804)] = 0;
-            cashRow[StringTable.ains(1115128279)] = ValueConverter.awcr(row[StringTable.ains(1115128279)]);
+            cashRow[StringTable.ains(1115128279)] = ValueConverter.ToText(row[StringTable.ains(1115128279)]);
             salesTable.Rows.Add(cashRow);
         }
 
@@ -567,10 +567,10 @@ public sealed class ReportForm27 : XtraForm
                 // gives balances of 10, 15 and 12.
                 foreach (DataRowView view in sortedView)
                 {
-                    currentId = ValueConverter.awcr(view[StringTable.ains(1114735476)]);
-                    string entryFlag = ValueConverter.awcr(view[StringTable.ains(1114680024)]);
-                    debit = (ValueConverter.awct(view[StringTable.ains(1114680009)]));	// Debit
-                    credit = (ValueConverter.awct(view[StringTable.ains(1114680005)]));	// Credit
+                    currentId = ValueConverter.ToText(view[StringTable.ains(1114735476)]);
+                    string entryFlag = ValueConverter.ToText(view[StringTable.ains(1114680024)]);
+                    debit = (ValueConverter.ToDecimal(view[StringTable.ains(1114680009)]));	// Debit
+                    credit = (ValueConverter.ToDecimal(view[StringTable.ains(1114680005)]));	// Credit
 
                     // The first row of each new record id starts again from zero.
                     if (!currentId.Equals(previousId))
@@ -584,7 +584,7 @@ public sealed class ReportForm27 : XtraForm
                     // it.
                     if (entryFlag.Equals(StringTable.ains(1114683892)))
                     {
-                        balance = (ValueConverter.awct(view[StringTable.ains(1114682804)]));
+                        balance = (ValueConverter.ToDecimal(view[StringTable.ains(1114682804)]));
                     }
 
                     // A row with both a debit and a credit applies only the debit. A negative
@@ -600,16 +600,16 @@ public sealed class ReportForm27 : XtraForm
 
                     totalRow = totalsTable.NewRow();
                     totalRow[StringTable.ains(1114735476)] = currentId;
-                    totalRow[StringTable.ains(1114646133)] = ValueConverter.awcr(view[StringTable.ains(1114646133)]);
-                    totalRow[StringTable.ains(1115128282)] = ValueConverter.awcr(view[StringTable.ains(1115128282)]);
+                    totalRow[StringTable.ains(1114646133)] = ValueConverter.ToText(view[StringTable.ains(1114646133)]);
+                    totalRow[StringTable.ains(1115128282)] = ValueConverter.ToText(view[StringTable.ains(1115128282)]);
                     totalRow[StringTable.ains(1114676359)] = 0;
-                    totalRow[StringTable.ains(1114684745)] = ValueConverter.awcr(view[StringTable.ains(1114684745)]);
-                    totalRow[StringTable.ains(1114679850)] = ValueConverter.aopc(view[StringTable.ains(1114679850)]);
-                    totalRow[StringTable.ains(1114680024)] = ValueConverter.awcr(view[StringTable.ains(1114680024)]);
+                    totalRow[StringTable.ains(1114684745)] = ValueConverter.ToText(view[StringTable.ains(1114684745)]);
+                    totalRow[StringTable.ains(1114679850)] = ValueConverter.FromDbNull(view[StringTable.ains(1114679850)]);
+                    totalRow[StringTable.ains(1114680024)] = ValueConverter.ToText(view[StringTable.ains(1114680024)]);
                     totalRow[StringTable.ains(1114680009)] = debit;
                     totalRow[StringTable.ains(1114680005)] = credit;
                     totalRow[StringTable.ains(1114682804)] = balance;
-                    totalRow[StringTable.ains(1115128279)] = ValueConverter.awcr(view[StringTable.ains(1115128279)]);
+                    totalRow[StringTable.ains(1115128279)] = ValueConverter.ToText(view[StringTable.ains(1115128279)]);
                     totalsTable.Rows.Add(totalRow);
                 }
 

@@ -15,7 +15,7 @@ public sealed partial class ReportForm3 : DevExpress.XtraEditors.XtraForm
     private System.DateTime endDate;
     private PriceCalculator3 priceCalculator;
     private string reportOwner = string.Empty;
-    private string tableName = DocumentTypes.agae(StringTable.ains(1114680228));
+    private string tableName = DocumentTypes.GetCode(StringTable.ains(1114680228));
 
     #region Constructor
 
@@ -29,7 +29,7 @@ public sealed partial class ReportForm3 : DevExpress.XtraEditors.XtraForm
         priceCalculator = new PriceCalculator3(ConfigValues.Session);
         controlBinder = new ControlBinder();
         reportOwner = StringTable.ains(1115033679);
-        userSettings.auxd();
+        userSettings.Read();
     }
 
     #endregion Constructor
@@ -54,7 +54,7 @@ public sealed partial class ReportForm3 : DevExpress.XtraEditors.XtraForm
         this.dataService.SetupLookUpPair(cboRUser, cboRCashier, StringTable.ains(1114698946));
         this.dataService.FillAndSetEnabled(cboStatus, true);
 
-        this.permissionChecker.hel(this.cboStore);
+        this.permissionChecker.FillAllowedItems(this.cboStore);
 
         this.cboDateOption.Properties.Items.Clear();
         this.cboDateOption.Properties.Items.Add(StringTable.ains(1114878590));
@@ -64,7 +64,7 @@ public sealed partial class ReportForm3 : DevExpress.XtraEditors.XtraForm
         this.cboDateOption.EditValue = StringTable.ains(1114878590);
 
         // set  Reportviewer control
-        string connstr = AppSettings.aopa();
+        string connstr = AppSettings.GetReportDatabasePath();
         string reportpath = Application.StartupPath + StringTable.ains(1115033603);
 
         reportViewer1.SetDatabasePath(connstr);
@@ -184,20 +184,20 @@ public sealed partial class ReportForm3 : DevExpress.XtraEditors.XtraForm
         // The query text is set first, then every parameter is always supplied, even for filters
         // GetFilter left out of the query text, so unused parameters must be harmless to the query
         // runner.
-        queryRunner.aocl(queryString);
-        queryRunner.aocl(StringTable.ains(1114687450), this.startDate);
-        queryRunner.aocl(StringTable.ains(1114683844), this.endDate);
-        queryRunner.aocl(StringTable.ains(1115087929), txRMasterShiftID.EditValue);
-        queryRunner.aocl(StringTable.ains(1114735336), txBefInsufficientNetAmount.EditValue);
-        queryRunner.aocl(StringTable.ains(1115087926), cboRUser.EditValue);
-        queryRunner.aocl(StringTable.ains(1115087908), cboRCashier.EditValue);
-        queryRunner.aocl(StringTable.ains(1115088031), cboStatus.EditValue);
-        queryRunner.aocl(StringTable.ains(1114748287), cboStore.EditValue);
+        queryRunner.SetSql(queryString);
+        queryRunner.AddParameter(StringTable.ains(1114687450), this.startDate);
+        queryRunner.AddParameter(StringTable.ains(1114683844), this.endDate);
+        queryRunner.AddParameter(StringTable.ains(1115087929), txRMasterShiftID.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1114735336), txBefInsufficientNetAmount.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1115087926), cboRUser.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1115087908), cboRCashier.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1115088031), cboStatus.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1114748287), cboStore.EditValue);
 
         dataview = null;
         // A result greater than zero means the query failed, so the method returns early and the
         // report gets only the header table.
-        if (queryRunner.aocl(StringTable.ains(1114980466), ref dataview, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114980466), ref dataview, true) > 0)
             return;
 
         reportData.Tables.Add(dataview);

@@ -93,7 +93,7 @@ public sealed class ReportForm4 : XtraForm {
 
         reportOwner = StringTable.ains(1115157308);
 
-        userSettings.auxd();
+        userSettings.Read();
 
     }
 
@@ -123,7 +123,7 @@ public sealed class ReportForm4 : XtraForm {
 
 
 
-        string connString = AppSettings.aopa();
+        string connString = AppSettings.GetReportDatabasePath();
 
 
 
@@ -348,17 +348,17 @@ public sealed class ReportForm4 : XtraForm {
 
 
 
-        queryRunner.aocl(query);
+        queryRunner.SetSql(query);
 
-        queryRunner.aocl(StringTable.ains(1114687450), startDateValue);
+        queryRunner.AddParameter(StringTable.ains(1114687450), startDateValue);
 
-        queryRunner.aocl(StringTable.ains(1114683844), finishDateValue);
+        queryRunner.AddParameter(StringTable.ains(1114683844), finishDateValue);
 
         tl = null;
 
         // A nonzero return from this call ends the load early, so no record table is added to
         // reportData and the report gets only the parameter table.
-        if (queryRunner.aocl(StringTable.ains(1115157179), ref tl, true) > 0) { return; }
+        if (queryRunner.Query(StringTable.ains(1115157179), ref tl, true) > 0) { return; }
 
 
 
@@ -401,32 +401,32 @@ public sealed class ReportForm4 : XtraForm {
         // Each record costs one more query to look up the rate for its prtn value.
         foreach (DataRow r in tl.Rows) {
 
-            id = ValueConverter.awcr(r[StringTable.ains(1114684745)]);
-            DateTime dtm = ValueConverter.awcq(r[StringTable.ains(1114679850)]);
-            sbm = ValueConverter.awcr(r[StringTable.ains(1114687429)]);
-            drctr = ValueConverter.awcr(r[StringTable.ains(1114663214)]);
-            cn = ValueConverter.awcr(r[StringTable.ains(1114663420)]);
-            ct = ValueConverter.awcr(r[StringTable.ains(1114676363)]);
-            dep = ValueConverter.awcr(r[StringTable.ains(1114663320)]);
-            chn = ValueConverter.awcr(r[StringTable.ains(1114663403)]);
-            prtn = ValueConverter.awcr(r[StringTable.ains(1114915258)]);
-            dstn = ValueConverter.awcr(r[StringTable.ains(1114911186)]);
-            svc = ValueConverter.awcr(r[StringTable.ains(1115160180)]);
-            kmv = ValueConverter.awct(r[StringTable.ains(1115160085)]);
-            queryRunner.aocl(StringTable.ains(1115160071));
+            id = ValueConverter.ToText(r[StringTable.ains(1114684745)]);
+            DateTime dtm = ValueConverter.ToDateTime(r[StringTable.ains(1114679850)]);
+            sbm = ValueConverter.ToText(r[StringTable.ains(1114687429)]);
+            drctr = ValueConverter.ToText(r[StringTable.ains(1114663214)]);
+            cn = ValueConverter.ToText(r[StringTable.ains(1114663420)]);
+            ct = ValueConverter.ToText(r[StringTable.ains(1114676363)]);
+            dep = ValueConverter.ToText(r[StringTable.ains(1114663320)]);
+            chn = ValueConverter.ToText(r[StringTable.ains(1114663403)]);
+            prtn = ValueConverter.ToText(r[StringTable.ains(1114915258)]);
+            dstn = ValueConverter.ToText(r[StringTable.ains(1114911186)]);
+            svc = ValueConverter.ToText(r[StringTable.ains(1115160180)]);
+            kmv = ValueConverter.ToDecimal(r[StringTable.ains(1115160085)]);
+            queryRunner.SetSql(StringTable.ains(1115160071));
 
-            queryRunner.aocl(StringTable.ains(1114744429), (object)prtn);
+            queryRunner.AddParameter(StringTable.ains(1114744429), (object)prtn);
 
             rateTable = null;
 
-            queryRunner.aocl(StringTable.ains(1114690404), ref rateTable, true);
+            queryRunner.Query(StringTable.ains(1114690404), ref rateTable, true);
 
             lndm = default(decimal);
 
             // Only the last row of the rate lookup is kept.
             foreach (DataRow rs in rateTable.Rows) {
 
-                lndm = ValueConverter.awct(rs[StringTable.ains(1115140363)]);
+                lndm = ValueConverter.ToDecimal(rs[StringTable.ains(1115140363)]);
 
             }
 

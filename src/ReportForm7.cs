@@ -15,7 +15,7 @@ public sealed class ReportForm7 : DevExpress.XtraEditors.XtraForm {
       binder = new ControlBinder();
 
       reportOwner = StringTable.ains(1115045993); // CodeReports.CommonReportNonStock
-      userSettings.auxd();
+      userSettings.Read();
    }
 
    private void InitializeForm() {
@@ -32,9 +32,9 @@ public sealed class ReportForm7 : DevExpress.XtraEditors.XtraForm {
       appData.SetupLookUpPair(txtRestaurant, txtRestaurantTo, StringTable.ains(1114698946));
       appData.FillAndSetEnabled(cboComisionist, true);
 
-      permissions.hel(cboDocumentType);
+      permissions.FillAllowedItems(cboDocumentType);
 
-      string databasePath = AppSettings.aopa();
+      string databasePath = AppSettings.GetReportDatabasePath();
       string reportsFolder = System.Windows.Forms.Application.StartupPath + StringTable.ains(1115033603); // \Reports
       reportList.SetDatabasePath(databasePath);
       reportList.SetOwner(reportOwner);
@@ -126,23 +126,23 @@ public sealed class ReportForm7 : DevExpress.XtraEditors.XtraForm {
       reportData.Tables.Clear();
 
       sql = query;
-      queryRunner.aocl(sql);
+      queryRunner.SetSql(sql);
 
       // Every parameter is bound on every run, even when BuildFilterClause left out the clause
       // that uses it, so the statement text and the bound values stay independent of each other.
-      queryRunner.aocl(StringTable.ains(1114687450), dateFrom);
-      queryRunner.aocl(StringTable.ains(1114683844), dateTo);
-      queryRunner.aocl(StringTable.ains(1115087929), txtProdFrom.EditValue);
-      queryRunner.aocl(StringTable.ains(1114735336), txtProdTo.EditValue);
-      queryRunner.aocl(StringTable.ains(1115087926), txtRestaurant.EditValue);
-      queryRunner.aocl(StringTable.ains(1115087908), txtRestaurantTo.EditValue);
-      queryRunner.aocl(StringTable.ains(1115088031), cboComisionist.EditValue);
-      queryRunner.aocl(StringTable.ains(1114748287), cboDocumentType.EditValue);
+      queryRunner.AddParameter(StringTable.ains(1114687450), dateFrom);
+      queryRunner.AddParameter(StringTable.ains(1114683844), dateTo);
+      queryRunner.AddParameter(StringTable.ains(1115087929), txtProdFrom.EditValue);
+      queryRunner.AddParameter(StringTable.ains(1114735336), txtProdTo.EditValue);
+      queryRunner.AddParameter(StringTable.ains(1115087926), txtRestaurant.EditValue);
+      queryRunner.AddParameter(StringTable.ains(1115087908), txtRestaurantTo.EditValue);
+      queryRunner.AddParameter(StringTable.ains(1115088031), cboComisionist.EditValue);
+      queryRunner.AddParameter(StringTable.ains(1114748287), cboDocumentType.EditValue);
 
       table = null;
       // A result above zero ends the load early, so no data table is added and the report receives
       // only the header table that PrepareReport appends afterwards.
-      if (queryRunner.aocl(StringTable.ains(1114980466), ref table, true) > 0) {
+      if (queryRunner.Query(StringTable.ains(1114980466), ref table, true) > 0) {
          return;
       }
 
@@ -297,7 +297,7 @@ public sealed class ReportForm7 : DevExpress.XtraEditors.XtraForm {
    private UserSettings userSettings = new UserSettings();
    private PriceCalculator3 priceCalculator;
    private string reportOwner = string.Empty;
-   private string documentTypeFilter = DocumentTypes.agae(StringTable.ains(1114680924)); // MR
+   private string documentTypeFilter = DocumentTypes.GetCode(StringTable.ains(1114680924)); // MR
    private LabelControl lblComisionist;
    private ComboBoxEdit cboComisionist;
    private GroupBox grpFilters;

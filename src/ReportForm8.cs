@@ -109,7 +109,7 @@ public sealed class ReportForm8 : DevExpress.XtraEditors.XtraForm {
             terminalNameAsComboBox.Visible = false;
         }
         // Settings are loaded in the constructor, before the Load event runs InitializeFilters.
-        _userSettings.auxd();
+        _userSettings.Read();
     }
     private void InitializeFilters() {
         _dateFrom = new System.DateTime(System.DateTime.Today.Year, System.DateTime.Today.Month, 1);
@@ -125,13 +125,13 @@ public sealed class ReportForm8 : DevExpress.XtraEditors.XtraForm {
         // to editors.
         _appData.SetupLookUpGroup8(fromItemLookUp, fromTerminalNameLookUp, fromWarehouseLookUp, fromBranchLookUp, toItemLookUp, toTerminalNameLookUp, toWarehouseLookUp, toBranchLookUp, StringTable.ains(1114840329));
         _appData.FillAndSetEnabled(groupCategoryComboBox, true);
-        _permissionChecker.hel(customerComboBox);
+        _permissionChecker.FillAllowedItems(customerComboBox);
         terminalNameAsComboBox.Properties.Items.Clear();
         terminalNameAsComboBox.Properties.Items.Add(StringTable.ains(1114643557));
         terminalNameAsComboBox.Properties.Items.Add(StringTable.ains(1114861899));
         terminalNameAsComboBox.Properties.Items.Add(StringTable.ains(1114639145));
         terminalNameAsComboBox.EditValue = StringTable.ains(1114639145);
-        string databasePath = AppSettings.aopa();
+        string databasePath = AppSettings.GetReportDatabasePath();
         string folder = System.Windows.Forms.Application.StartupPath + StringTable.ains(1115147720);
         documentOutputPanel.SetDatabasePath(databasePath);
         documentOutputPanel.SetOwner(_reportOwner);
@@ -193,19 +193,19 @@ public sealed class ReportForm8 : DevExpress.XtraEditors.XtraForm {
     /// </summary>
     private string BuildJoinClause() {
         string joins = string.Empty;
-        string terminalJoin = DocumentTypes.agae(StringTable.ains(1114680081)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114680130));
+        string terminalJoin = DocumentTypes.GetCode(StringTable.ains(1114680081)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114680130));
         // The first mode picks one join based on the terminal-name choice. The second mode always
         // uses its own document type.
         if (_mode.Equals(StringTable.ains(1114680130))) {
             if (terminalNameAsComboBox.Text.Equals(StringTable.ains(1114643557))) {
-                joins = joins + StringTable.ains(1115088524) + DocumentTypes.agae(StringTable.ains(1114680130)) + StringTable.ains(1115088555);
+                joins = joins + StringTable.ains(1115088524) + DocumentTypes.GetCode(StringTable.ains(1114680130)) + StringTable.ains(1115088555);
             } else if (terminalNameAsComboBox.Text.Equals(StringTable.ains(1114861899))) {
-                joins = joins + StringTable.ains(1115088524) + DocumentTypes.agae(StringTable.ains(1114680081)) + StringTable.ains(1115088555);
+                joins = joins + StringTable.ains(1115088524) + DocumentTypes.GetCode(StringTable.ains(1114680081)) + StringTable.ains(1115088555);
             } else if (terminalNameAsComboBox.Text.Equals(StringTable.ains(1114639145)) && !documentOutputPanel.GetSelectedValue().Equals(StringTable.ains(1115098217))) {
                 joins = joins + StringTable.ains(1115088524) + terminalJoin + StringTable.ains(1115088555);
             }
         } else if (_mode.Equals(StringTable.ains(1114680911))) {
-            joins = joins + StringTable.ains(1115088524) + DocumentTypes.agae(StringTable.ains(1114680911)) + StringTable.ains(1115088555);
+            joins = joins + StringTable.ains(1115088524) + DocumentTypes.GetCode(StringTable.ains(1114680911)) + StringTable.ains(1115088555);
         }
         // A range filter is added only when both its from and to boxes have text. A single filled
         // end adds no filter, although its parameter is still bound in LoadReportTable.
@@ -287,27 +287,27 @@ public sealed class ReportForm8 : DevExpress.XtraEditors.XtraForm {
         System.Data.DataTable table;
         string sql = string.Empty;
         sql = query;
-        _queryRunner.aocl(sql);
-        _queryRunner.aocl(StringTable.ains(1114687450), (object)_dateFrom);
-        _queryRunner.aocl(StringTable.ains(1114683844), (object)_dateTo);
-        _queryRunner.aocl(StringTable.ains(1115087929), fromTerminalEdit.EditValue);
-        _queryRunner.aocl(StringTable.ains(1114735336), toTerminalEdit.EditValue);
-        _queryRunner.aocl(StringTable.ains(1115087926), fromCashierLookUp.EditValue);
-        _queryRunner.aocl(StringTable.ains(1115087908), toCashierLookUp.EditValue);
-        _queryRunner.aocl(StringTable.ains(1115088082), fromItemLookUp.EditValue);
-        _queryRunner.aocl(StringTable.ains(1115088064), toItemLookUp.EditValue);
-        _queryRunner.aocl(StringTable.ains(1115098429), fromTerminalNameLookUp.EditValue);
-        _queryRunner.aocl(StringTable.ains(1115098411), toTerminalNameLookUp.EditValue);
-        _queryRunner.aocl(StringTable.ains(1115098585), fromWarehouseLookUp.EditValue);
-        _queryRunner.aocl(StringTable.ains(1115098583), toWarehouseLookUp.EditValue);
-        _queryRunner.aocl(StringTable.ains(1115098565), fromBranchLookUp.EditValue);
-        _queryRunner.aocl(StringTable.ains(1115098611), toBranchLookUp.EditValue);
-        _queryRunner.aocl(StringTable.ains(1115088031), groupCategoryComboBox.EditValue);
-        _queryRunner.aocl(StringTable.ains(1114748287), customerComboBox.EditValue);
+        _queryRunner.SetSql(sql);
+        _queryRunner.AddParameter(StringTable.ains(1114687450), (object)_dateFrom);
+        _queryRunner.AddParameter(StringTable.ains(1114683844), (object)_dateTo);
+        _queryRunner.AddParameter(StringTable.ains(1115087929), fromTerminalEdit.EditValue);
+        _queryRunner.AddParameter(StringTable.ains(1114735336), toTerminalEdit.EditValue);
+        _queryRunner.AddParameter(StringTable.ains(1115087926), fromCashierLookUp.EditValue);
+        _queryRunner.AddParameter(StringTable.ains(1115087908), toCashierLookUp.EditValue);
+        _queryRunner.AddParameter(StringTable.ains(1115088082), fromItemLookUp.EditValue);
+        _queryRunner.AddParameter(StringTable.ains(1115088064), toItemLookUp.EditValue);
+        _queryRunner.AddParameter(StringTable.ains(1115098429), fromTerminalNameLookUp.EditValue);
+        _queryRunner.AddParameter(StringTable.ains(1115098411), toTerminalNameLookUp.EditValue);
+        _queryRunner.AddParameter(StringTable.ains(1115098585), fromWarehouseLookUp.EditValue);
+        _queryRunner.AddParameter(StringTable.ains(1115098583), toWarehouseLookUp.EditValue);
+        _queryRunner.AddParameter(StringTable.ains(1115098565), fromBranchLookUp.EditValue);
+        _queryRunner.AddParameter(StringTable.ains(1115098611), toBranchLookUp.EditValue);
+        _queryRunner.AddParameter(StringTable.ains(1115088031), groupCategoryComboBox.EditValue);
+        _queryRunner.AddParameter(StringTable.ains(1114748287), customerComboBox.EditValue);
         table = null;
         // A positive return from the runner ends the load early and leaves this table out of the
         // data set. BuildReportData still adds the header table afterwards.
-        if (_queryRunner.aocl(StringTable.ains(1114980466), ref table, true) > 0) {
+        if (_queryRunner.Query(StringTable.ains(1114980466), ref table, true) > 0) {
             return;
         }
         _reportData.Tables.Add(table);
@@ -319,27 +319,27 @@ public sealed class ReportForm8 : DevExpress.XtraEditors.XtraForm {
         sql = StringTable.ains(1115098593);
         sql += BuildJoinClause();
         sql += StringTable.ains(1115040737);
-        _queryRunner.aocl(sql);
-        _queryRunner.aocl(StringTable.ains(1114687450), (object)_dateFrom);
-        _queryRunner.aocl(StringTable.ains(1114683844), (object)_dateTo);
-        _queryRunner.aocl(StringTable.ains(1115087929), fromTerminalEdit.EditValue);
-        _queryRunner.aocl(StringTable.ains(1114735336), toTerminalEdit.EditValue);
-        _queryRunner.aocl(StringTable.ains(1115087926), fromCashierLookUp.EditValue);
-        _queryRunner.aocl(StringTable.ains(1115087908), toCashierLookUp.EditValue);
-        _queryRunner.aocl(StringTable.ains(1115088082), fromItemLookUp.EditValue);
-        _queryRunner.aocl(StringTable.ains(1115088064), toItemLookUp.EditValue);
-        _queryRunner.aocl(StringTable.ains(1115098429), fromTerminalNameLookUp.EditValue);
-        _queryRunner.aocl(StringTable.ains(1115098411), toTerminalNameLookUp.EditValue);
-        _queryRunner.aocl(StringTable.ains(1115098585), fromWarehouseLookUp.EditValue);
-        _queryRunner.aocl(StringTable.ains(1115098583), toWarehouseLookUp.EditValue);
-        _queryRunner.aocl(StringTable.ains(1115098565), fromBranchLookUp.EditValue);
-        _queryRunner.aocl(StringTable.ains(1115098611), toBranchLookUp.EditValue);
-        _queryRunner.aocl(StringTable.ains(1115088031), groupCategoryComboBox.EditValue);
-        _queryRunner.aocl(StringTable.ains(1114748287), customerComboBox.EditValue);
+        _queryRunner.SetSql(sql);
+        _queryRunner.AddParameter(StringTable.ains(1114687450), (object)_dateFrom);
+        _queryRunner.AddParameter(StringTable.ains(1114683844), (object)_dateTo);
+        _queryRunner.AddParameter(StringTable.ains(1115087929), fromTerminalEdit.EditValue);
+        _queryRunner.AddParameter(StringTable.ains(1114735336), toTerminalEdit.EditValue);
+        _queryRunner.AddParameter(StringTable.ains(1115087926), fromCashierLookUp.EditValue);
+        _queryRunner.AddParameter(StringTable.ains(1115087908), toCashierLookUp.EditValue);
+        _queryRunner.AddParameter(StringTable.ains(1115088082), fromItemLookUp.EditValue);
+        _queryRunner.AddParameter(StringTable.ains(1115088064), toItemLookUp.EditValue);
+        _queryRunner.AddParameter(StringTable.ains(1115098429), fromTerminalNameLookUp.EditValue);
+        _queryRunner.AddParameter(StringTable.ains(1115098411), toTerminalNameLookUp.EditValue);
+        _queryRunner.AddParameter(StringTable.ains(1115098585), fromWarehouseLookUp.EditValue);
+        _queryRunner.AddParameter(StringTable.ains(1115098583), toWarehouseLookUp.EditValue);
+        _queryRunner.AddParameter(StringTable.ains(1115098565), fromBranchLookUp.EditValue);
+        _queryRunner.AddParameter(StringTable.ains(1115098611), toBranchLookUp.EditValue);
+        _queryRunner.AddParameter(StringTable.ains(1115088031), groupCategoryComboBox.EditValue);
+        _queryRunner.AddParameter(StringTable.ains(1114748287), customerComboBox.EditValue);
         System.Data.DataTable salesTable = null;
         // On failure, neither the sales table nor the credit table is added, and no relation is
         // created.
-        if (_queryRunner.aocl(StringTable.ains(1114980466), ref salesTable, true) > 0) {
+        if (_queryRunner.Query(StringTable.ains(1114980466), ref salesTable, true) > 0) {
             return;
         }
         System.Data.DataTable creditTable;
@@ -349,35 +349,35 @@ public sealed class ReportForm8 : DevExpress.XtraEditors.XtraForm {
         foreach (System.Data.DataRow salesRow in salesTable.Rows) {
             // Totals every returned sales row before any credits are read, so the balance below
             // always covers the full filtered result.
-            totalAmount += ValueConverter.awct(salesRow[StringTable.ains(1114885732)]);
+            totalAmount += ValueConverter.ToDecimal(salesRow[StringTable.ains(1114885732)]);
         }
         sql = StringTable.ains(1115097942);
         // The credit query supplies its own document-type join here, which is why it uses
         // BuildSecondaryJoinClause instead of BuildJoinClause.
-        sql = sql + StringTable.ains(1115088524) + DocumentTypes.agae(StringTable.ains(1114679517)) + StringTable.ains(1115088555);
+        sql = sql + StringTable.ains(1115088524) + DocumentTypes.GetCode(StringTable.ains(1114679517)) + StringTable.ains(1115088555);
         sql += BuildSecondaryJoinClause();
         sql += StringTable.ains(1115040737);
-        _queryRunner.aocl(sql);
-        _queryRunner.aocl(StringTable.ains(1114687450), (object)_dateFrom);
-        _queryRunner.aocl(StringTable.ains(1114683844), (object)_dateTo);
-        _queryRunner.aocl(StringTable.ains(1115087929), fromTerminalEdit.EditValue);
-        _queryRunner.aocl(StringTable.ains(1114735336), toTerminalEdit.EditValue);
-        _queryRunner.aocl(StringTable.ains(1115087926), fromCashierLookUp.EditValue);
-        _queryRunner.aocl(StringTable.ains(1115087908), toCashierLookUp.EditValue);
-        _queryRunner.aocl(StringTable.ains(1115088082), fromItemLookUp.EditValue);
-        _queryRunner.aocl(StringTable.ains(1115088064), toItemLookUp.EditValue);
-        _queryRunner.aocl(StringTable.ains(1115098429), fromTerminalNameLookUp.EditValue);
-        _queryRunner.aocl(StringTable.ains(1115098411), toTerminalNameLookUp.EditValue);
-        _queryRunner.aocl(StringTable.ains(1115098585), fromWarehouseLookUp.EditValue);
-        _queryRunner.aocl(StringTable.ains(1115098583), toWarehouseLookUp.EditValue);
-        _queryRunner.aocl(StringTable.ains(1115098565), fromBranchLookUp.EditValue);
-        _queryRunner.aocl(StringTable.ains(1115098611), toBranchLookUp.EditValue);
-        _queryRunner.aocl(StringTable.ains(1115088031), groupCategoryComboBox.EditValue);
-        _queryRunner.aocl(StringTable.ains(1114748287), customerComboBox.EditValue);
+        _queryRunner.SetSql(sql);
+        _queryRunner.AddParameter(StringTable.ains(1114687450), (object)_dateFrom);
+        _queryRunner.AddParameter(StringTable.ains(1114683844), (object)_dateTo);
+        _queryRunner.AddParameter(StringTable.ains(1115087929), fromTerminalEdit.EditValue);
+        _queryRunner.AddParameter(StringTable.ains(1114735336), toTerminalEdit.EditValue);
+        _queryRunner.AddParameter(StringTable.ains(1115087926), fromCashierLookUp.EditValue);
+        _queryRunner.AddParameter(StringTable.ains(1115087908), toCashierLookUp.EditValue);
+        _queryRunner.AddParameter(StringTable.ains(1115088082), fromItemLookUp.EditValue);
+        _queryRunner.AddParameter(StringTable.ains(1115088064), toItemLookUp.EditValue);
+        _queryRunner.AddParameter(StringTable.ains(1115098429), fromTerminalNameLookUp.EditValue);
+        _queryRunner.AddParameter(StringTable.ains(1115098411), toTerminalNameLookUp.EditValue);
+        _queryRunner.AddParameter(StringTable.ains(1115098585), fromWarehouseLookUp.EditValue);
+        _queryRunner.AddParameter(StringTable.ains(1115098583), toWarehouseLookUp.EditValue);
+        _queryRunner.AddParameter(StringTable.ains(1115098565), fromBranchLookUp.EditValue);
+        _queryRunner.AddParameter(StringTable.ains(1115098611), toBranchLookUp.EditValue);
+        _queryRunner.AddParameter(StringTable.ains(1115088031), groupCategoryComboBox.EditValue);
+        _queryRunner.AddParameter(StringTable.ains(1114748287), customerComboBox.EditValue);
         creditTable = null;
         // A failure here also drops the sales rows already read, because reportTable is only built
         // after both queries succeed.
-        if (_queryRunner.aocl(StringTable.ains(1115097113), ref creditTable, true) > 0) {
+        if (_queryRunner.Query(StringTable.ains(1115097113), ref creditTable, true) > 0) {
             return;
         }
         creditedAmount = default(decimal);
@@ -385,11 +385,11 @@ public sealed class ReportForm8 : DevExpress.XtraEditors.XtraForm {
         // duplicated sales number from adding the same credit twice. Credits with no matching sale
         // are left out of creditedAmount.
         foreach (System.Data.DataRow creditRow in creditTable.Rows) {
-            string creditId = ValueConverter.awcr(creditRow[StringTable.ains(1115097098)]);
+            string creditId = ValueConverter.ToText(creditRow[StringTable.ains(1115097098)]);
             foreach (System.Data.DataRow salesRow in salesTable.Rows) {
-                string salesNo = ValueConverter.awcr(salesRow[StringTable.ains(1114684745)]);
+                string salesNo = ValueConverter.ToText(salesRow[StringTable.ains(1114684745)]);
                 if (creditId == salesNo) {
-                    creditedAmount += ValueConverter.awct(creditRow[StringTable.ains(1115097148)]);
+                    creditedAmount += ValueConverter.ToDecimal(creditRow[StringTable.ains(1115097148)]);
                     break;
                 }
             }
@@ -417,25 +417,25 @@ public sealed class ReportForm8 : DevExpress.XtraEditors.XtraForm {
         reportTable.Columns.Add(StringTable.ains(1114982423), typeof(decimal));
         foreach (System.Data.DataRow salesRow in salesTable.Rows) {
             newRow = reportTable.NewRow();
-            newRow[StringTable.ains(1114684745)] = ValueConverter.awcr(salesRow[StringTable.ains(1114684745)]);
-            newRow[StringTable.ains(1114679850)] = ValueConverter.aopc(salesRow[StringTable.ains(1114679850)]);
-            newRow[StringTable.ains(1115140363)] = ValueConverter.awct(salesRow[StringTable.ains(1115140363)]);
-            newRow[StringTable.ains(1115077301)] = ValueConverter.awct(salesRow[StringTable.ains(1115077301)]);
-            newRow[StringTable.ains(1115077453)] = ValueConverter.awct(salesRow[StringTable.ains(1115077453)]);
-            newRow[StringTable.ains(1115077488)] = ValueConverter.awct(salesRow[StringTable.ains(1115077488)]);
-            newRow[StringTable.ains(1114887345)] = ValueConverter.awct(salesRow[StringTable.ains(1114887345)]);
-            newRow[StringTable.ains(1115077472)] = ValueConverter.awct(salesRow[StringTable.ains(1115077472)]);
-            newRow[StringTable.ains(1114885732)] = ValueConverter.awct(salesRow[StringTable.ains(1114885732)]);
-            newRow[StringTable.ains(1114687429)] = ValueConverter.awcr(salesRow[StringTable.ains(1114687429)]);
-            newRow[StringTable.ains(1115077813)] = ValueConverter.awcr(salesRow[StringTable.ains(1115077813)]);
-            newRow[StringTable.ains(1114735476)] = ValueConverter.awcr(salesRow[StringTable.ains(1114735476)]);
-            newRow[StringTable.ains(1114911186)] = ValueConverter.awcr(salesRow[StringTable.ains(1114911186)]);
-            newRow[StringTable.ains(1115097124)] = ValueConverter.awcr(salesRow[StringTable.ains(1115097124)]);
-            newRow[StringTable.ains(1115097301)] = ValueConverter.awcr(salesRow[StringTable.ains(1115097301)]);
-            newRow[StringTable.ains(1115097286)] = ValueConverter.awcr(salesRow[StringTable.ains(1115097286)]);
-            newRow[StringTable.ains(1114700191)] = ValueConverter.awcr(salesRow[StringTable.ains(1114700191)]);
-            newRow[StringTable.ains(1115077434)] = ValueConverter.awct(salesRow[StringTable.ains(1115077434)]);
-            newRow[StringTable.ains(1115097335)] = ValueConverter.awcr(salesRow[StringTable.ains(1115097335)]);
+            newRow[StringTable.ains(1114684745)] = ValueConverter.ToText(salesRow[StringTable.ains(1114684745)]);
+            newRow[StringTable.ains(1114679850)] = ValueConverter.FromDbNull(salesRow[StringTable.ains(1114679850)]);
+            newRow[StringTable.ains(1115140363)] = ValueConverter.ToDecimal(salesRow[StringTable.ains(1115140363)]);
+            newRow[StringTable.ains(1115077301)] = ValueConverter.ToDecimal(salesRow[StringTable.ains(1115077301)]);
+            newRow[StringTable.ains(1115077453)] = ValueConverter.ToDecimal(salesRow[StringTable.ains(1115077453)]);
+            newRow[StringTable.ains(1115077488)] = ValueConverter.ToDecimal(salesRow[StringTable.ains(1115077488)]);
+            newRow[StringTable.ains(1114887345)] = ValueConverter.ToDecimal(salesRow[StringTable.ains(1114887345)]);
+            newRow[StringTable.ains(1115077472)] = ValueConverter.ToDecimal(salesRow[StringTable.ains(1115077472)]);
+            newRow[StringTable.ains(1114885732)] = ValueConverter.ToDecimal(salesRow[StringTable.ains(1114885732)]);
+            newRow[StringTable.ains(1114687429)] = ValueConverter.ToText(salesRow[StringTable.ains(1114687429)]);
+            newRow[StringTable.ains(1115077813)] = ValueConverter.ToText(salesRow[StringTable.ains(1115077813)]);
+            newRow[StringTable.ains(1114735476)] = ValueConverter.ToText(salesRow[StringTable.ains(1114735476)]);
+            newRow[StringTable.ains(1114911186)] = ValueConverter.ToText(salesRow[StringTable.ains(1114911186)]);
+            newRow[StringTable.ains(1115097124)] = ValueConverter.ToText(salesRow[StringTable.ains(1115097124)]);
+            newRow[StringTable.ains(1115097301)] = ValueConverter.ToText(salesRow[StringTable.ains(1115097301)]);
+            newRow[StringTable.ains(1115097286)] = ValueConverter.ToText(salesRow[StringTable.ains(1115097286)]);
+            newRow[StringTable.ains(1114700191)] = ValueConverter.ToText(salesRow[StringTable.ains(1114700191)]);
+            newRow[StringTable.ains(1115077434)] = ValueConverter.ToDecimal(salesRow[StringTable.ains(1115077434)]);
+            newRow[StringTable.ains(1115097335)] = ValueConverter.ToText(salesRow[StringTable.ains(1115097335)]);
             // Every row gets the same figure, worked out over the whole result rather than per
             // row. For example, sales of 100 and 50 with matched credits of 30 put 120 on both
             // rows.
@@ -479,25 +479,25 @@ public sealed class ReportForm8 : DevExpress.XtraEditors.XtraForm {
         sql = StringTable.ains(1115097240);
         sql += BuildJoinClause();
         sql += StringTable.ains(1115040737);
-        _queryRunner.aocl(sql);
-        _queryRunner.aocl(StringTable.ains(1114687450), (object)_dateFrom);
-        _queryRunner.aocl(StringTable.ains(1114683844), (object)_dateTo);
-        _queryRunner.aocl(StringTable.ains(1115087929), fromTerminalEdit.EditValue);
-        _queryRunner.aocl(StringTable.ains(1114735336), toTerminalEdit.EditValue);
-        _queryRunner.aocl(StringTable.ains(1115087926), fromCashierLookUp.EditValue);
-        _queryRunner.aocl(StringTable.ains(1115087908), toCashierLookUp.EditValue);
-        _queryRunner.aocl(StringTable.ains(1115088082), fromItemLookUp.EditValue);
-        _queryRunner.aocl(StringTable.ains(1115088064), toItemLookUp.EditValue);
-        _queryRunner.aocl(StringTable.ains(1115098429), fromTerminalNameLookUp.EditValue);
-        _queryRunner.aocl(StringTable.ains(1115098411), toTerminalNameLookUp.EditValue);
-        _queryRunner.aocl(StringTable.ains(1115098585), fromWarehouseLookUp.EditValue);
-        _queryRunner.aocl(StringTable.ains(1115098583), toWarehouseLookUp.EditValue);
-        _queryRunner.aocl(StringTable.ains(1115098565), fromBranchLookUp.EditValue);
-        _queryRunner.aocl(StringTable.ains(1115098611), toBranchLookUp.EditValue);
-        _queryRunner.aocl(StringTable.ains(1115088031), groupCategoryComboBox.EditValue);
-        _queryRunner.aocl(StringTable.ains(1114748287), customerComboBox.EditValue);
+        _queryRunner.SetSql(sql);
+        _queryRunner.AddParameter(StringTable.ains(1114687450), (object)_dateFrom);
+        _queryRunner.AddParameter(StringTable.ains(1114683844), (object)_dateTo);
+        _queryRunner.AddParameter(StringTable.ains(1115087929), fromTerminalEdit.EditValue);
+        _queryRunner.AddParameter(StringTable.ains(1114735336), toTerminalEdit.EditValue);
+        _queryRunner.AddParameter(StringTable.ains(1115087926), fromCashierLookUp.EditValue);
+        _queryRunner.AddParameter(StringTable.ains(1115087908), toCashierLookUp.EditValue);
+        _queryRunner.AddParameter(StringTable.ains(1115088082), fromItemLookUp.EditValue);
+        _queryRunner.AddParameter(StringTable.ains(1115088064), toItemLookUp.EditValue);
+        _queryRunner.AddParameter(StringTable.ains(1115098429), fromTerminalNameLookUp.EditValue);
+        _queryRunner.AddParameter(StringTable.ains(1115098411), toTerminalNameLookUp.EditValue);
+        _queryRunner.AddParameter(StringTable.ains(1115098585), fromWarehouseLookUp.EditValue);
+        _queryRunner.AddParameter(StringTable.ains(1115098583), toWarehouseLookUp.EditValue);
+        _queryRunner.AddParameter(StringTable.ains(1115098565), fromBranchLookUp.EditValue);
+        _queryRunner.AddParameter(StringTable.ains(1115098611), toBranchLookUp.EditValue);
+        _queryRunner.AddParameter(StringTable.ains(1115088031), groupCategoryComboBox.EditValue);
+        _queryRunner.AddParameter(StringTable.ains(1114748287), customerComboBox.EditValue);
         salesTable = null;
-        result = _queryRunner.aocl(StringTable.ains(1114980466), ref salesTable, true);
+        result = _queryRunner.Query(StringTable.ains(1114980466), ref salesTable, true);
         if (result > 0) {
             return;
         }
@@ -532,33 +532,33 @@ public sealed class ReportForm8 : DevExpress.XtraEditors.XtraForm {
         creditNumbers = new System.Collections.Generic.List<string>();
         foreach (System.Data.DataRow salesRow in salesTable.Rows) {
             reportRow = reportTable.NewRow();
-            reportRow[StringTable.ains(1114684745)] = ValueConverter.awcr(salesRow[StringTable.ains(1114684745)]);
-            salesNo = ValueConverter.awcr(salesRow[StringTable.ains(1114684745)]);
+            reportRow[StringTable.ains(1114684745)] = ValueConverter.ToText(salesRow[StringTable.ains(1114684745)]);
+            salesNo = ValueConverter.ToText(salesRow[StringTable.ains(1114684745)]);
             // Runs one lookup per sales row, and one more per transaction row inside it. The
             // number of queries therefore grows with the size of the result.
             creditSql = StringTable.ains(1115140545);
-            _queryRunner.aocl(creditSql);
-            _queryRunner.aocl(StringTable.ains(1114735336), (object)salesNo);
+            _queryRunner.SetSql(creditSql);
+            _queryRunner.AddParameter(StringTable.ains(1114735336), (object)salesNo);
             // result is reused from the outer query. Only a zero return goes on to read the
             // transaction rows.
-            result = _queryRunner.aocl(StringTable.ains(1114690404), ref transTable, true);
+            result = _queryRunner.Query(StringTable.ains(1114690404), ref transTable, true);
             if (result.Equals(0)) {
                 foreach (System.Data.DataRow transRow in transTable.Rows) {
-                    creditNo = ValueConverter.awcr(transRow[StringTable.ains(1114663214)]);
-                    currentAmount = ValueConverter.awcr(transRow[StringTable.ains(1114644440)]);
+                    creditNo = ValueConverter.ToText(transRow[StringTable.ains(1114663214)]);
+                    currentAmount = ValueConverter.ToText(transRow[StringTable.ains(1114644440)]);
                     creditSql = StringTable.ains(1115100672);
-                    _queryRunner.aocl(creditSql);
-                    _queryRunner.aocl(StringTable.ains(1114735336), (object)salesNo);
-                    _queryRunner.aocl(StringTable.ains(1114667153), (object)creditNo);
-                    _queryRunner.aocl(StringTable.ains(1114869133), (object)currentAmount);
-                    result = _queryRunner.aocl(StringTable.ains(1114986427), ref recordTable, true);
+                    _queryRunner.SetSql(creditSql);
+                    _queryRunner.AddParameter(StringTable.ains(1114735336), (object)salesNo);
+                    _queryRunner.AddParameter(StringTable.ains(1114667153), (object)creditNo);
+                    _queryRunner.AddParameter(StringTable.ains(1114869133), (object)currentAmount);
+                    result = _queryRunner.Query(StringTable.ains(1114986427), ref recordTable, true);
                     if (result.Equals(0)) {
                         // creditNumbers collects every record number for one transaction. The two
                         // amounts keep the values from the last record row read.
                         foreach (System.Data.DataRow recordRow in recordTable.Rows) {
-                            amountDue = ValueConverter.awct(recordRow[StringTable.ains(1115140398)]);
-                            amountDeducted = ValueConverter.awct(recordRow[StringTable.ains(1114745477)]);
-                            recordNo = ValueConverter.awcr(recordRow[StringTable.ains(1114958470)]);
+                            amountDue = ValueConverter.ToDecimal(recordRow[StringTable.ains(1115140398)]);
+                            amountDeducted = ValueConverter.ToDecimal(recordRow[StringTable.ains(1114745477)]);
+                            recordNo = ValueConverter.ToText(recordRow[StringTable.ains(1114958470)]);
                             creditNumbers.Add(recordNo);
                         }
                         // The record numbers are joined into a single string, giving one
@@ -577,23 +577,23 @@ public sealed class ReportForm8 : DevExpress.XtraEditors.XtraForm {
                     }
                 }
             }
-            reportRow[StringTable.ains(1114679850)] = ValueConverter.aopc(salesRow[StringTable.ains(1114679850)]);
-            reportRow[StringTable.ains(1115140363)] = ValueConverter.awct(salesRow[StringTable.ains(1115140363)]);
-            reportRow[StringTable.ains(1115077301)] = ValueConverter.awct(salesRow[StringTable.ains(1115077301)]);
-            reportRow[StringTable.ains(1115077453)] = ValueConverter.awct(salesRow[StringTable.ains(1115077453)]);
-            reportRow[StringTable.ains(1115077488)] = ValueConverter.awct(salesRow[StringTable.ains(1115077488)]);
-            reportRow[StringTable.ains(1114887345)] = ValueConverter.awct(salesRow[StringTable.ains(1114887345)]);
-            reportRow[StringTable.ains(1115077472)] = ValueConverter.awct(salesRow[StringTable.ains(1115077472)]);
-            reportRow[StringTable.ains(1114687429)] = ValueConverter.awcr(salesRow[StringTable.ains(1114687429)]);
-            reportRow[StringTable.ains(1115077813)] = ValueConverter.awcr(salesRow[StringTable.ains(1115077813)]);
-            reportRow[StringTable.ains(1114735476)] = ValueConverter.awcr(salesRow[StringTable.ains(1114735476)]);
-            reportRow[StringTable.ains(1114911186)] = ValueConverter.awcr(salesRow[StringTable.ains(1114911186)]);
-            reportRow[StringTable.ains(1115097124)] = ValueConverter.awcr(salesRow[StringTable.ains(1115097124)]);
-            reportRow[StringTable.ains(1115097301)] = ValueConverter.awcr(salesRow[StringTable.ains(1115097301)]);
-            reportRow[StringTable.ains(1115097286)] = ValueConverter.awcr(salesRow[StringTable.ains(1115097286)]);
-            reportRow[StringTable.ains(1114700191)] = ValueConverter.awcr(salesRow[StringTable.ains(1114700191)]);
-            reportRow[StringTable.ains(1115077434)] = ValueConverter.awct(salesRow[StringTable.ains(1115077434)]);
-            reportRow[StringTable.ains(1114982423)] = ValueConverter.awct(salesRow[StringTable.ains(1114982423)]);
+            reportRow[StringTable.ains(1114679850)] = ValueConverter.FromDbNull(salesRow[StringTable.ains(1114679850)]);
+            reportRow[StringTable.ains(1115140363)] = ValueConverter.ToDecimal(salesRow[StringTable.ains(1115140363)]);
+            reportRow[StringTable.ains(1115077301)] = ValueConverter.ToDecimal(salesRow[StringTable.ains(1115077301)]);
+            reportRow[StringTable.ains(1115077453)] = ValueConverter.ToDecimal(salesRow[StringTable.ains(1115077453)]);
+            reportRow[StringTable.ains(1115077488)] = ValueConverter.ToDecimal(salesRow[StringTable.ains(1115077488)]);
+            reportRow[StringTable.ains(1114887345)] = ValueConverter.ToDecimal(salesRow[StringTable.ains(1114887345)]);
+            reportRow[StringTable.ains(1115077472)] = ValueConverter.ToDecimal(salesRow[StringTable.ains(1115077472)]);
+            reportRow[StringTable.ains(1114687429)] = ValueConverter.ToText(salesRow[StringTable.ains(1114687429)]);
+            reportRow[StringTable.ains(1115077813)] = ValueConverter.ToText(salesRow[StringTable.ains(1115077813)]);
+            reportRow[StringTable.ains(1114735476)] = ValueConverter.ToText(salesRow[StringTable.ains(1114735476)]);
+            reportRow[StringTable.ains(1114911186)] = ValueConverter.ToText(salesRow[StringTable.ains(1114911186)]);
+            reportRow[StringTable.ains(1115097124)] = ValueConverter.ToText(salesRow[StringTable.ains(1115097124)]);
+            reportRow[StringTable.ains(1115097301)] = ValueConverter.ToText(salesRow[StringTable.ains(1115097301)]);
+            reportRow[StringTable.ains(1115097286)] = ValueConverter.ToText(salesRow[StringTable.ains(1115097286)]);
+            reportRow[StringTable.ains(1114700191)] = ValueConverter.ToText(salesRow[StringTable.ains(1114700191)]);
+            reportRow[StringTable.ains(1115077434)] = ValueConverter.ToDecimal(salesRow[StringTable.ains(1115077434)]);
+            reportRow[StringTable.ains(1114982423)] = ValueConverter.ToDecimal(salesRow[StringTable.ains(1114982423)]);
             reportTable.Rows.Add(reportRow);
         }
         _reportData.Tables.Add(reportTable);

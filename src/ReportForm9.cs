@@ -16,7 +16,7 @@ public sealed partial class ReportForm9 : DevExpress.XtraEditors.XtraForm {
 
         );
     private string ownerName = String.Empty;
-    private string documentTable = DocumentTypes.agae(StringTable.ains(1114680917));
+    private string documentTable = DocumentTypes.GetCode(StringTable.ains(1114680917));
 
     public ReportForm9() {
         InitializeComponent();
@@ -27,7 +27,7 @@ public sealed partial class ReportForm9 : DevExpress.XtraEditors.XtraForm {
         controlBinder = new ControlBinder();
         ownerName = StringTable.ains(1115036612);
         // Runs once per form instance, before Load fills the filters.
-        userSettings.auxd();
+        userSettings.Read();
     }
 
     private void InitializeFilters() {
@@ -43,9 +43,9 @@ public sealed partial class ReportForm9 : DevExpress.XtraEditors.XtraForm {
         dataService.SetupLookUpPair(groupFromLookUp, groupToLookUp, StringTable.ains(1114698946));
 
         dataService.FillAndSetEnabled(categoryComboBox, true);
-        permissionChecker.hel(branchComboBox);
+        permissionChecker.FillAllowedItems(branchComboBox);
 
-        string filter = AppSettings.aopa();
+        string filter = AppSettings.GetReportDatabasePath();
         string licfolder = Application.StartupPath + StringTable.ains(1115033603);
         reportSelector.SetDatabasePath(filter);
         reportSelector.SetOwner(ownerName);
@@ -116,19 +116,19 @@ public sealed partial class ReportForm9 : DevExpress.XtraEditors.XtraForm {
         string sqlq = string.Empty;
         reportData.Tables.Clear();
         sqlq = sql;
-        queryRunner.aocl(sqlq);
-        queryRunner.aocl(StringTable.ains(1114687450), dateFrom);
-        queryRunner.aocl(StringTable.ains(1114683844), dateTo);
-        queryRunner.aocl(StringTable.ains(1115087929), codeFromEdit.EditValue);
-        queryRunner.aocl(StringTable.ains(1114735336), codeToEdit.EditValue);
-        queryRunner.aocl(StringTable.ains(1115087926), groupFromLookUp.EditValue);
-        queryRunner.aocl(StringTable.ains(1115087908), groupToLookUp.EditValue);
-        queryRunner.aocl(StringTable.ains(1115088031), categoryComboBox.EditValue);
-        queryRunner.aocl(StringTable.ains(1114748287), branchComboBox.EditValue);
+        queryRunner.SetSql(sqlq);
+        queryRunner.AddParameter(StringTable.ains(1114687450), dateFrom);
+        queryRunner.AddParameter(StringTable.ains(1114683844), dateTo);
+        queryRunner.AddParameter(StringTable.ains(1115087929), codeFromEdit.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1114735336), codeToEdit.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1115087926), groupFromLookUp.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1115087908), groupToLookUp.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1115088031), categoryComboBox.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1114748287), branchComboBox.EditValue);
         sourceTable = null;
         // A result above zero returns before adding a table. The caller still adds the header, so
         // the report then gets only the header table.
-        if (queryRunner.aocl(StringTable.ains(1114980466), ref sourceTable, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114980466), ref sourceTable, true) > 0)
             return;
         reportData.Tables.Add(sourceTable);
     }

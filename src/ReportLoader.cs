@@ -32,8 +32,8 @@ internal sealed class ReportLoader {
 
     // The source is opened from path and loaded before any method runs. Every aupz lookup below
     // reads from this loaded source, not from the database.
-    this.sourceFilter.gza(path);
-    this.sourceFilter.gza();
+    this.sourceFilter.Open(path);
+    this.sourceFilter.Connect();
 
   }
 
@@ -51,8 +51,8 @@ internal sealed class ReportLoader {
       + StringTable.ains(1114674174) + movementTable + StringTable.ains(1114748441) + movementTable;
 
     System.Data.DataTable table = null;
-    this.filter.gzb(query);
-    this.filter.gza(StringTable.ains(1114678356), warehouseFieldName);
+    this.filter.SetCommand(query);
+    this.filter.AddParameter(StringTable.ains(1114678356), warehouseFieldName);
 
     string error = string.Empty;
 
@@ -63,7 +63,7 @@ internal sealed class ReportLoader {
     foreach (System.Data.DataRow row in table.Rows){
       // Only the last row's value is kept. An empty result leaves the total at 0, which gives
       // false.
-      total = ValueConverter.awct(row[StringTable.ains(1114679962)]);
+      total = ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]);
     }
 
     if (total > 0) result = true;
@@ -89,7 +89,7 @@ internal sealed class ReportLoader {
 
     sourceTable = null;
 
-    this.sourceFilter.gzb(StringTable.ains(1115419488));
+    this.sourceFilter.SetCommand(StringTable.ains(1115419488));
 
     if (this.sourceFilter.gza(out sourceTable, out error) != 0){
       return resolved;
@@ -100,15 +100,15 @@ internal sealed class ReportLoader {
     code = string.Empty;
 
     foreach (System.Data.DataRow row in sourceTable.Rows){
-      code = ValueConverter.awcr(row[StringTable.ains(1114769756)]);
+      code = ValueConverter.ToText(row[StringTable.ains(1114769756)]);
       lookup = null;
-      this.queryRunner.aocl(StringTable.ains(1115419450));
-      this.queryRunner.aocl(StringTable.ains(1114790513), code);
+      this.queryRunner.SetSql(StringTable.ains(1115419450));
+      this.queryRunner.AddParameter(StringTable.ains(1114790513), code);
 
       string lookupError = string.Empty;
       // A failed lookup, a null table and an empty result all count as unmatched, so any of them
       // makes the method return false.
-      if (this.queryRunner.aocl(StringTable.ains(1114678444), ref lookup, out lookupError, true) == 0 && lookup != null && lookup.Rows.Count != 0) {
+      if (this.queryRunner.Query(StringTable.ains(1114678444), ref lookup, out lookupError, true) == 0 && lookup != null && lookup.Rows.Count != 0) {
         matched++;
       }
     }
@@ -129,19 +129,19 @@ internal sealed class ReportLoader {
     msg = string.Empty;
     string tab = string.Empty;
 
-    System.Data.DataTable table = this.sourceFilter.aupz(StringTable.ains(1115412260));
+    System.Data.DataTable table = this.sourceFilter.GetTable(StringTable.ains(1115412260));
     try {
 
       foreach (System.Data.DataRow row in table.Rows) {
-        tab = ValueConverter.awcr(row[fld]);
+        tab = ValueConverter.ToText(row[fld]);
       }
 
       if (fld.Equals(StringTable.ains(1115077813)) || fld.Equals(StringTable.ains(1115140411))) {
 
         table = null;
-        this.queryRunner.aocl(StringTable.ains(1115412470));
-        this.queryRunner.aocl(StringTable.ains(1115412392), tab);
-        this.queryRunner.aocl(StringTable.ains(1114678444), ref table, true);
+        this.queryRunner.SetSql(StringTable.ains(1115412470));
+        this.queryRunner.AddParameter(StringTable.ains(1115412392), tab);
+        this.queryRunner.Query(StringTable.ains(1114678444), ref table, true);
 
         // A null table means the lookup itself failed, and an empty table means the value was not
         // found. Each case gets its own message.
@@ -168,10 +168,10 @@ internal sealed class ReportLoader {
   /// </summary>
   public ArrayList CollectDistinctNames() {
     ArrayList alpText = new ArrayList();
-    foreach (System.Data.DataRow row in sourceFilter.aupz(StringTable.ains(1115411726)).Rows) {
+    foreach (System.Data.DataRow row in sourceFilter.GetTable(StringTable.ains(1115411726)).Rows) {
 
-      string idPrdDoc = ValueConverter.awcr(row[StringTable.ains(1114749296)]);
-      string movTable = ValueConverter.awcr(row[StringTable.ains(1115077813)]);
+      string idPrdDoc = ValueConverter.ToText(row[StringTable.ains(1114749296)]);
+      string movTable = ValueConverter.ToText(row[StringTable.ains(1115077813)]);
 
       if (!alpText.Contains(idPrdDoc))
         alpText.Add(idPrdDoc);
@@ -191,19 +191,19 @@ internal sealed class ReportLoader {
   public string ValidateEntries(out int errorCode){
     RecordWriter3 writer = new RecordWriter3();
     // The writer must be prepared with ojd before rows are queued through scriptRunner.
-    writer.ojd();
+    writer.Reset();
 
     errorCode = 0;
     string tableName = StringTable.ains(1114681084);
     string message = string.Empty;
 
-    foreach (System.Data.DataRow row in sourceFilter.aupz(StringTable.ains(1115410490)).Rows){
-      string tab = ValueConverter.awcr(row[StringTable.ains(1114681232)]);
+    foreach (System.Data.DataRow row in sourceFilter.GetTable(StringTable.ains(1115410490)).Rows){
+      string tab = ValueConverter.ToText(row[StringTable.ains(1114681232)]);
 
       System.Data.DataTable lookup = null;
-      this.queryRunner.aocl(StringTable.ains(1115410634));
-      this.queryRunner.aocl(StringTable.ains(1114681093), tab);
-      this.queryRunner.aocl(StringTable.ains(1114806195), ref lookup, true);
+      this.queryRunner.SetSql(StringTable.ains(1115410634));
+      this.queryRunner.AddParameter(StringTable.ains(1114681093), tab);
+      this.queryRunner.Query(StringTable.ains(1114806195), ref lookup, true);
       
       // A failed lookup aborts at once. Rows queued so far are never written, because ojc is not
       // reached.
@@ -216,7 +216,7 @@ internal sealed class ReportLoader {
       if (lookup.Rows.Count == 0 && !tab.Equals(string.Empty)){
         // The table is named again before each queued row, so every row is tied to this table even
         // when scriptRunner was used for another table earlier.
-        this.scriptRunner.hed(tableName);
+        this.scriptRunner.BeginInsert(tableName);
         this.scriptRunner.hed(ref writer, row);
       }
 
@@ -225,7 +225,7 @@ internal sealed class ReportLoader {
     errorCode = 0;
     // On write failure the message returned is the writer's error text. On success it is the table
     // name with a fixed suffix.
-    if (writer.ojc(out message) != 0){
+    if (writer.Execute(out message) != 0){
       errorCode = 1;
     }else{
       message = tableName + StringTable.ains(1115419645);
@@ -240,21 +240,21 @@ internal sealed class ReportLoader {
   /// </summary>
   public string ValidateNewEntries(out int errorCode){
     RecordWriter3 writer = new RecordWriter3();
-    writer.ojd();
+    writer.Reset();
 
     string tableName = StringTable.ains(1114749263);
     string message = string.Empty;
 
-    foreach (System.Data.DataRow row in sourceFilter.aupz(StringTable.ains(1115411828)).Rows){
-      string tab = ValueConverter.awcr(row[StringTable.ains(1114749296)]);
+    foreach (System.Data.DataRow row in sourceFilter.GetTable(StringTable.ains(1115411828)).Rows){
+      string tab = ValueConverter.ToText(row[StringTable.ains(1114749296)]);
 
-      if (this.scriptRunner.auqq(tableName, StringTable.ains(1114749296), tab)) continue;
-      this.scriptRunner.hed(tableName);
+      if (this.scriptRunner.RecordExists(tableName, StringTable.ains(1114749296), tab)) continue;
+      this.scriptRunner.BeginInsert(tableName);
       this.scriptRunner.hed(ref writer, row);
     }
 
     errorCode = 0;
-    if (writer.ojc(out message) != 0){
+    if (writer.Execute(out message) != 0){
       errorCode = 1;
     }else{
       message = tableName + StringTable.ains(1115419645);
@@ -268,19 +268,19 @@ internal sealed class ReportLoader {
   /// </summary>
   public string ValidateSecondaryEntries(out int errorCode){
     RecordWriter3 writer = new RecordWriter3();
-    writer.ojd();
+    writer.Reset();
 
     errorCode = 0;
     string tableName = StringTable.ains(1114746895);
     string message = string.Empty;
 
-    foreach (System.Data.DataRow row in sourceFilter.aupz(StringTable.ains(1115411911)).Rows){
-      string tab = ValueConverter.awcr(row[StringTable.ains(1114681173)]);
+    foreach (System.Data.DataRow row in sourceFilter.GetTable(StringTable.ains(1115411911)).Rows){
+      string tab = ValueConverter.ToText(row[StringTable.ains(1114681173)]);
 
       System.Data.DataTable lookup = null;
-      this.queryRunner.aocl(StringTable.ains(1115411861));
-      this.queryRunner.aocl(StringTable.ains(1114880262), tab);
-      this.queryRunner.aocl(StringTable.ains(1114806195), ref lookup, true);
+      this.queryRunner.SetSql(StringTable.ains(1115411861));
+      this.queryRunner.AddParameter(StringTable.ains(1114880262), tab);
+      this.queryRunner.Query(StringTable.ains(1114806195), ref lookup, true);
 
       if (lookup == null){
         errorCode = 2;
@@ -288,14 +288,14 @@ internal sealed class ReportLoader {
       }
 
       if (lookup.Rows.Count == 0 && !tab.Equals(string.Empty)){
-        this.scriptRunner.hed(tableName);
+        this.scriptRunner.BeginInsert(tableName);
         this.scriptRunner.hed(ref writer, row);
       }
 
     }
 
     errorCode = 0;
-    if (writer.ojc(out message) != 0){
+    if (writer.Execute(out message) != 0){
       errorCode = 1;
     }else{
       message = tableName + StringTable.ains(1115419645);
@@ -309,19 +309,19 @@ internal sealed class ReportLoader {
   /// </summary>
   public string ValidateTertiaryEntries(out int errorCode){
     RecordWriter3 writer = new RecordWriter3();
-    writer.ojd();
+    writer.Reset();
 
     errorCode = 0;
     string tableName = StringTable.ains(1114746918);
     string message = string.Empty;
 
-    foreach (System.Data.DataRow row in sourceFilter.aupz(StringTable.ains(1115411071)).Rows){
-      string tab = ValueConverter.awcr(row[StringTable.ains(1114676363)]);
+    foreach (System.Data.DataRow row in sourceFilter.GetTable(StringTable.ains(1115411071)).Rows){
+      string tab = ValueConverter.ToText(row[StringTable.ains(1114676363)]);
 
       System.Data.DataTable lookup = null;
-      this.queryRunner.aocl(StringTable.ains(1115410959));
-      this.queryRunner.aocl(StringTable.ains(1114790429), tab);
-      this.queryRunner.aocl(StringTable.ains(1114806195), ref lookup, true);
+      this.queryRunner.SetSql(StringTable.ains(1115410959));
+      this.queryRunner.AddParameter(StringTable.ains(1114790429), tab);
+      this.queryRunner.Query(StringTable.ains(1114806195), ref lookup, true);
       
       if (lookup == null){
         errorCode = 2;
@@ -329,14 +329,14 @@ internal sealed class ReportLoader {
       }
 
       if (lookup.Rows.Count == 0 && !tab.Equals(string.Empty)){
-        this.scriptRunner.hed(tableName);
+        this.scriptRunner.BeginInsert(tableName);
         this.scriptRunner.hed(ref writer, row);
       }
 
     }
 
     errorCode = 0;
-    if (writer.ojc(out message) != 0){
+    if (writer.Execute(out message) != 0){
       errorCode = 1;
     }else{
       message = tableName + StringTable.ains(1115419645);
@@ -350,21 +350,21 @@ internal sealed class ReportLoader {
   /// </summary>
   public string ValidateQuaternaryEntries(out int errorCode){
     RecordWriter3 writer = new RecordWriter3();
-    writer.ojd();
+    writer.Reset();
 
     errorCode = 0;
     string tableName = StringTable.ains(1114746930);
     string message = string.Empty;
 
-    System.Data.DataTable sourceTable = this.sourceFilter.aupz(StringTable.ains(1115419546));
+    System.Data.DataTable sourceTable = this.sourceFilter.GetTable(StringTable.ains(1115419546));
 
     foreach (System.Data.DataRow row in sourceTable.Rows){
-      string tab = ValueConverter.awcr(row[StringTable.ains(1114663320)]);
+      string tab = ValueConverter.ToText(row[StringTable.ains(1114663320)]);
 
       System.Data.DataTable lookup = null;
-      this.queryRunner.aocl(StringTable.ains(1115411092));
-      this.queryRunner.aocl(StringTable.ains(1114667359), tab);
-      this.queryRunner.aocl(StringTable.ains(1114806195), ref lookup, true);
+      this.queryRunner.SetSql(StringTable.ains(1115411092));
+      this.queryRunner.AddParameter(StringTable.ains(1114667359), tab);
+      this.queryRunner.Query(StringTable.ains(1114806195), ref lookup, true);
       
       if (lookup == null){
         errorCode = 2;
@@ -372,14 +372,14 @@ internal sealed class ReportLoader {
       }
 
       if (lookup.Rows.Count == 0 && !tab.Equals(string.Empty)){
-        this.scriptRunner.hed(tableName);
+        this.scriptRunner.BeginInsert(tableName);
         this.scriptRunner.hed(ref writer, row);
       }
 
     }
 
     errorCode = 0;
-    if (writer.ojc(out message) != 0){
+    if (writer.Execute(out message) != 0){
       errorCode = 1;
     }else{
       message = tableName + StringTable.ains(1115419645);
@@ -393,19 +393,19 @@ internal sealed class ReportLoader {
   /// </summary>
   public string ValidateQuinaryEntries(out int errorCode){
     RecordWriter3 writer = new RecordWriter3();
-    writer.ojd();
+    writer.Reset();
 
     errorCode = 0;
     string tableName = StringTable.ains(1114747082);
     string message = string.Empty;
 
-    foreach (System.Data.DataRow row in sourceFilter.aupz(StringTable.ains(1115411273)).Rows){
-      string tab = ValueConverter.awcr(row[StringTable.ains(1114663403)]);
+    foreach (System.Data.DataRow row in sourceFilter.GetTable(StringTable.ains(1115411273)).Rows){
+      string tab = ValueConverter.ToText(row[StringTable.ains(1114663403)]);
 
       System.Data.DataTable lookup = null;
-      this.queryRunner.aocl(StringTable.ains(1115411227));
-      this.queryRunner.aocl(StringTable.ains(1114790467), tab);
-      this.queryRunner.aocl(StringTable.ains(1114806195), ref lookup, true);
+      this.queryRunner.SetSql(StringTable.ains(1115411227));
+      this.queryRunner.AddParameter(StringTable.ains(1114790467), tab);
+      this.queryRunner.Query(StringTable.ains(1114806195), ref lookup, true);
       
       if (lookup == null){
         errorCode = 2;
@@ -413,14 +413,14 @@ internal sealed class ReportLoader {
       }
 
       if (lookup.Rows.Count == 0 && !tab.Equals(string.Empty)){
-        this.scriptRunner.hed(tableName);
+        this.scriptRunner.BeginInsert(tableName);
         this.scriptRunner.hed(ref writer, row);
       }
 
     }
 
     errorCode = 0;
-    if (writer.ojc(out message) != 0){
+    if (writer.Execute(out message) != 0){
       errorCode = 1;
     }else{
       message = tableName + StringTable.ains(1115419645);
@@ -434,19 +434,19 @@ internal sealed class ReportLoader {
   /// </summary>
   public string ValidateSenaryEntries(out int errorCode){
     RecordWriter3 writer = new RecordWriter3();
-    writer.ojd();
+    writer.Reset();
 
     errorCode = 0;
     string tableName = StringTable.ains(1114749212);
     string message = string.Empty;
 
-    foreach (System.Data.DataRow row in sourceFilter.aupz(StringTable.ains(1115410563)).Rows){
-      string tab = ValueConverter.awcr(row[StringTable.ains(1114749184)]);
+    foreach (System.Data.DataRow row in sourceFilter.GetTable(StringTable.ains(1115410563)).Rows){
+      string tab = ValueConverter.ToText(row[StringTable.ains(1114749184)]);
 
       System.Data.DataTable lookup = null;
-      this.queryRunner.aocl(StringTable.ains(1115410771));
-      this.queryRunner.aocl(StringTable.ains(1115215735), tab);
-      this.queryRunner.aocl(StringTable.ains(1114806195), ref lookup, true);
+      this.queryRunner.SetSql(StringTable.ains(1115410771));
+      this.queryRunner.AddParameter(StringTable.ains(1115215735), tab);
+      this.queryRunner.Query(StringTable.ains(1114806195), ref lookup, true);
       
       if (lookup == null){
         errorCode = 2;
@@ -454,14 +454,14 @@ internal sealed class ReportLoader {
       }
 
       if (lookup.Rows.Count == 0 && !tab.Equals(string.Empty)){
-        this.scriptRunner.hed(tableName);
+        this.scriptRunner.BeginInsert(tableName);
         this.scriptRunner.hed(ref writer, row);
       }
 
     }
 
     errorCode = 0;
-    if (writer.ojc(out message) != 0){
+    if (writer.Execute(out message) != 0){
       errorCode = 1;
     }else{
       message = tableName + StringTable.ains(1115419645);
@@ -476,24 +476,24 @@ internal sealed class ReportLoader {
   /// </summary>
   public string ValidateSeptenaryEntries(out int errorCode){
     RecordWriter3 writer = new RecordWriter3();
-    writer.ojd();
+    writer.Reset();
 
     errorCode = 0;
     string tableName = StringTable.ains(1114743022);
     string message = string.Empty;
 
-    foreach (System.Data.DataRow row in sourceFilter.aupz(StringTable.ains(1115414042)).Rows){
-      string tab = ValueConverter.awcr(row[StringTable.ains(1114749281)]);
-      string i1 = ValueConverter.awcr(row[StringTable.ains(1114839651)]);
-      string i2 = ValueConverter.awcr(row[StringTable.ains(1114839571)]);
+    foreach (System.Data.DataRow row in sourceFilter.GetTable(StringTable.ains(1115414042)).Rows){
+      string tab = ValueConverter.ToText(row[StringTable.ains(1114749281)]);
+      string i1 = ValueConverter.ToText(row[StringTable.ains(1114839651)]);
+      string i2 = ValueConverter.ToText(row[StringTable.ains(1114839571)]);
 
-      if (this.scriptRunner.auqq(StringTable.ains(1114743022), StringTable.ains(1114749281), tab)) continue;
-      this.scriptRunner.hed(tableName);
+      if (this.scriptRunner.RecordExists(StringTable.ains(1114743022), StringTable.ains(1114749281), tab)) continue;
+      this.scriptRunner.BeginInsert(tableName);
       this.scriptRunner.hed(ref writer, row);
     }
 
     errorCode = 0;
-    if (writer.ojc(out message) != 0){
+    if (writer.Execute(out message) != 0){
       errorCode = 1;
     }else{
       message = tableName + StringTable.ains(1115419645);
@@ -511,13 +511,13 @@ internal sealed class ReportLoader {
   /// </summary>
   public string ValidateByKey(out int errorCode, string ccda) {
     RecordWriter3 writer = new RecordWriter3();
-    writer.ojd();
+    writer.Reset();
 
     errorCode = 0;
     string tableName = StringTable.ains(1114665182);
     string message = string.Empty;
 
-    System.Data.DataTable sourceTable = this.sourceFilter.aupz(StringTable.ains(1115419567));
+    System.Data.DataTable sourceTable = this.sourceFilter.GetTable(StringTable.ains(1115419567));
 
     // A missing source table aborts with errorCode 2 before anything is queued.
     if (sourceTable == null){
@@ -526,16 +526,16 @@ internal sealed class ReportLoader {
     }
 
     foreach (System.Data.DataRow row in sourceTable.Rows){
-      string tab = ValueConverter.awcr(row[StringTable.ains(1114663214)]);
+      string tab = ValueConverter.ToText(row[StringTable.ains(1114663214)]);
 
       Dictionary<string, object> values = new Dictionary<string, object>();
       // Created for each row and passed with hed(values) on both paths, so inserted and updated
       // rows carry the same ccda value.
       values.Add(StringTable.ains(1114769756), ccda);
 
-      if (!this.scriptRunner.auqq(tableName, StringTable.ains(1114663214), tab)) {
-        this.scriptRunner.hed(tableName);
-        this.scriptRunner.hed(values);
+      if (!this.scriptRunner.RecordExists(tableName, StringTable.ains(1114663214), tab)) {
+        this.scriptRunner.BeginInsert(tableName);
+        this.scriptRunner.SetValues(values);
         this.scriptRunner.hed(ref writer, row);
 
       } else {   //Exists
@@ -545,15 +545,15 @@ internal sealed class ReportLoader {
         string[] emptyValues = new string[] { string.Empty };
         // Passing the key dictionary makes the next queued row target the existing record with
         // this key rather than add a new one.
-        this.scriptRunner.hed(tableName, keys, emptyValues);
+        this.scriptRunner.BeginUpdate(tableName, keys, emptyValues);
 
-        this.scriptRunner.hed(values);
+        this.scriptRunner.SetValues(values);
         this.scriptRunner.hed(ref writer, row);
       }
     }
 
     errorCode = 0;
-    if (writer.ojc(out message) != 0){
+    if (writer.Execute(out message) != 0){
       errorCode = 1;
     }else{
       message = tableName + StringTable.ains(1115419645);
@@ -578,18 +578,18 @@ internal sealed class ReportLoader {
     string message = string.Empty;
 
     string fieldList = StringTable.ains(1115418694);
-    System.Data.DataTable fieldListDt = this.sourceFilter.aupz(fieldList);
+    System.Data.DataTable fieldListDt = this.sourceFilter.GetTable(fieldList);
     foreach (System.Data.DataRow rowField in fieldListDt.Rows) {
-      string fieldName = ValueConverter.awcr(rowField[StringTable.ains(1114663214)]);
+      string fieldName = ValueConverter.ToText(rowField[StringTable.ains(1114663214)]);
 
       string clQuery = StringTable.ains(1115418644);
-      this.queryRunner.aocl(clQuery);
-      this.queryRunner.aocl(StringTable.ains(1114667153), fieldName);
-      this.queryRunner.awbh();
+      this.queryRunner.SetSql(clQuery);
+      this.queryRunner.AddParameter(StringTable.ains(1114667153), fieldName);
+      this.queryRunner.Execute();
     }
 
     RecordWriter3 writer = new RecordWriter3();
-    writer.ojd();
+    writer.Reset();
 
     errorCode = 0;
     string tableName = StringTable.ains(1114747711);
@@ -597,7 +597,7 @@ internal sealed class ReportLoader {
     message = tableName + StringTable.ains(1115418836);
 
     string bindingList = StringTable.ains(1115418819);
-    System.Data.DataTable bindingListDt = this.sourceFilter.aupz(bindingList);
+    System.Data.DataTable bindingListDt = this.sourceFilter.GetTable(bindingList);
 
     // Checked only after the field loop has run, so the awbh statements above have already
     // executed even when the method returns 2 here.
@@ -607,12 +607,12 @@ internal sealed class ReportLoader {
     }
 
     foreach (System.Data.DataRow row in bindingListDt.Rows){
-      string bindingId = ValueConverter.awcr(row[StringTable.ains(1114644440)]);
+      string bindingId = ValueConverter.ToText(row[StringTable.ains(1114644440)]);
 
-      this.queryRunner.aocl(StringTable.ains(1115418764));
-      this.queryRunner.aocl(StringTable.ains(1114869133), bindingId);
+      this.queryRunner.SetSql(StringTable.ains(1115418764));
+      this.queryRunner.AddParameter(StringTable.ains(1114869133), bindingId);
       System.Data.DataTable lookup = null;
-      this.queryRunner.aocl(StringTable.ains(1114806195), ref lookup, true);
+      this.queryRunner.Query(StringTable.ains(1114806195), ref lookup, true);
 
       // A failed lookup aborts, and rows queued so far are discarded with the writer.
       if (lookup == null){
@@ -622,21 +622,21 @@ internal sealed class ReportLoader {
 
       // No match means a new row. Otherwise the row is queued against the existing id.
       if (lookup.Rows.Count == 0){
-        this.scriptRunner.hed(tableName);
+        this.scriptRunner.BeginInsert(tableName);
         this.scriptRunner.hed(ref writer, row);
       }else {   //Exists
 
         Dictionary<string, string> keys = new Dictionary<string, string>();
         keys.Add(StringTable.ains(1114644440), bindingId);
         string[] emptyValues = new string[] { string.Empty };
-        this.scriptRunner.hed(tableName, keys, emptyValues);
+        this.scriptRunner.BeginUpdate(tableName, keys, emptyValues);
 
         this.scriptRunner.hed(ref writer, row);
       }
     }
 
     errorCode = 0;
-    if (writer.ojc(out message) != 0){
+    if (writer.Execute(out message) != 0){
       errorCode = 1;
     }else{
       message = tableName + StringTable.ains(1115419645);
@@ -652,25 +652,25 @@ internal sealed class ReportLoader {
     string message = string.Empty;
 
     string fieldList = StringTable.ains(1115418983);
-    System.Data.DataTable fieldListDt = this.sourceFilter.aupz(fieldList);
+    System.Data.DataTable fieldListDt = this.sourceFilter.GetTable(fieldList);
     foreach (System.Data.DataRow rowField in fieldListDt.Rows) {
-      string fieldName = ValueConverter.awcr(rowField[StringTable.ains(1114663214)]);
+      string fieldName = ValueConverter.ToText(rowField[StringTable.ains(1114663214)]);
 
       string clQuery = StringTable.ains(1115418932);
-      this.queryRunner.aocl(clQuery);
-      this.queryRunner.aocl(StringTable.ains(1114667153), fieldName);
-      this.queryRunner.awbh();
+      this.queryRunner.SetSql(clQuery);
+      this.queryRunner.AddParameter(StringTable.ains(1114667153), fieldName);
+      this.queryRunner.Execute();
     }
 
     RecordWriter3 writer = new RecordWriter3();
-    writer.ojd();
+    writer.Reset();
 
     errorCode = 0;
     string tableName = StringTable.ains(1114747656);
     message = tableName + StringTable.ains(1115418836);
 
     string bindingList = StringTable.ains(1115414509);
-    System.Data.DataTable bindingListDt = this.sourceFilter.aupz(bindingList);
+    System.Data.DataTable bindingListDt = this.sourceFilter.GetTable(bindingList);
 
     if (bindingListDt == null){
       errorCode = 2;
@@ -678,12 +678,12 @@ internal sealed class ReportLoader {
     }
 
     foreach (System.Data.DataRow row in bindingListDt.Rows){
-      string bindingId = ValueConverter.awcr(row[StringTable.ains(1114644440)]);
+      string bindingId = ValueConverter.ToText(row[StringTable.ains(1114644440)]);
 
-      this.queryRunner.aocl(StringTable.ains(1115419123));
-      this.queryRunner.aocl(StringTable.ains(1114869133), bindingId);
+      this.queryRunner.SetSql(StringTable.ains(1115419123));
+      this.queryRunner.AddParameter(StringTable.ains(1114869133), bindingId);
       System.Data.DataTable lookup = null;
-      this.queryRunner.aocl(StringTable.ains(1114806195), ref lookup, true);
+      this.queryRunner.Query(StringTable.ains(1114806195), ref lookup, true);
 
       if (lookup == null){
         errorCode = 2;
@@ -691,20 +691,20 @@ internal sealed class ReportLoader {
       }
 
       if (lookup.Rows.Count == 0){
-        this.scriptRunner.hed(tableName);
+        this.scriptRunner.BeginInsert(tableName);
         this.scriptRunner.hed(ref writer, row);
       }else {   //Exists
 
         Dictionary<string, string> keys = new Dictionary<string, string>();
         keys.Add(StringTable.ains(1114644440), bindingId);
         string[] emptyValues = new string[] { string.Empty };
-        this.scriptRunner.hed(tableName, keys, emptyValues);
+        this.scriptRunner.BeginUpdate(tableName, keys, emptyValues);
         this.scriptRunner.hed(ref writer, row);
       }
     }
 
     errorCode = 0;
-    if (writer.ojc(out message) != 0){
+    if (writer.Execute(out message) != 0){
       errorCode = 1;
     }else{
       message = tableName + StringTable.ains(1115419645);
@@ -720,25 +720,25 @@ internal sealed class ReportLoader {
     string message = string.Empty;
 
     string fieldList = StringTable.ains(1115422285);
-    System.Data.DataTable fieldListDt = this.sourceFilter.aupz(fieldList);
+    System.Data.DataTable fieldListDt = this.sourceFilter.GetTable(fieldList);
     foreach (System.Data.DataRow rowField in fieldListDt.Rows) {
-      string fieldName = ValueConverter.awcr(rowField[StringTable.ains(1114663214)]);
+      string fieldName = ValueConverter.ToText(rowField[StringTable.ains(1114663214)]);
 
       string clQuery = StringTable.ains(1115422233);
-      this.queryRunner.aocl(clQuery);
-      this.queryRunner.aocl(StringTable.ains(1114667153), fieldName);
-      this.queryRunner.awbh();
+      this.queryRunner.SetSql(clQuery);
+      this.queryRunner.AddParameter(StringTable.ains(1114667153), fieldName);
+      this.queryRunner.Execute();
     }
 
     RecordWriter3 writer = new RecordWriter3();
-    writer.ojd();
+    writer.Reset();
 
     errorCode = 0;
     string tableName = StringTable.ains(1114747848);
     message = tableName + StringTable.ains(1115418836);
 
     string bindingList = StringTable.ains(1115413755);
-    System.Data.DataTable bindingListDt = this.sourceFilter.aupz(bindingList);
+    System.Data.DataTable bindingListDt = this.sourceFilter.GetTable(bindingList);
 
     if (bindingListDt == null){
       errorCode = 2;
@@ -746,12 +746,12 @@ internal sealed class ReportLoader {
     }
 
     foreach (System.Data.DataRow row in bindingListDt.Rows){
-      string bindingId = ValueConverter.awcr(row[StringTable.ains(1114644440)]);
+      string bindingId = ValueConverter.ToText(row[StringTable.ains(1114644440)]);
 
-      this.queryRunner.aocl(StringTable.ains(1115422247));
-      this.queryRunner.aocl(StringTable.ains(1114869133), bindingId);
+      this.queryRunner.SetSql(StringTable.ains(1115422247));
+      this.queryRunner.AddParameter(StringTable.ains(1114869133), bindingId);
       System.Data.DataTable lookup = null;
-      this.queryRunner.aocl(StringTable.ains(1114806195), ref lookup, true);
+      this.queryRunner.Query(StringTable.ains(1114806195), ref lookup, true);
 
       if (lookup == null){
         errorCode = 2;
@@ -759,20 +759,20 @@ internal sealed class ReportLoader {
       }
 
       if (lookup.Rows.Count == 0){
-        this.scriptRunner.hed(tableName);
+        this.scriptRunner.BeginInsert(tableName);
         this.scriptRunner.hed(ref writer, row);
       }else {   //Exists
         
         Dictionary<string, string> keys = new Dictionary<string, string>();
         keys.Add(StringTable.ains(1114644440), bindingId);
         string[] emptyValues = new string[] { string.Empty };
-        this.scriptRunner.hed(tableName, keys, emptyValues);
+        this.scriptRunner.BeginUpdate(tableName, keys, emptyValues);
         this.scriptRunner.hed(ref writer, row);
       }
     }
 
     errorCode = 0;
-    if (writer.ojc(out message) != 0){
+    if (writer.Execute(out message) != 0){
       errorCode = 1;
     }else{
       message = tableName + StringTable.ains(1115419645);
@@ -790,36 +790,36 @@ internal sealed class ReportLoader {
     string fieldList = string.Empty;
 
     fieldList = StringTable.ains(1115422384);
-    System.Data.DataTable fieldListDt = this.sourceFilter.aupz(fieldList);
+    System.Data.DataTable fieldListDt = this.sourceFilter.GetTable(fieldList);
     foreach (System.Data.DataRow rowField in fieldListDt.Rows) {
-      string fieldName = ValueConverter.awcr(rowField[StringTable.ains(1114663214)]);
+      string fieldName = ValueConverter.ToText(rowField[StringTable.ains(1114663214)]);
 
       string bindingQry = StringTable.ains(1115422551);
-      this.queryRunner.aocl(bindingQry);
-      this.queryRunner.aocl(StringTable.ains(1114667153), fieldName);
-      this.queryRunner.awbh();
+      this.queryRunner.SetSql(bindingQry);
+      this.queryRunner.AddParameter(StringTable.ains(1114667153), fieldName);
+      this.queryRunner.Execute();
     }
 
     RecordWriter3 writer = new RecordWriter3();
-    writer.ojd();
+    writer.Reset();
 
     errorCode = 0;
     string tableName = StringTable.ains(1114747687);
     string binding = StringTable.ains(1115422480);
 
-    fieldListDt = this.sourceFilter.aupz(binding);
+    fieldListDt = this.sourceFilter.GetTable(binding);
     if (fieldListDt == null){
       errorCode = 2;
       return message = tableName + StringTable.ains(1115411022);
     }
 
     foreach (System.Data.DataRow row in fieldListDt.Rows){
-      string bindingId = ValueConverter.awcr(row[StringTable.ains(1114644440)]);
+      string bindingId = ValueConverter.ToText(row[StringTable.ains(1114644440)]);
 
-      this.queryRunner.aocl(StringTable.ains(1115422507));
-      this.queryRunner.aocl(StringTable.ains(1114869133), bindingId);
+      this.queryRunner.SetSql(StringTable.ains(1115422507));
+      this.queryRunner.AddParameter(StringTable.ains(1114869133), bindingId);
       System.Data.DataTable lookup = null;
-      this.queryRunner.aocl(StringTable.ains(1114806195), ref lookup, true);
+      this.queryRunner.Query(StringTable.ains(1114806195), ref lookup, true);
 
       if (lookup == null){
         errorCode = 2;
@@ -827,21 +827,21 @@ internal sealed class ReportLoader {
       }
 
       if (lookup.Rows.Count == 0){
-        this.scriptRunner.hed(tableName);
+        this.scriptRunner.BeginInsert(tableName);
         this.scriptRunner.hed(ref writer, row);
       }else {   //Exists
 
         Dictionary<string, string> keys = new Dictionary<string, string>();
         keys.Add(StringTable.ains(1114644440), bindingId);
         string[] emptyValues = new string[] { string.Empty };
-        this.scriptRunner.hed(tableName, keys, emptyValues);
+        this.scriptRunner.BeginUpdate(tableName, keys, emptyValues);
 
         this.scriptRunner.hed(ref writer, row);
       }
     }
 
     errorCode = 0;
-    if (writer.ojc(out message) != 0){
+    if (writer.Execute(out message) != 0){
       errorCode = 1;
     }else{
       message = tableName + StringTable.ains(1115419645);

@@ -16,13 +16,13 @@ internal sealed class ReportService
         sql = StringTable.ains(1115254534);
         sql += StringTable.ains(1115254676);
 
-        queryRunner.aocl(sql);
-        queryRunner.aocl(StringTable.ains(1115254701), weight);
-        queryRunner.aocl(StringTable.ains(1115253840), bag);
-        queryRunner.aocl(StringTable.ains(1114698231), findStr);
-        queryRunner.aocl(StringTable.ains(1114839342), filter);
+        queryRunner.SetSql(sql);
+        queryRunner.AddParameter(StringTable.ains(1115254701), weight);
+        queryRunner.AddParameter(StringTable.ains(1115253840), bag);
+        queryRunner.AddParameter(StringTable.ains(1114698231), findStr);
+        queryRunner.AddParameter(StringTable.ains(1114839342), filter);
 
-        return queryRunner.aocm();
+        return queryRunner.Execute();
     }
 
     /// <summary>
@@ -35,13 +35,13 @@ internal sealed class ReportService
         sql = StringTable.ains(1115254534);
         sql += StringTable.ains(1115254676);
 
-        sqliteTransaction.ojc(RecordWriter3.BatchAction.Execute, StringTable.ains(1114685032));
-        sqliteTransaction.ojc(sql);
-        sqliteTransaction.ojd(StringTable.ains(1114914924), weight);
-        sqliteTransaction.ojd(StringTable.ains(1114914846), bag);
-        sqliteTransaction.ojd(StringTable.ains(1114679816), findStr);
-        sqliteTransaction.ojd(StringTable.ains(1114682231), filter);
-        sqliteTransaction.ojf();
+        sqliteTransaction.Begin(RecordWriter3.BatchAction.Execute, StringTable.ains(1114685032));
+        sqliteTransaction.SetSql(sql);
+        sqliteTransaction.SetValue(StringTable.ains(1114914924), weight);
+        sqliteTransaction.SetValue(StringTable.ains(1114914846), bag);
+        sqliteTransaction.SetValue(StringTable.ains(1114679816), findStr);
+        sqliteTransaction.SetValue(StringTable.ains(1114682231), filter);
+        sqliteTransaction.EndCommand();
 
         return 0;
     }
@@ -55,14 +55,14 @@ internal sealed class ReportService
         sql = StringTable.ains(1115253827);
         sql += StringTable.ains(1115254676);
 
-        sqliteTransaction.ojc(RecordWriter3.BatchAction.Execute, StringTable.ains(1114685032));
-        sqliteTransaction.ojc(sql);
-        sqliteTransaction.ojd(StringTable.ains(1114887407), weight);
-        sqliteTransaction.ojd(StringTable.ains(1114745477), bag);
-        sqliteTransaction.ojd(StringTable.ains(1114915844), bag);
-        sqliteTransaction.ojd(StringTable.ains(1114679816), findStr);
-        sqliteTransaction.ojd(StringTable.ains(1114682231), filter);
-        sqliteTransaction.ojf();
+        sqliteTransaction.Begin(RecordWriter3.BatchAction.Execute, StringTable.ains(1114685032));
+        sqliteTransaction.SetSql(sql);
+        sqliteTransaction.SetValue(StringTable.ains(1114887407), weight);
+        sqliteTransaction.SetValue(StringTable.ains(1114745477), bag);
+        sqliteTransaction.SetValue(StringTable.ains(1114915844), bag);
+        sqliteTransaction.SetValue(StringTable.ains(1114679816), findStr);
+        sqliteTransaction.SetValue(StringTable.ains(1114682231), filter);
+        sqliteTransaction.EndCommand();
 
         return 0;
     }
@@ -90,12 +90,12 @@ internal sealed class ReportService
         sql += StringTable.ains(1115253436);
         sql += StringTable.ains(1115253316);
 
-        sqliteTransaction.ojc(RecordWriter3.BatchAction.Execute, StringTable.ains(1114685032));
-        sqliteTransaction.ojc(sql);
-        sqliteTransaction.ojd(StringTable.ains(1115253577), flag);
-        sqliteTransaction.ojd(StringTable.ains(1114679816), findStr);
-        sqliteTransaction.ojd(StringTable.ains(1114912565), filter1);
-        sqliteTransaction.ojf();
+        sqliteTransaction.Begin(RecordWriter3.BatchAction.Execute, StringTable.ains(1114685032));
+        sqliteTransaction.SetSql(sql);
+        sqliteTransaction.SetValue(StringTable.ains(1115253577), flag);
+        sqliteTransaction.SetValue(StringTable.ains(1114679816), findStr);
+        sqliteTransaction.SetValue(StringTable.ains(1114912565), filter1);
+        sqliteTransaction.EndCommand();
         return 0;
     }
 
@@ -106,26 +106,26 @@ internal sealed class ReportService
     public int WriteStatusReport(string findStr, string filter, decimal weight, decimal bag, ref RecordWriter3 sqliteTransaction)
     {
         string sql = string.Empty;
-        if (DocumentTypes.agad(filter).Equals(StringTable.ains(1114680130))
-            || DocumentTypes.agad(filter).Equals(StringTable.ains(1114680081))
-            || DocumentTypes.agad(filter).Equals(StringTable.ains(1114652618)))
+        if (DocumentTypes.GetCode(filter).Equals(StringTable.ains(1114680130))
+            || DocumentTypes.GetCode(filter).Equals(StringTable.ains(1114680081))
+            || DocumentTypes.GetCode(filter).Equals(StringTable.ains(1114652618)))
         {
             sql = StringTable.ains(1115253570);
             sql += StringTable.ains(1115254676);
         }
-        else if (DocumentTypes.agad(filter).Equals(StringTable.ains(1114870323)))
+        else if (DocumentTypes.GetCode(filter).Equals(StringTable.ains(1114870323)))
         {
             sql = StringTable.ains(1115253712);
             sql += StringTable.ains(1115254676);
         }
 
-        sqliteTransaction.ojc(RecordWriter3.BatchAction.Execute, StringTable.ains(1114685032));
-        sqliteTransaction.ojc(sql);
-        sqliteTransaction.ojd(StringTable.ains(1114914924), weight);
-        sqliteTransaction.ojd(StringTable.ains(1114914846), bag);
-        sqliteTransaction.ojd(StringTable.ains(1114679816), findStr);
-        sqliteTransaction.ojd(StringTable.ains(1114682231), filter);
-        sqliteTransaction.ojf();
+        sqliteTransaction.Begin(RecordWriter3.BatchAction.Execute, StringTable.ains(1114685032));
+        sqliteTransaction.SetSql(sql);
+        sqliteTransaction.SetValue(StringTable.ains(1114914924), weight);
+        sqliteTransaction.SetValue(StringTable.ains(1114914846), bag);
+        sqliteTransaction.SetValue(StringTable.ains(1114679816), findStr);
+        sqliteTransaction.SetValue(StringTable.ains(1114682231), filter);
+        sqliteTransaction.EndCommand();
 
         return 0;
     }
@@ -133,26 +133,26 @@ internal sealed class ReportService
     public int WriteBalanceReport(string findStr, string filter, decimal weight, decimal bag, ref RecordWriter3 sqliteTransaction)
     {
         string sql = string.Empty;
-        if (DocumentTypes.agad(filter).Equals(StringTable.ains(1114680130))
-            || DocumentTypes.agad(filter).Equals(StringTable.ains(1114680081))
-            || DocumentTypes.agad(filter).Equals(StringTable.ains(1114652618)))
+        if (DocumentTypes.GetCode(filter).Equals(StringTable.ains(1114680130))
+            || DocumentTypes.GetCode(filter).Equals(StringTable.ains(1114680081))
+            || DocumentTypes.GetCode(filter).Equals(StringTable.ains(1114652618)))
         {
             sql = StringTable.ains(1115253664);
             sql += StringTable.ains(1115254676);
         }
-        else if (DocumentTypes.agad(filter).Equals(StringTable.ains(1114870323)))
+        else if (DocumentTypes.GetCode(filter).Equals(StringTable.ains(1114870323)))
         {
             sql = StringTable.ains(1115252768);
             sql += StringTable.ains(1115254676);
         }
 
-        sqliteTransaction.ojc(RecordWriter3.BatchAction.Execute, StringTable.ains(1114685032));
-        sqliteTransaction.ojc(sql);
-        sqliteTransaction.ojd(StringTable.ains(1115252898), weight);
-        sqliteTransaction.ojd(StringTable.ains(1115253079), bag);
-        sqliteTransaction.ojd(StringTable.ains(1114679816), findStr);
-        sqliteTransaction.ojd(StringTable.ains(1114682231), filter);
-        sqliteTransaction.ojf();
+        sqliteTransaction.Begin(RecordWriter3.BatchAction.Execute, StringTable.ains(1114685032));
+        sqliteTransaction.SetSql(sql);
+        sqliteTransaction.SetValue(StringTable.ains(1115252898), weight);
+        sqliteTransaction.SetValue(StringTable.ains(1115253079), bag);
+        sqliteTransaction.SetValue(StringTable.ains(1114679816), findStr);
+        sqliteTransaction.SetValue(StringTable.ains(1114682231), filter);
+        sqliteTransaction.EndCommand();
 
         return 0;
     }
@@ -163,13 +163,13 @@ internal sealed class ReportService
         sql = StringTable.ains(1115253116);
         sql += StringTable.ains(1115254676);
 
-        sqliteTransaction.ojc(RecordWriter3.BatchAction.Execute, StringTable.ains(1114685032));
-        sqliteTransaction.ojc(sql);
-        sqliteTransaction.ojd(StringTable.ains(1114914924), weight);
-        sqliteTransaction.ojd(StringTable.ains(1114914846), bag);
-        sqliteTransaction.ojd(StringTable.ains(1114679816), findStr);
-        sqliteTransaction.ojd(StringTable.ains(1114682231), filter);
-        sqliteTransaction.ojf();
+        sqliteTransaction.Begin(RecordWriter3.BatchAction.Execute, StringTable.ains(1114685032));
+        sqliteTransaction.SetSql(sql);
+        sqliteTransaction.SetValue(StringTable.ains(1114914924), weight);
+        sqliteTransaction.SetValue(StringTable.ains(1114914846), bag);
+        sqliteTransaction.SetValue(StringTable.ains(1114679816), findStr);
+        sqliteTransaction.SetValue(StringTable.ains(1114682231), filter);
+        sqliteTransaction.EndCommand();
 
         return 0;
     }
@@ -181,26 +181,26 @@ internal sealed class ReportService
     public int InsertConditionalEntry(string findStr, string filter, decimal weight, decimal bag)
     {
         string sql = string.Empty;
-        if (DocumentTypes.agad(filter).Equals(StringTable.ains(1114680130))
-            || DocumentTypes.agad(filter).Equals(StringTable.ains(1114680081))
-            || DocumentTypes.agad(filter).Equals(StringTable.ains(1114652618)))
+        if (DocumentTypes.GetCode(filter).Equals(StringTable.ains(1114680130))
+            || DocumentTypes.GetCode(filter).Equals(StringTable.ains(1114680081))
+            || DocumentTypes.GetCode(filter).Equals(StringTable.ains(1114652618)))
         {
             sql = StringTable.ains(1115253570);
             sql += StringTable.ains(1115254676);
         }
-        else if (DocumentTypes.agad(filter).Equals(StringTable.ains(1114870323)))
+        else if (DocumentTypes.GetCode(filter).Equals(StringTable.ains(1114870323)))
         {
             sql = StringTable.ains(1115253712);
             sql += StringTable.ains(1115254676);
         }
 
-        queryRunner.aocl(sql);
-        queryRunner.aocl(StringTable.ains(1115254701), weight);
-        queryRunner.aocl(StringTable.ains(1115253840), bag);
-        queryRunner.aocl(StringTable.ains(1114698231), findStr);
-        queryRunner.aocl(StringTable.ains(1114839342), filter);
+        queryRunner.SetSql(sql);
+        queryRunner.AddParameter(StringTable.ains(1115254701), weight);
+        queryRunner.AddParameter(StringTable.ains(1115253840), bag);
+        queryRunner.AddParameter(StringTable.ains(1114698231), findStr);
+        queryRunner.AddParameter(StringTable.ains(1114839342), filter);
 
-        return queryRunner.aocm();
+        return queryRunner.Execute();
     }
 
     /// <summary>
@@ -210,26 +210,26 @@ internal sealed class ReportService
     public int InsertBranchEntry(string findStr, string filter, decimal weight, decimal bag)
     {
         string sql = string.Empty;
-        if (DocumentTypes.agad(filter).Equals(StringTable.ains(1114680130))
-            || DocumentTypes.agad(filter).Equals(StringTable.ains(1114680081))
-            || DocumentTypes.agad(filter).Equals(StringTable.ains(1114652618)))
+        if (DocumentTypes.GetCode(filter).Equals(StringTable.ains(1114680130))
+            || DocumentTypes.GetCode(filter).Equals(StringTable.ains(1114680081))
+            || DocumentTypes.GetCode(filter).Equals(StringTable.ains(1114652618)))
         {
             sql = StringTable.ains(1115253664);
             sql += StringTable.ains(1115254676);
         }
-        else if (DocumentTypes.agad(filter).Equals(StringTable.ains(1114870323)))
+        else if (DocumentTypes.GetCode(filter).Equals(StringTable.ains(1114870323)))
         {
             sql = StringTable.ains(1115252768);
             sql += StringTable.ains(1115254676);
         }
 
-        queryRunner.aocl(sql);
-        queryRunner.aocl(StringTable.ains(1115253199), weight);
-        queryRunner.aocl(StringTable.ains(1115253237), bag);
-        queryRunner.aocl(StringTable.ains(1114698231), findStr);
-        queryRunner.aocl(StringTable.ains(1114839342), filter);
+        queryRunner.SetSql(sql);
+        queryRunner.AddParameter(StringTable.ains(1115253199), weight);
+        queryRunner.AddParameter(StringTable.ains(1115253237), bag);
+        queryRunner.AddParameter(StringTable.ains(1114698231), findStr);
+        queryRunner.AddParameter(StringTable.ains(1114839342), filter);
 
-        return queryRunner.aocm();
+        return queryRunner.Execute();
     }
 
     public int InsertSimpleEntry(string findStr, string filter, decimal weight, decimal bag)
@@ -238,13 +238,13 @@ internal sealed class ReportService
         sql = StringTable.ains(1115253116);
         sql += StringTable.ains(1115254676);
 
-        queryRunner.aocl(sql);
-        queryRunner.aocl(StringTable.ains(1115254701), weight);
-        queryRunner.aocl(StringTable.ains(1115253840), bag);
-        queryRunner.aocl(StringTable.ains(1114698231), findStr);
-        queryRunner.aocl(StringTable.ains(1114839342), filter);
+        queryRunner.SetSql(sql);
+        queryRunner.AddParameter(StringTable.ains(1115254701), weight);
+        queryRunner.AddParameter(StringTable.ains(1115253840), bag);
+        queryRunner.AddParameter(StringTable.ains(1114698231), findStr);
+        queryRunner.AddParameter(StringTable.ains(1114839342), filter);
 
-        return queryRunner.aocm();
+        return queryRunner.Execute();
     }
 
     /// <summary>
@@ -268,10 +268,10 @@ internal sealed class ReportService
         // A new runner is created for each lookup, so parameters from an earlier call do not carry
         // over into this query.
         queryRunner = new QueryRunner(ConfigValues.Session);
-        queryRunner.aocl(sql);
-        queryRunner.aocl(StringTable.ains(1115256637), findStr);
+        queryRunner.SetSql(sql);
+        queryRunner.AddParameter(StringTable.ains(1115256637), findStr);
         dt = null;
-        if (queryRunner.aocl(StringTable.ains(1114678444), ref dt, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114678444), ref dt, true) > 0)
         {
             return result;
         }
@@ -289,7 +289,7 @@ internal sealed class ReportService
             dt.Columns.Add(StringTable.ains(1114865103));
             foreach (DataRow dr in dt.Rows)
             {
-                dr[StringTable.ains(1114865103)] = UiHelper.MapCodeToName(ValueConverter.awcr(dr[StringTable.ains(1114682231)]));
+                dr[StringTable.ains(1114865103)] = UiHelper.MapCodeToName(ValueConverter.ToText(dr[StringTable.ains(1114682231)]));
             }
 
             // With showForm false the method only reports whether rows exist, without any UI.
@@ -319,10 +319,10 @@ internal sealed class ReportService
         sql += StringTable.ains(1115256675);
 
         queryRunner = new QueryRunner(ConfigValues.Session);
-        queryRunner.aocl(sql);
-        queryRunner.aocl(StringTable.ains(1115256637), findStr);
+        queryRunner.SetSql(sql);
+        queryRunner.AddParameter(StringTable.ains(1115256637), findStr);
         dt = null;
-        if (queryRunner.aocl(StringTable.ains(1114678444), ref dt, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114678444), ref dt, true) > 0)
         {
             return result;
         }
@@ -338,7 +338,7 @@ internal sealed class ReportService
             dt.Columns.Add(StringTable.ains(1114865103));
             foreach (DataRow dr in dt.Rows)
             {
-                dr[StringTable.ains(1114865103)] = UiHelper.MapCodeToName(ValueConverter.awcr(dr[StringTable.ains(1114682231)]));
+                dr[StringTable.ains(1114865103)] = UiHelper.MapCodeToName(ValueConverter.ToText(dr[StringTable.ains(1114682231)]));
             }
 
             if (showForm)
@@ -361,7 +361,7 @@ internal sealed class ReportService
         int result = -1;
         string tableName = StringTable.ains(1115256085);
         string otherTableName = StringTable.ains(1115256125);
-        string docType = DocumentTypes.agae(StringTable.ains(1114677667));
+        string docType = DocumentTypes.GetCode(StringTable.ains(1114677667));
         sql += StringTable.ains(1115253173);
         sql = sql + StringTable.ains(1115256099) + tableName + StringTable.ains(1115256367);
         sql += StringTable.ains(1115256199);
@@ -373,10 +373,10 @@ internal sealed class ReportService
         sql += StringTable.ains(1115256675);
 
         queryRunner = new QueryRunner(ConfigValues.Session);
-        queryRunner.aocl(sql);
-        queryRunner.aocl(StringTable.ains(1115256637), findStr);
+        queryRunner.SetSql(sql);
+        queryRunner.AddParameter(StringTable.ains(1115256637), findStr);
         dt = null;
-        if (queryRunner.aocl(StringTable.ains(1114678444), ref dt, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114678444), ref dt, true) > 0)
         {
             return result;
         }
@@ -392,7 +392,7 @@ internal sealed class ReportService
             dt.Columns.Add(StringTable.ains(1114865103));
             foreach (DataRow dr in dt.Rows)
             {
-                dr[StringTable.ains(1114865103)] = UiHelper.MapCodeToName(ValueConverter.awcr(dr[StringTable.ains(1114682231)]));
+                dr[StringTable.ains(1114865103)] = UiHelper.MapCodeToName(ValueConverter.ToText(dr[StringTable.ains(1114682231)]));
             }
 
             if (showForm)
@@ -416,10 +416,10 @@ internal sealed class ReportService
         sql = StringTable.ains(1115254867);
 
         queryRunner = new QueryRunner(ConfigValues.Session);
-        queryRunner.aocl(sql);
-        queryRunner.aocl(StringTable.ains(1115256637), findStr);
+        queryRunner.SetSql(sql);
+        queryRunner.AddParameter(StringTable.ains(1115256637), findStr);
         dt = null;
-        if (queryRunner.aocl(StringTable.ains(1114678444), ref dt, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114678444), ref dt, true) > 0)
         {
             return result;
         }
@@ -455,7 +455,7 @@ internal sealed class ReportService
         DataTable dt;
         int result = -1;
         SelectionForm2 form;
-        string docType = DocumentTypes.agae(StringTable.ains(1114679517));
+        string docType = DocumentTypes.GetCode(StringTable.ains(1114679517));
         sql += StringTable.ains(1115253173);
         sql += StringTable.ains(1115255265);
         sql += StringTable.ains(1115258445);
@@ -473,10 +473,10 @@ internal sealed class ReportService
         sql += StringTable.ains(1115258219);
 
         queryRunner = new QueryRunner(ConfigValues.Session);
-        queryRunner.aocl(sql);
-        queryRunner.aocl(StringTable.ains(1115256637), findStr);
+        queryRunner.SetSql(sql);
+        queryRunner.AddParameter(StringTable.ains(1115256637), findStr);
         dt = null;
-        if (queryRunner.aocl(StringTable.ains(1114678444), ref dt, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114678444), ref dt, true) > 0)
         {
             return result;
         }
@@ -492,7 +492,7 @@ internal sealed class ReportService
             dt.Columns.Add(StringTable.ains(1114866632));
             foreach (DataRow dr in dt.Rows)
             {
-                dr[StringTable.ains(1114866632)] = UiHelper.MapCodeToName(ValueConverter.awcr(dr[StringTable.ains(1114682231)]));
+                dr[StringTable.ains(1114866632)] = UiHelper.MapCodeToName(ValueConverter.ToText(dr[StringTable.ains(1114682231)]));
             }
 
             if (showForm)
@@ -521,14 +521,14 @@ internal sealed class ReportService
         int result;
         string sql = string.Empty;
         result = -1;
-        string docType = DocumentTypes.agae(StringTable.ains(1114870927));
+        string docType = DocumentTypes.GetCode(StringTable.ains(1114870927));
         sql = sql + StringTable.ains(1115258359) + docType + StringTable.ains(1115257535);
 
         queryRunner = new QueryRunner(ConfigValues.Session);
-        queryRunner.aocl(sql);
-        queryRunner.aocl(StringTable.ains(1115256637), findStr);
+        queryRunner.SetSql(sql);
+        queryRunner.AddParameter(StringTable.ains(1115256637), findStr);
         dt = null;
-        if (queryRunner.aocl(StringTable.ains(1114678444), ref dt, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114678444), ref dt, true) > 0)
         {
             return result;
         }
@@ -544,7 +544,7 @@ internal sealed class ReportService
             dt.Columns.Add(StringTable.ains(1114866632));
             foreach (DataRow dr in dt.Rows)
             {
-                dr[StringTable.ains(1114866632)] = UiHelper.MapCodeToName(ValueConverter.awcr(dr[StringTable.ains(1114682231)]));
+                dr[StringTable.ains(1114866632)] = UiHelper.MapCodeToName(ValueConverter.ToText(dr[StringTable.ains(1114682231)]));
             }
 
             if (showForm)
@@ -574,10 +574,10 @@ internal sealed class ReportService
         sql += StringTable.ains(1115258219);
 
         queryRunner = new QueryRunner(ConfigValues.Session);
-        queryRunner.aocl(sql);
-        queryRunner.aocl(StringTable.ains(1115256637), findStr);
+        queryRunner.SetSql(sql);
+        queryRunner.AddParameter(StringTable.ains(1115256637), findStr);
         dt = null;
-        if (queryRunner.aocl(StringTable.ains(1114678444), ref dt, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114678444), ref dt, true) > 0)
         {
             return result;
         }
@@ -593,7 +593,7 @@ internal sealed class ReportService
             dt.Columns.Add(StringTable.ains(1114866632));
             foreach (DataRow dr in dt.Rows)
             {
-                dr[StringTable.ains(1114866632)] = UiHelper.MapCodeToName(ValueConverter.awcr(dr[StringTable.ains(1114682231)]));
+                dr[StringTable.ains(1114866632)] = UiHelper.MapCodeToName(ValueConverter.ToText(dr[StringTable.ains(1114682231)]));
             }
 
             if (showForm)
@@ -623,11 +623,11 @@ internal sealed class ReportService
         sql += StringTable.ains(1115256923);
 
         queryRunner = new QueryRunner(ConfigValues.Session);
-        queryRunner.aocl(sql);
-        queryRunner.aocl(StringTable.ains(1114698231), findStr);
+        queryRunner.SetSql(sql);
+        queryRunner.AddParameter(StringTable.ains(1114698231), findStr);
 
         dt = null;
-        if (queryRunner.aocl(StringTable.ains(1114678444), ref dt, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114678444), ref dt, true) > 0)
         {
             return total;
         }
@@ -640,7 +640,7 @@ internal sealed class ReportService
 
         if (dt.Rows.Count > 0)
         {
-            total = ValueConverter.awct(dt.Rows[0][StringTable.ains(1115256860)]);
+            total = ValueConverter.ToDecimal(dt.Rows[0][StringTable.ains(1115256860)]);
         }
 
         return total;
@@ -656,11 +656,11 @@ internal sealed class ReportService
         sql += StringTable.ains(1115257062);
 
         queryRunner = new QueryRunner(ConfigValues.Session);
-        queryRunner.aocl(sql);
-        queryRunner.aocl(StringTable.ains(1114698231), findStr);
+        queryRunner.SetSql(sql);
+        queryRunner.AddParameter(StringTable.ains(1114698231), findStr);
 
         dt = null;
-        if (queryRunner.aocl(StringTable.ains(1114678444), ref dt, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114678444), ref dt, true) > 0)
         {
             return total;
         }
@@ -673,7 +673,7 @@ internal sealed class ReportService
 
         if (dt.Rows.Count > 0)
         {
-            total = ValueConverter.awct(dt.Rows[0][StringTable.ains(1115256860)]);
+            total = ValueConverter.ToDecimal(dt.Rows[0][StringTable.ains(1115256860)]);
         }
 
         return total;
@@ -689,11 +689,11 @@ internal sealed class ReportService
         sql += StringTable.ains(1115257131);
 
         queryRunner = new QueryRunner(ConfigValues.Session);
-        queryRunner.aocl(sql);
-        queryRunner.aocl(StringTable.ains(1114698231), findStr);
+        queryRunner.SetSql(sql);
+        queryRunner.AddParameter(StringTable.ains(1114698231), findStr);
 
         dt = null;
-        if (queryRunner.aocl(StringTable.ains(1114678444), ref dt, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114678444), ref dt, true) > 0)
         {
             return total;
         }
@@ -706,7 +706,7 @@ internal sealed class ReportService
 
         if (dt.Rows.Count > 0)
         {
-            total = ValueConverter.awct(dt.Rows[0][StringTable.ains(1115256860)]);
+            total = ValueConverter.ToDecimal(dt.Rows[0][StringTable.ains(1115256860)]);
         }
 
         return total;
@@ -722,11 +722,11 @@ internal sealed class ReportService
         sql += StringTable.ains(1115326017);
 
         queryRunner = new QueryRunner(ConfigValues.Session);
-        queryRunner.aocl(sql);
-        queryRunner.aocl(StringTable.ains(1114698231), findStr);
+        queryRunner.SetSql(sql);
+        queryRunner.AddParameter(StringTable.ains(1114698231), findStr);
 
         dt = null;
-        if (queryRunner.aocl(StringTable.ains(1114678444), ref dt, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114678444), ref dt, true) > 0)
         {
             return total;
         }
@@ -739,7 +739,7 @@ internal sealed class ReportService
 
         if (dt.Rows.Count > 0)
         {
-            total = ValueConverter.awct(dt.Rows[0][StringTable.ains(1115256860)]);
+            total = ValueConverter.ToDecimal(dt.Rows[0][StringTable.ains(1115256860)]);
         }
 
         return total;
@@ -755,11 +755,11 @@ internal sealed class ReportService
         sql += StringTable.ains(1115326179);
 
         queryRunner = new QueryRunner(ConfigValues.Session);
-        queryRunner.aocl(sql);
-        queryRunner.aocl(StringTable.ains(1114698231), findStr);
+        queryRunner.SetSql(sql);
+        queryRunner.AddParameter(StringTable.ains(1114698231), findStr);
 
         dt = null;
-        if (queryRunner.aocl(StringTable.ains(1114678444), ref dt, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114678444), ref dt, true) > 0)
         {
             return total;
         }
@@ -772,7 +772,7 @@ internal sealed class ReportService
 
         if (dt.Rows.Count > 0)
         {
-            total = ValueConverter.awct(dt.Rows[0][StringTable.ains(1115256860)]);
+            total = ValueConverter.ToDecimal(dt.Rows[0][StringTable.ains(1115256860)]);
         }
 
         return total;
@@ -805,10 +805,10 @@ internal sealed class ReportService
 
         lstrSQL = StringTable.ains(1115326296);
         queryRunner = new QueryRunner(ConfigValues.Session);
-        queryRunner.aocl(lstrSQL);
-        queryRunner.aocl(StringTable.ains(1115326457), findStr);
+        queryRunner.SetSql(lstrSQL);
+        queryRunner.AddParameter(StringTable.ains(1115326457), findStr);
         dt = null;
-        if (queryRunner.aocl(StringTable.ains(1114678444), ref dt, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114678444), ref dt, true) > 0)
         {
             return result;
         }
@@ -822,9 +822,9 @@ internal sealed class ReportService
         // limits stay 0 and the method returns early.
         foreach (DataRow dr in dt.Rows)
         {
-            firstLimit = ValueConverter.awct(dr[StringTable.ains(1115001671)]);
-            secondLimit = ValueConverter.awct(dr[StringTable.ains(1115001706)]);
-            includeExtra = ValueConverter.awcx(dr[StringTable.ains(1114839837)]);
+            firstLimit = ValueConverter.ToDecimal(dr[StringTable.ains(1115001671)]);
+            secondLimit = ValueConverter.ToDecimal(dr[StringTable.ains(1115001706)]);
+            includeExtra = ValueConverter.ToBool(dr[StringTable.ains(1114839837)]);
         }
 
         // A limit of 0 means that limit is off. When both are off, no daily totals are queried.
@@ -837,34 +837,34 @@ internal sealed class ReportService
         // The format string must therefore match what the stored dates compare against.
         lstrSQL = StringTable.ains(1115326440) + strTranDate + StringTable.ains(1115325548);
         queryRunner = new QueryRunner(ConfigValues.Session);
-        queryRunner.aocl(lstrSQL);
-        queryRunner.aocl(StringTable.ains(1115326457), findStr);
+        queryRunner.SetSql(lstrSQL);
+        queryRunner.AddParameter(StringTable.ains(1115326457), findStr);
         dt = null;
-        if (queryRunner.aocl(StringTable.ains(1114678444), ref dt, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114678444), ref dt, true) > 0)
         {
             return result;
         }
 
         foreach (DataRow dr in dt.Rows)
         {
-            firstAmount = ValueConverter.awct(dr[StringTable.ains(1114887296)]);
-            firstCount = ValueConverter.awct(dr[StringTable.ains(1115325765)]);
+            firstAmount = ValueConverter.ToDecimal(dr[StringTable.ains(1114887296)]);
+            firstCount = ValueConverter.ToDecimal(dr[StringTable.ains(1115325765)]);
         }
 
         lstrSQL = StringTable.ains(1115325808) + strTranDate + StringTable.ains(1115325930);
         queryRunner = new QueryRunner(ConfigValues.Session);
-        queryRunner.aocl(lstrSQL);
-        queryRunner.aocl(StringTable.ains(1115326457), findStr);
+        queryRunner.SetSql(lstrSQL);
+        queryRunner.AddParameter(StringTable.ains(1115326457), findStr);
         dt = null;
-        if (queryRunner.aocl(StringTable.ains(1114678444), ref dt, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114678444), ref dt, true) > 0)
         {
             return result;
         }
 
         foreach (DataRow dr in dt.Rows)
         {
-            secondAmount = ValueConverter.awct(dr[StringTable.ains(1114887296)]);
-            secondCount = ValueConverter.awct(dr[StringTable.ains(1115325765)]);
+            secondAmount = ValueConverter.ToDecimal(dr[StringTable.ains(1114887296)]);
+            secondCount = ValueConverter.ToDecimal(dr[StringTable.ains(1115325765)]);
         }
 
         // The extra amount is only fetched and added when the limit row sets its flag. Otherwise
@@ -873,17 +873,17 @@ internal sealed class ReportService
         {
             lstrSQL = StringTable.ains(1115325131);
             queryRunner = new QueryRunner(ConfigValues.Session);
-            queryRunner.aocl(lstrSQL);
-            queryRunner.aocl(StringTable.ains(1115326457), findStr);
+            queryRunner.SetSql(lstrSQL);
+            queryRunner.AddParameter(StringTable.ains(1115326457), findStr);
             dt = null;
-            if (queryRunner.aocl(StringTable.ains(1114678444), ref dt, true) > 0)
+            if (queryRunner.Query(StringTable.ains(1114678444), ref dt, true) > 0)
             {
                 return result;
             }
 
             foreach (DataRow dr in dt.Rows)
             {
-                extraAmount = ValueConverter.awct(dr[StringTable.ains(1114915844)]);
+                extraAmount = ValueConverter.ToDecimal(dr[StringTable.ains(1114915844)]);
             }
         }
 
@@ -892,7 +892,7 @@ internal sealed class ReportService
         // raises the warning.
         if (firstLimit > 0 && (firstAmount + secondAmount + extraAmount + amount) > firstLimit)
         {
-            System.Windows.Forms.MessageBox.Show(StringTable.ains(1115325266), AppInfo.ahln,
+            System.Windows.Forms.MessageBox.Show(StringTable.ains(1115325266), AppInfo.Title,
                 System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
             result = 1;
             return result;
@@ -904,7 +904,7 @@ internal sealed class ReportService
         {
             if (firstCount > secondLimit || secondCount > secondLimit)
             {
-                System.Windows.Forms.MessageBox.Show(StringTable.ains(1115325266), AppInfo.ahln,
+                System.Windows.Forms.MessageBox.Show(StringTable.ains(1115325266), AppInfo.Title,
                     System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
                 result = 1;
                 return result;
@@ -932,18 +932,18 @@ internal sealed class ReportService
         sql = StringTable.ains(1115325402) + AppSettings.aohd.ToString() + StringTable.ains(1115325317);
 
         queryRunner = new QueryRunner(ConfigValues.Session);
-        queryRunner.aocl(sql);
-        queryRunner.aocl(StringTable.ains(1114976986), today);
+        queryRunner.SetSql(sql);
+        queryRunner.AddParameter(StringTable.ains(1114976986), today);
 
         dt = null;
-        if (queryRunner.aocl(StringTable.ains(1114678444), ref dt, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114678444), ref dt, true) > 0)
         {
             return total;
         }
 
         foreach (DataRow dr in dt.Rows)
         {
-            total = ValueConverter.awct(dr[StringTable.ains(1114887296)]);
+            total = ValueConverter.ToDecimal(dr[StringTable.ains(1114887296)]);
         }
 
         return total;
@@ -953,60 +953,60 @@ internal sealed class ReportService
     {
         string strSQLQuery = string.Empty;
         strSQLQuery = StringTable.ains(1115324588);
-        tran.ojc(RecordWriter3.BatchAction.Execute, StringTable.ains(1114685032));
-        tran.ojc(strSQLQuery);
-        tran.ojd(StringTable.ains(1114743482), findStr);
-        tran.ojf();
+        tran.Begin(RecordWriter3.BatchAction.Execute, StringTable.ains(1114685032));
+        tran.SetSql(strSQLQuery);
+        tran.SetValue(StringTable.ains(1114743482), findStr);
+        tran.EndCommand();
     }
 
     public void WriteFooterSection(string findStr, ref RecordWriter3 tran)
     {
         string strSQLQuery = string.Empty;
         strSQLQuery = StringTable.ains(1115328117);
-        tran.ojc(RecordWriter3.BatchAction.Execute, StringTable.ains(1114685032));
-        tran.ojc(strSQLQuery);
-        tran.ojd(StringTable.ains(1114743482), findStr);
-        tran.ojf();
+        tran.Begin(RecordWriter3.BatchAction.Execute, StringTable.ains(1114685032));
+        tran.SetSql(strSQLQuery);
+        tran.SetValue(StringTable.ains(1114743482), findStr);
+        tran.EndCommand();
     }
 
     public void WriteSignatureSection(string findStr, ref RecordWriter3 tran)
     {
         string strSQLQuery = string.Empty;
         strSQLQuery = StringTable.ains(1115328306);
-        tran.ojc(RecordWriter3.BatchAction.Execute, StringTable.ains(1114685032));
-        tran.ojc(strSQLQuery);
-        tran.ojd(StringTable.ains(1114743482), findStr);
-        tran.ojf();
+        tran.Begin(RecordWriter3.BatchAction.Execute, StringTable.ains(1114685032));
+        tran.SetSql(strSQLQuery);
+        tran.SetValue(StringTable.ains(1114743482), findStr);
+        tran.EndCommand();
     }
 
     public void WriteNoteSection(string findStr, ref RecordWriter3 tran)
     {
         string strSQLQuery = string.Empty;
         strSQLQuery = StringTable.ains(1115327617);
-        tran.ojc(RecordWriter3.BatchAction.Execute, StringTable.ains(1114685032));
-        tran.ojc(strSQLQuery);
-        tran.ojd(StringTable.ains(1114743482), findStr);
-        tran.ojf();
+        tran.Begin(RecordWriter3.BatchAction.Execute, StringTable.ains(1114685032));
+        tran.SetSql(strSQLQuery);
+        tran.SetValue(StringTable.ains(1114743482), findStr);
+        tran.EndCommand();
     }
 
     public void WriteTotalsSection(string findStr, ref RecordWriter3 tran)
     {
         string strSQLQuery = string.Empty;
         strSQLQuery = StringTable.ains(1115326994);
-        tran.ojc(RecordWriter3.BatchAction.Execute, StringTable.ains(1114685032));
-        tran.ojc(strSQLQuery);
-        tran.ojd(StringTable.ains(1114743482), findStr);
-        tran.ojf();
+        tran.Begin(RecordWriter3.BatchAction.Execute, StringTable.ains(1114685032));
+        tran.SetSql(strSQLQuery);
+        tran.SetValue(StringTable.ains(1114743482), findStr);
+        tran.EndCommand();
     }
 
     public void WriteDetailSection(string findStr, ref RecordWriter3 tran)
     {
         string strSQLQuery = string.Empty;
         strSQLQuery = StringTable.ains(1115327452);
-        tran.ojc(RecordWriter3.BatchAction.Execute, StringTable.ains(1114685032));
-        tran.ojc(strSQLQuery);
-        tran.ojd(StringTable.ains(1114743482), findStr);
-        tran.ojf();
+        tran.Begin(RecordWriter3.BatchAction.Execute, StringTable.ains(1114685032));
+        tran.SetSql(strSQLQuery);
+        tran.SetValue(StringTable.ains(1114743482), findStr);
+        tran.EndCommand();
     }
 
     /// <summary>
@@ -1021,17 +1021,17 @@ internal sealed class ReportService
         strSQLQuery = StringTable.ains(1115326690);
 
         DataTable dataTable = null;
-        tran.ojc(RecordWriter3.BatchAction.Query);
-        tran.ojc(strSQLQuery);
-        tran.ojd(StringTable.ains(1114684745), findStr);
+        tran.Begin(RecordWriter3.BatchAction.Query);
+        tran.SetSql(strSQLQuery);
+        tran.SetValue(StringTable.ains(1114684745), findStr);
 
-        if (tran.ojc(ref dataTable) > 0)
+        if (tran.Run(ref dataTable) > 0)
         {
             return value;
         }
         foreach (DataRow dr in dataTable.Rows)
         {
-            value = ValueConverter.awcr(dr[StringTable.ains(1114654508)]);
+            value = ValueConverter.ToText(dr[StringTable.ains(1114654508)]);
         }
 
         return value;
@@ -1047,11 +1047,11 @@ internal sealed class ReportService
 
         foreach (DataRow dr in dataTable.Rows)
         {
-            string code = ValueConverter.awcr(dr[StringTable.ains(1115326810)]);
-            decimal requestedQty = ValueConverter.awct(dr[StringTable.ains(1114914924)]);
-            decimal requestedUnit = ValueConverter.awct(dr[StringTable.ains(1114914846)]);
-            decimal addedQty = ValueConverter.awct(dr[StringTable.ains(1115326795)]);
-            decimal addedUnit = ValueConverter.awct(dr[StringTable.ains(1115326847)]);
+            string code = ValueConverter.ToText(dr[StringTable.ains(1115326810)]);
+            decimal requestedQty = ValueConverter.ToDecimal(dr[StringTable.ains(1114914924)]);
+            decimal requestedUnit = ValueConverter.ToDecimal(dr[StringTable.ains(1114914846)]);
+            decimal addedQty = ValueConverter.ToDecimal(dr[StringTable.ains(1115326795)]);
+            decimal addedUnit = ValueConverter.ToDecimal(dr[StringTable.ains(1115326847)]);
             if (HasEnoughStock(code, tranType, addedQty, addedUnit, requestedQty, requestedUnit) == false)
             {
                 message = StringTable.ains(1114918473) + code;
@@ -1072,9 +1072,9 @@ internal sealed class ReportService
 
         foreach (DataRow dr in dataTable.Rows)
         {
-            string code = ValueConverter.awcr(dr[StringTable.ains(1115326819)]);
-            decimal requestedQty = ValueConverter.awct(dr[StringTable.ains(1115326738)]);
-            decimal addedQty = ValueConverter.awct(dr[StringTable.ains(1115326724)]);
+            string code = ValueConverter.ToText(dr[StringTable.ains(1115326819)]);
+            decimal requestedQty = ValueConverter.ToDecimal(dr[StringTable.ains(1115326738)]);
+            decimal addedQty = ValueConverter.ToDecimal(dr[StringTable.ains(1115326724)]);
             if (HasEnoughStock(code, tranType, addedQty, decimal.Zero, requestedQty, decimal.Zero) == false)
             {
                 message = StringTable.ains(1114918473) + code;
@@ -1111,10 +1111,10 @@ internal sealed class ReportService
 
         DataTable dt = null;
         queryRunner = new QueryRunner(ConfigValues.Session);
-        queryRunner.aocl(sql);
-        queryRunner.aocl(StringTable.ains(1114744429), findStr);
+        queryRunner.SetSql(sql);
+        queryRunner.AddParameter(StringTable.ains(1114744429), findStr);
         dt = null;
-        if (queryRunner.aocl(StringTable.ains(1114678444), ref dt, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114678444), ref dt, true) > 0)
         {
             return true;
         }
@@ -1125,7 +1125,7 @@ internal sealed class ReportService
         // added amounts count as available.
         foreach (DataRow dr in dt.Rows)
         {
-            stock = ValueConverter.awct(dr[StringTable.ains(1114976969)]);
+            stock = ValueConverter.ToDecimal(dr[StringTable.ains(1114976969)]);
         }
         // Amounts already on the row are added back so that a row being edited is not checked
         // against stock it has already consumed. For example, stock 5 plus added 3 and 0 gives 8

@@ -337,16 +337,8 @@ internal sealed class ScriptRunner
 
     #region Other names the callers use
 
-    public void hed(ActionKind kind) { SetAction(kind); }
-    public void hed(string query, string table) { SetSource(query, table); }
-    public void hed(string query, string table, string name, object value) { SetSource(query, table, name, value); }
-    public void hed(string table, string sourceColumn, string targetColumn) { SetKey(table, sourceColumn, targetColumn); }
     public int hed(out string error) { return Run(out error); }
-    public void hed(string table) { BeginInsert(table); }
-    public void hed(string table, Dictionary<string, string> keys, string[] joiners) { BeginUpdate(table, keys, joiners); }
     public void hed(ref RecordWriter3 writer, DataRow row) { WriteRow(ref writer, row); }
-    public void hed(Dictionary<string, object> values) { SetValues(values); }
-    public bool auqq(string table, string column, object value) { return RecordExists(table, column, value); }
 
     #endregion
 

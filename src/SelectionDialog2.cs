@@ -24,6 +24,4 @@ public sealed class SelectionDialog2 : ValueDialogBase
     public string GetSelectedCode() { return this.StoredText("SelectedCode"); }
     public string GetSelectedValue() { return this.GetSelectedCode(); }
     public int ShowAndGetResult() { return this.ShowValues(); }
-    public int avhi() { return this.ShowValues(); }
-    public string vfi() { return this.GetSelectedCode(); }
 }

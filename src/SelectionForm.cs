@@ -91,14 +91,14 @@ public sealed class SelectionForm : XtraForm
 			query = StringTable.ains(1115450995);
 		}
 		this.queryRunner = new QueryRunner(ConfigValues.Session);
-		this.queryRunner.aocl(query);
+		this.queryRunner.SetSql(query);
 		if (AppSettings.aong != "phamacy")
 		{
-			this.queryRunner.aocl(StringTable.ains(1115298206), ValueConverter.aopd());
+			this.queryRunner.AddParameter(StringTable.ains(1115298206), ValueConverter.GetMachineName());
 		}
 		table = null;
 		// A positive return from the runner leaves the grid without data and rowCount at 0.
-		if (this.queryRunner.aocl(StringTable.ains(1115451075), ref table, true) > 0)
+		if (this.queryRunner.Query(StringTable.ains(1115451075), ref table, true) > 0)
 		{
 			return;
 		}
@@ -119,7 +119,7 @@ public sealed class SelectionForm : XtraForm
 		}
 		catch (Exception)
 		{
-			MessageBox.Show("Select Item then press Ok to Save or close the window", AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show("Select Item then press Ok to Save or close the window", AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 		this.selectedValue = selectedBarCode;

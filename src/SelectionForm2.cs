@@ -72,10 +72,10 @@ public sealed class SelectionForm2 : DevExpress.XtraEditors.XtraForm
 
     private void InitColumns()
     {
-        ValueConverter.aopc(gridView, "W_ITEM_CODE", ",__name::RES_PROD_ITEM_CODE,__keyId::W_ITEM_CODE", "__MYREPL__IPOS_RES_PROD", 110, false, string.Empty, true, 0);
-        ValueConverter.aopc(gridView, "W_K_SHOW_NAME", "name::RES_PART_SHOW_NAME,__keyId::W_K_SHOW_NAME", "__MYREPL__IPOS_RES_PART", 105, false, "Total", true, 1);
-        ValueConverter.aopc(gridView, "W_PROD_NAME", "name::RES_PROD_NAME,__keyId::W_PROD_NAME", "__MYREPL__IPOS_RES_PROD", 60, false, string.Empty, true, 1);
-        ValueConverter.aopc(gridView, "W_QTY_USED", "name::QTY_USED,__keyId::W_QTY_USED", "__MYREPL__IPOS_RES_PROD", 120, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(gridView, "W_ITEM_CODE", ",__name::RES_PROD_ITEM_CODE,__keyId::W_ITEM_CODE", "__MYREPL__IPOS_RES_PROD", 110, false, string.Empty, true, 0);
+        ValueConverter.AddGridColumn(gridView, "W_K_SHOW_NAME", "name::RES_PART_SHOW_NAME,__keyId::W_K_SHOW_NAME", "__MYREPL__IPOS_RES_PART", 105, false, "Total", true, 1);
+        ValueConverter.AddGridColumn(gridView, "W_PROD_NAME", "name::RES_PROD_NAME,__keyId::W_PROD_NAME", "__MYREPL__IPOS_RES_PROD", 60, false, string.Empty, true, 1);
+        ValueConverter.AddGridColumn(gridView, "W_QTY_USED", "name::QTY_USED,__keyId::W_QTY_USED", "__MYREPL__IPOS_RES_PROD", 120, false, string.Empty, true, 1);
     }
 
     private void InitDataTable()
@@ -130,7 +130,7 @@ public sealed class SelectionForm2 : DevExpress.XtraEditors.XtraForm
 
         // Without write permission at system level the handler returns before reading the grid, so
         // the user gets no selection message either.
-        if (!permissionChecker.hel("WRITE", PermissionChecker.AccessLevel.SYSTEM, true)) return;
+        if (!permissionChecker.HasAccess("WRITE", PermissionChecker.AccessLevel.SYSTEM, true)) return;
 
         try
         {
@@ -144,7 +144,7 @@ public sealed class SelectionForm2 : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception)
         {
-            MessageBox.Show("MUST BE SELECT", AppInfo.ahln,
+            MessageBox.Show("MUST BE SELECT", AppInfo.Title,
                 MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }

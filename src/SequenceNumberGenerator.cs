@@ -29,23 +29,23 @@ internal sealed class SequenceNumberGenerator
     {
         queryRunner = new QueryRunner(ConfigValues.Connection);
 
-        queryRunner.aocl(StringTable.ains(1115302805));
-        queryRunner.aocl(StringTable.ains(1115301982), (object)branchKey);
+        queryRunner.SetSql(StringTable.ains(1115302805));
+        queryRunner.AddParameter(StringTable.ains(1115301982), (object)branchKey);
         System.Data.DataTable anaReader = null;
 
-        if (queryRunner.aocl(StringTable.ains(1114678444), ref anaReader, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114678444), ref anaReader, true) > 0)
         {
             return;
         }
 
         if (anaReader.Rows.Count > 0)
         {
-            codeExpression1 = ValueConverter.awcr(anaReader.Rows[0][StringTable.ains(1115301962)]);
-            codeExpression2 = ValueConverter.awcr(anaReader.Rows[0][StringTable.ains(1115301958)]);
-            codeExpression3 = ValueConverter.awcr(anaReader.Rows[0][StringTable.ains(1115302002)]);
-            separator1 = ValueConverter.awcr(anaReader.Rows[0][StringTable.ains(1115301998)]);
-            separator2 = ValueConverter.awcr(anaReader.Rows[0][StringTable.ains(1115301913)]);
-            serialLength = ValueConverter.awcu(anaReader.Rows[0][StringTable.ains(1115301908)]);
+            codeExpression1 = ValueConverter.ToText(anaReader.Rows[0][StringTable.ains(1115301962)]);
+            codeExpression2 = ValueConverter.ToText(anaReader.Rows[0][StringTable.ains(1115301958)]);
+            codeExpression3 = ValueConverter.ToText(anaReader.Rows[0][StringTable.ains(1115302002)]);
+            separator1 = ValueConverter.ToText(anaReader.Rows[0][StringTable.ains(1115301998)]);
+            separator2 = ValueConverter.ToText(anaReader.Rows[0][StringTable.ains(1115301913)]);
+            serialLength = ValueConverter.ToInt(anaReader.Rows[0][StringTable.ains(1115301908)]);
         }
 
         anaReader = null;
@@ -70,11 +70,11 @@ internal sealed class SequenceNumberGenerator
 
         queryRunner = new QueryRunner(ConfigValues.Connection);
 
-        queryRunner.aocl(StringTable.ains(1115301889));
-        queryRunner.aocl(StringTable.ains(1115301982), (object)branchKey);
+        queryRunner.SetSql(StringTable.ains(1115301889));
+        queryRunner.AddParameter(StringTable.ains(1115301982), (object)branchKey);
 
         System.Data.DataTable anaReader = null;
-        if (queryRunner.aocl(StringTable.ains(1114678444), ref anaReader, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114678444), ref anaReader, true) > 0)
         {
             return string.Empty;
         }
@@ -87,12 +87,12 @@ internal sealed class SequenceNumberGenerator
 
         reservedSerial = lngMax;
 
-        queryRunner.aocl(QueryRunner.CommandKind.Update, StringTable.ains(1115019941));
-        queryRunner.aocn(StringTable.ains(1114752562), (object)lngMax);
-        queryRunner.aocl(StringTable.ains(1115302094), StringTable.ains(1114673589), (object)branchKey, string.Empty);
+        queryRunner.Begin(QueryRunner.CommandKind.Update, StringTable.ains(1115019941));
+        queryRunner.SetValue(StringTable.ains(1114752562), (object)lngMax);
+        queryRunner.AddWhere(StringTable.ains(1115302094), StringTable.ains(1114673589), (object)branchKey, string.Empty);
         try
         {
-            queryRunner.aocn();
+            queryRunner.Execute();
         }
         catch (Exception)
         {
@@ -140,10 +140,10 @@ internal sealed class SequenceNumberGenerator
         strSequence = strCode1 + separator1 + strCode2 + separator2 + strCode3;
 
         queryRunner = new QueryRunner(ConfigValues.Connection);
-        queryRunner.aocl(QueryRunner.CommandKind.Update, StringTable.ains(1115019941));
-        queryRunner.aocn(StringTable.ains(1115302137), (object)strSequence);
-        queryRunner.aocl(StringTable.ains(1115302094), StringTable.ains(1114673589), (object)branchKey, string.Empty);
-        queryRunner.aocn();
+        queryRunner.Begin(QueryRunner.CommandKind.Update, StringTable.ains(1115019941));
+        queryRunner.SetValue(StringTable.ains(1115302137), (object)strSequence);
+        queryRunner.AddWhere(StringTable.ains(1115302094), StringTable.ains(1114673589), (object)branchKey, string.Empty);
+        queryRunner.Execute();
 
         queryRunner = null;
 
@@ -156,12 +156,12 @@ internal sealed class SequenceNumberGenerator
         string strInsertComments = string.Empty;
         strInsertQuery = StringTable.ains(1115302135);
         RecordWriter3 mMessage = new RecordWriter3();
-        mMessage.ojc(RecordWriter3.BatchAction.Execute, StringTable.ains(1114685032));
-        mMessage.ojc(strInsertQuery);
-        mMessage.ojd(StringTable.ains(1115017590), (object)branchKey);
-        mMessage.ojd(StringTable.ains(1114644214), (object)reservedSerial);
-        mMessage.ojf();
-        mMessage.ojc(out strInsertComments);
+        mMessage.Begin(RecordWriter3.BatchAction.Execute, StringTable.ains(1114685032));
+        mMessage.SetSql(strInsertQuery);
+        mMessage.SetValue(StringTable.ains(1115017590), (object)branchKey);
+        mMessage.SetValue(StringTable.ains(1114644214), (object)reservedSerial);
+        mMessage.EndCommand();
+        mMessage.Execute(out strInsertComments);
         reservedSerial = 0;
     }
 }

@@ -45,7 +45,7 @@ internal sealed class ServiceSubmitter
 	{
 	    ServiceClient client = new ServiceClient();
 	    RequestBuilder builder = new RequestBuilder(StringTable.ains(1114741148));
-	    builder.nol(key, AppSettings.aogx, string.Empty, string.Empty);
+	    builder.nol(key, AppSettings.OfficeCode, string.Empty, string.Empty);
 
 	    string response = string.Empty;
 	    int result = client.RequestAuthorization(builder.auxc(), StringTable.ains(1114744177), out response);

@@ -112,9 +112,6 @@ internal sealed partial class SessionStateHolder
         }
     }
 
-    // Other names the windows use for the calls above.
-    public ApprovalResult aauc(Form form, string documentType, ValueConverter.EditMode mode, string documentNo) { return this.RequestApproval(form, documentType, mode, documentNo); }
-    public void aauc(string documentType, ValueConverter.EditMode mode, string oldNo, string newNo) { this.RecordChange(documentType, mode, oldNo, newNo); }
     public ApprovalResult CheckApproval(Form form, string documentType, ValueConverter.EditMode mode, string documentNo) { return this.RequestApproval(form, documentType, mode, documentNo); }
     public ApprovalResult Confirm(Form form, string documentType, ValueConverter.EditMode mode, string documentNo) { return this.RequestApproval(form, documentType, mode, documentNo); }
     public void RecordApproval(string documentType, ValueConverter.EditMode mode, string oldNo, string newNo) { this.RecordChange(documentType, mode, oldNo, newNo); }

@@ -149,74 +149,74 @@ public sealed class SettingsForm : XtraForm
         // These two calls come before the per-control values and sit outside the try block, so an
         // exception from them or from any aoco call below reaches the caller of the Save click
         // instead of ErrorReporter.
-        _domain.aocl(QueryRunner.CommandKind.BUKA, _resx);
-        _domain.aocl(StringTable.ains(1114680773), StringTable.ains(1114650388));
+        _domain.Begin(QueryRunner.CommandKind.BUKA, _resx);
+        _domain.AddParameter(StringTable.ains(1114680773), StringTable.ains(1114650388));
 
-        _domain.aoco(StringTable.ains(1114680187), luPlant1_1.EditValue);
-        _domain.aoco(StringTable.ains(1114680171), luPlant1_3.EditValue);
-        _domain.aoco(StringTable.ains(1114650439), luPlant1_2.EditValue);
-        _domain.aoco(StringTable.ains(1114680075), luPlant1_5.EditValue);
-        _domain.aoco(StringTable.ains(1114680122), luPlant1_7.EditValue);
-        _domain.aoco(StringTable.ains(1114650478), luPlant1_6.EditValue);
-        _domain.aoco(StringTable.ains(1114679510), luPlant1_8.EditValue);
-        _domain.aoco(StringTable.ains(1114679492), luPlant1_9.EditValue);
-        _domain.aoco(StringTable.ains(1114680156), luPlant1_4.EditValue);
+        _domain.SetValue(StringTable.ains(1114680187), luPlant1_1.EditValue);
+        _domain.SetValue(StringTable.ains(1114680171), luPlant1_3.EditValue);
+        _domain.SetValue(StringTable.ains(1114650439), luPlant1_2.EditValue);
+        _domain.SetValue(StringTable.ains(1114680075), luPlant1_5.EditValue);
+        _domain.SetValue(StringTable.ains(1114680122), luPlant1_7.EditValue);
+        _domain.SetValue(StringTable.ains(1114650478), luPlant1_6.EditValue);
+        _domain.SetValue(StringTable.ains(1114679510), luPlant1_8.EditValue);
+        _domain.SetValue(StringTable.ains(1114679492), luPlant1_9.EditValue);
+        _domain.SetValue(StringTable.ains(1114680156), luPlant1_4.EditValue);
 
-        _domain.aoco(StringTable.ains(1114680270), luPlant2_1.EditValue);
-        _domain.aoco(StringTable.ains(1114680318), luPlant2_2.EditValue);
-        _domain.aoco(StringTable.ains(1114679355), luPlant2_4.EditValue);
-        _domain.aoco(StringTable.ains(1114679337), luPlant2_5.EditValue);
-        _domain.aoco(StringTable.ains(1114680280), luPlant2_3.EditValue);
+        _domain.SetValue(StringTable.ains(1114680270), luPlant2_1.EditValue);
+        _domain.SetValue(StringTable.ains(1114680318), luPlant2_2.EditValue);
+        _domain.SetValue(StringTable.ains(1114679355), luPlant2_4.EditValue);
+        _domain.SetValue(StringTable.ains(1114679337), luPlant2_5.EditValue);
+        _domain.SetValue(StringTable.ains(1114680280), luPlant2_3.EditValue);
 
-        _domain.aoco(StringTable.ains(1114679457), luSistem1.EditValue);
-        _domain.aoco(StringTable.ains(1114679455), luSistem2.EditValue);
-        _domain.aoco(StringTable.ains(1114679647), luSistem6.EditValue);
+        _domain.SetValue(StringTable.ains(1114679457), luSistem1.EditValue);
+        _domain.SetValue(StringTable.ains(1114679455), luSistem2.EditValue);
+        _domain.SetValue(StringTable.ains(1114679647), luSistem6.EditValue);
 
-        _domain.aoco(StringTable.ains(1114698977), luPlant4_9.EditValue);
-        _domain.aoco(StringTable.ains(1114698902), luPlant4_10.EditValue);
-        _domain.aoco(StringTable.ains(1114698940), luPlant4_11.EditValue);
-        _domain.aoco(StringTable.ains(1114698913), luPlant4_12.EditValue);
+        _domain.SetValue(StringTable.ains(1114698977), luPlant4_9.EditValue);
+        _domain.SetValue(StringTable.ains(1114698902), luPlant4_10.EditValue);
+        _domain.SetValue(StringTable.ains(1114698940), luPlant4_11.EditValue);
+        _domain.SetValue(StringTable.ains(1114698913), luPlant4_12.EditValue);
 
-        _domain.aoco(StringTable.ains(1114679368), luSistem3.EditValue);
-        _domain.aoco(StringTable.ains(1114679392), luSistem4.EditValue);
-        _domain.aoco(StringTable.ains(1114679317), luSistem5.EditValue);
+        _domain.SetValue(StringTable.ains(1114679368), luSistem3.EditValue);
+        _domain.SetValue(StringTable.ains(1114679392), luSistem4.EditValue);
+        _domain.SetValue(StringTable.ains(1114679317), luSistem5.EditValue);
 
-        _domain.aoco(StringTable.ains(1114680214), luPlant3_1.EditValue);
-        _domain.aoco(StringTable.ains(1114680241), luPlant3_2.EditValue);
+        _domain.SetValue(StringTable.ains(1114680214), luPlant3_1.EditValue);
+        _domain.SetValue(StringTable.ains(1114680241), luPlant3_2.EditValue);
 
-        _domain.aoco(StringTable.ains(1114646518), luPlant4_1.EditValue);
-        _domain.aoco(StringTable.ains(1114646426), luPlant4_2.EditValue);
-        _domain.aoco(StringTable.ains(1114646414), luPlant4_7.EditValue);
-        _domain.aoco(StringTable.ains(1114646451), luPlant4_8.EditValue);
-        _domain.aoco(StringTable.ains(1114638754), luPlant4_5.EditValue);
-        _domain.aoco(StringTable.ains(1114642004), luPlant4_6.EditValue);
-        _domain.aoco(StringTable.ains(1114648470), luPlant4_3.EditValue);
-        _domain.aoco(StringTable.ains(1114648509), luPlant4_4.EditValue);
+        _domain.SetValue(StringTable.ains(1114646518), luPlant4_1.EditValue);
+        _domain.SetValue(StringTable.ains(1114646426), luPlant4_2.EditValue);
+        _domain.SetValue(StringTable.ains(1114646414), luPlant4_7.EditValue);
+        _domain.SetValue(StringTable.ains(1114646451), luPlant4_8.EditValue);
+        _domain.SetValue(StringTable.ains(1114638754), luPlant4_5.EditValue);
+        _domain.SetValue(StringTable.ains(1114642004), luPlant4_6.EditValue);
+        _domain.SetValue(StringTable.ains(1114648470), luPlant4_3.EditValue);
+        _domain.SetValue(StringTable.ains(1114648509), luPlant4_4.EditValue);
 
         try
         {
             // Only a zero result from aocn records the audit entry. Any other result still
             // refreshes the code table and shows the message below, because only an exception
             // skips those steps.
-            if (_domain.aocn() == 0)
+            if (_domain.Execute() == 0)
             {
                 // NoteText goes into the audit record as it stands; it is empty unless a caller
                 // sets it before saving.
-                NoOpHelper.aayf(NoOpHelper.AuditAction3.SETTING, string.Empty, StringTable.ains(1114650375), string.Empty, string.Empty, string.Empty, NoOpHelper.AuditSource.INFO,
-                                PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now,
-                                AppInfo.ahlr, Application.ProductVersion,
+                NoOpHelper.WriteAudit(NoOpHelper.AuditAction3.SETTING, string.Empty, StringTable.ains(1114650375), string.Empty, string.Empty, string.Empty, NoOpHelper.AuditSource.INFO,
+                                PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now,
+                                AppInfo.Title, Application.ProductVersion,
                                 NoteText
                                );
             }
             // The code table is refreshed after the write so that later reads elsewhere in the
             // application see the values just saved.
             _pkey();
-            MessageBox.Show(StringTable.ains(1114690238), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(StringTable.ains(1114690238), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
         catch (Exception e)
         {
             // Only the exception message is passed on; the stack trace is dropped here.
-            ErrorReporter.qbz(StringTable.ains(1114690399), e.Message);
+            ErrorReporter.Show(StringTable.ains(1114690399), e.Message);
         }
     }
 

@@ -106,15 +106,15 @@ public sealed partial class SetupForm2 : XtraForm
     public string QueryFirstValue(string itemCode)
     {
         System.Data.DataTable dt = null;
-        _queryRunner.aocl("/*MySql- GetValue*/SELECT value FROM appset WHERE itemcode=@itemcode");
-        _queryRunner.aocl("@itemcode", itemCode);
-        _queryRunner.aocl("select value from appset where itemcode=@itemcode", ref dt, true);
+        _queryRunner.SetSql("/*MySql- GetValue*/SELECT value FROM appset WHERE itemcode=@itemcode");
+        _queryRunner.AddParameter("@itemcode", itemCode);
+        _queryRunner.Query("select value from appset where itemcode=@itemcode", ref dt, true);
         string result = string.Empty;
         if (dt != null)
         {
             for (int i = 0; i < dt.Rows.Count; i++)
             {
-                result = ValueConverter.awcr(dt.Rows[i]["value"]);
+                result = ValueConverter.ToText(dt.Rows[i]["value"]);
             }
         }
 

@@ -82,11 +82,11 @@ public sealed class SpreadsheetImportForm : DevExpress.XtraEditors.XtraForm
         string productcaption = "";
         if ((AppSettings.CurrentLicenseLevel == AppSettings.UserRole.SPV) || (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Waiter))
         {
-            m_journal.ajzj(ledtBranch, "", true, false);
+            m_journal.PopulateLookUpWithFlags(ledtBranch, "", true, false);
         }
         else
         {
-            m_journal.ajzj(ledtBranch, "", true, true);
+            m_journal.PopulateLookUpWithFlags(ledtBranch, "", true, true);
         }
 
         if (m_usage.Equals("PH"))
@@ -106,8 +106,8 @@ public sealed class SpreadsheetImportForm : DevExpress.XtraEditors.XtraForm
 
         labelControl3.Text = productcaption;
 
-        m_proccode = m_journal.avwd(StringTable.ains(1114688491));
-        m_chkproccode = m_journal.avwd(StringTable.ains(1114688346));
+        m_proccode = m_journal.FindIisValue(StringTable.ains(1114688491));
+        m_chkproccode = m_journal.FindIisValue(StringTable.ains(1114688346));
     }
 
     /// <summary>
@@ -139,7 +139,7 @@ public sealed class SpreadsheetImportForm : DevExpress.XtraEditors.XtraForm
         m_workbook = new WorkbookReader( m_filename );
         if (m_workbook.Open() != 0) 
         {
-            MessageBox.Show(m_workbook.GetErrorMessage(), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(m_workbook.GetErrorMessage(), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             frmFileName.Text = string.Empty;
             return;
         }
@@ -225,7 +225,7 @@ public sealed class SpreadsheetImportForm : DevExpress.XtraEditors.XtraForm
             forder = Application.StartupPath + @"/reporting/format/FMT_NilaiPjk_Penjualan.xls";
         }
 
-        ValueConverter.aopf(forder);
+        ValueConverter.FormatAmount(forder);
     }
 
     /// <summary>
@@ -541,17 +541,17 @@ public sealed class SpreadsheetImportForm : DevExpress.XtraEditors.XtraForm
             headerTable = StringTable.ains(1114744044);
             detailTable = StringTable.ains(1114744138);
             docCode = StringTable.ains(1114913729);
-            sourceTables = DocumentTypes.agae(StringTable.ains(1114680081)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114680130)) + StringTable.ains(1114954376);
-            extraTable = DocumentTypes.agae(StringTable.ains(1114870323));
-            accountCode = m_journal.avwd(StringTable.ains(1114690867));
+            sourceTables = DocumentTypes.GetCode(StringTable.ains(1114680081)) + StringTable.ains(1114675228) + DocumentTypes.GetCode(StringTable.ains(1114680130)) + StringTable.ains(1114954376);
+            extraTable = DocumentTypes.GetCode(StringTable.ains(1114870323));
+            accountCode = m_journal.FindIisValue(StringTable.ains(1114690867));
         }
         else if (m_usage.Equals("PR"))
         {
             headerTable = StringTable.ains(1114913786);
             detailTable = StringTable.ains(1114913760);
             docCode = StringTable.ains(1114913686);
-            sourceTables = DocumentTypes.agae(StringTable.ains(1114677674)) + StringTable.ains(1114951705);
-            accountCode = m_journal.avwd(StringTable.ains(1114690818));
+            sourceTables = DocumentTypes.GetCode(StringTable.ains(1114677674)) + StringTable.ains(1114951705);
+            accountCode = m_journal.FindIisValue(StringTable.ains(1114690818));
         }
 
         if (m_workbook == null)
@@ -569,10 +569,10 @@ public sealed class SpreadsheetImportForm : DevExpress.XtraEditors.XtraForm
             startRow = 1;
         }
 
-        if (m_db.awbg(tempTable) > 0)
+        if (m_db.TableExists(tempTable) > 0)
         {
-            m_db.aocl(StringTable.ains(1114951799) + tempTable);
-            m_db.awbh();
+            m_db.SetSql(StringTable.ains(1114951799) + tempTable);
+            m_db.Execute();
         }
 
         writedata();
@@ -614,17 +614,17 @@ public sealed class SpreadsheetImportForm : DevExpress.XtraEditors.XtraForm
                     colB = colB.Trim();
                     colC = colC.Trim();
 
-                    m_db.aocl(QueryRunner.CommandKind.Insert, tempTable);
-                    m_db.aocm(StringTable.ains(1114698741), colA);
-                    m_db.aocm(StringTable.ains(1114682340), colB);
-                    m_db.aocm(StringTable.ains(1114913679), colC);
-                    m_db.aocm(StringTable.ains(1114686090), cellDate);
-                    m_db.aocm(StringTable.ains(1114913713), cellValue4);
-                    m_db.aocm(StringTable.ains(1114913708), cellValue6);
-                    m_db.aocm(StringTable.ains(1114760780), cellValue5);
+                    m_db.Begin(QueryRunner.CommandKind.Insert, tempTable);
+                    m_db.SetValue(StringTable.ains(1114698741), colA);
+                    m_db.SetValue(StringTable.ains(1114682340), colB);
+                    m_db.SetValue(StringTable.ains(1114913679), colC);
+                    m_db.SetValue(StringTable.ains(1114686090), cellDate);
+                    m_db.SetValue(StringTable.ains(1114913713), cellValue4);
+                    m_db.SetValue(StringTable.ains(1114913708), cellValue6);
+                    m_db.SetValue(StringTable.ains(1114760780), cellValue5);
                     try
                     {
-                        m_db.aocn();
+                        m_db.Execute();
                     }
                     catch (DatabaseException exc)
                     {
@@ -639,10 +639,10 @@ public sealed class SpreadsheetImportForm : DevExpress.XtraEditors.XtraForm
         }
 
         sql = StringTable.ains(1114912976);
-        m_db.aocl(sql);
-        m_db.aocl(StringTable.ains(1114839342), (object)m_usage);
+        m_db.SetSql(sql);
+        m_db.AddParameter(StringTable.ains(1114839342), (object)m_usage);
         DataTable groups = null;
-        if (m_db.aocl(StringTable.ains(1114912994), ref groups, true) > 0)
+        if (m_db.Query(StringTable.ains(1114912994), ref groups, true) > 0)
         {
             FinishImport();
             return;
@@ -652,12 +652,12 @@ public sealed class SpreadsheetImportForm : DevExpress.XtraEditors.XtraForm
         {
             for (int g = 0; g < groups.Rows.Count; g++)
             {
-                m_itemKey = ValueConverter.awcr(groups.Rows[g][StringTable.ains(1114749281)]);
+                m_itemKey = ValueConverter.ToText(groups.Rows[g][StringTable.ains(1114749281)]);
                 sql = StringTable.ains(1114673202) + tempTable + StringTable.ains(1114912927);
-                m_db.aocl(sql);
-                m_db.aocl(StringTable.ains(1114912946), (object)m_itemKey);
+                m_db.SetSql(sql);
+                m_db.AddParameter(StringTable.ains(1114912946), (object)m_itemKey);
                 dt2 = null;
-                m_db.aocl(StringTable.ains(1114912929), ref dt2, true);
+                m_db.Query(StringTable.ains(1114912929), ref dt2, true);
 
                 if (dt2 == null || dt2.Rows.Count <= 0)
                 {
@@ -672,10 +672,10 @@ public sealed class SpreadsheetImportForm : DevExpress.XtraEditors.XtraForm
                 {
                     sql = StringTable.ains(1114916513) + sourceTables + StringTable.ains(1114916485);
                 }
-                m_db.aocl(sql);
-                m_db.aocl(StringTable.ains(1114637786), (object)m_itemKey);
+                m_db.SetSql(sql);
+                m_db.AddParameter(StringTable.ains(1114637786), (object)m_itemKey);
                 DataTable found = null;
-                if (m_db.aocl(StringTable.ains(1114916739), ref found, true) > 0)
+                if (m_db.Query(StringTable.ains(1114916739), ref found, true) > 0)
                 {
                     FinishImport();
                     return;
@@ -698,25 +698,25 @@ public sealed class SpreadsheetImportForm : DevExpress.XtraEditors.XtraForm
                 string docId = MakeDocId();
                 DateTime docDate = Today();
 
-                m_db.aocl(QueryRunner.CommandKind.Insert, headerTable);
-                m_db.aocm(StringTable.ains(1114684745), docId);
-                m_db.aocm(StringTable.ains(1114698741), m_itemKey);
-                m_db.aocm(StringTable.ains(1114698511), AppSettings.aogx);
-                m_db.aocm(StringTable.ains(1114687429), docCode);
-                m_db.aocm(StringTable.ains(1114679850), docDate);
-                m_db.aocm(StringTable.ains(1114915965), StringTable.ains(1114915949));
-                m_db.aocm(StringTable.ains(1114915942), ledtBranch.EditValue);
-                m_db.aocm(StringTable.ains(1114915862), accountCode);
-                m_db.aocm(StringTable.ains(1114681173), AppSettings.aogz);
-                m_db.aocm(StringTable.ains(1114680047), 1);
-                m_db.aocm(StringTable.ains(1114915844), 0);
-                m_db.aocm(StringTable.ains(1114915893), 0);
-                m_db.aocm(StringTable.ains(1114681700), DateTime.Now);
-                m_db.aocm(StringTable.ains(1114698696), PermissionChecker.ChildSettings);
-                m_db.aocm(StringTable.ains(1114916057), true);
+                m_db.Begin(QueryRunner.CommandKind.Insert, headerTable);
+                m_db.SetValue(StringTable.ains(1114684745), docId);
+                m_db.SetValue(StringTable.ains(1114698741), m_itemKey);
+                m_db.SetValue(StringTable.ains(1114698511), AppSettings.OfficeCode);
+                m_db.SetValue(StringTable.ains(1114687429), docCode);
+                m_db.SetValue(StringTable.ains(1114679850), docDate);
+                m_db.SetValue(StringTable.ains(1114915965), StringTable.ains(1114915949));
+                m_db.SetValue(StringTable.ains(1114915942), ledtBranch.EditValue);
+                m_db.SetValue(StringTable.ains(1114915862), accountCode);
+                m_db.SetValue(StringTable.ains(1114681173), AppSettings.aogz);
+                m_db.SetValue(StringTable.ains(1114680047), 1);
+                m_db.SetValue(StringTable.ains(1114915844), 0);
+                m_db.SetValue(StringTable.ains(1114915893), 0);
+                m_db.SetValue(StringTable.ains(1114681700), DateTime.Now);
+                m_db.SetValue(StringTable.ains(1114698696), PermissionChecker.ChildSettings);
+                m_db.SetValue(StringTable.ains(1114916057), true);
                 try
                 {
-                    headerResult = m_db.aocn();
+                    headerResult = m_db.Execute();
                 }
                 catch (DatabaseException exc)
                 {
@@ -755,12 +755,12 @@ public sealed class SpreadsheetImportForm : DevExpress.XtraEditors.XtraForm
 
                     try
                     {
-                        code = ValueConverter.awcr(detail[StringTable.ains(1114698741)]);
-                        itemId = ValueConverter.awcr(detail[StringTable.ains(1114679816)]);
-                        dateValue = ValueConverter.aopc(detail[StringTable.ains(1114686090)]);
-                        amountA = ValueConverter.awct(detail[StringTable.ains(1114760780)]);
-                        amountC = ValueConverter.awct(detail[StringTable.ains(1114913713)]);
-                        amountB = ValueConverter.awct(detail[StringTable.ains(1114913708)]);
+                        code = ValueConverter.ToText(detail[StringTable.ains(1114698741)]);
+                        itemId = ValueConverter.ToText(detail[StringTable.ains(1114679816)]);
+                        dateValue = ValueConverter.FromDbNull(detail[StringTable.ains(1114686090)]);
+                        amountA = ValueConverter.ToDecimal(detail[StringTable.ains(1114760780)]);
+                        amountC = ValueConverter.ToDecimal(detail[StringTable.ains(1114913713)]);
+                        amountB = ValueConverter.ToDecimal(detail[StringTable.ains(1114913708)]);
                         code = code.Trim();
                         itemId = itemId.Trim();
                     }
@@ -797,11 +797,11 @@ public sealed class SpreadsheetImportForm : DevExpress.XtraEditors.XtraForm
                     {
                         sql = StringTable.ains(1114915664) + sourceTables + StringTable.ains(1114916485);
                     }
-                    m_db.aocl(sql);
-                    m_db.aocl(StringTable.ains(1114698231), (object)itemId);
-                    m_db.aocl(StringTable.ains(1114637786), (object)m_itemKey);
+                    m_db.SetSql(sql);
+                    m_db.AddParameter(StringTable.ains(1114698231), (object)itemId);
+                    m_db.AddParameter(StringTable.ains(1114637786), (object)m_itemKey);
                     DataTable stock = null;
-                    if (m_db.aocl(StringTable.ains(1114914895), ref stock, true) > 0)
+                    if (m_db.Query(StringTable.ains(1114914895), ref stock, true) > 0)
                     {
                         FinishImport();
                         return;
@@ -811,12 +811,12 @@ public sealed class SpreadsheetImportForm : DevExpress.XtraEditors.XtraForm
                     {
                         for (int r = 0; r < stock.Rows.Count; r++)
                         {
-                            decimal total = ValueConverter.awct(stock.Rows[r][StringTable.ains(1114914940)]);
-                            decimal used1 = ValueConverter.awct(stock.Rows[r][StringTable.ains(1114914924)]);
-                            decimal used2 = ValueConverter.awct(stock.Rows[r][StringTable.ains(1114914846)]);
+                            decimal total = ValueConverter.ToDecimal(stock.Rows[r][StringTable.ains(1114914940)]);
+                            decimal used1 = ValueConverter.ToDecimal(stock.Rows[r][StringTable.ains(1114914924)]);
+                            decimal used2 = ValueConverter.ToDecimal(stock.Rows[r][StringTable.ains(1114914846)]);
                             available = total - used1 - used2;
-                            account = ValueConverter.awcr(stock.Rows[r][StringTable.ains(1114914816)]);
-                            location = ValueConverter.awcr(stock.Rows[r][StringTable.ains(1114682231)]);
+                            account = ValueConverter.ToText(stock.Rows[r][StringTable.ains(1114914816)]);
+                            location = ValueConverter.ToText(stock.Rows[r][StringTable.ains(1114682231)]);
                         }
                     }
 
@@ -851,34 +851,34 @@ public sealed class SpreadsheetImportForm : DevExpress.XtraEditors.XtraForm
 
                     m_docnum_adjust++;
                     string separator = StringTable.ains(1114678098);
-                    string lineId = docId + separator + AppSettings.aogx + separator + DateTime.Now.Ticks.ToString() + separator + m_docnum_adjust.ToString();
+                    string lineId = docId + separator + AppSettings.OfficeCode + separator + DateTime.Now.Ticks.ToString() + separator + m_docnum_adjust.ToString();
 
-                    m_db.aocl(QueryRunner.CommandKind.Insert, detailTable);
-                    m_db.aocm(StringTable.ains(1114679833), lineId);
-                    m_db.aocm(StringTable.ains(1114684745), docId);
-                    m_db.aocm(StringTable.ains(1114915258), itemId);
-                    m_db.aocm(StringTable.ains(1114687429), location);
-                    m_db.aocm(StringTable.ains(1114681173), AppSettings.aogz);
-                    m_db.aocm(StringTable.ains(1114915243), 1);
-                    m_db.aocm(StringTable.ains(1114955536), available);
-                    m_db.aocm(StringTable.ains(1114955644), amountA);
-                    m_db.aocm(StringTable.ains(1114918489), available);
-                    m_db.aocm(StringTable.ains(1114955630), amountB);
-                    m_db.aocm(StringTable.ains(1114681700), DateTime.Now);
+                    m_db.Begin(QueryRunner.CommandKind.Insert, detailTable);
+                    m_db.SetValue(StringTable.ains(1114679833), lineId);
+                    m_db.SetValue(StringTable.ains(1114684745), docId);
+                    m_db.SetValue(StringTable.ains(1114915258), itemId);
+                    m_db.SetValue(StringTable.ains(1114687429), location);
+                    m_db.SetValue(StringTable.ains(1114681173), AppSettings.aogz);
+                    m_db.SetValue(StringTable.ains(1114915243), 1);
+                    m_db.SetValue(StringTable.ains(1114955536), available);
+                    m_db.SetValue(StringTable.ains(1114955644), amountA);
+                    m_db.SetValue(StringTable.ains(1114918489), available);
+                    m_db.SetValue(StringTable.ains(1114955630), amountB);
+                    m_db.SetValue(StringTable.ains(1114681700), DateTime.Now);
 
                     string description = StringTable.ains(1114918473) + itemId;
                     if (m_usage.Equals("PH"))
                     {
-                        m_journal.ajzj(docId, docDate, account, amountA, amountB, description, AppSettings.aogx, JournalWriter3.SettingKeyTwo, StringTable.ains(1114674946), StringTable.ains(1114915949), ref writer, ref journalCount);
+                        m_journal.ajzj(docId, docDate, account, amountA, amountB, description, AppSettings.OfficeCode, JournalWriter3.SettingKeyTwo, StringTable.ains(1114674946), StringTable.ains(1114915949), ref writer, ref journalCount);
                     }
                     else if (m_usage.Equals("PR"))
                     {
-                        m_journal.ajzj(docId, docDate, account, amountA, amountB, description, AppSettings.aogx, JournalWriter3.SettingKeyOne, StringTable.ains(1114675082), StringTable.ains(1114915949), ref writer, ref journalCount);
+                        m_journal.ajzj(docId, docDate, account, amountA, amountB, description, AppSettings.OfficeCode, JournalWriter3.SettingKeyOne, StringTable.ains(1114675082), StringTable.ains(1114915949), ref writer, ref journalCount);
                     }
 
                     try
                     {
-                        m_db.aocn();
+                        m_db.Execute();
                         if (m_usage.Equals("PH"))
                         {
                             m_report.InsertConditionalEntry(itemId, location, amountA, amountB);
@@ -897,13 +897,13 @@ public sealed class SpreadsheetImportForm : DevExpress.XtraEditors.XtraForm
                     }
                 }
 
-                m_db.aocl(QueryRunner.CommandKind.Update, headerTable);
-                m_db.aocn(StringTable.ains(1114915844), (object)totalB);
-                m_db.aocn(StringTable.ains(1114915893), (object)totalA);
-                m_db.aocl(StringTable.ains(1114684745), StringTable.ains(1114673589), (object)docId, "");
+                m_db.Begin(QueryRunner.CommandKind.Update, headerTable);
+                m_db.SetValue(StringTable.ains(1114915844), (object)totalB);
+                m_db.SetValue(StringTable.ains(1114915893), (object)totalA);
+                m_db.AddWhere(StringTable.ains(1114684745), StringTable.ains(1114673589), (object)docId, "");
                 try
                 {
-                    m_db.aocn();
+                    m_db.Execute();
                 }
                 catch (DatabaseException exc)
                 {
@@ -912,18 +912,18 @@ public sealed class SpreadsheetImportForm : DevExpress.XtraEditors.XtraForm
 
                 if (m_usage.Equals("PH"))
                 {
-                    m_journal.ajzj(docId, docDate, ledtBranch.EditValue.ToString(), accountCode, Convert.ToDecimal(totalB), Convert.ToDecimal(totalA), "", AppSettings.aogx, JournalWriter3.SettingKeyTwo, StringTable.ains(1114674946), StringTable.ains(1114915949), ref writer, ref journalCount);
+                    m_journal.ajzj(docId, docDate, ledtBranch.EditValue.ToString(), accountCode, Convert.ToDecimal(totalB), Convert.ToDecimal(totalA), "", AppSettings.OfficeCode, JournalWriter3.SettingKeyTwo, StringTable.ains(1114674946), StringTable.ains(1114915949), ref writer, ref journalCount);
                 }
                 else if (m_usage.Equals("PR"))
                 {
-                    m_journal.ajzj(docId, docDate, ledtBranch.EditValue.ToString(), accountCode, Convert.ToDecimal(totalB), Convert.ToDecimal(totalA), "", AppSettings.aogx, JournalWriter3.SettingKeyOne, StringTable.ains(1114675082), StringTable.ains(1114915949), ref writer, ref journalCount);
+                    m_journal.ajzj(docId, docDate, ledtBranch.EditValue.ToString(), accountCode, Convert.ToDecimal(totalB), Convert.ToDecimal(totalA), "", AppSettings.OfficeCode, JournalWriter3.SettingKeyOne, StringTable.ains(1114675082), StringTable.ains(1114915949), ref writer, ref journalCount);
                 }
             }
         }
 
         writedetail();
 
-        int writeResult = writer.ojc(out writeError);
+        int writeResult = writer.Execute(out writeError);
         writer = null;
         if (writeResult != 0)
         {
@@ -941,11 +941,11 @@ public sealed class SpreadsheetImportForm : DevExpress.XtraEditors.XtraForm
 
         if (m_usage.Equals("PH"))
         {
-            NoOpHelper.aayf(NoOpHelper.AuditAction.ImportTaxSales, "", StringTable.ains(1114918637), "", "", NoOpHelper.AuditSource.Local, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, msg);
+            NoOpHelper.WriteAudit(NoOpHelper.AuditAction.ImportTaxSales, "", StringTable.ains(1114918637), "", "", NoOpHelper.AuditSource.Local, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, msg);
         }
         else if (m_usage.Equals("PR"))
         {
-            NoOpHelper.aayf(NoOpHelper.AuditAction.ImportTaxPurchase, "", StringTable.ains(1114918531), "", "", NoOpHelper.AuditSource.Local, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, msg);
+            NoOpHelper.WriteAudit(NoOpHelper.AuditAction.ImportTaxPurchase, "", StringTable.ains(1114918531), "", "", NoOpHelper.AuditSource.Local, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, msg);
         }
 
         FinishImport();
@@ -1021,7 +1021,7 @@ public sealed class SpreadsheetImportForm : DevExpress.XtraEditors.XtraForm
         }
         catch { }
 
-        MessageBox.Show(this, StringTable.ains(1114793044), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        MessageBox.Show(this, StringTable.ains(1114793044), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }
 
     /// <summary>
@@ -1046,7 +1046,7 @@ public sealed class SpreadsheetImportForm : DevExpress.XtraEditors.XtraForm
         }
         catch { }
 
-        MessageBox.Show(this, StringTable.ains(1114917902), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        MessageBox.Show(this, StringTable.ains(1114917902), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }
 
     /// <summary>
@@ -1071,10 +1071,10 @@ public sealed class SpreadsheetImportForm : DevExpress.XtraEditors.XtraForm
     private int writedata()
     {
         int _val_ = -1;
-        m_db.aocl(StringTable.ains(1114918744));
+        m_db.SetSql(StringTable.ains(1114918744));
         try
         {
-            _val_ = m_db.awbh();
+            _val_ = m_db.Execute();
         }
         catch (DatabaseException exc)
         {
@@ -1090,10 +1090,10 @@ public sealed class SpreadsheetImportForm : DevExpress.XtraEditors.XtraForm
     private int writedetail()
     {
         int _val_ = -1;
-        m_db.aocl(StringTable.ains(1114917983));
+        m_db.SetSql(StringTable.ains(1114917983));
         try
         {
-            _val_ = m_db.awbh();
+            _val_ = m_db.Execute();
         }
         catch (DatabaseException exc)
         {
@@ -1110,7 +1110,7 @@ public sealed class SpreadsheetImportForm : DevExpress.XtraEditors.XtraForm
         string sheetName = cboSheet.Text.Trim();
         string branch = ledtBranch.EditValue.ToString();
 
-        if (btn.Text.Equals(StringTable.ains(1114849736)) && MessageBox.Show(StringTable.ains(1114849732), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
+        if (btn.Text.Equals(StringTable.ains(1114849736)) && MessageBox.Show(StringTable.ains(1114849732), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
         {
             m_thd.Abort();
             m_thd = null;
@@ -1119,9 +1119,9 @@ public sealed class SpreadsheetImportForm : DevExpress.XtraEditors.XtraForm
             return;
         }
 
-        if (m_filename.Equals(string.Empty)) { MessageBox.Show(StringTable.ains(1114913518), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk); return; }
-        if (!File.Exists(m_filename)) { MessageBox.Show(StringTable.ains(1114913454), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk); return; }
-        if (sheetName.Equals(string.Empty)) { MessageBox.Show(StringTable.ains(1114913605), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk); return; }
+        if (m_filename.Equals(string.Empty)) { MessageBox.Show(StringTable.ains(1114913518), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk); return; }
+        if (!File.Exists(m_filename)) { MessageBox.Show(StringTable.ains(1114913454), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk); return; }
+        if (sheetName.Equals(string.Empty)) { MessageBox.Show(StringTable.ains(1114913605), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk); return; }
         if (branch.Equals(string.Empty))
         {
             string text = "";
@@ -1133,7 +1133,7 @@ public sealed class SpreadsheetImportForm : DevExpress.XtraEditors.XtraForm
             {
                 text = StringTable.ains(1114913594);
             }
-            MessageBox.Show(text, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             ledtBranch.Focus();
             return;
         }

@@ -22,7 +22,7 @@ sealed class StartupHelper
     public static string SettingEleven = string.Empty;
     public static void Initialize()
     {
-        AppHost.zsx().mgd(AppHost.zsv(), "2T<YR_ns6U", null);
+        AppHost.GetRuntime().InvokeAction(AppHost.GetModule(), "2T<YR_ns6U", null);
     }
 }
 
@@ -62,11 +62,11 @@ sealed class BatchProcessor2
         pstrSql += StringTable.ains(1115409740);
 
         QueryRunner queryRunner = new QueryRunner(this.database);
-        queryRunner.aocl(pstrSql);
+        queryRunner.SetSql(pstrSql);
         System.Data.DataTable pdtbRange = null;
         // A positive return from aocl is treated as failure here; zero or less means the table was
         // filled.
-        if (queryRunner.aocl(StringTable.ains(1114678444), ref pdtbRange, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114678444), ref pdtbRange, true) > 0)
         {
             return;
         }
@@ -78,7 +78,7 @@ sealed class BatchProcessor2
 
         foreach (DataRow row in pdtbRange.Rows)
         {
-            string strVAC = ValueConverter.awcr(row[StringTable.ains(1114749434)]);
+            string strVAC = ValueConverter.ToText(row[StringTable.ains(1114749434)]);
             this.itemNames.Add(strVAC);
         }
     }
@@ -161,16 +161,16 @@ sealed class BatchProcessor2
         // The log is pointed at the folder and prepared before DataAccess3 is created, because
         // every pass below writes through it.
         axLog = new FilterState(this.folder);
-        axLog.gza(this.folder);
-        axLog.gza();
-        axLog.auqa();
+        axLog.Open(this.folder);
+        axLog.Connect();
+        axLog.Apply();
 
         axVAC = new DataAccess3(this.database, axLog);
 
         pstrText = string.Empty;
         // The five global checks always all run. A failing check adds one to the error count and
         // appends its message, but never stops the later checks.
-        pstrMessage = axVAC.RunQueryWithOutput(AppSettings.aogx, string.Empty, out iThisErrorHasOccured);
+        pstrMessage = axVAC.RunQueryWithOutput(AppSettings.OfficeCode, string.Empty, out iThisErrorHasOccured);
         if (iThisErrorHasOccured > 0) { iErrorCount += 1; }
         if (!pstrMessage.Equals(string.Empty)) { pstrText += StringTable.ains(1114674021) + pstrMessage; }
 
@@ -300,7 +300,7 @@ sealed class BatchProcessor2
 
         // The log is closed and the connection is shut only after all names are processed, whether
         // or not errors occurred.
-        axLog.gze();
+        axLog.Release();
         axLog = null;
 
         this.database.Close5(true);
@@ -312,7 +312,7 @@ sealed class BatchProcessor2
             pstrStatus = StringTable.ains(1115409692);
             string str01 = this.folder.Substring(0, this.folder.LastIndexOf(StringTable.ains(1114673164)));
             UserSettings2 pclsAppDataPath = new UserSettings2();
-            pclsAppDataPath.avec();
+            pclsAppDataPath.Load();
             pclsAppDataPath.avee(StringTable.ains(1115407592), this.folder);
             pclsAppDataPath.toj();
         }
@@ -372,12 +372,12 @@ sealed class VoucherProcessor
 
         QueryRunner queryRunner = new QueryRunner(ConfigValues.Session);
 
-        queryRunner.aocl(StringTable.ains(1115421532));
-        queryRunner.aocl(StringTable.ains(1114958484), pstrDateRemove);
+        queryRunner.SetSql(StringTable.ains(1115421532));
+        queryRunner.AddParameter(StringTable.ains(1114958484), pstrDateRemove);
         System.Data.DataTable pdtbBackup = null;
 
         pstrMessage = string.Empty;
-        if (queryRunner.aocl(StringTable.ains(1114678444)
+        if (queryRunner.Query(StringTable.ains(1114678444)
             , ref pdtbBackup, out pstrMessage, true) > 0)
         {
             this.form.Invoke(new StepCallback(delegate
@@ -387,7 +387,7 @@ sealed class VoucherProcessor
 
         foreach (DataRow row in pdtbBackup.Rows)
         {
-            ValueConverter.awcr(row[StringTable.ains(1114828820)]);
+            ValueConverter.ToText(row[StringTable.ains(1114828820)]);
         }
 
         return true;
@@ -428,7 +428,7 @@ sealed class VoucherProcessor
 
         // The writer is prepared once here and then passed by reference through every export step,
         // so all steps add to the same output.
-        pclsEOD.ojd();
+        pclsEOD.Reset();
         // The steps run in this order and none of them stops the sequence. Only the final ojc call
         // can raise the error count.
         pstrMessage = pclsExportRestore.ExportBranches(ref pclsEOD);
@@ -501,7 +501,7 @@ sealed class VoucherProcessor
 
         // ojc finishes the output. A non-zero result is the only case that marks the export as
         // failed.
-        if (pclsEOD.ojc(out pstrError) != 0)
+        if (pclsEOD.Execute(out pstrError) != 0)
         {
             pstrMessage = StringTable.ains(1115420911);
             iErrorCount += 1;

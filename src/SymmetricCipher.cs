@@ -49,7 +49,7 @@ internal sealed class SymmetricCipher
 	public void SetPaddingMode(System.Security.Cryptography.PaddingMode value)
 	{
 		object[] paramsArray = new object[2] { this, value };
-		AppHost.zsx().mgd(AppHost.zsv(), "boz", paramsArray);
+		AppHost.GetRuntime().InvokeAction(AppHost.GetModule(), "boz", paramsArray);
 	}
 
 	/// <summary>The key text, as SetKeyText sets it; SetupForm passes the key setting here.</summary>
@@ -61,19 +61,19 @@ internal sealed class SymmetricCipher
 	public void SetKeyText(string value)
 	{
 		object[] paramsArray = new object[2] { this, value };
-		AppHost.zsx().mgd(AppHost.zsv(), "box", paramsArray);
+		AppHost.GetRuntime().InvokeAction(AppHost.GetModule(), "box", paramsArray);
 	}
 
 	public void SetKeySizeValue(int value)
 	{
 		object[] paramsArray = new object[2] { this, value };
-		AppHost.zsx().mgd(AppHost.zsv(), "boy", paramsArray);
+		AppHost.GetRuntime().InvokeAction(AppHost.GetModule(), "boy", paramsArray);
 	}
 
 	public void SetInputText(string value)
 	{
 		object[] paramsArray = new object[2] { this, value };
-		AppHost.zsx().mgd(AppHost.zsv(), "boa", paramsArray);
+		AppHost.GetRuntime().InvokeAction(AppHost.GetModule(), "boa", paramsArray);
 	}
 
 	#endregion
@@ -83,49 +83,49 @@ internal sealed class SymmetricCipher
 	public string EncryptText(string textContent, bool encryptMode)
 	{
 		object[] paramsArray = new object[3] { this, textContent, encryptMode };
-		return (string)AppHost.zsx().auvd(AppHost.zsv(), "(<=D4_ns6a", paramsArray);
+		return (string)AppHost.GetRuntime().Invoke(AppHost.GetModule(), "(<=D4_ns6a", paramsArray);
 	}
 
 	private string EncryptCore(string textContent, bool encryptMode)
 	{
 		object[] paramsArray = new object[3] { this, textContent, encryptMode };
-		return (string)AppHost.zsx().auvd(AppHost.zsv(), "d`9>F_ns6i", paramsArray);
+		return (string)AppHost.GetRuntime().Invoke(AppHost.GetModule(), "d`9>F_ns6i", paramsArray);
 	}
 
 	public string DecryptText(string textContent, bool encryptMode)
 	{
 		object[] paramsArray = new object[3] { this, textContent, encryptMode };
-		return (string)AppHost.zsx().auvd(AppHost.zsv(), "U;t6k_ns6l", paramsArray);
+		return (string)AppHost.GetRuntime().Invoke(AppHost.GetModule(), "U;t6k_ns6l", paramsArray);
 	}
 
 	private string DecryptCore(string textContent, bool encryptMode)
 	{
 		object[] paramsArray = new object[3] { this, textContent, encryptMode };
-		return (string)AppHost.zsx().auvd(AppHost.zsv(), "s2W*s_ns6n", paramsArray);
+		return (string)AppHost.GetRuntime().Invoke(AppHost.GetModule(), "s2W*s_ns6n", paramsArray);
 	}
 
 	private byte[] DeriveKeyBytes(byte[] sourceBytes, byte[] salt)
 	{
 		object[] paramsArray = new object[3] { this, sourceBytes, salt };
-		return (byte[])AppHost.zsx().auvd(AppHost.zsv(), "[)^/(_ns6r", paramsArray);
+		return (byte[])AppHost.GetRuntime().Invoke(AppHost.GetModule(), "[)^/(_ns6r", paramsArray);
 	}
 
 	private byte[] CopyBytes(byte[] sourceBytes, int startIndex, int size)
 	{
 		object[] paramsArray = new object[4] { this, sourceBytes, startIndex, size };
-		return (byte[])AppHost.zsx().auvd(AppHost.zsv(), "<l`1t_ns6s", paramsArray);
+		return (byte[])AppHost.GetRuntime().Invoke(AppHost.GetModule(), "<l`1t_ns6s", paramsArray);
 	}
 
 	private string EncodeBytes(byte[] sourceBytes)
 	{
 		object[] paramsArray = new object[2] { this, sourceBytes };
-		return (string)AppHost.zsx().auvd(AppHost.zsv(), "J]GaJ_ns6t", paramsArray);
+		return (string)AppHost.GetRuntime().Invoke(AppHost.GetModule(), "J]GaJ_ns6t", paramsArray);
 	}
 
 	private byte[] DecodeText(string sourceString)
 	{
 		object[] paramsArray = new object[2] { this, sourceString };
-		return (byte[])AppHost.zsx().auvd(AppHost.zsv(), "I`KFG_ns6t", paramsArray);
+		return (byte[])AppHost.GetRuntime().Invoke(AppHost.GetModule(), "I`KFG_ns6t", paramsArray);
 	}
 
 	#endregion

@@ -23,7 +23,7 @@ public sealed class TableBrowserForm : XtraForm
 	
 	private void LoadServerInfo()
 	{
-		this.textServer.Text = AppSettings.aoiq;
+		this.textServer.Text = AppSettings.DatabaseHost;
 		this.StartLoadingDatabases();
 		this.memoInfo.Text = StringTable.ains(1115017207);
 		if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Vertical)
@@ -62,7 +62,7 @@ public sealed class TableBrowserForm : XtraForm
 		string msErr = string.Empty;
 		// A null result means the listing failed and msErr holds the reason; the current names are
 		// then left as they were.
-		ArrayList dbs = DatabaseConnection.ListTableNames(this.textServer.Text,AppSettings.aoim,AppSettings.aoio,AppSettings.aoin,out msErr);
+		ArrayList dbs = DatabaseConnection.ListTableNames(this.textServer.Text,AppSettings.DatabasePort,AppSettings.DatabaseUser,AppSettings.DatabasePassword,out msErr);
 		if (dbs == null)
 		{
 			// The warning is only shown when called off the UI thread, so a failure on the UI
@@ -84,7 +84,7 @@ public sealed class TableBrowserForm : XtraForm
 	{
 		if (this.listDatabases.SelectedIndex == -1)
 		{
-			MessageBox.Show(StringTable.ains(1114822937), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.ains(1114822937), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 		string dbName = this.listDatabases.Text;
@@ -94,32 +94,32 @@ public sealed class TableBrowserForm : XtraForm
 			return;
 		// The database named by AppSettings.aoip cannot be deleted from here; this check runs
 		// after the password prompt.
-		if (AppSettings.aoip.Equals(dbName))
+		if (AppSettings.DatabaseName.Equals(dbName))
 		{
-			MessageBox.Show(StringTable.ains(1115016583),AppInfo.ahln,MessageBoxButtons.OK,MessageBoxIcon.Hand);
+			MessageBox.Show(StringTable.ains(1115016583),AppInfo.Title,MessageBoxButtons.OK,MessageBoxIcon.Hand);
 			return;
 		}
 		string sqlCommand = string.Empty;
-		if (MessageBox.Show(StringTable.ains(1115015807) + dbName + StringTable.ains(1115015682),AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+		if (MessageBox.Show(StringTable.ains(1115015807) + dbName + StringTable.ains(1115015682),AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
 			return;
 		// The command text is built by concatenating the selected list entry with fixed fragments,
 		// so the name goes into the SQL exactly as listed.
-		sqlCommand = StringTable.ains(1115015921) + AppSettings.aogl + dbName + StringTable.ains(1115015911);
-		queryRunner.aocl(sqlCommand);
+		sqlCommand = StringTable.ains(1115015921) + AppSettings.DatabasePrefix + dbName + StringTable.ains(1115015911);
+		queryRunner.SetSql(sqlCommand);
 		string msErr = string.Empty;
 		// The first aocl call sets the command and this overload runs it; zero means success and
 		// msErr is filled otherwise.
-		if (queryRunner.aocl(out msErr) == 0)
+		if (queryRunner.Execute(out msErr) == 0)
 		{
 			// Success is logged before the list is reloaded and the user is told; failure is
 			// logged below with a different message.
-			NoOpHelper.aayf(NoOpHelper.LogLevel.DatabaseMaintenance,string.Empty,StringTable.ains(1115015824),NoOpHelper.AuditSource.Delete,PermissionChecker.heh,AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, System.DateTime.Now, AppInfo.ahlr, Application.ProductVersion,this.AuditInfo);
+			NoOpHelper.WriteAudit(NoOpHelper.LogLevel.DatabaseMaintenance,string.Empty,StringTable.ains(1115015824),NoOpHelper.AuditSource.Delete,PermissionChecker.ChildSettings,AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, Application.ProductVersion,this.AuditInfo);
 			this.StartLoadingDatabases();
-			MessageBox.Show(StringTable.ains(1115015813), AppInfo.ahln, MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.ains(1115015813), AppInfo.Title, MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
 			return;
 		}
-		NoOpHelper.aayf(NoOpHelper.LogLevel.DatabaseMaintenance,string.Empty,StringTable.ains(1115015846),NoOpHelper.AuditSource.Delete,PermissionChecker.heh,AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, System.DateTime.Now, AppInfo.ahlr, Application.ProductVersion,this.AuditInfo);
-		ErrorReporter.qbz(StringTable.ains(1115016001),msErr);
+		NoOpHelper.WriteAudit(NoOpHelper.LogLevel.DatabaseMaintenance,string.Empty,StringTable.ains(1115015846),NoOpHelper.AuditSource.Delete,PermissionChecker.ChildSettings,AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, Application.ProductVersion,this.AuditInfo);
+		ErrorReporter.Show(StringTable.ains(1115016001),msErr);
 	}
 	
 	
@@ -145,7 +145,7 @@ public sealed class TableBrowserForm : XtraForm
 		// With an empty server box the dialog gets a fixed default name instead.
 		if (dbName.Equals(string.Empty))
 			dbName = StringTable.ains(1114823017);
-		ImportDialog2 newDb = new ImportDialog2(dbName,AppSettings.aoim);
+		ImportDialog2 newDb = new ImportDialog2(dbName,AppSettings.DatabasePort);
 		newDb.SetRunning(false);
 		// The list is reloaded only when the dialog reports 1 through GetMaxLength.
 		if (newDb.GetMaxLength() == 1)
@@ -161,14 +161,14 @@ public sealed class TableBrowserForm : XtraForm
 	{
 		if (this.listDatabases.SelectedIndex == -1)
 		{
-			MessageBox.Show(StringTable.ains(1114822937), AppInfo.ahln, MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.ains(1114822937), AppInfo.Title, MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
 			return;
 		}
 		string serverName = this.textServer.Text.Trim();
 		string dbName = this.listDatabases.Text;
 		// The last argument selects the job mode (1 here, 0 and 2 in the sibling handlers); the
 		// three handlers differ only in that value.
-		TransferJob getSql = new TransferJob(serverName,AppSettings.aoim,dbName,1);
+		TransferJob getSql = new TransferJob(serverName,AppSettings.DatabasePort,dbName,1);
 		getSql.ahmi = this.AuditInfo;
 		getSql.ahmu();
 	}
@@ -177,12 +177,12 @@ public sealed class TableBrowserForm : XtraForm
 	{
 		if (this.listDatabases.SelectedIndex == -1)
 		{
-			MessageBox.Show(StringTable.ains(1114822937),AppInfo.ahln,MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.ains(1114822937),AppInfo.Title,MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
 			return;
 		}
 		string serverName = this.textServer.Text.Trim();
 		string dbName = this.listDatabases.Text;
-		TransferJob getSql = new TransferJob(serverName,AppSettings.aoim,dbName,0);
+		TransferJob getSql = new TransferJob(serverName,AppSettings.DatabasePort,dbName,0);
 		getSql.ahmi = this.AuditInfo;
 		getSql.ahmu();
 	}
@@ -191,12 +191,12 @@ public sealed class TableBrowserForm : XtraForm
 	{
 		if (this.listDatabases.SelectedIndex == -1)
 		{
-			MessageBox.Show(StringTable.ains(1114822937),AppInfo.ahln,MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.ains(1114822937),AppInfo.Title,MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
 			return;
 		}
 		string serverName = this.textServer.Text.Trim();
 		string dbName = this.listDatabases.Text;
-		TransferJob timeUpdate = new TransferJob(serverName,AppSettings.aoim,dbName,2);
+		TransferJob timeUpdate = new TransferJob(serverName,AppSettings.DatabasePort,dbName,2);
 		timeUpdate.ahmi = this.AuditInfo;
 		timeUpdate.ahmu();
 	}
@@ -205,7 +205,7 @@ public sealed class TableBrowserForm : XtraForm
 	{
     if (this.listDatabases.SelectedIndex == -1)
     {
-        MessageBox.Show(StringTable.ains(1114822937), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        MessageBox.Show(StringTable.ains(1114822937), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }
     else
     {
@@ -236,7 +236,7 @@ public sealed class TableBrowserForm : XtraForm
             File.Delete(path1);
             if (!File.Exists(sourceFileName))
             {
-                MessageBox.Show(StringTable.ains(1115016156) + sourceFileName + StringTable.ains(1115016138), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(StringTable.ains(1115016156) + sourceFileName + StringTable.ains(1115016138), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             else
             {
@@ -245,7 +245,7 @@ public sealed class TableBrowserForm : XtraForm
                 new ArchiveExtractor(ArchiveExtractor.ArchiveMode.Extract).aug(sourceFileName, path1, password);
                 if (!File.Exists(path1))
                 {
-                    MessageBox.Show(StringTable.ains(1115016156) + path1 + StringTable.ains(1115016138), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(StringTable.ains(1115016156) + path1 + StringTable.ains(1115016138), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
                 else
                 {
@@ -255,21 +255,21 @@ public sealed class TableBrowserForm : XtraForm
                     // The extracted SQL is deleted as soon as it is read into memory, before the
                     // restore runs.
                     File.Delete(path1);
-                    this.queryRunner.aocl(sqlCommand);
+                    this.queryRunner.SetSql(sqlCommand);
                     try
                     {
                         // The restore is logged before awbh runs, so the log entry exists even if
                         // the restore then throws; the catch logs a second, failure entry.
-                        NoOpHelper.aayf(NoOpHelper.LogLevel.DatabaseMaintenance, string.Empty, StringTable.ains(1114820565), NoOpHelper.AuditSource.Restore, PermissionChecker.heh, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, System.DateTime.Now,  AppInfo.ahlr, Application.ProductVersion, AuditInfo);
+                        NoOpHelper.WriteAudit(NoOpHelper.LogLevel.DatabaseMaintenance, string.Empty, StringTable.ains(1114820565), NoOpHelper.AuditSource.Restore, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now,  AppInfo.Title, Application.ProductVersion, AuditInfo);
                         // awbh executes the script that aocl set just above; an exception from it
                         // is reported with its message.
-                        queryRunner.awbh();
-                        MessageBox.Show(StringTable.ains(1115016188), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        queryRunner.Execute();
+                        MessageBox.Show(StringTable.ains(1115016188), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                     catch (Exception ex)
                     {
-                        NoOpHelper.aayf(NoOpHelper.LogLevel.DatabaseMaintenance, string.Empty, StringTable.ains(1115016163), NoOpHelper.AuditSource.Restore, PermissionChecker.heh, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, System.DateTime.Now, AppInfo.ahlr,Application.ProductVersion, AuditInfo);
-                        MessageBox.Show(StringTable.ains(1115016078) + ex.Message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        NoOpHelper.WriteAudit(NoOpHelper.LogLevel.DatabaseMaintenance, string.Empty, StringTable.ains(1115016163), NoOpHelper.AuditSource.Restore, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title,Application.ProductVersion, AuditInfo);
+                        MessageBox.Show(StringTable.ains(1115016078) + ex.Message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
                 }
             }

@@ -29,13 +29,13 @@ internal sealed class TableDataLoader
         this.dataSet.Tables.Clear();
         DataTable dt = null;
         string sqlCommand = StringTable.ains(1114988103);
-        this.queryRunner.aocl(sqlCommand);
+        this.queryRunner.SetSql(sqlCommand);
         // The server value is bound as a query parameter before each of the two queries runs.
-        this.queryRunner.aocl(StringTable.ains(1114735336), this.server);
+        this.queryRunner.AddParameter(StringTable.ains(1114735336), this.server);
         dt = null;
         // A result above zero from this overload means failure, so the caller gets null and no
         // partial data set.
-        if (this.queryRunner.aocl(StringTable.ains(1114980466), ref dt, true) > 0)
+        if (this.queryRunner.Query(StringTable.ains(1114980466), ref dt, true) > 0)
             return null;
         // The words column and translated first-row column are added to the master table before it
         // joins the set.
@@ -44,10 +44,10 @@ internal sealed class TableDataLoader
         this.dataSet.Tables.Add(dt);
         dt = null;
         sqlCommand = StringTable.ains(1114988450);
-        this.queryRunner.aocl(sqlCommand);
-        this.queryRunner.aocl(StringTable.ains(1114735336), this.server);
+        this.queryRunner.SetSql(sqlCommand);
+        this.queryRunner.AddParameter(StringTable.ains(1114735336), this.server);
         dt = null;
-        if (this.queryRunner.aocl(StringTable.ains(1114980717), ref dt, true) > 0)
+        if (this.queryRunner.Query(StringTable.ains(1114980717), ref dt, true) > 0)
             return null;
         this.dataSet.Tables.Add(dt);
         dt = null;

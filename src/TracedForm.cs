@@ -34,7 +34,7 @@ public sealed class TracedForm : DevExpress.XtraEditors.XtraForm
         {
             this
         };
-        AppHost.zsx().mgd(AppHost.zsv(), "", pbo);
+        AppHost.GetRuntime().InvokeAction(AppHost.GetModule(), "", pbo);
     }
 
 
@@ -46,7 +46,7 @@ public sealed class TracedForm : DevExpress.XtraEditors.XtraForm
             sender,
             e
         };
-        AppHost.zsx().mgd(AppHost.zsv(), "", pbo);
+        AppHost.GetRuntime().InvokeAction(AppHost.GetModule(), "", pbo);
     }
 
 
@@ -58,7 +58,7 @@ public sealed class TracedForm : DevExpress.XtraEditors.XtraForm
             sender,
             e
         };
-        AppHost.zsx().mgd(AppHost.zsv(), "", pbo);
+        AppHost.GetRuntime().InvokeAction(AppHost.GetModule(), "", pbo);
     }
 
 
@@ -70,7 +70,7 @@ public sealed class TracedForm : DevExpress.XtraEditors.XtraForm
             sender,
             e
         };
-        AppHost.zsx().mgd(AppHost.zsv(), "", pbo);
+        AppHost.GetRuntime().InvokeAction(AppHost.GetModule(), "", pbo);
     }
 
 
@@ -82,7 +82,7 @@ public sealed class TracedForm : DevExpress.XtraEditors.XtraForm
             sender,
             e
         };
-        AppHost.zsx().mgd(AppHost.zsv(), "", pbo);
+        AppHost.GetRuntime().InvokeAction(AppHost.GetModule(), "", pbo);
     }
 
 
@@ -94,7 +94,7 @@ public sealed class TracedForm : DevExpress.XtraEditors.XtraForm
             sender,
             e
         };
-        AppHost.zsx().mgd(AppHost.zsv(), "", pbo);
+        AppHost.GetRuntime().InvokeAction(AppHost.GetModule(), "", pbo);
     }
 
     protected override void Dispose(bool disposing)
@@ -104,7 +104,7 @@ public sealed class TracedForm : DevExpress.XtraEditors.XtraForm
             this,
             disposing
         };
-        AppHost.zsx().mgd(AppHost.zsv(), "", pbo);
+        AppHost.GetRuntime().InvokeAction(AppHost.GetModule(), "", pbo);
     }
 
 
@@ -114,6 +114,6 @@ public sealed class TracedForm : DevExpress.XtraEditors.XtraForm
         {
             this
         };
-        AppHost.zsx().mgd(AppHost.zsv(), "", pbo);
+        AppHost.GetRuntime().InvokeAction(AppHost.GetModule(), "", pbo);
     }
 }

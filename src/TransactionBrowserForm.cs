@@ -110,20 +110,20 @@ public sealed class TransactionBrowserForm : XtraForm
 		for (int i = 0; i < ids.Length; i++)
 		{
 			RecordWriter3 writer = new RecordWriter3();
-			writer.ojc(RecordWriter3.BatchAction.alij, this.headerTableName);
+			writer.Begin(RecordWriter3.BatchAction.alij, this.headerTableName);
 			// The flag is set only for the two known hints. Any other item would write just the
 			// key condition.
 			if (e.Item.Hint == StringTable.ains(1114680445))
 			{
-				writer.ojd(StringTable.ains(1114700156), true);
+				writer.SetValue(StringTable.ains(1114700156), true);
 			}
 			else if (e.Item.Hint == StringTable.ains(1114674242))
 			{
-				writer.ojd(StringTable.ains(1114700156), false);
+				writer.SetValue(StringTable.ains(1114700156), false);
 			}
-			writer.ojc(StringTable.ains(1114684745), StringTable.ains(1114673589), ids[i], string.Empty);
-			writer.ojf();
-			int result = writer.ojc(out message);
+			writer.AddWhere(StringTable.ains(1114684745), StringTable.ains(1114673589), ids[i], string.Empty);
+			writer.EndCommand();
+			int result = writer.Execute(out message);
 			writer = null;
 			if (result == 0)
 			{
@@ -194,18 +194,18 @@ public sealed class TransactionBrowserForm : XtraForm
 		this.gridMenu.SetMenuFlags(true, true);
 		this.gridMenu.AddStandardButtons(true, true, true, false, false);
 		this.gridMenu.AddHandler(new GridContextMenu.ItemInvokedHandler(this.OnGridMenuItemInvoked));
-		ValueConverter.aopc(this.gridView, StringTable.ains(1114686184), StringTable.ains(1114684745), StringTable.ains(1114684745), 120, false, string.Empty, true, 0);
-		ValueConverter.aopc(this.gridView, StringTable.ains(1114686090), StringTable.ains(1114679850), StringTable.ains(1114679850), 120, false, StringTable.ains(1114675090), true, 1);
-		ValueConverter.aopc(this.gridView, StringTable.ains(1114700272), StringTable.ains(1114735476), StringTable.ains(1114735476), 70, false, string.Empty, true, 1);
-		ValueConverter.aopc(this.gridView, StringTable.ains(1114682340), StringTable.ains(1114646133), StringTable.ains(1114646133), 150, false, string.Empty, true, 1);
-		ValueConverter.aopc(this.gridView, StringTable.ains(1114689368), StringTable.ains(1114681173), StringTable.ains(1114681173), 70, false, string.Empty, true, 1);
-		ValueConverter.aopc(this.gridView, StringTable.ains(1114686122), StringTable.ains(1114680024), StringTable.ains(1114680024), 150, false, string.Empty, true, 1);
-		ValueConverter.aopc(this.gridView, StringTable.ains(1114637804), StringTable.ains(1114982423), StringTable.ains(1114982423), 130, false, StringTable.ains(1114674954) + AppSettings.aohd.ToString(), true, 1);
-		ValueConverter.aopc(this.gridView, StringTable.ains(1114700271), StringTable.ains(1114700191), StringTable.ains(1114700191), 80, false, string.Empty, true, 1);
-		ValueConverter.aopc(this.gridView, StringTable.ains(1114700171), StringTable.ains(1114700219), StringTable.ains(1114700219), 80, false, string.Empty, true, 1);
-		ValueConverter.aopc(this.gridView, StringTable.ains(1114700215), StringTable.ains(1114698643), StringTable.ains(1114698643), 80, false, string.Empty, true, 1);
-		ValueConverter.aopc(this.gridView, StringTable.ains(1114887341), StringTable.ains(1114887335), StringTable.ains(1114887335), 70, false, string.Empty, true, 1);
-		ValueConverter.aopc(this.gridView, StringTable.ains(1114637915), StringTable.ains(1114637910), StringTable.ains(1114637910), 80, false, string.Empty, true, 1);
+		ValueConverter.AddGridColumn(this.gridView, StringTable.ains(1114686184), StringTable.ains(1114684745), StringTable.ains(1114684745), 120, false, string.Empty, true, 0);
+		ValueConverter.AddGridColumn(this.gridView, StringTable.ains(1114686090), StringTable.ains(1114679850), StringTable.ains(1114679850), 120, false, StringTable.ains(1114675090), true, 1);
+		ValueConverter.AddGridColumn(this.gridView, StringTable.ains(1114700272), StringTable.ains(1114735476), StringTable.ains(1114735476), 70, false, string.Empty, true, 1);
+		ValueConverter.AddGridColumn(this.gridView, StringTable.ains(1114682340), StringTable.ains(1114646133), StringTable.ains(1114646133), 150, false, string.Empty, true, 1);
+		ValueConverter.AddGridColumn(this.gridView, StringTable.ains(1114689368), StringTable.ains(1114681173), StringTable.ains(1114681173), 70, false, string.Empty, true, 1);
+		ValueConverter.AddGridColumn(this.gridView, StringTable.ains(1114686122), StringTable.ains(1114680024), StringTable.ains(1114680024), 150, false, string.Empty, true, 1);
+		ValueConverter.AddGridColumn(this.gridView, StringTable.ains(1114637804), StringTable.ains(1114982423), StringTable.ains(1114982423), 130, false, StringTable.ains(1114674954) + AppSettings.aohd.ToString(), true, 1);
+		ValueConverter.AddGridColumn(this.gridView, StringTable.ains(1114700271), StringTable.ains(1114700191), StringTable.ains(1114700191), 80, false, string.Empty, true, 1);
+		ValueConverter.AddGridColumn(this.gridView, StringTable.ains(1114700171), StringTable.ains(1114700219), StringTable.ains(1114700219), 80, false, string.Empty, true, 1);
+		ValueConverter.AddGridColumn(this.gridView, StringTable.ains(1114700215), StringTable.ains(1114698643), StringTable.ains(1114698643), 80, false, string.Empty, true, 1);
+		ValueConverter.AddGridColumn(this.gridView, StringTable.ains(1114887341), StringTable.ains(1114887335), StringTable.ains(1114887335), 70, false, string.Empty, true, 1);
+		ValueConverter.AddGridColumn(this.gridView, StringTable.ains(1114637915), StringTable.ains(1114637910), StringTable.ains(1114637910), 80, false, string.Empty, true, 1);
 		this.sortComboBox.Properties.Items.Add(StringTable.ains(1114686184));
 		this.sortComboBox.Properties.Items.Add(StringTable.ains(1114686090));
 		this.sortComboBox.Properties.Items.Add(StringTable.ains(1114700084));
@@ -359,25 +359,25 @@ public sealed class TransactionBrowserForm : XtraForm
 		}
 		listSql += filter;
 		countSql += filter;
-		this.countQuery.aocl(countSql);
+		this.countQuery.SetSql(countSql);
 		// The same search text, wrapped on both sides, is bound to five separate parameters, one
 		// for each searchable column.
-		this.countQuery.aocl(StringTable.ains(1114698231), StringTable.ains(1114637616) + this.searchTextEdit.Text + StringTable.ains(1114637616));
-		this.countQuery.aocl(StringTable.ains(1114637786), StringTable.ains(1114637616) + this.searchTextEdit.Text + StringTable.ains(1114637616));
-		this.countQuery.aocl(StringTable.ains(1114637771), StringTable.ains(1114637616) + this.searchTextEdit.Text + StringTable.ains(1114637616));
-		this.countQuery.aocl(StringTable.ains(1114880262), StringTable.ains(1114637616) + this.searchTextEdit.Text + StringTable.ains(1114637616));
-		this.countQuery.aocl(StringTable.ains(1114637608), StringTable.ains(1114637616) + this.searchTextEdit.Text + StringTable.ains(1114637616));
-		this.countQuery.aocl(StringTable.ains(1114958484), this.locationComboBox.EditValue);
-		this.countQuery.aocl(StringTable.ains(1114687450), this.startDateEdit.EditValue);
-		this.countQuery.aocl(StringTable.ains(1114683844), endDate);
+		this.countQuery.AddParameter(StringTable.ains(1114698231), StringTable.ains(1114637616) + this.searchTextEdit.Text + StringTable.ains(1114637616));
+		this.countQuery.AddParameter(StringTable.ains(1114637786), StringTable.ains(1114637616) + this.searchTextEdit.Text + StringTable.ains(1114637616));
+		this.countQuery.AddParameter(StringTable.ains(1114637771), StringTable.ains(1114637616) + this.searchTextEdit.Text + StringTable.ains(1114637616));
+		this.countQuery.AddParameter(StringTable.ains(1114880262), StringTable.ains(1114637616) + this.searchTextEdit.Text + StringTable.ains(1114637616));
+		this.countQuery.AddParameter(StringTable.ains(1114637608), StringTable.ains(1114637616) + this.searchTextEdit.Text + StringTable.ains(1114637616));
+		this.countQuery.AddParameter(StringTable.ains(1114958484), this.locationComboBox.EditValue);
+		this.countQuery.AddParameter(StringTable.ains(1114687450), this.startDateEdit.EditValue);
+		this.countQuery.AddParameter(StringTable.ains(1114683844), endDate);
 		if (days > 0)
 		{
-			this.countQuery.aocl(StringTable.ains(1114637767), sinceDate);
+			this.countQuery.AddParameter(StringTable.ains(1114637767), sinceDate);
 		}
 		DataTable countTable = null;
 		// A positive return means the query failed. The grid is left as it was and the paging
 		// state is not updated.
-		if (this.countQuery.aocl(StringTable.ains(1114678444), ref countTable, true) > 0)
+		if (this.countQuery.Query(StringTable.ains(1114678444), ref countTable, true) > 0)
 		{
 			return;
 		}
@@ -450,21 +450,21 @@ public sealed class TransactionBrowserForm : XtraForm
 		// The offset is pageIndex times the page size. For example, page index 2 with a page size
 		// of 50 skips 100 rows.
 		listSql = listSql + StringTable.ains(1114636831) + AppSettings.aogw.ToString() + StringTable.ains(1114636812) + (this.pageIndex * AppSettings.aogw).ToString() + StringTable.ains(1114674021);
-		this.listQuery.aocl(listSql);
-		this.listQuery.aocl(StringTable.ains(1114698231), StringTable.ains(1114637616) + this.searchTextEdit.Text + StringTable.ains(1114637616));
-		this.listQuery.aocl(StringTable.ains(1114637786), StringTable.ains(1114637616) + this.searchTextEdit.Text + StringTable.ains(1114637616));
-		this.listQuery.aocl(StringTable.ains(1114637771), StringTable.ains(1114637616) + this.searchTextEdit.Text + StringTable.ains(1114637616));
-		this.listQuery.aocl(StringTable.ains(1114880262), StringTable.ains(1114637616) + this.searchTextEdit.Text + StringTable.ains(1114637616));
-		this.listQuery.aocl(StringTable.ains(1114637608), StringTable.ains(1114637616) + this.searchTextEdit.Text + StringTable.ains(1114637616));
-		this.listQuery.aocl(StringTable.ains(1114958484), this.locationComboBox.EditValue);
-		this.listQuery.aocl(StringTable.ains(1114687450), this.startDateEdit.EditValue);
-		this.listQuery.aocl(StringTable.ains(1114683844), endDate);
+		this.listQuery.SetSql(listSql);
+		this.listQuery.AddParameter(StringTable.ains(1114698231), StringTable.ains(1114637616) + this.searchTextEdit.Text + StringTable.ains(1114637616));
+		this.listQuery.AddParameter(StringTable.ains(1114637786), StringTable.ains(1114637616) + this.searchTextEdit.Text + StringTable.ains(1114637616));
+		this.listQuery.AddParameter(StringTable.ains(1114637771), StringTable.ains(1114637616) + this.searchTextEdit.Text + StringTable.ains(1114637616));
+		this.listQuery.AddParameter(StringTable.ains(1114880262), StringTable.ains(1114637616) + this.searchTextEdit.Text + StringTable.ains(1114637616));
+		this.listQuery.AddParameter(StringTable.ains(1114637608), StringTable.ains(1114637616) + this.searchTextEdit.Text + StringTable.ains(1114637616));
+		this.listQuery.AddParameter(StringTable.ains(1114958484), this.locationComboBox.EditValue);
+		this.listQuery.AddParameter(StringTable.ains(1114687450), this.startDateEdit.EditValue);
+		this.listQuery.AddParameter(StringTable.ains(1114683844), endDate);
 		if (days > 0)
 		{
-			this.listQuery.aocl(StringTable.ains(1114637767), sinceDate);
+			this.listQuery.AddParameter(StringTable.ains(1114637767), sinceDate);
 		}
 		DataTable listTable = null;
-		if (this.listQuery.aocl(StringTable.ains(1114678444), ref listTable, true) > 0)
+		if (this.listQuery.Query(StringTable.ains(1114678444), ref listTable, true) > 0)
 		{
 			return;
 		}
@@ -473,7 +473,7 @@ public sealed class TransactionBrowserForm : XtraForm
 		int rowIndex = 0;
 		foreach (DataRow dataRow in listTable.Rows)
 		{
-			if (ValueConverter.awcr(dataRow[StringTable.ains(1114687429)]).Equals(DocumentTypes.afyz))
+			if (ValueConverter.ToText(dataRow[StringTable.ains(1114687429)]).Equals(DocumentTypes.afyz))
 			{
 				listTable.Rows[rowIndex][StringTable.ains(1114637910)] = StringTable.ains(1114699976);
 			}
@@ -542,7 +542,7 @@ public sealed class TransactionBrowserForm : XtraForm
 	private void OnResetClick(object sender, EventArgs e)
 	{
 		this.searchTextEdit.Text = string.Empty;
-		this.locationComboBox.EditValue = AppSettings.aogx;
+		this.locationComboBox.EditValue = AppSettings.OfficeCode;
 		this.RefreshGrid();
 	}
 
@@ -559,13 +559,13 @@ public sealed class TransactionBrowserForm : XtraForm
 	private void OnNewClick(object sender, EventArgs e)
 	{
 		string approvalReference;
-		if (!this.permissionChecker.hel(StringTable.ains(1115378751), PermissionChecker.AccessLevel.ierr, true, out approvalReference))
+		if (!this.permissionChecker.CheckPermission(StringTable.ains(1115378751), PermissionChecker.AccessLevel.ierr, true, out approvalReference))
 		{
 			return;
 		}
 		ItemEntryForm itemForm = new ItemEntryForm();
 		itemForm.approvalReference = approvalReference;
-		if (ValueConverter.aopc(itemForm, base.MdiParent, false, true))
+		if (ValueConverter.IsFormOpen(itemForm, base.MdiParent, false, true))
 		{
 			itemForm = null;
 			return;
@@ -581,7 +581,7 @@ public sealed class TransactionBrowserForm : XtraForm
 	private void OnEditClick(object sender, EventArgs e)
 	{
 		string approvalReference = string.Empty;
-		if (!AppSettings.EnterpriseLicense && !this.permissionChecker.hel(StringTable.ains(1115378751), PermissionChecker.AccessLevel.iedt, true, out approvalReference))
+		if (!AppSettings.EnterpriseLicense && !this.permissionChecker.CheckPermission(StringTable.ains(1115378751), PermissionChecker.AccessLevel.iedt, true, out approvalReference))
 		{
 			return;
 		}
@@ -596,19 +596,19 @@ public sealed class TransactionBrowserForm : XtraForm
 		catch (Exception)
 		{
 			message = StringTable.ains(1114685906);
-			MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 		// A non-empty message blocks opening the document.
-		message = this.appDataService.GetDuplicateMessage(id, this.headerTableName, ValueConverter.aopd(), PermissionChecker.heh);
+		message = this.appDataService.GetDuplicateMessage(id, this.headerTableName, ValueConverter.GetMachineName(), PermissionChecker.ChildSettings);
 		if (message != string.Empty)
 		{
-			MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			return;
 		}
 		ItemEntryForm itemForm = new ItemEntryForm(id, StringTable.ains(1114680917));
 		itemForm.approvalReference = approvalReference;
-		if (ValueConverter.aopc(itemForm, base.MdiParent, false, true, id))
+		if (ValueConverter.IsFormOpen(itemForm, base.MdiParent, false, true, id))
 		{
 			itemForm = null;
 			return;
@@ -625,7 +625,7 @@ public sealed class TransactionBrowserForm : XtraForm
 	private void OnDeleteClick(object sender, EventArgs e)
 	{
 		string approvalReference;
-		if (!this.permissionChecker.hel(StringTable.ains(1115378751), PermissionChecker.AccessLevel.iept, true, out approvalReference))
+		if (!this.permissionChecker.CheckPermission(StringTable.ains(1115378751), PermissionChecker.AccessLevel.iept, true, out approvalReference))
 		{
 			return;
 		}
@@ -635,11 +635,11 @@ public sealed class TransactionBrowserForm : XtraForm
 		if (this.gridView.GetSelectedRows().Length == 0)
 		{
 			message = StringTable.ains(1114794714);
-			MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 		message = string.Format(StringTable.ains(1114797865), new object[0]);
-		if (MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+		if (MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
 		{
 			return;
 		}
@@ -650,10 +650,10 @@ public sealed class TransactionBrowserForm : XtraForm
 			count++;
 			id = this.gridView.GetRowCellValue(rowHandle, StringTable.ains(1114684745)).ToString();
 			this.gridView.GetRowCellValue(rowHandle, StringTable.ains(1114687429)).ToString();
-			message = this.appDataService.GetDuplicateMessage(id, this.headerTableName, ValueConverter.aopd(), PermissionChecker.heh);
+			message = this.appDataService.GetDuplicateMessage(id, this.headerTableName, ValueConverter.GetMachineName(), PermissionChecker.ChildSettings);
 			if (message != string.Empty)
 			{
-				MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
 			}
 			this.DeleteRecord(true, id, approvalReference);
@@ -661,7 +661,7 @@ public sealed class TransactionBrowserForm : XtraForm
 		if (count == 0)
 		{
 			message = StringTable.ains(1114685906);
-			MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 		this.RefreshGrid();
@@ -674,18 +674,18 @@ public sealed class TransactionBrowserForm : XtraForm
 	private void ReverseLinkedEntries(string id, ref RecordWriter3 writer)
 	{
 		string prefix = string.Empty;
-		this.dataQuery.aocl(StringTable.ains(1115378221));
-		this.dataQuery.aocl(StringTable.ains(1115381665), id);
+		this.dataQuery.SetSql(StringTable.ains(1115378221));
+		this.dataQuery.AddParameter(StringTable.ains(1115381665), id);
 		DataTable dataTable = null;
-		if (this.dataQuery.aocl(StringTable.ains(1114678444), ref dataTable, true) > 0)
+		if (this.dataQuery.Query(StringTable.ains(1114678444), ref dataTable, true) > 0)
 		{
 			return;
 		}
 		foreach (DataRow dataRow in dataTable.Rows)
 		{
-			prefix = ValueConverter.awcr(dataRow[StringTable.ains(1115342924)]);
-			string suffix = ValueConverter.awcr(dataRow[StringTable.ains(1114679833)]);
-			this.priceCalculator.ure(prefix + StringTable.ains(1114678098) + suffix, ValueConverter.awcr(dataRow[StringTable.ains(1114679816)]), ValueConverter.awcr(dataRow[StringTable.ains(1115346733)]), ValueConverter.awcr(dataRow[StringTable.ains(1114663675)]), ref writer);
+			prefix = ValueConverter.ToText(dataRow[StringTable.ains(1115342924)]);
+			string suffix = ValueConverter.ToText(dataRow[StringTable.ains(1114679833)]);
+			this.priceCalculator.ure(prefix + StringTable.ains(1114678098) + suffix, ValueConverter.ToText(dataRow[StringTable.ains(1114679816)]), ValueConverter.ToText(dataRow[StringTable.ains(1115346733)]), ValueConverter.ToText(dataRow[StringTable.ains(1114663675)]), ref writer);
 		}
 	}
 
@@ -699,13 +699,13 @@ public sealed class TransactionBrowserForm : XtraForm
 	private void DeleteRecord(bool confirmed, string id, string approvalReference)
 	{
 		string recordId = id;
-		ValueConverter.awcd(0);
+		ValueConverter.SetProgress(0);
 		string message = string.Empty;
 		RecordWriter3 writer = new RecordWriter3();
 		// Balance reversal has to read the balance rows and queue their reversal before the delete
 		// of those rows is queued in the same batch.
 		this.ReverseBalances(id, ref writer);
-		ValueConverter.awcd(30);
+		ValueConverter.SetProgress(30);
 		this.journalWriter.ajzj(id, ref writer);
 		// Linked-entry reversal runs only in the aljn posting mode; ReverseDetailLines branches on
 		// the same setting.
@@ -715,24 +715,24 @@ public sealed class TransactionBrowserForm : XtraForm
 		}
 		this.priceCalculator.uri(id, this.documentType, StringTable.ains(1114675194), ref writer);
 		this.ReverseDetailLines(id, ref writer);
-		ValueConverter.awcd(60);
+		ValueConverter.SetProgress(60);
 		// Detail rows are queued for deletion before the header, so the header is removed last.
-		writer.ojc(RecordWriter3.BatchAction.alim, this.detailTableName);
-		writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), id, string.Empty);
-		writer.ojf();
-		ValueConverter.awcd(80);
-		writer.ojc(RecordWriter3.BatchAction.alim, this.headerTableName);
-		writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), id, string.Empty);
-		writer.ojf();
+		writer.Begin(RecordWriter3.BatchAction.alim, this.detailTableName);
+		writer.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), id, string.Empty);
+		writer.EndCommand();
+		ValueConverter.SetProgress(80);
+		writer.Begin(RecordWriter3.BatchAction.alim, this.headerTableName);
+		writer.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), id, string.Empty);
+		writer.EndCommand();
 		// The batch is committed here; 0 means success.
-		int result = writer.ojc(out message);
+		int result = writer.Execute(out message);
 		writer = null;
 		if (result == 0)
 		{
-			NoOpHelper.aayf(NoOpHelper.AuditAction.airn, this.documentType, StringTable.ains(1115378002), string.Empty, id, NoOpHelper.AuditSource.airc, PermissionChecker.heh, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, approvalReference);
+			NoOpHelper.WriteAudit(NoOpHelper.AuditAction.airn, this.documentType, StringTable.ains(1115378002), string.Empty, id, NoOpHelper.AuditSource.airc, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, approvalReference);
 			return;
 		}
-		ErrorReporter.qbz(string.Format(StringTable.ains(1115244322), recordId), message);
+		ErrorReporter.Show(string.Format(StringTable.ains(1115244322), recordId), message);
 	}
 
 	/// <summary>
@@ -744,24 +744,24 @@ public sealed class TransactionBrowserForm : XtraForm
 	{
 		string account = string.Empty;
 		decimal amount = default(decimal);
-		this.dataQuery.aocl(StringTable.ains(1115378333));
-		this.dataQuery.aocl(StringTable.ains(1115378653), id);
+		this.dataQuery.SetSql(StringTable.ains(1115378333));
+		this.dataQuery.AddParameter(StringTable.ains(1115378653), id);
 		DataTable dataTable = null;
-		if (this.dataQuery.aocl(StringTable.ains(1114678444), ref dataTable, true) > 0)
+		if (this.dataQuery.Query(StringTable.ains(1114678444), ref dataTable, true) > 0)
 		{
 			return;
 		}
 		foreach (DataRow dataRow in dataTable.Rows)
 		{
-			account = ValueConverter.awcr(dataRow[StringTable.ains(1115326819)]);
-			amount = ValueConverter.awct(dataRow[StringTable.ains(1115378519)]);
+			account = ValueConverter.ToText(dataRow[StringTable.ains(1115326819)]);
+			amount = ValueConverter.ToDecimal(dataRow[StringTable.ains(1115378519)]);
 			// Negating the stored amount cancels the original posting. For example, a row of
 			// 250.00 is reposted as -250.00.
 			this.reportService.WriteEntryReport(account, this.documentType, amount * decimal.MinusOne, default(decimal), ref writer);
 		}
-		writer.ojc(RecordWriter3.BatchAction.alim, StringTable.ains(1115378500));
-		writer.ojc(StringTable.ains(1115378521), StringTable.ains(1114673589), id, string.Empty);
-		writer.ojf();
+		writer.Begin(RecordWriter3.BatchAction.alim, StringTable.ains(1115378500));
+		writer.AddWhere(StringTable.ains(1115378521), StringTable.ains(1114673589), id, string.Empty);
+		writer.EndCommand();
 	}
 
 	/// <summary>
@@ -770,10 +770,10 @@ public sealed class TransactionBrowserForm : XtraForm
 	/// </summary>
 	private void ReverseDetailLines(string id, ref RecordWriter3 writer)
 	{
-		this.dataQuery.aocl(StringTable.ains(1115380831));
-		this.dataQuery.aocl(StringTable.ains(1114698231), id);
+		this.dataQuery.SetSql(StringTable.ains(1115380831));
+		this.dataQuery.AddParameter(StringTable.ains(1114698231), id);
 		DataTable dataTable = null;
-		if (this.dataQuery.aocl(this.detailTableName, ref dataTable, true) > 0)
+		if (this.dataQuery.Query(this.detailTableName, ref dataTable, true) > 0)
 		{
 			return;
 		}
@@ -785,15 +785,15 @@ public sealed class TransactionBrowserForm : XtraForm
 		}
 		foreach (DataRow dataRow in dataTable.Rows)
 		{
-			string lineId = ValueConverter.awcr(dataRow[StringTable.ains(1114644440)]);
+			string lineId = ValueConverter.ToText(dataRow[StringTable.ains(1114644440)]);
 			if (AppSettings.aoop == AppSettings.PostingMode.aljn)
 			{
-				this.priceCalculator.ure(lineId, id, ValueConverter.awcr(dataRow[StringTable.ains(1115295113)]), ValueConverter.awcr(dataRow[StringTable.ains(1114663214)]), ref writer);
-				this.priceCalculator.urd(ValueConverter.awcr(dataRow[StringTable.ains(1114663214)]), ValueConverter.awcr(dataRow[StringTable.ains(1115140411)]), ValueConverter.awcr(dataRow[StringTable.ains(1114663403)]), ValueConverter.awct(dataRow[StringTable.ains(1114679962)]), ValueConverter.awct(dataRow[StringTable.ains(1114959212)]), ValueConverter.awcr(dataRow[StringTable.ains(1114682231)]), true, ref writer);
+				this.priceCalculator.ure(lineId, id, ValueConverter.ToText(dataRow[StringTable.ains(1115295113)]), ValueConverter.ToText(dataRow[StringTable.ains(1114663214)]), ref writer);
+				this.priceCalculator.PostBalance(ValueConverter.ToText(dataRow[StringTable.ains(1114663214)]), ValueConverter.ToText(dataRow[StringTable.ains(1115140411)]), ValueConverter.ToText(dataRow[StringTable.ains(1114663403)]), ValueConverter.ToDecimal(dataRow[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(dataRow[StringTable.ains(1114959212)]), ValueConverter.ToText(dataRow[StringTable.ains(1114682231)]), true, ref writer);
 			}
 			else if (AppSettings.aoop == AppSettings.PostingMode.aljo)
 			{
-				this.priceCalculator.urg(ValueConverter.awcr(dataRow[StringTable.ains(1114644440)]), ValueConverter.awcr(dataRow[StringTable.ains(1114684745)]), ValueConverter.awcr(dataRow[StringTable.ains(1115378684)]), ValueConverter.awcr(dataRow[StringTable.ains(1115140411)]), ValueConverter.awcr(dataRow[StringTable.ains(1114663214)]), ValueConverter.awct(dataRow[StringTable.ains(1114679962)]), ValueConverter.awcr(dataRow[StringTable.ains(1114663403)]), ref writer);
+				this.priceCalculator.urg(ValueConverter.ToText(dataRow[StringTable.ains(1114644440)]), ValueConverter.ToText(dataRow[StringTable.ains(1114684745)]), ValueConverter.ToText(dataRow[StringTable.ains(1115378684)]), ValueConverter.ToText(dataRow[StringTable.ains(1115140411)]), ValueConverter.ToText(dataRow[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(dataRow[StringTable.ains(1114679962)]), ValueConverter.ToText(dataRow[StringTable.ains(1114663403)]), ref writer);
 			}
 		}
 	}
@@ -854,7 +854,7 @@ public sealed class TransactionBrowserForm : XtraForm
 	{
 		if (e.Control)
 		{
-			ValueConverter.aopc(e.KeyCode, this.daysComboBox, this.newButton);
+			ValueConverter.HandleShortcut(e.KeyCode, this.daysComboBox, this.newButton);
 		}
 	}
 
@@ -862,7 +862,7 @@ public sealed class TransactionBrowserForm : XtraForm
 	{
 		// Entering the grid switches to single selection; RefreshGrid turns multi-select back on.
 		this.gridView.OptionsSelection.MultiSelect = false;
-		ValueConverter.aope(UiHelper.artk);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText35);
 	}
 
 	/// <summary>
@@ -880,7 +880,7 @@ public sealed class TransactionBrowserForm : XtraForm
 		}
 		catch (Exception)
 		{
-			MessageBox.Show(StringTable.ains(1114685906), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(StringTable.ains(1114685906), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 		this.dialogResultCode = 1;
@@ -899,17 +899,17 @@ public sealed class TransactionBrowserForm : XtraForm
 
 	private void OnSearchEnter(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artk);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText35);
 	}
 
 	private void OnSortEnter(object sender, EventArgs e)
 	{
-		ValueConverter.aope(UiHelper.artk);
+		ValueConverter.ShowStatus(UiHelper.LocalizedText35);
 	}
 
 	private void OnFormClosing(object sender, FormClosingEventArgs e)
 	{
-		ValueConverter.aope(string.Empty);
+		ValueConverter.ShowStatus(string.Empty);
 	}
 
 	/// <summary>
@@ -1028,7 +1028,7 @@ public sealed class TransactionBrowserForm : XtraForm
 		catch (Exception)
 		{
 			this.currentMessage = StringTable.ains(1114685906);
-			MessageBox.Show(this.currentMessage, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			MessageBox.Show(this.currentMessage, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
 		DetailForm3 detailForm = new DetailForm3(ActionKeys.amkh, this.currentId, this);

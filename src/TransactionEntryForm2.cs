@@ -112,7 +112,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
     public TransactionEntryForm2(string strIdComprobante)
     {
         InitializeComponent();
-        ValueConverter.aopc((Form)this, 1, StringTable.ains(1115478861), StringTable.ains(1115256085), string.Empty);
+        ValueConverter.SetFormTitle((Form)this, 1, StringTable.ains(1115478861), StringTable.ains(1115256085), string.Empty);
         this.strCodigoCaja = strIdComprobante;
         this.modoFormulario = ValueConverter.EditMode.NuevoRegistro;
         this.sectorAccesoDatos = new QueryRunner(ConfigValues.Session);
@@ -130,7 +130,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
     public TransactionEntryForm2(string str, string strCajaId)
     {
         InitializeComponent();
-        ValueConverter.aopc((Form)this, 2, StringTable.ains(1115478899), StringTable.ains(1115256085), str);
+        ValueConverter.SetFormTitle((Form)this, 2, StringTable.ains(1115478899), StringTable.ains(1115256085), str);
 
         this.strCodigoCaja = strCajaId;
         this.modoFormulario = ValueConverter.EditMode.Modificar;
@@ -183,15 +183,15 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
         ValueConverter.aopc((SimpleButton)btnAcciones);
 
         ValueConverter.aopd(gvProductos);
-        ValueConverter.aopi(gcComprobante);
-        ValueConverter.aopi(gcFecha);
-        ValueConverter.aopi(gcVencimiento);
-        ValueConverter.aopi(gcMoneda);
-        ValueConverter.aopi(gcCambio);
-        ValueConverter.aopi(gcMonto);
-        ValueConverter.aopi(gcAjuste);
-        ValueConverter.aopi(gcSaldo);
-        ValueConverter.aopi(gcCobrar);
+        ValueConverter.ApplyStyle(gcComprobante);
+        ValueConverter.ApplyStyle(gcFecha);
+        ValueConverter.ApplyStyle(gcVencimiento);
+        ValueConverter.ApplyStyle(gcMoneda);
+        ValueConverter.ApplyStyle(gcCambio);
+        ValueConverter.ApplyStyle(gcMonto);
+        ValueConverter.ApplyStyle(gcAjuste);
+        ValueConverter.ApplyStyle(gcSaldo);
+        ValueConverter.ApplyStyle(gcCobrar);
     }
 
     /// <summary>
@@ -236,7 +236,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
                 this.btnEliminar.Enabled = true;
                 this.btnGuardar.Enabled = true;
                 this.btnEliminar.Image = (Image)iResLib.Properties.Resources.refresh_16;
-                ValueConverter.aopc((Form)this, 1, StringTable.ains(1115478861), StringTable.ains(1115256085), string.Empty);
+                ValueConverter.SetFormTitle((Form)this, 1, StringTable.ains(1115478861), StringTable.ains(1115256085), string.Empty);
                 this.btnEliminar.Text = StringTable.ains(1114684971);
                 HabilitarEdicion(false);
                 break;
@@ -246,7 +246,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
                 this.btnEliminar.Enabled = true;
                 this.btnGuardar.Enabled = true;
                 this.btnEliminar.Image = (Image)iResLib.Properties.Resources.delete;
-                ValueConverter.aopc((Form)this, 2, StringTable.ains(1115478899), StringTable.ains(1115256085), strNdocnumero);
+                ValueConverter.SetFormTitle((Form)this, 2, StringTable.ains(1115478899), StringTable.ains(1115256085), strNdocnumero);
                 this.btnEliminar.Text = StringTable.ains(1114676945);
                 HabilitarEdicion(false);
                 break;
@@ -256,7 +256,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
                 this.btnEliminar.Enabled = true;
                 this.btnGuardar.Enabled = false;
                 this.btnEliminar.Image = (Image)iResLib.Properties.Resources.delete;
-                ValueConverter.aopc((Form)this, 2, StringTable.ains(1115478899), StringTable.ains(1115256085), strNdocnumero);
+                ValueConverter.SetFormTitle((Form)this, 2, StringTable.ains(1115478899), StringTable.ains(1115256085), strNdocnumero);
                 this.btnEliminar.Text = StringTable.ains(1114676945);
                 HabilitarEdicion(false);
                 break;
@@ -266,11 +266,11 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
                 this.btnEliminar.Enabled = false;
                 this.btnGuardar.Enabled = false;
                 this.btnEliminar.Image = (Image)iResLib.Properties.Resources.refresh_16;
-                ValueConverter.aopc((Form)this, 1, StringTable.ains(1115478861), StringTable.ains(1115256085), string.Empty);
+                ValueConverter.SetFormTitle((Form)this, 1, StringTable.ains(1115478861), StringTable.ains(1115256085), string.Empty);
                 LimpiarFormulario();
                 this.btnEliminar.Text = StringTable.ains(1114684971);
                 HabilitarEdicion(true);
-                ValueConverter.aope(UiHelper.arst);
+                ValueConverter.ShowStatus(UiHelper.LocalizedText18);
                 break;
         }
     }
@@ -281,12 +281,12 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void LimpiarFormulario()
     {
-        this.strComprobante = objDiario.avwd(StringTable.ains(1114687574));
-        this.strEntidadDefecto = objDiario.avwd(StringTable.ains(1114687531));
-        this.strCotizacion = objDiario.avwd(StringTable.ains(1114690818));
+        this.strComprobante = objDiario.FindIisValue(StringTable.ains(1114687574));
+        this.strEntidadDefecto = objDiario.FindIisValue(StringTable.ains(1114687531));
+        this.strCotizacion = objDiario.FindIisValue(StringTable.ains(1114690818));
 
         this.txtNDocNumero.Text = string.Empty;
-        this.txtDocC.EditValue = AppSettings.aogx;
+        this.txtDocC.EditValue = AppSettings.OfficeCode;
         // An editable date starts at now. A read-only date takes objPrecios.urd().
         if (!this.dtpClave.Properties.ReadOnly)
         {
@@ -311,14 +311,14 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
 
         this.cmbCondPago.Enabled = true;
         decMontoAnterior = 0;
-        ValueConverter.aope(UiHelper.arsr);
+        ValueConverter.ShowStatus(UiHelper.EmptyText);
         UiHelper.FillByCategory(cmbCondPago, StringTable.ains(1114913686));
         objDatosApp.SetupLookUpFiltered(lueCliente, StringTable.ains(1114698946));
 
         if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Supervisor || AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Administrador)
-            objDiario.ajzj(lueEntidad, string.Empty, true, false);
+            objDiario.PopulateLookUpWithFlags(lueEntidad, string.Empty, true, false);
         else
-            objDiario.ajzj(lueEntidad, StringTable.ains(1114677748), true, true);
+            objDiario.PopulateLookUpWithFlags(lueEntidad, StringTable.ains(1114677748), true, true);
         this.lueEntidad.EditValue = string.Empty;
 
         CrearTablaDetalle();
@@ -328,15 +328,15 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
         txtMontoAplicado.Enabled = false;
         txtMontoTotal.Enabled = false;
 
-        ValueConverter.aopg(txtCambio);
-        ValueConverter.aopc(txtMontoTotal, true);
-        ValueConverter.aopc(txtMontoAplicado, true);
+        ValueConverter.FormatRate(txtCambio);
+        ValueConverter.FormatAmount(txtMontoTotal, true);
+        ValueConverter.FormatAmount(txtMontoAplicado, true);
         ValueConverter.aope(repAjuste);
         ValueConverter.aope(repCobrar);
-        ValueConverter.aopf(gcMonto);
-        ValueConverter.aopf(gcAjuste);
-        ValueConverter.aopf(gcSaldo);
-        ValueConverter.aopf(gcCobrar);
+        ValueConverter.FormatAmount(gcMonto);
+        ValueConverter.FormatAmount(gcAjuste);
+        ValueConverter.FormatAmount(gcSaldo);
+        ValueConverter.FormatAmount(gcCobrar);
         ValueConverter.aopd(gcCambio);
 
         if (this.modoFormulario == ValueConverter.EditMode.NuevoRegistro)
@@ -345,7 +345,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
             ValueConverter.aopc(dtpClave);
 
         CacheHub sd = new CacheHub(ConfigValues.Session.BuildConnectionString());
-        sd.lgs();
+        sd.Refresh();
 
         modificar = false;
     }
@@ -357,12 +357,12 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void HabilitarEdicion(bool blnSoloLectura)
     {
-        if (this.objPermisos.hel(StringTable.ains(1115478831), PermissionChecker.AccessLevel.EditNumber, true))
+        if (this.objPermisos.HasAccess(StringTable.ains(1115478831), PermissionChecker.AccessLevel.EditNumber, true))
             this.txtNDocNumero.Properties.ReadOnly = true;
         else
             this.txtNDocNumero.Properties.ReadOnly = blnSoloLectura;
 
-        if (this.objPermisos.hel(StringTable.ains(1115478831), PermissionChecker.AccessLevel.EditDate, true))
+        if (this.objPermisos.HasAccess(StringTable.ains(1115478831), PermissionChecker.AccessLevel.EditDate, true))
             this.dtpClave.Properties.ReadOnly = true;
         else
             this.dtpClave.Properties.ReadOnly = blnSoloLectura;
@@ -380,7 +380,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
         this.txtMoneda.Enabled = false;
         this.btnCotizacion.Enabled = !blnSoloLectura;
 
-        if (this.objPermisos.hel(StringTable.ains(1115366410), PermissionChecker.AccessLevel.View, false))
+        if (this.objPermisos.HasAccess(StringTable.ains(1115366410), PermissionChecker.AccessLevel.View, false))
             this.btnCotizacion.Enabled = false;
         else
             this.btnCotizacion.Enabled = !blnSoloLectura;
@@ -481,11 +481,11 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
         {
             decimal decCobrar, decAjuste, decSaldo;
 
-            strMoneda = ValueConverter.awcr(dr[StringTable.ains(1114681173)]);
+            strMoneda = ValueConverter.ToText(dr[StringTable.ains(1114681173)]);
             objDatosApp.GetExchangeRate(strMoneda);
-            decCobrar = ValueConverter.awct(dr[StringTable.ains(1114914846)]);
-            decAjuste = ValueConverter.awct(dr[StringTable.ains(1114914924)]);
-            decSaldo = ValueConverter.awct(dr[StringTable.ains(1115367298)]);
+            decCobrar = ValueConverter.ToDecimal(dr[StringTable.ains(1114914846)]);
+            decAjuste = ValueConverter.ToDecimal(dr[StringTable.ains(1114914924)]);
+            decSaldo = ValueConverter.ToDecimal(dr[StringTable.ains(1115367298)]);
 
             objDatosApp.GetCurrencyName(strMoneda);
             decTotal = decTotal + decCobrar;
@@ -513,7 +513,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
         // Only an edit of an existing receipt needs the Modify permission here. The reason the
         // user gives is kept in AuthorizationReason and written with the header and the audit
         // record.
-        if (this.modoFormulario == ValueConverter.EditMode.Modificar && !this.objPermisos.hel(StringTable.ains(1115478831), PermissionChecker.AccessLevel.Modify, true, out AuthorizationReason))
+        if (this.modoFormulario == ValueConverter.EditMode.Modificar && !this.objPermisos.CheckPermission(StringTable.ains(1115478831), PermissionChecker.AccessLevel.Modify, true, out AuthorizationReason))
         {
             return;
         }
@@ -555,7 +555,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
         if (this.txtNDocNumero.Text.Trim().Equals(String.Empty))
         {
             strMensaje = StringTable.ains(1114699216);
-            MessageBox.Show(strMensaje, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(strMensaje, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             this.txtNDocNumero.Focus();
             this.txtNDocNumero.EditValue = strNdocnumero;
             return;
@@ -564,7 +564,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
         if (this.dtpClave.EditValue == null)
         {
             strMensaje = StringTable.ains(1114699253);
-            MessageBox.Show(strMensaje, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(strMensaje, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             this.dtpClave.Focus();
             return;
         }
@@ -572,7 +572,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
         if (this.lueCliente.Text.Trim().Equals(String.Empty))
         {
             strMensaje = StringTable.ains(1115366436);
-            MessageBox.Show(strMensaje, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(strMensaje, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             this.lueCliente.Focus();
             return;
         }
@@ -582,7 +582,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
         if (this.lueEntidad.EditValue.ToString().Equals(String.Empty))
         {
             strMensaje = StringTable.ains(1114645526);
-            MessageBox.Show(strMensaje, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(strMensaje, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             this.lueEntidad.Focus();
             return;
         }
@@ -590,7 +590,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
         if (this.lueEntidad.Text.Trim().Equals(string.Empty))
         {
             strMensaje = StringTable.ains(1114698445);
-            MessageBox.Show(strMensaje, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(strMensaje, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             this.lueEntidad.Focus();
             return;
         }
@@ -599,13 +599,13 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
         if (dtbDetalle == null)
         {
             strMensaje = StringTable.ains(1115366635);
-            MessageBox.Show(strMensaje, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(strMensaje, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
         }
         if (dtbDetalle.Rows.Count == 0)
         {
             strMensaje = StringTable.ains(1115366635);
-            MessageBox.Show(strMensaje, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(strMensaje, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
         }
 
@@ -614,7 +614,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
         if (Convert.ToDecimal(this.txtMontoTotal.EditValue) <= 0)
         {
             strMensaje = StringTable.ains(1115366531);
-            if (MessageBox.Show(strMensaje, AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
+            if (MessageBox.Show(strMensaje, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
             {
                 return;
             }
@@ -628,7 +628,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
         {
             decMontoCobrado = Convert.ToDecimal(this.txtMontoTotal.EditValue) - this.decMontoAnterior;
 
-            if (objPrecios.urd(this.lueCliente.EditValue.ToString(), decMontoCobrado, this.txtDocC.EditValue.ToString(), true) == false)
+            if (objPrecios.CheckCredit(this.lueCliente.EditValue.ToString(), decMontoCobrado, this.txtDocC.EditValue.ToString(), true) == false)
             {
                 return;
             }
@@ -642,7 +642,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
         if (!string.IsNullOrEmpty(strArtCOD))
         {
             strMensaje = StringTable.ains(1115474245) + strArtCOD + StringTable.ains(1115479033);
-            MessageBox.Show(strMensaje, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(strMensaje, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
         }
 
@@ -650,7 +650,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
         dtpFechaHora = System.DateTime.Now;
         intFila = 0;
 
-        ValueConverter.awcd(10);
+        ValueConverter.SetProgress(10);
         #region Nuevo
         if (this.modoFormulario == ValueConverter.EditMode.NuevoRegistro)
         {
@@ -675,12 +675,12 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
 
             // The rate check is skipped only for users who hold this permission. A non-empty
             // message blocks the save.
-            if (this.objPermisos.hel(StringTable.ains(1115478934), PermissionChecker.AccessLevel.View, false) == false)
+            if (this.objPermisos.HasAccess(StringTable.ains(1115478934), PermissionChecker.AccessLevel.View, false) == false)
             {
                 strMensaje = this.objDatosApp.BuildRateMessage(dtbDetalle, dtpFechaHora, StringTable.ains(1115294851));
                 if (strMensaje != String.Empty)
                 {
-                    MessageBox.Show(strMensaje, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(strMensaje, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
             }
@@ -694,20 +694,20 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
 
             // The number must not exist as either movement type. A result of 1 means it is already
             // taken in that table, so the two types share one numbering.
-            intIdentity = this.sectorAccesoDatos.aocl(strTipoMovCobranzaDoc, StringTable.ains(1114679816), strNdocnumero);
+            intIdentity = this.sectorAccesoDatos.RecordExists(strTipoMovCobranzaDoc, StringTable.ains(1114679816), strNdocnumero);
             if (intIdentity == 1)
             {
                 strMensaje = string.Format(StringTable.ains(1114698582), strNdocnumero);
-                MessageBox.Show(strMensaje, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(strMensaje, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 this.txtNDocNumero.Focus();
                 return;
             }
 
-            intIdentity = this.sectorAccesoDatos.aocl(strTipoMovCobranzaEfec, StringTable.ains(1114679816), strNdocnumero);
+            intIdentity = this.sectorAccesoDatos.RecordExists(strTipoMovCobranzaEfec, StringTable.ains(1114679816), strNdocnumero);
             if (intIdentity == 1)
             {
                 strMensaje = string.Format(StringTable.ains(1114698582), strNdocnumero);
-                MessageBox.Show(strMensaje, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(strMensaje, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 this.txtNDocNumero.Focus();
                 return;
             }
@@ -716,73 +716,73 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
             // starts another.
             ojd = new RecordWriter3();
 
-            ojd.ojc(RecordWriter3.BatchAction.Insert, strTipoMovCobranzaDoc);
-            ojd.ojd(StringTable.ains(1114679816), strNdocnumero);
-            ojd.ojd(StringTable.ains(1114698511), this.txtDocC.EditValue);
-            ojd.ojd(StringTable.ains(1114686090), dtpFechaHora);
-            ojd.ojd(StringTable.ains(1114682231), this.strCodigoCaja);
-            ojd.ojd(StringTable.ains(1114698741), this.lueCliente.EditValue);
-            ojd.ojd(StringTable.ains(1114681173), this.txtMoneda.EditValue);
-            ojd.ojd(StringTable.ains(1114698528), this.txtCambio.EditValue);
-            ojd.ojd(StringTable.ains(1115366776), this.txtMontoTotal.EditValue);
-            ojd.ojd(StringTable.ains(1115366761), this.lueEntidad.EditValue);
-            ojd.ojd(StringTable.ains(1114915893), this.txtMontoAplicado.EditValue);
-            ojd.ojd(StringTable.ains(1114915862), this.strCotizacion);
-            ojd.ojd(StringTable.ains(1115366681), UiHelper.MapOptionCode(this.cmbCondPago.EditValue.ToString()));
-            ojd.ojd(StringTable.ains(1114752562), this.txtReferencia.Text);
-            ojd.ojd(StringTable.ains(1114686122), this.txtNotas.EditValue.ToString());
-            ojd.ojd(StringTable.ains(1114698696), this.txtSesion.EditValue);
-            ojd.ojd(StringTable.ains(1114681700), System.DateTime.Now);
-            ojd.ojd(StringTable.ains(1114698692), AppSettings.aoik);
-            ojd.ojd(StringTable.ains(1114916057), this.chkImpreso.Checked);
+            ojd.Begin(RecordWriter3.BatchAction.Insert, strTipoMovCobranzaDoc);
+            ojd.SetValue(StringTable.ains(1114679816), strNdocnumero);
+            ojd.SetValue(StringTable.ains(1114698511), this.txtDocC.EditValue);
+            ojd.SetValue(StringTable.ains(1114686090), dtpFechaHora);
+            ojd.SetValue(StringTable.ains(1114682231), this.strCodigoCaja);
+            ojd.SetValue(StringTable.ains(1114698741), this.lueCliente.EditValue);
+            ojd.SetValue(StringTable.ains(1114681173), this.txtMoneda.EditValue);
+            ojd.SetValue(StringTable.ains(1114698528), this.txtCambio.EditValue);
+            ojd.SetValue(StringTable.ains(1115366776), this.txtMontoTotal.EditValue);
+            ojd.SetValue(StringTable.ains(1115366761), this.lueEntidad.EditValue);
+            ojd.SetValue(StringTable.ains(1114915893), this.txtMontoAplicado.EditValue);
+            ojd.SetValue(StringTable.ains(1114915862), this.strCotizacion);
+            ojd.SetValue(StringTable.ains(1115366681), UiHelper.MapOptionCode(this.cmbCondPago.EditValue.ToString()));
+            ojd.SetValue(StringTable.ains(1114752562), this.txtReferencia.Text);
+            ojd.SetValue(StringTable.ains(1114686122), this.txtNotas.EditValue.ToString());
+            ojd.SetValue(StringTable.ains(1114698696), this.txtSesion.EditValue);
+            ojd.SetValue(StringTable.ains(1114681700), System.DateTime.Now);
+            ojd.SetValue(StringTable.ains(1114698692), AppSettings.aoik);
+            ojd.SetValue(StringTable.ains(1114916057), this.chkImpreso.Checked);
 
             // The extra date field is written only when the box is checked.
             if (chkImpreso.Checked)
             {
-                ojd.ojd(StringTable.ains(1115365459), this.dtpClave.DateTime);
+                ojd.SetValue(StringTable.ains(1115365459), this.dtpClave.DateTime);
             }
 
             if (!string.IsNullOrEmpty(AuthorizationReason))
             {
-                ojd.ojd(StringTable.ains(1114698643), AuthorizationReason);
+                ojd.SetValue(StringTable.ains(1114698643), AuthorizationReason);
             }
 
-            ojd.ojf();
+            ojd.EndCommand();
 
-            ValueConverter.awcd(20);
+            ValueConverter.SetProgress(20);
             // num is passed by ref through every journal call, so the entries of one receipt are
             // counted in sequence across all lines and the closing entry.
             int num = 0;
             foreach (System.Data.DataRow dr in dtbDetalle.Rows)
             {
-                decMontoTotal = ValueConverter.awct(dr[StringTable.ains(1114914846)]);
-                decMontoAjuste = ValueConverter.awct(dr[StringTable.ains(1114914924)]);
-                strArticulo = ValueConverter.awcr(dr[StringTable.ains(1115326810)]);
-                strAlmacen = ValueConverter.awcr(dr[StringTable.ains(1114682231)]);
+                decMontoTotal = ValueConverter.ToDecimal(dr[StringTable.ains(1114914846)]);
+                decMontoAjuste = ValueConverter.ToDecimal(dr[StringTable.ains(1114914924)]);
+                strArticulo = ValueConverter.ToText(dr[StringTable.ains(1115326810)]);
+                strAlmacen = ValueConverter.ToText(dr[StringTable.ains(1114682231)]);
                 // A stored line key is the receipt number followed by the grid line key. Line keys
                 // built in CargarPendientes restart at 1 for each load, so this prefix keeps keys
                 // apart across receipts.
-                string strNroLinea = strNdocnumero + ValueConverter.awcr(dr[StringTable.ains(1114679833)]);
+                string strNroLinea = strNdocnumero + ValueConverter.ToText(dr[StringTable.ains(1114679833)]);
 
                 // Lines with nothing collected and no adjustment are not saved and get no journal
                 // or balance entry.
                 if (decMontoTotal > 0 || decMontoAjuste > 0)
                 {
-                    ojd.ojc(RecordWriter3.BatchAction.Insert, strPasarFisico);
-                    ojd.ojd(StringTable.ains(1114679833), strNroLinea);
-                    ojd.ojd(StringTable.ains(1114679816), strNdocnumero);
-                    ojd.ojd(StringTable.ains(1115326810), strArticulo);
-                    ojd.ojd(StringTable.ains(1114682231), strAlmacen);
-                    ojd.ojd(StringTable.ains(1114681173), ValueConverter.awcr(dr[StringTable.ains(1114681173)]));
-                    ojd.ojd(StringTable.ains(1115367316), ValueConverter.awct(dr[StringTable.ains(1115367316)]));
-                    ojd.ojd(StringTable.ains(1114914940), ValueConverter.awct(dr[StringTable.ains(1114914940)]));
-                    ojd.ojd(StringTable.ains(1114914924), decMontoAjuste);
-                    ojd.ojd(StringTable.ains(1115367298), ValueConverter.awct(dr[StringTable.ains(1115367298)]));
-                    ojd.ojd(StringTable.ains(1114914846), decMontoTotal);
-                    ojd.ojd(StringTable.ains(1114681700), System.DateTime.Now);
-                    ojd.ojf();
+                    ojd.Begin(RecordWriter3.BatchAction.Insert, strPasarFisico);
+                    ojd.SetValue(StringTable.ains(1114679833), strNroLinea);
+                    ojd.SetValue(StringTable.ains(1114679816), strNdocnumero);
+                    ojd.SetValue(StringTable.ains(1115326810), strArticulo);
+                    ojd.SetValue(StringTable.ains(1114682231), strAlmacen);
+                    ojd.SetValue(StringTable.ains(1114681173), ValueConverter.ToText(dr[StringTable.ains(1114681173)]));
+                    ojd.SetValue(StringTable.ains(1115367316), ValueConverter.ToDecimal(dr[StringTable.ains(1115367316)]));
+                    ojd.SetValue(StringTable.ains(1114914940), ValueConverter.ToDecimal(dr[StringTable.ains(1114914940)]));
+                    ojd.SetValue(StringTable.ains(1114914924), decMontoAjuste);
+                    ojd.SetValue(StringTable.ains(1115367298), ValueConverter.ToDecimal(dr[StringTable.ains(1115367298)]));
+                    ojd.SetValue(StringTable.ains(1114914846), decMontoTotal);
+                    ojd.SetValue(StringTable.ains(1114681700), System.DateTime.Now);
+                    ojd.EndCommand();
 
-                    string strCuenta = ValueConverter.awcr(dr[StringTable.ains(1114654508)]);
+                    string strCuenta = ValueConverter.ToText(dr[StringTable.ains(1114654508)]);
 
                     string strComentario;
                     strComentario = StringTable.ains(1114918473) + strArticulo + StringTable.ains(1114670877) + this.txtNotas.Text;
@@ -811,7 +811,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
 
                     // Progress moves from 20 through 80 across the saved lines. intFila counts
                     // only the lines that were written.
-                    ValueConverter.aopc((decimal)dtbDetalle.Rows.Count, intFila, 20, 80);
+                    ValueConverter.UpdateProgress((decimal)dtbDetalle.Rows.Count, intFila, 20, 80);
                 }
             }
 
@@ -860,14 +860,14 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
             }
             // The batch runs here. 0 means everything was written. strError carries the text for
             // any other result.
-            intIdentity = ojd.ojc(out strError);
+            intIdentity = ojd.Execute(out strError);
             ojd = null;
 
             if (intIdentity == 0)
             {
                 // The audit record is written only after a successful commit, and only the last
                 // line's store value is passed.
-                NoOpHelper.aayf(NoOpHelper.AuditAction.CustomerCollection, strAlmacen, StringTable.ains(1115478954), String.Empty, strNdocnumero, NoOpHelper.AuditSource.Insert, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, System.DateTime.Now, AppInfo.ahlr, System.Windows.Forms.Application.ProductVersion, AuthorizationReason);
+                NoOpHelper.WriteAudit(NoOpHelper.AuditAction.CustomerCollection, strAlmacen, StringTable.ains(1115478954), String.Empty, strNdocnumero, NoOpHelper.AuditSource.Insert, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, System.Windows.Forms.Application.ProductVersion, AuthorizationReason);
                 this.strNdocnumero = strNdocnumero;
                 // Reloading from the database turns the form into view mode and refreshes
                 // decMontoAnterior and the grid from what was stored.
@@ -879,12 +879,12 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
                 {
                     strMensaje += strAviso;
                 }
-                MessageBox.Show(strMensaje, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(strMensaje, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 this.modoFormulario = ValueConverter.EditMode.Consultar;
                 ConfigurarModo();
                 RefrescarListados();
-                ValueConverter.aope(UiHelper.arsu);
-                ValueConverter.awcd(100);
+                ValueConverter.ShowStatus(UiHelper.LocalizedText19);
+                ValueConverter.SetProgress(100);
                 return;
             }
 
@@ -896,7 +896,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
             }
 
             strMensaje = string.Format(StringTable.ains(1115366870), strNdocnumero);
-            ErrorReporter.qbz(strMensaje, strError);
+            ErrorReporter.Show(strMensaje, strError);
             return;
         }
         #endregion
@@ -913,12 +913,12 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
             int intSegundo = Convert.ToInt32(this.dtpClave.DateTime.Second);
             dtpFechaHora = new DateTime(intAnho, intMes, intDia, intHora, intMinuto, intSegundo);
 
-            if (this.objPermisos.hel(StringTable.ains(1115478934), PermissionChecker.AccessLevel.View, false) == false)
+            if (this.objPermisos.HasAccess(StringTable.ains(1115478934), PermissionChecker.AccessLevel.View, false) == false)
             {
                 strMensaje = this.objDatosApp.BuildRateMessage(dtbDetalle, dtpFechaHora, StringTable.ains(1115294851));
                 if (strMensaje != String.Empty)
                 {
-                    MessageBox.Show(strMensaje, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(strMensaje, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
             }
@@ -928,18 +928,18 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
             if (this.txtNDocNumero.Text.Trim().ToUpper() == StringTable.ains(1114698587))
             {
                 strMensaje = string.Format(StringTable.ains(1114697783), strNdocnumero);
-                MessageBox.Show(strMensaje, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(strMensaje, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 this.txtNDocNumero.Focus();
                 return;
             }
 
             // The receipt is looked up under the number it was loaded with. If it is gone, the
             // form is reset instead of updated.
-            intIdentity = this.sectorAccesoDatos.aocl(strTipoMovCobranzaDoc, StringTable.ains(1114679816), this.strNdocnumero);
+            intIdentity = this.sectorAccesoDatos.RecordExists(strTipoMovCobranzaDoc, StringTable.ains(1114679816), this.strNdocnumero);
             if (intIdentity == 0)
             {
                 strMensaje = string.Format(StringTable.ains(1114697974), this.strNdocnumero);
-                MessageBox.Show(strMensaje, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(strMensaje, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 this.modoFormulario = ValueConverter.EditMode.Cancelar;
                 ConfigurarModo();
                 return;
@@ -949,20 +949,20 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
             // Keeping the same number needs no check.
             if (!strNdocnumero.Equals(this.strNdocnumero))
             {
-                intIdentity = this.sectorAccesoDatos.aocl(strTipoMovCobranzaDoc, StringTable.ains(1114679816), strNdocnumero);
+                intIdentity = this.sectorAccesoDatos.RecordExists(strTipoMovCobranzaDoc, StringTable.ains(1114679816), strNdocnumero);
                 if (intIdentity == 1)
                 {
                     strMensaje = string.Format(StringTable.ains(1114698582), strNdocnumero);
-                    MessageBox.Show(strMensaje, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(strMensaje, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     this.txtNDocNumero.Focus();
                     return;
                 }
 
-                intIdentity = this.sectorAccesoDatos.aocl(strTipoMovCobranzaEfec, StringTable.ains(1114679816), strNdocnumero);
+                intIdentity = this.sectorAccesoDatos.RecordExists(strTipoMovCobranzaEfec, StringTable.ains(1114679816), strNdocnumero);
                 if (intIdentity == 1)
                 {
                     strMensaje = string.Format(StringTable.ains(1114698582), strNdocnumero);
-                    MessageBox.Show(strMensaje, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(strMensaje, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     this.txtNDocNumero.Focus();
                     return;
                 }
@@ -973,57 +973,57 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
             if (strCondicion.Equals(StringTable.ains(1114679437)) && chkImpreso.Checked && decMontoAnterior != Convert.ToDecimal(this.txtMontoTotal.EditValue))
             {
                 strMensaje = StringTable.ains(1115366882);
-                MessageBox.Show(strMensaje, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(strMensaje, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
 
             ojc = new RecordWriter3();
 
-            ojc.ojc(RecordWriter3.BatchAction.Update, strTipoMovCobranzaDoc);
-            ojc.ojd(StringTable.ains(1114679816), strNdocnumero);
-            ojc.ojd(StringTable.ains(1114698511), this.txtDocC.EditValue);
-            ojc.ojd(StringTable.ains(1114686090), dtpFechaHora);
-            ojc.ojd(StringTable.ains(1114682231), strCodigoCaja);
-            ojc.ojd(StringTable.ains(1114698741), this.lueCliente.EditValue);
-            ojc.ojd(StringTable.ains(1114681173), this.txtMoneda.EditValue);
-            ojc.ojd(StringTable.ains(1114698528), this.txtCambio.EditValue);
-            ojc.ojd(StringTable.ains(1115366776), this.txtMontoTotal.EditValue);
-            ojc.ojd(StringTable.ains(1115366761), this.lueEntidad.EditValue);
-            ojc.ojd(StringTable.ains(1114915893), this.txtMontoAplicado.EditValue);
-            ojc.ojd(StringTable.ains(1114915862), this.strCotizacion);
-            ojc.ojd(StringTable.ains(1115366681), UiHelper.MapOptionCode(this.cmbCondPago.EditValue.ToString()));
-            ojc.ojd(StringTable.ains(1114752562), this.txtReferencia.Text);
-            ojc.ojd(StringTable.ains(1114686122), this.txtNotas.EditValue.ToString());
-            ojc.ojd(StringTable.ains(1114698111), this.txtSesion.EditValue);
-            ojc.ojd(StringTable.ains(1114681700), System.DateTime.Now);
-            ojc.ojd(StringTable.ains(1114916057), this.chkImpreso.Checked);
+            ojc.Begin(RecordWriter3.BatchAction.Update, strTipoMovCobranzaDoc);
+            ojc.SetValue(StringTable.ains(1114679816), strNdocnumero);
+            ojc.SetValue(StringTable.ains(1114698511), this.txtDocC.EditValue);
+            ojc.SetValue(StringTable.ains(1114686090), dtpFechaHora);
+            ojc.SetValue(StringTable.ains(1114682231), strCodigoCaja);
+            ojc.SetValue(StringTable.ains(1114698741), this.lueCliente.EditValue);
+            ojc.SetValue(StringTable.ains(1114681173), this.txtMoneda.EditValue);
+            ojc.SetValue(StringTable.ains(1114698528), this.txtCambio.EditValue);
+            ojc.SetValue(StringTable.ains(1115366776), this.txtMontoTotal.EditValue);
+            ojc.SetValue(StringTable.ains(1115366761), this.lueEntidad.EditValue);
+            ojc.SetValue(StringTable.ains(1114915893), this.txtMontoAplicado.EditValue);
+            ojc.SetValue(StringTable.ains(1114915862), this.strCotizacion);
+            ojc.SetValue(StringTable.ains(1115366681), UiHelper.MapOptionCode(this.cmbCondPago.EditValue.ToString()));
+            ojc.SetValue(StringTable.ains(1114752562), this.txtReferencia.Text);
+            ojc.SetValue(StringTable.ains(1114686122), this.txtNotas.EditValue.ToString());
+            ojc.SetValue(StringTable.ains(1114698111), this.txtSesion.EditValue);
+            ojc.SetValue(StringTable.ains(1114681700), System.DateTime.Now);
+            ojc.SetValue(StringTable.ains(1114916057), this.chkImpreso.Checked);
 
             if (!string.IsNullOrEmpty(AuthorizationReason))
             {
-                ojc.ojd(StringTable.ains(1114698643), AuthorizationReason);
+                ojc.SetValue(StringTable.ains(1114698643), AuthorizationReason);
             }
 
             // The update is keyed on the loaded number, so a renamed receipt is updated in place
             // and then gets the new number.
-            ojc.ojc(
+            ojc.AddWhere(
                 StringTable.ains(1114679816),
                 StringTable.ains(1114673589),
                 this.strNdocnumero,
                 String.Empty);
-            ojc.ojf();
+            ojc.EndCommand();
             // The stored journal for the loaded number is queued before new entries are written
             // into the same batch.
             this.objDiario.ajzj(this.strNdocnumero, ref ojc);
 
-            ValueConverter.awcd(20);
+            ValueConverter.SetProgress(20);
 
-            this.sectorAccesoDatos.aocl(StringTable.ains(1114673202) + this.strPasarFisico + StringTable.ains(1114642255));
-            this.sectorAccesoDatos.aocl(StringTable.ains(1114698231), this.strNdocnumero);
+            this.sectorAccesoDatos.SetSql(StringTable.ains(1114673202) + this.strPasarFisico + StringTable.ains(1114642255));
+            this.sectorAccesoDatos.AddParameter(StringTable.ains(1114698231), this.strNdocnumero);
 
             dtbDatos = null;
             // A positive result from the query means it failed, and the save stops before anything
             // is committed.
-            if (this.sectorAccesoDatos.aocl(this.strPasarFisico, ref dtbDatos, true) > 0) return;
+            if (this.sectorAccesoDatos.Query(this.strPasarFisico, ref dtbDatos, true) > 0) return;
             intFila = 0;
 
             // Stored lines that no longer appear in the grid (deleted with btnDel) have their
@@ -1032,14 +1032,14 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
             {
                 foreach (System.Data.DataRow dr in dtbDatos.Rows)
                 {
-                    string strLineaAnterior = ValueConverter.awcr(dr[StringTable.ains(1114679833)]);
-                    if (ValueConverter.aopd(dtbDetalle, StringTable.ains(1114679833), strLineaAnterior) == -1)
+                    string strLineaAnterior = ValueConverter.ToText(dr[StringTable.ains(1114679833)]);
+                    if (ValueConverter.FindRowIndex(dtbDetalle, StringTable.ains(1114679833), strLineaAnterior) == -1)
                     {
-                        ValueConverter.awcl(dtbDatos, StringTable.ains(1114679833), strLineaAnterior);
-                        decMontoTotal = ValueConverter.awct(dr[StringTable.ains(1114914846)]);
-                        decMontoAjuste = ValueConverter.awct(dr[StringTable.ains(1114914924)]);
-                        strArticulo = ValueConverter.awcr(dr[StringTable.ains(1115326810)]);
-                        strAlmacen = ValueConverter.awcr(dr[StringTable.ains(1114682231)]);
+                        ValueConverter.FindRow(dtbDatos, StringTable.ains(1114679833), strLineaAnterior);
+                        decMontoTotal = ValueConverter.ToDecimal(dr[StringTable.ains(1114914846)]);
+                        decMontoAjuste = ValueConverter.ToDecimal(dr[StringTable.ains(1114914924)]);
+                        strArticulo = ValueConverter.ToText(dr[StringTable.ains(1115326810)]);
+                        strAlmacen = ValueConverter.ToText(dr[StringTable.ains(1114682231)]);
 
                         // Negated amounts: a stored line that collected 80 with a 5 adjustment
                         // posts -80 and -5, which brings the balance back to where it was before
@@ -1051,16 +1051,16 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
                             decMontoTotal * (-1),
                             ref ojc);
 
-                        ojc.ojc(RecordWriter3.BatchAction.Delete, strPasarFisico);
-                        ojc.ojc(
+                        ojc.Begin(RecordWriter3.BatchAction.Delete, strPasarFisico);
+                        ojc.AddWhere(
                             StringTable.ains(1114679833),
                             StringTable.ains(1114673589),
                             strLineaAnterior,
                             String.Empty);
-                        ojc.ojf();
+                        ojc.EndCommand();
 
                         intFila++;
-                        ValueConverter.aopc((decimal)dtbDetalle.Rows.Count, intFila, 20, 20);
+                        ValueConverter.UpdateProgress((decimal)dtbDetalle.Rows.Count, intFila, 20, 20);
                     }
                 }
             }
@@ -1077,39 +1077,39 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
                 intFila = 0;
                 foreach (System.Data.DataRow dr in dtbDetalle.Rows)
                 {
-                    string strNroLinea = ValueConverter.awcr(dr[StringTable.ains(1114679833)]);
+                    string strNroLinea = ValueConverter.ToText(dr[StringTable.ains(1114679833)]);
 
-                    if (ValueConverter.awcr(dr[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642200)))
+                    if (ValueConverter.ToText(dr[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642200)))
                     {
-                        ojc.ojc(RecordWriter3.BatchAction.Update, strPasarFisico);
-                        ojc.ojd(StringTable.ains(1114679833), ValueConverter.awcr(dr[StringTable.ains(1114679833)]));
-                        ojc.ojd(StringTable.ains(1114679816), strNdocnumero);
-                        ojc.ojd(StringTable.ains(1115326810), ValueConverter.awcr(dr[StringTable.ains(1115326810)]));
-                        ojc.ojd(StringTable.ains(1114682231), ValueConverter.awcr(dr[StringTable.ains(1114682231)]));
-                        ojc.ojd(StringTable.ains(1114681173), ValueConverter.awcr(dr[StringTable.ains(1114681173)]));
-                        ojc.ojd(StringTable.ains(1115367316), ValueConverter.awct(dr[StringTable.ains(1115367316)]));
-                        ojc.ojd(StringTable.ains(1114914940), ValueConverter.awct(dr[StringTable.ains(1114914940)]));
-                        ojc.ojd(StringTable.ains(1114914924), ValueConverter.awct(dr[StringTable.ains(1114914924)]));
-                        ojc.ojd(StringTable.ains(1115367298), ValueConverter.awct(dr[StringTable.ains(1115367298)]));
-                        ojc.ojd(StringTable.ains(1114914846), ValueConverter.awct(dr[StringTable.ains(1114914846)]));
-                        ojc.ojd(StringTable.ains(1114681700), System.DateTime.Now);
-                        ojc.ojc(
+                        ojc.Begin(RecordWriter3.BatchAction.Update, strPasarFisico);
+                        ojc.SetValue(StringTable.ains(1114679833), ValueConverter.ToText(dr[StringTable.ains(1114679833)]));
+                        ojc.SetValue(StringTable.ains(1114679816), strNdocnumero);
+                        ojc.SetValue(StringTable.ains(1115326810), ValueConverter.ToText(dr[StringTable.ains(1115326810)]));
+                        ojc.SetValue(StringTable.ains(1114682231), ValueConverter.ToText(dr[StringTable.ains(1114682231)]));
+                        ojc.SetValue(StringTable.ains(1114681173), ValueConverter.ToText(dr[StringTable.ains(1114681173)]));
+                        ojc.SetValue(StringTable.ains(1115367316), ValueConverter.ToDecimal(dr[StringTable.ains(1115367316)]));
+                        ojc.SetValue(StringTable.ains(1114914940), ValueConverter.ToDecimal(dr[StringTable.ains(1114914940)]));
+                        ojc.SetValue(StringTable.ains(1114914924), ValueConverter.ToDecimal(dr[StringTable.ains(1114914924)]));
+                        ojc.SetValue(StringTable.ains(1115367298), ValueConverter.ToDecimal(dr[StringTable.ains(1115367298)]));
+                        ojc.SetValue(StringTable.ains(1114914846), ValueConverter.ToDecimal(dr[StringTable.ains(1114914846)]));
+                        ojc.SetValue(StringTable.ains(1114681700), System.DateTime.Now);
+                        ojc.AddWhere(
                             StringTable.ains(1114679833),
                             StringTable.ains(1114673589),
                             strNroLinea,
                             String.Empty);
-                        ojc.ojf();
+                        ojc.EndCommand();
 
                         // The stored values of this line give the delta. If the stored collection
                         // was 50 and the grid now shows 70, the balance movement is +20, not +70.
-                        System.Data.DataRow drModif = ValueConverter.awcl(dtbDatos, StringTable.ains(1114679833), strNroLinea);
-                        decMontoTotal = ValueConverter.awct(drModif[StringTable.ains(1114914846)]);
-                        decMontoAjuste = ValueConverter.awct(drModif[StringTable.ains(1114914924)]);
-                        strArticulo = ValueConverter.awcr(drModif[StringTable.ains(1115326810)]);
-                        strAlmacen = ValueConverter.awcr(drModif[StringTable.ains(1114682231)]);
+                        System.Data.DataRow drModif = ValueConverter.FindRow(dtbDatos, StringTable.ains(1114679833), strNroLinea);
+                        decMontoTotal = ValueConverter.ToDecimal(drModif[StringTable.ains(1114914846)]);
+                        decMontoAjuste = ValueConverter.ToDecimal(drModif[StringTable.ains(1114914924)]);
+                        strArticulo = ValueConverter.ToText(drModif[StringTable.ains(1115326810)]);
+                        strAlmacen = ValueConverter.ToText(drModif[StringTable.ains(1114682231)]);
 
-                        decMontoTotal = ValueConverter.awct(dr[StringTable.ains(1114914846)]) - decMontoTotal;
-                        decMontoAjuste = ValueConverter.awct(dr[StringTable.ains(1114914924)]) - decMontoAjuste;
+                        decMontoTotal = ValueConverter.ToDecimal(dr[StringTable.ains(1114914846)]) - decMontoTotal;
+                        decMontoAjuste = ValueConverter.ToDecimal(dr[StringTable.ains(1114914924)]) - decMontoAjuste;
 
                         this.objFacturacionCobranza.WriteEntryReport(
                             strArticulo,
@@ -1120,10 +1120,10 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
 
                         // The journal gets the full current amounts, not the delta, because the
                         // journal for this receipt is written again in full.
-                        decMontoTotal = ValueConverter.awct(dr[StringTable.ains(1114914846)]);
-                        decMontoAjuste = ValueConverter.awct(dr[StringTable.ains(1114914924)]);
+                        decMontoTotal = ValueConverter.ToDecimal(dr[StringTable.ains(1114914846)]);
+                        decMontoAjuste = ValueConverter.ToDecimal(dr[StringTable.ains(1114914924)]);
 
-                        string strCuenta = ValueConverter.awcr(dr[StringTable.ains(1114654508)]);
+                        string strCuenta = ValueConverter.ToText(dr[StringTable.ains(1114654508)]);
                         String strComentario = StringTable.ains(1114918473) + strArticulo + StringTable.ains(1114670877) + this.txtNotas.Text;
 
                         this.objDiario.ajzj(
@@ -1140,32 +1140,32 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
                             ref ojc,
                             ref intContador);
                     }
-                    else if (ValueConverter.awcr(dr[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+                    else if (ValueConverter.ToText(dr[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
                     {
-                        decMontoTotal = ValueConverter.awct(dr[StringTable.ains(1114914846)]);
-                        decMontoAjuste = ValueConverter.awct(dr[StringTable.ains(1114914924)]);
-                        strArticulo = ValueConverter.awcr(dr[StringTable.ains(1115326810)]);
-                        strAlmacen = ValueConverter.awcr(dr[StringTable.ains(1114682231)]);
+                        decMontoTotal = ValueConverter.ToDecimal(dr[StringTable.ains(1114914846)]);
+                        decMontoAjuste = ValueConverter.ToDecimal(dr[StringTable.ains(1114914924)]);
+                        strArticulo = ValueConverter.ToText(dr[StringTable.ains(1115326810)]);
+                        strAlmacen = ValueConverter.ToText(dr[StringTable.ains(1114682231)]);
 
                         // New lines get the same number-plus-line key as on insert, and are saved
                         // only when they carry an amount.
-                        string strCodigo = strNdocnumero + ValueConverter.awcr(dr[StringTable.ains(1114679833)]);
+                        string strCodigo = strNdocnumero + ValueConverter.ToText(dr[StringTable.ains(1114679833)]);
 
                         if (decMontoTotal > 0 || decMontoAjuste > 0)
                         {
-                            ojc.ojc(RecordWriter3.BatchAction.Insert, strPasarFisico);
-                            ojc.ojd(StringTable.ains(1114679833), strCodigo);
-                            ojc.ojd(StringTable.ains(1114679816), strNdocnumero);
-                            ojc.ojd(StringTable.ains(1115326810), ValueConverter.awcr(dr[StringTable.ains(1115326810)]));
-                            ojc.ojd(StringTable.ains(1114682231), ValueConverter.awcr(dr[StringTable.ains(1114682231)]));
-                            ojc.ojd(StringTable.ains(1114681173), ValueConverter.awcr(dr[StringTable.ains(1114681173)]));
-                            ojc.ojd(StringTable.ains(1115367316), ValueConverter.awct(dr[StringTable.ains(1115367316)]));
-                            ojc.ojd(StringTable.ains(1114914940), ValueConverter.awct(dr[StringTable.ains(1114914940)]));
-                            ojc.ojd(StringTable.ains(1114914924), ValueConverter.awct(dr[StringTable.ains(1114914924)]));
-                            ojc.ojd(StringTable.ains(1115367298), ValueConverter.awct(dr[StringTable.ains(1115367298)]));
-                            ojc.ojd(StringTable.ains(1114914846), ValueConverter.awct(dr[StringTable.ains(1114914846)]));
-                            ojc.ojd(StringTable.ains(1114681700), System.DateTime.Now);
-                            ojc.ojf();
+                            ojc.Begin(RecordWriter3.BatchAction.Insert, strPasarFisico);
+                            ojc.SetValue(StringTable.ains(1114679833), strCodigo);
+                            ojc.SetValue(StringTable.ains(1114679816), strNdocnumero);
+                            ojc.SetValue(StringTable.ains(1115326810), ValueConverter.ToText(dr[StringTable.ains(1115326810)]));
+                            ojc.SetValue(StringTable.ains(1114682231), ValueConverter.ToText(dr[StringTable.ains(1114682231)]));
+                            ojc.SetValue(StringTable.ains(1114681173), ValueConverter.ToText(dr[StringTable.ains(1114681173)]));
+                            ojc.SetValue(StringTable.ains(1115367316), ValueConverter.ToDecimal(dr[StringTable.ains(1115367316)]));
+                            ojc.SetValue(StringTable.ains(1114914940), ValueConverter.ToDecimal(dr[StringTable.ains(1114914940)]));
+                            ojc.SetValue(StringTable.ains(1114914924), ValueConverter.ToDecimal(dr[StringTable.ains(1114914924)]));
+                            ojc.SetValue(StringTable.ains(1115367298), ValueConverter.ToDecimal(dr[StringTable.ains(1115367298)]));
+                            ojc.SetValue(StringTable.ains(1114914846), ValueConverter.ToDecimal(dr[StringTable.ains(1114914846)]));
+                            ojc.SetValue(StringTable.ains(1114681700), System.DateTime.Now);
+                            ojc.EndCommand();
 
                             this.objFacturacionCobranza.WriteEntryReport(
                                 strArticulo,
@@ -1174,7 +1174,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
                                 decMontoTotal,
                                 ref ojc);
 
-                            string strCuenta = ValueConverter.awcr(dr[StringTable.ains(1114654508)]);
+                            string strCuenta = ValueConverter.ToText(dr[StringTable.ains(1114654508)]);
                             String strComentario = StringTable.ains(1114918473) + strArticulo + StringTable.ains(1114670877) + this.txtNotas.Text;
 
                             this.objDiario.ajzj(
@@ -1194,10 +1194,10 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
                     }
                     else
                     {
-                        decMontoTotal = ValueConverter.awct(dr[StringTable.ains(1114914846)]);
-                        decMontoAjuste = ValueConverter.awct(dr[StringTable.ains(1114914924)]);
-                        strArticulo = ValueConverter.awcr(dr[StringTable.ains(1115326810)]);
-                        string strCuenta = ValueConverter.awcr(dr[StringTable.ains(1114654508)]);
+                        decMontoTotal = ValueConverter.ToDecimal(dr[StringTable.ains(1114914846)]);
+                        decMontoAjuste = ValueConverter.ToDecimal(dr[StringTable.ains(1114914924)]);
+                        strArticulo = ValueConverter.ToText(dr[StringTable.ains(1115326810)]);
+                        string strCuenta = ValueConverter.ToText(dr[StringTable.ains(1114654508)]);
                         String strComentario = StringTable.ains(1114918473) + strArticulo + StringTable.ains(1114670877) + this.txtNotas.Text;
 
                         this.objDiario.ajzj(
@@ -1215,7 +1215,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
                             ref intContador);
                     }
                     intFila++;
-                    ValueConverter.aopc((decimal)dtbDetalle.Rows.Count, intFila, 20, 80);
+                    ValueConverter.UpdateProgress((decimal)dtbDetalle.Rows.Count, intFila, 20, 80);
                 }
             }
 
@@ -1269,14 +1269,14 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
                 }
                 this.condpago = false;
             }
-            intIdentity = ojc.ojc(out strError);
+            intIdentity = ojc.Execute(out strError);
             ojc = null;
 
             // After a successful update, the form follows the same steps as after an insert:
             // audit, reload, message, view mode, refresh of open listings.
             if (intIdentity == 0)
             {
-                NoOpHelper.aayf(NoOpHelper.AuditAction.CustomerCollection, strAlmacen, StringTable.ains(1115478089), String.Empty, strNdocnumero, NoOpHelper.AuditSource.Update, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, System.DateTime.Now, AppInfo.ahlr, System.Windows.Forms.Application.ProductVersion, AuthorizationReason);
+                NoOpHelper.WriteAudit(NoOpHelper.AuditAction.CustomerCollection, strAlmacen, StringTable.ains(1115478089), String.Empty, strNdocnumero, NoOpHelper.AuditSource.Update, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, System.Windows.Forms.Application.ProductVersion, AuthorizationReason);
                 this.strNdocnumero = strNdocnumero;
                 CargarCobranza(strNdocnumero);
                 strMensaje = string.Format(StringTable.ains(1114697822), strNdocnumero);
@@ -1286,17 +1286,17 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
                 {
                     strMensaje += strAviso;
                 }
-                MessageBox.Show(strMensaje, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(strMensaje, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 this.modoFormulario = ValueConverter.EditMode.Consultar;
                 ConfigurarModo();
                 RefrescarListados();
-                ValueConverter.aope(UiHelper.arsu);
-                ValueConverter.awcd(100);
+                ValueConverter.ShowStatus(UiHelper.LocalizedText19);
+                ValueConverter.SetProgress(100);
                 return;
             }
 
             strMensaje = string.Format(StringTable.ains(1115366870), strNdocnumero);
-            ErrorReporter.qbz(strMensaje, strError);
+            ErrorReporter.Show(strMensaje, strError);
         }
         #endregion
     }
@@ -1309,12 +1309,12 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void RegistrarDiarioImpreso(string strNroDoc, string strNroAnterior, string strNotas, ref RecordWriter3 objRegistro)
     {
-        this.sectorAccesoDatos.aocl(StringTable.ains(1115478134));
-        this.sectorAccesoDatos.aocl(StringTable.ains(1114735336), strNroAnterior);
+        this.sectorAccesoDatos.SetSql(StringTable.ains(1115478134));
+        this.sectorAccesoDatos.AddParameter(StringTable.ains(1114735336), strNroAnterior);
         DateTime dtpFecha;
         string strReferencia, strTipo, strEntidad;
         System.Data.DataTable dtbDatos = null;
-        if (this.sectorAccesoDatos.aocl(strPasarFisico, ref dtbDatos, true) > 0)
+        if (this.sectorAccesoDatos.Query(strPasarFisico, ref dtbDatos, true) > 0)
         {
             return;
         }
@@ -1332,16 +1332,16 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
 
         foreach (System.Data.DataRow dr in dtbDatos.Rows)
         {
-            strDocumento = ValueConverter.awcr(dr[StringTable.ains(1114915258)]);
-            strCuenta = ValueConverter.awcr(dr[StringTable.ains(1114654508)]);
-            strCondicionDoc = ValueConverter.awcr(dr[StringTable.ains(1114915965)]);
-            decMonto = ValueConverter.awct(dr[StringTable.ains(1114955630)]);
-            strEntidad = ValueConverter.awcr(dr[StringTable.ains(1114915942)]);
-            strTipo = ValueConverter.awcr(dr[StringTable.ains(1115366309)]);
-            decTotal = ValueConverter.awct(dr[StringTable.ains(1114915844)]);
-            strReferencia = ValueConverter.awcr(dr[StringTable.ains(1114749296)]);
+            strDocumento = ValueConverter.ToText(dr[StringTable.ains(1114915258)]);
+            strCuenta = ValueConverter.ToText(dr[StringTable.ains(1114654508)]);
+            strCondicionDoc = ValueConverter.ToText(dr[StringTable.ains(1114915965)]);
+            decMonto = ValueConverter.ToDecimal(dr[StringTable.ains(1114955630)]);
+            strEntidad = ValueConverter.ToText(dr[StringTable.ains(1114915942)]);
+            strTipo = ValueConverter.ToText(dr[StringTable.ains(1115366309)]);
+            decTotal = ValueConverter.ToDecimal(dr[StringTable.ains(1114915844)]);
+            strReferencia = ValueConverter.ToText(dr[StringTable.ains(1114749296)]);
             // Falls back to the picker date when the row has no usable date.
-            dtpFecha = ValueConverter.aopc(dr[StringTable.ains(1115365459)], this.dtpClave.DateTime);
+            dtpFecha = ValueConverter.ToDateTime(dr[StringTable.ains(1115365459)], this.dtpClave.DateTime);
             strComentario = StringTable.ains(1114918473) + strDocumento + StringTable.ains(1114670877) + strNotas;
 
             if (strTipo.Equals(StringTable.ains(1114913686)))
@@ -1364,30 +1364,30 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
     {
         System.Data.DataTable dtpCompra;
 
-        this.sectorAccesoDatos.aocl(StringTable.ains(1115478505));
-        this.sectorAccesoDatos.aocl(StringTable.ains(1114698231), strNdocnumero);
+        this.sectorAccesoDatos.SetSql(StringTable.ains(1115478505));
+        this.sectorAccesoDatos.AddParameter(StringTable.ains(1114698231), strNdocnumero);
         dtpCompra = null;
-        if (this.sectorAccesoDatos.aocl(strPasarFisico, ref dtpCompra, true) > 0) return;
+        if (this.sectorAccesoDatos.Query(strPasarFisico, ref dtpCompra, true) > 0) return;
 
         if (dtpCompra != null && dtpCompra.Rows.Count > 0)
         {
-            this.txtNDocNumero.EditValue = ValueConverter.awcr(dtpCompra.Rows[0][StringTable.ains(1114679816)]);
-            this.txtDocC.EditValue = ValueConverter.awcr(dtpCompra.Rows[0][StringTable.ains(1114698511)]);
-            this.dtpClave.EditValue = ValueConverter.aopc(dtpCompra.Rows[0][StringTable.ains(1114686090)]);
-            this.lueCliente.EditValue = ValueConverter.awcr(dtpCompra.Rows[0][StringTable.ains(1114698741)]);
-            this.txtMoneda.EditValue = ValueConverter.awcr(dtpCompra.Rows[0][StringTable.ains(1114681173)]);
-            this.txtCambio.EditValue = ValueConverter.awct(dtpCompra.Rows[0][StringTable.ains(1114698528)]);
-            this.txtMontoTotal.EditValue = ValueConverter.awct(dtpCompra.Rows[0][StringTable.ains(1115366776)]);
+            this.txtNDocNumero.EditValue = ValueConverter.ToText(dtpCompra.Rows[0][StringTable.ains(1114679816)]);
+            this.txtDocC.EditValue = ValueConverter.ToText(dtpCompra.Rows[0][StringTable.ains(1114698511)]);
+            this.dtpClave.EditValue = ValueConverter.FromDbNull(dtpCompra.Rows[0][StringTable.ains(1114686090)]);
+            this.lueCliente.EditValue = ValueConverter.ToText(dtpCompra.Rows[0][StringTable.ains(1114698741)]);
+            this.txtMoneda.EditValue = ValueConverter.ToText(dtpCompra.Rows[0][StringTable.ains(1114681173)]);
+            this.txtCambio.EditValue = ValueConverter.ToDecimal(dtpCompra.Rows[0][StringTable.ains(1114698528)]);
+            this.txtMontoTotal.EditValue = ValueConverter.ToDecimal(dtpCompra.Rows[0][StringTable.ains(1115366776)]);
             // decMontoAnterior keeps the stored total. Save uses it to check only the change in
             // credit and to block total changes under one condition.
-            decMontoAnterior = ValueConverter.awct(dtpCompra.Rows[0][StringTable.ains(1115366776)]);
+            decMontoAnterior = ValueConverter.ToDecimal(dtpCompra.Rows[0][StringTable.ains(1115366776)]);
 
-            this.cmbCondPago.EditValue = UiHelper.MapOptionLabel(ValueConverter.awcr(dtpCompra.Rows[0][StringTable.ains(1115366681)]));
-            this.txtReferencia.EditValue = ValueConverter.awcr(dtpCompra.Rows[0][StringTable.ains(1114752562)]);
-            this.txtNotas.EditValue = ValueConverter.awcr(dtpCompra.Rows[0][StringTable.ains(1114686122)]);
-            this.chkImpreso.Checked = ValueConverter.awcx(dtpCompra.Rows[0][StringTable.ains(1114916057)]);
-            this.lueEntidad.EditValue = ValueConverter.awcr(dtpCompra.Rows[0][StringTable.ains(1114915942)]);
-            this.strCotizacion = ValueConverter.awcr(dtpCompra.Rows[0][StringTable.ains(1114915862)]);
+            this.cmbCondPago.EditValue = UiHelper.MapOptionLabel(ValueConverter.ToText(dtpCompra.Rows[0][StringTable.ains(1115366681)]));
+            this.txtReferencia.EditValue = ValueConverter.ToText(dtpCompra.Rows[0][StringTable.ains(1114752562)]);
+            this.txtNotas.EditValue = ValueConverter.ToText(dtpCompra.Rows[0][StringTable.ains(1114686122)]);
+            this.chkImpreso.Checked = ValueConverter.ToBool(dtpCompra.Rows[0][StringTable.ains(1114916057)]);
+            this.lueEntidad.EditValue = ValueConverter.ToText(dtpCompra.Rows[0][StringTable.ains(1114915942)]);
+            this.strCotizacion = ValueConverter.ToText(dtpCompra.Rows[0][StringTable.ains(1114915862)]);
 
             this.strNdocnumero = strNdocnumero;
             CargarListaDetalle(strNdocnumero, false);
@@ -1410,10 +1410,10 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
         str += StringTable.ains(1115481663);
         str += StringTable.ains(1115481733);
         str += StringTable.ains(1115481973);
-        this.sectorAccesoDatos.aocl(str);
-        this.sectorAccesoDatos.aocl(StringTable.ains(1114698231), strCodigo);
+        this.sectorAccesoDatos.SetSql(str);
+        this.sectorAccesoDatos.AddParameter(StringTable.ains(1114698231), strCodigo);
         dtbArticuloDetalle = null;
-        if (this.sectorAccesoDatos.aocl(strPasarFisico, ref dtbArticuloDetalle, true) > 0) return;
+        if (this.sectorAccesoDatos.Query(strPasarFisico, ref dtbArticuloDetalle, true) > 0) return;
 
         // CrearTablaDetalle runs only after the query succeeded. On failure the current grid stays
         // unchanged.
@@ -1424,21 +1424,21 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
             for (int intCnt = 0; intCnt < dtbArticuloDetalle.Rows.Count; intCnt++)
             {
                 System.Data.DataRow dr = dtDetalle.NewRow();
-                dr[StringTable.ains(1114679833)] = ValueConverter.awcr(dtbArticuloDetalle.Rows[intCnt][StringTable.ains(1114679833)]);
+                dr[StringTable.ains(1114679833)] = ValueConverter.ToText(dtbArticuloDetalle.Rows[intCnt][StringTable.ains(1114679833)]);
                 if (blnCotizacion.Equals(true))
                     dr[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
                 else
                     dr[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
-                dr[StringTable.ains(1115326810)] = ValueConverter.awcr(dtbArticuloDetalle.Rows[intCnt][StringTable.ains(1115326810)]);
-                dr[StringTable.ains(1114686090)] = ValueConverter.aopc(dtbArticuloDetalle.Rows[intCnt][StringTable.ains(1114686090)]);
-                dr[StringTable.ains(1115367395)] = ValueConverter.aopc(dtbArticuloDetalle.Rows[intCnt][StringTable.ains(1115367395)]);
-                dr[StringTable.ains(1114682231)] = ValueConverter.awcr(dtbArticuloDetalle.Rows[intCnt][StringTable.ains(1114682231)]);
-                dr[StringTable.ains(1114681173)] = ValueConverter.awcr(dtbArticuloDetalle.Rows[intCnt][StringTable.ains(1114681173)]);
-                dr[StringTable.ains(1114654508)] = ValueConverter.awcr(dtbArticuloDetalle.Rows[intCnt][StringTable.ains(1114654508)]);
-                dr[StringTable.ains(1115367316)] = ValueConverter.awct(dtbArticuloDetalle.Rows[intCnt][StringTable.ains(1115367316)]);
-                dr[StringTable.ains(1114914940)] = ValueConverter.awct(dtbArticuloDetalle.Rows[intCnt][StringTable.ains(1114914940)]);
-                dr[StringTable.ains(1114914924)] = ValueConverter.awct(dtbArticuloDetalle.Rows[intCnt][StringTable.ains(1114914924)]);
-                dr[StringTable.ains(1115367298)] = ValueConverter.awct(dtbArticuloDetalle.Rows[intCnt][StringTable.ains(1115367298)]);
+                dr[StringTable.ains(1115326810)] = ValueConverter.ToText(dtbArticuloDetalle.Rows[intCnt][StringTable.ains(1115326810)]);
+                dr[StringTable.ains(1114686090)] = ValueConverter.FromDbNull(dtbArticuloDetalle.Rows[intCnt][StringTable.ains(1114686090)]);
+                dr[StringTable.ains(1115367395)] = ValueConverter.FromDbNull(dtbArticuloDetalle.Rows[intCnt][StringTable.ains(1115367395)]);
+                dr[StringTable.ains(1114682231)] = ValueConverter.ToText(dtbArticuloDetalle.Rows[intCnt][StringTable.ains(1114682231)]);
+                dr[StringTable.ains(1114681173)] = ValueConverter.ToText(dtbArticuloDetalle.Rows[intCnt][StringTable.ains(1114681173)]);
+                dr[StringTable.ains(1114654508)] = ValueConverter.ToText(dtbArticuloDetalle.Rows[intCnt][StringTable.ains(1114654508)]);
+                dr[StringTable.ains(1115367316)] = ValueConverter.ToDecimal(dtbArticuloDetalle.Rows[intCnt][StringTable.ains(1115367316)]);
+                dr[StringTable.ains(1114914940)] = ValueConverter.ToDecimal(dtbArticuloDetalle.Rows[intCnt][StringTable.ains(1114914940)]);
+                dr[StringTable.ains(1114914924)] = ValueConverter.ToDecimal(dtbArticuloDetalle.Rows[intCnt][StringTable.ains(1114914924)]);
+                dr[StringTable.ains(1115367298)] = ValueConverter.ToDecimal(dtbArticuloDetalle.Rows[intCnt][StringTable.ains(1115367298)]);
 
                 if (blnCotizacion.Equals(true))
                 {
@@ -1447,11 +1447,11 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
                 }
                 else
                 {
-                    dr[StringTable.ains(1114914846)] = ValueConverter.awct(dtbArticuloDetalle.Rows[intCnt][StringTable.ains(1114914846)]);
-                    dr[StringTable.ains(1115326847)] = ValueConverter.awct(dtbArticuloDetalle.Rows[intCnt][StringTable.ains(1114914846)]);
+                    dr[StringTable.ains(1114914846)] = ValueConverter.ToDecimal(dtbArticuloDetalle.Rows[intCnt][StringTable.ains(1114914846)]);
+                    dr[StringTable.ains(1115326847)] = ValueConverter.ToDecimal(dtbArticuloDetalle.Rows[intCnt][StringTable.ains(1114914846)]);
                 }
 
-                dr[StringTable.ains(1115326795)] = ValueConverter.awct(dtbArticuloDetalle.Rows[intCnt][StringTable.ains(1114914924)]);
+                dr[StringTable.ains(1115326795)] = ValueConverter.ToDecimal(dtbArticuloDetalle.Rows[intCnt][StringTable.ains(1114914924)]);
 
                 dtDetalle.Rows.Add(dr);
             }
@@ -1484,30 +1484,30 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
         dtDetalle.Rows.Clear();
         dgvProductos.DataSource = null;
 
-        string codigoPa = DocumentTypes.agae(StringTable.ains(1114677674)) + StringTable.ains(1114951705);
+        string codigoPa = DocumentTypes.GetCode(StringTable.ains(1114677674)) + StringTable.ains(1114951705);
 
         strConsulta = strConsulta + StringTable.ains(1115481988) + codigoPa + StringTable.ains(1114916485);
 
-        this.sectorAccesoDatos.aocl(strConsulta);
-        this.sectorAccesoDatos.aocl(StringTable.ains(1114637786), strCliente);
+        this.sectorAccesoDatos.SetSql(strConsulta);
+        this.sectorAccesoDatos.AddParameter(StringTable.ains(1114637786), strCliente);
 
         dtbAuxiliar = null;
-        if (this.sectorAccesoDatos.aocl(StringTable.ains(1114912994), ref dtbAuxiliar, true) > 0) return;
+        if (this.sectorAccesoDatos.Query(StringTable.ains(1114912994), ref dtbAuxiliar, true) > 0) return;
 
         if (dtbAuxiliar != null)
         {
             for (intCont = 0; intCont < dtbAuxiliar.Rows.Count; intCont++)
             {
                 intNroItem += 1;
-                string strCodigoArt = ValueConverter.awcr(dtbAuxiliar.Rows[intCont][StringTable.ains(1114679816)]);
+                string strCodigoArt = ValueConverter.ToText(dtbAuxiliar.Rows[intCont][StringTable.ains(1114679816)]);
                 // Line keys are built from txtDocC, the document code and a counter that restarts
                 // at 1 for each load, so keys are unique within one load only.
                 string strNroLinea = StringTable.ains(1114678098) + this.txtDocC.Text + strCodigoArt + StringTable.ains(1114678098) + intNroItem.ToString();
 
-                decimal decImporte = ValueConverter.awct(dtbAuxiliar.Rows[intCont][StringTable.ains(1114914940)]);
-                decimal decAjuste = ValueConverter.awct(dtbAuxiliar.Rows[intCont][StringTable.ains(1114914924)]);
-                decimal decCobrado = ValueConverter.awct(dtbAuxiliar.Rows[intCont][StringTable.ains(1114914846)]);
-                decimal porcentaje = ValueConverter.awct(dtbAuxiliar.Rows[intCont][StringTable.ains(1115367316)]);
+                decimal decImporte = ValueConverter.ToDecimal(dtbAuxiliar.Rows[intCont][StringTable.ains(1114914940)]);
+                decimal decAjuste = ValueConverter.ToDecimal(dtbAuxiliar.Rows[intCont][StringTable.ains(1114914924)]);
+                decimal decCobrado = ValueConverter.ToDecimal(dtbAuxiliar.Rows[intCont][StringTable.ains(1114914846)]);
+                decimal porcentaje = ValueConverter.ToDecimal(dtbAuxiliar.Rows[intCont][StringTable.ains(1115367316)]);
 
                 // Open balance = amount - adjustment - already collected. For 500 - 20 - 100, the
                 // row shows 380 as both amount and saldo.
@@ -1517,11 +1517,11 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
                 dr[StringTable.ains(1114679833)] = strNroLinea;
                 dr[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
                 dr[StringTable.ains(1115326810)] = strCodigoArt;
-                dr[StringTable.ains(1114682231)] = ValueConverter.awcr(dtbAuxiliar.Rows[intCont][StringTable.ains(1114682231)]);
-                dr[StringTable.ains(1114686090)] = ValueConverter.aopc(dtbAuxiliar.Rows[intCont][StringTable.ains(1114686090)]);
-                dr[StringTable.ains(1115367395)] = ValueConverter.aopc(dtbAuxiliar.Rows[intCont][StringTable.ains(1115367395)]);
-                dr[StringTable.ains(1114681173)] = ValueConverter.awcr(dtbAuxiliar.Rows[intCont][StringTable.ains(1114681173)]);
-                dr[StringTable.ains(1114654508)] = ValueConverter.awcr(dtbAuxiliar.Rows[intCont][StringTable.ains(1114654508)]);
+                dr[StringTable.ains(1114682231)] = ValueConverter.ToText(dtbAuxiliar.Rows[intCont][StringTable.ains(1114682231)]);
+                dr[StringTable.ains(1114686090)] = ValueConverter.FromDbNull(dtbAuxiliar.Rows[intCont][StringTable.ains(1114686090)]);
+                dr[StringTable.ains(1115367395)] = ValueConverter.FromDbNull(dtbAuxiliar.Rows[intCont][StringTable.ains(1115367395)]);
+                dr[StringTable.ains(1114681173)] = ValueConverter.ToText(dtbAuxiliar.Rows[intCont][StringTable.ains(1114681173)]);
+                dr[StringTable.ains(1114654508)] = ValueConverter.ToText(dtbAuxiliar.Rows[intCont][StringTable.ains(1114654508)]);
                 dr[StringTable.ains(1115367316)] = porcentaje;
                 dr[StringTable.ains(1114914940)] = decSaldo;
                 dr[StringTable.ains(1114914924)] = 0;
@@ -1552,8 +1552,8 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
             for (int intCnt = 0; intCnt < dtbDetalle.Rows.Count; intCnt++)
             {
                 intNroItem++;
-                decimal decImporte = ValueConverter.awct(dtbDetalle.Rows[intCnt][StringTable.ains(1114914940)]);
-                decimal decAjuste = ValueConverter.awct(dtbDetalle.Rows[intCnt][StringTable.ains(1114914924)]);
+                decimal decImporte = ValueConverter.ToDecimal(dtbDetalle.Rows[intCnt][StringTable.ains(1114914940)]);
+                decimal decAjuste = ValueConverter.ToDecimal(dtbDetalle.Rows[intCnt][StringTable.ains(1114914924)]);
                 decimal decSaldo = decImporte - decAjuste;
 
                 System.Data.DataRow dr = dtbDetalle.Rows[intCnt];
@@ -1588,8 +1588,8 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
         {
             for (int intCnt = 0; intCnt < dtbDetalle.Rows.Count; intCnt++)
             {
-                decimal decImporte = ValueConverter.awct(dtbDetalle.Rows[intCnt][StringTable.ains(1114914940)]);
-                decimal decAjuste = ValueConverter.awct(dtbDetalle.Rows[intCnt][StringTable.ains(1114914924)]);
+                decimal decImporte = ValueConverter.ToDecimal(dtbDetalle.Rows[intCnt][StringTable.ains(1114914940)]);
+                decimal decAjuste = ValueConverter.ToDecimal(dtbDetalle.Rows[intCnt][StringTable.ains(1114914924)]);
                 decimal decSaldo = decImporte - decAjuste;
 
                 System.Data.DataRow dr = dtbDetalle.Rows[intCnt];
@@ -1627,7 +1627,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
     {
         if (this.modoFormulario == ValueConverter.EditMode.Modificar || this.modoFormulario == ValueConverter.EditMode.Consultar)
         {
-            if (!this.objPermisos.hel(StringTable.ains(1115478831), PermissionChecker.AccessLevel.Delete, true, out AuthorizationReason))
+            if (!this.objPermisos.CheckPermission(StringTable.ains(1115478831), PermissionChecker.AccessLevel.Delete, true, out AuthorizationReason))
             {
                 return;
             }
@@ -1647,23 +1647,23 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
             else if (this.modoFormulario == ValueConverter.EditMode.Modificar || this.modoFormulario == ValueConverter.EditMode.Consultar)
                 strMensaje = string.Format(StringTable.ains(1114827241), strNumeroActual);
 
-            if (MessageBox.Show(strMensaje, AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+            if (MessageBox.Show(strMensaje, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
             {
                 return;
             }
         }
 
-        ValueConverter.awcd(0);
+        ValueConverter.SetProgress(0);
         if (this.modoFormulario == ValueConverter.EditMode.NuevoRegistro)
         {
-            ValueConverter.awcd(50);
+            ValueConverter.SetProgress(50);
             if (this.txtNDocNumero.Text.Trim().ToUpper() != StringTable.ains(1114698587))
             {
                 this.objNumerador.WriteValue(strNumeroActual);
             }
             this.modoFormulario = ValueConverter.EditMode.Cancelar;
             ConfigurarModo();
-            ValueConverter.awcd(100);
+            ValueConverter.SetProgress(100);
             return;
         }
 
@@ -1679,27 +1679,27 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
             if (objRegistro == null)
             {
                 strMensaje = string.Format(StringTable.ains(1115244322), strNroDoc);
-                ErrorReporter.qbz(strMensaje, strError);
+                ErrorReporter.Show(strMensaje, strError);
                 return;
             }
-            ValueConverter.awcd(30);
+            ValueConverter.SetProgress(30);
 
-            objRegistro.ojc(RecordWriter3.BatchAction.Delete, strPasarFisico);
-            objRegistro.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), strNroDoc, string.Empty);
-            objRegistro.ojf();
-            ValueConverter.awcd(60);
+            objRegistro.Begin(RecordWriter3.BatchAction.Delete, strPasarFisico);
+            objRegistro.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), strNroDoc, string.Empty);
+            objRegistro.EndCommand();
+            ValueConverter.SetProgress(60);
 
-            objRegistro.ojc(RecordWriter3.BatchAction.Delete, strTipoMovCobranzaDoc);
-            objRegistro.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), strNroDoc, string.Empty);
-            objRegistro.ojf();
-            ValueConverter.awcd(100);
+            objRegistro.Begin(RecordWriter3.BatchAction.Delete, strTipoMovCobranzaDoc);
+            objRegistro.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), strNroDoc, string.Empty);
+            objRegistro.EndCommand();
+            ValueConverter.SetProgress(100);
 
-            int intResultado = objRegistro.ojc(out strError);
+            int intResultado = objRegistro.Execute(out strError);
             objRegistro = null;
 
             if (intResultado == 0)
             {
-                NoOpHelper.aayf(NoOpHelper.AuditAction.CustomerCollection, string.Empty, StringTable.ains(1115481234), string.Empty, strNroDoc, NoOpHelper.AuditSource.Delete, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, System.DateTime.Now, AppInfo.ahlr, System.Windows.Forms.Application.ProductVersion, AuthorizationReason);
+                NoOpHelper.WriteAudit(NoOpHelper.AuditAction.CustomerCollection, string.Empty, StringTable.ains(1115481234), string.Empty, strNroDoc, NoOpHelper.AuditSource.Delete, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, System.Windows.Forms.Application.ProductVersion, AuthorizationReason);
                 RefrescarListados();
                 // After a delete the number shown is handed back to the numerator, unless it is
                 // still the provisional text.
@@ -1713,7 +1713,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
             }
 
             strMensaje = string.Format(StringTable.ains(1115244322), strNroDoc);
-            ErrorReporter.qbz(strMensaje, strError);
+            ErrorReporter.Show(strMensaje, strError);
         }
     }
 
@@ -1753,11 +1753,11 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
         decimal decCobrar, decAjuste;
 
         strConsulta = StringTable.ains(1114673202) + strPasarFisico + StringTable.ains(1114642255);
-        this.sectorAccesoDatos.aocl(strConsulta);
-        this.sectorAccesoDatos.aocl(StringTable.ains(1114698231), strNroDoc);
+        this.sectorAccesoDatos.SetSql(strConsulta);
+        this.sectorAccesoDatos.AddParameter(StringTable.ains(1114698231), strNroDoc);
 
         dtbDatos = null;
-        if (this.sectorAccesoDatos.aocl(strPasarFisico, ref dtbDatos, true) > 0)
+        if (this.sectorAccesoDatos.Query(strPasarFisico, ref dtbDatos, true) > 0)
         {
             objRegistro = null;
             return;
@@ -1769,10 +1769,10 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
 
         foreach (System.Data.DataRow dr in dtbDatos.Rows)
         {
-            decCobrar = ValueConverter.awct(dr[StringTable.ains(1114914846)]);
-            decAjuste = ValueConverter.awct(dr[StringTable.ains(1114914924)]);
-            strArticulo = ValueConverter.awcr(dr[StringTable.ains(1115326810)]);
-            strAlmacen = ValueConverter.awcr(dr[StringTable.ains(1114682231)]);
+            decCobrar = ValueConverter.ToDecimal(dr[StringTable.ains(1114914846)]);
+            decAjuste = ValueConverter.ToDecimal(dr[StringTable.ains(1114914924)]);
+            strArticulo = ValueConverter.ToText(dr[StringTable.ains(1115326810)]);
+            strAlmacen = ValueConverter.ToText(dr[StringTable.ains(1114682231)]);
             this.objFacturacionCobranza.WriteEntryReport(strArticulo, strAlmacen, decAjuste * (-1), decCobrar * (-1), ref objRegistro);
         }
     }
@@ -1819,9 +1819,9 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
     {
         // Calls that wrap Guardar and Eliminar are paired, so the status set before runs again
         // after, even when the save returns early.
-        ValueConverter.awce();
+        ValueConverter.HideProgress();
         Guardar();
-        ValueConverter.aope();
+        ValueConverter.SetActivity();
     }
 
     /// <summary>
@@ -1830,14 +1830,14 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void btnNuevo_Click(object sender, System.EventArgs e)
     {
-        if (!this.objPermisos.hel(StringTable.ains(1115478831), PermissionChecker.AccessLevel.Create, true, out AuthorizationReason))
+        if (!this.objPermisos.CheckPermission(StringTable.ains(1115478831), PermissionChecker.AccessLevel.Create, true, out AuthorizationReason))
         {
             return;
         }
 
         if (this.modoFormulario == ValueConverter.EditMode.Modificar || this.modoFormulario == ValueConverter.EditMode.NuevoRegistro)
         {
-            MessageBox.Show(string.Format(StringTable.ains(1114701672), this.txtNDocNumero.EditValue), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Question);
+            MessageBox.Show(string.Format(StringTable.ains(1114701672), this.txtNDocNumero.EditValue), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Question);
             return;
         }
 
@@ -1851,9 +1851,9 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
 
     private void btnEliminar_Click(object sender, System.EventArgs e)
     {
-        ValueConverter.awce();
+        ValueConverter.HideProgress();
         Eliminar(true);
-        ValueConverter.aope();
+        ValueConverter.SetActivity();
     }
 
     private void btnCerrar_Click(object sender, System.EventArgs e)
@@ -1883,7 +1883,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
         // delete.
         if (detalle.Equals(string.Empty))
             return;
-        if (MessageBox.Show(string.Format(StringTable.ains(1115369376), detalle), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+        if (MessageBox.Show(string.Format(StringTable.ains(1115369376), detalle), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             this.gvProductos.DeleteRow(intFilaSel);
             if (intFilaSel > 0)
@@ -1977,7 +1977,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
                       StringTable.ains(1115368483) + decHabilitar.ToString(StringTable.ains(1114674954) + AppSettings.aohd.ToString()) + StringTable.ains(1114675397) +
                       StringTable.ains(1115368651),
 
-                      AppInfo.ahln,
+                      AppInfo.Title,
                       MessageBoxButtons.OK,
                       MessageBoxIcon.Information
                     );
@@ -1999,7 +1999,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
                       StringTable.ains(1115368483) + decUtilizar.ToString(StringTable.ains(1114674954) + AppSettings.aohd.ToString()) + StringTable.ains(1114675397) +
                       StringTable.ains(1115368788),
 
-                      AppInfo.ahln,
+                      AppInfo.Title,
                       MessageBoxButtons.OK,
                       MessageBoxIcon.Information
                     );
@@ -2022,7 +2022,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
     {
         if (this.modoFormulario == ValueConverter.EditMode.Modificar || this.modoFormulario == ValueConverter.EditMode.NuevoRegistro)
         {
-            DialogResult sh = MessageBox.Show(string.Format(StringTable.ains(1114701815), this.txtNDocNumero.EditValue), AppInfo.ahln, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            DialogResult sh = MessageBox.Show(string.Format(StringTable.ains(1114701815), this.txtNDocNumero.EditValue), AppInfo.Title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 
             if (sh == System.Windows.Forms.DialogResult.Yes)
             {
@@ -2044,7 +2044,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
             }
         }
 
-        ValueConverter.aope(UiHelper.arsr);
+        ValueConverter.ShowStatus(UiHelper.EmptyText);
     }
 
     private void btnImprimir_Click(object sender, System.EventArgs e)
@@ -2161,11 +2161,11 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
     private void btnBuscarCliente_Click(object sender, System.EventArgs e)
     {
         ItemPicker objSeleccionarCliente = new ItemPicker();
-        if (objSeleccionarCliente.awdn() == 1)
+        if (objSeleccionarCliente.Run() == 1)
         {
             this.objDatosApp.SetupLookUpFiltered(this.lueCliente, StringTable.ains(1114698946));
-            this.lueCliente.EditValue = objSeleccionarCliente.apau();
-            this.CargarPendientes(objSeleccionarCliente.apau());
+            this.lueCliente.EditValue = objSeleccionarCliente.GetSelectedCode();
+            this.CargarPendientes(objSeleccionarCliente.GetSelectedCode());
         }
         else
         {
@@ -2175,62 +2175,62 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
 
     private void txtNDocNumero_Enter(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arsv);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText20);
     }
 
     private void dtpClave_Enter(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arsw);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText21);
     }
 
     private void lueCliente_Enter(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.LocalizedText22);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText22);
     }
 
     private void txtCambio_Enter(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arta);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText25);
     }
 
     private void dgvProductos_Enter(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.arth);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText32);
     }
 
     private void txtNotas_Enter(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artp);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText40);
     }
 
     private void btnDel_Enter(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artz);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
     }
 
     private void btnNuevo_Enter(object sender, EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void btnGuardar_Enter(object sender, EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void btnEliminar_Enter(object sender, EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void btnImprimir_Enter(object sender, EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void btnCerrar_Enter(object sender, EventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void lueEntidad_EditValueChanged(object sender, EventArgs e)
@@ -2319,10 +2319,10 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
     {
         if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Supervisor || AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Administrador)
         {
-            objDiario.ajzj(lueEntidad, string.Empty, true, false);
+            objDiario.PopulateLookUpWithFlags(lueEntidad, string.Empty, true, false);
             return;
         }
-        objDiario.ajzj(lueEntidad, StringTable.ains(1114677748), true, true);
+        objDiario.PopulateLookUpWithFlags(lueEntidad, StringTable.ains(1114677748), true, true);
     }
 
     private void gvProductos_PopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e)
@@ -2382,7 +2382,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
             decimal decMonto = 0;
             if (montototall <= 0)
             {
-                MessageBox.Show(StringTable.ains(1115368908), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(StringTable.ains(1115368908), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
 
@@ -2408,7 +2408,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
         {
             if (montototall <= 0)
             {
-                MessageBox.Show(StringTable.ains(1115368908), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(StringTable.ains(1115368908), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
             if (this.modoFormulario == ValueConverter.EditMode.NuevoRegistro)

@@ -151,14 +151,14 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
     for (int i = 0; i < recordIds.Length; i++)
     {
       writer = new RecordWriter3();
-      writer.ojc(RecordWriter3.BatchAction.Update, paymentTable);
+      writer.Begin(RecordWriter3.BatchAction.Update, paymentTable);
       if (e.Item.Hint == StringTable.ains(1114680445))
-        writer.ojd(StringTable.ains(1114700156), true);
+        writer.SetValue(StringTable.ains(1114700156), true);
       else if (e.Item.Hint == StringTable.ains(1114674242))
-        writer.ojd(StringTable.ains(1114700156), false);
-      writer.ojc(StringTable.ains(1114684745), StringTable.ains(1114673589), recordIds[i], string.Empty);
-      writer.ojf();
-      int result = writer.ojc(out errorText);
+        writer.SetValue(StringTable.ains(1114700156), false);
+      writer.AddWhere(StringTable.ains(1114684745), StringTable.ains(1114673589), recordIds[i], string.Empty);
+      writer.EndCommand();
+      int result = writer.Execute(out errorText);
       writer = null;
       // The list is reloaded after each successful row, so a large selection causes one reload per
       // row, and a failing row is skipped without a message.
@@ -195,33 +195,33 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
     gridMenu = new GridContextMenu(this);
     gridMenu.SetMenuFlags(true, true); gridMenu.AddStandardButtons(true, true, true, false, false);
     gridMenu.AddHandler(new GridContextMenu.ItemInvokedHandler(GridMenu_ItemInvoked));
-    ValueConverter.aopc(gridView, StringTable.ains(1114686184), StringTable.ains(1114684745),
+    ValueConverter.AddGridColumn(gridView, StringTable.ains(1114686184), StringTable.ains(1114684745),
     StringTable.ains(1114684745), 120, false, string.Empty, true, 0);
-    ValueConverter.aopc(gridView, StringTable.ains(1114686090), StringTable.ains(1114679850),
+    ValueConverter.AddGridColumn(gridView, StringTable.ains(1114686090), StringTable.ains(1114679850),
     StringTable.ains(1114679850), 120, false, StringTable.ains(1114675090), true, 1);
-    ValueConverter.aopc(gridView, StringTable.ains(1115367476), StringTable.ains(1114915965),
+    ValueConverter.AddGridColumn(gridView, StringTable.ains(1115367476), StringTable.ains(1114915965),
     StringTable.ains(1114915965), 70, false, StringTable.ains(1114675090), true, 1);
-    ValueConverter.aopc(gridView, StringTable.ains(1115373403), StringTable.ains(1114735476),
+    ValueConverter.AddGridColumn(gridView, StringTable.ains(1115373403), StringTable.ains(1114735476),
     StringTable.ains(1114735476), 70, false, string.Empty, true, 1);
-    ValueConverter.aopc(gridView, StringTable.ains(1114682340), StringTable.ains(1114646133),
+    ValueConverter.AddGridColumn(gridView, StringTable.ains(1114682340), StringTable.ains(1114646133),
     StringTable.ains(1114646133), 150, false, string.Empty, true, 1);
-    ValueConverter.aopc(gridView, StringTable.ains(1114689368), StringTable.ains(1114681173),
+    ValueConverter.AddGridColumn(gridView, StringTable.ains(1114689368), StringTable.ains(1114681173),
     StringTable.ains(1114681173), 70, false, string.Empty, true, 1);
-    ValueConverter.aopc(gridView, StringTable.ains(1115367461), StringTable.ains(1115367626),
+    ValueConverter.AddGridColumn(gridView, StringTable.ains(1115367461), StringTable.ains(1115367626),
     StringTable.ains(1115367626), 100, false, string.Empty, true, 1);
-    ValueConverter.aopc(gridView, StringTable.ains(1114686122), StringTable.ains(1114680024),
+    ValueConverter.AddGridColumn(gridView, StringTable.ains(1114686122), StringTable.ains(1114680024),
     StringTable.ains(1114680024), 150, false, string.Empty, true, 1);
-    ValueConverter.aopc(gridView, StringTable.ains(1114760780), StringTable.ains(1114915893),
+    ValueConverter.AddGridColumn(gridView, StringTable.ains(1114760780), StringTable.ains(1114915893),
     StringTable.ains(1114915893), 130, false, StringTable.ains(1114674954) + AppSettings.aohd, true, 1);
-    ValueConverter.aopc(gridView, StringTable.ains(1114637804), StringTable.ains(1114915844),
+    ValueConverter.AddGridColumn(gridView, StringTable.ains(1114637804), StringTable.ains(1114915844),
     StringTable.ains(1114915844), 130, false, StringTable.ains(1114674954) + AppSettings.aohd, true, 1);
-    ValueConverter.aopc(gridView, StringTable.ains(1114700271), StringTable.ains(1114698696),
+    ValueConverter.AddGridColumn(gridView, StringTable.ains(1114700271), StringTable.ains(1114698696),
     StringTable.ains(1114698696), 80, false, string.Empty, true, 1);
-    ValueConverter.aopc(gridView, StringTable.ains(1114700171), StringTable.ains(1114698111),
+    ValueConverter.AddGridColumn(gridView, StringTable.ains(1114700171), StringTable.ains(1114698111),
     StringTable.ains(1114698111), 80, false, string.Empty, true, 1);
-    ValueConverter.aopc(gridView, StringTable.ains(1114700215), StringTable.ains(1114698643),
+    ValueConverter.AddGridColumn(gridView, StringTable.ains(1114700215), StringTable.ains(1114698643),
     StringTable.ains(1114698643), 80, false, string.Empty, true, 1);
-    ValueConverter.aopc(gridView, StringTable.ains(1114637915), StringTable.ains(1114637910),
+    ValueConverter.AddGridColumn(gridView, StringTable.ains(1114637915), StringTable.ains(1114637910),
     StringTable.ains(1114637910), 80, false, string.Empty, true, 1);
     #endregion
     #region | Sıralama Alanı |
@@ -332,25 +332,25 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
     else
       sqlPart = sqlPart + StringTable.ains(1115372953) + DocumentTypes.afyh + StringTable.ains(1114637422) + DocumentTypes.afyi + StringTable.ains(1114637338);
     listSql = listSql + sqlPart; countSql = countSql + sqlPart;
-    countQuery.aocl(countSql);
+    countQuery.SetSql(countSql);
     // Every search parameter gets the same text wrapped on both sides, and the list query below
     // must bind the same names and values so the count and the page it describes agree.
-    countQuery.aocl(StringTable.ains(1114698231), StringTable.ains(1114637616) + txtSearch.Text + StringTable.ains(1114637616));
-    countQuery.aocl(StringTable.ains(1114637786), StringTable.ains(1114637616) + txtSearch.Text + StringTable.ains(1114637616));
-    countQuery.aocl(StringTable.ains(1114637771), StringTable.ains(1114637616) + txtSearch.Text + StringTable.ains(1114637616));
-    countQuery.aocl(StringTable.ains(1114880262), StringTable.ains(1114637616) + txtSearch.Text + StringTable.ains(1114637616));
-    countQuery.aocl(StringTable.ains(1114880310), StringTable.ains(1114637616) + txtSearch.Text + StringTable.ains(1114637616));
-    countQuery.aocl(StringTable.ains(1115371300), StringTable.ains(1114637616) + txtSearch.Text + StringTable.ains(1114637616));
-    countQuery.aocl(StringTable.ains(1115371476), StringTable.ains(1114637616) + txtSearch.Text + StringTable.ains(1114637616));
+    countQuery.AddParameter(StringTable.ains(1114698231), StringTable.ains(1114637616) + txtSearch.Text + StringTable.ains(1114637616));
+    countQuery.AddParameter(StringTable.ains(1114637786), StringTable.ains(1114637616) + txtSearch.Text + StringTable.ains(1114637616));
+    countQuery.AddParameter(StringTable.ains(1114637771), StringTable.ains(1114637616) + txtSearch.Text + StringTable.ains(1114637616));
+    countQuery.AddParameter(StringTable.ains(1114880262), StringTable.ains(1114637616) + txtSearch.Text + StringTable.ains(1114637616));
+    countQuery.AddParameter(StringTable.ains(1114880310), StringTable.ains(1114637616) + txtSearch.Text + StringTable.ains(1114637616));
+    countQuery.AddParameter(StringTable.ains(1115371300), StringTable.ains(1114637616) + txtSearch.Text + StringTable.ains(1114637616));
+    countQuery.AddParameter(StringTable.ains(1115371476), StringTable.ains(1114637616) + txtSearch.Text + StringTable.ains(1114637616));
 
-    countQuery.aocl(StringTable.ains(1114687450), dateStart.EditValue);
-    countQuery.aocl(StringTable.ains(1114683844), endDate);
+    countQuery.AddParameter(StringTable.ains(1114687450), dateStart.EditValue);
+    countQuery.AddParameter(StringTable.ains(1114683844), endDate);
     if (dueDays > 0)
-      countQuery.aocl(StringTable.ains(1114637767), dueDate);
+      countQuery.AddParameter(StringTable.ains(1114637767), dueDate);
     table = null;
     // A nonzero return from the query means it failed, so the method leaves the grid, counters and
     // labels as they were.
-    if (countQuery.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+    if (countQuery.Query(StringTable.ains(1114678444), ref table, true) > 0)
       return;
     // The count query returns a single row; if it returns none, recordCount stays 0 and the list
     // shows the empty-page label.
@@ -417,23 +417,23 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
     listSql = listSql + StringTable.ains(1114636831) + AppSettings.aogw +
     StringTable.ains(1114636812) + (pageIndex * AppSettings.aogw) + StringTable.ains(1114674021);
     #endregion
-    listQuery.aocl(listSql);
+    listQuery.SetSql(listSql);
     #region | Filtreleme |
-    listQuery.aocl(StringTable.ains(1114698231), StringTable.ains(1114637616) + txtSearch.Text + StringTable.ains(1114637616));
-    listQuery.aocl(StringTable.ains(1114637786), StringTable.ains(1114637616) + txtSearch.Text + StringTable.ains(1114637616));
-    listQuery.aocl(StringTable.ains(1114637771), StringTable.ains(1114637616) + txtSearch.Text + StringTable.ains(1114637616));
-    listQuery.aocl(StringTable.ains(1114880262), StringTable.ains(1114637616) + txtSearch.Text + StringTable.ains(1114637616));
-    listQuery.aocl(StringTable.ains(1114880310), StringTable.ains(1114637616) + txtSearch.Text + StringTable.ains(1114637616));
-    listQuery.aocl(StringTable.ains(1115371300), StringTable.ains(1114637616) + txtSearch.Text + StringTable.ains(1114637616));
-    listQuery.aocl(StringTable.ains(1115371476), StringTable.ains(1114637616) + txtSearch.Text + StringTable.ains(1114637616));
+    listQuery.AddParameter(StringTable.ains(1114698231), StringTable.ains(1114637616) + txtSearch.Text + StringTable.ains(1114637616));
+    listQuery.AddParameter(StringTable.ains(1114637786), StringTable.ains(1114637616) + txtSearch.Text + StringTable.ains(1114637616));
+    listQuery.AddParameter(StringTable.ains(1114637771), StringTable.ains(1114637616) + txtSearch.Text + StringTable.ains(1114637616));
+    listQuery.AddParameter(StringTable.ains(1114880262), StringTable.ains(1114637616) + txtSearch.Text + StringTable.ains(1114637616));
+    listQuery.AddParameter(StringTable.ains(1114880310), StringTable.ains(1114637616) + txtSearch.Text + StringTable.ains(1114637616));
+    listQuery.AddParameter(StringTable.ains(1115371300), StringTable.ains(1114637616) + txtSearch.Text + StringTable.ains(1114637616));
+    listQuery.AddParameter(StringTable.ains(1115371476), StringTable.ains(1114637616) + txtSearch.Text + StringTable.ains(1114637616));
 
-    listQuery.aocl(StringTable.ains(1114687450), dateStart.EditValue);
-    listQuery.aocl(StringTable.ains(1114683844), endDate);
+    listQuery.AddParameter(StringTable.ains(1114687450), dateStart.EditValue);
+    listQuery.AddParameter(StringTable.ains(1114683844), endDate);
     if (dueDays > 0)
-      listQuery.aocl(StringTable.ains(1114637767), dueDate);
+      listQuery.AddParameter(StringTable.ains(1114637767), dueDate);
     #endregion
     table = null;
-    if (listQuery.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+    if (listQuery.Query(StringTable.ains(1114678444), ref table, true) > 0)
       return;
     // The display column for the entry type is added after the query, so each row's value is
     // derived here from its document type: one type gets the first text and every other value gets
@@ -442,7 +442,7 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
     rowIndex = 0;
     foreach (System.Data.DataRow row in table.Rows)
     {
-      if (ValueConverter.awcr(row[StringTable.ains(1114687429)]).Equals(DocumentTypes.afyi))
+      if (ValueConverter.ToText(row[StringTable.ains(1114687429)]).Equals(DocumentTypes.afyi))
         table.Rows[rowIndex][StringTable.ains(1114637910)] = StringTable.ains(1114699976);
       else
         table.Rows[rowIndex][StringTable.ains(1114637910)] = StringTable.ains(1114699996);
@@ -506,11 +506,11 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
   private void btnAccountInfo_Click(object sender, System.EventArgs e)
   { // Cari Bilgi Formunu Açar
     string note;
-    if (!permissionChecker.hel(StringTable.ains(1115370511), PermissionChecker.AccessLevel.Read, true, out note))
+    if (!permissionChecker.CheckPermission(StringTable.ains(1115370511), PermissionChecker.AccessLevel.Read, true, out note))
       return;
     LedgerEntryForm2 form = new LedgerEntryForm2(DocumentTypes.afyh);
     form.authorizationNote = note;
-    if (ValueConverter.aopc(form, this.MdiParent, false, true))
+    if (ValueConverter.IsFormOpen(form, this.MdiParent, false, true))
     {
       form = null;
       return;
@@ -526,7 +526,7 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
     // empty.
     if (!AppSettings.EnterpriseLicense)
     {
-      if (!permissionChecker.hel(StringTable.ains(1115370511), PermissionChecker.AccessLevel.Write, true, out note))
+      if (!permissionChecker.CheckPermission(StringTable.ains(1115370511), PermissionChecker.AccessLevel.Write, true, out note))
         return;
     }
     rowHandle = -1; recordId = string.Empty; entryType = string.Empty;
@@ -539,13 +539,13 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
     catch (System.Exception)
     {
       System.Windows.Forms.MessageBox.Show(StringTable.ains(1114685906),
-      AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK,
+      AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK,
       System.Windows.Forms.MessageBoxIcon.Asterisk);
       return;
     }
     form = new LedgerEntryForm2(recordId, entryType);
     form.authorizationNote = note;
-    if (ValueConverter.aopc(form, this.MdiParent, false, true, recordId))
+    if (ValueConverter.IsFormOpen(form, this.MdiParent, false, true, recordId))
     {
       form = null;
       return;
@@ -557,7 +557,7 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
   { // Ödeme Listesi Toplu Aktar
     string note; int rowHandle;
     string recordId, entryType;
-    if (!permissionChecker.hel(StringTable.ains(1115370511), PermissionChecker.AccessLevel.Execute, true, out note))
+    if (!permissionChecker.CheckPermission(StringTable.ains(1115370511), PermissionChecker.AccessLevel.Execute, true, out note))
       return;
     rowHandle = -1;
     recordId = string.Empty;
@@ -573,15 +573,15 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
     catch (System.Exception)
     {
       System.Windows.Forms.MessageBox.Show(StringTable.ains(1114685906),
-      AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK,
+      AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK,
       System.Windows.Forms.MessageBoxIcon.Asterisk);
       return;
     }
     // The two calls around the transfer are always run as a pair, even when the user says no at
     // the confirmation.
-    ValueConverter.awce();
+    ValueConverter.HideProgress();
     TransferPayments(true, recordId, entryType, note);
-    ValueConverter.aope();
+    ValueConverter.SetActivity();
   }
   // Ödeme Listesi Toplu Aktar
   private void TransferPayments(bool askConfirmation, string recordId, string entryType, string note)
@@ -590,14 +590,14 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
     {
       if (System.Windows.Forms.MessageBox.Show(
       string.Format(StringTable.ains(1114827241), recordId),
-      AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.YesNo,
+      AppInfo.Title, System.Windows.Forms.MessageBoxButtons.YesNo,
       System.Windows.Forms.MessageBoxIcon.Question) ==
       System.Windows.Forms.DialogResult.No)
         return;
     }
     // Progress goes 0, 30, 60, 100 while the batch is built; nothing is written until the single
     // commit further down.
-    ValueConverter.awcd(0);
+    ValueConverter.SetProgress(0);
     RecordWriter3 writer = new RecordWriter3();
     string errorText = string.Empty;
     // The journal, price and reversal writers add their steps to the same batch, so all of them
@@ -607,37 +607,37 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
     WriteReversalTotals(recordId, ref writer);
     if (writer == null)
     {
-      ErrorReporter.qbz(string.Format(StringTable.ains(1115244322), recordId), errorText);
+      ErrorReporter.Show(string.Format(StringTable.ains(1115244322), recordId), errorText);
       return;
     }
-    ValueConverter.awcd(30);
+    ValueConverter.SetProgress(30);
     // Ödeme Tablosuna : Bu kayıtta veri varsa önce onları sil.
-    writer.ojc(RecordWriter3.BatchAction.Delete, totalsTable);
-    writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), recordId, string.Empty);
-    writer.ojf();
-    ValueConverter.awcd(60);
-    writer.ojc(RecordWriter3.BatchAction.Delete, paymentTable);
-    writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), recordId, string.Empty);
-    writer.ojf();
-    ValueConverter.awcd(100);
-    int result = writer.ojc(out errorText);
+    writer.Begin(RecordWriter3.BatchAction.Delete, totalsTable);
+    writer.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), recordId, string.Empty);
+    writer.EndCommand();
+    ValueConverter.SetProgress(60);
+    writer.Begin(RecordWriter3.BatchAction.Delete, paymentTable);
+    writer.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), recordId, string.Empty);
+    writer.EndCommand();
+    ValueConverter.SetProgress(100);
+    int result = writer.Execute(out errorText);
     writer = null;
     // The audit record and reload happen only when the batch commits; on failure the error text is
     // reported with the record id and the list is left as it is.
     if (result == 0)
     {
-      NoOpHelper.aayf(NoOpHelper.AuditAction.CariDevirHareketOdemeIslemiTopluSistemGirisi,
+      NoOpHelper.WriteAudit(NoOpHelper.AuditAction.CariDevirHareketOdemeIslemiTopluSistemGirisi,
       string.Empty, StringTable.ains(1115373125),
       string.Empty, recordId, NoOpHelper.AuditSource.EklemeMaximum,
       PermissionChecker.ChildSettings,
-      AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, System.DateTime.Now,
-      AppInfo.ahlr, System.Windows.Forms.Application.ProductVersion,
+      AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now,
+      AppInfo.Title, System.Windows.Forms.Application.ProductVersion,
       note);
       LoadList();
     }
     else
     {
-      ErrorReporter.qbz(string.Format(StringTable.ains(1115244322), recordId), errorText);
+      ErrorReporter.Show(string.Format(StringTable.ains(1115244322), recordId), errorText);
     }
   }
   /// <summary>
@@ -653,12 +653,12 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
     reportKey = string.Empty; reportLabel = string.Empty;
     table = null;
     sql = StringTable.ains(1114673202) + totalsTable + StringTable.ains(1114642255);
-    transferQuery.aocl(sql);
-    transferQuery.aocl(StringTable.ains(1114698231), recordId);
+    transferQuery.SetSql(sql);
+    transferQuery.AddParameter(StringTable.ains(1114698231), recordId);
     table = null;
     // If the totals query fails or yields no table, the writer is cleared so the transfer stops
     // without committing any of its steps.
-    if (transferQuery.aocl(totalsTable, ref table, true) > 0)
+    if (transferQuery.Query(totalsTable, ref table, true) > 0)
     {
       writer = null;
       return;
@@ -670,10 +670,10 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
     }
     foreach (System.Data.DataRow row in table.Rows)
     {
-      firstAmount = ValueConverter.awct(row[StringTable.ains(1114914846)]);
-      secondAmount = ValueConverter.awct(row[StringTable.ains(1114914924)]);
-      reportKey = ValueConverter.awcr(row[StringTable.ains(1115326810)]);
-      reportLabel = ValueConverter.awcr(row[StringTable.ains(1114682231)]);
+      firstAmount = ValueConverter.ToDecimal(row[StringTable.ains(1114914846)]);
+      secondAmount = ValueConverter.ToDecimal(row[StringTable.ains(1114914924)]);
+      reportKey = ValueConverter.ToText(row[StringTable.ains(1115326810)]);
+      reportLabel = ValueConverter.ToText(row[StringTable.ains(1114682231)]);
       reportService.WriteTotalReport(reportKey, reportLabel, secondAmount * -1, firstAmount * -1, ref writer);
     }
   }
@@ -723,26 +723,26 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
   System.Windows.Forms.KeyEventArgs e)
   {
     if (e.Control)
-      ValueConverter.aopc(e.KeyCode, cmbDueDays, btnAccountInfo);
+      ValueConverter.HandleShortcut(e.KeyCode, cmbDueDays, btnAccountInfo);
   }
   private void gridControl_Enter(object sender, System.EventArgs e)
   {
     // Entering the grid switches to single selection until the next load turns multi-select back
     // on.
     gridView.OptionsSelection.MultiSelect = false;
-    ValueConverter.aope(UiHelper.artk);
+    ValueConverter.ShowStatus(UiHelper.LocalizedText35);
   }
   private void txtSearch_Enter(object sender, System.EventArgs e)
   {
-    ValueConverter.aope(UiHelper.artk);
+    ValueConverter.ShowStatus(UiHelper.LocalizedText35);
   }
   private void cmbSortColumn_Enter(object sender, System.EventArgs e)
   {
-    ValueConverter.aope(UiHelper.artk);
+    ValueConverter.ShowStatus(UiHelper.LocalizedText35);
   }
   private void TransactionListForm_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
   {
-    ValueConverter.aope(string.Empty);
+    ValueConverter.ShowStatus(string.Empty);
   }
   private void TransactionListForm_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
   {
@@ -850,7 +850,7 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
     {
       messageText = StringTable.ains(1114685906);
       System.Windows.Forms.MessageBox.Show(messageText,
-      AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK,
+      AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK,
       System.Windows.Forms.MessageBoxIcon.Asterisk);
       return;
     }

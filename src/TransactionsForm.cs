@@ -122,48 +122,48 @@ public sealed class TransactionsForm : XtraForm
 
     private void InitControls() //gridview column init
     {
-        ValueConverter.aoph(colSale8);
-        ValueConverter.aopf(colSale6);
-        ValueConverter.aoph(colOrder7);
-        ValueConverter.aoph(colOrder16);
-        ValueConverter.aoph(colOrder15);
-        ValueConverter.aoph(colOrder14);
-        ValueConverter.aoph(colOrder19);
-        ValueConverter.aoph(colOrder18);
-        ValueConverter.aoph(colSale7);
-        ValueConverter.aoph(colOrder13);
-        ValueConverter.aoph(colOrder17);
-        ValueConverter.aopd(txtSaleTotal2, true);
-        ValueConverter.aopd(txtSaleTotal, true);
-        ValueConverter.aopd(txtOrderSum2, true);
-        ValueConverter.aopd(txtOrderSum3, true);
-        ValueConverter.aopd(txtOrderSum1, true);
-        ValueConverter.aopd(txtOrderSum4, true);
-        ValueConverter.aopd(txtOrderSum5, true);
+        ValueConverter.FormatQuantity(colSale8);
+        ValueConverter.FormatAmount(colSale6);
+        ValueConverter.FormatQuantity(colOrder7);
+        ValueConverter.FormatQuantity(colOrder16);
+        ValueConverter.FormatQuantity(colOrder15);
+        ValueConverter.FormatQuantity(colOrder14);
+        ValueConverter.FormatQuantity(colOrder19);
+        ValueConverter.FormatQuantity(colOrder18);
+        ValueConverter.FormatQuantity(colSale7);
+        ValueConverter.FormatQuantity(colOrder13);
+        ValueConverter.FormatQuantity(colOrder17);
+        ValueConverter.FormatAmount(txtSaleTotal2, true);
+        ValueConverter.FormatAmount(txtSaleTotal, true);
+        ValueConverter.FormatAmount(txtOrderSum2, true);
+        ValueConverter.FormatAmount(txtOrderSum3, true);
+        ValueConverter.FormatAmount(txtOrderSum1, true);
+        ValueConverter.FormatAmount(txtOrderSum4, true);
+        ValueConverter.FormatAmount(txtOrderSum5, true);
         dacTB.SetupLookUpFiltered(posEdit, StringTable.ains(1114698946));
         cboPayType.Properties.Items.Add(StringTable.ains(1114991858));
         cboPayType.Properties.Items.Add(StringTable.ains(1114991786));
         cboPayType.Properties.Items.Add(StringTable.ains(1114639145));
         cboPayType.EditValue = StringTable.ains(1114991858);
         ValueConverter.aopd(gvSale);
-        ValueConverter.aopi(colOrder4);
-        ValueConverter.aopi(colOrder5);
-        ValueConverter.aopi(colSale4);
-        ValueConverter.aopi(colSale3);
-        ValueConverter.aopi(colSale5);
-        ValueConverter.aopi(colSale6);
+        ValueConverter.ApplyStyle(colOrder4);
+        ValueConverter.ApplyStyle(colOrder5);
+        ValueConverter.ApplyStyle(colSale4);
+        ValueConverter.ApplyStyle(colSale3);
+        ValueConverter.ApplyStyle(colSale5);
+        ValueConverter.ApplyStyle(colSale6);
         ValueConverter.aopd(gvOrder);
-        ValueConverter.aopi(colOrder4);
-        ValueConverter.aopi(colOrder5);
-        ValueConverter.aopi(colOrder6);
-        ValueConverter.aopi(colOrder7);
-        ValueConverter.aopi(colOrder13);
-        ValueConverter.aopi(colOrder14);
-        ValueConverter.aopi(colOrder15);
-        ValueConverter.aopi(colOrder16);
-        ValueConverter.aopi(colOrder17);
-        ValueConverter.aopi(colOrder18);
-        ValueConverter.aopi(colOrder19);
+        ValueConverter.ApplyStyle(colOrder4);
+        ValueConverter.ApplyStyle(colOrder5);
+        ValueConverter.ApplyStyle(colOrder6);
+        ValueConverter.ApplyStyle(colOrder7);
+        ValueConverter.ApplyStyle(colOrder13);
+        ValueConverter.ApplyStyle(colOrder14);
+        ValueConverter.ApplyStyle(colOrder15);
+        ValueConverter.ApplyStyle(colOrder16);
+        ValueConverter.ApplyStyle(colOrder17);
+        ValueConverter.ApplyStyle(colOrder18);
+        ValueConverter.ApplyStyle(colOrder19);
     }
 
     private void initDtTB() //dataTable init
@@ -261,18 +261,18 @@ public sealed class TransactionsForm : XtraForm
         sql += FilterSqlStr;
         sql_count += FilterSqlStr;
 
-        countQuery.aocl(sql_count);
+        countQuery.SetSql(sql_count);
         // Both the count query and the data query bind the same parameters, so the page count
         // matches the rows that are paged. The order-number text is wrapped on both sides by the
         // same string.
-        countQuery.aocl(StringTable.ains(1114698231), StringTable.ains(1114637616) + teOrderNums.Text + StringTable.ains(1114637616));
-        countQuery.aocl(StringTable.ains(1115384525), StringTable.ains(1114637616) + teOrderNums.Text + StringTable.ains(1114637616));
-        countQuery.aocl(StringTable.ains(1114639657), posEdit.EditValue);
+        countQuery.AddParameter(StringTable.ains(1114698231), StringTable.ains(1114637616) + teOrderNums.Text + StringTable.ains(1114637616));
+        countQuery.AddParameter(StringTable.ains(1115384525), StringTable.ains(1114637616) + teOrderNums.Text + StringTable.ains(1114637616));
+        countQuery.AddParameter(StringTable.ains(1114639657), posEdit.EditValue);
         inv = null;
 
         // A positive return from aocl means the query failed; the method leaves the grid, pager
         // and totals as they were.
-        if (countQuery.aocl(StringTable.ains(1114678444), ref inv, true) > 0) return;
+        if (countQuery.Query(StringTable.ains(1114678444), ref inv, true) > 0) return;
 
         // inv can come back with no rows, in which case allrecord stays 0 and the pager shows the
         // empty-page text.
@@ -323,13 +323,13 @@ public sealed class TransactionsForm : XtraForm
         // The page window is built from the page size and the offset currentPage * page size; on
         // page 3 with a page size of 20 the offset is 40.
         sql = sql + StringTable.ains(1114636831) + AppSettings.aogw.ToString() + StringTable.ains(1114636812) + (currentPage * AppSettings.aogw).ToString() + StringTable.ains(1114674021);
-        queryRunner.aocl(sql);
-        queryRunner.aocl(StringTable.ains(1114698231), StringTable.ains(1114637616) + teOrderNums.Text + StringTable.ains(1114637616));
-        queryRunner.aocl(StringTable.ains(1115384525), StringTable.ains(1114637616) + teOrderNums.Text + StringTable.ains(1114637616));
-        queryRunner.aocl(StringTable.ains(1114639657), posEdit.EditValue);
+        queryRunner.SetSql(sql);
+        queryRunner.AddParameter(StringTable.ains(1114698231), StringTable.ains(1114637616) + teOrderNums.Text + StringTable.ains(1114637616));
+        queryRunner.AddParameter(StringTable.ains(1115384525), StringTable.ains(1114637616) + teOrderNums.Text + StringTable.ains(1114637616));
+        queryRunner.AddParameter(StringTable.ains(1114639657), posEdit.EditValue);
         inv = null;
 
-        if (queryRunner.aocl(StringTable.ains(1114678444), ref inv, true) > 0) return;
+        if (queryRunner.Query(StringTable.ains(1114678444), ref inv, true) > 0) return;
 
         // Multi-select is set again after each load. The selection is then cleared, so no
         // transaction stays selected against a new page.
@@ -344,7 +344,7 @@ public sealed class TransactionsForm : XtraForm
         decimal otherTotal = 0;
         foreach (DataRow rw in inv.Rows)
         {
-            lapi += ValueConverter.awct(rw[StringTable.ains(1114982423)]);
+            lapi += ValueConverter.ToDecimal(rw[StringTable.ains(1114982423)]);
         }
         txtSaleTotal.EditValue = lapi;
         txtSaleTotal2.EditValue = otherTotal;
@@ -371,45 +371,45 @@ public sealed class TransactionsForm : XtraForm
         //查询该交易的账单
         sql = StringTable.ains(1115384479) + AppSettings.aoha.ToString() + StringTable.ains(1115384775) + AppSettings.aoha.ToString() + StringTable.ains(1115384765) + AppSettings.aoha.ToString() + StringTable.ains(1114988939) + AppSettings.aoha.ToString() + StringTable.ains(1114992198) + AppSettings.aoha.ToString() + StringTable.ains(1114992187) + AppSettings.aoha.ToString() + StringTable.ains(1115383927);
 
-        queryRunner.aocl(sql);
-        queryRunner.aocl(StringTable.ains(1114744429), pTradeId);
+        queryRunner.SetSql(sql);
+        queryRunner.AddParameter(StringTable.ains(1114744429), pTradeId);
         DataTable inv = null;
 
-        if (queryRunner.aocl(StringTable.ains(1114678444), ref inv, true) > 0) return;
+        if (queryRunner.Query(StringTable.ains(1114678444), ref inv, true) > 0) return;
 
         foreach (DataRow rw in inv.Rows)
         {
             dr = dtOrder.NewRow();
-            dr[StringTable.ains(1114679833)] = ValueConverter.awcr(rw[StringTable.ains(1114679833)]);
-            dr[StringTable.ains(1114698683)] = ValueConverter.awcu(rw[StringTable.ains(1114698683)]);
-            dr[StringTable.ains(1114663675)] = ValueConverter.awcr(rw[StringTable.ains(1114663675)]);
-            dr[StringTable.ains(1114645252)] = ValueConverter.awcr(rw[StringTable.ains(1114645252)]);
-            dr[StringTable.ains(1114698715)] = ValueConverter.awct(rw[StringTable.ains(1114698715)]);
-            dr[StringTable.ains(1114663655)] = ValueConverter.awcr(rw[StringTable.ains(1114663655)]);
-            dr[StringTable.ains(1115383015)] = ValueConverter.awct(rw[StringTable.ains(1115383015)]);
-            dr[StringTable.ains(1114642862)] = ValueConverter.awct(rw[StringTable.ains(1114642862)]);
-            dr[StringTable.ains(1115385785)] = ValueConverter.awct(rw[StringTable.ains(1115385785)]);
-            dr[StringTable.ains(1115382920)] = ValueConverter.awct(rw[StringTable.ains(1115382920)]);
-            dr[StringTable.ains(1114913713)] = ValueConverter.awct(rw[StringTable.ains(1114913713)]);
-            dr[StringTable.ains(1115383019)] = ValueConverter.awct(rw[StringTable.ains(1115383019)]);
+            dr[StringTable.ains(1114679833)] = ValueConverter.ToText(rw[StringTable.ains(1114679833)]);
+            dr[StringTable.ains(1114698683)] = ValueConverter.ToInt(rw[StringTable.ains(1114698683)]);
+            dr[StringTable.ains(1114663675)] = ValueConverter.ToText(rw[StringTable.ains(1114663675)]);
+            dr[StringTable.ains(1114645252)] = ValueConverter.ToText(rw[StringTable.ains(1114645252)]);
+            dr[StringTable.ains(1114698715)] = ValueConverter.ToDecimal(rw[StringTable.ains(1114698715)]);
+            dr[StringTable.ains(1114663655)] = ValueConverter.ToText(rw[StringTable.ains(1114663655)]);
+            dr[StringTable.ains(1115383015)] = ValueConverter.ToDecimal(rw[StringTable.ains(1115383015)]);
+            dr[StringTable.ains(1114642862)] = ValueConverter.ToDecimal(rw[StringTable.ains(1114642862)]);
+            dr[StringTable.ains(1115385785)] = ValueConverter.ToDecimal(rw[StringTable.ains(1115385785)]);
+            dr[StringTable.ains(1115382920)] = ValueConverter.ToDecimal(rw[StringTable.ains(1115382920)]);
+            dr[StringTable.ains(1114913713)] = ValueConverter.ToDecimal(rw[StringTable.ains(1114913713)]);
+            dr[StringTable.ains(1115383019)] = ValueConverter.ToDecimal(rw[StringTable.ains(1115383019)]);
 
             // Open balance per line is amount minus paid minus deducted: an amount of 100 with 30
             // paid and 20 deducted leaves 50. The result can be negative when more was paid than
             // owed.
             decimal balance = 0;
-            decimal amount = ValueConverter.awct(rw[StringTable.ains(1114642862)]);
-            decimal paid = ValueConverter.awct(rw[StringTable.ains(1115383019)]);
-            decimal deducted = ValueConverter.awct(rw[StringTable.ains(1115382920)]);
+            decimal amount = ValueConverter.ToDecimal(rw[StringTable.ains(1114642862)]);
+            decimal paid = ValueConverter.ToDecimal(rw[StringTable.ains(1115383019)]);
+            decimal deducted = ValueConverter.ToDecimal(rw[StringTable.ains(1115382920)]);
             balance = amount - paid - deducted;
             dr[StringTable.ains(1114991924)] = balance;
 
             dtOrder.Rows.Add(dr);
-            total1 += ValueConverter.awct(dr[StringTable.ains(1114642862)]);
-            total2 += ValueConverter.awct(dr[StringTable.ains(1115382920)]);
-            total3 += ValueConverter.awct(dr[StringTable.ains(1114913713)]);
-            total4 += ValueConverter.awct(dr[StringTable.ains(1114991924)]);
+            total1 += ValueConverter.ToDecimal(dr[StringTable.ains(1114642862)]);
+            total2 += ValueConverter.ToDecimal(dr[StringTable.ains(1115382920)]);
+            total3 += ValueConverter.ToDecimal(dr[StringTable.ains(1114913713)]);
+            total4 += ValueConverter.ToDecimal(dr[StringTable.ains(1114991924)]);
             // total5 reads a column that initDtTB adds to dtOrder but this loop never fills.
-            total5 += ValueConverter.awct(dr[StringTable.ains(1115333669)]);
+            total5 += ValueConverter.ToDecimal(dr[StringTable.ains(1115333669)]);
         }
 
         gridControl2.DataSource = dtOrder;
@@ -471,12 +471,12 @@ public sealed class TransactionsForm : XtraForm
 
     private void teOrderNums_Enter(object sender, EventArgs e)
     {
-        ValueConverter.aope(UiHelper.artm);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText37);
     }
 
     private void TransactionsForm_FormClosing(object sender, FormClosingEventArgs e)
     {
-        ValueConverter.aope(string.Empty);
+        ValueConverter.ShowStatus(string.Empty);
     }
 
     private void TransactionsForm_KeyDown(object sender, KeyEventArgs e)
@@ -536,10 +536,10 @@ public sealed class TransactionsForm : XtraForm
         ItemPicker pos = new ItemPicker();
         // When the picker returns 1, the lookup is refilled before the picked value is set, so the
         // value can be matched. Any other result clears the account.
-        if (pos.awdn() == 1)
+        if (pos.Run() == 1)
         {
             dacTB.SetupLookUpFiltered(posEdit, StringTable.ains(1114698946));
-            posEdit.EditValue = pos.apau();
+            posEdit.EditValue = pos.GetSelectedCode();
             return;
         }
         posEdit.EditValue = string.Empty;
@@ -561,14 +561,14 @@ public sealed class TransactionsForm : XtraForm
         }
         catch (Exception)
         {
-            MessageBox.Show(StringTable.ains(1115387462), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.ains(1115387462), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         // A report needs an account as its title, so printing stops and focus moves to the account
         // box when none is chosen.
         if (posEdit.EditValue.ToString().Equals(string.Empty))
         {
-            MessageBox.Show(StringTable.ains(1115387422), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.ains(1115387422), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             posEdit.Focus();
             return;
         }
@@ -587,7 +587,7 @@ public sealed class TransactionsForm : XtraForm
         string message;
         // The permission check runs before anything else; when it is denied, the method returns
         // without a message of its own.
-        if (!frm.hel(StringTable.ains(1115380303), PermissionChecker.AccessLevel.Edit, true, out message)) return;
+        if (!frm.CheckPermission(StringTable.ains(1115380303), PermissionChecker.AccessLevel.Edit, true, out message)) return;
 
         rowHandle = -1;
         ttradeid = string.Empty;
@@ -602,7 +602,7 @@ public sealed class TransactionsForm : XtraForm
         }
         catch (Exception)
         {
-            MessageBox.Show(StringTable.ains(1114685906), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.ains(1114685906), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
@@ -613,7 +613,7 @@ public sealed class TransactionsForm : XtraForm
         {
             // Balances are rounded to AppSettings.aohf places before testing, so a leftover
             // fraction smaller than that precision does not count as owing.
-            if (Math.Round(ValueConverter.awct(row[StringTable.ains(1114991924)]), AppSettings.aohf) > decimal.Zero)
+            if (Math.Round(ValueConverter.ToDecimal(row[StringTable.ains(1114991924)]), AppSettings.aohf) > decimal.Zero)
             {
                 openCount++;
             }
@@ -621,7 +621,7 @@ public sealed class TransactionsForm : XtraForm
         // Settlement opens only when at least one line still owes money.
         if (openCount <= decimal.Zero)
         {
-            MessageBox.Show(StringTable.ains(1115387444), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.ains(1115387444), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
@@ -663,7 +663,7 @@ public sealed class TransactionsForm : XtraForm
         }
         catch (Exception)
         {
-            MessageBox.Show(StringTable.ains(1114685906), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(StringTable.ains(1114685906), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
         RecordListForm3 detailForm = new RecordListForm3(tmpOrder);

@@ -85,14 +85,14 @@ internal sealed class TransferJob
             }
         }
 
-        NoOpHelper.aayf(NoOpHelper.LogLevel.DatabaseMaintenance, string.Empty, this.database, NoOpHelper.AuditSource.Backoffice, PermissionChecker.heh, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, this.ahmi);
+        NoOpHelper.WriteAudit(NoOpHelper.LogLevel.DatabaseMaintenance, string.Empty, this.database, NoOpHelper.AuditSource.Backoffice, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, this.ahmi);
         if (result != 0)
         {
             ErrorReporter.Show(archivePath, errors);
         }
         else
         {
-            MessageBox.Show(archivePath, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(archivePath, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
         return result;
     }

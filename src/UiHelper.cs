@@ -96,55 +96,6 @@ internal sealed class UiHelper
     public static string QuantityRequiredText;
 
     /// <summary>
-    /// The same texts under the short names many forms use. The short names follow the order of
-    /// the fields above (arsb is the first, arsr the empty text); forms that exist in two versions
-    /// use the short name in one and the field in the other at the same place.
-    /// </summary>
-    public static string arsc { get { return LocalizedText02; } }
-    public static string arse { get { return LocalizedText04; } }
-    public static string arsg { get { return LocalizedText06; } }
-    public static string arsh { get { return LocalizedText07; } }
-    public static string arsi { get { return LocalizedText08; } }
-    public static string arsm { get { return LocalizedText12; } }
-    public static string arsn { get { return LocalizedText13; } }
-    public static string arso { get { return LocalizedText14; } }
-    public static string arsp { get { return LocalizedText15; } }
-    public static string arsq { get { return LocalizedText16; } }
-    public static string arsr { get { return EmptyText; } }
-    public static string arst { get { return LocalizedText18; } }
-    public static string arsu { get { return LocalizedText19; } }
-    public static string arsv { get { return LocalizedText20; } }
-    public static string arsw { get { return LocalizedText21; } }
-    public static string arsy { get { return LocalizedText23; } }
-    public static string arta { get { return LocalizedText25; } }
-    public static string artb { get { return LocalizedText26; } }
-    public static string artc { get { return LocalizedText27; } }
-    public static string artd { get { return LocalizedText28; } }
-    public static string arte { get { return LocalizedText29; } }
-    public static string artf { get { return LocalizedText30; } }
-    public static string artg { get { return LocalizedText31; } }
-    public static string arth { get { return LocalizedText32; } }
-    public static string arti { get { return LocalizedText33; } }
-    public static string artk { get { return LocalizedText35; } }
-    public static string artl { get { return LocalizedText36; } }
-    public static string artm { get { return LocalizedText37; } }
-    public static string artp { get { return LocalizedText40; } }
-    public static string artr { get { return LocalizedText42; } }
-    public static string arts { get { return LocalizedText43; } }
-    public static string artt { get { return LocalizedText44; } }
-    public static string artu { get { return LocalizedText45; } }
-    public static string artv { get { return LocalizedText46; } }
-    public static string artw { get { return LocalizedText47; } }
-    public static string artx { get { return LocalizedText48; } }
-    public static string arty { get { return LocalizedText49; } }
-    public static string artz { get { return LocalizedText50; } }
-    public static string arud { get { return LocalizedText54; } }
-    public static string arue { get { return LocalizedText55; } }
-    public static string arui { get { return LocalizedText59; } }
-    public static string aruk { get { return LocalizedText61; } }
-    public static string arul { get { return LocalizedText62; } }
-    
-    /// <summary>
     /// Accepts dates on or after the first day of the open period month. The time of day is
     /// compared too, but midnight of day 1 already passes. When the check fails, message holds the
     /// formatted text and a dialog is optionally shown.

@@ -6,8 +6,6 @@ public class UserSettings : UserSettings2
 {
     public void Read() { Load(); }
     public void LoadSettings() { Load(); }
-    public void auxd() { Load(); }
-    public void nou() { Load(); }
     public void OpenFont() { Load(); }
     public void ShortcutsWithCtrlUp() { Load(); }
     public void buildControlRequirment() { Load(); }

@@ -38,7 +38,6 @@ public class UserSettings2
     }
 
     public void Open() { Load(); }
-    public void avec() { Load(); }
 
     /// <summary>Writes the values to the file; 0 when it was written, 1 when not.</summary>
     public int Save()

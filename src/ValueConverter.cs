@@ -246,7 +246,6 @@ public class ValueConverter
         return IsNull(value) ? string.Empty : Convert.ToString(value, CultureInfo.CurrentCulture);
     }
 
-    public static string awcr(object value) { return ToText(value); }
     public static string ToStr(object value) { return ToText(value); }
     public static string toStr(object value) { return ToText(value); }
     public static string AsString(object value) { return ToText(value); }
@@ -284,9 +283,6 @@ public class ValueConverter
         }
     }
 
-    public static decimal awct(object value) { return ToDecimal(value); }
-    public static decimal awdd(object value) { return ToDecimal(value); }
-    public static decimal awdb(object value) { return ToDecimal(value); }
     public static decimal AsDecimal(object value) { return ToDecimal(value); }
     public static decimal ToDecimalValue(object value) { return ToDecimal(value); }
     public static decimal varToDecimal(object value) { return ToDecimal(value); }
@@ -297,7 +293,6 @@ public class ValueConverter
     public static decimal ToQuantity(object value) { return ToDecimal(value); }
 
     public static double ToDouble(object value) { return (double)ToDecimal(value); }
-    public static double awcs(object value) { return ToDouble(value); }
 
     /// <summary>The value as a whole number (a fraction is cut off); a missing value gives 0.</summary>
     public static int ToInt(object value)
@@ -305,7 +300,6 @@ public class ValueConverter
         return (int)decimal.Truncate(ToDecimal(value));
     }
 
-    public static int awcu(object value) { return ToInt(value); }
     public static int AsInt(object value) { return ToInt(value); }
     public static int ToInteger(object value) { return ToInt(value); }
     public static int ToInt32(object value) { return ToInt(value); }
@@ -344,7 +338,6 @@ public class ValueConverter
     }
 
     public static bool ToBoolean(object value) { return ToBool(value); }
-    public static bool awcx(object value) { return ToBool(value); }
     public static bool SystemCheckBoolean(object value) { return ToBool(value); }
     public static bool ToFlag(object value) { return ToBool(value); }
 
@@ -371,7 +364,6 @@ public class ValueConverter
 
     public static DateTime ToDateTime(object value) { return ToDateTime(value, DateTime.MinValue); }
     public static DateTime ToDate(object value) { return ToDateTime(value); }
-    public static DateTime awcq(object value) { return ToDateTime(value); }
     public static DateTime ToDateValue(object value) { return ToDateTime(value); }
     public static DateTime tryParseDBDateTime(object value) { return ToDateTime(value); }
 
@@ -436,7 +428,6 @@ public class ValueConverter
         return Guid.TryParse(ToText(value), out id) ? id : (Guid?)null;
     }
 
-    public static bool? awcy(object value) { return ToNullableBool(value); }
     public static bool? ToNullableId(object value) { return ToNullableBool(value); }
     public static bool? ToNullable(object value) { return ToNullableBool(value); }
     public static Guid ToGuid(object value) { return ToNullableGuid(value) ?? Guid.Empty; }
@@ -507,7 +498,6 @@ public class ValueConverter
     public static string ExtractNumber(string text) { return DigitsOnly(text); }
     public static string ToNumberText(string text) { return DigitsOnly(text); }
     public static string ToNumericText(string text) { return DigitsOnly(text); }
-    public static string awcc(string text) { return DigitsOnly(text); }
 
     /// <summary>The text for a RowFilter or Select expression: quotes doubled.</summary>
     public static string EscapeFilterValue(string text)
@@ -549,7 +539,6 @@ public class ValueConverter
     }
 
     public static string GetMonthName(int month) { return MonthName(month); }
-    public static string aope(int month) { return MonthName(month); }
 
     /// <summary>The number of the month that the name names (1 = January), 0 for no month.</summary>
     public static int GetMonthNumber(string name)
@@ -563,8 +552,6 @@ public class ValueConverter
         }
         return 0;
     }
-
-    public static int awcb(string name) { return GetMonthNumber(name); }
 
     /// <summary>Fills the combo with the twelve month names.</summary>
     public static void FillMonths(ComboBoxEdit combo)
@@ -597,7 +584,6 @@ public class ValueConverter
         return index < 0 ? null : table.Rows[index - 1];
     }
 
-    public static DataRow awcl(DataTable table, string column, object value) { return FindRow(table, column, value); }
     public static DataRow SystemFindRow(DataTable table, string column, object value) { return FindRow(table, column, value); }
 
     /// <summary>The 1-based position of the first row (not deleted) whose column holds the value as text, or -1.</summary>
@@ -640,8 +626,6 @@ public class ValueConverter
 
     public static int IndexOfRow(DataTable table, string column, object value) { return FindRowIndex(table, column, value); }
     public static int IndexOf(DataTable table, string column, object value) { return FindRowIndex(table, column, value); }
-    public static int aopd(DataTable table, string column, object value) { return FindRowIndex(table, column, value); }
-    public static int aopc(DataTable table, string column1, string column2, string column3, object value1, object value2, object value3) { return FindRowIndex(table, column1, column2, column3, value1, value2, value3); }
 
     /// <summary>True when a row's column holds the value as text.</summary>
     public static bool ContainsValue(DataTable table, string column, object value)
@@ -752,8 +736,6 @@ public class ValueConverter
         }
     }
 
-    public static void awcn(DataTable table, string column, object value) { RemoveRow(table, column, value); }
-
     /// <summary>The line-number column of the document tables (the same key the forms read it with).</summary>
     private static string LineColumn
     {
@@ -777,7 +759,6 @@ public class ValueConverter
         return max;
     }
 
-    public static int awci(DataTable table) { return GetMaxLineNumber(table); }
     public static int MaxIndex(DataTable table) { return GetMaxLineNumber(table); }
     public static int GetMaxIndex(DataTable table) { return GetMaxLineNumber(table); }
     public static int GetMaxSequence(DataTable table) { return GetMaxLineNumber(table); }
@@ -804,7 +785,6 @@ public class ValueConverter
     public static void Renumber(DataTable table) { RenumberRows(table); }
     public static void RefreshRowNumbers(DataTable table) { RenumberRows(table); }
     public static void ReindexRows(DataTable table) { RenumberRows(table); }
-    public static void awcj(DataTable table) { RenumberRows(table); }
 
     /// <summary>Accepts the table's changes, so that its rows count as loaded.</summary>
     public static void CommitTable(DataTable table)
@@ -823,7 +803,6 @@ public class ValueConverter
     #region This computer and user
 
     public static string GetMachineName() { return Environment.MachineName; }
-    public static string aopd() { return GetMachineName(); }
     public static string GetComputerName() { return GetMachineName(); }
     public static string GetHostName() { return GetMachineName(); }
     public static string GetWorkstation() { return GetMachineName(); }
@@ -985,8 +964,6 @@ public class ValueConverter
     public static bool IsFormOpen(Form form, Form mdiParent, bool replace, bool activate) { return IsFormOpen(form, mdiParent, replace, activate, null); }
     public static bool ActivateOpenForm(Form form, Form mdiParent, bool replace, bool activate) { return IsFormOpen(form, mdiParent, replace, activate, null); }
     public static bool ActivateOpenForm(Form form, Form mdiParent, bool replace, bool activate, string key) { return IsFormOpen(form, mdiParent, replace, activate, key); }
-    public static bool aopc(Form form, Form mdiParent, bool replace, bool activate) { return IsFormOpen(form, mdiParent, replace, activate, null); }
-    public static bool aopc(Form form, Form mdiParent, bool replace, bool activate, string key) { return IsFormOpen(form, mdiParent, replace, activate, key); }
 
     /// <summary>
     /// Shows in the status line the mode the window is in (1 new, 2 editing) with the action and the
@@ -1002,7 +979,6 @@ public class ValueConverter
     public static void SetFormHeader(Form form, int mode, string action, string flag, string record) { SetFormTitle(form, mode, action, flag, record); }
     public static void ApplyStyle(Form form, int mode, string action, string flag, string record) { SetFormTitle(form, mode, action, flag, record); }
     public static void Setup(Form form, int mode, string action, string flag, string record) { SetFormTitle(form, mode, action, flag, record); }
-    public static void aopc(Form form, int mode, string action, string flag, string record) { SetFormTitle(form, mode, action, flag, record); }
 
     /// <summary>
     /// The keys of a list window's filter row: Enter in the combo runs the button, Escape clears the
@@ -1031,7 +1007,6 @@ public class ValueConverter
     public static void HandleGridShortcut(Keys key, Control combo, Control button) { HandleShortcut(key, combo, button); }
     public static void HandleKeyNavigation(Keys key, Control combo, Control button) { HandleShortcut(key, combo, button); }
     public static void HandleControlShortcut(Keys key, Control combo, Control button) { HandleShortcut(key, combo, button); }
-    public static void aopc(Keys key, Control combo, Control button) { HandleShortcut(key, combo, button); }
 
     #endregion
 
@@ -1071,8 +1046,6 @@ public class ValueConverter
     public static void SetStatus(string text) { ShowStatus(text); }
     public static void SetActivity(string text) { ShowStatus(text); }
     public static void SetActivity() { ShowStatus(string.Empty); }
-    public static void aope(string text) { ShowStatus(text); }
-    public static void aope() { ShowStatus(string.Empty); }
     public static void ClearStatus() { ShowStatus(string.Empty); }
 
     public static void ShowHint(string text)
@@ -1094,7 +1067,6 @@ public class ValueConverter
         OnStatusChanged();
     }
 
-    public static void awcd(int percent) { SetProgress(percent); }
     public static void ShowProgress(int percent) { SetProgress(percent); }
     public static void ShowProgress() { SetProgress(0); }
     public static void ResetProgress(int percent) { SetProgress(percent); }
@@ -1113,7 +1085,6 @@ public class ValueConverter
     public static void ReportProgress(decimal count, decimal index, int from, int to) { UpdateProgress(count, index, from, to); }
     public static void ShowRowProgress(decimal count, decimal index, int from, int to) { UpdateProgress(count, index, from, to); }
     public static void ShowProgress(decimal count, decimal index, int from, int to) { UpdateProgress(count, index, from, to); }
-    public static void aopc(decimal count, decimal index, int from, int to) { UpdateProgress(count, index, from, to); }
 
     /// <summary>Hides the progress once the job has ended.</summary>
     public static void HideProgress()
@@ -1125,7 +1096,6 @@ public class ValueConverter
 
     public static void HideProgress(object owner) { HideProgress(); }
     public static void CloseProgress(object owner) { HideProgress(); }
-    public static void awce() { HideProgress(); }
 
     /// <summary>Shows the wait cursor while a job runs.</summary>
     public static void ShowWait()
@@ -1277,9 +1247,6 @@ public class ValueConverter
     public static void FormatDecimalColumn(object target) { FormatAmount(target); }
     public static void SetDecimalFormat(object target) { FormatAmount(target); }
     public static void StyleDecimal(object target) { FormatAmount(target); }
-    public static void aopf(object target) { FormatAmount(target); }
-    public static void aopc(object target, bool readOnly) { FormatAmount(target, readOnly); }
-    public static void aopd(object target, bool readOnly) { FormatAmount(target, readOnly); }
 
     // Prices: the price decimals of the settings.
     public static void FormatPrice(object target) { SetNumberFormat(target, AppSettings.PriceDecimals, null); }
@@ -1301,7 +1268,6 @@ public class ValueConverter
     public static void FormatQuantityEditor(object target) { FormatQuantity(target); }
     public static void FormatQuantityItem(object target) { FormatQuantity(target); }
     public static void SetupQuantity(object target) { FormatQuantity(target); }
-    public static void aoph(object target) { FormatQuantity(target); }
 
     // Rates and percentages: the rate decimals of the settings.
     public static void FormatRate(object target) { SetNumberFormat(target, AppSettings.RateDecimals, null); }
@@ -1315,7 +1281,6 @@ public class ValueConverter
     public static void SetupRateColumn(object target) { FormatRate(target); }
     public static void StylePercent(object target) { FormatRate(target); }
     public static void SetPercentFormat(object target) { FormatRate(target); }
-    public static void aopg(object target) { FormatRate(target); }
 
     // Whole numbers.
     public static void FormatInteger(object target) { SetNumberFormat(target, 0, null); }
@@ -1426,10 +1391,8 @@ public class ValueConverter
     public static void StyleGrid(object target) { ApplyLook(target, null); }
     public static void StyleGridView(object target) { ApplyLook(target, null); }
     public static void FormatGridView(object target) { ApplyLook(target, null); }
-    public static void aopi(object target) { ApplyLook(target, null); }
     public static void aopd(System.ComponentModel.Component target) { ApplyLook(target, null); }
     public static void aopc(System.ComponentModel.Component target) { ApplyLook(target, null); }
-    public static void aopc(ComboBoxEdit combo) { FillMonths(combo); }
     public static void aope(System.ComponentModel.Component target) { FormatAmount(target); }
 
     /// <summary>
@@ -1463,7 +1426,6 @@ public class ValueConverter
     public static GridColumn SetGridViewProperties(GridView view, string caption, string fieldName, string name, int width, bool allowEdit, string format, bool visible, int alignment) { return AddGridColumn(view, caption, fieldName, name, width, allowEdit, format, visible, alignment); }
     public static GridColumn gridViewAddColumn(GridView view, string caption, string fieldName, string name, int width, bool allowEdit, string format, bool visible, int alignment) { return AddGridColumn(view, caption, fieldName, name, width, allowEdit, format, visible, alignment); }
     public static GridColumn Setup(GridView view, string caption, string fieldName, string name, int width, bool allowEdit, string format, bool visible, int alignment) { return AddGridColumn(view, caption, fieldName, name, width, allowEdit, format, visible, alignment); }
-    public static GridColumn aopc(GridView view, string caption, string fieldName, string name, int width, bool allowEdit, string format, bool visible, int alignment) { return AddGridColumn(view, caption, fieldName, name, width, allowEdit, format, visible, alignment); }
 
     #endregion
 
@@ -1523,14 +1485,7 @@ public class ValueConverter
 
     public static void Setup(uint percent) { Initialize(percent); }
 
-    /// <summary>The cell value for an editor: null for DBNull.</summary>
-    public static object aopc(object value) { return FromDbNull(value); }
-    public static string aopd(object value) { return ToText(value); }
-    public static string aope(object value) { return ToText(value); }
-    public static DateTime aopc(object value, DateTime fallback) { return ToDateTime(value, fallback); }
-    public static bool aopc(DataTable table) { return HasRows(table); }
     public static int aopc(DataTable table, string column1, string column2, object value1, object value2) { return FindRowIndex(table, column1, column2, column2, value1, value2, value2); }
-    public static int aopc(string fileName, string folder, string arguments, ref string output, ref string errors) { return RunProcess(fileName, folder, arguments, ref output, ref errors); }
 
     /// <summary>The amount rounded to the amount decimals of the settings.</summary>
     public static decimal aopc(decimal amount) { return Math.Round(amount, AppSettings.AmountDecimals); }

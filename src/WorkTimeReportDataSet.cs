@@ -26,12 +26,12 @@ internal sealed class WorkTimeReportDataSet
 		EntryTable entries;
 		DataTable table;
 		string sql = StringTable.ains(1114985219);
-		this.queryRunner.aocl(sql);
-		this.queryRunner.aocl(StringTable.ains(1114735336), (object)this.parameterValue);
+		this.queryRunner.SetSql(sql);
+		this.queryRunner.AddParameter(StringTable.ains(1114735336), (object)this.parameterValue);
 		table = null;
 		// A positive return aborts the whole build with null, so callers must handle a null
 		// DataSet.
-		if (this.queryRunner.aocl(StringTable.ains(1114980466), ref table, true) > 0)
+		if (this.queryRunner.Query(StringTable.ains(1114980466), ref table, true) > 0)
 		{
 			return null;
 		}
@@ -42,10 +42,10 @@ internal sealed class WorkTimeReportDataSet
 		// fills a fresh table.
 		table = null;
 		sql = StringTable.ains(1114984814);
-		this.queryRunner.aocl(sql);
-		this.queryRunner.aocl(StringTable.ains(1114735336), (object)this.parameterValue);
+		this.queryRunner.SetSql(sql);
+		this.queryRunner.AddParameter(StringTable.ains(1114735336), (object)this.parameterValue);
 		table = null;
-		if (this.queryRunner.aocl(StringTable.ains(1114980717), ref table, true) > 0)
+		if (this.queryRunner.Query(StringTable.ains(1114980717), ref table, true) > 0)
 		{
 			return null;
 		}

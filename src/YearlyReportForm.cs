@@ -104,27 +104,27 @@ public sealed class YearlyReportForm : DevExpress.XtraEditors.XtraForm
         {
             SetMonth(i);
             query = "select * from v_BPHTBRinci";
-            queryRunner.aocl(query);
-            queryRunner.aocl("@pr_TglPembStart", correctionStart);
-            queryRunner.aocl("@pr_TglPembEnd", correctionEnd);
-            queryRunner.aocl("@pr_TglSspStart", monthStart);
-            queryRunner.aocl("@pr_TglSspEnd", monthEnd);
-            queryRunner.aocl("@pr_CabangId", PermissionChecker.ChildSettings);
-            queryRunner.aocl("@pr_NamaApp", AppSettings.aogz);
-            queryRunner.aocl("@pr_FlagRekapTanggal", 1);
-            queryRunner.aocl("@pr_PPATId", AppSettings.aohd);
+            queryRunner.SetSql(query);
+            queryRunner.AddParameter("@pr_TglPembStart", correctionStart);
+            queryRunner.AddParameter("@pr_TglPembEnd", correctionEnd);
+            queryRunner.AddParameter("@pr_TglSspStart", monthStart);
+            queryRunner.AddParameter("@pr_TglSspEnd", monthEnd);
+            queryRunner.AddParameter("@pr_CabangId", PermissionChecker.ChildSettings);
+            queryRunner.AddParameter("@pr_NamaApp", AppSettings.aogz);
+            queryRunner.AddParameter("@pr_FlagRekapTanggal", 1);
+            queryRunner.AddParameter("@pr_PPATId", AppSettings.aohd);
             // A non-zero result from either query stops the whole load, leaving the tables
             // incomplete and not yet added to reportData.
-            if (queryRunner.aocm() > 0)
+            if (queryRunner.Execute() > 0)
             {
                 return;
             }
             query = "select nm_objek_pajak, total_perolehan_rinci from v_Bphtb_Rincian_Umum";
-            queryRunner.aocl(query);
+            queryRunner.SetSql(query);
             DataTable resultTable = null;
             // The result table name matches detailTable's name, but resultTable is a separate
             // table used only for summing.
-            if (queryRunner.aocl("TableRefPosRinci", ref resultTable, true) > 0)
+            if (queryRunner.Query("TableRefPosRinci", ref resultTable, true) > 0)
             {
                 return;
             }
@@ -141,8 +141,8 @@ public sealed class YearlyReportForm : DevExpress.XtraEditors.XtraForm
                 // matching rows while its total stays 0.
                 foreach (DataRow row in resultTable.Rows)
                 {
-                    objectName = ValueConverter.awcr(row["nm_objek_pajak"]);
-                    amount = ValueConverter.awct(row["total_perolehan_rinci"]);
+                    objectName = ValueConverter.ToText(row["nm_objek_pajak"]);
+                    amount = ValueConverter.ToDecimal(row["total_perolehan_rinci"]);
                     if (objectName.Equals("Pemindahan Hak Waris Tanah") || objectName.Equals("Pemindahan Hak Waris Bangunan"))
                     {
                         inheritanceLabel = "PERMOHONAN WARIS";
@@ -162,7 +162,7 @@ public sealed class YearlyReportForm : DevExpress.XtraEditors.XtraForm
                 // Recap mode writes one row per month holding all three totals, twelve rows in
                 // all.
                 DataRow cls_DtRow = recapTable.NewRow();
-                cls_DtRow["waktu"] = ValueConverter.aope(i);
+                cls_DtRow["waktu"] = ValueConverter.MonthName(i);
                 cls_DtRow["bphtb"] = inheritanceLabel;
                 cls_DtRow["nm_jenis_perolehan"] = saleLabel;
                 cls_DtRow["bphtbr"] = girikLabel;
@@ -181,8 +181,8 @@ public sealed class YearlyReportForm : DevExpress.XtraEditors.XtraForm
                 decimal inheritanceTotal = 0, saleTotal = 0, notaryTotal = 0;
                 foreach (DataRow cls_DtRow2 in resultTable.Rows)
                 {
-                    objectName = ValueConverter.awcr(cls_DtRow2["nm_objek_pajak"]);
-                    amount = ValueConverter.awct(cls_DtRow2["total_perolehan_rinci"]);
+                    objectName = ValueConverter.ToText(cls_DtRow2["nm_objek_pajak"]);
+                    amount = ValueConverter.ToDecimal(cls_DtRow2["total_perolehan_rinci"]);
                     if (objectName.Equals("Pemindahan Hak Waris Tanah") || objectName.Equals("Pemindahan Hak Waris Bangunan"))
                     {
                         inheritanceLabel = "PERMOHONAN WARIS";
@@ -203,17 +203,17 @@ public sealed class YearlyReportForm : DevExpress.XtraEditors.XtraForm
                 }
                 // Detail mode writes three rows per month, 36 in all, even when totals are zero.
                 DataRow cls_DataRow = detailTable.NewRow();
-                cls_DataRow["waktu"] = ValueConverter.aope(i);
+                cls_DataRow["waktu"] = ValueConverter.MonthName(i);
                 cls_DataRow["nm_objek_pajak"] = inheritanceLabel;
                 cls_DataRow["total_perolehan_rinci"] = inheritanceTotal;
                 detailTable.Rows.Add(cls_DataRow);
                 cls_DataRow = detailTable.NewRow();
-                cls_DataRow["waktu"] = ValueConverter.aope(i);
+                cls_DataRow["waktu"] = ValueConverter.MonthName(i);
                 cls_DataRow["nm_objek_pajak"] = saleLabel;
                 cls_DataRow["total_perolehan_rinci"] = saleTotal;
                 detailTable.Rows.Add(cls_DataRow);
                 cls_DataRow = detailTable.NewRow();
-                cls_DataRow["waktu"] = ValueConverter.aope(i);
+                cls_DataRow["waktu"] = ValueConverter.MonthName(i);
                 cls_DataRow["nm_objek_pajak"] = notaryLabel;
                 cls_DataRow["total_perolehan_rinci"] = notaryTotal;
                 detailTable.Rows.Add(cls_DataRow);

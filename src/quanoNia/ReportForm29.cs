@@ -34,8 +34,8 @@ namespace quanonia
 
         private void InitializeForm()
         {
-            ValueConverter.aopc(cboMonth);
-            cboMonth.EditValue = ValueConverter.aope(DateTime.Today.Month);
+            ValueConverter.FillMonths(cboMonth);
+            cboMonth.EditValue = ValueConverter.MonthName(DateTime.Today.Month);
 
             // This extra item selects the whole year. LoadLedger and the opening cut-off test the
             // month text against it.
@@ -58,14 +58,14 @@ namespace quanonia
             dataService.FillAndSetEnabled(cboBranch, true);
             dataService.SetupLookUpFiltered(lookUpParty, StringTable.ains(1114699693));
 
-            ValueConverter.aopf(colDebet);
-            ValueConverter.aopf(colKredit);
-            ValueConverter.aopf(colSaldo);
+            ValueConverter.FormatAmount(colDebet);
+            ValueConverter.FormatAmount(colKredit);
+            ValueConverter.FormatAmount(colSaldo);
 
-            ValueConverter.aopc(txtEndingBalance, true);
-            ValueConverter.aopc(txtPeriodBalance, true);
-            ValueConverter.aopc(txtTotalCredit, true);
-            ValueConverter.aopc(txtTotalDebit, true);
+            ValueConverter.FormatAmount(txtEndingBalance, true);
+            ValueConverter.FormatAmount(txtPeriodBalance, true);
+            ValueConverter.FormatAmount(txtTotalCredit, true);
+            ValueConverter.FormatAmount(txtTotalDebit, true);
 
             ValueConverter.aopd(gridViewLedger);
 
@@ -139,8 +139,8 @@ namespace quanonia
 
                 // For a whole year the start is moved to the configured month when the year
                 // matches aoht or aohr. Otherwise it starts on 1 January.
-                if (thn == AppSettings.aoht) periodStart = new DateTime(AppSettings.aoht, AppSettings.aohu, 1);
-                else if (thn == AppSettings.aohr) periodStart = new DateTime(AppSettings.aohr, AppSettings.aohq, 1);
+                if (thn == AppSettings.CumulativeYear) periodStart = new DateTime(AppSettings.CumulativeYear, AppSettings.CumulativeMonth, 1);
+                else if (thn == AppSettings.PeriodYear) periodStart = new DateTime(AppSettings.PeriodYear, AppSettings.PeriodMonth, 1);
                 else periodStart = new DateTime(thn, bln, 1);
 
                 periodEnd = new DateTime(thn, 12, 1);
@@ -151,7 +151,7 @@ namespace quanonia
             else
             {
                 // By Bln Tertentu
-                bln = ValueConverter.awcb(cboMonth.Text);
+                bln = ValueConverter.GetMonthNumber(cboMonth.Text);
                 thn = Convert.ToInt32(spnYear.Value);
 
                 ledgerTable = null;
@@ -177,7 +177,7 @@ namespace quanonia
                 periodEnd = periodEnd.AddMonths(1).AddMilliseconds(-1);
             }
 
-            DateTime minDateTgl = new DateTime(AppSettings.aohr, AppSettings.aohq, 1);
+            DateTime minDateTgl = new DateTime(AppSettings.PeriodYear, AppSettings.PeriodMonth, 1);
             #endregion
 
             // Opening balances run up to the last second of the day before periodStart. For
@@ -187,17 +187,17 @@ namespace quanonia
             // In year aohr the opening window is cut back to minDateTgl. This holds when the whole
             // year is chosen or when the month is aohq, so no rows before that start date are
             // counted as opening balance.
-            if (thn == AppSettings.aohr)
+            if (thn == AppSettings.PeriodYear)
             {
                 if (cboMonth.Text.Equals(StringTable.ains(1114643599))) minDateSk = minDateTgl;
 
-                if (bln == AppSettings.aohq) minDateSk = minDateTgl;
+                if (bln == AppSettings.PeriodMonth) minDateSk = minDateTgl;
             }
 
             // Proses
             if (lookUpParty.Text.Trim().Equals(string.Empty))
             {
-                MessageBox.Show("Keterangan Wajib. Harap Isi..", AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show("Keterangan Wajib. Harap Isi..", AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 lookUpParty.Focus();
                 return;
             }
@@ -208,25 +208,25 @@ namespace quanonia
             sql = StringTable.ains(1114639917) + GetColumnExpression("Tgl Bukti") + BuildBranchFilter() + StringTable.ains(1114640291) +
                   GetColumnExpression("No Bukti") + BuildBranchFilter() + StringTable.ains(1114639724);
 
-            queryRunner.aocl(sql);
+            queryRunner.SetSql(sql);
             // CABANG is always bound, even when the "all branches" item leaves the filter text
             // empty.
-            queryRunner.aocl("CABANG", cboBranch.EditValue);
-            queryRunner.aocl("KODE_REK1", lookUpParty.EditValue);
-            queryRunner.aocl("TGL1", minDateTgl);
-            queryRunner.aocl("TGL2", minDateSk);
-            queryRunner.aocl("BLN", bln_sk);
-            queryRunner.aocl("THN", thn_sk);
+            queryRunner.AddParameter("CABANG", cboBranch.EditValue);
+            queryRunner.AddParameter("KODE_REK1", lookUpParty.EditValue);
+            queryRunner.AddParameter("TGL1", minDateTgl);
+            queryRunner.AddParameter("TGL2", minDateSk);
+            queryRunner.AddParameter("BLN", bln_sk);
+            queryRunner.AddParameter("THN", thn_sk);
 
             saldoAwalTable = null;
             // A nonzero result stops the load with no message. The grid and totals then keep their
             // previous values.
-            if (queryRunner.aocl(StringTable.ains(1114639808), ref saldoAwalTable, true) > 0) return;
+            if (queryRunner.Query(StringTable.ains(1114639808), ref saldoAwalTable, true) > 0) return;
 
             foreach (DataRow row in saldoAwalTable.Rows)
             {
                 // The opening balance is the sum of every row returned. No rows gives zero.
-                saldo = saldo + ValueConverter.awct(row[StringTable.ains(1114679962)]);
+                saldo = saldo + ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]);
             }
             #endregion
 
@@ -240,15 +240,15 @@ namespace quanonia
                   GetColumnExpression("No Bukti") + BuildBranchFilter() + StringTable.ains(1114639178);
 
             // Mulai Ambil Data
-            queryRunner.aocl(sql);
-            queryRunner.aocl("KODE_REK1", lookUpParty.EditValue);
-            queryRunner.aocl("TGL1", periodStart);
-            queryRunner.aocl("TGL2", periodEnd);
-            queryRunner.aocl("CABANG", cboBranch.EditValue);
+            queryRunner.SetSql(sql);
+            queryRunner.AddParameter("KODE_REK1", lookUpParty.EditValue);
+            queryRunner.AddParameter("TGL1", periodStart);
+            queryRunner.AddParameter("TGL2", periodEnd);
+            queryRunner.AddParameter("CABANG", cboBranch.EditValue);
 
             // Drop Datatable Sementara
             ledgerTable = null;
-            if (queryRunner.aocl(StringTable.ains(1114639206), ref ledgerTable, true) > 0) return;
+            if (queryRunner.Query(StringTable.ains(1114639206), ref ledgerTable, true) > 0) return;
 
             // Tambah Kolom Angka2
             ledgerTable.Columns.Add("Saldo", typeof(System.Decimal));
@@ -265,11 +265,11 @@ namespace quanonia
             foreach (DataRow row in ledgerTable.Rows)
             {
                 // Ambil Parameter
-                tipe = ValueConverter.awcr(row["JENIS_TRN"]);
-                keterangan = ValueConverter.awcr(row["KET_TRN"]);
+                tipe = ValueConverter.ToText(row["JENIS_TRN"]);
+                keterangan = ValueConverter.ToText(row["KET_TRN"]);
 
-                Decimal debet = ValueConverter.awct(row["DEBET"]);
-                Decimal kredit = ValueConverter.awct(row["KREDIT"]);
+                Decimal debet = ValueConverter.ToDecimal(row["DEBET"]);
+                Decimal kredit = ValueConverter.ToDecimal(row["KREDIT"]);
 
                 // KumSaldoLJR
                 if (debet > 0) saldo = saldo + debet;
@@ -306,7 +306,7 @@ namespace quanonia
 
             if (ledgerTable == null)
             {
-                MessageBox.Show("Tidak Ada Data Untuk Ditampilkan..", AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show("Tidak Ada Data Untuk Ditampilkan..", AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
 
@@ -372,14 +372,14 @@ namespace quanonia
             // back to the Proses button.
             if (isDirty)
             {
-                MessageBox.Show(StringTable.ains(1114642450), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(StringTable.ains(1114642450), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 btnProcess.Focus();
                 return;
             }
 
             if (lookUpParty.Text.Trim().Equals(string.Empty))
             {
-                MessageBox.Show(StringTable.ains(1114642465), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(StringTable.ains(1114642465), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 lookUpParty.Focus();
                 return;
             }
@@ -397,14 +397,14 @@ namespace quanonia
             string reportFile = reportName;
             if (isDirty)
             {
-                MessageBox.Show(StringTable.ains(1114642450), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(StringTable.ains(1114642450), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 btnProcess.Focus();
                 return;
             }
 
             if (lookUpParty.Text.Trim().Equals(string.Empty))
             {
-                MessageBox.Show(StringTable.ains(1114642465), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(StringTable.ains(1114642465), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 lookUpParty.Focus();
                 return;
             }
@@ -434,12 +434,12 @@ namespace quanonia
             {
                 ItemPicker picker = new ItemPicker();
                 // Only a result of 1 takes the chosen code. Any other result clears the party.
-                if (picker.awdn() == 1)
+                if (picker.Run() == 1)
                 {
                     // The lookup is pointed back at the supplier list before the picked value is
                     // set, so the value can be found in it.
                     dataService.SetupLookUpFiltered(lookUpParty, StringTable.ains(1114698946));
-                    lookUpParty.EditValue = picker.apau();
+                    lookUpParty.EditValue = picker.GetSelectedCode();
                     return;
                 }
                 lookUpParty.EditValue = string.Empty;
@@ -449,10 +449,10 @@ namespace quanonia
             if (cboLedgerType.Text.Equals("Langganan"))
             {
                 LookupDialog dialog = new LookupDialog();
-                if (dialog.aurc() == 1)
+                if (dialog.Run() == 1)
                 {
                     dataService.SetupLookUpFiltered(lookUpParty, StringTable.ains(1114699693));
-                    lookUpParty.EditValue = dialog.hpf();
+                    lookUpParty.EditValue = dialog.GetSelectedCode();
                     return;
                 }
                 lookUpParty.EditValue = string.Empty;

@@ -8,7 +8,7 @@ using Xunit;
 
 public class BackgroundAndUpkeepTests : IDisposable
 {
-    private readonly string[] databases = { AppSettings.awbr(), AppSettings.aopa() };
+    private readonly string[] databases = { AppSettings.awbr(), AppSettings.GetReportDatabasePath() };
     private readonly Dictionary<string, byte[]> kept = new Dictionary<string, byte[]>();
 
     public BackgroundAndUpkeepTests()
@@ -98,7 +98,7 @@ public class BackgroundAndUpkeepTests : IDisposable
     public void SettingsMenuPatchesTheLocalConfigDatabaseThatIsOneVersionBehind()
     {
         MakeDatabase(AppSettings.awbr(), 14);
-        MakeDatabase(AppSettings.aopa(), 27);
+        MakeDatabase(AppSettings.GetReportDatabasePath(), 27);
         using (ActionPanel main = new ActionPanel())
         {
             main.Show();
@@ -110,7 +110,7 @@ public class BackgroundAndUpkeepTests : IDisposable
         }
         SQLiteConnection.ClearAllPools();
         Assert.Equal(15, StoredVersion(AppSettings.awbr()));
-        Assert.Equal(27, StoredVersion(AppSettings.aopa()));
+        Assert.Equal(27, StoredVersion(AppSettings.GetReportDatabasePath()));
     }
 
     [Fact]

@@ -67,8 +67,8 @@ public class DataLayerTests : IDisposable
         Assert.Equal("it's second", table.Rows[0]["name"]);
 
         string error;
-        store.hfd(DataStore.SessionOption.agf, "pages");
-        store.hfd("code", "=", "A", string.Empty);
+        store.Begin(DataStore.SessionOption.agf, "pages");
+        store.AddWhere("code", "=", "A", string.Empty);
         Assert.Equal(0, store.hfd(out error));
         table = null;
         store.SetQuery("SELECT code FROM pages");

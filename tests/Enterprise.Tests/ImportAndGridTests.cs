@@ -41,9 +41,9 @@ public class ImportAndGridTests
         string endDate = StringTable.ains(1114955595);
         string partner = StringTable.ains(1114654508);
         // The login sets the period; the window opens on the first day of its month.
-        int year = AppSettings.aohr, month = AppSettings.aohq;
-        AppSettings.aohr = 2024;
-        AppSettings.aohq = 1;
+        int year = AppSettings.PeriodYear, month = AppSettings.PeriodMonth;
+        AppSettings.PeriodYear = 2024;
+        AppSettings.PeriodMonth = 1;
         try
         {
             using (DataEntryForm form = new DataEntryForm())
@@ -73,8 +73,8 @@ public class ImportAndGridTests
         }
         finally
         {
-            AppSettings.aohr = year;
-            AppSettings.aohq = month;
+            AppSettings.PeriodYear = year;
+            AppSettings.PeriodMonth = month;
         }
     }
 }

@@ -19,10 +19,10 @@ public class SharedHelperRulesTests
 
         // As CalculationForm.ItemEntry merges a scanned item, EntryEditForm5.OrderAndPricing an item and model, and
         // RecordEditForm.ControlEvents rejects a code that already exists.
-        Assert.Equal(1, ValueConverter.aopc(lines, "itemcode", "sizecode", "billstatus", "A", "S", "NEW"));
+        Assert.Equal(1, ValueConverter.FindRowIndex(lines, "itemcode", "sizecode", "billstatus", "A", "S", "NEW"));
         Assert.Equal(2, ValueConverter.aopc(lines, "itemcode", "sizecode", "B", "M"));
-        Assert.Equal(1, ValueConverter.aopd(lines, "itemcode", "A"));
-        Assert.Equal(-1, ValueConverter.aopd(lines, "itemcode", "C"));
+        Assert.Equal(1, ValueConverter.FindRowIndex(lines, "itemcode", "A"));
+        Assert.Equal(-1, ValueConverter.FindRowIndex(lines, "itemcode", "C"));
     }
 
     [Fact]
@@ -50,8 +50,8 @@ public class SharedHelperRulesTests
     [Fact]
     public void AFlagFieldThatHoldsAValueHasOne()
     {
-        // DocumentEditForm7.LoadingAndPosting tests the field with awcy and then reads it as a flag.
-        Assert.True(ValueConverter.awcy(true).HasValue);
+        // DocumentEditForm7.LoadingAndPosting tests the field with ToNullableBool and then reads it as a flag.
+        Assert.True(ValueConverter.ToNullableBool(true).HasValue);
     }
 
     [Fact]

@@ -26,12 +26,12 @@ public class WindowsAndHelpersTests
     {
         using (AmountDialog dialog = new AmountDialog())
         {
-            dialog.lwy("PCT");
-            dialog.lwy(12.5m);
+            dialog.SetText("PCT");
+            dialog.SetAmount(12.5m);
             ConfirmWhenShown(dialog);
-            Assert.Equal(1, dialog.autq());
-            Assert.Equal("PCT", dialog.lwy());
-            Assert.Equal(12.5m, dialog.auto());
+            Assert.Equal(1, dialog.ShowAndGetResult());
+            Assert.Equal("PCT", dialog.GetText());
+            Assert.Equal(12.5m, dialog.GetAmount());
         }
         using (AmountDialog dialog = new AmountDialog())
         {
@@ -99,7 +99,7 @@ public class WindowsAndHelpersTests
         {
             validator.SetCode(" P1 ");
             ConfirmWhenShown(validator);
-            Assert.Equal(DialogStatus.Ok, validator.aujp());
+            Assert.Equal(DialogStatus.Ok, validator.ShowValidation());
             Assert.Equal("P1", validator.GetCode());
         }
     }
@@ -111,8 +111,8 @@ public class WindowsAndHelpersTests
         {
             ConfirmWhenShown(chooser);
             chooser.ShowDialog();
-            Assert.True(chooser.awie());
-            Assert.Equal("CODE;NAME", chooser.asps());
+            Assert.True(chooser.IsConfirmed());
+            Assert.Equal("CODE;NAME", chooser.GetColumnList());
             Assert.Equal("CODE;NAME", chooser.GetColumnList());
         }
     }
@@ -125,9 +125,9 @@ public class WindowsAndHelpersTests
         {
             SessionStateHolder holder = new SessionStateHolder(null);
             Assert.Equal(SessionStateHolder.ApprovalResult.Approved, holder.RequestApproval(first, "INV", ValueConverter.EditMode.Edit, "A1"));
-            Assert.Equal(SessionStateHolder.ApprovalResult.Rejected, new SessionStateHolder(null).aauc(second, "INV", ValueConverter.EditMode.Edit, "A1"));
+            Assert.Equal(SessionStateHolder.ApprovalResult.Rejected, new SessionStateHolder(null).RequestApproval(second, "INV", ValueConverter.EditMode.Edit, "A1"));
             // Another document type with the same number is not held.
-            Assert.Equal(SessionStateHolder.ApprovalResult.Approved, new SessionStateHolder(null).aauc(second, "ORD", ValueConverter.EditMode.Edit, "A1"));
+            Assert.Equal(SessionStateHolder.ApprovalResult.Approved, new SessionStateHolder(null).RequestApproval(second, "ORD", ValueConverter.EditMode.Edit, "A1"));
 
             // Saved under a new number: the hold moves with the document.
             holder.RecordChange("INV", ValueConverter.EditMode.Edit, "A1", "A2");
