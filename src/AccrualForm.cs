@@ -92,17 +92,17 @@ public sealed partial class AccrualForm : XtraForm
 
         if (AppSettings.aogz.Equals(StringTable.ains(1114679479)))
         {
-            ((Control)this.sellingLabel).Visible = true;
-            ((Control)this.availableLabel).Visible = true;
-            ((Control)this.sellingEdit).Visible = true;
-            ((Control)this.availableEdit).Visible = true;
+            this.sellingLabel.Visible = true;
+            this.availableLabel.Visible = true;
+            this.sellingEdit.Visible = true;
+            this.availableEdit.Visible = true;
         }
         else
         {
-            ((Control)this.sellingLabel).Visible = false;
-            ((Control)this.availableLabel).Visible = false;
-            ((Control)this.sellingEdit).Visible = false;
-            ((Control)this.availableEdit).Visible = false;
+            this.sellingLabel.Visible = false;
+            this.availableLabel.Visible = false;
+            this.sellingEdit.Visible = false;
+            this.availableEdit.Visible = false;
         }
 
         rateCache.LoadRates(asOfDate);
@@ -130,17 +130,17 @@ public sealed partial class AccrualForm : XtraForm
 
         if (AppSettings.aogz.Equals(StringTable.ains(1114679479)))
         {
-            ((Control)this.sellingLabel).Visible = true;
-            ((Control)this.availableLabel).Visible = true;
-            ((Control)this.sellingEdit).Visible = true;
-            ((Control)this.availableEdit).Visible = true;
+            this.sellingLabel.Visible = true;
+            this.availableLabel.Visible = true;
+            this.sellingEdit.Visible = true;
+            this.availableEdit.Visible = true;
         }
         else
         {
-            ((Control)this.sellingLabel).Visible = false;
-            ((Control)this.availableLabel).Visible = false;
-            ((Control)this.sellingEdit).Visible = false;
-            ((Control)this.availableEdit).Visible = false;
+            this.sellingLabel.Visible = false;
+            this.availableLabel.Visible = false;
+            this.sellingEdit.Visible = false;
+            this.availableEdit.Visible = false;
         }
 
         rateCache.LoadRates(asOfDate);

@@ -66,13 +66,13 @@ public sealed partial class AccrualForm2 : XtraForm
 
         try
         {
-            _sql10 = ((object)gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114638846))).ToString();
+            _sql10 = gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114638846)).ToString();
         }
         catch (Exception) { }
 
         if (by.Column.FieldName.Equals(StringTable.ains(1114663675)))
         {
-            _sql12 = ((object)by.Value).ToString();
+            _sql12 = by.Value.ToString();
 
             _sql12 = detailPanel.aumi();
             _sql14 = detailPanel.eid();

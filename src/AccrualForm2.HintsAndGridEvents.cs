@@ -784,7 +784,7 @@ public sealed partial class AccrualForm2 : XtraForm
     private void EditRate(object sender, EventArgs e)
     {
         // Confirming sets isPosting, which marks that the rate was changed through this dialog.
-        CodeDialog dialog = new CodeDialog(StringTable.ains(1115472027), this.accountCode5, ((object) this.socketEdit.EditValue).ToString(), ((object) this.branchLookup.EditValue).ToString());
+        CodeDialog dialog = new CodeDialog(StringTable.ains(1115472027), this.accountCode5, this.socketEdit.EditValue.ToString(), this.branchLookup.EditValue.ToString());
         if (dialog.ShowInput() == 1)
         {
             this.accountCode5 = dialog.auri();

@@ -395,11 +395,11 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm
         switch (this.editMode)
         {
             case ValueConverter.EditMode.Add:
-                ((System.Windows.Forms.Control)this.deleteLineButton).Enabled = false;
-                ((System.Windows.Forms.Control)this.editLineButton).Enabled = false;
-                ((System.Windows.Forms.Control)this.primaryButton).Enabled = true;
-                ((System.Windows.Forms.Control)this.cancelButton).Enabled = true;
-                ((System.Windows.Forms.Control)this.clearButton).Enabled = false;
+                this.deleteLineButton.Enabled = false;
+                this.editLineButton.Enabled = false;
+                this.primaryButton.Enabled = true;
+                this.cancelButton.Enabled = true;
+                this.clearButton.Enabled = false;
                 this.primaryButton.Image = iResLib.Properties.Resources.refresh_16;
                 // Header style 1 takes no document number. Style 2 in Edit and Modified shows
                 // documentNumber.
@@ -408,10 +408,10 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm
                 this.SetEditable(false);
                 break;
             case ValueConverter.EditMode.Edit:
-                ((System.Windows.Forms.Control)this.deleteLineButton).Enabled = true;
-                ((System.Windows.Forms.Control)this.editLineButton).Enabled = true;
-                ((System.Windows.Forms.Control)this.primaryButton).Enabled = true;
-                ((System.Windows.Forms.Control)this.cancelButton).Enabled = true;
+                this.deleteLineButton.Enabled = true;
+                this.editLineButton.Enabled = true;
+                this.primaryButton.Enabled = true;
+                this.cancelButton.Enabled = true;
                 this.primaryButton.Image = iResLib.Properties.Resources.delete;
                 ValueConverter.SetFormHeader(this, 2, StringTable.GetString(1115479822), StringTable.GetString(1115479905), this.documentNumber);
                 ((System.Windows.Forms.Control)this.primaryButton).Text = StringTable.GetString(1114676945);
@@ -419,10 +419,10 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm
             // Modified differs from Edit only in disabling Cancel. ReturnToEditMode switches back
             // and re-enables it.
             case ValueConverter.EditMode.Modified:
-                ((System.Windows.Forms.Control)this.deleteLineButton).Enabled = true;
-                ((System.Windows.Forms.Control)this.editLineButton).Enabled = true;
-                ((System.Windows.Forms.Control)this.primaryButton).Enabled = true;
-                ((System.Windows.Forms.Control)this.cancelButton).Enabled = false;
+                this.deleteLineButton.Enabled = true;
+                this.editLineButton.Enabled = true;
+                this.primaryButton.Enabled = true;
+                this.cancelButton.Enabled = false;
                 this.primaryButton.Image = iResLib.Properties.Resources.delete;
                 ValueConverter.SetFormHeader(this, 2, StringTable.GetString(1115479822), StringTable.GetString(1115479905), this.documentNumber);
                 ((System.Windows.Forms.Control)this.primaryButton).Text = StringTable.GetString(1114676945);
@@ -431,11 +431,11 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm
             // fields with SetEditable(true). SetEditable must come after ResetForm, because
             // ResetForm re-enables branchLookup and saveButton.
             case ValueConverter.EditMode.View:
-                ((System.Windows.Forms.Control)this.deleteLineButton).Enabled = true;
-                ((System.Windows.Forms.Control)this.editLineButton).Enabled = false;
-                ((System.Windows.Forms.Control)this.primaryButton).Enabled = false;
-                ((System.Windows.Forms.Control)this.cancelButton).Enabled = false;
-                ((System.Windows.Forms.Control)this.clearButton).Enabled = false;
+                this.deleteLineButton.Enabled = true;
+                this.editLineButton.Enabled = false;
+                this.primaryButton.Enabled = false;
+                this.cancelButton.Enabled = false;
+                this.clearButton.Enabled = false;
                 this.primaryButton.Image = iResLib.Properties.Resources.refresh_16;
                 ValueConverter.SetFormHeader(this, 1, StringTable.GetString(1115479929), StringTable.GetString(1115479905), string.Empty);
                 this.ResetForm();
@@ -501,8 +501,8 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm
         this.currencyEdit.EditValue = PermissionChecker.ChildSettings;
         this.grossTotalEdit.EditValue = (default(decimal));
         this.logoEdit.Image = null;
-        ((System.Windows.Forms.Control)this.branchLookup).Enabled = true;
-        ((System.Windows.Forms.Control)this.saveButton).Enabled = true;
+        this.branchLookup.Enabled = true;
+        this.saveButton.Enabled = true;
         ValueConverter.ShowStatus(UiHelper.EmptyText);
         // FillByMode reports through isCountEnabled whether the count combo applies in the current
         // mode.
@@ -610,14 +610,14 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm
         this.branchLookup.Properties.ReadOnly = readOnly;
         this.currencyCombo.Properties.ReadOnly = readOnly;
         this.amountEdit.Properties.ReadOnly = readOnly;
-        ((System.Windows.Forms.Control)this.saveButton).Enabled = !readOnly;
+        this.saveButton.Enabled = !readOnly;
         this.actionCombo.Properties.ReadOnly = readOnly;
         this.itemCountCombo.Properties.ReadOnly = readOnly;
         this.grossTotalEdit.Properties.ReadOnly = readOnly;
         // amountBox, balanceBox, cardDateEdit and codeNameBox are derived or display-only. They
         // stay read-only in every mode, whatever readOnly is passed.
         this.amountBox.Properties.ReadOnly = true;
-        ((System.Windows.Forms.Control)this.amountBox).Enabled = false;
+        this.amountBox.Enabled = false;
         this.advanceEdit.Properties.ReadOnly = readOnly;
         this.balanceBox.Properties.ReadOnly = true;
         this.discountAmountEdit.Properties.ReadOnly = readOnly;
@@ -627,28 +627,28 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm
         this.creditEdit.Properties.ReadOnly = readOnly;
         this.reopenDateEdit.Properties.ReadOnly = readOnly;
         this.cardDateEdit.Properties.ReadOnly = true;
-        ((System.Windows.Forms.Control)this.saveButton2).Enabled = !readOnly;
+        this.saveButton2.Enabled = !readOnly;
         this.codeNameBox.Properties.ReadOnly = true;
-        ((System.Windows.Forms.Control)this.invoiceDateButton).Enabled = !readOnly;
+        this.invoiceDateButton.Enabled = !readOnly;
         // Without access rights all six action buttons are disabled. Otherwise they follow
         // readOnly.
         if (this.permissionChecker.IsRestricted(StringTable.GetString(1115366410), PermissionChecker.AccessLevel.Access, false))
         {
-            ((System.Windows.Forms.Control)this.approveDateButton).Enabled = false;
-            ((System.Windows.Forms.Control)this.confirmButton).Enabled = false;
-            ((System.Windows.Forms.Control)this.dispButton).Enabled = false;
-            ((System.Windows.Forms.Control)this.reopenReasonButton).Enabled = false;
-            ((System.Windows.Forms.Control)this.colDateButton).Enabled = false;
-            ((System.Windows.Forms.Control)this.cardDateButton).Enabled = false;
+            this.approveDateButton.Enabled = false;
+            this.confirmButton.Enabled = false;
+            this.dispButton.Enabled = false;
+            this.reopenReasonButton.Enabled = false;
+            this.colDateButton.Enabled = false;
+            this.cardDateButton.Enabled = false;
         }
         else
         {
-            ((System.Windows.Forms.Control)this.approveDateButton).Enabled = !readOnly;
-            ((System.Windows.Forms.Control)this.confirmButton).Enabled = !readOnly;
-            ((System.Windows.Forms.Control)this.dispButton).Enabled = !readOnly;
-            ((System.Windows.Forms.Control)this.reopenReasonButton).Enabled = !readOnly;
-            ((System.Windows.Forms.Control)this.colDateButton).Enabled = !readOnly;
-            ((System.Windows.Forms.Control)this.cardDateButton).Enabled = !readOnly;
+            this.approveDateButton.Enabled = !readOnly;
+            this.confirmButton.Enabled = !readOnly;
+            this.dispButton.Enabled = !readOnly;
+            this.reopenReasonButton.Enabled = !readOnly;
+            this.colDateButton.Enabled = !readOnly;
+            this.cardDateButton.Enabled = !readOnly;
         }
         // This runs after the permission block, so for Basic and Lite it overrides both the
         // permission result and readOnly. reopenReasonButton is always enabled and visible here, even
@@ -656,23 +656,23 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm
         // disabled.
         if ((AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Basic) || (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Lite))
         {
-            ((System.Windows.Forms.Control)this.approveDateButton).Enabled = false;
-            ((System.Windows.Forms.Control)this.confirmButton).Enabled = false;
-            ((System.Windows.Forms.Control)this.dispButton).Enabled = false;
-            ((System.Windows.Forms.Control)this.reopenReasonButton).Enabled = true;
-            ((System.Windows.Forms.Control)this.colDateButton).Enabled = false;
-            ((System.Windows.Forms.Control)this.cardDateButton).Enabled = false;
-            ((System.Windows.Forms.Control)this.approveDateButton).Visible = false;
-            ((System.Windows.Forms.Control)this.confirmButton).Visible = false;
-            ((System.Windows.Forms.Control)this.dispButton).Visible = false;
-            ((System.Windows.Forms.Control)this.reopenReasonButton).Visible = true;
-            ((System.Windows.Forms.Control)this.colDateButton).Visible = false;
-            ((System.Windows.Forms.Control)this.cardDateButton).Visible = false;
-            ((System.Windows.Forms.Control)this.reopenDateEdit).Enabled = false;
+            this.approveDateButton.Enabled = false;
+            this.confirmButton.Enabled = false;
+            this.dispButton.Enabled = false;
+            this.reopenReasonButton.Enabled = true;
+            this.colDateButton.Enabled = false;
+            this.cardDateButton.Enabled = false;
+            this.approveDateButton.Visible = false;
+            this.confirmButton.Visible = false;
+            this.dispButton.Visible = false;
+            this.reopenReasonButton.Visible = true;
+            this.colDateButton.Visible = false;
+            this.cardDateButton.Visible = false;
+            this.reopenDateEdit.Enabled = false;
         }
-        ((System.Windows.Forms.Control)this.loadInvoiceButton).Enabled = !readOnly;
-        ((System.Windows.Forms.Control)this.saveButton2).Enabled = !readOnly;
-        ((System.Windows.Forms.Control)this.itemGrid).Enabled = !readOnly;
+        this.loadInvoiceButton.Enabled = !readOnly;
+        this.saveButton2.Enabled = !readOnly;
+        this.itemGrid.Enabled = !readOnly;
     }
     /// <summary>
     /// A non-blank source name locks the lines to that source. The grid's new-item row is removed,
@@ -684,20 +684,20 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm
         if (((System.Windows.Forms.Control)this.codeNameBox).Text.Trim().Equals(string.Empty))
         {
             this.gridView.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
-            ((System.Windows.Forms.Control)this.invoiceDateButton).Enabled = true;
-            ((System.Windows.Forms.Control)this.findButton).Enabled = false;
-            ((System.Windows.Forms.Control)this.branchLookup).Enabled = true;
-            ((System.Windows.Forms.Control)this.saveButton).Enabled = true;
+            this.invoiceDateButton.Enabled = true;
+            this.findButton.Enabled = false;
+            this.branchLookup.Enabled = true;
+            this.saveButton.Enabled = true;
             this.codeColumn.OptionsColumn.AllowEdit = true;
             this.codeColumn.OptionsColumn.AllowFocus = true;
         }
         else
         {
             this.gridView.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.None;
-            ((System.Windows.Forms.Control)this.invoiceDateButton).Enabled = false;
-            ((System.Windows.Forms.Control)this.findButton).Enabled = true;
-            ((System.Windows.Forms.Control)this.branchLookup).Enabled = false;
-            ((System.Windows.Forms.Control)this.saveButton).Enabled = false;
+            this.invoiceDateButton.Enabled = false;
+            this.findButton.Enabled = true;
+            this.branchLookup.Enabled = false;
+            this.saveButton.Enabled = false;
             this.codeColumn.OptionsColumn.AllowEdit = false;
             this.codeColumn.OptionsColumn.AllowFocus = false;
         }

@@ -72,16 +72,16 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             // Throws on an empty selection. The catch leaves fieldName empty, and the code branch
             // is then skipped entirely.
             rowIndex = this.gridView.GetSelectedRows()[0];
-            string status = ((Object)this.gridView.GetRowCellValue(rowIndex, StringTable.ains(1114638846))).ToString();
-            string code = ((Object)this.gridView.GetRowCellValue(rowIndex, StringTable.ains(1114663675))).ToString();
-            string lineKey = ((Object)this.gridView.GetRowCellValue(rowIndex, StringTable.ains(1114679833))).ToString();
+            string status = this.gridView.GetRowCellValue(rowIndex, StringTable.ains(1114638846)).ToString();
+            string code = this.gridView.GetRowCellValue(rowIndex, StringTable.ains(1114663675)).ToString();
+            string lineKey = this.gridView.GetRowCellValue(rowIndex, StringTable.ains(1114679833)).ToString();
         }
         catch (System.Exception) { }
         if (fieldName.Equals(StringTable.ains(1114663675)))
         {
             // A null editor value throws here, and the method returns without marking the value
             // invalid.
-            try { input = ((Object)e.Value).ToString(); } catch (System.Exception) { return; }
+            try { input = e.Value.ToString(); } catch (System.Exception) { return; }
             if (input.ToString().Equals(string.Empty)) { return; }
             input = input.Trim();
             // A code is accepted only on a row that OnInitNewRow has flagged as new. Editing the
@@ -92,7 +92,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             }
             // The search key must be set before the lookup, because the lookup uses it to resolve
             // the input.
-            this.itemLookup.SetSearchKey(((Object)this.kindEdit.EditValue).ToString());
+            this.itemLookup.SetSearchKey(this.kindEdit.EditValue.ToString());
             int result = this.itemLookup.LoadItemFlaggedFields(input, this.picturePreview, this.infoLabel, true, ref itemCode, ref itemName, ref unit, ref group, ref price, ref cost, ref category, ref kind, ref info1, ref info2, ref discountType);
             // Results 0 and 1 both count as a found item. Any other result rejects the input and
             // clears the cell.
@@ -192,7 +192,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         // Captured before any SetRowCellValue call, because those calls can raise this event again
         // for other columns.
         object newValue = e.Value;
-        try { status = System.Convert.ToString((Object)this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114638846))); } catch (System.Exception) { }
+        try { status = System.Convert.ToString(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114638846))); } catch (System.Exception) { }
         if (e.Column.FieldName.Equals(StringTable.ains(1114663675)))
         {
             code = this.currentLine.aumi();
@@ -247,10 +247,10 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             lineNumber = ValueConverter.GetMaxLineNumber(this.itemTable);
             // Defaults to 1 if the quantity cell is empty or not numeric.
             quantity = 1;
-            try { quantity = System.Convert.ToDecimal((Object)this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715))); } catch (System.Exception) { }
+            try { quantity = System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715))); } catch (System.Exception) { }
             // The price is recalculated from category, unit, quantity, status and rate, so the
             // looked-up price is overwritten here.
-            price = this.priceCalculator.GetPrice(code, this.categoryLookUp.EditValue.ToString(), unit, quantity, this.statusCombo.Text, System.Convert.ToDecimal((Object)this.rateEdit.EditValue));
+            price = this.priceCalculator.GetPrice(code, this.categoryLookUp.EditValue.ToString(), unit, quantity, this.statusCombo.Text, System.Convert.ToDecimal(this.rateEdit.EditValue));
             price = Math.Round(price, AppSettings.aohd);
             total = this.priceCalculator.CalculateDiscountAmount(price, discountValue, discountType);
             unitFactor = this.priceCalculator.ConvertToBaseQuantity(code, unit, 1m);
@@ -305,14 +305,14 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         {
             try
             {
-                price = Math.Round(System.Convert.ToDecimal((Object)this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786))), AppSettings.aohd);
-                code = ((Object)this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663675))).ToString();
-                unit = ((Object)this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663655))).ToString();
+                price = Math.Round(System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786))), AppSettings.aohd);
+                code = this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663675)).ToString();
+                unit = this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663655)).ToString();
                 // Negative quantities are stored as their absolute value in the net calculation.
                 quantity = Math.Abs(System.Convert.ToDecimal(newValue));
-                discountPercent = System.Convert.ToDecimal((Object)this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760780)));
-                discountType = ((Object)this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174))).ToString();
-                kind = ((Object)this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114682231))).ToString();
+                discountPercent = System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760780)));
+                discountType = this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)).ToString();
+                kind = this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114682231)).ToString();
                 // discount2 to discount4 are always zero here, so only the row's discount percent
                 // applies.
                 netAmount = UiHelper.CalculateNetPrice(quantity, price, discountPercent, discount2, discount3, discount4);
@@ -324,7 +324,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 {
                     this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
                 }
-                discountValue = System.Convert.ToDecimal((Object)this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
+                discountValue = System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
                 // The total is derived from the freshly computed net, so the net must be written
                 // before the total.
                 total = this.priceCalculator.CalculateDiscountAmount(netAmount, discountValue, discountType);
@@ -351,17 +351,17 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             {
                 try
                 {
-                    price = Math.Round(System.Convert.ToDecimal((Object)this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786))), AppSettings.aohd);
-                    quantity = Math.Abs(System.Convert.ToDecimal((Object)this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715))));
+                    price = Math.Round(System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786))), AppSettings.aohd);
+                    quantity = Math.Abs(System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715))));
                     discountPercent = Math.Abs(System.Convert.ToDecimal(newValue));
-                    discountType = ((Object)this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174))).ToString();
+                    discountType = this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)).ToString();
                     netAmount = UiHelper.CalculateNetPrice(quantity, price, discountPercent, discount2, discount3, discount4);
                     this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), netAmount);
                     if (!status.Equals(StringTable.ains(1114642196)))
                     {
                         this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
                     }
-                    discountValue = System.Convert.ToDecimal((Object)this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
+                    discountValue = System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
                     total = this.priceCalculator.CalculateDiscountAmount(netAmount, discountValue, discountType);
                     this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), total);
                 }
@@ -375,9 +375,9 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 {
                     // A discount-value edit reuses the stored net instead of recomputing it from
                     // quantity and price.
-                    netAmount = Math.Round(System.Convert.ToDecimal((Object)this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.aohd);
+                    netAmount = Math.Round(System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.aohd);
                     discountValue = Math.Abs(System.Convert.ToDecimal(newValue));
-                    discountType = System.Convert.ToString((Object)this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)));
+                    discountType = System.Convert.ToString(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)));
                     total = this.priceCalculator.CalculateDiscountAmount(netAmount, discountValue, discountType);
                     this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), total);
                     if (!status.Equals(StringTable.ains(1114642196)))
@@ -419,12 +419,12 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         decimal quantity = 0;
         try
         {
-            string lineKey = System.Convert.ToString((Object)this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114679833)));
-            string kind = System.Convert.ToString((Object)this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114682231)));
-            code = System.Convert.ToString((Object)this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663675)));
-            quantity = System.Convert.ToDecimal((Object)this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
-            string baseUnit = System.Convert.ToString((Object)this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114882108)));
-            decimal basePrice = System.Convert.ToDecimal((Object)this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114737381)));
+            string lineKey = System.Convert.ToString(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114679833)));
+            string kind = System.Convert.ToString(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114682231)));
+            code = System.Convert.ToString(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663675)));
+            quantity = System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
+            string baseUnit = System.Convert.ToString(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114882108)));
+            decimal basePrice = System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114737381)));
             // If any read above throws, fieldName stays empty and nothing is repriced.
             fieldName = this.gridView.FocusedColumn.FieldName;
         }
@@ -435,15 +435,15 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         }
         if (fieldName.Equals(StringTable.ains(1114663655)))
         {
-            unit = ((Object)e.Value).ToString();
-            price = this.priceCalculator.GetPrice(code, this.categoryLookUp.EditValue.ToString(), unit, quantity, this.statusCombo.Text, System.Convert.ToDecimal((Object)this.rateEdit.EditValue));
+            unit = e.Value.ToString();
+            price = this.priceCalculator.GetPrice(code, this.categoryLookUp.EditValue.ToString(), unit, quantity, this.statusCombo.Text, System.Convert.ToDecimal(this.rateEdit.EditValue));
             price = System.Math.Round(price, AppSettings.aohd);
             this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
             // The total uses the net already in the row, which still reflects the old price until
             // quantity or discount is edited again.
-            decimal netAmount = System.Convert.ToDecimal((Object)this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
-            decimal discountValue = System.Convert.ToDecimal((Object)this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
-            string discountType = System.Convert.ToString((Object)this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)));
+            decimal netAmount = System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
+            decimal discountValue = System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
+            string discountType = System.Convert.ToString(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)));
             decimal total = this.priceCalculator.CalculateDiscountAmount(netAmount, discountValue, discountType);
             this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), total);
             decimal unitFactor = this.priceCalculator.ConvertToBaseQuantity(code, unit, 1m);
@@ -517,17 +517,17 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         string batchKey = string.Empty;
         try
         {
-            quantity = System.Convert.ToDecimal((Object)this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
-            price = System.Convert.ToDecimal((Object)this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786)));
-            discountPercent = System.Convert.ToDecimal((Object)this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760780)));
-            itemType = System.Convert.ToString((Object)this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114769599)));
-            code = System.Convert.ToString((Object)this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663675)));
-            unit = System.Convert.ToString((Object)this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663655)));
-            lineKey = System.Convert.ToString((Object)this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114679833)));
-            status = System.Convert.ToString((Object)this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114638846)));
-            batchKey = System.Convert.ToString((Object)this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1115346733)));
-            this.priceCalculator.GetCostPrice(lineKey, unit, this.statusCombo.Text, System.Convert.ToDecimal((Object)this.rateEdit.EditValue));
-            unitFactor = System.Convert.ToDecimal((Object)this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1115372093)));
+            quantity = System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
+            price = System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786)));
+            discountPercent = System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760780)));
+            itemType = System.Convert.ToString(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114769599)));
+            code = System.Convert.ToString(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663675)));
+            unit = System.Convert.ToString(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663655)));
+            lineKey = System.Convert.ToString(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114679833)));
+            status = System.Convert.ToString(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114638846)));
+            batchKey = System.Convert.ToString(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1115346733)));
+            this.priceCalculator.GetCostPrice(lineKey, unit, this.statusCombo.Text, System.Convert.ToDecimal(this.rateEdit.EditValue));
+            unitFactor = System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1115372093)));
         }
         catch (System.Exception) { }
         // A missing code marks the row invalid, but the code below still runs and rewrites the

@@ -669,14 +669,14 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         {
             // Any read failure is swallowed; an empty code then stops the handler.
             irow = this.gridView.GetSelectedRows()[0];
-            localkodebrg = ((object)this.gridView.GetRowCellValue(irow, StringTable.ains(1114663675))).ToString();
-            localsn = ((object)this.gridView.GetRowCellValue(irow, StringTable.ains(1114679833))).ToString();
-            ((object)this.gridView.GetRowCellValue(irow, StringTable.ains(1114682231))).ToString();
+            localkodebrg = this.gridView.GetRowCellValue(irow, StringTable.ains(1114663675)).ToString();
+            localsn = this.gridView.GetRowCellValue(irow, StringTable.ains(1114679833)).ToString();
+            this.gridView.GetRowCellValue(irow, StringTable.ains(1114682231)).ToString();
 
-            localdepo = ((object)this.gridView.GetRowCellValue(irow, StringTable.ains(1115303027))).ToString();
+            localdepo = this.gridView.GetRowCellValue(irow, StringTable.ains(1115303027)).ToString();
 
-            localsd = ((object)this.gridView.GetRowCellValue(irow, StringTable.ains(1114638846))).ToString();
-            localpurchx = Convert.ToDecimal((object)this.gridView.GetRowCellValue(irow, StringTable.ains(1115303292)));
+            localsd = this.gridView.GetRowCellValue(irow, StringTable.ains(1114638846)).ToString();
+            localpurchx = Convert.ToDecimal(this.gridView.GetRowCellValue(irow, StringTable.ains(1115303292)));
         }
         catch (Exception)
         {
@@ -734,12 +734,12 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         try
         {
             irow = this.gridView.GetSelectedRows()[0];
-            localkodebrg = ((object)this.gridView.GetRowCellValue(irow, StringTable.ains(1114663675))).ToString();
-            localsn = ((object)this.gridView.GetRowCellValue(irow, StringTable.ains(1114679833))).ToString();
+            localkodebrg = this.gridView.GetRowCellValue(irow, StringTable.ains(1114663675)).ToString();
+            localsn = this.gridView.GetRowCellValue(irow, StringTable.ains(1114679833)).ToString();
 
-            ((object)this.gridView.GetRowCellValue(irow, StringTable.ains(1114663655))).ToString();
-            localdepo = ((object)this.gridView.GetRowCellValue(irow, StringTable.ains(1114769599))).ToString();
-            localsd = ((object)this.gridView.GetRowCellValue(irow, StringTable.ains(1114638846))).ToString();
+            this.gridView.GetRowCellValue(irow, StringTable.ains(1114663655)).ToString();
+            localdepo = this.gridView.GetRowCellValue(irow, StringTable.ains(1114769599)).ToString();
+            localsd = this.gridView.GetRowCellValue(irow, StringTable.ains(1114638846)).ToString();
 
             // Direct casts throw on null or non-decimal cells; the catch then leaves zeros and the
             // later checks decide.
@@ -794,9 +794,9 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         try
         {
             irow = this.gridView.GetSelectedRows()[0];
-            localkodebrg = ((object)this.gridView.GetRowCellValue(irow, StringTable.ains(1114663675))).ToString();
-            localdepo = ((object)this.gridView.GetRowCellValue(irow, StringTable.ains(1114769599))).ToString();
-            ((object)this.gridView.GetRowCellValue(irow, StringTable.ains(1114682231))).ToString();
+            localkodebrg = this.gridView.GetRowCellValue(irow, StringTable.ains(1114663675)).ToString();
+            localdepo = this.gridView.GetRowCellValue(irow, StringTable.ains(1114769599)).ToString();
+            this.gridView.GetRowCellValue(irow, StringTable.ains(1114682231)).ToString();
         }
         catch (Exception)
         {

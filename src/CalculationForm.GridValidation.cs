@@ -422,7 +422,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
         }
         if (fieldName.Equals(StringTable.Get(1114663675))) {
             try {
-                enteredCode = ((object)((object)e.Value)).ToString().Trim();
+                enteredCode = ((object)e.Value).ToString().Trim();
             } catch (System.Exception) {
             }
             if (enteredCode.ToString().Equals(string.Empty)) {

@@ -49,40 +49,40 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         accountCurrency = lookupPopulator.GetTitle(StringTable.Get(1114680075));
 
         ((System.Windows.Forms.Control)codeEdit).Text = string.Empty;
-        ((DevExpress.XtraEditors.BaseEdit)codeEdit2).EditValue = AppSettings.DefaultCode;
+        codeEdit2.EditValue = AppSettings.DefaultCode;
         // A read-only date takes its value from priceCalculator instead of the local clock, so a
         // user who cannot change the date gets the date it supplies.
         if (!(dateEdit.Properties.ReadOnly))
         {
-            ((DevExpress.XtraEditors.BaseEdit)dateEdit).EditValue = System.DateTime.Now;
+            dateEdit.EditValue = System.DateTime.Now;
         }
         else
         {
-            ((DevExpress.XtraEditors.BaseEdit)dateEdit).EditValue = priceCalculator.GetCurrentDate();
+            dateEdit.EditValue = priceCalculator.GetCurrentDate();
         }
 
         lastCustomer = string.Empty;
-        ((DevExpress.XtraEditors.BaseEdit)customerLookup).EditValue = string.Empty;
-        ((DevExpress.XtraEditors.BaseEdit)searchEdit).EditValue = string.Empty;
+        customerLookup.EditValue = string.Empty;
+        searchEdit.EditValue = string.Empty;
         ((System.Windows.Forms.Control)categoryCombo).Text = string.Empty;
 
-        ((DevExpress.XtraEditors.BaseEdit)rateEdit).EditValue = 0m;
-        ((DevExpress.XtraEditors.BaseEdit)amountEdit).EditValue = 0m;
-        ((DevExpress.XtraEditors.BaseEdit)amountEdit2).EditValue = 0m;
-        ((DevExpress.XtraEditors.BaseEdit)commissionPercentEdit).EditValue = 0m;
-        ((DevExpress.XtraEditors.BaseEdit)commissionEdit).EditValue = 0m;
-        ((DevExpress.XtraEditors.BaseEdit)adjustmentEdit).EditValue = 0m;
-        ((DevExpress.XtraEditors.BaseEdit)quantityEdit).EditValue = AppSettings.DefaultQuantity;
-        ((DevExpress.XtraEditors.BaseEdit)codeEdit3).EditValue = string.Empty;
-        ((DevExpress.XtraEditors.BaseEdit)quantityEdit2).EditValue = 0m;
-        ((DevExpress.XtraEditors.BaseEdit)amountEdit3).EditValue = 0m;
+        rateEdit.EditValue = 0m;
+        amountEdit.EditValue = 0m;
+        amountEdit2.EditValue = 0m;
+        commissionPercentEdit.EditValue = 0m;
+        commissionEdit.EditValue = 0m;
+        adjustmentEdit.EditValue = 0m;
+        quantityEdit.EditValue = AppSettings.DefaultQuantity;
+        codeEdit3.EditValue = string.Empty;
+        quantityEdit2.EditValue = 0m;
+        amountEdit3.EditValue = 0m;
         ((System.Windows.Forms.Control)descriptionEdit).Text = string.Empty;
         // Detached while the editors are reset and formatted, then bound to entryTable again
         // further down.
         itemGrid.DataSource = null;
 
         settingsEdit = PermissionChecker.ChildSettings;
-        ((DevExpress.XtraEditors.BaseEdit)baseEdit).EditValue = 0m;
+        baseEdit.EditValue = 0m;
         pictureEdit.Image = null;
         currentCode = string.Empty;
         openingAmount = 0;
@@ -113,7 +113,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         totalAmount = 0;
         recordReference = string.Empty;
         isTaxable = false;
-        ((DevExpress.XtraEditors.BaseEdit)codeTextBox).EditValue = string.Empty;
+        codeTextBox.EditValue = string.Empty;
         recordLabel = string.Empty;
         recordTag = string.Empty;
         recordSubject = string.Empty;
@@ -178,13 +178,13 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         // Taken after the date has been set, so the due date counts from the document date.
         dueDate = dateEdit.DateTime.AddDays(AppSettings.DueDays);
 
-        ((DevExpress.XtraEditors.BaseEdit)customerLookup).EditValue = AppSettings.DefaultCustomer;
+        customerLookup.EditValue = AppSettings.DefaultCustomer;
         // The default customer must not be null, since its value is turned into a string here and
         // passed to LoadCodeValue.
-        lastCustomer = ((DevExpress.XtraEditors.BaseEdit)customerLookup).EditValue.ToString();
-        LoadCodeValue(((DevExpress.XtraEditors.BaseEdit)customerLookup).EditValue.ToString());
+        lastCustomer = customerLookup.EditValue.ToString();
+        LoadCodeValue(customerLookup.EditValue.ToString());
 
-        ((DevExpress.XtraEditors.BaseEdit)percentEdit).EditValue = 0m;
+        percentEdit.EditValue = 0m;
         ValueConverter.FormatAmount(percentEdit, false);
         ValueConverter.FormatRate(rateEdit);
         ValueConverter.FormatQuantity(amountEdit);
@@ -262,7 +262,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         // Passing null arguments reuses the event handler to refresh which fields are visible.
         UpdateFieldVisibility(null, null);
 
-        ((System.Windows.Forms.Control)searchEdit).Visible = false;
+        searchEdit.Visible = false;
     }
 
     /// <summary>
@@ -274,40 +274,40 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         // When this check passes, the field is locked even if the form is otherwise editable.
         if (accessChecker.Check(StringTable.Get(1115425486), PermissionChecker.AccessLevel.Edit, true))
         {
-            ((DevExpress.XtraEditors.Repository.RepositoryItem)codeEdit.Properties).ReadOnly = true;
+            codeEdit.Properties.ReadOnly = true;
         }
         else
         {
-            ((DevExpress.XtraEditors.Repository.RepositoryItem)codeEdit.Properties).ReadOnly = readOnly;
+            codeEdit.Properties.ReadOnly = readOnly;
         }
 
         if (accessChecker.Check(StringTable.Get(1115425486), PermissionChecker.AccessLevel.Change, true))
         {
-            ((DevExpress.XtraEditors.Repository.RepositoryItem)dateEdit.Properties).ReadOnly = true;
+            dateEdit.Properties.ReadOnly = true;
         }
         else
         {
-            ((DevExpress.XtraEditors.Repository.RepositoryItem)dateEdit.Properties).ReadOnly = readOnly;
+            dateEdit.Properties.ReadOnly = readOnly;
         }
 
-        ((DevExpress.XtraEditors.Repository.RepositoryItem)customerLookup.Properties).ReadOnly = readOnly;
-        ((DevExpress.XtraEditors.Repository.RepositoryItem)ownerLookup.Properties).ReadOnly = readOnly;
-        ((DevExpress.XtraEditors.Repository.RepositoryItem)searchEdit.Properties).ReadOnly = readOnly;
-        ((DevExpress.XtraEditors.Repository.RepositoryItem)categoryCombo.Properties).ReadOnly = readOnly;
-        ((DevExpress.XtraEditors.Repository.RepositoryItem)rateEdit.Properties).ReadOnly = readOnly;
-        ((DevExpress.XtraEditors.Repository.RepositoryItem)categoryCombo2.Properties).ReadOnly = readOnly;
-        ((DevExpress.XtraEditors.Repository.RepositoryItem)baseEdit.Properties).ReadOnly = readOnly;
-        ((DevExpress.XtraEditors.Repository.RepositoryItem)amountEdit.Properties).ReadOnly = readOnly;
-        ((DevExpress.XtraEditors.Repository.RepositoryItem)amountEdit2.Properties).ReadOnly = readOnly;
-        ((DevExpress.XtraEditors.Repository.RepositoryItem)commissionPercentEdit.Properties).ReadOnly = true;
-        ((DevExpress.XtraEditors.Repository.RepositoryItem)commissionEdit.Properties).ReadOnly = readOnly;
-        ((DevExpress.XtraEditors.Repository.RepositoryItem)percentEdit.Properties).ReadOnly = readOnly;
-        ((DevExpress.XtraEditors.Repository.RepositoryItem)adjustmentEdit.Properties).ReadOnly = readOnly;
-        ((DevExpress.XtraEditors.Repository.RepositoryItem)descriptionEdit.Properties).ReadOnly = readOnly;
-        ((DevExpress.XtraEditors.Repository.RepositoryItem)codeEdit3.Properties).ReadOnly = readOnly;
-        ((DevExpress.XtraEditors.Repository.RepositoryItem)quantityEdit.Properties).ReadOnly = readOnly;
-        ((DevExpress.XtraEditors.Repository.RepositoryItem)codeTextBox.Properties).ReadOnly = true;
-        ((DevExpress.XtraEditors.Repository.RepositoryItem)typeCombo.Properties).ReadOnly = readOnly;
+        customerLookup.Properties.ReadOnly = readOnly;
+        ownerLookup.Properties.ReadOnly = readOnly;
+        searchEdit.Properties.ReadOnly = readOnly;
+        categoryCombo.Properties.ReadOnly = readOnly;
+        rateEdit.Properties.ReadOnly = readOnly;
+        categoryCombo2.Properties.ReadOnly = readOnly;
+        baseEdit.Properties.ReadOnly = readOnly;
+        amountEdit.Properties.ReadOnly = readOnly;
+        amountEdit2.Properties.ReadOnly = readOnly;
+        commissionPercentEdit.Properties.ReadOnly = true;
+        commissionEdit.Properties.ReadOnly = readOnly;
+        percentEdit.Properties.ReadOnly = readOnly;
+        adjustmentEdit.Properties.ReadOnly = readOnly;
+        descriptionEdit.Properties.ReadOnly = readOnly;
+        codeEdit3.Properties.ReadOnly = readOnly;
+        quantityEdit.Properties.ReadOnly = readOnly;
+        codeTextBox.Properties.ReadOnly = true;
+        typeCombo.Properties.ReadOnly = readOnly;
 
         addButton.Enabled = !readOnly;
         duplicateButton.Enabled = !readOnly;
@@ -344,8 +344,8 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         selectionColumn2.OptionsColumn.ReadOnly = true;
         selectionColumn3.OptionsColumn.ReadOnly = true;
 
-        ((DevExpress.XtraEditors.Repository.RepositoryItem)amountEdit.Properties).ReadOnly = true;
-        ((DevExpress.XtraEditors.Repository.RepositoryItem)amountEdit2.Properties).ReadOnly = true;
+        amountEdit.Properties.ReadOnly = true;
+        amountEdit2.Properties.ReadOnly = true;
         amountEdit.Enabled = false;
         amountEdit2.Enabled = false;
 
@@ -360,8 +360,8 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             selectionColumn2.OptionsColumn.ReadOnly = false;
             selectionColumn3.OptionsColumn.ReadOnly = false;
 
-            ((DevExpress.XtraEditors.Repository.RepositoryItem)amountEdit.Properties).ReadOnly = false;
-            ((DevExpress.XtraEditors.Repository.RepositoryItem)amountEdit2.Properties).ReadOnly = false;
+            amountEdit.Properties.ReadOnly = false;
+            amountEdit2.Properties.ReadOnly = false;
             amountEdit.Enabled = true;
             amountEdit2.Enabled = true;
             operatorId += StringTable.Get(1114680445);
@@ -645,7 +645,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
 
     private void ShowCurrentRate()
     {
-        decimal amount = System.Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)percentEdit).EditValue);
+        decimal amount = System.Convert.ToDecimal(percentEdit.EditValue);
 
         // The format string is a prefix followed by the configured number of decimal places.
         AuditLog.Write(StringTable.Get(1115444525), amount.ToString(StringTable.Get(1114674954) + AppSettings.DecimalPlaces.ToString()));
@@ -659,7 +659,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void PublishTotalsChange()
     {
-        decimal amount = System.Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)percentEdit).EditValue);
+        decimal amount = System.Convert.ToDecimal(percentEdit.EditValue);
         decimal difference = amount - feeAmount;
         string caption = string.Empty;
 
@@ -771,7 +771,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         {
             if (costBasis == 1)
             {
-                unitCost = (costRate / 100) * Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)percentEdit).EditValue);
+                unitCost = (costRate / 100) * Convert.ToDecimal(percentEdit.EditValue);
             }
             else
             {
@@ -783,7 +783,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         {
             if (priceBasis == 1)
             {
-                unitPrice = (priceRate / 100) * Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)percentEdit).EditValue);
+                unitPrice = (priceRate / 100) * Convert.ToDecimal(percentEdit.EditValue);
             }
             else
             {
@@ -795,7 +795,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         {
             if (markupBasis == 1)
             {
-                markupValue = (markupRate / 100) * Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)percentEdit).EditValue);
+                markupValue = (markupRate / 100) * Convert.ToDecimal(percentEdit.EditValue);
             }
             else
             {
@@ -807,7 +807,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         {
             if (taxBasis == 1)
             {
-                taxValue = (taxRate / 100) * Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)percentEdit).EditValue);
+                taxValue = (taxRate / 100) * Convert.ToDecimal(percentEdit.EditValue);
             }
             else
             {
@@ -821,7 +821,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         {
             if (costBasis == 1)
             {
-                unitCost = (costRate / 100) * ((Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)baseEdit).EditValue) - Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)amountEdit2).EditValue)));
+                unitCost = (costRate / 100) * ((Convert.ToDecimal(baseEdit.EditValue) - Convert.ToDecimal(amountEdit2.EditValue)));
             }
             else
             {
@@ -833,7 +833,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         {
             if (priceBasis == 1)
             {
-                unitPrice = (priceRate / 100) * (Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)baseEdit).EditValue) - Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)amountEdit2).EditValue));
+                unitPrice = (priceRate / 100) * (Convert.ToDecimal(baseEdit.EditValue) - Convert.ToDecimal(amountEdit2.EditValue));
             }
             else
             {
@@ -845,7 +845,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         {
             if (markupBasis == 1)
             {
-                markupValue = (markupRate / 100) * (Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)baseEdit).EditValue) - Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)amountEdit2).EditValue));
+                markupValue = (markupRate / 100) * (Convert.ToDecimal(baseEdit.EditValue) - Convert.ToDecimal(amountEdit2.EditValue));
             }
             else
             {
@@ -857,7 +857,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         {
             if (taxBasis == 1)
             {
-                taxValue = (taxRate / 100) * (Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)baseEdit).EditValue) - Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)amountEdit2).EditValue));
+                taxValue = (taxRate / 100) * (Convert.ToDecimal(baseEdit.EditValue) - Convert.ToDecimal(amountEdit2.EditValue));
             }
             else
             {

@@ -201,8 +201,8 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 dbExecute.Begin();
                 dbExecute.SetCommand(RecordWriter3.BatchAction.Insert, createLogTitle);
                 dbExecute.AddField(StringTable.GetText(1114679816), (object)sTodBarcode);
-                dbExecute.AddField(StringTable.GetText(1114698511), (object)codeEdit2.EditValue);
-                dbExecute.AddField(StringTable.GetText(1115362039), (object)categoryCombo2.EditValue);
+                dbExecute.AddField(StringTable.GetText(1114698511), codeEdit2.EditValue);
+                dbExecute.AddField(StringTable.GetText(1115362039), categoryCombo2.EditValue);
                 dbExecute.AddField(StringTable.GetText(1114686090), (object)dtSave);
                 dbExecute.AddField(StringTable.GetText(1114682231), (object)originalCode);
 
@@ -211,12 +211,12 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 // clear values that were stored earlier.
                 if (!Convert.ToString(customerLookup.EditValue).Trim().Equals(string.Empty))
                 {
-                    dbExecute.AddField(StringTable.GetText(1114698741), (object)customerLookup.EditValue);
+                    dbExecute.AddField(StringTable.GetText(1114698741), customerLookup.EditValue);
                 }
 
                 if (!ownerLookup.Text.Trim().Equals(string.Empty))
                 {
-                    dbExecute.AddField(StringTable.GetText(1115386425), (object)ownerLookup.EditValue);
+                    dbExecute.AddField(StringTable.GetText(1115386425), ownerLookup.EditValue);
                 }
 
                 if (!savedName.Trim().Equals(string.Empty))
@@ -234,20 +234,20 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                     dbExecute.AddField(StringTable.GetText(1115386571), (object)savedRegion);
                 }
 
-                dbExecute.AddField(StringTable.GetText(1114681173), (object)categoryCombo.EditValue);
-                dbExecute.AddField(StringTable.GetText(1114698528), (object)rateEdit.EditValue);
+                dbExecute.AddField(StringTable.GetText(1114681173), categoryCombo.EditValue);
+                dbExecute.AddField(StringTable.GetText(1114698528), rateEdit.EditValue);
                 dbExecute.AddField(StringTable.GetText(1114686122), (object)descriptionEdit.EditValue.ToString());
 
                 dbExecute.AddField(StringTable.GetText(1115372513), (object)totalAmount);
                 dbExecute.AddField(StringTable.GetText(1115372433), (object)totalAmount2);
 
-                dbExecute.AddField(StringTable.GetText(1114645807), (object)baseEdit.EditValue);
-                dbExecute.AddField(StringTable.GetText(1115417659), (object)amountEdit.EditValue);
-                dbExecute.AddField(StringTable.GetText(1115077453), (object)amountEdit2.EditValue);
-                dbExecute.AddField(StringTable.GetText(1114760759), (object)commissionEdit.EditValue);
-                dbExecute.AddField(StringTable.GetText(1115372422), (object)adjustmentEdit.EditValue);
-                dbExecute.AddField(StringTable.GetText(1115372470), (object)percentEdit.EditValue);
-                dbExecute.AddField(StringTable.GetText(1114698696), (object)codeTextBox.EditValue);
+                dbExecute.AddField(StringTable.GetText(1114645807), baseEdit.EditValue);
+                dbExecute.AddField(StringTable.GetText(1115417659), amountEdit.EditValue);
+                dbExecute.AddField(StringTable.GetText(1115077453), amountEdit2.EditValue);
+                dbExecute.AddField(StringTable.GetText(1114760759), commissionEdit.EditValue);
+                dbExecute.AddField(StringTable.GetText(1115372422), adjustmentEdit.EditValue);
+                dbExecute.AddField(StringTable.GetText(1115372470), percentEdit.EditValue);
+                dbExecute.AddField(StringTable.GetText(1114698696), codeTextBox.EditValue);
                 // The change timestamp comes from the local clock, even when dtSave came from the
                 // server.
                 dbExecute.AddField(StringTable.GetText(1114681700), (object)DateTime.Now);
@@ -311,10 +311,10 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 dbExecute.AddField(StringTable.GetText(1114698692), (object)AppSettings.UserCode);
                 dbExecute.AddField(StringTable.GetText(1114928486), (object)ValueConverter.GetMachineName());
 
-                dbExecute.AddField(StringTable.GetText(1115149258), (object)commissionPercentEdit.EditValue);
-                dbExecute.AddField(StringTable.GetText(1114887335), (object)typeCombo.EditValue);
+                dbExecute.AddField(StringTable.GetText(1115149258), commissionPercentEdit.EditValue);
+                dbExecute.AddField(StringTable.GetText(1114887335), typeCombo.EditValue);
                 dbExecute.AddField(StringTable.GetText(1115062668), (object)recordName);
-                dbExecute.AddField(StringTable.GetText(1115077472), (object)amountEdit3.EditValue);
+                dbExecute.AddField(StringTable.GetText(1115077472), amountEdit3.EditValue);
                 dbExecute.AddField(StringTable.GetText(1115077543), (object)linkedCode);
                 dbExecute.AddField(StringTable.GetText(1115077556), (object)linkedAmount);
                 dbExecute.AddField(StringTable.GetText(1115417975), (object)linkedType);
@@ -692,7 +692,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 // form is also cleared in the stored row.
                 if (!Convert.ToString(customerLookup.EditValue).Trim().Equals(string.Empty))
                 {
-                    _sqlDb.AddField(StringTable.GetText(1114698741), (object)customerLookup.EditValue);
+                    _sqlDb.AddField(StringTable.GetText(1114698741), customerLookup.EditValue);
                 }
                 else
                 {
@@ -701,7 +701,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
 
                 if (!ownerLookup.Text.Trim().Equals(string.Empty))
                 {
-                    _sqlDb.AddField(StringTable.GetText(1115386425), (object)ownerLookup.EditValue);
+                    _sqlDb.AddField(StringTable.GetText(1115386425), ownerLookup.EditValue);
                 }
                 else
                 {
@@ -735,23 +735,23 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                     _sqlDb.AddField(StringTable.GetText(1115386571), (object)null);
                 }
 
-                _sqlDb.AddField(StringTable.GetText(1114681173), (object)categoryCombo.EditValue);
-                _sqlDb.AddField(StringTable.GetText(1114698528), (object)rateEdit.EditValue);
-                _sqlDb.AddField(StringTable.GetText(1115362039), (object)categoryCombo2.EditValue);
+                _sqlDb.AddField(StringTable.GetText(1114681173), categoryCombo.EditValue);
+                _sqlDb.AddField(StringTable.GetText(1114698528), rateEdit.EditValue);
+                _sqlDb.AddField(StringTable.GetText(1115362039), categoryCombo2.EditValue);
                 _sqlDb.AddField(StringTable.GetText(1114686122), (object)descriptionEdit.EditValue.ToString());
                 _sqlDb.AddField(StringTable.GetText(1115372513), (object)totalAmount);
                 _sqlDb.AddField(StringTable.GetText(1115372433), (object)totalAmount2);
-                _sqlDb.AddField(StringTable.GetText(1114645807), (object)baseEdit.EditValue);
-                _sqlDb.AddField(StringTable.GetText(1115417659), (object)amountEdit.EditValue);
-                _sqlDb.AddField(StringTable.GetText(1115077453), (object)amountEdit2.EditValue);
-                _sqlDb.AddField(StringTable.GetText(1114760759), (object)commissionEdit.EditValue);
-                _sqlDb.AddField(StringTable.GetText(1115372422), (object)adjustmentEdit.EditValue);
-                _sqlDb.AddField(StringTable.GetText(1115372470), (object)percentEdit.EditValue);
+                _sqlDb.AddField(StringTable.GetText(1114645807), baseEdit.EditValue);
+                _sqlDb.AddField(StringTable.GetText(1115417659), amountEdit.EditValue);
+                _sqlDb.AddField(StringTable.GetText(1115077453), amountEdit2.EditValue);
+                _sqlDb.AddField(StringTable.GetText(1114760759), commissionEdit.EditValue);
+                _sqlDb.AddField(StringTable.GetText(1115372422), adjustmentEdit.EditValue);
+                _sqlDb.AddField(StringTable.GetText(1115372470), percentEdit.EditValue);
                 // These two fields are written only for interactive saves. An exempt save leaves
                 // the stored values as they are.
                 if (!isExempt)
                 {
-                    _sqlDb.AddField(StringTable.GetText(1114698111), (object)codeTextBox.EditValue);
+                    _sqlDb.AddField(StringTable.GetText(1114698111), codeTextBox.EditValue);
                     _sqlDb.AddField(StringTable.GetText(1114681700), (object)DateTime.Now);
                 }
 
@@ -825,10 +825,10 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 _sqlDb.AddField(StringTable.GetText(1115386627), (object)taxValue);
                 _sqlDb.AddField(StringTable.GetText(1115417890), (object)regimeCode);
 
-                _sqlDb.AddField(StringTable.GetText(1115149258), (object)commissionPercentEdit.EditValue);
-                _sqlDb.AddField(StringTable.GetText(1114887335), (object)typeCombo.EditValue);
+                _sqlDb.AddField(StringTable.GetText(1115149258), commissionPercentEdit.EditValue);
+                _sqlDb.AddField(StringTable.GetText(1114887335), typeCombo.EditValue);
                 _sqlDb.AddField(StringTable.GetText(1115062668), (object)recordName);
-                _sqlDb.AddField(StringTable.GetText(1115077472), (object)amountEdit3.EditValue);
+                _sqlDb.AddField(StringTable.GetText(1115077472), amountEdit3.EditValue);
                 _sqlDb.AddField(StringTable.GetText(1115077543), (object)linkedCode);
                 _sqlDb.AddField(StringTable.GetText(1115077556), (object)linkedAmount);
                 _sqlDb.AddField(StringTable.GetText(1115417975), (object)linkedType);

@@ -118,7 +118,7 @@ public sealed partial class ChoiceDialog : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void FillChoices()
     {
-        ((DevExpress.XtraEditors.Controls.RadioGroupItemCollection)this.radioGroup.Properties.Items).Clear();
+        this.radioGroup.Properties.Items.Clear();
         List<DevExpress.XtraEditors.Controls.RadioGroupItem> items = new List<DevExpress.XtraEditors.Controls.RadioGroupItem>();
         items.Add(new DevExpress.XtraEditors.Controls.RadioGroupItem("Cancel", "Tutup jendela \t[Batal]"));
         items.Add(new DevExpress.XtraEditors.Controls.RadioGroupItem("NoPic", "Gunakan Obyek Gambar"));
@@ -126,6 +126,6 @@ public sealed partial class ChoiceDialog : DevExpress.XtraEditors.XtraForm
         {
             items.Add(new DevExpress.XtraEditors.Controls.RadioGroupItem("UseDb", "Baca Dari Database"));
         }
-        ((DevExpress.XtraEditors.Controls.RadioGroupItemCollection)this.radioGroup.Properties.Items).AddRange(items.ToArray());
+        this.radioGroup.Properties.Items.AddRange(items.ToArray());
     }
 }

@@ -139,7 +139,7 @@ public sealed partial class DetailEditForm : XtraForm
                 return;
             }
         }
-        else if ((AppSettings.CurrentPostingMode == AppSettings.PostingMode.Chain) && !AppSettings.CompanyCode.Equals("090200") && (this.amountCalculator.CheckAccountLock(string.Empty, documentNo, this.documentType, ((BaseEdit) this.accountComboBox).EditValue.ToString(), string.Empty) != 0))
+        else if ((AppSettings.CurrentPostingMode == AppSettings.PostingMode.Chain) && !AppSettings.CompanyCode.Equals("090200") && (this.amountCalculator.CheckAccountLock(string.Empty, documentNo, this.documentType, this.accountComboBox.EditValue.ToString(), string.Empty) != 0))
         {
             return;
         }

@@ -342,11 +342,11 @@ public sealed partial class DocumentEditForm : XtraForm
             quantity = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
             price = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786)));
             secondAmount = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760780)));
-            unitType = ((object)gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114769599))).ToString();
+            unitType = gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114769599)).ToString();
             itemCode = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663675)));
             unitName = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663655)));
             priceMode = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114769789)));
-            priceOption = ((object)gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114769751))).ToString();
+            priceOption = gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114769751)).ToString();
         }
         catch (Exception)
         {
@@ -889,7 +889,7 @@ public sealed partial class DocumentEditForm : XtraForm
         try
         {
             rowHandle = gridView.GetSelectedRows()[0];
-            itemCode = ((object)gridView.GetRowCellValue(rowHandle, StringTable.ains(1114663675))).ToString();
+            itemCode = gridView.GetRowCellValue(rowHandle, StringTable.ains(1114663675)).ToString();
         }
         catch (Exception)
         {

@@ -251,29 +251,29 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
             strQuerySer.Reset();
             strQuerySer.Begin(RecordWriter3.BatchAction.Insert, dataKey);
             strQuerySer.SetValue(StringTable.ains(1114679816), (object)entryNo);
-            strQuerySer.SetValue(StringTable.ains(1114698511), (object)descriptionEdit.EditValue);
-            strQuerySer.SetValue(StringTable.ains(1115361941), (object)paymentCombo.EditValue);
+            strQuerySer.SetValue(StringTable.ains(1114698511), descriptionEdit.EditValue);
+            strQuerySer.SetValue(StringTable.ains(1115361941), paymentCombo.EditValue);
             strQuerySer.SetValue(StringTable.ains(1114686090), (object)entryDate);
             strQuerySer.SetValue(StringTable.ains(1114682231), (object)branchCode);
-            strQuerySer.SetValue(StringTable.ains(1114698741), (object)customerLookUp.EditValue);
-            strQuerySer.SetValue(StringTable.ains(1115372528), (object)referenceEdit.EditValue);
-            strQuerySer.SetValue(StringTable.ains(1114681173), (object)categoryEdit.EditValue);
-            strQuerySer.SetValue(StringTable.ains(1114698528), (object)amountEdit.EditValue);
+            strQuerySer.SetValue(StringTable.ains(1114698741), customerLookUp.EditValue);
+            strQuerySer.SetValue(StringTable.ains(1115372528), referenceEdit.EditValue);
+            strQuerySer.SetValue(StringTable.ains(1114681173), categoryEdit.EditValue);
+            strQuerySer.SetValue(StringTable.ains(1114698528), amountEdit.EditValue);
             // noteEdit.EditValue must not be null, since ToString is called on it.
             strQuerySer.SetValue(StringTable.ains(1114686122), (object)noteEdit.EditValue.ToString());
             strQuerySer.SetValue(StringTable.ains(1115372513), (object)netSum);
             strQuerySer.SetValue(StringTable.ains(1115372433), (object)grossSum);
-            strQuerySer.SetValue(StringTable.ains(1114645807), (object)baseAmountEdit.EditValue);
-            strQuerySer.SetValue(StringTable.ains(1114760759), (object)interestEdit.EditValue);
-            strQuerySer.SetValue(StringTable.ains(1115372422), (object)amountEdit2.EditValue);
-            strQuerySer.SetValue(StringTable.ains(1115372470), (object)feeEdit.EditValue);
-            strQuerySer.SetValue(StringTable.ains(1114698696), (object)statusEdit.EditValue);
+            strQuerySer.SetValue(StringTable.ains(1114645807), baseAmountEdit.EditValue);
+            strQuerySer.SetValue(StringTable.ains(1114760759), interestEdit.EditValue);
+            strQuerySer.SetValue(StringTable.ains(1115372422), amountEdit2.EditValue);
+            strQuerySer.SetValue(StringTable.ains(1115372470), feeEdit.EditValue);
+            strQuerySer.SetValue(StringTable.ains(1114698696), statusEdit.EditValue);
             strQuerySer.SetValue(StringTable.ains(1114681700), (object)DateTime.Now);
             strQuerySer.SetValue(StringTable.ains(1115417890), (object)dueDateText);
             strQuerySer.SetValue(StringTable.ains(1115372455), (object)referenceCode);
             strQuerySer.SetValue(StringTable.ains(1114919451), (object)sourceCode);
-            strQuerySer.SetValue(StringTable.ains(1114914940), (object)feeEdit.EditValue);
-            strQuerySer.SetValue(StringTable.ains(1115371607), (object)categoryEdit2.EditValue);
+            strQuerySer.SetValue(StringTable.ains(1114914940), feeEdit.EditValue);
+            strQuerySer.SetValue(StringTable.ains(1115371607), categoryEdit2.EditValue);
 
             // An empty due-date editor stores today's date. Otherwise only the date part is kept
             // and the time is dropped.
@@ -288,8 +288,8 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
             strQuerySer.SetValue(StringTable.ains(1114698692), (object)AppSettings.aoik);
             strQuerySer.SetValue(StringTable.ains(1114928486), (object)ValueConverter.GetMachineName());
 
-            strQuerySer.SetValue(StringTable.ains(1115149258), (object)amountEdit3.EditValue);
-            strQuerySer.SetValue(StringTable.ains(1114887335), (object)actionComboEdit.EditValue);
+            strQuerySer.SetValue(StringTable.ains(1115149258), amountEdit3.EditValue);
+            strQuerySer.SetValue(StringTable.ains(1114887335), actionComboEdit.EditValue);
 
             // An empty label is stored as an explicit null rather than an empty string.
             if (!string.IsNullOrEmpty(currentLabel))
@@ -613,30 +613,30 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
             updateQuery.SetValue(StringTable.ains(1114679816), (object)entryNo);
             updateQuery.SetValue(StringTable.ains(1114686090), (object)entryDate);
             updateQuery.SetValue(StringTable.ains(1114682231), (object)branchCode);
-            updateQuery.SetValue(StringTable.ains(1114698741), (object)customerLookUp.EditValue);
-            updateQuery.SetValue(StringTable.ains(1115372528), (object)referenceEdit.EditValue);
-            updateQuery.SetValue(StringTable.ains(1114681173), (object)categoryEdit.EditValue);
-            updateQuery.SetValue(StringTable.ains(1114698528), (object)amountEdit.EditValue);
-            updateQuery.SetValue(StringTable.ains(1115361941), (object)paymentCombo.EditValue);
+            updateQuery.SetValue(StringTable.ains(1114698741), customerLookUp.EditValue);
+            updateQuery.SetValue(StringTable.ains(1115372528), referenceEdit.EditValue);
+            updateQuery.SetValue(StringTable.ains(1114681173), categoryEdit.EditValue);
+            updateQuery.SetValue(StringTable.ains(1114698528), amountEdit.EditValue);
+            updateQuery.SetValue(StringTable.ains(1115361941), paymentCombo.EditValue);
             updateQuery.SetValue(StringTable.ains(1114686122), (object)noteEdit.EditValue.ToString());
             updateQuery.SetValue(StringTable.ains(1115372513), (object)netSum);
             updateQuery.SetValue(StringTable.ains(1115372433), (object)grossSum);
-            updateQuery.SetValue(StringTable.ains(1114645807), (object)baseAmountEdit.EditValue);
-            updateQuery.SetValue(StringTable.ains(1114760759), (object)interestEdit.EditValue);
-            updateQuery.SetValue(StringTable.ains(1115372422), (object)amountEdit2.EditValue);
-            updateQuery.SetValue(StringTable.ains(1115372470), (object)feeEdit.EditValue);
+            updateQuery.SetValue(StringTable.ains(1114645807), baseAmountEdit.EditValue);
+            updateQuery.SetValue(StringTable.ains(1114760759), interestEdit.EditValue);
+            updateQuery.SetValue(StringTable.ains(1115372422), amountEdit2.EditValue);
+            updateQuery.SetValue(StringTable.ains(1115372470), feeEdit.EditValue);
 
             // During a reload the status and modified time are left as they are.
             if (!isReloadPending)
             {
-                updateQuery.SetValue(StringTable.ains(1114698111), (object)statusEdit.EditValue);
+                updateQuery.SetValue(StringTable.ains(1114698111), statusEdit.EditValue);
                 updateQuery.SetValue(StringTable.ains(1114681700), (object)DateTime.Now);
             }
             updateQuery.SetValue(StringTable.ains(1115417890), (object)dueDateText);
             updateQuery.SetValue(StringTable.ains(1115372455), (object)referenceCode);
             updateQuery.SetValue(StringTable.ains(1114919451), (object)sourceCode);
-            updateQuery.SetValue(StringTable.ains(1114914940), (object)feeEdit.EditValue);
-            updateQuery.SetValue(StringTable.ains(1115371607), (object)categoryEdit2.EditValue);
+            updateQuery.SetValue(StringTable.ains(1114914940), feeEdit.EditValue);
+            updateQuery.SetValue(StringTable.ains(1115371607), categoryEdit2.EditValue);
 
             if (dueDateEdit.EditValue == null)
             {
@@ -647,8 +647,8 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                 updateQuery.SetValue(StringTable.ains(1115367395), (object)dueDateEdit.DateTime.Date);
             }
 
-            updateQuery.SetValue(StringTable.ains(1115149258), (object)amountEdit3.EditValue);
-            updateQuery.SetValue(StringTable.ains(1114887335), (object)actionComboEdit.EditValue);
+            updateQuery.SetValue(StringTable.ains(1115149258), amountEdit3.EditValue);
+            updateQuery.SetValue(StringTable.ains(1114887335), actionComboEdit.EditValue);
 
             if (!string.IsNullOrEmpty(currentLabel))
             {

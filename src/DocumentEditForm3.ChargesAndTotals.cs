@@ -114,7 +114,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
         {
             if (FirstBasis == 1)
             {
-                FirstAmount = (FirstBase / 100 * Convert.ToDecimal(((BaseEdit)GrandTotalEdit).EditValue));
+                FirstAmount = (FirstBase / 100 * Convert.ToDecimal(GrandTotalEdit.EditValue));
             }
             else
             {
@@ -125,7 +125,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
         {
             if (SecondBasis == 1)
             {
-                SecondAmount = SecondBase / 100 * Convert.ToDecimal(((BaseEdit)GrandTotalEdit).EditValue);
+                SecondAmount = SecondBase / 100 * Convert.ToDecimal(GrandTotalEdit.EditValue);
             }
             else
             {
@@ -136,7 +136,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
         {
             if (ThirdBasis == 1)
             {
-                ThirdAmount = ThirdBase / 100 * Convert.ToDecimal(((BaseEdit)GrandTotalEdit).EditValue);
+                ThirdAmount = ThirdBase / 100 * Convert.ToDecimal(GrandTotalEdit.EditValue);
             }
             else
             {
@@ -147,7 +147,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
         {
             if (FourthBasis == 1)
             {
-                FourthAmount = FourthBase / 100 * Convert.ToDecimal(((BaseEdit)GrandTotalEdit).EditValue);
+                FourthAmount = FourthBase / 100 * Convert.ToDecimal(GrandTotalEdit.EditValue);
             }
             else
             {
@@ -158,7 +158,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
         {
             if (FirstBasis == 1)
             {
-                FirstAmount = (FirstBase / 100 * (Convert.ToDecimal(((BaseEdit)GrossTotalEdit).EditValue) - Convert.ToDecimal(((BaseEdit)DeductionEdit).EditValue)));
+                FirstAmount = (FirstBase / 100 * (Convert.ToDecimal(GrossTotalEdit.EditValue) - Convert.ToDecimal(DeductionEdit.EditValue)));
             }
             else
             {
@@ -169,7 +169,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
         {
             if (SecondBasis == 1)
             {
-                SecondAmount = SecondBase / 100 * (Convert.ToDecimal(((BaseEdit)GrossTotalEdit).EditValue) - Convert.ToDecimal(((BaseEdit)DeductionEdit).EditValue));
+                SecondAmount = SecondBase / 100 * (Convert.ToDecimal(GrossTotalEdit.EditValue) - Convert.ToDecimal(DeductionEdit.EditValue));
             }
             else
             {
@@ -180,7 +180,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
         {
             if (ThirdBasis == 1)
             {
-                ThirdAmount = ThirdBase / 100 * (Convert.ToDecimal(((BaseEdit)GrossTotalEdit).EditValue) - Convert.ToDecimal(((BaseEdit)DeductionEdit).EditValue));
+                ThirdAmount = ThirdBase / 100 * (Convert.ToDecimal(GrossTotalEdit.EditValue) - Convert.ToDecimal(DeductionEdit.EditValue));
             }
             else
             {
@@ -191,7 +191,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
         {
             if (FourthBasis == 1)
             {
-                FourthAmount = FourthBase / 100 * (Convert.ToDecimal(((BaseEdit)GrossTotalEdit).EditValue) - Convert.ToDecimal(((BaseEdit)DeductionEdit).EditValue));
+                FourthAmount = FourthBase / 100 * (Convert.ToDecimal(GrossTotalEdit.EditValue) - Convert.ToDecimal(DeductionEdit.EditValue));
             }
             else
             {
@@ -321,7 +321,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
             // The discount percent is applied to each line before the extra amount is worked out,
             // so the extra is based on the discounted line amount. For example, 10% on a line of
             // 50 leaves 45.
-            discountPercent = Convert.ToDecimal(((BaseEdit)DiscountPercentEdit).EditValue);
+            discountPercent = Convert.ToDecimal(DiscountPercentEdit.EditValue);
             if (discountPercent > 0)
             {
                 decimal discount = discountPercent / 100 * lineAmount;
@@ -335,21 +335,21 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
         // The gross total is rounded with aoha, while the discount, surcharge and grand total use
         // aohd.
         grossTotal = Math.Round(grossTotal, AppSettings.aoha);
-        Convert.ToDecimal(((BaseEdit)DiscountPercentEdit).EditValue);
-        ((BaseEdit)GrossTotalEdit).EditValue = grossTotal;
-        ((BaseEdit)QuantityEdit).EditValue = QuantityTotal;
-        ((BaseEdit)WeightEdit).EditValue = WeightTotal;
-        netTotal = grossTotal - Convert.ToDecimal(((BaseEdit)DeductionEdit).EditValue);
-        additional = Convert.ToDecimal(((BaseEdit)AdditionalEdit).EditValue);
+        Convert.ToDecimal(DiscountPercentEdit.EditValue);
+        GrossTotalEdit.EditValue = grossTotal;
+        QuantityEdit.EditValue = QuantityTotal;
+        WeightEdit.EditValue = WeightTotal;
+        netTotal = grossTotal - Convert.ToDecimal(DeductionEdit.EditValue);
+        additional = Convert.ToDecimal(AdditionalEdit.EditValue);
         // This default surcharge is replaced in every branch below, because each mode either
         // recomputes it or writes zero to the edits.
-        surcharge = Math.Round(Convert.ToDecimal(((BaseEdit)SurchargePercentEdit).EditValue) / 100 * netTotal, AppSettings.aohd);
+        surcharge = Math.Round(Convert.ToDecimal(SurchargePercentEdit.EditValue) / 100 * netTotal, AppSettings.aohd);
         // In Extra mode the shown percent is reset to zero and the amount comes from the summed
         // per-line extras; netTotal does not grow in this branch.
         if (((Control)SurchargeModeCombo).Text.Equals(StringTable.ain("Extra")))
         {
-            ((BaseEdit)SurchargePercentEdit).EditValue = new decimal(0);
-            ((BaseEdit)SurchargeAmountEdit).EditValue = Math.Round(extraTotal, AppSettings.aohd);
+            SurchargePercentEdit.EditValue = new decimal(0);
+            SurchargeAmountEdit.EditValue = Math.Round(extraTotal, AppSettings.aohd);
         }
         else if (((Control)SurchargeModeCombo).Text.Equals(StringTable.ain("Include")))
         {
@@ -358,22 +358,22 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
                 // In this rounding mode the surcharge is charged on 0.91666… (11/12) of the net
                 // total, so a net of 120 gives a base of 110.
                 decimal baseAmount = Math.Round(0.9166666666666666666666666667M * netTotal, AppSettings.aohd);
-                surcharge = Math.Round(Convert.ToDecimal(((BaseEdit)SurchargePercentEdit).EditValue) / 100 * baseAmount, AppSettings.aohd);
+                surcharge = Math.Round(Convert.ToDecimal(SurchargePercentEdit.EditValue) / 100 * baseAmount, AppSettings.aohd);
             }
             else
             {
-                surcharge = Math.Round(Convert.ToDecimal(((BaseEdit)SurchargePercentEdit).EditValue) / 100 * netTotal, AppSettings.aohd);
+                surcharge = Math.Round(Convert.ToDecimal(SurchargePercentEdit.EditValue) / 100 * netTotal, AppSettings.aohd);
             }
-            ((BaseEdit)SurchargeAmountEdit).EditValue = surcharge;
+            SurchargeAmountEdit.EditValue = surcharge;
             // The value is read back from the edit instead of using the local surcharge, so the
             // grand total follows whatever the control holds after it is assigned.
-            netTotal = netTotal + Convert.ToDecimal(((BaseEdit)SurchargeAmountEdit).EditValue);
+            netTotal = netTotal + Convert.ToDecimal(SurchargeAmountEdit.EditValue);
         }
         else
         {
-            ((BaseEdit)SurchargePercentEdit).EditValue = new decimal(0);
-            ((BaseEdit)SurchargeAmountEdit).EditValue = new decimal(0);
-            netTotal = netTotal + Convert.ToDecimal(((BaseEdit)SurchargeAmountEdit).EditValue);
+            SurchargePercentEdit.EditValue = new decimal(0);
+            SurchargeAmountEdit.EditValue = new decimal(0);
+            netTotal = netTotal + Convert.ToDecimal(SurchargeAmountEdit.EditValue);
         }
         // The additional amount counts toward the grand total only when AddToTotalMode is "X".
         if (AddToTotalMode.Equals("X"))
@@ -384,8 +384,8 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
         {
             grandTotal = netTotal;
         }
-        ((BaseEdit)GrandTotalEdit).EditValue = Math.Round(grandTotal, AppSettings.aohd, MidpointRounding.AwayFromZero);
-        paidAmount = Convert.ToDecimal(((BaseEdit)PaidEdit).EditValue);
+        GrandTotalEdit.EditValue = Math.Round(grandTotal, AppSettings.aohd, MidpointRounding.AwayFromZero);
+        paidAmount = Convert.ToDecimal(PaidEdit.EditValue);
         // An overpayment never gives a negative balance; it is held at zero. The balance uses the
         // unrounded grand total, not the rounded value that is shown.
         if (grandTotal - paidAmount > 0)
@@ -396,7 +396,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
         {
             balance = new decimal(0);
         }
-        ((BaseEdit)BalanceEdit).EditValue = balance;
+        BalanceEdit.EditValue = balance;
 
         // Charges are recalculated after the totals because kinds 2 and 4 read the grand, gross
         // and deduction edits that were just written.

@@ -412,7 +412,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
         record.SetItemPackNote(itemPackNote);
         // A result of zero means the record editor was confirmed. Only then are all fields copied
         // back and the form marked as being edited.
-        if ((int)record.ShowEditor() == 0)
+        if (record.ShowEditor() == 0)
         {
             documentNumber = record.GetDocumentNumber();
             itemDescription = record.GetItemDescription();

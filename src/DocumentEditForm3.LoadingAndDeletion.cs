@@ -158,27 +158,27 @@ public sealed partial class DocumentEditForm3 : XtraForm
 		bool found = header != null && header.Rows.Count > 0;
 		if (found)
 		{
-			((BaseEdit)this.NameEdit).EditValue = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114679816)]);
-			((BaseEdit)this.descriptionEdit).EditValue = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114698511)]);
+			this.NameEdit.EditValue = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114679816)]);
+			this.descriptionEdit.EditValue = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114698511)]);
 			this.termsValue = ValueConverter.ToText(header.Rows[0][StringTable.ains(1115361941)]);
-			((BaseEdit)this.termsCombo).EditValue = ValueConverter.ToText(header.Rows[0][StringTable.ains(1115361941)]);
-			((BaseEdit)this.documentDate).EditValue = ValueConverter.FromDbNull(header.Rows[0][StringTable.ains(1114686090)]);
-			((BaseEdit)this.customerLookUp).EditValue = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114698741)]);
+			this.termsCombo.EditValue = ValueConverter.ToText(header.Rows[0][StringTable.ains(1115361941)]);
+			this.documentDate.EditValue = ValueConverter.FromDbNull(header.Rows[0][StringTable.ains(1114686090)]);
+			this.customerLookUp.EditValue = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114698741)]);
 			this.currencyText = ValueConverter.ToText(header.Rows[0][StringTable.ains(1115386425)]);
 			this.typeText = ValueConverter.ToText(header.Rows[0][StringTable.ains(1115386409)]);
 			this.notesText = ValueConverter.ToText(header.Rows[0][StringTable.ains(1115386586)]);
 			this.termsText = ValueConverter.ToText(header.Rows[0][StringTable.ains(1115386571)]);
-			((BaseEdit)this.clientLookup).EditValue = ValueConverter.ToText(header.Rows[0][StringTable.ains(1115386425)]);
-			((BaseEdit)this.dateBox).EditValue = ValueConverter.FromDbNull(header.Rows[0][StringTable.ains(1115367531)]);
-			((BaseEdit)this.regionComboBox).EditValue = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114681173)]);
-			((BaseEdit)this.amountTextBox).EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.ains(1114698528)]);
-			((BaseEdit)this.notesMemo).EditValue = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114686122)]);
-			((BaseEdit)this.GrossTotalEdit).EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.ains(1114645807)]);
-			((BaseEdit)this.DiscountPercentEdit).EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.ains(1115417659)]);
-			((BaseEdit)this.SurchargeAmountEdit).EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.ains(1114760759)]);
-			((BaseEdit)this.GrandTotalEdit).EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.ains(1115372470)]);
-			((BaseEdit)this.typeCombo).EditValue = UiHelper.MapLevelReverse(ValueConverter.ToText(header.Rows[0][StringTable.ains(1114700248)]));
-			((BaseEdit)this.AdditionalEdit).EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.ains(1115372422)]);
+			this.clientLookup.EditValue = ValueConverter.ToText(header.Rows[0][StringTable.ains(1115386425)]);
+			this.dateBox.EditValue = ValueConverter.FromDbNull(header.Rows[0][StringTable.ains(1115367531)]);
+			this.regionComboBox.EditValue = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114681173)]);
+			this.amountTextBox.EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.ains(1114698528)]);
+			this.notesMemo.EditValue = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114686122)]);
+			this.GrossTotalEdit.EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.ains(1114645807)]);
+			this.DiscountPercentEdit.EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.ains(1115417659)]);
+			this.SurchargeAmountEdit.EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.ains(1114760759)]);
+			this.GrandTotalEdit.EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.ains(1115372470)]);
+			this.typeCombo.EditValue = UiHelper.MapLevelReverse(ValueConverter.ToText(header.Rows[0][StringTable.ains(1114700248)]));
+			this.AdditionalEdit.EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.ains(1115372422)]);
 			// When the first mode column holds a value, its text is lower-cased and used.
 			// Otherwise the second column's text is taken as it is.
 			bool hasMode = ValueConverter.ToNullableBool(header.Rows[0][StringTable.ains(1115417916)]).HasValue;
@@ -191,8 +191,8 @@ public sealed partial class DocumentEditForm3 : XtraForm
 			{
 				this.AddToTotalMode = ValueConverter.ToText(header.Rows[0][StringTable.ains(1115417890)]);
 			}
-			((BaseEdit)this.PaidEdit).EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.ains(1115346981)]);
-			((BaseEdit)this.SurchargeModeCombo).EditValue = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114887335)]);
+			this.PaidEdit.EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.ains(1115346981)]);
+			this.SurchargeModeCombo.EditValue = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114887335)]);
 			this.FirstFilter = ValueConverter.ToText(header.Rows[0][StringTable.ains(1115386425)]);
 			this.SecondFilter = ValueConverter.ToText(header.Rows[0][StringTable.ains(1115386409)]);
 			this.ThirdFilter = ValueConverter.ToText(header.Rows[0][StringTable.ains(1115386586)]);
@@ -202,7 +202,7 @@ public sealed partial class DocumentEditForm3 : XtraForm
 			this.ThirdAmount = ValueConverter.ToDecimal(header.Rows[0][StringTable.ains(1115386645)]);
 			this.FourthAmount = ValueConverter.ToDecimal(header.Rows[0][StringTable.ains(1115386627)]);
 			this.RoundingMode = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114773093)]);
-			((BaseEdit)this.SurchargePercentEdit).EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.ains(1115149258)]);
+			this.SurchargePercentEdit.EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.ains(1115149258)]);
 			this.exchangeRate = ValueConverter.ToDecimal(header.Rows[0][StringTable.ains(1115149258)]);
 			this.captionA = ValueConverter.ToText(header.Rows[0][StringTable.ains(1115417643)]);
 			this.captionB = ValueConverter.ToText(header.Rows[0][StringTable.ains(1115417305)]);
@@ -211,7 +211,7 @@ public sealed partial class DocumentEditForm3 : XtraForm
 			{
 				this.captionC = ValueConverter.ToText(header.Rows[0][StringTable.ains(1115417843)]);
 			}
-			this.lastCustomer = ((BaseEdit)this.customerLookUp).EditValue.ToString();
+			this.lastCustomer = this.customerLookUp.EditValue.ToString();
 			this.itemDescription = ValueConverter.ToText(header.Rows[0][StringTable.ains(1115062668)]);
 			// Totals are recalculated from the loaded header values before the detail rows are
 			// loaded into the grid.
@@ -223,15 +223,15 @@ public sealed partial class DocumentEditForm3 : XtraForm
 			bool locked = this.loadMode == ValueConverter.EditMode.Edit && linkedAmount > 0m;
 			if (locked)
 			{
-				((DevExpress.XtraEditors.Repository.RepositoryItem)this.customerLookUp.Properties).ReadOnly = true;
-				((DevExpress.XtraEditors.Repository.RepositoryItem)this.codeSearchBox.Properties).ReadOnly = true;
+				this.customerLookUp.Properties.ReadOnly = true;
+				this.codeSearchBox.Properties.ReadOnly = true;
 				this.reserveButton.Enabled = false;
 				this.addButton.Enabled = false;
-				((DevExpress.XtraEditors.Repository.RepositoryItem)this.NameEdit.Properties).ReadOnly = true;
+				this.NameEdit.Properties.ReadOnly = true;
 				this.SurchargeModeCombo.Enabled = false;
-				((DevExpress.XtraEditors.Repository.RepositoryItem)this.PaidEdit.Properties).ReadOnly = true;
-				((DevExpress.XtraEditors.Repository.RepositoryItem)this.DiscountPercentEdit.Properties).ReadOnly = true;
-				((DevExpress.XtraEditors.Repository.RepositoryItem)this.DeductionEdit.Properties).ReadOnly = true;
+				this.PaidEdit.Properties.ReadOnly = true;
+				this.DiscountPercentEdit.Properties.ReadOnly = true;
+				this.DeductionEdit.Properties.ReadOnly = true;
 				this.scanButton.Enabled = false;
 			}
 			// After loading, the form always ends in Modified mode, whatever mode it was opened in.
@@ -388,11 +388,11 @@ public sealed partial class DocumentEditForm3 : XtraForm
 		bool isDefaultRegion = ((Control)this.regionComboBox).Text.Equals(AppSettings.aogz);
 		if (isDefaultRegion)
 		{
-			((Control)this.amountTextBox).Enabled = false;
+			this.amountTextBox.Enabled = false;
 		}
 		else
 		{
-			((Control)this.amountTextBox).Enabled = true;
+			this.amountTextBox.Enabled = true;
 		}
 		if (lines == null)
 		{
@@ -412,11 +412,11 @@ public sealed partial class DocumentEditForm3 : XtraForm
 			{
 				if (priceLevel.Equals(string.Empty))
 				{
-					price = this.priceCalculator.GetPrice(itemCode, ((BaseEdit)this.customerLookUp).EditValue.ToString(), unit, quantity, ((Control)this.regionComboBox).Text, Convert.ToDecimal(((BaseEdit)this.amountTextBox).EditValue));
+					price = this.priceCalculator.GetPrice(itemCode, this.customerLookUp.EditValue.ToString(), unit, quantity, ((Control)this.regionComboBox).Text, Convert.ToDecimal(this.amountTextBox.EditValue));
 				}
 				else
 				{
-					price = this.priceCalculator.CalculatePrice(itemCode, ((BaseEdit)this.customerLookUp).EditValue.ToString(), unit, quantity, ((Control)this.regionComboBox).Text, Convert.ToDecimal(((BaseEdit)this.amountTextBox).EditValue), priceLevel);
+					price = this.priceCalculator.CalculatePrice(itemCode, this.customerLookUp.EditValue.ToString(), unit, quantity, ((Control)this.regionComboBox).Text, Convert.ToDecimal(this.amountTextBox.EditValue), priceLevel);
 				}
 			}
 			else
@@ -531,9 +531,9 @@ public sealed partial class DocumentEditForm3 : XtraForm
 			string lineType = ValueConverter.ToText(source[StringTable.ains(1114700248)]);
 			string reference = ValueConverter.ToText(source[StringTable.ains(1114773296)]);
 			string unit = ValueConverter.ToText(source[StringTable.ains(1114663655)]);
-			string customer = ((BaseEdit)this.customerLookUp).EditValue.ToString();
+			string customer = this.customerLookUp.EditValue.ToString();
 			decimal quantity = ValueConverter.ToDecimal(source[StringTable.ains(1114698715)]);
-			decimal regionAmount = Convert.ToDecimal(((BaseEdit)this.amountTextBox).EditValue);
+			decimal regionAmount = Convert.ToDecimal(this.amountTextBox.EditValue);
 			decimal price = this.priceCalculator.GetPrice(reference, customer, unit, quantity, ((Control)this.regionComboBox).Text, regionAmount);
 			price = Math.Round(price, AppSettings.aohd);
 			decimal total = quantity * price;
@@ -761,7 +761,7 @@ public sealed partial class DocumentEditForm3 : XtraForm
 		bool unsaved = this.loadMode == ValueConverter.EditMode.Edit || this.loadMode == ValueConverter.EditMode.New;
 		if (unsaved)
 		{
-			MessageBox.Show(string.Format(StringTable.ains(1114701672), ((BaseEdit)this.NameEdit).EditValue), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Question);
+			MessageBox.Show(string.Format(StringTable.ains(1114701672), this.NameEdit.EditValue), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Question);
 		}
 		else
 		{

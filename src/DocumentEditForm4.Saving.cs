@@ -46,10 +46,10 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
         {
             MessageBox.Show(StringTable.ains(1114699216), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             ((System.Windows.Forms.Control)(this.codeEdit)).Focus();
-            ((DevExpress.XtraEditors.BaseEdit)(this.codeEdit)).EditValue = txBH;
+            this.codeEdit.EditValue = txBH;
             return;
         }
-        if (((DevExpress.XtraEditors.BaseEdit)this.documentDateEdit).EditValue == null)
+        if (this.documentDateEdit.EditValue == null)
         {
             MessageBox.Show(StringTable.ains(1114699253), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             ((System.Windows.Forms.Control)(this.documentDateEdit)).Focus();
@@ -61,7 +61,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             ((System.Windows.Forms.Control)(this.customerLookup)).Focus();
             return;
         }
-        if (((DevExpress.XtraEditors.BaseEdit)this.documentTypeCombo).EditValue == null)
+        if (this.documentTypeCombo.EditValue == null)
         {
             MessageBox.Show(StringTable.ains(1114698445), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             ((System.Windows.Forms.Control)(this.documentTypeCombo)).Focus();
@@ -70,7 +70,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
         // The net total is rounded to AppSettings.aohd places before the sign test. With 2 places,
         // a value like -0.004 rounds to 0 and passes, while -0.005 rounds to -0.01 and is
         // rejected.
-        if (Math.Round(Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)this.netTotalEdit).EditValue), AppSettings.aohd) < 0)
+        if (Math.Round(Convert.ToDecimal(this.netTotalEdit.EditValue), AppSettings.aohd) < 0)
         {
             MessageBox.Show(StringTable.ains(1115372402), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
@@ -95,17 +95,17 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
         {
             // originalOwner is set by LoadDocument. If it is empty, the owner is not checked at
             // all when editing.
-            if (originalOwner != String.Empty && ((DevExpress.XtraEditors.BaseEdit)this.ownerEdit).EditValue.ToString() != originalOwner && (!appData.IsStatusPositiveAlt(((DevExpress.XtraEditors.BaseEdit)this.ownerEdit).EditValue.ToString())))
+            if (originalOwner != String.Empty && this.ownerEdit.EditValue.ToString() != originalOwner && (!appData.IsStatusPositiveAlt(this.ownerEdit.EditValue.ToString())))
             {
-                MessageBox.Show(StringTable.ains(1115372171) + ((DevExpress.XtraEditors.BaseEdit)this.ownerEdit).EditValue.ToString() + StringTable.ains(1115372361), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(StringTable.ains(1115372171) + this.ownerEdit.EditValue.ToString() + StringTable.ains(1115372361), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
         }
         else
         {
-            if (!appData.IsStatusPositiveAlt(((DevExpress.XtraEditors.BaseEdit)this.ownerEdit).EditValue.ToString()))
+            if (!appData.IsStatusPositiveAlt(this.ownerEdit.EditValue.ToString()))
             {
-                MessageBox.Show(StringTable.ains(1115372171) + ((DevExpress.XtraEditors.BaseEdit)this.ownerEdit).EditValue.ToString() + StringTable.ains(1115372361), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(StringTable.ains(1115372171) + this.ownerEdit.EditValue.ToString() + StringTable.ains(1115372361), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
         }
@@ -162,27 +162,27 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
 
             ctr.Begin(RecordWriter3.BatchAction.Insert, this.listKey1);
             ctr.SetValue(StringTable.ains(1114679816), txBH);
-            ctr.SetValue(StringTable.ains(1114698511), ((DevExpress.XtraEditors.BaseEdit)this.descriptionEdit).EditValue);
-            ctr.SetValue(StringTable.ains(1115361941), ((DevExpress.XtraEditors.BaseEdit)this.ownerEdit).EditValue);
+            ctr.SetValue(StringTable.ains(1114698511), this.descriptionEdit.EditValue);
+            ctr.SetValue(StringTable.ains(1115361941), this.ownerEdit.EditValue);
             ctr.SetValue(StringTable.ains(1114686090), dtmTime);
             ctr.SetValue(StringTable.ains(1114682231), documentType);
-            ctr.SetValue(StringTable.ains(1115367531), ((DevExpress.XtraEditors.BaseEdit)this.dueDateEdit).EditValue);
+            ctr.SetValue(StringTable.ains(1115367531), this.dueDateEdit.EditValue);
             ctr.SetValue(StringTable.ains(1114700248), UiHelper.MapLevel(((DevExpress.XtraEditors.BaseEdit)this.categoryEdit).Text));
-            ctr.SetValue(StringTable.ains(1114698741), ((DevExpress.XtraEditors.BaseEdit)this.customerLookup).EditValue);
-            ctr.SetValue(StringTable.ains(1114681173), ((DevExpress.XtraEditors.BaseEdit)this.documentTypeCombo).EditValue);
-            ctr.SetValue(StringTable.ains(1114698528), ((DevExpress.XtraEditors.BaseEdit)this.discountEdit2).EditValue);
-            ctr.SetValue(StringTable.ains(1114686122), ((DevExpress.XtraEditors.BaseEdit)this.notesEdit).EditValue.ToString());
+            ctr.SetValue(StringTable.ains(1114698741), this.customerLookup.EditValue);
+            ctr.SetValue(StringTable.ains(1114681173), this.documentTypeCombo.EditValue);
+            ctr.SetValue(StringTable.ains(1114698528), this.discountEdit2.EditValue);
+            ctr.SetValue(StringTable.ains(1114686122), this.notesEdit.EditValue.ToString());
             ctr.SetValue(StringTable.ains(1115372513), totalAmount);
             ctr.SetValue(StringTable.ains(1115469358), totalTax);
-            ctr.SetValue(StringTable.ains(1114645807), ((DevExpress.XtraEditors.BaseEdit)this.discountEdit).EditValue);
-            ctr.SetValue(StringTable.ains(1114760759), ((DevExpress.XtraEditors.BaseEdit)this.taxAmountEdit).EditValue);
-            ctr.SetValue(StringTable.ains(1115372470), ((DevExpress.XtraEditors.BaseEdit)this.netTotalEdit).EditValue);
-            ctr.SetValue(StringTable.ains(1114698696), ((DevExpress.XtraEditors.BaseEdit)this.referenceEdit).EditValue);
+            ctr.SetValue(StringTable.ains(1114645807), this.discountEdit.EditValue);
+            ctr.SetValue(StringTable.ains(1114760759), this.taxAmountEdit.EditValue);
+            ctr.SetValue(StringTable.ains(1115372470), this.netTotalEdit.EditValue);
+            ctr.SetValue(StringTable.ains(1114698696), this.referenceEdit.EditValue);
             ctr.SetValue(StringTable.ains(1114681700), System.DateTime.Now);
-            ctr.SetValue(StringTable.ains(1115149258), ((DevExpress.XtraEditors.BaseEdit)this.amountEdit).EditValue);
+            ctr.SetValue(StringTable.ains(1115149258), this.amountEdit.EditValue);
             ctr.SetValue(StringTable.ains(1115417643), accountCode);
             ctr.SetValue(StringTable.ains(1115417305), costCode);
-            ctr.SetValue(StringTable.ains(1114887335), ((DevExpress.XtraEditors.BaseEdit)this.channelEdit).EditValue);
+            ctr.SetValue(StringTable.ains(1114887335), this.channelEdit.EditValue);
             // An empty attachment name is stored as null, not as an empty string. The same rule
             // applies to each line's attachment below.
             if (!string.IsNullOrEmpty(attachmentName))
@@ -327,24 +327,24 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             ctr.SetValue(StringTable.ains(1114679816), txBH);
             ctr.SetValue(StringTable.ains(1114686090), dtmTime);
             ctr.SetValue(StringTable.ains(1114682231), documentType);
-            ctr.SetValue(StringTable.ains(1115367531), ((DevExpress.XtraEditors.BaseEdit)this.dueDateEdit).EditValue);
-            ctr.SetValue(StringTable.ains(1115361941), ((DevExpress.XtraEditors.BaseEdit)this.ownerEdit).EditValue);
+            ctr.SetValue(StringTable.ains(1115367531), this.dueDateEdit.EditValue);
+            ctr.SetValue(StringTable.ains(1115361941), this.ownerEdit.EditValue);
             ctr.SetValue(StringTable.ains(1114700248), UiHelper.MapLevel(((DevExpress.XtraEditors.BaseEdit)this.categoryEdit).Text));
-            ctr.SetValue(StringTable.ains(1114698741), ((DevExpress.XtraEditors.BaseEdit)this.customerLookup).EditValue);
-            ctr.SetValue(StringTable.ains(1114681173), ((DevExpress.XtraEditors.BaseEdit)this.documentTypeCombo).EditValue);
-            ctr.SetValue(StringTable.ains(1114698528), ((DevExpress.XtraEditors.BaseEdit)this.discountEdit2).EditValue);
-            ctr.SetValue(StringTable.ains(1114686122), ((DevExpress.XtraEditors.BaseEdit)this.notesEdit).EditValue.ToString());
+            ctr.SetValue(StringTable.ains(1114698741), this.customerLookup.EditValue);
+            ctr.SetValue(StringTable.ains(1114681173), this.documentTypeCombo.EditValue);
+            ctr.SetValue(StringTable.ains(1114698528), this.discountEdit2.EditValue);
+            ctr.SetValue(StringTable.ains(1114686122), this.notesEdit.EditValue.ToString());
             ctr.SetValue(StringTable.ains(1115372513), totalAmount);
             ctr.SetValue(StringTable.ains(1115469358), totalTax);
-            ctr.SetValue(StringTable.ains(1114645807), ((DevExpress.XtraEditors.BaseEdit)this.discountEdit).EditValue);
-            ctr.SetValue(StringTable.ains(1114760759), ((DevExpress.XtraEditors.BaseEdit)this.taxAmountEdit).EditValue);
-            ctr.SetValue(StringTable.ains(1115372470), ((DevExpress.XtraEditors.BaseEdit)this.netTotalEdit).EditValue);
-            ctr.SetValue(StringTable.ains(1114698111), ((DevExpress.XtraEditors.BaseEdit)this.referenceEdit).EditValue);
+            ctr.SetValue(StringTable.ains(1114645807), this.discountEdit.EditValue);
+            ctr.SetValue(StringTable.ains(1114760759), this.taxAmountEdit.EditValue);
+            ctr.SetValue(StringTable.ains(1115372470), this.netTotalEdit.EditValue);
+            ctr.SetValue(StringTable.ains(1114698111), this.referenceEdit.EditValue);
             ctr.SetValue(StringTable.ains(1114681700), System.DateTime.Now);
-            ctr.SetValue(StringTable.ains(1115149258), ((DevExpress.XtraEditors.BaseEdit)this.amountEdit).EditValue);
+            ctr.SetValue(StringTable.ains(1115149258), this.amountEdit.EditValue);
             ctr.SetValue(StringTable.ains(1115417643), accountCode);
             ctr.SetValue(StringTable.ains(1115417305), costCode);
-            ctr.SetValue(StringTable.ains(1114887335), ((DevExpress.XtraEditors.BaseEdit)this.channelEdit).EditValue);
+            ctr.SetValue(StringTable.ains(1114887335), this.channelEdit.EditValue);
             if (!string.IsNullOrEmpty(attachmentName))
             {
                 ctr.SetValue(StringTable.ains(1114773093), attachmentName);
@@ -541,29 +541,29 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
         // If no header row matches, the form is left unchanged, including its mode.
         if (dt != null && dt.Rows.Count > 0)
         {
-            ((DevExpress.XtraEditors.BaseEdit)this.codeEdit).EditValue = ValueConverter.ToText(dt.Rows[0][StringTable.ains(1114679816)]);
-            ((DevExpress.XtraEditors.BaseEdit)this.descriptionEdit).EditValue = ValueConverter.ToText(dt.Rows[0][StringTable.ains(1114698511)]);
+            this.codeEdit.EditValue = ValueConverter.ToText(dt.Rows[0][StringTable.ains(1114679816)]);
+            this.descriptionEdit.EditValue = ValueConverter.ToText(dt.Rows[0][StringTable.ains(1114698511)]);
             // The loaded owner is kept separately so that Save can tell whether the user changed
             // it.
             originalOwner = ValueConverter.ToText(dt.Rows[0][StringTable.ains(1115361941)]);
-            ((DevExpress.XtraEditors.BaseEdit)this.ownerEdit).EditValue = ValueConverter.ToText(dt.Rows[0][StringTable.ains(1115361941)]);
-            ((DevExpress.XtraEditors.BaseEdit)this.documentDateEdit).EditValue = ValueConverter.FromDbNull(dt.Rows[0][StringTable.ains(1114686090)]);
-            ((DevExpress.XtraEditors.BaseEdit)this.customerLookup).EditValue = ValueConverter.ToText(dt.Rows[0][StringTable.ains(1114698741)]);
-            ((DevExpress.XtraEditors.BaseEdit)this.dueDateEdit).EditValue = ValueConverter.FromDbNull(dt.Rows[0][StringTable.ains(1115367531)]);
-            ((DevExpress.XtraEditors.BaseEdit)this.documentTypeCombo).EditValue = ValueConverter.ToText(dt.Rows[0][StringTable.ains(1114681173)]);
-            ((DevExpress.XtraEditors.BaseEdit)this.discountEdit2).EditValue = ValueConverter.ToDecimal(dt.Rows[0][StringTable.ains(1114698528)]);
-            ((DevExpress.XtraEditors.BaseEdit)this.notesEdit).EditValue = ValueConverter.ToText(dt.Rows[0][StringTable.ains(1114686122)]);
-            ((DevExpress.XtraEditors.BaseEdit)this.discountEdit).EditValue = ValueConverter.ToDecimal(dt.Rows[0][StringTable.ains(1114645807)]);
-            ((DevExpress.XtraEditors.BaseEdit)this.taxAmountEdit).EditValue = ValueConverter.ToDecimal(dt.Rows[0][StringTable.ains(1114760759)]);
-            ((DevExpress.XtraEditors.BaseEdit)this.netTotalEdit).EditValue = ValueConverter.ToDecimal(dt.Rows[0][StringTable.ains(1115372470)]);
-            ((DevExpress.XtraEditors.BaseEdit)this.categoryEdit).EditValue = UiHelper.MapLevelReverse(ValueConverter.ToText(dt.Rows[0][StringTable.ains(1114700248)]));
-            ((DevExpress.XtraEditors.BaseEdit)this.channelEdit).EditValue = ValueConverter.ToText(dt.Rows[0][StringTable.ains(1114887335)]);
+            this.ownerEdit.EditValue = ValueConverter.ToText(dt.Rows[0][StringTable.ains(1115361941)]);
+            this.documentDateEdit.EditValue = ValueConverter.FromDbNull(dt.Rows[0][StringTable.ains(1114686090)]);
+            this.customerLookup.EditValue = ValueConverter.ToText(dt.Rows[0][StringTable.ains(1114698741)]);
+            this.dueDateEdit.EditValue = ValueConverter.FromDbNull(dt.Rows[0][StringTable.ains(1115367531)]);
+            this.documentTypeCombo.EditValue = ValueConverter.ToText(dt.Rows[0][StringTable.ains(1114681173)]);
+            this.discountEdit2.EditValue = ValueConverter.ToDecimal(dt.Rows[0][StringTable.ains(1114698528)]);
+            this.notesEdit.EditValue = ValueConverter.ToText(dt.Rows[0][StringTable.ains(1114686122)]);
+            this.discountEdit.EditValue = ValueConverter.ToDecimal(dt.Rows[0][StringTable.ains(1114645807)]);
+            this.taxAmountEdit.EditValue = ValueConverter.ToDecimal(dt.Rows[0][StringTable.ains(1114760759)]);
+            this.netTotalEdit.EditValue = ValueConverter.ToDecimal(dt.Rows[0][StringTable.ains(1115372470)]);
+            this.categoryEdit.EditValue = UiHelper.MapLevelReverse(ValueConverter.ToText(dt.Rows[0][StringTable.ains(1114700248)]));
+            this.channelEdit.EditValue = ValueConverter.ToText(dt.Rows[0][StringTable.ains(1114887335)]);
             accountCode = ValueConverter.ToText(dt.Rows[0][StringTable.ains(1115417643)]);
             costCode = ValueConverter.ToText(dt.Rows[0][StringTable.ains(1115417305)]);
             // These codes have no editors. Save writes them back unchanged, so reloading them here
             // keeps a later save from blanking them.
             attachmentName = ValueConverter.ToText(dt.Rows[0][StringTable.ains(1114773093)]);
-            ((DevExpress.XtraEditors.BaseEdit)this.amountEdit).EditValue = ValueConverter.ToDecimal(dt.Rows[0][StringTable.ains(1115149258)]);
+            this.amountEdit.EditValue = ValueConverter.ToDecimal(dt.Rows[0][StringTable.ains(1115149258)]);
             // grandTotal keeps the loaded amount apart from the editor, which the user can change.
             grandTotal = ValueConverter.ToDecimal(dt.Rows[0][StringTable.ains(1115149258)]);
             LoadRows(txBH);

@@ -46,24 +46,24 @@ public sealed partial class DocumentEditForm5 : XtraForm
             text = StringTable.Get(1114699216);
             MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             ((Control)documentNumberEdit).Focus();
-            ((BaseEdit)documentNumberEdit).EditValue = docNo;
+            documentNumberEdit.EditValue = docNo;
             return result;
         }
-        if (((BaseEdit)documentDateEdit).EditValue == null)
+        if (documentDateEdit.EditValue == null)
         {
             text = StringTable.Get(1114699253);
             MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             ((Control)documentDateEdit).Focus();
             return result;
         }
-        if (Convert.ToString(((BaseEdit)customerLookup).EditValue).Trim().Equals(string.Empty))
+        if (Convert.ToString(customerLookup.EditValue).Trim().Equals(string.Empty))
         {
             text = StringTable.Get(1115387316);
             MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             ((Control)customerLookup).Focus();
             return result;
         }
-        if (((BaseEdit)statusCombo).EditValue == null)
+        if (statusCombo.EditValue == null)
         {
             text = StringTable.Get(1114698445);
             MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -87,11 +87,11 @@ public sealed partial class DocumentEditForm5 : XtraForm
         }
         // The chosen type must be one the binder accepts. Its text is shown in the refusal
         // message.
-        bool typeValid = comboBinder.IsStatusPositiveAlt(((object)((BaseEdit)typeCombo).EditValue).ToString());
+        bool typeValid = comboBinder.IsStatusPositiveAlt(((object)typeCombo.EditValue).ToString());
         text = string.Empty;
         if (!typeValid)
         {
-            text = StringTable.Get(1115372171) + ((object)((BaseEdit)typeCombo).EditValue).ToString() + StringTable.Get(1115372361);
+            text = StringTable.Get(1115372171) + ((object)typeCombo.EditValue).ToString() + StringTable.Get(1115372361);
             MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return result;
         }
@@ -100,16 +100,16 @@ public sealed partial class DocumentEditForm5 : XtraForm
         {
             ValueConverter.ShowProgress(10);
         }
-        decimal advance = Convert.ToDecimal(((BaseEdit)advancePaid).EditValue);
-        decimal balance = Convert.ToDecimal(((BaseEdit)balanceDue2).EditValue);
-        decimal margin = Convert.ToDecimal(((BaseEdit)marginEdit).EditValue);
-        decimal contact = Convert.ToDecimal(((BaseEdit)contactEdit).EditValue);
-        Convert.ToDecimal(((BaseEdit)discountAmount).EditValue);
-        decimal freight = Convert.ToDecimal(((BaseEdit)freightEdit).EditValue);
-        decimal exportValue = Convert.ToDecimal(((BaseEdit)exportPathEdit).EditValue);
-        decimal cost = Convert.ToDecimal(((BaseEdit)costEdit).EditValue);
-        decimal fee = Convert.ToDecimal(((BaseEdit)feeEdit).EditValue);
-        decimal attachmentValue = Convert.ToDecimal(((BaseEdit)attachmentEdit).EditValue);
+        decimal advance = Convert.ToDecimal(advancePaid.EditValue);
+        decimal balance = Convert.ToDecimal(balanceDue2.EditValue);
+        decimal margin = Convert.ToDecimal(marginEdit.EditValue);
+        decimal contact = Convert.ToDecimal(contactEdit.EditValue);
+        Convert.ToDecimal(discountAmount.EditValue);
+        decimal freight = Convert.ToDecimal(freightEdit.EditValue);
+        decimal exportValue = Convert.ToDecimal(exportPathEdit.EditValue);
+        decimal cost = Convert.ToDecimal(costEdit.EditValue);
+        decimal fee = Convert.ToDecimal(feeEdit.EditValue);
+        decimal attachmentValue = Convert.ToDecimal(attachmentEdit.EditValue);
         // The listed amounts together must cover the margin value, or the save is refused. Null
         // editor values count as zero, because Convert.ToDecimal(null) returns 0.
         if (advance + balance + extraCharge + otherCharge + contact < margin)
@@ -137,7 +137,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
             return result;
         }
         // This value must be strictly positive; zero is refused as well.
-        if (Convert.ToDecimal(((BaseEdit)attachmentEdit).EditValue) <= decimal.Zero)
+        if (Convert.ToDecimal(attachmentEdit.EditValue) <= decimal.Zero)
         {
             text = string.Format(StringTable.Get(1115380253), docNo);
             MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -199,23 +199,23 @@ public sealed partial class DocumentEditForm5 : XtraForm
             writer.Reset();
             writer.Start(RecordWriter3.BatchAction.them, headerText);
             writer.Set(StringTable.Get(1114679816), docNo);
-            writer.Set(StringTable.Get(1114698511), ((BaseEdit)nameEdit).EditValue);
-            writer.Set(StringTable.Get(1115362039), ((BaseEdit)typeCombo).EditValue);
+            writer.Set(StringTable.Get(1114698511), nameEdit.EditValue);
+            writer.Set(StringTable.Get(1115362039), typeCombo.EditValue);
             writer.Set(StringTable.Get(1114686090), voucherDate);
             writer.Set(StringTable.Get(1114682231), defaultUnit);
-            writer.Set(StringTable.Get(1114698741), ((BaseEdit)customerLookup).EditValue);
-            writer.Set(StringTable.Get(1114681173), ((BaseEdit)statusCombo).EditValue);
-            writer.Set(StringTable.Get(1114698528), ((BaseEdit)quantityEdit).EditValue);
-            writer.Set(StringTable.Get(1114686122), ((BaseEdit)barcodeInput).EditValue.ToString());
+            writer.Set(StringTable.Get(1114698741), customerLookup.EditValue);
+            writer.Set(StringTable.Get(1114681173), statusCombo.EditValue);
+            writer.Set(StringTable.Get(1114698528), quantityEdit.EditValue);
+            writer.Set(StringTable.Get(1114686122), barcodeInput.EditValue.ToString());
             writer.Set(StringTable.Get(1115372513), balanceDue);
             writer.Set(StringTable.Get(1115372433), paidAmount);
-            writer.Set(StringTable.Get(1114645807), ((BaseEdit)grossAmount).EditValue);
-            writer.Set(StringTable.Get(1115417659), ((BaseEdit)amountEdit).EditValue);
-            writer.Set(StringTable.Get(1115077453), ((BaseEdit)discountAmount).EditValue);
-            writer.Set(StringTable.Get(1114760759), ((BaseEdit)freightEdit).EditValue);
-            writer.Set(StringTable.Get(1115372422), ((BaseEdit)costEdit).EditValue);
-            writer.Set(StringTable.Get(1115372470), ((BaseEdit)marginEdit).EditValue);
-            writer.Set(StringTable.Get(1114698696), ((BaseEdit)currencyEdit).EditValue);
+            writer.Set(StringTable.Get(1114645807), grossAmount.EditValue);
+            writer.Set(StringTable.Get(1115417659), amountEdit.EditValue);
+            writer.Set(StringTable.Get(1115077453), discountAmount.EditValue);
+            writer.Set(StringTable.Get(1114760759), freightEdit.EditValue);
+            writer.Set(StringTable.Get(1115372422), costEdit.EditValue);
+            writer.Set(StringTable.Get(1115372470), marginEdit.EditValue);
+            writer.Set(StringTable.Get(1114698696), currencyEdit.EditValue);
             writer.Set(StringTable.Get(1114681700), DateTime.Now);
             writer.Set(StringTable.Get(1115372455), customText1);
             writer.Set(StringTable.Get(1115386620), customText2);
@@ -225,11 +225,11 @@ public sealed partial class DocumentEditForm5 : XtraForm
             writer.Set(StringTable.Get(1115386592), contactName);
             writer.Set(StringTable.Get(1115462003), contactPhone);
             writer.Set(StringTable.Get(1115461987), contactEmail);
-            writer.Set(StringTable.Get(1115418057), ((BaseEdit)advancePaid).EditValue);
-            writer.Set(StringTable.Get(1114914940), ((BaseEdit)balanceDue2).EditValue);
-            writer.Set(StringTable.Get(1115371607), ((BaseEdit)referenceEdit).EditValue);
+            writer.Set(StringTable.Get(1115418057), advancePaid.EditValue);
+            writer.Set(StringTable.Get(1114914940), balanceDue2.EditValue);
+            writer.Set(StringTable.Get(1115371607), referenceEdit.EditValue);
             // A missing due date is stored as today.
-            if (((BaseEdit)dueDateEdit).EditValue == null)
+            if (dueDateEdit.EditValue == null)
             {
                 writer.Set(StringTable.Get(1115367395), DateTime.Today);
             }
@@ -262,10 +262,10 @@ public sealed partial class DocumentEditForm5 : XtraForm
             writer.Set(StringTable.Get(1114698692), AppSettings.CurrentUser);
             writer.Set(StringTable.Get(1114928486), ValueConverter.GetMachineName());
             writer.Set(StringTable.Get(1114858985), decimal.Zero);
-            writer.Set(StringTable.Get(1115149258), ((BaseEdit)discountEdit).EditValue);
-            writer.Set(StringTable.Get(1114887335), ((BaseEdit)actionCombo).EditValue);
+            writer.Set(StringTable.Get(1115149258), discountEdit.EditValue);
+            writer.Set(StringTable.Get(1114887335), actionCombo.EditValue);
             writer.Set(StringTable.Get(1115303301), titleText);
-            writer.Set(StringTable.Get(1115461904), ((BaseEdit)barcodeEdit).EditValue);
+            writer.Set(StringTable.Get(1115461904), barcodeEdit.EditValue);
             if (!string.IsNullOrEmpty(pendingNote))
             {
                 writer.Set(StringTable.Get(1114773093), pendingNote);
@@ -317,7 +317,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
                 writer.Set(StringTable.Get(1115287750), ValueConverter.ToDecimal(dataRow[StringTable.Get(1115462926)]));
                 writer.Set(StringTable.Get(1115461893), ValueConverter.ToDecimal(dataRow[StringTable.Get(1115462960)]));
                 writer.Set(StringTable.Get(1114887430), ValueConverter.ToDecimal(dataRow[StringTable.Get(1114913713)]));
-                writer.Set(StringTable.Get(1115461942), ((BaseEdit)barcodeEdit).EditValue);
+                writer.Set(StringTable.Get(1115461942), barcodeEdit.EditValue);
                 writer.Set(StringTable.Get(1114887505), ValueConverter.ToStr(dataRow[StringTable.Get(1114679833)]));
                 writer.Set(StringTable.Get(1114959212), lineRate);
                 writer.Set(StringTable.Get(1114887458), ValueConverter.ToDbValue(dataRow[StringTable.Get(1114887458)]));
@@ -336,7 +336,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
                 // Entry posting happens only for lines whose type matches this value.
                 if (lineType.Equals(StringTable.Get(1114674954)))
                 {
-                    amountCalculator.PostEntry(lineId, docNo, ValueConverter.ToStr(dataRow[StringTable.Get(1114679833)]), defaultUnit, unitCode, ((BaseEdit)typeCombo).EditValue.ToString(), ValueConverter.ToStr(dataRow[StringTable.Get(1114663675)]), ValueConverter.ToDecimal(dataRow[StringTable.Get(1114698715)]), ValueConverter.ToStr(dataRow[StringTable.Get(1114663655)]), lineRate, ref writer);
+                    amountCalculator.PostEntry(lineId, docNo, ValueConverter.ToStr(dataRow[StringTable.Get(1114679833)]), defaultUnit, unitCode, typeCombo.EditValue.ToString(), ValueConverter.ToStr(dataRow[StringTable.Get(1114663675)]), ValueConverter.ToDecimal(dataRow[StringTable.Get(1114698715)]), ValueConverter.ToStr(dataRow[StringTable.Get(1114663655)]), lineRate, ref writer);
                 }
                 counter += 1;
                 if (!isClosing)
@@ -365,7 +365,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
             PostPayments(ref writer, barcodeText, StringTable.Get(1114927692), StringTable.Get(1114675130), voucherDate);
             // The journal receives advance minus exportValue as one amount. For example, 500 - 120
             // = 380.
-            documentWriter.WriteEntryLinesWithTax(string.Empty, decimal.Zero, string.Empty, ref entryCounter, customText1, freight, StringTable.Get(1114675130), 0, customText2, cost, StringTable.Get(1114675178), 0, filterText, contactName, StringTable.Get(1114675130), 0, string.Empty, decimal.Zero, string.Empty, 0, customText3, advance - exportValue, StringTable.Get(1114675178), 0, customText4, balance, StringTable.Get(1114675178), 0, contactPhone, extraCharge, StringTable.Get(1114675178), 0, contactEmail, otherCharge, StringTable.Get(1114675178), 0, string.Empty, decimal.Zero, string.Empty, 0, deliveryAddress, cost, StringTable.Get(1114675130), 0, null, decimal.Zero, null, 0, docNo, StringTable.Get(1114674994), voucherDate, StringTable.Get(1114679482), barcodeText, Convert.ToString(((BaseEdit)nameEdit).EditValue), Convert.ToString(((BaseEdit)statusCombo).EditValue), Convert.ToDecimal(((BaseEdit)quantityEdit).EditValue), JournalWriter3.SettingKeyFour, defaultUnit, ref writer);
+            documentWriter.WriteEntryLinesWithTax(string.Empty, decimal.Zero, string.Empty, ref entryCounter, customText1, freight, StringTable.Get(1114675130), 0, customText2, cost, StringTable.Get(1114675178), 0, filterText, contactName, StringTable.Get(1114675130), 0, string.Empty, decimal.Zero, string.Empty, 0, customText3, advance - exportValue, StringTable.Get(1114675178), 0, customText4, balance, StringTable.Get(1114675178), 0, contactPhone, extraCharge, StringTable.Get(1114675178), 0, contactEmail, otherCharge, StringTable.Get(1114675178), 0, string.Empty, decimal.Zero, string.Empty, 0, deliveryAddress, cost, StringTable.Get(1114675130), 0, null, decimal.Zero, null, 0, docNo, StringTable.Get(1114674994), voucherDate, StringTable.Get(1114679482), barcodeText, Convert.ToString(nameEdit.EditValue), Convert.ToString(statusCombo.EditValue), Convert.ToDecimal(quantityEdit.EditValue), JournalWriter3.SettingKeyFour, defaultUnit, ref writer);
             // The entry counter is reset after each journal post, so the next save starts from
             // zero.
             entryCounter = 0;
@@ -481,20 +481,20 @@ public sealed partial class DocumentEditForm5 : XtraForm
             writer.Set(StringTable.Get(1114679816), docNo);
             writer.Set(StringTable.Get(1114686090), voucherDate);
             writer.Set(StringTable.Get(1114682231), defaultUnit);
-            writer.Set(StringTable.Get(1114698741), ((BaseEdit)customerLookup).EditValue);
-            writer.Set(StringTable.Get(1114681173), ((BaseEdit)statusCombo).EditValue);
-            writer.Set(StringTable.Get(1114698528), ((BaseEdit)quantityEdit).EditValue);
-            writer.Set(StringTable.Get(1115362039), ((BaseEdit)typeCombo).EditValue);
-            writer.Set(StringTable.Get(1114686122), ((BaseEdit)barcodeInput).EditValue.ToString());
+            writer.Set(StringTable.Get(1114698741), customerLookup.EditValue);
+            writer.Set(StringTable.Get(1114681173), statusCombo.EditValue);
+            writer.Set(StringTable.Get(1114698528), quantityEdit.EditValue);
+            writer.Set(StringTable.Get(1115362039), typeCombo.EditValue);
+            writer.Set(StringTable.Get(1114686122), barcodeInput.EditValue.ToString());
             writer.Set(StringTable.Get(1115372513), balanceDue);
             writer.Set(StringTable.Get(1115372433), paidAmount);
-            writer.Set(StringTable.Get(1114645807), ((BaseEdit)grossAmount).EditValue);
-            writer.Set(StringTable.Get(1115417659), ((BaseEdit)amountEdit).EditValue);
-            writer.Set(StringTable.Get(1115077453), ((BaseEdit)discountAmount).EditValue);
-            writer.Set(StringTable.Get(1114760759), ((BaseEdit)freightEdit).EditValue);
-            writer.Set(StringTable.Get(1115372422), ((BaseEdit)costEdit).EditValue);
-            writer.Set(StringTable.Get(1115372470), ((BaseEdit)marginEdit).EditValue);
-            writer.Set(StringTable.Get(1114698111), ((BaseEdit)currencyEdit).EditValue);
+            writer.Set(StringTable.Get(1114645807), grossAmount.EditValue);
+            writer.Set(StringTable.Get(1115417659), amountEdit.EditValue);
+            writer.Set(StringTable.Get(1115077453), discountAmount.EditValue);
+            writer.Set(StringTable.Get(1114760759), freightEdit.EditValue);
+            writer.Set(StringTable.Get(1115372422), costEdit.EditValue);
+            writer.Set(StringTable.Get(1115372470), marginEdit.EditValue);
+            writer.Set(StringTable.Get(1114698111), currencyEdit.EditValue);
             writer.Set(StringTable.Get(1114681700), DateTime.Now);
             writer.Set(StringTable.Get(1115372455), customText1);
             writer.Set(StringTable.Get(1115386620), customText2);
@@ -504,10 +504,10 @@ public sealed partial class DocumentEditForm5 : XtraForm
             writer.Set(StringTable.Get(1115386592), contactName);
             writer.Set(StringTable.Get(1115462003), contactPhone);
             writer.Set(StringTable.Get(1115461987), contactEmail);
-            writer.Set(StringTable.Get(1115418057), ((BaseEdit)advancePaid).EditValue);
-            writer.Set(StringTable.Get(1114914940), ((BaseEdit)balanceDue2).EditValue);
-            writer.Set(StringTable.Get(1115371607), ((BaseEdit)referenceEdit).EditValue);
-            if (((BaseEdit)dueDateEdit).EditValue == null)
+            writer.Set(StringTable.Get(1115418057), advancePaid.EditValue);
+            writer.Set(StringTable.Get(1114914940), balanceDue2.EditValue);
+            writer.Set(StringTable.Get(1115371607), referenceEdit.EditValue);
+            if (dueDateEdit.EditValue == null)
             {
                 writer.Set(StringTable.Get(1115367395), DateTime.Today);
             }
@@ -537,10 +537,10 @@ public sealed partial class DocumentEditForm5 : XtraForm
             writer.Set(StringTable.Get(1115386745), noteFour);
             writer.Set(StringTable.Get(1115417890), filterText);
             writer.Set(StringTable.Get(1114858985), decimal.Zero);
-            writer.Set(StringTable.Get(1115149258), ((BaseEdit)discountEdit).EditValue);
-            writer.Set(StringTable.Get(1114887335), ((BaseEdit)actionCombo).EditValue);
-            writer.Set(StringTable.Get(1115461904), ((BaseEdit)barcodeEdit).EditValue);
-            writer.Set(StringTable.Get(1115346981), ((BaseEdit)contactEdit).EditValue);
+            writer.Set(StringTable.Get(1115149258), discountEdit.EditValue);
+            writer.Set(StringTable.Get(1114887335), actionCombo.EditValue);
+            writer.Set(StringTable.Get(1115461904), barcodeEdit.EditValue);
+            writer.Set(StringTable.Get(1115346981), contactEdit.EditValue);
             writer.Set(StringTable.Get(1115303301), titleText);
             if (!string.IsNullOrEmpty(pendingNote))
             {
@@ -664,7 +664,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
                     {
                         // Here the source key column is passed as the third argument, while the
                         // insert paths pass the row key.
-                        amountCalculator.PostEntry(lineKey, docNo, ValueConverter.ToStr(dataRow[StringTable.Get(1114887505)]), defaultUnit, unitCode, ((BaseEdit)typeCombo).EditValue.ToString(), itemCode, ValueConverter.ToDecimal(dataRow[StringTable.Get(1114698715)]), itemUnit, lineRate, ref writer);
+                        amountCalculator.PostEntry(lineKey, docNo, ValueConverter.ToStr(dataRow[StringTable.Get(1114887505)]), defaultUnit, unitCode, typeCombo.EditValue.ToString(), itemCode, ValueConverter.ToDecimal(dataRow[StringTable.Get(1114698715)]), itemUnit, lineRate, ref writer);
                     }
                 }
                 else if (ValueConverter.ToStr(dataRow[StringTable.Get(1114638846)]).Equals(StringTable.Get(1114642196)))
@@ -711,7 +711,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
                     RecordWriter2.WriteAmountRecord(((Control)barcodeEdit).Text, ValueConverter.ToDecimal(dataRow[StringTable.Get(1114698715)]), ref writer);
                     if (lineType.Equals(StringTable.Get(1114674954)))
                     {
-                        amountCalculator.PostEntry(lineId, docNo, ValueConverter.ToStr(dataRow[StringTable.Get(1114679833)]), defaultUnit, unitCode, ((BaseEdit)typeCombo).EditValue.ToString(), itemCode, ValueConverter.ToDecimal(dataRow[StringTable.Get(1114698715)]), itemUnit, lineRate, ref writer);
+                        amountCalculator.PostEntry(lineId, docNo, ValueConverter.ToStr(dataRow[StringTable.Get(1114679833)]), defaultUnit, unitCode, typeCombo.EditValue.ToString(), itemCode, ValueConverter.ToDecimal(dataRow[StringTable.Get(1114698715)]), itemUnit, lineRate, ref writer);
                     }
                 }
                 else if (ValueConverter.ToStr(dataRow[StringTable.Get(1114638846)]).Equals(StringTable.Get(1115302977)))
@@ -728,7 +728,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
                     // state. The line record itself is not rewritten.
                     if ((defaultUnit.Equals(DocumentTypes.Purchase) || defaultUnit.Equals(DocumentTypes.PurchaseReturn)) && lineType.Equals(StringTable.Get(1114674954)))
                     {
-                        amountCalculator.PostEntry(detailKey, docNo, sourceKey, defaultUnit, unitCode, ((BaseEdit)typeCombo).EditValue.ToString(), itemCode, quantity, itemUnit, lineRate, ref writer);
+                        amountCalculator.PostEntry(detailKey, docNo, sourceKey, defaultUnit, unitCode, typeCombo.EditValue.ToString(), itemCode, quantity, itemUnit, lineRate, ref writer);
                     }
                 }
                 else
@@ -780,7 +780,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
             PostPayments(ref writer, barcodeText, StringTable.Get(1114689329), StringTable.Get(1114675178), voucherDate);
             PostPayments(ref writer, barcodeText, StringTable.Get(1115338168), StringTable.Get(1114675130), voucherDate);
             PostPayments(ref writer, barcodeText, StringTable.Get(1114927692), StringTable.Get(1114675130), voucherDate);
-            documentWriter.WriteEntryLinesWithTax(string.Empty, decimal.Zero, string.Empty, ref entryCounter, customText1, freight, StringTable.Get(1114675130), 0, customText2, cost, StringTable.Get(1114675178), 0, filterText, contactName, StringTable.Get(1114675130), 0, string.Empty, decimal.Zero, string.Empty, 0, customText3, advance - exportValue, StringTable.Get(1114675178), 0, customText4, balance, StringTable.Get(1114675178), 0, contactPhone, extraCharge, StringTable.Get(1114675178), 0, contactEmail, otherCharge, StringTable.Get(1114675178), 0, string.Empty, decimal.Zero, string.Empty, 0, deliveryAddress, cost, StringTable.Get(1114675130), 0, null, decimal.Zero, null, 0, docNo, StringTable.Get(1114674994), voucherDate, StringTable.Get(1114679482), barcodeText, Convert.ToString(((BaseEdit)nameEdit).EditValue), Convert.ToString(((BaseEdit)statusCombo).EditValue), Convert.ToDecimal(((BaseEdit)quantityEdit).EditValue), JournalWriter3.SettingKeyFour, defaultUnit, ref writer);
+            documentWriter.WriteEntryLinesWithTax(string.Empty, decimal.Zero, string.Empty, ref entryCounter, customText1, freight, StringTable.Get(1114675130), 0, customText2, cost, StringTable.Get(1114675178), 0, filterText, contactName, StringTable.Get(1114675130), 0, string.Empty, decimal.Zero, string.Empty, 0, customText3, advance - exportValue, StringTable.Get(1114675178), 0, customText4, balance, StringTable.Get(1114675178), 0, contactPhone, extraCharge, StringTable.Get(1114675178), 0, contactEmail, otherCharge, StringTable.Get(1114675178), 0, string.Empty, decimal.Zero, string.Empty, 0, deliveryAddress, cost, StringTable.Get(1114675130), 0, null, decimal.Zero, null, 0, docNo, StringTable.Get(1114674994), voucherDate, StringTable.Get(1114679482), barcodeText, Convert.ToString(nameEdit.EditValue), Convert.ToString(statusCombo.EditValue), Convert.ToDecimal(quantityEdit.EditValue), JournalWriter3.SettingKeyFour, defaultUnit, ref writer);
             entryCounter = 0;
             status = writer.Commit(out error);
             writer = null;

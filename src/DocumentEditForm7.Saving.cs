@@ -234,7 +234,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
 
             // An editable date keeps the chosen day but takes the current time of day. A read-only
             // date takes its value from the journal writer.
-            if (((DevExpress.XtraEditors.Repository.RepositoryItem)dateEdit.Properties).ReadOnly == false)
+            if (dateEdit.Properties.ReadOnly == false)
             {
                 picked = dateEdit.DateTime;
                 documentDate = new DateTime(picked.Year, picked.Month, picked.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);

@@ -614,33 +614,33 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         //權限控制GridView
 
         //Master
-        if (featureGate.HasAccess("SaleMaster", PermissionChecker.AccessLevel.NoEditReference, true)) { ((DevExpress.XtraEditors.Repository.RepositoryItem)referenceEdit.Properties).ReadOnly = true; }
-        else { ((DevExpress.XtraEditors.Repository.RepositoryItem)referenceEdit.Properties).ReadOnly = readOnly; }
+        if (featureGate.HasAccess("SaleMaster", PermissionChecker.AccessLevel.NoEditReference, true)) { referenceEdit.Properties.ReadOnly = true; }
+        else { referenceEdit.Properties.ReadOnly = readOnly; }
         // Each permission check sets the field read-only whatever readOnly says, so a user without
         // the right can never edit it, even in Insert mode.
-        if (featureGate.HasAccess("SaleMaster", PermissionChecker.AccessLevel.NoEditDate, true)) { ((DevExpress.XtraEditors.Repository.RepositoryItem)dateEdit.Properties).ReadOnly = true; }
-        else { ((DevExpress.XtraEditors.Repository.RepositoryItem)dateEdit.Properties).ReadOnly = readOnly; }
-        ((DevExpress.XtraEditors.Repository.RepositoryItem)accountLookUp.Properties).ReadOnly = readOnly;
-        ((DevExpress.XtraEditors.Repository.RepositoryItem)typeCombo.Properties).ReadOnly = readOnly;
-        ((DevExpress.XtraEditors.Repository.RepositoryItem)amountEdit.Properties).ReadOnly = readOnly;
+        if (featureGate.HasAccess("SaleMaster", PermissionChecker.AccessLevel.NoEditDate, true)) { dateEdit.Properties.ReadOnly = true; }
+        else { dateEdit.Properties.ReadOnly = readOnly; }
+        accountLookUp.Properties.ReadOnly = readOnly;
+        typeCombo.Properties.ReadOnly = readOnly;
+        amountEdit.Properties.ReadOnly = readOnly;
         saveButton.Enabled = !readOnly;
-        ((DevExpress.XtraEditors.Repository.RepositoryItem)enableCheck.Properties).ReadOnly = readOnly;
-        ((DevExpress.XtraEditors.Repository.RepositoryItem)directionEdit.Properties).ReadOnly = readOnly;
-        ((DevExpress.XtraEditors.Repository.RepositoryItem)accountEdit.Properties).ReadOnly = readOnly;
-        ((DevExpress.XtraEditors.Repository.RepositoryItem)grossTotalEdit.Properties).ReadOnly = readOnly;
-        ((DevExpress.XtraEditors.Repository.RepositoryItem)baseAmountEdit.Properties).ReadOnly = true;
+        enableCheck.Properties.ReadOnly = readOnly;
+        directionEdit.Properties.ReadOnly = readOnly;
+        accountEdit.Properties.ReadOnly = readOnly;
+        grossTotalEdit.Properties.ReadOnly = readOnly;
+        baseAmountEdit.Properties.ReadOnly = true;
         baseAmountEdit.Enabled = false;
-        ((DevExpress.XtraEditors.Repository.RepositoryItem)roundingEdit.Properties).ReadOnly = readOnly;
-        ((DevExpress.XtraEditors.Repository.RepositoryItem)maxEdit.Properties).ReadOnly = true;
-        ((DevExpress.XtraEditors.Repository.RepositoryItem)discountEdit2.Properties).ReadOnly = readOnly;
-        ((DevExpress.XtraEditors.Repository.RepositoryItem)discountEdit.Properties).ReadOnly = readOnly;
-        ((DevExpress.XtraEditors.Repository.RepositoryItem)advanceEdit.Properties).ReadOnly = readOnly;
-        ((DevExpress.XtraEditors.Repository.RepositoryItem)descriptionText.Properties).ReadOnly = readOnly;
-        ((DevExpress.XtraEditors.Repository.RepositoryItem)changeEdit.Properties).ReadOnly = readOnly;
-        ((DevExpress.XtraEditors.Repository.RepositoryItem)creditEdit.Properties).ReadOnly = readOnly;
-        ((DevExpress.XtraEditors.Repository.RepositoryItem)paidEdit.Properties).ReadOnly = true;
+        roundingEdit.Properties.ReadOnly = readOnly;
+        maxEdit.Properties.ReadOnly = true;
+        discountEdit2.Properties.ReadOnly = readOnly;
+        discountEdit.Properties.ReadOnly = readOnly;
+        advanceEdit.Properties.ReadOnly = readOnly;
+        descriptionText.Properties.ReadOnly = readOnly;
+        changeEdit.Properties.ReadOnly = readOnly;
+        creditEdit.Properties.ReadOnly = readOnly;
+        paidEdit.Properties.ReadOnly = true;
         saveLineButton.Enabled = !readOnly;
-        ((DevExpress.XtraEditors.Repository.RepositoryItem)descriptionEdit.Properties).ReadOnly = true;
+        descriptionEdit.Properties.ReadOnly = true;
         rejectButton.Enabled = !readOnly;
 
         // Without SaleAdjust access the six adjustment buttons are disabled whatever readOnly

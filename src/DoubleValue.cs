@@ -63,7 +63,7 @@ internal sealed class DoubleValue : ValueBase
                 this.SetValue((double)((FloatValue2)source).GetValue());
                 break;
             case 16:
-                this.SetValue((double)((DoubleValue2)source).GetValue());
+                this.SetValue(((DoubleValue2)source).GetValue());
                 break;
             case 3:
                 this.SetValue((double)((Int64Holder)source).GetValue());

@@ -132,15 +132,15 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 		{
 			try
 			{
-				_proCode = ((object)e.Value).ToString();
+				_proCode = e.Value.ToString();
 			}
 			catch (Exception ex) { }
 			// An empty code is accepted as is, with no lookup.
 			if (_proCode.ToString().Equals(string.Empty)) { return; }
 			_proCode = _proCode.Trim();
-			itemLookup.SetSearchKey(((object)categoryComboBox.EditValue).ToString());
+			itemLookup.SetSearchKey(categoryComboBox.EditValue.ToString());
 
-			int _getAfterSearchResult = itemLookup.LoadItemWithOptionsSummary(_proCode, logoEdit, infoLabel, ref _productName, ref _unitCode, ref _vat, ref _groupCode, ref _price, ref _typeCode, ((object)customerLookup.EditValue).ToString(), discountTypeEdit.Text, ref _plugCode, ValueConverter.SearchScope.All, true, ref _priceShow, ref _remarks, ref _priceModel, ref _saleType, ref _priceSet, ref _taxRate, ref _pcs, ref _totalRP, ref _totalPrice, ValueConverter.CalcOption.Include, StringTable.ains(1114870927), string.Empty, string.Empty, string.Empty, Convert.ToDateTime(dateEdit.EditValue), ref _barcodeCus, ref _descriptionProduct, ref _serialNumber);
+			int _getAfterSearchResult = itemLookup.LoadItemWithOptionsSummary(_proCode, logoEdit, infoLabel, ref _productName, ref _unitCode, ref _vat, ref _groupCode, ref _price, ref _typeCode, customerLookup.EditValue.ToString(), discountTypeEdit.Text, ref _plugCode, ValueConverter.SearchScope.All, true, ref _priceShow, ref _remarks, ref _priceModel, ref _saleType, ref _priceSet, ref _taxRate, ref _pcs, ref _totalRP, ref _totalPrice, ValueConverter.CalcOption.Include, StringTable.ains(1114870927), string.Empty, string.Empty, string.Empty, Convert.ToDateTime(dateEdit.EditValue), ref _barcodeCus, ref _descriptionProduct, ref _serialNumber);
 			// The lookup results 0 and 1 both count as found. Any other result rejects the value.
 			if (_getAfterSearchResult == 0 || _getAfterSearchResult == 1)
 			{
@@ -310,7 +310,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 		string _extra = string.Empty;
 		int _count = 0;
 		decimal _amount = 0;
-		appData.ReadRecordDetails(((object)customerLookup.EditValue).ToString(), out _name, out _note, out _status, out _discountType, out _extra, out _count, out _amount, out adjustmentMode, out baseAmount, out lastDocument, out batchNumber);
+		appData.ReadRecordDetails(customerLookup.EditValue.ToString(), out _name, out _note, out _status, out _discountType, out _extra, out _count, out _amount, out adjustmentMode, out baseAmount, out lastDocument, out batchNumber);
 		statusEdit.EditValue = _status;
 		notesMemo.Text = _note;
 		discountTypeEdit.EditValue = _discountType;
@@ -707,16 +707,16 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 		try
 		{
 			_rowHandle = gridView.GetSelectedRows()[0];
-			_proCode = ((object)gridView.GetRowCellValue(_rowHandle, StringTable.ains(1114663675))).ToString();
-			_lineKey = ((object)gridView.GetRowCellValue(_rowHandle, StringTable.ains(1114679833))).ToString();
-			_name = ((object)gridView.GetRowCellValue(_rowHandle, StringTable.ains(1114645252))).ToString();
-			_lineCode = ((object)gridView.GetRowCellValue(_rowHandle, StringTable.ains(1114663655))).ToString();
+			_proCode = gridView.GetRowCellValue(_rowHandle, StringTable.ains(1114663675)).ToString();
+			_lineKey = gridView.GetRowCellValue(_rowHandle, StringTable.ains(1114679833)).ToString();
+			_name = gridView.GetRowCellValue(_rowHandle, StringTable.ains(1114645252)).ToString();
+			_lineCode = gridView.GetRowCellValue(_rowHandle, StringTable.ains(1114663655)).ToString();
 			_qty = Convert.ToDecimal(gridView.GetRowCellValue(_rowHandle, StringTable.ains(1114698715)));
 			_dsc = Convert.ToDecimal(gridView.GetRowCellValue(_rowHandle, StringTable.ains(1114760780)));
 			_prc = Convert.ToDecimal(gridView.GetRowCellValue(_rowHandle, StringTable.ains(1114663786)));
 			_lineAmount = Convert.ToDecimal(gridView.GetRowCellValue(_rowHandle, StringTable.ains(1114637804)));
 			_rate = Convert.ToDecimal(gridView.GetRowCellValue(_rowHandle, StringTable.ains(1115372093)));
-			_refCode = ((object)gridView.GetRowCellValue(_rowHandle, StringTable.ains(1114887174))).ToString();
+			_refCode = gridView.GetRowCellValue(_rowHandle, StringTable.ains(1114887174)).ToString();
 		}
 		catch (Exception ex) { }
 		// An empty code, including one left empty because a read failed above, shows a message and
@@ -730,7 +730,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 		_record.eqq(referenceId);
 		_record.eqo(_name);
 		_record.eqp(_emptyText);
-		_record.eqt(((object)customerLookup.EditValue).ToString());
+		_record.eqt(customerLookup.EditValue.ToString());
 		_record.equ(_lineCode);
 		_record.eqp(_qty);
 		_record.eqq(_dsc);

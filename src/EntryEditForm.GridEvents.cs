@@ -167,9 +167,9 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
                 decimal val = 0;
                 object valEdit = null;
                 int hand = 0;
-                thanhtien = ((DevExpress.XtraGrid.Views.Base.CustomRowCellEventArgs)(e)).Column.FieldName;
-                hand = ((DevExpress.XtraGrid.Views.Base.CustomRowCellEventArgs)(e)).RowHandle;
-                valEdit = ((DevExpress.XtraGrid.Views.Base.CustomRowCellEventArgs)(e)).CellValue;
+                thanhtien = e.Column.FieldName;
+                hand = e.RowHandle;
+                valEdit = e.CellValue;
                 // Empty cells, whether null or DBNull, are left untouched.
                 if (valEdit == null) return;
                 if (valEdit == System.DBNull.Value) return;

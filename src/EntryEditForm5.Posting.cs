@@ -67,14 +67,14 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 		message = StringTable.ains(1115371967);
 		foreach (DataRow row in dataTable.Rows)
 		{
-			rowType = ValueConverter.ToText((object)row[StringTable.ains(1114700248)]);
-			lineNo = ValueConverter.ToText((object)row[StringTable.ains(1114679833)]);
+			rowType = ValueConverter.ToText(row[StringTable.ains(1114700248)]);
+			lineNo = ValueConverter.ToText(row[StringTable.ains(1114679833)]);
 			if (rowType.Equals(StringTable.ains(1114639730)))
 			{
 				expected = 0;
-				expected = ValueConverter.ToInt((object)row[StringTable.ains(1114698715)]);
-				itemCode = ValueConverter.ToText((object)row[StringTable.ains(1114663675)]);
-				unit = ValueConverter.ToText((object)row[StringTable.ains(1114663655)]);
+				expected = ValueConverter.ToInt(row[StringTable.ains(1114698715)]);
+				itemCode = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
+				unit = ValueConverter.ToText(row[StringTable.ains(1114663655)]);
 				factor = rateCalculator.ConvertToBaseQuantity(itemCode, unit, decimal.One);
 				// The quantity is scaled by the unit factor and converted to int, which rounds the
 				// factor to the nearest whole number. Example: quantity 3 with factor 12 expects
@@ -82,12 +82,12 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 				expected *= System.Convert.ToInt32(factor);
 				// Only rows carrying this flag value are checked; other rows of the type never
 				// count as mismatches.
-				if (ValueConverter.ToText((object)row[StringTable.ains(1114769599)]).Equals(StringTable.ains(1114675194)))
+				if (ValueConverter.ToText(row[StringTable.ains(1114769599)]).Equals(StringTable.ains(1114675194)))
 				{
 					actual = CountMatchesInSecondary(lineNo);
 					if (expected != actual)
 					{
-						message = message + StringTable.ains(1114928185) + itemCode + StringTable.ains(1114670877) + ValueConverter.ToText((object)row[StringTable.ains(1114645252)]) + StringTable.ains(1115375216);
+						message = message + StringTable.ains(1114928185) + itemCode + StringTable.ains(1114670877) + ValueConverter.ToText(row[StringTable.ains(1114645252)]) + StringTable.ains(1115375216);
 						secondaryMismatches++;
 					}
 				}
@@ -95,19 +95,19 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 			else if (rowType.Equals(StringTable.ains(1114640298)))
 			{
 				expected = 0;
-				if (ValueConverter.ToText((object)row[StringTable.ains(1114769599)]).Equals(StringTable.ains(1114675194)))
+				if (ValueConverter.ToText(row[StringTable.ains(1114769599)]).Equals(StringTable.ains(1114675194)))
 				{
-					expected = ValueConverter.ToInt((object)row[StringTable.ains(1114698715)]);
-					itemCode = ValueConverter.ToText((object)row[StringTable.ains(1114663675)]);
-					unit = ValueConverter.ToText((object)row[StringTable.ains(1114663655)]);
+					expected = ValueConverter.ToInt(row[StringTable.ains(1114698715)]);
+					itemCode = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
+					unit = ValueConverter.ToText(row[StringTable.ains(1114663655)]);
 					// Primary lines are counted against previousRows, secondary lines against
 					// allocationTable; both match on the line number column.
-					actual = CountMatchesInPrimary(ValueConverter.ToText((object)row[StringTable.ains(1114679833)]));
+					actual = CountMatchesInPrimary(ValueConverter.ToText(row[StringTable.ains(1114679833)]));
 					factor = rateCalculator.ConvertToBaseQuantity(itemCode, unit, decimal.One);
 					expected *= System.Convert.ToInt32(factor);
 					if (expected != actual)
 					{
-						message = message + StringTable.ains(1114928185) + itemCode + StringTable.ains(1114670877) + ValueConverter.ToText((object)row[StringTable.ains(1114645252)]) + StringTable.ains(1115375216);
+						message = message + StringTable.ains(1114928185) + itemCode + StringTable.ains(1114670877) + ValueConverter.ToText(row[StringTable.ains(1114645252)]) + StringTable.ains(1115375216);
 						primaryMismatches++;
 					}
 				}
@@ -146,7 +146,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 		int count = 0;
 		foreach (object row in previousRows.Rows)
 		{
-			if (ValueConverter.ToText((object)((DataRow)row)[StringTable.ains(1114679833)]).Equals(lineNo))
+			if (ValueConverter.ToText(((DataRow)row)[StringTable.ains(1114679833)]).Equals(lineNo))
 			{
 				count++;
 			}
@@ -158,7 +158,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 		int count = 0;
 		foreach (object row in allocationTable.Rows)
 		{
-			if (ValueConverter.ToText((object)((DataRow)row)[StringTable.ains(1114679833)]).Equals(lineNo))
+			if (ValueConverter.ToText(((DataRow)row)[StringTable.ains(1114679833)]).Equals(lineNo))
 			{
 				count++;
 			}
@@ -170,7 +170,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 		int count = 0;
 		foreach (object row in previousRows.Rows)
 		{
-			if (ValueConverter.ToText((object)((DataRow)row)[StringTable.ains(1115393228)]).Equals(reference))
+			if (ValueConverter.ToText(((DataRow)row)[StringTable.ains(1115393228)]).Equals(reference))
 			{
 				count++;
 			}
@@ -182,7 +182,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 		int count = 0;
 		foreach (object row in allocationTable.Rows)
 		{
-			if (ValueConverter.ToText((object)((DataRow)row)[StringTable.ains(1115393228)]).Equals(reference))
+			if (ValueConverter.ToText(((DataRow)row)[StringTable.ains(1115393228)]).Equals(reference))
 			{
 				count++;
 			}
@@ -202,16 +202,16 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 		}
 		foreach (DataRow line in lines.Rows)
 		{
-			lineId = ValueConverter.ToText((object)line[StringTable.ains(1115342924)]);
-			string lineNo = ValueConverter.ToText((object)line[StringTable.ains(1114679833)]);
-			rateCalculator.ClearImportLinks(lineId + StringTable.ains(1114678098) + lineNo, ValueConverter.ToText((object)line[StringTable.ains(1114679816)]), ValueConverter.ToText((object)line[StringTable.ains(1114663675)]), ref writer);
+			lineId = ValueConverter.ToText(line[StringTable.ains(1115342924)]);
+			string lineNo = ValueConverter.ToText(line[StringTable.ains(1114679833)]);
+			rateCalculator.ClearImportLinks(lineId + StringTable.ains(1114678098) + lineNo, ValueConverter.ToText(line[StringTable.ains(1114679816)]), ValueConverter.ToText(line[StringTable.ains(1114663675)]), ref writer);
 		}
 	}
 	private void PostSourceLines(string code, ref RecordWriter3 writer)
 	{
 		foreach (DataRow row in ((DataTable)itemGrid.DataSource).Rows)
 		{
-			if (ValueConverter.ToText((object)row[StringTable.ains(1114700248)]).Equals(StringTable.ains(1114639730)))
+			if (ValueConverter.ToText(row[StringTable.ains(1114700248)]).Equals(StringTable.ains(1114639730)))
 			{
 				string query = string.Empty;
 				string lineId = string.Empty;
@@ -220,7 +220,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 				writer.Begin(RecordWriter3.BatchAction.Query);
 				writer.SetSql(query);
 				writer.SetValue(StringTable.ains(1115386032), (object)code);
-				writer.SetValue(StringTable.ains(1115455180), (object)ValueConverter.ToText((object)row[StringTable.ains(1114679833)]));
+				writer.SetValue(StringTable.ains(1115455180), (object)ValueConverter.ToText(row[StringTable.ains(1114679833)]));
 				// A result above zero from the query ends the whole method, so grid rows after the
 				// failing one are not posted.
 				if (writer.Run(ref lines) > 0)
@@ -229,9 +229,9 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 				}
 				foreach (DataRow line in lines.Rows)
 				{
-					lineId = ValueConverter.ToText((object)line[StringTable.ains(1115342924)]);
-					string lineNo = ValueConverter.ToText((object)line[StringTable.ains(1114679833)]);
-					rateCalculator.ClearImportLinks(lineId + StringTable.ains(1114678098) + lineNo, ValueConverter.ToText((object)line[StringTable.ains(1114679816)]), ValueConverter.ToText((object)line[StringTable.ains(1114663675)]), ref writer);
+					lineId = ValueConverter.ToText(line[StringTable.ains(1115342924)]);
+					string lineNo = ValueConverter.ToText(line[StringTable.ains(1114679833)]);
+					rateCalculator.ClearImportLinks(lineId + StringTable.ains(1114678098) + lineNo, ValueConverter.ToText(line[StringTable.ains(1114679816)]), ValueConverter.ToText(line[StringTable.ains(1114663675)]), ref writer);
 				}
 			}
 		}
@@ -257,7 +257,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 			// before any new lines are written below.
 			foreach (object row in allocationTable.Rows)
 			{
-				lineId = ValueConverter.ToText((object)((DataRow)row)[StringTable.ains(1115342924)]);
+				lineId = ValueConverter.ToText(((DataRow)row)[StringTable.ains(1115342924)]);
 				writer.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1114959092));
 				writer.AddWhere(StringTable.ains(1114958470), StringTable.ains(1114673589), (object)lineId, StringTable.ains(1114674021));
 				writer.EndCommand();
@@ -274,38 +274,38 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 			}
 			foreach (DataRow row in ((DataTable)itemGrid.DataSource).Rows)
 			{
-				if (ValueConverter.ToText((object)row[StringTable.ains(1114700248)]).Equals(StringTable.ains(1114639730)))
+				if (ValueConverter.ToText(row[StringTable.ains(1114700248)]).Equals(StringTable.ains(1114639730)))
 				{
-					rateCalculator.DeleteDetailsIn(docNo, ValueConverter.ToText((object)row[StringTable.ains(1114679833)]), documentName, StringTable.ains(1114675194), ref writer);
+					rateCalculator.DeleteDetailsIn(docNo, ValueConverter.ToText(row[StringTable.ains(1114679833)]), documentName, StringTable.ains(1114675194), ref writer);
 				}
 			}
 		}
 		foreach (DataRow row in allocationTable.Rows)
 		{
 			docNo = ((Control)referenceEdit).Text.Trim();
-			lineId = ValueConverter.ToText((object)row[StringTable.ains(1115342924)]);
-			if (ValueConverter.ToText((object)row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+			lineId = ValueConverter.ToText(row[StringTable.ains(1115342924)]);
+			if (ValueConverter.ToText(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
 			{
 				// For new rows the line number gets the trimmed reference text as a prefix; other
 				// rows keep their stored line number and source reference.
-				lineNo = docNo + ValueConverter.ToText((object)row[StringTable.ains(1114679833)]);
+				lineNo = docNo + ValueConverter.ToText(row[StringTable.ains(1114679833)]);
 				if ((int)AppSettings.aoop == 0)
 				{
-					rateCalculator.urd(lineId, lineNo, docNo, dateEdit.DateTime, documentName, ((object)((BaseEdit)methodEdit).EditValue).ToString(), ValueConverter.ToText((object)row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal((object)row[StringTable.ains(1114663786)]), ref writer);
+					rateCalculator.urd(lineId, lineNo, docNo, dateEdit.DateTime, documentName, ((object)methodEdit.EditValue).ToString(), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ref writer);
 				}
 				// sourceRef keeps the value from the last non-new row, so a new row that follows
 				// one reuses that reference; it is empty until such a row is seen.
-				rateCalculator.urd(lineId, ValueConverter.ToText((object)row[StringTable.ains(1114663675)]), lineNo, sourceRef, (string)null, docNo, documentName, StringTable.ains(1114674978), ref writer);
+				rateCalculator.urd(lineId, ValueConverter.ToText(row[StringTable.ains(1114663675)]), lineNo, sourceRef, (string)null, docNo, documentName, StringTable.ains(1114674978), ref writer);
 			}
 			else
 			{
-				lineNo = ValueConverter.ToText((object)row[StringTable.ains(1114679833)]);
-				sourceRef = ValueConverter.ToText((object)row[StringTable.ains(1115393228)]);
+				lineNo = ValueConverter.ToText(row[StringTable.ains(1114679833)]);
+				sourceRef = ValueConverter.ToText(row[StringTable.ains(1115393228)]);
 				if ((int)AppSettings.aoop == 0)
 				{
-					rateCalculator.urd(lineId, lineNo, docNo, dateEdit.DateTime, documentName, ((object)((BaseEdit)methodEdit).EditValue).ToString(), ValueConverter.ToText((object)row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal((object)row[StringTable.ains(1114663786)]), ref writer);
+					rateCalculator.urd(lineId, lineNo, docNo, dateEdit.DateTime, documentName, ((object)methodEdit.EditValue).ToString(), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ref writer);
 				}
-				rateCalculator.urd(lineId, ValueConverter.ToText((object)row[StringTable.ains(1114663675)]), lineNo, sourceRef, (string)null, docNo, documentName, StringTable.ains(1114674978), ref writer);
+				rateCalculator.urd(lineId, ValueConverter.ToText(row[StringTable.ains(1114663675)]), lineNo, sourceRef, (string)null, docNo, documentName, StringTable.ains(1114674978), ref writer);
 			}
 		}
 	}
@@ -319,14 +319,14 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 		docNo = accountCode.Trim();
 		foreach (DataRow gridRow in ((DataTable)itemGrid.DataSource).Rows)
 		{
-			if (ValueConverter.ToText((object)gridRow[StringTable.ains(1114700248)]).Equals(StringTable.ains(1114640298)) && editMode == ValueConverter.EditMode.Edit)
+			if (ValueConverter.ToText(gridRow[StringTable.ains(1114700248)]).Equals(StringTable.ains(1114640298)) && editMode == ValueConverter.EditMode.Edit)
 			{
 				query = StringTable.ains(1115455224);
 				DataTable lines = null;
 				writer.Begin(RecordWriter3.BatchAction.Query);
 				writer.SetSql(query);
 				writer.SetValue(StringTable.ains(1115346294), (object)docNo);
-				writer.SetValue(StringTable.ains(1115455180), (object)ValueConverter.ToText((object)gridRow[StringTable.ains(1114679833)]));
+				writer.SetValue(StringTable.ains(1115455180), (object)ValueConverter.ToText(gridRow[StringTable.ains(1114679833)]));
 				// A failed lookup returns at once and skips both the re-marking and the posting
 				// loops below.
 				if (writer.Run(ref lines) > 0)
@@ -335,12 +335,12 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 				}
 				foreach (DataRow line in lines.Rows)
 				{
-					lineId = ValueConverter.ToText((object)line[StringTable.ains(1115342924)]);
+					lineId = ValueConverter.ToText(line[StringTable.ains(1115342924)]);
 					// Only stored lines whose id no longer appears in previousRows are passed to
 					// uri; lines still present are handled in the loops further down.
 					if (ValueConverter.FindRowIndex(previousRows, StringTable.ains(1115342924), lineId) == -1)
 					{
-						rateCalculator.uri(lineId, ValueConverter.ToText((object)line[StringTable.ains(1114663675)]), ValueConverter.ToText((object)line[StringTable.ains(1114679833)]), documentName, ref writer);
+						rateCalculator.uri(lineId, ValueConverter.ToText(line[StringTable.ains(1114663675)]), ValueConverter.ToText(line[StringTable.ains(1114679833)]), documentName, ref writer);
 					}
 				}
 			}
@@ -357,17 +357,17 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 		foreach (DataRow row in previousRows.Rows)
 		{
 			docNo = ((Control)referenceEdit).Text.Trim();
-			if (ValueConverter.ToText((object)row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+			if (ValueConverter.ToText(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
 			{
-				lineNo = docNo + ValueConverter.ToText((object)row[StringTable.ains(1114679833)]);
-				rateCalculator.urf(ValueConverter.ToText((object)row[StringTable.ains(1115342924)]), ValueConverter.ToText((object)row[StringTable.ains(1114663675)]), lineNo, docNo, documentName, System.Convert.ToString((object)((BaseEdit)methodEdit).EditValue), ValueConverter.ToDecimal((object)row[StringTable.ains(1114663786)]), ref writer);
+				lineNo = docNo + ValueConverter.ToText(row[StringTable.ains(1114679833)]);
+				rateCalculator.urf(ValueConverter.ToText(row[StringTable.ains(1115342924)]), ValueConverter.ToText(row[StringTable.ains(1114663675)]), lineNo, docNo, documentName, System.Convert.ToString((object)methodEdit.EditValue), ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ref writer);
 			}
-			else if (ValueConverter.ToText((object)row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1115299487)))
+			else if (ValueConverter.ToText(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1115299487)))
 			{
-				lineNo = ValueConverter.ToText((object)row[StringTable.ains(1114679833)]);
+				lineNo = ValueConverter.ToText(row[StringTable.ains(1114679833)]);
 				if (rewriteMode)
 				{
-					lineId = ValueConverter.ToText((object)row[StringTable.ains(1115342924)]);
+					lineId = ValueConverter.ToText(row[StringTable.ains(1115342924)]);
 					// Both deletes for a line are queued before urf re-posts it, so the rewrite
 					// replaces the stored allocation rather than adding a second copy.
 					writer.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1114959092));
@@ -378,8 +378,8 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 					writer.AddWhere(StringTable.ains(1114644440), StringTable.ains(1114673589), (object)lineNo, StringTable.ains(1114674021));
 					writer.EndCommand();
 				}
-				lineNo = ValueConverter.ToText((object)row[StringTable.ains(1114679833)]);
-				rateCalculator.urf(ValueConverter.ToText((object)row[StringTable.ains(1115342924)]), ValueConverter.ToText((object)row[StringTable.ains(1114663675)]), lineNo, docNo, documentName, System.Convert.ToString((object)((BaseEdit)methodEdit).EditValue), ValueConverter.ToDecimal((object)row[StringTable.ains(1114663786)]), ref writer);
+				lineNo = ValueConverter.ToText(row[StringTable.ains(1114679833)]);
+				rateCalculator.urf(ValueConverter.ToText(row[StringTable.ains(1115342924)]), ValueConverter.ToText(row[StringTable.ains(1114663675)]), lineNo, docNo, documentName, System.Convert.ToString((object)methodEdit.EditValue), ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ref writer);
 			}
 		}
 	}
@@ -416,9 +416,9 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 		}
 		foreach (DataRow row in rows.Rows)
 		{
-			total = ValueConverter.ToDecimal((object)row[StringTable.ains(1114927170)]);
-			debitAccount = ValueConverter.ToText((object)row[StringTable.ains(1114650956)]);
-			creditAccount = ValueConverter.ToText((object)row[StringTable.ains(1114920287)]);
+			total = ValueConverter.ToDecimal(row[StringTable.ains(1114927170)]);
+			debitAccount = ValueConverter.ToText(row[StringTable.ains(1114650956)]);
+			creditAccount = ValueConverter.ToText(row[StringTable.ains(1114920287)]);
 			// Each amount is rounded away from zero to AppSettings.aohd decimals before posting,
 			// so 2.345 at two places becomes 2.35 and a line is never skewed by banker's rounding.
 			total = System.Math.Round(total, AppSettings.aohd, MidpointRounding.AwayFromZero);
@@ -428,7 +428,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 				decimal creditAmount = total;
 				if (((Control)pricingTypeCombo).Text.Equals(StringTable.ains(1115022791)))
 				{
-					decimal deduction = System.Convert.ToDecimal((object)((BaseEdit)discountAmountEdit).EditValue);
+					decimal deduction = System.Convert.ToDecimal((object)discountAmountEdit.EditValue);
 					if (AppSettings.aonb.Equals(StringTable.ains(1114680445)))
 					{
 						// Only the debit side is reduced by the deduction; creditAmount keeps the
@@ -439,15 +439,15 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 				}
 				if (AppSettings.aomf && kind.Equals(StringTable.ains(1114680627)))
 				{
-					debitAccount = journalWriter.QueryRelatedString(((object)((BaseEdit)methodEdit).EditValue).ToString());
+					debitAccount = journalWriter.QueryRelatedString(((object)methodEdit.EditValue).ToString());
 				}
 				// entrySequence is advanced before each journal line, so the debit and credit
 				// lines of one pair get consecutive numbers and later calls continue from the last
 				// one.
 				entrySequence++;
-				journalWriter.ajzj(debitAccount, debitAmount, StringTable.ains(1114675178), entrySequence, docNo, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), note, System.Convert.ToString((object)((BaseEdit)descriptionEdit).EditValue), System.Convert.ToString((object)((BaseEdit)categoryCombo).EditValue), System.Convert.ToDecimal((object)((BaseEdit)unitPriceEdit).EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
+				journalWriter.ajzj(debitAccount, debitAmount, StringTable.ains(1114675178), entrySequence, docNo, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), note, System.Convert.ToString((object)descriptionEdit.EditValue), System.Convert.ToString((object)categoryCombo.EditValue), System.Convert.ToDecimal((object)unitPriceEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
 				entrySequence++;
-				journalWriter.ajzj(creditAccount, creditAmount, StringTable.ains(1114675130), entrySequence, docNo, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), note, System.Convert.ToString((object)((BaseEdit)descriptionEdit).EditValue), System.Convert.ToString((object)((BaseEdit)categoryCombo).EditValue), System.Convert.ToDecimal((object)((BaseEdit)unitPriceEdit).EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
+				journalWriter.ajzj(creditAccount, creditAmount, StringTable.ains(1114675130), entrySequence, docNo, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), note, System.Convert.ToString((object)descriptionEdit.EditValue), System.Convert.ToString((object)categoryCombo.EditValue), System.Convert.ToDecimal((object)unitPriceEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
 			}
 		}
 		// amount returns the total of the last row read, not a sum over rows; it stays zero when
@@ -507,21 +507,21 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 		}
 		foreach (DataRow row in rows.Rows)
 		{
-			amount = ValueConverter.ToDecimal((object)row[StringTable.ains(1114927170)]);
+			amount = ValueConverter.ToDecimal(row[StringTable.ains(1114927170)]);
 			amount = System.Math.Round(amount, AppSettings.aohd, MidpointRounding.AwayFromZero);
-			account = ValueConverter.ToText((object)row[StringTable.ains(1114927217)]);
+			account = ValueConverter.ToText(row[StringTable.ains(1114927217)]);
 
 			if (kind.Equals(StringTable.ains(1114689329)) || kind.Equals(StringTable.ains(1114680627)))
 			{
-				computed = rateCalculator.ure(docNo, ((Control)categoryCombo).Text, System.Convert.ToDecimal((object)((BaseEdit)unitPriceEdit).EditValue), account, kind, ref writer);
+				computed = rateCalculator.ure(docNo, ((Control)categoryCombo).Text, System.Convert.ToDecimal((object)unitPriceEdit.EditValue), account, kind, ref writer);
 				if (computed > decimal.Zero)
 				{
 					if (AppSettings.aomf && kind.Equals(StringTable.ains(1114680627)))
 					{
-						account = journalWriter.QueryRelatedString(((object)((BaseEdit)methodEdit).EditValue).ToString());
+						account = journalWriter.QueryRelatedString(((object)methodEdit.EditValue).ToString());
 					}
 					entrySequence++;
-					journalWriter.ajzj(account, computed, entryType, entrySequence, docNo, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), note, System.Convert.ToString((object)((BaseEdit)descriptionEdit).EditValue), System.Convert.ToString((object)((BaseEdit)categoryCombo).EditValue), System.Convert.ToDecimal((object)((BaseEdit)unitPriceEdit).EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
+					journalWriter.ajzj(account, computed, entryType, entrySequence, docNo, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), note, System.Convert.ToString((object)descriptionEdit.EditValue), System.Convert.ToString((object)categoryCombo.EditValue), System.Convert.ToDecimal((object)unitPriceEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
 				}
 				if (kind.Equals(StringTable.ains(1114689329)))
 				{
@@ -539,30 +539,30 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 				amount = baseAmount;
 				if (((Control)pricingTypeCombo).Text.Equals(StringTable.ains(1115022791)))
 				{
-					amount -= System.Convert.ToDecimal((object)((BaseEdit)offsetEdit).EditValue);
+					amount -= System.Convert.ToDecimal((object)offsetEdit.EditValue);
 				}
 				else
 				{
 					if (((Control)pricingTypeCombo).Text.Equals(StringTable.ains(1114841010)))
 					{
-						if (System.Convert.ToDecimal((object)((BaseEdit)discountAmountEdit).EditValue) > decimal.Zero)
+						if (System.Convert.ToDecimal((object)discountAmountEdit.EditValue) > decimal.Zero)
 						{
-							amount += System.Convert.ToDecimal((object)((BaseEdit)discountAmountEdit).EditValue);
+							amount += System.Convert.ToDecimal((object)discountAmountEdit.EditValue);
 						}
-						amount -= System.Convert.ToDecimal((object)((BaseEdit)offsetEdit).EditValue);
+						amount -= System.Convert.ToDecimal((object)offsetEdit.EditValue);
 					}
 				}
 				if (scenarioText.Equals(StringTable.ains(1114679528)))
 				{
-					amount -= System.Convert.ToDecimal((object)((BaseEdit)deductionEdit).EditValue);
+					amount -= System.Convert.ToDecimal((object)deductionEdit.EditValue);
 				}
 				entrySequence++;
-				journalWriter.ajzj(account, amount, entryType, entrySequence, docNo, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), note, System.Convert.ToString((object)((BaseEdit)descriptionEdit).EditValue), System.Convert.ToString((object)((BaseEdit)categoryCombo).EditValue), System.Convert.ToDecimal((object)((BaseEdit)unitPriceEdit).EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
+				journalWriter.ajzj(account, amount, entryType, entrySequence, docNo, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), note, System.Convert.ToString((object)descriptionEdit.EditValue), System.Convert.ToString((object)categoryCombo.EditValue), System.Convert.ToDecimal((object)unitPriceEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
 			}
 			else if (amount > decimal.Zero)
 			{
 				entrySequence++;
-				journalWriter.ajzj(account, amount, entryType, entrySequence, docNo, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), note, System.Convert.ToString((object)((BaseEdit)descriptionEdit).EditValue), System.Convert.ToString((object)((BaseEdit)categoryCombo).EditValue), System.Convert.ToDecimal((object)((BaseEdit)unitPriceEdit).EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
+				journalWriter.ajzj(account, amount, entryType, entrySequence, docNo, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), note, System.Convert.ToString((object)descriptionEdit.EditValue), System.Convert.ToString((object)categoryCombo.EditValue), System.Convert.ToDecimal((object)unitPriceEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
 			}
 		}
 	}
@@ -578,7 +578,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 				// Example: base 1000, carried 200, tierOneBase 5 gives 5 / 100 * 800 = 40. A
 				// negative result is clamped to zero; fixed mode uses tierOneBase as the amount
 				// itself.
-				payoutTierOne = tierOneBase / new decimal(100) * (System.Convert.ToDecimal((object)((BaseEdit)baseAmountEdit).EditValue) - carriedAmount);
+				payoutTierOne = tierOneBase / new decimal(100) * (System.Convert.ToDecimal((object)baseAmountEdit.EditValue) - carriedAmount);
 				if (payoutTierOne < decimal.Zero)
 				{
 					payoutTierOne = default(decimal);
@@ -593,7 +593,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 		{
 			if (tierTwoPercent == 1)
 			{
-				payoutTierTwo = tierTwoBase / new decimal(100) * (System.Convert.ToDecimal((object)((BaseEdit)baseAmountEdit).EditValue) - carriedAmount);
+				payoutTierTwo = tierTwoBase / new decimal(100) * (System.Convert.ToDecimal((object)baseAmountEdit.EditValue) - carriedAmount);
 				if (payoutTierTwo < decimal.Zero)
 				{
 					payoutTierTwo = default(decimal);
@@ -608,7 +608,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 		{
 			if (tierThreePercent == 1)
 			{
-				payoutTierThree = tierThreeBase / new decimal(100) * (System.Convert.ToDecimal((object)((BaseEdit)baseAmountEdit).EditValue) - carriedAmount);
+				payoutTierThree = tierThreeBase / new decimal(100) * (System.Convert.ToDecimal((object)baseAmountEdit.EditValue) - carriedAmount);
 				if (payoutTierThree < decimal.Zero)
 				{
 					payoutTierThree = default(decimal);
@@ -623,7 +623,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 		{
 			if (tierFourPercent == 1)
 			{
-				payoutTierFour = tierFourBase / new decimal(100) * (System.Convert.ToDecimal((object)((BaseEdit)baseAmountEdit).EditValue) - carriedAmount);
+				payoutTierFour = tierFourBase / new decimal(100) * (System.Convert.ToDecimal((object)baseAmountEdit.EditValue) - carriedAmount);
 				if (payoutTierFour < decimal.Zero)
 				{
 					payoutTierFour = default(decimal);

@@ -193,7 +193,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 // shift wins.
                 if (AppSettings.aomf && qwe.Equals(StringTable.ains(1114680627)))
                 {
-                    shift = this.ledgerPoster.QueryRelatedString(((object)this.categoryComboEdit.EditValue).ToString());
+                    shift = this.ledgerPoster.QueryRelatedString(this.categoryComboEdit.EditValue.ToString());
                 }
 
                 // lineCounter is a field and is not reset here. Numbering continues across calls
@@ -911,8 +911,8 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
         try
         {
             selectedRowHandle = this.detailGridView.GetSelectedRows()[0];
-            strRowNomorFisik = ((object)this.detailGridView.GetRowCellValue(selectedRowHandle, StringTable.ains(1114663675))).ToString();
-            strRowNomorIndeks = ((object)this.detailGridView.GetRowCellValue(selectedRowHandle, StringTable.ains(1114679833))).ToString();
+            strRowNomorFisik = this.detailGridView.GetRowCellValue(selectedRowHandle, StringTable.ains(1114663675)).ToString();
+            strRowNomorIndeks = this.detailGridView.GetRowCellValue(selectedRowHandle, StringTable.ains(1114679833)).ToString();
         }
         catch (System.Exception)
         {

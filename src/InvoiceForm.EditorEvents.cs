@@ -84,7 +84,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 	/// </summary>
 	private void HandleFormClosing(object sender, FormClosingEventArgs e)
 	{
-		if ((int)AppSettings.ValidateOnClose == 0 && this.ValidateLines(true) == 1)
+		if (AppSettings.ValidateOnClose == 0 && this.ValidateLines(true) == 1)
 		{
 			e.Cancel = true;
 			return;

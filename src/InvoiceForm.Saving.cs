@@ -50,24 +50,24 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             message = StringTable.ains(1114699216);
             MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             ((System.Windows.Forms.Control)searchBox).Focus();
-            ((DevExpress.XtraEditors.BaseEdit)searchBox).EditValue = entryNo;
+            searchBox.EditValue = entryNo;
             return result;
         }
-        if (((DevExpress.XtraEditors.BaseEdit)documentDate).EditValue == null)
+        if (documentDate.EditValue == null)
         {
             message = StringTable.ains(1114699253);
             MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             ((System.Windows.Forms.Control)documentDate).Focus();
             return result;
         }
-        if (System.Convert.ToString(((DevExpress.XtraEditors.BaseEdit)accountLookup).EditValue).Trim().Equals(String.Empty))
+        if (System.Convert.ToString(accountLookup.EditValue).Trim().Equals(String.Empty))
         {
             message = StringTable.ains(1115387316);
             MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             ((System.Windows.Forms.Control)accountLookup).Focus();
             return result;
         }
-        if (((DevExpress.XtraEditors.BaseEdit)taxCombo).EditValue == null)
+        if (taxCombo.EditValue == null)
         {
             message = StringTable.ains(1114698445);
             MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -102,14 +102,14 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                 {
                     // lastCode is empty until a record has been loaded or saved, so a new edit
                     // session without it skips the currency check.
-                    if (!((DevExpress.XtraEditors.BaseEdit)currencyCombo).EditValue.ToString().Equals(lastCode))
+                    if (!currencyCombo.EditValue.ToString().Equals(lastCode))
                     {
-                        if (!allocationService.IsStatusPositiveAlt(((DevExpress.XtraEditors.BaseEdit)currencyCombo).EditValue.ToString()))
+                        if (!allocationService.IsStatusPositiveAlt(currencyCombo.EditValue.ToString()))
                         {
                             message = StringTable.ains(1115471605);
                             MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             ((System.Windows.Forms.Control)currencyCombo).Focus();
-                            ((DevExpress.XtraEditors.BaseEdit)currencyCombo).EditValue = lastCode;
+                            currencyCombo.EditValue = lastCode;
                             return result;
                         }
                     }
@@ -169,12 +169,12 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             {
                 // In Add mode the currency is always checked, because there is no earlier saved
                 // value to compare with.
-                if (!allocationService.IsStatusPositiveAlt(((DevExpress.XtraEditors.BaseEdit)currencyCombo).EditValue.ToString()))
+                if (!allocationService.IsStatusPositiveAlt(currencyCombo.EditValue.ToString()))
                 {
                     message = StringTable.ains(1115471605);
                     MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     ((System.Windows.Forms.Control)currencyCombo).Focus();
-                    ((DevExpress.XtraEditors.BaseEdit)currencyCombo).EditValue = lastCode;
+                    currencyCombo.EditValue = lastCode;
                     return result;
                 }
 
@@ -228,7 +228,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
         // AppSettings.aohd places. For example, with 2 places, a balance of 100.004 becomes 100.00
         // and cash 60 + card 40.001 becomes 100.00, so it passes. Cash 60 + card 40.01 gives
         // 100.01 and is refused.
-        if (Math.Round(Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)balanceEdit).EditValue), AppSettings.aohd) < Math.Round(Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)cashBox).EditValue) + Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)cardBox).EditValue) + Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)bankEdit).EditValue), AppSettings.aohd))
+        if (Math.Round(Convert.ToDecimal(balanceEdit.EditValue), AppSettings.aohd) < Math.Round(Convert.ToDecimal(cashBox.EditValue) + Convert.ToDecimal(cardBox.EditValue) + Convert.ToDecimal(bankEdit.EditValue), AppSettings.aohd))
         {
             message = StringTable.ains(1115439749);
             // This is the only check before the writes that also fills errorMessage and stays
@@ -255,16 +255,16 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
         Decimal freightAmount;
         Decimal taxAmount;
         Decimal adjustmentAmount;
-        cardAmount = System.Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)cardBox).EditValue);
-        bankAmount = System.Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)bankEdit).EditValue);
-        cashAmount = System.Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)cashBox).EditValue);
-        balanceAmount = System.Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)balanceEdit).EditValue);
-        freightAmount = System.Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)freightBox).EditValue);
-        taxAmount = System.Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)taxBox).EditValue);
-        adjustmentAmount = System.Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)adjustmentEdit).EditValue);
+        cardAmount = System.Convert.ToDecimal(cardBox.EditValue);
+        bankAmount = System.Convert.ToDecimal(bankEdit.EditValue);
+        cashAmount = System.Convert.ToDecimal(cashBox.EditValue);
+        balanceAmount = System.Convert.ToDecimal(balanceEdit.EditValue);
+        freightAmount = System.Convert.ToDecimal(freightBox.EditValue);
+        taxAmount = System.Convert.ToDecimal(taxBox.EditValue);
+        adjustmentAmount = System.Convert.ToDecimal(adjustmentEdit.EditValue);
         // balanceAmount is read a second time from the same editor. Both reads give the value used
         // by the checks below.
-        balanceAmount = System.Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)balanceEdit).EditValue);
+        balanceAmount = System.Convert.ToDecimal(balanceEdit.EditValue);
         // A negative balance is refused here, after the rounded over-payment check above has
         // already passed.
         if (balanceAmount < 0)
@@ -364,7 +364,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             // attached. For example, a date of 5 March saved at 14:07:09 becomes 5 March 14:07:09.
             // When the date is read-only, the whole timestamp comes from balanceCalculator
             // instead.
-            if (!((DevExpress.XtraEditors.Repository.RepositoryItem)documentDate.Properties).ReadOnly)
+            if (!documentDate.Properties.ReadOnly)
             {
                 saveTime = new DateTime(documentDate.DateTime.Year, documentDate.DateTime.Month, documentDate.DateTime.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
             }
@@ -409,17 +409,17 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             writer.Reset();
             writer.Begin(RecordWriter3.BatchAction.Insert, companyCode);
             writer.SetValue(StringTable.ains(1114679816), entryNo);
-            writer.SetValue(StringTable.ains(1114698511), ((DevExpress.XtraEditors.BaseEdit)currencyBox).EditValue);
-            writer.SetValue(StringTable.ains(1115362039), ((DevExpress.XtraEditors.BaseEdit)currencyCombo).EditValue);
+            writer.SetValue(StringTable.ains(1114698511), currencyBox.EditValue);
+            writer.SetValue(StringTable.ains(1115362039), currencyCombo.EditValue);
             writer.SetValue(StringTable.ains(1114686090), saveTime);
             writer.SetValue(StringTable.ains(1114682231), branchCode);
-            writer.SetValue(StringTable.ains(1114698741), ((DevExpress.XtraEditors.BaseEdit)accountLookup).EditValue);
+            writer.SetValue(StringTable.ains(1114698741), accountLookup.EditValue);
             // The optional customer, name, type, note and code fields are written on insert only
             // when they are non-empty. Blank values are left out of the row instead of being
             // written as blanks.
-            if (!System.Convert.ToString(((DevExpress.XtraEditors.BaseEdit)customerLookup).EditValue).Trim().Equals(String.Empty))
+            if (!System.Convert.ToString(customerLookup.EditValue).Trim().Equals(String.Empty))
             {
-                writer.SetValue(StringTable.ains(1115386425), ((DevExpress.XtraEditors.BaseEdit)customerLookup).EditValue);
+                writer.SetValue(StringTable.ains(1115386425), customerLookup.EditValue);
             }
             if (!pendingName.Trim().Equals(String.Empty))
             {
@@ -433,18 +433,18 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             {
                 writer.SetValue(StringTable.ains(1115386571), pendingNote);
             }
-            writer.SetValue(StringTable.ains(1114681173), ((DevExpress.XtraEditors.BaseEdit)taxCombo).EditValue);
-            writer.SetValue(StringTable.ains(1114698528), ((DevExpress.XtraEditors.BaseEdit)netAmountEdit).EditValue);
-            writer.SetValue(StringTable.ains(1114686122), ((DevExpress.XtraEditors.BaseEdit)noteEdit).EditValue.ToString());
+            writer.SetValue(StringTable.ains(1114681173), taxCombo.EditValue);
+            writer.SetValue(StringTable.ains(1114698528), netAmountEdit.EditValue);
+            writer.SetValue(StringTable.ains(1114686122), noteEdit.EditValue.ToString());
             writer.SetValue(StringTable.ains(1115372513), rate);
             writer.SetValue(StringTable.ains(1115372433), quantityTotal);
-            writer.SetValue(StringTable.ains(1114645807), ((DevExpress.XtraEditors.BaseEdit)grossAmountEdit).EditValue);
-            writer.SetValue(StringTable.ains(1115417659), ((DevExpress.XtraEditors.BaseEdit)discountPercentEdit).EditValue);
-            writer.SetValue(StringTable.ains(1115077453), ((DevExpress.XtraEditors.BaseEdit)freightBox).EditValue);
-            writer.SetValue(StringTable.ains(1114760759), ((DevExpress.XtraEditors.BaseEdit)taxBox).EditValue);
-            writer.SetValue(StringTable.ains(1115372422), ((DevExpress.XtraEditors.BaseEdit)adjustmentEdit).EditValue);
-            writer.SetValue(StringTable.ains(1115372470), ((DevExpress.XtraEditors.BaseEdit)balanceEdit).EditValue);
-            writer.SetValue(StringTable.ains(1114698696), ((DevExpress.XtraEditors.BaseEdit)statusBox).EditValue);
+            writer.SetValue(StringTable.ains(1114645807), grossAmountEdit.EditValue);
+            writer.SetValue(StringTable.ains(1115417659), discountPercentEdit.EditValue);
+            writer.SetValue(StringTable.ains(1115077453), freightBox.EditValue);
+            writer.SetValue(StringTable.ains(1114760759), taxBox.EditValue);
+            writer.SetValue(StringTable.ains(1115372422), adjustmentEdit.EditValue);
+            writer.SetValue(StringTable.ains(1115372470), balanceEdit.EditValue);
+            writer.SetValue(StringTable.ains(1114698696), statusBox.EditValue);
             writer.SetValue(StringTable.ains(1114681700), DateTime.Now);
             writer.SetValue(StringTable.ains(1115473676), captionDate);
             writer.SetValue(StringTable.ains(1115372455), captionCode);
@@ -455,9 +455,9 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             writer.SetValue(StringTable.ains(1115461955), captionPrice);
             writer.SetValue(StringTable.ains(1115434017), captionTotal);
             writer.SetValue(StringTable.ains(1115386592), captionTax);
-            writer.SetValue(StringTable.ains(1115418057), ((DevExpress.XtraEditors.BaseEdit)cardBox).EditValue);
-            writer.SetValue(StringTable.ains(1115473697), ((DevExpress.XtraEditors.BaseEdit)bankEdit).EditValue);
-            writer.SetValue(StringTable.ains(1114914940), ((DevExpress.XtraEditors.BaseEdit)cashBox).EditValue);
+            writer.SetValue(StringTable.ains(1115418057), cardBox.EditValue);
+            writer.SetValue(StringTable.ains(1115473697), bankEdit.EditValue);
+            writer.SetValue(StringTable.ains(1114914940), cashBox.EditValue);
             writer.SetValue(StringTable.ains(1115386729), firstDiscountAmount);
             writer.SetValue(StringTable.ains(1115386727), secondDiscountAmount);
             writer.SetValue(StringTable.ains(1115386645), grossAmount);
@@ -466,9 +466,9 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             writer.SetValue(StringTable.ains(1114698692), AppSettings.aoik);
             writer.SetValue(StringTable.ains(1114928486), ValueConverter.GetMachineName());
             // The fee is stored with its sign flipped. A computed fee of 2.50 is saved as -2.50.
-            writer.SetValue(StringTable.ains(1114858985), validator.CalculateFee(saveTime, ((DevExpress.XtraEditors.BaseEdit)accountLookup).EditValue.ToString(), System.Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)balanceEdit).EditValue), rateTiers) * -1);
-            writer.SetValue(StringTable.ains(1115149258), ((DevExpress.XtraEditors.BaseEdit)amountBox).EditValue);
-            writer.SetValue(StringTable.ains(1114887335), ((DevExpress.XtraEditors.BaseEdit)modeCombo).EditValue);
+            writer.SetValue(StringTable.ains(1114858985), validator.CalculateFee(saveTime, accountLookup.EditValue.ToString(), System.Convert.ToDecimal(balanceEdit.EditValue), rateTiers) * -1);
+            writer.SetValue(StringTable.ains(1115149258), amountBox.EditValue);
+            writer.SetValue(StringTable.ains(1114887335), modeCombo.EditValue);
 
             if (!((System.Windows.Forms.Control)codeBox).Text.Trim().Equals(String.Empty))
             {
@@ -545,14 +545,14 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                 // from it with the tax figure and tax code. Only Batch mode uses it.
                 decimal netAmount = ValueConverter.ToDecimal(line[StringTable.ains(1114663786)]) - balanceCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(line[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(line[StringTable.ains(1114760759)]), ValueConverter.ToText(line[StringTable.ains(1114887174)]));
                 decimal pendingQty = ValueConverter.ToDecimal(line[StringTable.ains(1114887407)]);
-                decimal discountPercent = System.Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)discountPercentEdit).EditValue);
+                decimal discountPercent = System.Convert.ToDecimal(discountPercentEdit.EditValue);
                 if (AppSettings.aoop == AppSettings.PostingMode.Standard)
                 {
                     // In Standard mode the extra movement is posted only for lines whose stock
                     // flag matches. The two movements after it are posted for every line.
                     if (stockFlag.Equals(StringTable.ains(1114674954)))
                     {
-                        balanceCalculator.PostEntry(lineId, entryNo, ValueConverter.ToText(line[StringTable.ains(1115346733)]), branchCode, lineBranch, ((DevExpress.XtraEditors.BaseEdit)currencyCombo).EditValue.ToString(), ValueConverter.ToText(line[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]), ValueConverter.ToText(line[StringTable.ains(1114663655)]), cost, ref writer);
+                        balanceCalculator.PostEntry(lineId, entryNo, ValueConverter.ToText(line[StringTable.ains(1115346733)]), branchCode, lineBranch, currencyCombo.EditValue.ToString(), ValueConverter.ToText(line[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]), ValueConverter.ToText(line[StringTable.ains(1114663655)]), cost, ref writer);
                     }
                     balanceCalculator.PostBalance(commodityNo, ((DevExpress.XtraEditors.BaseEdit)currencyCombo).Text, colorNo, qty, cost, lineBranch, false, ref writer);
                     balanceCalculator.PostStockOut(ValueConverter.ToText(line[StringTable.ains(1115346733)]), ((DevExpress.XtraEditors.BaseEdit)codeBox).Text, ValueConverter.ToText(line[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]), ValueConverter.ToText(line[StringTable.ains(1114663655)]), cost, ref writer);
@@ -584,9 +584,9 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             // non-zero. The flag is cleared even if no bank amount was posted.
             if (hasChanges.Equals(true))
             {
-                if (System.Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)bankEdit).EditValue) != 0)
+                if (System.Convert.ToDecimal(bankEdit.EditValue) != 0)
                 {
-                    balanceCalculator.urd(entryNo, captionQty, saveTime, branchCode, System.Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)bankEdit).EditValue), ((DevExpress.XtraEditors.BaseEdit)accountLookup).EditValue.ToString(), ((DevExpress.XtraEditors.BaseEdit)currencyBox).EditValue.ToString(), StringTable.ains(1115440107), ref writer);
+                    balanceCalculator.urd(entryNo, captionQty, saveTime, branchCode, System.Convert.ToDecimal(bankEdit.EditValue), accountLookup.EditValue.ToString(), currencyBox.EditValue.ToString(), StringTable.ains(1115440107), ref writer);
                 }
                 hasChanges = false;
             }
@@ -613,13 +613,13 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             // Writes the grouped journal entries. entryCounter is passed by reference, so the line
             // numbers continue from it. The two entries after this use the next numbers, each
             // incremented by 1.
-            documentBuilder.ajzj(string.Empty, 0m, string.Empty, ref entryCounter, captionCode, taxAmount, StringTable.ains(1114675178), 0, captionName, adjustmentAmount, StringTable.ains(1114675178), 0, messageKey, captionTax, StringTable.ains(1114675130), 0, captionDate, freightAmount, StringTable.ains(1114675130), 0, captionType, cardAmount, StringTable.ains(1114675130), 0, captionUnit, cashAmount, StringTable.ains(1114675130), 0, captionQty, bankAmount, StringTable.ains(1114675130), 0, string.Empty, 0m, string.Empty, 0, string.Empty, 0m, string.Empty, 0, captionChange, adjustmentAmount, StringTable.ains(1114675178), 0, (string)null, 0m, (string)null, 0, entryNo, StringTable.ains(1114674994), saveTime, StringTable.ains(1114679482), noteText, System.Convert.ToString(((DevExpress.XtraEditors.BaseEdit)currencyBox).EditValue), System.Convert.ToString(((DevExpress.XtraEditors.BaseEdit)taxCombo).EditValue), System.Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)netAmountEdit).EditValue), JournalWriter3.SettingKeyTwo, branchCode, ref writer);
+            documentBuilder.ajzj(string.Empty, 0m, string.Empty, ref entryCounter, captionCode, taxAmount, StringTable.ains(1114675178), 0, captionName, adjustmentAmount, StringTable.ains(1114675178), 0, messageKey, captionTax, StringTable.ains(1114675130), 0, captionDate, freightAmount, StringTable.ains(1114675130), 0, captionType, cardAmount, StringTable.ains(1114675130), 0, captionUnit, cashAmount, StringTable.ains(1114675130), 0, captionQty, bankAmount, StringTable.ains(1114675130), 0, string.Empty, 0m, string.Empty, 0, string.Empty, 0m, string.Empty, 0, captionChange, adjustmentAmount, StringTable.ains(1114675178), 0, (string)null, 0m, (string)null, 0, entryNo, StringTable.ains(1114674994), saveTime, StringTable.ains(1114679482), noteText, System.Convert.ToString(currencyBox.EditValue), System.Convert.ToString(taxCombo.EditValue), System.Convert.ToDecimal(netAmountEdit.EditValue), JournalWriter3.SettingKeyTwo, branchCode, ref writer);
             entryCounter += 1;
             // The discount-related amounts are summed and posted on one side here. The same sum is
             // posted on the other side in the next call, so these two entries balance each other.
-            documentBuilder.ajzj(captionPrice, firstDiscountAmount + secondDiscountAmount + grossAmount + fourthDiscountAmount, StringTable.ains(1114675130), entryCounter, entryNo, StringTable.ains(1114674994), saveTime, StringTable.ains(1114679482), noteText, System.Convert.ToString(((DevExpress.XtraEditors.BaseEdit)currencyBox).EditValue), System.Convert.ToString(((DevExpress.XtraEditors.BaseEdit)taxCombo).EditValue), System.Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)netAmountEdit).EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
+            documentBuilder.ajzj(captionPrice, firstDiscountAmount + secondDiscountAmount + grossAmount + fourthDiscountAmount, StringTable.ains(1114675130), entryCounter, entryNo, StringTable.ains(1114674994), saveTime, StringTable.ains(1114679482), noteText, System.Convert.ToString(currencyBox.EditValue), System.Convert.ToString(taxCombo.EditValue), System.Convert.ToDecimal(netAmountEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
             entryCounter += 1;
-            documentBuilder.ajzj(captionTotal, firstDiscountAmount + secondDiscountAmount + grossAmount + fourthDiscountAmount, StringTable.ains(1114675178), entryCounter, entryNo, StringTable.ains(1114674994), saveTime, StringTable.ains(1114679482), noteText, System.Convert.ToString(((DevExpress.XtraEditors.BaseEdit)currencyBox).EditValue), System.Convert.ToString(((DevExpress.XtraEditors.BaseEdit)taxCombo).EditValue), System.Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)netAmountEdit).EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
+            documentBuilder.ajzj(captionTotal, firstDiscountAmount + secondDiscountAmount + grossAmount + fourthDiscountAmount, StringTable.ains(1114675178), entryCounter, entryNo, StringTable.ains(1114674994), saveTime, StringTable.ains(1114679482), noteText, System.Convert.ToString(currencyBox.EditValue), System.Convert.ToString(taxCombo.EditValue), System.Convert.ToDecimal(netAmountEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
 
             // The counter is reset only after all entries are built, so the next save starts
             // numbering again from 0.
@@ -799,12 +799,12 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             writer.SetValue(StringTable.ains(1114679816), entryNo);
             writer.SetValue(StringTable.ains(1114686090), saveTime);
             writer.SetValue(StringTable.ains(1114682231), branchCode);
-            writer.SetValue(StringTable.ains(1114698741), ((DevExpress.XtraEditors.BaseEdit)accountLookup).EditValue);
+            writer.SetValue(StringTable.ains(1114698741), accountLookup.EditValue);
             // On update an empty customer is written as null, so a removed customer is cleared.
             // The insert path simply leaves the column out.
-            if (!System.Convert.ToString(((DevExpress.XtraEditors.BaseEdit)customerLookup).EditValue).Trim().Equals(String.Empty))
+            if (!System.Convert.ToString(customerLookup.EditValue).Trim().Equals(String.Empty))
             {
-                writer.SetValue(StringTable.ains(1115386425), ((DevExpress.XtraEditors.BaseEdit)customerLookup).EditValue);
+                writer.SetValue(StringTable.ains(1115386425), customerLookup.EditValue);
             }
             else
             {
@@ -823,22 +823,22 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             {
                 writer.SetValue(StringTable.ains(1115386571), pendingNote);
             }
-            writer.SetValue(StringTable.ains(1114681173), ((DevExpress.XtraEditors.BaseEdit)taxCombo).EditValue);
-            writer.SetValue(StringTable.ains(1114698528), ((DevExpress.XtraEditors.BaseEdit)netAmountEdit).EditValue);
-            writer.SetValue(StringTable.ains(1115362039), ((DevExpress.XtraEditors.BaseEdit)currencyCombo).EditValue);
-            writer.SetValue(StringTable.ains(1114686122), ((DevExpress.XtraEditors.BaseEdit)noteEdit).EditValue.ToString());
+            writer.SetValue(StringTable.ains(1114681173), taxCombo.EditValue);
+            writer.SetValue(StringTable.ains(1114698528), netAmountEdit.EditValue);
+            writer.SetValue(StringTable.ains(1115362039), currencyCombo.EditValue);
+            writer.SetValue(StringTable.ains(1114686122), noteEdit.EditValue.ToString());
             writer.SetValue(StringTable.ains(1115372513), rate);
             writer.SetValue(StringTable.ains(1115372433), quantityTotal);
-            writer.SetValue(StringTable.ains(1114645807), ((DevExpress.XtraEditors.BaseEdit)grossAmountEdit).EditValue);
-            writer.SetValue(StringTable.ains(1115417659), ((DevExpress.XtraEditors.BaseEdit)discountPercentEdit).EditValue);
-            writer.SetValue(StringTable.ains(1115077453), ((DevExpress.XtraEditors.BaseEdit)freightBox).EditValue);
-            writer.SetValue(StringTable.ains(1114760759), ((DevExpress.XtraEditors.BaseEdit)taxBox).EditValue);
-            writer.SetValue(StringTable.ains(1115372422), ((DevExpress.XtraEditors.BaseEdit)adjustmentEdit).EditValue);
-            writer.SetValue(StringTable.ains(1115372470), ((DevExpress.XtraEditors.BaseEdit)balanceEdit).EditValue);
+            writer.SetValue(StringTable.ains(1114645807), grossAmountEdit.EditValue);
+            writer.SetValue(StringTable.ains(1115417659), discountPercentEdit.EditValue);
+            writer.SetValue(StringTable.ains(1115077453), freightBox.EditValue);
+            writer.SetValue(StringTable.ains(1114760759), taxBox.EditValue);
+            writer.SetValue(StringTable.ains(1115372422), adjustmentEdit.EditValue);
+            writer.SetValue(StringTable.ains(1115372470), balanceEdit.EditValue);
             // The status column and the change timestamp are updated only for interactive saves.
             if (!isBrowsing)
             {
-                writer.SetValue(StringTable.ains(1114698111), ((DevExpress.XtraEditors.BaseEdit)statusBox).EditValue);
+                writer.SetValue(StringTable.ains(1114698111), statusBox.EditValue);
                 writer.SetValue(StringTable.ains(1114681700), DateTime.Now);
             }
 
@@ -851,9 +851,9 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             writer.SetValue(StringTable.ains(1115461955), captionPrice);
             writer.SetValue(StringTable.ains(1115434017), captionTotal);
             writer.SetValue(StringTable.ains(1115386592), captionTax);
-            writer.SetValue(StringTable.ains(1115418057), ((DevExpress.XtraEditors.BaseEdit)cardBox).EditValue);
-            writer.SetValue(StringTable.ains(1115473697), ((DevExpress.XtraEditors.BaseEdit)bankEdit).EditValue);
-            writer.SetValue(StringTable.ains(1114914940), ((DevExpress.XtraEditors.BaseEdit)cashBox).EditValue);
+            writer.SetValue(StringTable.ains(1115418057), cardBox.EditValue);
+            writer.SetValue(StringTable.ains(1115473697), bankEdit.EditValue);
+            writer.SetValue(StringTable.ains(1114914940), cashBox.EditValue);
             writer.SetValue(StringTable.ains(1115386729), firstDiscountAmount);
             writer.SetValue(StringTable.ains(1115386727), secondDiscountAmount);
             writer.SetValue(StringTable.ains(1115386645), grossAmount);
@@ -863,11 +863,11 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             // Otherwise the stored fee stays as it was.
             if (!forceReload && !isBrowsing)
             {
-                writer.SetValue(StringTable.ains(1114858985), validator.CalculateFee(saveTime, ((DevExpress.XtraEditors.BaseEdit)accountLookup).EditValue.ToString(), System.Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)balanceEdit).EditValue), rateTiers) * -1);
+                writer.SetValue(StringTable.ains(1114858985), validator.CalculateFee(saveTime, accountLookup.EditValue.ToString(), System.Convert.ToDecimal(balanceEdit.EditValue), rateTiers) * -1);
             }
 
-            writer.SetValue(StringTable.ains(1115149258), ((DevExpress.XtraEditors.BaseEdit)amountBox).EditValue);
-            writer.SetValue(StringTable.ains(1114887335), ((DevExpress.XtraEditors.BaseEdit)modeCombo).EditValue);
+            writer.SetValue(StringTable.ains(1115149258), amountBox.EditValue);
+            writer.SetValue(StringTable.ains(1114887335), modeCombo.EditValue);
             if (!((System.Windows.Forms.Control)codeBox).Text.Trim().Equals(String.Empty))
             {
                 writer.SetValue(StringTable.ains(1115378684), ((System.Windows.Forms.Control)codeBox).Text);
@@ -1012,7 +1012,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                         {
                             if (stockFlag.Equals(StringTable.ains(1114674954)))
                             {
-                                balanceCalculator.PostEntry(rowId, entryNo, ValueConverter.ToText(row[StringTable.ains(1115346733)]), branchCode, rowBranch, ((DevExpress.XtraEditors.BaseEdit)currencyCombo).EditValue.ToString(), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), cost, ref writer);
+                                balanceCalculator.PostEntry(rowId, entryNo, ValueConverter.ToText(row[StringTable.ains(1115346733)]), branchCode, rowBranch, currencyCombo.EditValue.ToString(), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), cost, ref writer);
                             }
                             // This single call reverses the previous values (quantity times
                             // -1, old currency) and applies the new ones. Example: 5 pieces
@@ -1083,7 +1083,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                         {
                             if (stockFlag.Equals(StringTable.ains(1114674954)))
                             {
-                                balanceCalculator.PostEntry(newId, entryNo, ValueConverter.ToText(row[StringTable.ains(1115346733)]), branchCode, rowBranch, ((DevExpress.XtraEditors.BaseEdit)currencyCombo).EditValue.ToString(), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), cost, ref writer);
+                                balanceCalculator.PostEntry(newId, entryNo, ValueConverter.ToText(row[StringTable.ains(1115346733)]), branchCode, rowBranch, currencyCombo.EditValue.ToString(), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), cost, ref writer);
                             }
                             balanceCalculator.PostStockOut(ValueConverter.ToText(row[StringTable.ains(1115346733)]), ((DevExpress.XtraEditors.BaseEdit)codeBox).Text, ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), cost, ref writer);
                             balanceCalculator.PostBalance(commodityNo, ((DevExpress.XtraEditors.BaseEdit)currencyCombo).Text, colorNo, qty, cost, rowBranch, false, ref writer);
@@ -1092,7 +1092,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                         {
                             decimal net = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]) - balanceCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
                             decimal pending = ValueConverter.ToDecimal(row[StringTable.ains(1114887407)]);
-                            decimal discountPercent = System.Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)discountPercentEdit).EditValue);
+                            decimal discountPercent = System.Convert.ToDecimal(discountPercentEdit.EditValue);
                             balanceCalculator.urd(newId, entryNo, ValueConverter.ToText(row[StringTable.ains(1115303027)]), saveTime, branchCode, ((DevExpress.XtraEditors.BaseEdit)currencyCombo).Text, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), net, pending, discountPercent, ref writer);
                         }
                     }
@@ -1105,7 +1105,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                         {
                             if (stockFlag.Equals(StringTable.ains(1114674954)))
                             {
-                                balanceCalculator.PostEntry(rowId, entryNo, ValueConverter.ToText(row[StringTable.ains(1115346733)]), branchCode, rowBranch, ((DevExpress.XtraEditors.BaseEdit)currencyCombo).EditValue.ToString(), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), cost, ref writer);
+                                balanceCalculator.PostEntry(rowId, entryNo, ValueConverter.ToText(row[StringTable.ains(1115346733)]), branchCode, rowBranch, currencyCombo.EditValue.ToString(), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), cost, ref writer);
                             }
                             balanceCalculator.PostStockOut(ValueConverter.ToText(row[StringTable.ains(1115346733)]), ((DevExpress.XtraEditors.BaseEdit)codeBox).Text, ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), cost, ref writer);
                         }
@@ -1113,7 +1113,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                         {
                             decimal net = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]) - balanceCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
                             decimal pending = ValueConverter.ToDecimal(row[StringTable.ains(1114887407)]);
-                            decimal discountPercent = System.Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)discountPercentEdit).EditValue);
+                            decimal discountPercent = System.Convert.ToDecimal(discountPercentEdit.EditValue);
                             balanceCalculator.urd(rowId, entryNo, ValueConverter.ToText(row[StringTable.ains(1115303027)]), saveTime, branchCode, ((DevExpress.XtraEditors.BaseEdit)currencyCombo).Text, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), net, pending, discountPercent, ref writer);
                         }
                     }
@@ -1148,7 +1148,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                         {
                             if (stockFlag.Equals(StringTable.ains(1114674954)) && (AppSettings.aoop == AppSettings.PostingMode.Standard))
                             {
-                                balanceCalculator.PostEntry(rowId, entryNo, ValueConverter.ToText(row[StringTable.ains(1115346733)]), branchCode, rowBranch, ((DevExpress.XtraEditors.BaseEdit)currencyCombo).EditValue.ToString(), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), cost, ref writer);
+                                balanceCalculator.PostEntry(rowId, entryNo, ValueConverter.ToText(row[StringTable.ains(1115346733)]), branchCode, rowBranch, currencyCombo.EditValue.ToString(), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), cost, ref writer);
                             }
                         }
                     }
@@ -1176,9 +1176,9 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                 // twice.
                 balanceCalculator.urf(defaultUnit, branchCode, ref writer);
 
-                if (System.Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)bankEdit).EditValue) != 0)
+                if (System.Convert.ToDecimal(bankEdit.EditValue) != 0)
                 {
-                    balanceCalculator.urd(entryNo, captionQty, saveTime, branchCode, System.Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)bankEdit).EditValue), ((DevExpress.XtraEditors.BaseEdit)accountLookup).EditValue.ToString(), ((DevExpress.XtraEditors.BaseEdit)currencyBox).EditValue.ToString(), StringTable.ains(1115440107), ref writer);
+                    balanceCalculator.urd(entryNo, captionQty, saveTime, branchCode, System.Convert.ToDecimal(bankEdit.EditValue), accountLookup.EditValue.ToString(), currencyBox.EditValue.ToString(), StringTable.ains(1115440107), ref writer);
                 }
 
                 hasChanges = false;
@@ -1209,11 +1209,11 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             }
             // These entries are built exactly as on insert, so the journal rebuilt after an edit
             // matches the one a fresh save would produce.
-            documentBuilder.ajzj(string.Empty, 0m, string.Empty, ref entryCounter, captionCode, taxAmount, StringTable.ains(1114675178), 0, captionName, adjustmentAmount, StringTable.ains(1114675178), 0, messageKey, captionTax, StringTable.ains(1114675130), 0, captionDate, freightAmount, StringTable.ains(1114675130), 0, captionType, cardAmount, StringTable.ains(1114675130), 0, captionUnit, cashAmount, StringTable.ains(1114675130), 0, captionQty, bankAmount, StringTable.ains(1114675130), 0, string.Empty, 0m, string.Empty, 0, string.Empty, 0m, string.Empty, 0, captionChange, adjustmentAmount, StringTable.ains(1114675178), 0, (string)null, 0m, (string)null, 0, entryNo, StringTable.ains(1114674994), saveTime, StringTable.ains(1114679482), noteText, System.Convert.ToString(((DevExpress.XtraEditors.BaseEdit)currencyBox).EditValue), System.Convert.ToString(((DevExpress.XtraEditors.BaseEdit)taxCombo).EditValue), System.Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)netAmountEdit).EditValue), JournalWriter3.SettingKeyTwo, branchCode, ref writer);
+            documentBuilder.ajzj(string.Empty, 0m, string.Empty, ref entryCounter, captionCode, taxAmount, StringTable.ains(1114675178), 0, captionName, adjustmentAmount, StringTable.ains(1114675178), 0, messageKey, captionTax, StringTable.ains(1114675130), 0, captionDate, freightAmount, StringTable.ains(1114675130), 0, captionType, cardAmount, StringTable.ains(1114675130), 0, captionUnit, cashAmount, StringTable.ains(1114675130), 0, captionQty, bankAmount, StringTable.ains(1114675130), 0, string.Empty, 0m, string.Empty, 0, string.Empty, 0m, string.Empty, 0, captionChange, adjustmentAmount, StringTable.ains(1114675178), 0, (string)null, 0m, (string)null, 0, entryNo, StringTable.ains(1114674994), saveTime, StringTable.ains(1114679482), noteText, System.Convert.ToString(currencyBox.EditValue), System.Convert.ToString(taxCombo.EditValue), System.Convert.ToDecimal(netAmountEdit.EditValue), JournalWriter3.SettingKeyTwo, branchCode, ref writer);
             entryCounter += 1;
-            documentBuilder.ajzj(captionPrice, firstDiscountAmount + secondDiscountAmount + grossAmount + fourthDiscountAmount, StringTable.ains(1114675130), entryCounter, entryNo, StringTable.ains(1114674994), saveTime, StringTable.ains(1114679482), noteText, System.Convert.ToString(((DevExpress.XtraEditors.BaseEdit)currencyBox).EditValue), System.Convert.ToString(((DevExpress.XtraEditors.BaseEdit)taxCombo).EditValue), System.Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)netAmountEdit).EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
+            documentBuilder.ajzj(captionPrice, firstDiscountAmount + secondDiscountAmount + grossAmount + fourthDiscountAmount, StringTable.ains(1114675130), entryCounter, entryNo, StringTable.ains(1114674994), saveTime, StringTable.ains(1114679482), noteText, System.Convert.ToString(currencyBox.EditValue), System.Convert.ToString(taxCombo.EditValue), System.Convert.ToDecimal(netAmountEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
             entryCounter += 1;
-            documentBuilder.ajzj(captionTotal, firstDiscountAmount + secondDiscountAmount + grossAmount + fourthDiscountAmount, StringTable.ains(1114675178), entryCounter, entryNo, StringTable.ains(1114674994), saveTime, StringTable.ains(1114679482), noteText, System.Convert.ToString(((DevExpress.XtraEditors.BaseEdit)currencyBox).EditValue), System.Convert.ToString(((DevExpress.XtraEditors.BaseEdit)taxCombo).EditValue), System.Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)netAmountEdit).EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
+            documentBuilder.ajzj(captionTotal, firstDiscountAmount + secondDiscountAmount + grossAmount + fourthDiscountAmount, StringTable.ains(1114675178), entryCounter, entryNo, StringTable.ains(1114674994), saveTime, StringTable.ains(1114679482), noteText, System.Convert.ToString(currencyBox.EditValue), System.Convert.ToString(taxCombo.EditValue), System.Convert.ToDecimal(netAmountEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
             entryCounter = 0;
 
             status = writer.Execute(out detail);

@@ -155,7 +155,7 @@ public sealed partial class ItemEntryForm : XtraForm
     {
       // The code comes from the edit box for every row, not from documentNo, so a renamed entry
       // posts its new lines under the new code.
-      code = ((string) this.codeEdit.Text).Trim();
+      code = this.codeEdit.Text.Trim();
       lineKey = ValueConverter.ToText(dataRow[StringTable.ains(1115342924)]);
       // Rows with this flag get an item key made of the entry code plus the row code, so the key
       // is unique per entry. Other rows use the row code alone.
@@ -166,14 +166,14 @@ public sealed partial class ItemEntryForm : XtraForm
         // The second call runs only when the AppSettings.aoop setting is 0. It takes the account
         // from accountCombo, while the other branch takes it from progressiveEdit.
         if ((int) AppSettings.aoop == 0)
-          this.priceCalculator.urd(itemKey, code, ValueConverter.ToText(dataRow[StringTable.ains(1115346733)]), this.screenCode, ((object) this.accountCombo.EditValue).ToString(), ValueConverter.ToText(dataRow[StringTable.ains(1114663675)]), lineKey, ValueConverter.ToDecimal(dataRow[StringTable.ains(1114663786)]), ref writer);
+          this.priceCalculator.urd(itemKey, code, ValueConverter.ToText(dataRow[StringTable.ains(1115346733)]), this.screenCode, this.accountCombo.EditValue.ToString(), ValueConverter.ToText(dataRow[StringTable.ains(1114663675)]), lineKey, ValueConverter.ToDecimal(dataRow[StringTable.ains(1114663786)]), ref writer);
       }
       else
       {
         itemKey = ValueConverter.ToText(dataRow[StringTable.ains(1114679833)]);
         this.priceCalculator.urd(lineKey, ValueConverter.ToText(dataRow[StringTable.ains(1114663675)]), itemKey, (string) null, ValueConverter.ToText(dataRow[StringTable.ains(1115346733)]), code, this.screenCode, StringTable.ains(1114674978), ref writer);
         if ((int) AppSettings.aoop == 0)
-          this.priceCalculator.urd(itemKey, code, ValueConverter.ToText(dataRow[StringTable.ains(1115346733)]), this.screenCode, ((object) this.progressiveEdit.EditValue).ToString(), ValueConverter.ToText(dataRow[StringTable.ains(1114663675)]), lineKey, ValueConverter.ToDecimal(dataRow[StringTable.ains(1114663786)]), ref writer);
+          this.priceCalculator.urd(itemKey, code, ValueConverter.ToText(dataRow[StringTable.ains(1115346733)]), this.screenCode, this.progressiveEdit.EditValue.ToString(), ValueConverter.ToText(dataRow[StringTable.ains(1114663675)]), lineKey, ValueConverter.ToDecimal(dataRow[StringTable.ains(1114663786)]), ref writer);
       }
     }
   }
@@ -230,7 +230,7 @@ public sealed partial class ItemEntryForm : XtraForm
     }
     // An amountKind that matches no branch leaves both strings empty, so the query is built
     // without a column or account.
-    code = ((string) this.codeEdit.Text).Trim();
+    code = this.codeEdit.Text.Trim();
     // AppSettings.aohd is placed into the SQL text itself, so the rounding precision in the query
     // matches the Math.Round calls below.
     sql = StringTable.ains(1115375323) + amountColumn + StringTable.ains(1115375444) + AppSettings.aohd.ToString() + StringTable.ains(1115375503) + account + StringTable.ains(1115374798) + amountColumn;
@@ -250,7 +250,7 @@ public sealed partial class ItemEntryForm : XtraForm
       // Zero and negative amounts are never posted.
       if (amount > Decimal.Zero)
       {
-        if (((string) this.discountTypeEdit.Text).Equals(StringTable.ains(1115022791)))
+        if (this.discountTypeEdit.Text.Equals(StringTable.ains(1115022791)))
         {
           // The discount is subtracted only when the discount type matches and the global setting
           // also matches. It is rounded away from zero first, so with 2 decimals 0.125 becomes
@@ -260,7 +260,7 @@ public sealed partial class ItemEntryForm : XtraForm
             amount -= num;
         }
         if (AppSettings.aomf && amountKind.Equals(StringTable.ains(1114680627)))
-          account = this.journalWriter.QueryRelatedString(((object) this.accountCombo.EditValue).ToString());
+          account = this.journalWriter.QueryRelatedString(this.accountCombo.EditValue.ToString());
         // Rounding is away from zero. With aohd = 2, an amount of 12.345 posts as 12.35.
         amount = Math.Round(amount, AppSettings.aohd, MidpointRounding.AwayFromZero);
         // currentStep grows by one for every posted line, so every line in the journal gets a
@@ -292,7 +292,7 @@ public sealed partial class ItemEntryForm : XtraForm
     entryKey = string.Empty;
     string sql = string.Empty;
     amount = new Decimal();
-    code = ((string) this.codeEdit.Text).Trim();
+    code = this.codeEdit.Text.Trim();
     sql = StringTable.ains(1115378333);
     DataTable table = (DataTable) null;
     writer.Begin(RecordWriter3.BatchAction.Query);
@@ -430,7 +430,7 @@ public sealed partial class ItemEntryForm : XtraForm
       this.discountRateEdit.EditValue = (object) ValueConverter.ToDecimal(dataTable.Rows[0][StringTable.ains(1115149258)]);
       // The same column feeds both the visible discount rate and the discountAmount field.
       this.discountAmount = ValueConverter.ToDecimal(dataTable.Rows[0][StringTable.ains(1115149258)]);
-      this.akpo = ((object) this.accountEdit.EditValue).ToString();
+      this.akpo = this.accountEdit.EditValue.ToString();
       // Detail rows must be loaded before the items, because the line checks count rows in
       // taxDetailTable.
       this.LoadDetailRows(entryNo);
@@ -447,16 +447,16 @@ public sealed partial class ItemEntryForm : XtraForm
       // add button are locked so that the linked balances stay consistent.
       if (this.balanceTotal > Decimal.Zero)
       {
-        ((Control) this.addItemButton).Enabled = false;
-        ((RepositoryItem) this.accountEdit.Properties).ReadOnly = true;
-        ((RepositoryItem) this.amountEdit.Properties).ReadOnly = true;
-        ((RepositoryItem) this.modeCombo.Properties).ReadOnly = true;
+        this.addItemButton.Enabled = false;
+        this.accountEdit.Properties.ReadOnly = true;
+        this.amountEdit.Properties.ReadOnly = true;
+        this.modeCombo.Properties.ReadOnly = true;
       }
       // A prepaid amount greater than zero also disables the account and adding lines.
       if (Convert.ToDecimal(this.prepaidEdit.EditValue) > Decimal.Zero)
       {
-        ((Control) this.accountEdit).Enabled = false;
-        ((Control) this.addItemButton).Enabled = false;
+        this.accountEdit.Enabled = false;
+        this.addItemButton.Enabled = false;
       }
       this.UpdateRateEditState();
     }
@@ -702,11 +702,11 @@ public sealed partial class ItemEntryForm : XtraForm
   {
     if (((Control) this.modeCombo).Text.Equals(AppSettings.aogz))
     {
-      ((Control) this.amountEdit).Enabled = false;
+      this.amountEdit.Enabled = false;
     }
     else
     {
-      ((Control) this.amountEdit).Enabled = true;
+      this.amountEdit.Enabled = true;
     }
   }
 
@@ -722,7 +722,7 @@ public sealed partial class ItemEntryForm : XtraForm
     RecordWriter3 writer;
     string message = string.Empty;
     string str1 = this.documentNo.Trim();
-    string str2 = ((string) this.codeEdit.Text).Trim();
+    string str2 = this.codeEdit.Text.Trim();
     ValueConverter.SetProgress(0);
     if (confirm)
     {
@@ -739,7 +739,7 @@ public sealed partial class ItemEntryForm : XtraForm
     {
       ValueConverter.SetProgress(50);
       // The value is skipped when the trimmed, uppercased code equals this one marker.
-      if (((string) this.codeEdit.Text).Trim().ToUpper() != StringTable.ains(1114698587))
+      if (this.codeEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587))
         this.cacheStore.WriteValue(str2);
       this.mode = ValueConverter.EditMode.View;
       this.ApplyMode();
@@ -781,7 +781,7 @@ public sealed partial class ItemEntryForm : XtraForm
         if (!this.suppressBrowserRefresh)
           NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Delete, this.screenCode, StringTable.ains(1115378002), string.Empty, str1, NoOpHelper.AuditSource.Transaction, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, this.approvalReference);
         this.RefreshBrowsers();
-        if (((string) this.codeEdit.Text).Trim().ToUpper() != StringTable.ains(1114698587))
+        if (this.codeEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587))
           this.cacheStore.WriteValue(str2);
         this.mode = ValueConverter.EditMode.View;
         this.ApplyMode();

@@ -173,7 +173,7 @@ public sealed partial class ItemEntryForm3 : XtraForm
         string itemMode = string.Empty;
         // A missing or null mode cell throws here and leaves itemMode empty, so an empty mode is
         // treated the same as a missing one.
-        try { itemMode = ((GridView)detailGridView).GetRowCellValue(e.RowHandle, StringTable.GetString(1114651939)).ToString(); }
+        try { itemMode = detailGridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114651939)).ToString(); }
         catch (Exception) { }
         decimal percent = default(decimal);
         decimal percent1 = default(decimal);
@@ -193,15 +193,15 @@ public sealed partial class ItemEntryForm3 : XtraForm
             // row that is not in that first mode moves it to the second mode.
             if (itemMode.Equals(string.Empty))
             {
-                ((GridView)detailGridView).SetRowCellValue(e.RowHandle, StringTable.GetString(1114651939), StringTable.GetString(1114642196));
+                detailGridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114651939), StringTable.GetString(1114642196));
             }
             else if (!itemMode.Equals(StringTable.GetString(1114642196)))
             {
-                ((GridView)detailGridView).SetRowCellValue(e.RowHandle, StringTable.GetString(1114651939), StringTable.GetString(1114642200));
+                detailGridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114651939), StringTable.GetString(1114642200));
             }
 
             code = string.Empty;
-            try { code = ((object)e.Value).ToString(); }
+            try { code = e.Value.ToString(); }
             catch (Exception) { }
 
             // Only the code entered on row handle 0 is copied into categoryCombo.
@@ -221,28 +221,28 @@ public sealed partial class ItemEntryForm3 : XtraForm
         {
             if (!itemMode.Equals(StringTable.GetString(1114642196)))
             {
-                ((GridView)detailGridView).SetRowCellValue(e.RowHandle, StringTable.GetString(1114651939), StringTable.GetString(1114642200));
+                detailGridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114651939), StringTable.GetString(1114642200));
             }
         }
         else if (e.Column.FieldName.Equals(StringTable.GetString(1114772204)))
         {
             if (!itemMode.Equals(StringTable.GetString(1114642196)))
             {
-                ((GridView)detailGridView).SetRowCellValue(e.RowHandle, StringTable.GetString(1114651939), StringTable.GetString(1114642200));
+                detailGridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114651939), StringTable.GetString(1114642200));
             }
         }
         else if (e.Column.FieldName.Equals(StringTable.GetString(1114663370)))
         {
             if (!itemMode.Equals(StringTable.GetString(1114642196)))
             {
-                ((GridView)detailGridView).SetRowCellValue(e.RowHandle, StringTable.GetString(1114651939), StringTable.GetString(1114642200));
+                detailGridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114651939), StringTable.GetString(1114642200));
             }
         }
         else if (e.Column.FieldName.Equals(StringTable.GetString(1114783266)))
         {
             if (!itemMode.Equals(StringTable.GetString(1114642196)))
             {
-                ((GridView)detailGridView).SetRowCellValue(e.RowHandle, StringTable.GetString(1114651939), StringTable.GetString(1114642200));
+                detailGridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114651939), StringTable.GetString(1114642200));
             }
         }
         else if (e.Column.FieldName.Equals(StringTable.GetString(1114666534)))
@@ -257,12 +257,12 @@ public sealed partial class ItemEntryForm3 : XtraForm
 
             // When allowPrint is set, this cost change is consumed without recalculating any
             // price, and the flag is cleared so only the one change is skipped.
-            basePrice = ValueConverter.ToDecimal(((GridView)detailGridView).GetRowCellValue(e.RowHandle, StringTable.GetString(1114666534)));
-            percent1 = ValueConverter.ToDecimal(((GridView)detailGridView).GetRowCellValue(e.RowHandle, StringTable.GetString(1114783584)));
-            percent2 = ValueConverter.ToDecimal(((GridView)detailGridView).GetRowCellValue(e.RowHandle, StringTable.GetString(1114783514)));
+            basePrice = ValueConverter.ToDecimal(detailGridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114666534)));
+            percent1 = ValueConverter.ToDecimal(detailGridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114783584)));
+            percent2 = ValueConverter.ToDecimal(detailGridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114783514)));
 
-            percent3 = ValueConverter.ToDecimal(((GridView)detailGridView).GetRowCellValue(e.RowHandle, StringTable.GetString(1114783508)));
-            percent4 = ValueConverter.ToDecimal(((GridView)detailGridView).GetRowCellValue(e.RowHandle, StringTable.GetString(1114783502)));
+            percent3 = ValueConverter.ToDecimal(detailGridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114783508)));
+            percent4 = ValueConverter.ToDecimal(detailGridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114783502)));
 
             try
             {
@@ -277,18 +277,18 @@ public sealed partial class ItemEntryForm3 : XtraForm
                     price3 = basePrice + percent3 / 100 * basePrice;
                     price4 = basePrice + percent4 / 100 * basePrice;
 
-                    ((GridView)detailGridView).SetRowCellValue(e.RowHandle, StringTable.GetString(1114783376), price1);
-                    ((GridView)detailGridView).SetRowCellValue(e.RowHandle, StringTable.GetString(1114783370), price2);
+                    detailGridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114783376), price1);
+                    detailGridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114783370), price2);
 
-                    ((GridView)detailGridView).SetRowCellValue(e.RowHandle, StringTable.GetString(1114783364), price3);
-                    ((GridView)detailGridView).SetRowCellValue(e.RowHandle, StringTable.GetString(1114783422), price4);
+                    detailGridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114783364), price3);
+                    detailGridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114783422), price4);
                 }
             }
             catch (Exception) { }
 
             if (!itemMode.Equals(StringTable.GetString(1114642196)))
             {
-                ((GridView)detailGridView).SetRowCellValue(e.RowHandle, StringTable.GetString(1114651939), StringTable.GetString(1114642200));
+                detailGridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114651939), StringTable.GetString(1114642200));
             }
         }
         else if (e.Column.FieldName.Equals(StringTable.GetString(1114783584)))
@@ -297,8 +297,8 @@ public sealed partial class ItemEntryForm3 : XtraForm
             {
                 if (calcMode.Equals(StringTable.GetString(1114680445)) || calcMode.Equals(StringTable.GetString(1114674298)))
                 {
-                    basePrice = ValueConverter.ToDecimal(((GridView)detailGridView).GetRowCellValue(e.RowHandle, StringTable.GetString(1114666534)));
-                    percent = ValueConverter.ToDecimal(((GridView)detailGridView).GetRowCellValue(e.RowHandle, StringTable.GetString(1114783584)));
+                    basePrice = ValueConverter.ToDecimal(detailGridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114666534)));
+                    percent = ValueConverter.ToDecimal(detailGridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114783584)));
                     price1 = basePrice + percent / 100 * basePrice;
 
                     // allowEdit is set when a price column gets focus, or when a negative price is
@@ -306,7 +306,7 @@ public sealed partial class ItemEntryForm3 : XtraForm
                     // entered and is not overwritten.
                     if (!allowEdit)
                     {
-                        ((GridView)detailGridView).SetRowCellValue(e.RowHandle, StringTable.GetString(1114783376), price1);
+                        detailGridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114783376), price1);
                     }
 
                     // Only this first percentage branch clears allowEdit; the other three
@@ -318,7 +318,7 @@ public sealed partial class ItemEntryForm3 : XtraForm
 
             if (!itemMode.Equals(StringTable.GetString(1114642196)))
             {
-                ((GridView)detailGridView).SetRowCellValue(e.RowHandle, StringTable.GetString(1114651939), StringTable.GetString(1114642200));
+                detailGridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114651939), StringTable.GetString(1114642200));
             }
         }
         else if (e.Column.FieldName.Equals(StringTable.GetString(1114783514)))
@@ -327,13 +327,13 @@ public sealed partial class ItemEntryForm3 : XtraForm
             {
                 if (calcMode.Equals(StringTable.GetString(1114680445)) || calcMode.Equals(StringTable.GetString(1114674298)))
                 {
-                    basePrice = ValueConverter.ToDecimal(((GridView)detailGridView).GetRowCellValue(e.RowHandle, StringTable.GetString(1114666534)));
-                    percent2 = ValueConverter.ToDecimal(((GridView)detailGridView).GetRowCellValue(e.RowHandle, StringTable.GetString(1114783514)));
+                    basePrice = ValueConverter.ToDecimal(detailGridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114666534)));
+                    percent2 = ValueConverter.ToDecimal(detailGridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114783514)));
                     price2 = basePrice + percent2 / 100 * basePrice;
 
                     if (!allowEdit)
                     {
-                        ((GridView)detailGridView).SetRowCellValue(e.RowHandle, StringTable.GetString(1114783370), price2);
+                        detailGridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114783370), price2);
                     }
                 }
             }
@@ -341,7 +341,7 @@ public sealed partial class ItemEntryForm3 : XtraForm
 
             if (!itemMode.Equals(StringTable.GetString(1114642196)))
             {
-                ((GridView)detailGridView).SetRowCellValue(e.RowHandle, StringTable.GetString(1114651939), StringTable.GetString(1114642200));
+                detailGridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114651939), StringTable.GetString(1114642200));
             }
         }
         else if (e.Column.FieldName.Equals(StringTable.GetString(1114783508)))
@@ -350,13 +350,13 @@ public sealed partial class ItemEntryForm3 : XtraForm
             {
                 if (calcMode.Equals(StringTable.GetString(1114680445)) || calcMode.Equals(StringTable.GetString(1114674298)))
                 {
-                    basePrice = ValueConverter.ToDecimal(((GridView)detailGridView).GetRowCellValue(e.RowHandle, StringTable.GetString(1114666534)));
-                    percent3 = ValueConverter.ToDecimal(((GridView)detailGridView).GetRowCellValue(e.RowHandle, StringTable.GetString(1114783508)));
+                    basePrice = ValueConverter.ToDecimal(detailGridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114666534)));
+                    percent3 = ValueConverter.ToDecimal(detailGridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114783508)));
                     price3 = basePrice + percent3 / 100 * basePrice;
 
                     if (!allowEdit)
                     {
-                        ((GridView)detailGridView).SetRowCellValue(e.RowHandle, StringTable.GetString(1114783364), price3);
+                        detailGridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114783364), price3);
                     }
                 }
             }
@@ -364,7 +364,7 @@ public sealed partial class ItemEntryForm3 : XtraForm
 
             if (!itemMode.Equals(StringTable.GetString(1114642196)))
             {
-                ((GridView)detailGridView).SetRowCellValue(e.RowHandle, StringTable.GetString(1114651939), StringTable.GetString(1114642200));
+                detailGridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114651939), StringTable.GetString(1114642200));
             }
         }
         else if (e.Column.FieldName.Equals(StringTable.GetString(1114783502)))
@@ -373,13 +373,13 @@ public sealed partial class ItemEntryForm3 : XtraForm
             {
                 if (calcMode.Equals(StringTable.GetString(1114680445)) || calcMode.Equals(StringTable.GetString(1114674298)))
                 {
-                    basePrice = ValueConverter.ToDecimal(((GridView)detailGridView).GetRowCellValue(e.RowHandle, StringTable.GetString(1114666534)));
-                    percent4 = ValueConverter.ToDecimal(((GridView)detailGridView).GetRowCellValue(e.RowHandle, StringTable.GetString(1114783502)));
+                    basePrice = ValueConverter.ToDecimal(detailGridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114666534)));
+                    percent4 = ValueConverter.ToDecimal(detailGridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114783502)));
                     price4 = basePrice + percent4 / 100 * basePrice;
 
                     if (!allowEdit)
                     {
-                        ((GridView)detailGridView).SetRowCellValue(e.RowHandle, StringTable.GetString(1114783422), price4);
+                        detailGridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114783422), price4);
                     }
                 }
             }
@@ -387,7 +387,7 @@ public sealed partial class ItemEntryForm3 : XtraForm
 
             if (!itemMode.Equals(StringTable.GetString(1114642196)))
             {
-                ((GridView)detailGridView).SetRowCellValue(e.RowHandle, StringTable.GetString(1114651939), StringTable.GetString(1114642200));
+                detailGridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114651939), StringTable.GetString(1114642200));
             }
         }
         else if (e.Column.FieldName.Equals(StringTable.GetString(1114783376)))
@@ -397,12 +397,12 @@ public sealed partial class ItemEntryForm3 : XtraForm
                 if (calcMode.Equals(StringTable.GetString(1114680445)) || calcMode.Equals(StringTable.GetString(1114674298)))
                 {
                     // Auto calculate related percentage
-                    basePrice = ValueConverter.ToDecimal(((GridView)detailGridView).GetRowCellValue(e.RowHandle, StringTable.GetString(1114666534)));
+                    basePrice = ValueConverter.ToDecimal(detailGridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114666534)));
                     // The percentage is the price's gain over cost as a share of cost; a price of
                     // 100 over a cost of 80 gives (100 - 80) / 80 * 100 = 25. A cost of zero makes
                     // the division throw, and the empty catch then leaves the percentage
                     // unchanged.
-                    derivedPercent = (ValueConverter.ToDecimal(((GridView)detailGridView).GetRowCellValue(e.RowHandle, StringTable.GetString(1114783376))) - basePrice) / basePrice * 100;
+                    derivedPercent = (ValueConverter.ToDecimal(detailGridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114783376))) - basePrice) / basePrice * 100;
 
                     // Writing the percentage back raises this handler again for the percentage
                     // column, which would rewrite the price. The percentage is not written back
@@ -410,7 +410,7 @@ public sealed partial class ItemEntryForm3 : XtraForm
                     // keep resetting each other.
                     if (!focusedOnPercentColumn && !allowDelete)
                     {
-                        ((GridView)detailGridView).SetRowCellValue(e.RowHandle, StringTable.GetString(1114783584), derivedPercent);
+                        detailGridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114783584), derivedPercent);
                     }
 
                     // The flag is cleared after one use, so only the first price change after
@@ -422,7 +422,7 @@ public sealed partial class ItemEntryForm3 : XtraForm
 
             if (!itemMode.Equals(StringTable.GetString(1114642196)))
             {
-                ((GridView)detailGridView).SetRowCellValue(e.RowHandle, StringTable.GetString(1114651939), StringTable.GetString(1114642200));
+                detailGridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114651939), StringTable.GetString(1114642200));
             }
         }
         else if (e.Column.FieldName.Equals(StringTable.GetString(1114783370)))
@@ -432,12 +432,12 @@ public sealed partial class ItemEntryForm3 : XtraForm
                 if (calcMode.Equals(StringTable.GetString(1114680445)) || calcMode.Equals(StringTable.GetString(1114674298)))
                 {
                     // Auto calculate related percentage
-                    basePrice = ValueConverter.ToDecimal(((GridView)detailGridView).GetRowCellValue(e.RowHandle, StringTable.GetString(1114666534)));
-                    derivedPercent = (ValueConverter.ToDecimal(((GridView)detailGridView).GetRowCellValue(e.RowHandle, StringTable.GetString(1114783370))) - basePrice) / basePrice * 100;
+                    basePrice = ValueConverter.ToDecimal(detailGridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114666534)));
+                    derivedPercent = (ValueConverter.ToDecimal(detailGridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114783370))) - basePrice) / basePrice * 100;
 
                     if (!focusedOnPercentColumn && !allowDelete)
                     {
-                        ((GridView)detailGridView).SetRowCellValue(e.RowHandle, StringTable.GetString(1114783514), derivedPercent);
+                        detailGridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114783514), derivedPercent);
                     }
 
                     focusedOnPercentColumn = false;
@@ -447,7 +447,7 @@ public sealed partial class ItemEntryForm3 : XtraForm
 
             if (!itemMode.Equals(StringTable.GetString(1114642196)))
             {
-                ((GridView)detailGridView).SetRowCellValue(e.RowHandle, StringTable.GetString(1114651939), StringTable.GetString(1114642200));
+                detailGridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114651939), StringTable.GetString(1114642200));
             }
         }
         else if (e.Column.FieldName.Equals(StringTable.GetString(1114783364)))
@@ -457,12 +457,12 @@ public sealed partial class ItemEntryForm3 : XtraForm
                 if (calcMode.Equals(StringTable.GetString(1114680445)) || calcMode.Equals(StringTable.GetString(1114674298)))
                 {
                     // Auto calculate related percentage
-                    basePrice = ValueConverter.ToDecimal(((GridView)detailGridView).GetRowCellValue(e.RowHandle, StringTable.GetString(1114666534)));
-                    derivedPercent = (ValueConverter.ToDecimal(((GridView)detailGridView).GetRowCellValue(e.RowHandle, StringTable.GetString(1114783364))) - basePrice) / basePrice * 100;
+                    basePrice = ValueConverter.ToDecimal(detailGridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114666534)));
+                    derivedPercent = (ValueConverter.ToDecimal(detailGridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114783364))) - basePrice) / basePrice * 100;
 
                     if (!focusedOnPercentColumn && !allowDelete)
                     {
-                        ((GridView)detailGridView).SetRowCellValue(e.RowHandle, StringTable.GetString(1114783508), derivedPercent);
+                        detailGridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114783508), derivedPercent);
                     }
 
                     focusedOnPercentColumn = false;
@@ -472,7 +472,7 @@ public sealed partial class ItemEntryForm3 : XtraForm
 
             if (!itemMode.Equals(StringTable.GetString(1114642196)))
             {
-                ((GridView)detailGridView).SetRowCellValue(e.RowHandle, StringTable.GetString(1114651939), StringTable.GetString(1114642200));
+                detailGridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114651939), StringTable.GetString(1114642200));
             }
         }
         else if (e.Column.FieldName.Equals(StringTable.GetString(1114783422)))
@@ -482,12 +482,12 @@ public sealed partial class ItemEntryForm3 : XtraForm
                 if (calcMode.Equals(StringTable.GetString(1114680445)) || calcMode.Equals(StringTable.GetString(1114674298)))
                 {
                     // Auto calculate related percentage
-                    basePrice = ValueConverter.ToDecimal(((GridView)detailGridView).GetRowCellValue(e.RowHandle, StringTable.GetString(1114666534)));
-                    derivedPercent = (ValueConverter.ToDecimal(((GridView)detailGridView).GetRowCellValue(e.RowHandle, StringTable.GetString(1114783422))) - basePrice) / basePrice * 100;
+                    basePrice = ValueConverter.ToDecimal(detailGridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114666534)));
+                    derivedPercent = (ValueConverter.ToDecimal(detailGridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114783422))) - basePrice) / basePrice * 100;
 
                     if (!focusedOnPercentColumn && !allowDelete)
                     {
-                        ((GridView)detailGridView).SetRowCellValue(e.RowHandle, StringTable.GetString(1114783502), derivedPercent);
+                        detailGridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114783502), derivedPercent);
                     }
 
                     focusedOnPercentColumn = false;
@@ -497,7 +497,7 @@ public sealed partial class ItemEntryForm3 : XtraForm
 
             if (!itemMode.Equals(StringTable.GetString(1114642196)))
             {
-                ((GridView)detailGridView).SetRowCellValue(e.RowHandle, StringTable.GetString(1114651939), StringTable.GetString(1114642200));
+                detailGridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114651939), StringTable.GetString(1114642200));
             }
         }
 
@@ -564,9 +564,9 @@ public sealed partial class ItemEntryForm3 : XtraForm
             catch (Exception) { }
 
             // A null category selection throws here; it is not caught.
-            if (rowText.Equals(((object)categoryCombo.EditValue).ToString()))
+            if (rowText.Equals(categoryCombo.EditValue.ToString()))
             {
-                ((CancelEventArgs)e).Cancel = true;
+                e.Cancel = true;
             }
         }
     }
@@ -582,7 +582,7 @@ public sealed partial class ItemEntryForm3 : XtraForm
     {
         GridView view = sender as GridView;
 
-        ((GridView)view).SetRowCellValue(e.RowHandle, ((GridView)view).Columns[StringTable.GetString(1114783239)], StringTable.GetString(1114770410));
+        view.SetRowCellValue(e.RowHandle, view.Columns[StringTable.GetString(1114783239)], StringTable.GetString(1114770410));
     }
 
     #endregion
@@ -613,12 +613,12 @@ public sealed partial class ItemEntryForm3 : XtraForm
             if (value == 0)
             {
                 value = 1;
-                ((GridView)detailGridView).SetRowCellValue(rowHandle, fieldName, value);
+                detailGridView.SetRowCellValue(rowHandle, fieldName, value);
             }
             else if (value < 0)
             {
                 value = Math.Abs(value);
-                ((GridView)detailGridView).SetRowCellValue(rowHandle, fieldName, value);
+                detailGridView.SetRowCellValue(rowHandle, fieldName, value);
             }
         }
         else if
@@ -630,7 +630,7 @@ public sealed partial class ItemEntryForm3 : XtraForm
             if (value < 0)
             {
                 value = Math.Abs(value);
-                ((GridView)detailGridView).SetRowCellValue(rowHandle, fieldName, value);
+                detailGridView.SetRowCellValue(rowHandle, fieldName, value);
             }
         }
         else if (fieldName.Equals(StringTable.GetString(1114783584)) || fieldName.Equals(StringTable.GetString(1114783514)) 
@@ -650,7 +650,7 @@ public sealed partial class ItemEntryForm3 : XtraForm
             {
                 value = Math.Abs(value);
                 allowEdit = true;
-                ((GridView)detailGridView).SetRowCellValue(rowHandle, fieldName, value);
+                detailGridView.SetRowCellValue(rowHandle, fieldName, value);
             }
         }
     }
@@ -662,7 +662,7 @@ public sealed partial class ItemEntryForm3 : XtraForm
     private String GetRowDisplayText(GridView view, Int32 rowHandle)
     {
         GridColumn column = view.Columns[StringTable.GetString(1114663403)];
-        return Convert.ToString(((GridView)view).GetRowCellValue(rowHandle, column));
+        return Convert.ToString(view.GetRowCellValue(rowHandle, column));
     }
 
     #endregion
@@ -675,7 +675,7 @@ public sealed partial class ItemEntryForm3 : XtraForm
     /// </summary>
     private void OnDetailTabChanged(Object sender, TabPageChangedEventArgs e)
     {
-        if (((Control)e.Page).Name.Equals(StringTable.GetString(1114785063)))
+        if (e.Page.Name.Equals(StringTable.GetString(1114785063)))
         {
             LoadDetailRows();
         }
@@ -737,7 +737,7 @@ public sealed partial class ItemEntryForm3 : XtraForm
     /// </summary>
     private void DeleteSelectedPriceRow(object sender, EventArgs e)
     {
-        GridView view = (GridView)auditView;
+        GridView view = auditView;
 
         Int32 rowHandle = -1;
 
@@ -745,8 +745,8 @@ public sealed partial class ItemEntryForm3 : XtraForm
         try
         {
             rowHandle = view.GetSelectedRows()[0];
-            ((Object)view.GetRowCellValue(rowHandle,
-                StringTable.GetString(1114679833))).ToString();
+            view.GetRowCellValue(rowHandle,
+                StringTable.GetString(1114679833)).ToString();
         }
         catch (Exception)
         {
@@ -776,7 +776,7 @@ public sealed partial class ItemEntryForm3 : XtraForm
 
     private void DeleteSelectedItemRow(object sender, EventArgs e)
     {
-        GridView view = (GridView)detailGrid2;
+        GridView view = detailGrid2;
 
         Int32 rowHandle = -1;
 
@@ -785,8 +785,8 @@ public sealed partial class ItemEntryForm3 : XtraForm
         {
             // The same selection check is made as in DeleteSelectedPriceRow, but on detailGrid2.
             rowHandle = view.GetSelectedRows()[0];
-            ((Object)view.GetRowCellValue(rowHandle,
-                StringTable.GetString(1114679833))).ToString();
+            view.GetRowCellValue(rowHandle,
+                StringTable.GetString(1114679833)).ToString();
         }
         catch (Exception)
         {
@@ -840,7 +840,7 @@ public sealed partial class ItemEntryForm3 : XtraForm
     /// </summary>
     private void SuppressInvalidRowDialog(object sender, InvalidRowExceptionEventArgs e)
     {
-        ((ExceptionEventArgs)e).ExceptionMode = ExceptionMode.NoAction;
+        e.ExceptionMode = ExceptionMode.NoAction;
     }
     #endregion
 
@@ -866,9 +866,9 @@ public sealed partial class ItemEntryForm3 : XtraForm
 
         try
         {
-            firstValue = ((Object)((GridView)auditView).GetRowCellValue(e.RowHandle, StringTable.GetString(1114773296))).ToString();
+            firstValue = ((GridView)auditView).GetRowCellValue(e.RowHandle, StringTable.GetString(1114773296)).ToString();
 
-            secondValue = ((Object)((GridView)auditView).GetRowCellValue(e.RowHandle, StringTable.GetString(1114663655))).ToString();
+            secondValue = ((GridView)auditView).GetRowCellValue(e.RowHandle, StringTable.GetString(1114663655)).ToString();
         }
         catch (Exception)
         {
@@ -938,10 +938,10 @@ public sealed partial class ItemEntryForm3 : XtraForm
 
     private void AmountEditChanged(object fsender, EventArgs fe)
     {
-        decimal xamount = Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)amountEdit).EditValue);
+        decimal xamount = Convert.ToDecimal(amountEdit.EditValue);
 
         xamount = System.Math.Abs(xamount);
-        ((DevExpress.XtraEditors.BaseEdit)amountEdit).EditValue = xamount;
+        amountEdit.EditValue = xamount;
 
         RefreshBindings();
     }
@@ -979,17 +979,17 @@ public sealed partial class ItemEntryForm3 : XtraForm
             {
                 if (this.stateTracker.CheckPermission(StringTable.ains(1114774287), PermissionChecker.AccessLevel.Access, true, out this.lookupMessage) == false)
                 {
-                    ((DevExpress.XtraEditors.BaseEdit)categoryCombo).EditValue = this.currentKey;
+                    categoryCombo.EditValue = this.currentKey;
                 }
 
                 else if (this.rateCalculator.ApplyItemChange(codeEdit.Text.ToString(), this.currentKey, true) == 0)
                 {
-                    ((DevExpress.XtraEditors.BaseEdit)categoryCombo).EditValue = this.currentKey;
+                    categoryCombo.EditValue = this.currentKey;
                 }
             }
         }
 
-        ((DevExpress.XtraEditors.BaseEdit)phoneEdit).EditValue = ((DevExpress.XtraEditors.BaseEdit)categoryCombo).EditValue;
+        phoneEdit.EditValue = categoryCombo.EditValue;
         this.RefreshBindings();
         this.ReservedStub();
     }

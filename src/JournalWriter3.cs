@@ -1025,7 +1025,7 @@ internal sealed class JournalWriter3
     /// </summary>
     public void PopulateSearchLookUp(SearchLookUpEdit editor, string char_left, bool UseOtherAccount, bool UseCashAccount)
     {
-        ((DevExpress.XtraGrid.Views.Grid.GridView)(editor.Properties.View)).Columns.Clear();
+        editor.Properties.View.Columns.Clear();
         editor.Properties.DataSource = null;
 
         DataTable mcInvType = new DataTable(StringTable.ains(1114680674));
@@ -1253,8 +1253,8 @@ internal sealed class JournalWriter3
         editor.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
         editor.Properties.DataSource = mcInvType;
 
-        ((DevExpress.XtraGrid.Views.Grid.GridView)(editor.Properties.View)).Columns.Clear();
-        ((DevExpress.XtraGrid.Views.Grid.GridView)(editor.Properties.View)).Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+        editor.Properties.View.Columns.Clear();
+        editor.Properties.View.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
         new DevExpress.XtraGrid.Columns.GridColumn() { FieldName = StringTable.ains(1114681232), Caption = StringTable.ains(1114680598), Width = 30, Visible = true},
         new DevExpress.XtraGrid.Columns.GridColumn() { FieldName = StringTable.ains(1114680661), Caption = StringTable.ains(1114680690), Width = 80, Visible = true} });
 
@@ -1267,7 +1267,7 @@ internal sealed class JournalWriter3
     /// </summary>
     public void SetupSearchLookUp(SearchLookUpEdit editor)
     {
-        ((DevExpress.XtraGrid.Views.Grid.GridView)(editor.Properties.View)).Columns.Clear();
+        editor.Properties.View.Columns.Clear();
         editor.Properties.DataSource = null;
 
         DataTable data_table = new DataTable(StringTable.ains(1114680786));
@@ -1296,8 +1296,8 @@ internal sealed class JournalWriter3
 
         editor.Properties.DataSource = data_table;
 
-        ((DevExpress.XtraGrid.Views.Grid.GridView)(editor.Properties.View)).Columns.Clear();
-        ((DevExpress.XtraGrid.Views.Grid.GridView)(editor.Properties.View)).Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+        editor.Properties.View.Columns.Clear();
+        editor.Properties.View.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
         new DevExpress.XtraGrid.Columns.GridColumn() { FieldName = StringTable.ains(1114680773), Caption = StringTable.ains(1114680752), Width = 30, Visible = true},
         new DevExpress.XtraGrid.Columns.GridColumn() { FieldName = StringTable.ains(1114680808), Caption = StringTable.ains(1114680740), Width = 80, Visible = true} });
 
@@ -1353,7 +1353,7 @@ internal sealed class JournalWriter3
     /// </summary>
     public void SetupRepositorySearchLookUp(DevExpress.XtraEditors.Repository.RepositoryItemSearchLookUpEdit editor)
     {
-        ((DevExpress.XtraGrid.Views.Grid.GridView)(editor.View)).Columns.Clear();
+        editor.View.Columns.Clear();
         editor.DataSource = null;
 
         DataTable mcInvType = new DataTable(StringTable.ains(1114680674));
@@ -1378,7 +1378,7 @@ internal sealed class JournalWriter3
         editor.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
 
 
-        ((DevExpress.XtraGrid.Views.Grid.GridView)(editor.View)).Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+        editor.View.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
         new DevExpress.XtraGrid.Columns.GridColumn() { FieldName = StringTable.ains(1114681232), Caption = StringTable.ains(1114680598), Width = 30, Visible = true},
         new DevExpress.XtraGrid.Columns.GridColumn() { FieldName = StringTable.ains(1114680661), Caption = StringTable.ains(1114680690), Width = 80, Visible = true} });
         
@@ -1395,7 +1395,7 @@ internal sealed class JournalWriter3
     /// </summary>
     public void PopulateRepositorySearchLookUp(DevExpress.XtraEditors.Repository.RepositoryItemSearchLookUpEdit editor, string char_left)
     {
-        ((DevExpress.XtraGrid.Views.Grid.GridView)(editor.View)).Columns.Clear();
+        editor.View.Columns.Clear();
         editor.DataSource = null;
 
         DataTable mcInvType = new DataTable(StringTable.ains(1114680674));
@@ -1466,7 +1466,7 @@ internal sealed class JournalWriter3
         editor.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
         editor.DataSource = mcInvType;
 
-        ((DevExpress.XtraGrid.Views.Grid.GridView)(editor.View)).Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+        editor.View.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
         new DevExpress.XtraGrid.Columns.GridColumn() { FieldName = StringTable.ains(1114681232), Caption = StringTable.ains(1114680598), Width = 30, Visible = true},
         new DevExpress.XtraGrid.Columns.GridColumn() { FieldName = StringTable.ains(1114680661), Caption = StringTable.ains(1114680690), Width = 80, Visible = true} });
         

@@ -233,7 +233,7 @@ public sealed class MonthlyEntryForm : XtraForm
     		table=StringTable.ains(1115600607); 
     	} 
     	this.queryRunner.SetSql(table); 
-    	this.queryRunner.AddParameter(StringTable.ains(1114637786), ((BaseEdit)this.codeLookUp).EditValue); 
+    	this.queryRunner.AddParameter(StringTable.ains(1114637786), this.codeLookUp.EditValue); 
     	this.queryRunner.AddParameter(StringTable.ains(1114651744), this.periodStart);
         System.Data.DataTable tmpt = null;
     	// A positive return means the query failed. The grid is then left empty rather than half
@@ -294,7 +294,7 @@ public sealed class MonthlyEntryForm : XtraForm
         decimal bt =0; 
         if(tmpt!=null)
         { 
-        	if(((object)this.modeRadioGroup.EditValue).ToString().Equals(StringTable.ains(1114680130)))
+        	if(this.modeRadioGroup.EditValue.ToString().Equals(StringTable.ains(1114680130)))
         	{ 
 	            for (p = 0; p < tmpt.Rows.Count; p++)
 	            { 
@@ -308,7 +308,7 @@ public sealed class MonthlyEntryForm : XtraForm
                     } 
                 } 
             }
-        	else if(((object)this.modeRadioGroup.EditValue).ToString().Equals(StringTable.ains(1114679414)))
+        	else if(this.modeRadioGroup.EditValue.ToString().Equals(StringTable.ains(1114679414)))
         	{ 
 	            for (p = 0; p < tmpt.Rows.Count; p++)
 	            { 
@@ -338,7 +338,7 @@ public sealed class MonthlyEntryForm : XtraForm
             _execute = StringTable.ains(1115599912);
         }
         this.queryRunner.SetSql(_execute);
-        this.queryRunner.AddParameter(StringTable.ains(1114637786), ((BaseEdit)this.codeLookUp).EditValue);
+        this.queryRunner.AddParameter(StringTable.ains(1114637786), this.codeLookUp.EditValue);
         this.queryRunner.AddParameter(StringTable.ains(1114651744), this.periodStart);
 
         string st;
@@ -385,7 +385,7 @@ public sealed class MonthlyEntryForm : XtraForm
         		// changed is therefore renamed in place, not duplicated.
         		this.queryRunner.Begin(QueryRunner.CommandKind.update, tableName); 
         		this.queryRunner.SetValue(StringTable.ains(1114684745), ValueConverter.ToText(dr[StringTable.ains(1114684745)]));
-        		this.queryRunner.SetValue(StringTable.ains(1114698741), ((BaseEdit)this.codeLookUp).EditValue);
+        		this.queryRunner.SetValue(StringTable.ains(1114698741), this.codeLookUp.EditValue);
         		this.queryRunner.SetValue(StringTable.ains(1114687429), entryType);
         		this.queryRunner.SetValue(StringTable.ains(1114679850), ValueConverter.FromDbNull(dr[StringTable.ains(1114679850)]));
         		this.queryRunner.SetValue(StringTable.ains(1114955595), ValueConverter.FromDbNull(dr[StringTable.ains(1114955595)]));
@@ -417,7 +417,7 @@ public sealed class MonthlyEntryForm : XtraForm
                 // existing row keeps the value it was first given.
                 this.queryRunner.Begin(QueryRunner.CommandKind.insert, tableName); 
         		this.queryRunner.SetValue(StringTable.ains(1114684745), ValueConverter.ToText(dr[StringTable.ains(1114684745)]));
-        		this.queryRunner.SetValue(StringTable.ains(1114698741), ((BaseEdit)this.codeLookUp).EditValue);
+        		this.queryRunner.SetValue(StringTable.ains(1114698741), this.codeLookUp.EditValue);
         		this.queryRunner.SetValue(StringTable.ains(1114698511), AppSettings.OfficeCode);
         		this.queryRunner.SetValue(StringTable.ains(1114687429), entryType);
         		this.queryRunner.SetValue(StringTable.ains(1114679850), ValueConverter.FromDbNull(dr[StringTable.ains(1114679850)]));
@@ -445,7 +445,7 @@ public sealed class MonthlyEntryForm : XtraForm
     	// delete, update and insert succeeded.
     	if(p2==0)
     	{
-            NoOpHelper.WriteAudit(NoOpHelper.AuditAction.save, ((object)this.codeLookUp.EditValue).ToString(), StringTable.ains(1115600151), string.Empty, string.Empty, NoOpHelper.AuditSource.application, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, this.auditUser);
+            NoOpHelper.WriteAudit(NoOpHelper.AuditAction.save, this.codeLookUp.EditValue.ToString(), StringTable.ains(1115600151), string.Empty, string.Empty, NoOpHelper.AuditSource.application, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, this.auditUser);
     		ValueConverter.SetProgress(100);
             editMode= ValueConverter.EditMode.none; 
             // editMode is set to none first, so the reload does not ask about discarding changes.
@@ -626,7 +626,7 @@ public sealed class MonthlyEntryForm : XtraForm
         string hjg = string.Empty;
         try 
         { 
-            fdsa = ((ColumnView)entryView).FocusedColumn.FieldName; 
+            fdsa = entryView.FocusedColumn.FieldName; 
             fdg = ((ColumnView)entryView).GetSelectedRows()[0]; 
             hjg = ((ColumnView)entryView).GetRowCellValue(fdg,StringTable.ains(1114651939)).ToString(); 
         } 
@@ -635,7 +635,7 @@ public sealed class MonthlyEntryForm : XtraForm
         {
             try
             {
-                sth = ((object)e.Value).ToString().Trim();
+                sth = e.Value.ToString().Trim();
             }
             catch (Exception) { }
             if (!sth.ToString().Trim().Equals(string.Empty))
@@ -655,7 +655,7 @@ public sealed class MonthlyEntryForm : XtraForm
     private void EntryView_InitNewRow(object sender, InitNewRowEventArgs e)
     {
         string dg = string.Empty;
-        dg = ((ColumnView)entryView).FocusedColumn.FieldName;
+        dg = entryView.FocusedColumn.FieldName;
         // A negative handle is the new-item row. Any other row resets the flag for the next new
         // row.
         if (e.RowHandle < 0)
@@ -692,10 +692,10 @@ public sealed class MonthlyEntryForm : XtraForm
         object nj=null; 
         object bc=null; 
 
-        DevExpress.XtraGrid.Columns.GridColumn gd=((ColumnView)entryView).Columns[StringTable.ains(1114684745)]; 
-        DevExpress.XtraGrid.Columns.GridColumn bx=((ColumnView)entryView).Columns[StringTable.ains(1114679850)]; 
-        DevExpress.XtraGrid.Columns.GridColumn ac=((ColumnView)entryView).Columns[StringTable.ains(1114654508)];
-        DevExpress.XtraGrid.Columns.GridColumn ert = ((ColumnView)entryView).Columns[StringTable.ains(1114955595)];
+        DevExpress.XtraGrid.Columns.GridColumn gd=entryView.Columns[StringTable.ains(1114684745)]; 
+        DevExpress.XtraGrid.Columns.GridColumn bx=entryView.Columns[StringTable.ains(1114679850)]; 
+        DevExpress.XtraGrid.Columns.GridColumn ac=entryView.Columns[StringTable.ains(1114654508)];
+        DevExpress.XtraGrid.Columns.GridColumn ert = entryView.Columns[StringTable.ains(1114955595)];
         try
         {
             nfm = Convert.ToString(((ColumnView)entryView).GetRowCellValue(e.RowHandle, StringTable.ains(1114681173)));
@@ -789,7 +789,7 @@ public sealed class MonthlyEntryForm : XtraForm
         if (asd.Equals(string.Empty))
             return;
 
-        if (((object)this.modeRadioGroup.EditValue).ToString().Equals(StringTable.ains(1114680130)))
+        if (this.modeRadioGroup.EditValue.ToString().Equals(StringTable.ains(1114680130)))
         {
             // A result of 2 from the report check blocks the delete. The removal only takes effect
             // in the database on the next save.
@@ -798,7 +798,7 @@ public sealed class MonthlyEntryForm : XtraForm
                 return;
             }
         }
-        else if (((object)this.modeRadioGroup.EditValue).ToString().Equals(StringTable.ains(1114679414)))
+        else if (this.modeRadioGroup.EditValue.ToString().Equals(StringTable.ains(1114679414)))
         {
             if (reportService.LoadRecordsAlt(asd, true) == 2)
             {

@@ -50,11 +50,11 @@ public sealed class MonthlyReportForm : DevExpress.XtraEditors.XtraForm
         // Preview stays available in both cases.
         if (!AppSettings.CanDesignReports)
         {
-            ((System.Windows.Forms.Control)editButton).Enabled = false;
+            editButton.Enabled = false;
         }
         if (AppState.CurrentMode == AppState.LicenseLevel.Basic)
         {
-            ((System.Windows.Forms.Control)editButton).Enabled = false;
+            editButton.Enabled = false;
         }
     }
 
@@ -63,7 +63,7 @@ public sealed class MonthlyReportForm : DevExpress.XtraEditors.XtraForm
         int month = monthNumber;
         // The year is read from the spin editor on every call, so all twelve months of one load
         // use the same year; the editor limits it to 2000 through 2100.
-        periodStart = new DateTime(Convert.ToInt32((object)((DevExpress.XtraEditors.BaseEdit)yearEdit).EditValue), month, 1);
+        periodStart = new DateTime(Convert.ToInt32((object)yearEdit.EditValue), month, 1);
         // Last instant of the month: one millisecond before the first of the next month, e.g.
         // March 2024 gives 2024-03-31 23:59:59.999. AddMonths handles the year rollover for
         // December.
@@ -137,7 +137,7 @@ public sealed class MonthlyReportForm : DevExpress.XtraEditors.XtraForm
                     decTotalAmountEP = ValueConverter.ToDecimal(drow[StringTable.GetString(1114837478)]);
 
                     drEarning = earningTable.NewRow();
-                    drEarning[StringTable.GetString(1115080914)] = (string)ValueConverter.MonthName(i);
+                    drEarning[StringTable.GetString(1115080914)] = ValueConverter.MonthName(i);
                     drEarning[StringTable.GetString(1114681232)] = ValueConverter.ToStringValue(drow[StringTable.GetString(1114681232)]);
                     drEarning[StringTable.GetString(1114837478)] = decTotalAmountEP;
                     earningTable.Rows.Add(drEarning);
@@ -194,7 +194,7 @@ public sealed class MonthlyReportForm : DevExpress.XtraEditors.XtraForm
                 }
 
                 var groupedRow = this.groupedEarningTable.NewRow();
-                groupedRow[StringTable.GetString(1115080914)] = (string)ValueConverter.MonthName(i);
+                groupedRow[StringTable.GetString(1115080914)] = ValueConverter.MonthName(i);
                 groupedRow[StringTable.GetString(1115083477)] = sEarningGroup1;
                 groupedRow[StringTable.GetString(1115082821)] = sEarningGroup2;
                 groupedRow[StringTable.GetString(1115083488)] = sEarningGroup3;
@@ -337,57 +337,57 @@ public sealed class MonthlyReportForm : DevExpress.XtraEditors.XtraForm
 		periodGroupBox.TabIndex = 74;
 		periodGroupBox.TabStop = false;
 		periodLabel.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
-		((System.Windows.Forms.Control)periodLabel).Location = new System.Drawing.Point(96, 62);
-		((System.Windows.Forms.Control)periodLabel).Name = StringTable.GetString(1114686790);
-			((System.Windows.Forms.Control)periodLabel).Size = new System.Drawing.Size(343, 13);
-			((System.Windows.Forms.Control)periodLabel).TabIndex = 88;
+		periodLabel.Location = new System.Drawing.Point(96, 62);
+		periodLabel.Name = StringTable.GetString(1114686790);
+			periodLabel.Size = new System.Drawing.Size(343, 13);
+			periodLabel.TabIndex = 88;
 			((System.Windows.Forms.Control)periodLabel).Text = StringTable.GetString(1114678098);
-		((DevExpress.Utils.AppearanceObject)yearLabel.Appearance).TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+		yearLabel.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
 		yearLabel.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
-		((System.Windows.Forms.Control)yearLabel).Location = new System.Drawing.Point(15, 39);
-		((System.Windows.Forms.Control)yearLabel).Name = StringTable.GetString(1114685316);
-			((System.Windows.Forms.Control)yearLabel).Size = new System.Drawing.Size(75, 13);
-			((System.Windows.Forms.Control)yearLabel).TabIndex = 75;
+		yearLabel.Location = new System.Drawing.Point(15, 39);
+		yearLabel.Name = StringTable.GetString(1114685316);
+			yearLabel.Size = new System.Drawing.Size(75, 13);
+			yearLabel.TabIndex = 75;
 			((System.Windows.Forms.Control)yearLabel).Text = StringTable.GetString(1114686639);
-		((DevExpress.XtraEditors.BaseEdit)yearEdit).EditValue = 2000m;
-		((System.Windows.Forms.Control)yearEdit).Location = new System.Drawing.Point(96, 36);
-		((System.Windows.Forms.Control)yearEdit).Name = StringTable.GetString(1114642815);
+		yearEdit.EditValue = 2000m;
+		yearEdit.Location = new System.Drawing.Point(96, 36);
+		yearEdit.Name = StringTable.GetString(1114642815);
 			yearEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[]
 	           {new DevExpress.XtraEditors.Controls.EditorButton()});
 			yearEdit.Properties.DisplayFormat.FormatString = StringTable.GetString(1114642796);
-			((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)yearEdit.Properties).Mask.EditMask = StringTable.GetString(1114642796);
-			((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)yearEdit.Properties).MaxLength = 4;
+			yearEdit.Properties.Mask.EditMask = StringTable.GetString(1114642796);
+			yearEdit.Properties.MaxLength = 4;
 			yearEdit.Properties.MaxValue = 2100m;
 			yearEdit.Properties.MinValue = 2000m;
-			((System.Windows.Forms.Control)yearEdit).Size = new System.Drawing.Size(57, 20);
-			((System.Windows.Forms.Control)yearEdit).TabIndex = 74;
-		((DevExpress.XtraEditors.BaseEdit)yearEdit).EditValueChanged += this.YearEdit_EditValueChanged;
-		((System.Windows.Forms.Control)groupedCheckEdit).Location = new System.Drawing.Point(94, 100);
-		((System.Windows.Forms.Control)groupedCheckEdit).Name = StringTable.GetString(1115083350);
+			yearEdit.Size = new System.Drawing.Size(57, 20);
+			yearEdit.TabIndex = 74;
+		yearEdit.EditValueChanged += this.YearEdit_EditValueChanged;
+		groupedCheckEdit.Location = new System.Drawing.Point(94, 100);
+		groupedCheckEdit.Name = StringTable.GetString(1115083350);
 		groupedCheckEdit.Properties.Caption = StringTable.GetString(1115083335);
-		((System.Windows.Forms.Control)groupedCheckEdit).Size = new System.Drawing.Size(193, 19);
-		((System.Windows.Forms.Control)groupedCheckEdit).TabIndex = 89;
+		groupedCheckEdit.Size = new System.Drawing.Size(193, 19);
+		groupedCheckEdit.TabIndex = 89;
 		editButton.Image = iResLib.Properties.Resources.edit_16;
-		((System.Windows.Forms.Control)editButton).Location = new System.Drawing.Point(476, 49);
-		((System.Windows.Forms.Control)editButton).Name = StringTable.GetString(1114677075);
-		((System.Windows.Forms.Control)editButton).Size = new System.Drawing.Size(84, 24);
-		((System.Windows.Forms.Control)editButton).TabIndex = 73;
+		editButton.Location = new System.Drawing.Point(476, 49);
+		editButton.Name = StringTable.GetString(1114677075);
+		editButton.Size = new System.Drawing.Size(84, 24);
+		editButton.TabIndex = 73;
 		((System.Windows.Forms.Control)editButton).Text = StringTable.GetString(1114677059);
-		((System.Windows.Forms.Control)editButton).Click += this.EditButton_Click;
+		editButton.Click += this.EditButton_Click;
 		printButton.Image = iResLib.Properties.Resources.printer;
-		((System.Windows.Forms.Control)printButton).Location = new System.Drawing.Point(476, 20);
-		((System.Windows.Forms.Control)printButton).Name = StringTable.GetString(1114686761);
-		((System.Windows.Forms.Control)printButton).Size = new System.Drawing.Size(84, 24);
-		((System.Windows.Forms.Control)printButton).TabIndex = 4;
+		printButton.Location = new System.Drawing.Point(476, 20);
+		printButton.Name = StringTable.GetString(1114686761);
+		printButton.Size = new System.Drawing.Size(84, 24);
+		printButton.TabIndex = 4;
 		((System.Windows.Forms.Control)printButton).Text = StringTable.GetString(1114686936);
-		((System.Windows.Forms.Control)printButton).Click += this.PrintButton_Click;
+		printButton.Click += this.PrintButton_Click;
 		closeButton.Image = iResLib.Properties.Resources.Tutup_16;
-		((System.Windows.Forms.Control)closeButton).Location = new System.Drawing.Point(476, 147);
-		((System.Windows.Forms.Control)closeButton).Name = StringTable.GetString(1114686969);
-		((System.Windows.Forms.Control)closeButton).Size = new System.Drawing.Size(84, 24);
-		((System.Windows.Forms.Control)closeButton).TabIndex = 1;
+		closeButton.Location = new System.Drawing.Point(476, 147);
+		closeButton.Name = StringTable.GetString(1114686969);
+		closeButton.Size = new System.Drawing.Size(84, 24);
+		closeButton.TabIndex = 1;
 		((System.Windows.Forms.Control)closeButton).Text = StringTable.GetString(1114686952);
-		((System.Windows.Forms.Control)closeButton).Click += this.CloseButton_Click;
+		closeButton.Click += this.CloseButton_Click;
 		base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
 		base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 		base.ClientSize = new System.Drawing.Size(583, 203);

@@ -86,7 +86,7 @@ public sealed partial class PageBrowserForm : XtraForm
     /// </summary>
     public void RefreshTree(string codeToFocus)
     {
-        string tabName = ((Control)tabControl.SelectedTabPage).Name;
+        string tabName = tabControl.SelectedTabPage.Name;
 
         selectedGroupType = string.Empty;
         // The switch is on a hash of the tab name, and each case compares the full name again, so
@@ -417,7 +417,7 @@ public sealed partial class PageBrowserForm : XtraForm
         }
 
         string code = string.Empty;
-        string tabName = ((Control)tabControl.SelectedTabPage).Name;
+        string tabName = tabControl.SelectedTabPage.Name;
 
         if (treeList.FocusedNode != null)
         {
@@ -462,7 +462,7 @@ public sealed partial class PageBrowserForm : XtraForm
             return;
         }
 
-        string tabName = ((Control)tabControl.SelectedTabPage).Name;
+        string tabName = tabControl.SelectedTabPage.Name;
         string code = string.Empty;
 
         try

@@ -85,66 +85,66 @@ partial class PageListForm
         // tool_btn_test
         // 
         this.tool_btn_test.Image = (System.Drawing.Image)(resources.GetObject("tool_btn_test.Image"));
-        ((System.Windows.Forms.Control)this.tool_btn_test).Location = new System.Drawing.Point(258, 6);
-        ((System.Windows.Forms.Control)this.tool_btn_test).Name = "tool_btn_test";
-        ((System.Windows.Forms.Control)this.tool_btn_test).Size = new System.Drawing.Size(84, 24);
-        ((System.Windows.Forms.Control)this.tool_btn_test).TabIndex = 3;
+        this.tool_btn_test.Location = new System.Drawing.Point(258, 6);
+        this.tool_btn_test.Name = "tool_btn_test";
+        this.tool_btn_test.Size = new System.Drawing.Size(84, 24);
+        this.tool_btn_test.TabIndex = 3;
         ((System.Windows.Forms.Control)this.tool_btn_test).Text = "查询(&F1)";
-        ((System.Windows.Forms.Control)this.tool_btn_test).Click += new System.EventHandler(this.onclick_btn_search);
+        this.tool_btn_test.Click += new System.EventHandler(this.onclick_btn_search);
         // 
         // ct_panel_search
         // 
         this.ct_panel_search.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
-        ((System.Windows.Forms.Control)this.ct_panel_search).Controls.Add((System.Windows.Forms.Control)this.dt_end);
-        ((System.Windows.Forms.Control)this.ct_panel_search).Controls.Add((System.Windows.Forms.Control)this.dt_start);
-        ((System.Windows.Forms.Control)this.ct_panel_search).Controls.Add((System.Windows.Forms.Control)this.label2);
-        ((System.Windows.Forms.Control)this.ct_panel_search).Controls.Add((System.Windows.Forms.Control)this.label3);
-        ((System.Windows.Forms.Control)this.ct_panel_search).Controls.Add((System.Windows.Forms.Control)this.comboBoxEdit_transType);
-        ((System.Windows.Forms.Control)this.ct_panel_search).Controls.Add((System.Windows.Forms.Control)this.label4);
-        ((System.Windows.Forms.Control)this.ct_panel_search).Controls.Add((System.Windows.Forms.Control)this.label5);
-        ((System.Windows.Forms.Control)this.ct_panel_search).Controls.Add((System.Windows.Forms.Control)this.comboBoxEdit_transTime);
-        ((System.Windows.Forms.Control)this.ct_panel_search).Controls.Add((System.Windows.Forms.Control)this.label6);
-        ((System.Windows.Forms.Control)this.ct_panel_search).Controls.Add((System.Windows.Forms.Control)this.checkButton_erro);
-        ((System.Windows.Forms.Control)this.ct_panel_search).Controls.Add((System.Windows.Forms.Control)this.checkButton_ok);
-        ((System.Windows.Forms.Control)this.ct_panel_search).Controls.Add((System.Windows.Forms.Control)this.comboBoxEdit_search_colume);
-        ((System.Windows.Forms.Control)this.ct_panel_search).Controls.Add((System.Windows.Forms.Control)this.label_text_search_type);
-        ((System.Windows.Forms.Control)this.ct_panel_search).Controls.Add((System.Windows.Forms.Control)this.but_search_down);
-        ((System.Windows.Forms.Control)this.ct_panel_search).Controls.Add((System.Windows.Forms.Control)this.but_search_up);
-        ((System.Windows.Forms.Control)this.ct_panel_search).Controls.Add((System.Windows.Forms.Control)this.label_text_search_result);
-        ((System.Windows.Forms.Control)this.ct_panel_search).Controls.Add((System.Windows.Forms.Control)this.textEdit_search_content);
-        ((System.Windows.Forms.Control)this.ct_panel_search).Controls.Add((System.Windows.Forms.Control)this.label8);
-        ((System.Windows.Forms.Control)this.ct_panel_search).Dock = System.Windows.Forms.DockStyle.Top;
-        ((System.Windows.Forms.Control)this.ct_panel_search).Location = new System.Drawing.Point(0, 0);
-        ((System.Windows.Forms.Control)this.ct_panel_search).Name = "ct_panel_search";
-        ((System.Windows.Forms.Control)this.ct_panel_search).Size = new System.Drawing.Size(863, 86);
-        ((System.Windows.Forms.Control)this.ct_panel_search).TabIndex = 0;
+        this.ct_panel_search.Controls.Add((System.Windows.Forms.Control)this.dt_end);
+        this.ct_panel_search.Controls.Add((System.Windows.Forms.Control)this.dt_start);
+        this.ct_panel_search.Controls.Add((System.Windows.Forms.Control)this.label2);
+        this.ct_panel_search.Controls.Add((System.Windows.Forms.Control)this.label3);
+        this.ct_panel_search.Controls.Add((System.Windows.Forms.Control)this.comboBoxEdit_transType);
+        this.ct_panel_search.Controls.Add((System.Windows.Forms.Control)this.label4);
+        this.ct_panel_search.Controls.Add((System.Windows.Forms.Control)this.label5);
+        this.ct_panel_search.Controls.Add((System.Windows.Forms.Control)this.comboBoxEdit_transTime);
+        this.ct_panel_search.Controls.Add((System.Windows.Forms.Control)this.label6);
+        this.ct_panel_search.Controls.Add((System.Windows.Forms.Control)this.checkButton_erro);
+        this.ct_panel_search.Controls.Add((System.Windows.Forms.Control)this.checkButton_ok);
+        this.ct_panel_search.Controls.Add((System.Windows.Forms.Control)this.comboBoxEdit_search_colume);
+        this.ct_panel_search.Controls.Add((System.Windows.Forms.Control)this.label_text_search_type);
+        this.ct_panel_search.Controls.Add((System.Windows.Forms.Control)this.but_search_down);
+        this.ct_panel_search.Controls.Add((System.Windows.Forms.Control)this.but_search_up);
+        this.ct_panel_search.Controls.Add((System.Windows.Forms.Control)this.label_text_search_result);
+        this.ct_panel_search.Controls.Add((System.Windows.Forms.Control)this.textEdit_search_content);
+        this.ct_panel_search.Controls.Add((System.Windows.Forms.Control)this.label8);
+        this.ct_panel_search.Dock = System.Windows.Forms.DockStyle.Top;
+        this.ct_panel_search.Location = new System.Drawing.Point(0, 0);
+        this.ct_panel_search.Name = "ct_panel_search";
+        this.ct_panel_search.Size = new System.Drawing.Size(863, 86);
+        this.ct_panel_search.TabIndex = 0;
         // 
         // dt_end
         // 
         this.dt_end.EditValue = null;
-        ((System.Windows.Forms.Control)this.dt_end).Location = new System.Drawing.Point(458, 38);
-        ((System.Windows.Forms.Control)this.dt_end).Name = "dt_end";
+        this.dt_end.Location = new System.Drawing.Point(458, 38);
+        this.dt_end.Name = "dt_end";
         this.dt_end.Properties.Appearance.Font = new System.Drawing.Font("宋体", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
         this.dt_end.Properties.Appearance.Options.UseFont = true;
         this.dt_end.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[1] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
-        ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)this.dt_end.Properties).ValidateOnEnterKey = true;
+        this.dt_end.Properties.ValidateOnEnterKey = true;
         this.dt_end.Properties.VistaTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[1] { new DevExpress.XtraEditors.Controls.EditorButton() });
-        ((System.Windows.Forms.Control)this.dt_end).Size = new System.Drawing.Size(118, 20);
-        ((System.Windows.Forms.Control)this.dt_end).TabIndex = 69;
+        this.dt_end.Size = new System.Drawing.Size(118, 20);
+        this.dt_end.TabIndex = 69;
         this.dt_end.EditValueChanged += new System.EventHandler(this.O_searchTimeEndChanged);
         // 
         // dt_start
         // 
         this.dt_start.EditValue = null;
-        ((System.Windows.Forms.Control)this.dt_start).Location = new System.Drawing.Point(617, 38);
-        ((System.Windows.Forms.Control)this.dt_start).Name = "dt_start";
+        this.dt_start.Location = new System.Drawing.Point(617, 38);
+        this.dt_start.Name = "dt_start";
         this.dt_start.Properties.Appearance.Font = new System.Drawing.Font("宋体", 8.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
         this.dt_start.Properties.Appearance.Options.UseFont = true;
         this.dt_start.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[1] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
-        ((DevExpress.XtraEditors.Repository.RepositoryItemTextEdit)this.dt_start.Properties).ValidateOnEnterKey = true;
+        this.dt_start.Properties.ValidateOnEnterKey = true;
         this.dt_start.Properties.VistaTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[1] { new DevExpress.XtraEditors.Controls.EditorButton() });
-        ((System.Windows.Forms.Control)this.dt_start).Size = new System.Drawing.Size(118, 20);
-        ((System.Windows.Forms.Control)this.dt_start).TabIndex = 72;
+        this.dt_start.Size = new System.Drawing.Size(118, 20);
+        this.dt_start.TabIndex = 72;
         this.dt_start.EditValueChanged += new System.EventHandler(this.O_searchTimeStartChanged);
         // 
         // label2
@@ -169,12 +169,12 @@ partial class PageListForm
         // 
         // comboBoxEdit_transType
         // 
-        ((System.Windows.Forms.Control)this.comboBoxEdit_transType).Location = new System.Drawing.Point(156, 126);
-        ((System.Windows.Forms.Control)this.comboBoxEdit_transType).Name = "qiy_transType";
+        this.comboBoxEdit_transType.Location = new System.Drawing.Point(156, 126);
+        this.comboBoxEdit_transType.Name = "qiy_transType";
         this.comboBoxEdit_transType.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[1] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
         this.comboBoxEdit_transType.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-        ((System.Windows.Forms.Control)this.comboBoxEdit_transType).Size = new System.Drawing.Size(84, 20);
-        ((System.Windows.Forms.Control)this.comboBoxEdit_transType).TabIndex = 21;
+        this.comboBoxEdit_transType.Size = new System.Drawing.Size(84, 20);
+        this.comboBoxEdit_transType.TabIndex = 21;
         this.comboBoxEdit_transType.SelectedIndexChanged += new System.EventHandler(this.O_comboBoxEdit_transType_Changed);
         // 
         // label4
@@ -197,12 +197,12 @@ partial class PageListForm
         // 
         // comboBoxEdit_transTime
         // 
-        ((System.Windows.Forms.Control)this.comboBoxEdit_transTime).Location = new System.Drawing.Point(156, 104);
-        ((System.Windows.Forms.Control)this.comboBoxEdit_transTime).Name = "qis_transTime";
+        this.comboBoxEdit_transTime.Location = new System.Drawing.Point(156, 104);
+        this.comboBoxEdit_transTime.Name = "qis_transTime";
         this.comboBoxEdit_transTime.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[1] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
         this.comboBoxEdit_transTime.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-        ((System.Windows.Forms.Control)this.comboBoxEdit_transTime).Size = new System.Drawing.Size(44, 20);
-        ((System.Windows.Forms.Control)this.comboBoxEdit_transTime).TabIndex = 6;
+        this.comboBoxEdit_transTime.Size = new System.Drawing.Size(44, 20);
+        this.comboBoxEdit_transTime.TabIndex = 6;
         this.comboBoxEdit_transTime.SelectedIndexChanged += new System.EventHandler(this.O_comboBoxEdit_transTime_Changed);
         // 
         // label6
@@ -216,34 +216,34 @@ partial class PageListForm
         // 
         // checkButton_erro
         // 
-        ((DevExpress.XtraEditors.SimpleButton)this.checkButton_erro).Image = (System.Drawing.Image)resources.GetObject("qix_status.Image");
-        ((DevExpress.XtraEditors.SimpleButton)this.checkButton_erro).ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleLeft;
-        ((System.Windows.Forms.Control)this.checkButton_erro).Location = new System.Drawing.Point(295, 36);
-        ((System.Windows.Forms.Control)this.checkButton_erro).Name = "qix_status";
-        ((System.Windows.Forms.Control)this.checkButton_erro).Size = new System.Drawing.Size(27, 25);
-        ((System.Windows.Forms.Control)this.checkButton_erro).TabIndex = 5;
+        this.checkButton_erro.Image = (System.Drawing.Image)resources.GetObject("qix_status.Image");
+        this.checkButton_erro.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleLeft;
+        this.checkButton_erro.Location = new System.Drawing.Point(295, 36);
+        this.checkButton_erro.Name = "qix_status";
+        this.checkButton_erro.Size = new System.Drawing.Size(27, 25);
+        this.checkButton_erro.TabIndex = 5;
         this.checkButton_erro.CheckedChanged += new System.EventHandler(this.O_checkButton_erro_checkedChanged);
         // 
         // checkButton_ok
         // 
-        ((DevExpress.XtraEditors.SimpleButton)this.checkButton_ok).Image = (System.Drawing.Image)resources.GetObject("qiw_status.Image");
-        ((DevExpress.XtraEditors.SimpleButton)this.checkButton_ok).ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleLeft;
-        ((System.Windows.Forms.Control)this.checkButton_ok).Location = new System.Drawing.Point(268, 36);
-        ((System.Windows.Forms.Control)this.checkButton_ok).Name = "qiw_status";
-        ((System.Windows.Forms.Control)this.checkButton_ok).Size = new System.Drawing.Size(27, 25);
-        ((System.Windows.Forms.Control)this.checkButton_ok).TabIndex = 4;
+        this.checkButton_ok.Image = (System.Drawing.Image)resources.GetObject("qiw_status.Image");
+        this.checkButton_ok.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleLeft;
+        this.checkButton_ok.Location = new System.Drawing.Point(268, 36);
+        this.checkButton_ok.Name = "qiw_status";
+        this.checkButton_ok.Size = new System.Drawing.Size(27, 25);
+        this.checkButton_ok.TabIndex = 4;
         this.checkButton_ok.CheckedChanged += new System.EventHandler(this.O_checkButton_ok_checkedChanged);
         // 
         // comboBoxEdit_search_colume
         // 
-        ((System.Windows.Forms.Control)this.comboBoxEdit_search_colume).Location = new System.Drawing.Point(114, 38);
-        ((System.Windows.Forms.Control)this.comboBoxEdit_search_colume).Name = "comboBoxEdit_search_colume";
+        this.comboBoxEdit_search_colume.Location = new System.Drawing.Point(114, 38);
+        this.comboBoxEdit_search_colume.Name = "comboBoxEdit_search_colume";
         this.comboBoxEdit_search_colume.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[1] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
         this.comboBoxEdit_search_colume.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-        ((System.Windows.Forms.Control)this.comboBoxEdit_search_colume).Size = new System.Drawing.Size(150, 20);
-        ((System.Windows.Forms.Control)this.comboBoxEdit_search_colume).TabIndex = 3;
+        this.comboBoxEdit_search_colume.Size = new System.Drawing.Size(150, 20);
+        this.comboBoxEdit_search_colume.TabIndex = 3;
         this.comboBoxEdit_search_colume.SelectedIndexChanged += new System.EventHandler(this.OnSelectedValueChanged_comboBoxEdit_search_type);
-        ((System.Windows.Forms.Control)this.comboBoxEdit_search_colume).Enter += new System.EventHandler(this.OnEnter_ConditionSearch);
+        this.comboBoxEdit_search_colume.Enter += new System.EventHandler(this.OnEnter_ConditionSearch);
         // 
         // label_text_search_type
         // 
@@ -258,25 +258,25 @@ partial class PageListForm
         // 
         this.but_search_down.Image = (System.Drawing.Image)resources.GetObject("but_search_down.Image");
         this.but_search_down.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleLeft;
-        ((System.Windows.Forms.Control)this.but_search_down).Location = new System.Drawing.Point(693, 10);
-        ((System.Windows.Forms.Control)this.but_search_down).Name = "but_search_down";
-        ((System.Windows.Forms.Control)this.but_search_down).Size = new System.Drawing.Size(42, 24);
-        ((System.Windows.Forms.Control)this.but_search_down).TabIndex = 2;
-        ((System.Windows.Forms.Control)this.but_search_down).Click += new System.EventHandler(this.OnClick_but_search_down);
+        this.but_search_down.Location = new System.Drawing.Point(693, 10);
+        this.but_search_down.Name = "but_search_down";
+        this.but_search_down.Size = new System.Drawing.Size(42, 24);
+        this.but_search_down.TabIndex = 2;
+        this.but_search_down.Click += new System.EventHandler(this.OnClick_but_search_down);
         // 
         // but_search_up
         // 
         this.but_search_up.Image = (System.Drawing.Image)resources.GetObject("but_search_up.Image");
         this.but_search_up.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleLeft;
-        ((System.Windows.Forms.Control)this.but_search_up).Location = new System.Drawing.Point(648, 10);
-        ((System.Windows.Forms.Control)this.but_search_up).Name = "but_search_up";
-        ((System.Windows.Forms.Control)this.but_search_up).Size = new System.Drawing.Size(42, 24);
-        ((System.Windows.Forms.Control)this.but_search_up).TabIndex = 1;
-        ((System.Windows.Forms.Control)this.but_search_up).Click += new System.EventHandler(this.OnClick_but_search_up);
+        this.but_search_up.Location = new System.Drawing.Point(648, 10);
+        this.but_search_up.Name = "but_search_up";
+        this.but_search_up.Size = new System.Drawing.Size(42, 24);
+        this.but_search_up.TabIndex = 1;
+        this.but_search_up.Click += new System.EventHandler(this.OnClick_but_search_up);
         // 
         // label_text_search_result
         // 
-        ((System.Windows.Forms.Control)this.label_text_search_result).Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
+        this.label_text_search_result.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
         this.label_text_search_result.Font = new System.Drawing.Font("宋体", 8.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
         this.label_text_search_result.Location = new System.Drawing.Point(591, 61);
         this.label_text_search_result.Name = "label_text_search_result";
@@ -287,11 +287,11 @@ partial class PageListForm
         // 
         // textEdit_search_content
         // 
-        ((System.Windows.Forms.Control)this.textEdit_search_content).Location = new System.Drawing.Point(114, 12);
-        ((System.Windows.Forms.Control)this.textEdit_search_content).Name = "textEdit_search_content";
-        ((System.Windows.Forms.Control)this.textEdit_search_content).Size = new System.Drawing.Size(530, 20);
-        ((System.Windows.Forms.Control)this.textEdit_search_content).TabIndex = 0;
-        ((System.Windows.Forms.Control)this.textEdit_search_content).Enter += new System.EventHandler(this.OnEnter_InputSearch);
+        this.textEdit_search_content.Location = new System.Drawing.Point(114, 12);
+        this.textEdit_search_content.Name = "textEdit_search_content";
+        this.textEdit_search_content.Size = new System.Drawing.Size(530, 20);
+        this.textEdit_search_content.TabIndex = 0;
+        this.textEdit_search_content.Enter += new System.EventHandler(this.OnEnter_InputSearch);
         this.textEdit_search_content.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown_InputSearch);
         // 
         // label8
@@ -314,52 +314,52 @@ partial class PageListForm
         // 
         // myGridControl_user
         // 
-        ((System.Windows.Forms.Control)this.myGridControl_user).Dock = System.Windows.Forms.DockStyle.Fill;
-        ((System.Windows.Forms.Control)this.myGridControl_user).Location = new System.Drawing.Point(0, 0);
+        this.myGridControl_user.Dock = System.Windows.Forms.DockStyle.Fill;
+        this.myGridControl_user.Location = new System.Drawing.Point(0, 0);
         this.myGridControl_user.MainView = this.myGridView_user;
-        ((System.Windows.Forms.Control)this.myGridControl_user).Name = "myGridControl_user";
-        ((System.Windows.Forms.Control)this.myGridControl_user).Size = new System.Drawing.Size(863, 351);
-        ((System.Windows.Forms.Control)this.myGridControl_user).TabIndex = 1;
+        this.myGridControl_user.Name = "myGridControl_user";
+        this.myGridControl_user.Size = new System.Drawing.Size(863, 351);
+        this.myGridControl_user.TabIndex = 1;
         this.myGridControl_user.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[1] { this.myGridView_user });
-        ((System.Windows.Forms.Control)this.myGridControl_user).Click += new System.EventHandler(this.OnClick_myGridControl_user);
-        ((System.Windows.Forms.Control)this.myGridControl_user).Enter += new System.EventHandler(this.OnEnter_myGridControl_user);
-        ((System.Windows.Forms.Control)this.myGridControl_user).KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown_myGridControl_user);
+        this.myGridControl_user.Click += new System.EventHandler(this.OnClick_myGridControl_user);
+        this.myGridControl_user.Enter += new System.EventHandler(this.OnEnter_myGridControl_user);
+        this.myGridControl_user.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown_myGridControl_user);
         // 
         // myGridView_user
         // 
         this.myGridView_user.GridControl = this.myGridControl_user;
-        ((DevExpress.XtraGrid.Views.Base.BaseView)this.myGridView_user).Name = "myGridView_user";
+        this.myGridView_user.Name = "myGridView_user";
         this.myGridView_user.OptionsView.ColumnAutoWidth = false;
         this.myGridView_user.OptionsView.ShowGroupPanel = false;
         this.myGridView_user.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.OnGridViewPopupMenu);
-        ((DevExpress.XtraGrid.Views.Base.BaseView)this.myGridView_user).MouseUp += new System.Windows.Forms.MouseEventHandler(this.OnGridView_MouseUp);
+        this.myGridView_user.MouseUp += new System.Windows.Forms.MouseEventHandler(this.OnGridView_MouseUp);
         // 
         // ct_panel_status
         // 
         this.ct_panel_status.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
-        ((System.Windows.Forms.Control)this.ct_panel_status).Controls.Add((System.Windows.Forms.Control)this.simpleButton_status);
-        ((System.Windows.Forms.Control)this.ct_panel_status).Controls.Add((System.Windows.Forms.Control)this.label_text_show);
-        ((System.Windows.Forms.Control)this.ct_panel_status).Controls.Add((System.Windows.Forms.Control)this.tool_btn_test);
-        ((System.Windows.Forms.Control)this.ct_panel_status).Controls.Add((System.Windows.Forms.Control)this.panel_btn_status);
-        ((System.Windows.Forms.Control)this.ct_panel_status).Controls.Add((System.Windows.Forms.Control)this.tool_btn_edit);
-        ((System.Windows.Forms.Control)this.ct_panel_status).Controls.Add((System.Windows.Forms.Control)this.tool_btn_view);
-        ((System.Windows.Forms.Control)this.ct_panel_status).Controls.Add((System.Windows.Forms.Control)this.tool_btn_pre);
-        ((System.Windows.Forms.Control)this.ct_panel_status).Controls.Add((System.Windows.Forms.Control)this.tool_btn_next);
-        ((System.Windows.Forms.Control)this.ct_panel_status).Dock = System.Windows.Forms.DockStyle.Bottom;
-        ((System.Windows.Forms.Control)this.ct_panel_status).Location = new System.Drawing.Point(0, 351);
-        ((System.Windows.Forms.Control)this.ct_panel_status).Name = "ct_panel_status";
-        ((System.Windows.Forms.Control)this.ct_panel_status).Size = new System.Drawing.Size(863, 36);
-        ((System.Windows.Forms.Control)this.ct_panel_status).TabIndex = 0;
+        this.ct_panel_status.Controls.Add((System.Windows.Forms.Control)this.simpleButton_status);
+        this.ct_panel_status.Controls.Add((System.Windows.Forms.Control)this.label_text_show);
+        this.ct_panel_status.Controls.Add((System.Windows.Forms.Control)this.tool_btn_test);
+        this.ct_panel_status.Controls.Add((System.Windows.Forms.Control)this.panel_btn_status);
+        this.ct_panel_status.Controls.Add((System.Windows.Forms.Control)this.tool_btn_edit);
+        this.ct_panel_status.Controls.Add((System.Windows.Forms.Control)this.tool_btn_view);
+        this.ct_panel_status.Controls.Add((System.Windows.Forms.Control)this.tool_btn_pre);
+        this.ct_panel_status.Controls.Add((System.Windows.Forms.Control)this.tool_btn_next);
+        this.ct_panel_status.Dock = System.Windows.Forms.DockStyle.Bottom;
+        this.ct_panel_status.Location = new System.Drawing.Point(0, 351);
+        this.ct_panel_status.Name = "ct_panel_status";
+        this.ct_panel_status.Size = new System.Drawing.Size(863, 36);
+        this.ct_panel_status.TabIndex = 0;
         // 
         // simpleButton_status
         // 
         this.simpleButton_status.Image = (System.Drawing.Image)resources.GetObject("simpleButton_status.Image");
-        ((System.Windows.Forms.Control)this.simpleButton_status).Location = new System.Drawing.Point(438, 6);
-        ((System.Windows.Forms.Control)this.simpleButton_status).Name = "simpleButton_status";
-        ((System.Windows.Forms.Control)this.simpleButton_status).Size = new System.Drawing.Size(136, 24);
-        ((System.Windows.Forms.Control)this.simpleButton_status).TabIndex = 19;
+        this.simpleButton_status.Location = new System.Drawing.Point(438, 6);
+        this.simpleButton_status.Name = "simpleButton_status";
+        this.simpleButton_status.Size = new System.Drawing.Size(136, 24);
+        this.simpleButton_status.TabIndex = 19;
         ((System.Windows.Forms.Control)this.simpleButton_status).Text = "监听工具";
-        ((System.Windows.Forms.Control)this.simpleButton_status).Click += new System.EventHandler(this.simpleButton_status_Click);
+        this.simpleButton_status.Click += new System.EventHandler(this.simpleButton_status_Click);
         // 
         // panel_btn_status
         // 
@@ -374,81 +374,81 @@ partial class PageListForm
         // tool_btn_export
         // 
         this.tool_btn_export.Image = (System.Drawing.Image)resources.GetObject("tool_btn_export.Image");
-        ((System.Windows.Forms.Control)this.tool_btn_export).Location = new System.Drawing.Point(6, 6);
-        ((System.Windows.Forms.Control)this.tool_btn_export).Name = "tool_btn_export";
-        ((System.Windows.Forms.Control)this.tool_btn_export).Size = new System.Drawing.Size(84, 24);
-        ((System.Windows.Forms.Control)this.tool_btn_export).TabIndex = 0;
+        this.tool_btn_export.Location = new System.Drawing.Point(6, 6);
+        this.tool_btn_export.Name = "tool_btn_export";
+        this.tool_btn_export.Size = new System.Drawing.Size(84, 24);
+        this.tool_btn_export.TabIndex = 0;
         ((System.Windows.Forms.Control)this.tool_btn_export).Text = "导出(&E)";
         // 
         // tool_btn_exit
         // 
         this.tool_btn_exit.Image = (System.Drawing.Image)resources.GetObject("tool_btn_exit.Image");
-        ((System.Windows.Forms.Control)this.tool_btn_exit).Location = new System.Drawing.Point(95, 6);
-        ((System.Windows.Forms.Control)this.tool_btn_exit).Name = "tool_btn_exit";
-        ((System.Windows.Forms.Control)this.tool_btn_exit).Size = new System.Drawing.Size(84, 24);
-        ((System.Windows.Forms.Control)this.tool_btn_exit).TabIndex = 1;
+        this.tool_btn_exit.Location = new System.Drawing.Point(95, 6);
+        this.tool_btn_exit.Name = "tool_btn_exit";
+        this.tool_btn_exit.Size = new System.Drawing.Size(84, 24);
+        this.tool_btn_exit.TabIndex = 1;
         ((System.Windows.Forms.Control)this.tool_btn_exit).Text = "关闭(&C)";
-        ((System.Windows.Forms.Control)this.tool_btn_exit).Click += new System.EventHandler(this.onclick_btn_close);
+        this.tool_btn_exit.Click += new System.EventHandler(this.onclick_btn_close);
         // 
         // tool_btn_edit
         // 
         this.tool_btn_edit.Image = (System.Drawing.Image)resources.GetObject("tool_btn_edit.Image");
-        ((System.Windows.Forms.Control)this.tool_btn_edit).Location = new System.Drawing.Point(348, 6);
-        ((System.Windows.Forms.Control)this.tool_btn_edit).Name = "tool_btn_edit";
-        ((System.Windows.Forms.Control)this.tool_btn_edit).Size = new System.Drawing.Size(84, 24);
-        ((System.Windows.Forms.Control)this.tool_btn_edit).TabIndex = 4;
+        this.tool_btn_edit.Location = new System.Drawing.Point(348, 6);
+        this.tool_btn_edit.Name = "tool_btn_edit";
+        this.tool_btn_edit.Size = new System.Drawing.Size(84, 24);
+        this.tool_btn_edit.TabIndex = 4;
         ((System.Windows.Forms.Control)this.tool_btn_edit).Text = "修改(&M)";
-        ((System.Windows.Forms.Control)this.tool_btn_edit).Click += new System.EventHandler(this.O_simpleButton_record_edit_Click);
+        this.tool_btn_edit.Click += new System.EventHandler(this.O_simpleButton_record_edit_Click);
         // 
         // tool_btn_view
         // 
         this.tool_btn_view.Image = (System.Drawing.Image)resources.GetObject("tool_btn_view.Image");
-        ((System.Windows.Forms.Control)this.tool_btn_view).Location = new System.Drawing.Point(168, 6);
-        ((System.Windows.Forms.Control)this.tool_btn_view).Name = "tool_btn_view";
-        ((System.Windows.Forms.Control)this.tool_btn_view).Size = new System.Drawing.Size(84, 24);
-        ((System.Windows.Forms.Control)this.tool_btn_view).TabIndex = 2;
+        this.tool_btn_view.Location = new System.Drawing.Point(168, 6);
+        this.tool_btn_view.Name = "tool_btn_view";
+        this.tool_btn_view.Size = new System.Drawing.Size(84, 24);
+        this.tool_btn_view.TabIndex = 2;
         ((System.Windows.Forms.Control)this.tool_btn_view).Text = "查看(&V)";
-        ((System.Windows.Forms.Control)this.tool_btn_view).Click += new System.EventHandler(this.O_simpleButton_record_view_Click);
+        this.tool_btn_view.Click += new System.EventHandler(this.O_simpleButton_record_view_Click);
         // 
         // tool_btn_pre
         // 
         this.tool_btn_pre.Image = (System.Drawing.Image)resources.GetObject("tool_btn_pre.Image");
-        ((System.Windows.Forms.Control)this.tool_btn_pre).Location = new System.Drawing.Point(114, 6);
-        ((System.Windows.Forms.Control)this.tool_btn_pre).Name = "tool_btn_pre";
-        ((System.Windows.Forms.Control)this.tool_btn_pre).Size = new System.Drawing.Size(30, 23);
-        ((System.Windows.Forms.Control)this.tool_btn_pre).TabIndex = 1;
-        ((System.Windows.Forms.Control)this.tool_btn_pre).Click += new System.EventHandler(this.onclick_btn_next);
+        this.tool_btn_pre.Location = new System.Drawing.Point(114, 6);
+        this.tool_btn_pre.Name = "tool_btn_pre";
+        this.tool_btn_pre.Size = new System.Drawing.Size(30, 23);
+        this.tool_btn_pre.TabIndex = 1;
+        this.tool_btn_pre.Click += new System.EventHandler(this.onclick_btn_next);
         // 
         // tool_btn_next
         // 
         this.tool_btn_next.Image = (System.Drawing.Image)resources.GetObject("tool_btn_next.Image");
-        ((System.Windows.Forms.Control)this.tool_btn_next).Location = new System.Drawing.Point(6, 6);
-        ((System.Windows.Forms.Control)this.tool_btn_next).Name = "tool_btn_next";
-        ((System.Windows.Forms.Control)this.tool_btn_next).Size = new System.Drawing.Size(30, 23);
-        ((System.Windows.Forms.Control)this.tool_btn_next).TabIndex = 0;
-        ((System.Windows.Forms.Control)this.tool_btn_next).Click += new System.EventHandler(this.onclick_btn_pre);
+        this.tool_btn_next.Location = new System.Drawing.Point(6, 6);
+        this.tool_btn_next.Name = "tool_btn_next";
+        this.tool_btn_next.Size = new System.Drawing.Size(30, 23);
+        this.tool_btn_next.TabIndex = 0;
+        this.tool_btn_next.Click += new System.EventHandler(this.onclick_btn_pre);
         // 
         // ct_panel_content
         // 
         this.ct_panel_content.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
-        ((System.Windows.Forms.Control)this.ct_panel_content).Controls.Add((System.Windows.Forms.Control)this.myGridControl_user);
-        ((System.Windows.Forms.Control)this.ct_panel_content).Controls.Add((System.Windows.Forms.Control)this.ct_panel_status);
-        ((System.Windows.Forms.Control)this.ct_panel_content).Dock = System.Windows.Forms.DockStyle.Fill;
-        ((System.Windows.Forms.Control)this.ct_panel_content).Location = new System.Drawing.Point(0, 86);
-        ((System.Windows.Forms.Control)this.ct_panel_content).Name = "ct_panel_content";
-        ((System.Windows.Forms.Control)this.ct_panel_content).Size = new System.Drawing.Size(863, 387);
-        ((System.Windows.Forms.Control)this.ct_panel_content).TabIndex = 1;
+        this.ct_panel_content.Controls.Add((System.Windows.Forms.Control)this.myGridControl_user);
+        this.ct_panel_content.Controls.Add((System.Windows.Forms.Control)this.ct_panel_status);
+        this.ct_panel_content.Dock = System.Windows.Forms.DockStyle.Fill;
+        this.ct_panel_content.Location = new System.Drawing.Point(0, 86);
+        this.ct_panel_content.Name = "ct_panel_content";
+        this.ct_panel_content.Size = new System.Drawing.Size(863, 387);
+        this.ct_panel_content.TabIndex = 1;
         // 
         // ct_panel_title
         // 
         this.ct_panel_title.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
-        ((System.Windows.Forms.Control)this.ct_panel_title).Controls.Add((System.Windows.Forms.Control)this.ct_panel_content);
-        ((System.Windows.Forms.Control)this.ct_panel_title).Controls.Add((System.Windows.Forms.Control)this.ct_panel_search);
-        ((System.Windows.Forms.Control)this.ct_panel_title).Dock = System.Windows.Forms.DockStyle.Fill;
-        ((System.Windows.Forms.Control)this.ct_panel_title).Location = new System.Drawing.Point(0, 0);
-        ((System.Windows.Forms.Control)this.ct_panel_title).Name = "ct_panel_title";
-        ((System.Windows.Forms.Control)this.ct_panel_title).Size = new System.Drawing.Size(863, 473);
-        ((System.Windows.Forms.Control)this.ct_panel_title).TabIndex = 0;
+        this.ct_panel_title.Controls.Add((System.Windows.Forms.Control)this.ct_panel_content);
+        this.ct_panel_title.Controls.Add((System.Windows.Forms.Control)this.ct_panel_search);
+        this.ct_panel_title.Dock = System.Windows.Forms.DockStyle.Fill;
+        this.ct_panel_title.Location = new System.Drawing.Point(0, 0);
+        this.ct_panel_title.Name = "ct_panel_title";
+        this.ct_panel_title.Size = new System.Drawing.Size(863, 473);
+        this.ct_panel_title.TabIndex = 0;
         // 
         // PageListForm
         // 

@@ -197,7 +197,7 @@ public sealed class ReceiptForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     decimal poGBalance(decimal gt, decimal op, decimal pad)
     {
-        decimal gbalance = (decimal)gt + op - (decimal)pad;
+        decimal gbalance = gt + op - pad;
         return gbalance;
     }
 

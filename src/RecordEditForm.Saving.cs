@@ -32,7 +32,7 @@ public sealed partial class RecordEditForm : XtraForm
 
         // EditValue is read without a null check here and in the lookup checks, so each editor is
         // expected to hold a value before saving.
-        string customerType = ((BaseEdit)modeRadioGroup).EditValue.ToString();
+        string customerType = modeRadioGroup.EditValue.ToString();
 
         //Check function access right.
         if (editMode == ValueConverter.EditMode.FormState_NEW)
@@ -76,7 +76,7 @@ public sealed partial class RecordEditForm : XtraForm
 
         // The lookup checks below stop at the first empty field, switch to the tab holding it and
         // focus it. The currency check focuses its field but does not change the tab.
-        if (((BaseEdit)stationLookup).EditValue.Equals(string.Empty))
+        if (stationLookup.EditValue.Equals(string.Empty))
         {
             message = StringTable.GetString(1114772798);
             MessageBox.Show(message, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -85,7 +85,7 @@ public sealed partial class RecordEditForm : XtraForm
             return;
         }
         
-        if (((BaseEdit)cityLookup).EditValue.ToString().Equals(string.Empty))
+        if (cityLookup.EditValue.ToString().Equals(string.Empty))
         {
             message = StringTable.GetString(1114772956);
             MessageBox.Show(message, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -94,7 +94,7 @@ public sealed partial class RecordEditForm : XtraForm
             return;
         }
  
-        if (((BaseEdit)districtLookup).EditValue.ToString().Equals(string.Empty))
+        if (districtLookup.EditValue.ToString().Equals(string.Empty))
         {
             message = StringTable.GetString(1114772977);
             MessageBox.Show(message, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -103,7 +103,7 @@ public sealed partial class RecordEditForm : XtraForm
             return;
         }
         
-        if (((BaseEdit)areaLookup).EditValue.ToString().Equals(string.Empty))
+        if (areaLookup.EditValue.ToString().Equals(string.Empty))
         {
             message = StringTable.GetString(1114772886);
             MessageBox.Show(message, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -112,7 +112,7 @@ public sealed partial class RecordEditForm : XtraForm
             return;
         }
 
-        if (((BaseEdit)regionLookup).EditValue.ToString().Equals(string.Empty))
+        if (regionLookup.EditValue.ToString().Equals(string.Empty))
         {
             message = StringTable.GetString(1114772896);
             MessageBox.Show(message, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -121,7 +121,7 @@ public sealed partial class RecordEditForm : XtraForm
             return;
         }
 
-        if (((BaseEdit)modifiedBranchLookup).EditValue.ToString().Equals(string.Empty))
+        if (modifiedBranchLookup.EditValue.ToString().Equals(string.Empty))
         {
             message = StringTable.GetString(1114772093);
             MessageBox.Show(message, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -130,7 +130,7 @@ public sealed partial class RecordEditForm : XtraForm
             return;
         }
 
-        if (((BaseEdit)branchLookup).EditValue.ToString().Equals(string.Empty))
+        if (branchLookup.EditValue.ToString().Equals(string.Empty))
         {
             message = StringTable.GetString(1114771978);
             MessageBox.Show(message, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -149,9 +149,9 @@ public sealed partial class RecordEditForm : XtraForm
 
         // For this customer type, the remarks field is overwritten with the second balance value
         // before saving. The value shown in remarks is therefore not what the user typed.
-        if ((((BaseEdit)modeRadioGroup).EditValue).ToString().Equals(StringTable.GetString(1114675114)))
+        if ((modeRadioGroup.EditValue).ToString().Equals(StringTable.GetString(1114675114)))
         {
-            ((BaseEdit)remarksText).EditValue = ((BaseEdit)balanceEdit2).EditValue;
+            remarksText.EditValue = balanceEdit2.EditValue;
         }
 
         if (((Control)categoryCombo).Text.Trim().Equals(string.Empty))
@@ -179,14 +179,14 @@ public sealed partial class RecordEditForm : XtraForm
             insertWriter = new RecordWriter3();
 
             insertWriter.BeginTable(RecordWriter3.BatchAction.Insert, recordKey);
-            insertWriter.SetField(StringTable.GetString(1114682231), ((BaseEdit)modeRadioGroup).EditValue.ToString());
+            insertWriter.SetField(StringTable.GetString(1114682231), modeRadioGroup.EditValue.ToString());
             insertWriter.SetField(StringTable.GetString(1114663675), ((Control)nameEdit).Text.Trim());
             insertWriter.SetField(StringTable.GetString(1114645252), ((Control)registerOfficeEdit).Text.Trim());
             insertWriter.SetField(StringTable.GetString(1114700248), ((Control)secondComboEdit).Text);
             insertWriter.SetField(StringTable.GetString(1114663552), ((Control)codeText).Text);
             insertWriter.SetField(StringTable.GetString(1114769756), ((Control)statusCombo).Text);
             insertWriter.SetField(StringTable.GetString(1114681173), ((Control)currencyCombo).Text);
-            insertWriter.SetField(StringTable.GetString(1114769553), ((BaseEdit)genderRadio).EditValue.ToString());
+            insertWriter.SetField(StringTable.GetString(1114769553), genderRadio.EditValue.ToString());
             insertWriter.SetField(StringTable.GetString(1114769538), UiHelper.MapChoiceToCodeAlt(((Control)typeCombo).Text));
 
             // Optional text fields that are empty are stored as database null rather than as an
@@ -227,12 +227,12 @@ public sealed partial class RecordEditForm : XtraForm
                 insertWriter.SetField(StringTable.GetString(1114769580), StringTable.GetString(1114674954));
             }
 
-            insertWriter.SetField(StringTable.GetString(1114663655), ((BaseEdit)categoryCombo).EditValue);
-            insertWriter.SetField(StringTable.GetString(1114772240), ((BaseEdit)amountEdit).EditValue);
+            insertWriter.SetField(StringTable.GetString(1114663655), categoryCombo.EditValue);
+            insertWriter.SetField(StringTable.GetString(1114772240), amountEdit.EditValue);
             insertWriter.SetField(StringTable.GetString(1114686122), ((Control)notesMemo).Text);
             insertWriter.SetField(StringTable.GetString(1114824817), ValueConverter.ImageToBytes(photoEdit.Image));
 
-            insertWriter.SetField(StringTable.GetString(1114770309), ((BaseEdit)remarksText).EditValue);
+            insertWriter.SetField(StringTable.GetString(1114770309), remarksText.EditValue);
             insertWriter.SetField(StringTable.GetString(1114769789), false);
             insertWriter.SetField(StringTable.GetString(1114769677), lockedCheck.Checked);
             insertWriter.SetField(StringTable.GetString(1114772287), archivedCheck.Checked);
@@ -241,42 +241,42 @@ public sealed partial class RecordEditForm : XtraForm
             // These empty amounts are set to 0 on the editor itself before being written, so the
             // form shows 0 afterwards. The modify branch writes the same editors without this
             // defaulting.
-            if (((BaseEdit)amountEdit2).EditValue == null)
+            if (amountEdit2.EditValue == null)
             {
-                ((BaseEdit)amountEdit2).EditValue = 0m;
+                amountEdit2.EditValue = 0m;
             }
 
-            if (((BaseEdit)balanceEdit2).EditValue == null)
+            if (balanceEdit2.EditValue == null)
             {
-                ((BaseEdit)balanceEdit2).EditValue = 0m;
+                balanceEdit2.EditValue = 0m;
             }
 
-            insertWriter.SetField(StringTable.GetString(1114773196), ((BaseEdit)balanceEdit2).EditValue);
-            insertWriter.SetField(StringTable.GetString(1114773209), ((BaseEdit)amountEdit2).EditValue);
-            insertWriter.SetField(StringTable.GetString(1114769701), ((BaseEdit)stationLookup).EditValue);
-            insertWriter.SetField(StringTable.GetString(1114769875), ((BaseEdit)cityLookup).EditValue);
-            insertWriter.SetField(StringTable.GetString(1114769912), ((BaseEdit)districtLookup).EditValue);
-            insertWriter.SetField(StringTable.GetString(1114769901), ((BaseEdit)areaLookup).EditValue);
-            insertWriter.SetField(StringTable.GetString(1114769820), ((BaseEdit)departmentLookUp).EditValue);
-            insertWriter.SetField(StringTable.GetString(1114769795), ((BaseEdit)regionLookup).EditValue);
-            insertWriter.SetField(StringTable.GetString(1114773087), ((BaseEdit)modifiedBranchLookup).EditValue);
-            insertWriter.SetField(StringTable.GetString(1114769834), ((BaseEdit)branchLookup).EditValue);
+            insertWriter.SetField(StringTable.GetString(1114773196), balanceEdit2.EditValue);
+            insertWriter.SetField(StringTable.GetString(1114773209), amountEdit2.EditValue);
+            insertWriter.SetField(StringTable.GetString(1114769701), stationLookup.EditValue);
+            insertWriter.SetField(StringTable.GetString(1114769875), cityLookup.EditValue);
+            insertWriter.SetField(StringTable.GetString(1114769912), districtLookup.EditValue);
+            insertWriter.SetField(StringTable.GetString(1114769901), areaLookup.EditValue);
+            insertWriter.SetField(StringTable.GetString(1114769820), departmentLookUp.EditValue);
+            insertWriter.SetField(StringTable.GetString(1114769795), regionLookup.EditValue);
+            insertWriter.SetField(StringTable.GetString(1114773087), modifiedBranchLookup.EditValue);
+            insertWriter.SetField(StringTable.GetString(1114769834), branchLookup.EditValue);
             
-            if (!((BaseEdit)originLookUp).EditValue.ToString().Equals(string.Empty))
+            if (!originLookUp.EditValue.ToString().Equals(string.Empty))
             {
-                insertWriter.SetField(StringTable.GetString(1114773109), ((BaseEdit)originLookUp).EditValue);
+                insertWriter.SetField(StringTable.GetString(1114773109), originLookUp.EditValue);
             }
             else
             {
                 insertWriter.SetField(StringTable.GetString(1114773109), DBNull.Value);
             }
 
-            if (((BaseEdit)totalEdit).EditValue == null)
+            if (totalEdit.EditValue == null)
             {
-                ((BaseEdit)totalEdit).EditValue = 0m;
+                totalEdit.EditValue = 0m;
             }
             
-            insertWriter.SetField(StringTable.GetString(1114773015), ((BaseEdit)totalEdit).EditValue);
+            insertWriter.SetField(StringTable.GetString(1114773015), totalEdit.EditValue);
             // On insert, both timestamp columns get the current time. On update, only the first
             // one is refreshed.
             insertWriter.SetField(StringTable.GetString(1114681700), DateTime.Now);
@@ -301,9 +301,9 @@ public sealed partial class RecordEditForm : XtraForm
                 insertWriter.SetField(StringTable.GetString(1114773049), DBNull.Value);
             }
 
-            if (!((BaseEdit)carrierCombo).EditValue.Equals(string.Empty))
+            if (!carrierCombo.EditValue.Equals(string.Empty))
             {
-                insertWriter.SetField(StringTable.GetString(1114773039), ((BaseEdit)carrierCombo).EditValue);
+                insertWriter.SetField(StringTable.GetString(1114773039), carrierCombo.EditValue);
             }
             else
             {
@@ -395,14 +395,14 @@ public sealed partial class RecordEditForm : XtraForm
             updateWriter = new RecordWriter3();
             updateWriter.BeginTable(RecordWriter3.BatchAction.Update, recordKey);
 
-            updateWriter.SetField(StringTable.GetString(1114682231), ((BaseEdit)modeRadioGroup).EditValue.ToString());
+            updateWriter.SetField(StringTable.GetString(1114682231), modeRadioGroup.EditValue.ToString());
             updateWriter.SetField(StringTable.GetString(1114663675), ((Control)nameEdit).Text.Trim());
             updateWriter.SetField(StringTable.GetString(1114645252), ((Control)registerOfficeEdit).Text.Trim());
             updateWriter.SetField(StringTable.GetString(1114700248), ((Control)secondComboEdit).Text);
             updateWriter.SetField(StringTable.GetString(1114681173), ((Control)currencyCombo).Text);
             updateWriter.SetField(StringTable.GetString(1114663552), ((Control)codeText).Text);
             updateWriter.SetField(StringTable.GetString(1114769756), ((Control)statusCombo).Text);
-            updateWriter.SetField(StringTable.GetString(1114769553), ((BaseEdit)genderRadio).EditValue.ToString());
+            updateWriter.SetField(StringTable.GetString(1114769553), genderRadio.EditValue.ToString());
             updateWriter.SetField(StringTable.GetString(1114769538), UiHelper.MapChoiceToCodeAlt(((Control)typeCombo).Text));
 
             if(!((Control)categoryCombo2).Text.Trim().Equals(string.Empty))
@@ -441,38 +441,38 @@ public sealed partial class RecordEditForm : XtraForm
                 updateWriter.SetField(StringTable.GetString(1114769580), StringTable.GetString(1114674954));
             }
             
-            updateWriter.SetField(StringTable.GetString(1114663655), ((BaseEdit)categoryCombo).EditValue);
-            updateWriter.SetField(StringTable.GetString(1114772240), ((BaseEdit)amountEdit).EditValue);
+            updateWriter.SetField(StringTable.GetString(1114663655), categoryCombo.EditValue);
+            updateWriter.SetField(StringTable.GetString(1114772240), amountEdit.EditValue);
             updateWriter.SetField(StringTable.GetString(1114686122), ((Control)notesMemo).Text);
             updateWriter.SetField(StringTable.GetString(1114824817), ValueConverter.ImageToBytes(photoEdit.Image));
 
-            updateWriter.SetField(StringTable.GetString(1114770309), ((BaseEdit)remarksText).EditValue);
+            updateWriter.SetField(StringTable.GetString(1114770309), remarksText.EditValue);
             updateWriter.SetField(StringTable.GetString(1114769789), false);
             updateWriter.SetField(StringTable.GetString(1114769677), lockedCheck.Checked);
             updateWriter.SetField(StringTable.GetString(1114772287), archivedCheck.Checked);
 
-            updateWriter.SetField(StringTable.GetString(1114773196), ((BaseEdit)balanceEdit2).EditValue);
-            updateWriter.SetField(StringTable.GetString(1114773209), ((BaseEdit)amountEdit2).EditValue);
+            updateWriter.SetField(StringTable.GetString(1114773196), balanceEdit2.EditValue);
+            updateWriter.SetField(StringTable.GetString(1114773209), amountEdit2.EditValue);
             updateWriter.SetField(StringTable.GetString(1114769751), StringTable.GetString(1114666542));
-            updateWriter.SetField(StringTable.GetString(1114769701), ((BaseEdit)stationLookup).EditValue);
-            updateWriter.SetField(StringTable.GetString(1114769875), ((BaseEdit)cityLookup).EditValue);
-            updateWriter.SetField(StringTable.GetString(1114769912), ((BaseEdit)districtLookup).EditValue);
-            updateWriter.SetField(StringTable.GetString(1114769901), ((BaseEdit)areaLookup).EditValue);
-            updateWriter.SetField(StringTable.GetString(1114769820), ((BaseEdit)departmentLookUp).EditValue);
-            updateWriter.SetField(StringTable.GetString(1114769795), ((BaseEdit)regionLookup).EditValue);
-            updateWriter.SetField(StringTable.GetString(1114773087), ((BaseEdit)modifiedBranchLookup).EditValue);
-            updateWriter.SetField(StringTable.GetString(1114769834), ((BaseEdit)branchLookup).EditValue);
+            updateWriter.SetField(StringTable.GetString(1114769701), stationLookup.EditValue);
+            updateWriter.SetField(StringTable.GetString(1114769875), cityLookup.EditValue);
+            updateWriter.SetField(StringTable.GetString(1114769912), districtLookup.EditValue);
+            updateWriter.SetField(StringTable.GetString(1114769901), areaLookup.EditValue);
+            updateWriter.SetField(StringTable.GetString(1114769820), departmentLookUp.EditValue);
+            updateWriter.SetField(StringTable.GetString(1114769795), regionLookup.EditValue);
+            updateWriter.SetField(StringTable.GetString(1114773087), modifiedBranchLookup.EditValue);
+            updateWriter.SetField(StringTable.GetString(1114769834), branchLookup.EditValue);
 
-            if (!((BaseEdit)originLookUp).EditValue.ToString().Equals(string.Empty))
+            if (!originLookUp.EditValue.ToString().Equals(string.Empty))
             {
-                updateWriter.SetField(StringTable.GetString(1114773109), ((BaseEdit)originLookUp).EditValue);
+                updateWriter.SetField(StringTable.GetString(1114773109), originLookUp.EditValue);
             }
             else
             {
                 updateWriter.SetField(StringTable.GetString(1114773109), DBNull.Value);
             }
 
-            updateWriter.SetField(StringTable.GetString(1114773015), ((BaseEdit)totalEdit).EditValue);
+            updateWriter.SetField(StringTable.GetString(1114773015), totalEdit.EditValue);
             updateWriter.SetField(StringTable.GetString(1114681700), DateTime.Now);
 
             string statusCode = UiHelper.MapStatusCode(((Control)formulaCombo).Text);
@@ -494,9 +494,9 @@ public sealed partial class RecordEditForm : XtraForm
                 updateWriter.SetField(StringTable.GetString(1114773049), DBNull.Value);
             }
 
-            if (!((BaseEdit)carrierCombo).EditValue.Equals(string.Empty))
+            if (!carrierCombo.EditValue.Equals(string.Empty))
             {
-                updateWriter.SetField(StringTable.GetString(1114773039), ((BaseEdit)carrierCombo).EditValue);
+                updateWriter.SetField(StringTable.GetString(1114773039), carrierCombo.EditValue);
             }
             else
             {
@@ -528,7 +528,7 @@ public sealed partial class RecordEditForm : XtraForm
                 // The category audit entry is written only when the stored category differs from
                 // the one loaded and the tracker returns 1. Both conditions are checked after the
                 // batch has succeeded.
-                if (((BaseEdit)categoryCombo).EditValue.ToString() != currentCode && changeTracker.TrackCategoryChange(((Control)nameEdit).Text.ToString(), currentCode, false) == 1)
+                if (categoryCombo.EditValue.ToString() != currentCode && changeTracker.TrackCategoryChange(((Control)nameEdit).Text.ToString(), currentCode, false) == 1)
                 {
                     NoOpHelper.WriteLog(NoOpHelper.AuditAction2.Save, ((Control)nameEdit).Text, StringTable.GetString(1114771562), NoOpHelper.AuditSource.Edit, PermissionChecker.ChildSettings, AppSettings.CurrentUser, ValueConverter.GetLocalAddress(), AppSettings.StationCode, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, categoryChangeRef);
                 }

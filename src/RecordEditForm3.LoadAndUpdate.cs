@@ -39,7 +39,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
             this.journalValue1 = ValueConverter.ToText(header.Rows[0]["KdSales"]);
             this.journalValue2 = ValueConverter.ToText(header.Rows[0]["KdWarehouse"]);
             // formatText holds the account as it was loaded.
-            this.formatText = ((object)this.accountEdit.EditValue).ToString();
+            this.formatText = this.accountEdit.EditValue.ToString();
             this.LoadTaxRates();
             // Items are loaded before details; each rebuilds its own table, so reloading replaces
             // earlier rows rather than adding to them.
@@ -212,10 +212,10 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
             diskon = ValueConverter.ToDecimal(row["Diskon"]);
             priceCode = ValueConverter.ToText(row["KdPrice"]);
             if (priceCode.Equals(string.Empty)) {
-                price = this.DateProvider.GetPrice(itemCode, ((object)this.accountEdit.EditValue).ToString(), reference, diskon, this.typeCombo.Text,
+                price = this.DateProvider.GetPrice(itemCode, this.accountEdit.EditValue.ToString(), reference, diskon, this.typeCombo.Text,
                 Convert.ToDecimal(this.quantityEdit.EditValue));
             } else {
-                price = this.DateProvider.GetPrice(itemCode, ((object)this.accountEdit.EditValue).ToString(), reference, diskon, this.typeCombo.Text,
+                price = this.DateProvider.GetPrice(itemCode, this.accountEdit.EditValue.ToString(), reference, diskon, this.typeCombo.Text,
                 Convert.ToDecimal(this.quantityEdit.EditValue), priceCode);
             }
             // The price is rounded once and the rounded value feeds both PPn and Total.
@@ -279,7 +279,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
             string groupCode = ValueConverter.ToText(source["KdGroup"]);
             string name = ValueConverter.ToText(source["Nama"]);
             reference = ValueConverter.ToText(source["NoSaleBefore"]);
-            ((object)this.accountEdit.EditValue).ToString();
+            this.accountEdit.EditValue.ToString();
             diskon = ValueConverter.ToDecimal(source["Diskon"]);
             Convert.ToDecimal(this.quantityEdit.EditValue);
             tax = ValueConverter.ToDecimal(source["PPn"]);
@@ -478,9 +478,9 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
         // method returns below.
         try {
             rowHandle = this.itemsView.GetSelectedRows()[0];
-            itemCode = ((object)this.itemsView.GetRowCellValue(rowHandle, "KdItem")).ToString();
-            childKey = ((object)this.itemsView.GetRowCellValue(rowHandle, "NoSaleChild")).ToString();
-            unitCode = ((object)this.itemsView.GetRowCellValue(rowHandle, "KdUOM")).ToString();
+            itemCode = this.itemsView.GetRowCellValue(rowHandle, "KdItem").ToString();
+            childKey = this.itemsView.GetRowCellValue(rowHandle, "NoSaleChild").ToString();
+            unitCode = this.itemsView.GetRowCellValue(rowHandle, "KdUOM").ToString();
             paid = Convert.ToDecimal(this.itemsView.GetRowCellValue(rowHandle, "UNI"));
         } catch (Exception) {
         }
@@ -523,11 +523,11 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 
         try {
             rowHandle = this.itemsView.GetSelectedRows()[0];
-            itemCode = ((object)this.itemsView.GetRowCellValue(rowHandle, "KdItem")).ToString();
-            ((object)this.itemsView.GetRowCellValue(rowHandle, "XtraCostType")).ToString();
-            ((object)this.itemsView.GetRowCellValue(rowHandle, "NoSaleBefore")).ToString();
-            unitCode = ((object)this.itemsView.GetRowCellValue(rowHandle, "KdUOM")).ToString();
-            ((object)this.itemsView.GetRowCellValue(rowHandle, "Currency")).ToString();
+            itemCode = this.itemsView.GetRowCellValue(rowHandle, "KdItem").ToString();
+            this.itemsView.GetRowCellValue(rowHandle, "XtraCostType").ToString();
+            this.itemsView.GetRowCellValue(rowHandle, "NoSaleBefore").ToString();
+            unitCode = this.itemsView.GetRowCellValue(rowHandle, "KdUOM").ToString();
+            this.itemsView.GetRowCellValue(rowHandle, "Currency").ToString();
             paid = Convert.ToDecimal(this.itemsView.GetRowCellValue(rowHandle, "UNI1"));
         } catch (Exception) {
         }

@@ -277,17 +277,17 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
             {
                 if (this.lookupService2.CheckPermission(StringTable.ains(1114774287), PermissionChecker.AccessLevel.Access, true, out this.lookupMessage) == false)
                 {
-                    ((DevExpress.XtraEditors.BaseEdit)categoryComboBox).EditValue = this.originalCode;
+                    categoryComboBox.EditValue = this.originalCode;
                 }
 
                 else if (this.changeTracker.ApplyItemChange(codeEdit2.Text.ToString(), this.originalCode, true) == 0)
                 {
-                    ((DevExpress.XtraEditors.BaseEdit)categoryComboBox).EditValue = this.originalCode;
+                    categoryComboBox.EditValue = this.originalCode;
                 }
             }
         }
 
-        ((DevExpress.XtraEditors.BaseEdit)codeCopyEdit).EditValue = ((DevExpress.XtraEditors.BaseEdit)categoryComboBox).EditValue;
+        codeCopyEdit.EditValue = categoryComboBox.EditValue;
         this.ResetModeAndRefresh();
         this.Placeholder();
     }
@@ -838,10 +838,10 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void OnAmountNormalized(object fsender, EventArgs fe)
     {
-        decimal xamount = Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)amountEdit).EditValue);
+        decimal xamount = Convert.ToDecimal(amountEdit.EditValue);
 
         xamount = System.Math.Abs(xamount);
-        ((DevExpress.XtraEditors.BaseEdit)amountEdit).EditValue = xamount;
+        amountEdit.EditValue = xamount;
 
         ResetModeAndRefresh();
     }
@@ -994,10 +994,10 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void NormalizeEndAmount(object fsender, EventArgs fe)
     {
-        decimal xmarkup_rate = Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)endAmountEdit).EditValue);
+        decimal xmarkup_rate = Convert.ToDecimal(endAmountEdit.EditValue);
 
         xmarkup_rate = System.Math.Abs(xmarkup_rate);
-        ((DevExpress.XtraEditors.BaseEdit)endAmountEdit).EditValue = xmarkup_rate;
+        endAmountEdit.EditValue = xmarkup_rate;
 
         this.ComputeMarkup(amountEdit3, rangeTextEdit, endAmountEdit);
         this.ResetModeAndRefresh();
@@ -1006,10 +1006,10 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
 
     private void NormalizeStartAmount(object fsender, EventArgs fe)
     {
-        decimal xmarkup_rate = Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)amountEdit3).EditValue);
+        decimal xmarkup_rate = Convert.ToDecimal(amountEdit3.EditValue);
 
         xmarkup_rate = System.Math.Abs(xmarkup_rate);
-        ((DevExpress.XtraEditors.BaseEdit)amountEdit3).EditValue = xmarkup_rate;
+        amountEdit3.EditValue = xmarkup_rate;
         this.ApplyMarkup(amountEdit3, rangeTextEdit, endAmountEdit);
         this.ResetModeAndRefresh();
         this.Placeholder();

@@ -11,8 +11,8 @@ public sealed partial class RecordEditForm4 : XtraForm
     /// </summary>
     private void UpdateColumnVisibility()
     {
-        string mode = ((object)this.modeGroup.EditValue).ToString();
-        string columnMode = ((object)this.modeRadioGroup.EditValue).ToString();
+        string mode = this.modeGroup.EditValue.ToString();
+        string columnMode = this.modeRadioGroup.EditValue.ToString();
         // The two modes that show the extra columns. Inside this branch columns are only ever
         // turned on. A column that is not set here keeps the visibility it already had.
         if (mode.Equals(StringTable.Get(1114680445)) || mode.Equals(StringTable.Get(1114674298)))
@@ -58,7 +58,7 @@ public sealed partial class RecordEditForm4 : XtraForm
     /// </summary>
     private void UpdatePageStates()
     {
-        if (((object)this.modeGroup.EditValue).ToString().Equals(StringTable.Get(1114680445)))
+        if (this.modeGroup.EditValue.ToString().Equals(StringTable.Get(1114680445)))
         {
             this.GeneralPage.PageVisible = true;
             this.ExtraPage.PageVisible = false;
@@ -118,7 +118,7 @@ public sealed partial class RecordEditForm4 : XtraForm
             this.RefreshModeLayout();
             return;
         }
-        if (((object)this.modeGroup.EditValue).ToString().Equals(StringTable.Get(1114674298)))
+        if (this.modeGroup.EditValue.ToString().Equals(StringTable.Get(1114674298)))
         {
             this.GeneralPage.PageVisible = true;
             this.ExtraPage.PageVisible = true;
@@ -168,13 +168,13 @@ public sealed partial class RecordEditForm4 : XtraForm
             this.dataColumn06.OptionsColumn.AllowEdit = false;
             // If this column option is still selected, it is switched to another value before
             // leaving. The next two modes do the same.
-            if (((object)this.modeRadioGroup.EditValue).ToString().Equals(StringTable.Get(1114674986)))
+            if (this.modeRadioGroup.EditValue.ToString().Equals(StringTable.Get(1114674986)))
             {
                 this.modeRadioGroup.EditValue = StringTable.Get(1114666542);
                 return;
             }
         }
-        else if (((object)this.modeGroup.EditValue).ToString().Equals(StringTable.Get(1114674242)))
+        else if (this.modeGroup.EditValue.ToString().Equals(StringTable.Get(1114674242)))
         {
             this.GeneralPage.PageVisible = true;
             this.ExtraPage.PageVisible = false;
@@ -211,13 +211,13 @@ public sealed partial class RecordEditForm4 : XtraForm
             this.departmentCombo.Enabled = false;
             this.itemsGridView.OptionsView.NewItemRowPosition = NewItemRowPosition.None;
             this.dataColumn06.OptionsColumn.AllowEdit = true;
-            if (((object)this.modeRadioGroup.EditValue).ToString().Equals(StringTable.Get(1114674986)))
+            if (this.modeRadioGroup.EditValue.ToString().Equals(StringTable.Get(1114674986)))
             {
                 this.modeRadioGroup.EditValue = StringTable.Get(1114666542);
                 return;
             }
         }
-        else if (((object)this.modeGroup.EditValue).ToString().Equals(StringTable.Get(1114674290)))
+        else if (this.modeGroup.EditValue.ToString().Equals(StringTable.Get(1114674290)))
         {
             this.GeneralPage.PageVisible = true;
             this.ExtraPage.PageVisible = false;
@@ -254,13 +254,13 @@ public sealed partial class RecordEditForm4 : XtraForm
             this.departmentCombo.Enabled = false;
             this.itemsGridView.OptionsView.NewItemRowPosition = NewItemRowPosition.None;
             this.dataColumn06.OptionsColumn.AllowEdit = true;
-            if (((object)this.modeRadioGroup.EditValue).ToString().Equals(StringTable.Get(1114674986)))
+            if (this.modeRadioGroup.EditValue.ToString().Equals(StringTable.Get(1114674986)))
             {
                 this.modeRadioGroup.EditValue = StringTable.Get(1114666542);
                 return;
             }
         }
-        else if (((object)this.modeGroup.EditValue).ToString().Equals(StringTable.Get(1114675114)))
+        else if (this.modeGroup.EditValue.ToString().Equals(StringTable.Get(1114675114)))
         {
             // This mode hides every tab page and the grid tab and shows the info panel and
             // discount input instead.
@@ -298,7 +298,7 @@ public sealed partial class RecordEditForm4 : XtraForm
             this.categoryLookup.Enabled = true;
             this.departmentCombo.Enabled = false;
             this.itemsGridView.OptionsView.NewItemRowPosition = NewItemRowPosition.None;
-            if (((object)this.modeRadioGroup.EditValue).ToString().Equals(StringTable.Get(1114674986)))
+            if (this.modeRadioGroup.EditValue.ToString().Equals(StringTable.Get(1114674986)))
             {
                 this.modeRadioGroup.EditValue = StringTable.Get(1114666542);
             }

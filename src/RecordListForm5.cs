@@ -181,7 +181,7 @@ public sealed class RecordListForm5 : XtraForm
         reportService = new ReportService();
         priceCalculator = new PriceCalculator3(ConfigValues.Session);
 
-        ((Control) btnSelect).Visible = false;
+        btnSelect.Visible = false;
         permissionChecker = new PermissionChecker();
         dataService = new AppDataService(ConfigValues.Session);
         journalWriter = new JournalWriter3();

@@ -332,7 +332,7 @@ internal sealed class IntPtrVariant : ValueBase
                 NativeValue(((IntPtrVariant)source).NativeValue());
                 break;
             case 12:
-                NativeValue((IntPtr)(int)((Int32Holder)source).GetValue());
+                NativeValue((IntPtr)((Int32Holder)source).GetValue());
                 break;
             case 26:
                 NativeValue((IntPtr)(int)((FlagValue)source).GetValue());
@@ -347,7 +347,7 @@ internal sealed class IntPtrVariant : ValueBase
                 NativeValue((IntPtr)(int)((DoubleValue2)source).GetValue());
                 break;
             case 3:
-                NativeValue((IntPtr)(long)((Int64Holder)source).GetValue());
+                NativeValue((IntPtr)((Int64Holder)source).GetValue());
                 break;
             case 13:
                 NativeValue((IntPtr)((LongValue)source).GetValue());

@@ -411,17 +411,17 @@ public sealed class ReportFilterForm10 : XtraForm
         queryRunner.SetSql(sql);
         queryRunner.AddParameter(StringTable.ains(1114687450), (object)dateFrom);
         queryRunner.AddParameter(StringTable.ains(1114683844), (object)dateTo);
-        queryRunner.AddParameter(StringTable.ains(1115087929), (object)fromCodeEdit.EditValue);
-        queryRunner.AddParameter(StringTable.ains(1114735336), (object)toCodeEdit.EditValue);
-        queryRunner.AddParameter(StringTable.ains(1115087926), (object)fromItemLookUp.EditValue);
-        queryRunner.AddParameter(StringTable.ains(1115087908), (object)toItemLookUp.EditValue);
-        queryRunner.AddParameter(StringTable.ains(1115088082), (object)group1LookUp.EditValue);
-        queryRunner.AddParameter(StringTable.ains(1115098429), (object)group2LookUp.EditValue);
-        queryRunner.AddParameter(StringTable.ains(1115098585), (object)group3LookUp.EditValue);
-        queryRunner.AddParameter(StringTable.ains(1115098565), (object)group4LookUp.EditValue);
-        queryRunner.AddParameter(StringTable.ains(1115088126), (object)firstTypeLookUp.EditValue);
-        queryRunner.AddParameter(StringTable.ains(1115088109), (object)secondTypeLookUp.EditValue);
-        queryRunner.AddParameter(StringTable.ains(1115215735), (object)nameCombo.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1115087929), fromCodeEdit.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1114735336), toCodeEdit.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1115087926), fromItemLookUp.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1115087908), toItemLookUp.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1115088082), group1LookUp.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1115098429), group2LookUp.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1115098585), group3LookUp.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1115098565), group4LookUp.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1115088126), firstTypeLookUp.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1115088109), secondTypeLookUp.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1115215735), nameCombo.EditValue);
 
         mechSalaryTable = null;
         // A positive return stops here without adding a table, so on that path reportData holds

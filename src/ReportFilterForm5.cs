@@ -60,8 +60,8 @@ public sealed class ReportFilterForm5 : XtraForm
     {
         this.ownerName = StringTable.ains(1115162191);
         this.Text = StringTable.ains(1115162228);
-        ((Control) this.periodSpin).Visible = false;
-        ((Control) this.periodLabel).Visible = false;
+        this.periodSpin.Visible = false;
+        this.periodLabel.Visible = false;
         // Start defaults to the first day of the current month.
         this.startDate = new System.DateTime(System.DateTime.Today.Year, System.DateTime.Today.Month, 1);
         this.endDate = new System.DateTime(System.DateTime.Today.Year, System.DateTime.Today.Month, 1);
@@ -366,160 +366,160 @@ public sealed class ReportFilterForm5 : XtraForm
         this.filterGroup.Size = new System.Drawing.Size(435, 313);
         this.filterGroup.TabIndex = 0;
         this.filterGroup.TabStop = false;
-        ((Control) this.nameCombo).Location = new System.Drawing.Point(272, 85);
-        ((Control) this.nameCombo).Name = StringTable.ains(1114842938);
-        ((RepositoryItemButtonEdit) this.nameCombo.Properties).Buttons.AddRange(new EditorButton[1]
+        this.nameCombo.Location = new System.Drawing.Point(272, 85);
+        this.nameCombo.Name = StringTable.ains(1114842938);
+        this.nameCombo.Properties.Buttons.AddRange(new EditorButton[1]
         {
             new EditorButton(ButtonPredefines.Combo)
         });
-        ((RepositoryItemButtonEdit) this.nameCombo.Properties).TextEditStyle = TextEditStyles.DisableTextEditor;
-        ((RepositoryItemTextEdit) this.nameCombo.Properties).ValidateOnEnterKey = true;
-        ((Control) this.nameCombo).Size = new System.Drawing.Size(123, 20);
-        ((Control) this.nameCombo).TabIndex = 13;
+        this.nameCombo.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
+        this.nameCombo.Properties.ValidateOnEnterKey = true;
+        this.nameCombo.Size = new System.Drawing.Size(123, 20);
+        this.nameCombo.TabIndex = 13;
         this.startDateEdit.EditValue = (object) null;
-        ((Control) this.startDateEdit).Location = new System.Drawing.Point(81, 20);
-        ((Control) this.startDateEdit).Name = StringTable.ains(1114686740);
-        ((RepositoryItemButtonEdit) this.startDateEdit.Properties).Buttons.AddRange(new EditorButton[1]
+        this.startDateEdit.Location = new System.Drawing.Point(81, 20);
+        this.startDateEdit.Name = StringTable.ains(1114686740);
+        this.startDateEdit.Properties.Buttons.AddRange(new EditorButton[1]
         {
             new EditorButton(ButtonPredefines.Combo)
         });
-        ((RepositoryItemTextEdit) this.startDateEdit.Properties).ValidateOnEnterKey = true;
-        ((RepositoryItemButtonEdit) this.startDateEdit.Properties.VistaTimeProperties).Buttons.AddRange(new EditorButton[1]
+        this.startDateEdit.Properties.ValidateOnEnterKey = true;
+        this.startDateEdit.Properties.VistaTimeProperties.Buttons.AddRange(new EditorButton[1]
         {
             new EditorButton()
         });
-        ((Control) this.startDateEdit).Size = new System.Drawing.Size(123, 20);
-        ((Control) this.startDateEdit).TabIndex = 1;
+        this.startDateEdit.Size = new System.Drawing.Size(123, 20);
+        this.startDateEdit.TabIndex = 1;
         this.dateLabel.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
         this.dateLabel.AutoSizeMode = LabelAutoSizeMode.Horizontal;
-        ((Control) this.dateLabel).Location = new System.Drawing.Point(8, 23);
-        ((Control) this.dateLabel).Name = StringTable.ains(1114684504);
-        ((Control) this.dateLabel).Size = new System.Drawing.Size(70, 13);
-        ((Control) this.dateLabel).TabIndex = 0;
+        this.dateLabel.Location = new System.Drawing.Point(8, 23);
+        this.dateLabel.Name = StringTable.ains(1114684504);
+        this.dateLabel.Size = new System.Drawing.Size(70, 13);
+        this.dateLabel.TabIndex = 0;
         ((Control) this.dateLabel).Text = StringTable.ains(1114686639);
         this.dateToLabel.Appearance.TextOptions.HAlignment = HorzAlignment.Center;
         this.dateToLabel.AutoSizeMode = LabelAutoSizeMode.Horizontal;
-        ((Control) this.dateToLabel).Location = new System.Drawing.Point(235, 23);
-        ((Control) this.dateToLabel).Name = StringTable.ains(1114685431);
-        ((Control) this.dateToLabel).Size = new System.Drawing.Size(34, 13);
-        ((Control) this.dateToLabel).TabIndex = 2;
+        this.dateToLabel.Location = new System.Drawing.Point(235, 23);
+        this.dateToLabel.Name = StringTable.ains(1114685431);
+        this.dateToLabel.Size = new System.Drawing.Size(34, 13);
+        this.dateToLabel.TabIndex = 2;
         ((Control) this.dateToLabel).Text = StringTable.ains(1114686796);
         this.extraLabel.Appearance.TextOptions.HAlignment = HorzAlignment.Center;
         this.extraLabel.Appearance.TextOptions.WordWrap = WordWrap.NoWrap;
         this.extraLabel.AutoSizeMode = LabelAutoSizeMode.Horizontal;
-        ((Control) this.extraLabel).Location = new System.Drawing.Point(7, 236);
-        ((Control) this.extraLabel).Name = StringTable.ains(1115215825);
-        ((Control) this.extraLabel).Size = new System.Drawing.Size(68, 34);
-        ((Control) this.extraLabel).TabIndex = 16;
+        this.extraLabel.Location = new System.Drawing.Point(7, 236);
+        this.extraLabel.Name = StringTable.ains(1115215825);
+        this.extraLabel.Size = new System.Drawing.Size(68, 34);
+        this.extraLabel.TabIndex = 16;
         ((Control) this.extraLabel).Text = StringTable.ains(1115215811);
-        ((Control) this.extraLabel).Visible = false;
-        ((Control) this.extraCombo).Location = new System.Drawing.Point(81, 248);
-        ((Control) this.extraCombo).Name = StringTable.ains(1115215842);
-        ((RepositoryItemButtonEdit) this.extraCombo.Properties).Buttons.AddRange(new EditorButton[1]
+        this.extraLabel.Visible = false;
+        this.extraCombo.Location = new System.Drawing.Point(81, 248);
+        this.extraCombo.Name = StringTable.ains(1115215842);
+        this.extraCombo.Properties.Buttons.AddRange(new EditorButton[1]
         {
             new EditorButton(ButtonPredefines.Combo)
         });
-        ((RepositoryItemButtonEdit) this.extraCombo.Properties).TextEditStyle = TextEditStyles.DisableTextEditor;
-        ((Control) this.extraCombo).Size = new System.Drawing.Size(152, 20);
-        ((Control) this.extraCombo).TabIndex = 17;
-        ((Control) this.extraCombo).Visible = false;
+        this.extraCombo.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
+        this.extraCombo.Size = new System.Drawing.Size(152, 20);
+        this.extraCombo.TabIndex = 17;
+        this.extraCombo.Visible = false;
         this.typeLabel.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
         this.typeLabel.AutoSizeMode = LabelAutoSizeMode.Horizontal;
-        ((Control) this.typeLabel).Location = new System.Drawing.Point(8, 88);
-        ((Control) this.typeLabel).Name = StringTable.ains(1114676699);
-        ((Control) this.typeLabel).Size = new System.Drawing.Size(70, 13);
-        ((Control) this.typeLabel).TabIndex = 10;
+        this.typeLabel.Location = new System.Drawing.Point(8, 88);
+        this.typeLabel.Name = StringTable.ains(1114676699);
+        this.typeLabel.Size = new System.Drawing.Size(70, 13);
+        this.typeLabel.TabIndex = 10;
         ((Control) this.typeLabel).Text = StringTable.ains(1115089327);
-        ((Control) this.typeCombo).Location = new System.Drawing.Point(81, 85);
-        ((Control) this.typeCombo).Name = StringTable.ains(1115060702);
-        ((RepositoryItemButtonEdit) this.typeCombo.Properties).Buttons.AddRange(new EditorButton[1]
+        this.typeCombo.Location = new System.Drawing.Point(81, 85);
+        this.typeCombo.Name = StringTable.ains(1115060702);
+        this.typeCombo.Properties.Buttons.AddRange(new EditorButton[1]
         {
             new EditorButton(ButtonPredefines.Combo)
         });
-        ((RepositoryItemButtonEdit) this.typeCombo.Properties).TextEditStyle = TextEditStyles.DisableTextEditor;
-        ((Control) this.typeCombo).Size = new System.Drawing.Size(123, 20);
-        ((Control) this.typeCombo).TabIndex = 11;
+        this.typeCombo.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
+        this.typeCombo.Size = new System.Drawing.Size(123, 20);
+        this.typeCombo.TabIndex = 11;
         this.periodSpin.EditValue = (object) new decimal(new int[4]{ 30, 0, 0, 0 });
-        ((Control) this.periodSpin).Location = new System.Drawing.Point(110, 153);
-        ((Control) this.periodSpin).Name = StringTable.ains(1115060684);
-        ((RepositoryItemButtonEdit) this.periodSpin.Properties).Buttons.AddRange(new EditorButton[1]
+        this.periodSpin.Location = new System.Drawing.Point(110, 153);
+        this.periodSpin.Name = StringTable.ains(1115060684);
+        this.periodSpin.Properties.Buttons.AddRange(new EditorButton[1]
         {
             new EditorButton()
         });
         this.periodSpin.Properties.IsFloatValue = false;
-        ((RepositoryItemTextEdit) this.periodSpin.Properties).Mask.EditMask = StringTable.ains(1114862529);
+        this.periodSpin.Properties.Mask.EditMask = StringTable.ains(1114862529);
         this.periodSpin.Properties.MaxValue = new decimal(new int[4]{ 60, 0, 0, 0 });
         this.periodSpin.Properties.MinValue = new decimal(new int[4]{ 1, 0, 0, 0 });
-        ((Control) this.periodSpin).Size = new System.Drawing.Size(59, 20);
-        ((Control) this.periodSpin).TabIndex = 15;
+        this.periodSpin.Size = new System.Drawing.Size(59, 20);
+        this.periodSpin.TabIndex = 15;
         this.periodLabel.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
         this.periodLabel.AutoSizeMode = LabelAutoSizeMode.Horizontal;
-        ((Control) this.periodLabel).Location = new System.Drawing.Point(8, 156);
-        ((Control) this.periodLabel).Name = StringTable.ains(1115060721);
-        ((Control) this.periodLabel).Size = new System.Drawing.Size(99, 13);
-        ((Control) this.periodLabel).TabIndex = 14;
+        this.periodLabel.Location = new System.Drawing.Point(8, 156);
+        this.periodLabel.Name = StringTable.ains(1115060721);
+        this.periodLabel.Size = new System.Drawing.Size(99, 13);
+        this.periodLabel.TabIndex = 14;
         ((Control) this.periodLabel).Text = StringTable.ains(1115060710);
         this.itemToLabel.Appearance.TextOptions.HAlignment = HorzAlignment.Center;
         this.itemToLabel.AutoSizeMode = LabelAutoSizeMode.Horizontal;
-        ((Control) this.itemToLabel).Location = new System.Drawing.Point(235, 56);
-        ((Control) this.itemToLabel).Name = StringTable.ains(1114685154);
-        ((Control) this.itemToLabel).Size = new System.Drawing.Size(34, 13);
-        ((Control) this.itemToLabel).TabIndex = 7;
+        this.itemToLabel.Location = new System.Drawing.Point(235, 56);
+        this.itemToLabel.Name = StringTable.ains(1114685154);
+        this.itemToLabel.Size = new System.Drawing.Size(34, 13);
+        this.itemToLabel.TabIndex = 7;
         ((Control) this.itemToLabel).Text = StringTable.ains(1114686796);
         this.toSearchButton.Image = (Image) resources.GetObject(StringTable.ains(1115060621));
         this.toSearchButton.ImageLocation = ImageLocation.MiddleCenter;
-        ((Control) this.toSearchButton).Location = new System.Drawing.Point(398, 52);
-        ((Control) this.toSearchButton).Name = StringTable.ains(1115060660);
-        ((Control) this.toSearchButton).Size = new System.Drawing.Size(26, 23);
-        ((Control) this.toSearchButton).TabIndex = 9;
-        ((Control) this.toSearchButton).Click += new EventHandler(this.ToSearchButtonClick);
-        ((Control) this.toLookUp).Location = new System.Drawing.Point(272, 53);
-        ((Control) this.toLookUp).Name = StringTable.ains(1115036435);
-        ((RepositoryItemButtonEdit) this.toLookUp.Properties).Buttons.AddRange(new EditorButton[1]
+        this.toSearchButton.Location = new System.Drawing.Point(398, 52);
+        this.toSearchButton.Name = StringTable.ains(1115060660);
+        this.toSearchButton.Size = new System.Drawing.Size(26, 23);
+        this.toSearchButton.TabIndex = 9;
+        this.toSearchButton.Click += new EventHandler(this.ToSearchButtonClick);
+        this.toLookUp.Location = new System.Drawing.Point(272, 53);
+        this.toLookUp.Name = StringTable.ains(1115036435);
+        this.toLookUp.Properties.Buttons.AddRange(new EditorButton[1]
         {
             new EditorButton(ButtonPredefines.Combo)
         });
-        ((RepositoryItem) this.toLookUp.Properties).NullText = string.Empty;
-        ((Control) this.toLookUp).Size = new System.Drawing.Size(123, 20);
-        ((Control) this.toLookUp).TabIndex = 8;
+        this.toLookUp.Properties.NullText = string.Empty;
+        this.toLookUp.Size = new System.Drawing.Size(123, 20);
+        this.toLookUp.TabIndex = 8;
         this.fromSearchButton.Image = (Image) resources.GetObject(StringTable.ains(1114980906));
         this.fromSearchButton.ImageLocation = ImageLocation.MiddleCenter;
-        ((Control) this.fromSearchButton).Location = new System.Drawing.Point(207, 52);
-        ((Control) this.fromSearchButton).Name = StringTable.ains(1114981073);
-        ((Control) this.fromSearchButton).Size = new System.Drawing.Size(26, 23);
-        ((Control) this.fromSearchButton).TabIndex = 6;
-        ((Control) this.fromSearchButton).Click += new EventHandler(this.FromSearchButtonClick);
-        ((Control) this.fromLookUp).Location = new System.Drawing.Point(81, 53);
-        ((Control) this.fromLookUp).Name = StringTable.ains(1114981058);
-        ((RepositoryItemButtonEdit) this.fromLookUp.Properties).Buttons.AddRange(new EditorButton[1]
+        this.fromSearchButton.Location = new System.Drawing.Point(207, 52);
+        this.fromSearchButton.Name = StringTable.ains(1114981073);
+        this.fromSearchButton.Size = new System.Drawing.Size(26, 23);
+        this.fromSearchButton.TabIndex = 6;
+        this.fromSearchButton.Click += new EventHandler(this.FromSearchButtonClick);
+        this.fromLookUp.Location = new System.Drawing.Point(81, 53);
+        this.fromLookUp.Name = StringTable.ains(1114981058);
+        this.fromLookUp.Properties.Buttons.AddRange(new EditorButton[1]
         {
             new EditorButton(ButtonPredefines.Combo)
         });
-        ((RepositoryItem) this.fromLookUp.Properties).NullText = string.Empty;
-        ((Control) this.fromLookUp).Size = new System.Drawing.Size(123, 20);
-        ((Control) this.fromLookUp).TabIndex = 5;
+        this.fromLookUp.Properties.NullText = string.Empty;
+        this.fromLookUp.Size = new System.Drawing.Size(123, 20);
+        this.fromLookUp.TabIndex = 5;
         this.fromLookUp.EditValueChanged += new EventHandler(this.FromLookUpEditValueChanged);
         this.itemLabel.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
         this.itemLabel.AutoSizeMode = LabelAutoSizeMode.Horizontal;
-        ((Control) this.itemLabel).Location = new System.Drawing.Point(8, 57);
-        ((Control) this.itemLabel).Name = StringTable.ains(1114676483);
-        ((Control) this.itemLabel).Size = new System.Drawing.Size(70, 13);
-        ((Control) this.itemLabel).TabIndex = 4;
+        this.itemLabel.Location = new System.Drawing.Point(8, 57);
+        this.itemLabel.Name = StringTable.ains(1114676483);
+        this.itemLabel.Size = new System.Drawing.Size(70, 13);
+        this.itemLabel.TabIndex = 4;
         ((Control) this.itemLabel).Text = StringTable.ains(1114699707);
         this.endDateEdit.EditValue = (object) null;
-        ((Control) this.endDateEdit).Location = new System.Drawing.Point(272, 20);
-        ((Control) this.endDateEdit).Name = StringTable.ains(1114686818);
-        ((RepositoryItemButtonEdit) this.endDateEdit.Properties).Buttons.AddRange(new EditorButton[1]
+        this.endDateEdit.Location = new System.Drawing.Point(272, 20);
+        this.endDateEdit.Name = StringTable.ains(1114686818);
+        this.endDateEdit.Properties.Buttons.AddRange(new EditorButton[1]
         {
             new EditorButton(ButtonPredefines.Combo)
         });
-        ((RepositoryItemTextEdit) this.endDateEdit.Properties).ValidateOnEnterKey = true;
-        ((RepositoryItemButtonEdit) this.endDateEdit.Properties.VistaTimeProperties).Buttons.AddRange(new EditorButton[1]
+        this.endDateEdit.Properties.ValidateOnEnterKey = true;
+        this.endDateEdit.Properties.VistaTimeProperties.Buttons.AddRange(new EditorButton[1]
         {
             new EditorButton()
         });
-        ((Control) this.endDateEdit).Size = new System.Drawing.Size(123, 20);
-        ((Control) this.endDateEdit).TabIndex = 3;
+        this.endDateEdit.Size = new System.Drawing.Size(123, 20);
+        this.endDateEdit.TabIndex = 3;
         this.endDateEdit.EditValueChanged += new EventHandler(this.EndDateEditValueChanged);
         this.imageCollection.ImageSize = new System.Drawing.Size(32, 32);
         this.imageCollection.ImageStream = (ImageCollectionStreamer) resources.GetObject(StringTable.ains(1114677190));
@@ -528,23 +528,23 @@ public sealed class ReportFilterForm5 : XtraForm
         this.reportList.SetActionsEnabled(true);
         this.reportList.SetDatabasePath(string.Empty);
         this.reportList.SetOwner(string.Empty);
-        ((Control) this.reportList).Location = new System.Drawing.Point(453, 21);
-        ((Control) this.reportList).Name = StringTable.ains(1115092792);
+        this.reportList.Location = new System.Drawing.Point(453, 21);
+        this.reportList.Name = StringTable.ains(1115092792);
         this.reportList.SetSeparator(StringTable.ains(1114677127));
-        ((Control) this.reportList).Size = new System.Drawing.Size(327, 305);
+        this.reportList.Size = new System.Drawing.Size(327, 305);
         this.reportList.SetSelectedFolder(string.Empty);
         this.reportList.SetKind(StringTable.ains(1114673178));
-        ((Control) this.reportList).TabIndex = 1;
+        this.reportList.TabIndex = 1;
         this.reportList.AddChosenHandler(new EventHandler(this.ReportListChosen));
         this.reportList.AddOpenedHandler(new EventHandler(this.ReportListOpened));
         this.reportList.AddEditedHandler(new EventHandler(this.ReportListEdited));
         this.reportList.AddCancelledHandler(new EventHandler(this.ReportListCancelled));
         this.nameLabel.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
         this.nameLabel.AutoSizeMode = LabelAutoSizeMode.Horizontal;
-        ((Control) this.nameLabel).Location = new System.Drawing.Point(210, 81);
-        ((Control) this.nameLabel).Name = StringTable.ains(1114685316);
-        ((Control) this.nameLabel).Size = new System.Drawing.Size(59, 28);
-        ((Control) this.nameLabel).TabIndex = 18;
+        this.nameLabel.Location = new System.Drawing.Point(210, 81);
+        this.nameLabel.Name = StringTable.ains(1114685316);
+        this.nameLabel.Size = new System.Drawing.Size(59, 28);
+        this.nameLabel.TabIndex = 18;
         ((Control) this.nameLabel).Text = StringTable.ains(1115215648);
         this.AutoScaleDimensions = new SizeF(6f, 13f);
         this.AutoScaleMode = AutoScaleMode.Font;

@@ -543,7 +543,7 @@ public sealed class ReportFilterForm6 : XtraForm
 			new EditorButton(ButtonPredefines.Combo)
 		});
 		this.nameCombo.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
-		((RepositoryItemTextEdit)this.nameCombo.Properties).ValidateOnEnterKey = true;
+		this.nameCombo.Properties.ValidateOnEnterKey = true;
 		this.nameCombo.Size = new System.Drawing.Size(123, 20);
 		this.nameCombo.TabIndex = 14;
 		this.nameCombo.Visible = false;
@@ -661,7 +661,7 @@ public sealed class ReportFilterForm6 : XtraForm
 		{
 			new EditorButton(ButtonPredefines.Combo)
 		});
-		((RepositoryItemTextEdit)this.dateEdit.Properties).ValidateOnEnterKey = true;
+		this.dateEdit.Properties.ValidateOnEnterKey = true;
 		this.dateEdit.Properties.VistaTimeProperties.Buttons.AddRange(new EditorButton[]
 		{
 			new EditorButton()

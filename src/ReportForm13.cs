@@ -231,12 +231,12 @@ public sealed class ReportForm13 : DevExpress.XtraEditors.XtraForm {
         queryRunner.SetQuery(query);
         queryRunner.AddParameter("FromDate", (object)this.fromDate);
         queryRunner.AddParameter("ToDate", (object)this.toDate);
-        queryRunner.AddParameter("BranchCode", (object)txtReceiptNoFrom.EditValue);
-        queryRunner.AddParameter("ReceiptNo", (object)txtReceiptNoTo.EditValue);
-        queryRunner.AddParameter("@InvoiceCode", (object)refCustomerCode1.EditValue);
-        queryRunner.AddParameter("Code", (object)refCustomerCode2.EditValue);
-        queryRunner.AddParameter("ItemCode", (object)cboItemCode.EditValue);
-        queryRunner.AddParameter("SalesEmployee", (object)cboSalesperson.EditValue);
+        queryRunner.AddParameter("BranchCode", txtReceiptNoFrom.EditValue);
+        queryRunner.AddParameter("ReceiptNo", txtReceiptNoTo.EditValue);
+        queryRunner.AddParameter("@InvoiceCode", refCustomerCode1.EditValue);
+        queryRunner.AddParameter("Code", refCustomerCode2.EditValue);
+        queryRunner.AddParameter("ItemCode", cboItemCode.EditValue);
+        queryRunner.AddParameter("SalesEmployee", cboSalesperson.EditValue);
 
         dt = null;
         if (queryRunner.FillTable("select * from tblAUTemp", ref dt, true) > 0) {

@@ -152,7 +152,7 @@ public sealed partial class ReportForm19 : DevExpress.XtraEditors.XtraForm
 
         // The report is shown if the user has general read permission, or permission tied to the
         // selected customer value.
-        if (flt.HasAccess(StringTable.ains(1114686615), PermissionChecker.AccessLevel.Read, false) || flt.hel(StringTable.ains(1114686615), ((object)tCustomer.EditValue).ToString(), true))
+        if (flt.HasAccess(StringTable.ains(1114686615), PermissionChecker.AccessLevel.Read, false) || flt.hel(StringTable.ains(1114686615), tCustomer.EditValue.ToString(), true))
         {
             if (!blankSq())
             {
@@ -255,7 +255,7 @@ public sealed partial class ReportForm19 : DevExpress.XtraEditors.XtraForm
     {
         string sWhwere = string.Empty;
 
-        if (!((object)tCustomer.EditValue).ToString().Equals(""))
+        if (!tCustomer.EditValue.ToString().Equals(""))
         {
             sWhwere = sWhwere + StringTable.ains(1114683995);
         }
@@ -266,7 +266,7 @@ public sealed partial class ReportForm19 : DevExpress.XtraEditors.XtraForm
     {
         string sWhwere = string.Empty;
 
-        if (!((object)tCustomer.EditValue).ToString().Equals(""))
+        if (!tCustomer.EditValue.ToString().Equals(""))
         {
             sWhwere = sWhwere + StringTable.ains(1114684010);
         }

@@ -211,7 +211,7 @@ public sealed class ReportForm2 : DevExpress.XtraEditors.XtraForm {
 			queryRunner.AddParameter(StringTable.Get(1114829204), AppSettings.DataScope);
 			// ToString on EditValue needs a non-null value. EditValue is set to string.Empty in
 			// InitializeFilters and when switching to the single-date type.
-			queryRunner.AddParameter(StringTable.Get(1114681093), ((object)this.filterLookup.EditValue).ToString());
+			queryRunner.AddParameter(StringTable.Get(1114681093), this.filterLookup.EditValue.ToString());
 	        queryRunner.AddParameter(StringTable.Get(1114829298), 1);
 	        queryRunner.AddParameter(StringTable.Get(1114963836), AppSettings.CurrentReportScope);
 	        // A positive result ends loading early, so no data table is added. The callers still

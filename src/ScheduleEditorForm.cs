@@ -159,7 +159,7 @@ public sealed partial class ScheduleEditorForm : DevExpress.XtraEditors.XtraForm
             dteEnd.DateTime = ValueConverter.ToDateTime(header[StringTable.Get(1114794003)]);
             tmeStart.EditValue = ValueConverter.ToDateTime(header[StringTable.Get(1114793987)]);
             tmeEnd.EditValue = ValueConverter.ToDateTime(header[StringTable.Get(1114794033)]);
-            spnPriority.Value = (decimal)ValueConverter.ToNumber(header[StringTable.Get(1114794765)]);
+            spnPriority.Value = ValueConverter.ToNumber(header[StringTable.Get(1114794765)]);
             chkDay1.Checked = ValueConverter.ToBoolean(header[StringTable.Get(1114794017)]);
             chkDay2.Checked = ValueConverter.ToBoolean(header[StringTable.Get(1114794202)]);
             chkDay3.Checked = ValueConverter.ToBoolean(header[StringTable.Get(1114794195)]);

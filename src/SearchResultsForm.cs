@@ -342,7 +342,7 @@ public sealed class SearchResultsForm : DevExpress.XtraEditors.XtraForm
 		labelSort.Text = StringTable.Get (1115048399);
 		comboSort.Location = new System.Drawing.Point (102, 82);
 		comboSort.Name = StringTable.Get (1115048437);
-		((RepositoryItemButtonEdit)comboSort.Properties).Buttons.AddRange (new EditorButton[] { new EditorButton( ButtonPredefines.Combo ) });
+		comboSort.Properties.Buttons.AddRange (new EditorButton[] { new EditorButton( ButtonPredefines.Combo ) });
 		comboSort.Size = new System.Drawing.Size (123, 20);
 		comboSort.TabIndex = 7;
 		buttonFindTo.Image = global::iResLib.Properties.Resources.magnifier;

@@ -616,7 +616,7 @@ public sealed partial class SettingsForm2 : DevExpress.XtraEditors.XtraForm
         //刷新參數設定
         for (int i = 0; i < Application.OpenForms.Count; i++)
         {
-            Form form = (Form)Application.OpenForms[i];
+            Form form = Application.OpenForms[i];
             if (form.Name.Equals(StringTable.Get(1114655603)))
             {
                 ((StatusForm)form).DispatchCancel();

@@ -121,11 +121,11 @@ internal sealed class UnsignedLongValue : ValueBase
 
             case 0:
                 // Goes through long, so a negative pointer value wraps to a large unsigned number.
-                this.SetValue((ulong)((long)((IntPtr)((IntPtrVariant)instance).NativeValue())));
+                this.SetValue((ulong)((long)((IntPtrVariant)instance).NativeValue()));
                 break;
 
             case 20:
-                this.SetValue((ulong)((UIntPtr)((NativeUIntValue)instance).GetValue()));
+                this.SetValue((ulong)((NativeUIntValue)instance).GetValue());
                 break;
 
             case 0x16:

@@ -117,12 +117,12 @@ namespace quanoNia
 			this.Text = StringTable.Get(1115041839);
 			// Owner is set here, but the list only receives it in InitializeFilters on load.
 			this.reportOwner = StringTable.Get(1115041991);
-			((Control)this.groupLabel).Visible = false;
-			((Control)this.groupFromLookUp).Visible = false;
-			((Control)this.groupFromButton).Visible = false;
-			((Control)this.groupToLabel).Visible = false;
-			((Control)this.groupToLookUp).Visible = false;
-			((Control)this.groupToButton).Visible = false;
+			this.groupLabel.Visible = false;
+			this.groupFromLookUp.Visible = false;
+			this.groupFromButton.Visible = false;
+			this.groupToLabel.Visible = false;
+			this.groupToLookUp.Visible = false;
+			this.groupToButton.Visible = false;
 			// Settings are loaded in the constructor, before the Load event fills the filters.
 			this.userSettings.Load();
 		}
@@ -135,8 +135,8 @@ namespace quanoNia
 			// March gives 1 March 00:00:00.000 to 31 March 23:59:59.999, so rows stamped late on
 			// the last day still fall inside the range.
 			this.dateTo = this.dateTo.AddMonths(1).AddMilliseconds(-1.0);
-			((BaseEdit)this.dateFromEdit).EditValue = this.dateFrom;
-			((BaseEdit)this.dateToEdit).EditValue = this.dateTo;
+			this.dateFromEdit.EditValue = this.dateFrom;
+			this.dateToEdit.EditValue = this.dateTo;
 			this.dataService.SetupLookUpPair(this.itemFromLookUp, this.itemToLookUp, StringTable.Get(1114699693));
 			this.dataService.FillAndSetEnabled(this.typeCombo, true);
 			this.permissionChecker.FillUserCombo(this.userCombo);
@@ -144,7 +144,7 @@ namespace quanoNia
 			this.statusCombo.Properties.Items.Add(StringTable.Get(1114878590));
 			this.statusCombo.Properties.Items.Add(StringTable.Get(1115033725));
 			this.statusCombo.Properties.Items.Add(StringTable.Get(1115033630));
-			((BaseEdit)this.statusCombo).EditValue = StringTable.Get(1114878590);
+			this.statusCombo.EditValue = StringTable.Get(1114878590);
 			string text = AppSettings.GetReportDatabasePath();
 			// The selected folder is taken relative to the program's startup folder.
 			string text2 = Application.StartupPath + StringTable.Get(1115033603);
@@ -239,12 +239,12 @@ namespace quanoNia
 			// query text decides which ones take effect.
 			this.queryRunner.AddParameter(StringTable.Get(1114687450), this.dateFrom);
 			this.queryRunner.AddParameter(StringTable.Get(1114683844), this.dateTo);
-			this.queryRunner.AddParameter(StringTable.Get(1115087929), ((BaseEdit)this.numberFromEdit).EditValue);
-			this.queryRunner.AddParameter(StringTable.Get(1114735336), ((BaseEdit)this.numberToEdit).EditValue);
-			this.queryRunner.AddParameter(StringTable.Get(1115087926), ((BaseEdit)this.itemFromLookUp).EditValue);
-			this.queryRunner.AddParameter(StringTable.Get(1115087908), ((BaseEdit)this.itemToLookUp).EditValue);
-			this.queryRunner.AddParameter(StringTable.Get(1115088031), ((BaseEdit)this.typeCombo).EditValue);
-			this.queryRunner.AddParameter(StringTable.Get(1114748287), ((BaseEdit)this.userCombo).EditValue);
+			this.queryRunner.AddParameter(StringTable.Get(1115087929), this.numberFromEdit.EditValue);
+			this.queryRunner.AddParameter(StringTable.Get(1114735336), this.numberToEdit.EditValue);
+			this.queryRunner.AddParameter(StringTable.Get(1115087926), this.itemFromLookUp.EditValue);
+			this.queryRunner.AddParameter(StringTable.Get(1115087908), this.itemToLookUp.EditValue);
+			this.queryRunner.AddParameter(StringTable.Get(1115088031), this.typeCombo.EditValue);
+			this.queryRunner.AddParameter(StringTable.Get(1114748287), this.userCombo.EditValue);
 			dataTable = null;
 			// FillTable returning a value above zero is taken as failure; the table is then not
 			// added, so the report gets only the header table that PrepareReport adds next.
@@ -330,7 +330,7 @@ namespace quanoNia
 		private void ItemFromButton_Click(object sender, EventArgs e)
 		{
 			this.controlBinder.BindLookupValue(this.itemFromLookUp);
-			((BaseEdit)this.itemToLookUp).EditValue = ((BaseEdit)this.itemFromLookUp).EditValue;
+			this.itemToLookUp.EditValue = this.itemFromLookUp.EditValue;
 		}
 
 		/// <summary>
@@ -339,7 +339,7 @@ namespace quanoNia
 		/// </summary>
 		private void ItemFromLookUp_EditValueChanged(object sender, EventArgs e)
 		{
-			((BaseEdit)this.itemToLookUp).EditValue = ((BaseEdit)this.itemFromLookUp).EditValue;
+			this.itemToLookUp.EditValue = this.itemFromLookUp.EditValue;
 		}
 
 		private void ItemToButton_Click(object sender, EventArgs e)
@@ -357,7 +357,7 @@ namespace quanoNia
 		/// </summary>
 		private void NumberFromEdit_EditValueChanged(object sender, EventArgs e)
 		{
-			((BaseEdit)this.numberToEdit).EditValue = ((BaseEdit)this.numberFromEdit).EditValue;
+			this.numberToEdit.EditValue = this.numberFromEdit.EditValue;
 		}
 
 		private void NumberToButton_Click(object sender, EventArgs e)
@@ -367,7 +367,7 @@ namespace quanoNia
 
 		private void GroupFromLookUp_EditValueChanged(object sender, EventArgs e)
 		{
-			((BaseEdit)this.groupToLookUp).EditValue = ((BaseEdit)this.groupFromLookUp).EditValue;
+			this.groupToLookUp.EditValue = this.groupFromLookUp.EditValue;
 		}
 
 		private void GroupFromButton_Click(object sender, EventArgs e)
