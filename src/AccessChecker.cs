@@ -3,14 +3,14 @@ using DevExpress.XtraEditors;
 
 /// <summary>
 /// Asks the signed-in user for his password again before a database is created, deleted or
-/// restored. agba is the question shown; avss returns 0 only when the password is that of the
+/// restored. Question is the question shown; avss returns 0 only when the password is that of the
 /// signed-in user (PermissionChecker), 1 for a wrong password and 2 when the user cancels. A copy
 /// that no licence code has unlocked (licence level 0) is refused without asking.
 /// </summary>
 internal sealed class AccessChecker
 {
     /// <summary>The question the prompt shows.</summary>
-    public string agba = string.Empty;
+    public string Question = string.Empty;
 
     public int avss()
     {
@@ -18,7 +18,7 @@ internal sealed class AccessChecker
         {
             return 1;
         }
-        using (PasswordPrompt prompt = new PasswordPrompt(this.agba))
+        using (PasswordPrompt prompt = new PasswordPrompt(this.Question))
         {
             if (prompt.ShowDialog() != DialogResult.OK)
             {
@@ -26,11 +26,11 @@ internal sealed class AccessChecker
             }
             PermissionChecker checker = new PermissionChecker();
             string user = string.IsNullOrEmpty(AppSettings.UserId) ? AppSettings.UserName : AppSettings.UserId;
-            if (checker.auqs(user, prompt.Password))
+            if (checker.MatchesSignedInUser(user, prompt.Password))
             {
                 return 0;
             }
-            MessageBox.Show(this.agba, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            MessageBox.Show(this.Question, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             return 1;
         }
     }

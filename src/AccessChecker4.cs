@@ -27,7 +27,7 @@ internal sealed class AccessChecker4
     /// True when the row of pTable whose pCodeColumn equals pCode is absent or its pStatusColumn
     /// is on. A status that is off, or a read that fails, refuses the save.
     /// </summary>
-    public bool arqd(string pTable, string pCodeColumn, string pStatusColumn, string pCode)
+    public bool IsModuleOpen(string pTable, string pCodeColumn, string pStatusColumn, string pCode)
     {
         if (!IsName(pTable) || !IsName(pCodeColumn) || !IsName(pStatusColumn))
         {
@@ -57,13 +57,13 @@ internal sealed class AccessChecker4
         return true;
     }
 
-    public bool CanSave(string pTable, string pCodeColumn, string pStatusColumn, string pCode) { return arqd(pTable, pCodeColumn, pStatusColumn, pCode); }
-    public bool CanModify(string pTable, string pCodeColumn, string pStatusColumn, string pCode) { return arqd(pTable, pCodeColumn, pStatusColumn, pCode); }
-    public bool CheckAccess(string pTable, string pCodeColumn, string pStatusColumn, string pCode) { return arqd(pTable, pCodeColumn, pStatusColumn, pCode); }
-    public bool IsAllowed(string pTable, string pCodeColumn, string pStatusColumn, string pCode) { return arqd(pTable, pCodeColumn, pStatusColumn, pCode); }
-    public bool IsEditable(string pTable, string pCodeColumn, string pStatusColumn, string pCode) { return arqd(pTable, pCodeColumn, pStatusColumn, pCode); }
-    public bool TryLock(string pTable, string pCodeColumn, string pStatusColumn, string pCode) { return arqd(pTable, pCodeColumn, pStatusColumn, pCode); }
-    public bool CanEdit(string pTable, string pCodeColumn, string pStatusColumn, string pCode) { return arqd(pTable, pCodeColumn, pStatusColumn, pCode); }
+    public bool CanSave(string pTable, string pCodeColumn, string pStatusColumn, string pCode) { return IsModuleOpen(pTable, pCodeColumn, pStatusColumn, pCode); }
+    public bool CanModify(string pTable, string pCodeColumn, string pStatusColumn, string pCode) { return IsModuleOpen(pTable, pCodeColumn, pStatusColumn, pCode); }
+    public bool CheckAccess(string pTable, string pCodeColumn, string pStatusColumn, string pCode) { return IsModuleOpen(pTable, pCodeColumn, pStatusColumn, pCode); }
+    public bool IsAllowed(string pTable, string pCodeColumn, string pStatusColumn, string pCode) { return IsModuleOpen(pTable, pCodeColumn, pStatusColumn, pCode); }
+    public bool IsEditable(string pTable, string pCodeColumn, string pStatusColumn, string pCode) { return IsModuleOpen(pTable, pCodeColumn, pStatusColumn, pCode); }
+    public bool TryLock(string pTable, string pCodeColumn, string pStatusColumn, string pCode) { return IsModuleOpen(pTable, pCodeColumn, pStatusColumn, pCode); }
+    public bool CanEdit(string pTable, string pCodeColumn, string pStatusColumn, string pCode) { return IsModuleOpen(pTable, pCodeColumn, pStatusColumn, pCode); }
 
     /// <summary>True when pColumn of pTable can be read; a refusal is not shown.</summary>
     public bool HasAccess(string pTable, string pColumn)

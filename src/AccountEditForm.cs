@@ -10,7 +10,7 @@ using DevExpress.XtraEditors;
 /// </summary>
 public sealed class AccountEditForm : XtraForm
 {
-    private QueryRunner query;
+    private QueryRunner queryRunner;
 
     private JournalWriter3 journalWriter;
 
@@ -47,7 +47,7 @@ public sealed class AccountEditForm : XtraForm
     public AccountEditForm()
     {
         InitializeComponent();
-        query = new QueryRunner(ConfigValues.Session);
+        queryRunner = new QueryRunner(ConfigValues.Session);
         journalWriter = new JournalWriter3();
         dataService = new AppDataService(ConfigValues.Session);
         permissionChecker = new PermissionChecker();
@@ -62,7 +62,7 @@ public sealed class AccountEditForm : XtraForm
     public AccountEditForm(string code)
     {
         InitializeComponent();
-        query = new QueryRunner(ConfigValues.Session);
+        queryRunner = new QueryRunner(ConfigValues.Session);
         journalWriter = new JournalWriter3();
         dataService = new AppDataService(ConfigValues.Session);
         permissionChecker = new PermissionChecker();
@@ -101,13 +101,13 @@ public sealed class AccountEditForm : XtraForm
     {
         DataTable dataTable = new DataTable(StringTable.Get(1114670711));
         // This replaces the query instance that Save reuses afterwards.
-        query = new QueryRunner(ConfigValues.Session);
-        query.SetFields(StringTable.Get(1114896763));
-        query.AddWhere(StringTable.Get(1114790429), currentCode);
+        queryRunner = new QueryRunner(ConfigValues.Session);
+        queryRunner.SetFields(StringTable.Get(1114896763));
+        queryRunner.AddWhere(StringTable.Get(1114790429), currentCode);
         dataTable = null;
         // A nonzero result counts as failure. The fields stay blank and currentCode keeps the
         // value passed to the constructor.
-        if (query.Select(StringTable.Get(1114647236), ref dataTable, true) > 0)
+        if (queryRunner.Select(StringTable.Get(1114647236), ref dataTable, true) > 0)
         {
             return;
         }
@@ -153,15 +153,15 @@ public sealed class AccountEditForm : XtraForm
         string name = nameEdit.Text.Trim();
         if (editMode == ValueConverter.EditMode.Add)
         {
-            query.Begin(QueryRunner.CommandKind.Insert, StringTable.Get(1114746918));
-            query.AddInsertValue(StringTable.Get(1114676363), code);
-            query.AddInsertValue(StringTable.Get(1114896402), name);
+            queryRunner.Begin(QueryRunner.CommandKind.Insert, StringTable.Get(1114746918));
+            queryRunner.AddInsertValue(StringTable.Get(1114676363), code);
+            queryRunner.AddInsertValue(StringTable.Get(1114896402), name);
             try
             {
                 // Set to -1 so that if Execute throws, num stays nonzero and the failure branch
                 // runs.
                 num = -1;
-                num = query.Execute();
+                num = queryRunner.Execute();
             }
             catch (DatabaseException ex)
             {
@@ -185,16 +185,16 @@ public sealed class AccountEditForm : XtraForm
         }
         else if (editMode == ValueConverter.EditMode.Edit)
         {
-            query.Begin(QueryRunner.CommandKind.Update, StringTable.Get(1114746918));
-            query.AddUpdateValue(StringTable.Get(1114676363), code);
-            query.AddUpdateValue(StringTable.Get(1114896402), name);
+            queryRunner.Begin(QueryRunner.CommandKind.Update, StringTable.Get(1114746918));
+            queryRunner.AddUpdateValue(StringTable.Get(1114676363), code);
+            queryRunner.AddUpdateValue(StringTable.Get(1114896402), name);
             // Matches on the code as loaded, not the edited one, so changing the code field
             // renames the existing row.
-            query.AddWhere(StringTable.Get(1114676363), StringTable.Get(1114673589), currentCode, string.Empty);
+            queryRunner.AddWhere(StringTable.Get(1114676363), StringTable.Get(1114673589), currentCode, string.Empty);
             try
             {
                 num = -1;
-                num = query.Execute();
+                num = queryRunner.Execute();
             }
             catch (DatabaseException ex2)
             {

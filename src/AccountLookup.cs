@@ -31,26 +31,26 @@ public sealed class AccountLookup : ValueDialogBase
     }
 
     /// <summary>Shows the window; 1 when the user confirmed a code.</summary>
-    public int awdf()
+    public int ShowAndGetResult()
     {
         return this.RunDialog();
     }
 
     /// <summary>The code the user confirmed.</summary>
-    public object awdg()
+    public object GetCode()
     {
         return this.txtCode.Text.Trim();
     }
 
     /// <summary>Redraws the window (RecordEditForm3 calls it on the open ones after a save).</summary>
-    public void aosa()
+    public void RefreshList()
     {
         this.Refresh();
     }
 
     /// <summary>Shows the window and gives the confirmed code, or an empty string when cancelled.</summary>
-    public string awdh()
+    public string PickCode()
     {
-        return this.awdf() == 1 ? this.txtCode.Text.Trim() : string.Empty;
+        return this.ShowAndGetResult() == 1 ? this.txtCode.Text.Trim() : string.Empty;
     }
 }

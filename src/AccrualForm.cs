@@ -75,22 +75,22 @@ public sealed partial class AccrualForm : XtraForm
     {
         CreateTables();
 
-        ValueConverter.FormatQuantity(openingQuantityEdit); ValueConverter.aope(openingSrpEdit);
-        ValueConverter.FormatQuantity(adjustmentQuantityEdit); ValueConverter.aope(adjustmentSrpEdit);
-        ValueConverter.aopd(openingQuantityColumn); ValueConverter.FormatAmount(openingSrpColumn);
-        ValueConverter.aopd(adjustmentQuantityColumn); ValueConverter.FormatAmount(adjustmentSrpColumn);
+        ValueConverter.FormatQuantity(openingQuantityEdit); ValueConverter.FormatAmountComponent(openingSrpEdit);
+        ValueConverter.FormatQuantity(adjustmentQuantityEdit); ValueConverter.FormatAmountComponent(adjustmentSrpEdit);
+        ValueConverter.ApplyEditorLook(openingQuantityColumn); ValueConverter.FormatAmount(openingSrpColumn);
+        ValueConverter.ApplyEditorLook(adjustmentQuantityColumn); ValueConverter.FormatAmount(adjustmentSrpColumn);
 
         ValueConverter.FormatAmount(sellingEdit, true);
         ValueConverter.FormatAmount(availableEdit, true);
 
-        sellingLabel.Text = StringTable.ains(1114645299) + AppSettings.aogz + StringTable.ains(1114652374);
-        availableLabel.Text = StringTable.ains(1114645299) + AppSettings.aogz + StringTable.ains(1114652374);
+        sellingLabel.Text = StringTable.ains(1114645299) + AppSettings.LocalCurrency + StringTable.ains(1114652374);
+        availableLabel.Text = StringTable.ains(1114645299) + AppSettings.LocalCurrency + StringTable.ains(1114652374);
         // The as-of date is always the first day of the month, whatever day is set elsewhere.
         asOfDate = new DateTime(AppSettings.CumulativeYear, AppSettings.CumulativeMonth, 1);
         dateLabel.Text = StringTable.ains(1114652352) + asOfDate.ToString(StringTable.ains(1114652384)) + StringTable.ains(1114652319);
         noteLabel.Text = StringTable.ains(1114652487);
 
-        if (AppSettings.aogz.Equals(StringTable.ains(1114679479)))
+        if (AppSettings.LocalCurrency.Equals(StringTable.ains(1114679479)))
         {
             this.sellingLabel.Visible = true;
             this.availableLabel.Visible = true;
@@ -111,7 +111,7 @@ public sealed partial class AccrualForm : XtraForm
         journalCode3 = journalWriter.FindIisValue(StringTable.ains(1114691000));
         journalFilter = string.Format(StringTable.ains(1114652470), journalCode1, journalCode2, journalCode3);
 
-        if (!AppSettings.aoly)
+        if (!AppSettings.ForeignCurrencyEnabled)
         {
             openingQuantityColumn.Visible = false;
             adjustmentQuantityColumn.Visible = false;
@@ -128,7 +128,7 @@ public sealed partial class AccrualForm : XtraForm
         dateLabel.Text = StringTable.ains(1114652352) + asOfDate.ToString(StringTable.ains(1114652384)) + StringTable.ains(1114652319);
         noteLabel.Text = StringTable.ains(1114652487);
 
-        if (AppSettings.aogz.Equals(StringTable.ains(1114679479)))
+        if (AppSettings.LocalCurrency.Equals(StringTable.ains(1114679479)))
         {
             this.sellingLabel.Visible = true;
             this.availableLabel.Visible = true;
@@ -151,7 +151,7 @@ public sealed partial class AccrualForm : XtraForm
 
         // Nothing here turns the quantity columns back on, so once hidden they stay hidden for the
         // life of the form.
-        if (!AppSettings.aoly)
+        if (!AppSettings.ForeignCurrencyEnabled)
         {
             openingQuantityColumn.Visible = false;
             adjustmentQuantityColumn.Visible = false;
@@ -312,7 +312,7 @@ public sealed partial class AccrualForm : XtraForm
         string strQry2 = string.Empty;
         
         strSQL = StringTable.ains(1114653375);
-        strQry2 = StringTable.ains(1114670149) + AppSettings.aooa + StringTable.ains(1114653529);
+        strQry2 = StringTable.ains(1114670149) + AppSettings.LookupAccountCode2 + StringTable.ains(1114653529);
 
         LoadInventory();
 
@@ -357,7 +357,7 @@ public sealed partial class AccrualForm : XtraForm
             openingTable.Rows.Add(rowNew);
         }
 
-        strQry2 = StringTable.ains(1114670149) + AppSettings.aonz + StringTable.ains(1114652745) + AppSettings.aoob + StringTable.ains(1114670149);
+        strQry2 = StringTable.ains(1114670149) + AppSettings.LookupAccountCode1 + StringTable.ains(1114652745) + AppSettings.aoob + StringTable.ains(1114670149);
         strSQL2 = StringTable.ains(1114652740) + strQry2 + StringTable.ains(1114652913) + journalFilter + StringTable.ains(1114651914);
         queryRunner.SetSql(strSQL2);
         {
@@ -512,7 +512,7 @@ public sealed partial class AccrualForm : XtraForm
         // succeeded.
         if (empty == 0)
         {
-            NoOpHelper.WriteAudit(NoOpHelper.AuditAction3.Update, string.Empty, StringTable.ains(1114651362), string.Empty, string.Empty, string.Empty, NoOpHelper.AuditSource.Transaction, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, operatorName);
+            NoOpHelper.WriteAudit(NoOpHelper.AuditAction3.Update, string.Empty, StringTable.ains(1114651362), string.Empty, string.Empty, string.Empty, NoOpHelper.AuditSource.Transaction, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, operatorName);
             // The mode is set to View before LoadData, so the reload does not bring up the discard
             // prompt.
             ValueConverter.SetProgress(100); editMode = ValueConverter.EditMode.View;
@@ -541,7 +541,7 @@ public sealed partial class AccrualForm : XtraForm
         strSQL = string.Empty;
         dtTble = null;
 
-        if (AppSettings.aomf)
+        if (AppSettings.UseRelatedPostingAccount)
         {
             strSQL = StringTable.ains(1114651467);
         }
@@ -680,7 +680,7 @@ public sealed partial class AccrualForm : XtraForm
         InitializeForm();
         LoadData();
         editMode = ValueConverter.EditMode.View;
-        ValueConverter.aopc(buttonPanel); ValueConverter.aopc(setupButton); ValueConverter.aopc(executeButton); ValueConverter.aopc(clearButton); ValueConverter.aopc(closeButton); ValueConverter.aopc(selectDateButton);
+        ValueConverter.ApplyButtonLook(buttonPanel); ValueConverter.ApplyButtonLook(setupButton); ValueConverter.ApplyButtonLook(executeButton); ValueConverter.ApplyButtonLook(clearButton); ValueConverter.ApplyButtonLook(closeButton); ValueConverter.ApplyButtonLook(selectDateButton);
         
     }
 
@@ -691,8 +691,8 @@ public sealed partial class AccrualForm : XtraForm
     #endregion
 
     /// <summary>
-    /// Each line is rounded to aoha places before it is added, and the sum is then rounded to aohd
-    /// places. Math.Round rounds half to even; with aoha = 2, 2.465 becomes 2.46 and 2.475 becomes
+    /// Each line is rounded to TotalRoundingDecimals places before it is added, and the sum is then rounded to PriceRoundingDecimals
+    /// places. Math.Round rounds half to even; with TotalRoundingDecimals = 2, 2.465 becomes 2.46 and 2.475 becomes
     /// 2.48.
     /// </summary>
     private void ComputeTotals()
@@ -703,7 +703,7 @@ public sealed partial class AccrualForm : XtraForm
         decimal lineValue = 0;
         decimal total = 0;
         
-        rateMode = appDataService.GetCurrencyName(AppSettings.aogz);
+        rateMode = appDataService.GetCurrencyName(AppSettings.LocalCurrency);
         foreach (DataRow row in openingTable.Rows)
         {
             lineValue = 0;
@@ -720,12 +720,12 @@ public sealed partial class AccrualForm : XtraForm
                 // A decimal division by a zero quantity throws DivideByZeroException.
                 lineValue = srpValue / quantity;
             }
-            total = total + Math.Round(lineValue, AppSettings.aoha);
+            total = total + Math.Round(lineValue, AppSettings.TotalRoundingDecimals);
         }
 
         // sellingEdit holds the opening total and availableEdit holds the adjustment total, and
         // SaveJournal compares the two.
-        sellingEdit.EditValue = Math.Round(total, AppSettings.aohd);
+        sellingEdit.EditValue = Math.Round(total, AppSettings.PriceRoundingDecimals);
 
         total = 0;
         foreach (DataRow row in adjustmentTable.Rows)
@@ -741,9 +741,9 @@ public sealed partial class AccrualForm : XtraForm
             {
                 lineValue = srpValue / quantity;
             }
-            total = total + Math.Round(lineValue, AppSettings.aoha);
+            total = total + Math.Round(lineValue, AppSettings.TotalRoundingDecimals);
         }
-        availableEdit.EditValue = Math.Round(total, AppSettings.aohd);
+        availableEdit.EditValue = Math.Round(total, AppSettings.PriceRoundingDecimals);
     }
 
     private void Form_FormClosing(object sender, FormClosingEventArgs e)
@@ -782,7 +782,7 @@ public sealed partial class AccrualForm : XtraForm
         catch (Exception) { }
 
         // Rows in the base unit always carry a quantity of 1.
-        if (strItemCode.Equals(AppSettings.aogz))
+        if (strItemCode.Equals(AppSettings.LocalCurrency))
         {
             openingView.SetRowCellValue(e.RowHandle, StringTable.ains(1114680047), 1);
         }
@@ -802,7 +802,7 @@ public sealed partial class AccrualForm : XtraForm
         }
         catch (Exception) { }
 
-        if (strItemCode.Equals(AppSettings.aogz))
+        if (strItemCode.Equals(AppSettings.LocalCurrency))
         {
             adjustmentView.SetRowCellValue(e.RowHandle, StringTable.ains(1114680047), 1);
         }

@@ -113,12 +113,12 @@ public sealed partial class AccrualForm2 : XtraForm
                 }
                 else if (rateSource.Equals(StringTable.ains(1114674298)))
                 {
-                    _sql02 = amountCalculator.ure(((Control)referenceEdit).Text, out _sql23);
+                    _sql02 = amountCalculator.LookupRateFromText(((Control)referenceEdit).Text, out _sql23);
                 }
                 else
                 {
-                    _sql02 = AppSettings.aoho;
-                    _sql23 = AppSettings.aomh;
+                    _sql02 = AppSettings.DefaultLineRate;
+                    _sql23 = AppSettings.DefaultLineRateType;
                 }
             }
             else if (((Control)actionCombo).Text.Equals(StringTable.ains(1114841010)))
@@ -144,12 +144,12 @@ public sealed partial class AccrualForm2 : XtraForm
             }
             catch (Exception) { }
 
-            _sql06 = Math.Round(_sql06, AppSettings.aohd);
-            _sql26 = Math.Round(_sql26, AppSettings.aohd);
+            _sql06 = Math.Round(_sql06, AppSettings.PriceRoundingDecimals);
+            _sql26 = Math.Round(_sql26, AppSettings.PriceRoundingDecimals);
             // The computed amount uses the rounded unit value times the quantity, before any
             // discount is applied.
             _sql07 = amountCalculator.CalculateDiscountAmount(_sql26 * _sql05, _sql02, _sql23);
-            _sql07 = Math.Round(_sql07, AppSettings.aohd);
+            _sql07 = Math.Round(_sql07, AppSettings.PriceRoundingDecimals);
             _sql29 = amountCalculator.ConvertToBaseQuantity(_sql12, _sql15, decimal.One);
             _sql28 = string.Empty;
 
@@ -202,7 +202,7 @@ public sealed partial class AccrualForm2 : XtraForm
                 gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114887174), _sql23);
                 gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1115372093), _sql29);
 
-                if (AppSettings.aomt)
+                if (AppSettings.ShowEntryColumnPair)
                 {
                     gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114887458), System.DateTime.Now);
                 }
@@ -256,17 +256,17 @@ public sealed partial class AccrualForm2 : XtraForm
         {
             try
             {
-                _sql06 = Math.Round(Convert.ToDecimal(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114663786))), AppSettings.aohd);
+                _sql06 = Math.Round(Convert.ToDecimal(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114663786))), AppSettings.PriceRoundingDecimals);
                 // The sign is dropped here, so a negative quantity typed into the grid is used as
                 // positive for the amount.
                 _sql05 = Math.Abs(Convert.ToDecimal(_sql11));
                 _sql08 = Convert.ToDecimal(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114760780)));
                 // The line amount is quantity times the discounted unit price, with the discount
                 // read as a percentage of the price. Example: quantity 3, price 20.00, discount 10
-                // gives 3 × (20 − 10/100 × 20) = 54.00, rounded to AppSettings.aohd places. The
+                // gives 3 × (20 − 10/100 × 20) = 54.00, rounded to AppSettings.PriceRoundingDecimals places. The
                 // same formula is repeated in the price and discount branches, so any change has
                 // to be made in all three.
-                _sql04 = Math.Round(_sql05 * (_sql06 - _sql08 / 100 * _sql06), AppSettings.aohd);
+                _sql04 = Math.Round(_sql05 * (_sql06 - _sql08 / 100 * _sql06), AppSettings.PriceRoundingDecimals);
                 gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114637804), _sql04);
 
                 if (!_sql10.Equals(StringTable.ains(1114642196)))
@@ -294,8 +294,8 @@ public sealed partial class AccrualForm2 : XtraForm
                 _sql05 = Math.Abs(Convert.ToDecimal(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114698715))));
                 _sql08 = Convert.ToDecimal(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114760780)));
 
-                _sql06 = Math.Round(_sql06, AppSettings.aohd);
-                _sql04 = Math.Round(_sql05 * (_sql06 - _sql08 / 100 * _sql06), AppSettings.aohd);
+                _sql06 = Math.Round(_sql06, AppSettings.PriceRoundingDecimals);
+                _sql04 = Math.Round(_sql05 * (_sql06 - _sql08 / 100 * _sql06), AppSettings.PriceRoundingDecimals);
                 gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114637804), _sql04);
 
                 if (!_sql10.Equals(StringTable.ains(1114642196)))
@@ -316,10 +316,10 @@ public sealed partial class AccrualForm2 : XtraForm
         {
             try
             {
-                _sql06 = Math.Round(Convert.ToDecimal(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114663786))), AppSettings.aohd);
+                _sql06 = Math.Round(Convert.ToDecimal(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114663786))), AppSettings.PriceRoundingDecimals);
                 _sql05 = Math.Abs(Convert.ToDecimal(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114698715))));
                 _sql08 = Math.Abs(Convert.ToDecimal(_sql11));
-                _sql04 = Math.Round(_sql05 * (_sql06 - _sql08 / 100 * _sql06), AppSettings.aohd);
+                _sql04 = Math.Round(_sql05 * (_sql06 - _sql08 / 100 * _sql06), AppSettings.PriceRoundingDecimals);
                 gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114637804), _sql04);
 
                 if (!_sql10.Equals(StringTable.ains(1114642196)))
@@ -346,7 +346,7 @@ public sealed partial class AccrualForm2 : XtraForm
         {
             try
             {
-                _sql04 = Math.Round(Convert.ToDecimal(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114637804))), AppSettings.aohd);
+                _sql04 = Math.Round(Convert.ToDecimal(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114637804))), AppSettings.PriceRoundingDecimals);
                 _sql02 = Math.Abs(Convert.ToDecimal(_sql11));
                 _sql23 = Convert.ToString(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114887174)));
                 _sql07 = amountCalculator.CalculateDiscountAmount(_sql04, _sql02, _sql23);
@@ -437,7 +437,7 @@ public sealed partial class AccrualForm2 : XtraForm
             {
                 decimal _sql17 = _sql05 * _sql02;
 
-                DetailForm _sql18 = new DetailForm(_sql28, _sql15, null, _sql16, acoa, _sql21, _sql17, companyCode, _sql13, allocationTable, detailTable);
+                DetailForm _sql18 = new DetailForm(_sql28, _sql15, null, _sql16, loadedDocumentNumber, _sql21, _sql17, companyCode, _sql13, allocationTable, detailTable);
                 _sql18.afxd(((Control)itemCountCombo).Text);
                 _sql18.ShowDialog();
             }
@@ -598,7 +598,7 @@ public sealed partial class AccrualForm2 : XtraForm
 
     private void OpenDetailDialog(object @as, EventArgs by)
     {
-        ReportDialog _sql02 = new ReportDialog(acoa, companyCode);
+        ReportDialog _sql02 = new ReportDialog(loadedDocumentNumber, companyCode);
         _sql02.SetFileName(StringTable.ains(1115471898)); 
         _sql02.ShowDialog();
     }
@@ -611,7 +611,7 @@ public sealed partial class AccrualForm2 : XtraForm
     private void ParseAndApplyInput(object @as, EventArgs by)
     {
         // Parsing is switched off entirely unless the application setting is on.
-        if (!AppSettings.aoly)
+        if (!AppSettings.ForeignCurrencyEnabled)
         {
             return;
         }

@@ -293,7 +293,7 @@ public sealed partial class AccrualForm2 : XtraForm
             return;
         }
         // Result 3 also keeps the entries, then re-enables saving, unlocks the name, amount and
-        // currencyCombo fields and resets acod to zero.
+        // currencyCombo fields and resets sourceBalanceTotal to zero.
         if (result == 3)
         {
             this.entries = saver.avcb();
@@ -302,7 +302,7 @@ public sealed partial class AccrualForm2 : XtraForm
             this.branchLookup.Properties.ReadOnly = false;
             this.amountEdit.Properties.ReadOnly = false;
             this.currencyCombo.Properties.ReadOnly = false;
-            this.acod = 0m;
+            this.sourceBalanceTotal = 0m;
         }
     }
 
@@ -429,7 +429,7 @@ public sealed partial class AccrualForm2 : XtraForm
             e.Value = itemKey;
             return;
         }
-        // A code that fails lookup sends the same keystroke twice, shows UiHelper.arsc, clears the
+        // A code that fails lookup sends the same keystroke twice, shows UiHelper.LocalizedText02, clears the
         // value and marks the editor invalid, so the cell stays in edit mode and no bad code
         // reaches the row.
         SendKeys.Send(StringTable.ains(1114641750));
@@ -475,9 +475,9 @@ public sealed partial class AccrualForm2 : XtraForm
         {
             unitValue = e.Value.ToString();
             rate = this.amountCalculator.GetCostPrice(itemCode, unitValue, this.currencyCombo.Text, Convert.ToDecimal(this.amountEdit.EditValue));
-            // Math.Round on a decimal rounds to even by default. With AppSettings.aohd = 2, 12.345
+            // Math.Round on a decimal rounds to even by default. With AppSettings.PriceRoundingDecimals = 2, 12.345
             // becomes 12.34 and 12.355 becomes 12.36.
-            rate = Math.Round(rate, AppSettings.aohd);
+            rate = Math.Round(rate, AppSettings.PriceRoundingDecimals);
             this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), rate);
             decimal quantity = Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
             decimal amount = Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
@@ -685,7 +685,7 @@ public sealed partial class AccrualForm2 : XtraForm
             // restored from creditLimit.
             if (this.accountCode8.Equals(StringTable.ains(1114674298)))
             {
-                this.balanceBox.EditValue = this.amountCalculator.ure(this.socketEdit.Text, out this.selectedAccount);
+                this.balanceBox.EditValue = this.amountCalculator.LookupRateFromText(this.socketEdit.Text, out this.selectedAccount);
             }
             else
             {
@@ -709,7 +709,7 @@ public sealed partial class AccrualForm2 : XtraForm
 
     private void CheckCode(object sender, EventArgs e)
     {
-        this.docNoEdit.Text.Trim().Equals(this.acoa);
+        this.docNoEdit.Text.Trim().Equals(this.loadedDocumentNumber);
     }
 
     private void OnClosingNoOp(object sender, CancelEventArgs e)
@@ -718,7 +718,7 @@ public sealed partial class AccrualForm2 : XtraForm
 
     private void CaptureUnit(object sender, EventArgs e)
     {
-        this.acoc = this.branchLookup.EditValue.ToString();
+        this.currentBranch = this.branchLookup.EditValue.ToString();
     }
 
     private void OnFocusedRowChanged(object sender, FocusedRowChangedEventArgs e)

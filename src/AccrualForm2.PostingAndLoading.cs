@@ -165,8 +165,8 @@ public sealed partial class AccrualForm2 : XtraForm
 		// allocation rows are replayed.
 		if (this.editMode == ValueConverter.EditMode.Edit)
 		{
-			documentNo = this.acoa;
-			if (AppSettings.aoop == AppSettings.PostingMode.aony)
+			documentNo = this.loadedDocumentNumber;
+			if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.aony)
 			{
 				this.AddSourceLines(documentNo, ref writer);
 			}
@@ -195,7 +195,7 @@ public sealed partial class AccrualForm2 : XtraForm
 					}
 					// Entries are produced only in posting mode aony. In any other mode, the loop
 					// runs without writing anything.
-					if (AppSettings.aoop == AppSettings.PostingMode.aony)
+					if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.aony)
 					{
 						this.amountCalculator.urd(lineCode, itemKey, documentNo, this.workDateEdit.DateTime, this.companyCode, this.itemCountCombo.EditValue.ToString(), ValueConverter.ToText(dataRow2[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(dataRow2[StringTable.ains(1114663786)]), ref writer);
 						this.amountCalculator.urd(lineCode, ValueConverter.ToText(dataRow2[StringTable.ains(1114663675)]), itemKey, refKey, null, documentNo, this.companyCode, StringTable.ains(1114674978), ref writer);
@@ -204,7 +204,7 @@ public sealed partial class AccrualForm2 : XtraForm
 				else
 				{
 					itemKey = ValueConverter.ToText(dataRow2[StringTable.ains(1114679833)]);
-					if (AppSettings.aoop == AppSettings.PostingMode.aony)
+					if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.aony)
 					{
 						this.amountCalculator.urd(lineCode, itemKey, documentNo, this.workDateEdit.DateTime, this.companyCode, this.itemCountCombo.EditValue.ToString(), ValueConverter.ToText(dataRow2[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(dataRow2[StringTable.ains(1114663786)]), ref writer);
 						this.amountCalculator.urd(lineCode, ValueConverter.ToText(dataRow2[StringTable.ains(1114663675)]), itemKey, refKey, null, documentNo, this.companyCode, StringTable.ains(1114674978), ref writer);
@@ -259,15 +259,15 @@ public sealed partial class AccrualForm2 : XtraForm
 			tableName = StringTable.ains(1114928560);
 		}
 		documentNo = this.docNoEdit.Text.Trim();
-		if (AppSettings.aoop == AppSettings.PostingMode.aony)
+		if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.aony)
 		{
 			// The decimal-places setting is written into the SQL text. The SQL differs by posting
 			// mode, and any mode other than aony or aonz leaves sql empty.
-			sql = StringTable.ains(1115375323) + columnName + StringTable.ains(1115375444) + AppSettings.aohd.ToString() + StringTable.ains(1115375503) + tableName + StringTable.ains(1115374798) + columnName;
+			sql = StringTable.ains(1115375323) + columnName + StringTable.ains(1115375444) + AppSettings.PriceRoundingDecimals.ToString() + StringTable.ains(1115375503) + tableName + StringTable.ains(1115374798) + columnName;
 		}
-		else if (AppSettings.aoop == AppSettings.PostingMode.aonz)
+		else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.aonz)
 		{
-			sql = StringTable.ains(1115477638) + columnName + StringTable.ains(1115477810) + AppSettings.aohd.ToString() + StringTable.ains(1115375503) + tableName + StringTable.ains(1115374798) + columnName;
+			sql = StringTable.ains(1115477638) + columnName + StringTable.ains(1115477810) + AppSettings.PriceRoundingDecimals.ToString() + StringTable.ains(1115375503) + tableName + StringTable.ains(1115374798) + columnName;
 		}
 		DataTable rows = null;
 		writer.Begin(RecordWriter3.BatchAction.Select);
@@ -285,7 +285,7 @@ public sealed partial class AccrualForm2 : XtraForm
 				amount = ValueConverter.ToDecimal(dataRow[StringTable.ains(1114927170)]);
 				// Amounts are rounded away from zero to the configured number of places. With 2
 				// places, 10.005 becomes 10.01.
-				amount = Math.Round(amount, AppSettings.aohd, MidpointRounding.AwayFromZero);
+				amount = Math.Round(amount, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
 				accountCode = ValueConverter.ToText(dataRow[StringTable.ains(1114927217)]);
 				if (kind.Equals(StringTable.ains(1115371640)))
 				{
@@ -297,21 +297,21 @@ public sealed partial class AccrualForm2 : XtraForm
 				// advance postingSequence.
 				if (amount > 0m)
 				{
-					decimal discount = Math.Round(ValueConverter.ToDecimal(dataRow[StringTable.ains(1114833634)]), AppSettings.aohd, MidpointRounding.AwayFromZero);
+					decimal discount = Math.Round(ValueConverter.ToDecimal(dataRow[StringTable.ains(1114833634)]), AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
 					// The row's rounded discount is subtracted only when the global setting and
 					// the selected action both match. Amount 100 with discount 5 posts 95.
-					if (AppSettings.aonb.Equals(StringTable.ains(1114680445)) && this.actionCombo.Text.Equals(StringTable.ains(1115022791)))
+					if (AppSettings.PostingDiscountMode.Equals(StringTable.ains(1114680445)) && this.actionCombo.Text.Equals(StringTable.ains(1115022791)))
 					{
 						amount -= discount;
 					}
-					if (AppSettings.aomf && kind.Equals(StringTable.ains(1114680627)))
+					if (AppSettings.UseRelatedPostingAccount && kind.Equals(StringTable.ains(1114680627)))
 					{
 						accountCode = this.ledgerPoster.QueryRelatedString(this.itemCountCombo.EditValue.ToString());
 					}
 					// postingSequence is a field, so numbering continues across calls within one
 					// save. Each posted line gets the next number.
 					this.postingSequence++;
-					this.ledgerPoster.ajzj(accountCode, amount, reference, this.postingSequence, documentNo, StringTable.ains(1114674994), postingDate, StringTable.ains(1114679482), description, Convert.ToString(this.socketEdit.EditValue), Convert.ToString(this.currencyCombo.EditValue), Convert.ToDecimal(this.amountEdit.EditValue), JournalWriter3.SettingKeyOne, string.Empty, ref writer);
+					this.ledgerPoster.WriteDetailLinesA(accountCode, amount, reference, this.postingSequence, documentNo, StringTable.ains(1114674994), postingDate, StringTable.ains(1114679482), description, Convert.ToString(this.socketEdit.EditValue), Convert.ToString(this.currencyCombo.EditValue), Convert.ToDecimal(this.amountEdit.EditValue), JournalWriter3.SettingKeyOne, string.Empty, ref writer);
 				}
 			}
 		}
@@ -603,10 +603,10 @@ public sealed partial class AccrualForm2 : XtraForm
 			// box do not update creditLimit.
 			this.creditLimit = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1115149258)]);
 			this.codeNameBox.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115378684)]);
-			this.acoe = this.workDateEdit.DateTime;
-			this.acoc = this.branchLookup.EditValue.ToString();
+			this.savedWorkDate = this.workDateEdit.DateTime;
+			this.currentBranch = this.branchLookup.EditValue.ToString();
 			// LoadAllocations must run before LoadDetails and LoadGridRows. LoadSourceBalances
-			// sets acod, which the lock check below reads.
+			// sets sourceBalanceTotal, which the lock check below reads.
 			this.LoadAllocations(documentNo);
 			this.LoadDetails(documentNo);
 			this.LoadGridRows(documentNo);
@@ -614,8 +614,8 @@ public sealed partial class AccrualForm2 : XtraForm
 			this.editMode = ValueConverter.EditMode.Modified;
 			this.ApplyModeState();
 			this.OnSelectionChanged(null, null);
-			// A positive total in acod locks the save button and the key header fields.
-			if (this.acod > 0m)
+			// A positive total in sourceBalanceTotal locks the save button and the key header fields.
+			if (this.sourceBalanceTotal > 0m)
 			{
 				this.saveButton.Enabled = false;
 				this.itemCountCombo.Enabled = false;
@@ -807,9 +807,9 @@ public sealed partial class AccrualForm2 : XtraForm
 			return;
 		}
 		this.BuildTaxTable();
-		// acod is reset only after a successful query. If the query fails, the previous total
+		// sourceBalanceTotal is reset only after a successful query. If the query fails, the previous total
 		// remains and can still lock the form.
-		this.acod = 0m;
+		this.sourceBalanceTotal = 0m;
 		{
 			IEnumerator enumerator = table.Rows.GetEnumerator();
 			while (enumerator.MoveNext())
@@ -817,11 +817,11 @@ public sealed partial class AccrualForm2 : XtraForm
 				DataRow dataRow = (DataRow)enumerator.Current;
 				DataRow dataRow2 = this.entries.NewRow();
 				dataRow2[StringTable.ains(1115326819)] = ValueConverter.ToText(dataRow[StringTable.ains(1115326819)]);
-				// The current and original amounts start equal. acod totals the loaded amounts,
+				// The current and original amounts start equal. sourceBalanceTotal totals the loaded amounts,
 				// for example 10 and 15 give 25.
 				dataRow2[StringTable.ains(1115326738)] = ValueConverter.ToDecimal(dataRow[StringTable.ains(1115378519)]);
 				dataRow2[StringTable.ains(1115326724)] = ValueConverter.ToDecimal(dataRow[StringTable.ains(1115378519)]);
-				this.acod += ValueConverter.ToDecimal(dataRow[StringTable.ains(1115378519)]);
+				this.sourceBalanceTotal += ValueConverter.ToDecimal(dataRow[StringTable.ains(1115378519)]);
 				this.entries.Rows.Add(dataRow2);
 			}
 		}

@@ -518,7 +518,7 @@ partial class AccrualForm2
                 // The saved values are recorded so the next edit can tell which code, date and
                 // number changed.
                 initialCountText = itemCountCombo.Text;
-                acoe = workDateEdit.DateTime;
+                savedWorkDate = workDateEdit.DateTime;
                 savedDocumentNumber = documentNumber;
                 if (!reloadRequested)
                 {
@@ -972,7 +972,7 @@ partial class AccrualForm2
 
                         // The accrual item is reposted only when the date or number changed,
                         // because those values are part of what it records.
-                        if (!acoe.Equals(workDateEdit.DateTime) || !savedDocumentNumber.Equals(docNoEdit.Text))
+                        if (!savedWorkDate.Equals(workDateEdit.DateTime) || !savedDocumentNumber.Equals(docNoEdit.Text))
                         {
                             if (itemType.Equals(StringTable.Get(1114674954)))
                             {
@@ -1065,7 +1065,7 @@ partial class AccrualForm2
                 }
 
                 initialCountText = itemCountCombo.Text;
-                acoe = workDateEdit.DateTime;
+                savedWorkDate = workDateEdit.DateTime;
                 savedDocumentNumber = documentNumber;
                 if (!reloadRequested)
                 {

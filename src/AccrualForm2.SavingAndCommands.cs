@@ -32,11 +32,11 @@ public sealed partial class AccrualForm2 : XtraForm
             price = amountCalculator.GetCostPrice(itemCode, unitCode, currencyCombo.Text, Convert.ToDecimal(amountEdit.EditValue));
             // Rounded before use so the stored price and the line total built from it agree to the
             // same number of decimals.
-            price = Math.Round(price, AppSettings.aohd);
+            price = Math.Round(price, AppSettings.PriceRoundingDecimals);
             row[StringTable.ains(1114663786)] = price;
             // Line total is (price minus a percentage discount of price) times quantity, e.g.
             // price 50, discount 10, quantity 3 gives (50 - 5) * 3 = 135, then rounded.
-            row[StringTable.ains(1114637804)] = Math.Round((price - ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]) / 100m * price) * ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), AppSettings.aohd);
+            row[StringTable.ains(1114637804)] = Math.Round((price - ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]) / 100m * price) * ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), AppSettings.PriceRoundingDecimals);
             // Rows added this session keep their state; any other recalculated row is marked as
             // changed, so later steps treat it as changed.
             if (!ValueConverter.ToText(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
@@ -53,7 +53,7 @@ public sealed partial class AccrualForm2 : XtraForm
     {
         // The amount editor is disabled only for this one pricing mode; every other mode allows
         // entry.
-        if (currencyCombo.Text.Equals(AppSettings.aogz))
+        if (currencyCombo.Text.Equals(AppSettings.LocalCurrency))
         {
             amountEdit.Enabled = false;
             return;
@@ -103,14 +103,14 @@ public sealed partial class AccrualForm2 : XtraForm
                     // The type parsed from the entered text replaces the line's stored type, so
                     // the accrual is computed with it.
                     string enteredType;
-                    rate = amountCalculator.ure(socketEdit.Text, out enteredType);
+                    rate = amountCalculator.LookupRateFromText(socketEdit.Text, out enteredType);
                     rateType = enteredType;
                     accrual = amountCalculator.CalculateDiscountAmount(lineTotal, rate, rateType);
                 }
                 else
                 {
-                    rate = AppSettings.aoho;
-                    rateType = AppSettings.aomh;
+                    rate = AppSettings.DefaultLineRate;
+                    rateType = AppSettings.DefaultLineRateType;
                     accrual = amountCalculator.CalculateDiscountAmount(lineTotal, rate, rateType);
                 }
                 row[StringTable.ains(1114760759)] = rate;
@@ -149,7 +149,7 @@ public sealed partial class AccrualForm2 : XtraForm
             }
         }
         string message = string.Empty;
-        string documentId = acoa;
+        string documentId = loadedDocumentNumber;
         string documentNo = docNoEdit.Text.Trim();
         // Progress is reset here and stepped at 30, 50, 60, 80 and 100 below.
         ValueConverter.SetProgress(0);
@@ -193,14 +193,14 @@ public sealed partial class AccrualForm2 : XtraForm
             writer.Reset();
             // Existing postings for the document are reversed before new lines are added, so a
             // re-save replaces entries rather than adding to them.
-            ledgerPoster.ajzj(documentId, ref writer);
+            ledgerPoster.WriteHeader(documentId, ref writer);
             ReverseLedgerEntries(documentId, ref writer);
             ValueConverter.SetProgress(30);
-            if (AppSettings.aoop == AppSettings.PostingMode.Detailed)
+            if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Detailed)
             {
                 AddSourceLines(documentId, ref writer);
             }
-            amountCalculator.urf(documentId, companyCode, ref writer);
+            amountCalculator.RemovePaymentEntries(documentId, companyCode, ref writer);
             amountCalculator.uri(documentId, companyCode, StringTable.ains(1114675194), ref writer);
             FillDetailRows(documentId, ref writer);
             ValueConverter.SetProgress(60);
@@ -220,7 +220,7 @@ public sealed partial class AccrualForm2 : XtraForm
             {
                 if (!reloadRequested)
                 {
-                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Update, string.Empty, StringTable.ains(1115476688), string.Empty, documentId, NoOpHelper.AuditSource.Document, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, StatusMessage);
+                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Update, string.Empty, StringTable.ains(1115476688), string.Empty, documentId, NoOpHelper.AuditSource.Document, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, StatusMessage);
                 }
                 RefreshOpenReports();
                 if (docNoEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587))
@@ -259,12 +259,12 @@ public sealed partial class AccrualForm2 : XtraForm
         }
         foreach (DataRow row in details.Rows)
         {
-            if (AppSettings.aoop == AppSettings.PostingMode.Detailed)
+            if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Detailed)
             {
                 amountCalculator.ClearImportLinks(ValueConverter.ToText(row[StringTable.ains(1114644440)]), documentId, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ref writer);
                 amountCalculator.PostBalance(ValueConverter.ToText(row[StringTable.ains(1114663214)]), initialCountText, ValueConverter.ToText(row[StringTable.ains(1114663403)]), ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]), ValueConverter.ToText(row[StringTable.ains(1114682231)]), false, ref writer);
             }
-            else if (AppSettings.aoop == AppSettings.PostingMode.Summary)
+            else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Summary)
             {
                 amountCalculator.urg(ValueConverter.ToText(row[StringTable.ains(1114644440)]), ValueConverter.ToText(row[StringTable.ains(1114684745)]), ValueConverter.ToText(row[StringTable.ains(1115378684)]), ValueConverter.ToText(row[StringTable.ains(1115140411)]), ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]), ValueConverter.ToText(row[StringTable.ains(1114663403)]), ref writer);
             }
@@ -424,7 +424,7 @@ public sealed partial class AccrualForm2 : XtraForm
         // The detail form receives the line amount, unit amount times quantity, e.g. 12.5 * 4 =
         // 50.
         decimal totalAmount = unitAmount * quantity;
-        DetailForm detailForm = new DetailForm(itemCode, lineId, null, rateType, acoa, sourceCode, totalAmount, companyCode, rowState, allocationTable, detailTable);
+        DetailForm detailForm = new DetailForm(itemCode, lineId, null, rateType, loadedDocumentNumber, sourceCode, totalAmount, companyCode, rowState, allocationTable, detailTable);
         detailForm.afxd(itemCountCombo.Text);
         detailForm.ShowDialog();
         // Returns the form to edit mode only when the detail dialog reports a change.

@@ -21,11 +21,11 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm {
     private void LoadAccountFromSession() {
         this.docNoEdit.Text = this.cacheStore.ReadValue();
         // acoa keeps a copy of the shown account text.
-        this.acoa = this.docNoEdit.Text;
+        this.loadedDocumentNumber = this.docNoEdit.Text;
     }
     private void ResetAccountText() {
         this.docNoEdit.Text = StringTable.ains(1114699045);
-        this.acoa = this.docNoEdit.Text;
+        this.loadedDocumentNumber = this.docNoEdit.Text;
     }
     private void RecalculateTotals() {
         decimal netTotal;
@@ -45,32 +45,32 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm {
         foreach (DataRow row in rows.Rows) {
             grossTotal += ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]);
             acoo += ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]);
-            discountSum += Math.Round(ValueConverter.ToDecimal(row[StringTable.ains(1114833634)]), AppSettings.aohd);
+            discountSum += Math.Round(ValueConverter.ToDecimal(row[StringTable.ains(1114833634)]), AppSettings.PriceRoundingDecimals);
             rowCount++;
         }
-        grossTotal = Math.Round(grossTotal, AppSettings.aoha);
+        grossTotal = Math.Round(grossTotal, AppSettings.TotalRoundingDecimals);
         Convert.ToDecimal(amountBox.EditValue);
         grossTotalEdit.EditValue = grossTotal;
         decNoEdit.EditValue = acoo;
         // The advance is subtracted before any adjustment, so percentages apply to the amount
         // after the advance.
-        netTotal = grossTotal - Math.Round(Convert.ToDecimal(advanceEdit.EditValue), AppSettings.aohd);
+        netTotal = grossTotal - Math.Round(Convert.ToDecimal(advanceEdit.EditValue), AppSettings.PriceRoundingDecimals);
         extraAmount = Convert.ToDecimal(recordDate1Edit.EditValue);
         // In this branch discountAmountEdit shows the summed per-row discounts. These are not
         // added to netTotal.
         if (actionCombo.Text.Equals(StringTable.ains(1115022791))) {
             balanceBox.EditValue = 0m;
-            discountAmountEdit.EditValue = Math.Round(discountSum, AppSettings.aohd);
+            discountAmountEdit.EditValue = Math.Round(discountSum, AppSettings.PriceRoundingDecimals);
         } else if (actionCombo.Text.Equals(StringTable.ains(1114841010))) {
             if (selectedAccount == StringTable.ains(1114922723)) {
                 // The net total is first scaled by this fixed fraction and rounded, then the
                 // percentage is taken of that. For example, net 120 gives 110.
-                decimal let = Math.Round(0.9166666666666666666666666667m * netTotal, AppSettings.aohd);
+                decimal let = Math.Round(0.9166666666666666666666666667m * netTotal, AppSettings.PriceRoundingDecimals);
                 // balanceBox is read as a percentage here. For example, 10 on a base of 110 gives
                 // 11.
-                adjustment = Math.Round(Convert.ToDecimal(balanceBox.EditValue) / 100 * let, AppSettings.aohd);
+                adjustment = Math.Round(Convert.ToDecimal(balanceBox.EditValue) / 100 * let, AppSettings.PriceRoundingDecimals);
             } else {
-                adjustment = Math.Round(Convert.ToDecimal(balanceBox.EditValue) / 100 * netTotal, AppSettings.aohd);
+                adjustment = Math.Round(Convert.ToDecimal(balanceBox.EditValue) / 100 * netTotal, AppSettings.PriceRoundingDecimals);
             }
             discountAmountEdit.EditValue = adjustment;
             // The adjustment is added to the net total, so a negative percentage lowers it.
@@ -87,7 +87,7 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm {
         }
         // Only this final rounding is away from zero. The others use Math.Round's default banker's
         // rounding, so a total of 10.125 at two places becomes 10.13 here rather than 10.12.
-        total = Math.Round(total, AppSettings.aohd, MidpointRounding.AwayFromZero);
+        total = Math.Round(total, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
         recordDate2Edit.EditValue = total;
         decimal paid = Convert.ToDecimal(creditEdit.EditValue) + Convert.ToDecimal(reopenDateEdit.EditValue);
         // The amount still due never goes below zero. Overpayment shows as 0.
@@ -141,7 +141,7 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm {
             amount = ValueConverter.ToDecimal(row[StringTable.ains(1115378519)]);
             formatter.WriteEntryReport(code, codeText, amount * -1, 0, ref writer);
         }
-        // The delete is queued only after the negated report lines, and ojf closes the command.
+        // The delete is queued only after the negated report lines, and EndCommand closes the command.
         writer.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1115378500));
         writer.AddWhere(StringTable.ains(1115378521), StringTable.ains(1114673589), documentId, string.Empty);
         writer.EndCommand();

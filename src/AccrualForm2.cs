@@ -763,10 +763,10 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm
     }
     private string accountRate;
     private string accountType;
-    private string acoa;
-    private string acoc;
-    private decimal acod;
-    private System.DateTime acoe;
+    private string loadedDocumentNumber;
+    private string currentBranch;
+    private decimal sourceBalanceTotal;
+    private System.DateTime savedWorkDate;
     private decimal acoo;
     private int acop;
     private bool discountChanged;

@@ -1,33 +1,33 @@
 /// <summary>
-/// The action keys that src/ActionDispatcher.cs and the list windows compare. Each key is its own
-/// name, so no two keys are equal.
+/// The action keys that src/ActionDispatcher.cs and the list windows compare. Each key's text is
+/// the name the code first gave it, so no two keys are equal.
 /// </summary>
 public static class ActionKeys
 {
     public const string Accrual = "Accrual";
     public const string AlternateType = "AlternateType";
     public const string AltTable = "AltTable";
-    public const string amji = "amji";
-    public const string amjj = "amjj";
-    public const string amjk = "amjk";
-    public const string amjm = "amjm";
-    public const string amjq = "amjq";
-    public const string amjs = "amjs";
-    public const string amjt = "amjt";
-    public const string amju = "amju";
-    public const string amjy = "amjy";
-    public const string amkd = "amkd";
-    public const string amkf = "amkf";
-    public const string amkh = "amkh";
-    public const string amki = "amki";
-    public const string amkj = "amkj";
-    public const string amkm = "amkm";
-    public const string amkn = "amkn";
-    public const string amko = "amko";
-    public const string amkp = "amkp";
-    public const string amkq = "amkq";
-    public const string amkr = "amkr";
-    public const string amks = "amks";
+    public const string KeyGroupAList = "amji";
+    public const string KeyGroupBList = "amjj";
+    public const string PartnerAdjustmentList = "amjk";
+    public const string DetailCheckExempt = "amjm";
+    public const string EntryEditor4FirstList = "amjq";
+    public const string EntryEditor4SecondList = "amjs";
+    public const string CodeSearch = "amjt";
+    public const string AccrualEntryList = "amju";
+    public const string InvoiceEntryDetail = "amjy";
+    public const string DetailEditorSelection = "amkd";
+    public const string LedgerEntry2Detail = "amkf";
+    public const string ItemEntryScreenKey = "amkh";
+    public const string SettlementEntry = "amki";
+    public const string EntryEdit3Detail = "amkj";
+    public const string EntryDocumentList = "amkm";
+    public const string TransactionDocumentList = "amkn";
+    public const string LedgerEntryFirstList = "amko";
+    public const string LedgerEntrySecondList = "amkp";
+    public const string LedgerEntry4List = "amkq";
+    public const string RecordEdit5FirstList = "amkr";
+    public const string RecordEdit5SecondList = "amks";
     public const string ApproveData = "ApproveData";
     public const string Calculation = "Calculation";
     public const string Category = "Category";

@@ -16,9 +16,9 @@ public sealed class ActionPanel : DevExpress.XtraEditors.XtraForm
     private System.ComponentModel.IContainer components;
     private BarManager barManager;
     private Bar mainBar;
-    public BarButtonItem agrb;
-    public BarButtonItem agqp;
-    public BarButtonItem agqo;
+    public BarButtonItem PrintCapacityLogItem;
+    public BarButtonItem ChitSpitLogItem;
+    public BarButtonItem TillOptionItem;
     private MenuStrip windowMenu;
     // The background workers that run while the main window is open.
     private AlertMonitor alertMonitor;
@@ -79,17 +79,17 @@ public sealed class ActionPanel : DevExpress.XtraEditors.XtraForm
     /// code tests, and opens it with that mode.
     /// </summary>
     private static readonly Tuple<string, Type, string>[] windowModes = {
-        Mode("Entry", typeof(DocumentEditForm4), DocumentTypes.afzo),
-        Mode("Entry", typeof(DocumentEditForm4), DocumentTypes.afzp),
+        Mode("Entry", typeof(DocumentEditForm4), DocumentTypes.DocumentEdit4A),
+        Mode("Entry", typeof(DocumentEditForm4), DocumentTypes.DocumentEdit4B),
         Mode("Entry", typeof(DocumentEditForm4), DocumentTypes.ExtraHours),
         Mode("Entry", typeof(DocumentEditForm4), DocumentTypes.ExtraHoursClaim),
         Mode("Entry", typeof(DocumentEditForm4), DocumentTypes.Primary),
         Mode("Entry", typeof(DocumentEditForm4), DocumentTypes.Secondary),
-        Mode("Lists", typeof(PageListForm), ActionKeys.amko),
-        Mode("Lists", typeof(PageListForm), ActionKeys.amkp),
-        Mode("Lists", typeof(PageListForm), ActionKeys.amkq),
-        Mode("Lists", typeof(RecordBrowserForm4), ActionKeys.amkr),
-        Mode("Lists", typeof(RecordBrowserForm4), ActionKeys.amks),
+        Mode("Lists", typeof(PageListForm), ActionKeys.LedgerEntryFirstList),
+        Mode("Lists", typeof(PageListForm), ActionKeys.LedgerEntrySecondList),
+        Mode("Lists", typeof(PageListForm), ActionKeys.LedgerEntry4List),
+        Mode("Lists", typeof(RecordBrowserForm4), ActionKeys.RecordEdit5FirstList),
+        Mode("Lists", typeof(RecordBrowserForm4), ActionKeys.RecordEdit5SecondList),
         Mode("Lists", typeof(RecordListForm6), StringTable.ains(1115017981)),
         Mode("Lists", typeof(RecordListForm6), StringTable.ains(1115017954)),
         Mode("Reports", typeof(DateRangeReportForm), StringTable.GetString(1115017912)),
@@ -150,7 +150,7 @@ public sealed class ActionPanel : DevExpress.XtraEditors.XtraForm
             string[] files = PickFiles(owner, true);
             if (files != null)
             {
-                bi window = new bi();
+                BatchProgressForm window = new BatchProgressForm();
                 owner.StartWorker(window, () => new BatchProcessor3(ConfigValues.Session, window, new FilterState(), files[0]).RunBatch(new ArrayList(files)));
             }
         }),
@@ -159,7 +159,7 @@ public sealed class ActionPanel : DevExpress.XtraEditors.XtraForm
             string[] files = PickFiles(owner, false);
             if (files != null)
             {
-                bi window = new bi();
+                BatchProgressForm window = new BatchProgressForm();
                 BatchImporter2 importer = new BatchImporter2(ConfigValues.Session, window, new FilterState(), files[0]);
                 // The keys are read from the database.
                 importer.SetRefreshFirst(true);
@@ -171,7 +171,7 @@ public sealed class ActionPanel : DevExpress.XtraEditors.XtraForm
             string[] files = PickFiles(owner, false);
             if (files != null)
             {
-                bi window = new bi();
+                BatchProgressForm window = new BatchProgressForm();
                 owner.StartWorker(window, new ValidationRunner(ConfigValues.Session, window, new FilterState(), files[0]).Run);
             }
         }),
@@ -180,7 +180,7 @@ public sealed class ActionPanel : DevExpress.XtraEditors.XtraForm
             string[] files = PickFiles(owner, false);
             if (files != null)
             {
-                afd window = new afd();
+                SalesImportProgressForm window = new SalesImportProgressForm();
                 window.Show(owner);
                 new ReportBuilder3(ConfigValues.Session, window, new FilterState(), files[0]).BuildReport();
             }
@@ -241,7 +241,7 @@ public sealed class ActionPanel : DevExpress.XtraEditors.XtraForm
     /// <summary>
     /// Cleared by a window that ends the program itself, before it exits.
     /// </summary>
-    public bool ageg = true;
+    public bool ProgramNotEndedByWindow = true;
 
     public ActionPanel()
     {
@@ -426,9 +426,9 @@ public sealed class ActionPanel : DevExpress.XtraEditors.XtraForm
         this.components = new System.ComponentModel.Container();
         this.barManager = new BarManager(this.components);
         this.mainBar = new Bar();
-        this.agrb = new BarButtonItem();
-        this.agqp = new BarButtonItem();
-        this.agqo = new BarButtonItem();
+        this.PrintCapacityLogItem = new BarButtonItem();
+        this.ChitSpitLogItem = new BarButtonItem();
+        this.TillOptionItem = new BarButtonItem();
         ((System.ComponentModel.ISupportInitialize)(this.barManager)).BeginInit();
         this.SuspendLayout();
         // 
@@ -436,34 +436,34 @@ public sealed class ActionPanel : DevExpress.XtraEditors.XtraForm
         // 
         this.barManager.Bars.AddRange(new Bar[] { this.mainBar });
         this.barManager.Form = this;
-        this.barManager.Items.AddRange(new BarItem[] { this.agrb, this.agqp, this.agqo });
+        this.barManager.Items.AddRange(new BarItem[] { this.PrintCapacityLogItem, this.ChitSpitLogItem, this.TillOptionItem });
         // 
         // mainBar
         // 
         this.mainBar.BarName = "MainBar";
         this.mainBar.LinksPersistInfo.AddRange(new LinkPersistInfo[] {
-            new LinkPersistInfo(this.agrb),
-            new LinkPersistInfo(this.agqp),
-            new LinkPersistInfo(this.agqo)});
+            new LinkPersistInfo(this.PrintCapacityLogItem),
+            new LinkPersistInfo(this.ChitSpitLogItem),
+            new LinkPersistInfo(this.TillOptionItem)});
         this.mainBar.Text = "MainBar";
         // 
-        // agrb
+        // PrintCapacityLogItem
         // 
-        this.agrb.Caption = "Print Capacity Log";
-        this.agrb.Id = 0;
-        this.agrb.Name = "agrb";
+        this.PrintCapacityLogItem.Caption = "Print Capacity Log";
+        this.PrintCapacityLogItem.Id = 0;
+        this.PrintCapacityLogItem.Name = "agrb";
         // 
-        // agqp
+        // ChitSpitLogItem
         // 
-        this.agqp.Caption = "Chit Spit Log";
-        this.agqp.Id = 1;
-        this.agqp.Name = "agqp";
+        this.ChitSpitLogItem.Caption = "Chit Spit Log";
+        this.ChitSpitLogItem.Id = 1;
+        this.ChitSpitLogItem.Name = "agqp";
         // 
-        // agqo
+        // TillOptionItem
         // 
-        this.agqo.Caption = "Till Option";
-        this.agqo.Id = 2;
-        this.agqo.Name = "agqo";
+        this.TillOptionItem.Caption = "Till Option";
+        this.TillOptionItem.Id = 2;
+        this.TillOptionItem.Name = "agqo";
         // 
         // windowMenu
         // 

@@ -211,7 +211,7 @@ public sealed partial class ActivityForm : DevExpress.XtraEditors.XtraForm
     {
       string newValue = string.Empty;
       NewValueDialog dialog = new NewValueDialog();
-      if (dialog.amlo(ref newValue) ==
+      if (dialog.AskForValue(ref newValue) ==
           1)
       {
         // The stored count is read before the insert and written as the new entry's code, so the
@@ -237,7 +237,7 @@ public sealed partial class ActivityForm : DevExpress.XtraEditors.XtraForm
           NoOpHelper.WriteAudit(NoOpHelper.LogLevel.Info,
               codeComboBox.Text, StringTable.ains(1115563166),
               NoOpHelper.AuditSource.Add, PermissionChecker.ChildSettings,
-              AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode,
+              AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode,
               DateTime.Now, AppInfo.Title, Application.ProductVersion,
               AuditUser);
         }
@@ -270,7 +270,7 @@ public sealed partial class ActivityForm : DevExpress.XtraEditors.XtraForm
 
       NewValueDialog dialog = new NewValueDialog();
 
-      if (dialog.amlo(ref newValue) == 1)
+      if (dialog.AskForValue(ref newValue) == 1)
       {
         queryRunner.Begin(QueryRunner.CommandKind.Update, StringTable.ains(1115563246));
 
@@ -291,7 +291,7 @@ public sealed partial class ActivityForm : DevExpress.XtraEditors.XtraForm
           NoOpHelper.WriteAudit(NoOpHelper.LogLevel.Info,
               codeComboBox.Text, StringTable.ains(1115563360),
               NoOpHelper.AuditSource.Edit, PermissionChecker.ChildSettings,
-              AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode,
+              AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode,
               DateTime.Now, AppInfo.Title, Application.ProductVersion,
               AuditUser);
         }
@@ -347,7 +347,7 @@ public sealed partial class ActivityForm : DevExpress.XtraEditors.XtraForm
         // fallback entry, not the deleted one.
         NoOpHelper.WriteAudit(NoOpHelper.LogLevel.Info, currentValue,
             StringTable.ains(1115563499), NoOpHelper.AuditSource.Delete,
-            PermissionChecker.ChildSettings, AppSettings.aoik,
+            PermissionChecker.ChildSettings, AppSettings.LoggedInUserId,
             ValueConverter.GetMachineName(), AppSettings.OfficeCode,
             DateTime.Now, AppInfo.Title, Application.ProductVersion,
             AuditUser);

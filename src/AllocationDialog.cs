@@ -28,7 +28,7 @@ public sealed class AllocationDialog : ValueDialogBase
     public void SetDocType(string value) { this.Put("DocType", value); }
     public int ShowChoice() { return this.StoredInt("ShowChoice"); }
     public decimal avbs() { return this.StoredNumber("avbs"); }
-    public int avbu() { return this.ShowValues(); }
+    public int ShowAndGetResult() { return this.ShowValues(); }
     public void spd(decimal value) { this.Put("spd", value); }
     public void spd(string value) { this.Put("spd", value); }
 }

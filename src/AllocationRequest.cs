@@ -37,29 +37,29 @@ public sealed class AllocationRequest : ValueDialogBase
         set { this.Put("ApprovalNote", value ?? string.Empty); }
     }
 
-    public void aleg(string mode) { this.Put("Mode", mode ?? string.Empty); }
-    public void aleh(string customer) { this.Put("Customer", customer ?? string.Empty); }
-    public void alef(string kind) { this.Put("Kind", kind ?? string.Empty); }
+    public void StoreMode(string mode) { this.Put("Mode", mode ?? string.Empty); }
+    public void StoreCustomer(string customer) { this.Put("Customer", customer ?? string.Empty); }
+    public void StoreKind(string kind) { this.Put("Kind", kind ?? string.Empty); }
     public void SetOption(string option) { this.Put("Option", option ?? string.Empty); }
-    public void alef(bool canOverride) { this.allowOverride = canOverride; }
-    public void aleg(decimal total) { this.Put("Total", total); }
+    public void StoreAllowOverride(bool canOverride) { this.allowOverride = canOverride; }
+    public void StoreTotal(decimal total) { this.Put("Total", total); }
 
     /// <summary>The balance; the amount paid starts at it.</summary>
-    public void alef(decimal balance)
+    public void StoreBalance(decimal balance)
     {
         this.Put("Balance", balance);
         this.Put("PaidAmount", balance);
     }
 
-    public void SetMode(string mode) { aleg(mode); }
-    public void SetCustomer(string customer) { aleh(customer); }
-    public void SetAccount(string account) { aleh(account); }
-    public void SetKind(string kind) { alef(kind); }
-    public void SetCanQuery(bool canOverride) { alef(canOverride); }
-    public void SetAllowOverride(bool canOverride) { alef(canOverride); }
-    public void SetTotal(decimal total) { aleg(total); }
-    public void SetBaseBalance(decimal total) { aleg(total); }
-    public void SetBalance(decimal balance) { alef(balance); }
+    public void SetMode(string mode) { StoreMode(mode); }
+    public void SetCustomer(string customer) { StoreCustomer(customer); }
+    public void SetAccount(string account) { StoreCustomer(account); }
+    public void SetKind(string kind) { StoreKind(kind); }
+    public void SetCanQuery(bool canOverride) { StoreAllowOverride(canOverride); }
+    public void SetAllowOverride(bool canOverride) { StoreAllowOverride(canOverride); }
+    public void SetTotal(decimal total) { StoreTotal(total); }
+    public void SetBaseBalance(decimal total) { StoreTotal(total); }
+    public void SetBalance(decimal balance) { StoreBalance(balance); }
     public void SetReference(string reference) { this.Put("Reference", reference ?? string.Empty); }
     public void SetDateFrom(DateTime date) { this.Put("DateFrom", date); }
     public void SetDateTo(DateTime date) { this.Put("DateTo", date); }
@@ -68,7 +68,7 @@ public sealed class AllocationRequest : ValueDialogBase
     /// Shows the window until the user confirms a valid allocation (1) or cancels (0). The batch
     /// number is needed, and the amount must lie between 0 and the balance.
     /// </summary>
-    public int avxi()
+    public int ShowAndValidate()
     {
         while (this.ShowValues() == 1)
         {
@@ -82,17 +82,17 @@ public sealed class AllocationRequest : ValueDialogBase
         return 0;
     }
 
-    public int Run() { return avxi(); }
-    public int ShowDialogResult() { return avxi(); }
+    public int Run() { return ShowAndValidate(); }
+    public int ShowDialogResult() { return ShowAndValidate(); }
 
     /// <summary>The amount paid.</summary>
-    public decimal aleh() { return this.StoredNumber("PaidAmount"); }
+    public decimal ReadPaidAmount() { return this.StoredNumber("PaidAmount"); }
     /// <summary>The batch number the payment is booked under.</summary>
-    public string alef() { return this.StoredText("BatchId"); }
+    public string ReadBatchId() { return this.StoredText("BatchId"); }
 
-    public decimal GetPaidAmount() { return aleh(); }
-    public decimal GetAmount() { return aleh(); }
-    public string GetBatchId() { return alef(); }
-    public string GetDocumentNo() { return alef(); }
+    public decimal GetPaidAmount() { return ReadPaidAmount(); }
+    public decimal GetAmount() { return ReadPaidAmount(); }
+    public string GetBatchId() { return ReadBatchId(); }
+    public string GetDocumentNo() { return ReadBatchId(); }
     public string GetReference() { return this.StoredText("Reference"); }
 }

@@ -5,7 +5,7 @@ using DevExpress.XtraGrid.Views.Grid;
 /// <summary>
 /// The choice among the free-item rules that AppDataService.BuildRateTable returns (code, unit,
 /// quantity, amount and flag per row). A single rule is taken as it is; with several the user
-/// picks one in a list. avso returns 1 once a rule is chosen, and the getters then give its values.
+/// picks one in a list. ChooseRule returns 1 once a rule is chosen, and the getters then give its values.
 /// </summary>
 internal sealed class AllocationSet
 {
@@ -20,7 +20,7 @@ internal sealed class AllocationSet
     }
 
     /// <summary>1 when a rule is chosen (the only one, or the user's pick), else 0.</summary>
-    public int avso()
+    public int ChooseRule()
     {
         if (this.asked)
         {
@@ -47,30 +47,30 @@ internal sealed class AllocationSet
         return this.result;
     }
 
-    public int GetCount() { return avso(); }
+    public int GetCount() { return ChooseRule(); }
 
     /// <summary>The chosen rule's free item code.</summary>
-    public string avsk() { return ValueConverter.ToText(Value(1114882270)); }
+    public string ChosenCode() { return ValueConverter.ToText(Value(1114882270)); }
     /// <summary>The chosen rule's free quantity.</summary>
-    public decimal avsl() { return ValueConverter.ToDecimal(Value(1114882275)); }
+    public decimal ChosenRate() { return ValueConverter.ToDecimal(Value(1114882275)); }
     /// <summary>The chosen rule's unit.</summary>
-    public string agaw() { return ValueConverter.ToText(Value(1114882288)); }
+    public string ChosenRemarks() { return ValueConverter.ToText(Value(1114882288)); }
     /// <summary>The chosen rule's flag.</summary>
-    public bool avsm() { return ValueConverter.ToBool(Value(1114882231)); }
+    public bool ChosenVatFlag() { return ValueConverter.ToBool(Value(1114882231)); }
     /// <summary>The chosen rule's amount.</summary>
-    public decimal avsp() { return ValueConverter.ToDecimal(Value(1114882198)); }
+    public decimal ChosenLimit() { return ValueConverter.ToDecimal(Value(1114882198)); }
 
-    public string GetCode() { return avsk(); }
-    public decimal GetAmount() { return avsl(); }
-    public string GetName() { return agaw(); }
-    public bool GetFlag() { return avsm(); }
-    public bool IsPercent() { return avsm(); }
-    public decimal GetValue() { return avsp(); }
-    public decimal GetLimit() { return avsp(); }
+    public string GetCode() { return ChosenCode(); }
+    public decimal GetAmount() { return ChosenRate(); }
+    public string GetName() { return ChosenRemarks(); }
+    public bool GetFlag() { return ChosenVatFlag(); }
+    public bool IsPercent() { return ChosenVatFlag(); }
+    public decimal GetValue() { return ChosenLimit(); }
+    public decimal GetLimit() { return ChosenLimit(); }
 
     private object Value(int columnKey)
     {
-        avso();
+        ChooseRule();
         string column = StringTable.Get(columnKey);
         return this.chosen == null || !this.chosen.Table.Columns.Contains(column) ? null : this.chosen[column];
     }

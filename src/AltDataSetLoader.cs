@@ -55,18 +55,18 @@ sealed class AltDataSetLoader
 
         EntryTable rptData = new EntryTable();
 
-        if (AppSettings.aome)
-            rptData.UpdateField("#BranchCode", AppSettings.aooi);
+        if (AppSettings.UseReportStoreName)
+            rptData.UpdateField("#BranchCode", AppSettings.ReportStoreName);
         else
             rptData.UpdateField("#BranchCode", AppSettingsCache.GetValue2(StringTable.ains(1114687412)));
 
         // Only the cache branch fills the 1114686571 field, while the branch that uses the
         // settings leaves it out.
-        if (AppSettings.aomd)
+        if (AppSettings.UseReportMerchantFields)
         {
-            rptData.UpdateField("#CompName", AppSettings.aoof);
-            rptData.UpdateField(StringTable.ains(1114686545), AppSettings.aoog);
-            rptData.UpdateField(StringTable.ains(1114686543), AppSettings.aooh);
+            rptData.UpdateField("#CompName", AppSettings.ReportMerchantName);
+            rptData.UpdateField(StringTable.ains(1114686545), AppSettings.ReportMerchantCode);
+            rptData.UpdateField(StringTable.ains(1114686543), AppSettings.ReportOperatorName);
         }
         else
         {

@@ -220,7 +220,7 @@ internal sealed class AppDataService
                 // Only the day part is compared, so the same day in another month also continues
                 // the sequence.
                 if (_day == DateTime.Now.ToString(StringTable.ains(1115017231))) {
-                    _index = ValueConverter.awcv((object)_sequence);
+                    _index = ValueConverter.ToInt64((object)_sequence);
                     _index++;
                     // The formatted sequence keeps the stored day part, which here equals today's.
                     return AppSettings.OfficeCode + _day + _index.ToString(StringTable.ains(1115353410));
@@ -704,7 +704,7 @@ internal sealed class AppDataService
         combo.Properties.Items.Add(StringTable.ains(1115022791));
         combo.Properties.Items.Add(StringTable.ains(1114841010));
         // The default edit value comes from settings and may not be one of the items just added.
-        combo.EditValue = AppSettings.aomb;
+        combo.EditValue = AppSettings.DefaultCurrencyCode;
     }
 
     public void FillChoiceCombo(ComboBoxEdit combo)
@@ -835,7 +835,7 @@ internal sealed class AppDataService
     public void FillAndSetEnabled(ComboBoxEdit combo, bool checkRights)
     {
         combo.Properties.Items.Clear();
-        foreach (KeyValuePair<string, string> _kvp in CacheHub.lfi) {
+        foreach (KeyValuePair<string, string> _kvp in CacheHub.Offices) {
             combo.Properties.Items.Add(_kvp.Key);
         }
         // The default edit value comes from settings and may not be one of the listed items.
@@ -853,7 +853,7 @@ internal sealed class AppDataService
     public void FillAndGetEnabled(ComboBoxEdit combo, bool checkRights, out bool allowEdit)
     {
         combo.Properties.Items.Clear();
-        foreach (KeyValuePair<string, string> _kvp in CacheHub.lfi) {
+        foreach (KeyValuePair<string, string> _kvp in CacheHub.Offices) {
             combo.Properties.Items.Add(_kvp.Key);
         }
         combo.EditValue = AppSettings.OfficeCode;
@@ -873,7 +873,7 @@ internal sealed class AppDataService
     {
         combo.Properties.Items.Clear();
         combo.Properties.Items.Add(string.Empty);
-        foreach (KeyValuePair<string, string> _kvp in CacheHub.lfi) {
+        foreach (KeyValuePair<string, string> _kvp in CacheHub.Offices) {
             combo.Properties.Items.Add(_kvp.Key);
         }
         combo.EditValue = AppSettings.OfficeCode;
@@ -914,7 +914,7 @@ internal sealed class AppDataService
     {
         combo.Properties.Items.Clear();
         if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.POSMobile) {
-            foreach (KeyValuePair<string, string> _kvp in CacheHub.lfi) {
+            foreach (KeyValuePair<string, string> _kvp in CacheHub.Offices) {
                 combo.Properties.Items.Add(_kvp.Key);
             }
         }
@@ -949,7 +949,7 @@ internal sealed class AppDataService
     {
         combo.Properties.Items.Clear();
         if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.POSMobile) {
-            foreach (KeyValuePair<string, string> _kvp in CacheHub.lfi) {
+            foreach (KeyValuePair<string, string> _kvp in CacheHub.Offices) {
                 combo.Properties.Items.Add(_kvp.Key);
             }
         }
@@ -1227,7 +1227,7 @@ internal sealed class AppDataService
     {
         combo.Items.Clear();
         if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.POSMobile || AppSettings.CurrentLicenseLevel == AppSettings.UserRole.WebShop) {
-            foreach (KeyValuePair<string, string> _kvp in CacheHub.lfi) {
+            foreach (KeyValuePair<string, string> _kvp in CacheHub.Offices) {
                 combo.Items.Add(_kvp.Key);
             }
         }
@@ -1416,7 +1416,7 @@ internal sealed class AppDataService
         // For this one filter, a setting chooses whether the display is the name or the code. All
         // other filters display the name.
         if (filter.Equals(StringTable.ains(1114699693))) {
-            if (AppSettings.aolc.Equals(StringTable.ains(1115021922))) {
+            if (AppSettings.CodeLookupMode.Equals(StringTable.ains(1115021922))) {
                 _display = StringTable.ains(1114646133);
             }
             else {
@@ -1529,7 +1529,7 @@ internal sealed class AppDataService
         else if (op.Equals(StringTable.ains(1114687462))) {
             _result = amount / rate;
         }
-        _result = Math.Round(_result, AppSettings.aohd);
+        _result = Math.Round(_result, AppSettings.PriceRoundingDecimals);
         return _result;
     }
 
@@ -1544,9 +1544,9 @@ internal sealed class AppDataService
         // The emptiness test uses the untrimmed input, so a blank-only currency is looked up as an
         // empty code rather than the default.
         if (currency.Equals(string.Empty)) {
-            _code = AppSettings.aogz;
+            _code = AppSettings.LocalCurrency;
         }
-        CacheHub.lfg.TryGetValue(_code, out _rate);
+        CacheHub.ExchangeRates.TryGetValue(_code, out _rate);
         if (_rate <= decimal.Zero) {
             _rate = decimal.One;
         }
@@ -1558,9 +1558,9 @@ internal sealed class AppDataService
         string _name = string.Empty;
         string _code = currency.Trim();
         if (currency.Equals(string.Empty)) {
-            _code = AppSettings.aogz;
+            _code = AppSettings.LocalCurrency;
         }
-        CacheHub.lfh.TryGetValue(_code, out _name);
+        CacheHub.CurrencyNames.TryGetValue(_code, out _name);
         return _name;
     }
 
@@ -1574,7 +1574,7 @@ internal sealed class AppDataService
         DataTable _table;
         string _code = currency.Trim();
         if (currency.Equals(string.Empty)) {
-            _code = AppSettings.aogz;
+            _code = AppSettings.LocalCurrency;
         }
         this._query = new QueryRunner(this._connection);
         this._query.SetSql(StringTable.ains(1114836017));
@@ -1587,7 +1587,7 @@ internal sealed class AppDataService
         if (_table.Rows.Count > 0) {
             _ret = 0;
             rate = ValueConverter.ToDecimal(_table.Rows[0][StringTable.ains(1114680047)]);
-            if (AppSettings.aoly) {
+            if (AppSettings.ForeignCurrencyEnabled) {
                 first = ValueConverter.ToText(_table.Rows[0][StringTable.ains(1115293307)]);
                 second = ValueConverter.ToText(_table.Rows[0][StringTable.ains(1115293292)]);
                 third = ValueConverter.ToText(_table.Rows[0][StringTable.ains(1115293214)]);
@@ -1614,7 +1614,7 @@ internal sealed class AppDataService
             _value = ValueConverter.ToText(_table.Rows[0][StringTable.ains(1114681173)]);
         }
         if (_value.Equals(string.Empty)) {
-            _value = AppSettings.aogz;
+            _value = AppSettings.LocalCurrency;
         }
         return _value;
     }
@@ -1694,18 +1694,18 @@ internal sealed class AppDataService
         originalCurrency = _currency;
         // A zero day count falls back to the configured default.
         if (_days == 0) {
-            _days = AppSettings.aogy;
+            _days = AppSettings.DefaultDayCount;
         }
         // An empty currency, or the placeholder value, is replaced by the configured default.
         if (_currency.Equals(StringTable.ains(1114840992)) || _currency.Equals(string.Empty)) {
-            _currency = AppSettings.aomb;
+            _currency = AppSettings.DefaultCurrencyCode;
         }
         // Only one mode takes the record's own rate. Every other mode uses the configured rate.
         if (_mode.Equals(StringTable.ains(1114674242))) {
             rate = _rate;
         }
         else {
-            rate = AppSettings.aoho;
+            rate = AppSettings.DefaultLineRate;
         }
         name = _name;
         summary = _summary;
@@ -1763,10 +1763,10 @@ internal sealed class AppDataService
         }
         originalCurrency = _currency;
         if (_days == 0) {
-            _days = AppSettings.aogy;
+            _days = AppSettings.DefaultDayCount;
         }
         if (_currency.Equals(StringTable.ains(1114840992)) || _currency.Equals(string.Empty)) {
-            _currency = AppSettings.aomb;
+            _currency = AppSettings.DefaultCurrencyCode;
         }
         // The note follows the same rule as the rate: the record's note in one mode, the
         // configured note otherwise.
@@ -1775,8 +1775,8 @@ internal sealed class AppDataService
             note = _note;
         }
         else {
-            rate = AppSettings.aoho;
-            note = AppSettings.aomh;
+            rate = AppSettings.DefaultLineRate;
+            note = AppSettings.DefaultLineRateType;
         }
         name = _name;
         summary = _summary;
@@ -1837,18 +1837,18 @@ internal sealed class AppDataService
         }
         originalCurrency = _currency;
         if (_days == 0) {
-            _days = AppSettings.aogy;
+            _days = AppSettings.DefaultDayCount;
         }
         if (_currency.Equals(StringTable.ains(1114840992)) || _currency.Equals(string.Empty)) {
-            _currency = AppSettings.aomb;
+            _currency = AppSettings.DefaultCurrencyCode;
         }
         if (_mode.Equals(StringTable.ains(1114674242))) {
             rate = _rate;
             note = _note;
         }
         else {
-            rate = AppSettings.aoho;
-            note = AppSettings.aomh;
+            rate = AppSettings.DefaultLineRate;
+            note = AppSettings.DefaultLineRateType;
         }
         name = _name;
         summary = _summary;
@@ -1914,16 +1914,16 @@ internal sealed class AppDataService
         }
         originalCurrency = _currency;
         if (_days == 0) {
-            _days = AppSettings.aogy;
+            _days = AppSettings.DefaultDayCount;
         }
         if (_currency.Equals(StringTable.ains(1114840992)) || _currency.Equals(string.Empty)) {
-            _currency = AppSettings.aomb;
+            _currency = AppSettings.DefaultCurrencyCode;
         }
         if (_mode.Equals(StringTable.ains(1114674242))) {
             rate = _rate;
         }
         else {
-            rate = AppSettings.aoho;
+            rate = AppSettings.DefaultLineRate;
         }
         name = _name;
         summary = _summary;
@@ -1989,18 +1989,18 @@ internal sealed class AppDataService
         }
         originalCurrency = _currency;
         if (_days == 0) {
-            _days = AppSettings.aogy;
+            _days = AppSettings.DefaultDayCount;
         }
         if (_currency.Equals(StringTable.ains(1114840992)) || _currency.Equals(string.Empty)) {
-            _currency = AppSettings.aomb;
+            _currency = AppSettings.DefaultCurrencyCode;
         }
         if (_mode.Equals(StringTable.ains(1114674242))) {
             rate = _rate;
             note = _note;
         }
         else {
-            rate = AppSettings.aoho;
-            note = AppSettings.aomh;
+            rate = AppSettings.DefaultLineRate;
+            note = AppSettings.DefaultLineRateType;
         }
         name = _name;
         summary = _summary;
@@ -2545,7 +2545,7 @@ internal sealed class AppDataService
         DataTable _table;
         string _message = string.Empty;
         // Only checked under one setting value. Any non-positive row produces the message.
-        if (AppSettings.aomg == StringTable.ains(1115022736)) {
+        if (AppSettings.NegativeValueWarningMode == StringTable.ains(1115022736)) {
             this._query = new QueryRunner(this._connection);
             this._query.SetSql(StringTable.ains(1115298591));
             this._query.AddParameter(StringTable.ains(1114667153), (object)code);
@@ -2573,7 +2573,7 @@ internal sealed class AppDataService
     /// </summary>
     public void SaveHistory(string id, string table, bool flag, string user, string note)
     {
-        if (AppSettings.aonf == StringTable.ains(1114669486)) {
+        if (AppSettings.EditTrackingMode == StringTable.ains(1114669486)) {
             return;
         }
         this._query = new QueryRunner(this._connection);
@@ -2592,7 +2592,7 @@ internal sealed class AppDataService
     /// </summary>
     public void SaveRecordLog(string id, string flag, string user, string note)
     {
-        if (AppSettings.aonf == StringTable.ains(1114669486)) {
+        if (AppSettings.EditTrackingMode == StringTable.ains(1114669486)) {
             return;
         }
         this._query = new QueryRunner(this._connection);
@@ -2609,7 +2609,7 @@ internal sealed class AppDataService
 
     public void SaveRecordLogAlt(string id, string flag, string user, string note)
     {
-        if (AppSettings.aonf == StringTable.ains(1114669486)) {
+        if (AppSettings.EditTrackingMode == StringTable.ains(1114669486)) {
             return;
         }
         this._query = new QueryRunner(this._connection);
@@ -2631,7 +2631,7 @@ internal sealed class AppDataService
     {
         string _message = string.Empty;
         this._query = new QueryRunner(this._connection);
-        if (AppSettings.aonf == StringTable.ains(1114669486)) {
+        if (AppSettings.EditTrackingMode == StringTable.ains(1114669486)) {
             return _message;
         }
         if (this.IsLocked()) {
@@ -2661,7 +2661,7 @@ internal sealed class AppDataService
     public string GetPrintMessage(string first, string second)
     {
         string _message = string.Empty;
-        if (AppSettings.aonf == StringTable.ains(1114669486)) {
+        if (AppSettings.EditTrackingMode == StringTable.ains(1114669486)) {
             return _message;
         }
         string _flag = AppSettingsCache.GetValue2(StringTable.ains(1115301225));
@@ -2679,7 +2679,7 @@ internal sealed class AppDataService
     public string GetPrintMessageAlt(string first, string second)
     {
         string _message = string.Empty;
-        if (AppSettings.aonf == StringTable.ains(1114669486)) {
+        if (AppSettings.EditTrackingMode == StringTable.ains(1114669486)) {
             return _message;
         }
         string _flag = AppSettingsCache.GetValue2(StringTable.ains(1115301258));
@@ -2790,10 +2790,10 @@ internal sealed class AppDataService
     /// </summary>
     public string GetThresholdMessage(decimal price, decimal cost, bool isSale)
     {
-        decimal _percent = AppSettings.aohp;
+        decimal _percent = AppSettings.MinimumMarginPercent;
         string _message = string.Empty;
         decimal _margin = cost * _percent / new decimal(100);
-        _margin = Math.Round(_margin, AppSettings.aohd);
+        _margin = Math.Round(_margin, AppSettings.PriceRoundingDecimals);
         if (price - cost < _margin) {
             if (isSale) {
                 _message = StringTable.ains(1115300248);
@@ -2915,7 +2915,7 @@ internal sealed class AppDataService
         DataTable _table;
         DateTime _closing = default(DateTime);
         DateTime _now = DateTime.Now;
-        if (!AppSettings.aoov.Equals(StringTable.ains(1114680445))) {
+        if (!AppSettings.BackdateWarningMode.Equals(StringTable.ains(1114680445))) {
             return _message;
         }
         if (date.Year >= _now.Year) {
@@ -3054,8 +3054,8 @@ internal sealed class AppDataService
         if (taxMode == StringTable.ains(1114922723)) {
             // The scaled base is rounded before the percentage is applied, so the result can
             // differ by a unit in the last place from applying the two factors in one step.
-            decimal _base = Math.Round(new decimal(1319807659, -1191755218, 496925995, false, (byte)28) * net, AppSettings.aohd);
-            return Math.Round(taxPercent / new decimal(100) * _base, AppSettings.aohd);
+            decimal _base = Math.Round(new decimal(1319807659, -1191755218, 496925995, false, (byte)28) * net, AppSettings.PriceRoundingDecimals);
+            return Math.Round(taxPercent / new decimal(100) * _base, AppSettings.PriceRoundingDecimals);
         }
         // Unrounded: callers that need a fixed precision must round the result themselves.
         return taxPercent / new decimal(100) * net;

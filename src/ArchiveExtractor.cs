@@ -24,7 +24,7 @@ internal sealed class ArchiveExtractor
     }
 
     /// <summary>Writes the archive's first file to targetPath; 0 on success, 1 on failure.</summary>
-    public int aug(string archivePath, string targetPath, string password)
+    public int ExtractFirstFile(string archivePath, string targetPath, string password)
     {
         try
         {
@@ -59,6 +59,6 @@ internal sealed class ArchiveExtractor
         return 1;
     }
 
-    public int Extract(string archivePath, string targetPath, string password) { return aug(archivePath, targetPath, password); }
-    public int Decrypt(string archivePath, string targetPath, string password) { return aug(archivePath, targetPath, password); }
+    public int Extract(string archivePath, string targetPath, string password) { return ExtractFirstFile(archivePath, targetPath, password); }
+    public int Decrypt(string archivePath, string targetPath, string password) { return ExtractFirstFile(archivePath, targetPath, password); }
 }

@@ -21,5 +21,5 @@ public sealed class ArchiveForm : ValueDialogBase
     }
 
     /// <summary>Redraws the window; the program calls it on the open ones after a save.</summary>
-    public void avxd() { this.Refresh(); }
+    public void RefreshView() { this.Refresh(); }
 }

@@ -74,7 +74,7 @@ internal static class AuditLog
     public static void Reset() { Clear(); }
 
     /// <summary>Clears the display and closes its port.</summary>
-    public static void awjb()
+    public static void Close()
     {
         if (port != null)
         {

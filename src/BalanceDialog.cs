@@ -10,13 +10,13 @@ using DevExpress.XtraGrid.Views.Layout;
 
 public sealed partial class BalanceDialog : XtraForm
 {
-    QueryRunner vc;
+    QueryRunner queryRunner;
     AppDataService c;
-    PriceCalculator3 sas;
-    PermissionChecker adm;
+    PriceCalculator3 priceCalculator;
+    PermissionChecker permissionChecker;
     int x = 0;
     string cashier = string.Empty;
-    string wks = string.Empty;
+    string workstation = string.Empty;
     string cashier_fullname = string.Empty;
 
     DateTime X_start = new DateTime();
@@ -27,12 +27,12 @@ public sealed partial class BalanceDialog : XtraForm
     public BalanceDialog(string cashierName, string station, string fullName)
     {
         InitializeComponent();
-        this.vc = new QueryRunner(ConfigValues.Session);
+        this.queryRunner = new QueryRunner(ConfigValues.Session);
         this.c = new AppDataService(ConfigValues.Session);
-        this.sas = new PriceCalculator3(ConfigValues.Session);
-        this.adm = new PermissionChecker();
+        this.priceCalculator = new PriceCalculator3(ConfigValues.Session);
+        this.permissionChecker = new PermissionChecker();
         cashier = cashierName;
-        wks = station;
+        workstation = station;
         cashier_fullname = fullName;
     }
 
@@ -60,7 +60,7 @@ public sealed partial class BalanceDialog : XtraForm
 
         // Titles and labels change only for the two known station values; any other value keeps
         // the designer texts.
-        if (wks == StringTable.ains(1114699693))
+        if (workstation == StringTable.ains(1114699693))
         {
             this.Text = StringTable.ains(1115591935);
             xverifiedrsel.Text = StringTable.ains(1115591817) + cashier + StringTable.ains(1114678098) + cashier_fullname;
@@ -69,7 +69,7 @@ public sealed partial class BalanceDialog : XtraForm
             lblDifferences.Text = StringTable.ains(1115592010);
             ximel.Text = StringTable.ains(1115592048) + dt.ToString(StringTable.ains(1115591948));
         }
-        else if (wks == StringTable.ains(1114698946))
+        else if (workstation == StringTable.ains(1114698946))
         {
             this.Text = StringTable.ains(1115591990);
             xverifiedrsel.Text = StringTable.ains(1114780200) + cashier + StringTable.ains(1114678098) + cashier_fullname;
@@ -90,11 +90,11 @@ public sealed partial class BalanceDialog : XtraForm
         // their designer text.
         txtExpected.EditValue = Ses_Date_preview();
         // A station value matching neither branch leaves Counted at its designer default of 0.
-        if (wks == StringTable.ains(1114699693))
+        if (workstation == StringTable.ains(1114699693))
         {
             txtCounted.EditValue = Mkletou();
         }
-        else if (wks == StringTable.ains(1114698946))
+        else if (workstation == StringTable.ains(1114698946))
         {
             txtCounted.EditValue = Mklete();
         }
@@ -119,14 +119,14 @@ public sealed partial class BalanceDialog : XtraForm
     {
         decimal tot = 0;
 
-        vc.SetSql(StringTable.ains(1115592117));
-        vc.AddParameter(StringTable.ains(1114735476), cashier);
-        vc.AddParameter(StringTable.ains(1114687429), wks);
+        queryRunner.SetSql(StringTable.ains(1115592117));
+        queryRunner.AddParameter(StringTable.ains(1114735476), cashier);
+        queryRunner.AddParameter(StringTable.ains(1114687429), workstation);
 
         DataTable dt = null;
         // A positive return from the runner is treated as failure and the box shows 0; dt is only
         // read after this check, so it must not be touched on that path.
-        if (vc.Query(StringTable.ains(1114678444), ref dt, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114678444), ref dt, true) > 0)
         { return tot; }
         foreach (DataRow dr in dt.Rows)
         {
@@ -178,16 +178,16 @@ public sealed partial class BalanceDialog : XtraForm
 
         // Parameters are bound after the text is set, so the text must be set first. X_start is
         // bound twice under two names because the SQL uses the day start in two places.
-        vc.SetSql(str);
-        vc.AddParameter(StringTable.ains(1114682860), Shift_end);
-        vc.AddParameter(StringTable.ains(1114683861), X_start);
-        vc.AddParameter(StringTable.ains(1114682761), X_start);
-        vc.AddParameter(StringTable.ains(1114682758), X_end);
-        vc.AddParameter(StringTable.ains(1114639657), cashier);
+        queryRunner.SetSql(str);
+        queryRunner.AddParameter(StringTable.ains(1114682860), Shift_end);
+        queryRunner.AddParameter(StringTable.ains(1114683861), X_start);
+        queryRunner.AddParameter(StringTable.ains(1114682761), X_start);
+        queryRunner.AddParameter(StringTable.ains(1114682758), X_end);
+        queryRunner.AddParameter(StringTable.ains(1114639657), cashier);
 
         DataTable dt = null;
         // Same failure rule as the other queries: a positive result returns 0 before dt is read.
-        if (vc.Query(StringTable.ains(1114982340), ref dt, true) > 0) { return x; }
+        if (queryRunner.Query(StringTable.ains(1114982340), ref dt, true) > 0) { return x; }
         foreach (DataRow dr in dt.Rows)
         {
 
@@ -220,15 +220,15 @@ public sealed partial class BalanceDialog : XtraForm
             + DocumentTypes.GetCode(StringTable.ains(1114679517)) + StringTable.ains(1115088555) + acl() + StringTable.ains(1115166644) + acl() + StringTable.ains(1115166068) + acl();
         str += StringTable.ains(1115591193);
 
-        vc.SetSql(str);
-        vc.AddParameter(StringTable.ains(1114682860), Shift_end);
-        vc.AddParameter(StringTable.ains(1114683861), X_start);
-        vc.AddParameter(StringTable.ains(1114682761), X_start);
-        vc.AddParameter(StringTable.ains(1114682758), X_end);
-        vc.AddParameter(StringTable.ains(1114639657), cashier);
+        queryRunner.SetSql(str);
+        queryRunner.AddParameter(StringTable.ains(1114682860), Shift_end);
+        queryRunner.AddParameter(StringTable.ains(1114683861), X_start);
+        queryRunner.AddParameter(StringTable.ains(1114682761), X_start);
+        queryRunner.AddParameter(StringTable.ains(1114682758), X_end);
+        queryRunner.AddParameter(StringTable.ains(1114639657), cashier);
 
         DataTable dt = null;
-        if (vc.Query(StringTable.ains(1114982213), ref dt, true) > 0) { return x; }
+        if (queryRunner.Query(StringTable.ains(1114982213), ref dt, true) > 0) { return x; }
         foreach (DataRow dr in dt.Rows)
         {
             
@@ -270,16 +270,16 @@ public sealed partial class BalanceDialog : XtraForm
         string str = string.Empty;
         // The same station suffix and closing fragment are inserted into each of the four parts in
         // turn; tlt_t picks a fragment per type key, and an unknown key adds an empty string.
-        str = StringTable.ains(1115091796) + tlt_t(StringTable.ains(1114640298)) + t_ty() + tlt() + StringTable.ains(1115091178) + tlt_t(StringTable.ains(1114639730)) + t_ty() + tlt() + StringTable.ains(1115091347) + tlt_t(StringTable.ains(1114640298)) + t_ty() + tlt() + StringTable.ains(1115094795) + tlt_t(StringTable.ains(1114639730)) + t_ty() + tlt() + StringTable.ains(1115094064);
-        vc.SetSql(str);
-        vc.AddParameter(StringTable.ains(1114687450), X_start);
-        vc.AddParameter(StringTable.ains(1114683844), X_end);
-        vc.AddParameter(StringTable.ains(1115093760), Shift_start);
-        vc.AddParameter(StringTable.ains(1115093809), Shift_end);
-        vc.AddParameter(StringTable.ains(1114639657), cashier);
+        str = StringTable.ains(1115091796) + tlt_t(StringTable.ains(1114640298)) + t_ty() + ClosingFragment() + StringTable.ains(1115091178) + tlt_t(StringTable.ains(1114639730)) + t_ty() + ClosingFragment() + StringTable.ains(1115091347) + tlt_t(StringTable.ains(1114640298)) + t_ty() + ClosingFragment() + StringTable.ains(1115094795) + tlt_t(StringTable.ains(1114639730)) + t_ty() + ClosingFragment() + StringTable.ains(1115094064);
+        queryRunner.SetSql(str);
+        queryRunner.AddParameter(StringTable.ains(1114687450), X_start);
+        queryRunner.AddParameter(StringTable.ains(1114683844), X_end);
+        queryRunner.AddParameter(StringTable.ains(1115093760), Shift_start);
+        queryRunner.AddParameter(StringTable.ains(1115093809), Shift_end);
+        queryRunner.AddParameter(StringTable.ains(1114639657), cashier);
 
         DataTable dt = null;
-        if (vc.Query(StringTable.ains(1115093795), ref dt, true) > 0) { return tot; }
+        if (queryRunner.Query(StringTable.ains(1115093795), ref dt, true) > 0) { return tot; }
         foreach (DataRow dr in dt.Rows)
         {
             // Unlike the other two queries, every row is summed here, so a multi-row result adds
@@ -302,12 +302,12 @@ public sealed partial class BalanceDialog : XtraForm
     string t_ty()
     {
         string str = string.Empty;
-        if (wks.Equals(StringTable.ains(1114698946))) { str = str + StringTable.ains(1115091612); }
-        else if (wks.Equals(StringTable.ains(1114699693))) { str = str + StringTable.ains(1115091632); }
+        if (workstation.Equals(StringTable.ains(1114698946))) { str = str + StringTable.ains(1115091612); }
+        else if (workstation.Equals(StringTable.ains(1114699693))) { str = str + StringTable.ains(1115091632); }
         return str;
     }
 
-    string tlt()
+    string ClosingFragment()
     { return StringTable.ains(1115591570); }
 
     #endregion

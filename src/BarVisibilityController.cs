@@ -51,17 +51,17 @@ internal sealed class BarVisibilityController
         if (!LogPrintCpcty)
         {
             // Never keeps the item hidden even when customization would show it.
-            this.actionPanel.agrb.Visibility = BarItemVisibility.Never;
+            this.actionPanel.PrintCapacityLogItem.Visibility = BarItemVisibility.Never;
         }
 
         if (!LogChitSpit)
         {
-            this.actionPanel.agqp.Visibility = BarItemVisibility.Never;
+            this.actionPanel.ChitSpitLogItem.Visibility = BarItemVisibility.Never;
         }
 
         if (!TillOption)
         {
-            this.actionPanel.agqo.Visibility = BarItemVisibility.Never;
+            this.actionPanel.TillOptionItem.Visibility = BarItemVisibility.Never;
         }
     }
 }

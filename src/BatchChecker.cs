@@ -6,7 +6,7 @@ using DevExpress.XtraEditors;
 internal sealed partial class BatchChecker
 {
     #region "TBL_DATA"
-    private XtraForm xf;
+    private XtraForm hostForm;
     private DatabaseConnection MyCon;
     private String sPath = String.Empty;
     private FilterState oFilter = new FilterState();
@@ -14,7 +14,7 @@ internal sealed partial class BatchChecker
 
     public BatchChecker(DatabaseConnection _MyCon, XtraForm _XF, FilterState _Filter, String _sPath)
     {
-        xf = _XF;
+        hostForm = _XF;
         oFilter = _Filter;
         sPath = _sPath;
         MyCon = _MyCon;
@@ -39,7 +39,7 @@ internal sealed partial class BatchChecker
         lState.Processed = 0d;
         lState.Total = 0d;
         lState.Total = lState.Items.Count;
-        this.xf.Invoke(new StepAction(lState.ShowStart));
+        this.hostForm.Invoke(new StepAction(lState.ShowStart));
 
         FieldValidator lTable = new FieldValidator(this.MyCon);
         string lTableSys = string.Empty;
@@ -48,17 +48,17 @@ internal sealed partial class BatchChecker
         if (lTable.Commit(this.sPath) != 0)
         {
             lState.Status = StringTable.Get(1115408281);
-            this.xf.Invoke(new StepAction(lState.ShowCommitError));
+            this.hostForm.Invoke(new StepAction(lState.ShowCommitError));
             return;
         }
         if (lTable.ValidateDetailed(out lTableSys) != 0)
         {
             lState.Status = "Struktur Folder Salah, Ada Data Pada Folder " + lTableSys;
-            this.xf.Invoke(new StepAction(lState.ShowStructureError));
+            this.hostForm.Invoke(new StepAction(lState.ShowStructureError));
             return;
         }
         lState.Message = "Struktur ok";
-        this.xf.Invoke(new StepAction(lState.ShowStructureOk));
+        this.hostForm.Invoke(new StepAction(lState.ShowStructureOk));
         // The validator is reset and dropped before the scripts run, so it must not be used past
         // this point.
         lTable.Reset();
@@ -73,7 +73,7 @@ internal sealed partial class BatchChecker
 
         // The form passed in must be a LookupForm5 with a non-null txtCode value, or this cast or
         // ToString throws.
-        lState.Message = lInputCategory.GetStatusMessage(AppSettings.ActiveDatabase, ((LookupForm5)this.xf).txtCode.EditValue.ToString(), out iResult);
+        lState.Message = lInputCategory.GetStatusMessage(AppSettings.ActiveDatabase, ((LookupForm5)this.hostForm).txtCode.EditValue.ToString(), out iResult);
         Collect(lState, iResult, ref iErrorCount, ref sMessages);
         lState.Message = lInputCategory.ExecuteInitScript(out iResult);
         Collect(lState, iResult, ref iErrorCount, ref sMessages);
@@ -95,7 +95,7 @@ internal sealed partial class BatchChecker
         {
             lState.Message = "Query Index : " + sMessages;
         }
-        this.xf.Invoke(new StepAction(lState.ShowIndexResult));
+        this.hostForm.Invoke(new StepAction(lState.ShowIndexResult));
 
         // Messages are cleared once here, not per item, so each later summary also repeats the
         // text of earlier items.
@@ -143,7 +143,7 @@ internal sealed partial class BatchChecker
             {
                 lState.ItemCheckCallback = new StepAction(lState.ShowItemCheck);
             }
-            this.xf.Invoke(lState.ItemCheckCallback);
+            this.hostForm.Invoke(lState.ItemCheckCallback);
 
             lState.Message = lInputCategory.ExecuteGrantScript(text, out iResult);
             Collect(lState, iResult, ref iErrorCount, ref sMessages);
@@ -173,7 +173,7 @@ internal sealed partial class BatchChecker
             {
                 lState.ItemResultCallback = new StepAction(lState.ShowItemResult);
             }
-            this.xf.Invoke(lState.ItemResultCallback);
+            this.hostForm.Invoke(lState.ItemResultCallback);
 
             lState.Message = lInputCategory.ExecuteDropScript(text, out iResult);
             Collect(lState, iResult, ref iErrorCount, ref sMessages);
@@ -196,7 +196,7 @@ internal sealed partial class BatchChecker
             {
                 lState.ItemProgressCallback = new StepAction(lState.ShowItemProgress);
             }
-            this.xf.Invoke(lState.ItemProgressCallback);
+            this.hostForm.Invoke(lState.ItemProgressCallback);
         }
 
         // iErrorCount holds steps with a positive result from both phases; one such step anywhere
@@ -254,14 +254,14 @@ internal sealed partial class BatchChecker
             // an error.
             lResult11.SetValue("TEMP.DB", this.sPath);
             lResult11.Save();
-            this.xf.Invoke(new StepAction(lState.ShowCompleted));
+            this.hostForm.Invoke(new StepAction(lState.ShowCompleted));
         }
         else
         {
             lState.Status = "Update.. Ok , Tunggu Sebentar..";
         }
         // ShowFinished runs in both outcomes, after ShowCompleted on success.
-        this.xf.Invoke(new StepAction(lState.ShowFinished));
+        this.hostForm.Invoke(new StepAction(lState.ShowFinished));
         lFilter.Release();
         lFilter = null;
     }
@@ -300,59 +300,59 @@ internal sealed partial class BatchChecker
         // The run has started: the form shows the wait cursor until ShowFinished.
         public void ShowStart()
         {
-            Owner.xf.Cursor = Cursors.WaitCursor;
+            Owner.hostForm.Cursor = Cursors.WaitCursor;
         }
 
         // The commit of the folder failed; the run ends here.
         public void ShowCommitError()
         {
-            Owner.xf.Cursor = Cursors.Default;
-            MessageBox.Show(Owner.xf, Status);
+            Owner.hostForm.Cursor = Cursors.Default;
+            MessageBox.Show(Owner.hostForm, Status);
         }
 
         // The folder structure is wrong; the run ends here.
         public void ShowStructureError()
         {
-            Owner.xf.Cursor = Cursors.Default;
-            MessageBox.Show(Owner.xf, Status);
+            Owner.hostForm.Cursor = Cursors.Default;
+            MessageBox.Show(Owner.hostForm, Status);
         }
 
         public void ShowStructureOk()
         {
-            Owner.xf.Text = Message;
+            Owner.hostForm.Text = Message;
         }
 
         public void ShowIndexResult()
         {
-            Owner.xf.Text = Message;
+            Owner.hostForm.Text = Message;
         }
 
         public void ShowItemCheck()
         {
-            Owner.xf.Text = Message;
+            Owner.hostForm.Text = Message;
         }
 
         public void ShowItemResult()
         {
-            Owner.xf.Text = Message;
+            Owner.hostForm.Text = Message;
         }
 
         public void ShowItemProgress()
         {
-            Owner.xf.Text = Message;
+            Owner.hostForm.Text = Message;
         }
 
         // Every item ran without error and was flagged.
         public void ShowCompleted()
         {
-            MessageBox.Show(Owner.xf, Status);
+            MessageBox.Show(Owner.hostForm, Status);
         }
 
         // Runs in both outcomes and ends the wait cursor.
         public void ShowFinished()
         {
-            Owner.xf.Cursor = Cursors.Default;
-            Owner.xf.Text = Status;
+            Owner.hostForm.Cursor = Cursors.Default;
+            Owner.hostForm.Text = Status;
         }
     }
 

@@ -198,7 +198,7 @@ internal sealed partial class BatchImporter
 					((Control)this.ownerForm).Invoke(new UiCallback(state.OnInventoryMovesExported));
 					// Customer balances are exported only when this setting is zero; every other
 					// step always runs.
-					if (AppSettings.aoop == 0)
+					if (AppSettings.DocumentPostingMode == 0)
 					{
 						state.StepResult = exporter.ExportCustomerBalances(ref writer, partnerCode, keyGroup);
 						((Control)this.ownerForm).Invoke(new UiCallback(state.OnCustomerBalancesExported));

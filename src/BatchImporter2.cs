@@ -111,7 +111,7 @@ internal sealed partial class BatchImporter2
         // one. The total shown on the form is the key count, so it is 0 when the list is empty.
         lv_state.total = importer_keys.Count;
         lv_state.index = 0;
-        importer_gui.Invoke(new RefreshCallback(lv_state.sfo));
+        importer_gui.Invoke(new RefreshCallback(lv_state.StartProgress));
 
         string ls_error = string.Empty;
         FieldValidator lv_validator = new FieldValidator(importer_db);
@@ -120,7 +120,7 @@ internal sealed partial class BatchImporter2
         if (lv_validator.Commit(importer_file) != 0)
         {
             lv_state.title = StringTable.ains(1115408281);
-            importer_gui.Invoke(new RefreshCallback(lv_state.sfp));
+            importer_gui.Invoke(new RefreshCallback(lv_state.ShowCommitFailure));
             return;
         }
         // Extended validation runs only after a successful commit. Its error text is put after the
@@ -128,12 +128,12 @@ internal sealed partial class BatchImporter2
         if (lv_validator.ValidateExtended(out ls_error) != 0)
         {
             lv_state.title = StringTable.ains(1115408304) + ls_error;
-            importer_gui.Invoke(new RefreshCallback(lv_state.sfq));
+            importer_gui.Invoke(new RefreshCallback(lv_state.ShowValidationFailure));
             return;
         }
 
         lv_state.message = StringTable.ains(1115410216);
-        importer_gui.Invoke(new RefreshCallback(lv_state.sfr));
+        importer_gui.Invoke(new RefreshCallback(lv_state.ShowStartMessage));
         // The validator is reset and released before the filter and writer are built from the same
         // file.
         lv_validator.Reset();
@@ -167,7 +167,7 @@ internal sealed partial class BatchImporter2
         {
             lv_state.message = StringTable.ains(1115409492) + ls_log;
         }
-        importer_gui.Invoke(new RefreshCallback(lv_state.sfs));
+        importer_gui.Invoke(new RefreshCallback(lv_state.ShowFileStepsResult));
 
         // The log is reset once before the loop and not per key. Each key's progress line carries
         // every message collected from the keys processed so far.
@@ -196,7 +196,7 @@ internal sealed partial class BatchImporter2
             {
                 lv_state.message = StringTable.ains(1115407387) + lv_state.processed.ToString() + StringTable.ains(1115409523) + ls_key + StringTable.ains(1115394276) + ls_log;
             }
-            importer_gui.Invoke(new RefreshCallback(lv_state.sft));
+            importer_gui.Invoke(new RefreshCallback(lv_state.ShowKeyProgress));
         }
 
         // The filter is released and the connection closed only after every key is done. No step
@@ -218,8 +218,8 @@ internal sealed partial class BatchImporter2
             // User settings are written only when no step reported a positive count.
             UserSettings2 lv_settings = new UserSettings2();
             lv_settings.Load();
-            lv_settings.avee(StringTable.ains(1115407592), importer_file);
-            lv_settings.toj();
+            lv_settings.SaveValue(StringTable.ains(1115407592), importer_file);
+            lv_settings.Flush();
         }
         else
         {
@@ -229,7 +229,7 @@ internal sealed partial class BatchImporter2
         // The keys are cleared after the run. Running again without SetKeys or a refresh needs a
         // non-null list and then reports a total of 0.
         importer_keys.Clear();
-        importer_gui.Invoke(new RefreshCallback(lv_state.sfu));
+        importer_gui.Invoke(new RefreshCallback(lv_state.ShowFinalResult));
     }
 
     private sealed partial class BatchState
@@ -245,48 +245,48 @@ internal sealed partial class BatchImporter2
         public string title;
         public string message;
 
-        // The form is the import window bi: dfj is its progress bar, dvp its title line and dvq
+        // The form is the import window BatchProgressForm: JobProgressBar is its progress bar, StatusLabel its title line and dvq
         // its detail line.
-        public void sfo()
+        public void StartProgress()
         {
-            ((bi)owner.importer_gui).dfj.Minimum = 0;
-            ((bi)owner.importer_gui).dfj.Maximum = Convert.ToInt32(total);
-            ((bi)owner.importer_gui).dfj.Value = index;
+            ((BatchProgressForm)owner.importer_gui).JobProgressBar.Minimum = 0;
+            ((BatchProgressForm)owner.importer_gui).JobProgressBar.Maximum = Convert.ToInt32(total);
+            ((BatchProgressForm)owner.importer_gui).JobProgressBar.Value = index;
         }
 
-        public void sfp()
+        public void ShowCommitFailure()
         {
-            ((bi)owner.importer_gui).dvp.Text = title;
+            ((BatchProgressForm)owner.importer_gui).StatusLabel.Text = title;
         }
 
-        public void sfq()
+        public void ShowValidationFailure()
         {
-            ((bi)owner.importer_gui).dvp.Text = title;
+            ((BatchProgressForm)owner.importer_gui).StatusLabel.Text = title;
         }
 
-        public void sfr()
+        public void ShowStartMessage()
         {
-            ((bi)owner.importer_gui).dvq.Text = message;
+            ((BatchProgressForm)owner.importer_gui).DetailEdit.Text = message;
         }
 
-        public void sfs()
+        public void ShowFileStepsResult()
         {
-            ((bi)owner.importer_gui).dvq.Text = message;
+            ((BatchProgressForm)owner.importer_gui).DetailEdit.Text = message;
         }
 
         // The per-key progress line goes to the title line.
-        public void sft()
+        public void ShowKeyProgress()
         {
-            ((bi)owner.importer_gui).dvp.Text = message;
+            ((BatchProgressForm)owner.importer_gui).StatusLabel.Text = message;
         }
 
         // Shows the final title and resets the progress bar.
-        public void sfu()
+        public void ShowFinalResult()
         {
-            ((bi)owner.importer_gui).dvp.Text = title;
-            ((bi)owner.importer_gui).dfj.Minimum = 0;
-            ((bi)owner.importer_gui).dfj.Maximum = 0;
-            ((bi)owner.importer_gui).dfj.Value = 0;
+            ((BatchProgressForm)owner.importer_gui).StatusLabel.Text = title;
+            ((BatchProgressForm)owner.importer_gui).JobProgressBar.Minimum = 0;
+            ((BatchProgressForm)owner.importer_gui).JobProgressBar.Maximum = 0;
+            ((BatchProgressForm)owner.importer_gui).JobProgressBar.Value = 0;
         }
     }
 
@@ -317,7 +317,7 @@ internal sealed partial class ValidationRunner
 
     /// <summary>
     /// This query runs against ConfigValues.Session, not the runner's own connection. On a query
-    /// failure the form is notified through shb and false is returned.
+    /// failure the form is notified through ShowError and false is returned.
     /// </summary>
     private bool CheckRecords(string _key)
     {
@@ -334,7 +334,7 @@ internal sealed partial class ValidationRunner
         // callback reads.
         if (lv_query.Query(StringTable.ains(1114678444), ref lv_table, out lv_state.error, true) > 0)
         {
-            runner_gui.Invoke(new UpdateCallback(lv_state.shb));
+            runner_gui.Invoke(new UpdateCallback(lv_state.ShowError));
             return false;
         }
 
@@ -393,27 +393,27 @@ internal sealed partial class ValidationRunner
             {
                 lv_result.text = StringTable.ains(1115421672);
             }
-            runner_gui.Invoke(new UpdateCallback(lv_result.sge));
+            runner_gui.Invoke(new UpdateCallback(lv_result.ShowResultMessage));
             return;
         }
 
-        // sgk runs once, before the first step, after the column value resolved.
-        runner_gui.Invoke(new UpdateCallback(lv_state.sgk));
+        // ShowInitialMessage runs once, before the first step, after the column value resolved.
+        runner_gui.Invoke(new UpdateCallback(lv_state.ShowInitialMessage));
 
         // The steps run in this fixed order, and each one reports through its own callback. Only
         // ValidateByKey depends on the value resolved above.
-        ReportStep(lv_state, lv_loader.ValidateEntries(out li_count), li_count, ref li_errors, new UpdateCallback(lv_state.sgl));
-        ReportStep(lv_state, lv_loader.ValidateSecondaryEntries(out li_count), li_count, ref li_errors, new UpdateCallback(lv_state.sgm));
-        ReportStep(lv_state, lv_loader.ValidateSenaryEntries(out li_count), li_count, ref li_errors, new UpdateCallback(lv_state.sgn));
-        ReportStep(lv_state, lv_loader.ValidateSeptenaryEntries(out li_count), li_count, ref li_errors, new UpdateCallback(lv_state.sgo));
-        ReportStep(lv_state, lv_loader.ValidateQuinaryEntries(out li_count), li_count, ref li_errors, new UpdateCallback(lv_state.sgp));
-        ReportStep(lv_state, lv_loader.ValidateTertiaryEntries(out li_count), li_count, ref li_errors, new UpdateCallback(lv_state.sgq));
-        ReportStep(lv_state, lv_loader.ValidateQuaternaryEntries(out li_count), li_count, ref li_errors, new UpdateCallback(lv_state.sgr));
-        ReportStep(lv_state, lv_loader.ValidateByKey(out li_count, ls_value), li_count, ref li_errors, new UpdateCallback(lv_state.sgs));
-        ReportStep(lv_state, lv_loader.SyncSecondCategory(out li_count), li_count, ref li_errors, new UpdateCallback(lv_state.sgt));
-        ReportStep(lv_state, lv_loader.SyncThirdCategory(out li_count), li_count, ref li_errors, new UpdateCallback(lv_state.sgu));
-        ReportStep(lv_state, lv_loader.SyncFirstCategory(out li_count), li_count, ref li_errors, new UpdateCallback(lv_state.sgv));
-        ReportStep(lv_state, lv_loader.SyncFourthCategory(out li_count), li_count, ref li_errors, new UpdateCallback(lv_state.sgw));
+        ReportStep(lv_state, lv_loader.ValidateEntries(out li_count), li_count, ref li_errors, new UpdateCallback(lv_state.ShowEntriesCheck));
+        ReportStep(lv_state, lv_loader.ValidateSecondaryEntries(out li_count), li_count, ref li_errors, new UpdateCallback(lv_state.ShowSecondaryEntriesCheck));
+        ReportStep(lv_state, lv_loader.ValidateSenaryEntries(out li_count), li_count, ref li_errors, new UpdateCallback(lv_state.ShowSenaryEntriesCheck));
+        ReportStep(lv_state, lv_loader.ValidateSeptenaryEntries(out li_count), li_count, ref li_errors, new UpdateCallback(lv_state.ShowSeptenaryEntriesCheck));
+        ReportStep(lv_state, lv_loader.ValidateQuinaryEntries(out li_count), li_count, ref li_errors, new UpdateCallback(lv_state.ShowQuinaryEntriesCheck));
+        ReportStep(lv_state, lv_loader.ValidateTertiaryEntries(out li_count), li_count, ref li_errors, new UpdateCallback(lv_state.ShowTertiaryEntriesCheck));
+        ReportStep(lv_state, lv_loader.ValidateQuaternaryEntries(out li_count), li_count, ref li_errors, new UpdateCallback(lv_state.ShowQuaternaryEntriesCheck));
+        ReportStep(lv_state, lv_loader.ValidateByKey(out li_count, ls_value), li_count, ref li_errors, new UpdateCallback(lv_state.ShowKeyCheck));
+        ReportStep(lv_state, lv_loader.SyncSecondCategory(out li_count), li_count, ref li_errors, new UpdateCallback(lv_state.ShowSecondCategorySync));
+        ReportStep(lv_state, lv_loader.SyncThirdCategory(out li_count), li_count, ref li_errors, new UpdateCallback(lv_state.ShowThirdCategorySync));
+        ReportStep(lv_state, lv_loader.SyncFirstCategory(out li_count), li_count, ref li_errors, new UpdateCallback(lv_state.ShowFirstCategorySync));
+        ReportStep(lv_state, lv_loader.SyncFourthCategory(out li_count), li_count, ref li_errors, new UpdateCallback(lv_state.ShowFourthCategorySync));
 
         // result is left as the success text only when no step returned a positive count.
         if (li_errors == 0)
@@ -422,12 +422,12 @@ internal sealed partial class ValidationRunner
         }
         else
         {
-            // On failure sgx is invoked before the result text is set. sgy then runs in both cases
+            // On failure ShowLastStepMessage is invoked before the result text is set. ShowResult then runs in both cases
             // with the final result.
-            runner_gui.Invoke(new UpdateCallback(lv_state.sgx));
+            runner_gui.Invoke(new UpdateCallback(lv_state.ShowLastStepMessage));
             lv_state.result = StringTable.ains(1115420789);
         }
-        runner_gui.Invoke(new UpdateCallback(lv_state.sgy));
+        runner_gui.Invoke(new UpdateCallback(lv_state.ShowResult));
     }
 
     private sealed partial class ResultMessageState
@@ -435,7 +435,7 @@ internal sealed partial class ValidationRunner
         public string text;
         public CheckState2 state;
 
-        public void sge()
+        public void ShowResultMessage()
         {
             MessageBox.Show(state.owner.runner_gui, text);
         }
@@ -450,79 +450,79 @@ internal sealed partial class ValidationRunner
         public string status;
 
         // Before the first step: the form's caption shows the (still empty) step message.
-        public void sgk()
+        public void ShowInitialMessage()
         {
             owner.runner_gui.Text = message;
         }
 
         // Each step shows its message in the form's caption.
-        public void sgl()
+        public void ShowEntriesCheck()
         {
             owner.runner_gui.Text = message;
         }
 
-        public void sgm()
+        public void ShowSecondaryEntriesCheck()
         {
             owner.runner_gui.Text = message;
         }
 
-        public void sgn()
+        public void ShowSenaryEntriesCheck()
         {
             owner.runner_gui.Text = message;
         }
 
-        public void sgo()
+        public void ShowSeptenaryEntriesCheck()
         {
             owner.runner_gui.Text = message;
         }
 
-        public void sgp()
+        public void ShowQuinaryEntriesCheck()
         {
             owner.runner_gui.Text = message;
         }
 
-        public void sgq()
+        public void ShowTertiaryEntriesCheck()
         {
             owner.runner_gui.Text = message;
         }
 
-        public void sgr()
+        public void ShowQuaternaryEntriesCheck()
         {
             owner.runner_gui.Text = message;
         }
 
-        public void sgs()
+        public void ShowKeyCheck()
         {
             owner.runner_gui.Text = message;
         }
 
-        public void sgt()
+        public void ShowSecondCategorySync()
         {
             owner.runner_gui.Text = message;
         }
 
-        public void sgu()
+        public void ShowThirdCategorySync()
         {
             owner.runner_gui.Text = message;
         }
 
-        public void sgv()
+        public void ShowFirstCategorySync()
         {
             owner.runner_gui.Text = message;
         }
 
-        public void sgw()
+        public void ShowFourthCategorySync()
         {
             owner.runner_gui.Text = message;
         }
 
-        // On failure the caption keeps the last step's message until sgy shows the result.
-        public void sgx()
+        // On failure the caption keeps the last step's message until ShowResult shows the result.
+        public void ShowLastStepMessage()
         {
             owner.runner_gui.Text = message;
         }
 
-        public void sgy()
+        public void ShowResult()
         {
             owner.runner_gui.Text = result;
         }
@@ -534,7 +534,7 @@ internal sealed partial class ValidationRunner
         public ValidationRunner owner;
 
         // Shows the query error on the form.
-        public void shb()
+        public void ShowError()
         {
             MessageBox.Show(owner.runner_gui, error);
         }
@@ -714,15 +714,15 @@ internal sealed class ControlBinder
             return;
         }
 
-        // aole selects which viewer is used. A value matching neither text shows nothing, with no
+        // ReportViewerKind selects which viewer is used. A value matching neither text shows nothing, with no
         // message.
-        if (AppSettings.aole.Equals(StringTable.ains(1114666901)))
+        if (AppSettings.ReportViewerKind.Equals(StringTable.ains(1114666901)))
         {
             new ReportViewer(_layout, _data) { StartPosition = FormStartPosition.CenterScreen, ShowInTaskbar = true }.Show();
             return;
         }
 
-        if (AppSettings.aole.Equals(StringTable.ains(1114666938)))
+        if (AppSettings.ReportViewerKind.Equals(StringTable.ains(1114666938)))
         {
             try
             {
@@ -749,13 +749,13 @@ internal sealed class ControlBinder
             return;
         }
 
-        if (AppSettings.aole.Equals(StringTable.ains(1114666901)))
+        if (AppSettings.ReportViewerKind.Equals(StringTable.ains(1114666901)))
         {
-            new ReportViewer(_layout, _data) { StartPosition = FormStartPosition.CenterScreen }.arpy();
+            new ReportViewer(_layout, _data) { StartPosition = FormStartPosition.CenterScreen }.ShowPreview();
             return;
         }
 
-        if (AppSettings.aole.Equals(StringTable.ains(1114666938)))
+        if (AppSettings.ReportViewerKind.Equals(StringTable.ains(1114666938)))
         {
             try
             {
@@ -782,13 +782,13 @@ internal sealed class ControlBinder
             return;
         }
 
-        if (AppSettings.aole.Equals(StringTable.ains(1114666901)))
+        if (AppSettings.ReportViewerKind.Equals(StringTable.ains(1114666901)))
         {
             new DataViewForm(_layout, _data) { StartPosition = FormStartPosition.CenterScreen, ShowInTaskbar = true }.Show();
             return;
         }
 
-        if (AppSettings.aole.Equals(StringTable.ains(1114666938)))
+        if (AppSettings.ReportViewerKind.Equals(StringTable.ains(1114666938)))
         {
             DocumentViewer lv_viewer = new DocumentViewer(_layout, _data);
             lv_viewer.Show();
@@ -932,14 +932,14 @@ internal sealed class ControlBinder
             // The lookup is opened with an empty first argument and a fixed second argument. It is
             // not given the edit's current text.
             CodeSearchDialog lv_form = new CodeSearchDialog(string.Empty, StringTable.ains(1114677674));
-            ApplySelection(_edit, lv_form.auqh(), () => lv_form.auqi());
+            ApplySelection(_edit, lv_form.ShowAndGetResult(), () => lv_form.auqi());
             return;
         }
 
         if (_name.Equals(StringTable.ains(1115199951)))
         {
             LookupForm4 lv_form = new LookupForm4(string.Empty, StringTable.ains(1114680130));
-            ApplySelection(_edit, lv_form.avfx(), () => lv_form.avfy());
+            ApplySelection(_edit, lv_form.ShowAndGetResult(), () => lv_form.avfy());
             return;
         }
 
@@ -982,7 +982,7 @@ internal sealed class ControlBinder
         if (_name.Equals(StringTable.ains(1114680924)))
         {
             LookupForm3 lv_form = new LookupForm3();
-            ApplySelection(_edit, lv_form.aujh(), () => lv_form.auji());
+            ApplySelection(_edit, lv_form.ShowAndGetResult(), () => lv_form.auji());
             return;
         }
 
@@ -996,7 +996,7 @@ internal sealed class ControlBinder
         if (_name.Equals(StringTable.ains(1115199993)))
         {
             AccountLookup lv_form = new AccountLookup(string.Empty, StringTable.ains(1114680911));
-            ApplySelection(_edit, lv_form.awdf(), () => lv_form.awdg());
+            ApplySelection(_edit, lv_form.ShowAndGetResult(), () => lv_form.GetCode());
             return;
         }
 
@@ -1010,28 +1010,28 @@ internal sealed class ControlBinder
         if (_name.Equals(StringTable.ains(1114680911)))
         {
             ChildForm2 lv_form = new ChildForm2(StringTable.ains(1114680911));
-            ApplySelection(_edit, lv_form.auzn(), () => lv_form.auzo());
+            ApplySelection(_edit, lv_form.ShowAndGetResult(), () => lv_form.auzo());
             return;
         }
 
         if (_name.Equals(StringTable.ains(1115044888)))
         {
             CategoryLookup lv_form = new CategoryLookup(string.Empty, StringTable.ains(1114679420));
-            ApplySelection(_edit, lv_form.auze(), () => lv_form.auzf());
+            ApplySelection(_edit, lv_form.ShowAndGetResult(), () => lv_form.GetCode());
             return;
         }
 
         if (_name.Equals(StringTable.ains(1114680945)))
         {
             RefreshableForm lv_form = new RefreshableForm(StringTable.ains(1114680945));
-            ApplySelection(_edit, lv_form.avgp(), () => lv_form.avgq());
+            ApplySelection(_edit, lv_form.ShowAndGetResult(), () => lv_form.avgq());
             return;
         }
 
         if (_name.Equals(StringTable.ains(1114870927)))
         {
-            DetailEditorForm lv_form = new DetailEditorForm(ActionKeys.amkd);
-            ApplySelection(_edit, lv_form.avng(), () => lv_form.avnh());
+            DetailEditorForm lv_form = new DetailEditorForm(ActionKeys.DetailEditorSelection);
+            ApplySelection(_edit, lv_form.ShowSelection(), () => lv_form.GetSelectedKey());
             return;
         }
 
@@ -1045,7 +1045,7 @@ internal sealed class ControlBinder
         if (_name.Equals(StringTable.ains(1114870323)))
         {
             RecordEditorForm2 lv_form = new RecordEditorForm2();
-            ApplySelection(_edit, lv_form.avmz(), () => lv_form.avna());
+            ApplySelection(_edit, lv_form.ShowSelection(), () => lv_form.GetSelectedKey());
         }
     }
 }

@@ -171,8 +171,8 @@ sealed class BatchProcessor
             UserSettings2 opor;
             opor = new UserSettings2();
             opor.Load();
-            opor.avee(StringTable.ains(1115407592), filePath);
-            opor.toj();
+            opor.SaveValue(StringTable.ains(1115407592), filePath);
+            opor.Flush();
 
         }
         else

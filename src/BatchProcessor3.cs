@@ -41,9 +41,9 @@ internal sealed class BatchProcessor3
         // the UI thread.
         this.ownerForm.Invoke(new UiCallback(delegate
         {
-            ((bi)this.ownerForm).dfj.Minimum = 0;
-            ((bi)this.ownerForm).dfj.Maximum = Convert.ToInt32(total);
-            ((bi)this.ownerForm).dfj.Value = 0;
+            ((BatchProgressForm)this.ownerForm).JobProgressBar.Minimum = 0;
+            ((BatchProgressForm)this.ownerForm).JobProgressBar.Maximum = Convert.ToInt32(total);
+            ((BatchProgressForm)this.ownerForm).JobProgressBar.Value = 0;
         }));
 
         FieldValidator myReader = new FieldValidator(connection);
@@ -55,7 +55,7 @@ internal sealed class BatchProcessor3
             status = StringTable.ains(1115408281);
             this.ownerForm.Invoke(new UiCallback(delegate
             {
-                ((bi)this.ownerForm).dvp.Text = status;
+                ((BatchProgressForm)this.ownerForm).StatusLabel.Text = status;
             }));
             return;
         }
@@ -67,7 +67,7 @@ internal sealed class BatchProcessor3
             status = StringTable.ains(1115408304) + ld;
             this.ownerForm.Invoke(new UiCallback(delegate
             {
-                ((bi)this.ownerForm).dvp.Text = status;
+                ((BatchProgressForm)this.ownerForm).StatusLabel.Text = status;
             }));
             return;
         }
@@ -76,7 +76,7 @@ internal sealed class BatchProcessor3
         detail = StringTable.ains(1115407433);
         this.ownerForm.Invoke(new UiCallback(delegate
         {
-            ((bi)this.ownerForm).dvq.Text = detail;
+            ((BatchProgressForm)this.ownerForm).DetailEdit.Text = detail;
         }));
 
         //释放ALM
@@ -94,7 +94,7 @@ internal sealed class BatchProcessor3
         string errStr = string.Empty;
 
         //商品门店权限
-        detail = exporter.GetStatusMessage(AppSettings.OfficeCode, ((bi)this.ownerForm).dvq.EditValue.ToString(), out count);
+        detail = exporter.GetStatusMessage(AppSettings.OfficeCode, ((BatchProgressForm)this.ownerForm).DetailEdit.EditValue.ToString(), out count);
         // failedChecks counts failing checks, not failing files; any one check above zero blocks
         // the final write.
         if (count > 0) { failedChecks++; }
@@ -138,7 +138,7 @@ internal sealed class BatchProcessor3
         //显示检查结果
         this.ownerForm.Invoke(new UiCallback(delegate
         {
-            ((bi)this.ownerForm).dvq.Text = detail;
+            ((BatchProgressForm)this.ownerForm).DetailEdit.Text = detail;
         }));
 
         //循环处理每个欲处理文件
@@ -201,7 +201,7 @@ internal sealed class BatchProcessor3
             }
             this.ownerForm.Invoke(new UiCallback(delegate
             {
-                ((bi)this.ownerForm).dvq.Text = detail;
+                ((BatchProgressForm)this.ownerForm).DetailEdit.Text = detail;
             }));
 
             //起始数量检查
@@ -229,7 +229,7 @@ internal sealed class BatchProcessor3
             }
             this.ownerForm.Invoke(new UiCallback(delegate
             {
-                ((bi)this.ownerForm).dvq.Text = detail;
+                ((BatchProgressForm)this.ownerForm).DetailEdit.Text = detail;
             }));
 
             // processed is only used for the displayed counter; the progress bar value is never
@@ -245,7 +245,7 @@ internal sealed class BatchProcessor3
             }
             this.ownerForm.Invoke(new UiCallback(delegate
             {
-                ((bi)this.ownerForm).dvp.Text = detail;
+                ((BatchProgressForm)this.ownerForm).StatusLabel.Text = detail;
             }));
         }
 
@@ -292,13 +292,13 @@ internal sealed class BatchProcessor3
             string smyFileName = this.fileName.Substring(0, this.fileName.LastIndexOf(StringTable.ains(1114673164)));
             UserSettings2 dsFrm = new UserSettings2();
             dsFrm.Load();
-            dsFrm.avee(StringTable.ains(1115407592), this.fileName);
-            dsFrm.toj();
+            dsFrm.SaveValue(StringTable.ains(1115407592), this.fileName);
+            dsFrm.Flush();
             }
 
             this.ownerForm.Invoke(new UiCallback(delegate
             {
-                ((bi)this.ownerForm).dvp.Text = status;
+                ((BatchProgressForm)this.ownerForm).StatusLabel.Text = status;
             }));
         }
         else
@@ -312,9 +312,9 @@ internal sealed class BatchProcessor3
 
         this.ownerForm.Invoke(new UiCallback(delegate
         {
-            ((bi)this.ownerForm).dfj.Minimum = 0;
-            ((bi)this.ownerForm).dfj.Maximum = 0;
-            ((bi)this.ownerForm).dfj.Value = 0;
+            ((BatchProgressForm)this.ownerForm).JobProgressBar.Minimum = 0;
+            ((BatchProgressForm)this.ownerForm).JobProgressBar.Maximum = 0;
+            ((BatchProgressForm)this.ownerForm).JobProgressBar.Value = 0;
         }));
         dataReader.Release();
         dataReader = null;

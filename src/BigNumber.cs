@@ -37,7 +37,7 @@ public class BigNumber
     }
 
     /// <summary>The number of bits of the number (0 for zero).</summary>
-    public int auxl()
+    public int BitLength()
     {
         int bits = 0;
         for (BigInteger rest = BigInteger.Abs(value); rest > 0; rest >>= 1)
@@ -48,16 +48,16 @@ public class BigNumber
     }
 
     /// <summary>The number of bytes of the number's big-endian form, without leading zeros.</summary>
-    public int nrn()
+    public int ByteLength()
     {
-        return (auxl() + 7) / 8;
+        return (BitLength() + 7) / 8;
     }
 
-    /// <summary>Writes the number's big-endian bytes (nrn of them) into the output at the offset.</summary>
-    public void nrk(byte[] output, int offset)
+    /// <summary>Writes the number's big-endian bytes (ByteLength of them) into the output at the offset.</summary>
+    public void WriteTo(byte[] output, int offset)
     {
         byte[] littleEndian = BigInteger.Abs(value).ToByteArray();
-        int length = nrn();
+        int length = ByteLength();
         for (int i = 0; i < length; i++)
         {
             output[offset + i] = littleEndian[length - 1 - i];
@@ -65,7 +65,7 @@ public class BigNumber
     }
 
     /// <summary>This number raised to the exponent, modulo the modulus.</summary>
-    public BigNumber nrk(BigNumber exponent, BigNumber modulus)
+    public BigNumber ModPow(BigNumber exponent, BigNumber modulus)
     {
         return new BigNumber(BigInteger.ModPow(value, exponent.value, modulus.value));
     }

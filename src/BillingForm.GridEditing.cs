@@ -226,12 +226,12 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 }
                 else if (this.defaultStatus.Equals(StringTable.ains(1114674298)))
                 {
-                    discountValue = this.priceCalculator.ure(this.codeEdit2.Text, out discountType);
+                    discountValue = this.priceCalculator.LookupRateFromText(this.codeEdit2.Text, out discountType);
                 }
                 else
                 {
-                    discountValue = AppSettings.aoho;
-                    discountType = AppSettings.aomh;
+                    discountValue = AppSettings.DefaultLineRate;
+                    discountType = AppSettings.DefaultLineRateType;
                 }
                 total = 0;
             }
@@ -251,7 +251,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             // The price is recalculated from category, unit, quantity, status and rate, so the
             // looked-up price is overwritten here.
             price = this.priceCalculator.GetPrice(code, this.categoryLookUp.EditValue.ToString(), unit, quantity, this.statusCombo.Text, System.Convert.ToDecimal(this.rateEdit.EditValue));
-            price = Math.Round(price, AppSettings.aohd);
+            price = Math.Round(price, AppSettings.PriceRoundingDecimals);
             total = this.priceCalculator.CalculateDiscountAmount(price, discountValue, discountType);
             unitFactor = this.priceCalculator.ConvertToBaseQuantity(code, unit, 1m);
             lineKey = string.Empty;
@@ -292,7 +292,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114882108), baseUnit);
             this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115302935), lineValue2);
             this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114737381), basePrice);
-            if (AppSettings.aomt)
+            if (AppSettings.ShowEntryColumnPair)
             {
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114887458), System.DateTime.Now);
             }
@@ -305,7 +305,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         {
             try
             {
-                price = Math.Round(System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786))), AppSettings.aohd);
+                price = Math.Round(System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786))), AppSettings.PriceRoundingDecimals);
                 code = this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663675)).ToString();
                 unit = this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663655)).ToString();
                 // Negative quantities are stored as their absolute value in the net calculation.
@@ -351,7 +351,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             {
                 try
                 {
-                    price = Math.Round(System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786))), AppSettings.aohd);
+                    price = Math.Round(System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786))), AppSettings.PriceRoundingDecimals);
                     quantity = Math.Abs(System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715))));
                     discountPercent = Math.Abs(System.Convert.ToDecimal(newValue));
                     discountType = this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)).ToString();
@@ -375,7 +375,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 {
                     // A discount-value edit reuses the stored net instead of recomputing it from
                     // quantity and price.
-                    netAmount = Math.Round(System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.aohd);
+                    netAmount = Math.Round(System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.PriceRoundingDecimals);
                     discountValue = Math.Abs(System.Convert.ToDecimal(newValue));
                     discountType = System.Convert.ToString(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)));
                     total = this.priceCalculator.CalculateDiscountAmount(netAmount, discountValue, discountType);
@@ -437,7 +437,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         {
             unit = e.Value.ToString();
             price = this.priceCalculator.GetPrice(code, this.categoryLookUp.EditValue.ToString(), unit, quantity, this.statusCombo.Text, System.Convert.ToDecimal(this.rateEdit.EditValue));
-            price = System.Math.Round(price, AppSettings.aohd);
+            price = System.Math.Round(price, AppSettings.PriceRoundingDecimals);
             this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
             // The total uses the net already in the row, which still reflects the old price until
             // quantity or discount is edited again.
@@ -494,7 +494,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         }
         // Rounding happens only once, after all percentages, so intermediate amounts keep full
         // precision.
-        return Math.Round(amount, AppSettings.aohd);
+        return Math.Round(amount, AppSettings.PriceRoundingDecimals);
     }
 
     /// <summary>

@@ -18,9 +18,9 @@ public sealed partial class BillingForm : XtraForm
     {
         percentEdit.EditValue = Math.Abs(Convert.ToDecimal(percentEdit.EditValue));
         // Turns the percentage back into an amount of paidEdit, e.g. 5 / 100 * 300 gives 15, then
-        // rounds it to AppSettings.aohd decimal places.
+        // rounds it to AppSettings.PriceRoundingDecimals decimal places.
         decimal cvtChg = Convert.ToDecimal(percentEdit.EditValue) / 100 * Convert.ToDecimal(paidEdit.EditValue);
-        amountEdit2.EditValue = Math.Round(cvtChg, AppSettings.aohd);
+        amountEdit2.EditValue = Math.Round(cvtChg, AppSettings.PriceRoundingDecimals);
 
         UpdateSummary();
     }
@@ -65,9 +65,9 @@ public sealed partial class BillingForm : XtraForm
 
     private void OnFormClosing(object sender, FormClosingEventArgs e)
     {
-        if ((int)AppSettings.aoop == 0)
+        if ((int)AppSettings.DocumentPostingMode == 0)
         {
-            // When AppSettings.aoop is zero, a result of 1 from CheckQuantities cancels the close before the
+            // When AppSettings.DocumentPostingMode is zero, a result of 1 from CheckQuantities cancels the close before the
             // save prompt is shown.
             if (CheckQuantities(true) == 1)
             {
@@ -161,28 +161,28 @@ public sealed partial class BillingForm : XtraForm
     {
         string strCfg = documentKey.Trim();
 
-        // Printing goes straight to ReportPrinter or ReportExporter2 only when AppSettings.aokz is
-        // set and aokt matches one of the two values. Every other case opens the ReportDialog.
-        if (AppSettings.aokz.Equals(true))
+        // Printing goes straight to ReportPrinter or ReportExporter2 only when AppSettings.DirectPrintEnabled is
+        // set and PrintOutputMode matches one of the two values. Every other case opens the ReportDialog.
+        if (AppSettings.DirectPrintEnabled.Equals(true))
         {
-            if (AppSettings.aokt == StringTable.ains(1114853376))
+            if (AppSettings.PrintOutputMode == StringTable.ains(1114853376))
             {
                 ReportPrinter ctl = new ReportPrinter(strCfg);
                 ctl.Execute();
-                // A direct print is logged through aayf and then passed to appDataService.avrd. The
+                // A direct print is logged through WriteAudit and then passed to appDataService.avrd. The
                 // dialog path does neither.
                 ctl.StartWorker();
 
-                NoOpHelper.WriteAudit(NoOpHelper.LogLevel.Print, codeEdit.Text, StringTable.ains(1115441690), NoOpHelper.AuditSource.None, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode,
+                NoOpHelper.WriteAudit(NoOpHelper.LogLevel.Print, codeEdit.Text, StringTable.ains(1115441690), NoOpHelper.AuditSource.None, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode,
                     DateTime.Now, AppInfo.Title, Application.ProductVersion, ReportPath);
 
                 appDataService.UpdateRecord(strCfg);
             }
-            else if (AppSettings.aokt == StringTable.ains(1114853426))
+            else if (AppSettings.PrintOutputMode == StringTable.ains(1114853426))
             {
                 ReportExporter2 ctl = new ReportExporter2();
                 ctl.Export(strCfg);
-                NoOpHelper.WriteAudit(NoOpHelper.LogLevel.Print, codeEdit.Text, StringTable.ains(1115441727), NoOpHelper.AuditSource.None, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode,
+                NoOpHelper.WriteAudit(NoOpHelper.LogLevel.Print, codeEdit.Text, StringTable.ains(1115441727), NoOpHelper.AuditSource.None, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode,
                   DateTime.Now, AppInfo.Title, Application.ProductVersion, ReportPath);
 
                 appDataService.UpdateRecord(strCfg);
@@ -209,9 +209,9 @@ public sealed partial class BillingForm : XtraForm
 
     private void OnTaxTypeChanged(object sender, EventArgs e)
     {
-        // When AppSettings.aoly is off, a change of tax type leaves the rate and the lines
+        // When AppSettings.ForeignCurrencyEnabled is off, a change of tax type leaves the rate and the lines
         // untouched.
-        if (AppSettings.aoly == false)
+        if (AppSettings.ForeignCurrencyEnabled == false)
         { return; }
 
         decimal dclBal;
@@ -251,7 +251,7 @@ public sealed partial class BillingForm : XtraForm
         memoEdit.Text = strNote;
         discountTypeCombo.EditValue = strDiscountType;
 
-        if (AppSettings.aomz.Equals(true))
+        if (AppSettings.FillLinkedLookup.Equals(true))
         {
             categoryLookUp2.EditValue = strCustomer;
         }
@@ -855,7 +855,7 @@ public sealed partial class BillingForm : XtraForm
         DataTable dtb = (DataTable)invoiceGrid.DataSource;
 
         // Items cannot be added in view mode or once the grid already holds rows.
-        if (jar == ValueConverter.ViewMode.VIEW)
+        if (itemEntryMode == ValueConverter.ViewMode.VIEW)
         {
             MessageBox.Show(StringTable.ains(1115460407), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
@@ -1039,7 +1039,7 @@ public sealed partial class BillingForm : XtraForm
             // is used.
             if (defaultStatus.Equals(StringTable.ains(1114674298)))
             {
-                amountEdit.EditValue = priceCalculator.ure(codeEdit2.Text, out calculationMethod);
+                amountEdit.EditValue = priceCalculator.LookupRateFromText(codeEdit2.Text, out calculationMethod);
             }
             else
             {

@@ -697,7 +697,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             // References are renamed only when the stored key differs from the code being saved.
             if (!(this.documentKey.Equals(docCode)))
             {
-                this.cacheEntryStore.alvk(this.documentKey, docCode, ref dacs);
+                this.cacheEntryStore.BuildUpdateCommand(this.documentKey, docCode, ref dacs);
             }
 
             this.SaveLines(ref dacs);
@@ -731,15 +731,15 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
             // lineIndex is passed by reference and advanced between the calls. It is reset to 0
             // afterwards, so each save starts numbering its entries at 0.
-            this.journalWriter.ajzj(string.Empty, 0, string.Empty, ref this.lineIndex, this.setting2, dscd, StringTable.Get(1114675178), 0, this.setting3, dxt, StringTable.Get(1114675178), 0, this.statusText, this.setting9, StringTable.Get(1114675130), 0, this.setting1, dsca, StringTable.Get(1114675130), 0, this.setting4, handling, StringTable.Get(1114675130), 0, this.setting6, balance, StringTable.Get(1114675130), 0, this.setting5, paid, StringTable.Get(1114675130), 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, this.setting11, dxt, StringTable.Get(1114675178), 0, null, 0, null, 0, docCode, StringTable.Get(1114674994), dt, StringTable.Get(1114679482), note, Convert.ToString(this.codeEdit2.EditValue), Convert.ToString(this.statusCombo.EditValue), Convert.ToDecimal(this.rateEdit.EditValue), JournalWriter3.DefaultJournal, this.entryCode, ref dacs);
+            this.journalWriter.WriteEntryLinesWithTax(string.Empty, 0, string.Empty, ref this.lineIndex, this.setting2, dscd, StringTable.Get(1114675178), 0, this.setting3, dxt, StringTable.Get(1114675178), 0, this.statusText, this.setting9, StringTable.Get(1114675130), 0, this.setting1, dsca, StringTable.Get(1114675130), 0, this.setting4, handling, StringTable.Get(1114675130), 0, this.setting6, balance, StringTable.Get(1114675130), 0, this.setting5, paid, StringTable.Get(1114675130), 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, this.setting11, dxt, StringTable.Get(1114675178), 0, null, 0, null, 0, docCode, StringTable.Get(1114674994), dt, StringTable.Get(1114679482), note, Convert.ToString(this.codeEdit2.EditValue), Convert.ToString(this.statusCombo.EditValue), Convert.ToDecimal(this.rateEdit.EditValue), JournalWriter3.DefaultJournal, this.entryCode, ref dacs);
 
             this.lineIndex++;
 
             // The amount for this entry is the sum of the four stored amount fields.
-            this.journalWriter.ajzj(this.setting7, this.baseAmount + this.discountAmount + this.level3Amount + this.balanceAmount, StringTable.Get(1114675130), this.lineIndex, docCode, StringTable.Get(1114674994), dt, StringTable.Get(1114679482), note, Convert.ToString(this.codeEdit2.EditValue), Convert.ToString(this.statusCombo.EditValue), Convert.ToDecimal(this.rateEdit.EditValue), JournalWriter3.DefaultJournal, string.Empty, ref dacs);
+            this.journalWriter.WriteDetailLinesA(this.setting7, this.baseAmount + this.discountAmount + this.level3Amount + this.balanceAmount, StringTable.Get(1114675130), this.lineIndex, docCode, StringTable.Get(1114674994), dt, StringTable.Get(1114679482), note, Convert.ToString(this.codeEdit2.EditValue), Convert.ToString(this.statusCombo.EditValue), Convert.ToDecimal(this.rateEdit.EditValue), JournalWriter3.DefaultJournal, string.Empty, ref dacs);
             this.lineIndex++;
 
-            this.journalWriter.ajzj(this.setting8, this.baseAmount + this.discountAmount + this.level3Amount + this.balanceAmount, StringTable.Get(1114675178), this.lineIndex, docCode, StringTable.Get(1114674994), dt, StringTable.Get(1114679482), note, Convert.ToString(this.codeEdit2.EditValue), Convert.ToString(this.statusCombo.EditValue), Convert.ToDecimal(this.rateEdit.EditValue), JournalWriter3.DefaultJournal, string.Empty, ref dacs);
+            this.journalWriter.WriteDetailLinesA(this.setting8, this.baseAmount + this.discountAmount + this.level3Amount + this.balanceAmount, StringTable.Get(1114675178), this.lineIndex, docCode, StringTable.Get(1114674994), dt, StringTable.Get(1114679482), note, Convert.ToString(this.codeEdit2.EditValue), Convert.ToString(this.statusCombo.EditValue), Convert.ToDecimal(this.rateEdit.EditValue), JournalWriter3.DefaultJournal, string.Empty, ref dacs);
             this.lineIndex = 0;
 
             // Commit returns 0 on success and puts the failure text in error.
@@ -1315,7 +1315,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
             if (!(this.documentKey.Equals(docCode)))
             {
-                this.cacheEntryStore.alvk(this.documentKey, docCode, ref daud);
+                this.cacheEntryStore.BuildUpdateCommand(this.documentKey, docCode, ref daud);
             }
 
             this.SaveLines(ref daud);
@@ -1341,7 +1341,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             }
 
             // This call runs under documentKey before the entries for docCode are written.
-            this.journalWriter.ajzj(this.documentKey, ref daud);
+            this.journalWriter.WriteHeader(this.documentKey, ref daud);
 
             string note = this.noteEdit.Text;
 
@@ -1356,15 +1356,15 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 this.UpdateLevelAmounts(ref daud);
             }
 
-            this.journalWriter.ajzj(string.Empty, 0, string.Empty, ref this.lineIndex, this.setting2, dscd, StringTable.Get(1114675178), 0, this.setting3, dxt, StringTable.Get(1114675178), 0, this.statusText, this.setting9, StringTable.Get(1114675130), 0, this.setting1, dsca, StringTable.Get(1114675130), 0, this.setting4, handling, StringTable.Get(1114675130), 0, this.setting6, balance, StringTable.Get(1114675130), 0, this.setting5, paid, StringTable.Get(1114675130), 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, this.setting11, dxt, StringTable.Get(1114675178), 0, null, 0, null, 0, docCode, StringTable.Get(1114674994), dt, StringTable.Get(1114679482), note, Convert.ToString(this.codeEdit2.EditValue), Convert.ToString(this.statusCombo.EditValue), Convert.ToDecimal(this.rateEdit.EditValue), JournalWriter3.DefaultJournal, this.entryCode, ref daud);
+            this.journalWriter.WriteEntryLinesWithTax(string.Empty, 0, string.Empty, ref this.lineIndex, this.setting2, dscd, StringTable.Get(1114675178), 0, this.setting3, dxt, StringTable.Get(1114675178), 0, this.statusText, this.setting9, StringTable.Get(1114675130), 0, this.setting1, dsca, StringTable.Get(1114675130), 0, this.setting4, handling, StringTable.Get(1114675130), 0, this.setting6, balance, StringTable.Get(1114675130), 0, this.setting5, paid, StringTable.Get(1114675130), 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, this.setting11, dxt, StringTable.Get(1114675178), 0, null, 0, null, 0, docCode, StringTable.Get(1114674994), dt, StringTable.Get(1114679482), note, Convert.ToString(this.codeEdit2.EditValue), Convert.ToString(this.statusCombo.EditValue), Convert.ToDecimal(this.rateEdit.EditValue), JournalWriter3.DefaultJournal, this.entryCode, ref daud);
 
             this.lineIndex++;
 
-            this.journalWriter.ajzj(this.setting7, this.baseAmount + this.discountAmount + this.level3Amount + this.balanceAmount, StringTable.Get(1114675130), this.lineIndex, docCode, StringTable.Get(1114674994), dt, StringTable.Get(1114679482), note, Convert.ToString(this.codeEdit2.EditValue), Convert.ToString(this.statusCombo.EditValue), Convert.ToDecimal(this.rateEdit.EditValue), JournalWriter3.DefaultJournal, string.Empty, ref daud);
+            this.journalWriter.WriteDetailLinesA(this.setting7, this.baseAmount + this.discountAmount + this.level3Amount + this.balanceAmount, StringTable.Get(1114675130), this.lineIndex, docCode, StringTable.Get(1114674994), dt, StringTable.Get(1114679482), note, Convert.ToString(this.codeEdit2.EditValue), Convert.ToString(this.statusCombo.EditValue), Convert.ToDecimal(this.rateEdit.EditValue), JournalWriter3.DefaultJournal, string.Empty, ref daud);
 
             this.lineIndex++;
 
-            this.journalWriter.ajzj(this.setting8, this.baseAmount + this.discountAmount + this.level3Amount + this.balanceAmount, StringTable.Get(1114675178), this.lineIndex, docCode, StringTable.Get(1114674994), dt, StringTable.Get(1114679482), note, Convert.ToString(this.codeEdit2.EditValue), Convert.ToString(this.statusCombo.EditValue), Convert.ToDecimal(this.rateEdit.EditValue), JournalWriter3.DefaultJournal, string.Empty, ref daud);
+            this.journalWriter.WriteDetailLinesA(this.setting8, this.baseAmount + this.discountAmount + this.level3Amount + this.balanceAmount, StringTable.Get(1114675178), this.lineIndex, docCode, StringTable.Get(1114674994), dt, StringTable.Get(1114679482), note, Convert.ToString(this.codeEdit2.EditValue), Convert.ToString(this.statusCombo.EditValue), Convert.ToDecimal(this.rateEdit.EditValue), JournalWriter3.DefaultJournal, string.Empty, ref daud);
 
             this.lineIndex = 0;
 

@@ -156,12 +156,12 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
             // The price is rounded before it is stored and before it feeds the amount, so both
             // columns use the same rounded figure.
-            total = System.Math.Round(total, AppSettings.aohd);
+            total = System.Math.Round(total, AppSettings.PriceRoundingDecimals);
             row[StringTable.ains(1114663786)] = total;
             // The row amount is the unit price less its percentage discount, times the quantity
             // column. Example: price 200, discount 10, quantity 3 gives (200 - 10/100*200) * 3 =
-            // 540, rounded to AppSettings.aohd places.
-            row[StringTable.ains(1114637804)] = System.Math.Round(((total - ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]) / 100 * total) * ValueConverter.ToDecimal(row[StringTable.ains(1114698715)])), AppSettings.aohd);
+            // 540, rounded to AppSettings.PriceRoundingDecimals places.
+            row[StringTable.ains(1114637804)] = System.Math.Round(((total - ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]) / 100 * total) * ValueConverter.ToDecimal(row[StringTable.ains(1114698715)])), AppSettings.PriceRoundingDecimals);
             if (!ValueConverter.ToText(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
             {
                 row[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
@@ -178,7 +178,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
     void UpdateRateEnabled()
     {
-        if (this.statusCombo.Text.Equals(AppSettings.aogz))
+        if (this.statusCombo.Text.Equals(AppSettings.LocalCurrency))
         {
             this.rateEdit.Enabled = false;
             return;
@@ -242,7 +242,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                     else if (this.defaultStatus.Equals(StringTable.ains(1114674298)))
                     {
                         string others_country;
-                        localHargaBeli = this.priceCalculator.ure(this.codeEdit2.Text, out others_country);
+                        localHargaBeli = this.priceCalculator.LookupRateFromText(this.codeEdit2.Text, out others_country);
 
                         lkecabang = others_country;
 
@@ -252,8 +252,8 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                     {
                         // Any other status falls back to application-wide default cost and branch
                         // values.
-                        localHargaBeli = AppSettings.aoho;
-                        lkecabang = AppSettings.aomh;
+                        localHargaBeli = AppSettings.DefaultLineRate;
+                        lkecabang = AppSettings.DefaultLineRateType;
 
                         local_price_others = this.priceCalculator.CalculateDiscountAmount(localprice_other, localHargaBeli, lkecabang);
                     }
@@ -316,14 +316,14 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         string localssno = this.codeEdit.Text.Trim();
 
         // In local posting mode a nonzero check result stops saving without a message.
-        if (AppSettings.aoop == AppSettings.PostingMode.local && priceCalculator.CheckItemUsage(string.Empty, localidref, this.entryCode, string.Empty) != 0)
+        if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.local && priceCalculator.CheckItemUsage(string.Empty, localidref, this.entryCode, string.Empty) != 0)
         {
             return;
         }
 
         // A result of 2 blocks saving of an existing document; the message appears only when
         // verification is requested.
-        if (this.documentKey.Trim().ToUpper() != StringTable.ains(1114698587) && priceCalculator.avgg(localidref, this.entryCode) == 2)
+        if (this.documentKey.Trim().ToUpper() != StringTable.ains(1114698587) && priceCalculator.GetDocumentState(localidref, this.entryCode) == 2)
         {
             if (localverification)
             {
@@ -388,16 +388,16 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             // all run or none do when the batch executes.
             sptj.Reset();
             ValueConverter.SetProgress(30);
-            if (AppSettings.aoop == AppSettings.PostingMode.local)
+            if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.local)
             {
                 // The reversal in local mode is queued before the old records are removed, so it
                 // still sees them.
-                priceCalculator.urd(string.Empty, localidref, this.entryCode, PriceCalculator3.PostingKind.Reverse, ref sptj);
+                priceCalculator.QueuePostingByKind(string.Empty, localidref, this.entryCode, PriceCalculator3.PostingKind.Reverse, ref sptj);
             }
 
-            journalWriter.ajzj(localidref, ref sptj);
+            journalWriter.WriteHeader(localidref, ref sptj);
 
-            priceCalculator.urf(localidref, this.entryCode, ref sptj);
+            priceCalculator.RemovePaymentEntries(localidref, this.entryCode, ref sptj);
             priceCalculator.ure(localidref, this.entryCode, ref sptj);
             // Ledger reversal goes in before the line entries are rewritten, matching the later
             // write order.
@@ -428,7 +428,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 if (!this.isSilent)
                 {
                     NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Update, this.entryCode, StringTable.ains(1115440909), string.Empty, localidref,
-                                            NoOpHelper.AuditSource.Transaction, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now,
+                                            NoOpHelper.AuditSource.Transaction, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now,
                                             AppInfo.Title, Application.ProductVersion, this.ReportPath);
                 }
                 #endregion
@@ -515,7 +515,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         {
 
             string localidx = ValueConverter.ToText(currRowx[StringTable.ains(1114644440)]);
-            if (AppSettings.aoop == AppSettings.PostingMode.local)
+            if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.local)
             {
                 // In local mode the quantity is negated, reversing stock for each line.
                 priceCalculator.PostBalance(ValueConverter.ToText(currRowx[StringTable.ains(1114663214)]), this.locationCode, ValueConverter.ToText(currRowx[StringTable.ains(1114663403)]),
@@ -523,7 +523,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                     ValueConverter.ToText(currRowx[StringTable.ains(1114682231)]), false,
                     ref sptj);
             }
-            else if (AppSettings.aoop == AppSettings.PostingMode.central)
+            else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.central)
             {
                 // Tax portion is the gross amount minus its net figure from the calculator.
                 decimal totalppnv = ValueConverter.ToDecimal(currRowx[StringTable.ains(1114666594)]) - priceCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(currRowx[StringTable.ains(1114666594)]), ValueConverter.ToDecimal(currRowx[StringTable.ains(1114887345)]), ValueConverter.ToText(currRowx[StringTable.ains(1114773093)]));
@@ -607,7 +607,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         this.editMode = ValueConverter.EditMode.MoiHoaDon;
         ResetForm();
 
-        this.jar = ValueConverter.ViewMode.itemwise;
+        this.itemEntryMode = ValueConverter.ViewMode.itemwise;
         ApplyEditMode();
 
         SetDefaultText();

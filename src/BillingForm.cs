@@ -350,7 +350,7 @@ public sealed partial class BillingForm : XtraForm
 
 		// When this setting is off, the code combo, its amount box and their two labels are
 		// hidden.
-		if (!AppSettings.aoly)
+		if (!AppSettings.ForeignCurrencyEnabled)
 		{
 			this.statusCombo.Visible = false;
 			this.rateEdit.Visible = false;
@@ -365,15 +365,15 @@ public sealed partial class BillingForm : XtraForm
 
 
 		#region SetButton
-		ValueConverter.aopc(this.topPanel);
-		ValueConverter.aopc(this.deleteButton);
-		ValueConverter.aopc(this.addLineButton);
-		ValueConverter.aopc(this.previewButton);
-		ValueConverter.aopc(this.editButton);
-		ValueConverter.aopc(this.cancelButton);
-		ValueConverter.aopc(this.newButton);
+		ValueConverter.ApplyButtonLook(this.topPanel);
+		ValueConverter.ApplyButtonLook(this.deleteButton);
+		ValueConverter.ApplyButtonLook(this.addLineButton);
+		ValueConverter.ApplyButtonLook(this.previewButton);
+		ValueConverter.ApplyButtonLook(this.editButton);
+		ValueConverter.ApplyButtonLook(this.cancelButton);
+		ValueConverter.ApplyButtonLook(this.newButton);
 
-		ValueConverter.aopd(this.gridView);
+		ValueConverter.ApplyEditorLook(this.gridView);
 
 		ValueConverter.ApplyStyle(this.codeColumn);
 		ValueConverter.ApplyStyle(this.nameColumn2);
@@ -655,7 +655,7 @@ public sealed partial class BillingForm : XtraForm
 		}
 		else
 		{
-			this.dateEdit.EditValue = this.priceCalculator.urd();
+			this.dateEdit.EditValue = this.priceCalculator.GetDatabaseTime();
 		}
 
 		this.categoryLookUp.EditValue = string.Empty;
@@ -708,7 +708,7 @@ public sealed partial class BillingForm : XtraForm
 		this.originalDate = this.dateEdit.DateTime;
 		this.originalCustomer = string.Empty;
 		this.originalAmount = 0m;
-		this.summaryPanel.Visible = AppSettings.aolr;
+		this.summaryPanel.Visible = AppSettings.ShowEntryPanel;
 		this.discountEdit.EditValue = 0m;
 		this.balanceEdit.EditValue = 0m;
 		this.handlingEdit.EditValue = 0m;
@@ -718,16 +718,16 @@ public sealed partial class BillingForm : XtraForm
 		ValueConverter.FormatAmount(this.paidEdit2, true);
 		ValueConverter.FormatAmount(this.balanceEdit, true);
 		ValueConverter.FormatRate(this.rateEdit);
-		ValueConverter.aopd(this.percentEdit);
+		ValueConverter.ApplyEditorLook(this.percentEdit);
 		ValueConverter.FormatAmount(this.amountEdit2, true);
-		ValueConverter.aope(this.amountEdit);
+		ValueConverter.FormatAmountComponent(this.amountEdit);
 		ValueConverter.FormatAmount(this.discountAmount2, true);
 		ValueConverter.FormatAmount(this.cashEdit, true);
 		ValueConverter.FormatAmount(this.paidEdit, true);
 		ValueConverter.FormatAmount(this.amountEdit3, true);
-		ValueConverter.aopd(this.textRepository);
-		ValueConverter.aope(this.quantityRepository);
-		ValueConverter.aopd(this.moneyRepository);
+		ValueConverter.ApplyEditorLook(this.textRepository);
+		ValueConverter.FormatAmountComponent(this.quantityRepository);
+		ValueConverter.ApplyEditorLook(this.moneyRepository);
 		ValueConverter.FormatAmount(this.priceRepository);
 		ValueConverter.FormatAmount(this.discountRepository);
 		ValueConverter.FormatAmount(this.totalRepository);
@@ -737,34 +737,34 @@ public sealed partial class BillingForm : XtraForm
 		ValueConverter.FormatQuantity(this.nameColumn);
 		ValueConverter.FormatQuantity(this.categoryColumn);
 		ValueConverter.FormatAmount(this.amountColumn2);
-		ValueConverter.aope(this.amountColumn3);
-		ValueConverter.aope(this.discountColumn2);
-		ValueConverter.aope(this.totalColumn);
-		ValueConverter.aope(this.netColumn);
+		ValueConverter.FormatAmountComponent(this.amountColumn3);
+		ValueConverter.FormatAmountComponent(this.discountColumn2);
+		ValueConverter.FormatAmountComponent(this.totalColumn);
+		ValueConverter.FormatAmountComponent(this.netColumn);
 		ValueConverter.FormatAmount(this.discountColumn);
 		ValueConverter.FormatRate(this.approvalColumn);
 		// Which setup the date editor gets depends on whether this is a new invoice.
 		if (this.editMode == ValueConverter.EditMode.MoiHoaDon)
 		{
-			ValueConverter.aopd(this.dateEdit);
+			ValueConverter.ApplyEditorLook(this.dateEdit);
 		}
 		else
 		{
-			ValueConverter.aopc(this.dateEdit);
+			ValueConverter.ApplyButtonLook(this.dateEdit);
 		}
 		this.amountColumn.OptionsColumn.AllowEdit = true;
 		// Rebinding happens only after every table has been rebuilt.
 		this.invoiceGrid.DataSource = this.linesTable;
 		this.statusText = StringTable.ains(1114675993);
 		this.hasChanges = false;
-		this.approvalColumn.Visible = AppSettings.aoma;
-		this.weightColumn.Visible = AppSettings.aomq;
-		this.groupColumn.Visible = AppSettings.aomr;
-		this.endColumn.Visible = AppSettings.aoms;
-		this.createdColumn.Visible = AppSettings.aomt;
+		this.approvalColumn.Visible = AppSettings.ShowEntryExtraColumn;
+		this.weightColumn.Visible = AppSettings.ShowEntryColumn1;
+		this.groupColumn.Visible = AppSettings.ShowEntryColumn2;
+		this.endColumn.Visible = AppSettings.ShowEntryColumn3;
+		this.createdColumn.Visible = AppSettings.ShowEntryColumnPair;
 		// The exchange-rate column follows the same setting as the issued-date column, so both are
 		// always shown or hidden together.
-		this.updatedColumn.Visible = AppSettings.aomt;
+		this.updatedColumn.Visible = AppSettings.ShowEntryColumnPair;
 		// This runs last, so the kind-change handler sees the rebuilt tables, the bound grid and
 		// the reset totals.
 		this.OnKindChanged(null, null);
@@ -787,7 +787,7 @@ public sealed partial class BillingForm : XtraForm
 	private bool isDirty;
 	private DataTable itemTable { get { return this.linesTable; } set { this.linesTable = value; } }
 	private DataTable itemTable2 { get { return this.serialDetailTable; } set { this.serialDetailTable = value; } }
-	private ValueConverter.ViewMode jar;
+	private ValueConverter.ViewMode itemEntryMode;
 	private decimal lastAmount;
 	private string lastFilter;
 	private string lastSearch;

@@ -22,7 +22,7 @@ internal sealed class BitmapEncoder
     public void Initialize(Boolean inverted, CipherParameters cipherParameters)
     {
         this.parameters = cipherParameters;
-        this.bitSize = this.parameters.avae().auxl();
+        this.bitSize = this.parameters.GetModulus().BitLength();
         this.SetPrefixBytes(ComputePrefixBytes(this.bitSize, inverted));
         this.SetSuffixBytes(ComputeSuffixBytes(this.bitSize, inverted));
     }
@@ -83,10 +83,10 @@ internal sealed class BitmapEncoder
     {
         // Assumes the number is no wider than SuffixBytes; a wider value makes padding negative
         // and Array.Clear throws.
-        Int32 padding = this.SuffixBytes() - number.nrn();
+        Int32 padding = this.SuffixBytes() - number.ByteLength();
         Array.Clear(output, outOffset, padding);
         outOffset += padding;
-        number.nrk(output, outOffset);
+        number.WriteTo(output, outOffset);
         // Always reports the fixed width, not the number's own length, so callers can step the
         // output offset by a constant.
         return this.SuffixBytes();
@@ -94,6 +94,6 @@ internal sealed class BitmapEncoder
 
     public BigNumber Finish(BigNumber number)
     {
-        return number.nrk(this.parameters.qcf(), this.parameters.avae());
+        return number.ModPow(this.parameters.GetExponent(), this.parameters.GetModulus());
     }
 }

@@ -11,18 +11,18 @@ internal sealed class BlockCipherTransform : SymmetricCipherBase, ICryptoTransfo
     {
         for (int i = 0; i < key.Length / 4; i++)
         {
-            this.aiob[i] = (uint)key[i * 4 + 3] << 24 | (uint)key[i * 4 + 2] << 16 | (uint)key[i * 4 + 1] << 8 | (uint)key[i * 4];
+            this.keyWords[i] = (uint)key[i * 4 + 3] << 24 | (uint)key[i * 4 + 2] << 16 | (uint)key[i * 4 + 1] << 8 | (uint)key[i * 4];
         }
-        this.aiof = cipherMode;
-        if (this.aiof == CipherMode.CBC)
+        this.cipherMode = cipherMode;
+        if (this.cipherMode == CipherMode.CBC)
         {
             for (int k = 0; k < 4; k++)
             {
-                this.aioc[k] = (uint)iv[k * 4 + 3] << 24 | (uint)iv[k * 4 + 2] << 16 | (uint)iv[k * 4 + 1] << 8 | (uint)iv[k * 4];
+                this.chainingValue[k] = (uint)iv[k * 4 + 3] << 24 | (uint)iv[k * 4 + 2] << 16 | (uint)iv[k * 4 + 1] << 8 | (uint)iv[k * 4];
             }
         }
         this.direction = encryptMode;
-        this.aipq(bits, ref this.aiob);
+        this.ExpandKey(bits, ref this.keyWords);
     }
 
     public void Dispose()
@@ -38,18 +38,18 @@ internal sealed class BlockCipherTransform : SymmetricCipherBase, ICryptoTransfo
         }
         if (this.direction == SymmetricCipherBase.CipherDirection.Encrypt)
         {
-            this.aipr(ref array);
+            this.EncryptBlock(ref array);
         }
         else
         {
-            this.aipq(ref array);
+            this.DecryptBlock(ref array);
         }
         for (int j = 0; j < 4; j++)
         {
-            outputBuffer[j * 4 + outputOffset] = SymmetricCipherBase.aipq(array[j]);
-            outputBuffer[j * 4 + 1 + outputOffset] = SymmetricCipherBase.aipr(array[j]);
-            outputBuffer[j * 4 + 2 + outputOffset] = SymmetricCipherBase.aips(array[j]);
-            outputBuffer[j * 4 + 3 + outputOffset] = SymmetricCipherBase.aipt(array[j]);
+            outputBuffer[j * 4 + outputOffset] = SymmetricCipherBase.Byte0(array[j]);
+            outputBuffer[j * 4 + 1 + outputOffset] = SymmetricCipherBase.Byte1(array[j]);
+            outputBuffer[j * 4 + 2 + outputOffset] = SymmetricCipherBase.Byte2(array[j]);
+            outputBuffer[j * 4 + 3 + outputOffset] = SymmetricCipherBase.Byte3(array[j]);
         }
         return inputCount;
     }
@@ -103,7 +103,7 @@ internal sealed class BlockCipherTransform : SymmetricCipherBase, ICryptoTransfo
     {
         get
         {
-            return this.ainw;
+            return this.inputBlockSize;
         }
     }
 
@@ -111,7 +111,7 @@ internal sealed class BlockCipherTransform : SymmetricCipherBase, ICryptoTransfo
     {
         get
         {
-            return this.ainx;
+            return this.outputBlockSize;
         }
     }
 }

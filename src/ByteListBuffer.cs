@@ -5,7 +5,7 @@ partial class ByteListBuffer : BaseStream, IDisposable
 {
     private List<byte> data = new List<byte>();
 
-    public int count
+    public int Count
     {
         get
         {
@@ -13,7 +13,7 @@ partial class ByteListBuffer : BaseStream, IDisposable
         }
     }
 
-    public void clear()
+    public void Clear()
     {
         data.Clear();
     }
@@ -29,7 +29,7 @@ partial class ByteListBuffer : BaseStream, IDisposable
     /// </summary>
     public void Dispose()
     {
-        clear();
+        Clear();
 
         data = null;
     }

@@ -103,9 +103,6 @@ sealed class CacheEntryStore
         writer._EndCommand();
     }
 
-    // Other names the forms use for the rename and the release above.
-    public void alvk(string oldName, string newName, ref RecordWriter3 writer) { BuildUpdateCommand(oldName, newName, ref writer); }
-
     public string TrimLastSegment(string _AL)
     {
         // Example: "a-b-c" gives "a-b"; "abc" with no dash comes back unchanged.

@@ -11,9 +11,9 @@ internal sealed class CacheHub
 
     public static Dictionary<string, string> lfe = new Dictionary<string, string>();
     public static Dictionary<string, byte> lff = new Dictionary<string, byte>();
-    public static Dictionary<string, decimal> lfg = new Dictionary<string, decimal>();
-    public static Dictionary<string, string> lfh = new Dictionary<string, string>();
-    public static Dictionary<string, string> lfi = new Dictionary<string, string>();
+    public static Dictionary<string, decimal> ExchangeRates = new Dictionary<string, decimal>();
+    public static Dictionary<string, string> CurrencyNames = new Dictionary<string, string>();
+    public static Dictionary<string, string> Offices = new Dictionary<string, string>();
     public static Dictionary<string, string> lfj = new Dictionary<string, string>();
     public static Dictionary<string, string> lfk = new Dictionary<string, string>();
     public static Dictionary<string, string> lfl = new Dictionary<string, string>();
@@ -39,7 +39,7 @@ internal sealed class CacheHub
     /// <summary>Drops every cached table.</summary>
     public void Refresh()
     {
-        foreach (IDictionary table in new IDictionary[] { lfe, lff, lfg, lfh, lfi, lfj, lfk, lfl, lfm, lfn, lfo, lfp, lfq, lfr, lfs })
+        foreach (IDictionary table in new IDictionary[] { lfe, lff, ExchangeRates, CurrencyNames, Offices, lfj, lfk, lfl, lfm, lfn, lfo, lfp, lfq, lfr, lfs })
         {
             table.Clear();
         }

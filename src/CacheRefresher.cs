@@ -8,11 +8,11 @@ internal sealed class CacheRefresher
 {
     private static readonly CacheRefresher instance = new CacheRefresher();
 
-    public static Dictionary<string, string> iis = new Dictionary<string, string>();
-    public static Dictionary<string, string> iit = new Dictionary<string, string>();
+    public static Dictionary<string, string> SettingValues = new Dictionary<string, string>();
+    public static Dictionary<string, string> Accounts = new Dictionary<string, string>();
     public static Dictionary<string, string> iiu = new Dictionary<string, string>();
     public static Dictionary<string, string> iiv = new Dictionary<string, string>();
-    public static Dictionary<string, string> iiw = new Dictionary<string, string>();
+    public static Dictionary<string, string> CashAccounts = new Dictionary<string, string>();
     public static Dictionary<string, string> iix = new Dictionary<string, string>();
     public static Dictionary<string, string> iiy = new Dictionary<string, string>();
     public static Dictionary<string, string> iiz = new Dictionary<string, string>();
@@ -23,7 +23,7 @@ internal sealed class CacheRefresher
     /// <summary>Drops every cached table.</summary>
     public void Invalidate()
     {
-        foreach (Dictionary<string, string> table in new[] { iis, iit, iiu, iiv, iiw, iix, iiy, iiz, ija })
+        foreach (Dictionary<string, string> table in new[] { SettingValues, Accounts, iiu, iiv, CashAccounts, iix, iiy, iiz, ija })
         {
             table.Clear();
         }

@@ -64,14 +64,14 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
                     SaveRecord(false);
                 }
                 else {
-                    priceCalculator.urk(batchId);
+                    priceCalculator.ReleaseBatch(batchId);
                 }
             }
         }
         // The history is written only when the close actually goes ahead.
         binder.SaveHistory(codeValue, createLogTitle, false, string.Empty, string.Empty);
         ValueConverter.ShowStatus(UiHelper.EmptyText);
-        AuditLog.awjb();
+        AuditLog.Close();
     }
     private void SelectLookupItem(object sender, System.EventArgs e) {
         LookupDialog dialog = new LookupDialog();
@@ -150,11 +150,11 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
                         salesman = basisCode;
                     }
                     else if (modeKey.Equals("serial")) {
-                        costPrice = priceCalculator.ure(codeEdit2.Text, out salesman);
+                        costPrice = priceCalculator.LookupRateFromText(codeEdit2.Text, out salesman);
                     }
                     else {
-                        costPrice = AppSettings.aoho;
-                        salesman = AppSettings.aomh;
+                        costPrice = AppSettings.DefaultLineRate;
+                        salesman = AppSettings.DefaultLineRateType;
                     }
                 }
                 unitCost = 0.000m;
@@ -187,16 +187,16 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
             // keeps the value from the item lookup.
             if (isBulkEdit) {
                 priceMode = "WSINCVAT";
-                if (AppSettings.aohn.Equals("item")) {
+                if (AppSettings.BulkEditPriceLevel.Equals("item")) {
                     unitPrice = priceCalculator.CalculatePrice(itemCode, customer, sizeCode, quantity, categoryCombo.Text, rate, "item");
                 }
-                else if (AppSettings.aohn.Equals("subdepartments")) {
+                else if (AppSettings.BulkEditPriceLevel.Equals("subdepartments")) {
                     unitPrice = priceCalculator.CalculatePrice(itemCode, customer, sizeCode, quantity, categoryCombo.Text, rate, "subdepartments");
                 }
-                else if (AppSettings.aohn.Equals("department")) {
+                else if (AppSettings.BulkEditPriceLevel.Equals("department")) {
                     unitPrice = priceCalculator.CalculatePrice(itemCode, customer, sizeCode, quantity, categoryCombo.Text, rate, "department");
                 }
-                else if (AppSettings.aohn.Equals("categories")) {
+                else if (AppSettings.BulkEditPriceLevel.Equals("categories")) {
                     unitPrice = priceCalculator.CalculatePrice(itemCode, customer, sizeCode, quantity, categoryCombo.Text, rate, "categories");
                 }
             }
@@ -223,7 +223,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
             // The price is rounded to the configured decimals before any conversion. With 2
             // decimals, 12.345 becomes 12.34, because Math.Round rounds midpoints to even by
             // default.
-            unitPrice = System.Math.Round(unitPrice, AppSettings.aohd);
+            unitPrice = System.Math.Round(unitPrice, AppSettings.PriceRoundingDecimals);
             // The size conversion runs again here because the price calculator has just replaced
             // the price converted for the barcode.
             barcodeParser.ApplyConversion(sizeCode, ref unitPrice, ref quantity);
@@ -242,12 +242,12 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
             // Otherwise the values filled in by BuildRateTable stay in place.
             if (discountMode == "PSNG" && discountTable != null && discountTable.Rows.Count > 0) {
                 allocation = new AllocationSet(discountTable);
-                if (allocation.avso() == 1) {
-                    discountCode = allocation.avsk();
-                    discountRate = allocation.avsl();
-                    discountRemarks = allocation.agaw();
-                    isVatAdjustment = allocation.avsm();
-                    discountLimit = allocation.avsp();
+                if (allocation.ChooseRule() == 1) {
+                    discountCode = allocation.ChosenCode();
+                    discountRate = allocation.ChosenRate();
+                    discountRemarks = allocation.ChosenRemarks();
+                    isVatAdjustment = allocation.ChosenVatFlag();
+                    discountLimit = allocation.ChosenLimit();
                 }
             }
             // The new line number is the current row count plus one. The grid selection below
@@ -266,7 +266,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
             // hasChanges stays true while the minimum-price prompts are open. It is reset only
             // when the line is actually going to be added.
             hasChanges = true;
-            if (AppSettings.aomm.Equals("item")) {
+            if (AppSettings.MarginCheckMode.Equals("item")) {
                 decimal priceBeforeTax = UiHelper.CalculatePriceBeforeTax(quantity, unitPrice, amount, vatableSales, vatExemptSales, zeroRatedSales);
                 decimal minimumPrice = priceCalculator.GetCostPrice(itemCode, sizeCode, categoryCombo.Text, System.Convert.ToDecimal(rateEdit.EditValue));
                 string warning = binder.GetThresholdMessage(priceBeforeTax, minimumPrice, true);
@@ -345,7 +345,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
             newRow["costpmt"] = costPerUnit;
             newRow["salesmanassigned"] = salesman;
             newRow["itemtype"] = "REG";
-            if (AppSettings.aomt) {
+            if (AppSettings.ShowEntryColumnPair) {
                 newRow["expirydate"] = System.DateTime.Now;
             }
             if (hasPending) {
@@ -355,7 +355,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
             else {
                 entryTable.Rows.Add(newRow);
             }
-            AuditLog.Write(barcode, unitPrice.ToString("N" + AppSettings.aohd.ToString()));
+            AuditLog.Write(barcode, unitPrice.ToString("N" + AppSettings.PriceRoundingDecimals.ToString()));
             gridView.ClearSelection();
             // A failed grid selection is ignored so that the line is kept anyway.
             try {
@@ -400,11 +400,11 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
             binder.BuildRateTable(itemCode, sizeCode, GetEntryDate(), totalQuantity, ref discountRate, ref discountCode, ref discountRemarks, ref isVatAdjustment, ref discountLimit, ref discountMode, ref discountTable);
             if (discountMode == "PSNG" && discountTable != null && discountTable.Rows.Count > 0) {
                 allocation = new AllocationSet(discountTable);
-                if (allocation.avso() == 1) {
+                if (allocation.ChooseRule() == 1) {
                     // If the line already carries a different revision code, the user has to
                     // confirm the switch. On OK, revisionChanged is set so the old revision's line
                     // can be removed or synced after recalculation.
-                    if (existingCode != allocation.avsk() && existingCode != string.Empty) {
+                    if (existingCode != allocation.ChosenCode() && existingCode != string.Empty) {
                         string prompt = string.Empty;
                         if (existingIsVat) {
                             prompt = "Current VAT Rate " + existingCode + ", proceed?";
@@ -413,11 +413,11 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
                             prompt = "Current PWD Rate " + existingCode + ", proceed?";
                         }
                         if (System.Windows.Forms.MessageBox.Show(prompt, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Asterisk) == System.Windows.Forms.DialogResult.OK) {
-                            discountCode = allocation.avsk();
-                            discountRate = allocation.avsl();
-                            discountRemarks = allocation.agaw();
-                            isVatAdjustment = allocation.avsm();
-                            discountLimit = allocation.avsp();
+                            discountCode = allocation.ChosenCode();
+                            discountRate = allocation.ChosenRate();
+                            discountRemarks = allocation.ChosenRemarks();
+                            isVatAdjustment = allocation.ChosenVatFlag();
+                            discountLimit = allocation.ChosenLimit();
                             revisionChanged = true;
                         }
                         else {
@@ -439,11 +439,11 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
                         }
                     }
                     else {
-                        discountCode = allocation.avsk();
-                        discountRate = allocation.avsl();
-                        discountRemarks = allocation.agaw();
-                        isVatAdjustment = allocation.avsm();
-                        discountLimit = allocation.avsp();
+                        discountCode = allocation.ChosenCode();
+                        discountRate = allocation.ChosenRate();
+                        discountRemarks = allocation.ChosenRemarks();
+                        isVatAdjustment = allocation.ChosenVatFlag();
+                        discountLimit = allocation.ChosenLimit();
                     }
                 }
             }
@@ -467,16 +467,16 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
             // whole line.
             if (isBulkEdit) {
                 priceMode = "WSINCVAT";
-                if (AppSettings.aohn.Equals("item")) {
+                if (AppSettings.BulkEditPriceLevel.Equals("item")) {
                     unitPrice = priceCalculator.CalculatePrice(itemCode, customer, sizeCode, totalQuantity, categoryCombo.Text, rate, "item");
                 }
-                else if (AppSettings.aohn.Equals("subdepartments")) {
+                else if (AppSettings.BulkEditPriceLevel.Equals("subdepartments")) {
                     unitPrice = priceCalculator.CalculatePrice(itemCode, customer, sizeCode, totalQuantity, categoryCombo.Text, rate, "subdepartments");
                 }
-                else if (AppSettings.aohn.Equals("department")) {
+                else if (AppSettings.BulkEditPriceLevel.Equals("department")) {
                     unitPrice = priceCalculator.CalculatePrice(itemCode, customer, sizeCode, totalQuantity, categoryCombo.Text, rate, "department");
                 }
-                else if (AppSettings.aohn.Equals("categories")) {
+                else if (AppSettings.BulkEditPriceLevel.Equals("categories")) {
                     unitPrice = priceCalculator.CalculatePrice(itemCode, customer, sizeCode, totalQuantity, categoryCombo.Text, rate, "categories");
                 }
             }
@@ -498,11 +498,11 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
             else {
                 unitPrice = priceCalculator.GetPrice(itemCode, customer, sizeCode, totalQuantity, categoryCombo.Text, rate);
             }
-            unitPrice = System.Math.Round(unitPrice, AppSettings.aohd);
+            unitPrice = System.Math.Round(unitPrice, AppSettings.PriceRoundingDecimals);
             // Only the newly added quantity goes through the conversion before it is added to the
             // stored quantity.
             barcodeParser.ApplyConversion(sizeCode, ref unitPrice, ref quantity);
-            AuditLog.Write(barcode, unitPrice.ToString("N" + AppSettings.aohd.ToString()));
+            AuditLog.Write(barcode, unitPrice.ToString("N" + AppSettings.PriceRoundingDecimals.ToString()));
             existingRow["quantity"] = quantity + ValueConverter.ToDecimal(existingRow["quantity"]);
             existingRow["sizecode"] = sizeCode;
             existingRow["unitprice"] = unitPrice;
@@ -556,8 +556,8 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
             }
             revisionChanged = false;
         }
-        if (AppSettings.aoko.Equals("end")) {
-            quantityEdit.EditValue = AppSettings.aokp;
+        if (AppSettings.QuantityResetMode.Equals("end")) {
+            quantityEdit.EditValue = AppSettings.QuantityResetValue;
         }
         codeEdit3.EditValue = string.Empty;
         // These fields keep the last priced values after the scan field has been cleared.
@@ -577,8 +577,8 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
     private void OpenDocument() {
         string documentKey = codeValue.Trim();
         string reason = string.Empty;
-        if (AppSettings.aokt == "sales" || AppSettings.aokt == "order") {
-            if (binder.GetRecordCount(codeEdit.Text) > 0 && AppSettings.aolb) {
+        if (AppSettings.PrintOutputMode == "sales" || AppSettings.PrintOutputMode == "order") {
+            if (binder.GetRecordCount(codeEdit.Text) > 0 && AppSettings.AskBeforeReprint) {
                 // For an invoice that already exists, Yes returns without printing. No requires
                 // authorisation before the bill is reprinted or exported.
                 if (System.Windows.Forms.MessageBox.Show("Invoice " + codeEdit.Text + " allready Exists" + "\n" + "Edit?", AppInfo.Title, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Hand) == System.Windows.Forms.DialogResult.Yes) {
@@ -589,18 +589,18 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
                 }
             }
         }
-        if (AppSettings.aokt == "sales") {
+        if (AppSettings.PrintOutputMode == "sales") {
             ReportBuilder printJob = new ReportBuilder(documentKey);
             printJob.Dispatch();
             printJob.Start();
-            NoOpHelper.WriteAudit(NoOpHelper.LogLevel.bd, codeEdit.Text, "TRANSACTION", NoOpHelper.AuditSource.ba, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, System.Windows.Forms.Application.ProductVersion, reason);
+            NoOpHelper.WriteAudit(NoOpHelper.LogLevel.bd, codeEdit.Text, "TRANSACTION", NoOpHelper.AuditSource.ba, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, System.Windows.Forms.Application.ProductVersion, reason);
             binder.UpdateRecord(documentKey);
             return;
         }
-        else if (AppSettings.aokt == "order") {
+        else if (AppSettings.PrintOutputMode == "order") {
             ReportExporter4 exporter = new ReportExporter4();
             exporter.ExportReport(documentKey);
-            NoOpHelper.WriteAudit(NoOpHelper.LogLevel.bd, codeEdit.Text, "CUSTOMERORDER", NoOpHelper.AuditSource.ba, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, System.Windows.Forms.Application.ProductVersion, reason);
+            NoOpHelper.WriteAudit(NoOpHelper.LogLevel.bd, codeEdit.Text, "CUSTOMERORDER", NoOpHelper.AuditSource.ba, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, System.Windows.Forms.Application.ProductVersion, reason);
             binder.UpdateRecord(documentKey);
             return;
         }
@@ -614,7 +614,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
     private void LoadRateFromCode(object sender, System.EventArgs e) {
         // The rate is loaded from the category only when this setting is on. The rows are then
         // repriced with it.
-        if (!AppSettings.aoly) {
+        if (!AppSettings.ForeignCurrencyEnabled) {
             return;
         }
         decimal rate = 0.000m;
@@ -646,20 +646,20 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
         if (typeCombo.EditValue != null && typeCombo.EditValue.ToString().Equals(typeValue)) {
             UpdateFieldVisibility(null, null);
         }
-        if (AppSettings.aomz.Equals(true)) {
+        if (AppSettings.FillLinkedLookup.Equals(true)) {
             ownerLookup.EditValue = ownerValue;
         }
         // Zero credit days falls back to the default number of days, for example the bill date
         // plus 30 when the default is 30.
         if (creditDays.Equals(0)) {
-            dueDate = dateEdit.DateTime.AddDays(AppSettings.aogy);
+            dueDate = dateEdit.DateTime.AddDays(AppSettings.DefaultDayCount);
         }
         else {
             dueDate = dateEdit.DateTime.AddDays(creditDays);
         }
         // Existing rows are repriced only when the customer has actually changed, and lastCustomer
         // is updated only in that case.
-        if (AppSettings.aoml.Equals("Y") && !customerLookup.EditValue.ToString().Trim().Equals(lastCustomer.Trim())) {
+        if (AppSettings.RepriceLinesOnCustomerChange.Equals("Y") && !customerLookup.EditValue.ToString().Trim().Equals(lastCustomer.Trim())) {
             RecalculatePrices();
             lastCustomer = customerLookup.EditValue.ToString().Trim();
         }

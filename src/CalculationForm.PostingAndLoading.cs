@@ -194,12 +194,12 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
       }
     }
 
-    // In Edit mode the stored entries are reversed (when aoop is 0) and cleared by uri before the
+    // In Edit mode the stored entries are reversed (when DocumentPostingMode is 0) and cleared by uri before the
     // rows are written again. This keeps the totals from being counted twice.
     if ( dateMode == ValueConverter.EditMode.Edit )
     {
       documentNumber = codeValue;
-      if(AppSettings.aoop == 0)
+      if(AppSettings.DocumentPostingMode == 0)
       {
           WriteReversalEntries(documentNumber, ref writer);
       }
@@ -217,7 +217,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
       if ( ValueConverter.ToText(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)) )
       {
         lineCode = documentNumber + ValueConverter.ToText(row[StringTable.ains(1114679833)]);
-        if(AppSettings.aoop == 0)
+        if(AppSettings.DocumentPostingMode == 0)
         {
             priceCalculator.urd(detailKey, lineCode, documentNumber, dateEdit.DateTime, auditModule, categoryCombo2.EditValue.ToString(), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ref writer);
         }
@@ -233,7 +233,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         }
 
         lineCode = ValueConverter.ToText(row[StringTable.ains(1114679833)]);
-        if(AppSettings.aoop == 0)
+        if(AppSettings.DocumentPostingMode == 0)
         {
             priceCalculator.urd(detailKey, lineCode, documentNumber, dateEdit.DateTime, auditModule, categoryCombo2.EditValue.ToString(), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ref writer);
         }
@@ -328,14 +328,14 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         if ( computedAmount > decimal.Zero )
         {
           // The account is redirected to the category account only for the second type, either
-          // when aomf is set or under this audit module.
-          if ( AppSettings.aomf && chargeType.Equals(StringTable.ains(1114680627)) || auditModule.Equals(DocumentTypes.afyo) && chargeType.Equals(StringTable.ains(1114680627)) )
+          // when UseRelatedPostingAccount is set or under this audit module.
+          if ( AppSettings.UseRelatedPostingAccount && chargeType.Equals(StringTable.ains(1114680627)) || auditModule.Equals(DocumentTypes.CategoryAccountCalculation) && chargeType.Equals(StringTable.ains(1114680627)) )
           {
             accountCode = recordLoader.QueryRelatedString(categoryCombo2.EditValue.ToString());
           }
 
           lineNumber++;
-          recordLoader.ajzj(accountCode, computedAmount, side, lineNumber, documentNumber, StringTable.ains(1114674994), postDate, StringTable.ains(1114679482), note, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
+          recordLoader.WriteDetailLinesA(accountCode, computedAmount, side, lineNumber, documentNumber, StringTable.ains(1114674994), postDate, StringTable.ains(1114679482), note, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
         }
 
         // The first type's result feeds pendingAmount even when it is zero or negative.
@@ -355,7 +355,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
           if ( discountPercent > decimal.Zero )
           {
             decimal discount = discountPercent / new decimal(100) * amount;
-            amount -= Math.Round(discount, AppSettings.aohd);
+            amount -= Math.Round(discount, AppSettings.PriceRoundingDecimals);
           }
 
           if ( chargeType.Equals(StringTable.ains(1114927692)) || chargeType.Equals(StringTable.ains(1114927639)) )
@@ -367,7 +367,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             taxPortion = priceCalculator.CalculateDiscountAmount(amount, rowRate, rowBasis);
             // Math.Round without a mode rounds halves to even, so with 2 places 10.125 becomes
             // 10.12. The final rounding below rounds away from zero instead, giving 10.13.
-            amount = Math.Round(amount, AppSettings.aohd);
+            amount = Math.Round(amount, AppSettings.PriceRoundingDecimals);
             if ( rowRate > decimal.Zero )
             {
               amount -= taxPortion;
@@ -375,11 +375,11 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
           }
         }
 
-        // Every posted amount is rounded away from zero to aohd places, even when no discount or
+        // Every posted amount is rounded away from zero to PriceRoundingDecimals places, even when no discount or
         // tax applied.
-        amount = Math.Round(amount, AppSettings.aohd, MidpointRounding.AwayFromZero);
+        amount = Math.Round(amount, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
         lineNumber++;
-        recordLoader.ajzj(accountCode, amount, side, lineNumber, documentNumber, StringTable.ains(1114674994), postDate, StringTable.ains(1114679482), note, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
+        recordLoader.WriteDetailLinesA(accountCode, amount, side, lineNumber, documentNumber, StringTable.ains(1114674994), postDate, StringTable.ains(1114679482), note, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
       }
     }
   }

@@ -456,9 +456,9 @@ public sealed partial class CalculationForm : XtraForm
 			ApplyReadOnlyState(false);
 			LoadRecord(codeValue);
 		}
-		// These controls are only hidden here, never shown. Their visible state when aoly is on
+		// These controls are only hidden here, never shown. Their visible state when ForeignCurrencyEnabled is on
 		// comes from the designer.
-		if (!AppSettings.aoly)
+		if (!AppSettings.ForeignCurrencyEnabled)
 		{
 			categoryCombo.Visible = false;
 			rateEdit.Visible = false;
@@ -470,16 +470,16 @@ public sealed partial class CalculationForm : XtraForm
 		// message label.
 		sessionTracker = new DataSession(statusMessageLabel);
 		sessionTracker.Begin();
-		ValueConverter.aopc(buttonPanel);
-		ValueConverter.aopc(addButton2);
-		ValueConverter.aopc(submitButton);
-		ValueConverter.aopc(primaryActionButton);
-		ValueConverter.aopc(editButton2);
-		ValueConverter.aopc(secondaryButton);
-		ValueConverter.aopc(removeLineButton);
-		ValueConverter.aopc(importButton);
-		ValueConverter.aopc(validateButton);
-		ValueConverter.aopd(gridView);
+		ValueConverter.ApplyButtonLook(buttonPanel);
+		ValueConverter.ApplyButtonLook(addButton2);
+		ValueConverter.ApplyButtonLook(submitButton);
+		ValueConverter.ApplyButtonLook(primaryActionButton);
+		ValueConverter.ApplyButtonLook(editButton2);
+		ValueConverter.ApplyButtonLook(secondaryButton);
+		ValueConverter.ApplyButtonLook(removeLineButton);
+		ValueConverter.ApplyButtonLook(importButton);
+		ValueConverter.ApplyButtonLook(validateButton);
+		ValueConverter.ApplyEditorLook(gridView);
 		ValueConverter.ApplyStyle(idColumn);
 		ValueConverter.ApplyStyle(nameColumn);
 		ValueConverter.ApplyStyle(dateColumn);
@@ -697,18 +697,18 @@ public sealed partial class CalculationForm : XtraForm
 
 	private void ApplyAttachmentState()
 	{
-		// When altl is off, the attach button and its label stay hidden, as OnFormLoad left them.
-		if (!FeeCalculator.altl)
+		// When AttachmentsEnabled is off, the attach button and its label stay hidden, as OnFormLoad left them.
+		if (!FeeCalculator.AttachmentsEnabled)
 		{
 			return;
 		}
 		attachButton.Visible = true;
 		statusLabel2.Visible = true;
 		// Whitespace-only batch ids count as no batch. While a batch id is present, attaching is
-		// disabled, and when alsy is 2 both amount editors are locked as well.
+		// disabled, and when FeePeriodMode is 2 both amount editors are locked as well.
 		bool hasBatch = !batchId.Trim().Equals(string.Empty);
 		attachButton.Enabled = !hasBatch;
-		if (FeeCalculator.alsy == 2)
+		if (FeeCalculator.FeePeriodMode == 2)
 		{
 			amountEdit.Enabled = !hasBatch;
 			amountEdit2.Enabled = !hasBatch;

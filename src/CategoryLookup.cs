@@ -31,13 +31,13 @@ public sealed class CategoryLookup : ValueDialogBase
     }
 
     /// <summary>Shows the window; 1 when the user confirmed a code.</summary>
-    public int auze()
+    public int ShowAndGetResult()
     {
         return this.RunDialog();
     }
 
     /// <summary>The code the user confirmed.</summary>
-    public object auzf()
+    public object GetCode()
     {
         return this.txtCode.Text.Trim();
     }
@@ -49,8 +49,8 @@ public sealed class CategoryLookup : ValueDialogBase
     }
 
     /// <summary>Shows the window and gives the confirmed code, or an empty string when cancelled.</summary>
-    public string auzg()
+    public string PickCode()
     {
-        return this.auze() == 1 ? this.txtCode.Text.Trim() : string.Empty;
+        return this.ShowAndGetResult() == 1 ? this.txtCode.Text.Trim() : string.Empty;
     }
 }

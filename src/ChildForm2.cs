@@ -30,8 +30,8 @@ public sealed class ChildForm2 : ValueDialogBase
     }
 
     public string auzm() { return this.StoredText("auzm"); }
-    public int auzn() { return this.ShowValues(); }
+    public int ShowAndGetResult() { return this.ShowValues(); }
     public object auzo() { return this.StoredValue("auzo"); }
     /// <summary>Redraws the window; the program calls it on the open ones after a save.</summary>
-    public void auzt() { this.Refresh(); }
+    public void RefreshList() { this.Refresh(); }
 }

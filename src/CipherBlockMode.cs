@@ -24,7 +24,7 @@ internal sealed class CipherBlockMode : ICipherSettings, IDisposable
     /// <summary>
     /// True when this transform encrypts.
     /// </summary>
-    public bool aotm()
+    public bool IsEncrypting()
     {
         return forEncryption;
     }

@@ -17,7 +17,7 @@ internal sealed class CipherParameters
     /// <summary>
     /// The modulus.
     /// </summary>
-    public BigNumber avae()
+    public BigNumber GetModulus()
     {
         return modulus;
     }
@@ -25,7 +25,7 @@ internal sealed class CipherParameters
     /// <summary>
     /// The exponent.
     /// </summary>
-    public BigNumber qcf()
+    public BigNumber GetExponent()
     {
         return exponent;
     }

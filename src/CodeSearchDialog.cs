@@ -28,6 +28,6 @@ public sealed class CodeSearchDialog : ValueDialogBase
     /// <summary>Redraws the window; the program calls it on the open ones after a save.</summary>
     public void RefreshData() { this.Refresh(); }
     public string ShowAndGetCode() { return this.StoredText("ShowAndGetCode"); }
-    public int auqh() { return this.ShowValues(); }
+    public int ShowAndGetResult() { return this.ShowValues(); }
     public object auqi() { return this.StoredValue("auqi"); }
 }

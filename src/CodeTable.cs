@@ -3,27 +3,27 @@ using System.Data;
 using Npgsql;
 
 /// <summary>
-/// The codes of the settings table that SettingsForm saves, by code: cau holds the name of each
-/// code and cav its title (LookUpPopulator fills the lookups from them). SettingsForm reloads
+/// The codes of the settings table that SettingsForm saves, by code: Names holds the name of each
+/// code and Titles its title (LookUpPopulator fills the lookups from them). SettingsForm reloads
 /// them after a save through the one shared instance.
 /// </summary>
 internal sealed class CodeTable
 {
-    public static Dictionary<string, string> cau = new Dictionary<string, string>();
-    public static Dictionary<string, string> cav = new Dictionary<string, string>();
+    public static Dictionary<string, string> Names = new Dictionary<string, string>();
+    public static Dictionary<string, string> Titles = new Dictionary<string, string>();
 
     private static readonly CodeTable instance = new CodeTable();
 
-    public static CodeTable cax()
+    public static CodeTable GetInstance()
     {
         return instance;
     }
 
     /// <summary>Forgets the codes.</summary>
-    public void caz()
+    public void Clear()
     {
-        cau.Clear();
-        cav.Clear();
+        Names.Clear();
+        Titles.Clear();
     }
 
     /// <summary>
@@ -31,7 +31,7 @@ internal sealed class CodeTable
     /// column is the code, the second the name and the third, where there is one, the title.
     /// Without an open session nothing is read.
     /// </summary>
-    public void aukm()
+    public void Reload()
     {
         DatabaseConnection session = ConfigValues.Session;
         if (session == null)
@@ -67,8 +67,8 @@ internal sealed class CodeTable
         foreach (DataRow row in table.Rows)
         {
             string code = row[0].ToString();
-            cau[code] = table.Columns.Count > 1 ? row[1].ToString() : string.Empty;
-            cav[code] = table.Columns.Count > 2 ? row[2].ToString() : cau[code];
+            Names[code] = table.Columns.Count > 1 ? row[1].ToString() : string.Empty;
+            Titles[code] = table.Columns.Count > 2 ? row[2].ToString() : Names[code];
         }
     }
 }

@@ -411,7 +411,7 @@ public sealed partial class CommissionForm : XtraForm
     {
         DiscountEditor.EditValue = Math.Abs(Convert.ToDecimal(DiscountEditor.EditValue));
         decimal value = Convert.ToDecimal(DiscountEditor.EditValue) / 100 * Convert.ToDecimal(TotalEditor.EditValue);
-        RateEditor.EditValue = Math.Round(value, AppSettings.aohd);
+        RateEditor.EditValue = Math.Round(value, AppSettings.PriceRoundingDecimals);
 
         ComputeSummary();
     }
@@ -450,12 +450,12 @@ public sealed partial class CommissionForm : XtraForm
     }
 
     /// <summary>
-    /// Closing may be stopped twice: first by the check under setting aoop, then by the save prompt
+    /// Closing may be stopped twice: first by the check under setting DocumentPostingMode, then by the save prompt
     /// in Edit or New mode.
     /// </summary>
     private void ConfirmFormClosing(object sender, FormClosingEventArgs e)
     {
-        if (AppSettings.aoop == 0)
+        if (AppSettings.DocumentPostingMode == 0)
         {
             if (ValidateDetailCounts() == 1)
             {
@@ -568,7 +568,7 @@ public sealed partial class CommissionForm : XtraForm
         }
         CategoryLookup lookup;
         lookup = new CategoryLookup(SupplierLookup.EditValue.ToString(), TargetCode);
-        string value = lookup.auzg();
+        string value = lookup.PickCode();
         if (!value.Trim().Equals(string.Empty))
         {
             SearchEditor.EditValue = value;          
@@ -591,8 +591,8 @@ public sealed partial class CommissionForm : XtraForm
     private void ParsePriceText(Object sender, EventArgs e)
     {
 
-        // Rate parsing runs only when setting aoly is on.
-        if (!AppSettings.aoly) { return; }
+        // Rate parsing runs only when setting ForeignCurrencyEnabled is on.
+        if (!AppSettings.ForeignCurrencyEnabled) { return; }
 
         decimal rate = 0;
         string text = string.Empty;            
@@ -635,7 +635,7 @@ public sealed partial class CommissionForm : XtraForm
 
         // Under this setting all rows are priced again only when the supplier changes, and Voucher
         // records the last one used.
-        if (AppSettings.aoml.Equals(StringTable.ains(1114674242)) && !SupplierLookup.EditValue.ToString().Trim().Equals(Voucher.Trim()))
+        if (AppSettings.RepriceLinesOnCustomerChange.Equals(StringTable.ains(1114674242)) && !SupplierLookup.EditValue.ToString().Trim().Equals(Voucher.Trim()))
         {
             RecalculateAllRows();
             Voucher = SupplierLookup.EditValue.ToString().Trim();

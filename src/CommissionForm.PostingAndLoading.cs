@@ -170,7 +170,7 @@ public sealed partial class CommissionForm : XtraForm
         {
             code = RecordId;
 
-            if (AppSettings.aoop == 0)
+            if (AppSettings.DocumentPostingMode == 0)
             {
                 WriteRemovalRows(code, ref writer);
             }
@@ -191,7 +191,7 @@ public sealed partial class CommissionForm : XtraForm
 
                 // The two postings per row are written only when the setting is 0. With any other
                 // value, the loop queues nothing for lines.
-                if (AppSettings.aoop == 0)
+                if (AppSettings.DocumentPostingMode == 0)
                 {
                     ClockService.urd(detailId, itemCode, code, DateEditor.DateTime, TargetCode,
                         PaymentCombo.EditValue.ToString(), ValueConverter.ToText(row[StringTable.ains(1114663675)]),
@@ -215,7 +215,7 @@ public sealed partial class CommissionForm : XtraForm
                 }
                 itemCode = ValueConverter.ToText(row[StringTable.ains(1114679833)]);
 
-                if (AppSettings.aoop == 0)
+                if (AppSettings.DocumentPostingMode == 0)
                 {
                     ClockService.urd(detailId, itemCode, code, DateEditor.DateTime, TargetCode,
                         PaymentCombo.EditValue.ToString(), ValueConverter.ToText(row[StringTable.ains(1114663675)]),
@@ -294,7 +294,7 @@ public sealed partial class CommissionForm : XtraForm
             amount = ValueConverter.ToDecimal(row[StringTable.ains(1114927170)]);
             // Amounts are rounded away from zero to the configured number of decimals. With 2
             // decimals, 10.125 becomes 10.13.
-            amount = Math.Round(amount, AppSettings.aohd, MidpointRounding.AwayFromZero);
+            amount = Math.Round(amount, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
             account = ValueConverter.ToText(row[StringTable.ains(1114927217)]);
 
             // For the first two types, the posted amount comes from the ClockService calculation
@@ -313,14 +313,14 @@ public sealed partial class CommissionForm : XtraForm
                 {
                     // When the flag is set, the second type posts to the account mapped from the
                     // payment type instead.
-                    if (AppSettings.aomf && transactionType.Equals(StringTable.ains(1114680627)))
+                    if (AppSettings.UseRelatedPostingAccount && transactionType.Equals(StringTable.ains(1114680627)))
                         account = Translator.QueryRelatedString(PaymentCombo.EditValue.ToString());
 
                     // SelectedRow increments before each posted line, so line numbers carry on
                     // across calls until something resets them. Lines that are skipped because
                     // their amount is not positive do not use up a number.
                     SelectedRow++;
-                    Translator.ajzj(account, computed, reference, SelectedRow, code, StringTable.ains(1114674994), date,
+                    Translator.WriteDetailLinesA(account, computed, reference, SelectedRow, code, StringTable.ains(1114674994), date,
                         StringTable.ains(1114679482), description,
                         Convert.ToString(CustomerEditor.EditValue),
                         Convert.ToString(TypeCombo.EditValue),
@@ -333,7 +333,7 @@ public sealed partial class CommissionForm : XtraForm
                 if (amount > 0)
                 {
                     SelectedRow++;
-                    Translator.ajzj(account, amount, reference, SelectedRow, code, StringTable.ains(1114674994), date,
+                    Translator.WriteDetailLinesA(account, amount, reference, SelectedRow, code, StringTable.ains(1114674994), date,
                         StringTable.ains(1114679482), description,
                         Convert.ToString(CustomerEditor.EditValue),
                         Convert.ToString(TypeCombo.EditValue),
@@ -438,7 +438,7 @@ public sealed partial class CommissionForm : XtraForm
             ReceiverEditor.EditValue = ValueConverter.ToText(row[StringTable.ains(1115149279)]);
             Memo = ValueConverter.ToText(row[StringTable.ains(1115149279)]);
             PaidAmount = ValueConverter.ToDecimal(row[StringTable.ains(1115346981)]);
-            // DueAmount keeps the stored amount. PaidAmount then adds whatever ClockService.avgc
+            // DueAmount keeps the stored amount. PaidAmount then adds whatever ClockService.CalculateTotal
             // returns for the search text, so a stored 100 plus 25 gives 125.
             DueAmount = PaidAmount;
             PaidAmount = ClockService.CalculateTotal(SearchEditor.Text) + PaidAmount;

@@ -70,7 +70,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
     {
         // In Add mode the user can cancel the replacement. In any other mode all rows are
         // recalculated without asking.
-        if (AppSettings.aoml.Equals("Add") && MessageBox.Show("Do you want to replace the pricing plan of all goods?", AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.No)
+        if (AppSettings.RepriceLinesOnCustomerChange.Equals("Add") && MessageBox.Show("Do you want to replace the pricing plan of all goods?", AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.No)
         {
             return;
         }
@@ -201,7 +201,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         // A recalculation happens only in Add mode and only when the supplier actually differs
         // from the last one handled. Voucher records that supplier so the same selection does not
         // trigger again.
-        if (AppSettings.aoml.Equals("Add") && !SupplierLookup.EditValue.ToString().Trim().Equals(Voucher.Trim()) )
+        if (AppSettings.RepriceLinesOnCustomerChange.Equals("Add") && !SupplierLookup.EditValue.ToString().Trim().Equals(Voucher.Trim()) )
         {
             RecalculateAllRows();
             Voucher = SupplierLookup.EditValue.ToString().Trim();
@@ -444,7 +444,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         if ((int)entry.ShowEditor() == 0)
         {
             gridView.SetRowCellValue(rowHandle, "waremodelid", entry.eqo());
-            gridView.SetRowCellValue(rowHandle, "warequantity", entry.aunc());            
+            gridView.SetRowCellValue(rowHandle, "warequantity", entry.GetEditedQuantity());            
             gridView.SetRowCellValue(rowHandle, "warenetprice", entry.eqp());            
             gridView.SetRowCellValue(rowHandle, "warewarehousengquantity", entry.eqq());            
             gridView.SetRowCellValue(rowHandle, "warewarehousengweight", entry.eqr());
@@ -477,7 +477,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
             AmountEditor.Enabled = true;
             if (DefaultText.Equals("GSPay"))
             {               
-                AmountEditor.EditValue = ClockService.ure(CustomerEditor.Text, out Tag);
+                AmountEditor.EditValue = ClockService.LookupRateFromText(CustomerEditor.Text, out Tag);
             }
             else
             {

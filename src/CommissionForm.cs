@@ -147,7 +147,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 
         // When this setting is off, the type combo, rate editor and the handling and insurance
         // labels stay hidden on every load.
-        if (AppSettings.aoly == false)
+        if (AppSettings.ForeignCurrencyEnabled == false)
         {
             TypeCombo.Visible = false; rateEdit.Visible = false;
             HandlingLabel.Visible = false; InsuranceLabel.Visible = false;
@@ -167,9 +167,9 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         DueDateEditor.Visible = false;
         DaysSpin.Visible = false;
 
-        ValueConverter.aopc(TopPanel); ValueConverter.aopc(DeleteButton); ValueConverter.aopc(CancelButton);
-        ValueConverter.aopc(PrimaryButton); ValueConverter.aopc(EditButton); ValueConverter.aopc(PrintButton);
-        ValueConverter.aopd(gridView);
+        ValueConverter.ApplyButtonLook(TopPanel); ValueConverter.ApplyButtonLook(DeleteButton); ValueConverter.ApplyButtonLook(CancelButton);
+        ValueConverter.ApplyButtonLook(PrimaryButton); ValueConverter.ApplyButtonLook(EditButton); ValueConverter.ApplyButtonLook(PrintButton);
+        ValueConverter.ApplyEditorLook(gridView);
         ValueConverter.ApplyStyle(CodeColumn); ValueConverter.ApplyStyle(NameColumn); ValueConverter.ApplyStyle(DateColumn); ValueConverter.ApplyStyle(UnitColumn);
         ValueConverter.ApplyStyle(QuantityColumn); ValueConverter.ApplyStyle(PriceColumn); ValueConverter.ApplyStyle(ExpiryColumn); ValueConverter.ApplyStyle(SizeColumn);
         ValueConverter.ApplyStyle(LotColumn); ValueConverter.ApplyStyle(DiscountColumn); ValueConverter.ApplyStyle(TaxColumn); ValueConverter.ApplyStyle(HistoryDateColumn);
@@ -406,7 +406,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         }
         else
         {
-            DateEditor.EditValue = ClockService.urd();
+            DateEditor.EditValue = ClockService.GetDatabaseTime();
         }
 
         SearchEditor.EditValue = "";
@@ -467,8 +467,8 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         EntryDate = DateEditor.DateTime;
 
         
-        ShippingPanel.Visible = AppSettings.aolr;           
-        DaysSpin.Value = (decimal)AppSettings.aogy;
+        ShippingPanel.Visible = AppSettings.ShowEntryPanel;           
+        DaysSpin.Value = (decimal)AppSettings.DefaultDayCount;
         
         FreightEditor.EditValue = 0m;
         CommentEditor.EditValue = 0m;
@@ -481,17 +481,17 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         
         ValueConverter.FormatAmount(FreightEditor, true);
         ValueConverter.FormatRate(rateEdit);
-        ValueConverter.aopd(DiscountEditor);
+        ValueConverter.ApplyEditorLook(DiscountEditor);
         ValueConverter.FormatAmount(RateEditor, true);
-        ValueConverter.aope(AmountEditor);
+        ValueConverter.FormatAmountComponent(AmountEditor);
         ValueConverter.FormatAmount(TaxEditor, true);
         ValueConverter.FormatAmount(TotalEditor, true);
         ValueConverter.FormatAmount(TaxRateEditor, true);
         ValueConverter.FormatAmount(CommentEditor, true);
 
-        ValueConverter.aopd(UnitRepository);
-        ValueConverter.aope(PriceRepository);
-        ValueConverter.aopd(QuantityRepository);
+        ValueConverter.ApplyEditorLook(UnitRepository);
+        ValueConverter.FormatAmountComponent(PriceRepository);
+        ValueConverter.ApplyEditorLook(QuantityRepository);
         ValueConverter.FormatAmount(DiscountRepository);
 
         ValueConverter.FormatAmount(HistoryDateRepository); ValueConverter.FormatAmount(HistoryNumberRepository); ValueConverter.FormatAmount(HistoryAmountRepository);
@@ -500,9 +500,9 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         ValueConverter.FormatQuantity(QuantityColumn);
 
         ValueConverter.FormatAmount(DiscountColumn);
-        ValueConverter.aope(TaxColumn);
+        ValueConverter.FormatAmountComponent(TaxColumn);
 
-        ValueConverter.aope(HistoryDateColumn); ValueConverter.aope(HistoryNumberColumn); ValueConverter.aope(HistoryAmountColumn);
+        ValueConverter.FormatAmountComponent(HistoryDateColumn); ValueConverter.FormatAmountComponent(HistoryNumberColumn); ValueConverter.FormatAmountComponent(HistoryAmountColumn);
 
         ValueConverter.FormatAmount(TotalColumn);
         ValueConverter.FormatRate(NoteColumn);
@@ -511,11 +511,11 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         // from.
         if (formMode == ValueConverter.EditMode.Tampil)
         {
-            ValueConverter.aopd(DateEditor);
+            ValueConverter.ApplyEditorLook(DateEditor);
         }
         else
         {
-            ValueConverter.aopc(DateEditor);
+            ValueConverter.ApplyButtonLook(DateEditor);
         }
         NameColumn.OptionsColumn.AllowEdit = true;
         // The grid is bound only after all columns and repositories have been set up, so it shows
@@ -535,14 +535,14 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         }
         IsSaved = false;
 
-        NoteColumn.Visible = AppSettings.aoma;
-        LotColumn.Visible = AppSettings.aomq;
-        ExpiryColumn.Visible = AppSettings.aomr;
-        SizeColumn.Visible = AppSettings.aoms;
-        WeightColumn.Visible = AppSettings.aomt;
+        NoteColumn.Visible = AppSettings.ShowEntryExtraColumn;
+        LotColumn.Visible = AppSettings.ShowEntryColumn1;
+        ExpiryColumn.Visible = AppSettings.ShowEntryColumn2;
+        SizeColumn.Visible = AppSettings.ShowEntryColumn3;
+        WeightColumn.Visible = AppSettings.ShowEntryColumnPair;
         // CreatedColumn follows the same setting as WeightColumn, so the two columns are always
         // shown or hidden together.
-        CreatedColumn.Visible = AppSettings.aomt;
+        CreatedColumn.Visible = AppSettings.ShowEntryColumnPair;
 
         ReceiverEditor.Visible = false;
         ReceiverLabel.Visible = false;

@@ -11,7 +11,7 @@ internal static class CryptoHelper2
     // Fields
     private static CipherBlockMode cipher;
     private static bool initialized;
-    private static readonly BigNumber publicExponent = BigNumber.nrl(65537ul);
+    private static readonly BigNumber publicExponent = BigNumber.FromUInt64(65537ul);
     private static readonly byte[] modulus = GetModulus();
     private static readonly object syncRoot = new object();
 

@@ -56,7 +56,7 @@ internal sealed class DataAccess3
         filter.AddParameter(StringTable.ains(1114678356), (object)pPosID);
 
         // A non-zero return from gza means the query failed; DT is not read in that case.
-        if (filter.gza(out DT, out afftectedrows) != 0)
+        if (filter.Execute(out DT, out afftectedrows) != 0)
         {
             return isHave;
         }
@@ -96,7 +96,7 @@ internal sealed class DataAccess3
         DT = null;
         filter.SetCommand(sqlcom);
 
-        if (filter.gza(out DT, out afftectedrows) != 0)
+        if (filter.Execute(out DT, out afftectedrows) != 0)
         {
             return isHave;
         }
@@ -117,7 +117,7 @@ internal sealed class DataAccess3
     }
 
     /// <summary>
-    /// The return value carries text even when err is 0: if the auqe test is non-zero, a message
+    /// The return value carries text even when err is 0: if the CheckTable test is non-zero, a message
     /// naming the table is returned. Only a failing table command overwrites it with the error
     /// text.
     /// </summary>
@@ -129,20 +129,20 @@ internal sealed class DataAccess3
 
         err = 0;
 
-        if (filter.auqe(StringTable.ains(1115395172)) != 0)
+        if (filter.CheckTable(StringTable.ains(1115395172)) != 0)
         {
             strRes = tableName + StringTable.ains(1115400198);
         }
 
         // gzb with no argument starts a new command. That command is aimed at a table and given
-        // two bound values, and gzd ends it before gza runs it.
-        filter.gzb();
+        // two bound values, and EndCommand ends it before gza runs it.
+        filter.ResetCommand();
         filter.SetCommand(FilterState.CommandKind.Table, tableName);
         filter.BindValue(StringTable.ains(1115077813), (object)pFirstValue);
         filter.BindValue(StringTable.ains(1115140411), (object)pSecondValue);
-        filter.gzd();
+        filter.EndCommand();
 
-        err = filter.gza(out strErr);
+        err = filter.Execute(out strErr);
 
         if (err != 0)
         {
@@ -172,7 +172,7 @@ internal sealed class DataAccess3
         scriptRunner.SetSource(posStr, tableName);
         scriptRunner.SetKey(tableName, StringTable.ains(1114681173), StringTable.ains(1114681173));
 
-        if (scriptRunner.hed(out strErr) != 0)
+        if (scriptRunner.Run(out strErr) != 0)
         {
             strRes += strErr;
             errCode = 2;
@@ -194,7 +194,7 @@ internal sealed class DataAccess3
         scriptRunner.SetSource(posStr, tableName);
         scriptRunner.SetKey(tableName, StringTable.ains(1114676363), StringTable.ains(1114676363));
 
-        if (scriptRunner.hed(out strErr) != 0)
+        if (scriptRunner.Run(out strErr) != 0)
         {
             strRes += strErr;
             errCode = 2;
@@ -216,7 +216,7 @@ internal sealed class DataAccess3
         scriptRunner.SetSource(posStr, tableName);
         scriptRunner.SetKey(tableName, StringTable.ains(1114663320), StringTable.ains(1114663320));
 
-        if (scriptRunner.hed(out strErr) != 0)
+        if (scriptRunner.Run(out strErr) != 0)
         {
             strRes += strErr;
             errCode = 2;
@@ -238,7 +238,7 @@ internal sealed class DataAccess3
         scriptRunner.SetSource(posStr, tableName);
         scriptRunner.SetKey(tableName, StringTable.ains(1114663403), StringTable.ains(1114663403));
 
-        if (scriptRunner.hed(out strErr) != 0)
+        if (scriptRunner.Run(out strErr) != 0)
         {
             strRes += strErr;
             errCode = 2;
@@ -264,7 +264,7 @@ internal sealed class DataAccess3
         scriptRunner.SetSource(posStr, tableName, StringTable.ains(1114684745), pKeyValue);
         scriptRunner.SetKey(tableName, StringTable.ains(1114749281), StringTable.ains(1114749281));
 
-        if (scriptRunner.hed(out strErr) != 0)
+        if (scriptRunner.Run(out strErr) != 0)
         {
             strRes += strErr;
             errCode = 2;
@@ -314,7 +314,7 @@ internal sealed class DataAccess3
             scriptRunner.SetSource(posStr, tableName, StringTable.ains(1114681232), rowValue);
             scriptRunner.SetKey(tableName, StringTable.ains(1114681232), StringTable.ains(1114681232));
 
-            if (scriptRunner.hed(out strErr) != 0)
+            if (scriptRunner.Run(out strErr) != 0)
             {
                 strRes += strErr;
                 errCode = 2;
@@ -337,7 +337,7 @@ internal sealed class DataAccess3
         scriptRunner.SetSource(posStr, tableName, StringTable.ains(1114684745), pKeyValue);
         scriptRunner.SetKey(tableName, StringTable.ains(1114749296), StringTable.ains(1114749296));
 
-        if (scriptRunner.hed(out strErr) != 0)
+        if (scriptRunner.Run(out strErr) != 0)
         {
             strRes += strErr;
             errCode = 2;
@@ -359,7 +359,7 @@ internal sealed class DataAccess3
         scriptRunner.SetSource(posStr, tableName, StringTable.ains(1114684745), pKeyValue);
         scriptRunner.SetKey(tableName, StringTable.ains(1114644440), StringTable.ains(1114644440));
 
-        if (scriptRunner.hed(out strErr) != 0)
+        if (scriptRunner.Run(out strErr) != 0)
         {
             strRes += strErr;
             errCode = 2;
@@ -381,7 +381,7 @@ internal sealed class DataAccess3
         scriptRunner.SetSource(posStr, tableName, StringTable.ains(1114684745), pKeyValue);
         scriptRunner.SetKey(tableName, StringTable.ains(1114644440), StringTable.ains(1114644440));
 
-        if (scriptRunner.hed(out strErr) != 0)
+        if (scriptRunner.Run(out strErr) != 0)
         {
             strRes += strErr;
             errCode = 2;
@@ -419,7 +419,7 @@ internal sealed class DataAccess3
         scriptRunner.SetAction(ScriptRunner.ActionKind.Upsert);
         scriptRunner.SetSource(posStr, tableName, StringTable.ains(1114684745), pKeyValue);
         scriptRunner.SetKey(tableName, StringTable.ains(1114644440), StringTable.ains(1114644440));
-        if (scriptRunner.hed(out strErr) != 0)
+        if (scriptRunner.Run(out strErr) != 0)
         {
             strRes += strErr;
             errCode = 2;
@@ -430,7 +430,7 @@ internal sealed class DataAccess3
         scriptRunner.SetAction(ScriptRunner.ActionKind.Upsert);
         scriptRunner.SetSource(posStr, tableName, StringTable.ains(1114684745), pKeyValue);
         scriptRunner.SetKey(tableName, StringTable.ains(1114749281), StringTable.ains(1114749281));
-        if (scriptRunner.hed(out strErr) != 0)
+        if (scriptRunner.Run(out strErr) != 0)
         {
             strRes += strErr;
             errCode = 2;
@@ -441,7 +441,7 @@ internal sealed class DataAccess3
         scriptRunner.SetAction(ScriptRunner.ActionKind.Upsert);
         scriptRunner.SetSource(posStr, tableName, StringTable.ains(1114684745), pKeyValue);
         scriptRunner.SetKey(tableName, StringTable.ains(1114749296), StringTable.ains(1114749296));
-        if (scriptRunner.hed(out strErr) != 0)
+        if (scriptRunner.Run(out strErr) != 0)
         {
             strRes += strErr;
             errCode = 2;
@@ -452,7 +452,7 @@ internal sealed class DataAccess3
         scriptRunner.SetAction(ScriptRunner.ActionKind.Upsert);
         scriptRunner.SetSource(posStr, tableName, StringTable.ains(1114684745), pKeyValue);
         scriptRunner.SetKey(tableName, StringTable.ains(1114644440), StringTable.ains(1114644440));
-        if (scriptRunner.hed(out strErr) != 0)
+        if (scriptRunner.Run(out strErr) != 0)
         {
             strRes += strErr;
             errCode = 2;
@@ -463,7 +463,7 @@ internal sealed class DataAccess3
         scriptRunner.SetAction(ScriptRunner.ActionKind.Upsert);
         scriptRunner.SetSource(posStr, tableName, StringTable.ains(1114684745), pKeyValue);
         scriptRunner.SetKey(tableName, StringTable.ains(1114644440), StringTable.ains(1114644440));
-        if (scriptRunner.hed(out strErr) != 0)
+        if (scriptRunner.Run(out strErr) != 0)
         {
             strRes += strErr;
             errCode = 2;
@@ -474,7 +474,7 @@ internal sealed class DataAccess3
         scriptRunner.SetAction(ScriptRunner.ActionKind.Upsert);
         scriptRunner.SetSource(posStr, tableName, StringTable.ains(1114684745), pKeyValue);
         scriptRunner.SetKey(tableName, StringTable.ains(1114663214), StringTable.ains(1114663214));
-        if (scriptRunner.hed(out strErr) != 0)
+        if (scriptRunner.Run(out strErr) != 0)
         {
             strRes += strErr;
             errCode = 2;
@@ -506,7 +506,7 @@ internal sealed class DataAccess3
             scriptRunner.SetSource(posStr, tableName, StringTable.ains(1114681232), rowValue);
             scriptRunner.SetKey(tableName, StringTable.ains(1114681232), StringTable.ains(1114681232));
 
-            if (scriptRunner.hed(out strErr) != 0)
+            if (scriptRunner.Run(out strErr) != 0)
             {
                 strRes += strErr;
                 errCode = 2;
@@ -529,7 +529,7 @@ internal sealed class DataAccess3
         scriptRunner.SetSource(posStr, tableName, StringTable.ains(1114684745), pKeyValue);
         scriptRunner.SetKey(tableName, StringTable.ains(1114644440), StringTable.ains(1114644440));
 
-        if (scriptRunner.hed(out strErr) != 0)
+        if (scriptRunner.Run(out strErr) != 0)
         {
             strRes += strErr;
             errCode = 2;
@@ -551,7 +551,7 @@ internal sealed class DataAccess3
         scriptRunner.SetSource(posStr, tableName, StringTable.ains(1114684745), pKeyValue);
         scriptRunner.SetKey(tableName, StringTable.ains(1114644440), StringTable.ains(1114644440));
 
-        if (scriptRunner.hed(out strErr) != 0)
+        if (scriptRunner.Run(out strErr) != 0)
         {
             strRes += strErr;
             errCode = 2;
@@ -573,7 +573,7 @@ internal sealed class DataAccess3
         scriptRunner.SetSource(posStr, tableName, StringTable.ains(1114684745), pKeyValue);
         scriptRunner.SetKey(tableName, StringTable.ains(1114663214), StringTable.ains(1114663214));
 
-        if (scriptRunner.hed(out strErr) != 0)
+        if (scriptRunner.Run(out strErr) != 0)
         {
             strRes += strErr;
             errCode = 2;
@@ -595,7 +595,7 @@ internal sealed class DataAccess3
         scriptRunner.SetSource(posStr, tableName, StringTable.ains(1114684745), pKeyValue);
         scriptRunner.SetKey(tableName, StringTable.ains(1114749434), StringTable.ains(1114749434));
 
-        if (scriptRunner.hed(out strErr) != 0)
+        if (scriptRunner.Run(out strErr) != 0)
         {
             strRes += strErr;
             errCode = 2;
@@ -619,7 +619,7 @@ internal sealed class DataAccess3
         scriptRunner.SetAction(ScriptRunner.ActionKind.Insert);
         scriptRunner.SetSource(posStr, tableName, StringTable.ains(1114684745), pKeyValue);
 
-        if (scriptRunner.hed(out strErr) != 0)
+        if (scriptRunner.Run(out strErr) != 0)
         {
             strRes += strErr;
             errCode = 2;
@@ -641,7 +641,7 @@ internal sealed class DataAccess3
         scriptRunner.SetSource(posStr, tableName, StringTable.ains(1114684745), pKeyValue);
         scriptRunner.SetKey(tableName, StringTable.ains(1114749314), StringTable.ains(1114749314));
 
-        if (scriptRunner.hed(out strErr) != 0)
+        if (scriptRunner.Run(out strErr) != 0)
         {
             strRes += strErr;
             errCode = 2;
@@ -663,7 +663,7 @@ internal sealed class DataAccess3
         scriptRunner.SetAction(ScriptRunner.ActionKind.Insert);
         scriptRunner.SetSource(posStr, tableName, StringTable.ains(1114684745), pKeyValue);
 
-        if (scriptRunner.hed(out strErr) != 0)
+        if (scriptRunner.Run(out strErr) != 0)
         {
             strRes += strErr;
             errCode = 2;

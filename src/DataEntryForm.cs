@@ -77,18 +77,18 @@ public sealed partial class DataEntryForm : XtraForm
 		// code.
 		SetLocked(true);
 		editMode = ValueConverter.EditMode.isInUpdateMode;
-		if (!AppSettings.aoly)
+		if (!AppSettings.ForeignCurrencyEnabled)
 		{
 			// Without this setting the unit and price columns are hidden, but they are still
 			// filled in and saved.
 			unitColumn.Visible = false;
 			priceColumn.Visible = false;
 		}
-		ValueConverter.aopc(buttonPanel);
-		ValueConverter.aopc(saveButton);
-		ValueConverter.aopc(reloadButton);
-		ValueConverter.aopc(closeButton);
-		ValueConverter.aopc(importButton);
+		ValueConverter.ApplyButtonLook(buttonPanel);
+		ValueConverter.ApplyButtonLook(saveButton);
+		ValueConverter.ApplyButtonLook(reloadButton);
+		ValueConverter.ApplyButtonLook(closeButton);
+		ValueConverter.ApplyButtonLook(importButton);
 	}
 
 	private void InitializeData()
@@ -96,7 +96,7 @@ public sealed partial class DataEntryForm : XtraForm
 		appDataService.SetupLookUpFiltered(codeLookUp, StringTable.ains(1114698946));
 		if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.robAdmin || AppSettings.CurrentLicenseLevel == AppSettings.UserRole.robMadhe)
 		{
-			journalWriter.PopulateRepositoryLookUpFiltered(partnerLookUp, AppSettings.aonz);
+			journalWriter.PopulateRepositoryLookUpFiltered(partnerLookUp, AppSettings.LookupAccountCode1);
 		}
 		else
 		{
@@ -104,10 +104,10 @@ public sealed partial class DataEntryForm : XtraForm
 		}
 		CreateGridTable();
 		ValueConverter.FormatQuantity(priceEdit);
-		ValueConverter.aope(secondPriceEdit);
-		ValueConverter.aopd(priceColumn);
+		ValueConverter.FormatAmountComponent(secondPriceEdit);
+		ValueConverter.ApplyEditorLook(priceColumn);
 		ValueConverter.FormatAmount(secondPriceColumn);
-		ValueConverter.aopc(dateEdit);
+		ValueConverter.ApplyButtonLook(dateEdit);
 		// The period always starts on the first day of the configured month. It is the key used
 		// for every load, save and rate lookup.
 		periodStart = new DateTime(AppSettings.PeriodYear, AppSettings.PeriodMonth, 1);
@@ -392,7 +392,7 @@ public sealed partial class DataEntryForm : XtraForm
 		// mode is reset first so that LoadRows does not ask to discard changes.
 		if (errorCount == 0)
 		{
-			NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Edit, codeLookUp.EditValue.ToString(), StringTable.ains(1115597483), string.Empty, string.Empty, NoOpHelper.AuditSource.Form, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, UserName);
+			NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Edit, codeLookUp.EditValue.ToString(), StringTable.ains(1115597483), string.Empty, string.Empty, NoOpHelper.AuditSource.Form, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, UserName);
 			ValueConverter.SetProgress(100);
 			editMode = ValueConverter.EditMode.isInUpdateMode;
 			LoadRows();
@@ -435,7 +435,7 @@ public sealed partial class DataEntryForm : XtraForm
 		{
 			if (queryRunner.Execute() == 0)
 			{
-				NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Edit, string.Empty, StringTable.ains(1115596853), string.Empty, string.Empty, NoOpHelper.AuditSource.Form, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, UserName);
+				NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Edit, string.Empty, StringTable.ains(1115596853), string.Empty, string.Empty, NoOpHelper.AuditSource.Form, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, UserName);
 			}
 		}
 		catch (Exception)
@@ -642,7 +642,7 @@ public sealed partial class DataEntryForm : XtraForm
 		}
 		// When the unit equals the configured value, the price is forced to 1 instead of the
 		// looked-up rate.
-		if (unit.Equals(AppSettings.aogz))
+		if (unit.Equals(AppSettings.LocalCurrency))
 		{
 			gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114680047), 1);
 		}

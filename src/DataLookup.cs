@@ -48,7 +48,7 @@ internal sealed class DataLookup
 
         // A non-zero code means the query failed; the error text in msg is dropped and the result
         // stays false.
-        if (this.filter.gza(out dt, out msg) != 0)
+        if (this.filter.Execute(out dt, out msg) != 0)
         {
             return rslt;
         }
@@ -80,18 +80,18 @@ internal sealed class DataLookup
         code = 0;
         // If this check fails, a prefixed message is set first, but it is replaced whenever the
         // procedure call returns an error.
-        if (this.filter.auqe(StringTable.ains(1115395172)) != 0)
+        if (this.filter.CheckTable(StringTable.ains(1115395172)) != 0)
         {
             strRslt = command + StringTable.ains(1115400198);
         }
 
-        this.filter.gzb();
+        this.filter.ResetCommand();
         this.filter.SetCommand(FilterState.CommandKind.Procedure, command);
         this.filter.BindValue(StringTable.ains(1115077813), name);
         this.filter.BindValue(StringTable.ains(1115140411), key);
-        this.filter.gzd();
+        this.filter.EndCommand();
 
-        code = this.filter.gza(out msg);
+        code = this.filter.Execute(out msg);
         if (code != 0)
         {
             strRslt = msg;
@@ -137,7 +137,7 @@ internal sealed class DataLookup
             this.scriptRunner.SetAction(ScriptRunner.ActionKind.Begin);
             this.scriptRunner.SetSource(pq, tableName, StringTable.ains(1114681232), exp);
             this.scriptRunner.SetKey(StringTable.ains(1114681084), StringTable.ains(1114681232), StringTable.ains(1114681232));
-            if (this.scriptRunner.hed(out eMsg) != 0)
+            if (this.scriptRunner.Run(out eMsg) != 0)
             {
                 strRslt += eMsg;
                 rsltCode = 2;
@@ -162,7 +162,7 @@ internal sealed class DataLookup
         this.scriptRunner.SetSource(pq, tableName, StringTable.ains(1114771203), value);
         this.scriptRunner.SetKey(tableName, StringTable.ains(1114771203), StringTable.ains(1114771203));
 
-        if (this.scriptRunner.hed(out eMsg) != 0)
+        if (this.scriptRunner.Run(out eMsg) != 0)
         {
             strRslt += eMsg;
             rsltCode = 2;
@@ -186,7 +186,7 @@ internal sealed class DataLookup
         this.scriptRunner.SetSource(pq, tableName, StringTable.ains(1114749264), value);
         this.scriptRunner.SetKey(tableName, StringTable.ains(1114749264), StringTable.ains(1114749264));
 
-        if (this.scriptRunner.hed(out eMsg) != 0)
+        if (this.scriptRunner.Run(out eMsg) != 0)
         {
             strRslt += eMsg;
             rsltCode = 2;

@@ -62,18 +62,18 @@ sealed class DataSetLoader2
 
         // The branch code comes from a loaded setting when that flag is set, and otherwise from
         // the settings cache.
-        if (AppSettings.aome)
-            rptData.UpdateField("#BranchCode", AppSettings.aooi);
+        if (AppSettings.UseReportStoreName)
+            rptData.UpdateField("#BranchCode", AppSettings.ReportStoreName);
         else
             rptData.UpdateField("#BranchCode", AppSettingsCache.GetValue2(StringTable.ains(1114687412)));
 
         // The settings branch leaves the field whose key is 1114686571 unset, while the cache
         // branch fills it.
-        if (AppSettings.aomd)
+        if (AppSettings.UseReportMerchantFields)
         {
-            rptData.UpdateField("#CompName", AppSettings.aoof);
-            rptData.UpdateField(StringTable.ains(1114686545), AppSettings.aoog);
-            rptData.UpdateField(StringTable.ains(1114686543), AppSettings.aooh);
+            rptData.UpdateField("#CompName", AppSettings.ReportMerchantName);
+            rptData.UpdateField(StringTable.ains(1114686545), AppSettings.ReportMerchantCode);
+            rptData.UpdateField(StringTable.ains(1114686543), AppSettings.ReportOperatorName);
         }
         else
         {

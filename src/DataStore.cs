@@ -93,7 +93,4 @@ internal sealed class DataStore
         }
         return runner;
     }
-
-    public int hfd(string tableName, ref DataTable table) { return Fill(tableName, ref table); }
-    public int hfd(out string error) { return Execute(out error); }
 }

@@ -33,31 +33,31 @@ public sealed class DataSyncService : ValueDialogBase
     }
 
     /// <summary>The result lines to edit; the window works on a copy.</summary>
-    public void zuj(DataTable table)
+    public void SetResultTable(DataTable table)
     {
         this.result = table == null ? new DataTable() : table.Copy();
         this.resultView.GridControl.DataSource = this.result;
     }
 
     /// <summary>The master selection to edit; the window works on a copy.</summary>
-    public void zuk(DataTable table)
+    public void SetMasterTable(DataTable table)
     {
         this.master = table == null ? new DataTable() : table.Copy();
         this.masterView.GridControl.DataSource = this.master;
     }
 
     /// <summary>Shows the tables; 0 when the user confirmed the edits, 1 otherwise.</summary>
-    public int avkv()
+    public int ShowTables()
     {
         return this.RunDialog() == 1 ? 0 : 1;
     }
 
-    public DataTable avku()
+    public DataTable GetResultTable()
     {
         return this.result;
     }
 
-    public DataTable avkx()
+    public DataTable GetMasterTable()
     {
         return this.master;
     }

@@ -16,7 +16,7 @@ public sealed class DataViewDialog : DevExpress.XtraEditors.XtraForm
     private System.Windows.Forms.PictureBox pictureBox1;
     private DevExpress.XtraEditors.SimpleButton btnClose;
     private DevExpress.XtraEditors.LabelControl lblResult;
-    private DevExpress.XtraGrid.GridControl gc;
+    private DevExpress.XtraGrid.GridControl gridControl;
     private DevExpress.XtraGrid.Views.Grid.GridView gridView2;
     DataTable tblGPP;
     string sResult = string.Empty;
@@ -71,10 +71,10 @@ public sealed class DataViewDialog : DevExpress.XtraEditors.XtraForm
         this.pictureBox1 = new System.Windows.Forms.PictureBox();
         this.btnClose = new DevExpress.XtraEditors.SimpleButton();
         this.lblResult = new DevExpress.XtraEditors.LabelControl();
-        this.gc = new DevExpress.XtraGrid.GridControl();
+        this.gridControl = new DevExpress.XtraGrid.GridControl();
         this.gridView2 = new DevExpress.XtraGrid.Views.Grid.GridView();
         ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
-        ((System.ComponentModel.ISupportInitialize)(this.gc)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.gridControl)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.gridView2)).BeginInit();
         this.SuspendLayout();
         // 
@@ -111,17 +111,17 @@ public sealed class DataViewDialog : DevExpress.XtraEditors.XtraForm
         // 
         // gc
         // 
-        this.gc.Location = new System.Drawing.Point(102, 92);
-        this.gc.MainView = this.gridView2;
-        this.gc.Name = "gc";
-        this.gc.Size = new System.Drawing.Size(383, 219);
-        this.gc.TabIndex = 7;
-        this.gc.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+        this.gridControl.Location = new System.Drawing.Point(102, 92);
+        this.gridControl.MainView = this.gridView2;
+        this.gridControl.Name = "gc";
+        this.gridControl.Size = new System.Drawing.Size(383, 219);
+        this.gridControl.TabIndex = 7;
+        this.gridControl.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
         this.gridView2});
         // 
         // gridView2
         // 
-        this.gridView2.GridControl = this.gc;
+        this.gridView2.GridControl = this.gridControl;
         this.gridView2.Name = "gridView2";
         this.gridView2.OptionsBehavior.Editable = false;
         this.gridView2.OptionsBehavior.ReadOnly = true;
@@ -133,7 +133,7 @@ public sealed class DataViewDialog : DevExpress.XtraEditors.XtraForm
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.CancelButton = this.btnClose;
         this.ClientSize = new System.Drawing.Size(497, 353);
-        this.Controls.Add(this.gc);
+        this.Controls.Add(this.gridControl);
         this.Controls.Add(this.lblResult);
         this.Controls.Add(this.btnClose);
         this.Controls.Add(this.pictureBox1);
@@ -147,7 +147,7 @@ public sealed class DataViewDialog : DevExpress.XtraEditors.XtraForm
         this.Text = "Result Message Dialog";
         this.Load += new System.EventHandler(this.sr_Load);
         ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
-        ((System.ComponentModel.ISupportInitialize)(this.gc)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.gridControl)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.gridView2)).EndInit();
         this.ResumeLayout(false);
 
@@ -184,7 +184,7 @@ public sealed class DataViewDialog : DevExpress.XtraEditors.XtraForm
         tblGPP = dt;
 
         this.setGridValue();
-        gc.DataSource = tblGPP;
+        gridControl.DataSource = tblGPP;
     }
     #endregion
 

@@ -15,15 +15,15 @@ using DevExpress.XtraReports.UI;
 /// </summary>
 public sealed class DataViewForm : XtraForm
 {
-    private DataTable table;
+    private DataTable resultTable;
     private DataSet dataSet;
     /// <summary>
     /// shown only becomes true on the first Shown event and is reset on Load.
     /// </summary>
-    bool shown;
+    bool hasBeenShown;
     private IContainer components;//组分容器
 
-    private string title =string.Empty;
+    private string resultTitle =string.Empty;
 
     /// <summary>
     /// 结果展示集成，1张表
@@ -32,9 +32,9 @@ public sealed class DataViewForm : XtraForm
 	{
         // The data is stored but not bound to any control in this form.
         this.InitializeComponent();
-        this.table = table;
-        this.title = title;
-        this.shown = false;
+        this.resultTable = table;
+        this.resultTitle = title;
+        this.hasBeenShown = false;
 
         // This overrides the CenterParent position set in InitializeComponent.
         this.StartPosition = FormStartPosition.CenterScreen;//窗口启动方式
@@ -47,22 +47,22 @@ public sealed class DataViewForm : XtraForm
     {
         this.InitializeComponent();
         this.dataSet = dataSet;
-        this.title = title;
-        this.shown = false;
+        this.resultTitle = title;
+        this.hasBeenShown = false;
         this.StartPosition = FormStartPosition.CenterScreen;//窗口启动方式
     }
 
     private void DataViewForm_Load(object sender, System.EventArgs e)
     {
-        this.shown = false;
+        this.hasBeenShown = false;
     }
 
 
     private void DataViewForm_Shown(object sender, System.EventArgs e)
     {
-        if (!shown)
+        if (!hasBeenShown)
         {
-            shown = true;
+            hasBeenShown = true;
         }
     }
 

@@ -48,7 +48,7 @@ internal sealed class DatabaseMaintenance
         m_Lx.AddParameter(StringTable.ains(1114678356), (object)paramValue);
         // Any non-zero result means failure. dtTmp is not read in that case, so a null table is
         // never iterated.
-        if ((m_Lx.gza(out dtTmp, out strMessage)) != 0)
+        if ((m_Lx.Execute(out dtTmp, out strMessage)) != 0)
             return Flag_OK;
         iRet = 0;
         // If there are several rows, only the last one counts. An empty result leaves iRet at 0
@@ -81,7 +81,7 @@ internal sealed class DatabaseMaintenance
                  StringTable.ains(1115395150) + keyName;
         dtTmp = null;
         m_Lx.SetCommand(strSql);
-        if ((m_Lx.gza(out dtTmp, out strMessage)) != 0)
+        if ((m_Lx.Execute(out dtTmp, out strMessage)) != 0)
             return Flag_OK;
         iRet = 0;
         foreach (DataRow Rw in dtTmp.Rows)
@@ -99,7 +99,7 @@ internal sealed class DatabaseMaintenance
     }
     /// <summary>
     /// iRet receives the raw result of the command. The returned text is the prefix built below
-    /// when auqe is non-zero, and it is replaced entirely by the error text when the command fails.
+    /// when CheckTable is non-zero, and it is replaced entirely by the error text when the command fails.
     /// </summary>
     public string GetStatusMessage(string firstValue, string secondValue, out Int32 iRet)
     {
@@ -108,24 +108,24 @@ internal sealed class DatabaseMaintenance
         string strStr = string.Empty;
         iRet = 0;
 
-        // strStr is only set here. When auqe returns 0 and the command succeeds, the method
+        // strStr is only set here. When CheckTable returns 0 and the command succeeds, the method
         // returns an empty string.
-        if (m_Lx.auqe(StringTable.ains(1115395172)) != 0)
+        if (m_Lx.CheckTable(StringTable.ains(1115395172)) != 0)
         {
             strStr = strSql + StringTable.ains(1115395274);
         }
 
         // Calling gzb with no arguments resets the command state first, so parameters from an
         // earlier call on the shared FilterState are not carried over.
-        m_Lx.gzb();
+        m_Lx.ResetCommand();
         m_Lx.SetCommand(FilterState.CommandKind.Text, strSql);
         m_Lx.BindValue(StringTable.ains(1115077813), (object)firstValue);
         m_Lx.BindValue(StringTable.ains(1115140411), (object)secondValue);
-        // gzd must come after both parameters are added and before gza runs the command.
-        m_Lx.gzd();
+        // EndCommand must come after both parameters are added and before gza runs the command.
+        m_Lx.EndCommand();
         // This overwrites the 0 set at the start. Callers should test iRet rather than whether the
         // returned string is empty.
-        iRet = m_Lx.gza(out ErrMsg);
+        iRet = m_Lx.Execute(out ErrMsg);
         if (iRet != 0)
         {
             strStr = ErrMsg;
@@ -149,7 +149,7 @@ internal sealed class DatabaseMaintenance
         // this state until hed(out) runs it.
         Pcls.SetAction(ScriptRunner.ActionKind.Execute);
         Pcls.SetSource(strSql, strTable);
-        if (Pcls.hed(out ErrMsg) != 0)
+        if (Pcls.Run(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
             Exit_Code = 2;
@@ -168,7 +168,7 @@ internal sealed class DatabaseMaintenance
         string strSql = StringTable.ains(1115395242);
         Pcls.SetAction(ScriptRunner.ActionKind.Execute);
         Pcls.SetSource(strSql, strTable);
-        if (Pcls.hed(out ErrMsg) != 0)
+        if (Pcls.Run(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
             Exit_Code = 2;
@@ -187,7 +187,7 @@ internal sealed class DatabaseMaintenance
         string strSql = StringTable.ains(1115395438);
         Pcls.SetAction(ScriptRunner.ActionKind.Execute);
         Pcls.SetSource(strSql, strTable);
-        if (Pcls.hed(out ErrMsg) != 0)
+        if (Pcls.Run(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
             Exit_Code = 2;
@@ -206,7 +206,7 @@ internal sealed class DatabaseMaintenance
         string strSql = StringTable.ains(1115395363);
         Pcls.SetAction(ScriptRunner.ActionKind.Execute);
         Pcls.SetSource(strSql, strTable);
-        if (Pcls.hed(out ErrMsg) != 0)
+        if (Pcls.Run(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
             Exit_Code = 2;
@@ -232,7 +232,7 @@ internal sealed class DatabaseMaintenance
         Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
         // The same string is passed twice, as both the second and third argument.
         Pcls.SetKey(strTable, StringTable.ains(1114681232), StringTable.ains(1114681232));
-        if (Pcls.hed(out ErrMsg) != 0)
+        if (Pcls.Run(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
             Exit_Code = 2;
@@ -252,7 +252,7 @@ internal sealed class DatabaseMaintenance
         Pcls.SetAction(ScriptRunner.ActionKind.Update);
         Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
         Pcls.SetKey(strTable, StringTable.ains(1114749296), StringTable.ains(1114749296));
-        if (Pcls.hed(out ErrMsg) != 0)
+        if (Pcls.Run(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
             Exit_Code = 2;
@@ -271,7 +271,7 @@ internal sealed class DatabaseMaintenance
         string strSql = StringTable.ains(1115394117);
         Pcls.SetAction(ScriptRunner.ActionKind.Execute);
         Pcls.SetSource(strSql, strTable);
-        if (Pcls.hed(out ErrMsg) != 0)
+        if (Pcls.Run(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
             Exit_Code = 2;
@@ -336,7 +336,7 @@ internal sealed class DatabaseMaintenance
                 // Errors are appended and the loop continues. For example, if 3 of 10 children
                 // fail, all 10 are attempted and the result is code 2 with 3 messages joined
                 // together.
-                if (Pcls.hed(out ErrMsg) != 0)
+                if (Pcls.Run(out ErrMsg) != 0)
                 {
                     strStr += ErrMsg;
                     Exit_Code = 2;
@@ -390,7 +390,7 @@ internal sealed class DatabaseMaintenance
                 Pcls.SetAction(ScriptRunner.ActionKind.Update);
                 Pcls.SetSource(strSql, strTable, StringTable.ains(1114749281), childKey);
                 Pcls.SetKey(strTable, StringTable.ains(1114749281), StringTable.ains(1114749281));
-                if (Pcls.hed(out ErrMsg) != 0)
+                if (Pcls.Run(out ErrMsg) != 0)
                 {
                     strStr += ErrMsg;
                     Exit_Code = 2;
@@ -414,7 +414,7 @@ internal sealed class DatabaseMaintenance
         Pcls.SetAction(ScriptRunner.ActionKind.Update);
         Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
         Pcls.SetKey(strTable, StringTable.ains(1114749281), StringTable.ains(1114749281));
-        if (Pcls.hed(out ErrMsg) != 0)
+        if (Pcls.Run(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
             Exit_Code = 2;
@@ -434,7 +434,7 @@ internal sealed class DatabaseMaintenance
         Pcls.SetAction(ScriptRunner.ActionKind.Update);
         Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
         Pcls.SetKey(strTable, StringTable.ains(1114749281), StringTable.ains(1114749281));
-        if (Pcls.hed(out ErrMsg) != 0)
+        if (Pcls.Run(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
             Exit_Code = 2;
@@ -454,7 +454,7 @@ internal sealed class DatabaseMaintenance
         Pcls.SetAction(ScriptRunner.ActionKind.Update);
         Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
         Pcls.SetKey(strTable, StringTable.ains(1114663214), StringTable.ains(1114663214));
-        if (Pcls.hed(out ErrMsg) != 0)
+        if (Pcls.Run(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
             Exit_Code = 2;
@@ -474,7 +474,7 @@ internal sealed class DatabaseMaintenance
         Pcls.SetAction(ScriptRunner.ActionKind.Update);
         Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
         Pcls.SetKey(strTable, StringTable.ains(1114644440), StringTable.ains(1114644440));
-        if (Pcls.hed(out ErrMsg) != 0)
+        if (Pcls.Run(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
             Exit_Code = 2;
@@ -494,7 +494,7 @@ internal sealed class DatabaseMaintenance
         Pcls.SetAction(ScriptRunner.ActionKind.Update);
         Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
         Pcls.SetKey(strTable, StringTable.ains(1114644440), StringTable.ains(1114644440));
-        if (Pcls.hed(out ErrMsg) != 0)
+        if (Pcls.Run(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
             Exit_Code = 2;
@@ -514,7 +514,7 @@ internal sealed class DatabaseMaintenance
         Pcls.SetAction(ScriptRunner.ActionKind.Update);
         Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
         Pcls.SetKey(strTable, StringTable.ains(1114644440), StringTable.ains(1114644440));
-        if (Pcls.hed(out ErrMsg) != 0)
+        if (Pcls.Run(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
             Exit_Code = 2;
@@ -551,7 +551,7 @@ internal sealed class DatabaseMaintenance
         Pcls.SetAction(ScriptRunner.ActionKind.Update);
         Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
         Pcls.SetKey(strTable, StringTable.ains(1114644440), StringTable.ains(1114644440));
-        if (Pcls.hed(out ErrMsg) != 0)
+        if (Pcls.Run(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
             Exit_Code = 2;
@@ -564,7 +564,7 @@ internal sealed class DatabaseMaintenance
         Pcls.SetAction(ScriptRunner.ActionKind.Update);
         Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
         Pcls.SetKey(strTable, StringTable.ains(1114749281), StringTable.ains(1114749281));
-        if (Pcls.hed(out ErrMsg) != 0)
+        if (Pcls.Run(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
             Exit_Code = 2;
@@ -575,7 +575,7 @@ internal sealed class DatabaseMaintenance
         Pcls.SetAction(ScriptRunner.ActionKind.Update);
         Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
         Pcls.SetKey(strTable, StringTable.ains(1114644440), StringTable.ains(1114644440));
-        if (Pcls.hed(out ErrMsg) != 0)
+        if (Pcls.Run(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
             Exit_Code = 2;
@@ -586,7 +586,7 @@ internal sealed class DatabaseMaintenance
         Pcls.SetAction(ScriptRunner.ActionKind.Update);
         Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
         Pcls.SetKey(strTable, StringTable.ains(1114644440), StringTable.ains(1114644440));
-        if (Pcls.hed(out ErrMsg) != 0)
+        if (Pcls.Run(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
             Exit_Code = 2;
@@ -599,7 +599,7 @@ internal sealed class DatabaseMaintenance
         Pcls.SetAction(ScriptRunner.ActionKind.Update);
         Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
         Pcls.SetKey(strTable, StringTable.ains(1114663214), StringTable.ains(1114663214));
-        if (Pcls.hed(out ErrMsg) != 0)
+        if (Pcls.Run(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
             Exit_Code = 2;
@@ -619,7 +619,7 @@ internal sealed class DatabaseMaintenance
         Pcls.SetAction(ScriptRunner.ActionKind.Update);
         Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
         Pcls.SetKey(strTable, StringTable.ains(1114644440), StringTable.ains(1114644440));
-        if (Pcls.hed(out ErrMsg) != 0)
+        if (Pcls.Run(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
             Exit_Code = 2;
@@ -639,7 +639,7 @@ internal sealed class DatabaseMaintenance
         Pcls.SetAction(ScriptRunner.ActionKind.Update);
         Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
         Pcls.SetKey(strTable, StringTable.ains(1114663214), StringTable.ains(1114663214));
-        if (Pcls.hed(out ErrMsg) != 0)
+        if (Pcls.Run(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
             Exit_Code = 2;
@@ -659,7 +659,7 @@ internal sealed class DatabaseMaintenance
         Pcls.SetAction(ScriptRunner.ActionKind.Update);
         Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
         Pcls.SetKey(strTable, StringTable.ains(1114644440), StringTable.ains(1114644440));
-        if (Pcls.hed(out ErrMsg) != 0)
+        if (Pcls.Run(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
             Exit_Code = 2;
@@ -679,7 +679,7 @@ internal sealed class DatabaseMaintenance
         Pcls.SetAction(ScriptRunner.ActionKind.Update);
         Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
         Pcls.SetKey(strTable, StringTable.ains(1114644440), StringTable.ains(1114644440));
-        if (Pcls.hed(out ErrMsg) != 0)
+        if (Pcls.Run(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
             Exit_Code = 2;
@@ -699,7 +699,7 @@ internal sealed class DatabaseMaintenance
         Pcls.SetAction(ScriptRunner.ActionKind.Update);
         Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
         Pcls.SetKey(strTable, StringTable.ains(1114644440), StringTable.ains(1114644440));
-        if (Pcls.hed(out ErrMsg) != 0)
+        if (Pcls.Run(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
             Exit_Code = 2;
@@ -732,7 +732,7 @@ internal sealed class DatabaseMaintenance
         Pcls.SetAction(ScriptRunner.ActionKind.Update);
         Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
         Pcls.SetKey(strTable, StringTable.ains(1114644440), StringTable.ains(1114644440));
-        if (Pcls.hed(out ErrMsg) != 0)
+        if (Pcls.Run(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
             Exit_Code = 2;
@@ -743,7 +743,7 @@ internal sealed class DatabaseMaintenance
         Pcls.SetAction(ScriptRunner.ActionKind.Update);
         Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
         Pcls.SetKey(strTable, StringTable.ains(1114749281), StringTable.ains(1114749281));
-        if (Pcls.hed(out ErrMsg) != 0)
+        if (Pcls.Run(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
             Exit_Code = 2;
@@ -754,7 +754,7 @@ internal sealed class DatabaseMaintenance
         Pcls.SetAction(ScriptRunner.ActionKind.Update);
         Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
         Pcls.SetKey(strTable, StringTable.ains(1114644440), StringTable.ains(1114644440));
-        if (Pcls.hed(out ErrMsg) != 0)
+        if (Pcls.Run(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
             Exit_Code = 2;
@@ -765,7 +765,7 @@ internal sealed class DatabaseMaintenance
         Pcls.SetAction(ScriptRunner.ActionKind.Update);
         Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
         Pcls.SetKey(strTable, StringTable.ains(1114644440), StringTable.ains(1114644440));
-        if (Pcls.hed(out ErrMsg) != 0)
+        if (Pcls.Run(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
             Exit_Code = 2;
@@ -776,7 +776,7 @@ internal sealed class DatabaseMaintenance
         Pcls.SetAction(ScriptRunner.ActionKind.Update);
         Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
         Pcls.SetKey(strTable, StringTable.ains(1114663214), StringTable.ains(1114663214));
-        if (Pcls.hed(out ErrMsg) != 0)
+        if (Pcls.Run(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
             Exit_Code = 2;
@@ -796,7 +796,7 @@ internal sealed class DatabaseMaintenance
         Pcls.SetAction(ScriptRunner.ActionKind.Update);
         Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
         Pcls.SetKey(strTable, StringTable.ains(1114644440), StringTable.ains(1114644440));
-        if (Pcls.hed(out ErrMsg) != 0)
+        if (Pcls.Run(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
             Exit_Code = 2;
@@ -819,7 +819,7 @@ internal sealed class DatabaseMaintenance
         string strSql = StringTable.ains(1115398409);
         Pcls.SetAction(ScriptRunner.ActionKind.Delete);
         Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
-        if (Pcls.hed(out ErrMsg) != 0)
+        if (Pcls.Run(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
             Exit_Code = 2;
@@ -838,7 +838,7 @@ internal sealed class DatabaseMaintenance
         string strSql = StringTable.ains(1115398641);
         Pcls.SetAction(ScriptRunner.ActionKind.Delete);
         Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
-        if (Pcls.hed(out ErrMsg) != 0)
+        if (Pcls.Run(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
             Exit_Code = 2;
@@ -857,7 +857,7 @@ internal sealed class DatabaseMaintenance
         string strSql = StringTable.ains(1115401755);
         Pcls.SetAction(ScriptRunner.ActionKind.Delete);
         Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
-        if (Pcls.hed(out ErrMsg) != 0)
+        if (Pcls.Run(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
             Exit_Code = 2;
@@ -876,7 +876,7 @@ internal sealed class DatabaseMaintenance
         string strSql = StringTable.ains(1115401933);
         Pcls.SetAction(ScriptRunner.ActionKind.Delete);
         Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
-        if (Pcls.hed(out ErrMsg) != 0)
+        if (Pcls.Run(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
             Exit_Code = 2;
@@ -899,7 +899,7 @@ internal sealed class DatabaseMaintenance
         string strSql = StringTable.ains(1115402006);
         Pcls.SetAction(ScriptRunner.ActionKind.Delete);
         Pcls.SetSource(strSql, strTable, StringTable.ains(1114644440), keyValue);
-        if (Pcls.hed(out ErrMsg) != 0)
+        if (Pcls.Run(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
             Exit_Code = 2;
@@ -918,7 +918,7 @@ internal sealed class DatabaseMaintenance
         string strSql = StringTable.ains(1115402238);
         Pcls.SetAction(ScriptRunner.ActionKind.Delete);
         Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
-        if (Pcls.hed(out ErrMsg) != 0)
+        if (Pcls.Run(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
             Exit_Code = 2;
@@ -937,7 +937,7 @@ internal sealed class DatabaseMaintenance
         string strSql = StringTable.ains(1115401311);
         Pcls.SetAction(ScriptRunner.ActionKind.Delete);
         Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
-        if (Pcls.hed(out ErrMsg) != 0)
+        if (Pcls.Run(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
             Exit_Code = 2;
@@ -956,7 +956,7 @@ internal sealed class DatabaseMaintenance
         string strSql = StringTable.ains(1115401360);
         Pcls.SetAction(ScriptRunner.ActionKind.Delete);
         Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
-        if (Pcls.hed(out ErrMsg) != 0)
+        if (Pcls.Run(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
             Exit_Code = 2;
@@ -975,7 +975,7 @@ internal sealed class DatabaseMaintenance
         string strSql = StringTable.ains(1115401668);
         Pcls.SetAction(ScriptRunner.ActionKind.Delete);
         Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
-        if (Pcls.hed(out ErrMsg) != 0)
+        if (Pcls.Run(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
             Exit_Code = 2;
@@ -994,7 +994,7 @@ internal sealed class DatabaseMaintenance
         string strSql = StringTable.ains(1115401653);
         Pcls.SetAction(ScriptRunner.ActionKind.Delete);
         Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
-        if (Pcls.hed(out ErrMsg) != 0)
+        if (Pcls.Run(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
             Exit_Code = 2;
@@ -1013,7 +1013,7 @@ internal sealed class DatabaseMaintenance
         string strSql = StringTable.ains(1115400801);
         Pcls.SetAction(ScriptRunner.ActionKind.Delete);
         Pcls.SetSource(strSql, strTable, StringTable.ains(1114684745), keyValue);
-        if (Pcls.hed(out ErrMsg) != 0)
+        if (Pcls.Run(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
             Exit_Code = 2;
@@ -1036,7 +1036,7 @@ internal sealed class DatabaseMaintenance
         string strSql = StringTable.ains(1115400860);
         Pcls.SetAction(ScriptRunner.ActionKind.Delete);
         Pcls.SetSource(strSql, strTable, StringTable.ains(1114743482), keyValue);
-        if (Pcls.hed(out ErrMsg) != 0)
+        if (Pcls.Run(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
             Exit_Code = 2;
@@ -1060,7 +1060,7 @@ internal sealed class DatabaseMaintenance
         Pcls.SetAction(ScriptRunner.ActionKind.Update);
         Pcls.SetSource(strSql, strTable, StringTable.ains(1114743482), keyValue);
         Pcls.SetKey(strTable, StringTable.ains(1114655535), StringTable.ains(1114655535));
-        if (Pcls.hed(out ErrMsg) != 0)
+        if (Pcls.Run(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
             Exit_Code = 2;
@@ -1079,7 +1079,7 @@ internal sealed class DatabaseMaintenance
         string strSql = StringTable.ains(1115401119);
         Pcls.SetAction(ScriptRunner.ActionKind.Delete);
         Pcls.SetSource(strSql, strTable, StringTable.ains(1114743482), keyValue);
-        if (Pcls.hed(out ErrMsg) != 0)
+        if (Pcls.Run(out ErrMsg) != 0)
         {
             strStr += ErrMsg;
             Exit_Code = 2;

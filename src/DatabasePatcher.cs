@@ -20,7 +20,7 @@ internal sealed class DatabasePatcher
     SQLiteConnection config;
     SQLiteConnection report;
     Thread TheThread;
-    HT1000RESLib.ProgressForm2 frm;
+    HT1000RESLib.ProgressForm2 progressForm;
 
     int errCount;
     ArrayList errList;
@@ -55,11 +55,11 @@ internal sealed class DatabasePatcher
     /// </summary>
     public void CekLokasiFileConfig()
     {
-        String sourceFile = Path.Combine(Application.StartupPath, AppSettings.aonm);
+        String sourceFile = Path.Combine(Application.StartupPath, AppSettings.ConfigTemplateFile);
 
-        String targetFile = Path.Combine(Application.StartupPath, AppSettings.aonn);
+        String targetFile = Path.Combine(Application.StartupPath, AppSettings.ReportTemplateFile);
 
-        String targetConfig = AppSettings.awbr();
+        String targetConfig = AppSettings.GetConfigDatabasePath();
         String targetReport = AppSettings.GetReportDatabasePath();
 
         if (!File.Exists(targetConfig))
@@ -82,7 +82,7 @@ internal sealed class DatabasePatcher
 
         try
         {
-            String targetConfig = AppSettings.awbr();
+            String targetConfig = AppSettings.GetConfigDatabasePath();
             String targetReport = AppSettings.GetReportDatabasePath();
 
             config = new SQLiteConnection("Data Source=" + targetConfig + ";Version=3;");
@@ -161,7 +161,7 @@ internal sealed class DatabasePatcher
     /// </summary>
     void SaveLog()
     {
-        String appUserProfilePath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\" + AppInfo.Title + @"\" + AppSettings.aogv;
+        String appUserProfilePath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\" + AppInfo.Title + @"\" + AppSettings.PatchLogFolder;
 
         if (!Directory.Exists(appUserProfilePath)) Directory.CreateDirectory(appUserProfilePath);
 
@@ -365,13 +365,13 @@ internal sealed class DatabasePatcher
             return;
         }
 
-        frm = new HT1000RESLib.ProgressForm2();
-        frm.Text = "Patch Database";
-        frm.StartPosition = FormStartPosition.CenterScreen;
+        progressForm = new HT1000RESLib.ProgressForm2();
+        progressForm.Text = "Patch Database";
+        progressForm.StartPosition = FormStartPosition.CenterScreen;
         // The worker starts from Shown rather than before ShowDialog, because frm.Invoke needs the
         // form's window handle to exist.
-        frm.Shown += new EventHandler(fpch_Shown);
-        frm.ShowDialog();
+        progressForm.Shown += new EventHandler(fpch_Shown);
+        progressForm.ShowDialog();
     }
 
     void fpch_Shown(object sender, EventArgs e)
@@ -395,21 +395,21 @@ internal sealed class DatabasePatcher
 
         if (n < i1)
         {
-            frm.Invoke(new PatchStep(StatusDelegate));
+            progressForm.Invoke(new PatchStep(StatusDelegate));
 
             n = n + 1;
             Int32 progressStatus = 0;
 
             for (Int32 i = n; i <= i1; i++)
             {
-                frm.Invoke(new PatchStep(StatusPatchDelegate));
+                progressForm.Invoke(new PatchStep(StatusPatchDelegate));
                 progressStatus = progressStatus + 1;
                 // A step returning 1 stops this database's loop. Later steps are not tried, and
                 // the stored version stays at the last successful step, so the next start resumes
                 // there. A step that cannot be called at all returns -1, which does not stop the
                 // loop.
                 if (CallMethod("CFG_UpdateTo_" + i.ToString()) > 0) break;
-                frm.Invoke(new PatchStep(Increment));
+                progressForm.Invoke(new PatchStep(Increment));
             }
         }
 
@@ -423,24 +423,24 @@ internal sealed class DatabasePatcher
 
         if (n < i2)
         {
-            frm.Invoke(new PatchStep(StatusDelegate));
+            progressForm.Invoke(new PatchStep(StatusDelegate));
 
             n = n + 1;
             Int32 progressStatus = 0;
 
             for (Int32 i = n; i <= i2; i++)
             {
-                frm.Invoke(new PatchStep(StatusPatchDelegate));
+                progressForm.Invoke(new PatchStep(StatusPatchDelegate));
                 progressStatus = progressStatus + 1;
                 if (CallMethod("REP_UpdateTo_" + i.ToString()) > 0) break;
-                frm.Invoke(new PatchStep(Increment));
+                progressForm.Invoke(new PatchStep(Increment));
             }
         }
 
         // The log is written on the worker thread before the summary is shown.
         SaveLog();
 
-        frm.Invoke(new PatchStep(this.Finished));
+        progressForm.Invoke(new PatchStep(this.Finished));
     }
 
     /// <summary>
@@ -676,7 +676,7 @@ internal sealed class DatabasePatcher
               "FormulirId,NamaConfignya,NilaiStr,NilaiInt1,NilaiInt2,NilaiDbl1,NilaiDbl2" +
               ") VALUES (" +
               "'NOVALIDASI','CfgLog'," +
-              "'" + AppSettings.awbf + "'" +
+              "'" + AppSettings.CfgLogValue + "'" +
               ",'1','3',0,0);";
 
         if (ExecuteNonQuery(SQL, config, out Err) == 0)
@@ -900,7 +900,7 @@ internal sealed class DatabasePatcher
 
         // The script text for this step is supplied by AppSettings. The step only runs it and
         // records version 12.
-        if (ExecuteNonQuery(AppSettings.awcd, config, out Err) == 0)
+        if (ExecuteNonQuery(AppSettings.ConfigPatch12Script, config, out Err) == 0)
         {
             UpdateVersiConfig(Ver);
             String pp = "Versi " + Application.ProductVersion + " Update Patch " + Ver.ToString() + ": Sukses " + Desc;
@@ -925,7 +925,7 @@ internal sealed class DatabasePatcher
         String Desc = "Penambahan cashName";
         String Err = String.Empty;
 
-        if (ExecuteNonQuery(AppSettings.awbm, config, out Err) == 0)
+        if (ExecuteNonQuery(AppSettings.ConfigPatch13Script, config, out Err) == 0)
         {
             UpdateVersiConfig(Ver);
             String pp = "Versi " + Application.ProductVersion + " Update Patch " + Ver.ToString() + ": Sukses " + Desc;
@@ -990,7 +990,7 @@ internal sealed class DatabasePatcher
         String Err = String.Empty;
         String SQL = String.Empty;
 
-        SQL += AppSettings.awep;
+        SQL += AppSettings.ConfigPatch15Script;
 
         if (ExecuteNonQuery(SQL, config, out Err) == 0)
         {
@@ -1378,7 +1378,7 @@ internal sealed class DatabasePatcher
             ValueConverter.ToInt(dr["IDX_Name"]);
         }
 
-        SQL = AppSettings.awcw;
+        SQL = AppSettings.ReportPatch6Script;
 
         if (ExecuteNonQuery(SQL, report, out Err) == 0)
         {
@@ -2447,9 +2447,9 @@ internal sealed class DatabasePatcher
     /// </summary>
     void StatusDelegate()
     {
-        frm.Pctr.Show();
-        frm.Pctr.BringToFront();
-        frm.Pctr.Position = 0;
+        progressForm.Pctr.Show();
+        progressForm.Pctr.BringToFront();
+        progressForm.Pctr.Position = 0;
     }
     /// <summary>
     /// Steps the bar by one and wraps it to 0 once it reaches Maximum. With more steps than
@@ -2457,14 +2457,14 @@ internal sealed class DatabasePatcher
     /// </summary>
     void Increment()
     {
-        frm.Pctr.BringToFront();
-        if (frm.Pctr.Position >= frm.Pctr.Properties.Maximum)
+        progressForm.Pctr.BringToFront();
+        if (progressForm.Pctr.Position >= progressForm.Pctr.Properties.Maximum)
         {
-            frm.Pctr.Position = 0;
+            progressForm.Pctr.Position = 0;
         }
         else
         {
-            frm.Pctr.Position = frm.Pctr.Position + 1;
+            progressForm.Pctr.Position = progressForm.Pctr.Position + 1;
         }
     }
     /// <summary>
@@ -2473,11 +2473,11 @@ internal sealed class DatabasePatcher
     /// </summary>
     private void StatusPatchDelegate()
     {
-        String value = String.Format("{0} %", Math.Round(((float)frm.Pctr.Position / (float)frm.Pctr.Properties.Maximum) * 100.0, 2));
-        frm.lbPatch.Text = value.ToString();
-        frm.Pctr.Properties.ShowTitle = true;
-        frm.Pctr.Properties.PercentView = true;
-        frm.Pctr.BringToFront();
+        String value = String.Format("{0} %", Math.Round(((float)progressForm.Pctr.Position / (float)progressForm.Pctr.Properties.Maximum) * 100.0, 2));
+        progressForm.lbPatch.Text = value.ToString();
+        progressForm.Pctr.Properties.ShowTitle = true;
+        progressForm.Pctr.Properties.PercentView = true;
+        progressForm.Pctr.BringToFront();
     }
 
     /// <summary>
@@ -2499,7 +2499,7 @@ internal sealed class DatabasePatcher
         }
 
         DialogResult dr = ss.ShowDialog();
-        frm.Dispose();
+        progressForm.Dispose();
     }
 
     #endregion

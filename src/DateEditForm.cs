@@ -534,9 +534,9 @@ internal sealed class ReportDataLoader5
         var harga1 = string.Empty;
         try
         {
-            // Period text is filled only when FeeCalculator.alsy is non-zero and there is at least
+            // Period text is filled only when FeeCalculator.FeePeriodMode is non-zero and there is at least
             // one row; any error is swallowed so the column is still added.
-            if (FeeCalculator.alsy != 0)
+            if (FeeCalculator.FeePeriodMode != 0)
                 if (vTable.Rows.Count > 0)
                 {
                     var dr = vTable.Rows[0];

@@ -48,10 +48,10 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             cashCode = currentItem.eie();
             itemType = currentItem.eih();
 
-            // In afyb and afyc modes the price comes from aumj and the price-level lookup below is
+            // In DateFilterDetailA and DateFilterDetailB modes the price comes from aumj and the price-level lookup below is
             // skipped.
-            if (currentMode.Equals(DocumentTypes.afyb) ||
-                currentMode.Equals(DocumentTypes.afyc))
+            if (currentMode.Equals(DocumentTypes.DateFilterDetailA) ||
+                currentMode.Equals(DocumentTypes.DateFilterDetailB))
             {
                 itemPrice = currentItem.aumj();
             }
@@ -101,7 +101,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             {
             }
 
-            if (!currentMode.Equals(DocumentTypes.afyb) && !currentMode.Equals(DocumentTypes.afyc))
+            if (!currentMode.Equals(DocumentTypes.DateFilterDetailA) && !currentMode.Equals(DocumentTypes.DateFilterDetailB))
             {
                 if (priceLevel.Equals(string.Empty))
                 {
@@ -116,22 +116,22 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 }
 
                 // Round it off first
-                itemPrice = System.Math.Round(itemPrice, AppSettings.aohd);
+                itemPrice = System.Math.Round(itemPrice, AppSettings.PriceRoundingDecimals);
 
                 // Relate original item price with tax
                 itemToBasePrice = priceCalculator.CalculateDiscountAmount(itemPrice, itemTaxAmount, (string)null);
-                // Rounding uses AppSettings.aohd places with the default to-even rule. With 2
+                // Rounding uses AppSettings.PriceRoundingDecimals places with the default to-even rule. With 2
                 // places, 12.345 becomes 12.34 and 12.355 becomes 12.36.
-                itemToBasePrice = System.Math.Round(itemToBasePrice, AppSettings.aohd);
+                itemToBasePrice = System.Math.Round(itemToBasePrice, AppSettings.PriceRoundingDecimals);
 
                 // Determine loss scenario
-                alip = true;
-                // alip is set just above, so the threshold check always runs when an item is
+                checkPriceThreshold = true;
+                // checkPriceThreshold is set just above, so the threshold check always runs when an item is
                 // chosen. Clearing it afterwards means later price or discount edits skip the
-                // prompt until alip is set again, as row validation does.
-                if (alip)
+                // prompt until checkPriceThreshold is set again, as row validation does.
+                if (checkPriceThreshold)
                 {
-                    if (AppSettings.aomm.Equals(StringTable.ains(1114680445)))
+                    if (AppSettings.MarginCheckMode.Equals(StringTable.ains(1114680445)))
                     {
                         itemBaseLevelPrice = priceCalculator.GetCostPrice(itemCode, cashCode,
                             priceTypeComboBox.Text, Convert.ToDecimal(rateEdit2.EditValue));
@@ -154,7 +154,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                         }
                     }
 
-                    alip = false;
+                    checkPriceThreshold = false;
                 }
             }
             // Unit cost is always looked up for a quantity of 1, whatever the mode.
@@ -196,15 +196,15 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), itemToBasePrice);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), unitCost);
                 // A timestamp is written only when this setting is on.
-                if (AppSettings.aomt)
+                if (AppSettings.ShowEntryColumnPair)
                 {
                     gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114887458), DateTime.Now);
                 }
                 // disable allowedit
                 editableColumn.OptionsColumn.AllowEdit = false;
                 if (taxValue.Equals(StringTable.ains(1114674298)) &&
-                    (currentMode.Equals(DocumentTypes.afyb) ||
-                    currentMode.Equals(DocumentTypes.afyc)))
+                    (currentMode.Equals(DocumentTypes.DateFilterDetailA) ||
+                    currentMode.Equals(DocumentTypes.DateFilterDetailB)))
                 {
                     // This must run after the tag is written to the row. The price then becomes
                     // the sum of the lines loaded under that tag.
@@ -212,7 +212,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                     // Re-initialize variables
                     itemPrice = SumAmountByCode(lineTag);
                     // Round it off
-                    itemPrice = System.Math.Round(itemPrice, AppSettings.aohd);
+                    itemPrice = System.Math.Round(itemPrice, AppSettings.PriceRoundingDecimals);
                     gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), itemPrice);
                 }
             }
@@ -262,7 +262,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 itemDiscount3 = 0;
                 itemAdjustment = 0;
                 taxValue = gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114682231)).ToString();
-                if (!currentMode.Equals(DocumentTypes.afyb) && !currentMode.Equals(DocumentTypes.afyc))
+                if (!currentMode.Equals(DocumentTypes.DateFilterDetailA) && !currentMode.Equals(DocumentTypes.DateFilterDetailB))
                 {
                     if (priceLevel.Equals(string.Empty))
                     {
@@ -278,7 +278,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 }
                 // Rounding happens after repricing, so the amount uses the rounded price. For
                 // example, 3 × 12.34 = 37.02 before discounts.
-                itemPrice = System.Math.Round(itemPrice, AppSettings.aohd);
+                itemPrice = System.Math.Round(itemPrice, AppSettings.PriceRoundingDecimals);
                 itemAmount = UiHelper.CalculateNetPrice(itemQty, itemPrice, itemDiscount, itemDiscount2, itemDiscount3, itemAdjustment);
 
                 // Populate grid
@@ -342,13 +342,13 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 itemDiscount2 = 0;
                 itemDiscount3 = 0;
                 itemAdjustment = 0;
-                itemPrice = System.Math.Round(itemPrice, AppSettings.aohd);
+                itemPrice = System.Math.Round(itemPrice, AppSettings.PriceRoundingDecimals);
                 itemAmount = UiHelper.CalculateNetPrice(itemQty, itemPrice, itemDiscount, itemDiscount2, itemDiscount3, itemAdjustment);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), itemAmount);
 
-                if (!currentMode.Equals(DocumentTypes.afyb) && !currentMode.Equals(DocumentTypes.afyc) && alip)
+                if (!currentMode.Equals(DocumentTypes.DateFilterDetailA) && !currentMode.Equals(DocumentTypes.DateFilterDetailB) && checkPriceThreshold)
                 {
-                    if (AppSettings.aomm.Equals(StringTable.ains(1114680445)))
+                    if (AppSettings.MarginCheckMode.Equals(StringTable.ains(1114680445)))
                     {
                         try
                         {
@@ -389,7 +389,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                             }
                         }
                     }
-                    alip = false;
+                    checkPriceThreshold = false;
                 }
 
                 // Populate grid
@@ -416,13 +416,13 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 itemDiscount2 = 0;
                 itemDiscount3 = 0;
                 itemAdjustment = 0;
-                itemPrice = System.Math.Round(itemPrice, AppSettings.aohd);
+                itemPrice = System.Math.Round(itemPrice, AppSettings.PriceRoundingDecimals);
                 itemAmount = UiHelper.CalculateNetPrice(itemQty, itemPrice, itemDiscount, itemDiscount2, itemDiscount3, itemAdjustment);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), itemAmount);
 
-                if (!currentMode.Equals(DocumentTypes.afyb) && !currentMode.Equals(DocumentTypes.afyc) && alip)
+                if (!currentMode.Equals(DocumentTypes.DateFilterDetailA) && !currentMode.Equals(DocumentTypes.DateFilterDetailB) && checkPriceThreshold)
                 {
-                    if (AppSettings.aomm.Equals(StringTable.ains(1114680445)))
+                    if (AppSettings.MarginCheckMode.Equals(StringTable.ains(1114680445)))
                     {
                         try
                         {
@@ -456,7 +456,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                             }
                         }
                     }
-                    alip = false;
+                    checkPriceThreshold = false;
                 }
 
                 if (!rowStatus.Equals(StringTable.ains(1114642196)))
@@ -479,7 +479,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             {
                 // The amount is rounded before the base price is derived, so the base price
                 // matches the displayed amount.
-                itemAmount = System.Math.Round(Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.aohd);
+                itemAmount = System.Math.Round(Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.PriceRoundingDecimals);
                 itemTaxAmount = System.Math.Abs(Convert.ToDecimal(editVal));
 
                 itemToBasePrice = priceCalculator.CalculateDiscountAmount(itemAmount, itemTaxAmount, (string)null);
@@ -510,7 +510,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
         // Totals are recalculated after every edit, including columns no branch above handles.
         RecalculateTotals();
-        alio = true;
+        totalsRecalcPending = true;
     }
 
     private void HandleRowChange(object sender, ValidateRowEventArgs e)
@@ -562,10 +562,10 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         // Price-level repricing applies only to this price type while a row is being added.
         if (priceType.Equals(StringTable.ains(1115388814)) && isAdding)
         {
-            alip = true;
+            checkPriceThreshold = true;
             validator = new FieldValidator2(itemCode);
             validator.SetCode(priceLevel);
-            // The price is recomputed only when aujp converts to zero. An empty level falls back
+            // The price is recomputed only when ShowValidation converts to zero. An empty level falls back
             // to default pricing.
             if (Convert.ToInt32(validator.ShowValidation()) == 0)
             {
@@ -602,7 +602,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
         // Quantity, price and discount are written back as rounded absolute values, whatever was
         // entered.
-        itemPrice = System.Math.Round(itemPrice, AppSettings.aohd);
+        itemPrice = System.Math.Round(itemPrice, AppSettings.PriceRoundingDecimals);
         itemQty = System.Math.Abs(itemQty);
         itemPrice = System.Math.Abs(itemPrice);
         itemDiscount = System.Math.Abs(itemDiscount);

@@ -52,13 +52,13 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 // In these two document modes the price does not come from the calculator. It is
                 // the rounded sum of the base column over every line sharing this line key, times
                 // the unit factor.
-                if (currentMode.Equals(DocumentTypes.afyb) || currentMode.Equals(DocumentTypes.afyc))
+                if (currentMode.Equals(DocumentTypes.DateFilterDetailA) || currentMode.Equals(DocumentTypes.DateFilterDetailB))
                 {
                     amount = SumAmountByCode(lineKey);
                     // Only the sum is rounded, not the product, and Math.Round on decimal uses
                     // banker's rounding. With 2 decimals, 12.345 becomes 12.34, and a factor of 6
                     // gives 74.04.
-                    amount = System.Math.Round(amount, AppSettings.aohd);
+                    amount = System.Math.Round(amount, AppSettings.PriceRoundingDecimals);
                     factor = priceCalculator.GetBaseUnitPrice(itemCode, unitValue);
                     gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), amount * factor);
                 }
@@ -76,7 +76,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                     {
                         amount = priceCalculator.CalculatePrice(itemCode, itemLookUpEdit.EditValue.ToString(), unitValue, quantity, priceTypeComboBox.Text, System.Convert.ToDecimal(rateEdit2.EditValue), priceGroup);
                     }
-                    amount = System.Math.Round(amount, AppSettings.aohd);
+                    amount = System.Math.Round(amount, AppSettings.PriceRoundingDecimals);
                     gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), amount);
                 }
             }
@@ -91,7 +91,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 {
                     amount = priceCalculator.CalculatePrice(itemCode, itemLookUpEdit.EditValue.ToString(), unitValue, quantity, priceTypeComboBox.Text, System.Convert.ToDecimal(rateEdit2.EditValue), priceGroup);
                 }
-                amount = System.Math.Round(amount, AppSettings.aohd);
+                amount = System.Math.Round(amount, AppSettings.PriceRoundingDecimals);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), amount);
             }
             // This runs after the amount is written in every branch, so the computed column always
@@ -207,7 +207,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             itemLookup.SetSearchKey(statusFilterComboBox.EditValue.ToString());
             // The two document modes use different lookups. Only the second one fills extraText,
             // so it stays empty in the first path.
-            if (currentMode.Equals(DocumentTypes.afyb) || currentMode.Equals(DocumentTypes.afyc))
+            if (currentMode.Equals(DocumentTypes.DateFilterDetailA) || currentMode.Equals(DocumentTypes.DateFilterDetailB))
             {
                 result = itemLookup.LoadItemByCodeOrNameValue(enteredText, StringTable.ains(1114643462), pictureEdit, pictureCaptionLabel, ref resolvedCode, ref description, ref unitName, ref lineKey, ref price, ref categoryName, ref groupName, ref taxCode, ref noteA, ref noteB, ref discountRate);
             }
@@ -225,7 +225,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 currentItem.eih(categoryName);
                 // These modes store the looked-up price through a different setter than the other
                 // modes.
-                if (currentMode.Equals(DocumentTypes.afyb) || currentMode.Equals(DocumentTypes.afyc))
+                if (currentMode.Equals(DocumentTypes.DateFilterDetailA) || currentMode.Equals(DocumentTypes.DateFilterDetailB))
                 {
                     currentItem.eia(price);
                 }
@@ -414,7 +414,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             return;
         }
         AccountLookup accountLookup = new AccountLookup(itemLookUpEdit.EditValue.ToString(), currentMode);
-        string reference = accountLookup.awdh();
+        string reference = accountLookup.PickCode();
         // A blank reference, for example from a cancelled lookup, leaves the current form fields
         // untouched.
         if (!reference.Trim().Equals(string.Empty))
@@ -442,7 +442,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void OnPriceLookupClick(object sender, System.EventArgs e)
     {
-        if (!AppSettings.aoly)
+        if (!AppSettings.ForeignCurrencyEnabled)
         {
             return;
         }
@@ -890,9 +890,9 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void OnItemTextLeave(object sender, System.EventArgs e)
     {
-        if (currentMode.Equals(DocumentTypes.afyd) || currentMode.Equals(DocumentTypes.afye))
+        if (currentMode.Equals(DocumentTypes.DateFilterA) || currentMode.Equals(DocumentTypes.DateFilterB))
         {
-            if (AppSettings.aoml.Equals(StringTable.ains(1114680445)) && !itemLookUpEdit.EditValue.ToString().Trim().Equals(lastLookupValue.Trim()))
+            if (AppSettings.RepriceLinesOnCustomerChange.Equals(StringTable.ains(1114680445)) && !itemLookUpEdit.EditValue.ToString().Trim().Equals(lastLookupValue.Trim()))
             {
                 RefreshItemDetails();
                 lastLookupValue = itemLookUpEdit.EditValue.ToString().Trim();
@@ -984,7 +984,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         }
         entry = new EntryRecord(lineKey, itemCode, modeComboBox.EditValue.ToString());
         // The owner code is passed only outside the two modes that price lines from sums.
-        if (!currentMode.Equals(DocumentTypes.afyb) && !currentMode.Equals(DocumentTypes.afyc))
+        if (!currentMode.Equals(DocumentTypes.DateFilterDetailA) && !currentMode.Equals(DocumentTypes.DateFilterDetailB))
         {
             entry.eqv(ownerCode);
         }
@@ -1010,7 +1010,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         if ((int)entry.ShowEditor() == 0)
         {
             gridView.SetRowCellValue(rowHandle, StringTable.ains(1114663655), entry.eqo());
-            gridView.SetRowCellValue(rowHandle, StringTable.ains(1114698715), entry.aunc());
+            gridView.SetRowCellValue(rowHandle, StringTable.ains(1114698715), entry.GetEditedQuantity());
             gridView.SetRowCellValue(rowHandle, StringTable.ains(1114760780), entry.eqp());
             gridView.SetRowCellValue(rowHandle, StringTable.ains(1114760946), entry.eqq());
             gridView.SetRowCellValue(rowHandle, StringTable.ains(1114760883), entry.eqr());

@@ -26,10 +26,10 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 		{
 			return;
 		}
-		// alib stays false for the whole load. RecalculateRows returns at once while it is false,
+		// repricingEnabled stays false for the whole load. RecalculateRows returns at once while it is false,
 		// so filling the fields and grids here does not trigger repricing. It is only set back to
 		// true on the last line.
-		alib = false;
+		repricingEnabled = false;
 		ClearForm();
 		if (!skipHistory)
 		{
@@ -41,7 +41,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 		{
 			codeEdit.EditValue = ValueConverter.ToText(therTable.Rows[0][StringTable.ains(1114679816)]);
 			extraInfoEdit.EditValue = ValueConverter.ToText(therTable.Rows[0][StringTable.ains(1114698511)]);
-			algy = ValueConverter.ToText(therTable.Rows[0][StringTable.ains(1115362039)]);
+			savedStatusFilter = ValueConverter.ToText(therTable.Rows[0][StringTable.ains(1115362039)]);
 			// statusFilterComboBox must be filled before LoadSummaryRows runs, because that query binds statusFilterComboBox.Text
 			// rather than recordId.
 			statusFilterComboBox.EditValue = ValueConverter.ToText(therTable.Rows[0][StringTable.ains(1115362039)]);
@@ -88,11 +88,11 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 			// This reads itemLookUpEdit after line 38 has set it. ToString on its EditValue needs that value
 			// to be non-null.
 			savedPartyCode = itemLookUpEdit.EditValue.ToString();
-			alij = ValueConverter.ToText(therTable.Rows[0][StringTable.ains(1115149279)]);
+			fallbackNumber = ValueConverter.ToText(therTable.Rows[0][StringTable.ains(1115149279)]);
 			currency = ValueConverter.ToText(therTable.Rows[0][StringTable.ains(1115417643)]);
 			carriedAmount = ValueConverter.ToDecimal(therTable.Rows[0][StringTable.ains(1115346981)]);
-			// settledAmount keeps the stored value. carriedAmount then has priceCalculator.avgc of lookupCodeEdit's text added to it.
-			// With a stored 50 and avgc returning 20, settledAmount is 50 and carriedAmount is 70.
+			// settledAmount keeps the stored value. carriedAmount then has priceCalculator.CalculateTotal of lookupCodeEdit's text added to it.
+			// With a stored 50 and CalculateTotal returning 20, settledAmount is 50 and carriedAmount is 70.
 			settledAmount = carriedAmount;
 			carriedAmount = priceCalculator.CalculateTotal(lookupCodeEdit.Text) + carriedAmount;
 			baseAmount = ValueConverter.ToDecimal(therTable.Rows[0][StringTable.ains(1115473697)]);
@@ -143,7 +143,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 			}
 			UpdateRateEnabled();
 		}
-		alib = true;
+		repricingEnabled = true;
 	}
 	/// <summary>
 	/// Rebuilds mainTable from the stored detail lines and binds it to the grid. Totals are recalculated
@@ -166,7 +166,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 			{
 				DataRow dataRow = mainTable.NewRow();
 				// The stored line identifier is converted to an integer so that mainRowCount can
-				// track the largest one. Convert.ToInt32 throws if the awcc result cannot be
+				// track the largest one. Convert.ToInt32 throws if the DigitsOnly result cannot be
 				// converted.
 				lineNumber = Convert.ToInt32(ValueConverter.DigitsOnly(ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114679833)])));
 				dataRow[StringTable.ains(1114679833)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114679833)]);
@@ -379,9 +379,9 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 				dataRow[StringTable.ains(1114760883)] = 0m;
 				dataRow[StringTable.ains(1114761076)] = 0m;
 				// amount = (price - discount% / 100 * price) * quantity, rounded to
-				// AppSettings.aohd places. For example, a price of 200, a discount of 10 and a
+				// AppSettings.PriceRoundingDecimals places. For example, a price of 200, a discount of 10 and a
 				// quantity of 3 give (200 - 20) * 3 = 540.
-				dataRow[StringTable.ains(1114637804)] = Math.Round((price - discountPercent / 100m * price) * quantity, AppSettings.aohd);
+				dataRow[StringTable.ains(1114637804)] = Math.Round((price - discountPercent / 100m * price) * quantity, AppSettings.PriceRoundingDecimals);
 				dataRow[StringTable.ains(1114760759)] = ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1114760759)]);
 				// The source line identifier is kept on the new row, while the new row's own
 				// identifier comes from lineId.
@@ -398,7 +398,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 				mainTable.Rows.Add(dataRow);
 				// Ledger entries are generated only in the two document modes, and only for lines
 				// of one kind. They are linked through lineId to the row just added.
-				if (currentMode.Equals(DocumentTypes.afyb) || currentMode.Equals(DocumentTypes.afyc))
+				if (currentMode.Equals(DocumentTypes.DateFilterDetailA) || currentMode.Equals(DocumentTypes.DateFilterDetailB))
 				{
 					if (kind.Equals(StringTable.ains(1114674298)))
 					{
@@ -516,7 +516,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 	}
 	/// <summary>
 	/// Reprices every grid row and recomputes its amount, then reprices the ledger rows in the two
-	/// document modes. It does nothing while alib is false, which is the case during a load.
+	/// document modes. It does nothing while repricingEnabled is false, which is the case during a load.
 	/// </summary>
 	private void RecalculateRows()
 	{
@@ -527,7 +527,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 		decimal quantity = 0m;
 		string priceGroup = string.Empty;
 		price = 0m;
-		if (!alib)
+		if (!repricingEnabled)
 		{
 			return;
 		}
@@ -546,7 +546,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 			quantity = ValueConverter.ToDecimal(dataRow[StringTable.ains(1114698715)]);
 			priceGroup = ValueConverter.ToText(dataRow[StringTable.ains(1114769751)]);
 			price = ValueConverter.ToDecimal(dataRow[StringTable.ains(1114663786)]);
-			if (!currentMode.Equals(DocumentTypes.afyb) && !currentMode.Equals(DocumentTypes.afyc))
+			if (!currentMode.Equals(DocumentTypes.DateFilterDetailA) && !currentMode.Equals(DocumentTypes.DateFilterDetailB))
 			{
 				// The price lookup takes a price group only when the row has one. An empty group
 				// uses the overload without it.
@@ -559,11 +559,11 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 					price = priceCalculator.CalculatePrice(code, itemLookUpEdit.EditValue.ToString(), unit, quantity, priceTypeComboBox.Text, Convert.ToDecimal(rateEdit2.EditValue), priceGroup);
 				}
 			}
-			price = Math.Round(price, AppSettings.aohd);
+			price = Math.Round(price, AppSettings.PriceRoundingDecimals);
 			dataRow[StringTable.ains(1114663786)] = price;
 			// This applies the same discount formula as BuildJournalRows: (price - discount% / 100
-			// * price) * quantity, rounded to aohd places.
-			dataRow[StringTable.ains(1114637804)] = Math.Round((price - ValueConverter.ToDecimal(dataRow[StringTable.ains(1114760780)]) / 100m * price) * ValueConverter.ToDecimal(dataRow[StringTable.ains(1114698715)]), AppSettings.aohd);
+			// * price) * quantity, rounded to PriceRoundingDecimals places.
+			dataRow[StringTable.ains(1114637804)] = Math.Round((price - ValueConverter.ToDecimal(dataRow[StringTable.ains(1114760780)]) / 100m * price) * ValueConverter.ToDecimal(dataRow[StringTable.ains(1114698715)]), AppSettings.PriceRoundingDecimals);
 			// Repriced rows that carry the new-row marker keep it. All others get the changed marker.
 			if (!ValueConverter.ToText(dataRow[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
 			{
@@ -571,7 +571,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 			}
 			dataRow.EndEdit();
 		}
-		if (currentMode.Equals(DocumentTypes.afyb) || currentMode.Equals(DocumentTypes.afyc))
+		if (currentMode.Equals(DocumentTypes.DateFilterDetailA) || currentMode.Equals(DocumentTypes.DateFilterDetailB))
 		{
 			foreach (DataRow dataRow2 in detailTable.Rows)
 			{
@@ -580,7 +580,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 				unit = ValueConverter.ToText(dataRow2[StringTable.ains(1114663655)]);
 				quantity = ValueConverter.ToDecimal(dataRow2[StringTable.ains(1114698715)]);
 				price = priceCalculator.GetPrice(code, itemLookUpEdit.EditValue.ToString(), unit, quantity, priceTypeComboBox.Text, Convert.ToDecimal(rateEdit2.EditValue));
-				price = Math.Round(price, AppSettings.aohd);
+				price = Math.Round(price, AppSettings.PriceRoundingDecimals);
 				dataRow2[StringTable.ains(1114663786)] = price;
 				// Ledger amounts are price times quantity, with no discount applied and no
 				// rounding after the multiplication.
@@ -596,9 +596,9 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 	}
 	private void UpdateRateEnabled()
 	{
-		// The rate editor is disabled when the currency text equals AppSettings.aogz, and enabled
+		// The rate editor is disabled when the currency text equals AppSettings.LocalCurrency, and enabled
 		// for any other value.
-		if (priceTypeComboBox.Text.Equals(AppSettings.aogz))
+		if (priceTypeComboBox.Text.Equals(AppSettings.LocalCurrency))
 		{
 			rateEdit2.Enabled = false;
 		}

@@ -61,7 +61,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             // child lines in detailTable to be checked against their parent.
             if (ValueConverter.ToText(dr[StringTable.ains(1114682231)]).Equals(StringTable.ains(1114674298)))
             {
-                if (currentMode.Equals(DocumentTypes.afyb) || currentMode.Equals(DocumentTypes.afyc))
+                if (currentMode.Equals(DocumentTypes.DateFilterDetailA) || currentMode.Equals(DocumentTypes.DateFilterDetailB))
                 {
                     foreach (DataRow dr1 in detailTable.Rows)
                     {
@@ -222,7 +222,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         if (editMode == ValueConverter.EditMode.Edit)
         {
             number = documentNumber;
-            if (AppSettings.aoop == AppSettings.PostingMode.Immediate)
+            if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Immediate)
             {
                 WriteLedgerTable(number, ref writer);
             }
@@ -250,7 +250,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                     parentCode = number + ValueConverter.ToText(dr[StringTable.ains(1115393228)]);
                 }
 
-                if (AppSettings.aoop == AppSettings.PostingMode.Immediate)
+                if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Immediate)
                 {
                     decimal amount = 0;
                     // Costing uses the parent code when there is one, and the row's own code when
@@ -274,7 +274,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
                 // In deferred mode, existing rows write nothing here. Costing and journal entries
                 // for them are left for later.
-                if (AppSettings.aoop == AppSettings.PostingMode.Immediate)
+                if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Immediate)
                 {
                     decimal amount = 0;
                     if (!ValueConverter.ToText(dr[StringTable.ains(1115393228)]).Equals(string.Empty))
@@ -361,21 +361,21 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 DataRow existing = ValueConverter.FindRow(existingRows, StringTable.ains(1114679833), code);
                 decimal existingQuantity = ValueConverter.ToDecimal(existing[StringTable.ains(1114698715)]);
 
-                if (AppSettings.aoop == AppSettings.PostingMode.Immediate)
+                if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Immediate)
                 {
                     // In immediate mode, the stock given back is the stored quantity × its stored
                     // rate at the stored unit cost.
-                    priceCalculator.ure(unit, algy, baseUnit, ValueConverter.ToDecimal(dr[StringTable.ains(1114698715)]) * ValueConverter.ToDecimal(dr[StringTable.ains(1115389417)]), unitCost, costType, true, ref writer);
+                    priceCalculator.PostStockAtCost(unit, savedStatusFilter, baseUnit, ValueConverter.ToDecimal(dr[StringTable.ains(1114698715)]) * ValueConverter.ToDecimal(dr[StringTable.ains(1115389417)]), unitCost, costType, true, ref writer);
                     priceCalculator.ClearImportLinks(code, ValueConverter.ToText(dr[StringTable.ains(1114679816)]), ValueConverter.ToText(dr[StringTable.ains(1114773296)]), ref writer);
                 }
-                else if (AppSettings.aoop == AppSettings.PostingMode.Deferred)
+                else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Deferred)
                 {
                     string existingUnit = ValueConverter.ToText(existing[StringTable.ains(1114773296)]);
                     string existingBaseUnit = ValueConverter.ToText(existing[StringTable.ains(1114663655)]);
                     decimal existingCost = ValueConverter.ToDecimal(existing[StringTable.ains(1115288874)]);
                     // Deferred mode undoes the line with the stored cost column instead. The
                     // quantity is likewise the stored quantity × its stored rate.
-                    priceCalculator.urd(code, documentNo, algy, existingUnit, existingQuantity * ValueConverter.ToDecimal(dr[StringTable.ains(1115389417)]), existingBaseUnit, existingCost, ref writer);
+                    priceCalculator.urd(code, documentNo, savedStatusFilter, existingUnit, existingQuantity * ValueConverter.ToDecimal(dr[StringTable.ains(1115389417)]), existingBaseUnit, existingCost, ref writer);
                 }
 
                 writer.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1115389337));
@@ -426,9 +426,9 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                     {
                         value = ValueConverter.ToDecimal(line[StringTable.ains(1114663786)]) * rate * ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]);
                     }
-                    else if (AppSettings.aoop == AppSettings.PostingMode.Immediate)
+                    else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Immediate)
                     {
-                        value = priceCalculator.avga(ValueConverter.ToText(line[StringTable.ains(1114679833)]), number, postDate, currentMode, lineMode, statusFilterComboBox.EditValue.ToString(), ValueConverter.ToText(line[StringTable.ains(1114773296)]), ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]) * rate, ValueConverter.ToText(line[StringTable.ains(1114663655)]), newCost, ref writer);
+                        value = priceCalculator.CalculateCostValue(ValueConverter.ToText(line[StringTable.ains(1114679833)]), number, postDate, currentMode, lineMode, statusFilterComboBox.EditValue.ToString(), ValueConverter.ToText(line[StringTable.ains(1114773296)]), ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]) * rate, ValueConverter.ToText(line[StringTable.ains(1114663655)]), newCost, ref writer);
                     }
                 }
                 else
@@ -456,19 +456,19 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 writer.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), code, string.Empty);
                 writer.EndCommand();
 
-                if (AppSettings.aoop == AppSettings.PostingMode.Immediate)
+                if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Immediate)
                 {
                     // The old quantity × old rate is given back, and the new quantity × rate is
                     // taken out as a negative, both in a single call.
-                    priceCalculator.ure(oldUnit, algy, oldBaseUnit, oldQuantity * oldRate, oldCost, statusFilterComboBox.Text, newBaseUnit, decimal.MinusOne * newQuantity * rate, newCost, lineMode, true, ref writer);
+                    priceCalculator.ReverseAndPostStockAtCost(oldUnit, savedStatusFilter, oldBaseUnit, oldQuantity * oldRate, oldCost, statusFilterComboBox.Text, newBaseUnit, decimal.MinusOne * newQuantity * rate, newCost, lineMode, true, ref writer);
                 }
-                else if (AppSettings.aoop == AppSettings.PostingMode.Deferred)
+                else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Deferred)
                 {
                     decimal existingCost = ValueConverter.ToDecimal(existing[StringTable.ains(1115288874)]);
-                    priceCalculator.UpdateAltStockChange(code, number, newUnit, lineMode, algy, oldQuantity * oldRate, oldBaseUnit, existingCost, statusFilterComboBox.EditValue.ToString(), newQuantity * rate, newBaseUnit, ref writer);
+                    priceCalculator.UpdateAltStockChange(code, number, newUnit, lineMode, savedStatusFilter, oldQuantity * oldRate, oldBaseUnit, existingCost, statusFilterComboBox.EditValue.ToString(), newQuantity * rate, newBaseUnit, ref writer);
                     // In deferred mode the value is recalculated from the unit's current cost ×
                     // rate × quantity. The row just written is then updated with it.
-                    value = priceCalculator.avgm(ValueConverter.ToText(line[StringTable.ains(1114773296)]), statusFilterComboBox.EditValue.ToString(), ref writer);
+                    value = priceCalculator.GetCurrentUnitCost(ValueConverter.ToText(line[StringTable.ains(1114773296)]), statusFilterComboBox.EditValue.ToString(), ref writer);
                     value = value * rate * ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]);
 
                     writer.Begin(RecordWriter3.BatchAction.Update, StringTable.ains(1115389337));
@@ -502,9 +502,9 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                     {
                         value = ValueConverter.ToDecimal(line[StringTable.ains(1114663786)]) * rate * ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]);
                     }
-                    else if (AppSettings.aoop == AppSettings.PostingMode.Immediate)
+                    else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Immediate)
                     {
-                        value = priceCalculator.avga(newCode, number, postDate, currentMode, lineMode, statusFilterComboBox.EditValue.ToString(), ValueConverter.ToText(line[StringTable.ains(1114773296)]), ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]) * rate, ValueConverter.ToText(line[StringTable.ains(1114663655)]), unitCost, ref writer);
+                        value = priceCalculator.CalculateCostValue(newCode, number, postDate, currentMode, lineMode, statusFilterComboBox.EditValue.ToString(), ValueConverter.ToText(line[StringTable.ains(1114773296)]), ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]) * rate, ValueConverter.ToText(line[StringTable.ains(1114663655)]), unitCost, ref writer);
                     }
                 }
                 else
@@ -531,16 +531,16 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 writer.SetValue(StringTable.ains(1114959212), unitCost);
                 writer.EndCommand();
 
-                if (AppSettings.aoop == AppSettings.PostingMode.Immediate)
+                if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Immediate)
                 {
                     // In immediate mode the new line only takes stock out; there is no earlier
                     // amount to give back.
-                    priceCalculator.ure(unit, statusFilterComboBox.Text, baseUnit, decimal.MinusOne * quantity * rate, unitCost, lineMode, true, ref writer);
+                    priceCalculator.PostStockAtCost(unit, statusFilterComboBox.Text, baseUnit, decimal.MinusOne * quantity * rate, unitCost, lineMode, true, ref writer);
                 }
-                else if (AppSettings.aoop == AppSettings.PostingMode.Deferred)
+                else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Deferred)
                 {
                     priceCalculator.PostStockOutSummary(newCode, number, statusFilterComboBox.EditValue.ToString(), lineMode, unit, quantity * rate, baseUnit, ref writer);
-                    value = priceCalculator.avgm(ValueConverter.ToText(line[StringTable.ains(1114773296)]), statusFilterComboBox.EditValue.ToString(), ref writer);
+                    value = priceCalculator.GetCurrentUnitCost(ValueConverter.ToText(line[StringTable.ains(1114773296)]), statusFilterComboBox.EditValue.ToString(), ref writer);
                     value = value * rate * ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]);
 
                     writer.Begin(RecordWriter3.BatchAction.Update, StringTable.ains(1115389337));
@@ -568,7 +568,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                     }
                     else
                     {
-                        value = priceCalculator.avga(lineCode, number, postDate, currentMode, lineMode, statusFilterComboBox.EditValue.ToString(), unit, quantity * rate, baseUnit, unitCost, ref writer);
+                        value = priceCalculator.CalculateCostValue(lineCode, number, postDate, currentMode, lineMode, statusFilterComboBox.EditValue.ToString(), unit, quantity * rate, baseUnit, unitCost, ref writer);
                     }
                 }
                 else
@@ -606,9 +606,9 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                     {
                         value = ValueConverter.ToDecimal(line[StringTable.ains(1114663786)]) * rate * ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]);
                     }
-                    else if (AppSettings.aoop == AppSettings.PostingMode.Immediate)
+                    else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Immediate)
                     {
-                        value = priceCalculator.avga(ValueConverter.ToText(line[StringTable.ains(1114679833)]), number, postDate, currentMode, lineMode, statusFilterComboBox.EditValue.ToString(), ValueConverter.ToText(line[StringTable.ains(1114773296)]), ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]) * rate, ValueConverter.ToText(line[StringTable.ains(1114663655)]), newCost, ref writer);
+                        value = priceCalculator.CalculateCostValue(ValueConverter.ToText(line[StringTable.ains(1114679833)]), number, postDate, currentMode, lineMode, statusFilterComboBox.EditValue.ToString(), ValueConverter.ToText(line[StringTable.ains(1114773296)]), ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]) * rate, ValueConverter.ToText(line[StringTable.ains(1114663655)]), newCost, ref writer);
                     }
                 }
                 else
@@ -624,15 +624,15 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 writer.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), code, string.Empty);
                 writer.EndCommand();
 
-                if (AppSettings.aoop == AppSettings.PostingMode.Immediate)
+                if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Immediate)
                 {
-                    priceCalculator.ure(oldUnit, algy, oldBaseUnit, oldQuantity * oldRate, oldCost, statusFilterComboBox.Text, newBaseUnit, decimal.MinusOne * newQuantity * rate, newCost, lineMode, true, ref writer);
+                    priceCalculator.ReverseAndPostStockAtCost(oldUnit, savedStatusFilter, oldBaseUnit, oldQuantity * oldRate, oldCost, statusFilterComboBox.Text, newBaseUnit, decimal.MinusOne * newQuantity * rate, newCost, lineMode, true, ref writer);
                 }
-                else if (AppSettings.aoop == AppSettings.PostingMode.Deferred)
+                else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Deferred)
                 {
                     decimal existingCost = ValueConverter.ToDecimal(existing[StringTable.ains(1115288874)]);
-                    priceCalculator.UpdateAltStockChange(code, number, newUnit, lineMode, algy, oldQuantity * oldRate, oldBaseUnit, existingCost, statusFilterComboBox.EditValue.ToString(), newQuantity * rate, newBaseUnit, ref writer);
-                    value = priceCalculator.avgm(ValueConverter.ToText(line[StringTable.ains(1114773296)]), statusFilterComboBox.EditValue.ToString(), ref writer);
+                    priceCalculator.UpdateAltStockChange(code, number, newUnit, lineMode, savedStatusFilter, oldQuantity * oldRate, oldBaseUnit, existingCost, statusFilterComboBox.EditValue.ToString(), newQuantity * rate, newBaseUnit, ref writer);
+                    value = priceCalculator.GetCurrentUnitCost(ValueConverter.ToText(line[StringTable.ains(1114773296)]), statusFilterComboBox.EditValue.ToString(), ref writer);
                     value = value * rate * ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]);
 
                     writer.Begin(RecordWriter3.BatchAction.Update, StringTable.ains(1115389337));
@@ -700,9 +700,9 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         foreach (DataRow dr in dt.Rows)
         {
             amount = ValueConverter.ToDecimal(dr[StringTable.ains(1114927170)]);
-            // Amounts are rounded to AppSettings.aohd decimal places, with halves rounded away
+            // Amounts are rounded to AppSettings.PriceRoundingDecimals decimal places, with halves rounded away
             // from zero. With 2 places, 1.005 becomes 1.01.
-            amount = Math.Round(amount, AppSettings.aohd, MidpointRounding.AwayFromZero);
+            amount = Math.Round(amount, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
             refNo = ValueConverter.ToText(dr[StringTable.ains(1114927217)]);
 
             // For the first two source types the posted amount is recalculated with the form's
@@ -711,18 +711,18 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             {
                 computed = priceCalculator.GetAccountAmount(code, priceTypeComboBox.Text, Convert.ToDecimal(rateEdit2.EditValue), refNo, sourceType, ref writer);
 
-                // Only positive amounts are posted. The entry counter algn goes up only when an
+                // Only positive amounts are posted. The entry counter postedEntryNumber goes up only when an
                 // entry is actually written, so entry numbers have no gaps.
                 if (computed > 0)
                 {
-                    algn++;
-                    journalPoster.ajzj(refNo, computed, account, algn, code, StringTable.ains(1114674994), postDate, StringTable.ains(1114679482), memo, Convert.ToString(extraInfoEdit.EditValue), Convert.ToString(priceTypeComboBox.EditValue), Convert.ToDecimal(rateEdit2.EditValue), JournalWriter3.SettingKeySeven, String.Empty, ref writer);
+                    postedEntryNumber++;
+                    journalPoster.WriteDetailLinesA(refNo, computed, account, postedEntryNumber, code, StringTable.ains(1114674994), postDate, StringTable.ains(1114679482), memo, Convert.ToString(extraInfoEdit.EditValue), Convert.ToString(priceTypeComboBox.EditValue), Convert.ToDecimal(rateEdit2.EditValue), JournalWriter3.SettingKeySeven, String.Empty, ref writer);
                 }
             }
             else if (amount > 0)
             {
-                algn++;
-                journalPoster.ajzj(refNo, amount, account, algn, code, StringTable.ains(1114674994), postDate, StringTable.ains(1114679482), memo, Convert.ToString(extraInfoEdit.EditValue), Convert.ToString(priceTypeComboBox.EditValue), Convert.ToDecimal(rateEdit2.EditValue), JournalWriter3.SettingKeySeven, String.Empty, ref writer);
+                postedEntryNumber++;
+                journalPoster.WriteDetailLinesA(refNo, amount, account, postedEntryNumber, code, StringTable.ains(1114674994), postDate, StringTable.ains(1114679482), memo, Convert.ToString(extraInfoEdit.EditValue), Convert.ToString(priceTypeComboBox.EditValue), Convert.ToDecimal(rateEdit2.EditValue), JournalWriter3.SettingKeySeven, String.Empty, ref writer);
             }
         }
     }
@@ -769,7 +769,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         {
             amount = ValueConverter.ToDecimal(dr[StringTable.ains(1115528943)]);
 
-            amount = Math.Round(amount, AppSettings.aohd, MidpointRounding.AwayFromZero);
+            amount = Math.Round(amount, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
 
             refNo = ValueConverter.ToText(dr[StringTable.ains(1114927217)]);
 
@@ -782,15 +782,15 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
             if (amount > 0)
             {
-                // When aomf is on, this source type gets a newly made reference number instead of
+                // When UseRelatedPostingAccount is on, this source type gets a newly made reference number instead of
                 // the stored one.
-                if (AppSettings.aomf && sourceType.Equals(StringTable.ains(1114684731)))
+                if (AppSettings.UseRelatedPostingAccount && sourceType.Equals(StringTable.ains(1114684731)))
                 {
                     refNo = journalPoster.QueryRelatedString(statusFilterComboBox.EditValue.ToString());
                 }
 
-                algn++;
-                journalPoster.ajzj(refNo, amount, StringTable.ains(1114675130), algn, code, StringTable.ains(1114674994), postDate, StringTable.ains(1114679482), memo, Convert.ToString(extraInfoEdit.EditValue), Convert.ToString(priceTypeComboBox.EditValue), Convert.ToDecimal(rateEdit2.EditValue), JournalWriter3.SettingKeySeven, String.Empty, ref writer);
+                postedEntryNumber++;
+                journalPoster.WriteDetailLinesA(refNo, amount, StringTable.ains(1114675130), postedEntryNumber, code, StringTable.ains(1114674994), postDate, StringTable.ains(1114679482), memo, Convert.ToString(extraInfoEdit.EditValue), Convert.ToString(priceTypeComboBox.EditValue), Convert.ToDecimal(rateEdit2.EditValue), JournalWriter3.SettingKeySeven, String.Empty, ref writer);
                 // total is increased only by amounts that were posted, so skipped rows of zero or
                 // less do not change it.
                 total = total + amount;

@@ -29,12 +29,12 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         {
             // Edit and Delete (loaded) need edit rights; the check is chosen by document type, and a refusal
             // returns before anything is read or written.
-            if (this.currentMode.Equals(DocumentTypes.afyd) || this.currentMode.Equals(DocumentTypes.afye))
+            if (this.currentMode.Equals(DocumentTypes.DateFilterA) || this.currentMode.Equals(DocumentTypes.DateFilterB))
             {
                 if (!permissionChecker.CheckPermission(StringTable.ains(1115425490), PermissionChecker.AccessLevel.Edit, true, out approverId))
                     return;
             }
-            else if (this.currentMode.Equals(DocumentTypes.afyb) || this.currentMode.Equals(DocumentTypes.afyc))
+            else if (this.currentMode.Equals(DocumentTypes.DateFilterDetailA) || this.currentMode.Equals(DocumentTypes.DateFilterDetailB))
             {
                 if (!permissionChecker.CheckPermission(StringTable.ains(1115525633), PermissionChecker.AccessLevel.Edit, true, out approverId))
                     return;
@@ -107,19 +107,19 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             // Every posting below is added to this one writer and runs together when ojc(out
             // error) is called, so the order of the calls is the order of the batch.
             writer.Reset();
-            this.journalPoster.ajzj(documentId, ref writer);
+            this.journalPoster.WriteHeader(documentId, ref writer);
 
             // The ledger table is written only in Average posting mode.
-            if (AppSettings.aoop == AppSettings.PostingMode.Average)
+            if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Average)
                 this.WriteLedgerTable(documentId, ref writer);
 
             this.priceCalculator.uri(documentId, this.currentMode, StringTable.ains(1114675194), ref writer);
 
             ValueConverter.SetProgress(50);
 
-            // Detail entries are posted only for types afyb and afyc. Record totals are posted for
+            // Detail entries are posted only for types DateFilterDetailA and DateFilterDetailB. Record totals are posted for
             // every type.
-            if (this.currentMode.Equals(DocumentTypes.afyb) || this.currentMode.Equals(DocumentTypes.afyc))
+            if (this.currentMode.Equals(DocumentTypes.DateFilterDetailA) || this.currentMode.Equals(DocumentTypes.DateFilterDetailB))
                 this.PostDetailEntries(documentId, ref writer);
 
             this.PostRecordTotals(documentId, ref writer);
@@ -146,7 +146,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 // The audit entry is written only when suppressRefresh is false.
                 if (this.suppressRefresh == false)
                 {
-                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Transfer, this.currentMode, StringTable.ains(1115529133), string.Empty, documentId, NoOpHelper.AuditSource.Update, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(),
+                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Transfer, this.currentMode, StringTable.ains(1115529133), string.Empty, documentId, NoOpHelper.AuditSource.Update, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(),
                                     AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, approverId);
                 }
 
@@ -156,7 +156,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                     this.codeTracker.WriteValue(code);
                 // The number source and the mode change only after a successful commit; if the
                 // commit fails, the form stays as it was.
-                this.fallbackNumberSource.WriteValue(this.alij);
+                this.fallbackNumberSource.WriteValue(this.fallbackNumber);
 
                 this.editMode = ValueConverter.EditMode.View;
                 this.ApplyModeButtons();
@@ -202,16 +202,16 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             // Average mode posts stock through ure plus a short urd. Lot mode posts only the
             // longer urd. Any other mode skips both, but the Where step below still runs for each
             // row.
-            if (AppSettings.aoop == AppSettings.PostingMode.Average)
+            if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Average)
             {
                 // The quantity posted is the product of two row columns. For example, 3 and 12
                 // post 36.
-                this.priceCalculator.ure(stockId, this.algy, unitId, ValueConverter.ToDecimal(dataRow[StringTable.ains(1114698715)]) * ValueConverter.ToDecimal(dataRow[StringTable.ains(1115389417)]),
+                this.priceCalculator.PostStockAtCost(stockId, this.savedStatusFilter, unitId, ValueConverter.ToDecimal(dataRow[StringTable.ains(1114698715)]) * ValueConverter.ToDecimal(dataRow[StringTable.ains(1115389417)]),
                     cost, serial, true, ref writer);
                 this.priceCalculator.ClearImportLinks(code, documentId, ValueConverter.ToText(dataRow[StringTable.ains(1114773296)]), ref writer);
             }
-            else if (AppSettings.aoop == AppSettings.PostingMode.Lot)
-                this.priceCalculator.urd(code, documentId, this.algy, ValueConverter.ToText(dataRow[StringTable.ains(1115002902)]),
+            else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Lot)
+                this.priceCalculator.urd(code, documentId, this.savedStatusFilter, ValueConverter.ToText(dataRow[StringTable.ains(1115002902)]),
                     ValueConverter.ToDecimal(dataRow[StringTable.ains(1114698715)]) * ValueConverter.ToDecimal(dataRow[StringTable.ains(1115389417)]), unitId,
                     ValueConverter.ToDecimal(dataRow[StringTable.ains(1115288874)]), ref writer);
 
@@ -248,14 +248,14 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             unitId = ValueConverter.ToText(dataRow[StringTable.ains(1114663655)]);
             decimal cost = ValueConverter.ToDecimal(dataRow[StringTable.ains(1114959212)]);
 
-            if (AppSettings.aoop == AppSettings.PostingMode.Average)
+            if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Average)
             {
-                this.priceCalculator.ure(stockId, this.algy, unitId, ValueConverter.ToDecimal(dataRow[StringTable.ains(1114698715)]) * ValueConverter.ToDecimal(dataRow[StringTable.ains(1115389417)]),
+                this.priceCalculator.PostStockAtCost(stockId, this.savedStatusFilter, unitId, ValueConverter.ToDecimal(dataRow[StringTable.ains(1114698715)]) * ValueConverter.ToDecimal(dataRow[StringTable.ains(1115389417)]),
                     cost, serial, true, ref writer);
                 this.priceCalculator.ClearImportLinks(code, documentId, ValueConverter.ToText(dataRow[StringTable.ains(1115002902)]), ref writer);
             }
-            else if (AppSettings.aoop == AppSettings.PostingMode.Lot)
-                this.priceCalculator.urd(code, documentId, this.algy, ValueConverter.ToText(dataRow[StringTable.ains(1115002902)]),
+            else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Lot)
+                this.priceCalculator.urd(code, documentId, this.savedStatusFilter, ValueConverter.ToText(dataRow[StringTable.ains(1115002902)]),
                     ValueConverter.ToDecimal(dataRow[StringTable.ains(1114698715)]) * ValueConverter.ToDecimal(dataRow[StringTable.ains(1115389417)]), unitId,
                     ValueConverter.ToDecimal(dataRow[StringTable.ains(1115288874)]), ref writer);
 
@@ -356,12 +356,12 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void OnEditClicked(object sender, EventArgs e)
     {
-        if (this.currentMode.Equals(DocumentTypes.afyd) || this.currentMode.Equals(DocumentTypes.afye))
+        if (this.currentMode.Equals(DocumentTypes.DateFilterA) || this.currentMode.Equals(DocumentTypes.DateFilterB))
         {
             if (!this.permissionChecker.CheckPermission(StringTable.ains(1115425490), PermissionChecker.AccessLevel.Add, true, out this.approverId))
                 return;
         }
-        else if (this.currentMode.Equals(DocumentTypes.afyb) || this.currentMode.Equals(DocumentTypes.afyc))
+        else if (this.currentMode.Equals(DocumentTypes.DateFilterDetailA) || this.currentMode.Equals(DocumentTypes.DateFilterDetailB))
         {
             if (!this.permissionChecker.CheckPermission(StringTable.ains(1115525633), PermissionChecker.AccessLevel.Add, true, out this.approverId))
                 return;
@@ -448,10 +448,10 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             this.gridView.SelectRow(rowHandle);
 
             // Rows with that status flag also update bonusTable and detailTable by trans key, but only
-            // for types afyb and afyc. Rows with any other flag remove their matching bonus rows.
+            // for types DateFilterDetailA and DateFilterDetailB. Rows with any other flag remove their matching bonus rows.
             if (statusFlag.Equals(StringTable.ains(1114674298)))
             {
-                if (this.currentMode.Equals(DocumentTypes.afyb) || this.currentMode.Equals(DocumentTypes.afyc))
+                if (this.currentMode.Equals(DocumentTypes.DateFilterDetailA) || this.currentMode.Equals(DocumentTypes.DateFilterDetailB))
                 {
                     UiHelper.ApplyConfirmedRows(this.bonusTable, this.detailTable, transKey);
                     UiHelper.RemoveMatchingRows(this.detailTable, transKey);
@@ -521,7 +521,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
         detailForm.ShowDialog();
 
-        // The mode is reset only when the dialog reports a change through avsh.
+        // The mode is reset only when the dialog reports a change through HasChanges.
         if (detailForm.HasChanges())
         {
             this.ResetModeAfterSave();
@@ -659,12 +659,12 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         }
 
 
-        // alio triggers a single total recalculation on the next selection change and is then
+        // totalsRecalcPending triggers a single total recalculation on the next selection change and is then
         // cleared.
-        if (this.alio)
+        if (this.totalsRecalcPending)
         {
             this.RecalculateTotals();
-            this.alio = false;
+            this.totalsRecalcPending = false;
         }
 
 
@@ -675,7 +675,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         }
 
 
-        if (this.currentMode.Equals(DocumentTypes.afyb) || this.currentMode.Equals(DocumentTypes.afyc))
+        if (this.currentMode.Equals(DocumentTypes.DateFilterDetailA) || this.currentMode.Equals(DocumentTypes.DateFilterDetailB))
         {
             if (statusFlag.Equals(StringTable.ains(1114674298)))
                 this.editLineButton.Enabled = true;

@@ -320,7 +320,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
         // When this setting is off, the type combo, the second rate box and their labels are
         // hidden in every mode.
-        if (!AppSettings.aoly)
+        if (!AppSettings.ForeignCurrencyEnabled)
         {
             this.priceTypeComboBox.Visible = false;
             this.rateEdit2.Visible = false;
@@ -337,14 +337,14 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
         // The styling calls come after the data has loaded, so the look they set is applied on
         // every reload.
-        ValueConverter.aopc(this.buttonPanel);
-        ValueConverter.aopc(this.printButton);
-        ValueConverter.aopc(this.addButton);
-        ValueConverter.aopc(this.reportButton);
-        ValueConverter.aopc(this.saveButton);
-        ValueConverter.aopc(this.closeButton);
+        ValueConverter.ApplyButtonLook(this.buttonPanel);
+        ValueConverter.ApplyButtonLook(this.printButton);
+        ValueConverter.ApplyButtonLook(this.addButton);
+        ValueConverter.ApplyButtonLook(this.reportButton);
+        ValueConverter.ApplyButtonLook(this.saveButton);
+        ValueConverter.ApplyButtonLook(this.closeButton);
 
-        ValueConverter.aopd(this.gridView);
+        ValueConverter.ApplyEditorLook(this.gridView);
         ValueConverter.ApplyStyle(this.idColumn);
         ValueConverter.ApplyStyle(this.editableColumn);
         ValueConverter.ApplyStyle(this.nameColumn);
@@ -579,7 +579,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         }
         else
         {
-            this.dateEdit.EditValue = this.priceCalculator.urd();
+            this.dateEdit.EditValue = this.priceCalculator.GetDatabaseTime();
         }
         this.lookupCodeEdit.EditValue = string.Empty;
         this.itemLookUpEdit.EditValue = string.Empty;
@@ -607,7 +607,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         this.BuildPendingTable();
         this.BuildPendingCopyTable();
         // Only these two document types get the detail table.
-        if (this.currentMode.Equals(DocumentTypes.afyb) || this.currentMode.Equals(DocumentTypes.afyc))
+        if (this.currentMode.Equals(DocumentTypes.DateFilterDetailA) || this.currentMode.Equals(DocumentTypes.DateFilterDetailB))
         {
             this.BuildDetailTable();
         }
@@ -615,7 +615,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         // Saves the mode text right after the combo is filled so it can later be compared with the
         // current choice.
         this.initialTypeText = this.modeComboBox.Text;
-        this.footerPanel.Visible = AppSettings.aolr;
+        this.footerPanel.Visible = AppSettings.ShowEntryPanel;
 
         this.subtotalEdit.EditValue = decimal.Zero;
         this.lowerLimit = decimal.Zero;
@@ -629,28 +629,28 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         ValueConverter.FormatAmount(this.rateEdit, true);
         ValueConverter.FormatAmount(this.subtotalEdit, true);
         ValueConverter.FormatAmount(this.taxTotalEdit, true);
-        ValueConverter.aopd(this.repositoryNoteEdit);
-        ValueConverter.aopd(this.repositoryStockEdit);
-        ValueConverter.aope(this.repositoryQuantityEdit);
-        ValueConverter.aopd(this.repositoryCodeEdit);
-        ValueConverter.aope(this.repositoryAmountEdit);
-        ValueConverter.aopc(this.repositoryRemarkEdit);
+        ValueConverter.ApplyEditorLook(this.repositoryNoteEdit);
+        ValueConverter.ApplyEditorLook(this.repositoryStockEdit);
+        ValueConverter.FormatAmountComponent(this.repositoryQuantityEdit);
+        ValueConverter.ApplyEditorLook(this.repositoryCodeEdit);
+        ValueConverter.FormatAmountComponent(this.repositoryAmountEdit);
+        ValueConverter.ApplyButtonLook(this.repositoryRemarkEdit);
         ValueConverter.FormatQuantity(this.itemColumn);
         ValueConverter.FormatQuantity(this.stockColumn);
         ValueConverter.FormatQuantity(this.quantityColumn);
         ValueConverter.FormatAmount(this.priceColumn);
-        ValueConverter.aope(this.discountColumn);
+        ValueConverter.FormatAmountComponent(this.discountColumn);
         ValueConverter.FormatAmount(this.totalColumn);
         ValueConverter.FormatRate(this.promotionColumn);
 
         // The date styling depends on whether a new document is being entered.
         if (this.editMode == ValueConverter.EditMode.New)
         {
-            ValueConverter.aopd(this.dateEdit);
+            ValueConverter.ApplyEditorLook(this.dateEdit);
         }
         else
         {
-            ValueConverter.aopc(this.dateEdit);
+            ValueConverter.ApplyButtonLook(this.dateEdit);
         }
 
         this.editableColumn.OptionsColumn.AllowEdit = true;
@@ -680,17 +680,17 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
         this.gridView.OptionsBehavior.Editable = true;
 
-        this.promotionColumn.Visible = AppSettings.aoma;
-        this.volumeColumn.Visible = AppSettings.aomq;
-        this.weightColumn.Visible = AppSettings.aomr;
-        this.documentColumn.Visible = AppSettings.aoms;
+        this.promotionColumn.Visible = AppSettings.ShowEntryExtraColumn;
+        this.volumeColumn.Visible = AppSettings.ShowEntryColumn1;
+        this.weightColumn.Visible = AppSettings.ShowEntryColumn2;
+        this.documentColumn.Visible = AppSettings.ShowEntryColumn3;
         // Price, amount and the rate total are hidden after every clear; ShowDefaultColumns shows
         // price and amount again.
         this.priceColumn.Visible = false;
         this.totalColumn.Visible = false;
         this.rateEdit.Visible = false;
-        this.dateColumn.Visible = AppSettings.aomt;
-        this.invoiceDateColumn.Visible = AppSettings.aomt;
+        this.dateColumn.Visible = AppSettings.ShowEntryColumnPair;
+        this.invoiceDateColumn.Visible = AppSettings.ShowEntryColumnPair;
     }
 
     /// <summary>
@@ -745,7 +745,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void SetColumnFocus(bool visibility)
     {
-        if (AppSettings.aolt)
+        if (AppSettings.AlwaysFocusEntryColumn1)
         {
             this.quantityColumn.OptionsColumn.AllowFocus = true;
         }
@@ -753,7 +753,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         {
             this.quantityColumn.OptionsColumn.AllowFocus = visibility;
         }
-        if (AppSettings.aolu)
+        if (AppSettings.AlwaysFocusEntryColumn2)
         {
             this.unitColumn.OptionsColumn.AllowFocus = true;
         }
@@ -761,7 +761,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         {
             this.unitColumn.OptionsColumn.AllowFocus = visibility;
         }
-        if (AppSettings.aolv)
+        if (AppSettings.AlwaysFocusEntryColumn3)
         {
             this.priceColumn.OptionsColumn.AllowFocus = true;
         }
@@ -769,7 +769,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         {
             this.priceColumn.OptionsColumn.AllowFocus = visibility;
         }
-        if (AppSettings.aolw)
+        if (AppSettings.AlwaysFocusEntryColumn4)
         {
             this.discountColumn.OptionsColumn.AllowFocus = true;
         }
@@ -777,7 +777,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         {
             this.discountColumn.OptionsColumn.AllowFocus = visibility;
         }
-        if (AppSettings.aolx)
+        if (AppSettings.AlwaysFocusEntryColumn5)
         {
             this.promotionColumn.OptionsColumn.AllowFocus = true;
         }
@@ -841,7 +841,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             Form form = Application.OpenForms[index];
             if (form.Name.Equals(StringTable.ains(1115525694)) || form.Name.Equals(StringTable.ains(1115525671)))
             {
-                ((ChildForm2)form).auzt();
+                ((ChildForm2)form).RefreshList();
             }
         }
     }
@@ -891,7 +891,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
         foreach (DataRow dataRow in dataTable.Rows)
         {
-            // Rounded only once after the loop, to AppSettings.aoha places, so 1.004 and 1.004 at
+            // Rounded only once after the loop, to AppSettings.TotalRoundingDecimals places, so 1.004 and 1.004 at
             // two places give 2.01, not 2.00.
             raw += ValueConverter.ToDecimal(dataRow[StringTable.ains(1114637804)]);
 
@@ -902,7 +902,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             ++index;
         }
 
-        this.rateEdit.EditValue = Math.Round(raw, AppSettings.aoha);
+        this.rateEdit.EditValue = Math.Round(raw, AppSettings.TotalRoundingDecimals);
         this.subtotalEdit.EditValue = this.quantityTotal;
         this.taxTotalEdit.EditValue = this.targetTotal;
 
@@ -936,8 +936,8 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         return this.SaveRecord(true, out str);
     }
     #endregion
-    private int algn;
-    private string algy;
+    private int postedEntryNumber;
+    private string savedStatusFilter;
     private string alha;
     private string alhd;
     private string alhe;
@@ -945,11 +945,11 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
     private string alho;
     private string alhy;
     private string alia;
-    private bool alib;
+    private bool repricingEnabled;
     private string alih;
-    private string alij;
-    private bool alio;
-    private bool alip;
+    private string fallbackNumber;
+    private bool totalsRecalcPending;
+    private bool checkPriceThreshold;
     private bool amountEdited;
     private string approverId;
     private int journalLineNo;

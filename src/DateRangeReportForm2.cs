@@ -87,7 +87,7 @@ public sealed class DateRangeReportForm2 : XtraForm
         this.cboIcd.Properties.Items.Add(StringTable.ains(1115082510));
         this.cboIcd.EditValue = StringTable.ains(1115082515);
 
-        if (!AppSettings.aohy)
+        if (!AppSettings.AllowReportListEdit)
         {
             this.btnOk.Enabled = false;
         }
@@ -157,9 +157,9 @@ public sealed class DateRangeReportForm2 : XtraForm
         this.queryRunner.AddParameter(StringTable.ains(1114682761), this.dateFrom);
         this.queryRunner.AddParameter(StringTable.ains(1114682758), this.dateTo);
         this.queryRunner.AddParameter(StringTable.ains(1114748287), PermissionChecker.ChildSettings);
-        this.queryRunner.AddParameter(StringTable.ains(1114829204), AppSettings.aogz);
+        this.queryRunner.AddParameter(StringTable.ains(1114829204), AppSettings.LocalCurrency);
         this.queryRunner.AddParameter(StringTable.ains(1114829298), 1);
-        this.queryRunner.AddParameter(StringTable.ains(1114963836), AppSettings.aohd);
+        this.queryRunner.AddParameter(StringTable.ains(1114963836), AppSettings.PriceRoundingDecimals);
         this.queryRunner.Execute();
     }
 
@@ -177,7 +177,7 @@ public sealed class DateRangeReportForm2 : XtraForm
             str = StringTable.ains(1115082183);
             // The chosen diagnosis-code style is inserted into the query text through the format
             // placeholder, not bound as a parameter.
-            str = string.Format(str, diag, AppSettings.aohd);
+            str = string.Format(str, diag, AppSettings.PriceRoundingDecimals);
         }
         str += StringTable.ains(1115081447);
         this.queryRunner.SetSql(str);
@@ -195,19 +195,19 @@ public sealed class DateRangeReportForm2 : XtraForm
         // A second one-row table of header fields for the report, built from settings and the date
         // caption.
         EntryTable qk = new EntryTable();
-        if (AppSettings.aome)
+        if (AppSettings.UseReportStoreName)
         {
-            qk.UpdateField(StringTable.ains(1114687375), AppSettings.aooi);
+            qk.UpdateField(StringTable.ains(1114687375), AppSettings.ReportStoreName);
         }
         else
         {
             qk.UpdateField(StringTable.ains(1114687375), AppSettingsCache.GetValue2(StringTable.ains(1114687412)));
         }
-        if (AppSettings.aomd)
+        if (AppSettings.UseReportMerchantFields)
         {
-            qk.UpdateField(StringTable.ains(1114687395), AppSettings.aoof);
-            qk.UpdateField(StringTable.ains(1114686545), AppSettings.aoog);
-            qk.UpdateField(StringTable.ains(1114686543), AppSettings.aooh);
+            qk.UpdateField(StringTable.ains(1114687395), AppSettings.ReportMerchantName);
+            qk.UpdateField(StringTable.ains(1114686545), AppSettings.ReportMerchantCode);
+            qk.UpdateField(StringTable.ains(1114686543), AppSettings.ReportOperatorName);
         }
         else
         {
@@ -240,7 +240,7 @@ public sealed class DateRangeReportForm2 : XtraForm
         // caption.
         this.PrepareReportParameters();
         this.LoadReportData();
-        ControlBinder.ShowReportWindow(this.layoutPath + StringTable.ains(1114673164) + name + AppSettings.aolf, this.reportData);
+        ControlBinder.ShowReportWindow(this.layoutPath + StringTable.ains(1114673164) + name + AppSettings.ReportFileSuffix, this.reportData);
     }
 
     private void btnXlsReport_Click(object sender, EventArgs e)
@@ -252,7 +252,7 @@ public sealed class DateRangeReportForm2 : XtraForm
         }
         this.PrepareReportParameters();
         this.LoadReportData();
-        ControlBinder.ShowPreviewWindow(this.layoutPath + StringTable.ains(1114673164) + name + AppSettings.aolf, this.reportData);
+        ControlBinder.ShowPreviewWindow(this.layoutPath + StringTable.ains(1114673164) + name + AppSettings.ReportFileSuffix, this.reportData);
     }
 
     private void btnCancel_Click(object sender, EventArgs e)

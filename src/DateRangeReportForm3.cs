@@ -71,12 +71,12 @@ public sealed class DateRangeReportForm3 : DevExpress.XtraEditors.XtraForm
         reportSelector.SetEditEnabled(true);
         reportSelector.SetActionsEnabled(true);
 
-        reportSelector.SetSeparator(AppSettings.aolf);
+        reportSelector.SetSeparator(AppSettings.ReportFileSuffix);
         reportSelector.ReloadItems();
 
         // Either condition on its own disables editing and actions, even though both were enabled
         // a few lines earlier.
-        if (AppSettings.aohy == false)
+        if (AppSettings.AllowReportListEdit == false)
         {
             reportSelector.SetEditEnabled(false);
             reportSelector.SetActionsEnabled(false);
@@ -89,8 +89,8 @@ public sealed class DateRangeReportForm3 : DevExpress.XtraEditors.XtraForm
         }
 
         reportSelector.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-        reportSelector.MaximumSize = new Size(AppSettings.aohg, AppSettings.aohh);
-        reportSelector.MinimumSize = new Size(AppSettings.aohi, AppSettings.aohj);
+        reportSelector.MaximumSize = new Size(AppSettings.ReportSelectorMaxWidth, AppSettings.ReportSelectorMaxHeight);
+        reportSelector.MinimumSize = new Size(AppSettings.ReportSelectorMinWidth, AppSettings.ReportSelectorMinHeight);
         // The group box height follows the selector, which is clamped by the size limits set just
         // above. These limits must be set before the height is read.
         filterGroupBox.Height = reportSelector.Height + 8;
@@ -183,20 +183,20 @@ public sealed class DateRangeReportForm3 : DevExpress.XtraEditors.XtraForm
 
         // Company details come either from fixed settings or from the settings cache, depending on
         // these flags. The address block has its own flag, separate from the company name.
-        if (AppSettings.aome)
+        if (AppSettings.UseReportStoreName)
         {
-            _propSource.UpdateField("CompanyName", AppSettings.aooi);
+            _propSource.UpdateField("CompanyName", AppSettings.ReportStoreName);
         }
         else
         {
             _propSource.UpdateField("CompanyName", AppSettingsCache.GetValue2(StringTable.ains(1114687412)));
         }
 
-        if (AppSettings.aomd)
+        if (AppSettings.UseReportMerchantFields)
         {
-            _propSource.UpdateField("CompanyAddress", AppSettings.aoof);
-            _propSource.UpdateField("CompanyPhone", AppSettings.aoog);
-            _propSource.UpdateField("CompanyFax", AppSettings.aooh);
+            _propSource.UpdateField("CompanyAddress", AppSettings.ReportMerchantName);
+            _propSource.UpdateField("CompanyPhone", AppSettings.ReportMerchantCode);
+            _propSource.UpdateField("CompanyFax", AppSettings.ReportOperatorName);
         }
         else
         {

@@ -11,7 +11,7 @@ public sealed partial class DateRangeReportForm4 : XtraForm
 {
     
     private System.ComponentModel.IContainer components = null;
-    private System.Data.DataSet ds = new System.Data.DataSet(StringTable.ains(1114684547));
+    private System.Data.DataSet reportData = new System.Data.DataSet(StringTable.ains(1114684547));
     private QueryRunner DatabaseBanco;
     private AppDataService LoadComboBox;
     private PermissionChecker Subs;
@@ -69,12 +69,12 @@ public sealed partial class DateRangeReportForm4 : XtraForm
         vizReport.SetSelectedFolder(reportFolder);
         vizReport.SetEditEnabled(true);
         vizReport.SetActionsEnabled(true);
-        vizReport.SetSeparator(AppSettings.aolf);
+        vizReport.SetSeparator(AppSettings.ReportFileSuffix);
         vizReport.ReloadItems();
 
         // Either of the two checks below can switch editing and actions back off after they were
         // enabled above; each is applied on its own.
-        if (!AppSettings.aohy)
+        if (!AppSettings.AllowReportListEdit)
         {
             vizReport.SetEditEnabled(false);
             vizReport.SetActionsEnabled(false);
@@ -87,8 +87,8 @@ public sealed partial class DateRangeReportForm4 : XtraForm
         }
 
         vizReport.Anchor = (AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
-        vizReport.MaximumSize = new Size(AppSettings.aohg, AppSettings.aohh);
-        vizReport.MinimumSize = new Size(AppSettings.aohi, AppSettings.aohj);
+        vizReport.MaximumSize = new Size(AppSettings.ReportSelectorMaxWidth, AppSettings.ReportSelectorMaxHeight);
+        vizReport.MinimumSize = new Size(AppSettings.ReportSelectorMinWidth, AppSettings.ReportSelectorMinHeight);
         // The group box follows the report list height, plus an 8 pixel margin.
         grbOptions.Height = vizReport.Height + 8;
     }
@@ -261,7 +261,7 @@ public sealed partial class DateRangeReportForm4 : XtraForm
             return;
         }
 
-        ds.Tables.Add(DB);
+        reportData.Tables.Add(DB);
     }
 
     private void CarregarFluxoCaixa()
@@ -274,20 +274,20 @@ public sealed partial class DateRangeReportForm4 : XtraForm
 
         string periodo = StringTable.ains(1114687390) + DateStart.ToString(StringTable.ains(1114852590)) + StringTable.ains(1114680792) + DateEnd.ToString(StringTable.ains(1114852590));
 
-        if (AppSettings.aome)
+        if (AppSettings.UseReportStoreName)
         {
-            GeraOrdem.UpdateField(StringTable.ains(1114687375), AppSettings.aooi);
+            GeraOrdem.UpdateField(StringTable.ains(1114687375), AppSettings.ReportStoreName);
         }
         else
         {
             GeraOrdem.UpdateField(StringTable.ains(1114687375), AppSettingsCache.GetValue2(StringTable.ains(1114687412)));
         }
 
-        if (AppSettings.aomd)
+        if (AppSettings.UseReportMerchantFields)
         {
-            GeraOrdem.UpdateField(StringTable.ains(1114687395), AppSettings.aoof);
-            GeraOrdem.UpdateField(StringTable.ains(1114686545), AppSettings.aoog);
-            GeraOrdem.UpdateField(StringTable.ains(1114686543), AppSettings.aooh);
+            GeraOrdem.UpdateField(StringTable.ains(1114687395), AppSettings.ReportMerchantName);
+            GeraOrdem.UpdateField(StringTable.ains(1114686545), AppSettings.ReportMerchantCode);
+            GeraOrdem.UpdateField(StringTable.ains(1114686543), AppSettings.ReportOperatorName);
         }
         else
         {
@@ -302,7 +302,7 @@ public sealed partial class DateRangeReportForm4 : XtraForm
         GeraOrdem.UpdateField(StringTable.ains(1114686718), periodo);
 
         db = GeraOrdem.GetTable();
-        ds.Tables.Add(db);
+        reportData.Tables.Add(db);
 
     }
 
@@ -316,7 +316,7 @@ public sealed partial class DateRangeReportForm4 : XtraForm
     {
         CarregarDataTerminal();
         // ds is shared by every button, so it must be emptied before each run.
-        ds.Tables.Clear();
+        reportData.Tables.Clear();
 
         if (arg == StringTable.ains(1115194571))
         {
@@ -380,7 +380,7 @@ public sealed partial class DateRangeReportForm4 : XtraForm
         String ArquivoRelatorio = vizReport.GetFullSelectedPath();
 
         Efetuar(vizReport.GetSelectedValue());
-        ControlBinder.ShowReportWindow(ArquivoRelatorio, ds);
+        ControlBinder.ShowReportWindow(ArquivoRelatorio, reportData);
     }
 
     private void vizReport_EnviarClick(object sender, EventArgs e)
@@ -389,7 +389,7 @@ public sealed partial class DateRangeReportForm4 : XtraForm
         String ArquivoRelatorio = vizReport.GetFullSelectedPath();
 
         Efetuar(vizReport.GetSelectedValue());
-        ControlBinder.PrintReport(ArquivoRelatorio, ds);
+        ControlBinder.PrintReport(ArquivoRelatorio, reportData);
     }
 
     private void vizReport_ImprimirClick(object sender, EventArgs e)
@@ -398,7 +398,7 @@ public sealed partial class DateRangeReportForm4 : XtraForm
         String ArquivoRelatorio = vizReport.GetFullSelectedPath();
 
         Efetuar(vizReport.GetSelectedValue());
-        ControlBinder.ShowPreviewWindow(ArquivoRelatorio, ds);
+        ControlBinder.ShowPreviewWindow(ArquivoRelatorio, reportData);
     }
 
 }

@@ -83,7 +83,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
 					amountBase = stateTracker.GetAmountBase();
                 }else if (pricingMode.Equals("閰嶉仯2")){
 					amount = balanceAmount;
-					amountBase = akeh;
+					amountBase = enteredAmountBase;
                 }else if (pricingMode.Equals("閰嶉仯鍏朵粬閰嶉仯")){
 					// In this mode the amount is parsed from the description text, and the base is
 					// returned through the out parameter.

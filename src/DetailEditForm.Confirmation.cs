@@ -51,7 +51,7 @@ public sealed partial class DetailEditForm : XtraForm
                     // Every row receives the same typed amount and unit, so the rate price differs
                     // only by each row's own previous FinalPrice.
                     num = this.balanceAmount;
-                    str5 = this.akeh;
+                    str5 = this.enteredAmountBase;
                     num4 = this.amountCalculator.CalculateRatePrice(num3, num, str5);
                 }
                 else if (this.priceSource.Equals("Percentage"))
@@ -128,7 +128,7 @@ public sealed partial class DetailEditForm : XtraForm
             }
         }
         string str2 = string.Empty;
-        string documentNo = this.akcs;
+        string documentNo = this.loadedDocumentNo;
         string str3 = this.numberEdit.Text.Trim();
         // Standard posting checks the stock lock. Chain posting checks the account lock for the
         // chosen account, except for company code 090200, which skips the check.
@@ -145,7 +145,7 @@ public sealed partial class DetailEditForm : XtraForm
         }
         // A "(NEW)" document has no stored status yet. Any other document whose status is 2 is
         // treated as confirmed and cannot be saved again.
-        if ((this.akcs.Trim().ToUpper() != "(NEW)") && (this.amountCalculator.GetDocumentStatus(documentNo, this.documentType) == 2))
+        if ((this.loadedDocumentNo.Trim().ToUpper() != "(NEW)") && (this.amountCalculator.GetDocumentStatus(documentNo, this.documentType) == 2))
         {
             if (confirm)
             {
@@ -364,7 +364,7 @@ public sealed partial class DetailEditForm : XtraForm
         int selectedRow = -1;
         string str = string.Empty;
         string itemId = string.Empty;
-        string documentNo = this.akcs;
+        string documentNo = this.loadedDocumentNo;
         try
         {
             selectedRow = this.detailGridView.GetSelectedRows()[0];
@@ -382,7 +382,7 @@ public sealed partial class DetailEditForm : XtraForm
             }
             // Rows of a saved document whose line status is 2 cannot be deleted. "(NEW)" documents
             // skip the status lookup.
-            if ((this.akcs.Trim().ToUpper() != "(NEW)") && (this.amountCalculator.GetLineStatus(documentNo, str, itemId, this.documentType) == 2))
+            if ((this.loadedDocumentNo.Trim().ToUpper() != "(NEW)") && (this.amountCalculator.GetLineStatus(documentNo, str, itemId, this.documentType) == 2))
             {
                 MessageBox.Show(string.Format("該商品{0}已確認,不允許修改", str), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }

@@ -78,16 +78,16 @@ public sealed partial class DetailEditForm : XtraForm
         record.eqv(cost);
         record.eqw(totalBeforeVat);
         record.eqx(pricePack);
-        record.eqv(aked);
+        record.eqv(permissionMarkers);
         record.eqy(qtyPack);
         record.eqw(unitName);
 
-        // Grid cells are written back only when aund returns zero; any other result leaves the row
+        // Grid cells are written back only when ShowEditor returns zero; any other result leaves the row
         // exactly as typed.
         if (record.ShowEditor() == 0)
         {
             detailGridView.SetRowCellValue(rowHandle, "PRODUCT_UNIT", record.eqo());
-            detailGridView.SetRowCellValue(rowHandle, "QTY", record.aunc());
+            detailGridView.SetRowCellValue(rowHandle, "QTY", record.GetEditedQuantity());
             // Price, discount and cost cells are set only when the record changed them, so
             // unchanged cells do not raise extra cell-changed events.
             if (costPrice != record.eqp())
@@ -132,7 +132,7 @@ public sealed partial class DetailEditForm : XtraForm
         if (typeComboBox.Text.Equals(StringTable.ains(1115022791)))
         {
             amountEdit.Enabled = false;
-            if (akeg)
+            if (hasCostAccess)
             {
                 akhe.Visible = true;
                 // Places the column directly after akfr, so akfr must already have its final
@@ -151,7 +151,7 @@ public sealed partial class DetailEditForm : XtraForm
             amountEdit.Enabled = true;
             if (priceSource.Equals(StringTable.ains(1114674298)))
             {
-                amountEdit.EditValue = amountCalculator.ure(descriptionEdit.Text, out akeh);
+                amountEdit.EditValue = amountCalculator.LookupRateFromText(descriptionEdit.Text, out enteredAmountBase);
             }
             else
             {
@@ -171,15 +171,15 @@ public sealed partial class DetailEditForm : XtraForm
             akhe.VisibleIndex = -1;
         }
 
-        // akee set by ApplyTabLayout suppresses one recalculation and is cleared here, so the next
+        // skipColumnRecalculation set by ApplyTabLayout suppresses one recalculation and is cleared here, so the next
         // call recalculates again.
-        if (!akee)
+        if (!skipColumnRecalculation)
         {
             RecalculateRows();
         }
         else
         {
-            akee = false;
+            skipColumnRecalculation = false;
         }
     }
 
@@ -258,7 +258,7 @@ public sealed partial class DetailEditForm : XtraForm
                 amount = Math.Abs(amount);
                 // Only a flipped money value marks the form changed; a corrected quantity does not
                 // set these flags.
-                akck = true;
+                amountSignCorrected = true;
                 isDirty = true;
                 detailGridView.SetRowCellValue(rowHandle, fieldName, amount);
             }
@@ -328,10 +328,10 @@ public sealed partial class DetailEditForm : XtraForm
     /// </summary>
     private void RecalculateRows(object sender, EventArgs e)
     {
-        // akcl skips exactly one recalculation and is cleared, so the next call runs normally.
-        if (akcl)
+        // skipNextRecalculation skips exactly one recalculation and is cleared, so the next call runs normally.
+        if (skipNextRecalculation)
         {
-            akcl = false;
+            skipNextRecalculation = false;
             return;
         }
 
@@ -354,7 +354,7 @@ public sealed partial class DetailEditForm : XtraForm
             // Rounded per row to the configured number of places before storing, so the total is a
             // sum of rounded line amounts, e.g. 10.005 and 10.005 at two places give 20.00 or
             // 20.02 depending on midpoint rounding, not 20.01.
-            netAmount = Math.Round(netAmount, AppSettings.aohd);
+            netAmount = Math.Round(netAmount, AppSettings.PriceRoundingDecimals);
 
             row["PERVAT"] = vatRate;
             row["TOTBEFVAT"] = netAmount;
@@ -441,7 +441,7 @@ public sealed partial class DetailEditForm : XtraForm
         decimal amount = Convert.ToDecimal(adjustEdit.EditValue);
         // Warns once per new positive value: lastWarnedAmount remembers the last value warned
         // about, so repeating the same value stays silent.
-        if (!forceReload && !akea && AppSettings.aooy && amount > 0 && amount != lastWarnedAmount)
+        if (!forceReload && !suppressAmountWarning && AppSettings.WarnOnAdjustmentAmount && amount > 0 && amount != lastWarnedAmount)
         {
             MessageBox.Show(StringTable.ains(1115472040), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             lastWarnedAmount = amount;
@@ -464,12 +464,12 @@ public sealed partial class DetailEditForm : XtraForm
             akiv.Visible = false;
             batchColumn.Visible = false;
             akix.Visible = false;
-            ptCountColumn.Visible = AppSettings.aomq;
-            reportIdColumn.Visible = AppSettings.aomr;
-            colFreight.Visible = AppSettings.aoms;
-            colInsurance.Visible = AppSettings.aona;
-            colGrossValue.Visible = AppSettings.aomt;
-            colNetValue.Visible = AppSettings.aomt;
+            ptCountColumn.Visible = AppSettings.ShowEntryColumn1;
+            reportIdColumn.Visible = AppSettings.ShowEntryColumn2;
+            colFreight.Visible = AppSettings.ShowEntryColumn3;
+            colInsurance.Visible = AppSettings.ShowEntryColumn4;
+            colGrossValue.Visible = AppSettings.ShowEntryColumnPair;
+            colNetValue.Visible = AppSettings.ShowEntryColumnPair;
             packingColumn.OptionsColumn.AllowEdit = true;
 
             codeColumn.VisibleIndex = index;
@@ -481,7 +481,7 @@ public sealed partial class DetailEditForm : XtraForm
 
             // VisibleIndex -1 hides the column in the grid, matching the Visible flag set from the
             // same setting above.
-            if (!AppSettings.aomq)
+            if (!AppSettings.ShowEntryColumn1)
             {
                 ptCountColumn.VisibleIndex = -1;
             }
@@ -491,7 +491,7 @@ public sealed partial class DetailEditForm : XtraForm
             }
             index++;
 
-            if (!AppSettings.aomr)
+            if (!AppSettings.ShowEntryColumn2)
             {
                 reportIdColumn.VisibleIndex = -1;
             }
@@ -501,7 +501,7 @@ public sealed partial class DetailEditForm : XtraForm
             }
             index++;
 
-            if (!AppSettings.aoms)
+            if (!AppSettings.ShowEntryColumn3)
             {
                 colFreight.VisibleIndex = -1;
             }
@@ -511,7 +511,7 @@ public sealed partial class DetailEditForm : XtraForm
             }
             index++;
 
-            if (!AppSettings.aona)
+            if (!AppSettings.ShowEntryColumn4)
             {
                 colInsurance.VisibleIndex = -1;
             }
@@ -528,9 +528,9 @@ public sealed partial class DetailEditForm : XtraForm
             akfo.VisibleIndex = index;
             index++;
 
-            // The three cost columns take slots only when akeg is set, so the gross and net
+            // The three cost columns take slots only when hasCostAccess is set, so the gross and net
             // columns move left when it is not.
-            if (akeg)
+            if (hasCostAccess)
             {
                 colBaseCost.Visible = true;
                 colBaseCost.VisibleIndex = index;
@@ -553,7 +553,7 @@ public sealed partial class DetailEditForm : XtraForm
             batchColumn.VisibleIndex = -1;
             akix.VisibleIndex = -1;
 
-            if (!AppSettings.aomt)
+            if (!AppSettings.ShowEntryColumnPair)
             {
                 colGrossValue.VisibleIndex = -1;
                 colNetValue.VisibleIndex = -1;
@@ -568,7 +568,7 @@ public sealed partial class DetailEditForm : XtraForm
 
             // Tells UpdateColumnVisibility to skip its row recalculation for this call, since only
             // the layout changed.
-            akee = true;
+            skipColumnRecalculation = true;
             UpdateColumnVisibility(null, null);
             return;
         }
@@ -593,7 +593,7 @@ public sealed partial class DetailEditForm : XtraForm
             codeColumn.VisibleIndex = 0;
             packingColumn.VisibleIndex = 1;
             colCode.VisibleIndex = 2;
-            if (akeg)
+            if (hasCostAccess)
             {
                 colSurcharge.Visible = true;
                 akiv.Visible = true;
@@ -712,12 +712,12 @@ public sealed partial class DetailEditForm : XtraForm
         decimal amount = Convert.ToDecimal(amountEdit.EditValue);
 
         AmountDialog dialog = new AmountDialog();
-        dialog.SetText(akeh);
+        dialog.SetText(enteredAmountBase);
         dialog.SetAmount(amount);
 
         if (dialog.ShowAndGetResult() == 1)
         {
-            akeh = dialog.GetText();
+            enteredAmountBase = dialog.GetText();
             amountEdit.EditValue = dialog.GetAmount();
             // Runs the rate edit handler directly so the changed amount is processed as if typed.
             NormalizeRateEdit(null, null);

@@ -12,7 +12,7 @@ public sealed partial class DetailEditForm : XtraForm
     /// </summary>
     private void ApplyFieldStates (bool readOnly)
     {
-        if (this.documentType.Equals (DocumentTypes.afxr) || this.documentType.Equals (DocumentTypes.afxs))
+        if (this.documentType.Equals (DocumentTypes.EntryEditor4First) || this.documentType.Equals (DocumentTypes.EntryEditor4FirstAlt))
         {
             // For these two document types a permission check can force the field read-only
             // whatever readOnly says.
@@ -25,7 +25,7 @@ public sealed partial class DetailEditForm : XtraForm
             else
                 this.dateEdit.Properties.ReadOnly = readOnly;
         }
-        else if (this.documentType.Equals (DocumentTypes.afxx) || this.documentType.Equals (DocumentTypes.afxy))
+        else if (this.documentType.Equals (DocumentTypes.EntryEditor4Second) || this.documentType.Equals (DocumentTypes.EntryEditor4SecondAlt))
         {
             if (this.catalog.HasAccess (StringTable.ains (1115470293), PermissionChecker.AccessLevel.afvr, true))
                 this.numberEdit.Properties.ReadOnly = true;
@@ -75,8 +75,8 @@ public sealed partial class DetailEditForm : XtraForm
         this.quantityEdit.Enabled = false;
         this.valueEdit.Enabled = false;
         this.adjustEdit.Enabled = false;
-        // aked collects a marker for each permission granted below, starting from a base value.
-        this.aked = StringTable.ains (1114669486);
+        // permissionMarkers collects a marker for each permission granted below, starting from a base value.
+        this.permissionMarkers = StringTable.ains (1114669486);
         if (this.catalog.HasAccess (StringTable.ains (1115470279), PermissionChecker.AccessLevel.afvn, false))
         {
             this.colSurcharge.OptionsColumn.ReadOnly = false;
@@ -89,12 +89,12 @@ public sealed partial class DetailEditForm : XtraForm
             this.quantityEdit.Enabled = true;
             this.valueEdit.Enabled = true;
             this.adjustEdit.Enabled = true;
-            this.aked = this.aked + StringTable.ains (1114680445);
+            this.permissionMarkers = this.permissionMarkers + StringTable.ains (1114680445);
         }
         if (this.catalog.HasAccess (StringTable.ains (1115470315), PermissionChecker.AccessLevel.afvn, false))
         {
             this.colBaseCost.OptionsColumn.ReadOnly = false;
-            this.aked = this.aked + StringTable.ains (1114674242);
+            this.permissionMarkers = this.permissionMarkers + StringTable.ains (1114674242);
         }
         // This permission disables the row and item buttons even when the form is editable.
         if (this.catalog.HasAccess (StringTable.ains (1115366410), PermissionChecker.AccessLevel.afvn, false))
@@ -143,10 +143,10 @@ public sealed partial class DetailEditForm : XtraForm
         }
         this.autoFill = this.catalog.HasAccess (StringTable.ains (1114796717), PermissionChecker.AccessLevel.afvn, false);
         this.calculateButton.Enabled = !readOnly;
-        this.akeg = this.catalog.HasAccess (StringTable.ains (1115470239), PermissionChecker.AccessLevel.afvn, false);
+        this.hasCostAccess = this.catalog.HasAccess (StringTable.ains (1115470239), PermissionChecker.AccessLevel.afvn, false);
         // Without this permission the cost, surcharge and payment controls are hidden, and the
         // remaining controls are moved left to close the gaps.
-        if (!this.akeg)
+        if (!this.hasCostAccess)
         {
             this.colBaseCost.Visible = false;
             this.akfr.Visible = false;
@@ -242,23 +242,23 @@ public sealed partial class DetailEditForm : XtraForm
     /// </summary>
     private void ApplyFocusStates (bool allowFocus)
     {
-        if (AppSettings.aolt)
+        if (AppSettings.AlwaysFocusEntryColumn1)
             this.codeColumn2.OptionsColumn.AllowFocus = true;
         else
             this.codeColumn2.OptionsColumn.AllowFocus = allowFocus;
-        if (AppSettings.aolu)
+        if (AppSettings.AlwaysFocusEntryColumn2)
             this.akfo.OptionsColumn.AllowFocus = true;
         else
             this.akfo.OptionsColumn.AllowFocus = allowFocus;
-        if (AppSettings.aolv)
+        if (AppSettings.AlwaysFocusEntryColumn3)
             this.colBaseCost.OptionsColumn.AllowFocus = true;
         else
             this.colBaseCost.OptionsColumn.AllowFocus = allowFocus;
-        if (AppSettings.aolw)
+        if (AppSettings.AlwaysFocusEntryColumn4)
             this.colSurcharge.OptionsColumn.AllowFocus = true;
         else
             this.colSurcharge.OptionsColumn.AllowFocus = allowFocus;
-        if (AppSettings.aolx)
+        if (AppSettings.AlwaysFocusEntryColumn5)
             this.akhe.OptionsColumn.AllowFocus = true;
         else
             this.akhe.OptionsColumn.AllowFocus = allowFocus;
@@ -269,7 +269,7 @@ public sealed partial class DetailEditForm : XtraForm
         decimal applied = default (decimal);
         // The grand total is rounded to the same decimals as the payment fields, so a rounding
         // tail cannot leave a tiny positive balance that shows the due-date fields.
-        decimal total = Math.Round (Convert.ToDecimal (this.rateEdit.EditValue), AppSettings.aohd);
+        decimal total = Math.Round (Convert.ToDecimal (this.rateEdit.EditValue), AppSettings.PriceRoundingDecimals);
         paid = Convert.ToDecimal (this.paidEdit.EditValue) + Convert.ToDecimal (this.adjustmentEdit.EditValue);
         applied = Convert.ToDecimal (this.discountTotalEdit.EditValue);
         // Due-date fields show only while the grand total minus credit applied and both payment
@@ -313,14 +313,14 @@ public sealed partial class DetailEditForm : XtraForm
     }
     private void LoadTextFromSource ()
     {
-        // akcs keeps a copy of the loaded text alongside the field.
+        // loadedDocumentNo keeps a copy of the loaded text alongside the field.
         this.numberEdit.Text = this.recordCache.ReadValue ();
-        this.akcs = this.numberEdit.Text;
+        this.loadedDocumentNo = this.numberEdit.Text;
     }
     private void ClearText ()
     {
         this.numberEdit.Text = StringTable.ains (1114699045);
-        this.akcs = this.numberEdit.Text;
+        this.loadedDocumentNo = this.numberEdit.Text;
     }
     private void RecalculateTotals ()
     {
@@ -361,8 +361,8 @@ public sealed partial class DetailEditForm : XtraForm
             this.taxAmount = this.taxAmount + ValueConverter.ToDecimal (item[StringTable.ains (1114698715)]);
             this.netAmount = this.netAmount + ValueConverter.ToDecimal (item[StringTable.ains (1115372148)]);
             if (ValueConverter.ToText (item[StringTable.ains (1114682231)]).Equals (StringTable.ains (1114680445)))
-                flaggedSum = flaggedSum + Math.Round (ValueConverter.ToDecimal (item[StringTable.ains (1114833634)]), AppSettings.aohd);
-            allSum = allSum + Math.Round (ValueConverter.ToDecimal (item[StringTable.ains (1114833634)]), AppSettings.aohd);
+                flaggedSum = flaggedSum + Math.Round (ValueConverter.ToDecimal (item[StringTable.ains (1114833634)]), AppSettings.PriceRoundingDecimals);
+            allSum = allSum + Math.Round (ValueConverter.ToDecimal (item[StringTable.ains (1114833634)]), AppSettings.PriceRoundingDecimals);
             decimal quantity = ValueConverter.ToDecimal (item[StringTable.ains (1115372148)]);
             if (!ValueConverter.ToText (item[StringTable.ains (1115372050)]).Trim ().Equals (string.Empty) && quantity > 0)
                 linkedSum = linkedSum + ValueConverter.ToDecimal (item[StringTable.ains (1114637804)]);
@@ -371,34 +371,34 @@ public sealed partial class DetailEditForm : XtraForm
         // The covered amount starts as the sum of line totals for rows with a non-blank link value
         // and a positive quantity; an advance may be added below.
         covered = linkedSum;
-        lineTotal = Math.Round (lineTotal, AppSettings.aoha);
+        lineTotal = Math.Round (lineTotal, AppSettings.TotalRoundingDecimals);
         Convert.ToDecimal (this.quantityEdit.EditValue);
         this.countEdit.EditValue = lineTotal;
         this.sumEdit.EditValue = this.taxAmount;
         // The subtotal is the rounded line total less the discount in valueEdit, rounded to the payment
         // decimals.
-        subtotal = lineTotal - Math.Round (Convert.ToDecimal (this.valueEdit.EditValue), AppSettings.aohd);
+        subtotal = lineTotal - Math.Round (Convert.ToDecimal (this.valueEdit.EditValue), AppSettings.PriceRoundingDecimals);
         // Three surcharge modes: the first sums each row's own surcharge column, the second
         // applies a percentage to the subtotal, and any other mode clears the surcharge.
         if (this.typeComboBox.Text.Equals (StringTable.ains (1115022791)))
         {
             this.amountEdit.EditValue = 0m;
-            this.totalEdit.EditValue = Math.Round (allSum, AppSettings.aohd);
-            this.nonCashTotal = Math.Round (flaggedSum, AppSettings.aohd);
+            this.totalEdit.EditValue = Math.Round (allSum, AppSettings.PriceRoundingDecimals);
+            this.nonCashTotal = Math.Round (flaggedSum, AppSettings.PriceRoundingDecimals);
         }
         else if (this.typeComboBox.Text.Equals (StringTable.ains (1114841010)))
         {
-            if (this.akeh == StringTable.ains (1114922723))
+            if (this.enteredAmountBase == StringTable.ains (1114922723))
             {
                 // The surcharge base here is the subtotal scaled by a fixed decimal factor before
                 // the percentage is applied.
-                decimal baseAmount = Math.Round (new decimal (1319807659, -1191755218, 496925995, false, (byte) 28) * subtotal, AppSettings.aohd);
+                decimal baseAmount = Math.Round (new decimal (1319807659, -1191755218, 496925995, false, (byte) 28) * subtotal, AppSettings.PriceRoundingDecimals);
                 // The amount field holds a percentage. At 10 on a base of 250 the surcharge is 10
                 // / 100 * 250 = 25.
-                extra = Math.Round (Convert.ToDecimal (this.amountEdit.EditValue) / 100 * baseAmount, AppSettings.aohd);
+                extra = Math.Round (Convert.ToDecimal (this.amountEdit.EditValue) / 100 * baseAmount, AppSettings.PriceRoundingDecimals);
             }
             else
-                extra = Math.Round (Convert.ToDecimal (this.amountEdit.EditValue) / 100 * subtotal, AppSettings.aohd);
+                extra = Math.Round (Convert.ToDecimal (this.amountEdit.EditValue) / 100 * subtotal, AppSettings.PriceRoundingDecimals);
             this.totalEdit.EditValue = extra;
             subtotal = subtotal + Convert.ToDecimal (this.totalEdit.EditValue);
         }
@@ -421,16 +421,16 @@ public sealed partial class DetailEditForm : XtraForm
             grandTotal = subtotal;
         // Away-from-zero rounding makes a midpoint such as 2.345 to two places give 2.35, not
         // banker's rounding's 2.34.
-        grandTotal = Math.Round (grandTotal, AppSettings.aohd, MidpointRounding.AwayFromZero);
+        grandTotal = Math.Round (grandTotal, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
         this.rateEdit.EditValue = grandTotal;
         paid = Convert.ToDecimal (this.paidEdit.EditValue) + Convert.ToDecimal (this.adjustmentEdit.EditValue);
         applied = Convert.ToDecimal (this.discountTotalEdit.EditValue);
-        decimal discount = Math.Round (Convert.ToDecimal (this.valueEdit.EditValue), AppSettings.aohd);
+        decimal discount = Math.Round (Convert.ToDecimal (this.valueEdit.EditValue), AppSettings.PriceRoundingDecimals);
         decimal due = covered - discount + extra;
-        // When the credit due, less the amount held in akdo, is zero or below, the branches below
+        // When the credit due, less the amount held in dueOffset, is zero or below, the branches below
         // choose between the covered amount, the due amount and the available limit; otherwise
         // credit applied is capped at the available limit.
-        if (due - this.akdo <= 0)
+        if (due - this.dueOffset <= 0)
         {
             if (this.descriptionEdit.Text.Equals (string.Empty) || covered == 0)
             {

@@ -310,7 +310,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         }
         // When this setting is off, the code combo, the advance field and their two labels are
         // hidden on every load, whatever the mode.
-        if (!AppSettings.aoly)
+        if (!AppSettings.ForeignCurrencyEnabled)
         {
             locationComboBox.Visible = false;
             advanceEdit.Visible = false;
@@ -328,14 +328,14 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         memoEdit.BackColor = this.BackColor;
         memoEdit.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Default;
 
-        ValueConverter.aopc(mainPanel);
-        ValueConverter.aopc(deleteButton);
-        ValueConverter.aopc(abortButton);
-        ValueConverter.aopc(printButton);
-        ValueConverter.aopc(removeButton);
-        ValueConverter.aopc(saveButton);
-        ValueConverter.aopc(agentButton);
-        ValueConverter.aopd(detailGridView);
+        ValueConverter.ApplyButtonLook(mainPanel);
+        ValueConverter.ApplyButtonLook(deleteButton);
+        ValueConverter.ApplyButtonLook(abortButton);
+        ValueConverter.ApplyButtonLook(printButton);
+        ValueConverter.ApplyButtonLook(removeButton);
+        ValueConverter.ApplyButtonLook(saveButton);
+        ValueConverter.ApplyButtonLook(agentButton);
+        ValueConverter.ApplyEditorLook(detailGridView);
 
         ValueConverter.ApplyStyle(codeColumn);
         ValueConverter.ApplyStyle(packingColumn);
@@ -540,7 +540,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         }
         else
         {
-            dateEdit.EditValue = amountCalculator.urd();
+            dateEdit.EditValue = amountCalculator.GetDatabaseTime();
         }
         commentEdit.EditValue = string.Empty;
         lookupEdit.EditValue = string.Empty;
@@ -577,7 +577,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
 
         // Captions and the source lookup filter switch between two pairs of document types. Any
         // other type keeps whatever captions the designer set.
-        if (documentType.Equals(DocumentTypes.afxr) || documentType.Equals(DocumentTypes.afxs))
+        if (documentType.Equals(DocumentTypes.EntryEditor4First) || documentType.Equals(DocumentTypes.EntryEditor4FirstAlt))
         {
             typeLabel.Text = StringTable.ains(1114698961);
             captionLabel.Text = StringTable.ains(1115376530);
@@ -585,7 +585,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
 
             sourceColumn.Caption = StringTable.ains(1115376913);
         }
-        else if (documentType.Equals(DocumentTypes.afxx) || documentType.Equals(DocumentTypes.afxy))
+        else if (documentType.Equals(DocumentTypes.EntryEditor4Second) || documentType.Equals(DocumentTypes.EntryEditor4SecondAlt))
         {
             typeLabel.Text = StringTable.ains(1114699707);
             captionLabel.Text = StringTable.ains(1114689641);
@@ -610,10 +610,10 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         selectedAccount = accountComboBox.Text;
         lastDate = dateEdit.DateTime;
 
-        photoPanel.Visible = AppSettings.aolr;
+        photoPanel.Visible = AppSettings.ShowEntryPanel;
         // The due-days spinner starts from the configured default. The value is cast to decimal
         // because that is the type SpinEdit.Value expects.
-        daysSpinEdit.Value = (decimal)AppSettings.aogy;
+        daysSpinEdit.Value = (decimal)AppSettings.DefaultDayCount;
 
         rateEdit.EditValue = 0m;
         changeEdit.EditValue = 0m;
@@ -626,18 +626,18 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         ValueConverter.FormatAmount(changeEdit, true);
 
         ValueConverter.FormatRate(advanceEdit);
-        ValueConverter.aopd(quantityEdit);
-        ValueConverter.aopd(countEdit);
+        ValueConverter.ApplyEditorLook(quantityEdit);
+        ValueConverter.ApplyEditorLook(countEdit);
         ValueConverter.FormatAmount(sumEdit, true);
-        ValueConverter.aope(amountEdit);
+        ValueConverter.FormatAmountComponent(amountEdit);
         ValueConverter.FormatAmount(totalEdit, true);
         ValueConverter.FormatAmount(adjustEdit, true);
         ValueConverter.FormatAmount(otherTaxEdit, true);
         ValueConverter.FormatAmount(averageEdit, true);
         ValueConverter.FormatAmount(valueEdit, true);
-        ValueConverter.aopd(amountRepository);
-        ValueConverter.aope(nameRepository);
-        ValueConverter.aopd(codeRepository);
+        ValueConverter.ApplyEditorLook(amountRepository);
+        ValueConverter.FormatAmountComponent(nameRepository);
+        ValueConverter.ApplyEditorLook(codeRepository);
         ValueConverter.FormatAmount(priceRepository);
         ValueConverter.FormatAmount(valueRepository);
         ValueConverter.FormatAmount(percentRepository);
@@ -647,23 +647,23 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         ValueConverter.FormatQuantity(codeColumn2);
         ValueConverter.FormatQuantity(colInsurance);
         ValueConverter.FormatAmount(colBaseCost);
-        ValueConverter.aope(colSurcharge);
-        ValueConverter.aope(nonCoverColumn);
-        ValueConverter.aope(batchColumn);
-        ValueConverter.aope(realPartyColumn);
+        ValueConverter.FormatAmountComponent(colSurcharge);
+        ValueConverter.FormatAmountComponent(nonCoverColumn);
+        ValueConverter.FormatAmountComponent(batchColumn);
+        ValueConverter.FormatAmountComponent(realPartyColumn);
         ValueConverter.FormatAmount(remarkColumn);
         ValueConverter.FormatRate(stampColumn);
 
         // The date editor is set up one way in ADD mode and another way in every other mode.
         if (editMode == ValueConverter.EditMode.ADD)
         {
-            ValueConverter.aopd(dateEdit);
+            ValueConverter.ApplyEditorLook(dateEdit);
         }
         else
         {
-            ValueConverter.aopc(dateEdit);
+            ValueConverter.ApplyButtonLook(dateEdit);
         }
-        ValueConverter.aopd(dueDateEdit);
+        ValueConverter.ApplyEditorLook(dueDateEdit);
 
         gridControl.DataSource = itemRows;
 
@@ -680,17 +680,17 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
             paymentKind = StringTable.ains(1114679524);
         }
         canEdit = false;
-        stampColumn.Visible = AppSettings.aoma;
+        stampColumn.Visible = AppSettings.ShowEntryExtraColumn;
         // The optional columns are set from the settings only while the general tab is selected.
         // On the other tabs they keep their current visibility until UpdateColumnVisibility runs.
         if (tabControl.SelectedTabPage == generalTab)
         {
-            ptCountColumn.Visible = AppSettings.aomq;
-            reportIdColumn.Visible = AppSettings.aomr;
-            colFreight.Visible = AppSettings.aoms;
-            colInsurance.Visible = AppSettings.aona;
-            colGrossValue.Visible = AppSettings.aomt;
-            colNetValue.Visible = AppSettings.aomt;
+            ptCountColumn.Visible = AppSettings.ShowEntryColumn1;
+            reportIdColumn.Visible = AppSettings.ShowEntryColumn2;
+            colFreight.Visible = AppSettings.ShowEntryColumn3;
+            colInsurance.Visible = AppSettings.ShowEntryColumn4;
+            colGrossValue.Visible = AppSettings.ShowEntryColumnPair;
+            colNetValue.Visible = AppSettings.ShowEntryColumnPair;
         }
         UpdateColumnVisibility(null, null);
         // The code field, the over label and the generate button always start hidden after a
@@ -700,15 +700,15 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         generateButton.Visible = false;
         isAutoComplete = false;
     }
-    private bool akck;
-    private bool akcl;
-    private string akcs;
-    private int akdo;
-    private bool akea;
-    private string aked;
-    private bool akee;
-    private bool akeg;
-    private string akeh;
+    private bool amountSignCorrected;
+    private bool skipNextRecalculation;
+    private string loadedDocumentNo;
+    private int dueOffset;
+    private bool suppressAmountWarning;
+    private string permissionMarkers;
+    private bool skipColumnRecalculation;
+    private bool hasCostAccess;
+    private string enteredAmountBase;
     private string areaCode;
     private string customerCode;
     private string groupCode;

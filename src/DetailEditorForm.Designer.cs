@@ -375,7 +375,7 @@ partial class DetailEditorForm
     /// Opens the list in selection mode. The call blocks until the window closes and returns 1
     /// only when a row was chosen with the select button, -1 otherwise.
     /// </summary>
-    public int avng()
+    public int ShowSelection()
     {
         selectButton.Visible = true;
         if (base.ShowDialog() == DialogResult.OK)
@@ -384,9 +384,9 @@ partial class DetailEditorForm
     }
 
     /// <summary>
-    /// The key of the row chosen in avng.
+    /// The key of the row chosen in ShowSelection.
     /// </summary>
-    public string avnh()
+    public string GetSelectedKey()
     {
         return keyValue;
     }

@@ -56,12 +56,12 @@ public sealed partial class DocumentEditForm : XtraForm
                 // For these two document types the price is the sum of the group's amounts in
                 // detailTable times the unit's rate, not a looked-up price. For example, group
                 // amounts 10 and 15 with a unit rate of 12 set the price to 300.
-                if (documentType.Equals(DocumentTypes.afzq) || documentType.Equals(DocumentTypes.afzr))
+                if (documentType.Equals(DocumentTypes.GroupPricedA) || documentType.Equals(DocumentTypes.GroupPricedB))
                 {
                     price = this.SumAmountByCode(groupKey);
                     unitRate = pricingService.GetBaseUnitPrice(itemCode, unitName);
 
-                    // This path skips the rounding to AppSettings.aohd that the other paths apply.
+                    // This path skips the rounding to AppSettings.PriceRoundingDecimals that the other paths apply.
                     gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price * unitRate);
                 }
                 else
@@ -81,7 +81,7 @@ public sealed partial class DocumentEditForm : XtraForm
                         Convert.ToDecimal(amountEdit.EditValue),
                         priceOption);
                     }
-                    price = Math.Round(price, AppSettings.aohd);
+                    price = Math.Round(price, AppSettings.PriceRoundingDecimals);
                     gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
                 }
             }
@@ -102,7 +102,7 @@ public sealed partial class DocumentEditForm : XtraForm
                     Convert.ToDecimal(amountEdit.EditValue),
                     priceOption);
                 }
-                price = Math.Round(price, AppSettings.aohd);
+                price = Math.Round(price, AppSettings.PriceRoundingDecimals);
 
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
             }
@@ -222,7 +222,7 @@ public sealed partial class DocumentEditForm : XtraForm
 
                 // For the same two document types that reprice by group, the found price goes
                 // through the eia overload instead of eib.
-                if (documentType.Equals(DocumentTypes.afzq) || documentType.Equals(DocumentTypes.afzr))
+                if (documentType.Equals(DocumentTypes.GroupPricedA) || documentType.Equals(DocumentTypes.GroupPricedB))
                 {
                     filter.eia(foundPrice);
                 }
@@ -398,7 +398,7 @@ public sealed partial class DocumentEditForm : XtraForm
 
         // Rounding happens before Abs, so the stored price is the absolute value of the rounded
         // price.
-        price = Math.Round(price, AppSettings.aohd);
+        price = Math.Round(price, AppSettings.PriceRoundingDecimals);
 
         quantity = Math.Abs(quantity);
         price = Math.Abs(price);
@@ -514,7 +514,7 @@ public sealed partial class DocumentEditForm : XtraForm
         modeComboBox.EditValue = modeText;
 
         // The branch is copied only when this setting is on.
-        if (AppSettings.aomz.Equals(true))
+        if (AppSettings.FillLinkedLookup.Equals(true))
         {
             branchLookUp.EditValue = branch;
         }
@@ -836,7 +836,7 @@ public sealed partial class DocumentEditForm : XtraForm
         ContactEditorForm dialog = new ContactEditorForm();
 
         // The overloads are called in order, boolean first and then four codes and four amounts;
-        // the results are read back only when avwr returns 1.
+        // the results are read back only when ShowAndGetResult returns 1.
         dialog.akoj(false);
         dialog.akoj(analysisCodeOne);
         dialog.akok(analysisCodeTwo);
@@ -924,7 +924,7 @@ public sealed partial class DocumentEditForm : XtraForm
     {
         // Recalculates only under one setting, and only when the trimmed customer value differs
         // from the last one used, so leaving the field without a change does no work.
-        if (AppSettings.aoml.Equals(StringTable.ains(1114680445)) && !customerLookUp.EditValue.ToString().Trim().Equals(this.lastSearchText.Trim()))
+        if (AppSettings.RepriceLinesOnCustomerChange.Equals(StringTable.ains(1114680445)) && !customerLookUp.EditValue.ToString().Trim().Equals(this.lastSearchText.Trim()))
         {
             this.RecalculateRows();
             lastSearchText = customerLookUp.EditValue.ToString().Trim();
@@ -948,13 +948,13 @@ public sealed partial class DocumentEditForm : XtraForm
     }
     /// <summary>
     /// Only the first discount is applied; the other three parameters are ignored. For example,
-    /// quantity 3, price 20 and a 10% discount give (20 - 2) * 3 = 54, rounded to AppSettings.aoha
+    /// quantity 3, price 20 and a 10% discount give (20 - 2) * 3 = 54, rounded to AppSettings.TotalRoundingDecimals
     /// places.
     /// </summary>
     private decimal ComputeNetAmount(decimal quantity, decimal price, decimal discountPercent, decimal secondDiscount, decimal thirdDiscount, decimal fourthDiscount)
     {
         decimal result;
-        result = Math.Round((price - (discountPercent / 100 * price)) * quantity, AppSettings.aoha);
+        result = Math.Round((price - (discountPercent / 100 * price)) * quantity, AppSettings.TotalRoundingDecimals);
         return result;
     }
 }

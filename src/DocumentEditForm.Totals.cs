@@ -40,17 +40,17 @@ public sealed partial class DocumentEditForm : DevExpress.XtraEditors.XtraForm
             itemAmount = this.pricingService.CalculateDiscountAmount(itemQuantity, itemRate, ValueConverter.ToText(current[StringTable.ains(1114887174)]));
             itemAmountSum += itemAmount;
         }
-        subtotal = decimal.Round(subtotal, AppSettings.aoha);
+        subtotal = decimal.Round(subtotal, AppSettings.TotalRoundingDecimals);
         this.currencyEdit2.EditValue = subtotal;
         this.netEdit.EditValue = this.bonusTotal;
         this.grossEdit.EditValue = this.adjustmentTotal;
         netAmount = subtotal;
         adjustment = System.Convert.ToDecimal(this.adjustmentEdit.EditValue);
-        percentAmount = decimal.Round(System.Convert.ToDecimal(this.manualAmountEdit.EditValue) / 100 * netAmount, AppSettings.aohd);
+        percentAmount = decimal.Round(System.Convert.ToDecimal(this.manualAmountEdit.EditValue) / 100 * netAmount, AppSettings.PriceRoundingDecimals);
         if (this.modeComboBox.Text.Equals(StringTable.ains(1115022791)))
         {
             this.manualAmountEdit.EditValue = 0m;
-            this.amountInput.EditValue = decimal.Round(itemAmountSum, AppSettings.aohd);
+            this.amountInput.EditValue = decimal.Round(itemAmountSum, AppSettings.PriceRoundingDecimals);
         }
         else if (this.modeComboBox.Text.Equals(StringTable.ains(1114841010)))
         {
@@ -58,12 +58,12 @@ public sealed partial class DocumentEditForm : DevExpress.XtraEditors.XtraForm
             {
                 // In this attachment case the percentage is taken from a scaled copy of the net
                 // amount, not from the net amount itself.
-                decimal reducedAmount = decimal.Round(new decimal(1319807659, -1191755218, 496925995, false, 28) * netAmount, AppSettings.aohd);
-                percentAmount = decimal.Round(System.Convert.ToDecimal(this.manualAmountEdit.EditValue) / 100 * reducedAmount, AppSettings.aohd);
+                decimal reducedAmount = decimal.Round(new decimal(1319807659, -1191755218, 496925995, false, 28) * netAmount, AppSettings.PriceRoundingDecimals);
+                percentAmount = decimal.Round(System.Convert.ToDecimal(this.manualAmountEdit.EditValue) / 100 * reducedAmount, AppSettings.PriceRoundingDecimals);
             }
             else
             {
-                percentAmount = decimal.Round(System.Convert.ToDecimal(this.manualAmountEdit.EditValue) / 100 * netAmount, AppSettings.aohd);
+                percentAmount = decimal.Round(System.Convert.ToDecimal(this.manualAmountEdit.EditValue) / 100 * netAmount, AppSettings.PriceRoundingDecimals);
             }
             this.amountInput.EditValue = percentAmount;
             // The editor was just set to percentAmount, so this adds the percentage surcharge to
@@ -87,7 +87,7 @@ public sealed partial class DocumentEditForm : DevExpress.XtraEditors.XtraForm
             total = netAmount;
         }
         // Rounds away from zero: at 2 places, 12.345 becomes 12.35 rather than the banker's 12.34.
-        this.amountEdit2.EditValue = decimal.Round(total, AppSettings.aohd, System.MidpointRounding.AwayFromZero);
+        this.amountEdit2.EditValue = decimal.Round(total, AppSettings.PriceRoundingDecimals, System.MidpointRounding.AwayFromZero);
         this.RecalculateDiscounts();
         this.ExitSuspendedMode();
     }

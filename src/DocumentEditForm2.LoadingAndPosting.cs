@@ -151,7 +151,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
         code = codeEdit.Text.Trim();
         // The query text is assembled with the rounding places and both names. date appears twice,
         // once as the main source and once at the end.
-        reference = StringTable.ains(1115375323) + date + StringTable.ains(1115375444) + AppSettings.aohd.ToString()
+        reference = StringTable.ains(1115375323) + date + StringTable.ains(1115375444) + AppSettings.PriceRoundingDecimals.ToString()
                     + StringTable.ains(1115375503) + @daterc + StringTable.ains(1115374798)
                     + date;
 
@@ -186,28 +186,28 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                 {
                     //Subtract Issue Discount
                     decimal itemDiscount = Math.Round(
-                        ValueConverter.ToDecimal(dr[StringTable.ains(1114833634)]), AppSettings.aohd,
+                        ValueConverter.ToDecimal(dr[StringTable.ains(1114833634)]), AppSettings.PriceRoundingDecimals,
                         MidpointRounding.AwayFromZero);
                     // The discount is taken off only when the action matches and this setting also
                     // matches. It is rounded to the configured places first, so the subtraction
                     // uses the rounded value.
-                    if (AppSettings.aonb.Equals(StringTable.ains(1114680445)))
+                    if (AppSettings.PostingDiscountMode.Equals(StringTable.ains(1114680445)))
                         amount = amount - itemDiscount;
                 }
 
                 // This override runs after the discount step and replaces any quantity set above,
                 // including the one from the special mode.
-                if (AppSettings.aomf && mode.Equals(StringTable.ains(1114680627)))
+                if (AppSettings.UseRelatedPostingAccount && mode.Equals(StringTable.ains(1114680627)))
                     quantity = configReader.QueryRelatedString(paymentCombo.EditValue.ToString());
 
                 // Rounding here sends halves away from zero. For example, with 2 places, 1.005
                 // becomes 1.01.
-                amount = Math.Round(amount, AppSettings.aohd, MidpointRounding.AwayFromZero);
+                amount = Math.Round(amount, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
                 // entrySequence is a form field, so the numbering carries on across calls and
                 // increases by one only for rows that are posted.
                 entrySequence++;
 
-                configReader.ajzj(quantity, amount, description, entrySequence, code, StringTable.ains(
+                configReader.WriteDetailLinesA(quantity, amount, description, entrySequence, code, StringTable.ains(
                     1114674994), stockOutDate, StringTable.ains(1114679482), barc, Convert.ToString(descriptionEdit.EditValue),
                     Convert.ToString(categoryEdit.EditValue), Convert.ToDecimal(amountEdit.EditValue),
                     JournalWriter3.SettingKeyFour, String.Empty, ref writer);
@@ -256,7 +256,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
 
                 // A lookup result of -1 means detailTable has no row with this stock code.
                 if (ValueConverter.FindRowIndex(detailTable, StringTable.ains(1115342924), stockCode) == -1)
-                    pricingService.uri(stockCode, ValueConverter.ToText(dr[StringTable.ains(1114663675)]),
+                    pricingService.RemoveDroppedEntry(stockCode, ValueConverter.ToText(dr[StringTable.ains(1114663675)]),
                         ValueConverter.ToText(dr[StringTable.ains(1114679833)]), branchCode, ref writer);
 
             }
@@ -770,7 +770,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                 Convert.ToDecimal(amountEdit.EditValue));
 
             //Round according to significant places
-            unitPrice = Math.Round(unitPrice, AppSettings.aohd);
+            unitPrice = Math.Round(unitPrice, AppSettings.PriceRoundingDecimals);
 
             dr[StringTable.ains(1114663786)] = unitPrice;
 
@@ -778,7 +778,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
             // discount 10 and quantity 3 give (200 - 20) * 3 = 540.
             dr[StringTable.ains(1114637804)] =
                 Math.Round((unitPrice - ValueConverter.ToDecimal(dr[StringTable.ains(1114760780)]) / 100 *
-                unitPrice) * ValueConverter.ToDecimal(dr[StringTable.ains(1114698715)]), AppSettings.aohd);
+                unitPrice) * ValueConverter.ToDecimal(dr[StringTable.ains(1114698715)]), AppSettings.PriceRoundingDecimals);
 
             // Every repriced row gets this state, which replaces the state it had before.
             dr[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
@@ -794,7 +794,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void ToggleRateInput()
     {
-        if (categoryEdit.Text.Equals(AppSettings.aogz))
+        if (categoryEdit.Text.Equals(AppSettings.LocalCurrency))
         {
             amountEdit.Enabled = false;
         }
@@ -822,13 +822,13 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
         documentNo = documentNumber.Trim();
         code = codeEdit.Text.Trim();
        
-        if (AppSettings.aoop.Equals(AppSettings.PostingMode.Direct))
+        if (AppSettings.DocumentPostingMode.Equals(AppSettings.PostingMode.Direct))
         {
             // A non-zero result from the pre-check stops the save before any prompt or write.
             if (pricingService.CheckItemUsage(string.Empty, documentNo, branchCode, string.Empty) != 0)
                 return;
         }
-        else if (AppSettings.aoop.Equals(AppSettings.PostingMode.Ledger))
+        else if (AppSettings.DocumentPostingMode.Equals(AppSettings.PostingMode.Ledger))
         {
             // In ledger mode the pre-check is skipped when this setting matches.
             if (!AppSettings.aolh.Equals(StringTable.ains(1114669486)))
@@ -838,10 +838,10 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
         }
 
         ValueConverter.SetProgress(0);
-        // Stops when the document number is not this value and avgg returns 2. The user is told
+        // Stops when the document number is not this value and GetDocumentState returns 2. The user is told
         // only when showPrompt is set.
         if ((documentNumber.Trim().ToUpper() != StringTable.ains(1114698587) &&
-                 pricingService.avgg(documentNo, branchCode).Equals(2)))
+                 pricingService.GetDocumentState(documentNo, branchCode).Equals(2)))
         {
             if (showPrompt)
             {
@@ -890,14 +890,14 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
             // Reversals are queued before the deletes.
             writer = new RecordWriter3();
             ValueConverter.SetProgress(30);
-            configReader.ajzj(documentNo, ref writer);
+            configReader.WriteHeader(documentNo, ref writer);
             ProcessDetailRows(documentNo, ref writer);
 
             pricingService.ure(documentNo, branchCode, ref writer);
             ValueConverter.SetProgress(60);
 
-            if (AppSettings.aoop.Equals(AppSettings.PostingMode.Direct))
-                pricingService.urd(string.Empty, documentNo, branchCode, PriceCalculator3.PostingKind.Reversal, ref writer);
+            if (AppSettings.DocumentPostingMode.Equals(AppSettings.PostingMode.Direct))
+                pricingService.QueuePostingByKind(string.Empty, documentNo, branchCode, PriceCalculator3.PostingKind.Reversal, ref writer);
 
             // deleteQuery rows are removed before dataKey rows, both matched by the document
             // number.
@@ -921,7 +921,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                 if (!isReloadPending)
                     NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Delete, branchCode, StringTable.ains(1115373571),
                         string.Empty, documentNo, NoOpHelper.AuditSource.Production, PermissionChecker.ChildSettings,
-                        AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode,
+                        AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode,
                         DateTime.Now, AppInfo.Title,
                         Application.ProductVersion, LastReference);
                 CloseMatchingForms();
@@ -963,11 +963,11 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
 
             foreach (DataRow row in table.Rows)
             {
-                if (AppSettings.aoop.Equals(AppSettings.PostingMode.Direct))
+                if (AppSettings.DocumentPostingMode.Equals(AppSettings.PostingMode.Direct))
                     pricingService.PostBalance(ValueConverter.ToText(row[StringTable.ains(1114663214)]), discountTypeText,
                     ValueConverter.ToText(row[StringTable.ains(1114663403)]),
                     -1 * ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]), ValueConverter.ToText(row[StringTable.ains(1114682231)]), false, ref writer);
-                else if (AppSettings.aoop.Equals(AppSettings.PostingMode.Ledger))
+                else if (AppSettings.DocumentPostingMode.Equals(AppSettings.PostingMode.Ledger))
                 {
                     decimal otherAmount = ValueConverter.ToDecimal(row[StringTable.ains(1114666594)]);
                     pricingService.urd(ValueConverter.ToText(row[StringTable.ains(
@@ -989,7 +989,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
 
     private void OnRefreshClicked(object sender, EventArgs e)
     {
-        // awce and aope are called around SaveEntry as a pair.
+        // HideProgress and aope are called around SaveEntry as a pair.
         ValueConverter.HideProgress();
         string message = String.Empty;
         SaveEntry(true, out message);

@@ -29,7 +29,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
         }
 
         AccessChecker4 checker = new AccessChecker4(ConfigValues.Session, isFirstRun);
-        if (!checker.arqd(dataKey, StringTable.ains(1114684745), StringTable.ains(1114687429), branchCode))
+        if (!checker.IsModuleOpen(dataKey, StringTable.ains(1114684745), StringTable.ains(1114687429), branchCode))
             return result;
 
         message = string.Empty;
@@ -241,7 +241,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
             }
             else
             {
-                entryDate = pricingService.urd();
+                entryDate = pricingService.GetDatabaseTime();
             }
 
             //insert header row
@@ -285,7 +285,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
             {
                 strQuerySer.SetValue(StringTable.ains(1115367395), (object)dueDateEdit.DateTime.Date);
             }
-            strQuerySer.SetValue(StringTable.ains(1114698692), (object)AppSettings.aoik);
+            strQuerySer.SetValue(StringTable.ains(1114698692), (object)AppSettings.LoggedInUserId);
             strQuerySer.SetValue(StringTable.ains(1114928486), (object)ValueConverter.GetMachineName());
 
             strQuerySer.SetValue(StringTable.ains(1115149258), amountEdit3.EditValue);
@@ -366,7 +366,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
 
                 // PostingMode picks the ledger routine. Standard also books packages and passes
                 // the cost. Simple posts without cost. Any other mode posts no ledger line here.
-                if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+                if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
                 {
                     pricingService.urd(ledgerId, entryNo, entryDate, branchCode, paymentCombo.EditValue.ToString(), ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), netAmount, totalAmount, numRecStatus, rowCost, ref strQuerySer);
 
@@ -375,7 +375,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                 }
                 else
                 {
-                    if (AppSettings.aoop == AppSettings.PostingMode.Simple)
+                    if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Simple)
                     {
                         pricingService.urd(ledgerId, entryNo, entryDate, branchCode, paymentCombo.Text, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), netAmount, totalAmount, numRecStatus, ref strQuerySer);
                     }
@@ -388,7 +388,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                 // Only rows whose option equals this constant get the extra package record.
                 if (itemOption.Equals(StringTable.ains(1114675194)))
                 {
-                    pricingService.urd(itemCode, itemName, ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]), Convert.ToString(categoryEdit.EditValue), Convert.ToDecimal(amountEdit.EditValue), ref strQuerySer);
+                    pricingService.PostPackageRecord(itemCode, itemName, ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]), Convert.ToString(categoryEdit.EditValue), Convert.ToDecimal(amountEdit.EditValue), ref strQuerySer);
                 }
 
                 serial += 1;
@@ -401,14 +401,14 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
             // are moved to the new one inside the same batch.
             if (!documentNumber.Equals(entryNo))
             {
-                documentReader.alvk(documentNumber, entryNo, ref strQuerySer);
+                documentReader.BuildUpdateCommand(documentNumber, entryNo, ref strQuerySer);
             }
 
             SaveDetailRows(ref strQuerySer);
 
             // For this action, and only when this setting is on, the interest is dropped from the
             // journal. The header still keeps the interest editor's value.
-            if (actionComboEdit.Text.Equals(StringTable.ains(1115022791)) && AppSettings.aonb.Equals(StringTable.ains(1114669486)))
+            if (actionComboEdit.Text.Equals(StringTable.ains(1115022791)) && AppSettings.PostingDiscountMode.Equals(StringTable.ains(1114669486)))
             {
                 interestValue = 0;
             }
@@ -430,7 +430,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
             // The journal takes fixed groups of amount, account, sign and counter. Unused groups
             // are passed as empty values or zeros, so their positions must stay the same.
             // entrySequence is passed by ref and is reset to 0 after the batch.
-            configReader.ajzj(string.Empty, decimal.Zero, string.Empty, ref entrySequence, referenceCode, interestValue, StringTable.ains(1114675178), 0, filterText, amountValue2, StringTable.ains(1114675178), 0, dueDateText, string.Empty, StringTable.ains(1114675130), 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, sourceCode, feeValue, StringTable.ains(1114675130), 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, entryNo, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), note, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryEdit.EditValue), Convert.ToDecimal(amountEdit.EditValue), JournalWriter3.SettingKeyFour, branchCode, ref strQuerySer);
+            configReader.WriteEntryLinesByMode(string.Empty, decimal.Zero, string.Empty, ref entrySequence, referenceCode, interestValue, StringTable.ains(1114675178), 0, filterText, amountValue2, StringTable.ains(1114675178), 0, dueDateText, string.Empty, StringTable.ains(1114675130), 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, sourceCode, feeValue, StringTable.ains(1114675130), 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, entryNo, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), note, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryEdit.EditValue), Convert.ToDecimal(amountEdit.EditValue), JournalWriter3.SettingKeyFour, branchCode, ref strQuerySer);
 
             // Runs the whole batch. A return of 0 means success; args holds the error text on
             // failure.
@@ -442,7 +442,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
             {
                 if (!isReloadPending)
                 {
-                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Save, branchCode, StringTable.ains(1115371636), string.Empty, entryNo, NoOpHelper.AuditSource.New, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, LastReference);
+                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Save, branchCode, StringTable.ains(1115371636), string.Empty, entryNo, NoOpHelper.AuditSource.New, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, LastReference);
                 }
 
                 // After a save, documentNumber and discountTypeText become the baseline for the
@@ -703,16 +703,16 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
 
                         pricingService.urh(ValueConverter.ToText(oldRow[StringTable.ains(1114679816)]), ValueConverter.ToText(oldRow[StringTable.ains(1114663675)]), ValueConverter.ToText(oldRow[StringTable.ains(1114679833)]), branchCode, ref updateQuery);
 
-                        if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+                        if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
                         {
                             // The package reversal uses the negated old quantity and the
                             // previously saved payment text.
                             pricingService.PostBalance(ValueConverter.ToText(oldRow[StringTable.ains(1114663675)]), discountTypeText, ValueConverter.ToText(oldRow[StringTable.ains(1114663655)]), decimal.MinusOne * ValueConverter.ToDecimal(oldRow[StringTable.ains(1114698715)]), ValueConverter.ToDecimal(oldRow[StringTable.ains(1114959212)]), oldBranch, false, ref updateQuery);
-                            pricingService.urd(detailId, entryNo, branchCode, PriceCalculator3.PostingKind.Removal, ref updateQuery);
+                            pricingService.QueuePostingByKind(detailId, entryNo, branchCode, PriceCalculator3.PostingKind.Removal, ref updateQuery);
                         }
                         else
                         {
-                            if (AppSettings.aoop == AppSettings.PostingMode.Simple)
+                            if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Simple)
                             {
                                 decimal oldAmount = ValueConverter.ToDecimal(oldRow[StringTable.ains(1114666594)]);
                                 decimal newAmount = 0;
@@ -806,15 +806,15 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                         // the composed detail id.
                         string ledgerId = ValueConverter.ToText(row[StringTable.ains(1114644440)]);
 
-                        if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+                        if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
                         {
                             pricingService.ure(ledgerId, entryNo, entryDate, branchCode, paymentCombo.Text, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), netAmount, totalAmount, totalAmountNew, newCost, ref updateQuery);
 
-                            pricingService.urd(oldItemCode, discountTypeText, oldItemName, decimal.MinusOne * oldQuantity, oldCost, paymentCombo.Text, newItemName, newQuantity, newCost, rowBranch, false, ref updateQuery);
+                            pricingService.ReverseAndPostMovement(oldItemCode, discountTypeText, oldItemName, decimal.MinusOne * oldQuantity, oldCost, paymentCombo.Text, newItemName, newQuantity, newCost, rowBranch, false, ref updateQuery);
                         }
                         else
                         {
-                            if (AppSettings.aoop == AppSettings.PostingMode.Simple)
+                            if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Simple)
                             {
                                 decimal oldAmount = ValueConverter.ToDecimal(storedRow[StringTable.ains(1114663786)]);
                                 decimal oldReceived = 0;
@@ -827,7 +827,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                         //add to packages for accountability
                         if (itemOption.Equals(StringTable.ains(1114675194)))
                         {
-                            pricingService.urd(newItemCode, newItemName, ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]), Convert.ToString(categoryEdit.EditValue), Convert.ToDecimal(amountEdit.EditValue), ref updateQuery);
+                            pricingService.PostPackageRecord(newItemCode, newItemName, ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]), Convert.ToString(categoryEdit.EditValue), Convert.ToDecimal(amountEdit.EditValue), ref updateQuery);
                         }
                     }
                     else if (ValueConverter.ToText(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
@@ -875,7 +875,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                         decimal numRecStatus = 0;
                         string ledgerId = newDetailId;
 
-                        if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+                        if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
                         {
                             pricingService.urd(ledgerId, entryNo, entryDate, branchCode, paymentCombo.Text, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), netAmount, totalAmount, numRecStatus, rowCost, ref updateQuery);
 
@@ -884,7 +884,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                         }
                         else
                         {
-                            if (AppSettings.aoop == AppSettings.PostingMode.Simple)
+                            if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Simple)
                             {
                                 pricingService.urd(ledgerId, entryNo, entryDate, branchCode, paymentCombo.Text, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), netAmount, totalAmount, numRecStatus, ref updateQuery);
                             }
@@ -892,7 +892,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
 
                         if (itemOption.Equals(StringTable.ains(1114675194)))
                         {
-                            pricingService.urd(itemCode, itemName, ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]), Convert.ToString(categoryEdit.EditValue), Convert.ToDecimal(amountEdit.EditValue), ref updateQuery);
+                            pricingService.PostPackageRecord(itemCode, itemName, ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]), Convert.ToString(categoryEdit.EditValue), Convert.ToDecimal(amountEdit.EditValue), ref updateQuery);
                         }
                     }
                     else if (ValueConverter.ToText(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1115302977)))
@@ -908,7 +908,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
 
                         // Lines in this state only repost the ledger in Standard mode. No detail
                         // row is written for them.
-                        if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+                        if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
                         {
                             pricingService.urd(ledgerId, entryNo, entryDate, branchCode, paymentCombo.Text, itemCode, quantity, itemName, netAmount, totalAmount, numRecStatus, rowCost, ref updateQuery);
                         }
@@ -933,13 +933,13 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                         decimal totalAmountNew = 0;
                         string ledgerId = ValueConverter.ToText(row[StringTable.ains(1114644440)]);
 
-                        if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+                        if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
                         {
                             pricingService.ure(ledgerId, entryNo, entryDate, branchCode, paymentCombo.Text, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), netAmount, totalAmount, totalAmountNew, newCost, ref updateQuery);
 
                             if (!discountTypeText.Equals(paymentCombo.Text))
                             {
-                                pricingService.urd(oldItemCode, discountTypeText, oldItemName, decimal.MinusOne * oldQuantity, oldCost, paymentCombo.Text, newItemName, newQuantity, newCost, rowBranch, false, ref updateQuery);
+                                pricingService.ReverseAndPostMovement(oldItemCode, discountTypeText, oldItemName, decimal.MinusOne * oldQuantity, oldCost, paymentCombo.Text, newItemName, newQuantity, newCost, rowBranch, false, ref updateQuery);
                             }
                         }
 
@@ -961,16 +961,16 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
 
             if (!documentNumber.Equals(entryNo))
             {
-                documentReader.alvk(documentNumber, entryNo, ref updateQuery);
+                documentReader.BuildUpdateCommand(documentNumber, entryNo, ref updateQuery);
             }
 
             SaveDetailRows(ref updateQuery);
 
             // Clears the previous journal for the old number before the new journal is written
             // below.
-            configReader.ajzj(documentNumber, ref updateQuery);
+            configReader.WriteHeader(documentNumber, ref updateQuery);
 
-            if (actionComboEdit.Text.Equals(StringTable.ains(1115022791)) && AppSettings.aonb.Equals(StringTable.ains(1114669486)))
+            if (actionComboEdit.Text.Equals(StringTable.ains(1115022791)) && AppSettings.PostingDiscountMode.Equals(StringTable.ains(1114669486)))
             {
                 interestValue = 0;
             }
@@ -985,7 +985,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                 WriteLedgerEntries(ref updateQuery, note, StringTable.ains(1114680627), StringTable.ains(1114675178), entryDate);
             }
 
-            configReader.ajzj(string.Empty, decimal.Zero, string.Empty, ref entrySequence, referenceCode, interestValue, StringTable.ains(1114675178), 0, filterText, amountValue2, StringTable.ains(1114675178), 0, dueDateText, string.Empty, StringTable.ains(1114675130), 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, sourceCode, feeValue, StringTable.ains(1114675130), 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, entryNo, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), note, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryEdit.EditValue), Convert.ToDecimal(amountEdit.EditValue), JournalWriter3.SettingKeyFour, branchCode, ref updateQuery);
+            configReader.WriteEntryLinesByMode(string.Empty, decimal.Zero, string.Empty, ref entrySequence, referenceCode, interestValue, StringTable.ains(1114675178), 0, filterText, amountValue2, StringTable.ains(1114675178), 0, dueDateText, string.Empty, StringTable.ains(1114675130), 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, sourceCode, feeValue, StringTable.ains(1114675130), 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, entryNo, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), note, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryEdit.EditValue), Convert.ToDecimal(amountEdit.EditValue), JournalWriter3.SettingKeyFour, branchCode, ref updateQuery);
 
             // Runs the whole edit batch at once, so validation failures after this point cannot
             // leave partial writes.
@@ -997,7 +997,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
             {
                 if (!isReloadPending)
                 {
-                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Save, branchCode, StringTable.ains(1115371934), string.Empty, entryNo, NoOpHelper.AuditSource.Edit, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, LastReference);
+                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Save, branchCode, StringTable.ains(1115371934), string.Empty, entryNo, NoOpHelper.AuditSource.Edit, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, LastReference);
                 }
 
                 documentNumber = entryNo;
@@ -1028,7 +1028,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
 
                 // A full background sync starts only after a successful interactive save in
                 // Standard mode.
-                if (!isReloadPending && AppSettings.aoop == AppSettings.PostingMode.Standard)
+                if (!isReloadPending && AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
                 {
                     BackgroundSyncRunner runner = new BackgroundSyncRunner(branchCode, codeEdit.Text, this);
                     runner.StartFullSync();

@@ -246,7 +246,7 @@ public sealed partial class DocumentEditForm2 : XtraForm
             ApplyReadOnly(false);
             LoadRecord(documentNumber);
         }
-        if (!AppSettings.aoly)
+        if (!AppSettings.ForeignCurrencyEnabled)
         {
             categoryEdit.Visible = false;
             amountEdit.Visible = false;
@@ -267,14 +267,14 @@ public sealed partial class DocumentEditForm2 : XtraForm
         referenceLabel.Top = warningLabel.Top;
         feeEdit.Top = amountEdit2.Top;
         applyButton.Top = confirmButton.Top;
-        ValueConverter.aopc(topPanel);
-        ValueConverter.aopc(deleteItemButton);
-        ValueConverter.aopc(saveButton);
-        ValueConverter.aopc(primaryButton);
-        ValueConverter.aopc(editItemButton);
-        ValueConverter.aopc(cancelButton);
-        ValueConverter.aopc(postButton);
-        ValueConverter.aopd(itemsGridView);
+        ValueConverter.ApplyButtonLook(topPanel);
+        ValueConverter.ApplyButtonLook(deleteItemButton);
+        ValueConverter.ApplyButtonLook(saveButton);
+        ValueConverter.ApplyButtonLook(primaryButton);
+        ValueConverter.ApplyButtonLook(editItemButton);
+        ValueConverter.ApplyButtonLook(cancelButton);
+        ValueConverter.ApplyButtonLook(postButton);
+        ValueConverter.ApplyEditorLook(itemsGridView);
         ValueConverter.ApplyStyle(codeColumn);
         ValueConverter.ApplyStyle(descriptionColumn);
         ValueConverter.ApplyStyle(unitColumn);
@@ -447,7 +447,7 @@ public sealed partial class DocumentEditForm2 : XtraForm
         }
         else
         {
-            dateEdit.EditValue = pricingService.urd();
+            dateEdit.EditValue = pricingService.GetDatabaseTime();
         }
         referenceEdit.EditValue = string.Empty;
         customerLookUp.EditValue = string.Empty;
@@ -478,8 +478,8 @@ public sealed partial class DocumentEditForm2 : XtraForm
         // This is read after FillByMode has filled paymentCombo, so it holds the combo's default
         // text.
         discountTypeText = paymentCombo.Text;
-        footerPanel.Visible = AppSettings.aolr;
-        daysSpin.Value = AppSettings.aogy;
+        footerPanel.Visible = AppSettings.ShowEntryPanel;
+        daysSpin.Value = AppSettings.DefaultDayCount;
         feeEdit.EditValue = 0m;
         ValueConverter.FormatAmount(interestEdit, true);
         ValueConverter.FormatAmount(feeEdit, true);
@@ -487,25 +487,25 @@ public sealed partial class DocumentEditForm2 : XtraForm
         ValueConverter.FormatAmount(baseAmountEdit, true);
         ValueConverter.FormatAmount(amountEdit2, true);
         ValueConverter.FormatAmount(discountEdit, true);
-        ValueConverter.aope(amountEdit3);
-        ValueConverter.aopd(priceRepository);
-        ValueConverter.aope(descriptionRepository);
-        ValueConverter.aopd(codeRepository);
+        ValueConverter.FormatAmountComponent(amountEdit3);
+        ValueConverter.ApplyEditorLook(priceRepository);
+        ValueConverter.FormatAmountComponent(descriptionRepository);
+        ValueConverter.ApplyEditorLook(codeRepository);
         ValueConverter.FormatAmount(unitRepository);
         ValueConverter.FormatRate(amountRepository);
         ValueConverter.FormatQuantity(amountColumn);
         ValueConverter.FormatQuantity(quantityColumn);
         ValueConverter.FormatAmount(discountColumn);
-        ValueConverter.aope(taxColumn);
+        ValueConverter.FormatAmountComponent(taxColumn);
         ValueConverter.FormatAmount(anchorColumn);
         ValueConverter.FormatRate(commentColumn);
         if (closeMode == ValueConverter.EditMode.INSERT)
         {
-            ValueConverter.aopd(dateEdit);
+            ValueConverter.ApplyEditorLook(dateEdit);
         }
         else
         {
-            ValueConverter.aopc(dateEdit);
+            ValueConverter.ApplyButtonLook(dateEdit);
         }
         itemsGrid.DataSource = itemsTable;
         descriptionColumn.OptionsColumn.AllowEdit = true;
@@ -520,12 +520,12 @@ public sealed partial class DocumentEditForm2 : XtraForm
             dueDateText = StringTable.ains(1114679524);
         }
         isSummaryShown = false;
-        commentColumn.Visible = AppSettings.aoma;
-        sortColumn.Visible = AppSettings.aomq;
-        pageColumn.Visible = AppSettings.aomr;
-        reasonColumn.Visible = AppSettings.aoms;
-        statusColumn.Visible = AppSettings.aomt;
-        updatedColumn.Visible = AppSettings.aomt;
+        commentColumn.Visible = AppSettings.ShowEntryExtraColumn;
+        sortColumn.Visible = AppSettings.ShowEntryColumn1;
+        pageColumn.Visible = AppSettings.ShowEntryColumn2;
+        reasonColumn.Visible = AppSettings.ShowEntryColumn3;
+        statusColumn.Visible = AppSettings.ShowEntryColumnPair;
+        updatedColumn.Visible = AppSettings.ShowEntryColumnPair;
 		// Passing null for the sender and event arguments reruns the action-layout handler so it
 		// matches the freshly reset fields.
 		UpdateActionLayout(null, null);
@@ -602,7 +602,7 @@ public sealed partial class DocumentEditForm2 : XtraForm
     /// </summary>
     private void ApplyColumnFocus(bool allowFocus)
     {
-        if (AppSettings.aolt)
+        if (AppSettings.AlwaysFocusEntryColumn1)
         {
             quantityColumn.OptionsColumn.AllowFocus = true;
         }
@@ -610,7 +610,7 @@ public sealed partial class DocumentEditForm2 : XtraForm
         {
             quantityColumn.OptionsColumn.AllowFocus = allowFocus;
         }
-        if (AppSettings.aolu)
+        if (AppSettings.AlwaysFocusEntryColumn2)
         {
             priceColumn.OptionsColumn.AllowFocus = true;
         }
@@ -618,7 +618,7 @@ public sealed partial class DocumentEditForm2 : XtraForm
         {
             priceColumn.OptionsColumn.AllowFocus = allowFocus;
         }
-        if (AppSettings.aolv)
+        if (AppSettings.AlwaysFocusEntryColumn3)
         {
             discountColumn.OptionsColumn.AllowFocus = true;
         }
@@ -626,7 +626,7 @@ public sealed partial class DocumentEditForm2 : XtraForm
         {
             discountColumn.OptionsColumn.AllowFocus = allowFocus;
         }
-        if (AppSettings.aolw)
+        if (AppSettings.AlwaysFocusEntryColumn4)
         {
             taxColumn.OptionsColumn.AllowFocus = true;
         }
@@ -634,7 +634,7 @@ public sealed partial class DocumentEditForm2 : XtraForm
         {
             taxColumn.OptionsColumn.AllowFocus = allowFocus;
         }
-        if (AppSettings.aolx)
+        if (AppSettings.AlwaysFocusEntryColumn5)
         {
             commentColumn.OptionsColumn.AllowFocus = true;
         }
@@ -669,7 +669,7 @@ public sealed partial class DocumentEditForm2 : XtraForm
             if (form.Name.Equals(StringTable.ains(1115372262)))
             {
                 LookupForm3 lookupForm = (LookupForm3)form;
-                lookupForm.axb();
+                lookupForm.RefreshList();
             }
         }
     }
@@ -692,7 +692,7 @@ public sealed partial class DocumentEditForm2 : XtraForm
 
     /// <summary>
     /// Recomputes the footer totals from the grid rows. The subtotal is the sum of one amount
-    /// column, rounded to aoha places. netSum and grossSum sum two other columns. The surcharge
+    /// column, rounded to TotalRoundingDecimals places. netSum and grossSum sum two other columns. The surcharge
     /// (interestEdit) depends on the action combo's text. The grand total goes into feeEdit. With
     /// no data source, the method returns right after zeroing the accumulators, so the displayed
     /// fields keep their old values.
@@ -728,14 +728,14 @@ public sealed partial class DocumentEditForm2 : XtraForm
             subtotal += ValueConverter.ToDecimal(dataRow[StringTable.ains(1114637804)]);
             netSum += ValueConverter.ToDecimal(dataRow[StringTable.ains(1114698715)]);
             grossSum += ValueConverter.ToDecimal(dataRow[StringTable.ains(1115372148)]);
-            // Each row's surcharge is rounded to aohd places before it is added, so the total is a
+            // Each row's surcharge is rounded to PriceRoundingDecimals places before it is added, so the total is a
             // sum of rounded values. For example, 0.005 + 0.005 rounded to 2 places gives 0.00 +
             // 0.00 = 0.00, not 0.01. Math.Round here uses banker's rounding by default.
-            rowInterestTotal += System.Math.Round(ValueConverter.ToDecimal(dataRow[StringTable.ains(1114833634)]), AppSettings.aohd);
+            rowInterestTotal += System.Math.Round(ValueConverter.ToDecimal(dataRow[StringTable.ains(1114833634)]), AppSettings.PriceRoundingDecimals);
             rowCount++;
         }
-        subtotal = System.Math.Round(subtotal, AppSettings.aoha);
-        interestEdit.EditValue = System.Math.Round(initialInterest, AppSettings.aohd);
+        subtotal = System.Math.Round(subtotal, AppSettings.TotalRoundingDecimals);
+        interestEdit.EditValue = System.Math.Round(initialInterest, AppSettings.PriceRoundingDecimals);
         baseAmountEdit.EditValue = subtotal;
         discountEdit.EditValue = netSum;
         // Convert.ToDecimal turns a null EditValue into 0 but throws on text that is not a number.
@@ -746,22 +746,22 @@ public sealed partial class DocumentEditForm2 : XtraForm
         if (actionComboEdit.Text.Equals(StringTable.ains(1115022791)))
         {
             amountEdit3.EditValue = 0m;
-            interestEdit.EditValue = System.Math.Round(rowInterestTotal, AppSettings.aohd);
+            interestEdit.EditValue = System.Math.Round(rowInterestTotal, AppSettings.PriceRoundingDecimals);
         }
         else if (actionComboEdit.Text.Equals(StringTable.ains(1114841010)))
         {
             // For this label, the percentage is applied to a fixed fraction of the total rather
-            // than to the whole total. Each step is rounded to aohd places.
+            // than to the whole total. Each step is rounded to PriceRoundingDecimals places.
             if (currentLabel == StringTable.ains(1114922723))
             {
-                interestBase = System.Math.Round(new decimal(1319807659, -1191755218, 496925995, false, 28) * total, AppSettings.aohd);
-                interest = System.Math.Round(Convert.ToDecimal(amountEdit3.EditValue) / 100 * interestBase, AppSettings.aohd);
+                interestBase = System.Math.Round(new decimal(1319807659, -1191755218, 496925995, false, 28) * total, AppSettings.PriceRoundingDecimals);
+                interest = System.Math.Round(Convert.ToDecimal(amountEdit3.EditValue) / 100 * interestBase, AppSettings.PriceRoundingDecimals);
             }
             else
             {
                 // The percentage is applied to the subtotal. For example, 5 percent of 200.00
                 // gives a surcharge of 10.00 and a total of 210.00.
-                interest = System.Math.Round(Convert.ToDecimal(amountEdit3.EditValue) / 100 * total, AppSettings.aohd);
+                interest = System.Math.Round(Convert.ToDecimal(amountEdit3.EditValue) / 100 * total, AppSettings.PriceRoundingDecimals);
             }
             interestEdit.EditValue = interest;
             total = total + Convert.ToDecimal(interestEdit.EditValue);
@@ -788,7 +788,7 @@ public sealed partial class DocumentEditForm2 : XtraForm
         AppDataService.SetEditableByCount(paymentCombo, comboHasItems, rowCount);
         // Rounds half away from zero, unlike the banker's rounding used above. For example, 10.125
         // becomes 10.13 with 2 decimals.
-        feeEdit.EditValue = System.Math.Round(grandTotal, AppSettings.aohd, MidpointRounding.AwayFromZero);
+        feeEdit.EditValue = System.Math.Round(grandTotal, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
         ReturnToEditMode();
     }
 }

@@ -32,17 +32,17 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
             if ((openForm.Name.Equals(StringTable.ain("WindowQuotation"))))
             {
                 form = (LookupForm4)openForm;
-                form.uqa();
+                form.RefreshList();
             }
             else if ((openForm.Name.Equals(StringTable.ain("WindowOrder"))))
             {
                 form = (LookupForm4)openForm;
-                form.uqa();
+                form.RefreshList();
             }
             else if ((openForm.Name.Equals(StringTable.ain("WindowSale"))))
             {
                 form = (LookupForm4)openForm;
-                form.uqa();
+                form.RefreshList();
             }
         }
     }
@@ -325,16 +325,16 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
             if (discountPercent > 0)
             {
                 decimal discount = discountPercent / 100 * lineAmount;
-                lineAmount = lineAmount - Math.Round(discount, AppSettings.aohd);
+                lineAmount = lineAmount - Math.Round(discount, AppSettings.PriceRoundingDecimals);
             }
             // The extra amounts are added up here but are only used when the surcharge mode is
             // Extra.
             extraAmount = priceCalculator.CalculateDiscountAmount(lineAmount, includeVat, ValueConverter.ToText(row[StringTable.ain("VatRate")]));
             extraTotal = extraTotal + extraAmount;
         }
-        // The gross total is rounded with aoha, while the discount, surcharge and grand total use
-        // aohd.
-        grossTotal = Math.Round(grossTotal, AppSettings.aoha);
+        // The gross total is rounded with TotalRoundingDecimals, while the discount, surcharge and grand total use
+        // PriceRoundingDecimals.
+        grossTotal = Math.Round(grossTotal, AppSettings.TotalRoundingDecimals);
         Convert.ToDecimal(DiscountPercentEdit.EditValue);
         GrossTotalEdit.EditValue = grossTotal;
         QuantityEdit.EditValue = QuantityTotal;
@@ -343,13 +343,13 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
         additional = Convert.ToDecimal(AdditionalEdit.EditValue);
         // This default surcharge is replaced in every branch below, because each mode either
         // recomputes it or writes zero to the edits.
-        surcharge = Math.Round(Convert.ToDecimal(SurchargePercentEdit.EditValue) / 100 * netTotal, AppSettings.aohd);
+        surcharge = Math.Round(Convert.ToDecimal(SurchargePercentEdit.EditValue) / 100 * netTotal, AppSettings.PriceRoundingDecimals);
         // In Extra mode the shown percent is reset to zero and the amount comes from the summed
         // per-line extras; netTotal does not grow in this branch.
         if (((Control)SurchargeModeCombo).Text.Equals(StringTable.ain("Extra")))
         {
             SurchargePercentEdit.EditValue = new decimal(0);
-            SurchargeAmountEdit.EditValue = Math.Round(extraTotal, AppSettings.aohd);
+            SurchargeAmountEdit.EditValue = Math.Round(extraTotal, AppSettings.PriceRoundingDecimals);
         }
         else if (((Control)SurchargeModeCombo).Text.Equals(StringTable.ain("Include")))
         {
@@ -357,12 +357,12 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
             {
                 // In this rounding mode the surcharge is charged on 0.91666… (11/12) of the net
                 // total, so a net of 120 gives a base of 110.
-                decimal baseAmount = Math.Round(0.9166666666666666666666666667M * netTotal, AppSettings.aohd);
-                surcharge = Math.Round(Convert.ToDecimal(SurchargePercentEdit.EditValue) / 100 * baseAmount, AppSettings.aohd);
+                decimal baseAmount = Math.Round(0.9166666666666666666666666667M * netTotal, AppSettings.PriceRoundingDecimals);
+                surcharge = Math.Round(Convert.ToDecimal(SurchargePercentEdit.EditValue) / 100 * baseAmount, AppSettings.PriceRoundingDecimals);
             }
             else
             {
-                surcharge = Math.Round(Convert.ToDecimal(SurchargePercentEdit.EditValue) / 100 * netTotal, AppSettings.aohd);
+                surcharge = Math.Round(Convert.ToDecimal(SurchargePercentEdit.EditValue) / 100 * netTotal, AppSettings.PriceRoundingDecimals);
             }
             SurchargeAmountEdit.EditValue = surcharge;
             // The value is read back from the edit instead of using the local surcharge, so the
@@ -384,7 +384,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
         {
             grandTotal = netTotal;
         }
-        GrandTotalEdit.EditValue = Math.Round(grandTotal, AppSettings.aohd, MidpointRounding.AwayFromZero);
+        GrandTotalEdit.EditValue = Math.Round(grandTotal, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
         paidAmount = Convert.ToDecimal(PaidEdit.EditValue);
         // An overpayment never gives a negative balance; it is held at zero. The balance uses the
         // unrounded grand total, not the rounded value that is shown.

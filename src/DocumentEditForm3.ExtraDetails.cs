@@ -90,7 +90,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 				num = priceCalculator.CalculatePrice(prime_code, customerLookUp.EditValue.ToString(), lot_no, d2, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), validator.GetCode());
 			}
 			// Rounded to the configured number of decimals before it is stored in the grid.
-			num = System.Math.Round(num, AppSettings.aohd);
+			num = System.Math.Round(num, AppSettings.PriceRoundingDecimals);
 			gridView.SetRowCellValue(selectedIndex, StringTable.ains(1114663786), num);
 			gridView.SetRowCellValue(selectedIndex, StringTable.ains(1114769751), validator.GetCode());
 			gridView.RefreshData();

@@ -57,12 +57,12 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
         if (fieldName.Equals(StringTable.ains(1114663655)))
         {
             // Both branches look up a price by customer, unit, quantity, region and the amount
-            // box; only this unit type lets the afzq and afzr document types take a category sum
+            // box; only this unit type lets the GroupPricedA and GroupPricedB document types take a category sum
             // scaled by a unit factor.
             if (unitType.Equals(StringTable.ains(1114674298)))
             {
                 unit = e.Value.ToString();
-                if (documentType.Equals(DocumentTypes.afzq) || documentType.Equals(DocumentTypes.afzr))
+                if (documentType.Equals(DocumentTypes.GroupPricedA) || documentType.Equals(DocumentTypes.GroupPricedB))
                 {
                     price = SumByCategory(categoryKey);
                     factor = priceCalculator.GetBaseUnitPrice(code, unit);
@@ -76,19 +76,19 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
                     // In read-only mode the row's own price level is ignored and the level comes
                     // from the application setting; a setting that matches none of the four values
                     // leaves price at zero.
-                    if (AppSettings.aohl.Equals(StringTable.ains(1114666542)))
+                    if (AppSettings.ReadOnlyPriceLevel.Equals(StringTable.ains(1114666542)))
                     {
                         price = priceCalculator.CalculatePrice(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114666542));
                     }
-                    else if (AppSettings.aohl.Equals(StringTable.ains(1114674986)))
+                    else if (AppSettings.ReadOnlyPriceLevel.Equals(StringTable.ains(1114674986)))
                     {
                         price = priceCalculator.CalculatePrice(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114674986));
                     }
-                    else if (AppSettings.aohl.Equals(StringTable.ains(1114675074)))
+                    else if (AppSettings.ReadOnlyPriceLevel.Equals(StringTable.ains(1114675074)))
                     {
                         price = priceCalculator.CalculatePrice(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114675074));
                     }
-                    else if (AppSettings.aohl.Equals(StringTable.ains(1114675122)))
+                    else if (AppSettings.ReadOnlyPriceLevel.Equals(StringTable.ains(1114675122)))
                     {
                         price = priceCalculator.CalculatePrice(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114675122));
                     }
@@ -107,19 +107,19 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
                 unit = e.Value.ToString();
                 if (isReadOnly)
                 {
-                    if (AppSettings.aohl.Equals(StringTable.ains(1114666542)))
+                    if (AppSettings.ReadOnlyPriceLevel.Equals(StringTable.ains(1114666542)))
                     {
                         price = priceCalculator.CalculatePrice(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114666542));
                     }
-                    else if (AppSettings.aohl.Equals(StringTable.ains(1114674986)))
+                    else if (AppSettings.ReadOnlyPriceLevel.Equals(StringTable.ains(1114674986)))
                     {
                         price = priceCalculator.CalculatePrice(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114674986));
                     }
-                    else if (AppSettings.aohl.Equals(StringTable.ains(1114675074)))
+                    else if (AppSettings.ReadOnlyPriceLevel.Equals(StringTable.ains(1114675074)))
                     {
                         price = priceCalculator.CalculatePrice(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114675074));
                     }
-                    else if (AppSettings.aohl.Equals(StringTable.ains(1114675122)))
+                    else if (AppSettings.ReadOnlyPriceLevel.Equals(StringTable.ains(1114675122)))
                     {
                         price = priceCalculator.CalculatePrice(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114675122));
                     }
@@ -136,7 +136,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 
             // Rounding uses the configured number of decimals, so the stored cell matches what
             // ComputeSummary later adds up.
-            price = Math.Round(price, AppSettings.aohd);
+            price = Math.Round(price, AppSettings.PriceRoundingDecimals);
             gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
             decimal amount = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
             decimal rate = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
@@ -222,7 +222,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
             {
                 result = codeLookup.LoadItemWithKindValueOutput(code, photoEdit, detailLabel, ref resolvedCode, ref itemName, ref unitName, ref itemCode, ref price, ref groupName, ref brandName, ref categoryName, ValueConverter.SearchScope.ItemCode, ref discountText, ref supplierCode, ref surchargeAmount, ref surchargeNote);
             }
-            else if (documentType.Equals(DocumentTypes.afzq) || documentType.Equals(DocumentTypes.afzr))
+            else if (documentType.Equals(DocumentTypes.GroupPricedA) || documentType.Equals(DocumentTypes.GroupPricedB))
             {
                 result = codeLookup.LoadItemByCodeOrNameValueOutput(code, StringTable.ains(1114643462), photoEdit, detailLabel, ref resolvedCode, ref itemName, ref unitName, ref itemCode, ref price, ref groupName, ref brandName, ref categoryName, ref discountText, ref supplierCode, ref surchargeAmount, ref surchargeNote);
             }
@@ -241,9 +241,9 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
                 lineItem.eie(itemCode);
                 lineItem.eih(groupName);
                 lineItem.eij(brandName);
-                if (documentType.Equals(DocumentTypes.afzq) || documentType.Equals(DocumentTypes.afzr))
+                if (documentType.Equals(DocumentTypes.GroupPricedA) || documentType.Equals(DocumentTypes.GroupPricedB))
                 {
-                    // afzq and afzr documents store the looked-up price through the decimal
+                    // GroupPricedA and GroupPricedB documents store the looked-up price through the decimal
                     // overload of eia, the rest through eib.
                     lineItem.eia(price);
                 }
@@ -380,7 +380,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
             isRecalculating = true;
             validator = new FieldValidator2(code);
             validator.SetCode(priceLevel);
-            // The price from the validator is used only when aujp returns 0, and the resolved
+            // The price from the validator is used only when ShowValidation returns 0, and the resolved
             // price level is written back to the row.
             if (validator.ShowValidation() == 0)
             {
@@ -404,7 +404,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
             quantity = Math.Floor(quantity);
         }
 
-        price = Math.Round(price, AppSettings.aohd);
+        price = Math.Round(price, AppSettings.PriceRoundingDecimals);
         // Negative quantity, price and factor are stored as positive values, for example -5
         // becomes 5.
         quantity = Math.Abs(quantity);
@@ -459,7 +459,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
         // The percent is made non-negative and then applied to the gross total, for example 10 %
         // of 250.00 gives a deduction of 25.00 before rounding.
         decimal deduction = Convert.ToDecimal(DiscountPercentEdit.EditValue) / 100 * Convert.ToDecimal(GrossTotalEdit.EditValue);
-        DeductionEdit.EditValue = Math.Round(deduction, AppSettings.aohd);
+        DeductionEdit.EditValue = Math.Round(deduction, AppSettings.PriceRoundingDecimals);
         ComputeSummary();
     }
 
@@ -577,14 +577,14 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
             OnTypeChanged(null, null);
         }
 
-        if (AppSettings.aomz.Equals(true))
+        if (AppSettings.FillLinkedLookup.Equals(true))
         {
             clientLookup.EditValue = client;
         }
 
         // Lines are repriced only when this setting allows it and the customer really changed;
         // lastCustomer is then updated so that reloading the same customer does not reprice again.
-        if (AppSettings.aoml.Equals(StringTable.ains(1114674242)) && !customerLookUp.EditValue.ToString().Trim().Equals(lastCustomer.Trim()))
+        if (AppSettings.RepriceLinesOnCustomerChange.Equals(StringTable.ains(1114674242)) && !customerLookUp.EditValue.ToString().Trim().Equals(lastCustomer.Trim()))
         {
             RecalculateLines();
             lastCustomer = customerLookUp.EditValue.ToString().Trim();
@@ -763,7 +763,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
     private void OnEditMenuClick(object sender, System.EventArgs e)
     {
         ValueConverter.ShowStatus(UiHelper.LocalizedText22);
-        if (AppSettings.aolc.Equals(StringTable.ains(1115021874)))
+        if (AppSettings.CodeLookupMode.Equals(StringTable.ains(1115021874)))
         {
             codeSearchBox.Visible = true;
             codeSearchBox.Focus();

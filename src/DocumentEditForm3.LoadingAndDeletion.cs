@@ -385,7 +385,7 @@ public sealed partial class DocumentEditForm3 : XtraForm
 		decimal quantity;
 		quantity = default(decimal);
 		// The amount box can only be edited when the region is not the default region.
-		bool isDefaultRegion = ((Control)this.regionComboBox).Text.Equals(AppSettings.aogz);
+		bool isDefaultRegion = ((Control)this.regionComboBox).Text.Equals(AppSettings.LocalCurrency);
 		if (isDefaultRegion)
 		{
 			this.amountTextBox.Enabled = false;
@@ -407,7 +407,7 @@ public sealed partial class DocumentEditForm3 : XtraForm
 			priceLevel = ValueConverter.ToText(row[StringTable.ains(1114769751)]);
 			// For these two document types no price-list lookup runs. The row's own stored unit
 			// price is rounded and used instead.
-			bool usesPriceList = !this.documentType.Equals(DocumentTypes.afzq) && !this.documentType.Equals(DocumentTypes.afzr);
+			bool usesPriceList = !this.documentType.Equals(DocumentTypes.GroupPricedA) && !this.documentType.Equals(DocumentTypes.GroupPricedB);
 			if (usesPriceList)
 			{
 				if (priceLevel.Equals(string.Empty))
@@ -423,14 +423,14 @@ public sealed partial class DocumentEditForm3 : XtraForm
 			{
 				price = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]);
 			}
-			price = Math.Round(price, AppSettings.aohd);
+			price = Math.Round(price, AppSettings.PriceRoundingDecimals);
 			// The rounded unit price is stored first, and the line total below is computed from
 			// that rounded price.
 			row[StringTable.ains(1114663786)] = price;
 			// Division binds before subtraction, so this is (price minus percent of price) times
 			// quantity. For example, price 10, percent 5 and quantity 3 give (10 - 0.5) * 3 =
-			// 28.5, then rounded to AppSettings.aohd places.
-			row[StringTable.ains(1114637804)] = Math.Round((price - ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]) / 100m * price) * ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), AppSettings.aohd);
+			// 28.5, then rounded to AppSettings.PriceRoundingDecimals places.
+			row[StringTable.ains(1114637804)] = Math.Round((price - ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]) / 100m * price) * ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), AppSettings.PriceRoundingDecimals);
 			if (!ValueConverter.ToText(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
 			{
 				row[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
@@ -483,14 +483,14 @@ public sealed partial class DocumentEditForm3 : XtraForm
 				else if (this.currentCaption.Equals(StringTable.ains(1114674298)))
 				{
 					string textMode;
-					rate = this.priceCalculator.ure(((Control)this.descriptionEdit).Text, out textMode);
+					rate = this.priceCalculator.LookupRateFromText(((Control)this.descriptionEdit).Text, out textMode);
 					rateMode = textMode;
 					converted = this.priceCalculator.CalculateDiscountAmount(amount, rate, rateMode);
 				}
 				else
 				{
-					rate = AppSettings.aoho;
-					rateMode = AppSettings.aomh;
+					rate = AppSettings.DefaultLineRate;
+					rateMode = AppSettings.DefaultLineRateType;
 					converted = this.priceCalculator.CalculateDiscountAmount(amount, rate, rateMode);
 				}
 				row[StringTable.ains(1114760759)] = rate;
@@ -535,7 +535,7 @@ public sealed partial class DocumentEditForm3 : XtraForm
 			decimal quantity = ValueConverter.ToDecimal(source[StringTable.ains(1114698715)]);
 			decimal regionAmount = Convert.ToDecimal(this.amountTextBox.EditValue);
 			decimal price = this.priceCalculator.GetPrice(reference, customer, unit, quantity, ((Control)this.regionComboBox).Text, regionAmount);
-			price = Math.Round(price, AppSettings.aohd);
+			price = Math.Round(price, AppSettings.PriceRoundingDecimals);
 			decimal total = quantity * price;
 			// The key joins the description, item code, current ticks and a running line number.
 			// The counter keeps keys distinct when several rows are built within the same tick.
@@ -574,7 +574,7 @@ public sealed partial class DocumentEditForm3 : XtraForm
 		{
 			// For these two document types, delete permission must be granted before anything else
 			// runs.
-			bool guarded = this.documentType.Equals(DocumentTypes.afzu) || this.documentType.Equals(DocumentTypes.afzv);
+			bool guarded = this.documentType.Equals(DocumentTypes.DocumentEdit3A) || this.documentType.Equals(DocumentTypes.DocumentEdit3B);
 			if (guarded)
 			{
 				bool denied = !this.accessChecker.CheckPermission(StringTable.ains(1115470585), PermissionChecker.AccessLevel.Delete, true, out this.exportPath);
@@ -650,11 +650,11 @@ public sealed partial class DocumentEditForm3 : XtraForm
 			// that returns an error text.
 			writer = new RecordWriter3();
 			string error = string.Empty;
-			this.textResolver.ajzj(documentNo, ref writer);
+			this.textResolver.WriteHeader(documentNo, ref writer);
 			ValueConverter.SetProgress(20);
 			// Only these two document types have an extra record keyed by document number, which
 			// must be deleted too.
-			bool hasItemRecords = this.documentType.Equals(DocumentTypes.afzq) || this.documentType.Equals(DocumentTypes.afzr);
+			bool hasItemRecords = this.documentType.Equals(DocumentTypes.GroupPricedA) || this.documentType.Equals(DocumentTypes.GroupPricedB);
 			if (hasItemRecords)
 			{
 				this.WriteSingleRecord(documentNo, ref writer);
@@ -677,7 +677,7 @@ public sealed partial class DocumentEditForm3 : XtraForm
 			{
 				// The audit entry is written only after the batch has succeeded, so a failed
 				// delete is never logged.
-				NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Delete, this.documentType, StringTable.ains(1115450843), string.Empty, documentNo, NoOpHelper.AuditSource.Form, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, this.exportPath);
+				NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Delete, this.documentType, StringTable.ains(1115450843), string.Empty, documentNo, NoOpHelper.AuditSource.Form, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, this.exportPath);
 				// A second approval call is made only when the current role is Supervisor.
 				bool needsApproval = AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Supervisor;
 				if (needsApproval)
@@ -710,7 +710,7 @@ public sealed partial class DocumentEditForm3 : XtraForm
 	}
 
 	/// <summary>
-	/// awce and aope surround the save, so whatever awce starts is always paired with aope.
+	/// HideProgress and aope surround the save, so whatever HideProgress starts is always paired with aope.
 	/// </summary>
 	private void OnRefreshClick(object sender, EventArgs e)
 	{
@@ -723,7 +723,7 @@ public sealed partial class DocumentEditForm3 : XtraForm
 	{
 		// Each group of document types is checked against its own permission before a new entry
 		// may start. A refusal returns without changing the form.
-		bool guardedA = this.documentType.Equals(DocumentTypes.afzu) || this.documentType.Equals(DocumentTypes.afzv);
+		bool guardedA = this.documentType.Equals(DocumentTypes.DocumentEdit3A) || this.documentType.Equals(DocumentTypes.DocumentEdit3B);
 		if (guardedA)
 		{
 			bool denied = !this.accessChecker.CheckPermission(StringTable.ains(1115470585), PermissionChecker.AccessLevel.Add, true, out this.exportPath);
@@ -734,7 +734,7 @@ public sealed partial class DocumentEditForm3 : XtraForm
 		}
 		else
 		{
-			bool guardedB = this.documentType.Equals(DocumentTypes.afzw) || this.documentType.Equals(DocumentTypes.afzx);
+			bool guardedB = this.documentType.Equals(DocumentTypes.DocumentEdit3C) || this.documentType.Equals(DocumentTypes.DocumentEdit3D);
 			if (guardedB)
 			{
 				bool denied = !this.accessChecker.CheckPermission(StringTable.ains(1115471397), PermissionChecker.AccessLevel.Add, true, out this.exportPath);
@@ -745,7 +745,7 @@ public sealed partial class DocumentEditForm3 : XtraForm
 			}
 			else
 			{
-				bool guardedC = this.documentType.Equals(DocumentTypes.afzq) || this.documentType.Equals(DocumentTypes.afzr);
+				bool guardedC = this.documentType.Equals(DocumentTypes.GroupPricedA) || this.documentType.Equals(DocumentTypes.GroupPricedB);
 				if (guardedC)
 				{
 					bool denied = !this.accessChecker.CheckPermission(StringTable.ains(1115470570), PermissionChecker.AccessLevel.Add, true, out this.exportPath);

@@ -37,7 +37,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 			// Selecting the same handle after the delete moves the selection to the row that took
 			// the deleted line's place.
 			gridView.SelectRow(rowHandle);
-			if (documentType.Equals(DocumentTypes.afzq) || documentType.Equals(DocumentTypes.afzr)) {
+			if (documentType.Equals(DocumentTypes.GroupPricedA) || documentType.Equals(DocumentTypes.GroupPricedB)) {
 				// For these two document types, the line's matching rows in lineTable are removed
 				// too, keyed by lineKey.
 				if (lineKind.Equals(StringTable.ains(1114674298))) {

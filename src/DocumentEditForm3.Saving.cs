@@ -21,7 +21,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 		//VERIFIKASI IJIN USER LEVEL//
 		if (currentMode == ValueConverter.EditMode.Edit)
 		{
-			if (documentType.Equals(DocumentTypes.afzu) || documentType.Equals(DocumentTypes.afzv))
+			if (documentType.Equals(DocumentTypes.DocumentEdit3A) || documentType.Equals(DocumentTypes.DocumentEdit3B))
 			{
 				if (!(accessChecker.CheckPermission("verif_DEVELOPER", PermissionChecker.AccessLevel.BARANGMASUKRETUR, true, out exportPath)))
 					return;
@@ -32,7 +32,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 		//verifikasi user level
 		AccessChecker4 moduleCheck = new AccessChecker4(ConfigValues.Session, true);
 		//datatable modul detail
-		if (!moduleCheck.arqd(bindingKey, "kode_modul", "status", documentType))
+		if (!moduleCheck.IsModuleOpen(bindingKey, "kode_modul", "status", documentType))
 			return;
 
 		//INISIALISASI
@@ -212,7 +212,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 				}
 			}
 			// Any positive count from urd blocks the save in EDIT mode.
-			if (priceCalculator.urd(NameEdit.Text, 1) > 0)
+			if (priceCalculator.CountDocumentsWithNumber(NameEdit.Text, 1) > 0)
 			{
 				args = "BillNo Sudah Terdaftar Di Database !";
 				MessageBox.Show(args, AppInfo.Title,
@@ -341,12 +341,12 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 			}
 			else
 			{
-				billDate = priceCalculator.urd();
+				billDate = priceCalculator.GetDatabaseTime();
 			}
 			////
 
 			insertWriter = new RecordWriter3();
-			// From here every ojc/ojf only queues work on this writer. Nothing is final until
+			// From here every ojc/EndCommand only queues work on this writer. Nothing is final until
 			// ojc(out errorText) returns 0.
 			insertWriter.Reset(); // mulai transaction
 
@@ -409,7 +409,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 				insertWriter.SetValue("verif_DEVELOPER", exportPath);
 			}
 
-			// ojf closes the header statement. The next ojc starts a new statement on the same
+			// EndCommand closes the header statement. The next ojc starts a new statement on the same
 			// transaction.
 			insertWriter.EndCommand(); //simpan
 
@@ -468,7 +468,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 			//transfer table cuppon  
 			if (!NameText.Equals(billNo))
 			{
-				this.Localizer.alvk(NameText, billNo, ref insertWriter);
+				this.Localizer.BuildUpdateCommand(NameText, billNo, ref insertWriter);
 			}
 
 			// Journal entries are queued only for a positive payment, inside the same transaction
@@ -476,7 +476,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 			if (to_be_paid > 0)
 			{
 				int urut = 0;
-				this.textResolver.ajzj(captionA, to_be_paid, "D0", ref urut, string.Empty, decimal.Zero, string.Empty, 0, captionD, decimal.Zero, "D0", 0, AddToTotalMode, captionC, "DI", 0, string.Empty, decimal.Zero, string.Empty, 0, captionB, to_be_paid, "DI", 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, billNo, "I", billDate, "POS", notesMemo.Text, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(regionComboBox.EditValue), Convert.ToDecimal(amountTextBox.EditValue), JournalWriter3.SettingKeyTwo, documentType, ref insertWriter);
+				this.textResolver.WriteEntryLinesByMode(captionA, to_be_paid, "D0", ref urut, string.Empty, decimal.Zero, string.Empty, 0, captionD, decimal.Zero, "D0", 0, AddToTotalMode, captionC, "DI", 0, string.Empty, decimal.Zero, string.Empty, 0, captionB, to_be_paid, "DI", 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, billNo, "I", billDate, "POS", notesMemo.Text, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(regionComboBox.EditValue), Convert.ToDecimal(amountTextBox.EditValue), JournalWriter3.SettingKeyTwo, documentType, ref insertWriter);
 			}
 			///
 
@@ -487,7 +487,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 
 			if (result == 0) //jika insert berhasil
 			{
-				NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Transaksi, documentType, "Penjualan", string.Empty, billNo, NoOpHelper.AuditSource.Input, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, exportPath);
+				NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Transaksi, documentType, "Penjualan", string.Empty, billNo, NoOpHelper.AuditSource.Input, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, exportPath);
 				//cek akses, untuk pelaporan
 				if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Pusat)
 				{
@@ -702,11 +702,11 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 						string editedBy = ValueConverter.ToText(existingRow["user_id"]);
 
 						// Stored lines whose plu_code is no longer in the grid are deleted. For
-						// the afzq/afzr types, lines with user_id "mTYPE" first get code records
+						// the GroupPricedA/GroupPricedB types, lines with user_id "mTYPE" first get code records
 						// written.
 						if (ValueConverter.FindRowIndex(detailTable, "plu_code", deletedPlu) == -1)
 						{
-							if (documentType.Equals(DocumentTypes.afzq) || documentType.Equals(DocumentTypes.afzr))
+							if (documentType.Equals(DocumentTypes.GroupPricedA) || documentType.Equals(DocumentTypes.GroupPricedB))
 							{
 								if (editedBy.Equals("mTYPE"))
 								{
@@ -824,17 +824,17 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 				//update cuppon
 				if (!NameText.Equals(billNo))
 				{
-					this.Localizer.alvk(NameText, billNo, ref editWriter);
+					this.Localizer.BuildUpdateCommand(NameText, billNo, ref editWriter);
 				}
 
 				// This runs for the previous bill number before any new journal entries are
 				// queued, all on the same writer.
-				this.textResolver.ajzj(NameText, ref editWriter);
+				this.textResolver.WriteHeader(NameText, ref editWriter);
 
 				if (to_be_paid > 0)
 				{
 					int urut = 0;
-					this.textResolver.ajzj(captionA, to_be_paid, "D0", ref urut, string.Empty, decimal.Zero, string.Empty, 0, captionD, decimal.Zero, "D0", 0, AddToTotalMode, captionC, "DI", 0, string.Empty, decimal.Zero, string.Empty, 0, captionB, to_be_paid, "DI", 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, billNo, "I", billDate, "POS", notesMemo.Text, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(regionComboBox.EditValue), Convert.ToDecimal(amountTextBox.EditValue), JournalWriter3.SettingKeyTwo, documentType, ref editWriter);
+					this.textResolver.WriteEntryLinesByMode(captionA, to_be_paid, "D0", ref urut, string.Empty, decimal.Zero, string.Empty, 0, captionD, decimal.Zero, "D0", 0, AddToTotalMode, captionC, "DI", 0, string.Empty, decimal.Zero, string.Empty, 0, captionB, to_be_paid, "DI", 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, billNo, "I", billDate, "POS", notesMemo.Text, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(regionComboBox.EditValue), Convert.ToDecimal(amountTextBox.EditValue), JournalWriter3.SettingKeyTwo, documentType, ref editWriter);
 				}
 
 				// This commits the header, the deletes, the detail changes and the journal
@@ -845,7 +845,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 
 				if (result == 0) //jika update berhasil
 				{
-					NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Transaksi, documentType, "Penjualan", string.Empty, billNo, NoOpHelper.AuditSource.Edit, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, exportPath);
+					NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Transaksi, documentType, "Penjualan", string.Empty, billNo, NoOpHelper.AuditSource.Edit, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, exportPath);
 					//cek akses, untuk pelaporan
 					if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Pusat)
 					{

@@ -25,13 +25,13 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
         AccessChecker4 checker = new AccessChecker4(ConfigValues.Session, true);
         // The save stops here when the access check fails. No message is shown in this method, so
         // any prompt has to come from the checker itself.
-        if (!checker.arqd(this.listKey1, StringTable.ains(1114684745), StringTable.ains(1114687429), this.documentType)) return;
+        if (!checker.IsModuleOpen(this.listKey1, StringTable.ains(1114684745), StringTable.ains(1114687429), this.documentType)) return;
         // Only edits need the extra modify permission. The two document kinds listed are checked
         // against a different permission key than all the others. On success, approvalCode is
         // filled in and later written to the header and the audit log.
         if (this.mode == ValueConverter.EditMode.Edit)
         {
-            if (this.documentType.Equals(DocumentTypes.afzo) || this.documentType.Equals(DocumentTypes.afzp))
+            if (this.documentType.Equals(DocumentTypes.DocumentEdit4A) || this.documentType.Equals(DocumentTypes.DocumentEdit4B))
             {
                 if (!this.permissions.CheckPermission(StringTable.ains(1114981772), PermissionChecker.AccessLevel.Modify, true, out this.approvalCode)) return;
             }
@@ -67,10 +67,10 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             ((System.Windows.Forms.Control)(this.documentTypeCombo)).Focus();
             return;
         }
-        // The net total is rounded to AppSettings.aohd places before the sign test. With 2 places,
+        // The net total is rounded to AppSettings.PriceRoundingDecimals places before the sign test. With 2 places,
         // a value like -0.004 rounds to 0 and passes, while -0.005 rounds to -0.01 and is
         // rejected.
-        if (Math.Round(Convert.ToDecimal(this.netTotalEdit.EditValue), AppSettings.aohd) < 0)
+        if (Math.Round(Convert.ToDecimal(this.netTotalEdit.EditValue), AppSettings.PriceRoundingDecimals) < 0)
         {
             MessageBox.Show(StringTable.ains(1115372402), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
@@ -153,7 +153,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             }
             else
             {
-                dtmTime = this.priceCalculator.urd();
+                dtmTime = this.priceCalculator.GetDatabaseTime();
             }
             ctr = new RecordWriter3();
             // Everything added to ctr from here on is queued. Nothing reaches the database until
@@ -252,7 +252,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             ctr = null;
             if (ckd == 0)
             { //成功
-                NoOpHelper.WriteAudit(NoOpHelper.AuditAction.SaveDocument, string.Empty, StringTable.ains(1115469520), string.Empty, txBH, NoOpHelper.AuditSource.Add, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, Application.ProductVersion, approvalCode);
+                NoOpHelper.WriteAudit(NoOpHelper.AuditAction.SaveDocument, string.Empty, StringTable.ains(1115469520), string.Empty, txBH, NoOpHelper.AuditSource.Add, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, Application.ProductVersion, approvalCode);
                 // documentNo must be updated before reloading. Later saves compare txBH with
                 // it to detect a renumber and to find the header row.
                 this.documentNo = txBH;
@@ -510,7 +510,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             {
                 // The audit entry is written only after the batch succeeds. The source marks this
                 // as an edit, where the add path marks it as an add.
-                NoOpHelper.WriteAudit(NoOpHelper.AuditAction.SaveDocument, string.Empty, StringTable.ains(1115469484), string.Empty, txBH, NoOpHelper.AuditSource.Edit, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, Application.ProductVersion, approvalCode);
+                NoOpHelper.WriteAudit(NoOpHelper.AuditAction.SaveDocument, string.Empty, StringTable.ains(1115469484), string.Empty, txBH, NoOpHelper.AuditSource.Edit, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, Application.ProductVersion, approvalCode);
                 this.documentNo = txBH;
                 LoadDocument(txBH);
                 MessageBox.Show(string.Format(StringTable.ains(1114697822), txBH), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);

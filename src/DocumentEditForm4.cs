@@ -203,7 +203,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
 
         // When this setting is off, the cashier combo, name box and their labels are hidden. Their
         // values are still reset and filled by ResetForm.
-        if (AppSettings.aoly == false)
+        if (AppSettings.ForeignCurrencyEnabled == false)
         {
             this.documentTypeCombo.Visible = false;
             this.discountEdit2.Visible = false;
@@ -216,14 +216,14 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
         this.memoEdit.BackColor = this.BackColor;
         this.memoEdit.BorderStyle = BorderStyles.NoBorder;
 
-        ValueConverter.aopc(this.topPanel);
-        ValueConverter.aopc(this.editButton);
-        ValueConverter.aopc(this.printButton);
-        ValueConverter.aopc(this.actionButton);
-        ValueConverter.aopc(this.deleteButton);
-        ValueConverter.aopc(this.cancelButton);
+        ValueConverter.ApplyButtonLook(this.topPanel);
+        ValueConverter.ApplyButtonLook(this.editButton);
+        ValueConverter.ApplyButtonLook(this.printButton);
+        ValueConverter.ApplyButtonLook(this.actionButton);
+        ValueConverter.ApplyButtonLook(this.deleteButton);
+        ValueConverter.ApplyButtonLook(this.cancelButton);
 
-        ValueConverter.aopd(this.gridView);
+        ValueConverter.ApplyEditorLook(this.gridView);
 
         ValueConverter.ApplyStyle(this.codeColumn);
         ValueConverter.ApplyStyle(this.descriptionColumn);
@@ -388,7 +388,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
         }
         else
         {
-            this.documentDateEdit.EditValue = priceCalculator.urd();
+            this.documentDateEdit.EditValue = priceCalculator.GetDatabaseTime();
         }
 
         this.dueDateEdit.EditValue = DateTime.Today;
@@ -432,29 +432,29 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
         this.grossTotalEdit.EditValue = 0m;
         this.balanceEdit.EditValue = 0m;
 
-        summaryPanel.Visible = AppSettings.aolr;
+        summaryPanel.Visible = AppSettings.ShowEntryPanel;
         // Read only after FillByRole has filled ownerEdit, so it holds the combo's text after
         // filling.
         statusText = this.ownerEdit.Text;
 
         ValueConverter.FormatAmount(netTotalEdit, true);
         ValueConverter.FormatRate(discountEdit2);
-        ValueConverter.aope(amountEdit);
+        ValueConverter.FormatAmountComponent(amountEdit);
         ValueConverter.FormatAmount(taxAmountEdit, true);
         ValueConverter.FormatAmount(grossTotalEdit, true);
         ValueConverter.FormatAmount(discountEdit, true);
         ValueConverter.FormatAmount(balanceEdit, true);
 
-        ValueConverter.aopd(codeRepository);
-        ValueConverter.aope(unitRepository);
-        ValueConverter.aopd(amountRepository);
+        ValueConverter.ApplyEditorLook(codeRepository);
+        ValueConverter.FormatAmountComponent(unitRepository);
+        ValueConverter.ApplyEditorLook(amountRepository);
 
         ValueConverter.FormatAmount(descriptionRepository);
         ValueConverter.FormatRate(priceRepository);
-        ValueConverter.aopd(quantityRepository);
+        ValueConverter.ApplyEditorLook(quantityRepository);
         ValueConverter.FormatQuantity(unitPriceColumn);
         ValueConverter.FormatAmount(discountColumn);
-        ValueConverter.aope(taxColumn);
+        ValueConverter.FormatAmountComponent(taxColumn);
         ValueConverter.FormatAmount(totalColumn);
         ValueConverter.FormatRate(batchColumn);
 
@@ -462,11 +462,11 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
 
         if (mode == ValueConverter.EditMode.AddNew)
         {
-            ValueConverter.aopd(documentDateEdit);
+            ValueConverter.ApplyEditorLook(documentDateEdit);
         }
         else
         {
-            ValueConverter.aopc(documentDateEdit);
+            ValueConverter.ApplyButtonLook(documentDateEdit);
         }
 
         // Binds the freshly created orderTable. Any rows from the previous document are gone.
@@ -476,14 +476,14 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
         // Cleared only after every field has been filled, so the form starts out unmodified.
         hasChanges = false;
 
-        batchColumn.Visible = AppSettings.aoma;
-        priceColumn.Visible = AppSettings.aomq;
-        quantityColumn.Visible = AppSettings.aomr;
+        batchColumn.Visible = AppSettings.ShowEntryExtraColumn;
+        priceColumn.Visible = AppSettings.ShowEntryColumn1;
+        quantityColumn.Visible = AppSettings.ShowEntryColumn2;
 
-        lineNumberColumn.Visible = AppSettings.aoms;
+        lineNumberColumn.Visible = AppSettings.ShowEntryColumn3;
 
-        dateColumn.Visible = AppSettings.aomt;
-        rowStatusColumn.Visible = AppSettings.aomt;
+        dateColumn.Visible = AppSettings.ShowEntryColumnPair;
+        rowStatusColumn.Visible = AppSettings.ShowEntryColumnPair;
 
         // Called last, after the column visibility flags above have been applied.
         UpdateEditorVisibility(null, null);
@@ -498,7 +498,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
         bool denied = false;
 
         // Sales code
-        if ((documentType.Equals(DocumentTypes.afzo)) || (documentType.Equals(DocumentTypes.afzp)))
+        if ((documentType.Equals(DocumentTypes.DocumentEdit4A)) || (documentType.Equals(DocumentTypes.DocumentEdit4B)))
         {
             denied = permissions.HasAccess(StringTable.ains(1114981772), PermissionChecker.AccessLevel.eSalesClk, true);
         }
@@ -519,7 +519,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
 
         // Override date
         // Sales code
-        if ((documentType.Equals(DocumentTypes.afzo)) || (documentType.Equals(DocumentTypes.afzp)))
+        if ((documentType.Equals(DocumentTypes.DocumentEdit4A)) || (documentType.Equals(DocumentTypes.DocumentEdit4B)))
         {
             denied = permissions.HasAccess(StringTable.ains(1114981772), PermissionChecker.AccessLevel.eDteOveride, true);
         }
@@ -564,27 +564,27 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
     {
         this.vatColumn.OptionsColumn.AllowFocus = allowFocus;
 
-        if (AppSettings.aolt)
+        if (AppSettings.AlwaysFocusEntryColumn1)
             this.unitPriceColumn.OptionsColumn.AllowFocus = true;
         else
             this.unitPriceColumn.OptionsColumn.AllowFocus = allowFocus;
 
-        if (AppSettings.aolu)
+        if (AppSettings.AlwaysFocusEntryColumn2)
             this.dueColumn.OptionsColumn.AllowFocus = true;
         else
             this.dueColumn.OptionsColumn.AllowFocus = allowFocus;
 
-        if (AppSettings.aolv)
+        if (AppSettings.AlwaysFocusEntryColumn3)
             this.discountColumn.OptionsColumn.AllowFocus = true;
         else
             this.discountColumn.OptionsColumn.AllowFocus = allowFocus;
 
-        if (AppSettings.aolw)
+        if (AppSettings.AlwaysFocusEntryColumn4)
             this.taxColumn.OptionsColumn.AllowFocus = true;
         else
             this.taxColumn.OptionsColumn.AllowFocus = allowFocus;
 
-        if (AppSettings.aolx)
+        if (AppSettings.AlwaysFocusEntryColumn5)
             this.batchColumn.OptionsColumn.AllowFocus = true;
         else
             this.batchColumn.OptionsColumn.AllowFocus = allowFocus;
@@ -613,7 +613,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             Form frm = Application.OpenForms[i];
             if (frm.Name.Equals(StringTable.ains(1115469318)))
             {
-                ((IRefreshable)frm).aofi();
+                ((IRefreshable)frm).ReloadList();
             }
 
         }
@@ -680,8 +680,8 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             serviceTotal += lineService;
         }
 
-        // Net is rounded to aoha digits, while service amounts and the subtotal use aohd digits.
-        netTotal = Math.Round(netTotal, AppSettings.aoha);
+        // Net is rounded to TotalRoundingDecimals digits, while service amounts and the subtotal use PriceRoundingDecimals digits.
+        netTotal = Math.Round(netTotal, AppSettings.TotalRoundingDecimals);
         this.grossTotalEdit.EditValue = netTotal;
         this.discountEdit.EditValue = this.totalAmount;
         this.balanceEdit.EditValue = this.totalTax;
@@ -693,7 +693,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
         if (this.channelEdit.Text.Equals(StringTable.ains(1115022791))) // takeaway
         {
             this.amountEdit.EditValue = 0m;
-            this.taxAmountEdit.EditValue = Math.Round(serviceTotal, AppSettings.aohd); // svc.
+            this.taxAmountEdit.EditValue = Math.Round(serviceTotal, AppSettings.PriceRoundingDecimals); // svc.
 
             grandTotal = baseAmount;
         }
@@ -704,13 +704,13 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
                 // Example with rate 10 and base 120.00: the charge base is 110.00, the charge is
                 // 11.00 and the grand total is 131.00. Without this discount mode, the charge
                 // would be 12.00.
-                decimal chargeBase = Math.Round(0.9166666666666666666666666667m * baseAmount, AppSettings.aohd);
-                serviceCharge = Math.Round((Convert.ToDecimal(this.amountEdit.EditValue) / 100) * chargeBase, AppSettings.aohd);
+                decimal chargeBase = Math.Round(0.9166666666666666666666666667m * baseAmount, AppSettings.PriceRoundingDecimals);
+                serviceCharge = Math.Round((Convert.ToDecimal(this.amountEdit.EditValue) / 100) * chargeBase, AppSettings.PriceRoundingDecimals);
             }
             else
             {
                 // The rate is a percentage, for example rate 10 on 200.00 gives 20.00.
-                serviceCharge = Math.Round((Convert.ToDecimal(this.amountEdit.EditValue) / 100) * baseAmount, AppSettings.aohd);
+                serviceCharge = Math.Round((Convert.ToDecimal(this.amountEdit.EditValue) / 100) * baseAmount, AppSettings.PriceRoundingDecimals);
             }
 
             this.taxAmountEdit.EditValue = serviceCharge; // svc.
@@ -730,7 +730,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
 
         // AwayFromZero here differs from the banker's rounding the other Math.Round calls use. For
         // example, 2.345 becomes 2.35 here but 2.34 with the default.
-        this.netTotalEdit.EditValue = Math.Round(grandTotal, AppSettings.aohd, MidpointRounding.AwayFromZero);
+        this.netTotalEdit.EditValue = Math.Round(grandTotal, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
 
         // Any recalculation while viewing switches the form to Edit and reapplies the buttons.
         SwitchToEditMode(); // edit data mode

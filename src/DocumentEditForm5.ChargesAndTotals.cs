@@ -142,7 +142,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void RefreshOverpaidWarning()
     {
-        decimal total = Math.Round(Convert.ToDecimal(marginEdit.EditValue), AppSettings.aohd);
+        decimal total = Math.Round(Convert.ToDecimal(marginEdit.EditValue), AppSettings.PriceRoundingDecimals);
         decimal advance = Convert.ToDecimal(advancePaid.EditValue);
         decimal credit = Convert.ToDecimal(contactEdit.EditValue);
 
@@ -165,7 +165,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void SetColumnFocus(bool date)
     {
-        if (AppSettings.aolt)
+        if (AppSettings.AlwaysFocusEntryColumn1)
         {
             colQuantity.OptionsColumn.AllowFocus = true;
         }
@@ -173,7 +173,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
         {
             colQuantity.OptionsColumn.AllowFocus = date;
         }
-        if (AppSettings.aolu)
+        if (AppSettings.AlwaysFocusEntryColumn2)
         {
             colUnit.OptionsColumn.AllowFocus = true;
         }
@@ -182,7 +182,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
             colUnit.OptionsColumn.AllowFocus = date;
         }
 
-        if (AppSettings.aolv)
+        if (AppSettings.AlwaysFocusEntryColumn3)
         {
             colUnitPrice.OptionsColumn.AllowFocus = true;
         }
@@ -191,7 +191,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
             colUnitPrice.OptionsColumn.AllowFocus = date;
         }
 
-        if (AppSettings.aolw)
+        if (AppSettings.AlwaysFocusEntryColumn4)
         {
             colAllowance.OptionsColumn.AllowFocus = true;
         }
@@ -200,7 +200,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
             colAllowance.OptionsColumn.AllowFocus = date;
         }
 
-        if (AppSettings.aolx)
+        if (AppSettings.AlwaysFocusEntryColumn5)
         {
             colDiscount.OptionsColumn.AllowFocus = true;
         }
@@ -247,7 +247,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
 
             if (Application.OpenForms[i].Name.Equals(StringTable.ains(1115459480)))
             {
-                ((ArchiveForm)thisForm).avxd();
+                ((ArchiveForm)thisForm).RefreshView();
             }
         }
     }
@@ -463,23 +463,23 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
             }
         }
 
-        lineTotal = Math.Round(lineTotal, AppSettings.aoha);
+        lineTotal = Math.Round(lineTotal, AppSettings.TotalRoundingDecimals);
         grossAmount.EditValue = lineTotal;
         attachmentEdit.EditValue = balanceDue;
 
         // The net amount is the rounded line total less the document discount. The tax percentage
         // in discountEdit is applied to that net.
-        decimal netAmount = lineTotal - Math.Round(Convert.ToDecimal(discountAmount.EditValue), AppSettings.aohd);
+        decimal netAmount = lineTotal - Math.Round(Convert.ToDecimal(discountAmount.EditValue), AppSettings.PriceRoundingDecimals);
         decimal extraCost = Convert.ToDecimal(costEdit.EditValue);
-        decimal taxAmount = Math.Round(Convert.ToDecimal(discountEdit.EditValue) / 100 * netAmount, AppSettings.aohd);
+        decimal taxAmount = Math.Round(Convert.ToDecimal(discountEdit.EditValue) / 100 * netAmount, AppSettings.PriceRoundingDecimals);
 
         // In this action mode the tax comes from the line tax fields, not from the percentage. The
         // percentage is forced to 0, and the summed tax is not added to netAmount.
         if (actionCombo.Text.Equals(StringTable.ains(1115022791)))
         {
             discountEdit.EditValue = 0m;
-            freightEdit.EditValue = Math.Round(taxSum, AppSettings.aohd);
-            deferredAmount = Math.Round(deferredSum, AppSettings.aohd);
+            freightEdit.EditValue = Math.Round(taxSum, AppSettings.PriceRoundingDecimals);
+            deferredAmount = Math.Round(deferredSum, AppSettings.PriceRoundingDecimals);
         }
         else if (actionCombo.Text.Equals(StringTable.ains(1114841010)))
         {
@@ -487,12 +487,12 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
             // 120 gives a base of 110, and at 10 % the tax is 11.
             if (pendingNote == StringTable.ains(1114922723))
             {
-                decimal baseAmount = Math.Round(0.9166666666666666666666666667m * netAmount, AppSettings.aohd);
-                taxAmount = Math.Round(Convert.ToDecimal(discountEdit.EditValue) / 100 * baseAmount, AppSettings.aohd);
+                decimal baseAmount = Math.Round(0.9166666666666666666666666667m * netAmount, AppSettings.PriceRoundingDecimals);
+                taxAmount = Math.Round(Convert.ToDecimal(discountEdit.EditValue) / 100 * baseAmount, AppSettings.PriceRoundingDecimals);
             }
             else
             {
-                taxAmount = Math.Round(Convert.ToDecimal(discountEdit.EditValue) / 100 * netAmount, AppSettings.aohd);
+                taxAmount = Math.Round(Convert.ToDecimal(discountEdit.EditValue) / 100 * netAmount, AppSettings.PriceRoundingDecimals);
             }
             freightEdit.EditValue = taxAmount;
             netAmount += Convert.ToDecimal(freightEdit.EditValue);
@@ -518,7 +518,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
         }
         // The final rounding is away from zero, unlike the banker's rounding used elsewhere. For
         // example, 10.005 at 2 decimals becomes 10.01.
-        grandTotal = Math.Round(grandTotal, AppSettings.aohd, MidpointRounding.AwayFromZero);
+        grandTotal = Math.Round(grandTotal, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
         marginEdit.EditValue = grandTotal;
         feeEdit.EditValue = feeTotal;
 
@@ -661,7 +661,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
                 if (computedAmount > decimal.Zero)
                 {
                     entryCounter++;
-                    documentWriter.ajzj(accountNo, computedAmount, accountCode, entryCounter, documentNo, StringTable.ains(1114674994), postDate, StringTable.ains(1114679482), userName, Convert.ToString(nameEdit.EditValue), Convert.ToString(statusCombo.EditValue), Convert.ToDecimal(quantityEdit.EditValue), JournalWriter3.SettingKeyFour, string.Empty, ref writer);
+                    documentWriter.WriteDetailLinesA(accountNo, computedAmount, accountCode, entryCounter, documentNo, StringTable.ains(1114674994), postDate, StringTable.ains(1114679482), userName, Convert.ToString(nameEdit.EditValue), Convert.ToString(statusCombo.EditValue), Convert.ToDecimal(quantityEdit.EditValue), JournalWriter3.SettingKeyFour, string.Empty, ref writer);
                 }
             }
             else if (amount > decimal.Zero)
@@ -674,14 +674,14 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
                     rateValue = ValueConverter.ToDecimal(rows[StringTable.ains(1114887345)]);
                     rateType = ValueConverter.ToText(rows[StringTable.ains(1114773093)]);
                     reduction = amountCalculator.CalculateDiscountAmount(amount, rateValue, rateType);
-                    amount = Math.Round(amount, AppSettings.aohd);
+                    amount = Math.Round(amount, AppSettings.PriceRoundingDecimals);
                     if (rateValue > decimal.Zero)
                     {
                         amount -= reduction;
                     }
                 }
                 entryCounter++;
-                documentWriter.ajzj(accountNo, amount, accountCode, entryCounter, documentNo, StringTable.ains(1114674994), postDate, StringTable.ains(1114679482), userName, Convert.ToString(nameEdit.EditValue), Convert.ToString(statusCombo.EditValue), Convert.ToDecimal(quantityEdit.EditValue), JournalWriter3.SettingKeyFour, string.Empty, ref writer);
+                documentWriter.WriteDetailLinesA(accountNo, amount, accountCode, entryCounter, documentNo, StringTable.ains(1114674994), postDate, StringTable.ains(1114679482), userName, Convert.ToString(nameEdit.EditValue), Convert.ToString(statusCombo.EditValue), Convert.ToDecimal(quantityEdit.EditValue), JournalWriter3.SettingKeyFour, string.Empty, ref writer);
             }
         }
     }

@@ -86,7 +86,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
             // The values passed to this call rise through 0, 30, 50, 60, 80 and 100 as the save
             // moves forward. Keep them in increasing order if steps are added.
             ValueConverter.SetProgress(30);
-            this.documentWriter.ajzj(userName, ref writer);
+            this.documentWriter.WriteHeader(userName, ref writer);
             ValueConverter.SetProgress(50);
             this.LoadLedgerEntries(userName, ref writer);
             this.amountCalculator.ClearImportLinks(userName, this.defaultUnit, StringTable.ains(1114675194), ref writer);
@@ -101,7 +101,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
             }
             ValueConverter.SetProgress(60);
             // The footer statement runs before the header statement. Each one is bound to the
-            // document number and then closed with ojf before the next one starts.
+            // document number and then closed with EndCommand before the next one starts.
             writer.Begin(RecordWriter3.BatchAction.Execute, this.footerText);
             writer.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), userName, string.Empty);
             writer.EndCommand();
@@ -119,7 +119,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
                 // switch to View still happen.
                 if (!this.isClosing)
                 {
-                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Save, string.Empty, StringTable.ains(1115463694), string.Empty, userName, NoOpHelper.AuditSource.Form, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, this.licenseToken);
+                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Save, string.Empty, StringTable.ains(1115463694), string.Empty, userName, NoOpHelper.AuditSource.Form, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, this.licenseToken);
                 }
                 // Other open forms are refreshed only after a successful batch, so they never show
                 // a half-written document.
@@ -169,7 +169,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
             string IDMenu = ValueConverter.ToText(dataRow[StringTable.ains(1114644440)]);
             string text2 = ValueConverter.ToText(dataRow[StringTable.ains(1115461942)]);
             decimal num = ValueConverter.ToDecimal(dataRow[StringTable.ains(1114679962)]);
-            this.amountCalculator.urf(IDMenu, documentNo, ValueConverter.ToText(dataRow[StringTable.ains(1114887505)]), ValueConverter.ToText(dataRow[StringTable.ains(1114663214)]), ref writer);
+            this.amountCalculator.ReverseStockEntry(IDMenu, documentNo, ValueConverter.ToText(dataRow[StringTable.ains(1114887505)]), ValueConverter.ToText(dataRow[StringTable.ains(1114663214)]), ref writer);
             // The stored amount is negated here. Each row also gets a urf call for its menu id
             // before its amount record is queued.
             RecordWriter2.WriteAmountRecord(text2, decimal.MinusOne * num, ref writer);
@@ -179,7 +179,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
 
     private void ReloadData(object sender, System.EventArgs e)
     {
-        // The awce and aope calls wrap the work here the same way they wrap a save.
+        // The HideProgress and aope calls wrap the work here the same way they wrap a save.
         ValueConverter.HideProgress();
         this.TryPostPayments();
         ValueConverter.SetActivity();
@@ -376,7 +376,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
             catch (Exception)
             {
             }
-            num = Math.Round(num, AppSettings.aohd);
+            num = Math.Round(num, AppSettings.PriceRoundingDecimals);
             num10 = this.amountCalculator.CalculateDiscountAmount(num, num3, startTime);
             this.comboBinder.GetFeeDetails(this.customerLookup.EditValue.ToString(), text2, out text, out num4, out num5, out num6, out num7);
             // For this fee type the fee amount goes to amountEdit and is zeroed for the line, so
@@ -448,7 +448,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
         {
             try
             {
-                num = Math.Round(Convert.ToDecimal(this.itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786))), AppSettings.aohd);
+                num = Math.Round(Convert.ToDecimal(this.itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786))), AppSettings.PriceRoundingDecimals);
                 text2 = this.itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663675)).ToString();
                 text6 = this.itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663655)).ToString();
                 startTime = this.itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)).ToString();
@@ -492,9 +492,9 @@ public sealed partial class DocumentEditForm5 : XtraForm
         {
             try
             {
-                // The price is made positive and rounded to AppSettings.aohd places before use.
+                // The price is made positive and rounded to AppSettings.PriceRoundingDecimals places before use.
                 // With 2 places, -3.456 becomes 3.46.
-                num = Math.Round(Math.Abs(Convert.ToDecimal(let)), AppSettings.aohd);
+                num = Math.Round(Math.Abs(Convert.ToDecimal(let)), AppSettings.PriceRoundingDecimals);
                 num2 = Math.Abs(Convert.ToDecimal(this.itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715))));
                 num7 = Convert.ToDecimal(this.itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760780)));
                 startTime = this.itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)).ToString();
@@ -516,7 +516,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
         {
             try
             {
-                num = Math.Round(Convert.ToDecimal(this.itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786))), AppSettings.aohd);
+                num = Math.Round(Convert.ToDecimal(this.itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786))), AppSettings.PriceRoundingDecimals);
                 num2 = Math.Abs(Convert.ToDecimal(this.itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715))));
                 num7 = Math.Abs(Convert.ToDecimal(let));
                 startTime = this.itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)).ToString();
@@ -540,7 +540,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
             {
                 // Changing num3 recomputes only the column set through 1114833634, from the stored
                 // net price. The net price itself is not recalculated.
-                num9 = Math.Round(Convert.ToDecimal(this.itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.aohd);
+                num9 = Math.Round(Convert.ToDecimal(this.itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.PriceRoundingDecimals);
                 num3 = Math.Abs(Convert.ToDecimal(let));
                 startTime = this.itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)).ToString();
                 num10 = this.amountCalculator.CalculateDiscountAmount(num9, num3, startTime);
@@ -607,8 +607,8 @@ public sealed partial class DocumentEditForm5 : XtraForm
         }
         // The quantity may not be larger than num4 plus num6. For example, num4 = 5, num = 10 and
         // num6 = 2 gives 5 - 8 = -3, so the quantity is reset to 2. The difference is rounded to
-        // AppSettings.aohf places before the comparison.
-        if (Math.Round(num4 - (num - num6), AppSettings.aohf) < 0m)
+        // AppSettings.AmountRoundingDecimals places before the comparison.
+        if (Math.Round(num4 - (num - num6), AppSettings.AmountRoundingDecimals) < 0m)
         {
             MessageBox.Show(StringTable.ains(1115464042), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             SendKeys.Send(StringTable.ains(1114641750));

@@ -470,10 +470,10 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
 
         string sQuery = string.Empty;
 
-        sQuery = StringTable.ains(1115465521) + AppSettings.aohf.ToString()
-               + StringTable.ains(1114894324) + AppSettings.aohf.ToString()
-               + StringTable.ains(1115464922) + AppSettings.aohf.ToString()
-               + StringTable.ains(1115464853) + AppSettings.aohf.ToString()
+        sQuery = StringTable.ains(1115465521) + AppSettings.AmountRoundingDecimals.ToString()
+               + StringTable.ains(1114894324) + AppSettings.AmountRoundingDecimals.ToString()
+               + StringTable.ains(1115464922) + AppSettings.AmountRoundingDecimals.ToString()
+               + StringTable.ains(1115464853) + AppSettings.AmountRoundingDecimals.ToString()
                + StringTable.ains(1115465080);
         catalogService.SetSql(sQuery);
         catalogService.AddParameter(StringTable.ains(1114698231), transNo);
@@ -530,9 +530,9 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
                 itemGross = ValueConverter.ToDecimal(DT.Rows[I][StringTable.ains(1115464248)]);
                 itemDisc = ValueConverter.ToDecimal(DT.Rows[I][StringTable.ains(1114887491)]);
 
-                itemNet = Math.Round(itemNet, AppSettings.aohf);
-                itemGross = Math.Round(itemGross, AppSettings.aohf);
-                itemDisc = Math.Round(itemDisc, AppSettings.aohf);
+                itemNet = Math.Round(itemNet, AppSettings.AmountRoundingDecimals);
+                itemGross = Math.Round(itemGross, AppSettings.AmountRoundingDecimals);
+                itemDisc = Math.Round(itemDisc, AppSettings.AmountRoundingDecimals);
 
                 DR[StringTable.ains(1115462926)] = itemGross;
                 DR[StringTable.ains(1115462960)] = itemDisc;
@@ -752,13 +752,13 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
             mcPrice = ValueConverter.ToDecimal(DR[StringTable.ains(1114663786)]);
             // The price is rounded before use, so the total is built from the stored, rounded
             // price.
-            mcPrice = Math.Round(mcPrice, AppSettings.aohd);
+            mcPrice = Math.Round(mcPrice, AppSettings.PriceRoundingDecimals);
             DR[StringTable.ains(1114663786)] = mcPrice;
 
             // Total = (price − percent/100 × price) × quantity. Example: price 200, percent 10,
             // quantity 3 gives (200 − 20) × 3 = 540.
             DR[StringTable.ains(1114637804)] = Math.Round((mcPrice - ValueConverter.ToDecimal(DR[StringTable.ains(1114760780)]) / 100m * mcPrice)
-                                                          * ValueConverter.ToDecimal(DR[StringTable.ains(1114698715)]), AppSettings.aohd);
+                                                          * ValueConverter.ToDecimal(DR[StringTable.ains(1114698715)]), AppSettings.PriceRoundingDecimals);
             // Marks the row as changed so that the save path treats it as modified.
             DR[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
 
@@ -775,7 +775,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void UpdateSaveButtonState()
     {
-        if (statusCombo.Text.Equals(AppSettings.aogz))
+        if (statusCombo.Text.Equals(AppSettings.LocalCurrency))
         {
             quantityEdit.Enabled = false;
             return;

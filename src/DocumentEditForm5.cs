@@ -317,9 +317,9 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
 			ApplyReadOnlyState(false);
 			LoadDetailRecord(documentNumber);
 		}
-		// When the AppSettings.aoly flag is off, these four controls are hidden on every load.
+		// When the AppSettings.ForeignCurrencyEnabled flag is off, these four controls are hidden on every load.
 		// Nothing here shows them again, so one form instance stays hidden once that happens.
-		if (!AppSettings.aoly)
+		if (!AppSettings.ForeignCurrencyEnabled)
 		{
 			statusCombo.Visible = false;
 			quantityEdit.Visible = false;
@@ -330,13 +330,13 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
 		// than an input.
 		memoEdit.BackColor = this.BackColor;
 		memoEdit.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
-		ValueConverter.aopc(topPanel);
-		ValueConverter.aopc(browseButton);
-		ValueConverter.aopc(deleteButton);
-		ValueConverter.aopc(confirmButton);
-		ValueConverter.aopc(newButton);
-		ValueConverter.aopc(closeButton);
-		ValueConverter.aopd(itemGridView);
+		ValueConverter.ApplyButtonLook(topPanel);
+		ValueConverter.ApplyButtonLook(browseButton);
+		ValueConverter.ApplyButtonLook(deleteButton);
+		ValueConverter.ApplyButtonLook(confirmButton);
+		ValueConverter.ApplyButtonLook(newButton);
+		ValueConverter.ApplyButtonLook(closeButton);
+		ValueConverter.ApplyEditorLook(itemGridView);
 		ValueConverter.ApplyStyle(colLineNo);
 		ValueConverter.ApplyStyle(colItemCode);
 		ValueConverter.ApplyStyle(colDescription);
@@ -586,7 +586,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
 		}
 		else
 		{
-			documentDateEdit.EditValue = amountCalculator.urd();
+			documentDateEdit.EditValue = amountCalculator.GetDatabaseTime();
 		}
 		paymentTerms = documentWriter.FindIisValue(StringTable.ains(1114688159));
 		customerLookup.EditValue = string.Empty;
@@ -638,9 +638,9 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
 		// This is read after FillByRole has filled typeCombo, so it takes the text the combo holds
 		// after that fill.
 		statusText = typeCombo.Text;
-		warningPanel.Visible = AppSettings.aolr;
+		warningPanel.Visible = AppSettings.ShowEntryPanel;
 		// The days value is cast to decimal because SpinEdit.Value is decimal.
-		daysSpin.Value = (decimal)AppSettings.aogy;
+		daysSpin.Value = (decimal)AppSettings.DefaultDayCount;
 		marginEdit.EditValue = 0M;
 		balanceDue2.EditValue = 0M;
 		advancePaid.EditValue = 0M;
@@ -651,18 +651,18 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
 		ValueConverter.FormatAmount(advancePaid, true);
 		ValueConverter.FormatAmount(balanceDue2, true);
 		ValueConverter.FormatRate(quantityEdit);
-		ValueConverter.aopd(amountEdit);
+		ValueConverter.ApplyEditorLook(amountEdit);
 		ValueConverter.FormatAmount(discountAmount, true);
-		ValueConverter.aope(discountEdit);
+		ValueConverter.FormatAmountComponent(discountEdit);
 		ValueConverter.FormatAmount(freightEdit, true);
 		ValueConverter.FormatAmount(grossAmount, true);
 		ValueConverter.FormatAmount(costEdit, true);
 		ValueConverter.FormatAmount(attachmentEdit, true);
 		ValueConverter.FormatAmount(contactEdit, true);
 		ValueConverter.FormatAmount(feeEdit, true);
-		ValueConverter.aopd(repoNoteEdit);
-		ValueConverter.aope(repoQuantityEdit);
-		ValueConverter.aopd(repoDescriptionEdit);
+		ValueConverter.ApplyEditorLook(repoNoteEdit);
+		ValueConverter.FormatAmountComponent(repoQuantityEdit);
+		ValueConverter.ApplyEditorLook(repoDescriptionEdit);
 		ValueConverter.FormatAmount(repoPriceEdit);
 		ValueConverter.FormatAmount(repoUnitEdit);
 		ValueConverter.FormatAmount(repoWarehouseEdit);
@@ -671,10 +671,10 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
 		ValueConverter.FormatQuantity(colSupplier);
 		ValueConverter.FormatQuantity(colQuantity);
 		ValueConverter.FormatAmount(colUnitPrice);
-		ValueConverter.aope(colAllowance);
-		ValueConverter.aope(colA);
-		ValueConverter.aope(colB);
-		ValueConverter.aope(amountColumn);
+		ValueConverter.FormatAmountComponent(colAllowance);
+		ValueConverter.FormatAmountComponent(colA);
+		ValueConverter.FormatAmountComponent(colB);
+		ValueConverter.FormatAmountComponent(amountColumn);
 		ValueConverter.FormatAmount(anchorColumn);
 		ValueConverter.FormatRate(colDiscount);
 		ValueConverter.FormatQuantity(colPrice);
@@ -684,14 +684,14 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
 		// date editor is set up and in whether the allowance column can be edited (new mode only).
 		if (dateMode == ValueConverter.EditMode.mode_baru)
 		{
-			ValueConverter.aopd(documentDateEdit);
+			ValueConverter.ApplyEditorLook(documentDateEdit);
 			colAllowance.OptionsColumn.AllowEdit = true;
 			cancelButton.Visible = true;
 			reloadButton.Visible = true;
 		}
 		else
 		{
-			ValueConverter.aopc(documentDateEdit);
+			ValueConverter.ApplyButtonLook(documentDateEdit);
 			colAllowance.OptionsColumn.AllowEdit = false;
 			cancelButton.Visible = true;
 			reloadButton.Visible = true;
@@ -715,12 +715,12 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
 		isLoading = false;
 		// Optional columns follow the AppSettings flags on every reset. colOwner and colApproved
 		// share the same flag.
-		colDiscount.Visible = AppSettings.aoma;
-		colTax.Visible = AppSettings.aomq;
-		colRef.Visible = AppSettings.aomr;
-		colCreated.Visible = AppSettings.aoms;
-		colOwner.Visible = AppSettings.aomt;
-		colApproved.Visible = AppSettings.aomt;
+		colDiscount.Visible = AppSettings.ShowEntryExtraColumn;
+		colTax.Visible = AppSettings.ShowEntryColumn1;
+		colRef.Visible = AppSettings.ShowEntryColumn2;
+		colCreated.Visible = AppSettings.ShowEntryColumn3;
+		colOwner.Visible = AppSettings.ShowEntryColumnPair;
+		colApproved.Visible = AppSettings.ShowEntryColumnPair;
 		browseButton.Visible = false;
 		// Called with null arguments to apply the state for the value now in actionCombo after
 		// FillStatusCombo. The handler must therefore accept a null sender and null args.

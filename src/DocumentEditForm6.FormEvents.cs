@@ -38,14 +38,14 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
         if (string.IsNullOrEmpty(lotNumber)) {
             lotNumber = StringTable.ains(1114669486);
         }
-        adgn = data.aviq();
+        shortageWarningValue = data.aviq();
         altQuantity = data.avir();
         lotDescription = data.wqg();
         // All fields must be loaded before the reset runs, because the reset works from them.
         // isDirty is set afterwards so the reset cannot clear it before saving.
         HandleStateReset();
         isDirty = true;
-        // SaveChildEntries is called between ValueConverter.awce and ValueConverter.aope. Its
+        // SaveChildEntries is called between ValueConverter.HideProgress and ValueConverter.aope. Its
         // return value is what this method returns, and the error text it produces is dropped
         // here.
         ValueConverter.HideProgress();
@@ -193,7 +193,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
         if ((int)entry.ShowEditor() == 0) {
             gridView.SetRowCellValue(rowHandle, StringTable.ains(1114663655), entry.eqo());
             gridView.SetRowCellValue(rowHandle, StringTable.ains(1114663786), entry.equ());
-            gridView.SetRowCellValue(rowHandle, StringTable.ains(1114698715), entry.aunc());
+            gridView.SetRowCellValue(rowHandle, StringTable.ains(1114698715), entry.GetEditedQuantity());
             gridView.SetRowCellValue(rowHandle, StringTable.ains(1114760780), entry.eqp());
             gridView.SetRowCellValue(rowHandle, StringTable.ains(1114760946), entry.eqq());
             gridView.SetRowCellValue(rowHandle, StringTable.ains(1114760883), entry.eqr());
@@ -235,7 +235,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
             // When defaultFlag matches the configured value, the percent is computed by priceCalculator.ure, which
             // also updates calcMode. Otherwise the stored selectedRate is shown.
             if (defaultFlag.Equals(StringTable.ains(1114674298))) {
-                discountPercent.EditValue = priceCalculator.ure(userEdit.Text, out calcMode);
+                discountPercent.EditValue = priceCalculator.LookupRateFromText(userEdit.Text, out calcMode);
             } else {
                 discountPercent.EditValue = selectedRate;
             }
@@ -302,7 +302,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
             return;
         }
         rowCount = ValueConverter.GetMaxLineNumber(table);
-        product = AppSettings.aomc;
+        product = AppSettings.DefaultItemCode;
         if (product.Trim().Equals(string.Empty)) {
             System.Windows.Forms.MessageBox.Show(StringTable.ains(1114773514), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             return;
@@ -311,18 +311,18 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
         // Only lookup results 0 and 1 add a row. Any other result adds nothing and shows no
         // message.
         if (lookupResult == 0 || lookupResult == 1) {
-            // adbi grows with every added row, so two rows created within the same clock tick
+            // lineIdCounter grows with every added row, so two rows created within the same clock tick
             // still get different line ids.
-            adbi++;
+            lineIdCounter++;
             rowCount++;
             // The line id joins a separator, userEdit's text, the current tick count and the counter,
             // each preceded by the same separator.
-            string lineId = StringTable.ains(1114678098) + userEdit.Text + StringTable.ains(1114678098) + System.DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + adbi.ToString();
+            string lineId = StringTable.ains(1114678098) + userEdit.Text + StringTable.ains(1114678098) + System.DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + lineIdCounter.ToString();
             // The price from LookupPriceByCode is replaced by priceCalculator.urd. It is then rounded to
-            // AppSettings.aohd decimals using Math.Round's default to-even rule. For example, with
+            // AppSettings.PriceRoundingDecimals decimals using Math.Round's default to-even rule. For example, with
             // 2 decimals, 12.345 becomes 12.34.
-            price = priceCalculator.urd(product);
-            price = System.Math.Round(price, AppSettings.aohd);
+            price = priceCalculator.LookupItemPrice(product);
+            price = System.Math.Round(price, AppSettings.PriceRoundingDecimals);
             DataRow row = table.NewRow();
             row[StringTable.ains(1114679833)] = lineId;
             row[StringTable.ains(1114698683)] = rowCount;
@@ -380,7 +380,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
         layoutDialog.lpv(filterCategory);
         layoutDialog.lpw(filterStatus);
         layoutDialog.lpx(filterRegion);
-        if (layoutDialog.auth() == 1) {
+        if (layoutDialog.ShowAndGetResult() == 1) {
             filterFrom = layoutDialog.lpt();
             filterTo = layoutDialog.lpu();
             filterCategory = layoutDialog.lpv();
@@ -456,32 +456,32 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
         // In fee mode 2 with a positive rateAmountEdit, the user must confirm first, and answering No
         // aborts. The message box appears only when both earlier conditions hold, because && stops
         // at the first false condition.
-        if (FeeCalculator.alsy == 2 && System.Convert.ToDecimal(rateAmountEdit.EditValue) > decimal.Zero && System.Windows.Forms.MessageBox.Show(StringTable.ains(1115435345), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Exclamation) == System.Windows.Forms.DialogResult.No) {
+        if (FeeCalculator.FeePeriodMode == 2 && System.Convert.ToDecimal(rateAmountEdit.EditValue) > decimal.Zero && System.Windows.Forms.MessageBox.Show(StringTable.ains(1115435345), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Exclamation) == System.Windows.Forms.DialogResult.No) {
             return;
         }
         // This level 5 permission is checked with the third argument false, and the result only
         // goes to the request.
         bool allowed = licenseChecker.HasAccess(StringTable.ains(1115435325), (PermissionChecker.AccessLevel)5, false);
         AllocationRequest request = new AllocationRequest();
-        if (FeeCalculator.alsy == 2) {
-            request.aleg(StringTable.ains(1115435297));
+        if (FeeCalculator.FeePeriodMode == 2) {
+            request.StoreMode(StringTable.ains(1115435297));
         } else {
-            request.aleg(StringTable.ains(1115435462));
+            request.StoreMode(StringTable.ains(1115435462));
         }
-        request.aleh(sourceLookup.EditValue.ToString());
-        request.alef(FeeCalculator.altb);
-        request.SetOption(FeeCalculator.altc);
+        request.StoreCustomer(sourceLookup.EditValue.ToString());
+        request.StoreKind(FeeCalculator.AllocationKind);
+        request.SetOption(FeeCalculator.AllocationOption);
         // The same balance is passed to the request twice, through two setters.
         decimal balance = priceCalculator.CalculateTotal(sourceLookup.EditValue.ToString());
-        request.alef(allowed);
-        request.aleg(balance);
-        request.alef(balance);
-        if (request.avxi() == 1) {
+        request.StoreAllowOverride(allowed);
+        request.StoreTotal(balance);
+        request.StoreBalance(balance);
+        if (request.ShowAndValidate() == 1) {
             // rateAmountEdit is taken back from the request only in fee mode 2.
-            if (FeeCalculator.alsy == 2) {
-                rateAmountEdit.EditValue = request.aleh();
+            if (FeeCalculator.FeePeriodMode == 2) {
+                rateAmountEdit.EditValue = request.ReadPaidAmount();
             }
-            statusText = request.alef();
+            statusText = request.ReadBatchId();
             statusLabel.Text = StringTable.ains(1115434854) + statusText;
             // UpdateAttachmentButtons runs only after a successful allocation, once statusText and the status text are
             // updated.
@@ -593,7 +593,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
             }
             // The new price is rounded to the same number of decimals as new rows before it is
             // written back.
-            newPrice = System.Math.Round(newPrice, AppSettings.aohd);
+            newPrice = System.Math.Round(newPrice, AppSettings.PriceRoundingDecimals);
             gridView.SetRowCellValue(rowHandle, StringTable.ains(1114663786), newPrice);
             gridView.SetRowCellValue(rowHandle, StringTable.ains(1114769751), validator.GetCode());
             gridView.RefreshData();

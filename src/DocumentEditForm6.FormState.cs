@@ -122,7 +122,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
         this.salesmanName = string.Empty;
         this.areaCode = string.Empty;
         this.selectedRowIndex = -1;
-        this.notes = string.Empty;
+        this.itemPackNote = string.Empty;
         this.remarks = string.Empty;
         this.creditLimit = 0M;
         this.currentBalance = 0M;

@@ -127,12 +127,12 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 			}
 			// The unit price is rounded before the line amount is computed, so the amount is built
 			// from the rounded price and not the raw one.
-			price = Math.Round(price, AppSettings.aohd);
+			price = Math.Round(price, AppSettings.PriceRoundingDecimals);
 			dr1[StringTable.ains(1114663786)] = price;
 			// Discount is a percentage of the unit price, applied before quantity: price 20,
 			// discount 10, qty 3 gives (20 - 10 / 100 * 20) * 3 = 54, rounded to the configured
 			// decimals.
-			dr1[StringTable.ains(1114637804)] = Math.Round((price - ValueConverter.ToDecimal(dr1[StringTable.ains(1114760780)]) / 100 * price) * ValueConverter.ToDecimal(dr1[StringTable.ains(1114698715)]), AppSettings.aohd);
+			dr1[StringTable.ains(1114637804)] = Math.Round((price - ValueConverter.ToDecimal(dr1[StringTable.ains(1114760780)]) / 100 * price) * ValueConverter.ToDecimal(dr1[StringTable.ains(1114698715)]), AppSettings.PriceRoundingDecimals);
 			// Every recalculated row gets the same status marker, overwriting whatever status it
 			// was loaded with.
 			dr1[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
@@ -146,7 +146,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 	
 	
 	private void UpdateVatEnabled() {
-		if (accountTypeEdit.Text.Equals(AppSettings.aogz)) {
+		if (accountTypeEdit.Text.Equals(AppSettings.LocalCurrency)) {
 			extraAmountEdit.Enabled = false;
 		} else {
 			extraAmountEdit.Enabled = true;
@@ -181,12 +181,12 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 					taxAmount = priceCalculator.CalculateDiscountAmount(baseAmount, rate, taxCode);
 				} else if (defaultFlag.Equals(StringTable.ains(1114674298))) {
 					string code;
-					rate = priceCalculator.ure(userEdit.Text, out code);
+					rate = priceCalculator.LookupRateFromText(userEdit.Text, out code);
 					taxCode = code;
 					taxAmount = priceCalculator.CalculateDiscountAmount(baseAmount, rate, taxCode);
 				} else {
-					rate = AppSettings.aoho;
-					taxCode = AppSettings.aomh;
+					rate = AppSettings.DefaultLineRate;
+					taxCode = AppSettings.DefaultLineRateType;
 					taxAmount = priceCalculator.CalculateDiscountAmount(baseAmount, rate, taxCode);
 				}
 				dr1[StringTable.ains(1114760759)] = rate;
@@ -243,7 +243,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 				userCacheStore.WriteValue(ltt);
 			}
 			templateCacheStore.WriteValue(notePrompt);
-			priceCalculator.urk(statusText);
+			priceCalculator.ReleaseBatch(statusText);
 			customerType = ValueConverter.EditMode.View;
 			ApplyModeToControls();
 			ValueConverter.SetProgress(100);
@@ -256,7 +256,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 			}
 			// In standard posting mode a non-zero result from this check blocks the save before
 			// any write is queued.
-			if (AppSettings.aoop == AppSettings.PostingMode.Standard && priceCalculator.ApplyItemChange(string.Empty, docNo, true) != 0) return;
+			if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard && priceCalculator.ApplyItemChange(string.Empty, docNo, true) != 0) return;
 			c1 = new RecordWriter3();
 			decimal lrn;
 			DataTable dt1;
@@ -266,11 +266,11 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 			// rcode.
 			c1.Reset();
 			ValueConverter.SetProgress(30);
-			journalWriter.ajzj(docNo, ref c1);
-			if (AppSettings.aoop == AppSettings.PostingMode.Standard) {
+			journalWriter.WriteHeader(docNo, ref c1);
+			if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard) {
 				PostJournalLines(docNo, ref c1);
 			}
-			priceCalculator.urf(docNo, userName, ref c1);
+			priceCalculator.RemovePaymentEntries(docNo, userName, ref c1);
 			priceCalculator.uri(docNo, userName, StringTable.ains(1114675194), ref c1);
 			priceCalculator.urd(documentNumber, ref c1);
 			ValueConverter.SetProgress(50);
@@ -295,7 +295,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 				}
 			}
 			ValueConverter.SetProgress(60);
-			// The delete from preferredUomKey2 is queued and sealed with ojf before the delete from preferredUomKey is
+			// The delete from preferredUomKey2 is queued and sealed with EndCommand before the delete from preferredUomKey is
 			// queued.
 			c1.Begin(RecordWriter3.BatchAction.Delete, preferredUomKey2);
 			c1.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), (object)docNo, string.Empty);
@@ -309,11 +309,11 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 			int rcode = c1.Execute(out outl);
 			c1 = null;
 			if (rcode == 0) {
-				priceCalculator.urk(statusText);
+				priceCalculator.ReleaseBatch(statusText);
 				if (! isEditing) {
 					// The audit record is written only after the batch succeeded, and is skipped
 					// when isEditing is set.
-					NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Delete, userName, StringTable.ains(1115435578), string.Empty, docNo, NoOpHelper.AuditSource.Document, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, licenseKey);
+					NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Delete, userName, StringTable.ains(1115435578), string.Empty, docNo, NoOpHelper.AuditSource.Document, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, licenseKey);
 				}
 				if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Supervisor) {
 					uct.RecordChange(userName, ValueConverter.EditMode.Delete, docNo, string.Empty);
@@ -350,11 +350,11 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 			priceCalculator.UpdateStock(ValueConverter.ToText(dr1[StringTable.ains(1115374021)]), ValueConverter.ToText(dr1[StringTable.ains(1115097335)]), ValueConverter.ToText(dr1[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(dr1[StringTable.ains(1115374067)]), ValueConverter.ToDecimal(dr1[StringTable.ains(1114679962)]), 0, ref writer);
 			// Stock and ledger reversals per line apply only to two document types; the shape of
 			// the reversal depends on the posting mode.
-			if (userName.Equals(DocumentTypes.afyd) || userName.Equals(DocumentTypes.afye)) {
-				if (AppSettings.aoop == AppSettings.PostingMode.Standard) {
+			if (userName.Equals(DocumentTypes.DateFilterA) || userName.Equals(DocumentTypes.DateFilterB)) {
+				if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard) {
 					priceCalculator.ClearImportLinks(ValueConverter.ToText(dr1[StringTable.ains(1114644440)]), docNo, ValueConverter.ToText(dr1[StringTable.ains(1114663214)]), ref writer);
 					priceCalculator.PostBalance(ValueConverter.ToText(dr1[StringTable.ains(1114663214)]), warehouseCode, ValueConverter.ToText(dr1[StringTable.ains(1114663403)]), ValueConverter.ToDecimal(dr1[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(dr1[StringTable.ains(1114959212)]), ValueConverter.ToText(dr1[StringTable.ains(1114682231)]), false, ref writer);
-				} else if (AppSettings.aoop == AppSettings.PostingMode.Detailed) {
+				} else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Detailed) {
 					priceCalculator.urd(ValueConverter.ToText(dr1[StringTable.ains(1114644440)]), ValueConverter.ToText(dr1[StringTable.ains(1114684745)]), ValueConverter.ToText(dr1[StringTable.ains(1115077813)]), ValueConverter.ToText(dr1[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(dr1[StringTable.ains(1114679962)]), ValueConverter.ToText(dr1[StringTable.ains(1114663403)]), ValueConverter.ToDecimal(dr1[StringTable.ains(1115288874)]), ref writer);
 				}
 			}
@@ -455,7 +455,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 		}
 		// In standard posting mode a non-zero result from this check for the line key stops the
 		// removal before the user is asked.
-		if (AppSettings.aoop == AppSettings.PostingMode.Standard && priceCalculator.ApplyItemChange(ltt, btdsc, true) != 0) return;
+		if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard && priceCalculator.ApplyItemChange(ltt, btdsc, true) != 0) return;
 		if (MessageBox.Show(string.Format(StringTable.ains(1114641592), pfd), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
 			gridView.DeleteRow(rh);
 			gridView.SelectRow(rh);

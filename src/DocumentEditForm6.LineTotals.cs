@@ -21,9 +21,9 @@ public sealed partial class DocumentEditForm6 : XtraForm
         goodsTotal = 0; reducedTotal = 0; lineResultTotal = 0; extraTotal = 0;
         confirmedTotal = 0;
         rowCount = 0;
-        // adfs and adft are reset before the empty-grid check, so with no data source both stay
+        // lineQuantityTotal and confirmedQuantityTotal are reset before the empty-grid check, so with no data source both stay
         // zero while the total fields keep their earlier values.
-        adfs = 0; adft = 0;
+        lineQuantityTotal = 0; confirmedQuantityTotal = 0;
         if (table == null)
         {
             return;
@@ -32,8 +32,8 @@ public sealed partial class DocumentEditForm6 : XtraForm
         {
             decimal lineExtra;
             goodsTotal += ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1114637804)]);
-            adfs += ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1114698715)]);
-            adft += ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1115372148)]);
+            lineQuantityTotal += ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1114698715)]);
+            confirmedQuantityTotal += ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1115372148)]);
             decimal tientra = ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1114760759)]);
             decimal lineAmount = ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1114637804)]);
             // The same ratePercentEdit discount applies to every line and is read again for each row; each
@@ -42,7 +42,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
             if (discountRate > 0)
             {
                 // At 10% a line of 250 becomes 250 - 25 = 225.
-                lineAmount = lineAmount - Math.Round(discountRate / 100 * lineAmount, AppSettings.aohd);
+                lineAmount = lineAmount - Math.Round(discountRate / 100 * lineAmount, AppSettings.PriceRoundingDecimals);
             }
             decimal lineResult = priceCalculator.CalculateVat(lineAmount, tientra, out lineExtra, ValueConverter.ToText(table.Rows[i][StringTable.ains(1114887174)]));
             extraTotal += lineExtra;
@@ -62,26 +62,26 @@ public sealed partial class DocumentEditForm6 : XtraForm
         }
 
         settledAmount = confirmedTotal;
-        goodsTotal = Math.Round(goodsTotal, AppSettings.aoha);
+        goodsTotal = Math.Round(goodsTotal, AppSettings.TotalRoundingDecimals);
         decimal dueTotal = Convert.ToDecimal(ratePercentEdit.EditValue);
 
         subtotalEdit.EditValue = goodsTotal;
-        netAmount.EditValue = adfs;
+        netAmount.EditValue = lineQuantityTotal;
 
         // The rateAmountEdit deduction is rounded before subtracting, so the subtotal matches the rounded
         // adjustment used later for the expected payment.
-        subtotal = goodsTotal - Math.Round(Convert.ToDecimal(rateAmountEdit.EditValue), AppSettings.aohd);
+        subtotal = goodsTotal - Math.Round(Convert.ToDecimal(rateAmountEdit.EditValue), AppSettings.PriceRoundingDecimals);
 
         otherAmount = Convert.ToDecimal(firstAmountEdit.EditValue);
 
-        taxAmount = Math.Round((Convert.ToDecimal(discountPercent.EditValue) / 100) * subtotal, AppSettings.aohd);
+        taxAmount = Math.Round((Convert.ToDecimal(discountPercent.EditValue) / 100) * subtotal, AppSettings.PriceRoundingDecimals);
 
         // Only the second action applies tax; the first clears the rate and shows the summed line
         // results instead, and the third clears both the rate and the adjustment.
         if (((TextEdit)actionBox).Text.Equals(StringTable.ains(1115022791)))
         {
             discountPercent.EditValue = 0m;
-            adjustmentAmount.EditValue = Math.Round(lineResultTotal, AppSettings.aohd);
+            adjustmentAmount.EditValue = Math.Round(lineResultTotal, AppSettings.PriceRoundingDecimals);
         }
         else if (((TextEdit)actionBox).Text.Equals(StringTable.ains(1114841010)))
         {
@@ -90,14 +90,14 @@ public sealed partial class DocumentEditForm6 : XtraForm
                 decimal purchaseAmount = subtotal - reducedTotal;
                 // The tax base is the purchase amount times 11/12, so 1200 gives a base of 1100,
                 // and that base replaces the line extras summed in the loop.
-                decimal baseAmount = Math.Round(0.9166666666666666666666666667m * purchaseAmount, AppSettings.aohd);
+                decimal baseAmount = Math.Round(0.9166666666666666666666666667m * purchaseAmount, AppSettings.PriceRoundingDecimals);
                 extraTotal = baseAmount;
-                taxAmount = Math.Round(Convert.ToDecimal(discountPercent.EditValue) / 100 * baseAmount, AppSettings.aohd);
+                taxAmount = Math.Round(Convert.ToDecimal(discountPercent.EditValue) / 100 * baseAmount, AppSettings.PriceRoundingDecimals);
             }
             else
             {
                 decimal purchaseAmount = subtotal - reducedTotal;
-                taxAmount = Math.Round(Convert.ToDecimal(discountPercent.EditValue) / 100 * purchaseAmount, AppSettings.aohd);
+                taxAmount = Math.Round(Convert.ToDecimal(discountPercent.EditValue) / 100 * purchaseAmount, AppSettings.PriceRoundingDecimals);
                 extraTotal = 0;
             }
             adjustmentAmount.EditValue = taxAmount;
@@ -124,11 +124,11 @@ public sealed partial class DocumentEditForm6 : XtraForm
         }
 
         // Only these two roundingKey values add otherAmount to the amount due, and otherAmount counts as
-        // settled only when adfx plus otherAmount covers the whole due.
+        // settled only when maxPaidAmount plus otherAmount covers the whole due.
         if (roundingKey.Equals(StringTable.ains(1114679524)) || roundingKey.Equals(StringTable.ains(1114679528)))
         {
             dueTotal = subtotal + otherAmount;
-            if (adfx + otherAmount >= dueTotal)
+            if (maxPaidAmount + otherAmount >= dueTotal)
             {
                 settledAmount += otherAmount;
             }
@@ -144,18 +144,18 @@ public sealed partial class DocumentEditForm6 : XtraForm
         // The amount due is rounded away from zero, while every other rounding here uses the
         // default banker's rounding, so a midpoint such as 2.5 at zero places gives 3 here but 2
         // elsewhere.
-        dueTotal = Math.Round(dueTotal, AppSettings.aohd, MidpointRounding.AwayFromZero);
+        dueTotal = Math.Round(dueTotal, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
         amountDue.EditValue = dueTotal;
 
         prepaidTotal = Convert.ToDecimal(depositAmount.EditValue) + Convert.ToDecimal(advanceAmount.EditValue) + voucherAmount + discountTotal + pointsAmount;
         paidValue = Convert.ToDecimal(paidAmount.EditValue);
 
-        roundedAdjust = Math.Round(Convert.ToDecimal(rateAmountEdit.EditValue), AppSettings.aohd);
+        roundedAdjust = Math.Round(Convert.ToDecimal(rateAmountEdit.EditValue), AppSettings.PriceRoundingDecimals);
         expectedPaid = settledAmount - roundedAdjust + taxAmount;
-        // The paid amount is capped at adfx when the expected payment is positive; when it is zero
+        // The paid amount is capped at maxPaidAmount when the expected payment is positive; when it is zero
         // or less, the text in sourceLookup, settledAmount and carryOver decide among the settled amount,
-        // the expected payment and adfx.
-        if (expectedPaid - adfy <= 0)
+        // the expected payment and maxPaidAmount.
+        if (expectedPaid - expectedPaidOffset <= 0)
         {
             if ((((TextEdit)sourceLookup).Text.Equals(string.Empty)) || settledAmount == 0)
             {
@@ -164,22 +164,22 @@ public sealed partial class DocumentEditForm6 : XtraForm
             }
             else if (carryOver.Equals(0))
             {
-                if (adfx - expectedPaid > 0)
+                if (maxPaidAmount - expectedPaid > 0)
                 {
                     paidAmount.EditValue = expectedPaid;
                     paidValue = expectedPaid;
                 }
                 else
                 {
-                    paidAmount.EditValue = adfx;
-                    paidValue = adfx;
+                    paidAmount.EditValue = maxPaidAmount;
+                    paidValue = maxPaidAmount;
                 }
-                // With a negative expected payment and adfx at zero, the paid amount is held at
+                // With a negative expected payment and maxPaidAmount at zero, the paid amount is held at
                 // zero rather than the negative figure.
-                if (expectedPaid < 0 && adfx == 0)
+                if (expectedPaid < 0 && maxPaidAmount == 0)
                 {
-                    paidAmount.EditValue = adfx;
-                    paidValue = adfx;
+                    paidAmount.EditValue = maxPaidAmount;
+                    paidValue = maxPaidAmount;
                 }
             }
             else
@@ -190,15 +190,15 @@ public sealed partial class DocumentEditForm6 : XtraForm
         }
         else
         {
-            if (adfx - expectedPaid > 0)
+            if (maxPaidAmount - expectedPaid > 0)
             {
                 paidAmount.EditValue = expectedPaid;
                 paidValue = expectedPaid;
             }
             else
             {
-                paidAmount.EditValue = adfx;
-                paidValue = adfx;
+                paidAmount.EditValue = maxPaidAmount;
+                paidValue = maxPaidAmount;
             }
         }
 
@@ -263,11 +263,11 @@ public sealed partial class DocumentEditForm6 : XtraForm
 
     void UpdateShortageLabel()
     {
-        // A shortfall of zero or less clears the label and resets adgn and lotNumber.
+        // A shortfall of zero or less clears the label and resets shortageWarningValue and lotNumber.
         if (Convert.ToDecimal(shortageAmount.EditValue) <= 0)
         {
             warningLabel.Text = string.Empty;
-            adgn = 0;
+            shortageWarningValue = 0;
             lotNumber = StringTable.ains(1114669486);
         }
         else
@@ -282,10 +282,10 @@ public sealed partial class DocumentEditForm6 : XtraForm
                 prefix = StringTable.ains(1115434964);
             }
 
-            // With adgn at zero the label keeps its previous text.
-            if (adgn > 0)
+            // With shortageWarningValue at zero the label keeps its previous text.
+            if (shortageWarningValue > 0)
             {
-                warningLabel.Text = string.Format(prefix + StringTable.ains(1115434951), adgn.ToString(StringTable.ains(1114674954) + AppSettings.aohd));
+                warningLabel.Text = string.Format(prefix + StringTable.ains(1115434951), shortageWarningValue.ToString(StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals));
             }
         }
     }

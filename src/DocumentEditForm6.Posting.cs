@@ -174,11 +174,11 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         }
 
         // In Edit mode the journalWriter lines for this document number are posted before the entry
-        // lines. This only happens when aoop is 0.
+        // lines. This only happens when DocumentPostingMode is 0.
         if (customerType == ValueConverter.EditMode.Edit)
         {
             reference = documentNumber;
-            if ((int)AppSettings.aoop == 0)
+            if ((int)AppSettings.DocumentPostingMode == 0)
             {
                 PostJournalLines(reference, ref batch);
             }
@@ -203,7 +203,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                     pairedAccount = reference + ValueConverter.ToText(row[StringTable.ains(1115393228)]);
                 }
 
-                if ((int)AppSettings.aoop == 0)
+                if ((int)AppSettings.DocumentPostingMode == 0)
                 {
                     priceCalculator.urd(entryId, entryAccount, reference, documentDate.DateTime,
                         userName, paymentMethodEdit.EditValue.ToString(), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ref batch);
@@ -230,7 +230,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                 }
 
                 entryAccount = ValueConverter.ToText(row[StringTable.ains(1114679833)]);
-                if ((int)AppSettings.aoop == 0)
+                if ((int)AppSettings.DocumentPostingMode == 0)
                 {
                     priceCalculator.urd(entryId, entryAccount, reference, documentDate.DateTime,
                          userName, paymentMethodEdit.EditValue.ToString(), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ref batch);
@@ -379,7 +379,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                 if (allocated > decimal.Zero)
                 {
                     // In these cases the payment method's account replaces the row's account.
-                    if (AppSettings.aomf && distributionType.Equals(StringTable.ains(1114680627)) || userName.Equals(DocumentTypes.afye) && distributionType.Equals(StringTable.ains(1114680627)))
+                    if (AppSettings.UseRelatedPostingAccount && distributionType.Equals(StringTable.ains(1114680627)) || userName.Equals(DocumentTypes.DateFilterB) && distributionType.Equals(StringTable.ains(1114680627)))
                     {
                         account = journalWriter.QueryRelatedString(paymentMethodEdit.EditValue.ToString());
                     }
@@ -388,7 +388,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                     // gets the previous value plus one.
                     entrySequence++;
 
-                    journalWriter.ajzj(account, allocated, remark, entrySequence, documentCode, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), reference, Convert.ToString(userEdit.EditValue), Convert.ToString(accountTypeEdit.EditValue), Convert.ToDecimal(extraAmountEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref batch);
+                    journalWriter.WriteDetailLinesA(account, allocated, remark, entrySequence, documentCode, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), reference, Convert.ToString(userEdit.EditValue), Convert.ToString(accountTypeEdit.EditValue), Convert.ToDecimal(extraAmountEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref batch);
                 }
 
                 continue;
@@ -404,9 +404,9 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                     if (discountRate > decimal.Zero)
                     {
                         // For example, a rate of 10 on 250 gives a deduction of 25, which leaves
-                        // 225 after rounding to aohd decimals.
+                        // 225 after rounding to PriceRoundingDecimals decimals.
                         deduction = (discountRate / new decimal(100)) * amount;
-                        amount -= Math.Round(deduction, AppSettings.aohd);
+                        amount -= Math.Round(deduction, AppSettings.PriceRoundingDecimals);
                     }
                     if (distributionType.Equals(StringTable.ains(1114927692)) || distributionType.Equals(StringTable.ains(1114927639)))
                     {
@@ -415,7 +415,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                         // The limit deduction is worked out on the amount before it is rounded on
                         // the next line. It is only taken off when limitRate is above zero.
                         deduction = priceCalculator.CalculateDiscountAmount(amount, limitRate, limitType);
-                        amount = Math.Round(amount, AppSettings.aohd);
+                        amount = Math.Round(amount, AppSettings.PriceRoundingDecimals);
                         if (limitRate > Decimal.Zero)
                         {
                             amount -= deduction;
@@ -425,10 +425,10 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
 
                 // Midpoints round away from zero here, so 2.345 at two decimals becomes 2.35 and
                 // not 2.34.
-                amount = Math.Round(amount, AppSettings.aohd, MidpointRounding.AwayFromZero);
+                amount = Math.Round(amount, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
                 entrySequence++;
 
-                journalWriter.ajzj(account, amount, remark, entrySequence, documentCode, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), reference, Convert.ToString(userEdit.EditValue), Convert.ToString(accountTypeEdit.EditValue), Convert.ToDecimal(extraAmountEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref batch);
+                journalWriter.WriteDetailLinesA(account, amount, remark, entrySequence, documentCode, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), reference, Convert.ToString(userEdit.EditValue), Convert.ToString(accountTypeEdit.EditValue), Convert.ToDecimal(extraAmountEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref batch);
                 continue;
             }
         }
@@ -524,40 +524,40 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
 
     private void WriteHeaderRecord(string source, string documentNo, ref RecordWriter3 batch)
     {
-        // An empty aden means no header exists yet. A new key is generated and the row is
+        // An empty headerNumber means no header exists yet. A new key is generated and the row is
         // inserted. Otherwise the row with that key is updated.
-        if (aden.Trim().Equals(string.Empty))
+        if (headerNumber.Trim().Equals(string.Empty))
         {
-            aden = appDataService.GetNextNumber(StringTable.ains(1114742951), StringTable.ains(1114655535));
+            headerNumber = appDataService.GetNextNumber(StringTable.ains(1114742951), StringTable.ains(1114655535));
             batch.Begin(RecordWriter3.BatchAction.Insert, StringTable.ains(1114742951));
-            batch.SetValue(StringTable.ains(1114655535), aden);
+            batch.SetValue(StringTable.ains(1114655535), headerNumber);
             batch.SetValue(StringTable.ains(1115433076), sourceLookup.EditValue);
-            batch.SetValue(StringTable.ains(1114769323), adep);
-            batch.SetValue(StringTable.ains(1114768472), adeq);
-            batch.SetValue(StringTable.ains(1114768469), ader);
-            batch.SetValue(StringTable.ains(1114768125), ades);
-            batch.SetValue(StringTable.ains(1114768224), adet);
-            batch.SetValue(StringTable.ains(1114768145), adeu);
-            batch.SetValue(StringTable.ains(1114769311), adev);
+            batch.SetValue(StringTable.ains(1114769323), firstName);
+            batch.SetValue(StringTable.ains(1114768472), itemBarcode);
+            batch.SetValue(StringTable.ains(1114768469), headerItemName);
+            batch.SetValue(StringTable.ains(1114768125), city);
+            batch.SetValue(StringTable.ains(1114768224), headerBatchCode);
+            batch.SetValue(StringTable.ains(1114768145), country);
+            batch.SetValue(StringTable.ains(1114769311), itemCost);
 
 
             batch.SetValue(StringTable.ains(1114749296), AppSettings.OfficeCode);
 
             // Optional fields are only written when they are not empty. On update, an empty value
             // leaves the stored value as it was.
-            if (!string.IsNullOrEmpty(adfe))
+            if (!string.IsNullOrEmpty(itemSerial))
             {
-                batch.SetValue(StringTable.ains(1114768110), adfe);
+                batch.SetValue(StringTable.ains(1114768110), itemSerial);
             }
 
-            if (!string.IsNullOrEmpty(adff))
+            if (!string.IsNullOrEmpty(comment))
             {
-                batch.SetValue(StringTable.ains(1114768018), adff);
+                batch.SetValue(StringTable.ains(1114768018), comment);
             }
 
-            if (!string.IsNullOrEmpty(adfg))
+            if (!string.IsNullOrEmpty(headerBarcode))
             {
-                batch.SetValue(StringTable.ains(1114768208), adfg);
+                batch.SetValue(StringTable.ains(1114768208), headerBarcode);
             }
 
             if (!string.IsNullOrEmpty(extraField4))
@@ -565,9 +565,9 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                 batch.SetValue(StringTable.ains(1114768199), extraField4);
             }
 
-            if (!string.IsNullOrEmpty(adfi))
+            if (!string.IsNullOrEmpty(batchNumber))
             {
-                batch.SetValue(StringTable.ains(1114768056), adfi);
+                batch.SetValue(StringTable.ains(1114768056), batchNumber);
             }
 
             if (!string.IsNullOrEmpty(extraField6))
@@ -580,9 +580,9 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                 batch.SetValue(StringTable.ains(1114768132), extraField7);
             }
 
-            if (!string.IsNullOrEmpty(adfl))
+            if (!string.IsNullOrEmpty(barcodeText))
             {
-                batch.SetValue(StringTable.ains(1114768172), adfl);
+                batch.SetValue(StringTable.ains(1114768172), barcodeText);
             }
             batch.EndCommand();
         }
@@ -590,27 +590,27 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         {
             batch.Begin(RecordWriter3.BatchAction.Update, StringTable.ains(1114742951));
             batch.SetValue(StringTable.ains(1115433076), sourceLookup.EditValue);
-            batch.SetValue(StringTable.ains(1114769323), adep);
-            batch.SetValue(StringTable.ains(1114768472), adeq);
-            batch.SetValue(StringTable.ains(1114768469), ader);
-            batch.SetValue(StringTable.ains(1114768125), ades);
-            batch.SetValue(StringTable.ains(1114768224), adet);
-            batch.SetValue(StringTable.ains(1114768145), adeu);
-            batch.SetValue(StringTable.ains(1114769311), adev);
+            batch.SetValue(StringTable.ains(1114769323), firstName);
+            batch.SetValue(StringTable.ains(1114768472), itemBarcode);
+            batch.SetValue(StringTable.ains(1114768469), headerItemName);
+            batch.SetValue(StringTable.ains(1114768125), city);
+            batch.SetValue(StringTable.ains(1114768224), headerBatchCode);
+            batch.SetValue(StringTable.ains(1114768145), country);
+            batch.SetValue(StringTable.ains(1114769311), itemCost);
 
-            if (!string.IsNullOrEmpty(adfe))
+            if (!string.IsNullOrEmpty(itemSerial))
             {
-                batch.SetValue(StringTable.ains(1114768110), adfe);
+                batch.SetValue(StringTable.ains(1114768110), itemSerial);
             }
 
-            if (!string.IsNullOrEmpty(adff))
+            if (!string.IsNullOrEmpty(comment))
             {
-                batch.SetValue(StringTable.ains(1114768018), adff);
+                batch.SetValue(StringTable.ains(1114768018), comment);
             }
 
-            if (!string.IsNullOrEmpty(adfg))
+            if (!string.IsNullOrEmpty(headerBarcode))
             {
-                batch.SetValue(StringTable.ains(1114768208), adfg);
+                batch.SetValue(StringTable.ains(1114768208), headerBarcode);
             }
 
             if (!string.IsNullOrEmpty(extraField4))
@@ -618,9 +618,9 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                 batch.SetValue(StringTable.ains(1114768199), extraField4);
             }
 
-            if (!string.IsNullOrEmpty(adfi))
+            if (!string.IsNullOrEmpty(batchNumber))
             {
-                batch.SetValue(StringTable.ains(1114768056), adfi);
+                batch.SetValue(StringTable.ains(1114768056), batchNumber);
             }
 
             if (!string.IsNullOrEmpty(extraField6))
@@ -633,11 +633,11 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                 batch.SetValue(StringTable.ains(1114768132), extraField7);
             }
 
-            if (!string.IsNullOrEmpty(adfl))
+            if (!string.IsNullOrEmpty(barcodeText))
             {
-                batch.SetValue(StringTable.ains(1114768172), adfl);
+                batch.SetValue(StringTable.ains(1114768172), barcodeText);
             }
-            batch.AddWhere(StringTable.ains(1114655535), StringTable.ains(1114673589), (object)aden, StringTable.ains(1114674021));
+            batch.AddWhere(StringTable.ains(1114655535), StringTable.ains(1114673589), (object)headerNumber, StringTable.ains(1114674021));
             batch.EndCommand();
         }
 
@@ -647,42 +647,42 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         {
             batch.Begin(RecordWriter3.BatchAction.Insert, StringTable.ains(1114743478));
             batch.SetValue(StringTable.ains(1114743482), documentNo);
-            batch.SetValue(StringTable.ains(1114743258), aden);
+            batch.SetValue(StringTable.ains(1114743258), headerNumber);
             batch.SetValue(StringTable.ains(1115065736), documentReference);
-            batch.SetValue(StringTable.ains(1115065793), adew);
-            batch.SetValue(StringTable.ains(1115065832), adey);
-            batch.SetValue(StringTable.ains(1115065852), adez);
-            batch.SetValue(StringTable.ains(1115433061), adfa);
+            batch.SetValue(StringTable.ains(1115065793), itemPosition);
+            batch.SetValue(StringTable.ains(1115065832), lineFilterText);
+            batch.SetValue(StringTable.ains(1115065852), commissionRate);
+            batch.SetValue(StringTable.ains(1115433061), lineBaseAmount);
             batch.SetValue(StringTable.ains(1114745477), amountOutstanding);
-            batch.SetValue(StringTable.ains(1115065830), adfd);
+            batch.SetValue(StringTable.ains(1115065830), isActive);
             batch.SetValue(StringTable.ains(1115423101), StringTable.ains(1115135530));
             batch.SetValue(StringTable.ains(1115423087), string.Empty);
             batch.SetValue(StringTable.ains(1115423004), string.Empty);
-            batch.SetValue(StringTable.ains(1115426685), notes);
+            batch.SetValue(StringTable.ains(1115426685), itemPackNote);
             batch.EndCommand();
         }
         else
         {
             batch.Begin(RecordWriter3.BatchAction.Update, StringTable.ains(1114743478));
             batch.SetValue(StringTable.ains(1114743482), documentNo);
-            batch.SetValue(StringTable.ains(1114743258), aden);
+            batch.SetValue(StringTable.ains(1114743258), headerNumber);
             batch.SetValue(StringTable.ains(1115065736), documentReference);
-            // In Edit mode a negative adew is replaced by adex. LoadHeader sets adex from the same
-            // column as adew, so it keeps the value that was loaded.
-            if (customerType == ValueConverter.EditMode.Edit && adew < 0)
+            // In Edit mode a negative itemPosition is replaced by loadedItemPosition. LoadHeader sets loadedItemPosition from the same
+            // column as itemPosition, so it keeps the value that was loaded.
+            if (customerType == ValueConverter.EditMode.Edit && itemPosition < 0)
             {
-                batch.SetValue(StringTable.ains(1115065793), adex);
+                batch.SetValue(StringTable.ains(1115065793), loadedItemPosition);
             }
             else
             {
-                batch.SetValue(StringTable.ains(1115065793), adew);
+                batch.SetValue(StringTable.ains(1115065793), itemPosition);
             }
-            batch.SetValue(StringTable.ains(1115065832), adey);
-            batch.SetValue(StringTable.ains(1115065852), adez);
-            batch.SetValue(StringTable.ains(1115433061), adfa);
+            batch.SetValue(StringTable.ains(1115065832), lineFilterText);
+            batch.SetValue(StringTable.ains(1115065852), commissionRate);
+            batch.SetValue(StringTable.ains(1115433061), lineBaseAmount);
             batch.SetValue(StringTable.ains(1114745477), amountOutstanding);
-            batch.SetValue(StringTable.ains(1115065830), adfd);
-            batch.SetValue(StringTable.ains(1115426685), notes);
+            batch.SetValue(StringTable.ains(1115065830), isActive);
+            batch.SetValue(StringTable.ains(1115426685), itemPackNote);
             // The update matches on documentNumber, while the value written above comes from
             // documentNo.
             batch.AddWhere(StringTable.ains(1114743482), StringTable.ains(1114673589), (object)documentNumber, string.Empty);
@@ -706,36 +706,36 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
 
         if (header != null && header.Rows.Count > 0)
         {
-            aden = ValueConverter.ToText(header.Rows[0][StringTable.ains(1115433345)]);
+            headerNumber = ValueConverter.ToText(header.Rows[0][StringTable.ains(1115433345)]);
 
-            adep = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114769323)]);
-            adeq = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114768472)]);
-            ader = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114768469)]);
-            ades = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114768125)]);
-            adet = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114768224)]);
-            adeu = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114768145)]);
-            adev = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114769311)]);
+            firstName = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114769323)]);
+            itemBarcode = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114768472)]);
+            headerItemName = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114768469)]);
+            city = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114768125)]);
+            headerBatchCode = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114768224)]);
+            country = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114768145)]);
+            itemCost = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114769311)]);
 
-            adez = ValueConverter.ToDecimal(header.Rows[0][StringTable.ains(1115065852)]);
-            adfa = ValueConverter.ToDecimal(header.Rows[0][StringTable.ains(1115433061)]);
+            commissionRate = ValueConverter.ToDecimal(header.Rows[0][StringTable.ains(1115065852)]);
+            lineBaseAmount = ValueConverter.ToDecimal(header.Rows[0][StringTable.ains(1115433061)]);
 
             documentReference = ValueConverter.ToText(header.Rows[0][StringTable.ains(1115065736)]);
-            // adew and adex are loaded from the same column. adex keeps the loaded value for
+            // itemPosition and loadedItemPosition are loaded from the same column. loadedItemPosition keeps the loaded value for
             // WriteHeaderRecord to fall back on.
-            adew = ValueConverter.ToInt(header.Rows[0][StringTable.ains(1115065793)]);
-            adex = ValueConverter.ToInt(header.Rows[0][StringTable.ains(1115065793)]);
-            adey = ValueConverter.ToText(header.Rows[0][StringTable.ains(1115065832)]);
+            itemPosition = ValueConverter.ToInt(header.Rows[0][StringTable.ains(1115065793)]);
+            loadedItemPosition = ValueConverter.ToInt(header.Rows[0][StringTable.ains(1115065793)]);
+            lineFilterText = ValueConverter.ToText(header.Rows[0][StringTable.ains(1115065832)]);
             amountOutstanding = ValueConverter.ToDecimal(header.Rows[0][StringTable.ains(1114745477)]);
-            adfd = ValueConverter.ToBool(header.Rows[0][StringTable.ains(1115065830)]);
-            adfg = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114768208)]);
+            isActive = ValueConverter.ToBool(header.Rows[0][StringTable.ains(1115065830)]);
+            headerBarcode = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114768208)]);
             extraField4 = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114768199)]);
-            adfi = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114768056)]);
+            batchNumber = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114768056)]);
             extraField6 = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114768043)]);
             extraField7 = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114768132)]);
-            adfl = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114768172)]);
-            adfe = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114768110)]);
-            adff = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114768018)]);
-            notes = ValueConverter.ToText(header.Rows[0][StringTable.ains(1115426685)]);
+            barcodeText = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114768172)]);
+            itemSerial = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114768110)]);
+            comment = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114768018)]);
+            itemPackNote = ValueConverter.ToText(header.Rows[0][StringTable.ains(1115426685)]);
             // headerLoaded is only set when a row was found and the caller asked for it.
             if (markLoaded)
             {

@@ -18,60 +18,60 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         }
         // Reached only when the editor text is non-blank.
         ItemRecord item = new ItemRecord(this.sourceLookup.EditValue.ToString());
-        item.SetDocumentNumber(this.aden);
-        item.SetItemDescription(this.adeo);
-        item.SetFirstName(this.adep);
-        item.SetItemBarcode(this.adeq);
-        item.SetItemName(this.ader);
-        item.SetCity(this.ades);
-        item.SetBatchCode(this.adet);
-        item.SetCountry(this.adeu);
-        item.SetItemCost(this.adev);
-        item.SetCommissionRate(this.adez);
-        item.SetBaseAmount(this.adfa);
+        item.SetDocumentNumber(this.headerNumber);
+        item.SetItemDescription(this.itemDescription);
+        item.SetFirstName(this.firstName);
+        item.SetItemBarcode(this.itemBarcode);
+        item.SetItemName(this.headerItemName);
+        item.SetCity(this.city);
+        item.SetBatchCode(this.headerBatchCode);
+        item.SetCountry(this.country);
+        item.SetItemCost(this.itemCost);
+        item.SetCommissionRate(this.commissionRate);
+        item.SetBaseAmount(this.lineBaseAmount);
         item.SetItemAlias(this.documentReference);
-        item.SetItemPosition(this.adew);
-        item.SetFilterText(this.adey);
-        item.SetIsActive(this.adfd);
+        item.SetItemPosition(this.itemPosition);
+        item.SetFilterText(this.lineFilterText);
+        item.SetIsActive(this.isActive);
         item.SetLineTotal(this.amountOutstanding);
-        item.SetBarcode(this.adfg);
+        item.SetBarcode(this.headerBarcode);
         item.SetExpiryValue(this.extraField4);
-        item.SetBatchNumber(this.adfi);
+        item.SetBatchNumber(this.batchNumber);
         item.SetItemPackSize(this.extraField6);
         item.SetItemPackUnit(this.extraField7);
-        item.SetBarcodeText(this.adfl);
-        item.SetItemSerial(this.adfe);
-        item.SetComment(this.adff);
-        item.SetItemPackNote(this.notes);
-        // The form's fields, the amount editor and headerLoaded change only when awgu returns 0;
+        item.SetBarcodeText(this.barcodeText);
+        item.SetItemSerial(this.itemSerial);
+        item.SetComment(this.comment);
+        item.SetItemPackNote(this.itemPackNote);
+        // The form's fields, the amount editor and headerLoaded change only when ShowAndConfirm returns 0;
         // on any other result the entry keeps its current values.
-        if (item.awgu() == 0)
+        if (item.ShowAndConfirm() == 0)
         {
-            this.aden = item.GetDocumentNumber();
-            this.adeo = item.GetItemDescription();
-            this.adep = item.GetFirstName();
-            this.adeq = item.GetItemBarcode();
-            this.ader = item.GetItemName();
-            this.ades = item.GetCity();
-            this.adet = item.GetBatchCode();
-            this.adeu = item.GetCountry();
-            this.adev = item.GetItemCost();
-            this.adez = item.GetCommissionRate();
-            this.adfa = item.GetBaseAmount();
+            this.headerNumber = item.GetDocumentNumber();
+            this.itemDescription = item.GetItemDescription();
+            this.firstName = item.GetFirstName();
+            this.itemBarcode = item.GetItemBarcode();
+            this.headerItemName = item.GetItemName();
+            this.city = item.GetCity();
+            this.headerBatchCode = item.GetBatchCode();
+            this.country = item.GetCountry();
+            this.itemCost = item.GetItemCost();
+            this.commissionRate = item.GetCommissionRate();
+            this.lineBaseAmount = item.GetBaseAmount();
             this.documentReference = item.GetItemAlias();
-            this.adew = item.GetItemPosition();
-            this.adey = item.GetFilterText();
-            this.adfd = item.GetIsActive();
+            this.itemPosition = item.GetItemPosition();
+            this.lineFilterText = item.GetFilterText();
+            this.isActive = item.GetIsActive();
             this.amountOutstanding = item.GetLineTotal();
-            this.adfg = item.GetBarcode();
+            this.headerBarcode = item.GetBarcode();
             this.extraField4 = item.GetExpiryValue();
-            this.adfi = item.GetBatchNumber();
+            this.batchNumber = item.GetBatchNumber();
             this.extraField6 = item.GetItemPackSize();
             this.extraField7 = item.GetItemPackUnit();
-            this.adfl = item.GetBarcodeText();
-            this.adfe = item.GetItemSerial();
-            this.adff = item.GetComment();
-            this.notes = item.GetItemPackNote();
+            this.barcodeText = item.GetBarcodeText();
+            this.itemSerial = item.GetItemSerial();
+            this.comment = item.GetComment();
+            this.itemPackNote = item.GetItemPackNote();
             this.firstAmountEdit.EditValue = this.amountOutstanding;
             this.HandleStateReset();
             this.headerLoaded = true;
@@ -109,7 +109,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             result = System.Convert.ToDecimal(this.rateEdit.EditValue);
             return result;
         }
-        if (AppSettings.aomi)
+        if (AppSettings.RoundUpRate)
         {
             // The editor is cleared first so that a failed rounding leaves it at 0.
             this.rateEdit.EditValue = 0;
@@ -141,7 +141,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             // the same name would throw InvalidCastException.
             if (form.Name.Equals(StringTable.ains(1115435444)))
             {
-                ((LookupForm4)form).uqa();
+                ((LookupForm4)form).RefreshList();
             }
         }
     }

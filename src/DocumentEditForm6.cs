@@ -97,7 +97,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
     string extraField6 = string.Empty;
     string extraField7 = string.Empty;
     string extraField8 = string.Empty;
-    string notes = string.Empty;
+    string itemPackNote = string.Empty;
     bool showTotals = true;
     LineItem lineItems = new LineItem();
     LineItem selectionState = new LineItem();
@@ -475,10 +475,10 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             SetEditState(false);
             LoadDocument(documentNumber);
         }
-        // When AppSettings.aoly is false, the account-type and exchange-rate editors and their
+        // When AppSettings.ForeignCurrencyEnabled is false, the account-type and exchange-rate editors and their
         // labels are hidden. Nothing in this method makes them visible again when the flag is
         // true, so they then keep their designer visibility.
-        if (!AppSettings.aoly) {
+        if (!AppSettings.ForeignCurrencyEnabled) {
             accountTypeEdit.Visible = false;
             extraAmountEdit.Visible = false;
             exchangeRateLabel.Visible = false;
@@ -491,16 +491,16 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         // than as an input box.
         infoMemo.BackColor = this.BackColor;
         infoMemo.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
-        ValueConverter.aopc(buttonPanel);
-        ValueConverter.aopc(newButton);
-        ValueConverter.aopc(refreshButton);
-        ValueConverter.aopc(saveButton);
-        ValueConverter.aopc(editButton);
-        ValueConverter.aopc(closeFormButton);
-        ValueConverter.aopc(saveButton);
+        ValueConverter.ApplyButtonLook(buttonPanel);
+        ValueConverter.ApplyButtonLook(newButton);
+        ValueConverter.ApplyButtonLook(refreshButton);
+        ValueConverter.ApplyButtonLook(saveButton);
+        ValueConverter.ApplyButtonLook(editButton);
+        ValueConverter.ApplyButtonLook(closeFormButton);
+        ValueConverter.ApplyButtonLook(saveButton);
         // Applies to the grid view, then column by column. Columns not listed below, such as
-        // supplierColumn or tagColumn, are not passed through aopi.
-        ValueConverter.aopd(gridView);
+        // supplierColumn or tagColumn, are not passed through ApplyStyle.
+        ValueConverter.ApplyEditorLook(gridView);
         ValueConverter.ApplyStyle(lineNumberColumn);
         ValueConverter.ApplyStyle(codeColumn);
         ValueConverter.ApplyStyle(descriptionColumn);
@@ -745,29 +745,29 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         }
     }
     /// <summary>
-    /// Shows the attachment controls only when FeeCalculator.altl is set; otherwise they are
+    /// Shows the attachment controls only when FeeCalculator.AttachmentsEnabled is set; otherwise they are
     /// hidden. statusText holds the allocation number shown in statusLabel; it must not be null,
     /// because it is trimmed without a check.
     /// </summary>
     private void UpdateAttachmentButtons()
     {
-        if (FeeCalculator.altl) {
+        if (FeeCalculator.AttachmentsEnabled) {
             addAttachmentButton.Visible = true;
             statusLabel.Visible = true;
             // A number that is blank after trimming counts as no allocation. Any other value
             // disables adding another one, so at most one allocation is made through this button.
             if (!statusText.Trim().Equals(string.Empty)) {
                 addAttachmentButton.Enabled = false;
-                // Only when FeeCalculator.alsy is 2 are the tax rate and tax amount editors locked
+                // Only when FeeCalculator.FeePeriodMode is 2 are the tax rate and tax amount editors locked
                 // together with the attachment. They are unlocked again once the path is blank.
-                // For other alsy values their Enabled state is left as it was.
-                if (FeeCalculator.alsy == 2) {
+                // For other FeePeriodMode values their Enabled state is left as it was.
+                if (FeeCalculator.FeePeriodMode == 2) {
                     ratePercentEdit.Enabled = false;
                     rateAmountEdit.Enabled = false;
                 }
             } else {
                 addAttachmentButton.Enabled = true;
-                if (FeeCalculator.alsy == 2) {
+                if (FeeCalculator.FeePeriodMode == 2) {
                     ratePercentEdit.Enabled = true;
                     rateAmountEdit.Enabled = true;
                 }
@@ -780,33 +780,33 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         }
     }
     private string accountPosting;
-    private int adbi;
+    private int lineIdCounter;
     private decimal adca;
-    private string aden;
-    private string adeo;
-    private string adep;
-    private string adeq;
-    private string ader;
-    private string ades;
-    private string adet;
-    private string adeu;
-    private string adev;
-    private int adew;
-    private int adex;
-    private string adey;
-    private decimal adez;
-    private decimal adfa;
-    private bool adfd;
-    private string adfe;
-    private string adff;
-    private string adfg;
-    private string adfi;
-    private string adfl;
-    private decimal adfs;
-    private decimal adft;
-    private int adfx;
-    private int adfy;
-    private int adgn;
+    private string headerNumber;
+    private string itemDescription;
+    private string firstName;
+    private string itemBarcode;
+    private string headerItemName;
+    private string city;
+    private string headerBatchCode;
+    private string country;
+    private string itemCost;
+    private int itemPosition;
+    private int loadedItemPosition;
+    private string lineFilterText;
+    private decimal commissionRate;
+    private decimal lineBaseAmount;
+    private bool isActive;
+    private string itemSerial;
+    private string comment;
+    private string headerBarcode;
+    private string batchNumber;
+    private string barcodeText;
+    private decimal lineQuantityTotal;
+    private decimal confirmedQuantityTotal;
+    private int maxPaidAmount;
+    private int expectedPaidOffset;
+    private int shortageWarningValue;
     private string advanceAccount;
     private string agentBranchId;
     private string areaCode;

@@ -153,7 +153,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         total = Convert.ToDecimal(discountEdit.EditValue);
         // The total is rounded to the configured number of decimals before any comparison, so a
         // change amount never carries more decimals than the total.
-        total = Math.Round(total, AppSettings.aohd);
+        total = Math.Round(total, AppSettings.PriceRoundingDecimals);
         handling = Convert.ToDecimal(handlingEdit.EditValue);
         discount = Convert.ToDecimal(discountBox.EditValue);
 
@@ -215,7 +215,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
     {
         // The rate is looked up only when this setting is on. Otherwise the amount is left as it
         // is.
-        if (!AppSettings.aoly)
+        if (!AppSettings.ForeignCurrencyEnabled)
         {
             return;
         }
@@ -261,7 +261,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         // All record fields are read in a single call, and several form fields are filled through
         // the out parameters.
         appDataService.ReadRecordDetails(customerLookup.EditValue.ToString(), out code, out memo, out typeCode, out status, out extra, out days, out price,
-            out modeText, out adun, out adup, out planType, out adjustmentNote);
+            out modeText, out customerRate, out originalCurrency, out planType, out adjustmentNote);
 
         rateCombo.EditValue = typeCode;
         memoEdit.Text = memo;
@@ -273,7 +273,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
             adjustmentNote = string.Empty;
         }
 
-        if (AppSettings.aoml.Equals(StringTable.ains(1114674242)))
+        if (AppSettings.RepriceLinesOnCustomerChange.Equals(StringTable.ains(1114674242)))
         {
             if (!customerLookup.EditValue.ToString().Trim().Equals(lastCode.Trim()))
             {
@@ -681,11 +681,11 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         KeyPreview = true;
 
         // The pending totals refresh runs once, on the next activation.
-        if (adul)
+        if (refreshTotalsOnActivate)
         {
             RefreshTotals();
 
-            adul = false;
+            refreshTotalsOnActivate = false;
         }
     }
 
@@ -746,7 +746,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
     {
         // The confirmation is asked only under this setting. In every other case all rows are
         // repriced without asking.
-        if (AppSettings.aoml.Equals(StringTable.ains(1114680445)))
+        if (AppSettings.RepriceLinesOnCustomerChange.Equals(StringTable.ains(1114680445)))
         {
             if (MessageBox.Show(StringTable.ains(1115387907), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.No)
             {
@@ -869,7 +869,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
     private void SaveLastCode(object sender, EventArgs e)
     {
-        if (AppSettings.aoml.Equals(StringTable.ains(1114680445)))
+        if (AppSettings.RepriceLinesOnCustomerChange.Equals(StringTable.ains(1114680445)))
         {
             if (!customerLookup.EditValue.ToString().Trim().Equals(lastCode.Trim()))
             {

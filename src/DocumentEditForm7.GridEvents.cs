@@ -65,31 +65,31 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
         if (e.Column.FieldName.Equals(StringTable.ains(1114663675)))
         {
-            topu = adub.aumi();
-            location = adub.eid();
-            unit = adub.eie();
-            dtcp = adub.eih();
-            over1 = adub.aumm();
-            entryx = adub.eil();
-            mo = adub.eig();
-            sos = adub.eif();
-            trna = adub.eio();
-            soas = adub.ein();
-            unitx = adub.eie();
-            _incvat = adub.aumr();
-            _exmvat = adub.aumq();
-            _disc = adub.aums();
-            _profit = adub.aumv();
-            _cst = adub.aumw();
-            DateTime _expiry = adub.aumk();
-            so_in_system = adub.eip();
+            topu = lookedUpItem.aumi();
+            location = lookedUpItem.eid();
+            unit = lookedUpItem.eie();
+            dtcp = lookedUpItem.eih();
+            over1 = lookedUpItem.aumm();
+            entryx = lookedUpItem.eil();
+            mo = lookedUpItem.eig();
+            sos = lookedUpItem.eif();
+            trna = lookedUpItem.eio();
+            soas = lookedUpItem.ein();
+            unitx = lookedUpItem.eie();
+            _incvat = lookedUpItem.aumr();
+            _exmvat = lookedUpItem.aumq();
+            _disc = lookedUpItem.aums();
+            _profit = lookedUpItem.aumv();
+            _cst = lookedUpItem.aumw();
+            DateTime _expiry = lookedUpItem.aumk();
+            so_in_system = lookedUpItem.eip();
 
             // A tax rate and a tax class are taken from the lookup only for this method. Every
             // other method has a zero rate.
             if (methodCombo.Text.Equals(StringTable.ains(1115022791)))
             {
-                _slvat = adub.aump();
-                _pst = adub.eiq();
+                _slvat = lookedUpItem.aump();
+                _pst = lookedUpItem.eiq();
                 exc = 0;
             }
             else if (methodCombo.Text.Equals(StringTable.ains(1114841010)))
@@ -103,8 +103,8 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
                 exc = 0;
             }
             // This must run after every cached lookup value has been read, since the values are
-            // taken from adub just above.
-            adub.Clear();
+            // taken from lookedUpItem just above.
+            lookedUpItem.Clear();
 
             inum = ValueConverter.GetMaxLineNumber(itemTable);
 
@@ -122,7 +122,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
             {
             }
 
-            over1 = Math.Round(over1, AppSettings.aohd);
+            over1 = Math.Round(over1, AppSettings.PriceRoundingDecimals);
 
             // exc is worked out from the unit price here, not from a line total. On a new row it
             // is stored as is, even though the quantity is set to 0.
@@ -205,7 +205,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
             try
             {
-                over1 = Math.Round(Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786))), AppSettings.aohd);
+                over1 = Math.Round(Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786))), AppSettings.PriceRoundingDecimals);
                 topu = itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663675)).ToString();
                 unit = itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663655)).ToString();
 
@@ -262,7 +262,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
             {
 
 
-                over1 = Math.Round(Math.Abs(Convert.ToDecimal(value)), AppSettings.aohd);
+                over1 = Math.Round(Math.Abs(Convert.ToDecimal(value)), AppSettings.PriceRoundingDecimals);
                 order = Math.Abs(Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715))));
                 _disc = Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760780)));
                 _pst = itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)).ToString();
@@ -296,7 +296,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
             {
 
 
-                over1 = Math.Round(Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786))), AppSettings.aohd);
+                over1 = Math.Round(Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786))), AppSettings.PriceRoundingDecimals);
                 order = Math.Abs(Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715))));
                 _disc = Math.Abs(Convert.ToDecimal(value));
                 _pst = itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)).ToString();
@@ -329,7 +329,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
                 // Only the tax amount is recomputed from the stored total. Quantity and price are
                 // not read again.
-                _tot = Math.Round(Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.aohd);
+                _tot = Math.Round(Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.PriceRoundingDecimals);
                 _slvat = Math.Abs(Convert.ToDecimal(value));
                 _pst = itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)).ToString();
 
@@ -354,7 +354,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         // This runs after every column change, including columns with no branch above, and it
         // marks the document as changed.
         RefreshTotals();
-        adul = true;
+        refreshTotalsOnActivate = true;
 
     }
 
@@ -429,7 +429,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         // Stock check: the quantity on hand is _cst and the amount already committed is _inf, so
         // the row fails when con exceeds _cst plus _inf. With _cst 5 and _inf 2, a quantity of 8
         // gives 5 - (8 - 2) = -1 and is rejected, while 7 gives 0 and passes.
-        if (Math.Round(_cst - (con - _inf), AppSettings.aohf) < 0)
+        if (Math.Round(_cst - (con - _inf), AppSettings.AmountRoundingDecimals) < 0)
         {
             MessageBox.Show(StringTable.ains(1115464042), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             SendKeys.Send(StringTable.ains(1114641750));
@@ -463,8 +463,8 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         {
             editColumn.OptionsColumn.AllowEdit = true;
         }
-        adum = true;
-        adsc = false;
+        documentChanged = true;
+        newRowFocusMoved = false;
     }
 
 
@@ -518,7 +518,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         {
             vpro = e.Value.ToString();
             _pr = priceCalculator.GetCostPrice(topuu, vpro, vpro, _pr);
-            _pr = Math.Round(_pr, AppSettings.aohd);
+            _pr = Math.Round(_pr, AppSettings.PriceRoundingDecimals);
 
             itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), _pr);
 
@@ -619,29 +619,29 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
                 ValueConverter.CalcOption.Purchase, StringTable.ains(1114679414), string.Empty, string.Empty, string.Empty,
                 Convert.ToDateTime(dateEdit.EditValue), ref _pst, ref entry, ref _expire, ref _imge, ref _tax);
 
-            // A result of 0 or 1 means the item was found. Its details are cached in adub and
+            // A result of 0 or 1 means the item was found. Its details are cached in lookedUpItem and
             // previousLine, and OnCellValueChanged reads them back when the code cell is set. Any other
             // result rejects the value and clears the cell.
             if (_in == 0 || _in == 1)
             {
-                adub.eia(_code);
-                adub.eic(_desc);
-                adub.eid(_manu);
-                adub.eie(_unit);
-                adub.eih(_cat);
-                adub.eic(_cost);
-                adub.eil(_loc);
-                adub.eig(_pst);
-                adub.eif(entry);
-                adub.ein(_vat_in);
-                adub.eio(ucat);
-                adub.eig(_discount);
-                adub.eii(_infvl);
-                adub.eih(_profit);
-                adub.eil(_inflvl);
-                adub.eim(_ntrnspt);
-                adub.eia(_expire);
-                adub.eip(_imge);
+                lookedUpItem.eia(_code);
+                lookedUpItem.eic(_desc);
+                lookedUpItem.eid(_manu);
+                lookedUpItem.eie(_unit);
+                lookedUpItem.eih(_cat);
+                lookedUpItem.eic(_cost);
+                lookedUpItem.eil(_loc);
+                lookedUpItem.eig(_pst);
+                lookedUpItem.eif(entry);
+                lookedUpItem.ein(_vat_in);
+                lookedUpItem.eio(ucat);
+                lookedUpItem.eig(_discount);
+                lookedUpItem.eii(_infvl);
+                lookedUpItem.eih(_profit);
+                lookedUpItem.eil(_inflvl);
+                lookedUpItem.eim(_ntrnspt);
+                lookedUpItem.eia(_expire);
+                lookedUpItem.eip(_imge);
 
 
                 previousLine.eia(_code);
@@ -652,16 +652,16 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
                 // method keeps the looked-up rate and tax class.
                 if (methodCombo.Text.Equals(StringTable.ains(1115022791)))
                 {
-                    adub.eif(_slp);
-                    adub.eiq(_tax);
+                    lookedUpItem.eif(_slp);
+                    lookedUpItem.eiq(_tax);
                 }
                 else if (methodCombo.Text.Equals(StringTable.ains(1114841010)))
                 {
-                    adub.eif(decimal.Zero);
+                    lookedUpItem.eif(decimal.Zero);
                 }
                 else
                 {
-                    adub.eif(decimal.Zero);
+                    lookedUpItem.eif(decimal.Zero);
                 }
 
                 if (_in == 0)
@@ -694,7 +694,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
                 um.Equals(StringTable.ains(1114760946)) || um.Equals(StringTable.ains(1114760883)) ||
                 um.Equals(StringTable.ains(1114761076)))
             {
-                adum = true;
+                documentChanged = true;
             }
         }
     }
@@ -704,22 +704,22 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
         string um = String.Empty;
         um = itemGridView.FocusedColumn.FieldName;
-        // adsc makes sure focus is moved only once for each new-row entry. OnValidateRow clears
+        // newRowFocusMoved makes sure focus is moved only once for each new-row entry. OnValidateRow clears
         // the flag, and so does a positive handle.
         if (e.RowHandle < 0)
         {
-            if (!adsc)
+            if (!newRowFocusMoved)
             {
                 if (um.Equals(StringTable.ains(1114663675)))
                 {
                     ApplyColumnFocus(false);
                 }
-                adsc = true;
+                newRowFocusMoved = true;
             }
         }
         else
         {
-            adsc = false;
+            newRowFocusMoved = false;
         }
     }
     private void OnAmountEditChanged(object sender, EventArgs e)
@@ -739,7 +739,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         // non-negative, not the percentage.
         decimal _points = (Convert.ToDecimal(baseAmountEdit.EditValue) / 100) * Convert.ToDecimal(baseAmountEdit2.EditValue);
 
-        discountAmountEdit.EditValue = Math.Round(_points, AppSettings.aohd);
+        discountAmountEdit.EditValue = Math.Round(_points, AppSettings.PriceRoundingDecimals);
         RefreshTotals();
 
     }

@@ -489,12 +489,12 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 		{
 			row.BeginEdit();
 			mPrice = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]);
-			mPrice = Math.Round(mPrice, AppSettings.aohd);
+			mPrice = Math.Round(mPrice, AppSettings.PriceRoundingDecimals);
 			row[StringTable.ains(1114663786)] = mPrice;
 			// Line amount = (price - discount% x price) x quantity, rounded to the configured
 			// places. Price 200, 10% and quantity 3 give (200 - 20) x 3 = 540. The row is then
 			// marked changed.
-			row[StringTable.ains(1114637804)] = Math.Round((mPrice - ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]) / 100m * mPrice) * ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), AppSettings.aohd);
+			row[StringTable.ains(1114637804)] = Math.Round((mPrice - ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]) / 100m * mPrice) * ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), AppSettings.PriceRoundingDecimals);
 			row[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
 			row.EndEdit();
 		}
@@ -508,7 +508,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 	/// </summary>
 	private void UpdateDeleteButtonState()
 	{
-		if (this.rateCombo.Text.Equals(AppSettings.aogz))
+		if (this.rateCombo.Text.Equals(AppSettings.LocalCurrency))
 		{
 			this.amountEdit.Enabled = false;
 			return;
@@ -626,7 +626,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 			string sError = string.Empty;
 			oDb.Reset();
 			ValueConverter.SetProgress(30);
-			journalWriter.ajzj(sCode, ref oDb);
+			journalWriter.WriteHeader(sCode, ref oDb);
 			ValueConverter.SetProgress(50);
 			this.BuildLedgerEntries(sCode, ref oDb);
 			priceCalculator.ClearImportLinks(sCode, this.sourceKey, StringTable.ains(1114675194), ref oDb);
@@ -649,7 +649,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 			{
 				if (!this.silentMode)
 				{
-					NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Delete, string.Empty, StringTable.ains(1115463694), string.Empty, sCode, NoOpHelper.AuditSource.Transaction, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, this.authorizedUser);
+					NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Delete, string.Empty, StringTable.ains(1115463694), string.Empty, sCode, NoOpHelper.AuditSource.Transaction, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, this.authorizedUser);
 				}
 				this.RefreshOpenForms();
 				// The reference is released unless the code box holds this fixed value.
@@ -690,7 +690,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 			string sAccount = ValueConverter.ToText(dr[StringTable.ains(1114644440)]);
 			string sRecordCode = ValueConverter.ToText(dr[StringTable.ains(1115461942)]);
 			decimal mAmount = ValueConverter.ToDecimal(dr[StringTable.ains(1114679962)]);
-			priceCalculator.urf(sAccount, sCatatan, ValueConverter.ToText(dr[StringTable.ains(1114887505)]), ValueConverter.ToText(dr[StringTable.ains(1114663214)]), ref oDb);
+			priceCalculator.ReverseStockEntry(sAccount, sCatatan, ValueConverter.ToText(dr[StringTable.ains(1114887505)]), ValueConverter.ToText(dr[StringTable.ains(1114663214)]), ref oDb);
 			RecordWriter2.WriteAmountRecord(sRecordCode, decimal.MinusOne * mAmount, ref oDb);
 		}
 		iTable = null;

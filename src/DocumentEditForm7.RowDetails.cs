@@ -115,7 +115,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
         // grid row. tran_other_amt is always 0 here.
         EntryRecord entry = new EntryRecord(falno, slipno, this.methodCombo.EditValue.ToString())
         {
-            ref_code =  this.adsd,
+            ref_code =  this.permissionMarkers,
             group_code =  this.sourceKey,
             taxid =  taxid,
             slip_date =  slipdate,

@@ -28,7 +28,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
         // The document-type access check runs in every mode, including new documents and silent
         // saves.
         AccessChecker4 accessChecker = new AccessChecker4(ConfigValues.Session, isStandalone);
-        if (!accessChecker.arqd(defaultStatus, StringTable.ains(1114684745), StringTable.ains(1114687429), sourceKey))
+        if (!accessChecker.IsModuleOpen(defaultStatus, StringTable.ains(1114684745), StringTable.ains(1114687429), sourceKey))
         {
             return result;
         }
@@ -152,8 +152,8 @@ public sealed partial class DocumentEditForm7 : XtraForm
 
         // Both totals are rounded to the configured decimals before they are compared, so
         // differences below that precision do not block the save.
-        feeTotal = Math.Round(feeTotal, AppSettings.aohf);
-        totalAmount = Math.Round(totalAmount, AppSettings.aohf);
+        feeTotal = Math.Round(feeTotal, AppSettings.AmountRoundingDecimals);
+        totalAmount = Math.Round(totalAmount, AppSettings.AmountRoundingDecimals);
 
         if (feeTotal < totalAmount)
         {
@@ -241,7 +241,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
             }
             else
             {
-                documentDate = priceCalculator.urd();
+                documentDate = priceCalculator.GetDatabaseTime();
             }
 
             writer = new RecordWriter3();
@@ -308,7 +308,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
             writer.SetValue(StringTable.ains(1115386745), thirdGroup);
             writer.SetValue(StringTable.ains(1115417890), statusText);
 
-            writer.SetValue(StringTable.ains(1114698692), AppSettings.aoik);
+            writer.SetValue(StringTable.ains(1114698692), AppSettings.LoggedInUserId);
             writer.SetValue(StringTable.ains(1114928486), ValueConverter.GetMachineName());
 
             writer.SetValue(StringTable.ains(1114858985), 0m);
@@ -386,7 +386,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
                 // entry.
                 if (stockFlag.Equals(StringTable.ains(1114674954)))
                 {
-                    priceCalculator.ure(detailKey, code, ValueConverter.ToText(detailRow[StringTable.ains(1114679833)]), sourceKey, rowType, categoryCombo.EditValue.ToString(),
+                    priceCalculator.PostStockJournalEntry(detailKey, code, ValueConverter.ToText(detailRow[StringTable.ains(1114679833)]), sourceKey, rowType, categoryCombo.EditValue.ToString(),
                         ValueConverter.ToText(detailRow[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(detailRow[StringTable.ains(1114698715)]),
                         ValueConverter.ToText(detailRow[StringTable.ains(1114663655)]), conversion, ref writer);
                 }
@@ -403,7 +403,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
             // in the same batch.
             if (!recordId.Equals(code))
             {
-                primaryCache.alvk(recordId, code, ref writer);
+                primaryCache.BuildUpdateCommand(recordId, code, ref writer);
             }
 
             // Detail rows saved by this helper join the same batch before any posting.
@@ -426,7 +426,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
 
             // The handling account is posted net of the deduction. For example, handling 50 with
             // deduction 8 posts 42.
-            journalWriter.ajzj(string.Empty, 0, string.Empty, ref currentRowIndex, accountTwo, costAmount, StringTable.ains(1114675130), 0, accountThree, secondAmount, StringTable.ains(1114675178),
+            journalWriter.WriteEntryLinesWithTax(string.Empty, 0, string.Empty, ref currentRowIndex, accountTwo, costAmount, StringTable.ains(1114675130), 0, accountThree, secondAmount, StringTable.ains(1114675178),
                 0, statusText, accountSeven, StringTable.ains(1114675130), 0, string.Empty, 0, string.Empty, 0, accountFour, handlingAmount - deductionAmount, StringTable.ains(1114675178),
                 0, accountFive, paidAmount, StringTable.ains(1114675178), 0, accountEight, creditAmount, StringTable.ains(1114675178), 0, extraReference, reserveAmount, StringTable.ains(1114675178), 0,
                 string.Empty, 0, string.Empty, 0, accountNine, secondAmount, StringTable.ains(1114675130), 0, (string)null, 0, (string)null, 0, code, StringTable.ains(1114674994), documentDate,
@@ -445,7 +445,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
                 if (silentMode == false)
                 {
                     // The audit entry is written only for interactive saves that succeeded.
-                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Operation, string.Empty, StringTable.ains(1115462108), string.Empty, code, NoOpHelper.AuditSource.New, PermissionChecker.ChildSettings, AppSettings.aoik,
+                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Operation, string.Empty, StringTable.ains(1115462108), string.Empty, code, NoOpHelper.AuditSource.New, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId,
                         ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, authorizationNote);
                 }
 
@@ -679,7 +679,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
                         string oldKey = ValueConverter.ToText(oldRow[StringTable.ains(1114679833)]);
                         if (ValueConverter.FindRowIndex(details, StringTable.ains(1114679833), oldKey) == -1)
                         {
-                            priceCalculator.urf(oldKey, ValueConverter.ToText(oldRow[StringTable.ains(1114679816)]), ValueConverter.ToText(oldRow[StringTable.ains(1114887505)]),
+                            priceCalculator.ReverseStockEntry(oldKey, ValueConverter.ToText(oldRow[StringTable.ains(1114679816)]), ValueConverter.ToText(oldRow[StringTable.ains(1114887505)]),
                                 ValueConverter.ToText(oldRow[StringTable.ains(1114663675)]), ref writer);
 
                             // The quantity is negated to undo the original amount record. For
@@ -760,7 +760,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
 
                         if (stockFlag.Equals(StringTable.ains(1114674954)))
                         {
-                            priceCalculator.ure(lineKey, code, ValueConverter.ToText(detailRow[StringTable.ains(1114887505)]), sourceKey, rowType, categoryCombo.EditValue.ToString(),
+                            priceCalculator.PostStockJournalEntry(lineKey, code, ValueConverter.ToText(detailRow[StringTable.ains(1114887505)]), sourceKey, rowType, categoryCombo.EditValue.ToString(),
                                 ValueConverter.ToText(detailRow[StringTable.ains(1114663675)]), newQuantity, ValueConverter.ToText(detailRow[StringTable.ains(1114663655)]), conversion, ref writer);
                         }
                     }
@@ -809,7 +809,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
 
                         if (stockFlag.Equals(StringTable.ains(1114674954)))
                         {
-                            priceCalculator.ure(newKey, code, ValueConverter.ToText(detailRow[StringTable.ains(1114679833)]), sourceKey, rowType, categoryCombo.EditValue.ToString(),
+                            priceCalculator.PostStockJournalEntry(newKey, code, ValueConverter.ToText(detailRow[StringTable.ains(1114679833)]), sourceKey, rowType, categoryCombo.EditValue.ToString(),
                                 ValueConverter.ToText(detailRow[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(detailRow[StringTable.ains(1114698715)]), ValueConverter.ToText(detailRow[StringTable.ains(1114663655)]), conversion, ref writer);
                         }
                     }
@@ -827,9 +827,9 @@ public sealed partial class DocumentEditForm7 : XtraForm
 
                         // This state writes no detail row. It reposts stock only for the two
                         // listed document types, and only for stock rows.
-                        if ((sourceKey.Equals(DocumentTypes.afzg) || sourceKey.Equals(DocumentTypes.afzh)) && stockFlag.Equals(StringTable.ains(1114674954)))
+                        if ((sourceKey.Equals(DocumentTypes.StockRepostSourceA) || sourceKey.Equals(DocumentTypes.StockRepostSourceB)) && stockFlag.Equals(StringTable.ains(1114674954)))
                         {
-                            priceCalculator.ure(rowKey, code, sourceKey, this.sourceKey, rowType, categoryCombo.EditValue.ToString(), productCode,
+                            priceCalculator.PostStockJournalEntry(rowKey, code, sourceKey, this.sourceKey, rowType, categoryCombo.EditValue.ToString(), productCode,
                                 quantity, unitCode, conversion, ref writer);
                         }
                     }
@@ -860,7 +860,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
 
                 if (!recordId.Equals(code))
                 {
-                    primaryCache.alvk(recordId, code, ref writer);
+                    primaryCache.BuildUpdateCommand(recordId, code, ref writer);
                 }
 
                 SaveDetailRows(ref writer);
@@ -868,7 +868,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
                 // reposting, so the amounts below replace the old ones rather than add to them.
                 reportService.WriteDetailSection(recordId, ref writer);
 
-                journalWriter.ajzj(recordId, ref writer);
+                journalWriter.WriteHeader(recordId, ref writer);
 
                 if (methodCombo.Text.Equals(StringTable.ains(1115022791)))
                 {
@@ -880,7 +880,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
                 PostPaymentLines(ref writer, accountText, StringTable.ains(1114689329), StringTable.ains(1114675178), documentDate);
                 PostPaymentLines(ref writer, accountText, StringTable.ains(1115338168), StringTable.ains(1114675130), documentDate);
                 PostPaymentLines(ref writer, accountText, StringTable.ains(1114927692), StringTable.ains(1114675130), documentDate);
-                journalWriter.ajzj(string.Empty, 0, string.Empty, ref currentRowIndex, accountTwo, costAmount, StringTable.ains(1114675130), 0, accountThree, secondAmount, StringTable.ains(1114675178),
+                journalWriter.WriteEntryLinesWithTax(string.Empty, 0, string.Empty, ref currentRowIndex, accountTwo, costAmount, StringTable.ains(1114675130), 0, accountThree, secondAmount, StringTable.ains(1114675178),
                     0, statusText, accountSeven, StringTable.ains(1114675130), 0, string.Empty, 0, string.Empty, 0, accountFour, handlingAmount - deductionAmount, StringTable.ains(1114675178),
                     0, accountFive, paidAmount, StringTable.ains(1114675178), 0, accountEight, creditAmount, StringTable.ains(1114675178), 0, extraReference, reserveAmount, StringTable.ains(1114675178), 0,
                     string.Empty, 0, string.Empty, 0, accountNine, secondAmount, StringTable.ains(1114675130), 0, (string)null, 0, (string)null, 0, code, StringTable.ains(1114674994), documentDate,
@@ -896,7 +896,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
                     if (silentMode == false)
                     {
                         NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Operation, string.Empty, StringTable.ains(1115465410), string.Empty,
-                             code, NoOpHelper.AuditSource.Edit, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title,
+                             code, NoOpHelper.AuditSource.Edit, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title,
                              Application.ProductVersion, authorizationNote);
                     }
 

@@ -86,7 +86,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
         // With this restriction, the price-related columns and amount editors are locked first.
         // Each narrower right checked below then unlocks only its own part and appends its text to
-        // adsd.
+        // permissionMarkers.
         if (permissionChecker.HasAccess(StringTable.ains(1115387331), PermissionChecker.AccessLevel.None, false))
         {
             priceColumn.OptionsColumn.ReadOnly = true;
@@ -99,7 +99,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
             baseAmountEdit.Enabled = false;
             discountAmountEdit.Enabled = false;
 
-            adsd = StringTable.ains(1114669486);
+            permissionMarkers = StringTable.ains(1114669486);
 
             if (permissionChecker.HasAccess(StringTable.ains(1115387382), PermissionChecker.AccessLevel.None, false))
             {
@@ -111,13 +111,13 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
                 discountAmountEdit.Properties.ReadOnly = false;
                 baseAmountEdit.Enabled = true;
                 discountAmountEdit.Enabled = true;
-                adsd += StringTable.ains(1114680445);
+                permissionMarkers += StringTable.ains(1114680445);
             }
 
             if (permissionChecker.HasAccess(StringTable.ains(1115387290), PermissionChecker.AccessLevel.None, false))
             {
                 priceColumn.OptionsColumn.ReadOnly = false;
-                adsd += StringTable.ains(1114674242);
+                permissionMarkers += StringTable.ains(1114674242);
             }
         }
         else
@@ -133,7 +133,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
             discountAmountEdit.Properties.ReadOnly = readOnly;
             baseAmountEdit.Enabled = !readOnly;
             discountAmountEdit.Enabled = !readOnly;
-            adsd = StringTable.ains(1114674298);
+            permissionMarkers = StringTable.ains(1114674298);
         }
 
         notesButton.Enabled = !readOnly;
@@ -147,7 +147,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         decimal discount = 0;
         // Shows the due-date controls only while something remains unpaid after discount and
         // handling. Unlike RefreshTotals, this check ignores creditAmount and reserveAmount.
-        decimal total = Math.Round(Convert.ToDecimal(discountEdit.EditValue), AppSettings.aohd);
+        decimal total = Math.Round(Convert.ToDecimal(discountEdit.EditValue), AppSettings.PriceRoundingDecimals);
 
         handling = Convert.ToDecimal(handlingEdit.EditValue);
         discount = Convert.ToDecimal(discountBox.EditValue);
@@ -168,7 +168,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
     private void ApplyColumnFocus(bool allowFocus)
     {
         // When a setting flag is set, that column stays focusable regardless of allowFocus.
-        if (AppSettings.aolt)
+        if (AppSettings.AlwaysFocusEntryColumn1)
         {
             quantityColumn.OptionsColumn.AllowFocus = true;
         }
@@ -176,7 +176,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         {
             quantityColumn.OptionsColumn.AllowFocus = allowFocus;
         }
-        if (AppSettings.aolu)
+        if (AppSettings.AlwaysFocusEntryColumn2)
         {
             nameColumn.OptionsColumn.AllowFocus = true;
         }
@@ -184,7 +184,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         {
             nameColumn.OptionsColumn.AllowFocus = allowFocus;
         }
-        if (AppSettings.aolv)
+        if (AppSettings.AlwaysFocusEntryColumn3)
         {
             priceColumn.OptionsColumn.AllowFocus = true;
         }
@@ -192,7 +192,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         {
             priceColumn.OptionsColumn.AllowFocus = allowFocus;
         }
-        if (AppSettings.aolw)
+        if (AppSettings.AlwaysFocusEntryColumn4)
         {
             amountColumn.OptionsColumn.AllowFocus = true;
         }
@@ -200,7 +200,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         {
             amountColumn.OptionsColumn.AllowFocus = allowFocus;
         }
-        if (AppSettings.aolx)
+        if (AppSettings.AlwaysFocusEntryColumn5)
         {
             detailColumn.OptionsColumn.AllowFocus = true;
         }
@@ -227,8 +227,8 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void RefreshOpenForms()
     {
-        // When adus is set, other open screens are left untouched.
-        if (adus == true) { return; }
+        // When skipOpenFormsRefresh is set, other open screens are left untouched.
+        if (skipOpenFormsRefresh == true) { return; }
 
         // Open forms are matched by name and cast to their concrete type, so a different form
         // reusing one of these names would throw on the cast.
@@ -241,7 +241,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
             }
             if (Application.OpenForms[index].Name.Equals(StringTable.ains(1115459480)))
             {
-                ((ArchiveForm)form).avxd();
+                ((ArchiveForm)form).RefreshView();
             }
         }
     }
@@ -476,25 +476,25 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
             {
             }
         }
-        // The row total uses the aoha precision, while the other money values use aohd.
-        rowTotal = Math.Round(rowTotal, AppSettings.aoha);
+        // The row total uses the TotalRoundingDecimals precision, while the other money values use PriceRoundingDecimals.
+        rowTotal = Math.Round(rowTotal, AppSettings.TotalRoundingDecimals);
 
         baseAmountEdit2.EditValue = rowTotal;
         feeEdit.EditValue = extraAmountOne;
-        netAmount = rowTotal - Math.Round(Convert.ToDecimal(discountAmountEdit.EditValue), AppSettings.aohd);
+        netAmount = rowTotal - Math.Round(Convert.ToDecimal(discountAmountEdit.EditValue), AppSettings.PriceRoundingDecimals);
         extraAmount = Convert.ToDecimal(amountEdit2.EditValue);
         // Default adjustment is the percent box applied to the net after the document discount.
         // The branches below either overwrite it, or zero both the percent and the adjustment
         // field.
-        adjustment = Math.Round(Convert.ToDecimal(adjustmentBox.EditValue) / 100 * netAmount, AppSettings.aohd);
+        adjustment = Math.Round(Convert.ToDecimal(adjustmentBox.EditValue) / 100 * netAmount, AppSettings.PriceRoundingDecimals);
         if (methodCombo.Text.Equals(StringTable.ains(1115022791)))
         {
             // For this method the percent box is cleared and the adjustment field shows the summed
             // per-row adjustments instead. netAmount is not increased here, unlike the other two
             // branches.
             adjustmentBox.EditValue = 0m;
-            netAmountEdit.EditValue = Math.Round(adjustmentTotal, AppSettings.aohd);
-            totalAmount = Math.Round(matchedTotal, AppSettings.aohd);
+            netAmountEdit.EditValue = Math.Round(adjustmentTotal, AppSettings.PriceRoundingDecimals);
+            totalAmount = Math.Round(matchedTotal, AppSettings.PriceRoundingDecimals);
         }
         else if (methodCombo.Text.Equals(StringTable.ains(1114841010)))
         {
@@ -504,12 +504,12 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
                 // is applied, so the adjustment for this note is taken on eleven twelfths of the
                 // net. With a net of 1200 and 7 in the percent box, the base is 1100 and the
                 // adjustment is 77 rather than 84.
-                decimal reducedBase = Math.Round(0.9166666666666666666666666667m * netAmount, AppSettings.aohd);
-                adjustment = Math.Round(Convert.ToDecimal(adjustmentBox.EditValue) / 100 * reducedBase, AppSettings.aohd);
+                decimal reducedBase = Math.Round(0.9166666666666666666666666667m * netAmount, AppSettings.PriceRoundingDecimals);
+                adjustment = Math.Round(Convert.ToDecimal(adjustmentBox.EditValue) / 100 * reducedBase, AppSettings.PriceRoundingDecimals);
             }
             else
             {
-                adjustment = Math.Round(Convert.ToDecimal(adjustmentBox.EditValue) / 100 * netAmount, AppSettings.aohd);
+                adjustment = Math.Round(Convert.ToDecimal(adjustmentBox.EditValue) / 100 * netAmount, AppSettings.PriceRoundingDecimals);
             }
             netAmountEdit.EditValue = adjustment;
             // Adds the adjustment back from the edit control rather than from the local, so the
@@ -534,7 +534,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         // Only the grand total uses away-from-zero rounding. The other Math.Round calls use the
         // default banker's rounding, so a midpoint such as 2.5 may round differently here than
         // elsewhere.
-        grandTotal = Math.Round(grandTotal, AppSettings.aohd, MidpointRounding.AwayFromZero);
+        grandTotal = Math.Round(grandTotal, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
         discountEdit.EditValue = grandTotal;
         feeTotalEdit.EditValue = extraAmountThree;
         paid = Convert.ToDecimal(handlingEdit.EditValue) + creditAmount + reserveAmount;
@@ -688,7 +688,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
                         // currentRowIndex numbers the ledger lines and is advanced before each write, so the
                         // sequence continues across calls.
                         currentRowIndex++;
-                        this.journalWriter.ajzj(account, effect, documentNo, currentRowIndex, code, StringTable.ains(1114674994), documentDate, StringTable.ains(1114679482), description, Convert.ToString(statusEdit.EditValue)
+                        this.journalWriter.WriteDetailLinesA(account, effect, documentNo, currentRowIndex, code, StringTable.ains(1114674994), documentDate, StringTable.ains(1114679482), description, Convert.ToString(statusEdit.EditValue)
                                      , Convert.ToString(rateCombo.EditValue), Convert.ToDecimal(amountEdit.EditValue), JournalWriter3.SettingKeyFour, string.Empty
                                      , ref writer);
                     }
@@ -703,7 +703,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
                         normalPrice = ValueConverter.ToDecimal(table.Rows[index][StringTable.ains(1114887345)]);
                         refCode = ValueConverter.ToText(table.Rows[index][StringTable.ains(1114773093)]);
                         taxPart = this.priceCalculator.CalculateDiscountAmount(amount, normalPrice, refCode);
-                        amount = Math.Round(amount, AppSettings.aohd);
+                        amount = Math.Round(amount, AppSettings.PriceRoundingDecimals);
                         if (normalPrice > 0)
                         {
                             amount = amount - taxPart;
@@ -711,7 +711,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
                     }
 
                     currentRowIndex++;
-                    this.journalWriter.ajzj(account, amount, documentNo, currentRowIndex, code, StringTable.ains(1114674994), documentDate, StringTable.ains(1114679482), description, Convert.ToString(statusEdit.EditValue)
+                    this.journalWriter.WriteDetailLinesA(account, amount, documentNo, currentRowIndex, code, StringTable.ains(1114674994), documentDate, StringTable.ains(1114679482), description, Convert.ToString(statusEdit.EditValue)
                                  , Convert.ToString(rateCombo.EditValue), Convert.ToDecimal(amountEdit.EditValue), JournalWriter3.SettingKeyFour, string.Empty
                                  , ref writer);
                 }

@@ -222,7 +222,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
     private string otherGroup = string.Empty;
     private string thirdGroup = string.Empty;
     private bool autoCalculate = true;
-    private LineItem adub = new LineItem();
+    private LineItem lookedUpItem = new LineItem();
     private LineItem previousLine = new LineItem();
     private string precisionText = StringTable.Get(1114675993);
     private string lastCode = string.Empty;
@@ -737,13 +737,13 @@ public sealed partial class DocumentEditForm7 : XtraForm
         OnModeChanged(null, null);
     }
     #endregion //End of Methods
-    private bool adsc;
-    private string adsd;
-    private bool adul;
-    private bool adum;
-    private bool adus;
-    private decimal adun;
-    private string adup;
+    private bool newRowFocusMoved;
+    private string permissionMarkers;
+    private bool refreshTotalsOnActivate;
+    private bool documentChanged;
+    private bool skipOpenFormsRefresh;
+    private decimal customerRate;
+    private string originalCurrency;
     public string authorizationNote;
     private string authorizedUser;
     private bool isLoaded;

@@ -351,7 +351,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             // goes with the unchecked state and Special with the checked one.
             if (enableCheck.EditValue.Equals(false))
             {
-                transType = DocumentTypes.afxr;
+                transType = DocumentTypes.EntryEditor4First;
                 calcOption = ValueConverter.CalcOption.Normal;
             }
             else
@@ -469,7 +469,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             gbldcm = amountCalculator.GetCostPrice(gblstr, id, value, hsnum);
             // Math.Round on a decimal uses banker's rounding by default. With 2 places, 1.005
             // becomes 1.00 and 1.015 becomes 1.02.
-            gbldcm = Math.Round(gbldcm, AppSettings.aohd);
+            gbldcm = Math.Round(gbldcm, AppSettings.PriceRoundingDecimals);
             entryView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), gbldcm);
 
             decimal qtyx = Convert.ToDecimal(entryView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
@@ -665,7 +665,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             // value.
             if (pricingMode.Equals(StringTable.ains(1114674298)))
             {
-                maxEdit.EditValue = amountCalculator.ure(codeEdit.Text, out currencyCode);
+                maxEdit.EditValue = amountCalculator.LookupRateFromText(codeEdit.Text, out currencyCode);
             }
             else
             {

@@ -102,10 +102,10 @@ public sealed partial class DocumentEditorForm : XtraForm
             }
             // Prices are rounded to the configured number of decimals before they are multiplied,
             // so stored and recalculated totals agree.
-            num4 = Math.Round(num4, AppSettings.aohd);
-            num17 = Math.Round(num17, AppSettings.aohd);
+            num4 = Math.Round(num4, AppSettings.PriceRoundingDecimals);
+            num17 = Math.Round(num17, AppSettings.PriceRoundingDecimals);
             num5 = this.amountCalculator.CalculateDiscountAmount((((num17 != 0M) ? num17 : num4) * num), num3, str17);
-            num5 = Math.Round(num5, AppSettings.aohd);
+            num5 = Math.Round(num5, AppSettings.PriceRoundingDecimals);
             num19 = this.amountCalculator.ConvertToBaseQuantity(str15, str3, new decimal(1));
             str12 = string.Empty;
             // A line without a positive ErpId has never been numbered. It gets a fresh RID and
@@ -155,7 +155,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                 this.entryView.SetRowCellValue(e.RowHandle, "gridColumnHargaBeliAverage", num18);
                 this.entryView.SetRowCellValue(e.RowHandle, "gridColumnModalAverage", num19);
                 this.entryView.SetRowCellValue(e.RowHandle, "gridColumnKodeWarehouse", str17);
-                if (AppSettings.aomt)
+                if (AppSettings.ShowEntryColumnPair)
                 {
                     this.entryView.SetRowCellValue(e.RowHandle, "gridColumnTanggalInput", DateTime.Now);
                 }
@@ -207,14 +207,14 @@ public sealed partial class DocumentEditorForm : XtraForm
         {
             try
             {
-                num4 = Math.Round(Convert.ToDecimal(this.entryView.GetRowCellValue(e.RowHandle, "gridColumnHargaSatuan")), AppSettings.aohd);
+                num4 = Math.Round(Convert.ToDecimal(this.entryView.GetRowCellValue(e.RowHandle, "gridColumnHargaSatuan")), AppSettings.PriceRoundingDecimals);
                 // Quantity is taken as an absolute value, so a negative entry cannot produce a
                 // negative line amount.
                 num = Math.Abs(Convert.ToDecimal(obj2));
                 num2 = Convert.ToDecimal(this.entryView.GetRowCellValue(e.RowHandle, "gridColumnDisc"));
                 // Line amount = qty × (price − disc% × price), rounded. Example: qty 3, price
                 // 10,000 and disc 10 give 3 × (10,000 − 1,000) = 27,000.
-                decimal num16 = Math.Round((decimal) (num * (num4 - ((num2 / new decimal(100)) * num4))), AppSettings.aohd);
+                decimal num16 = Math.Round((decimal) (num * (num4 - ((num2 / new decimal(100)) * num4))), AppSettings.PriceRoundingDecimals);
                 this.entryView.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), num16);
                 if (!str16.Equals("0"))
                 {
@@ -238,8 +238,8 @@ public sealed partial class DocumentEditorForm : XtraForm
                 num4 = Math.Abs(Convert.ToDecimal(obj2));
                 num = Math.Abs(Convert.ToDecimal(this.entryView.GetRowCellValue(e.RowHandle, "gridColumnQty1")));
                 num2 = Convert.ToDecimal(this.entryView.GetRowCellValue(e.RowHandle, "gridColumnDisc"));
-                num4 = Math.Round(num4, AppSettings.aohd);
-                decimal num10 = Math.Round((decimal) (num * (num4 - ((num2 / new decimal(100)) * num4))), AppSettings.aohd);
+                num4 = Math.Round(num4, AppSettings.PriceRoundingDecimals);
+                decimal num10 = Math.Round((decimal) (num * (num4 - ((num2 / new decimal(100)) * num4))), AppSettings.PriceRoundingDecimals);
                 this.entryView.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), num10);
                 if (!str16.Equals("0"))
                 {
@@ -258,10 +258,10 @@ public sealed partial class DocumentEditorForm : XtraForm
         {
             try
             {
-                num4 = Math.Round(Convert.ToDecimal(this.entryView.GetRowCellValue(e.RowHandle, "gridColumnHargaSatuan")), AppSettings.aohd);
+                num4 = Math.Round(Convert.ToDecimal(this.entryView.GetRowCellValue(e.RowHandle, "gridColumnHargaSatuan")), AppSettings.PriceRoundingDecimals);
                 num = Math.Abs(Convert.ToDecimal(this.entryView.GetRowCellValue(e.RowHandle, "gridColumnQty1")));
                 num2 = Math.Abs(Convert.ToDecimal(obj2));
-                decimal num9 = Math.Round((decimal) (num * (num4 - ((num2 / new decimal(100)) * num4))), AppSettings.aohd);
+                decimal num9 = Math.Round((decimal) (num * (num4 - ((num2 / new decimal(100)) * num4))), AppSettings.PriceRoundingDecimals);
                 this.entryView.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), num9);
                 if (!str16.Equals("0"))
                 {
@@ -288,7 +288,7 @@ public sealed partial class DocumentEditorForm : XtraForm
             {
                 // A discount-value edit reuses the stored line amount instead of recomputing it
                 // from quantity and price.
-                decimal num8 = Math.Round(Convert.ToDecimal(this.entryView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.aohd);
+                decimal num8 = Math.Round(Convert.ToDecimal(this.entryView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.PriceRoundingDecimals);
                 num3 = Math.Abs(Convert.ToDecimal(obj2));
                 str17 = Convert.ToString(this.entryView.GetRowCellValue(e.RowHandle, "gridColumnKodeWarehouse"));
                 decimal num11 = this.amountCalculator.CalculateDiscountAmount(num8, num3, str17);
@@ -558,7 +558,7 @@ public sealed partial class DocumentEditorForm : XtraForm
 
     private void OnTypeComboValueChanged(object sender, EventArgs e)
     {
-        if (AppSettings.aoly)
+        if (AppSettings.ForeignCurrencyEnabled)
         {
             string warehouseCodep = this.typeCombo.Text;
             decimal estimatedStockp = 0M;

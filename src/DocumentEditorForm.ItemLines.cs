@@ -77,11 +77,11 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             // Each line's unit price is derived from its code, name, the selected type and the
             // value in amountEdit; Convert.ToDecimal throws if that value is not convertible.
             num = this.amountCalculator.GetCostPrice(itemCode, itemName, this.typeCombo.Text, System.Convert.ToDecimal(this.amountEdit.EditValue));
-            num = System.Math.Round(num, AppSettings.aohd);
+            num = System.Math.Round(num, AppSettings.PriceRoundingDecimals);
             current["RI_UNIT"] = num;
-            // Pre-tax line amount is (unit - rate% of unit) * qty, rounded to AppSettings.aohd
+            // Pre-tax line amount is (unit - rate% of unit) * qty, rounded to AppSettings.PriceRoundingDecimals
             // places. Example: unit 100, rate 13, qty 2 gives (100 - 13) * 2 = 174.
-            current["RI_UNIT_PRE_TAX_AMOUNT"] = System.Math.Round((num - ValueConverter.ToDecimal(current["RI_TAX_RATE"]) / 100m * num) * ValueConverter.ToDecimal(current["RI_UNIT_QTY"]), AppSettings.aohd);
+            current["RI_UNIT_PRE_TAX_AMOUNT"] = System.Math.Round((num - ValueConverter.ToDecimal(current["RI_TAX_RATE"]) / 100m * num) * ValueConverter.ToDecimal(current["RI_UNIT_QTY"]), AppSettings.PriceRoundingDecimals);
             // Every recalculated line is marked with the same lock value, overwriting whatever the
             // line held before.
             current["RI_USE_LOCK_UNIT"] = StringTable.ains(1114642200);
@@ -95,7 +95,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 
     private void UpdateDiscountEnabled()
     {
-        if (this.typeCombo.Text.Equals(AppSettings.aogz))
+        if (this.typeCombo.Text.Equals(AppSettings.LocalCurrency))
         {
             this.amountEdit.Enabled = false;
             return;
@@ -146,21 +146,21 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                     else if (this.pricingMode.Equals("T"))
                     {
                         string text;
-                        num = this.amountCalculator.ure(this.codeEdit.Text, out text);
+                        num = this.amountCalculator.LookupRateFromText(this.codeEdit.Text, out text);
                         curCode = text;
                         num2 = this.amountCalculator.CalculateDiscountAmount(amount, num, curCode);
                     }
                     else
                     {
-                        num = AppSettings.aoho;
-                        curCode = AppSettings.aomh;
+                        num = AppSettings.DefaultLineRate;
+                        curCode = AppSettings.DefaultLineRateType;
                         num2 = this.amountCalculator.CalculateDiscountAmount(amount, num, curCode);
                     }
                 }
                 else
                 {
                     // Lines with a name look up the rate by both code and name.
-                    num = this.amountCalculator.urd(itemCode, itemName, out curCode);
+                    num = this.amountCalculator.LookupItemRate(itemCode, itemName, out curCode);
                     num2 = this.amountCalculator.CalculateDiscountAmount(amount, num, curCode);
                 }
                 // Rate, converted amount and currency are written together so a line never carries
@@ -249,15 +249,15 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                 // All ledger, void, posting and line changes are queued on one writer and
                 // submitted together by the ojc(out) call below.
                 writer.Reset();
-                this.ledgerWriter.ajzj(text, ref writer);
+                this.ledgerWriter.WriteHeader(text, ref writer);
                 this.BuildVoidReport(text, ref writer);
                 ValueConverter.SetProgress(30);
                 // Detail posting is queued only under direct posting mode.
-                if (AppSettings.aoop == AppSettings.PostingMode.Direct)
+                if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Direct)
                 {
                     this.PostDetails(text, ref writer);
                 }
-                this.amountCalculator.urf(text, this.categoryCode, ref writer);
+                this.amountCalculator.RemovePaymentEntries(text, this.categoryCode, ref writer);
                 this.amountCalculator.uri(text, this.categoryCode, StringTable.ains(1114675194), ref writer);
                 this.ApplyDocumentLines(text, ref writer);
                 ValueConverter.SetProgress(60);
@@ -280,7 +280,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                     // success steps still run.
                     if (!this.auditSuppressed)
                     {
-                        NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Modify, string.Empty, "账单处理", string.Empty, text, NoOpHelper.AuditSource.Document, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, Application.ProductVersion, this.licenseToken);
+                        NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Modify, string.Empty, "账单处理", string.Empty, text, NoOpHelper.AuditSource.Document, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, Application.ProductVersion, this.licenseToken);
                     }
                     this.RefreshOpenViews();
                     if (this.referenceEdit.Text.Trim().ToUpper() != "AUTO")
@@ -321,13 +321,13 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         {
             // Direct mode queues two entries per line; batch mode queues one entry built from
             // RE_CODE and MV_CODE.
-            if (AppSettings.aoop == AppSettings.PostingMode.Direct)
+            if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Direct)
             {
                 string reCode = ValueConverter.ToText(current["RE_CODE"]);
                 this.amountCalculator.ure(reCode, invoiceNo, ValueConverter.ToText(current["PT_TYPE"]), ValueConverter.ToText(current["NEGOI_ITEM_CODE"]), ref writer);
                 this.amountCalculator.PostBalance(ValueConverter.ToText(current["NEGOI_ITEM_CODE"]), this.defaultCode, ValueConverter.ToText(current["NEGOI_ITEM_NAME"]), ValueConverter.ToDecimal(current["NI_NORMAL_UNIT"]), ValueConverter.ToDecimal(current["NEGOI_UNIT_QTY"]), ValueConverter.ToText(current["NI_NORMAL_CURRENCY"]), true, ref writer);
             }
-            else if (AppSettings.aoop == AppSettings.PostingMode.Batch)
+            else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Batch)
             {
                 this.amountCalculator.urg(ValueConverter.ToText(current["RE_CODE"]), ValueConverter.ToText(current["MV_CODE"]), ValueConverter.ToText(current[StringTable.ains(1115378684)]), ValueConverter.ToText(current[StringTable.ains(1115140411)]), ValueConverter.ToText(current["NEGOI_ITEM_CODE"]), ValueConverter.ToDecimal(current["NI_NORMAL_UNIT"]), ValueConverter.ToText(current["NEGOI_ITEM_NAME"]), ref writer);
             }

@@ -146,7 +146,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 		if (accessLevel == ValueConverter.EditMode.Update)
 		{
 			text = documentId;
-			if (AppSettings.aoop == AppSettings.PostingMode.Local)
+			if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Local)
 			{
 				PostDetails(text, ref mkVar);
 			}
@@ -166,7 +166,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 				amountCalculator.urd(empNo, ValueConverter.ToText(row2[StringTable.ains(1114663675)]), text2, null, ValueConverter.ToText(row2[StringTable.ains(1115346733)]), text, categoryCode, StringTable.ains(1114674978), ref mkVar);
 				// The second write happens only in local posting mode. In server mode it is left
 				// out and only the first call goes into the batch.
-				if (AppSettings.aoop == AppSettings.PostingMode.Local)
+				if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Local)
 				{
 					amountCalculator.urd(text2, text, ValueConverter.ToText(row2[StringTable.ains(1115346733)]), categoryCode, accountEdit.EditValue.ToString(), ValueConverter.ToText(row2[StringTable.ains(1114663675)]), empNo, ValueConverter.ToDecimal(row2[StringTable.ains(1114663786)]), ref mkVar);
 				}
@@ -175,7 +175,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 			{
 				text2 = ValueConverter.ToText(row2[StringTable.ains(1114679833)]);
 				amountCalculator.urd(empNo, ValueConverter.ToText(row2[StringTable.ains(1114663675)]), text2, null, ValueConverter.ToText(row2[StringTable.ains(1115346733)]), text, categoryCode, StringTable.ains(1114674978), ref mkVar);
-				if (AppSettings.aoop == AppSettings.PostingMode.Local)
+				if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Local)
 				{
 					amountCalculator.urd(text2, text, ValueConverter.ToText(row2[StringTable.ains(1115346733)]), categoryCode, accountEdit.EditValue.ToString(), ValueConverter.ToText(row2[StringTable.ains(1114663675)]), empNo, ValueConverter.ToDecimal(row2[StringTable.ains(1114663786)]), ref mkVar);
 				}
@@ -232,13 +232,13 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 		}
 		fieldName2 = referenceEdit.Text.Trim();
 		// If the posting mode is neither Local nor Server, the query text stays empty.
-		if (AppSettings.aoop == AppSettings.PostingMode.Local)
+		if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Local)
 		{
-			empNo = StringTable.ains(1115375323) + fieldName + StringTable.ains(1115375444) + AppSettings.aohd.ToString() + StringTable.ains(1115375503) + text + StringTable.ains(1115374798) + fieldName;
+			empNo = StringTable.ains(1115375323) + fieldName + StringTable.ains(1115375444) + AppSettings.PriceRoundingDecimals.ToString() + StringTable.ains(1115375503) + text + StringTable.ains(1115374798) + fieldName;
 		}
-		else if (AppSettings.aoop == AppSettings.PostingMode.Server)
+		else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Server)
 		{
-			empNo = StringTable.ains(1115477638) + fieldName + StringTable.ains(1115477810) + AppSettings.aohd.ToString() + StringTable.ains(1115375503) + text + StringTable.ains(1115374798) + fieldName;
+			empNo = StringTable.ains(1115477638) + fieldName + StringTable.ains(1115477810) + AppSettings.PriceRoundingDecimals.ToString() + StringTable.ains(1115375503) + text + StringTable.ains(1115374798) + fieldName;
 		}
 		DataTable dataTable = null;
 		writer.Begin(RecordWriter3.BatchAction.Query);
@@ -250,9 +250,9 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 		}
 		foreach (DataRow row in dataTable.Rows)
 		{
-			// Amounts are rounded half away from zero to AppSettings.aohd places before testing
+			// Amounts are rounded half away from zero to AppSettings.PriceRoundingDecimals places before testing
 			// and posting, so 2.345 at 2 places gives 2.35.
-			num = Math.Round(ValueConverter.ToDecimal(row[StringTable.ains(1114927170)]), AppSettings.aohd, MidpointRounding.AwayFromZero);
+			num = Math.Round(ValueConverter.ToDecimal(row[StringTable.ains(1114927170)]), AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
 			a = ValueConverter.ToText(row[StringTable.ains(1114927217)]);
 			// For this kind, the account comes from the document category instead of the row.
 			if (kind.Equals(StringTable.ains(1115371640)))
@@ -265,22 +265,22 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 			{
 				continue;
 			}
-			decimal num2 = Math.Round(ValueConverter.ToDecimal(row[StringTable.ains(1114833634)]), AppSettings.aohd, MidpointRounding.AwayFromZero);
+			decimal num2 = Math.Round(ValueConverter.ToDecimal(row[StringTable.ains(1114833634)]), AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
 			// The discount is subtracted only when both setting values match. For example, 100.00
 			// minus 15.00 posts 85.00. This can give zero or a negative amount, which is still
 			// posted.
-			if (AppSettings.aonb.Equals(StringTable.ains(1114680445)) && directionEdit.Text.Equals(StringTable.ains(1115022791)))
+			if (AppSettings.PostingDiscountMode.Equals(StringTable.ains(1114680445)) && directionEdit.Text.Equals(StringTable.ains(1115022791)))
 			{
 				num -= num2;
 			}
-			if (AppSettings.aomf && kind.Equals(StringTable.ains(1114680627)))
+			if (AppSettings.UseRelatedPostingAccount && kind.Equals(StringTable.ains(1114680627)))
 			{
 				a = ledgerWriter.QueryRelatedString(accountEdit.EditValue.ToString());
 			}
 			// The sequence is a form field and is increased before each line, so line numbers keep
 			// rising across repeated PostEntry calls within the same save.
 			postingSequence++;
-			ledgerWriter.ajzj(a, num, journalType, postingSequence, fieldName2, StringTable.ains(1114674994), postDate, StringTable.ains(1114679482), source, Convert.ToString(codeEdit.EditValue), Convert.ToString(typeCombo.EditValue), Convert.ToDecimal(amountEdit.EditValue), JournalWriter3.SettingKeyOne, string.Empty, ref writer);
+			ledgerWriter.WriteDetailLinesA(a, num, journalType, postingSequence, fieldName2, StringTable.ains(1114674994), postDate, StringTable.ains(1114679482), source, Convert.ToString(codeEdit.EditValue), Convert.ToString(typeCombo.EditValue), Convert.ToDecimal(amountEdit.EditValue), JournalWriter3.SettingKeyOne, string.Empty, ref writer);
 		}
 	}
 
@@ -323,19 +323,19 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 			// data and not rows already queued in this batch.
 			if (!TryGetBalance(num2, index, ref num3))
 			{
-				balanceUpdater.WriteEntryReport(index, accountCode, Math.Round(num, AppSettings.aohd, MidpointRounding.AwayFromZero), decimal.Zero, ref writer);
+				balanceUpdater.WriteEntryReport(index, accountCode, Math.Round(num, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero), decimal.Zero, ref writer);
 				writer.Begin(RecordWriter3.BatchAction.Insert, StringTable.ains(1115378500));
 				writer.SetValue(StringTable.ains(1115378521), num2);
 				writer.SetValue(StringTable.ains(1115326819), index);
-				writer.SetValue(StringTable.ains(1115378519), Math.Round(num, AppSettings.aohd, MidpointRounding.AwayFromZero));
+				writer.SetValue(StringTable.ains(1115378519), Math.Round(num, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero));
 				writer.EndCommand();
 				continue;
 			}
-			balanceUpdater.WriteEntryReport(index, accountCode, Math.Round(num, AppSettings.aohd, MidpointRounding.AwayFromZero), decimal.Zero, ref writer);
+			balanceUpdater.WriteEntryReport(index, accountCode, Math.Round(num, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero), decimal.Zero, ref writer);
 			writer.Begin(RecordWriter3.BatchAction.Update, StringTable.ains(1115378500));
 			// Adds the new amount on top of the stored one. For example, a stored 40.00 plus
 			// 10.004 at 2 places gives 50.00.
-			writer.SetValue(StringTable.ains(1115378519), num3 + Math.Round(num, AppSettings.aohd, MidpointRounding.AwayFromZero));
+			writer.SetValue(StringTable.ains(1115378519), num3 + Math.Round(num, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero));
 			writer.AddWhere(StringTable.ains(1115378521), StringTable.ains(1114673589), num2, StringTable.ains(1114745452));
 			writer.AddWhere(StringTable.ains(1115326819), StringTable.ains(1114673589), index, string.Empty);
 			writer.EndCommand();
@@ -576,7 +576,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 		}
 		// web is set by LoadGrid when any line price was recalculated. Because of the order above,
 		// the notice only follows a successful grid load.
-		if (web && !auditSuppressed)
+		if (linesRepriced && !auditSuppressed)
 		{
 			MessageBox.Show(StringTable.ains(1115477186), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			ResetWorkflowState();
@@ -640,7 +640,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 		num6 = default(decimal);
 		empNo = string.Empty;
 		// Cleared before the query, so a failed load also reports that no line was repriced.
-		web = false;
+		linesRepriced = false;
 		dataGateway.SetSql(StringTable.ains(1115477500));
 		dataGateway.AddParameter(StringTable.ains(1114698231), id);
 		dataTable = null;
@@ -712,20 +712,20 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 				num4 = ValueConverter.ToDecimal(dataTable.Rows[num][StringTable.ains(1114760780)]);
 				decimal num9 = default(decimal);
 				decimal num10 = num3;
-				decimal num11 = Math.Round(num8, AppSettings.aohd);
-				num3 = Math.Round(num3, AppSettings.aohd);
-				// Both values are rounded to AppSettings.aohd places only for the comparison; the
+				decimal num11 = Math.Round(num8, AppSettings.PriceRoundingDecimals);
+				num3 = Math.Round(num3, AppSettings.PriceRoundingDecimals);
+				// Both values are rounded to AppSettings.PriceRoundingDecimals places only for the comparison; the
 				// unrounded new price is the one stored.
 				if (num11 != num3)
 				{
 					// Line total = quantity × (price − discount% × price). For example, 3 × (10 −
 					// 5/100 × 10) = 28.50.
 					num9 = num7 * (num10 - num4 / new decimal(100) * num10);
-					num9 = Math.Round(num9, AppSettings.aohd);
+					num9 = Math.Round(num9, AppSettings.PriceRoundingDecimals);
 					row[StringTable.ains(1114663786)] = num10;
 					row[StringTable.ains(1114637804)] = num9;
 					row[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
-					web = true;
+					linesRepriced = true;
 				}
 				entryTable.Rows.Add(row);
 				// maxSequence only grows, so loading another document never lowers it.

@@ -26,7 +26,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         }
 
         AccessChecker4 checker = new AccessChecker4(ConfigValues.Session, showGrid);
-        if (!checker.arqd(finalizeKey, StringTable.ains(1114684745), StringTable.ains(1114687429), categoryCode))
+        if (!checker.IsModuleOpen(finalizeKey, StringTable.ains(1114684745), StringTable.ains(1114687429), categoryCode))
         {
             return result;
         }
@@ -82,7 +82,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 
         // With enableCheck on, the paid amount may not exceed the sum of the allocations at the
         // same rounding. Equal values pass.
-        if (enableCheck.Checked && Math.Round(Convert.ToDecimal(paidEdit.EditValue), AppSettings.aohd) > Math.Round(SumAllocations(), AppSettings.aohd))
+        if (enableCheck.Checked && Math.Round(Convert.ToDecimal(paidEdit.EditValue), AppSettings.PriceRoundingDecimals) > Math.Round(SumAllocations(), AppSettings.PriceRoundingDecimals))
         {
             strMsg = StringTable.ains(1115474118);
             resultMessage = strMsg;
@@ -95,9 +95,9 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         }
 
         // The document total must equal change plus credit plus paid once both sides are rounded
-        // to AppSettings.aohd places. For example, with 2 places, 100.004 and 60 + 40 both round
+        // to AppSettings.PriceRoundingDecimals places. For example, with 2 places, 100.004 and 60 + 40 both round
         // to 100.00 and pass. A 0.01 gap is rejected.
-        if (Math.Round(Convert.ToDecimal(discountEdit.EditValue), AppSettings.aohd) != Math.Round(Convert.ToDecimal(changeEdit.EditValue) + Convert.ToDecimal(creditEdit.EditValue) + Convert.ToDecimal(paidEdit.EditValue), AppSettings.aohd))
+        if (Math.Round(Convert.ToDecimal(discountEdit.EditValue), AppSettings.PriceRoundingDecimals) != Math.Round(Convert.ToDecimal(changeEdit.EditValue) + Convert.ToDecimal(creditEdit.EditValue) + Convert.ToDecimal(paidEdit.EditValue), AppSettings.PriceRoundingDecimals))
         {
             strMsg = StringTable.ains(1115474042);
             MessageBox.Show(strMsg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -202,7 +202,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             }
             else
             {
-                saveDate = amountCalculator.urd();
+                saveDate = amountCalculator.GetDatabaseTime();
             }
 
             // The pending-changes table is checked against the save date only when aopc reports it
@@ -272,7 +272,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             writer.SetValue(StringTable.ains(1115473697), creditEdit.EditValue);
             writer.SetValue(StringTable.ains(1114914940), paidEdit.EditValue);
             writer.SetValue(StringTable.ains(1115417890), paymentMode);
-            writer.SetValue(StringTable.ains(1114698692), AppSettings.aoik);
+            writer.SetValue(StringTable.ains(1114698692), AppSettings.LoggedInUserId);
             writer.SetValue(StringTable.ains(1115149258), maxEdit.EditValue);
             writer.SetValue(StringTable.ains(1114887335), directionEdit.EditValue);
             // A blank description is left out of the insert rather than written as an empty
@@ -347,7 +347,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 
                 // The stock movement depends on the global posting mode. Standard posts per item;
                 // Itemized posts per allocation key. Any other mode posts no stock.
-                if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+                if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
                 {
                     // The quantity is negated, so a line of 5 moves stock by -5.
                     amountCalculator.PostBalance(itemCode, accountEdit.Text, unitCode, decimal.MinusOne * quantity, lineAmount, rowCategory, true, ref writer);
@@ -358,7 +358,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                         amountCalculator.urd(lineNo, docNo, ValueConverter.ToText(row[StringTable.ains(1115346733)]), categoryCode, accountEdit.EditValue.ToString(), itemCode, quantity, unitCode, lineAmount, ref writer);
                     }
                 }
-                else if (AppSettings.aoop == AppSettings.PostingMode.Itemized)
+                else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Itemized)
                 {
                     amountCalculator.urf(lineNo, docNo, allocationKey, accountEdit.Text, itemCode, quantity, unitCode, ref writer);
                 }
@@ -374,7 +374,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             // number are moved to the new one in the same batch.
             if (!documentId.Equals(docNo))
             {
-                settingsProvider.alvk(documentId, docNo, ref writer);
+                settingsProvider.BuildUpdateCommand(documentId, docNo, ref writer);
             }
 
             PostRecords(ref writer);
@@ -403,14 +403,14 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             {
                 if (Convert.ToDecimal(creditEdit.EditValue) != decimal.Zero)
                 {
-                    amountCalculator.urd(docNo, memoFive, saveDate, categoryCode, Convert.ToDecimal(creditEdit.EditValue), accountLookUp.EditValue.ToString(), codeEdit.EditValue.ToString(), StringTable.ains(1115474379), ref writer);
+                    amountCalculator.PostPaymentEntry(docNo, memoFive, saveDate, categoryCode, Convert.ToDecimal(creditEdit.EditValue), accountLookUp.EditValue.ToString(), codeEdit.EditValue.ToString(), StringTable.ains(1115474379), ref writer);
                 }
                 reportChanged = false;
             }
 
             // Under this direction and setting, the discount is posted to the ledger as zero,
             // while the header keeps the edited value.
-            if (directionEdit.Text.Equals(StringTable.ains(1115022791)) && AppSettings.aonb.Equals(StringTable.ains(1114669486)))
+            if (directionEdit.Text.Equals(StringTable.ains(1115022791)) && AppSettings.PostingDiscountMode.Equals(StringTable.ains(1114669486)))
             {
                 discountAmount = decimal.Zero;
             }
@@ -431,7 +431,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             // Seven fixed slots carry the amount, account and debit/credit side of each posting.
             // The last three slots are left empty. postingSequence is advanced by reference across
             // the slots.
-            ledgerWriter.ajzj(string.Empty, decimal.Zero, string.Empty, ref postingSequence,
+            ledgerWriter.WriteEntryLinesByMode(string.Empty, decimal.Zero, string.Empty, ref postingSequence,
                 fromFilter, discountAmount, StringTable.ains(1114675130), 0,
                 memoThree, advanceAmount, StringTable.ains(1114675178), 0,
                 paymentMode, sortOrder, StringTable.ains(1114675130), 0,
@@ -454,7 +454,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             {
                 if (!auditSuppressed)
                 {
-                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Save, categoryCode, StringTable.ains(1115474374), string.Empty, docNo, NoOpHelper.AuditSource.New, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, licenseToken);
+                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Save, categoryCode, StringTable.ains(1115474374), string.Empty, docNo, NoOpHelper.AuditSource.New, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, licenseToken);
                 }
 
                 // The saved account, date and number become the new baseline. A later edit
@@ -698,12 +698,12 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                         // The reversal uses the previously saved account (defaultCode) and the
                         // positive saved quantity, undoing the negative movement made when the
                         // line was saved.
-                        if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+                        if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
                         {
                             amountCalculator.PostBalance(ValueConverter.ToText(saved[StringTable.ains(1114663675)]), defaultCode, ValueConverter.ToText(saved[StringTable.ains(1114663655)]), ValueConverter.ToDecimal(saved[StringTable.ains(1114698715)]), ValueConverter.ToDecimal(saved[StringTable.ains(1114959212)]), savedCategory, true, ref writer);
                             amountCalculator.ure(lineNo, ValueConverter.ToText(saved[StringTable.ains(1114679816)]), ValueConverter.ToText(saved[StringTable.ains(1115346733)]), ValueConverter.ToText(saved[StringTable.ains(1114663675)]), ref writer);
                         }
-                        else if (AppSettings.aoop == AppSettings.PostingMode.Itemized)
+                        else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Itemized)
                         {
                             string savedItem = ValueConverter.ToText(savedRow[StringTable.ains(1114663675)]);
                             string savedUnit = ValueConverter.ToText(savedRow[StringTable.ains(1114663655)]);
@@ -785,19 +785,19 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                             AdjustLedgerAmounts(ValueConverter.ToText(row[StringTable.ains(1115303027)]), ValueConverter.ToDecimal(row[StringTable.ains(1115302968)]), ValueConverter.ToDecimal(row[StringTable.ains(1115302952)]));
                         }
 
-                        if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+                        if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
                         {
                             // A single call takes the old item, account, unit, quantity and
                             // amount, plus the new account, unit, negated quantity and amount, so
                             // the old movement is reversed and the new one posted together. For
                             // example, old 5 and new 8 pass 5 out and -8 in.
-                            amountCalculator.urd(oldItem, defaultCode, oldUnit, oldQty, oldAmount, accountEdit.Text, newUnit, decimal.MinusOne * newQty, newAmount, rowCategory, true, ref writer);
+                            amountCalculator.ReverseAndPostMovement(oldItem, defaultCode, oldUnit, oldQty, oldAmount, accountEdit.Text, newUnit, decimal.MinusOne * newQty, newAmount, rowCategory, true, ref writer);
                             if (rowType.Equals(StringTable.ains(1114674954)))
                             {
                                 amountCalculator.urd(lineNo, docNo, ValueConverter.ToText(row[StringTable.ains(1115346733)]), categoryCode, accountEdit.EditValue.ToString(), newItem, newQty, newUnit, newAmount, ref writer);
                             }
                         }
-                        else if (AppSettings.aoop == AppSettings.PostingMode.Itemized)
+                        else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Itemized)
                         {
                             amountCalculator.urd(lineNo, docNo, ValueConverter.ToText(row[StringTable.ains(1115303027)]), newItem, defaultCode, oldQty, oldUnit, accountEdit.EditValue.ToString(), newQty, newUnit, ref writer);
                         }
@@ -846,7 +846,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                             AdjustLedgerAmounts(ValueConverter.ToText(row[StringTable.ains(1115303027)]), ValueConverter.ToDecimal(row[StringTable.ains(1115302968)]), decimal.Zero);
                         }
 
-                        if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+                        if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
                         {
                             amountCalculator.PostBalance(itemCode, accountEdit.Text, unitCode, decimal.MinusOne * quantity, lineAmount, rowCategory, true, ref writer);
                             if (rowType.Equals(StringTable.ains(1114674954)))
@@ -854,7 +854,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                                 amountCalculator.urd(newLineNo, docNo, ValueConverter.ToText(row[StringTable.ains(1115346733)]), categoryCode, accountEdit.EditValue.ToString(), itemCode, quantity, unitCode, lineAmount, ref writer);
                             }
                         }
-                        else if (AppSettings.aoop == AppSettings.PostingMode.Itemized)
+                        else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Itemized)
                         {
                             amountCalculator.urf(newLineNo, docNo, ValueConverter.ToText(row[StringTable.ains(1115303027)]), accountEdit.Text, itemCode, quantity, unitCode, ref writer);
                         }
@@ -888,9 +888,9 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                         decimal oldAmount = ValueConverter.ToDecimal(savedRow[StringTable.ains(1114959212)]);
                         decimal newAmount = ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]);
 
-                        if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+                        if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
                         {
-                            amountCalculator.urd(oldItem, defaultCode, oldUnit, oldQty, oldAmount, accountEdit.Text, newUnit, decimal.MinusOne * newQty, newAmount, rowCategory, true, ref writer);
+                            amountCalculator.ReverseAndPostMovement(oldItem, defaultCode, oldUnit, oldQty, oldAmount, accountEdit.Text, newUnit, decimal.MinusOne * newQty, newAmount, rowCategory, true, ref writer);
                         }
 
                         writer.Begin(RecordWriter3.BatchAction.Update, prepareKey);
@@ -922,7 +922,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             // documents.
             if (!documentId.Equals(docNo))
             {
-                settingsProvider.alvk(documentId, docNo, ref writer);
+                settingsProvider.BuildUpdateCommand(documentId, docNo, ref writer);
             }
 
             PostRecords(ref writer);
@@ -946,19 +946,19 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             {
                 // Before the credit is re-posted, the previous report entry for the loaded number
                 // is handled first, so the same credit is not counted twice.
-                amountCalculator.urf(documentId, categoryCode, ref writer);
+                amountCalculator.RemovePaymentEntries(documentId, categoryCode, ref writer);
                 if (Convert.ToDecimal(creditEdit.EditValue) != decimal.Zero)
                 {
-                    amountCalculator.urd(docNo, memoFive, saveDate, categoryCode, Convert.ToDecimal(creditEdit.EditValue), accountLookUp.EditValue.ToString(), codeEdit.EditValue.ToString(), StringTable.ains(1115474379), ref writer);
+                    amountCalculator.PostPaymentEntry(docNo, memoFive, saveDate, categoryCode, Convert.ToDecimal(creditEdit.EditValue), accountLookUp.EditValue.ToString(), codeEdit.EditValue.ToString(), StringTable.ains(1115474379), ref writer);
                 }
                 reportChanged = false;
             }
 
             // The existing ledger entries are addressed by the loaded number. This must be queued
             // before the new postings, while documentId still holds that number.
-            ledgerWriter.ajzj(documentId, ref writer);
+            ledgerWriter.WriteHeader(documentId, ref writer);
 
-            if (directionEdit.Text.Equals(StringTable.ains(1115022791)) && AppSettings.aonb.Equals(StringTable.ains(1114669486)))
+            if (directionEdit.Text.Equals(StringTable.ains(1115022791)) && AppSettings.PostingDiscountMode.Equals(StringTable.ains(1114669486)))
             {
                 discountAmount = decimal.Zero;
             }
@@ -974,7 +974,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             }
             PostEntry(ref writer, description, StringTable.ains(1114927652), StringTable.ains(1114675130), saveDate);
 
-            ledgerWriter.ajzj(string.Empty, decimal.Zero, string.Empty, ref postingSequence,
+            ledgerWriter.WriteEntryLinesByMode(string.Empty, decimal.Zero, string.Empty, ref postingSequence,
                 fromFilter, discountAmount, StringTable.ains(1114675130), 0,
                 memoThree, advanceAmount, StringTable.ains(1114675178), 0,
                 paymentMode, sortOrder, StringTable.ains(1114675130), 0,
@@ -995,7 +995,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             {
                 if (!auditSuppressed)
                 {
-                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Save, categoryCode, StringTable.ains(1115477734), string.Empty, docNo, NoOpHelper.AuditSource.Edit, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, licenseToken);
+                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Save, categoryCode, StringTable.ains(1115477734), string.Empty, docNo, NoOpHelper.AuditSource.Edit, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, licenseToken);
                 }
 
                 defaultCode = accountEdit.Text;

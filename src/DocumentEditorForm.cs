@@ -287,18 +287,18 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 
             LoadRecord(documentId);
         }
-        // When aoly is off, these four controls stay hidden after every load, because ResetForm
+        // When ForeignCurrencyEnabled is off, these four controls stay hidden after every load, because ResetForm
         // does not make them visible again.
-        if (!AppSettings.aoly) { typeCombo.Visible = false; amountEdit.Visible = false; serialLabel.Visible = false; expiryLabel.Visible = false; }
+        if (!AppSettings.ForeignCurrencyEnabled) { typeCombo.Visible = false; amountEdit.Visible = false; serialLabel.Visible = false; expiryLabel.Visible = false; }
 
         //調整附註欄位背景顏色
         commentMemo.BackColor = this.BackColor;
         commentMemo.BorderStyle = BorderStyles.NoBorder;
 
         //控制外觀
-        ValueConverter.aopc(topPanel); // 外框
-        ValueConverter.aopc(deleteItemButton); ValueConverter.aopc(closeButton); ValueConverter.aopc(primaryButton); ValueConverter.aopc(editItemButton); ValueConverter.aopc(toggleButton); ValueConverter.aopc(exportButton);
-        ValueConverter.aopd(entryView); // Detail view
+        ValueConverter.ApplyButtonLook(topPanel); // 外框
+        ValueConverter.ApplyButtonLook(deleteItemButton); ValueConverter.ApplyButtonLook(closeButton); ValueConverter.ApplyButtonLook(primaryButton); ValueConverter.ApplyButtonLook(editItemButton); ValueConverter.ApplyButtonLook(toggleButton); ValueConverter.ApplyButtonLook(exportButton);
+        ValueConverter.ApplyEditorLook(entryView); // Detail view
         ValueConverter.ApplyStyle(idColumn); ValueConverter.ApplyStyle(remarkColumn); ValueConverter.ApplyStyle(amountColumn); ValueConverter.ApplyStyle(unitColumn); ValueConverter.ApplyStyle(selectColumn); ValueConverter.ApplyStyle(vatColumn); ValueConverter.ApplyStyle(descriptionColumn);
         ValueConverter.ApplyStyle(modifiedColumn); ValueConverter.ApplyStyle(sequenceColumn); ValueConverter.ApplyStyle(approvedColumn); ValueConverter.ApplyStyle(quantityColumn); ValueConverter.ApplyStyle(priceColumn); ValueConverter.ApplyStyle(anchorColumn);
         ValueConverter.ApplyStyle(detailColumn); ValueConverter.ApplyStyle(batchColumn); ValueConverter.ApplyStyle(expiryColumn);
@@ -493,7 +493,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         }
         else
         {
-            dateEdit.EditValue = amountCalculator.urd();
+            dateEdit.EditValue = amountCalculator.GetDatabaseTime();
         }
         accountLookUp.EditValue = String.Empty;
         typeCombo.Text = String.Empty;
@@ -542,8 +542,8 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         defaultPrice = 0;
         pricingMode = "tiRow";
         postingSequence = 0;
-        // Visible only when aolr is set. This is set again on every reset.
-        auditPanel.Visible = AppSettings.aolr;
+        // Visible only when ShowEntryPanel is set. This is set again on every reset.
+        auditPanel.Visible = AppSettings.ShowEntryPanel;
         commentMemo.Text = String.Empty;
         discountEdit.EditValue = 0m;
         paidEdit.EditValue = 0m;
@@ -554,33 +554,33 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         ValueConverter.FormatAmount(creditEdit, true);
         ValueConverter.FormatAmount(paidEdit, true);
         ValueConverter.FormatRate(amountEdit);
-        ValueConverter.aopd(baseAmountEdit);
+        ValueConverter.ApplyEditorLook(baseAmountEdit);
         ValueConverter.FormatAmount(roundingEdit, true);
-        ValueConverter.aope(maxEdit);
+        ValueConverter.FormatAmountComponent(maxEdit);
         ValueConverter.FormatAmount(discountEdit2, true);
         ValueConverter.FormatAmount(totalTaxEdit, true);
         ValueConverter.FormatAmount(grossTotalEdit, true);
         ValueConverter.FormatAmount(advanceEdit, true);
-        ValueConverter.aopd(noteRepository);
-        ValueConverter.aope(taxRepository);
-        ValueConverter.aopd(priceRepository);
+        ValueConverter.ApplyEditorLook(noteRepository);
+        ValueConverter.FormatAmountComponent(taxRepository);
+        ValueConverter.ApplyEditorLook(priceRepository);
         ValueConverter.FormatAmount(discountRepository);
         ValueConverter.FormatRate(qtyRepository);
         ValueConverter.FormatQuantity(selectColumn);
         ValueConverter.FormatQuantity(vatColumn);
         ValueConverter.FormatAmount(quantityColumn);
-        ValueConverter.aope(priceColumn);
+        ValueConverter.FormatAmountComponent(priceColumn);
         ValueConverter.FormatAmount(anchorColumn);
         ValueConverter.FormatRate(detailColumn);
         // New documents and existing ones get different date editor styling. accessLevel must
         // therefore be set before ResetForm runs.
         if (accessLevel == ValueConverter.EditMode.Insert)
         {
-            ValueConverter.aopd(dateEdit);
+            ValueConverter.ApplyEditorLook(dateEdit);
         }
         else
         {
-            ValueConverter.aopc(dateEdit);
+            ValueConverter.ApplyButtonLook(dateEdit);
         }
         //對應連結表單
         entryGrid.DataSource = entryTable;
@@ -589,12 +589,12 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         toggleButton.Visible = false;
         refreshPending = false;
         //成本開窗控制
-        detailColumn.Visible = AppSettings.aoma;
-        approvedColumn.Visible = AppSettings.aomq;
-        modifiedColumn.Visible = AppSettings.aomr;
-        sequenceColumn.Visible = AppSettings.aoms;
-        batchColumn.Visible = AppSettings.aomt;
-        expiryColumn.Visible = AppSettings.aomt;
+        detailColumn.Visible = AppSettings.ShowEntryExtraColumn;
+        approvedColumn.Visible = AppSettings.ShowEntryColumn1;
+        modifiedColumn.Visible = AppSettings.ShowEntryColumn2;
+        sequenceColumn.Visible = AppSettings.ShowEntryColumn3;
+        batchColumn.Visible = AppSettings.ShowEntryColumnPair;
+        expiryColumn.Visible = AppSettings.ShowEntryColumnPair;
 
         // The three AllowEdit lines below run after this call, so they override any column
         // editability it set. Quantity, price and detail always start locked.
@@ -705,5 +705,5 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
     }
 
     private string customerGroup;
-    private bool web;
+    private bool linesRepriced;
 }

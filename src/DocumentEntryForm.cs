@@ -247,7 +247,7 @@ public sealed class DocumentEntryForm : XtraForm
         }
         // Currency and rate are hidden when this setting is off, but they are still saved with
         // whatever values they hold.
-        if (!AppSettings.aoly)
+        if (!AppSettings.ForeignCurrencyEnabled)
         {
             this.txtCurrency.Visible = false;
             this.txtRate.Visible = false;
@@ -256,13 +256,13 @@ public sealed class DocumentEntryForm : XtraForm
             this.colCurrency.Visible = false;
             this.colRate.Visible = false;
         }
-        ValueConverter.aopc(this.buttonPanel);
-        ValueConverter.aopc(this.btnNew);
-        ValueConverter.aopc(this.btnSave);
-        ValueConverter.aopc(this.btnDelete);
-        ValueConverter.aopc(this.btnPrint);
-        ValueConverter.aopc(this.btnClose);
-        ValueConverter.aopd(this.viewDetails);
+        ValueConverter.ApplyButtonLook(this.buttonPanel);
+        ValueConverter.ApplyButtonLook(this.btnNew);
+        ValueConverter.ApplyButtonLook(this.btnSave);
+        ValueConverter.ApplyButtonLook(this.btnDelete);
+        ValueConverter.ApplyButtonLook(this.btnPrint);
+        ValueConverter.ApplyButtonLook(this.btnClose);
+        ValueConverter.ApplyEditorLook(this.viewDetails);
         ValueConverter.ApplyStyle(this.colType);
         ValueConverter.ApplyStyle(this.colRefDocNo);
         ValueConverter.ApplyStyle(this.colSource);
@@ -395,7 +395,7 @@ public sealed class DocumentEntryForm : XtraForm
         }
         else
         {
-            this.dteDocDate.EditValue = this.priceCalculator.urd();
+            this.dteDocDate.EditValue = this.priceCalculator.GetDatabaseTime();
         }
         this.txtPaymentRef.EditValue = string.Empty;
         this.lkpSource.EditValue = string.Empty;
@@ -435,23 +435,23 @@ public sealed class DocumentEntryForm : XtraForm
         ValueConverter.FormatAmount(this.txtTotalAmount, true);
         ValueConverter.FormatAmount(this.txtTotalOut, true);
         ValueConverter.FormatAmount(this.txtTotalIn, true);
-        ValueConverter.aope(this.repoDeduction);
-        ValueConverter.aope(this.repoAdjustment);
+        ValueConverter.FormatAmountComponent(this.repoDeduction);
+        ValueConverter.FormatAmountComponent(this.repoAdjustment);
         ValueConverter.FormatAmount(this.colOriginalAmount);
         ValueConverter.FormatAmount(this.colDeduction);
         ValueConverter.FormatAmount(this.colAmount);
         ValueConverter.FormatAmount(this.colAdjustment);
-        ValueConverter.aopd(this.colRate);
+        ValueConverter.ApplyEditorLook(this.colRate);
         if (this.editMode == ValueConverter.EditMode.Add)
         {
-            ValueConverter.aopd(this.dteDocDate);
+            ValueConverter.ApplyEditorLook(this.dteDocDate);
         }
         else
         {
-            ValueConverter.aopc(this.dteDocDate);
+            ValueConverter.ApplyButtonLook(this.dteDocDate);
         }
-        ValueConverter.aopc(this.dteFrom);
-        ValueConverter.aopc(this.dteTo);
+        ValueConverter.ApplyButtonLook(this.dteFrom);
+        ValueConverter.ApplyButtonLook(this.dteTo);
         this.periodStart = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
         // Last tick of the month before rounding. For example, a start of 1 March 00:00 gives an
         // end of 31 March 23:59:59.999.
@@ -633,7 +633,7 @@ public sealed class DocumentEntryForm : XtraForm
             return;
 
         AccessChecker4 accessCheck = new AccessChecker4(ConfigValues.Session, true);
-        if (!accessCheck.arqd(this.masterTableName, StringTable.ains(1114684745), StringTable.ains(1114687429), this.documentType))
+        if (!accessCheck.IsModuleOpen(this.masterTableName, StringTable.ains(1114684745), StringTable.ains(1114687429), this.documentType))
             return;
 
         RecordWriter3 writer = null;
@@ -782,7 +782,7 @@ public sealed class DocumentEntryForm : XtraForm
             }
             else
             {
-                docDate = this.priceCalculator.urd();
+                docDate = this.priceCalculator.GetDatabaseTime();
             }
 
             fromDate = this.dteFrom.DateTime;
@@ -809,7 +809,7 @@ public sealed class DocumentEntryForm : XtraForm
             writer.SetValue(StringTable.ains(1114686122), this.memRemark.EditValue.ToString());
             writer.SetValue(StringTable.ains(1114698696), this.txtStation.EditValue);
             writer.SetValue(StringTable.ains(1114681700), DateTime.Now);
-            writer.SetValue(StringTable.ains(1114698692), AppSettings.aoik);
+            writer.SetValue(StringTable.ains(1114698692), AppSettings.LoggedInUserId);
             writer.SetValue(StringTable.ains(1114916057), this.chkPost.Checked);
             writer.SetValue(StringTable.ains(1115482981), fromDate);
             writer.SetValue(StringTable.ains(1115482903), toDate);
@@ -821,7 +821,7 @@ public sealed class DocumentEntryForm : XtraForm
             }
 
             // Closes the master insert command in the batch. Each ojc(BatchAction, table) opens a
-            // command, ojd adds fields, and ojf closes it.
+            // command, ojd adds fields, and EndCommand closes it.
             writer.EndCommand();
 
             ValueConverter.SetProgress(20);
@@ -862,7 +862,7 @@ public sealed class DocumentEntryForm : XtraForm
             // chosen account.
             if (paymentMode != StringTable.ains(1114679437))
             {
-                this.journalWriter.ajzj(docNo, docDate, string.Empty, this.lkpAccount.EditValue.ToString(), this.referenceKey, Convert.ToDecimal(this.txtTotalAmount.EditValue), 0m, this.memRemark.Text, Convert.ToString(this.txtTerminal.EditValue), JournalWriter3.SettingKeyTwo, StringTable.ains(1114674946), ref writer);
+                this.journalWriter.WriteTransferLines(docNo, docDate, string.Empty, this.lkpAccount.EditValue.ToString(), this.referenceKey, Convert.ToDecimal(this.txtTotalAmount.EditValue), 0m, this.memRemark.Text, Convert.ToString(this.txtTerminal.EditValue), JournalWriter3.SettingKeyTwo, StringTable.ains(1114674946), ref writer);
             }
             // If the saved number differs from the one first shown, the cache is updated so the
             // next number moves on.
@@ -878,7 +878,7 @@ public sealed class DocumentEntryForm : XtraForm
 
             if (num == 0)
             {
-                NoOpHelper.WriteAudit(NoOpHelper.AuditAction.DocumentEntry, this.documentType, StringTable.ains(1115482912), string.Empty, docNo, NoOpHelper.AuditSource.Add, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, this.authorizationNote);
+                NoOpHelper.WriteAudit(NoOpHelper.AuditAction.DocumentEntry, this.documentType, StringTable.ains(1115482912), string.Empty, docNo, NoOpHelper.AuditSource.Add, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, this.authorizationNote);
 
                 // Approvers also record the action with the approval holder after the commit,
                 // using the same number as old and new.
@@ -1121,11 +1121,11 @@ public sealed class DocumentEntryForm : XtraForm
 
             // Clears the document's existing journal entries in this batch before any are written
             // again below.
-            this.journalWriter.ajzj(this.currentDocNo, ref writer);
+            this.journalWriter.WriteHeader(this.currentDocNo, ref writer);
 
             if (paymentMode != StringTable.ains(1114679437))
             {
-                this.journalWriter.ajzj(docNo, docDate, string.Empty, this.lkpAccount.EditValue.ToString(), this.referenceKey, Convert.ToDecimal(this.txtTotalAmount.EditValue), 0m, this.memRemark.Text, Convert.ToString(this.txtTerminal.EditValue), JournalWriter3.SettingKeyTwo, StringTable.ains(1114674946), ref writer);
+                this.journalWriter.WriteTransferLines(docNo, docDate, string.Empty, this.lkpAccount.EditValue.ToString(), this.referenceKey, Convert.ToDecimal(this.txtTotalAmount.EditValue), 0m, this.memRemark.Text, Convert.ToString(this.txtTerminal.EditValue), JournalWriter3.SettingKeyTwo, StringTable.ains(1114674946), ref writer);
             }
             // For the payment-mode code that skips the total entry, posting writes one journal
             // entry per line instead. This happens only when posting is checked.
@@ -1143,7 +1143,7 @@ public sealed class DocumentEntryForm : XtraForm
             writer = null;
             if (num == 0)
             {
-                NoOpHelper.WriteAudit(NoOpHelper.AuditAction.DocumentEntry, this.documentType, StringTable.ains(1115483077), string.Empty, docNo, NoOpHelper.AuditSource.Edit, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, this.authorizationNote);
+                NoOpHelper.WriteAudit(NoOpHelper.AuditAction.DocumentEntry, this.documentType, StringTable.ains(1115483077), string.Empty, docNo, NoOpHelper.AuditSource.Edit, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, this.authorizationNote);
 
                 if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Approver)
                 {
@@ -1203,7 +1203,7 @@ public sealed class DocumentEntryForm : XtraForm
             amount = ValueConverter.ToDecimal(dr[StringTable.ains(1114915844)]);
             source = ValueConverter.ToText(dr[StringTable.ains(1114749296)]);
             entryDate = ValueConverter.ToDateTime(dr[StringTable.ains(1115365459)], this.dteDocDate.DateTime);
-            this.journalWriter.ajzj(docNo, entryDate, string.Empty, account, prefix, amount, 0m, remark, source, JournalWriter3.SettingKeyTwo, StringTable.ains(1114674946), ref writer);
+            this.journalWriter.WriteTransferLines(docNo, entryDate, string.Empty, account, prefix, amount, 0m, remark, source, JournalWriter3.SettingKeyTwo, StringTable.ains(1114674946), ref writer);
         }
     }
     #endregion
@@ -1384,7 +1384,7 @@ public sealed class DocumentEntryForm : XtraForm
     /// </summary>
     private void UpdateRateState()
     {
-        if (this.txtCurrency.Text.Equals(AppSettings.aogz))
+        if (this.txtCurrency.Text.Equals(AppSettings.LocalCurrency))
         {
             this.txtRate.Enabled = false;
             return;
@@ -1458,7 +1458,7 @@ public sealed class DocumentEntryForm : XtraForm
             writer = new RecordWriter3();
             // Journal removal and notice reversal are queued before the row deletes, because
             // ReverseNotices reads the stored lines and the delete must not run before that read.
-            this.journalWriter.ajzj(docNo, ref writer);
+            this.journalWriter.WriteHeader(docNo, ref writer);
             this.ReverseNotices(docNo, ref writer);
             if (writer == null)
             {
@@ -1479,7 +1479,7 @@ public sealed class DocumentEntryForm : XtraForm
             writer = null;
             if (result == 0)
             {
-                NoOpHelper.WriteAudit(NoOpHelper.AuditAction.DocumentEntry, this.documentType, StringTable.ains(1115484350), string.Empty, docNo, NoOpHelper.AuditSource.Delete, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, this.authorizationNote);
+                NoOpHelper.WriteAudit(NoOpHelper.AuditAction.DocumentEntry, this.documentType, StringTable.ains(1115484350), string.Empty, docNo, NoOpHelper.AuditSource.Delete, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, this.authorizationNote);
                 if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Approver)
                 {
                     approval.RecordChange(this.documentType, ValueConverter.EditMode.Delete, docNo, string.Empty);

@@ -10,7 +10,7 @@ using DevExpress.XtraGrid.Views.Base;
 public sealed class DocumentListForm : XtraForm
 {
     QueryRunner svr_temp = null;
-    QueryRunner svr = null;
+    QueryRunner countQuery = null;
     long lv_lTotPage, lv_lCrPage;
     bool lv_bFormLoaded;
     JournalWriter3 lv_clsDocFlow;
@@ -21,7 +21,7 @@ public sealed class DocumentListForm : XtraForm
     GridContextMenu barMngToolsHdr;
     GridContextMenu barMngToolsPopup;
     private System.ComponentModel.IContainer components = null;
-    string lv_sJenisTransaksi = ActionKeys.amji;
+    string lv_sJenisTransaksi = ActionKeys.KeyGroupAList;
     string lv_sKodeTipe = string.Empty;
     string _Module = StringTable.ains(1114747804);
     string _Objek = StringTable.ains(1114747788);
@@ -84,15 +84,15 @@ public sealed class DocumentListForm : XtraForm
             LoadFormComponent();
         }
 
-        ValueConverter.aopc(pnlButtonBuild);
-        ValueConverter.aopc(btnNew);
-        ValueConverter.aopc(btnEdit);
-        ValueConverter.aopc(btnDelete);
-        ValueConverter.aopc(btnClose);
-        ValueConverter.aopc(btnNextPage);
-        ValueConverter.aopc(btnPrevPage);
-        ValueConverter.aopc(btnSelect);
-        ValueConverter.aopc(btnCheckMulti);
+        ValueConverter.ApplyButtonLook(pnlButtonBuild);
+        ValueConverter.ApplyButtonLook(btnNew);
+        ValueConverter.ApplyButtonLook(btnEdit);
+        ValueConverter.ApplyButtonLook(btnDelete);
+        ValueConverter.ApplyButtonLook(btnClose);
+        ValueConverter.ApplyButtonLook(btnNextPage);
+        ValueConverter.ApplyButtonLook(btnPrevPage);
+        ValueConverter.ApplyButtonLook(btnSelect);
+        ValueConverter.ApplyButtonLook(btnCheckMulti);
         #endregion
     }
 
@@ -171,104 +171,104 @@ public sealed class DocumentListForm : XtraForm
     /// </summary>
     private void LoadFormComponent()
     {
-        if (AppSettings.aoos == AppSettings.ReportScope.Headquarters)
+        if (AppSettings.SiteScope == AppSettings.ReportScope.Headquarters)
         {
             btnCheckMulti.Visible = true;
-            if (lv_sJenisTransaksi.Equals(ActionKeys.amji))
+            if (lv_sJenisTransaksi.Equals(ActionKeys.KeyGroupAList))
             {
                 lv_sKodeTipe = DocumentTypes.KeyGroupA;
                 btnCheckMulti.Visible = false;
                 cmbStatus.Visible = false;
                 lblStatus.Visible = false;
             }
-            else if (lv_sJenisTransaksi.Equals(ActionKeys.amjj))
+            else if (lv_sJenisTransaksi.Equals(ActionKeys.KeyGroupBList))
             {
                 lv_sKodeTipe = DocumentTypes.KeyGroupB;
                 btnCheckMulti.Visible = true;
                 cmbStatus.Visible = true;
                 lblStatus.Visible = true;
             }
-            else if (lv_sJenisTransaksi.Equals(ActionKeys.amjk))
+            else if (lv_sJenisTransaksi.Equals(ActionKeys.PartnerAdjustmentList))
             {
-                lv_sKodeTipe = DocumentTypes.afxq;
+                lv_sKodeTipe = DocumentTypes.PartnerAdjustment;
                 btnCheckMulti.Visible = false;
                 cmbStatus.Visible = false;
                 lblStatus.Visible = false;
             }
             this.cmbParameter.SelectedItem = AppSettings.OfficeCode;
         }
-        else if (AppSettings.aoos == AppSettings.ReportScope.Branch)
+        else if (AppSettings.SiteScope == AppSettings.ReportScope.Branch)
         {
             btnCheckMulti.Visible = true;
-            if (lv_sJenisTransaksi.Equals(ActionKeys.amji))
+            if (lv_sJenisTransaksi.Equals(ActionKeys.KeyGroupAList))
             {
                 lv_sKodeTipe = DocumentTypes.KeyGroupA;
                 btnCheckMulti.Visible = false;
                 cmbStatus.Visible = false;
                 lblStatus.Visible = false;
             }
-            else if (lv_sJenisTransaksi.Equals(ActionKeys.amjj))
+            else if (lv_sJenisTransaksi.Equals(ActionKeys.KeyGroupBList))
             {
                 lv_sKodeTipe = DocumentTypes.KeyGroupB;
                 btnCheckMulti.Visible = true;
                 cmbStatus.Visible = true;
                 lblStatus.Visible = true;
             }
-            else if (lv_sJenisTransaksi.Equals(ActionKeys.amjk))
+            else if (lv_sJenisTransaksi.Equals(ActionKeys.PartnerAdjustmentList))
             {
-                lv_sKodeTipe = DocumentTypes.afxq;
+                lv_sKodeTipe = DocumentTypes.PartnerAdjustment;
                 btnCheckMulti.Visible = false;
                 cmbStatus.Visible = false;
                 lblStatus.Visible = false;
             }
             this.cmbParameter.SelectedItem = AppSettings.OfficeCode;
         }
-        else if (AppSettings.aoos == AppSettings.ReportScope.Server)
+        else if (AppSettings.SiteScope == AppSettings.ReportScope.Server)
         {
             btnCheckMulti.Visible = true;
-            if (lv_sJenisTransaksi.Equals(ActionKeys.amji))
+            if (lv_sJenisTransaksi.Equals(ActionKeys.KeyGroupAList))
             {
                 lv_sKodeTipe = DocumentTypes.KeyGroupA;
                 btnCheckMulti.Visible = false;
                 cmbStatus.Visible = false;
                 lblStatus.Visible = false;
             }
-            else if (lv_sJenisTransaksi.Equals(ActionKeys.amjj))
+            else if (lv_sJenisTransaksi.Equals(ActionKeys.KeyGroupBList))
             {
                 lv_sKodeTipe = DocumentTypes.KeyGroupB;
                 btnCheckMulti.Visible = true;
                 cmbStatus.Visible = true;
                 lblStatus.Visible = true;
             }
-            else if (lv_sJenisTransaksi.Equals(ActionKeys.amjk))
+            else if (lv_sJenisTransaksi.Equals(ActionKeys.PartnerAdjustmentList))
             {
-                lv_sKodeTipe = DocumentTypes.afxq;
+                lv_sKodeTipe = DocumentTypes.PartnerAdjustment;
                 btnCheckMulti.Visible = false;
                 cmbStatus.Visible = false;
                 lblStatus.Visible = false;
             }
             this.cmbParameter.SelectedItem = AppSettings.OfficeCode;
         }
-        else if (AppSettings.aoos == AppSettings.ReportScope.Client)
+        else if (AppSettings.SiteScope == AppSettings.ReportScope.Client)
         {
             btnCheckMulti.Visible = false;
-            if (lv_sJenisTransaksi.Equals(ActionKeys.amji))
+            if (lv_sJenisTransaksi.Equals(ActionKeys.KeyGroupAList))
             {
                 lv_sKodeTipe = DocumentTypes.KeyGroupA;
                 btnCheckMulti.Visible = false;
                 cmbStatus.Visible = false;
                 lblStatus.Visible = false;
             }
-            else if (lv_sJenisTransaksi.Equals(ActionKeys.amjj))
+            else if (lv_sJenisTransaksi.Equals(ActionKeys.KeyGroupBList))
             {
                 lv_sKodeTipe = DocumentTypes.KeyGroupB;
                 btnCheckMulti.Visible = true;
                 cmbStatus.Visible = true;
                 lblStatus.Visible = true;
             }
-            else if (lv_sJenisTransaksi.Equals(ActionKeys.amjk))
+            else if (lv_sJenisTransaksi.Equals(ActionKeys.PartnerAdjustmentList))
             {
-                lv_sKodeTipe = DocumentTypes.afxq;
+                lv_sKodeTipe = DocumentTypes.PartnerAdjustment;
                 btnCheckMulti.Visible = false;
                 cmbStatus.Visible = false;
                 lblStatus.Visible = false;
@@ -392,7 +392,7 @@ public sealed class DocumentListForm : XtraForm
             , true
             , 1);
 
-        if (lv_sJenisTransaksi.Equals(ActionKeys.amjj))
+        if (lv_sJenisTransaksi.Equals(ActionKeys.KeyGroupBList))
         {
             ValueConverter.AddGridColumn(dgvList, StringTable.ains(1114636389)
                 , StringTable.ains(1114700156)
@@ -413,7 +413,7 @@ public sealed class DocumentListForm : XtraForm
                 , 1);
         }
 
-        if (lv_sJenisTransaksi.Equals(ActionKeys.amjk))
+        if (lv_sJenisTransaksi.Equals(ActionKeys.PartnerAdjustmentList))
         {
             ValueConverter.AddGridColumn(dgvList, StringTable.ains(1114636389)
                 , StringTable.ains(1115531241)
@@ -560,7 +560,7 @@ public sealed class DocumentListForm : XtraForm
         string tabel_transaksi = StringTable.ains(1114747804);
         DateTime tanggal_akhir = dtpEndDate.DateTime;
 
-        svr = new QueryRunner(ConfigValues.Session);
+        countQuery = new QueryRunner(ConfigValues.Session);
         svr_temp = new QueryRunner(ConfigValues.Session);
 
         #region Query
@@ -584,40 +584,40 @@ public sealed class DocumentListForm : XtraForm
         }
         filter += StringTable.ains(1115531969);
         filter += StringTable.ains(1114637675);
-        if (lv_sJenisTransaksi.Equals(ActionKeys.amji))
+        if (lv_sJenisTransaksi.Equals(ActionKeys.KeyGroupAList))
         {
             filter = filter + StringTable.ains(1115531954) + DocumentTypes.KeyGroupA + StringTable.ains(1114670149);
         }
-        if (lv_sJenisTransaksi.Equals(ActionKeys.amjj))
+        if (lv_sJenisTransaksi.Equals(ActionKeys.KeyGroupBList))
         {
             filter = filter + StringTable.ains(1115531941) + DocumentTypes.KeyGroupC + StringTable.ains(1114652745) + DocumentTypes.KeyGroupB + StringTable.ains(1114758938);
         }
-        if (lv_sJenisTransaksi.Equals(ActionKeys.amjk))
+        if (lv_sJenisTransaksi.Equals(ActionKeys.PartnerAdjustmentList))
         {
-            filter = filter + StringTable.ains(1115531941) + DocumentTypes.afxq + StringTable.ains(1114758938);
+            filter = filter + StringTable.ains(1115531941) + DocumentTypes.PartnerAdjustment + StringTable.ains(1114758938);
         }
         // From here both statements must carry the same filter text. The same parameters are then
         // bound to each, so the count matches the rows the page query can return.
         source_sql += filter;
         source_sql_1 += filter;
 
-        svr.SetSql(source_sql_1);
-        svr.AddParameter(StringTable.ains(1114698231), (object)(StringTable.ains(1114637616) + txtSearchBilling.Text + StringTable.ains(1114637616)));
-        svr.AddParameter(StringTable.ains(1114637608), (object)(StringTable.ains(1114637616) + txtSearchBilling.Text + StringTable.ains(1114637616)));
-        svr.AddParameter(StringTable.ains(1114958484), cmbParameter.EditValue);
-        svr.AddParameter(StringTable.ains(1114687450), dtpStartDate.EditValue);
-        svr.AddParameter(StringTable.ains(1114683844), (object)tanggal_akhir);
+        countQuery.SetSql(source_sql_1);
+        countQuery.AddParameter(StringTable.ains(1114698231), (object)(StringTable.ains(1114637616) + txtSearchBilling.Text + StringTable.ains(1114637616)));
+        countQuery.AddParameter(StringTable.ains(1114637608), (object)(StringTable.ains(1114637616) + txtSearchBilling.Text + StringTable.ains(1114637616)));
+        countQuery.AddParameter(StringTable.ains(1114958484), cmbParameter.EditValue);
+        countQuery.AddParameter(StringTable.ains(1114687450), dtpStartDate.EditValue);
+        countQuery.AddParameter(StringTable.ains(1114683844), (object)tanggal_akhir);
         // The cutoff parameter is bound only when a day count was chosen. When it was not, the
         // filter text that uses it is not added either.
         if (lv_described > 0)
         {
-            svr.AddParameter(StringTable.ains(1114637767), (object)ls_endDate);
+            countQuery.AddParameter(StringTable.ains(1114637767), (object)ls_endDate);
         }
         result = null;
 
         // A positive return from the runner means the query failed. The method stops here and the
         // grid keeps its old rows and paging labels.
-        if (svr.Query(StringTable.ains(1114678444), ref result, true) > 0)
+        if (countQuery.Query(StringTable.ains(1114678444), ref result, true) > 0)
         {
             return;
         }
@@ -626,16 +626,16 @@ public sealed class DocumentListForm : XtraForm
         {
             tot_rec = System.Convert.ToInt64(result.Rows[0][StringTable.ains(1114637804)]);
         }
-        svr = null;
+        countQuery = null;
         // Page count is a ceiling division of the record count by the page size. With a page size
         // of 20, 45 records give 3 pages and 40 records give 2. Zero records give 0 pages.
-        if ((tot_rec % AppSettings.aogw) == 0)
+        if ((tot_rec % AppSettings.RecordPageSize) == 0)
         {
-            jml = (tot_rec / AppSettings.aogw);
+            jml = (tot_rec / AppSettings.RecordPageSize);
         }
         else
         {
-            jml = (tot_rec / AppSettings.aogw) + 1;
+            jml = (tot_rec / AppSettings.RecordPageSize) + 1;
         }
         lv_lTotPage = jml;
         // If a filter change leaves fewer pages than the current index needs, go back to the first
@@ -700,9 +700,9 @@ public sealed class DocumentListForm : XtraForm
 
         // Adds the page size and the row offset to the paged query. The offset is the zero-based
         // page index times the page size, so index 2 with a size of 20 skips 40 rows.
-        source_sql += AppSettings.aogw.ToString()
+        source_sql += AppSettings.RecordPageSize.ToString()
                     + StringTable.ains(1114636812)
-                    + (lv_lCrPage * AppSettings.aogw).ToString()
+                    + (lv_lCrPage * AppSettings.RecordPageSize).ToString()
                     + StringTable.ains(1114674021);
 
         svr_temp.SetSql(source_sql);
@@ -725,7 +725,7 @@ public sealed class DocumentListForm : XtraForm
         // For this document kind, add a display status column worked out from the type code of
         // each row. Rows with the second code also have their flag column blanked, so the grid
         // shows no flag for them.
-        if (lv_sJenisTransaksi.Equals(ActionKeys.amjj))
+        if (lv_sJenisTransaksi.Equals(ActionKeys.KeyGroupBList))
         {
             result.Columns.Add(StringTable.ains(1114637910), typeof(string));
             lp_n = 0;
@@ -815,7 +815,7 @@ public sealed class DocumentListForm : XtraForm
     private void _doResetFilter(object sender, EventArgs e)
     {
         txtSearchBilling.Text = string.Empty;
-        if (lv_sJenisTransaksi.Equals(ActionKeys.amji))
+        if (lv_sJenisTransaksi.Equals(ActionKeys.KeyGroupAList))
         {
             cmbParameter.EditValue = AppSettings.OfficeCode;
         }
@@ -839,7 +839,7 @@ public sealed class DocumentListForm : XtraForm
     private void btnNew_Click(object sender, EventArgs e)
     {
         EntryEditorForm2 form_trans, form_issue, form_adj;
-        if (lv_sJenisTransaksi.Equals(ActionKeys.amji))
+        if (lv_sJenisTransaksi.Equals(ActionKeys.KeyGroupAList))
         {
             string approval_trans;
             if (!formHelper.CheckPermission(StringTable.ains(1115527567), PermissionChecker.AccessLevel.Create, true, out approval_trans)) return;
@@ -853,7 +853,7 @@ public sealed class DocumentListForm : XtraForm
             form_trans.MdiParent = this.MdiParent;
             form_trans.Show();
         }
-        else if (lv_sJenisTransaksi.Equals(ActionKeys.amjj))
+        else if (lv_sJenisTransaksi.Equals(ActionKeys.KeyGroupBList))
         {
             string approval_issue;
             if (!formHelper.CheckPermission(StringTable.ains(1115527603), PermissionChecker.AccessLevel.Create, true, out approval_issue)) return;
@@ -867,11 +867,11 @@ public sealed class DocumentListForm : XtraForm
             form_issue.MdiParent = this.MdiParent;
             form_issue.Show();
         }
-        else if (lv_sJenisTransaksi.Equals(ActionKeys.amjk))
+        else if (lv_sJenisTransaksi.Equals(ActionKeys.PartnerAdjustmentList))
         {
             string approval_adj;
             if (!formHelper.CheckPermission(StringTable.ains(1115532106), PermissionChecker.AccessLevel.Create, true, out approval_adj)) return;
-            form_adj = new EntryEditorForm2(DocumentTypes.afxq);
+            form_adj = new EntryEditorForm2(DocumentTypes.PartnerAdjustment);
             form_adj.approvalReference = approval_adj;
             if (ValueConverter.IsFormOpen(form_adj, this.MdiParent, false, true))
             {
@@ -904,7 +904,7 @@ public sealed class DocumentListForm : XtraForm
             index_row_selected = dgvList.GetSelectedRows()[0];
             BILL_NO = dgvList.GetRowCellValue(index_row_selected, StringTable.ains(1114684745)).ToString();
             pickup_st = dgvList.GetRowCellValue(index_row_selected, StringTable.ains(1114687429)).ToString();
-            if (lv_sJenisTransaksi.Equals(ActionKeys.amjj))
+            if (lv_sJenisTransaksi.Equals(ActionKeys.KeyGroupBList))
             {
                 status = dgvList.GetRowCellValue(index_row_selected, StringTable.ains(1114637910)).ToString();
             }
@@ -915,8 +915,8 @@ public sealed class DocumentListForm : XtraForm
             MessageBox.Show(ls_msg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
         }
-        if (lv_sJenisTransaksi.Equals(ActionKeys.amjj) && status.Equals(StringTable.ains(1114699976))
-        && AppSettings.aoos == AppSettings.ReportScope.Client)
+        if (lv_sJenisTransaksi.Equals(ActionKeys.KeyGroupBList) && status.Equals(StringTable.ains(1114699976))
+        && AppSettings.SiteScope == AppSettings.ReportScope.Client)
         {
             ls_msg = StringTable.ains(1115532144);
             MessageBox.Show(ls_msg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -951,15 +951,15 @@ public sealed class DocumentListForm : XtraForm
         string BILL_NO = string.Empty;
 
         string trans_Start = string.Empty;
-        if (lv_sJenisTransaksi.Equals(ActionKeys.amji))
+        if (lv_sJenisTransaksi.Equals(ActionKeys.KeyGroupAList))
         {
             if (!formHelper.CheckPermission(StringTable.ains(1115527567), PermissionChecker.AccessLevel.Delete, true, out trans_Start)) return;
         }
-        else if (lv_sJenisTransaksi.Equals(ActionKeys.amjj))
+        else if (lv_sJenisTransaksi.Equals(ActionKeys.KeyGroupBList))
         {
             if (!formHelper.CheckPermission(StringTable.ains(1115527603), PermissionChecker.AccessLevel.Delete, true, out trans_Start)) return;
         }
-        else if (lv_sJenisTransaksi.Equals(ActionKeys.amjk))
+        else if (lv_sJenisTransaksi.Equals(ActionKeys.PartnerAdjustmentList))
         {
             if (!formHelper.CheckPermission(StringTable.ains(1115532106), PermissionChecker.AccessLevel.Delete, true, out trans_Start)) return;
         }
@@ -1034,7 +1034,7 @@ public sealed class DocumentListForm : XtraForm
             ls_msg = ValueConverter.ToText(grc[StringTable.ains(1115342924)]);
             string pickup_cd = ValueConverter.ToText(grc[StringTable.ains(1114679833)]);
             string model = ValueConverter.ToText(grc[StringTable.ains(1115393228)]);
-            if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+            if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
             {
                 lv_clsStok.ClearImportLinks(ls_msg + StringTable.ains(1114678098) + pickup_cd, ValueConverter.ToText(grc[StringTable.ains(1114679816)]), ValueConverter.ToText(grc[StringTable.ains(1114663675)]), ref lp_query);
                 lv_clsStok.ClearImportLinks(ls_msg + StringTable.ains(1114678098) + model, ValueConverter.ToText(grc[StringTable.ains(1114679816)]), ValueConverter.ToText(grc[StringTable.ains(1114663675)]), ref lp_query);
@@ -1060,14 +1060,14 @@ public sealed class DocumentListForm : XtraForm
 
         // The check that must pass before deleting depends on the posting mode. In average mode
         // the check is also skipped when the setting compared here matches that value.
-        if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+        if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
         {
             if (lv_clsStok.CheckItemUsage(string.Empty, Bill_no, lv_sKodeTipe, string.Empty) != 0)
             {
                 return;
             }
         }
-        else if (AppSettings.aoop == AppSettings.PostingMode.Average && !AppSettings.aolh.Equals(StringTable.ains(1114669486)))
+        else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Average && !AppSettings.aolh.Equals(StringTable.ains(1114669486)))
         {
             if (lv_clsStok.urd(string.Empty, Bill_no, lv_sKodeTipe, period_yyyymm, string.Empty) != 0)
             {
@@ -1081,13 +1081,13 @@ public sealed class DocumentListForm : XtraForm
 
         // Journal reversal is always queued for the other three type codes. For the first type
         // code it is queued only when the setting flag is on.
-        if (lv_sKodeTipe.Equals(DocumentTypes.afxq) || lv_sKodeTipe.Equals(DocumentTypes.KeyGroupB) || lv_sKodeTipe.Equals(DocumentTypes.KeyGroupC))
+        if (lv_sKodeTipe.Equals(DocumentTypes.PartnerAdjustment) || lv_sKodeTipe.Equals(DocumentTypes.KeyGroupB) || lv_sKodeTipe.Equals(DocumentTypes.KeyGroupC))
         {
-            lv_clsDocFlow.ajzj(Bill_no, ref lp_query);
+            lv_clsDocFlow.WriteHeader(Bill_no, ref lp_query);
         }
-        else if (lv_sKodeTipe.Equals(DocumentTypes.KeyGroupA) && AppSettings.aomf)
+        else if (lv_sKodeTipe.Equals(DocumentTypes.KeyGroupA) && AppSettings.UseRelatedPostingAccount)
         {
-            lv_clsDocFlow.ajzj(Bill_no, ref lp_query);
+            lv_clsDocFlow.WriteHeader(Bill_no, ref lp_query);
         }
 
         ValueConverter.SetProgress(30);
@@ -1130,7 +1130,7 @@ public sealed class DocumentListForm : XtraForm
                 , Bill_no
                 , NoOpHelper.AuditSource.Desktop
                 , PermissionChecker.ChildSettings
-                , AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion
+                , AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion
                 , av);
         }
         else
@@ -1154,7 +1154,7 @@ public sealed class DocumentListForm : XtraForm
         string source_sql = string.Empty;
         if (lv_sKodeTipe.Equals(DocumentTypes.KeyGroupC))
         {
-            if (AppSettings.aoos == AppSettings.ReportScope.Client)
+            if (AppSettings.SiteScope == AppSettings.ReportScope.Client)
             {
                 source_sql = StringTable.ains(1115532232);
             }
@@ -1202,22 +1202,22 @@ public sealed class DocumentListForm : XtraForm
             // negated quantity.
             if (trans_st.Equals(DocumentTypes.KeyGroupA))
             {
-                if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+                if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
                 {
                     lv_clsStok.ClearImportLinks(ValueConverter.ToText(drTipe[StringTable.ains(1114644440)]), av, ValueConverter.ToText(drTipe[StringTable.ains(1114663214)]), ref lp_query);
-                    lv_clsStok.urd(string.Empty, av, trans_st, PriceCalculator3.PostingKind.Cancel, ref lp_query);
-                    lv_clsStok.urd(trans_cd, doc_type, pickup_sl, trans_qty, sell_price, model, pickup_sl, decimal.MinusOne * trans_qty, sell_price, unit_cd, false, ref lp_query);
+                    lv_clsStok.QueuePostingByKind(string.Empty, av, trans_st, PriceCalculator3.PostingKind.Cancel, ref lp_query);
+                    lv_clsStok.ReverseAndPostMovement(trans_cd, doc_type, pickup_sl, trans_qty, sell_price, model, pickup_sl, decimal.MinusOne * trans_qty, sell_price, unit_cd, false, ref lp_query);
                 }
-                else if (AppSettings.aoop == AppSettings.PostingMode.Average)
+                else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Average)
                 {
                     lv_clsStok.ure(ValueConverter.ToText(drTipe[StringTable.ains(1114644440)]), av, doc_type, model, trans_cd, trans_qty * decimal.MinusOne, pickup_sl, ref lp_query);
                 }
             }
             else if (trans_st.Equals(DocumentTypes.KeyGroupC))
             {
-                if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+                if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
                 {
-                    lv_clsStok.urd(string.Empty, av, trans_st, PriceCalculator3.PostingKind.Cancel, ref lp_query);
+                    lv_clsStok.QueuePostingByKind(string.Empty, av, trans_st, PriceCalculator3.PostingKind.Cancel, ref lp_query);
                     // Under the Cashier role the shorter posting overload is used, and the
                     // branch-level call below is skipped.
                     if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Cashier)
@@ -1226,38 +1226,38 @@ public sealed class DocumentListForm : XtraForm
                     }
                     else
                     {
-                        lv_clsStok.urd(trans_cd, doc_type, pickup_sl, trans_qty, sell_price, model, pickup_sl, decimal.MinusOne * trans_qty, sell_price, unit_cd, false, ref lp_query);
+                        lv_clsStok.ReverseAndPostMovement(trans_cd, doc_type, pickup_sl, trans_qty, sell_price, model, pickup_sl, decimal.MinusOne * trans_qty, sell_price, unit_cd, false, ref lp_query);
                         string branch_cd = ValueConverter.ToText(drTipe[StringTable.ains(1115532385)]);
                         lv_clsStok.ClearImportLinks(branch_cd, av, ValueConverter.ToText(drTipe[StringTable.ains(1114663214)]), ref lp_query);
                     }
                 }
-                else if (AppSettings.aoop == AppSettings.PostingMode.Average)
+                else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Average)
                 {
                     lv_clsStok.ure(ValueConverter.ToText(drTipe[StringTable.ains(1114644440)]), av, doc_type, model, trans_cd, trans_qty * decimal.MinusOne, pickup_sl, ref lp_query);
                 }
             }
             else if (trans_st.Equals(DocumentTypes.KeyGroupB))
             {
-                if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+                if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
                 {
                     lv_clsStok.ClearImportLinks(ValueConverter.ToText(drTipe[StringTable.ains(1114644440)]), av, ValueConverter.ToText(drTipe[StringTable.ains(1114663214)]), ref lp_query);
-                    lv_clsStok.urd(string.Empty, av, trans_st, PriceCalculator3.PostingKind.Cancel, ref lp_query);
-                    lv_clsStok.urd(trans_cd, doc_type, pickup_sl, trans_qty, sell_price, model, pickup_sl, decimal.MinusOne * trans_qty, sell_price, unit_cd, false, ref lp_query);
+                    lv_clsStok.QueuePostingByKind(string.Empty, av, trans_st, PriceCalculator3.PostingKind.Cancel, ref lp_query);
+                    lv_clsStok.ReverseAndPostMovement(trans_cd, doc_type, pickup_sl, trans_qty, sell_price, model, pickup_sl, decimal.MinusOne * trans_qty, sell_price, unit_cd, false, ref lp_query);
                 }
-                else if (AppSettings.aoop == AppSettings.PostingMode.Average)
+                else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Average)
                 {
                     lv_clsStok.ure(ValueConverter.ToText(drTipe[StringTable.ains(1114644440)]), av, doc_type, model, trans_cd, trans_qty * decimal.MinusOne, pickup_sl, ref lp_query);
                 }
             }
-            else if (trans_st.Equals(DocumentTypes.afxq))
+            else if (trans_st.Equals(DocumentTypes.PartnerAdjustment))
             {
-                if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+                if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
                 {
                     lv_clsStok.ClearImportLinks(ValueConverter.ToText(drTipe[StringTable.ains(1114644440)]), av, ValueConverter.ToText(drTipe[StringTable.ains(1114663214)]), ref lp_query);
-                    lv_clsStok.urd(string.Empty, av, trans_st, PriceCalculator3.PostingKind.Cancel, ref lp_query);
-                    lv_clsStok.urd(trans_cd, doc_type, pickup_sl, trans_qty, sell_price, model, pickup_sl, decimal.MinusOne * trans_qty, sell_price, unit_cd, false, ref lp_query);
+                    lv_clsStok.QueuePostingByKind(string.Empty, av, trans_st, PriceCalculator3.PostingKind.Cancel, ref lp_query);
+                    lv_clsStok.ReverseAndPostMovement(trans_cd, doc_type, pickup_sl, trans_qty, sell_price, model, pickup_sl, decimal.MinusOne * trans_qty, sell_price, unit_cd, false, ref lp_query);
                 }
-                else if (AppSettings.aoop == AppSettings.PostingMode.Average)
+                else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Average)
                 {
                     lv_clsStok.ure(ValueConverter.ToText(drTipe[StringTable.ains(1114644440)]), av, doc_type, model, trans_cd, trans_qty * decimal.MinusOne, pickup_sl, ref lp_query);
                 }
@@ -1619,7 +1619,7 @@ public sealed class DocumentListForm : XtraForm
         {
             lv_intSelectedRow = dgvList.GetSelectedRows()[0];
             lv_sBILL_NO = dgvList.GetRowCellValue(lv_intSelectedRow, StringTable.ains(1114684745)).ToString();
-            if (lv_sJenisTransaksi.Equals(ActionKeys.amjj))
+            if (lv_sJenisTransaksi.Equals(ActionKeys.KeyGroupBList))
             {
                 pickup_st = dgvList.GetRowCellValue(lv_intSelectedRow, StringTable.ains(1114637910)).ToString();
             }
@@ -1630,8 +1630,8 @@ public sealed class DocumentListForm : XtraForm
         btnEdit.Enabled = true;
         btnCheckMulti.Enabled = true;
 
-        if (lv_sJenisTransaksi.Equals(ActionKeys.amjj) && pickup_st.Equals(StringTable.ains(1114699976))
-        && AppSettings.aoos == AppSettings.ReportScope.Client)
+        if (lv_sJenisTransaksi.Equals(ActionKeys.KeyGroupBList) && pickup_st.Equals(StringTable.ains(1114699976))
+        && AppSettings.SiteScope == AppSettings.ReportScope.Client)
         {
             btnEdit.Enabled = false;
             btnCheckMulti.Enabled = false;

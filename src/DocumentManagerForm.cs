@@ -97,11 +97,11 @@ public sealed class DocumentManagerForm : DevExpress.XtraEditors.XtraForm
 	private void mInitialize()
 	{
 		// Inisiasi fileExtension
-		if (AppSettings.aole.Equals(StringTable.ains(1114666901)))
+		if (AppSettings.ReportViewerKind.Equals(StringTable.ains(1114666901)))
 		{
 			fileExtension = StringTable.ains(1114666894);
 		}
-		else if (AppSettings.aole.Equals(StringTable.ains(1114666938)))
+		else if (AppSettings.ReportViewerKind.Equals(StringTable.ains(1114666938)))
 		{
 			fileExtension = StringTable.ains(1114666931);
 		}
@@ -140,7 +140,7 @@ public sealed class DocumentManagerForm : DevExpress.XtraEditors.XtraForm
 
 		// Either condition alone disables the report option button. Nothing in this form enables
 		// it again.
-		if (!AppSettings.aohy)
+		if (!AppSettings.AllowReportListEdit)
 		{
 			btnReportOption.Enabled = false;
 		}
@@ -433,10 +433,10 @@ public sealed class DocumentManagerForm : DevExpress.XtraEditors.XtraForm
 			lsHeader = ValueConverter.ToText(lodrRow[StringTable.ains(1114700248)]);
 			lsClass = ValueConverter.ToText(lodrRow[StringTable.ains(1114663610)]);
 			lsFooter = ValueConverter.ToText(lodrRow[StringTable.ains(1114663552)]);
-			// Amounts are rounded to AppSettings.aohd decimals with Math.Round's default to-even
+			// Amounts are rounded to AppSettings.PriceRoundingDecimals decimals with Math.Round's default to-even
 			// rule. With 2 decimals, 1234.565 becomes 1234.56 and 1234.575 becomes 1234.58.
-			ldBudget = System.Math.Round(ValueConverter.ToDecimal(lodrRow[StringTable.ains(1114663786)]), AppSettings.aohd);
-			ldValue = System.Math.Round(ValueConverter.ToDecimal(lodrRow[StringTable.ains(1114663774)]), AppSettings.aohd);
+			ldBudget = System.Math.Round(ValueConverter.ToDecimal(lodrRow[StringTable.ains(1114663786)]), AppSettings.PriceRoundingDecimals);
+			ldValue = System.Math.Round(ValueConverter.ToDecimal(lodrRow[StringTable.ains(1114663774)]), AppSettings.PriceRoundingDecimals);
 
 			if (lberinama)
 			{
@@ -546,11 +546,11 @@ public sealed class DocumentManagerForm : DevExpress.XtraEditors.XtraForm
 			lsGroup = ValueConverter.ToText(lodrRow[StringTable.ains(1114663572)]);
 			lsHeader = ValueConverter.ToText(lodrRow[StringTable.ains(1114700248)]);
 			lsFooter = ValueConverter.ToText(lodrRow[StringTable.ains(1114663552)]);
-			ldValue1 = System.Math.Round(ValueConverter.ToDecimal(lodrRow[StringTable.ains(1114663774)]), AppSettings.aohd);
-			ldValue2 = System.Math.Round(ValueConverter.ToDecimal(lodrRow[StringTable.ains(1114663748)]), AppSettings.aohd);
-			ldValue3 = System.Math.Round(ValueConverter.ToDecimal(lodrRow[StringTable.ains(1114663864)]), AppSettings.aohd);
-			ldValue4 = System.Math.Round(ValueConverter.ToDecimal(lodrRow[StringTable.ains(1114663854)]), AppSettings.aohd);
-			ldValue5 = System.Math.Round(ValueConverter.ToDecimal(lodrRow[StringTable.ains(1114662996)]), AppSettings.aohd);
+			ldValue1 = System.Math.Round(ValueConverter.ToDecimal(lodrRow[StringTable.ains(1114663774)]), AppSettings.PriceRoundingDecimals);
+			ldValue2 = System.Math.Round(ValueConverter.ToDecimal(lodrRow[StringTable.ains(1114663748)]), AppSettings.PriceRoundingDecimals);
+			ldValue3 = System.Math.Round(ValueConverter.ToDecimal(lodrRow[StringTable.ains(1114663864)]), AppSettings.PriceRoundingDecimals);
+			ldValue4 = System.Math.Round(ValueConverter.ToDecimal(lodrRow[StringTable.ains(1114663854)]), AppSettings.PriceRoundingDecimals);
+			ldValue5 = System.Math.Round(ValueConverter.ToDecimal(lodrRow[StringTable.ains(1114662996)]), AppSettings.PriceRoundingDecimals);
 			// Rates are read without rounding, unlike the five value columns above.
 			ldRate1 = ValueConverter.ToDecimal(lodrRow[StringTable.ains(1114663034)]);
 			ldRate2 = ValueConverter.ToDecimal(lodrRow[StringTable.ains(1114663031)]);
@@ -695,9 +695,9 @@ public sealed class DocumentManagerForm : DevExpress.XtraEditors.XtraForm
 
 			// Both amounts use the account and class code returned by the lookup, not the raw text
 			// the user entered.
-			ldValue = calculateFunc.GetPrice(lsAccCode, string.Empty, lsClassCode, decimal.One, AppSettings.aogz, decimal.One);
-			ldFirst = System.Math.Round(calculateFunc.GetCostPrice(lsAccCode, lsClassCode, AppSettings.aogz, decimal.One), AppSettings.aohd);
-			ldLast = System.Math.Round(ldValue, AppSettings.aohd);
+			ldValue = calculateFunc.GetPrice(lsAccCode, string.Empty, lsClassCode, decimal.One, AppSettings.LocalCurrency, decimal.One);
+			ldFirst = System.Math.Round(calculateFunc.GetCostPrice(lsAccCode, lsClassCode, AppSettings.LocalCurrency, decimal.One), AppSettings.PriceRoundingDecimals);
+			ldLast = System.Math.Round(ldValue, AppSettings.PriceRoundingDecimals);
 		}
 
 		locall = new ReportBuilder2();
@@ -967,22 +967,22 @@ public sealed class DocumentManagerForm : DevExpress.XtraEditors.XtraForm
 			{
 				foreach (DataRow locall1 in loResult.Rows)
 				{
-					locall1[StringTable.ains(1114663774)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall1[StringTable.ains(1114666534)]), AppSettings.aohd)));
+					locall1[StringTable.ains(1114663774)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall1[StringTable.ains(1114666534)]), AppSettings.PriceRoundingDecimals)));
 				}
 			}
 			else if (lsArrange.Equals(StringTable.ains(1114666588)))
 			{
 				foreach (DataRow locall2 in loResult.Rows)
 				{
-					locall2[StringTable.ains(1114663748)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall2[StringTable.ains(1114666711)]), AppSettings.aohd)));
+					locall2[StringTable.ains(1114663748)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall2[StringTable.ains(1114666711)]), AppSettings.PriceRoundingDecimals)));
 				}
 			}
 			else
 			{
 				foreach (DataRow locall3 in loResult.Rows)
 				{
-					locall3[StringTable.ains(1114663774)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall3[StringTable.ains(1114666534)]), AppSettings.aohd)));
-					locall3[StringTable.ains(1114663748)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall3[StringTable.ains(1114666711)]), AppSettings.aohd)));
+					locall3[StringTable.ains(1114663774)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall3[StringTable.ains(1114666534)]), AppSettings.PriceRoundingDecimals)));
+					locall3[StringTable.ains(1114663748)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall3[StringTable.ains(1114666711)]), AppSettings.PriceRoundingDecimals)));
 				}
 			}
 		}
@@ -994,22 +994,22 @@ public sealed class DocumentManagerForm : DevExpress.XtraEditors.XtraForm
 			{
 				foreach (DataRow locall4 in loResult.Rows)
 				{
-					locall4[StringTable.ains(1114663774)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall4[StringTable.ains(1114666534)]), AppSettings.aohd)));
+					locall4[StringTable.ains(1114663774)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall4[StringTable.ains(1114666534)]), AppSettings.PriceRoundingDecimals)));
 				}
 			}
 			else if (lsArrange.Equals(StringTable.ains(1114666588)))
 			{
 				foreach (DataRow locall5 in loResult.Rows)
 				{
-					locall5[StringTable.ains(1114663748)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall5[StringTable.ains(1114666711)]), AppSettings.aohd)));
+					locall5[StringTable.ains(1114663748)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall5[StringTable.ains(1114666711)]), AppSettings.PriceRoundingDecimals)));
 				}
 			}
 			else
 			{
 				foreach (DataRow locall6 in loResult.Rows)
 				{
-					locall6[StringTable.ains(1114663774)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall6[StringTable.ains(1114666534)]), AppSettings.aohd)));
-					locall6[StringTable.ains(1114663748)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall6[StringTable.ains(1114666711)]), AppSettings.aohd)));
+					locall6[StringTable.ains(1114663774)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall6[StringTable.ains(1114666534)]), AppSettings.PriceRoundingDecimals)));
+					locall6[StringTable.ains(1114663748)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall6[StringTable.ains(1114666711)]), AppSettings.PriceRoundingDecimals)));
 				}
 			}
 		}
@@ -1021,7 +1021,7 @@ public sealed class DocumentManagerForm : DevExpress.XtraEditors.XtraForm
 			{
 				foreach (DataRow locall7 in loResult.Rows)
 				{
-					locall7[StringTable.ains(1114663774)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall7[StringTable.ains(1114666534)]), AppSettings.aohd)));
+					locall7[StringTable.ains(1114663774)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall7[StringTable.ains(1114666534)]), AppSettings.PriceRoundingDecimals)));
 				}
 			}
 			else if (lsArrange.Equals(StringTable.ains(1114666588)))
@@ -1030,21 +1030,21 @@ public sealed class DocumentManagerForm : DevExpress.XtraEditors.XtraForm
 				// the first two group types.
 				foreach (DataRow locall8 in loResult.Rows)
 				{
-					locall8[StringTable.ains(1114663748)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall8[StringTable.ains(1114666711)]), AppSettings.aohd)));
-					locall8[StringTable.ains(1114663864)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall8[StringTable.ains(1114666630)]), AppSettings.aohd)));
-					locall8[StringTable.ains(1114663854)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall8[StringTable.ains(1114666675)]), AppSettings.aohd)));
-					locall8[StringTable.ains(1114662996)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall8[StringTable.ains(1114666656)]), AppSettings.aohd)));
+					locall8[StringTable.ains(1114663748)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall8[StringTable.ains(1114666711)]), AppSettings.PriceRoundingDecimals)));
+					locall8[StringTable.ains(1114663864)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall8[StringTable.ains(1114666630)]), AppSettings.PriceRoundingDecimals)));
+					locall8[StringTable.ains(1114663854)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall8[StringTable.ains(1114666675)]), AppSettings.PriceRoundingDecimals)));
+					locall8[StringTable.ains(1114662996)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall8[StringTable.ains(1114666656)]), AppSettings.PriceRoundingDecimals)));
 				}
 			}
 			else
 			{
 				foreach (DataRow locall9 in loResult.Rows)
 				{
-					locall9[StringTable.ains(1114663774)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall9[StringTable.ains(1114666534)]), AppSettings.aohd)));
-					locall9[StringTable.ains(1114663748)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall9[StringTable.ains(1114666711)]), AppSettings.aohd)));
-					locall9[StringTable.ains(1114663864)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall9[StringTable.ains(1114666630)]), AppSettings.aohd)));
-					locall9[StringTable.ains(1114663854)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall9[StringTable.ains(1114666675)]), AppSettings.aohd)));
-					locall9[StringTable.ains(1114662996)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall9[StringTable.ains(1114666656)]), AppSettings.aohd)));
+					locall9[StringTable.ains(1114663774)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall9[StringTable.ains(1114666534)]), AppSettings.PriceRoundingDecimals)));
+					locall9[StringTable.ains(1114663748)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall9[StringTable.ains(1114666711)]), AppSettings.PriceRoundingDecimals)));
+					locall9[StringTable.ains(1114663864)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall9[StringTable.ains(1114666630)]), AppSettings.PriceRoundingDecimals)));
+					locall9[StringTable.ains(1114663854)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall9[StringTable.ains(1114666675)]), AppSettings.PriceRoundingDecimals)));
+					locall9[StringTable.ains(1114662996)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall9[StringTable.ains(1114666656)]), AppSettings.PriceRoundingDecimals)));
 				}
 			}
 		}
@@ -1056,28 +1056,28 @@ public sealed class DocumentManagerForm : DevExpress.XtraEditors.XtraForm
 			{
 				foreach (DataRow locall10 in loResult.Rows)
 				{
-					locall10[StringTable.ains(1114663774)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall10[StringTable.ains(1114666534)]), AppSettings.aohd)));
+					locall10[StringTable.ains(1114663774)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall10[StringTable.ains(1114666534)]), AppSettings.PriceRoundingDecimals)));
 				}
 			}
 			else if (lsArrange.Equals(StringTable.ains(1114666588)))
 			{
 				foreach (DataRow locall11 in loResult.Rows)
 				{
-					locall11[StringTable.ains(1114663748)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall11[StringTable.ains(1114666711)]), AppSettings.aohd)));
-					locall11[StringTable.ains(1114663864)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall11[StringTable.ains(1114666630)]), AppSettings.aohd)));
-					locall11[StringTable.ains(1114663854)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall11[StringTable.ains(1114666675)]), AppSettings.aohd)));
-					locall11[StringTable.ains(1114662996)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall11[StringTable.ains(1114666656)]), AppSettings.aohd)));
+					locall11[StringTable.ains(1114663748)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall11[StringTable.ains(1114666711)]), AppSettings.PriceRoundingDecimals)));
+					locall11[StringTable.ains(1114663864)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall11[StringTable.ains(1114666630)]), AppSettings.PriceRoundingDecimals)));
+					locall11[StringTable.ains(1114663854)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall11[StringTable.ains(1114666675)]), AppSettings.PriceRoundingDecimals)));
+					locall11[StringTable.ains(1114662996)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall11[StringTable.ains(1114666656)]), AppSettings.PriceRoundingDecimals)));
 				}
 			}
 			else
 			{
 				foreach (DataRow locall12 in loResult.Rows)
 				{
-					locall12[StringTable.ains(1114663774)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall12[StringTable.ains(1114666534)]), AppSettings.aohd)));
-					locall12[StringTable.ains(1114663748)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall12[StringTable.ains(1114666711)]), AppSettings.aohd)));
-					locall12[StringTable.ains(1114663864)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall12[StringTable.ains(1114666630)]), AppSettings.aohd)));
-					locall12[StringTable.ains(1114663854)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall12[StringTable.ains(1114666675)]), AppSettings.aohd)));
-					locall12[StringTable.ains(1114662996)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall12[StringTable.ains(1114666656)]), AppSettings.aohd)));
+					locall12[StringTable.ains(1114663774)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall12[StringTable.ains(1114666534)]), AppSettings.PriceRoundingDecimals)));
+					locall12[StringTable.ains(1114663748)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall12[StringTable.ains(1114666711)]), AppSettings.PriceRoundingDecimals)));
+					locall12[StringTable.ains(1114663864)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall12[StringTable.ains(1114666630)]), AppSettings.PriceRoundingDecimals)));
+					locall12[StringTable.ains(1114663854)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall12[StringTable.ains(1114666675)]), AppSettings.PriceRoundingDecimals)));
+					locall12[StringTable.ains(1114662996)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall12[StringTable.ains(1114666656)]), AppSettings.PriceRoundingDecimals)));
 				}
 			}
 		}
@@ -1169,7 +1169,7 @@ public sealed class DocumentManagerForm : DevExpress.XtraEditors.XtraForm
 		FileSelectorDialog loFolder = new FileSelectorDialog(listFolder);
 
 		// The list is re-read only when the folder dialog returns 1.
-		if (loFolder.auon() == 1)
+		if (loFolder.ShowAndGetResult() == 1)
 		{
 			mRefreshListReportF();
 		}
@@ -1232,13 +1232,13 @@ public sealed class DocumentManagerForm : DevExpress.XtraEditors.XtraForm
 		// Edited tables replace the current ones only when the edit result is 0. Otherwise the
 		// previous data is kept.
 		DataSyncService loSync = new DataSyncService(((string)sgFinancialReportType.EditValue).ToString());
-		loSync.zuj(laaResult);
-		loSync.zuk(loMasterSel);
+		loSync.SetResultTable(laaResult);
+		loSync.SetMasterTable(loMasterSel);
 
-		if (loSync.avkv() == 0)
+		if (loSync.ShowTables() == 0)
 		{
-			laaResult = loSync.avku();
-			loMasterSel = loSync.avkx();
+			laaResult = loSync.GetResultTable();
+			loMasterSel = loSync.GetMasterTable();
 		}
 	}
 

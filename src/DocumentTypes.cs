@@ -1,7 +1,7 @@
 /// <summary>
 /// The document kinds that the windows compare and write into their filters, and the calls that
-/// turn a kind or key into the text the database holds for it. Each kind is its own name, so no two
-/// kinds are equal. The database holds kinds, codes, table and column names under their own texts,
+/// turn a kind or key into the text the database holds for it. Each kind's text is the name the code
+/// first gave it, so no two kinds are equal. The database holds kinds, codes, table and column names under their own texts,
 /// so those calls give back the text without the spaces around it; several names stand for that one call.
 /// </summary>
 public static class DocumentTypes
@@ -10,55 +10,55 @@ public static class DocumentTypes
     public const string Active = "Active";
     public const string Adjustment = "Adjustment";
     public const string AdjustmentLocked = "AdjustmentLocked";
-    public const string afxq = "afxq";
-    public const string afxr = "afxr";
-    public const string afxs = "afxs";
-    public const string afxt = "afxt";
-    public const string afxu = "afxu";
-    public const string afxv = "afxv";
-    public const string afxw = "afxw";
-    public const string afxx = "afxx";
-    public const string afxy = "afxy";
-    public const string afxz = "afxz";
-    public const string afya = "afya";
-    public const string afyb = "afyb";
-    public const string afyc = "afyc";
-    public const string afyd = "afyd";
-    public const string afye = "afye";
-    public const string afyh = "afyh";
-    public const string afyi = "afyi";
-    public const string afyo = "afyo";
-    public const string afyq = "afyq";
-    public const string afyr = "afyr";
-    public const string afys = "afys";
-    public const string afyt = "afyt";
-    public const string afyu = "afyu";
-    public const string afyv = "afyv";
+    public const string PartnerAdjustment = "afxq";
+    public const string EntryEditor4First = "afxr";
+    public const string EntryEditor4FirstAlt = "afxs";
+    public const string TransactionEntry2 = "afxt";
+    public const string TransactionEntry2Alt = "afxu";
+    public const string EntryEdit3 = "afxv";
+    public const string EntryEdit3Alt = "afxw";
+    public const string EntryEditor4Second = "afxx";
+    public const string EntryEditor4SecondAlt = "afxy";
+    public const string AccrualEntry = "afxz";
+    public const string AccrualEntryAlt = "afya";
+    public const string DateFilterDetailA = "afyb";
+    public const string DateFilterDetailB = "afyc";
+    public const string DateFilterA = "afyd";
+    public const string DateFilterB = "afye";
+    public const string LedgerEntry2 = "afyh";
+    public const string LedgerEntry2Alt = "afyi";
+    public const string CategoryAccountCalculation = "afyo";
+    public const string InvoiceEntry = "afyq";
+    public const string InvoiceEntryAlt = "afyr";
+    public const string EntryDocument = "afys";
+    public const string EntryDocumentAlt = "afyt";
+    public const string TransactionDocument = "afyu";
+    public const string TransactionDocumentAlt = "afyv";
     public const string afyw = "afyw";
-    public const string afyy = "afyy";
-    public const string afyz = "afyz";
+    public const string ItemEntryScreen = "afyy";
+    public const string ItemEntryScreenAlt = "afyz";
     public const string afze = "afze";
     public const string afzf = "afzf";
-    public const string afzg = "afzg";
-    public const string afzh = "afzh";
-    public const string afzi = "afzi";
-    public const string afzj = "afzj";
-    public const string afzk = "afzk";
-    public const string afzl = "afzl";
-    public const string afzm = "afzm";
-    public const string afzn = "afzn";
-    public const string afzo = "afzo";
-    public const string afzp = "afzp";
-    public const string afzq = "afzq";
-    public const string afzr = "afzr";
-    public const string afzu = "afzu";
-    public const string afzv = "afzv";
-    public const string afzw = "afzw";
-    public const string afzx = "afzx";
-    public const string afzy = "afzy";
-    public const string afzz = "afzz";
-    public const string agaa = "agaa";
-    public const string agab = "agab";
+    public const string StockRepostSourceA = "afzg";
+    public const string StockRepostSourceB = "afzh";
+    public const string LedgerEntryFirst = "afzi";
+    public const string LedgerEntryFirstAlt = "afzj";
+    public const string LedgerEntrySecond = "afzk";
+    public const string LedgerEntrySecondAlt = "afzl";
+    public const string LedgerEntry4 = "afzm";
+    public const string LedgerEntry4Alt = "afzn";
+    public const string DocumentEdit4A = "afzo";
+    public const string DocumentEdit4B = "afzp";
+    public const string GroupPricedA = "afzq";
+    public const string GroupPricedB = "afzr";
+    public const string DocumentEdit3A = "afzu";
+    public const string DocumentEdit3B = "afzv";
+    public const string DocumentEdit3C = "afzw";
+    public const string DocumentEdit3D = "afzx";
+    public const string RecordEdit5First = "afzy";
+    public const string RecordEdit5FirstAlt = "afzz";
+    public const string RecordEdit5Second = "agaa";
+    public const string RecordEdit5SecondAlt = "agab";
     public const string Alternate = "Alternate";
     public const string Approved = "Approved";
     public const string BankPayment = "BankPayment";

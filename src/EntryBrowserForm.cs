@@ -47,7 +47,7 @@ public sealed class EntryBrowserForm : DevExpress.XtraEditors.XtraForm
     //
     private System.ComponentModel.IContainer components;
     private DevExpress.XtraEditors.SimpleButton btEdit;
-    private DevExpress.XtraEditors.PanelControl pac;
+    private DevExpress.XtraEditors.PanelControl searchPanel;
     private DevExpress.XtraEditors.ComboBoxEdit cbHD;
     private Label label1;
     private DevExpress.XtraEditors.SimpleButton btClear;
@@ -140,15 +140,15 @@ public sealed class EntryBrowserForm : DevExpress.XtraEditors.XtraForm
                 this.ofOption.Visible = false;
             }
         }
-        ValueConverter.aopc(pacFooter);
-        ValueConverter.aopc(btAdd);
-        ValueConverter.aopc(btEdit);
-        ValueConverter.aopc(btDelete);
-        ValueConverter.aopc(btCancel);
-        ValueConverter.aopc(btNext);
-        ValueConverter.aopc(btPrev);
-        ValueConverter.aopc(btOK);
-        ValueConverter.aopc(ofOption);
+        ValueConverter.ApplyButtonLook(pacFooter);
+        ValueConverter.ApplyButtonLook(btAdd);
+        ValueConverter.ApplyButtonLook(btEdit);
+        ValueConverter.ApplyButtonLook(btDelete);
+        ValueConverter.ApplyButtonLook(btCancel);
+        ValueConverter.ApplyButtonLook(btNext);
+        ValueConverter.ApplyButtonLook(btPrev);
+        ValueConverter.ApplyButtonLook(btOK);
+        ValueConverter.ApplyButtonLook(ofOption);
         #endregion
     }
     /// <summary>
@@ -258,7 +258,7 @@ public sealed class EntryBrowserForm : DevExpress.XtraEditors.XtraForm
         ValueConverter.AddGridColumn(this.gridView1, StringTable.ains(1114700226), StringTable.ains(1114698741), StringTable.ains(1114698741), 70, false, string.Empty, true, 1);
         ValueConverter.AddGridColumn(this.gridView1, StringTable.ains(1114682340), StringTable.ains(1114682340), StringTable.ains(1114682340), 150, false, string.Empty, true, 1);
         //
-        ValueConverter.AddGridColumn(this.gridView1, StringTable.ains(1115526351), StringTable.ains(1115526351), StringTable.ains(1115140363), 90, false, StringTable.ains(1114674954) + AppSettings.aohf.ToString(), true, 1);
+        ValueConverter.AddGridColumn(this.gridView1, StringTable.ains(1115526351), StringTable.ains(1115526351), StringTable.ains(1115140363), 90, false, StringTable.ains(1114674954) + AppSettings.AmountRoundingDecimals.ToString(), true, 1);
         ValueConverter.AddGridColumn(this.gridView1, StringTable.ains(1114686122), StringTable.ains(1114686122), StringTable.ains(1114686122), 150, false, string.Empty, true, 1);
         //
         ValueConverter.AddGridColumn(this.gridView1, StringTable.ains(1114689368), StringTable.ains(1114681173), StringTable.ains(1114681173), 70, false, string.Empty, true, 1);
@@ -408,15 +408,15 @@ public sealed class EntryBrowserForm : DevExpress.XtraEditors.XtraForm
         {
             if (this.cbLoai.Text.Equals(StringTable.ains(1114699996)))
             {
-                s = StringTable.ains(1115474994) + DocumentTypes.afxx + StringTable.ains(1114638199);
+                s = StringTable.ains(1115474994) + DocumentTypes.EntryEditor4Second + StringTable.ains(1114638199);
             }
             else if (this.cbLoai.Text.Equals(StringTable.ains(1114699976)))
             {
-                s = StringTable.ains(1115474994) + DocumentTypes.afxy + StringTable.ains(1114638199);
+                s = StringTable.ains(1115474994) + DocumentTypes.EntryEditor4SecondAlt + StringTable.ains(1114638199);
             }
             else
             {
-                s = StringTable.ains(1115475152) + DocumentTypes.afxx + StringTable.ains(1114637422) + DocumentTypes.afxy + StringTable.ains(1114637338);
+                s = StringTable.ains(1115475152) + DocumentTypes.EntryEditor4Second + StringTable.ains(1114637422) + DocumentTypes.EntryEditor4SecondAlt + StringTable.ains(1114637338);
             }
         }
         s1 = s1 + s;
@@ -480,13 +480,13 @@ public sealed class EntryBrowserForm : DevExpress.XtraEditors.XtraForm
         this.countQuery = null;
         // Page count is the total row count divided by the page size, rounded up. With a page size
         // of 20, 45 rows give 3 pages, 40 rows give 2, and 0 rows give 0.
-        if (ls2 % AppSettings.aogw == 0)
+        if (ls2 % AppSettings.RecordPageSize == 0)
         {
-            ls1 = ls2 / AppSettings.aogw;
+            ls1 = ls2 / AppSettings.RecordPageSize;
         }
         else
         {
-            ls1 = (ls2 / AppSettings.aogw) + 1;
+            ls1 = (ls2 / AppSettings.RecordPageSize) + 1;
         }
         this.pageCount = ls1;
         // Goes back to the first page when the stored index is past the last page. This happens
@@ -547,7 +547,7 @@ public sealed class EntryBrowserForm : DevExpress.XtraEditors.XtraForm
         }
         // Adds the page size and the row offset for the current page. With a page size of 20 and
         // page index 2, the query skips 40 rows and returns rows 41 to 60.
-        s1 = s1 + StringTable.ains(1114636831) + Convert.ToString(AppSettings.aogw) + StringTable.ains(1114636812) + Convert.ToString(this.pageIndex * AppSettings.aogw) + StringTable.ains(1114674021);
+        s1 = s1 + StringTable.ains(1114636831) + Convert.ToString(AppSettings.RecordPageSize) + StringTable.ains(1114636812) + Convert.ToString(this.pageIndex * AppSettings.RecordPageSize) + StringTable.ains(1114674021);
 
         this.listQuery.SetSql(s1);
         this.listQuery.AddParameter(StringTable.ains(1114698231), StringTable.ains(1114637616) + this.teSearch.Text + StringTable.ains(1114637616));
@@ -570,13 +570,13 @@ public sealed class EntryBrowserForm : DevExpress.XtraEditors.XtraForm
         {
             return;
         }
-        // Adds a display column derived from each row's type field. Rows equal to afxs get one
+        // Adds a display column derived from each row's type field. Rows equal to EntryEditor4FirstAlt get one
         // label and all other rows get the other. Later clicks read this column.
         dt.Columns.Add(StringTable.ains(1114637910), typeof(string));
         li1 = 0;
         foreach (DataRow dr in dt.Rows)
         {
-            if (ValueConverter.ToText(dr[StringTable.ains(1114687429)]).Equals(DocumentTypes.afxs))
+            if (ValueConverter.ToText(dr[StringTable.ains(1114687429)]).Equals(DocumentTypes.EntryEditor4FirstAlt))
             {
                 dt.Rows[li1][StringTable.ains(1114637910)] = StringTable.ains(1114699976);
             }
@@ -675,7 +675,7 @@ public sealed class EntryBrowserForm : DevExpress.XtraEditors.XtraForm
         {
             return;
         }
-        EntryEditorForm4 cNhap = new EntryEditorForm4(DocumentTypes.afxx);
+        EntryEditorForm4 cNhap = new EntryEditorForm4(DocumentTypes.EntryEditor4Second);
         cNhap.authorizationCode = s2;
         if (ValueConverter.IsFormOpen(cNhap, this.MdiParent, false, true))
         {
@@ -789,7 +789,7 @@ public sealed class EntryBrowserForm : DevExpress.XtraEditors.XtraForm
     }
     /// <summary>
     /// Deletes one document and reverses its stock effects. The price checks run first, and any
-    /// non-zero result aborts without a message. A result of 2 from avgg blocks the delete, and the
+    /// non-zero result aborts without a message. A result of 2 from GetDocumentState blocks the delete, and the
     /// message is shown only when the first argument is true.
     /// </summary>
     private void DeleteDocument(bool ls, string ls1, string ls2, string ls3, string ls4)
@@ -805,14 +805,14 @@ public sealed class EntryBrowserForm : DevExpress.XtraEditors.XtraForm
 
         // Which pre-check runs depends on the posting mode. In periodic mode the check is skipped
         // for one setting value.
-        if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+        if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
         {
             if (this.priceCalculator.CheckItemUsage(string.Empty, ls1, s5, string.Empty) != 0)
             {
                 return;
             }
         }
-        else if (AppSettings.aoop == AppSettings.PostingMode.Periodic)
+        else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Periodic)
         {
             if (!AppSettings.aolh.Equals(StringTable.ains(1114669486)))
             {
@@ -823,7 +823,7 @@ public sealed class EntryBrowserForm : DevExpress.XtraEditors.XtraForm
             }
         }
 
-        if (this.priceCalculator.avgg(ls1, s5) == 2)
+        if (this.priceCalculator.GetDocumentState(ls1, s5) == 2)
         {
             if (ls)
             {
@@ -839,11 +839,11 @@ public sealed class EntryBrowserForm : DevExpress.XtraEditors.XtraForm
         s6 = string.Empty;
         //
         maChinh = new RecordWriter3();
-        this.journalWriter.ajzj(ls1, ref maChinh);
+        this.journalWriter.WriteHeader(ls1, ref maChinh);
         this.priceCalculator.ure(ls1, s5, ref maChinh);
         this.ReverseDetails(ls1, ref maChinh);
         ValueConverter.SetProgress(50);
-        this.priceCalculator.urd(string.Empty, ls1, s5, PriceCalculator3.PostingKind.Delete, ref maChinh);
+        this.priceCalculator.QueuePostingByKind(string.Empty, ls1, s5, PriceCalculator3.PostingKind.Delete, ref maChinh);
         //
         maChinh.Begin(RecordWriter3.BatchAction.Delete, this.lydjCT);
         maChinh.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), ls1, string.Empty);
@@ -862,7 +862,7 @@ public sealed class EntryBrowserForm : DevExpress.XtraEditors.XtraForm
         if (ll == 0)
         {
 
-            NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Delete, s5, StringTable.ains(1115526789), string.Empty, ls1, NoOpHelper.AuditSource.Inventory, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, Application.ProductVersion, ls4);
+            NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Delete, s5, StringTable.ains(1115526789), string.Empty, ls1, NoOpHelper.AuditSource.Inventory, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, Application.ProductVersion, ls4);
 
             ValueConverter.SetProgress(100);
         }
@@ -904,11 +904,11 @@ public sealed class EntryBrowserForm : DevExpress.XtraEditors.XtraForm
         {
             // The per-line reversal call depends on the form's kind. Kinds other than these two
             // skip this step but still get the quantity reversal below.
-            if (this.documentKind.Equals(ActionKeys.amjq))
+            if (this.documentKind.Equals(ActionKeys.EntryEditor4FirstList))
             {
                 this.priceCalculator.PostBalance(ValueConverter.ToText(dr[StringTable.ains(1115374021)]), ValueConverter.ToText(dr[StringTable.ains(1115097335)]), ValueConverter.ToText(dr[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(dr[StringTable.ains(1115374067)]), ValueConverter.ToDecimal(dr[StringTable.ains(1114679962)]), decimal.Zero, ref ms);
             }
-            else if (this.documentKind.Equals(ActionKeys.amjs))
+            else if (this.documentKind.Equals(ActionKeys.EntryEditor4SecondList))
             {
                 this.priceCalculator.ure(ValueConverter.ToText(dr[StringTable.ains(1115374021)]), ValueConverter.ToText(dr[StringTable.ains(1115097335)]), ValueConverter.ToText(dr[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(dr[StringTable.ains(1115374067)]), ValueConverter.ToDecimal(dr[StringTable.ains(1114679962)]), decimal.Zero, ref ms);
             }
@@ -1236,7 +1236,7 @@ public sealed class EntryBrowserForm : DevExpress.XtraEditors.XtraForm
     {
         System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(EntryBrowserForm));
         this.btEdit = new DevExpress.XtraEditors.SimpleButton();
-        this.pac = new DevExpress.XtraEditors.PanelControl();
+        this.searchPanel = new DevExpress.XtraEditors.PanelControl();
         this.noNgayCt1 = new DevExpress.XtraEditors.DateEdit();
         this.noNgayCt2 = new DevExpress.XtraEditors.DateEdit();
         this.label7 = new System.Windows.Forms.Label();
@@ -1271,8 +1271,8 @@ public sealed class EntryBrowserForm : DevExpress.XtraEditors.XtraForm
         this.btPrev = new DevExpress.XtraEditors.SimpleButton();
         this.panel2 = new DevExpress.XtraEditors.PanelControl();
         this.panel3 = new DevExpress.XtraEditors.PanelControl();
-        ((System.ComponentModel.ISupportInitialize)(this.pac)).BeginInit();
-        this.pac.SuspendLayout();
+        ((System.ComponentModel.ISupportInitialize)(this.searchPanel)).BeginInit();
+        this.searchPanel.SuspendLayout();
         ((System.ComponentModel.ISupportInitialize)(this.noNgayCt1.Properties.VistaTimeProperties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.noNgayCt1.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.noNgayCt2.Properties.VistaTimeProperties)).BeginInit();
@@ -1305,32 +1305,32 @@ public sealed class EntryBrowserForm : DevExpress.XtraEditors.XtraForm
         //
         // pac
         //
-        this.pac.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
-        this.pac.Controls.Add(this.noNgayCt1);
-        this.pac.Controls.Add(this.noNgayCt2);
-        this.pac.Controls.Add(this.label7);
-        this.pac.Controls.Add(this.label8);
-        this.pac.Controls.Add(this.cbLoai);
-        this.pac.Controls.Add(this.label6);
-        this.pac.Controls.Add(this.label4);
-        this.pac.Controls.Add(this.cbWh);
-        this.pac.Controls.Add(this.label5);
-        this.pac.Controls.Add(this.cbLyDo);
-        this.pac.Controls.Add(this.label3);
-        this.pac.Controls.Add(this.ckOutput);
-        this.pac.Controls.Add(this.ckInput);
-        this.pac.Controls.Add(this.cbHD);
-        this.pac.Controls.Add(this.label1);
-        this.pac.Controls.Add(this.btClear);
-        this.pac.Controls.Add(this.btSearch);
-        this.pac.Controls.Add(this.lbTotal);
-        this.pac.Controls.Add(this.teSearch);
-        this.pac.Controls.Add(this.label2);
-        this.pac.Dock = System.Windows.Forms.DockStyle.Top;
-        this.pac.Location = new System.Drawing.Point(0, 0);
-        this.pac.Name = StringTable.ains(1114685133);
-        this.pac.Size = new System.Drawing.Size(864, 92);
-        this.pac.TabIndex = 0;
+        this.searchPanel.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+        this.searchPanel.Controls.Add(this.noNgayCt1);
+        this.searchPanel.Controls.Add(this.noNgayCt2);
+        this.searchPanel.Controls.Add(this.label7);
+        this.searchPanel.Controls.Add(this.label8);
+        this.searchPanel.Controls.Add(this.cbLoai);
+        this.searchPanel.Controls.Add(this.label6);
+        this.searchPanel.Controls.Add(this.label4);
+        this.searchPanel.Controls.Add(this.cbWh);
+        this.searchPanel.Controls.Add(this.label5);
+        this.searchPanel.Controls.Add(this.cbLyDo);
+        this.searchPanel.Controls.Add(this.label3);
+        this.searchPanel.Controls.Add(this.ckOutput);
+        this.searchPanel.Controls.Add(this.ckInput);
+        this.searchPanel.Controls.Add(this.cbHD);
+        this.searchPanel.Controls.Add(this.label1);
+        this.searchPanel.Controls.Add(this.btClear);
+        this.searchPanel.Controls.Add(this.btSearch);
+        this.searchPanel.Controls.Add(this.lbTotal);
+        this.searchPanel.Controls.Add(this.teSearch);
+        this.searchPanel.Controls.Add(this.label2);
+        this.searchPanel.Dock = System.Windows.Forms.DockStyle.Top;
+        this.searchPanel.Location = new System.Drawing.Point(0, 0);
+        this.searchPanel.Name = StringTable.ains(1114685133);
+        this.searchPanel.Size = new System.Drawing.Size(864, 92);
+        this.searchPanel.TabIndex = 0;
         //
         // noNgayCt1
         //
@@ -1690,7 +1690,7 @@ public sealed class EntryBrowserForm : DevExpress.XtraEditors.XtraForm
         //
         this.panel3.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
         this.panel3.Controls.Add(this.panel2);
-        this.panel3.Controls.Add(this.pac);
+        this.panel3.Controls.Add(this.searchPanel);
         this.panel3.Dock = System.Windows.Forms.DockStyle.Fill;
         this.panel3.Location = new System.Drawing.Point(0, 0);
         this.panel3.Name = StringTable.ains(1114636634);
@@ -1713,8 +1713,8 @@ public sealed class EntryBrowserForm : DevExpress.XtraEditors.XtraForm
         this.Load += new System.EventHandler(this.mo_Load);
         this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.mo_KeyDown);
         this.Resize += new System.EventHandler(this.mo_Resize);
-        ((System.ComponentModel.ISupportInitialize)(this.pac)).EndInit();
-        this.pac.ResumeLayout(false);
+        ((System.ComponentModel.ISupportInitialize)(this.searchPanel)).EndInit();
+        this.searchPanel.ResumeLayout(false);
         ((System.ComponentModel.ISupportInitialize)(this.noNgayCt1.Properties.VistaTimeProperties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.noNgayCt1.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.noNgayCt2.Properties.VistaTimeProperties)).EndInit();

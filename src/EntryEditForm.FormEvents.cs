@@ -207,7 +207,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 	private void HandleFormClosing(object sender, FormClosingEventArgs e)
 	{
 		// With the setting at 0, a close is blocked while CheckAmountMismatches reports 1.
-		if (AppSettings.aoop == 0 && CheckAmountMismatches() == 1)
+		if (AppSettings.DocumentPostingMode == 0 && CheckAmountMismatches() == 1)
 		{
 			e.Cancel = true;
 			return;
@@ -282,7 +282,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 	private void ComputeSelectedAmount(object sender, EventArgs e)
 	{
 		// Does nothing unless the setting is on.
-		if (!AppSettings.aoly) { return; }
+		if (!AppSettings.ForeignCurrencyEnabled) { return; }
 		decimal _amount = 0;
 		string _text = string.Empty;
 		appData.GetInvoiceInfo(statusEdit.Text, ref _amount, ref branchCode, ref _text, ref _text, ref _text);
@@ -682,7 +682,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 		catch (Exception ex) { }
 	}
 	/// <summary>
-	/// Sends the selected line through EntryRecord. Values are written back only when aund returns
+	/// Sends the selected line through EntryRecord. Values are written back only when ShowEditor returns
 	/// 0.
 	/// </summary>
 	private void SaveCurrentRecord(object sender, EventArgs e)
@@ -745,7 +745,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 		if (_record.ShowEditor() == 0)
 		{
 			gridView.SetRowCellValue(_rowHandle, StringTable.ains(1114663655), _record.eqo());
-			gridView.SetRowCellValue(_rowHandle, StringTable.ains(1114698715), _record.aunc());
+			gridView.SetRowCellValue(_rowHandle, StringTable.ains(1114698715), _record.GetEditedQuantity());
 			// Discount and price are written back only when they changed, so unchanged cells do
 			// not raise change events.
 			if (_dsc != _record.eqp())

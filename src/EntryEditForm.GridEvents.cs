@@ -57,7 +57,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
                                 string _ma_chietkhau;
                                 // The rate comes from the text typed in amountEdit2, and the code
                                 // is returned alongside it.
-                                ti_le_chiet_khau = priceCalculator.ure(amountEdit2.Text, out _ma_chietkhau);
+                                ti_le_chiet_khau = priceCalculator.LookupRateFromText(amountEdit2.Text, out _ma_chietkhau);
                                 ma_chietkhau = _ma_chietkhau;
                                 tien_chiet_khau = priceCalculator.CalculateDiscountAmount(thanhtiendgia, ti_le_chiet_khau, ma_chietkhau);
                             }
@@ -65,8 +65,8 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
                             {
                                 // Any mode not matched above falls back to the application-wide
                                 // rate and code.
-                                ti_le_chiet_khau = AppSettings.aoho;
-                                ma_chietkhau = AppSettings.aomh;
+                                ti_le_chiet_khau = AppSettings.DefaultLineRate;
+                                ma_chietkhau = AppSettings.DefaultLineRateType;
                                 tien_chiet_khau = priceCalculator.CalculateDiscountAmount(thanhtiendgia, ti_le_chiet_khau, ma_chietkhau);
                             }
                         }

@@ -134,7 +134,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
             decimal amount = ValueConverter.ToDecimal(row[StringTable.ains(1114927170)]);
             // Amounts are rounded away from zero here, so with 2 places 2.345 becomes 2.35, where
             // the default rule would give 2.34.
-            amount = Math.Round(amount, AppSettings.aohd, MidpointRounding.AwayFromZero);
+            amount = Math.Round(amount, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
             String account = ValueConverter.ToText(row[StringTable.ains(1114927217)]);
 
             // For these two types the posted amount comes from priceCalculator.uri, not from the
@@ -152,22 +152,22 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 
                 if (lineAmount > decimal.Zero)
                 {
-                    // When AppSettings.aomf is set, this type posts to the account for the
+                    // When AppSettings.UseRelatedPostingAccount is set, this type posts to the account for the
                     // selected category instead.
-                    if (AppSettings.aomf && paymentType.Equals(StringTable.ains(1114680627)))
+                    if (AppSettings.UseRelatedPostingAccount && paymentType.Equals(StringTable.ains(1114680627)))
                     {
                         account = journalWriter.QueryRelatedString(categoryComboBox.EditValue.ToString());
                     }
                     // lineCounter is a form field and goes up only when a line is actually posted.
                     // This keeps line numbers consecutive across every call that shares it.
                     lineCounter++;
-                    journalWriter.ajzj(account, lineAmount, referenceNo, lineCounter, documentCode, StringTable.ains(1114674994), postingDate, StringTable.ains(1114679482), description, Convert.ToString(amountEdit2.EditValue), Convert.ToString(statusEdit.EditValue), Convert.ToDecimal(amountEdit.EditValue), JournalWriter3.SettingKeyFour, String.Empty, ref writer);
+                    journalWriter.WriteDetailLinesA(account, lineAmount, referenceNo, lineCounter, documentCode, StringTable.ains(1114674994), postingDate, StringTable.ains(1114679482), description, Convert.ToString(amountEdit2.EditValue), Convert.ToString(statusEdit.EditValue), Convert.ToDecimal(amountEdit.EditValue), JournalWriter3.SettingKeyFour, String.Empty, ref writer);
                 }
             }
             else if (amount > decimal.Zero)
             {
                 lineCounter++;
-                journalWriter.ajzj(account, amount, referenceNo, lineCounter, documentCode, StringTable.ains(1114674994), postingDate, StringTable.ains(1114679482), description, Convert.ToString(amountEdit2.EditValue), Convert.ToString(statusEdit.EditValue), Convert.ToDecimal(amountEdit.EditValue), JournalWriter3.SettingKeyFour, String.Empty, ref writer);
+                journalWriter.WriteDetailLinesA(account, amount, referenceNo, lineCounter, documentCode, StringTable.ains(1114674994), postingDate, StringTable.ains(1114679482), description, Convert.ToString(amountEdit2.EditValue), Convert.ToString(statusEdit.EditValue), Convert.ToDecimal(amountEdit.EditValue), JournalWriter3.SettingKeyFour, String.Empty, ref writer);
             }
         }
     }
@@ -214,7 +214,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         if (editMode == ValueConverter.EditMode.Edit)
         {
             documentCode = recordId.Trim();
-            if (AppSettings.aoop == 0)
+            if (AppSettings.DocumentPostingMode == 0)
             {
                 SaveLinkedEntries(documentCode, ref writer);
             }
@@ -251,7 +251,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
                 if (isInnerForm)
                 {
                     // Two deletes are queued per copied row: one keyed by entry id, and one keyed
-                    // by entry id plus line key. Each is closed with ojf before the next one
+                    // by entry id plus line key. Each is closed with EndCommand before the next one
                     // starts.
                     writer.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1114959092));
                     writer.AddWhere(StringTable.ains(1114958470), StringTable.ains(1114673589), (object)entryId, StringTable.ains(1114674021));
@@ -268,9 +268,9 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
             }
 
             priceCalculator.ure(entryId, ValueConverter.ToText(row[StringTable.ains(1114663675)]), lineKey, ValueConverter.ToText(row[StringTable.ains(1115346733)]), documentCode, referenceId, Convert.ToString(categoryComboBox.EditValue), ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ref writer);
-            // Linked entries are written only when AppSettings.aoop is 0, the same condition used
+            // Linked entries are written only when AppSettings.DocumentPostingMode is 0, the same condition used
             // when clearing them.
-            if (AppSettings.aoop == 0)
+            if (AppSettings.DocumentPostingMode == 0)
             {
                 priceCalculator.urd(lineKey, documentCode, ValueConverter.ToText(row[StringTable.ains(1115346733)]), referenceId, categoryComboBox.EditValue.ToString(), ValueConverter.ToText(row[StringTable.ains(1114663675)]), entryId, ref writer);
             }
@@ -638,14 +638,14 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
             String itemCode = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
             String unit = ValueConverter.ToText(row[StringTable.ains(1114663655)]);
             decimal price = priceCalculator.GetCostPrice(itemCode, unit, statusEdit.Text, Convert.ToDecimal(amountEdit.EditValue));
-            // The unit price is rounded to AppSettings.aohd places with the default midpoint rule,
+            // The unit price is rounded to AppSettings.PriceRoundingDecimals places with the default midpoint rule,
             // which differs from the away-from-zero rounding used when posting.
-            price = Math.Round(price, AppSettings.aohd);
+            price = Math.Round(price, AppSettings.PriceRoundingDecimals);
             row[StringTable.ains(1114663786)] = price;
             // Line total is price less a percentage discount of price, times quantity. For
             // example, price 10, discount 20 and quantity 3 give (10 - 20/100*10) * 3 = 24.
             // Math.Round here uses its default midpoint rule, rounding ties to even.
-            row[StringTable.ains(1114637804)] = Math.Round((price - ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]) / 100m * price) * ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), AppSettings.aohd);
+            row[StringTable.ains(1114637804)] = Math.Round((price - ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]) / 100m * price) * ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), AppSettings.PriceRoundingDecimals);
             row[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
             row.EndEdit();
         }
@@ -654,11 +654,11 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// The amount editor is locked only when the status text equals AppSettings.aogz exactly.
+    /// The amount editor is locked only when the status text equals AppSettings.LocalCurrency exactly.
     /// </summary>
     private void UpdateEnabledState()
     {
-        if (statusEdit.Text.Equals(AppSettings.aogz))
+        if (statusEdit.Text.Equals(AppSettings.LocalCurrency))
         {
             amountEdit.Enabled = false;
             return;
@@ -686,9 +686,9 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 
         ValueConverter.SetProgress(0);
 
-        // The document-in-use check is skipped for one reserved code. When avgg returns 2 the save
+        // The document-in-use check is skipped for one reserved code. When GetDocumentState returns 2 the save
         // is abandoned, with a message only if showMessage is set.
-        if (recordId.Trim().ToUpper() != StringTable.ains(1114698587) && priceCalculator.avgg(documentCode, referenceId) == 2)
+        if (recordId.Trim().ToUpper() != StringTable.ains(1114698587) && priceCalculator.GetDocumentState(documentCode, referenceId) == 2)
         {
             if (showMessage)
             {
@@ -739,8 +739,8 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
             ValueConverter.SetProgress(30);
             // Journal and linked entries are cleared before the document rows are deleted, all
             // within the same batch.
-            journalWriter.ajzj(documentCode, ref writer);
-            if (AppSettings.aoop == 0)
+            journalWriter.WriteHeader(documentCode, ref writer);
+            if (AppSettings.DocumentPostingMode == 0)
             {
                 SaveLinkedEntries(documentCode, ref writer);
             }
@@ -767,7 +767,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
                 {
                     // The audit entry is written only on success and only when the form is not
                     // reloaded in place (isEmbedded).
-                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Delete, String.Empty, StringTable.ains(1115460904), String.Empty, documentCode, NoOpHelper.AuditSource.Transaction, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, ReferenceCode);
+                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Delete, String.Empty, StringTable.ains(1115460904), String.Empty, documentCode, NoOpHelper.AuditSource.Transaction, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, ReferenceCode);
                 }
 
                 RefreshOpenEditors();

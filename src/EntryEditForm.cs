@@ -31,7 +31,7 @@ public sealed partial class EntryEditForm : XtraForm
         // The access checker gets the session and the isStandalone flag, which ReloadAsNew clears,
         // so a refusal is shown only for a standalone form.
         AccessChecker4 accessChecker = new AccessChecker4(ConfigValues.Session, this.isStandalone);
-        if (!accessChecker.arqd(this.historyKey, StringTable.ains(1114684745), StringTable.ains(1114687429), this.referenceId))
+        if (!accessChecker.IsModuleOpen(this.historyKey, StringTable.ains(1114684745), StringTable.ains(1114687429), this.referenceId))
         {
             return result;
         }
@@ -195,7 +195,7 @@ public sealed partial class EntryEditForm : XtraForm
             }
             else
             {
-                postingDate = this.priceCalculator.urd();
+                postingDate = this.priceCalculator.GetDatabaseTime();
             }
             // The period check against entryTable runs only when the table test passes. A
             // non-empty message stops the save.
@@ -254,7 +254,7 @@ public sealed partial class EntryEditForm : XtraForm
             // netTotalEdit is written to two columns, so both always start out equal.
             insertWriter.SetValue(StringTable.ains(1114914940), this.netTotalEdit.EditValue);
             insertWriter.SetValue(StringTable.ains(1115386592), this.ownerName);
-            insertWriter.SetValue(StringTable.ains(1114698692), AppSettings.aoik);
+            insertWriter.SetValue(StringTable.ains(1114698692), AppSettings.LoggedInUserId);
             insertWriter.SetValue(StringTable.ains(1114928486), ValueConverter.GetMachineName());
             insertWriter.SetValue(StringTable.ains(1115149258), this.numericEdit.EditValue);
             // The reference column is added only when the editor has text, so an empty editor
@@ -346,7 +346,7 @@ public sealed partial class EntryEditForm : XtraForm
                 // The posting mode picks the stock entries. Standard mode queues per-item entries,
                 // with an extra one for the listed line type. Detailed mode queues one entry with
                 // the net price and cost.
-                if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+                if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
                 {
                     this.priceCalculator.PostBalance(itemCode, this.categoryComboBox.Text, unit, quantity, rate, lineUser, false, ref insertWriter);
                     if (lineType.Equals(StringTable.ains(1114674954)))
@@ -355,7 +355,7 @@ public sealed partial class EntryEditForm : XtraForm
                     }
                     this.priceCalculator.PostStockOut(ValueConverter.ToText(row[StringTable.ains(1115346733)]), this.referenceNumberEdit.Text, ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), rate, ref insertWriter);
                 }
-                else if (AppSettings.aoop == AppSettings.PostingMode.Detailed)
+                else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Detailed)
                 {
                     string location = ValueConverter.ToText(row[StringTable.ains(1115303027)]);
                     this.priceCalculator.urd(stockLineId, code, location, postingDate, this.referenceId, this.categoryComboBox.Text, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), netPrice, cost, 0M, ref insertWriter);
@@ -372,7 +372,7 @@ public sealed partial class EntryEditForm : XtraForm
             // number from recordId to code inside the same batch.
             if (!this.recordId.Equals(code))
             {
-                this.cacheStore.alvk(this.recordId, code, ref insertWriter);
+                this.cacheStore.BuildUpdateCommand(this.recordId, code, ref insertWriter);
             }
             this.SaveDetailRows(ref insertWriter);
             // For the listed discount type, zero is passed as the subtotal to the journal.
@@ -395,7 +395,7 @@ public sealed partial class EntryEditForm : XtraForm
             // The journal call fills only three account slots. The unused slots get empty strings
             // and zero values. lineCounter is advanced by reference and reset to 0 right after the
             // call, so the next save starts again from zero.
-            this.journalWriter.ajzj(this.taxCode, subtotal, StringTable.ains(1114675130), ref this.lineCounter, this.costCode, subtotal, StringTable.ains(1114675178), 0, this.accountCode, discountAmount, StringTable.ains(1114675178), 0, this.dateMode, this.ownerName, StringTable.ains(1114675130), 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, code, StringTable.ains(1114674994), postingDate, StringTable.ains(1114679482), note, Convert.ToString(this.amountEdit2.EditValue), Convert.ToString(this.statusEdit.EditValue), Convert.ToDecimal(this.amountEdit.EditValue), JournalWriter3.SettingKeyFour, this.referenceId, ref insertWriter);
+            this.journalWriter.WriteEntryLinesByMode(this.taxCode, subtotal, StringTable.ains(1114675130), ref this.lineCounter, this.costCode, subtotal, StringTable.ains(1114675178), 0, this.accountCode, discountAmount, StringTable.ains(1114675178), 0, this.dateMode, this.ownerName, StringTable.ains(1114675130), 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, code, StringTable.ains(1114674994), postingDate, StringTable.ains(1114679482), note, Convert.ToString(this.amountEdit2.EditValue), Convert.ToString(this.statusEdit.EditValue), Convert.ToDecimal(this.amountEdit.EditValue), JournalWriter3.SettingKeyFour, this.referenceId, ref insertWriter);
             this.lineCounter = 0;
             // The single commit. A status of 0 means success, and any other value leaves the form
             // in its current mode, except -2 in the Add path.
@@ -405,7 +405,7 @@ public sealed partial class EntryEditForm : XtraForm
             {
                 if (!this.isEmbedded)
                 {
-                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Transaction, this.referenceId, StringTable.ains(1115458045), string.Empty, code, NoOpHelper.AuditSource.Insert, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, this.ReferenceCode);
+                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Transaction, this.referenceId, StringTable.ains(1115458045), string.Empty, code, NoOpHelper.AuditSource.Insert, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, this.ReferenceCode);
                 }
                 // recordId and lastPartyId are set only after a successful commit, so a failed
                 // save keeps comparing against the stored values.
@@ -627,7 +627,7 @@ public sealed partial class EntryEditForm : XtraForm
                         DataRow removedRow = ValueConverter.FindRow(savedLines, StringTable.ains(1114679833), lineId);
                         decimal removedQuantity = ValueConverter.ToDecimal(removedRow[StringTable.ains(1114698715)]);
                         string removedUnit = ValueConverter.ToText(removedRow[StringTable.ains(1114663403)]);
-                        if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+                        if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
                         {
                             // The reversals use negative quantities and lastPartyId, the party the
                             // line was posted under.
@@ -635,7 +635,7 @@ public sealed partial class EntryEditForm : XtraForm
                             this.priceCalculator.PostBalance(ValueConverter.ToText(savedRow[StringTable.ains(1114663675)]), this.lastPartyId, ValueConverter.ToText(savedRow[StringTable.ains(1114663655)]), decimal.MinusOne * ValueConverter.ToDecimal(savedRow[StringTable.ains(1114698715)]), ValueConverter.ToDecimal(savedRow[StringTable.ains(1114959212)]), savedUser, false, ref updateWriter);
                             this.priceCalculator.urd(lineId, ValueConverter.ToText(savedRow[StringTable.ains(1114679816)]), ValueConverter.ToText(savedRow[StringTable.ains(1115346733)]), ValueConverter.ToText(savedRow[StringTable.ains(1114663675)]), ref updateWriter);
                         }
-                        else if (AppSettings.aoop == AppSettings.PostingMode.Detailed)
+                        else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Detailed)
                         {
                             decimal netPrice = ValueConverter.ToDecimal(savedRow[StringTable.ains(1114666594)]) - this.priceCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(savedRow[StringTable.ains(1114666594)]), ValueConverter.ToDecimal(savedRow[StringTable.ains(1114887345)]), ValueConverter.ToText(savedRow[StringTable.ains(1114773093)]));
                             decimal cost = ValueConverter.ToDecimal(savedRow[StringTable.ains(1114887407)]);
@@ -648,7 +648,7 @@ public sealed partial class EntryEditForm : XtraForm
                         // The removed value is the quantity times the provider's figure for the
                         // item and unit. For example, 3 times 12 gives 36, and that value is
                         // passed as the old amount with zero as the new one.
-                        decimal removedValue = removedQuantity * this.priceCalculator.avgl(savedItem, removedUnit, ref updateWriter);
+                        decimal removedValue = removedQuantity * this.priceCalculator.GetItemUnitValue(savedItem, removedUnit, ref updateWriter);
                         this.priceCalculator.urd(lineId, savedItem, 0M, removedValue, removedUnit, this.customerLookup.EditValue.ToString(), ValueConverter.ToText(savedRow[StringTable.ains(1115346733)]), StringTable.ains(1115457985), ref updateWriter);
                         updateWriter.Begin(RecordWriter3.BatchAction.Delete, this.ledgerKey);
                         updateWriter.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), lineId, string.Empty);
@@ -725,19 +725,19 @@ public sealed partial class EntryEditForm : XtraForm
                         decimal newValue = newQuantity * newRate;
                         decimal oldValue = oldQuantity * oldRate;
                         this.priceCalculator.urd(lineId, newItem, newValue, oldValue, newUnit, this.customerLookup.EditValue.ToString(), ValueConverter.ToText(row[StringTable.ains(1115346733)]), StringTable.ains(1115457985), ref updateWriter);
-                        if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+                        if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
                         {
                             if (lineType.Equals(StringTable.ains(1114674954)))
                             {
                                 this.priceCalculator.PostEntry(lineId, code, ValueConverter.ToText(row[StringTable.ains(1115346733)]), this.referenceId, lineUser, this.categoryComboBox.EditValue.ToString(), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), newRate, ref updateWriter);
                                 // The old item and party are reversed and the new ones booked in
                                 // one call. This happens only for the listed line type.
-                                this.priceCalculator.urd(oldItem, this.lastPartyId, oldUnit, decimal.MinusOne * oldQuantity, oldRate, this.categoryComboBox.Text, newUnit, newQuantity, newRate, lineUser, false, ref updateWriter);
+                                this.priceCalculator.ReverseAndPostMovement(oldItem, this.lastPartyId, oldUnit, decimal.MinusOne * oldQuantity, oldRate, this.categoryComboBox.Text, newUnit, newQuantity, newRate, lineUser, false, ref updateWriter);
                                 this.priceCalculator.PostStockOut(ValueConverter.ToText(row[StringTable.ains(1115346733)]), this.referenceNumberEdit.Text, oldItem, oldQuantity * decimal.MinusOne, oldUnit, oldRate, ref updateWriter);
                                 this.priceCalculator.PostStockOut(ValueConverter.ToText(row[StringTable.ains(1115346733)]), this.referenceNumberEdit.Text, newItem, newQuantity, newUnit, newRate, ref updateWriter);
                             }
                         }
-                        else if (AppSettings.aoop == AppSettings.PostingMode.Detailed)
+                        else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Detailed)
                         {
                             decimal oldNetPrice = ValueConverter.ToDecimal(savedRow[StringTable.ains(1114663786)]) - this.priceCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(savedRow[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(savedRow[StringTable.ains(1114760759)]), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
                             decimal oldCost = ValueConverter.ToDecimal(savedRow[StringTable.ains(1114887407)]);
@@ -791,7 +791,7 @@ public sealed partial class EntryEditForm : XtraForm
                         updateWriter.EndCommand();
                         decimal value = quantity * rate;
                         this.priceCalculator.urd(newLineId, itemCode, value, 0M, unit, this.customerLookup.EditValue.ToString(), ValueConverter.ToText(row[StringTable.ains(1115346733)]), StringTable.ains(1115457985), ref updateWriter);
-                        if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+                        if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
                         {
                             if (lineType.Equals(StringTable.ains(1114674954)))
                             {
@@ -800,7 +800,7 @@ public sealed partial class EntryEditForm : XtraForm
                             this.priceCalculator.PostStockOut(ValueConverter.ToText(row[StringTable.ains(1115346733)]), this.referenceNumberEdit.Text, ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), rate, ref updateWriter);
                             this.priceCalculator.PostBalance(itemCode, this.categoryComboBox.Text, unit, quantity, rate, lineUser, false, ref updateWriter);
                         }
-                        else if (AppSettings.aoop == AppSettings.PostingMode.Detailed)
+                        else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Detailed)
                         {
                             decimal netPrice = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]) - this.priceCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
                             decimal cost = ValueConverter.ToDecimal(row[StringTable.ains(1114887407)]);
@@ -816,7 +816,7 @@ public sealed partial class EntryEditForm : XtraForm
                         string lineUser = ValueConverter.ToText(row[StringTable.ains(1114682231)]);
                         string lineType = ValueConverter.ToText(row[StringTable.ains(1114769599)]);
                         decimal rate = ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]);
-                        if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+                        if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
                         {
                             if (lineType.Equals(StringTable.ains(1114674954)))
                             {
@@ -824,7 +824,7 @@ public sealed partial class EntryEditForm : XtraForm
                             }
                             this.priceCalculator.PostStockOut(ValueConverter.ToText(row[StringTable.ains(1115346733)]), this.referenceNumberEdit.Text, itemCode, quantity, unit, rate, ref updateWriter);
                         }
-                        else if (AppSettings.aoop == AppSettings.PostingMode.Detailed)
+                        else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Detailed)
                         {
                             decimal netPrice = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]) - this.priceCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
                             decimal cost = ValueConverter.ToDecimal(row[StringTable.ains(1114887407)]);
@@ -853,7 +853,7 @@ public sealed partial class EntryEditForm : XtraForm
                         // lastPartyId.
                         if (!this.lastPartyId.Equals(this.categoryComboBox.Text))
                         {
-                            this.priceCalculator.urd(oldItem, this.lastPartyId, oldUnit, decimal.MinusOne * oldQuantity, oldRate, this.categoryComboBox.Text, newUnit, newQuantity, newRate, lineUser, false, ref updateWriter);
+                            this.priceCalculator.ReverseAndPostMovement(oldItem, this.lastPartyId, oldUnit, decimal.MinusOne * oldQuantity, oldRate, this.categoryComboBox.Text, newUnit, newQuantity, newRate, lineUser, false, ref updateWriter);
                         }
                     }
                     processed++;
@@ -866,12 +866,12 @@ public sealed partial class EntryEditForm : XtraForm
             savedLines = null;
             if (!this.recordId.Equals(code))
             {
-                this.cacheStore.alvk(this.recordId, code, ref updateWriter);
+                this.cacheStore.BuildUpdateCommand(this.recordId, code, ref updateWriter);
             }
             this.SaveDetailRows(ref updateWriter);
             // The existing journal for recordId is handled in the batch before the journal
             // entries are posted again.
-            this.journalWriter.ajzj(this.recordId, ref updateWriter);
+            this.journalWriter.WriteHeader(this.recordId, ref updateWriter);
             if (this.discountTypeEdit.Text.Equals(StringTable.ains(1115022791)))
             {
                 subtotal = new decimal();
@@ -886,7 +886,7 @@ public sealed partial class EntryEditForm : XtraForm
                 this.PostPaymentLines(ref updateWriter, note, StringTable.ains(1114680627), StringTable.ains(1114675178), postingDate);
             }
             this.PostPaymentLines(ref updateWriter, note, StringTable.ains(1115338168), StringTable.ains(1114675130), postingDate);
-            this.journalWriter.ajzj(this.taxCode, subtotal, StringTable.ains(1114675130), ref this.lineCounter, this.costCode, subtotal, StringTable.ains(1114675178), 0, this.accountCode, discountAmount, StringTable.ains(1114675178), 0, this.dateMode, this.ownerName, StringTable.ains(1114675130), 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, code, StringTable.ains(1114674994), postingDate, StringTable.ains(1114679482), note, Convert.ToString(this.amountEdit2.EditValue), Convert.ToString(this.statusEdit.EditValue), Convert.ToDecimal(this.amountEdit.EditValue), JournalWriter3.SettingKeyFour, this.referenceId, ref updateWriter);
+            this.journalWriter.WriteEntryLinesByMode(this.taxCode, subtotal, StringTable.ains(1114675130), ref this.lineCounter, this.costCode, subtotal, StringTable.ains(1114675178), 0, this.accountCode, discountAmount, StringTable.ains(1114675178), 0, this.dateMode, this.ownerName, StringTable.ains(1114675130), 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, code, StringTable.ains(1114674994), postingDate, StringTable.ains(1114679482), note, Convert.ToString(this.amountEdit2.EditValue), Convert.ToString(this.statusEdit.EditValue), Convert.ToDecimal(this.amountEdit.EditValue), JournalWriter3.SettingKeyFour, this.referenceId, ref updateWriter);
             this.lineCounter = 0;
             // The single commit for the update path. recordId and lastPartyId stay unchanged
             // until it succeeds.
@@ -896,7 +896,7 @@ public sealed partial class EntryEditForm : XtraForm
             {
                 if (!this.isEmbedded)
                 {
-                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Transaction, this.referenceId, StringTable.ains(1115461294), string.Empty, code, NoOpHelper.AuditSource.Update, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, this.ReferenceCode);
+                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Transaction, this.referenceId, StringTable.ains(1115461294), string.Empty, code, NoOpHelper.AuditSource.Update, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, this.ReferenceCode);
                 }
                 result = 0;
                 this.recordId = code;

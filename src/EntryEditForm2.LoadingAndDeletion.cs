@@ -191,13 +191,13 @@ public sealed partial class EntryEditForm2 : XtraForm
     {
         // When the setting is off this does nothing, not even the enabled-state update below.
         DataTable lines = (DataTable)itemGrid.DataSource;
-        if (!AppSettings.aoly)
+        if (!AppSettings.ForeignCurrencyEnabled)
         {
             return;
         }
 
         // The amount editor is disabled only while the category matches the configured value.
-        amountEdit2.Enabled = !categoryCombo.Text.Equals(AppSettings.aogz);
+        amountEdit2.Enabled = !categoryCombo.Text.Equals(AppSettings.LocalCurrency);
 
         if (lines == null)
         {
@@ -210,13 +210,13 @@ public sealed partial class EntryEditForm2 : XtraForm
             string itemCode = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
             string unitCode = ValueConverter.ToText(row[StringTable.ains(1114663655)]);
             decimal price = priceCalculator.GetCostPrice(itemCode, unitCode, categoryCombo.Text, Convert.ToDecimal(amountEdit2.EditValue));
-            price = Math.Round(price, AppSettings.aohd);
+            price = Math.Round(price, AppSettings.PriceRoundingDecimals);
             row[StringTable.ains(1114663786)] = price;
             // Line total = (price − discount% × price) × quantity, rounded. For example, price 10,
             // 20% and quantity 3 gives (10 − 2) × 3 = 24.
             row[StringTable.ains(1114637804)] = Math.Round(
                 (price - ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]) / 100m * price) * ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]),
-                AppSettings.aohd);
+                AppSettings.PriceRoundingDecimals);
             // Every repriced row is flagged with the changed-state marker, so the save path treats
             // it as modified.
             row[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
@@ -259,12 +259,12 @@ public sealed partial class EntryEditForm2 : XtraForm
                 }
                 else if (calcMethod.Equals(StringTable.ains(1114674298)))
                 {
-                    rate = priceCalculator.ure(descriptionEdit2.Text, out basis);
+                    rate = priceCalculator.LookupRateFromText(descriptionEdit2.Text, out basis);
                 }
                 else
                 {
-                    rate = AppSettings.aoho;
-                    basis = AppSettings.aomh;
+                    rate = AppSettings.DefaultLineRate;
+                    basis = AppSettings.DefaultLineRateType;
                 }
 
                 decimal charge = priceCalculator.CalculateDiscountAmount(lineTotal, rate, basis);
@@ -315,7 +315,7 @@ public sealed partial class EntryEditForm2 : XtraForm
 
         if (editMode == ValueConverter.EditMode.Browse || editMode == ValueConverter.EditMode.Edit)
         {
-            if (entryType.Equals(DocumentTypes.afzo) || entryType.Equals(DocumentTypes.afzp))
+            if (entryType.Equals(DocumentTypes.DocumentEdit4A) || entryType.Equals(DocumentTypes.DocumentEdit4B))
             {
                 if (!accessChecker.CheckPermission(StringTable.ains(1114981772), PermissionChecker.AccessLevel.Delete, true, out LastMessage))
                 {
@@ -383,7 +383,7 @@ public sealed partial class EntryEditForm2 : XtraForm
             RecordWriter3 writer = new RecordWriter3();
             // Both delete batches are queued first and executed by one final call, and its result
             // decides success.
-            importer.ajzj(key, ref writer);
+            importer.WriteHeader(key, ref writer);
             writer.Begin(RecordWriter3.BatchAction.Delete, defaultCode);
             writer.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), key, string.Empty);
             writer.EndCommand();
@@ -398,7 +398,7 @@ public sealed partial class EntryEditForm2 : XtraForm
             if (result == 0)
             {
                 NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Delete, string.Empty, StringTable.ains(1115483305), string.Empty, key,
-                    NoOpHelper.AuditSource.Desktop, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(),
+                    NoOpHelper.AuditSource.Desktop, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(),
                     AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, LastMessage);
                 RefreshOpenForms();
                 if (codeEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587))
@@ -425,7 +425,7 @@ public sealed partial class EntryEditForm2 : XtraForm
 
     private void BeginNewRecord(object sender, EventArgs e)
     {
-        if (entryType.Equals(DocumentTypes.afzo) || entryType.Equals(DocumentTypes.afzp))
+        if (entryType.Equals(DocumentTypes.DocumentEdit4A) || entryType.Equals(DocumentTypes.DocumentEdit4B))
         {
             if (!accessChecker.CheckPermission(StringTable.ains(1114981772), PermissionChecker.AccessLevel.Add, true, out LastMessage))
             {

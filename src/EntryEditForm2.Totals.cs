@@ -43,21 +43,21 @@ public partial class EntryEditForm2 : DevExpress.XtraEditors.XtraForm
         }
 
         // The gross is rounded before the deduction is subtracted.
-        thucustomck = Math.Round(thucustomck, AppSettings.aoha);
+        thucustomck = Math.Round(thucustomck, AppSettings.TotalRoundingDecimals);
 
         Convert.ToDecimal(baseAmountInput.EditValue);
         grossTotalEdit.EditValue = thucustomck;
         commissionTotalEdit.EditValue = subtotal;
         bonusTotalEdit.EditValue = taxTotal;
 
-        thuex = thucustomck - Math.Round(Convert.ToDecimal(deductionInput.EditValue), AppSettings.aohd);
+        thuex = thucustomck - Math.Round(Convert.ToDecimal(deductionInput.EditValue), AppSettings.PriceRoundingDecimals);
 
         thum = Convert.ToDecimal(batchEdit2.EditValue);
 
         if (modeCombo.Text.Equals(StringTable.ains(1115022791)))
         {
             amountEdit.EditValue = 0m;
-            discountAmount.EditValue = Math.Round(tongck, AppSettings.aohd);
+            discountAmount.EditValue = Math.Round(tongck, AppSettings.PriceRoundingDecimals);
 
         }
         else if (modeCombo.Text.Equals(StringTable.ains(1114841010)))
@@ -66,12 +66,12 @@ public partial class EntryEditForm2 : DevExpress.XtraEditors.XtraForm
             {
                 // The base is scaled by 11/12 before the percentage applies. For example, a base
                 // of 1200 gives 1100, so 10% yields a discount of 110.
-                decimal xvat = Math.Round(0.9166666666666666666666666667m * thuex, AppSettings.aohd);
-                a1 = Math.Round(Convert.ToDecimal(amountEdit.EditValue) / 100 * xvat, AppSettings.aohd);
+                decimal xvat = Math.Round(0.9166666666666666666666666667m * thuex, AppSettings.PriceRoundingDecimals);
+                a1 = Math.Round(Convert.ToDecimal(amountEdit.EditValue) / 100 * xvat, AppSettings.PriceRoundingDecimals);
             }
             else
             {
-                a1 = Math.Round(Convert.ToDecimal(amountEdit.EditValue) / 100 * thuex, AppSettings.aohd);
+                a1 = Math.Round(Convert.ToDecimal(amountEdit.EditValue) / 100 * thuex, AppSettings.PriceRoundingDecimals);
             }
 
             discountAmount.EditValue = a1;
@@ -97,7 +97,7 @@ public partial class EntryEditForm2 : DevExpress.XtraEditors.XtraForm
 
         // This rounds half away from zero. The other Math.Round calls use the default half-to-even
         // rounding, so a midpoint can round differently here.
-        batchEdit.EditValue = Math.Round(thucustomend, AppSettings.aohd, MidpointRounding.AwayFromZero);
+        batchEdit.EditValue = Math.Round(thucustomend, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
 
         c = Convert.ToDecimal(paidAmountEdit.EditValue);
         // The balance is never negative. Paying 150 against a total of 120 shows 0, not -30.

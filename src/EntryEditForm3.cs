@@ -152,7 +152,7 @@ public sealed class EntryEditForm3 : XtraForm {
         else if (_mode == ValueConverter.EditMode.Edit)
             LoadEntry(_currentNumber);
         // Currency, rate and order-price fields are hidden when that setting is off.
-        if (!AppSettings.aoly) {
+        if (!AppSettings.ForeignCurrencyEnabled) {
             txtCurrency.Visible = false;
             txtRate.Visible = false;
             lblCurrency.Visible = false;
@@ -160,14 +160,14 @@ public sealed class EntryEditForm3 : XtraForm {
             colCurrency.Visible = false;
             colOrderPrice.Visible = false;
         }
-        ValueConverter.aopc(panelButtons);
-        ValueConverter.aopc(btnNew);
-        ValueConverter.aopc(btnSave);
-        ValueConverter.aopc(btnDelete);
-        ValueConverter.aopc(btnPrint);
-        ValueConverter.aopc(btnClose);
-        ValueConverter.aopc(btnAllocate);
-        ValueConverter.aopd(gridViewItems);
+        ValueConverter.ApplyButtonLook(panelButtons);
+        ValueConverter.ApplyButtonLook(btnNew);
+        ValueConverter.ApplyButtonLook(btnSave);
+        ValueConverter.ApplyButtonLook(btnDelete);
+        ValueConverter.ApplyButtonLook(btnPrint);
+        ValueConverter.ApplyButtonLook(btnClose);
+        ValueConverter.ApplyButtonLook(btnAllocate);
+        ValueConverter.ApplyEditorLook(gridViewItems);
         ValueConverter.ApplyStyle(colReference);
         ValueConverter.ApplyStyle(colDate);
         ValueConverter.ApplyStyle(colDueDate);
@@ -260,7 +260,7 @@ public sealed class EntryEditForm3 : XtraForm {
         if (!dateEntry.Properties.ReadOnly)
             dateEntry.EditValue = DateTime.Now;
         else
-            dateEntry.EditValue = _priceCalculator.urd();
+            dateEntry.EditValue = _priceCalculator.GetDatabaseTime();
         txtReference.EditValue = string.Empty;
         lookupParty.EditValue = string.Empty;
         txtCurrency.Text = string.Empty;
@@ -289,17 +289,17 @@ public sealed class EntryEditForm3 : XtraForm {
         ValueConverter.FormatRate(txtRate);
         ValueConverter.FormatAmount(txtTotal, true);
         ValueConverter.FormatAmount(txtRebateTotal, true);
-        ValueConverter.aope(repoRebate);
-        ValueConverter.aope(repoAmount);
+        ValueConverter.FormatAmountComponent(repoRebate);
+        ValueConverter.FormatAmountComponent(repoAmount);
         ValueConverter.FormatAmount(colSubtotal);
         ValueConverter.FormatAmount(colRebate);
         ValueConverter.FormatAmount(colRemaining);
         ValueConverter.FormatAmount(colAmount);
-        ValueConverter.aopd(colOrderPrice);
+        ValueConverter.ApplyEditorLook(colOrderPrice);
         if (_mode == ValueConverter.EditMode.New) {
-            ValueConverter.aopd(dateEntry);
+            ValueConverter.ApplyEditorLook(dateEntry);
         } else {
-            ValueConverter.aopc(dateEntry);
+            ValueConverter.ApplyButtonLook(dateEntry);
         }
         CacheHub cache = new CacheHub(ConfigValues.Session.BuildConnectionString());
         cache.Refresh();
@@ -422,7 +422,7 @@ public sealed class EntryEditForm3 : XtraForm {
         if (_mode == ValueConverter.EditMode.Edit && !_permission.CheckPermission(StringTable.ains(1115366502), PermissionChecker.AccessLevel.Edit, true, out ApprovalReason))
             return;
         AccessChecker4 checker = new AccessChecker4(ConfigValues.Session, true);
-        if (!checker.arqd(_headerTable, StringTable.ains(1114684745), StringTable.ains(1114687429), _ownerCode))
+        if (!checker.IsModuleOpen(_headerTable, StringTable.ains(1114684745), StringTable.ains(1114687429), _ownerCode))
             return;
         string message = string.Empty;
         string errorText = string.Empty;
@@ -525,7 +525,7 @@ public sealed class EntryEditForm3 : XtraForm {
             if (!dateEntry.Properties.ReadOnly) {
                 entryDate = new DateTime(dateEntry.DateTime.Year, dateEntry.DateTime.Month, dateEntry.DateTime.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
             } else {
-                entryDate = _priceCalculator.urd();
+                entryDate = _priceCalculator.GetDatabaseTime();
             }
             RecordWriter3 writer = new RecordWriter3();
             writer.Begin(RecordWriter3.BatchAction.Insert, _headerTable);
@@ -545,7 +545,7 @@ public sealed class EntryEditForm3 : XtraForm {
             writer.SetValue(StringTable.ains(1114686122), memoNotes.EditValue.ToString());
             writer.SetValue(StringTable.ains(1114698696), txtBranch.EditValue);
             writer.SetValue(StringTable.ains(1114681700), DateTime.Now);
-            writer.SetValue(StringTable.ains(1114698692), AppSettings.aoik);
+            writer.SetValue(StringTable.ains(1114698692), AppSettings.LoggedInUserId);
             writer.SetValue(StringTable.ains(1114916057), chkPosted.Checked);
             if (!string.IsNullOrEmpty(ApprovalReason))
                 writer.SetValue(StringTable.ains(1114698643), ApprovalReason);
@@ -580,20 +580,20 @@ public sealed class EntryEditForm3 : XtraForm {
                     string description = StringTable.ains(1114918473) + reference + StringTable.ains(1114670877) + memoNotes.Text;
                     // Each row gets its own journal line and summary update in the same batch as
                     // the header, so one commit writes all of them or none.
-                    _journal.ajzj(number, entryDate, memo, rebate, amount, description, Convert.ToString(txtUser.EditValue), JournalWriter3.SettingKeyFour, StringTable.ains(1114675082), paymentType, ref writer, ref journalLine);
+                    _journal.WriteAccrualLinesA(number, entryDate, memo, rebate, amount, description, Convert.ToString(txtUser.EditValue), JournalWriter3.SettingKeyFour, StringTable.ains(1114675082), paymentType, ref writer, ref journalLine);
                     _reportService.WriteSummaryReport(reference, ownerField, rebate, amount, ref writer);
                     progress++;
                     ValueConverter.UpdateProgress(items.Rows.Count, progress, 20, 80);
                 }
             }
-            _journal.ajzj(number, entryDate, lookupAccount.EditValue.ToString(), _contraAccount, Convert.ToDecimal(txtTotal.EditValue), Convert.ToDecimal(txtRebateTotal.EditValue), memoNotes.Text, Convert.ToString(txtUser.EditValue), JournalWriter3.SettingKeyFour, StringTable.ains(1114675082), paymentType, ref writer, ref journalLine);
+            _journal.WriteAccrualLinesB(number, entryDate, lookupAccount.EditValue.ToString(), _contraAccount, Convert.ToDecimal(txtTotal.EditValue), Convert.ToDecimal(txtRebateTotal.EditValue), memoNotes.Text, Convert.ToString(txtUser.EditValue), JournalWriter3.SettingKeyFour, StringTable.ains(1114675082), paymentType, ref writer, ref journalLine);
             // When the saved number differs from the one first shown, the number store is updated
             // inside the same batch.
             if (!_currentNumber.Equals(number))
                 _numberStore.BuildUpdateCommand(_currentNumber, number, ref writer);
             if (_amountChanged) {
                 if (cboPaymentType.Text.Equals(StringTable.ains(1115077510)) && Convert.ToDecimal(txtTotal.EditValue) != 0)
-                    _priceCalculator.urd(number, lookupAccount.EditValue.ToString(), entryDate, _ownerCode, Convert.ToDecimal(txtTotal.EditValue), lookupParty.EditValue.ToString(), txtUser.EditValue.ToString(), StringTable.ains(1115366665), ref writer);
+                    _priceCalculator.PostPaymentEntry(number, lookupAccount.EditValue.ToString(), entryDate, _ownerCode, Convert.ToDecimal(txtTotal.EditValue), lookupParty.EditValue.ToString(), txtUser.EditValue.ToString(), StringTable.ains(1115366665), ref writer);
             }
             result = writer.Execute(out errorText);
             writer = null;
@@ -601,7 +601,7 @@ public sealed class EntryEditForm3 : XtraForm {
             // ledger list windows are refreshed.
             if (result == 0) {
                 _amountChanged = false;
-                NoOpHelper.WriteAudit(NoOpHelper.AuditAction.PaymentEntry, ownerField, StringTable.ains(1115366662), string.Empty, number, NoOpHelper.AuditSource.Added, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, ApprovalReason);
+                NoOpHelper.WriteAudit(NoOpHelper.AuditAction.PaymentEntry, ownerField, StringTable.ains(1115366662), string.Empty, number, NoOpHelper.AuditSource.Added, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, ApprovalReason);
                 _currentNumber = number;
                 LoadEntry(number);
                 message = string.Format(StringTable.ains(1114697822), number);
@@ -698,7 +698,7 @@ public sealed class EntryEditForm3 : XtraForm {
             ValueConverter.SetProgress(20);
             // The existing journal for the old number is queued for removal first. Every row below
             // then writes fresh journal lines, so lines are never doubled.
-            _journal.ajzj(_currentNumber, ref writer);
+            _journal.WriteHeader(_currentNumber, ref writer);
             ValueConverter.SetProgress(20);
             _queryRunner.SetSql(StringTable.ains(1114673202) + _detailTable + StringTable.ains(1114642255));
             _queryRunner.AddParameter(StringTable.ains(1114698231), _currentNumber);
@@ -764,7 +764,7 @@ public sealed class EntryEditForm3 : XtraForm {
                         rebate = ValueConverter.ToDecimal(row[StringTable.ains(1114914924)]);
                         string memo = ValueConverter.ToText(row[StringTable.ains(1114654508)]);
                         string description = StringTable.ains(1114918473) + reference + StringTable.ains(1114670877) + memoNotes.Text;
-                        _journal.ajzj(number, entryDate, memo, rebate, amount, description, Convert.ToString(txtUser.EditValue), JournalWriter3.SettingKeyFour, StringTable.ains(1114675082), paymentType, ref writer, ref journalLine);
+                        _journal.WriteAccrualLinesA(number, entryDate, memo, rebate, amount, description, Convert.ToString(txtUser.EditValue), JournalWriter3.SettingKeyFour, StringTable.ains(1114675082), paymentType, ref writer, ref journalLine);
                     } else if (ValueConverter.ToText(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196))) {
                         amount = ValueConverter.ToDecimal(row[StringTable.ains(1114914846)]);
                         rebate = ValueConverter.ToDecimal(row[StringTable.ains(1114914924)]);
@@ -790,7 +790,7 @@ public sealed class EntryEditForm3 : XtraForm {
                             _reportService.WriteSummaryReport(reference, ownerField, rebate, amount, ref writer);
                             string memo = ValueConverter.ToText(row[StringTable.ains(1114654508)]);
                             string description = StringTable.ains(1114918473) + reference + StringTable.ains(1114670877) + memoNotes.Text;
-                            _journal.ajzj(number, entryDate, memo, rebate, amount, description, Convert.ToString(txtUser.EditValue), JournalWriter3.SettingKeyFour, StringTable.ains(1114675082), paymentType, ref writer, ref journalLine);
+                            _journal.WriteAccrualLinesA(number, entryDate, memo, rebate, amount, description, Convert.ToString(txtUser.EditValue), JournalWriter3.SettingKeyFour, StringTable.ains(1114675082), paymentType, ref writer, ref journalLine);
                         }
                     } else {
                         if (!_currentNumber.Equals(number)) {
@@ -804,7 +804,7 @@ public sealed class EntryEditForm3 : XtraForm {
                         reference = ValueConverter.ToText(row[StringTable.ains(1115326810)]);
                         string memo = ValueConverter.ToText(row[StringTable.ains(1114654508)]);
                         string description = StringTable.ains(1114918473) + reference + StringTable.ains(1114670877) + memoNotes.Text;
-                        _journal.ajzj(number, entryDate, memo, rebate, amount, description, Convert.ToString(txtUser.EditValue), JournalWriter3.SettingKeyFour, StringTable.ains(1114675082), paymentType, ref writer, ref journalLine);
+                        _journal.WriteAccrualLinesA(number, entryDate, memo, rebate, amount, description, Convert.ToString(txtUser.EditValue), JournalWriter3.SettingKeyFour, StringTable.ains(1114675082), paymentType, ref writer, ref journalLine);
                     }
                     progress++;
                     ValueConverter.UpdateProgress(items.Rows.Count, progress, 20, 80);
@@ -812,7 +812,7 @@ public sealed class EntryEditForm3 : XtraForm {
             }
             // The closing line for the whole entry carries the account, contra account and both
             // totals after all per-row lines. journalLine keeps numbering continuous.
-            _journal.ajzj(number, entryDate, lookupAccount.EditValue.ToString(), _contraAccount, Convert.ToDecimal(txtTotal.EditValue), Convert.ToDecimal(txtRebateTotal.EditValue), memoNotes.Text, Convert.ToString(txtUser.EditValue), JournalWriter3.SettingKeyFour, StringTable.ains(1114675082), paymentType, ref writer, ref journalLine);
+            _journal.WriteAccrualLinesB(number, entryDate, lookupAccount.EditValue.ToString(), _contraAccount, Convert.ToDecimal(txtTotal.EditValue), Convert.ToDecimal(txtRebateTotal.EditValue), memoNotes.Text, Convert.ToString(txtUser.EditValue), JournalWriter3.SettingKeyFour, StringTable.ains(1114675082), paymentType, ref writer, ref journalLine);
             if (paymentType.Equals(StringTable.ains(1114679437)) && chkPosted.Checked)
                 WriteClearingJournal(number, _currentNumber, memoNotes.Text, ref writer);
             savedItems = null;
@@ -822,15 +822,15 @@ public sealed class EntryEditForm3 : XtraForm {
                 // When amounts changed, earlier records from _priceCalculator for this entry are
                 // removed before the new one is queued. This avoids a second record for the same
                 // entry.
-                _priceCalculator.urf(_currentNumber, _ownerCode, ref writer);
+                _priceCalculator.RemovePaymentEntries(_currentNumber, _ownerCode, ref writer);
                 if (cboPaymentType.Text.Equals(StringTable.ains(1115077510)) && Convert.ToDecimal(txtTotal.EditValue) != 0)
-                    _priceCalculator.urd(number, lookupAccount.EditValue.ToString(), entryDate, _ownerCode, Convert.ToDecimal(txtTotal.EditValue), lookupParty.EditValue.ToString(), txtUser.EditValue.ToString(), StringTable.ains(1115366665), ref writer);
+                    _priceCalculator.PostPaymentEntry(number, lookupAccount.EditValue.ToString(), entryDate, _ownerCode, Convert.ToDecimal(txtTotal.EditValue), lookupParty.EditValue.ToString(), txtUser.EditValue.ToString(), StringTable.ains(1115366665), ref writer);
             }
             result = writer.Execute(out errorText);
             writer = null;
             if (result == 0) {
                 _amountChanged = false;
-                NoOpHelper.WriteAudit(NoOpHelper.AuditAction.PaymentEntry, ownerField, StringTable.ains(1115365991), string.Empty, number, NoOpHelper.AuditSource.Changed, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, ApprovalReason);
+                NoOpHelper.WriteAudit(NoOpHelper.AuditAction.PaymentEntry, ownerField, StringTable.ains(1115365991), string.Empty, number, NoOpHelper.AuditSource.Changed, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, ApprovalReason);
                 _currentNumber = number;
                 LoadEntry(number);
                 message = string.Format(StringTable.ains(1114697822), number);
@@ -881,10 +881,10 @@ public sealed class EntryEditForm3 : XtraForm {
             entryDate = ValueConverter.ToDateTime(row[StringTable.ains(1115365459)], dateEntry.DateTime);
             string description = StringTable.ains(1114918473) + reference + StringTable.ains(1114670877) + notes;
             if (status.Equals(StringTable.ains(1115017981)))
-                _journal.ajzj(number, entryDate, memo, decimal.Zero, amount, description, user, JournalWriter3.SettingKeyFour, StringTable.ains(1114675082), paymentType, ref writer, ref journalLine);
+                _journal.WriteAccrualLinesA(number, entryDate, memo, decimal.Zero, amount, description, user, JournalWriter3.SettingKeyFour, StringTable.ains(1114675082), paymentType, ref writer, ref journalLine);
         }
         if (status.Equals(StringTable.ains(1115017981)))
-            _journal.ajzj(number, entryDate, account, string.Empty, total, decimal.Zero, notes, user, JournalWriter3.SettingKeyFour, StringTable.ains(1114675082), string.Empty, ref writer, ref journalLine);
+            _journal.WriteAccrualLinesB(number, entryDate, account, string.Empty, total, decimal.Zero, notes, user, JournalWriter3.SettingKeyFour, StringTable.ains(1114675082), string.Empty, ref writer, ref journalLine);
     }
 
     /// <summary>
@@ -1076,7 +1076,7 @@ public sealed class EntryEditForm3 : XtraForm {
     /// The rate is editable only for a currency other than the default and other than empty.
     /// </summary>
     private void UpdateRateEnabled() {
-        if (txtCurrency.Text.Equals(AppSettings.aogz)) {
+        if (txtCurrency.Text.Equals(AppSettings.LocalCurrency)) {
             txtRate.Enabled = false;
             return;
         }
@@ -1123,8 +1123,8 @@ public sealed class EntryEditForm3 : XtraForm {
         if (_mode == ValueConverter.EditMode.Edit || _mode == ValueConverter.EditMode.View) {
             string errorText = string.Empty;
             RecordWriter3 writer = new RecordWriter3();
-            _journal.ajzj(number, ref writer);
-            _priceCalculator.urf(number, _ownerCode, ref writer);
+            _journal.WriteHeader(number, ref writer);
+            _priceCalculator.RemovePaymentEntries(number, _ownerCode, ref writer);
             // Summaries are reversed from the stored rows, not from the grid. Unsaved grid edits
             // therefore do not affect the reversal.
             ReverseItemSummaries(number, ref writer);
@@ -1145,7 +1145,7 @@ public sealed class EntryEditForm3 : XtraForm {
             int result = writer.Execute(out errorText);
             writer = null;
             if (result == 0) {
-                NoOpHelper.WriteAudit(NoOpHelper.AuditAction.PaymentEntry, string.Empty, StringTable.ains(1115369361), string.Empty, number, NoOpHelper.AuditSource.Removed, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, ApprovalReason);
+                NoOpHelper.WriteAudit(NoOpHelper.AuditAction.PaymentEntry, string.Empty, StringTable.ains(1115369361), string.Empty, number, NoOpHelper.AuditSource.Removed, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, ApprovalReason);
                 RefreshLedgerLists();
                 if (txtNumber.Text.Trim().ToUpper() != StringTable.ains(1114698587))
                     _numberStore.WriteValue(typedNumber);
@@ -1309,7 +1309,7 @@ public sealed class EntryEditForm3 : XtraForm {
             rowHandle = gridViewItems.GetSelectedRows()[0];
         } catch (Exception) {
         }
-        string numberFormat = StringTable.ains(1114674954) + AppSettings.aohd.ToString();
+        string numberFormat = StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals.ToString();
         if (fieldName.Equals(StringTable.ains(1114914846))) {
             decimal entered = Convert.ToDecimal(e.Value);
             decimal remaining = Convert.ToDecimal(gridViewItems.GetRowCellValue(rowHandle, StringTable.ains(1115367298)));
@@ -1617,7 +1617,7 @@ public sealed class EntryEditForm3 : XtraForm {
             AllocationDialog dialog = new AllocationDialog();
             dialog.spd(_ownerCode);
             dialog.spd(Convert.ToDecimal(txtTotal.EditValue));
-            int result = dialog.avbu();
+            int result = dialog.ShowAndGetResult();
             if (result == 1)
                 return;
             if (result == 2) {

@@ -164,11 +164,11 @@ public sealed partial class EntryEditForm4 : XtraForm
     {
         // The decimal-places setting is written into the SQL text several times, so the database
         // rounds to the same precision as the Math.Round calls below.
-        var sql = StringTable.ains(1115379976) + AppSettings.aohd.ToString() +
-                  StringTable.ains(1114989011) + AppSettings.aohd.ToString() +
-                  StringTable.ains(1114988939) + AppSettings.aohd.ToString() +
-                  StringTable.ains(1114992198) + AppSettings.aohd.ToString() +
-                  StringTable.ains(1115383335) + AppSettings.aohd.ToString() +
+        var sql = StringTable.ains(1115379976) + AppSettings.PriceRoundingDecimals.ToString() +
+                  StringTable.ains(1114989011) + AppSettings.PriceRoundingDecimals.ToString() +
+                  StringTable.ains(1114988939) + AppSettings.PriceRoundingDecimals.ToString() +
+                  StringTable.ains(1114992198) + AppSettings.PriceRoundingDecimals.ToString() +
+                  StringTable.ains(1115383335) + AppSettings.PriceRoundingDecimals.ToString() +
                   StringTable.ains(1115383451) + DocumentTypes.afyw +
                   StringTable.ains(1115382998);
 
@@ -202,8 +202,8 @@ public sealed partial class EntryEditForm4 : XtraForm
                 var discPersen = ValueConverter.ToDecimal(temp_dt.Rows[i][StringTable.ains(1114760780)]);
                 // Line total is the rounded quantity times the discounted unit price. For example,
                 // quantity 3, price 1000 and discount 10 give 3 * (1000 - 100) = 2700. Rounding
-                // uses the decimal places configured in AppSettings.aohd.
-                var total = Math.Round(jumlah * (hargaJual - discPersen / 100m * hargaJual), AppSettings.aohd);
+                // uses the decimal places configured in AppSettings.PriceRoundingDecimals.
+                var total = Math.Round(jumlah * (hargaJual - discPersen / 100m * hargaJual), AppSettings.PriceRoundingDecimals);
 
                 // Only lines with a remaining quantity above zero are added. Zero or negative
                 // lines are dropped, so the grid can hold fewer rows than the query returned.
@@ -223,7 +223,7 @@ public sealed partial class EntryEditForm4 : XtraForm
                     dr[StringTable.ains(1115381132)] = ValueConverter.ToDecimal(temp_dt.Rows[i][StringTable.ains(1114913713)]);
                     dr[StringTable.ains(1115381227)] = jumlah;
                     dr[StringTable.ains(1114663655)] = ValueConverter.ToText(temp_dt.Rows[i][StringTable.ains(1114663655)]);
-                    dr[StringTable.ains(1114663786)] = Math.Round(hargaJual, AppSettings.aohd);
+                    dr[StringTable.ains(1114663786)] = Math.Round(hargaJual, AppSettings.PriceRoundingDecimals);
                     dr[StringTable.ains(1114760780)] = discPersen;
                     dr[StringTable.ains(1114637804)] = total;
                     dr[StringTable.ains(1114760759)] = ValueConverter.ToDecimal(temp_dt.Rows[i][StringTable.ains(1114760759)]);
@@ -288,12 +288,12 @@ public sealed partial class EntryEditForm4 : XtraForm
                     nomorNota,
                     categoryEdit.Text,
                     Convert.ToDecimal(quantityEdit.EditValue));
-            temp = Math.Round(temp, AppSettings.aohd);
+            temp = Math.Round(temp, AppSettings.PriceRoundingDecimals);
 
             dr[StringTable.ains(1114663786)] = temp;
             // The line total uses the same formula as RecalculateLines: (price - discount% of
             // price) * quantity, rounded to the configured decimals.
-            dr[StringTable.ains(1114637804)] = Math.Round((temp - ValueConverter.ToDecimal(dr[StringTable.ains(1114760780)]) / 100m * temp) * ValueConverter.ToDecimal(dr[StringTable.ains(1115381227)]), AppSettings.aohd);
+            dr[StringTable.ains(1114637804)] = Math.Round((temp - ValueConverter.ToDecimal(dr[StringTable.ains(1114760780)]) / 100m * temp) * ValueConverter.ToDecimal(dr[StringTable.ains(1115381227)]), AppSettings.PriceRoundingDecimals);
             dr[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
 
             dr.EndEdit();
@@ -308,7 +308,7 @@ public sealed partial class EntryEditForm4 : XtraForm
     /// </summary>
     private void UpdateQuantityState()
     {
-        if (categoryEdit.Text.Equals(AppSettings.aogz))
+        if (categoryEdit.Text.Equals(AppSettings.LocalCurrency))
         {
             quantityEdit.Enabled = false;
             return;
@@ -374,7 +374,7 @@ public sealed partial class EntryEditForm4 : XtraForm
             string errorMessage = string.Empty;
             writer = new RecordWriter3();
             ValueConverter.SetProgress(30);
-            documentLoader.ajzj(nomor, ref writer);
+            documentLoader.WriteHeader(nomor, ref writer);
             // Each detail row adds a counter record with its value negated (times -1). This
             // reverses its earlier effect before the rows are deleted.
             PostDetailRows(nomor, ref writer);
@@ -386,7 +386,7 @@ public sealed partial class EntryEditForm4 : XtraForm
             }
             ValueConverter.SetProgress(60);
             // The detail rows are queued for deletion before the header rows, and each group is
-            // closed with ojf. The batch is only executed by ojc(out errorMessage).
+            // closed with EndCommand. The batch is only executed by ojc(out errorMessage).
             writer.Begin(RecordWriter3.BatchAction.Delete, detailTable);
             writer.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), nomor, string.Empty);
             writer.EndCommand();
@@ -403,7 +403,7 @@ public sealed partial class EntryEditForm4 : XtraForm
             if (result == 0)
             {
                 NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Delete, string.Empty, StringTable.ains(1115382968), string.Empty, nomor,
-                    NoOpHelper.AuditSource.Transaction, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(),
+                    NoOpHelper.AuditSource.Transaction, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(),
                     AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, authorizationCode);
                 CloseMatchingForms();
                 if (numberEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587))
@@ -505,7 +505,7 @@ public sealed partial class EntryEditForm4 : XtraForm
         if (MessageBox.Show(string.Format(StringTable.ains(1114641592), kodeBarang), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
             gridView.DeleteRow(rowHandle);
-            // The table is passed to awcj after the row is removed and before totals are
+            // The table is passed to RenumberRows after the row is removed and before totals are
             // recalculated.
             ValueConverter.RenumberRows((DataTable)gridControl.DataSource);
             RecalculateTotals();

@@ -32,7 +32,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         this.discountLabel = new LabelControl();
         this.typeLabel = new LabelControl();
         this.addButton = new SimpleButton();
-        this.aeob = new SimpleButton();
+        this.contactSelectButton = new SimpleButton();
         this.categoryButton = new SimpleButton();
         this.voucherEdit = new TextEdit();
         this.termsEdit = new TextEdit();
@@ -168,7 +168,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         this.infoLabel = new LabelControl();
         this.toolbarPanel = new Panel();
         this.buttonPanel = new Panel();
-        this.tabs = new DevExpress.XtraTab.XtraTabControl();
+        this.tabControl = new DevExpress.XtraTab.XtraTabControl();
         this.salesTab = new DevExpress.XtraTab.XtraTabPage();
         this.historyTab = new DevExpress.XtraTab.XtraTabPage();
         ((System.ComponentModel.ISupportInitialize)(this.customerLookUp.Properties)).BeginInit();
@@ -231,8 +231,8 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         this.rightPanel.SuspendLayout();
         this.toolbarPanel.SuspendLayout();
         this.buttonPanel.SuspendLayout();
-        ((System.ComponentModel.ISupportInitialize)(this.tabs)).BeginInit();
-        this.tabs.SuspendLayout();
+        ((System.ComponentModel.ISupportInitialize)(this.tabControl)).BeginInit();
+        this.tabControl.SuspendLayout();
         this.SuspendLayout();
         //
         // customerLookUp
@@ -370,14 +370,14 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         this.addButton.TabStop = false;
         this.addButton.Click += new System.EventHandler(this.OnAccountSelectClick);
         //
-        // aeob
+        // contactSelectButton
         //
-        this.aeob.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
-        this.aeob.Location = new System.Drawing.Point(295, 54);
-        this.aeob.Size = new System.Drawing.Size(27, 23);
-        this.aeob.TabIndex = 11;
-        this.aeob.TabStop = false;
-        this.aeob.Click += new System.EventHandler(this.OnContactSelectClick);
+        this.contactSelectButton.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
+        this.contactSelectButton.Location = new System.Drawing.Point(295, 54);
+        this.contactSelectButton.Size = new System.Drawing.Size(27, 23);
+        this.contactSelectButton.TabIndex = 11;
+        this.contactSelectButton.TabStop = false;
+        this.contactSelectButton.Click += new System.EventHandler(this.OnContactSelectClick);
         //
         // discountEdit
         //
@@ -1850,7 +1850,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         this.headerPanel.Controls.Add(this.descriptionEdit);
         this.headerPanel.Controls.Add(this.unitPriceEdit);
         this.headerPanel.Controls.Add(this.addButton);
-        this.headerPanel.Controls.Add(this.aeob);
+        this.headerPanel.Controls.Add(this.contactSelectButton);
         this.headerPanel.Controls.Add(this.categoryButton);
         this.headerPanel.Controls.Add(this.voucherEdit);
         this.headerPanel.Controls.Add(this.termsEdit);
@@ -2073,7 +2073,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         //
         // buttonPanel
         //
-        this.buttonPanel.Controls.Add(this.tabs);
+        this.buttonPanel.Controls.Add(this.tabControl);
         this.buttonPanel.Dock = System.Windows.Forms.DockStyle.Bottom;
         this.buttonPanel.Location = new System.Drawing.Point(0, 180);
         this.buttonPanel.Name = StringTable.ains(1114696445);
@@ -2082,18 +2082,18 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         //
         // tabs
         //
-        this.tabs.AppearancePage.Header.Font = new System.Drawing.Font(StringTable.ains(1114677807), 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-        this.tabs.AppearancePage.Header.Options.UseFont = true;
-        this.tabs.HeaderLocation = DevExpress.XtraTab.TabHeaderLocation.Bottom;
-        this.tabs.Location = new System.Drawing.Point(0, -9);
-        this.tabs.Name = StringTable.ains(1115457386);
-        this.tabs.SelectedTabPage = this.salesTab;
-        this.tabs.Size = new System.Drawing.Size(288, 30);
-        this.tabs.TabIndex = 0;
-        this.tabs.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] {
+        this.tabControl.AppearancePage.Header.Font = new System.Drawing.Font(StringTable.ains(1114677807), 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.tabControl.AppearancePage.Header.Options.UseFont = true;
+        this.tabControl.HeaderLocation = DevExpress.XtraTab.TabHeaderLocation.Bottom;
+        this.tabControl.Location = new System.Drawing.Point(0, -9);
+        this.tabControl.Name = StringTable.ains(1115457386);
+        this.tabControl.SelectedTabPage = this.salesTab;
+        this.tabControl.Size = new System.Drawing.Size(288, 30);
+        this.tabControl.TabIndex = 0;
+        this.tabControl.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] {
         this.salesTab,
         this.historyTab});
-        this.tabs.SelectedPageChanged += new DevExpress.XtraTab.TabPageChangedEventHandler(this.OnTabPageChanged);
+        this.tabControl.SelectedPageChanged += new DevExpress.XtraTab.TabPageChangedEventHandler(this.OnTabPageChanged);
         //
         // salesTab
         //
@@ -2186,8 +2186,8 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         this.rightPanel.PerformLayout();
         this.toolbarPanel.ResumeLayout(false);
         this.buttonPanel.ResumeLayout(false);
-        ((System.ComponentModel.ISupportInitialize)(this.tabs)).EndInit();
-        this.tabs.ResumeLayout(false);
+        ((System.ComponentModel.ISupportInitialize)(this.tabControl)).EndInit();
+        this.tabControl.ResumeLayout(false);
         this.ResumeLayout(false);
 
     }
@@ -2218,7 +2218,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
     private TextEdit unitPriceEdit;
     private DevExpress.XtraEditors.TextEdit accessEdit;
     private DevExpress.XtraEditors.SimpleButton addRowButton;
-    private DevExpress.XtraEditors.SimpleButton aeob;
+    private DevExpress.XtraEditors.SimpleButton contactSelectButton;
     private DevExpress.XtraEditors.LabelControl attachLabel;
     private DevExpress.XtraEditors.SimpleButton batchButton;
     private DevExpress.XtraEditors.SimpleButton categoryButton;

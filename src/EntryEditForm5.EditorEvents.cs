@@ -154,7 +154,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 // adjustment, discounts and the cost check, so every later figure is based on the
                 // rounded price; with 2 decimals, 12.345 is stored as 12.35 under the default
                 // midpoint rounding.
-                price = System.Math.Round(price, AppSettings.aohd);
+                price = System.Math.Round(price, AppSettings.PriceRoundingDecimals);
                 // May rewrite both price and quantity for the unit, so it runs after rounding and
                 // before any amount is worked out from them.
                 lookupCache.ApplyConversion(unit, ref price, ref quantity);
@@ -180,18 +180,18 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                         if (rateMode.Equals(StringTable.ains(1114674242)))
                         {
                             taxRate = rateValue;
-                            taxCode = aekz;
+                            taxCode = customerTaxCode;
                         }
                         else
                         {
                             if (rateMode.Equals(StringTable.ains(1114674298)))
                             {
-                                taxRate = rateCalculator.ure(descriptionEdit.Text, out taxCode);
+                                taxRate = rateCalculator.LookupRateFromText(descriptionEdit.Text, out taxCode);
                             }
                             else
                             {
-                                taxRate = AppSettings.aoho;
-                                taxCode = AppSettings.aomh;
+                                taxRate = AppSettings.DefaultLineRate;
+                                taxCode = AppSettings.DefaultLineRateType;
                             }
                         }
                     }
@@ -243,7 +243,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                     hasChanges = true;
                     if (hasChanges)
                     {
-                        if (AppSettings.aomm.Equals(StringTable.ains(1114680445)))
+                        if (AppSettings.MarginCheckMode.Equals(StringTable.ains(1114680445)))
                         {
                             // The price before tax is compared with the current cost. A warning
                             // text triggers a message, and a second message follows only when that
@@ -306,13 +306,13 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 newRow[StringTable.ains(1114769789)] = extraInfo;
                 // The time column is only filled when the setting is on; otherwise it stays
                 // DBNull.
-                if (AppSettings.aomt)
+                if (AppSettings.ShowEntryColumnPair)
                 {
                     newRow[StringTable.ains(1114887458)] = DateTime.Now;
                 }
                 dataTable.Rows.Add(newRow);
                 ComputeSummaryTotals();
-                AuditLog.Write(itemName, price.ToString(StringTable.ains(1114674954) + AppSettings.aohd.ToString()));
+                AuditLog.Write(itemName, price.ToString(StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals.ToString()));
                 gridView.ClearSelection();
                 // Selecting rowNumber - 1 assumes grid handles follow table order; any failure is
                 // ignored so a selection problem cannot undo the added row.
@@ -373,9 +373,9 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 {
                     price = rateCalculator.GetPrice(itemCode, customerLookUp.EditValue.ToString(), unit, quantity, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue));
                 }
-                price = System.Math.Round(price, AppSettings.aohd);
+                price = System.Math.Round(price, AppSettings.PriceRoundingDecimals);
                 lookupCache.ApplyConversion(unit, ref price, ref quantity);
-                AuditLog.Write(itemName, price.ToString(StringTable.ains(1114674954) + AppSettings.aohd.ToString()));
+                AuditLog.Write(itemName, price.ToString(StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals.ToString()));
                 // Quantity is added to the stored value, but price and unit are replaced. The
                 // line's earlier discounts are then read back so its net amount is worked out
                 // again with them.
@@ -394,17 +394,17 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             LogAmountEntry();
             // Under this setting the quantity editor goes back to the configured default after
             // every line that is added or merged.
-            if (AppSettings.aoko.Equals(StringTable.ains(1114855088)))
+            if (AppSettings.QuantityResetMode.Equals(StringTable.ains(1114855088)))
             {
                 if (entrySource.Equals(StringTable.ains(1114640298)))
                 {
-                    batchQuantityEdit.EditValue = AppSettings.aokp;
+                    batchQuantityEdit.EditValue = AppSettings.QuantityResetValue;
                 }
                 else
                 {
                     if (entrySource.Equals(StringTable.ains(1114639730)))
                     {
-                        searchValueEdit.EditValue = AppSettings.aokp;
+                        searchValueEdit.EditValue = AppSettings.QuantityResetValue;
                     }
                 }
             }
@@ -434,9 +434,9 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         // The reprint check only applies to direct print and export. When the reference already
         // has a print count and the setting is on, answering Yes cancels. Answering No still needs
         // the reprint permission before printing goes ahead.
-        if (AppSettings.aokt == StringTable.ains(1114853376) || AppSettings.aokt == StringTable.ains(1114853426))
+        if (AppSettings.PrintOutputMode == StringTable.ains(1114853376) || AppSettings.PrintOutputMode == StringTable.ains(1114853426))
         {
-            if (dataService.GetRecordCount(referenceEdit.Text) > 0 && AppSettings.aolb)
+            if (dataService.GetRecordCount(referenceEdit.Text) > 0 && AppSettings.AskBeforeReprint)
             {
                 if (MessageBox.Show(StringTable.ains(1115474245) + referenceEdit.Text + StringTable.ains(1115446432), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Hand) == DialogResult.Yes)
                 {
@@ -450,21 +450,21 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         }
         // Direct print and export each write an audit entry and then call the data service with
         // the document code. The preview path does neither.
-        if (AppSettings.aokt == StringTable.ains(1114853376))
+        if (AppSettings.PrintOutputMode == StringTable.ains(1114853376))
         {
             ReportBuilder builder = new ReportBuilder(documentCode);
             builder.Dispatch();
             builder.Start();
-            NoOpHelper.WriteAudit(NoOpHelper.LogLevel.Print, referenceEdit.Text, StringTable.ains(1115446773), NoOpHelper.AuditSource.Default, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, reason);
+            NoOpHelper.WriteAudit(NoOpHelper.LogLevel.Print, referenceEdit.Text, StringTable.ains(1115446773), NoOpHelper.AuditSource.Default, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, reason);
             dataService.UpdateRecord(documentCode);
         }
         else
         {
-            if (AppSettings.aokt == StringTable.ains(1114853426))
+            if (AppSettings.PrintOutputMode == StringTable.ains(1114853426))
             {
                 ReportExporter3 exporter = new ReportExporter3();
                 exporter.ExportReport(documentCode);
-                NoOpHelper.WriteAudit(NoOpHelper.LogLevel.Print, referenceEdit.Text, StringTable.ains(1115446665), NoOpHelper.AuditSource.Default, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, reason);
+                NoOpHelper.WriteAudit(NoOpHelper.LogLevel.Print, referenceEdit.Text, StringTable.ains(1115446665), NoOpHelper.AuditSource.Default, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, reason);
                 dataService.UpdateRecord(documentCode);
             }
             else
@@ -485,7 +485,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void OnCategoryChanged(object sender, EventArgs e)
     {
-        if (!AppSettings.aoly)
+        if (!AppSettings.ForeignCurrencyEnabled)
         {
             return;
         }
@@ -521,7 +521,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         decimal limit;
         limit = default(decimal);
         note = string.Empty;
-        dataService.ReadRecordDetails(customerLookUp.EditValue.ToString(), out accountId, out accountName, out category, out pricingType, out contact, out termDays, out limit, out rateMode, out rateValue, out note, out operatorName, out currencyCode, out aekz);
+        dataService.ReadRecordDetails(customerLookUp.EditValue.ToString(), out accountId, out accountName, out category, out pricingType, out contact, out termDays, out limit, out rateMode, out rateValue, out note, out operatorName, out currencyCode, out customerTaxCode);
         categoryCombo.EditValue = category;
         pricingTypeCombo.EditValue = pricingType;
         // The pricing-type handler is called directly when the editor already holds the new value,
@@ -530,7 +530,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         {
             OnPricingTypeChanged(null, null);
         }
-        if (AppSettings.aomz.Equals(true))
+        if (AppSettings.FillLinkedLookup.Equals(true))
         {
             categoryLookUp.EditValue = contact;
         }
@@ -539,7 +539,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         // instead.
         if (leadDays.Equals(0))
         {
-            deliveryDate = dateEdit.DateTime.AddDays(AppSettings.aogy);
+            deliveryDate = dateEdit.DateTime.AddDays(AppSettings.DefaultDayCount);
         }
         else
         {
@@ -607,7 +607,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
     {
         if (e.KeyCode == Keys.F3)
         {
-            if (aeob.Enabled)
+            if (contactSelectButton.Enabled)
             {
                 OnContactSelectClick(null, null);
             }
@@ -742,7 +742,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         ValueConverter.ShowStatus(UiHelper.LocalizedText22);
         // Under this setting, entering the account editor shows the quick-code box and gives it
         // focus with its text selected.
-        if (AppSettings.aolc.Equals(StringTable.ains(1115021874)))
+        if (AppSettings.CodeLookupMode.Equals(StringTable.ains(1115021874)))
         {
             contactEdit.Visible = true;
             contactEdit.Focus();
@@ -885,37 +885,37 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
     }
     private void OnLookup1Click(object sender, EventArgs e)
     {
-        LookupForm lookup = new LookupForm(StringTable.ains(1115436008), aehs);
+        LookupForm lookup = new LookupForm(StringTable.ains(1115436008), lookup1Value);
         if (lookup.ShowAndGetResult() == 1)
         {
-            aehs = lookup.GetSelectedValue();
+            lookup1Value = lookup.GetSelectedValue();
             ClearPendingMode();
         }
     }
     private void OnLookup2Click(object sender, EventArgs e)
     {
-        LookupForm lookup = new LookupForm(StringTable.ains(1115522562), aeht);
+        LookupForm lookup = new LookupForm(StringTable.ains(1115522562), lookup2Value);
         if (lookup.ShowAndGetResult() == 1)
         {
-            aeht = lookup.GetSelectedValue();
+            lookup2Value = lookup.GetSelectedValue();
             ClearPendingMode();
         }
     }
     private void OnLookup3Click(object sender, EventArgs e)
     {
-        LookupForm lookup = new LookupForm(StringTable.ains(1115522779), aehu);
+        LookupForm lookup = new LookupForm(StringTable.ains(1115522779), lookup3Value);
         if (lookup.ShowAndGetResult() == 1)
         {
-            aehu = lookup.GetSelectedValue();
+            lookup3Value = lookup.GetSelectedValue();
             ClearPendingMode();
         }
     }
     private void OnLookup4Click(object sender, EventArgs e)
     {
-        LookupForm lookup = new LookupForm(StringTable.ains(1115522805), aehv);
+        LookupForm lookup = new LookupForm(StringTable.ains(1115522805), lookup4Value);
         if (lookup.ShowAndGetResult() == 1)
         {
-            aehv = lookup.GetSelectedValue();
+            lookup4Value = lookup.GetSelectedValue();
             ClearPendingMode();
         }
     }
@@ -941,7 +941,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
     {
         ComputeSummaryTotals();
         decimal quantity = System.Convert.ToDecimal(quantityEdit.EditValue);
-        AuditLog.Write(StringTable.ains(1115444525), quantity.ToString(StringTable.ains(1114674954) + AppSettings.aohd.ToString()));
+        AuditLog.Write(StringTable.ains(1115444525), quantity.ToString(StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals.ToString()));
     }
     private void OnGridInvalidRowException(object sender, InvalidRowExceptionEventArgs e)
     {

@@ -431,11 +431,11 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             {
                 price = rateCalculator.CalculatePrice(itemCode, customerLookUp.EditValue.ToString(), unit, quantity, categoryCombo.Text, Convert.ToDecimal(discountEdit.EditValue), priceList);
             }
-            price = Math.Round(price, AppSettings.aohd);
+            price = Math.Round(price, AppSettings.PriceRoundingDecimals);
             dr[StringTable.ains(1114663786)] = price;
             // Line amount = (price minus the discount percent of price) times quantity, rounded.
             // For example, price 50 with 10 percent and quantity 3 gives (50 - 5) * 3 = 135.
-            dr[StringTable.ains(1114637804)] = Math.Round((price - ValueConverter.ToDecimal(dr[StringTable.ains(1114760780)]) / 100m * price) * ValueConverter.ToDecimal(dr[StringTable.ains(1114698715)]), AppSettings.aohd);
+            dr[StringTable.ains(1114637804)] = Math.Round((price - ValueConverter.ToDecimal(dr[StringTable.ains(1114760780)]) / 100m * price) * ValueConverter.ToDecimal(dr[StringTable.ains(1114698715)]), AppSettings.PriceRoundingDecimals);
             // Every repriced line is marked with this state, whatever state it had before.
             dr[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
             dr.EndEdit();
@@ -450,7 +450,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void UpdateRateEditState()
     {
-        if (categoryCombo.Text.Equals(AppSettings.aogz))
+        if (categoryCombo.Text.Equals(AppSettings.LocalCurrency))
         {
             discountEdit.Enabled = false;
             return;
@@ -500,14 +500,14 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 else if (rateMode.Equals(StringTable.ains(1114674298)))
                 {
                     string descriptionUnit;
-                    rate = rateCalculator.ure(descriptionEdit.Text, out descriptionUnit);
+                    rate = rateCalculator.LookupRateFromText(descriptionEdit.Text, out descriptionUnit);
                     unit = descriptionUnit;
                     cost = rateCalculator.CalculateDiscountAmount(amount, rate, unit);
                 }
                 else
                 {
-                    rate = AppSettings.aoho;
-                    unit = AppSettings.aomh;
+                    rate = AppSettings.DefaultLineRate;
+                    unit = AppSettings.DefaultLineRateType;
                     cost = rateCalculator.CalculateDiscountAmount(amount, rate, unit);
                 }
                 dr[StringTable.ains(1114760759)] = rate;
@@ -561,13 +561,13 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         ValueConverter.SetProgress(0);
         // With immediate posting, a nonzero result from this check blocks the removal and shows no
         // message.
-        if (AppSettings.aoop == AppSettings.PostingMode.Immediate && rateCalculator.CheckItemUsage(string.Empty, code, documentName, string.Empty) != 0)
+        if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Immediate && rateCalculator.CheckItemUsage(string.Empty, code, documentName, string.Empty) != 0)
         {
             return;
         }
         // A result of 2 blocks the action, except when the code equals the fixed literal; the
         // message is shown only when confirm is true.
-        if (accountCode.Trim().ToUpper() != StringTable.ains(1114698587) && rateCalculator.avgg(code, documentName) == 2)
+        if (accountCode.Trim().ToUpper() != StringTable.ains(1114698587) && rateCalculator.GetDocumentState(code, documentName) == 2)
         {
             if (confirm)
             {
@@ -614,12 +614,12 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             ValueConverter.SetProgress(30);
             // Every step from here is only queued on the writer. Nothing is written until the
             // commit, so the order below is the order in which the actions are applied.
-            journalWriter.ajzj(code, ref writer);
-            if (AppSettings.aoop == AppSettings.PostingMode.Immediate)
+            journalWriter.WriteHeader(code, ref writer);
+            if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Immediate)
             {
                 PostLedgerLines(code, ref writer);
             }
-            rateCalculator.urf(code, documentName, ref writer);
+            rateCalculator.RemovePaymentEntries(code, documentName, ref writer);
             string key;
             // Receipt-kind lines need an extra call for each line before the line-level updates
             // are queued.
@@ -643,9 +643,9 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             key = code + StringTable.ains(1115434326);
             rateCalculator.ClearImportLinks(key, documentName, StringTable.ains(1115451637), ref writer);
             ValueConverter.SetProgress(60);
-            if (AppSettings.aoop == AppSettings.PostingMode.Immediate)
+            if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Immediate)
             {
-                rateCalculator.urd(string.Empty, code, documentName, PriceCalculator3.PostingKind.Reverse, ref writer);
+                rateCalculator.QueuePostingByKind(string.Empty, code, documentName, PriceCalculator3.PostingKind.Reverse, ref writer);
             }
             // The detail table is deleted before the document table; each delete is filtered on
             // the reference column matching the code.
@@ -665,7 +665,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 // Silent mode writes no audit entry.
                 if (!silentMode)
                 {
-                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Delete, documentName, StringTable.ains(1115453539), string.Empty, code, NoOpHelper.AuditSource.Desktop, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, accessNote);
+                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Delete, documentName, StringTable.ains(1115453539), string.Empty, code, NoOpHelper.AuditSource.Desktop, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, accessNote);
                 }
                 RefreshOpenWindows();
                 if (referenceEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587))
@@ -708,13 +708,13 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         {
             if (ValueConverter.ToText(dr[StringTable.ains(1114676363)]).Equals(StringTable.ains(1114640298)))
             {
-                if (AppSettings.aoop == AppSettings.PostingMode.Immediate)
+                if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Immediate)
                 {
                     // The quantity is negated for this kind. For example, a stored quantity of 4
                     // is passed as -4.
                     rateCalculator.PostBalance(ValueConverter.ToText(dr[StringTable.ains(1114663214)]), methodCode, ValueConverter.ToText(dr[StringTable.ains(1114663403)]), decimal.MinusOne * ValueConverter.ToDecimal(dr[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(dr[StringTable.ains(1114959212)]), ValueConverter.ToText(dr[StringTable.ains(1114682231)]), false, ref writer);
                 }
-                else if (AppSettings.aoop == AppSettings.PostingMode.Deferred)
+                else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Deferred)
                 {
                     // The net value is the stored amount minus the value the calculator derives
                     // from it, the rate column and the unit.
@@ -730,14 +730,14 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             }
             else if (ValueConverter.ToText(dr[StringTable.ains(1114676363)]).Equals(StringTable.ains(1114639730)))
             {
-                if (AppSettings.aoop == AppSettings.PostingMode.Immediate)
+                if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Immediate)
                 {
                     // For this kind, immediate posting queues two calls: the first keyed on
                     // source, code and item, then the stock entry with a positive quantity.
                     rateCalculator.ClearImportLinks(ValueConverter.ToText(dr[StringTable.ains(1114644440)]), code, ValueConverter.ToText(dr[StringTable.ains(1114663214)]), ref writer);
                     rateCalculator.PostBalance(ValueConverter.ToText(dr[StringTable.ains(1114663214)]), methodCode, ValueConverter.ToText(dr[StringTable.ains(1114663403)]), ValueConverter.ToDecimal(dr[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(dr[StringTable.ains(1114959212)]), ValueConverter.ToText(dr[StringTable.ains(1114682231)]), false, ref writer);
                 }
-                else if (AppSettings.aoop == AppSettings.PostingMode.Deferred)
+                else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Deferred)
                 {
                     rateCalculator.urd(ValueConverter.ToText(dr[StringTable.ains(1114644440)]), ValueConverter.ToText(dr[StringTable.ains(1114684745)]), ValueConverter.ToText(dr[StringTable.ains(1115077813)]), ValueConverter.ToText(dr[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(dr[StringTable.ains(1114679962)]), ValueConverter.ToText(dr[StringTable.ains(1114663403)]), ValueConverter.ToDecimal(dr[StringTable.ains(1115288874)]), ref writer);
                 }

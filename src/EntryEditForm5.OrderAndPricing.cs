@@ -168,7 +168,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 
         // When this setting is on, the footer is closed only if material cost is nonzero. When it
         // is off, the footer is always closed. Both paths return the same save result.
-        if (AppSettings.aola)
+        if (AppSettings.CloseFooterOnlyWithMaterialCost)
         {
             if (materialCost != decimal.Zero)
             {
@@ -292,7 +292,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
     {
         // Confirmation is asked only when this setting matches. Answering No leaves every row
         // untouched.
-        if (AppSettings.aoml.Equals(StringTable.ains(1114680445)) && System.Windows.Forms.MessageBox.Show(StringTable.ains(1115387907), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1) == DialogResult.No)
+        if (AppSettings.RepriceLinesOnCustomerChange.Equals(StringTable.ains(1114680445)) && System.Windows.Forms.MessageBox.Show(StringTable.ains(1115387907), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1) == DialogResult.No)
         {
             return;
         }
@@ -370,7 +370,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 
                     // Rounded to the configured number of decimals. For example, 12.3456 with 2
                     // decimals gives 12.35.
-                    price = System.Math.Round(price, AppSettings.aohd);//四舍五入
+                    price = System.Math.Round(price, AppSettings.PriceRoundingDecimals);//四舍五入
 
                     dataService.ApplyRateRules(NaNo, operatorName, HcModel, ComposeOrderDate(), price, ref originalPrice, ref salePrice, ref baseOriginalPrice, ref basePrice, string.Empty);
                     profit = UiHelper.CalculateNetPrice(quantity, price, originalPrice, salePrice, baseOriginalPrice, basePrice);
@@ -418,7 +418,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                         price = rateCalculator.CalculatePrice(NaNo, customerLookUp.EditValue.ToString(), HcModel, quantity, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue), AcceptName);
                     }
 
-                    price = System.Math.Round(price, AppSettings.aohd);//四舍五入
+                    price = System.Math.Round(price, AppSettings.PriceRoundingDecimals);//四舍五入
 
                     dataService.GetFeeDetails(customerLookUp.EditValue.ToString(), NaNo, out currencyFlag, out originalPrice, out salePrice, out baseOriginalPrice, out basePrice);
                     dataService.ApplyRateRules(NaNo, operatorName, HcModel, ComposeOrderDate(), price, ref originalPrice, ref salePrice, ref baseOriginalPrice, ref basePrice, string.Empty);
@@ -454,7 +454,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         // Repricing on customer change runs only under this setting, and only when the customer
         // key differs from the last one used. This stops repeated change events from repricing
         // twice.
-        if (AppSettings.aoml.Equals(StringTable.ains(1114680445)) && !customerLookUp.EditValue.ToString().Trim().Equals(lastCustomerKey.Trim()))
+        if (AppSettings.RepriceLinesOnCustomerChange.Equals(StringTable.ains(1114680445)) && !customerLookUp.EditValue.ToString().Trim().Equals(lastCustomerKey.Trim()))
         {
             RecalculateGridRows();
             // The key is remembered only after repricing. If repricing returns early on No, the
@@ -585,7 +585,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         if (en.ShowEditor() == 0)
         {
             gridView.SetRowCellValue(CurRow, StringTable.ains(1114663655), en.eqo());
-            gridView.SetRowCellValue(CurRow, StringTable.ains(1114698715), en.aunc());
+            gridView.SetRowCellValue(CurRow, StringTable.ains(1114698715), en.GetEditedQuantity());
             gridView.SetRowCellValue(CurRow, StringTable.ains(1114760780), en.eqp());
             gridView.SetRowCellValue(CurRow, StringTable.ains(1114760946), en.eqq());
             gridView.SetRowCellValue(CurRow, StringTable.ains(1114760883), en.eqr());
@@ -757,7 +757,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         }
 
         SearchType = ValueConverter.GetMaxLineNumber(dt);
-        itemCode = AppSettings.aomc;
+        itemCode = AppSettings.DefaultItemCode;
 
         if (itemCode.Trim().Equals(string.Empty))
         {
@@ -772,7 +772,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         // message.
         if (EditType == 0 || EditType == 1)
         {
-            RN = ValueConverter.aopc(dataTable, StringTable.ains(1114663675), StringTable.ains(1114663655), itemCode, HcModel);
+            RN = ValueConverter.IndexOfValuePair(dataTable, StringTable.ains(1114663675), StringTable.ains(1114663655), itemCode, HcModel);
             // -1 means the item and model are not in the table yet, so a new row is added. Any
             // other value is a 1-based row position.
             if (RN == -1)
@@ -784,8 +784,8 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 // lines added in the same tick still get different ids.
                 string rowId = StringTable.ains(1114678098) + descriptionEdit.Text + StringTable.ains(1114678098) + System.DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + lineCounter.ToString();
 
-                price = rateCalculator.urd(itemCode);
-                price = System.Math.Round(price, AppSettings.aohd);//四舍五入
+                price = rateCalculator.LookupItemPrice(itemCode);
+                price = System.Math.Round(price, AppSettings.PriceRoundingDecimals);//四舍五入
 
                 dr = dt.NewRow();
                 dr[StringTable.ains(1114679833)] = rowId;
@@ -837,9 +837,9 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 // The price is looked up again at the merged quantity, so a quantity-based price
                 // level can change the unit price of the whole line.
                 price = rateCalculator.GetPrice(itemCode, customerLookUp.EditValue.ToString(), HcModel, ValueConverter.ToDecimal(dR[StringTable.ains(1114698715)]), categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue));
-                price = System.Math.Round(price, AppSettings.aohd);//四舍五入
+                price = System.Math.Round(price, AppSettings.PriceRoundingDecimals);//四舍五入
 
-                AuditLog.Write(Unit, price.ToString(StringTable.ains(1114674954) + AppSettings.aohd.ToString()));
+                AuditLog.Write(Unit, price.ToString(StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals.ToString()));
 
                 dR[StringTable.ains(1114663655)] = HcModel;
                 dR[StringTable.ains(1114663786)] = price;

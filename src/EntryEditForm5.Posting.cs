@@ -267,8 +267,8 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 		{
 			docNo = accountCode;
 			// Source lines and the urd call that takes the method value are written only when
-			// AppSettings.aoop is zero.
-			if ((int)AppSettings.aoop == 0)
+			// AppSettings.DocumentPostingMode is zero.
+			if ((int)AppSettings.DocumentPostingMode == 0)
 			{
 				PostSourceLines(docNo, ref writer);
 			}
@@ -289,7 +289,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 				// For new rows the line number gets the trimmed reference text as a prefix; other
 				// rows keep their stored line number and source reference.
 				lineNo = docNo + ValueConverter.ToText(row[StringTable.ains(1114679833)]);
-				if ((int)AppSettings.aoop == 0)
+				if ((int)AppSettings.DocumentPostingMode == 0)
 				{
 					rateCalculator.urd(lineId, lineNo, docNo, dateEdit.DateTime, documentName, ((object)methodEdit.EditValue).ToString(), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ref writer);
 				}
@@ -301,7 +301,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 			{
 				lineNo = ValueConverter.ToText(row[StringTable.ains(1114679833)]);
 				sourceRef = ValueConverter.ToText(row[StringTable.ains(1115393228)]);
-				if ((int)AppSettings.aoop == 0)
+				if ((int)AppSettings.DocumentPostingMode == 0)
 				{
 					rateCalculator.urd(lineId, lineNo, docNo, dateEdit.DateTime, documentName, ((object)methodEdit.EditValue).ToString(), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ref writer);
 				}
@@ -340,7 +340,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 					// uri; lines still present are handled in the loops further down.
 					if (ValueConverter.FindRowIndex(previousRows, StringTable.ains(1115342924), lineId) == -1)
 					{
-						rateCalculator.uri(lineId, ValueConverter.ToText(line[StringTable.ains(1114663675)]), ValueConverter.ToText(line[StringTable.ains(1114679833)]), documentName, ref writer);
+						rateCalculator.RemoveDroppedEntry(lineId, ValueConverter.ToText(line[StringTable.ains(1114663675)]), ValueConverter.ToText(line[StringTable.ains(1114679833)]), documentName, ref writer);
 					}
 				}
 			}
@@ -419,9 +419,9 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 			total = ValueConverter.ToDecimal(row[StringTable.ains(1114927170)]);
 			debitAccount = ValueConverter.ToText(row[StringTable.ains(1114650956)]);
 			creditAccount = ValueConverter.ToText(row[StringTable.ains(1114920287)]);
-			// Each amount is rounded away from zero to AppSettings.aohd decimals before posting,
+			// Each amount is rounded away from zero to AppSettings.PriceRoundingDecimals decimals before posting,
 			// so 2.345 at two places becomes 2.35 and a line is never skewed by banker's rounding.
-			total = System.Math.Round(total, AppSettings.aohd, MidpointRounding.AwayFromZero);
+			total = System.Math.Round(total, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
 			if (total > decimal.Zero)
 			{
 				debitAmount = total;
@@ -429,7 +429,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 				if (((Control)pricingTypeCombo).Text.Equals(StringTable.ains(1115022791)))
 				{
 					decimal deduction = System.Convert.ToDecimal((object)discountAmountEdit.EditValue);
-					if (AppSettings.aonb.Equals(StringTable.ains(1114680445)))
+					if (AppSettings.PostingDiscountMode.Equals(StringTable.ains(1114680445)))
 					{
 						// Only the debit side is reduced by the deduction; creditAmount keeps the
 						// full rounded total, so the two lines of a pair can differ by the
@@ -437,7 +437,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 						debitAmount -= deduction;
 					}
 				}
-				if (AppSettings.aomf && kind.Equals(StringTable.ains(1114680627)))
+				if (AppSettings.UseRelatedPostingAccount && kind.Equals(StringTable.ains(1114680627)))
 				{
 					debitAccount = journalWriter.QueryRelatedString(((object)methodEdit.EditValue).ToString());
 				}
@@ -445,9 +445,9 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 				// lines of one pair get consecutive numbers and later calls continue from the last
 				// one.
 				entrySequence++;
-				journalWriter.ajzj(debitAccount, debitAmount, StringTable.ains(1114675178), entrySequence, docNo, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), note, System.Convert.ToString((object)descriptionEdit.EditValue), System.Convert.ToString((object)categoryCombo.EditValue), System.Convert.ToDecimal((object)unitPriceEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
+				journalWriter.WriteDetailLinesA(debitAccount, debitAmount, StringTable.ains(1114675178), entrySequence, docNo, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), note, System.Convert.ToString((object)descriptionEdit.EditValue), System.Convert.ToString((object)categoryCombo.EditValue), System.Convert.ToDecimal((object)unitPriceEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
 				entrySequence++;
-				journalWriter.ajzj(creditAccount, creditAmount, StringTable.ains(1114675130), entrySequence, docNo, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), note, System.Convert.ToString((object)descriptionEdit.EditValue), System.Convert.ToString((object)categoryCombo.EditValue), System.Convert.ToDecimal((object)unitPriceEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
+				journalWriter.WriteDetailLinesA(creditAccount, creditAmount, StringTable.ains(1114675130), entrySequence, docNo, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), note, System.Convert.ToString((object)descriptionEdit.EditValue), System.Convert.ToString((object)categoryCombo.EditValue), System.Convert.ToDecimal((object)unitPriceEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
 			}
 		}
 		// amount returns the total of the last row read, not a sum over rows; it stays zero when
@@ -508,7 +508,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 		foreach (DataRow row in rows.Rows)
 		{
 			amount = ValueConverter.ToDecimal(row[StringTable.ains(1114927170)]);
-			amount = System.Math.Round(amount, AppSettings.aohd, MidpointRounding.AwayFromZero);
+			amount = System.Math.Round(amount, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
 			account = ValueConverter.ToText(row[StringTable.ains(1114927217)]);
 
 			if (kind.Equals(StringTable.ains(1114689329)) || kind.Equals(StringTable.ains(1114680627)))
@@ -516,12 +516,12 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 				computed = rateCalculator.ure(docNo, ((Control)categoryCombo).Text, System.Convert.ToDecimal((object)unitPriceEdit.EditValue), account, kind, ref writer);
 				if (computed > decimal.Zero)
 				{
-					if (AppSettings.aomf && kind.Equals(StringTable.ains(1114680627)))
+					if (AppSettings.UseRelatedPostingAccount && kind.Equals(StringTable.ains(1114680627)))
 					{
 						account = journalWriter.QueryRelatedString(((object)methodEdit.EditValue).ToString());
 					}
 					entrySequence++;
-					journalWriter.ajzj(account, computed, entryType, entrySequence, docNo, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), note, System.Convert.ToString((object)descriptionEdit.EditValue), System.Convert.ToString((object)categoryCombo.EditValue), System.Convert.ToDecimal((object)unitPriceEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
+					journalWriter.WriteDetailLinesA(account, computed, entryType, entrySequence, docNo, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), note, System.Convert.ToString((object)descriptionEdit.EditValue), System.Convert.ToString((object)categoryCombo.EditValue), System.Convert.ToDecimal((object)unitPriceEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
 				}
 				if (kind.Equals(StringTable.ains(1114689329)))
 				{
@@ -557,12 +557,12 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 					amount -= System.Convert.ToDecimal((object)deductionEdit.EditValue);
 				}
 				entrySequence++;
-				journalWriter.ajzj(account, amount, entryType, entrySequence, docNo, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), note, System.Convert.ToString((object)descriptionEdit.EditValue), System.Convert.ToString((object)categoryCombo.EditValue), System.Convert.ToDecimal((object)unitPriceEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
+				journalWriter.WriteDetailLinesA(account, amount, entryType, entrySequence, docNo, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), note, System.Convert.ToString((object)descriptionEdit.EditValue), System.Convert.ToString((object)categoryCombo.EditValue), System.Convert.ToDecimal((object)unitPriceEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
 			}
 			else if (amount > decimal.Zero)
 			{
 				entrySequence++;
-				journalWriter.ajzj(account, amount, entryType, entrySequence, docNo, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), note, System.Convert.ToString((object)descriptionEdit.EditValue), System.Convert.ToString((object)categoryCombo.EditValue), System.Convert.ToDecimal((object)unitPriceEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
+				journalWriter.WriteDetailLinesA(account, amount, entryType, entrySequence, docNo, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), note, System.Convert.ToString((object)descriptionEdit.EditValue), System.Convert.ToString((object)categoryCombo.EditValue), System.Convert.ToDecimal((object)unitPriceEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
 			}
 		}
 	}

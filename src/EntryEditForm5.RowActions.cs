@@ -86,7 +86,7 @@ public sealed partial class EntryEditForm5 : XtraForm {
             if (editMode != default(ValueConverter.EditMode)) {
                 string logText;
                 logText = string.Format(StringTable.ains(1115447287), code);
-                NoOpHelper.WriteAudit(NoOpHelper.AuditAction.aamf, documentName, logText, string.Empty, account, default(NoOpHelper.AuditSource), PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, message);
+                NoOpHelper.WriteAudit(NoOpHelper.AuditAction.aamf, documentName, logText, string.Empty, account, default(NoOpHelper.AuditSource), PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, message);
             }
         }
     }
@@ -220,7 +220,7 @@ public sealed partial class EntryEditForm5 : XtraForm {
         // The column stays editable only when nothing is selected and the sales tab is active;
         // with a selected row it is always locked.
         if (rowIndex < 0) {
-            if (this.tabs.SelectedTabPage == this.salesTab) {
+            if (this.tabControl.SelectedTabPage == this.salesTab) {
                 this.editableColumn.OptionsColumn.AllowEdit = true;
             } else {
                 this.editableColumn.OptionsColumn.AllowEdit = false;

@@ -59,7 +59,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             SendKeys.Send(StringTable.ains(1114641750));
         }
 
-        // Repricing happens only once, for the row just added. validator.aujp() must return 0, and
+        // Repricing happens only once, for the row just added. validator.ShowValidation() must return 0, and
         // the code validator.azj() hands back is written into the serial cell.
         if (status.Equals(StringTable.ains(1115388814)) && isNewRow)
         {
@@ -114,8 +114,8 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             }
         }
         // Rounding comes before Abs, so negative totals and quantities are stored as their
-        // magnitudes. For example, -12.345 becomes 12.35 when AppSettings.aohd is 2.
-        total = Math.Round(total, AppSettings.aohd);
+        // magnitudes. For example, -12.345 becomes 12.35 when AppSettings.PriceRoundingDecimals is 2.
+        total = Math.Round(total, AppSettings.PriceRoundingDecimals);
         quantity = Math.Abs(quantity);
         total = Math.Abs(total);
         insAmount = Math.Abs(insAmount);
@@ -189,7 +189,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             {
                 total = rateCalculator.GetCostPrice(itemCode, priceCode, categoryCombo.Text, Convert.ToDecimal(unitPriceEdit.EditValue));
             }
-            total = Math.Round(total, AppSettings.aohd);
+            total = Math.Round(total, AppSettings.PriceRoundingDecimals);
             gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), total);
             decimal price = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
             decimal netCost = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
@@ -308,26 +308,26 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             // The prefix consists of three fixed-width fields whose widths come from settings.
             // With widths 2, 5 and 1, prefixLength is 8 and the offsets are 0, 2 and 7, and any
             // text after position 8 goes into parts[3].
-            prefixLength = int.Parse(AppSettings.aonp) + int.Parse(AppSettings.aonq) + int.Parse(AppSettings.aonr);
+            prefixLength = int.Parse(AppSettings.LabelCodeLength) + int.Parse(AppSettings.LabelNameLength) + int.Parse(AppSettings.LabelWeightLength);
             offsets[0] = 0;
-            offsets[1] = int.Parse(AppSettings.aonp) + offsets[0];
+            offsets[1] = int.Parse(AppSettings.LabelCodeLength) + offsets[0];
             // offsets[2] is the sum of the first two widths, which is consistent with offsets[1]
             // because offsets[0] is 0.
-            offsets[2] = int.Parse(AppSettings.aonp) + int.Parse(AppSettings.aonq);
+            offsets[2] = int.Parse(AppSettings.LabelCodeLength) + int.Parse(AppSettings.LabelNameLength);
 
             // Prefix parsing is attempted only when it is enabled and the input is long enough.
             // Otherwise the whole input goes to the plain lookup further down.
-            if (AppSettings.aonv && input.Length >= prefixLength)
+            if (AppSettings.SplitLabelFields && input.Length >= prefixLength)
             {
-                parts[0] = input.Substring(offsets[0], int.Parse(AppSettings.aonp));
-                parts[1] = input.Substring(offsets[1], int.Parse(AppSettings.aonq));
-                parts[2] = input.Substring(offsets[2], int.Parse(AppSettings.aonr));
+                parts[0] = input.Substring(offsets[0], int.Parse(AppSettings.LabelCodeLength));
+                parts[1] = input.Substring(offsets[1], int.Parse(AppSettings.LabelNameLength));
+                parts[2] = input.Substring(offsets[2], int.Parse(AppSettings.LabelWeightLength));
                 parts[3] = input.Substring(prefixLength);
 
                 // Only these three prefix values use the prefixed lookup, which passes true and
                 // writes the resolved code into parts[1]. Any other prefix falls back to the plain
                 // lookup of the full input.
-                if (parts[0].Equals(AppSettings.aons) || parts[0].Equals(AppSettings.aont) || parts[0].Equals(AppSettings.aonu))
+                if (parts[0].Equals(AppSettings.LabelCode1) || parts[0].Equals(AppSettings.LabelCode2) || parts[0].Equals(AppSettings.LabelCode3))
                 {
                     result = documentNumberer.LoadItemExtendedByCode(input, string.Empty, itemPicture, infoLabel, ref parts[1], ref name, ref alias, ref unitCode, ref amount, ref groupCode, ref typeCode, ref brandCode, ref extraCode, ref supplierCode, ref rateText, ref categoryCode, ref cost, true);
                     // 0 and 1 both count as found, and any other result rejects the entry.
@@ -566,9 +566,9 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
     {
         feeEdit.EditValue = Math.Abs(Convert.ToDecimal(feeEdit.EditValue));
         // Converts the percentage into an amount based on totalAmountEdit. For example, 10 percent of 250
-        // gives 25, rounded to AppSettings.aohd places.
+        // gives 25, rounded to AppSettings.PriceRoundingDecimals places.
         decimal value = Convert.ToDecimal(feeEdit.EditValue) / 100 * Convert.ToDecimal(totalAmountEdit.EditValue);
-        amountEdit.EditValue = Math.Round(value, AppSettings.aohd);
+        amountEdit.EditValue = Math.Round(value, AppSettings.PriceRoundingDecimals);
         ComputeSummaryTotals();
     }
 
@@ -661,7 +661,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         // Runs for every close that reaches this point.
         dataService.SaveHistory(accountCode, documentCode, false, string.Empty, string.Empty);
         ValueConverter.ShowStatus(UiHelper.EmptyText);
-        AuditLog.awjb();
+        AuditLog.Close();
     }
 
     private void OnAccountSelectClick(object sender, EventArgs e)

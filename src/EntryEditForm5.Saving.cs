@@ -587,7 +587,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             // the same batch.
             if (!accountCode.Equals(reference))
             {
-                userContext.alvk(accountCode, reference, ref NewEntryLogger);
+                userContext.BuildUpdateCommand(accountCode, reference, ref NewEntryLogger);
             }
 
             PostRevisedEntries(ref NewEntryLogger);
@@ -1426,7 +1426,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 
             if (!accountCode.Equals(reference))
             {
-                userContext.alvk(accountCode, reference, ref EditEntryLogger);
+                userContext.BuildUpdateCommand(accountCode, reference, ref EditEntryLogger);
             }
 
             PostRevisedEntries(ref EditEntryLogger);

@@ -265,7 +265,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 
         addButton.Enabled = !readOnly;
         applyButton.Enabled = !readOnly;
-        aeob.Enabled = !readOnly;
+        contactSelectButton.Enabled = !readOnly;
         batchButton.Enabled = !readOnly;
         searchButton.Enabled = !readOnly;
         pickButton.Enabled = !readOnly;
@@ -362,7 +362,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void UpdateTabColumnLayout()
     {
-        if (tabs.SelectedTabPage == salesTab)
+        if (tabControl.SelectedTabPage == salesTab)
         {
             typeColumn.Visible = true;
             quantityColumn.Visible = true;
@@ -390,7 +390,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             returnFeeColumn.VisibleIndex = -1;
             returnTaxColumn.VisibleIndex = -1;
         }
-        else if (tabs.SelectedTabPage == historyTab)
+        else if (tabControl.SelectedTabPage == historyTab)
         {
             typeColumn.Visible = false;
             quantityColumn.Visible = false;

@@ -78,7 +78,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
     LookUpEdit categoryLookUp;
     SimpleButton applyButton;
     Panel toolbarPanel, buttonPanel;
-    XtraTabControl tabs;
+    XtraTabControl tabControl;
     XtraTabPage salesTab, historyTab;
     GridColumn itemColumn, quantityDetailColumn, priceColumn;
     RepositoryItemTextEdit unitRepository, taxRepository, discountRepository;
@@ -251,9 +251,9 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             SetEditableState(false);
             LoadRecord(accountCode);
         }
-        // When AppSettings.aoly is false, the category and status controls are hidden on every
+        // When AppSettings.ForeignCurrencyEnabled is false, the category and status controls are hidden on every
         // refresh. Nothing here makes them visible again.
-        if (!AppSettings.aoly)
+        if (!AppSettings.ForeignCurrencyEnabled)
         {
             categoryCombo.Visible = false;
             unitPriceEdit.Visible = false;
@@ -263,14 +263,14 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         // These steps run after the record is loaded or reset, so the status text reflects the
         // document that has just been loaded or reset.
         UpdateStatusText();
-        ValueConverter.aopc(topPanel);
-        ValueConverter.aopc(saveButton);
-        ValueConverter.aopc(clearButton);
-        ValueConverter.aopc(refreshButton);
-        ValueConverter.aopc(editButton);
-        ValueConverter.aopc(closeButton);
-        ValueConverter.aopc(backButton);
-        ValueConverter.aopd(gridView);
+        ValueConverter.ApplyButtonLook(topPanel);
+        ValueConverter.ApplyButtonLook(saveButton);
+        ValueConverter.ApplyButtonLook(clearButton);
+        ValueConverter.ApplyButtonLook(refreshButton);
+        ValueConverter.ApplyButtonLook(editButton);
+        ValueConverter.ApplyButtonLook(closeButton);
+        ValueConverter.ApplyButtonLook(backButton);
+        ValueConverter.ApplyEditorLook(gridView);
         ValueConverter.ApplyStyle(codeColumn);
         ValueConverter.ApplyStyle(editableColumn);
         ValueConverter.ApplyStyle(nameColumn);
@@ -492,11 +492,11 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
     #endregion
     private string accessNote;
     private string addressText;
-    private string aehs = string.Empty;
-    private string aeht = string.Empty;
-    private string aehu = string.Empty;
-    private string aehv = string.Empty;
-    private string aekz = string.Empty;
+    private string lookup1Value = string.Empty;
+    private string lookup2Value = string.Empty;
+    private string lookup3Value = string.Empty;
+    private string lookup4Value = string.Empty;
+    private string customerTaxCode = string.Empty;
     private string approvalNote;
     private string batchUnitCode;
     private string branchCode;

@@ -10,7 +10,7 @@ using DevExpress.XtraEditors;
 /// </summary>
 public sealed class EntryEditForm6 : XtraForm
 {
-    private QueryRunner query;
+    private QueryRunner queryRunner;
 
     private PriceCalculator3 priceCalculator;
 
@@ -39,7 +39,7 @@ public sealed class EntryEditForm6 : XtraForm
     public EntryEditForm6()
     {
         InitializeComponent();
-        query = new QueryRunner(ConfigValues.Session);
+        queryRunner = new QueryRunner(ConfigValues.Session);
         editMode = ValueConverter.EditMode.Add;
         currentCode = string.Empty;
         priceCalculator = new PriceCalculator3(ConfigValues.Session);
@@ -51,7 +51,7 @@ public sealed class EntryEditForm6 : XtraForm
     public EntryEditForm6(string code)
     {
         InitializeComponent();
-        query = new QueryRunner(ConfigValues.Session);
+        queryRunner = new QueryRunner(ConfigValues.Session);
         editMode = ValueConverter.EditMode.Edit;
         currentCode = code;
         priceCalculator = new PriceCalculator3(ConfigValues.Session);
@@ -78,13 +78,13 @@ public sealed class EntryEditForm6 : XtraForm
     private void LoadData()
     {
         DataTable dataTable = new DataTable(StringTable.Get(1114670711));
-        query = new QueryRunner(ConfigValues.Session);
-        query.SetFields(StringTable.Get(1114847420));
-        query.AddWhere(StringTable.Get(1114794049), currentCode);
+        queryRunner = new QueryRunner(ConfigValues.Session);
+        queryRunner.SetFields(StringTable.Get(1114847420));
+        queryRunner.AddWhere(StringTable.Get(1114794049), currentCode);
         // Select fills the table through the ref argument.
         dataTable = null;
         // A nonzero result counts as failure, and the fields stay blank.
-        if (query.Select(StringTable.Get(1114794109), ref dataTable, true) > 0)
+        if (queryRunner.Select(StringTable.Get(1114794109), ref dataTable, true) > 0)
         {
             return;
         }
@@ -126,15 +126,15 @@ public sealed class EntryEditForm6 : XtraForm
 
         if (editMode == ValueConverter.EditMode.Add)
         {
-            query.Begin(QueryRunner.CommandKind.Insert, StringTable.Get(1114749216));
-            query.AddInsertValue(StringTable.Get(1114749281), codeEdit.EditValue);
-            query.AddInsertValue(StringTable.Get(1114844281), descriptionEdit.EditValue);
+            queryRunner.Begin(QueryRunner.CommandKind.Insert, StringTable.Get(1114749216));
+            queryRunner.AddInsertValue(StringTable.Get(1114749281), codeEdit.EditValue);
+            queryRunner.AddInsertValue(StringTable.Get(1114844281), descriptionEdit.EditValue);
             try
             {
                 // Set to -1 so that if Execute throws, num stays nonzero and the failure branch
                 // runs.
                 num = -1;
-                num = query.Execute();
+                num = queryRunner.Execute();
             }
             catch (DatabaseException ex)
             {
@@ -159,16 +159,16 @@ public sealed class EntryEditForm6 : XtraForm
         }
         else if (editMode == ValueConverter.EditMode.Edit)
         {
-            query.Begin(QueryRunner.CommandKind.Update, StringTable.Get(1114749216));
-            query.AddUpdateValue(StringTable.Get(1114749281), codeEdit.EditValue);
-            query.AddUpdateValue(StringTable.Get(1114844281), descriptionEdit.EditValue);
+            queryRunner.Begin(QueryRunner.CommandKind.Update, StringTable.Get(1114749216));
+            queryRunner.AddUpdateValue(StringTable.Get(1114749281), codeEdit.EditValue);
+            queryRunner.AddUpdateValue(StringTable.Get(1114844281), descriptionEdit.EditValue);
             // Matches on the code as loaded, not the edited one, so changing the code field
             // renames the existing row.
-            query.AddWhere(StringTable.Get(1114749281), StringTable.Get(1114673589), currentCode, string.Empty);
+            queryRunner.AddWhere(StringTable.Get(1114749281), StringTable.Get(1114673589), currentCode, string.Empty);
             try
             {
                 num = -1;
-                num = query.Execute();
+                num = queryRunner.Execute();
             }
             catch (DatabaseException ex2)
             {

@@ -218,7 +218,7 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
         {
             partnerLabel.Visible = false; accountLookUp.Visible = false; extraCombo.Visible = false; partnerHintLabel.Visible = false;
         }
-        else if (documentType.Equals(DocumentTypes.afxq))
+        else if (documentType.Equals(DocumentTypes.PartnerAdjustment))
         {
             partnerLabel.Visible = true; accountLookUp.Visible = true; extraCombo.Visible = true; partnerHintLabel.Visible = true;
         }
@@ -234,14 +234,14 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
             LoadDocument(currentCode);
             ApplyReadOnly(false);
         }
-        ValueConverter.aopc(topPanel);
+        ValueConverter.ApplyButtonLook(topPanel);
 
-        ValueConverter.aopc(editButton);
-        ValueConverter.aopc(addButton);
-        ValueConverter.aopc(primaryButton);
-        ValueConverter.aopc(addButton2);
-        ValueConverter.aopc(secondaryButton);
-        ValueConverter.aopd(entryGridView);
+        ValueConverter.ApplyButtonLook(editButton);
+        ValueConverter.ApplyButtonLook(addButton);
+        ValueConverter.ApplyButtonLook(primaryButton);
+        ValueConverter.ApplyButtonLook(addButton2);
+        ValueConverter.ApplyButtonLook(secondaryButton);
+        ValueConverter.ApplyEditorLook(entryGridView);
         ValueConverter.ApplyStyle(columnCode);
         ValueConverter.ApplyStyle(codeColumn);
         ValueConverter.ApplyStyle(columnQuantity);
@@ -356,7 +356,7 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
                 {
                     ValueConverter.SetFormTitle(this, 1, StringTable.ains(1115527521), StringTable.ains(1115018459), String.Empty);
                 }
-                else if (documentType.Equals(DocumentTypes.afxq))
+                else if (documentType.Equals(DocumentTypes.PartnerAdjustment))
                 {
                     ValueConverter.SetFormTitle(this, 1, StringTable.ains(1115527434), StringTable.ains(1115018491), String.Empty);
                 }
@@ -380,7 +380,7 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
                 {
                     ValueConverter.SetFormTitle(this, 2, StringTable.ains(1115527643), StringTable.ains(1115018459), currentCode);
                 }
-                else if (documentType.Equals(DocumentTypes.afxq))
+                else if (documentType.Equals(DocumentTypes.PartnerAdjustment))
                 {
                     ValueConverter.SetFormTitle(this, 2, StringTable.ains(1115527621), StringTable.ains(1115018491), currentCode);
                 }
@@ -402,7 +402,7 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
                 {
                     ValueConverter.SetFormTitle(this, 2, StringTable.ains(1115527643), StringTable.ains(1115018459), currentCode);
                 }
-                else if (documentType.Equals(DocumentTypes.afxq))
+                else if (documentType.Equals(DocumentTypes.PartnerAdjustment))
                 {
                     ValueConverter.SetFormTitle(this, 2, StringTable.ains(1115527621), StringTable.ains(1115018491), currentCode);
                 }
@@ -427,9 +427,9 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
                 {
                     ValueConverter.SetFormTitle(this, 1, StringTable.ains(1115527521), StringTable.ains(1115018459), String.Empty);
                 }
-                else if (documentType.Equals(DocumentTypes.afxq))
+                else if (documentType.Equals(DocumentTypes.PartnerAdjustment))
                 {
-                    // In View mode the afxq type uses the same title key as its Update and Delete
+                    // In View mode the PartnerAdjustment type uses the same title key as its Update and Delete
                     // cases, unlike the other two types.
                     ValueConverter.SetFormTitle(this, 1, StringTable.ains(1115527621), StringTable.ains(1115018491), String.Empty);
                 }
@@ -474,7 +474,7 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
         }
         else
         {
-            this.documentDate.EditValue = amountCalculator.urd();
+            this.documentDate.EditValue = amountCalculator.GetDatabaseTime();
         }
         descriptionEdit.Text = String.Empty;
         entryGrid.DataSource = null;
@@ -483,7 +483,7 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
         this.amountText.EditValue = 0m;
         ValueConverter.FormatAmount(amountText, true);
         ValueConverter.FormatQuantity(columnPrice);
-        ValueConverter.aopd(nameEditor);
+        ValueConverter.ApplyEditorLook(nameEditor);
         ValueConverter.ShowStatus(UiHelper.EmptyText);
 
         if (documentType.Equals(DocumentTypes.KeyGroupA))
@@ -507,7 +507,7 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
                 auditTrail.FillWithSelection(categoryComboBox, false);
             }                
         }
-        else if (documentType.Equals(DocumentTypes.afxq))
+        else if (documentType.Equals(DocumentTypes.PartnerAdjustment))
         {
             auditTrail.FillByRole(typeComboBox, true);
             this.Text = StringTable.ains(1115018491);
@@ -543,23 +543,23 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
         savedType = this.typeComboBox.Text;
         channelText = this.categoryComboBox.Text;
         savedDate = documentDate.DateTime; // gán ngày chứng từ
-        detailPanel.Visible = AppSettings.aolr;
-        ValueConverter.aopd(nameEditor);
+        detailPanel.Visible = AppSettings.ShowEntryPanel;
+        ValueConverter.ApplyEditorLook(nameEditor);
 
         if (this.closeMode == ValueConverter.EditMode.Insert)
         {
-            ValueConverter.aopd(documentDate);
+            ValueConverter.ApplyEditorLook(documentDate);
         }
         else
         {
-            ValueConverter.aopc(documentDate);
+            ValueConverter.ApplyButtonLook(documentDate);
         }
 
-        columnSupplier.Visible = AppSettings.aomq;
-        columnBarcode.Visible = AppSettings.aomr;
-        columnLocation.Visible = AppSettings.aoms;
-        columnDiscount.Visible = AppSettings.aomt;
-        columnTax.Visible = AppSettings.aomt;
+        columnSupplier.Visible = AppSettings.ShowEntryColumn1;
+        columnBarcode.Visible = AppSettings.ShowEntryColumn2;
+        columnLocation.Visible = AppSettings.ShowEntryColumn3;
+        columnDiscount.Visible = AppSettings.ShowEntryColumnPair;
+        columnTax.Visible = AppSettings.ShowEntryColumnPair;
         codeColumn.OptionsColumn.AllowEdit = true;
         // The grid is bound to the freshly created main table, which RecalculateTotal later reads
         // back through DataSource.
@@ -590,7 +590,7 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void ApplyReadOnly(bool readOnly)
     {
-        // vd stays empty for the afxq type, so the number and date checks are made against an
+        // vd stays empty for the PartnerAdjustment type, so the number and date checks are made against an
         // empty key for that type.
         string vd = String.Empty;
 

@@ -12,7 +12,7 @@ public sealed class EntryEditorForm3 : XtraForm
     #region " Constructor section "
 
     private int currentPage = 0;
-    private QueryRunner query;
+    private QueryRunner queryRunner;
     private JournalWriter3 journal;
     private DataTable codeTable = null;
     /// <summary>
@@ -24,7 +24,7 @@ public sealed class EntryEditorForm3 : XtraForm
     public EntryEditorForm3()
     {
         this.InitializeComponent();
-        this.query = new QueryRunner(ConfigValues.Session);
+        this.queryRunner = new QueryRunner(ConfigValues.Session);
         this.journal = new JournalWriter3();
         // Called before Load, so the user settings exist before SetupForm or SaveSettings use
         // them.
@@ -72,7 +72,7 @@ public sealed class EntryEditorForm3 : XtraForm
         // Define input masks
 
         ValueConverter.FormatQuantity(this.repoValue);
-        ValueConverter.aopd(this.colValue);
+        ValueConverter.ApplyEditorLook(this.colValue);
         this.txtBranchCode.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
         this.txtBranchCode.Properties.Mask.EditMask = "\\d*";
         this.txtBranchCode.Properties.MaxLength = 5;
@@ -134,7 +134,7 @@ public sealed class EntryEditorForm3 : XtraForm
         this.txtPnd53.EditValue = AppSettingsCache.GetValue2("ภงด.53/ยังไม่ถึงกำหนด");
         this.cboDefaultCode.EditValue = AppSettingsCache.GetValue2("ผู้ทำรายการ");
 
-        if ((AppSettings.aoly) == false)
+        if ((AppSettings.ForeignCurrencyEnabled) == false)
         {
             // With the Codes page hidden, start on the General page (index 0).
             currentPage = 0;
@@ -202,7 +202,7 @@ public sealed class EntryEditorForm3 : XtraForm
         var year = Convert.ToInt32(this.spnYear.EditValue);
 
         // Fills periodStart and periodEnd through ref. The label shows both as dd/MM/yyyy.
-        JournalWriter3.ajzj(month, year, ref periodStart, ref periodEnd);
+        JournalWriter3.GetPeriodRange(month, year, ref periodStart, ref periodEnd);
 
         this.lblPeriodRange.Text = this.periodStart.ToString("dd/MM/yyyy") + " - " + this.periodEnd.ToString("dd/MM/yyyy");
         this.lblStatus.Text = "ตรวจสอบ - ปรับแต่ง ";
@@ -211,13 +211,13 @@ public sealed class EntryEditorForm3 : XtraForm
     public void LoadComboItems(ComboBoxEdit combo, bool selectDefault)
     {
         string defaultCode = String.Empty;
-        this.query = new QueryRunner(ConfigValues.Session);
+        this.queryRunner = new QueryRunner(ConfigValues.Session);
 
-        this.query.SetSql("ความลับ.ดผ_ภท_ดึงข้อมูล");
+        this.queryRunner.SetSql("ความลับ.ดผ_ภท_ดึงข้อมูล");
 
         DataTable table = null;
         // A nonzero result means the query failed. The combo keeps its old items and selection.
-        if (this.query.Query(StringTable.ains(1114638682), ref table, true) > 0)
+        if (this.queryRunner.Query(StringTable.ains(1114638682), ref table, true) > 0)
             return;
 
         combo.Properties.Items.Clear();
@@ -238,12 +238,12 @@ public sealed class EntryEditorForm3 : XtraForm
 
     public void LoadGridData()
     {
-        this.query = new QueryRunner(ConfigValues.Session);
+        this.queryRunner = new QueryRunner(ConfigValues.Session);
 
-        this.query.SetSql("ความลับ.ดผ_ภท_ดึงคั่นหมาย");
+        this.queryRunner.SetSql("ความลับ.ดผ_ภท_ดึงคั่นหมาย");
 
         DataTable table = null;
-        if (this.query.Query(StringTable.ains(1114638682), ref table, true) > 0)
+        if (this.queryRunner.Query(StringTable.ains(1114638682), ref table, true) > 0)
             return;
         foreach (DataRow row in table.Rows)
         {
@@ -351,7 +351,7 @@ public sealed class EntryEditorForm3 : XtraForm
                 writer.AddWhere("รหัสส", "เงื่อนไขสตริง", "สาขา 00000", String.Empty);
                 writer.EndCommand();
                 AppSettings.OfficeCode = code;
-                AppSettings.aoii = code;
+                AppSettings.SavedOfficeCode = code;
             }
             else
             {
@@ -390,7 +390,7 @@ public sealed class EntryEditorForm3 : XtraForm
                 writer.EndCommand();
 
                 AppSettings.OfficeCode = code;
-                AppSettings.aoii = code;
+                AppSettings.SavedOfficeCode = code;
             }
 
             code = this.txtSecondBranch.Text.Trim();
@@ -443,25 +443,25 @@ public sealed class EntryEditorForm3 : XtraForm
                 ClearBranchData(code);
         }
 
-        this.query.Begin(QueryRunner.CommandKind.StoredProcedure, "ความลับ.ดผ_ภท_บันทึก_วันที่คั่น");
-        this.query.AddParameter("ความลับ.ดผ_ภท_บันทึก_วันที่คั่น", "เงื่อนไขสตริง");
+        this.queryRunner.Begin(QueryRunner.CommandKind.StoredProcedure, "ความลับ.ดผ_ภท_บันทึก_วันที่คั่น");
+        this.queryRunner.AddParameter("ความลับ.ดผ_ภท_บันทึก_วันที่คั่น", "เงื่อนไขสตริง");
 
-        this.query.SetValue("การยื่นแบบชำระภาษี", this.txtFiling.Text);
-        this.query.SetValue("ยอดภาษี", this.txtTax.Text);
-        this.query.SetValue("เงินเพิ่ม", this.txtSurcharge.Text);
-        this.query.SetValue("ภงด.3/ยังไม่ถึงกำหนด", this.txtPnd3.Text);
-        this.query.SetValue("ภงด.53/ยังไม่ถึงกำหนด", this.txtPnd53.Text);
+        this.queryRunner.SetValue("การยื่นแบบชำระภาษี", this.txtFiling.Text);
+        this.queryRunner.SetValue("ยอดภาษี", this.txtTax.Text);
+        this.queryRunner.SetValue("เงินเพิ่ม", this.txtSurcharge.Text);
+        this.queryRunner.SetValue("ภงด.3/ยังไม่ถึงกำหนด", this.txtPnd3.Text);
+        this.queryRunner.SetValue("ภงด.53/ยังไม่ถึงกำหนด", this.txtPnd53.Text);
 
         // SelectedIndex is zero-based, so +1 gives months 1 to 12. With no selection it sends 0.
-        this.query.SetValue("เดือนภ.ง.ด.3", (this.cboMonth.SelectedIndex + 1).ToString());
-        this.query.SetValue("ปีภ.ง.ด.3", this.spnYear.EditValue.ToString());
-        this.query.SetValue(StringTable.ains(1114753214), (this.cboPeriodMonth.SelectedIndex + 1).ToString());
-        this.query.SetValue("เดือนภ.ง.ด.53", (this.cboMonth.SelectedIndex + 1).ToString());
-        this.query.SetValue("ปีภ.ง.ด.53", this.spnYear.EditValue.ToString());
-        this.query.SetValue("ผู้ทำรายการ", this.cboDefaultCode.Text);
+        this.queryRunner.SetValue("เดือนภ.ง.ด.3", (this.cboMonth.SelectedIndex + 1).ToString());
+        this.queryRunner.SetValue("ปีภ.ง.ด.3", this.spnYear.EditValue.ToString());
+        this.queryRunner.SetValue(StringTable.ains(1114753214), (this.cboPeriodMonth.SelectedIndex + 1).ToString());
+        this.queryRunner.SetValue("เดือนภ.ง.ด.53", (this.cboMonth.SelectedIndex + 1).ToString());
+        this.queryRunner.SetValue("ปีภ.ง.ด.53", this.spnYear.EditValue.ToString());
+        this.queryRunner.SetValue("ผู้ทำรายการ", this.cboDefaultCode.Text);
 
-        this.query.SetValue("มาจาก", 1);
-        this.query.SetValue("ความลับ_เวลา", 0);
+        this.queryRunner.SetValue("มาจาก", 1);
+        this.queryRunner.SetValue("ความลับ_เวลา", 0);
 
         branchType = String.Empty;
         // Only the real-mark type maps to a mode-specific value. Any other type sends the same
@@ -489,7 +489,7 @@ public sealed class EntryEditorForm3 : XtraForm
             }
         }
 
-        this.query.SetValue("ประเภทเครื่องหมาย", branchType);
+        this.queryRunner.SetValue("ประเภทเครื่องหมาย", branchType);
 
         string salesOption = String.Empty;
         // An unmatched or empty sales option sends an empty string.
@@ -502,11 +502,11 @@ public sealed class EntryEditorForm3 : XtraForm
             salesOption = "ก.ยอดขาย";
         }
 
-        this.query.SetValue("ก.ให้ยอดขาย", salesOption);
+        this.queryRunner.SetValue("ก.ให้ยอดขาย", salesOption);
 
         try
         {
-            this.query.Execute();
+            this.queryRunner.Execute();
 
             this.SaveCodeValues();
 
@@ -514,7 +514,7 @@ public sealed class EntryEditorForm3 : XtraForm
 
             // Any nonzero return from queuing counts as a failure. The dialog then stays open with
             // no message.
-            if (this.userSettings.avee("กระบวนการ", AppSettings.aoii) != 0)
+            if (this.userSettings.SaveValue("กระบวนการ", AppSettings.SavedOfficeCode) != 0)
                 failures += 1;
 
             if (failures == 0)
@@ -535,10 +535,10 @@ public sealed class EntryEditorForm3 : XtraForm
 
     private void ClearWorkData()
     {
-        this.query.SetSql(AppTexts.GetAppTitle());
+        this.queryRunner.SetSql(AppTexts.GetAppTitle());
         try
         {
-            this.query.Execute();
+            this.queryRunner.Execute();
         }
         catch (DatabaseException exc)
         {
@@ -548,11 +548,11 @@ public sealed class EntryEditorForm3 : XtraForm
 
     private void ClearBranchData(string code)
     {
-        this.query.SetSql(AppTexts.GetAppDescription());
-        this.query.AddParameter("สตริง", code);
+        this.queryRunner.SetSql(AppTexts.GetAppDescription());
+        this.queryRunner.AddParameter("สตริง", code);
         try
         {
-            this.query.Execute();
+            this.queryRunner.Execute();
         }
         catch (DatabaseException exc)
         {
@@ -569,11 +569,11 @@ public sealed class EntryEditorForm3 : XtraForm
         var defaultCode = this.cboDefaultCode.Text.Trim();
 
         sql = "ความลับ.ดผ_ภท_บันทึก_วันที่คั่น_สตริง";
-        this.query.SetSql(sql);
+        this.queryRunner.SetSql(sql);
 
         try
         {
-            this.query.Execute();
+            this.queryRunner.Execute();
         }
         catch (DatabaseException)
         {
@@ -585,7 +585,7 @@ public sealed class EntryEditorForm3 : XtraForm
             value = 1;
 
             sql = "ความลับ.ดผ_ภท_บันทึก_วันที่คั่น_คำอธิบาย";
-            this.query.SetSql(sql);
+            this.queryRunner.SetSql(sql);
 
             // The default code is always saved with value 1 and the default flag set, whatever the
             // grid holds. Other rows keep their grid value and take the radio option as
@@ -593,24 +593,24 @@ public sealed class EntryEditorForm3 : XtraForm
             if (code.Equals(defaultCode))
             {
                 value = 1;
-                this.query.AddParameter("มูลค่า", value);
-                this.query.AddParameter("ไม่กำหนดเอง", true);
-                this.query.AddParameter("คำอธิบาย", String.Empty);
+                this.queryRunner.AddParameter("มูลค่า", value);
+                this.queryRunner.AddParameter("ไม่กำหนดเอง", true);
+                this.queryRunner.AddParameter("คำอธิบาย", String.Empty);
             }
             else
             {
                 value = ValueConverter.ToDecimal(row["มูลค่า"]);
-                this.query.AddParameter("มูลค่า", value);
-                this.query.AddParameter("ไม่กำหนดเอง", false);
-                this.query.AddParameter("คำอธิบาย", this.rdoOption.EditValue);
+                this.queryRunner.AddParameter("มูลค่า", value);
+                this.queryRunner.AddParameter("ไม่กำหนดเอง", false);
+                this.queryRunner.AddParameter("คำอธิบาย", this.rdoOption.EditValue);
             }
 
-            this.query.AddParameter("สตริง", code);
+            this.queryRunner.AddParameter("สตริง", code);
             // Database errors for a single row are swallowed so the remaining rows are still
             // saved.
             try
             {
-                this.query.Execute();
+                this.queryRunner.Execute();
             }
             catch (DatabaseException)
             {
@@ -621,14 +621,14 @@ public sealed class EntryEditorForm3 : XtraForm
             // The stored period is always day 1 of the chosen month and year.
             var periodDate = new DateTime(year, month, 1);
 
-            this.query.Begin(QueryRunner.CommandKind.Insert, "ความลับ.ดผ_ภท_บันทึก_วันที่คั่น");
-            this.query.SetValue("สตริง", code);
-            this.query.SetValue("เวลา", periodDate);
-            this.query.SetValue("มูลค่า", value);
+            this.queryRunner.Begin(QueryRunner.CommandKind.Insert, "ความลับ.ดผ_ภท_บันทึก_วันที่คั่น");
+            this.queryRunner.SetValue("สตริง", code);
+            this.queryRunner.SetValue("เวลา", periodDate);
+            this.queryRunner.SetValue("มูลค่า", value);
 
             try
             {
-                this.query.Execute();
+                this.queryRunner.Execute();
             }
             catch (DatabaseException)
             {
@@ -638,9 +638,9 @@ public sealed class EntryEditorForm3 : XtraForm
         // Unlike the per-row calls, this final call is not wrapped, so a DatabaseException here
         // reaches SaveSettings' catch.
         sql = "ความลับ.ดผ_ภท_บันทึก_วันที่คั่น_คำอธิบาย";
-        this.query.SetSql(sql);
-        this.query.AddParameter("สตริง", this.cboDefaultCode.EditValue);
-        this.query.Execute();
+        this.queryRunner.SetSql(sql);
+        this.queryRunner.AddParameter("สตริง", this.cboDefaultCode.EditValue);
+        this.queryRunner.Execute();
     }
 
     #endregion
@@ -710,9 +710,9 @@ public sealed class EntryEditorForm3 : XtraForm
                     // กรณีเพิ่มรายการใหม่
                     if (newValue.ToString().Trim().Equals(string.Empty) == false)
                     {
-                        this.query.Begin(QueryRunner.CommandKind.Insert, tableName);
-                        this.query.SetValue(fieldCode, newValue);
-                        this.query.Execute();
+                        this.queryRunner.Begin(QueryRunner.CommandKind.Insert, tableName);
+                        this.queryRunner.SetValue(fieldCode, newValue);
+                        this.queryRunner.Execute();
                     }
                 }
                 else
@@ -720,10 +720,10 @@ public sealed class EntryEditorForm3 : XtraForm
                     // - กรณีแก้ไป
                     if (newValue.ToString().Trim().Equals(string.Empty) == false)
                     {
-                        this.query.Begin(QueryRunner.CommandKind.Update, tableName);
-                        this.query.SetValue(fieldCode, newValue);
-                        this.query.AddWhere(fieldCode, "เงื่อนไขสตริง", originalCode, string.Empty);
-                        this.query.Execute();
+                        this.queryRunner.Begin(QueryRunner.CommandKind.Update, tableName);
+                        this.queryRunner.SetValue(fieldCode, newValue);
+                        this.queryRunner.AddWhere(fieldCode, "เงื่อนไขสตริง", originalCode, string.Empty);
+                        this.queryRunner.Execute();
                     }
                 }
 
@@ -737,20 +737,20 @@ public sealed class EntryEditorForm3 : XtraForm
         {
             if (newValue.ToString().Trim().Equals(string.Empty) == false)
             {
-                this.query.Begin(QueryRunner.CommandKind.Update, tableName);
-                this.query.SetValue(fieldDescription, newValue);
-                this.query.AddWhere(fieldCode, "เงื่อนไขสตริง", originalCode, string.Empty);
-                this.query.Execute();
+                this.queryRunner.Begin(QueryRunner.CommandKind.Update, tableName);
+                this.queryRunner.SetValue(fieldDescription, newValue);
+                this.queryRunner.AddWhere(fieldCode, "เงื่อนไขสตริง", originalCode, string.Empty);
+                this.queryRunner.Execute();
             }
         }
         else if (e.Column.FieldName.Equals(this.fieldValue))
         {
             if (newValue != null)
             {
-                this.query.Begin(QueryRunner.CommandKind.Update, tableName);
-                this.query.SetValue(fieldValue, newValue);
-                this.query.AddWhere(fieldCode, "เงื่อนไขสตริง", originalCode, string.Empty);
-                this.query.Execute();
+                this.queryRunner.Begin(QueryRunner.CommandKind.Update, tableName);
+                this.queryRunner.SetValue(fieldValue, newValue);
+                this.queryRunner.AddWhere(fieldCode, "เงื่อนไขสตริง", originalCode, string.Empty);
+                this.queryRunner.Execute();
             }
         }
     }
@@ -814,9 +814,9 @@ public sealed class EntryEditorForm3 : XtraForm
         {
             try
             {
-                this.query.Begin(QueryRunner.CommandKind.Delete, tableName);
-                this.query.AddWhere(fieldCode, "เงื่อนไขสตริง", code, string.Empty);
-                this.query.Execute();
+                this.queryRunner.Begin(QueryRunner.CommandKind.Delete, tableName);
+                this.queryRunner.AddWhere(fieldCode, "เงื่อนไขสตริง", code, string.Empty);
+                this.queryRunner.Execute();
 
                 // The grid row is removed only after the database delete succeeds. The default
                 // combo is then reloaded, since the deleted code may have been the default.

@@ -64,7 +64,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
 	/// </summary>
 	private void PickLinkedItem(object sender, EventArgs e)
 	{
-		if (this.currentMode.Equals(DocumentTypes.afxr) || this.currentMode.Equals(DocumentTypes.afxs))
+		if (this.currentMode.Equals(DocumentTypes.EntryEditor4First) || this.currentMode.Equals(DocumentTypes.EntryEditor4FirstAlt))
 		{
 			ItemPicker itemPicker = new ItemPicker();
 			if (itemPicker.Run() == 1)
@@ -79,7 +79,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
 			}
 			return;
 		}
-		if (this.currentMode.Equals(DocumentTypes.afxx) || this.currentMode.Equals(DocumentTypes.afxy))
+		if (this.currentMode.Equals(DocumentTypes.EntryEditor4Second) || this.currentMode.Equals(DocumentTypes.EntryEditor4SecondAlt))
 		{
 			LookupDialog lookupDialog = new LookupDialog();
 			if (lookupDialog.Run() == 1)
@@ -114,7 +114,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
 			this.accountLookup.Focus();
 			return;
 		}
-		ChildForm2 childForm = new ChildForm2(this.accountLookup.EditValue.ToString(), ActionKeys.amjt);
+		ChildForm2 childForm = new ChildForm2(this.accountLookup.EditValue.ToString(), ActionKeys.CodeSearch);
 		string text = childForm.auzm();
 		if (!text.Trim().Equals(string.Empty))
 		{
@@ -136,12 +136,12 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
 	}
 
 	/// <summary>
-	/// Does nothing unless AppSettings.aoly is set. The same text variable is passed for two ref
+	/// Does nothing unless AppSettings.ForeignCurrencyEnabled is set. The same text variable is passed for two ref
 	/// arguments, so only the last value written to it remains, and that value is not used.
 	/// </summary>
 	private void UpdateRateFromCombo(object sender, EventArgs e)
 	{
-		if (!AppSettings.aoly)
+		if (!AppSettings.ForeignCurrencyEnabled)
 		{
 			return;
 		}
@@ -752,12 +752,12 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
 		entryRecord.eqw(num9);
         entryRecord.eqx(num11);
 		entryRecord.eqy(num10);
-		// The grid is written back only when aund() returns 0. For any other result the row stays
+		// The grid is written back only when ShowEditor() returns 0. For any other result the row stays
 		// as the user left it.
 		if ((int)entryRecord.ShowEditor() == 0)
 		{
 			this.detailGridView.SetRowCellValue(num, StringTable.ains(1114663655), entryRecord.eqo());
-			this.detailGridView.SetRowCellValue(num, StringTable.ains(1114698715), entryRecord.aunc());
+			this.detailGridView.SetRowCellValue(num, StringTable.ains(1114698715), entryRecord.GetEditedQuantity());
 			// These two cells are written only when the record changed their value. This keeps an
 			// equal value from raising another cell-change event.
 			if (num3 != entryRecord.eqp())

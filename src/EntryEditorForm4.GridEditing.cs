@@ -142,7 +142,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
         string itemCode;
         int rowId;
         // Line amount in the quantity, price and discount branches is quantity * (price -
-        // discount% of price), rounded to AppSettings.aohd places. For example 3 * (10.00 - 10% of
+        // discount% of price), rounded to AppSettings.PriceRoundingDecimals places. For example 3 * (10.00 - 10% of
         // 10.00) = 27.00.
         string itemName = string.Empty;
         unit = string.Empty;
@@ -208,9 +208,9 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
             {
             }
             price = this.amountCalculator.GetCostPrice(itemCode, unit, this.categoryCombo.Text, Convert.ToDecimal(this.factorBox.EditValue));
-            price = Math.Round(price, AppSettings.aohd);
+            price = Math.Round(price, AppSettings.PriceRoundingDecimals);
             total = this.amountCalculator.CalculateDiscountAmount(price, taxRate, (string)null);
-            total = Math.Round(total, AppSettings.aohd);
+            total = Math.Round(total, AppSettings.PriceRoundingDecimals);
             conversion = this.amountCalculator.GetCost(itemCode, unit, 1);
             lineKey = string.Empty;
             // These flags hold back the price and discount prompts while the row is being
@@ -243,9 +243,9 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114760759), taxRate);
                 this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114769599), lineType);
                 this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114682231), groupCode);
-                // Only the modes afxx and afxy start a new line with the second flag value. An
+                // Only the modes EntryEditor4Second and EntryEditor4SecondAlt start a new line with the second flag value. An
                 // existing row always gets the first value.
-                if ((!this.currentMode.Equals(DocumentTypes.afxx)) && (!this.currentMode.Equals(DocumentTypes.afxy)))
+                if ((!this.currentMode.Equals(DocumentTypes.EntryEditor4Second)) && (!this.currentMode.Equals(DocumentTypes.EntryEditor4SecondAlt)))
                 {
                     this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372032), StringTable.ains(1114674954));
                 }
@@ -275,7 +275,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114676363), lotCode);
                 this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115415788), string.Empty);
                 // An existing row has its total recalculated here from the new quantity and price.
-                this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), this.amountCalculator.CalculateDiscountAmount(Math.Round(Math.Abs(quantity) * price, AppSettings.aohd), taxRate, (string)null));
+                this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), this.amountCalculator.CalculateDiscountAmount(Math.Round(Math.Abs(quantity) * price, AppSettings.PriceRoundingDecimals), taxRate, (string)null));
             }
             this.comboBinder.FillRepositoryByQuery(this.categoryRepository, itemCode);
         }
@@ -301,10 +301,10 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 price = Convert.ToDecimal(this.detailGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786)));
                 quantity = Math.Abs(Convert.ToDecimal(newValue));
                 discount = Convert.ToDecimal(this.detailGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760780)));
-                price = Math.Round(price, AppSettings.aohd);
+                price = Math.Round(price, AppSettings.PriceRoundingDecimals);
                 // Only the new quantity is made absolute here; the stored price is read as is, so
                 // a negative price already in the row still yields a negative amount.
-                amount = Math.Round((quantity * ((price - (((discount / 100) * price))))), AppSettings.aohd);
+                amount = Math.Round((quantity * ((price - (((discount / 100) * price))))), AppSettings.PriceRoundingDecimals);
                 this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), amount);
                 if (!rowState.Equals(StringTable.ains(1114642196)))
                 {
@@ -327,8 +327,8 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 price = Math.Abs(Convert.ToDecimal(newValue));
                 quantity = Math.Abs(Convert.ToDecimal(this.detailGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715))));
                 discount = Convert.ToDecimal(this.detailGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760780)));
-                price = Math.Round(price, AppSettings.aohd);
-                amount = Math.Round((quantity * (price - (((discount / 100) * price)))), AppSettings.aohd);
+                price = Math.Round(price, AppSettings.PriceRoundingDecimals);
+                amount = Math.Round((quantity * (price - (((discount / 100) * price)))), AppSettings.PriceRoundingDecimals);
                 this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), amount);
                 if (!rowState.Equals(StringTable.ains(1114642196)))
                 {
@@ -367,8 +367,8 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 // The discount is taken as a percentage of price, so a discount above 100 makes
                 // the line amount negative; only its sign is stripped here.
                 discount = Math.Abs(Convert.ToDecimal(newValue));
-                price = Math.Round(price, AppSettings.aohd);
-                amount = Math.Round(quantity * (price - (((discount / 100) * price))), AppSettings.aohd);
+                price = Math.Round(price, AppSettings.PriceRoundingDecimals);
+                amount = Math.Round(quantity * (price - (((discount / 100) * price))), AppSettings.PriceRoundingDecimals);
                 this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), amount);
                 if (!rowState.Equals(StringTable.ains(1114642196)))
                 {
@@ -403,7 +403,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
             {
                 // Only the tax rate changes, so the total is built from the stored amount rather
                 // than recomputed from price and quantity.
-                amount = Math.Round(Convert.ToDecimal(this.detailGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.aohd);
+                amount = Math.Round(Convert.ToDecimal(this.detailGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.PriceRoundingDecimals);
                 taxRate = Math.Abs(Convert.ToDecimal(newValue));
                 total = this.amountCalculator.CalculateDiscountAmount(amount, taxRate, (string)null);
                 this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), total);
@@ -464,7 +464,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
             this.isLoading = true;
             unit = e.Value.ToString();
             price = this.amountCalculator.GetCostPrice(itemCode, unit, this.categoryCombo.Text, Convert.ToDecimal(this.factorBox.EditValue));
-            price = Math.Round(price, AppSettings.aohd);
+            price = Math.Round(price, AppSettings.PriceRoundingDecimals);
             this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
             this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372032), StringTable.ains(1114674954));
             // The total is built from the stored amount, which is not recomputed from the new
@@ -602,11 +602,11 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
             this.pictureLoader.SetSearchKey(this.categoryComboEdit.EditValue.ToString());
             // Only four document modes run the lookup. In any other mode result stays -1 and the
             // entry is rejected.
-            if (this.currentMode.Equals(DocumentTypes.afxr) || this.currentMode.Equals(DocumentTypes.afxs))
+            if (this.currentMode.Equals(DocumentTypes.EntryEditor4First) || this.currentMode.Equals(DocumentTypes.EntryEditor4FirstAlt))
             {
                 result = this.pictureLoader.LoadItemByCodeOrName(string.Empty, inputText, this.imageEdit, this.infoLabel2, ref itemCode, ref extraCode, ref itemName, ref unit, ref price, ref lineType, this.accountLookup.EditValue.ToString(), ref groupCode, ValueConverter.SearchScope.Auto, true, ref warehouseCode, ref lotCode, ref taxRate);
             }
-            else if (this.currentMode.Equals(DocumentTypes.afxx) || this.currentMode.Equals(DocumentTypes.afxy))
+            else if (this.currentMode.Equals(DocumentTypes.EntryEditor4Second) || this.currentMode.Equals(DocumentTypes.EntryEditor4SecondAlt))
             {
                 result = this.pictureLoader.LoadItemByCodeOrName(StringTable.ains(1114643462), inputText, this.imageEdit, this.infoLabel2, ref itemCode, ref extraCode, ref itemName, ref unit, ref price, ref lineType, this.accountLookup.EditValue.ToString(), ref groupCode, ValueConverter.SearchScope.Auto, true, ref warehouseCode, ref lotCode, ref taxRate);
             }

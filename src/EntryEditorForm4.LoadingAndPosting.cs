@@ -176,9 +176,9 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
         foreach (DataRow drow in lines.Rows)
         {
             temp_decimal = ValueConverter.ToDecimal(drow[StringTable.ains(1114927170)]);
-            // Rounds away from zero to aohd places, unlike the default half-to-even rounding
+            // Rounds away from zero to PriceRoundingDecimals places, unlike the default half-to-even rounding
             // elsewhere in this form. With 2 places, 2.345 becomes 2.35 here, not 2.34.
-            temp_decimal = System.Math.Round(temp_decimal, AppSettings.aohd, System.MidpointRounding.AwayFromZero);
+            temp_decimal = System.Math.Round(temp_decimal, AppSettings.PriceRoundingDecimals, System.MidpointRounding.AwayFromZero);
             shift = ValueConverter.ToText(drow[StringTable.ains(1114927217)]);
 
             if (AppSettings.aooo == AppSettings.DisplayMode.krt_jual && qwe.Equals(StringTable.ains(1114684731)))
@@ -191,7 +191,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
             {
                 // This override runs after the display-mode one, so when both apply the category's
                 // shift wins.
-                if (AppSettings.aomf && qwe.Equals(StringTable.ains(1114680627)))
+                if (AppSettings.UseRelatedPostingAccount && qwe.Equals(StringTable.ains(1114680627)))
                 {
                     shift = this.ledgerPoster.QueryRelatedString(this.categoryComboEdit.EditValue.ToString());
                 }
@@ -199,7 +199,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 // lineCounter is a field and is not reset here. Numbering continues across calls
                 // and lines, starting one past its previous value.
                 this.lineCounter++;
-                this.ledgerPoster.ajzj(shift, temp_decimal, asd, this.lineCounter, kd_obat, StringTable.ains(1114674994), dty, StringTable.ains(1114679482), pop, System.Convert.ToString(this.codeBox.EditValue), System.Convert.ToString(this.categoryCombo.EditValue), System.Convert.ToDecimal(this.factorBox.EditValue), JournalWriter3.SettingKeySeven, string.Empty, ref service);
+                this.ledgerPoster.WriteDetailLinesA(shift, temp_decimal, asd, this.lineCounter, kd_obat, StringTable.ains(1114674994), dty, StringTable.ains(1114679482), pop, System.Convert.ToString(this.codeBox.EditValue), System.Convert.ToString(this.categoryCombo.EditValue), System.Convert.ToDecimal(this.factorBox.EditValue), JournalWriter3.SettingKeySeven, string.Empty, ref service);
             }
         }
     }
@@ -261,7 +261,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
             this.currentTotal = ValueConverter.ToDecimal(dtable.Rows[0][StringTable.ains(1115346981)]);
             this.adjustmentAmount = this.currentTotal;
             // adjustmentAmount keeps the stored total as loaded. currentTotal also adds whatever
-            // avgc derives from the description text. For example, a stored 100 with avgc
+            // CalculateTotal derives from the description text. For example, a stored 100 with CalculateTotal
             // returning 15 gives currentTotal 115 and adjustmentAmount 100.
             this.currentTotal = this.amountCalculator.CalculateTotal(this.descriptionEdit.Text) + this.currentTotal;
             this.pendingAmount = ValueConverter.ToDecimal(dtable.Rows[0][StringTable.ains(1115473697)]);
@@ -464,7 +464,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 // Net line value is price minus discount percent of price, times quantity.
                 // Math.Round without a mode rounds halves to even. For example, price 10000,
                 // discount 10 and quantity 3 give (10000 - 1000) * 3 = 27000.
-                row[StringTable.ains(1114637804)] = System.Math.Round((price - discount / new decimal(100) * price) * quantity, AppSettings.aohd);
+                row[StringTable.ains(1114637804)] = System.Math.Round((price - discount / new decimal(100) * price) * quantity, AppSettings.PriceRoundingDecimals);
                 row[StringTable.ains(1114760759)] = ValueConverter.ToDecimal(detailTable.Rows[index][StringTable.ains(1114760759)]);
                 // The source row's own key is kept beside the newly built line key.
                 row[StringTable.ains(1115372050)] = ValueConverter.ToText(detailTable.Rows[index][StringTable.ains(1114679833)]);
@@ -523,11 +523,11 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
             // The price depends on item, unit, category text and factor. Convert.ToDecimal of a
             // null factor gives 0.
             price = this.amountCalculator.GetCostPrice(kd_brg, kd_satuan, this.categoryCombo.Text, System.Convert.ToDecimal(this.factorBox.EditValue));
-            price = System.Math.Round(price, AppSettings.aohd);
+            price = System.Math.Round(price, AppSettings.PriceRoundingDecimals);
 
             row[StringTable.ains(1114663786)] = price;
 
-            row[StringTable.ains(1114637804)] = System.Math.Round((price - ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]) / new decimal(100) * price) * ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), AppSettings.aohd);
+            row[StringTable.ains(1114637804)] = System.Math.Round((price - ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]) / new decimal(100) * price) * ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), AppSettings.PriceRoundingDecimals);
             // Every repriced row is marked with this status, whatever it had before.
             row[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
         }
@@ -590,8 +590,8 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
 
     private void UpdateQuantityEnabled()
     {
-        // The factor box is disabled only when the category text equals aogz.
-        if (this.categoryCombo.Text.Equals(AppSettings.aogz))
+        // The factor box is disabled only when the category text equals LocalCurrency.
+        if (this.categoryCombo.Text.Equals(AppSettings.LocalCurrency))
         {
             this.factorBox.Enabled = false;
         }
@@ -607,14 +607,14 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
         // pairs. Other modes go on without a check.
         if (this.editState == ValueConverter.EditMode.Open || this.editState == ValueConverter.EditMode.Edit)
         {
-            if (this.currentMode.Equals(DocumentTypes.afxr) || this.currentMode.Equals(DocumentTypes.afxs))
+            if (this.currentMode.Equals(DocumentTypes.EntryEditor4First) || this.currentMode.Equals(DocumentTypes.EntryEditor4FirstAlt))
             {
                 if (!this.accessChecker.CheckPermission(StringTable.ains(1115470297), PermissionChecker.AccessLevel.Edit, true, out this.authorizationCode))
                 {
                     return;
                 }
             }
-            else if (this.currentMode.Equals(DocumentTypes.afxx) || this.currentMode.Equals(DocumentTypes.afxy))
+            else if (this.currentMode.Equals(DocumentTypes.EntryEditor4Second) || this.currentMode.Equals(DocumentTypes.EntryEditor4SecondAlt))
             {
                 if (!this.accessChecker.CheckPermission(StringTable.ains(1115470293), PermissionChecker.AccessLevel.Edit, true, out this.authorizationCode))
                 {
@@ -629,14 +629,14 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
         string message = string.Empty;
 
         // A non-zero result from the posting-mode check aborts the save silently.
-        if (AppSettings.aoop == AppSettings.PostingMode.PERUSAHAAN)
+        if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.PERUSAHAAN)
         {
             if (this.amountCalculator.CheckItemUsage(string.Empty, documentNo, this.currentMode, string.Empty) != 0)
             {
                 return;
             }
         }
-        else if (AppSettings.aoop == AppSettings.PostingMode.TEAM)
+        else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.TEAM)
         {
             if (!AppSettings.aolh.Equals(StringTable.ains(1114669486)) && this.amountCalculator.urd(string.Empty, documentNo, this.currentMode, shiftValue, string.Empty) != 0)
             {
@@ -646,7 +646,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
 
         // A result of 2 blocks the save. The explanation is shown only when confirmation is
         // requested.
-        if (this.documentNumber.Trim().ToUpper() != StringTable.ains(1114698587) && this.amountCalculator.avgg(documentNo, this.currentMode) == 2)
+        if (this.documentNumber.Trim().ToUpper() != StringTable.ains(1114698587) && this.amountCalculator.GetDocumentState(documentNo, this.currentMode) == 2)
         {
             if (ada_konfirm)
             {
@@ -711,16 +711,16 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
             // The batch is built in this order: ledger, calculator, per-row journal entries, then
             // the two header updates. Nothing is written until the ojc call below returns a
             // status.
-            this.ledgerPoster.ajzj(documentNo, ref INSTRUCTION_COMMAND);
+            this.ledgerPoster.WriteHeader(documentNo, ref INSTRUCTION_COMMAND);
             this.amountCalculator.ure(documentNo, this.currentMode, ref INSTRUCTION_COMMAND);
 
             this.AddJournalEntries(documentNo, ref INSTRUCTION_COMMAND);
 
             ValueConverter.SetProgress(50);
 
-            if (AppSettings.aoop == AppSettings.PostingMode.PERUSAHAAN)
+            if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.PERUSAHAAN)
             {
-                this.amountCalculator.urd(string.Empty, documentNo, this.currentMode, PriceCalculator3.PostingKind.STRUK, ref INSTRUCTION_COMMAND);
+                this.amountCalculator.QueuePostingByKind(string.Empty, documentNo, this.currentMode, PriceCalculator3.PostingKind.STRUK, ref INSTRUCTION_COMMAND);
             }
 
             INSTRUCTION_COMMAND.Begin(RecordWriter3.BatchAction.updatee, this.detailStatement);
@@ -745,7 +745,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
             {
                 if (!this.isSilent)
                 {
-                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.UpdateVoucher, this.currentMode, StringTable.ains(1115526789), string.Empty, documentNo, NoOpHelper.AuditSource.Transaction, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, System.Windows.Forms.Application.ProductVersion, this.authorizationCode);
+                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.UpdateVoucher, this.currentMode, StringTable.ains(1115526789), string.Empty, documentNo, NoOpHelper.AuditSource.Transaction, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, System.Windows.Forms.Application.ProductVersion, this.authorizationCode);
                 }
 
                 this.CloseOpenDependents();
@@ -790,7 +790,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
         // posting mode. A mode outside both pairs adds only the posting-mode entry.
         foreach (System.Data.DataRow row in detailTable.Rows)
         {
-            if (this.currentMode.Equals(DocumentTypes.afxr) || this.currentMode.Equals(DocumentTypes.afxs))
+            if (this.currentMode.Equals(DocumentTypes.EntryEditor4First) || this.currentMode.Equals(DocumentTypes.EntryEditor4FirstAlt))
             {
                 this.amountCalculator.PostBalance(ValueConverter.ToText(row[StringTable.ains(1115374021)]),
                                         ValueConverter.ToText(row[StringTable.ains(1115097335)]),
@@ -800,7 +800,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                                         decimal.Zero,
                                         ref noc);
             }
-            else if (this.currentMode.Equals(DocumentTypes.afxx) || this.currentMode.Equals(DocumentTypes.afxy))
+            else if (this.currentMode.Equals(DocumentTypes.EntryEditor4Second) || this.currentMode.Equals(DocumentTypes.EntryEditor4SecondAlt))
             {
                 this.amountCalculator.ure(ValueConverter.ToText(row[StringTable.ains(1115374021)]),
                                         ValueConverter.ToText(row[StringTable.ains(1115097335)]),
@@ -811,7 +811,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                                         ref noc);
             }
 
-            if (AppSettings.aoop == AppSettings.PostingMode.PERUSAHAAN)
+            if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.PERUSAHAAN)
             {
                 this.amountCalculator.PostBalance(ValueConverter.ToText(row[StringTable.ains(1114663214)]),
                                         this.paymentMode,
@@ -822,7 +822,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                                         false,
                                         ref noc);
             }
-            else if (AppSettings.aoop == AppSettings.PostingMode.TEAM)
+            else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.TEAM)
             {
                 // Net amount is the row amount minus what urd derives from that amount and the
                 // rate column. For example, if urd returns 10 for an amount of 110, the net is
@@ -860,7 +860,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
 
     private void ReopenButtonClick(object sender, System.EventArgs e)
     {
-        if (this.currentMode.Equals(DocumentTypes.afxr) || this.currentMode.Equals(DocumentTypes.afxs))
+        if (this.currentMode.Equals(DocumentTypes.EntryEditor4First) || this.currentMode.Equals(DocumentTypes.EntryEditor4FirstAlt))
         {
             // Starting a new entry needs Add permission for the same document-type pairs that
             // saving checks with Edit permission.
@@ -869,7 +869,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 return;
             }
         }
-        else if (this.currentMode.Equals(DocumentTypes.afxx) || this.currentMode.Equals(DocumentTypes.afxy))
+        else if (this.currentMode.Equals(DocumentTypes.EntryEditor4Second) || this.currentMode.Equals(DocumentTypes.EntryEditor4SecondAlt))
         {
             if (!this.accessChecker.CheckPermission(StringTable.ains(1115470293), PermissionChecker.AccessLevel.Add, true, out this.authorizationCode))
             {
@@ -925,7 +925,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
         }
 
         // A non-zero result from the posting-mode check cancels the delete silently.
-        if (AppSettings.aoop == AppSettings.PostingMode.PERUSAHAAN && this.amountCalculator.CheckItemUsage(strRowNomorIndeks, documentNo, this.currentMode, string.Empty) != 0)
+        if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.PERUSAHAAN && this.amountCalculator.CheckItemUsage(strRowNomorIndeks, documentNo, this.currentMode, string.Empty) != 0)
         {
             return;
         }

@@ -28,7 +28,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
         // The period check runs before any field is validated or the layout is reset, so a closed
         // period stops the save with nothing changed on screen.
         AccessChecker4 periodGuard = new AccessChecker4(ConfigValues.Session, initialized);
-        if (!periodGuard.arqd(formTitle, StringTable.ains(1114684745), StringTable.ains(1114687429), currentMode))
+        if (!periodGuard.IsModuleOpen(formTitle, StringTable.ains(1114684745), StringTable.ains(1114687429), currentMode))
         {
             return result;
         }
@@ -198,7 +198,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
             else
             {
                 // When the date cannot be edited, the date comes from amountCalculator instead.
-                entryDate = amountCalculator.urd();
+                entryDate = amountCalculator.GetDatabaseTime();
             }
 
             // The header insert is only queued here. The lines, postings and journal are added to
@@ -224,7 +224,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
             query.SetValue(StringTable.ains(1114681700), DateTime.Now);
             query.SetValue(StringTable.ains(1115372455), companySettingTwo);
             query.SetValue(StringTable.ains(1115417890), filterCriteria);
-            query.SetValue(StringTable.ains(1114698692), AppSettings.aoik);
+            query.SetValue(StringTable.ains(1114698692), AppSettings.LoggedInUserId);
             query.SetValue(StringTable.ains(1114928486), ValueConverter.GetMachineName());
             query.SetValue(StringTable.ains(1114887335), distributionModeBox.EditValue);
             // The authorization column is written only when the rights check returned a code.
@@ -262,13 +262,13 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 string postingKey = lineKey;
                 // Lines with a quantity of zero or less keep a price and total of zero and add
                 // nothing to totalAmount. For example, an amount of 120, a conversion of 12 and a
-                // quantity of 5 give a price of 10 and a total of 50, each rounded to aohd places.
+                // quantity of 5 give a price of 10 and a total of 50, each rounded to PriceRoundingDecimals places.
                 if (quantity > decimal.Zero)
                 {
                     unitPrice = lineAmount / conversion;
-                    unitPrice = Math.Round(unitPrice, AppSettings.aohd);
+                    unitPrice = Math.Round(unitPrice, AppSettings.PriceRoundingDecimals);
                     lineTotal = unitPrice * quantity;
-                    lineTotal = Math.Round(lineTotal, AppSettings.aohd);
+                    lineTotal = Math.Round(lineTotal, AppSettings.PriceRoundingDecimals);
                 }
 
                 query.Begin(RecordWriter3.BatchAction.Insert, detailStatement);
@@ -298,12 +298,12 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 totalAmount += lineTotal;
                 // Standard mode posts both the price movement and the stock movement. Extended
                 // mode posts only the price entry, and any other mode posts neither.
-                if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+                if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
                 {
                     amountCalculator.urd(postingKey, entryNumber, entryDate, currentMode, categoryComboEdit.Text, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), unitPrice, firstExtra, secondExtra, lineFactor, ref query);
                     amountCalculator.PostBalance(itemCode, categoryComboEdit.Text, unitCode, quantity, lineFactor, lineMode, false, ref query);
                 }
-                else if (AppSettings.aoop == AppSettings.PostingMode.Extended)
+                else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Extended)
                 {
                     amountCalculator.urd(postingKey, entryNumber, entryDate, currentMode, categoryComboEdit.Text, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), unitPrice, firstExtra, secondExtra, ref query);
                 }
@@ -326,7 +326,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
             // from the old number to the new one inside the same batch.
             if (!documentNumber.Equals(entryNumber))
             {
-                inventoryService.alvk(documentNumber, entryNumber, ref query);
+                inventoryService.BuildUpdateCommand(documentNumber, entryNumber, ref query);
             }
 
             decimal journalAmount = default(decimal);
@@ -336,7 +336,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
             // The journal lines are queued after the totals are final, so journalAmount matches
             // the header amounts written above.
             PostLines(ref query, journalNote, StringTable.ains(1114680627), StringTable.ains(1114675178), entryDate);
-            ledgerPoster.ajzj(string.Empty, decimal.Zero, string.Empty, ref lineCounter, contactSettingTwo, journalAmount, StringTable.ains(1114675130), 0, string.Empty, decimal.Zero, string.Empty, 0, filterCriteria, string.Empty, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, entryNumber, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), journalNote, Convert.ToString(codeBox.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(factorBox.EditValue), JournalWriter3.SettingKeySeven, currentMode, ref query);
+            ledgerPoster.WriteEntryLinesByMode(string.Empty, decimal.Zero, string.Empty, ref lineCounter, contactSettingTwo, journalAmount, StringTable.ains(1114675130), 0, string.Empty, decimal.Zero, string.Empty, 0, filterCriteria, string.Empty, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, entryNumber, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), journalNote, Convert.ToString(codeBox.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(factorBox.EditValue), JournalWriter3.SettingKeySeven, currentMode, ref query);
 
             // lineCounter is reset after the journal lines are queued, so the next save numbers
             // its journal lines from zero.
@@ -350,7 +350,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
             {
                 if (!isSilent)
                 {
-                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.EntryVoucher, currentMode, StringTable.ains(1115523661), string.Empty, entryNumber, NoOpHelper.AuditSource.New, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, authorizationCode);
+                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.EntryVoucher, currentMode, StringTable.ains(1115523661), string.Empty, entryNumber, NoOpHelper.AuditSource.New, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, authorizationCode);
                 }
 
                 result = 0;
@@ -553,25 +553,25 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                         DataRow removedRow = ValueConverter.FindRow(savedDetails, StringTable.ains(1114679833), savedKey);
                         decimal removedQuantity = ValueConverter.ToDecimal(removedRow[StringTable.ains(1114698715)]);
                         string removedMode = ValueConverter.ToText(savedRow[StringTable.ains(1114682231)]);
-                        if (currentMode.Equals(DocumentTypes.afxr) || currentMode.Equals(DocumentTypes.afxs))
+                        if (currentMode.Equals(DocumentTypes.EntryEditor4First) || currentMode.Equals(DocumentTypes.EntryEditor4FirstAlt))
                         {
                             amountCalculator.PostBalance(ValueConverter.ToText(removedRow[StringTable.ains(1115372050)]), descriptionEdit.Text, ValueConverter.ToText(savedRow[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(removedRow[StringTable.ains(1115372148)]), removedQuantity, decimal.Zero, ref editQuery);
                         }
-                        else if (currentMode.Equals(DocumentTypes.afxx) || currentMode.Equals(DocumentTypes.afxy))
+                        else if (currentMode.Equals(DocumentTypes.EntryEditor4Second) || currentMode.Equals(DocumentTypes.EntryEditor4SecondAlt))
                         {
                             amountCalculator.ure(ValueConverter.ToText(removedRow[StringTable.ains(1115372050)]), descriptionEdit.Text, ValueConverter.ToText(savedRow[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(removedRow[StringTable.ains(1115372148)]), removedQuantity, decimal.Zero, ref editQuery);
                         }
 
                         amountCalculator.urh(ValueConverter.ToText(savedRow[StringTable.ains(1114679816)]), ValueConverter.ToText(savedRow[StringTable.ains(1114663675)]), ValueConverter.ToText(savedRow[StringTable.ains(1114679833)]), currentMode, ref editQuery);
-                        if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+                        if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
                         {
                             // The saved quantity is multiplied by -1, so this call takes back the
                             // stock the removed line had added. For example, a saved quantity of 4
                             // is posted as -4.
                             amountCalculator.PostBalance(ValueConverter.ToText(savedRow[StringTable.ains(1114663675)]), paymentMode, ValueConverter.ToText(savedRow[StringTable.ains(1114663655)]), decimal.MinusOne * ValueConverter.ToDecimal(savedRow[StringTable.ains(1114698715)]), ValueConverter.ToDecimal(savedRow[StringTable.ains(1114959212)]), removedMode, false, ref editQuery);
-                            amountCalculator.urd(savedKey, entryNumber, currentMode, PriceCalculator3.PostingKind.Reverse, ref editQuery);
+                            amountCalculator.QueuePostingByKind(savedKey, entryNumber, currentMode, PriceCalculator3.PostingKind.Reverse, ref editQuery);
                         }
-                        else if (AppSettings.aoop == AppSettings.PostingMode.Extended)
+                        else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Extended)
                         {
                             // The net price is the stored price minus the amount calculated from
                             // it and the second stored value.
@@ -631,7 +631,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                         {
                             unitPrice = lineAmount / conversion;
                             lineTotal = unitPrice * newQuantity;
-                            lineTotal = Math.Round(lineTotal, AppSettings.aohd);
+                            lineTotal = Math.Round(lineTotal, AppSettings.PriceRoundingDecimals);
                         }
 
                         editQuery.Begin(RecordWriter3.BatchAction.Update, detailStatement);
@@ -659,21 +659,21 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                         {
                             // Recomputes the total from the unrounded price. For example, an
                             // amount of 100, a conversion of 3 and a quantity of 3 give 100.00
-                            // after rounding to aohd places.
+                            // after rounding to PriceRoundingDecimals places.
                             lineTotal = lineAmount / conversion * newQuantity;
-                            lineTotal = Math.Round(lineTotal, AppSettings.aohd);
+                            lineTotal = Math.Round(lineTotal, AppSettings.PriceRoundingDecimals);
                         }
 
                         totalAmount += lineTotal;
-                        if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+                        if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
                         {
                             amountCalculator.ure(postingKey, entryNumber, entryDate, currentMode, categoryComboEdit.Text, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), unitPrice, firstExtra, secondExtra, lineFactor, ref editQuery);
                             // One call carries the old item with its quantity negated and the new
                             // item with its new quantity. A change of item or unit therefore moves
                             // stock between both.
-                            amountCalculator.urd(oldItemCode, paymentMode, oldUnit, decimal.MinusOne * oldQuantity, oldFactor, categoryComboEdit.Text, newUnit, newQuantity, lineFactor, lineMode, false, ref editQuery);
+                            amountCalculator.ReverseAndPostMovement(oldItemCode, paymentMode, oldUnit, decimal.MinusOne * oldQuantity, oldFactor, categoryComboEdit.Text, newUnit, newQuantity, lineFactor, lineMode, false, ref editQuery);
                         }
-                        else if (AppSettings.aoop == AppSettings.PostingMode.Extended)
+                        else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Extended)
                         {
                             decimal oldNetPrice = ValueConverter.ToDecimal(previousRow[StringTable.ains(1114663786)]) - amountCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(previousRow[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(previousRow[StringTable.ains(1114760759)]), (string)null);
                             decimal oldDiscount = ValueConverter.ToDecimal(previousRow[StringTable.ains(1114887407)]);
@@ -707,15 +707,15 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                         {
                             unitPrice = lineAmount / conversion;
                             lineTotal = unitPrice * quantity;
-                            lineTotal = Math.Round(lineTotal, AppSettings.aohd);
+                            lineTotal = Math.Round(lineTotal, AppSettings.PriceRoundingDecimals);
                         }
 
                         totalAmount += lineTotal;
-                        if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+                        if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
                         {
                             amountCalculator.urd(rowKey, entryNumber, entryDate, currentMode, categoryComboEdit.Text, itemCode, quantity, unitCode, unitPrice, firstExtra, secondExtra, itemFactor, ref editQuery);
                         }
-                        else if (AppSettings.aoop == AppSettings.PostingMode.Extended)
+                        else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Extended)
                         {
                             amountCalculator.urd(postingKey, entryNumber, entryDate, currentMode, categoryComboEdit.Text, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), unitPrice, firstExtra, secondExtra, ref editQuery);
                         }
@@ -752,7 +752,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                         {
                             unitPrice = lineAmount / conversion;
                             lineTotal = unitPrice * newQuantity;
-                            lineTotal = Math.Round(lineTotal, AppSettings.aohd);
+                            lineTotal = Math.Round(lineTotal, AppSettings.PriceRoundingDecimals);
                         }
 
                         totalAmount += lineTotal;
@@ -762,12 +762,12 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                         editQuery.SetValue(StringTable.ains(1114698683), ValueConverter.ToInt(row[StringTable.ains(1114698683)]));
                         editQuery.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), lineKey, string.Empty);
                         editQuery.EndCommand();
-                        if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+                        if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
                         {
                             amountCalculator.ure(postingKey, entryNumber, entryDate, currentMode, categoryComboEdit.Text, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), unitPrice, firstExtra, secondExtra, newFactor, ref editQuery);
-                            amountCalculator.urd(oldItemCode, paymentMode, oldUnit, decimal.MinusOne * oldQuantity, oldFactor, categoryComboEdit.Text, newUnit, newQuantity, newFactor, lineMode, false, ref editQuery);
+                            amountCalculator.ReverseAndPostMovement(oldItemCode, paymentMode, oldUnit, decimal.MinusOne * oldQuantity, oldFactor, categoryComboEdit.Text, newUnit, newQuantity, newFactor, lineMode, false, ref editQuery);
                         }
-                        else if (AppSettings.aoop == AppSettings.PostingMode.Extended)
+                        else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Extended)
                         {
                             decimal oldNetPrice = ValueConverter.ToDecimal(previousRow[StringTable.ains(1114663786)]) - amountCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(previousRow[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(previousRow[StringTable.ains(1114760759)]), (string)null);
                             decimal oldDiscount = ValueConverter.ToDecimal(previousRow[StringTable.ains(1114887407)]);
@@ -789,7 +789,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
             savedDetails = null;
             if (!documentNumber.Equals(entryNumber))
             {
-                inventoryService.alvk(documentNumber, entryNumber, ref editQuery);
+                inventoryService.BuildUpdateCommand(documentNumber, entryNumber, ref editQuery);
             }
 
             editQuery.Begin(RecordWriter3.BatchAction.Update, formTitle);
@@ -798,14 +798,14 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
             editQuery.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), entryNumber, string.Empty);
             // Clears the journal already held under the old number before the new journal lines
             // are added below, so an edit does not post the voucher twice.
-            ledgerPoster.ajzj(documentNumber, ref editQuery);
+            ledgerPoster.WriteHeader(documentNumber, ref editQuery);
 
             decimal journalAmount = default(decimal);
             string journalNote = string.Empty;
             journalAmount = totalAmount;
             journalNote = noteEdit.Text;
             PostLines(ref editQuery, journalNote, StringTable.ains(1114680627), StringTable.ains(1114675178), entryDate);
-            ledgerPoster.ajzj(string.Empty, decimal.Zero, string.Empty, ref lineCounter, contactSettingTwo, journalAmount, StringTable.ains(1114675130), 0, string.Empty, decimal.Zero, string.Empty, 0, filterCriteria, string.Empty, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, entryNumber, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), journalNote, Convert.ToString(codeBox.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(factorBox.EditValue), JournalWriter3.SettingKeySeven, currentMode, ref editQuery);
+            ledgerPoster.WriteEntryLinesByMode(string.Empty, decimal.Zero, string.Empty, ref lineCounter, contactSettingTwo, journalAmount, StringTable.ains(1114675130), 0, string.Empty, decimal.Zero, string.Empty, 0, filterCriteria, string.Empty, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, entryNumber, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), journalNote, Convert.ToString(codeBox.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(factorBox.EditValue), JournalWriter3.SettingKeySeven, currentMode, ref editQuery);
             lineCounter = 0;
             status = editQuery.Execute(out errorText);
             editQuery = null;
@@ -813,7 +813,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
             {
                 if (!isSilent)
                 {
-                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.EntryVoucher, currentMode, StringTable.ains(1115523937), string.Empty, entryNumber, NoOpHelper.AuditSource.Edit, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, authorizationCode);
+                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.EntryVoucher, currentMode, StringTable.ains(1115523937), string.Empty, entryNumber, NoOpHelper.AuditSource.Edit, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, authorizationCode);
                 }
 
                 result = 0;

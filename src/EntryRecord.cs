@@ -233,9 +233,9 @@ public sealed class EntryRecord : ValueDialogBase
     public void SetWarehouseCode(string value) { this.Put("WarehouseCode", value); }
     public void SetWhtPercent(decimal value) { this.Put("WhtPercent", value); }
     public void Total(decimal value) { this.Put("Total", value); }
-    // The callers read a value back under the next name: aunc gives the number stored by eqp, eqp
+    // The callers read a value back under the next name: GetEditedQuantity gives the number stored by eqp, eqp
     // the one stored by eqq, and so on; eqo gives the text stored by equ. A text keeps its own value.
-    public object aunc() { return this.StoredValue("eqp"); }
+    public object GetEditedQuantity() { return this.StoredValue("eqp"); }
     public void eqo(decimal value) { this.Put("eqo", value); }
     public void eqo(string value) { this.Put("eqo", value); }
     public object eqo() { return this.StoredValue("equ(string)"); }

@@ -530,7 +530,7 @@ public sealed partial class ExcelImportForm : XtraForm
                     // fixed value is used. In any other mode, the trimmed cell text is stored as
                     // it stands.
                     R4chkHotItem = R4chkHotItem.Trim();
-                    if (AppSettings.aoop == AppSettings.PostingMode.Detailed)
+                    if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Detailed)
                     {
                         if (R4chkHotItem.Equals(StringTable.Get(1114755820)))
                         {
@@ -545,7 +545,7 @@ public sealed partial class ExcelImportForm : XtraForm
                             R4chkHotItem = StringTable.Get(1114680445);
                         }
                     }
-                    else if (AppSettings.aoop == AppSettings.PostingMode.Summary)
+                    else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Summary)
                     {
                         R4chkHotItem = StringTable.Get(1114674298);
                     }

@@ -406,7 +406,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                     // recognised value maps to a second value, and anything else becomes the
                     // default flag string. In the Alternate mode, every row gets one fixed value.
                     // Any other mode keeps the trimmed cell text.
-                    if (AppSettings.aoop == 0)
+                    if (AppSettings.DocumentPostingMode == 0)
                     {
                         if (postingType.Equals(StringTable.ains(1114755820)))
                         {
@@ -421,7 +421,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                             postingType = StringTable.ains(1114680445);
                         }
                     }
-                    else if (AppSettings.aoop == AppSettings.PostingMode.Alternate)
+                    else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Alternate)
                     {
                         postingType = StringTable.ains(1114674298);
                     }
@@ -438,7 +438,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                     }
                     return;
                 }
-                // A blank file code falls back to the aogx setting. A file code that has text goes
+                // A blank file code falls back to the OfficeCode setting. A file code that has text goes
                 // through SaveFileCode, and its return value is stored in place of the cell text.
                 if (fileCode.Trim().Equals(string.Empty))
                 {
@@ -538,7 +538,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                         this.dataWriter.SetValue(StringTable.ains(1114663320), this.SaveLongName(longName));
                     }
                     this.dataWriter.SetValue(StringTable.ains(1114663403), this.SaveDescription(spec1));
-                    this.dataWriter.SetValue(StringTable.ains(1114681173), AppSettings.aogz);
+                    this.dataWriter.SetValue(StringTable.ains(1114681173), AppSettings.LocalCurrency);
                     this.dataWriter.SetValue(StringTable.ains(1114687429), optionFlag);
                     this.dataWriter.SetValue(StringTable.ains(1114796805), statusA);
                     this.dataWriter.SetValue(StringTable.ains(1114903935), statusB);
@@ -612,7 +612,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                 case 1:
                                     if (!spec1.Equals(string.Empty))
                                     {
-                                        // The spec id joins aogx, the item code, the current tick
+                                        // The spec id joins OfficeCode, the item code, the current tick
                                         // count and the index with a separator. The tick count
                                         // keeps ids from repeating when the same item is imported
                                         // again.
@@ -808,7 +808,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                     case 1:
                                         if (!spec1.Equals(string.Empty))
                                         {
-                                            // The pricing id has no timestamp: aogx, separator,
+                                            // The pricing id has no timestamp: OfficeCode, separator,
                                             // item code, a second separator, and the specification
                                             // name. Importing the same item and specification
                                             // again reuses the same id.
@@ -936,7 +936,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
         }
         // The audit record is written only when the loop finishes, either normally or through the
         // limit check. Every early return above skips it; there the failure callback resets isBusy.
-        NoOpHelper.WriteAudit(NoOpHelper.LogLevel.Import, string.Empty, StringTable.ains(1114923374), NoOpHelper.AuditSource.Local, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, Application.ProductVersion, this.ExportFilePath);
+        NoOpHelper.WriteAudit(NoOpHelper.LogLevel.Import, string.Empty, StringTable.ains(1114923374), NoOpHelper.AuditSource.Local, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, Application.ProductVersion, this.ExportFilePath);
         // On this path isBusy is cleared here; after an early return ShowFailureAndReset clears it.
         this.isBusy = false;
         if (base.InvokeRequired)

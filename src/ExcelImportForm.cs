@@ -103,7 +103,7 @@ public sealed partial class ExcelImportForm : XtraForm
                 this.workerThread = null;
                 this.isBusy = false;
                 // A user stop is recorded in the audit log before the form is reset.
-                NoOpHelper.WriteAudit(NoOpHelper.LogLevel.Operation, string.Empty, "درخواست متوقف سازی فرآیند از کاربر", NoOpHelper.AuditSource.User, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, this.ExportFilePath);
+                NoOpHelper.WriteAudit(NoOpHelper.LogLevel.Operation, string.Empty, "درخواست متوقف سازی فرآیند از کاربر", NoOpHelper.AuditSource.User, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, this.ExportFilePath);
                 this.ShowSuccessAndReset();
                 return;
             }
@@ -405,7 +405,7 @@ public sealed partial class ExcelImportForm : XtraForm
                     // The stored YearPayment value depends on the posting mode. Detailed maps
                     // column 19 onto the two flag values, Summary always stores "Yes", and any
                     // other mode keeps the trimmed cell text.
-                    if (AppSettings.aoop == AppSettings.PostingMode.Detailed)
+                    if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Detailed)
                     {
                         if (sex.Equals("مرد"))
                         {
@@ -420,7 +420,7 @@ public sealed partial class ExcelImportForm : XtraForm
                             sex = "نداریم";
                         }
                     }
-                    else if (AppSettings.aoop == AppSettings.PostingMode.Summary)
+                    else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Summary)
                     {
                         sex = "Yes";
                     }
@@ -466,7 +466,7 @@ public sealed partial class ExcelImportForm : XtraForm
                     }
                     return;
                 }
-                // A blank column 13 falls back to AppSettings.aogx. Otherwise the text goes
+                // A blank column 13 falls back to AppSettings.OfficeCode. Otherwise the text goes
                 // through SaveFileCode, and later serves as the person argument of PostEntry.
                 if (yearEndOfWork.Trim().Equals(string.Empty))
                 {
@@ -519,7 +519,7 @@ public sealed partial class ExcelImportForm : XtraForm
                     }
 
                     this.dataWriter.SetValue("BirthDate", this.SaveDescription(position));
-                    this.dataWriter.SetValue("YearId", AppSettings.aogz);
+                    this.dataWriter.SetValue("YearId", AppSettings.LocalCurrency);
                     this.dataWriter.SetValue("Kind", yearPay);
                     this.dataWriter.SetValue("UsMF", yearBeginOfWork);
                     this.dataWriter.SetValue(StringTable.ains(1114903935), mVinCode);
@@ -581,7 +581,7 @@ public sealed partial class ExcelImportForm : XtraForm
                     if (saved)
                     {
                         string text4 = string.Empty;
-                        // The child IdNo is built from AppSettings.aogx, the person code, the
+                        // The child IdNo is built from AppSettings.OfficeCode, the person code, the
                         // current tick count and "_1". Two rows for the same person therefore
                         // differ only by tick count.
                         text4 = AppSettings.OfficeCode + "_" + person + "_" + DateTime.Now.Ticks.ToString() + "_1";
@@ -667,7 +667,7 @@ public sealed partial class ExcelImportForm : XtraForm
                 this.logPath = "پرسنلی جهت محاسبه بیمه ثبت نگردیده است";
             }
         }
-        NoOpHelper.WriteAudit(NoOpHelper.LogLevel.Operation, string.Empty, "عملیات پایان وارد کردن بیمه پرسنل به سامانه", NoOpHelper.AuditSource.User, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, this.ExportFilePath);
+        NoOpHelper.WriteAudit(NoOpHelper.LogLevel.Operation, string.Empty, "عملیات پایان وارد کردن بیمه پرسنل به سامانه", NoOpHelper.AuditSource.User, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, this.ExportFilePath);
         this.isBusy = false;
         // This check is always true on the worker thread, so the completion step is marshalled to
         // the UI thread.
@@ -681,8 +681,8 @@ public sealed partial class ExcelImportForm : XtraForm
     {
         // Both values are rounded to their configured decimals before the checks. An amount that
         // rounds to zero, such as 0.004 at 2 decimals, posts nothing.
-        amount = Math.Round(amount, AppSettings.aohf);
-        unitPrice = Math.Round(unitPrice, AppSettings.aohd);
+        amount = Math.Round(amount, AppSettings.AmountRoundingDecimals);
+        unitPrice = Math.Round(unitPrice, AppSettings.PriceRoundingDecimals);
         // A posting needs a non-empty account and person, a positive rounded amount, and existing
         // records for the account in amountValidator.HasRecords.
         if (!accountNo.Equals(string.Empty) && !person.Equals(string.Empty) && amount != 0 && this.amountValidator.HasRecords(accountNo) && amount > 0m)
@@ -691,9 +691,9 @@ public sealed partial class ExcelImportForm : XtraForm
             // It was seeded from GetLastSequence at start, so RowNo continues from earlier runs.
             this.entryCounter += 1L;
             string entryId = string.Empty;
-            // The entry id joins the output file name, AppSettings.aogx, the tick count, a value
+            // The entry id joins the output file name, AppSettings.OfficeCode, the tick count, a value
             // from ValueConverter.aopc(20) and the counter.
-            entryId = this.BuildOutputFileName() + "_" + AppSettings.OfficeCode + "_" + DateTime.Now.Ticks.ToString() + "_" + ValueConverter.aopc(20) + "_" + this.entryCounter.ToString();
+            entryId = this.BuildOutputFileName() + "_" + AppSettings.OfficeCode + "_" + DateTime.Now.Ticks.ToString() + "_" + ValueConverter.RoundAmount(20) + "_" + this.entryCounter.ToString();
             this.dataWriter.Begin(QueryRunner.CommandKind.Insert, "HesabFarze_Table");
             this.dataWriter.SetValue("IdNo", entryId);
             this.dataWriter.SetValue("RowNo", this.entryCounter);
@@ -719,13 +719,13 @@ public sealed partial class ExcelImportForm : XtraForm
                 // Detailed mode makes two posting calls, the second with an extra 1m argument. Summary
                 // mode makes one. In any other mode the HesabFarze_Table row is stored with no
                 // follow-up call.
-                if (AppSettings.aoop == AppSettings.PostingMode.Detailed)
+                if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Detailed)
                 {
                     this.priceCalculator.urd(accountNo, person, description, amount, 1m, kind);
                     this.priceCalculator.PostStockCard(referenceId, tableName, entryDate, this.periodCode, person, accountNo, amount, description, someThing, extraOne, extraTwo, 1m);
                     return;
                 }
-                if (AppSettings.aoop == AppSettings.PostingMode.Summary)
+                if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Summary)
                 {
                     this.priceCalculator.PostEntry(referenceId, tableName, entryDate, this.periodCode, person, accountNo, amount, description, someThing, extraOne, extraTwo);
                 }

@@ -59,14 +59,14 @@ internal sealed class ExportJob
         if (checker.gba(out stockTable, out changeTable, out error) > 0)
         {
             status = 1;
-            log.ambg("[오류] 상품정보를 불러오는데 실패하였습니다. [" + error);
+            log.Write("[오류] 상품정보를 불러오는데 실패하였습니다. [" + error);
             return status;
         }
 
         if (stockTable == null)
         {
             status = 1;
-            log.ambg("[오류] 상품정보를 불러오는데 실패하였습니다. [" + error);
+            log.Write("[오류] 상품정보를 불러오는데 실패하였습니다. [" + error);
             return status;
         }
 
@@ -75,7 +75,7 @@ internal sealed class ExportJob
         if (stockTable.Rows.Count == 0)
         {
             status = 0;
-            log.ambg("레시피 정보가 없습니다.");
+            log.Write("레시피 정보가 없습니다.");
             return status;
         }
 
@@ -86,55 +86,55 @@ internal sealed class ExportJob
 
         code = UpdateRecipeTables(out message);
         label = "[레시피 - UPDATE] - ";
-        if (code == 0) log.ambg(label + "처리 완료 " + message);
+        if (code == 0) log.Write(label + "처리 완료 " + message);
         else
         {
-            log.ambg(label + "처리 실패 " + message);
+            log.Write(label + "처리 실패 " + message);
             failures++;
         }
 
         code = UpdateFunctionBar(out message);
         label = StringTable.ains(1114665182);
-        if (code == 0) log.ambg(label + "처리 완료 " + message);
+        if (code == 0) log.Write(label + "처리 완료 " + message);
         else
         {
-            log.ambg(label + "처리 실패 " + message);
+            log.Write(label + "처리 실패 " + message);
             failures++;
         }
 
         code = UpdateCookware(out message);
         label = StringTable.ains(1114747656);
-        if (code == 0) log.ambg(label + "처리 완료 " + message);
+        if (code == 0) log.Write(label + "처리 완료 " + message);
         else
         {
-            log.ambg(label + "처리 실패 " + message);
+            log.Write(label + "처리 실패 " + message);
             failures++;
         }
 
         code = UpdateShortcutKeys(out message);
         label = StringTable.ains(1114747711);
-        if (code == 0) log.ambg(label + "처리 완료 " + message);
+        if (code == 0) log.Write(label + "처리 완료 " + message);
         else
         {
-            log.ambg(label + "처리 실패 " + message);
+            log.Write(label + "처리 실패 " + message);
             failures++;
         }
 
         code = UpdateContainers(out message);
         label = StringTable.ains(1114747687);
-        if (code == 0) log.ambg(label + "처리 완료 " + message);
+        if (code == 0) log.Write(label + "처리 완료 " + message);
         else
         {
-            log.ambg(label + "처리 실패 " + message);
+            log.Write(label + "처리 실패 " + message);
             failures++;
         }
 
         code = UpdateFlavors(out message);
         label = StringTable.ains(1114747848);
-        if (code == 0) log.ambg(label + "처리 완료 " + message);
+        if (code == 0) log.Write(label + "처리 완료 " + message);
         else
         {
-            log.ambg(label + "처리 실패 " + message);
+            log.Write(label + "처리 실패 " + message);
             failures++;
         }
 
@@ -148,7 +148,7 @@ internal sealed class ExportJob
         code = connection.Open3(true);
         if (code != 0)
         {
-            log.ambg("[오류] 초기화관련 정보 초기화에 실패하였습니다.");
+            log.Write("[오류] 초기화관련 정보 초기화에 실패하였습니다.");
             failures++;
             return code;
         }
@@ -163,28 +163,28 @@ internal sealed class ExportJob
         // batch that ojc sends below.
         code = InsertStockLinks(ref writer, out message);
         label = StringTable.ains(1114747804);
-        if (code == 0) log.ambg(label + "처리 완료 " + message);
+        if (code == 0) log.Write(label + "처리 완료 " + message);
         else
         {
-            log.ambg(label + "처리 실패 " + message);
+            log.Write(label + "처리 실패 " + message);
             failures++;
         }
 
         code = InsertStyleLinks(ref writer, out message);
         label = StringTable.ains(1114747788);
-        if (code == 0) log.ambg(label + "처리 완료 " + message);
+        if (code == 0) log.Write(label + "처리 완료 " + message);
         else
         {
-            log.ambg(label + "처리 실패 " + message);
+            log.Write(label + "처리 실패 " + message);
             failures++;
         }
 
         code = InsertFunctionBarLinks(ref writer, out message);
         label = StringTable.ains(1114679925);
-        if (code == 0) log.ambg(label + "처리 완료 " + message);
+        if (code == 0) log.Write(label + "처리 완료 " + message);
         else
         {
-            log.ambg(label + "처리 실패 " + message);
+            log.Write(label + "처리 실패 " + message);
             failures++;
         }
 
@@ -214,7 +214,7 @@ internal sealed class ExportJob
                 {
                     // This warning appends message, which still holds the text from the last
                     // insert step, not exportResult.
-                    log.ambg("[경고] " + stockCode + " 건강가이드 DB 업데이트 실패 [" + message);
+                    log.Write("[경고] " + stockCode + " 건강가이드 DB 업데이트 실패 [" + message);
                 }
             }
         }
@@ -369,9 +369,9 @@ internal sealed class ExportJob
             writer.AddWhere(StringTable.ains(1114684745), StringTable.ains(1114673589), (object)stockId, string.Empty);
             writer.EndCommand();
 
-            // Recipe body postings are queued only when aoop is 0. The result of InsertRecipeBody
+            // Recipe body postings are queued only when DocumentPostingMode is 0. The result of InsertRecipeBody
             // is ignored, so a failure there does not change this step's code.
-            if (AppSettings.aoop == 0)
+            if (AppSettings.DocumentPostingMode == 0)
             {
                 string bodyResult = string.Empty;
 
@@ -487,7 +487,7 @@ internal sealed class ExportJob
         }
         // The recipe posting is queued before the body rows are read, so it is queued even when
         // the table has no rows.
-        priceCalculator.urd(string.Empty, stockId, keyGroup, PriceCalculator3.PostingKind.Recipe, ref writer);
+        priceCalculator.QueuePostingByKind(string.Empty, stockId, keyGroup, PriceCalculator3.PostingKind.Recipe, ref writer);
         foreach (DataRow row in table.Rows)
         {
             // Apart from the two auow calls, these reads discard their values.

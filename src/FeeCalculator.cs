@@ -32,13 +32,13 @@ public class FeeCalculator
     public static int PaymentMode;
 
     /// <summary>Non-zero when the fee's period text is shown; 2 locks the tax editors.</summary>
-    public static int alsy;
+    public static int FeePeriodMode;
 
     /// <summary>True when the documents take attachments.</summary>
-    public static bool altl;
+    public static bool AttachmentsEnabled;
 
-    public static string altb = string.Empty;
-    public static string altc = string.Empty;
+    public static string AllocationKind = string.Empty;
+    public static string AllocationOption = string.Empty;
     public static string DefaultKind = string.Empty;
     public static string DefaultOption = string.Empty;
 

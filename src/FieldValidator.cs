@@ -51,114 +51,114 @@ internal sealed class FieldValidator
         PendingItemList items = new PendingItemList(this.connection, PendingItemList.QueryMode.Default);
         // An empty string is the fallback passed when the field name is not found, and it is then
         // checked like any other value.
-        field = items.abbw(StringTable.ains(1114681084), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114681084), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115357587);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114749263), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114749263), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115357624);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114749212), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114749212), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115357610);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114746918), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114746918), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115360863);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114746930), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114746930), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115360836);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114747082), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114747082), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115360873);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114746895), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114746895), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115360799);
             message += text;
         }
         // This field and the last four in this method are the ones ValidateExtended does not
         // check.
-        field = items.abbw(StringTable.ains(1115360771), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1115360771), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115360809);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114665182), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114665182), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115360991);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114743022), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114743022), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115360975);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114747711), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114747711), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115361008);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114747656), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114747656), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115360921);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114747848), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114747848), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115360897);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114747687), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114747687), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115360936);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114749399), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114749399), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115361114);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114749417), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114749417), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115361102);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114749342), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114749342), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115361140);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114749360), string.Empty);
+        field = items.GetTableName(StringTable.ains(1114749360), string.Empty);
         // Only this last check sets the return value. A later edit that appends a check after it
         // must move the result assignment too, or the return code will track the wrong field.
-        int result = this.filterState.auqe(field);
+        int result = this.filterState.CheckTable(field);
         if (result != 0)
         {
             text = StringTable.ains(1115361049);
@@ -177,22 +177,22 @@ internal sealed class FieldValidator
         string text = string.Empty;
         message = string.Empty;
         PendingItemList items = new PendingItemList(this.connection, PendingItemList.QueryMode.Default);
-        field = items.abbw(StringTable.ains(1114681084), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114681084), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115357587);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114771233), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114771233), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115361024);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114749089), string.Empty);
+        field = items.GetTableName(StringTable.ains(1114749089), string.Empty);
         // The return value comes from this field alone; failures in the first two appear only in
         // message.
-        int result = this.filterState.auqe(field);
+        int result = this.filterState.CheckTable(field);
         if (result != 0)
         {
             text = StringTable.ains(1115361074);
@@ -211,82 +211,82 @@ internal sealed class FieldValidator
         string text = string.Empty;
         message = string.Empty;
         PendingItemList items = new PendingItemList(this.connection, PendingItemList.QueryMode.Default);
-        field = items.abbw(StringTable.ains(1114681084), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114681084), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115357587);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114749263), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114749263), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115357624);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114749212), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114749212), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115357610);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114746918), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114746918), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115360863);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114746930), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114746930), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115360836);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114747082), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114747082), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115360873);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114746895), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114746895), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115360799);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114665182), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114665182), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115360991);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114743022), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114743022), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115360975);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114747711), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114747711), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115361008);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114747656), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114747656), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115360921);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114747848), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114747848), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115360897);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114747687), string.Empty);
+        field = items.GetTableName(StringTable.ains(1114747687), string.Empty);
         // The return code is this field's result only; earlier failures are reported solely
         // through message.
-        int result = this.filterState.auqe(field);
+        int result = this.filterState.CheckTable(field);
         if (result != 0)
         {
             text = StringTable.ains(1115360936);
@@ -305,105 +305,105 @@ internal sealed class FieldValidator
         string text = string.Empty;
         message = string.Empty;
         PendingItemList items = new PendingItemList(this.connection, PendingItemList.QueryMode.Default);
-        field = items.abbw(StringTable.ains(1114681084), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114681084), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115357587);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114749263), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114749263), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115357624);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114749212), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114749212), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115357610);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114746918), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114746918), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115360863);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114746930), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114746930), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115360836);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114747082), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114747082), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115360873);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114746895), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114746895), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115360799);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1115360771), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1115360771), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115360809);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114665182), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114665182), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115360991);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114743022), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114743022), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115360975);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114747711), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114747711), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115361008);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114747656), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114747656), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115360921);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114747848), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114747848), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115360897);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114747687), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114747687), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115360936);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114747804), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114747804), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115361058);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114747788), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114747788), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115361235);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1115401454), string.Empty);
+        field = items.GetTableName(StringTable.ains(1115401454), string.Empty);
         // Only the final check decides the return value.
-        int result = this.filterState.auqe(field);
+        int result = this.filterState.CheckTable(field);
         if (result != 0)
         {
             text = StringTable.ains(1115361220);
@@ -422,21 +422,21 @@ internal sealed class FieldValidator
         string text = string.Empty;
         message = string.Empty;
         PendingItemList items = new PendingItemList(this.connection, PendingItemList.QueryMode.Default);
-        field = items.abbw(StringTable.ains(1114679925), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114679925), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115361271);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114646049), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114646049), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115361180);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114646228), string.Empty);
+        field = items.GetTableName(StringTable.ains(1114646228), string.Empty);
         // A zero return here says nothing about the first two fields; read message for those.
-        int result = this.filterState.auqe(field);
+        int result = this.filterState.CheckTable(field);
         if (result != 0)
         {
             text = StringTable.ains(1115361152);
@@ -458,211 +458,211 @@ internal sealed class FieldValidator
         PendingItemList items = new PendingItemList(this.connection, PendingItemList.QueryMode.Default);
         // The order differs from the other methods, so the shared fields' texts come out in a
         // different sequence here.
-        field = items.abbw(StringTable.ains(1114749212), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114749212), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115357610);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114749244), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114749244), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115361204);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114749216), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114749216), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115360345);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114746918), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114746918), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115360863);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114746930), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114746930), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115360836);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114747082), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114747082), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115360873);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114681084), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114681084), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115357587);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114749263), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114749263), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115357624);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114746895), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114746895), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115360799);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114665182), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114665182), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115360991);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114743022), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114743022), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115360975);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114747711), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114747711), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115361008);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114747656), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114747656), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115360921);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114747848), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114747848), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115360897);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114747687), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114747687), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115360936);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114743169), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114743169), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115360321);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114746485), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114746485), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115360372);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114743747), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114743747), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115360359);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114743729), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114743729), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115360279);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114928306), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114928306), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115360263);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114744044), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114744044), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115360301);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114744138), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114744138), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115360469);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1115401695), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1115401695), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115360509);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1115360483), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1115360483), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115360405);
             message += text;
         }
         // This and the next checks repeat the ValidateAccount fields, with other fields placed
         // between them.
-        field = items.abbw(StringTable.ains(1114679925), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114679925), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115361271);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114652197), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114652197), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115360440);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114646049), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114646049), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115361180);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114646228), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114646228), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115361152);
             message += text;
         }
         // This check appends the same text as the one before it, so a failure here is
         // indistinguishable in message from a failure there.
-        field = items.abbw(StringTable.ains(1115360426), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1115360426), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115361152);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114699270), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114699270), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115360605);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114699309), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114699309), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115360581);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114743478), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114743478), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115360621);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114752587), string.Empty);
-        if (this.filterState.auqe(field) != 0)
+        field = items.GetTableName(StringTable.ains(1114752587), string.Empty);
+        if (this.filterState.CheckTable(field) != 0)
         {
             text = StringTable.ains(1115360531);
             message += text;
         }
-        field = items.abbw(StringTable.ains(1114742951), string.Empty);
+        field = items.GetTableName(StringTable.ains(1114742951), string.Empty);
         // The return code mirrors this single check; the other 33 results affect only message.
-        int result = this.filterState.auqe(field);
+        int result = this.filterState.CheckTable(field);
         if (result != 0)
         {
             text = StringTable.ains(1115360517);

@@ -21,5 +21,5 @@ public sealed class FileSelectorDialog : ValueDialogBase
         this.Put("ListFolder", listFolder);
     }
 
-    public int auon() { return this.ShowValues(); }
+    public int ShowAndGetResult() { return this.ShowValues(); }
 }

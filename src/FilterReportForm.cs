@@ -84,12 +84,12 @@ public sealed class FilterReportForm : DevExpress.XtraEditors.XtraForm
         reportPicker.SetSelectedFolder(reportFolder);
         reportPicker.SetEditEnabled(true);
         reportPicker.SetActionsEnabled(true);
-        reportPicker.SetSeparator(AppSettings.aolf);
+        reportPicker.SetSeparator(AppSettings.ReportFileSuffix);
         reportPicker.ReloadItems();
 
         // These checks must come after the enable calls above, because either one may turn editing
         // and actions off again. Both the settings flag and Limited mode lead to the same result.
-        if (!AppSettings.aohy)
+        if (!AppSettings.AllowReportListEdit)
         {
             reportPicker.SetEditEnabled(false);
             reportPicker.SetActionsEnabled(false);
@@ -102,8 +102,8 @@ public sealed class FilterReportForm : DevExpress.XtraEditors.XtraForm
         }
 
         reportPicker.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-        reportPicker.MaximumSize = new Size(AppSettings.aohg, AppSettings.aohh);
-        reportPicker.MinimumSize = new Size(AppSettings.aohi, AppSettings.aohj);
+        reportPicker.MaximumSize = new Size(AppSettings.ReportSelectorMaxWidth, AppSettings.ReportSelectorMaxHeight);
+        reportPicker.MinimumSize = new Size(AppSettings.ReportSelectorMinWidth, AppSettings.ReportSelectorMinHeight);
 
         // Size the filter box to the picker so that both line up; the picker height is bounded by
         // the maximum and minimum sizes set just above.
@@ -418,20 +418,20 @@ public sealed class FilterReportForm : DevExpress.XtraEditors.XtraForm
 
         // Each settings flag chooses between fixed settings values and cached lookups. Only the
         // cached branch sets the field at 407.
-        if (AppSettings.aome)
+        if (AppSettings.UseReportStoreName)
         {
-            entries.UpdateField(StringTable.ains(1114687375), AppSettings.aooi);
+            entries.UpdateField(StringTable.ains(1114687375), AppSettings.ReportStoreName);
         }
         else
         {
             entries.UpdateField(StringTable.ains(1114687375), AppSettingsCache.GetValue2(StringTable.ains(1114687412)));
         }
 
-        if (AppSettings.aomd)
+        if (AppSettings.UseReportMerchantFields)
         {
-            entries.UpdateField(StringTable.ains(1114687395), AppSettings.aoof);
-            entries.UpdateField(StringTable.ains(1114686545), AppSettings.aoog);
-            entries.UpdateField(StringTable.ains(1114686543), AppSettings.aooh);
+            entries.UpdateField(StringTable.ains(1114687395), AppSettings.ReportMerchantName);
+            entries.UpdateField(StringTable.ains(1114686545), AppSettings.ReportMerchantCode);
+            entries.UpdateField(StringTable.ains(1114686543), AppSettings.ReportOperatorName);
         }
         else
         {

@@ -115,7 +115,7 @@ internal sealed class FilterState
     /// <summary>
     /// 0 when the source holds a table of this name, 1 when it does not.
     /// </summary>
-    public int auqe(string tableName)
+    public int CheckTable(string tableName)
     {
         if (string.IsNullOrEmpty(tableName))
         {
@@ -185,11 +185,9 @@ internal sealed class FilterState
     public void Prepare(string sourcePath) { Open(sourcePath); }
     public void Prepare() { Connect(); }
 
-    public void gzb() { SetCommand(string.Empty); }
+    public void ResetCommand() { SetCommand(string.Empty); }
     // The command is complete once its values are bound; gza runs it.
-    public void gzd() { }
-    public int gza(out DataTable table, out string error) { return Execute(out table, out error); }
-    public int gza(out string error) { return Execute(out error); }
+    public void EndCommand() { }
 
     #endregion
 }

@@ -43,18 +43,18 @@ internal sealed class FixedWidthRecord
         this.amount = 0;
 
         //各字段长度之和
-        this.totalLength = int.Parse(AppSettings.aonp) + int.Parse(AppSettings.aonq) + int.Parse(AppSettings.aonr);
+        this.totalLength = int.Parse(AppSettings.LabelCodeLength) + int.Parse(AppSettings.LabelNameLength) + int.Parse(AppSettings.LabelWeightLength);
 
         //根据给定长度，确定各个截取字符的位置
         this.offsets[0] = 0;
         // The three widths come from settings; with widths 2, 3 and 4 the fields start at 0, 2 and
         // 5, and totalLength is 9.
-        this.offsets[1] = int.Parse(AppSettings.aonp) + this.offsets[0];
-        this.offsets[2] = int.Parse(AppSettings.aonp) + int.Parse(AppSettings.aonq);
+        this.offsets[1] = int.Parse(AppSettings.LabelCodeLength) + this.offsets[0];
+        this.offsets[2] = int.Parse(AppSettings.LabelCodeLength) + int.Parse(AppSettings.LabelNameLength);
 
 
         //只有在解析后缀的条件下，才做如下分拆解析
-        if (AppSettings.aonv && this.source.Length >= this.totalLength)
+        if (AppSettings.SplitLabelFields && this.source.Length >= this.totalLength)
         {
             // Set before the split, so a text that throws during conversion still counts as
             // parsed, with amount left at 0.
@@ -64,9 +64,9 @@ internal sealed class FixedWidthRecord
             string[] rValues = new string[4];
             try
             {
-                rValues[0] = this.source.Substring(this.offsets[0], int.Parse(AppSettings.aonp));
-                rValues[1] = this.source.Substring(this.offsets[1], int.Parse(AppSettings.aonq));
-                rValues[2] = this.source.Substring(this.offsets[2], int.Parse(AppSettings.aonr));
+                rValues[0] = this.source.Substring(this.offsets[0], int.Parse(AppSettings.LabelCodeLength));
+                rValues[1] = this.source.Substring(this.offsets[1], int.Parse(AppSettings.LabelNameLength));
+                rValues[2] = this.source.Substring(this.offsets[2], int.Parse(AppSettings.LabelWeightLength));
                 // Whatever follows the three fixed fields is cut off but not stored.
                 rValues[3] = this.source.Substring(this.totalLength);
 
@@ -125,7 +125,7 @@ internal sealed class FixedWidthRecord
         bool bValue = false;
         // The code must equal one of three configured codes exactly; the match is case-sensitive
         // and whitespace is not trimmed.
-        if (this.code.Equals(AppSettings.aons) || this.code.Equals(AppSettings.aont) || this.code.Equals(AppSettings.aonu))
+        if (this.code.Equals(AppSettings.LabelCode1) || this.code.Equals(AppSettings.LabelCode2) || this.code.Equals(AppSettings.LabelCode3))
         {
             bValue = true;
         }
@@ -154,7 +154,7 @@ internal sealed class FixedWidthRecord
         }
 
         //主石
-        if (AppSettings.aonc.Equals(kind))
+        if (AppSettings.MainStoneKind.Equals(kind))
         {
             mValue = mainValue;
             // For the main-stone kind the stored amount is divided by 1000, so a field of 1250
@@ -166,7 +166,7 @@ internal sealed class FixedWidthRecord
         }
 
         //副石
-        if (AppSettings.aond.Equals(kind))
+        if (AppSettings.SecondaryStoneKind.Equals(kind))
         {
             mValue = mainValue;
             // For the secondary kind the stored amount is used as is.

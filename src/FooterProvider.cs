@@ -6,7 +6,7 @@ using System.Globalization;
 
 sealed class FooterProvider
 {
-    SqliteDatabase daa = new SqliteDatabase();
+    SqliteDatabase database = new SqliteDatabase();
 
     public static string App_Name = "";
     public static string App_Pass = "";
@@ -20,7 +20,7 @@ sealed class FooterProvider
         string sql = "";
         sql += "select colleenname,colpass,coladmin from coluser where iunique=" + user_id.ToString(CultureInfo.InvariantCulture) + "";
 
-        DataTable dt = daa.Query(sql);
+        DataTable dt = database.Query(sql);
 
         foreach (DataRow dr in dt.Rows)
         {

@@ -25,7 +25,7 @@ public sealed class GridLayoutDialog : ValueDialogBase
         this.ResumeLayout(false);
     }
 
-    public int auth() { return this.ShowValues(); }
+    public int ShowAndGetResult() { return this.ShowValues(); }
     public void lpt(string value) { this.Put("lpt", value); }
     public string lpt() { return this.StoredText("lpt"); }
     public void lpu(string value) { this.Put("lpu", value); }

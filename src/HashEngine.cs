@@ -1,8 +1,8 @@
 using System;
 
 /// <summary>
-/// SHA-256 (FIPS 180-4) that can be copied and restored mid-stream, as HMAC needs: tlq adds bytes,
-/// avdt finishes into an output array and starts over, avdr copies the state and tlr(other)
+/// SHA-256 (FIPS 180-4) that can be copied and restored mid-stream, as HMAC needs: Update adds bytes,
+/// DoFinal finishes into an output array and starts over, Copy copies the state and tlr(other)
 /// restores a copied state.
 /// </summary>
 internal sealed class HashEngine
@@ -29,13 +29,13 @@ internal sealed class HashEngine
 
     public HashEngine()
     {
-        avds();
+        Reset();
     }
 
     /// <summary>
     /// The digest size in bytes (32).
     /// </summary>
-    public int tlr()
+    public int GetDigestSize()
     {
         return DigestSize;
     }
@@ -43,7 +43,7 @@ internal sealed class HashEngine
     /// <summary>
     /// The block size in bytes (64).
     /// </summary>
-    public int avdq()
+    public int GetBlockSize()
     {
         return BlockSize;
     }
@@ -51,7 +51,7 @@ internal sealed class HashEngine
     /// <summary>
     /// Starts a new digest.
     /// </summary>
-    public void avds()
+    public void Reset()
     {
         state[0] = 0x6a09e667;
         state[1] = 0xbb67ae85;
@@ -69,7 +69,7 @@ internal sealed class HashEngine
     /// <summary>
     /// Adds length bytes of input from offset.
     /// </summary>
-    public void tlq(byte[] input, int offset, int length)
+    public void Update(byte[] input, int offset, int length)
     {
         for (int i = 0; i < length; i++)
         {
@@ -86,7 +86,7 @@ internal sealed class HashEngine
     /// <summary>
     /// Writes the digest to output at offset, starts a new digest and returns the digest size.
     /// </summary>
-    public int avdt(byte[] output, int offset)
+    public int DoFinal(byte[] output, int offset)
     {
         long bitCount = byteCount * 8;
         byte[] padding = new byte[(bufferLength < 56 ? 56 : 120) - bufferLength + 8];
@@ -95,7 +95,7 @@ internal sealed class HashEngine
         {
             padding[padding.Length - 1 - i] = (byte)(bitCount >> (8 * i));
         }
-        tlq(padding, 0, padding.Length);
+        Update(padding, 0, padding.Length);
         for (int i = 0; i < 8; i++)
         {
             output[offset + 4 * i] = (byte)(state[i] >> 24);
@@ -103,24 +103,24 @@ internal sealed class HashEngine
             output[offset + 4 * i + 2] = (byte)(state[i] >> 8);
             output[offset + 4 * i + 3] = (byte)state[i];
         }
-        avds();
+        Reset();
         return DigestSize;
     }
 
     /// <summary>
     /// A copy of this digest in its current state.
     /// </summary>
-    public HashEngine avdr()
+    public HashEngine Copy()
     {
         HashEngine copy = new HashEngine();
-        copy.tlr(this);
+        copy.RestoreFrom(this);
         return copy;
     }
 
     /// <summary>
     /// Takes over the state of another digest.
     /// </summary>
-    public void tlr(HashEngine other)
+    public void RestoreFrom(HashEngine other)
     {
         Array.Copy(other.state, state, state.Length);
         Array.Copy(other.buffer, buffer, BlockSize);

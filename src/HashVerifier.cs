@@ -10,7 +10,7 @@ internal sealed class HashVerifier : LayeredCipher
     {
     }
 
-    public byte[] afan(byte[] data)
+    public byte[] EncryptWithLength(byte[] data)
     {
         byte[] buffer = new byte[AlignWithHeader(data.Length)];
         WriteInt(data.Length, buffer, 0);

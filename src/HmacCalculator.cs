@@ -22,8 +22,8 @@ internal sealed class HmacCalculator
 
     public HmacCalculator()
     {
-        _digestSize = _digest.tlr();
-        _blockLength = _digest.avdq();
+        _digestSize = _digest.GetDigestSize();
+        _blockLength = _digest.GetBlockSize();
         _inputPad = new byte[_blockLength];
         _outputBuffer = new byte[_blockLength + _digestSize];
     }
@@ -34,12 +34,12 @@ internal sealed class HmacCalculator
 
     public void SetKey(byte[] key)
     {
-        _digest.avds();
+        _digest.Reset();
         int keyLength = key.Length;
         if (keyLength > _blockLength)
         {
-            _digest.tlq(key, 0, keyLength);
-            _digest.avdt(_inputPad, 0);
+            _digest.Update(key, 0, keyLength);
+            _digest.DoFinal(_inputPad, 0);
             keyLength = _digestSize;
         }
         else
@@ -51,10 +51,10 @@ internal sealed class HmacCalculator
         Array.Copy(_inputPad, 0, _outputBuffer, 0, _blockLength);
         XorPad(_inputPad, _blockLength, 54);
         XorPad(_outputBuffer, _blockLength, 92);
-        _outerState = _digest.avdr();
-        _outerState.tlq(_outputBuffer, 0, _blockLength);
-        _digest.tlq(_inputPad, 0, _inputPad.Length);
-        _innerState = _digest.avdr();
+        _outerState = _digest.Copy();
+        _outerState.Update(_outputBuffer, 0, _blockLength);
+        _digest.Update(_inputPad, 0, _inputPad.Length);
+        _innerState = _digest.Copy();
     }
 
     public int GetBlockSize()
@@ -64,17 +64,17 @@ internal sealed class HmacCalculator
 
     public void Update(byte[] input, int offset, int length)
     {
-        _digest.tlq(input, offset, length);
+        _digest.Update(input, offset, length);
     }
 
     public int FinalizeHash(byte[] output, int offset)
     {
-        _digest.avdt(_outputBuffer, _blockLength);
-        _digest.tlr(_outerState);
-        _digest.tlq(_outputBuffer, _blockLength, _digest.tlr());
-        int written = _digest.avdt(output, offset);
+        _digest.DoFinal(_outputBuffer, _blockLength);
+        _digest.RestoreFrom(_outerState);
+        _digest.Update(_outputBuffer, _blockLength, _digest.GetDigestSize());
+        int written = _digest.DoFinal(output, offset);
         Array.Clear(_outputBuffer, _blockLength, _digestSize);
-        _digest.tlr(_innerState);
+        _digest.RestoreFrom(_innerState);
         return written;
     }
 

@@ -2,5 +2,5 @@
 public interface IRefreshable
 {
     /// <summary>Runs the list's query again.</summary>
-    void aofi();
+    void ReloadList();
 }

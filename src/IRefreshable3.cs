@@ -2,5 +2,5 @@
 public interface IRefreshable3
 {
     /// <summary>Runs the list's query again.</summary>
-    void apgd();
+    void ReloadList();
 }

@@ -165,15 +165,15 @@ public sealed class ImageListEditor : UserControl
     
     query = string.Empty;
 
-    if (AppSettings.aoop == AppSettings.PostingMode.afy) { 
+    if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.afy) { 
       query = StringTable.ains(1114673202) + kind + StringTable.ains(1114673191);
-    } else if (AppSettings.aoop == AppSettings.PostingMode.afw) { 
+    } else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.afw) { 
       query = StringTable.ains(1114673202) + kind + StringTable.ains(1114673282);
     }
     
     store.SetQuery(query);
     store.AddParameter(StringTable.ains(1114673516), owner);
-    store.hfd(StringTable.ains(1114673511), ref table);
+    store.Fill(StringTable.ains(1114673511), ref table);
 
     // All four lists and the visible items are cleared before refilling, keeping their indexes
     // aligned.
@@ -316,7 +316,7 @@ public sealed class ImageListEditor : UserControl
 
     // The file is removed only after the store reports 0. If the file delete throws, the record is
     // already gone and the method returns without reloading, so the list still shows the item.
-    if (store.hfd(out errorText) == 0) {
+    if (store.Execute(out errorText) == 0) {
       try {
         System.IO.File.Delete(filePath);     
       } catch (System.Exception exc) { 

@@ -86,9 +86,9 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
     private void buttonX3_Click(object sender, EventArgs e)
     {
         openFileDialog.FileName = string.Empty;
-        openFileDialog.Title = d.glMsg10;
+        openFileDialog.Title = ImportTexts.glMsg10;
         openFileDialog.Multiselect = false;
-        openFileDialog.Filter = d.glMsg11;
+        openFileDialog.Filter = ImportTexts.glMsg11;
         openFileDialog.FilterIndex = 0;
 
         openFileDialog.ShowDialog();
@@ -141,9 +141,9 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
     {
         string ls_SheetName = comboBoxEdit_Sheet.Text.Trim();
 
-        if (_save.Text.Equals(d.glMsg16))
+        if (_save.Text.Equals(ImportTexts.glMsg16))
         {
-            if (MessageBox.Show(d.glMsg19, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
+            if (MessageBox.Show(ImportTexts.glMsg19, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
             {
                 // Cancel aborts the worker thread wherever it is. Rows already committed by
                 // earlier RecordWriter3 batches stay in the database.
@@ -159,19 +159,19 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
 
         if (filePath.Equals(string.Empty))
         {
-            MessageBox.Show(d.glMsg21, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(ImportTexts.glMsg21, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
         if (!File.Exists(filePath))
         {
-            MessageBox.Show(d.glMsg15, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(ImportTexts.glMsg15, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
         if (ls_SheetName.Equals(string.Empty))
         {
-            MessageBox.Show(d.glMsg20, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(ImportTexts.glMsg20, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
 
@@ -182,7 +182,7 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
         _save.Enabled = base.Enabled;
         buttonX1.Enabled = false;
         _delete.Enabled = false;
-        _save.Text = d.glMsg16;
+        _save.Text = ImportTexts.glMsg16;
 
         simpleButton_Header.Enabled = false;
         comboBoxEdit_Sheet.Enabled = false;
@@ -307,7 +307,7 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
                 bool lbStatus = FindCoaCode(ls_DrCode, out ls_CoaCode);
 
                 //割り算の結果、小数点以下多めに出るので対応
-                valueCur = Math.Round(valueCur, AppSettings.aohf);
+                valueCur = Math.Round(valueCur, AppSettings.AmountRoundingDecimals);
 
                 if (!lbStatus)
                 {
@@ -328,10 +328,10 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
         // different message replaces that one.
         if (resultLog.Trim().Equals(string.Empty))
         {
-            resultLog = d.glMsg18;
+            resultLog = ImportTexts.glMsg18;
             if (lRecordCount <= 0)
             {
-                resultLog = d.glMsg26;
+                resultLog = ImportTexts.glMsg26;
             }
         }
 
@@ -339,7 +339,7 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
         NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Import, string.Empty,
                             "入力伝票の取り込み[ImportForm2]", string.Empty,
                                         string.Empty, NoOpHelper.AuditSource.Normal, PermissionChecker.ChildSettings,
-                                   AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now,
+                                   AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now,
                                    AppInfo.Title, Application.ProductVersion, operatorName);
 
         isRunning = false;
@@ -380,7 +380,7 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
         _delete.Enabled = true;
         buttonX2.Visible = true;
 
-        _save.Text = d.glMsg17;
+        _save.Text = ImportTexts.glMsg17;
         SAPposition.Position = 0;
 
         simpleButton_Header.Enabled = true;
@@ -398,7 +398,7 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
 
         }
 
-        MessageBox.Show(this, d.glMsg24, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        MessageBox.Show(this, ImportTexts.glMsg24, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }
 
     /// <summary>
@@ -411,7 +411,7 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
         _delete.Enabled = true;
         buttonX2.Visible = true;
 
-        _save.Text = d.glMsg17;
+        _save.Text = ImportTexts.glMsg17;
         SAPposition.Position = 0;
 
         simpleButton_Header.Enabled = true;
@@ -431,7 +431,7 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
 
         }
 
-        MessageBox.Show(this, d.glMsg25, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        MessageBox.Show(this, ImportTexts.glMsg25, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }
 
     /// <summary>
@@ -520,7 +520,7 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
 
         memoText = as_GrName;
         ls_Unit = priceCalculator.GetBaseUnit(as_CoaCode);
-        ln_Rate = priceCalculator.GetCostPrice(as_CoaCode, ls_Unit, AppSettings.aogz, decimal.One);
+        ln_Rate = priceCalculator.GetCostPrice(as_CoaCode, ls_Unit, AppSettings.LocalCurrency, decimal.One);
         ls_Kind = priceCalculator.GetBaseUnit(as_CoaCode);
         ls_Status = priceCalculator.GetBaseUnit(as_CoaCode);
         ls_SliNo = CreateSlipNumber();
@@ -587,12 +587,12 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
                 // exactly one of the two branches runs.
                 if (ln_Diff > decimal.Zero)
                 {
-                    if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+                    if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
                     {
                         priceCalculator.urd(ls_Key, ls_SliNo, as_Dt, slipType, as_GrName, as_CoaCode, ln_Round, ls_Unit, ln_Rate, decimal.Zero, decimal.Zero, decimal.One, ref trData);
                         priceCalculator.PostBalance(as_CoaCode, as_GrName, ls_Unit, ln_Round, decimal.One, ls_Kind, false, ref trData);
                     }
-                    else if (AppSettings.aoop == AppSettings.PostingMode.Simple)
+                    else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Simple)
                     {
                         priceCalculator.urd(ls_Key, ls_SliNo, as_Dt, slipType, as_GrName, as_CoaCode, ln_Round, ls_Unit, ln_Rate, decimal.Zero, decimal.Zero, ref trData);
                     }
@@ -601,12 +601,12 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
                 }
                 else if (ln_Diff < decimal.Zero)
                 {
-                    if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+                    if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
                     {
                         priceCalculator.PostBalance(as_CoaCode, as_GrName, ls_Unit, ln_Round, decimal.One, ls_Kind, true, ref trData);
                         priceCalculator.PostStockOut(ls_Key, ls_SliNo, as_Dt, slipType, ls_Kind, as_GrName, as_CoaCode, Math.Abs(ln_Round), ls_Unit, decimal.One, ref trData);
                     }
-                    else if (AppSettings.aoop == AppSettings.PostingMode.Simple)
+                    else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Simple)
                     {
                         priceCalculator.PostStockOutSummary(ls_Key, ls_SliNo, as_GrName, ls_Kind, as_CoaCode, Math.Abs(ln_Round), ls_Unit, ref trData);
                     }
@@ -721,15 +721,15 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
                 ls_AcCode = ValueConverter.ToText(dataInformation[StringTable.ains(1114927217)]);
                 if (ln_Amount > decimal.Zero)
                 {
-                    // With aomf set, the account on each line is replaced by one derived from
+                    // With UseRelatedPostingAccount set, the account on each line is replaced by one derived from
                     // memoText, which PostOpeningBalance sets to the account name.
-                    if (AppSettings.aomf && as_Type.Equals(StringTable.ains(1114680627)))
+                    if (AppSettings.UseRelatedPostingAccount && as_Type.Equals(StringTable.ains(1114680627)))
                     {
                         ls_AcCode = journalWriter.QueryRelatedString(memoText);
                     }
 
                     lineNumber++;
-                    journalWriter.ajzj(ls_AcCode, ln_Amount, as_DrCr, lineNumber, ls_Key, StringTable.ains(1114674994), as_Date, StringTable.ains(1114679482), as_Memo, memoText, StringTable.ains(1114679479), decimal.One, JournalWriter3.SettingKeyThree, string.Empty, ref as_Writer);
+                    journalWriter.WriteDetailLinesA(ls_AcCode, ln_Amount, as_DrCr, lineNumber, ls_Key, StringTable.ains(1114674994), as_Date, StringTable.ains(1114679482), as_Memo, memoText, StringTable.ains(1114679479), decimal.One, JournalWriter3.SettingKeyThree, string.Empty, ref as_Writer);
                 }
                 ln_Total += ln_Amount;
             }
@@ -750,7 +750,7 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
             if (ln_Total > decimal.Zero)
             {
                 lineNumber++;
-                journalWriter.ajzj(balanceAccountCode, ln_Total, as_DrCr, lineNumber, ls_Key, StringTable.ains(1114674994), as_Date, StringTable.ains(1114679482), as_Memo, memoText, StringTable.ains(1114679479), decimal.One, JournalWriter3.SettingKeyThree, string.Empty, ref as_Writer);
+                journalWriter.WriteDetailLinesA(balanceAccountCode, ln_Total, as_DrCr, lineNumber, ls_Key, StringTable.ains(1114674994), as_Date, StringTable.ains(1114679482), as_Memo, memoText, StringTable.ains(1114679479), decimal.One, JournalWriter3.SettingKeyThree, string.Empty, ref as_Writer);
                 return;
             }
         }
@@ -766,13 +766,13 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
                     ln_Cost = priceCalculator.GetAccountAmount(ls_Key, StringTable.ains(1114679479), decimal.One, ls_AcCode, as_Type, ref as_Writer);
                     if (ln_Cost > decimal.Zero)
                     {
-                        if (AppSettings.aomf && as_Type.Equals(StringTable.ains(1114680627)))
+                        if (AppSettings.UseRelatedPostingAccount && as_Type.Equals(StringTable.ains(1114680627)))
                         {
                             ls_AcCode = journalWriter.QueryRelatedString(memoText);
                         }
 
                         lineNumber++;
-                        journalWriter.ajzj(ls_AcCode, ln_Cost, as_DrCr, lineNumber, ls_Key, StringTable.ains(1114674994), as_Date, StringTable.ains(1114679482), as_Memo, memoText, StringTable.ains(1114679479), decimal.One, JournalWriter3.SettingKeyThree, string.Empty, ref as_Writer);
+                        journalWriter.WriteDetailLinesA(ls_AcCode, ln_Cost, as_DrCr, lineNumber, ls_Key, StringTable.ains(1114674994), as_Date, StringTable.ains(1114679482), as_Memo, memoText, StringTable.ains(1114679479), decimal.One, JournalWriter3.SettingKeyThree, string.Empty, ref as_Writer);
                     }
                 }
                 // ln_Cost is not reset for each row. A row whose type skips the urh call adds the
@@ -792,7 +792,7 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
             if (ln_Total > decimal.Zero)
             {
                 lineNumber++;
-                journalWriter.ajzj(balanceAccountCode, ln_Total, as_DrCr, lineNumber, ls_Key, StringTable.ains(1114674994), as_Date, StringTable.ains(1114679482), as_Memo, memoText, StringTable.ains(1114679479), decimal.One, JournalWriter3.SettingKeyThree, string.Empty, ref as_Writer);
+                journalWriter.WriteDetailLinesA(balanceAccountCode, ln_Total, as_DrCr, lineNumber, ls_Key, StringTable.ains(1114674994), as_Date, StringTable.ains(1114679482), as_Memo, memoText, StringTable.ains(1114679479), decimal.One, JournalWriter3.SettingKeyThree, string.Empty, ref as_Writer);
             }
         }
     }
@@ -810,12 +810,12 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
         DateTime startDate;
 
         // The balance is taken as of the first day of the month set in AppSettings (the year comes
-        // from aohr, the month from aohq).
+        // from PeriodYear, the month from PeriodMonth).
         startDate = new DateTime(AppSettings.PeriodYear, AppSettings.PeriodMonth, 1);
         balance = 0L;
         balanceQueryFailed = false;
 
-        queryRunner.SetSql(d.SQLResource.Finance.AccountConfirm.Sql01);
+        queryRunner.SetSql(ImportTexts.SQLResource.Finance.AccountConfirm.Sql01);
         queryRunner.AddParameter("PERIOD", as_CoaCode);
         queryRunner.AddParameter("ATTRIBUTE", as_DrCrName);
         queryRunner.AddParameter("DATE", startDate);
@@ -833,7 +833,7 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
         // If there are several rows, the last one wins. With no rows the balance stays zero.
         foreach (DataRow dataInformation in getDataTable.Rows)
         {
-            balance = ValueConverter.ToDecimal(dataInformation[v.amount]);
+            balance = ValueConverter.ToDecimal(dataInformation[ImportColumns.amount]);
         }
 
         return balance;

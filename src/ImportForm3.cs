@@ -246,9 +246,9 @@ public sealed class ImportForm3 : DevExpress.XtraEditors.XtraForm
 	{
 		UserSettings2 settings = new UserSettings2();
 		settings.Load();
-		string value = settings.aveg(StringTable.ains(1115407592));
-		settings.toj();
-		// The saved value is read between avec and toj on the settings object, then passed on.
+		string value = settings.LoadValue(StringTable.ains(1115407592));
+		settings.Flush();
+		// The saved value is read between Load and Flush on the settings object, then passed on.
 		ValueConverter.FromDbNull(value);
 	}
 

@@ -186,7 +186,7 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm {
 				workerThread = null;
 				isProcessing = false;
 
-				NoOpHelper.WriteAudit(NoOpHelper.AuditAction2.Import, string.Empty, StringTable.ains(1114919366), NoOpHelper.AuditSource.Application, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, logTag);
+				NoOpHelper.WriteAudit(NoOpHelper.AuditAction2.Import, string.Empty, StringTable.ains(1114919366), NoOpHelper.AuditSource.Application, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, logTag);
 				FinishImport();
 			}
 			return;
@@ -415,7 +415,7 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm {
 					// Without the permission the sheet has no price column, and the price comes
 					// from the calculator for this item and unit at a quantity of one. The unit is
 					// read before this line, so the lookup uses the sheet's unit.
-					price = priceCalculator.GetCostPrice(itemCode, unit, AppSettings.aogz, decimal.One);
+					price = priceCalculator.GetCostPrice(itemCode, unit, AppSettings.LocalCurrency, decimal.One);
 
 					cell = sheet.GetRow(rowIndex).GetCell(7);
 					if (cell != null) {
@@ -515,7 +515,7 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm {
 				// back to the default choice. In Fixed mode the choice is always forced. In any
 				// other mode the trimmed sheet text is passed through unchanged.
 				taxChoice = taxChoice.Trim();
-				if (AppSettings.aoop == AppSettings.PostingMode.Selectable) {
+				if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Selectable) {
 					if (taxChoice.Equals(StringTable.ains(1114755820))) {
 						taxChoice = UiHelper.MapSettingToChoice(taxChoice);
 					} else if (taxChoice.Equals(StringTable.ains(1114922751))) {
@@ -523,7 +523,7 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm {
 					} else {
 						taxChoice = UiHelper.MapSettingToChoice(StringTable.ains(1114755820));
 					}
-				} else if (AppSettings.aoop == AppSettings.PostingMode.Fixed) {
+				} else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Fixed) {
 					taxChoice = UiHelper.MapSettingToChoice(StringTable.ains(1114755815));
 				}
 
@@ -625,7 +625,7 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm {
 			}
 		}
 
-		NoOpHelper.WriteAudit(NoOpHelper.AuditAction2.Import, string.Empty, StringTable.ains(1114922654), NoOpHelper.AuditSource.Application, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, logTag);
+		NoOpHelper.WriteAudit(NoOpHelper.AuditAction2.Import, string.Empty, StringTable.ains(1114922654), NoOpHelper.AuditSource.Application, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, logTag);
 
 		// The flag is cleared before handing back to the UI thread, so the form can close once
 		// FinishImport has run.
@@ -773,7 +773,7 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm {
 
 					// Here the price is taken from the calculator after the other columns are
 					// read. Layouts 2 to 5 use a different calculator method from layout 1.
-					price = priceCalculator.GetCostPrice(itemCode, unit, AppSettings.aogz, decimal.One);
+					price = priceCalculator.GetCostPrice(itemCode, unit, AppSettings.LocalCurrency, decimal.One);
 				}
 			} catch (Exception err) {
 				logText = logText + StringTable.ains(1114916787) + itemCode + StringTable.ains(1114916093) + err.Message + StringTable.ains(1114675397);
@@ -847,7 +847,7 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm {
 			}
 		}
 
-		NoOpHelper.WriteAudit(NoOpHelper.AuditAction2.Import, string.Empty, StringTable.ains(1114922056), NoOpHelper.AuditSource.Application, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, logTag);
+		NoOpHelper.WriteAudit(NoOpHelper.AuditAction2.Import, string.Empty, StringTable.ains(1114922056), NoOpHelper.AuditSource.Application, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, logTag);
 
 		isProcessing = false;
 
@@ -979,7 +979,7 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm {
 						value2 = Convert.ToDecimal(cell.NumericCellValue);
 					}
 				} else {
-					price = priceCalculator.GetCostPrice(itemCode, unit, AppSettings.aogz, decimal.One);
+					price = priceCalculator.GetCostPrice(itemCode, unit, AppSettings.LocalCurrency, decimal.One);
 
 					cell = sheet.GetRow(rowIndex).GetCell(9);
 					if (cell != null) {
@@ -1081,7 +1081,7 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm {
 			}
 		}
 
-		NoOpHelper.WriteAudit(NoOpHelper.AuditAction2.Import, string.Empty, StringTable.ains(1114922412), NoOpHelper.AuditSource.Application, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, logTag);
+		NoOpHelper.WriteAudit(NoOpHelper.AuditAction2.Import, string.Empty, StringTable.ains(1114922412), NoOpHelper.AuditSource.Application, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, logTag);
 
 		isProcessing = false;
 
@@ -1250,7 +1250,7 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm {
 						value2 = Convert.ToDecimal(cell.NumericCellValue);
 					}
 				} else {
-					price = priceCalculator.GetCostPrice(itemCode, unit, AppSettings.aogz, decimal.One);
+					price = priceCalculator.GetCostPrice(itemCode, unit, AppSettings.LocalCurrency, decimal.One);
 
 					cell = sheet.GetRow(rowIndex).GetCell(9);
 					if (cell != null) {
@@ -1393,7 +1393,7 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm {
 			}
 		}
 
-		NoOpHelper.WriteAudit(NoOpHelper.AuditAction2.Import, string.Empty, StringTable.ains(1114921102), NoOpHelper.AuditSource.Application, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, logTag);
+		NoOpHelper.WriteAudit(NoOpHelper.AuditAction2.Import, string.Empty, StringTable.ains(1114921102), NoOpHelper.AuditSource.Application, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, logTag);
 
 		isProcessing = false;
 
@@ -1571,7 +1571,7 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm {
 						value2 = Convert.ToDecimal(cell.NumericCellValue);
 					}
 				} else {
-					price = priceCalculator.GetCostPrice(itemCode, unit, AppSettings.aogz, decimal.One);
+					price = priceCalculator.GetCostPrice(itemCode, unit, AppSettings.LocalCurrency, decimal.One);
 
 					cell = sheet.GetRow(rowIndex).GetCell(9);
 					if (cell != null) {
@@ -1721,7 +1721,7 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm {
 				logText = StringTable.ains(1114918600);
 			}
 		}
-		NoOpHelper.WriteAudit(NoOpHelper.AuditAction2.Import, string.Empty, StringTable.ains(1114924088), NoOpHelper.AuditSource.Application, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, logTag);
+		NoOpHelper.WriteAudit(NoOpHelper.AuditAction2.Import, string.Empty, StringTable.ains(1114924088), NoOpHelper.AuditSource.Application, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, logTag);
 
 		isProcessing = false;
 

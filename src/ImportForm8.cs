@@ -545,7 +545,7 @@ public sealed class ImportForm8 : DevExpress.XtraEditors.XtraForm
                     queryRunner.SetValue(StringTable.ains(1114769311), column7.Trim());
                     queryRunner.SetValue(StringTable.ains(1114834565), column8.Trim());
                     queryRunner.SetValue(StringTable.ains(1114769323), column12.Trim());
-                    queryRunner.SetValue(StringTable.ains(1114681173), AppSettings.aogz);
+                    queryRunner.SetValue(StringTable.ains(1114681173), AppSettings.LocalCurrency);
                     queryRunner.SetValue(StringTable.ains(1114844212), column9.Trim());
                     queryRunner.SetValue(StringTable.ains(1114844263), column10.Trim());
                     queryRunner.SetValue(StringTable.ains(1114844165), column11.Trim());
@@ -635,7 +635,7 @@ public sealed class ImportForm8 : DevExpress.XtraEditors.XtraForm
                     queryRunner.SetValue(StringTable.ains(1114769311), column7.Trim());
                     queryRunner.SetValue(StringTable.ains(1114834565), column8.Trim());
                     queryRunner.SetValue(StringTable.ains(1114769323), column12.Trim());
-                    queryRunner.SetValue(StringTable.ains(1114681173), AppSettings.aogz);
+                    queryRunner.SetValue(StringTable.ains(1114681173), AppSettings.LocalCurrency);
                     queryRunner.SetValue(StringTable.ains(1114844212), column9.Trim());
                     queryRunner.SetValue(StringTable.ains(1114844263), column10.Trim());
                     queryRunner.SetValue(StringTable.ains(1114844165), column11.Trim());
@@ -718,7 +718,7 @@ public sealed class ImportForm8 : DevExpress.XtraEditors.XtraForm
             }
         }
 
-        NoOpHelper.WriteAudit(NoOpHelper.LogLevel.Item, string.Empty, StringTable.ains(1114931031), NoOpHelper.AuditSource.eRequestSucceeded, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, operatorName);
+        NoOpHelper.WriteAudit(NoOpHelper.LogLevel.Item, string.Empty, StringTable.ains(1114931031), NoOpHelper.AuditSource.eRequestSucceeded, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, operatorName);
 
         // This is cleared before the UI reset so that the closing guard no longer blocks once the
         // buttons are re-enabled.

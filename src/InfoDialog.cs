@@ -24,7 +24,7 @@ public class InfoDialog : XtraForm
         InitializeComponent();
         title = titleText;
         message = messageText;
-        ValueConverter.aopc(0);
+        ValueConverter.RoundAmount(0);
     }
 
     private void CloseButton_Click(object sender, EventArgs e)

@@ -96,18 +96,18 @@ class InterfaceDataSetBuilder
 
         // When this flag is set the header value comes from AppSettings fields; otherwise it is
         // read from the settings cache.
-        if (AppSettings.aome == true)
+        if (AppSettings.UseReportStoreName == true)
         {
-            entryTable.UpdateField(StringTable.ains(1114687375), AppSettings.aooi);
+            entryTable.UpdateField(StringTable.ains(1114687375), AppSettings.ReportStoreName);
         } else {
             entryTable.UpdateField(StringTable.ains(1114687375), AppSettingsCache.GetValue2(StringTable.ains(1114687412)));
         }
 
-        if (AppSettings.aomd == true)
+        if (AppSettings.UseReportMerchantFields == true)
         {
-            entryTable.UpdateField(StringTable.ains(1114687395), AppSettings.aoof);
-            entryTable.UpdateField(StringTable.ains(1114686545), AppSettings.aoog);
-            entryTable.UpdateField(StringTable.ains(1114686543), AppSettings.aooh);
+            entryTable.UpdateField(StringTable.ains(1114687395), AppSettings.ReportMerchantName);
+            entryTable.UpdateField(StringTable.ains(1114686545), AppSettings.ReportMerchantCode);
+            entryTable.UpdateField(StringTable.ains(1114686543), AppSettings.ReportOperatorName);
         }
         else
         {

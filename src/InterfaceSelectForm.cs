@@ -53,7 +53,7 @@ public class InterfaceSelectForm : XtraForm
     {
         // Each list item is a dictionary from an adapter to a list of its address strings, so the
         // nested loops below flatten it to one row per adapter and address pair.
-        System.Collections.ArrayList interfaces = NetworkScanner.auox();
+        System.Collections.ArrayList interfaces = NetworkScanner.GetAdapterAddresses();
         DataTable table = new DataTable();
         table.Clear();
         table.Columns.Add(StringTable.ains(1115015487), typeof(string));
@@ -135,8 +135,8 @@ public class InterfaceSelectForm : XtraForm
             // The settings object is loaded before the value is set and then written back, so
             // other saved values are kept.
             settings.Load();
-            settings.avee(StringTable.ains(1115015637), selectedInterface);
-            settings.toj();
+            settings.SaveValue(StringTable.ains(1115015637), selectedInterface);
+            settings.Flush();
             MessageBox.Show(StringTable.ains(1115015677), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             Close();
         }

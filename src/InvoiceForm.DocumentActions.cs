@@ -190,9 +190,9 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                 num = this.balanceCalculator.GetPrice(itemCode, this.accountLookup.EditValue.ToString(), unit, num2, this.taxCombo.Text, Convert.ToDecimal(this.netAmountEdit.EditValue));
                 // The price is rounded before the line total is computed, so the total is based on
                 // the rounded price rather than the raw one.
-                num = Math.Round(num, AppSettings.aohd);
+                num = Math.Round(num, AppSettings.PriceRoundingDecimals);
                 row[StringTable.ains(1114663786)] = num;
-                row[StringTable.ains(1114637804)] = Math.Round((num - ((ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]) / 100M) * num)) * ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), AppSettings.aohd);
+                row[StringTable.ains(1114637804)] = Math.Round((num - ((ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]) / 100M) * num)) * ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), AppSettings.PriceRoundingDecimals);
                 // Marks the row as changed, so saving and deleting treat it as modified. Rows that
                 // carry the "new" status keep it.
                 if (!ValueConverter.ToText(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
@@ -213,7 +213,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void UpdateRateState()
     {
-        if (this.taxCombo.Text.Equals(AppSettings.aogz))
+        if (this.taxCombo.Text.Equals(AppSettings.LocalCurrency))
         {
             this.netAmountEdit.Enabled = false;
         }
@@ -270,7 +270,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                         else if (this.costMethod.Equals(StringTable.ains(1114674298)))
                         {
                             string str4;
-                            num = this.balanceCalculator.ure(this.currencyBox.Text, out str4);
+                            num = this.balanceCalculator.LookupRateFromText(this.currencyBox.Text, out str4);
                             str = str4;
                             num3 = this.balanceCalculator.CalculateDiscountAmount(num2, num, str);
                         }
@@ -278,8 +278,8 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                         {
                             // When no known costing method matches, the configured default rate
                             // and currency are used.
-                            num = AppSettings.aoho;
-                            str = AppSettings.aomh;
+                            num = AppSettings.DefaultLineRate;
+                            str = AppSettings.DefaultLineRateType;
                             num3 = this.balanceCalculator.CalculateDiscountAmount(num2, num, str);
                         }
                     }
@@ -334,7 +334,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
         string text = this.searchBox.Text.Trim();
         // A result of 2 from the status check blocks the save, unless the unit has the special
         // value. The blocked save shows a message only when messages are requested.
-        if (!this.defaultUnit.Trim().ToUpper().Equals(StringTable.ains(1114698587)) && (this.balanceCalculator.avgg(str2, this.branchCode) == 2))
+        if (!this.defaultUnit.Trim().ToUpper().Equals(StringTable.ains(1114698587)) && (this.balanceCalculator.GetDocumentState(str2, this.branchCode) == 2))
         {
             if (showMessages)
             {
@@ -385,12 +385,12 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                     // first, then perpetual postings, balances, stock and ledger, and finally the
                     // two deletes keyed on this code. All of them are committed together further
                     // down.
-                    this.documentBuilder.ajzj(str2, ref writer);
-                    if (AppSettings.aoop == AppSettings.PostingMode.Perpetual)
+                    this.documentBuilder.WriteHeader(str2, ref writer);
+                    if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Perpetual)
                     {
                         this.PostRecords(str2, ref writer);
                     }
-                    this.balanceCalculator.urf(str2, this.branchCode, ref writer);
+                    this.balanceCalculator.RemovePaymentEntries(str2, this.branchCode, ref writer);
                     this.balanceCalculator.ure(str2, this.branchCode, ref writer);
                     this.PostStockEntries(str2, ref writer);
                     ValueConverter.SetProgress(50);
@@ -412,7 +412,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                         // No audit record is written while browsing.
                         if (!this.isBrowsing)
                         {
-                            NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Update, this.branchCode, StringTable.ains(1115440909), string.Empty, str2, NoOpHelper.AuditSource.Transaction, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, this.ErrorDetail);
+                            NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Update, this.branchCode, StringTable.ains(1115440909), string.Empty, str2, NoOpHelper.AuditSource.Transaction, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, this.ErrorDetail);
                         }
                         this.ResetCode();
                         if (!this.searchBox.Text.Trim().ToUpper().Equals(StringTable.ains(1114698587)))
@@ -482,7 +482,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                 foreach (DataRow row in table.Rows)
                 {
                     str2 = ValueConverter.ToText(row[StringTable.ains(1114644440)]);
-                    if (AppSettings.aoop == AppSettings.PostingMode.Perpetual)
+                    if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Perpetual)
                     {
                         this.balanceCalculator.urd(str2, code, ValueConverter.ToText(row[StringTable.ains(1115295113)]), ValueConverter.ToText(row[StringTable.ains(1114663214)]), ref writer);
                         // The quantity is negated so that the stock movement posted here is the
@@ -490,7 +490,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                         this.balanceCalculator.PostStockOut(ValueConverter.ToText(row[StringTable.ains(1115346733)]), ValueConverter.ToText(row[StringTable.ains(1115378684)]), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]) * -1M, ValueConverter.ToText(row[StringTable.ains(1114663655)]), ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]), ref writer);
                         this.balanceCalculator.PostBalance(ValueConverter.ToText(row[StringTable.ains(1114663214)]), this.lastCode, ValueConverter.ToText(row[StringTable.ains(1114663403)]), -1M * ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]), ValueConverter.ToText(row[StringTable.ains(1114682231)]), false, ref writer);
                     }
-                    else if (AppSettings.aoop == AppSettings.PostingMode.Periodic)
+                    else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Periodic)
                     {
                         // The amount posted is the line value minus the computed part. For
                         // example, 100 minus a computed 15 posts 85.

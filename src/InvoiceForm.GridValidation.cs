@@ -119,7 +119,7 @@ public sealed partial class InvoiceForm : XtraForm
                 quantity = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
             }
             catch (Exception) { }
-            price = Math.Round(price, AppSettings.aohd);
+            price = Math.Round(price, AppSettings.PriceRoundingDecimals);
             // The tax is based on the line total, as in the quantity, discount and tax-rate
             // branches.
             lineTotal = UiHelper.CalculateNetPrice(quantity, price, discount, discount2, discount3, discount4);
@@ -159,7 +159,7 @@ public sealed partial class InvoiceForm : XtraForm
             gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), taxAmount);
             // The timestamp cell is only filled when this setting is on. Otherwise it keeps
             // whatever it held before.
-            if (AppSettings.aomt)
+            if (AppSettings.ShowEntryColumnPair)
             {
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114887458), DateTime.Now);
             }
@@ -182,7 +182,7 @@ public sealed partial class InvoiceForm : XtraForm
         {
             try
             {
-                price = Math.Round(Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786))), AppSettings.aohd);
+                price = Math.Round(Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786))), AppSettings.PriceRoundingDecimals);
                 itemCode = gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663675)).ToString();
                 unit = gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663655)).ToString();
                 // Negative quantities are stored as their absolute value, so entering -3 gives a
@@ -228,7 +228,7 @@ public sealed partial class InvoiceForm : XtraForm
             {
                 try
                 {
-                    price = Math.Round(Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786))), AppSettings.aohd);
+                    price = Math.Round(Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786))), AppSettings.PriceRoundingDecimals);
                     quantity = Math.Abs(Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715))));
                     discount = Math.Abs(Convert.ToDecimal(newValue));
                     taxCode = gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)).ToString();
@@ -251,7 +251,7 @@ public sealed partial class InvoiceForm : XtraForm
                 {
                     // The tax-rate branch uses the stored line total as it is and does not
                     // recompute it from quantity, price and discount.
-                    lineTotal = Math.Round(Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.aohd);
+                    lineTotal = Math.Round(Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.PriceRoundingDecimals);
                     taxRate = Math.Abs(Convert.ToDecimal(newValue));
                     taxCode = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)));
                     taxAmount = balanceCalculator.CalculateDiscountAmount(lineTotal, taxRate, taxCode);
@@ -306,7 +306,7 @@ public sealed partial class InvoiceForm : XtraForm
             amount -= discount4 / 100m * amount;
         }
 
-        return Math.Round(amount, AppSettings.aohd);
+        return Math.Round(amount, AppSettings.PriceRoundingDecimals);
     }
 
     /// <summary>
@@ -441,7 +441,7 @@ public sealed partial class InvoiceForm : XtraForm
             // The price is derived from the stored base price and base unit, not from the current
             // price. Switching units back and forth therefore does not compound.
             price = balanceCalculator.GetCostPrice(itemCode, baseUnit, unit, basePrice);
-            price = Math.Round(price, AppSettings.aohd);
+            price = Math.Round(price, AppSettings.PriceRoundingDecimals);
             gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
             // The line total is recomputed from the new price, and the tax is based on it.
             decimal quantity = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));

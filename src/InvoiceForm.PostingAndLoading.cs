@@ -93,11 +93,11 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                 // openingBalance below.
                 if (postedAmount > decimal.Zero)
                 {
-                    if ((AppSettings.aomf && entryType.Equals(StringTable.ains(1114680627))) ||
-                        (this.branchCode.Equals(DocumentTypes.afyr) && entryType.Equals(StringTable.ains(1114680627))))
+                    if ((AppSettings.UseRelatedPostingAccount && entryType.Equals(StringTable.ains(1114680627))) ||
+                        (this.branchCode.Equals(DocumentTypes.InvoiceEntryAlt) && entryType.Equals(StringTable.ains(1114680627))))
                     {
                         // When the flag is set or the form's branch code matches
-                        // DocumentTypes.afyr, the second entry type posts to an account derived
+                        // DocumentTypes.InvoiceEntryAlt, the second entry type posts to an account derived
                         // from the selected currency instead of the row's account.
                         lineAccount = this.documentBuilder.QueryRelatedString(this.currencyCombo.EditValue.ToString());
                     }
@@ -107,7 +107,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                     // actually written.
                     this.entryCounter++;
 
-                    this.documentBuilder.ajzj(lineAccount, postedAmount, journalCode, this.entryCounter, documentCode, StringTable.ains(1114674994), postDate, StringTable.ains(1114679482), userCode, Convert.ToString(this.currencyBox.EditValue), Convert.ToString(this.taxCombo.EditValue), Convert.ToDecimal(this.netAmountEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
+                    this.documentBuilder.WriteDetailLinesA(lineAccount, postedAmount, journalCode, this.entryCounter, documentCode, StringTable.ains(1114674994), postDate, StringTable.ains(1114679482), userCode, Convert.ToString(this.currencyBox.EditValue), Convert.ToString(this.taxCombo.EditValue), Convert.ToDecimal(this.netAmountEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
 
                 }
 
@@ -134,7 +134,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                         // rounding and 12.56 away from zero; 10% of 125.45 is 12.545, which
                         // becomes 12.54 here.
                         decimal discount = (discountPercent / 100) * lineAmount;
-                        lineAmount -= Math.Round(discount, AppSettings.aohd);
+                        lineAmount -= Math.Round(discount, AppSettings.PriceRoundingDecimals);
                     }
                     if (entryType.Equals(StringTable.ains(1114927692)) ||
                         entryType.Equals(StringTable.ains(1114927639)))
@@ -146,7 +146,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                         // has to be applied before this call.
                         taxAmount = this.balanceCalculator.CalculateDiscountAmount(lineAmount, importTaxRate, taxCode);
 
-                        lineAmount = Math.Round(lineAmount, AppSettings.aohd);
+                        lineAmount = Math.Round(lineAmount, AppSettings.PriceRoundingDecimals);
 
                         if (importTaxRate > decimal.Zero)
                         {
@@ -159,10 +159,10 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                 // This final rounding uses AwayFromZero, while the discount rounding above uses
                 // the default midpoint rule, so a value ending in a half rounds differently at the
                 // two steps.
-                lineAmount = Math.Round(lineAmount, AppSettings.aohd, MidpointRounding.AwayFromZero);
+                lineAmount = Math.Round(lineAmount, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
                 this.entryCounter++;
 
-                this.documentBuilder.ajzj(lineAccount, lineAmount, journalCode, this.entryCounter, documentCode, StringTable.ains(1114674994), postDate, StringTable.ains(1114679482), userCode, Convert.ToString(this.currencyBox.EditValue), Convert.ToString(this.taxCombo.EditValue), Convert.ToDecimal(this.netAmountEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
+                this.documentBuilder.WriteDetailLinesA(lineAccount, lineAmount, journalCode, this.entryCounter, documentCode, StringTable.ains(1114674994), postDate, StringTable.ains(1114679482), userCode, Convert.ToString(this.currencyBox.EditValue), Convert.ToString(this.taxCombo.EditValue), Convert.ToDecimal(this.netAmountEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
             }
         }
     }
@@ -360,7 +360,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             // existingAmount is shared across iterations and is overwritten only when a match is
             // found, so it holds a valid value only when exists is true.
             bool exists = this.HasExistingEntry(entryCode, lineAccount, ref existingAmount);
-            amount = Math.Round(amount, AppSettings.aohd, MidpointRounding.AwayFromZero);
+            amount = Math.Round(amount, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
 
 
             // A new account gets an insert; an existing one is updated to the stored amount plus
@@ -572,7 +572,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             // defaultUnit are reversed before the current entries are reposted.
             documentCode = this.defaultUnit.Trim();
 
-            if ((int)AppSettings.aoop == 0)
+            if ((int)AppSettings.DocumentPostingMode == 0)
             {
                 this.PostRecords(documentCode, ref writer);
             }
@@ -600,7 +600,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                 lineCode = documentCode + ValueConverter.ToText(entry[StringTable.ains(1114679833)]);
                 this.balanceCalculator.ure(ValueConverter.ToText(entry[StringTable.ains(1115342924)]), ValueConverter.ToText(entry[StringTable.ains(1114663675)]), lineCode, ValueConverter.ToText(entry[StringTable.ains(1115346733)]), documentCode, this.branchCode, Convert.ToString(this.currencyCombo.EditValue), ValueConverter.ToDecimal(entry[StringTable.ains(1114663786)]), ref writer);
 
-                if ((int)AppSettings.aoop == 0)
+                if ((int)AppSettings.DocumentPostingMode == 0)
                 {
                     this.balanceCalculator.urd(lineCode, documentCode, ValueConverter.ToText(entry[StringTable.ains(1115346733)]), branchCode, this.currencyCombo.EditValue.ToString(), ValueConverter.ToText(entry[StringTable.ains(1114663675)]), serialCode, ref writer);
                 }
@@ -627,7 +627,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 
                 this.balanceCalculator.ure(ValueConverter.ToText(entry[StringTable.ains(1115342924)]), ValueConverter.ToText(entry[StringTable.ains(1114663675)]), lineCode, ValueConverter.ToText(entry[StringTable.ains(1115346733)]), documentCode, this.branchCode, Convert.ToString(this.currencyCombo.EditValue), ValueConverter.ToDecimal(entry[StringTable.ains(1114663786)]), ref writer);
 
-                if ((int)AppSettings.aoop == 0)
+                if ((int)AppSettings.DocumentPostingMode == 0)
                 {
                     this.balanceCalculator.urd(lineCode, documentCode, ValueConverter.ToText(entry[StringTable.ains(1115346733)]), branchCode, this.currencyCombo.EditValue.ToString(), ValueConverter.ToText(entry[StringTable.ains(1114663675)]), serialCode, ref writer);
                 }
@@ -637,7 +637,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                 lineCode = ValueConverter.ToText(entry[StringTable.ains(1114679833)]);
                 this.balanceCalculator.ure(ValueConverter.ToText(entry[StringTable.ains(1115342924)]), ValueConverter.ToText(entry[StringTable.ains(1114663675)]), lineCode, ValueConverter.ToText(entry[StringTable.ains(1115346733)]), documentCode, this.branchCode, Convert.ToString(this.currencyCombo.EditValue), ValueConverter.ToDecimal(entry[StringTable.ains(1114663786)]), ref writer);
 
-                if ((int)AppSettings.aoop == 0)
+                if ((int)AppSettings.DocumentPostingMode == 0)
                 {
                     this.balanceCalculator.urd(lineCode, documentCode, ValueConverter.ToText(entry[StringTable.ains(1115346733)]), branchCode, this.currencyCombo.EditValue.ToString(), ValueConverter.ToText(entry[StringTable.ains(1114663675)]), serialCode, ref writer);
                 }

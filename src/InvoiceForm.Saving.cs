@@ -31,7 +31,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
         // The branch/company access check runs in every mode. isNew is handed to the checker, so
         // the rule applied can differ between new and existing records.
         AccessChecker4 checker = new AccessChecker4(ConfigValues.Session, isNew);
-        if (!checker.arqd(companyCode, StringTable.ains(1114684745), StringTable.ains(1114687429), branchCode))
+        if (!checker.IsModuleOpen(companyCode, StringTable.ains(1114684745), StringTable.ains(1114687429), branchCode))
         {
             return result;
         }
@@ -225,10 +225,10 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             }
         }
         // The payments together may not exceed the balance once both sides are rounded to
-        // AppSettings.aohd places. For example, with 2 places, a balance of 100.004 becomes 100.00
+        // AppSettings.PriceRoundingDecimals places. For example, with 2 places, a balance of 100.004 becomes 100.00
         // and cash 60 + card 40.001 becomes 100.00, so it passes. Cash 60 + card 40.01 gives
         // 100.01 and is refused.
-        if (Math.Round(Convert.ToDecimal(balanceEdit.EditValue), AppSettings.aohd) < Math.Round(Convert.ToDecimal(cashBox.EditValue) + Convert.ToDecimal(cardBox.EditValue) + Convert.ToDecimal(bankEdit.EditValue), AppSettings.aohd))
+        if (Math.Round(Convert.ToDecimal(balanceEdit.EditValue), AppSettings.PriceRoundingDecimals) < Math.Round(Convert.ToDecimal(cashBox.EditValue) + Convert.ToDecimal(cardBox.EditValue) + Convert.ToDecimal(bankEdit.EditValue), AppSettings.PriceRoundingDecimals))
         {
             message = StringTable.ains(1115439749);
             // This is the only check before the writes that also fills errorMessage and stays
@@ -287,7 +287,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
         // Line validation runs only in Standard posting mode. When ValidateLines returns 1, the
         // save stops; errorMessage is filled only when browsing, on the assumption that
         // ValidateLines reported the problem itself otherwise.
-        if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+        if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
         {
             status = ValidateLines(false);
             if (status == 1)
@@ -370,7 +370,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             }
             else
             {
-                saveTime = balanceCalculator.urd();
+                saveTime = balanceCalculator.GetDatabaseTime();
             }
 
             // The period check against entryTable runs only when ValueConverter.aopc accepts the
@@ -463,7 +463,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             writer.SetValue(StringTable.ains(1115386645), grossAmount);
             writer.SetValue(StringTable.ains(1115386627), fourthDiscountAmount);
             writer.SetValue(StringTable.ains(1115417890), messageKey);
-            writer.SetValue(StringTable.ains(1114698692), AppSettings.aoik);
+            writer.SetValue(StringTable.ains(1114698692), AppSettings.LoggedInUserId);
             writer.SetValue(StringTable.ains(1114928486), ValueConverter.GetMachineName());
             // The fee is stored with its sign flipped. A computed fee of 2.50 is saved as -2.50.
             writer.SetValue(StringTable.ains(1114858985), validator.CalculateFee(saveTime, accountLookup.EditValue.ToString(), System.Convert.ToDecimal(balanceEdit.EditValue), rateTiers) * -1);
@@ -546,7 +546,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                 decimal netAmount = ValueConverter.ToDecimal(line[StringTable.ains(1114663786)]) - balanceCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(line[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(line[StringTable.ains(1114760759)]), ValueConverter.ToText(line[StringTable.ains(1114887174)]));
                 decimal pendingQty = ValueConverter.ToDecimal(line[StringTable.ains(1114887407)]);
                 decimal discountPercent = System.Convert.ToDecimal(discountPercentEdit.EditValue);
-                if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+                if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
                 {
                     // In Standard mode the extra movement is posted only for lines whose stock
                     // flag matches. The two movements after it are posted for every line.
@@ -557,7 +557,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                     balanceCalculator.PostBalance(commodityNo, ((DevExpress.XtraEditors.BaseEdit)currencyCombo).Text, colorNo, qty, cost, lineBranch, false, ref writer);
                     balanceCalculator.PostStockOut(ValueConverter.ToText(line[StringTable.ains(1115346733)]), ((DevExpress.XtraEditors.BaseEdit)codeBox).Text, ValueConverter.ToText(line[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]), ValueConverter.ToText(line[StringTable.ains(1114663655)]), cost, ref writer);
                 }
-                else if (AppSettings.aoop == AppSettings.PostingMode.Batch)
+                else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Batch)
                 {
                     string branchNo = ValueConverter.ToText(line[StringTable.ains(1115303027)]);
                     balanceCalculator.urd(lineId, entryNo, branchNo, saveTime, branchCode, ((DevExpress.XtraEditors.BaseEdit)currencyCombo).Text, ValueConverter.ToText(line[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]), ValueConverter.ToText(line[StringTable.ains(1114663655)]), netAmount, pendingQty, discountPercent, ref writer);
@@ -575,7 +575,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             // inside the same batch.
             if (!defaultUnit.Equals(entryNo))
             {
-                parameterSource.alvk(defaultUnit, entryNo, ref writer);
+                parameterSource.BuildUpdateCommand(defaultUnit, entryNo, ref writer);
             }
 
             PostPendingChanges(ref writer);
@@ -586,7 +586,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             {
                 if (System.Convert.ToDecimal(bankEdit.EditValue) != 0)
                 {
-                    balanceCalculator.urd(entryNo, captionQty, saveTime, branchCode, System.Convert.ToDecimal(bankEdit.EditValue), accountLookup.EditValue.ToString(), currencyBox.EditValue.ToString(), StringTable.ains(1115440107), ref writer);
+                    balanceCalculator.PostPaymentEntry(entryNo, captionQty, saveTime, branchCode, System.Convert.ToDecimal(bankEdit.EditValue), accountLookup.EditValue.ToString(), currencyBox.EditValue.ToString(), StringTable.ains(1115440107), ref writer);
                 }
                 hasChanges = false;
             }
@@ -613,13 +613,13 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             // Writes the grouped journal entries. entryCounter is passed by reference, so the line
             // numbers continue from it. The two entries after this use the next numbers, each
             // incremented by 1.
-            documentBuilder.ajzj(string.Empty, 0m, string.Empty, ref entryCounter, captionCode, taxAmount, StringTable.ains(1114675178), 0, captionName, adjustmentAmount, StringTable.ains(1114675178), 0, messageKey, captionTax, StringTable.ains(1114675130), 0, captionDate, freightAmount, StringTable.ains(1114675130), 0, captionType, cardAmount, StringTable.ains(1114675130), 0, captionUnit, cashAmount, StringTable.ains(1114675130), 0, captionQty, bankAmount, StringTable.ains(1114675130), 0, string.Empty, 0m, string.Empty, 0, string.Empty, 0m, string.Empty, 0, captionChange, adjustmentAmount, StringTable.ains(1114675178), 0, (string)null, 0m, (string)null, 0, entryNo, StringTable.ains(1114674994), saveTime, StringTable.ains(1114679482), noteText, System.Convert.ToString(currencyBox.EditValue), System.Convert.ToString(taxCombo.EditValue), System.Convert.ToDecimal(netAmountEdit.EditValue), JournalWriter3.SettingKeyTwo, branchCode, ref writer);
+            documentBuilder.WriteEntryLinesWithTax(string.Empty, 0m, string.Empty, ref entryCounter, captionCode, taxAmount, StringTable.ains(1114675178), 0, captionName, adjustmentAmount, StringTable.ains(1114675178), 0, messageKey, captionTax, StringTable.ains(1114675130), 0, captionDate, freightAmount, StringTable.ains(1114675130), 0, captionType, cardAmount, StringTable.ains(1114675130), 0, captionUnit, cashAmount, StringTable.ains(1114675130), 0, captionQty, bankAmount, StringTable.ains(1114675130), 0, string.Empty, 0m, string.Empty, 0, string.Empty, 0m, string.Empty, 0, captionChange, adjustmentAmount, StringTable.ains(1114675178), 0, (string)null, 0m, (string)null, 0, entryNo, StringTable.ains(1114674994), saveTime, StringTable.ains(1114679482), noteText, System.Convert.ToString(currencyBox.EditValue), System.Convert.ToString(taxCombo.EditValue), System.Convert.ToDecimal(netAmountEdit.EditValue), JournalWriter3.SettingKeyTwo, branchCode, ref writer);
             entryCounter += 1;
             // The discount-related amounts are summed and posted on one side here. The same sum is
             // posted on the other side in the next call, so these two entries balance each other.
-            documentBuilder.ajzj(captionPrice, firstDiscountAmount + secondDiscountAmount + grossAmount + fourthDiscountAmount, StringTable.ains(1114675130), entryCounter, entryNo, StringTable.ains(1114674994), saveTime, StringTable.ains(1114679482), noteText, System.Convert.ToString(currencyBox.EditValue), System.Convert.ToString(taxCombo.EditValue), System.Convert.ToDecimal(netAmountEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
+            documentBuilder.WriteDetailLinesA(captionPrice, firstDiscountAmount + secondDiscountAmount + grossAmount + fourthDiscountAmount, StringTable.ains(1114675130), entryCounter, entryNo, StringTable.ains(1114674994), saveTime, StringTable.ains(1114679482), noteText, System.Convert.ToString(currencyBox.EditValue), System.Convert.ToString(taxCombo.EditValue), System.Convert.ToDecimal(netAmountEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
             entryCounter += 1;
-            documentBuilder.ajzj(captionTotal, firstDiscountAmount + secondDiscountAmount + grossAmount + fourthDiscountAmount, StringTable.ains(1114675178), entryCounter, entryNo, StringTable.ains(1114674994), saveTime, StringTable.ains(1114679482), noteText, System.Convert.ToString(currencyBox.EditValue), System.Convert.ToString(taxCombo.EditValue), System.Convert.ToDecimal(netAmountEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
+            documentBuilder.WriteDetailLinesA(captionTotal, firstDiscountAmount + secondDiscountAmount + grossAmount + fourthDiscountAmount, StringTable.ains(1114675178), entryCounter, entryNo, StringTable.ains(1114674994), saveTime, StringTable.ains(1114679482), noteText, System.Convert.ToString(currencyBox.EditValue), System.Convert.ToString(taxCombo.EditValue), System.Convert.ToDecimal(netAmountEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
 
             // The counter is reset only after all entries are built, so the next save starts
             // numbering again from 0.
@@ -636,7 +636,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                 {
                     // The audit record is written only after a successful commit and only when not
                     // browsing.
-                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Save, branchCode, StringTable.ains(1115440102), string.Empty, entryNo, NoOpHelper.AuditSource.NewRecord, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, System.Windows.Forms.Application.ProductVersion, ErrorDetail);
+                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Save, branchCode, StringTable.ains(1115440102), string.Empty, entryNo, NoOpHelper.AuditSource.NewRecord, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, System.Windows.Forms.Application.ProductVersion, ErrorDetail);
                 }
 
                 // For the reviewer role an approval record is written, with the new number passed
@@ -922,7 +922,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                     {
                         DataRow savedLine = ValueConverter.FindRow(savedLines, StringTable.ains(1114679833), savedId);
                         PostDetails(ValueConverter.ToText(savedRow[StringTable.ains(1114679833)]), ref writer);
-                        if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+                        if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
                         {
                             balanceCalculator.PostStockOut(ValueConverter.ToText(savedRow[StringTable.ains(1115346733)]), ((DevExpress.XtraEditors.BaseEdit)codeBox).Text, ValueConverter.ToText(savedRow[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(savedLine[StringTable.ains(1114698715)]) * -1, ValueConverter.ToText(savedLine[StringTable.ains(1114663655)]), ValueConverter.ToDecimal(savedLine[StringTable.ains(1114959212)]), ref writer);
                             // The stock reversal uses lastCode, the currency stored with the
@@ -930,7 +930,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                             balanceCalculator.PostBalance(ValueConverter.ToText(savedRow[StringTable.ains(1114663675)]), lastCode, ValueConverter.ToText(savedRow[StringTable.ains(1114663655)]), decimal.MinusOne * ValueConverter.ToDecimal(savedRow[StringTable.ains(1114698715)]), ValueConverter.ToDecimal(savedRow[StringTable.ains(1114959212)]), savedBranch, false, ref writer);
                             balanceCalculator.urd(savedId, ValueConverter.ToText(savedRow[StringTable.ains(1114679816)]), ValueConverter.ToText(savedRow[StringTable.ains(1115346733)]), ValueConverter.ToText(savedRow[StringTable.ains(1114663675)]), ref writer);
                         }
-                        else if (AppSettings.aoop == AppSettings.PostingMode.Batch)
+                        else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Batch)
                         {
                             decimal savedNet = ValueConverter.ToDecimal(savedRow[StringTable.ains(1114666594)]) - balanceCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(savedRow[StringTable.ains(1114666594)]), ValueConverter.ToDecimal(savedRow[StringTable.ains(1114887345)]), ValueConverter.ToText(savedRow[StringTable.ains(1114773093)]));
                             decimal savedPending = ValueConverter.ToDecimal(savedRow[StringTable.ains(1114887407)]);
@@ -1008,7 +1008,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 
                         writer.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), rowId, String.Empty);
                         writer.EndCommand();
-                        if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+                        if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
                         {
                             if (stockFlag.Equals(StringTable.ains(1114674954)))
                             {
@@ -1017,14 +1017,14 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                             // This single call reverses the previous values (quantity times
                             // -1, old currency) and applies the new ones. Example: 5 pieces
                             // changed to 3 posts -5 and then +3.
-                            balanceCalculator.urd(previousCommodity, lastCode, previousColor, decimal.MinusOne * previousQty, previousCost, ((DevExpress.XtraEditors.BaseEdit)currencyCombo).Text, color, qty, cost, rowBranch, false, ref writer);
+                            balanceCalculator.ReverseAndPostMovement(previousCommodity, lastCode, previousColor, decimal.MinusOne * previousQty, previousCost, ((DevExpress.XtraEditors.BaseEdit)currencyCombo).Text, color, qty, cost, rowBranch, false, ref writer);
                             // Like the call above, these two calls reverse the old line in
                             // full and then post the new one in full, rather than posting only
                             // the difference.
                             balanceCalculator.PostStockOut(ValueConverter.ToText(row[StringTable.ains(1115346733)]), ((DevExpress.XtraEditors.BaseEdit)codeBox).Text, previousCommodity, previousQty * Decimal.MinusOne, previousColor, previousCost, ref writer);
                             balanceCalculator.PostStockOut(ValueConverter.ToText(row[StringTable.ains(1115346733)]), ((DevExpress.XtraEditors.BaseEdit)codeBox).Text, commodity, qty, color, cost, ref writer);
                         }
-                        else if (AppSettings.aoop == AppSettings.PostingMode.Batch)
+                        else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Batch)
                         {
                             // The previous net amount takes the tax code from the stored line, not
                             // from the current row.
@@ -1079,7 +1079,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                             writer.SetValue(StringTable.ains(1114773093), null);
                         }
                         writer.EndCommand();
-                        if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+                        if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
                         {
                             if (stockFlag.Equals(StringTable.ains(1114674954)))
                             {
@@ -1088,7 +1088,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                             balanceCalculator.PostStockOut(ValueConverter.ToText(row[StringTable.ains(1115346733)]), ((DevExpress.XtraEditors.BaseEdit)codeBox).Text, ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), cost, ref writer);
                             balanceCalculator.PostBalance(commodityNo, ((DevExpress.XtraEditors.BaseEdit)currencyCombo).Text, colorNo, qty, cost, rowBranch, false, ref writer);
                         }
-                        else if (AppSettings.aoop == AppSettings.PostingMode.Batch)
+                        else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Batch)
                         {
                             decimal net = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]) - balanceCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
                             decimal pending = ValueConverter.ToDecimal(row[StringTable.ains(1114887407)]);
@@ -1101,7 +1101,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                         string rowBranch = ValueConverter.ToText(row[StringTable.ains(1114682231)]);
                         string stockFlag = ValueConverter.ToText(row[StringTable.ains(1114769599)]);
                         decimal cost = ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]);
-                        if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+                        if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
                         {
                             if (stockFlag.Equals(StringTable.ains(1114674954)))
                             {
@@ -1109,7 +1109,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                             }
                             balanceCalculator.PostStockOut(ValueConverter.ToText(row[StringTable.ains(1115346733)]), ((DevExpress.XtraEditors.BaseEdit)codeBox).Text, ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), cost, ref writer);
                         }
-                        else if (AppSettings.aoop == AppSettings.PostingMode.Batch)
+                        else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Batch)
                         {
                             decimal net = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]) - balanceCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
                             decimal pending = ValueConverter.ToDecimal(row[StringTable.ains(1114887407)]);
@@ -1141,12 +1141,12 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                         // the new currency.
                         if (!lastCode.Equals(((DevExpress.XtraEditors.BaseEdit)currencyCombo).Text))
                         {
-                            balanceCalculator.urd(previousCommodity, lastCode, previousColor, decimal.MinusOne * previousQty, previousCost, ((DevExpress.XtraEditors.BaseEdit)currencyCombo).Text, color, qty, cost, rowBranch, false, ref writer);
+                            balanceCalculator.ReverseAndPostMovement(previousCommodity, lastCode, previousColor, decimal.MinusOne * previousQty, previousCost, ((DevExpress.XtraEditors.BaseEdit)currencyCombo).Text, color, qty, cost, rowBranch, false, ref writer);
                         }
 
                         if (!entryDate.Equals(documentDate.DateTime) || !defaultUnit.Equals(((DevExpress.XtraEditors.BaseEdit)searchBox).Text))
                         {
-                            if (stockFlag.Equals(StringTable.ains(1114674954)) && (AppSettings.aoop == AppSettings.PostingMode.Standard))
+                            if (stockFlag.Equals(StringTable.ains(1114674954)) && (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard))
                             {
                                 balanceCalculator.PostEntry(rowId, entryNo, ValueConverter.ToText(row[StringTable.ains(1115346733)]), branchCode, rowBranch, currencyCombo.EditValue.ToString(), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), cost, ref writer);
                             }
@@ -1163,7 +1163,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             savedLines = null;
             if (!defaultUnit.Equals(entryNo))
             {
-                parameterSource.alvk(defaultUnit, entryNo, ref writer);
+                parameterSource.BuildUpdateCommand(defaultUnit, entryNo, ref writer);
             }
 
             PostPendingChanges(ref writer);
@@ -1174,11 +1174,11 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                 // When hasChanges is set, the earlier bank posting for the stored number is
                 // removed first. The current bank amount is then posted, so it is not counted
                 // twice.
-                balanceCalculator.urf(defaultUnit, branchCode, ref writer);
+                balanceCalculator.RemovePaymentEntries(defaultUnit, branchCode, ref writer);
 
                 if (System.Convert.ToDecimal(bankEdit.EditValue) != 0)
                 {
-                    balanceCalculator.urd(entryNo, captionQty, saveTime, branchCode, System.Convert.ToDecimal(bankEdit.EditValue), accountLookup.EditValue.ToString(), currencyBox.EditValue.ToString(), StringTable.ains(1115440107), ref writer);
+                    balanceCalculator.PostPaymentEntry(entryNo, captionQty, saveTime, branchCode, System.Convert.ToDecimal(bankEdit.EditValue), accountLookup.EditValue.ToString(), currencyBox.EditValue.ToString(), StringTable.ains(1115440107), ref writer);
                 }
 
                 hasChanges = false;
@@ -1189,7 +1189,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             }
             // The journal entries stored under the old number are handled before the new ones are
             // built under entryNo.
-            documentBuilder.ajzj(defaultUnit, ref writer);
+            documentBuilder.WriteHeader(defaultUnit, ref writer);
 
             if (((DevExpress.XtraEditors.BaseEdit)modeCombo).Text.Equals(StringTable.ains(1115022791)))
             {
@@ -1209,11 +1209,11 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             }
             // These entries are built exactly as on insert, so the journal rebuilt after an edit
             // matches the one a fresh save would produce.
-            documentBuilder.ajzj(string.Empty, 0m, string.Empty, ref entryCounter, captionCode, taxAmount, StringTable.ains(1114675178), 0, captionName, adjustmentAmount, StringTable.ains(1114675178), 0, messageKey, captionTax, StringTable.ains(1114675130), 0, captionDate, freightAmount, StringTable.ains(1114675130), 0, captionType, cardAmount, StringTable.ains(1114675130), 0, captionUnit, cashAmount, StringTable.ains(1114675130), 0, captionQty, bankAmount, StringTable.ains(1114675130), 0, string.Empty, 0m, string.Empty, 0, string.Empty, 0m, string.Empty, 0, captionChange, adjustmentAmount, StringTable.ains(1114675178), 0, (string)null, 0m, (string)null, 0, entryNo, StringTable.ains(1114674994), saveTime, StringTable.ains(1114679482), noteText, System.Convert.ToString(currencyBox.EditValue), System.Convert.ToString(taxCombo.EditValue), System.Convert.ToDecimal(netAmountEdit.EditValue), JournalWriter3.SettingKeyTwo, branchCode, ref writer);
+            documentBuilder.WriteEntryLinesWithTax(string.Empty, 0m, string.Empty, ref entryCounter, captionCode, taxAmount, StringTable.ains(1114675178), 0, captionName, adjustmentAmount, StringTable.ains(1114675178), 0, messageKey, captionTax, StringTable.ains(1114675130), 0, captionDate, freightAmount, StringTable.ains(1114675130), 0, captionType, cardAmount, StringTable.ains(1114675130), 0, captionUnit, cashAmount, StringTable.ains(1114675130), 0, captionQty, bankAmount, StringTable.ains(1114675130), 0, string.Empty, 0m, string.Empty, 0, string.Empty, 0m, string.Empty, 0, captionChange, adjustmentAmount, StringTable.ains(1114675178), 0, (string)null, 0m, (string)null, 0, entryNo, StringTable.ains(1114674994), saveTime, StringTable.ains(1114679482), noteText, System.Convert.ToString(currencyBox.EditValue), System.Convert.ToString(taxCombo.EditValue), System.Convert.ToDecimal(netAmountEdit.EditValue), JournalWriter3.SettingKeyTwo, branchCode, ref writer);
             entryCounter += 1;
-            documentBuilder.ajzj(captionPrice, firstDiscountAmount + secondDiscountAmount + grossAmount + fourthDiscountAmount, StringTable.ains(1114675130), entryCounter, entryNo, StringTable.ains(1114674994), saveTime, StringTable.ains(1114679482), noteText, System.Convert.ToString(currencyBox.EditValue), System.Convert.ToString(taxCombo.EditValue), System.Convert.ToDecimal(netAmountEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
+            documentBuilder.WriteDetailLinesA(captionPrice, firstDiscountAmount + secondDiscountAmount + grossAmount + fourthDiscountAmount, StringTable.ains(1114675130), entryCounter, entryNo, StringTable.ains(1114674994), saveTime, StringTable.ains(1114679482), noteText, System.Convert.ToString(currencyBox.EditValue), System.Convert.ToString(taxCombo.EditValue), System.Convert.ToDecimal(netAmountEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
             entryCounter += 1;
-            documentBuilder.ajzj(captionTotal, firstDiscountAmount + secondDiscountAmount + grossAmount + fourthDiscountAmount, StringTable.ains(1114675178), entryCounter, entryNo, StringTable.ains(1114674994), saveTime, StringTable.ains(1114679482), noteText, System.Convert.ToString(currencyBox.EditValue), System.Convert.ToString(taxCombo.EditValue), System.Convert.ToDecimal(netAmountEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
+            documentBuilder.WriteDetailLinesA(captionTotal, firstDiscountAmount + secondDiscountAmount + grossAmount + fourthDiscountAmount, StringTable.ains(1114675178), entryCounter, entryNo, StringTable.ains(1114674994), saveTime, StringTable.ains(1114679482), noteText, System.Convert.ToString(currencyBox.EditValue), System.Convert.ToString(taxCombo.EditValue), System.Convert.ToDecimal(netAmountEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
             entryCounter = 0;
 
             status = writer.Execute(out detail);
@@ -1222,7 +1222,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             {
                 if (!isBrowsing)
                 {
-                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Save, branchCode, StringTable.ains(1115439443), string.Empty, entryNo, NoOpHelper.AuditSource.UpdateRecord, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, System.Windows.Forms.Application.ProductVersion, ErrorDetail);
+                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Save, branchCode, StringTable.ains(1115439443), string.Empty, entryNo, NoOpHelper.AuditSource.UpdateRecord, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, System.Windows.Forms.Application.ProductVersion, ErrorDetail);
                 }
 
                 if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Reviewer)

@@ -117,7 +117,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void ApplyColumnFocus(bool allowFocus)
     {
-        if (AppSettings.aolt)
+        if (AppSettings.AlwaysFocusEntryColumn1)
         {
             this.colQuantity.OptionsColumn.AllowFocus = true;
         }
@@ -126,7 +126,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             this.colQuantity.OptionsColumn.AllowFocus = allowFocus;
         }
 
-        if (AppSettings.aolu)
+        if (AppSettings.AlwaysFocusEntryColumn2)
         {
             this.colUnit.OptionsColumn.AllowFocus = true;
         }
@@ -135,7 +135,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             this.colUnit.OptionsColumn.AllowFocus = allowFocus;
         }
 
-        if (AppSettings.aolv)
+        if (AppSettings.AlwaysFocusEntryColumn3)
         {
             this.colPrice.OptionsColumn.AllowFocus = true;
         }
@@ -144,7 +144,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             this.colPrice.OptionsColumn.AllowFocus = allowFocus;
         }
 
-        if (AppSettings.aolw)
+        if (AppSettings.AlwaysFocusEntryColumn4)
         {
             this.colAmount.OptionsColumn.AllowFocus = true;
         }
@@ -153,7 +153,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             this.colAmount.OptionsColumn.AllowFocus = allowFocus;
         }
 
-        if (AppSettings.aolx)
+        if (AppSettings.AlwaysFocusEntryColumn5)
         {
             this.colNotes.OptionsColumn.AllowFocus = true;
         }
@@ -472,35 +472,35 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             if (discountPercent > 0m)
             {
                 var lineDiscount = discountPercent / 100 * lineAmount;
-                lineAmount = lineAmount - System.Math.Round(lineDiscount, AppSettings.aohd);
+                lineAmount = lineAmount - System.Math.Round(lineDiscount, AppSettings.PriceRoundingDecimals);
             }
             lineTax = balanceCalculator.CalculateDiscountAmount(lineAmount, lineRate, ValueConverter.ToText(xrow[StringTable.ains(1114887174)]));
             lineTaxTotal = lineTaxTotal + lineTax;
             lineCount++;
         }
-        grossTotal = System.Math.Round(grossTotal, AppSettings.aoha);
+        grossTotal = System.Math.Round(grossTotal, AppSettings.TotalRoundingDecimals);
         this.grossAmountEdit.EditValue = grossTotal;
         this.remarkBox.EditValue = this.rate;
         // Net is the rounded gross less the rounded freightBox value.
-        netTotal = grossTotal - System.Math.Round(System.Convert.ToDecimal(this.freightBox.EditValue), AppSettings.aohd);
+        netTotal = grossTotal - System.Math.Round(System.Convert.ToDecimal(this.freightBox.EditValue), AppSettings.PriceRoundingDecimals);
         adjustment = System.Convert.ToDecimal(this.adjustmentEdit.EditValue);
         if (this.currencyCode2 == StringTable.ains(1114922723))
         {
             // A fixed factor is applied to the base before the rate. A net of 120 gives a base of
             // 110.
-            var adjustedBase = System.Math.Round(0.9166666666666666666666666667m * netTotal, AppSettings.aohd);
-            taxAmount = System.Math.Round((System.Convert.ToDecimal(this.amountBox.EditValue) / 100) * adjustedBase, AppSettings.aohd);
+            var adjustedBase = System.Math.Round(0.9166666666666666666666666667m * netTotal, AppSettings.PriceRoundingDecimals);
+            taxAmount = System.Math.Round((System.Convert.ToDecimal(this.amountBox.EditValue) / 100) * adjustedBase, AppSettings.PriceRoundingDecimals);
         }
         else
         {
-            taxAmount = System.Math.Round((System.Convert.ToDecimal(this.amountBox.EditValue) / 100) * netTotal, AppSettings.aohd);
+            taxAmount = System.Math.Round((System.Convert.ToDecimal(this.amountBox.EditValue) / 100) * netTotal, AppSettings.PriceRoundingDecimals);
         }
         // In this mode tax is the sum of line taxes and the header rate is cleared. Only the
         // second mode adds the tax into netTotal.
         if (this.modeCombo.Text.Equals(StringTable.ains(1115022791)))
         {
             this.amountBox.EditValue = 0m;
-            this.taxBox.EditValue = System.Math.Round(lineTaxTotal, AppSettings.aohd);
+            this.taxBox.EditValue = System.Math.Round(lineTaxTotal, AppSettings.PriceRoundingDecimals);
         }
         else if (this.modeCombo.Text.Equals(StringTable.ains(1114841010)))
         {
@@ -526,9 +526,9 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 
         // AwayFromZero rounds midpoints up in size. At two decimals, 10.125 becomes 10.13 rather
         // than 10.12.
-        grandTotal = System.Math.Round(grandTotal, AppSettings.aohd, System.MidpointRounding.AwayFromZero);
+        grandTotal = System.Math.Round(grandTotal, AppSettings.PriceRoundingDecimals, System.MidpointRounding.AwayFromZero);
         this.balanceEdit.EditValue = grandTotal;
-        cashTotal = System.Math.Round(cashTotal, AppSettings.aohd, System.MidpointRounding.AwayFromZero);
+        cashTotal = System.Math.Round(cashTotal, AppSettings.PriceRoundingDecimals, System.MidpointRounding.AwayFromZero);
         this.cashBox.EditValue = cashTotal;
 
         // When cash covers no more than the total, the card gets what is left after cash and bank,

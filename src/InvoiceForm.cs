@@ -553,7 +553,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 		this.isRefreshing = false;
 		// When this setting is off, the tax selector, net amount and the card and cash labels are
 		// hidden. They are never shown again from this method.
-		if (!AppSettings.aoly)
+		if (!AppSettings.ForeignCurrencyEnabled)
 		{
 			this.taxCombo.Visible = false;
 			this.netAmountEdit.Visible = false;
@@ -564,13 +564,13 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 		// label.
 		this.memoBox.BackColor = this.BackColor;
 		this.memoBox.BorderStyle = BorderStyles.NoBorder;
-		ValueConverter.aopc(this.topPanel);
-		ValueConverter.aopc(this.saveButton);
-		ValueConverter.aopc(this.removeButton);
-		ValueConverter.aopc(this.primaryButton);
-		ValueConverter.aopc(this.editButton);
-		ValueConverter.aopc(this.printButton);
-		ValueConverter.aopd(this.gridView);
+		ValueConverter.ApplyButtonLook(this.topPanel);
+		ValueConverter.ApplyButtonLook(this.saveButton);
+		ValueConverter.ApplyButtonLook(this.removeButton);
+		ValueConverter.ApplyButtonLook(this.primaryButton);
+		ValueConverter.ApplyButtonLook(this.editButton);
+		ValueConverter.ApplyButtonLook(this.printButton);
+		ValueConverter.ApplyEditorLook(this.gridView);
 		ValueConverter.ApplyStyle(this.colLineNo);
 		ValueConverter.ApplyStyle(this.colUnitCode);
 		ValueConverter.ApplyStyle(this.editableColumn);
@@ -869,7 +869,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 		// since the user cannot change it.
 		if (this.documentDate.Properties.ReadOnly)
 		{
-			this.documentDate.EditValue = this.balanceCalculator.urd();
+			this.documentDate.EditValue = this.balanceCalculator.GetDatabaseTime();
 		}
 		else
 		{
@@ -927,7 +927,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 		this.entryDate = this.documentDate.DateTime;
 		this.accountCode = string.Empty;
 		this.amountPosted = default(decimal);
-		this.taxPanel.Visible = AppSettings.aolr;
+		this.taxPanel.Visible = AppSettings.ShowEntryPanel;
 		this.balanceEdit.EditValue = new decimal(0);
 		this.cashBox.EditValue = new decimal(0);
 		this.cardBox.EditValue = new decimal(0);
@@ -937,16 +937,16 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 		ValueConverter.FormatAmount(this.bankEdit, true);
 		ValueConverter.FormatAmount(this.cashBox, true);
 		ValueConverter.FormatRate(this.netAmountEdit);
-		ValueConverter.aopd(this.discountPercentEdit);
+		ValueConverter.ApplyEditorLook(this.discountPercentEdit);
 		ValueConverter.FormatAmount(this.freightBox, true);
-		ValueConverter.aope(this.amountBox);
+		ValueConverter.FormatAmountComponent(this.amountBox);
 		ValueConverter.FormatAmount(this.taxBox, true);
 		ValueConverter.FormatAmount(this.remarkBox, true);
 		ValueConverter.FormatAmount(this.grossAmountEdit, true);
 		ValueConverter.FormatAmount(this.adjustmentEdit, true);
-		ValueConverter.aopd(this.customerEditor);
-		ValueConverter.aope(this.priceEditor);
-		ValueConverter.aopd(this.amountEditor);
+		ValueConverter.ApplyEditorLook(this.customerEditor);
+		ValueConverter.FormatAmountComponent(this.priceEditor);
+		ValueConverter.ApplyEditorLook(this.amountEditor);
 		ValueConverter.FormatAmount(this.quantityEditor);
 		ValueConverter.FormatAmount(this.discountEditor);
 		ValueConverter.FormatAmount(this.taxEditor);
@@ -956,32 +956,32 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 		ValueConverter.FormatQuantity(this.colQuantity);
 		ValueConverter.FormatQuantity(this.colCategory);
 		ValueConverter.FormatAmount(this.colPrice);
-		ValueConverter.aope(this.colAmount);
-		ValueConverter.aope(this.colDiscount);
-		ValueConverter.aope(this.colTaxRate);
-		ValueConverter.aope(this.colSubtotal);
+		ValueConverter.FormatAmountComponent(this.colAmount);
+		ValueConverter.FormatAmountComponent(this.colDiscount);
+		ValueConverter.FormatAmountComponent(this.colTaxRate);
+		ValueConverter.FormatAmountComponent(this.colSubtotal);
 		ValueConverter.FormatAmount(this.colTax);
 		ValueConverter.FormatRate(this.colNotes);
 		// The date editor is set up one way for new documents and another for existing ones.
 		if (this.editMode == ValueConverter.EditMode.New)
 		{
-			ValueConverter.aopd(this.documentDate);
+			ValueConverter.ApplyEditorLook(this.documentDate);
 		}
 		else
 		{
-			ValueConverter.aopc(this.documentDate);
+			ValueConverter.ApplyButtonLook(this.documentDate);
 		}
 		this.editableColumn.OptionsColumn.AllowEdit = true;
 		// Binds the grid to the new lineTable. Any table held before this point stays unbound.
 		this.dataGrid.DataSource = this.lineTable;
 		this.messageKey = StringTable.ains(1114675993);
 		this.hasChanged = false;
-		this.colNotes.Visible = AppSettings.aoma;
-		this.colVendor.Visible = AppSettings.aomq;
-		this.colLocation.Visible = AppSettings.aomr;
-		this.colFreight.Visible = AppSettings.aoms;
-		this.colPaid.Visible = AppSettings.aomt;
-		this.colChange.Visible = AppSettings.aomt;
+		this.colNotes.Visible = AppSettings.ShowEntryExtraColumn;
+		this.colVendor.Visible = AppSettings.ShowEntryColumn1;
+		this.colLocation.Visible = AppSettings.ShowEntryColumn2;
+		this.colFreight.Visible = AppSettings.ShowEntryColumn3;
+		this.colPaid.Visible = AppSettings.ShowEntryColumnPair;
+		this.colChange.Visible = AppSettings.ShowEntryColumnPair;
 		// Price, amount and notes columns are locked for typing after each reset.
 		this.colPrice.OptionsColumn.AllowEdit = false;
 		this.colAmount.OptionsColumn.AllowEdit = false;

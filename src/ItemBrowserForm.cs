@@ -80,15 +80,15 @@ public sealed class ItemBrowserForm : XtraForm
         RefreshTree();
 
         // The parent code column is shown only when this setting is on.
-        if (!(AppSettings.aoly))
+        if (!(AppSettings.ForeignCurrencyEnabled))
         {
             colParent.Visible = false;
         }
-        ValueConverter.aopc(panelBottom);
-        ValueConverter.aopc(btnAdd);
-        ValueConverter.aopc(btnEdit);
-        ValueConverter.aopc(btnDelete);
-        ValueConverter.aopc(btnClose);
+        ValueConverter.ApplyButtonLook(panelBottom);
+        ValueConverter.ApplyButtonLook(btnAdd);
+        ValueConverter.ApplyButtonLook(btnEdit);
+        ValueConverter.ApplyButtonLook(btnDelete);
+        ValueConverter.ApplyButtonLook(btnClose);
     }
 
     /// <summary>
@@ -441,8 +441,8 @@ public sealed class ItemBrowserForm : XtraForm
     private void btnEdit_Click(Object sender, EventArgs e)
     {
         String permission = String.Empty;
-        // When AppSettings.aomy is set the edit check is skipped and permission stays empty.
-        if (!AppSettings.aomy && !permissionChecker.CheckPermission(StringTable.ains(1114681446), PermissionChecker.AccessLevel.TPM_Edit, true, out permission))
+        // When AppSettings.SkipEditPermissionCheck is set the edit check is skipped and permission stays empty.
+        if (!AppSettings.SkipEditPermissionCheck && !permissionChecker.CheckPermission(StringTable.ains(1114681446), PermissionChecker.AccessLevel.TPM_Edit, true, out permission))
             return;
 
         String selectedCode = String.Empty;
@@ -565,7 +565,7 @@ public sealed class ItemBrowserForm : XtraForm
             // reloaded and the cache refreshed.
             if (writer.Execute(out errorMessage) == 0)
             {
-                NoOpHelper.WriteAudit(NoOpHelper.AuditAction3.Delete, String.Empty, StringTable.ains(1114689112), String.Empty, String.Empty, code, NoOpHelper.AuditSource.Central, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, permission);
+                NoOpHelper.WriteAudit(NoOpHelper.AuditAction3.Delete, String.Empty, StringTable.ains(1114689112), String.Empty, String.Empty, code, NoOpHelper.AuditSource.Central, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, permission);
                 RefreshTree();
                 RefreshCache();
             }

@@ -33,7 +33,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
 
             // The posting mode picks which pair of priceCalculator calls runs per row; a mode matching
             // neither branch skips every row without error.
-            if (AppSettings.aoop == AppSettings.PostingMode.ajk)
+            if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.ajk)
             {
                 // The first call receives the payment id and document id; the second reuses the
                 // same column read again plus this.previousStatus, so both must see the same row.
@@ -44,7 +44,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                           this.previousStatus, ValueConverter.ToText(dr[StringTable.ains(1114663403)]),
                           ValueConverter.ToDecimal(dr[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(dr[StringTable.ains(1114959212)]), ValueConverter.ToText(dr[StringTable.ains(1114682231)]), true, ref writer);
             }
-            else if (AppSettings.aoop == AppSettings.PostingMode.ajm)
+            else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.ajm)
             {
                 // This mode posts each row through a single call that reads the payment id column
                 // directly instead of the local paymentId.
@@ -57,7 +57,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
 
     private void OnRefreshClick(object sender, EventArgs e)
     {
-        // awce and aope bracket the save; keep any new work between them so it runs inside the
+        // HideProgress and aope bracket the save; keep any new work between them so it runs inside the
         // same pair.
         ValueConverter.HideProgress();
 
@@ -150,7 +150,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
             // records in step with the grid.
             UiHelper.RemoveRowsMatchingCode(this.taxDetailTable, saleInvoiceId );
 
-            // The grid's table is passed to awcj after the delete and before the totals are
+            // The grid's table is passed to RenumberRows after the delete and before the totals are
             // recalculated.
             ValueConverter.RenumberRows((DataTable)this.entryGrid.DataSource );
 
@@ -404,8 +404,8 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
             
             // Both values are rounded to the configured decimal places before the discount limit
             // is computed from them.
-            perDis = System.Math.Round(perDis, AppSettings.aohd );
-            stdCost = System.Math.Round(stdCost, AppSettings.aohd );
+            perDis = System.Math.Round(perDis, AppSettings.PriceRoundingDecimals );
+            stdCost = System.Math.Round(stdCost, AppSettings.PriceRoundingDecimals );
 
             // check discount
             discountMax = priceCalculator.CalculateDiscountAmount(stdCost, vat, vId);
@@ -457,7 +457,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
             this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), keyVatRate);
             this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114887174), vId);
 
-            if (AppSettings.aomt)
+            if (AppSettings.ShowEntryColumnPair)
             {
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114887458), System.DateTime.Now); // salesTime
             }
@@ -481,12 +481,12 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
         {
             try
             {
-                perDis = System.Math.Round(System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786))), AppSettings.aohd );
+                perDis = System.Math.Round(System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786))), AppSettings.PriceRoundingDecimals );
                 netPrice = System.Math.Abs(System.Convert.ToDecimal(val));
                 discountPercent = System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760780)));
                 // Line total is quantity times the price less its percent discount, then rounded;
                 // for example 2 at 50.00 with 10 percent gives 2 × (50 − 5) = 90.00.
-                discountPrice = System.Math.Round(netPrice * (perDis - (discountPercent / 100) * perDis), AppSettings.aohd);
+                discountPrice = System.Math.Round(netPrice * (perDis - (discountPercent / 100) * perDis), AppSettings.PriceRoundingDecimals);
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), discountPrice);
 
                 // Any priced edit moves a line off the initial status to the changed status, which
@@ -516,10 +516,10 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
             {
                 // Negative entries are turned positive before use; the same Abs guard is applied
                 // to quantity and percent.
-                perDis = System.Math.Round(System.Math.Abs(System.Convert.ToDecimal(val)), AppSettings.aohd );
+                perDis = System.Math.Round(System.Math.Abs(System.Convert.ToDecimal(val)), AppSettings.PriceRoundingDecimals );
                 netPrice = System.Math.Abs(System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715))));
                 discountPercent = System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760780)));
-                discountPrice = System.Math.Round(netPrice * (perDis - (discountPercent / 100) * perDis), AppSettings.aohd);
+                discountPrice = System.Math.Round(netPrice * (perDis - (discountPercent / 100) * perDis), AppSettings.PriceRoundingDecimals);
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), discountPrice);
 
                 if (!fieldUnitId.Equals(StringTable.ains(1114642196)))
@@ -544,12 +544,12 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
         {
             try
             {
-                perDis = System.Math.Round(System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786))),AppSettings.aohd );
+                perDis = System.Math.Round(System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786))),AppSettings.PriceRoundingDecimals );
                 netPrice = System.Math.Abs(System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715))));
 
                 discountPercent = System.Math.Abs(System.Convert.ToDecimal(val));
 
-                discountPrice = System.Math.Round(netPrice * (perDis - (discountPercent / 100) * perDis), AppSettings.aohd);
+                discountPrice = System.Math.Round(netPrice * (perDis - (discountPercent / 100) * perDis), AppSettings.PriceRoundingDecimals);
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), discountPrice);
 
                 if (!fieldUnitId.Equals(StringTable.ains(1114642196)))
@@ -575,7 +575,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
             {
                 // Here the fixed amount edited is passed straight to ure with the rounded line
                 // total, without recomputing the total itself.
-                decimal lineTotal = System.Math.Round(Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.aohd );
+                decimal lineTotal = System.Math.Round(Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.PriceRoundingDecimals );
                 decimal discountAmount = System.Math.Abs(System.Convert.ToDecimal(val));
                 string vCode = this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)).ToString();
 
@@ -671,12 +671,12 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
         }
 
         // For this unit type the quantity is cut to a whole number, e.g. 2.7 becomes 2, and the
-        // detail dialog opens once when akpe is set.
+        // detail dialog opens once when newRowFocusMoved is set.
         if (unitId.Equals(StringTable.ains(1114675194)))
         {
             unitPrice = System.Math.Floor(unitPrice);
 
-            if (this.akpe)
+            if (this.newRowFocusMoved)
             {
                 decimal qty = currentQuantity * unitPrice;
 
@@ -707,8 +707,8 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
             this.keyColumn.OptionsColumn.AllowEdit = true;
         }
 
-        // Clearing akpe means the dialog opens at most once per time the flag is raised.
-        akpe = false;
+        // Clearing newRowFocusMoved means the dialog opens at most once per time the flag is raised.
+        newRowFocusMoved = false;
     }
 
     private void OnAmountChanged(object sender, System.EventArgs e)

@@ -47,12 +47,12 @@ public sealed partial class ItemEntryForm : XtraForm
 	}
 
 	/// <summary>
-	/// Does nothing unless AppSettings.aoly is set. Only the amount and currencyCode are used from
+	/// Does nothing unless AppSettings.ForeignCurrencyEnabled is set. Only the amount and currencyCode are used from
 	/// the lookup; the other outputs are discarded.
 	/// </summary>
 	private void ApplyRate(object sender, EventArgs e)
 	{
-		if (!AppSettings.aoly)
+		if (!AppSettings.ForeignCurrencyEnabled)
 		{
 			return;
 		}
@@ -399,20 +399,20 @@ public sealed partial class ItemEntryForm : XtraForm
 
 	private void EditBranchFilter(object sender, EventArgs e)
 	{
-		LookupForm form = new LookupForm(StringTable.ains(1115381422), this.akpr);
+		LookupForm form = new LookupForm(StringTable.ains(1115381422), this.commissionAccount);
 		if (form.ShowAndGetResult() == (int)DialogResult.OK)
 		{
-			this.akpr = form.GetSelectedValue();
+			this.commissionAccount = form.GetSelectedValue();
 			this.SwitchToEditMode();
 		}
 	}
 
 	private void EditPeriodFilter(object sender, EventArgs e)
 	{
-		LookupForm form = new LookupForm(StringTable.ains(1115381625), this.akps);
+		LookupForm form = new LookupForm(StringTable.ains(1115381625), this.feeAccount);
 		if (form.ShowAndGetResult() == (int)DialogResult.OK)
 		{
-			this.akps = form.GetSelectedValue();
+			this.feeAccount = form.GetSelectedValue();
 			this.SwitchToEditMode();
 		}
 	}
@@ -422,7 +422,7 @@ public sealed partial class ItemEntryForm : XtraForm
 	}
 
 	/// <summary>
-	/// For the new-item row (negative handle), the flag akpe makes SetColumnFocus run only on the
+	/// For the new-item row (negative handle), the flag newRowFocusMoved makes SetColumnFocus run only on the
 	/// first pass, and only when the code column is focused. Focusing any real row clears the flag,
 	/// so the next visit to the new-item row runs it again.
 	/// </summary>
@@ -432,18 +432,18 @@ public sealed partial class ItemEntryForm : XtraForm
 		fieldName = this.gridView.FocusedColumn.FieldName;
 		if (e.RowHandle < 0)
 		{
-			if (!this.akpe)
+			if (!this.newRowFocusMoved)
 			{
 				if (fieldName.Equals(StringTable.ains(1114663675)))
 				{
 					this.SetColumnFocus(false);
 				}
-				this.akpe = true;
+				this.newRowFocusMoved = true;
 			}
 		}
 		else
 		{
-			this.akpe = false;
+			this.newRowFocusMoved = false;
 		}
 	}
 
@@ -574,7 +574,7 @@ public sealed partial class ItemEntryForm : XtraForm
 
 	/// <summary>
 	/// Recalculates one line when the focused column is the one checked below. A row with no item
-	/// code is skipped. The converted amount is rounded to AppSettings.aohd decimals, so with 2
+	/// code is skipped. The converted amount is rounded to AppSettings.PriceRoundingDecimals decimals, so with 2
 	/// decimals 3.456 becomes 3.46. The line total and the base amount at factor 1 are then written
 	/// back.
 	/// </summary>
@@ -605,7 +605,7 @@ public sealed partial class ItemEntryForm : XtraForm
 		{
 			newValue = e.Value.ToString();
 			amount = this.priceCalculator.GetCostPrice(code, unit, newValue, factor);
-			amount = Math.Round(amount, AppSettings.aohd);
+			amount = Math.Round(amount, AppSettings.PriceRoundingDecimals);
 			this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), amount);
 			decimal price = Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
 			decimal rate = Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
@@ -643,12 +643,12 @@ public sealed partial class ItemEntryForm : XtraForm
 	{
 		ChoiceDialog dialog = new ChoiceDialog(false);
 		dialog.SetSelectedValue(this.calcBase);
-		dialog.SetNote(this.akpt);
+		dialog.SetNote(this.contraAccount);
 		dialog.SetOptionsEnabled(false);
 		if (dialog.ShowAndGetResult() == 1)
 		{
 			this.calcBase = dialog.GetSelectedValue();
-			this.akpt = dialog.GetNote();
+			this.contraAccount = dialog.GetNote();
 			this.RecalculateTotals();
 			this.SwitchToEditMode();
 		}
@@ -712,7 +712,7 @@ public sealed partial class ItemEntryForm : XtraForm
 			if (this.calcBasis.Equals(StringTable.ains(1114674298)))
 			{
 				// This call also overwrites costCenter with the rate type it returns.
-				this.discountRateEdit.EditValue = this.priceCalculator.ure(this.progressiveEdit.Text, out this.costCenter);
+				this.discountRateEdit.EditValue = this.priceCalculator.LookupRateFromText(this.progressiveEdit.Text, out this.costCenter);
 			}
 			else
 			{
@@ -770,20 +770,20 @@ public sealed partial class ItemEntryForm : XtraForm
 					else if (this.calcBasis.Equals(StringTable.ains(1114674298)))
 					{
 						string sourceType;
-						rate = this.priceCalculator.ure(this.progressiveEdit.Text, out sourceType);
+						rate = this.priceCalculator.LookupRateFromText(this.progressiveEdit.Text, out sourceType);
 						rateType = sourceType;
 						total = this.priceCalculator.CalculateDiscountAmount(price, rate, rateType);
 					}
 					else
 					{
-						rate = AppSettings.aoho;
-						rateType = AppSettings.aomh;
+						rate = AppSettings.DefaultLineRate;
+						rateType = AppSettings.DefaultLineRateType;
 						total = this.priceCalculator.CalculateDiscountAmount(price, rate, rateType);
 					}
 				}
 				else
 				{
-					rate = this.priceCalculator.urd(code, unit, out rateType);
+					rate = this.priceCalculator.LookupItemRate(code, unit, out rateType);
 					total = this.priceCalculator.CalculateDiscountAmount(price, rate, rateType);
 				}
 				row[StringTable.ains(1114760759)] = rate;
@@ -828,12 +828,12 @@ public sealed partial class ItemEntryForm : XtraForm
 
 	/// <summary>
 	/// The code may change only while the grid has no lines. If lines exist, a warning is shown,
-	/// the previous value is restored and focus is kept. akpo holds the last accepted value,
+	/// the previous value is restored and focus is kept. lastAcceptedAccount holds the last accepted value,
 	/// written by SaveCode, so an unchanged value returns at once.
 	/// </summary>
 	private void ConfirmCodeChange(object sender, System.ComponentModel.CancelEventArgs e)
 	{
-		if (this.akpo.Equals(this.accountEdit.EditValue.ToString()))
+		if (this.lastAcceptedAccount.Equals(this.accountEdit.EditValue.ToString()))
 		{
 			return;
 		}
@@ -845,7 +845,7 @@ public sealed partial class ItemEntryForm : XtraForm
 		if (table.Rows.Count > 0)
 		{
 			MessageBox.Show(StringTable.ains(1115381301), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-			this.accountEdit.EditValue = this.akpo;
+			this.accountEdit.EditValue = this.lastAcceptedAccount;
 			e.Cancel = true;
 			return;
 		}
@@ -853,7 +853,7 @@ public sealed partial class ItemEntryForm : XtraForm
 
 	private void SaveCode(object sender, EventArgs e)
 	{
-		this.akpo = this.accountEdit.EditValue.ToString();
+		this.lastAcceptedAccount = this.accountEdit.EditValue.ToString();
 	}
 
 	/// <summary>

@@ -147,7 +147,7 @@ public sealed partial class ItemEntryForm : XtraForm
     if (this.mode == ValueConverter.EditMode.Edit)
     {
       code = this.documentNo;
-      if ((int) AppSettings.aoop == 0)
+      if ((int) AppSettings.DocumentPostingMode == 0)
         this.PostTaxRows(code, ref writer);
       this.priceCalculator.uri(code, this.screenCode, StringTable.ains(1114675194), ref writer);
     }
@@ -163,16 +163,16 @@ public sealed partial class ItemEntryForm : XtraForm
       {
         itemKey = code + ValueConverter.ToText(dataRow[StringTable.ains(1114679833)]);
         this.priceCalculator.urd(lineKey, ValueConverter.ToText(dataRow[StringTable.ains(1114663675)]), itemKey, (string) null, ValueConverter.ToText(dataRow[StringTable.ains(1115346733)]), code, this.screenCode, StringTable.ains(1114674978), ref writer);
-        // The second call runs only when the AppSettings.aoop setting is 0. It takes the account
+        // The second call runs only when the AppSettings.DocumentPostingMode setting is 0. It takes the account
         // from accountCombo, while the other branch takes it from progressiveEdit.
-        if ((int) AppSettings.aoop == 0)
+        if ((int) AppSettings.DocumentPostingMode == 0)
           this.priceCalculator.urd(itemKey, code, ValueConverter.ToText(dataRow[StringTable.ains(1115346733)]), this.screenCode, this.accountCombo.EditValue.ToString(), ValueConverter.ToText(dataRow[StringTable.ains(1114663675)]), lineKey, ValueConverter.ToDecimal(dataRow[StringTable.ains(1114663786)]), ref writer);
       }
       else
       {
         itemKey = ValueConverter.ToText(dataRow[StringTable.ains(1114679833)]);
         this.priceCalculator.urd(lineKey, ValueConverter.ToText(dataRow[StringTable.ains(1114663675)]), itemKey, (string) null, ValueConverter.ToText(dataRow[StringTable.ains(1115346733)]), code, this.screenCode, StringTable.ains(1114674978), ref writer);
-        if ((int) AppSettings.aoop == 0)
+        if ((int) AppSettings.DocumentPostingMode == 0)
           this.priceCalculator.urd(itemKey, code, ValueConverter.ToText(dataRow[StringTable.ains(1115346733)]), this.screenCode, this.progressiveEdit.EditValue.ToString(), ValueConverter.ToText(dataRow[StringTable.ains(1114663675)]), lineKey, ValueConverter.ToDecimal(dataRow[StringTable.ains(1114663786)]), ref writer);
       }
     }
@@ -231,9 +231,9 @@ public sealed partial class ItemEntryForm : XtraForm
     // An amountKind that matches no branch leaves both strings empty, so the query is built
     // without a column or account.
     code = this.codeEdit.Text.Trim();
-    // AppSettings.aohd is placed into the SQL text itself, so the rounding precision in the query
+    // AppSettings.PriceRoundingDecimals is placed into the SQL text itself, so the rounding precision in the query
     // matches the Math.Round calls below.
-    sql = StringTable.ains(1115375323) + amountColumn + StringTable.ains(1115375444) + AppSettings.aohd.ToString() + StringTable.ains(1115375503) + account + StringTable.ains(1115374798) + amountColumn;
+    sql = StringTable.ains(1115375323) + amountColumn + StringTable.ains(1115375444) + AppSettings.PriceRoundingDecimals.ToString() + StringTable.ains(1115375503) + account + StringTable.ains(1115374798) + amountColumn;
     DataTable table = (DataTable) null;
     writer.Begin(RecordWriter3.BatchAction.Query);
     writer.SetSql(sql);
@@ -255,14 +255,14 @@ public sealed partial class ItemEntryForm : XtraForm
           // The discount is subtracted only when the discount type matches and the global setting
           // also matches. It is rounded away from zero first, so with 2 decimals 0.125 becomes
           // 0.13.
-          Decimal num = Math.Round(ValueConverter.ToDecimal(dataRow[StringTable.ains(1114833634)]), AppSettings.aohd, MidpointRounding.AwayFromZero);
-          if (AppSettings.aonb.Equals(StringTable.ains(1114680445)))
+          Decimal num = Math.Round(ValueConverter.ToDecimal(dataRow[StringTable.ains(1114833634)]), AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
+          if (AppSettings.PostingDiscountMode.Equals(StringTable.ains(1114680445)))
             amount -= num;
         }
-        if (AppSettings.aomf && amountKind.Equals(StringTable.ains(1114680627)))
+        if (AppSettings.UseRelatedPostingAccount && amountKind.Equals(StringTable.ains(1114680627)))
           account = this.journalWriter.QueryRelatedString(this.accountCombo.EditValue.ToString());
-        // Rounding is away from zero. With aohd = 2, an amount of 12.345 posts as 12.35.
-        amount = Math.Round(amount, AppSettings.aohd, MidpointRounding.AwayFromZero);
+        // Rounding is away from zero. With PriceRoundingDecimals = 2, an amount of 12.345 posts as 12.35.
+        amount = Math.Round(amount, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
         // currentStep grows by one for every posted line, so every line in the journal gets a
         // distinct, increasing step number.
         ++this.currentStep;
@@ -273,7 +273,7 @@ public sealed partial class ItemEntryForm : XtraForm
         int num2 = this.currentStep;
         string str3 = str2;
         DateTime dateTime = postingDate;
-        journal.ajzj(str1, num1, description, num2, str3, StringTable.ains(1114674994), dateTime, StringTable.ains(1114679482), sourceType, System.Convert.ToString(this.progressiveEdit.EditValue), System.Convert.ToString(this.modeCombo.EditValue), System.Convert.ToDecimal(this.amountEdit.EditValue), JournalWriter3.SettingKeyFour, string.Empty, ref writer);
+        journal.WriteDetailLinesA(str1, num1, description, num2, str3, StringTable.ains(1114674994), dateTime, StringTable.ains(1114679482), sourceType, System.Convert.ToString(this.progressiveEdit.EditValue), System.Convert.ToString(this.modeCombo.EditValue), System.Convert.ToDecimal(this.amountEdit.EditValue), JournalWriter3.SettingKeyFour, string.Empty, ref writer);
       }
     }
   }
@@ -424,13 +424,13 @@ public sealed partial class ItemEntryForm : XtraForm
       else
         this.calcBase = ValueConverter.ToText(dataTable.Rows[0][StringTable.ains(1115417890)]);
       this.discountTypeEdit.EditValue = (object) ValueConverter.ToText(dataTable.Rows[0][StringTable.ains(1114887335)]);
-      this.akpr = ValueConverter.ToText(dataTable.Rows[0][StringTable.ains(1115372455)]);
+      this.commissionAccount = ValueConverter.ToText(dataTable.Rows[0][StringTable.ains(1115372455)]);
       this.currencyCode = ValueConverter.ToText(dataTable.Rows[0][StringTable.ains(1114919451)]);
       this.costCenter = ValueConverter.ToText(dataTable.Rows[0][StringTable.ains(1114773093)]);
       this.discountRateEdit.EditValue = (object) ValueConverter.ToDecimal(dataTable.Rows[0][StringTable.ains(1115149258)]);
       // The same column feeds both the visible discount rate and the discountAmount field.
       this.discountAmount = ValueConverter.ToDecimal(dataTable.Rows[0][StringTable.ains(1115149258)]);
-      this.akpo = this.accountEdit.EditValue.ToString();
+      this.lastAcceptedAccount = this.accountEdit.EditValue.ToString();
       // Detail rows must be loaded before the items, because the line checks count rows in
       // taxDetailTable.
       this.LoadDetailRows(entryNo);
@@ -538,14 +538,14 @@ public sealed partial class ItemEntryForm : XtraForm
         num6 = this.priceCalculator.GetCostPrice(ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1114663675)]), str, ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1114663655)]), num4);
         num5 = ValueConverter.ToDecimal(dataTable.Rows[index][StringTable.ains(1114760780)]);
         num1 = new Decimal();
-        // The stored price is compared after rounding to AppSettings.aohd decimals. Only a real
+        // The stored price is compared after rounding to AppSettings.PriceRoundingDecimals decimals. Only a real
         // difference causes a reprice.
-        if (Math.Round(num7, AppSettings.aohd) != num6)
+        if (Math.Round(num7, AppSettings.PriceRoundingDecimals) != num6)
         {
           // total = quantity × (price − discount% × price). For example, quantity 2, price 50 and
           // 10% give 2 × (50 − 5) = 90.
           num1 = num8 * (num6 - num5 / new Decimal(100) * num6);
-          num1 = Math.Round(num1, AppSettings.aohd);
+          num1 = Math.Round(num1, AppSettings.PriceRoundingDecimals);
           row[StringTable.ains(1114663786)] = (object) num6;
           row[StringTable.ains(1114637804)] = (object) num1;
           // Repriced rows are marked with a distinct state so that saving writes them back.
@@ -684,11 +684,11 @@ public sealed partial class ItemEntryForm : XtraForm
       str1 = ValueConverter.ToText(dataRow[StringTable.ains(1114663675)]);
       str2 = ValueConverter.ToText(dataRow[StringTable.ains(1114663655)]);
       num = this.priceCalculator.GetCostPrice(str1, str2, ((Control) this.modeCombo).Text, Convert.ToDecimal(this.amountEdit.EditValue));
-      num = Math.Round(num, AppSettings.aohd);
+      num = Math.Round(num, AppSettings.PriceRoundingDecimals);
       dataRow[StringTable.ains(1114663786)] = (object) num;
       // Uses the same formula as LoadItems: round((price − disc% × price) × quantity). For
       // example, price 20, 5% and quantity 3 give 57.
-      dataRow[StringTable.ains(1114637804)] = (object) Math.Round((num - ValueConverter.ToDecimal(dataRow[StringTable.ains(1114760780)]) / new Decimal(100) * num) * ValueConverter.ToDecimal(dataRow[StringTable.ains(1114698715)]), AppSettings.aohd);
+      dataRow[StringTable.ains(1114637804)] = (object) Math.Round((num - ValueConverter.ToDecimal(dataRow[StringTable.ains(1114760780)]) / new Decimal(100) * num) * ValueConverter.ToDecimal(dataRow[StringTable.ains(1114698715)]), AppSettings.PriceRoundingDecimals);
       dataRow[StringTable.ains(1114638846)] = (object) StringTable.ains(1114642200);
       dataRow.EndEdit();
     }
@@ -700,7 +700,7 @@ public sealed partial class ItemEntryForm : XtraForm
   /// </summary>
   private void UpdateRateEditState()
   {
-    if (((Control) this.modeCombo).Text.Equals(AppSettings.aogz))
+    if (((Control) this.modeCombo).Text.Equals(AppSettings.LocalCurrency))
     {
       this.amountEdit.Enabled = false;
     }
@@ -758,8 +758,8 @@ public sealed partial class ItemEntryForm : XtraForm
       // still readable.
       this.RemoveBalances(str1, ref writer);
       ValueConverter.SetProgress(30);
-      this.journalWriter.ajzj(str1, ref writer);
-      if ((int) AppSettings.aoop == 0)
+      this.journalWriter.WriteHeader(str1, ref writer);
+      if ((int) AppSettings.DocumentPostingMode == 0)
         this.PostTaxRows(str1, ref writer);
       this.priceCalculator.uri(str1, this.screenCode, StringTable.ains(1114675194), ref writer);
       this.LoadDetailRows(str1, ref writer);
@@ -779,7 +779,7 @@ public sealed partial class ItemEntryForm : XtraForm
       {
         // Silent refreshes write no audit entry.
         if (!this.suppressBrowserRefresh)
-          NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Delete, this.screenCode, StringTable.ains(1115378002), string.Empty, str1, NoOpHelper.AuditSource.Transaction, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, this.approvalReference);
+          NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Delete, this.screenCode, StringTable.ains(1115378002), string.Empty, str1, NoOpHelper.AuditSource.Transaction, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, this.approvalReference);
         this.RefreshBrowsers();
         if (this.codeEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587))
           this.cacheStore.WriteValue(str2);

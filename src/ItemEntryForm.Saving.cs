@@ -37,7 +37,7 @@ using DevExpress.XtraEditors;
             // The second access check runs for every mode, including silent refresh, so a refresh
             // can still be refused here.
             AccessChecker4 accessChecker = new AccessChecker4(ConfigValues.Session, isInteractive);
-            if (!accessChecker.arqd(historyKey, StringTable.ains(1114684745), StringTable.ains(1114687429), screenCode))
+            if (!accessChecker.IsModuleOpen(historyKey, StringTable.ains(1114684745), StringTable.ains(1114687429), screenCode))
             {
                 return -1; 
             }
@@ -209,7 +209,7 @@ using DevExpress.XtraEditors;
                     }
                     else
                     {
-                        postDate=priceCalculator.urd();
+                        postDate=priceCalculator.GetDatabaseTime();
                     }
                     // Period checks run before any writes are queued. Failing either one returns
                     // -1 with nothing sent to the writer.
@@ -262,11 +262,11 @@ using DevExpress.XtraEditors;
                     // Header timestamp is wall-clock time, separate from postDate, which may carry
                     // the chosen date.
                     writer.SetValue(StringTable.ains(1114681700),DateTime.Now);                    
-                    writer.SetValue(StringTable.ains(1115372455),akpr);
+                    writer.SetValue(StringTable.ains(1115372455),commissionAccount);
                     writer.SetValue(StringTable.ains(1114919451),currencyCode);
                     writer.SetValue(StringTable.ains(1114914940),prepaidEdit.EditValue);
                     writer.SetValue(StringTable.ains(1115417890),calcBase);
-                    writer.SetValue(StringTable.ains(1114698692),AppSettings.aoik);
+                    writer.SetValue(StringTable.ains(1114698692),AppSettings.LoggedInUserId);
                     writer.SetValue(StringTable.ains(1114928486),ValueConverter.GetMachineName());
                     writer.SetValue(StringTable.ains(1115149258),discountRateEdit.EditValue);
                     writer.SetValue(StringTable.ains(1114887335),discountTypeEdit.EditValue);
@@ -346,7 +346,7 @@ using DevExpress.XtraEditors;
                         // In this posting mode the quantity is sent negated, so issuing 5 posts -5
                         // to stock. Rows with the batch flag also get a batch-level entry with the
                         // positive quantity.
-                        if(AppSettings.aoop==AppSettings.PostingMode.ajk)
+                        if(AppSettings.DocumentPostingMode==AppSettings.PostingMode.ajk)
                         {
                             priceCalculator.PostBalance(itemCode,accountCombo.Text,location,quantity*-1,lineCost,lineBase,true,ref writer);
                             if(batchFlag.Equals(StringTable.ains(1114674954)))
@@ -354,7 +354,7 @@ using DevExpress.XtraEditors;
                                 priceCalculator.urd(lineKey,code,ValueConverter.ToText(row[StringTable.ains(1115346733)]),screenCode,accountCombo.EditValue.ToString(),ValueConverter.ToText(row[StringTable.ains(1114663675)]),ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]),ValueConverter.ToText(row[StringTable.ains(1114663655)]),lineCost,ref writer);
                             }
                         }
-                        else if(AppSettings.aoop==AppSettings.PostingMode.akn)
+                        else if(AppSettings.DocumentPostingMode==AppSettings.PostingMode.akn)
                         {
                             // In the other posting mode one entry per line is written with the
                             // quantity as entered, not negated.
@@ -372,14 +372,14 @@ using DevExpress.XtraEditors;
                     // references under the old number are moved to the new one in the same batch.
                     if(!documentNo.Equals(code))
                     {
-                        cacheStore.alvk(documentNo,code,ref writer);
+                        cacheStore.BuildUpdateCommand(documentNo,code,ref writer);
                     }
                     PostDetailLines(ref writer);
                     PostBalanceDifferences(ref writer);
 
                     // Under this discount type and this setting, commission is zeroed before the
                     // amount postings. The header still stores the commission the user entered.
-                    if (discountTypeEdit.Text.Equals(StringTable.ains(1115022791))&& AppSettings.aonb.Equals(StringTable.ains(1114669486)))
+                    if (discountTypeEdit.Text.Equals(StringTable.ains(1115022791))&& AppSettings.PostingDiscountMode.Equals(StringTable.ains(1114669486)))
                     {
                         commissionAmount = 0.00m;
                     }
@@ -396,7 +396,7 @@ using DevExpress.XtraEditors;
                         PostAmountLines(ref writer, note, StringTable.ains(1114680627), StringTable.ains(1114675130), postDate);
                     }
 
-                    journalWriter.ajzj(string.Empty,0.00m,string.Empty,ref currentStep,akpr,commissionAmount,StringTable.ains(1114675130),0,akps,feeAmount,StringTable.ains(1114675178),0,calcBase,akpt,StringTable.ains(1114675130),0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,currencyCode,prepaidAmount,StringTable.ains(1114675178),0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,code,StringTable.ains(1114674994),postDate,StringTable.ains(1114679482),note,Convert.ToString(progressiveEdit.EditValue),Convert.ToString(modeCombo.EditValue),Convert.ToDecimal(amountEdit.EditValue),JournalWriter3.SettingKeyFour,screenCode,ref writer);
+                    journalWriter.WriteEntryLinesByMode(string.Empty,0.00m,string.Empty,ref currentStep,commissionAccount,commissionAmount,StringTable.ains(1114675130),0,feeAccount,feeAmount,StringTable.ains(1114675178),0,calcBase,contraAccount,StringTable.ains(1114675130),0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,currencyCode,prepaidAmount,StringTable.ains(1114675178),0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,code,StringTable.ains(1114674994),postDate,StringTable.ains(1114679482),note,Convert.ToString(progressiveEdit.EditValue),Convert.ToString(modeCombo.EditValue),Convert.ToDecimal(amountEdit.EditValue),JournalWriter3.SettingKeyFour,screenCode,ref writer);
                     // The one commit point. Its return value decides success, and the writer is
                     // dropped afterwards so it cannot be reused.
                     result=writer.Execute(out errorText);
@@ -405,7 +405,7 @@ using DevExpress.XtraEditors;
                     {
                         if(!suppressBrowserRefresh)
                         {
-                            NoOpHelper.WriteAudit(NoOpHelper.AuditAction.avr,screenCode,StringTable.ains(1115378889),string.Empty,code,NoOpHelper.AuditSource.avq,PermissionChecker.ChildSettings,AppSettings.aoik,ValueConverter.GetMachineName(),AppSettings.OfficeCode,DateTime.Now,AppInfo.Title,Application.ProductVersion,approvalReference);
+                            NoOpHelper.WriteAudit(NoOpHelper.AuditAction.avr,screenCode,StringTable.ains(1115378889),string.Empty,code,NoOpHelper.AuditSource.avq,PermissionChecker.ChildSettings,AppSettings.LoggedInUserId,ValueConverter.GetMachineName(),AppSettings.OfficeCode,DateTime.Now,AppInfo.Title,Application.ProductVersion,approvalReference);
                         }
                         // These fields are updated only after a successful commit. They become the
                         // baseline for the next edit's type comparison and old-number lookups.
@@ -567,7 +567,7 @@ using DevExpress.XtraEditors;
                         writer.SetValue(StringTable.ains(1114681700),DateTime.Now);
                     }
                                        
-                    writer.SetValue(StringTable.ains(1115372455),akpr);
+                    writer.SetValue(StringTable.ains(1115372455),commissionAccount);
                     writer.SetValue(StringTable.ains(1114919451),currencyCode);
                     writer.SetValue(StringTable.ains(1114914940),prepaidEdit.EditValue);
                     writer.SetValue(StringTable.ains(1115417890), calcBase); 
@@ -625,14 +625,14 @@ using DevExpress.XtraEditors;
                               
                                string oldRef = ValueConverter.ToText(oldLine[StringTable.ains(1115303027)]);
 
-                                if (AppSettings.aoop == AppSettings.PostingMode.ajk)
+                                if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.ajk)
                                 {
                                     // The reversal posts the old quantity positive, which is the
                                     // opposite of the negative issue made when the line was saved.
                                     priceCalculator.PostBalance(ValueConverter.ToText(oldLine[StringTable.ains(1114663675)]),previousStatus,ValueConverter.ToText(oldLine[StringTable.ains(1114663655)]),ValueConverter.ToDecimal(oldLine[StringTable.ains(1114698715)]),ValueConverter.ToDecimal(oldLine[StringTable.ains(1114959212)]),oldBaseCode,true,ref writer);
                                     priceCalculator.ure(lineId,ValueConverter.ToText(oldLine[StringTable.ains(1114679816)]),ValueConverter.ToText(oldLine[StringTable.ains(1115346733)]),ValueConverter.ToText(oldLine[StringTable.ains(1114663675)]),ref writer);
                                 }
-                                else if (AppSettings.aoop == AppSettings.PostingMode.akn)
+                                else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.akn)
                                 {
                                     string oldItem = ValueConverter.ToText(oldRow[StringTable.ains(1114663675)]);
                                     string oldLocation = ValueConverter.ToText(oldRow[StringTable.ains(1114663655)]);
@@ -710,18 +710,18 @@ using DevExpress.XtraEditors;
 
                                 writer.AddWhere(StringTable.ains(1114679833),StringTable.ains(1114673589),rowKey,string.Empty);
                                 writer.EndCommand();
-                                if(AppSettings.aoop==AppSettings.PostingMode.ajk)
+                                if(AppSettings.DocumentPostingMode==AppSettings.PostingMode.ajk)
                                 {
                                     // Old item, type, location, quantity and cost go in first,
                                     // then the new ones. For example, saved 5 and now 7 posts +5
                                     // back and -7 out.
-                                    priceCalculator.urd(savedItem,previousStatus,prevLocation,prevQuantity,savedCost,accountCombo.Text,currLocation,currQuantity*-1,newCost,newBaseCode,true,ref writer);
+                                    priceCalculator.ReverseAndPostMovement(savedItem,previousStatus,prevLocation,prevQuantity,savedCost,accountCombo.Text,currLocation,currQuantity*-1,newCost,newBaseCode,true,ref writer);
                                     if(newBatchFlag.Equals(StringTable.ains(1114674954)))
                                     {
                                         priceCalculator.urd(rowKey,code,ValueConverter.ToText(line[StringTable.ains(1115346733)]),screenCode,accountCombo.EditValue.ToString(),ValueConverter.ToText(line[StringTable.ains(1114663675)]),ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]),ValueConverter.ToText(line[StringTable.ains(1114663655)]),newCost,ref writer);
                                     }
                                 }
-                                else if(AppSettings.aoop==AppSettings.PostingMode.akn)
+                                else if(AppSettings.DocumentPostingMode==AppSettings.PostingMode.akn)
                                 {
                                     priceCalculator.urd(rowKey, code, ValueConverter.ToText(line[StringTable.ains(1115303027)]),newItem, previousStatus, prevQuantity, prevLocation, accountCombo.EditValue.ToString(), currQuantity, currLocation, ref writer);
 
@@ -773,7 +773,7 @@ using DevExpress.XtraEditors;
 
                                 writer.EndCommand();
 
-                                if(AppSettings.aoop==AppSettings.PostingMode.ajk)
+                                if(AppSettings.DocumentPostingMode==AppSettings.PostingMode.ajk)
                                 {
                                    priceCalculator.PostBalance(ValueConverter.ToText(line[StringTable.ains(1114663675)]),accountCombo.Text,ValueConverter.ToText(line[StringTable.ains(1114663655)]),ValueConverter.ToDecimal(line[StringTable.ains(1114698715)])*-1,ValueConverter.ToDecimal(line[StringTable.ains(1114959212)]),lineBase,true,ref writer);
                                     if(flag.Equals(StringTable.ains(1114674954)))
@@ -781,7 +781,7 @@ using DevExpress.XtraEditors;
                                         priceCalculator.urd(newLineKey,code,ValueConverter.ToText(line[StringTable.ains(1115346733)]),screenCode,accountCombo.EditValue.ToString(),ValueConverter.ToText(line[StringTable.ains(1114663675)]),ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]),ValueConverter.ToText(line[StringTable.ains(1114663655)]),addedCost,ref writer);
                                     }
                                 }
-                                else if(AppSettings.aoop==AppSettings.PostingMode.akn)
+                                else if(AppSettings.DocumentPostingMode==AppSettings.PostingMode.akn)
                                 {
                                     priceCalculator.urf(newLineKey,code,ValueConverter.ToText(line[StringTable.ains(1115303027)]),accountCombo.Text,item,ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]),location,ref writer);
                                 }
@@ -818,11 +818,11 @@ using DevExpress.XtraEditors;
                                 string newBaseCode = ValueConverter.ToText(line[StringTable.ains(1114682231)]);
                                 decimal savedCost=ValueConverter.ToDecimal(savedLine[StringTable.ains(1114959212)]);
                                 decimal currentCost=ValueConverter.ToDecimal(line[StringTable.ains(1114959212)]);
-                                if (AppSettings.aoop == AppSettings.PostingMode.ajk)
+                                if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.ajk)
                                 {
                                     if (!previousStatus.Equals(accountCombo.Text))
                                     {
-                                        priceCalculator.urd(savedItem, previousStatus, savedLocation, savedQuantity, savedCost, accountCombo.Text, newLocation, newQuantity * -1, currentCost, newBaseCode, true, ref writer);
+                                        priceCalculator.ReverseAndPostMovement(savedItem, previousStatus, savedLocation, savedQuantity, savedCost, accountCombo.Text, newLocation, newQuantity * -1, currentCost, newBaseCode, true, ref writer);
                                     }
                                 }
                                 writer.Begin(RecordWriter3.BatchAction.opq,this.detailKey);
@@ -843,15 +843,15 @@ using DevExpress.XtraEditors;
                     oldTable=null;
                     if(!documentNo.Equals(code))
                     {
-                        cacheStore.alvk(documentNo,code,ref writer);
+                        cacheStore.BuildUpdateCommand(documentNo,code,ref writer);
                     }
                     PostDetailLines(ref writer);
                     PostBalanceDifferences(ref writer);
                     // Edit also runs this extra procedure step for the loaded number, which insert
                     // does not do.
-                    journalWriter.ajzj(documentNo,ref writer);
+                    journalWriter.WriteHeader(documentNo,ref writer);
                     
-                    if (discountTypeEdit.Text.Equals(StringTable.ains(1115022791)) && AppSettings.aonb.Equals(StringTable.ains(1114669486)))
+                    if (discountTypeEdit.Text.Equals(StringTable.ains(1115022791)) && AppSettings.PostingDiscountMode.Equals(StringTable.ains(1114669486)))
                     {
                         commissionAmount = 0.00m;
                     }
@@ -867,7 +867,7 @@ using DevExpress.XtraEditors;
                         PostAmountLines(ref writer, noteText, StringTable.ains(1114680627), StringTable.ains(1114675130), postDate);
                     }
 
-                    journalWriter.ajzj(string.Empty,0.00m,string.Empty,ref currentStep,akpr,commissionAmount,StringTable.ains(1114675130),0,akps,feeAmount,StringTable.ains(1114675178),0,calcBase,akpt,StringTable.ains(1114675130),0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,currencyCode,prepaidAmount,StringTable.ains(1114675178),0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,code,StringTable.ains(1114674994),postDate,StringTable.ains(1114679482),noteText,Convert.ToString(progressiveEdit.EditValue),Convert.ToString(modeCombo.EditValue),Convert.ToDecimal(amountEdit.EditValue),JournalWriter3.SettingKeyFour,screenCode,ref writer);
+                    journalWriter.WriteEntryLinesByMode(string.Empty,0.00m,string.Empty,ref currentStep,commissionAccount,commissionAmount,StringTable.ains(1114675130),0,feeAccount,feeAmount,StringTable.ains(1114675178),0,calcBase,contraAccount,StringTable.ains(1114675130),0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,currencyCode,prepaidAmount,StringTable.ains(1114675178),0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,code,StringTable.ains(1114674994),postDate,StringTable.ains(1114679482),noteText,Convert.ToString(progressiveEdit.EditValue),Convert.ToString(modeCombo.EditValue),Convert.ToDecimal(amountEdit.EditValue),JournalWriter3.SettingKeyFour,screenCode,ref writer);
 
                     result=writer.Execute(out errorText);
                     writer=null;
@@ -878,7 +878,7 @@ using DevExpress.XtraEditors;
                     {
                         if(!suppressBrowserRefresh)
                         {
-                            NoOpHelper.WriteAudit(NoOpHelper.AuditAction.avr,screenCode,StringTable.ains(1115378198),string.Empty,code,NoOpHelper.AuditSource.avs,PermissionChecker.ChildSettings,AppSettings.aoik,ValueConverter.GetMachineName(),AppSettings.OfficeCode,DateTime.Now,AppInfo.Title,Application.ProductVersion,approvalReference);
+                            NoOpHelper.WriteAudit(NoOpHelper.AuditAction.avr,screenCode,StringTable.ains(1115378198),string.Empty,code,NoOpHelper.AuditSource.avs,PermissionChecker.ChildSettings,AppSettings.LoggedInUserId,ValueConverter.GetMachineName(),AppSettings.OfficeCode,DateTime.Now,AppInfo.Title,Application.ProductVersion,approvalReference);
                         }
                         result=0;
                         previousStatus=accountCombo.Text;

@@ -14,8 +14,8 @@ public sealed partial class ItemEntryForm : XtraForm
     private string historyKey = StringTable.ains(1114951764);
     private string detailKey = StringTable.ains(1115372101);
     private string lineKey = StringTable.ains(1114679925);
-    private string storeKey = ActionKeys.amkh;
-    private string screenCode = DocumentTypes.afyy;
+    private string storeKey = ActionKeys.ItemEntryScreenKey;
+    private string screenCode = DocumentTypes.ItemEntryScreen;
     private string moduleKey = StringTable.ains(1114680924);
     private string entryCode = string.Empty;
     private string docTypeText = string.Empty;
@@ -241,7 +241,7 @@ public sealed partial class ItemEntryForm : XtraForm
             this.SetReadOnly(false);
             this.LoadEntry(this.entryCode);
         }
-        if (!AppSettings.aoly)
+        if (!AppSettings.ForeignCurrencyEnabled)
         {
             this.modeCombo.Visible = false;
             this.amountEdit.Visible = false;
@@ -257,13 +257,13 @@ public sealed partial class ItemEntryForm : XtraForm
         this.discountCaption.Top = this.chargeLabel.Top;
         this.prepaidEdit.Top = this.chargeEdit.Top;
         this.extraButton.Top = this.periodButton.Top;
-        ValueConverter.aopc(this.headerPanel);
-        ValueConverter.aopc(this.confirmButton);
-        ValueConverter.aopc(this.deleteButton);
-        ValueConverter.aopc(this.actionButton);
-        ValueConverter.aopc(this.editItemButton);
-        ValueConverter.aopc(this.cancelButton);
-        ValueConverter.aopd(this.gridView);
+        ValueConverter.ApplyButtonLook(this.headerPanel);
+        ValueConverter.ApplyButtonLook(this.confirmButton);
+        ValueConverter.ApplyButtonLook(this.deleteButton);
+        ValueConverter.ApplyButtonLook(this.actionButton);
+        ValueConverter.ApplyButtonLook(this.editItemButton);
+        ValueConverter.ApplyButtonLook(this.cancelButton);
+        ValueConverter.ApplyEditorLook(this.gridView);
         ValueConverter.ApplyStyle(this.itemCodeColumn);
         ValueConverter.ApplyStyle(this.gridColumn19);
         ValueConverter.ApplyStyle(this.keyColumn);
@@ -451,7 +451,7 @@ public sealed partial class ItemEntryForm : XtraForm
         this.progressiveEdit.EditValue = AppSettings.OfficeCode;
         // This reads the read-only state left by the last SetReadOnly call. OnFormLoad resets the
         // form before calling SetReadOnly, so the previous state picks the date source.
-        this.dateEdit.EditValue = this.dateEdit.Properties.ReadOnly ? ((object) this.priceCalculator.urd()) : ((object) DateTime.Now);
+        this.dateEdit.EditValue = this.dateEdit.Properties.ReadOnly ? ((object) this.priceCalculator.GetDatabaseTime()) : ((object) DateTime.Now);
         this.accountEdit.EditValue = string.Empty;
         this.modeCombo.Text = string.Empty;
         this.amountEdit.EditValue = new decimal(0);
@@ -489,32 +489,32 @@ public sealed partial class ItemEntryForm : XtraForm
         this.detailRowCount = 0;
         this.taxMode = string.Empty;
         this.taxAdjustment = 0M;
-        this.picturePanel.Visible = AppSettings.aolr;
+        this.picturePanel.Visible = AppSettings.ShowEntryPanel;
         this.prepaidEdit.EditValue = new decimal(0);
         ValueConverter.FormatAmount(this.prepaidEdit, true);
         ValueConverter.FormatRate(this.amountEdit);
-        ValueConverter.aope(this.discountRateEdit);
+        ValueConverter.FormatAmountComponent(this.discountRateEdit);
         ValueConverter.FormatAmount(this.commissionEdit, true);
         ValueConverter.FormatAmount(this.totalEdit, true);
         ValueConverter.FormatAmount(this.chargeEdit, true);
-        ValueConverter.aopd(this.amountRepository);
-        ValueConverter.aope(this.noteRepository);
-        ValueConverter.aopd(this.costRepository);
+        ValueConverter.ApplyEditorLook(this.amountRepository);
+        ValueConverter.FormatAmountComponent(this.noteRepository);
+        ValueConverter.ApplyEditorLook(this.costRepository);
         ValueConverter.FormatAmount(this.sourceRepository);
         ValueConverter.FormatRate(this.descriptionRepository);
         ValueConverter.FormatQuantity(this.gridColumn20);
         ValueConverter.FormatQuantity(this.unitPriceColumn);
         ValueConverter.FormatAmount(this.lineTotalColumn);
-        ValueConverter.aope(this.taxColumn);
+        ValueConverter.FormatAmountComponent(this.taxColumn);
         ValueConverter.FormatAmount(this.anchorColumn);
         ValueConverter.FormatRate(this.postageColumn);
         if (this.mode == ValueConverter.EditMode.New)
         {
-            ValueConverter.aopd(this.dateEdit);
+            ValueConverter.ApplyEditorLook(this.dateEdit);
         }
         else
         {
-            ValueConverter.aopc(this.dateEdit);
+            ValueConverter.ApplyButtonLook(this.dateEdit);
         }
         // Bound only after CreateItemsTable, so the grid always shows the table created by this
         // reset.
@@ -523,12 +523,12 @@ public sealed partial class ItemEntryForm : XtraForm
         this.totalMode = AppSettings.aohx.ToString();
         this.totalMode = StringTable.ains(1114675993);
         this.isDirty = false;
-        this.postageColumn.Visible = AppSettings.aoma;
-        this.unitColumn.Visible = AppSettings.aomq;
-        this.vatColumn.Visible = AppSettings.aomr;
-        this.costColumn.Visible = AppSettings.aoms;
-        this.reviewColumn.Visible = AppSettings.aomt;
-        this.dueDateColumn.Visible = AppSettings.aomt;
+        this.postageColumn.Visible = AppSettings.ShowEntryExtraColumn;
+        this.unitColumn.Visible = AppSettings.ShowEntryColumn1;
+        this.vatColumn.Visible = AppSettings.ShowEntryColumn2;
+        this.costColumn.Visible = AppSettings.ShowEntryColumn3;
+        this.reviewColumn.Visible = AppSettings.ShowEntryColumnPair;
+        this.dueDateColumn.Visible = AppSettings.ShowEntryColumnPair;
         // Runs after the column visibility settings. The two AllowEdit lines below run after it,
         // so those columns stay non-editable whatever the layout step sets.
         this.UpdateModeLayout(null, null);
@@ -599,7 +599,7 @@ public sealed partial class ItemEntryForm : XtraForm
     /// </summary>
     private void SetColumnFocus(bool allowFocus)
     {
-        if (AppSettings.aolt)
+        if (AppSettings.AlwaysFocusEntryColumn1)
         {
             this.unitPriceColumn.OptionsColumn.AllowFocus = true;
         }
@@ -607,7 +607,7 @@ public sealed partial class ItemEntryForm : XtraForm
         {
             this.unitPriceColumn.OptionsColumn.AllowFocus = allowFocus;
         }
-        if (AppSettings.aolu)
+        if (AppSettings.AlwaysFocusEntryColumn2)
         {
             this.discountColumn.OptionsColumn.AllowFocus = true;
         }
@@ -615,7 +615,7 @@ public sealed partial class ItemEntryForm : XtraForm
         {
             this.discountColumn.OptionsColumn.AllowFocus = allowFocus;
         }
-        if (AppSettings.aolv)
+        if (AppSettings.AlwaysFocusEntryColumn3)
         {
             this.lineTotalColumn.OptionsColumn.AllowFocus = true;
         }
@@ -623,7 +623,7 @@ public sealed partial class ItemEntryForm : XtraForm
         {
             this.lineTotalColumn.OptionsColumn.AllowFocus = allowFocus;
         }
-        if (AppSettings.aolw)
+        if (AppSettings.AlwaysFocusEntryColumn4)
         {
             this.taxColumn.OptionsColumn.AllowFocus = true;
         }
@@ -631,7 +631,7 @@ public sealed partial class ItemEntryForm : XtraForm
         {
             this.taxColumn.OptionsColumn.AllowFocus = allowFocus;
         }
-        if (AppSettings.aolx)
+        if (AppSettings.AlwaysFocusEntryColumn5)
         {
             this.postageColumn.OptionsColumn.AllowFocus = true;
             return;
@@ -704,11 +704,11 @@ public sealed partial class ItemEntryForm : XtraForm
                 this.lineValueTotal += ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]);
                 // Each line's tax is rounded before it is added, so the sum can differ from
                 // rounding the summed tax once.
-                lineTaxTotal += Math.Round(ValueConverter.ToDecimal(row[StringTable.ains(1114833634)]), AppSettings.aohd);
+                lineTaxTotal += Math.Round(ValueConverter.ToDecimal(row[StringTable.ains(1114833634)]), AppSettings.PriceRoundingDecimals);
                 count++;
             }
-            // The subtotal is rounded to the aoha precision, while tax and grand total use aohd.
-            subtotal = Math.Round(subtotal, AppSettings.aoha);
+            // The subtotal is rounded to the TotalRoundingDecimals precision, while tax and grand total use PriceRoundingDecimals.
+            subtotal = Math.Round(subtotal, AppSettings.TotalRoundingDecimals);
             this.totalEdit.EditValue = subtotal;
             decimal total = subtotal;
             decimal otherCost = Convert.ToDecimal(this.chargeEdit.EditValue);
@@ -718,14 +718,14 @@ public sealed partial class ItemEntryForm : XtraForm
                 // 0.9166... is 11/12, so the tax base is eleven twelfths of the subtotal. It is
                 // rounded before the percent is applied, so the result is rounded twice. Example:
                 // subtotal 1200 gives base 1100, and 10% of that gives 110.
-                decimal taxBase = Math.Round(0.9166666666666666666666666667m * total, AppSettings.aohd);
+                decimal taxBase = Math.Round(0.9166666666666666666666666667m * total, AppSettings.PriceRoundingDecimals);
                 // This percent-based amount is computed for every tax type but used only in the
                 // second branch below.
-                taxAmount = Math.Round((Convert.ToDecimal(this.discountRateEdit.EditValue) / 100M) * taxBase, AppSettings.aohd);
+                taxAmount = Math.Round((Convert.ToDecimal(this.discountRateEdit.EditValue) / 100M) * taxBase, AppSettings.PriceRoundingDecimals);
             }
             else
             {
-                taxAmount = Math.Round((Convert.ToDecimal(this.discountRateEdit.EditValue) / 100M) * total, AppSettings.aohd);
+                taxAmount = Math.Round((Convert.ToDecimal(this.discountRateEdit.EditValue) / 100M) * total, AppSettings.PriceRoundingDecimals);
             }
             // The tax type picks the tax source. One type takes the summed line taxes with the
             // percent zeroed. One adds the percent-based amount to the total. Any other type
@@ -733,7 +733,7 @@ public sealed partial class ItemEntryForm : XtraForm
             if (this.discountTypeEdit.Text.Equals(StringTable.ains(1115022791)))
             {
                 this.discountRateEdit.EditValue = new decimal(0);
-                this.commissionEdit.EditValue = Math.Round(lineTaxTotal, AppSettings.aohd);
+                this.commissionEdit.EditValue = Math.Round(lineTaxTotal, AppSettings.PriceRoundingDecimals);
             }
             else if (this.discountTypeEdit.Text.Equals(StringTable.ains(1114841010)))
             {
@@ -775,14 +775,14 @@ public sealed partial class ItemEntryForm : XtraForm
             // Only this rounding uses AwayFromZero. The other Math.Round calls round halves to
             // even. Example: 2.345 at two decimals becomes 2.35 here, but 2.34 with the default
             // mode.
-            this.prepaidEdit.EditValue = Math.Round(grandTotal, AppSettings.aohd, MidpointRounding.AwayFromZero);
+            this.prepaidEdit.EditValue = Math.Round(grandTotal, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
             // A recalculation moves Modified back to Edit and reapplies the button states, which
             // enables Save-new again.
             this.SwitchToEditMode();
         }
     }
-    private bool akpe;
-    private string akpr;
+    private bool newRowFocusMoved;
+    private string commissionAccount;
     private decimal balance;
     private string calcBase;
     private string calcBasis;
@@ -797,7 +797,7 @@ public sealed partial class ItemEntryForm : XtraForm
     private int itemCount;
     private string previousStatus;
     private string akpl = string.Empty;
-    private string akpo = string.Empty;
-    private string akps = string.Empty;
-    private string akpt = string.Empty;
+    private string lastAcceptedAccount = string.Empty;
+    private string feeAccount = string.Empty;
+    private string contraAccount = string.Empty;
 }

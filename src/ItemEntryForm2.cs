@@ -177,12 +177,12 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void ConfigureGrids()
     {
-        ValueConverter.aopd(repoQuantity1);
-        ValueConverter.aope(repoPrice1);
-        ValueConverter.aopd(repoQuantity2);
-        ValueConverter.aope(repoPrice2);
-        ValueConverter.aopd(repoQuantity3);
-        ValueConverter.aope(repoPrice3);
+        ValueConverter.ApplyEditorLook(repoQuantity1);
+        ValueConverter.FormatAmountComponent(repoPrice1);
+        ValueConverter.ApplyEditorLook(repoQuantity2);
+        ValueConverter.FormatAmountComponent(repoPrice2);
+        ValueConverter.ApplyEditorLook(repoQuantity3);
+        ValueConverter.FormatAmountComponent(repoPrice3);
 
         ValueConverter.FormatQuantity(colQuantity1);
         ValueConverter.FormatAmount(colPrice1);
@@ -515,7 +515,7 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
     /// <summary>
     /// Applies the first discount always, then each further discount to the already reduced amount,
     /// and skips a discount that is zero or negative. Example: quantity 3, price 10, discount1 10
-    /// gives 9 × 3 = 27; discount2 50 then gives 13.5. The result is rounded to AppSettings.aohd
+    /// gives 9 × 3 = 27; discount2 50 then gives 13.5. The result is rounded to AppSettings.PriceRoundingDecimals
     /// decimals.
     /// </summary>
     private decimal CalculateLineAmount(decimal quantity, decimal price, decimal discount1, decimal discount2, decimal discount3, decimal discount4)
@@ -536,7 +536,7 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
             amount = amount - ((discount4 / 100) * amount);
         }
 
-        return Math.Round(amount, AppSettings.aohd);
+        return Math.Round(amount, AppSettings.PriceRoundingDecimals);
     }
 
 
@@ -981,7 +981,7 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
 
             // Price and factor come from the calculator for the item's default unit, not from the
             // lookup result.
-            price = priceCalculator.GetCostPrice(code, unit, AppSettings.aogz, Decimal.One);
+            price = priceCalculator.GetCostPrice(code, unit, AppSettings.LocalCurrency, Decimal.One);
 
             factor = priceCalculator.ConvertToBaseQuantity(code, unit, Decimal.One);
 
@@ -1127,7 +1127,7 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
         if (fieldName.Equals(StringTable.ains(1114663655)))
         {
             unit = e.Value.ToString();
-            price = priceCalculator.GetCostPrice(code, unit, AppSettings.aogz, Decimal.One);
+            price = priceCalculator.GetCostPrice(code, unit, AppSettings.LocalCurrency, Decimal.One);
 
 
             viewItems1.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
@@ -1303,7 +1303,7 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// The confirm path checks detail counts first (skipped for document types mapping to amjm) and
+    /// The confirm path checks detail counts first (skipped for document types mapping to DetailCheckExempt) and
     /// keeps the form open on a shortfall. Every other close, including the window's close box,
     /// restores the originals.
     /// </summary>
@@ -1312,7 +1312,7 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
 
         if (closeResult == ValueConverter.CloseResult.aohn)
         {
-            if (!DocumentTypes.GetCode(documentType).Equals(ActionKeys.amjm))
+            if (!DocumentTypes.GetCode(documentType).Equals(ActionKeys.DetailCheckExempt))
             {
                 if (this.ValidateDetails() == 1)
                 {

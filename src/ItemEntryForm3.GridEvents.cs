@@ -1233,7 +1233,7 @@ public sealed partial class ItemEntryForm3 : XtraForm
             {
             }
 
-            price = rateCalculator.GetCostPrice(code, unit, AppSettings.aogz, decimal.One);
+            price = rateCalculator.GetCostPrice(code, unit, AppSettings.LocalCurrency, decimal.One);
             string rowKey = string.Empty;
 
             if (rowState.Equals(string.Empty))
@@ -1258,7 +1258,7 @@ public sealed partial class ItemEntryForm3 : XtraForm
                 // Negative quantities and prices are stored as their absolute values. The amount
                 // is price × quantity, so for example 2.5 × 4 = 10.
                 qty = Math.Abs(Convert.ToDecimal(newValue));
-                price = rateCalculator.GetCostPrice(code, unit, AppSettings.aogz, decimal.One);
+                price = rateCalculator.GetCostPrice(code, unit, AppSettings.LocalCurrency, decimal.One);
                 amount = price * qty;
                 detailGridView2.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
                 detailGridView2.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), amount);
@@ -1323,7 +1323,7 @@ public sealed partial class ItemEntryForm3 : XtraForm
         if (focusedField.Equals(StringTable.ains(1114663655)))
         {
             unit = e.Value.ToString();
-            price = rateCalculator.GetCostPrice(code, unit, AppSettings.aogz, decimal.One);
+            price = rateCalculator.GetCostPrice(code, unit, AppSettings.LocalCurrency, decimal.One);
             detailGridView2.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
             ShowIdleState();
         }

@@ -18,13 +18,13 @@ public sealed class ItemRecord : ValueDialogBase
     }
 
     /// <summary>Shows the values for checking and changing; 0 when confirmed, 1 when cancelled.</summary>
-    public int awgu()
+    public int ShowAndConfirm()
     {
         return this.ShowValues() == 1 ? 0 : 1;
     }
 
-    public int ShowEditor() { return awgu(); }
-    public int ShowSelection() { return awgu(); }
+    public int ShowEditor() { return ShowAndConfirm(); }
+    public int ShowSelection() { return ShowAndConfirm(); }
 
     public void SetDocumentNumber(string value) { this.Put("DocumentNumber", value); }
     public string GetDocumentNumber() { return this.StoredText("DocumentNumber"); }

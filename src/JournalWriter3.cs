@@ -44,7 +44,7 @@ internal sealed class JournalWriter3
     /// <summary>
     /// Read from the string table once when the type loads. SettingKeyFour is compared with
     /// refDocNo in the accrual writers. SettingKeyFive comes from the same entry the pickers test
-    /// char_left against to list the iiw accounts.
+    /// char_left against to list the CashAccounts accounts.
     /// </summary>
     public static readonly string SettingKeyOne = StringTable.ains(1114677724);
     public static readonly string SettingKeyTwo = StringTable.ains(1114677718);
@@ -103,7 +103,7 @@ internal sealed class JournalWriter3
     }
 
     /// <summary>
-    /// Maps an invoice type code to the name cached in CacheRefresher.iis under a fixed key. Two
+    /// Maps an invoice type code to the name cached in CacheRefresher.SettingValues under a fixed key. Two
     /// type codes share one key. An unknown type, or a key missing from the cache, returns
     /// string.Empty. The comparison is ordinal, so case and padding must match exactly.
     /// </summary>
@@ -198,14 +198,14 @@ internal sealed class JournalWriter3
     }
 
     /// <summary>
-    /// Returns string.Empty instead of failing when the key is not in iis.
+    /// Returns string.Empty instead of failing when the key is not in SettingValues.
     /// </summary>
     public string FindIisValue(string key)
     {
         string result = string.Empty;
         string data_key = string.Empty;
 
-        if (CacheRefresher.iis.TryGetValue(key, out result))
+        if (CacheRefresher.SettingValues.TryGetValue(key, out result))
         {
             data_key = result;
         }
@@ -214,7 +214,7 @@ internal sealed class JournalWriter3
     }
 
     /// <summary>
-    /// Static copy of FindIisValue so static members such as ResolveCodeName can read iis without
+    /// Static copy of FindIisValue so static members such as ResolveCodeName can read SettingValues without
     /// an instance. Keep the two in step.
     /// </summary>
     public static string FindIisValueStatic(string key)
@@ -222,7 +222,7 @@ internal sealed class JournalWriter3
         string result = string.Empty;
         string data_key = string.Empty;
 
-        if (CacheRefresher.iis.TryGetValue(key, out result))
+        if (CacheRefresher.SettingValues.TryGetValue(key, out result))
         {
             data_key = result;
         }
@@ -231,14 +231,14 @@ internal sealed class JournalWriter3
     }
 
     /// <summary>
-    /// Same lookup against iit; a missing key gives string.Empty.
+    /// Same lookup against Accounts; a missing key gives string.Empty.
     /// </summary>
     public string FindIitValue(string key)
     {
         string result = string.Empty;
         string data_key = string.Empty;
 
-        if (CacheRefresher.iit.TryGetValue(key, out result))
+        if (CacheRefresher.Accounts.TryGetValue(key, out result))
         {
             data_key = result;
         }
@@ -264,7 +264,7 @@ internal sealed class JournalWriter3
 
     /// <summary>
     /// Runs one keyed query through queryRunner and returns a column of the first row, converted by
-    /// ValueConverter.awcr. A positive result from aocl returns string.Empty, and no rows also give
+    /// ValueConverter.ToText. A positive result from aocl returns string.Empty, and no rows also give
     /// string.Empty. Rows after the first are ignored.
     /// </summary>
     public string QueryFirstString(string key)
@@ -299,7 +299,7 @@ internal sealed class JournalWriter3
     }
 
     /// <summary>
-    /// Same pattern as QueryFirstString, returning a flag converted by ValueConverter.awcx. A
+    /// Same pattern as QueryFirstString, returning a flag converted by ValueConverter.ToBool. A
     /// failed run or no rows give false.
     /// </summary>
     public bool QueryFirstFlag(string key)
@@ -335,11 +335,11 @@ internal sealed class JournalWriter3
 
     /// <summary>
     /// The journal writers use this to decide whether a line gets a title in WriteRecord's last
-    /// text argument. An account missing from iiw is written with no title.
+    /// text argument. An account missing from CashAccounts is written with no title.
     /// </summary>
     public bool ContainsIiwKey(string key)
     {
-        return CacheRefresher.iiw.ContainsKey(key);
+        return CacheRefresher.CashAccounts.ContainsKey(key);
     }
 
     /// <summary>
@@ -712,13 +712,13 @@ internal sealed class JournalWriter3
         newRow[StringTable.ains(1114680661)] = string.Empty;
         mcInvType.Rows.InsertAt(newRow, 0);
 
-        // A non-blank char_left keeps only iit codes whose first character equals it. char_left is
+        // A non-blank char_left keeps only Accounts codes whose first character equals it. char_left is
         // compared untrimmed and as a whole, so a value longer than one character matches nothing.
         // Each cached key must be at least one character long, because Substring(0, 1) throws
         // ArgumentOutOfRangeException on an empty key.
         if (!char_left.Trim().Equals(string.Empty))
         {
-            foreach (KeyValuePair<string, string> item in CacheRefresher.iit)
+            foreach (KeyValuePair<string, string> item in CacheRefresher.Accounts)
             {
                 if (item.Key.Substring(0, 1).Equals(char_left))
                 {
@@ -741,7 +741,7 @@ internal sealed class JournalWriter3
         }
         else
         {
-            foreach (KeyValuePair<string, string> item in CacheRefresher.iit)
+            foreach (KeyValuePair<string, string> item in CacheRefresher.Accounts)
             {
                 newRow = mcInvType.NewRow();
                 newRow[StringTable.ains(1114681232)] = item.Key;
@@ -785,12 +785,12 @@ internal sealed class JournalWriter3
 
         if (UseCashAccount)
         {
-            // char_left equal to the SettingKeyFive entry lists every iiw account with no prefix
+            // char_left equal to the SettingKeyFive entry lists every CashAccounts account with no prefix
             // filter. Only this test trims char_left; the later tests compare it exactly as
             // passed.
             if (char_left.Trim().Equals(StringTable.ains(1114677748)))
             {
-                foreach (KeyValuePair<string, string> item in CacheRefresher.iiw)
+                foreach (KeyValuePair<string, string> item in CacheRefresher.CashAccounts)
                 {
                     newRow = mcInvType.NewRow();
                     newRow[StringTable.ains(1114681232)] = item.Key;
@@ -823,14 +823,14 @@ internal sealed class JournalWriter3
             }
             else if (!char_left.Equals(string.Empty))
             {
-                // Code 1114680622 builds a merged list in this order: iiw accounts starting with
-                // code 1114680445, the iit accounts named by AppSettings.aonz and
-                // AppSettings.aooa, ija accounts starting with code 1114674290, and iiz accounts
+                // Code 1114680622 builds a merged list in this order: CashAccounts accounts starting with
+                // code 1114680445, the Accounts accounts named by AppSettings.aonz and
+                // AppSettings.LookupAccountCode2, ija accounts starting with code 1114674290, and iiz accounts
                 // starting with code 1114675106. A code present in more than one source is listed
                 // once per source.
                 if (char_left.Equals(StringTable.ains(1114680622)))
                 {
-                    foreach (KeyValuePair<string, string> item in CacheRefresher.iiw)
+                    foreach (KeyValuePair<string, string> item in CacheRefresher.CashAccounts)
                     {
                         if (item.Key.Substring(0, 1).Equals(StringTable.ains(1114680445)))
                         {
@@ -841,9 +841,9 @@ internal sealed class JournalWriter3
                         }
                     }
 
-                    foreach (KeyValuePair<string, string> item in CacheRefresher.iit)
+                    foreach (KeyValuePair<string, string> item in CacheRefresher.Accounts)
                     {
-                        if (AppSettings.aonz.Equals(item.Key) || AppSettings.aooa.Equals(item.Key))
+                        if (AppSettings.LookupAccountCode1.Equals(item.Key) || AppSettings.LookupAccountCode2.Equals(item.Key))
                         {
                             newRow = mcInvType.NewRow();
                             newRow[StringTable.ains(1114681232)] = item.Key;
@@ -876,7 +876,7 @@ internal sealed class JournalWriter3
                 }
                 else
                 {
-                    foreach (KeyValuePair<string, string> item in CacheRefresher.iit)
+                    foreach (KeyValuePair<string, string> item in CacheRefresher.Accounts)
                     {
                         if (item.Key.Substring(0, 1).Equals(char_left))
                         {
@@ -890,7 +890,7 @@ internal sealed class JournalWriter3
             }
             else
             {
-                foreach (KeyValuePair<string, string> item in CacheRefresher.iit)
+                foreach (KeyValuePair<string, string> item in CacheRefresher.Accounts)
                 {
                     newRow = mcInvType.NewRow();
                     newRow[StringTable.ains(1114681232)] = item.Key;
@@ -902,10 +902,10 @@ internal sealed class JournalWriter3
         else
         {
             // Without UseCashAccount the same sources are used, except that code 1114680622 has no
-            // merged list and falls through to the prefix filter on iit.
+            // merged list and falls through to the prefix filter on Accounts.
             if (char_left.Trim().Equals(StringTable.ains(1114677748)))
             {
-                foreach (KeyValuePair<string, string> item in CacheRefresher.iiw)
+                foreach (KeyValuePair<string, string> item in CacheRefresher.CashAccounts)
                 {
                     newRow = mcInvType.NewRow();
                     newRow[StringTable.ains(1114681232)] = item.Key;
@@ -962,7 +962,7 @@ internal sealed class JournalWriter3
             }
             else if (!char_left.Equals(string.Empty))
             {
-                foreach (KeyValuePair<string, string> item in CacheRefresher.iit)
+                foreach (KeyValuePair<string, string> item in CacheRefresher.Accounts)
                 {
                     if (item.Key.Substring(0, 1).Equals(char_left))
                     {
@@ -982,7 +982,7 @@ internal sealed class JournalWriter3
             }
             else
             {
-                foreach (KeyValuePair<string, string> item in CacheRefresher.iit)
+                foreach (KeyValuePair<string, string> item in CacheRefresher.Accounts)
                 {
                     newRow = mcInvType.NewRow();
                     newRow[StringTable.ains(1114681232)] = item.Key;
@@ -1041,7 +1041,7 @@ internal sealed class JournalWriter3
         {
             if (char_left.Trim().Equals(StringTable.ains(1114677748)))
             {
-                foreach (KeyValuePair<string, string> item in CacheRefresher.iiw)
+                foreach (KeyValuePair<string, string> item in CacheRefresher.CashAccounts)
                 {
                     newRow = mcInvType.NewRow();
                     newRow[StringTable.ains(1114681232)] = item.Key;
@@ -1076,7 +1076,7 @@ internal sealed class JournalWriter3
             {
                 if (char_left.Equals(StringTable.ains(1114680622)))
                 {
-                    foreach (KeyValuePair<string, string> item in CacheRefresher.iiw)
+                    foreach (KeyValuePair<string, string> item in CacheRefresher.CashAccounts)
                     {
                         if (item.Key.Substring(0, 1).Equals(StringTable.ains(1114680445)))
                         {
@@ -1087,9 +1087,9 @@ internal sealed class JournalWriter3
                         }
                     }
 
-                    foreach (KeyValuePair<string, string> item in CacheRefresher.iit)
+                    foreach (KeyValuePair<string, string> item in CacheRefresher.Accounts)
                     {
-                        if (AppSettings.aonz.Equals(item.Key) || AppSettings.aooa.Equals(item.Key))
+                        if (AppSettings.LookupAccountCode1.Equals(item.Key) || AppSettings.LookupAccountCode2.Equals(item.Key))
                         {
                             newRow = mcInvType.NewRow();
                             newRow[StringTable.ains(1114681232)] = item.Key;
@@ -1122,7 +1122,7 @@ internal sealed class JournalWriter3
                 }
                 else
                 {
-                    foreach (KeyValuePair<string, string> item in CacheRefresher.iit)
+                    foreach (KeyValuePair<string, string> item in CacheRefresher.Accounts)
                     {
                         if (item.Key.Substring(0, 1).Equals(char_left))
                         {
@@ -1136,7 +1136,7 @@ internal sealed class JournalWriter3
             }
             else
             {
-                foreach (KeyValuePair<string, string> item in CacheRefresher.iit)
+                foreach (KeyValuePair<string, string> item in CacheRefresher.Accounts)
                 {
                     newRow = mcInvType.NewRow();
                     newRow[StringTable.ains(1114681232)] = item.Key;
@@ -1149,7 +1149,7 @@ internal sealed class JournalWriter3
         {
             if (char_left.Trim().Equals(StringTable.ains(1114677748)))
             {
-                foreach (KeyValuePair<string, string> item in CacheRefresher.iiw)
+                foreach (KeyValuePair<string, string> item in CacheRefresher.CashAccounts)
                 {
                     newRow = mcInvType.NewRow();
                     newRow[StringTable.ains(1114681232)] = item.Key;
@@ -1203,7 +1203,7 @@ internal sealed class JournalWriter3
             }
             else if (!char_left.Equals(string.Empty))
             {
-                foreach (KeyValuePair<string, string> item in CacheRefresher.iit)
+                foreach (KeyValuePair<string, string> item in CacheRefresher.Accounts)
                 {
                     if (item.Key.Substring(0, 1).Equals(char_left))
                     {
@@ -1223,7 +1223,7 @@ internal sealed class JournalWriter3
             }
             else
             {
-                foreach (KeyValuePair<string, string> item in CacheRefresher.iit)
+                foreach (KeyValuePair<string, string> item in CacheRefresher.Accounts)
                 {
                     newRow = mcInvType.NewRow();
                     newRow[StringTable.ains(1114681232)] = item.Key;
@@ -1305,7 +1305,7 @@ internal sealed class JournalWriter3
     }
 
     /// <summary>
-    /// Lists only the iit account whose code equals UseOtherAccount, after the blank row. No match
+    /// Lists only the Accounts account whose code equals UseOtherAccount, after the blank row. No match
     /// leaves only the blank row. Unlike most pickers here, the closed editor shows the name rather
     /// than the code.
     /// </summary>
@@ -1323,7 +1323,7 @@ internal sealed class JournalWriter3
         newRow[StringTable.ains(1114680661)] = string.Empty;
         mcInvType.Rows.InsertAt(newRow, 0);
 
-        foreach (KeyValuePair<string, string> item in CacheRefresher.iit)
+        foreach (KeyValuePair<string, string> item in CacheRefresher.Accounts)
         {
             if (UseOtherAccount.Equals(item.Key))
             {
@@ -1348,7 +1348,7 @@ internal sealed class JournalWriter3
     }
 
     /// <summary>
-    /// Fills an in-grid repository editor with every iit account after the blank row. Here the data
+    /// Fills an in-grid repository editor with every Accounts account after the blank row. Here the data
     /// source is assigned after the columns are added.
     /// </summary>
     public void SetupRepositorySearchLookUp(DevExpress.XtraEditors.Repository.RepositoryItemSearchLookUpEdit editor)
@@ -1365,7 +1365,7 @@ internal sealed class JournalWriter3
         newRow[StringTable.ains(1114680661)] = string.Empty;
         mcInvType.Rows.InsertAt(newRow, 0);
 
-        foreach (KeyValuePair<string, string> item in CacheRefresher.iit)
+        foreach (KeyValuePair<string, string> item in CacheRefresher.Accounts)
         {
             newRow = mcInvType.NewRow();
             newRow[StringTable.ains(1114681232)] = item.Key;
@@ -1389,9 +1389,9 @@ internal sealed class JournalWriter3
 
     /// <summary>
     /// Picks the list for an in-grid search editor. Code 1114679880 lists all of ija, code
-    /// 1114679929 all of iiz, and the SettingKeyFive code all of iiw, each compared after trimming.
-    /// Any other non-blank value filters iit by first character against the untrimmed char_left. A
-    /// blank value lists all of iit.
+    /// 1114679929 all of iiz, and the SettingKeyFive code all of CashAccounts, each compared after trimming.
+    /// Any other non-blank value filters Accounts by first character against the untrimmed char_left. A
+    /// blank value lists all of Accounts.
     /// </summary>
     public void PopulateRepositorySearchLookUp(DevExpress.XtraEditors.Repository.RepositoryItemSearchLookUpEdit editor, string char_left)
     {
@@ -1429,7 +1429,7 @@ internal sealed class JournalWriter3
         }
         else if (char_left.Trim().Equals(StringTable.ains(1114677748)))
         {
-            foreach (KeyValuePair<string, string> item in CacheRefresher.iiw)
+            foreach (KeyValuePair<string, string> item in CacheRefresher.CashAccounts)
             {
                 newRow = mcInvType.NewRow();
                 newRow[StringTable.ains(1114681232)] = item.Key;
@@ -1439,7 +1439,7 @@ internal sealed class JournalWriter3
         }
         else if (!char_left.Trim().Equals(string.Empty))
         {
-            foreach (KeyValuePair<string, string> item in CacheRefresher.iit)
+            foreach (KeyValuePair<string, string> item in CacheRefresher.Accounts)
             {
                 if (item.Key.Substring(0, 1).Equals(char_left))
                 {
@@ -1452,7 +1452,7 @@ internal sealed class JournalWriter3
         }
         else
         {
-            foreach (KeyValuePair<string, string> item in CacheRefresher.iit)
+            foreach (KeyValuePair<string, string> item in CacheRefresher.Accounts)
             {
                 newRow = mcInvType.NewRow();
                 newRow[StringTable.ains(1114681232)] = item.Key;
@@ -1474,7 +1474,7 @@ internal sealed class JournalWriter3
     }
 
     /// <summary>
-    /// Plain repository lookup over every iit account. The closed cell shows the code.
+    /// Plain repository lookup over every Accounts account. The closed cell shows the code.
     /// </summary>
     public void SetupRepositoryLookUp(DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit editor)
     {
@@ -1490,7 +1490,7 @@ internal sealed class JournalWriter3
         newRow[StringTable.ains(1114680661)] = string.Empty;
         mcInvType.Rows.InsertAt(newRow, 0);
 
-        foreach (KeyValuePair<string, string> item in CacheRefresher.iit)
+        foreach (KeyValuePair<string, string> item in CacheRefresher.Accounts)
         {
             newRow = mcInvType.NewRow();
             newRow[StringTable.ains(1114681232)] = item.Key;
@@ -1549,7 +1549,7 @@ internal sealed class JournalWriter3
         }
         else if (char_left.Trim().Equals(StringTable.ains(1114677748)))
         {
-            foreach (KeyValuePair<string, string> item in CacheRefresher.iiw)
+            foreach (KeyValuePair<string, string> item in CacheRefresher.CashAccounts)
             {
                 newRow = mcSearchGender.NewRow();
                 newRow[StringTable.ains(1114681232)] = item.Key;
@@ -1559,7 +1559,7 @@ internal sealed class JournalWriter3
         }
         else if (!char_left.Trim().Equals(string.Empty))
         {
-            foreach (KeyValuePair<string, string> item in CacheRefresher.iit)
+            foreach (KeyValuePair<string, string> item in CacheRefresher.Accounts)
             {
                 if (item.Key.Substring(0, 1).Equals(char_left))
                 {
@@ -1572,7 +1572,7 @@ internal sealed class JournalWriter3
         }
         else
         {
-            foreach (KeyValuePair<string, string> item in CacheRefresher.iit)
+            foreach (KeyValuePair<string, string> item in CacheRefresher.Accounts)
             {
                 newRow = mcSearchGender.NewRow();
                 newRow[StringTable.ains(1114681232)] = item.Key;
@@ -1594,7 +1594,7 @@ internal sealed class JournalWriter3
     }
 
     /// <summary>
-    /// Lists only the iit account whose code equals Str_Account, after the blank row. The closed
+    /// Lists only the Accounts account whose code equals Str_Account, after the blank row. The closed
     /// cell shows the code.
     /// </summary>
     public void PopulateRepositoryLookUpFiltered(DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit editor, string Str_Account)
@@ -1611,7 +1611,7 @@ internal sealed class JournalWriter3
         newRow[StringTable.ains(1114680661)] = string.Empty;
         mcInvType.Rows.InsertAt(newRow, 0);
 
-        foreach (KeyValuePair<string, string> item in CacheRefresher.iit)
+        foreach (KeyValuePair<string, string> item in CacheRefresher.Accounts)
         {
             if (Str_Account.Equals(item.Key))
             {
@@ -1635,7 +1635,7 @@ internal sealed class JournalWriter3
     }
 
     /// <summary>
-    /// Queues one journal line as a Start batch on do_string and closes it with ojf. Every caller
+    /// Queues one journal line as a Start batch on do_string and closes it with EndCommand. Every caller
     /// in this class passes the row number as user, the account code as str_sys and the side code
     /// as str_key.
     /// </summary>
@@ -1697,14 +1697,14 @@ internal sealed class JournalWriter3
     }
 
     /// <summary>
-    /// Writes at most one journal line. amount is rounded to AppSettings.aohd places first, so with
+    /// Writes at most one journal line. amount is rounded to AppSettings.PriceRoundingDecimals places first, so with
     /// two places 0.004 becomes 0 and nothing is written; zero and negative amounts also write
     /// nothing. Side code 1114675130 fills the credit column, and any other side fills the debit
     /// column.
     /// </summary>
     public void WriteDetailLinesA(string char_left, decimal amount, string str_action, int MaxRow, string type, string doc_no, DateTime acc_date, string str_action_no1, string Str_cusaccnumber1, string str_action_no2, string Str_cusaccnumber2, decimal remain, string refdocno, string str_data_key_cheque, ref RecordWriter3 do_string)
     {
-        amount = Math.Round((amount), AppSettings.aohd);
+        amount = Math.Round((amount), AppSettings.PriceRoundingDecimals);
         decimal dc = default(decimal);
         decimal cr = default(decimal);
         if (amount > decimal.Zero)
@@ -1809,10 +1809,10 @@ internal sealed class JournalWriter3
         // and 7 and MaxRow comes back as 7.
         setrow = MaxRow;
 
-        // Rounding happens before the zero test. With AppSettings.aohd 2, 0.004 becomes 0 and the
+        // Rounding happens before the zero test. With AppSettings.PriceRoundingDecimals 2, 0.004 becomes 0 and the
         // line is dropped, and 0.005 rounds half to even to 0 as well, while 0.015 becomes 0.02. A
         // skipped line takes no row number.
-        amount3 = Math.Round((amount3), AppSettings.aohd);
+        amount3 = Math.Round((amount3), AppSettings.PriceRoundingDecimals);
         if (amount3 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -1831,7 +1831,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account3, side3, dc, cr, str_action, str_data_key, amount_value, refDocNo, string.Empty, ref do_string);
         }
 
-        amount1 = Math.Round((amount1), AppSettings.aohd);
+        amount1 = Math.Round((amount1), AppSettings.PriceRoundingDecimals);
         if (amount1 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -1848,7 +1848,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account1, side1, dc, cr, str_action, str_data_key, amount_value, refDocNo, string.Empty, ref do_string);
         }
 
-        amount2 = Math.Round((amount2), AppSettings.aohd);
+        amount2 = Math.Round((amount2), AppSettings.PriceRoundingDecimals);
         if (amount2 > decimal.Zero)
         {
             // Without singleLine, amount2 is written twice: on account2 with side2 and on
@@ -1917,7 +1917,7 @@ internal sealed class JournalWriter3
             }
         }
 
-        amount4 = Math.Round((amount4), AppSettings.aohd);
+        amount4 = Math.Round((amount4), AppSettings.PriceRoundingDecimals);
         if (amount4 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -1939,7 +1939,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account4, side4, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        amount5 = Math.Round((amount5), AppSettings.aohd);
+        amount5 = Math.Round((amount5), AppSettings.PriceRoundingDecimals);
         if (amount5 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -1961,7 +1961,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account5, side5, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        amount6 = Math.Round((amount6), AppSettings.aohd);
+        amount6 = Math.Round((amount6), AppSettings.PriceRoundingDecimals);
         if (amount6 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -1978,7 +1978,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account6, side6, dc, cr, str_action, str_data_key, amount_value, refDocNo, string.Empty, ref do_string);
         }
 
-        amount7 = Math.Round((amount7), AppSettings.aohd);
+        amount7 = Math.Round((amount7), AppSettings.PriceRoundingDecimals);
         if (amount7 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -1995,7 +1995,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account7, side7, dc, cr, str_action, str_data_key, amount_value, refDocNo, string.Empty, ref do_string);
         }
 
-        mainAmount = Math.Round((mainAmount), AppSettings.aohd);
+        mainAmount = Math.Round((mainAmount), AppSettings.PriceRoundingDecimals);
         if (mainAmount > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2012,7 +2012,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, mainAccount, mainSide, dc, cr, str_action, str_data_key, amount_value, refDocNo, string.Empty, ref do_string);
         }
 
-        amount9 = Math.Round((amount9), AppSettings.aohd);
+        amount9 = Math.Round((amount9), AppSettings.PriceRoundingDecimals);
         if (amount9 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2029,7 +2029,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account9, side9, dc, cr, str_action, str_data_key, amount_value, refDocNo, string.Empty, ref do_string);
         }
 
-        amount8 = Math.Round((amount8), AppSettings.aohd);
+        amount8 = Math.Round((amount8), AppSettings.PriceRoundingDecimals);
         if (amount8 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2136,9 +2136,9 @@ internal sealed class JournalWriter3
         // that writes nothing returns MaxRow unchanged.
         setrow = MaxRow;
 
-        // Each amount is rounded to AppSettings.aohd places and skipped unless the rounded value
+        // Each amount is rounded to AppSettings.PriceRoundingDecimals places and skipped unless the rounded value
         // is positive.
-        amount3 = Math.Round((amount3), AppSettings.aohd);
+        amount3 = Math.Round((amount3), AppSettings.PriceRoundingDecimals);
         if (amount3 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2155,7 +2155,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account3, side3, dc, cr, str_action, str_data_key, amount_value, refDocNo, string.Empty, ref do_string);
         }
 
-        amount1 = Math.Round((amount1), AppSettings.aohd);
+        amount1 = Math.Round((amount1), AppSettings.PriceRoundingDecimals);
         if (amount1 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2172,7 +2172,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account1, side1, dc, cr, str_action, str_data_key, amount_value, refDocNo, string.Empty, ref do_string);
         }
 
-        amount2 = Math.Round((amount2), AppSettings.aohd);
+        amount2 = Math.Round((amount2), AppSettings.PriceRoundingDecimals);
         if (amount2 > decimal.Zero)
         {
             // Only the exact mode 1114675993 writes the balancing contra line; any other text,
@@ -2238,7 +2238,7 @@ internal sealed class JournalWriter3
             }
         }
 
-        amount4 = Math.Round((amount4), AppSettings.aohd);
+        amount4 = Math.Round((amount4), AppSettings.PriceRoundingDecimals);
         if (amount4 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2260,7 +2260,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account4, side4, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        amount5 = Math.Round((amount5), AppSettings.aohd);
+        amount5 = Math.Round((amount5), AppSettings.PriceRoundingDecimals);
         if (amount5 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2282,7 +2282,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account5, side5, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        amount6 = Math.Round((amount6), AppSettings.aohd);
+        amount6 = Math.Round((amount6), AppSettings.PriceRoundingDecimals);
         if (amount6 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2299,7 +2299,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account6, side6, dc, cr, str_action, str_data_key, amount_value, refDocNo, string.Empty, ref do_string);
         }
 
-        amount7 = Math.Round((amount7), AppSettings.aohd);
+        amount7 = Math.Round((amount7), AppSettings.PriceRoundingDecimals);
         if (amount7 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2316,7 +2316,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account7, side7, dc, cr, str_action, str_data_key, amount_value, refDocNo, string.Empty, ref do_string);
         }
 
-        mainAmount = Math.Round((mainAmount), AppSettings.aohd);
+        mainAmount = Math.Round((mainAmount), AppSettings.PriceRoundingDecimals);
         if (mainAmount > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2333,7 +2333,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, mainAccount, mainSide, dc, cr, str_action, str_data_key, amount_value, refDocNo, string.Empty, ref do_string);
         }
 
-        amount9 = Math.Round((amount9), AppSettings.aohd);
+        amount9 = Math.Round((amount9), AppSettings.PriceRoundingDecimals);
         if (amount9 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2350,7 +2350,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account9, side9, dc, cr, str_action, str_data_key, amount_value, refDocNo, string.Empty, ref do_string);
         }
 
-        amount8 = Math.Round((amount8), AppSettings.aohd);
+        amount8 = Math.Round((amount8), AppSettings.PriceRoundingDecimals);
         if (amount8 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2422,7 +2422,7 @@ internal sealed class JournalWriter3
 
         setrow = MaxRow;
 
-        amount3 = Math.Round((amount3), AppSettings.aohd);
+        amount3 = Math.Round((amount3), AppSettings.PriceRoundingDecimals);
         if (amount3 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2444,7 +2444,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account3, side3, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        amount1 = Math.Round((amount1), AppSettings.aohd);
+        amount1 = Math.Round((amount1), AppSettings.PriceRoundingDecimals);
         if (amount1 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2466,7 +2466,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account1, side1, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        amount4 = Math.Round((amount4), AppSettings.aohd);
+        amount4 = Math.Round((amount4), AppSettings.PriceRoundingDecimals);
         if (amount4 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2488,7 +2488,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account4, side4, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        amount5 = Math.Round((amount5), AppSettings.aohd);
+        amount5 = Math.Round((amount5), AppSettings.PriceRoundingDecimals);
         if (amount5 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2510,7 +2510,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account5, side5, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        amount6 = Math.Round((amount6), AppSettings.aohd);
+        amount6 = Math.Round((amount6), AppSettings.PriceRoundingDecimals);
         if (amount6 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2532,7 +2532,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account6, side6, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        amount7 = Math.Round((amount7), AppSettings.aohd);
+        amount7 = Math.Round((amount7), AppSettings.PriceRoundingDecimals);
         if (amount7 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2554,7 +2554,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account7, side7, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        mainAmount = Math.Round((mainAmount), AppSettings.aohd);
+        mainAmount = Math.Round((mainAmount), AppSettings.PriceRoundingDecimals);
         if (mainAmount > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2571,7 +2571,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, mainAccount, mainSide, dc, cr, str_action, str_data_key, amount_value, refDocNo, string.Empty, ref do_string);
         }
 
-        amount8 = Math.Round((amount8), AppSettings.aohd);
+        amount8 = Math.Round((amount8), AppSettings.PriceRoundingDecimals);
         if (amount8 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2588,7 +2588,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account8, side8, dc, cr, str_action, str_data_key, amount_value, refDocNo, string.Empty, ref do_string);
         }
 
-        amount2 = Math.Round((amount2), AppSettings.aohd);
+        amount2 = Math.Round((amount2), AppSettings.PriceRoundingDecimals);
         if (amount2 > decimal.Zero)
         {
             if (!singleLine)
@@ -2633,7 +2633,7 @@ internal sealed class JournalWriter3
             else
             {
                 setrow = setrow + 1;
-                amount9 = Math.Round((amount9), AppSettings.aohd);
+                amount9 = Math.Round((amount9), AppSettings.PriceRoundingDecimals);
                 if (side9.Equals(StringTable.ains(1114675130)))
                 {
                     dc = decimal.Zero;
@@ -2741,7 +2741,7 @@ internal sealed class JournalWriter3
 
         setrow = MaxRow;
 
-        amount3 = Math.Round((amount3), AppSettings.aohd);
+        amount3 = Math.Round((amount3), AppSettings.PriceRoundingDecimals);
         if (amount3 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2763,7 +2763,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account3, side3, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        amount1 = Math.Round((amount1), AppSettings.aohd);
+        amount1 = Math.Round((amount1), AppSettings.PriceRoundingDecimals);
         if (amount1 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2787,7 +2787,7 @@ internal sealed class JournalWriter3
 
         if (mode.Equals(StringTable.ains(1114679528)))
         {
-            amount2 = Math.Round((amount2), AppSettings.aohd);
+            amount2 = Math.Round((amount2), AppSettings.PriceRoundingDecimals);
             if (amount2 > decimal.Zero)
             {
                 setrow = setrow + 1;
@@ -2803,7 +2803,7 @@ internal sealed class JournalWriter3
             }
         }
 
-        amount4 = Math.Round((amount4), AppSettings.aohd);
+        amount4 = Math.Round((amount4), AppSettings.PriceRoundingDecimals);
         if (amount4 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2825,7 +2825,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account4, side4, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        amount5 = Math.Round((amount5), AppSettings.aohd);
+        amount5 = Math.Round((amount5), AppSettings.PriceRoundingDecimals);
         if (amount5 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2847,7 +2847,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account5, side5, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        amount6 = Math.Round((amount6), AppSettings.aohd);
+        amount6 = Math.Round((amount6), AppSettings.PriceRoundingDecimals);
         if (amount6 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2869,7 +2869,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account6, side6, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        amount7 = Math.Round((amount7), AppSettings.aohd);
+        amount7 = Math.Round((amount7), AppSettings.PriceRoundingDecimals);
         if (amount7 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2891,7 +2891,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account7, side7, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        mainAmount = Math.Round((mainAmount), AppSettings.aohd);
+        mainAmount = Math.Round((mainAmount), AppSettings.PriceRoundingDecimals);
         if (mainAmount > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2908,7 +2908,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, mainAccount, mainSide, dc, cr, str_action, str_data_key, amount_value, refDocNo, string.Empty, ref do_string);
         }
 
-        amount8 = Math.Round((amount8), AppSettings.aohd);
+        amount8 = Math.Round((amount8), AppSettings.PriceRoundingDecimals);
         if (amount8 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2927,7 +2927,7 @@ internal sealed class JournalWriter3
 
         // In mode 1114679528, amount2 was already rounded above and rounding again leaves it
         // unchanged. In the other modes this is its first rounding.
-        amount2 = Math.Round((amount2), AppSettings.aohd);
+        amount2 = Math.Round((amount2), AppSettings.PriceRoundingDecimals);
         if (amount2 > decimal.Zero)
         {
             // Mode 1114675993 writes account2 with side2 and contraAccount2 with contraSide2, each
@@ -2974,7 +2974,7 @@ internal sealed class JournalWriter3
             else if (mode.Equals(StringTable.ains(1114679524)))
             {
                 setrow = setrow + 1;
-                amount9 = Math.Round((amount9), AppSettings.aohd);
+                amount9 = Math.Round((amount9), AppSettings.PriceRoundingDecimals);
                 if (side9.Equals(StringTable.ains(1114675130)))
                 {
                     dc = decimal.Zero;
@@ -3074,7 +3074,7 @@ internal sealed class JournalWriter3
         action_nameuse = string.Empty;
         setrow = MaxRow;
 
-        amount4 = Math.Round((amount4), AppSettings.aohd);
+        amount4 = Math.Round((amount4), AppSettings.PriceRoundingDecimals);
         if (amount4 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -3096,7 +3096,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account4, side4, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        amount1 = Math.Round((amount1), AppSettings.aohd);
+        amount1 = Math.Round((amount1), AppSettings.PriceRoundingDecimals);
         if (amount1 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -3118,7 +3118,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account1, side1, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        amount2 = Math.Round((amount2), AppSettings.aohd);
+        amount2 = Math.Round((amount2), AppSettings.PriceRoundingDecimals);
         if (amount2 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -3140,7 +3140,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account2, side2, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        amount5 = Math.Round((amount5), AppSettings.aohd);
+        amount5 = Math.Round((amount5), AppSettings.PriceRoundingDecimals);
         if (amount5 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -3162,7 +3162,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account5, side5, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        amount6 = Math.Round((amount6), AppSettings.aohd);
+        amount6 = Math.Round((amount6), AppSettings.PriceRoundingDecimals);
         if (amount6 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -3184,7 +3184,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account6, side6, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        amount7 = Math.Round((amount7), AppSettings.aohd);
+        amount7 = Math.Round((amount7), AppSettings.PriceRoundingDecimals);
         if (amount7 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -3206,7 +3206,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account7, side7, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        amount8 = Math.Round((amount8), AppSettings.aohd);
+        amount8 = Math.Round((amount8), AppSettings.PriceRoundingDecimals);
         if (amount8 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -3228,7 +3228,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account8, side8, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        mainAmount = Math.Round((mainAmount), AppSettings.aohd);
+        mainAmount = Math.Round((mainAmount), AppSettings.PriceRoundingDecimals);
         if (mainAmount > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -3245,7 +3245,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, mainAccount, mainSide, dc, cr, str_action, str_data_key, amount_value, refDocNo, string.Empty, ref do_string);
         }
 
-        amount9 = Math.Round((amount9), AppSettings.aohd);
+        amount9 = Math.Round((amount9), AppSettings.PriceRoundingDecimals);
         if (amount9 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -3264,7 +3264,7 @@ internal sealed class JournalWriter3
 
         // account3 and contraAccount3 are written as a pair for amount3, each with its own side,
         // so they balance only when the sides differ.
-        amount3 = Math.Round((amount3), AppSettings.aohd);
+        amount3 = Math.Round((amount3), AppSettings.PriceRoundingDecimals);
         if (amount3 > decimal.Zero)
         {
             if (!singleLine)
@@ -3379,7 +3379,7 @@ internal sealed class JournalWriter3
         action_nameuse = string.Empty;
         setrow = MaxRow;
 
-        amount4 = Math.Round((amount4), AppSettings.aohd);
+        amount4 = Math.Round((amount4), AppSettings.PriceRoundingDecimals);
         if (amount4 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -3401,7 +3401,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account4, side4, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        amount1 = Math.Round((amount1), AppSettings.aohd);
+        amount1 = Math.Round((amount1), AppSettings.PriceRoundingDecimals);
         if (amount1 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -3423,7 +3423,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account1, side1, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        amount2 = Math.Round((amount2), AppSettings.aohd);
+        amount2 = Math.Round((amount2), AppSettings.PriceRoundingDecimals);
         if (amount2 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -3447,7 +3447,7 @@ internal sealed class JournalWriter3
 
         if (mode.Equals(StringTable.ains(1114679528)))
         {
-            amount3 = Math.Round((amount3), AppSettings.aohd);
+            amount3 = Math.Round((amount3), AppSettings.PriceRoundingDecimals);
             if (amount3 > decimal.Zero)
             {
                 setrow = setrow + 1;
@@ -3463,7 +3463,7 @@ internal sealed class JournalWriter3
             }
         }
 
-        amount5 = Math.Round((amount5), AppSettings.aohd);
+        amount5 = Math.Round((amount5), AppSettings.PriceRoundingDecimals);
         if (amount5 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -3485,7 +3485,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account5, side5, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        amount6 = Math.Round((amount6), AppSettings.aohd);
+        amount6 = Math.Round((amount6), AppSettings.PriceRoundingDecimals);
         if (amount6 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -3507,7 +3507,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account6, side6, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        amount7 = Math.Round((amount7), AppSettings.aohd);
+        amount7 = Math.Round((amount7), AppSettings.PriceRoundingDecimals);
         if (amount7 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -3529,7 +3529,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account7, side7, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        amount8 = Math.Round((amount8), AppSettings.aohd);
+        amount8 = Math.Round((amount8), AppSettings.PriceRoundingDecimals);
         if (amount8 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -3551,7 +3551,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account8, side8, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        mainAmount = Math.Round((mainAmount), AppSettings.aohd);
+        mainAmount = Math.Round((mainAmount), AppSettings.PriceRoundingDecimals);
         if (mainAmount > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -3568,7 +3568,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, mainAccount, mainSide, dc, cr, str_action, str_data_key, amount_value, refDocNo, string.Empty, ref do_string);
         }
 
-        amount9 = Math.Round((amount9), AppSettings.aohd);
+        amount9 = Math.Round((amount9), AppSettings.PriceRoundingDecimals);
         if (amount9 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -3585,7 +3585,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account9, side9, dc, cr, str_action, str_data_key, amount_value, refDocNo, string.Empty, ref do_string);
         }
 
-        amount3 = Math.Round((amount3), AppSettings.aohd);
+        amount3 = Math.Round((amount3), AppSettings.PriceRoundingDecimals);
         if (amount3 > decimal.Zero)
         {
             // Modes 1114675993 and 1114679524 both write account3 with side3 and contraAccount3
@@ -3697,7 +3697,7 @@ internal sealed class JournalWriter3
     /// <summary>
     /// Writes at most one line per entryType block on account. Type 1114674946 credits the account
     /// and type 1114675082 debits it. Each is tested on its own, and any other type writes nothing.
-    /// Amounts are written as passed, without rounding to AppSettings.aohd, and the row number
+    /// Amounts are written as passed, without rounding to AppSettings.PriceRoundingDecimals, and the row number
     /// continues from MaxRow.
     /// </summary>
     public void WriteAccrualLinesA(string str_acctype, DateTime acc_date, string account, decimal amount, decimal extraAmount, string str_doctype, string str_action, string refDocNo, string entryType, string entryMode, ref RecordWriter3 do_string, ref int MaxRow)
@@ -3711,7 +3711,7 @@ internal sealed class JournalWriter3
             string title = string.Empty;
             string action_nameuse = string.Empty;
             // refDocNo equal to SettingKeyFour selects a different title. The title is used only
-            // when account is in iiw, and only on the amount-plus-extra line.
+            // when account is in CashAccounts, and only on the amount-plus-extra line.
             if (refDocNo == SettingKeyFour)
             {
                 title = LookUpPopulator.LookupTitle(StringTable.ains(1114679392));
@@ -3893,7 +3893,7 @@ internal sealed class JournalWriter3
 
             // Both lines carry the same amount, credit on creditAccount and debit on debitAccount,
             // so the pair balances by itself. The amount is not rounded. Only the credit line
-            // takes a title, and only when creditAccount is in iiw.
+            // takes a title, and only when creditAccount is in CashAccounts.
             if (amount > decimal.Zero)
             {
                 dc = decimal.Zero;
@@ -3990,15 +3990,15 @@ internal sealed class JournalWriter3
         }
 
         data_table = null;
-        // The balance is rounded to AppSettings.aohd places, the same precision the journal
+        // The balance is rounded to AppSettings.PriceRoundingDecimals places, the same precision the journal
         // writers use for every line. Math.Round on decimal rounds half to even, so with two
         // places 10.125 becomes 10.12 and 10.135 becomes 10.14.
-        balance = Math.Round(balance, AppSettings.aohd);
+        balance = Math.Round(balance, AppSettings.PriceRoundingDecimals);
         return balance;
     }
 
     /// <summary>
-    /// Lists the iit accounts whose code starts with char_left; a blank char_left lists every iit
+    /// Lists the Accounts accounts whose code starts with char_left; a blank char_left lists every Accounts
     /// account. Same list and columns as PopulateLookUp with UseOtherAccount set.
     /// </summary>
     public void PopulateLookUpByPrefix(LookUpEdit editor, string char_left)
@@ -4009,49 +4009,6 @@ internal sealed class JournalWriter3
     #endregion
 
     #region Short names used by the callers
-
-    public static void ajzj(int month, int year, ref DateTime begin, ref DateTime end) { GetPeriodRange(month, year, ref begin, ref end); }
-    public void ajzj(string gen_ref_docno, ref RecordWriter3 do_string) { WriteHeader(gen_ref_docno, ref do_string); }
-
-    public void ajzj(int user, string str_acctype, string str_acc_int, DateTime acc_date, string str_doc, string str_doctype, string str_sys, string str_key, decimal db, decimal cr, string str_action, string str_data_key, decimal amount, string refDocNo, string str_data_key_cheque, ref RecordWriter3 do_string)
-    {
-        WriteRecord(user, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, str_sys, str_key, db, cr, str_action, str_data_key, amount, refDocNo, str_data_key_cheque, ref do_string);
-    }
-
-    public void ajzj(string char_left, decimal amount, string str_action, int MaxRow, string type, string doc_no, DateTime acc_date, string str_action_no1, string Str_cusaccnumber1, string str_action_no2, string Str_cusaccnumber2, decimal remain, string refdocno, string str_data_key_cheque, ref RecordWriter3 do_string)
-    {
-        WriteDetailLinesA(char_left, amount, str_action, MaxRow, type, doc_no, acc_date, str_action_no1, Str_cusaccnumber1, str_action_no2, Str_cusaccnumber2, remain, refdocno, str_data_key_cheque, ref do_string);
-    }
-
-    public void ajzj(string mainAccount, decimal mainAmount, string mainSide, ref int MaxRow, string account1, decimal amount1, string side1, int seq1, string account2, decimal amount2, string side2, int seq2, bool singleLine, string contraAccount2, string contraSide2, int contraSeq2, string account3, decimal amount3, string side3, int seq3, string account4, decimal amount4, string side4, int seq4, string account5, decimal amount5, string side5, int seq5, string account6, decimal amount6, string side6, int seq6, string account7, decimal amount7, string side7, int seq7, string account8, decimal amount8, string side8, int seq8, string account9, decimal amount9, string side9, int seq9, string str_acctype, string str_acc_int, DateTime acc_date, string str_doc, string str_doctype, string str_action, string str_data_key, decimal amount_value, string refDocNo, string type_doc, ref RecordWriter3 do_string)
-    {
-        WriteEntryLines(mainAccount, mainAmount, mainSide, ref MaxRow, account1, amount1, side1, seq1, account2, amount2, side2, seq2, singleLine, contraAccount2, contraSide2, contraSeq2, account3, amount3, side3, seq3, account4, amount4, side4, seq4, account5, amount5, side5, seq5, account6, amount6, side6, seq6, account7, amount7, side7, seq7, account8, amount8, side8, seq8, account9, amount9, side9, seq9, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, str_action, str_data_key, amount_value, refDocNo, type_doc, ref do_string);
-    }
-
-    public void ajzj(string mainAccount, decimal mainAmount, string mainSide, ref int MaxRow, string account1, decimal amount1, string side1, int seq1, string account2, decimal amount2, string side2, int seq2, string mode, string contraAccount2, string contraSide2, int contraSeq2, string account3, decimal amount3, string side3, int seq3, string account4, decimal amount4, string side4, int seq4, string account5, decimal amount5, string side5, int seq5, string account6, decimal amount6, string side6, int seq6, string account7, decimal amount7, string side7, int seq7, string account8, decimal amount8, string side8, int seq8, string account9, decimal amount9, string side9, int seq9, string str_acctype, string str_acc_int, DateTime acc_date, string str_doc, string str_doctype, string str_action, string str_data_key, decimal amount_value, string refDocNo, string type_doc, ref RecordWriter3 do_string)
-    {
-        WriteEntryLinesByMode(mainAccount, mainAmount, mainSide, ref MaxRow, account1, amount1, side1, seq1, account2, amount2, side2, seq2, mode, contraAccount2, contraSide2, contraSeq2, account3, amount3, side3, seq3, account4, amount4, side4, seq4, account5, amount5, side5, seq5, account6, amount6, side6, seq6, account7, amount7, side7, seq7, account8, amount8, side8, seq8, account9, amount9, side9, seq9, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, str_action, str_data_key, amount_value, refDocNo, type_doc, ref do_string);
-    }
-
-    public void ajzj(string mainAccount, decimal mainAmount, string mainSide, ref int MaxRow, string account1, decimal amount1, string side1, int seq1, string account2, decimal amount2, string side2, int seq2, string mode, string contraAccount2, string contraSide2, int contraSeq2, string account3, decimal amount3, string side3, int seq3, string account4, decimal amount4, string side4, int seq4, string account5, decimal amount5, string side5, int seq5, string account6, decimal amount6, string side6, int seq6, string account7, decimal amount7, string side7, int seq7, string account8, decimal amount8, string side8, int seq8, string account9, decimal amount9, string side9, int seq9, string account10, decimal amount10, string side10, int seq10, string str_acctype, string str_acc_int, DateTime acc_date, string str_doc, string str_doctype, string str_action, string str_data_key, decimal amount_value, string refDocNo, string type_doc, ref RecordWriter3 do_string)
-    {
-        WriteEntryLinesWithTax(mainAccount, mainAmount, mainSide, ref MaxRow, account1, amount1, side1, seq1, account2, amount2, side2, seq2, mode, contraAccount2, contraSide2, contraSeq2, account3, amount3, side3, seq3, account4, amount4, side4, seq4, account5, amount5, side5, seq5, account6, amount6, side6, seq6, account7, amount7, side7, seq7, account8, amount8, side8, seq8, account9, amount9, side9, seq9, account10, amount10, side10, seq10, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, str_action, str_data_key, amount_value, refDocNo, type_doc, ref do_string);
-    }
-
-    public void ajzj(string str_acctype, DateTime acc_date, string account, decimal amount, decimal extraAmount, string str_doctype, string str_action, string refDocNo, string entryType, string entryMode, ref RecordWriter3 do_string, ref int MaxRow)
-    {
-        WriteAccrualLinesA(str_acctype, acc_date, account, amount, extraAmount, str_doctype, str_action, refDocNo, entryType, entryMode, ref do_string, ref MaxRow);
-    }
-
-    public void ajzj(string str_acctype, DateTime acc_date, string account, string secondAccount, decimal amount, decimal secondAmount, string str_doctype, string str_action, string refDocNo, string entryType, string entryMode, ref RecordWriter3 do_string, ref int MaxRow)
-    {
-        WriteAccrualLinesB(str_acctype, acc_date, account, secondAccount, amount, secondAmount, str_doctype, str_action, refDocNo, entryType, entryMode, ref do_string, ref MaxRow);
-    }
-
-    public void ajzj(string str_acctype, DateTime acc_date, string str_key, string creditAccount, string debitAccount, decimal amount, decimal otherAmount, string str_doctype, string str_action, string refDocNo, string entryType, ref RecordWriter3 do_string)
-    {
-        WriteTransferLines(str_acctype, acc_date, str_key, creditAccount, debitAccount, amount, otherAmount, str_doctype, str_action, refDocNo, entryType, ref do_string);
-    }
 
     #endregion
 }

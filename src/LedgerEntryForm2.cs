@@ -270,7 +270,7 @@ public sealed class LedgerEntryForm2 : XtraForm
 		}
 		// When the setting is off, the currency and rate fields and grid columns are hidden, but
 		// their values are still read and saved.
-		if (!AppSettings.aoly)
+		if (!AppSettings.ForeignCurrencyEnabled)
 		{
 			currencyEdit.Visible = false;
 			rateEdit.Visible = false;
@@ -279,14 +279,14 @@ public sealed class LedgerEntryForm2 : XtraForm
 			currencyColumn.Visible = false;
 			rateColumn.Visible = false;
 		}
-		ValueConverter.aopc(buttonPanel);
-		ValueConverter.aopc(newButton);
-		ValueConverter.aopc(saveButton);
-		ValueConverter.aopc(deleteButton);
-		ValueConverter.aopc(printButton);
-		ValueConverter.aopc(closeButton);
-		ValueConverter.aopc(allocateButton);
-		ValueConverter.aopd(allocationView);
+		ValueConverter.ApplyButtonLook(buttonPanel);
+		ValueConverter.ApplyButtonLook(newButton);
+		ValueConverter.ApplyButtonLook(saveButton);
+		ValueConverter.ApplyButtonLook(deleteButton);
+		ValueConverter.ApplyButtonLook(printButton);
+		ValueConverter.ApplyButtonLook(closeButton);
+		ValueConverter.ApplyButtonLook(allocateButton);
+		ValueConverter.ApplyEditorLook(allocationView);
 		ValueConverter.ApplyStyle(invoiceColumn);
 		ValueConverter.ApplyStyle(dateColumn);
 		ValueConverter.ApplyStyle(dueDateColumn);
@@ -424,22 +424,22 @@ public sealed class LedgerEntryForm2 : XtraForm
 		ValueConverter.FormatRate(rateEdit);
 		ValueConverter.FormatAmount(totalPaidEdit, true);
 		ValueConverter.FormatAmount(totalDiscountEdit, true);
-		ValueConverter.aope(discountRepositoryItem);
-		ValueConverter.aope(paymentRepositoryItem);
+		ValueConverter.FormatAmountComponent(discountRepositoryItem);
+		ValueConverter.FormatAmountComponent(paymentRepositoryItem);
 		ValueConverter.FormatAmount(amountColumn);
 		ValueConverter.FormatAmount(discountColumn);
 		ValueConverter.FormatAmount(outstandingColumn);
 		ValueConverter.FormatAmount(paymentColumn);
-		ValueConverter.aopd(rateColumn);
+		ValueConverter.ApplyEditorLook(rateColumn);
 		// The date editor is set up differently for new entries than for existing ones. ResetForm
 		// must therefore run after editMode is set when both are changed together.
 		if (editMode == ValueConverter.EditMode.New)
 		{
-			ValueConverter.aopd(entryDateEdit);
+			ValueConverter.ApplyEditorLook(entryDateEdit);
 		}
 		else
 		{
-			ValueConverter.aopc(entryDateEdit);
+			ValueConverter.ApplyButtonLook(entryDateEdit);
 		}
 		gridEdited = false;
 	}
@@ -601,7 +601,7 @@ public sealed class LedgerEntryForm2 : XtraForm
 			return;
 		}
 		AccessChecker4 accessChecker = new AccessChecker4(ConfigValues.Session, true);
-		if (!accessChecker.arqd(headerTable, StringTable.ains(1114684745), StringTable.ains(1114687429), ownerCode))
+		if (!accessChecker.IsModuleOpen(headerTable, StringTable.ains(1114684745), StringTable.ains(1114687429), ownerCode))
 		{
 			return;
 		}
@@ -721,7 +721,7 @@ public sealed class LedgerEntryForm2 : XtraForm
 						}
 						else
 						{
-							dateTime = priceCalculator.urd();
+							dateTime = priceCalculator.GetDatabaseTime();
 						}
 						writer = new RecordWriter3();
 						writer.Begin(RecordWriter3.BatchAction.Insert, headerTable);
@@ -741,7 +741,7 @@ public sealed class LedgerEntryForm2 : XtraForm
 						writer.SetValue(StringTable.ains(1114686122), notesEdit.EditValue.ToString());
 						writer.SetValue(StringTable.ains(1114698696), userEdit.EditValue);
 						writer.SetValue(StringTable.ains(1114681700), DateTime.Now);
-						writer.SetValue(StringTable.ains(1114698692), AppSettings.aoik);
+						writer.SetValue(StringTable.ains(1114698692), AppSettings.LoggedInUserId);
 						writer.SetValue(StringTable.ains(1114916057), confirmedCheck.Checked);
 						if (!string.IsNullOrEmpty(authorizationNote))
 						{
@@ -780,7 +780,7 @@ public sealed class LedgerEntryForm2 : XtraForm
 								// Each stored row gets its own journal line. num2 is passed by ref
 								// and shared with the closing posting, so the line numbering
 								// continues across both.
-								journalWriter.ajzj(number, dateTime, lineAccount, discount, paid, text3, Convert.ToString(branchEdit.EditValue), JournalWriter3.SettingKeyFour, StringTable.ains(1114674946), paymentType, ref writer, ref num2);
+								journalWriter.WriteAccrualLinesA(number, dateTime, lineAccount, discount, paid, text3, Convert.ToString(branchEdit.EditValue), JournalWriter3.SettingKeyFour, StringTable.ains(1114674946), paymentType, ref writer, ref num2);
 								// Adds this row's payment and discount to the invoice's report
 								// totals. The edit and delete paths subtract these same values
 								// again.
@@ -791,7 +791,7 @@ public sealed class LedgerEntryForm2 : XtraForm
 						}
 						// Closing posting for the whole receipt against the chosen cash account
 						// and the journal account. It is queued after all line postings.
-						journalWriter.ajzj(number, dateTime, accountLookUp.EditValue.ToString(), journalAccount, Convert.ToDecimal(totalPaidEdit.EditValue), Convert.ToDecimal(totalDiscountEdit.EditValue), notesEdit.Text, Convert.ToString(branchEdit.EditValue), JournalWriter3.SettingKeyFour, StringTable.ains(1114674946), paymentType, ref writer, ref num2);
+						journalWriter.WriteAccrualLinesB(number, dateTime, accountLookUp.EditValue.ToString(), journalAccount, Convert.ToDecimal(totalPaidEdit.EditValue), Convert.ToDecimal(totalDiscountEdit.EditValue), notesEdit.Text, Convert.ToString(branchEdit.EditValue), JournalWriter3.SettingKeyFour, StringTable.ains(1114674946), paymentType, ref writer, ref num2);
 						// A number that differs from the one drawn or shown at load is written
 						// back to numberStore within the same batch.
 						if (!documentNumber.Equals(number))
@@ -802,7 +802,7 @@ public sealed class LedgerEntryForm2 : XtraForm
 						{
 							if (paymentTypeCombo.Text.Equals(StringTable.ains(1115077510)) && Convert.ToDecimal(totalPaidEdit.EditValue) != 0)
 							{
-								priceCalculator.urd(number, accountLookUp.EditValue.ToString(), dateTime, ownerCode, Convert.ToDecimal(totalPaidEdit.EditValue), customerLookUp.EditValue.ToString(), branchEdit.EditValue.ToString(), StringTable.ains(1115370718), ref writer);
+								priceCalculator.PostPaymentEntry(number, accountLookUp.EditValue.ToString(), dateTime, ownerCode, Convert.ToDecimal(totalPaidEdit.EditValue), customerLookUp.EditValue.ToString(), branchEdit.EditValue.ToString(), StringTable.ains(1115370718), ref writer);
 							}
 						}
 						// Nothing is written until this commit. A result of 0 means success. After
@@ -812,7 +812,7 @@ public sealed class LedgerEntryForm2 : XtraForm
 						writer = null;
 						if (num3 == 0)
 						{
-							NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Payment, ownerCode, StringTable.ains(1115370699), string.Empty, number, NoOpHelper.AuditSource.Insert, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, authorizationNote);
+							NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Payment, ownerCode, StringTable.ains(1115370699), string.Empty, number, NoOpHelper.AuditSource.Insert, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, authorizationNote);
 							documentNumber = number;
 							amountsChanged = false;
 							// The receipt is reloaded from the database, so the grid shows the
@@ -969,7 +969,7 @@ public sealed class LedgerEntryForm2 : XtraForm
 								// This is the same call DeleteEntry queues before removing rows.
 								// It is queued before any new journal line, so it comes ahead of
 								// the re-postings in the batch.
-								journalWriter.ajzj(documentNumber, ref writer);
+								journalWriter.WriteHeader(documentNumber, ref writer);
 								num = 0;
 								int num5 = 0;
 								if (existing != null)
@@ -1011,7 +1011,7 @@ public sealed class LedgerEntryForm2 : XtraForm
 											discount = ValueConverter.ToDecimal(row3[StringTable.ains(1114914924)]);
 											string lineAccount = ValueConverter.ToText(row3[StringTable.ains(1114654508)]);
 											string text3 = StringTable.ains(1114918473) + invoiceNumber + StringTable.ains(1114670877) + notesEdit.Text;
-											journalWriter.ajzj(number, dateTime, lineAccount, discount, paid, text3, Convert.ToString(branchEdit.EditValue), JournalWriter3.SettingKeyFour, StringTable.ains(1114674946), paymentType, ref writer, ref num5);
+											journalWriter.WriteAccrualLinesA(number, dateTime, lineAccount, discount, paid, text3, Convert.ToString(branchEdit.EditValue), JournalWriter3.SettingKeyFour, StringTable.ains(1114674946), paymentType, ref writer, ref num5);
 											paid = ValueConverter.ToDecimal(row3[StringTable.ains(1114914846)]) - previousPaid;
 											discount = ValueConverter.ToDecimal(row3[StringTable.ains(1114914924)]) - previousDiscount;
 											reportService.WriteTotalReport(invoiceNumber, accountCode, discount, paid, ref writer);
@@ -1043,7 +1043,7 @@ public sealed class LedgerEntryForm2 : XtraForm
 												writer.EndCommand();
 												string lineAccount = ValueConverter.ToText(row3[StringTable.ains(1114654508)]);
 												string text3 = StringTable.ains(1114918473) + invoiceNumber + StringTable.ains(1114670877) + notesEdit.Text;
-												journalWriter.ajzj(number, dateTime, lineAccount, discount, paid, text3, Convert.ToString(branchEdit.EditValue), JournalWriter3.SettingKeyFour, StringTable.ains(1114674946), paymentType, ref writer, ref num5);
+												journalWriter.WriteAccrualLinesA(number, dateTime, lineAccount, discount, paid, text3, Convert.ToString(branchEdit.EditValue), JournalWriter3.SettingKeyFour, StringTable.ains(1114674946), paymentType, ref writer, ref num5);
 												reportService.WriteTotalReport(invoiceNumber, accountCode, discount, paid, ref writer);
 											}
 										}
@@ -1054,13 +1054,13 @@ public sealed class LedgerEntryForm2 : XtraForm
 											invoiceNumber = ValueConverter.ToText(row3[StringTable.ains(1115326810)]);
 											string lineAccount = ValueConverter.ToText(row3[StringTable.ains(1114654508)]);
 											string text3 = StringTable.ains(1114918473) + invoiceNumber + StringTable.ains(1114670877) + notesEdit.Text;
-											journalWriter.ajzj(number, dateTime, lineAccount, discount, paid, text3, Convert.ToString(branchEdit.EditValue), JournalWriter3.SettingKeyFour, StringTable.ains(1114674946), paymentType, ref writer, ref num5);
+											journalWriter.WriteAccrualLinesA(number, dateTime, lineAccount, discount, paid, text3, Convert.ToString(branchEdit.EditValue), JournalWriter3.SettingKeyFour, StringTable.ains(1114674946), paymentType, ref writer, ref num5);
 										}
 										num++;
 										ValueConverter.UpdateProgress(dataTable.Rows.Count, num, 20, 80);
 									}
 								}
-								journalWriter.ajzj(number, dateTime, accountLookUp.EditValue.ToString(), journalAccount, Convert.ToDecimal(totalPaidEdit.EditValue), Convert.ToDecimal(totalDiscountEdit.EditValue), notesEdit.Text, Convert.ToString(branchEdit.EditValue), JournalWriter3.SettingKeyFour, StringTable.ains(1114674946), paymentType, ref writer, ref num5);
+								journalWriter.WriteAccrualLinesB(number, dateTime, accountLookUp.EditValue.ToString(), journalAccount, Convert.ToDecimal(totalPaidEdit.EditValue), Convert.ToDecimal(totalDiscountEdit.EditValue), notesEdit.Text, Convert.ToString(branchEdit.EditValue), JournalWriter3.SettingKeyFour, StringTable.ains(1114674946), paymentType, ref writer, ref num5);
 								// For confirmed receipts of this payment type, the stored detail
 								// lines are also reposted through PostConfirmedEntries.
 								if (paymentType.Equals(StringTable.ains(1114679437)) && confirmedCheck.Checked)
@@ -1077,17 +1077,17 @@ public sealed class LedgerEntryForm2 : XtraForm
 								// type and amount call for it.
 								if (amountsChanged.Equals(true))
 								{
-									priceCalculator.urf(documentNumber, ownerCode, ref writer);
+									priceCalculator.RemovePaymentEntries(documentNumber, ownerCode, ref writer);
 									if (paymentTypeCombo.Text.Equals(StringTable.ains(1115077510)) && Convert.ToDecimal(totalPaidEdit.EditValue) != 0)
 									{
-										priceCalculator.urd(number, accountLookUp.EditValue.ToString(), dateTime, ownerCode, Convert.ToDecimal(totalPaidEdit.EditValue), customerLookUp.EditValue.ToString(), branchEdit.EditValue.ToString(), StringTable.ains(1115370718), ref writer);
+										priceCalculator.PostPaymentEntry(number, accountLookUp.EditValue.ToString(), dateTime, ownerCode, Convert.ToDecimal(totalPaidEdit.EditValue), customerLookUp.EditValue.ToString(), branchEdit.EditValue.ToString(), StringTable.ains(1115370718), ref writer);
 									}
 								}
 								int num7 = writer.Execute(out errorText);
 								writer = null;
 								if (num7 == 0)
 								{
-									NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Payment, ownerCode, StringTable.ains(1115370653), string.Empty, number, NoOpHelper.AuditSource.Update, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, authorizationNote);
+									NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Payment, ownerCode, StringTable.ains(1115370653), string.Empty, number, NoOpHelper.AuditSource.Update, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, authorizationNote);
 									documentNumber = number;
 									amountsChanged = false;
 									LoadEntry(number);
@@ -1158,12 +1158,12 @@ public sealed class LedgerEntryForm2 : XtraForm
 			string description = StringTable.ains(1114918473) + entryName + StringTable.ains(1114670877) + notes;
 			if (entryType.Equals(StringTable.ains(1115017954)))
 			{
-				journalWriter.ajzj(number, entryDate, lineAccount, 0m, lineAmount, description, branch, JournalWriter3.SettingKeyFour, StringTable.ains(1114674946), lineId, ref writer, ref counter);
+				journalWriter.WriteAccrualLinesA(number, entryDate, lineAccount, 0m, lineAmount, description, branch, JournalWriter3.SettingKeyFour, StringTable.ains(1114674946), lineId, ref writer, ref counter);
 			}
 		}
 		if (entryType.Equals(StringTable.ains(1115017954)))
 		{
-			journalWriter.ajzj(number, entryDate, contraAccount, string.Empty, total, 0m, notes, branch, JournalWriter3.SettingKeyFour, StringTable.ains(1114674946), string.Empty, ref writer, ref counter);
+			journalWriter.WriteAccrualLinesB(number, entryDate, contraAccount, string.Empty, total, 0m, notes, branch, JournalWriter3.SettingKeyFour, StringTable.ains(1114674946), string.Empty, ref writer, ref counter);
 		}
 	}
 
@@ -1404,7 +1404,7 @@ public sealed class LedgerEntryForm2 : XtraForm
 	/// </summary>
 	private void UpdateRateEnabled()
 	{
-		if (currencyEdit.Text.Equals(AppSettings.aogz))
+		if (currencyEdit.Text.Equals(AppSettings.LocalCurrency))
 		{
 			rateEdit.Enabled = false;
 		}
@@ -1471,8 +1471,8 @@ public sealed class LedgerEntryForm2 : XtraForm
 			string text4 = string.Empty;
 			// Postings, linked entries and report totals are queued for reversal before the detail
 			// and header deletes. All of them commit together or not at all.
-			journalWriter.ajzj(text2, ref writer);
-			priceCalculator.urf(text2, ownerCode, ref writer);
+			journalWriter.WriteHeader(text2, ref writer);
+			priceCalculator.RemovePaymentEntries(text2, ownerCode, ref writer);
 			ReverseReportTotals(text2, ref writer);
 			if (writer == null)
 			{
@@ -1493,7 +1493,7 @@ public sealed class LedgerEntryForm2 : XtraForm
 			writer = null;
 			if (num == 0)
 			{
-				NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Payment, ownerCode, StringTable.ains(1115373125), string.Empty, text2, NoOpHelper.AuditSource.Delete, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, authorizationNote);
+				NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Payment, ownerCode, StringTable.ains(1115373125), string.Empty, text2, NoOpHelper.AuditSource.Delete, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, authorizationNote);
 				RefreshTransactionLists();
 				if (numberEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587))
 				{
@@ -1724,7 +1724,7 @@ public sealed class LedgerEntryForm2 : XtraForm
 			decimal num3 = Convert.ToDecimal(allocationView.GetRowCellValue(num, StringTable.ains(1115367298)));
 			if (num2 > num3)
 			{
-				MessageBox.Show(StringTable.ains(1115368564) + StringTable.ains(1115368509) + num3.ToString(StringTable.ains(1114674954) + AppSettings.aohd.ToString()) + StringTable.ains(1114675397) + StringTable.ains(1115368483) + num2.ToString(StringTable.ains(1114674954) + AppSettings.aohd.ToString()) + StringTable.ains(1114675397) + StringTable.ains(1115368651), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				MessageBox.Show(StringTable.ains(1115368564) + StringTable.ains(1115368509) + num3.ToString(StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals.ToString()) + StringTable.ains(1114675397) + StringTable.ains(1115368483) + num2.ToString(StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals.ToString()) + StringTable.ains(1114675397) + StringTable.ains(1115368651), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				e.Value = num3;
 			}
 		}
@@ -1734,7 +1734,7 @@ public sealed class LedgerEntryForm2 : XtraForm
 			decimal num5 = Convert.ToDecimal(allocationView.GetRowCellValue(num, StringTable.ains(1115367298)));
 			if (num4 > num5)
 			{
-				MessageBox.Show(StringTable.ains(1115368584) + StringTable.ains(1115368509) + num5.ToString(StringTable.ains(1114674954) + AppSettings.aohd.ToString()) + StringTable.ains(1114675397) + StringTable.ains(1115368483) + num4.ToString(StringTable.ains(1114674954) + AppSettings.aohd.ToString()) + StringTable.ains(1114675397) + StringTable.ains(1115368788), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				MessageBox.Show(StringTable.ains(1115368584) + StringTable.ains(1115368509) + num5.ToString(StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals.ToString()) + StringTable.ains(1114675397) + StringTable.ains(1115368483) + num4.ToString(StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals.ToString()) + StringTable.ains(1114675397) + StringTable.ains(1115368788), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				e.Value = 0;
 			}
 		}
@@ -2084,7 +2084,7 @@ public sealed class LedgerEntryForm2 : XtraForm
 			AllocationDialog dialog = new AllocationDialog();
 			dialog.spd(ownerCode);
 			dialog.spd(Convert.ToDecimal(totalPaidEdit.EditValue));
-			if (dialog.avbu() == 2)
+			if (dialog.ShowAndGetResult() == 2)
 			{
 				decimal amount = dialog.avbs();
 				if (editMode == ValueConverter.EditMode.New)

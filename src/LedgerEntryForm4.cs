@@ -248,11 +248,11 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
         ValueConverter.FormatAmount(balanceEdit, true);             
         if (editMode == ValueConverter.EditMode.Fm02F20)
         {
-            ValueConverter.aopd(dateEdit);
+            ValueConverter.ApplyEditorLook(dateEdit);
         }
         else
         {
-            ValueConverter.aopc(dateEdit);
+            ValueConverter.ApplyButtonLook(dateEdit);
         }
         // Resetting originalAmount makes the next balance check cover the whole amount, as for a
         // new entry.
@@ -271,7 +271,7 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
             LoadRecord(documentNumber);
         }
 
-        if (AppSettings.aoly == false)
+        if (AppSettings.ForeignCurrencyEnabled == false)
         { 
             fromCurrencyCombo.Visible = false;
             fromRateEdit.Visible = false;
@@ -289,12 +289,12 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
             balanceEdit.Visible = true;
         }
                           
-        ValueConverter.aopc(buttonPanel);
-        ValueConverter.aopc(newButton);
-        ValueConverter.aopc(saveButton);
-        ValueConverter.aopc(deleteButton);
-        ValueConverter.aopc(printButton);
-        ValueConverter.aopc(closeButton);
+        ValueConverter.ApplyButtonLook(buttonPanel);
+        ValueConverter.ApplyButtonLook(newButton);
+        ValueConverter.ApplyButtonLook(saveButton);
+        ValueConverter.ApplyButtonLook(deleteButton);
+        ValueConverter.ApplyButtonLook(printButton);
+        ValueConverter.ApplyButtonLook(closeButton);
     }
 
     /// <summary>
@@ -401,7 +401,7 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
             ValueConverter.SetProgress(30);
             // Ledger lines, detail rows and the master row are deleted in one batch, detail before
             // master.
-            journalWriter.ajzj(tfrsCode, ref dbCmd);
+            journalWriter.WriteHeader(tfrsCode, ref dbCmd);
             dbCmd.Begin(RecordWriter3.BatchAction.Delete, detailTable);
             dbCmd.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), tfrsCode, string.Empty);
             dbCmd.EndCommand();
@@ -416,7 +416,7 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
 
             if (intVal == 0)
             {
-                NoOpHelper.WriteAudit(NoOpHelper.AuditAction3.mmLog, StringTable.ains(1114648368), StringTable.ains(1114648343), string.Empty, tfrsCode, string.Empty, NoOpHelper.AuditSource.LDelete, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, currentReference);
+                NoOpHelper.WriteAudit(NoOpHelper.AuditAction3.mmLog, StringTable.ains(1114648368), StringTable.ains(1114648343), string.Empty, tfrsCode, string.Empty, NoOpHelper.AuditSource.LDelete, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, currentReference);
                 RefreshListForms();
                 // After a delete the number is handed back to the cache store so it can be used
                 // again.
@@ -440,9 +440,9 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
 
     void UpdateFromRateState()
     {
-        // The rate is fixed when the currency matches AppSettings.aogz; any other currency needs
+        // The rate is fixed when the currency matches AppSettings.LocalCurrency; any other currency needs
         // an editable rate.
-        if (fromCurrencyCombo.Text.Equals(AppSettings.aogz))
+        if (fromCurrencyCombo.Text.Equals(AppSettings.LocalCurrency))
         {
             fromRateEdit.Enabled = false;
         }
@@ -455,7 +455,7 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
 
     void UpdateToRateState()
     {
-        if (toCurrencyCombo.Text.Equals(AppSettings.aogz))
+        if (toCurrencyCombo.Text.Equals(AppSettings.LocalCurrency))
         {
             toRateEdit.Enabled = false;
         }
@@ -558,7 +558,7 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
             return;
         }
         AccessChecker4 accessChecker = new AccessChecker4(ConfigValues.Session, true);
-        if (accessChecker.arqd(masterTable, StringTable.ains(1114684745), StringTable.ains(1114687429), recordOwner) == false)
+        if (accessChecker.IsModuleOpen(masterTable, StringTable.ains(1114684745), StringTable.ains(1114687429), recordOwner) == false)
         {
             return;
         }
@@ -625,7 +625,7 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
         // The amount is rounded before the zero test, so a value that rounds to zero is refused as
         // if it were zero.
         decimal qty = Convert.ToDecimal(amountEdit.EditValue);
-        qty = Math.Round(qty, AppSettings.aohd);
+        qty = Math.Round(qty, AppSettings.PriceRoundingDecimals);
         
         if (qty <= 0)
         {
@@ -716,7 +716,7 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
                 dbCmd.SetValue(StringTable.ains(1114686122), amountEdit.EditValue == null ? null : noteEdit.EditValue.ToString());
                 dbCmd.SetValue(StringTable.ains(1114698696), userEdit.EditValue);
                 dbCmd.SetValue(StringTable.ains(1114681700), DateTime.Now);
-                dbCmd.SetValue(StringTable.ains(1114698692), AppSettings.aoik);
+                dbCmd.SetValue(StringTable.ains(1114698692), AppSettings.LoggedInUserId);
                 if (!string.IsNullOrEmpty(currentReference))
                 {
                     dbCmd.SetValue(StringTable.ains(1114698643), currentReference);
@@ -737,21 +737,21 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
                     // the second.
                     if (appPrcMet.Equals(StringTable.ains(1114685032)))
                     {
-                        targetAmount = Math.Round(Convert.ToDecimal(amountEdit.EditValue) / Convert.ToDecimal(fromRateEdit.EditValue), AppSettings.aoha) * Convert.ToDecimal(toRateEdit.EditValue);
+                        targetAmount = Math.Round(Convert.ToDecimal(amountEdit.EditValue) / Convert.ToDecimal(fromRateEdit.EditValue), AppSettings.TotalRoundingDecimals) * Convert.ToDecimal(toRateEdit.EditValue);
                     }
                     else if (appPrcMet.Equals(StringTable.ains(1114687462)))
                     {
-                        targetAmount = Math.Round(Convert.ToDecimal(amountEdit.EditValue) * Convert.ToDecimal(fromRateEdit.EditValue), AppSettings.aoha) / Convert.ToDecimal(toRateEdit.EditValue);
+                        targetAmount = Math.Round(Convert.ToDecimal(amountEdit.EditValue) * Convert.ToDecimal(fromRateEdit.EditValue), AppSettings.TotalRoundingDecimals) / Convert.ToDecimal(toRateEdit.EditValue);
                     }
                     else if (appPrcMet.Equals(string.Empty))
                     {
                         if (appPrcMet2.Equals(StringTable.ains(1114685032)))
                         {
-                            targetAmount = Math.Round(Convert.ToDecimal(amountEdit.EditValue) * Convert.ToDecimal(toRateEdit.EditValue), AppSettings.aoha);
+                            targetAmount = Math.Round(Convert.ToDecimal(amountEdit.EditValue) * Convert.ToDecimal(toRateEdit.EditValue), AppSettings.TotalRoundingDecimals);
                         }
                         else if (appPrcMet2.Equals(StringTable.ains(1114687462)))
                         {
-                            targetAmount = Math.Round(Convert.ToDecimal(amountEdit.EditValue) / Convert.ToDecimal(toRateEdit.EditValue), AppSettings.aoha);
+                            targetAmount = Math.Round(Convert.ToDecimal(amountEdit.EditValue) / Convert.ToDecimal(toRateEdit.EditValue), AppSettings.TotalRoundingDecimals);
                         }
                         else
                         {
@@ -762,7 +762,7 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
                 catch (Exception)
                 {
                 }
-                targetAmount = Math.Round(targetAmount, AppSettings.aohd);
+                targetAmount = Math.Round(targetAmount, AppSettings.PriceRoundingDecimals);
 
                 dbCmd.Begin(RecordWriter3.BatchAction.Insert, detailTable);
                 dbCmd.SetValue(StringTable.ains(1114679833), detailKey);
@@ -801,11 +801,11 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
                     debit = 0;
                     credit = Convert.ToDecimal(amountEdit.EditValue);
                     line++;
-                    journalWriter.ajzj(line, number, StringTable.ains(1114674994), timeNow, StringTable.ains(1114679482), note, fromAccountLookUp.EditValue.ToString(), StringTable.ains(1114675130), debit, credit, Convert.ToString(branchEdit.EditValue), StringTable.ains(1114679479), 1m, JournalWriter3.SettingKeyFive, fromCenter, ref dbCmd);
+                    journalWriter.WriteRecord(line, number, StringTable.ains(1114674994), timeNow, StringTable.ains(1114679482), note, fromAccountLookUp.EditValue.ToString(), StringTable.ains(1114675130), debit, credit, Convert.ToString(branchEdit.EditValue), StringTable.ains(1114679479), 1m, JournalWriter3.SettingKeyFive, fromCenter, ref dbCmd);
                     debit = Convert.ToDecimal(amountEdit.EditValue);
                     credit = 0;
                     line++;
-                    journalWriter.ajzj(line, number, StringTable.ains(1114674994), timeNow, StringTable.ains(1114679482), note, toAccountLookUp.EditValue.ToString(), StringTable.ains(1114675178), debit, credit, Convert.ToString(branchEdit.EditValue), StringTable.ains(1114679479), 1m, JournalWriter3.SettingKeyFive, toCenter, ref dbCmd);
+                    journalWriter.WriteRecord(line, number, StringTable.ains(1114674994), timeNow, StringTable.ains(1114679482), note, toAccountLookUp.EditValue.ToString(), StringTable.ains(1114675178), debit, credit, Convert.ToString(branchEdit.EditValue), StringTable.ains(1114679479), 1m, JournalWriter3.SettingKeyFive, toCenter, ref dbCmd);
                 }
                 
                 // Header, detail, cache and ledger commands run as one batch; 0 means all of it
@@ -814,7 +814,7 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
                 dbCmd = null;
                 if (i == 0)
                 {
-                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction3.mmLog, StringTable.ains(1114648368), StringTable.ains(1114647860), string.Empty, number, fromAccountLookUp.EditValue.ToString(), NoOpHelper.AuditSource.LAdd, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, currentReference);
+                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction3.mmLog, StringTable.ains(1114648368), StringTable.ains(1114647860), string.Empty, number, fromAccountLookUp.EditValue.ToString(), NoOpHelper.AuditSource.LAdd, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, currentReference);
                     documentNumber = number;
                     // Reloading after a successful save refreshes originalAmount, the detail key
                     // and the field values from what was actually stored.
@@ -933,24 +933,24 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
                 {
                     if (appPrcMet.Equals(StringTable.ains(1114685032)))
                     {
-                        // On update the intermediate rounding uses AppSettings.aohd; on insert it
-                        // uses AppSettings.aoha. The two paths can store different target amounts
+                        // On update the intermediate rounding uses AppSettings.PriceRoundingDecimals; on insert it
+                        // uses AppSettings.TotalRoundingDecimals. The two paths can store different target amounts
                         // for the same input.
-                        targetAmount = Math.Round(Convert.ToDecimal(amountEdit.EditValue) / Convert.ToDecimal(fromRateEdit.EditValue), AppSettings.aohd) * Convert.ToDecimal(toRateEdit.EditValue);
+                        targetAmount = Math.Round(Convert.ToDecimal(amountEdit.EditValue) / Convert.ToDecimal(fromRateEdit.EditValue), AppSettings.PriceRoundingDecimals) * Convert.ToDecimal(toRateEdit.EditValue);
                     }
                     else if (appPrcMet.Equals(StringTable.ains(1114687462)))
                     {
-                        targetAmount = Math.Round(Convert.ToDecimal(amountEdit.EditValue) * Convert.ToDecimal(fromRateEdit.EditValue), AppSettings.aohd) / Convert.ToDecimal(toRateEdit.EditValue);
+                        targetAmount = Math.Round(Convert.ToDecimal(amountEdit.EditValue) * Convert.ToDecimal(fromRateEdit.EditValue), AppSettings.PriceRoundingDecimals) / Convert.ToDecimal(toRateEdit.EditValue);
                     }
                     else if (appPrcMet.Equals(string.Empty))
                     {
                         if (appPrcMet2.Equals(StringTable.ains(1114685032)))
                         {
-                            targetAmount = Math.Round(Convert.ToDecimal(amountEdit.EditValue) * Convert.ToDecimal(toRateEdit.EditValue), AppSettings.aohd);
+                            targetAmount = Math.Round(Convert.ToDecimal(amountEdit.EditValue) * Convert.ToDecimal(toRateEdit.EditValue), AppSettings.PriceRoundingDecimals);
                         }
                         else if (appPrcMet2.Equals(StringTable.ains(1114687462)))
                         {
-                            targetAmount = Math.Round(Convert.ToDecimal(amountEdit.EditValue) / Convert.ToDecimal(toRateEdit.EditValue), AppSettings.aohd);
+                            targetAmount = Math.Round(Convert.ToDecimal(amountEdit.EditValue) / Convert.ToDecimal(toRateEdit.EditValue), AppSettings.PriceRoundingDecimals);
                         }
                         else
                         {
@@ -961,7 +961,7 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
                 catch (Exception)
                 {
                 }
-                targetAmount = Math.Round(targetAmount, AppSettings.aohd);
+                targetAmount = Math.Round(targetAmount, AppSettings.PriceRoundingDecimals);
 
                 dbCmd.Begin(RecordWriter3.BatchAction.Update, detailTable);
                 dbCmd.SetValue(StringTable.ains(1114679816), number);
@@ -989,7 +989,7 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
                 }
                 // Old ledger lines for the previous number are removed in the same batch before
                 // the new ones are written, so an edit does not leave both sets.
-                journalWriter.ajzj(documentNumber, ref dbCmd);
+                journalWriter.WriteHeader(documentNumber, ref dbCmd);
 
                 note = Convert.ToString(noteEdit.EditValue);
                 if (Convert.ToDecimal(amountEdit.EditValue) > 0)
@@ -998,18 +998,18 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
                     debit = 0;
                     credit = Convert.ToDecimal(amountEdit.EditValue);
                     line++;
-                    journalWriter.ajzj(line, number, StringTable.ains(1114674994), timeNow, StringTable.ains(1114679482), note, fromAccountLookUp.EditValue.ToString(), StringTable.ains(1114675130), debit, credit, Convert.ToString(branchEdit.EditValue), StringTable.ains(1114679479), 1m, JournalWriter3.SettingKeyFive, fromCenter, ref dbCmd);
+                    journalWriter.WriteRecord(line, number, StringTable.ains(1114674994), timeNow, StringTable.ains(1114679482), note, fromAccountLookUp.EditValue.ToString(), StringTable.ains(1114675130), debit, credit, Convert.ToString(branchEdit.EditValue), StringTable.ains(1114679479), 1m, JournalWriter3.SettingKeyFive, fromCenter, ref dbCmd);
                     debit = Convert.ToDecimal(amountEdit.EditValue);
                     credit = 0;
                     line++;
-                    journalWriter.ajzj(line, number, StringTable.ains(1114674994), timeNow, StringTable.ains(1114679482), note, toAccountLookUp.EditValue.ToString(), StringTable.ains(1114675178), debit, credit, Convert.ToString(branchEdit.EditValue), StringTable.ains(1114679479), 1m, JournalWriter3.SettingKeyFive, toCenter, ref dbCmd);
+                    journalWriter.WriteRecord(line, number, StringTable.ains(1114674994), timeNow, StringTable.ains(1114679482), note, toAccountLookUp.EditValue.ToString(), StringTable.ains(1114675178), debit, credit, Convert.ToString(branchEdit.EditValue), StringTable.ains(1114679479), 1m, JournalWriter3.SettingKeyFive, toCenter, ref dbCmd);
                 }
 
                 i = dbCmd.Execute(out errMsg);
                 dbCmd = null;
                 if (i == 0)
                 {
-                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction3.mmLog, StringTable.ains(1114648368), StringTable.ains(1114648030), string.Empty, number, fromAccountLookUp.EditValue.ToString(), NoOpHelper.AuditSource.LEdit, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, currentReference);
+                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction3.mmLog, StringTable.ains(1114648368), StringTable.ains(1114648030), string.Empty, number, fromAccountLookUp.EditValue.ToString(), NoOpHelper.AuditSource.LEdit, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, currentReference);
                     documentNumber = number;
                     LoadRecord(number);
                     ValueConverter.SetProgress(100);

@@ -111,14 +111,14 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
         gridMenu.AddStandardButtons(false, false, true, false, false);
         gridMenu.AddHandler(new GridContextMenu.ItemInvokedHandler(OnGridMenuItem));
         LoadDocument(GetDocumentNumber());
-        ValueConverter.aopc(panelButtons);
-        ValueConverter.aopc(btnDelete);
-        ValueConverter.aopc(btnSave);
-        ValueConverter.aopc(btnDelete);
-        ValueConverter.aopc(btnPrint);
-        ValueConverter.aopc(btnClose);
-        ValueConverter.aopc(btnImport);
-        ValueConverter.aopd(gridViewDetail);
+        ValueConverter.ApplyButtonLook(panelButtons);
+        ValueConverter.ApplyButtonLook(btnDelete);
+        ValueConverter.ApplyButtonLook(btnSave);
+        ValueConverter.ApplyButtonLook(btnDelete);
+        ValueConverter.ApplyButtonLook(btnPrint);
+        ValueConverter.ApplyButtonLook(btnClose);
+        ValueConverter.ApplyButtonLook(btnImport);
+        ValueConverter.ApplyEditorLook(gridViewDetail);
         ValueConverter.ApplyStyle(colNo);
         ValueConverter.ApplyStyle(colItemCode);
         ValueConverter.ApplyStyle(colItemName);
@@ -245,12 +245,12 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
         CreateDetailTable();
         CreateSerialTable();
         CreateSyncTable();
-        panelPicture.Visible = AppSettings.aolr;
+        panelPicture.Visible = AppSettings.ShowEntryPanel;
         txtTotalQuantity.EditValue = new decimal(0);
         ValueConverter.FormatAmount(txtTotalQuantity, true);
         ValueConverter.FormatAmount(txtTotal, true);
-        ValueConverter.aope(repoPrice);
-        ValueConverter.aopd(repoQuantity);
+        ValueConverter.FormatAmountComponent(repoPrice);
+        ValueConverter.ApplyEditorLook(repoQuantity);
         ValueConverter.FormatQuantity(colQuantity);
         ValueConverter.FormatAmount(colPrice);
         ValueConverter.FormatAmount(colAmount);
@@ -291,7 +291,7 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
             total += ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]);
             totalQuantity += ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]);
         }
-        total = System.Math.Round(total, AppSettings.aoha);
+        total = System.Math.Round(total, AppSettings.TotalRoundingDecimals);
         txtTotal.EditValue = total;
         txtTotalQuantity.EditValue = totalQuantity;
         // Any recalculation marks the document as modified when it is in Browse or View mode.
@@ -313,7 +313,7 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
         // afterwards.
         CreateSyncTable();
         AccessChecker4 access = new AccessChecker4(ConfigValues.Session, checkAccess);
-        if (!access.arqd(detailTableName, StringTable.ains(1114684745), StringTable.ains(1114687429), documentType))
+        if (!access.IsModuleOpen(detailTableName, StringTable.ains(1114684745), StringTable.ains(1114687429), documentType))
         {
             return result;
         }
@@ -358,14 +358,14 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
             writer.Begin(RecordWriter3.BatchAction.Delete, detailTableName);
             writer.AddWhere(StringTable.ains(1114887505), StringTable.ains(1114673589), (object)key, string.Empty);
             writer.EndCommand();
-            if (AppSettings.aoop == AppSettings.PostingMode.Immediate)
+            if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Immediate)
             {
                 // Multiplying by -1 turns the stored quantity into a reversal. For example, 5
                 // becomes -5.
                 stockCalculator.PostBalance(itemCode, warehouse, unit, decimal.MinusOne * quantity, conversion, source, false, ref writer);
-                stockCalculator.urd(key, documentNumber, documentType, PriceCalculator3.PostingKind.Detail, ref writer);
+                stockCalculator.QueuePostingByKind(key, documentNumber, documentType, PriceCalculator3.PostingKind.Detail, ref writer);
             }
-            else if (AppSettings.aoop == AppSettings.PostingMode.Deferred)
+            else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Deferred)
             {
                 decimal cost = ValueConverter.ToDecimal(row[StringTable.ains(1114666594)]);
                 decimal zero = default(decimal);
@@ -382,9 +382,9 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
         {
             string key = ValueConverter.ToText(row[StringTable.ains(1114679833)]);
             string status = ValueConverter.ToText(row[StringTable.ains(1114638846)]);
-            // The price is rounded to AppSettings.aohd decimals before it is posted. The raw row
+            // The price is rounded to AppSettings.PriceRoundingDecimals decimals before it is posted. The raw row
             // value is still written to the detail record.
-            decimal price = System.Math.Round(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), AppSettings.aohd);
+            decimal price = System.Math.Round(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), AppSettings.PriceRoundingDecimals);
             if (status.Equals(StringTable.ains(1114642200)))
             {
                 string itemCode = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
@@ -412,18 +412,18 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
                 writer.SetValue(StringTable.ains(1114959212), (object)conversion);
                 writer.AddWhere(StringTable.ains(1114887505), StringTable.ains(1114673589), (object)key, string.Empty);
                 writer.EndCommand();
-                if (AppSettings.aoop == AppSettings.PostingMode.Immediate)
+                if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Immediate)
                 {
                     // Both the old and the new warehouse, unit, quantity and conversion are
                     // passed. The old columns come from LoadDetails or CommitDetailRows and must
                     // reflect what was last saved.
-                    stockCalculator.urd(itemCode, oldWarehouse, oldUnit, decimal.MinusOne * oldQuantity, oldConversion, warehouse, unit, quantity, conversion, source, false, ref writer);
+                    stockCalculator.ReverseAndPostMovement(itemCode, oldWarehouse, oldUnit, decimal.MinusOne * oldQuantity, oldConversion, warehouse, unit, quantity, conversion, source, false, ref writer);
                     decimal discount = default(decimal);
                     decimal discountAmount = default(decimal);
                     string reference = ValueConverter.ToText(row[StringTable.ains(1114644440)]);
                     stockCalculator.ure(reference, documentNumber, period, documentType, warehouse, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), price, discount, discountAmount, conversion, ref writer);
                 }
-                else if (AppSettings.aoop == AppSettings.PostingMode.Deferred)
+                else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Deferred)
                 {
                     decimal oldCost = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]);
                     decimal oldZero = default(decimal);
@@ -459,12 +459,12 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
                 writer.EndCommand();
                 decimal discount = default(decimal);
                 decimal discountAmount = default(decimal);
-                if (AppSettings.aoop == AppSettings.PostingMode.Immediate)
+                if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Immediate)
                 {
                     stockCalculator.PostBalance(itemCode, warehouse, unit, quantity, conversion, source, false, ref writer);
                     stockCalculator.urd(key, documentNumber, period, documentType, warehouse, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), price, discount, discountAmount, conversion, ref writer);
                 }
-                else if (AppSettings.aoop == AppSettings.PostingMode.Deferred)
+                else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Deferred)
                 {
                     stockCalculator.urd(key, documentNumber, period, documentType, warehouse, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), price, discount, discountAmount, ref writer);
                 }
@@ -482,7 +482,7 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
                     writer.AddWhere(StringTable.ains(1114887505), StringTable.ains(1114673589), (object)key, string.Empty);
                     writer.EndCommand();
                 }
-                if (AppSettings.aoop == AppSettings.PostingMode.Immediate)
+                if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Immediate)
                 {
                     decimal discount = default(decimal);
                     decimal discountAmount = default(decimal);
@@ -504,7 +504,7 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
         {
             if (!silentMode)
             {
-                NoOpHelper.WriteAudit(NoOpHelper.AuditAction.SalesRequest, documentType, StringTable.ains(1115505229), string.Empty, documentNumber, NoOpHelper.AuditSource.Save, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, System.Windows.Forms.Application.ProductVersion, reportTitle);
+                NoOpHelper.WriteAudit(NoOpHelper.AuditAction.SalesRequest, documentType, StringTable.ains(1115505229), string.Empty, documentNumber, NoOpHelper.AuditSource.Save, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, System.Windows.Forms.Application.ProductVersion, reportTitle);
             }
             result = 0;
             text = string.Format(StringTable.ains(1115505258));
@@ -523,7 +523,7 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
                 if (showMessage)
                 {
                     System.Windows.Forms.MessageBox.Show(text, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
-                    if (AppSettings.aoop == AppSettings.PostingMode.Immediate)
+                    if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Immediate)
                     {
                         // The background sync runs only in immediate posting mode and only when
                         // showMessage is true.
@@ -752,7 +752,7 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
             // -1 means the serial was not found in serialTable.
             if (ValueConverter.FindRowIndex(serialTable, StringTable.ains(1115342924), serial) == -1)
             {
-                stockCalculator.uri(serial, ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToText(row[StringTable.ains(1114679833)]), documentType, ref writer);
+                stockCalculator.RemoveDroppedEntry(serial, ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToText(row[StringTable.ains(1114679833)]), documentType, ref writer);
             }
         }
         if (importMode)
@@ -839,11 +839,11 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
     private void LoadDetails(string documentNumber)
     {
         string query = string.Empty;
-        if (AppSettings.aoop == AppSettings.PostingMode.Immediate)
+        if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Immediate)
         {
             query = StringTable.ains(1115505383);
         }
-        else if (AppSettings.aoop == AppSettings.PostingMode.Deferred)
+        else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Deferred)
         {
             query = StringTable.ains(1115505538);
         }
@@ -941,12 +941,12 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
     {
         string documentNumber = GetDocumentNumber();
         // A nonzero result from this check stops the delete silently, even when confirm is true.
-        if (AppSettings.aoop == AppSettings.PostingMode.Immediate && stockCalculator.CheckItemUsage(string.Empty, documentNumber, documentType, string.Empty) != 0)
+        if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Immediate && stockCalculator.CheckItemUsage(string.Empty, documentNumber, documentType, string.Empty) != 0)
         {
             return;
         }
         // A result of 2 refuses the delete. The message is shown only in interactive mode.
-        if (stockCalculator.avgg(documentNumber, documentType) == 2)
+        if (stockCalculator.GetDocumentState(documentNumber, documentType) == 2)
         {
             if (confirm)
             {
@@ -985,9 +985,9 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
             RecordWriter3 writer = new RecordWriter3();
             string error = string.Empty;
             ValueConverter.SetProgress(15);
-            if (AppSettings.aoop == AppSettings.PostingMode.Immediate)
+            if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Immediate)
             {
-                stockCalculator.urd(string.Empty, documentNumber, documentType, PriceCalculator3.PostingKind.Document, ref writer);
+                stockCalculator.QueuePostingByKind(string.Empty, documentNumber, documentType, PriceCalculator3.PostingKind.Document, ref writer);
             }
             stockCalculator.ure(documentNumber, documentType, ref writer);
             ValueConverter.SetProgress(30);
@@ -1005,7 +1005,7 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
             {
                 if (!silentMode)
                 {
-                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.SalesRequest, documentType, StringTable.ains(1115505828), string.Empty, documentNumber, NoOpHelper.AuditSource.Delete, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, System.Windows.Forms.Application.ProductVersion, reportTitle);
+                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.SalesRequest, documentType, StringTable.ains(1115505828), string.Empty, documentNumber, NoOpHelper.AuditSource.Delete, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, System.Windows.Forms.Application.ProductVersion, reportTitle);
                 }
                 editMode = ValueConverter.EditMode.Browse;
                 documentMode = ValueConverter.EditMode.New;
@@ -1036,11 +1036,11 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
         }
         foreach (System.Data.DataRow row in result.Rows)
         {
-            if (AppSettings.aoop == AppSettings.PostingMode.Immediate)
+            if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Immediate)
             {
                 stockCalculator.PostBalance(ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToText(row[StringTable.ains(1114749296)]), ValueConverter.ToText(row[StringTable.ains(1114663403)]), decimal.MinusOne * ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]), ValueConverter.ToText(row[StringTable.ains(1115389434)]), false, ref writer);
             }
-            else if (AppSettings.aoop == AppSettings.PostingMode.Deferred)
+            else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Deferred)
             {
                 decimal cost = ValueConverter.ToDecimal(row[StringTable.ains(1114666594)]);
                 decimal zero = default(decimal);
@@ -1124,7 +1124,7 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
         // Lines with the new status were never saved, so they skip the posting checks.
         if (!status.Equals(StringTable.ains(1114642196)))
         {
-            if (AppSettings.aoop == AppSettings.PostingMode.Immediate && stockCalculator.CheckItemUsage(key, documentNumber, documentType, string.Empty) != 0)
+            if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Immediate && stockCalculator.CheckItemUsage(key, documentNumber, documentType, string.Empty) != 0)
             {
                 return;
             }
@@ -1287,8 +1287,8 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
             catch (System.Exception)
             {
             }
-            price = stockCalculator.GetCostPrice(itemCode, unit, AppSettings.aogz, decimal.One);
-            price = System.Math.Round(price, AppSettings.aohd);
+            price = stockCalculator.GetCostPrice(itemCode, unit, AppSettings.LocalCurrency, decimal.One);
+            price = System.Math.Round(price, AppSettings.PriceRoundingDecimals);
             conversion = stockCalculator.ConvertToBaseQuantity(itemCode, unit, decimal.One);
             // A line number of zero or less marks a row that has not been numbered yet. It gets a
             // fresh key, a line number and default values.
@@ -1298,7 +1298,7 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
                 lineCount++;
                 // The key joins the document number, the default warehouse, the current tick
                 // count, a further generated value and the line count with a separator.
-                string key = GetDocumentNumber() + StringTable.ains(1114678098) + AppSettings.OfficeCode + StringTable.ains(1114678098) + System.DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + ValueConverter.aopc(20) + StringTable.ains(1114678098) + lineCount.ToString();
+                string key = GetDocumentNumber() + StringTable.ains(1114678098) + AppSettings.OfficeCode + StringTable.ains(1114678098) + System.DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + ValueConverter.RoundAmount(20) + StringTable.ains(1114678098) + lineCount.ToString();
                 // A status is set only when it is empty, so a row that already has a status keeps
                 // it.
                 if (status.Equals(string.Empty))
@@ -1337,10 +1337,10 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
                 price = System.Convert.ToDecimal(gridViewDetail.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786)));
                 quantity = System.Math.Abs(System.Convert.ToDecimal(value));
                 discount = default(decimal);
-                price = System.Math.Round(price, AppSettings.aohd);
+                price = System.Math.Round(price, AppSettings.PriceRoundingDecimals);
                 // The discount is always zero here, so the amount is the quantity times the price.
                 // For example, 3 × 12.50 gives 37.50.
-                amount = System.Math.Round(quantity * (price - discount / new decimal(100) * price), AppSettings.aohd);
+                amount = System.Math.Round(quantity * (price - discount / new decimal(100) * price), AppSettings.PriceRoundingDecimals);
                 gridViewDetail.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), amount);
                 // Once a line has the new status it keeps it, so it is still inserted rather than
                 // updated.
@@ -1360,8 +1360,8 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
                 price = System.Math.Abs(System.Convert.ToDecimal(value));
                 quantity = System.Math.Abs(System.Convert.ToDecimal(gridViewDetail.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715))));
                 discount = default(decimal);
-                price = System.Math.Round(price, AppSettings.aohd);
-                amount = System.Math.Round(quantity * (price - discount / new decimal(100) * price), AppSettings.aohd);
+                price = System.Math.Round(price, AppSettings.PriceRoundingDecimals);
+                amount = System.Math.Round(quantity * (price - discount / new decimal(100) * price), AppSettings.PriceRoundingDecimals);
                 gridViewDetail.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), amount);
                 if (!status.Equals(StringTable.ains(1114642196)))
                 {
@@ -1401,7 +1401,7 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
         if (fieldName.Equals(StringTable.ains(1114663655)))
         {
             unit = e.Value.ToString();
-            price = stockCalculator.GetCostPrice(itemCode, unit, AppSettings.aogz, decimal.One);
+            price = stockCalculator.GetCostPrice(itemCode, unit, AppSettings.LocalCurrency, decimal.One);
             gridViewDetail.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
             decimal conversion = stockCalculator.ConvertToBaseQuantity(itemCode, unit, decimal.One);
             gridViewDetail.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), conversion);

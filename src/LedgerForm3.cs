@@ -37,7 +37,7 @@ public sealed class LedgerForm3 : DevExpress.XtraEditors.XtraForm
     private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
     private DevExpress.XtraGrid.Columns.GridColumn code;
     private DevExpress.XtraGrid.Columns.GridColumn trnmth;
-    private DevExpress.XtraGrid.Columns.GridColumn descp;
+    private DevExpress.XtraGrid.Columns.GridColumn descriptionColumn;
     private DevExpress.XtraGrid.Columns.GridColumn descp1;
     private DevExpress.XtraGrid.Columns.GridColumn descp2;
     private DevExpress.XtraGrid.Columns.GridColumn grossvl;
@@ -61,7 +61,7 @@ public sealed class LedgerForm3 : DevExpress.XtraEditors.XtraForm
     private DevExpress.XtraGrid.Columns.GridColumn gridColumn2;
     private DevExpress.XtraGrid.Columns.GridColumn gridColumn3;
     DataSet dstSource = new DataSet(StringTable.ains(1114684547));
-    string fstr = string.Empty;
+    string initialAccount = string.Empty;
     string fstr1 = string.Empty;
     /// <summary>
     /// -1 means no month was passed in.
@@ -91,7 +91,7 @@ public sealed class LedgerForm3 : DevExpress.XtraEditors.XtraForm
         appData = new AppDataService(ConfigValues.Session);
         itemLookup = new ItemLookup2(ConfigValues.Session);
         permissionChecker = new PermissionChecker();
-        fstr = str;
+        initialAccount = str;
         fstr1 = str1;
         fstatus = false;
     }
@@ -108,7 +108,7 @@ public sealed class LedgerForm3 : DevExpress.XtraEditors.XtraForm
         appData = new AppDataService(ConfigValues.Session);
         itemLookup = new ItemLookup2(ConfigValues.Session);
         permissionChecker = new PermissionChecker();
-        fstr = str;
+        initialAccount = str;
         fstr1 = str1;
         fmonth = month;
         fstatus = false;
@@ -146,7 +146,7 @@ public sealed class LedgerForm3 : DevExpress.XtraEditors.XtraForm
         ValueConverter.FormatAmount(tedOpening, true);
         ValueConverter.FormatAmount(tedCredit, true);
         ValueConverter.FormatAmount(tedDebit, true);
-        ValueConverter.aopd(gridView1);
+        ValueConverter.ApplyEditorLook(gridView1);
         // A store passed in preselects the combo only when it is not blank.
         if (!fstr1.Trim().Equals(string.Empty))
         {
@@ -154,7 +154,7 @@ public sealed class LedgerForm3 : DevExpress.XtraEditors.XtraForm
         }
 
         // Either condition on its own disables the button.
-        if (!AppSettings.aohy) tsmeAccess.Enabled = false;
+        if (!AppSettings.AllowReportListEdit) tsmeAccess.Enabled = false;
         if (AppState.CurrentMode == AppState.LicenseLevel.Basic)
             tsmeAccess.Enabled = false;
     }
@@ -298,8 +298,8 @@ public sealed class LedgerForm3 : DevExpress.XtraEditors.XtraForm
             prevYear = nyear - 1;
             prevMonth = 12;
             // In whole-year mode the period starts in January. The exceptions are years equal to
-            // AppSettings.aoht or AppSettings.aohr, which start at their configured month instead.
-            // aoht is tested first, so it wins when both match.
+            // AppSettings.CumulativeYear or AppSettings.PeriodYear, which start at their configured month instead.
+            // CumulativeYear is tested first, so it wins when both match.
             if (nyear == AppSettings.CumulativeYear)
             {
                 startDate = new DateTime(AppSettings.CumulativeYear, AppSettings.CumulativeMonth, 1);
@@ -343,9 +343,9 @@ public sealed class LedgerForm3 : DevExpress.XtraEditors.XtraForm
         // March 2024 start gives an end of 2024-02-29 23:59:59, so leap days are handled by
         // AddDays.
         openEnd = new DateTime(dayBefore.Year, dayBefore.Month, dayBefore.Day, 23, 59, 59);
-        // In the year that equals AppSettings.aohr, the opening window collapses to the single
+        // In the year that equals AppSettings.PeriodYear, the opening window collapses to the single
         // instant openStart when the whole year is chosen or when the month equals
-        // AppSettings.aohq.
+        // AppSettings.PeriodMonth.
         if (nyear == AppSettings.PeriodYear)
         {
             if (cboMonth.Text.Equals(StringTable.ains(1114643599)))
@@ -487,21 +487,21 @@ public sealed class LedgerForm3 : DevExpress.XtraEditors.XtraForm
         string title = StringTable.ains(1114687390) + cboMonth.Text + StringTable.ains(1114670877) + sdtYear.Text;
         dtbHeader = null;
         EntryTable entries = new EntryTable();
-        if (AppSettings.aome)
+        if (AppSettings.UseReportStoreName)
         {
-            entries.UpdateField(StringTable.ains(1114687375), AppSettings.aooi);
+            entries.UpdateField(StringTable.ains(1114687375), AppSettings.ReportStoreName);
         }
         else
         {
             entries.UpdateField(StringTable.ains(1114687375), AppSettingsCache.GetValue2(StringTable.ains(1114687412)));
         }
-        // The settings branch writes one extra header field that the AppSettings.aomd branch does
+        // The settings branch writes one extra header field that the AppSettings.UseReportMerchantFields branch does
         // not write.
-        if (AppSettings.aomd)
+        if (AppSettings.UseReportMerchantFields)
         {
-            entries.UpdateField(StringTable.ains(1114687395), AppSettings.aoof);
-            entries.UpdateField(StringTable.ains(1114686545), AppSettings.aoog);
-            entries.UpdateField(StringTable.ains(1114686543), AppSettings.aooh);
+            entries.UpdateField(StringTable.ains(1114687395), AppSettings.ReportMerchantName);
+            entries.UpdateField(StringTable.ains(1114686545), AppSettings.ReportMerchantCode);
+            entries.UpdateField(StringTable.ains(1114686543), AppSettings.ReportOperatorName);
         }
         else
         {
@@ -588,9 +588,9 @@ public sealed class LedgerForm3 : DevExpress.XtraEditors.XtraForm
         // when an account was passed to the constructor.
         if (!fstatus)
         {
-            if (!fstr.Equals(string.Empty))
+            if (!initialAccount.Equals(string.Empty))
             {
-                tedName.EditValue = fstr;
+                tedName.EditValue = initialAccount;
                 // The lookup runs first so the account box holds the resolved code before the
                 // query uses it.
                 LookupAccount();
@@ -701,7 +701,7 @@ public sealed class LedgerForm3 : DevExpress.XtraEditors.XtraForm
         this.code = new DevExpress.XtraGrid.Columns.GridColumn();
         this.qsrout = new DevExpress.XtraGrid.Columns.GridColumn();
         this.trnmth = new DevExpress.XtraGrid.Columns.GridColumn();
-        this.descp = new DevExpress.XtraGrid.Columns.GridColumn();
+        this.descriptionColumn = new DevExpress.XtraGrid.Columns.GridColumn();
         this.gridColumn2 = new DevExpress.XtraGrid.Columns.GridColumn();
         this.descp1 = new DevExpress.XtraGrid.Columns.GridColumn();
         this.descp2 = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -1023,7 +1023,7 @@ public sealed class LedgerForm3 : DevExpress.XtraEditors.XtraForm
         this.code,
         this.qsrout,
         this.trnmth,
-        this.descp,
+        this.descriptionColumn,
         this.gridColumn2,
         this.descp1,
         this.descp2,
@@ -1087,19 +1087,19 @@ public sealed class LedgerForm3 : DevExpress.XtraEditors.XtraForm
         // 
         // descp
         // 
-        this.descp.AppearanceHeader.Options.UseTextOptions = true;
-        this.descp.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-        this.descp.Caption = StringTable.ains(1114682231);
-        this.descp.FieldName = StringTable.ains(1114687429);
-        this.descp.Name = StringTable.ains(1114642913);
-        this.descp.OptionsColumn.AllowEdit = false;
-        this.descp.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
-        this.descp.OptionsColumn.ReadOnly = true;
-        this.descp.OptionsFilter.AllowAutoFilter = false;
-        this.descp.OptionsFilter.AllowFilter = false;
-        this.descp.Visible = true;
-        this.descp.VisibleIndex = 3;
-        this.descp.Width = 34;
+        this.descriptionColumn.AppearanceHeader.Options.UseTextOptions = true;
+        this.descriptionColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+        this.descriptionColumn.Caption = StringTable.ains(1114682231);
+        this.descriptionColumn.FieldName = StringTable.ains(1114687429);
+        this.descriptionColumn.Name = StringTable.ains(1114642913);
+        this.descriptionColumn.OptionsColumn.AllowEdit = false;
+        this.descriptionColumn.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+        this.descriptionColumn.OptionsColumn.ReadOnly = true;
+        this.descriptionColumn.OptionsFilter.AllowAutoFilter = false;
+        this.descriptionColumn.OptionsFilter.AllowFilter = false;
+        this.descriptionColumn.Visible = true;
+        this.descriptionColumn.VisibleIndex = 3;
+        this.descriptionColumn.Width = 34;
         // 
         // gridColumn2
         // 

@@ -172,15 +172,15 @@ public sealed class LedgerListForm : XtraForm
 				this.statusDropDownButton.Visible = false;
 			}
 		}
-		ValueConverter.aopc(this.bottomPanel);
-		ValueConverter.aopc(this.newButton);
-		ValueConverter.aopc(this.editButton);
-		ValueConverter.aopc(this.deleteButton);
-		ValueConverter.aopc(this.closeButton);
-		ValueConverter.aopc(this.nextPageButton);
-		ValueConverter.aopc(this.previousPageButton);
-		ValueConverter.aopc(this.extraButton);
-		ValueConverter.aopc(this.statusDropDownButton);
+		ValueConverter.ApplyButtonLook(this.bottomPanel);
+		ValueConverter.ApplyButtonLook(this.newButton);
+		ValueConverter.ApplyButtonLook(this.editButton);
+		ValueConverter.ApplyButtonLook(this.deleteButton);
+		ValueConverter.ApplyButtonLook(this.closeButton);
+		ValueConverter.ApplyButtonLook(this.nextPageButton);
+		ValueConverter.ApplyButtonLook(this.previousPageButton);
+		ValueConverter.ApplyButtonLook(this.extraButton);
+		ValueConverter.ApplyButtonLook(this.statusDropDownButton);
 	}
 
 	/// <summary>
@@ -316,8 +316,8 @@ public sealed class LedgerListForm : XtraForm
 		ValueConverter.AddGridColumn(this.gridView, StringTable.ains(1114689368), StringTable.ains(1114681173), StringTable.ains(1114681173), 70, false, string.Empty, true, 1);
 		ValueConverter.AddGridColumn(this.gridView, StringTable.ains(1115367461), StringTable.ains(1115367626), StringTable.ains(1115367626), 100, false, string.Empty, true, 1);
 		ValueConverter.AddGridColumn(this.gridView, StringTable.ains(1114686122), StringTable.ains(1114680024), StringTable.ains(1114680024), 150, false, string.Empty, true, 1);
-		ValueConverter.AddGridColumn(this.gridView, StringTable.ains(1114760780), StringTable.ains(1114915893), StringTable.ains(1114915893), 130, false, StringTable.ains(1114674954) + AppSettings.aohd.ToString(), true, 1);
-		ValueConverter.AddGridColumn(this.gridView, StringTable.ains(1114637804), StringTable.ains(1114915844), StringTable.ains(1114915844), 130, false, StringTable.ains(1114674954) + AppSettings.aohd.ToString(), true, 1);
+		ValueConverter.AddGridColumn(this.gridView, StringTable.ains(1114760780), StringTable.ains(1114915893), StringTable.ains(1114915893), 130, false, StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals.ToString(), true, 1);
+		ValueConverter.AddGridColumn(this.gridView, StringTable.ains(1114637804), StringTable.ains(1114915844), StringTable.ains(1114915844), 130, false, StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals.ToString(), true, 1);
 		ValueConverter.AddGridColumn(this.gridView, StringTable.ains(1114700271), StringTable.ains(1114700191), StringTable.ains(1114700191), 80, false, StringTable.ains(1114674954), true, 1);
 		ValueConverter.AddGridColumn(this.gridView, StringTable.ains(1114700171), StringTable.ains(1114700219), StringTable.ains(1114700219), 80, false, StringTable.ains(1114674954), true, 1);
 		ValueConverter.AddGridColumn(this.gridView, StringTable.ains(1114700215), StringTable.ains(1114698643), StringTable.ains(1114698643), 80, false, StringTable.ains(1114674954), true, 1);
@@ -416,15 +416,15 @@ public sealed class LedgerListForm : XtraForm
 		}
 		if (this.statusComboBox.Text.Equals(StringTable.ains(1114699996)))
 		{
-			filter = filter + StringTable.ains(1115371014) + DocumentTypes.afxv + StringTable.ains(1114638199);
+			filter = filter + StringTable.ains(1115371014) + DocumentTypes.EntryEdit3 + StringTable.ains(1114638199);
 		}
 		else if (this.statusComboBox.Text.Equals(StringTable.ains(1114699976)))
 		{
-			filter = filter + StringTable.ains(1115371014) + DocumentTypes.afxw + StringTable.ains(1114638199);
+			filter = filter + StringTable.ains(1115371014) + DocumentTypes.EntryEdit3Alt + StringTable.ains(1114638199);
 		}
 		else
 		{
-			filter = StringTable.ains(1115371216) + DocumentTypes.afxv + StringTable.ains(1114637422) + DocumentTypes.afxw + StringTable.ains(1114637338);
+			filter = StringTable.ains(1115371216) + DocumentTypes.EntryEdit3 + StringTable.ains(1114637422) + DocumentTypes.EntryEdit3Alt + StringTable.ains(1114637338);
 		}
 		filter = StringTable.ains(1115371244);
 		filter = filter + StringTable.ains(1114637675);
@@ -456,7 +456,7 @@ public sealed class LedgerListForm : XtraForm
 		{
 			return;
 		}
-		// Page arithmetic is ceiling division by the page size AppSettings.aogw. With a page size
+		// Page arithmetic is ceiling division by the page size AppSettings.RecordPageSize. With a page size
 		// of 50, 120 records give 2 pages plus a remainder, so 3 pages, and 100 records give
 		// exactly 2. Zero records give zero pages.
 		if (table.Rows.Count > 0)
@@ -464,13 +464,13 @@ public sealed class LedgerListForm : XtraForm
 			recordCount = Convert.ToInt64(table.Rows[0][StringTable.ains(1114637804)]);
 		}
 		this.countQuery = null;
-		if (recordCount % AppSettings.aogw == (long)0)
+		if (recordCount % AppSettings.RecordPageSize == (long)0)
 		{
-			pageTotal = recordCount / AppSettings.aogw;
+			pageTotal = recordCount / AppSettings.RecordPageSize;
 		}
 		else
 		{
-			pageTotal = recordCount / AppSettings.aogw + (long)1;
+			pageTotal = recordCount / AppSettings.RecordPageSize + (long)1;
 		}
 		this.pageCount = pageTotal;
 		// A filter change can shrink the result, leaving the current page past the end. Going back
@@ -530,7 +530,7 @@ public sealed class LedgerListForm : XtraForm
 		// The OFFSET is pageIndex times the page size, so page 3 (pageIndex 2) with a page size of
 		// 50 skips 100 rows. The LIMIT is the same page size used in the page count above, so the
 		// two queries agree on the number of pages.
-		pageSql = string.Concat(new string[] { pageSql, StringTable.ains(1114636831), AppSettings.aogw.ToString(), StringTable.ains(1114636812), (this.pageIndex * AppSettings.aogw).ToString(), StringTable.ains(1114674021) });
+		pageSql = string.Concat(new string[] { pageSql, StringTable.ains(1114636831), AppSettings.RecordPageSize.ToString(), StringTable.ains(1114636812), (this.pageIndex * AppSettings.RecordPageSize).ToString(), StringTable.ains(1114674021) });
 		this.pageQuery.SetSql(pageSql);
 		this.pageQuery.AddParameter(StringTable.ains(1114698231), StringTable.ains(1114637616) + this.searchTextEdit.Text + StringTable.ains(1114637616));
 		this.pageQuery.AddParameter(StringTable.ains(1114637786), StringTable.ains(1114637616) + this.searchTextEdit.Text + StringTable.ains(1114637616));
@@ -551,14 +551,14 @@ public sealed class LedgerListForm : XtraForm
 			return;
 		}
 		// Adds a display column holding the status text for each row, set from the raw status
-		// field. Only rows whose status equals DocumentTypes.afxw get the second label; every
+		// field. Only rows whose status equals DocumentTypes.EntryEdit3Alt get the second label; every
 		// other value gets the first. OnGridClick reads this column to enable or disable the
 		// status button.
 		table.Columns.Add(StringTable.ains(1114637910), typeof(string));
 		int rowIndex = 0;
 		foreach (DataRow dataRow in table.Rows)
 		{
-			if (ValueConverter.ToText(dataRow[StringTable.ains(1114687429)]).Equals(DocumentTypes.afxw))
+			if (ValueConverter.ToText(dataRow[StringTable.ains(1114687429)]).Equals(DocumentTypes.EntryEdit3Alt))
 			{
 				table.Rows[rowIndex][StringTable.ains(1114637910)] = StringTable.ains(1114699976);
 			}
@@ -650,7 +650,7 @@ public sealed class LedgerListForm : XtraForm
 		{
 			return;
 		}
-		EntryEditForm3 editForm = new EntryEditForm3(DocumentTypes.afxv)
+		EntryEditForm3 editForm = new EntryEditForm3(DocumentTypes.EntryEdit3)
 		{
 			ApprovalReason = value
 		};
@@ -759,8 +759,8 @@ public sealed class LedgerListForm : XtraForm
 		ValueConverter.SetProgress(0);
 		string errorText = string.Empty;
 		RecordWriter3 _bulkSQL = new RecordWriter3();
-		this.journalWriter.ajzj(veli_no, ref _bulkSQL);
-		this.priceCalculator.urf(veli_no, userName, ref _bulkSQL);
+		this.journalWriter.WriteHeader(veli_no, ref _bulkSQL);
+		this.priceCalculator.RemovePaymentEntries(veli_no, userName, ref _bulkSQL);
 		this.ReverseDetailEntries(veli_no, ref _bulkSQL);
 		if (_bulkSQL == null)
 		{
@@ -782,7 +782,7 @@ public sealed class LedgerListForm : XtraForm
 		// with its error text, and no audit entry is made.
 		if (result == 0)
 		{
-			NoOpHelper.WriteAudit(NoOpHelper.AuditAction.puanListesi, string.Empty, StringTable.ains(1115369361), string.Empty, veli_no, NoOpHelper.AuditSource.Delete, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, System.Windows.Forms.Application.ProductVersion, derece);
+			NoOpHelper.WriteAudit(NoOpHelper.AuditAction.puanListesi, string.Empty, StringTable.ains(1115369361), string.Empty, veli_no, NoOpHelper.AuditSource.Delete, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, System.Windows.Forms.Application.ProductVersion, derece);
 			return;
 		}
 		ErrorReporter.Show(string.Format(StringTable.ains(1115244322), veli_no), errorText);
@@ -1096,7 +1096,7 @@ public sealed class LedgerListForm : XtraForm
 			System.Windows.Forms.MessageBox.Show(this.errorMessage, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
-		DetailForm3 detailForm = new DetailForm3(ActionKeys.amkj, this.selectedId, this);
+		DetailForm3 detailForm = new DetailForm3(ActionKeys.EntryEdit3Detail, this.selectedId, this);
 		detailForm.llp();
 	}
 

@@ -1,5 +1,5 @@
 /// <summary>
-/// Fills lookups and resolves codes from the static dictionaries CodeTable.cau and CodeTable.cav.
+/// Fills lookups and resolves codes from the static dictionaries CodeTable.Names and CodeTable.Titles.
 /// </summary>
 internal sealed class LookUpPopulator {
 /*
@@ -32,7 +32,7 @@ internal sealed class LookUpPopulator {
     string found = string.Empty;
     string result = string.Empty;
 
-    if (CodeTable.cau.TryGetValue(code, out found)) { 
+    if (CodeTable.Names.TryGetValue(code, out found)) { 
       result = found;
     }
     return result;      
@@ -43,7 +43,7 @@ internal sealed class LookUpPopulator {
     string found = string.Empty;
     string result = string.Empty;
 
-    if (CodeTable.cav.TryGetValue(code, out found)) { 
+    if (CodeTable.Titles.TryGetValue(code, out found)) { 
       result = found;
     }
     return result;             
@@ -57,7 +57,7 @@ internal sealed class LookUpPopulator {
     string found = string.Empty;
     string result = string.Empty;
 
-    if (CodeTable.cav.TryGetValue(code, out found)) { 
+    if (CodeTable.Titles.TryGetValue(code, out found)) { 
       result = found;
     }
     return result;                   
@@ -68,7 +68,7 @@ internal sealed class LookUpPopulator {
     string found = string.Empty;
     string result = string.Empty;
 
-    if (CodeTable.cau.TryGetValue(code, out found)) { 
+    if (CodeTable.Names.TryGetValue(code, out found)) { 
       result = found;
     }
     return result;                         
@@ -96,7 +96,7 @@ internal sealed class LookUpPopulator {
     
     table.Rows.InsertAt(row, 0);
     
-    foreach(System.Collections.Generic.KeyValuePair<string, string> entry in CodeTable.cau) {
+    foreach(System.Collections.Generic.KeyValuePair<string, string> entry in CodeTable.Names) {
       row = table.NewRow();
       row[StringTable.ains(1114680773)] = entry.Key;
       // The second column joins code and name, so with showDescription the editor displays both

@@ -29,8 +29,8 @@ public sealed class LookupForm3 : ValueDialogBase
     }
 
     public string ShowData() { return this.StoredText("ShowData"); }
-    public int aujh() { return this.ShowValues(); }
+    public int ShowAndGetResult() { return this.ShowValues(); }
     public object auji() { return this.StoredValue("auji"); }
     /// <summary>Redraws the window; the program calls it on the open ones after a save.</summary>
-    public void axb() { this.Refresh(); }
+    public void RefreshList() { this.Refresh(); }
 }

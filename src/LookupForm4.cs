@@ -24,8 +24,8 @@ public sealed class LookupForm4 : ValueDialogBase
     }
 
     public string SelectDocument() { return this.StoredText("SelectDocument"); }
-    public int avfx() { return this.ShowValues(); }
+    public int ShowAndGetResult() { return this.ShowValues(); }
     public object avfy() { return this.StoredValue("avfy"); }
     /// <summary>Redraws the window; the program calls it on the open ones after a save.</summary>
-    public void uqa() { this.Refresh(); }
+    public void RefreshList() { this.Refresh(); }
 }

@@ -28,14 +28,14 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
         public MainForm Owner;
 
         // The backup script has run and logText holds its output, so the log can be viewed.
-        public void ahdq()
+        public void ShowViewLogButton()
         {
             Owner.btnViewLog.Visible = true;
         }
 
         // End of the run. A positive value (the marker found in the script output, or failed
         // steps) counts as a failure.
-        public void ahdr()
+        public void FinishRun()
         {
             if (ErrorCount > 0)
             {
@@ -158,7 +158,7 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
             // runs on the UI thread. Invoke blocks until the callback returns, so the recreate
             // steps do not start until the UI has handled the backup result.
             this.logText = output;
-            this.Invoke(new RunCallback(context.ahdq));
+            this.Invoke(new RunCallback(context.ShowViewLogButton));
         }
 
         // Status text is pushed before each group of steps, so the user sees which group is
@@ -1025,14 +1025,14 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
         // The audit entry is written once per run, after every step has been tried, whatever the
         // failure count. Comments is a public field, so whatever the caller assigned before the
         // run is recorded with it.
-        NoOpHelper.WriteAudit(NoOpHelper.LogLevel.CRED, string.Empty, StringTable.ains(1114942024), NoOpHelper.AuditSource.AUTH0, PermissionChecker.ChildSettings, AppSettings.aoik,
+        NoOpHelper.WriteAudit(NoOpHelper.LogLevel.CRED, string.Empty, StringTable.ains(1114942024), NoOpHelper.AuditSource.AUTH0, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId,
             ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, Comments);
 
         // Same guard as at 97. The final callback is only marshalled when this code runs off the
         // UI thread.
         if (this.InvokeRequired)
         {
-            this.Invoke(new RunCallback(context.ahdr));
+            this.Invoke(new RunCallback(context.FinishRun));
         }
     }
 
@@ -1105,7 +1105,7 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
         // the empty name is what keeps txtFile unchanged.
         this.saveFileDialog.FileName = String.Empty;
         this.saveFileDialog.Title = StringTable.ains(1114935282);
-        this.saveFileDialog.Filter = AppSettings.aogq;
+        this.saveFileDialog.Filter = AppSettings.BackupDialogFilter;
         this.saveFileDialog.ShowDialog();
 
         // A name that is only whitespace counts as no selection, and it is never copied into the

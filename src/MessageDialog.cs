@@ -39,7 +39,7 @@ public sealed class MessageDialog : XtraForm
     private void OnShown(object sender, System.EventArgs e)
     {
         this.Refresh();
-        ValueConverter.aopc(0u);
+        ValueConverter.RoundAmount(0u);
     }
 
     private void OnOkClick(object sender, System.EventArgs e)

@@ -14,7 +14,7 @@ public class MessageLog
         get { return lines.AsReadOnly(); }
     }
 
-    public void ambg(string message)
+    public void Write(string message)
     {
         lines.Add(DateTime.Now.ToString("HH:mm:ss") + " " + message);
     }

@@ -101,16 +101,16 @@ public sealed class MonthlyEntryForm : XtraForm
         editMode = ValueConverter.EditMode.none;
         // Without the currency feature, the currency and rate columns are hidden. Rates are still
         // filled in and saved.
-        if (!AppSettings.aoly)
+        if (!AppSettings.ForeignCurrencyEnabled)
         {
             colCurrency.Visible = false;
             colRate.Visible = false;
         }
-        ValueConverter.aopc(buttonPanel);
-        ValueConverter.aopc(saveButton);
-        ValueConverter.aopc(refreshButton);
-        ValueConverter.aopc(closeButton);
-        ValueConverter.aopc(importButton);
+        ValueConverter.ApplyButtonLook(buttonPanel);
+        ValueConverter.ApplyButtonLook(saveButton);
+        ValueConverter.ApplyButtonLook(refreshButton);
+        ValueConverter.ApplyButtonLook(closeButton);
+        ValueConverter.ApplyButtonLook(importButton);
     }
     /// <summary>
     /// Prepares the lookups, the grid and the period
@@ -120,7 +120,7 @@ public sealed class MonthlyEntryForm : XtraForm
         appData.SetupLookUpFiltered(codeLookUp, StringTable.ains(1114699693)); 
         if(AppSettings.aoor==AppSettings.UserRole.cashier||AppSettings.aoor==AppSettings.UserRole.custom) 
         { 
-        	journalWriter.PopulateRepositoryLookUpFiltered(accountLookUpEdit, AppSettings.aooa); 
+        	journalWriter.PopulateRepositoryLookUpFiltered(accountLookUpEdit, AppSettings.LookupAccountCode2); 
         } 
         else 
         { 
@@ -130,10 +130,10 @@ public sealed class MonthlyEntryForm : XtraForm
         InitializeTable();
 
         ValueConverter.FormatQuantity(rateEdit);
-        ValueConverter.aope(amountEdit);
-        ValueConverter.aopd(colRate);
+        ValueConverter.FormatAmountComponent(amountEdit);
+        ValueConverter.ApplyEditorLook(colRate);
         ValueConverter.FormatAmount(colAmount);
-        ValueConverter.aopc(dateEdit);
+        ValueConverter.ApplyButtonLook(dateEdit);
 
         // Example: year 2024 and month 3 in settings give 1 March 2024, 00:00.
         this.periodStart = new DateTime(AppSettings.PeriodYear, AppSettings.PeriodMonth, 1);
@@ -445,7 +445,7 @@ public sealed class MonthlyEntryForm : XtraForm
     	// delete, update and insert succeeded.
     	if(p2==0)
     	{
-            NoOpHelper.WriteAudit(NoOpHelper.AuditAction.save, this.codeLookUp.EditValue.ToString(), StringTable.ains(1115600151), string.Empty, string.Empty, NoOpHelper.AuditSource.application, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, this.auditUser);
+            NoOpHelper.WriteAudit(NoOpHelper.AuditAction.save, this.codeLookUp.EditValue.ToString(), StringTable.ains(1115600151), string.Empty, string.Empty, NoOpHelper.AuditSource.application, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, this.auditUser);
     		ValueConverter.SetProgress(100);
             editMode= ValueConverter.EditMode.none; 
             // editMode is set to none first, so the reload does not ask about discarding changes.
@@ -505,7 +505,7 @@ public sealed class MonthlyEntryForm : XtraForm
         try
         {
             if(queryRunner.Execute()==0)
-                NoOpHelper.WriteAudit(NoOpHelper.AuditAction.update, string.Empty, StringTable.ains(1115599507), string.Empty, string.Empty, NoOpHelper.AuditSource.application, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, this.auditUser);                
+                NoOpHelper.WriteAudit(NoOpHelper.AuditAction.update, string.Empty, StringTable.ains(1115599507), string.Empty, string.Empty, NoOpHelper.AuditSource.application, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, this.auditUser);                
         }
         catch (Exception)
         {
@@ -709,7 +709,7 @@ public sealed class MonthlyEntryForm : XtraForm
 
         }
 
-        if (nfm.Equals(AppSettings.aogz))
+        if (nfm.Equals(AppSettings.LocalCurrency))
         {
             ((ColumnView)entryView).SetRowCellValue(e.RowHandle, StringTable.ains(1114680047), 1); 
         } 

@@ -20,7 +20,7 @@ public sealed class MonthlyReportForm3 : XtraForm
     private DateTime rangeStart;
     private DateTime rangeEnd;
     private IContainer components;
-    private SimpleButton tutup;
+    private SimpleButton btnClose;
     private SimpleButton btncetak;
     private SimpleButton btnlihat;
     private GroupBox groupBox1;
@@ -28,7 +28,7 @@ public sealed class MonthlyReportForm3 : XtraForm
     private ComboBoxEdit cboBulan;
     private LabelControl labelControl2;
     private LabelControl lblPeriode;
-    private DataSet dsbgh = new DataSet("ds_lci00vr09");
+    private DataSet reportData = new DataSet("ds_lci00vr09");
     private string semuacabang = string.Empty;
     private string _namalaporan = string.Empty;
 
@@ -85,7 +85,7 @@ public sealed class MonthlyReportForm3 : XtraForm
     {
         // The previous header table is dropped so a repeated click sends exactly one table to the
         // report.
-        this.dsbgh.Tables.Clear();
+        this.reportData.Tables.Clear();
         // Recomputed here so the header matches the current combo and spin values even if no
         // change event fired.
         this.UpdatePeriod();
@@ -130,7 +130,7 @@ public sealed class MonthlyReportForm3 : XtraForm
         // must define one such field per month.
         entries.UpdateField("KETSBELUM" + Convert.ToString(this.cboBulan.SelectedIndex + 1), StringTable.GetString(1114675138));
         dataTable = entries.GetTable();
-        this.dsbgh.Tables.Add(dataTable);
+        this.reportData.Tables.Add(dataTable);
     }
 
     private void Form_Load(object sender, System.EventArgs e)
@@ -144,14 +144,14 @@ public sealed class MonthlyReportForm3 : XtraForm
         this.PrepareReportData();
         // The folder path already ends in a backslash, so the joined path holds a doubled
         // separator before the design name.
-        ControlBinder.ShowReportWindow(this.semuacabang + @"\" + jobname + AppSettings.ReportExtension, this.dsbgh);
+        ControlBinder.ShowReportWindow(this.semuacabang + @"\" + jobname + AppSettings.ReportExtension, this.reportData);
     }
 
     private void btncetak_Click(object sender, System.EventArgs e)
     {
         string jobname = this._namalaporan;
         this.PrepareReportData();
-        ControlBinder.ShowPreviewWindow(this.semuacabang + @"\" + jobname + AppSettings.ReportExtension, this.dsbgh);
+        ControlBinder.ShowPreviewWindow(this.semuacabang + @"\" + jobname + AppSettings.ReportExtension, this.reportData);
     }
 
     private void tutup_Click(object sender, System.EventArgs e)
@@ -187,7 +187,7 @@ public sealed class MonthlyReportForm3 : XtraForm
         this.cboBulan = new ComboBoxEdit();
         this.btnlihat = new SimpleButton();
         this.btncetak = new SimpleButton();
-        this.tutup = new SimpleButton();
+        this.btnClose = new SimpleButton();
         this.groupBox1.SuspendLayout();
         this.speTahun.Properties.BeginInit();
         this.cboBulan.Properties.BeginInit();
@@ -248,20 +248,20 @@ public sealed class MonthlyReportForm3 : XtraForm
         this.btncetak.TabIndex = 4;
         this.btncetak.Text = "&Print";
         this.btncetak.Click += new EventHandler(this.btncetak_Click);
-        this.tutup.Image = Resources.Tutup_16;
-        this.tutup.Location = new Point(0x1dc, 0x93);
-        this.tutup.Name = "tutup";
-        this.tutup.Size = new Size(0x54, 0x18);
-        this.tutup.TabIndex = 1;
-        this.tutup.Text = "&Tutup";
-        this.tutup.Click += new EventHandler(this.tutup_Click);
+        this.btnClose.Image = Resources.Tutup_16;
+        this.btnClose.Location = new Point(0x1dc, 0x93);
+        this.btnClose.Name = "tutup";
+        this.btnClose.Size = new Size(0x54, 0x18);
+        this.btnClose.TabIndex = 1;
+        this.btnClose.Text = "&Tutup";
+        this.btnClose.Click += new EventHandler(this.tutup_Click);
         base.AutoScaleDimensions = new SizeF(6f, 13f);
         base.AutoScaleMode = AutoScaleMode.Font;
         base.ClientSize = new Size(583, 203);
         base.Controls.Add(this.groupBox1);
         base.Controls.Add(this.btnlihat);
         base.Controls.Add(this.btncetak);
-        base.Controls.Add(this.tutup);
+        base.Controls.Add(this.btnClose);
         base.Name = "MonthlyReportForm3";
         this.Text = "Daftar Hadiah";
         base.Load += new EventHandler(this.Form_Load);

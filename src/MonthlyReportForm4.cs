@@ -85,7 +85,7 @@ public sealed class MonthlyReportForm4 : DevExpress.XtraEditors.XtraForm
 		detailReportName = "ngapid";
 
 		// Preview stays disabled if either this setting is off or the license mode is nb.
-		if (!AppSettings.aohy)
+		if (!AppSettings.AllowReportListEdit)
 		{
 			this.buttonPreview.Enabled = false;
 		}
@@ -219,11 +219,11 @@ public sealed class MonthlyReportForm4 : DevExpress.XtraEditors.XtraForm
 		// Any other operation returns 0.
 		if (operation.Equals("DIVIDE") || operation.Equals(string.Empty))
 		{
-			result = Math.Round(value / by, AppSettings.aohd);
+			result = Math.Round(value / by, AppSettings.PriceRoundingDecimals);
 		}
 		else if (operation.Equals("KALI"))
 		{
-			result = Math.Round(value * by, AppSettings.aohd);
+			result = Math.Round(value * by, AppSettings.PriceRoundingDecimals);
 		}
 		return result;
 	}
@@ -235,24 +235,24 @@ public sealed class MonthlyReportForm4 : DevExpress.XtraEditors.XtraForm
 		DataTable dtTrans = null;
 
 		EntryTable Qrb = new EntryTable();
-		if (AppSettings.aome)
+		if (AppSettings.UseReportStoreName)
 		{
 			//tgl1
-			Qrb.UpdateField("=TglJual1", AppSettings.aooi);
+			Qrb.UpdateField("=TglJual1", AppSettings.ReportStoreName);
 		}
 		else
 		{
 			Qrb.UpdateField("=TglJual1", AppSettingsCache.GetValue2("select tanggaljualawal from parameter"));
 		}
 
-		if (AppSettings.aomd)
+		if (AppSettings.UseReportMerchantFields)
 		{
 			//tgl2
-			Qrb.UpdateField("=TglJual2", AppSettings.aoof);
+			Qrb.UpdateField("=TglJual2", AppSettings.ReportMerchantName);
 			//jam1
-			Qrb.UpdateField("=Jam1", AppSettings.aoog);
+			Qrb.UpdateField("=Jam1", AppSettings.ReportMerchantCode);
 			//jam2
-			Qrb.UpdateField("=Jam2", AppSettings.aooh);
+			Qrb.UpdateField("=Jam2", AppSettings.ReportOperatorName);
 		}
 		else
 		{
@@ -303,7 +303,7 @@ public sealed class MonthlyReportForm4 : DevExpress.XtraEditors.XtraForm
 
 		// reportPath already ends with a backslash, so the built path contains a doubled
 		// separator.
-		ControlBinder.ShowReportWindow(reportPath + @"\" + laporanx + AppSettings.aolf, reportData);
+		ControlBinder.ShowReportWindow(reportPath + @"\" + laporanx + AppSettings.ReportFileSuffix, reportData);
 	}
 
 	private void ShowClick(object sender, EventArgs e)
@@ -323,7 +323,7 @@ public sealed class MonthlyReportForm4 : DevExpress.XtraEditors.XtraForm
 		LoadMonthlyData();
 		LoadParameters();
 
-		ControlBinder.ShowPreviewWindow(reportPath + @"\" + laporanx + AppSettings.aolf, reportData);
+		ControlBinder.ShowPreviewWindow(reportPath + @"\" + laporanx + AppSettings.ReportFileSuffix, reportData);
 	}
 
 	private void CloseClick(object sender, EventArgs e)

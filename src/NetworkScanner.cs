@@ -13,7 +13,7 @@ internal static class NetworkScanner
     /// One item per working adapter: a dictionary from the adapter to the list of its IPv4
     /// address texts.
     /// </summary>
-    public static ArrayList auox()
+    public static ArrayList GetAdapterAddresses()
     {
         ArrayList result = new ArrayList();
         foreach (NetworkInterface adapter in NetworkInterface.GetAllNetworkInterfaces())
@@ -45,7 +45,7 @@ internal static class NetworkScanner
     public static ArrayList GetLocalAddresses()
     {
         ArrayList result = new ArrayList();
-        foreach (Dictionary<NetworkInterface, ArrayList> entry in auox())
+        foreach (Dictionary<NetworkInterface, ArrayList> entry in GetAdapterAddresses())
         {
             foreach (ArrayList addresses in entry.Values)
             {

@@ -30,7 +30,7 @@ public sealed class NewValueDialog : ValueDialogBase
         return this.txtValue.Text.Trim().Length > 0;
     }
 
-    public int amlo(ref string value)
+    public int AskForValue(ref string value)
     {
         this.txtValue.Text = value ?? string.Empty;
         if (this.RunDialog() != 1)

@@ -75,17 +75,17 @@ public sealed partial class PageListForm : XtraForm
         RefreshGrid();
         tool_btn_export.Visible = false;
 
-        if (menuPath.Equals(ActionKeys.amko))
+        if (menuPath.Equals(ActionKeys.LedgerEntryFirstList))
         {
             Text = StringTable.ains(1114644707);
             typeCaption = StringTable.ains(1114644618);
         }
-        else if (menuPath.Equals(ActionKeys.amkp))
+        else if (menuPath.Equals(ActionKeys.LedgerEntrySecondList))
         {
             Text = StringTable.ains(1114644670);
             typeCaption = StringTable.ains(1114644646);
         }
-        else if (menuPath.Equals(ActionKeys.amkq))
+        else if (menuPath.Equals(ActionKeys.LedgerEntry4List))
         {
             Text = StringTable.ains(1114644813);
             typeCaption = StringTable.ains(1114644855);
@@ -102,15 +102,15 @@ public sealed partial class PageListForm : XtraForm
             O_UpdateOperateState();
         }
 
-        ValueConverter.aopc(ct_panel_status);
-        ValueConverter.aopc(tool_btn_view);
-        ValueConverter.aopc(tool_btn_test);
-        ValueConverter.aopc(tool_btn_edit);
-        ValueConverter.aopc(tool_btn_exit);
-        ValueConverter.aopc(tool_btn_next);
-        ValueConverter.aopc(tool_btn_pre);
-        ValueConverter.aopc(tool_btn_export);
-        ValueConverter.aopc(simpleButton_status);
+        ValueConverter.ApplyButtonLook(ct_panel_status);
+        ValueConverter.ApplyButtonLook(tool_btn_view);
+        ValueConverter.ApplyButtonLook(tool_btn_test);
+        ValueConverter.ApplyButtonLook(tool_btn_edit);
+        ValueConverter.ApplyButtonLook(tool_btn_exit);
+        ValueConverter.ApplyButtonLook(tool_btn_next);
+        ValueConverter.ApplyButtonLook(tool_btn_pre);
+        ValueConverter.ApplyButtonLook(tool_btn_export);
+        ValueConverter.ApplyButtonLook(simpleButton_status);
     }
 
     private void InitializeRightKeyMenu()
@@ -244,15 +244,15 @@ public sealed partial class PageListForm : XtraForm
         gridMenu.AddStandardButtons(true, true, true, false, false);
         gridMenu.AddHandler(new GridContextMenu.ItemInvokedHandler(onSelectedIndexChanged_ConditionSearch));
 
-        if (menuPath.Equals(ActionKeys.amko))
+        if (menuPath.Equals(ActionKeys.LedgerEntryFirstList))
         {
             typeCaption = StringTable.ains(1114644618);
         }
-        else if (menuPath.Equals(ActionKeys.amkp))
+        else if (menuPath.Equals(ActionKeys.LedgerEntrySecondList))
         {
             typeCaption = StringTable.ains(1114644646);
         }
-        else if (menuPath.Equals(ActionKeys.amkq))
+        else if (menuPath.Equals(ActionKeys.LedgerEntry4List))
         {
             typeCaption = StringTable.ains(1114644855);
         }
@@ -262,7 +262,7 @@ public sealed partial class PageListForm : XtraForm
         ValueConverter.AddGridColumn(myGridView_user, typeCaption, StringTable.ains(1114644793), StringTable.ains(1114644793), 150, false, string.Empty, true, 1);
         ValueConverter.AddGridColumn(myGridView_user, StringTable.ains(1114686122), StringTable.ains(1114680024), StringTable.ains(1114680024), 200, false, string.Empty, true, 1);
         ValueConverter.AddGridColumn(myGridView_user, StringTable.ains(1114689368), StringTable.ains(1114681173), StringTable.ains(1114681173), 70, false, string.Empty, true, 1);
-        ValueConverter.AddGridColumn(myGridView_user, StringTable.ains(1114698715), StringTable.ains(1114698715), StringTable.ains(1114698715), 100, false, StringTable.ains(1114674954) + AppSettings.aohd.ToString(), true, 1);
+        ValueConverter.AddGridColumn(myGridView_user, StringTable.ains(1114698715), StringTable.ains(1114698715), StringTable.ains(1114698715), 100, false, StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals.ToString(), true, 1);
         ValueConverter.AddGridColumn(myGridView_user, StringTable.ains(1114700271), StringTable.ains(1114700191), StringTable.ains(1114700191), 80, false, string.Empty, true, 1);
         ValueConverter.AddGridColumn(myGridView_user, StringTable.ains(1114700171), StringTable.ains(1114700219), StringTable.ains(1114700219), 80, false, string.Empty, true, 1);
         ValueConverter.AddGridColumn(myGridView_user, StringTable.ains(1114700215), StringTable.ains(1114698643), StringTable.ains(1114698643), 80, false, string.Empty, true, 1);
@@ -334,57 +334,57 @@ public sealed partial class PageListForm : XtraForm
 
         if (!menuPath.Equals(string.Empty))
         {
-            if (menuPath.Equals(ActionKeys.amko))
+            if (menuPath.Equals(ActionKeys.LedgerEntryFirstList))
             {
                 if (comboBoxEdit_transType.Text.Equals(StringTable.ains(1114699996)))
                 {
-                    condition = condition + StringTable.ains(1114648076) + DocumentTypes.afzi + StringTable.ains(1114638199);
+                    condition = condition + StringTable.ains(1114648076) + DocumentTypes.LedgerEntryFirst + StringTable.ains(1114638199);
                 }
                 else if (comboBoxEdit_transType.Text.Equals(StringTable.ains(1114699976)))
                 {
-                    condition = condition + StringTable.ains(1114648076) + DocumentTypes.afzj + StringTable.ains(1114638199);
+                    condition = condition + StringTable.ains(1114648076) + DocumentTypes.LedgerEntryFirstAlt + StringTable.ains(1114638199);
                 }
                 else
                 {
                     // With no submission mode chosen, the clause covers both document types of
                     // this kind. It is assigned rather than appended, replacing anything built so
                     // far.
-                    condition = StringTable.ains(1114648096) + DocumentTypes.afzi + StringTable.ains(1114637422) + DocumentTypes.afzj + StringTable.ains(1114637338);
+                    condition = StringTable.ains(1114648096) + DocumentTypes.LedgerEntryFirst + StringTable.ains(1114637422) + DocumentTypes.LedgerEntryFirstAlt + StringTable.ains(1114637338);
                 }
             }
-            if (menuPath.Equals(ActionKeys.amkp))
+            if (menuPath.Equals(ActionKeys.LedgerEntrySecondList))
             {
                 if (comboBoxEdit_transType.Text.Equals(StringTable.ains(1114699996)))
                 {
-                    condition = condition + StringTable.ains(1114648076) + DocumentTypes.afzk + StringTable.ains(1114638199);
+                    condition = condition + StringTable.ains(1114648076) + DocumentTypes.LedgerEntrySecond + StringTable.ains(1114638199);
                 }
                 else if (comboBoxEdit_transType.Text.Equals(StringTable.ains(1114699976)))
                 {
-                    condition = condition + StringTable.ains(1114648076) + DocumentTypes.afzl + StringTable.ains(1114638199);
+                    condition = condition + StringTable.ains(1114648076) + DocumentTypes.LedgerEntrySecondAlt + StringTable.ains(1114638199);
                 }
                 else
                 {
-                    condition = StringTable.ains(1114648096) + DocumentTypes.afzk + StringTable.ains(1114637422) + DocumentTypes.afzl + StringTable.ains(1114637338);
+                    condition = StringTable.ains(1114648096) + DocumentTypes.LedgerEntrySecond + StringTable.ains(1114637422) + DocumentTypes.LedgerEntrySecondAlt + StringTable.ains(1114637338);
                 }
             }
-            if (menuPath.Equals(ActionKeys.amkq))
+            if (menuPath.Equals(ActionKeys.LedgerEntry4List))
             {
                 if (comboBoxEdit_transType.Text.Equals(StringTable.ains(1114699996)))
                 {
-                    condition = condition + StringTable.ains(1114648076) + DocumentTypes.afzm + StringTable.ains(1114638199);
+                    condition = condition + StringTable.ains(1114648076) + DocumentTypes.LedgerEntry4 + StringTable.ains(1114638199);
                 }
                 else if (comboBoxEdit_transType.Text.Equals(StringTable.ains(1114699976)))
                 {
-                    condition = condition + StringTable.ains(1114648076) + DocumentTypes.afzn + StringTable.ains(1114638199);
+                    condition = condition + StringTable.ains(1114648076) + DocumentTypes.LedgerEntry4Alt + StringTable.ains(1114638199);
                 }
                 else
                 {
-                    condition = StringTable.ains(1114648096) + DocumentTypes.afzm + StringTable.ains(1114637422) + DocumentTypes.afzn + StringTable.ains(1114637338);
+                    condition = StringTable.ains(1114648096) + DocumentTypes.LedgerEntry4 + StringTable.ains(1114637422) + DocumentTypes.LedgerEntry4Alt + StringTable.ains(1114637338);
                 }
             }
         }
 
-        // Users who pass this view check get an extra clause tying results to AppSettings.aogx. It
+        // Users who pass this view check get an extra clause tying results to AppSettings.OfficeCode. It
         // is appended to both the page and the count query, so the two always filter the same
         // rows.
         if (permissionChecker.HasAccess(StringTable.ains(1114648262), PermissionChecker.AccessLevel.View, false))
@@ -440,13 +440,13 @@ public sealed partial class PageListForm : XtraForm
 
         // Ceiling division for the page count. For example, 45 records at 20 per page gives 2
         // pages with remainder 5, so 3 pages; 40 records gives exactly 2; 0 records gives 0.
-        if (recordCount % AppSettings.aogw == 0L)
+        if (recordCount % AppSettings.RecordPageSize == 0L)
         {
-            pageTotal = recordCount / AppSettings.aogw;
+            pageTotal = recordCount / AppSettings.RecordPageSize;
         }
         else
         {
-            pageTotal = recordCount / AppSettings.aogw + 1L;
+            pageTotal = recordCount / AppSettings.RecordPageSize + 1L;
         }
         pageCount = pageTotal;
         // A filter change can shrink the result so the remembered page no longer exists. In that
@@ -510,7 +510,7 @@ public sealed partial class PageListForm : XtraForm
         }
         // Page size and offset are written into the SQL text. For example, pageIndex 2 with 20 per
         // page gives an offset of 40.
-        pageSql = pageSql + StringTable.ains(1114636831) + AppSettings.aogw.ToString() + StringTable.ains(1114636812) + (pageIndex * AppSettings.aogw).ToString() + StringTable.ains(1114674021);
+        pageSql = pageSql + StringTable.ains(1114636831) + AppSettings.RecordPageSize.ToString() + StringTable.ains(1114636812) + (pageIndex * AppSettings.RecordPageSize).ToString() + StringTable.ains(1114674021);
 
         pageQuery.SetSql(pageSql);
         pageQuery.AddParameter(StringTable.ains(1114698231), (object)(StringTable.ains(1114637616) + textEdit_search_content.Text + StringTable.ains(1114637616)));
@@ -536,7 +536,7 @@ public sealed partial class PageListForm : XtraForm
         foreach (DataRow row in table.Rows)
         {
             transType = ValueConverter.ToText(row[StringTable.ains(1114687429)]);
-            if (transType.Equals(DocumentTypes.afzj) || transType.Equals(DocumentTypes.afzl) || transType.Equals(DocumentTypes.afzn))
+            if (transType.Equals(DocumentTypes.LedgerEntryFirstAlt) || transType.Equals(DocumentTypes.LedgerEntrySecondAlt) || transType.Equals(DocumentTypes.LedgerEntry4Alt))
             {
                 row[StringTable.ains(1114637910)] = StringTable.ains(1114699976);
             }
@@ -623,14 +623,14 @@ public sealed partial class PageListForm : XtraForm
     /// </summary>
     private void O_simpleButton_record_view_Click(object sender, EventArgs e)
     {
-        if (menuPath.Equals(ActionKeys.amko))
+        if (menuPath.Equals(ActionKeys.LedgerEntryFirstList))
         {
             string note;
             if (!permissionChecker.CheckPermission(StringTable.ains(1114645592), PermissionChecker.AccessLevel.Add, true, out note))
             {
                 return;
             }
-            LedgerEntryForm form = new LedgerEntryForm(DocumentTypes.afzi);
+            LedgerEntryForm form = new LedgerEntryForm(DocumentTypes.LedgerEntryFirst);
             form.AuthorizationNote = note;
             // When this call returns true the form is not shown.
             if (ValueConverter.IsFormOpen(form, MdiParent, false, true))
@@ -641,14 +641,14 @@ public sealed partial class PageListForm : XtraForm
             form.Show();
             return;
         }
-        if (menuPath.Equals(ActionKeys.amkp))
+        if (menuPath.Equals(ActionKeys.LedgerEntrySecondList))
         {
             string note;
             if (!permissionChecker.CheckPermission(StringTable.ains(1114645576), PermissionChecker.AccessLevel.Add, true, out note))
             {
                 return;
             }
-            LedgerEntryForm form = new LedgerEntryForm(DocumentTypes.afzk);
+            LedgerEntryForm form = new LedgerEntryForm(DocumentTypes.LedgerEntrySecond);
             form.AuthorizationNote = note;
             if (ValueConverter.IsFormOpen(form, MdiParent, false, true))
             {
@@ -658,14 +658,14 @@ public sealed partial class PageListForm : XtraForm
             form.Show();
             return;
         }
-        if (menuPath.Equals(ActionKeys.amkq))
+        if (menuPath.Equals(ActionKeys.LedgerEntry4List))
         {
             string note;
             if (!permissionChecker.CheckPermission(StringTable.ains(1114648420), PermissionChecker.AccessLevel.Add, true, out note))
             {
                 return;
             }
-            LedgerEntryForm4 form = new LedgerEntryForm4(DocumentTypes.afzm);
+            LedgerEntryForm4 form = new LedgerEntryForm4(DocumentTypes.LedgerEntry4);
             form.currentReference = note;
             if (ValueConverter.IsFormOpen(form, MdiParent, false, true))
             {
@@ -678,7 +678,7 @@ public sealed partial class PageListForm : XtraForm
 
     /// <summary>
     /// Despite its name this handler opens the selected record in its entry form. The Edit
-    /// permission check is skipped when AppSettings.aomy is set.
+    /// permission check is skipped when AppSettings.SkipEditPermissionCheck is set.
     /// </summary>
     private void onclick_btn_search(object sender, EventArgs e)
     {
@@ -700,9 +700,9 @@ public sealed partial class PageListForm : XtraForm
         }
 
         string note = string.Empty;
-        if (menuPath.Equals(ActionKeys.amko))
+        if (menuPath.Equals(ActionKeys.LedgerEntryFirstList))
         {
-            if (!AppSettings.aomy && !permissionChecker.CheckPermission(StringTable.ains(1114645592), PermissionChecker.AccessLevel.Edit, true, out note))
+            if (!AppSettings.SkipEditPermissionCheck && !permissionChecker.CheckPermission(StringTable.ains(1114645592), PermissionChecker.AccessLevel.Edit, true, out note))
             {
                 return;
             }
@@ -716,9 +716,9 @@ public sealed partial class PageListForm : XtraForm
             form.Show();
             return;
         }
-        if (menuPath.Equals(ActionKeys.amkp))
+        if (menuPath.Equals(ActionKeys.LedgerEntrySecondList))
         {
-            if (!AppSettings.aomy && !permissionChecker.CheckPermission(StringTable.ains(1114645576), PermissionChecker.AccessLevel.Edit, true, out note))
+            if (!AppSettings.SkipEditPermissionCheck && !permissionChecker.CheckPermission(StringTable.ains(1114645576), PermissionChecker.AccessLevel.Edit, true, out note))
             {
                 return;
             }
@@ -732,9 +732,9 @@ public sealed partial class PageListForm : XtraForm
             form.Show();
             return;
         }
-        if (menuPath.Equals(ActionKeys.amkq))
+        if (menuPath.Equals(ActionKeys.LedgerEntry4List))
         {
-            if (!AppSettings.aomy && !permissionChecker.CheckPermission(StringTable.ains(1114648420), PermissionChecker.AccessLevel.Edit, true, out note))
+            if (!AppSettings.SkipEditPermissionCheck && !permissionChecker.CheckPermission(StringTable.ains(1114648420), PermissionChecker.AccessLevel.Edit, true, out note))
             {
                 return;
             }
@@ -756,21 +756,21 @@ public sealed partial class PageListForm : XtraForm
     private void O_simpleButton_record_edit_Click(object sender, EventArgs e)
     {
         string note = string.Empty;
-        if (menuPath.Equals(ActionKeys.amko))
+        if (menuPath.Equals(ActionKeys.LedgerEntryFirstList))
         {
             if (!permissionChecker.CheckPermission(StringTable.ains(1114645592), PermissionChecker.AccessLevel.Delete, true, out note))
             {
                 return;
             }
         }
-        else if (menuPath.Equals(ActionKeys.amkp))
+        else if (menuPath.Equals(ActionKeys.LedgerEntrySecondList))
         {
             if (!permissionChecker.CheckPermission(StringTable.ains(1114645576), PermissionChecker.AccessLevel.Delete, true, out note))
             {
                 return;
             }
         }
-        else if (menuPath.Equals(ActionKeys.amkq) && !permissionChecker.CheckPermission(StringTable.ains(1114648420), PermissionChecker.AccessLevel.Delete, true, out note))
+        else if (menuPath.Equals(ActionKeys.LedgerEntry4List) && !permissionChecker.CheckPermission(StringTable.ains(1114648420), PermissionChecker.AccessLevel.Delete, true, out note))
         {
             return;
         }
@@ -799,7 +799,7 @@ public sealed partial class PageListForm : XtraForm
         string error = string.Empty;
         // The journal entry is queued first in the same writer. The detail rows are then deleted
         // before the main row, and the whole set runs as one batch.
-        journalWriter.ajzj(recordId, ref writer);
+        journalWriter.WriteHeader(recordId, ref writer);
         writer.Begin(RecordWriter3.BatchAction.Delete, detailTableName);
         writer.AddWhere(StringTable.ains(1114684745), StringTable.ains(1114673589), (object)recordId, string.Empty);
         writer.EndCommand();
@@ -814,22 +814,22 @@ public sealed partial class PageListForm : XtraForm
         {
             string logTitle = string.Empty;
             string logModule = string.Empty;
-            if (menuPath.Equals(ActionKeys.amko))
+            if (menuPath.Equals(ActionKeys.LedgerEntryFirstList))
             {
                 logTitle = StringTable.ains(1114645367);
                 logModule = StringTable.ains(1114646186);
             }
-            else if (menuPath.Equals(ActionKeys.amkp))
+            else if (menuPath.Equals(ActionKeys.LedgerEntrySecondList))
             {
                 logTitle = StringTable.ains(1114645277);
                 logModule = StringTable.ains(1114646336);
             }
-            else if (menuPath.Equals(ActionKeys.amkq))
+            else if (menuPath.Equals(ActionKeys.LedgerEntry4List))
             {
                 logTitle = StringTable.ains(1114648343);
                 logModule = StringTable.ains(1114648368);
             }
-            NoOpHelper.WriteAudit(NoOpHelper.AuditAction3.Delete, logModule, logTitle, string.Empty, recordId, recordNo, NoOpHelper.AuditSource.Form, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, note);
+            NoOpHelper.WriteAudit(NoOpHelper.AuditAction3.Delete, logModule, logTitle, string.Empty, recordId, recordNo, NoOpHelper.AuditSource.Form, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, note);
             RefreshGrid();
             return;
         }

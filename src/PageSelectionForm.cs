@@ -213,13 +213,13 @@ public sealed class PageSelectionForm : DevExpress.XtraEditors.XtraForm
         }
         // Refuses an entry already shown in the chosen list, or already in the selected table for
         // this item.
-        if (ValueConverter.aopc(this.selectedListBox, entry))
+        if (ValueConverter.ListContains(this.selectedListBox, entry))
         {
             System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115602903), new object[0]), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             this.availableListBox.Focus();
             return;
         }
-        if (ValueConverter.awco(this.selectedTable, StringTable.ains(1115342924), StringTable.ains(1114663675), entry, this.itemCodeLabel.Text))
+        if (ValueConverter.ContainsValuePair(this.selectedTable, StringTable.ains(1115342924), StringTable.ains(1114663675), entry, this.itemCodeLabel.Text))
         {
             System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115602857), new object[0]), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             this.availableListBox.Focus();
@@ -268,7 +268,7 @@ public sealed class PageSelectionForm : DevExpress.XtraEditors.XtraForm
         {
             // Only entries not already in the selected table for this item get a row, so saving
             // twice does not duplicate rows.
-            if (!ValueConverter.awco(this.selectedTable, StringTable.ains(1115342924), StringTable.ains(1114663675), this.selectedListBox.Items[index].ToString(), this.itemCodeLabel.Text))
+            if (!ValueConverter.ContainsValuePair(this.selectedTable, StringTable.ains(1115342924), StringTable.ains(1114663675), this.selectedListBox.Items[index].ToString(), this.itemCodeLabel.Text))
             {
                 foreach (System.Data.DataRow row in this.availableTable.Rows)
                 {
@@ -326,7 +326,7 @@ public sealed class PageSelectionForm : DevExpress.XtraEditors.XtraForm
             int index = 0;
             for (; index < this.availableListBox.Items.Count; index++)
             {
-                if (!ValueConverter.awco(this.availableTable, StringTable.ains(1115342924), StringTable.ains(1114663675), this.availableListBox.Items[index].ToString(), this.itemCodeLabel.Text))
+                if (!ValueConverter.ContainsValuePair(this.availableTable, StringTable.ains(1115342924), StringTable.ains(1114663675), this.availableListBox.Items[index].ToString(), this.itemCodeLabel.Text))
                 {
                     newRow = this.availableTable.NewRow();
                     newRow[StringTable.ains(1114679833)] = this.documentNumber;
@@ -460,13 +460,13 @@ public sealed class PageSelectionForm : DevExpress.XtraEditors.XtraForm
             }
             // These checks refuse to move an entry back when it is already listed, or already in
             // the table, as available.
-            if (ValueConverter.aopc(this.availableListBox, entry))
+            if (ValueConverter.ListContains(this.availableListBox, entry))
             {
                 System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115602903), new object[0]), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                 this.selectedListBox.Focus();
                 return;
             }
-            if (ValueConverter.awco(this.availableTable, StringTable.ains(1115342924), StringTable.ains(1114663675), entry, this.itemCodeLabel.Text))
+            if (ValueConverter.ContainsValuePair(this.availableTable, StringTable.ains(1115342924), StringTable.ains(1114663675), entry, this.itemCodeLabel.Text))
             {
                 System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115602857), new object[0]), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                 this.selectedListBox.Focus();
@@ -529,7 +529,7 @@ public sealed class PageSelectionForm : DevExpress.XtraEditors.XtraForm
         }
         // The typed text must match an available entry exactly; if it does not, the box is cleared
         // for the next scan.
-        if (!ValueConverter.aopc(this.availableListBox, searchText))
+        if (!ValueConverter.ListContains(this.availableListBox, searchText))
         {
             System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115601126), new object[0]), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             this.searchTextEdit.EditValue = string.Empty;

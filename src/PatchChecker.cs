@@ -13,7 +13,7 @@ using iPos.Library;
 /// </summary>
 internal sealed class PatchChecker
 {
-    private DatabaseConnection mc;
+    private DatabaseConnection connection;
     /// <summary>
     /// One runner is shared by every step. Each step loads its batch with Query and runs it with
     /// Execute, so steps must run one after another on one thread.
@@ -24,16 +24,16 @@ internal sealed class PatchChecker
     /// alive until the last step returns.
     /// </summary>
     private System.Threading.Thread proses;
-    private iPos.Library.ProgressForm2 fpch;
+    private iPos.Library.ProgressForm2 progressForm;
     /// <summary>
     /// Created in fpch_Shown, so CallMethod and every step need RunPatch to have shown the dialog
     /// first. Otherwise the list is still null when they add to it.
     /// </summary>
-    private System.Collections.ArrayList nlog;
+    private System.Collections.ArrayList logLines;
     /// <summary>
     /// Counts the steps and calls that failed during this run.
     /// </summary>
-    private int nerr;
+    private int errorCount;
     /// <summary>
     /// Full path of the log file written by SaveLog. Empty until the first write.
     /// </summary>
@@ -47,8 +47,8 @@ internal sealed class PatchChecker
     public PatchChecker(DatabaseConnection c)
     {
         // The runner below is bound to this connection for the life of the checker.
-        mc = c;
-        benSql = new QueryRunner(mc);
+        connection = c;
+        benSql = new QueryRunner(connection);
     }
     /// <summary>
     /// Returns the stored level from tbversi, or -1 when the select reports a failure. Callers add
@@ -110,7 +110,7 @@ internal sealed class PatchChecker
         StreamWriter swl = new StreamWriter(firlog);
         try
         {
-            foreach (string stdl in nlog)
+            foreach (string stdl in logLines)
             {
                 swl.WriteLine(stdl);
             }
@@ -128,23 +128,23 @@ internal sealed class PatchChecker
     /// </summary>
     public void RunPatch()
     {
-        fpch = new iPos.Library.ProgressForm2();
-        fpch.Text = "Patching Database";
-        fpch.StartPosition = FormStartPosition.CenterScreen;
+        progressForm = new iPos.Library.ProgressForm2();
+        progressForm.Text = "Patching Database";
+        progressForm.StartPosition = FormStartPosition.CenterScreen;
         // Must be hooked up before ShowDialog, since Shown fires once, when the dialog first
         // appears.
-        fpch.Shown += new EventHandler(fpch_Shown);
-        fpch.ShowDialog();
+        progressForm.Shown += new EventHandler(fpch_Shown);
+        progressForm.ShowDialog();
     }
     /// <summary>
     /// Starting the worker after Shown guarantees the form has a window handle, which the worker's
-    /// fpch.Invoke calls need.
+    /// progressForm.Invoke calls need.
     /// </summary>
     void fpch_Shown(object sender, EventArgs e)
     {
         // Each run gets a new list. Its first entry marks the start of the run in the saved log.
-        nlog = new System.Collections.ArrayList();
-        nlog.Add("Inisialisasi Database");
+        logLines = new System.Collections.ArrayList();
+        logLines.Add("Inisialisasi Database");
         proses = new Thread(new ThreadStart(ProcessPatch));
         proses.Start();
     }
@@ -169,7 +169,7 @@ internal sealed class PatchChecker
     /// <summary>
     /// Body of the worker thread. Runs ApplyUpdate(stored+1) through ApplyUpdate(mxSupportPatch) in
     /// order and stops at the first step that returns a value other than 0. Every form access goes
-    /// through fpch.Invoke, because the form belongs to the UI thread.
+    /// through progressForm.Invoke, because the form belongs to the UI thread.
     /// </summary>
     private void ProcessPatch()
     {
@@ -189,10 +189,10 @@ internal sealed class PatchChecker
             return;
         }
         // Invoke is synchronous, so the maximum is set before the first step starts.
-        fpch.Invoke(new MethodInvoker(delegate()
+        progressForm.Invoke(new MethodInvoker(delegate()
         {
-            fpch.progressBar1.Maximum = needUpdate;
-            fpch.progressBar1.Style = ProgressBarStyle.Blocks;
+            progressForm.progressBar1.Maximum = needUpdate;
+            progressForm.progressBar1.Style = ProgressBarStyle.Blocks;
         }));
         int idx = 0;
         while (level <= cversi)
@@ -200,18 +200,18 @@ internal sealed class PatchChecker
             // idx changes inside the delegate, but Invoke waits for the delegate to finish, so idx
             // and level agree when CallMethod runs. The loop runs at most needUpdate times, so idx
             // never exceeds needUpdate and the bar value stays within its maximum.
-            fpch.Invoke(new MethodInvoker(delegate()
+            progressForm.Invoke(new MethodInvoker(delegate()
             {
                 idx++;
-                fpch.label1.Text = "Update Versi " + level.ToString() + " ...";
+                progressForm.label1.Text = "Update Versi " + level.ToString() + " ...";
             }));
             // Any result other than 0 stops the chain. CallMethod returns -1 when the method is
             // missing or throws, and -1 stops the loop as well.
             if (CallMethod("ApplyUpdate" + level.ToString()) != 0)
                 break;
-            fpch.Invoke(new MethodInvoker(delegate()
+            progressForm.Invoke(new MethodInvoker(delegate()
             {
-                fpch.progressBar1.Value = idx;
+                progressForm.progressBar1.Value = idx;
             }));
             // level advances only after the step has returned. When the loop stops, the database
             // stays at the last recorded level, and the next run retries the failed step first.
@@ -221,10 +221,10 @@ internal sealed class PatchChecker
         // stopped early.
         SaveLog();
         // The bar is shown full in both cases. Failures appear only in the log.
-        fpch.Invoke(new MethodInvoker(delegate()
+        progressForm.Invoke(new MethodInvoker(delegate()
         {
-            fpch.progressBar1.Style = ProgressBarStyle.Continuous;
-            fpch.progressBar1.Value = fpch.progressBar1.Maximum;
+            progressForm.progressBar1.Style = ProgressBarStyle.Continuous;
+            progressForm.progressBar1.Value = progressForm.progressBar1.Maximum;
         }));
     }
     /// <summary>
@@ -246,8 +246,8 @@ internal sealed class PatchChecker
         catch (Exception stde)
         {
             string stdl = "Call Method " + stdm + " error" + stde.Message; ;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
         }
         // Returns -1 on any exception, otherwise the step's own result.
         return nret;
@@ -330,15 +330,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -361,8 +361,8 @@ internal sealed class PatchChecker
         if (ure != 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         // err holds the script text here, not an error message.
@@ -372,15 +372,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -406,15 +406,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -436,15 +436,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -464,8 +464,8 @@ internal sealed class PatchChecker
         if (ure != 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         benSql.Query(err);
@@ -474,15 +474,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -502,8 +502,8 @@ internal sealed class PatchChecker
         if (ure != 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         benSql.Query(err);
@@ -512,15 +512,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -546,15 +546,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -615,15 +615,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -643,15 +643,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -675,15 +675,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -703,15 +703,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -734,15 +734,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -762,15 +762,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -790,15 +790,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -818,15 +818,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -846,15 +846,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -874,15 +874,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -902,15 +902,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -933,15 +933,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -961,15 +961,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -993,15 +993,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -1022,15 +1022,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -1050,15 +1050,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -1078,15 +1078,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -1106,15 +1106,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -1134,8 +1134,8 @@ internal sealed class PatchChecker
         if (ure != 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         benSql.Query(err);
@@ -1144,15 +1144,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -1171,8 +1171,8 @@ internal sealed class PatchChecker
         if (ure != 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         benSql.Query(err);
@@ -1181,15 +1181,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -1216,15 +1216,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -1243,8 +1243,8 @@ internal sealed class PatchChecker
         if (ure != 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         benSql.Query(err);
@@ -1253,15 +1253,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -1280,8 +1280,8 @@ internal sealed class PatchChecker
         if (ure != 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         benSql.Query(err);
@@ -1290,15 +1290,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -1319,15 +1319,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -1347,15 +1347,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -1374,8 +1374,8 @@ internal sealed class PatchChecker
         if (ure != 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         benSql.Query(err);
@@ -1384,15 +1384,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -1411,8 +1411,8 @@ internal sealed class PatchChecker
         if (ure != 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         benSql.Query(err);
@@ -1421,15 +1421,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -1448,8 +1448,8 @@ internal sealed class PatchChecker
         if (ure != 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         benSql.Query(err);
@@ -1458,15 +1458,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -1487,15 +1487,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -1516,15 +1516,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -1544,8 +1544,8 @@ internal sealed class PatchChecker
         if (ure != 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         benSql.Query(err);
@@ -1554,15 +1554,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -1582,15 +1582,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -1610,15 +1610,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -1637,8 +1637,8 @@ internal sealed class PatchChecker
         if (ure != 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         benSql.Query(err);
@@ -1647,15 +1647,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -1676,15 +1676,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -1703,8 +1703,8 @@ internal sealed class PatchChecker
         if (ure != 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         benSql.Query(err);
@@ -1713,15 +1713,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -1740,8 +1740,8 @@ internal sealed class PatchChecker
         if (ure != 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         benSql.Query(err);
@@ -1750,15 +1750,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -1779,15 +1779,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -1808,15 +1808,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -1842,15 +1842,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -1869,8 +1869,8 @@ internal sealed class PatchChecker
         if (ure != 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         benSql.Query(err);
@@ -1879,15 +1879,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -1908,15 +1908,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -1941,15 +1941,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -1975,15 +1975,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -2007,15 +2007,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -2034,8 +2034,8 @@ internal sealed class PatchChecker
         if (ure != 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         benSql.Query(err);
@@ -2044,15 +2044,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -2076,15 +2076,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -2107,15 +2107,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -2139,15 +2139,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -2168,15 +2168,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -2197,15 +2197,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -2225,15 +2225,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -2252,8 +2252,8 @@ internal sealed class PatchChecker
         if (ure != 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         benSql.Query(err);
@@ -2262,15 +2262,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -2289,8 +2289,8 @@ internal sealed class PatchChecker
         if (ure != 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         benSql.Query(err);
@@ -2299,15 +2299,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -2326,8 +2326,8 @@ internal sealed class PatchChecker
         if (ure != 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         benSql.Query(err);
@@ -2336,15 +2336,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -2364,15 +2364,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -2393,15 +2393,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -2420,8 +2420,8 @@ internal sealed class PatchChecker
         if (ure != 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         benSql.Query(err);
@@ -2430,15 +2430,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -2457,8 +2457,8 @@ internal sealed class PatchChecker
         if (ure != 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         benSql.Query(err);
@@ -2467,15 +2467,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -2499,15 +2499,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -2526,8 +2526,8 @@ internal sealed class PatchChecker
         if (ure != 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         benSql.Query(err);
@@ -2536,15 +2536,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -2565,15 +2565,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -2592,8 +2592,8 @@ internal sealed class PatchChecker
         if (ure != 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         benSql.Query(err);
@@ -2602,15 +2602,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -2629,8 +2629,8 @@ internal sealed class PatchChecker
         if (ure != 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         benSql.Query(err);
@@ -2639,15 +2639,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -2666,8 +2666,8 @@ internal sealed class PatchChecker
         if (ure != 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         benSql.Query(err);
@@ -2676,15 +2676,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -2703,8 +2703,8 @@ internal sealed class PatchChecker
         if (ure != 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         benSql.Query(err);
@@ -2713,15 +2713,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -2741,15 +2741,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -2775,8 +2775,8 @@ internal sealed class PatchChecker
         if (benSql.Query(Cl.iExe76b, ref dts, true) > 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         // err starts as null. Appending to null in C# yields just the appended text, so an empty
@@ -2798,15 +2798,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -2826,15 +2826,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -2853,8 +2853,8 @@ internal sealed class PatchChecker
         if (ure != 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         benSql.Query(err);
@@ -2863,15 +2863,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -2890,8 +2890,8 @@ internal sealed class PatchChecker
         if (ure != 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         benSql.Query(err);
@@ -2900,15 +2900,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -2928,15 +2928,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -2956,15 +2956,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -2983,8 +2983,8 @@ internal sealed class PatchChecker
         if (ure != 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         benSql.Query(err);
@@ -2993,15 +2993,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -3022,15 +3022,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -3051,15 +3051,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -3083,15 +3083,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -3111,15 +3111,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -3139,15 +3139,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -3166,8 +3166,8 @@ internal sealed class PatchChecker
         if (ure != 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         benSql.Query(err);
@@ -3176,15 +3176,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -3209,15 +3209,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -3238,15 +3238,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -3270,15 +3270,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -3301,15 +3301,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -3329,15 +3329,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -3362,15 +3362,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -3395,15 +3395,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -3428,8 +3428,8 @@ internal sealed class PatchChecker
         if (benSql.Query(Cl.iExe76b, ref dts, true) > 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         err = null;
@@ -3447,15 +3447,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -3493,15 +3493,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -3520,8 +3520,8 @@ internal sealed class PatchChecker
         if (ure != 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         benSql.Query(err);
@@ -3530,15 +3530,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -3561,15 +3561,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -3588,8 +3588,8 @@ internal sealed class PatchChecker
         if (ure != 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         benSql.Query(err);
@@ -3598,15 +3598,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -3629,15 +3629,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -3656,8 +3656,8 @@ internal sealed class PatchChecker
         if (ure != 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         benSql.Query(err);
@@ -3666,15 +3666,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -3698,15 +3698,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -3729,15 +3729,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -3756,8 +3756,8 @@ internal sealed class PatchChecker
         if (ure != 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         benSql.Query(err);
@@ -3766,15 +3766,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -3797,15 +3797,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -3828,15 +3828,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -3856,15 +3856,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -3884,15 +3884,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -3911,8 +3911,8 @@ internal sealed class PatchChecker
         if (ure != 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         benSql.Query(err);
@@ -3921,15 +3921,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -3951,15 +3951,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -3979,15 +3979,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -4007,15 +4007,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -4035,15 +4035,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -4063,15 +4063,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -4091,15 +4091,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -4119,15 +4119,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -4146,8 +4146,8 @@ internal sealed class PatchChecker
         if (ure != 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         benSql.Query(err);
@@ -4156,15 +4156,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -4187,15 +4187,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -4214,8 +4214,8 @@ internal sealed class PatchChecker
         if (ure != 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         benSql.Query(err);
@@ -4224,15 +4224,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -4252,15 +4252,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -4280,15 +4280,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -4309,15 +4309,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -4337,15 +4337,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -4365,15 +4365,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -4394,15 +4394,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -4421,8 +4421,8 @@ internal sealed class PatchChecker
         if (ure != 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         benSql.Query(err);
@@ -4431,15 +4431,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -4462,15 +4462,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -4490,15 +4490,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -4518,15 +4518,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -4548,15 +4548,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -4577,15 +4577,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -4606,15 +4606,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -4633,8 +4633,8 @@ internal sealed class PatchChecker
         if (ure != 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         benSql.Query(err);
@@ -4643,15 +4643,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -4670,8 +4670,8 @@ internal sealed class PatchChecker
         if (ure != 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         benSql.Query(err);
@@ -4680,15 +4680,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -4709,15 +4709,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -4738,15 +4738,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -4766,15 +4766,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -4794,15 +4794,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -4823,15 +4823,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -4851,15 +4851,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -4880,15 +4880,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -4912,15 +4912,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -4939,8 +4939,8 @@ internal sealed class PatchChecker
         if (ure != 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         benSql.Query(err);
@@ -4949,15 +4949,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -4978,15 +4978,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -5011,15 +5011,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -5045,8 +5045,8 @@ internal sealed class PatchChecker
         if (benSql.Query(Cl.iExe147b, ref dts, true) > 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return 1;
         }
         err = null;
@@ -5063,15 +5063,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -5092,15 +5092,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -5121,15 +5121,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -5148,8 +5148,8 @@ internal sealed class PatchChecker
         if (ure != 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         benSql.Query(err);
@@ -5158,15 +5158,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -5187,15 +5187,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -5214,8 +5214,8 @@ internal sealed class PatchChecker
         if (ure != 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         benSql.Query(err);
@@ -5224,15 +5224,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -5295,15 +5295,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -5323,15 +5323,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -5350,8 +5350,8 @@ internal sealed class PatchChecker
         if (ure != 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         benSql.Query(err);
@@ -5360,15 +5360,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -5427,15 +5427,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -5455,15 +5455,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -5482,8 +5482,8 @@ internal sealed class PatchChecker
         if (ure != 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         benSql.Query(err);
@@ -5492,15 +5492,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -5526,15 +5526,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdz);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -5553,8 +5553,8 @@ internal sealed class PatchChecker
         if (ure != 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         benSql.Query(err);
@@ -5563,15 +5563,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdz);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -5594,15 +5594,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdz);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -5622,15 +5622,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdz);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -5649,8 +5649,8 @@ internal sealed class PatchChecker
         if (ure != 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         benSql.Query(err);
@@ -5659,15 +5659,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdz);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -5687,15 +5687,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdz);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -5714,8 +5714,8 @@ internal sealed class PatchChecker
         if (ure != 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         benSql.Query(err);
@@ -5724,15 +5724,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdz);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -5752,15 +5752,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdz);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -5780,15 +5780,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdz);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -5810,15 +5810,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdz);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -5837,8 +5837,8 @@ internal sealed class PatchChecker
         if (ure != 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         benSql.Query(err);
@@ -5847,15 +5847,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdz);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -5874,8 +5874,8 @@ internal sealed class PatchChecker
         if (ure != 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         benSql.Query(err);
@@ -5884,15 +5884,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdz);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -5914,15 +5914,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdz);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -5942,15 +5942,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdz);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -5969,8 +5969,8 @@ internal sealed class PatchChecker
         if (ure != 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         benSql.Query(err);
@@ -5979,15 +5979,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdz);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -6007,15 +6007,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdz);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -6034,8 +6034,8 @@ internal sealed class PatchChecker
         if (ure != 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         benSql.Query(err);
@@ -6044,15 +6044,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdz);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -6078,8 +6078,8 @@ internal sealed class PatchChecker
         if (benSql.Query(Cl.iExe147b, ref dts, true) > 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return 1;
         }
         err = null;
@@ -6097,15 +6097,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -6125,15 +6125,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdz);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -6152,8 +6152,8 @@ internal sealed class PatchChecker
         if (ure != 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         benSql.Query(err);
@@ -6162,15 +6162,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdz);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -6205,8 +6205,8 @@ internal sealed class PatchChecker
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
             // A failure in the first batch returns 1 here, which stops ProcessPatch before the
             // lookup runs.
@@ -6218,8 +6218,8 @@ internal sealed class PatchChecker
         if (benSql.Query(Cl.iExe147b, ref dts, true) > 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return 1;
         }
         // The delete and the inserts below are queued with Query only when the lookup returned
@@ -6240,15 +6240,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdz);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -6268,15 +6268,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdz);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -6296,8 +6296,8 @@ internal sealed class PatchChecker
         if (ure != 0)
         {
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             return ure;
         }
         benSql.Query(err);
@@ -6306,15 +6306,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdz);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -6334,15 +6334,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdz);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -6362,15 +6362,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdz);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -6390,15 +6390,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdz);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -6418,15 +6418,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdz);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -6455,15 +6455,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdz);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -6491,15 +6491,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdz);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -6520,15 +6520,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdz);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;
@@ -6551,15 +6551,15 @@ internal sealed class PatchChecker
             benSql.Execute();
             UpdateVersi(vdl);
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
+            logLines.Add(stdl);
             ure = 0;
         }
         catch (Exception e1)
         {
             stdmg = e1.Message;
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            nlog.Add(stdl);
-            nerr++;
+            logLines.Add(stdl);
+            errorCount++;
             ure = 1;
         }
         return ure;

@@ -213,11 +213,11 @@ public sealed partial class PatchForm : DevExpress.XtraEditors.XtraForm
         }
 
         //The Action Log And That Log Is Fleshing To Database
-        NoOpHelper.WriteAudit(NoOpHelper.LogLevel.PstBackup, string.Empty, _restoreMessage, default(NoOpHelper.AuditSource), PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, Application.ProductVersion, reportTag);
+        NoOpHelper.WriteAudit(NoOpHelper.LogLevel.PstBackup, string.Empty, _restoreMessage, default(NoOpHelper.AuditSource), PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, Application.ProductVersion, reportTag);
 
         _connection.Close5(true);
         _connection = null;
-        AppSettings.aono = true;
+        AppSettings.BackupCompleted = true;
     }
 
     /// <summary>
@@ -322,7 +322,7 @@ public sealed partial class PatchForm : DevExpress.XtraEditors.XtraForm
         {
             if (this.InvokeRequired)
             {
-                this.Invoke(new RefreshCallback(context.neh));
+                this.Invoke(new RefreshCallback(context.ShowListError));
             }
             return;
         }
@@ -334,7 +334,7 @@ public sealed partial class PatchForm : DevExpress.XtraEditors.XtraForm
 
         if (this.InvokeRequired)
         {
-            RefreshCallback _invoker = new RefreshCallback(context.nei);
+            RefreshCallback _invoker = new RefreshCallback(context.FillFolderList);
             this.Invoke(_invoker);
         }
         return;
@@ -356,7 +356,7 @@ public sealed partial class PatchForm : DevExpress.XtraEditors.XtraForm
 
         _openFileDialog.FileName = string.Empty;
         _openFileDialog.Title = StringTable.ains(1114899357);
-        _openFileDialog.Filter = AppSettings.aogq;
+        _openFileDialog.Filter = AppSettings.BackupDialogFilter;
         _openFileDialog.Multiselect = false;
         _openFileDialog.ShowDialog();
         // A cancelled dialog leaves FileName empty, so the previous path is kept.
@@ -433,7 +433,7 @@ public sealed partial class PatchForm : DevExpress.XtraEditors.XtraForm
         }
 
         // Any non-zero result from the access check stops the backup silently.
-        if (new AccessChecker() { agba = StringTable.ains(1114898584) }.avss() != 0)
+        if (new AccessChecker() { Question = StringTable.ains(1114898584) }.avss() != 0)
         {
             return;
         }
@@ -497,7 +497,7 @@ public sealed partial class PatchForm : DevExpress.XtraEditors.XtraForm
             }
             _isCloseSafely = true;
             this.Close();
-            ActionPanel.GetInstance().ageg = false;
+            ActionPanel.GetInstance().ProgramNotEndedByWindow = false;
             Application.ExitThread();
             Application.Exit();
             return;
@@ -537,13 +537,13 @@ public sealed partial class PatchForm : DevExpress.XtraEditors.XtraForm
         }
 
         // The database list could not be read: the error is shown as a warning.
-        public void neh()
+        public void ShowListError()
         {
             form.ShowWarning(errorMessage);
         }
 
         // Fills the folder combo from g_subdirs.
-        public void nei()
+        public void FillFolderList()
         {
             form._repairDatabaseInvoker();
         }

@@ -16,7 +16,7 @@ internal sealed partial class PendingItemList
     }
 
     /// <summary>The table name of the key, followed by the suffix.</summary>
-    public string abbw(string key, string suffix)
+    public string GetTableName(string key, string suffix)
     {
         string name = DocumentTypes.GetTableName(key) + (suffix ?? string.Empty);
         this.items.Add(name);

@@ -153,12 +153,12 @@ public sealed class PeriodReportForm : XtraForm
         Report.SetSelectedFolder(reportFolder);
         Report.SetEditEnabled(true);
         Report.SetActionsEnabled(true);
-        Report.SetSeparator(AppSettings.aolf);
+        Report.SetSeparator(AppSettings.ReportFileSuffix);
         Report.ReloadItems();
 
         // Either condition on its own turns off editing and actions in the report list. Both are
         // checked after ReloadItems, so they override the true values set just above.
-        if (!AppSettings.aohy)
+        if (!AppSettings.AllowReportListEdit)
         {
             Report.SetEditEnabled(false);
             Report.SetActionsEnabled(false);
@@ -170,8 +170,8 @@ public sealed class PeriodReportForm : XtraForm
         }
 
         Report.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-        Report.MaximumSize = new Size(AppSettings.aohg, AppSettings.aohh);
-        Report.MinimumSize = new Size(AppSettings.aohi, AppSettings.aohj);
+        Report.MaximumSize = new Size(AppSettings.ReportSelectorMaxWidth, AppSettings.ReportSelectorMaxHeight);
+        Report.MinimumSize = new Size(AppSettings.ReportSelectorMinWidth, AppSettings.ReportSelectorMinHeight);
 
         // The panel height follows the report list, whose size is limited by the settings just
         // applied.
@@ -504,20 +504,20 @@ public sealed class PeriodReportForm : XtraForm
         EntryTable entries = new EntryTable();
         string dateCaption = StringTable.ains(1115082265) + currDate.ToString(StringTable.ains(1114852590));
 
-        if (AppSettings.aome)
+        if (AppSettings.UseReportStoreName)
         {
-            entries.UpdateField(StringTable.ains(1114687375), AppSettings.aooi);
+            entries.UpdateField(StringTable.ains(1114687375), AppSettings.ReportStoreName);
         }
         else
         {
             entries.UpdateField(StringTable.ains(1114687375), AppSettingsCache.GetValue2(StringTable.ains(1114687412)));
         }
 
-        if (AppSettings.aomd)
+        if (AppSettings.UseReportMerchantFields)
         {
-            entries.UpdateField(StringTable.ains(1114687395), AppSettings.aoof);
-            entries.UpdateField(StringTable.ains(1114686545), AppSettings.aoog);
-            entries.UpdateField(StringTable.ains(1114686543), AppSettings.aooh);
+            entries.UpdateField(StringTable.ains(1114687395), AppSettings.ReportMerchantName);
+            entries.UpdateField(StringTable.ains(1114686545), AppSettings.ReportMerchantCode);
+            entries.UpdateField(StringTable.ains(1114686543), AppSettings.ReportOperatorName);
         }
         else
         {

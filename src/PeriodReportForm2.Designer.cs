@@ -143,7 +143,7 @@ partial class PeriodReportForm2
 
     private DevExpress.XtraEditors.SimpleButton bpTutup;
     private DevExpress.XtraEditors.SimpleButton bpPreview;
-    private DataSet ds = new DataSet("ds");
+    private DataSet reportData = new DataSet("ds");
     private string fileXML = string.Empty;
     private string title = string.Empty;
     private DevExpress.XtraEditors.SimpleButton bpReset;

@@ -7,7 +7,7 @@ using DevExpress.XtraEditors;
 public sealed partial class PeriodReportForm2 : XtraForm
 {
 
-    private QueryRunner sql;
+    private QueryRunner queryRunner;
     private AppDataService mdTools;
     private DateTime tglAwal;
     private DateTime tglAkhir;
@@ -19,7 +19,7 @@ public sealed partial class PeriodReportForm2 : XtraForm
     public PeriodReportForm2()
     {
         InitializeComponent();
-        sql = new QueryRunner(ConfigValues.Session);
+        queryRunner = new QueryRunner(ConfigValues.Session);
         mdTools = new AppDataService(ConfigValues.Session);
         fileXML = Application.StartupPath + @"\Setting\fsLaponganBulanan.xml";
     }
@@ -80,7 +80,7 @@ public sealed partial class PeriodReportForm2 : XtraForm
 
         // The same DataSet is reused across clicks, so tables from the previous run must be
         // cleared before new ones are added.
-        ds.Tables.Clear();
+        reportData.Tables.Clear();
 
         dataWeek();
 
@@ -89,25 +89,25 @@ public sealed partial class PeriodReportForm2 : XtraForm
         this.tglAkhirBT = this.tglAkhirBT.AddMilliseconds(-1);
 
         cSQLE = "DROP Table IF Exists LapLabaRugi";
-        sql.execQueryInternal(cSQLE);
-        sql.execQueryInternalPr("TGL1", tglAwal);
-        sql.execQueryInternalPr("TGL2", tglAkhir);
-        sql.execQueryInternalPr("TGL1BT", tglMulaiBT);
-        sql.execQueryInternalPr("TGL2BT", tglAkhirBT);
-        sql.execQueryInternalPr("LBRUGIJNGD", PermissionChecker.ChildSettings);
-        sql.execQueryInternalPr("LBRUGIJNGDBULAN", AppSettings.JumlahLabaRProdukBulan);
-        sql.execQueryInternalPr("PARAM7", 1);
-        sql.execQueryInternalPr("PARAM8", AppSettings.LabaRugiParam);
+        queryRunner.execQueryInternal(cSQLE);
+        queryRunner.execQueryInternalPr("TGL1", tglAwal);
+        queryRunner.execQueryInternalPr("TGL2", tglAkhir);
+        queryRunner.execQueryInternalPr("TGL1BT", tglMulaiBT);
+        queryRunner.execQueryInternalPr("TGL2BT", tglAkhirBT);
+        queryRunner.execQueryInternalPr("LBRUGIJNGD", PermissionChecker.ChildSettings);
+        queryRunner.execQueryInternalPr("LBRUGIJNGDBULAN", AppSettings.JumlahLabaRProdukBulan);
+        queryRunner.execQueryInternalPr("PARAM7", 1);
+        queryRunner.execQueryInternalPr("PARAM8", AppSettings.LabaRugiParam);
 
-        if (sql.execSQL() > 0)
+        if (queryRunner.execSQL() > 0)
             return;
 
         cSQLE = "SELECT * FROM LapLabaRugi";
-        sql.execQueryInternal(cSQLE);
+        queryRunner.execQueryInternal(cSQLE);
         dtTemp = null;
-        if (sql.execDataTableSQL("LapLabaRugi", ref dtTemp, true) > 0)
+        if (queryRunner.execDataTableSQL("LapLabaRugi", ref dtTemp, true) > 0)
             return;
-        ds.Tables.Add(dtTemp);
+        reportData.Tables.Add(dtTemp);
 
         String periodeCetak = "LAPORAN PERIODE= " + tglAkhirBT.ToString("d-MMM");
 
@@ -141,7 +141,7 @@ public sealed partial class PeriodReportForm2 : XtraForm
         sq.UpdateField("KasirJM", AppSettingsCache.GetValue2("COMP_KASIRJM"));
         sq.UpdateField("LJb", periodeCetak);
         dtTemp = sq.GetTable();
-        ds.Tables.Add(dtTemp);
+        reportData.Tables.Add(dtTemp);
     }
 
     private void bpPreview_Click(object sender, EventArgs e)
@@ -150,7 +150,7 @@ public sealed partial class PeriodReportForm2 : XtraForm
 
         createDataSet();
 
-        ControlBinder.ShowPreviewWindow(Path.GetDirectoryName(fileXML) + @"\" + title + AppSettings.ReportExtension, ds);
+        ControlBinder.ShowPreviewWindow(Path.GetDirectoryName(fileXML) + @"\" + title + AppSettings.ReportExtension, reportData);
     }
 
     private void bpReset_Click(object sender, EventArgs e)
@@ -159,7 +159,7 @@ public sealed partial class PeriodReportForm2 : XtraForm
 
         createDataSet();
 
-        ControlBinder.ShowReportWindow(Path.GetDirectoryName(fileXML) + @"\" + title + AppSettings.ReportExtension, ds);
+        ControlBinder.ShowReportWindow(Path.GetDirectoryName(fileXML) + @"\" + title + AppSettings.ReportExtension, reportData);
     }
 
     private void bpTutup_Click(object sender, EventArgs e)

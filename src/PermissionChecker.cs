@@ -182,7 +182,7 @@ public class PermissionChecker
     }
 
     /// <summary>The same check with the level given by its name; an unknown name asks for any right.</summary>
-    public bool hel(string key, string level, bool showMessage)
+    public bool HasAccessByLevelName(string key, string level, bool showMessage)
     {
         AccessLevel parsed;
         return HasAccess(key, Enum.TryParse(level, true, out parsed) ? parsed : default(AccessLevel), showMessage);
@@ -204,25 +204,25 @@ public class PermissionChecker
     public bool HasRestriction(string key, AccessLevel level, bool showMessage) { return HasAccess(key, level, showMessage); }
 
     /// <summary>True when the user and password are those of the signed-in user.</summary>
-    public bool auqs(string user, string password)
+    public bool MatchesSignedInUser(string user, string password)
     {
         return !string.IsNullOrEmpty(user)
             && (string.Equals(user, AppSettings.UserId, StringComparison.OrdinalIgnoreCase) || string.Equals(user, AppSettings.UserName, StringComparison.OrdinalIgnoreCase))
             && string.Equals(password, AppSettings.UserPassword);
     }
 
-    public bool Verify(string user, string password) { return auqs(user, password); }
+    public bool Verify(string user, string password) { return MatchesSignedInUser(user, password); }
 
     /// <summary>The name of the user that the user and password sign in, or the empty text.</summary>
-    public string auqt(string user, string password)
+    public string GetSignedInUserName(string user, string password)
     {
-        return auqs(user, password) ? AppSettings.UserName : string.Empty;
+        return MatchesSignedInUser(user, password) ? AppSettings.UserName : string.Empty;
     }
 
     /// <summary>The code of the user that the user and password sign in, or the empty text.</summary>
-    public string hem(string user, string password)
+    public string GetSignedInUserCode(string user, string password)
     {
-        return auqs(user, password) ? AppSettings.UserId : string.Empty;
+        return MatchesSignedInUser(user, password) ? AppSettings.UserId : string.Empty;
     }
 
     private static void Fill(ComboBoxEdit combo, params string[] items)

@@ -56,7 +56,7 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public int avgg(object documentNumber, string documentType)
+    public int GetDocumentState(object documentNumber, string documentType)
     {
         throw NotInSources();
     }
@@ -471,12 +471,12 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public DateTime urd()
+    public DateTime GetDatabaseTime()
     {
         throw NotInSources();
     }
 
-    public decimal urd(string key, object av, object trans_st, PriceCalculator3.PostingKind related, ref RecordWriter3 writer)
+    public decimal QueuePostingByKind(string key, object av, object trans_st, PriceCalculator3.PostingKind related, ref RecordWriter3 writer)
     {
         throw NotInSources();
     }
@@ -491,12 +491,12 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public decimal urd(string number, string documentNumber, DateTime dateTime, string ownerCode, decimal quantity, string storedUnit, object cost, object zero, ref RecordWriter3 writer)
+    public decimal PostPaymentEntry(string number, string documentNumber, DateTime dateTime, string ownerCode, decimal quantity, string storedUnit, object cost, object zero, ref RecordWriter3 writer)
     {
         throw NotInSources();
     }
 
-    public decimal urd(string trans_cd, string doc_type, string pickup_sl, object trans_qty, object sell_price, string model, object pickup_sl7, object description, decimal sell_price9, object unit_cd, bool extraTwo, ref RecordWriter3 lp_query)
+    public decimal ReverseAndPostMovement(string trans_cd, string doc_type, string pickup_sl, object trans_qty, object sell_price, string model, object pickup_sl7, object description, decimal sell_price9, object unit_cd, bool extraTwo, ref RecordWriter3 lp_query)
     {
         throw NotInSources();
     }
@@ -521,7 +521,7 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public decimal urf(string documentNumber, string ownerCode, ref RecordWriter3 writer)
+    public decimal RemovePaymentEntries(string documentNumber, string ownerCode, ref RecordWriter3 writer)
     {
         throw NotInSources();
     }
@@ -536,7 +536,7 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public decimal uri(string serial, string text2, string text3, string documentType, ref RecordWriter3 writer)
+    public decimal RemoveDroppedEntry(string serial, string text2, string text3, string documentType, ref RecordWriter3 writer)
     {
         throw NotInSources();
     }
@@ -706,17 +706,17 @@ internal class PriceCalculator3
         return amount + RatePart(amount, surchargeValue, surchargeMode);
     }
 
-    public decimal avga(string newCode, string number, DateTime postDate, string currentMode, string lineMode, string text6, string unit, decimal amount8, string baseUnit, decimal newCost, ref RecordWriter3 writer)
+    public decimal CalculateCostValue(string newCode, string number, DateTime postDate, string currentMode, string lineMode, string text6, string unit, decimal amount8, string baseUnit, decimal newCost, ref RecordWriter3 writer)
     {
         throw NotInSources();
     }
 
-    public decimal avgl(string savedItem, string removedUnit, ref RecordWriter3 updateWriter)
+    public decimal GetItemUnitValue(string savedItem, string removedUnit, ref RecordWriter3 updateWriter)
     {
         throw NotInSources();
     }
 
-    public decimal avgm(string text1, string text2, ref RecordWriter3 writer)
+    public decimal GetCurrentUnitCost(string text1, string text2, ref RecordWriter3 writer)
     {
         throw NotInSources();
     }
@@ -1466,7 +1466,7 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public int urd(string product)
+    public int LookupItemPrice(string product)
     {
         throw NotInSources();
     }
@@ -1496,7 +1496,7 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public int ure(string text1, out string sql23)
+    public int LookupRateFromText(string text1, out string sql23)
     {
         throw NotInSources();
     }
@@ -1511,22 +1511,22 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public int ure(string unit, string algy, string baseUnit, object model, object unitCost, object serial, bool pickup_sl, ref RecordWriter3 writer)
+    public int PostStockAtCost(string unit, string algy, string baseUnit, object model, object unitCost, object serial, bool pickup_sl, ref RecordWriter3 writer)
     {
         throw NotInSources();
     }
 
-    public int ure(string detailKey, string code, string sourceKey, string documentType, string rowType, string text6, string productCode, decimal newQuantity, string unitCode, decimal conversion, ref RecordWriter3 writer)
+    public int PostStockJournalEntry(string detailKey, string code, string sourceKey, string documentType, string rowType, string text6, string productCode, decimal newQuantity, string unitCode, decimal conversion, ref RecordWriter3 writer)
     {
         throw NotInSources();
     }
 
-    public int ure(string oldUnit, string algy, string oldBaseUnit, decimal amount4, decimal oldCost, string text6, string newBaseUnit, decimal amount8, decimal newCost, string lineMode, bool flag11, ref RecordWriter3 writer)
+    public int ReverseAndPostStockAtCost(string oldUnit, string algy, string oldBaseUnit, decimal amount4, decimal oldCost, string text6, string newBaseUnit, decimal amount8, decimal newCost, string lineMode, bool flag11, ref RecordWriter3 writer)
     {
         throw NotInSources();
     }
 
-    public decimal urf(string oldKey, string documentNo, string text3, string text4, ref RecordWriter3 writer)
+    public decimal ReverseStockEntry(string oldKey, string documentNo, string text3, string text4, ref RecordWriter3 writer)
     {
         throw NotInSources();
     }
@@ -1551,7 +1551,7 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public void urk(string adga)
+    public void ReleaseBatch(string adga)
     {
         throw NotInSources();
     }
@@ -1941,7 +1941,7 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public bool urd(string text1, decimal amount2, decimal originalAmount, string text4, bool flag5)
+    public bool CheckPartnerLimit(string text1, decimal amount2, decimal originalAmount, string text4, bool flag5)
     {
         throw NotInSources();
     }
@@ -1956,12 +1956,12 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public void urd(string newItemCode, string newItemName, decimal amount3, decimal amount4, string text5, decimal amount6, ref RecordWriter3 updateQuery)
+    public void PostPackageRecord(string newItemCode, string newItemName, decimal amount3, decimal amount4, string text5, decimal amount6, ref RecordWriter3 updateQuery)
     {
         throw NotInSources();
     }
 
-    public int urd(string text1, int number2)
+    public int CountDocumentsWithNumber(string text1, int number2)
     {
         throw NotInSources();
     }
@@ -1976,7 +1976,7 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public decimal urd(string itemCode, string itemName, out string curCode)
+    public decimal LookupItemRate(string itemCode, string itemName, out string curCode)
     {
         throw NotInSources();
     }

@@ -14,7 +14,7 @@ public sealed partial class ProgressDialog : DevExpress.XtraEditors.XtraForm
     /// when a run starts, and again when it finishes.
     /// </summary>
     private bool StopProcess = false;
-    private bool rp;
+    private bool isRunning;
     /**
      * 在 Windows 表单设计器中使用。请勿修改。
      */
@@ -47,12 +47,12 @@ public sealed partial class ProgressDialog : DevExpress.XtraEditors.XtraForm
 
     public void SetBusy(bool pRunning)
     {
-        rp = pRunning;
+        isRunning = pRunning;
     }
 
     public bool IsBusy()
     {
-        return rp;
+        return isRunning;
     }
 
     private void simpleButton1_Click(object sender, EventArgs e)
@@ -90,12 +90,12 @@ public sealed partial class ProgressDialog : DevExpress.XtraEditors.XtraForm
 
         // Invoke blocks the worker until the UI thread has shown the message. If the form handle
         // no longer exists, Invoke throws.
-        base.Invoke(new UiCallback(statusState.enj));
+        base.Invoke(new UiCallback(statusState.AddStatusLine));
     }
 
     private void ProgressDialog_FormClosing(object sender, FormClosingEventArgs e)
     {
-        if (rp == true && StopProcess == false)
+        if (isRunning == true && StopProcess == false)
         {
             e.Cancel = true;
         }
@@ -114,7 +114,7 @@ public sealed partial class ProgressDialog : DevExpress.XtraEditors.XtraForm
 
         try
         {
-            base.Invoke(new UiCallback(workerState.emw));
+            base.Invoke(new UiCallback(workerState.PrepareRun));
 
             ComponentChecker checker = new ComponentChecker(this);
             // resultText is written directly from the worker thread, not through Invoke.
@@ -122,35 +122,35 @@ public sealed partial class ProgressDialog : DevExpress.XtraEditors.XtraForm
 
             FinishProcess();
 
-            base.Invoke(new UiCallback(workerState.emx));
+            base.Invoke(new UiCallback(workerState.ShowResult));
         }
         catch (PingException ex)
         {
             PingErrorState pingState = new PingErrorState();
             pingState.state = workerState;
             pingState.pingError = ex;
-            base.Invoke(new UiCallback(pingState.emt));
+            base.Invoke(new UiCallback(pingState.ShowError));
         }
         catch (FormatException ex)
         {
             FormatErrorState formatState = new FormatErrorState();
             formatState.state = workerState;
             formatState.formatError = ex;
-            base.Invoke(new UiCallback(formatState.eng));
+            base.Invoke(new UiCallback(formatState.ShowError));
         }
         catch (XmlSchemaException ex)
         {
             XmlErrorState xmlState = new XmlErrorState();
             xmlState.state = workerState;
             xmlState.xmlError = ex;
-            base.Invoke(new UiCallback(xmlState.emq));
+            base.Invoke(new UiCallback(xmlState.ShowError));
         }
         catch (ArgumentNullException ex)
         {
             ArgumentErrorState argumentState = new ArgumentErrorState();
             argumentState.state = workerState;
             argumentState.argumentError = ex;
-            base.Invoke(new UiCallback(argumentState.ena));
+            base.Invoke(new UiCallback(argumentState.ShowError));
         }
         catch (WebException ex)
         {
@@ -289,7 +289,7 @@ public sealed partial class ProgressDialog : DevExpress.XtraEditors.XtraForm
         public WorkerState state;
 
         // Shows the schema error in the result list and gives the controls back to the user.
-        public void emq()
+        public void ShowError()
         {
             state.form.resultList.Items.Add(xmlError.Message);
             state.form.ResetControls();
@@ -302,7 +302,7 @@ public sealed partial class ProgressDialog : DevExpress.XtraEditors.XtraForm
         public WorkerState state;
 
         // Shows the ping error in the result list and gives the controls back to the user.
-        public void emt()
+        public void ShowError()
         {
             state.form.resultList.Items.Add(pingError.Message);
             state.form.ResetControls();
@@ -315,7 +315,7 @@ public sealed partial class ProgressDialog : DevExpress.XtraEditors.XtraForm
         public int resultCode;
 
         // Runs before the checks: clears the labels of an earlier run and shows the wait cursor.
-        public void emw()
+        public void PrepareRun()
         {
             form.titleLabel.Text = string.Empty;
             form.detailLabel.Text = string.Empty;
@@ -323,7 +323,7 @@ public sealed partial class ProgressDialog : DevExpress.XtraEditors.XtraForm
         }
 
         // Runs after the checks: shows the number of failed checks and the text of the last one.
-        public void emx()
+        public void ShowResult()
         {
             form.Cursor = Cursors.Default;
             form.titleLabel.Text = resultCode.ToString();
@@ -337,7 +337,7 @@ public sealed partial class ProgressDialog : DevExpress.XtraEditors.XtraForm
         public WorkerState state;
 
         // Shows the argument error in the result list and gives the controls back to the user.
-        public void ena()
+        public void ShowError()
         {
             state.form.resultList.Items.Add(argumentError.Message);
             state.form.ResetControls();
@@ -363,7 +363,7 @@ public sealed partial class ProgressDialog : DevExpress.XtraEditors.XtraForm
         public WorkerState state;
 
         // Shows the format error in the result list and gives the controls back to the user.
-        public void eng()
+        public void ShowError()
         {
             state.form.resultList.Items.Add(formatError.Message);
             state.form.ResetControls();
@@ -376,7 +376,7 @@ public sealed partial class ProgressDialog : DevExpress.XtraEditors.XtraForm
         public string message;
 
         // Adds the status line to the result list and keeps the newest line in view.
-        public void enj()
+        public void AddStatusLine()
         {
             owner.resultList.Items.Add(message);
             owner.resultList.SelectedIndex = owner.resultList.Items.Count - 1;

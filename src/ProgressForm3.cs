@@ -11,7 +11,7 @@ using System.Net;
 /// </summary>
 public sealed class ProgressForm3 : DevExpress.XtraEditors.XtraForm
 {
-    private age Download_Upgrade;
+    private UpgradeDownloader Download_Upgrade;
     private bool ForReset = false;
     private IContainer components = null;
     public ProgressBarControl progressBar;
@@ -62,11 +62,11 @@ public sealed class ProgressForm3 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void set_Download_Upgrade()
     {
-        Download_Upgrade = new age();
+        Download_Upgrade = new UpgradeDownloader();
         try {
             // Only these three exception types get the retry prompt; any other exception passes on
             // to the Load caller.
-            Download_Upgrade.alvy(PathPort, ControlFolder, jsonAssembly, this);
+            Download_Upgrade.StartDownload(PathPort, ControlFolder, jsonAssembly, this);
         }
         catch (ArgumentNullException e1) {
             // Display error to inform the user that the app was unable to

@@ -68,7 +68,7 @@ class QueryDataSetBuilder
         string orderClause = string.Empty;
         // The same AppSettings value is spliced into the SQL text several times, while the search
         // text goes in as a bound parameter.
-        sql = StringTable.ains(1114994389) + AppSettings.aohf + StringTable.ains(1114994676) + AppSettings.aohf + StringTable.ains(1114993752) + AppSettings.aohf + StringTable.ains(1114993708) + AppSettings.aohf + StringTable.ains(1114993893) + AppSettings.aohf + StringTable.ains(1114993809) + BuildSearchClause() + StringTable.ains(1114994131);
+        sql = StringTable.ains(1114994389) + AppSettings.AmountRoundingDecimals + StringTable.ains(1114994676) + AppSettings.AmountRoundingDecimals + StringTable.ains(1114993752) + AppSettings.AmountRoundingDecimals + StringTable.ains(1114993708) + AppSettings.AmountRoundingDecimals + StringTable.ains(1114993893) + AppSettings.AmountRoundingDecimals + StringTable.ains(1114993809) + BuildSearchClause() + StringTable.ains(1114994131);
 
         // A list type other than the two known values adds no ordering, so rows come back in the
         // database's own order.
@@ -114,7 +114,7 @@ class QueryDataSetBuilder
         string orderClause = string.Empty;
         // The search clause is built twice, so the one search parameter is used in both parts of
         // the statement.
-        sql = StringTable.ains(1114993296) + AppSettings.aohf + StringTable.ains(1114992717) + AppSettings.aohf + StringTable.ains(1114992701) + AppSettings.aohf + StringTable.ains(1114992791) + AppSettings.aohf + StringTable.ains(1114992971) + AppSettings.aohf + StringTable.ains(1114992964) + AppSettings.aohf + StringTable.ains(1114993708) + AppSettings.aohf + StringTable.ains(1114993051) + AppSettings.aohf + StringTable.ains(1114993045) + BuildSearchClause() + StringTable.ains(1114996239) + BuildSearchClause();
+        sql = StringTable.ains(1114993296) + AppSettings.AmountRoundingDecimals + StringTable.ains(1114992717) + AppSettings.AmountRoundingDecimals + StringTable.ains(1114992701) + AppSettings.AmountRoundingDecimals + StringTable.ains(1114992791) + AppSettings.AmountRoundingDecimals + StringTable.ains(1114992971) + AppSettings.AmountRoundingDecimals + StringTable.ains(1114992964) + AppSettings.AmountRoundingDecimals + StringTable.ains(1114993708) + AppSettings.AmountRoundingDecimals + StringTable.ains(1114993051) + AppSettings.AmountRoundingDecimals + StringTable.ains(1114993045) + BuildSearchClause() + StringTable.ains(1114996239) + BuildSearchClause();
 
         if (listType.Equals(StringTable.ains(1114991858)))
         {
@@ -155,7 +155,7 @@ class QueryDataSetBuilder
         string orderClause = string.Empty;
         // Unlike the other two methods, this query adds no search clause and binds the search text
         // under a different parameter name.
-        sql = StringTable.ains(1114993296) + AppSettings.aohf + StringTable.ains(1114992717) + AppSettings.aohf + StringTable.ains(1114992701) + AppSettings.aohf + StringTable.ains(1114992791) + AppSettings.aohf + StringTable.ains(1114992971) + AppSettings.aohf + StringTable.ains(1114992964) + AppSettings.aohf + StringTable.ains(1114993708) + AppSettings.aohf + StringTable.ains(1114993051) + AppSettings.aohf + StringTable.ains(1114996515);
+        sql = StringTable.ains(1114993296) + AppSettings.AmountRoundingDecimals + StringTable.ains(1114992717) + AppSettings.AmountRoundingDecimals + StringTable.ains(1114992701) + AppSettings.AmountRoundingDecimals + StringTable.ains(1114992791) + AppSettings.AmountRoundingDecimals + StringTable.ains(1114992971) + AppSettings.AmountRoundingDecimals + StringTable.ains(1114992964) + AppSettings.AmountRoundingDecimals + StringTable.ains(1114993708) + AppSettings.AmountRoundingDecimals + StringTable.ains(1114993051) + AppSettings.AmountRoundingDecimals + StringTable.ains(1114996515);
         // The order clause stays empty here, so nothing is appended.
         sql += orderClause;
 

@@ -17,7 +17,7 @@ internal sealed class RandomPaddingStream : ICipherSettings, IDisposable
         {
             throw new ArgumentNullException();
         }
-        if (key.aotm())
+        if (key.IsEncrypting())
         {
             throw new NotSupportedException();
         }

@@ -29,7 +29,7 @@ public sealed class RecordBrowserForm : XtraForm
     private bool pbGagalMuat;
 
     private UserSettings2 FormSet = new UserSettings2();
-    private string psFungsiHubungKredit = ActionKeys.amjy;
+    private string psFungsiHubungKredit = ActionKeys.InvoiceEntryDetail;
     private string psTransaksiPenjualan = StringTable.ains(1114699693);
     private string psTransaksiPelunasan = StringTable.ains(1114680130);
     private string psScKredit = StringTable.ains(1114743747);
@@ -152,15 +152,15 @@ public sealed class RecordBrowserForm : XtraForm
             }
         }
 
-        ValueConverter.aopc(panel2);
-        ValueConverter.aopc(btnBaru);
-        ValueConverter.aopc(btnPembayaranTerpilih);
-        ValueConverter.aopc(btnHapusTerpilih);
-        ValueConverter.aopc(btnKeluar);
-        ValueConverter.aopc(btnNextPage);
-        ValueConverter.aopc(btnLastPage);
-        ValueConverter.aopc(btnPilih);
-        ValueConverter.aopc((SimpleButton)btnStatus);
+        ValueConverter.ApplyButtonLook(panel2);
+        ValueConverter.ApplyButtonLook(btnBaru);
+        ValueConverter.ApplyButtonLook(btnPembayaranTerpilih);
+        ValueConverter.ApplyButtonLook(btnHapusTerpilih);
+        ValueConverter.ApplyButtonLook(btnKeluar);
+        ValueConverter.ApplyButtonLook(btnNextPage);
+        ValueConverter.ApplyButtonLook(btnLastPage);
+        ValueConverter.ApplyButtonLook(btnPilih);
+        ValueConverter.ApplyButtonLook((SimpleButton)btnStatus);
     }
 
     private void SetupStatusMenu()
@@ -306,7 +306,7 @@ public sealed class RecordBrowserForm : XtraForm
         ValueConverter.AddGridColumn(gridView1, StringTable.ains(1114682340), StringTable.ains(1114646133), StringTable.ains(1114646133), 150, false, string.Empty, true, 1);
         ValueConverter.AddGridColumn(gridView1, StringTable.ains(1114689368), StringTable.ains(1114681173), StringTable.ains(1114681173), 70, false, string.Empty, true, 1);
         ValueConverter.AddGridColumn(gridView1, StringTable.ains(1114686122), StringTable.ains(1114686122), StringTable.ains(1114686122), 150, false, string.Empty, true, 1);
-        ValueConverter.AddGridColumn(gridView1, StringTable.ains(1114637804), StringTable.ains(1114982423), StringTable.ains(1114982423), 130, false, StringTable.ains(1114674954) + AppSettings.aohd.ToString(), true, 1);
+        ValueConverter.AddGridColumn(gridView1, StringTable.ains(1114637804), StringTable.ains(1114982423), StringTable.ains(1114982423), 130, false, StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals.ToString(), true, 1);
         ValueConverter.AddGridColumn(gridView1, StringTable.ains(1114700271), StringTable.ains(1114700191), StringTable.ains(1114700191), 80, false, string.Empty, true, 1);
         ValueConverter.AddGridColumn(gridView1, StringTable.ains(1114700171), StringTable.ains(1114700219), StringTable.ains(1114700219), 80, false, string.Empty, true, 1);
         ValueConverter.AddGridColumn(gridView1, StringTable.ains(1114700215), StringTable.ains(1114698643), StringTable.ains(1114698643), 80, false, string.Empty, true, 1);
@@ -318,7 +318,7 @@ public sealed class RecordBrowserForm : XtraForm
 
         // The saved hidden-column list is comma separated. Empty entries are skipped, and each
         // name must match a column added above.
-        foreach (string ss in (AppSettings.aojh).Split(','))
+        foreach (string ss in (AppSettings.RecordBrowserHiddenColumns).Split(','))
         {
             if (!ss.Equals(string.Empty))
             {
@@ -447,15 +447,15 @@ public sealed class RecordBrowserForm : XtraForm
         #region FILTER UTAMA
         if (comboBoxJual.Text.Equals(StringTable.ains(1114699996)))
         {
-            cmdFilter = StringTable.ains(1115440816) + DocumentTypes.afyq + StringTable.ains(1114638199);
+            cmdFilter = StringTable.ains(1115440816) + DocumentTypes.InvoiceEntry + StringTable.ains(1114638199);
         }
         else if (comboBoxJual.Text.Equals(StringTable.ains(1114699976)))
         {
-            cmdFilter = StringTable.ains(1115440816) + DocumentTypes.afyr + StringTable.ains(1114637404);
+            cmdFilter = StringTable.ains(1115440816) + DocumentTypes.InvoiceEntryAlt + StringTable.ains(1114637404);
         }
         else if (comboBoxJual.Text.Equals(string.Empty))
         {
-            cmdFilter = StringTable.ains(1115458162) + DocumentTypes.afyq + StringTable.ains(1114652745) + DocumentTypes.afyr + StringTable.ains(1115478709);
+            cmdFilter = StringTable.ains(1115458162) + DocumentTypes.InvoiceEntry + StringTable.ains(1114652745) + DocumentTypes.InvoiceEntryAlt + StringTable.ains(1115478709);
         }
 
         cmdSelect += cmdFilter;
@@ -510,7 +510,7 @@ public sealed class RecordBrowserForm : XtraForm
         // Page count is a ceiling division of the record total by the page size. For example, 45
         // records at 20 per page gives 2 full pages plus 1 partial page, so 3 pages. A total of 0
         // gives 0 pages.
-        if (jmlDt % AppSettings.aogw == 0) { jmlData = jmlDt / AppSettings.aogw; } else { jmlData = (jmlDt / AppSettings.aogw) + 1; }
+        if (jmlDt % AppSettings.RecordPageSize == 0) { jmlData = jmlDt / AppSettings.RecordPageSize; } else { jmlData = (jmlDt / AppSettings.RecordPageSize) + 1; }
         plPageIndexMax = jmlData;
         // Some filter changes do not reset the page index. If a filter shrinks the result below
         // the current page, this falls back to the first page so the offset never points past the
@@ -569,7 +569,7 @@ public sealed class RecordBrowserForm : XtraForm
 
         // The offset is the page index times the page size. For example, page index 2 with 20 per
         // page skips 40 rows and shows rows 41 to 60.
-        cmdSelect = cmdSelect + StringTable.ains(1114636831) + AppSettings.aogw.ToString() + StringTable.ains(1114636812) + (plPageIndex * AppSettings.aogw).ToString() + StringTable.ains(1114674021);
+        cmdSelect = cmdSelect + StringTable.ains(1114636831) + AppSettings.RecordPageSize.ToString() + StringTable.ains(1114636812) + (plPageIndex * AppSettings.RecordPageSize).ToString() + StringTable.ains(1114674021);
 
         oconDbData.SetSql(cmdSelect);
         oconDbData.AddParameter(StringTable.ains(1114698231), StringTable.ains(1114637616) + textEditCari.Text + StringTable.ains(1114637616));
@@ -593,11 +593,11 @@ public sealed class RecordBrowserForm : XtraForm
         foreach (DataRow p in userDataTable.Rows)
         {
             tipe = ValueConverter.ToText(p[StringTable.ains(1114687429)]);
-            if (tipe.Equals(DocumentTypes.afyq))
+            if (tipe.Equals(DocumentTypes.InvoiceEntry))
             {
                 userDataTable.Rows[i][StringTable.ains(1114637910)] = StringTable.ains(1114699996);
             }
-            else if (tipe.Equals(DocumentTypes.afyr))
+            else if (tipe.Equals(DocumentTypes.InvoiceEntryAlt))
             {
                 userDataTable.Rows[i][StringTable.ains(1114637910)] = StringTable.ains(1114699976);
             }
@@ -801,9 +801,9 @@ public sealed class RecordBrowserForm : XtraForm
         // form opens.
         if (!FormLogin.CheckPermission(StringTable.ains(1115440990), PermissionChecker.AccessLevel.Add, true, out pengesah)) { return; }
 
-        if (AppSettings.aolo.Equals(StringTable.ains(1114680445)))
+        if (AppSettings.NewDocumentEditorKind.Equals(StringTable.ains(1114680445)))
         {
-            InvoiceForm formInvoice = new InvoiceForm(DocumentTypes.afyq);
+            InvoiceForm formInvoice = new InvoiceForm(DocumentTypes.InvoiceEntry);
             formInvoice.ErrorDetail = pengesah;
             if (ValueConverter.IsFormOpen(formInvoice, base.MdiParent, false, true))
             {
@@ -816,9 +816,9 @@ public sealed class RecordBrowserForm : XtraForm
             return;
         }
 
-        if (AppSettings.aolo.Equals(StringTable.ains(1114674242)))
+        if (AppSettings.NewDocumentEditorKind.Equals(StringTable.ains(1114674242)))
         {
-            BillingForm formBilling = new BillingForm(DocumentTypes.afyq);
+            BillingForm formBilling = new BillingForm(DocumentTypes.InvoiceEntry);
             formBilling.ReportPath = pengesah;
             if (ValueConverter.IsFormOpen(formBilling, base.MdiParent, false, true))
             {
@@ -995,7 +995,7 @@ public sealed class RecordBrowserForm : XtraForm
         // shown only when tampilPesan is set.
         if (FormLog.LoadRecordsSimple(noTransaksi, tampilPesan) == 2) { return; }
 
-        if (FormTab.avgg(noTransaksi, tipe) == 2)
+        if (FormTab.GetDocumentState(noTransaksi, tipe) == 2)
         {
             if (tampilPesan)
             {
@@ -1010,21 +1010,21 @@ public sealed class RecordBrowserForm : XtraForm
         string pesanError = string.Empty;
 
         ValueConverter.SetProgress(30);
-        oTransaksi.ajzj(noTransaksi, ref writer);
+        oTransaksi.WriteHeader(noTransaksi, ref writer);
         // Receivable postings are reversed only in standard posting mode. The reversal path
         // depends on the payment status, in the same way the detail delete below does.
-        if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+        if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
         {
             if (statusBayar.Equals(StringTable.ains(1114674242)))
             {
-                FormTab.urd(string.Empty, noTransaksi, tipe, PriceCalculator3.PostingKind.Reversal, ref writer);
+                FormTab.QueuePostingByKind(string.Empty, noTransaksi, tipe, PriceCalculator3.PostingKind.Reversal, ref writer);
             }
             else
             {
                 HapusKartuPiutang(noTransaksi, ref writer);
             }
         }
-        FormTab.urf(noTransaksi, tipe, ref writer);
+        FormTab.RemovePaymentEntries(noTransaksi, tipe, ref writer);
         FormTab.ure(noTransaksi, tipe, ref writer);
 
         ValueConverter.SetProgress(40);
@@ -1056,7 +1056,7 @@ public sealed class RecordBrowserForm : XtraForm
         writer = null;
         if (hasil == 0)
         {
-            NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Delete, tipe, StringTable.ains(1115440909), string.Empty, noTransaksi, NoOpHelper.AuditSource.Desktop, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, Application.ProductVersion, pengesah);
+            NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Delete, tipe, StringTable.ains(1115440909), string.Empty, noTransaksi, NoOpHelper.AuditSource.Desktop, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, Application.ProductVersion, pengesah);
             if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Kiosk)
             {
                 sesi.RecordChange(tipeJual, ValueConverter.EditMode.Delete, noTransaksi, string.Empty);
@@ -1079,7 +1079,7 @@ public sealed class RecordBrowserForm : XtraForm
         foreach (DataRow p in dataDetail.Rows)
         {
             string kode = ValueConverter.ToText(p[StringTable.ains(1114644440)]);
-            if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+            if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
             {
                 FormTab.urd(kode, noTransaksi, ValueConverter.ToText(p[StringTable.ains(1115295113)]), ValueConverter.ToText(p[StringTable.ains(1114663214)]), ref writer);
                 // Quantities and amounts are negated so the posting cancels the original one,
@@ -1087,7 +1087,7 @@ public sealed class RecordBrowserForm : XtraForm
                 FormTab.PostStockOut(ValueConverter.ToText(p[StringTable.ains(1115346733)]), ValueConverter.ToText(p[StringTable.ains(1115378684)]), ValueConverter.ToText(p[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(p[StringTable.ains(1114698715)]) * decimal.MinusOne, ValueConverter.ToText(p[StringTable.ains(1114663655)]), ValueConverter.ToDecimal(p[StringTable.ains(1114959212)]), ref writer);
                 FormTab.PostBalance(ValueConverter.ToText(p[StringTable.ains(1114663214)]), ValueConverter.ToText(p[StringTable.ains(1115077813)]), ValueConverter.ToText(p[StringTable.ains(1114663403)]), decimal.MinusOne * ValueConverter.ToDecimal(p[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(p[StringTable.ains(1114959212)]), ValueConverter.ToText(p[StringTable.ains(1114682231)]), false, ref writer);
             }
-            else if (AppSettings.aoop == AppSettings.PostingMode.Detailed)
+            else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Detailed)
             {
                 // The net value is the gross value minus the amount that urd computes from the
                 // second value and the code. It is used only in detailed posting mode.
@@ -1114,13 +1114,13 @@ public sealed class RecordBrowserForm : XtraForm
         foreach (DataRow p in dataDetail.Rows)
         {
             string kode = ValueConverter.ToText(p[StringTable.ains(1114644440)]);
-            if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+            if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
             {
                 // The cash path reverses only stock in standard mode. The credit path above also
                 // reverses the account postings.
                 FormTab.PostBalance(ValueConverter.ToText(p[StringTable.ains(1114663214)]), ValueConverter.ToText(p[StringTable.ains(1115077813)]), ValueConverter.ToText(p[StringTable.ains(1114663403)]), decimal.MinusOne * ValueConverter.ToDecimal(p[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(p[StringTable.ains(1114959212)]), ValueConverter.ToText(p[StringTable.ains(1114682231)]), false, ref writer);
             }
-            else if (AppSettings.aoop == AppSettings.PostingMode.Detailed)
+            else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Detailed)
             {
                 decimal nilaiBersih = ValueConverter.ToDecimal(p[StringTable.ains(1114666594)]) - FormTab.CalculateDiscountAmount(ValueConverter.ToDecimal(p[StringTable.ains(1114666594)]), ValueConverter.ToDecimal(p[StringTable.ains(1114887345)]), ValueConverter.ToText(p[StringTable.ains(1114773093)]));
                 string akun = ValueConverter.ToText(p[StringTable.ains(1115378684)]);
@@ -1320,18 +1320,18 @@ public sealed class RecordBrowserForm : XtraForm
             psCariTdkShow.Add(namaKolom);
 
         string[] kolomTersembunyi = psCariTdkShow.ToArray();
-        AppSettings.aojh = string.Join(StringTable.ains(1114675228), kolomTersembunyi);
-        FormSet.avee(StringTable.ains(1114754368), AppSettings.aojh);
+        AppSettings.RecordBrowserHiddenColumns = string.Join(StringTable.ains(1114675228), kolomTersembunyi);
+        FormSet.SaveValue(StringTable.ains(1114754368), AppSettings.RecordBrowserHiddenColumns);
     }
 
     private void btnManageColumn_Click(object sender, EventArgs e)
     {
-        ColumnChooserForm FormKolomDisplay = new ColumnChooserForm(AppSettings.aojh);
+        ColumnChooserForm FormKolomDisplay = new ColumnChooserForm(AppSettings.RecordBrowserHiddenColumns);
         FormKolomDisplay.ShowDialog();
         if (FormKolomDisplay.IsConfirmed())
         {
-            AppSettings.aojh = FormKolomDisplay.GetColumnList();
-            FormSet.avee(StringTable.ains(1114754368), AppSettings.aojh);
+            AppSettings.RecordBrowserHiddenColumns = FormKolomDisplay.GetColumnList();
+            FormSet.SaveValue(StringTable.ains(1114754368), AppSettings.RecordBrowserHiddenColumns);
         }
     }
     #endregion

@@ -68,7 +68,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
     private SimpleButton btnColumnChooser;
 
     private UserSettings2 _objAksesLap = new UserSettings2();
-    private string _akses_form_lihat = ActionKeys.amju;
+    private string _akses_form_lihat = ActionKeys.AccrualEntryList;
     private string _akses_form_tambah = StringTable.ains(1114698946);
     private string _akses_form_lihat_tabel = StringTable.ains(1114951764);
     private string _akses_form_proses = StringTable.ains(1115372101);
@@ -133,15 +133,15 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         }
 
         //*-- Pengaturan Bahasa
-        ValueConverter.aopc(pnlFooter);
-        ValueConverter.aopc(btnAdd);
-        ValueConverter.aopc(btnEdit);
-        ValueConverter.aopc(btnVoid);
-        ValueConverter.aopc(btnClose);
-        ValueConverter.aopc(btnBrowNext);
-        ValueConverter.aopc(btnBrowPrev);
-        ValueConverter.aopc(btnSelect);
-        ValueConverter.aopc(btnMoreInfo);
+        ValueConverter.ApplyButtonLook(pnlFooter);
+        ValueConverter.ApplyButtonLook(btnAdd);
+        ValueConverter.ApplyButtonLook(btnEdit);
+        ValueConverter.ApplyButtonLook(btnVoid);
+        ValueConverter.ApplyButtonLook(btnClose);
+        ValueConverter.ApplyButtonLook(btnBrowNext);
+        ValueConverter.ApplyButtonLook(btnBrowPrev);
+        ValueConverter.ApplyButtonLook(btnSelect);
+        ValueConverter.ApplyButtonLook(btnMoreInfo);
     }
 
     private void SetupPopupMenu()
@@ -312,9 +312,9 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         {
             return;
         }
-        if (AppSettings.aolo.Equals(StringTable.ains(1114680445)))
+        if (AppSettings.NewDocumentEditorKind.Equals(StringTable.ains(1114680445)))
         {
-            DocumentEditorForm frmAJ = new DocumentEditorForm(DocumentTypes.afxz);
+            DocumentEditorForm frmAJ = new DocumentEditorForm(DocumentTypes.AccrualEntry);
             frmAJ.licenseToken = accessKey;
             // A true result here means the form was not opened as a new window, so this instance
             // is dropped unshown.
@@ -326,9 +326,9 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
             frmAJ.MdiParent = this.MdiParent;
             frmAJ.Show();
         }
-        else if (AppSettings.aolo.Equals(StringTable.ains(1114674242)))
+        else if (AppSettings.NewDocumentEditorKind.Equals(StringTable.ains(1114674242)))
         {
-            AccrualForm2 frmPC = new AccrualForm2(DocumentTypes.afxz);
+            AccrualForm2 frmPC = new AccrualForm2(DocumentTypes.AccrualEntry);
             frmPC.StatusMessage = accessKey;
             if (ValueConverter.IsFormOpen(frmPC, this.MdiParent, false, true))
             {
@@ -682,18 +682,18 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
             _hiddenCol.Add(fieldName);
         }
         string[] hiddenColumns = _hiddenCol.ToArray();
-        AppSettings.aojk = string.Join(StringTable.ains(1114675228), hiddenColumns);
-        _objAksesLap.avee(StringTable.ains(1114754360), AppSettings.aojk);
+        AppSettings.RecordBrowser2HiddenColumns = string.Join(StringTable.ains(1114675228), hiddenColumns);
+        _objAksesLap.SaveValue(StringTable.ains(1114754360), AppSettings.RecordBrowser2HiddenColumns);
     }
 
     private void btnColumnChooser_Click(object sender, EventArgs e)
     {
-        ColumnChooserForm frmColumns = new ColumnChooserForm(AppSettings.aojk);
+        ColumnChooserForm frmColumns = new ColumnChooserForm(AppSettings.RecordBrowser2HiddenColumns);
         frmColumns.ShowDialog();
         if (frmColumns.IsConfirmed())
         {
-            AppSettings.aojk = frmColumns.GetColumnList();
-            _objAksesLap.avee(StringTable.ains(1114754360), AppSettings.aojk);
+            AppSettings.RecordBrowser2HiddenColumns = frmColumns.GetColumnList();
+            _objAksesLap.SaveValue(StringTable.ains(1114754360), AppSettings.RecordBrowser2HiddenColumns);
         }
     }
 
@@ -767,7 +767,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         ValueConverter.AddGridColumn(grvBrowse, StringTable.ains(1114682340), StringTable.ains(1114646133), StringTable.ains(1114646133), 150, false, string.Empty, true, 1);
         ValueConverter.AddGridColumn(grvBrowse, StringTable.ains(1114689368), StringTable.ains(1114681173), StringTable.ains(1114681173), 70, false, string.Empty, true, 1);
         ValueConverter.AddGridColumn(grvBrowse, StringTable.ains(1114686122), StringTable.ains(1114680024), StringTable.ains(1114680024), 150, false, string.Empty, true, 1);
-        ValueConverter.AddGridColumn(grvBrowse, StringTable.ains(1114637804), StringTable.ains(1114982423), StringTable.ains(1114982423), 100, false, StringTable.ains(1114674954) + AppSettings.aohd.ToString(), true, 1);
+        ValueConverter.AddGridColumn(grvBrowse, StringTable.ains(1114637804), StringTable.ains(1114982423), StringTable.ains(1114982423), 100, false, StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals.ToString(), true, 1);
         ValueConverter.AddGridColumn(grvBrowse, StringTable.ains(1114700271), StringTable.ains(1114700191), StringTable.ains(1114700191), 80, false, string.Empty, true, 1);
         ValueConverter.AddGridColumn(grvBrowse, StringTable.ains(1114700171), StringTable.ains(1114700219), StringTable.ains(1114700219), 80, false, string.Empty, true, 1);
         ValueConverter.AddGridColumn(grvBrowse, StringTable.ains(1114887341), StringTable.ains(1114887335), StringTable.ains(1114887335), 70, false, string.Empty, true, 1);
@@ -779,7 +779,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
 
         // Restores the saved hidden columns. Each name must match an existing field name, or
         // ColumnByFieldName returns null and the assignment throws.
-        foreach (string colName in AppSettings.aojk.Split(','))
+        foreach (string colName in AppSettings.RecordBrowser2HiddenColumns.Split(','))
         {
             if (!colName.Equals(string.Empty))
             {
@@ -879,9 +879,9 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         strQ = StringTable.ains(1115478621) + _akses_form_tambah + StringTable.ains(1115375767);
         strCount = StringTable.ains(1115475896) + _akses_form_tambah + StringTable.ains(1115375767);
 
-        if (_akses_form_lihat.Equals(ActionKeys.amju))
+        if (_akses_form_lihat.Equals(ActionKeys.AccrualEntryList))
         {
-            strOutput = StringTable.ains(1115475152) + DocumentTypes.afxz + StringTable.ains(1114652745) + DocumentTypes.afya + StringTable.ains(1115478709);
+            strOutput = StringTable.ains(1115475152) + DocumentTypes.AccrualEntry + StringTable.ains(1114652745) + DocumentTypes.AccrualEntryAlt + StringTable.ains(1115478709);
         }
         strQ += strOutput;
         strCount += strOutput;
@@ -910,11 +910,11 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         // why the whole string is added again below rather than only the new part.
         if (acbBrowStat.Text.Equals(StringTable.ains(1114699996)))
         {
-            strOutput = strOutput + StringTable.ains(1115474994) + DocumentTypes.afxz + StringTable.ains(1114758938);
+            strOutput = strOutput + StringTable.ains(1115474994) + DocumentTypes.AccrualEntry + StringTable.ains(1114758938);
         }
         if (acbBrowStat.Text.Equals(StringTable.ains(1114699976)))
         {
-            strOutput = strOutput + StringTable.ains(1115474994) + DocumentTypes.afya + StringTable.ains(1114638199);
+            strOutput = strOutput + StringTable.ains(1115474994) + DocumentTypes.AccrualEntryAlt + StringTable.ains(1114638199);
         }
         strQ += strOutput;
         strCount += strOutput;
@@ -956,13 +956,13 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
 
         // Page count is a ceiling division of the total by the page size. With a page size of 50,
         // 120 records give 2 full pages plus a remainder, so 3 pages; 100 records give exactly 2.
-        if (resultAll % AppSettings.aogw == 0)
+        if (resultAll % AppSettings.RecordPageSize == 0)
         {
-            resultCount = resultAll / AppSettings.aogw;
+            resultCount = resultAll / AppSettings.RecordPageSize;
         }
         else
         {
-            resultCount = (resultAll / AppSettings.aogw) + 1;
+            resultCount = (resultAll / AppSettings.RecordPageSize) + 1;
         }
 
         _totalPage = resultCount;
@@ -1026,7 +1026,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
 
         // The offset is the zero-based page times the page size. With a page size of 50, page 3
         // (_currentPage = 2) skips 100 rows.
-        strQ = strQ + StringTable.ains(1114636831) + AppSettings.aogw.ToString() + StringTable.ains(1114636812) + (_currentPage * AppSettings.aogw).ToString() + StringTable.ains(1114674021);
+        strQ = strQ + StringTable.ains(1114636831) + AppSettings.RecordPageSize.ToString() + StringTable.ains(1114636812) + (_currentPage * AppSettings.RecordPageSize).ToString() + StringTable.ains(1114674021);
         _objDc.SetSql(strQ);
         _objDc.AddParameter(StringTable.ains(1114698231), keyword);
         _objDc.AddParameter(StringTable.ains(1114637786), keyword);
@@ -1052,7 +1052,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         u = 0;
         foreach (DataRow dr in dtOutput.Rows)
         {
-            if (ValueConverter.ToText(dr[StringTable.ains(1114687429)]).Equals(DocumentTypes.afya))
+            if (ValueConverter.ToText(dr[StringTable.ains(1114687429)]).Equals(DocumentTypes.AccrualEntryAlt))
             {
                 dtOutput.Rows[u][StringTable.ains(1114637910)] = StringTable.ains(1114699976);
             }
@@ -1095,7 +1095,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
 
         RecordWriter3 logObjDCUpdFin = new RecordWriter3();
 
-        _objAey.ajzj(txnNo, ref logObjDCUpdFin);
+        _objAey.WriteHeader(txnNo, ref logObjDCUpdFin);
         ReverseCashEntries(txnNo, docType, ref logObjDCUpdFin);
         // These calls are progress checkpoints (0, 30, 60, 80, 100) reported while the batch is
         // being built.
@@ -1103,7 +1103,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
 
         // Journals are reversed here only in direct posting mode. The accrual entry mode uses its
         // own reversal, because its journal was written differently.
-        if (AppSettings.aoop == AppSettings.PostingMode.Direct)
+        if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Direct)
         {
             if (entryMode.Equals(StringTable.ains(1114674242)))
                 ReverseAccrualJournal(txnNo, ref logObjDCUpdFin);
@@ -1111,7 +1111,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
                 ReverseJournal(txnNo, ref logObjDCUpdFin);
         }
 
-        _objDcDetil.urf(txnNo, docType, ref logObjDCUpdFin);
+        _objDcDetil.RemovePaymentEntries(txnNo, docType, ref logObjDCUpdFin);
         _objDcDetil.uri(txnNo, docType, StringTable.ains(1114675194), ref logObjDCUpdFin);
 
         if (entryMode.Equals(StringTable.ains(1114674242)))
@@ -1142,7 +1142,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         if (resultNonQ == 0)
         {
             //* Log
-            NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Delete, docType, StringTable.ains(1115476688), string.Empty, txnNo, NoOpHelper.AuditSource.Form, PermissionChecker.ChildSettings, AppSettings.aoik,
+            NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Delete, docType, StringTable.ains(1115476688), string.Empty, txnNo, NoOpHelper.AuditSource.Form, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId,
                    ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, accessKey);
             return;
         }
@@ -1219,14 +1219,14 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         {
             // Direct mode reverses both the item ledger and the stock quantity right away. Batch
             // mode queues a single pending reversal per line instead.
-            if (AppSettings.aoop == AppSettings.PostingMode.Direct)
+            if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Direct)
             {
                 string itemCode = ValueConverter.ToText(dr[StringTable.ains(1114644440)]);
                 _objDcDetil.ure(itemCode, txnNo, ValueConverter.ToText(dr[StringTable.ains(1115295113)]), ValueConverter.ToText(dr[StringTable.ains(1114663214)]), ref logObjDCUpd);
                 _objDcDetil.PostBalance(ValueConverter.ToText(dr[StringTable.ains(1114663214)]), ValueConverter.ToText(dr[StringTable.ains(1115140411)]), ValueConverter.ToText(dr[StringTable.ains(1114663403)]),
                     ValueConverter.ToDecimal(dr[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(dr[StringTable.ains(1114959212)]), ValueConverter.ToText(dr[StringTable.ains(1114682231)]), true, ref logObjDCUpd);
             }
-            else if (AppSettings.aoop == AppSettings.PostingMode.Batch)
+            else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Batch)
             {
                 _objDcDetil.urg(ValueConverter.ToText(dr[StringTable.ains(1114644440)]), ValueConverter.ToText(dr[StringTable.ains(1114684745)]), ValueConverter.ToText(dr[StringTable.ains(1115378684)]),
                     ValueConverter.ToText(dr[StringTable.ains(1115140411)]), ValueConverter.ToText(dr[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(dr[StringTable.ains(1114679962)]),
@@ -1245,14 +1245,14 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         if (dtOutput == null) return;
         foreach (DataRow dr in dtOutput.Rows)
         {
-            if (AppSettings.aoop == AppSettings.PostingMode.Direct)
+            if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Direct)
             {
                 string itemCode = ValueConverter.ToText(dr[StringTable.ains(1114644440)]);
                 _objDcDetil.ClearImportLinks(itemCode, txnNo, ValueConverter.ToText(dr[StringTable.ains(1114663214)]), ref logObjDCUpd);
                 _objDcDetil.PostBalance(ValueConverter.ToText(dr[StringTable.ains(1114663214)]), ValueConverter.ToText(dr[StringTable.ains(1115140411)]), ValueConverter.ToText(dr[StringTable.ains(1114663403)]),
                     ValueConverter.ToDecimal(dr[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(dr[StringTable.ains(1114959212)]), ValueConverter.ToText(dr[StringTable.ains(1114682231)]), false, ref logObjDCUpd);
             }
-            else if (AppSettings.aoop == AppSettings.PostingMode.Batch)
+            else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Batch)
             {
                 _objDcDetil.urg(ValueConverter.ToText(dr[StringTable.ains(1114644440)]), ValueConverter.ToText(dr[StringTable.ains(1114684745)]), ValueConverter.ToText(dr[StringTable.ains(1115378684)]),
                     ValueConverter.ToText(dr[StringTable.ains(1115140411)]), ValueConverter.ToText(dr[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(dr[StringTable.ains(1114679962)]),

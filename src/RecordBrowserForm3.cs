@@ -133,16 +133,16 @@ public sealed class RecordBrowserForm3 : XtraForm
         }
         #endregion
 
-        ValueConverter.aopc(pnlButtons);
-        ValueConverter.aopc(btnNew);
-        ValueConverter.aopc(btnEdit);
-        ValueConverter.aopc(btnDelete);
-        ValueConverter.aopc(btnClose);
-        ValueConverter.aopc(btnNextPage);
-        ValueConverter.aopc(btnPrevPage);
-        ValueConverter.aopc(btnExtra);
-        ValueConverter.aopc((SimpleButton)ddbStatus);
-        ValueConverter.aopc(btnImport);
+        ValueConverter.ApplyButtonLook(pnlButtons);
+        ValueConverter.ApplyButtonLook(btnNew);
+        ValueConverter.ApplyButtonLook(btnEdit);
+        ValueConverter.ApplyButtonLook(btnDelete);
+        ValueConverter.ApplyButtonLook(btnClose);
+        ValueConverter.ApplyButtonLook(btnNextPage);
+        ValueConverter.ApplyButtonLook(btnPrevPage);
+        ValueConverter.ApplyButtonLook(btnExtra);
+        ValueConverter.ApplyButtonLook((SimpleButton)ddbStatus);
+        ValueConverter.ApplyButtonLook(btnImport);
     }
 
     private void Form_Resize(object sender, EventArgs e)
@@ -246,8 +246,8 @@ public sealed class RecordBrowserForm3 : XtraForm
         ValueConverter.AddGridColumn(gridViewRecords, StringTable.ains(1114689368), StringTable.ains(1114681173), StringTable.ains(1114681173), 70, false, string.Empty, true, 1);
         ValueConverter.AddGridColumn(gridViewRecords, StringTable.ains(1115367461), StringTable.ains(1115367626), StringTable.ains(1115367626), 100, false, string.Empty, true, 1);
         ValueConverter.AddGridColumn(gridViewRecords, StringTable.ains(1114686122), StringTable.ains(1114680024), StringTable.ains(1114680024), 150, false, string.Empty, true, 1);
-        ValueConverter.AddGridColumn(gridViewRecords, StringTable.ains(1114760780), StringTable.ains(1114915893), StringTable.ains(1114915893), 130, false, StringTable.ains(1114674954) + AppSettings.aohd.ToString(), true, 1);
-        ValueConverter.AddGridColumn(gridViewRecords, StringTable.ains(1114637804), StringTable.ains(1114915844), StringTable.ains(1114915844), 130, false, StringTable.ains(1114674954) + AppSettings.aohd.ToString(), true, 1);
+        ValueConverter.AddGridColumn(gridViewRecords, StringTable.ains(1114760780), StringTable.ains(1114915893), StringTable.ains(1114915893), 130, false, StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals.ToString(), true, 1);
+        ValueConverter.AddGridColumn(gridViewRecords, StringTable.ains(1114637804), StringTable.ains(1114915844), StringTable.ains(1114915844), 130, false, StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals.ToString(), true, 1);
         ValueConverter.AddGridColumn(gridViewRecords, StringTable.ains(1114700271), StringTable.ains(1114700191), StringTable.ains(1114700191), 80, false, string.Empty, true, 1);
         ValueConverter.AddGridColumn(gridViewRecords, StringTable.ains(1114700171), StringTable.ains(1114700219), StringTable.ains(1114700219), 80, false, string.Empty, true, 1);
         ValueConverter.AddGridColumn(gridViewRecords, StringTable.ains(1114637915), StringTable.ains(1114637910), StringTable.ains(1114637910), 80, false, string.Empty, true, 1);
@@ -257,7 +257,7 @@ public sealed class RecordBrowserForm3 : XtraForm
         // Hidden column names are stored as one comma-separated setting, and empty entries from
         // stray commas are skipped. A stored name with no matching grid column makes
         // ColumnByFieldName return null here, and no column is hidden for it.
-        foreach (string column in AppSettings.aojl.Split(','))
+        foreach (string column in AppSettings.RecordBrowser3HiddenColumns.Split(','))
         {
             if (!column.Equals(string.Empty))
             {
@@ -498,15 +498,15 @@ public sealed class RecordBrowserForm3 : XtraForm
         criteria += StringTable.ains(1114637675);
         if (cmbStatus.Text.Equals(StringTable.ains(1114699996)))
         {
-            criteria = criteria + StringTable.ains(1115481054) + DocumentTypes.afxt + StringTable.ains(1114638199);
+            criteria = criteria + StringTable.ains(1115481054) + DocumentTypes.TransactionEntry2 + StringTable.ains(1114638199);
         }
         else if (cmbStatus.Text.Equals(StringTable.ains(1114699976)))
         {
-            criteria = criteria + StringTable.ains(1115481054) + DocumentTypes.afxu + StringTable.ains(1114638199);
+            criteria = criteria + StringTable.ains(1115481054) + DocumentTypes.TransactionEntry2Alt + StringTable.ains(1114638199);
         }
         else
         {
-            criteria = criteria + StringTable.ains(1115481075) + DocumentTypes.afxt + StringTable.ains(1114637422) + DocumentTypes.afxu + StringTable.ains(1114637338);
+            criteria = criteria + StringTable.ains(1115481075) + DocumentTypes.TransactionEntry2 + StringTable.ains(1114637422) + DocumentTypes.TransactionEntry2Alt + StringTable.ains(1114637338);
         }
         pageSql += criteria;
         countSql += criteria;
@@ -531,13 +531,13 @@ public sealed class RecordBrowserForm3 : XtraForm
 
         // Page count is rounded up. For example, 45 records at 20 per page gives 2 full pages plus
         // a remainder, so 3 pages; 40 records gives exactly 2; 0 records gives 0 pages.
-        if (recordCount % AppSettings.aogw == 0L)
+        if (recordCount % AppSettings.RecordPageSize == 0L)
         {
-            pageCount = recordCount / AppSettings.aogw;
+            pageCount = recordCount / AppSettings.RecordPageSize;
         }
         else
         {
-            pageCount = recordCount / AppSettings.aogw + 1L;
+            pageCount = recordCount / AppSettings.RecordPageSize + 1L;
         }
         _pageMax = pageCount;
 
@@ -602,7 +602,7 @@ public sealed class RecordBrowserForm3 : XtraForm
         }
         // The offset is the zero-based page index times the page size. For example, page index 2
         // at 20 per page skips 40 rows.
-        pageSql = pageSql + StringTable.ains(1114636831) + AppSettings.aogw.ToString() + StringTable.ains(1114636812) + (_pageCurrent * AppSettings.aogw).ToString() + StringTable.ains(1114674021);
+        pageSql = pageSql + StringTable.ains(1114636831) + AppSettings.RecordPageSize.ToString() + StringTable.ains(1114636812) + (_pageCurrent * AppSettings.RecordPageSize).ToString() + StringTable.ains(1114674021);
 
         _pageRunner.SetSql(pageSql);
         this.AddQueryParameters(_pageRunner, days, fromDate, endDate);
@@ -619,7 +619,7 @@ public sealed class RecordBrowserForm3 : XtraForm
         dt.Columns.Add(StringTable.ains(1114637910), typeof(string));
         foreach (DataRow row in dt.Rows)
         {
-            if (ValueConverter.ToText(row[StringTable.ains(1114687429)]).Equals(DocumentTypes.afxu))
+            if (ValueConverter.ToText(row[StringTable.ains(1114687429)]).Equals(DocumentTypes.TransactionEntry2Alt))
             {
                 row[StringTable.ains(1114637910)] = StringTable.ains(1114699976);
             }
@@ -659,7 +659,7 @@ public sealed class RecordBrowserForm3 : XtraForm
             return;
         }
 
-        TransactionEntryForm2 frm = new TransactionEntryForm2(DocumentTypes.afxt);
+        TransactionEntryForm2 frm = new TransactionEntryForm2(DocumentTypes.TransactionEntry2);
         frm.AuthorizationReason = reason;
         // A true return stops the new form from being shown and the form is dropped.
         if (ValueConverter.IsFormOpen(frm, this.MdiParent, false, true))
@@ -768,8 +768,8 @@ public sealed class RecordBrowserForm3 : XtraForm
 
         string errorMessage = string.Empty;
         RecordWriter3 writer = new RecordWriter3();
-        _journalWriter.ajzj(recordNo, ref writer);
-        _priceCalculator.urf(recordNo, recordKind, ref writer);
+        _journalWriter.WriteHeader(recordNo, ref writer);
+        _priceCalculator.RemovePaymentEntries(recordNo, recordKind, ref writer);
         // Reversal entries are queued before the detail rows are deleted, because ReverseEntries
         // reads those detail rows to find the amounts to negate.
         this.ReverseEntries(recordNo, ref writer);
@@ -797,7 +797,7 @@ public sealed class RecordBrowserForm3 : XtraForm
         writer = null;
         if (result == 0)
         {
-            NoOpHelper.WriteAudit(NoOpHelper.AuditAction.RecordDeleted, string.Empty, StringTable.ains(1115481234), string.Empty, recordNo, NoOpHelper.AuditSource.User, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, reason);
+            NoOpHelper.WriteAudit(NoOpHelper.AuditAction.RecordDeleted, string.Empty, StringTable.ains(1115481234), string.Empty, recordNo, NoOpHelper.AuditSource.User, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, reason);
             return;
         }
 
@@ -1061,7 +1061,7 @@ public sealed class RecordBrowserForm3 : XtraForm
         }
 
         // The list is refreshed after the import dialog closes, so imported records are shown.
-        new SpreadsheetImportForm(StringTable.ains(1114698946)) { msg = reason }.ShowDialog();
+        new SpreadsheetImportForm(StringTable.ains(1114698946)) { AuditDetail = reason }.ShowDialog();
         this.RefreshData();
     }
 
@@ -1077,19 +1077,19 @@ public sealed class RecordBrowserForm3 : XtraForm
         }
 
         string[] columnData = _hiddenColumns.ToArray();
-        AppSettings.aojl = string.Join(StringTable.ains(1114675228), columnData);
-        _userSettings.avee(StringTable.ains(1114754336), AppSettings.aojl);
+        AppSettings.RecordBrowser3HiddenColumns = string.Join(StringTable.ains(1114675228), columnData);
+        _userSettings.SaveValue(StringTable.ains(1114754336), AppSettings.RecordBrowser3HiddenColumns);
     }
 
     private void Columns_Click(object sender, EventArgs e)
     {
-        ColumnChooserForm frm = new ColumnChooserForm(AppSettings.aojl);
+        ColumnChooserForm frm = new ColumnChooserForm(AppSettings.RecordBrowser3HiddenColumns);
         frm.ShowDialog();
         // The hidden-column setting is saved only when the chooser reports a confirmed result.
         if (frm.IsConfirmed())
         {
-            AppSettings.aojl = frm.GetColumnList();
-            _userSettings.avee(StringTable.ains(1114754336), AppSettings.aojl);
+            AppSettings.RecordBrowser3HiddenColumns = frm.GetColumnList();
+            _userSettings.SaveValue(StringTable.ains(1114754336), AppSettings.RecordBrowser3HiddenColumns);
         }
     }
     #endregion

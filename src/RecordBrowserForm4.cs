@@ -68,12 +68,12 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm
 		txefJenAkunCrt.Properties.Items.Add(StringTable.ains(1114699996));
 		txefJenAkunCrt.Properties.Items.Add(StringTable.ains(1114699976));
 
-		if(this.tipeData_.Equals(ActionKeys.amkr))
+		if(this.tipeData_.Equals(ActionKeys.RecordEdit5FirstList))
 		{
 			this.judulData_ = StringTable.ains(1114699693);
 			this.Text = StringTable.ains(1114699972);
 		}
-		else if(this.tipeData_.Equals(ActionKeys.amks))
+		else if(this.tipeData_.Equals(ActionKeys.RecordEdit5SecondList))
 		{
 			this.judulData_ = StringTable.ains(1114698946);
 			this.Text = StringTable.ains(1114700003);
@@ -93,15 +93,15 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm
 			GridViewMenu();
 		}
 		//<---
-		ValueConverter.aopc(pnlTombol);
-		ValueConverter.aopc(btnCrt);
-		ValueConverter.aopc(btnDetailsB);
-		ValueConverter.aopc(btnDetailsD);
-		ValueConverter.aopc(btnLast);
-		ValueConverter.aopc(btnPrev);
-		ValueConverter.aopc(btnNext);
-		ValueConverter.aopc(btnNewSup);
-		ValueConverter.aopc((SimpleButton)btnCross);
+		ValueConverter.ApplyButtonLook(pnlTombol);
+		ValueConverter.ApplyButtonLook(btnCrt);
+		ValueConverter.ApplyButtonLook(btnDetailsB);
+		ValueConverter.ApplyButtonLook(btnDetailsD);
+		ValueConverter.ApplyButtonLook(btnLast);
+		ValueConverter.ApplyButtonLook(btnPrev);
+		ValueConverter.ApplyButtonLook(btnNext);
+		ValueConverter.ApplyButtonLook(btnNewSup);
+		ValueConverter.ApplyButtonLook((SimpleButton)btnCross);
 	}
 
 	private void InitPopupMenu()
@@ -190,7 +190,7 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm
 	{
 		string kolom = string.Empty;
 		string captionTipe;
-		if(this.tipeData_.Equals(ActionKeys.amkr))
+		if(this.tipeData_.Equals(ActionKeys.RecordEdit5FirstList))
 		{
 			captionTipe = StringTable.ains(1114700141);
 		}
@@ -240,18 +240,18 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm
 		ValueConverter.AddGridColumn(gvbBlnc, StringTable.ains(1114686184), StringTable.ains(1114684745), StringTable.ains(1114684745), 120, false, string.Empty, true, 0);
 		ValueConverter.AddGridColumn(gvbBlnc, StringTable.ains(1114686090), StringTable.ains(1114679850), StringTable.ains(1114679850), 120, false, StringTable.ains(1114675090), true, 1);
 		ValueConverter.AddGridColumn(gvbBlnc, StringTable.ains(1114700248), StringTable.ains(1114700244), StringTable.ains(1114700244), 70, false, string.Empty, true, 1);
-		if(this.tipeData_.Equals(ActionKeys.amkr))
+		if(this.tipeData_.Equals(ActionKeys.RecordEdit5FirstList))
 		{
 			ValueConverter.AddGridColumn(gvbBlnc, StringTable.ains(1114700226), StringTable.ains(1114698741), StringTable.ains(1114698741), 70, false, string.Empty, true, 1);
 		}
-		else if(this.tipeData_.Equals(ActionKeys.amks))
+		else if(this.tipeData_.Equals(ActionKeys.RecordEdit5SecondList))
 		{
 			ValueConverter.AddGridColumn(gvbBlnc, StringTable.ains(1114700272), StringTable.ains(1114698741), StringTable.ains(1114698741), 70, false, string.Empty, true, 1);
 		}
 		ValueConverter.AddGridColumn(gvbBlnc, StringTable.ains(1114682340), StringTable.ains(1114682340), StringTable.ains(1114682340), 150, false, string.Empty, true, 1);
 		ValueConverter.AddGridColumn(gvbBlnc, StringTable.ains(1114686122), StringTable.ains(1114680024), StringTable.ains(1114680024), 200, false, string.Empty, true, 1);
 		ValueConverter.AddGridColumn(gvbBlnc, StringTable.ains(1114689368), StringTable.ains(1114681173), StringTable.ains(1114681173), 70, false, string.Empty, true, 1);
-		ValueConverter.AddGridColumn(gvbBlnc, StringTable.ains(1114698715), StringTable.ains(1114698715), StringTable.ains(1114698715), 100, false, StringTable.ains(1114674954) + AppSettings.aohd.ToString(), true, 1);
+		ValueConverter.AddGridColumn(gvbBlnc, StringTable.ains(1114698715), StringTable.ains(1114698715), StringTable.ains(1114698715), 100, false, StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals.ToString(), true, 1);
 		ValueConverter.AddGridColumn(gvbBlnc, StringTable.ains(1114700271), StringTable.ains(1114700191), StringTable.ains(1114700191), 80, false, string.Empty, true, 1);
 		ValueConverter.AddGridColumn(gvbBlnc, StringTable.ains(1114700171), StringTable.ains(1114700219), StringTable.ains(1114700219), 80, false, string.Empty, true, 1);
 		ValueConverter.AddGridColumn(gvbBlnc, StringTable.ains(1114700215), StringTable.ains(1114698643), StringTable.ains(1114698643), 80, false, string.Empty, true, 1);
@@ -260,11 +260,11 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm
 
 		cboCariBy.Properties.Items.Add(StringTable.ains(1114686184));
 		cboCariBy.Properties.Items.Add(StringTable.ains(1114686090));
-		if(this.tipeData_.Equals(ActionKeys.amkr))
+		if(this.tipeData_.Equals(ActionKeys.RecordEdit5FirstList))
 		{
 			cboCariBy.Properties.Items.Add(StringTable.ains(1114700141));
 		}
-		else if(this.tipeData_.Equals(ActionKeys.amks))
+		else if(this.tipeData_.Equals(ActionKeys.RecordEdit5SecondList))
 		{
 			cboCariBy.Properties.Items.Add(StringTable.ains(1114700084));
 		}
@@ -341,37 +341,37 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm
 		sqlPage = StringTable.ains(1114638177) + judulData_ + StringTable.ains(1114638219);
 		if(!this.tipeData_.Equals(string.Empty))
 		{
-			if(this.tipeData_.Equals(ActionKeys.amkr))
+			if(this.tipeData_.Equals(ActionKeys.RecordEdit5FirstList))
 			{
 				if(txefJenAkunCrt.Text.Equals(StringTable.ains(1114699996)))
 				{
-					vSql = vSql + StringTable.ains(1114638214) + DocumentTypes.afzy + StringTable.ains(1114637404);
+					vSql = vSql + StringTable.ains(1114638214) + DocumentTypes.RecordEdit5First + StringTable.ains(1114637404);
 				}
 				else if(txefJenAkunCrt.Text.Equals(StringTable.ains(1114699976)))
 				{
-					vSql = vSql + StringTable.ains(1114638214) + DocumentTypes.afzz + StringTable.ains(1114637404);
+					vSql = vSql + StringTable.ains(1114638214) + DocumentTypes.RecordEdit5FirstAlt + StringTable.ains(1114637404);
 				}
 				else
 				{
 					// With no type chosen, vSql is replaced here rather than appended to, and the
 					// filter takes both type codes. vSql is still empty at this point, so the two
 					// forms give the same text.
-					vSql = StringTable.ains(1114637398) + DocumentTypes.afzy + StringTable.ains(1114637422) + DocumentTypes.afzz + StringTable.ains(1114637338);
+					vSql = StringTable.ains(1114637398) + DocumentTypes.RecordEdit5First + StringTable.ains(1114637422) + DocumentTypes.RecordEdit5FirstAlt + StringTable.ains(1114637338);
 				}
 			}
-			if(this.tipeData_.Equals(ActionKeys.amks))
+			if(this.tipeData_.Equals(ActionKeys.RecordEdit5SecondList))
 			{
 				if(txefJenAkunCrt.Text.Equals(StringTable.ains(1114699996)))
 				{
-					vSql = vSql + StringTable.ains(1114637333) + DocumentTypes.agaa + StringTable.ains(1114638199);
+					vSql = vSql + StringTable.ains(1114637333) + DocumentTypes.RecordEdit5Second + StringTable.ains(1114638199);
 				}
 				else if(txefJenAkunCrt.Text.Equals(StringTable.ains(1114699976)))
 				{
-					vSql = vSql + StringTable.ains(1114637333) + DocumentTypes.agab + StringTable.ains(1114638199);
+					vSql = vSql + StringTable.ains(1114637333) + DocumentTypes.RecordEdit5SecondAlt + StringTable.ains(1114638199);
 				}
 				else
 				{
-					vSql = StringTable.ains(1114637398) + DocumentTypes.agaa + StringTable.ains(1114637422) + DocumentTypes.agab + StringTable.ains(1114637338);
+					vSql = StringTable.ains(1114637398) + DocumentTypes.RecordEdit5Second + StringTable.ains(1114637422) + DocumentTypes.RecordEdit5SecondAlt + StringTable.ains(1114637338);
 				}
 			}
 		}
@@ -422,15 +422,15 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm
 		}
 		dataPage_ = null;
 
-		// This is ceiling division into pages of AppSettings.aogw rows. With aogw 20, 45 rows give
+		// This is ceiling division into pages of AppSettings.RecordPageSize rows. With RecordPageSize 20, 45 rows give
 		// 3 pages and 40 rows give 2. Zero rows give 0 pages.
-		if(maxData % AppSettings.aogw == 0)
+		if(maxData % AppSettings.RecordPageSize == 0)
 		{
-			maxh = maxData / AppSettings.aogw;
+			maxh = maxData / AppSettings.RecordPageSize;
 		}
 		else
 		{
-			maxh = maxData / AppSettings.aogw + 1;
+			maxh = maxData / AppSettings.RecordPageSize + 1;
 		}
 		maxData_ = maxh;
 		// The page index is zero-based. If filtering shrinks the result below the current page,
@@ -490,9 +490,9 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm
 		{
 			sqlData = sqlData + StringTable.ains(1114636869) + GetSearchColumn(cboCariBy.Text) + StringTable.ains(1114636898);
 		}
-		// The page is fetched with a limit of aogw rows and an offset of page index times aogw.
-		// For example, page index 2 with aogw 20 skips 40 rows.
-		sqlData = sqlData + StringTable.ains(1114636831) + AppSettings.aogw.ToString() + StringTable.ains(1114636812) + (halamanSaatIni_ * AppSettings.aogw).ToString() + StringTable.ains(1114674021);
+		// The page is fetched with a limit of RecordPageSize rows and an offset of page index times RecordPageSize.
+		// For example, page index 2 with RecordPageSize 20 skips 40 rows.
+		sqlData = sqlData + StringTable.ains(1114636831) + AppSettings.RecordPageSize.ToString() + StringTable.ains(1114636812) + (halamanSaatIni_ * AppSettings.RecordPageSize).ToString() + StringTable.ains(1114674021);
 
 		dataAcc_.SetSql(sqlData);
 		dataAcc_.AddParameter(StringTable.ains(1114698231), (object)(StringTable.ains(1114637616) + txefCrtId.Text + StringTable.ains(1114637616)));
@@ -520,9 +520,9 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm
 		foreach(DataRow r in dataItem.Rows)
 		{
 			valid_akun = ValueConverter.ToText(r[StringTable.ains(1114687429)]);
-			// Only the afzz and agab codes get the second label. Every other value, including an
+			// Only the RecordEdit5FirstAlt and RecordEdit5SecondAlt codes get the second label. Every other value, including an
 			// empty one, gets the first label.
-			if(valid_akun.Equals(DocumentTypes.afzz) || valid_akun.Equals(DocumentTypes.agab))
+			if(valid_akun.Equals(DocumentTypes.RecordEdit5FirstAlt) || valid_akun.Equals(DocumentTypes.RecordEdit5SecondAlt))
 			{
 				dataItem.Rows[index][StringTable.ains(1114637910)] = StringTable.ains(1114699976);
 			}
@@ -613,14 +613,14 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm
 
 	private void mCtgList(object sender, EventArgs e)
 	{
-		if(this.tipeData_.Equals(ActionKeys.amkr))
+		if(this.tipeData_.Equals(ActionKeys.RecordEdit5FirstList))
 		{
 			string sOut;
 			if(!hakAkses_.CheckPermission(StringTable.ains(1114699095), PermissionChecker.AccessLevel.Add, true, out sOut))
 			{
 				return;
 			}
-			RecordEditForm5 tAdd = new RecordEditForm5(DocumentTypes.afzy);
+			RecordEditForm5 tAdd = new RecordEditForm5(DocumentTypes.RecordEdit5First);
 			tAdd.ApprovalReference = sOut;
 			// When this call returns true, the new form is discarded and not shown. Otherwise it
 			// becomes an MDI child of this form's parent.
@@ -632,14 +632,14 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm
 			tAdd.MdiParent = this.MdiParent;
 			tAdd.Show();
 		}
-		else if(this.tipeData_.Equals(ActionKeys.amks))
+		else if(this.tipeData_.Equals(ActionKeys.RecordEdit5SecondList))
 		{
 			string sOut;
 			if(!hakAkses_.CheckPermission(StringTable.ains(1114699135), PermissionChecker.AccessLevel.Add, true, out sOut))
 			{
 				return;
 			}
-			RecordEditForm5 tBud = new RecordEditForm5(DocumentTypes.agaa);
+			RecordEditForm5 tBud = new RecordEditForm5(DocumentTypes.RecordEdit5Second);
 			tBud.ApprovalReference = sOut;
 			if(ValueConverter.IsFormOpen((Form)tBud, this.MdiParent, false, true))
 			{
@@ -672,12 +672,12 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm
 			MessageBox.Show(StringTable.ains(1114685906), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
 			return;
 		}
-		if(this.tipeData_.Equals(ActionKeys.amkr))
+		if(this.tipeData_.Equals(ActionKeys.RecordEdit5FirstList))
 		{
 			string sOut = string.Empty;
-			// When AppSettings.aomy is set, the edit permission check is skipped, and sOut stays
+			// When AppSettings.SkipEditPermissionCheck is set, the edit permission check is skipped, and sOut stays
 			// empty for the edit form.
-			if(!AppSettings.aomy)
+			if(!AppSettings.SkipEditPermissionCheck)
 			{
 				if(!hakAkses_.CheckPermission(StringTable.ains(1114699095), PermissionChecker.AccessLevel.Edit, true, out sOut))
 				{
@@ -694,10 +694,10 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm
 			tNewMut.MdiParent = this.MdiParent;
 			tNewMut.Show();
 		}
-		else if(this.tipeData_.Equals(ActionKeys.amks))
+		else if(this.tipeData_.Equals(ActionKeys.RecordEdit5SecondList))
 		{
 			string sOut = string.Empty;
-			if(!AppSettings.aomy)
+			if(!AppSettings.SkipEditPermissionCheck)
 			{
 				if(!hakAkses_.CheckPermission(StringTable.ains(1114699135), PermissionChecker.AccessLevel.Edit, true, out sOut))
 				{
@@ -721,14 +721,14 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm
 		string sOut = string.Empty;
 		// The delete permission is checked before the selection is read. sOut from that check is
 		// passed on to the audit entry.
-		if(this.tipeData_.Equals(ActionKeys.amkr))
+		if(this.tipeData_.Equals(ActionKeys.RecordEdit5FirstList))
 		{
 			if(!hakAkses_.CheckPermission(StringTable.ains(1114699095), PermissionChecker.AccessLevel.Delete, true, out sOut))
 			{
 				return;
 			}
 		}
-		else if(this.tipeData_.Equals(ActionKeys.amks))
+		else if(this.tipeData_.Equals(ActionKeys.RecordEdit5SecondList))
 		{
 			if(!hakAkses_.CheckPermission(StringTable.ains(1114699135), PermissionChecker.AccessLevel.Delete, true, out sOut))
 			{
@@ -755,7 +755,7 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm
 			// deleted before the master row that they reference by the same id.
 			RecordWriter3 oeh = new RecordWriter3();
 			string msgOut = string.Empty;
-			packData_.ajzj(sId, ref oeh);
+			packData_.WriteHeader(sId, ref oeh);
 			oeh.Begin(RecordWriter3.BatchAction.Delete, tblDetail_);
 			oeh.AddWhere(StringTable.ains(1114679816), StringTable.ains(1114673589), (object)sId, string.Empty);
 			oeh.EndCommand();
@@ -768,7 +768,7 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm
 			// On any other result the message text from the batch is shown instead.
 			if(dr == 0)
 			{
-				NoOpHelper.WriteAudit(NoOpHelper.AuditAction3.Delete, string.Empty, StringTable.ains(1114701492), string.Empty, sId, string.Empty, NoOpHelper.AuditSource.Local, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, System.Windows.Forms.Application.ProductVersion, sOut);
+				NoOpHelper.WriteAudit(NoOpHelper.AuditAction3.Delete, string.Empty, StringTable.ains(1114701492), string.Empty, sId, string.Empty, NoOpHelper.AuditSource.Local, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, System.Windows.Forms.Application.ProductVersion, sOut);
 				RefreshData();
 			}
 			else

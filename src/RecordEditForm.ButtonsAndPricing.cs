@@ -22,7 +22,7 @@ public sealed partial class RecordEditForm : XtraForm {
 		num = -1;
 		if (this.aliasEdit.Text.Equals(string.Empty)) {
 			this.itemCheckedCount++;
-			// The code joins AppSettings.aogx, the trimmed name and DateTime.Now.Ticks, so two
+			// The code joins AppSettings.OfficeCode, the trimmed name and DateTime.Now.Ticks, so two
 			// saves of the same name still get different codes.
 			newCode = AppSettings.OfficeCode + StringTable.ains(1114678098) + this.nameEdit.Text.Trim() + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114771656);
 			writer.Begin(RecordWriter3.BatchAction.Insert, StringTable.ains(1114747711));
@@ -307,7 +307,7 @@ public sealed partial class RecordEditForm : XtraForm {
 				// The audit entry is written only when aocn returns 0. The grid row is removed in
 				// either case.
 				if (this.dataAccess.Execute() == 0) {
-					NoOpHelper.WriteAudit(NoOpHelper.AuditAction2.Delete, this.nameEdit.Text, StringTable.ains(1114775485), NoOpHelper.AuditSource.Screen, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, this.StatusText);
+					NoOpHelper.WriteAudit(NoOpHelper.AuditAction2.Delete, this.nameEdit.Text, StringTable.ains(1114775485), NoOpHelper.AuditSource.Screen, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, this.StatusText);
 				}
 				this.itemsGridView.DeleteRow(num);
 			} catch (Exception ex) {
@@ -350,7 +350,7 @@ public sealed partial class RecordEditForm : XtraForm {
 			}
 			// The unit price is always re-fetched through urf, so the value read from
 			// currentItem.auml just above is replaced.
-			d = this.changeTracker.GetCostPrice(text4, text2, AppSettings.aogz, decimal.One);
+			d = this.changeTracker.GetCostPrice(text4, text2, AppSettings.LocalCurrency, decimal.One);
 			string empty = string.Empty;
 			// A missing or non-positive line id marks an unsaved line. Its code is blanked so that
 			// ApplyRowChanges inserts it rather than updating it.
@@ -378,7 +378,7 @@ public sealed partial class RecordEditForm : XtraForm {
 				// Math.Abs turns a negative quantity positive; a non-numeric value throws and the
 				// edit is ignored.
 				d2 = Math.Abs(Convert.ToDecimal(value));
-				d = this.changeTracker.GetCostPrice(text4, text2, AppSettings.aogz, decimal.One);
+				d = this.changeTracker.GetCostPrice(text4, text2, AppSettings.LocalCurrency, decimal.One);
 				d3 = d * d2;
 				this.detailsGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), d);
 				this.detailsGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), d3);
@@ -422,7 +422,7 @@ public sealed partial class RecordEditForm : XtraForm {
 		if (!text3.Equals(StringTable.ains(1114663655)))
 			return;
 		text2 = e.Value.ToString();
-		d = this.changeTracker.GetCostPrice(text, text2, AppSettings.aogz, decimal.One);
+		d = this.changeTracker.GetCostPrice(text, text2, AppSettings.LocalCurrency, decimal.One);
 		this.detailsGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), d);
 		this.RecalculateTotals();
 	}

@@ -614,11 +614,11 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// Stops with a notice when the setting aomc is blank, or contains only whitespace.
+    /// Stops with a notice when the setting DefaultItemCode is blank, or contains only whitespace.
     /// </summary>
     private void ValidateRequiredCodeOnClick(object sender, System.EventArgs e)
     {
-        if (AppSettings.aomc.Trim().Equals(string.Empty))
+        if (AppSettings.DefaultItemCode.Trim().Equals(string.Empty))
         {
             System.Windows.Forms.MessageBox.Show(StringTable.ains(1114773514), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             return;
@@ -774,7 +774,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
 
     /// <summary>
     /// Fires when a cell changes while focus is on the unit column. The unit price is reloaded for
-    /// the row's code and new unit, using the aogz setting and a factor of one. It does not set the
+    /// the row's code and new unit, using the LocalCurrency setting and a factor of one. It does not set the
     /// line total; that is recalculated when quantity or price changes.
     /// </summary>
     private void RecalculateAmountOnCellChange(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
@@ -803,7 +803,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
         if (fieldName.Equals(StringTable.ains(1114663655)))
         {
             unit = e.Value.ToString();
-            price = changeTracker.GetCostPrice(code, unit, AppSettings.aogz, decimal.One);
+            price = changeTracker.GetCostPrice(code, unit, AppSettings.LocalCurrency, decimal.One);
             logGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
             RecalculateTotals();
         }
@@ -857,7 +857,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
             }
             // The price from the item cache is replaced by the price for this unit from
             // changeTracker.urf.
-            price = changeTracker.GetCostPrice(code, unit, AppSettings.aogz, decimal.One);
+            price = changeTracker.GetCostPrice(code, unit, AppSettings.LocalCurrency, decimal.One);
             string note = string.Empty;
             // A new row gets the first status value. An existing status is left alone.
             if (status.Equals(string.Empty))
@@ -882,7 +882,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
                 // A negative quantity is stored in the total as positive, but the quantity cell
                 // itself keeps the sign that was typed.
                 quantity = System.Math.Abs(System.Convert.ToDecimal(newValue));
-                price = changeTracker.GetCostPrice(code, unit, AppSettings.aogz, decimal.One);
+                price = changeTracker.GetCostPrice(code, unit, AppSettings.LocalCurrency, decimal.One);
                 total = price * quantity;
                 logGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
                 logGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), total);

@@ -182,7 +182,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
 
       // This lookup replaces the rate taken from currentItem just above, so the grid price always
       // comes from this call.
-      lRate = changeTracker.urf(lItemCode, lCurrency, AppSettings.aogz, 1);
+      lRate = changeTracker.urf(lItemCode, lCurrency, AppSettings.LocalCurrency, 1);
 
       string lIdsc = string.Empty;
 
@@ -223,7 +223,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
         // example, a quantity of -3 at 12.5 gives 37.5.
         lQty = Math.Abs(Convert.ToDecimal(lValue));
 
-        lRate = changeTracker.urf(lItemCode, lCurrency, AppSettings.aogz, 1);
+        lRate = changeTracker.urf(lItemCode, lCurrency, AppSettings.LocalCurrency, 1);
 
         lAmount = lRate * lQty;
 
@@ -304,7 +304,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
     {
       lCurrency = e.Value.ToString();
 
-      decimal lKxr = changeTracker.urf(lItemCode, lCurrency, AppSettings.aogz, 1);
+      decimal lKxr = changeTracker.urf(lItemCode, lCurrency, AppSettings.LocalCurrency, 1);
 
       // [ 匯率 ]
       linkGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), lKxr);
@@ -523,7 +523,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
         }
         
         // Each row queues one action on the same table, sets one field to lValue and is keyed by
-        // lKey. ojf completes that row's entry before the next.
+        // lKey. EndCommand completes that row's entry before the next.
         writer.Begin(RecordWriter3.BatchAction.wau, StringTable.ains(1114747687));
         writer.SetValue(StringTable.ains(1114644440), lValue);
         writer.AddWhere(StringTable.ains(1114644440), StringTable.ains(1114673589), lKey, string.Empty);

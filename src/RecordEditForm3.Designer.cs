@@ -73,7 +73,7 @@ public sealed partial class RecordEditForm3 : XtraForm
         this.percentRepository = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
         this.optionsPanel = new System.Windows.Forms.Panel();
         this.footerPanel = new System.Windows.Forms.Panel();
-        this.arho = new DevExpress.XtraEditors.TextEdit();
+        this.printCountEdit = new DevExpress.XtraEditors.TextEdit();
         this.buttonPanel = new DevExpress.XtraEditors.PanelControl();
         this.deleteButton = new DevExpress.XtraEditors.SimpleButton();
         this.cancelButton = new DevExpress.XtraEditors.SimpleButton();
@@ -767,11 +767,11 @@ public sealed partial class RecordEditForm3 : XtraForm
         this.footerPanel.Name = "footerPanel";
         this.footerPanel.Size = new System.Drawing.Size(8, 60);
         // 
-        // arho
-        this.arho.Location = new System.Drawing.Point(4, 4);
-        this.arho.Name = "arho";
-        this.arho.Size = new System.Drawing.Size(60, 20);
-        this.arho.Visible = false;
+        // printCountEdit
+        this.printCountEdit.Location = new System.Drawing.Point(4, 4);
+        this.printCountEdit.Name = "arho";
+        this.printCountEdit.Size = new System.Drawing.Size(60, 20);
+        this.printCountEdit.Visible = false;
         // 
         // commentColumn
         // 
@@ -888,7 +888,7 @@ public sealed partial class RecordEditForm3 : XtraForm
         // 
         this.bottomPanel.Controls.Add(this.clearButton);
         this.bottomPanel.Controls.Add(this.footerPanel);
-        this.bottomPanel.Controls.Add(this.arho);
+        this.bottomPanel.Controls.Add(this.printCountEdit);
         this.bottomPanel.Controls.Add(this.confirmButton);
         this.bottomPanel.Controls.Add(this.importButton);
         this.bottomPanel.Controls.Add(this.memoLabel);
@@ -1349,5 +1349,5 @@ public sealed partial class RecordEditForm3 : XtraForm
     private DevExpress.XtraGrid.Columns.GridColumn typeColumn;
     private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit unitRepository;
     private DevExpress.XtraGrid.Columns.GridColumn argu;
-    private DevExpress.XtraEditors.TextEdit arho;
+    private DevExpress.XtraEditors.TextEdit printCountEdit;
 }

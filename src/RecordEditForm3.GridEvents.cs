@@ -73,7 +73,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             // The price is looked up for the item code, unit, typeCombo.Text and the value in
             // quantityEdit, then rounded to the configured number of decimals.
             price = DateProvider.GetCostPrice(itemCode, unit, typeCombo.Text, Convert.ToDecimal(quantityEdit.EditValue));
-            price = Math.Round(price, AppSettings.aohd);
+            price = Math.Round(price, AppSettings.PriceRoundingDecimals);
             conversion = DateProvider.ConvertToBaseQuantity(itemCode, unit, decimal.One);
 
             // A sequence of zero or less means the row has no number yet, so it is treated as a
@@ -110,7 +110,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), taxAmount);
                 itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114769789), trackingMode);
                 itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), conversion);
-                if (AppSettings.aomt)
+                if (AppSettings.ShowEntryColumnPair)
                 {
                     itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114887458), DateTime.Now);
                 }
@@ -124,7 +124,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 {
                     InsertDetailRow(itemCode, rowKey);
                     price = SumByCode(rowKey);
-                    price = Math.Round(price, AppSettings.aohd);
+                    price = Math.Round(price, AppSettings.PriceRoundingDecimals);
                     itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
                 }
             }
@@ -160,11 +160,11 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 // total is never negative because of the sign of the quantity.
                 quantity = Math.Abs(Convert.ToDecimal(newValue));
                 discount = Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760780)));
-                price = Math.Round(price, AppSettings.aohd);
+                price = Math.Round(price, AppSettings.PriceRoundingDecimals);
                 // Line total applies the discount as a percentage of the rounded unit price:
                 // quantity 3, price 10.00 and discount 15 give 3 * (10.00 - 1.50) = 25.50, rounded
-                // to AppSettings.aohd places.
-                lineTotal = Math.Round(quantity * (price - discount / 100m * price), AppSettings.aohd);
+                // to AppSettings.PriceRoundingDecimals places.
+                lineTotal = Math.Round(quantity * (price - discount / 100m * price), AppSettings.PriceRoundingDecimals);
                 itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
                 itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), lineTotal);
                 taxRate = Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
@@ -205,8 +205,8 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 price = Math.Abs(Convert.ToDecimal(newValue));
                 quantity = Math.Abs(Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715))));
                 discount = Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760780)));
-                price = Math.Round(price, AppSettings.aohd);
-                lineTotal = Math.Round(quantity * (price - discount / 100m * price), AppSettings.aohd);
+                price = Math.Round(price, AppSettings.PriceRoundingDecimals);
+                lineTotal = Math.Round(quantity * (price - discount / 100m * price), AppSettings.PriceRoundingDecimals);
                 itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), lineTotal);
                 taxRate = Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
                 taxAmount = DateProvider.CalculateDiscountAmount(lineTotal, taxRate, (string)null);
@@ -224,8 +224,8 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 price = Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786)));
                 quantity = Math.Abs(Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715))));
                 discount = Math.Abs(Convert.ToDecimal(newValue));
-                price = Math.Round(price, AppSettings.aohd);
-                lineTotal = Math.Round(quantity * (price - discount / 100m * price), AppSettings.aohd);
+                price = Math.Round(price, AppSettings.PriceRoundingDecimals);
+                lineTotal = Math.Round(quantity * (price - discount / 100m * price), AppSettings.PriceRoundingDecimals);
                 itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), lineTotal);
                 taxRate = Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
                 taxAmount = DateProvider.CalculateDiscountAmount(lineTotal, taxRate, (string)null);
@@ -242,7 +242,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             {
                 // A tax rate edit does not recompute the line total. It reuses the stored total,
                 // rounded, as the base for the tax.
-                lineTotal = Math.Round(Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.aohd);
+                lineTotal = Math.Round(Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.PriceRoundingDecimals);
                 taxRate = Math.Abs(Convert.ToDecimal(newValue));
                 taxAmount = DateProvider.CalculateDiscountAmount(lineTotal, taxRate, (string)null);
                 itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), taxAmount);
@@ -323,7 +323,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 // unit's factor, and it is not rounded after that multiplication.
                 unit = e.Value.ToString();
                 price = SumByCode(rowKey);
-                price = Math.Round(price, AppSettings.aohd);
+                price = Math.Round(price, AppSettings.PriceRoundingDecimals);
                 factor = DateProvider.GetBaseUnitPrice(itemCode, unit);
                 itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price * factor);
             }
@@ -339,7 +339,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 {
                     price = DateProvider.CalculatePrice(itemCode, accountEdit.EditValue.ToString(), unit, quantity, typeCombo.Text, Convert.ToDecimal(quantityEdit.EditValue), batchNumber);
                 }
-                price = Math.Round(price, AppSettings.aohd);
+                price = Math.Round(price, AppSettings.PriceRoundingDecimals);
                 itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
             }
 
@@ -408,7 +408,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             {
                 result = itemLookup.LoadItemWithKindValue(input, photoEdit, statusLabel, ref itemCode, ref alias, ref itemName, ref unit, ref price, ref quantityType, ref trackingMode, ref itemType, ValueConverter.SearchScope.Item, ref subCategory, ref category, ref taxRate);
             }
-            else if (contextCode.Equals(DocumentTypes.afzq) || contextCode.Equals(DocumentTypes.afzr))
+            else if (contextCode.Equals(DocumentTypes.GroupPricedA) || contextCode.Equals(DocumentTypes.GroupPricedB))
             {
                 result = itemLookup.LoadItemByCodeOrNameValue(input, StringTable.ains(1114643462), photoEdit, statusLabel, ref itemCode, ref alias, ref itemName, ref unit, ref price, ref quantityType, ref trackingMode, ref itemType, ref subCategory, ref category, ref taxRate);
             }
@@ -428,7 +428,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 lineItem.eih(quantityType);
                 lineItem.eij(trackingMode);
                 // These document types store the found price through the other lineItem setter.
-                if (contextCode.Equals(DocumentTypes.afzq) || contextCode.Equals(DocumentTypes.afzr))
+                if (contextCode.Equals(DocumentTypes.GroupPricedA) || contextCode.Equals(DocumentTypes.GroupPricedB))
                 {
                     lineItem.eia(price);
                 }

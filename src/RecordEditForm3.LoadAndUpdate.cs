@@ -26,7 +26,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
             this.typeCombo.EditValue = ValueConverter.ToText(header.Rows[0]["KdTrans"]);
             this.quantityEdit.EditValue = ValueConverter.ToDecimal(header.Rows[0]["Diskon"]);
             this.memoEdit.EditValue = ValueConverter.ToText(header.Rows[0]["CatatanSale"]);
-            this.arho.EditValue = ValueConverter.ToDecimal(header.Rows[0]["Cetak"]);
+            this.printCountEdit.EditValue = ValueConverter.ToDecimal(header.Rows[0]["Cetak"]);
             this.choiceCombo.EditValue = UiHelper.MapLevelReverse(ValueConverter.ToText(header.Rows[0]["KdGroup"]));
             if (ValueConverter.ToNullable(header.Rows[0]["NoInvRef"]).HasValue) {
                 string reference = ValueConverter.ToValue(header.Rows[0]["NoInvRef"]).ToString();

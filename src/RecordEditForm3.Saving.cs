@@ -12,7 +12,7 @@ public sealed partial class RecordEditForm3 : XtraForm
         AccessChecker4 DGetBuka = new AccessChecker4(ConfigValues.Session, true);
         // The batch access check runs for both modes, before validation, so a refused user never
         // sees field warnings.
-        if (!DGetBuka.arqd(detailBatchKey, StringTable.ains(1114684745), StringTable.ains(1114687429), contextCode)) return;
+        if (!DGetBuka.IsModuleOpen(detailBatchKey, StringTable.ains(1114684745), StringTable.ains(1114687429), contextCode)) return;
 
         RecordWriter3 myEItem;
         string myValue;
@@ -105,7 +105,7 @@ public sealed partial class RecordEditForm3 : XtraForm
                 // 14:07:09. A read-only picker uses DateProvider instead.
                 lastMod = new DateTime(dateEdit.DateTime.Year, dateEdit.DateTime.Month, dateEdit.DateTime.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
             } else {
-                lastMod = DateProvider.urd();
+                lastMod = DateProvider.GetDatabaseTime();
             }
             myEItem = new RecordWriter3();
             // The writer is reset before the header is queued. The header, lines, renames and
@@ -130,8 +130,8 @@ public sealed partial class RecordEditForm3 : XtraForm
             myEItem.SetValue(StringTable.ains(1114686122), memoEdit.EditValue.ToString());
             myEItem.SetValue(StringTable.ains(1115372513), totalValue);
             myEItem.SetValue(StringTable.ains(1115469358), totalCost);
-            myEItem.SetValue(StringTable.ains(1114645807), arho.EditValue);
-            myEItem.SetValue(StringTable.ains(1115372470), arho.EditValue);
+            myEItem.SetValue(StringTable.ains(1114645807), printCountEdit.EditValue);
+            myEItem.SetValue(StringTable.ains(1115372470), printCountEdit.EditValue);
             myEItem.SetValue(StringTable.ains(1114698696), settingsEdit.EditValue);
             myEItem.SetValue(StringTable.ains(1115417890), pendingCode);
             myEItem.SetValue(StringTable.ains(1115386729), reserveAmount1);
@@ -197,7 +197,7 @@ public sealed partial class RecordEditForm3 : XtraForm
             // Only 0 counts as success. transactionCode is updated only here, so a failed save still compares
             // against the old stored number.
             if (retVal == 0) {
-                NoOpHelper.WriteAudit(NoOpHelper.AuditAction.adjustmentstockdeduction23, contextCode, StringTable.ains(1115524998), string.Empty, myValue, NoOpHelper.AuditSource.duw_tambahbaru, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, returnCode);
+                NoOpHelper.WriteAudit(NoOpHelper.AuditAction.adjustmentstockdeduction23, contextCode, StringTable.ains(1115524998), string.Empty, myValue, NoOpHelper.AuditSource.duw_tambahbaru, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, returnCode);
 
                 transactionCode = myValue;
                 LoadHeader(myValue);
@@ -273,11 +273,11 @@ public sealed partial class RecordEditForm3 : XtraForm
             myEItem.SetValue(StringTable.ains(1114686122), memoEdit.EditValue.ToString());
             myEItem.SetValue(StringTable.ains(1115372513), totalValue);
             myEItem.SetValue(StringTable.ains(1115469358), totalCost);
-            myEItem.SetValue(StringTable.ains(1114645807), arho.EditValue);
+            myEItem.SetValue(StringTable.ains(1114645807), printCountEdit.EditValue);
             myEItem.SetValue(StringTable.ains(1114698111), settingsEdit.EditValue);
             myEItem.SetValue(StringTable.ains(1114681700), DateTime.Now);
             myEItem.SetValue(StringTable.ains(1115417890), pendingCode);
-            myEItem.SetValue(StringTable.ains(1115372470), arho.EditValue);
+            myEItem.SetValue(StringTable.ains(1115372470), printCountEdit.EditValue);
             myEItem.SetValue(StringTable.ains(1115386729), reserveAmount1);
             myEItem.SetValue(StringTable.ains(1115386727), reserveAmount2);
             myEItem.SetValue(StringTable.ains(1115386645), reserveAmount3);
@@ -410,7 +410,7 @@ public sealed partial class RecordEditForm3 : XtraForm
             myEItem = null;
 
             if (retVal == 0) {
-                NoOpHelper.WriteAudit(NoOpHelper.AuditAction.adjustmentstockdeduction23, contextCode, StringTable.ains(1115525028), string.Empty, myValue, NoOpHelper.AuditSource.duw_ubah, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, returnCode);
+                NoOpHelper.WriteAudit(NoOpHelper.AuditAction.adjustmentstockdeduction23, contextCode, StringTable.ains(1115525028), string.Empty, myValue, NoOpHelper.AuditSource.duw_ubah, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, returnCode);
 
                 transactionCode = myValue;
                 LoadHeader(myValue);

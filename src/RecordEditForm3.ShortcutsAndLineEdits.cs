@@ -326,7 +326,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 	/// differs from the last cached one, so the cache follows the editor without redundant writes.
 	/// </summary>
 	private void SyncAccountText(object sender, EventArgs e) {
-		if (AppSettings.aoml.Equals(StringTable.ains(1114680445)) && !this.accountEdit.EditValue.ToString().Trim().Equals(this.formatText.Trim())) {
+		if (AppSettings.RepriceLinesOnCustomerChange.Equals(StringTable.ains(1114680445)) && !this.accountEdit.EditValue.ToString().Trim().Equals(this.formatText.Trim())) {
 			this.formatText = this.accountEdit.EditValue.ToString().Trim();
 		}
 	}
@@ -355,7 +355,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 		result = new decimal(1);
 		result = result * (price - ((discountPercent / (new decimal(100))) * (price)));
 		result = result * (quantity);
-		return System.Math.Round(result, AppSettings.aohd);
+		return System.Math.Round(result, AppSettings.PriceRoundingDecimals);
 	}
 
 	private void HandleNoOpChange(object sender, EventArgs e) {
@@ -496,7 +496,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 		record.eqy(discount);
 		if (record.ShowEditor() == 0) {
 			((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).SetRowCellValue(rowHandle, StringTable.ains(1114663655), (System.Object) (record.eqo()));
-			((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).SetRowCellValue(rowHandle, StringTable.ains(1114698715), (System.Object) (record.aunc()));
+			((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).SetRowCellValue(rowHandle, StringTable.ains(1114698715), (System.Object) (record.GetEditedQuantity()));
 			((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).SetRowCellValue(rowHandle, StringTable.ains(1114760780), (System.Object) (record.eqp()));
 			((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).SetRowCellValue(rowHandle, StringTable.ains(1114663786), (System.Object) (record.equ()));
 			((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).SetRowCellValue(rowHandle, StringTable.ains(1114637804), (System.Object) (record.eqv()));
@@ -616,7 +616,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 			} else {
 				amount = this.DateProvider.CalculatePrice(code, this.accountEdit.EditValue.ToString(), priceType, quantity, this.typeCombo.Text, System.Convert.ToDecimal(this.quantityEdit.EditValue), validator.GetCode());
 			}
-			amount = System.Math.Round(amount, AppSettings.aohd);
+			amount = System.Math.Round(amount, AppSettings.PriceRoundingDecimals);
 			((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).SetRowCellValue(rowHandle, StringTable.ains(1114663786), (System.Object) (amount));
 			((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).SetRowCellValue(rowHandle, StringTable.ains(1114769751), (System.Object) (validator.GetCode()));
 			this.itemsView.RefreshData();

@@ -214,7 +214,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
         }
         // With this setting off, the type selector and quantity field are hidden together with
         // their labels, but their values are still reset elsewhere.
-        if (!AppSettings.aoly) {
+        if (!AppSettings.ForeignCurrencyEnabled) {
             typeCombo.Visible = false;
             quantityEdit.Visible = false;
             typeLabel.Visible = false;
@@ -224,14 +224,14 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
         notesMemo.BackColor = this.BackColor;
         notesMemo.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
 
-        ValueConverter.aopc(headerPanel);
-        ValueConverter.aopc(deleteButton);
-        ValueConverter.aopc(submitButton);
-        ValueConverter.aopc(modeButton);
-        ValueConverter.aopc(cancelButton);
-        ValueConverter.aopc(optionButton);
+        ValueConverter.ApplyButtonLook(headerPanel);
+        ValueConverter.ApplyButtonLook(deleteButton);
+        ValueConverter.ApplyButtonLook(submitButton);
+        ValueConverter.ApplyButtonLook(modeButton);
+        ValueConverter.ApplyButtonLook(cancelButton);
+        ValueConverter.ApplyButtonLook(optionButton);
 
-        ValueConverter.aopd(itemsView);
+        ValueConverter.ApplyEditorLook(itemsView);
         ValueConverter.ApplyStyle(transactionColumn);
         ValueConverter.ApplyStyle(itemColumn);
         ValueConverter.ApplyStyle(codeColumn);
@@ -401,7 +401,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
         if (!dateEdit.Properties.ReadOnly)
             dateEdit.EditValue = System.DateTime.Now;
         else
-            dateEdit.EditValue = DateProvider.urd();
+            dateEdit.EditValue = DateProvider.GetDatabaseTime();
 
         accountEdit.EditValue = string.Empty;
         typeCombo.Text = string.Empty;
@@ -450,7 +450,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
         BuildDetailTable();
         BuildSecondaryTable();
 
-        optionsPanel.Visible = AppSettings.aolr;
+        optionsPanel.Visible = AppSettings.ShowEntryPanel;
 
         totalQuantityEdit.EditValue = 0m;
         subtotalEdit.EditValue = 0m;
@@ -461,24 +461,24 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
         ValueConverter.FormatAmount(subtotalEdit, true);
         ValueConverter.FormatAmount(totalCostEdit, true);
 
-        ValueConverter.aope(codeRepository);
-        ValueConverter.aopd(quantityRepository);
+        ValueConverter.FormatAmountComponent(codeRepository);
+        ValueConverter.ApplyEditorLook(quantityRepository);
         ValueConverter.FormatAmount(percentRepository);
         ValueConverter.FormatRate(amountRepository);
-        ValueConverter.aopd(noteRepository);
+        ValueConverter.ApplyEditorLook(noteRepository);
 
         ValueConverter.FormatQuantity(unitColumn);
         ValueConverter.FormatAmount(labelColumn);
-        ValueConverter.aope(optionColumn);
+        ValueConverter.FormatAmountComponent(optionColumn);
         ValueConverter.FormatAmount(remarkColumn);
         ValueConverter.FormatRate(extraColumn);
         ValueConverter.FormatQuantity(batchColumn);
 
         // The date editor is set up one way for new transactions and another for existing ones.
         if (editMode == ValueConverter.EditMode.biasa_transaksi)
-            ValueConverter.aopd(dateEdit);
+            ValueConverter.ApplyEditorLook(dateEdit);
         else
-            ValueConverter.aopc(dateEdit);
+            ValueConverter.ApplyButtonLook(dateEdit);
 
         totalValue = 0;
         totalCost = 0;
@@ -495,12 +495,12 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
         // in.
         isChanged = false;
 
-        extraColumn.Visible = AppSettings.aoma;
-        detailColumn.Visible = AppSettings.aomq;
-        ownerColumn.Visible = AppSettings.aomr;
-        sortColumn.Visible = AppSettings.aoms;
-        dateColumn.Visible = AppSettings.aomt;
-        timeColumn.Visible = AppSettings.aomt;
+        extraColumn.Visible = AppSettings.ShowEntryExtraColumn;
+        detailColumn.Visible = AppSettings.ShowEntryColumn1;
+        ownerColumn.Visible = AppSettings.ShowEntryColumn2;
+        sortColumn.Visible = AppSettings.ShowEntryColumn3;
+        dateColumn.Visible = AppSettings.ShowEntryColumnPair;
+        timeColumn.Visible = AppSettings.ShowEntryColumnPair;
 
         labelColumn.Visible = false;
         remarkColumn.Visible = false;
@@ -555,35 +555,35 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
         batchColumn.OptionsColumn.AllowFocus = read_only;
         detailColumn.OptionsColumn.AllowFocus = true;
 
-        if (AppSettings.aolt == true) {
+        if (AppSettings.AlwaysFocusEntryColumn1 == true) {
             unitColumn.OptionsColumn.AllowFocus = true;
         }
         else {
             unitColumn.OptionsColumn.AllowFocus = read_only;
         }
 
-        if (AppSettings.aolu == true) {
+        if (AppSettings.AlwaysFocusEntryColumn2 == true) {
             categoryColumn.OptionsColumn.AllowFocus = true;
         }
         else {
             categoryColumn.OptionsColumn.AllowFocus = read_only;
         }
 
-        if (AppSettings.aolv == true) {
+        if (AppSettings.AlwaysFocusEntryColumn3 == true) {
             labelColumn.OptionsColumn.AllowFocus = true;
         }
         else {
             labelColumn.OptionsColumn.AllowFocus = read_only;
         }
 
-        if (AppSettings.aolw == true) {
+        if (AppSettings.AlwaysFocusEntryColumn4 == true) {
             optionColumn.OptionsColumn.AllowFocus = true;
         }
         else {
             optionColumn.OptionsColumn.AllowFocus = read_only;
         }
 
-        if (AppSettings.aolx == true) {
+        if (AppSettings.AlwaysFocusEntryColumn5 == true) {
             extraColumn.OptionsColumn.AllowFocus = true;
         }
         else {
@@ -593,14 +593,14 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 
     /// <summary>
     /// Forms are matched by their Name. Every open form with that name is cast to AccountLookup and
-    /// has aosa called on it.
+    /// has RefreshList called on it.
     /// </summary>
     private void CloseOpenViews() {
         for (int i = 0; i < System.Windows.Forms.Application.OpenForms.Count; i++) {
             System.Windows.Forms.Form Form = System.Windows.Forms.Application.OpenForms[i];
 
             if (Form.Name.Equals(StringTable.ains(1115525022))) {
-                ((AccountLookup)Form).aosa();
+                ((AccountLookup)Form).RefreshList();
             }
         }
     }
@@ -657,10 +657,10 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
             sisa_qty = sisa_qty + nilai_ppn;
         }
 
-        // Only the quantity total is rounded, to AppSettings.aoha decimal places, using
+        // Only the quantity total is rounded, to AppSettings.TotalRoundingDecimals decimal places, using
         // Math.Round's default rounding to even. With 2 places, 2.125 becomes 2.12 and 2.135
         // becomes 2.14. The value and cost totals are shown unrounded.
-        nilai_qty = System.Math.Round(nilai_qty, AppSettings.aoha);
+        nilai_qty = System.Math.Round(nilai_qty, AppSettings.TotalRoundingDecimals);
         totalQuantityEdit.EditValue = nilai_qty;
         subtotalEdit.EditValue = totalValue;
         totalCostEdit.EditValue = totalCost;

@@ -454,7 +454,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
 
     /// <summary>
     /// The full set places columns 08, 11, 14 and 17 before 07, giving an order such as 08, 11, 14,
-    /// 17, 07, 10, 13, 16 at indices 6 to 13. icl runs before the captions are set here, while the
+    /// 17, 07, 10, 13, 16 at indices 6 to 13. OnReservedHook runs before the captions are set here, while the
     /// basic set runs it after.
     /// </summary>
     private void ShowFullColumns()

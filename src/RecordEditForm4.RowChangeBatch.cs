@@ -40,43 +40,43 @@ public sealed partial class RecordEditForm4 : XtraForm
             if (!strId.Trim().Equals(string.Empty))
             {
                 os.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1114747711));
-                os.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), strId); 
+                os.AddWhereCondition(StringTable.ains(1114679833), StringTable.ains(1114673589), strId); 
                 os.EndCommand();
             }
             if (!strCarNo.Trim().Equals(string.Empty))
             {
                 os.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1114747687));
-                os.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), strCarNo);
+                os.AddWhereCondition(StringTable.ains(1114679833), StringTable.ains(1114673589), strCarNo);
                 os.EndCommand();
             }
             if (!strCarType.Trim().Equals(string.Empty))
             {
                 os.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1114747687));
-                os.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), strCarType);
+                os.AddWhereCondition(StringTable.ains(1114679833), StringTable.ains(1114673589), strCarType);
                 os.EndCommand();
             }
             if (!strBrand.Trim().Equals(string.Empty))
             {
                 os.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1114747687));
-                os.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), strBrand);
+                os.AddWhereCondition(StringTable.ains(1114679833), StringTable.ains(1114673589), strBrand);
                 os.EndCommand();
             }
             if (!strColor.Trim().Equals(string.Empty))
             {
                 os.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1114747687));
-                os.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), strColor);
+                os.AddWhereCondition(StringTable.ains(1114679833), StringTable.ains(1114673589), strColor);
                 os.EndCommand();
             }
             if (!strExtra1.Trim().Equals(string.Empty))
             {
                 os.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1114747687));
-                os.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), strExtra1);
+                os.AddWhereCondition(StringTable.ains(1114679833), StringTable.ains(1114673589), strExtra1);
                 os.EndCommand();
             }
             if (!strExtra2.Trim().Equals(string.Empty))
             {
                 os.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1114747687));
-                os.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), strExtra2);
+                os.AddWhereCondition(StringTable.ains(1114679833), StringTable.ains(1114673589), strExtra2);
                 os.EndCommand();
             }
         }
@@ -136,7 +136,7 @@ public sealed partial class RecordEditForm4 : XtraForm
             os.SetValue(StringTable.ains(1114681700), DateTime.Now);
             if (!isNew)
             {
-                os.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), valueEditD.Text);
+                os.AddWhereCondition(StringTable.ains(1114679833), StringTable.ains(1114673589), valueEditD.Text);
             }
             os.EndCommand();
 
@@ -227,7 +227,7 @@ public sealed partial class RecordEditForm4 : XtraForm
                 // built rowKey, which replaces it in the key column.
                 if (modified)
                 {
-                    os.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), ValueConverter.ToText(row[StringTable.ains(1114679833)]));
+                    os.AddWhereCondition(StringTable.ains(1114679833), StringTable.ains(1114673589), ValueConverter.ToText(row[StringTable.ains(1114679833)]));
                 }
                 os.EndCommand();
             }
@@ -257,7 +257,7 @@ public sealed partial class RecordEditForm4 : XtraForm
                 os.SetValue(StringTable.ains(1114785709), DateTime.Now);
                 if (!isNewDetail)
                 {
-                    os.ojc(StringTable.ains(1114644440), StringTable.ains(1114673589), ValueConverter.ToText(row[StringTable.ains(1114783444)]));
+                    os.AddWhereCondition(StringTable.ains(1114644440), StringTable.ains(1114673589), ValueConverter.ToText(row[StringTable.ains(1114783444)]));
                 }
                 os.EndCommand();
             }
@@ -286,7 +286,7 @@ public sealed partial class RecordEditForm4 : XtraForm
                     os.SetValue(StringTable.ains(1114785709), DateTime.Now);
                     if (!isNewSlot)
                     {
-                        os.ojc(StringTable.ains(1114644440), StringTable.ains(1114673589), slotId);
+                        os.AddWhereCondition(StringTable.ains(1114644440), StringTable.ains(1114673589), slotId);
                     }
                     os.EndCommand();
                 }
@@ -332,7 +332,7 @@ public sealed partial class RecordEditForm4 : XtraForm
                     else if (amount <= decimal.Zero)
                     {
                         os.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1114747687));
-                        os.ojc(StringTable.ains(1114644440), StringTable.ains(1114673589), slotId);
+                        os.AddWhereCondition(StringTable.ains(1114644440), StringTable.ains(1114673589), slotId);
                         os.EndCommand();
                     }
                     else
@@ -346,7 +346,7 @@ public sealed partial class RecordEditForm4 : XtraForm
                         os.SetValue(StringTable.ains(1114785724), ValueConverter.ToDecimal(row[StringTable.ains(slotValueColumns[slot])]));
                         os.SetValue(StringTable.ains(1114737381), ValueConverter.ToDecimal(row[StringTable.ains(slotExtraColumns[slot])]));
                         os.SetValue(StringTable.ains(1114785709), DateTime.Now);
-                        os.ojc(StringTable.ains(1114644440), StringTable.ains(1114673589), slotId);
+                        os.AddWhereCondition(StringTable.ains(1114644440), StringTable.ains(1114673589), slotId);
                         os.EndCommand();
                     }
                 }

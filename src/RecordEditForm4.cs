@@ -827,20 +827,20 @@ public sealed partial class RecordEditForm4 : XtraForm
         this.editHelper.PopulateLookUp(this.countryLookup, string.Empty, true);
         this.editHelper.PopulateLookUp(this.categoryLookup, string.Empty, true);
         this.comboLoader.FillRepositoryFromList(this.statusComboRepo);
-        ValueConverter.aopd(this.codeTextRepo);
-        ValueConverter.aope(this.nameTextRepo);
-        ValueConverter.aope(this.referenceTextRepo);
+        ValueConverter.ApplyEditorLook(this.codeTextRepo);
+        ValueConverter.FormatAmountComponent(this.nameTextRepo);
+        ValueConverter.FormatAmountComponent(this.referenceTextRepo);
         ValueConverter.FormatAmount(this.amountEdit2, true);
-        ValueConverter.aopd(this.quantityTextRepo);
-        ValueConverter.aopd(this.discountTextRepo);
-        ValueConverter.aopd(this.weightTextRepo);
-        ValueConverter.aopd(this.sizeTextRepo);
-        ValueConverter.aope(this.descriptionTextRepo);
-        ValueConverter.aope(this.remarkTextRepo);
-        ValueConverter.aope(this.batchTextRepo);
-        ValueConverter.aope(this.colorTextRepo);
-        ValueConverter.aope(this.tabTextRepoB);
-        ValueConverter.aope(this.tabTextRepoD);
+        ValueConverter.ApplyEditorLook(this.quantityTextRepo);
+        ValueConverter.ApplyEditorLook(this.discountTextRepo);
+        ValueConverter.ApplyEditorLook(this.weightTextRepo);
+        ValueConverter.ApplyEditorLook(this.sizeTextRepo);
+        ValueConverter.FormatAmountComponent(this.descriptionTextRepo);
+        ValueConverter.FormatAmountComponent(this.remarkTextRepo);
+        ValueConverter.FormatAmountComponent(this.batchTextRepo);
+        ValueConverter.FormatAmountComponent(this.colorTextRepo);
+        ValueConverter.FormatAmountComponent(this.tabTextRepoB);
+        ValueConverter.FormatAmountComponent(this.tabTextRepoD);
         ValueConverter.FormatAmount(this.amountTextRepo);
         ValueConverter.FormatAmount(this.unitPriceTextRepo);
         ValueConverter.FormatAmount(this.taxTextRepo);
@@ -858,12 +858,12 @@ public sealed partial class RecordEditForm4 : XtraForm
         ValueConverter.FormatAmount(this.dataColumn12);
         ValueConverter.FormatAmount(this.dataColumn15);
         ValueConverter.FormatAmount(this.dataColumn18);
-        ValueConverter.aope(this.dataColumn07);
-        ValueConverter.aope(this.dataColumn10);
-        ValueConverter.aope(this.dataColumn13);
-        ValueConverter.aope(this.dataColumn16);
-        ValueConverter.aope(this.dataColumn20);
-        ValueConverter.aope(this.dataColumn22);
+        ValueConverter.FormatAmountComponent(this.dataColumn07);
+        ValueConverter.FormatAmountComponent(this.dataColumn10);
+        ValueConverter.FormatAmountComponent(this.dataColumn13);
+        ValueConverter.FormatAmountComponent(this.dataColumn16);
+        ValueConverter.FormatAmountComponent(this.dataColumn20);
+        ValueConverter.FormatAmountComponent(this.dataColumn22);
         // Default selections are assigned only after every lookup above has been populated by
         // PopulateLookUp.
         this.filterLookup5.EditValue = this.editHelper.FindIisValue(StringTable.ains(1114688159));
@@ -874,10 +874,10 @@ public sealed partial class RecordEditForm4 : XtraForm
         this.filterLookup2.EditValue = this.editHelper.FindIisValue(StringTable.ains(1114688362));
         this.countryLookup.EditValue = this.editHelper.FindIisValue(StringTable.ains(1114688276));
         this.categoryLookup.EditValue = this.editHelper.FindIisValue(StringTable.ains(1114688304));
-        // The role value comes only from AppSettings.aogz and the combo is disabled, so it cannot
+        // The role value comes only from AppSettings.LocalCurrency and the combo is disabled, so it cannot
         // be changed from this form. levelCombo below also takes its value from settings but stays
         // editable unless the role is Supervisor.
-        this.roleCombo.EditValue = AppSettings.aogz;
+        this.roleCombo.EditValue = AppSettings.LocalCurrency;
         this.roleCombo.Enabled = false;
         this.levelCombo.EditValue = AppSettings.OfficeCode;
         ValueConverter.FormatAmount(this.discountEdit, true);
@@ -889,16 +889,16 @@ public sealed partial class RecordEditForm4 : XtraForm
         ValueConverter.FormatAmount(this.itemTextRepoC);
         ValueConverter.FormatAmount(this.itemTextRepoD);
         ValueConverter.FormatAmount(this.itemTextRepoE);
-        ValueConverter.aope(this.itemColumnF);
-        ValueConverter.aope(this.itemColumnG);
-        ValueConverter.aope(this.itemColumnH);
-        ValueConverter.aope(this.itemColumnI);
-        ValueConverter.aopd(this.detailTextRepoA);
-        ValueConverter.aope(this.detailTextRepoB);
-        ValueConverter.aopd(this.lowerTextRepoA);
-        ValueConverter.aope(this.lowerTextRepoB);
-        ValueConverter.aopd(this.summaryTextRepoA);
-        ValueConverter.aope(this.summaryTextRepoB);
+        ValueConverter.FormatAmountComponent(this.itemColumnF);
+        ValueConverter.FormatAmountComponent(this.itemColumnG);
+        ValueConverter.FormatAmountComponent(this.itemColumnH);
+        ValueConverter.FormatAmountComponent(this.itemColumnI);
+        ValueConverter.ApplyEditorLook(this.detailTextRepoA);
+        ValueConverter.FormatAmountComponent(this.detailTextRepoB);
+        ValueConverter.ApplyEditorLook(this.lowerTextRepoA);
+        ValueConverter.FormatAmountComponent(this.lowerTextRepoB);
+        ValueConverter.ApplyEditorLook(this.summaryTextRepoA);
+        ValueConverter.FormatAmountComponent(this.summaryTextRepoB);
         ValueConverter.FormatAmount(this.detailColumnG);
         ValueConverter.FormatAmount(this.detailColumnH);
         ValueConverter.FormatQuantity(this.detailColumnE);
@@ -908,21 +908,21 @@ public sealed partial class RecordEditForm4 : XtraForm
         ValueConverter.FormatAmount(this.summaryColumnG);
         ValueConverter.FormatAmount(this.summaryColumnH);
         ValueConverter.FormatQuantity(this.summaryColumnE);
-        ValueConverter.aopd(this.serialTextRepo);
+        ValueConverter.ApplyEditorLook(this.serialTextRepo);
         ValueConverter.FormatAmount(this.amountEdit, true);
-        ValueConverter.aope(this.amountEdit4);
-        ValueConverter.aopc(this.footerPanel);
-        ValueConverter.aopc(this.cancelButton);
-        ValueConverter.aopc(this.closeButton);
-        ValueConverter.aopc(this.saveButton);
+        ValueConverter.FormatAmountComponent(this.amountEdit4);
+        ValueConverter.ApplyButtonLook(this.footerPanel);
+        ValueConverter.ApplyButtonLook(this.cancelButton);
+        ValueConverter.ApplyButtonLook(this.closeButton);
+        ValueConverter.ApplyButtonLook(this.saveButton);
         // The layout is refreshed before the button state, and both are refreshed before the role
         // rules are applied.
         this.RefreshModeLayout();
         this.UpdateButtonsState();
         // ApplyAccessVisibility runs later and sets notifyCheck for every role it matches, showing
-        // it only for Administrator. The AppSettings.aolz choice made here survives only for a
+        // it only for Administrator. The AppSettings.ShowNotifyCheck choice made here survives only for a
         // role that no branch there covers.
-        if (AppSettings.aolz)
+        if (AppSettings.ShowNotifyCheck)
         {
             this.notifyCheck.Visible = true;
         }

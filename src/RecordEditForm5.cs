@@ -93,13 +93,13 @@ public sealed class RecordEditForm5 : XtraForm
         this.priceCalculator = new PriceCalculator3(ConfigValues.Session);
         this.permissionChecker = new PermissionChecker();
         this.documentType = documentType;
-        if (this.documentType.Equals(DocumentTypes.afzy) || this.documentType.Equals(DocumentTypes.afzz))
+        if (this.documentType.Equals(DocumentTypes.RecordEdit5First) || this.documentType.Equals(DocumentTypes.RecordEdit5FirstAlt))
         {
             base.Name = StringTable.ains(1114699476);
         }
         else
         {
-            if (this.documentType.Equals(DocumentTypes.agaa) || this.documentType.Equals(DocumentTypes.agab))
+            if (this.documentType.Equals(DocumentTypes.RecordEdit5Second) || this.documentType.Equals(DocumentTypes.RecordEdit5SecondAlt))
             {
                 base.Name = StringTable.ains(1114699518);
             }
@@ -124,13 +124,13 @@ public sealed class RecordEditForm5 : XtraForm
         this.priceCalculator = new PriceCalculator3(ConfigValues.Session);
         this.permissionChecker = new PermissionChecker();
         this.documentType = documentType;
-        if (this.documentType.Equals(DocumentTypes.afzy) || this.documentType.Equals(DocumentTypes.afzz))
+        if (this.documentType.Equals(DocumentTypes.RecordEdit5First) || this.documentType.Equals(DocumentTypes.RecordEdit5FirstAlt))
         {
             base.Name = StringTable.ains(1114699476);
         }
         else
         {
-            if (this.documentType.Equals(DocumentTypes.agaa) || this.documentType.Equals(DocumentTypes.agab))
+            if (this.documentType.Equals(DocumentTypes.RecordEdit5Second) || this.documentType.Equals(DocumentTypes.RecordEdit5SecondAlt))
             {
                 base.Name = StringTable.ains(1114699518);
             }
@@ -154,9 +154,9 @@ public sealed class RecordEditForm5 : XtraForm
                 this.LoadRecord(this.documentNumber);
             }
         }
-        // When AppSettings.aoly is false, the currency and rate editors are hidden but still take
+        // When AppSettings.ForeignCurrencyEnabled is false, the currency and rate editors are hidden but still take
         // part in Save.
-        if (!AppSettings.aoly)
+        if (!AppSettings.ForeignCurrencyEnabled)
         {
             this.currencyCombo.Visible = false;
             this.targetCurrencyCombo.Visible = false;
@@ -167,12 +167,12 @@ public sealed class RecordEditForm5 : XtraForm
             this.targetCurrencyLabel.Visible = false;
             this.targetRateLabel.Visible = false;
         }
-        ValueConverter.aopc(this.buttonPanel);
-        ValueConverter.aopc(this.newButton);
-        ValueConverter.aopc(this.saveButton);
-        ValueConverter.aopc(this.deleteButton);
-        ValueConverter.aopc(this.printButton);
-        ValueConverter.aopc(this.closeButton);
+        ValueConverter.ApplyButtonLook(this.buttonPanel);
+        ValueConverter.ApplyButtonLook(this.newButton);
+        ValueConverter.ApplyButtonLook(this.saveButton);
+        ValueConverter.ApplyButtonLook(this.deleteButton);
+        ValueConverter.ApplyButtonLook(this.printButton);
+        ValueConverter.ApplyButtonLook(this.closeButton);
     }
     private void ApplyMode()
     {
@@ -184,15 +184,15 @@ public sealed class RecordEditForm5 : XtraForm
                 this.deleteButton.Enabled = true;
                 this.saveButton.Enabled = true;
                 this.deleteButton.Image = iResLib.Properties.Resources.refresh_16;
-                if (this.documentType.Equals(DocumentTypes.afzy)
-                    || this.documentType.Equals(DocumentTypes.afzz))
+                if (this.documentType.Equals(DocumentTypes.RecordEdit5First)
+                    || this.documentType.Equals(DocumentTypes.RecordEdit5FirstAlt))
                 {
                     ValueConverter.SetFormTitle(this, 1, StringTable.ains(1114699417), StringTable.ains(1114699398), string.Empty);
                 }
                 else
                 {
-                    if (this.documentType.Equals(DocumentTypes.agaa)
-                        || this.documentType.Equals(DocumentTypes.agab))
+                    if (this.documentType.Equals(DocumentTypes.RecordEdit5Second)
+                        || this.documentType.Equals(DocumentTypes.RecordEdit5SecondAlt))
                     {
                         ValueConverter.SetFormTitle(this, 1, StringTable.ains(1114699438), StringTable.ains(1114699596), string.Empty);
                     }
@@ -206,15 +206,15 @@ public sealed class RecordEditForm5 : XtraForm
                 this.deleteButton.Enabled = true;
                 this.saveButton.Enabled = true;
                 this.deleteButton.Image = iResLib.Properties.Resources.delete;
-                if (this.documentType.Equals(DocumentTypes.afzy)
-                    || this.documentType.Equals(DocumentTypes.afzz))
+                if (this.documentType.Equals(DocumentTypes.RecordEdit5First)
+                    || this.documentType.Equals(DocumentTypes.RecordEdit5FirstAlt))
                 {
                     ValueConverter.SetFormTitle(this, 2, StringTable.ains(1114699638), StringTable.ains(1114699398), this.documentNumber);
                 }
                 else
                 {
-                    if (this.documentType.Equals(DocumentTypes.agaa)
-                        || this.documentType.Equals(DocumentTypes.agab))
+                    if (this.documentType.Equals(DocumentTypes.RecordEdit5Second)
+                        || this.documentType.Equals(DocumentTypes.RecordEdit5SecondAlt))
                     {
                         ValueConverter.SetFormTitle(this, 2, StringTable.ains(1114699540), StringTable.ains(1114699596), this.documentNumber);
                     }
@@ -228,15 +228,15 @@ public sealed class RecordEditForm5 : XtraForm
                 this.deleteButton.Enabled = true;
                 this.saveButton.Enabled = false;
                 this.deleteButton.Image = iResLib.Properties.Resources.delete;
-                if (this.documentType.Equals(DocumentTypes.afzy)
-                    || this.documentType.Equals(DocumentTypes.afzz))
+                if (this.documentType.Equals(DocumentTypes.RecordEdit5First)
+                    || this.documentType.Equals(DocumentTypes.RecordEdit5FirstAlt))
                 {
                     ValueConverter.SetFormTitle(this, 2, StringTable.ains(1114699638), StringTable.ains(1114699398), this.documentNumber);
                 }
                 else
                 {
-                    if (this.documentType.Equals(DocumentTypes.agaa)
-                        || this.documentType.Equals(DocumentTypes.agab))
+                    if (this.documentType.Equals(DocumentTypes.RecordEdit5Second)
+                        || this.documentType.Equals(DocumentTypes.RecordEdit5SecondAlt))
                     {
                         ValueConverter.SetFormTitle(this, 2, StringTable.ains(1114699540), StringTable.ains(1114699596), this.documentNumber);
                     }
@@ -250,15 +250,15 @@ public sealed class RecordEditForm5 : XtraForm
                 this.deleteButton.Enabled = false;
                 this.saveButton.Enabled = false;
                 this.deleteButton.Image = iResLib.Properties.Resources.refresh_16;
-                if (this.documentType.Equals(DocumentTypes.afzy)
-                    || this.documentType.Equals(DocumentTypes.afzz))
+                if (this.documentType.Equals(DocumentTypes.RecordEdit5First)
+                    || this.documentType.Equals(DocumentTypes.RecordEdit5FirstAlt))
                 {
                     ValueConverter.SetFormTitle(this, 1, StringTable.ains(1114699417), StringTable.ains(1114699398), string.Empty);
                 }
                 else
                 {
-                    if (this.documentType.Equals(DocumentTypes.agaa)
-                        || this.documentType.Equals(DocumentTypes.agab))
+                    if (this.documentType.Equals(DocumentTypes.RecordEdit5Second)
+                        || this.documentType.Equals(DocumentTypes.RecordEdit5SecondAlt))
                     {
                         ValueConverter.SetFormTitle(this, 1, StringTable.ains(1114699438), StringTable.ains(1114699596), string.Empty);
                     }
@@ -276,8 +276,8 @@ public sealed class RecordEditForm5 : XtraForm
     /// </summary>
     private void ResetFields()
     {
-        if (this.documentType.Equals(DocumentTypes.afzy)
-            || this.documentType.Equals(DocumentTypes.afzz))
+        if (this.documentType.Equals(DocumentTypes.RecordEdit5First)
+            || this.documentType.Equals(DocumentTypes.RecordEdit5FirstAlt))
         {
             this.sourceAccountLabel.Text = StringTable.ains(1114699571);
             this.titleLabel.Text = StringTable.ains(1114699742);
@@ -287,15 +287,15 @@ public sealed class RecordEditForm5 : XtraForm
             this.directionCombo.Properties.Items.Add(StringTable.ains(1114699686));
             this.directionCombo.Properties.Items.Add(StringTable.ains(1114698833));
             this.directionCombo.EditValue = StringTable.ains(1114699686);
-            // The default source and target accounts are read through journalWriter.avwd and put
+            // The default source and target accounts are read through journalWriter.FindIisValue and put
             // into the account editors after the lookups are bound below.
             this.sourceAccount = this.journalWriter.FindIisValue(StringTable.ains(1114691203));
             this.targetAccount = this.journalWriter.FindIisValue(StringTable.ains(1114691383));
         }
         else
         {
-            if (this.documentType.Equals(DocumentTypes.agaa)
-                || this.documentType.Equals(DocumentTypes.agab))
+            if (this.documentType.Equals(DocumentTypes.RecordEdit5Second)
+                || this.documentType.Equals(DocumentTypes.RecordEdit5SecondAlt))
             {
                 this.sourceAccountLabel.Text = StringTable.ains(1114698828);
                 this.titleLabel.Text = StringTable.ains(1114698858);
@@ -360,11 +360,11 @@ public sealed class RecordEditForm5 : XtraForm
         // The date editor is set up one way for New records and another way for all other modes.
         if (this.mode == ValueConverter.EditMode.New)
         {
-            ValueConverter.aopd(this.dateEdit);
+            ValueConverter.ApplyEditorLook(this.dateEdit);
         }
         else
         {
-            ValueConverter.aopc(this.dateEdit);
+            ValueConverter.ApplyButtonLook(this.dateEdit);
         }
     }
     /// <summary>
@@ -373,7 +373,7 @@ public sealed class RecordEditForm5 : XtraForm
     /// </summary>
     private void SetReadOnly(bool readOnly)
     {
-        if (this.documentType.Equals(DocumentTypes.afzy) || this.documentType.Equals(DocumentTypes.afzz))
+        if (this.documentType.Equals(DocumentTypes.RecordEdit5First) || this.documentType.Equals(DocumentTypes.RecordEdit5FirstAlt))
         {
             if (this.permissionChecker.HasAccess(StringTable.ains(1114699095), PermissionChecker.AccessLevel.ChangeNumber, true))
             {
@@ -395,7 +395,7 @@ public sealed class RecordEditForm5 : XtraForm
         }
         else
         {
-            if (this.documentType.Equals(DocumentTypes.agaa) || this.documentType.Equals(DocumentTypes.agab))
+            if (this.documentType.Equals(DocumentTypes.RecordEdit5Second) || this.documentType.Equals(DocumentTypes.RecordEdit5SecondAlt))
             {
                 if (this.permissionChecker.HasAccess(StringTable.ains(1114699135), PermissionChecker.AccessLevel.ChangeNumber, true))
                 {
@@ -461,11 +461,11 @@ public sealed class RecordEditForm5 : XtraForm
     private void RefreshBrowsers()
     {
         string formName = string.Empty;
-        if (this.documentType.Equals(DocumentTypes.afzy) || this.documentType.Equals(DocumentTypes.afzz))
+        if (this.documentType.Equals(DocumentTypes.RecordEdit5First) || this.documentType.Equals(DocumentTypes.RecordEdit5FirstAlt))
         {
             formName = StringTable.ains(1114699032);
         }
-        else if (this.documentType.Equals(DocumentTypes.agaa) || this.documentType.Equals(DocumentTypes.agab))
+        else if (this.documentType.Equals(DocumentTypes.RecordEdit5Second) || this.documentType.Equals(DocumentTypes.RecordEdit5SecondAlt))
         {
             formName = StringTable.ains(1114699014);
         }
@@ -500,8 +500,8 @@ public sealed class RecordEditForm5 : XtraForm
     {
         if (this.mode == ValueConverter.EditMode.Edit)
         {
-            if (this.documentType.Equals(DocumentTypes.afzy)
-                || this.documentType.Equals(DocumentTypes.afzz))
+            if (this.documentType.Equals(DocumentTypes.RecordEdit5First)
+                || this.documentType.Equals(DocumentTypes.RecordEdit5FirstAlt))
             {
                 if (!this.permissionChecker.CheckPermission(StringTable.ains(1114699095), PermissionChecker.AccessLevel.Edit, true
                     , out this.ApprovalReference))
@@ -511,8 +511,8 @@ public sealed class RecordEditForm5 : XtraForm
             }
             else
             {
-                if (this.documentType.Equals(DocumentTypes.agaa)
-                    || this.documentType.Equals(DocumentTypes.agab))
+                if (this.documentType.Equals(DocumentTypes.RecordEdit5Second)
+                    || this.documentType.Equals(DocumentTypes.RecordEdit5SecondAlt))
                 {
                     if (!this.permissionChecker.CheckPermission(StringTable.ains(1114699135), PermissionChecker.AccessLevel.Edit, true
                         , out this.ApprovalReference))
@@ -524,7 +524,7 @@ public sealed class RecordEditForm5 : XtraForm
         }
         // This access check runs for both insert and update, after the edit permission check.
         AccessChecker4 accessChecker = new AccessChecker4(ConfigValues.Session, true);
-        if (!accessChecker.arqd(this.headerTable, StringTable.ains(1114684745), StringTable.ains(1114687429), this.documentType))
+        if (!accessChecker.IsModuleOpen(this.headerTable, StringTable.ains(1114684745), StringTable.ains(1114687429), this.documentType))
         {
             return;
         }
@@ -627,7 +627,7 @@ public sealed class RecordEditForm5 : XtraForm
         // This rounded amount is used only by the balance check. The header, detail and journal
         // writes below read amountEdit.EditValue again, unrounded.
         amount = System.Convert.ToDecimal(this.amountEdit.EditValue);
-        amount = System.Math.Round(amount, AppSettings.aohd);
+        amount = System.Math.Round(amount, AppSettings.PriceRoundingDecimals);
         // The balance check runs only for these two direction values, one from each document type
         // group's direction list.
         if (this.directionCombo.Text.Equals(StringTable.ains(1114698833))
@@ -664,7 +664,7 @@ public sealed class RecordEditForm5 : XtraForm
         if (this.directionCombo.Text.Equals(StringTable.ains(1114698833))
             || this.directionCombo.Text.Equals(StringTable.ains(1114698998)))
         {
-            if (!this.priceCalculator.urd(this.partnerLookUp.EditValue.ToString(),
+            if (!this.priceCalculator.CheckPartnerLimit(this.partnerLookUp.EditValue.ToString(),
                 System.Convert.ToDecimal(this.amountEdit.EditValue),
                 this.originalAmount, this.branchEdit.EditValue.ToString(), false))
             {
@@ -740,7 +740,7 @@ public sealed class RecordEditForm5 : XtraForm
             insertWriter.SetValue(StringTable.ains(1114686122), this.noteEdit.EditValue.ToString());
             insertWriter.SetValue(StringTable.ains(1114698696), this.userEdit.EditValue);
             insertWriter.SetValue(StringTable.ains(1114681700), System.DateTime.Now);
-            insertWriter.SetValue(StringTable.ains(1114698692), AppSettings.aoik);
+            insertWriter.SetValue(StringTable.ains(1114698692), AppSettings.LoggedInUserId);
             insertWriter.SetValue(StringTable.ains(1114698741), this.partnerLookUp.EditValue);
             insertWriter.SetValue(StringTable.ains(1114698725), this.directionCombo.EditValue);
             if (!string.IsNullOrEmpty(this.ApprovalReference))
@@ -769,14 +769,14 @@ public sealed class RecordEditForm5 : XtraForm
                     converted = System.Math.Round(
                         System.Convert.ToDecimal(this.amountEdit.EditValue)
                         / System.Convert.ToDecimal(this.rateEdit.EditValue)
-                        , AppSettings.aoha) * System.Convert.ToDecimal(this.targetRateEdit.EditValue);
+                        , AppSettings.TotalRoundingDecimals) * System.Convert.ToDecimal(this.targetRateEdit.EditValue);
                 }
                 else if (sourceRateType.Equals(StringTable.ains(1114687462)))
                 {
                     converted = System.Math.Round(
                         System.Convert.ToDecimal(this.amountEdit.EditValue)
                         * System.Convert.ToDecimal(this.rateEdit.EditValue)
-                        , AppSettings.aoha) / System.Convert.ToDecimal(this.targetRateEdit.EditValue);
+                        , AppSettings.TotalRoundingDecimals) / System.Convert.ToDecimal(this.targetRateEdit.EditValue);
                 }
                 else if (sourceRateType.Equals(string.Empty))
                 {
@@ -785,14 +785,14 @@ public sealed class RecordEditForm5 : XtraForm
                         converted = System.Math.Round(
                             System.Convert.ToDecimal(this.amountEdit.EditValue)
                             * System.Convert.ToDecimal(this.targetRateEdit.EditValue)
-                            , AppSettings.aoha);
+                            , AppSettings.TotalRoundingDecimals);
                     }
                     else if (targetRateType.Equals(StringTable.ains(1114687462)))
                     {
                         converted = System.Math.Round(
                             System.Convert.ToDecimal(this.amountEdit.EditValue)
                             / System.Convert.ToDecimal(this.targetRateEdit.EditValue)
-                            , AppSettings.aoha);
+                            , AppSettings.TotalRoundingDecimals);
                     }
                     else
                     {
@@ -803,9 +803,9 @@ public sealed class RecordEditForm5 : XtraForm
             catch (System.Exception)
             {
             }
-            // Intermediate results are rounded to aoha places and the stored result to aohd
+            // Intermediate results are rounded to TotalRoundingDecimals places and the stored result to PriceRoundingDecimals
             // places, so the two settings can differ.
-            converted = System.Math.Round(converted, AppSettings.aohd);
+            converted = System.Math.Round(converted, AppSettings.PriceRoundingDecimals);
 
             // The header, detail and journal rows are all queued on one writer and run together by
             // insertWriter.ojc(out errorText) below.
@@ -830,7 +830,7 @@ public sealed class RecordEditForm5 : XtraForm
             // Each branch writes two journal lines of equal size, debit on one account and credit
             // on the other, so the entry balances. The direction decides which side the source
             // account is on. No lines are written when the amount is zero or negative.
-            if (this.documentType.Equals(DocumentTypes.afzy) || this.documentType.Equals(DocumentTypes.afzz))
+            if (this.documentType.Equals(DocumentTypes.RecordEdit5First) || this.documentType.Equals(DocumentTypes.RecordEdit5FirstAlt))
             {
                 if (this.directionCombo.Text.Equals(StringTable.ains(1114699686)))
                 {
@@ -841,7 +841,7 @@ public sealed class RecordEditForm5 : XtraForm
                         lineNo += 1;
                         // Only the first line of each pair carries the journal note for its
                         // direction. The second line gets an empty note.
-                        this.journalWriter.ajzj(lineNo, number, StringTable.ains(1114674994)
+                        this.journalWriter.WriteRecord(lineNo, number, StringTable.ains(1114674994)
                             , postingDate, StringTable.ains(1114679482), note
                             , this.sourceAccountEdit.EditValue.ToString()
                             , StringTable.ains(1114675178), debit, credit
@@ -853,7 +853,7 @@ public sealed class RecordEditForm5 : XtraForm
                         debit = 0;
                         credit = System.Convert.ToDecimal(this.amountEdit.EditValue);
                         lineNo += 1;
-                        this.journalWriter.ajzj(lineNo, number, StringTable.ains(1114674994)
+                        this.journalWriter.WriteRecord(lineNo, number, StringTable.ains(1114674994)
                             , postingDate, StringTable.ains(1114679482), note
                             , this.targetAccountEdit.EditValue.ToString()
                             , StringTable.ains(1114675130), debit, credit
@@ -869,7 +869,7 @@ public sealed class RecordEditForm5 : XtraForm
                         debit = 0;
                         credit = System.Convert.ToDecimal(this.amountEdit.EditValue);
                         lineNo += 1;
-                        this.journalWriter.ajzj(lineNo, number, StringTable.ains(1114674994)
+                        this.journalWriter.WriteRecord(lineNo, number, StringTable.ains(1114674994)
                             , postingDate, StringTable.ains(1114679482), note
                             , this.sourceAccountEdit.EditValue.ToString()
                             , StringTable.ains(1114675130), debit, credit
@@ -881,7 +881,7 @@ public sealed class RecordEditForm5 : XtraForm
                         debit = System.Convert.ToDecimal(this.amountEdit.EditValue);
                         credit = 0;
                         lineNo += 1;
-                        this.journalWriter.ajzj(lineNo, number, StringTable.ains(1114674994)
+                        this.journalWriter.WriteRecord(lineNo, number, StringTable.ains(1114674994)
                             , postingDate, StringTable.ains(1114679482), note
                             , this.targetAccountEdit.EditValue.ToString()
                             , StringTable.ains(1114675178), debit, credit
@@ -892,7 +892,7 @@ public sealed class RecordEditForm5 : XtraForm
                 }
 
             }
-            else if (this.documentType.Equals(DocumentTypes.agaa) || this.documentType.Equals(DocumentTypes.agab))
+            else if (this.documentType.Equals(DocumentTypes.RecordEdit5Second) || this.documentType.Equals(DocumentTypes.RecordEdit5SecondAlt))
             {
                 if (this.directionCombo.Text.Equals(StringTable.ains(1114699003)))
                 {
@@ -901,7 +901,7 @@ public sealed class RecordEditForm5 : XtraForm
                         debit = 0;
                         credit = System.Convert.ToDecimal(this.amountEdit.EditValue);
                         lineNo += 1;
-                        this.journalWriter.ajzj(lineNo, number, StringTable.ains(1114674994)
+                        this.journalWriter.WriteRecord(lineNo, number, StringTable.ains(1114674994)
                             , postingDate, StringTable.ains(1114679482), note
                             , this.sourceAccountEdit.EditValue.ToString()
                             , StringTable.ains(1114675130), debit, credit
@@ -913,7 +913,7 @@ public sealed class RecordEditForm5 : XtraForm
                         debit = System.Convert.ToDecimal(this.amountEdit.EditValue);
                         credit = 0;
                         lineNo += 1;
-                        this.journalWriter.ajzj(lineNo, number, StringTable.ains(1114674994)
+                        this.journalWriter.WriteRecord(lineNo, number, StringTable.ains(1114674994)
                             , postingDate, StringTable.ains(1114679482), note
                             , this.targetAccountEdit.EditValue.ToString()
                             , StringTable.ains(1114675178), debit, credit
@@ -929,7 +929,7 @@ public sealed class RecordEditForm5 : XtraForm
                         debit = System.Convert.ToDecimal(this.amountEdit.EditValue);
                         credit = 0;
                         lineNo += 1;
-                        this.journalWriter.ajzj(lineNo, number, StringTable.ains(1114674994)
+                        this.journalWriter.WriteRecord(lineNo, number, StringTable.ains(1114674994)
                             , postingDate, StringTable.ains(1114679482), note
                             , this.sourceAccountEdit.EditValue.ToString()
                             , StringTable.ains(1114675178), debit, credit
@@ -941,7 +941,7 @@ public sealed class RecordEditForm5 : XtraForm
                         debit = 0;
                         credit = System.Convert.ToDecimal(this.amountEdit.EditValue);
                         lineNo += 1;
-                        this.journalWriter.ajzj(lineNo, number, StringTable.ains(1114674994)
+                        this.journalWriter.WriteRecord(lineNo, number, StringTable.ains(1114674994)
                             , postingDate, StringTable.ains(1114679482), note
                             , this.targetAccountEdit.EditValue.ToString()
                             , StringTable.ains(1114675130), debit, credit
@@ -970,7 +970,7 @@ public sealed class RecordEditForm5 : XtraForm
             {
                 NoOpHelper.WriteAudit(NoOpHelper.AuditAction3.Transaction, string.Empty, StringTable.ains(1114698665), string.Empty, number,
                         this.sourceAccountEdit.EditValue.ToString(), NoOpHelper.AuditSource.Insert, PermissionChecker.ChildSettings,
-                        AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode,
+                        AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode,
                         System.DateTime.Now, AppInfo.Title,
                         System.Windows.Forms.Application.ProductVersion,
                         this.ApprovalReference);
@@ -1112,14 +1112,14 @@ public sealed class RecordEditForm5 : XtraForm
                         converted = System.Math.Round(
                             System.Convert.ToDecimal(this.amountEdit.EditValue)
                             / System.Convert.ToDecimal(this.rateEdit.EditValue)
-                            , AppSettings.aoha) * System.Convert.ToDecimal(this.targetRateEdit.EditValue);
+                            , AppSettings.TotalRoundingDecimals) * System.Convert.ToDecimal(this.targetRateEdit.EditValue);
                     }
                     else if (sourceRateType.Equals(StringTable.ains(1114687462)))
                     {
                         converted = System.Math.Round(
                             System.Convert.ToDecimal(this.amountEdit.EditValue)
                             * System.Convert.ToDecimal(this.rateEdit.EditValue)
-                            , AppSettings.aoha) / System.Convert.ToDecimal(this.targetRateEdit.EditValue);
+                            , AppSettings.TotalRoundingDecimals) / System.Convert.ToDecimal(this.targetRateEdit.EditValue);
                     }
                     else if (sourceRateType.Equals(string.Empty))
                     {
@@ -1128,14 +1128,14 @@ public sealed class RecordEditForm5 : XtraForm
                             converted = System.Math.Round(
                                 System.Convert.ToDecimal(this.amountEdit.EditValue)
                                 * System.Convert.ToDecimal(this.targetRateEdit.EditValue)
-                                , AppSettings.aoha);
+                                , AppSettings.TotalRoundingDecimals);
                         }
                         else if (targetRateType.Equals(StringTable.ains(1114687462)))
                         {
                             converted = System.Math.Round(
                                 System.Convert.ToDecimal(this.amountEdit.EditValue)
                                 / System.Convert.ToDecimal(this.targetRateEdit.EditValue)
-                                , AppSettings.aoha);
+                                , AppSettings.TotalRoundingDecimals);
                         }
                         else
                         {
@@ -1146,7 +1146,7 @@ public sealed class RecordEditForm5 : XtraForm
                 catch (System.Exception)
                 {
                 }
-                converted = System.Math.Round(converted, AppSettings.aohd);
+                converted = System.Math.Round(converted, AppSettings.PriceRoundingDecimals);
 
                 updateWriter.Begin(RecordWriter3.BatchAction.Update, this.detailTable);
                 // The detail row is re-pointed to the possibly new number and matched on its own
@@ -1164,14 +1164,14 @@ public sealed class RecordEditForm5 : XtraForm
                 // This call queues the journal step for the original number, the same call Delete
                 // uses before it removes the detail and header rows. Fresh journal lines are then
                 // added under the new number.
-                this.journalWriter.ajzj(this.documentNumber, ref updateWriter);
+                this.journalWriter.WriteHeader(this.documentNumber, ref updateWriter);
 
                 debit = 0;
                 credit = 0;
                 lineNo = 0;
                 note = System.Convert.ToString(this.noteEdit.EditValue);
 
-                if (this.documentType.Equals(DocumentTypes.afzy) || this.documentType.Equals(DocumentTypes.afzz))
+                if (this.documentType.Equals(DocumentTypes.RecordEdit5First) || this.documentType.Equals(DocumentTypes.RecordEdit5FirstAlt))
                 {
                     if (this.directionCombo.Text.Equals(StringTable.ains(1114699686)))
                     {
@@ -1180,7 +1180,7 @@ public sealed class RecordEditForm5 : XtraForm
                             debit = System.Convert.ToDecimal(this.amountEdit.EditValue);
                             credit = 0;
                             lineNo += 1;
-                            this.journalWriter.ajzj(lineNo, number, StringTable.ains(1114674994)
+                            this.journalWriter.WriteRecord(lineNo, number, StringTable.ains(1114674994)
                                 , postingDate, StringTable.ains(1114679482), note
                                 , this.sourceAccountEdit.EditValue.ToString()
                                 , StringTable.ains(1114675178), debit, credit
@@ -1191,7 +1191,7 @@ public sealed class RecordEditForm5 : XtraForm
                             debit = 0;
                             credit = System.Convert.ToDecimal(this.amountEdit.EditValue);
                             lineNo += 1;
-                            this.journalWriter.ajzj(lineNo, number, StringTable.ains(1114674994)
+                            this.journalWriter.WriteRecord(lineNo, number, StringTable.ains(1114674994)
                                 , postingDate, StringTable.ains(1114679482), note
                                 , this.targetAccountEdit.EditValue.ToString()
                                 , StringTable.ains(1114675130), debit, credit
@@ -1207,7 +1207,7 @@ public sealed class RecordEditForm5 : XtraForm
                             debit = 0;
                             credit = System.Convert.ToDecimal(this.amountEdit.EditValue);
                             lineNo += 1;
-                            this.journalWriter.ajzj(lineNo, number, StringTable.ains(1114674994)
+                            this.journalWriter.WriteRecord(lineNo, number, StringTable.ains(1114674994)
                                 , postingDate, StringTable.ains(1114679482), note
                                 , this.sourceAccountEdit.EditValue.ToString()
                                 , StringTable.ains(1114675130), debit, credit
@@ -1219,7 +1219,7 @@ public sealed class RecordEditForm5 : XtraForm
                             debit = System.Convert.ToDecimal(this.amountEdit.EditValue);
                             credit = 0;
                             lineNo += 1;
-                            this.journalWriter.ajzj(lineNo, number, StringTable.ains(1114674994)
+                            this.journalWriter.WriteRecord(lineNo, number, StringTable.ains(1114674994)
                                 , postingDate, StringTable.ains(1114679482), note
                                 , this.targetAccountEdit.EditValue.ToString()
                                 , StringTable.ains(1114675178), debit, credit
@@ -1230,7 +1230,7 @@ public sealed class RecordEditForm5 : XtraForm
                     }
 
                 }
-                else if (this.documentType.Equals(DocumentTypes.agaa) || this.documentType.Equals(DocumentTypes.agab))
+                else if (this.documentType.Equals(DocumentTypes.RecordEdit5Second) || this.documentType.Equals(DocumentTypes.RecordEdit5SecondAlt))
                 {
                     if (this.directionCombo.Text.Equals(StringTable.ains(1114699003)))
                     {
@@ -1239,7 +1239,7 @@ public sealed class RecordEditForm5 : XtraForm
                             debit = 0;
                             credit = System.Convert.ToDecimal(this.amountEdit.EditValue);
                             lineNo += 1;
-                            this.journalWriter.ajzj(lineNo, number, StringTable.ains(1114674994)
+                            this.journalWriter.WriteRecord(lineNo, number, StringTable.ains(1114674994)
                                 , postingDate, StringTable.ains(1114679482), note
                                 , this.sourceAccountEdit.EditValue.ToString()
                                 , StringTable.ains(1114675130), debit, credit
@@ -1251,7 +1251,7 @@ public sealed class RecordEditForm5 : XtraForm
                             debit = System.Convert.ToDecimal(this.amountEdit.EditValue);
                             credit = 0;
                             lineNo += 1;
-                            this.journalWriter.ajzj(lineNo, number, StringTable.ains(1114674994)
+                            this.journalWriter.WriteRecord(lineNo, number, StringTable.ains(1114674994)
                                 , postingDate, StringTable.ains(1114679482), note
                                 , this.targetAccountEdit.EditValue.ToString()
                                 , StringTable.ains(1114675178), debit, credit
@@ -1267,7 +1267,7 @@ public sealed class RecordEditForm5 : XtraForm
                             debit = System.Convert.ToDecimal(this.amountEdit.EditValue);
                             credit = 0;
                             lineNo += 1;
-                            this.journalWriter.ajzj(lineNo, number, StringTable.ains(1114674994)
+                            this.journalWriter.WriteRecord(lineNo, number, StringTable.ains(1114674994)
                                 , postingDate, StringTable.ains(1114679482), note
                                 , this.sourceAccountEdit.EditValue.ToString()
                                 , StringTable.ains(1114675178), debit, credit
@@ -1279,7 +1279,7 @@ public sealed class RecordEditForm5 : XtraForm
                             debit = 0;
                             credit = System.Convert.ToDecimal(this.amountEdit.EditValue);
                             lineNo += 1;
-                            this.journalWriter.ajzj(lineNo, number, StringTable.ains(1114674994)
+                            this.journalWriter.WriteRecord(lineNo, number, StringTable.ains(1114674994)
                                 , postingDate, StringTable.ains(1114679482), note
                                 , this.targetAccountEdit.EditValue.ToString()
                                 , StringTable.ains(1114675130), debit, credit
@@ -1304,7 +1304,7 @@ public sealed class RecordEditForm5 : XtraForm
                 {
                     NoOpHelper.WriteAudit(NoOpHelper.AuditAction3.Transaction, string.Empty, StringTable.ains(1114698091), string.Empty, number,
                         this.sourceAccountEdit.EditValue.ToString(), NoOpHelper.AuditSource.Update, PermissionChecker.ChildSettings,
-                        AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode,
+                        AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode,
                         System.DateTime.Now, AppInfo.Title,
                         System.Windows.Forms.Application.ProductVersion,
                         this.ApprovalReference);
@@ -1409,7 +1409,7 @@ public sealed class RecordEditForm5 : XtraForm
         // delete right.
         if (this.mode == ValueConverter.EditMode.Edit || this.mode == ValueConverter.EditMode.View)
         {
-            if (this.documentType.Equals(DocumentTypes.afzy) || this.documentType.Equals(DocumentTypes.afzz))
+            if (this.documentType.Equals(DocumentTypes.RecordEdit5First) || this.documentType.Equals(DocumentTypes.RecordEdit5FirstAlt))
             {
                 if (!this.permissionChecker.CheckPermission(StringTable.ains(1114699095), PermissionChecker.AccessLevel.Delete, true
             , out this.ApprovalReference))
@@ -1419,7 +1419,7 @@ public sealed class RecordEditForm5 : XtraForm
             }
             else
             {
-                if (this.documentType.Equals(DocumentTypes.agaa) || this.documentType.Equals(DocumentTypes.agab))
+                if (this.documentType.Equals(DocumentTypes.RecordEdit5Second) || this.documentType.Equals(DocumentTypes.RecordEdit5SecondAlt))
                 {
                     if (!this.permissionChecker.CheckPermission(StringTable.ains(1114699135), PermissionChecker.AccessLevel.Delete, true
                 , out this.ApprovalReference))
@@ -1482,7 +1482,7 @@ public sealed class RecordEditForm5 : XtraForm
                 ValueConverter.SetProgress(30);
                 // The journal step, the detail delete and the header delete all go in one batch,
                 // in that order, so the rows that depend on the header are queued before it.
-                this.journalWriter.ajzj(number, ref writer);
+                this.journalWriter.WriteHeader(number, ref writer);
                 ValueConverter.SetProgress(60);
                 writer.Begin(RecordWriter3.BatchAction.Delete, this.detailTable);
                 writer.AddWhere(StringTable.ains(1114679816),
@@ -1501,7 +1501,7 @@ public sealed class RecordEditForm5 : XtraForm
                 {
                     NoOpHelper.WriteAudit(NoOpHelper.AuditAction3.Transaction, string.Empty, StringTable.ains(1114701492), string.Empty, number,
                             string.Empty, NoOpHelper.AuditSource.Delete, PermissionChecker.ChildSettings,
-                            AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode,
+                            AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode,
                             System.DateTime.Now, AppInfo.Title,
                             System.Windows.Forms.Application.ProductVersion,
                             this.ApprovalReference);
@@ -1532,14 +1532,14 @@ public sealed class RecordEditForm5 : XtraForm
     }
     private void OnSaveClick(object sender, System.EventArgs e)
     {
-        // Save is bracketed by awce and aope whether it succeeds or returns early.
+        // Save is bracketed by HideProgress and aope whether it succeeds or returns early.
         ValueConverter.HideProgress();
         this.Save();
         ValueConverter.SetActivity();
     }
     private void OnNewClick(object sender, System.EventArgs e)
     {
-        if (this.documentType.Equals(DocumentTypes.afzy) || this.documentType.Equals(DocumentTypes.afzz))
+        if (this.documentType.Equals(DocumentTypes.RecordEdit5First) || this.documentType.Equals(DocumentTypes.RecordEdit5FirstAlt))
         {
             if (!this.permissionChecker.CheckPermission(StringTable.ains(1114699095), PermissionChecker.AccessLevel.Insert, true
                 , out this.ApprovalReference))
@@ -1549,7 +1549,7 @@ public sealed class RecordEditForm5 : XtraForm
         }
         else
         {
-            if (this.documentType.Equals(DocumentTypes.agaa) || this.documentType.Equals(DocumentTypes.agab))
+            if (this.documentType.Equals(DocumentTypes.RecordEdit5Second) || this.documentType.Equals(DocumentTypes.RecordEdit5SecondAlt))
             {
                 if (!this.permissionChecker.CheckPermission(StringTable.ains(1114699135), PermissionChecker.AccessLevel.Insert, true
                     , out this.ApprovalReference))
@@ -1639,8 +1639,8 @@ public sealed class RecordEditForm5 : XtraForm
     }
     private void UpdateRateEnabled()
     {
-        // The rate editor is disabled when the currency equals AppSettings.aogz.
-        if (this.currencyCombo.Text.Equals(AppSettings.aogz))
+        // The rate editor is disabled when the currency equals AppSettings.LocalCurrency.
+        if (this.currencyCombo.Text.Equals(AppSettings.LocalCurrency))
         {
             this.rateEdit.Enabled = false;
         }
@@ -1651,7 +1651,7 @@ public sealed class RecordEditForm5 : XtraForm
     }
     private void UpdateTargetRateEnabled()
     {
-        if (this.targetCurrencyCombo.Text.Equals(AppSettings.aogz))
+        if (this.targetCurrencyCombo.Text.Equals(AppSettings.LocalCurrency))
         {
             this.targetRateEdit.Enabled = false;
         }
@@ -1662,7 +1662,7 @@ public sealed class RecordEditForm5 : XtraForm
     }
     private void OnCurrencyChanged(object sender, System.EventArgs e)
     {
-        // Picking a currency loads its current rate. The rate editor is disabled for the aogz
+        // Picking a currency loads its current rate. The rate editor is disabled for the LocalCurrency
         // currency.
         this.rateEdit.EditValue = this.dataService.GetExchangeRate(this.currencyCombo.Text);
         this.UpdateRateEnabled();
@@ -1821,7 +1821,7 @@ public sealed class RecordEditForm5 : XtraForm
     }
     private void OnPartnerButtonClick(object sender, System.EventArgs e)
     {
-        if (this.documentType.Equals(DocumentTypes.afzy) || this.documentType.Equals(DocumentTypes.afzz))
+        if (this.documentType.Equals(DocumentTypes.RecordEdit5First) || this.documentType.Equals(DocumentTypes.RecordEdit5FirstAlt))
         {
             LookupDialog dialog = new LookupDialog();
             // A confirmed pick sets the partner and takes the currency shown from it. A cancelled
@@ -1837,7 +1837,7 @@ public sealed class RecordEditForm5 : XtraForm
                 this.partnerLookUp.EditValue = string.Empty;
             }
         }
-        else if (this.documentType.Equals(DocumentTypes.agaa) || this.documentType.Equals(DocumentTypes.agab))
+        else if (this.documentType.Equals(DocumentTypes.RecordEdit5Second) || this.documentType.Equals(DocumentTypes.RecordEdit5SecondAlt))
         {
             ItemPicker picker = new ItemPicker();
             if (picker.Run() == 1)

@@ -149,7 +149,7 @@ public sealed class RecordEditForm6 : DevExpress.XtraEditors.XtraForm
             if (nResult == 0)
             {
                 NoOpHelper.WriteAudit(NoOpHelper.AuditAction2.TaxItem, string.Empty, "Tax item", NoOpHelper.AuditSource.nSave, PermissionChecker.ChildSettings,
-                        AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now,
+                        AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now,
                         AppInfo.Title, System.Windows.Forms.Application.ProductVersion);
                 // Branch stores are synced only for this license level, and only after a
                 // successful update and audit entry.
@@ -180,7 +180,7 @@ public sealed class RecordEditForm6 : DevExpress.XtraEditors.XtraForm
             // for this refresh to reach it.
             if (oForm.Name.Equals(@"aeu"))
             {
-                ((ReportForm30)oForm).avvd();
+                ((ReportForm30)oForm).RefreshView();
             }
         }
     }

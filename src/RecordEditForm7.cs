@@ -146,7 +146,7 @@ public sealed partial class RecordEditForm7 : XtraForm
          // happen only then.
          if (result == 0)
          {
-            NoOpHelper.WriteAudit(NoOpHelper.AuditAction2.BillingMethodAdd, txtCode.EditValue.ToString(), StringTable.ains(1114847794), NoOpHelper.AuditSource.Insert, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, sourceTag);
+            NoOpHelper.WriteAudit(NoOpHelper.AuditAction2.BillingMethodAdd, txtCode.EditValue.ToString(), StringTable.ains(1114847794), NoOpHelper.AuditSource.Insert, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, sourceTag);
 
             RefreshListForms();
             MessageBox.Show(string.Format(StringTable.ains(1114847782), txtCode.Text), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -182,7 +182,7 @@ public sealed partial class RecordEditForm7 : XtraForm
 
          if (result == 0)
          {
-            NoOpHelper.WriteAudit(NoOpHelper.AuditAction2.BillingMethodEdit, txtCode.EditValue.ToString(), StringTable.ains(1114847903), NoOpHelper.AuditSource.Update, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, sourceTag);
+            NoOpHelper.WriteAudit(NoOpHelper.AuditAction2.BillingMethodEdit, txtCode.EditValue.ToString(), StringTable.ains(1114847903), NoOpHelper.AuditSource.Update, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, sourceTag);
 
             RefreshListForms();
             MessageBox.Show(string.Format(StringTable.ains(1114847782), txtCode.Text), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -207,7 +207,7 @@ public sealed partial class RecordEditForm7 : XtraForm
          // Every open form with this name must implement IRefreshable3, or the cast throws.
          if (form.Name.Equals(StringTable.ains(1114848695)))
          {
-            ((IRefreshable3)form).apgd();
+            ((IRefreshable3)form).ReloadList();
          }
       }
    }

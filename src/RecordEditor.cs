@@ -10,7 +10,7 @@ internal sealed class RecordEditor
 {
     private readonly string code = string.Empty;
     private readonly string description = string.Empty;
-    private readonly string table = string.Empty;
+    private readonly string tableName = string.Empty;
     private readonly bool allLocks;
 
     public RecordEditor()
@@ -21,7 +21,7 @@ internal sealed class RecordEditor
     /// <summary>Every lock held in the table.</summary>
     public RecordEditor(string marker, string table)
     {
-        this.table = table ?? string.Empty;
+        this.tableName = table ?? string.Empty;
     }
 
     /// <summary>The lock of one record, as the list shows it.</summary>
@@ -53,7 +53,7 @@ internal sealed class RecordEditor
             string rowCode = ValueConverter.ToText(row[codeColumn]);
             string rowTable = ValueConverter.ToText(row[tableColumn]);
             bool wanted = this.allLocks
-                || (this.table.Length > 0 && rowTable.Equals(this.table))
+                || (this.tableName.Length > 0 && rowTable.Equals(this.tableName))
                 || (this.code.Length > 0 && rowCode.Equals(this.code) && ValueConverter.ToText(row[descriptionColumn]).Equals(this.description));
             if (!wanted || !IsName(rowTable))
             {

@@ -332,18 +332,18 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 
 		// png counts every row in grid order, whatever its status, and is appended to each new key
 		// so that rows sharing a tick stay distinct.
-		png = 0 ;
+		rowKeyCounter = 0 ;
 
 		foreach( DataRow row in table.Rows )
 		{
 			status		= ValueConverter.ToText( row[StringTable.ains(1114638846)] ) ;
 			subCode		= ValueConverter.ToText( row[StringTable.ains(1114773296)] ) ;
 
-			png++ ;
+			rowKeyCounter++ ;
 
 			if( status.Equals( StringTable.ains(1114642196) ) == true )
 			{
-				key = ( AppSettings.OfficeCode + StringTable.ains(1114678098) + titleEdit.Text.Trim() + StringTable.ains(1114678098) + tableName + StringTable.ains(1114678098) + subCode + StringTable.ains(1114678098) + (DateTime.Now).Ticks.ToString() + StringTable.ains(1114678098) + (png).ToString() ) ;
+				key = ( AppSettings.OfficeCode + StringTable.ains(1114678098) + titleEdit.Text.Trim() + StringTable.ains(1114678098) + tableName + StringTable.ains(1114678098) + subCode + StringTable.ains(1114678098) + (DateTime.Now).Ticks.ToString() + StringTable.ains(1114678098) + (rowKeyCounter).ToString() ) ;
 
 				writer.Begin( RecordWriter3.BatchAction.Insert , StringTable.ains(1114747848) ) ;
 				writer.SetValue( StringTable.ains(1114679833) , key ) ;
@@ -362,7 +362,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 
 			if( status.Equals( StringTable.ains(1114642200) ) == true )
 			{
-				key = ( AppSettings.OfficeCode + StringTable.ains(1114678098) + titleEdit.Text.Trim() + StringTable.ains(1114678098) + tableName + StringTable.ains(1114678098) + subCode + StringTable.ains(1114678098) + (DateTime.Now).Ticks.ToString() + StringTable.ains(1114678098) + (png).ToString() ) ;
+				key = ( AppSettings.OfficeCode + StringTable.ains(1114678098) + titleEdit.Text.Trim() + StringTable.ains(1114678098) + tableName + StringTable.ains(1114678098) + subCode + StringTable.ains(1114678098) + (DateTime.Now).Ticks.ToString() + StringTable.ains(1114678098) + (rowKeyCounter).ToString() ) ;
 				// The variable status is reused to hold the row's old key. It is the WHERE value
 				// for the update below, so it has to be read after the status test.
 				status = ValueConverter.ToText( row[StringTable.ains(1114679833)] ) ;
@@ -385,7 +385,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 
 			// Rows that are neither new nor edited fall through to here and have only their key
 			// replaced.
-			key = ( AppSettings.OfficeCode + StringTable.ains(1114678098) + titleEdit.Text.Trim() + StringTable.ains(1114678098) + tableName + StringTable.ains(1114678098) + subCode + StringTable.ains(1114678098) + (DateTime.Now).Ticks.ToString() + StringTable.ains(1114678098) + (png).ToString() ) ;
+			key = ( AppSettings.OfficeCode + StringTable.ains(1114678098) + titleEdit.Text.Trim() + StringTable.ains(1114678098) + tableName + StringTable.ains(1114678098) + subCode + StringTable.ains(1114678098) + (DateTime.Now).Ticks.ToString() + StringTable.ains(1114678098) + (rowKeyCounter).ToString() ) ;
 			status = ValueConverter.ToText( row[StringTable.ains(1114679833)] ) ;
 
 			writer.Begin( RecordWriter3.BatchAction.Update , StringTable.ains(1114747848) ) ;

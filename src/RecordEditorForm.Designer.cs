@@ -356,7 +356,7 @@ partial class RecordEditorForm
         this.pendingGridView = new DevExpress.XtraGrid.Views.Grid.GridView();
         this.photoEdit = new DevExpress.XtraEditors.PictureEdit();
         this.priceComboEditor = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
-        this.put = new DevExpress.XtraEditors.LabelControl();
+        this.modeCaptionLabel = new DevExpress.XtraEditors.LabelControl();
         this.quantityEdit = new DevExpress.XtraEditors.TextEdit();
         this.referenceEdit = new DevExpress.XtraEditors.TextEdit();
         this.regionLabel = new DevExpress.XtraEditors.LabelControl();
@@ -1107,10 +1107,10 @@ partial class RecordEditorForm
         // 
         // put
         // 
-        this.put.Name = "put";
-        this.put.Location = new System.Drawing.Point(8, 8);
-        this.put.Size = new System.Drawing.Size(240, 20);
-        this.put.TabIndex = 0;
+        this.modeCaptionLabel.Name = "put";
+        this.modeCaptionLabel.Location = new System.Drawing.Point(8, 8);
+        this.modeCaptionLabel.Size = new System.Drawing.Size(240, 20);
+        this.modeCaptionLabel.TabIndex = 0;
         // 
         // addButton
         // 
@@ -2484,7 +2484,7 @@ partial class RecordEditorForm
         this.generalTab.Controls.Add(this.inputPanel);
         this.generalTab.Controls.Add(this.lockCheck);
         this.generalTab.Controls.Add(this.addButton);
-        this.generalTab.Controls.Add(this.put);
+        this.generalTab.Controls.Add(this.modeCaptionLabel);
         this.settingsTab.Controls.Add(this.MessagePanel);
         this.settingsTab.Controls.Add(this.thirdCaptionLabel);
         this.settingsTab.Controls.Add(this.secondCaptionLabel);

@@ -53,7 +53,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
                 // grid deletion and shows the error text instead.
                 if (dataAccess.Execute() == 0)
                 {
-                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction2.Delete, titleEdit.Text, StringTable.ains(1114775485), NoOpHelper.AuditSource.Detail, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, Application.ProductVersion, operatorName);
+                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction2.Delete, titleEdit.Text, StringTable.ains(1114775485), NoOpHelper.AuditSource.Detail, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, Application.ProductVersion, operatorName);
                 }
                 //删除行
                 detailGrid.DeleteRow(intRowIndex);
@@ -115,7 +115,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
             }
             // The price looked up here replaces the auml value read above, so that earlier value
             // is never written.
-            decValue = priceCalculator.GetCostPrice(stprodstrProdCode, stprodstrTallyClass, AppSettings.aogz, decimal.One);
+            decValue = priceCalculator.GetCostPrice(stprodstrProdCode, stprodstrTallyClass, AppSettings.LocalCurrency, decimal.One);
             stbackstrRecid = string.Empty;
             // Only an unstamped row gets the first status value. A row that already has a status
             // keeps it when its product changes.
@@ -143,7 +143,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
                 decBackSumm = System.Math.Abs(System.Convert.ToDecimal(obTag));
                 // The unit price is looked up again on every quantity edit, so a price the user
                 // typed by hand is replaced here.
-                decValue = priceCalculator.GetCostPrice(stprodstrProdCode, stprodstrTallyClass, AppSettings.aogz, decimal.One);
+                decValue = priceCalculator.GetCostPrice(stprodstrProdCode, stprodstrTallyClass, AppSettings.LocalCurrency, decimal.One);
                 //固定总价
                 decBackSum = decValue * decBackSumm;
                 pendingGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), decValue);
@@ -213,7 +213,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
         if (strFocusedColumn.Equals(StringTable.ains(1114663655)))
         {
             strTallyClass = e.Value.ToString();
-            decValue = priceCalculator.GetCostPrice(strProdCode, strTallyClass, AppSettings.aogz, decimal.One);
+            decValue = priceCalculator.GetCostPrice(strProdCode, strTallyClass, AppSettings.LocalCurrency, decimal.One);
             pendingGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), decValue);
             RecalculateTotals();
         }
@@ -502,7 +502,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
             addButton.Visible = false;
             lockCheck.Visible = false;
             noteLabel.Visible = false;
-            put.Text = StringTable.ains(1114774539);
+            modeCaptionLabel.Text = StringTable.ains(1114774539);
         }
         else if (strMode == StringTable.ains(1114675074))
         {
@@ -513,7 +513,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
             addButton.Visible = true;
             lockCheck.Visible = true;
             noteLabel.Visible = true;
-            put.Text = StringTable.ains(1114774717);
+            modeCaptionLabel.Text = StringTable.ains(1114774717);
             UpdateSaveButtonForMainView(null, null);
         }
         else if (strMode == StringTable.ains(1114675122))
@@ -525,7 +525,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
             addButton.Visible = true;
             lockCheck.Visible = true;
             noteLabel.Visible = true;
-            put.Text = StringTable.ains(1114774822);
+            modeCaptionLabel.Text = StringTable.ains(1114774822);
             UpdateSaveButtonForMasterView(null, null);
         }
         else if (strMode == StringTable.ains(1114674986))
@@ -542,7 +542,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
             addButton.Visible = true;
             lockCheck.Visible = true;
             noteLabel.Visible = true;
-            put.Text = StringTable.ains(1114774033);
+            modeCaptionLabel.Text = StringTable.ains(1114774033);
             addButton.Enabled = true;
         }
     }

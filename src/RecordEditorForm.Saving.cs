@@ -203,7 +203,7 @@ public sealed partial class RecordEditorForm : XtraForm
                 return;
             }
             insertWriter = new RecordWriter3();
-            // The master row is opened as an insert into defaultKey. Every ojd call until ojf adds
+            // The master row is opened as an insert into defaultKey. Every ojd call until EndCommand adds
             // one column to that row.
             insertWriter.Begin(RecordWriter3.BatchAction.Insert, this.defaultKey);
             insertWriter.SetValue(StringTable.ains(1114682231), this.kindGroup.EditValue.ToString());
@@ -331,7 +331,7 @@ public sealed partial class RecordEditorForm : XtraForm
                 insertWriter.SetValue(StringTable.ains(1114773039), System.DBNull.Value);
             }
 
-            // ojf closes the master row. The detail rows and other tables below are appended to
+            // EndCommand closes the master row. The detail rows and other tables below are appended to
             // the same batch, so nothing is written until ojc(out errorText) runs.
             insertWriter.EndCommand();
 
@@ -354,7 +354,7 @@ public sealed partial class RecordEditorForm : XtraForm
             {
                 // The audit entry is written only after a successful save, under the operator name
                 // from the permission check.
-                NoOpHelper.WriteAudit(NoOpHelper.AuditAction2.Save, this.titleEdit.Text, StringTable.ains(1114772434), NoOpHelper.AuditSource.Add, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, Application.ProductVersion, this.operatorName);
+                NoOpHelper.WriteAudit(NoOpHelper.AuditAction2.Save, this.titleEdit.Text, StringTable.ains(1114772434), NoOpHelper.AuditSource.Add, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, Application.ProductVersion, this.operatorName);
                 message = string.Format(StringTable.ains(1114772420), this.titleEdit.Text);
                 ConfirmDialog confirmDialog = new ConfirmDialog();
                 // The dialog result selects the next step: 1 starts a blank entry, 2 reloads the
@@ -544,7 +544,7 @@ public sealed partial class RecordEditorForm : XtraForm
 
             if (updateResult == 0)
             {
-                NoOpHelper.WriteAudit(NoOpHelper.AuditAction2.Save, this.titleEdit.Text, StringTable.ains(1114688675), NoOpHelper.AuditSource.Edit, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, Application.ProductVersion, this.operatorName);
+                NoOpHelper.WriteAudit(NoOpHelper.AuditAction2.Save, this.titleEdit.Text, StringTable.ains(1114688675), NoOpHelper.AuditSource.Edit, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, Application.ProductVersion, this.operatorName);
                 // lastPartCode holds the mode value the record was loaded with. A changed mode
                 // triggers priceCalculator.ure, and a result of 1 writes its own audit entry under
                 // approvalCode.
@@ -552,7 +552,7 @@ public sealed partial class RecordEditorForm : XtraForm
                 {
                     if (this.priceCalculator.ApplyItemChange(this.titleEdit.Text.ToString(), this.lastPartCode, false) == 1)
                     {
-                        NoOpHelper.WriteAudit(NoOpHelper.AuditAction2.Save, this.titleEdit.Text, StringTable.ains(1114771562), NoOpHelper.AuditSource.Edit, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, Application.ProductVersion, this.approvalCode);
+                        NoOpHelper.WriteAudit(NoOpHelper.AuditAction2.Save, this.titleEdit.Text, StringTable.ains(1114771562), NoOpHelper.AuditSource.Edit, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, Application.ProductVersion, this.approvalCode);
                     }
                 }
                 // Same pattern for the exclude flag against isFlagged, audited under
@@ -561,7 +561,7 @@ public sealed partial class RecordEditorForm : XtraForm
                 {
                     if (this.priceCalculator.ApplyExclusion(this.titleEdit.Text.ToString(), false) == 1)
                     {
-                        NoOpHelper.WriteAudit(NoOpHelper.AuditAction2.Save, this.titleEdit.Text, StringTable.ains(1114771473), NoOpHelper.AuditSource.Edit, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, Application.ProductVersion, this.exclusionApprovalCode);
+                        NoOpHelper.WriteAudit(NoOpHelper.AuditAction2.Save, this.titleEdit.Text, StringTable.ains(1114771473), NoOpHelper.AuditSource.Edit, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, Application.ProductVersion, this.exclusionApprovalCode);
                     }
                 }
                 // currentCode takes the new title only after success, and the record is reloaded
@@ -606,7 +606,7 @@ public sealed partial class RecordEditorForm : XtraForm
             this.maxItemId++;
             if (rowState.Equals(StringTable.ains(1114642196)))
             {
-                // Key = AppSettings.aogx, title, current ticks and counter, joined by the
+                // Key = AppSettings.OfficeCode, title, current ticks and counter, joined by the
                 // separator. Rows in the same loop can share a tick value, so the counter is what
                 // keeps their keys apart. For example, rows 3 and 4 built in the same tick differ
                 // only in the final 3 and 4.

@@ -1074,9 +1074,9 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 	private DevExpress.XtraEditors.MemoEdit notesMemo;
 	private DevExpress.XtraGrid.Views.Grid.GridView pendingGridView;
 	private DevExpress.XtraEditors.PictureEdit photoEdit;
-	private int png;
+	private int rowKeyCounter;
 	private DevExpress.XtraEditors.Repository.RepositoryItemComboBox priceComboEditor;
-	private DevExpress.XtraEditors.LabelControl put;
+	private DevExpress.XtraEditors.LabelControl modeCaptionLabel;
 	private DevExpress.XtraEditors.TextEdit quantityEdit;
 	private DevExpress.XtraEditors.TextEdit referenceEdit;
 	private bool refreshPending;

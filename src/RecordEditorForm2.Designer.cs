@@ -407,7 +407,7 @@ partial class RecordEditorForm2
     /// Opens the list in selection mode. The call blocks until the window closes and returns 1
     /// only when a row was chosen with the select button, -1 otherwise.
     /// </summary>
-    public int avmz()
+    public int ShowSelection()
     {
         selectButton.Visible = true;
         if (base.ShowDialog() == DialogResult.OK)
@@ -416,9 +416,9 @@ partial class RecordEditorForm2
     }
 
     /// <summary>
-    /// The key of the row chosen in avmz.
+    /// The key of the row chosen in ShowSelection.
     /// </summary>
-    public string avna()
+    public string GetSelectedKey()
     {
         return keyValue;
     }

@@ -238,7 +238,7 @@ public sealed partial class RecordListForm2 : XtraForm
         ValueConverter.AddGridColumn(gridView, StringTable.ains(1114735976), StringTable.ains(1114663370), StringTable.ains(1114663370), 110, false, string.Empty, true, 0);
         ValueConverter.AddGridColumn(gridView, StringTable.ains(1114741786), StringTable.ains(1114663420), StringTable.ains(1114663420), 150, false, string.Empty, true, 1);
         ValueConverter.AddGridColumn(gridView, StringTable.ains(1114796831), StringTable.ains(1114796810), StringTable.ains(1114796810), 60, false,
-            StringTable.ains(1114674954) + AppSettings.aohf.ToString(), true, 1);
+            StringTable.ains(1114674954) + AppSettings.AmountRoundingDecimals.ToString(), true, 1);
         ValueConverter.AddGridColumn(gridView, StringTable.ains(1114663655), StringTable.ains(1114663403), StringTable.ains(1114663403), 60, false, string.Empty, true, 1);
         ValueConverter.AddGridColumn(gridView, StringTable.ains(1114663552), StringTable.ains(1114663316), StringTable.ains(1114663316), 80, false, string.Empty, true, 1);
         ValueConverter.AddGridColumn(gridView, StringTable.ains(1114700248), StringTable.ains(1114676363), StringTable.ains(1114676363), 70, false, string.Empty, true, 1);
@@ -249,26 +249,26 @@ public sealed partial class RecordListForm2 : XtraForm
         if (canViewCostColumn == true)
         {
             ValueConverter.AddGridColumn(gridView, StringTable.ains(1114736413), StringTable.ains(1114666534), StringTable.ains(1114666534), 100, false,
-                StringTable.ains(1114674954) + AppSettings.aohd.ToString(), true, 1);
+                StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals.ToString(), true, 1);
         }
 
         if (canViewPriceColumn == true)
         {
             ValueConverter.AddGridColumn(gridView, StringTable.ains(1114736399), StringTable.ains(1114737381), StringTable.ains(1114737381), 100, false,
-                StringTable.ains(1114674954) + AppSettings.aohd.ToString(), true, 1);
+                StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals.ToString(), true, 1);
         }
 
         ValueConverter.AddGridColumn(gridView, StringTable.ains(1114792657), StringTable.ains(1114687429), StringTable.ains(1114794539), 70, false, string.Empty, true, 1);
         ValueConverter.AddGridColumn(gridView, StringTable.ains(1114878487), StringTable.ains(1114878520), StringTable.ains(1114878520), 80, false, string.Empty, true, 1);
         ValueConverter.AddGridColumn(gridView, StringTable.ains(1114878505), StringTable.ains(1114772240), StringTable.ains(1114772240), 70, false,
-            StringTable.ains(1114674954) + AppSettings.aohf.ToString(), true, 1);
+            StringTable.ains(1114674954) + AppSettings.AmountRoundingDecimals.ToString(), true, 1);
         ValueConverter.AddGridColumn(gridView, StringTable.ains(1114878681), StringTable.ains(1114878667), StringTable.ains(1114878667), 80, false, string.Empty, true, 1);
         ValueConverter.AddGridColumn(gridView, StringTable.ains(1114686122), StringTable.ains(1114680024), StringTable.ains(1114680024), 150, false, string.Empty, true, 1);
         ValueConverter.AddGridColumn(gridView, StringTable.ains(1114642658), StringTable.ains(1114735428), StringTable.ains(1114735428), 80, false, string.Empty, true, 1);
 
         // Hidden columns come from a comma-separated setting, and empty entries are skipped. Names
         // with no matching column are still kept in hiddenColumns, so they are saved again later.
-        foreach (string field in AppSettings.aojm.Split(','))
+        foreach (string field in AppSettings.RecordList2HiddenColumns.Split(','))
         {
             if (field.Equals(string.Empty)) continue;
             hiddenColumns.Add(field);
@@ -386,12 +386,12 @@ public sealed partial class RecordListForm2 : XtraForm
         listQuery = new QueryRunner(connection);
         countQuery = new QueryRunner(connection);
 
-        if (AppSettings.aolm.Equals(StringTable.ains(1114669486)) == true)
+        if (AppSettings.RecordListQueryMode.Equals(StringTable.ains(1114669486)) == true)
         {
             listSql = StringTable.ains(1114878802);
             countSql = StringTable.ains(1114800031);
         }
-        else if (AppSettings.aolm.Equals(StringTable.ains(1114680445)) == true)
+        else if (AppSettings.RecordListQueryMode.Equals(StringTable.ains(1114680445)) == true)
         {
             listSql = StringTable.ains(1114881753);
             countSql = StringTable.ains(1114880596);
@@ -408,7 +408,7 @@ public sealed partial class RecordListForm2 : XtraForm
             filter += StringTable.ains(1114880118);
         }
 
-        if (AppSettings.aoll.Equals(StringTable.ains(1114680445)) == true)
+        if (AppSettings.RecordListExcludeOption.Equals(StringTable.ains(1114680445)) == true)
         {
             filter += StringTable.ains(1114880010);
         }
@@ -490,7 +490,7 @@ public sealed partial class RecordListForm2 : XtraForm
         {
             // This call is guarded by InvokeRequired. If the method ever ran on the UI thread, the
             // callback would not run at all.
-            if (InvokeRequired) Invoke(new UiUpdateDelegate(context.apfd));
+            if (InvokeRequired) Invoke(new UiUpdateDelegate(context.EndAfterCountFailure));
             return;
         }
 
@@ -505,13 +505,13 @@ public sealed partial class RecordListForm2 : XtraForm
         // Page count is a ceiling division of the record count by the page size. For example, 45
         // records at 20 per page gives 45 / 20 = 2 with remainder 5, so 3 pages. 40 records gives
         // exactly 2 pages. Zero records gives 0 pages.
-        if (context.RecordCount % AppSettings.aogw == 0)
+        if (context.RecordCount % AppSettings.RecordPageSize == 0)
         {
-            context.PageCount = context.RecordCount / AppSettings.aogw;
+            context.PageCount = context.RecordCount / AppSettings.RecordPageSize;
         }
         else
         {
-            context.PageCount = context.RecordCount / AppSettings.aogw + 1;
+            context.PageCount = context.RecordCount / AppSettings.RecordPageSize + 1;
         }
 
         // totalPages is written from the worker thread.
@@ -525,7 +525,7 @@ public sealed partial class RecordListForm2 : XtraForm
             currentPage = 0;
         }
 
-        if (InvokeRequired) Invoke(new UiUpdateDelegate(context.apfe));
+        if (InvokeRequired) Invoke(new UiUpdateDelegate(context.UpdatePaging));
 
         if (ascendingButton.Checked == true)
         {
@@ -538,8 +538,8 @@ public sealed partial class RecordListForm2 : XtraForm
 
         // The page size and the offset are built straight into the SQL text. The offset is
         // currentPage times the page size, so page index 2 at 20 per page skips 40 rows.
-        listSql += StringTable.ains(1114636831) + AppSettings.aogw.ToString() + StringTable.ains(1114636812) +
-                   (currentPage * AppSettings.aogw).ToString() + StringTable.ains(1114674021);
+        listSql += StringTable.ains(1114636831) + AppSettings.RecordPageSize.ToString() + StringTable.ains(1114636812) +
+                   (currentPage * AppSettings.RecordPageSize).ToString() + StringTable.ains(1114674021);
 
         listQuery.SetSql(listSql);
         listQuery.AddParameter(StringTable.ains(1114667153), (StringTable.ains(1114637616) + searchValue + StringTable.ains(1114637616)));
@@ -572,7 +572,7 @@ public sealed partial class RecordListForm2 : XtraForm
 
         if (listQuery.Query(StringTable.ains(1114880393), ref context.Table, true) > 0)
         {
-            if (InvokeRequired) Invoke(new UiUpdateDelegate(context.apff));
+            if (InvokeRequired) Invoke(new UiUpdateDelegate(context.EndAfterPageFailure));
             connection.Close5(true);
             return;
         }
@@ -631,11 +631,11 @@ public sealed partial class RecordListForm2 : XtraForm
         }
 
         UiHelper.AddTranslatedColumnDefault(context.Table, StringTable.ains(1114687429));
-        if (InvokeRequired) Invoke(new UiUpdateDelegate(context.apfg));
+        if (InvokeRequired) Invoke(new UiUpdateDelegate(context.BindPage));
 
         listQuery = null;
 
-        if (InvokeRequired) Invoke(new UiUpdateDelegate(context.apfh));
+        if (InvokeRequired) Invoke(new UiUpdateDelegate(context.EndLoading));
 
         // The connection is closed here on the success path and before the list-query early
         // return. The count-query early return above leaves it open.
@@ -781,7 +781,7 @@ public sealed partial class RecordListForm2 : XtraForm
 
     private void newButton_Click(object sender, System.EventArgs e)
     {
-        OpenNewForm(AppSettings.aolk);
+        OpenNewForm(AppSettings.RecordListEditorKind);
     }
 
     private void NewMenuItem_ItemClick(object sender, ItemClickEventArgs e)
@@ -791,7 +791,7 @@ public sealed partial class RecordListForm2 : XtraForm
 
     private void SettingsMenuItem_ItemClick(object sender, ItemClickEventArgs e)
     {
-        dl settingsForm = new dl();
+        RecordListSettingsDialog settingsForm = new RecordListSettingsDialog();
         settingsForm.ShowDialog();
 
         ApplySettings();
@@ -804,8 +804,8 @@ public sealed partial class RecordListForm2 : XtraForm
     /// </summary>
     private void ApplySettings()
     {
-        sortFieldCombo.EditValue = AppSettings.aoln;
-        if (AppSettings.aoll.Equals(StringTable.ains(1114680445)) == true)
+        sortFieldCombo.EditValue = AppSettings.RecordListSortField;
+        if (AppSettings.RecordListExcludeOption.Equals(StringTable.ains(1114680445)) == true)
         {
             excludeCheck.Enabled = false;
             excludeCheck.Checked = false;
@@ -922,7 +922,7 @@ public sealed partial class RecordListForm2 : XtraForm
 
         // The Edit permission check is skipped when that setting is true. In that case the token
         // stays empty.
-        if (AppSettings.aomu == false &&
+        if (AppSettings.SkipListEditPermissionCheck == false &&
             permissionChecker.CheckPermission(StringTable.ains(1114772830), PermissionChecker.AccessLevel.Edit, true, out token) == false)
         {
             return;
@@ -940,7 +940,7 @@ public sealed partial class RecordListForm2 : XtraForm
 
         // This branch does not return, so the checks that follow still run. They do nothing unless
         // the setting also matches a later value.
-        if (AppSettings.aolk.Equals(StringTable.ains(1114680445)) == true)
+        if (AppSettings.RecordListEditorKind.Equals(StringTable.ains(1114680445)) == true)
         {
             RecordEditorForm td = new RecordEditorForm(code) { operatorName = token };
 
@@ -955,7 +955,7 @@ public sealed partial class RecordListForm2 : XtraForm
             }
         }
 
-        if (AppSettings.aolk.Equals(StringTable.ains(1114674242)) == true)
+        if (AppSettings.RecordListEditorKind.Equals(StringTable.ains(1114674242)) == true)
         {
             RecordEditForm4 te = new RecordEditForm4(code) { AuthorizationToken = token };
 
@@ -971,7 +971,7 @@ public sealed partial class RecordListForm2 : XtraForm
             return;
         }
 
-        if (AppSettings.aolk.Equals(StringTable.ains(1114674298)) == true)
+        if (AppSettings.RecordListEditorKind.Equals(StringTable.ains(1114674298)) == true)
         {
             RecordEditForm tf = new RecordEditForm(code) { StatusText = token };
 
@@ -1030,7 +1030,7 @@ public sealed partial class RecordListForm2 : XtraForm
                 return;
             }
         }
-        if (AppSettings.aolk.Equals(StringTable.ains(1114680445)) == true)
+        if (AppSettings.RecordListEditorKind.Equals(StringTable.ains(1114680445)) == true)
         {
             RecordEditorForm td = new RecordEditorForm(code, true) { operatorName = token };
 
@@ -1045,7 +1045,7 @@ public sealed partial class RecordListForm2 : XtraForm
             }
         }
 
-        if (AppSettings.aolk.Equals(StringTable.ains(1114674242)) == true)
+        if (AppSettings.RecordListEditorKind.Equals(StringTable.ains(1114674242)) == true)
         {
             RecordEditForm4 te = new RecordEditForm4(code, true) { AuthorizationToken = token };
 
@@ -1060,7 +1060,7 @@ public sealed partial class RecordListForm2 : XtraForm
             return;
         }
 
-        if (AppSettings.aolk.Equals(StringTable.ains(1114674298)) == true)
+        if (AppSettings.RecordListEditorKind.Equals(StringTable.ains(1114674298)) == true)
         {
             RecordEditForm tf = new RecordEditForm(code, true) { StatusText = token };
 
@@ -1144,7 +1144,7 @@ public sealed partial class RecordListForm2 : XtraForm
             if (query.Execute() == 0)
             {
                 NoOpHelper.WriteAudit(NoOpHelper.AuditAction2.Delete, code, StringTable.ains(1114779261), NoOpHelper.AuditSource.Catalog,
-                    PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now,
+                    PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now,
                     AppInfo.Title, Application.ProductVersion, token);
             }
         }
@@ -1336,7 +1336,7 @@ public sealed partial class RecordListForm2 : XtraForm
 
     private void customizeButton_Click(object sender, System.EventArgs e)
     {
-        akl customizeForm = new akl(string.Empty);
+        RecordListLayoutDialog customizeForm = new RecordListLayoutDialog(string.Empty);
         customizeForm.ShowDialog();
     }
 
@@ -1416,20 +1416,20 @@ public sealed partial class RecordListForm2 : XtraForm
         }
 
         string[] fields = hiddenColumns.ToArray();
-        AppSettings.aojm = string.Join(StringTable.ains(1114675228), fields);
-        userSettings.avee(StringTable.ains(1114754504), AppSettings.aojm);
+        AppSettings.RecordList2HiddenColumns = string.Join(StringTable.ains(1114675228), fields);
+        userSettings.SaveValue(StringTable.ains(1114754504), AppSettings.RecordList2HiddenColumns);
     }
 
     private void columnChooserButton_Click(object sender, System.EventArgs e)
     {
-        ColumnChooserForm frm = new ColumnChooserForm(AppSettings.aojm);
+        ColumnChooserForm frm = new ColumnChooserForm(AppSettings.RecordList2HiddenColumns);
         frm.ShowDialog();
 
         if (frm.IsConfirmed() == true)
         {
-            AppSettings.aojm = frm.GetColumnList();
+            AppSettings.RecordList2HiddenColumns = frm.GetColumnList();
 
-            userSettings.avee(StringTable.ains(1114754504), AppSettings.aojm);
+            userSettings.SaveValue(StringTable.ains(1114754504), AppSettings.RecordList2HiddenColumns);
         }
     }
 
@@ -2013,13 +2013,13 @@ public sealed partial class RecordListForm2 : XtraForm
         public int SelectedRow;
 
         // The count query failed: the load stops, so the loading circle goes away.
-        public void apfd()
+        public void EndAfterCountFailure()
         {
             Owner.HideLoading();
         }
 
         // Paging buttons, page label and record count follow the new page count.
-        public void apfe()
+        public void UpdatePaging()
         {
             if (PageCount == 0 || PageCount == 1)
             {
@@ -2062,20 +2062,20 @@ public sealed partial class RecordListForm2 : XtraForm
         }
 
         // The page query failed: the load stops, so the loading circle goes away.
-        public void apff()
+        public void EndAfterPageFailure()
         {
             Owner.HideLoading();
         }
 
         // Binds the loaded page and selects again the row that was selected before.
-        public void apfg()
+        public void BindPage()
         {
             Owner.grid.DataSource = Table;
             Owner.gridView.ClearSelection();
             Owner.gridView.SelectRow(SelectedRow);
         }
 
-        public void apfh()
+        public void EndLoading()
         {
             Owner.HideLoading();
         }

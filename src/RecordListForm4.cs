@@ -184,15 +184,15 @@ public sealed class RecordListForm4 : XtraForm
 				statusDropDown.Visible = false;
 			}
 		}
-		ValueConverter.aopc(buttonPanel);
-		ValueConverter.aopc(newButton);
-		ValueConverter.aopc(editButton);
-		ValueConverter.aopc(deleteButton);
-		ValueConverter.aopc(closeButton);
-		ValueConverter.aopc(nextPageButton);
-		ValueConverter.aopc(previousPageButton);
-		ValueConverter.aopc(selectButton);
-		ValueConverter.aopc(statusDropDown);
+		ValueConverter.ApplyButtonLook(buttonPanel);
+		ValueConverter.ApplyButtonLook(newButton);
+		ValueConverter.ApplyButtonLook(editButton);
+		ValueConverter.ApplyButtonLook(deleteButton);
+		ValueConverter.ApplyButtonLook(closeButton);
+		ValueConverter.ApplyButtonLook(nextPageButton);
+		ValueConverter.ApplyButtonLook(previousPageButton);
+		ValueConverter.ApplyButtonLook(selectButton);
+		ValueConverter.ApplyButtonLook(statusDropDown);
 	}
 
 	private void SetupStatusMenu()
@@ -286,7 +286,7 @@ public sealed class RecordListForm4 : XtraForm
 		}
 		else if (sortField == StringTable.ains(1114686122))
 		{
-			if (documentKind.Equals(ActionKeys.amkm))
+			if (documentKind.Equals(ActionKeys.EntryDocumentList))
 			{
 				column = StringTable.ains(1115376550);
 			}
@@ -317,11 +317,11 @@ public sealed class RecordListForm4 : XtraForm
 		gridMenu.AddStandardButtons(true, true, true, false, false);
 		gridMenu.AddHandler(new GridContextMenu.ItemInvokedHandler(OnMenuItemInvoked));
 		ValueConverter.AddGridColumn(recordView, StringTable.ains(1114686184), StringTable.ains(1114684745), StringTable.ains(1114684745), 120, false, string.Empty, true, 0);
-		if (documentKind.Equals(DocumentTypes.afys) || documentKind.Equals(DocumentTypes.afyt))
+		if (documentKind.Equals(DocumentTypes.EntryDocument) || documentKind.Equals(DocumentTypes.EntryDocumentAlt))
 		{
 			ValueConverter.AddGridColumn(recordView, StringTable.ains(1115361944), StringTable.ains(1115140411), StringTable.ains(1115140411), 65, false, string.Empty, true, 1);
 		}
-		else if (documentKind.Equals(DocumentTypes.afyu) || documentKind.Equals(DocumentTypes.afyv))
+		else if (documentKind.Equals(DocumentTypes.TransactionDocument) || documentKind.Equals(DocumentTypes.TransactionDocumentAlt))
 		{
 			ValueConverter.AddGridColumn(recordView, StringTable.ains(1115362044), StringTable.ains(1115077813), StringTable.ains(1115077813), 65, false, string.Empty, true, 1);
 		}
@@ -388,7 +388,7 @@ public sealed class RecordListForm4 : XtraForm
 
 	private void SetTitle()
 	{
-		if (documentKind.Equals(ActionKeys.amkm))
+		if (documentKind.Equals(ActionKeys.EntryDocumentList))
 		{
 			Text = StringTable.ains(1115534250);
 			Name = StringTable.ains(1115534353);
@@ -459,17 +459,17 @@ public sealed class RecordListForm4 : XtraForm
 		// The table pair is chosen again on each reload, and documentKind is normalised to one of
 		// the two action keys. The later checks against ActionKeys therefore always see one of
 		// those two values here.
-		if (documentKind.Equals(ActionKeys.amkm))
+		if (documentKind.Equals(ActionKeys.EntryDocumentList))
 		{
 			tableName = StringTable.ains(1114951764);
-			documentKind = ActionKeys.amkm;
+			documentKind = ActionKeys.EntryDocumentList;
 			headerTable = StringTable.ains(1114951764);
 			detailTable = StringTable.ains(1115372101);
 		}
 		else
 		{
 			tableName = StringTable.ains(1114743747);
-			documentKind = ActionKeys.amkn;
+			documentKind = ActionKeys.TransactionDocumentList;
 			headerTable = StringTable.ains(1114743747);
 			detailTable = StringTable.ains(1114743729);
 		}
@@ -479,13 +479,13 @@ public sealed class RecordListForm4 : XtraForm
 		countSql = StringTable.ains(1115531820) + tableName;
 		if (!documentKind.Equals(string.Empty))
 		{
-			if (documentKind.Equals(ActionKeys.amkm))
+			if (documentKind.Equals(ActionKeys.EntryDocumentList))
 			{
-				filter = StringTable.ains(1115533411) + DocumentTypes.afys + StringTable.ains(1114652745) + DocumentTypes.afyt + StringTable.ains(1115478709);
+				filter = StringTable.ains(1115533411) + DocumentTypes.EntryDocument + StringTable.ains(1114652745) + DocumentTypes.EntryDocumentAlt + StringTable.ains(1115478709);
 			}
-			else if (documentKind.Equals(ActionKeys.amkn))
+			else if (documentKind.Equals(ActionKeys.TransactionDocumentList))
 			{
-				filter = StringTable.ains(1115533411) + DocumentTypes.afyu + StringTable.ains(1114652745) + DocumentTypes.afyv + StringTable.ains(1115478709);
+				filter = StringTable.ains(1115533411) + DocumentTypes.TransactionDocument + StringTable.ains(1114652745) + DocumentTypes.TransactionDocumentAlt + StringTable.ains(1115478709);
 			}
 			listSql += filter;
 			countSql += filter;
@@ -511,26 +511,26 @@ public sealed class RecordListForm4 : XtraForm
 		{
 			filter = filter + StringTable.ains(1114665876) + tableName + StringTable.ains(1115533324);
 		}
-		if (documentKind.Equals(ActionKeys.amkm))
+		if (documentKind.Equals(ActionKeys.EntryDocumentList))
 		{
 			if (statusCombo.Text.Equals(StringTable.ains(1114699996)))
 			{
-				filter = filter + StringTable.ains(1115474994) + DocumentTypes.afys + StringTable.ains(1114758938);
+				filter = filter + StringTable.ains(1115474994) + DocumentTypes.EntryDocument + StringTable.ains(1114758938);
 			}
 			else if (statusCombo.Text.Equals(StringTable.ains(1114699976)))
 			{
-				filter = filter + StringTable.ains(1115474994) + DocumentTypes.afyt + StringTable.ains(1114758938);
+				filter = filter + StringTable.ains(1115474994) + DocumentTypes.EntryDocumentAlt + StringTable.ains(1114758938);
 			}
 		}
-		else if (documentKind.Equals(ActionKeys.amkn))
+		else if (documentKind.Equals(ActionKeys.TransactionDocumentList))
 		{
 			if (statusCombo.Text.Equals(StringTable.ains(1114699996)))
 			{
-				filter = filter + StringTable.ains(1115440816) + DocumentTypes.afyu + StringTable.ains(1114758938);
+				filter = filter + StringTable.ains(1115440816) + DocumentTypes.TransactionDocument + StringTable.ains(1114758938);
 			}
 			else if (statusCombo.Text.Equals(StringTable.ains(1114699976)))
 			{
-				filter = filter + StringTable.ains(1115440816) + DocumentTypes.afyv + StringTable.ains(1114758938);
+				filter = filter + StringTable.ains(1115440816) + DocumentTypes.TransactionDocumentAlt + StringTable.ains(1114758938);
 			}
 		}
 		listSql += filter;
@@ -562,13 +562,13 @@ public sealed class RecordListForm4 : XtraForm
 		countQuery = null;
 		// Ceiling division for the page count. For example, with a page size of 25, 50 records
 		// give 2 pages and 51 records give 3; no records give 0 pages.
-		if (recordCount % AppSettings.aogw == 0L)
+		if (recordCount % AppSettings.RecordPageSize == 0L)
 		{
-			pageTotal = recordCount / AppSettings.aogw;
+			pageTotal = recordCount / AppSettings.RecordPageSize;
 		}
 		else
 		{
-			pageTotal = recordCount / AppSettings.aogw + 1L;
+			pageTotal = recordCount / AppSettings.RecordPageSize + 1L;
 		}
 		pageCount = pageTotal;
 		// Brings currentPage back to the first page when a filter has shrunk the result below the
@@ -626,7 +626,7 @@ public sealed class RecordListForm4 : XtraForm
 		}
 		// The page size is the limit and currentPage times the page size is the offset. For
 		// example, page index 2 with a size of 25 skips 50 rows.
-		listSql = listSql + StringTable.ains(1114636831) + AppSettings.aogw.ToString() + StringTable.ains(1114636812) + (currentPage * AppSettings.aogw).ToString() + StringTable.ains(1114674021);
+		listSql = listSql + StringTable.ains(1114636831) + AppSettings.RecordPageSize.ToString() + StringTable.ains(1114636812) + (currentPage * AppSettings.RecordPageSize).ToString() + StringTable.ains(1114674021);
 		listQuery.SetSql(listSql);
 		listQuery.AddParameter(StringTable.ains(1114698231), StringTable.ains(1114637616) + searchTextEdit.Text + StringTable.ains(1114637616));
 		listQuery.AddParameter(StringTable.ains(1114637608), StringTable.ains(1114637616) + searchTextEdit.Text + StringTable.ains(1114637616));
@@ -650,7 +650,7 @@ public sealed class RecordListForm4 : XtraForm
 		foreach (object row in table.Rows)
 		{
 			rowType = ValueConverter.ToText(((DataRow)row)[StringTable.ains(1114687429)]);
-			if (rowType.Equals(DocumentTypes.afyt) || rowType.Equals(DocumentTypes.afyv))
+			if (rowType.Equals(DocumentTypes.EntryDocumentAlt) || rowType.Equals(DocumentTypes.TransactionDocumentAlt))
 			{
 				table.Rows[rowIndex][StringTable.ains(1114637910)] = StringTable.ains(1114699976);
 			}
@@ -744,7 +744,7 @@ public sealed class RecordListForm4 : XtraForm
 	/// </summary>
 	private void OnNewClick(object sender, EventArgs e)
 	{
-		if (documentKind.Equals(ActionKeys.amkm))
+		if (documentKind.Equals(ActionKeys.EntryDocumentList))
 		{
 			string entryNote;
 			if (!permissionChecker.CheckPermission(StringTable.ains(1115534407), PermissionChecker.AccessLevel.Add, true, out entryNote))
@@ -809,7 +809,7 @@ public sealed class RecordListForm4 : XtraForm
 			MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			return;
 		}
-		if (documentKind.Equals(ActionKeys.amkm))
+		if (documentKind.Equals(ActionKeys.EntryDocumentList))
 		{
 			DocumentEntryForm2 entryForm = new DocumentEntryForm2(key, StringTable.ains(1114680292));
 			if (ValueConverter.IsFormOpen(entryForm, MdiParent, false, true, key))
@@ -850,14 +850,14 @@ public sealed class RecordListForm4 : XtraForm
 		string authorizationNote = string.Empty;
 		// kind is taken from documentKind, which ReloadRecords has already set to an action key.
 		// These tests compare it against the two action keys.
-		if (kind.Equals(ActionKeys.amkm))
+		if (kind.Equals(ActionKeys.EntryDocumentList))
 		{
 			if (!permissionChecker.CheckPermission(StringTable.ains(1115534407), PermissionChecker.AccessLevel.Delete, true, out authorizationNote))
 			{
 				return;
 			}
 		}
-		else if (kind.Equals(ActionKeys.amkn) && !permissionChecker.CheckPermission(StringTable.ains(1115533358), PermissionChecker.AccessLevel.Delete, true, out authorizationNote))
+		else if (kind.Equals(ActionKeys.TransactionDocumentList) && !permissionChecker.CheckPermission(StringTable.ains(1115533358), PermissionChecker.AccessLevel.Delete, true, out authorizationNote))
 		{
 			return;
 		}
@@ -891,11 +891,11 @@ public sealed class RecordListForm4 : XtraForm
 				MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
 			}
-			if (documentKind.Equals(ActionKeys.amkm))
+			if (documentKind.Equals(ActionKeys.EntryDocumentList))
 			{
 				relatedKey = recordView.GetRowCellValue(rowHandle, StringTable.ains(1115140411)).ToString();
 			}
-			else if (documentKind.Equals(ActionKeys.amkn))
+			else if (documentKind.Equals(ActionKeys.TransactionDocumentList))
 			{
 				relatedKey = recordView.GetRowCellValue(rowHandle, StringTable.ains(1115077813)).ToString();
 			}
@@ -920,23 +920,23 @@ public sealed class RecordListForm4 : XtraForm
 		string displayKey = key;
 		string type = rowType;
 		string related = relatedKey;
-		// For the first family, a non-zero result from the pre-checks, or a result of 2 from avgg,
-		// stops the delete before anything is queued. The message for avgg is shown only when
+		// For the first family, a non-zero result from the pre-checks, or a result of 2 from GetDocumentState,
+		// stops the delete before anything is queued. The message for GetDocumentState is shown only when
 		// showMessage is set.
-		if (documentKind.Equals(ActionKeys.amkm))
+		if (documentKind.Equals(ActionKeys.EntryDocumentList))
 		{
-			if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+			if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
 			{
 				if (priceCalculator.CheckItemUsage(string.Empty, key, type, string.Empty) != 0)
 				{
 					return;
 				}
 			}
-			else if (AppSettings.aoop == AppSettings.PostingMode.Detailed && !AppSettings.aolh.Equals(StringTable.ains(1114669486)) && priceCalculator.urd(string.Empty, key, type, related, string.Empty) != 0)
+			else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Detailed && !AppSettings.aolh.Equals(StringTable.ains(1114669486)) && priceCalculator.urd(string.Empty, key, type, related, string.Empty) != 0)
 			{
 				return;
 			}
-			if (priceCalculator.avgg(key, type) == 2)
+			if (priceCalculator.GetDocumentState(key, type) == 2)
 			{
 				if (showMessage)
 				{
@@ -952,17 +952,17 @@ public sealed class RecordListForm4 : XtraForm
 		string errorMessage = string.Empty;
 		// Journal reversals are added to the writer before the detail and header deletes, so
 		// everything is committed together when ojc runs.
-		journalWriter.ajzj(key, ref writer);
-		if (type.Equals(DocumentTypes.afys) || type.Equals(DocumentTypes.afyt))
+		journalWriter.WriteHeader(key, ref writer);
+		if (type.Equals(DocumentTypes.EntryDocument) || type.Equals(DocumentTypes.EntryDocumentAlt))
 		{
 			priceCalculator.ure(key, type, ref writer);
 			ReverseDocumentDetails(key, ref writer);
-			if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+			if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
 			{
-				priceCalculator.urd(string.Empty, key, type, PriceCalculator3.PostingKind.Reversal, ref writer);
+				priceCalculator.QueuePostingByKind(string.Empty, key, type, PriceCalculator3.PostingKind.Reversal, ref writer);
 			}
 		}
-		else if (type.Equals(DocumentTypes.afyu) || type.Equals(DocumentTypes.afyv))
+		else if (type.Equals(DocumentTypes.TransactionDocument) || type.Equals(DocumentTypes.TransactionDocumentAlt))
 		{
 			ReverseTransactionEntries(key, ref writer);
 			priceCalculator.uri(key, type, StringTable.ains(1114675194), ref writer);
@@ -983,14 +983,14 @@ public sealed class RecordListForm4 : XtraForm
 		writer = null;
 		if (result == 0)
 		{
-			if (type.Equals(DocumentTypes.afys) || type.Equals(DocumentTypes.afyt))
+			if (type.Equals(DocumentTypes.EntryDocument) || type.Equals(DocumentTypes.EntryDocumentAlt))
 			{
-				NoOpHelper.WriteAudit(NoOpHelper.AuditAction.DeleteEntryDocument, string.Empty, StringTable.ains(1115533867), string.Empty, key, NoOpHelper.AuditSource.RecordList, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, authorizationNote);
+				NoOpHelper.WriteAudit(NoOpHelper.AuditAction.DeleteEntryDocument, string.Empty, StringTable.ains(1115533867), string.Empty, key, NoOpHelper.AuditSource.RecordList, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, authorizationNote);
 				return;
 			}
-			if (type.Equals(DocumentTypes.afyu) || type.Equals(DocumentTypes.afyv))
+			if (type.Equals(DocumentTypes.TransactionDocument) || type.Equals(DocumentTypes.TransactionDocumentAlt))
 			{
-				NoOpHelper.WriteAudit(NoOpHelper.AuditAction.DeleteTransaction, string.Empty, StringTable.ains(1115533520), string.Empty, key, NoOpHelper.AuditSource.RecordList, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, authorizationNote);
+				NoOpHelper.WriteAudit(NoOpHelper.AuditAction.DeleteTransaction, string.Empty, StringTable.ains(1115533520), string.Empty, key, NoOpHelper.AuditSource.RecordList, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, authorizationNote);
 				return;
 			}
 		}
@@ -1041,11 +1041,11 @@ public sealed class RecordListForm4 : XtraForm
 		}
 		foreach (DataRow row in table.Rows)
 		{
-			if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+			if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
 			{
 				priceCalculator.PostBalance(ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToText(row[StringTable.ains(1115140411)]), ValueConverter.ToText(row[StringTable.ains(1114663403)]), -1m * ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]), ValueConverter.ToText(row[StringTable.ains(1114682231)]), false, ref writer);
 			}
-			else if (AppSettings.aoop == AppSettings.PostingMode.Detailed)
+			else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Detailed)
 			{
 				decimal firstAmount = ValueConverter.ToDecimal(row[StringTable.ains(1114666594)]);
 				decimal secondAmount = ValueConverter.ToDecimal(row[StringTable.ains(1114887407)]);
@@ -1082,12 +1082,12 @@ public sealed class RecordListForm4 : XtraForm
 			string itemCode = ValueConverter.ToText(row[StringTable.ains(1114663214)]);
 			decimal quantity = ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]);
 			decimal price = ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]);
-			if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+			if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
 			{
 				priceCalculator.ClearImportLinks(ValueConverter.ToText(row[StringTable.ains(1114644440)]), key, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ref writer);
 				priceCalculator.PostBalance(itemCode, ValueConverter.ToText(row[StringTable.ains(1115077813)]), ValueConverter.ToText(row[StringTable.ains(1114663403)]), quantity, price, ValueConverter.ToText(row[StringTable.ains(1114682231)]), false, ref writer);
 			}
-			else if (AppSettings.aoop == AppSettings.PostingMode.Detailed)
+			else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Detailed)
 			{
 				priceCalculator.urd(ValueConverter.ToText(row[StringTable.ains(1114644440)]), ValueConverter.ToText(row[StringTable.ains(1114684745)]), ValueConverter.ToText(row[StringTable.ains(1115077813)]), ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]), ValueConverter.ToText(row[StringTable.ains(1114663403)]), ValueConverter.ToDecimal(row[StringTable.ains(1115288874)]), ref writer);
 			}

@@ -212,12 +212,12 @@ public sealed class RecordListForm5 : XtraForm
 
         // Only the two known transaction keys set tradeSide. Any other key leaves it empty, and
         // the SQL head is then built without a side value.
-        if (transactionKey.Equals(ActionKeys.amjq))
+        if (transactionKey.Equals(ActionKeys.EntryEditor4FirstList))
         {
             tradeSide = StringTable.ains(1114698946);
             Text = StringTable.ains(1115475638);
         }
-        else if (transactionKey.Equals(ActionKeys.amjs))
+        else if (transactionKey.Equals(ActionKeys.EntryEditor4SecondList))
         {
             tradeSide = StringTable.ains(1114699693);
             Text = StringTable.ains(1115475805);
@@ -236,15 +236,15 @@ public sealed class RecordListForm5 : XtraForm
                 btnStatus.Visible = false;
         }
 
-        ValueConverter.aopc(pnlButtons);
-        ValueConverter.aopc(btnAdd);
-        ValueConverter.aopc(btnEdit);
-        ValueConverter.aopc(btnDelete);
-        ValueConverter.aopc(btnClose);
-        ValueConverter.aopc(btnNextPage);
-        ValueConverter.aopc(btnPrevPage);
-        ValueConverter.aopc(btnStatus);
-        ValueConverter.aopc(btnSelect);
+        ValueConverter.ApplyButtonLook(pnlButtons);
+        ValueConverter.ApplyButtonLook(btnAdd);
+        ValueConverter.ApplyButtonLook(btnEdit);
+        ValueConverter.ApplyButtonLook(btnDelete);
+        ValueConverter.ApplyButtonLook(btnClose);
+        ValueConverter.ApplyButtonLook(btnNextPage);
+        ValueConverter.ApplyButtonLook(btnPrevPage);
+        ValueConverter.ApplyButtonLook(btnStatus);
+        ValueConverter.ApplyButtonLook(btnSelect);
     }
 
     private void BuildStatusMenu()
@@ -329,7 +329,7 @@ public sealed class RecordListForm5 : XtraForm
     {
         string strTempValue = string.Empty;
 
-        if (transactionKey.Equals(ActionKeys.amjs))
+        if (transactionKey.Equals(ActionKeys.EntryEditor4SecondList))
         {
             if (caption == StringTable.ains(1114686184))
                 strTempValue = StringTable.ains(1114679816);
@@ -391,10 +391,10 @@ public sealed class RecordListForm5 : XtraForm
         ValueConverter.AddGridColumn(gridView, StringTable.ains(1114686090), StringTable.ains(1114686090), StringTable.ains(1114686090), 120, false, StringTable.ains(1114675090),
                  true, 1);
         ValueConverter.AddGridColumn(gridView, StringTable.ains(1115475808), StringTable.ains(1115361941), StringTable.ains(1115361941), 50, false, string.Empty, false, 1);
-        if (transactionKey.Equals(ActionKeys.amjq))
+        if (transactionKey.Equals(ActionKeys.EntryEditor4FirstList))
             ValueConverter.AddGridColumn(gridView, StringTable.ains(1114700272), StringTable.ains(1114698741), StringTable.ains(1114698741), 70, false, string.Empty,
                      true, 1);
-        else if (transactionKey.Equals(ActionKeys.amjs))
+        else if (transactionKey.Equals(ActionKeys.EntryEditor4SecondList))
             ValueConverter.AddGridColumn(gridView, StringTable.ains(1114700226), StringTable.ains(1114698741), StringTable.ains(1114698741), 70, false, string.Empty,
                      true, 1);
         ValueConverter.AddGridColumn(gridView, StringTable.ains(1114682340), StringTable.ains(1114682340), StringTable.ains(1114682340), 150, false, string.Empty, true, 1);
@@ -405,11 +405,11 @@ public sealed class RecordListForm5 : XtraForm
         {
             ValueConverter.AddGridColumn(
                 gridView, StringTable.ains(1114637804), StringTable.ains(1115372470), StringTable.ains(1115372470), 100, false,
-                StringTable.ains(1114674954) + AppSettings.aohd, true, 1);
+                StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals, true, 1);
         }
         ValueConverter.AddGridColumn(gridView, StringTable.ains(1114700271), StringTable.ains(1114698696), StringTable.ains(1114698696), 80, false, string.Empty, true, 1);
         ValueConverter.AddGridColumn(gridView, StringTable.ains(1114700171), StringTable.ains(1114698111), StringTable.ains(1114698111), 80, false, string.Empty, true, 1);
-        if (transactionKey.Equals(ActionKeys.amjq))
+        if (transactionKey.Equals(ActionKeys.EntryEditor4FirstList))
             ValueConverter.AddGridColumn(
                 gridView, StringTable.ains(1114887341), StringTable.ains(1114887335), StringTable.ains(1114887335), 70, false, string.Empty, true, 1);
         ValueConverter.AddGridColumn(gridView, StringTable.ains(1114637915), StringTable.ains(1114637910), StringTable.ains(1114637910), 80, false, string.Empty, true, 1);
@@ -420,7 +420,7 @@ public sealed class RecordListForm5 : XtraForm
         // trailing commas are skipped. Each name must match a column added above. A name whose
         // column is not in this mode's grid gives null from ColumnByFieldName, and is then
         // skipped.
-        foreach (string column in AppSettings.aojj.Split(new[] { ',' }))
+        foreach (string column in AppSettings.RecordList5HiddenColumns.Split(new[] { ',' }))
         {
             if (column.Equals(string.Empty)) continue;
             hiddenColumns.Add(column);
@@ -430,14 +430,14 @@ public sealed class RecordListForm5 : XtraForm
 
         cboSortBy.Properties.Items.Add(StringTable.ains(1114686184));
         cboSortBy.Properties.Items.Add(StringTable.ains(1114686090));
-        if (transactionKey.Equals(ActionKeys.amjq))
+        if (transactionKey.Equals(ActionKeys.EntryEditor4FirstList))
             cboSortBy.Properties.Items.Add(StringTable.ains(1114700084));
-        else if (transactionKey.Equals(ActionKeys.amjs))
+        else if (transactionKey.Equals(ActionKeys.EntryEditor4SecondList))
             cboSortBy.Properties.Items.Add(StringTable.ains(1114700141));
         cboSortBy.Properties.Items.Add(StringTable.ains(1114682340));
         cboSortBy.Properties.Items.Add(StringTable.ains(1114689368));
         cboSortBy.Properties.Items.Add(StringTable.ains(1114686122));
-        if (transactionKey.Equals(ActionKeys.amjq))
+        if (transactionKey.Equals(ActionKeys.EntryEditor4FirstList))
             cboSortBy.Properties.Items.Add(StringTable.ains(1114887341));
         cboSortBy.EditValue = StringTable.ains(1114686090);
 
@@ -568,24 +568,24 @@ public sealed class RecordListForm5 : XtraForm
         // pair of types depends on whether the form is in buying or selling mode.
         if (!transactionKey.Equals(string.Empty))
         {
-            if (transactionKey.Equals(ActionKeys.amjq))
+            if (transactionKey.Equals(ActionKeys.EntryEditor4FirstList))
             {
                 if (cboStatus.Text.Equals(StringTable.ains(1114699996)))
-                    strSQL = StringTable.ains(1115474994) + DocumentTypes.afxr + StringTable.ains(1114638199);
+                    strSQL = StringTable.ains(1115474994) + DocumentTypes.EntryEditor4First + StringTable.ains(1114638199);
                 else if (cboStatus.Text.Equals(StringTable.ains(1114699976)))
-                    strSQL = StringTable.ains(1115474994) + DocumentTypes.afxs + StringTable.ains(1114638199);
+                    strSQL = StringTable.ains(1115474994) + DocumentTypes.EntryEditor4FirstAlt + StringTable.ains(1114638199);
                 else
-                    strSQL = StringTable.ains(1115475152) + DocumentTypes.afxr + StringTable.ains(1114637422) + DocumentTypes.afxs +
+                    strSQL = StringTable.ains(1115475152) + DocumentTypes.EntryEditor4First + StringTable.ains(1114637422) + DocumentTypes.EntryEditor4FirstAlt +
                              StringTable.ains(1114637338);
             }
-            else if (transactionKey.Equals(ActionKeys.amjs))
+            else if (transactionKey.Equals(ActionKeys.EntryEditor4SecondList))
             {
                 if (cboStatus.Text.Equals(StringTable.ains(1114699996)))
-                    strSQL = StringTable.ains(1115474994) + DocumentTypes.afxx + StringTable.ains(1114638199);
+                    strSQL = StringTable.ains(1115474994) + DocumentTypes.EntryEditor4Second + StringTable.ains(1114638199);
                 else if (cboStatus.Text.Equals(StringTable.ains(1114699976)))
-                    strSQL = StringTable.ains(1115474994) + DocumentTypes.afxy + StringTable.ains(1114638199);
+                    strSQL = StringTable.ains(1115474994) + DocumentTypes.EntryEditor4SecondAlt + StringTable.ains(1114638199);
                 else
-                    strSQL = StringTable.ains(1115475152) + DocumentTypes.afxx + StringTable.ains(1114637422) + DocumentTypes.afxy +
+                    strSQL = StringTable.ains(1115475152) + DocumentTypes.EntryEditor4Second + StringTable.ains(1114637422) + DocumentTypes.EntryEditor4SecondAlt +
                              StringTable.ains(1114637338);
             }
         }
@@ -651,13 +651,13 @@ public sealed class RecordListForm5 : XtraForm
         
         countQuery = null;
         
-        // Ceiling division by the page size AppSettings.aogw. For example, 45 records at 20 per
+        // Ceiling division by the page size AppSettings.RecordPageSize. For example, 45 records at 20 per
         // page give 2 full pages plus a remainder of 5, so 3 pages; 40 records give exactly 2.
         // Zero records give 0 pages.
-        if (nTotalAmount%AppSettings.aogw == 0)
-            nTotalPage = nTotalAmount/AppSettings.aogw;
+        if (nTotalAmount%AppSettings.RecordPageSize == 0)
+            nTotalPage = nTotalAmount/AppSettings.RecordPageSize;
         else
-            nTotalPage = (nTotalAmount/AppSettings.aogw) + 1;
+            nTotalPage = (nTotalAmount/AppSettings.RecordPageSize) + 1;
         totalPages = nTotalPage;
         
         // A filter change can shrink the result set below the current page, so the index falls
@@ -710,7 +710,7 @@ public sealed class RecordListForm5 : XtraForm
 
         // The page size and offset are joined into the SQL text. The offset is pageIndex times the
         // page size, so page index 2 with 20 per page skips 40 rows.
-        strSQLHead = strSQLHead + StringTable.ains(1114636831) + AppSettings.aogw + StringTable.ains(1114636812) + pageIndex * AppSettings.aogw +
+        strSQLHead = strSQLHead + StringTable.ains(1114636831) + AppSettings.RecordPageSize + StringTable.ains(1114636812) + pageIndex * AppSettings.RecordPageSize +
                      StringTable.ains(1114674021);
         bodyQuery.SetSql(strSQLHead);
         
@@ -737,13 +737,13 @@ public sealed class RecordListForm5 : XtraForm
         tblCount = null;
         if (bodyQuery.Query(StringTable.ains(1114678444), ref tblCount, true) > 0) return;
         // A display column is added after loading. Each row gets one of two status captions,
-        // chosen by comparing the row's type value with DocumentTypes.afxs; every other value gets
+        // chosen by comparing the row's type value with DocumentTypes.EntryEditor4FirstAlt; every other value gets
         // the other caption.
         tblCount.Columns.Add(StringTable.ains(1114637910), typeof (string));
         int nIndex = 0;
         foreach (object atcRows in tblCount.Rows)
         {
-            if (ValueConverter.ToText(((DataRow) atcRows)[StringTable.ains(1114687429)]).Equals(DocumentTypes.afxs))
+            if (ValueConverter.ToText(((DataRow) atcRows)[StringTable.ains(1114687429)]).Equals(DocumentTypes.EntryEditor4FirstAlt))
             {
                 tblCount.Rows[nIndex][StringTable.ains(1114637910)] = StringTable.ains(1114699976);
             }
@@ -836,7 +836,7 @@ public sealed class RecordListForm5 : XtraForm
         if (!permissionChecker.CheckPermission(StringTable.ains(1115470297), PermissionChecker.AccessLevel.FRM5UPROD_ADD, true, out strErrMsg))
             return;
         
-        DetailEditForm addForm = new DetailEditForm(DocumentTypes.afxr);
+        DetailEditForm addForm = new DetailEditForm(DocumentTypes.EntryEditor4First);
         addForm.approvalNote = strErrMsg;
         if (ValueConverter.IsFormOpen(addForm, MdiParent, false, true))
         {
@@ -985,18 +985,18 @@ public sealed class RecordListForm5 : XtraForm
         // A nonzero result from the pre-check for the current posting mode stops the deletion
         // before anything is written. In costing mode the check is skipped when AppSettings.aolh
         // equals the compared value.
-        if (AppSettings.aoop == AppSettings.PostingMode.RETAIL)
+        if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.RETAIL)
         {
             if (priceCalculator.CheckItemUsage(string.Empty, docNo, strTheSupCode, string.Empty) != 0) return;
         }
-        else if (AppSettings.aoop == AppSettings.PostingMode.COSTING)
+        else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.COSTING)
         {
             if (AppSettings.aolh != StringTable.ains(1114669486))
                 if (priceCalculator.urd(string.Empty, docNo, strTheSupCode, strTheInvNo, string.Empty) != 0) return;
         }
 
         // A result of 2 ends the deletion; the message is shown only when showMessage is true.
-        if (priceCalculator.avgg(docNo, strTheSupCode) == 2)
+        if (priceCalculator.GetDocumentState(docNo, strTheSupCode) == 2)
         {
             if (showMessage)
             {
@@ -1024,13 +1024,13 @@ public sealed class RecordListForm5 : XtraForm
         // together with the record deletions.
         writer = new RecordWriter3();
 
-        journalWriter.ajzj(docNo, ref writer);
-        priceCalculator.urf(docNo, strTheSupCode, ref writer);
+        journalWriter.WriteHeader(docNo, ref writer);
+        priceCalculator.RemovePaymentEntries(docNo, strTheSupCode, ref writer);
         priceCalculator.ure(docNo, strTheSupCode, ref writer);
         ReverseDetailPostings(docNo, ref writer);
         ValueConverter.SetProgress(50);
 
-        priceCalculator.urd(string.Empty, docNo, strTheSupCode, PriceCalculator3.PostingKind.DFT_EDIT, ref writer);
+        priceCalculator.QueuePostingByKind(string.Empty, docNo, strTheSupCode, PriceCalculator3.PostingKind.DFT_EDIT, ref writer);
 
         // The detail rows are queued for deletion before the header row. Both deletes are keyed on
         // the same document number.
@@ -1053,7 +1053,7 @@ public sealed class RecordListForm5 : XtraForm
         {
             NoOpHelper.WriteAudit(
                 NoOpHelper.AuditAction.DFT_EDIT, strTheSupCode, StringTable.ains(1115472560), string.Empty, docNo,
-                NoOpHelper.AuditSource.DFT_INV, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now,
+                NoOpHelper.AuditSource.DFT_INV, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now,
                 AppInfo.Title, Application.ProductVersion, permissionMessage);
 
             ValueConverter.SetProgress(100);
@@ -1081,7 +1081,7 @@ public sealed class RecordListForm5 : XtraForm
 
         foreach (DataRow adr in adtDelivery.Rows)
         {
-            if (transactionKey.Equals(ActionKeys.amjq))
+            if (transactionKey.Equals(ActionKeys.EntryEditor4FirstList))
             {
                 priceCalculator.PostBalance(
                     ValueConverter.ToText(adr[StringTable.ains(1115374021)]), ValueConverter.ToText(adr[StringTable.ains(1115097335)]),
@@ -1089,7 +1089,7 @@ public sealed class RecordListForm5 : XtraForm
                     ValueConverter.ToDecimal(adr[StringTable.ains(1114679962)]),
                     decimal.Zero, ref writer);
             }
-            else if (transactionKey.Equals(ActionKeys.amjs))
+            else if (transactionKey.Equals(ActionKeys.EntryEditor4SecondList))
             {
                 priceCalculator.ure(
                     ValueConverter.ToText(adr[StringTable.ains(1115374021)]), ValueConverter.ToText(adr[StringTable.ains(1115097335)]),
@@ -1098,14 +1098,14 @@ public sealed class RecordListForm5 : XtraForm
                     decimal.Zero, ref writer);
             }
 
-            if (AppSettings.aoop == AppSettings.PostingMode.RETAIL)
+            if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.RETAIL)
             {
                 priceCalculator.PostBalance(
                     ValueConverter.ToText(adr[StringTable.ains(1114663214)]), ValueConverter.ToText(adr[StringTable.ains(1115140411)]),
                     ValueConverter.ToText(adr[StringTable.ains(1114663403)]), decimal.MinusOne * ValueConverter.ToDecimal(adr[StringTable.ains(1114679962)]),
                     ValueConverter.ToDecimal(adr[StringTable.ains(1114959212)]), ValueConverter.ToText(adr[StringTable.ains(1114682231)]), false, ref writer);
             }
-            else if (AppSettings.aoop == AppSettings.PostingMode.COSTING)
+            else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.COSTING)
             {
                 // In costing mode the stock difference is the stored stock value minus the amount
                 // computed by urd from the row's values. It is passed together with the
@@ -1425,8 +1425,8 @@ public sealed class RecordListForm5 : XtraForm
         if (!((GridColumn) e.DragObject).Visible) hiddenColumns.Add(strBooleanName);
 
         string[] strArray = hiddenColumns.ToArray();
-        AppSettings.aojj = string.Join(StringTable.ains(1114675228), strArray);
-        userSettings.avee(StringTable.ains(1114754320), AppSettings.aojj);
+        AppSettings.RecordList5HiddenColumns = string.Join(StringTable.ains(1114675228), strArray);
+        userSettings.SaveValue(StringTable.ains(1114754320), AppSettings.RecordList5HiddenColumns);
     }
 
     /// <summary>
@@ -1435,12 +1435,12 @@ public sealed class RecordListForm5 : XtraForm
     /// </summary>
     private void OnColumnsClick(object sender, EventArgs e)
     {
-        ColumnChooserForm chooser = new ColumnChooserForm(AppSettings.aojj);
+        ColumnChooserForm chooser = new ColumnChooserForm(AppSettings.RecordList5HiddenColumns);
         chooser.ShowDialog();
         if (chooser.IsConfirmed())
         {
-            AppSettings.aojj = chooser.GetColumnList();
-            userSettings.avee(StringTable.ains(1114754320), AppSettings.aojj);
+            AppSettings.RecordList5HiddenColumns = chooser.GetColumnList();
+            userSettings.SaveValue(StringTable.ains(1114754320), AppSettings.RecordList5HiddenColumns);
         }
     }
 

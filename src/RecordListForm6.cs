@@ -272,11 +272,11 @@ public sealed class RecordListForm6 :
                 uraian = StringTable.ains(1114918473) + nomor + StringTable.ains(1114670877) + keteranganDetail;
                 if (_jenisTransaksi.Equals(StringTable.ains(1115017981)))
                 {
-                    _modDasar.ajzj(kodeTransaksi, tanggal, kodePerkiraan, decimal.Zero, nilai, uraian, keterangan, JournalWriter3.SettingKeyFour, StringTable.ains(1114675082), jenis, ref writer, ref urutan);
+                    _modDasar.WriteAccrualLinesA(kodeTransaksi, tanggal, kodePerkiraan, decimal.Zero, nilai, uraian, keterangan, JournalWriter3.SettingKeyFour, StringTable.ains(1114675082), jenis, ref writer, ref urutan);
                 }
                 else if (_jenisTransaksi.Equals(StringTable.ains(1115017954)))
                 {
-                    _modDasar.ajzj(kodeTransaksi, tanggal, kodePerkiraan, decimal.Zero, nilai, uraian, keterangan, JournalWriter3.SettingKeyFour, StringTable.ains(1114674946), jenis, ref writer, ref urutan);
+                    _modDasar.WriteAccrualLinesA(kodeTransaksi, tanggal, kodePerkiraan, decimal.Zero, nilai, uraian, keterangan, JournalWriter3.SettingKeyFour, StringTable.ains(1114674946), jenis, ref writer, ref urutan);
                 }
             }
             writer.Begin(RecordWriter3.BatchAction.Tambah, _transaksi);
@@ -295,11 +295,11 @@ public sealed class RecordListForm6 :
             {
                 if (_jenisTransaksi.Equals(StringTable.ains(1115017981)))
                 {
-                    _modDasar.ajzj(kodeTransaksi, tanggal, _notaReferensi, string.Empty, jumlah, decimal.Zero, catatan, keterangan, JournalWriter3.SettingKeyFour, StringTable.ains(1114675082), string.Empty, ref writer, ref urutan);
+                    _modDasar.WriteAccrualLinesB(kodeTransaksi, tanggal, _notaReferensi, string.Empty, jumlah, decimal.Zero, catatan, keterangan, JournalWriter3.SettingKeyFour, StringTable.ains(1114675082), string.Empty, ref writer, ref urutan);
                 }
                 else if (_jenisTransaksi.Equals(StringTable.ains(1115017954)))
                 {
-                    _modDasar.ajzj(kodeTransaksi, tanggal, _notaReferensi, string.Empty, jumlah, decimal.Zero, catatan, keterangan, JournalWriter3.SettingKeyFour, StringTable.ains(1114674946), string.Empty, ref writer, ref urutan);
+                    _modDasar.WriteAccrualLinesB(kodeTransaksi, tanggal, _notaReferensi, string.Empty, jumlah, decimal.Zero, catatan, keterangan, JournalWriter3.SettingKeyFour, StringTable.ains(1114674946), string.Empty, ref writer, ref urutan);
                 }
             }
         }
@@ -311,7 +311,7 @@ public sealed class RecordListForm6 :
         writer = null;
         if (hasil == 0)
         {
-            NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Diubah, string.Empty, StringTable.ains(1115607855), string.Empty, kodeTransaksi, NoOpHelper.AuditSource.Invoice, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, CurrentUserName);
+            NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Diubah, string.Empty, StringTable.ains(1115607855), string.Empty, kodeTransaksi, NoOpHelper.AuditSource.Invoice, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, CurrentUserName);
             MessageBox.Show(string.Format(StringTable.ains(1114839215)), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             _frmStatus = ValueConverter.EditMode.Lihat;
             LoadData();
@@ -339,19 +339,19 @@ public sealed class RecordListForm6 :
         EntryTable entri = new EntryTable();
         // Each setting either takes the value held in AppSettings or reads it from the settings
         // cache, depending on the flag.
-        if (AppSettings.aome)
+        if (AppSettings.UseReportStoreName)
         {
-            entri.UpdateField(StringTable.ains(1114687375), AppSettings.aooi);
+            entri.UpdateField(StringTable.ains(1114687375), AppSettings.ReportStoreName);
         }
         else
         {
             entri.UpdateField(StringTable.ains(1114687375), AppSettingsCache.GetValue2(StringTable.ains(1114687412)));
         }
-        if (AppSettings.aomd)
+        if (AppSettings.UseReportMerchantFields)
         {
-            entri.UpdateField(StringTable.ains(1114687395), AppSettings.aoof);
-            entri.UpdateField(StringTable.ains(1114686545), AppSettings.aoog);
-            entri.UpdateField(StringTable.ains(1114686543), AppSettings.aooh);
+            entri.UpdateField(StringTable.ains(1114687395), AppSettings.ReportMerchantName);
+            entri.UpdateField(StringTable.ains(1114686545), AppSettings.ReportMerchantCode);
+            entri.UpdateField(StringTable.ains(1114686543), AppSettings.ReportOperatorName);
         }
         else
         {
@@ -377,7 +377,7 @@ public sealed class RecordListForm6 :
     /// </summary>
     private void RecordListForm6_Load(object sender, EventArgs e)
     {
-        ValueConverter.aopd(gridView1);
+        ValueConverter.ApplyEditorLook(gridView1);
         InitializeTransaction();
         LoadData();
     }
@@ -583,7 +583,7 @@ public sealed class RecordListForm6 :
         {
             return;
         }
-        ControlBinder.ShowReportWindow(System.Windows.Forms.Application.StartupPath + StringTable.ains(1114642675) + namaCetakan + AppSettings.aolf, _dataset);
+        ControlBinder.ShowReportWindow(System.Windows.Forms.Application.StartupPath + StringTable.ains(1114642675) + namaCetakan + AppSettings.ReportFileSuffix, _dataset);
     }
 
     /// <summary>

@@ -1002,7 +1002,7 @@ public sealed class RecordListForm7 : XtraForm
 
         // The import form runs modally, so the reload below only runs after it closes and picks up
         // imported rows.
-        new SpreadsheetImportForm(StringTable.Get(1114699693)) { msg = note }.ShowDialog();
+        new SpreadsheetImportForm(StringTable.Get(1114699693)) { AuditDetail = note }.ShowDialog();
         LoadRecords();
     }
 

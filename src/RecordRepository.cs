@@ -475,7 +475,7 @@ using System.Xml;
             string sUser = pParts[0];
             string sPassword = pParts[1];
 
-            if (pPermission.auqs(sUser.Trim(), sPassword.Trim()))
+            if (pPermission.MatchesSignedInUser(sUser.Trim(), sPassword.Trim()))
             {
                 if (!SetAccessFlag(sUser, false))
                 {
@@ -565,29 +565,29 @@ using System.Xml;
 
             if (pQuery.Query(StringTable.ains(1115394282), ref pResult, true) == 0)
             {
-                wq pTable = new wq(StringTable.ains(1115588315), string.Empty);
+                XmlTableWriter pTable = new XmlTableWriter(StringTable.ains(1115588315), string.Empty);
 
                 int iColumns = pResult.Columns.Count;
                 int iRows = pResult.Rows.Count;
 
-                pTable.zxx(iColumns, iRows);
+                pTable.BeginTable(iColumns, iRows);
 
                 for (int c = 0; c < iColumns; c++)
                 {
-                    pTable.zxx(c, pResult.Columns[c].ToString());
+                    pTable.SetColumnName(c, pResult.Columns[c].ToString());
                 }
 
                 for (int r = 0; r < iRows; r++)
                 {
-                    pTable.zxx(r);
+                    pTable.BeginRow(r);
                     for (int c = 0; c < iColumns; c++)
                     {
-                        pTable.zxy(c, pResult.Rows[r][c].ToString());
+                        pTable.AddValue(c, pResult.Rows[r][c].ToString());
                     }
                 }
 
-                pTable.zxx();
-                sData = pTable.avli();
+                pTable.EndRow();
+                sData = pTable.GetXml();
 
                 if (sData.Equals(string.Empty))
                 {
@@ -612,7 +612,7 @@ using System.Xml;
             string sUser = pParts[0];
             string sPassword = pParts[1];
 
-            bool bValid = pPermission.auqs(sUser.Trim(), sPassword.Trim());
+            bool bValid = pPermission.MatchesSignedInUser(sUser.Trim(), sPassword.Trim());
 
             QueryRunner pQuery = new QueryRunner(ConfigValues.Session);
             pQuery.SetSql(StringTable.ains(1115588289));
@@ -636,8 +636,8 @@ using System.Xml;
                 if (!bBlocked)
                 {
                     sToken = CryptoHelper.EncryptText(sUser + StringTable.ains(1114687462) + sPassword);
-                    sName = pPermission.auqt(sUser, sPassword);
-                    sExtra = pPermission.hem(sUser, sPassword);
+                    sName = pPermission.GetSignedInUserName(sUser, sPassword);
+                    sExtra = pPermission.GetSignedInUserCode(sUser, sPassword);
                     return;
                 }
                 sError = StringTable.ains(1115588265);
@@ -655,7 +655,7 @@ using System.Xml;
             string sUser = pParts[0];
             string sPassword = pParts[1];
 
-            if (pPermission.auqs(sUser.Trim(), sPassword.Trim()))
+            if (pPermission.MatchesSignedInUser(sUser.Trim(), sPassword.Trim()))
             {
                 if (!SetAccessFlag(sUser, true))
                 {

@@ -47,7 +47,7 @@ internal sealed class RecordWriter {
 
     // A non-zero status means the query failed. The method then reports false rather than
     // throwing.
-    if (this.filter.gza(out table, out error) != 0) return result;
+    if (this.filter.Execute(out table, out error) != 0) return result;
 
     int count = 0;
 
@@ -75,7 +75,7 @@ internal sealed class RecordWriter {
     this.filter.SetCommand(query);
 
     string error = string.Empty;
-    if (this.filter.gza(out table, out error) != 0) return result;
+    if (this.filter.Execute(out table, out error) != 0) return result;
 
     int count = 0;
 
@@ -96,7 +96,7 @@ internal sealed class RecordWriter {
     System.Data.DataTable table = null;
     this.filter.SetCommand(query);
 
-    int queryStatus = this.filter.gza(out table, out error);
+    int queryStatus = this.filter.Execute(out table, out error);
     if (queryStatus != 0) return queryStatus;
 
     int count = 0;
@@ -121,19 +121,19 @@ internal sealed class RecordWriter {
 
     // When this precheck returns non-zero, a warning is prepared. The procedure still runs
     // afterwards, and the warning is returned only if the procedure succeeds.
-    if (this.filter.auqe(StringTable.ains(1115407533)) != 0){
+    if (this.filter.CheckTable(StringTable.ains(1115407533)) != 0){
       message = commandName + StringTable.ains(1115407636);
     }
 
     // Resets the shared filter before it is set up for the procedure call, so nothing from an
     // earlier query carries over.
-    this.filter.gzb();
+    this.filter.ResetCommand();
     this.filter.SetCommand(FilterState.CommandKind.Procedure, commandName);
     this.filter.BindValue(StringTable.ains(1115077813), idb);
     this.filter.BindValue(StringTable.ains(1115140411), movementTable);
-    this.filter.gzd();
+    this.filter.EndCommand();
 
-    errorCode = this.filter.gza(out error);
+    errorCode = this.filter.Execute(out error);
 
     // On failure the procedure error replaces any precheck warning, so only one of the two
     // messages is ever returned.
@@ -161,7 +161,7 @@ internal sealed class RecordWriter {
     this.scriptRunner.SetSource(query, tableName);
     // A failed script sets status 2 and returns its message. Success leaves both the status (0)
     // and the result (empty) unchanged.
-    if (this.scriptRunner.hed(out message) != 0){
+    if (this.scriptRunner.Run(out message) != 0){
       result += message;
       status = 2;
     }
@@ -182,7 +182,7 @@ internal sealed class RecordWriter {
     string query = StringTable.ains(1115395242);
     this.scriptRunner.SetAction(ScriptRunner.ActionKind.Replace);
     this.scriptRunner.SetSource(query, tableName);
-    if (this.scriptRunner.hed(out message) != 0){
+    if (this.scriptRunner.Run(out message) != 0){
       result += message;
       status = 2;
     }
@@ -203,7 +203,7 @@ internal sealed class RecordWriter {
     string query = StringTable.ains(1115395438);
     this.scriptRunner.SetAction(ScriptRunner.ActionKind.Replace);
     this.scriptRunner.SetSource(query, tableName);
-    if (this.scriptRunner.hed(out message) != 0){
+    if (this.scriptRunner.Run(out message) != 0){
       result += message;
       status = 2;
     }
@@ -224,7 +224,7 @@ internal sealed class RecordWriter {
     string query = StringTable.ains(1115395363);
     this.scriptRunner.SetAction(ScriptRunner.ActionKind.Replace);
     this.scriptRunner.SetSource(query, tableName);
-    if (this.scriptRunner.hed(out message) != 0){
+    if (this.scriptRunner.Run(out message) != 0){
       result += message;
       status = 2;
     }
@@ -253,7 +253,7 @@ internal sealed class RecordWriter {
     this.scriptRunner.SetSource(query, tableName, StringTable.ains(1115407781), keyValue);
     this.scriptRunner.SetKey(tableName, StringTable.ains(1114749281), StringTable.ains(1114749281));
 
-    if (this.scriptRunner.hed(out message) != 0){
+    if (this.scriptRunner.Run(out message) != 0){
       result += message;
       status = 2;
     }
@@ -275,7 +275,7 @@ internal sealed class RecordWriter {
     this.scriptRunner.SetSource(query, tableName, StringTable.ains(1115407781), keyValue);
     this.scriptRunner.SetKey(tableName, StringTable.ains(1114663214), StringTable.ains(1114663214));
 
-    if (this.scriptRunner.hed(out message) != 0){
+    if (this.scriptRunner.Run(out message) != 0){
       result += message;
       status = 2;
     }
@@ -297,7 +297,7 @@ internal sealed class RecordWriter {
     this.scriptRunner.SetSource(query, tableName, StringTable.ains(1115407781), keyValue);
     this.scriptRunner.SetKey(tableName, StringTable.ains(1114644440), StringTable.ains(1114644440));
 
-    if (this.scriptRunner.hed(out message) != 0){
+    if (this.scriptRunner.Run(out message) != 0){
       result += message;
       status = 2;
     }
@@ -319,7 +319,7 @@ internal sealed class RecordWriter {
     this.scriptRunner.SetSource(query, tableName, StringTable.ains(1115407781), keyValue);
     this.scriptRunner.SetKey(tableName, StringTable.ains(1114644440), StringTable.ains(1114644440));
 
-    if (this.scriptRunner.hed(out message) != 0){
+    if (this.scriptRunner.Run(out message) != 0){
       result += message;
       status = 2;
     }
@@ -342,7 +342,7 @@ internal sealed class RecordWriter {
     this.scriptRunner.SetAction(ScriptRunner.ActionKind.Insert);
     this.scriptRunner.SetSource(query, tableName, StringTable.ains(1115407781), keyValue);
 
-    if (this.scriptRunner.hed(out message) != 0){
+    if (this.scriptRunner.Run(out message) != 0){
       result += message;
       status = 2;
     }
@@ -390,7 +390,7 @@ internal sealed class RecordWriter {
 
     // A failing step does not stop the sequence. Its message is appended and the later steps still
     // run.
-    if (this.scriptRunner.hed(out message) != 0){
+    if (this.scriptRunner.Run(out message) != 0){
 			result += message;
 			status = 2;
     }
@@ -402,7 +402,7 @@ internal sealed class RecordWriter {
     this.scriptRunner.SetSource(query, tableName, StringTable.ains(1115407781), keyValue);
     this.scriptRunner.SetKey(tableName, StringTable.ains(1114749281), StringTable.ains(1114749281));
 
-    if (this.scriptRunner.hed(out message) != 0){
+    if (this.scriptRunner.Run(out message) != 0){
 			result += message;
 			status = 2;
     }
@@ -414,7 +414,7 @@ internal sealed class RecordWriter {
     this.scriptRunner.SetSource(query, tableName, StringTable.ains(1115407781), keyValue);
     this.scriptRunner.SetKey(tableName, StringTable.ains(1114644440), StringTable.ains(1114644440));
     
-    if (this.scriptRunner.hed(out message) != 0){
+    if (this.scriptRunner.Run(out message) != 0){
 			result += message;
 			status = 2;
     }
@@ -426,7 +426,7 @@ internal sealed class RecordWriter {
     this.scriptRunner.SetSource(query, tableName, StringTable.ains(1115407781), keyValue);
     this.scriptRunner.SetKey(tableName, StringTable.ains(1114644440), StringTable.ains(1114644440));
 
-    if (this.scriptRunner.hed(out message) != 0){
+    if (this.scriptRunner.Run(out message) != 0){
 			result += message;
 			status = 2;
     }
@@ -438,7 +438,7 @@ internal sealed class RecordWriter {
     this.scriptRunner.SetSource(query, tableName, StringTable.ains(1115407781), keyValue);
     this.scriptRunner.SetKey(tableName, StringTable.ains(1114663214), StringTable.ains(1114663214));
 
-    if (this.scriptRunner.hed(out message) != 0){
+    if (this.scriptRunner.Run(out message) != 0){
 			result += message;
 			status = 2;
     }
@@ -462,7 +462,7 @@ internal sealed class RecordWriter {
     this.scriptRunner.SetSource(query, tableName, StringTable.ains(1115407781), keyValue);
     this.scriptRunner.SetKey(tableName, StringTable.ains(1114644440), StringTable.ains(1114644440));
 
-    if (this.scriptRunner.hed(out message) != 0){
+    if (this.scriptRunner.Run(out message) != 0){
       result += message;
       status = 2;
     }                      
@@ -486,7 +486,7 @@ internal sealed class RecordWriter {
     this.scriptRunner.SetAction(ScriptRunner.ActionKind.Replace);
     this.scriptRunner.SetSource(query, tableName);
 
-    if (this.scriptRunner.hed(out message) != 0){
+    if (this.scriptRunner.Run(out message) != 0){
       result += message;
       status = 2;
     }

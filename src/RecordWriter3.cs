@@ -344,7 +344,7 @@ internal sealed class RecordWriter3
     public void AddParameter(string column, object value) { SetValue(column, value); }
     public void AddFilter(string column, object value) { SetValue(column, value); }
 
-    public void ojc(string column, string op, object value) { AddWhere(column, op, value, string.Empty); }
+    public void AddWhereCondition(string column, string op, object value) { AddWhere(column, op, value, string.Empty); }
     public void AddCondition(string column, string op, object value, string joiner) { AddWhere(column, op, value, joiner); }
     public void Where(string column, string op, object value, string joiner) { AddWhere(column, op, value, joiner); }
     public void AddKey(string column, string op, object value, string joiner) { AddWhere(column, op, value, joiner); }

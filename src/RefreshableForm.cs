@@ -22,8 +22,8 @@ public sealed class RefreshableForm : ValueDialogBase
         this.Put("Value1", value1);
     }
 
-    public int avgp() { return this.ShowValues(); }
+    public int ShowAndGetResult() { return this.ShowValues(); }
     public object avgq() { return this.StoredValue("avgq"); }
     /// <summary>Redraws the window; the program calls it on the open ones after a save.</summary>
-    public void avgv() { this.Refresh(); }
+    public void RefreshView() { this.Refresh(); }
 }

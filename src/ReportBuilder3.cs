@@ -50,7 +50,7 @@ internal sealed class ReportBuilder3
         {
             this.ownerForm.Invoke(new UiAction(delegate
             {
-                ((afd)this.ownerForm).akbq(true);
+                ((SalesImportProgressForm)this.ownerForm).SetFinished(true);
             }));
             return false;
         }
@@ -101,7 +101,7 @@ internal sealed class ReportBuilder3
             }
             this.ownerForm.Invoke(new UiAction(delegate
             {
-                ((afd)this.ownerForm).avwm(leackList);
+                ((SalesImportProgressForm)this.ownerForm).ShowMessage(leackList);
             }));
             return;
         }
@@ -122,7 +122,7 @@ internal sealed class ReportBuilder3
 
             this.ownerForm.Invoke(new UiAction(delegate
             {
-                ((afd)this.ownerForm).avwm(leackList);
+                ((SalesImportProgressForm)this.ownerForm).ShowMessage(leackList);
             }));
             return;
         }
@@ -144,7 +144,7 @@ internal sealed class ReportBuilder3
 
             this.ownerForm.Invoke(new UiAction(delegate
             {
-                ((afd)this.ownerForm).avwm(leackList);
+                ((SalesImportProgressForm)this.ownerForm).ShowMessage(leackList);
             }));
             return;
         }
@@ -152,7 +152,7 @@ internal sealed class ReportBuilder3
         //判断管控标记
         if (!this.CheckWarehouseAccess(warehouseCode))
         {
-            ((afd)this.ownerForm).akbq(true);
+            ((SalesImportProgressForm)this.ownerForm).SetFinished(true);
             return;
         }
         #endregion
@@ -160,19 +160,19 @@ internal sealed class ReportBuilder3
         //验证默认用户
         this.ownerForm.Invoke(new UiAction(delegate
         {
-            ((afd)this.ownerForm).avwm(warehouseCode);
+            ((SalesImportProgressForm)this.ownerForm).ShowMessage(warehouseCode);
         }));
 
         //生成唯一单据号
         this.ownerForm.Invoke(new UiAction(delegate
         {
-            scopeCode = ((afd)this.ownerForm).avwm(accountCode);
+            scopeCode = ((SalesImportProgressForm)this.ownerForm).ShowMessage(accountCode);
         }));
 
         //表头初始化
         this.ownerForm.Invoke(new UiAction(delegate
         {
-            ((afd)this.ownerForm).dvp.Text = StringTable.ains(1114684151);
+            ((SalesImportProgressForm)this.ownerForm).StatusLabel.Text = StringTable.ains(1114684151);
         }));
 
         // This table gathers row-level errors from the steps that take it by ref; its three
@@ -194,28 +194,28 @@ internal sealed class ReportBuilder3
         lastStep = exporter.ExportItems(ref writer);
         this.ownerForm.Invoke(new UiAction(delegate
         {
-            ((afd)this.ownerForm).dvg.Text = lastStep;
+            ((SalesImportProgressForm)this.ownerForm).ItemsLabel.Text = lastStep;
         }));
 
         //业务日期
         lastStep = exporter.ExportBranches(ref writer);
         this.ownerForm.Invoke(new UiAction(delegate
         {
-            ((afd)this.ownerForm).dvk.Text = lastStep;
+            ((SalesImportProgressForm)this.ownerForm).BranchesLabel.Text = lastStep;
         }));
 
         //骨料供应商
         lastStep = exporter.ExportDepartments(ref writer);
         this.ownerForm.Invoke(new UiAction(delegate
         {
-            ((afd)this.ownerForm).dvv.Text = lastStep;
+            ((SalesImportProgressForm)this.ownerForm).DepartmentsLabel.Text = lastStep;
         }));
 
         //骨料销售门店
         lastStep = exporter.ExportCurrencies(ref writer);
         this.ownerForm.Invoke(new UiAction(delegate
         {
-            ((afd)this.ownerForm).dvw.Text = lastStep;
+            ((SalesImportProgressForm)this.ownerForm).CurrenciesLabel.Text = lastStep;
         }));
 
 
@@ -223,7 +223,7 @@ internal sealed class ReportBuilder3
         lastStep = exporter.ExportWarehouses(ref writer);
         this.ownerForm.Invoke(new UiAction(delegate
         {
-            ((afd)this.ownerForm).dwg.Text = lastStep;
+            ((SalesImportProgressForm)this.ownerForm).WarehousesLabel.Text = lastStep;
         }));
 
 
@@ -231,21 +231,21 @@ internal sealed class ReportBuilder3
         lastStep = exporter.ExportLocations(ref writer);
         this.ownerForm.Invoke(new UiAction(delegate
         {
-            ((afd)this.ownerForm).dwh.Text = lastStep;
+            ((SalesImportProgressForm)this.ownerForm).LocationsLabel.Text = lastStep;
         }));
 
         //计量单位
         lastStep = exporter.ExportUnits(ref writer);
         this.ownerForm.Invoke(new UiAction(delegate
         {
-            ((afd)this.ownerForm).dvh.Text = lastStep;
+            ((SalesImportProgressForm)this.ownerForm).UnitsLabel.Text = lastStep;
         }));
 
         //往来单位
         lastStep = exporter.ExportPartners(ref writer);
         this.ownerForm.Invoke(new UiAction(delegate
         {
-            ((afd)this.ownerForm).dvj.Text = lastStep;
+            ((SalesImportProgressForm)this.ownerForm).PartnersLabel.Text = lastStep;
         }));
 
 
@@ -253,84 +253,84 @@ internal sealed class ReportBuilder3
         lastStep = exporter.ExportTaxCodes(ref writer);
         this.ownerForm.Invoke(new UiAction(delegate
         {
-            ((afd)this.ownerForm).dwi.Text = lastStep;
+            ((SalesImportProgressForm)this.ownerForm).TaxCodesLabel.Text = lastStep;
         }));
 
         //部门-mStoresposId
         lastStep = exporter.ExportOrders(ref writer, warehouseCode);
         this.ownerForm.Invoke(new UiAction(delegate
         {
-            ((afd)this.ownerForm).dwj.Text = lastStep;
+            ((SalesImportProgressForm)this.ownerForm).OrdersLabel.Text = lastStep;
         }));
 
         //用户焦点
         lastStep = exporter.ExportPurchaseLines(ref writer);
         this.ownerForm.Invoke(new UiAction(delegate
         {
-            ((afd)this.ownerForm).dwk.Text = lastStep;
+            ((SalesImportProgressForm)this.ownerForm).PurchaseLinesLabel.Text = lastStep;
         }));
 
         //合作客户
         lastStep = exporter.ExportStockLines(ref writer);
         this.ownerForm.Invoke(new UiAction(delegate
         {
-            ((afd)this.ownerForm).dwl.Text = lastStep;
+            ((SalesImportProgressForm)this.ownerForm).StockLinesLabel.Text = lastStep;
         }));
 
         //员工
         lastStep = exporter.ExportSalesLines(ref writer);
         this.ownerForm.Invoke(new UiAction(delegate
         {
-            ((afd)this.ownerForm).dwm.Text = lastStep;
+            ((SalesImportProgressForm)this.ownerForm).SalesLinesLabel.Text = lastStep;
         }));
 
         //仓库
         lastStep = exporter.ExportPayments(ref writer);
         this.ownerForm.Invoke(new UiAction(delegate
         {
-            ((afd)this.ownerForm).dwe.Text = lastStep;
+            ((SalesImportProgressForm)this.ownerForm).PaymentsLabel.Text = lastStep;
         }));
 
         //起始数量
         lastStep = exporter.ExportTransactions(ref writer, ref dgExct, ref rowErrors);
         this.ownerForm.Invoke(new UiAction(delegate
         {
-            ((afd)this.ownerForm).dwq.Text = lastStep;
+            ((SalesImportProgressForm)this.ownerForm).TransactionsLabel.Text = lastStep;
         }));
 
         //骨料原料仓库
         lastStep = exporter.ExportAdjustments(ref writer, warehouseCode);
         this.ownerForm.Invoke(new UiAction(delegate
         {
-            ((afd)this.ownerForm).dwn.Text = lastStep;
+            ((SalesImportProgressForm)this.ownerForm).AdjustmentsLabel.Text = lastStep;
         }));
 
         //骨料原料编号
         lastStep = exporter.ExportCheques(ref writer, ref dgExct, ref rowErrors);
         this.ownerForm.Invoke(new UiAction(delegate
         {
-            ((afd)this.ownerForm).dwo.Text = lastStep;
+            ((SalesImportProgressForm)this.ownerForm).ChequesLabel.Text = lastStep;
         }));
 
         //生成行号
         lastStep = exporter.ExportLedgerEntries(ref writer, ref dgExct, ref rowErrors);
         this.ownerForm.Invoke(new UiAction(delegate
         {
-            ((afd)this.ownerForm).dwp.Text = lastStep;
+            ((SalesImportProgressForm)this.ownerForm).LedgerEntriesLabel.Text = lastStep;
         }));
 
         //原始单据编号
         lastStep = exporter.ExportOpeningBalances(ref writer, warehouseCode);
         this.ownerForm.Invoke(new UiAction(delegate
         {
-            ((afd)this.ownerForm).dwr.Text = lastStep;
+            ((SalesImportProgressForm)this.ownerForm).OpeningBalancesLabel.Text = lastStep;
         }));
 
         //原始单据品号
         lastStep = exporter.ExportBankMovements(ref writer, ref dgExct, ref rowErrors);
         this.ownerForm.Invoke(new UiAction(delegate
         {
-            ((afd)this.ownerForm).dws.Text = lastStep;
+            ((SalesImportProgressForm)this.ownerForm).BankMovementsLabel.Text = lastStep;
         }));
 
 
@@ -338,7 +338,7 @@ internal sealed class ReportBuilder3
         lastStep = exporter.ExportReversals(ref writer);
         this.ownerForm.Invoke(new UiAction(delegate
         {
-            ((afd)this.ownerForm).dwt.Text = lastStep;
+            ((SalesImportProgressForm)this.ownerForm).ReversalsLabel.Text = lastStep;
         }));
 
 
@@ -346,21 +346,21 @@ internal sealed class ReportBuilder3
         lastStep = exporter.ExportRounding(ref writer);
         this.ownerForm.Invoke(new UiAction(delegate
         {
-            ((afd)this.ownerForm).dwu.Text = lastStep;
+            ((SalesImportProgressForm)this.ownerForm).RoundingLabel.Text = lastStep;
         }));
 
         //骨料销售_B单入库
         lastStep = exporter.ExportDiscounts(ref writer);
         this.ownerForm.Invoke(new UiAction(delegate
         {
-            ((afd)this.ownerForm).dwv.Text = lastStep;
+            ((SalesImportProgressForm)this.ownerForm).DiscountsLabel.Text = lastStep;
         }));
 
         //骨料销售_成品款号
         lastStep = exporter.ExportFreight(ref writer);
         this.ownerForm.Invoke(new UiAction(delegate
         {
-            ((afd)this.ownerForm).dww.Text = lastStep;
+            ((SalesImportProgressForm)this.ownerForm).FreightLabel.Text = lastStep;
         }));
 
 
@@ -368,7 +368,7 @@ internal sealed class ReportBuilder3
         lastStep = exporter.ExportSettlements(ref writer);
         this.ownerForm.Invoke(new UiAction(delegate
         {
-            ((afd)this.ownerForm).dwx.Text = lastStep;
+            ((SalesImportProgressForm)this.ownerForm).SettlementsLabel.Text = lastStep;
         }));
 
 
@@ -376,7 +376,7 @@ internal sealed class ReportBuilder3
         lastStep = exporter.ExportProvisions(ref writer, scopeCode, ref rowErrors);
         this.ownerForm.Invoke(new UiAction(delegate
         {
-            ((afd)this.ownerForm).dwy.Text = lastStep;
+            ((SalesImportProgressForm)this.ownerForm).ProvisionsLabel.Text = lastStep;
         }));
 
 
@@ -384,14 +384,14 @@ internal sealed class ReportBuilder3
         lastStep = exporter.ExportTaxLines(ref writer, scopeCode, ref rowErrors);
         this.ownerForm.Invoke(new UiAction(delegate
         {
-            ((afd)this.ownerForm).dwz.Text = lastStep;
+            ((SalesImportProgressForm)this.ownerForm).TaxLinesLabel.Text = lastStep;
         }));
 
         //骨料销售_骨料单价
         lastStep = exporter.ExportProfitLines(ref writer, scopeCode, ref rowErrors);
         this.ownerForm.Invoke(new UiAction(delegate
         {
-            ((afd)this.ownerForm).dxa.Text = lastStep;
+            ((SalesImportProgressForm)this.ownerForm).ProfitLinesLabel.Text = lastStep;
         }));
 
 
@@ -399,7 +399,7 @@ internal sealed class ReportBuilder3
         lastStep = exporter.ExportBudgetLines(ref writer, ref rowErrors);
         this.ownerForm.Invoke(new UiAction(delegate
         {
-            ((afd)this.ownerForm).dxb.Text = lastStep;
+            ((SalesImportProgressForm)this.ownerForm).BudgetLinesLabel.Text = lastStep;
         }));
 
         //最终出错检测
@@ -413,7 +413,7 @@ internal sealed class ReportBuilder3
 
             this.ownerForm.Invoke(new UiAction(delegate
             {
-                ((afd)this.ownerForm).dvp.Text = StringTable.ains(1115287970);
+                ((SalesImportProgressForm)this.ownerForm).StatusLabel.Text = StringTable.ains(1115287970);
             }));
             return;
         }
@@ -431,14 +431,14 @@ internal sealed class ReportBuilder3
             lastStep = exporter.RunPeriodProcedure(accountCode);
             this.ownerForm.Invoke(new UiAction(delegate
             {
-                ((afd)this.ownerForm).dwp.Text = StringTable.ains(1115287970);
+                ((SalesImportProgressForm)this.ownerForm).LedgerEntriesLabel.Text = StringTable.ains(1115287970);
             }));
 
             //第二次SQL初始化更新，以关联生成产品编码
             lastStep = exporter.RunPeriodProcedure(warehouseCode);
             this.ownerForm.Invoke(new UiAction(delegate
             {
-                ((afd)this.ownerForm).dwr.Text = StringTable.ains(1115287970);
+                ((SalesImportProgressForm)this.ownerForm).OpeningBalancesLabel.Text = StringTable.ains(1115287970);
             }));
 
             //完成对象化
@@ -447,11 +447,11 @@ internal sealed class ReportBuilder3
 
         this.ownerForm.Invoke(new UiAction(delegate
         {
-            ((afd)this.ownerForm).dvp.Text = lastStep;
+            ((SalesImportProgressForm)this.ownerForm).StatusLabel.Text = lastStep;
         }));
         this.ownerForm.Invoke(new UiAction(delegate
         {
-            ((afd)this.ownerForm).dvq.Text = lastStep;
+            ((SalesImportProgressForm)this.ownerForm).LastStepLabel.Text = lastStep;
         }));
 
         string finalMessage = string.Empty;
@@ -465,7 +465,7 @@ internal sealed class ReportBuilder3
         }
         this.ownerForm.Invoke(new UiAction(delegate
         {
-            ((afd)this.ownerForm).dvr.Text = finalMessage;
+            ((SalesImportProgressForm)this.ownerForm).MessageLabel.Text = finalMessage;
         }));
     }
 

@@ -79,19 +79,19 @@ internal sealed class ReportDataLoader3
         entries = new EntryTable();
         // Store and merchant fields come from AppSettings when its flags are set, otherwise from cached
         // settings; "商户类型" is only filled in the settings branch.
-        if (AppSettings.aome)
+        if (AppSettings.UseReportStoreName)
         {
-            entries.UpdateField("门店名", AppSettings.aooi);
+            entries.UpdateField("门店名", AppSettings.ReportStoreName);
         }
         else
         {
             entries.UpdateField("门店名", AppSettingsCache.GetValue2("门店名"));
         }
-        if (AppSettings.aomd)
+        if (AppSettings.UseReportMerchantFields)
         {
-            entries.UpdateField("商户名", AppSettings.aoof);
-            entries.UpdateField("商户代码", AppSettings.aoog);
-            entries.UpdateField("经营方名称", AppSettings.aooh);
+            entries.UpdateField("商户名", AppSettings.ReportMerchantName);
+            entries.UpdateField("商户代码", AppSettings.ReportMerchantCode);
+            entries.UpdateField("经营方名称", AppSettings.ReportOperatorName);
         }
         else
         {

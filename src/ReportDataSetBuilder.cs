@@ -8,13 +8,13 @@ using System.Windows.Forms;
 internal sealed class ReportDataSetBuilder
 {
     private QueryRunner itsSql;
-    private string tahun = string.Empty;
-    private DataSet ds = new DataSet(StringTable.Get(1114684547));
+    private string reportYear = string.Empty;
+    private DataSet dataSet = new DataSet(StringTable.Get(1114684547));
 
     public ReportDataSetBuilder(string year)
     {
         itsSql = new QueryRunner(ConfigValues.Session);
-        tahun = year;
+        reportYear = year;
     }
 
     /// <summary>
@@ -23,44 +23,44 @@ internal sealed class ReportDataSetBuilder
     /// </summary>
     public DataSet BuildDataSet()
     {
-        ds.Relations.Clear();
-        ds.Tables.Clear();
+        dataSet.Relations.Clear();
+        dataSet.Tables.Clear();
 
         string strSql = StringTable.Get(1115071947);
 
         itsSql.Query(strSql);
-        itsSql.Query(StringTable.Get(1114735336), tahun);
+        itsSql.Query(StringTable.Get(1114735336), reportYear);
 
         DataTable dt = null;
 
         // A positive result from the query runner aborts the whole build with null, leaving any
         // table already added in the DataSet.
         if (itsSql.Query(StringTable.Get(1114980466), ref dt, true) > 0) return null;
-        ds.Tables.Add(dt);
+        dataSet.Tables.Add(dt);
         dt = null;
 
         strSql = StringTable.Get(1115071240);
         itsSql.Query(strSql);
-        itsSql.Query(StringTable.Get(1114735336), tahun);
+        itsSql.Query(StringTable.Get(1114735336), reportYear);
         dt = null;
 
         // The detail table must exist before the relation below can be created, since both columns
         // are looked up by table name.
         if (itsSql.Query(StringTable.Get(1114980717), ref dt, true) > 0) return null;
-        ds.Tables.Add(dt);
+        dataSet.Tables.Add(dt);
         dt = null;
 
         // Relation
         DataColumn[] col1 = new DataColumn[1];
         DataColumn[] col2 = new DataColumn[1];
 
-        col1[0] = ds.Tables[StringTable.Get(1114980466)].Columns[StringTable.Get(1114684745)];
-        col2[0] = ds.Tables[StringTable.Get(1114980717)].Columns[StringTable.Get(1114684745)];
+        col1[0] = dataSet.Tables[StringTable.Get(1114980466)].Columns[StringTable.Get(1114684745)];
+        col2[0] = dataSet.Tables[StringTable.Get(1114980717)].Columns[StringTable.Get(1114684745)];
 
         // Adding the relation requires every detail key to have a matching summary row; an orphan
         // detail row throws here.
         DataRelation relCol = new DataRelation(StringTable.Get(1114980639), col1[0], col2[0]);
-        ds.Relations.Add(relCol);
+        dataSet.Relations.Add(relCol);
         dt = null;
 
         EntryTable entries = new EntryTable();
@@ -95,8 +95,8 @@ internal sealed class ReportDataSetBuilder
         entries.UpdateField(StringTable.Get(1114686674), AppSettingsCache.GetValue2(StringTable.Get(1114686668)));
 
         dt = entries.GetTable();
-        ds.Tables.Add(dt);
+        dataSet.Tables.Add(dt);
 
-        return ds;
+        return dataSet;
     }
 }

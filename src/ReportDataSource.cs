@@ -74,22 +74,22 @@ internal sealed class ReportDataSource
         table = null;
 
         EntryTable entries = new EntryTable();
-        if (AppSettings.aome)
+        if (AppSettings.UseReportStoreName)
         {
-            entries.UpdateField(StringTable.ains(1114687375), AppSettings.aooi);
+            entries.UpdateField(StringTable.ains(1114687375), AppSettings.ReportStoreName);
         }
         else
         {
             entries.UpdateField(StringTable.ains(1114687375), AppSettingsCache.GetValue2(StringTable.ains(1114687412)));
         }
 
-        if (AppSettings.aomd)
+        if (AppSettings.UseReportMerchantFields)
         {
-            entries.UpdateField(StringTable.ains(1114687395), AppSettings.aoof);
-            entries.UpdateField(StringTable.ains(1114686545), AppSettings.aoog);
-            entries.UpdateField(StringTable.ains(1114686543), AppSettings.aooh);
-            entries.UpdateField(StringTable.ains(1114833607), AppSettings.aooj);
-            entries.UpdateField(StringTable.ains(1114858166), AppSettings.aook);
+            entries.UpdateField(StringTable.ains(1114687395), AppSettings.ReportMerchantName);
+            entries.UpdateField(StringTable.ains(1114686545), AppSettings.ReportMerchantCode);
+            entries.UpdateField(StringTable.ains(1114686543), AppSettings.ReportOperatorName);
+            entries.UpdateField(StringTable.ains(1114833607), AppSettings.ReportOperatorType);
+            entries.UpdateField(StringTable.ains(1114858166), AppSettings.ReportOperatorCode);
         }
         else
         {

@@ -68,34 +68,34 @@ public sealed class ReportDateRangeForm : XtraForm
 
         string databasePath = AppSettings.GetReportDatabasePath();
         string reportFolder = Application.StartupPath + @"\report\";
-        van.SetDatabasePath(databasePath);
-        van.SetOwner(reportCode);
-        van.SetSelectedFolder(reportFolder);
-        van.SetEditEnabled(true);
-        van.SetActionsEnabled(true);
-        van.SetSeparator(AppSettings.aolf);
-        van.ReloadItems();
+        reportList.SetDatabasePath(databasePath);
+        reportList.SetOwner(reportCode);
+        reportList.SetSelectedFolder(reportFolder);
+        reportList.SetEditEnabled(true);
+        reportList.SetActionsEnabled(true);
+        reportList.SetSeparator(AppSettings.ReportFileSuffix);
+        reportList.ReloadItems();
 
         // Either a cleared setting or a limited license turns editing and actions off; the two
         // checks only ever switch them off, never back on.
-        if (!AppSettings.aohy)
+        if (!AppSettings.AllowReportListEdit)
         {
-            van.SetEditEnabled(false);
-            van.SetActionsEnabled(false);
+            reportList.SetEditEnabled(false);
+            reportList.SetActionsEnabled(false);
         }
 
         if (AppState.CurrentMode == AppState.LicenseLevel.Limited)
         {
-            van.SetEditEnabled(false);
-            van.SetActionsEnabled(false);
+            reportList.SetEditEnabled(false);
+            reportList.SetActionsEnabled(false);
         }
 
-        van.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-        van.MaximumSize = new Size(AppSettings.aohg, AppSettings.aohh);
-        van.MinimumSize = new Size(AppSettings.aohi, AppSettings.aohj);
+        reportList.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+        reportList.MaximumSize = new Size(AppSettings.ReportSelectorMaxWidth, AppSettings.ReportSelectorMaxHeight);
+        reportList.MinimumSize = new Size(AppSettings.ReportSelectorMinWidth, AppSettings.ReportSelectorMinHeight);
         // The group box is sized from the template list after ReloadItems and the size limits,
         // keeping both panels the same height.
-        groupBox1.Height = van.Height + 8;
+        groupBox1.Height = reportList.Height + 8;
     }
     /// <summary>
     /// Dates are read from the editors again on every action, so changes made after the form loads
@@ -153,19 +153,19 @@ public sealed class ReportDateRangeForm : XtraForm
         string dateRange = "Từ ngày " + fromDate.ToString("dd/MM/yyyy") + " đến ngày " + toDate.ToString("dd/MM/yyyy");
         // Each flag chooses between its own settings and the cached values; tax_code is filled
         // only from the cache branch.
-        if (AppSettings.aome)
+        if (AppSettings.UseReportStoreName)
         {
-            entries.UpdateField("company_name", AppSettings.aooi);
+            entries.UpdateField("company_name", AppSettings.ReportStoreName);
         }
         else
         {
             entries.UpdateField("company_name", AppSettingsCache.GetValue2("CompanyName"));
         }
-        if (AppSettings.aomd)
+        if (AppSettings.UseReportMerchantFields)
         {
-            entries.UpdateField("address", AppSettings.aoof);
-            entries.UpdateField("phone", AppSettings.aoog);
-            entries.UpdateField("fax", AppSettings.aooh);
+            entries.UpdateField("address", AppSettings.ReportMerchantName);
+            entries.UpdateField("phone", AppSettings.ReportMerchantCode);
+            entries.UpdateField("fax", AppSettings.ReportOperatorName);
         }
         else
         {
@@ -198,8 +198,8 @@ public sealed class ReportDateRangeForm : XtraForm
     /// </summary>
     private void ShowReportClick(object sender, EventArgs e)
     {
-        string reportPath = van.GetFullSelectedPath();
-        LoadData(van.GetSelectedValue());
+        string reportPath = reportList.GetFullSelectedPath();
+        LoadData(reportList.GetSelectedValue());
         ControlBinder.ShowReportWindow(reportPath, reportData);
     }
 
@@ -221,15 +221,15 @@ public sealed class ReportDateRangeForm : XtraForm
 
     private void PrintReportClick(object sender, EventArgs e)
     {
-        string reportPath = van.GetFullSelectedPath();
-        LoadData(van.GetSelectedValue());
+        string reportPath = reportList.GetFullSelectedPath();
+        LoadData(reportList.GetSelectedValue());
         ControlBinder.PrintReport(reportPath, reportData);
     }
 
     private void PreviewReportClick(object sender, EventArgs e)
     {
-        string reportPath = van.GetFullSelectedPath();
-        LoadData(van.GetSelectedValue());
+        string reportPath = reportList.GetFullSelectedPath();
+        LoadData(reportList.GetSelectedValue());
         ControlBinder.ShowPreviewWindow(reportPath, reportData);
     }
 
@@ -256,7 +256,7 @@ public sealed class ReportDateRangeForm : XtraForm
         ageLargeImageList = new DevExpress.Utils.ImageCollection(components);
         labelControl5 = new DevExpress.XtraEditors.LabelControl();
         labelControl6 = new DevExpress.XtraEditors.LabelControl();
-        van = new ImageListEditor();
+        reportList = new ImageListEditor();
         groupBox1.SuspendLayout();
         ((System.ComponentModel.ISupportInitialize)(loaibaocao.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(denngay.Properties.VistaTimeProperties)).BeginInit();
@@ -369,28 +369,28 @@ public sealed class ReportDateRangeForm : XtraForm
         // 
         // van
         // 
-        van.SetEditEnabled(true);
-        van.SetActionsEnabled(true);
-        van.SetDatabasePath("");
-        van.SetOwner("");
-        van.Location = new System.Drawing.Point(453, 21);
-        van.Name = "van";
-        van.SetSeparator("BCBAN");
-        van.Size = new System.Drawing.Size(327, 347);
-        van.SetSelectedFolder("");
-        van.SetKind("752, 331");
-        van.TabIndex = 118;
-        van.AddChosenHandler(new System.EventHandler(PreviewReportClick));
-        van.AddOpenedHandler(new System.EventHandler(PrintReportClick));
-        van.AddEditedHandler(new System.EventHandler(ShowReportClick));
-        van.AddCancelledHandler(new System.EventHandler(CancelClick));
+        reportList.SetEditEnabled(true);
+        reportList.SetActionsEnabled(true);
+        reportList.SetDatabasePath("");
+        reportList.SetOwner("");
+        reportList.Location = new System.Drawing.Point(453, 21);
+        reportList.Name = "van";
+        reportList.SetSeparator("BCBAN");
+        reportList.Size = new System.Drawing.Size(327, 347);
+        reportList.SetSelectedFolder("");
+        reportList.SetKind("752, 331");
+        reportList.TabIndex = 118;
+        reportList.AddChosenHandler(new System.EventHandler(PreviewReportClick));
+        reportList.AddOpenedHandler(new System.EventHandler(PrintReportClick));
+        reportList.AddEditedHandler(new System.EventHandler(ShowReportClick));
+        reportList.AddCancelledHandler(new System.EventHandler(CancelClick));
         // 
         // ReportDateRangeForm
         // 
         AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
         AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         ClientSize = new System.Drawing.Size(792, 380);
-        Controls.Add(van);
+        Controls.Add(reportList);
         Controls.Add(groupBox1);
         Name = "ReportDateRangeForm";
         Text = "Báo cáo bán hàng";
@@ -408,7 +408,7 @@ public sealed class ReportDateRangeForm : XtraForm
     private System.ComponentModel.IContainer components;
     private System.Windows.Forms.GroupBox groupBox1;
     private DevExpress.Utils.ImageCollection ageLargeImageList;
-    private ImageListEditor van;
+    private ImageListEditor reportList;
     private DevExpress.XtraEditors.DateEdit denngay;
     private DevExpress.XtraEditors.DateEdit tungay;
     private DevExpress.XtraEditors.LabelControl labelControl1;

@@ -93,7 +93,7 @@ public sealed class ReportDialog : DevExpress.XtraEditors.XtraForm
     private void ReportDialog_Load(object sender, EventArgs e)
     {
         InitializeReportList();
-        if (!AppSettings.aohy)
+        if (!AppSettings.AllowReportListEdit)
         {
             this.reportList.SetEditEnabled(false);
             this.reportList.SetActionsEnabled(false);
@@ -146,7 +146,7 @@ public sealed class ReportDialog : DevExpress.XtraEditors.XtraForm
         this.reportList.SetSelectedFolder(exeFolder);
         this.reportList.SetEditEnabled(true);
         this.reportList.SetActionsEnabled(true);
-        this.reportList.SetSeparator(AppSettings.aolf);
+        this.reportList.SetSeparator(AppSettings.ReportFileSuffix);
         this.reportList.SetKind(StringTable.ains(1115241066));
         this.reportList.ReloadItems();
     }
@@ -224,23 +224,23 @@ public sealed class ReportDialog : DevExpress.XtraEditors.XtraForm
         }
         else if (strSource == StringTable.ains(1115240975))
         {
-            wc wcReader = new wc(criteria);
-            this.reportData = wcReader.zsm(true, false, false);
+            SalesReportReader wcReader = new SalesReportReader(criteria);
+            this.reportData = wcReader.LoadReport(true, false, false);
         }
         else if (strSource == StringTable.ains(1114680911))
         {
-            wc wcReader = new wc(criteria);
-            this.reportData = wcReader.zsm(false, false, false);
+            SalesReportReader wcReader = new SalesReportReader(criteria);
+            this.reportData = wcReader.LoadReport(false, false, false);
         }
         else if (strSource == StringTable.ains(1114677696))
         {
-            wc wcReader = new wc(criteria);
-            this.reportData = wcReader.zsm(false, true, false);
+            SalesReportReader wcReader = new SalesReportReader(criteria);
+            this.reportData = wcReader.LoadReport(false, true, false);
         }
         else if (strSource == StringTable.ains(1115241017))
         {
-            wc wcReader = new wc(criteria);
-            this.reportData = wcReader.zsm(true, false, true);
+            SalesReportReader wcReader = new SalesReportReader(criteria);
+            this.reportData = wcReader.LoadReport(true, false, true);
         }
         else if (strSource == StringTable.ains(1114680081))
         {

@@ -86,11 +86,11 @@ public sealed class ReportExportForm2 : XtraForm
         reportEditor.SetSelectedFolder(reportFolder);
         reportEditor.SetEditEnabled(true);
         reportEditor.SetActionsEnabled(true);
-        reportEditor.SetSeparator(AppSettings.aolf);
+        reportEditor.SetSeparator(AppSettings.ReportFileSuffix);
         reportEditor.ReloadItems();
         // Editing and actions are turned off after ReloadItems, overriding the true values set
         // just above. Either this setting or the umum mode alone is enough to lock them.
-        if (AppSettings.aohy == false)
+        if (AppSettings.AllowReportListEdit == false)
         {
             reportEditor.SetEditEnabled(false);
             reportEditor.SetActionsEnabled(false);
@@ -104,8 +104,8 @@ public sealed class ReportExportForm2 : XtraForm
 
         reportEditor.Anchor = ((AnchorStyles)(((AnchorStyles.Top | AnchorStyles.Left)
                     | AnchorStyles.Right)));
-        reportEditor.MaximumSize = new Size(AppSettings.aohg, AppSettings.aohh);
-        reportEditor.MinimumSize = new Size(AppSettings.aohi, AppSettings.aohj);
+        reportEditor.MaximumSize = new Size(AppSettings.ReportSelectorMaxWidth, AppSettings.ReportSelectorMaxHeight);
+        reportEditor.MinimumSize = new Size(AppSettings.ReportSelectorMinWidth, AppSettings.ReportSelectorMinHeight);
         // The parameter group's height follows the editor's height plus 8 pixels, so the two stay
         // level.
         grpParameters.Height = reportEditor.Height + 8;
@@ -116,18 +116,18 @@ public sealed class ReportExportForm2 : XtraForm
         endDate = dtEnd.DateTime;
     }
     /// <summary>
-    /// Returns an empty string when aoop is neither of the two posting modes, and that empty text
+    /// Returns an empty string when DocumentPostingMode is neither of the two posting modes, and that empty text
     /// is then spliced into the main query.
     /// </summary>
     private string BuildSummaryExpression()
     {
         string expression = string.Empty;
-        if (AppSettings.aoop == AppSettings.PostingMode.umum)
+        if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.umum)
         {
             expression = StringTable.ains(1115290323) + BuildGroupedQueryAlt() + StringTable.ains(1115290370);
             expression += StringTable.ains(1115290415);
         }
-        else if (AppSettings.aoop == AppSettings.PostingMode.admind)
+        else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.admind)
         {
             expression = StringTable.ains(1115290323) + BuildGroupedQuery() + StringTable.ains(1115290370);
             expression += StringTable.ains(1115290415);
@@ -282,7 +282,7 @@ public sealed class ReportExportForm2 : XtraForm
             + StringTable.ains(1115232113);
     }
     /// <summary>
-    /// Wraps BuildDetailQuery and repeats the block pattern with its own fragments. Used when aoop
+    /// Wraps BuildDetailQuery and repeats the block pattern with its own fragments. Used when DocumentPostingMode
     /// is admind.
     /// </summary>
     private string BuildGroupedQuery()
@@ -309,7 +309,7 @@ public sealed class ReportExportForm2 : XtraForm
             + StringTable.ains(1115237252);
     }
     /// <summary>
-    /// Wraps BuildDetailQueryAlt. Used when aoop is umum.
+    /// Wraps BuildDetailQueryAlt. Used when DocumentPostingMode is umum.
     /// </summary>
     private string BuildGroupedQueryAlt()
     {
@@ -389,12 +389,12 @@ public sealed class ReportExportForm2 : XtraForm
                 + StringTable.ains(1115238628) + AppSettings.aohb.ToString()
                 + StringTable.ains(1115238751) + AppSettings.aohb.ToString()
                 + StringTable.ains(1115238668) + AppSettings.aohb.ToString()
-                + StringTable.ains(1115238905) + AppSettings.aohd.ToString()
-                + StringTable.ains(1115242085) + AppSettings.aohd.ToString()
-                + StringTable.ains(1115242015) + AppSettings.aohd.ToString()
-                + StringTable.ains(1115242085) + AppSettings.aohd.ToString()
+                + StringTable.ains(1115238905) + AppSettings.PriceRoundingDecimals.ToString()
+                + StringTable.ains(1115242085) + AppSettings.PriceRoundingDecimals.ToString()
+                + StringTable.ains(1115242015) + AppSettings.PriceRoundingDecimals.ToString()
+                + StringTable.ains(1115242085) + AppSettings.PriceRoundingDecimals.ToString()
                 + StringTable.ains(1115242165) + dayCount.ToString()
-                + StringTable.ains(1114670877) + AppSettings.aohd.ToString()
+                + StringTable.ains(1114670877) + AppSettings.PriceRoundingDecimals.ToString()
                 + StringTable.ains(1115242150) + BuildSummaryExpression()
                 + StringTable.ains(1115242337);
             query += StringTable.ains(1115242463);
@@ -453,12 +453,12 @@ public sealed class ReportExportForm2 : XtraForm
 
             table = null;
             entries = new EntryTable();
-            // The clinic name comes from AppSettings when aome is set and from the settings cache
+            // The clinic name comes from AppSettings when UseReportStoreName is set and from the settings cache
             // otherwise. The same key is written in both branches, so the template field stays the
             // same.
-            if (AppSettings.aome)
+            if (AppSettings.UseReportStoreName)
             {
-                entries.UpdateField(StringTable.ains(1114687375), AppSettings.aooi);
+                entries.UpdateField(StringTable.ains(1114687375), AppSettings.ReportStoreName);
             }
             else
             {
@@ -466,11 +466,11 @@ public sealed class ReportExportForm2 : XtraForm
             }
             // The cache branch writes one field that the AppSettings branch does not, so templates
             // must tolerate its absence.
-            if (AppSettings.aomd)
+            if (AppSettings.UseReportMerchantFields)
             {
-                entries.UpdateField(StringTable.ains(1114687395), AppSettings.aoof);
-                entries.UpdateField(StringTable.ains(1114686545), AppSettings.aoog);
-                entries.UpdateField(StringTable.ains(1114686543), AppSettings.aooh);
+                entries.UpdateField(StringTable.ains(1114687395), AppSettings.ReportMerchantName);
+                entries.UpdateField(StringTable.ains(1114686545), AppSettings.ReportMerchantCode);
+                entries.UpdateField(StringTable.ains(1114686543), AppSettings.ReportOperatorName);
             }
             else
             {

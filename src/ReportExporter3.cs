@@ -45,23 +45,23 @@ sealed class ReportExporter3
         ReportEngine.shq(StringTable.ains(1114863417));
         ReportEngine.Run(StringTable.ains(1114743482), tpc);
         ReportEngine.Run(StringTable.ains(1114858117), false);
-        if (AppSettings.aome)
-            ReportEngine.OpenDataSource(StringTable.ains(1114687375), AppSettingsCache.EscapeQuotes(AppSettings.aooi));
+        if (AppSettings.UseReportStoreName)
+            ReportEngine.OpenDataSource(StringTable.ains(1114687375), AppSettingsCache.EscapeQuotes(AppSettings.ReportStoreName));
         else
             ReportEngine.OpenDataSource(StringTable.ains(1114687375), AppSettingsCache.EscapeQuotes(AppSettingsCache.GetValue2(StringTable.ains(1114687412))));
 
         // The settings branch sends an empty string for the 1114686571 parameter, so the layout
         // always gets a value for it.
-        if (AppSettings.aomd)
+        if (AppSettings.UseReportMerchantFields)
         {
             // Every value passed into the report goes through EscapeQuotes first, in both
             // branches.
-            ReportEngine.OpenDataSource(StringTable.ains(1114687395), AppSettingsCache.EscapeQuotes(AppSettings.aoof));
+            ReportEngine.OpenDataSource(StringTable.ains(1114687395), AppSettingsCache.EscapeQuotes(AppSettings.ReportMerchantName));
             ReportEngine.OpenDataSource(StringTable.ains(1114686571), string.Empty);
-            ReportEngine.OpenDataSource(StringTable.ains(1114686545), AppSettingsCache.EscapeQuotes(AppSettings.aoog));
-            ReportEngine.OpenDataSource(StringTable.ains(1114686543), AppSettingsCache.EscapeQuotes(AppSettings.aooh));
-            ReportEngine.OpenDataSource(StringTable.ains(1114833607), AppSettingsCache.EscapeQuotes(AppSettings.aooj));
-            ReportEngine.OpenDataSource(StringTable.ains(1114858166), AppSettingsCache.EscapeQuotes(AppSettings.aook));
+            ReportEngine.OpenDataSource(StringTable.ains(1114686545), AppSettingsCache.EscapeQuotes(AppSettings.ReportMerchantCode));
+            ReportEngine.OpenDataSource(StringTable.ains(1114686543), AppSettingsCache.EscapeQuotes(AppSettings.ReportOperatorName));
+            ReportEngine.OpenDataSource(StringTable.ains(1114833607), AppSettingsCache.EscapeQuotes(AppSettings.ReportOperatorType));
+            ReportEngine.OpenDataSource(StringTable.ains(1114858166), AppSettingsCache.EscapeQuotes(AppSettings.ReportOperatorCode));
 
         }
         else
@@ -78,7 +78,7 @@ sealed class ReportExporter3
         string strTipDueLbl = string.Empty;
         // When this flag is zero the fee label stays empty, and the layout still receives it as an
         // empty parameter.
-        if (FeeCalculator.alsy != 0)
+        if (FeeCalculator.FeePeriodMode != 0)
         {
             // The fee period text is based on the time of printing, not on any time stored with
             // the transaction.

@@ -123,12 +123,12 @@ public sealed class ReportFilterForm10 : XtraForm
         reportSelector.SetSelectedFolder(stylePath);
         reportSelector.SetEditEnabled(true);
         reportSelector.SetActionsEnabled(true);
-        reportSelector.SetSeparator(AppSettings.aolf);
+        reportSelector.SetSeparator(AppSettings.ReportFileSuffix);
         reportSelector.ReloadItems();
 
         // Either check alone turns off editing and actions, so the report list becomes read-only
         // when the setting is off or when running in DemoConsole mode.
-        if (!AppSettings.aohy)
+        if (!AppSettings.AllowReportListEdit)
         {
             reportSelector.SetEditEnabled(false);
             reportSelector.SetActionsEnabled(false);
@@ -141,8 +141,8 @@ public sealed class ReportFilterForm10 : XtraForm
         }
 
         reportSelector.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-        reportSelector.MaximumSize = new Size(AppSettings.aohg, AppSettings.aohh);
-        reportSelector.MinimumSize = new Size(AppSettings.aohi, AppSettings.aohj);
+        reportSelector.MaximumSize = new Size(AppSettings.ReportSelectorMaxWidth, AppSettings.ReportSelectorMaxHeight);
+        reportSelector.MinimumSize = new Size(AppSettings.ReportSelectorMinWidth, AppSettings.ReportSelectorMinHeight);
         // The group box keeps its height matched to the selector plus an 8-pixel margin, so both
         // stay aligned after the size limits are applied.
         filterGroupBox.Height = reportSelector.Height + 8;
@@ -442,20 +442,20 @@ public sealed class ReportFilterForm10 : XtraForm
 
         // Each flag chooses between a fixed application setting and a value read from the settings
         // cache. In the cache branch one more field is filled than in the flag branch.
-        if (AppSettings.aome)
+        if (AppSettings.UseReportStoreName)
         {
-            settingsEntries.UpdateField(StringTable.ains(1114687375), AppSettings.aooi);
+            settingsEntries.UpdateField(StringTable.ains(1114687375), AppSettings.ReportStoreName);
         }
         else
         {
             settingsEntries.UpdateField(StringTable.ains(1114687375), AppSettingsCache.GetValue2(StringTable.ains(1114687412)));
         }
 
-        if (AppSettings.aomd)
+        if (AppSettings.UseReportMerchantFields)
         {
-            settingsEntries.UpdateField(StringTable.ains(1114687395), AppSettings.aoof);
-            settingsEntries.UpdateField(StringTable.ains(1114686545), AppSettings.aoog);
-            settingsEntries.UpdateField(StringTable.ains(1114686543), AppSettings.aooh);
+            settingsEntries.UpdateField(StringTable.ains(1114687395), AppSettings.ReportMerchantName);
+            settingsEntries.UpdateField(StringTable.ains(1114686545), AppSettings.ReportMerchantCode);
+            settingsEntries.UpdateField(StringTable.ains(1114686543), AppSettings.ReportOperatorName);
         }
         else
         {

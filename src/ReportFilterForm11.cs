@@ -22,9 +22,9 @@ public sealed class ReportFilterForm11 : DevExpress.XtraEditors.XtraForm
     ControlBinder controlBinder = null;
     PriceCalculator3 priceCalculator = null;
 
-    DataSet ds = new DataSet("RESDataSet");
+    DataSet reportData = new DataSet("RESDataSet");
 
-    UserSettings ut = new UserSettings();
+    UserSettings userSettings = new UserSettings();
     string req_no = string.Empty;
     string req_type = "10";
     string req_nm = "10";
@@ -119,7 +119,7 @@ public sealed class ReportFilterForm11 : DevExpress.XtraEditors.XtraForm
             endDeptButton.Visible = false;
         }
 
-        ut.OpenFont();
+        userSettings.OpenFont();
     }
 
     #endregion
@@ -297,7 +297,7 @@ public sealed class ReportFilterForm11 : DevExpress.XtraEditors.XtraForm
 
         // The tables are cleared here and again in SearchData, so each run holds only the tables
         // of the current search.
-        ds.Tables.Clear();
+        reportData.Tables.Clear();
 
         qU1 = q;
 
@@ -331,7 +331,7 @@ public sealed class ReportFilterForm11 : DevExpress.XtraEditors.XtraForm
 
         // The list table is added before the table from ireRequestListGet, so reports see it
         // first.
-        ds.Tables.Add(dt);
+        reportData.Tables.Add(dt);
     }
 
     /// <summary>
@@ -375,7 +375,7 @@ public sealed class ReportFilterForm11 : DevExpress.XtraEditors.XtraForm
 
         dt = re.GetTable();
 
-        ds.Tables.Add(dt);
+        reportData.Tables.Add(dt);
     }
 
     /// <summary>
@@ -385,7 +385,7 @@ public sealed class ReportFilterForm11 : DevExpress.XtraEditors.XtraForm
     {
         GetSearchConditins();
 
-        ds.Tables.Clear();
+        reportData.Tables.Clear();
 
         // The report names accepted here depend on the document type, so a template for one type
         // loads nothing under the other.
@@ -526,7 +526,7 @@ public sealed class ReportFilterForm11 : DevExpress.XtraEditors.XtraForm
     {
         string text = reportListEditor.GetFullSelectedPath();
         SearchData(reportListEditor.GetSelectedValue());
-        ControlBinder.ShowReportWindow(text, ds);
+        ControlBinder.ShowReportWindow(text, reportData);
     }
 
     /// <summary>
@@ -536,7 +536,7 @@ public sealed class ReportFilterForm11 : DevExpress.XtraEditors.XtraForm
     {
         string text = reportListEditor.GetFullSelectedPath();
         SearchData(reportListEditor.GetSelectedValue());
-        ControlBinder.PrintReport(text, ds);
+        ControlBinder.PrintReport(text, reportData);
     }
 
     private void searchButton_Click(object sender, EventArgs e)
@@ -561,7 +561,7 @@ public sealed class ReportFilterForm11 : DevExpress.XtraEditors.XtraForm
     {
         string text = reportListEditor.GetFullSelectedPath();
         SearchData(reportListEditor.GetSelectedValue());
-        ControlBinder.ShowPreviewWindow(text, ds);
+        ControlBinder.ShowPreviewWindow(text, reportData);
     }
 
     #endregion

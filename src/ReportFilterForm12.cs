@@ -138,7 +138,7 @@ public sealed class ReportFilterForm12 : DevExpress.XtraEditors.XtraForm
         this.ApplyOptions();
         // Printing is switched off when either the settings flag is false or the current mode
         // matches this licence level; preview stays available in both cases.
-        if (!AppSettings.aohy)
+        if (!AppSettings.AllowReportListEdit)
         {
             this.printButton.Enabled = false;
         }
@@ -216,7 +216,7 @@ public sealed class ReportFilterForm12 : DevExpress.XtraEditors.XtraForm
         string text2 = string.Empty;
         string strStart = this.nameTypeGroup.EditValue.ToString();
         string text6;
-        string text7 = AppSettings.aohd.ToString();
+        string text7 = AppSettings.PriceRoundingDecimals.ToString();
         text6 = string.Empty;
         decimal salesAmount;
         // The minimum sales amount clause is added only when the text parses as a number under the
@@ -377,7 +377,7 @@ public sealed class ReportFilterForm12 : DevExpress.XtraEditors.XtraForm
             this.reportDirectory,
             "\\",
             text,
-            AppSettings.aolf
+            AppSettings.ReportFileSuffix
         }), this.reportData);
     }
     private void PreviewButton_Click(object sender, EventArgs e)
@@ -389,7 +389,7 @@ public sealed class ReportFilterForm12 : DevExpress.XtraEditors.XtraForm
             this.reportDirectory,
             "\\",
             text,
-            AppSettings.aolf
+            AppSettings.ReportFileSuffix
         }), this.reportData);
     }
     private void ExitButton_Click(object sender, EventArgs e)

@@ -93,9 +93,9 @@ public sealed class ReportFilterForm13 : DevExpress.XtraEditors.XtraForm
         this.reportList.SetSelectedFolder(text);
         this.reportList.SetEditEnabled(true);
         this.reportList.SetActionsEnabled(true);
-        this.reportList.SetSeparator(AppSettings.aolf);
+        this.reportList.SetSeparator(AppSettings.ReportFileSuffix);
         this.reportList.ReloadItems();
-        if (!AppSettings.aohy)
+        if (!AppSettings.AllowReportListEdit)
         {
             this.reportList.SetEditEnabled(false);
             this.reportList.SetActionsEnabled(false);
@@ -106,8 +106,8 @@ public sealed class ReportFilterForm13 : DevExpress.XtraEditors.XtraForm
             this.reportList.SetActionsEnabled(false);
         }
         this.reportList.Anchor = (AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top);
-        this.reportList.MaximumSize = new Size(AppSettings.aohg, AppSettings.aohh);
-        this.reportList.MinimumSize = new Size(AppSettings.aohi, AppSettings.aohj);
+        this.reportList.MaximumSize = new Size(AppSettings.ReportSelectorMaxWidth, AppSettings.ReportSelectorMaxHeight);
+        this.reportList.MinimumSize = new Size(AppSettings.ReportSelectorMinWidth, AppSettings.ReportSelectorMinHeight);
         this.groupFilter.Height = this.reportList.Height + 8;
     }
 
@@ -173,19 +173,19 @@ public sealed class ReportFilterForm13 : DevExpress.XtraEditors.XtraForm
         DataTable vsdt = null;
         EntryTable entries = new EntryTable();
         string text = StringTable.ains(1114687390) + this.startDate.ToString(StringTable.ains(1114852590)) + StringTable.ains(1114680792) + this.endDate.ToString(StringTable.ains(1114852590));
-        if (AppSettings.aome)
+        if (AppSettings.UseReportStoreName)
         {
-            entries.UpdateField(StringTable.ains(1114687375), AppSettings.aooi);
+            entries.UpdateField(StringTable.ains(1114687375), AppSettings.ReportStoreName);
         }
         else
         {
             entries.UpdateField(StringTable.ains(1114687375), AppSettingsCache.GetValue2(StringTable.ains(1114687412)));
         }
-        if (AppSettings.aomd)
+        if (AppSettings.UseReportMerchantFields)
         {
-            entries.UpdateField(StringTable.ains(1114687395), AppSettings.aoof);
-            entries.UpdateField(StringTable.ains(1114686545), AppSettings.aoog);
-            entries.UpdateField(StringTable.ains(1114686543), AppSettings.aooh);
+            entries.UpdateField(StringTable.ains(1114687395), AppSettings.ReportMerchantName);
+            entries.UpdateField(StringTable.ains(1114686545), AppSettings.ReportMerchantCode);
+            entries.UpdateField(StringTable.ains(1114686543), AppSettings.ReportOperatorName);
         }
         else
         {

@@ -71,11 +71,11 @@ public sealed partial class ReportFilterForm14 : XtraForm
 		reportEditor.SetSelectedFolder (folder);
 		reportEditor.SetEditEnabled (true);
 		reportEditor.SetActionsEnabled (true);
-		reportEditor.SetSeparator (AppSettings.aolf);
+		reportEditor.SetSeparator (AppSettings.ReportFileSuffix);
 		reportEditor.ReloadItems ();
 		// Either the settings flag or Limited mode alone turns off editing and actions. Both
 		// checks run after ReloadItems, so they override the true values set above.
-		if (!AppSettings.aohy) {
+		if (!AppSettings.AllowReportListEdit) {
 			reportEditor.SetEditEnabled (false);
 			reportEditor.SetActionsEnabled (false);
 		}
@@ -84,8 +84,8 @@ public sealed partial class ReportFilterForm14 : XtraForm
 			reportEditor.SetActionsEnabled (false);
 		}
 		reportEditor.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-		reportEditor.MaximumSize = new Size (AppSettings.aohg, AppSettings.aohh);
-		reportEditor.MinimumSize = new Size (AppSettings.aohi, AppSettings.aohj);
+		reportEditor.MaximumSize = new Size (AppSettings.ReportSelectorMaxWidth, AppSettings.ReportSelectorMaxHeight);
+		reportEditor.MinimumSize = new Size (AppSettings.ReportSelectorMinWidth, AppSettings.ReportSelectorMinHeight);
 		// The filter group follows the editor's height after its size limits are applied.
 		groupFilter.Height = reportEditor.Height + 8;
 	}

@@ -95,12 +95,12 @@ public sealed class ReportFilterForm15 : DevExpress.XtraEditors.XtraForm
         layoutList.SetSelectedFolder(logBackup);
         layoutList.SetEditEnabled(true);
         layoutList.SetActionsEnabled(true);
-        layoutList.SetSeparator(AppSettings.aolf);
+        layoutList.SetSeparator(AppSettings.ReportFileSuffix);
         layoutList.ReloadItems();
 
         // Editing and actions are enabled above and then switched off here. Either this setting or
         // demo mode alone is enough to lock the list.
-        if (!AppSettings.aohy)
+        if (!AppSettings.AllowReportListEdit)
         {
             layoutList.SetEditEnabled(false);
             layoutList.SetActionsEnabled(false);
@@ -114,8 +114,8 @@ public sealed class ReportFilterForm15 : DevExpress.XtraEditors.XtraForm
         layoutList.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
         // The size limits are applied before the group height is taken from the list, so the
         // filter group matches the list's clamped height.
-        layoutList.MaximumSize = new Size(AppSettings.aohg, AppSettings.aohh);
-        layoutList.MinimumSize = new Size(AppSettings.aohi, AppSettings.aohj);
+        layoutList.MaximumSize = new Size(AppSettings.ReportSelectorMaxWidth, AppSettings.ReportSelectorMaxHeight);
+        layoutList.MinimumSize = new Size(AppSettings.ReportSelectorMinWidth, AppSettings.ReportSelectorMinHeight);
         // The 8 pixels extend the filter group just past the list's height.
         filterGroup.Height = layoutList.Height + 8;
     }
@@ -270,20 +270,20 @@ public sealed class ReportFilterForm15 : DevExpress.XtraEditors.XtraForm
         // Each flag chooses between values held directly in AppSettings and values looked up
         // through AppSettingsCache. The else branch also fills one extra field that the direct
         // branch leaves unset.
-        if (AppSettings.aome)
+        if (AppSettings.UseReportStoreName)
         {
-            entries.UpdateField(StringTable.ains(1114687375), AppSettings.aooi);
+            entries.UpdateField(StringTable.ains(1114687375), AppSettings.ReportStoreName);
         }
         else
         {
             entries.UpdateField(StringTable.ains(1114687375), AppSettingsCache.GetValue2(StringTable.ains(1114687412)));
         }
 
-        if (AppSettings.aomd)
+        if (AppSettings.UseReportMerchantFields)
         {
-            entries.UpdateField(StringTable.ains(1114687395), AppSettings.aoof);
-            entries.UpdateField(StringTable.ains(1114686545), AppSettings.aoog);
-            entries.UpdateField(StringTable.ains(1114686543), AppSettings.aooh);
+            entries.UpdateField(StringTable.ains(1114687395), AppSettings.ReportMerchantName);
+            entries.UpdateField(StringTable.ains(1114686545), AppSettings.ReportMerchantCode);
+            entries.UpdateField(StringTable.ains(1114686543), AppSettings.ReportOperatorName);
         }
         else
         {

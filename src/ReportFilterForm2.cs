@@ -83,12 +83,12 @@ public sealed class ReportFilterForm2 : XtraForm
         reportList.SetSelectedFolder(empPic);
         reportList.SetEditEnabled(true);
         reportList.SetActionsEnabled(true);
-        reportList.SetSeparator(AppSettings.aolf);
+        reportList.SetSeparator(AppSettings.ReportFileSuffix);
         reportList.ReloadItems();
 
         // Editing and actions are enabled first and then switched off here or in the next check,
         // so either condition alone is enough to lock the list.
-        if (!AppSettings.aohy)
+        if (!AppSettings.AllowReportListEdit)
         {
             reportList.SetEditEnabled(false);
             reportList.SetActionsEnabled(false);
@@ -103,8 +103,8 @@ public sealed class ReportFilterForm2 : XtraForm
         reportList.Anchor = System.Windows.Forms.AnchorStyles.Top
                     | System.Windows.Forms.AnchorStyles.Left
                     | System.Windows.Forms.AnchorStyles.Right;
-        reportList.MaximumSize = new Size(AppSettings.aohg, AppSettings.aohh);
-        reportList.MinimumSize = new Size(AppSettings.aohi, AppSettings.aohj);
+        reportList.MaximumSize = new Size(AppSettings.ReportSelectorMaxWidth, AppSettings.ReportSelectorMaxHeight);
+        reportList.MinimumSize = new Size(AppSettings.ReportSelectorMinWidth, AppSettings.ReportSelectorMinHeight);
 
         // The filter group is sized from the report list after its size limits are applied,
         // keeping both panels the same height with an 8-pixel margin.
@@ -226,20 +226,20 @@ public sealed class ReportFilterForm2 : XtraForm
         // Each header field comes either from a fixed setting or from the settings cache,
         // depending on the flag; only the cache branch fills the second of the four fields in this
         // group.
-        if (AppSettings.aome)
+        if (AppSettings.UseReportStoreName)
         {
-            entries.UpdateField(StringTable.ains(1114687375), AppSettings.aooi);
+            entries.UpdateField(StringTable.ains(1114687375), AppSettings.ReportStoreName);
         }
         else
         {
             entries.UpdateField(StringTable.ains(1114687375), AppSettingsCache.GetValue2(StringTable.ains(1114687412)));
         }
 
-        if (AppSettings.aomd)
+        if (AppSettings.UseReportMerchantFields)
         {
-            entries.UpdateField(StringTable.ains(1114687395), AppSettings.aoof);
-            entries.UpdateField(StringTable.ains(1114686545), AppSettings.aoog);
-            entries.UpdateField(StringTable.ains(1114686543), AppSettings.aooh);
+            entries.UpdateField(StringTable.ains(1114687395), AppSettings.ReportMerchantName);
+            entries.UpdateField(StringTable.ains(1114686545), AppSettings.ReportMerchantCode);
+            entries.UpdateField(StringTable.ains(1114686543), AppSettings.ReportOperatorName);
         }
         else
         {

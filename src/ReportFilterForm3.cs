@@ -85,12 +85,12 @@ public sealed class ReportFilterForm3 : XtraForm
         reportListEditor.SetSelectedFolder(folder);
         reportListEditor.SetEditEnabled(true);
         reportListEditor.SetActionsEnabled(true);
-        reportListEditor.SetSeparator(AppSettings.aolf);
+        reportListEditor.SetSeparator(AppSettings.ReportFileSuffix);
         reportListEditor.ReloadItems();
 
         // Editing and the list actions are turned off when this setting is off or when the license
         // is restricted. Either condition alone is enough.
-        if (!AppSettings.aohy)
+        if (!AppSettings.AllowReportListEdit)
         {
             reportListEditor.SetEditEnabled(false);
             reportListEditor.SetActionsEnabled(false);
@@ -101,8 +101,8 @@ public sealed class ReportFilterForm3 : XtraForm
             reportListEditor.SetActionsEnabled(false);
         }
         reportListEditor.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-        reportListEditor.MaximumSize = new Size(AppSettings.aohg, AppSettings.aohh);
-        reportListEditor.MinimumSize = new Size(AppSettings.aohi, AppSettings.aohj);
+        reportListEditor.MaximumSize = new Size(AppSettings.ReportSelectorMaxWidth, AppSettings.ReportSelectorMaxHeight);
+        reportListEditor.MinimumSize = new Size(AppSettings.ReportSelectorMinWidth, AppSettings.ReportSelectorMinHeight);
 
         // The group box is sized to follow the list editor, after the list editor's size limits
         // have been applied above, so the two panels line up.
@@ -200,20 +200,20 @@ public sealed class ReportFilterForm3 : XtraForm
 
         // The company name comes from a fixed setting when this flag is on. Otherwise it is read
         // from the settings cache.
-        if (AppSettings.aome)
+        if (AppSettings.UseReportStoreName)
         {
-            entries.UpdateField(StringTable.ains(1114687375), AppSettings.aooi);
+            entries.UpdateField(StringTable.ains(1114687375), AppSettings.ReportStoreName);
         }
         else
         {
             entries.UpdateField(StringTable.ains(1114687375), AppSettingsCache.GetValue2(StringTable.ains(1114687412)));
         }
 
-        if (AppSettings.aomd)
+        if (AppSettings.UseReportMerchantFields)
         {
-            entries.UpdateField(StringTable.ains(1114687395), AppSettings.aoof);
-            entries.UpdateField(StringTable.ains(1114686545), AppSettings.aoog);
-            entries.UpdateField(StringTable.ains(1114686543), AppSettings.aooh);
+            entries.UpdateField(StringTable.ains(1114687395), AppSettings.ReportMerchantName);
+            entries.UpdateField(StringTable.ains(1114686545), AppSettings.ReportMerchantCode);
+            entries.UpdateField(StringTable.ains(1114686543), AppSettings.ReportOperatorName);
         }
         else
         {

@@ -88,11 +88,11 @@ public sealed class ReportFilterForm5 : XtraForm
         this.reportList.SetSelectedFolder(str2);
         this.reportList.SetEditEnabled(true);
         this.reportList.SetActionsEnabled(true);
-        this.reportList.SetSeparator(AppSettings.aolf);
+        this.reportList.SetSeparator(AppSettings.ReportFileSuffix);
         this.reportList.ReloadItems();
         // These checks run after the list was enabled, so either condition turns editing and
         // actions back off. Both apply independently.
-        if (!AppSettings.aohy)
+        if (!AppSettings.AllowReportListEdit)
         {
             this.reportList.SetEditEnabled(false);
             this.reportList.SetActionsEnabled(false);
@@ -103,8 +103,8 @@ public sealed class ReportFilterForm5 : XtraForm
             this.reportList.SetActionsEnabled(false);
         }
         this.reportList.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-        this.reportList.MaximumSize = new System.Drawing.Size(AppSettings.aohg, AppSettings.aohh);
-        this.reportList.MinimumSize = new System.Drawing.Size(AppSettings.aohi, AppSettings.aohj);
+        this.reportList.MaximumSize = new System.Drawing.Size(AppSettings.ReportSelectorMaxWidth, AppSettings.ReportSelectorMaxHeight);
+        this.reportList.MinimumSize = new System.Drawing.Size(AppSettings.ReportSelectorMinWidth, AppSettings.ReportSelectorMinHeight);
         // Keeps the filter group as tall as the report list, which is bounded by the size limits
         // set above.
         this.filterGroup.Height = this.reportList.Height + 8;
@@ -210,15 +210,15 @@ public sealed class ReportFilterForm5 : XtraForm
         string text = StringTable.ains(1114687390) + this.startDate.ToString(StringTable.ains(1114852590)) + StringTable.ains(1114680792) + this.endDate.ToString(StringTable.ains(1114852590));
         // Each header field comes either from the app settings or from the cached store settings,
         // depending on the flag.
-        if (AppSettings.aome)
-            entries.UpdateField(StringTable.ains(1114687375), AppSettings.aooi);
+        if (AppSettings.UseReportStoreName)
+            entries.UpdateField(StringTable.ains(1114687375), AppSettings.ReportStoreName);
         else
             entries.UpdateField(StringTable.ains(1114687375), AppSettingsCache.GetValue2(StringTable.ains(1114687412)));
-        if (AppSettings.aomd)
+        if (AppSettings.UseReportMerchantFields)
         {
-            entries.UpdateField(StringTable.ains(1114687395), AppSettings.aoof);
-            entries.UpdateField(StringTable.ains(1114686545), AppSettings.aoog);
-            entries.UpdateField(StringTable.ains(1114686543), AppSettings.aooh);
+            entries.UpdateField(StringTable.ains(1114687395), AppSettings.ReportMerchantName);
+            entries.UpdateField(StringTable.ains(1114686545), AppSettings.ReportMerchantCode);
+            entries.UpdateField(StringTable.ains(1114686543), AppSettings.ReportOperatorName);
         }
         else
         {

@@ -84,9 +84,9 @@ public sealed class ReportFilterForm6 : XtraForm
 		this.exportEditor.SetSelectedFolder(folder);
 		this.exportEditor.SetEditEnabled(true);
 		this.exportEditor.SetActionsEnabled(true);
-		this.exportEditor.SetSeparator(AppSettings.aolf);
+		this.exportEditor.SetSeparator(AppSettings.ReportFileSuffix);
 		this.exportEditor.ReloadItems();
-		if (!AppSettings.aohy)
+		if (!AppSettings.AllowReportListEdit)
 		{
 			this.exportEditor.SetEditEnabled(false);
 			this.exportEditor.SetActionsEnabled(false);
@@ -99,8 +99,8 @@ public sealed class ReportFilterForm6 : XtraForm
 			this.exportEditor.SetActionsEnabled(false);
 		}
 		this.exportEditor.Anchor = (AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
-		this.exportEditor.MaximumSize = new System.Drawing.Size(AppSettings.aohg, AppSettings.aohh);
-		this.exportEditor.MinimumSize = new System.Drawing.Size(AppSettings.aohi, AppSettings.aohj);
+		this.exportEditor.MaximumSize = new System.Drawing.Size(AppSettings.ReportSelectorMaxWidth, AppSettings.ReportSelectorMaxHeight);
+		this.exportEditor.MinimumSize = new System.Drawing.Size(AppSettings.ReportSelectorMinWidth, AppSettings.ReportSelectorMinHeight);
 		// The group box height follows the editor height, so both panels line up once the editor
 		// sizes are clamped.
 		this.filterGroup.Height = this.exportEditor.Height + 8;
@@ -353,19 +353,19 @@ public sealed class ReportFilterForm6 : XtraForm
 		// selectedDate has already been shifted to the last millisecond of the chosen day at this
 		// point. Formatting it still gives that same calendar date.
 		string expression = StringTable.ains(1115082265) + this.selectedDate.ToString(StringTable.ains(1114852590));
-		if (AppSettings.aome)
+		if (AppSettings.UseReportStoreName)
 		{
-			entryTable.UpdateField(StringTable.ains(1114687375), AppSettings.aooi);
+			entryTable.UpdateField(StringTable.ains(1114687375), AppSettings.ReportStoreName);
 		}
 		else
 		{
 			entryTable.UpdateField(StringTable.ains(1114687375), AppSettingsCache.GetValue2(StringTable.ains(1114687412)));
 		}
-		if (AppSettings.aomd)
+		if (AppSettings.UseReportMerchantFields)
 		{
-			entryTable.UpdateField(StringTable.ains(1114687395), AppSettings.aoof);
-			entryTable.UpdateField(StringTable.ains(1114686545), AppSettings.aoog);
-			entryTable.UpdateField(StringTable.ains(1114686543), AppSettings.aooh);
+			entryTable.UpdateField(StringTable.ains(1114687395), AppSettings.ReportMerchantName);
+			entryTable.UpdateField(StringTable.ains(1114686545), AppSettings.ReportMerchantCode);
+			entryTable.UpdateField(StringTable.ains(1114686543), AppSettings.ReportOperatorName);
 		}
 		else
 		{

@@ -88,13 +88,13 @@ public sealed class ReportForm : XtraForm
     	this.reportToolbar.SetSelectedFolder(path);
     	this.reportToolbar.SetEditEnabled(true);
     	this.reportToolbar.SetActionsEnabled(true);
-    	this.reportToolbar.SetSeparator(AppSettings.aolf);
+    	this.reportToolbar.SetSeparator(AppSettings.ReportFileSuffix);
     	// Items are reloaded only after the path, owner, folder and separator are set, since the
     	// list depends on them.
     	this.reportToolbar.ReloadItems();
     	// Editing and actions stay on only when the setting allows them and the license is not
     	// limited; either check alone can turn them off.
-    	if (!AppSettings.aohy)
+    	if (!AppSettings.AllowReportListEdit)
     	{
     		this.reportToolbar.SetEditEnabled(false);
     		this.reportToolbar.SetActionsEnabled(false);
@@ -105,8 +105,8 @@ public sealed class ReportForm : XtraForm
     		this.reportToolbar.SetActionsEnabled(false);
     	}
     	this.reportToolbar.Anchor = (AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
-    	this.reportToolbar.MaximumSize = new System.Drawing.Size(AppSettings.aohg, AppSettings.aohh);
-    	this.reportToolbar.MinimumSize = new System.Drawing.Size(AppSettings.aohi, AppSettings.aohj);
+    	this.reportToolbar.MaximumSize = new System.Drawing.Size(AppSettings.ReportSelectorMaxWidth, AppSettings.ReportSelectorMaxHeight);
+    	this.reportToolbar.MinimumSize = new System.Drawing.Size(AppSettings.ReportSelectorMinWidth, AppSettings.ReportSelectorMinHeight);
     	// The filter group is resized to the toolbar height plus a small margin so both panels
     	// line up once the toolbar has loaded its items.
     	this.gboReport.Height = this.reportToolbar.Height + 8;
@@ -200,19 +200,19 @@ public sealed class ReportForm : XtraForm
     	System.Data.DataTable dataTable = null;
     	EntryTable entryTable = new EntryTable();
     	string value = StringTable.ains(1114687390) + this.fromDate.ToString(StringTable.ains(1114852590)) + StringTable.ains(1114680792) + this.toDate.ToString(StringTable.ains(1114852590));
-    	if (AppSettings.aome)
+    	if (AppSettings.UseReportStoreName)
     	{
-    		entryTable.UpdateField(StringTable.ains(1114687375), AppSettings.aooi);
+    		entryTable.UpdateField(StringTable.ains(1114687375), AppSettings.ReportStoreName);
     	}
     	else
     	{
     		entryTable.UpdateField(StringTable.ains(1114687375), AppSettingsCache.GetValue2(StringTable.ains(1114687412)));
     	}
-    	if (AppSettings.aomd)
+    	if (AppSettings.UseReportMerchantFields)
     	{
-    		entryTable.UpdateField(StringTable.ains(1114687395), AppSettings.aoof);
-    		entryTable.UpdateField(StringTable.ains(1114686545), AppSettings.aoog);
-    		entryTable.UpdateField(StringTable.ains(1114686543), AppSettings.aooh);
+    		entryTable.UpdateField(StringTable.ains(1114687395), AppSettings.ReportMerchantName);
+    		entryTable.UpdateField(StringTable.ains(1114686545), AppSettings.ReportMerchantCode);
+    		entryTable.UpdateField(StringTable.ains(1114686543), AppSettings.ReportOperatorName);
     	}
     	else
     	{

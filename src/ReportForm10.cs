@@ -82,7 +82,7 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
         ValueConverter.AddGridColumn(gvExpense, StringTable.ains(1114887341), StringTable.ains(1114887335), StringTable.ains(1114887335), 70, false, string.Empty, true, (int)DevExpress.Utils.HorzAlignment.Near);
         ValueConverter.AddGridColumn(gvExpense, StringTable.ains(1115458675), StringTable.ains(1115149279), StringTable.ains(1115149279), 100, false, string.Empty, true, (int)DevExpress.Utils.HorzAlignment.Near);
         // This column's format string is built from a setting read when the form loads.
-        ValueConverter.AddGridColumn(gvExpense, StringTable.ains(1114637804), StringTable.ains(1114982423), StringTable.ains(1114982423), 130, false, StringTable.ains(1114674954) + AppSettings.aohd.ToString(), true, (int)DevExpress.Utils.HorzAlignment.Near);
+        ValueConverter.AddGridColumn(gvExpense, StringTable.ains(1114637804), StringTable.ains(1114982423), StringTable.ains(1114982423), 130, false, StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals.ToString(), true, (int)DevExpress.Utils.HorzAlignment.Near);
         ValueConverter.AddGridColumn(gvExpense, StringTable.ains(1114686122), StringTable.ains(1114680024), StringTable.ains(1114680024), 110, false, string.Empty, true, (int)DevExpress.Utils.HorzAlignment.Near);
         ValueConverter.AddGridColumn(gvExpense, StringTable.ains(1115010019), StringTable.ains(1114928486), StringTable.ains(1114928486), 80, false, string.Empty, true, (int)DevExpress.Utils.HorzAlignment.Near);
         ValueConverter.AddGridColumn(gvExpense, StringTable.ains(1114700271), StringTable.ains(1114700191), StringTable.ains(1114700191), 80, false, string.Empty, true, (int)DevExpress.Utils.HorzAlignment.Near);
@@ -913,9 +913,9 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
                 return;
             }
 
-            // amlg must return 1 before amlf holds the batch size.
+            // ShowAndGetResult must return 1 before amlf holds the batch size.
             ReportOptionsDialog dialog = new ReportOptionsDialog();
-            int result = dialog.amlg();
+            int result = dialog.ShowAndGetResult();
             if (result != 1)
             {
                 return;
@@ -1314,7 +1314,7 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
                                 {
                                     decimal discountValue = ValueConverter.ToDecimal(item[StringTable.ains(1114745477)]);
                                     decimal otherBase = Math.Round(OtherTaxBaseRatio * discountValue, 2);
-                                    decimal taxAmount = ValueConverter.aopc(Convert.ToDecimal(percentage / 100) * otherBase);
+                                    decimal taxAmount = ValueConverter.RoundAmount(Convert.ToDecimal(percentage / 100) * otherBase);
                                     baseText = Convert.ToString(Math.Round(discountValue, 2), CultureInfo.InvariantCulture);
                                     otherBaseText = Convert.ToString(Math.Round(otherBase, 2), CultureInfo.InvariantCulture);
                                     amountText = Convert.ToString(taxAmount, CultureInfo.InvariantCulture);
@@ -1323,7 +1323,7 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
                                 else
                                 {
                                     otherBaseText = Convert.ToString(Math.Round(ValueConverter.ToDecimal(item[StringTable.ains(1114745477)]), 2), CultureInfo.InvariantCulture);
-                                    amountText = Convert.ToString(ValueConverter.aopc(ValueConverter.ToDecimal(item[StringTable.ains(1114745477)]) * (percentage / 100)), CultureInfo.InvariantCulture);
+                                    amountText = Convert.ToString(ValueConverter.RoundAmount(ValueConverter.ToDecimal(item[StringTable.ains(1114745477)]) * (percentage / 100)), CultureInfo.InvariantCulture);
                                     otherTaxBaseValue = Math.Round(ValueConverter.ToDecimal(item[StringTable.ains(1114745477)]), 2);
                                 }
 
@@ -1338,7 +1338,7 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
                             // branch above set. For example, 10% of 1100.00 is 110.00 before aopc.
                             decimal extraRate = ValueConverter.ToDecimal(item[StringTable.ains(1115430150)]);
                             extraRate = Math.Floor(extraRate);
-                            decimal extraTax = ValueConverter.aopc(extraRate / 100 * otherTaxBaseValue);
+                            decimal extraTax = ValueConverter.RoundAmount(extraRate / 100 * otherTaxBaseValue);
                             extraRateText = Convert.ToString(extraRate);
                             extraTaxText = Convert.ToString(extraTax, CultureInfo.InvariantCulture);
 
@@ -1602,7 +1602,7 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
                                 {
                                     decimal discountValue = ValueConverter.ToDecimal(item[StringTable.ains(1114745477)]);
                                     decimal otherBase = Math.Round(OtherTaxBaseRatio * discountValue, 2);
-                                    decimal taxAmount = ValueConverter.aopc(Convert.ToDecimal(percentage / 100) * otherBase);
+                                    decimal taxAmount = ValueConverter.RoundAmount(Convert.ToDecimal(percentage / 100) * otherBase);
                                     baseText = Convert.ToString(Math.Round(discountValue, 2), CultureInfo.InvariantCulture);
                                     otherBaseText = Convert.ToString(Math.Round(otherBase, 2), CultureInfo.InvariantCulture);
                                     amountText = Convert.ToString(taxAmount, CultureInfo.InvariantCulture);
@@ -1611,7 +1611,7 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
                                 else
                                 {
                                     otherBaseText = Convert.ToString(Math.Round(ValueConverter.ToDecimal(item[StringTable.ains(1114745477)]), 2), CultureInfo.InvariantCulture);
-                                    amountText = Convert.ToString(ValueConverter.aopc(ValueConverter.ToDecimal(item[StringTable.ains(1114745477)]) * (percentage / 100)), CultureInfo.InvariantCulture);
+                                    amountText = Convert.ToString(ValueConverter.RoundAmount(ValueConverter.ToDecimal(item[StringTable.ains(1114745477)]) * (percentage / 100)), CultureInfo.InvariantCulture);
                                     otherTaxBaseValue = Math.Round(ValueConverter.ToDecimal(item[StringTable.ains(1114745477)]), 2);
                                 }
 
@@ -1622,7 +1622,7 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
 
                             // Extra tax is the floored extra rate applied to the other base chosen
                             // above.
-                            extraTaxText = Convert.ToString(ValueConverter.aopc(Math.Floor(ValueConverter.ToDecimal(item[StringTable.ains(1115430150)])) / 100 * otherTaxBaseValue), CultureInfo.InvariantCulture);
+                            extraTaxText = Convert.ToString(ValueConverter.RoundAmount(Math.Floor(ValueConverter.ToDecimal(item[StringTable.ains(1115430150)])) / 100 * otherTaxBaseValue), CultureInfo.InvariantCulture);
 
                             writer.WriteStartElement(StringTable.ains(1115429628));
                             writer.WriteElementString(StringTable.ains(1115429985), firstText);

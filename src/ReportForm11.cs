@@ -14,16 +14,16 @@ public sealed class ReportForm11 : DevExpress.XtraEditors.XtraForm
 {
     int iStoresIndex=-1;
 
-    private QueryRunner cs;
-    private AppDataService cp;
+    private QueryRunner queryRunner;
+    private AppDataService appDataService;
 
-    private PermissionChecker cn = new PermissionChecker();
+    private PermissionChecker permissionChecker = new PermissionChecker();
 
-    private PriceCalculator3 cl;
+    private PriceCalculator3 priceCalculator;
 
-    private DataSet cm = new DataSet(StringTable.ains(1114684547));
+    private DataSet reportData = new DataSet(StringTable.ains(1114684547));
 
-    private ControlBinder ck;
+    private ControlBinder controlBinder;
 
     private DevExpress.XtraEditors.LabelControl l_StartDate_label;
     private DateTime t_StartDate = default(DateTime);
@@ -39,7 +39,7 @@ public sealed class ReportForm11 : DevExpress.XtraEditors.XtraForm
     private DevExpress.XtraEditors.ComboBoxEdit txt_breaker;
     private DevExpress.XtraEditors.LabelControl lbl_Side;
     private DevExpress.XtraEditors.ComboBoxEdit txt_user;
-    private ImageListEditor print;
+    private ImageListEditor reportList;
     private DevExpress.XtraEditors.LabelControl lbl_Or;
     private DevExpress.XtraEditors.ComboBoxEdit txt_store;
     private DevExpress.XtraEditors.LabelControl l_Top_label;
@@ -53,10 +53,10 @@ public sealed class ReportForm11 : DevExpress.XtraEditors.XtraForm
     public ReportForm11()
 	{
         InitializeComponent();
-		this.cs = new QueryRunner(ConfigValues.Session);
-		this.ck = new ControlBinder();
-		this.cl = new PriceCalculator3(ConfigValues.Session);
-        this.cp = new AppDataService(ConfigValues.Session);
+		this.queryRunner = new QueryRunner(ConfigValues.Session);
+		this.controlBinder = new ControlBinder();
+		this.priceCalculator = new PriceCalculator3(ConfigValues.Session);
+        this.appDataService = new AppDataService(ConfigValues.Session);
         this.Text = StringTable.ains(1115274510);
         e = StringTable.ains(1115274540);
 		this.NP.Read();
@@ -85,10 +85,10 @@ public sealed class ReportForm11 : DevExpress.XtraEditors.XtraForm
         }
         this.txt_yyyy.Value = (decimal)System.DateTime.Today.Year;
 
-        this.cp.FillLfnCombo(this.txt_breaker);
-        this.cp.FillAndSetEnabled(this.txt_store, true);//store
+        this.appDataService.FillLfnCombo(this.txt_breaker);
+        this.appDataService.FillAndSetEnabled(this.txt_store, true);//store
         this.txt_store.Properties.Items.Add(StringTable.ains(1114639145));
-        this.cp.FillLfrCombo(this.txt_user);//user
+        this.appDataService.FillLfrCombo(this.txt_user);//user
         this.txt_user.EditValue = string.Empty;
         
         this.group_TaxSum.SelectedIndex = 0;
@@ -100,31 +100,31 @@ public sealed class ReportForm11 : DevExpress.XtraEditors.XtraForm
         this.t_EndDate = this.t_EndDate.AddMonths(1).AddMilliseconds(-1.0);
         string eF = AppSettings.GetReportDatabasePath();
         string a = Application.StartupPath + StringTable.ains(1115271973);
-        this.print.SetDatabasePath(eF);
-        this.print.SetOwner(this.e);
-        this.print.SetSelectedFolder(a);
-        this.print.SetEditEnabled(true);
-        this.print.SetActionsEnabled(true);
-        this.print.SetSeparator(AppSettings.aolf);
-        this.print.ReloadItems();
+        this.reportList.SetDatabasePath(eF);
+        this.reportList.SetOwner(this.e);
+        this.reportList.SetSelectedFolder(a);
+        this.reportList.SetEditEnabled(true);
+        this.reportList.SetActionsEnabled(true);
+        this.reportList.SetSeparator(AppSettings.ReportFileSuffix);
+        this.reportList.ReloadItems();
         // Editing and actions are switched off when the setting is off, or when the license mode
         // matches below, even though they were enabled just above.
-        if (!AppSettings.aohy)
+        if (!AppSettings.AllowReportListEdit)
         {
-            this.print.SetEditEnabled(false);
-            this.print.SetActionsEnabled(false);
+            this.reportList.SetEditEnabled(false);
+            this.reportList.SetActionsEnabled(false);
         }
         if (AppState.CurrentMode == AppState.LicenseLevel.aulu)
         {
-            this.print.SetEditEnabled(false);
-            this.print.SetActionsEnabled(false);
+            this.reportList.SetEditEnabled(false);
+            this.reportList.SetActionsEnabled(false);
         }
-        this.print.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
-        this.print.MaximumSize = new System.Drawing.Size(AppSettings.aohg, AppSettings.aohh);
-        this.print.MinimumSize = new System.Drawing.Size(AppSettings.aohi, AppSettings.aohj);
+        this.reportList.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
+        this.reportList.MaximumSize = new System.Drawing.Size(AppSettings.ReportSelectorMaxWidth, AppSettings.ReportSelectorMaxHeight);
+        this.reportList.MinimumSize = new System.Drawing.Size(AppSettings.ReportSelectorMinWidth, AppSettings.ReportSelectorMinHeight);
         // The group box height follows the template list so that the two stay aligned after the
         // size limits are applied.
-        this.cgroup.Height = (this.print.Height + 8);
+        this.cgroup.Height = (this.reportList.Height + 8);
     }
 
     private string conditions_QuantitySplit()
@@ -284,19 +284,19 @@ public sealed class ReportForm11 : DevExpress.XtraEditors.XtraForm
                 + conditions_ofItem_type() + conditions_ofSection() + StringTable.ains(1115278618);
         // The query text is set first, and the named parameters are then added in the order shown.
         // The store value is supplied under the same name twice.
-        this.cs.SetSql(sQuery);
-        this.cs.AddParameter(StringTable.ains(1114677498), this.txt_store.EditValue);
-        this.cs.AddParameter(StringTable.ains(1115093760), (object)dtOpening);
-        this.cs.AddParameter(StringTable.ains(1115093809), (object)dtCarryOver);
-        this.cs.AddParameter(StringTable.ains(1114687450), (object)dtBegin);
-        this.cs.AddParameter(StringTable.ains(1114683844), (object)dtEnd);
-        this.cs.AddParameter(StringTable.ains(1114677498), this.txt_store.EditValue);
-        this.cs.AddParameter(StringTable.ains(1114790429), this.txt_breaker.EditValue);
-        this.cs.AddParameter(StringTable.ains(1114667359), this.txt_user.EditValue);
+        this.queryRunner.SetSql(sQuery);
+        this.queryRunner.AddParameter(StringTable.ains(1114677498), this.txt_store.EditValue);
+        this.queryRunner.AddParameter(StringTable.ains(1115093760), (object)dtOpening);
+        this.queryRunner.AddParameter(StringTable.ains(1115093809), (object)dtCarryOver);
+        this.queryRunner.AddParameter(StringTable.ains(1114687450), (object)dtBegin);
+        this.queryRunner.AddParameter(StringTable.ains(1114683844), (object)dtEnd);
+        this.queryRunner.AddParameter(StringTable.ains(1114677498), this.txt_store.EditValue);
+        this.queryRunner.AddParameter(StringTable.ains(1114790429), this.txt_breaker.EditValue);
+        this.queryRunner.AddParameter(StringTable.ains(1114667359), this.txt_user.EditValue);
 
         // A positive return ends the method here, before the filtered table is built, so the
         // report then receives only the header table that Data_Of adds.
-        if (this.cs.Query(StringTable.ains(1114690404), ref this.dtData, true) > 0)
+        if (this.queryRunner.Query(StringTable.ains(1114690404), ref this.dtData, true) > 0)
         {
             return;
         }
@@ -378,7 +378,7 @@ public sealed class ReportForm11 : DevExpress.XtraEditors.XtraForm
             }
         }
 
-        this.cm.Tables.Add(tableI_new);
+        this.reportData.Tables.Add(tableI_new);
     }
 
     private string Select_Period()
@@ -433,19 +433,19 @@ public sealed class ReportForm11 : DevExpress.XtraEditors.XtraForm
         string tName = StringTable.ains(1114687390)
                        + t_StartDate.ToString(StringTable.ains(1114852590)) + StringTable.ains(1114680792)
                        + t_EndDate.ToString(StringTable.ains(1114852590));
-        if (AppSettings.aome)
+        if (AppSettings.UseReportStoreName)
         {
-            entryTable.UpdateField(StringTable.ains(1114687375), AppSettings.aooi); 
+            entryTable.UpdateField(StringTable.ains(1114687375), AppSettings.ReportStoreName); 
         }
         else
         {
             entryTable.UpdateField(StringTable.ains(1114687375), AppSettingsCache.GetValue2(StringTable.ains(1114687412)));
         }
-        if (AppSettings.aomd)
+        if (AppSettings.UseReportMerchantFields)
         {
-            entryTable.UpdateField(StringTable.ains(1114687395), AppSettings.aoof);
-            entryTable.UpdateField(StringTable.ains(1114686545), AppSettings.aoog);
-            entryTable.UpdateField(StringTable.ains(1114686543), AppSettings.aooh);
+            entryTable.UpdateField(StringTable.ains(1114687395), AppSettings.ReportMerchantName);
+            entryTable.UpdateField(StringTable.ains(1114686545), AppSettings.ReportMerchantCode);
+            entryTable.UpdateField(StringTable.ains(1114686543), AppSettings.ReportOperatorName);
         }
         else
         {
@@ -459,14 +459,14 @@ public sealed class ReportForm11 : DevExpress.XtraEditors.XtraForm
         entryTable.UpdateField(StringTable.ains(1114686674), AppSettingsCache.GetValue2(StringTable.ains(1114686668)));
         entryTable.UpdateField(StringTable.ains(1114686718), tName);
         dtStaff = entryTable.GetTable();
-        cm.Tables.Add(dtStaff);
+        reportData.Tables.Add(dtStaff);
     }
 
     private void Preview(string subTitle)
     {
         // The tables are cleared on every run, because adding a second table with the same name to
         // the DataSet would throw.
-        this.cm.Tables.Clear();
+        this.reportData.Tables.Clear();
         // The item table is built only for this one template selection. Any other selection
         // receives the header table alone.
         if (subTitle == StringTable.ains(1115281927))
@@ -478,23 +478,23 @@ public sealed class ReportForm11 : DevExpress.XtraEditors.XtraForm
 
     private void lC_Report(object sender, System.EventArgs e)
     {
-        string title = this.print.GetFullSelectedPath();
-        this.Preview(this.print.GetSelectedValue());
-        ControlBinder.ShowReportWindow(title, this.cm);
+        string title = this.reportList.GetFullSelectedPath();
+        this.Preview(this.reportList.GetSelectedValue());
+        ControlBinder.ShowReportWindow(title, this.reportData);
     }
 
     private void lC_PreviewReport(object sender, System.EventArgs e)
     {
-        string title = this.print.GetFullSelectedPath();
-        this.Preview(this.print.GetSelectedValue());
-        ControlBinder.ShowPreviewWindow(title,  this.cm);
+        string title = this.reportList.GetFullSelectedPath();
+        this.Preview(this.reportList.GetSelectedValue());
+        ControlBinder.ShowPreviewWindow(title,  this.reportData);
     }
 
     private void lC_Print(object sender, System.EventArgs e)
 	{
-        string title = this.print.GetFullSelectedPath();
-        this.Preview(this.print.GetSelectedValue());
-        ControlBinder.PrintReport(title, this.cm);
+        string title = this.reportList.GetFullSelectedPath();
+        this.Preview(this.reportList.GetSelectedValue());
+        ControlBinder.PrintReport(title, this.reportData);
 	}
 
     private void lC_Cancel(object sender, System.EventArgs e)
@@ -555,7 +555,7 @@ public sealed class ReportForm11 : DevExpress.XtraEditors.XtraForm
         this.l_StartDate_label = new DevExpress.XtraEditors.LabelControl();
         this.txt_breaker = new DevExpress.XtraEditors.ComboBoxEdit();
         this.lImages = new DevExpress.Utils.ImageCollection(this.components);
-		this.print = new ImageListEditor();
+		this.reportList = new ImageListEditor();
 		this.cgroup.SuspendLayout();
         ((System.ComponentModel.ISupportInitialize)(this.t_TaxRate.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.group_TaxSum.Properties)).BeginInit();
@@ -741,25 +741,25 @@ public sealed class ReportForm11 : DevExpress.XtraEditors.XtraForm
 		this.lImages.ImageSize = new System.Drawing.Size(32, 32);
 		this.lImages.ImageStream = (DevExpress.Utils.ImageCollectionStreamer)componentResourceManager.GetObject(StringTable.ains(1114677190));
 		this.lImages.Images.SetKeyName(0, StringTable.ains(1115092757));
-		this.print.SetEditEnabled(true);
-		this.print.SetActionsEnabled(true);
-		this.print.SetDatabasePath(string.Empty);
-		this.print.SetOwner(string.Empty);
-		this.print.Location = new System.Drawing.Point(453, 21);
-		this.print.Name = StringTable.ains(1115092792);
-		this.print.SetSeparator(StringTable.ains(1114677127));
-		this.print.Size = new System.Drawing.Size(327, 283);
-		this.print.SetSelectedFolder(string.Empty);
-		this.print.SetKind(StringTable.ains(1114673178));
-		this.print.TabIndex = 118;
-        this.print.AddChosenHandler(new System.EventHandler(this.lC_PreviewReport));
-        this.print.AddOpenedHandler(new System.EventHandler(this.lC_Print));
-        this.print.AddEditedHandler(new System.EventHandler(this.lC_Report));
-        this.print.AddCancelledHandler(new System.EventHandler(this.lC_Cancel));
+		this.reportList.SetEditEnabled(true);
+		this.reportList.SetActionsEnabled(true);
+		this.reportList.SetDatabasePath(string.Empty);
+		this.reportList.SetOwner(string.Empty);
+		this.reportList.Location = new System.Drawing.Point(453, 21);
+		this.reportList.Name = StringTable.ains(1115092792);
+		this.reportList.SetSeparator(StringTable.ains(1114677127));
+		this.reportList.Size = new System.Drawing.Size(327, 283);
+		this.reportList.SetSelectedFolder(string.Empty);
+		this.reportList.SetKind(StringTable.ains(1114673178));
+		this.reportList.TabIndex = 118;
+        this.reportList.AddChosenHandler(new System.EventHandler(this.lC_PreviewReport));
+        this.reportList.AddOpenedHandler(new System.EventHandler(this.lC_Print));
+        this.reportList.AddEditedHandler(new System.EventHandler(this.lC_Report));
+        this.reportList.AddCancelledHandler(new System.EventHandler(this.lC_Cancel));
 		base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
 		base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 		base.ClientSize = new System.Drawing.Size(792, 326);
-		base.Controls.Add(this.print);
+		base.Controls.Add(this.reportList);
 		base.Controls.Add(this.cgroup);
 		base.Name = StringTable.ains(1115282083);
 		this.Text = StringTable.ains(1115282255);

@@ -82,11 +82,11 @@ public sealed class ReportForm12 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void LoadSettings()
     {
-        printerPath = userSettings.aveg(StringTable.ains(1114754768));
+        printerPath = userSettings.LoadValue(StringTable.ains(1114754768));
         // Convert.ToInt32 throws if the stored feed count is not a number, which aborts
         // construction of the form.
-        feedLineCount = System.Convert.ToInt32(userSettings.aveg(StringTable.ains(1114754795)));
-        paperSizeName = userSettings.aveg(StringTable.ains(1114754846));
+        feedLineCount = System.Convert.ToInt32(userSettings.LoadValue(StringTable.ains(1114754795)));
+        paperSizeName = userSettings.LoadValue(StringTable.ains(1114754846));
 
         //set paper size
         if (paperSizeName.Equals(StringTable.ains(1114853515)))
@@ -467,7 +467,7 @@ public sealed class ReportForm12 : DevExpress.XtraEditors.XtraForm
     {
         // One setting picks the report engine path, which ignores the line arrays and reprints
         // from the header values and extras; every other value writes the preview lines as text.
-        if (AppSettings.aokt == StringTable.ains(1114853426))
+        if (AppSettings.PrintOutputMode == StringTable.ains(1114853426))
         {
             ReportPrintJob Sale = new ReportPrintJob();
             Sale.PrintReport(headerName, headerCode, headerDate, headerAmount1, headerAmount2, headerAmount3, headerAmount4, headerNote1.ToString(), headerNote2.ToString(), printExtra1, printExtra2);//اجرای چاپگەر

@@ -136,13 +136,13 @@ public sealed class ReportForm14 : XtraForm
         reportList.SetSelectedFolder(pFilePath);
         reportList.SetEditEnabled(true);
         reportList.SetActionsEnabled(true);
-        reportList.SetSeparator(AppSettings.aolf);
+        reportList.SetSeparator(AppSettings.ReportFileSuffix);
         reportList.ReloadItems();
 
         // This runs after the enabling calls above, so the setting or the trial licence can turn
         // editing and actions back off. Moving it earlier would let the later calls re-enable
         // them.
-        if (!AppSettings.aohy)
+        if (!AppSettings.AllowReportListEdit)
         {
             reportList.SetEditEnabled(false);
             reportList.SetActionsEnabled(false);
@@ -155,8 +155,8 @@ public sealed class ReportForm14 : XtraForm
         }
 
         reportList.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-        reportList.MaximumSize = new System.Drawing.Size(AppSettings.aohg, AppSettings.aohh);
-        reportList.MinimumSize = new System.Drawing.Size(AppSettings.aohi, AppSettings.aohj);
+        reportList.MaximumSize = new System.Drawing.Size(AppSettings.ReportSelectorMaxWidth, AppSettings.ReportSelectorMaxHeight);
+        reportList.MinimumSize = new System.Drawing.Size(AppSettings.ReportSelectorMinWidth, AppSettings.ReportSelectorMinHeight);
         // The filter box follows the report list's height, which is clamped by the size limits
         // just set.
         grpFilter.Height = reportList.Height + 8;
@@ -449,20 +449,20 @@ public sealed class ReportForm14 : XtraForm
         EntryTable entries = new EntryTable();
         string periodText = StringTable.ains(1115082265) + selectedDate.ToString(StringTable.ains(1114852590));
 
-        if (AppSettings.aome)
+        if (AppSettings.UseReportStoreName)
         {
-            entries.UpdateField(StringTable.ains(1114687375), AppSettings.aooi);
+            entries.UpdateField(StringTable.ains(1114687375), AppSettings.ReportStoreName);
         }
         else
         {
             entries.UpdateField(StringTable.ains(1114687375), AppSettingsCache.GetValue2(StringTable.ains(1114687412)));
         }
 
-        if (AppSettings.aomd)
+        if (AppSettings.UseReportMerchantFields)
         {
-            entries.UpdateField(StringTable.ains(1114687395), AppSettings.aoof);
-            entries.UpdateField(StringTable.ains(1114686545), AppSettings.aoog);
-            entries.UpdateField(StringTable.ains(1114686543), AppSettings.aooh);
+            entries.UpdateField(StringTable.ains(1114687395), AppSettings.ReportMerchantName);
+            entries.UpdateField(StringTable.ains(1114686545), AppSettings.ReportMerchantCode);
+            entries.UpdateField(StringTable.ains(1114686543), AppSettings.ReportOperatorName);
         }
         else
         {

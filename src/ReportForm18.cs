@@ -94,10 +94,10 @@ public sealed class ReportForm18 : XtraForm {
         // off if either the setting is false or the license mode is Restricted.
         reportList.SetEditEnabled(true);
         reportList.SetActionsEnabled(true);
-        reportList.SetSeparator(AppSettings.aolf);
+        reportList.SetSeparator(AppSettings.ReportFileSuffix);
         reportList.ReloadItems();
 
-        if (!AppSettings.aohy) {
+        if (!AppSettings.AllowReportListEdit) {
             reportList.SetEditEnabled(false);
             reportList.SetActionsEnabled(false);
         }
@@ -108,8 +108,8 @@ public sealed class ReportForm18 : XtraForm {
         }
 
         reportList.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-        reportList.MaximumSize = new Size(AppSettings.aohg, AppSettings.aohh);
-        reportList.MinimumSize = new Size(AppSettings.aohi, AppSettings.aohj);
+        reportList.MaximumSize = new Size(AppSettings.ReportSelectorMaxWidth, AppSettings.ReportSelectorMaxHeight);
+        reportList.MinimumSize = new Size(AppSettings.ReportSelectorMinWidth, AppSettings.ReportSelectorMinHeight);
         // The filter group height follows the list's height after ReloadItems and the min/max
         // sizes, plus an 8 px margin.
         filterGroup.Height = reportList.Height + 8;
@@ -244,16 +244,16 @@ public sealed class ReportForm18 : XtraForm {
 
         // The company field comes either from AppSettings or from the settings cache, depending on
         // the flag.
-        if (AppSettings.aome) {
-            entries.UpdateField(StringTable.ains(1114687375), AppSettings.aooi);
+        if (AppSettings.UseReportStoreName) {
+            entries.UpdateField(StringTable.ains(1114687375), AppSettings.ReportStoreName);
         } else {
             entries.UpdateField(StringTable.ains(1114687375), AppSettingsCache.GetValue2(StringTable.ains(1114687412)));
         }
 
-        if (AppSettings.aomd) {
-            entries.UpdateField(StringTable.ains(1114687395), AppSettings.aoof);
-            entries.UpdateField(StringTable.ains(1114686545), AppSettings.aoog);
-            entries.UpdateField(StringTable.ains(1114686543), AppSettings.aooh);
+        if (AppSettings.UseReportMerchantFields) {
+            entries.UpdateField(StringTable.ains(1114687395), AppSettings.ReportMerchantName);
+            entries.UpdateField(StringTable.ains(1114686545), AppSettings.ReportMerchantCode);
+            entries.UpdateField(StringTable.ains(1114686543), AppSettings.ReportOperatorName);
         } else {
             entries.UpdateField(StringTable.ains(1114687395), AppSettingsCache.GetValue2(StringTable.ains(1114686585)));
             entries.UpdateField(StringTable.ains(1114686571), AppSettingsCache.GetValue2(StringTable.ains(1114686489)));

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 public sealed partial class ReportForm19 : DevExpress.XtraEditors.XtraForm
 {
     #region
-    QueryRunner zsql;
+    QueryRunner queryRunner;
     AppDataService zsqlSC;
     JournalWriter3 ClLap;
 
@@ -17,15 +17,15 @@ public sealed partial class ReportForm19 : DevExpress.XtraEditors.XtraForm
     DateTime EndPeriodeAktif;
 
     // data tabel temp yang di buat di class lap 
-    DataSet ds = new DataSet("ds");
-    DataTable dt = null;
+    DataSet reportData = new DataSet("ds");
+    DataTable sortedTable = null;
     DataTable TBL_susuni;
 
     string tmValue = string.Empty;
     string strReport = string.Empty;
     string sWhat = string.Empty;
 
-    PermissionChecker flt;
+    PermissionChecker permissionChecker;
 
     #endregion  
 
@@ -34,10 +34,10 @@ public sealed partial class ReportForm19 : DevExpress.XtraEditors.XtraForm
     public ReportForm19(string vReport)
     {
         InitializeComponent();
-        zsql = new QueryRunner(ConfigValues.Session);
+        queryRunner = new QueryRunner(ConfigValues.Session);
         zsqlSC = new AppDataService(ConfigValues.Session);
         ClLap = new JournalWriter3();
-        flt = new PermissionChecker();
+        permissionChecker = new PermissionChecker();
 
         sWhat = vReport;
         strReport = Application.StartupPath + @"\report\";
@@ -73,7 +73,7 @@ public sealed partial class ReportForm19 : DevExpress.XtraEditors.XtraForm
 
         // dt gets the same columns as TBL_susuni but no rows. It receives the final rows in sorted
         // order.
-        dt = TBL_susuni.Copy();
+        sortedTable = TBL_susuni.Copy();
     }
 
     #endregion
@@ -118,7 +118,7 @@ public sealed partial class ReportForm19 : DevExpress.XtraEditors.XtraForm
         }
 
         // Excel output is disabled when the setting is off or in demo mode.
-        if (!AppSettings.aohy)
+        if (!AppSettings.AllowReportListEdit)
         {
             BtnCetak.Enabled = false;
         }
@@ -143,7 +143,7 @@ public sealed partial class ReportForm19 : DevExpress.XtraEditors.XtraForm
 
         fill_data();
         display_data();
-        ControlBinder.ShowReportWindow(strReport + "rl_" + rep + AppSettings.aolf, ds);
+        ControlBinder.ShowReportWindow(strReport + "rl_" + rep + AppSettings.ReportFileSuffix, reportData);
     }
 
     private void BtnTampil_PDF(object sender, EventArgs e)
@@ -152,7 +152,7 @@ public sealed partial class ReportForm19 : DevExpress.XtraEditors.XtraForm
 
         // The report is shown if the user has general read permission, or permission tied to the
         // selected customer value.
-        if (flt.HasAccess(StringTable.ains(1114686615), PermissionChecker.AccessLevel.Read, false) || flt.hel(StringTable.ains(1114686615), tCustomer.EditValue.ToString(), true))
+        if (permissionChecker.HasAccess(StringTable.ains(1114686615), PermissionChecker.AccessLevel.Read, false) || permissionChecker.HasAccessByLevelName(StringTable.ains(1114686615), tCustomer.EditValue.ToString(), true))
         {
             if (!blankSq())
             {
@@ -160,7 +160,7 @@ public sealed partial class ReportForm19 : DevExpress.XtraEditors.XtraForm
             }
             fill_data();
             display_data();
-            ControlBinder.ShowPreviewWindow(strReport + "rl_" + rep + AppSettings.aolf, ds);
+            ControlBinder.ShowPreviewWindow(strReport + "rl_" + rep + AppSettings.ReportFileSuffix, reportData);
         }
         else
         {
@@ -176,7 +176,7 @@ public sealed partial class ReportForm19 : DevExpress.XtraEditors.XtraForm
 
     private void tPeriode1_EditValueChanged(object sender, EventArgs e)
     {
-        calc();
+        UpdateActivePeriod();
     }
 
     private void tCustomer_Enter(object sender, EventArgs e)
@@ -199,7 +199,7 @@ public sealed partial class ReportForm19 : DevExpress.XtraEditors.XtraForm
 
     #region Function
 
-    private void calc()
+    private void UpdateActivePeriod()
     {
         fromDate = tPeriode1.DateTime;
         startDate = tPeriode1.DateTime;
@@ -230,7 +230,7 @@ public sealed partial class ReportForm19 : DevExpress.XtraEditors.XtraForm
 
         // calc must run before the range check, because it refreshes StartPeriodeAktif and
         // EndPeriodeAktif from the start date now entered.
-        calc();
+        UpdateActivePeriod();
 
         // Stretch the end date to the last instant of that day so movements later on the final day
         // are included. For example, 31 March 00:00 becomes 31 March 23:59:59.999.
@@ -277,7 +277,7 @@ public sealed partial class ReportForm19 : DevExpress.XtraEditors.XtraForm
     {
         // Clear tables from any earlier run first; otherwise adding dt and the header again would
         // put duplicate tables in ds.
-        ds.Tables.Clear();
+        reportData.Tables.Clear();
         createTable();
 
         DataRow dr, dr1, druang;
@@ -289,17 +289,17 @@ public sealed partial class ReportForm19 : DevExpress.XtraEditors.XtraForm
 
         #region Saldo Awal
 
-        calc();
+        UpdateActivePeriod();
         // The customer and sales filters are inserted only when a customer is selected. An empty
         // lookup means all customers.
         sql = StringTable.ains(1114683910) + getSales() + StringTable.ains(1114684301) + getCustomer() + StringTable.ains(1114683560);
-        zsql.SetSql(sql);
+        queryRunner.SetSql(sql);
         // endDate is the start of the active period set by calc. startDate and sampaiDate bound
         // the opening balance.
-        zsql.AddParameter(StringTable.ains(1114682860), endDate);
-        zsql.AddParameter(StringTable.ains(1114683861), startDate);
-        zsql.AddParameter(StringTable.ains(1114683844), sampaiDate);
-        zsql.AddParameter(StringTable.ains(1114681093), tCustomer.EditValue);
+        queryRunner.AddParameter(StringTable.ains(1114682860), endDate);
+        queryRunner.AddParameter(StringTable.ains(1114683861), startDate);
+        queryRunner.AddParameter(StringTable.ains(1114683844), sampaiDate);
+        queryRunner.AddParameter(StringTable.ains(1114681093), tCustomer.EditValue);
 
         decimal kurs;
         string tipe;
@@ -308,7 +308,7 @@ public sealed partial class ReportForm19 : DevExpress.XtraEditors.XtraForm
         DataTable TBL_ajs = null;
         // A nonzero return from the query aborts the fill. ds was cleared above, so only the
         // header table from display_data reaches the report.
-        if (zsql.Query(StringTable.ains(1114684760), ref TBL_ajs, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114684760), ref TBL_ajs, true) > 0)
         {
             return;
         }
@@ -381,13 +381,13 @@ public sealed partial class ReportForm19 : DevExpress.XtraEditors.XtraForm
         {
             sql = StringTable.ains(1115080076) + getCustomer() + StringTable.ains(1114687260);
         }
-        zsql.SetSql(sql);
-        zsql.AddParameter(StringTable.ains(1114687450), fromDate);
-        zsql.AddParameter(StringTable.ains(1114683844), sampaiDate);
-        zsql.AddParameter(StringTable.ains(1114681093), tCustomer.EditValue);
+        queryRunner.SetSql(sql);
+        queryRunner.AddParameter(StringTable.ains(1114687450), fromDate);
+        queryRunner.AddParameter(StringTable.ains(1114683844), sampaiDate);
+        queryRunner.AddParameter(StringTable.ains(1114681093), tCustomer.EditValue);
 
         TBL_ajs = null;
-        if (zsql.Query(StringTable.ains(1114684760), ref TBL_ajs, true) > 0)
+        if (queryRunner.Query(StringTable.ains(1114684760), ref TBL_ajs, true) > 0)
         {
             return;
         }
@@ -516,7 +516,7 @@ public sealed partial class ReportForm19 : DevExpress.XtraEditors.XtraForm
             drv["Saldo Debit"] = saldo;
             drv["Saldo Debit HP"] = saldoHP;
 
-            dr = dt.NewRow();
+            dr = sortedTable.NewRow();
 
             dr["Faktur"] = faktur;
             dr["Susunan"] = ValueConverter.ToText(drv["Susunan"]);
@@ -535,13 +535,13 @@ public sealed partial class ReportForm19 : DevExpress.XtraEditors.XtraForm
             dr["Saldo Debit HP"] = saldoHP;
             dr["VT"] = vt;
 
-            dt.Rows.Add(dr);
+            sortedTable.Rows.Add(dr);
         }
 
         // dt is handed over to ds and dropped here. createTable builds new tables on the next run.
         TBL_susuni = null;
-        ds.Tables.Add(dt);
-        dt = null;
+        reportData.Tables.Add(sortedTable);
+        sortedTable = null;
         #endregion
     }
 
@@ -553,13 +553,13 @@ public sealed partial class ReportForm19 : DevExpress.XtraEditors.XtraForm
         // returns 0. A kurs of zero on the division path throws DivideByZeroException.
         if (operasi.Equals(StringTable.ains(1114685032)) || operasi.Equals(string.Empty))
         {
-            // The result is rounded to the decimal places set in AppSettings.aohd. For example,
+            // The result is rounded to the decimal places set in AppSettings.PriceRoundingDecimals. For example,
             // 150000 / 15000 gives 10.
-            hasil = Math.Round(nilai / kurs, AppSettings.aohd);
+            hasil = Math.Round(nilai / kurs, AppSettings.PriceRoundingDecimals);
         }
         else if (operasi.Equals(StringTable.ains(1114687462)))
         {
-            hasil = Math.Round(nilai * kurs, AppSettings.aohd);
+            hasil = Math.Round(nilai * kurs, AppSettings.PriceRoundingDecimals);
         }
         return hasil;
     }
@@ -573,21 +573,21 @@ public sealed partial class ReportForm19 : DevExpress.XtraEditors.XtraForm
         hp = null;
         EntryTable header = new EntryTable();
 
-        // Company name comes from fixed settings or from the settings cache, depending on aome.
-        if (AppSettings.aome)
+        // Company name comes from fixed settings or from the settings cache, depending on UseReportStoreName.
+        if (AppSettings.UseReportStoreName)
         {
-            header.UpdateField(StringTable.ains(1114687375), AppSettings.aooi);
+            header.UpdateField(StringTable.ains(1114687375), AppSettings.ReportStoreName);
         }
         else
         {
             header.UpdateField(StringTable.ains(1114687375), AppSettingsCache.GetValue2(StringTable.ains(1114687412)));
         }
 
-        if (AppSettings.aomd)
+        if (AppSettings.UseReportMerchantFields)
         {
-            header.UpdateField(StringTable.ains(1114687395), AppSettings.aoof);
-            header.UpdateField(StringTable.ains(1114686545), AppSettings.aoog);
-            header.UpdateField(StringTable.ains(1114686543), AppSettings.aooh);
+            header.UpdateField(StringTable.ains(1114687395), AppSettings.ReportMerchantName);
+            header.UpdateField(StringTable.ains(1114686545), AppSettings.ReportMerchantCode);
+            header.UpdateField(StringTable.ains(1114686543), AppSettings.ReportOperatorName);
         }
         else
         {
@@ -602,7 +602,7 @@ public sealed partial class ReportForm19 : DevExpress.XtraEditors.XtraForm
         header.UpdateField(StringTable.ains(1114686718), periode);
 
         hp = header.GetTable();
-        ds.Tables.Add(hp);
+        reportData.Tables.Add(hp);
     }
 
     #endregion

@@ -139,7 +139,7 @@ public sealed class ReportForm20 : XtraForm {
     /// only against the period start, and start is never compared with end. On failure it shows the
     /// allowed period and returns false.
     /// </summary>
-    private bool chk() {
+    private bool CheckDatesInPeriod() {
         DateTime tsStart, tsEnd;
         bool bolChk = false;
         tsStart = this.dateEdit_StartDate.DateTime;
@@ -378,7 +378,7 @@ public sealed class ReportForm20 : XtraForm {
     /// on the period it sets.
     /// </summary>
     private void simpleButton_ViewOutput_Click(object sender, EventArgs e) {
-        if (!this.chk()) {
+        if (!this.CheckDatesInPeriod()) {
             return;
         }
         string reportPath = TrackerControler.GetFullSelectedPath();
@@ -391,7 +391,7 @@ public sealed class ReportForm20 : XtraForm {
     /// other outputs.
     /// </summary>
     private void simpleButton_PrintReport_Click(object sender, EventArgs e) {
-        if (!this.chk()) {
+        if (!this.CheckDatesInPeriod()) {
             return;
         }
         string reportPath = TrackerControler.GetFullSelectedPath();
@@ -403,7 +403,7 @@ public sealed class ReportForm20 : XtraForm {
     /// The tracker's chosen event is wired here, so selecting a template opens its preview.
     /// </summary>
     private void simpleButton_PreviewReport_Click(object sender, EventArgs e) {
-        if (!this.chk()) {
+        if (!this.CheckDatesInPeriod()) {
             return;
         }
         string reportPath = TrackerControler.GetFullSelectedPath();

@@ -86,7 +86,7 @@ public sealed class ReportForm23 : XtraForm
 
         ctbReports.SetEditEnabled(true);
         ctbReports.SetActionsEnabled(true);
-        ctbReports.SetSeparator(AppSettings.aolf);
+        ctbReports.SetSeparator(AppSettings.ReportFileSuffix);
 
         // This runs after the path, owner, folder and separator are set, so the list is built from
         // those values.
@@ -94,7 +94,7 @@ public sealed class ReportForm23 : XtraForm
 
         // Editing and actions stay on only when this setting allows them and the licence level is
         // not this one. Either check alone turns them off.
-        if (AppSettings.aohy == false)
+        if (AppSettings.AllowReportListEdit == false)
         {
             ctbReports.SetEditEnabled(false);
             ctbReports.SetActionsEnabled(false);
@@ -106,8 +106,8 @@ public sealed class ReportForm23 : XtraForm
             ctbReports.SetActionsEnabled(false);
         }
         ctbReports.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-        ctbReports.MaximumSize = new System.Drawing.Size(AppSettings.aohg, AppSettings.aohh);
-        ctbReports.MinimumSize = new System.Drawing.Size(AppSettings.aohi, AppSettings.aohj);
+        ctbReports.MaximumSize = new System.Drawing.Size(AppSettings.ReportSelectorMaxWidth, AppSettings.ReportSelectorMaxHeight);
+        ctbReports.MinimumSize = new System.Drawing.Size(AppSettings.ReportSelectorMinWidth, AppSettings.ReportSelectorMinHeight);
 
         // The filter group follows the height of the template list, plus an 8-pixel margin.
         grpFiltros.Height = ctbReports.Height + 8;
@@ -193,20 +193,20 @@ public sealed class ReportForm23 : XtraForm
 
         // Company details come either from these settings or from the settings cache, depending on
         // the flags.
-        if (AppSettings.aome == true)
+        if (AppSettings.UseReportStoreName == true)
         {
-            entries.UpdateField(StringTable.ains(1114687375), AppSettings.aooi);
+            entries.UpdateField(StringTable.ains(1114687375), AppSettings.ReportStoreName);
         }
         else
         {
             entries.UpdateField(StringTable.ains(1114687375), AppSettingsCache.GetValue2(StringTable.ains(1114687412)));
         }
 
-        if (AppSettings.aomd == true)
+        if (AppSettings.UseReportMerchantFields == true)
         {
-            entries.UpdateField(StringTable.ains(1114687395), AppSettings.aoof);
-            entries.UpdateField(StringTable.ains(1114686545), AppSettings.aoog);
-            entries.UpdateField(StringTable.ains(1114686543), AppSettings.aooh);
+            entries.UpdateField(StringTable.ains(1114687395), AppSettings.ReportMerchantName);
+            entries.UpdateField(StringTable.ains(1114686545), AppSettings.ReportMerchantCode);
+            entries.UpdateField(StringTable.ains(1114686543), AppSettings.ReportOperatorName);
         }
         else
         {

@@ -108,11 +108,11 @@ public sealed class ReportForm24 : XtraForm
 		this.reportList.SetSelectedFolder(initialDirectory);
 		this.reportList.SetEditEnabled(true);
 		this.reportList.SetActionsEnabled(true);
-		this.reportList.SetSeparator(AppSettings.aolf);
+		this.reportList.SetSeparator(AppSettings.ReportFileSuffix);
 		this.reportList.ReloadItems();
 		// Editing and actions, enabled just above, are switched off again when aohy is false or
 		// the mode is restricted; either condition alone is enough.
-		if (!AppSettings.aohy)
+		if (!AppSettings.AllowReportListEdit)
 		{
 			this.reportList.SetEditEnabled(false);
 			this.reportList.SetActionsEnabled(false);
@@ -123,8 +123,8 @@ public sealed class ReportForm24 : XtraForm
 			this.reportList.SetActionsEnabled(false);
 		}
 		this.reportList.Anchor = (AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
-		this.reportList.MaximumSize = new System.Drawing.Size(AppSettings.aohg, AppSettings.aohh);
-		this.reportList.MinimumSize = new System.Drawing.Size(AppSettings.aohi, AppSettings.aohj);
+		this.reportList.MaximumSize = new System.Drawing.Size(AppSettings.ReportSelectorMaxWidth, AppSettings.ReportSelectorMaxHeight);
+		this.reportList.MinimumSize = new System.Drawing.Size(AppSettings.ReportSelectorMinWidth, AppSettings.ReportSelectorMinHeight);
 		this.filterGroup.Height = this.reportList.Height + 8;
 		// This raises the designer limit of 100 to 200; the designer minimum of 3 still applies.
 		this.topCountSpin.Properties.MaxValue = new decimal(200);
@@ -139,11 +139,11 @@ public sealed class ReportForm24 : XtraForm
 	private string BuildQuery()
 	{
 		string text = string.Empty;
-		if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+		if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
 		{
 			text = this.BuildCombinedQuery();
 		}
-		else if (AppSettings.aoop == AppSettings.PostingMode.Simple)
+		else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Simple)
 		{
 			text = this.BuildSimpleQuery();
 		}
@@ -263,21 +263,21 @@ public sealed class ReportForm24 : XtraForm
 		EntryTable entryTable = new EntryTable();
 		// The header shows the period text built from both dates in the same format.
 		string value2 = StringTable.ains(1114687390) + this.dateFrom.ToString(StringTable.ains(1114852590)) + StringTable.ains(1114680792) + this.dateTo.ToString(StringTable.ains(1114852590));
-		if (AppSettings.aome)
+		if (AppSettings.UseReportStoreName)
 		{
-			entryTable.UpdateField(StringTable.ains(1114687375), AppSettings.aooi);
+			entryTable.UpdateField(StringTable.ains(1114687375), AppSettings.ReportStoreName);
 		}
 		else
 		{
 			entryTable.UpdateField(StringTable.ains(1114687375), AppSettingsCache.GetValue2(StringTable.ains(1114687412)));
 		}
-		// When aomd is false, an extra field, 1114686571, is filled that the other branch leaves
+		// When UseReportMerchantFields is false, an extra field, 1114686571, is filled that the other branch leaves
 		// unset.
-		if (AppSettings.aomd)
+		if (AppSettings.UseReportMerchantFields)
 		{
-			entryTable.UpdateField(StringTable.ains(1114687395), AppSettings.aoof);
-			entryTable.UpdateField(StringTable.ains(1114686545), AppSettings.aoog);
-			entryTable.UpdateField(StringTable.ains(1114686543), AppSettings.aooh);
+			entryTable.UpdateField(StringTable.ains(1114687395), AppSettings.ReportMerchantName);
+			entryTable.UpdateField(StringTable.ains(1114686545), AppSettings.ReportMerchantCode);
+			entryTable.UpdateField(StringTable.ains(1114686543), AppSettings.ReportOperatorName);
 		}
 		else
 		{

@@ -85,12 +85,12 @@ public sealed class ReportForm25 : DevExpress.XtraEditors.XtraForm
         this.documentViewer1.SetSelectedFolder(_logo);
         this.documentViewer1.SetEditEnabled(true);
         this.documentViewer1.SetActionsEnabled(true);
-        this.documentViewer1.SetSeparator(AppSettings.aolf);
+        this.documentViewer1.SetSeparator(AppSettings.ReportFileSuffix);
         this.documentViewer1.ReloadItems();
 
         // Either this setting or template mode turns off editing and actions in the viewer. The
         // two checks are independent, and either one is enough.
-        if (!AppSettings.aohy)
+        if (!AppSettings.AllowReportListEdit)
         {
             this.documentViewer1.SetEditEnabled(false);
             this.documentViewer1.SetActionsEnabled(false);
@@ -103,8 +103,8 @@ public sealed class ReportForm25 : DevExpress.XtraEditors.XtraForm
         }
 
         this.documentViewer1.Anchor = (AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
-        this.documentViewer1.MaximumSize = new System.Drawing.Size(AppSettings.aohg, AppSettings.aohh);
-        this.documentViewer1.MinimumSize = new System.Drawing.Size(AppSettings.aohi, AppSettings.aohj);
+        this.documentViewer1.MaximumSize = new System.Drawing.Size(AppSettings.ReportSelectorMaxWidth, AppSettings.ReportSelectorMaxHeight);
+        this.documentViewer1.MinimumSize = new System.Drawing.Size(AppSettings.ReportSelectorMinWidth, AppSettings.ReportSelectorMinHeight);
 
         // The group box height follows the viewer height plus an 8-pixel margin. The min and max
         // sizes set just above are applied first.
@@ -261,26 +261,26 @@ public sealed class ReportForm25 : DevExpress.XtraEditors.XtraForm
 
         // When this flag is set, the field comes from AppSettings. Otherwise it is read from the
         // settings cache.
-        if (AppSettings.aome)
+        if (AppSettings.UseReportStoreName)
         {
-            entryTable.UpdateField(StringTable.ains(1114687375), AppSettings.aooi);
+            entryTable.UpdateField(StringTable.ains(1114687375), AppSettings.ReportStoreName);
         }
         else
         {
             entryTable.UpdateField(StringTable.ains(1114687375), AppSettingsCache.GetValue2(StringTable.ains(1114687412)));
         }
 
-        if (AppSettings.aomd)
+        if (AppSettings.UseReportMerchantFields)
         {
-            entryTable.UpdateField(StringTable.ains(1114687395), AppSettings.aoof);
-            entryTable.UpdateField(StringTable.ains(1114686545), AppSettings.aoog);
-            entryTable.UpdateField(StringTable.ains(1114686543), AppSettings.aooh);
+            entryTable.UpdateField(StringTable.ains(1114687395), AppSettings.ReportMerchantName);
+            entryTable.UpdateField(StringTable.ains(1114686545), AppSettings.ReportMerchantCode);
+            entryTable.UpdateField(StringTable.ains(1114686543), AppSettings.ReportOperatorName);
         }
         else
         {
             entryTable.UpdateField(StringTable.ains(1114687395), AppSettingsCache.GetValue2(StringTable.ains(1114686585)));
             // This extra field is set only in the cache branch, so it is missing from the header
-            // table when aomd is true.
+            // table when UseReportMerchantFields is true.
             entryTable.UpdateField(StringTable.ains(1114686571), AppSettingsCache.GetValue2(StringTable.ains(1114686489)));
             entryTable.UpdateField(StringTable.ains(1114686545), AppSettingsCache.GetValue2(StringTable.ains(1114686475)));
             entryTable.UpdateField(StringTable.ains(1114686543), AppSettingsCache.GetValue2(StringTable.ains(1114686522)));

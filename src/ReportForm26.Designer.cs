@@ -48,7 +48,7 @@ partial class ReportForm26
         this.dtFrom = new DevExpress.XtraEditors.DateEdit();
         this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
         this.labelControl9 = new DevExpress.XtraEditors.LabelControl();
-        this.pnl = new ImageListEditor();
+        this.imageListEditor = new ImageListEditor();
         this.imageCollection1 = new DevExpress.Utils.ImageCollection(this.components);
         this.sbFrom = new DevExpress.XtraEditors.SimpleButton();
         ((System.ComponentModel.ISupportInitialize)(this.txtTo.Properties)).BeginInit();
@@ -295,21 +295,21 @@ partial class ReportForm26
         // 
         // pnl
         // 
-        this.pnl.SetEditEnabled(true);
-        this.pnl.SetActionsEnabled(true);
-        this.pnl.SetDatabasePath("");
-        this.pnl.SetOwner("");
-        this.pnl.Location = new System.Drawing.Point(453, 20);
-        this.pnl.Name = "pnl";
-        this.pnl.SetSeparator(StringTable.ains(1114677127));
-        this.pnl.Size = new System.Drawing.Size(414, 306);
-        this.pnl.SetSelectedFolder("");
-        this.pnl.SetKind(StringTable.ains(1114673178));
-        this.pnl.TabIndex = 1;
-        this.pnl.AddChosenHandler(new System.EventHandler(this.pnl_PreviewRequested));
-        this.pnl.AddOpenedHandler(new System.EventHandler(this.pnl_PrintRequested));
-        this.pnl.AddEditedHandler(new System.EventHandler(this.pnl_ShowRequested));
-        this.pnl.AddCancelledHandler(new System.EventHandler(this.pnl_CloseRequested));
+        this.imageListEditor.SetEditEnabled(true);
+        this.imageListEditor.SetActionsEnabled(true);
+        this.imageListEditor.SetDatabasePath("");
+        this.imageListEditor.SetOwner("");
+        this.imageListEditor.Location = new System.Drawing.Point(453, 20);
+        this.imageListEditor.Name = "pnl";
+        this.imageListEditor.SetSeparator(StringTable.ains(1114677127));
+        this.imageListEditor.Size = new System.Drawing.Size(414, 306);
+        this.imageListEditor.SetSelectedFolder("");
+        this.imageListEditor.SetKind(StringTable.ains(1114673178));
+        this.imageListEditor.TabIndex = 1;
+        this.imageListEditor.AddChosenHandler(new System.EventHandler(this.pnl_PreviewRequested));
+        this.imageListEditor.AddOpenedHandler(new System.EventHandler(this.pnl_PrintRequested));
+        this.imageListEditor.AddEditedHandler(new System.EventHandler(this.pnl_ShowRequested));
+        this.imageListEditor.AddCancelledHandler(new System.EventHandler(this.pnl_CloseRequested));
         // 
         // imageCollection1
         // 
@@ -322,7 +322,7 @@ partial class ReportForm26
         this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.ClientSize = new System.Drawing.Size(988, 351);
-        this.Controls.Add(this.pnl);
+        this.Controls.Add(this.imageListEditor);
         this.Controls.Add(this.grpSetting);
         this.Name = "ReportForm26";
         this.Text = "Monitoring";
@@ -366,6 +366,6 @@ partial class ReportForm26
     private DevExpress.XtraEditors.LookUpEdit cmbItemCode;
     private DevExpress.XtraEditors.LabelControl labelControl5;
     private DevExpress.XtraEditors.ComboBoxEdit cbChain;
-    private ImageListEditor pnl;
+    private ImageListEditor imageListEditor;
     private DevExpress.Utils.ImageCollection imageCollection1;
 }

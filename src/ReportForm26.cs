@@ -54,34 +54,34 @@ public sealed partial class ReportForm26 : DevExpress.XtraEditors.XtraForm
         string htmlFile = System.Windows.Forms.Application.StartupPath +
             StringTable.ains(1115033603);
 
-        pnl.SetDatabasePath(headerStyle);
-        pnl.SetOwner(reportTitle);
-        pnl.SetSelectedFolder(htmlFile);
-        pnl.SetEditEnabled(true);
-        pnl.SetActionsEnabled(true);
-        pnl.SetSeparator(AppSettings.aolf);
-        pnl.ReloadItems();
+        imageListEditor.SetDatabasePath(headerStyle);
+        imageListEditor.SetOwner(reportTitle);
+        imageListEditor.SetSelectedFolder(htmlFile);
+        imageListEditor.SetEditEnabled(true);
+        imageListEditor.SetActionsEnabled(true);
+        imageListEditor.SetSeparator(AppSettings.ReportFileSuffix);
+        imageListEditor.ReloadItems();
         // Either this setting or the Basic license level below turns editing and actions off,
         // overriding the true values set above.
-        if (!AppSettings.aohy)
+        if (!AppSettings.AllowReportListEdit)
         {
-            pnl.SetEditEnabled(false);
-            pnl.SetActionsEnabled(false);
+            imageListEditor.SetEditEnabled(false);
+            imageListEditor.SetActionsEnabled(false);
         }
 
         if (AppState.CurrentMode == AppState.LicenseLevel.Basic)
         {
-            pnl.SetEditEnabled(false);
-            pnl.SetActionsEnabled(false);
+            imageListEditor.SetEditEnabled(false);
+            imageListEditor.SetActionsEnabled(false);
         }
         
-        pnl.Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right;
-        pnl.MaximumSize = new Size(AppSettings.aohg, AppSettings.aohh);
-        pnl.MinimumSize = new Size(AppSettings.aohi, AppSettings.aohj);
+        imageListEditor.Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right;
+        imageListEditor.MaximumSize = new Size(AppSettings.ReportSelectorMaxWidth, AppSettings.ReportSelectorMaxHeight);
+        imageListEditor.MinimumSize = new Size(AppSettings.ReportSelectorMinWidth, AppSettings.ReportSelectorMinHeight);
 
         // The settings group follows the panel height with an 8-pixel margin. It is set after
         // ReloadItems and the size limits so it uses the final height.
-        grpSetting.Height = pnl.Height + 8;
+        grpSetting.Height = imageListEditor.Height + 8;
     }
 
     private void ReadPeriod()
@@ -183,20 +183,20 @@ public sealed partial class ReportForm26 : DevExpress.XtraEditors.XtraForm
 
         // Each header field comes either from AppSettings or from the settings cache, depending on
         // the flag.
-        if (AppSettings.aome)
+        if (AppSettings.UseReportStoreName)
         {
-            entries.UpdateField(StringTable.ains(1114687375), AppSettings.aooi);
+            entries.UpdateField(StringTable.ains(1114687375), AppSettings.ReportStoreName);
         }
         else
         {
             entries.UpdateField(StringTable.ains(1114687375), AppSettingsCache.GetValue2(StringTable.ains(1114687412)));
         }
 
-        if (AppSettings.aomd)
+        if (AppSettings.UseReportMerchantFields)
         {
-            entries.UpdateField(StringTable.ains(1114687395), AppSettings.aoof);
-            entries.UpdateField(StringTable.ains(1114686545), AppSettings.aoog);
-            entries.UpdateField(StringTable.ains(1114686543), AppSettings.aooh);
+            entries.UpdateField(StringTable.ains(1114687395), AppSettings.ReportMerchantName);
+            entries.UpdateField(StringTable.ains(1114686545), AppSettings.ReportMerchantCode);
+            entries.UpdateField(StringTable.ains(1114686543), AppSettings.ReportOperatorName);
         }
         else
         {
@@ -302,25 +302,25 @@ public sealed partial class ReportForm26 : DevExpress.XtraEditors.XtraForm
     {
         // The path is read before the data is prepared, and both come from the panel's current
         // selection.
-        string reportPath = pnl.GetFullSelectedPath();
+        string reportPath = imageListEditor.GetFullSelectedPath();
 
-        PrepareReport(pnl.GetSelectedValue());
+        PrepareReport(imageListEditor.GetSelectedValue());
         ControlBinder.ShowReportWindow(reportPath, reportData);
     }
 
     private void pnl_PrintRequested(object sender, EventArgs e)
     {
-        string reportPath = pnl.GetFullSelectedPath();
+        string reportPath = imageListEditor.GetFullSelectedPath();
 
-        PrepareReport(pnl.GetSelectedValue());
+        PrepareReport(imageListEditor.GetSelectedValue());
         ControlBinder.PrintReport(reportPath, reportData);
     }
 
     private void pnl_PreviewRequested(object sender, EventArgs e)
     {
-        string reportPath = pnl.GetFullSelectedPath();
+        string reportPath = imageListEditor.GetFullSelectedPath();
 
-        PrepareReport(pnl.GetSelectedValue());
+        PrepareReport(imageListEditor.GetSelectedValue());
         ControlBinder.ShowPreviewWindow(reportPath, reportData);
     }
 }

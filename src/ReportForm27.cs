@@ -102,12 +102,12 @@ public sealed class ReportForm27 : XtraForm
         reportSelector.SetSelectedFolder(reportFolder);
         reportSelector.SetEditEnabled(true);
         reportSelector.SetActionsEnabled(true);
-        reportSelector.SetSeparator(AppSettings.aolf);
+        reportSelector.SetSeparator(AppSettings.ReportFileSuffix);
         reportSelector.ReloadItems();
 
         // Editing and actions stay enabled only when this setting allows them and the license mode
         // is not VanillaAccounting. Either condition alone turns both off.
-        if (!AppSettings.aohy)
+        if (!AppSettings.AllowReportListEdit)
         {
             reportSelector.SetEditEnabled(false);
             reportSelector.SetActionsEnabled(false);
@@ -119,8 +119,8 @@ public sealed class ReportForm27 : XtraForm
         }
 
         reportSelector.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
-        reportSelector.MaximumSize = new System.Drawing.Size(AppSettings.aohg, AppSettings.aohh);
-        reportSelector.MinimumSize = new System.Drawing.Size(AppSettings.aohi, AppSettings.aohj);
+        reportSelector.MaximumSize = new System.Drawing.Size(AppSettings.ReportSelectorMaxWidth, AppSettings.ReportSelectorMaxHeight);
+        reportSelector.MinimumSize = new System.Drawing.Size(AppSettings.ReportSelectorMinWidth, AppSettings.ReportSelectorMinHeight);
         // The group box follows the selector's height after its size limits apply, plus an 8-pixel
         // margin.
         groupBox.Height = reportSelector.Height + 8;
@@ -629,9 +629,9 @@ public sealed class ReportForm27 : XtraForm
         // This period text uses endDate as PrepareReportData set it, at the end of the chosen day.
         string period = StringTable.ains(1114687390) + beginDate.ToString(StringTable.ains(1114852590)) + StringTable.ains(1114680792) + endDate.ToString(StringTable.ains(1114852590));
 
-        if (AppSettings.aome)
+        if (AppSettings.UseReportStoreName)
         {
-            entries.UpdateField(StringTable.ains(1114687375), AppSettings.aooi);
+            entries.UpdateField(StringTable.ains(1114687375), AppSettings.ReportStoreName);
         }
         else
         {
@@ -639,11 +639,11 @@ public sealed class ReportForm27 : XtraForm
         }
 
         // This branch fills one field fewer than the else branch does.
-        if (AppSettings.aomd)
+        if (AppSettings.UseReportMerchantFields)
         {
-            entries.UpdateField(StringTable.ains(1114687395), AppSettings.aoof);
-            entries.UpdateField(StringTable.ains(1114686545), AppSettings.aoog);
-            entries.UpdateField(StringTable.ains(1114686543), AppSettings.aooh);
+            entries.UpdateField(StringTable.ains(1114687395), AppSettings.ReportMerchantName);
+            entries.UpdateField(StringTable.ains(1114686545), AppSettings.ReportMerchantCode);
+            entries.UpdateField(StringTable.ains(1114686543), AppSettings.ReportOperatorName);
         }
         else
         {

@@ -72,14 +72,14 @@ public sealed partial class ReportForm3 : DevExpress.XtraEditors.XtraForm
         reportViewer1.SetSelectedFolder(reportpath);
         reportViewer1.SetEditEnabled(true);
         reportViewer1.SetActionsEnabled(true);
-        reportViewer1.SetSeparator(AppSettings.aolf);
+        reportViewer1.SetSeparator(AppSettings.ReportFileSuffix);
         // Items are reloaded only after the path, owner, folder and separator are set, since the
         // list depends on them.
         reportViewer1.ReloadItems();
 
         // Editing and actions are switched off when this setting is off or when the license is
         // limited; either condition alone is enough.
-        if (!AppSettings.aohy)
+        if (!AppSettings.AllowReportListEdit)
         {
             reportViewer1.SetEditEnabled(false);
             reportViewer1.SetActionsEnabled(false);
@@ -92,8 +92,8 @@ public sealed partial class ReportForm3 : DevExpress.XtraEditors.XtraForm
         }
 
         reportViewer1.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-        reportViewer1.MaximumSize = new System.Drawing.Size(AppSettings.aohg, AppSettings.aohh);
-        reportViewer1.MinimumSize = new System.Drawing.Size(AppSettings.aohi, AppSettings.aohj);
+        reportViewer1.MaximumSize = new System.Drawing.Size(AppSettings.ReportSelectorMaxWidth, AppSettings.ReportSelectorMaxHeight);
+        reportViewer1.MinimumSize = new System.Drawing.Size(AppSettings.ReportSelectorMinWidth, AppSettings.ReportSelectorMinHeight);
 
         // The group box height follows the viewer height so the two panels line up.
         this.groupBox1.Height = this.reportViewer1.Height + 8;
@@ -217,20 +217,20 @@ public sealed partial class ReportForm3 : DevExpress.XtraEditors.XtraForm
 
         // Each group of header fields comes either from application settings or from the settings
         // cache, depending on the flag.
-        if (AppSettings.aome)
+        if (AppSettings.UseReportStoreName)
         {
-            mastershift.UpdateField(StringTable.ains(1114687375), AppSettings.aooi);
+            mastershift.UpdateField(StringTable.ains(1114687375), AppSettings.ReportStoreName);
         }
         else
         {
             mastershift.UpdateField(StringTable.ains(1114687375), AppSettingsCache.GetValue2(StringTable.ains(1114687412)));
         }
 
-        if (AppSettings.aomd)
+        if (AppSettings.UseReportMerchantFields)
         {
-            mastershift.UpdateField(StringTable.ains(1114687395), AppSettings.aoof);
-            mastershift.UpdateField(StringTable.ains(1114686545), AppSettings.aoog);
-            mastershift.UpdateField(StringTable.ains(1114686543), AppSettings.aooh);
+            mastershift.UpdateField(StringTable.ains(1114687395), AppSettings.ReportMerchantName);
+            mastershift.UpdateField(StringTable.ains(1114686545), AppSettings.ReportMerchantCode);
+            mastershift.UpdateField(StringTable.ains(1114686543), AppSettings.ReportOperatorName);
         }
         else
         {

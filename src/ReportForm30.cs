@@ -21,5 +21,5 @@ public sealed class ReportForm30 : ValueDialogBase
     }
 
     /// <summary>Redraws the window; the program calls it on the open ones after a save.</summary>
-    public void avvd() { this.Refresh(); }
+    public void RefreshView() { this.Refresh(); }
 }

@@ -145,7 +145,7 @@ public sealed class ReportForm4 : XtraForm {
 
 
 
-        imageListEditor.SetSeparator(AppSettings.aolf);
+        imageListEditor.SetSeparator(AppSettings.ReportFileSuffix);
 
 
 
@@ -157,7 +157,7 @@ public sealed class ReportForm4 : XtraForm {
 
         // Editing and actions are first turned on, then turned off again if this setting is false
         // or the licence is in Demo mode. Keep these checks after the calls that turn them on.
-        if (AppSettings.aohy == false) {
+        if (AppSettings.AllowReportListEdit == false) {
 
             imageListEditor.SetEditEnabled(false);
 
@@ -179,9 +179,9 @@ public sealed class ReportForm4 : XtraForm {
 
         imageListEditor.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right)));
 
-        imageListEditor.MaximumSize = new System.Drawing.Size(AppSettings.aohg, AppSettings.aohh);
+        imageListEditor.MaximumSize = new System.Drawing.Size(AppSettings.ReportSelectorMaxWidth, AppSettings.ReportSelectorMaxHeight);
 
-        imageListEditor.MinimumSize = new System.Drawing.Size(AppSettings.aohi, AppSettings.aohj);
+        imageListEditor.MinimumSize = new System.Drawing.Size(AppSettings.ReportSelectorMinWidth, AppSettings.ReportSelectorMinHeight);
 
 
 
@@ -497,9 +497,9 @@ public sealed class ReportForm4 : XtraForm {
         // a header parameter.
         string xolKey = StringTable.ains(1114687390) + startDateValue.ToString(StringTable.ains(1114852590)) + StringTable.ains(1114680792) + finishDateValue.ToString(StringTable.ains(1114852590));
 
-        if (AppSettings.aome == true) {
+        if (AppSettings.UseReportStoreName == true) {
 
-            pa.UpdateField(StringTable.ains(1114687375), AppSettings.aooi);
+            pa.UpdateField(StringTable.ains(1114687375), AppSettings.ReportStoreName);
 
         } else {
 
@@ -511,13 +511,13 @@ public sealed class ReportForm4 : XtraForm {
 
         // The two branches do not fill the same fields: the cached branch sets one more field than
         // the settings branch.
-        if (AppSettings.aomd == true) {
+        if (AppSettings.UseReportMerchantFields == true) {
 
-            pa.UpdateField(StringTable.ains(1114687395), AppSettings.aoof);
+            pa.UpdateField(StringTable.ains(1114687395), AppSettings.ReportMerchantName);
 
-            pa.UpdateField(StringTable.ains(1114686545), AppSettings.aoog);
+            pa.UpdateField(StringTable.ains(1114686545), AppSettings.ReportMerchantCode);
 
-            pa.UpdateField(StringTable.ains(1114686543), AppSettings.aooh);
+            pa.UpdateField(StringTable.ains(1114686543), AppSettings.ReportOperatorName);
 
         } else {
 

@@ -41,13 +41,13 @@ public sealed class ReportForm7 : DevExpress.XtraEditors.XtraForm {
       reportList.SetSelectedFolder(reportsFolder);
       reportList.SetEditEnabled(true);
       reportList.SetActionsEnabled(true);
-      reportList.SetSeparator(AppSettings.aolf);
+      reportList.SetSeparator(AppSettings.ReportFileSuffix);
 
       reportList.ReloadItems();
 
       // Editing and actions are switched off if either this setting is off or the license is
       // limited. Each check can only disable them, never turn them back on.
-      if (!AppSettings.aohy) {
+      if (!AppSettings.AllowReportListEdit) {
          reportList.SetEditEnabled(false);
          reportList.SetActionsEnabled(false);
       }
@@ -58,8 +58,8 @@ public sealed class ReportForm7 : DevExpress.XtraEditors.XtraForm {
       }
 
       reportList.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right)));
-      reportList.MaximumSize = new System.Drawing.Size(AppSettings.aohg, AppSettings.aohh);
-      reportList.MinimumSize = new System.Drawing.Size(AppSettings.aohi, AppSettings.aohj);
+      reportList.MaximumSize = new System.Drawing.Size(AppSettings.ReportSelectorMaxWidth, AppSettings.ReportSelectorMaxHeight);
+      reportList.MinimumSize = new System.Drawing.Size(AppSettings.ReportSelectorMinWidth, AppSettings.ReportSelectorMinHeight);
 
       // Sizes the filter group from the report list's height so the two line up.
       grpFilters.Height = (int)(reportList.Height + 8);
@@ -162,18 +162,18 @@ public sealed class ReportForm7 : DevExpress.XtraEditors.XtraForm {
 
       // The first field comes either from application settings or from the settings cache,
       // depending on this flag.
-      if (AppSettings.aome) {
-         header.UpdateField(StringTable.ains(1114687375), AppSettings.aooi);
+      if (AppSettings.UseReportStoreName) {
+         header.UpdateField(StringTable.ains(1114687375), AppSettings.ReportStoreName);
       } else {
          header.UpdateField(StringTable.ains(1114687375), AppSettingsCache.GetValue2(StringTable.ains(1114687412))); // 'ComisionistCode'
       }
 
       // Only the cache branch fills the extra field written in the else block, so the header
       // carries different fields in each mode.
-      if (AppSettings.aomd) {
-         header.UpdateField(StringTable.ains(1114687395), AppSettings.aoof);
-         header.UpdateField(StringTable.ains(1114686545), AppSettings.aoog);
-         header.UpdateField(StringTable.ains(1114686543), AppSettings.aooh);
+      if (AppSettings.UseReportMerchantFields) {
+         header.UpdateField(StringTable.ains(1114687395), AppSettings.ReportMerchantName);
+         header.UpdateField(StringTable.ains(1114686545), AppSettings.ReportMerchantCode);
+         header.UpdateField(StringTable.ains(1114686543), AppSettings.ReportOperatorName);
       } else {
          header.UpdateField(StringTable.ains(1114687395), AppSettingsCache.GetValue2(StringTable.ains(1114686585)));
          header.UpdateField(StringTable.ains(1114686571), AppSettingsCache.GetValue2(StringTable.ains(1114686489)));

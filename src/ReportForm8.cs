@@ -138,11 +138,11 @@ public sealed class ReportForm8 : DevExpress.XtraEditors.XtraForm {
         documentOutputPanel.SetSelectedFolder(folder);
         documentOutputPanel.SetEditEnabled(true);
         documentOutputPanel.SetActionsEnabled(true);
-        documentOutputPanel.SetSeparator(AppSettings.aolf);
+        documentOutputPanel.SetSeparator(AppSettings.ReportFileSuffix);
         documentOutputPanel.ReloadItems();
         // The panel's edit and action controls are turned off when the setting is off. In demo
         // mode they are turned off regardless of that setting.
-        if (!AppSettings.aohy) {
+        if (!AppSettings.AllowReportListEdit) {
             documentOutputPanel.SetEditEnabled(false);
             documentOutputPanel.SetActionsEnabled(false);
         }
@@ -151,8 +151,8 @@ public sealed class ReportForm8 : DevExpress.XtraEditors.XtraForm {
             documentOutputPanel.SetActionsEnabled(false);
         }
         documentOutputPanel.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-        documentOutputPanel.MaximumSize = new System.Drawing.Size(AppSettings.aohg, AppSettings.aohh);
-        documentOutputPanel.MinimumSize = new System.Drawing.Size(AppSettings.aohi, AppSettings.aohj);
+        documentOutputPanel.MaximumSize = new System.Drawing.Size(AppSettings.ReportSelectorMaxWidth, AppSettings.ReportSelectorMaxHeight);
+        documentOutputPanel.MinimumSize = new System.Drawing.Size(AppSettings.ReportSelectorMinWidth, AppSettings.ReportSelectorMinHeight);
         // The filter group is sized from the panel height, so it must follow the size limits set
         // above.
         filterGroupBox.Height = documentOutputPanel.Height + 8;
@@ -618,16 +618,16 @@ public sealed class ReportForm8 : DevExpress.XtraEditors.XtraForm {
         string period = StringTable.ains(1114687390) + _dateFrom.ToString(StringTable.ains(1114852590)) + StringTable.ains(1114680792) + _dateTo.ToString(StringTable.ains(1114852590));
         // The name field comes from settings when that flag is set; otherwise it is read from the
         // settings cache.
-        if (AppSettings.aome) {
-            entries.UpdateField(StringTable.ains(1114687375), AppSettings.aooi);
+        if (AppSettings.UseReportStoreName) {
+            entries.UpdateField(StringTable.ains(1114687375), AppSettings.ReportStoreName);
         } else {
             entries.UpdateField(StringTable.ains(1114687375), AppSettingsCache.GetValue2(StringTable.ains(1114687412)));
         }
         // The cache branch writes one more field than the settings branch.
-        if (AppSettings.aomd) {
-            entries.UpdateField(StringTable.ains(1114687395), AppSettings.aoof);
-            entries.UpdateField(StringTable.ains(1114686545), AppSettings.aoog);
-            entries.UpdateField(StringTable.ains(1114686543), AppSettings.aooh);
+        if (AppSettings.UseReportMerchantFields) {
+            entries.UpdateField(StringTable.ains(1114687395), AppSettings.ReportMerchantName);
+            entries.UpdateField(StringTable.ains(1114686545), AppSettings.ReportMerchantCode);
+            entries.UpdateField(StringTable.ains(1114686543), AppSettings.ReportOperatorName);
         } else {
             entries.UpdateField(StringTable.ains(1114687395), AppSettingsCache.GetValue2(StringTable.ains(1114686585)));
             entries.UpdateField(StringTable.ains(1114686571), AppSettingsCache.GetValue2(StringTable.ains(1114686489)));

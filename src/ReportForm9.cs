@@ -54,10 +54,10 @@ public sealed partial class ReportForm9 : DevExpress.XtraEditors.XtraForm {
         // neither switches them back on.
         reportSelector.SetEditEnabled(true);
         reportSelector.SetActionsEnabled(true);
-        reportSelector.SetSeparator(AppSettings.aolf);
+        reportSelector.SetSeparator(AppSettings.ReportFileSuffix);
         reportSelector.ReloadItems();
 
-        if (!AppSettings.aohy) {
+        if (!AppSettings.AllowReportListEdit) {
             reportSelector.SetEditEnabled(false);
             reportSelector.SetActionsEnabled(false);
         }
@@ -68,8 +68,8 @@ public sealed partial class ReportForm9 : DevExpress.XtraEditors.XtraForm {
         }
 
         reportSelector.Anchor = (AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
-        reportSelector.MaximumSize = new Size(AppSettings.aohg, AppSettings.aohh);
-        reportSelector.MinimumSize = new Size(AppSettings.aohi, AppSettings.aohj);
+        reportSelector.MaximumSize = new Size(AppSettings.ReportSelectorMaxWidth, AppSettings.ReportSelectorMaxHeight);
+        reportSelector.MinimumSize = new Size(AppSettings.ReportSelectorMinWidth, AppSettings.ReportSelectorMinHeight);
         // Set after the size limits, so the filter box height follows the selector's clamped
         // height plus 8.
         filterGroupBox.Height = reportSelector.Height + 8;
@@ -141,16 +141,16 @@ public sealed partial class ReportForm9 : DevExpress.XtraEditors.XtraForm {
         // end.
         string pDtHeader = StringTable.ains(1114687390) + dateFrom.ToString(StringTable.ains(1114852590)) + StringTable.ains(1114680792) + dateTo.ToString(StringTable.ains(1114852590));
 
-        if (AppSettings.aome)
-            hpar.UpdateField(StringTable.ains(1114687375), AppSettings.aooi);
+        if (AppSettings.UseReportStoreName)
+            hpar.UpdateField(StringTable.ains(1114687375), AppSettings.ReportStoreName);
         else hpar.UpdateField(StringTable.ains(1114687375), AppSettingsCache.GetValue2(StringTable.ains(1114687412)));
         // Only the second branch writes one extra header field. The other three fields get the
         // same keys in both branches.
-        if (AppSettings.aomd)
+        if (AppSettings.UseReportMerchantFields)
         {
-            hpar.UpdateField(StringTable.ains(1114687395), AppSettings.aoof);
-            hpar.UpdateField(StringTable.ains(1114686545), AppSettings.aoog);
-            hpar.UpdateField(StringTable.ains(1114686543), AppSettings.aooh);
+            hpar.UpdateField(StringTable.ains(1114687395), AppSettings.ReportMerchantName);
+            hpar.UpdateField(StringTable.ains(1114686545), AppSettings.ReportMerchantCode);
+            hpar.UpdateField(StringTable.ains(1114686543), AppSettings.ReportOperatorName);
         }
         else
         {

@@ -30,7 +30,7 @@ internal sealed class ReportLoader {
     this.queryRunner = new QueryRunner(this.connection);
     this.scriptRunner = new ScriptRunner(this.filter, this.connection);
 
-    // The source is opened from path and loaded before any method runs. Every aupz lookup below
+    // The source is opened from path and loaded before any method runs. Every GetTable lookup below
     // reads from this loaded source, not from the database.
     this.sourceFilter.Open(path);
     this.sourceFilter.Connect();
@@ -56,7 +56,7 @@ internal sealed class ReportLoader {
 
     string error = string.Empty;
 
-    if (this.filter.gza(out table, out error) != 0) return result;
+    if (this.filter.Execute(out table, out error) != 0) return result;
 
     decimal total = 0;
 
@@ -91,7 +91,7 @@ internal sealed class ReportLoader {
 
     this.sourceFilter.SetCommand(StringTable.ains(1115419488));
 
-    if (this.sourceFilter.gza(out sourceTable, out error) != 0){
+    if (this.sourceFilter.Execute(out sourceTable, out error) != 0){
       return resolved;
     }
 
@@ -217,7 +217,7 @@ internal sealed class ReportLoader {
         // The table is named again before each queued row, so every row is tied to this table even
         // when scriptRunner was used for another table earlier.
         this.scriptRunner.BeginInsert(tableName);
-        this.scriptRunner.hed(ref writer, row);
+        this.scriptRunner.WriteRow(ref writer, row);
       }
 
     }
@@ -235,7 +235,7 @@ internal sealed class ReportLoader {
   }
 
   /// <summary>
-  /// Uses auqq to check existence instead of a query, so there is no lookup failure path here and
+  /// Uses RecordExists to check existence instead of a query, so there is no lookup failure path here and
   /// errorCode is only 0 or 1. Empty key values are not skipped.
   /// </summary>
   public string ValidateNewEntries(out int errorCode){
@@ -250,7 +250,7 @@ internal sealed class ReportLoader {
 
       if (this.scriptRunner.RecordExists(tableName, StringTable.ains(1114749296), tab)) continue;
       this.scriptRunner.BeginInsert(tableName);
-      this.scriptRunner.hed(ref writer, row);
+      this.scriptRunner.WriteRow(ref writer, row);
     }
 
     errorCode = 0;
@@ -289,7 +289,7 @@ internal sealed class ReportLoader {
 
       if (lookup.Rows.Count == 0 && !tab.Equals(string.Empty)){
         this.scriptRunner.BeginInsert(tableName);
-        this.scriptRunner.hed(ref writer, row);
+        this.scriptRunner.WriteRow(ref writer, row);
       }
 
     }
@@ -330,7 +330,7 @@ internal sealed class ReportLoader {
 
       if (lookup.Rows.Count == 0 && !tab.Equals(string.Empty)){
         this.scriptRunner.BeginInsert(tableName);
-        this.scriptRunner.hed(ref writer, row);
+        this.scriptRunner.WriteRow(ref writer, row);
       }
 
     }
@@ -373,7 +373,7 @@ internal sealed class ReportLoader {
 
       if (lookup.Rows.Count == 0 && !tab.Equals(string.Empty)){
         this.scriptRunner.BeginInsert(tableName);
-        this.scriptRunner.hed(ref writer, row);
+        this.scriptRunner.WriteRow(ref writer, row);
       }
 
     }
@@ -414,7 +414,7 @@ internal sealed class ReportLoader {
 
       if (lookup.Rows.Count == 0 && !tab.Equals(string.Empty)){
         this.scriptRunner.BeginInsert(tableName);
-        this.scriptRunner.hed(ref writer, row);
+        this.scriptRunner.WriteRow(ref writer, row);
       }
 
     }
@@ -455,7 +455,7 @@ internal sealed class ReportLoader {
 
       if (lookup.Rows.Count == 0 && !tab.Equals(string.Empty)){
         this.scriptRunner.BeginInsert(tableName);
-        this.scriptRunner.hed(ref writer, row);
+        this.scriptRunner.WriteRow(ref writer, row);
       }
 
     }
@@ -471,7 +471,7 @@ internal sealed class ReportLoader {
   }
 
   /// <summary>
-  /// Same pattern as ValidateNewEntries: rows already present per auqq are skipped, and the rest
+  /// Same pattern as ValidateNewEntries: rows already present per RecordExists are skipped, and the rest
   /// are queued without an empty-key check.
   /// </summary>
   public string ValidateSeptenaryEntries(out int errorCode){
@@ -489,7 +489,7 @@ internal sealed class ReportLoader {
 
       if (this.scriptRunner.RecordExists(StringTable.ains(1114743022), StringTable.ains(1114749281), tab)) continue;
       this.scriptRunner.BeginInsert(tableName);
-      this.scriptRunner.hed(ref writer, row);
+      this.scriptRunner.WriteRow(ref writer, row);
     }
 
     errorCode = 0;
@@ -536,7 +536,7 @@ internal sealed class ReportLoader {
       if (!this.scriptRunner.RecordExists(tableName, StringTable.ains(1114663214), tab)) {
         this.scriptRunner.BeginInsert(tableName);
         this.scriptRunner.SetValues(values);
-        this.scriptRunner.hed(ref writer, row);
+        this.scriptRunner.WriteRow(ref writer, row);
 
       } else {   //Exists
         
@@ -548,7 +548,7 @@ internal sealed class ReportLoader {
         this.scriptRunner.BeginUpdate(tableName, keys, emptyValues);
 
         this.scriptRunner.SetValues(values);
-        this.scriptRunner.hed(ref writer, row);
+        this.scriptRunner.WriteRow(ref writer, row);
       }
     }
 
@@ -571,7 +571,7 @@ internal sealed class ReportLoader {
 
   /// <summary>
   /// First runs a fixed statement once for each field name in the source, then inserts or updates
-  /// each binding row by its id. The statements run immediately through awbh, before any row is
+  /// each binding row by its id. The statements run immediately through Execute, before any row is
   /// queued.
   /// </summary>
   public string SyncFirstCategory(out int errorCode){
@@ -599,7 +599,7 @@ internal sealed class ReportLoader {
     string bindingList = StringTable.ains(1115418819);
     System.Data.DataTable bindingListDt = this.sourceFilter.GetTable(bindingList);
 
-    // Checked only after the field loop has run, so the awbh statements above have already
+    // Checked only after the field loop has run, so the Execute statements above have already
     // executed even when the method returns 2 here.
     if (bindingListDt == null){
       errorCode = 2;
@@ -623,7 +623,7 @@ internal sealed class ReportLoader {
       // No match means a new row. Otherwise the row is queued against the existing id.
       if (lookup.Rows.Count == 0){
         this.scriptRunner.BeginInsert(tableName);
-        this.scriptRunner.hed(ref writer, row);
+        this.scriptRunner.WriteRow(ref writer, row);
       }else {   //Exists
 
         Dictionary<string, string> keys = new Dictionary<string, string>();
@@ -631,7 +631,7 @@ internal sealed class ReportLoader {
         string[] emptyValues = new string[] { string.Empty };
         this.scriptRunner.BeginUpdate(tableName, keys, emptyValues);
 
-        this.scriptRunner.hed(ref writer, row);
+        this.scriptRunner.WriteRow(ref writer, row);
       }
     }
 
@@ -692,14 +692,14 @@ internal sealed class ReportLoader {
 
       if (lookup.Rows.Count == 0){
         this.scriptRunner.BeginInsert(tableName);
-        this.scriptRunner.hed(ref writer, row);
+        this.scriptRunner.WriteRow(ref writer, row);
       }else {   //Exists
 
         Dictionary<string, string> keys = new Dictionary<string, string>();
         keys.Add(StringTable.ains(1114644440), bindingId);
         string[] emptyValues = new string[] { string.Empty };
         this.scriptRunner.BeginUpdate(tableName, keys, emptyValues);
-        this.scriptRunner.hed(ref writer, row);
+        this.scriptRunner.WriteRow(ref writer, row);
       }
     }
 
@@ -760,14 +760,14 @@ internal sealed class ReportLoader {
 
       if (lookup.Rows.Count == 0){
         this.scriptRunner.BeginInsert(tableName);
-        this.scriptRunner.hed(ref writer, row);
+        this.scriptRunner.WriteRow(ref writer, row);
       }else {   //Exists
         
         Dictionary<string, string> keys = new Dictionary<string, string>();
         keys.Add(StringTable.ains(1114644440), bindingId);
         string[] emptyValues = new string[] { string.Empty };
         this.scriptRunner.BeginUpdate(tableName, keys, emptyValues);
-        this.scriptRunner.hed(ref writer, row);
+        this.scriptRunner.WriteRow(ref writer, row);
       }
     }
 
@@ -828,7 +828,7 @@ internal sealed class ReportLoader {
 
       if (lookup.Rows.Count == 0){
         this.scriptRunner.BeginInsert(tableName);
-        this.scriptRunner.hed(ref writer, row);
+        this.scriptRunner.WriteRow(ref writer, row);
       }else {   //Exists
 
         Dictionary<string, string> keys = new Dictionary<string, string>();
@@ -836,7 +836,7 @@ internal sealed class ReportLoader {
         string[] emptyValues = new string[] { string.Empty };
         this.scriptRunner.BeginUpdate(tableName, keys, emptyValues);
 
-        this.scriptRunner.hed(ref writer, row);
+        this.scriptRunner.WriteRow(ref writer, row);
       }
     }
 

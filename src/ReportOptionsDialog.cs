@@ -25,5 +25,5 @@ public sealed class ReportOptionsDialog : ValueDialogBase
     public int amlf() { return this.StoredInt("amlf"); }
 
     /// <summary>Shows the window; 1 when the user confirmed the batch size with OK.</summary>
-    public int amlg() { return this.ShowValues(); }
+    public int ShowAndGetResult() { return this.ShowValues(); }
 }

@@ -45,7 +45,7 @@ internal sealed class ReportPrintJob
             return;
         }
         string reportPath = string.Empty;
-        // aokl picks the template: "是", "否" or "自定义". Any other value leaves the path empty, so
+        // DocOrientation picks the template: "是", "否" or "自定义". Any other value leaves the path empty, so
         // the file check fails and the missing-report message is shown.
         if (AppSettings.DocOrientation.Equals("是"))
         {
@@ -73,25 +73,25 @@ internal sealed class ReportPrintJob
         ReportEngine.Run("共打印:", false);
         // Store and merchant text goes through EscapeQuotes, while the contact and date arguments
         // below are passed unescaped.
-        if (AppSettings.aome)
+        if (AppSettings.UseReportStoreName)
         {
-            ReportEngine.OpenDataSource("门店名", AppSettingsCache.EscapeQuotes(AppSettings.aooi));
+            ReportEngine.OpenDataSource("门店名", AppSettingsCache.EscapeQuotes(AppSettings.ReportStoreName));
         }
         else
         {
             ReportEngine.OpenDataSource("门店名", AppSettingsCache.EscapeQuotes(AppSettingsCache.GetValue2("门店名")));
         }
 
-        if (AppSettings.aomd)
+        if (AppSettings.UseReportMerchantFields)
         {
-            ReportEngine.OpenDataSource("商户名", AppSettingsCache.EscapeQuotes(AppSettings.aoof));
+            ReportEngine.OpenDataSource("商户名", AppSettingsCache.EscapeQuotes(AppSettings.ReportMerchantName));
             // When the AppSettings merchant fields are used, the merchant type is left blank instead of
             // being taken from settings.
             ReportEngine.OpenDataSource("商户类型", string.Empty);
-            ReportEngine.OpenDataSource("商户代码", AppSettingsCache.EscapeQuotes(AppSettings.aoog));
-            ReportEngine.OpenDataSource("经营方名称", AppSettingsCache.EscapeQuotes(AppSettings.aooh));
-            ReportEngine.OpenDataSource("经营方类型", AppSettingsCache.EscapeQuotes(AppSettings.aooj));
-            ReportEngine.OpenDataSource("经营方代码", AppSettingsCache.EscapeQuotes(AppSettings.aook));
+            ReportEngine.OpenDataSource("商户代码", AppSettingsCache.EscapeQuotes(AppSettings.ReportMerchantCode));
+            ReportEngine.OpenDataSource("经营方名称", AppSettingsCache.EscapeQuotes(AppSettings.ReportOperatorName));
+            ReportEngine.OpenDataSource("经营方类型", AppSettingsCache.EscapeQuotes(AppSettings.ReportOperatorType));
+            ReportEngine.OpenDataSource("经营方代码", AppSettingsCache.EscapeQuotes(AppSettings.ReportOperatorCode));
         }
         else
         {

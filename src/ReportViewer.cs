@@ -42,7 +42,7 @@ public sealed class ReportViewer : XtraForm
     }
 
     /// <summary>Shows the filled report's preview and waits until the user closes it.</summary>
-    public void arpy()
+    public void ShowPreview()
     {
         this.LoadReport();
         this.report.ShowPreviewDialog();

@@ -337,9 +337,6 @@ internal sealed class ScriptRunner
 
     #region Other names the callers use
 
-    public int hed(out string error) { return Run(out error); }
-    public void hed(ref RecordWriter3 writer, DataRow row) { WriteRow(ref writer, row); }
-
     #endregion
 
     /// <summary>

@@ -82,7 +82,7 @@ public sealed class SelectionForm : XtraForm
 		string query = string.Empty;
 		// The comparison is exact and case-sensitive, so any other value takes the second query
 		// and also gets the extra parameter below.
-		if (AppSettings.aong == "phamacy")
+		if (AppSettings.BusinessKind == "phamacy")
 		{
 			query = StringTable.ains(1115447688);
 		}
@@ -92,7 +92,7 @@ public sealed class SelectionForm : XtraForm
 		}
 		this.queryRunner = new QueryRunner(ConfigValues.Session);
 		this.queryRunner.SetSql(query);
-		if (AppSettings.aong != "phamacy")
+		if (AppSettings.BusinessKind != "phamacy")
 		{
 			this.queryRunner.AddParameter(StringTable.ains(1115298206), ValueConverter.GetMachineName());
 		}

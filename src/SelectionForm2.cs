@@ -39,7 +39,7 @@ public sealed class SelectionForm2 : DevExpress.XtraEditors.XtraForm
             InitColumns();
         }
 
-        ValueConverter.aopc(0u);
+        ValueConverter.RoundAmount(0u);
 
         permissionChecker = new PermissionChecker();
         appDataService = new AppDataService(ConfigValues.Session);
@@ -64,7 +64,7 @@ public sealed class SelectionForm2 : DevExpress.XtraEditors.XtraForm
 
         TopMost = true;
 
-        ValueConverter.aopc(0u);
+        ValueConverter.RoundAmount(0u);
 
         permissionChecker = new PermissionChecker();
         appDataService = new AppDataService(ConfigValues.Session);

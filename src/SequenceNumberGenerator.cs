@@ -81,7 +81,7 @@ internal sealed class SequenceNumberGenerator
 
         if (anaReader.Rows.Count > 0)
         {
-            lngMax = ValueConverter.awcv(anaReader.Rows[0][StringTable.ains(1114752562)]);
+            lngMax = ValueConverter.ToInt64(anaReader.Rows[0][StringTable.ains(1114752562)]);
             lngMax++;
         }
 

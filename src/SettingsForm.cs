@@ -147,7 +147,7 @@ public sealed class SettingsForm : XtraForm
     private void _prosesData()
     {
         // These two calls come before the per-control values and sit outside the try block, so an
-        // exception from them or from any aoco call below reaches the caller of the Save click
+        // exception from them or from any SetValue call below reaches the caller of the Save click
         // instead of ErrorReporter.
         _domain.Begin(QueryRunner.CommandKind.BUKA, _resx);
         _domain.AddParameter(StringTable.ains(1114680773), StringTable.ains(1114650388));
@@ -203,7 +203,7 @@ public sealed class SettingsForm : XtraForm
                 // NoteText goes into the audit record as it stands; it is empty unless a caller
                 // sets it before saving.
                 NoOpHelper.WriteAudit(NoOpHelper.AuditAction3.SETTING, string.Empty, StringTable.ains(1114650375), string.Empty, string.Empty, string.Empty, NoOpHelper.AuditSource.INFO,
-                                PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now,
+                                PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now,
                                 AppInfo.Title, Application.ProductVersion,
                                 NoteText
                                );
@@ -221,14 +221,14 @@ public sealed class SettingsForm : XtraForm
     }
 
     /// <summary>
-    /// Gets the shared CodeTable instance and calls caz then aukm on it in that order. This runs on
+    /// Gets the shared CodeTable instance and calls Clear then Reload on it in that order. This runs on
     /// form load as well as after every save attempt that does not throw.
     /// </summary>
     private void _pkey()
     {
-        CodeTable _berkas = CodeTable.cax();
-        _berkas.caz();
-        _berkas.aukm();
+        CodeTable _berkas = CodeTable.GetInstance();
+        _berkas.Clear();
+        _berkas.Reload();
     }
 
     /// <summary>

@@ -10,7 +10,7 @@ using Newtonsoft.Json;
 public sealed class SetupForm : DevExpress.XtraEditors.XtraForm {
 	private Thread workerThread;
 
-	private bool shown = false;
+	private bool startupChecksDone = false;
 	private bool closeAllowed = false;
 	private int exitCode = -1;
 	private QueryRunner queryRunner;
@@ -94,9 +94,9 @@ public sealed class SetupForm : DevExpress.XtraEditors.XtraForm {
 	/// Shown can fire more than once. The flag keeps the startup checks to the first time only.
 	/// </summary>
 	private void SetupForm_Shown(object sender, System.EventArgs e) {
-		if(shown == false) {
+		if(startupChecksDone == false) {
 			RunStartupChecks();
-			shown = true;
+			startupChecksDone = true;
 		}
 	}
 

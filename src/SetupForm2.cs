@@ -66,7 +66,7 @@ public sealed partial class SetupForm2 : XtraForm
 
     private void FrmUpgrade_Load()
     {
-        if (AppSettings.aoos == AppSettings.ReportScope.RemoteCOM || AppSettings.aoos == AppSettings.ReportScope.Slave)
+        if (AppSettings.SiteScope == AppSettings.ReportScope.RemoteCOM || AppSettings.SiteScope == AppSettings.ReportScope.Slave)
         {
             lblTitle.Text = StringTable.ains(1115363405);
             lblMessage.Text = StringTable.ains(1115363352);

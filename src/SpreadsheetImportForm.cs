@@ -34,12 +34,12 @@ public sealed class SpreadsheetImportForm : DevExpress.XtraEditors.XtraForm
     private DevExpress.XtraEditors.SimpleButton btn1;
     private DevExpress.XtraEditors.TextEdit frmFileName;
     private DevExpress.XtraEditors.LabelControl labelControl1;
-    private System.Windows.Forms.OpenFileDialog fbp;
+    private System.Windows.Forms.OpenFileDialog openFileDialog;
     private DevExpress.XtraEditors.ComboBoxEdit cboSheet;
     private DevExpress.XtraEditors.LabelControl labelControl5;
     private DevExpress.XtraEditors.CheckEdit cekhapus;
     private DevExpress.XtraEditors.LabelControl labelControl2;
-    private DevExpress.XtraEditors.SimpleButton btn;
+    private DevExpress.XtraEditors.SimpleButton postingButton;
     private DevExpress.XtraEditors.ProgressBarControl prog_test;
     private DevExpress.XtraEditors.SimpleButton btn3;
     private DevExpress.XtraEditors.SimpleButton btn4;
@@ -57,7 +57,7 @@ public sealed class SpreadsheetImportForm : DevExpress.XtraEditors.XtraForm
     private string m_chkproccode = "";
     private string m_itemKey = "";
 
-    public string msg = "";
+    public string AuditDetail = "";
 
     public SpreadsheetImportForm(string usage)
     {
@@ -117,16 +117,16 @@ public sealed class SpreadsheetImportForm : DevExpress.XtraEditors.XtraForm
     /// <param name="e"></param>
     private void btn1_Click(object s, EventArgs e)
     {
-        fbp.FileName = "";
-        fbp.Title = StringTable.ains(1114913377);
-        fbp.Multiselect = false;
-        fbp.Filter = StringTable.ains(1114913291);
-        fbp.FilterIndex = 0;
-        fbp.ShowDialog();
+        openFileDialog.FileName = "";
+        openFileDialog.Title = StringTable.ains(1114913377);
+        openFileDialog.Multiselect = false;
+        openFileDialog.Filter = StringTable.ains(1114913291);
+        openFileDialog.FilterIndex = 0;
+        openFileDialog.ShowDialog();
 
-        if (fbp.FileName.Trim().Equals(string.Empty)) { return; }
+        if (openFileDialog.FileName.Trim().Equals(string.Empty)) { return; }
 
-        m_filename = fbp.FileName.Trim();
+        m_filename = openFileDialog.FileName.Trim();
         frmFileName.Text = m_filename;
         LoadFile();
     }
@@ -249,7 +249,7 @@ public sealed class SpreadsheetImportForm : DevExpress.XtraEditors.XtraForm
         System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SpreadsheetImportForm));
         frmFileName = new DevExpress.XtraEditors.TextEdit();
         labelControl1 = new DevExpress.XtraEditors.LabelControl();
-        fbp = new System.Windows.Forms.OpenFileDialog();
+        openFileDialog = new System.Windows.Forms.OpenFileDialog();
         cboSheet = new DevExpress.XtraEditors.ComboBoxEdit();
         labelControl5 = new DevExpress.XtraEditors.LabelControl();
         cekhapus = new DevExpress.XtraEditors.CheckEdit();
@@ -261,7 +261,7 @@ public sealed class SpreadsheetImportForm : DevExpress.XtraEditors.XtraForm
         btn2 = new DevExpress.XtraEditors.SimpleButton();
         btn4 = new DevExpress.XtraEditors.SimpleButton();
         btn3 = new DevExpress.XtraEditors.SimpleButton();
-        btn = new DevExpress.XtraEditors.SimpleButton();
+        postingButton = new DevExpress.XtraEditors.SimpleButton();
         btn1 = new DevExpress.XtraEditors.SimpleButton();
         labelControl8 = new DevExpress.XtraEditors.LabelControl();
         ledtBranch = new DevExpress.XtraEditors.LookUpEdit();
@@ -409,15 +409,15 @@ public sealed class SpreadsheetImportForm : DevExpress.XtraEditors.XtraForm
         // 
         // btn
         // 
-        btn.Appearance.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-        btn.Appearance.Options.UseFont = true;
-        btn.Image = ((System.Drawing.Image)(resources.GetObject(StringTable.ains(1114663999))));
-        btn.Location = new System.Drawing.Point(191, 385);
-        btn.Name = "btn";
-        btn.Size = new System.Drawing.Size(95, 32);
-        btn.TabIndex = 26;
-        btn.Text = "&Posting";
-        btn.Click += new System.EventHandler(btn_Click);
+        postingButton.Appearance.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        postingButton.Appearance.Options.UseFont = true;
+        postingButton.Image = ((System.Drawing.Image)(resources.GetObject(StringTable.ains(1114663999))));
+        postingButton.Location = new System.Drawing.Point(191, 385);
+        postingButton.Name = "btn";
+        postingButton.Size = new System.Drawing.Size(95, 32);
+        postingButton.TabIndex = 26;
+        postingButton.Text = "&Posting";
+        postingButton.Click += new System.EventHandler(btn_Click);
         // 
         // btn1
         // 
@@ -464,7 +464,7 @@ public sealed class SpreadsheetImportForm : DevExpress.XtraEditors.XtraForm
         Controls.Add(btn4);
         Controls.Add(btn3);
         Controls.Add(prog_test);
-        Controls.Add(btn);
+        Controls.Add(postingButton);
         Controls.Add(labelControl2);
         Controls.Add(cekhapus);
         Controls.Add(labelControl5);
@@ -707,7 +707,7 @@ public sealed class SpreadsheetImportForm : DevExpress.XtraEditors.XtraForm
                 m_db.SetValue(StringTable.ains(1114915965), StringTable.ains(1114915949));
                 m_db.SetValue(StringTable.ains(1114915942), ledtBranch.EditValue);
                 m_db.SetValue(StringTable.ains(1114915862), accountCode);
-                m_db.SetValue(StringTable.ains(1114681173), AppSettings.aogz);
+                m_db.SetValue(StringTable.ains(1114681173), AppSettings.LocalCurrency);
                 m_db.SetValue(StringTable.ains(1114680047), 1);
                 m_db.SetValue(StringTable.ains(1114915844), 0);
                 m_db.SetValue(StringTable.ains(1114915893), 0);
@@ -858,7 +858,7 @@ public sealed class SpreadsheetImportForm : DevExpress.XtraEditors.XtraForm
                     m_db.SetValue(StringTable.ains(1114684745), docId);
                     m_db.SetValue(StringTable.ains(1114915258), itemId);
                     m_db.SetValue(StringTable.ains(1114687429), location);
-                    m_db.SetValue(StringTable.ains(1114681173), AppSettings.aogz);
+                    m_db.SetValue(StringTable.ains(1114681173), AppSettings.LocalCurrency);
                     m_db.SetValue(StringTable.ains(1114915243), 1);
                     m_db.SetValue(StringTable.ains(1114955536), available);
                     m_db.SetValue(StringTable.ains(1114955644), amountA);
@@ -869,11 +869,11 @@ public sealed class SpreadsheetImportForm : DevExpress.XtraEditors.XtraForm
                     string description = StringTable.ains(1114918473) + itemId;
                     if (m_usage.Equals("PH"))
                     {
-                        m_journal.ajzj(docId, docDate, account, amountA, amountB, description, AppSettings.OfficeCode, JournalWriter3.SettingKeyTwo, StringTable.ains(1114674946), StringTable.ains(1114915949), ref writer, ref journalCount);
+                        m_journal.WriteAccrualLinesA(docId, docDate, account, amountA, amountB, description, AppSettings.OfficeCode, JournalWriter3.SettingKeyTwo, StringTable.ains(1114674946), StringTable.ains(1114915949), ref writer, ref journalCount);
                     }
                     else if (m_usage.Equals("PR"))
                     {
-                        m_journal.ajzj(docId, docDate, account, amountA, amountB, description, AppSettings.OfficeCode, JournalWriter3.SettingKeyOne, StringTable.ains(1114675082), StringTable.ains(1114915949), ref writer, ref journalCount);
+                        m_journal.WriteAccrualLinesA(docId, docDate, account, amountA, amountB, description, AppSettings.OfficeCode, JournalWriter3.SettingKeyOne, StringTable.ains(1114675082), StringTable.ains(1114915949), ref writer, ref journalCount);
                     }
 
                     try
@@ -912,11 +912,11 @@ public sealed class SpreadsheetImportForm : DevExpress.XtraEditors.XtraForm
 
                 if (m_usage.Equals("PH"))
                 {
-                    m_journal.ajzj(docId, docDate, ledtBranch.EditValue.ToString(), accountCode, Convert.ToDecimal(totalB), Convert.ToDecimal(totalA), "", AppSettings.OfficeCode, JournalWriter3.SettingKeyTwo, StringTable.ains(1114674946), StringTable.ains(1114915949), ref writer, ref journalCount);
+                    m_journal.WriteAccrualLinesB(docId, docDate, ledtBranch.EditValue.ToString(), accountCode, Convert.ToDecimal(totalB), Convert.ToDecimal(totalA), "", AppSettings.OfficeCode, JournalWriter3.SettingKeyTwo, StringTable.ains(1114674946), StringTable.ains(1114915949), ref writer, ref journalCount);
                 }
                 else if (m_usage.Equals("PR"))
                 {
-                    m_journal.ajzj(docId, docDate, ledtBranch.EditValue.ToString(), accountCode, Convert.ToDecimal(totalB), Convert.ToDecimal(totalA), "", AppSettings.OfficeCode, JournalWriter3.SettingKeyOne, StringTable.ains(1114675082), StringTable.ains(1114915949), ref writer, ref journalCount);
+                    m_journal.WriteAccrualLinesB(docId, docDate, ledtBranch.EditValue.ToString(), accountCode, Convert.ToDecimal(totalB), Convert.ToDecimal(totalA), "", AppSettings.OfficeCode, JournalWriter3.SettingKeyOne, StringTable.ains(1114675082), StringTable.ains(1114915949), ref writer, ref journalCount);
                 }
             }
         }
@@ -941,11 +941,11 @@ public sealed class SpreadsheetImportForm : DevExpress.XtraEditors.XtraForm
 
         if (m_usage.Equals("PH"))
         {
-            NoOpHelper.WriteAudit(NoOpHelper.AuditAction.ImportTaxSales, "", StringTable.ains(1114918637), "", "", NoOpHelper.AuditSource.Local, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, msg);
+            NoOpHelper.WriteAudit(NoOpHelper.AuditAction.ImportTaxSales, "", StringTable.ains(1114918637), "", "", NoOpHelper.AuditSource.Local, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, AuditDetail);
         }
         else if (m_usage.Equals("PR"))
         {
-            NoOpHelper.WriteAudit(NoOpHelper.AuditAction.ImportTaxPurchase, "", StringTable.ains(1114918531), "", "", NoOpHelper.AuditSource.Local, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, msg);
+            NoOpHelper.WriteAudit(NoOpHelper.AuditAction.ImportTaxPurchase, "", StringTable.ains(1114918531), "", "", NoOpHelper.AuditSource.Local, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, AuditDetail);
         }
 
         FinishImport();
@@ -970,7 +970,7 @@ public sealed class SpreadsheetImportForm : DevExpress.XtraEditors.XtraForm
     private string BuildLimitNote(string header, decimal available, decimal amountA, decimal amountB)
     {
         string lineEnd = StringTable.ains(1114675397);
-        string format = StringTable.ains(1114674954) + AppSettings.aohd.ToString();
+        string format = StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals.ToString();
         string note = header;
         note = note + StringTable.ains(1114915047) + available.ToString(format) + lineEnd;
         note = note + StringTable.ains(1114914956) + amountA.ToString(format) + lineEnd;
@@ -1003,11 +1003,11 @@ public sealed class SpreadsheetImportForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void proses_stop()
     {
-        btn.Enabled = true;
+        postingButton.Enabled = true;
         btn3.Enabled = true;
         btn1.Enabled = true;
         btn4.Visible = true;
-        btn.Text = "&Posting";
+        postingButton.Text = "&Posting";
 
         prog_test.Position = 0;
         cekhapus.Enabled = true;
@@ -1029,11 +1029,11 @@ public sealed class SpreadsheetImportForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void prosess_import()
     {
-        btn.Enabled = true;
+        postingButton.Enabled = true;
         btn3.Enabled = true;
         btn1.Enabled = true;
         btn4.Visible = true;
-        btn.Text = "&Posting";
+        postingButton.Text = "&Posting";
 
         prog_test.Position = 0;
         cekhapus.Enabled = true;
@@ -1110,7 +1110,7 @@ public sealed class SpreadsheetImportForm : DevExpress.XtraEditors.XtraForm
         string sheetName = cboSheet.Text.Trim();
         string branch = ledtBranch.EditValue.ToString();
 
-        if (btn.Text.Equals(StringTable.ains(1114849736)) && MessageBox.Show(StringTable.ains(1114849732), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
+        if (postingButton.Text.Equals(StringTable.ains(1114849736)) && MessageBox.Show(StringTable.ains(1114849732), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
         {
             m_thd.Abort();
             m_thd = null;
@@ -1139,10 +1139,10 @@ public sealed class SpreadsheetImportForm : DevExpress.XtraEditors.XtraForm
         }
 
         m_log = "";
-        btn.Enabled = false;
+        postingButton.Enabled = false;
         btn3.Enabled = false;
         btn1.Enabled = false;
-        btn.Text = "&Posting";
+        postingButton.Text = "&Posting";
 
         cekhapus.Enabled = false;
         cboSheet.Enabled = false;

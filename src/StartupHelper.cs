@@ -313,8 +313,8 @@ sealed class BatchProcessor2
             string str01 = this.folder.Substring(0, this.folder.LastIndexOf(StringTable.ains(1114673164)));
             UserSettings2 pclsAppDataPath = new UserSettings2();
             pclsAppDataPath.Load();
-            pclsAppDataPath.avee(StringTable.ains(1115407592), this.folder);
-            pclsAppDataPath.toj();
+            pclsAppDataPath.SaveValue(StringTable.ains(1115407592), this.folder);
+            pclsAppDataPath.Flush();
         }
         else
         {

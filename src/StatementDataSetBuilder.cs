@@ -9,13 +9,13 @@ using System.Windows.Forms;
 internal sealed class StatementDataSetBuilder
 {
     private QueryRunner itsSql;
-    private string tahun = string.Empty;
-    private DataSet ds = new DataSet(StringTable.Get(1114684547));
+    private string statementYear = string.Empty;
+    private DataSet dataSet = new DataSet(StringTable.Get(1114684547));
 
     public StatementDataSetBuilder(string year)
     {
         itsSql = new QueryRunner(ConfigValues.Session);
-        tahun = year;
+        statementYear = year;
     }
 
     /// <summary>
@@ -23,8 +23,8 @@ internal sealed class StatementDataSetBuilder
     /// </summary>
     public DataSet BuildStatementDataSet(string type)
     {
-        ds.Relations.Clear();
-        ds.Tables.Clear();
+        dataSet.Relations.Clear();
+        dataSet.Tables.Clear();
 
         DataTable dt;
 
@@ -40,7 +40,7 @@ internal sealed class StatementDataSetBuilder
         }
 
         itsSql.Query(strSql);
-        itsSql.Query(StringTable.Get(1114735336), tahun);
+        itsSql.Query(StringTable.Get(1114735336), statementYear);
 
 
         dt = null;
@@ -74,7 +74,7 @@ internal sealed class StatementDataSetBuilder
             }
         }
 
-        ds.Tables.Add(dt);
+        dataSet.Tables.Add(dt);
 
         dt = null;
         if (type.Equals(StringTable.Get(1114677674)))
@@ -87,24 +87,24 @@ internal sealed class StatementDataSetBuilder
         }
 
         itsSql.Query(strSql);
-        itsSql.Query(StringTable.Get(1114735336), tahun);
+        itsSql.Query(StringTable.Get(1114735336), statementYear);
 
         dt = null;
 
         // The detail table is added before the third table so that both relations below can find
         // their columns.
         if (itsSql.Query(StringTable.Get(1114980717), ref dt, true) > 0) return null;
-        ds.Tables.Add(dt);
+        dataSet.Tables.Add(dt);
 
         dt = null;
         strSql = StringTable.Get(1114986248);
         itsSql.Query(strSql);
-        itsSql.Query(StringTable.Get(1114735336), tahun);
+        itsSql.Query(StringTable.Get(1114735336), statementYear);
 
         dt = null;
 
         if (itsSql.Query(StringTable.Get(1114986427), ref dt, true) > 0) return null;
-        ds.Tables.Add(dt);
+        dataSet.Tables.Add(dt);
 
         dt = null;
 
@@ -112,26 +112,26 @@ internal sealed class StatementDataSetBuilder
         DataRelation relCol;
         DataRelation relCol1;
 
-        DataColumn col1_parent = ds.Tables[StringTable.Get(1114980466)].Columns[StringTable.Get(1114684745)];
-        DataColumn col2_child = ds.Tables[StringTable.Get(1114980717)].Columns[StringTable.Get(1114684745)];
-        DataColumn col1_parent1 = ds.Tables[StringTable.Get(1114986427)].Columns[StringTable.Get(1114644440)];
-        DataColumn col2_child1 = ds.Tables[StringTable.Get(1114980717)].Columns[StringTable.Get(1114644440)];
+        DataColumn col1_parent = dataSet.Tables[StringTable.Get(1114980466)].Columns[StringTable.Get(1114684745)];
+        DataColumn col2_child = dataSet.Tables[StringTable.Get(1114980717)].Columns[StringTable.Get(1114684745)];
+        DataColumn col1_parent1 = dataSet.Tables[StringTable.Get(1114986427)].Columns[StringTable.Get(1114644440)];
+        DataColumn col2_child1 = dataSet.Tables[StringTable.Get(1114980717)].Columns[StringTable.Get(1114644440)];
 
         relCol = new DataRelation(StringTable.Get(1114980639), col1_parent, col2_child);
         // This relation runs from the detail table to the third table; no constraints are created,
         // so detail rows may share a key and a third-table key needs no matching detail row.
         relCol1 = new DataRelation(StringTable.Get(1114986413), col2_child1, col1_parent1, false);
 
-        ds.Relations.Add(relCol);
-        ds.Relations.Add(relCol1);
+        dataSet.Relations.Add(relCol);
+        dataSet.Relations.Add(relCol1);
         dt = null;
 
         // The entry table is added without header fields, unlike the report builder.
         EntryTable entries = new EntryTable();
 
         dt = entries.GetTable();
-        ds.Tables.Add(dt);
+        dataSet.Tables.Add(dt);
 
-        return ds;
+        return dataSet;
     }
 }

@@ -5,7 +5,7 @@ using System.Security.Cryptography;
 /// AES (FIPS 197) on 128-bit blocks held as four little-endian words, the first byte of a block
 /// in the low byte of its first word. aipq(bits, ref key) expands a 128, 192 or 256-bit key,
 /// aipr(ref block) encrypts and aipq(ref block) decrypts one block in place; in CBC mode the
-/// chaining value aioc is applied and carried on.
+/// chaining value chainingValue is applied and carried on.
 /// </summary>
 internal abstract class SymmetricCipherBase
 {
@@ -21,21 +21,21 @@ internal abstract class SymmetricCipherBase
     /// <summary>
     /// The key as words (up to eight).
     /// </summary>
-    protected uint[] aiob = new uint[8];
+    protected uint[] keyWords = new uint[8];
 
     /// <summary>
     /// The CBC chaining value as words.
     /// </summary>
-    protected uint[] aioc = new uint[4];
+    protected uint[] chainingValue = new uint[4];
 
-    protected CipherMode aiof = CipherMode.ECB;
+    protected CipherMode cipherMode = CipherMode.ECB;
 
     /// <summary>
     /// Input and output block sizes in bytes.
     /// </summary>
-    protected int ainw = 16;
+    protected int inputBlockSize = 16;
 
-    protected int ainx = 16;
+    protected int outputBlockSize = 16;
 
     private byte[] roundKeys;
     private int rounds;
@@ -70,7 +70,7 @@ internal abstract class SymmetricCipherBase
     /// <summary>
     /// Expands the first bits/32 words of key into the round keys.
     /// </summary>
-    protected void aipq(int bits, ref uint[] key)
+    protected void ExpandKey(int bits, ref uint[] key)
     {
         int nk = bits / 32;
         if (nk != 4 && nk != 6 && nk != 8)
@@ -82,10 +82,10 @@ internal abstract class SymmetricCipherBase
         roundKeys = new byte[total];
         for (int i = 0; i < nk; i++)
         {
-            roundKeys[4 * i] = aipq(key[i]);
-            roundKeys[4 * i + 1] = aipr(key[i]);
-            roundKeys[4 * i + 2] = aips(key[i]);
-            roundKeys[4 * i + 3] = aipt(key[i]);
+            roundKeys[4 * i] = Byte0(key[i]);
+            roundKeys[4 * i + 1] = Byte1(key[i]);
+            roundKeys[4 * i + 2] = Byte2(key[i]);
+            roundKeys[4 * i + 3] = Byte3(key[i]);
         }
         byte rcon = 1;
         byte[] t = new byte[4];
@@ -118,13 +118,13 @@ internal abstract class SymmetricCipherBase
     /// <summary>
     /// Encrypts one block in place.
     /// </summary>
-    protected void aipr(ref uint[] block)
+    protected void EncryptBlock(ref uint[] block)
     {
-        if (aiof == CipherMode.CBC)
+        if (cipherMode == CipherMode.CBC)
         {
             for (int i = 0; i < 4; i++)
             {
-                block[i] ^= aioc[i];
+                block[i] ^= chainingValue[i];
             }
         }
         byte[] s = ToBytes(block);
@@ -140,16 +140,16 @@ internal abstract class SymmetricCipherBase
         ShiftRows(s);
         AddRoundKey(s, rounds);
         FromBytes(s, block);
-        if (aiof == CipherMode.CBC)
+        if (cipherMode == CipherMode.CBC)
         {
-            Array.Copy(block, aioc, 4);
+            Array.Copy(block, chainingValue, 4);
         }
     }
 
     /// <summary>
     /// Decrypts one block in place.
     /// </summary>
-    protected void aipq(ref uint[] block)
+    protected void DecryptBlock(ref uint[] block)
     {
         uint[] previous = (uint[])block.Clone();
         byte[] s = ToBytes(block);
@@ -165,35 +165,35 @@ internal abstract class SymmetricCipherBase
         SubBytes(s, InverseSBox);
         AddRoundKey(s, 0);
         FromBytes(s, block);
-        if (aiof == CipherMode.CBC)
+        if (cipherMode == CipherMode.CBC)
         {
             for (int i = 0; i < 4; i++)
             {
-                block[i] ^= aioc[i];
+                block[i] ^= chainingValue[i];
             }
-            Array.Copy(previous, aioc, 4);
+            Array.Copy(previous, chainingValue, 4);
         }
     }
 
     /// <summary>
     /// Byte 0 (lowest) of a word.
     /// </summary>
-    protected static byte aipq(uint word)
+    protected static byte Byte0(uint word)
     {
         return (byte)word;
     }
 
-    protected static byte aipr(uint word)
+    protected static byte Byte1(uint word)
     {
         return (byte)(word >> 8);
     }
 
-    protected static byte aips(uint word)
+    protected static byte Byte2(uint word)
     {
         return (byte)(word >> 16);
     }
 
-    protected static byte aipt(uint word)
+    protected static byte Byte3(uint word)
     {
         return (byte)(word >> 24);
     }
@@ -203,10 +203,10 @@ internal abstract class SymmetricCipherBase
         byte[] s = new byte[16];
         for (int i = 0; i < 4; i++)
         {
-            s[4 * i] = aipq(block[i]);
-            s[4 * i + 1] = aipr(block[i]);
-            s[4 * i + 2] = aips(block[i]);
-            s[4 * i + 3] = aipt(block[i]);
+            s[4 * i] = Byte0(block[i]);
+            s[4 * i + 1] = Byte1(block[i]);
+            s[4 * i + 2] = Byte2(block[i]);
+            s[4 * i + 3] = Byte3(block[i]);
         }
         return s;
     }

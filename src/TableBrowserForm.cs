@@ -89,10 +89,10 @@ public sealed class TableBrowserForm : XtraForm
 		}
 		string dbName = this.listDatabases.Text;
 		AccessChecker loginPass = new AccessChecker();
-		loginPass.agba = StringTable.ains(1115016589);
+		loginPass.Question = StringTable.ains(1115016589);
 		if (loginPass.avss() != 0)
 			return;
-		// The database named by AppSettings.aoip cannot be deleted from here; this check runs
+		// The database named by AppSettings.DatabaseName cannot be deleted from here; this check runs
 		// after the password prompt.
 		if (AppSettings.DatabaseName.Equals(dbName))
 		{
@@ -113,12 +113,12 @@ public sealed class TableBrowserForm : XtraForm
 		{
 			// Success is logged before the list is reloaded and the user is told; failure is
 			// logged below with a different message.
-			NoOpHelper.WriteAudit(NoOpHelper.LogLevel.DatabaseMaintenance,string.Empty,StringTable.ains(1115015824),NoOpHelper.AuditSource.Delete,PermissionChecker.ChildSettings,AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, Application.ProductVersion,this.AuditInfo);
+			NoOpHelper.WriteAudit(NoOpHelper.LogLevel.DatabaseMaintenance,string.Empty,StringTable.ains(1115015824),NoOpHelper.AuditSource.Delete,PermissionChecker.ChildSettings,AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, Application.ProductVersion,this.AuditInfo);
 			this.StartLoadingDatabases();
 			MessageBox.Show(StringTable.ains(1115015813), AppInfo.Title, MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
 			return;
 		}
-		NoOpHelper.WriteAudit(NoOpHelper.LogLevel.DatabaseMaintenance,string.Empty,StringTable.ains(1115015846),NoOpHelper.AuditSource.Delete,PermissionChecker.ChildSettings,AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, Application.ProductVersion,this.AuditInfo);
+		NoOpHelper.WriteAudit(NoOpHelper.LogLevel.DatabaseMaintenance,string.Empty,StringTable.ains(1115015846),NoOpHelper.AuditSource.Delete,PermissionChecker.ChildSettings,AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, Application.ProductVersion,this.AuditInfo);
 		ErrorReporter.Show(StringTable.ains(1115016001),msErr);
 	}
 	
@@ -138,7 +138,7 @@ public sealed class TableBrowserForm : XtraForm
 		if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Vertical)
 			return;
 		AccessChecker loginPass = new AccessChecker();
-		loginPass.agba = StringTable.ains(1115016036);
+		loginPass.Question = StringTable.ains(1115016036);
 		if (loginPass.avss() != 0)
 			return;
 		string dbName = this.textServer.Text.Trim();
@@ -169,8 +169,8 @@ public sealed class TableBrowserForm : XtraForm
 		// The last argument selects the job mode (1 here, 0 and 2 in the sibling handlers); the
 		// three handlers differ only in that value.
 		TransferJob getSql = new TransferJob(serverName,AppSettings.DatabasePort,dbName,1);
-		getSql.ahmi = this.AuditInfo;
-		getSql.ahmu();
+		getSql.AuditDetail = this.AuditInfo;
+		getSql.RunBackup();
 	}
 	
 	private void JobMode0Click(object sender ,EventArgs e)
@@ -183,8 +183,8 @@ public sealed class TableBrowserForm : XtraForm
 		string serverName = this.textServer.Text.Trim();
 		string dbName = this.listDatabases.Text;
 		TransferJob getSql = new TransferJob(serverName,AppSettings.DatabasePort,dbName,0);
-		getSql.ahmi = this.AuditInfo;
-		getSql.ahmu();
+		getSql.AuditDetail = this.AuditInfo;
+		getSql.RunBackup();
 	}
 	
 	private void JobMode2Click(object sender ,EventArgs e)
@@ -197,8 +197,8 @@ public sealed class TableBrowserForm : XtraForm
 		string serverName = this.textServer.Text.Trim();
 		string dbName = this.listDatabases.Text;
 		TransferJob timeUpdate = new TransferJob(serverName,AppSettings.DatabasePort,dbName,2);
-		timeUpdate.ahmi = this.AuditInfo;
-		timeUpdate.ahmu();
+		timeUpdate.AuditDetail = this.AuditInfo;
+		timeUpdate.RunBackup();
 	}
 	
 	private void RestoreClick(object sender ,EventArgs e)
@@ -230,7 +230,7 @@ public sealed class TableBrowserForm : XtraForm
             string folderPath = Environment.GetEnvironmentVariable(StringTable.ains(1114656398), EnvironmentVariableTarget.User);
             string sourceFileName = text;
             string path1 = folderPath + StringTable.ains(1114759953);
-            string password = AppSettings.aogp;
+            string password = AppSettings.BackupArchivePassword;
             // Any leftover file from an earlier restore is removed first, so the existence check
             // after extraction only passes for a fresh extraction.
             File.Delete(path1);
@@ -240,9 +240,9 @@ public sealed class TableBrowserForm : XtraForm
             }
             else
             {
-                // Extracts the chosen archive to path1 using the password from AppSettings.aogp; a
+                // Extracts the chosen archive to path1 using the password from AppSettings.BackupArchivePassword; a
                 // wrong password or bad archive shows up as path1 missing.
-                new ArchiveExtractor(ArchiveExtractor.ArchiveMode.Extract).aug(sourceFileName, path1, password);
+                new ArchiveExtractor(ArchiveExtractor.ArchiveMode.Extract).ExtractFirstFile(sourceFileName, path1, password);
                 if (!File.Exists(path1))
                 {
                     MessageBox.Show(StringTable.ains(1115016156) + path1 + StringTable.ains(1115016138), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -258,17 +258,17 @@ public sealed class TableBrowserForm : XtraForm
                     this.queryRunner.SetSql(sqlCommand);
                     try
                     {
-                        // The restore is logged before awbh runs, so the log entry exists even if
+                        // The restore is logged before Execute runs, so the log entry exists even if
                         // the restore then throws; the catch logs a second, failure entry.
-                        NoOpHelper.WriteAudit(NoOpHelper.LogLevel.DatabaseMaintenance, string.Empty, StringTable.ains(1114820565), NoOpHelper.AuditSource.Restore, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now,  AppInfo.Title, Application.ProductVersion, AuditInfo);
-                        // awbh executes the script that aocl set just above; an exception from it
+                        NoOpHelper.WriteAudit(NoOpHelper.LogLevel.DatabaseMaintenance, string.Empty, StringTable.ains(1114820565), NoOpHelper.AuditSource.Restore, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now,  AppInfo.Title, Application.ProductVersion, AuditInfo);
+                        // Execute executes the script that aocl set just above; an exception from it
                         // is reported with its message.
                         queryRunner.Execute();
                         MessageBox.Show(StringTable.ains(1115016188), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                     catch (Exception ex)
                     {
-                        NoOpHelper.WriteAudit(NoOpHelper.LogLevel.DatabaseMaintenance, string.Empty, StringTable.ains(1115016163), NoOpHelper.AuditSource.Restore, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title,Application.ProductVersion, AuditInfo);
+                        NoOpHelper.WriteAudit(NoOpHelper.LogLevel.DatabaseMaintenance, string.Empty, StringTable.ains(1115016163), NoOpHelper.AuditSource.Restore, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title,Application.ProductVersion, AuditInfo);
                         MessageBox.Show(StringTable.ains(1115016078) + ex.Message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
                 }

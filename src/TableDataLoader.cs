@@ -61,20 +61,20 @@ internal sealed class TableDataLoader
         EntryTable dtTable = new EntryTable();
         // Each flag chooses between in-memory AppSettings values and values read through
         // AppSettingsCache.GetValue2.
-        if (AppSettings.aome)
-            dtTable.UpdateField(StringTable.ains(1114687375), AppSettings.aooi);
+        if (AppSettings.UseReportStoreName)
+            dtTable.UpdateField(StringTable.ains(1114687375), AppSettings.ReportStoreName);
         else
             dtTable.UpdateField(StringTable.ains(1114687375), AppSettingsCache.GetValue2(StringTable.ains(1114687412)));
-        if (AppSettings.aomd)
+        if (AppSettings.UseReportMerchantFields)
         {
-            dtTable.UpdateField(StringTable.ains(1114687395), AppSettings.aoof);
-            dtTable.UpdateField(StringTable.ains(1114686545), AppSettings.aoog);
-            dtTable.UpdateField(StringTable.ains(1114686543), AppSettings.aooh);
+            dtTable.UpdateField(StringTable.ains(1114687395), AppSettings.ReportMerchantName);
+            dtTable.UpdateField(StringTable.ains(1114686545), AppSettings.ReportMerchantCode);
+            dtTable.UpdateField(StringTable.ains(1114686543), AppSettings.ReportOperatorName);
         }
         else
         {
             dtTable.UpdateField(StringTable.ains(1114687395), AppSettingsCache.GetValue2(StringTable.ains(1114686585)));
-            // This field is set only when AppSettings.aomd is false.
+            // This field is set only when AppSettings.UseReportMerchantFields is false.
             dtTable.UpdateField(StringTable.ains(1114686571), AppSettingsCache.GetValue2(StringTable.ains(1114686489)));
             dtTable.UpdateField(StringTable.ains(1114686545), AppSettingsCache.GetValue2(StringTable.ains(1114686475)));
             dtTable.UpdateField(StringTable.ains(1114686543), AppSettingsCache.GetValue2(StringTable.ains(1114686522)));

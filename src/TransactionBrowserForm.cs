@@ -59,15 +59,15 @@ public sealed class TransactionBrowserForm : XtraForm
 				this.approvalDropDownButton.Visible = false;
 			}
 		}
-		ValueConverter.aopc(this.bottomPanel);
-		ValueConverter.aopc(this.newButton);
-		ValueConverter.aopc(this.editButton);
-		ValueConverter.aopc(this.deleteButton);
-		ValueConverter.aopc(this.closeButton);
-		ValueConverter.aopc(this.nextPageButton);
-		ValueConverter.aopc(this.previousPageButton);
-		ValueConverter.aopc(this.selectButton);
-		ValueConverter.aopc(this.approvalDropDownButton);
+		ValueConverter.ApplyButtonLook(this.bottomPanel);
+		ValueConverter.ApplyButtonLook(this.newButton);
+		ValueConverter.ApplyButtonLook(this.editButton);
+		ValueConverter.ApplyButtonLook(this.deleteButton);
+		ValueConverter.ApplyButtonLook(this.closeButton);
+		ValueConverter.ApplyButtonLook(this.nextPageButton);
+		ValueConverter.ApplyButtonLook(this.previousPageButton);
+		ValueConverter.ApplyButtonLook(this.selectButton);
+		ValueConverter.ApplyButtonLook(this.approvalDropDownButton);
 	}
 
 	private void SetupApprovalMenu()
@@ -200,7 +200,7 @@ public sealed class TransactionBrowserForm : XtraForm
 		ValueConverter.AddGridColumn(this.gridView, StringTable.ains(1114682340), StringTable.ains(1114646133), StringTable.ains(1114646133), 150, false, string.Empty, true, 1);
 		ValueConverter.AddGridColumn(this.gridView, StringTable.ains(1114689368), StringTable.ains(1114681173), StringTable.ains(1114681173), 70, false, string.Empty, true, 1);
 		ValueConverter.AddGridColumn(this.gridView, StringTable.ains(1114686122), StringTable.ains(1114680024), StringTable.ains(1114680024), 150, false, string.Empty, true, 1);
-		ValueConverter.AddGridColumn(this.gridView, StringTable.ains(1114637804), StringTable.ains(1114982423), StringTable.ains(1114982423), 130, false, StringTable.ains(1114674954) + AppSettings.aohd.ToString(), true, 1);
+		ValueConverter.AddGridColumn(this.gridView, StringTable.ains(1114637804), StringTable.ains(1114982423), StringTable.ains(1114982423), 130, false, StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals.ToString(), true, 1);
 		ValueConverter.AddGridColumn(this.gridView, StringTable.ains(1114700271), StringTable.ains(1114700191), StringTable.ains(1114700191), 80, false, string.Empty, true, 1);
 		ValueConverter.AddGridColumn(this.gridView, StringTable.ains(1114700171), StringTable.ains(1114700219), StringTable.ains(1114700219), 80, false, string.Empty, true, 1);
 		ValueConverter.AddGridColumn(this.gridView, StringTable.ains(1114700215), StringTable.ains(1114698643), StringTable.ains(1114698643), 80, false, string.Empty, true, 1);
@@ -316,7 +316,7 @@ public sealed class TransactionBrowserForm : XtraForm
 			StringTable.ains(1115375680),
 			this.documentType,
 			StringTable.ains(1114637422),
-			DocumentTypes.afyz,
+			DocumentTypes.ItemEntryScreenAlt,
 			StringTable.ains(1115375861),
 			this.queryTableName,
 			StringTable.ains(1115375767)
@@ -326,7 +326,7 @@ public sealed class TransactionBrowserForm : XtraForm
 			StringTable.ains(1115375748),
 			this.documentType,
 			StringTable.ains(1114637422),
-			DocumentTypes.afyz,
+			DocumentTypes.ItemEntryScreenAlt,
 			StringTable.ains(1115375861),
 			this.queryTableName,
 			StringTable.ains(1115375767)
@@ -351,11 +351,11 @@ public sealed class TransactionBrowserForm : XtraForm
 		}
 		if (this.statusComboBox.Text.Equals(StringTable.ains(1114699996)))
 		{
-			filter = filter + StringTable.ains(1115379312) + DocumentTypes.afyy + StringTable.ains(1114638219);
+			filter = filter + StringTable.ains(1115379312) + DocumentTypes.ItemEntryScreen + StringTable.ains(1114638219);
 		}
 		if (this.statusComboBox.Text.Equals(StringTable.ains(1114699976)))
 		{
-			filter = filter + StringTable.ains(1115379312) + DocumentTypes.afyz + StringTable.ains(1114638219);
+			filter = filter + StringTable.ains(1115379312) + DocumentTypes.ItemEntryScreenAlt + StringTable.ains(1114638219);
 		}
 		listSql += filter;
 		countSql += filter;
@@ -388,13 +388,13 @@ public sealed class TransactionBrowserForm : XtraForm
 		this.countQuery = null;
 		// Ceiling division. For example, with a page size of 50, 120 records give 120/50 = 2
 		// remainder 20, so 3 pages; 100 records give exactly 2.
-		if (recordCount % AppSettings.aogw == 0L)
+		if (recordCount % AppSettings.RecordPageSize == 0L)
 		{
-			pageTotal = recordCount / AppSettings.aogw;
+			pageTotal = recordCount / AppSettings.RecordPageSize;
 		}
 		else
 		{
-			pageTotal = recordCount / AppSettings.aogw + 1L;
+			pageTotal = recordCount / AppSettings.RecordPageSize + 1L;
 		}
 		this.pageCount = pageTotal;
 		// When a filter has shrunk the result set below the current page, paging resets to the
@@ -449,7 +449,7 @@ public sealed class TransactionBrowserForm : XtraForm
 		}
 		// The offset is pageIndex times the page size. For example, page index 2 with a page size
 		// of 50 skips 100 rows.
-		listSql = listSql + StringTable.ains(1114636831) + AppSettings.aogw.ToString() + StringTable.ains(1114636812) + (this.pageIndex * AppSettings.aogw).ToString() + StringTable.ains(1114674021);
+		listSql = listSql + StringTable.ains(1114636831) + AppSettings.RecordPageSize.ToString() + StringTable.ains(1114636812) + (this.pageIndex * AppSettings.RecordPageSize).ToString() + StringTable.ains(1114674021);
 		this.listQuery.SetSql(listSql);
 		this.listQuery.AddParameter(StringTable.ains(1114698231), StringTable.ains(1114637616) + this.searchTextEdit.Text + StringTable.ains(1114637616));
 		this.listQuery.AddParameter(StringTable.ains(1114637786), StringTable.ains(1114637616) + this.searchTextEdit.Text + StringTable.ains(1114637616));
@@ -473,7 +473,7 @@ public sealed class TransactionBrowserForm : XtraForm
 		int rowIndex = 0;
 		foreach (DataRow dataRow in listTable.Rows)
 		{
-			if (ValueConverter.ToText(dataRow[StringTable.ains(1114687429)]).Equals(DocumentTypes.afyz))
+			if (ValueConverter.ToText(dataRow[StringTable.ains(1114687429)]).Equals(DocumentTypes.ItemEntryScreenAlt))
 			{
 				listTable.Rows[rowIndex][StringTable.ains(1114637910)] = StringTable.ains(1114699976);
 			}
@@ -706,10 +706,10 @@ public sealed class TransactionBrowserForm : XtraForm
 		// of those rows is queued in the same batch.
 		this.ReverseBalances(id, ref writer);
 		ValueConverter.SetProgress(30);
-		this.journalWriter.ajzj(id, ref writer);
+		this.journalWriter.WriteHeader(id, ref writer);
 		// Linked-entry reversal runs only in the aljn posting mode; ReverseDetailLines branches on
 		// the same setting.
-		if (AppSettings.aoop == AppSettings.PostingMode.aljn)
+		if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.aljn)
 		{
 			this.ReverseLinkedEntries(id, ref writer);
 		}
@@ -729,7 +729,7 @@ public sealed class TransactionBrowserForm : XtraForm
 		writer = null;
 		if (result == 0)
 		{
-			NoOpHelper.WriteAudit(NoOpHelper.AuditAction.airn, this.documentType, StringTable.ains(1115378002), string.Empty, id, NoOpHelper.AuditSource.airc, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, approvalReference);
+			NoOpHelper.WriteAudit(NoOpHelper.AuditAction.airn, this.documentType, StringTable.ains(1115378002), string.Empty, id, NoOpHelper.AuditSource.airc, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, approvalReference);
 			return;
 		}
 		ErrorReporter.Show(string.Format(StringTable.ains(1115244322), recordId), message);
@@ -786,12 +786,12 @@ public sealed class TransactionBrowserForm : XtraForm
 		foreach (DataRow dataRow in dataTable.Rows)
 		{
 			string lineId = ValueConverter.ToText(dataRow[StringTable.ains(1114644440)]);
-			if (AppSettings.aoop == AppSettings.PostingMode.aljn)
+			if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.aljn)
 			{
 				this.priceCalculator.ure(lineId, id, ValueConverter.ToText(dataRow[StringTable.ains(1115295113)]), ValueConverter.ToText(dataRow[StringTable.ains(1114663214)]), ref writer);
 				this.priceCalculator.PostBalance(ValueConverter.ToText(dataRow[StringTable.ains(1114663214)]), ValueConverter.ToText(dataRow[StringTable.ains(1115140411)]), ValueConverter.ToText(dataRow[StringTable.ains(1114663403)]), ValueConverter.ToDecimal(dataRow[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(dataRow[StringTable.ains(1114959212)]), ValueConverter.ToText(dataRow[StringTable.ains(1114682231)]), true, ref writer);
 			}
-			else if (AppSettings.aoop == AppSettings.PostingMode.aljo)
+			else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.aljo)
 			{
 				this.priceCalculator.urg(ValueConverter.ToText(dataRow[StringTable.ains(1114644440)]), ValueConverter.ToText(dataRow[StringTable.ains(1114684745)]), ValueConverter.ToText(dataRow[StringTable.ains(1115378684)]), ValueConverter.ToText(dataRow[StringTable.ains(1115140411)]), ValueConverter.ToText(dataRow[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(dataRow[StringTable.ains(1114679962)]), ValueConverter.ToText(dataRow[StringTable.ains(1114663403)]), ref writer);
 			}
@@ -1031,7 +1031,7 @@ public sealed class TransactionBrowserForm : XtraForm
 			MessageBox.Show(this.currentMessage, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
 		}
-		DetailForm3 detailForm = new DetailForm3(ActionKeys.amkh, this.currentId, this);
+		DetailForm3 detailForm = new DetailForm3(ActionKeys.ItemEntryScreenKey, this.currentId, this);
 		detailForm.llp();
 	}
 
@@ -1470,9 +1470,9 @@ public sealed class TransactionBrowserForm : XtraForm
 
 	private bool isLoaded;
 
-	private string actionKey = ActionKeys.amkh;
+	private string actionKey = ActionKeys.ItemEntryScreenKey;
 
-	private string documentType = DocumentTypes.afyy;
+	private string documentType = DocumentTypes.ItemEntryScreen;
 
 	private string queryTableName = StringTable.ains(1114698946);
 

@@ -163,8 +163,8 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
             CargarCobranza(strNdocnumero);
         }
 
-        // Currency and rate fields are hidden unless AppSettings.aoly is set.
-        if (!AppSettings.aoly)
+        // Currency and rate fields are hidden unless AppSettings.ForeignCurrencyEnabled is set.
+        if (!AppSettings.ForeignCurrencyEnabled)
         {
             this.txtMoneda.Visible = false;
             this.txtCambio.Visible = false;
@@ -174,15 +174,15 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
             this.gcCambio.Visible = false;
         }
 
-        ValueConverter.aopc(pnBtnInf);
-        ValueConverter.aopc(btnNuevo);
-        ValueConverter.aopc(btnGuardar);
-        ValueConverter.aopc(btnEliminar);
-        ValueConverter.aopc(btnImprimir);
-        ValueConverter.aopc(btnCerrar);
-        ValueConverter.aopc((SimpleButton)btnAcciones);
+        ValueConverter.ApplyButtonLook(pnBtnInf);
+        ValueConverter.ApplyButtonLook(btnNuevo);
+        ValueConverter.ApplyButtonLook(btnGuardar);
+        ValueConverter.ApplyButtonLook(btnEliminar);
+        ValueConverter.ApplyButtonLook(btnImprimir);
+        ValueConverter.ApplyButtonLook(btnCerrar);
+        ValueConverter.ApplyButtonLook((SimpleButton)btnAcciones);
 
-        ValueConverter.aopd(gvProductos);
+        ValueConverter.ApplyEditorLook(gvProductos);
         ValueConverter.ApplyStyle(gcComprobante);
         ValueConverter.ApplyStyle(gcFecha);
         ValueConverter.ApplyStyle(gcVencimiento);
@@ -294,7 +294,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
         }
         else
         {
-            this.dtpClave.EditValue = objPrecios.urd();
+            this.dtpClave.EditValue = objPrecios.GetDatabaseTime();
         }
 
         this.txtReferencia.EditValue = String.Empty;
@@ -331,18 +331,18 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
         ValueConverter.FormatRate(txtCambio);
         ValueConverter.FormatAmount(txtMontoTotal, true);
         ValueConverter.FormatAmount(txtMontoAplicado, true);
-        ValueConverter.aope(repAjuste);
-        ValueConverter.aope(repCobrar);
+        ValueConverter.FormatAmountComponent(repAjuste);
+        ValueConverter.FormatAmountComponent(repCobrar);
         ValueConverter.FormatAmount(gcMonto);
         ValueConverter.FormatAmount(gcAjuste);
         ValueConverter.FormatAmount(gcSaldo);
         ValueConverter.FormatAmount(gcCobrar);
-        ValueConverter.aopd(gcCambio);
+        ValueConverter.ApplyEditorLook(gcCambio);
 
         if (this.modoFormulario == ValueConverter.EditMode.NuevoRegistro)
-            ValueConverter.aopd(dtpClave);
+            ValueConverter.ApplyEditorLook(dtpClave);
         else
-            ValueConverter.aopc(dtpClave);
+            ValueConverter.ApplyButtonLook(dtpClave);
 
         CacheHub sd = new CacheHub(ConfigValues.Session.BuildConnectionString());
         sd.Refresh();
@@ -519,7 +519,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
         }
 
         AccessChecker4 oe = new AccessChecker4(ConfigValues.Session, true);
-        if (!oe.arqd(this.strTipoMovCobranzaDoc, StringTable.ains(1114684745), StringTable.ains(1114687429), this.strCodigoCaja)) return;
+        if (!oe.IsModuleOpen(this.strTipoMovCobranzaDoc, StringTable.ains(1114684745), StringTable.ains(1114687429), this.strCodigoCaja)) return;
 
         RecordWriter3 ojc;
         String strMensaje = String.Empty;
@@ -670,7 +670,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
             }
             else
             {
-                dtpFechaHora = objPrecios.urd();
+                dtpFechaHora = objPrecios.GetDatabaseTime();
             }
 
             // The rate check is skipped only for users who hold this permission. A non-empty
@@ -712,7 +712,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
                 return;
             }
 
-            // The header insert is queued first. ojf() ends each record before the next ojc()
+            // The header insert is queued first. EndCommand() ends each record before the next ojc()
             // starts another.
             ojd = new RecordWriter3();
 
@@ -733,7 +733,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
             ojd.SetValue(StringTable.ains(1114686122), this.txtNotas.EditValue.ToString());
             ojd.SetValue(StringTable.ains(1114698696), this.txtSesion.EditValue);
             ojd.SetValue(StringTable.ains(1114681700), System.DateTime.Now);
-            ojd.SetValue(StringTable.ains(1114698692), AppSettings.aoik);
+            ojd.SetValue(StringTable.ains(1114698692), AppSettings.LoggedInUserId);
             ojd.SetValue(StringTable.ains(1114916057), this.chkImpreso.Checked);
 
             // The extra date field is written only when the box is checked.
@@ -787,7 +787,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
                     string strComentario;
                     strComentario = StringTable.ains(1114918473) + strArticulo + StringTable.ains(1114670877) + this.txtNotas.Text;
 
-                    this.objDiario.ajzj(
+                    this.objDiario.WriteAccrualLinesA(
                         strNdocnumero,
                         dtpFechaHora,
                         strCuenta,
@@ -817,7 +817,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
 
             // The closing journal entry for the whole receipt uses the header totals, not a sum
             // recomputed from the lines.
-            this.objDiario.ajzj(
+            this.objDiario.WriteAccrualLinesB(
                 strNdocnumero,
                 dtpFechaHora,
                 this.lueEntidad.EditValue.ToString(),
@@ -845,7 +845,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
             {
                 if (this.cmbCondPago.Text.Equals(StringTable.ains(1115077510)) && Convert.ToDecimal(this.txtMontoTotal.EditValue) != 0)
                 {
-                    this.objPrecios.urd(
+                    this.objPrecios.PostPaymentEntry(
                         strNdocnumero,
                         this.lueEntidad.EditValue.ToString(),
                         dtpFechaHora,
@@ -867,7 +867,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
             {
                 // The audit record is written only after a successful commit, and only the last
                 // line's store value is passed.
-                NoOpHelper.WriteAudit(NoOpHelper.AuditAction.CustomerCollection, strAlmacen, StringTable.ains(1115478954), String.Empty, strNdocnumero, NoOpHelper.AuditSource.Insert, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, System.Windows.Forms.Application.ProductVersion, AuthorizationReason);
+                NoOpHelper.WriteAudit(NoOpHelper.AuditAction.CustomerCollection, strAlmacen, StringTable.ains(1115478954), String.Empty, strNdocnumero, NoOpHelper.AuditSource.Insert, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, System.Windows.Forms.Application.ProductVersion, AuthorizationReason);
                 this.strNdocnumero = strNdocnumero;
                 // Reloading from the database turns the form into view mode and refreshes
                 // decMontoAnterior and the grid from what was stored.
@@ -1013,7 +1013,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
             ojc.EndCommand();
             // The stored journal for the loaded number is queued before new entries are written
             // into the same batch.
-            this.objDiario.ajzj(this.strNdocnumero, ref ojc);
+            this.objDiario.WriteHeader(this.strNdocnumero, ref ojc);
 
             ValueConverter.SetProgress(20);
 
@@ -1126,7 +1126,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
                         string strCuenta = ValueConverter.ToText(dr[StringTable.ains(1114654508)]);
                         String strComentario = StringTable.ains(1114918473) + strArticulo + StringTable.ains(1114670877) + this.txtNotas.Text;
 
-                        this.objDiario.ajzj(
+                        this.objDiario.WriteAccrualLinesA(
                             strNdocnumero,
                             dtpFechaHora,
                             strCuenta,
@@ -1177,7 +1177,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
                             string strCuenta = ValueConverter.ToText(dr[StringTable.ains(1114654508)]);
                             String strComentario = StringTable.ains(1114918473) + strArticulo + StringTable.ains(1114670877) + this.txtNotas.Text;
 
-                            this.objDiario.ajzj(
+                            this.objDiario.WriteAccrualLinesA(
                                 strNdocnumero,
                                 dtpFechaHora,
                                 strCuenta,
@@ -1200,7 +1200,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
                         string strCuenta = ValueConverter.ToText(dr[StringTable.ains(1114654508)]);
                         String strComentario = StringTable.ains(1114918473) + strArticulo + StringTable.ains(1114670877) + this.txtNotas.Text;
 
-                        this.objDiario.ajzj(
+                        this.objDiario.WriteAccrualLinesA(
                             strNdocnumero,
                             dtpFechaHora,
                             strCuenta,
@@ -1219,7 +1219,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
                 }
             }
 
-            this.objDiario.ajzj(
+            this.objDiario.WriteAccrualLinesB(
                strNdocnumero,
                dtpFechaHora,
                this.lueEntidad.EditValue.ToString(),
@@ -1253,10 +1253,10 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
             // call for them.
             if (this.condpago.Equals(true))
             {
-                this.objPrecios.urf(this.strNdocnumero, strCodigoCaja, ref ojc);
+                this.objPrecios.RemovePaymentEntries(this.strNdocnumero, strCodigoCaja, ref ojc);
                 if (this.cmbCondPago.Text.Equals(StringTable.ains(1115077510)) && Convert.ToDecimal(this.txtMontoTotal.EditValue) != 0)
                 {
-                    this.objPrecios.urd(
+                    this.objPrecios.PostPaymentEntry(
                         strNdocnumero,
                         this.lueEntidad.EditValue.ToString(),
                         dtpFechaHora,
@@ -1276,7 +1276,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
             // audit, reload, message, view mode, refresh of open listings.
             if (intIdentity == 0)
             {
-                NoOpHelper.WriteAudit(NoOpHelper.AuditAction.CustomerCollection, strAlmacen, StringTable.ains(1115478089), String.Empty, strNdocnumero, NoOpHelper.AuditSource.Update, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, System.Windows.Forms.Application.ProductVersion, AuthorizationReason);
+                NoOpHelper.WriteAudit(NoOpHelper.AuditAction.CustomerCollection, strAlmacen, StringTable.ains(1115478089), String.Empty, strNdocnumero, NoOpHelper.AuditSource.Update, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, System.Windows.Forms.Application.ProductVersion, AuthorizationReason);
                 this.strNdocnumero = strNdocnumero;
                 CargarCobranza(strNdocnumero);
                 strMensaje = string.Format(StringTable.ains(1114697822), strNdocnumero);
@@ -1346,13 +1346,13 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
 
             if (strTipo.Equals(StringTable.ains(1114913686)))
             {
-                this.objDiario.ajzj(strNroDoc, dtpFecha, strCuenta, 0m, decMonto, strComentario, strReferencia, JournalWriter3.SettingKeyOne, StringTable.ains(1114675082), strCondicionDoc, ref objRegistro, ref intContador);
+                this.objDiario.WriteAccrualLinesA(strNroDoc, dtpFecha, strCuenta, 0m, decMonto, strComentario, strReferencia, JournalWriter3.SettingKeyOne, StringTable.ains(1114675082), strCondicionDoc, ref objRegistro, ref intContador);
             }
         }
 
         if (strTipo.Equals(StringTable.ains(1114913686)))
         {
-            this.objDiario.ajzj(strNroDoc, dtpFecha, strEntidad, string.Empty, decTotal, 0m, strNotas, strReferencia, JournalWriter3.SettingKeyOne, StringTable.ains(1114675082), string.Empty, ref objRegistro, ref intContador);
+            this.objDiario.WriteAccrualLinesB(strNroDoc, dtpFecha, strEntidad, string.Empty, decTotal, 0m, strNotas, strReferencia, JournalWriter3.SettingKeyOne, StringTable.ains(1114675082), string.Empty, ref objRegistro, ref intContador);
         }
     }
 
@@ -1601,11 +1601,11 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// The rate box is enabled only for a currency that is set and differs from AppSettings.aogz.
+    /// The rate box is enabled only for a currency that is set and differs from AppSettings.LocalCurrency.
     /// </summary>
     private void HabilitarCambio()
     {
-        if (this.txtMoneda.Text.Equals(AppSettings.aogz))
+        if (this.txtMoneda.Text.Equals(AppSettings.LocalCurrency))
         {
             this.txtCambio.Enabled = false;
             return;
@@ -1671,8 +1671,8 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
         {
             string strError = string.Empty;
             objRegistro = new RecordWriter3();
-            this.objDiario.ajzj(strNroDoc, ref objRegistro);
-            this.objPrecios.urf(strNroDoc, strCodigoCaja, ref objRegistro);
+            this.objDiario.WriteHeader(strNroDoc, ref objRegistro);
+            this.objPrecios.RemovePaymentEntries(strNroDoc, strCodigoCaja, ref objRegistro);
             // Reversal has to be queued before the line delete, because it reads the stored lines
             // to know what to negate.
             RevertirSaldos(strNroDoc, ref objRegistro);
@@ -1699,7 +1699,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
 
             if (intResultado == 0)
             {
-                NoOpHelper.WriteAudit(NoOpHelper.AuditAction.CustomerCollection, string.Empty, StringTable.ains(1115481234), string.Empty, strNroDoc, NoOpHelper.AuditSource.Delete, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, System.Windows.Forms.Application.ProductVersion, AuthorizationReason);
+                NoOpHelper.WriteAudit(NoOpHelper.AuditAction.CustomerCollection, string.Empty, StringTable.ains(1115481234), string.Empty, strNroDoc, NoOpHelper.AuditSource.Delete, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, System.Windows.Forms.Application.ProductVersion, AuthorizationReason);
                 RefrescarListados();
                 // After a delete the number shown is handed back to the numerator, unless it is
                 // still the provisional text.
@@ -1973,8 +1973,8 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
                 MessageBox.Show
                     (
                       StringTable.ains(1115368564) +
-                      StringTable.ains(1115368509) + decMonto.ToString(StringTable.ains(1114674954) + AppSettings.aohd.ToString()) + StringTable.ains(1114675397) +
-                      StringTable.ains(1115368483) + decHabilitar.ToString(StringTable.ains(1114674954) + AppSettings.aohd.ToString()) + StringTable.ains(1114675397) +
+                      StringTable.ains(1115368509) + decMonto.ToString(StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals.ToString()) + StringTable.ains(1114675397) +
+                      StringTable.ains(1115368483) + decHabilitar.ToString(StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals.ToString()) + StringTable.ains(1114675397) +
                       StringTable.ains(1115368651),
 
                       AppInfo.Title,
@@ -1995,8 +1995,8 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
                 MessageBox.Show
                     (
                       StringTable.ains(1115368584) +
-                      StringTable.ains(1115368509) + decMonto.ToString(StringTable.ains(1114674954) + AppSettings.aohd.ToString()) + StringTable.ains(1114675397) +
-                      StringTable.ains(1115368483) + decUtilizar.ToString(StringTable.ains(1114674954) + AppSettings.aohd.ToString()) + StringTable.ains(1114675397) +
+                      StringTable.ains(1115368509) + decMonto.ToString(StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals.ToString()) + StringTable.ains(1114675397) +
+                      StringTable.ains(1115368483) + decUtilizar.ToString(StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals.ToString()) + StringTable.ains(1114675397) +
                       StringTable.ains(1115368788),
 
                       AppInfo.Title,
@@ -2390,7 +2390,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
             objDistribuir.spd(this.strCodigoCaja);
             objDistribuir.spd(Convert.ToDecimal(this.txtMontoTotal.EditValue));
             // 1 means the dialog was cancelled. 2 returns the amount to spread.
-            int intResultado = objDistribuir.avbu();
+            int intResultado = objDistribuir.ShowAndGetResult();
             if (intResultado == 1)
             {
                 return;

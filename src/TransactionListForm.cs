@@ -100,9 +100,9 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
         btnPaymentMenu.Visible = false;
     }
     #endregion
-    ValueConverter.aopc(pnlBottom); ValueConverter.aopc(btnAccountInfo); ValueConverter.aopc(btnAccountDetail); ValueConverter.aopc(btnTransfer);
-    ValueConverter.aopc(btnExit); ValueConverter.aopc(btnNextPage); ValueConverter.aopc(btnPreviousPage); ValueConverter.aopc(btnSave);
-    ValueConverter.aopc(btnPaymentMenu);
+    ValueConverter.ApplyButtonLook(pnlBottom); ValueConverter.ApplyButtonLook(btnAccountInfo); ValueConverter.ApplyButtonLook(btnAccountDetail); ValueConverter.ApplyButtonLook(btnTransfer);
+    ValueConverter.ApplyButtonLook(btnExit); ValueConverter.ApplyButtonLook(btnNextPage); ValueConverter.ApplyButtonLook(btnPreviousPage); ValueConverter.ApplyButtonLook(btnSave);
+    ValueConverter.ApplyButtonLook(btnPaymentMenu);
   }
   private void BuildPaymentMenu()
   {
@@ -212,9 +212,9 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
     ValueConverter.AddGridColumn(gridView, StringTable.ains(1114686122), StringTable.ains(1114680024),
     StringTable.ains(1114680024), 150, false, string.Empty, true, 1);
     ValueConverter.AddGridColumn(gridView, StringTable.ains(1114760780), StringTable.ains(1114915893),
-    StringTable.ains(1114915893), 130, false, StringTable.ains(1114674954) + AppSettings.aohd, true, 1);
+    StringTable.ains(1114915893), 130, false, StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals, true, 1);
     ValueConverter.AddGridColumn(gridView, StringTable.ains(1114637804), StringTable.ains(1114915844),
-    StringTable.ains(1114915844), 130, false, StringTable.ains(1114674954) + AppSettings.aohd, true, 1);
+    StringTable.ains(1114915844), 130, false, StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals, true, 1);
     ValueConverter.AddGridColumn(gridView, StringTable.ains(1114700271), StringTable.ains(1114698696),
     StringTable.ains(1114698696), 80, false, string.Empty, true, 1);
     ValueConverter.AddGridColumn(gridView, StringTable.ains(1114700171), StringTable.ains(1114698111),
@@ -326,11 +326,11 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
     // Only two entry-type texts narrow the list; any other text, including the empty first item,
     // keeps both document types.
     if (cmbEntryType.Text.Equals(StringTable.ains(1114699996)))
-      sqlPart = sqlPart + StringTable.ains(1115373006) + DocumentTypes.afyh + StringTable.ains(1114638199);
+      sqlPart = sqlPart + StringTable.ains(1115373006) + DocumentTypes.LedgerEntry2 + StringTable.ains(1114638199);
     else if (cmbEntryType.Text.Equals(StringTable.ains(1114699976)))
-      sqlPart = sqlPart + StringTable.ains(1115373006) + DocumentTypes.afyi + StringTable.ains(1114638199);
+      sqlPart = sqlPart + StringTable.ains(1115373006) + DocumentTypes.LedgerEntry2Alt + StringTable.ains(1114638199);
     else
-      sqlPart = sqlPart + StringTable.ains(1115372953) + DocumentTypes.afyh + StringTable.ains(1114637422) + DocumentTypes.afyi + StringTable.ains(1114637338);
+      sqlPart = sqlPart + StringTable.ains(1115372953) + DocumentTypes.LedgerEntry2 + StringTable.ains(1114637422) + DocumentTypes.LedgerEntry2Alt + StringTable.ains(1114637338);
     listSql = listSql + sqlPart; countSql = countSql + sqlPart;
     countQuery.SetSql(countSql);
     // Every search parameter gets the same text wrapped on both sides, and the list query below
@@ -360,10 +360,10 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
     #endregion
     // Page count is the ceiling of recordCount over the page size: with a page size of 50, 120
     // records give 2 full pages plus 1, so 3 pages, and 0 records give 0 pages.
-    if (recordCount % AppSettings.aogw == 0)
-      totalPages = recordCount / AppSettings.aogw;
+    if (recordCount % AppSettings.RecordPageSize == 0)
+      totalPages = recordCount / AppSettings.RecordPageSize;
     else
-      totalPages = recordCount / AppSettings.aogw + 1;
+      totalPages = recordCount / AppSettings.RecordPageSize + 1;
     pageCount = totalPages;
     #region | Sayfa Artış |
     // A page index past the last page, left over from an earlier filter or a narrower date range,
@@ -414,8 +414,8 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
     #region | Limit |
     // The offset is pageIndex times the page size, so with a page size of 50 the third page
     // (pageIndex 2) starts at row 100.
-    listSql = listSql + StringTable.ains(1114636831) + AppSettings.aogw +
-    StringTable.ains(1114636812) + (pageIndex * AppSettings.aogw) + StringTable.ains(1114674021);
+    listSql = listSql + StringTable.ains(1114636831) + AppSettings.RecordPageSize +
+    StringTable.ains(1114636812) + (pageIndex * AppSettings.RecordPageSize) + StringTable.ains(1114674021);
     #endregion
     listQuery.SetSql(listSql);
     #region | Filtreleme |
@@ -442,7 +442,7 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
     rowIndex = 0;
     foreach (System.Data.DataRow row in table.Rows)
     {
-      if (ValueConverter.ToText(row[StringTable.ains(1114687429)]).Equals(DocumentTypes.afyi))
+      if (ValueConverter.ToText(row[StringTable.ains(1114687429)]).Equals(DocumentTypes.LedgerEntry2Alt))
         table.Rows[rowIndex][StringTable.ains(1114637910)] = StringTable.ains(1114699976);
       else
         table.Rows[rowIndex][StringTable.ains(1114637910)] = StringTable.ains(1114699996);
@@ -508,7 +508,7 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
     string note;
     if (!permissionChecker.CheckPermission(StringTable.ains(1115370511), PermissionChecker.AccessLevel.Read, true, out note))
       return;
-    LedgerEntryForm2 form = new LedgerEntryForm2(DocumentTypes.afyh);
+    LedgerEntryForm2 form = new LedgerEntryForm2(DocumentTypes.LedgerEntry2);
     form.authorizationNote = note;
     if (ValueConverter.IsFormOpen(form, this.MdiParent, false, true))
     {
@@ -602,8 +602,8 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
     string errorText = string.Empty;
     // The journal, price and reversal writers add their steps to the same batch, so all of them
     // and the deletes below commit or fail together.
-    journalWriter.ajzj(recordId, ref writer);
-    priceCalculator.urf(recordId, entryType, ref writer);
+    journalWriter.WriteHeader(recordId, ref writer);
+    priceCalculator.RemovePaymentEntries(recordId, entryType, ref writer);
     WriteReversalTotals(recordId, ref writer);
     if (writer == null)
     {
@@ -630,7 +630,7 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
       string.Empty, StringTable.ains(1115373125),
       string.Empty, recordId, NoOpHelper.AuditSource.EklemeMaximum,
       PermissionChecker.ChildSettings,
-      AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now,
+      AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now,
       AppInfo.Title, System.Windows.Forms.Application.ProductVersion,
       note);
       LoadList();
@@ -854,7 +854,7 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
       System.Windows.Forms.MessageBoxIcon.Asterisk);
       return;
     }
-    DetailForm3 detailForm = new DetailForm3(ActionKeys.amkf, selectedRecordId, this);
+    DetailForm3 detailForm = new DetailForm3(ActionKeys.LedgerEntry2Detail, selectedRecordId, this);
     detailForm.llp();
   }
   private void btnPaymentMenu_Click(object sender, System.EventArgs e)

@@ -22,10 +22,10 @@ public sealed class TransactionsForm : XtraForm
     private AppDataService dacTB;
     private QueryRunner orderCmd;
     private bool flag;
-    private PermissionChecker frm;
+    private PermissionChecker permissionChecker;
     private long allPages;
     private long currentPage;
-    private GridContextMenu mp;
+    private GridContextMenu gridMenu;
     private bool menuDisabled;
     private string reportFile = StringTable.ains(1115385739);
 
@@ -116,7 +116,7 @@ public sealed class TransactionsForm : XtraForm
         // 初始不查询数据
         flag = false;
         orderCmd = new QueryRunner(ConfigValues.Session);
-        frm = new PermissionChecker();
+        permissionChecker = new PermissionChecker();
         dacTB = new AppDataService(ConfigValues.Session);
     }
 
@@ -145,14 +145,14 @@ public sealed class TransactionsForm : XtraForm
         cboPayType.Properties.Items.Add(StringTable.ains(1114991786));
         cboPayType.Properties.Items.Add(StringTable.ains(1114639145));
         cboPayType.EditValue = StringTable.ains(1114991858);
-        ValueConverter.aopd(gvSale);
+        ValueConverter.ApplyEditorLook(gvSale);
         ValueConverter.ApplyStyle(colOrder4);
         ValueConverter.ApplyStyle(colOrder5);
         ValueConverter.ApplyStyle(colSale4);
         ValueConverter.ApplyStyle(colSale3);
         ValueConverter.ApplyStyle(colSale5);
         ValueConverter.ApplyStyle(colSale6);
-        ValueConverter.aopd(gvOrder);
+        ValueConverter.ApplyEditorLook(gvOrder);
         ValueConverter.ApplyStyle(colOrder4);
         ValueConverter.ApplyStyle(colOrder5);
         ValueConverter.ApplyStyle(colOrder6);
@@ -189,27 +189,27 @@ public sealed class TransactionsForm : XtraForm
     private void initUI()
     {
         btnSpare.Visible = false;
-        mp = new GridContextMenu(this);
-        mp.SetMenuFlags(true, true);
-        mp.BindMenu();
-        mp.AddButton(StringTable.ains(1115385768), StringTable.ains(1115384923), iResLib.Properties.Resources.coin_16, false);
-        mp.AddButton(StringTable.ains(1114686936), StringTable.ains(1115384918), iResLib.Properties.Resources.printer, true);
-        mp.AddHandler(new GridContextMenu.ItemInvokedHandler(pagnButtonClick));
-        ValueConverter.aopc(panelBottom);
-        ValueConverter.aopc(panelPager);
-        ValueConverter.aopc(cmdNext);
-        ValueConverter.aopc(cmdPrev);
-        ValueConverter.aopc(btnPayment);
-        ValueConverter.aopc(btnSpare);
-        ValueConverter.aopc(btnPrint);
-        ValueConverter.aopc(btnClose);
+        gridMenu = new GridContextMenu(this);
+        gridMenu.SetMenuFlags(true, true);
+        gridMenu.BindMenu();
+        gridMenu.AddButton(StringTable.ains(1115385768), StringTable.ains(1115384923), iResLib.Properties.Resources.coin_16, false);
+        gridMenu.AddButton(StringTable.ains(1114686936), StringTable.ains(1115384918), iResLib.Properties.Resources.printer, true);
+        gridMenu.AddHandler(new GridContextMenu.ItemInvokedHandler(pagnButtonClick));
+        ValueConverter.ApplyButtonLook(panelBottom);
+        ValueConverter.ApplyButtonLook(panelPager);
+        ValueConverter.ApplyButtonLook(cmdNext);
+        ValueConverter.ApplyButtonLook(cmdPrev);
+        ValueConverter.ApplyButtonLook(btnPayment);
+        ValueConverter.ApplyButtonLook(btnSpare);
+        ValueConverter.ApplyButtonLook(btnPrint);
+        ValueConverter.ApplyButtonLook(btnClose);
     }
 
     private void gvSale_MouseUp(object sender, MouseEventArgs e)
     {
         if (menuDisabled) return;
         if (e.Button == MouseButtons.Right)
-            mp.ShowGridMenu(gridControl1, e.Location, MousePosition);
+            gridMenu.ShowGridMenu(gridControl1, e.Location, MousePosition);
     }
 
     /// <summary>
@@ -284,10 +284,10 @@ public sealed class TransactionsForm : XtraForm
 
         // Ceiling division of records by page size: with 45 records and a page size of 20, 45 % 20
         // is 5, so there are 45 / 20 + 1 = 3 pages; with 40 records there are exactly 2.
-        if (allrecord % AppSettings.aogw == 0)
-            allpages = allrecord / AppSettings.aogw;
+        if (allrecord % AppSettings.RecordPageSize == 0)
+            allpages = allrecord / AppSettings.RecordPageSize;
         else
-            allpages = allrecord / AppSettings.aogw + 1;//向上进1
+            allpages = allrecord / AppSettings.RecordPageSize + 1;//向上进1
         allPages = allpages;
         // A new filter can leave fewer pages than the current one; start again at the first page.
         if (currentPage + 1 > allpages) currentPage = 0;
@@ -322,7 +322,7 @@ public sealed class TransactionsForm : XtraForm
         sql += StringTable.ains(1115384574);
         // The page window is built from the page size and the offset currentPage * page size; on
         // page 3 with a page size of 20 the offset is 40.
-        sql = sql + StringTable.ains(1114636831) + AppSettings.aogw.ToString() + StringTable.ains(1114636812) + (currentPage * AppSettings.aogw).ToString() + StringTable.ains(1114674021);
+        sql = sql + StringTable.ains(1114636831) + AppSettings.RecordPageSize.ToString() + StringTable.ains(1114636812) + (currentPage * AppSettings.RecordPageSize).ToString() + StringTable.ains(1114674021);
         queryRunner.SetSql(sql);
         queryRunner.AddParameter(StringTable.ains(1114698231), StringTable.ains(1114637616) + teOrderNums.Text + StringTable.ains(1114637616));
         queryRunner.AddParameter(StringTable.ains(1115384525), StringTable.ains(1114637616) + teOrderNums.Text + StringTable.ains(1114637616));
@@ -369,7 +369,7 @@ public sealed class TransactionsForm : XtraForm
         queryRunner = new QueryRunner(ConfigValues.Session);
         initDtTB();
         //查询该交易的账单
-        sql = StringTable.ains(1115384479) + AppSettings.aoha.ToString() + StringTable.ains(1115384775) + AppSettings.aoha.ToString() + StringTable.ains(1115384765) + AppSettings.aoha.ToString() + StringTable.ains(1114988939) + AppSettings.aoha.ToString() + StringTable.ains(1114992198) + AppSettings.aoha.ToString() + StringTable.ains(1114992187) + AppSettings.aoha.ToString() + StringTable.ains(1115383927);
+        sql = StringTable.ains(1115384479) + AppSettings.TotalRoundingDecimals.ToString() + StringTable.ains(1115384775) + AppSettings.TotalRoundingDecimals.ToString() + StringTable.ains(1115384765) + AppSettings.TotalRoundingDecimals.ToString() + StringTable.ains(1114988939) + AppSettings.TotalRoundingDecimals.ToString() + StringTable.ains(1114992198) + AppSettings.TotalRoundingDecimals.ToString() + StringTable.ains(1114992187) + AppSettings.TotalRoundingDecimals.ToString() + StringTable.ains(1115383927);
 
         queryRunner.SetSql(sql);
         queryRunner.AddParameter(StringTable.ains(1114744429), pTradeId);
@@ -587,7 +587,7 @@ public sealed class TransactionsForm : XtraForm
         string message;
         // The permission check runs before anything else; when it is denied, the method returns
         // without a message of its own.
-        if (!frm.CheckPermission(StringTable.ains(1115380303), PermissionChecker.AccessLevel.Edit, true, out message)) return;
+        if (!permissionChecker.CheckPermission(StringTable.ains(1115380303), PermissionChecker.AccessLevel.Edit, true, out message)) return;
 
         rowHandle = -1;
         ttradeid = string.Empty;
@@ -611,9 +611,9 @@ public sealed class TransactionsForm : XtraForm
         // null and this loop would throw.
         foreach (DataRow row in dtOrder.Rows)
         {
-            // Balances are rounded to AppSettings.aohf places before testing, so a leftover
+            // Balances are rounded to AppSettings.AmountRoundingDecimals places before testing, so a leftover
             // fraction smaller than that precision does not count as owing.
-            if (Math.Round(ValueConverter.ToDecimal(row[StringTable.ains(1114991924)]), AppSettings.aohf) > decimal.Zero)
+            if (Math.Round(ValueConverter.ToDecimal(row[StringTable.ains(1114991924)]), AppSettings.AmountRoundingDecimals) > decimal.Zero)
             {
                 openCount++;
             }
@@ -625,7 +625,7 @@ public sealed class TransactionsForm : XtraForm
             return;
         }
 
-        EntryEditForm4 entryForm = new EntryEditForm4(ttradeid, StringTable.ains(1115381037), ActionKeys.amki);
+        EntryEditForm4 entryForm = new EntryEditForm4(ttradeid, StringTable.ains(1115381037), ActionKeys.SettlementEntry);
         entryForm.ShowDialog();
     }
 

@@ -12,7 +12,7 @@ using Ionic.Zip;
 internal sealed class TransferJob
 {
     /// <summary>The audit detail written with the log entry.</summary>
-    public string ahmi = string.Empty;
+    public string AuditDetail = string.Empty;
 
     private readonly string server;
     private readonly int port;
@@ -28,7 +28,7 @@ internal sealed class TransferJob
     }
 
     /// <summary>Runs the backup; 0 when the archive was written, 1 on failure, 2 when cancelled.</summary>
-    public int ahmu()
+    public int RunBackup()
     {
         string archivePath;
         using (SaveFileDialog dialog = new SaveFileDialog())
@@ -65,7 +65,7 @@ internal sealed class TransferJob
             {
                 using (ZipFile zip = new ZipFile())
                 {
-                    zip.Password = AppSettings.aogp;
+                    zip.Password = AppSettings.BackupArchivePassword;
                     zip.AddFile(dumpPath, string.Empty);
                     zip.Save(archivePath);
                 }
@@ -85,7 +85,7 @@ internal sealed class TransferJob
             }
         }
 
-        NoOpHelper.WriteAudit(NoOpHelper.LogLevel.DatabaseMaintenance, string.Empty, this.database, NoOpHelper.AuditSource.Backoffice, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, this.ahmi);
+        NoOpHelper.WriteAudit(NoOpHelper.LogLevel.DatabaseMaintenance, string.Empty, this.database, NoOpHelper.AuditSource.Backoffice, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, this.AuditDetail);
         if (result != 0)
         {
             ErrorReporter.Show(archivePath, errors);

@@ -63,7 +63,7 @@ public class UserSettings2
         }
     }
 
-    public void toj() { Save(); }
+    public void Flush() { Save(); }
 
     /// <summary>Keeps the value under the key and writes the file.</summary>
     public void Save(string key, string value)
@@ -81,7 +81,7 @@ public class UserSettings2
     public void SetValue(string key, string value) { Set(key, value); }
 
     /// <summary>Keeps the value under the key and writes the file; 0 when it was written, 1 when not.</summary>
-    public int avee(string key, string value)
+    public int SaveValue(string key, string value)
     {
         Set(key, value);
         return Save();
@@ -98,7 +98,7 @@ public class UserSettings2
     public string ReadValue(string key) { return Get(key); }
 
     /// <summary>The value saved under the key: the file is read first.</summary>
-    public string aveg(string key)
+    public string LoadValue(string key)
     {
         Load();
         return Get(key);

@@ -308,7 +308,7 @@ public class ValueConverter
     public static int opRetInt(object value) { return ToInt(value); }
     public static int SystemCheckInt(object value) { return ToInt(value); }
     public static short ToInt16(object value) { return (short)ToInt(value); }
-    public static long awcv(object value) { return (long)decimal.Truncate(ToDecimal(value)); }
+    public static long ToInt64(object value) { return (long)decimal.Truncate(ToDecimal(value)); }
 
     /// <summary>
     /// The value as a flag: true for true, a number other than 0, or the texts "true", "Y" and "YES".
@@ -634,7 +634,7 @@ public class ValueConverter
     }
 
     /// <summary>True when a row holds both values in the two columns.</summary>
-    public static bool awco(DataTable table, string column1, string column2, object value1, object value2)
+    public static bool ContainsValuePair(DataTable table, string column1, string column2, object value1, object value2)
     {
         if (table == null)
         {
@@ -1391,9 +1391,9 @@ public class ValueConverter
     public static void StyleGrid(object target) { ApplyLook(target, null); }
     public static void StyleGridView(object target) { ApplyLook(target, null); }
     public static void FormatGridView(object target) { ApplyLook(target, null); }
-    public static void aopd(System.ComponentModel.Component target) { ApplyLook(target, null); }
-    public static void aopc(System.ComponentModel.Component target) { ApplyLook(target, null); }
-    public static void aope(System.ComponentModel.Component target) { FormatAmount(target); }
+    public static void ApplyEditorLook(System.ComponentModel.Component target) { ApplyLook(target, null); }
+    public static void ApplyButtonLook(System.ComponentModel.Component target) { ApplyLook(target, null); }
+    public static void FormatAmountComponent(System.ComponentModel.Component target) { FormatAmount(target); }
 
     /// <summary>
     /// Adds a column bound to the field to the view: its caption, width, whether it can be edited,
@@ -1485,13 +1485,13 @@ public class ValueConverter
 
     public static void Setup(uint percent) { Initialize(percent); }
 
-    public static int aopc(DataTable table, string column1, string column2, object value1, object value2) { return FindRowIndex(table, column1, column2, column2, value1, value2, value2); }
+    public static int IndexOfValuePair(DataTable table, string column1, string column2, object value1, object value2) { return FindRowIndex(table, column1, column2, column2, value1, value2, value2); }
 
     /// <summary>The amount rounded to the amount decimals of the settings.</summary>
-    public static decimal aopc(decimal amount) { return Math.Round(amount, AppSettings.AmountDecimals); }
+    public static decimal RoundAmount(decimal amount) { return Math.Round(amount, AppSettings.AmountDecimals); }
 
     /// <summary>True when the list already shows the entry.</summary>
-    public static bool aopc(ListBoxControl list, string entry)
+    public static bool ListContains(ListBoxControl list, string entry)
     {
         foreach (object item in list.Items)
         {

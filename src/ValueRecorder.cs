@@ -9,6 +9,6 @@ internal static class ValueRecorder
     {
         UserSettings2 settings = new UserSettings2();
         settings.Load();
-        return settings.avee(key, value);
+        return settings.SaveValue(key, value);
     }
 }

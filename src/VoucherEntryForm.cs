@@ -15,7 +15,7 @@ public sealed class VoucherEntryForm : DevExpress.XtraEditors.XtraForm
     private LookUpPopulator lookUpPopulator;
     private PriceCalculator3 priceCalculator;
     private PermissionChecker permission;
-    private CacheEntryStore cache;
+    private CacheEntryStore cacheStore;
     private ItemLookup2 itemLookup;
 
     private DataTable pendingTable;
@@ -54,7 +54,7 @@ public sealed class VoucherEntryForm : DevExpress.XtraEditors.XtraForm
         journal = new JournalWriter3();
         permission = new PermissionChecker();
         // The cache is keyed by this form's document type.
-        cache = new CacheEntryStore(documentType);
+        cacheStore = new CacheEntryStore(documentType);
         editMode = ValueConverter.EditMode.View;
 
         ApplyEditMode();

@@ -62,19 +62,19 @@ internal sealed class WorkTimeReportDataSet
 		entries = new EntryTable();
 		// Each flag picks between a settings value and a cached lookup, so the header fields can
 		// differ between the branches.
-		if (AppSettings.aome)
+		if (AppSettings.UseReportStoreName)
 		{
-			entries.UpdateField(StringTable.ains(1114687375), AppSettings.aooi);
+			entries.UpdateField(StringTable.ains(1114687375), AppSettings.ReportStoreName);
         }
 		else
 		{
 			entries.UpdateField(StringTable.ains(1114687375), AppSettingsCache.GetValue2(StringTable.ains(1114687412)));
 		}
-		if (AppSettings.aomd)
+		if (AppSettings.UseReportMerchantFields)
 		{
-			entries.UpdateField(StringTable.ains(1114687395), AppSettings.aoof);
-			entries.UpdateField(StringTable.ains(1114686545), AppSettings.aoog);
-			entries.UpdateField(StringTable.ains(1114686543), AppSettings.aooh);
+			entries.UpdateField(StringTable.ains(1114687395), AppSettings.ReportMerchantName);
+			entries.UpdateField(StringTable.ains(1114686545), AppSettings.ReportMerchantCode);
+			entries.UpdateField(StringTable.ains(1114686543), AppSettings.ReportOperatorName);
 		}
 		else
 		{

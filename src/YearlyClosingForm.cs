@@ -18,7 +18,7 @@ using DevExpress.XtraReports.UI;
 /// </summary>
 public sealed class YearlyClosingForm : DevExpress.XtraEditors.XtraForm
 {
-    private QueryRunner dbku;
+    private QueryRunner queryRunner;
     private Thread pemProses;
     private int jumError;
     private string KetError = string.Empty;
@@ -39,7 +39,7 @@ public sealed class YearlyClosingForm : DevExpress.XtraEditors.XtraForm
     public YearlyClosingForm()
     {
         InitializeComponent();
-        dbku = new QueryRunner(ConfigValues.Session);
+        queryRunner = new QueryRunner(ConfigValues.Session);
         xrfTaxing = new JournalWriter3();
         prosesDel = new CompletionHandler(prosesFinish);
         this.blnLagiProses = false;
@@ -138,14 +138,14 @@ public sealed class YearlyClosingForm : DevExpress.XtraEditors.XtraForm
             perintah = StringTable.Get(1114973331);
             // A call with only the statement comes first; the named parameters that follow belong
             // to it until lanjutkanPerintah executes it. Keep this order for every step.
-            dbku.tambahParamWhere( perintah );
-            dbku.tambahParamWhere(StringTable.Get(1114973535), perDepan);
+            queryRunner.tambahParamWhere( perintah );
+            queryRunner.tambahParamWhere(StringTable.Get(1114973535), perDepan);
             // Each step catches its own exception, counts it and appends its message, then carries
             // on to the next step. A failure therefore never stops later steps, and the user sees
             // every error together at the end.
             try
             {
-                dbku.lanjutkanPerintah();
+                queryRunner.lanjutkanPerintah();
             }
             catch (Exception er)
             {
@@ -156,12 +156,12 @@ public sealed class YearlyClosingForm : DevExpress.XtraEditors.XtraForm
             TampilKetProses = StringTable.Get(1114973564);
             TampilProses(TampilKetProses);
             perintah = StringTable.Get(1114973440) + periDepan + StringTable.Get(1114973619) + DocumentTypes.GetPrefix(StringTable.Get(1114677674)) + StringTable.Get(1114973137) + DocumentTypes.GetPrefix(StringTable.Get(1114679390)) + StringTable.Get(1114972386);
-            dbku.tambahParamWhere(perintah);
-            dbku.tambahParamWhere(StringTable.Get(1114682860), dtpPeriMulai_Aktif);
-            dbku.tambahParamWhere(StringTable.Get(1114683861), dtpPeriAkhir_Aktif);
+            queryRunner.tambahParamWhere(perintah);
+            queryRunner.tambahParamWhere(StringTable.Get(1114682860), dtpPeriMulai_Aktif);
+            queryRunner.tambahParamWhere(StringTable.Get(1114683861), dtpPeriAkhir_Aktif);
             try
             {
-                dbku.lanjutkanPerintah();
+                queryRunner.lanjutkanPerintah();
             }
             catch (Exception er)
             {
@@ -171,12 +171,12 @@ public sealed class YearlyClosingForm : DevExpress.XtraEditors.XtraForm
             TampilKetProses = StringTable.Get(1114975923);
             TampilProses(TampilKetProses);
             perintah = StringTable.Get(1114976120) + periDepan + StringTable.Get(1114976192);
-            dbku.tambahParamWhere(perintah);
-            dbku.tambahParamWhere(StringTable.Get(1114682860), dtpPeriMulai_Aktif);
-            dbku.tambahParamWhere(StringTable.Get(1114683861), dtpPeriAkhir_Aktif);
+            queryRunner.tambahParamWhere(perintah);
+            queryRunner.tambahParamWhere(StringTable.Get(1114682860), dtpPeriMulai_Aktif);
+            queryRunner.tambahParamWhere(StringTable.Get(1114683861), dtpPeriAkhir_Aktif);
             try
             {
-                dbku.lanjutkanPerintah();
+                queryRunner.lanjutkanPerintah();
             }
             catch (Exception er)
             {
@@ -186,11 +186,11 @@ public sealed class YearlyClosingForm : DevExpress.XtraEditors.XtraForm
             TampilKetProses = StringTable.Get(1114974767);
             TampilProses(TampilKetProses);
             perintah = StringTable.Get(1114974918);
-            dbku.tambahParamWhere(perintah);
-            dbku.tambahParamWhere(StringTable.Get(1114973535), perDepan);
+            queryRunner.tambahParamWhere(perintah);
+            queryRunner.tambahParamWhere(StringTable.Get(1114973535), perDepan);
             try
             {
-                dbku.lanjutkanPerintah();
+                queryRunner.lanjutkanPerintah();
             }
             catch (Exception er)
             {
@@ -200,13 +200,13 @@ public sealed class YearlyClosingForm : DevExpress.XtraEditors.XtraForm
             TampilKetProses = StringTable.Get(1114974896);
             TampilProses(TampilKetProses);
             perintah = StringTable.Get(1114975048);
-            dbku.tambahParamWhere(perintah);
-            dbku.tambahParamWhere(StringTable.Get(1114880262), AppSettings.StoreCode);
-            dbku.tambahParamWhere(StringTable.Get(1114973535), perDepan);
-            dbku.tambahParamWhere(StringTable.Get(1114829298), 1);
+            queryRunner.tambahParamWhere(perintah);
+            queryRunner.tambahParamWhere(StringTable.Get(1114880262), AppSettings.StoreCode);
+            queryRunner.tambahParamWhere(StringTable.Get(1114973535), perDepan);
+            queryRunner.tambahParamWhere(StringTable.Get(1114829298), 1);
             try
             {
-                dbku.lanjutkanPerintah();
+                queryRunner.lanjutkanPerintah();
             }
             catch (Exception er)
             {
@@ -216,11 +216,11 @@ public sealed class YearlyClosingForm : DevExpress.XtraEditors.XtraForm
             TampilKetProses = StringTable.Get(1114975036);
             TampilProses(TampilKetProses);
             perintah = StringTable.Get(1114975169);
-            dbku.tambahParamWhere(perintah);
-            dbku.tambahParamWhere(StringTable.Get(1114973535), perDepan);
+            queryRunner.tambahParamWhere(perintah);
+            queryRunner.tambahParamWhere(StringTable.Get(1114973535), perDepan);
             try
             {
-                dbku.lanjutkanPerintah();
+                queryRunner.lanjutkanPerintah();
             }
             catch (Exception er)
             {
@@ -230,18 +230,18 @@ public sealed class YearlyClosingForm : DevExpress.XtraEditors.XtraForm
             TampilKetProses = StringTable.Get(1114963710);
             TampilProses(TampilKetProses);
             perintah = StringTable.Get(1114963603);
-            dbku.tambahParamWhere(perintah);
-            dbku.tambahParamWhere(StringTable.Get(1114682860), dtbPeriMulaix);
-            dbku.tambahParamWhere(StringTable.Get(1114683861), Akhir);
-            dbku.tambahParamWhere(StringTable.Get(1114682761), Akhir);
-            dbku.tambahParamWhere(StringTable.Get(1114682758), Akhir);
-            dbku.tambahParamWhere(StringTable.Get(1114748287), PermissionChecker.GeneralCustomer);
-            dbku.tambahParamWhere(StringTable.Get(1114829204), AppSettings.StoreCode);
-            dbku.tambahParamWhere(StringTable.Get(1114829298), 1);
-            dbku.tambahParamWhere(StringTable.Get(1114963836), AppSettings.TaxFlag);
+            queryRunner.tambahParamWhere(perintah);
+            queryRunner.tambahParamWhere(StringTable.Get(1114682860), dtbPeriMulaix);
+            queryRunner.tambahParamWhere(StringTable.Get(1114683861), Akhir);
+            queryRunner.tambahParamWhere(StringTable.Get(1114682761), Akhir);
+            queryRunner.tambahParamWhere(StringTable.Get(1114682758), Akhir);
+            queryRunner.tambahParamWhere(StringTable.Get(1114748287), PermissionChecker.GeneralCustomer);
+            queryRunner.tambahParamWhere(StringTable.Get(1114829204), AppSettings.StoreCode);
+            queryRunner.tambahParamWhere(StringTable.Get(1114829298), 1);
+            queryRunner.tambahParamWhere(StringTable.Get(1114963836), AppSettings.TaxFlag);
             try
             {
-                dbku.lanjutkanPerintah();
+                queryRunner.lanjutkanPerintah();
             }
             catch (Exception er)
             {
@@ -254,10 +254,10 @@ public sealed class YearlyClosingForm : DevExpress.XtraEditors.XtraForm
             string kedepan = this.xrfTaxing.FindIisValue(StringTable.Get(1114691040));
             string kebelakang = this.xrfTaxing.FindIisValue(StringTable.Get(1114690964));
             perintah = StringTable.Get(1114963910) + periDepan + StringTable.Get(1114652745) + AppSettings.StoreCode + StringTable.Get(1114963858) + PermissionChecker.GeneralCustomer + StringTable.Get(1114963889);
-            dbku.tambahParamWhere(perintah);
-            dbku.tambahParamWhere(StringTable.Get(1114748287), PermissionChecker.GeneralCustomer);
+            queryRunner.tambahParamWhere(perintah);
+            queryRunner.tambahParamWhere(StringTable.Get(1114748287), PermissionChecker.GeneralCustomer);
             DataTable subTabel1 = null;
-            if (dbku.bacaDS(StringTable.Get(1114962983), ref subTabel1, true) > 0)
+            if (queryRunner.bacaDS(StringTable.Get(1114962983), ref subTabel1, true) > 0)
             {
                 jumError++;
                 if (this.InvokeRequired)
@@ -301,16 +301,16 @@ public sealed class YearlyClosingForm : DevExpress.XtraEditors.XtraForm
                 if (!LevelHarga.Equals(letaks) && !LevelHarga.Equals(kebelakang) && !LevelHarga.Equals(kedepan))
                 {
                     perintah = StringTable.Get(1114963402) + periDepan + StringTable.Get(1114962525);
-                    dbku.tambahParamWhere(perintah);
-                    dbku.tambahParamWhere(StringTable.Get(1114681093), LevelHarga);
-                    dbku.tambahParamWhere(StringTable.Get(1114829204), AppSettings.StoreCode);
-                    dbku.tambahParamWhere(StringTable.Get(1114829298), 1);
-                    dbku.tambahParamWhere(StringTable.Get(1114962537), JualDetX);
-                    dbku.tambahParamWhere(StringTable.Get(1114748287), PermissionChecker.GeneralCustomer);
-                    dbku.tambahParamWhere(StringTable.Get(1114962532), System.DateTime.Now);
+                    queryRunner.tambahParamWhere(perintah);
+                    queryRunner.tambahParamWhere(StringTable.Get(1114681093), LevelHarga);
+                    queryRunner.tambahParamWhere(StringTable.Get(1114829204), AppSettings.StoreCode);
+                    queryRunner.tambahParamWhere(StringTable.Get(1114829298), 1);
+                    queryRunner.tambahParamWhere(StringTable.Get(1114962537), JualDetX);
+                    queryRunner.tambahParamWhere(StringTable.Get(1114748287), PermissionChecker.GeneralCustomer);
+                    queryRunner.tambahParamWhere(StringTable.Get(1114962532), System.DateTime.Now);
                     try
                     {
-                        dbku.lanjutkanPerintah();
+                        queryRunner.lanjutkanPerintah();
                     }
                     catch (Exception er)
                     {
@@ -326,16 +326,16 @@ public sealed class YearlyClosingForm : DevExpress.XtraEditors.XtraForm
             valKebelakang = valKebelakang + valLetak;
             valKedepan = valKedepan + valKebelakang;
             perintah = StringTable.Get(1114963402) + periDepan + StringTable.Get(1114962525);
-            dbku.tambahParamWhere(perintah);
-            dbku.tambahParamWhere(StringTable.Get(1114681093), kedepan);
-            dbku.tambahParamWhere(StringTable.Get(1114829204), AppSettings.StoreCode);
-            dbku.tambahParamWhere(StringTable.Get(1114829298), 1);
-            dbku.tambahParamWhere(StringTable.Get(1114962537), valKedepan);
-            dbku.tambahParamWhere(StringTable.Get(1114748287), PermissionChecker.GeneralCustomer);
-            dbku.tambahParamWhere(StringTable.Get(1114962532), System.DateTime.Now);
+            queryRunner.tambahParamWhere(perintah);
+            queryRunner.tambahParamWhere(StringTable.Get(1114681093), kedepan);
+            queryRunner.tambahParamWhere(StringTable.Get(1114829204), AppSettings.StoreCode);
+            queryRunner.tambahParamWhere(StringTable.Get(1114829298), 1);
+            queryRunner.tambahParamWhere(StringTable.Get(1114962537), valKedepan);
+            queryRunner.tambahParamWhere(StringTable.Get(1114748287), PermissionChecker.GeneralCustomer);
+            queryRunner.tambahParamWhere(StringTable.Get(1114962532), System.DateTime.Now);
             try
             {
-                dbku.lanjutkanPerintah();
+                queryRunner.lanjutkanPerintah();
             }
             catch (Exception er)
             {
@@ -347,10 +347,10 @@ public sealed class YearlyClosingForm : DevExpress.XtraEditors.XtraForm
             // The period is moved to the month after the closing month. The month and year are
             // both taken from BlnDpn, so a December close rolls into January of the next year.
             perintah = StringTable.Get(1114753576) + BlnDpn.Month.ToString() + StringTable.Get(1114962821) + BlnDpn.Year.ToString() + StringTable.Get(1114962037);
-            dbku.tambahParamWhere(perintah);
+            queryRunner.tambahParamWhere(perintah);
             try
             {
-                dbku.lanjutkanPerintah();
+                queryRunner.lanjutkanPerintah();
                 // The in-memory active period changes only after the statement succeeds, so a
                 // failed update leaves the cached period as it was.
                 AppSettings.ActiveMonth = BlnDpn.Month;

@@ -67,7 +67,7 @@ public sealed class YearlyReportForm : DevExpress.XtraEditors.XtraForm
         recapReportName = "rpt_bphtb_bulan2";
         // Editing a report layout is blocked unless the setting allows it, and always in demo
         // mode.
-        if (!AppSettings.aohy)
+        if (!AppSettings.AllowReportListEdit)
         {
             editButton.Enabled = false;
         }
@@ -110,9 +110,9 @@ public sealed class YearlyReportForm : DevExpress.XtraEditors.XtraForm
             queryRunner.AddParameter("@pr_TglSspStart", monthStart);
             queryRunner.AddParameter("@pr_TglSspEnd", monthEnd);
             queryRunner.AddParameter("@pr_CabangId", PermissionChecker.ChildSettings);
-            queryRunner.AddParameter("@pr_NamaApp", AppSettings.aogz);
+            queryRunner.AddParameter("@pr_NamaApp", AppSettings.LocalCurrency);
             queryRunner.AddParameter("@pr_FlagRekapTanggal", 1);
-            queryRunner.AddParameter("@pr_PPATId", AppSettings.aohd);
+            queryRunner.AddParameter("@pr_PPATId", AppSettings.PriceRoundingDecimals);
             // A non-zero result from either query stops the whole load, leaving the tables
             // incomplete and not yet added to reportData.
             if (queryRunner.Execute() > 0)
@@ -227,9 +227,9 @@ public sealed class YearlyReportForm : DevExpress.XtraEditors.XtraForm
         string captionText = StringTable.ains(1114687390) + xls_th.Text;
         DataTable headerTable = null;
         EntryTable cls_Laporan = new EntryTable();
-        if (AppSettings.aome)
+        if (AppSettings.UseReportStoreName)
         {
-            cls_Laporan.UpdateField("pr_TglPembStart", AppSettings.aooi);
+            cls_Laporan.UpdateField("pr_TglPembStart", AppSettings.ReportStoreName);
         }
         else
         {
@@ -237,11 +237,11 @@ public sealed class YearlyReportForm : DevExpress.XtraEditors.XtraForm
             // table still has every field.
             cls_Laporan.UpdateField("pr_TglPembStart", AppSettingsCache.GetValue2("9999-12-31 23:59:59.000"));
         }
-        if (AppSettings.aomd)
+        if (AppSettings.UseReportMerchantFields)
         {
-            cls_Laporan.UpdateField("pr_TglSspStart", AppSettings.aoof);
-            cls_Laporan.UpdateField("pr_SspPelampauan1End", AppSettings.aoog);
-            cls_Laporan.UpdateField("pr_SspPelampauan2End", AppSettings.aooh);
+            cls_Laporan.UpdateField("pr_TglSspStart", AppSettings.ReportMerchantName);
+            cls_Laporan.UpdateField("pr_SspPelampauan1End", AppSettings.ReportMerchantCode);
+            cls_Laporan.UpdateField("pr_SspPelampauan2End", AppSettings.ReportOperatorName);
         }
         else
         {
@@ -279,7 +279,7 @@ public sealed class YearlyReportForm : DevExpress.XtraEditors.XtraForm
         LoadReportData();
         // The file path is the report folder plus the chosen layout name plus the configured
         // extension.
-        ControlBinder.ShowReportWindow(reportFolder + @"Rpt_BPHTB\" + fileName + AppSettings.aolf, reportData);
+        ControlBinder.ShowReportWindow(reportFolder + @"Rpt_BPHTB\" + fileName + AppSettings.ReportFileSuffix, reportData);
     }
     private void PrintButton_Click(object sender, EventArgs e)
     {
@@ -293,7 +293,7 @@ public sealed class YearlyReportForm : DevExpress.XtraEditors.XtraForm
             fileName = reportName;
         }
         LoadReportData();
-        ControlBinder.ShowPreviewWindow(reportFolder + @"Rpt_BPHTB\" + fileName + AppSettings.aolf, reportData);
+        ControlBinder.ShowPreviewWindow(reportFolder + @"Rpt_BPHTB\" + fileName + AppSettings.ReportFileSuffix, reportData);
     }
     private void CloseButton_Click(object sender, EventArgs e)
     {

@@ -67,11 +67,11 @@ namespace quanonia
             ValueConverter.FormatAmount(txtTotalCredit, true);
             ValueConverter.FormatAmount(txtTotalDebit, true);
 
-            ValueConverter.aopd(gridViewLedger);
+            ValueConverter.ApplyEditorLook(gridViewLedger);
 
             reportName = StringTable.ains(1114643787);
             // Detail printing is turned off when aohy is false or when running at Hq level.
-            if (!AppSettings.aohy) btnPrintDetail.Enabled = false;
+            if (!AppSettings.AllowReportListEdit) btnPrintDetail.Enabled = false;
             if (AppState.CurrentMode == AppState.LicenseLevel.Hq) btnPrintDetail.Enabled = false;
         }
 
@@ -138,7 +138,7 @@ namespace quanonia
                 bln_sk = 12;
 
                 // For a whole year the start is moved to the configured month when the year
-                // matches aoht or aohr. Otherwise it starts on 1 January.
+                // matches CumulativeYear or PeriodYear. Otherwise it starts on 1 January.
                 if (thn == AppSettings.CumulativeYear) periodStart = new DateTime(AppSettings.CumulativeYear, AppSettings.CumulativeMonth, 1);
                 else if (thn == AppSettings.PeriodYear) periodStart = new DateTime(AppSettings.PeriodYear, AppSettings.PeriodMonth, 1);
                 else periodStart = new DateTime(thn, bln, 1);
@@ -184,8 +184,8 @@ namespace quanonia
             // example, a start of 1 March gives a cut-off of the last day of February at 23:59:59.
             DateTime minDateSk = new DateTime(periodStart.AddDays(-1).Year, periodStart.AddDays(-1).Month, periodStart.AddDays(-1).Day, 23, 59, 59);
 
-            // In year aohr the opening window is cut back to minDateTgl. This holds when the whole
-            // year is chosen or when the month is aohq, so no rows before that start date are
+            // In year PeriodYear the opening window is cut back to minDateTgl. This holds when the whole
+            // year is chosen or when the month is PeriodMonth, so no rows before that start date are
             // counted as opening balance.
             if (thn == AppSettings.PeriodYear)
             {
@@ -322,14 +322,14 @@ namespace quanonia
             EntryTable rp = new EntryTable();
             // The company fields come either from AppSettings or from the settings cache,
             // depending on the flags.
-            if (AppSettings.aome) rp.UpdateField(StringTable.ains(1114687375), AppSettings.aooi);
+            if (AppSettings.UseReportStoreName) rp.UpdateField(StringTable.ains(1114687375), AppSettings.ReportStoreName);
             else rp.UpdateField(StringTable.ains(1114687375), AppSettingsCache.GetValue2(StringTable.ains(1114687412)));
 
-            if (AppSettings.aomd)
+            if (AppSettings.UseReportMerchantFields)
             {
-                rp.UpdateField(StringTable.ains(1114687395), AppSettings.aoof);
-                rp.UpdateField(StringTable.ains(1114686545), AppSettings.aoog);
-                rp.UpdateField(StringTable.ains(1114686543), AppSettings.aooh);
+                rp.UpdateField(StringTable.ains(1114687395), AppSettings.ReportMerchantName);
+                rp.UpdateField(StringTable.ains(1114686545), AppSettings.ReportMerchantCode);
+                rp.UpdateField(StringTable.ains(1114686543), AppSettings.ReportOperatorName);
             }
             else
             {
@@ -389,7 +389,7 @@ namespace quanonia
             // before opening a report.
             if (ledgerTable == null) return;
 
-            ControlBinder.ShowPreviewWindow(Application.StartupPath + StringTable.ains(1114642675) + reportFile + AppSettings.aolf, reportDataSet);
+            ControlBinder.ShowPreviewWindow(Application.StartupPath + StringTable.ains(1114642675) + reportFile + AppSettings.ReportFileSuffix, reportDataSet);
         }
 
         private void btnPrintDetail_Click(object sender, EventArgs e)
@@ -412,7 +412,7 @@ namespace quanonia
             PrepareReportData();
             if (ledgerTable == null) return;
 
-            ControlBinder.ShowReportWindow(Application.StartupPath + StringTable.ains(1114642675) + reportFile + AppSettings.aolf, reportDataSet);
+            ControlBinder.ShowReportWindow(Application.StartupPath + StringTable.ains(1114642675) + reportFile + AppSettings.ReportFileSuffix, reportDataSet);
         }
 
         /// <summary>

@@ -8,7 +8,7 @@ using Xunit;
 
 public class BackgroundAndUpkeepTests : IDisposable
 {
-    private readonly string[] databases = { AppSettings.awbr(), AppSettings.GetReportDatabasePath() };
+    private readonly string[] databases = { AppSettings.GetConfigDatabasePath(), AppSettings.GetReportDatabasePath() };
     private readonly Dictionary<string, byte[]> kept = new Dictionary<string, byte[]>();
 
     public BackgroundAndUpkeepTests()
@@ -97,7 +97,7 @@ public class BackgroundAndUpkeepTests : IDisposable
     [Fact]
     public void SettingsMenuPatchesTheLocalConfigDatabaseThatIsOneVersionBehind()
     {
-        MakeDatabase(AppSettings.awbr(), 14);
+        MakeDatabase(AppSettings.GetConfigDatabasePath(), 14);
         MakeDatabase(AppSettings.GetReportDatabasePath(), 27);
         using (ActionPanel main = new ActionPanel())
         {
@@ -109,7 +109,7 @@ public class BackgroundAndUpkeepTests : IDisposable
             Assert.Contains("Error patch: 0 ", Assert.Single(shown));
         }
         SQLiteConnection.ClearAllPools();
-        Assert.Equal(15, StoredVersion(AppSettings.awbr()));
+        Assert.Equal(15, StoredVersion(AppSettings.GetConfigDatabasePath()));
         Assert.Equal(27, StoredVersion(AppSettings.GetReportDatabasePath()));
     }
 

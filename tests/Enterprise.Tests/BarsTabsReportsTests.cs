@@ -15,8 +15,8 @@ public class BarsTabsReportsTests
     [Fact]
     public void SettingsWindowResetPutsTheSavedChoicesBackOnEveryTab()
     {
-        Dictionary<string, string> names = new Dictionary<string, string>(CodeTable.cau);
-        Dictionary<string, string> titles = new Dictionary<string, string>(CodeTable.cav);
+        Dictionary<string, string> names = new Dictionary<string, string>(CodeTable.Names);
+        Dictionary<string, string> titles = new Dictionary<string, string>(CodeTable.Titles);
         try
         {
             using (SettingsForm form = new SettingsForm())
@@ -24,10 +24,10 @@ public class BarsTabsReportsTests
                 form.Show();
                 // Showing the window reloads the settings table; with no session it comes back
                 // empty, so the test gives it the saved choices the table would hold.
-                CodeTable.cau["Y"] = "Yes";
-                CodeTable.cau["N"] = "No";
-                CodeTable.cav[StringTable.ains(1114680187)] = "Y";
-                CodeTable.cav[StringTable.ains(1114680270)] = "N";
+                CodeTable.Names["Y"] = "Yes";
+                CodeTable.Names["N"] = "No";
+                CodeTable.Titles[StringTable.ains(1114680187)] = "Y";
+                CodeTable.Titles[StringTable.ains(1114680270)] = "N";
 
                 XtraTabControl tabs = Find<XtraTabControl>(form, 1114690428);
                 XtraTabPage secondPlant = Find<XtraTabPage>(form, 1114692620);
@@ -48,10 +48,10 @@ public class BarsTabsReportsTests
         }
         finally
         {
-            CodeTable.cau.Clear();
-            CodeTable.cav.Clear();
-            foreach (KeyValuePair<string, string> entry in names) CodeTable.cau[entry.Key] = entry.Value;
-            foreach (KeyValuePair<string, string> entry in titles) CodeTable.cav[entry.Key] = entry.Value;
+            CodeTable.Names.Clear();
+            CodeTable.Titles.Clear();
+            foreach (KeyValuePair<string, string> entry in names) CodeTable.Names[entry.Key] = entry.Value;
+            foreach (KeyValuePair<string, string> entry in titles) CodeTable.Titles[entry.Key] = entry.Value;
         }
     }
 }

@@ -49,8 +49,8 @@ public class CipherClassesTests
         HashEngine hash = new HashEngine();
         byte[] message = Encoding.ASCII.GetBytes("abcdbcdecdefdefgefghfghighijhijkijkljklmklmnlmnomnopnopq");
         byte[] digest = new byte[32];
-        hash.tlq(message, 0, message.Length);
-        hash.avdt(digest, 0);
+        hash.Update(message, 0, message.Length);
+        hash.DoFinal(digest, 0);
         Assert.Equal("248d6a61d20638b8e5c026930c3e6039a33ce45964ff2167f6ecedd419db06c1", Hex(digest));
 
         // RFC 4231, test case 6: a key longer than the block is hashed first.
@@ -89,7 +89,7 @@ public class CipherClassesTests
         byte[] password = Encoding.ASCII.GetBytes("serialized values");
         long salt = 0x0102030405060708;
         byte[] data = SHA256.Create().ComputeHash(Encoding.ASCII.GetBytes("abc"));
-        byte[] keyed = new HashVerifier(password, salt).afan(data);
+        byte[] keyed = new HashVerifier(password, salt).EncryptWithLength(data);
 
         byte[] expected = new byte[40];
         BitConverter.GetBytes(data.Length).CopyTo(expected, 0);

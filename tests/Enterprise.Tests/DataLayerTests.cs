@@ -69,7 +69,7 @@ public class DataLayerTests : IDisposable
         string error;
         store.Begin(DataStore.SessionOption.agf, "pages");
         store.AddWhere("code", "=", "A", string.Empty);
-        Assert.Equal(0, store.hfd(out error));
+        Assert.Equal(0, store.Execute(out error));
         table = null;
         store.SetQuery("SELECT code FROM pages");
         store.Fill("pages", ref table);
@@ -117,7 +117,7 @@ public class DataLayerTests : IDisposable
         ByteListBuffer buffer = new ByteListBuffer();
         byte value = 0xA5;
         buffer.WriteAt(3, ref value);
-        Assert.Equal(4, buffer.count);
+        Assert.Equal(4, buffer.Count);
         byte read;
         buffer.ReadAt(3, out read);
         Assert.Equal(0xA5, read);
@@ -131,8 +131,8 @@ public class DataLayerTests : IDisposable
         HashEngine hash = new HashEngine();
         byte[] abc = Encoding.ASCII.GetBytes("abc");
         byte[] digest = new byte[32];
-        hash.tlq(abc, 0, abc.Length);
-        Assert.Equal(32, hash.avdt(digest, 0));
+        hash.Update(abc, 0, abc.Length);
+        Assert.Equal(32, hash.DoFinal(digest, 0));
         Assert.Equal("ba7816bf8f01cfea414140de5dae2223b00361a396177a9cb410ff61f20015ad", Hex(digest));
 
         // RFC 4231, test case 2; the second run checks that the calculator starts over.

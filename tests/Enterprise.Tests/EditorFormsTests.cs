@@ -7,22 +7,22 @@ using Xunit;
 
 public class EditorFormsTests : IDisposable
 {
-    private readonly Dictionary<string, string> savedIis = new Dictionary<string, string>(CacheRefresher.iis);
-    private readonly Dictionary<string, string> savedIit = new Dictionary<string, string>(CacheRefresher.iit);
-    private readonly Dictionary<string, string> savedIiw = new Dictionary<string, string>(CacheRefresher.iiw);
+    private readonly Dictionary<string, string> savedIis = new Dictionary<string, string>(CacheRefresher.SettingValues);
+    private readonly Dictionary<string, string> savedIit = new Dictionary<string, string>(CacheRefresher.Accounts);
+    private readonly Dictionary<string, string> savedIiw = new Dictionary<string, string>(CacheRefresher.CashAccounts);
 
     public EditorFormsTests()
     {
-        CacheRefresher.iit.Clear();
-        CacheRefresher.iit["100"] = "Cash";
-        CacheRefresher.iit["120"] = "Bank";
+        CacheRefresher.Accounts.Clear();
+        CacheRefresher.Accounts["100"] = "Cash";
+        CacheRefresher.Accounts["120"] = "Bank";
     }
 
     public void Dispose()
     {
-        Restore(CacheRefresher.iis, savedIis);
-        Restore(CacheRefresher.iit, savedIit);
-        Restore(CacheRefresher.iiw, savedIiw);
+        Restore(CacheRefresher.SettingValues, savedIis);
+        Restore(CacheRefresher.Accounts, savedIit);
+        Restore(CacheRefresher.CashAccounts, savedIiw);
     }
 
     private static void Restore(Dictionary<string, string> cache, Dictionary<string, string> saved)
@@ -84,8 +84,8 @@ public class EditorFormsTests : IDisposable
     [Fact]
     public void AccountSearchFilteredByTheCashKeyOffersOnlyTheCashAccounts()
     {
-        CacheRefresher.iiw.Clear();
-        CacheRefresher.iiw["C1"] = "Till";
+        CacheRefresher.CashAccounts.Clear();
+        CacheRefresher.CashAccounts["C1"] = "Till";
         string[] offered = null;
         string shownForCallersCode = null;
         using (LookupForm dialog = new LookupForm("Pick a till", "100"))
@@ -110,7 +110,7 @@ public class EditorFormsTests : IDisposable
     [Fact]
     public void AdvanceImportPresetsTheMainBranchShownByItsNameAndLocksTheChoice()
     {
-        CacheRefresher.iis["stsmain"] = "120";
+        CacheRefresher.SettingValues["stsmain"] = "120";
         LookUpEdit source = null;
         string[] shown = null;
         using (ImportForm form = new ImportForm("advance"))

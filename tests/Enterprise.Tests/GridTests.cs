@@ -163,18 +163,18 @@ public class GridTests
     }
 
     /// <summary>
-    /// A saved hidden column that only the other mode's grid has (1114887335 is added for amjq only):
-    /// opening the list in amjs mode skips that name instead of throwing, and keeps it in the list.
+    /// A saved hidden column that only the other mode's grid has (1114887335 is added for EntryEditor4FirstList only):
+    /// opening the list in EntryEditor4SecondList mode skips that name instead of throwing, and keeps it in the list.
     /// </summary>
     [Fact]
     public void RecordListHiddenColumnOfTheOtherModeDoesNotStopTheListOpening()
     {
         const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
-        string saved = AppSettings.aojj;
-        AppSettings.aojj = StringTable.ains(1114887335);
+        string saved = AppSettings.RecordList5HiddenColumns;
+        AppSettings.RecordList5HiddenColumns = StringTable.ains(1114887335);
         try
         {
-            using (RecordListForm5 form = new RecordListForm5(ActionKeys.amjs))
+            using (RecordListForm5 form = new RecordListForm5(ActionKeys.EntryEditor4SecondList))
             {
                 typeof(RecordListForm5).GetMethod("InitializeControls", Private).Invoke(form, null);
                 Assert.Contains(StringTable.ains(1114887335), (System.Collections.Generic.List<string>)typeof(RecordListForm5).GetField("hiddenColumns", Private).GetValue(form));
@@ -182,7 +182,7 @@ public class GridTests
         }
         finally
         {
-            AppSettings.aojj = saved;
+            AppSettings.RecordList5HiddenColumns = saved;
         }
     }
 

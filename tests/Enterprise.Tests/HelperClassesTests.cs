@@ -27,10 +27,10 @@ public class HelperClassesTests
             string target = Path.Combine(folder, "restored.sql");
             ArchiveExtractor extractor = new ArchiveExtractor(ArchiveExtractor.ArchiveMode.Extract);
 
-            Assert.Equal(1, extractor.aug(archive, target, "wrong"));
+            Assert.Equal(1, extractor.ExtractFirstFile(archive, target, "wrong"));
             Assert.False(File.Exists(target));
 
-            Assert.Equal(0, extractor.aug(archive, target, "secret"));
+            Assert.Equal(0, extractor.ExtractFirstFile(archive, target, "secret"));
             Assert.Equal("CREATE TABLE t (a int);", File.ReadAllText(target));
         }
         finally

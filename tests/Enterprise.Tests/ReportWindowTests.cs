@@ -10,7 +10,7 @@ using Xunit;
 
 public class ReportWindowTests : IDisposable
 {
-    private readonly string viewer = AppSettings.aole;
+    private readonly string viewer = AppSettings.ReportViewerKind;
     private readonly int periodYear = AppSettings.PeriodYear, periodMonth = AppSettings.PeriodMonth;
     private readonly Dictionary<string, string> settings = new Dictionary<string, string>(AppSettingsCache.Entries);
     private readonly bool reportListExisted = File.Exists(AppSettings.GetReportDatabasePath());
@@ -20,12 +20,12 @@ public class ReportWindowTests : IDisposable
 
     public ReportWindowTests()
     {
-        AppSettings.aole = StringTable.ains(1114666938);
+        AppSettings.ReportViewerKind = StringTable.ains(1114666938);
     }
 
     public void Dispose()
     {
-        AppSettings.aole = viewer;
+        AppSettings.ReportViewerKind = viewer;
         AppSettings.PeriodYear = periodYear;
         AppSettings.PeriodMonth = periodMonth;
         AppSettingsCache.Entries.Clear();

@@ -20,7 +20,7 @@ public class SharedHelperRulesTests
         // As CalculationForm.ItemEntry merges a scanned item, EntryEditForm5.OrderAndPricing an item and model, and
         // RecordEditForm.ControlEvents rejects a code that already exists.
         Assert.Equal(1, ValueConverter.FindRowIndex(lines, "itemcode", "sizecode", "billstatus", "A", "S", "NEW"));
-        Assert.Equal(2, ValueConverter.aopc(lines, "itemcode", "sizecode", "B", "M"));
+        Assert.Equal(2, ValueConverter.IndexOfValuePair(lines, "itemcode", "sizecode", "B", "M"));
         Assert.Equal(1, ValueConverter.FindRowIndex(lines, "itemcode", "A"));
         Assert.Equal(-1, ValueConverter.FindRowIndex(lines, "itemcode", "C"));
     }

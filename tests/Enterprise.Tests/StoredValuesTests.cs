@@ -25,7 +25,7 @@ public class StoredValuesTests
             record.eqy(11m);
             record.eqw("RC");
             Assert.Equal("UNIT", record.eqo());
-            Assert.Equal(3m, record.aunc());
+            Assert.Equal(3m, record.GetEditedQuantity());
             Assert.Equal(4m, record.eqp());
             Assert.Equal(9m, record.equ());
             Assert.Equal(10m, record.eqv());

@@ -50,7 +50,7 @@ public class WorkerJobTests
             };
             answerer.Start();
             BatchJobTests.Job(main, "BatchImporter2").PerformClick();
-            bi window = Application.OpenForms.OfType<bi>().Single();
+            BatchProgressForm window = Application.OpenForms.OfType<BatchProgressForm>().Single();
             try
             {
                 Assert.Same(main, window.Owner);

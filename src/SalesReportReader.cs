@@ -5,16 +5,16 @@ using System.Data;
 /// and totals of the document number), for the report layouts that pick their options in one
 /// call: by brand, reloaded, and with or without the type filter of the main sales type.
 /// </summary>
-internal sealed class wc
+internal sealed class SalesReportReader
 {
     private readonly string reportNo;
 
-    public wc(string reportNo)
+    public SalesReportReader(string reportNo)
     {
         this.reportNo = reportNo;
     }
 
-    public DataSet zsm(bool byBrand, bool reload, bool mainTypeOnly)
+    public DataSet LoadReport(bool byBrand, bool reload, bool mainTypeOnly)
     {
         ReportDataBuilder3 builder = mainTypeOnly
             ? new ReportDataBuilder3(this.reportNo, StringTable.ains(1114680130))

@@ -4,17 +4,17 @@ using System.Xml;
 /// Writes a result table as XML in the element layout of XmlReportBuilder: a root element named
 /// after the table (with the action attribute when one is given), one row element per row and in
 /// it one value element per column, named by the column's field attribute. zxx(columns, rows)
-/// starts the table, zxx(column, name) names a column, zxx(row) starts a row, zxy sets a value,
-/// zxx() ends the table and avli gives the text.
+/// starts the table, zxx(column, name) names a column, zxx(row) starts a row, AddValue sets a value,
+/// zxx() ends the table and GetXml gives the text.
 /// </summary>
-internal sealed class wq
+internal sealed class XmlTableWriter
 {
     private readonly XmlDocument document = new XmlDocument();
     private readonly XmlElement root;
     private XmlElement row;
     private string[] columns = new string[0];
 
-    public wq(string tableName, string action)
+    public XmlTableWriter(string tableName, string action)
     {
         this.root = (XmlElement)this.document.AppendChild(this.document.CreateElement(tableName));
         if (!string.IsNullOrEmpty(action))
@@ -24,7 +24,7 @@ internal sealed class wq
     }
 
     /// <summary>Starts the table with its size.</summary>
-    public void zxx(int columnCount, int rowCount)
+    public void BeginTable(int columnCount, int rowCount)
     {
         this.columns = new string[columnCount];
         while (this.root.HasChildNodes)
@@ -35,20 +35,20 @@ internal sealed class wq
     }
 
     /// <summary>Names a column.</summary>
-    public void zxx(int column, string name)
+    public void SetColumnName(int column, string name)
     {
         this.columns[column] = name;
     }
 
     /// <summary>Starts the next row.</summary>
-    public void zxx(int rowIndex)
+    public void BeginRow(int rowIndex)
     {
-        this.zxx();
+        this.EndRow();
         this.row = this.document.CreateElement(StringTable.ains(1114831151));
     }
 
     /// <summary>A value of the current row.</summary>
-    public void zxy(int column, string value)
+    public void AddValue(int column, string value)
     {
         XmlElement cell = this.document.CreateElement(StringTable.ains(1114831346));
         cell.SetAttribute(StringTable.ains(1114831156), this.columns[column]);
@@ -57,7 +57,7 @@ internal sealed class wq
     }
 
     /// <summary>Ends the current row (and so the table after the last one).</summary>
-    public void zxx()
+    public void EndRow()
     {
         if (this.row != null)
         {
@@ -67,7 +67,7 @@ internal sealed class wq
     }
 
     /// <summary>The table as XML text.</summary>
-    public string avli()
+    public string GetXml()
     {
         return this.document.OuterXml;
     }

@@ -9,11 +9,11 @@ using System.Net;
 /// addresses throw the ArgumentNullException, NotSupportedException or WebException that the form
 /// offers to retry.
 /// </summary>
-internal sealed class age
+internal sealed class UpgradeDownloader
 {
     private WebClient client;
 
-    public void alvy(string address, string targetFolder, string jsonData, ProgressForm3 form)
+    public void StartDownload(string address, string targetFolder, string jsonData, ProgressForm3 form)
     {
         Uri uri = new Uri(address);
         string target = Path.Combine(targetFolder, form.GetArchiveName());

@@ -4,16 +4,16 @@ using DevExpress.XtraEditors;
 /// The settings of the record list (RecordListForm2): the default sort field and the exclusion
 /// option, which the list applies again after the window closes.
 /// </summary>
-public sealed class dl : ValueDialogBase
+public sealed class RecordListSettingsDialog : ValueDialogBase
 {
     private TextEdit txtSortField;
     private TextEdit txtExcludeOption;
 
-    public dl()
+    public RecordListSettingsDialog()
     {
         this.InitializeComponent();
-        this.txtSortField.Text = AppSettings.aoln ?? string.Empty;
-        this.txtExcludeOption.Text = AppSettings.aoll ?? string.Empty;
+        this.txtSortField.Text = AppSettings.RecordListSortField ?? string.Empty;
+        this.txtExcludeOption.Text = AppSettings.RecordListExcludeOption ?? string.Empty;
     }
 
     private void InitializeComponent()
@@ -33,8 +33,8 @@ public sealed class dl : ValueDialogBase
     /// <summary>OK keeps the entered settings for the running program.</summary>
     protected override bool ValidateValues()
     {
-        AppSettings.aoln = this.txtSortField.Text.Trim();
-        AppSettings.aoll = this.txtExcludeOption.Text.Trim();
+        AppSettings.RecordListSortField = this.txtSortField.Text.Trim();
+        AppSettings.RecordListExcludeOption = this.txtExcludeOption.Text.Trim();
         return true;
     }
 }

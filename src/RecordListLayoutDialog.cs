@@ -4,7 +4,7 @@ using System.Windows.Forms;
 /// <summary>
 /// The layout window of the record list: it shows the layout name the list hands in.
 /// </summary>
-public sealed class akl : ValueDialogBase
+public sealed class RecordListLayoutDialog : ValueDialogBase
 {
     private void InitializeComponent()
     {
@@ -14,7 +14,7 @@ public sealed class akl : ValueDialogBase
         this.ResumeLayout(false);
     }
 
-    public akl(string arg1)
+    public RecordListLayoutDialog(string arg1)
     {
         this.InitializeComponent();
         this.Put("Layout", arg1);

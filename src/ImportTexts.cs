@@ -4,7 +4,7 @@
 /// workbook kinds the window reads (NPOI's .xls and .xlsx); the statement gives its own name too,
 /// so the balance query fails and the window takes the balance as zero, as its code says.
 /// </summary>
-internal static class d
+internal static class ImportTexts
 {
     public static readonly string glMsg10 = "glMsg10";
     public static readonly string glMsg11 = "Excel (*.xls;*.xlsx)|*.xls;*.xlsx";
