@@ -533,7 +533,7 @@ public sealed partial class AccrualForm2 : XtraForm
             }
             else if (_sql02 == DialogResult.No && editMode == ValueConverter.EditMode.Add)
             {
-                SaveRecord(false);
+                DeleteDocument(false);
             }
         }
 

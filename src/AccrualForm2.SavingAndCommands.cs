@@ -136,10 +136,11 @@ public sealed partial class AccrualForm2 : XtraForm
     }
 
     /// <summary>
-    /// Saves the document; an existing document needs edit permission, and confirm asks the user
+    /// Deletes the stored document (a new one only gives back its number); an existing document
+    /// needs edit permission, and confirm asks the user
     /// first, where answering No leaves everything unchanged.
     /// </summary>
-    private void SaveRecord(bool confirm)
+    private void DeleteDocument(bool confirm)
     {
         if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.Modified)
         {
@@ -302,7 +303,7 @@ public sealed partial class AccrualForm2 : XtraForm
     private void SaveRecordClick(object sender, EventArgs e)
     {
         ValueConverter.HideProgress();
-        SaveRecord(true);
+        DeleteDocument(true);
         ValueConverter.SetActivity();
     }
 

@@ -98,7 +98,7 @@ public sealed partial class BillingForm : XtraForm
             }
             else if (dlg == DialogResult.No & editMode == ValueConverter.EditMode.MoiHoaDon)
             {
-                SaveDocument(false);
+                DeleteDocument(false);
             }
         }
 

@@ -294,7 +294,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         OnPercentChanged(null, null);
     }
 
-    void SaveDocument(bool localverification)
+    void DeleteDocument(bool localverification)
     {
         #region ControlSender
         // Only edit modes need modify permission; new documents skip the check.
@@ -616,7 +616,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
     void OnSaveClick(object sender, System.EventArgs e)
     {
         ValueConverter.HideProgress();
-        SaveDocument(true);
+        DeleteDocument(true);
         ValueConverter.SetActivity();
     }
 

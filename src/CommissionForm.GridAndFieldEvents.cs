@@ -487,7 +487,7 @@ public sealed partial class CommissionForm : XtraForm
                 // the changes are dropped.
                 if (formMode == ValueConverter.EditMode.Tampil)
                 {
-                    SaveRecord(false);
+                    DeleteDocument(false);
                 }
             }
         }

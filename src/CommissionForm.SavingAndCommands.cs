@@ -225,7 +225,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 		this.ComputeRoundedAmount(null, null);
 	}
 
-	void SaveRecord(bool confirm)
+	void DeleteDocument(bool confirm)
 	{
 		// The edit permission is checked only for Transaksi and Ubah. Tampil mode skips it.
 		if (formMode == ValueConverter.EditMode.Transaksi || formMode == ValueConverter.EditMode.Ubah) {
@@ -449,7 +449,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 	void SaveClick(object sender, EventArgs e)
 	{
 		ValueConverter.ShowWait();
-		this.SaveRecord(true);
+		this.DeleteDocument(true);
 		ValueConverter.HideWait();
 	}
 

@@ -366,11 +366,11 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 e.Cancel = true;
                 return;
             }
-            // No on a new document still calls SaveRecord(false). On an edited document, No closes
+            // No on a new document still calls DeleteDocument(false). On an edited document, No closes
             // without it.
             if (answer == System.Windows.Forms.DialogResult.No && editMode == ValueConverter.EditMode.New)
             {
-                SaveRecord(false);
+                DeleteDocument(false);
             }
         }
         // History is written on every close that gets this far, whatever was answered.

@@ -13,11 +13,11 @@ using System.Data;
 public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 {
     /// <summary>
-    /// Saves the document. When up is true the user confirms first. Insert mode only stores the
-    /// code and switches to View; Edit and Delete (loaded) rebuild the postings in one writer batch and commit
+    /// Deletes the document. When up is true the user confirms first. Insert mode only stores the
+    /// code and switches to View; Edit and Delete (loaded) reverse the postings and delete the document in one writer batch and commit
     /// them with a single call.
     /// </summary>
-    private void SaveRecord(bool up)
+    private void DeleteDocument(bool up)
     {
         RecordWriter3 writer;
         string documentId;
@@ -383,7 +383,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
     private void OnSaveClicked(object sender, EventArgs e)
     {
         ValueConverter.HideProgress();
-        this.SaveRecord(true);
+        this.DeleteDocument(true);
         ValueConverter.SetActivity();
     }
 

@@ -437,7 +437,7 @@ public sealed partial class DocumentEditForm : XtraForm
     }
     /// <summary>
     /// In Edit and New modes, asks whether to save. Yes saves and keeps the form open, Cancel keeps
-    /// it open, and No in New mode calls SaveDocument(false) before closing.
+    /// it open, and No in New mode calls DeleteDocument(false) before closing.
     /// </summary>
     private void OnFormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
     {
@@ -461,7 +461,7 @@ public sealed partial class DocumentEditForm : XtraForm
             {
                 if (currentMode == ValueConverter.EditMode.New)
                 {
-                    SaveDocument(false);
+                    DeleteDocument(false);
                 }
             }
         }

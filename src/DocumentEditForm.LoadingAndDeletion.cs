@@ -587,7 +587,7 @@ public sealed partial class DocumentEditForm : DevExpress.XtraEditors.XtraForm
 	/// linked-record check and an optional confirmation. In Add mode it only stores the number and
 	/// clears the form.
 	/// </summary>
-	private void SaveDocument(bool confirm)
+	private void DeleteDocument(bool confirm)
 	{
 		RecordWriter3 writer;
 
@@ -795,7 +795,7 @@ public sealed partial class DocumentEditForm : DevExpress.XtraEditors.XtraForm
 	private void OnSaveClick(object sender, System.EventArgs e)
 	{
 		ValueConverter.BeginBusy();
-		SaveDocument(true);
+		DeleteDocument(true);
 		ValueConverter.EndBusy();
 	}
 

@@ -33,7 +33,7 @@ public sealed partial class DocumentEditForm2 : XtraForm
     private void FinishSession(object sender, EventArgs e)
     {
         ValueConverter.ShowWait();
-        SaveRecord(true);
+        DeleteDocument(true);
         ValueConverter.HideWait();
     }
 

@@ -151,10 +151,10 @@ public sealed partial class DocumentEditForm2 : XtraForm
                 e.Cancel = true;
                 return;
             }
-            // No on a new document still calls SaveRecord(false) before closing. What that call
+            // No on a new document still calls DeleteDocument(false) before closing. What that call
             // stores is decided there.
             if (answer == DialogResult.No && closeMode == ValueConverter.EditMode.INSERT) {
-                SaveRecord(false);
+                DeleteDocument(false);
             }
         }
         // This history write runs on every close that reaches it, including No and closes outside

@@ -804,7 +804,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
         }
     }
 
-    private void SaveRecord(bool showPrompt)
+    private void DeleteDocument(bool showPrompt)
     {
 
         if (closeMode.Equals(ValueConverter.EditMode.ADDITIONAL) || closeMode.Equals(ValueConverter.EditMode.UPDATE))

@@ -514,11 +514,11 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
                 return;
             }
 
-            // No in New mode still calls SaveDocument(false); in Edit mode a No
+            // No in New mode still calls DeleteDocument(false); in Edit mode a No
             // answer saves nothing.
             if (answer == DialogResult.No && loadMode == ValueConverter.EditMode.New)
             {
-                SaveDocument(false);
+                DeleteDocument(false);
             }
         }
 

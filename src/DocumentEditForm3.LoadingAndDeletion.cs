@@ -562,7 +562,7 @@ public sealed partial class DocumentEditForm3 : XtraForm
 	/// Despite its name, this runs the delete path: permission and link checks, confirmation,
 	/// approval, then a batched delete and an audit entry.
 	/// </summary>
-	private void SaveDocument(bool confirm)
+	private void DeleteDocument(bool confirm)
 	{
 		RecordWriter3 writer;
 		string message = string.Empty;
@@ -775,7 +775,7 @@ public sealed partial class DocumentEditForm3 : XtraForm
 	private void OnSaveClick(object sender, EventArgs e)
 	{
 		ValueConverter.HideProgress();
-		this.SaveDocument(true);
+		this.DeleteDocument(true);
 		ValueConverter.SetActivity();
 	}
 

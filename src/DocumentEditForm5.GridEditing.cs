@@ -22,7 +22,7 @@ using System.Windows.Forms;
 
 public sealed partial class DocumentEditForm5 : XtraForm
 {
-    private void SaveRecord(bool confirm)
+    private void DeleteDocument(bool confirm)
     {
         // Only Edit and Revise need the edit permission here. New mode skips the check and, below,
         // writes no batch at all.
@@ -209,7 +209,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
     private void SaveButtonClick(object sender, System.EventArgs e)
     {
         ValueConverter.HideProgress();
-        this.SaveRecord(true);
+        this.DeleteDocument(true);
         ValueConverter.SetActivity();
     }
 

@@ -160,7 +160,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm 
     /// <summary>
     /// Blocks closing when ValidateRows reports 1. In edit or new mode it asks whether to save.
     /// Yes posts payments and keeps the form open. Cancel keeps it open. No in new mode still calls
-    /// SaveRecord(false) before closing.
+    /// DeleteDocument(false) before closing.
     /// </summary>
     void OnFormClosing(object sender, FormClosingEventArgs e) {
         if (ValidateRows() == 1) {
@@ -181,7 +181,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm 
             }
             else if (answer == System.Windows.Forms.DialogResult.No) {
                 if (dateMode == ValueConverter.EditMode.mode_baru) {
-                    SaveRecord(false);
+                    DeleteDocument(false);
                 }
             }
         }

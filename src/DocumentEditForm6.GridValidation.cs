@@ -611,7 +611,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             {
                 if (this.customerType == ValueConverter.EditMode.New)
                 {
-                    this.SaveDocument(false);
+                    this.DeleteDocument(false);
                 }
                 else
                 {

@@ -215,7 +215,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 	
 	
 	
-	private void SaveDocument(bool confirm) {
+	private void DeleteDocument(bool confirm) {
 		// Changing an existing document requires delete-level access, because saving it first
 		// removes the stored document and then writes it again.
 		if (customerType == ValueConverter.EditMode.Edit || customerType == ValueConverter.EditMode.Review) {
@@ -425,7 +425,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 	
 	private void OnSaveClick(object sender, System.EventArgs e) {
 		ValueConverter.HideProgress();
-		SaveDocument(true);
+		DeleteDocument(true);
 		ValueConverter.SetActivity();
 	}
 	

@@ -76,7 +76,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
             {
                 if (editMode == ValueConverter.EditMode.NewRecord)
                 {
-                    SaveRecord(false);
+                    DeleteDocument(false);
                 }
             }
         }

@@ -569,7 +569,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 	/// Deletes the document. In add and edit mode it first needs the permission check, which also
 	/// records the user for the audit entry.
 	/// </summary>
-	private void SaveRecord(bool bConfirm)
+	private void DeleteDocument(bool bConfirm)
 	{
 		if (this.editMode == ValueConverter.EditMode.PostedRecord || this.editMode == ValueConverter.EditMode.UpdateRecord)
 		{
@@ -706,7 +706,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 	private void OnSaveClick(object sender, EventArgs e)
 	{
 		ValueConverter.HideProgress();
-		this.SaveRecord(true);
+		this.DeleteDocument(true);
 		ValueConverter.SetActivity();
 	}
 

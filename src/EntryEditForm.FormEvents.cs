@@ -216,7 +216,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 		{
 			DialogResult _result = MessageBox.Show(string.Format(StringTable.ains(1114701815), codeEdit.EditValue), AppInfo.Title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 			// Yes saves and keeps the form open. Cancel keeps it open. No closes the form, and in
-			// New mode it first calls SaveRecord(false).
+			// New mode it first calls DeleteDocument(false).
 			if (_result == DialogResult.Yes)
 			{
 				string _mms = string.Empty;
@@ -231,7 +231,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 			}
 			else if (_result == DialogResult.No && editMode == ValueConverter.EditMode.New)
 			{
-				SaveRecord(false);
+				DeleteDocument(false);
 			}
 		}
 		// Runs on every close that gets past the prompts above.

@@ -110,7 +110,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
     {
         ValueConverter.ShowWait();
         // The wait indicator wraps the whole save and is hidden afterwards.
-        SaveRecord(true);
+        DeleteDocument(true);
         ValueConverter.HideWait();
     }
 

@@ -670,7 +670,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
     /// Edit and Saved need edit permission first. New mode only records the code and clears, queuing
     /// no database writes.
     /// </summary>
-    private void SaveRecord(Boolean showMessage)
+    private void DeleteDocument(Boolean showMessage)
     {
         if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.Saved)
         {

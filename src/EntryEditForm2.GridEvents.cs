@@ -591,7 +591,7 @@ public sealed partial class EntryEditForm2 : XtraForm
 
     /// <summary>
     /// In edit or new mode, Yes saves and keeps the form open, Cancel keeps it open, and No on a
-    /// new record still calls SaveRecord(false). History is written and cleanup runs on every close
+    /// new record still calls DeleteDocument(false). History is written and cleanup runs on every close
     /// that gets past these checks.
     /// </summary>
     private void ConfirmFormClose(object sender, FormClosingEventArgs e)
@@ -611,7 +611,7 @@ public sealed partial class EntryEditForm2 : XtraForm
                 return;
             }
             if (answer == DialogResult.No && editMode == ValueConverter.EditMode.Add)
-                SaveRecord(false);
+                DeleteDocument(false);
         }
         accountRepository.SaveHistory(recordKey, entryCode, false, string.Empty, string.Empty);
         ValueConverter.ShowStatus(UiHelper.EmptyText);

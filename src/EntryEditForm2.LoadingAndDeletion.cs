@@ -304,7 +304,7 @@ public sealed partial class EntryEditForm2 : XtraForm
     /// Despite its name this deletes the whole entry: both the detail batch and the header batch
     /// are removed by key. Any recorded payment blocks the delete.
     /// </summary>
-    private void SaveRecord(bool confirm)
+    private void DeleteDocument(bool confirm)
     {
         string message = string.Empty;
         string key = recordKey.Trim();
@@ -454,7 +454,7 @@ public sealed partial class EntryEditForm2 : XtraForm
     private void HandleSaveClick(object sender, EventArgs e)
     {
         ValueConverter.HideProgress();
-        SaveRecord(true);
+        DeleteDocument(true);
         ValueConverter.SetActivity();
     }
 

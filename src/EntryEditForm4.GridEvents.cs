@@ -502,11 +502,11 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             }
             else if (result == DialogResult.No)
             {
-                // No discards the changes. In New mode SaveDocument(false) also runs; in Edit mode
+                // No discards the changes. In New mode DeleteDocument(false) also runs; in Edit mode
                 // it does not.
                 if (this.editMode == ValueConverter.EditMode.New)
                 {
-                    SaveDocument(false);
+                    DeleteDocument(false);
                 }
             }
         }

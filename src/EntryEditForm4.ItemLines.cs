@@ -317,7 +317,7 @@ public sealed partial class EntryEditForm4 : XtraForm
         quantityEdit.Enabled = true;
     }
 
-    private void SaveDocument(bool confirm)
+    private void DeleteDocument(bool confirm)
     {
         // Edit and Open both require the Delete access level. The check runs before the
         // confirmation prompt, so a user without access is never asked.
@@ -475,7 +475,7 @@ public sealed partial class EntryEditForm4 : XtraForm
     private void OnSaveClick(object sender, EventArgs e)
     {
         ValueConverter.HideProgress();
-        SaveDocument(true);
+        DeleteDocument(true);
         ValueConverter.SetActivity();
     }
 

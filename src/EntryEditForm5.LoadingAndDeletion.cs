@@ -543,7 +543,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
     /// rows are reversed or cleared in one writer batch, then the lines and the header are deleted.
     /// For a new document it only updates the reference sequence.
     /// </summary>
-    private void SaveRecord(bool confirm)
+    private void DeleteDocument(bool confirm)
     {
         // An edit permission is required only when a stored record is open; a new record skips
         // this check.
@@ -783,7 +783,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         {
             return;
         }
-        SaveRecord(true);
+        DeleteDocument(true);
         ValueConverter.SetActivity();
     }
 }

@@ -653,7 +653,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 // saving.
                 if (editMode == ValueConverter.EditMode.New)
                 {
-                    SaveRecord(false);
+                    DeleteDocument(false);
                 }
             }
         }

@@ -573,7 +573,7 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
             answer = MessageBox.Show(string.Format(StringTable.Get(1114701815), documentNumber.EditValue), AppInfo.Title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 
             // Yes saves and keeps the form open; the close is cancelled even when the save
-            // succeeds. No on a new document still calls SaveDocument(false) and then lets the
+            // succeeds. No on a new document still calls DeleteDocument(false) and then lets the
             // close go ahead.
             if (answer == DialogResult.Yes)
             {
@@ -591,7 +591,7 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
             {
                 if (closeMode == ValueConverter.EditMode.Insert)
                 {
-                    this.SaveDocument(false);
+                    this.DeleteDocument(false);
                 }
             }
         }
@@ -895,7 +895,7 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
     /// for the first two kinds. Each entry increments printCount, so entry numbers keep rising
     /// across calls.
     /// </summary>
-    private void LoadReportParameters(ref RecordWriter3 writer, string remark, string docKind, string accountCode, DateTime postDate)
+    private void PostEntryLines(ref RecordWriter3 writer, string remark, string docKind, string accountCode, DateTime postDate)
     {
         string reportKey, reportOwner;
         string documentNo = string.Empty;

@@ -579,10 +579,10 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// Saves the document. New documents only record their number. Edited or loaded ones are
-    /// re-posted in one transaction, which either commits completely or reports an error.
+    /// Deletes the document. New documents only record their number. Edited or loaded ones have
+    /// their postings reversed and are deleted in one transaction, which either commits completely or reports an error.
     /// </summary>
-    private void SaveDocument(bool confirm)
+    private void DeleteDocument(bool confirm)
     {
         // Permission is only checked when modifying. For a document type outside groups A, B and
         // C, the key stays empty and is still passed to CheckAccess.
@@ -892,7 +892,7 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
     private void OnSaveClick(object sender, System.EventArgs e)
     {
         ValueConverter.ShowWait();
-        this.SaveDocument(true);
+        this.DeleteDocument(true);
         ValueConverter.HideWait();
     }
 

@@ -956,7 +956,7 @@ public sealed partial class EntryEditorForm2 : XtraForm
         // Type A books the destination account resolved at validation; other types book the chosen
         // account.
         string account = isTypeA ? lastMessage : Convert.ToString(accountLookUp.EditValue);
-        LoadReportParameters(ref writer, description, StringTable.Get(1114680627), StringTable.Get(1114675130), transferDate);
+        PostEntryLines(ref writer, description, StringTable.Get(1114680627), StringTable.Get(1114675130), transferDate);
         // Only the account, the amount and the document fields are filled; every other slot is
         // passed empty or zero. printCount is passed by ref, so the call can change it.
         lookupService.WriteEntryLines(

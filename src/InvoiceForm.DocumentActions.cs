@@ -318,11 +318,11 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// Saves the current document. In edit or revise mode, all postings are queued on one writer,
-    /// and that writer's single commit at the end decides whether the save succeeded. In add mode
+    /// Deletes the current document. In edit or revise mode, the reversals and deletes are queued on
+    /// one writer, and that writer's single commit at the end decides whether the delete succeeded. In add mode
     /// no postings are made here.
     /// </summary>
-    private void SaveDocument(bool showMessages)
+    private void DeleteDocument(bool showMessages)
     {
         string format = string.Empty;
         // The access check applies only to edit and revise. Add mode skips it.
@@ -581,7 +581,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
     private void OnSaveClick(object sender, EventArgs e)
     {
         ValueConverter.HideProgress();
-        this.SaveDocument(true);
+        this.DeleteDocument(true);
         ValueConverter.SetActivity();
     }
 

@@ -110,7 +110,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 			// document is left as is.
 			if (answer == DialogResult.No && this.editMode == ValueConverter.EditMode.New)
 			{
-				this.SaveDocument(false);
+				this.DeleteDocument(false);
 			}
 		}
 		// History and the status text are only reached when the close goes ahead.

@@ -94,7 +94,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
     {
             ValueConverter.HideProgress();
             
-            SaveEntry(true);
+            DeleteDocument(true);
             
             ValueConverter.SetActivity();
     }
@@ -758,7 +758,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
             else if (dialogResult == System.Windows.Forms.DialogResult.No && mode == ValueConverter.EditMode.New )
             {
              
-                SaveEntry(false);
+                DeleteDocument(false);
             }
         }
 

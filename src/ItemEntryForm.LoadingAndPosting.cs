@@ -710,7 +710,7 @@ public sealed partial class ItemEntryForm : XtraForm
     }
   }
 
-  private void SaveEntry(bool confirm)
+  private void DeleteDocument(bool confirm)
   {
     // Removing an existing entry requires delete permission. A refusal returns before any prompt
     // or write.

@@ -463,7 +463,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
   /// </summary>
   /// <param name="writer"></param>
   /// <returns></returns>
-  int LoadItemRows(ref RecordWriter3 writer)
+  int RekeyLinkedRecords(ref RecordWriter3 writer)
   {
     string lValue;
     int lResult;

@@ -319,7 +319,7 @@ public sealed partial class RecordEditForm : XtraForm
             ApplyRowChanges(ref insertWriter, StringTable.GetString(1114684731));
             ApplyRowChanges(ref insertWriter, StringTable.GetString(1114770109));
             ApplyRowChanges(ref insertWriter, StringTable.GetString(1114770103));
-            LoadItemRows(ref insertWriter);
+            RekeyLinkedRecords(ref insertWriter);
             BuildSaveBatch(ref insertWriter);
 
             // A result of 0 means success. Any other value shows the error text and leaves the
@@ -514,7 +514,7 @@ public sealed partial class RecordEditForm : XtraForm
             ApplyRowChanges(ref updateWriter, StringTable.GetString(1114684731));
             ApplyRowChanges(ref updateWriter, StringTable.GetString(1114770109));
             ApplyRowChanges(ref updateWriter, StringTable.GetString(1114770103));
-            LoadItemRows(ref updateWriter);
+            RekeyLinkedRecords(ref updateWriter);
             BuildSaveBatch(ref updateWriter);
 
             int result = updateWriter.Execute(out errorText);

@@ -198,7 +198,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 		return 0 ;
 	}
 
-	private int LoadRecordsByCode( ref RecordWriter3 writer , string tableName )
+	private int RekeyLinkedRecords( ref RecordWriter3 writer , string tableName )
 	{
 		string key		= string.Empty ;
 		string type		= string.Empty ;
@@ -599,7 +599,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 		// set.
 		if( skipLoad == false )
 		{
-			LoadRecordsByCode( ref writer , StringTable.ains(1114640806) ) ;
+			RekeyLinkedRecords( ref writer , StringTable.ains(1114640806) ) ;
 		}
 
 		return result ;
