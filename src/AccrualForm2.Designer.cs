@@ -920,7 +920,7 @@ public sealed partial class AccrualForm2 : XtraForm
 		this.primaryButton.Size = new System.Drawing.Size(84, 24);
 		this.primaryButton.TabIndex = 2;
 		this.primaryButton.Text = "Cancel [F5]";
-		this.primaryButton.Click += new System.EventHandler(this.SaveRecordClick);
+		this.primaryButton.Click += new System.EventHandler(this.OnDeleteDocumentClick);
 		this.primaryButton.Enter += new System.EventHandler(this.ClearListingC);
 		this.mainPanel.Controls.Add(this.refreshButton);
 		this.mainPanel.Dock = DockStyle.Right;

@@ -738,7 +738,7 @@ public sealed partial class AccrualForm2 : XtraForm
 
                 if (primaryButton.Enabled)
                 {
-                    SaveRecordClick(null, null);
+                    OnDeleteDocumentClick(null, null);
                 }
                 break;
 

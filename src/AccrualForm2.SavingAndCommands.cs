@@ -300,7 +300,7 @@ public sealed partial class AccrualForm2 : XtraForm
         ResetAccountText();
     }
 
-    private void SaveRecordClick(object sender, EventArgs e)
+    private void OnDeleteDocumentClick(object sender, EventArgs e)
     {
         ValueConverter.HideProgress();
         DeleteDocument(true);

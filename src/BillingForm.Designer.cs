@@ -931,7 +931,7 @@ public sealed partial class BillingForm : XtraForm
 		this.previewButton.Size = new Size(84, 24);
 		this.previewButton.TabIndex = 2;
 		this.previewButton.Text = StringTable.ains(1114684971);
-		this.previewButton.Click += this.OnSaveClick;
+		this.previewButton.Click += this.OnDeleteDocumentClick;
 		this.previewButton.Enter += this.OnMenuCommand26;
 		this.mainPanel.Controls.Add(this.cancelButton);
 		this.mainPanel.Dock = DockStyle.Right;

@@ -331,7 +331,7 @@ public sealed partial class BillingForm : XtraForm
                 e.Handled = true;
                 if (previewButton.Enabled)
                 {
-                    OnSaveClick(null, null);
+                    OnDeleteDocumentClick(null, null);
                 }
                 break;
             case Keys.P:

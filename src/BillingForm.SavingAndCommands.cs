@@ -613,7 +613,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         SetDefaultText();
     }
 
-    void OnSaveClick(object sender, System.EventArgs e)
+    void OnDeleteDocumentClick(object sender, System.EventArgs e)
     {
         ValueConverter.HideProgress();
         DeleteDocument(true);

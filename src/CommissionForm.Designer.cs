@@ -899,7 +899,7 @@ sealed partial class CommissionForm
         this.PrimaryButton.Size = new System.Drawing.Size(84, 24);
         this.PrimaryButton.TabIndex = 2;
         this.PrimaryButton.Text = "&Copy";
-        this.PrimaryButton.Click += new System.EventHandler(this.SaveClick);
+        this.PrimaryButton.Click += new System.EventHandler(this.OnDeleteDocumentClick);
         this.PrimaryButton.Enter += new System.EventHandler(this.LogClearSearch);
         this.HeaderPanel.Controls.Add(this.PrintButton);
         this.HeaderPanel.Dock = System.Windows.Forms.DockStyle.Right;

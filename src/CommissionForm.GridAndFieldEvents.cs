@@ -483,7 +483,7 @@ public sealed partial class CommissionForm : XtraForm
             }
             else if (result == DialogResult.No)
             {
-                // No in New mode still calls SaveRecord with false before closing; in Edit mode
+                // No in New mode still calls DeleteDocument with false before closing; in Edit mode
                 // the changes are dropped.
                 if (formMode == ValueConverter.EditMode.Tampil)
                 {
@@ -708,7 +708,7 @@ public sealed partial class CommissionForm : XtraForm
                 if (CancelButton.Enabled) { EndWork(null, null); return; }
                 break;
             case Keys.F12:
-                if (PrimaryButton.Enabled) { SaveClick(null, null); return; }
+                if (PrimaryButton.Enabled) { OnDeleteDocumentClick(null, null); return; }
                 break;
             case Keys.P:
                 if (control)

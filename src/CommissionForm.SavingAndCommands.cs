@@ -446,7 +446,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 			this.nameEdit.Focus();
 		}
 	}
-	void SaveClick(object sender, EventArgs e)
+	void OnDeleteDocumentClick(object sender, EventArgs e)
 	{
 		ValueConverter.ShowWait();
 		this.DeleteDocument(true);

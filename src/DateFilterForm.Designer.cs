@@ -911,7 +911,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm {
         this.saveButton.Size = new System.Drawing.Size(84, 24);
         this.saveButton.TabIndex = 2;
         this.saveButton.Text = StringTable.Get(1114684971);
-        this.saveButton.Click += new System.EventHandler(this.OnSaveClicked);
+        this.saveButton.Click += new System.EventHandler(this.OnDeleteDocumentClick);
         this.saveButton.Enter += new System.EventHandler(this.OnBlankHintThree);
         // 
         // closePanel

@@ -551,7 +551,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             case System.Windows.Forms.Keys.F12:
                 if (saveButton.Enabled)
                 {
-                    OnSaveClicked(null, null);
+                    OnDeleteDocumentClick(null, null);
                 }
                 break;
             case System.Windows.Forms.Keys.P:

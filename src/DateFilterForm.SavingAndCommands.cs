@@ -380,7 +380,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         this.codeEdit.Focus();
     }
 
-    private void OnSaveClicked(object sender, EventArgs e)
+    private void OnDeleteDocumentClick(object sender, EventArgs e)
     {
         ValueConverter.HideProgress();
         this.DeleteDocument(true);

@@ -879,7 +879,7 @@ public sealed partial class DocumentEditForm : DevExpress.XtraEditors.XtraForm
             this.primaryActionButton.Size = new System.Drawing.Size(84, 24);
             this.primaryActionButton.TabIndex = 2;
             this.primaryActionButton.Text = "&Kích hoạt";
-            this.primaryActionButton.Click += new System.EventHandler(this.OnSaveClick);
+            this.primaryActionButton.Click += new System.EventHandler(this.OnDeleteDocumentClick);
             this.primaryActionButton.Enter += new System.EventHandler(this.OnFieldHEnter);
             // 
             // contentPanel

@@ -591,7 +591,7 @@ public sealed partial class DocumentEditForm : XtraForm
                 e.Handled = true;
                 if (primaryActionButton.Enabled)
                 {
-                    OnSaveClick(null, null);
+                    OnDeleteDocumentClick(null, null);
                 }
                 break;
             // Ctrl+P opens item details only while the delete-item button is enabled.

@@ -792,7 +792,7 @@ public sealed partial class DocumentEditForm : DevExpress.XtraEditors.XtraForm
 		SetPlaceholderNumber();
 	}
 
-	private void OnSaveClick(object sender, System.EventArgs e)
+	private void OnDeleteDocumentClick(object sender, System.EventArgs e)
 	{
 		ValueConverter.BeginBusy();
 		DeleteDocument(true);

@@ -784,7 +784,7 @@ partial class DocumentEditForm2 {
         primaryButton.Size = new System.Drawing.Size(84, 24);
         primaryButton.TabIndex = 2;
         primaryButton.Text = StringTable.ains(1114684971);
-        primaryButton.Click += new System.EventHandler(FinishSession);
+        primaryButton.Click += new System.EventHandler(OnDeleteDocumentClick);
         primaryButton.Enter += new System.EventHandler(ClearInfoSubtitle);
          
         headerPanel.Controls.Add(this.cancelButton);

@@ -27,10 +27,10 @@ public sealed partial class DocumentEditForm2 : XtraForm
     }
 
     /// <summary>
-    /// The wait indicator is hidden only if SaveRecord returns; an exception from it leaves the
+    /// The wait indicator is hidden only if DeleteDocument returns; an exception from it leaves the
     /// indicator shown.
     /// </summary>
-    private void FinishSession(object sender, EventArgs e)
+    private void OnDeleteDocumentClick(object sender, EventArgs e)
     {
         ValueConverter.ShowWait();
         DeleteDocument(true);

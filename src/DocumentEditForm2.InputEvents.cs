@@ -354,7 +354,7 @@ public sealed partial class DocumentEditForm2 : XtraForm
         case Keys.F12:
             e.Handled = true;
             if (primaryButton.Enabled) {
-                FinishSession(null, null);
+                OnDeleteDocumentClick(null, null);
             }
             break;
         case Keys.P:

@@ -805,7 +805,7 @@ public sealed partial class DocumentEditForm3 : XtraForm
 		this.primaryButton.Size = new System.Drawing.Size(84, 24);
 		this.primaryButton.TabIndex = 2;
 		this.primaryButton.Text = "Undo";
-		this.primaryButton.Click += new System.EventHandler(this.OnSaveClick);
+		this.primaryButton.Click += new System.EventHandler(this.OnDeleteDocumentClick);
 		this.primaryButton.Enter += new System.EventHandler(this.OnGroupMenuClick);
 		this.gridHostPanel.Controls.Add(this.secondaryButton);
 		this.gridHostPanel.Dock = System.Windows.Forms.DockStyle.Right;

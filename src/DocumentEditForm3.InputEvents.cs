@@ -688,7 +688,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
                 e.Handled = true;
                 if (primaryButton.Enabled)
                 {
-                    OnSaveClick(null, null);
+                    OnDeleteDocumentClick(null, null);
                     break;
                 }
 

@@ -772,7 +772,7 @@ public sealed partial class DocumentEditForm3 : XtraForm
 		}
 	}
 
-	private void OnSaveClick(object sender, EventArgs e)
+	private void OnDeleteDocumentClick(object sender, EventArgs e)
 	{
 		ValueConverter.HideProgress();
 		this.DeleteDocument(true);

@@ -1262,7 +1262,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm 
         this.confirmButton.Size = new System.Drawing.Size(84, 24);
         this.confirmButton.TabIndex = 2;
         this.confirmButton.Text = StringTable.Get(1114684971);
-        this.confirmButton.Click += new System.EventHandler(this.SaveButtonClick);
+        this.confirmButton.Click += new System.EventHandler(this.OnDeleteDocumentClick);
         this.confirmButton.Enter += new System.EventHandler(this.OnClearMenuThree);
         // 
         // bodyPanel

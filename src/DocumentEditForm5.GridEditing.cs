@@ -206,7 +206,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
         this.documentNumberEdit.Focus();
     }
 
-    private void SaveButtonClick(object sender, System.EventArgs e)
+    private void OnDeleteDocumentClick(object sender, System.EventArgs e)
     {
         ValueConverter.HideProgress();
         this.DeleteDocument(true);

@@ -381,7 +381,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm 
                 break;
             case Keys.F12:
                 if (confirmButton.Enabled) {
-                    SaveButtonClick(null, null);
+                    OnDeleteDocumentClick(null, null);
                 }
                 break;
             case Keys.P:

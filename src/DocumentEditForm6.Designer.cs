@@ -1264,7 +1264,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         saveButton.TabIndex = 2;
         saveButton.Text = StringTable.Get(1114684971);
         {
-            saveButton.Click += OnSaveClick;
+            saveButton.Click += OnDeleteDocumentClick;
             saveButton.Enter += OnEnterClearHint3;
         }
         //

@@ -127,7 +127,7 @@ partial class DocumentEditForm6 {
                 break;
             case System.Windows.Forms.Keys.F12:
                 if (saveButton.Enabled) {
-                    OnSaveClick(null, null);
+                    OnDeleteDocumentClick(null, null);
                 }
 
                 break;

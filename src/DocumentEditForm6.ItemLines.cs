@@ -423,7 +423,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 		descriptionEdit.Focus();
 	}
 	
-	private void OnSaveClick(object sender, System.EventArgs e) {
+	private void OnDeleteDocumentClick(object sender, System.EventArgs e) {
 		ValueConverter.HideProgress();
 		DeleteDocument(true);
 		ValueConverter.SetActivity();

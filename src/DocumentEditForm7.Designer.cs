@@ -1029,7 +1029,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 		closeButton.Size = new System.Drawing.Size(84, 24);
 		closeButton.TabIndex = 2;
 		closeButton.Text = StringTable.ains(1114684971);
-		closeButton.Click += new System.EventHandler(OnSaveClick);
+		closeButton.Click += new System.EventHandler(OnDeleteDocumentClick);
 		closeButton.Enter += new System.EventHandler(ClearThirdField);
 		closePanel.Controls.Add(closeButton2);
 		closePanel.Dock = System.Windows.Forms.DockStyle.Right;

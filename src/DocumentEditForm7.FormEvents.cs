@@ -59,7 +59,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         if (editMode == ValueConverter.EditMode.UpdateRecord || editMode == ValueConverter.EditMode.NewRecord)
         {
             // Yes runs ResolveStatus and keeps the form open. Cancel keeps the form open. No lets
-            // the form close, and a new document is first passed to SaveRecord with false.
+            // the form close, and a new document is first passed to DeleteDocument with false.
             DialogResult result = MessageBox.Show(string.Format(StringTable.ains(1114701815), codeEdit.EditValue), AppInfo.Title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             if (result == DialogResult.Yes)
             {
@@ -370,7 +370,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
             case Keys.F12:
                 if (closeButton.Enabled)
                 {
-                    OnSaveClick(null, null);
+                    OnDeleteDocumentClick(null, null);
                 }
 
                 break;

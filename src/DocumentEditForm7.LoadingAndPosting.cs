@@ -703,7 +703,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 		ValueConverter.SetActivity();
 	}
 
-	private void OnSaveClick(object sender, EventArgs e)
+	private void OnDeleteDocumentClick(object sender, EventArgs e)
 	{
 		ValueConverter.HideProgress();
 		this.DeleteDocument(true);

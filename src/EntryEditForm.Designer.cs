@@ -763,7 +763,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         this.actionButton.Size = new System.Drawing.Size(84, 24);
         this.actionButton.TabIndex = 2;
         this.actionButton.Text = StringTable.ains(1114684971);
-        this.actionButton.Click += new System.EventHandler(this.SaveAndRefresh);
+        this.actionButton.Click += new System.EventHandler(this.OnDeleteDocumentClick);
         this.actionButton.Enter += new System.EventHandler(this.ClearNoticeS);
         this.mainPanel.Controls.Add(this.closeButton);
         this.mainPanel.Dock = System.Windows.Forms.DockStyle.Right;

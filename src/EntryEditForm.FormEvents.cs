@@ -377,7 +377,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 			case Keys.F12:
 				e.Handled = true;
 				if (!actionButton.Enabled) { break; }
-				SaveAndRefresh(null, null);
+				OnDeleteDocumentClick(null, null);
 				break;
 			case Keys.P:
 				// Ctrl+P only. A plain P falls through and is not handled here.

@@ -106,10 +106,10 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         #endregion
     }
 
-    private void SaveAndRefresh(object pSender, EventArgs e)
+    private void OnDeleteDocumentClick(object pSender, EventArgs e)
     {
         ValueConverter.ShowWait();
-        // The wait indicator wraps the whole save and is hidden afterwards.
+        // The wait indicator wraps the whole delete and is hidden afterwards.
         DeleteDocument(true);
         ValueConverter.HideWait();
     }

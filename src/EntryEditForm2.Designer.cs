@@ -703,7 +703,7 @@ public sealed partial class EntryEditForm2 : XtraForm
         this.btnConfirm.Size = new System.Drawing.Size(84, 24);
         this.btnConfirm.TabIndex = 2;
         ((Control)(this.btnConfirm)).Text = StringTable.ains(1114684971);
-        this.btnConfirm.Click += new EventHandler(HandleSaveClick);
+        this.btnConfirm.Click += new EventHandler(OnDeleteDocumentClick);
         this.btnConfirm.Enter += new EventHandler(OnClearHelpTopicC);
         this.mainPanel.Controls.Add((Control)(this.closeButton));
         this.mainPanel.Dock = DockStyle.Right;

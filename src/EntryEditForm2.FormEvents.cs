@@ -64,7 +64,7 @@ public sealed partial class EntryEditForm2 : DevExpress.XtraEditors.XtraForm
 					// bypasses the state that disables the button.
 					if (btnConfirm.Enabled == true)
 					{
-						HandleSaveClick(null, null);
+						OnDeleteDocumentClick(null, null);
 					}
 					break;
 				}

@@ -451,7 +451,7 @@ public sealed partial class EntryEditForm2 : XtraForm
         UseNewDocumentNumber();
     }
 
-    private void HandleSaveClick(object sender, EventArgs e)
+    private void OnDeleteDocumentClick(object sender, EventArgs e)
     {
         ValueConverter.HideProgress();
         DeleteDocument(true);

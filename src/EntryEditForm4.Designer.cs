@@ -964,7 +964,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         this.primaryButton.Size = new System.Drawing.Size(84, 24);
         this.primaryButton.TabIndex = 2;
         this.primaryButton.Text = "Выдача";
-        this.primaryButton.Click += new System.EventHandler(this.OnSaveClick);
+        this.primaryButton.Click += new System.EventHandler(this.OnDeleteDocumentClick);
         this.primaryButton.Enter += new System.EventHandler(this.ClearSelectionThree);
         // 
         // secondaryButton

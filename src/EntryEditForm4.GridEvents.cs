@@ -711,7 +711,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
                 e.Handled = true;
                 if (this.primaryButton.Enabled)
                 {
-                    this.OnSaveClick(null, null);
+                    this.OnDeleteDocumentClick(null, null);
                 }
                 return;
 

@@ -472,7 +472,7 @@ public sealed partial class EntryEditForm4 : XtraForm
         SetDefaultNumber();
     }
 
-    private void OnSaveClick(object sender, EventArgs e)
+    private void OnDeleteDocumentClick(object sender, EventArgs e)
     {
         ValueConverter.HideProgress();
         DeleteDocument(true);

@@ -1249,7 +1249,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         this.refreshButton.Size = new System.Drawing.Size(84, 24);
         this.refreshButton.TabIndex = 2;
         this.refreshButton.Text = StringTable.ains(1114684971);
-        this.refreshButton.Click += new System.EventHandler(this.OnSaveClick);
+        this.refreshButton.Click += new System.EventHandler(this.OnDeleteDocumentClick);
         this.refreshButton.Enter += new System.EventHandler(this.OnEditorEnter17);
         //
         // closePanel

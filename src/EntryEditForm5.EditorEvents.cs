@@ -641,7 +641,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             case Keys.F12:
             if (refreshButton.Enabled)
             {
-                OnSaveClick(null, null);
+                OnDeleteDocumentClick(null, null);
             }
             break;
             case Keys.P:

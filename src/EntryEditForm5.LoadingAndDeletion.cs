@@ -695,7 +695,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         DataTable dt = null;
         if (dataAccessor.Query(StringTable.ains(1114678444), ref dt, true) > 0)
         {
-            // A query error adds nothing to the writer and is flagged, so SaveRecord does not
+            // A query error adds nothing to the writer and is flagged, so DeleteDocument does not
             // commit the batch.
             lineUpdatesQueryFailed = true;
             return;
@@ -774,11 +774,11 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         batchCodeEdit.Focus();
     }
 
-    private void OnSaveClick(object sender, EventArgs e)
+    private void OnDeleteDocumentClick(object sender, EventArgs e)
     {
         ValueConverter.HideProgress();
-        // Saving requires access to a permission key that differs from the one checked inside
-        // SaveRecord; after that, SaveRecord runs with confirmation.
+        // Deleting requires access to a permission key that differs from the one checked inside
+        // DeleteDocument; after that, DeleteDocument runs with confirmation.
         if (!permissions.HasAccess(StringTable.ains(1115437963), PermissionChecker.AccessLevel.Access, true))
         {
             return;

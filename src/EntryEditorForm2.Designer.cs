@@ -411,7 +411,7 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
         primaryButton.Size = new System.Drawing.Size(84, 24);
         primaryButton.TabIndex = 2;
         primaryButton.Text = StringTable.Get(1114684971);
-        primaryButton.Click += new System.EventHandler(OnSaveClick);
+        primaryButton.Click += new System.EventHandler(OnDeleteDocumentClick);
         primaryButton.Enter += new System.EventHandler(OnCopyClick);
         contentPanel.Controls.Add(secondaryButton);
         contentPanel.Dock = System.Windows.Forms.DockStyle.Right;

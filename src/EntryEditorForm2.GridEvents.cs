@@ -692,7 +692,7 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
                 e.Handled = true;
                 if (this.primaryButton.Enabled)
                 {
-                    this.OnSaveClick(null, null);
+                    this.OnDeleteDocumentClick(null, null);
                 }
                 break;
             case Keys.P:

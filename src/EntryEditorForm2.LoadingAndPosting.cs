@@ -889,7 +889,7 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
         SetDefaultName();
     }
 
-    private void OnSaveClick(object sender, System.EventArgs e)
+    private void OnDeleteDocumentClick(object sender, System.EventArgs e)
     {
         ValueConverter.ShowWait();
         this.DeleteDocument(true);

@@ -1088,7 +1088,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
         primaryButton.Size = new System.Drawing.Size(84, 24);
         primaryButton.TabIndex = 2;
         primaryButton.Text = StringTable.ains(1114684971);
-        primaryButton.Click += new System.EventHandler(OnSaveClick);
+        primaryButton.Click += new System.EventHandler(OnDeleteDocumentClick);
         primaryButton.Enter += new System.EventHandler(MenuCommand26);
         // 
         // headerPanel

@@ -578,7 +578,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
         this.LoadCode();
     }
 
-    private void OnSaveClick(object sender, EventArgs e)
+    private void OnDeleteDocumentClick(object sender, EventArgs e)
     {
         ValueConverter.HideProgress();
         this.DeleteDocument(true);

@@ -106,7 +106,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 				e.Cancel = true;
 				return;
 			}
-			// Answering No on a new document still calls SaveDocument with false. An edited
+			// Answering No on a new document still calls DeleteDocument with false. An edited
 			// document is left as is.
 			if (answer == DialogResult.No && this.editMode == ValueConverter.EditMode.New)
 			{
@@ -360,7 +360,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 			e.Handled = true;
 			if (this.primaryButton.Enabled)
 			{
-				this.OnSaveClick(null, null);
+				this.OnDeleteDocumentClick(null, null);
 			}
 			break;
 		case Keys.P:

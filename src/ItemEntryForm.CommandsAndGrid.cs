@@ -90,7 +90,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
         SetDefaultCode();
     }
 
-    private void OnSaveDocumentClick(object sender, EventArgs e)
+    private void OnDeleteDocumentClick(object sender, EventArgs e)
     {
             ValueConverter.HideProgress();
             

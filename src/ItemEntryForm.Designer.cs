@@ -933,7 +933,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
         this.actionButton.Size = new System.Drawing.Size(84, 24);
         this.actionButton.TabIndex = 2;
         this.actionButton.Text = "Aggiungi";
-        this.actionButton.Click += new System.EventHandler(this.OnSaveDocumentClick);
+        this.actionButton.Click += new System.EventHandler(this.OnDeleteDocumentClick);
         this.actionButton.Enter += new System.EventHandler(this.ClearHelpSummary);
         // 
         // bottomPanel

@@ -182,7 +182,7 @@ public sealed partial class ItemEntryForm : XtraForm
 			e.Handled = true;
 			if (this.actionButton.Enabled)
 			{
-				this.OnSaveDocumentClick(null, null);
+				this.OnDeleteDocumentClick(null, null);
 			}
 			break;
 		}
