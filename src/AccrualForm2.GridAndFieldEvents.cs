@@ -148,9 +148,9 @@ public sealed partial class AccrualForm2 : XtraForm
             _sql26 = Math.Round(_sql26, AppSettings.PriceRoundingDecimals);
             // The computed amount uses the rounded unit value times the quantity, before any
             // discount is applied.
-            _sql07 = amountCalculator.CalculateDiscountAmount(_sql26 * _sql05, _sql02, _sql23);
+            _sql07 = amountCalculator.ure(_sql26 * _sql05, _sql02, _sql23);
             _sql07 = Math.Round(_sql07, AppSettings.PriceRoundingDecimals);
-            _sql29 = amountCalculator.ConvertToBaseQuantity(_sql12, _sql15, decimal.One);
+            _sql29 = amountCalculator.urd(_sql12, _sql15, decimal.One);
             _sql28 = string.Empty;
 
             // A sequence value of zero or less, or a value that could not be read (still -1),
@@ -279,7 +279,7 @@ public sealed partial class AccrualForm2 : XtraForm
                 // The tax-style amount comes from the rate and code already stored on the row, not
                 // from the form's current rate source. That keeps a line's rate fixed after it has
                 // been added.
-                _sql07      = amountCalculator.CalculateDiscountAmount(_sql04, _sql02, _sql23);
+                _sql07      = amountCalculator.ure(_sql04, _sql02, _sql23);
                 gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114833634), _sql07);
 
             }
@@ -305,7 +305,7 @@ public sealed partial class AccrualForm2 : XtraForm
 
                 _sql02      = Convert.ToDecimal(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114760759)));
                 _sql23      = Convert.ToString(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114887174)));
-                _sql07      = amountCalculator.CalculateDiscountAmount(_sql04, _sql02, _sql23);
+                _sql07      = amountCalculator.ure(_sql04, _sql02, _sql23);
 
                 gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114833634), _sql07);
             }
@@ -335,7 +335,7 @@ public sealed partial class AccrualForm2 : XtraForm
 
                 _sql02      = Convert.ToDecimal(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114760759)));
                 _sql23      = Convert.ToString(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114887174)));
-                _sql07      = amountCalculator.CalculateDiscountAmount(_sql04, _sql02, _sql23);
+                _sql07      = amountCalculator.ure(_sql04, _sql02, _sql23);
 
                 gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114833634), _sql07);
             }
@@ -349,7 +349,7 @@ public sealed partial class AccrualForm2 : XtraForm
                 _sql04 = Math.Round(Convert.ToDecimal(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114637804))), AppSettings.PriceRoundingDecimals);
                 _sql02 = Math.Abs(Convert.ToDecimal(_sql11));
                 _sql23 = Convert.ToString(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114887174)));
-                _sql07 = amountCalculator.CalculateDiscountAmount(_sql04, _sql02, _sql23);
+                _sql07 = amountCalculator.ure(_sql04, _sql02, _sql23);
                 gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114833634), _sql07);
 
                 if (!_sql10.Equals(StringTable.ains(1114642196)))

@@ -279,16 +279,16 @@ public sealed partial class AccrualForm2 : XtraForm
         {
             saver = new InvoiceSaver(this.entries, StringTable.ains(1115476076), this.editMode, this.companyCode, this.defaultKey);
         }
-        saver.ssh(this.codeNameBox.EditValue.ToString().Trim());
-        saver.ssf(this.branchLookup.EditValue.ToString());
-        saver.ssi(this.currencyCombo.Text);
-        saver.ssf(Convert.ToDecimal(this.cardDateEdit.EditValue));
-        saver.ssg(this.docNoEdit.Text.Trim());
-        int result = saver.avcc();
+        saver.SetCode(this.codeNameBox.EditValue.ToString().Trim());
+        saver.SetAccount(this.branchLookup.EditValue.ToString());
+        saver.SetTaxCode(this.currencyCombo.Text);
+        saver.SetAmount(Convert.ToDecimal(this.cardDateEdit.EditValue));
+        saver.SetNote(this.docNoEdit.Text.Trim());
+        int result = saver.ShowAndGetResult();
         // Result 1 keeps the accumulated entries and returns to edit mode.
         if (result == 1)
         {
-            this.entries = saver.avcb();
+            this.entries = saver.GetDetailTable();
             this.ReturnToEditMode();
             return;
         }
@@ -296,7 +296,7 @@ public sealed partial class AccrualForm2 : XtraForm
         // currencyCombo fields and resets sourceBalanceTotal to zero.
         if (result == 3)
         {
-            this.entries = saver.avcb();
+            this.entries = saver.GetDetailTable();
             this.ReturnToEditMode();
             this.saveButton.Enabled = true;
             this.branchLookup.Properties.ReadOnly = false;
@@ -474,7 +474,7 @@ public sealed partial class AccrualForm2 : XtraForm
         if (fieldName.Equals(StringTable.ains(1114663655)))
         {
             unitValue = e.Value.ToString();
-            rate = this.amountCalculator.GetCostPrice(itemCode, unitValue, this.currencyCombo.Text, Convert.ToDecimal(this.amountEdit.EditValue));
+            rate = this.amountCalculator.urf(itemCode, unitValue, this.currencyCombo.Text, Convert.ToDecimal(this.amountEdit.EditValue));
             // Math.Round on a decimal rounds to even by default. With AppSettings.PriceRoundingDecimals = 2, 12.345
             // becomes 12.34 and 12.355 becomes 12.36.
             rate = Math.Round(rate, AppSettings.PriceRoundingDecimals);
@@ -482,9 +482,9 @@ public sealed partial class AccrualForm2 : XtraForm
             decimal quantity = Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
             decimal amount = Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
             string amountNote = Convert.ToString(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)));
-            decimal total = this.amountCalculator.CalculateDiscountAmount(quantity, amount, amountNote);
+            decimal total = this.amountCalculator.ure(quantity, amount, amountNote);
             this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), total);
-            decimal factor = this.amountCalculator.ConvertToBaseQuantity(itemCode, unitValue, 1m);
+            decimal factor = this.amountCalculator.urd(itemCode, unitValue, 1m);
             this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), factor);
         }
     }
@@ -834,7 +834,7 @@ public sealed partial class AccrualForm2 : XtraForm
             {
                 amountNote = dialog.GetText();
                 amount = dialog.GetAmount();
-                decimal total = this.amountCalculator.CalculateDiscountAmount(quantity, amount, amountNote);
+                decimal total = this.amountCalculator.ure(quantity, amount, amountNote);
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114887174), amountNote);
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114760759), amount);
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372079), amount);

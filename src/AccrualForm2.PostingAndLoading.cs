@@ -132,7 +132,7 @@ public sealed partial class AccrualForm2 : XtraForm
 				string itemCode = ValueConverter.ToText(dataRow[StringTable.ains(1114679833)]);
 				// The calculator key is the line code and the item code joined by a fixed
 				// separator. That separator must match the one used wherever these keys are read.
-				this.amountCalculator.ClearImportLinks(lineCode + StringTable.ains(1114678098) + itemCode, ValueConverter.ToText(dataRow[StringTable.ains(1114679816)]), ValueConverter.ToText(dataRow[StringTable.ains(1114663675)]), ref writer);
+				this.amountCalculator.urf(lineCode + StringTable.ains(1114678098) + itemCode, ValueConverter.ToText(dataRow[StringTable.ains(1114679816)]), ValueConverter.ToText(dataRow[StringTable.ains(1114663675)]), ref writer);
 			}
 		}
 	}
@@ -713,7 +713,7 @@ public sealed partial class AccrualForm2 : XtraForm
 				dataRow[StringTable.ains(1115415788)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1115415788)]);
 				dataRow[StringTable.ains(1114663320)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1114663320)]);
 				dataRow[StringTable.ains(1114676363)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1114676363)]);
-				dataRow[StringTable.ains(1114833634)] = this.amountCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1114637804)]), ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1114760759)]), ValueConverter.ToText(table.Rows[i][StringTable.ains(1114773093)]));
+				dataRow[StringTable.ains(1114833634)] = this.amountCalculator.ure(ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1114637804)]), ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1114760759)]), ValueConverter.ToText(table.Rows[i][StringTable.ains(1114773093)]));
 				dataRow[StringTable.ains(1115303027)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1115303027)]);
 				dataRow[StringTable.ains(1115379690)] = 0m;
 				dataRow[StringTable.ains(1115379611)] = string.Empty;

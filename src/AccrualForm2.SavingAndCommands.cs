@@ -29,7 +29,7 @@ public sealed partial class AccrualForm2 : XtraForm
             row.BeginEdit();
             itemCode = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
             unitCode = ValueConverter.ToText(row[StringTable.ains(1114663655)]);
-            price = amountCalculator.GetCostPrice(itemCode, unitCode, currencyCombo.Text, Convert.ToDecimal(amountEdit.EditValue));
+            price = amountCalculator.urf(itemCode, unitCode, currencyCombo.Text, Convert.ToDecimal(amountEdit.EditValue));
             // Rounded before use so the stored price and the line total built from it agree to the
             // same number of decimals.
             price = Math.Round(price, AppSettings.PriceRoundingDecimals);
@@ -90,13 +90,13 @@ public sealed partial class AccrualForm2 : XtraForm
                 // application defaults, in that order of checks.
                 if (accountCode8.Equals(StringTable.ains(1114680445)))
                 {
-                    rate = amountCalculator.CalculateCommission(itemCode, out rateType);
-                    accrual = amountCalculator.CalculateDiscountAmount(lineTotal, rate, rateType);
+                    rate = amountCalculator.urd(itemCode, out rateType);
+                    accrual = amountCalculator.ure(lineTotal, rate, rateType);
                 }
                 else if (accountCode8.Equals(StringTable.ains(1114674242)))
                 {
                     rate = creditLimit;
-                    accrual = amountCalculator.CalculateDiscountAmount(lineTotal, rate, rateType);
+                    accrual = amountCalculator.ure(lineTotal, rate, rateType);
                 }
                 else if (accountCode8.Equals(StringTable.ains(1114674298)))
                 {
@@ -105,13 +105,13 @@ public sealed partial class AccrualForm2 : XtraForm
                     string enteredType;
                     rate = amountCalculator.LookupRateFromText(socketEdit.Text, out enteredType);
                     rateType = enteredType;
-                    accrual = amountCalculator.CalculateDiscountAmount(lineTotal, rate, rateType);
+                    accrual = amountCalculator.ure(lineTotal, rate, rateType);
                 }
                 else
                 {
                     rate = AppSettings.DefaultLineRate;
                     rateType = AppSettings.DefaultLineRateType;
-                    accrual = amountCalculator.CalculateDiscountAmount(lineTotal, rate, rateType);
+                    accrual = amountCalculator.ure(lineTotal, rate, rateType);
                 }
                 row[StringTable.ains(1114760759)] = rate;
                 row[StringTable.ains(1114833634)] = accrual;
@@ -262,8 +262,8 @@ public sealed partial class AccrualForm2 : XtraForm
         {
             if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Detailed)
             {
-                amountCalculator.ClearImportLinks(ValueConverter.ToText(row[StringTable.ains(1114644440)]), documentId, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ref writer);
-                amountCalculator.PostBalance(ValueConverter.ToText(row[StringTable.ains(1114663214)]), initialCountText, ValueConverter.ToText(row[StringTable.ains(1114663403)]), ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]), ValueConverter.ToText(row[StringTable.ains(1114682231)]), false, ref writer);
+                amountCalculator.urd(ValueConverter.ToText(row[StringTable.ains(1114644440)]), documentId, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ref writer);
+                amountCalculator.urd(ValueConverter.ToText(row[StringTable.ains(1114663214)]), initialCountText, ValueConverter.ToText(row[StringTable.ains(1114663403)]), ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]), ValueConverter.ToText(row[StringTable.ains(1114682231)]), false, ref writer);
             }
             else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Summary)
             {

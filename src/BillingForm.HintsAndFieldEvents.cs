@@ -702,24 +702,24 @@ public sealed partial class BillingForm : XtraForm
             frmM = new InvoiceSaver(scheduleTable, StringTable.ains(1115476076), editMode, entryCode, keyText6);
         }
 
-        frmM.ssh(customerEdit.EditValue.ToString().Trim());
+        frmM.SetCode(customerEdit.EditValue.ToString().Trim());
         // ssf is overloaded: the string call sets the category and the decimal call below sets the
         // balance.
-        frmM.ssf(categoryLookUp.EditValue.ToString());
-        frmM.ssi(statusCombo.Text);
-        frmM.ssf(Convert.ToDecimal(balanceEdit.EditValue));
-        frmM.ssg(codeEdit.Text.Trim());
+        frmM.SetAccount(categoryLookUp.EditValue.ToString());
+        frmM.SetTaxCode(statusCombo.Text);
+        frmM.SetAmount(Convert.ToDecimal(balanceEdit.EditValue));
+        frmM.SetNote(codeEdit.Text.Trim());
 
-        int intAsndRt = frmM.avcc();
+        int intAsndRt = frmM.ShowAndGetResult();
 
         if (intAsndRt == 1)
         {
-            scheduleTable = frmM.avcb();
+            scheduleTable = frmM.GetDetailTable();
             ResetViewMode();
         }
         else if (intAsndRt == 3)
         {
-            scheduleTable = frmM.avcb();
+            scheduleTable = frmM.GetDetailTable();
             ResetViewMode();
 
             addButton.Enabled = true;

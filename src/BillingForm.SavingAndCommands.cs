@@ -152,7 +152,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
             // Each row is repriced from the current category, status and rate, so changing any of
             // these controls reprices every line, not just the selected one.
-            total = this.priceCalculator.GetPrice(localkodebrg, this.categoryLookUp.EditValue.ToString(), localnama, localppn, this.statusCombo.Text, System.Convert.ToDecimal(this.rateEdit.EditValue));
+            total = this.priceCalculator.urd(localkodebrg, this.categoryLookUp.EditValue.ToString(), localnama, localppn, this.statusCombo.Text, System.Convert.ToDecimal(this.rateEdit.EditValue));
 
             // The price is rounded before it is stored and before it feeds the amount, so both
             // columns use the same rounded figure.
@@ -228,16 +228,16 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                     {
                         // This overload sets the branch value used in the next step, so the two
                         // calls must stay in this order.
-                        localHargaBeli = this.priceCalculator.CalculateCommission(localkodebrg, out lkecabang);
+                        localHargaBeli = this.priceCalculator.urd(localkodebrg, out lkecabang);
 
-                        local_price_others = this.priceCalculator.CalculateDiscountAmount(localprice_other, localHargaBeli, lkecabang);
+                        local_price_others = this.priceCalculator.ure(localprice_other, localHargaBeli, lkecabang);
                     }
                     else if (this.defaultStatus.Equals(StringTable.ains(1114674242)))
                     {
                         localHargaBeli = this.adjustment;
                         lkecabang = this.calculationMethod;
 
-                        local_price_others = this.priceCalculator.CalculateDiscountAmount(localprice_other, localHargaBeli, lkecabang);
+                        local_price_others = this.priceCalculator.ure(localprice_other, localHargaBeli, lkecabang);
                     }
                     else if (this.defaultStatus.Equals(StringTable.ains(1114674298)))
                     {
@@ -246,7 +246,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
                         lkecabang = others_country;
 
-                        local_price_others = this.priceCalculator.CalculateDiscountAmount(localprice_other, localHargaBeli, lkecabang);
+                        local_price_others = this.priceCalculator.ure(localprice_other, localHargaBeli, lkecabang);
                     }
                     else
                     {
@@ -255,14 +255,14 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                         localHargaBeli = AppSettings.DefaultLineRate;
                         lkecabang = AppSettings.DefaultLineRateType;
 
-                        local_price_others = this.priceCalculator.CalculateDiscountAmount(localprice_other, localHargaBeli, lkecabang);
+                        local_price_others = this.priceCalculator.ure(localprice_other, localHargaBeli, lkecabang);
                     }
                 }
                 else
                 {
                     localHargaBeli = this.priceCalculator.ure(localkodebrg, localkodegdg, out lkecabang);
 
-                    local_price_others = this.priceCalculator.CalculateDiscountAmount(localprice_other, localHargaBeli, lkecabang);
+                    local_price_others = this.priceCalculator.ure(localprice_other, localHargaBeli, lkecabang);
                 }
 
                 row[StringTable.ains(1114760759)] = localHargaBeli;
@@ -316,7 +316,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         string localssno = this.codeEdit.Text.Trim();
 
         // In local posting mode a nonzero check result stops saving without a message.
-        if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.local && priceCalculator.CheckItemUsage(string.Empty, localidref, this.entryCode, string.Empty) != 0)
+        if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.local && priceCalculator.ure(string.Empty, localidref, this.entryCode, string.Empty) != 0)
         {
             return;
         }
@@ -518,7 +518,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.local)
             {
                 // In local mode the quantity is negated, reversing stock for each line.
-                priceCalculator.PostBalance(ValueConverter.ToText(currRowx[StringTable.ains(1114663214)]), this.locationCode, ValueConverter.ToText(currRowx[StringTable.ains(1114663403)]),
+                priceCalculator.urd(ValueConverter.ToText(currRowx[StringTable.ains(1114663214)]), this.locationCode, ValueConverter.ToText(currRowx[StringTable.ains(1114663403)]),
                     -1 * ValueConverter.ToDecimal(currRowx[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(currRowx[StringTable.ains(1114959212)]),
                     ValueConverter.ToText(currRowx[StringTable.ains(1114682231)]), false,
                     ref sptj);
@@ -526,10 +526,10 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.central)
             {
                 // Tax portion is the gross amount minus its net figure from the calculator.
-                decimal totalppnv = ValueConverter.ToDecimal(currRowx[StringTable.ains(1114666594)]) - priceCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(currRowx[StringTable.ains(1114666594)]), ValueConverter.ToDecimal(currRowx[StringTable.ains(1114887345)]), ValueConverter.ToText(currRowx[StringTable.ains(1114773093)]));
+                decimal totalppnv = ValueConverter.ToDecimal(currRowx[StringTable.ains(1114666594)]) - priceCalculator.urd(ValueConverter.ToDecimal(currRowx[StringTable.ains(1114666594)]), ValueConverter.ToDecimal(currRowx[StringTable.ains(1114887345)]), ValueConverter.ToText(currRowx[StringTable.ains(1114773093)]));
                 string localCab = ValueConverter.ToText(currRowx[StringTable.ains(1115378684)]);
 
-                priceCalculator.PostSale(localCab, localidx, localidref, this.codeEdit2.Text,
+                priceCalculator.urd(localCab, localidx, localidref, this.codeEdit2.Text,
                 ValueConverter.ToText(currRowx[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(currRowx[StringTable.ains(1114679962)]),
                 ValueConverter.ToText(currRowx[StringTable.ains(1114663403)]), totalppnv,
                 ValueConverter.ToDecimal(currRowx[StringTable.ains(1114887407)]), ref sptj);
@@ -554,7 +554,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             string localkategori = this.categoryLookUp.EditValue.ToString();
             localqty = ValueConverter.ToDecimal(rowsrc[StringTable.ains(1114698715)]);
             decimal localrate = System.Convert.ToDecimal(this.rateEdit.EditValue);
-            localharga = this.priceCalculator.GetPrice(localkodeitem, localkategori, localnama, localqty, this.statusCombo.Text, localrate);
+            localharga = this.priceCalculator.urd(localkodeitem, localkategori, localnama, localqty, this.statusCombo.Text, localrate);
             decimal localtotal = localqty * localharga;
             // The serial joins code, item, tick count and a counter, so rows copied within the
             // same tick still differ.
@@ -690,7 +690,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         }
 
         // A result of 2 means the line cannot be deleted from a saved document.
-        if(this.documentKey.Trim().ToUpper() != StringTable.ains(1114698587) && priceCalculator.CheckItemUsage(localidref, localkodebrg, localsn, this.entryCode) == 2)
+        if(this.documentKey.Trim().ToUpper() != StringTable.ains(1114698587) && priceCalculator.urg(localidref, localkodebrg, localsn, this.entryCode) == 2)
         {
             MessageBox.Show(string.Format(StringTable.ains(1115374050), localkodebrg), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
@@ -766,7 +766,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
         // Amount before tax is quantity times the value read into localdisc.
         decimal localsebelumppn = qty_bs * localdisc;
-        decimal localhpp = this.priceCalculator.CalculateLimit(localppn, localsebelumppn);
+        decimal localhpp = this.priceCalculator.urd(localppn, localsebelumppn);
 
         #region FormEditcurr_harga
         LineEditorForm ehpp = new LineEditorForm(localkodebrg, localsn, null, localsebelumppn, this.entryCode, localsd, localhpp, this.lineTable);

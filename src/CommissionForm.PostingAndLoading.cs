@@ -131,7 +131,7 @@ public sealed partial class CommissionForm : XtraForm
             detailId = ValueConverter.ToText(row[StringTable.ains(1115342924)]);
             string code = ValueConverter.ToText(row[StringTable.ains(1114679833)]);
             // The first argument joins the detail id and the code with a separator.
-            ClockService.ClearImportLinks(detailId + StringTable.ains(1114678098) + code,
+            ClockService.urf(detailId + StringTable.ains(1114678098) + code,
                 ValueConverter.ToText(row[StringTable.ains(1114679816)]),
                 ValueConverter.ToText(row[StringTable.ains(1114663675)]), ref writer);
         }
@@ -301,7 +301,7 @@ public sealed partial class CommissionForm : XtraForm
             // rather than the row's amount. The rounded row amount is ignored for them.
             if (transactionType.Equals(StringTable.ains(1115338168)) || transactionType.Equals(StringTable.ains(1114680627)))
             {
-                computed = ClockService.GetAccountAmount(code, TypeCombo.Text, Convert.ToDecimal(rateEdit.EditValue),
+                computed = ClockService.urd(code, TypeCombo.Text, Convert.ToDecimal(rateEdit.EditValue),
                     account, transactionType, ref writer);
                 // The first type always replaces the row's account with a fixed lookup.
                 if (transactionType.Equals(StringTable.ains(1115338168)))
@@ -441,7 +441,7 @@ public sealed partial class CommissionForm : XtraForm
             // DueAmount keeps the stored amount. PaidAmount then adds whatever ClockService.CalculateTotal
             // returns for the search text, so a stored 100 plus 25 gives 125.
             DueAmount = PaidAmount;
-            PaidAmount = ClockService.CalculateTotal(SearchEditor.Text) + PaidAmount;
+            PaidAmount = ClockService.avgc(SearchEditor.Text) + PaidAmount;
 
             // An empty memo re-enables scanning. Any text in the memo disables it.
             if (Memo.Trim().Equals(String.Empty) == false)
@@ -574,7 +574,7 @@ public sealed partial class CommissionForm : XtraForm
                 newRow[StringTable.ains(1114663320)] = ValueConverter.ToText(source[StringTable.ains(1114663320)]);
                 newRow[StringTable.ains(1114676363)] = ValueConverter.ToText(source[StringTable.ains(1114676363)]);
                 newRow[StringTable.ains(1114769580)] = ValueConverter.ToText(source[StringTable.ains(1114769580)]);
-                newRow[StringTable.ains(1114833634)] = ClockService.CalculateDiscountAmount(ValueConverter.ToDecimal(source[StringTable.ains(1114637804)]),
+                newRow[StringTable.ains(1114833634)] = ClockService.ure(ValueConverter.ToDecimal(source[StringTable.ains(1114637804)]),
                     ValueConverter.ToDecimal(source[StringTable.ains(1114760759)]), ValueConverter.ToText(source[StringTable.ains(1114773093)]));
                 newRow[StringTable.ains(1114769751)] = ValueConverter.ToText(source[StringTable.ains(1114769751)]);
                 newRow[StringTable.ains(1114769789)] = ValueConverter.ToText(source[StringTable.ains(1114887198)]);

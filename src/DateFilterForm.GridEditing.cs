@@ -105,12 +105,12 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             {
                 if (priceLevel.Equals(string.Empty))
                 {
-                    itemPrice = priceCalculator.GetPrice(itemCode, itemLookUpEdit.EditValue.ToString(), cashCode, itemQty, priceTypeComboBox.Text,
+                    itemPrice = priceCalculator.urd(itemCode, itemLookUpEdit.EditValue.ToString(), cashCode, itemQty, priceTypeComboBox.Text,
                         Convert.ToDecimal(rateEdit2.EditValue));
                 }
                 else
                 {
-                    itemPrice = priceCalculator.CalculatePrice(itemCode, itemLookUpEdit.EditValue.ToString(),
+                    itemPrice = priceCalculator.urd(itemCode, itemLookUpEdit.EditValue.ToString(),
                         cashCode, itemQty, priceTypeComboBox.Text,
                         Convert.ToDecimal(rateEdit2.EditValue), priceLevel);
                 }
@@ -119,7 +119,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 itemPrice = System.Math.Round(itemPrice, AppSettings.PriceRoundingDecimals);
 
                 // Relate original item price with tax
-                itemToBasePrice = priceCalculator.CalculateDiscountAmount(itemPrice, itemTaxAmount, (string)null);
+                itemToBasePrice = priceCalculator.ure(itemPrice, itemTaxAmount, (string)null);
                 // Rounding uses AppSettings.PriceRoundingDecimals places with the default to-even rule. With 2
                 // places, 12.345 becomes 12.34 and 12.355 becomes 12.36.
                 itemToBasePrice = System.Math.Round(itemToBasePrice, AppSettings.PriceRoundingDecimals);
@@ -133,7 +133,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 {
                     if (AppSettings.MarginCheckMode.Equals(StringTable.ains(1114680445)))
                     {
-                        itemBaseLevelPrice = priceCalculator.GetCostPrice(itemCode, cashCode,
+                        itemBaseLevelPrice = priceCalculator.urf(itemCode, cashCode,
                             priceTypeComboBox.Text, Convert.ToDecimal(rateEdit2.EditValue));
                         string mssgItemLevelPercent = appDataService.GetThresholdMessage(itemPrice,
                             itemBaseLevelPrice, true);
@@ -158,7 +158,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 }
             }
             // Unit cost is always looked up for a quantity of 1, whatever the mode.
-            unitCost = priceCalculator.ConvertToBaseQuantity(itemCode, cashCode, 1m);
+            unitCost = priceCalculator.urd(itemCode, cashCode, 1m);
 
             lineTag = string.Empty;
 
@@ -266,12 +266,12 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 {
                     if (priceLevel.Equals(string.Empty))
                     {
-                        itemPrice = priceCalculator.GetPrice(itemCode, itemLookUpEdit.EditValue.ToString(), cashCode, itemQty, priceTypeComboBox.Text,
+                        itemPrice = priceCalculator.urd(itemCode, itemLookUpEdit.EditValue.ToString(), cashCode, itemQty, priceTypeComboBox.Text,
                             Convert.ToDecimal(rateEdit2.EditValue));
                     }
                     else
                     {
-                        itemPrice = priceCalculator.CalculatePrice(itemCode, itemLookUpEdit.EditValue.ToString(),
+                        itemPrice = priceCalculator.urd(itemCode, itemLookUpEdit.EditValue.ToString(),
                             cashCode, itemQty, priceTypeComboBox.Text,
                             Convert.ToDecimal(rateEdit2.EditValue), priceLevel);
                     }
@@ -295,7 +295,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 itemTaxAmount = System.Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
                 // The base price is derived from the line amount and its tax, not from the unit
                 // price.
-                itemToBasePrice = priceCalculator.CalculateDiscountAmount(itemAmount, itemTaxAmount, (string)null);
+                itemToBasePrice = priceCalculator.ure(itemAmount, itemTaxAmount, (string)null);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), itemToBasePrice);
             }
             catch (Exception)
@@ -362,7 +362,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                         // like with like against the base-level price. The net amount was already
                         // written above from the entered price.
                         itemPrice = UiHelper.CalculatePriceBeforeTax(itemQty, itemPrice, itemDiscount, itemDiscount2, itemDiscount3, itemAdjustment);
-                        itemBaseLevelPrice = priceCalculator.GetCostPrice(itemCode, cashCode,
+                        itemBaseLevelPrice = priceCalculator.urf(itemCode, cashCode,
                             priceTypeComboBox.Text, Convert.ToDecimal(rateEdit2.EditValue));
                         string mssgItemLevelPercent = appDataService.GetThresholdMessage(itemPrice, itemBaseLevelPrice, true);
                         if (mssgItemLevelPercent != null && mssgItemLevelPercent != string.Empty)
@@ -399,7 +399,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 }
 
                 itemTaxAmount = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
-                itemToBasePrice = priceCalculator.CalculateDiscountAmount(itemAmount, itemTaxAmount, (string)null);
+                itemToBasePrice = priceCalculator.ure(itemAmount, itemTaxAmount, (string)null);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), itemToBasePrice);
             }
             catch (Exception)
@@ -433,7 +433,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                         {
                         }
                         itemPrice = UiHelper.CalculatePriceBeforeTax(itemQty, itemPrice, itemDiscount, itemDiscount2, itemDiscount3, itemAdjustment);
-                        itemBaseLevelPrice = priceCalculator.GetCostPrice(itemCode, cashCode,
+                        itemBaseLevelPrice = priceCalculator.urf(itemCode, cashCode,
                             priceTypeComboBox.Text, Convert.ToDecimal(rateEdit2.EditValue));
                         string mssgItemLevelPercent = appDataService.GetThresholdMessage(itemPrice, itemBaseLevelPrice, true);
                         if (mssgItemLevelPercent != null && mssgItemLevelPercent != string.Empty)
@@ -465,7 +465,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 }
 
                 itemTaxAmount = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
-                itemToBasePrice = priceCalculator.CalculateDiscountAmount(itemAmount, itemTaxAmount, (string)null);
+                itemToBasePrice = priceCalculator.ure(itemAmount, itemTaxAmount, (string)null);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), itemToBasePrice);
             }
             catch (Exception)
@@ -482,7 +482,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 itemAmount = System.Math.Round(Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.PriceRoundingDecimals);
                 itemTaxAmount = System.Math.Abs(Convert.ToDecimal(editVal));
 
-                itemToBasePrice = priceCalculator.CalculateDiscountAmount(itemAmount, itemTaxAmount, (string)null);
+                itemToBasePrice = priceCalculator.ure(itemAmount, itemTaxAmount, (string)null);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), itemToBasePrice);
 
                 if (!rowStatus.Equals(StringTable.ains(1114642196)))
@@ -571,12 +571,12 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             {
                 if (validator.GetCode().Equals(string.Empty))
                 {
-                    itemPrice = priceCalculator.GetPrice(itemCode, itemLookUpEdit.EditValue.ToString(), cashCode, itemQty, priceTypeComboBox.Text,
+                    itemPrice = priceCalculator.urd(itemCode, itemLookUpEdit.EditValue.ToString(), cashCode, itemQty, priceTypeComboBox.Text,
                         Convert.ToDecimal(rateEdit2.EditValue));
                 }
                 else
                 {
-                    itemPrice = priceCalculator.CalculatePrice(itemCode, itemLookUpEdit.EditValue.ToString(), cashCode, itemQty, priceTypeComboBox.Text,
+                    itemPrice = priceCalculator.urd(itemCode, itemLookUpEdit.EditValue.ToString(), cashCode, itemQty, priceTypeComboBox.Text,
                         Convert.ToDecimal(rateEdit2.EditValue), validator.GetCode());
                 }
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114769751), validator.GetCode());

@@ -59,7 +59,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                     // banker's rounding. With 2 decimals, 12.345 becomes 12.34, and a factor of 6
                     // gives 74.04.
                     amount = System.Math.Round(amount, AppSettings.PriceRoundingDecimals);
-                    factor = priceCalculator.GetBaseUnitPrice(itemCode, unitValue);
+                    factor = priceCalculator.urf(itemCode, unitValue);
                     gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), amount * factor);
                 }
                 else
@@ -70,11 +70,11 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                     {
                         // The account lookup must hold a value here, or ToString on a null
                         // EditValue throws outside the try block.
-                        amount = priceCalculator.GetPrice(itemCode, itemLookUpEdit.EditValue.ToString(), unitValue, quantity, priceTypeComboBox.Text, System.Convert.ToDecimal(rateEdit2.EditValue));
+                        amount = priceCalculator.urd(itemCode, itemLookUpEdit.EditValue.ToString(), unitValue, quantity, priceTypeComboBox.Text, System.Convert.ToDecimal(rateEdit2.EditValue));
                     }
                     else
                     {
-                        amount = priceCalculator.CalculatePrice(itemCode, itemLookUpEdit.EditValue.ToString(), unitValue, quantity, priceTypeComboBox.Text, System.Convert.ToDecimal(rateEdit2.EditValue), priceGroup);
+                        amount = priceCalculator.urd(itemCode, itemLookUpEdit.EditValue.ToString(), unitValue, quantity, priceTypeComboBox.Text, System.Convert.ToDecimal(rateEdit2.EditValue), priceGroup);
                     }
                     amount = System.Math.Round(amount, AppSettings.PriceRoundingDecimals);
                     gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), amount);
@@ -85,11 +85,11 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 unitValue = e.Value.ToString();
                 if (priceGroup.Equals(string.Empty))
                 {
-                    amount = priceCalculator.GetPrice(itemCode, itemLookUpEdit.EditValue.ToString(), unitValue, quantity, priceTypeComboBox.Text, System.Convert.ToDecimal(rateEdit2.EditValue));
+                    amount = priceCalculator.urd(itemCode, itemLookUpEdit.EditValue.ToString(), unitValue, quantity, priceTypeComboBox.Text, System.Convert.ToDecimal(rateEdit2.EditValue));
                 }
                 else
                 {
-                    amount = priceCalculator.CalculatePrice(itemCode, itemLookUpEdit.EditValue.ToString(), unitValue, quantity, priceTypeComboBox.Text, System.Convert.ToDecimal(rateEdit2.EditValue), priceGroup);
+                    amount = priceCalculator.urd(itemCode, itemLookUpEdit.EditValue.ToString(), unitValue, quantity, priceTypeComboBox.Text, System.Convert.ToDecimal(rateEdit2.EditValue), priceGroup);
                 }
                 amount = System.Math.Round(amount, AppSettings.PriceRoundingDecimals);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), amount);
@@ -98,11 +98,11 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             // reflects the new amount's effect on the base and rate columns.
             decimal baseValue = System.Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
             decimal rateValue = System.Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
-            decimal computedValue = priceCalculator.CalculateDiscountAmount(baseValue, rateValue, (string)null);
+            decimal computedValue = priceCalculator.ure(baseValue, rateValue, (string)null);
             gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), computedValue);
             // The unit factor is taken for a quantity of one, so it stays per-unit whatever the
             // row quantity is.
-            decimal unitFactor = priceCalculator.ConvertToBaseQuantity(itemCode, unitValue, decimal.One);
+            decimal unitFactor = priceCalculator.urd(itemCode, unitValue, decimal.One);
             gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), unitFactor);
         }
     }

@@ -94,7 +94,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 			// settledAmount keeps the stored value. carriedAmount then has priceCalculator.CalculateTotal of lookupCodeEdit's text added to it.
 			// With a stored 50 and CalculateTotal returning 20, settledAmount is 50 and carriedAmount is 70.
 			settledAmount = carriedAmount;
-			carriedAmount = priceCalculator.CalculateTotal(lookupCodeEdit.Text) + carriedAmount;
+			carriedAmount = priceCalculator.avgc(lookupCodeEdit.Text) + carriedAmount;
 			baseAmount = ValueConverter.ToDecimal(therTable.Rows[0][StringTable.ains(1115473697)]);
 			ValueConverter.ToDecimal(therTable.Rows[0][StringTable.ains(1115372470)]);
 			// The order matters. LoadDetailRows raises mainRowCount to the highest stored line
@@ -213,7 +213,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 				dataRow[StringTable.ains(1114769580)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114769580)]);
 				// The tax amount is computed again from the stored amount and the stored tax rate
 				// rather than read from the record.
-				dataRow[StringTable.ains(1114833634)] = priceCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1114637804)]), ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1114760759)]), null);
+				dataRow[StringTable.ains(1114833634)] = priceCalculator.ure(ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1114637804)]), ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1114760759)]), null);
 				dataRow[StringTable.ains(1114769751)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114769751)]);
 				dataRow[StringTable.ains(1114769789)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114887198)]);
 				dataRow[StringTable.ains(1115372093)] = ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1115372093)]);
@@ -389,7 +389,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 				dataRow[StringTable.ains(1115415788)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1115415788)]);
 				dataRow[StringTable.ains(1114663320)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114663320)]);
 				dataRow[StringTable.ains(1114676363)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114676363)]);
-				dataRow[StringTable.ains(1114833634)] = priceCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1114637804)]), ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1114760759)]), null);
+				dataRow[StringTable.ains(1114833634)] = priceCalculator.ure(ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1114637804)]), ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1114760759)]), null);
 				dataRow[StringTable.ains(1114769751)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114769751)]);
 				dataRow[StringTable.ains(1114769789)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114887198)]);
 				dataRow[StringTable.ains(1115372093)] = ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1115372093)]);
@@ -552,11 +552,11 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 				// uses the overload without it.
 				if (priceGroup.Equals(string.Empty))
 				{
-					price = priceCalculator.GetPrice(code, itemLookUpEdit.EditValue.ToString(), unit, quantity, priceTypeComboBox.Text, Convert.ToDecimal(rateEdit2.EditValue));
+					price = priceCalculator.urd(code, itemLookUpEdit.EditValue.ToString(), unit, quantity, priceTypeComboBox.Text, Convert.ToDecimal(rateEdit2.EditValue));
 				}
 				else
 				{
-					price = priceCalculator.CalculatePrice(code, itemLookUpEdit.EditValue.ToString(), unit, quantity, priceTypeComboBox.Text, Convert.ToDecimal(rateEdit2.EditValue), priceGroup);
+					price = priceCalculator.urd(code, itemLookUpEdit.EditValue.ToString(), unit, quantity, priceTypeComboBox.Text, Convert.ToDecimal(rateEdit2.EditValue), priceGroup);
 				}
 			}
 			price = Math.Round(price, AppSettings.PriceRoundingDecimals);
@@ -579,7 +579,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 				code = ValueConverter.ToText(dataRow2[StringTable.ains(1114773296)]);
 				unit = ValueConverter.ToText(dataRow2[StringTable.ains(1114663655)]);
 				quantity = ValueConverter.ToDecimal(dataRow2[StringTable.ains(1114698715)]);
-				price = priceCalculator.GetPrice(code, itemLookUpEdit.EditValue.ToString(), unit, quantity, priceTypeComboBox.Text, Convert.ToDecimal(rateEdit2.EditValue));
+				price = priceCalculator.urd(code, itemLookUpEdit.EditValue.ToString(), unit, quantity, priceTypeComboBox.Text, Convert.ToDecimal(rateEdit2.EditValue));
 				price = Math.Round(price, AppSettings.PriceRoundingDecimals);
 				dataRow2[StringTable.ains(1114663786)] = price;
 				// Ledger amounts are price times quantity, with no discount applied and no
@@ -632,9 +632,9 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 			{
 				// The rate is looked up per item code. The tax amount is then derived from the
 				// row's current amount, so amounts must be up to date before this runs.
-				taxRate = priceCalculator.CalculateCommission(code, out rateText);
+				taxRate = priceCalculator.urd(code, out rateText);
 				amount = ValueConverter.ToDecimal(dataRow[StringTable.ains(1114637804)]);
-				taxAmount = priceCalculator.CalculateDiscountAmount(amount, taxRate, null);
+				taxAmount = priceCalculator.ure(amount, taxRate, null);
 				dataRow[StringTable.ains(1114760759)] = taxRate;
 				dataRow[StringTable.ains(1114833634)] = taxAmount;
 			}

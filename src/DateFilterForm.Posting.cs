@@ -33,7 +33,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             unit = ValueConverter.ToText(dr[StringTable.ains(1114663675)]);
             baseUnit = ValueConverter.ToText(dr[StringTable.ains(1114663655)]);
 
-            factor = priceCalculator.ConvertToBaseQuantity(unit, baseUnit, 1m);
+            factor = priceCalculator.urd(unit, baseUnit, 1m);
             // Quantity is scaled by the unit-to-base factor truncated to an int, so a factor of
             // 2.5 counts as 2. Both sides of the check below must be in base units or every
             // multi-unit line fails.
@@ -80,7 +80,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                             // not the item-code column that CountRowsByKey uses.
                             expected = CountRowsByCode(ValueConverter.ToText(dr1[StringTable.ains(1114679833)]));
 
-                            factor = priceCalculator.ConvertToBaseQuantity(unit, baseUnit, 1m);
+                            factor = priceCalculator.urd(unit, baseUnit, 1m);
                             // Child quantity × factor × parent base quantity must equal the
                             // child's row count. For example, 2 per unit × factor 1 × parent 3 = 6
                             // rows.
@@ -321,8 +321,8 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
             // Each stored row is reversed twice: once under its item code and once under its
             // parent code. Both are joined to the unique code with the same separator.
-            priceCalculator.ClearImportLinks(uniqueCode + StringTable.ains(1114678098) + itemCode, ValueConverter.ToText(dr[StringTable.ains(1114679816)]), ValueConverter.ToText(dr[StringTable.ains(1114663675)]), ref writer);
-            priceCalculator.ClearImportLinks(uniqueCode + StringTable.ains(1114678098) + parentCode, ValueConverter.ToText(dr[StringTable.ains(1114679816)]), ValueConverter.ToText(dr[StringTable.ains(1114663675)]), ref writer);
+            priceCalculator.urf(uniqueCode + StringTable.ains(1114678098) + itemCode, ValueConverter.ToText(dr[StringTable.ains(1114679816)]), ValueConverter.ToText(dr[StringTable.ains(1114663675)]), ref writer);
+            priceCalculator.urf(uniqueCode + StringTable.ains(1114678098) + parentCode, ValueConverter.ToText(dr[StringTable.ains(1114679816)]), ValueConverter.ToText(dr[StringTable.ains(1114663675)]), ref writer);
         }
     }
 
@@ -366,7 +366,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                     // In immediate mode, the stock given back is the stored quantity × its stored
                     // rate at the stored unit cost.
                     priceCalculator.PostStockAtCost(unit, savedStatusFilter, baseUnit, ValueConverter.ToDecimal(dr[StringTable.ains(1114698715)]) * ValueConverter.ToDecimal(dr[StringTable.ains(1115389417)]), unitCost, costType, true, ref writer);
-                    priceCalculator.ClearImportLinks(code, ValueConverter.ToText(dr[StringTable.ains(1114679816)]), ValueConverter.ToText(dr[StringTable.ains(1114773296)]), ref writer);
+                    priceCalculator.urd(code, ValueConverter.ToText(dr[StringTable.ains(1114679816)]), ValueConverter.ToText(dr[StringTable.ains(1114773296)]), ref writer);
                 }
                 else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Deferred)
                 {
@@ -465,7 +465,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Deferred)
                 {
                     decimal existingCost = ValueConverter.ToDecimal(existing[StringTable.ains(1115288874)]);
-                    priceCalculator.UpdateAltStockChange(code, number, newUnit, lineMode, savedStatusFilter, oldQuantity * oldRate, oldBaseUnit, existingCost, statusFilterComboBox.EditValue.ToString(), newQuantity * rate, newBaseUnit, ref writer);
+                    priceCalculator.urd(code, number, newUnit, lineMode, savedStatusFilter, oldQuantity * oldRate, oldBaseUnit, existingCost, statusFilterComboBox.EditValue.ToString(), newQuantity * rate, newBaseUnit, ref writer);
                     // In deferred mode the value is recalculated from the unit's current cost ×
                     // rate × quantity. The row just written is then updated with it.
                     value = priceCalculator.GetCurrentUnitCost(ValueConverter.ToText(line[StringTable.ains(1114773296)]), statusFilterComboBox.EditValue.ToString(), ref writer);
@@ -539,7 +539,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 }
                 else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Deferred)
                 {
-                    priceCalculator.PostStockOutSummary(newCode, number, statusFilterComboBox.EditValue.ToString(), lineMode, unit, quantity * rate, baseUnit, ref writer);
+                    priceCalculator.urd(newCode, number, statusFilterComboBox.EditValue.ToString(), lineMode, unit, quantity * rate, baseUnit, ref writer);
                     value = priceCalculator.GetCurrentUnitCost(ValueConverter.ToText(line[StringTable.ains(1114773296)]), statusFilterComboBox.EditValue.ToString(), ref writer);
                     value = value * rate * ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]);
 
@@ -631,7 +631,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Deferred)
                 {
                     decimal existingCost = ValueConverter.ToDecimal(existing[StringTable.ains(1115288874)]);
-                    priceCalculator.UpdateAltStockChange(code, number, newUnit, lineMode, savedStatusFilter, oldQuantity * oldRate, oldBaseUnit, existingCost, statusFilterComboBox.EditValue.ToString(), newQuantity * rate, newBaseUnit, ref writer);
+                    priceCalculator.urd(code, number, newUnit, lineMode, savedStatusFilter, oldQuantity * oldRate, oldBaseUnit, existingCost, statusFilterComboBox.EditValue.ToString(), newQuantity * rate, newBaseUnit, ref writer);
                     value = priceCalculator.GetCurrentUnitCost(ValueConverter.ToText(line[StringTable.ains(1114773296)]), statusFilterComboBox.EditValue.ToString(), ref writer);
                     value = value * rate * ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]);
 
@@ -709,7 +709,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             // exchange rate, and the stored amount is not used.
             if (sourceType.Equals(StringTable.ains(1114689329)) || sourceType.Equals(StringTable.ains(1114680627)))
             {
-                computed = priceCalculator.GetAccountAmount(code, priceTypeComboBox.Text, Convert.ToDecimal(rateEdit2.EditValue), refNo, sourceType, ref writer);
+                computed = priceCalculator.urd(code, priceTypeComboBox.Text, Convert.ToDecimal(rateEdit2.EditValue), refNo, sourceType, ref writer);
 
                 // Only positive amounts are posted. The entry counter postedEntryNumber goes up only when an
                 // entry is actually written, so entry numbers have no gaps.
@@ -777,7 +777,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             // That value is not rounded again.
             if (sourceType.Equals(StringTable.ains(1114684731)))
             {
-                amount = priceCalculator.GetAccountAmount(code, priceTypeComboBox.Text, Convert.ToDecimal(rateEdit2.EditValue), refNo, sourceType, ref writer);
+                amount = priceCalculator.urf(code, priceTypeComboBox.Text, Convert.ToDecimal(rateEdit2.EditValue), refNo, sourceType, ref writer);
             }
 
             if (amount > 0)

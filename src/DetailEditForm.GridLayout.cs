@@ -310,7 +310,7 @@ public sealed partial class DetailEditForm : XtraForm
         // The difference between the typed value and discountTotal is checked; on rejection the
         // value is reset and Alt+F4 is sent to the active window.
         decimal difference = Convert.ToDecimal(adjustmentEdit.EditValue) - discountTotal;
-        if (!amountCalculator.CheckCredit(lookupEdit.EditValue.ToString(), difference, descriptionEdit.EditValue.ToString(), true))
+        if (!amountCalculator.urd(lookupEdit.EditValue.ToString(), difference, descriptionEdit.EditValue.ToString(), true))
         {
             SendKeys.Send("%{F4}");
             adjustmentEdit.EditValue = discountTotal;
@@ -694,7 +694,7 @@ public sealed partial class DetailEditForm : XtraForm
             {
                 unitName = dialog.GetText();
                 quantity = dialog.GetAmount();
-                decimal amount = amountCalculator.CalculateDiscountAmount(baseAmount, quantity, unitName);
+                decimal amount = amountCalculator.ure(baseAmount, quantity, unitName);
 
                 detailGridView.SetRowCellValue(e.RowHandle, "UNIT_NAME", unitName);
                 detailGridView.SetRowCellValue(e.RowHandle, "PRICE_PACK", quantity);

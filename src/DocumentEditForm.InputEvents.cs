@@ -59,7 +59,7 @@ public sealed partial class DocumentEditForm : XtraForm
                 if (documentType.Equals(DocumentTypes.GroupPricedA) || documentType.Equals(DocumentTypes.GroupPricedB))
                 {
                     price = this.SumAmountByCode(groupKey);
-                    unitRate = pricingService.GetBaseUnitPrice(itemCode, unitName);
+                    unitRate = pricingService.urf(itemCode, unitName);
 
                     // This path skips the rounding to AppSettings.PriceRoundingDecimals that the other paths apply.
                     gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price * unitRate);
@@ -70,13 +70,13 @@ public sealed partial class DocumentEditForm : XtraForm
                     // never passed as an option.
                     if (priceOption.Equals(string.Empty))
                     {
-                        price = pricingService.GetPrice(itemCode, customerLookUp.EditValue.ToString(),
+                        price = pricingService.urd(itemCode, customerLookUp.EditValue.ToString(),
                         unitName, quantity, categoryCombo.Text,
                         Convert.ToDecimal(amountEdit.EditValue));
                     }
                     else
                     {
-                        price = pricingService.CalculatePrice(itemCode, customerLookUp.EditValue.ToString(),
+                        price = pricingService.urd(itemCode, customerLookUp.EditValue.ToString(),
                         unitName, quantity, categoryCombo.Text,
                         Convert.ToDecimal(amountEdit.EditValue),
                         priceOption);
@@ -91,13 +91,13 @@ public sealed partial class DocumentEditForm : XtraForm
 
                 if (priceOption.Equals(string.Empty))
                 {
-                    price = pricingService.GetPrice(itemCode, customerLookUp.EditValue.ToString(),
+                    price = pricingService.urd(itemCode, customerLookUp.EditValue.ToString(),
                     unitName, quantity, categoryCombo.Text,
                     Convert.ToDecimal(amountEdit.EditValue));
                 }
                 else
                 {
-                    price = pricingService.CalculatePrice(itemCode, customerLookUp.EditValue.ToString(),
+                    price = pricingService.urd(itemCode, customerLookUp.EditValue.ToString(),
                     unitName, quantity, categoryCombo.Text,
                     Convert.ToDecimal(amountEdit.EditValue),
                     priceOption);
@@ -111,13 +111,13 @@ public sealed partial class DocumentEditForm : XtraForm
             decimal amount = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
             decimal rate = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
             string taxType = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)));
-            decimal lineTotal = pricingService.CalculateDiscountAmount(amount, rate, taxType);
+            decimal lineTotal = pricingService.ure(amount, rate, taxType);
 
             gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), lineTotal);
 
             // Looks up the price for a quantity of 1 in the new unit, with no customer or
             // category, for the per-unit column.
-            decimal unitPrice = pricingService.GetCost(itemCode, unitName, 1);
+            decimal unitPrice = pricingService.urd(itemCode, unitName, 1);
 
             gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), unitPrice);
         }
@@ -374,13 +374,13 @@ public sealed partial class DocumentEditForm : XtraForm
                 {
                     // This price is computed but the row is still written with it later, after
                     // rounding; the option is also written back.
-                    price = pricingService.GetPrice(itemCode, customerLookUp.EditValue.ToString(),
+                    price = pricingService.urd(itemCode, customerLookUp.EditValue.ToString(),
                     unitName, quantity, categoryCombo.Text,
                     Convert.ToDecimal(amountEdit.EditValue));
                 }
                 else
                 {
-                    price = pricingService.CalculatePrice(itemCode, customerLookUp.EditValue.ToString(),
+                    price = pricingService.urd(itemCode, customerLookUp.EditValue.ToString(),
                     unitName, quantity, categoryCombo.Text,
                     Convert.ToDecimal(amountEdit.EditValue),
                     validator.GetCode());

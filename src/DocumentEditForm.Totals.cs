@@ -37,7 +37,7 @@ public sealed partial class DocumentEditForm : DevExpress.XtraEditors.XtraForm
             this.adjustmentTotal += ValueConverter.ToDecimal(current[StringTable.ains(1115466156)]);
             itemRate = ValueConverter.ToDecimal(current[StringTable.ains(1114760759)]);
             itemQuantity = ValueConverter.ToDecimal(current[StringTable.ains(1114637804)]);
-            itemAmount = this.pricingService.CalculateDiscountAmount(itemQuantity, itemRate, ValueConverter.ToText(current[StringTable.ains(1114887174)]));
+            itemAmount = this.pricingService.ure(itemQuantity, itemRate, ValueConverter.ToText(current[StringTable.ains(1114887174)]));
             itemAmountSum += itemAmount;
         }
         subtotal = decimal.Round(subtotal, AppSettings.TotalRoundingDecimals);

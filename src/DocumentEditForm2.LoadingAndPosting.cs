@@ -322,9 +322,9 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                     barcode, referenceID, branchCode,
                     Convert.ToString(paymentCombo.EditValue), qty, ref writer);
 
-                pricingService.DeleteDetailsIn(barcode, ValueConverter.ToText(dr[StringTable.ains(1115342924)]), ValueConverter.ToText(dr[StringTable.ains(1114663675)]),
+                pricingService.urj(barcode, ValueConverter.ToText(dr[StringTable.ains(1115342924)]), ValueConverter.ToText(dr[StringTable.ains(1114663675)]),
                     referenceID, ref writer);
-                pricingService.DeleteDetailsIn(barcode, ValueConverter.ToText(dr[StringTable.ains(1115342924)]), ValueConverter.ToText(dr[StringTable.ains(1114663675)]),
+                pricingService.urj(barcode, ValueConverter.ToText(dr[StringTable.ains(1115342924)]), ValueConverter.ToText(dr[StringTable.ains(1114663675)]),
                     referenceID, ref writer); //Duplicate function call
             }
             else
@@ -528,7 +528,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
 
                 // The per-row value is computed by ure from the amount, interest and label
                 // columns, not read from the source.
-                dr[StringTable.ains(1114833634)] = pricingService.CalculateDiscountAmount(ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(
+                dr[StringTable.ains(1114833634)] = pricingService.ure(ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(
                     1114637804)]),
                     ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1114760759)]),
                     ValueConverter.ToText(table.Rows[i][StringTable.ains(1114773093)]));
@@ -706,7 +706,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
 
                 dr[StringTable.ains(1115372032)] = StringTable.ains(1114674954); 
                 
-                dr[StringTable.ains(1114833634)] = pricingService.CalculateDiscountAmount(ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(
+                dr[StringTable.ains(1114833634)] = pricingService.ure(ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(
                     1114637804)]),
                     ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1114760759)]),
                     ValueConverter.ToText(table.Rows[i][StringTable.ains(1114773093)]));
@@ -765,7 +765,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
 
             // Convert.ToDecimal throws if amountEdit holds a value that cannot be converted to
             // decimal.
-            unitPrice = pricingService.GetCostPrice(itemCode,
+            unitPrice = pricingService.urf(itemCode,
                 tax, categoryEdit.Text,
                 Convert.ToDecimal(amountEdit.EditValue));
 
@@ -825,7 +825,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
         if (AppSettings.DocumentPostingMode.Equals(AppSettings.PostingMode.Direct))
         {
             // A non-zero result from the pre-check stops the save before any prompt or write.
-            if (pricingService.CheckItemUsage(string.Empty, documentNo, branchCode, string.Empty) != 0)
+            if (pricingService.ure(string.Empty, documentNo, branchCode, string.Empty) != 0)
                 return;
         }
         else if (AppSettings.DocumentPostingMode.Equals(AppSettings.PostingMode.Ledger))
@@ -964,7 +964,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
             foreach (DataRow row in table.Rows)
             {
                 if (AppSettings.DocumentPostingMode.Equals(AppSettings.PostingMode.Direct))
-                    pricingService.PostBalance(ValueConverter.ToText(row[StringTable.ains(1114663214)]), discountTypeText,
+                    pricingService.urd(ValueConverter.ToText(row[StringTable.ains(1114663214)]), discountTypeText,
                     ValueConverter.ToText(row[StringTable.ains(1114663403)]),
                     -1 * ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]), ValueConverter.ToText(row[StringTable.ains(1114682231)]), false, ref writer);
                 else if (AppSettings.DocumentPostingMode.Equals(AppSettings.PostingMode.Ledger))
@@ -979,7 +979,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                 }
 
                 // This call runs for every row whatever the posting mode.
-                pricingService.PostBalance(ValueConverter.ToText(row[StringTable.ains(1115374021)]),
+                pricingService.urd(ValueConverter.ToText(row[StringTable.ains(1115374021)]),
                     ValueConverter.ToText(row[StringTable.ains(1115097335)]),
                     ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1115374067)]), ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]), decimal.Zero, ref writer
                     );

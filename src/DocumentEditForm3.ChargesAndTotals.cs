@@ -329,7 +329,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
             }
             // The extra amounts are added up here but are only used when the surcharge mode is
             // Extra.
-            extraAmount = priceCalculator.CalculateDiscountAmount(lineAmount, includeVat, ValueConverter.ToText(row[StringTable.ain("VatRate")]));
+            extraAmount = priceCalculator.ure(lineAmount, includeVat, ValueConverter.ToText(row[StringTable.ain("VatRate")]));
             extraTotal = extraTotal + extraAmount;
         }
         // The gross total is rounded with TotalRoundingDecimals, while the discount, surcharge and grand total use

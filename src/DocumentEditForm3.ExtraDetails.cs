@@ -83,11 +83,11 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 			// passed through.
 			if (validator.GetCode().Equals(string.Empty))
 			{
-				num = priceCalculator.GetPrice(prime_code, customerLookUp.EditValue.ToString(), lot_no, d2, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue));
+				num = priceCalculator.urd(prime_code, customerLookUp.EditValue.ToString(), lot_no, d2, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue));
 			}
 			else
 			{
-				num = priceCalculator.CalculatePrice(prime_code, customerLookUp.EditValue.ToString(), lot_no, d2, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), validator.GetCode());
+				num = priceCalculator.urd(prime_code, customerLookUp.EditValue.ToString(), lot_no, d2, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), validator.GetCode());
 			}
 			// Rounded to the configured number of decimals before it is stored in the grid.
 			num = System.Math.Round(num, AppSettings.PriceRoundingDecimals);

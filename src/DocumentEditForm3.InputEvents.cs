@@ -65,7 +65,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
                 if (documentType.Equals(DocumentTypes.GroupPricedA) || documentType.Equals(DocumentTypes.GroupPricedB))
                 {
                     price = SumByCategory(categoryKey);
-                    factor = priceCalculator.GetBaseUnitPrice(code, unit);
+                    factor = priceCalculator.urf(code, unit);
                     // This path writes price * factor straight to the price cell and then falls
                     // through, so the rounding below stores that same scaled price.
                     gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price * factor);
@@ -78,28 +78,28 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
                     // leaves price at zero.
                     if (AppSettings.ReadOnlyPriceLevel.Equals(StringTable.ains(1114666542)))
                     {
-                        price = priceCalculator.CalculatePrice(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114666542));
+                        price = priceCalculator.urd(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114666542));
                     }
                     else if (AppSettings.ReadOnlyPriceLevel.Equals(StringTable.ains(1114674986)))
                     {
-                        price = priceCalculator.CalculatePrice(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114674986));
+                        price = priceCalculator.urd(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114674986));
                     }
                     else if (AppSettings.ReadOnlyPriceLevel.Equals(StringTable.ains(1114675074)))
                     {
-                        price = priceCalculator.CalculatePrice(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114675074));
+                        price = priceCalculator.urd(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114675074));
                     }
                     else if (AppSettings.ReadOnlyPriceLevel.Equals(StringTable.ains(1114675122)))
                     {
-                        price = priceCalculator.CalculatePrice(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114675122));
+                        price = priceCalculator.urd(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114675122));
                     }
                 }
                 else if (priceLevel.Equals(string.Empty))
                 {
-                    price = priceCalculator.GetPrice(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue));
+                    price = priceCalculator.urd(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue));
                 }
                 else
                 {
-                    price = priceCalculator.CalculatePrice(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), priceLevel);
+                    price = priceCalculator.urd(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), priceLevel);
                 }
             }
             else
@@ -109,28 +109,28 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
                 {
                     if (AppSettings.ReadOnlyPriceLevel.Equals(StringTable.ains(1114666542)))
                     {
-                        price = priceCalculator.CalculatePrice(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114666542));
+                        price = priceCalculator.urd(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114666542));
                     }
                     else if (AppSettings.ReadOnlyPriceLevel.Equals(StringTable.ains(1114674986)))
                     {
-                        price = priceCalculator.CalculatePrice(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114674986));
+                        price = priceCalculator.urd(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114674986));
                     }
                     else if (AppSettings.ReadOnlyPriceLevel.Equals(StringTable.ains(1114675074)))
                     {
-                        price = priceCalculator.CalculatePrice(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114675074));
+                        price = priceCalculator.urd(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114675074));
                     }
                     else if (AppSettings.ReadOnlyPriceLevel.Equals(StringTable.ains(1114675122)))
                     {
-                        price = priceCalculator.CalculatePrice(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114675122));
+                        price = priceCalculator.urd(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114675122));
                     }
                 }
                 else if (priceLevel.Equals(string.Empty))
                 {
-                    price = priceCalculator.GetPrice(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue));
+                    price = priceCalculator.urd(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue));
                 }
                 else
                 {
-                    price = priceCalculator.CalculatePrice(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), priceLevel);
+                    price = priceCalculator.urd(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), priceLevel);
                 }
             }
 
@@ -143,9 +143,9 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
             string rateMode = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)));
             // The converted value depends on the amount, rate and rate mode read back from the row
             // after the new price was written, so this must stay after the SetRowCellValue above.
-            decimal converted = priceCalculator.CalculateDiscountAmount(amount, rate, rateMode);
+            decimal converted = priceCalculator.ure(amount, rate, rateMode);
             gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), converted);
-            decimal unitFactor = priceCalculator.ConvertToBaseQuantity(code, unit, decimal.One);
+            decimal unitFactor = priceCalculator.urd(code, unit, decimal.One);
             gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), unitFactor);
         }
     }
@@ -386,11 +386,11 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
             {
                 if (validator.GetCode().Equals(string.Empty))
                 {
-                    price = priceCalculator.GetPrice(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue));
+                    price = priceCalculator.urd(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue));
                 }
                 else
                 {
-                    price = priceCalculator.CalculatePrice(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), validator.GetCode());
+                    price = priceCalculator.urd(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), validator.GetCode());
                 }
 
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114769751), validator.GetCode());

@@ -292,7 +292,7 @@ public sealed partial class DocumentEditForm3 : XtraForm
 				newRow[StringTable.ains(1115415788)] = ValueConverter.ToText(details.Rows[index][StringTable.ains(1115415788)]);
 				newRow[StringTable.ains(1114663320)] = ValueConverter.ToText(details.Rows[index][StringTable.ains(1114663320)]);
 				newRow[StringTable.ains(1114676363)] = ValueConverter.ToText(details.Rows[index][StringTable.ains(1114676363)]);
-				newRow[StringTable.ains(1114833634)] = this.priceCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(details.Rows[index][StringTable.ains(1114637804)]), ValueConverter.ToDecimal(details.Rows[index][StringTable.ains(1114760759)]), ValueConverter.ToText(details.Rows[index][StringTable.ains(1114773093)]));
+				newRow[StringTable.ains(1114833634)] = this.priceCalculator.ure(ValueConverter.ToDecimal(details.Rows[index][StringTable.ains(1114637804)]), ValueConverter.ToDecimal(details.Rows[index][StringTable.ains(1114760759)]), ValueConverter.ToText(details.Rows[index][StringTable.ains(1114773093)]));
 				newRow[StringTable.ains(1114769751)] = ValueConverter.ToText(details.Rows[index][StringTable.ains(1114769751)]);
 				newRow[StringTable.ains(1114769789)] = ValueConverter.ToText(details.Rows[index][StringTable.ains(1114887198)]);
 				newRow[StringTable.ains(1114887458)] = ValueConverter.FromDbNull(details.Rows[index][StringTable.ains(1114887458)]);
@@ -306,7 +306,7 @@ public sealed partial class DocumentEditForm3 : XtraForm
 				bool missingRate = rate <= 0m;
 				if (missingRate)
 				{
-					rate = this.priceCalculator.ConvertToBaseQuantity(ValueConverter.ToText(details.Rows[index][StringTable.ains(1114663675)]), ValueConverter.ToText(details.Rows[index][StringTable.ains(1114663655)]), 1m);
+					rate = this.priceCalculator.urd(ValueConverter.ToText(details.Rows[index][StringTable.ains(1114663675)]), ValueConverter.ToText(details.Rows[index][StringTable.ains(1114663655)]), 1m);
 					bool stillMissing = rate <= 0m;
 					if (stillMissing)
 					{
@@ -412,11 +412,11 @@ public sealed partial class DocumentEditForm3 : XtraForm
 			{
 				if (priceLevel.Equals(string.Empty))
 				{
-					price = this.priceCalculator.GetPrice(itemCode, this.customerLookUp.EditValue.ToString(), unit, quantity, ((Control)this.regionComboBox).Text, Convert.ToDecimal(this.amountTextBox.EditValue));
+					price = this.priceCalculator.urd(itemCode, this.customerLookUp.EditValue.ToString(), unit, quantity, ((Control)this.regionComboBox).Text, Convert.ToDecimal(this.amountTextBox.EditValue));
 				}
 				else
 				{
-					price = this.priceCalculator.CalculatePrice(itemCode, this.customerLookUp.EditValue.ToString(), unit, quantity, ((Control)this.regionComboBox).Text, Convert.ToDecimal(this.amountTextBox.EditValue), priceLevel);
+					price = this.priceCalculator.urd(itemCode, this.customerLookUp.EditValue.ToString(), unit, quantity, ((Control)this.regionComboBox).Text, Convert.ToDecimal(this.amountTextBox.EditValue), priceLevel);
 				}
 			}
 			else
@@ -471,27 +471,27 @@ public sealed partial class DocumentEditForm3 : XtraForm
 				// application defaults. All four are applied through the same conversion.
 				if (this.currentCaption.Equals(StringTable.ains(1114680445)))
 				{
-					rate = this.priceCalculator.CalculateCommission(itemCode, out rateMode);
-					converted = this.priceCalculator.CalculateDiscountAmount(amount, rate, rateMode);
+					rate = this.priceCalculator.urd(itemCode, out rateMode);
+					converted = this.priceCalculator.ure(amount, rate, rateMode);
 				}
 				else if (this.currentCaption.Equals(StringTable.ains(1114674242)))
 				{
 					rate = this.basePrice;
 					rateMode = this.RoundingMode;
-					converted = this.priceCalculator.CalculateDiscountAmount(amount, rate, rateMode);
+					converted = this.priceCalculator.ure(amount, rate, rateMode);
 				}
 				else if (this.currentCaption.Equals(StringTable.ains(1114674298)))
 				{
 					string textMode;
 					rate = this.priceCalculator.LookupRateFromText(((Control)this.descriptionEdit).Text, out textMode);
 					rateMode = textMode;
-					converted = this.priceCalculator.CalculateDiscountAmount(amount, rate, rateMode);
+					converted = this.priceCalculator.ure(amount, rate, rateMode);
 				}
 				else
 				{
 					rate = AppSettings.DefaultLineRate;
 					rateMode = AppSettings.DefaultLineRateType;
-					converted = this.priceCalculator.CalculateDiscountAmount(amount, rate, rateMode);
+					converted = this.priceCalculator.ure(amount, rate, rateMode);
 				}
 				row[StringTable.ains(1114760759)] = rate;
 				row[StringTable.ains(1114833634)] = converted;
@@ -534,7 +534,7 @@ public sealed partial class DocumentEditForm3 : XtraForm
 			string customer = this.customerLookUp.EditValue.ToString();
 			decimal quantity = ValueConverter.ToDecimal(source[StringTable.ains(1114698715)]);
 			decimal regionAmount = Convert.ToDecimal(this.amountTextBox.EditValue);
-			decimal price = this.priceCalculator.GetPrice(reference, customer, unit, quantity, ((Control)this.regionComboBox).Text, regionAmount);
+			decimal price = this.priceCalculator.urd(reference, customer, unit, quantity, ((Control)this.regionComboBox).Text, regionAmount);
 			price = Math.Round(price, AppSettings.PriceRoundingDecimals);
 			decimal total = quantity * price;
 			// The key joins the description, item code, current ticks and a running line number.

@@ -675,7 +675,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             net = ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]); // net
             // Each line's service amount comes from its net, its gross and a per-line flag. For
             // takeaway, these amounts are summed and displayed.
-            lineService = priceCalculator.CalculateDiscountAmount(net, gross, ValueConverter.ToText(row[StringTable.ains(1114887174)])); // svc.
+            lineService = priceCalculator.ure(net, gross, ValueConverter.ToText(row[StringTable.ains(1114887174)])); // svc.
 
             serviceTotal += lineService;
         }

@@ -673,7 +673,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
                 {
                     rateValue = ValueConverter.ToDecimal(rows[StringTable.ains(1114887345)]);
                     rateType = ValueConverter.ToText(rows[StringTable.ains(1114773093)]);
-                    reduction = amountCalculator.CalculateDiscountAmount(amount, rateValue, rateType);
+                    reduction = amountCalculator.ure(amount, rateValue, rateType);
                     amount = Math.Round(amount, AppSettings.PriceRoundingDecimals);
                     if (rateValue > decimal.Zero)
                     {

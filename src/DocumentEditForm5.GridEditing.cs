@@ -89,7 +89,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
             this.documentWriter.WriteHeader(userName, ref writer);
             ValueConverter.SetProgress(50);
             this.LoadLedgerEntries(userName, ref writer);
-            this.amountCalculator.ClearImportLinks(userName, this.defaultUnit, StringTable.ains(1114675194), ref writer);
+            this.amountCalculator.urk(userName, this.defaultUnit, StringTable.ains(1114675194), ref writer);
             // The ledger lines are queued after the amount records for the same document number,
             // so they land in the same batch after those records.
             this.PostLedgerLines(userName, ref writer);
@@ -377,7 +377,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
             {
             }
             num = Math.Round(num, AppSettings.PriceRoundingDecimals);
-            num10 = this.amountCalculator.CalculateDiscountAmount(num, num3, startTime);
+            num10 = this.amountCalculator.ure(num, num3, startTime);
             this.comboBinder.GetFeeDetails(this.customerLookup.EditValue.ToString(), text2, out text, out num4, out num5, out num6, out num7);
             // For this fee type the fee amount goes to amountEdit and is zeroed for the line, so
             // ApplyRateRules starts from 0 for that value.
@@ -468,7 +468,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
                     this.itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
                 }
                 num3 = Convert.ToDecimal(this.itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
-                num10 = this.amountCalculator.CalculateDiscountAmount(num9, num3, startTime);
+                num10 = this.amountCalculator.ure(num9, num3, startTime);
                 this.itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), num10);
             }
             catch (Exception)
@@ -505,7 +505,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
                     this.itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
                 }
                 num3 = Convert.ToDecimal(this.itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
-                num10 = this.amountCalculator.CalculateDiscountAmount(num9, num3, startTime);
+                num10 = this.amountCalculator.ure(num9, num3, startTime);
                 this.itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), num10);
             }
             catch (Exception)
@@ -527,7 +527,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
                     this.itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
                 }
                 num3 = Convert.ToDecimal(this.itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
-                num10 = this.amountCalculator.CalculateDiscountAmount(num9, num3, startTime);
+                num10 = this.amountCalculator.ure(num9, num3, startTime);
                 this.itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), num10);
             }
             catch (Exception)
@@ -543,7 +543,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
                 num9 = Math.Round(Convert.ToDecimal(this.itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.PriceRoundingDecimals);
                 num3 = Math.Abs(Convert.ToDecimal(let));
                 startTime = this.itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)).ToString();
-                num10 = this.amountCalculator.CalculateDiscountAmount(num9, num3, startTime);
+                num10 = this.amountCalculator.ure(num9, num3, startTime);
                 this.itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), num10);
                 if (!text4.Equals(StringTable.ains(1114642196)))
                 {
@@ -622,7 +622,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
             num = Math.Floor(num);
             if (this.canOpenDetail)
             {
-                num5 = this.amountCalculator.ConvertToBaseQuantity(text2, text5, num);
+                num5 = this.amountCalculator.urd(text2, text5, num);
                 DetailDialog dialog = new DetailDialog(text2, idservice, text4, (string)null, this.documentNumber, num5, this.defaultUnit, text3, this.extrasTable, this.balanceTable);
                 dialog.asgz(this.typeCombo.Text);
                 dialog.ShowDialog();

@@ -53,7 +53,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
             itemKodeSys = ValueConverter.ToText(DR[StringTable.ains(1114663675)]);
             itemStok = ValueConverter.ToText(DR[StringTable.ains(1114663655)]);
 
-            terkonv = amountCalculator.ConvertToBaseQuantity(itemKodeSys, itemStok, decimal.One);
+            terkonv = amountCalculator.urd(itemKodeSys, itemStok, decimal.One);
             // The conversion factor is turned into a whole number before it is multiplied.
             // Example: a quantity of 3 with a factor of 12 expects 36 detail rows. A fractional
             // factor is rounded by Convert.ToInt32, so a factor of 2.5 becomes 2.
@@ -207,7 +207,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
         if (dateMode == ValueConverter.EditMode.mode_edit)
         {
             LoadLedgerEntries(tempItemKode, ref sq);
-            amountCalculator.ClearImportLinks(tempItemKode, defaultUnit, StringTable.ains(1114675194), ref sq);
+            amountCalculator.urk(tempItemKode, defaultUnit, StringTable.ains(1114675194), ref sq);
         }
 
         foreach (DataRow DR in extrasTable.Rows)
@@ -514,7 +514,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
                 DR[StringTable.ains(1115415788)] = ValueConverter.ToText(DT.Rows[I][StringTable.ains(1115415788)]);
                 DR[StringTable.ains(1114663320)] = ValueConverter.ToText(DT.Rows[I][StringTable.ains(1114663320)]);
                 DR[StringTable.ains(1114676363)] = ValueConverter.ToText(DT.Rows[I][StringTable.ains(1114676363)]);
-                DR[StringTable.ains(1114833634)] = amountCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(DT.Rows[I][StringTable.ains(1114637804)]),
+                DR[StringTable.ains(1114833634)] = amountCalculator.ure(ValueConverter.ToDecimal(DT.Rows[I][StringTable.ains(1114637804)]),
                                                                         ValueConverter.ToDecimal(DT.Rows[I][StringTable.ains(1114760759)]),
                                                                         ValueConverter.ToText(DT.Rows[I][StringTable.ains(1114773093)]));
                 DR[StringTable.ains(1115372093)] = ValueConverter.ToDecimal(DT.Rows[I][StringTable.ains(1115372093)]);
@@ -614,7 +614,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
                 DR[StringTable.ains(1115415788)] = ValueConverter.ToText(DT.Rows[I][StringTable.ains(1115415788)]);
                 DR[StringTable.ains(1114663320)] = ValueConverter.ToText(DT.Rows[I][StringTable.ains(1114663320)]);
                 DR[StringTable.ains(1114676363)] = ValueConverter.ToText(DT.Rows[I][StringTable.ains(1114676363)]);
-                DR[StringTable.ains(1114833634)] = amountCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(DT.Rows[I][StringTable.ains(1114637804)]),
+                DR[StringTable.ains(1114833634)] = amountCalculator.ure(ValueConverter.ToDecimal(DT.Rows[I][StringTable.ains(1114637804)]),
                                                                         ValueConverter.ToDecimal(DT.Rows[I][StringTable.ains(1114760759)]),
                                                                         ValueConverter.ToText(DT.Rows[I][StringTable.ains(1114773093)]));
                 DR[StringTable.ains(1115462926)] = ValueConverter.ToDecimal(DT.Rows[I][StringTable.ains(1115287750)]);
@@ -812,10 +812,10 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
 
             if (actionCombo.Text.Equals(StringTable.ains(1115022791)))
             {
-                terkonv = amountCalculator.CalculateCommission(sKode, out sStok);
+                terkonv = amountCalculator.urd(sKode, out sStok);
 
                 decimal subTotal = ValueConverter.ToDecimal(DR[StringTable.ains(1114637804)]);
-                decimal hasilKonv = amountCalculator.CalculateDiscountAmount(subTotal, terkonv, sStok);
+                decimal hasilKonv = amountCalculator.ure(subTotal, terkonv, sStok);
 
                 DR[StringTable.ains(1114760759)] = terkonv;
                 DR[StringTable.ains(1114833634)] = hasilKonv;

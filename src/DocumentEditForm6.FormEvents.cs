@@ -419,7 +419,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
                 discountValue = dialog.GetAmount();
                 // The net amount is computed from the row amount read before the dialog opened.
                 // The chosen discount value is written to two columns.
-                decimal netAmount = priceCalculator.CalculateDiscountAmount(amount, discountValue, discountType);
+                decimal netAmount = priceCalculator.ure(amount, discountValue, discountType);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114887174), discountType);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114760759), discountValue);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372079), discountValue);
@@ -472,7 +472,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
         request.StoreKind(FeeCalculator.AllocationKind);
         request.SetOption(FeeCalculator.AllocationOption);
         // The same balance is passed to the request twice, through two setters.
-        decimal balance = priceCalculator.CalculateTotal(sourceLookup.EditValue.ToString());
+        decimal balance = priceCalculator.avgd(sourceLookup.EditValue.ToString());
         request.StoreAllowOverride(allowed);
         request.StoreTotal(balance);
         request.StoreBalance(balance);
@@ -587,9 +587,9 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
             decimal newPrice;
             // An empty remark uses the urd overload without a remark argument.
             if (validator.GetCode().Equals(string.Empty)) {
-                newPrice = priceCalculator.GetPrice(phyCode, sourceLookup.EditValue.ToString(), unitName, price, accountTypeEdit.Text, System.Convert.ToDecimal(extraAmountEdit.EditValue));
+                newPrice = priceCalculator.urd(phyCode, sourceLookup.EditValue.ToString(), unitName, price, accountTypeEdit.Text, System.Convert.ToDecimal(extraAmountEdit.EditValue));
             } else {
-                newPrice = priceCalculator.CalculatePrice(phyCode, sourceLookup.EditValue.ToString(), unitName, price, accountTypeEdit.Text, System.Convert.ToDecimal(extraAmountEdit.EditValue), validator.GetCode());
+                newPrice = priceCalculator.urd(phyCode, sourceLookup.EditValue.ToString(), unitName, price, accountTypeEdit.Text, System.Convert.ToDecimal(extraAmountEdit.EditValue), validator.GetCode());
             }
             // The new price is rounded to the same number of decimals as new rows before it is
             // written back.
@@ -625,7 +625,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
         decimal difference = System.Convert.ToDecimal(advanceAmount.EditValue) - originalAmount;
         // When priceCalculator.urd rejects the difference, a key sequence is sent and the advance is restored
         // to originalAmount.
-        if (!priceCalculator.CheckCredit(sourceLookup.EditValue.ToString(), difference, userEdit.EditValue.ToString(), true)) {
+        if (!priceCalculator.urd(sourceLookup.EditValue.ToString(), difference, userEdit.EditValue.ToString(), true)) {
             System.Windows.Forms.SendKeys.Send(StringTable.ains(1114641750));
             advanceAmount.EditValue = originalAmount;
             return;

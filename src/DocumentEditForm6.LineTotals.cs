@@ -44,7 +44,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
                 // At 10% a line of 250 becomes 250 - 25 = 225.
                 lineAmount = lineAmount - Math.Round(discountRate / 100 * lineAmount, AppSettings.PriceRoundingDecimals);
             }
-            decimal lineResult = priceCalculator.CalculateVat(lineAmount, tientra, out lineExtra, ValueConverter.ToText(table.Rows[i][StringTable.ains(1114887174)]));
+            decimal lineResult = priceCalculator.urd(lineAmount, tientra, out lineExtra, ValueConverter.ToText(table.Rows[i][StringTable.ains(1114887174)]));
             extraTotal += lineExtra;
             lineResultTotal += lineResult;
             if (ValueConverter.ToText(table.Rows[i][StringTable.ains(1114772287)]).Equals(StringTable.ains(1115388814)))

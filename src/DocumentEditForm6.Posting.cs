@@ -287,8 +287,8 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             entryId = ValueConverter.ToText(row[StringTable.ains(1115342924)]);
             string itemAccount = ValueConverter.ToText(row[StringTable.ains(1114679833)]);
             string pairedAccount = ValueConverter.ToText(row[StringTable.ains(1115393228)]);
-            priceCalculator.ClearImportLinks(entryId + StringTable.ains(1114678098) + itemAccount, ValueConverter.ToText(row[StringTable.ains(1114679816)]), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ref batch);
-            priceCalculator.ClearImportLinks(entryId + StringTable.ains(1114678098) + pairedAccount, ValueConverter.ToText(row[StringTable.ains(1114679816)]), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ref batch);
+            priceCalculator.urf(entryId + StringTable.ains(1114678098) + itemAccount, ValueConverter.ToText(row[StringTable.ains(1114679816)]), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ref batch);
+            priceCalculator.urf(entryId + StringTable.ains(1114678098) + pairedAccount, ValueConverter.ToText(row[StringTable.ains(1114679816)]), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ref batch);
         }
     }
 
@@ -368,7 +368,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             // account is posted when it is above zero.
             if (distributionType.Equals(StringTable.ains(1114689329)) || distributionType.Equals(StringTable.ains(1114680627)))
             {
-                allocated = priceCalculator.GetAccountAmount(documentCode, accountTypeEdit.Text, Convert.ToDecimal(extraAmountEdit.EditValue), account, distributionType, ref batch);
+                allocated = priceCalculator.urd(documentCode, accountTypeEdit.Text, Convert.ToDecimal(extraAmountEdit.EditValue), account, distributionType, ref batch);
                 if (distributionType.Equals(StringTable.ains(1114689329)))
                 {
                     // Only the first type adds to openingBalance. WriteAllocationTotals takes openingBalance off the
@@ -414,7 +414,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                         limitType = ValueConverter.ToText(row[StringTable.ains(1114773093)]);
                         // The limit deduction is worked out on the amount before it is rounded on
                         // the next line. It is only taken off when limitRate is above zero.
-                        deduction = priceCalculator.CalculateDiscountAmount(amount, limitRate, limitType);
+                        deduction = priceCalculator.ure(amount, limitRate, limitType);
                         amount = Math.Round(amount, AppSettings.PriceRoundingDecimals);
                         if (limitRate > Decimal.Zero)
                         {

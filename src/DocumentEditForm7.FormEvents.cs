@@ -805,7 +805,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
                 discount3 = 0;
                 discount4 = 0;
 
-                priceCalculator.GetItemDetails(code, unit,
+                priceCalculator.urd(code, unit,
                     out info1, out info2, out info3, out info4);
 
                 appDataService.ApplyRateRules(code, planType, unit, GetSelectedDate(), quantity, ref discount1, ref discount2, ref discount3, ref discount4, string.Empty);
@@ -839,7 +839,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
                 price = ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]);
                 quantity = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]);
 
-                priceCalculator.GetItemDetails(
+                priceCalculator.urd(
                     code, unit,
                     out info1, out info2, out info3, out info4);
 
@@ -1021,7 +1021,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
                 // The change is worked out from the total and amount read before the edit, and
                 // from the new amount.
-                decimal change = priceCalculator.CalculateDiscountAmount(total, amount, label);
+                decimal change = priceCalculator.ure(total, amount, label);
 
                 itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114887174), label);
                 itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114760759), amount);

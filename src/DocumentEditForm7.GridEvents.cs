@@ -126,9 +126,9 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
             // exc is worked out from the unit price here, not from a line total. On a new row it
             // is stored as is, even though the quantity is set to 0.
-            exc = priceCalculator.CalculateDiscountAmount(over1, _slvat, _pst);
+            exc = priceCalculator.ure(over1, _slvat, _pst);
 
-            _trncost = priceCalculator.ConvertToBaseQuantity(topu, unit, decimal.One);
+            _trncost = priceCalculator.urd(topu, unit, decimal.One);
 
             // failgrn holds the row's stored counter, and it is -1 when that cell is missing or
             // fails to parse. A value of zero or less means the row is new, so every field is
@@ -230,7 +230,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
                 // and tax columns stay in step.
                 _slvat = Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
 
-                exc = priceCalculator.CalculateDiscountAmount(_tot, _slvat, _pst);
+                exc = priceCalculator.ure(_tot, _slvat, _pst);
 
                 itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), exc);
             }
@@ -280,7 +280,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
                 _slvat = Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
 
-                exc = priceCalculator.CalculateDiscountAmount(_tot, _slvat, _pst);
+                exc = priceCalculator.ure(_tot, _slvat, _pst);
 
                 itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), exc);
             }
@@ -312,7 +312,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
                 _slvat = Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
 
-                exc = priceCalculator.CalculateDiscountAmount(_tot, _slvat, _pst);
+                exc = priceCalculator.ure(_tot, _slvat, _pst);
 
                 itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), exc);
 
@@ -333,7 +333,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
                 _slvat = Math.Abs(Convert.ToDecimal(value));
                 _pst = itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)).ToString();
 
-                exc = priceCalculator.CalculateDiscountAmount(_tot, _slvat, _pst);
+                exc = priceCalculator.ure(_tot, _slvat, _pst);
 
                 itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), exc);
 
@@ -517,7 +517,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         if (um.Equals(StringTable.ains(1114663655)))
         {
             vpro = e.Value.ToString();
-            _pr = priceCalculator.GetCostPrice(topuu, vpro, vpro, _pr);
+            _pr = priceCalculator.ure(topuu, vpro, vpro, _pr);
             _pr = Math.Round(_pr, AppSettings.PriceRoundingDecimals);
 
             itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), _pr);
@@ -526,11 +526,11 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
             decimal _lvl = Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
             String _pse = Convert.ToString(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)));
 
-            decimal _co = priceCalculator.CalculateDiscountAmount(_ovg, _lvl, _pse);
+            decimal _co = priceCalculator.ure(_ovg, _lvl, _pse);
 
             itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), _co);
 
-            decimal _proft = priceCalculator.ConvertToBaseQuantity(topuu, vpro, decimal.One);
+            decimal _proft = priceCalculator.urd(topuu, vpro, decimal.One);
 
             itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), _proft);
 

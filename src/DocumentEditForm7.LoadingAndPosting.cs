@@ -34,7 +34,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 			// The unit factor is truncated by Convert.ToInt32 before multiplying, so a fractional
 			// factor is rounded to an integer first. A line quantity of 3 with a factor of 12 must
 			// match 36 detail rows.
-			sQty = priceCalculator.ConvertToBaseQuantity(sItemCode, sUnit, decimal.One);
+			sQty = priceCalculator.urd(sItemCode, sUnit, decimal.One);
 			currQty = currQty * Convert.ToInt32(sQty);
 
 			// Only lines whose flag column equals this value are checked against detail rows;
@@ -160,7 +160,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 		if (this.editMode == ValueConverter.EditMode.NewRecord)
 		{
 			this.BuildLedgerEntries(sTransId, ref oDb);
-			priceCalculator.ClearImportLinks(sTransId, this.sourceKey, StringTable.ains(1114675194), ref oDb);
+			priceCalculator.urk(sTransId, this.sourceKey, StringTable.ains(1114675194), ref oDb);
 		}
 		foreach (DataRow dr in this.detailTable.Rows)
 		{
@@ -372,7 +372,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 				newRow[StringTable.ains(1115415788)] = ValueConverter.ToText(source[StringTable.ains(1115415788)]);
 				newRow[StringTable.ains(1114663320)] = ValueConverter.ToText(source[StringTable.ains(1114663320)]);
 				newRow[StringTable.ains(1114676363)] = ValueConverter.ToText(source[StringTable.ains(1114676363)]);
-				newRow[StringTable.ains(1114833634)] = priceCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(source[StringTable.ains(1114637804)]), ValueConverter.ToDecimal(source[StringTable.ains(1114760759)]), ValueConverter.ToText(source[StringTable.ains(1114773093)]));
+				newRow[StringTable.ains(1114833634)] = priceCalculator.ure(ValueConverter.ToDecimal(source[StringTable.ains(1114637804)]), ValueConverter.ToDecimal(source[StringTable.ains(1114760759)]), ValueConverter.ToText(source[StringTable.ains(1114773093)]));
 				newRow[StringTable.ains(1115462926)] = ValueConverter.ToDecimal(source[StringTable.ains(1115287750)]);
 				newRow[StringTable.ains(1115462960)] = ValueConverter.ToDecimal(source[StringTable.ains(1115461893)]);
 				newRow[StringTable.ains(1115463017)] = ValueConverter.ToText(source[StringTable.ains(1115464482)]);
@@ -535,9 +535,9 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 			// clears the rate, result and note.
 			if (this.methodCombo.Text.Equals(StringTable.ains(1115022791)))
 			{
-				mRate = priceCalculator.CalculateCommission(sItemCode, out sNote);
+				mRate = priceCalculator.urd(sItemCode, out sNote);
 				decimal mAmount = ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]);
-				decimal mResult = priceCalculator.CalculateDiscountAmount(mAmount, mRate, sNote);
+				decimal mResult = priceCalculator.ure(mAmount, mRate, sNote);
 				row[StringTable.ains(1114760759)] = mRate;
 				row[StringTable.ains(1114833634)] = mResult;
 			}
@@ -629,7 +629,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 			journalWriter.WriteHeader(sCode, ref oDb);
 			ValueConverter.SetProgress(50);
 			this.BuildLedgerEntries(sCode, ref oDb);
-			priceCalculator.ClearImportLinks(sCode, this.sourceKey, StringTable.ains(1114675194), ref oDb);
+			priceCalculator.urk(sCode, this.sourceKey, StringTable.ains(1114675194), ref oDb);
 			// Linked postings are reversed by writing the negative of each stored amount, so 150
 			// is offset by -150.
 			this.WriteLinkedEntries(sCode, ref oDb);

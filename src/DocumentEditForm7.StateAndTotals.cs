@@ -702,7 +702,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
                     {
                         normalPrice = ValueConverter.ToDecimal(table.Rows[index][StringTable.ains(1114887345)]);
                         refCode = ValueConverter.ToText(table.Rows[index][StringTable.ains(1114773093)]);
-                        taxPart = this.priceCalculator.CalculateDiscountAmount(amount, normalPrice, refCode);
+                        taxPart = this.priceCalculator.ure(amount, normalPrice, refCode);
                         amount = Math.Round(amount, AppSettings.PriceRoundingDecimals);
                         if (normalPrice > 0)
                         {

@@ -251,26 +251,26 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             saver = new InvoiceSaver(allocationTable, StringTable.ains(1115476076), accessLevel, categoryCode, branch);
         }
 
-        saver.ssh(descriptionEdit.EditValue.ToString().Trim());
-        saver.ssf(accountLookUp.EditValue.ToString());
-        saver.ssi(typeCombo.Text);
+        saver.SetCode(descriptionEdit.EditValue.ToString().Trim());
+        saver.SetAccount(accountLookUp.EditValue.ToString());
+        saver.SetTaxCode(typeCombo.Text);
         // The paid amount is converted again here rather than reusing paidAmount. Both come from
         // the same editor value.
-        saver.ssf(Convert.ToDecimal(paidEdit.EditValue));
-        saver.ssg(referenceEdit.Text.Trim());
-        int result = saver.avcc();
+        saver.SetAmount(Convert.ToDecimal(paidEdit.EditValue));
+        saver.SetNote(referenceEdit.Text.Trim());
+        int result = saver.ShowAndGetResult();
 
         // Result 1 and result 3 both keep the returned allocation table and reset the workflow.
         // Result 3 also reopens the header fields and the save button, and sets lastAmount back to
         // 0, so another entry can follow. Any other result changes nothing on the form.
         if (result == 1)
         {
-            allocationTable = saver.avcb();
+            allocationTable = saver.GetDetailTable();
             ResetWorkflowState();
         }
         else if (result == 3)
         {
-            allocationTable = saver.avcb();
+            allocationTable = saver.GetDetailTable();
             ResetWorkflowState();
             saveButton.Enabled = true;
             accountLookUp.Properties.ReadOnly = false;
@@ -466,7 +466,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             value = e.Value.ToString();
             // A change in this column recomputes three values in order: the derived quantity, then
             // the line total from quantity, price and discount text, then the pack total quantity.
-            gbldcm = amountCalculator.GetCostPrice(gblstr, id, value, hsnum);
+            gbldcm = amountCalculator.urd(gblstr, id, value, hsnum);
             // Math.Round on a decimal uses banker's rounding by default. With 2 places, 1.005
             // becomes 1.00 and 1.015 becomes 1.02.
             gbldcm = Math.Round(gbldcm, AppSettings.PriceRoundingDecimals);
@@ -475,11 +475,11 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             decimal qtyx = Convert.ToDecimal(entryView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
             decimal pricex = Convert.ToDecimal(entryView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
             string discstrx = Convert.ToString(entryView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)));
-            decimal totalamt = amountCalculator.CalculateDiscountAmount(qtyx, pricex, discstrx);
+            decimal totalamt = amountCalculator.ure(qtyx, pricex, discstrx);
 
             entryView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), totalamt);
 
-            decimal packtotalqty = amountCalculator.GetCost(gblstr, value, 1);
+            decimal packtotalqty = amountCalculator.urd(gblstr, value, 1);
             entryView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), packtotalqty);
         }
     }
@@ -873,7 +873,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                 // The line amount is computed from the values read before the dialog and the
                 // dialog's new discount. The discount value is written to two columns so they stay
                 // equal.
-                decimal tmpamt = amountCalculator.CalculateDiscountAmount(price, discpc, discstr);
+                decimal tmpamt = amountCalculator.ure(price, discpc, discstr);
                 entryView.SetRowCellValue(e.RowHandle, StringTable.ains(1114887174), discstr);
 
                 entryView.SetRowCellValue(e.RowHandle, StringTable.ains(1114760759), discpc);

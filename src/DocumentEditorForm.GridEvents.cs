@@ -104,9 +104,9 @@ public sealed partial class DocumentEditorForm : XtraForm
             // so stored and recalculated totals agree.
             num4 = Math.Round(num4, AppSettings.PriceRoundingDecimals);
             num17 = Math.Round(num17, AppSettings.PriceRoundingDecimals);
-            num5 = this.amountCalculator.CalculateDiscountAmount((((num17 != 0M) ? num17 : num4) * num), num3, str17);
+            num5 = this.amountCalculator.ure((((num17 != 0M) ? num17 : num4) * num), num3, str17);
             num5 = Math.Round(num5, AppSettings.PriceRoundingDecimals);
-            num19 = this.amountCalculator.ConvertToBaseQuantity(str15, str3, new decimal(1));
+            num19 = this.amountCalculator.urd(str15, str3, new decimal(1));
             str12 = string.Empty;
             // A line without a positive ErpId has never been numbered. It gets a fresh RID and
             // ErpId, and every column is filled. An already numbered line keeps both and only has
@@ -224,7 +224,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                 // them to the new line amount.
                 num3 = Convert.ToDecimal(this.entryView.GetRowCellValue(e.RowHandle, "gridColumnDiscValue"));
                 str17 = Convert.ToString(this.entryView.GetRowCellValue(e.RowHandle, "gridColumnKodeWarehouse"));
-                num5 = this.amountCalculator.CalculateDiscountAmount(num16, num3, str17);
+                num5 = this.amountCalculator.ure(num16, num3, str17);
                 this.entryView.SetRowCellValue(e.RowHandle, "gridColumnTotalStok1", num5);
             }
             catch (Exception)
@@ -247,7 +247,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                 }
                 str17 = Convert.ToString(this.entryView.GetRowCellValue(e.RowHandle, "gridColumnKodeWarehouse"));
                 num3 = Convert.ToDecimal(this.entryView.GetRowCellValue(e.RowHandle, "gridColumnDiscValue"));
-                decimal num13 = this.amountCalculator.CalculateDiscountAmount(num10, num3, str17);
+                decimal num13 = this.amountCalculator.ure(num10, num3, str17);
                 this.entryView.SetRowCellValue(e.RowHandle, "gridColumnTotalStok1", num13);
             }
             catch (Exception)
@@ -275,7 +275,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                 this.gridLoaded = false;
                 str17 = Convert.ToString(this.entryView.GetRowCellValue(e.RowHandle, "gridColumnKodeWarehouse"));
                 num3 = Convert.ToDecimal(this.entryView.GetRowCellValue(e.RowHandle, "gridColumnDiscValue"));
-                decimal num12 = this.amountCalculator.CalculateDiscountAmount(num9, num3, str17);
+                decimal num12 = this.amountCalculator.ure(num9, num3, str17);
                 this.entryView.SetRowCellValue(e.RowHandle, "gridColumnTotalStok1", num12);
             }
             catch (Exception)
@@ -291,7 +291,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                 decimal num8 = Math.Round(Convert.ToDecimal(this.entryView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.PriceRoundingDecimals);
                 num3 = Math.Abs(Convert.ToDecimal(obj2));
                 str17 = Convert.ToString(this.entryView.GetRowCellValue(e.RowHandle, "gridColumnKodeWarehouse"));
-                decimal num11 = this.amountCalculator.CalculateDiscountAmount(num8, num3, str17);
+                decimal num11 = this.amountCalculator.ure(num8, num3, str17);
                 this.entryView.SetRowCellValue(e.RowHandle, "gridColumnTotalStok1", num11);
                 if (!str16.Equals("0"))
                 {

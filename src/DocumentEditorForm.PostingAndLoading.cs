@@ -43,7 +43,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 				// The factor goes through Convert.ToInt32, which rounds to the nearest even
 				// integer. A factor of 2.5 becomes 2, so a quantity of 3 then expects 6 change
 				// records, not 7.5.
-				num3 = amountCalculator.ConvertToBaseQuantity(text2, text3, decimal.One);
+				num3 = amountCalculator.urd(text2, text3, decimal.One);
 				if (num4 * Convert.ToInt32(num3) != num2)
 				{
 					// Each mismatch adds one line to the message; num counts them, so the warning
@@ -681,7 +681,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 				row[StringTable.ains(1115415788)] = ValueConverter.ToText(dataTable.Rows[num][StringTable.ains(1115415788)]);
 				row[StringTable.ains(1114663320)] = ValueConverter.ToText(dataTable.Rows[num][StringTable.ains(1114663320)]);
 				row[StringTable.ains(1114676363)] = ValueConverter.ToText(dataTable.Rows[num][StringTable.ains(1114676363)]);
-				row[StringTable.ains(1114833634)] = amountCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(dataTable.Rows[num][StringTable.ains(1114637804)]), ValueConverter.ToDecimal(dataTable.Rows[num][StringTable.ains(1114760759)]), ValueConverter.ToText(dataTable.Rows[num][StringTable.ains(1114773093)]));
+				row[StringTable.ains(1114833634)] = amountCalculator.ure(ValueConverter.ToDecimal(dataTable.Rows[num][StringTable.ains(1114637804)]), ValueConverter.ToDecimal(dataTable.Rows[num][StringTable.ains(1114760759)]), ValueConverter.ToText(dataTable.Rows[num][StringTable.ains(1114773093)]));
 				row[StringTable.ains(1115372093)] = ValueConverter.ToDecimal(dataTable.Rows[num][StringTable.ains(1115372093)]);
 				row[StringTable.ains(1114887458)] = ValueConverter.FromDbNull(dataTable.Rows[num][StringTable.ains(1114887458)]);
 				row[StringTable.ains(1114771203)] = ValueConverter.ToText(dataTable.Rows[num][StringTable.ains(1114771203)]);
@@ -708,7 +708,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 				row[StringTable.ains(1115302952)] = ValueConverter.ToDecimal(dataTable.Rows[num][StringTable.ains(1115302968)]);
 				decimal num8 = ValueConverter.ToDecimal(dataTable.Rows[num][StringTable.ains(1114663786)]);
 				num7 = ValueConverter.ToDecimal(dataTable.Rows[num][StringTable.ains(1114698715)]);
-				num3 = amountCalculator.GetCostPrice(ValueConverter.ToText(dataTable.Rows[num][StringTable.ains(1114663675)]), empNo, ValueConverter.ToText(dataTable.Rows[num][StringTable.ains(1114663655)]), num5);
+				num3 = amountCalculator.urd(ValueConverter.ToText(dataTable.Rows[num][StringTable.ains(1114663675)]), empNo, ValueConverter.ToText(dataTable.Rows[num][StringTable.ains(1114663655)]), num5);
 				num4 = ValueConverter.ToDecimal(dataTable.Rows[num][StringTable.ains(1114760780)]);
 				decimal num9 = default(decimal);
 				decimal num10 = num3;

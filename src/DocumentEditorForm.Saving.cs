@@ -350,7 +350,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                 if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
                 {
                     // The quantity is negated, so a line of 5 moves stock by -5.
-                    amountCalculator.PostBalance(itemCode, accountEdit.Text, unitCode, decimal.MinusOne * quantity, lineAmount, rowCategory, true, ref writer);
+                    amountCalculator.urd(itemCode, accountEdit.Text, unitCode, decimal.MinusOne * quantity, lineAmount, rowCategory, true, ref writer);
                     // Only rows of the one matching row type get the extra per-line posting keyed
                     // by the full line number.
                     if (rowType.Equals(StringTable.ains(1114674954)))
@@ -700,7 +700,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                         // line was saved.
                         if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
                         {
-                            amountCalculator.PostBalance(ValueConverter.ToText(saved[StringTable.ains(1114663675)]), defaultCode, ValueConverter.ToText(saved[StringTable.ains(1114663655)]), ValueConverter.ToDecimal(saved[StringTable.ains(1114698715)]), ValueConverter.ToDecimal(saved[StringTable.ains(1114959212)]), savedCategory, true, ref writer);
+                            amountCalculator.urd(ValueConverter.ToText(saved[StringTable.ains(1114663675)]), defaultCode, ValueConverter.ToText(saved[StringTable.ains(1114663655)]), ValueConverter.ToDecimal(saved[StringTable.ains(1114698715)]), ValueConverter.ToDecimal(saved[StringTable.ains(1114959212)]), savedCategory, true, ref writer);
                             amountCalculator.ure(lineNo, ValueConverter.ToText(saved[StringTable.ains(1114679816)]), ValueConverter.ToText(saved[StringTable.ains(1115346733)]), ValueConverter.ToText(saved[StringTable.ains(1114663675)]), ref writer);
                         }
                         else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Itemized)
@@ -848,7 +848,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 
                         if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
                         {
-                            amountCalculator.PostBalance(itemCode, accountEdit.Text, unitCode, decimal.MinusOne * quantity, lineAmount, rowCategory, true, ref writer);
+                            amountCalculator.urd(itemCode, accountEdit.Text, unitCode, decimal.MinusOne * quantity, lineAmount, rowCategory, true, ref writer);
                             if (rowType.Equals(StringTable.ains(1114674954)))
                             {
                                 amountCalculator.urd(newLineNo, docNo, ValueConverter.ToText(row[StringTable.ains(1115346733)]), categoryCode, accountEdit.EditValue.ToString(), itemCode, quantity, unitCode, lineAmount, ref writer);

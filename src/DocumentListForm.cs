@@ -1036,8 +1036,8 @@ public sealed class DocumentListForm : XtraForm
             string model = ValueConverter.ToText(grc[StringTable.ains(1115393228)]);
             if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
             {
-                lv_clsStok.ClearImportLinks(ls_msg + StringTable.ains(1114678098) + pickup_cd, ValueConverter.ToText(grc[StringTable.ains(1114679816)]), ValueConverter.ToText(grc[StringTable.ains(1114663675)]), ref lp_query);
-                lv_clsStok.ClearImportLinks(ls_msg + StringTable.ains(1114678098) + model, ValueConverter.ToText(grc[StringTable.ains(1114679816)]), ValueConverter.ToText(grc[StringTable.ains(1114663675)]), ref lp_query);
+                lv_clsStok.urg(ls_msg + StringTable.ains(1114678098) + pickup_cd, ValueConverter.ToText(grc[StringTable.ains(1114679816)]), ValueConverter.ToText(grc[StringTable.ains(1114663675)]), ref lp_query);
+                lv_clsStok.urg(ls_msg + StringTable.ains(1114678098) + model, ValueConverter.ToText(grc[StringTable.ains(1114679816)]), ValueConverter.ToText(grc[StringTable.ains(1114663675)]), ref lp_query);
             }
         }
     }
@@ -1062,7 +1062,7 @@ public sealed class DocumentListForm : XtraForm
         // the check is also skipped when the setting compared here matches that value.
         if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
         {
-            if (lv_clsStok.CheckItemUsage(string.Empty, Bill_no, lv_sKodeTipe, string.Empty) != 0)
+            if (lv_clsStok.ure(string.Empty, Bill_no, lv_sKodeTipe, string.Empty) != 0)
             {
                 return;
             }
@@ -1094,9 +1094,9 @@ public sealed class DocumentListForm : XtraForm
         // Stock, state and cost reversals are queued before the row deletes. They read the
         // document's rows inside this batch, so deleting first would leave them nothing to
         // reverse.
-        lv_clsStok.AppendReversal(Bill_no, lv_sKodeTipe, ref lp_query);
+        lv_clsStok.avgj(Bill_no, lv_sKodeTipe, ref lp_query);
         _updateState(Bill_no, ref lp_query);
-        lv_clsStok.ClearImportLinks(Bill_no, lv_sKodeTipe, StringTable.ains(1114675194), ref lp_query);
+        lv_clsStok.urj(Bill_no, lv_sKodeTipe, StringTable.ains(1114675194), ref lp_query);
 
         ValueConverter.SetProgress(45);
         _doUpdateCost(Bill_no, ref lp_query);
@@ -1204,7 +1204,7 @@ public sealed class DocumentListForm : XtraForm
             {
                 if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
                 {
-                    lv_clsStok.ClearImportLinks(ValueConverter.ToText(drTipe[StringTable.ains(1114644440)]), av, ValueConverter.ToText(drTipe[StringTable.ains(1114663214)]), ref lp_query);
+                    lv_clsStok.ure(ValueConverter.ToText(drTipe[StringTable.ains(1114644440)]), av, ValueConverter.ToText(drTipe[StringTable.ains(1114663214)]), ref lp_query);
                     lv_clsStok.QueuePostingByKind(string.Empty, av, trans_st, PriceCalculator3.PostingKind.Cancel, ref lp_query);
                     lv_clsStok.ReverseAndPostMovement(trans_cd, doc_type, pickup_sl, trans_qty, sell_price, model, pickup_sl, decimal.MinusOne * trans_qty, sell_price, unit_cd, false, ref lp_query);
                 }
@@ -1222,13 +1222,13 @@ public sealed class DocumentListForm : XtraForm
                     // branch-level call below is skipped.
                     if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Cashier)
                     {
-                        lv_clsStok.PostBalance(trans_cd, model, pickup_sl, decimal.MinusOne * trans_qty, sell_price, unit_cd, false, ref lp_query);
+                        lv_clsStok.urd(trans_cd, model, pickup_sl, decimal.MinusOne * trans_qty, sell_price, unit_cd, false, ref lp_query);
                     }
                     else
                     {
                         lv_clsStok.ReverseAndPostMovement(trans_cd, doc_type, pickup_sl, trans_qty, sell_price, model, pickup_sl, decimal.MinusOne * trans_qty, sell_price, unit_cd, false, ref lp_query);
                         string branch_cd = ValueConverter.ToText(drTipe[StringTable.ains(1115532385)]);
-                        lv_clsStok.ClearImportLinks(branch_cd, av, ValueConverter.ToText(drTipe[StringTable.ains(1114663214)]), ref lp_query);
+                        lv_clsStok.ure(branch_cd, av, ValueConverter.ToText(drTipe[StringTable.ains(1114663214)]), ref lp_query);
                     }
                 }
                 else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Average)
@@ -1240,7 +1240,7 @@ public sealed class DocumentListForm : XtraForm
             {
                 if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
                 {
-                    lv_clsStok.ClearImportLinks(ValueConverter.ToText(drTipe[StringTable.ains(1114644440)]), av, ValueConverter.ToText(drTipe[StringTable.ains(1114663214)]), ref lp_query);
+                    lv_clsStok.ure(ValueConverter.ToText(drTipe[StringTable.ains(1114644440)]), av, ValueConverter.ToText(drTipe[StringTable.ains(1114663214)]), ref lp_query);
                     lv_clsStok.QueuePostingByKind(string.Empty, av, trans_st, PriceCalculator3.PostingKind.Cancel, ref lp_query);
                     lv_clsStok.ReverseAndPostMovement(trans_cd, doc_type, pickup_sl, trans_qty, sell_price, model, pickup_sl, decimal.MinusOne * trans_qty, sell_price, unit_cd, false, ref lp_query);
                 }
@@ -1253,7 +1253,7 @@ public sealed class DocumentListForm : XtraForm
             {
                 if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
                 {
-                    lv_clsStok.ClearImportLinks(ValueConverter.ToText(drTipe[StringTable.ains(1114644440)]), av, ValueConverter.ToText(drTipe[StringTable.ains(1114663214)]), ref lp_query);
+                    lv_clsStok.ure(ValueConverter.ToText(drTipe[StringTable.ains(1114644440)]), av, ValueConverter.ToText(drTipe[StringTable.ains(1114663214)]), ref lp_query);
                     lv_clsStok.QueuePostingByKind(string.Empty, av, trans_st, PriceCalculator3.PostingKind.Cancel, ref lp_query);
                     lv_clsStok.ReverseAndPostMovement(trans_cd, doc_type, pickup_sl, trans_qty, sell_price, model, pickup_sl, decimal.MinusOne * trans_qty, sell_price, unit_cd, false, ref lp_query);
                 }

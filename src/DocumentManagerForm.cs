@@ -695,8 +695,8 @@ public sealed class DocumentManagerForm : DevExpress.XtraEditors.XtraForm
 
 			// Both amounts use the account and class code returned by the lookup, not the raw text
 			// the user entered.
-			ldValue = calculateFunc.GetPrice(lsAccCode, string.Empty, lsClassCode, decimal.One, AppSettings.LocalCurrency, decimal.One);
-			ldFirst = System.Math.Round(calculateFunc.GetCostPrice(lsAccCode, lsClassCode, AppSettings.LocalCurrency, decimal.One), AppSettings.PriceRoundingDecimals);
+			ldValue = calculateFunc.urd(lsAccCode, string.Empty, lsClassCode, decimal.One, AppSettings.LocalCurrency, decimal.One);
+			ldFirst = System.Math.Round(calculateFunc.urf(lsAccCode, lsClassCode, AppSettings.LocalCurrency, decimal.One), AppSettings.PriceRoundingDecimals);
 			ldLast = System.Math.Round(ldValue, AppSettings.PriceRoundingDecimals);
 		}
 

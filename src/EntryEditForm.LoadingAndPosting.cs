@@ -141,7 +141,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
             // row's amount. A line is written only when that result is positive.
             if (paymentType.Equals(StringTable.ains(1115338168)) || paymentType.Equals(StringTable.ains(1114680627)))
             {
-                decimal lineAmount = priceCalculator.GetAccountAmount(documentCode, statusEdit.Text, Convert.ToDecimal(amountEdit.EditValue), account, paymentType, ref writer);
+                decimal lineAmount = priceCalculator.uri(documentCode, statusEdit.Text, Convert.ToDecimal(amountEdit.EditValue), account, paymentType, ref writer);
 
                 // For this type the row's account is always replaced by a fixed journal account
                 // before posting.
@@ -412,7 +412,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
                 row[StringTable.ains(1114676363)] = ValueConverter.ToText(source[StringTable.ains(1114676363)]);
                 row[StringTable.ains(1115346733)] = ValueConverter.ToText(source[StringTable.ains(1115295113)]);
                 row[StringTable.ains(1115303027)] = ValueConverter.ToText(source[StringTable.ains(1115378684)]);
-                row[StringTable.ains(1114833634)] = priceCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(source[StringTable.ains(1114637804)]), ValueConverter.ToDecimal(source[StringTable.ains(1114760759)]), ValueConverter.ToText(source[StringTable.ains(1114773093)]));
+                row[StringTable.ains(1114833634)] = priceCalculator.ure(ValueConverter.ToDecimal(source[StringTable.ains(1114637804)]), ValueConverter.ToDecimal(source[StringTable.ains(1114760759)]), ValueConverter.ToText(source[StringTable.ains(1114773093)]));
                 row[StringTable.ains(1115372093)] = ValueConverter.ToDecimal(source[StringTable.ains(1115372093)]);
                 row[StringTable.ains(1114887458)] = ValueConverter.FromDbNull(source[StringTable.ains(1114887458)]);
                 row[StringTable.ains(1114771203)] = ValueConverter.ToText(source[StringTable.ains(1114771203)]);
@@ -637,7 +637,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
             row.BeginEdit();
             String itemCode = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
             String unit = ValueConverter.ToText(row[StringTable.ains(1114663655)]);
-            decimal price = priceCalculator.GetCostPrice(itemCode, unit, statusEdit.Text, Convert.ToDecimal(amountEdit.EditValue));
+            decimal price = priceCalculator.urf(itemCode, unit, statusEdit.Text, Convert.ToDecimal(amountEdit.EditValue));
             // The unit price is rounded to AppSettings.PriceRoundingDecimals places with the default midpoint rule,
             // which differs from the away-from-zero rounding used when posting.
             price = Math.Round(price, AppSettings.PriceRoundingDecimals);
@@ -745,7 +745,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
                 SaveLinkedEntries(documentCode, ref writer);
             }
             priceCalculator.ure(documentCode, referenceId, ref writer);
-            priceCalculator.AppendReversal(documentCode, StringTable.ains(1115457985), ref writer);
+            priceCalculator.urh(documentCode, StringTable.ains(1115457985), ref writer);
             PostLedgerRows(documentCode, ref writer);
 
             ValueConverter.SetProgress(60);

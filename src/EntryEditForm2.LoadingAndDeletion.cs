@@ -149,7 +149,7 @@ public sealed partial class EntryEditForm2 : XtraForm
                 row[StringTable.ains(1115415788)] = ValueConverter.ToText(source[StringTable.ains(1115415788)]);
                 row[StringTable.ains(1114663320)] = ValueConverter.ToText(source[StringTable.ains(1114663320)]);
                 row[StringTable.ains(1114676363)] = ValueConverter.ToText(source[StringTable.ains(1114676363)]);
-                row[StringTable.ains(1114833634)] = priceCalculator.CalculateDiscountAmount(
+                row[StringTable.ains(1114833634)] = priceCalculator.ure(
                     ValueConverter.ToDecimal(source[StringTable.ains(1114637804)]),
                     ValueConverter.ToDecimal(source[StringTable.ains(1114760759)]),
                     ValueConverter.ToText(source[StringTable.ains(1114773093)]));
@@ -163,7 +163,7 @@ public sealed partial class EntryEditForm2 : XtraForm
                 decimal unitRate = ValueConverter.ToDecimal(source[StringTable.ains(1115372093)]);
                 if (unitRate <= decimal.Zero)
                 {
-                    unitRate = priceCalculator.ConvertToBaseQuantity(
+                    unitRate = priceCalculator.urd(
                         ValueConverter.ToText(source[StringTable.ains(1114663675)]),
                         ValueConverter.ToText(source[StringTable.ains(1114663655)]),
                         decimal.One);
@@ -209,7 +209,7 @@ public sealed partial class EntryEditForm2 : XtraForm
             row.BeginEdit();
             string itemCode = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
             string unitCode = ValueConverter.ToText(row[StringTable.ains(1114663655)]);
-            decimal price = priceCalculator.GetCostPrice(itemCode, unitCode, categoryCombo.Text, Convert.ToDecimal(amountEdit2.EditValue));
+            decimal price = priceCalculator.urf(itemCode, unitCode, categoryCombo.Text, Convert.ToDecimal(amountEdit2.EditValue));
             price = Math.Round(price, AppSettings.PriceRoundingDecimals);
             row[StringTable.ains(1114663786)] = price;
             // Line total = (price − discount% × price) × quantity, rounded. For example, price 10,
@@ -250,7 +250,7 @@ public sealed partial class EntryEditForm2 : XtraForm
                 decimal rate;
                 if (calcMethod.Equals(StringTable.ains(1114680445)))
                 {
-                    rate = priceCalculator.CalculateCommission(itemCode, out basis);
+                    rate = priceCalculator.urd(itemCode, out basis);
                 }
                 else if (calcMethod.Equals(StringTable.ains(1114674242)))
                 {
@@ -267,7 +267,7 @@ public sealed partial class EntryEditForm2 : XtraForm
                     basis = AppSettings.DefaultLineRateType;
                 }
 
-                decimal charge = priceCalculator.CalculateDiscountAmount(lineTotal, rate, basis);
+                decimal charge = priceCalculator.ure(lineTotal, rate, basis);
                 row[StringTable.ains(1114760759)] = rate;
                 row[StringTable.ains(1114833634)] = charge;
                 row[StringTable.ains(1114887174)] = basis;

@@ -38,7 +38,7 @@ public partial class EntryEditForm2 : DevExpress.XtraEditors.XtraForm
             taxTotal += ValueConverter.ToDecimal(dr[StringTable.ains(1115466156)]);
             soluong = ValueConverter.ToDecimal(dr[StringTable.ains(1114760759)]);
             giaban = ValueConverter.ToDecimal(dr[StringTable.ains(1114637804)]);
-            ckdong = priceCalculator.CalculateDiscountAmount(giaban, soluong, ValueConverter.ToText(dr[StringTable.ains(1114887174)]));
+            ckdong = priceCalculator.ure(giaban, soluong, ValueConverter.ToText(dr[StringTable.ains(1114887174)]));
             tongck += ckdong;
         }
 

@@ -491,7 +491,7 @@ public sealed class EntryEditForm3 : XtraForm {
         // save.
         if (_amountChanged && cboPaymentType.Text.Equals(StringTable.ains(1115077510))) {
             decimal difference = Convert.ToDecimal(txtTotal.EditValue) - _originalTotal;
-            if (!_priceCalculator.CheckCredit(lookupParty.EditValue.ToString(), difference, txtUser.EditValue.ToString(), true))
+            if (!_priceCalculator.urd(lookupParty.EditValue.ToString(), difference, txtUser.EditValue.ToString(), true))
                 return;
         }
         DateTime entryDate = DateTime.Now;

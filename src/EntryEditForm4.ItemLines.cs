@@ -61,7 +61,7 @@ public sealed partial class EntryEditForm4 : XtraForm
                 dr[StringTable.ains(1115372032)] = StringTable.ains(1114674954);
                 // The stored total and the other amount column are passed to serverClock.ure to
                 // fill a derived column for each line.
-                dr[StringTable.ains(1114833634)] = this.serverClock.CalculateDiscountAmount(
+                dr[StringTable.ains(1114833634)] = this.serverClock.ure(
                             ValueConverter.ToDecimal(temp_dt.Rows[i][StringTable.ains(1114637804)]),
                             ValueConverter.ToDecimal(temp_dt.Rows[i][StringTable.ains(1114760759)]),
                             null);
@@ -231,7 +231,7 @@ public sealed partial class EntryEditForm4 : XtraForm
                     dr[StringTable.ains(1115372032)] = StringTable.ains(1114674954);
                     // The derived column is computed from the newly calculated total, not from a
                     // stored value as in LoadLines.
-                    dr[StringTable.ains(1114833634)] = serverClock.CalculateDiscountAmount(total, ValueConverter.ToDecimal(temp_dt.Rows[i][StringTable.ains(1114760759)]), null);
+                    dr[StringTable.ains(1114833634)] = serverClock.ure(total, ValueConverter.ToDecimal(temp_dt.Rows[i][StringTable.ains(1114760759)]), null);
                     dr[StringTable.ains(1115372093)] = ValueConverter.ToDecimal(temp_dt.Rows[i][StringTable.ains(1115372093)]);
                     dr[StringTable.ains(1115415788)] = ValueConverter.ToText(temp_dt.Rows[i][StringTable.ains(1115415788)]);
                     dr[StringTable.ains(1114663320)] = ValueConverter.ToText(temp_dt.Rows[i][StringTable.ains(1114663320)]);
@@ -283,7 +283,7 @@ public sealed partial class EntryEditForm4 : XtraForm
             // The unit price is taken again from serverClock.urf, using the category text and
             // quantity currently in the header.
             temp =
-                serverClock.GetCostPrice(
+                serverClock.urf(
                     kodeBarang,
                     nomorNota,
                     categoryEdit.Text,
@@ -558,9 +558,9 @@ public sealed partial class EntryEditForm4 : XtraForm
             return;
         }
 
-        nilai = serverClock.ConvertToBaseQuantity(kodeBarang, nomorNota, jumlah);
-        decimal hargaDasar = serverClock.GetBaseUnitPrice(kodeBarang, nomorNota);
-        decimal selisih = serverClock.CalculateLimit(harga, hargaDasar);
+        nilai = serverClock.urd(kodeBarang, nomorNota, jumlah);
+        decimal hargaDasar = serverClock.urf(kodeBarang, nomorNota);
+        decimal selisih = serverClock.urd(harga, hargaDasar);
 
         LineEditorForm editor = new LineEditorForm(kodeBarang, nomor, null, nilai, branchCode, status, selisih, reminderItems);
         editor.ShowDialog();

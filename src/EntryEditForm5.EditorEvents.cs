@@ -141,13 +141,13 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 }
                 if (entrySource.Equals(StringTable.ains(1114639730)))
                 {
-                    price = rateCalculator.GetPrice(itemCode, customerLookUp.EditValue.ToString(), unit, quantity, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue));
+                    price = rateCalculator.urd(itemCode, customerLookUp.EditValue.ToString(), unit, quantity, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue));
                 }
                 else
                 {
                     if (entrySource.Equals(StringTable.ains(1114640298)))
                     {
-                        price = rateCalculator.GetCostPrice(itemCode, unit, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue));
+                        price = rateCalculator.urf(itemCode, unit, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue));
                     }
                 }
                 // Price is rounded to the configured number of decimals before the unit
@@ -234,7 +234,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 {
                     // A false result stops the whole entry, so no row is added, the entry fields
                     // are not cleared and the stored previous values are not updated.
-                    if (!rateCalculator.CheckStock(itemCode, quantity, unit, methodEdit.Text, itemType, editMode, decimal.One))
+                    if (!rateCalculator.urd(itemCode, quantity, unit, methodEdit.Text, itemType, editMode, decimal.One))
                     {
                         return;
                     }
@@ -249,7 +249,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                             // text triggers a message, and a second message follows only when that
                             // price is at or below cost. The line is still added either way.
                             priceBeforeTax = UiHelper.CalculatePriceBeforeTax(quantity, price, discountRate, discount, surcharge, adjustment);
-                            costPrice = rateCalculator.GetCostPrice(itemCode, unit, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue));
+                            costPrice = rateCalculator.urf(itemCode, unit, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue));
                             priceWarning = dataService.GetThresholdMessage(priceBeforeTax, costPrice, false);
                             if (priceWarning != null && priceWarning != string.Empty)
                             {
@@ -266,8 +266,8 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 // Net amount uses the final quantity, price and discounts, and tax is worked out
                 // from that net amount, so this order must be kept.
                 netAmount = UiHelper.CalculateNetPrice(quantity, price, discountRate, discount, surcharge, adjustment);
-                taxAmount = rateCalculator.CalculateDiscountAmount(netAmount, taxRate, taxCode);
-                unitFactor = rateCalculator.ConvertToBaseQuantity(itemCode, unit, decimal.One);
+                taxAmount = rateCalculator.ure(netAmount, taxRate, taxCode);
+                unitFactor = rateCalculator.urd(itemCode, unit, decimal.One);
                 newRow = dataTable.NewRow();
                 newRow[StringTable.ains(1114679833)] = lineKey;
                 newRow[StringTable.ains(1114698683)] = rowNumber;
@@ -362,7 +362,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 {
                     // The stock check uses the combined quantity, so adding 2 to an existing 5 is
                     // checked as 7.
-                    if (!rateCalculator.CheckStock(itemCode, quantity + ValueConverter.ToDecimal(existingRow[StringTable.ains(1114698715)]), unit, methodEdit.Text, itemType, editMode, decimal.One))
+                    if (!rateCalculator.urd(itemCode, quantity + ValueConverter.ToDecimal(existingRow[StringTable.ains(1114698715)]), unit, methodEdit.Text, itemType, editMode, decimal.One))
                     {
                         return;
                     }
@@ -371,7 +371,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 // the price is the one returned by the item lookup, rounded below.
                 if (entrySource.Equals(StringTable.ains(1114639730)))
                 {
-                    price = rateCalculator.GetPrice(itemCode, customerLookUp.EditValue.ToString(), unit, quantity, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue));
+                    price = rateCalculator.urd(itemCode, customerLookUp.EditValue.ToString(), unit, quantity, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue));
                 }
                 price = System.Math.Round(price, AppSettings.PriceRoundingDecimals);
                 lookupCache.ApplyConversion(unit, ref price, ref quantity);

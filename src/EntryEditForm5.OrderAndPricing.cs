@@ -357,15 +357,15 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                     baseOriginalPrice = decimal.Zero;
                     basePrice = decimal.Zero;
 
-                    rateCalculator.GetItemDetails(NaNo, HcModel, out SuperUnit, out modelName, out unitName, out Remarks);
+                    rateCalculator.urd(NaNo, HcModel, out SuperUnit, out modelName, out unitName, out Remarks);
                     // The overload that takes the accept name is used only when the row has one.
                     if (AcceptName.Equals(string.Empty))
                     {
-                        price = rateCalculator.GetPrice(NaNo, customerLookUp.EditValue.ToString(), HcModel, quantity, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue));
+                        price = rateCalculator.urd(NaNo, customerLookUp.EditValue.ToString(), HcModel, quantity, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue));
                     }
                     else
                     {
-                        price = rateCalculator.CalculatePrice(NaNo, customerLookUp.EditValue.ToString(), HcModel, quantity, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue), AcceptName);
+                        price = rateCalculator.urd(NaNo, customerLookUp.EditValue.ToString(), HcModel, quantity, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue), AcceptName);
                     }
 
                     // Rounded to the configured number of decimals. For example, 12.3456 with 2
@@ -407,15 +407,15 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                     price = ValueConverter.ToDecimal(r[StringTable.ains(1114663786)]);
                     AcceptName = ValueConverter.ToText(r[StringTable.ains(1114769751)]);
 
-                    rateCalculator.GetItemDetails(NaNo, HcModel, out SuperUnit, out modelName, out unitName, out Remarks);
+                    rateCalculator.urd(NaNo, HcModel, out SuperUnit, out modelName, out unitName, out Remarks);
 
                     if (AcceptName.Equals(string.Empty))
                     {
-                        price = rateCalculator.GetPrice(NaNo, customerLookUp.EditValue.ToString(), HcModel, quantity, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue));
+                        price = rateCalculator.urd(NaNo, customerLookUp.EditValue.ToString(), HcModel, quantity, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue));
                     }
                     else
                     {
-                        price = rateCalculator.CalculatePrice(NaNo, customerLookUp.EditValue.ToString(), HcModel, quantity, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue), AcceptName);
+                        price = rateCalculator.urd(NaNo, customerLookUp.EditValue.ToString(), HcModel, quantity, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue), AcceptName);
                     }
 
                     price = System.Math.Round(price, AppSettings.PriceRoundingDecimals);//四舍五入
@@ -678,7 +678,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 priceLevel = dialog.GetAmount();
                 // Profit is recalculated from the stored profit, the new level and the chosen
                 // unit. The new level is written to two columns so they stay the same.
-                decimal _Profit = rateCalculator.CalculateDiscountAmount(profit, priceLevel, CurSuperUnit);
+                decimal _Profit = rateCalculator.ure(profit, priceLevel, CurSuperUnit);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114887174), CurSuperUnit);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114760759), priceLevel);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372079), priceLevel);
@@ -836,7 +836,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 
                 // The price is looked up again at the merged quantity, so a quantity-based price
                 // level can change the unit price of the whole line.
-                price = rateCalculator.GetPrice(itemCode, customerLookUp.EditValue.ToString(), HcModel, ValueConverter.ToDecimal(dR[StringTable.ains(1114698715)]), categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue));
+                price = rateCalculator.urd(itemCode, customerLookUp.EditValue.ToString(), HcModel, ValueConverter.ToDecimal(dR[StringTable.ains(1114698715)]), categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue));
                 price = System.Math.Round(price, AppSettings.PriceRoundingDecimals);//四舍五入
 
                 AuditLog.Write(Unit, price.ToString(StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals.ToString()));

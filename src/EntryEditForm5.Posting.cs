@@ -75,7 +75,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 				expected = ValueConverter.ToInt(row[StringTable.ains(1114698715)]);
 				itemCode = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
 				unit = ValueConverter.ToText(row[StringTable.ains(1114663655)]);
-				factor = rateCalculator.ConvertToBaseQuantity(itemCode, unit, decimal.One);
+				factor = rateCalculator.urd(itemCode, unit, decimal.One);
 				// The quantity is scaled by the unit factor and converted to int, which rounds the
 				// factor to the nearest whole number. Example: quantity 3 with factor 12 expects
 				// 36 linked rows.
@@ -103,7 +103,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 					// Primary lines are counted against previousRows, secondary lines against
 					// allocationTable; both match on the line number column.
 					actual = CountMatchesInPrimary(ValueConverter.ToText(row[StringTable.ains(1114679833)]));
-					factor = rateCalculator.ConvertToBaseQuantity(itemCode, unit, decimal.One);
+					factor = rateCalculator.urd(itemCode, unit, decimal.One);
 					expected *= System.Convert.ToInt32(factor);
 					if (expected != actual)
 					{
@@ -204,7 +204,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 		{
 			lineId = ValueConverter.ToText(line[StringTable.ains(1115342924)]);
 			string lineNo = ValueConverter.ToText(line[StringTable.ains(1114679833)]);
-			rateCalculator.ClearImportLinks(lineId + StringTable.ains(1114678098) + lineNo, ValueConverter.ToText(line[StringTable.ains(1114679816)]), ValueConverter.ToText(line[StringTable.ains(1114663675)]), ref writer);
+			rateCalculator.urd(lineId + StringTable.ains(1114678098) + lineNo, ValueConverter.ToText(line[StringTable.ains(1114679816)]), ValueConverter.ToText(line[StringTable.ains(1114663675)]), ref writer);
 		}
 	}
 	private void PostSourceLines(string code, ref RecordWriter3 writer)
@@ -231,7 +231,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 				{
 					lineId = ValueConverter.ToText(line[StringTable.ains(1115342924)]);
 					string lineNo = ValueConverter.ToText(line[StringTable.ains(1114679833)]);
-					rateCalculator.ClearImportLinks(lineId + StringTable.ains(1114678098) + lineNo, ValueConverter.ToText(line[StringTable.ains(1114679816)]), ValueConverter.ToText(line[StringTable.ains(1114663675)]), ref writer);
+					rateCalculator.urf(lineId + StringTable.ains(1114678098) + lineNo, ValueConverter.ToText(line[StringTable.ains(1114679816)]), ValueConverter.ToText(line[StringTable.ains(1114663675)]), ref writer);
 				}
 			}
 		}
@@ -276,7 +276,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 			{
 				if (ValueConverter.ToText(row[StringTable.ains(1114700248)]).Equals(StringTable.ains(1114639730)))
 				{
-					rateCalculator.DeleteDetailsIn(docNo, ValueConverter.ToText(row[StringTable.ains(1114679833)]), documentName, StringTable.ains(1114675194), ref writer);
+					rateCalculator.urm(docNo, ValueConverter.ToText(row[StringTable.ains(1114679833)]), documentName, StringTable.ains(1114675194), ref writer);
 				}
 			}
 		}

@@ -72,11 +72,11 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 // non-empty value.
                 if (validator.GetCode().Equals(string.Empty))
                 {
-                    total = rateCalculator.GetPrice(itemCode, customerLookUp.EditValue.ToString(), priceCode, quantity, categoryCombo.Text, Convert.ToDecimal(unitPriceEdit.EditValue));
+                    total = rateCalculator.urd(itemCode, customerLookUp.EditValue.ToString(), priceCode, quantity, categoryCombo.Text, Convert.ToDecimal(unitPriceEdit.EditValue));
                 }
                 else
                 {
-                    total = rateCalculator.CalculatePrice(itemCode, customerLookUp.EditValue.ToString(), priceCode, quantity, categoryCombo.Text, Convert.ToDecimal(unitPriceEdit.EditValue), validator.GetCode());
+                    total = rateCalculator.urd(itemCode, customerLookUp.EditValue.ToString(), priceCode, quantity, categoryCombo.Text, Convert.ToDecimal(unitPriceEdit.EditValue), validator.GetCode());
                 }
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114769751), validator.GetCode());
             }
@@ -107,7 +107,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                     amount = unitPrice * quantity;
                     // adjusted is derived from the current total and the truncated amount, and the
                     // line editor works on previousRows.
-                    decimal adjusted = rateCalculator.CalculateLimit(total, amount);
+                    decimal adjusted = rateCalculator.urd(total, amount);
                     LineEditorForm lineEditor = new LineEditorForm(itemCode, unitCode, null, amount, documentName, batchCode, adjusted, previousRows);
                     lineEditor.ShowDialog();
                 }
@@ -178,16 +178,16 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             {
                 if (serial.Equals(string.Empty))
                 {
-                    total = rateCalculator.GetPrice(itemCode, customerLookUp.EditValue.ToString(), priceCode, quantity, categoryCombo.Text, Convert.ToDecimal(unitPriceEdit.EditValue));
+                    total = rateCalculator.urd(itemCode, customerLookUp.EditValue.ToString(), priceCode, quantity, categoryCombo.Text, Convert.ToDecimal(unitPriceEdit.EditValue));
                 }
                 else
                 {
-                    total = rateCalculator.CalculatePrice(itemCode, customerLookUp.EditValue.ToString(), priceCode, quantity, categoryCombo.Text, Convert.ToDecimal(unitPriceEdit.EditValue), serial);
+                    total = rateCalculator.urd(itemCode, customerLookUp.EditValue.ToString(), priceCode, quantity, categoryCombo.Text, Convert.ToDecimal(unitPriceEdit.EditValue), serial);
                 }
             }
             else if (kind.Equals(StringTable.ains(1114640298)))
             {
-                total = rateCalculator.GetCostPrice(itemCode, priceCode, categoryCombo.Text, Convert.ToDecimal(unitPriceEdit.EditValue));
+                total = rateCalculator.urf(itemCode, priceCode, categoryCombo.Text, Convert.ToDecimal(unitPriceEdit.EditValue));
             }
             total = Math.Round(total, AppSettings.PriceRoundingDecimals);
             gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), total);
@@ -196,9 +196,9 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             string costFlag = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)));
             // The cost recalculation and the per-store value run after the total for every kind,
             // including kinds whose total stayed 0.
-            decimal averageCost = rateCalculator.CalculateDiscountAmount(price, netCost, costFlag);
+            decimal averageCost = rateCalculator.ure(price, netCost, costFlag);
             gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), averageCost);
-            decimal maxPerStore = rateCalculator.ConvertToBaseQuantity(itemCode, priceCode, decimal.One);
+            decimal maxPerStore = rateCalculator.urd(itemCode, priceCode, decimal.One);
             gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), maxPerStore);
             return;
         }
@@ -366,7 +366,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                         // For the first kind, a quantity of 1 is checked against the looked-up
                         // item before the code is accepted. If the check fails, the cell stays
                         // invalid.
-                        if (kind.Equals(StringTable.ains(1114639730)) && !rateCalculator.CheckStock(detailPanel.aumi(), decimal.One, detailPanel.eie(), methodEdit.Text, detailPanel.eil(), editMode, quantity))
+                        if (kind.Equals(StringTable.ains(1114639730)) && !rateCalculator.urd(detailPanel.aumi(), decimal.One, detailPanel.eie(), methodEdit.Text, detailPanel.eil(), editMode, quantity))
                         {
                             SendKeys.Send(StringTable.ains(1114641750));
                             e.Valid = false;
@@ -416,7 +416,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                     detailPanel.eil(supplierCode);
                     currentRecord.eif(rateText);
                     currentRecord.eig(categoryCode);
-                    if (kind.Equals(StringTable.ains(1114639730)) && !rateCalculator.CheckStock(detailPanel.aumi(), decimal.One, detailPanel.eie(), methodEdit.Text, detailPanel.eil(), editMode, quantity))
+                    if (kind.Equals(StringTable.ains(1114639730)) && !rateCalculator.urd(detailPanel.aumi(), decimal.One, detailPanel.eie(), methodEdit.Text, detailPanel.eil(), editMode, quantity))
                     {
                         SendKeys.Send(StringTable.ains(1114641750));
                         e.Valid = false;
@@ -461,7 +461,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 detailPanel.eil(supplierCode);
                 currentRecord.eif(rateText);
                 currentRecord.eig(categoryCode);
-                if (kind.Equals(StringTable.ains(1114639730)) && !rateCalculator.CheckStock(detailPanel.aumi(), decimal.One, detailPanel.eie(), methodEdit.Text, detailPanel.eil(), editMode, quantity))
+                if (kind.Equals(StringTable.ains(1114639730)) && !rateCalculator.urd(detailPanel.aumi(), decimal.One, detailPanel.eie(), methodEdit.Text, detailPanel.eil(), editMode, quantity))
                 {
                     SendKeys.Send(StringTable.ains(1114641750));
                     e.Valid = false;
@@ -481,7 +481,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         {
             // The new quantity is checked only for the first kind, and only when a value was
             // entered.
-            if (e.Value != null && kind.Equals(StringTable.ains(1114639730)) && !rateCalculator.CheckStock(detailPanel.aumi(), Convert.ToDecimal(e.Value), detailPanel.eie(), methodEdit.Text, detailPanel.eil(), editMode, quantity))
+            if (e.Value != null && kind.Equals(StringTable.ains(1114639730)) && !rateCalculator.urd(detailPanel.aumi(), Convert.ToDecimal(e.Value), detailPanel.eie(), methodEdit.Text, detailPanel.eil(), editMode, quantity))
             {
                 SendKeys.Send(StringTable.ains(1114641750));
                 e.Valid = false;

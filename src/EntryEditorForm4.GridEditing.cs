@@ -64,9 +64,9 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
 
         // Quantity and price are converted to the item's base unit through amountCalculator before
         // being handed to the editor.
-        baseQuantity = this.amountCalculator.ConvertToBaseQuantity(itemCode, unit, quantity);
-        decimal conversion = this.amountCalculator.GetBaseUnitPrice(itemCode, unit);
-        decimal basePrice = this.amountCalculator.CalculateLimit(price, conversion);
+        baseQuantity = this.amountCalculator.urd(itemCode, unit, quantity);
+        decimal conversion = this.amountCalculator.urf(itemCode, unit);
+        decimal basePrice = this.amountCalculator.urd(price, conversion);
         LineEditorForm editor = new LineEditorForm(itemCode, lineKey, null, baseQuantity, this.currentMode, rowState, basePrice, this.itemTable);
         editor.ShowDialog();
         // When the editor reports a change, the form goes back to edit mode so the change can be
@@ -207,11 +207,11 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
             catch (Exception)
             {
             }
-            price = this.amountCalculator.GetCostPrice(itemCode, unit, this.categoryCombo.Text, Convert.ToDecimal(this.factorBox.EditValue));
+            price = this.amountCalculator.urf(itemCode, unit, this.categoryCombo.Text, Convert.ToDecimal(this.factorBox.EditValue));
             price = Math.Round(price, AppSettings.PriceRoundingDecimals);
-            total = this.amountCalculator.CalculateDiscountAmount(price, taxRate, (string)null);
+            total = this.amountCalculator.ure(price, taxRate, (string)null);
             total = Math.Round(total, AppSettings.PriceRoundingDecimals);
-            conversion = this.amountCalculator.GetCost(itemCode, unit, 1);
+            conversion = this.amountCalculator.urd(itemCode, unit, 1);
             lineKey = string.Empty;
             // These flags hold back the price and discount prompts while the row is being
             // filled here, including the price and the discount of 0 written below.
@@ -275,7 +275,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114676363), lotCode);
                 this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115415788), string.Empty);
                 // An existing row has its total recalculated here from the new quantity and price.
-                this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), this.amountCalculator.CalculateDiscountAmount(Math.Round(Math.Abs(quantity) * price, AppSettings.PriceRoundingDecimals), taxRate, (string)null));
+                this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), this.amountCalculator.ure(Math.Round(Math.Abs(quantity) * price, AppSettings.PriceRoundingDecimals), taxRate, (string)null));
             }
             this.comboBinder.FillRepositoryByQuery(this.categoryRepository, itemCode);
         }
@@ -311,7 +311,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                     this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
                 }
                 taxRate = Convert.ToDecimal(this.detailGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
-                total = this.amountCalculator.CalculateDiscountAmount(amount, taxRate, (string)null);
+                total = this.amountCalculator.ure(amount, taxRate, (string)null);
                 this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), total);
             }
             catch (Exception)
@@ -351,7 +351,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 }
                 this.hasChanges = false;
                 taxRate = Convert.ToDecimal(this.detailGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
-                total = this.amountCalculator.CalculateDiscountAmount(amount, taxRate, (string)null);
+                total = this.amountCalculator.ure(amount, taxRate, (string)null);
                 this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), total);
             }
             catch (Exception)
@@ -390,7 +390,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 }
                 this.isLoading = false;
                 taxRate = Convert.ToDecimal(this.detailGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
-                total = this.amountCalculator.CalculateDiscountAmount(amount, taxRate, (string)null);
+                total = this.amountCalculator.ure(amount, taxRate, (string)null);
                 this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), total);
             }
             catch (Exception)
@@ -405,7 +405,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 // than recomputed from price and quantity.
                 amount = Math.Round(Convert.ToDecimal(this.detailGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.PriceRoundingDecimals);
                 taxRate = Math.Abs(Convert.ToDecimal(newValue));
-                total = this.amountCalculator.CalculateDiscountAmount(amount, taxRate, (string)null);
+                total = this.amountCalculator.ure(amount, taxRate, (string)null);
                 this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), total);
                 if (!rowState.Equals(StringTable.ains(1114642196)))
                 {
@@ -463,7 +463,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
             this.hasChanges = true;
             this.isLoading = true;
             unit = e.Value.ToString();
-            price = this.amountCalculator.GetCostPrice(itemCode, unit, this.categoryCombo.Text, Convert.ToDecimal(this.factorBox.EditValue));
+            price = this.amountCalculator.urf(itemCode, unit, this.categoryCombo.Text, Convert.ToDecimal(this.factorBox.EditValue));
             price = Math.Round(price, AppSettings.PriceRoundingDecimals);
             this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
             this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372032), StringTable.ains(1114674954));
@@ -471,9 +471,9 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
             // price at this point.
             decimal amount = System.Convert.ToDecimal(this.detailGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
             decimal taxRate = System.Convert.ToDecimal(this.detailGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
-            decimal total = this.amountCalculator.CalculateDiscountAmount(amount, taxRate, (string)null);
+            decimal total = this.amountCalculator.ure(amount, taxRate, (string)null);
             this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), total);
-            decimal conversion = this.amountCalculator.GetCost(itemCode, unit, 1);
+            decimal conversion = this.amountCalculator.urd(itemCode, unit, 1);
             this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), conversion);
         }
         this.UpdateTotals();
@@ -526,7 +526,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 baseQuantity = conversion * quantity;
                 // urd is given the base quantity here, while OpenSelectedRecord passes a unit
                 // conversion factor in the same position.
-                decimal basePrice = this.amountCalculator.CalculateLimit(price, baseQuantity);
+                decimal basePrice = this.amountCalculator.urd(price, baseQuantity);
                 LineEditorForm editor = new LineEditorForm(itemCode, lineKey, null, baseQuantity, this.currentMode, rowState, basePrice, this.itemTable);
                 editor.ShowDialog();
             }
@@ -628,7 +628,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 if (this.distributionModeBox.Text.Equals(StringTable.ains(1115022791)))
                 {
                     string message = string.Empty;
-                    taxRate = this.amountCalculator.CalculateCommission(itemCode, out message);
+                    taxRate = this.amountCalculator.urd(itemCode, out message);
                     this.draftState.eif(taxRate);
                 }
                 else if (this.distributionModeBox.Text.Equals(StringTable.ains(1114841010)))

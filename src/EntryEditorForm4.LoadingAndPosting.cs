@@ -263,7 +263,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
             // adjustmentAmount keeps the stored total as loaded. currentTotal also adds whatever
             // CalculateTotal derives from the description text. For example, a stored 100 with CalculateTotal
             // returning 15 gives currentTotal 115 and adjustmentAmount 100.
-            this.currentTotal = this.amountCalculator.CalculateTotal(this.descriptionEdit.Text) + this.currentTotal;
+            this.currentTotal = this.amountCalculator.avgc(this.descriptionEdit.Text) + this.currentTotal;
             this.pendingAmount = ValueConverter.ToDecimal(dtable.Rows[0][StringTable.ains(1115473697)]);
 
             // Lines are loaded before ApplyModeState, so the mode state applies to a grid that is
@@ -363,7 +363,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 row[StringTable.ains(1114663320)] = ValueConverter.ToText(lineTable.Rows[index][StringTable.ains(1114663320)]);
                 row[StringTable.ains(1114676363)] = ValueConverter.ToText(lineTable.Rows[index][StringTable.ains(1114676363)]);
                 row[StringTable.ains(1115372032)] = StringTable.ains(1114674954);
-                row[StringTable.ains(1114833634)] = this.amountCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(lineTable.Rows[index][StringTable.ains(1114637804)]), ValueConverter.ToDecimal(lineTable.Rows[index][StringTable.ains(1114760759)]), (string)null);
+                row[StringTable.ains(1114833634)] = this.amountCalculator.ure(ValueConverter.ToDecimal(lineTable.Rows[index][StringTable.ains(1114637804)]), ValueConverter.ToDecimal(lineTable.Rows[index][StringTable.ains(1114760759)]), (string)null);
                 row[StringTable.ains(1115372093)] = ValueConverter.ToDecimal(lineTable.Rows[index][StringTable.ains(1115372093)]);
                 row[StringTable.ains(1114887458)] = ValueConverter.FromDbNull(lineTable.Rows[index][StringTable.ains(1114887458)]);
                 row[StringTable.ains(1114771203)] = ValueConverter.ToText(lineTable.Rows[index][StringTable.ains(1114771203)]);
@@ -472,7 +472,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 row[StringTable.ains(1115415788)] = ValueConverter.ToText(detailTable.Rows[index][StringTable.ains(1115415788)]);
                 row[StringTable.ains(1114663320)] = ValueConverter.ToText(detailTable.Rows[index][StringTable.ains(1114663320)]);
                 row[StringTable.ains(1114676363)] = ValueConverter.ToText(detailTable.Rows[index][StringTable.ains(1114676363)]);
-                row[StringTable.ains(1114833634)] = this.amountCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(detailTable.Rows[index][StringTable.ains(1114637804)]), ValueConverter.ToDecimal(detailTable.Rows[index][StringTable.ains(1114760759)]), (string)null);
+                row[StringTable.ains(1114833634)] = this.amountCalculator.ure(ValueConverter.ToDecimal(detailTable.Rows[index][StringTable.ains(1114637804)]), ValueConverter.ToDecimal(detailTable.Rows[index][StringTable.ains(1114760759)]), (string)null);
                 row[StringTable.ains(1115372093)] = ValueConverter.ToDecimal(detailTable.Rows[index][StringTable.ains(1115372093)]);
                 row[StringTable.ains(1114887458)] = ValueConverter.FromDbNull(detailTable.Rows[index][StringTable.ains(1114887458)]);
                 row[StringTable.ains(1114771203)] = ValueConverter.ToText(detailTable.Rows[index][StringTable.ains(1114771203)]);
@@ -522,7 +522,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
 
             // The price depends on item, unit, category text and factor. Convert.ToDecimal of a
             // null factor gives 0.
-            price = this.amountCalculator.GetCostPrice(kd_brg, kd_satuan, this.categoryCombo.Text, System.Convert.ToDecimal(this.factorBox.EditValue));
+            price = this.amountCalculator.urf(kd_brg, kd_satuan, this.categoryCombo.Text, System.Convert.ToDecimal(this.factorBox.EditValue));
             price = System.Math.Round(price, AppSettings.PriceRoundingDecimals);
 
             row[StringTable.ains(1114663786)] = price;
@@ -557,10 +557,10 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
 
             if (this.distributionModeBox.Text.Equals(StringTable.ains(1115022791)))
             {
-                price = this.amountCalculator.CalculateCommission(kd_brg, out priceNote);
+                price = this.amountCalculator.urd(kd_brg, out priceNote);
 
                 subtotal = ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]);
-                result = this.amountCalculator.CalculateDiscountAmount(subtotal, price, (string)null);
+                result = this.amountCalculator.ure(subtotal, price, (string)null);
 
                 row[StringTable.ains(1114760759)] = price;
                 row[StringTable.ains(1114833634)] = result;
@@ -631,7 +631,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
         // A non-zero result from the posting-mode check aborts the save silently.
         if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.PERUSAHAAN)
         {
-            if (this.amountCalculator.CheckItemUsage(string.Empty, documentNo, this.currentMode, string.Empty) != 0)
+            if (this.amountCalculator.ure(string.Empty, documentNo, this.currentMode, string.Empty) != 0)
             {
                 return;
             }
@@ -792,7 +792,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
         {
             if (this.currentMode.Equals(DocumentTypes.EntryEditor4First) || this.currentMode.Equals(DocumentTypes.EntryEditor4FirstAlt))
             {
-                this.amountCalculator.PostBalance(ValueConverter.ToText(row[StringTable.ains(1115374021)]),
+                this.amountCalculator.urd(ValueConverter.ToText(row[StringTable.ains(1115374021)]),
                                         ValueConverter.ToText(row[StringTable.ains(1115097335)]),
                                         ValueConverter.ToText(row[StringTable.ains(1114663214)]),
                                         ValueConverter.ToDecimal(row[StringTable.ains(1115374067)]),
@@ -813,7 +813,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
 
             if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.PERUSAHAAN)
             {
-                this.amountCalculator.PostBalance(ValueConverter.ToText(row[StringTable.ains(1114663214)]),
+                this.amountCalculator.urd(ValueConverter.ToText(row[StringTable.ains(1114663214)]),
                                         this.paymentMode,
                                         ValueConverter.ToText(row[StringTable.ains(1114663403)]),
                                         decimal.MinusOne * ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]),
@@ -829,7 +829,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 // 100.
                 decimal netAmount =
                     ValueConverter.ToDecimal(row[StringTable.ains(1114666594)])
-                    - this.amountCalculator.CalculateDiscountAmount(
+                    - this.amountCalculator.urd(
                     ValueConverter.ToDecimal(row[StringTable.ains(1114666594)]),
                     ValueConverter.ToDecimal(row[StringTable.ains(1114887345)]),
                     (string)null);
@@ -925,12 +925,12 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
         }
 
         // A non-zero result from the posting-mode check cancels the delete silently.
-        if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.PERUSAHAAN && this.amountCalculator.CheckItemUsage(strRowNomorIndeks, documentNo, this.currentMode, string.Empty) != 0)
+        if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.PERUSAHAAN && this.amountCalculator.ure(strRowNomorIndeks, documentNo, this.currentMode, string.Empty) != 0)
         {
             return;
         }
 
-        if (this.documentNumber.Trim().ToUpper() != StringTable.ains(1114698587) && this.amountCalculator.CheckItemUsage(documentNo, strRowNomorFisik, strRowNomorIndeks, this.currentMode) == 2)
+        if (this.documentNumber.Trim().ToUpper() != StringTable.ains(1114698587) && this.amountCalculator.urg(documentNo, strRowNomorFisik, strRowNomorIndeks, this.currentMode) == 2)
         {
             System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115374050), strRowNomorFisik), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             return;

@@ -301,7 +301,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
                 {
                     amountCalculator.urd(postingKey, entryNumber, entryDate, currentMode, categoryComboEdit.Text, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), unitPrice, firstExtra, secondExtra, lineFactor, ref query);
-                    amountCalculator.PostBalance(itemCode, categoryComboEdit.Text, unitCode, quantity, lineFactor, lineMode, false, ref query);
+                    amountCalculator.urd(itemCode, categoryComboEdit.Text, unitCode, quantity, lineFactor, lineMode, false, ref query);
                 }
                 else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Extended)
                 {
@@ -555,7 +555,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                         string removedMode = ValueConverter.ToText(savedRow[StringTable.ains(1114682231)]);
                         if (currentMode.Equals(DocumentTypes.EntryEditor4First) || currentMode.Equals(DocumentTypes.EntryEditor4FirstAlt))
                         {
-                            amountCalculator.PostBalance(ValueConverter.ToText(removedRow[StringTable.ains(1115372050)]), descriptionEdit.Text, ValueConverter.ToText(savedRow[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(removedRow[StringTable.ains(1115372148)]), removedQuantity, decimal.Zero, ref editQuery);
+                            amountCalculator.urd(ValueConverter.ToText(removedRow[StringTable.ains(1115372050)]), descriptionEdit.Text, ValueConverter.ToText(savedRow[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(removedRow[StringTable.ains(1115372148)]), removedQuantity, decimal.Zero, ref editQuery);
                         }
                         else if (currentMode.Equals(DocumentTypes.EntryEditor4Second) || currentMode.Equals(DocumentTypes.EntryEditor4SecondAlt))
                         {
@@ -568,14 +568,14 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                             // The saved quantity is multiplied by -1, so this call takes back the
                             // stock the removed line had added. For example, a saved quantity of 4
                             // is posted as -4.
-                            amountCalculator.PostBalance(ValueConverter.ToText(savedRow[StringTable.ains(1114663675)]), paymentMode, ValueConverter.ToText(savedRow[StringTable.ains(1114663655)]), decimal.MinusOne * ValueConverter.ToDecimal(savedRow[StringTable.ains(1114698715)]), ValueConverter.ToDecimal(savedRow[StringTable.ains(1114959212)]), removedMode, false, ref editQuery);
+                            amountCalculator.urd(ValueConverter.ToText(savedRow[StringTable.ains(1114663675)]), paymentMode, ValueConverter.ToText(savedRow[StringTable.ains(1114663655)]), decimal.MinusOne * ValueConverter.ToDecimal(savedRow[StringTable.ains(1114698715)]), ValueConverter.ToDecimal(savedRow[StringTable.ains(1114959212)]), removedMode, false, ref editQuery);
                             amountCalculator.QueuePostingByKind(savedKey, entryNumber, currentMode, PriceCalculator3.PostingKind.Reverse, ref editQuery);
                         }
                         else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Extended)
                         {
                             // The net price is the stored price minus the amount calculated from
                             // it and the second stored value.
-                            decimal netPrice = ValueConverter.ToDecimal(savedRow[StringTable.ains(1114666594)]) - amountCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(savedRow[StringTable.ains(1114666594)]), ValueConverter.ToDecimal(savedRow[StringTable.ains(1114887345)]), (string)null);
+                            decimal netPrice = ValueConverter.ToDecimal(savedRow[StringTable.ains(1114666594)]) - amountCalculator.urd(ValueConverter.ToDecimal(savedRow[StringTable.ains(1114666594)]), ValueConverter.ToDecimal(savedRow[StringTable.ains(1114887345)]), (string)null);
                             decimal discount = ValueConverter.ToDecimal(savedRow[StringTable.ains(1114887407)]);
                             string warehouse = ValueConverter.ToText(savedRow[StringTable.ains(1114663403)]);
                             string reference = ValueConverter.ToText(savedRow[StringTable.ains(1114663214)]);
@@ -675,9 +675,9 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                         }
                         else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Extended)
                         {
-                            decimal oldNetPrice = ValueConverter.ToDecimal(previousRow[StringTable.ains(1114663786)]) - amountCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(previousRow[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(previousRow[StringTable.ains(1114760759)]), (string)null);
+                            decimal oldNetPrice = ValueConverter.ToDecimal(previousRow[StringTable.ains(1114663786)]) - amountCalculator.urd(ValueConverter.ToDecimal(previousRow[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(previousRow[StringTable.ains(1114760759)]), (string)null);
                             decimal oldDiscount = ValueConverter.ToDecimal(previousRow[StringTable.ains(1114887407)]);
-                            decimal newNetPrice = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]) - amountCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]), (string)null);
+                            decimal newNetPrice = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]) - amountCalculator.urd(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]), (string)null);
                             decimal newDiscount = ValueConverter.ToDecimal(row[StringTable.ains(1114887407)]);
                             amountCalculator.urd(lineKey, entryNumber, newItemCode, paymentMode, oldQuantity, oldUnit, oldNetPrice, oldDiscount, categoryComboEdit.Text, newQuantity, newUnit, newNetPrice, newDiscount, ref editQuery);
                         }
@@ -694,7 +694,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                         string rowKey = ValueConverter.ToText(row[StringTable.ains(1114679833)]);
                         // The factor for an added row is looked up from its item and unit instead
                         // of being read from the grid.
-                        decimal itemFactor = amountCalculator.GetCostPrice(itemCode, unitCode, decimal.One, ref editQuery);
+                        decimal itemFactor = amountCalculator.urd(itemCode, unitCode, decimal.One, ref editQuery);
                         decimal conversion = ValueConverter.ToDecimal(row[StringTable.ains(1115524478)]);
                         decimal lineAmount = default(decimal);
                         decimal lineTotal = default(decimal);
@@ -769,9 +769,9 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                         }
                         else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Extended)
                         {
-                            decimal oldNetPrice = ValueConverter.ToDecimal(previousRow[StringTable.ains(1114663786)]) - amountCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(previousRow[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(previousRow[StringTable.ains(1114760759)]), (string)null);
+                            decimal oldNetPrice = ValueConverter.ToDecimal(previousRow[StringTable.ains(1114663786)]) - amountCalculator.urd(ValueConverter.ToDecimal(previousRow[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(previousRow[StringTable.ains(1114760759)]), (string)null);
                             decimal oldDiscount = ValueConverter.ToDecimal(previousRow[StringTable.ains(1114887407)]);
-                            decimal newNetPrice = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]) - amountCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]), (string)null);
+                            decimal newNetPrice = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]) - amountCalculator.urd(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]), (string)null);
                             decimal newDiscount = ValueConverter.ToDecimal(row[StringTable.ains(1114887407)]);
                             amountCalculator.urd(lineKey, entryNumber, newItemCode, paymentMode, oldQuantity, oldUnit, oldNetPrice, oldDiscount, categoryComboEdit.Text, newQuantity, newUnit, newNetPrice, newDiscount, ref editQuery);
                         }

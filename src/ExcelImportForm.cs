@@ -727,7 +727,7 @@ public sealed partial class ExcelImportForm : XtraForm
                 }
                 if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Summary)
                 {
-                    this.priceCalculator.PostEntry(referenceId, tableName, entryDate, this.periodCode, person, accountNo, amount, description, someThing, extraOne, extraTwo);
+                    this.priceCalculator.urd(referenceId, tableName, entryDate, this.periodCode, person, accountNo, amount, description, someThing, extraOne, extraTwo);
                 }
             }
             catch (DatabaseException ex)

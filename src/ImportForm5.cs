@@ -415,7 +415,7 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm {
 					// Without the permission the sheet has no price column, and the price comes
 					// from the calculator for this item and unit at a quantity of one. The unit is
 					// read before this line, so the lookup uses the sheet's unit.
-					price = priceCalculator.GetCostPrice(itemCode, unit, AppSettings.LocalCurrency, decimal.One);
+					price = priceCalculator.urf(itemCode, unit, AppSettings.LocalCurrency, decimal.One);
 
 					cell = sheet.GetRow(rowIndex).GetCell(7);
 					if (cell != null) {
@@ -773,7 +773,7 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm {
 
 					// Here the price is taken from the calculator after the other columns are
 					// read. Layouts 2 to 5 use a different calculator method from layout 1.
-					price = priceCalculator.GetCostPrice(itemCode, unit, AppSettings.LocalCurrency, decimal.One);
+					price = priceCalculator.urg(itemCode, unit, AppSettings.LocalCurrency, decimal.One);
 				}
 			} catch (Exception err) {
 				logText = logText + StringTable.ains(1114916787) + itemCode + StringTable.ains(1114916093) + err.Message + StringTable.ains(1114675397);
@@ -979,7 +979,7 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm {
 						value2 = Convert.ToDecimal(cell.NumericCellValue);
 					}
 				} else {
-					price = priceCalculator.GetCostPrice(itemCode, unit, AppSettings.LocalCurrency, decimal.One);
+					price = priceCalculator.urg(itemCode, unit, AppSettings.LocalCurrency, decimal.One);
 
 					cell = sheet.GetRow(rowIndex).GetCell(9);
 					if (cell != null) {
@@ -1250,7 +1250,7 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm {
 						value2 = Convert.ToDecimal(cell.NumericCellValue);
 					}
 				} else {
-					price = priceCalculator.GetCostPrice(itemCode, unit, AppSettings.LocalCurrency, decimal.One);
+					price = priceCalculator.urg(itemCode, unit, AppSettings.LocalCurrency, decimal.One);
 
 					cell = sheet.GetRow(rowIndex).GetCell(9);
 					if (cell != null) {
@@ -1571,7 +1571,7 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm {
 						value2 = Convert.ToDecimal(cell.NumericCellValue);
 					}
 				} else {
-					price = priceCalculator.GetCostPrice(itemCode, unit, AppSettings.LocalCurrency, decimal.One);
+					price = priceCalculator.urg(itemCode, unit, AppSettings.LocalCurrency, decimal.One);
 
 					cell = sheet.GetRow(rowIndex).GetCell(9);
 					if (cell != null) {

@@ -123,8 +123,8 @@ public sealed partial class InvoiceForm : XtraForm
             // The tax is based on the line total, as in the quantity, discount and tax-rate
             // branches.
             lineTotal = UiHelper.CalculateNetPrice(quantity, price, discount, discount2, discount3, discount4);
-            taxAmount = balanceCalculator.CalculateDiscountAmount(lineTotal, taxRate, taxCode);
-            unitConversion = balanceCalculator.ConvertToBaseQuantity(itemCode, unit, 1m);
+            taxAmount = balanceCalculator.ure(lineTotal, taxRate, taxCode);
+            unitConversion = balanceCalculator.urd(itemCode, unit, 1m);
             rowKey = string.Empty;
             // maxLineNumber is incremented before it goes into the key. Two lines created within
             // the same clock tick still get different keys.
@@ -203,7 +203,7 @@ public sealed partial class InvoiceForm : XtraForm
                     gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
                 }
                 taxRate = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
-                taxAmount = balanceCalculator.CalculateDiscountAmount(lineTotal, taxRate, taxCode);
+                taxAmount = balanceCalculator.ure(lineTotal, taxRate, taxCode);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), taxAmount);
             }
             catch (Exception) { }
@@ -239,7 +239,7 @@ public sealed partial class InvoiceForm : XtraForm
                         gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
                     }
                     taxRate = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
-                    taxAmount = balanceCalculator.CalculateDiscountAmount(lineTotal, taxRate, taxCode);
+                    taxAmount = balanceCalculator.ure(lineTotal, taxRate, taxCode);
                     gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), taxAmount);
                 }
                 catch (Exception) { }
@@ -254,7 +254,7 @@ public sealed partial class InvoiceForm : XtraForm
                     lineTotal = Math.Round(Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.PriceRoundingDecimals);
                     taxRate = Math.Abs(Convert.ToDecimal(newValue));
                     taxCode = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)));
-                    taxAmount = balanceCalculator.CalculateDiscountAmount(lineTotal, taxRate, taxCode);
+                    taxAmount = balanceCalculator.ure(lineTotal, taxRate, taxCode);
                     gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), taxAmount);
                     if (!rowStatus.Equals(StringTable.ains(1114642196)))
                     {
@@ -352,7 +352,7 @@ public sealed partial class InvoiceForm : XtraForm
             rowStatus = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114638846)));
             referenceKey = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1115346733)));
             infoText1 = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1115303027)));
-            balanceCalculator.GetCostPrice(rowKey, unit, taxCombo.Text, Convert.ToDecimal(netAmountEdit.EditValue));
+            balanceCalculator.urf(rowKey, unit, taxCombo.Text, Convert.ToDecimal(netAmountEdit.EditValue));
             unitConversion = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1115372093)));
         }
         catch (Exception)
@@ -440,7 +440,7 @@ public sealed partial class InvoiceForm : XtraForm
             unit = e.Value.ToString();
             // The price is derived from the stored base price and base unit, not from the current
             // price. Switching units back and forth therefore does not compound.
-            price = balanceCalculator.GetCostPrice(itemCode, baseUnit, unit, basePrice);
+            price = balanceCalculator.ure(itemCode, baseUnit, unit, basePrice);
             price = Math.Round(price, AppSettings.PriceRoundingDecimals);
             gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
             // The line total is recomputed from the new price, and the tax is based on it.
@@ -450,9 +450,9 @@ public sealed partial class InvoiceForm : XtraForm
             gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), lineTotal);
             decimal taxRate = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
             string taxCode = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)));
-            decimal taxAmount = balanceCalculator.CalculateDiscountAmount(lineTotal, taxRate, taxCode);
+            decimal taxAmount = balanceCalculator.ure(lineTotal, taxRate, taxCode);
             gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), taxAmount);
-            decimal unitConversion = balanceCalculator.ConvertToBaseQuantity(itemCode, unit, 1m);
+            decimal unitConversion = balanceCalculator.urd(itemCode, unit, 1m);
             gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), unitConversion);
         }
     }

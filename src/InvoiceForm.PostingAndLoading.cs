@@ -86,7 +86,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                 // For the first two entry types, the amount posted comes from
                 // balanceCalculator.uri, not from the row's own amount column; the row supplies
                 // only the account.
-                postedAmount = this.balanceCalculator.GetAccountAmount(documentCode, this.taxCombo.Text, Convert.ToDecimal(this.netAmountEdit.EditValue), lineAccount, entryType, ref writer);
+                postedAmount = this.balanceCalculator.uri(documentCode, this.taxCombo.Text, Convert.ToDecimal(this.netAmountEdit.EditValue), lineAccount, entryType, ref writer);
 
                 // Only a positive computed amount produces a journal line; zero or negative
                 // results are skipped, but for the first entry type they still reach
@@ -144,7 +144,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 
                         // The tax is computed from the already discounted amount, so the discount
                         // has to be applied before this call.
-                        taxAmount = this.balanceCalculator.CalculateDiscountAmount(lineAmount, importTaxRate, taxCode);
+                        taxAmount = this.balanceCalculator.ure(lineAmount, importTaxRate, taxCode);
 
                         lineAmount = Math.Round(lineAmount, AppSettings.PriceRoundingDecimals);
 
@@ -898,7 +898,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                 // edited value later.
                 row[StringTable.ains(1115303243)] = ValueConverter.ToDecimal(table.Rows[index][StringTable.ains(1115303243)]);
                 row[StringTable.ains(1115303292)] = ValueConverter.ToDecimal(table.Rows[index][StringTable.ains(1115303243)]);
-                row[StringTable.ains(1114833634)] = this.balanceCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(table.Rows[index][StringTable.ains(1114637804)]), ValueConverter.ToDecimal(table.Rows[index][StringTable.ains(1114760759)]), ValueConverter.ToText(table.Rows[index][StringTable.ains(1114773093)]));
+                row[StringTable.ains(1114833634)] = this.balanceCalculator.ure(ValueConverter.ToDecimal(table.Rows[index][StringTable.ains(1114637804)]), ValueConverter.ToDecimal(table.Rows[index][StringTable.ains(1114760759)]), ValueConverter.ToText(table.Rows[index][StringTable.ains(1114773093)]));
                 row[StringTable.ains(1115372093)] = ValueConverter.ToDecimal(table.Rows[index][StringTable.ains(1115372093)]);
                 row[StringTable.ains(1114887458)] = ValueConverter.FromDbNull(table.Rows[index][StringTable.ains(1114887458)]);
 

@@ -474,7 +474,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                 var lineDiscount = discountPercent / 100 * lineAmount;
                 lineAmount = lineAmount - System.Math.Round(lineDiscount, AppSettings.PriceRoundingDecimals);
             }
-            lineTax = balanceCalculator.CalculateDiscountAmount(lineAmount, lineRate, ValueConverter.ToText(xrow[StringTable.ains(1114887174)]));
+            lineTax = balanceCalculator.ure(lineAmount, lineRate, ValueConverter.ToText(xrow[StringTable.ains(1114887174)]));
             lineTaxTotal = lineTaxTotal + lineTax;
             lineCount++;
         }

@@ -79,20 +79,14 @@ public sealed class InvoiceSaver : ValueDialogBase
         return table;
     }
 
-    public void ssh(string code) { this.partnerCode = code ?? string.Empty; }
-    public void ssf(string account) { this.accountCode = account ?? string.Empty; }
-    public void ssi(string tax) { this.taxCode = tax ?? string.Empty; }
-    public void ssf(decimal value) { this.amount = value; }
-    public void ssg(string text) { this.note = text ?? string.Empty; }
-
-    public void SetCode(string code) { ssh(code); }
-    public void SetAccount(string account) { ssf(account); }
-    public void SetTaxCode(string tax) { ssi(tax); }
-    public void SetAmount(decimal value) { ssf(value); }
-    public void SetNote(string text) { ssg(text); }
+    public void SetCode(string code) { this.partnerCode = code ?? string.Empty; }
+    public void SetAccount(string account) { this.accountCode = account ?? string.Empty; }
+    public void SetTaxCode(string tax) { this.taxCode = tax ?? string.Empty; }
+    public void SetAmount(decimal value) { this.amount = value; }
+    public void SetNote(string text) { this.note = text ?? string.Empty; }
 
     /// <summary>Shows the window with the new line; 1 saved, 3 cleared, 0 closed.</summary>
-    public int avcc()
+    public int ShowAndGetResult()
     {
         this.result = 0;
         if (this.workTable.Columns.Contains(AmountColumn))
@@ -113,15 +107,11 @@ public sealed class InvoiceSaver : ValueDialogBase
         return this.result;
     }
 
-    public int ShowAndGetResult() { return avcc(); }
-
     /// <summary>The lines as the window left them.</summary>
-    public DataTable avcb()
+    public DataTable GetDetailTable()
     {
         return this.lines;
     }
-
-    public DataTable GetDetailTable() { return avcb(); }
 
     private static void SetIf(DataRow row, string column, object value)
     {

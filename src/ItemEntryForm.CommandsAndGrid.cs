@@ -40,7 +40,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 priceCalculator.ure(paymentId, documentId, ValueConverter.ToText(dr[StringTable.ains(1115295113)]),
                            ValueConverter.ToText(dr[StringTable.ains(1114663214)]), ref writer);
 
-                priceCalculator.PostBalance( ValueConverter.ToText(dr[StringTable.ains(1114663214)]),
+                priceCalculator.urd( ValueConverter.ToText(dr[StringTable.ains(1114663214)]),
                           this.previousStatus, ValueConverter.ToText(dr[StringTable.ains(1114663403)]),
                           ValueConverter.ToDecimal(dr[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(dr[StringTable.ains(1114959212)]), ValueConverter.ToText(dr[StringTable.ains(1114682231)]), true, ref writer);
             }
@@ -408,9 +408,9 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
             stdCost = System.Math.Round(stdCost, AppSettings.PriceRoundingDecimals );
 
             // check discount
-            discountMax = priceCalculator.CalculateDiscountAmount(stdCost, vat, vId);
+            discountMax = priceCalculator.ure(stdCost, vat, vId);
 
-            decimal keyVatRate = priceCalculator.ConvertToBaseQuantity(skuId, barcode, decimal.One);
+            decimal keyVatRate = priceCalculator.urd(skuId, barcode, decimal.One);
 
             string skuLine = string.Empty;
 
@@ -501,7 +501,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
 
                 // The limit is recalculated from the new total so it never lags behind a price,
                 // quantity or discount change.
-                decimal newDis = priceCalculator.CalculateDiscountAmount(discountPrice, rate, vCode);
+                decimal newDis = priceCalculator.ure(discountPrice, rate, vCode);
 
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), newDis);
             }
@@ -530,7 +530,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 string vCode = this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)).ToString();
                 decimal rate = System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
 
-                decimal newDis = priceCalculator.CalculateDiscountAmount(discountPrice, rate, vCode);
+                decimal newDis = priceCalculator.ure(discountPrice, rate, vCode);
 
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), newDis);
             }
@@ -560,7 +560,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 string vCode = this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)).ToString();
                 decimal rate = System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
 
-                decimal newDis = priceCalculator.CalculateDiscountAmount(discountPrice, rate, vCode);
+                decimal newDis = priceCalculator.ure(discountPrice, rate, vCode);
 
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), newDis);
 
@@ -579,7 +579,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 decimal discountAmount = System.Math.Abs(System.Convert.ToDecimal(val));
                 string vCode = this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)).ToString();
 
-                decimal newDis = priceCalculator.CalculateDiscountAmount(lineTotal, discountAmount, vCode);
+                decimal newDis = priceCalculator.ure(lineTotal, discountAmount, vCode);
 
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), newDis);
 

@@ -516,7 +516,7 @@ public sealed partial class ItemEntryForm : XtraForm
         row[StringTable.ains(1115415788)] = (object) ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1115415788)]);
         row[StringTable.ains(1114663320)] = (object) ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1114663320)]);
         row[StringTable.ains(1114676363)] = (object) ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1114676363)]);
-        row[StringTable.ains(1114833634)] = (object) this.priceCalculator.CalculateDiscountAmount(ValueConverter.ToDecimal(dataTable.Rows[index][StringTable.ains(1114637804)]), ValueConverter.ToDecimal(dataTable.Rows[index][StringTable.ains(1114760759)]), ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1114773093)]));
+        row[StringTable.ains(1114833634)] = (object) this.priceCalculator.ure(ValueConverter.ToDecimal(dataTable.Rows[index][StringTable.ains(1114637804)]), ValueConverter.ToDecimal(dataTable.Rows[index][StringTable.ains(1114760759)]), ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1114773093)]));
         row[StringTable.ains(1115346733)] = (object) ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1115295113)]);
         row[StringTable.ains(1115303027)] = (object) ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1115378684)]);
         row[StringTable.ains(1115372093)] = (object) ValueConverter.ToDecimal(dataTable.Rows[index][StringTable.ains(1115372093)]);
@@ -535,7 +535,7 @@ public sealed partial class ItemEntryForm : XtraForm
         row[StringTable.ains(1115379596)] = (object) num4;
         Decimal num7 = ValueConverter.ToDecimal(dataTable.Rows[index][StringTable.ains(1114663786)]);
         decimal num8 = ValueConverter.ToDecimal(dataTable.Rows[index][StringTable.ains(1114698715)]);
-        num6 = this.priceCalculator.GetCostPrice(ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1114663675)]), str, ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1114663655)]), num4);
+        num6 = this.priceCalculator.urd(ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1114663675)]), str, ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1114663655)]), num4);
         num5 = ValueConverter.ToDecimal(dataTable.Rows[index][StringTable.ains(1114760780)]);
         num1 = new Decimal();
         // The stored price is compared after rounding to AppSettings.PriceRoundingDecimals decimals. Only a real
@@ -683,7 +683,7 @@ public sealed partial class ItemEntryForm : XtraForm
       dataRow.BeginEdit();
       str1 = ValueConverter.ToText(dataRow[StringTable.ains(1114663675)]);
       str2 = ValueConverter.ToText(dataRow[StringTable.ains(1114663655)]);
-      num = this.priceCalculator.GetCostPrice(str1, str2, ((Control) this.modeCombo).Text, Convert.ToDecimal(this.amountEdit.EditValue));
+      num = this.priceCalculator.urf(str1, str2, ((Control) this.modeCombo).Text, Convert.ToDecimal(this.amountEdit.EditValue));
       num = Math.Round(num, AppSettings.PriceRoundingDecimals);
       dataRow[StringTable.ains(1114663786)] = (object) num;
       // Uses the same formula as LoadItems: round((price − disc% × price) × quantity). For

@@ -675,7 +675,7 @@ public sealed class LedgerEntryForm2 : XtraForm
 				// For the payment type checked here, only the change against the loaded total is
 				// tested. For example, a receipt loaded at 1000 and raised to 1200 is checked for
 				// 200. When the check fails, saving stops.
-				if (amountsChanged.Equals(true) && paymentTypeCombo.Text.Equals(StringTable.ains(1115077510)) && !priceCalculator.CheckCredit(customerLookUp.EditValue.ToString(), Convert.ToDecimal(totalPaidEdit.EditValue) - originalTotal, branchEdit.EditValue.ToString(), true))
+				if (amountsChanged.Equals(true) && paymentTypeCombo.Text.Equals(StringTable.ains(1115077510)) && !priceCalculator.urd(customerLookUp.EditValue.ToString(), Convert.ToDecimal(totalPaidEdit.EditValue) - originalTotal, branchEdit.EditValue.ToString(), true))
 				{
 					return;
 				}

@@ -362,7 +362,7 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
             {
                 // Multiplying by -1 turns the stored quantity into a reversal. For example, 5
                 // becomes -5.
-                stockCalculator.PostBalance(itemCode, warehouse, unit, decimal.MinusOne * quantity, conversion, source, false, ref writer);
+                stockCalculator.urd(itemCode, warehouse, unit, decimal.MinusOne * quantity, conversion, source, false, ref writer);
                 stockCalculator.QueuePostingByKind(key, documentNumber, documentType, PriceCalculator3.PostingKind.Detail, ref writer);
             }
             else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Deferred)
@@ -461,7 +461,7 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
                 decimal discountAmount = default(decimal);
                 if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Immediate)
                 {
-                    stockCalculator.PostBalance(itemCode, warehouse, unit, quantity, conversion, source, false, ref writer);
+                    stockCalculator.urd(itemCode, warehouse, unit, quantity, conversion, source, false, ref writer);
                     stockCalculator.urd(key, documentNumber, period, documentType, warehouse, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), price, discount, discountAmount, conversion, ref writer);
                 }
                 else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Deferred)
@@ -885,7 +885,7 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
                 // to 1, so a loaded line never has a conversion of zero or less.
                 if (conversion <= decimal.Zero)
                 {
-                    conversion = stockCalculator.ConvertToBaseQuantity(ValueConverter.ToText(source[StringTable.ains(1114663675)]), ValueConverter.ToText(source[StringTable.ains(1114663655)]), decimal.One);
+                    conversion = stockCalculator.urd(ValueConverter.ToText(source[StringTable.ains(1114663675)]), ValueConverter.ToText(source[StringTable.ains(1114663655)]), decimal.One);
                     if (conversion <= decimal.Zero)
                     {
                         conversion = decimal.One;
@@ -941,7 +941,7 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
     {
         string documentNumber = GetDocumentNumber();
         // A nonzero result from this check stops the delete silently, even when confirm is true.
-        if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Immediate && stockCalculator.CheckItemUsage(string.Empty, documentNumber, documentType, string.Empty) != 0)
+        if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Immediate && stockCalculator.ure(string.Empty, documentNumber, documentType, string.Empty) != 0)
         {
             return;
         }
@@ -1038,7 +1038,7 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
         {
             if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Immediate)
             {
-                stockCalculator.PostBalance(ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToText(row[StringTable.ains(1114749296)]), ValueConverter.ToText(row[StringTable.ains(1114663403)]), decimal.MinusOne * ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]), ValueConverter.ToText(row[StringTable.ains(1115389434)]), false, ref writer);
+                stockCalculator.urd(ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToText(row[StringTable.ains(1114749296)]), ValueConverter.ToText(row[StringTable.ains(1114663403)]), decimal.MinusOne * ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]), ValueConverter.ToText(row[StringTable.ains(1115389434)]), false, ref writer);
             }
             else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Deferred)
             {
@@ -1124,12 +1124,12 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
         // Lines with the new status were never saved, so they skip the posting checks.
         if (!status.Equals(StringTable.ains(1114642196)))
         {
-            if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Immediate && stockCalculator.CheckItemUsage(key, documentNumber, documentType, string.Empty) != 0)
+            if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Immediate && stockCalculator.ure(key, documentNumber, documentType, string.Empty) != 0)
             {
                 return;
             }
             // A result of 2 blocks removal of this line.
-            if (stockCalculator.CheckItemUsage(documentNumber, itemCode, key, documentType) == 2)
+            if (stockCalculator.urg(documentNumber, itemCode, key, documentType) == 2)
             {
                 System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115374050), itemCode), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                 return;
@@ -1191,7 +1191,7 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
         }
         // Serials are counted in base units. For example, 2 units with a conversion of 6 give 12.
         decimal baseQuantity = conversion * quantity;
-        decimal unitCost = stockCalculator.CalculateLimit(price, baseQuantity);
+        decimal unitCost = stockCalculator.urd(price, baseQuantity);
         LineEditorForm editor = new LineEditorForm(itemCode, key, null, baseQuantity, documentType, status, unitCost, serialTable);
         editor.ShowDialog();
         if (editor.HasChanges())
@@ -1287,9 +1287,9 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
             catch (System.Exception)
             {
             }
-            price = stockCalculator.GetCostPrice(itemCode, unit, AppSettings.LocalCurrency, decimal.One);
+            price = stockCalculator.urf(itemCode, unit, AppSettings.LocalCurrency, decimal.One);
             price = System.Math.Round(price, AppSettings.PriceRoundingDecimals);
-            conversion = stockCalculator.ConvertToBaseQuantity(itemCode, unit, decimal.One);
+            conversion = stockCalculator.urd(itemCode, unit, decimal.One);
             // A line number of zero or less marks a row that has not been numbered yet. It gets a
             // fresh key, a line number and default values.
             if (lineNumber <= 0)
@@ -1401,9 +1401,9 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
         if (fieldName.Equals(StringTable.ains(1114663655)))
         {
             unit = e.Value.ToString();
-            price = stockCalculator.GetCostPrice(itemCode, unit, AppSettings.LocalCurrency, decimal.One);
+            price = stockCalculator.urf(itemCode, unit, AppSettings.LocalCurrency, decimal.One);
             gridViewDetail.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
-            decimal conversion = stockCalculator.ConvertToBaseQuantity(itemCode, unit, decimal.One);
+            decimal conversion = stockCalculator.urd(itemCode, unit, decimal.One);
             gridViewDetail.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), conversion);
         }
     }
@@ -1444,7 +1444,7 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
             if (isNewRow)
             {
                 decimal baseQuantity = conversion * quantity;
-                decimal unitCost = stockCalculator.CalculateLimit(price, baseQuantity);
+                decimal unitCost = stockCalculator.urd(price, baseQuantity);
                 LineEditorForm editor = new LineEditorForm(itemCode, key, null, baseQuantity, documentType, status, unitCost, serialTable);
                 editor.ShowDialog();
             }
@@ -1839,7 +1839,7 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
                 decimal conversion = ValueConverter.ToDecimal(source[StringTable.ains(1115372093)]);
                 if (conversion <= decimal.Zero)
                 {
-                    conversion = stockCalculator.ConvertToBaseQuantity(ValueConverter.ToText(source[StringTable.ains(1114663675)]), ValueConverter.ToText(source[StringTable.ains(1114663655)]), decimal.One);
+                    conversion = stockCalculator.urd(ValueConverter.ToText(source[StringTable.ains(1114663675)]), ValueConverter.ToText(source[StringTable.ains(1114663655)]), decimal.One);
                     if (conversion <= decimal.Zero)
                     {
                         conversion = decimal.One;

@@ -61,6 +61,11 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
+    public void avgj(string text1, string lv_sKodeTipe, ref RecordWriter3 lp_query)
+    {
+        throw NotInSources();
+    }
+
     public bool CheckCredit(string text1, decimal money, string text3, bool flag4)
     {
         throw NotInSources();
@@ -506,6 +511,11 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
+    public string ure(string as_CoaCode)
+    {
+        throw NotInSources();
+    }
+
     public int ure(object roundedDiscount, object approvePercent, ref RecordWriter3 writer)
     {
         throw NotInSources();
@@ -521,6 +531,16 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
+    public string urf(string as_CoaCode)
+    {
+        throw NotInSources();
+    }
+
+    public decimal urf(string code, string unit)
+    {
+        throw NotInSources();
+    }
+
     public decimal RemovePaymentEntries(string documentNumber, string ownerCode, ref RecordWriter3 writer)
     {
         throw NotInSources();
@@ -531,12 +551,27 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
+    public decimal urh(string ls_Key, string text2, decimal amount3, string ls_AcCode, string as_Type, ref RecordWriter3 as_Writer)
+    {
+        throw NotInSources();
+    }
+
+    public string uri(string as_CoaCode)
+    {
+        throw NotInSources();
+    }
+
     public decimal uri(string key, string type, string text3, ref RecordWriter3 writer)
     {
         throw NotInSources();
     }
 
     public decimal RemoveDroppedEntry(string serial, string text2, string text3, string documentType, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void urj(string text1, string lv_sKodeTipe, string text3, ref RecordWriter3 lp_query)
     {
         throw NotInSources();
     }
@@ -656,6 +691,11 @@ internal class PriceCalculator3
         return DateTime.Today;
     }
 
+    public decimal urd(decimal price, decimal baseQuantity)
+    {
+        throw NotInSources();
+    }
+
     public void AddStockMovement(string sCode1, string sTodBarcode, string text3, string sUnitA, string sCode, decimal dBaseQtyA, string sProNo, ref RecordWriter3 sqlDb)
     {
         throw NotInSources();
@@ -707,6 +747,16 @@ internal class PriceCalculator3
     }
 
     public decimal CalculateCostValue(string newCode, string number, DateTime postDate, string currentMode, string lineMode, string text6, string unit, decimal amount8, string baseUnit, decimal newCost, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public decimal avgc(string text1)
+    {
+        throw NotInSources();
+    }
+
+    public decimal avgd(string text1)
     {
         throw NotInSources();
     }
@@ -1531,6 +1581,11 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
+    public decimal urf(string code, string text2, decimal amount3, string refNo, string sourceType, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
     public decimal urf(string lineNo, string docNo, string lineNo3, string docNo4, string itemCode, object quantity, string unitCode, ref RecordWriter3 writer)
     {
         throw NotInSources();
@@ -1551,7 +1606,37 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
+    public void urh(string documentCode, string text2, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void urh(string key, string documentName, string text3, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public decimal uri(string documentCode, string text2, decimal amount3, string account, string paymentType, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void urj(string barcode, string text2, string text3, string referenceID, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
     public void ReleaseBatch(string adga)
+    {
+        throw NotInSources();
+    }
+
+    public void urk(string tempItemKode, string defaultUnit, string text3, ref RecordWriter3 oDb)
+    {
+        throw NotInSources();
+    }
+
+    public void urm(string docNo, string text2, string documentName, string text4, ref RecordWriter3 writer)
     {
         throw NotInSources();
     }
@@ -1946,12 +2031,107 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
+    public void urf(string text1, string text2, string text3, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public decimal urf(string itemCode, string unitCode, string text3, decimal amount4)
+    {
+        throw NotInSources();
+    }
+
     public decimal urf(string lItemCode, string lCurrency, string text3, int number4)
     {
         throw NotInSources();
     }
 
+    public decimal ure(decimal amount1, decimal sql02, string sql23)
+    {
+        throw NotInSources();
+    }
+
+    public int ure(string text1, string localidref, string currencyCode, string text4)
+    {
+        throw NotInSources();
+    }
+
+    public void ure(string text1, string av, string text3, ref RecordWriter3 lp_query)
+    {
+        throw NotInSources();
+    }
+
     public decimal ure(string magiamgia, string tiengiamTongHd, out string ma_chietkhau)
+    {
+        throw NotInSources();
+    }
+
+    public decimal ure(string itemCode, string baseUnit, string unit, decimal basePrice)
+    {
+        throw NotInSources();
+    }
+
+    public int ure(string text1, string currentCode, bool flag3)
+    {
+        throw NotInSources();
+    }
+
+    public decimal urd(string itemCode, out string rateType)
+    {
+        throw NotInSources();
+    }
+
+    public decimal urd(string sql12, string sql15, decimal amount3)
+    {
+        throw NotInSources();
+    }
+
+    public decimal urd(string documentNumber, string text2, decimal amount3, string accountCode, string chargeType, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public decimal urd(string itemCode, string customer, string sizeCode, decimal quantity, string text5, decimal rate, string text7)
+    {
+        throw NotInSources();
+    }
+
+    public decimal urd(string itemCode, string customer, string sizeCode, decimal quantity, string text5, decimal rate)
+    {
+        throw NotInSources();
+    }
+
+    public bool urd(string itemCode, decimal quantity, string sizeCode, string text4, string measuringUnit, ValueConverter.EditMode dateMode, decimal amount7)
+    {
+        throw NotInSources();
+    }
+
+    public void urd(string goodsId, string modelId, out string goodsCode, out string goodsName, out string goodsSpec, out string goodsUnit)
+    {
+        throw NotInSources();
+    }
+
+    public void urd(string code, string text2, string text3, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void urd(string code, string number, string newUnit, string lineMode, string algy, decimal amount6, string oldBaseUnit, decimal existingCost, string text9, decimal amount10, string newBaseUnit, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void urd(string text1, string text2, string text3, decimal amount4, decimal amount5, decimal amount6, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public bool urd(string text1, decimal difference, string text3, bool flag4)
+    {
+        throw NotInSources();
+    }
+
+    public decimal urd(string itemCode, string unitName, int number3)
     {
         throw NotInSources();
     }
@@ -1971,7 +2151,27 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
+    public decimal urd(decimal lineAmount, decimal tientra, out decimal lineExtra, string text4)
+    {
+        throw NotInSources();
+    }
+
+    public int urd(string text1, string docNo, bool flag3)
+    {
+        throw NotInSources();
+    }
+
     public void urd(string documentNumber, ref RecordWriter3 c1)
+    {
+        throw NotInSources();
+    }
+
+    public void urd(string text1, string text2, string text3, decimal amount4, decimal amount5, int number6, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public decimal urd(string text1, string empNo, string text3, decimal num5)
     {
         throw NotInSources();
     }
@@ -1981,12 +2181,77 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
+    public void urd(string s2, decimal amount2, ref RecordWriter3 ms)
+    {
+        throw NotInSources();
+    }
+
+    public void urd(string text1, string text2, string text3, decimal amount4, string text5, decimal rate, ref RecordWriter3 insertWriter)
+    {
+        throw NotInSources();
+    }
+
+    public void urd(string itemCode, string text2, string unit, decimal quantity, decimal rate, string lineUser, bool flag7, ref RecordWriter3 updateWriter)
+    {
+        throw NotInSources();
+    }
+
+    public decimal urd(string itemCode, string unitCode, decimal amount3, ref RecordWriter3 editQuery)
+    {
+        throw NotInSources();
+    }
+
+    public void urd(string referenceId, string tableName, DateTime entryDate, string periodCode, string person, string accountNo, decimal amount, string description, decimal someThing, decimal extraOne, decimal extraTwo)
+    {
+        throw NotInSources();
+    }
+
+    public void urd(string ls_Key, string ls_SliNo, string as_GrName, string ls_Kind, string as_CoaCode, decimal amount6, string ls_Unit, ref RecordWriter3 trData)
+    {
+        throw NotInSources();
+    }
+
+    public int urd(string text1, bool flag2)
+    {
+        throw NotInSources();
+    }
+
+    public int urg(string localidref, string localkodebrg, string localsn, string companyCode)
+    {
+        throw NotInSources();
+    }
+
+    public void urg(string text1, string text2, string text3, ref RecordWriter3 lp_query)
+    {
+        throw NotInSources();
+    }
+
+    public decimal urg(string itemCode, string unit, string text3, decimal amount4)
+    {
+        throw NotInSources();
+    }
+
     public bool CheckAvailability(string text1, decimal amount2, string text3, string text4, string text5, ValueConverter.EditMode dateMode, decimal limitValue)
     {
         throw NotInSources();
     }
 
+    public decimal urd(decimal amount1, decimal amount2, string text3)
+    {
+        throw NotInSources();
+    }
+
+    public void urd(string localCab, string localidx, string localidref, string text4, string text5, decimal amount6, string text7, decimal totalppnv, decimal amount9, ref RecordWriter3 sptj)
+    {
+        throw NotInSources();
+    }
+
     public void urd(string sStokBarang, string tempItemKode, string text3, string defaultUnit, string text5, string text6, string text7, decimal amount8, string text9, string sKodeBarang, ref RecordWriter3 sq)
+    {
+        throw NotInSources();
+    }
+
+    public void urd(string lineId, string code, string text3, string currentUser, string lineUser, string text6, string text7, decimal amount8, string text9, decimal rate, ref RecordWriter3 insertWriter)
     {
         throw NotInSources();
     }

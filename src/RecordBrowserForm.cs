@@ -1084,20 +1084,20 @@ public sealed class RecordBrowserForm : XtraForm
                 FormTab.urd(kode, noTransaksi, ValueConverter.ToText(p[StringTable.ains(1115295113)]), ValueConverter.ToText(p[StringTable.ains(1114663214)]), ref writer);
                 // Quantities and amounts are negated so the posting cancels the original one,
                 // rather than adding a second one with the same sign.
-                FormTab.PostStockOut(ValueConverter.ToText(p[StringTable.ains(1115346733)]), ValueConverter.ToText(p[StringTable.ains(1115378684)]), ValueConverter.ToText(p[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(p[StringTable.ains(1114698715)]) * decimal.MinusOne, ValueConverter.ToText(p[StringTable.ains(1114663655)]), ValueConverter.ToDecimal(p[StringTable.ains(1114959212)]), ref writer);
-                FormTab.PostBalance(ValueConverter.ToText(p[StringTable.ains(1114663214)]), ValueConverter.ToText(p[StringTable.ains(1115077813)]), ValueConverter.ToText(p[StringTable.ains(1114663403)]), decimal.MinusOne * ValueConverter.ToDecimal(p[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(p[StringTable.ains(1114959212)]), ValueConverter.ToText(p[StringTable.ains(1114682231)]), false, ref writer);
+                FormTab.urd(ValueConverter.ToText(p[StringTable.ains(1115346733)]), ValueConverter.ToText(p[StringTable.ains(1115378684)]), ValueConverter.ToText(p[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(p[StringTable.ains(1114698715)]) * decimal.MinusOne, ValueConverter.ToText(p[StringTable.ains(1114663655)]), ValueConverter.ToDecimal(p[StringTable.ains(1114959212)]), ref writer);
+                FormTab.urd(ValueConverter.ToText(p[StringTable.ains(1114663214)]), ValueConverter.ToText(p[StringTable.ains(1115077813)]), ValueConverter.ToText(p[StringTable.ains(1114663403)]), decimal.MinusOne * ValueConverter.ToDecimal(p[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(p[StringTable.ains(1114959212)]), ValueConverter.ToText(p[StringTable.ains(1114682231)]), false, ref writer);
             }
             else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Detailed)
             {
                 // The net value is the gross value minus the amount that urd computes from the
                 // second value and the code. It is used only in detailed posting mode.
-                decimal nilaiBersih = ValueConverter.ToDecimal(p[StringTable.ains(1114666594)]) - FormTab.CalculateDiscountAmount(ValueConverter.ToDecimal(p[StringTable.ains(1114666594)]), ValueConverter.ToDecimal(p[StringTable.ains(1114887345)]), ValueConverter.ToText(p[StringTable.ains(1114773093)]));
+                decimal nilaiBersih = ValueConverter.ToDecimal(p[StringTable.ains(1114666594)]) - FormTab.urd(ValueConverter.ToDecimal(p[StringTable.ains(1114666594)]), ValueConverter.ToDecimal(p[StringTable.ains(1114887345)]), ValueConverter.ToText(p[StringTable.ains(1114773093)]));
                 decimal harga = ValueConverter.ToDecimal(p[StringTable.ains(1114887407)]);
                 string gudang = ValueConverter.ToText(p[StringTable.ains(1114663403)]);
                 string kodeItem = ValueConverter.ToText(p[StringTable.ains(1114663214)]);
                 decimal jumlah = ValueConverter.ToDecimal(p[StringTable.ains(1114679962)]);
                 string akun = ValueConverter.ToText(p[StringTable.ains(1115378684)]);
-                FormTab.PostSale(akun, kode, noTransaksi, ValueConverter.ToText(p[StringTable.ains(1115077813)]), kodeItem, jumlah, gudang, nilaiBersih, harga, ref writer);
+                FormTab.urd(akun, kode, noTransaksi, ValueConverter.ToText(p[StringTable.ains(1115077813)]), kodeItem, jumlah, gudang, nilaiBersih, harga, ref writer);
             }
         }
         dataDetail = null;
@@ -1118,13 +1118,13 @@ public sealed class RecordBrowserForm : XtraForm
             {
                 // The cash path reverses only stock in standard mode. The credit path above also
                 // reverses the account postings.
-                FormTab.PostBalance(ValueConverter.ToText(p[StringTable.ains(1114663214)]), ValueConverter.ToText(p[StringTable.ains(1115077813)]), ValueConverter.ToText(p[StringTable.ains(1114663403)]), decimal.MinusOne * ValueConverter.ToDecimal(p[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(p[StringTable.ains(1114959212)]), ValueConverter.ToText(p[StringTable.ains(1114682231)]), false, ref writer);
+                FormTab.urd(ValueConverter.ToText(p[StringTable.ains(1114663214)]), ValueConverter.ToText(p[StringTable.ains(1115077813)]), ValueConverter.ToText(p[StringTable.ains(1114663403)]), decimal.MinusOne * ValueConverter.ToDecimal(p[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(p[StringTable.ains(1114959212)]), ValueConverter.ToText(p[StringTable.ains(1114682231)]), false, ref writer);
             }
             else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Detailed)
             {
-                decimal nilaiBersih = ValueConverter.ToDecimal(p[StringTable.ains(1114666594)]) - FormTab.CalculateDiscountAmount(ValueConverter.ToDecimal(p[StringTable.ains(1114666594)]), ValueConverter.ToDecimal(p[StringTable.ains(1114887345)]), ValueConverter.ToText(p[StringTable.ains(1114773093)]));
+                decimal nilaiBersih = ValueConverter.ToDecimal(p[StringTable.ains(1114666594)]) - FormTab.urd(ValueConverter.ToDecimal(p[StringTable.ains(1114666594)]), ValueConverter.ToDecimal(p[StringTable.ains(1114887345)]), ValueConverter.ToText(p[StringTable.ains(1114773093)]));
                 string akun = ValueConverter.ToText(p[StringTable.ains(1115378684)]);
-                FormTab.PostSale(akun, kode, noTransaksi, ValueConverter.ToText(p[StringTable.ains(1115077813)]), ValueConverter.ToText(p[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(p[StringTable.ains(1114679962)]), ValueConverter.ToText(p[StringTable.ains(1114663403)]), nilaiBersih, ValueConverter.ToDecimal(p[StringTable.ains(1114887407)]), ref writer);
+                FormTab.urd(akun, kode, noTransaksi, ValueConverter.ToText(p[StringTable.ains(1115077813)]), ValueConverter.ToText(p[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(p[StringTable.ains(1114679962)]), ValueConverter.ToText(p[StringTable.ains(1114663403)]), nilaiBersih, ValueConverter.ToDecimal(p[StringTable.ains(1114887407)]), ref writer);
             }
         }
         dataDetail = null;

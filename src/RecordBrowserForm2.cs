@@ -1179,7 +1179,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         {
             p_CashBankCodes = ValueConverter.ToText(dr[StringTable.ains(1115342924)]);
             string p_TRANS_TYPE = ValueConverter.ToText(dr[StringTable.ains(1114679833)]);
-            _objDcDetil.ClearImportLinks(p_CashBankCodes + StringTable.ains(1114678098) + p_TRANS_TYPE,
+            _objDcDetil.urf(p_CashBankCodes + StringTable.ains(1114678098) + p_TRANS_TYPE,
                 ValueConverter.ToText(dr[StringTable.ains(1114679816)]),
                 ValueConverter.ToText(dr[StringTable.ains(1114663675)]),
                 ref logObjDCUpd);
@@ -1223,7 +1223,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
             {
                 string itemCode = ValueConverter.ToText(dr[StringTable.ains(1114644440)]);
                 _objDcDetil.ure(itemCode, txnNo, ValueConverter.ToText(dr[StringTable.ains(1115295113)]), ValueConverter.ToText(dr[StringTable.ains(1114663214)]), ref logObjDCUpd);
-                _objDcDetil.PostBalance(ValueConverter.ToText(dr[StringTable.ains(1114663214)]), ValueConverter.ToText(dr[StringTable.ains(1115140411)]), ValueConverter.ToText(dr[StringTable.ains(1114663403)]),
+                _objDcDetil.urd(ValueConverter.ToText(dr[StringTable.ains(1114663214)]), ValueConverter.ToText(dr[StringTable.ains(1115140411)]), ValueConverter.ToText(dr[StringTable.ains(1114663403)]),
                     ValueConverter.ToDecimal(dr[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(dr[StringTable.ains(1114959212)]), ValueConverter.ToText(dr[StringTable.ains(1114682231)]), true, ref logObjDCUpd);
             }
             else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Batch)
@@ -1248,8 +1248,8 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
             if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Direct)
             {
                 string itemCode = ValueConverter.ToText(dr[StringTable.ains(1114644440)]);
-                _objDcDetil.ClearImportLinks(itemCode, txnNo, ValueConverter.ToText(dr[StringTable.ains(1114663214)]), ref logObjDCUpd);
-                _objDcDetil.PostBalance(ValueConverter.ToText(dr[StringTable.ains(1114663214)]), ValueConverter.ToText(dr[StringTable.ains(1115140411)]), ValueConverter.ToText(dr[StringTable.ains(1114663403)]),
+                _objDcDetil.urd(itemCode, txnNo, ValueConverter.ToText(dr[StringTable.ains(1114663214)]), ref logObjDCUpd);
+                _objDcDetil.urd(ValueConverter.ToText(dr[StringTable.ains(1114663214)]), ValueConverter.ToText(dr[StringTable.ains(1115140411)]), ValueConverter.ToText(dr[StringTable.ains(1114663403)]),
                     ValueConverter.ToDecimal(dr[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(dr[StringTable.ains(1114959212)]), ValueConverter.ToText(dr[StringTable.ains(1114682231)]), false, ref logObjDCUpd);
             }
             else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Batch)

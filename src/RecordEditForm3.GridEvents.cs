@@ -72,9 +72,9 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             }
             // The price is looked up for the item code, unit, typeCombo.Text and the value in
             // quantityEdit, then rounded to the configured number of decimals.
-            price = DateProvider.GetCostPrice(itemCode, unit, typeCombo.Text, Convert.ToDecimal(quantityEdit.EditValue));
+            price = DateProvider.urf(itemCode, unit, typeCombo.Text, Convert.ToDecimal(quantityEdit.EditValue));
             price = Math.Round(price, AppSettings.PriceRoundingDecimals);
-            conversion = DateProvider.ConvertToBaseQuantity(itemCode, unit, decimal.One);
+            conversion = DateProvider.urd(itemCode, unit, decimal.One);
 
             // A sequence of zero or less means the row has no number yet, so it is treated as a
             // new line and gets a fresh key and sequence. A row that already has one keeps its key
@@ -170,7 +170,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 taxRate = Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
                 // The tax is always recomputed from the freshly rounded line total. A change to
                 // quantity, price or discount therefore updates both cells together.
-                taxAmount = DateProvider.CalculateDiscountAmount(lineTotal, taxRate, (string)null);
+                taxAmount = DateProvider.ure(lineTotal, taxRate, (string)null);
                 itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), taxAmount);
                 MarkRowEdited(e.RowHandle, rowStatus);
             }
@@ -209,7 +209,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 lineTotal = Math.Round(quantity * (price - discount / 100m * price), AppSettings.PriceRoundingDecimals);
                 itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), lineTotal);
                 taxRate = Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
-                taxAmount = DateProvider.CalculateDiscountAmount(lineTotal, taxRate, (string)null);
+                taxAmount = DateProvider.ure(lineTotal, taxRate, (string)null);
                 itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), taxAmount);
                 MarkRowEdited(e.RowHandle, rowStatus);
             }
@@ -228,7 +228,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 lineTotal = Math.Round(quantity * (price - discount / 100m * price), AppSettings.PriceRoundingDecimals);
                 itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), lineTotal);
                 taxRate = Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
-                taxAmount = DateProvider.CalculateDiscountAmount(lineTotal, taxRate, (string)null);
+                taxAmount = DateProvider.ure(lineTotal, taxRate, (string)null);
                 itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), taxAmount);
                 MarkRowEdited(e.RowHandle, rowStatus);
             }
@@ -244,7 +244,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 // rounded, as the base for the tax.
                 lineTotal = Math.Round(Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.PriceRoundingDecimals);
                 taxRate = Math.Abs(Convert.ToDecimal(newValue));
-                taxAmount = DateProvider.CalculateDiscountAmount(lineTotal, taxRate, (string)null);
+                taxAmount = DateProvider.ure(lineTotal, taxRate, (string)null);
                 itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), taxAmount);
                 MarkRowEdited(e.RowHandle, rowStatus);
             }
@@ -324,7 +324,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 unit = e.Value.ToString();
                 price = SumByCode(rowKey);
                 price = Math.Round(price, AppSettings.PriceRoundingDecimals);
-                factor = DateProvider.GetBaseUnitPrice(itemCode, unit);
+                factor = DateProvider.urf(itemCode, unit);
                 itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price * factor);
             }
             else
@@ -333,11 +333,11 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 // The batch-aware price lookup is used only when the row carries a batch number.
                 if (batchNumber.Equals(string.Empty))
                 {
-                    price = DateProvider.GetPrice(itemCode, accountEdit.EditValue.ToString(), unit, quantity, typeCombo.Text, Convert.ToDecimal(quantityEdit.EditValue));
+                    price = DateProvider.urd(itemCode, accountEdit.EditValue.ToString(), unit, quantity, typeCombo.Text, Convert.ToDecimal(quantityEdit.EditValue));
                 }
                 else
                 {
-                    price = DateProvider.CalculatePrice(itemCode, accountEdit.EditValue.ToString(), unit, quantity, typeCombo.Text, Convert.ToDecimal(quantityEdit.EditValue), batchNumber);
+                    price = DateProvider.urd(itemCode, accountEdit.EditValue.ToString(), unit, quantity, typeCombo.Text, Convert.ToDecimal(quantityEdit.EditValue), batchNumber);
                 }
                 price = Math.Round(price, AppSettings.PriceRoundingDecimals);
                 itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
@@ -347,9 +347,9 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             // recompute after changing the price.
             decimal lineTotal = Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
             decimal taxRate = Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
-            decimal taxAmount = DateProvider.CalculateDiscountAmount(lineTotal, taxRate, (string)null);
+            decimal taxAmount = DateProvider.ure(lineTotal, taxRate, (string)null);
             itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), taxAmount);
-            decimal conversion = DateProvider.ConvertToBaseQuantity(itemCode, unit, decimal.One);
+            decimal conversion = DateProvider.urd(itemCode, unit, decimal.One);
             itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), conversion);
         }
     }
@@ -527,11 +527,11 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             {
                 if (validator.GetCode().Equals(string.Empty))
                 {
-                    price = DateProvider.GetPrice(itemCode, accountEdit.EditValue.ToString(), unit, quantity, typeCombo.Text, Convert.ToDecimal(quantityEdit.EditValue));
+                    price = DateProvider.urd(itemCode, accountEdit.EditValue.ToString(), unit, quantity, typeCombo.Text, Convert.ToDecimal(quantityEdit.EditValue));
                 }
                 else
                 {
-                    price = DateProvider.CalculatePrice(itemCode, accountEdit.EditValue.ToString(), unit, quantity, typeCombo.Text, Convert.ToDecimal(quantityEdit.EditValue), validator.GetCode());
+                    price = DateProvider.urd(itemCode, accountEdit.EditValue.ToString(), unit, quantity, typeCombo.Text, Convert.ToDecimal(quantityEdit.EditValue), validator.GetCode());
                 }
                 itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114769751), validator.GetCode());
             }

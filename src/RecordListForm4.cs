@@ -927,7 +927,7 @@ public sealed class RecordListForm4 : XtraForm
 		{
 			if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
 			{
-				if (priceCalculator.CheckItemUsage(string.Empty, key, type, string.Empty) != 0)
+				if (priceCalculator.ure(string.Empty, key, type, string.Empty) != 0)
 				{
 					return;
 				}
@@ -1018,7 +1018,7 @@ public sealed class RecordListForm4 : XtraForm
 		{
 			accountCode = ValueConverter.ToText(row[StringTable.ains(1115342924)]);
 			string subCode = ValueConverter.ToText(row[StringTable.ains(1114679833)]);
-			priceCalculator.ClearImportLinks(accountCode + StringTable.ains(1114678098) + subCode, ValueConverter.ToText(row[StringTable.ains(1114679816)]), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ref writer);
+			priceCalculator.urf(accountCode + StringTable.ains(1114678098) + subCode, ValueConverter.ToText(row[StringTable.ains(1114679816)]), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ref writer);
 		}
 	}
 
@@ -1043,7 +1043,7 @@ public sealed class RecordListForm4 : XtraForm
 		{
 			if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
 			{
-				priceCalculator.PostBalance(ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToText(row[StringTable.ains(1115140411)]), ValueConverter.ToText(row[StringTable.ains(1114663403)]), -1m * ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]), ValueConverter.ToText(row[StringTable.ains(1114682231)]), false, ref writer);
+				priceCalculator.urd(ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToText(row[StringTable.ains(1115140411)]), ValueConverter.ToText(row[StringTable.ains(1114663403)]), -1m * ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]), ValueConverter.ToText(row[StringTable.ains(1114682231)]), false, ref writer);
 			}
 			else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Detailed)
 			{
@@ -1084,8 +1084,8 @@ public sealed class RecordListForm4 : XtraForm
 			decimal price = ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]);
 			if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
 			{
-				priceCalculator.ClearImportLinks(ValueConverter.ToText(row[StringTable.ains(1114644440)]), key, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ref writer);
-				priceCalculator.PostBalance(itemCode, ValueConverter.ToText(row[StringTable.ains(1115077813)]), ValueConverter.ToText(row[StringTable.ains(1114663403)]), quantity, price, ValueConverter.ToText(row[StringTable.ains(1114682231)]), false, ref writer);
+				priceCalculator.urd(ValueConverter.ToText(row[StringTable.ains(1114644440)]), key, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ref writer);
+				priceCalculator.urd(itemCode, ValueConverter.ToText(row[StringTable.ains(1115077813)]), ValueConverter.ToText(row[StringTable.ains(1114663403)]), quantity, price, ValueConverter.ToText(row[StringTable.ains(1114682231)]), false, ref writer);
 			}
 			else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Detailed)
 			{

@@ -987,7 +987,7 @@ public sealed class RecordListForm5 : XtraForm
         // equals the compared value.
         if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.RETAIL)
         {
-            if (priceCalculator.CheckItemUsage(string.Empty, docNo, strTheSupCode, string.Empty) != 0) return;
+            if (priceCalculator.ure(string.Empty, docNo, strTheSupCode, string.Empty) != 0) return;
         }
         else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.COSTING)
         {
@@ -1083,7 +1083,7 @@ public sealed class RecordListForm5 : XtraForm
         {
             if (transactionKey.Equals(ActionKeys.EntryEditor4FirstList))
             {
-                priceCalculator.PostBalance(
+                priceCalculator.urd(
                     ValueConverter.ToText(adr[StringTable.ains(1115374021)]), ValueConverter.ToText(adr[StringTable.ains(1115097335)]),
                     ValueConverter.ToText(adr[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(adr[StringTable.ains(1115374067)]),
                     ValueConverter.ToDecimal(adr[StringTable.ains(1114679962)]),
@@ -1100,7 +1100,7 @@ public sealed class RecordListForm5 : XtraForm
 
             if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.RETAIL)
             {
-                priceCalculator.PostBalance(
+                priceCalculator.urd(
                     ValueConverter.ToText(adr[StringTable.ains(1114663214)]), ValueConverter.ToText(adr[StringTable.ains(1115140411)]),
                     ValueConverter.ToText(adr[StringTable.ains(1114663403)]), decimal.MinusOne * ValueConverter.ToDecimal(adr[StringTable.ains(1114679962)]),
                     ValueConverter.ToDecimal(adr[StringTable.ains(1114959212)]), ValueConverter.ToText(adr[StringTable.ains(1114682231)]), false, ref writer);
@@ -1111,7 +1111,7 @@ public sealed class RecordListForm5 : XtraForm
                 // computed by urd from the row's values. It is passed together with the
                 // weighted-average total cost of the row.
                 var nDiffStocks = ValueConverter.ToDecimal(adr[StringTable.ains(1114666594)]) -
-                                  priceCalculator.CalculateDiscountAmount
+                                  priceCalculator.urd
                                       (ValueConverter.ToDecimal(adr[StringTable.ains(1114666594)]),
                                        ValueConverter.ToDecimal(adr[StringTable.ains(1114887345)]), ValueConverter.ToText(adr[StringTable.ains(1114773093)]));
 
@@ -1141,7 +1141,7 @@ public sealed class RecordListForm5 : XtraForm
             nTotalReturn = ValueConverter.ToDecimal(adr[StringTable.ains(1115346981)]);
         }
 
-        if (nTotalReturn != 0) priceCalculator.AdjustBalance(strSupCode, nTotalReturn*decimal.MinusOne, ref writer);
+        if (nTotalReturn != 0) priceCalculator.urd(strSupCode, nTotalReturn*decimal.MinusOne, ref writer);
         adtDelivery = null;
     }
 

@@ -205,7 +205,7 @@ internal sealed class ReportDataBuilder3
 
                 decimal itemAdjustment;
 
-                priceCalculator.CalculateVat(itemPrice, itemDiscount, out itemAdjustment, itemCode);
+                priceCalculator.urd(itemPrice, itemDiscount, out itemAdjustment, itemCode);
                 adjustment += itemAdjustment;
             }
         }

@@ -17,9 +17,26 @@ internal static class ReportEngine
         return new NotSupportedException("The report engine of ReportEngine is not in the sources.");
     }
 
+    public static void avbe()
+    {
+        values.Clear();
+    }
+
     public static void avbf(object p1)
     {
         values["avbf"] = p1;
+    }
+
+    public static string avbg(object p1)
+    {
+        object value;
+        return values.TryGetValue(Convert.ToString(p1), out value) ? Convert.ToString(value) : string.Empty;
+    }
+
+    public static string avbh(object p1)
+    {
+        object value;
+        return values.TryGetValue(Convert.ToString(p1), out value) ? Convert.ToString(value) : string.Empty;
     }
 
     public static void Close()
@@ -221,8 +238,43 @@ internal static class ReportEngine
         throw NoEngine();
     }
 
+    public static int shp()
+    {
+        throw NoEngine();
+    }
+
+    public static int shp(object p1)
+    {
+        throw NoEngine();
+    }
+
+    public static int shp(object p1, object p2)
+    {
+        throw NoEngine();
+    }
+
+    public static int shp(object p1, object p2, object p3)
+    {
+        throw NoEngine();
+    }
+
+    public static int shp(object p1, object p2, object p3, object p4, object p5)
+    {
+        throw NoEngine();
+    }
+
+    public static void shq()
+    {
+        values.Clear();
+    }
+
     public static void shq(object p1)
     {
         values["shq"] = p1;
+    }
+
+    public static void shq(object p1, object p2)
+    {
+        values[Convert.ToString(p1)] = p2;
     }
 }

@@ -523,7 +523,7 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
                                 {
                                     decimal roundedDiscount = Math.Round(ValueConverter.ToDecimal(dr[StringTable.ains(1114745477)]));
                                     decimal approvePercent = ValueConverter.ToDecimal(dr[StringTable.ains(1114887345)]);
-                                    decimal commission = priceCalculator.CalculateDiscountAmount(roundedDiscount, approvePercent, (string)null);
+                                    decimal commission = priceCalculator.ure(roundedDiscount, approvePercent, (string)null);
                                     // The remainder is rounded but the commission is floored. For
                                     // example, a discount of 1000 with a commission of 90.6 gives
                                     // a remainder of 909 and a commission of 90.
@@ -615,7 +615,7 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
                 {
                     decimal roundedDiscount = Math.Round(ValueConverter.ToDecimal(row[StringTable.ains(1114745477)]));
                     decimal approvePercent = ValueConverter.ToDecimal(row[StringTable.ains(1114887345)]);
-                    commission = priceCalculator.CalculateDiscountAmount(roundedDiscount, approvePercent, (string)null);
+                    commission = priceCalculator.ure(roundedDiscount, approvePercent, (string)null);
                     decimal remainder = Math.Round(roundedDiscount - commission);
                     commission = Math.Floor(commission);
                     discount = remainder;
@@ -1266,7 +1266,7 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
                                 approvePercent = Math.Floor(approvePercent);
 
                                 decimal otherBase = 0;
-                                decimal approved = priceCalculator.CalculateVat(qty, approvePercent, out otherBase, itemTaxType);
+                                decimal approved = priceCalculator.urd(qty, approvePercent, out otherBase, itemTaxType);
                                 // Approved quantity is removed before the amount is priced. For
                                 // example, 10 − 4 = 6, and 6 × 2.50 = 15.00 goes to
                                 // CalculateDiscountedPrice.
@@ -1564,7 +1564,7 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
                                 approvePercent = Math.Floor(approvePercent);
 
                                 decimal otherBase = 0;
-                                decimal approved = priceCalculator.CalculateVat(qty, approvePercent, out otherBase, itemTaxType);
+                                decimal approved = priceCalculator.urd(qty, approvePercent, out otherBase, itemTaxType);
                                 // Same approval computation as generateXmlFile, with the remaining
                                 // quantity rounded before it is priced.
                                 decimal remainingAmount = Math.Round(Math.Round(qty - approved, 2) * price, 2);

@@ -789,7 +789,7 @@ public sealed class TransactionBrowserForm : XtraForm
 			if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.aljn)
 			{
 				this.priceCalculator.ure(lineId, id, ValueConverter.ToText(dataRow[StringTable.ains(1115295113)]), ValueConverter.ToText(dataRow[StringTable.ains(1114663214)]), ref writer);
-				this.priceCalculator.PostBalance(ValueConverter.ToText(dataRow[StringTable.ains(1114663214)]), ValueConverter.ToText(dataRow[StringTable.ains(1115140411)]), ValueConverter.ToText(dataRow[StringTable.ains(1114663403)]), ValueConverter.ToDecimal(dataRow[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(dataRow[StringTable.ains(1114959212)]), ValueConverter.ToText(dataRow[StringTable.ains(1114682231)]), true, ref writer);
+				this.priceCalculator.urd(ValueConverter.ToText(dataRow[StringTable.ains(1114663214)]), ValueConverter.ToText(dataRow[StringTable.ains(1115140411)]), ValueConverter.ToText(dataRow[StringTable.ains(1114663403)]), ValueConverter.ToDecimal(dataRow[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(dataRow[StringTable.ains(1114959212)]), ValueConverter.ToText(dataRow[StringTable.ains(1114682231)]), true, ref writer);
 			}
 			else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.aljo)
 			{

@@ -628,7 +628,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
         {
             decMontoCobrado = Convert.ToDecimal(this.txtMontoTotal.EditValue) - this.decMontoAnterior;
 
-            if (objPrecios.CheckCredit(this.lueCliente.EditValue.ToString(), decMontoCobrado, this.txtDocC.EditValue.ToString(), true) == false)
+            if (objPrecios.urd(this.lueCliente.EditValue.ToString(), decMontoCobrado, this.txtDocC.EditValue.ToString(), true) == false)
             {
                 return;
             }
