@@ -737,6 +737,7 @@ public partial class DocumentData : XtraForm
         values["VoucherAmount"] = value;
     }
 
+    public ValueConverter.EditMode EntryMode { get; set; }
 
     public string wnr
     {

@@ -60,7 +60,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         Cancel.wpv(minimumMargin);
         Cancel.wpw(maximumMargin);
         Cancel.wqg(internalNotes);
-        Cancel.CustomerType = editMode;
+        Cancel.EntryMode = editMode;
         Cancel.wnr = balanceDue.ToString();
         // The dialog result picks the path. 1 leaves the form unchanged, 2 copies the edited
         // settings back, and 3 starts a new record.
