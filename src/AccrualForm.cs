@@ -691,7 +691,7 @@ public sealed partial class AccrualForm : XtraForm
     #endregion
 
     /// <summary>
-    /// Each line is rounded to TotalRoundingDecimals places before it is added, and the sum is then rounded to PriceRoundingDecimals
+    /// Each line is rounded to TotalRoundingDecimals places before it is added, and the sum is then rounded to MoneyRoundingDecimals
     /// places. Math.Round rounds half to even; with TotalRoundingDecimals = 2, 2.465 becomes 2.46 and 2.475 becomes
     /// 2.48.
     /// </summary>
@@ -725,7 +725,7 @@ public sealed partial class AccrualForm : XtraForm
 
         // sellingEdit holds the opening total and availableEdit holds the adjustment total, and
         // SaveJournal compares the two.
-        sellingEdit.EditValue = Math.Round(total, AppSettings.PriceRoundingDecimals);
+        sellingEdit.EditValue = Math.Round(total, AppSettings.MoneyRoundingDecimals);
 
         total = 0;
         foreach (DataRow row in adjustmentTable.Rows)
@@ -743,7 +743,7 @@ public sealed partial class AccrualForm : XtraForm
             }
             total = total + Math.Round(lineValue, AppSettings.TotalRoundingDecimals);
         }
-        availableEdit.EditValue = Math.Round(total, AppSettings.PriceRoundingDecimals);
+        availableEdit.EditValue = Math.Round(total, AppSettings.MoneyRoundingDecimals);
     }
 
     private void Form_FormClosing(object sender, FormClosingEventArgs e)

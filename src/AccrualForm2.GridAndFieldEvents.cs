@@ -144,13 +144,13 @@ public sealed partial class AccrualForm2 : XtraForm
             }
             catch (Exception) { }
 
-            _sql06 = Math.Round(_sql06, AppSettings.PriceRoundingDecimals);
-            _sql26 = Math.Round(_sql26, AppSettings.PriceRoundingDecimals);
+            _sql06 = Math.Round(_sql06, AppSettings.MoneyRoundingDecimals);
+            _sql26 = Math.Round(_sql26, AppSettings.MoneyRoundingDecimals);
             // The computed amount uses the rounded unit value times the quantity, before any
             // discount is applied.
-            _sql07 = amountCalculator.ure(_sql26 * _sql05, _sql02, _sql23);
-            _sql07 = Math.Round(_sql07, AppSettings.PriceRoundingDecimals);
-            _sql29 = amountCalculator.urd(_sql12, _sql15, decimal.One);
+            _sql07 = amountCalculator.CalculateRateAmount(_sql26 * _sql05, _sql02, _sql23);
+            _sql07 = Math.Round(_sql07, AppSettings.MoneyRoundingDecimals);
+            _sql29 = amountCalculator.GetQuantityInBaseUnits(_sql12, _sql15, decimal.One);
             _sql28 = string.Empty;
 
             // A sequence value of zero or less, or a value that could not be read (still -1),
@@ -256,17 +256,17 @@ public sealed partial class AccrualForm2 : XtraForm
         {
             try
             {
-                _sql06 = Math.Round(Convert.ToDecimal(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114663786))), AppSettings.PriceRoundingDecimals);
+                _sql06 = Math.Round(Convert.ToDecimal(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114663786))), AppSettings.MoneyRoundingDecimals);
                 // The sign is dropped here, so a negative quantity typed into the grid is used as
                 // positive for the amount.
                 _sql05 = Math.Abs(Convert.ToDecimal(_sql11));
                 _sql08 = Convert.ToDecimal(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114760780)));
                 // The line amount is quantity times the discounted unit price, with the discount
                 // read as a percentage of the price. Example: quantity 3, price 20.00, discount 10
-                // gives 3 × (20 − 10/100 × 20) = 54.00, rounded to AppSettings.PriceRoundingDecimals places. The
+                // gives 3 × (20 − 10/100 × 20) = 54.00, rounded to AppSettings.MoneyRoundingDecimals places. The
                 // same formula is repeated in the price and discount branches, so any change has
                 // to be made in all three.
-                _sql04 = Math.Round(_sql05 * (_sql06 - _sql08 / 100 * _sql06), AppSettings.PriceRoundingDecimals);
+                _sql04 = Math.Round(_sql05 * (_sql06 - _sql08 / 100 * _sql06), AppSettings.MoneyRoundingDecimals);
                 gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114637804), _sql04);
 
                 if (!_sql10.Equals(StringTable.ains(1114642196)))
@@ -279,7 +279,7 @@ public sealed partial class AccrualForm2 : XtraForm
                 // The tax-style amount comes from the rate and code already stored on the row, not
                 // from the form's current rate source. That keeps a line's rate fixed after it has
                 // been added.
-                _sql07      = amountCalculator.ure(_sql04, _sql02, _sql23);
+                _sql07      = amountCalculator.CalculateRateAmount(_sql04, _sql02, _sql23);
                 gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114833634), _sql07);
 
             }
@@ -294,8 +294,8 @@ public sealed partial class AccrualForm2 : XtraForm
                 _sql05 = Math.Abs(Convert.ToDecimal(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114698715))));
                 _sql08 = Convert.ToDecimal(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114760780)));
 
-                _sql06 = Math.Round(_sql06, AppSettings.PriceRoundingDecimals);
-                _sql04 = Math.Round(_sql05 * (_sql06 - _sql08 / 100 * _sql06), AppSettings.PriceRoundingDecimals);
+                _sql06 = Math.Round(_sql06, AppSettings.MoneyRoundingDecimals);
+                _sql04 = Math.Round(_sql05 * (_sql06 - _sql08 / 100 * _sql06), AppSettings.MoneyRoundingDecimals);
                 gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114637804), _sql04);
 
                 if (!_sql10.Equals(StringTable.ains(1114642196)))
@@ -305,7 +305,7 @@ public sealed partial class AccrualForm2 : XtraForm
 
                 _sql02      = Convert.ToDecimal(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114760759)));
                 _sql23      = Convert.ToString(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114887174)));
-                _sql07      = amountCalculator.ure(_sql04, _sql02, _sql23);
+                _sql07      = amountCalculator.CalculateRateAmount(_sql04, _sql02, _sql23);
 
                 gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114833634), _sql07);
             }
@@ -316,10 +316,10 @@ public sealed partial class AccrualForm2 : XtraForm
         {
             try
             {
-                _sql06 = Math.Round(Convert.ToDecimal(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114663786))), AppSettings.PriceRoundingDecimals);
+                _sql06 = Math.Round(Convert.ToDecimal(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114663786))), AppSettings.MoneyRoundingDecimals);
                 _sql05 = Math.Abs(Convert.ToDecimal(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114698715))));
                 _sql08 = Math.Abs(Convert.ToDecimal(_sql11));
-                _sql04 = Math.Round(_sql05 * (_sql06 - _sql08 / 100 * _sql06), AppSettings.PriceRoundingDecimals);
+                _sql04 = Math.Round(_sql05 * (_sql06 - _sql08 / 100 * _sql06), AppSettings.MoneyRoundingDecimals);
                 gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114637804), _sql04);
 
                 if (!_sql10.Equals(StringTable.ains(1114642196)))
@@ -335,7 +335,7 @@ public sealed partial class AccrualForm2 : XtraForm
 
                 _sql02      = Convert.ToDecimal(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114760759)));
                 _sql23      = Convert.ToString(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114887174)));
-                _sql07      = amountCalculator.ure(_sql04, _sql02, _sql23);
+                _sql07      = amountCalculator.CalculateRateAmount(_sql04, _sql02, _sql23);
 
                 gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114833634), _sql07);
             }
@@ -346,10 +346,10 @@ public sealed partial class AccrualForm2 : XtraForm
         {
             try
             {
-                _sql04 = Math.Round(Convert.ToDecimal(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114637804))), AppSettings.PriceRoundingDecimals);
+                _sql04 = Math.Round(Convert.ToDecimal(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114637804))), AppSettings.MoneyRoundingDecimals);
                 _sql02 = Math.Abs(Convert.ToDecimal(_sql11));
                 _sql23 = Convert.ToString(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114887174)));
-                _sql07 = amountCalculator.ure(_sql04, _sql02, _sql23);
+                _sql07 = amountCalculator.CalculateRateAmount(_sql04, _sql02, _sql23);
                 gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114833634), _sql07);
 
                 if (!_sql10.Equals(StringTable.ains(1114642196)))

@@ -474,17 +474,17 @@ public sealed partial class AccrualForm2 : XtraForm
         if (fieldName.Equals(StringTable.ains(1114663655)))
         {
             unitValue = e.Value.ToString();
-            rate = this.amountCalculator.urf(itemCode, unitValue, this.currencyCombo.Text, Convert.ToDecimal(this.amountEdit.EditValue));
-            // Math.Round on a decimal rounds to even by default. With AppSettings.PriceRoundingDecimals = 2, 12.345
+            rate = this.amountCalculator.GetUnitPriceInCurrency(itemCode, unitValue, this.currencyCombo.Text, Convert.ToDecimal(this.amountEdit.EditValue));
+            // Math.Round on a decimal rounds to even by default. With AppSettings.MoneyRoundingDecimals = 2, 12.345
             // becomes 12.34 and 12.355 becomes 12.36.
-            rate = Math.Round(rate, AppSettings.PriceRoundingDecimals);
+            rate = Math.Round(rate, AppSettings.MoneyRoundingDecimals);
             this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), rate);
             decimal quantity = Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
             decimal amount = Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
             string amountNote = Convert.ToString(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)));
-            decimal total = this.amountCalculator.ure(quantity, amount, amountNote);
+            decimal total = this.amountCalculator.CalculateRateAmount(quantity, amount, amountNote);
             this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), total);
-            decimal factor = this.amountCalculator.urd(itemCode, unitValue, 1m);
+            decimal factor = this.amountCalculator.GetQuantityInBaseUnits(itemCode, unitValue, 1m);
             this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), factor);
         }
     }
@@ -834,7 +834,7 @@ public sealed partial class AccrualForm2 : XtraForm
             {
                 amountNote = dialog.GetText();
                 amount = dialog.GetAmount();
-                decimal total = this.amountCalculator.ure(quantity, amount, amountNote);
+                decimal total = this.amountCalculator.CalculateRateAmount(quantity, amount, amountNote);
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114887174), amountNote);
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114760759), amount);
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372079), amount);

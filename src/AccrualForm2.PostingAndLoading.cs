@@ -132,7 +132,7 @@ public sealed partial class AccrualForm2 : XtraForm
 				string itemCode = ValueConverter.ToText(dataRow[StringTable.ains(1114679833)]);
 				// The calculator key is the line code and the item code joined by a fixed
 				// separator. That separator must match the one used wherever these keys are read.
-				this.amountCalculator.urf(lineCode + StringTable.ains(1114678098) + itemCode, ValueConverter.ToText(dataRow[StringTable.ains(1114679816)]), ValueConverter.ToText(dataRow[StringTable.ains(1114663675)]), ref writer);
+				this.amountCalculator.ReverseLineEntry(lineCode + StringTable.ains(1114678098) + itemCode, ValueConverter.ToText(dataRow[StringTable.ains(1114679816)]), ValueConverter.ToText(dataRow[StringTable.ains(1114663675)]), ref writer);
 			}
 		}
 	}
@@ -263,11 +263,11 @@ public sealed partial class AccrualForm2 : XtraForm
 		{
 			// The decimal-places setting is written into the SQL text. The SQL differs by posting
 			// mode, and any mode other than aony or aonz leaves sql empty.
-			sql = StringTable.ains(1115375323) + columnName + StringTable.ains(1115375444) + AppSettings.PriceRoundingDecimals.ToString() + StringTable.ains(1115375503) + tableName + StringTable.ains(1115374798) + columnName;
+			sql = StringTable.ains(1115375323) + columnName + StringTable.ains(1115375444) + AppSettings.MoneyRoundingDecimals.ToString() + StringTable.ains(1115375503) + tableName + StringTable.ains(1115374798) + columnName;
 		}
 		else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.aonz)
 		{
-			sql = StringTable.ains(1115477638) + columnName + StringTable.ains(1115477810) + AppSettings.PriceRoundingDecimals.ToString() + StringTable.ains(1115375503) + tableName + StringTable.ains(1115374798) + columnName;
+			sql = StringTable.ains(1115477638) + columnName + StringTable.ains(1115477810) + AppSettings.MoneyRoundingDecimals.ToString() + StringTable.ains(1115375503) + tableName + StringTable.ains(1115374798) + columnName;
 		}
 		DataTable rows = null;
 		writer.Begin(RecordWriter3.BatchAction.Select);
@@ -285,7 +285,7 @@ public sealed partial class AccrualForm2 : XtraForm
 				amount = ValueConverter.ToDecimal(dataRow[StringTable.ains(1114927170)]);
 				// Amounts are rounded away from zero to the configured number of places. With 2
 				// places, 10.005 becomes 10.01.
-				amount = Math.Round(amount, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
+				amount = Math.Round(amount, AppSettings.MoneyRoundingDecimals, MidpointRounding.AwayFromZero);
 				accountCode = ValueConverter.ToText(dataRow[StringTable.ains(1114927217)]);
 				if (kind.Equals(StringTable.ains(1115371640)))
 				{
@@ -297,7 +297,7 @@ public sealed partial class AccrualForm2 : XtraForm
 				// advance postingSequence.
 				if (amount > 0m)
 				{
-					decimal discount = Math.Round(ValueConverter.ToDecimal(dataRow[StringTable.ains(1114833634)]), AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
+					decimal discount = Math.Round(ValueConverter.ToDecimal(dataRow[StringTable.ains(1114833634)]), AppSettings.MoneyRoundingDecimals, MidpointRounding.AwayFromZero);
 					// The row's rounded discount is subtracted only when the global setting and
 					// the selected action both match. Amount 100 with discount 5 posts 95.
 					if (AppSettings.PostingDiscountMode.Equals(StringTable.ains(1114680445)) && this.actionCombo.Text.Equals(StringTable.ains(1115022791)))
@@ -713,7 +713,7 @@ public sealed partial class AccrualForm2 : XtraForm
 				dataRow[StringTable.ains(1115415788)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1115415788)]);
 				dataRow[StringTable.ains(1114663320)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1114663320)]);
 				dataRow[StringTable.ains(1114676363)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1114676363)]);
-				dataRow[StringTable.ains(1114833634)] = this.amountCalculator.ure(ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1114637804)]), ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1114760759)]), ValueConverter.ToText(table.Rows[i][StringTable.ains(1114773093)]));
+				dataRow[StringTable.ains(1114833634)] = this.amountCalculator.CalculateRateAmount(ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1114637804)]), ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1114760759)]), ValueConverter.ToText(table.Rows[i][StringTable.ains(1114773093)]));
 				dataRow[StringTable.ains(1115303027)] = ValueConverter.ToText(table.Rows[i][StringTable.ains(1115303027)]);
 				dataRow[StringTable.ains(1115379690)] = 0m;
 				dataRow[StringTable.ains(1115379611)] = string.Empty;

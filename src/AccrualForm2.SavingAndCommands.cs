@@ -29,14 +29,14 @@ public sealed partial class AccrualForm2 : XtraForm
             row.BeginEdit();
             itemCode = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
             unitCode = ValueConverter.ToText(row[StringTable.ains(1114663655)]);
-            price = amountCalculator.urf(itemCode, unitCode, currencyCombo.Text, Convert.ToDecimal(amountEdit.EditValue));
+            price = amountCalculator.GetUnitPriceInCurrency(itemCode, unitCode, currencyCombo.Text, Convert.ToDecimal(amountEdit.EditValue));
             // Rounded before use so the stored price and the line total built from it agree to the
             // same number of decimals.
-            price = Math.Round(price, AppSettings.PriceRoundingDecimals);
+            price = Math.Round(price, AppSettings.MoneyRoundingDecimals);
             row[StringTable.ains(1114663786)] = price;
             // Line total is (price minus a percentage discount of price) times quantity, e.g.
             // price 50, discount 10, quantity 3 gives (50 - 5) * 3 = 135, then rounded.
-            row[StringTable.ains(1114637804)] = Math.Round((price - ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]) / 100m * price) * ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), AppSettings.PriceRoundingDecimals);
+            row[StringTable.ains(1114637804)] = Math.Round((price - ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]) / 100m * price) * ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), AppSettings.MoneyRoundingDecimals);
             // Rows added this session keep their state; any other recalculated row is marked as
             // changed, so later steps treat it as changed.
             if (!ValueConverter.ToText(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
@@ -90,13 +90,13 @@ public sealed partial class AccrualForm2 : XtraForm
                 // application defaults, in that order of checks.
                 if (accountCode8.Equals(StringTable.ains(1114680445)))
                 {
-                    rate = amountCalculator.urd(itemCode, out rateType);
-                    accrual = amountCalculator.ure(lineTotal, rate, rateType);
+                    rate = amountCalculator.ResolveItemRate(itemCode, out rateType);
+                    accrual = amountCalculator.CalculateRateAmount(lineTotal, rate, rateType);
                 }
                 else if (accountCode8.Equals(StringTable.ains(1114674242)))
                 {
                     rate = creditLimit;
-                    accrual = amountCalculator.ure(lineTotal, rate, rateType);
+                    accrual = amountCalculator.CalculateRateAmount(lineTotal, rate, rateType);
                 }
                 else if (accountCode8.Equals(StringTable.ains(1114674298)))
                 {
@@ -105,13 +105,13 @@ public sealed partial class AccrualForm2 : XtraForm
                     string enteredType;
                     rate = amountCalculator.LookupRateFromText(socketEdit.Text, out enteredType);
                     rateType = enteredType;
-                    accrual = amountCalculator.ure(lineTotal, rate, rateType);
+                    accrual = amountCalculator.CalculateRateAmount(lineTotal, rate, rateType);
                 }
                 else
                 {
                     rate = AppSettings.DefaultLineRate;
                     rateType = AppSettings.DefaultLineRateType;
-                    accrual = amountCalculator.ure(lineTotal, rate, rateType);
+                    accrual = amountCalculator.CalculateRateAmount(lineTotal, rate, rateType);
                 }
                 row[StringTable.ains(1114760759)] = rate;
                 row[StringTable.ains(1114833634)] = accrual;
@@ -263,7 +263,7 @@ public sealed partial class AccrualForm2 : XtraForm
             if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Detailed)
             {
                 amountCalculator.urd(ValueConverter.ToText(row[StringTable.ains(1114644440)]), documentId, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ref writer);
-                amountCalculator.urd(ValueConverter.ToText(row[StringTable.ains(1114663214)]), initialCountText, ValueConverter.ToText(row[StringTable.ains(1114663403)]), ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]), ValueConverter.ToText(row[StringTable.ains(1114682231)]), false, ref writer);
+                amountCalculator.PostStockQuantity(ValueConverter.ToText(row[StringTable.ains(1114663214)]), initialCountText, ValueConverter.ToText(row[StringTable.ains(1114663403)]), ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]), ValueConverter.ToText(row[StringTable.ains(1114682231)]), false, ref writer);
             }
             else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Summary)
             {

@@ -45,7 +45,7 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm {
         foreach (DataRow row in rows.Rows) {
             grossTotal += ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]);
             acoo += ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]);
-            discountSum += Math.Round(ValueConverter.ToDecimal(row[StringTable.ains(1114833634)]), AppSettings.PriceRoundingDecimals);
+            discountSum += Math.Round(ValueConverter.ToDecimal(row[StringTable.ains(1114833634)]), AppSettings.MoneyRoundingDecimals);
             rowCount++;
         }
         grossTotal = Math.Round(grossTotal, AppSettings.TotalRoundingDecimals);
@@ -54,23 +54,23 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm {
         decNoEdit.EditValue = acoo;
         // The advance is subtracted before any adjustment, so percentages apply to the amount
         // after the advance.
-        netTotal = grossTotal - Math.Round(Convert.ToDecimal(advanceEdit.EditValue), AppSettings.PriceRoundingDecimals);
+        netTotal = grossTotal - Math.Round(Convert.ToDecimal(advanceEdit.EditValue), AppSettings.MoneyRoundingDecimals);
         extraAmount = Convert.ToDecimal(recordDate1Edit.EditValue);
         // In this branch discountAmountEdit shows the summed per-row discounts. These are not
         // added to netTotal.
         if (actionCombo.Text.Equals(StringTable.ains(1115022791))) {
             balanceBox.EditValue = 0m;
-            discountAmountEdit.EditValue = Math.Round(discountSum, AppSettings.PriceRoundingDecimals);
+            discountAmountEdit.EditValue = Math.Round(discountSum, AppSettings.MoneyRoundingDecimals);
         } else if (actionCombo.Text.Equals(StringTable.ains(1114841010))) {
             if (selectedAccount == StringTable.ains(1114922723)) {
                 // The net total is first scaled by this fixed fraction and rounded, then the
                 // percentage is taken of that. For example, net 120 gives 110.
-                decimal let = Math.Round(0.9166666666666666666666666667m * netTotal, AppSettings.PriceRoundingDecimals);
+                decimal let = Math.Round(0.9166666666666666666666666667m * netTotal, AppSettings.MoneyRoundingDecimals);
                 // balanceBox is read as a percentage here. For example, 10 on a base of 110 gives
                 // 11.
-                adjustment = Math.Round(Convert.ToDecimal(balanceBox.EditValue) / 100 * let, AppSettings.PriceRoundingDecimals);
+                adjustment = Math.Round(Convert.ToDecimal(balanceBox.EditValue) / 100 * let, AppSettings.MoneyRoundingDecimals);
             } else {
-                adjustment = Math.Round(Convert.ToDecimal(balanceBox.EditValue) / 100 * netTotal, AppSettings.PriceRoundingDecimals);
+                adjustment = Math.Round(Convert.ToDecimal(balanceBox.EditValue) / 100 * netTotal, AppSettings.MoneyRoundingDecimals);
             }
             discountAmountEdit.EditValue = adjustment;
             // The adjustment is added to the net total, so a negative percentage lowers it.
@@ -87,7 +87,7 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm {
         }
         // Only this final rounding is away from zero. The others use Math.Round's default banker's
         // rounding, so a total of 10.125 at two places becomes 10.13 here rather than 10.12.
-        total = Math.Round(total, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
+        total = Math.Round(total, AppSettings.MoneyRoundingDecimals, MidpointRounding.AwayFromZero);
         recordDate2Edit.EditValue = total;
         decimal paid = Convert.ToDecimal(creditEdit.EditValue) + Convert.ToDecimal(reopenDateEdit.EditValue);
         // The amount still due never goes below zero. Overpayment shows as 0.

@@ -1529,7 +1529,7 @@ internal sealed class AppDataService
         else if (op.Equals(StringTable.ains(1114687462))) {
             _result = amount / rate;
         }
-        _result = Math.Round(_result, AppSettings.PriceRoundingDecimals);
+        _result = Math.Round(_result, AppSettings.MoneyRoundingDecimals);
         return _result;
     }
 
@@ -2793,7 +2793,7 @@ internal sealed class AppDataService
         decimal _percent = AppSettings.MinimumMarginPercent;
         string _message = string.Empty;
         decimal _margin = cost * _percent / new decimal(100);
-        _margin = Math.Round(_margin, AppSettings.PriceRoundingDecimals);
+        _margin = Math.Round(_margin, AppSettings.MoneyRoundingDecimals);
         if (price - cost < _margin) {
             if (isSale) {
                 _message = StringTable.ains(1115300248);
@@ -3054,8 +3054,8 @@ internal sealed class AppDataService
         if (taxMode == StringTable.ains(1114922723)) {
             // The scaled base is rounded before the percentage is applied, so the result can
             // differ by a unit in the last place from applying the two factors in one step.
-            decimal _base = Math.Round(new decimal(1319807659, -1191755218, 496925995, false, (byte)28) * net, AppSettings.PriceRoundingDecimals);
-            return Math.Round(taxPercent / new decimal(100) * _base, AppSettings.PriceRoundingDecimals);
+            decimal _base = Math.Round(new decimal(1319807659, -1191755218, 496925995, false, (byte)28) * net, AppSettings.MoneyRoundingDecimals);
+            return Math.Round(taxPercent / new decimal(100) * _base, AppSettings.MoneyRoundingDecimals);
         }
         // Unrounded: callers that need a fixed precision must round the result themselves.
         return taxPercent / new decimal(100) * net;

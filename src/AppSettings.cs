@@ -268,7 +268,7 @@ public static class AppSettings
     public static string LocalCurrency = string.Empty;
     public static int TotalRoundingDecimals;
     public static string aohb = string.Empty;
-    public static int PriceRoundingDecimals;
+    public static int MoneyRoundingDecimals;
     public static int AmountRoundingDecimals;
     public static int ReportSelectorMaxWidth;
     public static int ReportSelectorMaxHeight;

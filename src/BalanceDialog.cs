@@ -16,7 +16,7 @@ public sealed partial class BalanceDialog : XtraForm
     PermissionChecker permissionChecker;
     int x = 0;
     string cashier = string.Empty;
-    string workstation = string.Empty;
+    string partnerKind = string.Empty;
     string cashier_fullname = string.Empty;
 
     DateTime X_start = new DateTime();
@@ -32,7 +32,7 @@ public sealed partial class BalanceDialog : XtraForm
         this.priceCalculator = new PriceCalculator3(ConfigValues.Session);
         this.permissionChecker = new PermissionChecker();
         cashier = cashierName;
-        workstation = station;
+        partnerKind = station;
         cashier_fullname = fullName;
     }
 
@@ -60,7 +60,7 @@ public sealed partial class BalanceDialog : XtraForm
 
         // Titles and labels change only for the two known station values; any other value keeps
         // the designer texts.
-        if (workstation == StringTable.ains(1114699693))
+        if (partnerKind == StringTable.ains(1114699693))
         {
             this.Text = StringTable.ains(1115591935);
             xverifiedrsel.Text = StringTable.ains(1115591817) + cashier + StringTable.ains(1114678098) + cashier_fullname;
@@ -69,7 +69,7 @@ public sealed partial class BalanceDialog : XtraForm
             lblDifferences.Text = StringTable.ains(1115592010);
             ximel.Text = StringTable.ains(1115592048) + dt.ToString(StringTable.ains(1115591948));
         }
-        else if (workstation == StringTable.ains(1114698946))
+        else if (partnerKind == StringTable.ains(1114698946))
         {
             this.Text = StringTable.ains(1115591990);
             xverifiedrsel.Text = StringTable.ains(1114780200) + cashier + StringTable.ains(1114678098) + cashier_fullname;
@@ -90,11 +90,11 @@ public sealed partial class BalanceDialog : XtraForm
         // their designer text.
         txtExpected.EditValue = Ses_Date_preview();
         // A station value matching neither branch leaves Counted at its designer default of 0.
-        if (workstation == StringTable.ains(1114699693))
+        if (partnerKind == StringTable.ains(1114699693))
         {
             txtCounted.EditValue = Mkletou();
         }
-        else if (workstation == StringTable.ains(1114698946))
+        else if (partnerKind == StringTable.ains(1114698946))
         {
             txtCounted.EditValue = Mklete();
         }
@@ -121,7 +121,7 @@ public sealed partial class BalanceDialog : XtraForm
 
         queryRunner.SetSql(StringTable.ains(1115592117));
         queryRunner.AddParameter(StringTable.ains(1114735476), cashier);
-        queryRunner.AddParameter(StringTable.ains(1114687429), workstation);
+        queryRunner.AddParameter(StringTable.ains(1114687429), partnerKind);
 
         DataTable dt = null;
         // A positive return from the runner is treated as failure and the box shows 0; dt is only
@@ -302,8 +302,8 @@ public sealed partial class BalanceDialog : XtraForm
     string t_ty()
     {
         string str = string.Empty;
-        if (workstation.Equals(StringTable.ains(1114698946))) { str = str + StringTable.ains(1115091612); }
-        else if (workstation.Equals(StringTable.ains(1114699693))) { str = str + StringTable.ains(1115091632); }
+        if (partnerKind.Equals(StringTable.ains(1114698946))) { str = str + StringTable.ains(1115091612); }
+        else if (partnerKind.Equals(StringTable.ains(1114699693))) { str = str + StringTable.ains(1115091632); }
         return str;
     }
 

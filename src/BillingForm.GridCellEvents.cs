@@ -51,7 +51,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 				amount = dialog.GetAmount();
 				// The total is taken from the edited code and amount, not from the values the row
 				// held before.
-				decimal total = this.priceCalculator.ure(price, amount, code);
+				decimal total = this.priceCalculator.CalculateRateAmount(price, amount, code);
 				this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114887174), code);
 				this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114760759), amount);
 				// Both columns receive the same edited amount, so they stay equal after an edit.

@@ -250,10 +250,10 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             try { quantity = System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715))); } catch (System.Exception) { }
             // The price is recalculated from category, unit, quantity, status and rate, so the
             // looked-up price is overwritten here.
-            price = this.priceCalculator.urd(code, this.categoryLookUp.EditValue.ToString(), unit, quantity, this.statusCombo.Text, System.Convert.ToDecimal(this.rateEdit.EditValue));
-            price = Math.Round(price, AppSettings.PriceRoundingDecimals);
-            total = this.priceCalculator.ure(price, discountValue, discountType);
-            unitFactor = this.priceCalculator.urd(code, unit, 1m);
+            price = this.priceCalculator.GetItemPrice(code, this.categoryLookUp.EditValue.ToString(), unit, quantity, this.statusCombo.Text, System.Convert.ToDecimal(this.rateEdit.EditValue));
+            price = Math.Round(price, AppSettings.MoneyRoundingDecimals);
+            total = this.priceCalculator.CalculateRateAmount(price, discountValue, discountType);
+            unitFactor = this.priceCalculator.GetQuantityInBaseUnits(code, unit, 1m);
             lineKey = string.Empty;
             // The key joins the code text, the current tick count and a counter that grows on
             // every code entry. This keeps keys distinct even when two rows are created within one
@@ -305,7 +305,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         {
             try
             {
-                price = Math.Round(System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786))), AppSettings.PriceRoundingDecimals);
+                price = Math.Round(System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786))), AppSettings.MoneyRoundingDecimals);
                 code = this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663675)).ToString();
                 unit = this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663655)).ToString();
                 // Negative quantities are stored as their absolute value in the net calculation.
@@ -327,7 +327,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 discountValue = System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
                 // The total is derived from the freshly computed net, so the net must be written
                 // before the total.
-                total = this.priceCalculator.ure(netAmount, discountValue, discountType);
+                total = this.priceCalculator.CalculateRateAmount(netAmount, discountValue, discountType);
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), total);
             }
             catch (System.Exception)
@@ -351,7 +351,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             {
                 try
                 {
-                    price = Math.Round(System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786))), AppSettings.PriceRoundingDecimals);
+                    price = Math.Round(System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786))), AppSettings.MoneyRoundingDecimals);
                     quantity = Math.Abs(System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715))));
                     discountPercent = Math.Abs(System.Convert.ToDecimal(newValue));
                     discountType = this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)).ToString();
@@ -362,7 +362,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                         this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
                     }
                     discountValue = System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
-                    total = this.priceCalculator.ure(netAmount, discountValue, discountType);
+                    total = this.priceCalculator.CalculateRateAmount(netAmount, discountValue, discountType);
                     this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), total);
                 }
                 catch (System.Exception)
@@ -375,10 +375,10 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 {
                     // A discount-value edit reuses the stored net instead of recomputing it from
                     // quantity and price.
-                    netAmount = Math.Round(System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.PriceRoundingDecimals);
+                    netAmount = Math.Round(System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.MoneyRoundingDecimals);
                     discountValue = Math.Abs(System.Convert.ToDecimal(newValue));
                     discountType = System.Convert.ToString(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)));
-                    total = this.priceCalculator.ure(netAmount, discountValue, discountType);
+                    total = this.priceCalculator.CalculateRateAmount(netAmount, discountValue, discountType);
                     this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), total);
                     if (!status.Equals(StringTable.ains(1114642196)))
                     {
@@ -436,17 +436,17 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         if (fieldName.Equals(StringTable.ains(1114663655)))
         {
             unit = e.Value.ToString();
-            price = this.priceCalculator.urd(code, this.categoryLookUp.EditValue.ToString(), unit, quantity, this.statusCombo.Text, System.Convert.ToDecimal(this.rateEdit.EditValue));
-            price = System.Math.Round(price, AppSettings.PriceRoundingDecimals);
+            price = this.priceCalculator.GetItemPrice(code, this.categoryLookUp.EditValue.ToString(), unit, quantity, this.statusCombo.Text, System.Convert.ToDecimal(this.rateEdit.EditValue));
+            price = System.Math.Round(price, AppSettings.MoneyRoundingDecimals);
             this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
             // The total uses the net already in the row, which still reflects the old price until
             // quantity or discount is edited again.
             decimal netAmount = System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
             decimal discountValue = System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
             string discountType = System.Convert.ToString(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)));
-            decimal total = this.priceCalculator.ure(netAmount, discountValue, discountType);
+            decimal total = this.priceCalculator.CalculateRateAmount(netAmount, discountValue, discountType);
             this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), total);
-            decimal unitFactor = this.priceCalculator.urd(code, unit, 1m);
+            decimal unitFactor = this.priceCalculator.GetQuantityInBaseUnits(code, unit, 1m);
             this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), unitFactor);
         }
     }
@@ -494,7 +494,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         }
         // Rounding happens only once, after all percentages, so intermediate amounts keep full
         // precision.
-        return Math.Round(amount, AppSettings.PriceRoundingDecimals);
+        return Math.Round(amount, AppSettings.MoneyRoundingDecimals);
     }
 
     /// <summary>
@@ -526,7 +526,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             lineKey = System.Convert.ToString(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114679833)));
             status = System.Convert.ToString(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114638846)));
             batchKey = System.Convert.ToString(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1115346733)));
-            this.priceCalculator.urf(lineKey, unit, this.statusCombo.Text, System.Convert.ToDecimal(this.rateEdit.EditValue));
+            this.priceCalculator.GetUnitPriceInCurrency(lineKey, unit, this.statusCombo.Text, System.Convert.ToDecimal(this.rateEdit.EditValue));
             unitFactor = System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1115372093)));
         }
         catch (System.Exception) { }
@@ -550,7 +550,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             {
                 this.LoadLines(batchKey);
                 lineTotal = unitFactor * quantity;
-                decimal lineAmount = this.priceCalculator.urd(price, lineTotal);
+                decimal lineAmount = this.priceCalculator.GetPricePerBaseUnit(price, lineTotal);
                 LineEditorForm editor = new LineEditorForm(code, lineKey, null, lineTotal, this.entryCode, status, lineAmount, this.lineTable);
                 editor.ShowDialog();
             }

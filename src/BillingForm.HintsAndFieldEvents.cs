@@ -18,9 +18,9 @@ public sealed partial class BillingForm : XtraForm
     {
         percentEdit.EditValue = Math.Abs(Convert.ToDecimal(percentEdit.EditValue));
         // Turns the percentage back into an amount of paidEdit, e.g. 5 / 100 * 300 gives 15, then
-        // rounds it to AppSettings.PriceRoundingDecimals decimal places.
+        // rounds it to AppSettings.MoneyRoundingDecimals decimal places.
         decimal cvtChg = Convert.ToDecimal(percentEdit.EditValue) / 100 * Convert.ToDecimal(paidEdit.EditValue);
-        amountEdit2.EditValue = Math.Round(cvtChg, AppSettings.PriceRoundingDecimals);
+        amountEdit2.EditValue = Math.Round(cvtChg, AppSettings.MoneyRoundingDecimals);
 
         UpdateSummary();
     }

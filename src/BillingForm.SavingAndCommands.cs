@@ -152,16 +152,16 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
             // Each row is repriced from the current category, status and rate, so changing any of
             // these controls reprices every line, not just the selected one.
-            total = this.priceCalculator.urd(localkodebrg, this.categoryLookUp.EditValue.ToString(), localnama, localppn, this.statusCombo.Text, System.Convert.ToDecimal(this.rateEdit.EditValue));
+            total = this.priceCalculator.GetItemPrice(localkodebrg, this.categoryLookUp.EditValue.ToString(), localnama, localppn, this.statusCombo.Text, System.Convert.ToDecimal(this.rateEdit.EditValue));
 
             // The price is rounded before it is stored and before it feeds the amount, so both
             // columns use the same rounded figure.
-            total = System.Math.Round(total, AppSettings.PriceRoundingDecimals);
+            total = System.Math.Round(total, AppSettings.MoneyRoundingDecimals);
             row[StringTable.ains(1114663786)] = total;
             // The row amount is the unit price less its percentage discount, times the quantity
             // column. Example: price 200, discount 10, quantity 3 gives (200 - 10/100*200) * 3 =
-            // 540, rounded to AppSettings.PriceRoundingDecimals places.
-            row[StringTable.ains(1114637804)] = System.Math.Round(((total - ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]) / 100 * total) * ValueConverter.ToDecimal(row[StringTable.ains(1114698715)])), AppSettings.PriceRoundingDecimals);
+            // 540, rounded to AppSettings.MoneyRoundingDecimals places.
+            row[StringTable.ains(1114637804)] = System.Math.Round(((total - ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]) / 100 * total) * ValueConverter.ToDecimal(row[StringTable.ains(1114698715)])), AppSettings.MoneyRoundingDecimals);
             if (!ValueConverter.ToText(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
             {
                 row[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
@@ -228,16 +228,16 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                     {
                         // This overload sets the branch value used in the next step, so the two
                         // calls must stay in this order.
-                        localHargaBeli = this.priceCalculator.urd(localkodebrg, out lkecabang);
+                        localHargaBeli = this.priceCalculator.ResolveItemRate(localkodebrg, out lkecabang);
 
-                        local_price_others = this.priceCalculator.ure(localprice_other, localHargaBeli, lkecabang);
+                        local_price_others = this.priceCalculator.CalculateRateAmount(localprice_other, localHargaBeli, lkecabang);
                     }
                     else if (this.defaultStatus.Equals(StringTable.ains(1114674242)))
                     {
                         localHargaBeli = this.adjustment;
                         lkecabang = this.calculationMethod;
 
-                        local_price_others = this.priceCalculator.ure(localprice_other, localHargaBeli, lkecabang);
+                        local_price_others = this.priceCalculator.CalculateRateAmount(localprice_other, localHargaBeli, lkecabang);
                     }
                     else if (this.defaultStatus.Equals(StringTable.ains(1114674298)))
                     {
@@ -246,7 +246,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
                         lkecabang = others_country;
 
-                        local_price_others = this.priceCalculator.ure(localprice_other, localHargaBeli, lkecabang);
+                        local_price_others = this.priceCalculator.CalculateRateAmount(localprice_other, localHargaBeli, lkecabang);
                     }
                     else
                     {
@@ -255,14 +255,14 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                         localHargaBeli = AppSettings.DefaultLineRate;
                         lkecabang = AppSettings.DefaultLineRateType;
 
-                        local_price_others = this.priceCalculator.ure(localprice_other, localHargaBeli, lkecabang);
+                        local_price_others = this.priceCalculator.CalculateRateAmount(localprice_other, localHargaBeli, lkecabang);
                     }
                 }
                 else
                 {
-                    localHargaBeli = this.priceCalculator.ure(localkodebrg, localkodegdg, out lkecabang);
+                    localHargaBeli = this.priceCalculator.GetParentRate(localkodebrg, localkodegdg, out lkecabang);
 
-                    local_price_others = this.priceCalculator.ure(localprice_other, localHargaBeli, lkecabang);
+                    local_price_others = this.priceCalculator.CalculateRateAmount(localprice_other, localHargaBeli, lkecabang);
                 }
 
                 row[StringTable.ains(1114760759)] = localHargaBeli;
@@ -316,7 +316,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         string localssno = this.codeEdit.Text.Trim();
 
         // In local posting mode a nonzero check result stops saving without a message.
-        if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.local && priceCalculator.ure(string.Empty, localidref, this.entryCode, string.Empty) != 0)
+        if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.local && priceCalculator.CheckStockPostingState(string.Empty, localidref, this.entryCode, string.Empty) != 0)
         {
             return;
         }
@@ -518,7 +518,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.local)
             {
                 // In local mode the quantity is negated, reversing stock for each line.
-                priceCalculator.urd(ValueConverter.ToText(currRowx[StringTable.ains(1114663214)]), this.locationCode, ValueConverter.ToText(currRowx[StringTable.ains(1114663403)]),
+                priceCalculator.PostStockQuantity(ValueConverter.ToText(currRowx[StringTable.ains(1114663214)]), this.locationCode, ValueConverter.ToText(currRowx[StringTable.ains(1114663403)]),
                     -1 * ValueConverter.ToDecimal(currRowx[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(currRowx[StringTable.ains(1114959212)]),
                     ValueConverter.ToText(currRowx[StringTable.ains(1114682231)]), false,
                     ref sptj);
@@ -526,7 +526,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.central)
             {
                 // Tax portion is the gross amount minus its net figure from the calculator.
-                decimal totalppnv = ValueConverter.ToDecimal(currRowx[StringTable.ains(1114666594)]) - priceCalculator.urd(ValueConverter.ToDecimal(currRowx[StringTable.ains(1114666594)]), ValueConverter.ToDecimal(currRowx[StringTable.ains(1114887345)]), ValueConverter.ToText(currRowx[StringTable.ains(1114773093)]));
+                decimal totalppnv = ValueConverter.ToDecimal(currRowx[StringTable.ains(1114666594)]) - priceCalculator.GetDeductionAmount(ValueConverter.ToDecimal(currRowx[StringTable.ains(1114666594)]), ValueConverter.ToDecimal(currRowx[StringTable.ains(1114887345)]), ValueConverter.ToText(currRowx[StringTable.ains(1114773093)]));
                 string localCab = ValueConverter.ToText(currRowx[StringTable.ains(1115378684)]);
 
                 priceCalculator.urd(localCab, localidx, localidref, this.codeEdit2.Text,
@@ -554,7 +554,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             string localkategori = this.categoryLookUp.EditValue.ToString();
             localqty = ValueConverter.ToDecimal(rowsrc[StringTable.ains(1114698715)]);
             decimal localrate = System.Convert.ToDecimal(this.rateEdit.EditValue);
-            localharga = this.priceCalculator.urd(localkodeitem, localkategori, localnama, localqty, this.statusCombo.Text, localrate);
+            localharga = this.priceCalculator.GetItemPrice(localkodeitem, localkategori, localnama, localqty, this.statusCombo.Text, localrate);
             decimal localtotal = localqty * localharga;
             // The serial joins code, item, tick count and a counter, so rows copied within the
             // same tick still differ.
@@ -690,7 +690,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         }
 
         // A result of 2 means the line cannot be deleted from a saved document.
-        if(this.documentKey.Trim().ToUpper() != StringTable.ains(1114698587) && priceCalculator.urg(localidref, localkodebrg, localsn, this.entryCode) == 2)
+        if(this.documentKey.Trim().ToUpper() != StringTable.ains(1114698587) && priceCalculator.CheckSavedLineDeletable(localidref, localkodebrg, localsn, this.entryCode) == 2)
         {
             MessageBox.Show(string.Format(StringTable.ains(1115374050), localkodebrg), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
@@ -766,7 +766,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
         // Amount before tax is quantity times the value read into localdisc.
         decimal localsebelumppn = qty_bs * localdisc;
-        decimal localhpp = this.priceCalculator.urd(localppn, localsebelumppn);
+        decimal localhpp = this.priceCalculator.GetPricePerBaseUnit(localppn, localsebelumppn);
 
         #region FormEditcurr_harga
         LineEditorForm ehpp = new LineEditorForm(localkodebrg, localsn, null, localsebelumppn, this.entryCode, localsd, localhpp, this.lineTable);

@@ -188,16 +188,16 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
             if (isBulkEdit) {
                 priceMode = "WSINCVAT";
                 if (AppSettings.BulkEditPriceLevel.Equals("item")) {
-                    unitPrice = priceCalculator.urd(itemCode, customer, sizeCode, quantity, categoryCombo.Text, rate, "item");
+                    unitPrice = priceCalculator.GetItemPriceForLevel(itemCode, customer, sizeCode, quantity, categoryCombo.Text, rate, "item");
                 }
                 else if (AppSettings.BulkEditPriceLevel.Equals("subdepartments")) {
-                    unitPrice = priceCalculator.urd(itemCode, customer, sizeCode, quantity, categoryCombo.Text, rate, "subdepartments");
+                    unitPrice = priceCalculator.GetItemPriceForLevel(itemCode, customer, sizeCode, quantity, categoryCombo.Text, rate, "subdepartments");
                 }
                 else if (AppSettings.BulkEditPriceLevel.Equals("department")) {
-                    unitPrice = priceCalculator.urd(itemCode, customer, sizeCode, quantity, categoryCombo.Text, rate, "department");
+                    unitPrice = priceCalculator.GetItemPriceForLevel(itemCode, customer, sizeCode, quantity, categoryCombo.Text, rate, "department");
                 }
                 else if (AppSettings.BulkEditPriceLevel.Equals("categories")) {
-                    unitPrice = priceCalculator.urd(itemCode, customer, sizeCode, quantity, categoryCombo.Text, rate, "categories");
+                    unitPrice = priceCalculator.GetItemPriceForLevel(itemCode, customer, sizeCode, quantity, categoryCombo.Text, rate, "categories");
                 }
             }
             else if (priceMode.Equals("PVATINC")) {
@@ -207,23 +207,23 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
                 if ((int)validator.ShowValidation() == 0) {
                     taxCode = validator.GetCode();
                     if (taxCode.Equals(string.Empty)) {
-                        unitPrice = priceCalculator.urd(itemCode, customer, sizeCode, quantity, categoryCombo.Text, rate);
+                        unitPrice = priceCalculator.GetItemPrice(itemCode, customer, sizeCode, quantity, categoryCombo.Text, rate);
                     }
                     else {
-                        unitPrice = priceCalculator.urd(itemCode, customer, sizeCode, quantity, categoryCombo.Text, rate, taxCode);
+                        unitPrice = priceCalculator.GetItemPriceForLevel(itemCode, customer, sizeCode, quantity, categoryCombo.Text, rate, taxCode);
                     }
                 }
                 else {
-                    unitPrice = priceCalculator.urd(itemCode, customer, sizeCode, quantity, categoryCombo.Text, rate);
+                    unitPrice = priceCalculator.GetItemPrice(itemCode, customer, sizeCode, quantity, categoryCombo.Text, rate);
                 }
             }
             else {
-                unitPrice = priceCalculator.urd(itemCode, customer, sizeCode, quantity, categoryCombo.Text, rate);
+                unitPrice = priceCalculator.GetItemPrice(itemCode, customer, sizeCode, quantity, categoryCombo.Text, rate);
             }
             // The price is rounded to the configured decimals before any conversion. With 2
             // decimals, 12.345 becomes 12.34, because Math.Round rounds midpoints to even by
             // default.
-            unitPrice = System.Math.Round(unitPrice, AppSettings.PriceRoundingDecimals);
+            unitPrice = System.Math.Round(unitPrice, AppSettings.MoneyRoundingDecimals);
             // The size conversion runs again here because the price calculator has just replaced
             // the price converted for the barcode.
             barcodeParser.ApplyConversion(sizeCode, ref unitPrice, ref quantity);
@@ -260,7 +260,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
             lineId = "2" + codeEdit2.Text + "0" + System.DateTime.Now.Ticks.ToString() + "0" + entryCounter.ToString();
             // If the quantity check fails, no row is added. entryCounter has already been
             // incremented by this point.
-            if (!priceCalculator.urd(itemCode, quantity, sizeCode, categoryCombo2.Text, measuringUnit, dateMode, decimal.One)) {
+            if (!priceCalculator.IsQuantityAvailable(itemCode, quantity, sizeCode, categoryCombo2.Text, measuringUnit, dateMode, decimal.One)) {
                 return;
             }
             // hasChanges stays true while the minimum-price prompts are open. It is reset only
@@ -268,7 +268,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
             hasChanges = true;
             if (AppSettings.MarginCheckMode.Equals("item")) {
                 decimal priceBeforeTax = UiHelper.CalculatePriceBeforeTax(quantity, unitPrice, amount, vatableSales, vatExemptSales, zeroRatedSales);
-                decimal minimumPrice = priceCalculator.urf(itemCode, sizeCode, categoryCombo.Text, System.Convert.ToDecimal(rateEdit.EditValue));
+                decimal minimumPrice = priceCalculator.GetUnitPriceInCurrency(itemCode, sizeCode, categoryCombo.Text, System.Convert.ToDecimal(rateEdit.EditValue));
                 string warning = binder.GetThresholdMessage(priceBeforeTax, minimumPrice, true);
                 if (warning != null && warning != string.Empty) {
                     bool approved = false;
@@ -307,8 +307,8 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
                 insertIndex++;
             }
             netPrice = UiHelper.CalculateNetPrice(quantity, unitPrice, amount, vatableSales, vatExemptSales, zeroRatedSales);
-            unitCost = priceCalculator.ure(netPrice, costPrice, salesman);
-            costPerUnit = priceCalculator.urd(itemCode, sizeCode, decimal.One);
+            unitCost = priceCalculator.CalculateRateAmount(netPrice, costPrice, salesman);
+            costPerUnit = priceCalculator.GetQuantityInBaseUnits(itemCode, sizeCode, decimal.One);
             newRow = entryTable.NewRow();
             newRow["billno"] = lineId;
             newRow["invoiceno"] = lineNumber;
@@ -355,7 +355,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
             else {
                 entryTable.Rows.Add(newRow);
             }
-            AuditLog.Write(barcode, unitPrice.ToString("N" + AppSettings.PriceRoundingDecimals.ToString()));
+            AuditLog.Write(barcode, unitPrice.ToString("N" + AppSettings.MoneyRoundingDecimals.ToString()));
             gridView.ClearSelection();
             // A failed grid selection is ignored so that the line is kept anyway.
             try {
@@ -391,7 +391,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
             existingIsVat = ValueConverter.ToBool(existingRow["vatrt"]);
             // The quantity check covers the combined quantity, so merging cannot get past a limit
             // that the new quantity alone would pass.
-            if (!priceCalculator.urd(itemCode, quantity + ValueConverter.ToDecimal(existingRow["quantity"]), sizeCode, categoryCombo2.Text, measuringUnit, dateMode, decimal.One)) {
+            if (!priceCalculator.IsQuantityAvailable(itemCode, quantity + ValueConverter.ToDecimal(existingRow["quantity"]), sizeCode, categoryCombo2.Text, measuringUnit, dateMode, decimal.One)) {
                 return;
             }
             totalQuantity = quantity + ValueConverter.ToDecimal(existingRow["quantity"]);
@@ -468,16 +468,16 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
             if (isBulkEdit) {
                 priceMode = "WSINCVAT";
                 if (AppSettings.BulkEditPriceLevel.Equals("item")) {
-                    unitPrice = priceCalculator.urd(itemCode, customer, sizeCode, totalQuantity, categoryCombo.Text, rate, "item");
+                    unitPrice = priceCalculator.GetItemPriceForLevel(itemCode, customer, sizeCode, totalQuantity, categoryCombo.Text, rate, "item");
                 }
                 else if (AppSettings.BulkEditPriceLevel.Equals("subdepartments")) {
-                    unitPrice = priceCalculator.urd(itemCode, customer, sizeCode, totalQuantity, categoryCombo.Text, rate, "subdepartments");
+                    unitPrice = priceCalculator.GetItemPriceForLevel(itemCode, customer, sizeCode, totalQuantity, categoryCombo.Text, rate, "subdepartments");
                 }
                 else if (AppSettings.BulkEditPriceLevel.Equals("department")) {
-                    unitPrice = priceCalculator.urd(itemCode, customer, sizeCode, totalQuantity, categoryCombo.Text, rate, "department");
+                    unitPrice = priceCalculator.GetItemPriceForLevel(itemCode, customer, sizeCode, totalQuantity, categoryCombo.Text, rate, "department");
                 }
                 else if (AppSettings.BulkEditPriceLevel.Equals("categories")) {
-                    unitPrice = priceCalculator.urd(itemCode, customer, sizeCode, totalQuantity, categoryCombo.Text, rate, "categories");
+                    unitPrice = priceCalculator.GetItemPriceForLevel(itemCode, customer, sizeCode, totalQuantity, categoryCombo.Text, rate, "categories");
                 }
             }
             else if (priceMode.Equals("PVATINC")) {
@@ -485,24 +485,24 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
                 if ((int)validator.ShowValidation() == 0) {
                     taxCode = validator.GetCode();
                     if (taxCode.Equals(string.Empty)) {
-                        unitPrice = priceCalculator.urd(itemCode, customer, sizeCode, totalQuantity, categoryCombo.Text, rate);
+                        unitPrice = priceCalculator.GetItemPrice(itemCode, customer, sizeCode, totalQuantity, categoryCombo.Text, rate);
                     }
                     else {
-                        unitPrice = priceCalculator.urd(itemCode, customer, sizeCode, totalQuantity, categoryCombo.Text, rate, taxCode);
+                        unitPrice = priceCalculator.GetItemPriceForLevel(itemCode, customer, sizeCode, totalQuantity, categoryCombo.Text, rate, taxCode);
                     }
                 }
                 else {
-                    unitPrice = priceCalculator.urd(itemCode, customer, sizeCode, totalQuantity, categoryCombo.Text, rate);
+                    unitPrice = priceCalculator.GetItemPrice(itemCode, customer, sizeCode, totalQuantity, categoryCombo.Text, rate);
                 }
             }
             else {
-                unitPrice = priceCalculator.urd(itemCode, customer, sizeCode, totalQuantity, categoryCombo.Text, rate);
+                unitPrice = priceCalculator.GetItemPrice(itemCode, customer, sizeCode, totalQuantity, categoryCombo.Text, rate);
             }
-            unitPrice = System.Math.Round(unitPrice, AppSettings.PriceRoundingDecimals);
+            unitPrice = System.Math.Round(unitPrice, AppSettings.MoneyRoundingDecimals);
             // Only the newly added quantity goes through the conversion before it is added to the
             // stored quantity.
             barcodeParser.ApplyConversion(sizeCode, ref unitPrice, ref quantity);
-            AuditLog.Write(barcode, unitPrice.ToString("N" + AppSettings.PriceRoundingDecimals.ToString()));
+            AuditLog.Write(barcode, unitPrice.ToString("N" + AppSettings.MoneyRoundingDecimals.ToString()));
             existingRow["quantity"] = quantity + ValueConverter.ToDecimal(existingRow["quantity"]);
             existingRow["sizecode"] = sizeCode;
             existingRow["unitprice"] = unitPrice;
@@ -521,10 +521,10 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
             // The net price uses the new total quantity but keeps the amount and sales splits
             // already stored on the line.
             netPrice = UiHelper.CalculateNetPrice(ValueConverter.ToDecimal(existingRow["quantity"]), unitPrice, amount, vatableSales, vatExemptSales, zeroRatedSales);
-            unitCost = priceCalculator.ure(netPrice, costPrice, salesman);
+            unitCost = priceCalculator.CalculateRateAmount(netPrice, costPrice, salesman);
             existingRow["discountamount"] = netPrice;
             existingRow["unitcost"] = unitCost;
-            costPerUnit = priceCalculator.urd(itemCode, sizeCode, decimal.One);
+            costPerUnit = priceCalculator.GetQuantityInBaseUnits(itemCode, sizeCode, decimal.One);
             existingRow["costpmt"] = costPerUnit;
         }
         // The overlay is refreshed only outside loading, so bulk loads do not redraw it for every

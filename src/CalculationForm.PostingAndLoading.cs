@@ -162,7 +162,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
       string lineCode = ValueConverter.ToText(row[StringTable.ains(1114679833)]);
       // The first key joins the detail key and the line code with a fixed separator, so each
       // stored line gets its own key.
-      priceCalculator.urf(detailKey + StringTable.ains(1114678098) + lineCode, ValueConverter.ToText(row[StringTable.ains(1114679816)]), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ref writer );
+      priceCalculator.ReverseLineEntry(detailKey + StringTable.ains(1114678098) + lineCode, ValueConverter.ToText(row[StringTable.ains(1114679816)]), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ref writer );
     }
   }
 
@@ -324,7 +324,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
       // only a positive result is posted.
       if ( chargeType.Equals(StringTable.ains(1114689329)) || chargeType.Equals(StringTable.ains(1114680627)) )
       {
-        computedAmount = priceCalculator.urd(documentNumber, categoryCombo.Text, Convert.ToDecimal(rateEdit.EditValue), accountCode, chargeType, ref writer);
+        computedAmount = priceCalculator.CalculateAccountPostingAmount(documentNumber, categoryCombo.Text, Convert.ToDecimal(rateEdit.EditValue), accountCode, chargeType, ref writer);
         if ( computedAmount > decimal.Zero )
         {
           // The account is redirected to the category account only for the second type, either
@@ -355,7 +355,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
           if ( discountPercent > decimal.Zero )
           {
             decimal discount = discountPercent / new decimal(100) * amount;
-            amount -= Math.Round(discount, AppSettings.PriceRoundingDecimals);
+            amount -= Math.Round(discount, AppSettings.MoneyRoundingDecimals);
           }
 
           if ( chargeType.Equals(StringTable.ains(1114927692)) || chargeType.Equals(StringTable.ains(1114927639)) )
@@ -364,10 +364,10 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             rowBasis = ValueConverter.ToText(row[StringTable.ains(1114773093)]);
             // The tax portion is worked out on the discounted amount before that amount is
             // rounded, and it is subtracted only when the row's rate is above zero.
-            taxPortion = priceCalculator.ure(amount, rowRate, rowBasis);
+            taxPortion = priceCalculator.CalculateRateAmount(amount, rowRate, rowBasis);
             // Math.Round without a mode rounds halves to even, so with 2 places 10.125 becomes
             // 10.12. The final rounding below rounds away from zero instead, giving 10.13.
-            amount = Math.Round(amount, AppSettings.PriceRoundingDecimals);
+            amount = Math.Round(amount, AppSettings.MoneyRoundingDecimals);
             if ( rowRate > decimal.Zero )
             {
               amount -= taxPortion;
@@ -375,9 +375,9 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
           }
         }
 
-        // Every posted amount is rounded away from zero to PriceRoundingDecimals places, even when no discount or
+        // Every posted amount is rounded away from zero to MoneyRoundingDecimals places, even when no discount or
         // tax applied.
-        amount = Math.Round(amount, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
+        amount = Math.Round(amount, AppSettings.MoneyRoundingDecimals, MidpointRounding.AwayFromZero);
         lineNumber++;
         recordLoader.WriteDetailLinesA(accountCode, amount, side, lineNumber, documentNumber, StringTable.ains(1114674994), postDate, StringTable.ains(1114679482), note, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
       }

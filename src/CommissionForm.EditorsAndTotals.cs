@@ -466,24 +466,24 @@ public sealed partial class CommissionForm : XtraForm {
         this.TotalEditor.EditValue = ay;
         this.CommentEditor.EditValue = CashAmount;
         ax = ay -
-            Math.Round(Convert.ToDecimal(this.RateEditor.EditValue), AppSettings.PriceRoundingDecimals);
+            Math.Round(Convert.ToDecimal(this.RateEditor.EditValue), AppSettings.MoneyRoundingDecimals);
         decimal az = Convert.ToDecimal(this.TaxRateEditor.EditValue);
         // This is the default tax: the value in AmountEditor is read as a percentage of ax. For
         // example, a rate of 13 on 950.00 gives 123.50. The matching StatusCombo branch below may
         // override or discard it.
-        decimal al = Math.Round(Convert.ToDecimal(this.AmountEditor.EditValue)/100*ax, AppSettings.PriceRoundingDecimals);
+        decimal al = Math.Round(Convert.ToDecimal(this.AmountEditor.EditValue)/100*ax, AppSettings.MoneyRoundingDecimals);
         if(this.StatusCombo.Text.Equals(StringTable.ains(1115022791))) {
             this.AmountEditor.EditValue = 0m;
             // In this branch the rate is cleared and tax becomes the sum of the per-line tax
             // column, not a percentage of the total.
-            this.TaxEditor.EditValue = Math.Round(awtaxamt,AppSettings.PriceRoundingDecimals);
+            this.TaxEditor.EditValue = Math.Round(awtaxamt,AppSettings.MoneyRoundingDecimals);
         }  else if (this.StatusCombo.Text.Equals(StringTable.ains(1114841010))) {
             if(Tag == StringTable.ains(1114922723)) {
                 // This path replaces the tax base with 0.9166...×ax (11/12 of ax), rounded. For
                 // example, ax = 1200.00 gives bf = 1100.00, and a rate of 13 in AmountEditor then
                 // gives tax 143.00.
-                decimal bf = Math.Round(0.9166666666666666666666666667m * ax, AppSettings.PriceRoundingDecimals);
-                al = Math.Round(Convert.ToDecimal(this.AmountEditor.EditValue) / 100*bf, AppSettings.PriceRoundingDecimals); 
+                decimal bf = Math.Round(0.9166666666666666666666666667m * ax, AppSettings.MoneyRoundingDecimals);
+                al = Math.Round(Convert.ToDecimal(this.AmountEditor.EditValue) / 100*bf, AppSettings.MoneyRoundingDecimals); 
             }
             this.TaxEditor.EditValue = al;
             // Only this branch adds the computed tax into ax. The first branch shows a tax but
@@ -504,7 +504,7 @@ public sealed partial class CommissionForm : XtraForm {
         // The grand total is rounded away from zero, while the earlier Math.Round calls use the
         // default banker's rounding. A midpoint such as 0.125 at two places therefore becomes 0.13
         // here but 0.12 in those calls.
-        ak = Math.Round(ak, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
+        ak = Math.Round(ak, AppSettings.MoneyRoundingDecimals, MidpointRounding.AwayFromZero);
         // FreightEditor holds the grand total, and ComputeTotals reads it back as the base for
         // percentage allocations. ComputeTotals must therefore run after this assignment.
         this.FreightEditor.EditValue = ak;

@@ -69,11 +69,11 @@ public sealed partial class CommissionForm : XtraForm
             {
                 if (fieldValidator.GetCode().Equals(string.Empty))
                 {
-                    price = ClockService.urd(code, SupplierLookup.EditValue.ToString(), unit, quantity, TypeCombo.Text, Convert.ToDecimal(rateEdit.EditValue));
+                    price = ClockService.GetItemPrice(code, SupplierLookup.EditValue.ToString(), unit, quantity, TypeCombo.Text, Convert.ToDecimal(rateEdit.EditValue));
                 }
                 else
                 {
-                    price = ClockService.urd(code, SupplierLookup.EditValue.ToString(), unit, quantity, TypeCombo.Text, Convert.ToDecimal(rateEdit.EditValue), fieldValidator.GetCode());
+                    price = ClockService.GetItemPriceForLevel(code, SupplierLookup.EditValue.ToString(), unit, quantity, TypeCombo.Text, Convert.ToDecimal(rateEdit.EditValue), fieldValidator.GetCode());
                 }
                 
                 // The key from the validator is written back so later unit changes reuse the same
@@ -156,11 +156,11 @@ public sealed partial class CommissionForm : XtraForm
            if (key.Equals(string.Empty))
            {
                // Same lookup rule as in ValidateRow: without a key the lookup is made without it.
-               price = ClockService.urd(code, SupplierLookup.EditValue.ToString(), unit, quantity, TypeCombo.Text, Convert.ToDecimal(rateEdit.EditValue));
+               price = ClockService.GetItemPrice(code, SupplierLookup.EditValue.ToString(), unit, quantity, TypeCombo.Text, Convert.ToDecimal(rateEdit.EditValue));
            }
            else
            {
-               price = ClockService.urd(code, SupplierLookup.EditValue.ToString(), unit, quantity, TypeCombo.Text, Convert.ToDecimal(rateEdit.EditValue), key);
+               price = ClockService.GetItemPriceForLevel(code, SupplierLookup.EditValue.ToString(), unit, quantity, TypeCombo.Text, Convert.ToDecimal(rateEdit.EditValue), key);
            }
            
            gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
@@ -171,13 +171,13 @@ public sealed partial class CommissionForm : XtraForm
 
            // The amount is worked out from two other cells of the row and a mode text, and must
            // follow the price update above.
-           decimal amount = ClockService.ure(firstValue, secondValue, mode);
+           decimal amount = ClockService.CalculateRateAmount(firstValue, secondValue, mode);
 
            gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), amount);
 
            // Price lookup for a single unit, stored as the conversion value that ValidateRow later
            // multiplies by quantity.
-           decimal converted = ClockService.urd(code, unit, decimal.One);
+           decimal converted = ClockService.GetQuantityInBaseUnits(code, unit, decimal.One);
 
            gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), converted);
        }
@@ -307,7 +307,7 @@ public sealed partial class CommissionForm : XtraForm
 
                 // The item is checked for one unit against the row limit before it is accepted; if
                 // the check fails the cell is refused.
-                if (!ClockService.urd(PendingCache.aumi(), decimal.One, PendingCache.eie(), PaymentCombo.Text, PendingCache.eil(), formMode, limit))
+                if (!ClockService.IsQuantityAvailable(PendingCache.aumi(), decimal.One, PendingCache.eie(), PaymentCombo.Text, PendingCache.eil(), formMode, limit))
                 {
                     SendKeys.Send(StringTable.ains(1114641750));
                     e.Valid = false;
@@ -341,7 +341,7 @@ public sealed partial class CommissionForm : XtraForm
             {
                 // A new quantity is checked with the same call as the code, with the typed amount
                 // in place of one.
-                if (!ClockService.urd(PendingCache.aumi(), Convert.ToDecimal(e.Value), PendingCache.eie(), PaymentCombo.Text, PendingCache.eil(), formMode, limit))
+                if (!ClockService.IsQuantityAvailable(PendingCache.aumi(), Convert.ToDecimal(e.Value), PendingCache.eie(), PaymentCombo.Text, PendingCache.eil(), formMode, limit))
                 {
                     SendKeys.Send(StringTable.ains(1114641750));
                     e.Valid = false;
@@ -411,7 +411,7 @@ public sealed partial class CommissionForm : XtraForm
     {
         DiscountEditor.EditValue = Math.Abs(Convert.ToDecimal(DiscountEditor.EditValue));
         decimal value = Convert.ToDecimal(DiscountEditor.EditValue) / 100 * Convert.ToDecimal(TotalEditor.EditValue);
-        RateEditor.EditValue = Math.Round(value, AppSettings.PriceRoundingDecimals);
+        RateEditor.EditValue = Math.Round(value, AppSettings.MoneyRoundingDecimals);
 
         ComputeSummary();
     }

@@ -131,7 +131,7 @@ public sealed partial class CommissionForm : XtraForm
             detailId = ValueConverter.ToText(row[StringTable.ains(1115342924)]);
             string code = ValueConverter.ToText(row[StringTable.ains(1114679833)]);
             // The first argument joins the detail id and the code with a separator.
-            ClockService.urf(detailId + StringTable.ains(1114678098) + code,
+            ClockService.ReverseLineEntry(detailId + StringTable.ains(1114678098) + code,
                 ValueConverter.ToText(row[StringTable.ains(1114679816)]),
                 ValueConverter.ToText(row[StringTable.ains(1114663675)]), ref writer);
         }
@@ -294,14 +294,14 @@ public sealed partial class CommissionForm : XtraForm
             amount = ValueConverter.ToDecimal(row[StringTable.ains(1114927170)]);
             // Amounts are rounded away from zero to the configured number of decimals. With 2
             // decimals, 10.125 becomes 10.13.
-            amount = Math.Round(amount, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
+            amount = Math.Round(amount, AppSettings.MoneyRoundingDecimals, MidpointRounding.AwayFromZero);
             account = ValueConverter.ToText(row[StringTable.ains(1114927217)]);
 
             // For the first two types, the posted amount comes from the ClockService calculation
             // rather than the row's amount. The rounded row amount is ignored for them.
             if (transactionType.Equals(StringTable.ains(1115338168)) || transactionType.Equals(StringTable.ains(1114680627)))
             {
-                computed = ClockService.urd(code, TypeCombo.Text, Convert.ToDecimal(rateEdit.EditValue),
+                computed = ClockService.CalculateAccountPostingAmount(code, TypeCombo.Text, Convert.ToDecimal(rateEdit.EditValue),
                     account, transactionType, ref writer);
                 // The first type always replaces the row's account with a fixed lookup.
                 if (transactionType.Equals(StringTable.ains(1115338168)))
@@ -574,7 +574,7 @@ public sealed partial class CommissionForm : XtraForm
                 newRow[StringTable.ains(1114663320)] = ValueConverter.ToText(source[StringTable.ains(1114663320)]);
                 newRow[StringTable.ains(1114676363)] = ValueConverter.ToText(source[StringTable.ains(1114676363)]);
                 newRow[StringTable.ains(1114769580)] = ValueConverter.ToText(source[StringTable.ains(1114769580)]);
-                newRow[StringTable.ains(1114833634)] = ClockService.ure(ValueConverter.ToDecimal(source[StringTable.ains(1114637804)]),
+                newRow[StringTable.ains(1114833634)] = ClockService.CalculateRateAmount(ValueConverter.ToDecimal(source[StringTable.ains(1114637804)]),
                     ValueConverter.ToDecimal(source[StringTable.ains(1114760759)]), ValueConverter.ToText(source[StringTable.ains(1114773093)]));
                 newRow[StringTable.ains(1114769751)] = ValueConverter.ToText(source[StringTable.ains(1114769751)]);
                 newRow[StringTable.ains(1114769789)] = ValueConverter.ToText(source[StringTable.ains(1114887198)]);

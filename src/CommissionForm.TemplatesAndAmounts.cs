@@ -125,16 +125,16 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
                 stockQuantity = 0;
                 stockWeight = 0;
                 stockUnitPrice = 0;
-                ClockService.urd(goodsId, modelId, out goodsCode, out goodsName, out goodsSpec, out goodsUnit);
+                ClockService.LookupItemInfo(goodsId, modelId, out goodsCode, out goodsName, out goodsSpec, out goodsUnit);
                 // Rows with no source order detail are priced from the supplier, model, quantity,
                 // type and rate alone. Rows linked to an order detail pass its id as well.
                 if (orderDetailId.Equals(string.Empty))
                 {
-                    taxPrice = ClockService.urd(goodsId, SupplierLookup.EditValue.ToString(), modelId, quantity, TypeCombo.Text, Convert.ToDecimal(rateEdit.EditValue));
+                    taxPrice = ClockService.GetItemPrice(goodsId, SupplierLookup.EditValue.ToString(), modelId, quantity, TypeCombo.Text, Convert.ToDecimal(rateEdit.EditValue));
                 }
                 else
                 {
-                    taxPrice = ClockService.urd(goodsId, SupplierLookup.EditValue.ToString(), modelId, quantity, TypeCombo.Text, Convert.ToDecimal(rateEdit.EditValue), orderDetailId);
+                    taxPrice = ClockService.GetItemPriceForLevel(goodsId, SupplierLookup.EditValue.ToString(), modelId, quantity, TypeCombo.Text, Convert.ToDecimal(rateEdit.EditValue), orderDetailId);
                 }
                 Binder.ApplyRateRules(goodsId, Reference, modelId, GetEntryDateTime(), taxPrice, ref netPrice, ref stockQuantity, ref stockWeight, ref stockUnitPrice, string.Empty);
                 lineAmount = UiHelper.CalculateNetPrice(quantity, taxPrice, netPrice, stockQuantity, stockWeight, stockUnitPrice);
@@ -165,14 +165,14 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
                 taxPrice = ValueConverter.ToDecimal(row["waretaxprice"]);
                 orderDetailId = ValueConverter.ToText(row["waresourceorderdetailid"]);
                 
-                ClockService.urd(goodsId, modelId, out goodsCode, out goodsName, out goodsSpec, out goodsUnit);
+                ClockService.LookupItemInfo(goodsId, modelId, out goodsCode, out goodsName, out goodsSpec, out goodsUnit);
                 if (orderDetailId.Equals(string.Empty))
                 {
-                    taxPrice = ClockService.urd(goodsId, SupplierLookup.EditValue.ToString(), modelId, quantity, TypeCombo.Text, Convert.ToDecimal(rateEdit.EditValue));
+                    taxPrice = ClockService.GetItemPrice(goodsId, SupplierLookup.EditValue.ToString(), modelId, quantity, TypeCombo.Text, Convert.ToDecimal(rateEdit.EditValue));
                 }
                 else
                 {
-                    taxPrice = ClockService.urd(goodsId, SupplierLookup.EditValue.ToString(), modelId, quantity, TypeCombo.Text, Convert.ToDecimal(rateEdit.EditValue), orderDetailId);
+                    taxPrice = ClockService.GetItemPriceForLevel(goodsId, SupplierLookup.EditValue.ToString(), modelId, quantity, TypeCombo.Text, Convert.ToDecimal(rateEdit.EditValue), orderDetailId);
                 }
 
                 // In this branch the supplier fee details are fetched per row with the real goods
@@ -314,7 +314,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
                 rebate = dialog.GetAmount();
                 // The receivable amount excluding tax is computed from the line amount read before
                 // the dialog opened, together with the discount and rate the dialog returned.
-                decimal receivable = ClockService.ure(lineAmount, rebate, rebateRate);
+                decimal receivable = ClockService.CalculateRateAmount(lineAmount, rebate, rebateRate);
                 gridView.SetRowCellValue(e.RowHandle, "warerebaterate", rebateRate);
                 gridView.SetRowCellValue(e.RowHandle, "warerebate", rebate);    
                 // warenetweight is given the discount amount, the same value just written to
@@ -648,11 +648,11 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         {
             if (validator.GetCode().Equals(string.Empty))
             {
-                taxPrice = ClockService.urd(goodsId, SupplierLookup.EditValue.ToString(), modelId, quantity, TypeCombo.Text, Convert.ToDecimal(rateEdit.EditValue));
+                taxPrice = ClockService.GetItemPrice(goodsId, SupplierLookup.EditValue.ToString(), modelId, quantity, TypeCombo.Text, Convert.ToDecimal(rateEdit.EditValue));
             }
             else
             {
-                taxPrice = ClockService.urd(goodsId, SupplierLookup.EditValue.ToString(), modelId, quantity, TypeCombo.Text, Convert.ToDecimal(rateEdit.EditValue), validator.GetCode());
+                taxPrice = ClockService.GetItemPriceForLevel(goodsId, SupplierLookup.EditValue.ToString(), modelId, quantity, TypeCombo.Text, Convert.ToDecimal(rateEdit.EditValue), validator.GetCode());
             }
             gridView.SetRowCellValue(rowHandle, "waretaxprice", taxPrice);
             gridView.SetRowCellValue(rowHandle, "waresourceorderdetailid", validator.GetCode());

@@ -105,24 +105,24 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             {
                 if (priceLevel.Equals(string.Empty))
                 {
-                    itemPrice = priceCalculator.urd(itemCode, itemLookUpEdit.EditValue.ToString(), cashCode, itemQty, priceTypeComboBox.Text,
+                    itemPrice = priceCalculator.GetItemPrice(itemCode, itemLookUpEdit.EditValue.ToString(), cashCode, itemQty, priceTypeComboBox.Text,
                         Convert.ToDecimal(rateEdit2.EditValue));
                 }
                 else
                 {
-                    itemPrice = priceCalculator.urd(itemCode, itemLookUpEdit.EditValue.ToString(),
+                    itemPrice = priceCalculator.GetItemPriceForLevel(itemCode, itemLookUpEdit.EditValue.ToString(),
                         cashCode, itemQty, priceTypeComboBox.Text,
                         Convert.ToDecimal(rateEdit2.EditValue), priceLevel);
                 }
 
                 // Round it off first
-                itemPrice = System.Math.Round(itemPrice, AppSettings.PriceRoundingDecimals);
+                itemPrice = System.Math.Round(itemPrice, AppSettings.MoneyRoundingDecimals);
 
                 // Relate original item price with tax
-                itemToBasePrice = priceCalculator.ure(itemPrice, itemTaxAmount, (string)null);
-                // Rounding uses AppSettings.PriceRoundingDecimals places with the default to-even rule. With 2
+                itemToBasePrice = priceCalculator.CalculateRateAmount(itemPrice, itemTaxAmount, (string)null);
+                // Rounding uses AppSettings.MoneyRoundingDecimals places with the default to-even rule. With 2
                 // places, 12.345 becomes 12.34 and 12.355 becomes 12.36.
-                itemToBasePrice = System.Math.Round(itemToBasePrice, AppSettings.PriceRoundingDecimals);
+                itemToBasePrice = System.Math.Round(itemToBasePrice, AppSettings.MoneyRoundingDecimals);
 
                 // Determine loss scenario
                 checkPriceThreshold = true;
@@ -133,7 +133,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 {
                     if (AppSettings.MarginCheckMode.Equals(StringTable.ains(1114680445)))
                     {
-                        itemBaseLevelPrice = priceCalculator.urf(itemCode, cashCode,
+                        itemBaseLevelPrice = priceCalculator.GetUnitPriceInCurrency(itemCode, cashCode,
                             priceTypeComboBox.Text, Convert.ToDecimal(rateEdit2.EditValue));
                         string mssgItemLevelPercent = appDataService.GetThresholdMessage(itemPrice,
                             itemBaseLevelPrice, true);
@@ -158,7 +158,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 }
             }
             // Unit cost is always looked up for a quantity of 1, whatever the mode.
-            unitCost = priceCalculator.urd(itemCode, cashCode, 1m);
+            unitCost = priceCalculator.GetQuantityInBaseUnits(itemCode, cashCode, 1m);
 
             lineTag = string.Empty;
 
@@ -212,7 +212,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                     // Re-initialize variables
                     itemPrice = SumAmountByCode(lineTag);
                     // Round it off
-                    itemPrice = System.Math.Round(itemPrice, AppSettings.PriceRoundingDecimals);
+                    itemPrice = System.Math.Round(itemPrice, AppSettings.MoneyRoundingDecimals);
                     gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), itemPrice);
                 }
             }
@@ -266,19 +266,19 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 {
                     if (priceLevel.Equals(string.Empty))
                     {
-                        itemPrice = priceCalculator.urd(itemCode, itemLookUpEdit.EditValue.ToString(), cashCode, itemQty, priceTypeComboBox.Text,
+                        itemPrice = priceCalculator.GetItemPrice(itemCode, itemLookUpEdit.EditValue.ToString(), cashCode, itemQty, priceTypeComboBox.Text,
                             Convert.ToDecimal(rateEdit2.EditValue));
                     }
                     else
                     {
-                        itemPrice = priceCalculator.urd(itemCode, itemLookUpEdit.EditValue.ToString(),
+                        itemPrice = priceCalculator.GetItemPriceForLevel(itemCode, itemLookUpEdit.EditValue.ToString(),
                             cashCode, itemQty, priceTypeComboBox.Text,
                             Convert.ToDecimal(rateEdit2.EditValue), priceLevel);
                     }
                 }
                 // Rounding happens after repricing, so the amount uses the rounded price. For
                 // example, 3 × 12.34 = 37.02 before discounts.
-                itemPrice = System.Math.Round(itemPrice, AppSettings.PriceRoundingDecimals);
+                itemPrice = System.Math.Round(itemPrice, AppSettings.MoneyRoundingDecimals);
                 itemAmount = UiHelper.CalculateNetPrice(itemQty, itemPrice, itemDiscount, itemDiscount2, itemDiscount3, itemAdjustment);
 
                 // Populate grid
@@ -295,7 +295,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 itemTaxAmount = System.Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
                 // The base price is derived from the line amount and its tax, not from the unit
                 // price.
-                itemToBasePrice = priceCalculator.ure(itemAmount, itemTaxAmount, (string)null);
+                itemToBasePrice = priceCalculator.CalculateRateAmount(itemAmount, itemTaxAmount, (string)null);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), itemToBasePrice);
             }
             catch (Exception)
@@ -342,7 +342,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 itemDiscount2 = 0;
                 itemDiscount3 = 0;
                 itemAdjustment = 0;
-                itemPrice = System.Math.Round(itemPrice, AppSettings.PriceRoundingDecimals);
+                itemPrice = System.Math.Round(itemPrice, AppSettings.MoneyRoundingDecimals);
                 itemAmount = UiHelper.CalculateNetPrice(itemQty, itemPrice, itemDiscount, itemDiscount2, itemDiscount3, itemAdjustment);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), itemAmount);
 
@@ -362,7 +362,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                         // like with like against the base-level price. The net amount was already
                         // written above from the entered price.
                         itemPrice = UiHelper.CalculatePriceBeforeTax(itemQty, itemPrice, itemDiscount, itemDiscount2, itemDiscount3, itemAdjustment);
-                        itemBaseLevelPrice = priceCalculator.urf(itemCode, cashCode,
+                        itemBaseLevelPrice = priceCalculator.GetUnitPriceInCurrency(itemCode, cashCode,
                             priceTypeComboBox.Text, Convert.ToDecimal(rateEdit2.EditValue));
                         string mssgItemLevelPercent = appDataService.GetThresholdMessage(itemPrice, itemBaseLevelPrice, true);
                         if (mssgItemLevelPercent != null && mssgItemLevelPercent != string.Empty)
@@ -399,7 +399,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 }
 
                 itemTaxAmount = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
-                itemToBasePrice = priceCalculator.ure(itemAmount, itemTaxAmount, (string)null);
+                itemToBasePrice = priceCalculator.CalculateRateAmount(itemAmount, itemTaxAmount, (string)null);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), itemToBasePrice);
             }
             catch (Exception)
@@ -416,7 +416,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 itemDiscount2 = 0;
                 itemDiscount3 = 0;
                 itemAdjustment = 0;
-                itemPrice = System.Math.Round(itemPrice, AppSettings.PriceRoundingDecimals);
+                itemPrice = System.Math.Round(itemPrice, AppSettings.MoneyRoundingDecimals);
                 itemAmount = UiHelper.CalculateNetPrice(itemQty, itemPrice, itemDiscount, itemDiscount2, itemDiscount3, itemAdjustment);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), itemAmount);
 
@@ -433,7 +433,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                         {
                         }
                         itemPrice = UiHelper.CalculatePriceBeforeTax(itemQty, itemPrice, itemDiscount, itemDiscount2, itemDiscount3, itemAdjustment);
-                        itemBaseLevelPrice = priceCalculator.urf(itemCode, cashCode,
+                        itemBaseLevelPrice = priceCalculator.GetUnitPriceInCurrency(itemCode, cashCode,
                             priceTypeComboBox.Text, Convert.ToDecimal(rateEdit2.EditValue));
                         string mssgItemLevelPercent = appDataService.GetThresholdMessage(itemPrice, itemBaseLevelPrice, true);
                         if (mssgItemLevelPercent != null && mssgItemLevelPercent != string.Empty)
@@ -465,7 +465,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 }
 
                 itemTaxAmount = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
-                itemToBasePrice = priceCalculator.ure(itemAmount, itemTaxAmount, (string)null);
+                itemToBasePrice = priceCalculator.CalculateRateAmount(itemAmount, itemTaxAmount, (string)null);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), itemToBasePrice);
             }
             catch (Exception)
@@ -479,10 +479,10 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             {
                 // The amount is rounded before the base price is derived, so the base price
                 // matches the displayed amount.
-                itemAmount = System.Math.Round(Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.PriceRoundingDecimals);
+                itemAmount = System.Math.Round(Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.MoneyRoundingDecimals);
                 itemTaxAmount = System.Math.Abs(Convert.ToDecimal(editVal));
 
-                itemToBasePrice = priceCalculator.ure(itemAmount, itemTaxAmount, (string)null);
+                itemToBasePrice = priceCalculator.CalculateRateAmount(itemAmount, itemTaxAmount, (string)null);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), itemToBasePrice);
 
                 if (!rowStatus.Equals(StringTable.ains(1114642196)))
@@ -571,12 +571,12 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             {
                 if (validator.GetCode().Equals(string.Empty))
                 {
-                    itemPrice = priceCalculator.urd(itemCode, itemLookUpEdit.EditValue.ToString(), cashCode, itemQty, priceTypeComboBox.Text,
+                    itemPrice = priceCalculator.GetItemPrice(itemCode, itemLookUpEdit.EditValue.ToString(), cashCode, itemQty, priceTypeComboBox.Text,
                         Convert.ToDecimal(rateEdit2.EditValue));
                 }
                 else
                 {
-                    itemPrice = priceCalculator.urd(itemCode, itemLookUpEdit.EditValue.ToString(), cashCode, itemQty, priceTypeComboBox.Text,
+                    itemPrice = priceCalculator.GetItemPriceForLevel(itemCode, itemLookUpEdit.EditValue.ToString(), cashCode, itemQty, priceTypeComboBox.Text,
                         Convert.ToDecimal(rateEdit2.EditValue), validator.GetCode());
                 }
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114769751), validator.GetCode());
@@ -602,7 +602,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
         // Quantity, price and discount are written back as rounded absolute values, whatever was
         // entered.
-        itemPrice = System.Math.Round(itemPrice, AppSettings.PriceRoundingDecimals);
+        itemPrice = System.Math.Round(itemPrice, AppSettings.MoneyRoundingDecimals);
         itemQty = System.Math.Abs(itemQty);
         itemPrice = System.Math.Abs(itemPrice);
         itemDiscount = System.Math.Abs(itemDiscount);

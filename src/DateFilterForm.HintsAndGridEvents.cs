@@ -58,8 +58,8 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                     // Only the sum is rounded, not the product, and Math.Round on decimal uses
                     // banker's rounding. With 2 decimals, 12.345 becomes 12.34, and a factor of 6
                     // gives 74.04.
-                    amount = System.Math.Round(amount, AppSettings.PriceRoundingDecimals);
-                    factor = priceCalculator.urf(itemCode, unitValue);
+                    amount = System.Math.Round(amount, AppSettings.MoneyRoundingDecimals);
+                    factor = priceCalculator.GetBaseUnitFactor(itemCode, unitValue);
                     gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), amount * factor);
                 }
                 else
@@ -70,13 +70,13 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                     {
                         // The account lookup must hold a value here, or ToString on a null
                         // EditValue throws outside the try block.
-                        amount = priceCalculator.urd(itemCode, itemLookUpEdit.EditValue.ToString(), unitValue, quantity, priceTypeComboBox.Text, System.Convert.ToDecimal(rateEdit2.EditValue));
+                        amount = priceCalculator.GetItemPrice(itemCode, itemLookUpEdit.EditValue.ToString(), unitValue, quantity, priceTypeComboBox.Text, System.Convert.ToDecimal(rateEdit2.EditValue));
                     }
                     else
                     {
-                        amount = priceCalculator.urd(itemCode, itemLookUpEdit.EditValue.ToString(), unitValue, quantity, priceTypeComboBox.Text, System.Convert.ToDecimal(rateEdit2.EditValue), priceGroup);
+                        amount = priceCalculator.GetItemPriceForLevel(itemCode, itemLookUpEdit.EditValue.ToString(), unitValue, quantity, priceTypeComboBox.Text, System.Convert.ToDecimal(rateEdit2.EditValue), priceGroup);
                     }
-                    amount = System.Math.Round(amount, AppSettings.PriceRoundingDecimals);
+                    amount = System.Math.Round(amount, AppSettings.MoneyRoundingDecimals);
                     gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), amount);
                 }
             }
@@ -85,24 +85,24 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 unitValue = e.Value.ToString();
                 if (priceGroup.Equals(string.Empty))
                 {
-                    amount = priceCalculator.urd(itemCode, itemLookUpEdit.EditValue.ToString(), unitValue, quantity, priceTypeComboBox.Text, System.Convert.ToDecimal(rateEdit2.EditValue));
+                    amount = priceCalculator.GetItemPrice(itemCode, itemLookUpEdit.EditValue.ToString(), unitValue, quantity, priceTypeComboBox.Text, System.Convert.ToDecimal(rateEdit2.EditValue));
                 }
                 else
                 {
-                    amount = priceCalculator.urd(itemCode, itemLookUpEdit.EditValue.ToString(), unitValue, quantity, priceTypeComboBox.Text, System.Convert.ToDecimal(rateEdit2.EditValue), priceGroup);
+                    amount = priceCalculator.GetItemPriceForLevel(itemCode, itemLookUpEdit.EditValue.ToString(), unitValue, quantity, priceTypeComboBox.Text, System.Convert.ToDecimal(rateEdit2.EditValue), priceGroup);
                 }
-                amount = System.Math.Round(amount, AppSettings.PriceRoundingDecimals);
+                amount = System.Math.Round(amount, AppSettings.MoneyRoundingDecimals);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), amount);
             }
             // This runs after the amount is written in every branch, so the computed column always
             // reflects the new amount's effect on the base and rate columns.
             decimal baseValue = System.Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
             decimal rateValue = System.Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
-            decimal computedValue = priceCalculator.ure(baseValue, rateValue, (string)null);
+            decimal computedValue = priceCalculator.CalculateRateAmount(baseValue, rateValue, (string)null);
             gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), computedValue);
             // The unit factor is taken for a quantity of one, so it stays per-unit whatever the
             // row quantity is.
-            decimal unitFactor = priceCalculator.urd(itemCode, unitValue, decimal.One);
+            decimal unitFactor = priceCalculator.GetQuantityInBaseUnits(itemCode, unitValue, decimal.One);
             gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), unitFactor);
         }
     }

@@ -41,7 +41,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 		{
 			codeEdit.EditValue = ValueConverter.ToText(therTable.Rows[0][StringTable.ains(1114679816)]);
 			extraInfoEdit.EditValue = ValueConverter.ToText(therTable.Rows[0][StringTable.ains(1114698511)]);
-			savedStatusFilter = ValueConverter.ToText(therTable.Rows[0][StringTable.ains(1115362039)]);
+			savedWarehouseCode = ValueConverter.ToText(therTable.Rows[0][StringTable.ains(1115362039)]);
 			// statusFilterComboBox must be filled before LoadSummaryRows runs, because that query binds statusFilterComboBox.Text
 			// rather than recordId.
 			statusFilterComboBox.EditValue = ValueConverter.ToText(therTable.Rows[0][StringTable.ains(1115362039)]);
@@ -213,7 +213,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 				dataRow[StringTable.ains(1114769580)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114769580)]);
 				// The tax amount is computed again from the stored amount and the stored tax rate
 				// rather than read from the record.
-				dataRow[StringTable.ains(1114833634)] = priceCalculator.ure(ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1114637804)]), ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1114760759)]), null);
+				dataRow[StringTable.ains(1114833634)] = priceCalculator.CalculateRateAmount(ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1114637804)]), ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1114760759)]), null);
 				dataRow[StringTable.ains(1114769751)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114769751)]);
 				dataRow[StringTable.ains(1114769789)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114887198)]);
 				dataRow[StringTable.ains(1115372093)] = ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1115372093)]);
@@ -379,9 +379,9 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 				dataRow[StringTable.ains(1114760883)] = 0m;
 				dataRow[StringTable.ains(1114761076)] = 0m;
 				// amount = (price - discount% / 100 * price) * quantity, rounded to
-				// AppSettings.PriceRoundingDecimals places. For example, a price of 200, a discount of 10 and a
+				// AppSettings.MoneyRoundingDecimals places. For example, a price of 200, a discount of 10 and a
 				// quantity of 3 give (200 - 20) * 3 = 540.
-				dataRow[StringTable.ains(1114637804)] = Math.Round((price - discountPercent / 100m * price) * quantity, AppSettings.PriceRoundingDecimals);
+				dataRow[StringTable.ains(1114637804)] = Math.Round((price - discountPercent / 100m * price) * quantity, AppSettings.MoneyRoundingDecimals);
 				dataRow[StringTable.ains(1114760759)] = ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1114760759)]);
 				// The source line identifier is kept on the new row, while the new row's own
 				// identifier comes from lineId.
@@ -389,7 +389,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 				dataRow[StringTable.ains(1115415788)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1115415788)]);
 				dataRow[StringTable.ains(1114663320)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114663320)]);
 				dataRow[StringTable.ains(1114676363)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114676363)]);
-				dataRow[StringTable.ains(1114833634)] = priceCalculator.ure(ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1114637804)]), ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1114760759)]), null);
+				dataRow[StringTable.ains(1114833634)] = priceCalculator.CalculateRateAmount(ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1114637804)]), ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1114760759)]), null);
 				dataRow[StringTable.ains(1114769751)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114769751)]);
 				dataRow[StringTable.ains(1114769789)] = ValueConverter.ToText(therTable.Rows[i][StringTable.ains(1114887198)]);
 				dataRow[StringTable.ains(1115372093)] = ValueConverter.ToDecimal(therTable.Rows[i][StringTable.ains(1115372093)]);
@@ -552,18 +552,18 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 				// uses the overload without it.
 				if (priceGroup.Equals(string.Empty))
 				{
-					price = priceCalculator.urd(code, itemLookUpEdit.EditValue.ToString(), unit, quantity, priceTypeComboBox.Text, Convert.ToDecimal(rateEdit2.EditValue));
+					price = priceCalculator.GetItemPrice(code, itemLookUpEdit.EditValue.ToString(), unit, quantity, priceTypeComboBox.Text, Convert.ToDecimal(rateEdit2.EditValue));
 				}
 				else
 				{
-					price = priceCalculator.urd(code, itemLookUpEdit.EditValue.ToString(), unit, quantity, priceTypeComboBox.Text, Convert.ToDecimal(rateEdit2.EditValue), priceGroup);
+					price = priceCalculator.GetItemPriceForLevel(code, itemLookUpEdit.EditValue.ToString(), unit, quantity, priceTypeComboBox.Text, Convert.ToDecimal(rateEdit2.EditValue), priceGroup);
 				}
 			}
-			price = Math.Round(price, AppSettings.PriceRoundingDecimals);
+			price = Math.Round(price, AppSettings.MoneyRoundingDecimals);
 			dataRow[StringTable.ains(1114663786)] = price;
 			// This applies the same discount formula as BuildJournalRows: (price - discount% / 100
-			// * price) * quantity, rounded to PriceRoundingDecimals places.
-			dataRow[StringTable.ains(1114637804)] = Math.Round((price - ValueConverter.ToDecimal(dataRow[StringTable.ains(1114760780)]) / 100m * price) * ValueConverter.ToDecimal(dataRow[StringTable.ains(1114698715)]), AppSettings.PriceRoundingDecimals);
+			// * price) * quantity, rounded to MoneyRoundingDecimals places.
+			dataRow[StringTable.ains(1114637804)] = Math.Round((price - ValueConverter.ToDecimal(dataRow[StringTable.ains(1114760780)]) / 100m * price) * ValueConverter.ToDecimal(dataRow[StringTable.ains(1114698715)]), AppSettings.MoneyRoundingDecimals);
 			// Repriced rows that carry the new-row marker keep it. All others get the changed marker.
 			if (!ValueConverter.ToText(dataRow[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
 			{
@@ -579,8 +579,8 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 				code = ValueConverter.ToText(dataRow2[StringTable.ains(1114773296)]);
 				unit = ValueConverter.ToText(dataRow2[StringTable.ains(1114663655)]);
 				quantity = ValueConverter.ToDecimal(dataRow2[StringTable.ains(1114698715)]);
-				price = priceCalculator.urd(code, itemLookUpEdit.EditValue.ToString(), unit, quantity, priceTypeComboBox.Text, Convert.ToDecimal(rateEdit2.EditValue));
-				price = Math.Round(price, AppSettings.PriceRoundingDecimals);
+				price = priceCalculator.GetItemPrice(code, itemLookUpEdit.EditValue.ToString(), unit, quantity, priceTypeComboBox.Text, Convert.ToDecimal(rateEdit2.EditValue));
+				price = Math.Round(price, AppSettings.MoneyRoundingDecimals);
 				dataRow2[StringTable.ains(1114663786)] = price;
 				// Ledger amounts are price times quantity, with no discount applied and no
 				// rounding after the multiplication.
@@ -632,9 +632,9 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 			{
 				// The rate is looked up per item code. The tax amount is then derived from the
 				// row's current amount, so amounts must be up to date before this runs.
-				taxRate = priceCalculator.urd(code, out rateText);
+				taxRate = priceCalculator.ResolveItemRate(code, out rateText);
 				amount = ValueConverter.ToDecimal(dataRow[StringTable.ains(1114637804)]);
-				taxAmount = priceCalculator.ure(amount, taxRate, null);
+				taxAmount = priceCalculator.CalculateRateAmount(amount, taxRate, null);
 				dataRow[StringTable.ains(1114760759)] = taxRate;
 				dataRow[StringTable.ains(1114833634)] = taxAmount;
 			}

@@ -33,7 +33,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             unit = ValueConverter.ToText(dr[StringTable.ains(1114663675)]);
             baseUnit = ValueConverter.ToText(dr[StringTable.ains(1114663655)]);
 
-            factor = priceCalculator.urd(unit, baseUnit, 1m);
+            factor = priceCalculator.GetQuantityInBaseUnits(unit, baseUnit, 1m);
             // Quantity is scaled by the unit-to-base factor truncated to an int, so a factor of
             // 2.5 counts as 2. Both sides of the check below must be in base units or every
             // multi-unit line fails.
@@ -80,7 +80,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                             // not the item-code column that CountRowsByKey uses.
                             expected = CountRowsByCode(ValueConverter.ToText(dr1[StringTable.ains(1114679833)]));
 
-                            factor = priceCalculator.urd(unit, baseUnit, 1m);
+                            factor = priceCalculator.GetQuantityInBaseUnits(unit, baseUnit, 1m);
                             // Child quantity × factor × parent base quantity must equal the
                             // child's row count. For example, 2 per unit × factor 1 × parent 3 = 6
                             // rows.
@@ -321,8 +321,8 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
             // Each stored row is reversed twice: once under its item code and once under its
             // parent code. Both are joined to the unique code with the same separator.
-            priceCalculator.urf(uniqueCode + StringTable.ains(1114678098) + itemCode, ValueConverter.ToText(dr[StringTable.ains(1114679816)]), ValueConverter.ToText(dr[StringTable.ains(1114663675)]), ref writer);
-            priceCalculator.urf(uniqueCode + StringTable.ains(1114678098) + parentCode, ValueConverter.ToText(dr[StringTable.ains(1114679816)]), ValueConverter.ToText(dr[StringTable.ains(1114663675)]), ref writer);
+            priceCalculator.ReverseLineEntry(uniqueCode + StringTable.ains(1114678098) + itemCode, ValueConverter.ToText(dr[StringTable.ains(1114679816)]), ValueConverter.ToText(dr[StringTable.ains(1114663675)]), ref writer);
+            priceCalculator.ReverseLineEntry(uniqueCode + StringTable.ains(1114678098) + parentCode, ValueConverter.ToText(dr[StringTable.ains(1114679816)]), ValueConverter.ToText(dr[StringTable.ains(1114663675)]), ref writer);
         }
     }
 
@@ -365,7 +365,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 {
                     // In immediate mode, the stock given back is the stored quantity × its stored
                     // rate at the stored unit cost.
-                    priceCalculator.PostStockAtCost(unit, savedStatusFilter, baseUnit, ValueConverter.ToDecimal(dr[StringTable.ains(1114698715)]) * ValueConverter.ToDecimal(dr[StringTable.ains(1115389417)]), unitCost, costType, true, ref writer);
+                    priceCalculator.PostStockAtCost(unit, savedWarehouseCode, baseUnit, ValueConverter.ToDecimal(dr[StringTable.ains(1114698715)]) * ValueConverter.ToDecimal(dr[StringTable.ains(1115389417)]), unitCost, costType, true, ref writer);
                     priceCalculator.urd(code, ValueConverter.ToText(dr[StringTable.ains(1114679816)]), ValueConverter.ToText(dr[StringTable.ains(1114773296)]), ref writer);
                 }
                 else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Deferred)
@@ -375,7 +375,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                     decimal existingCost = ValueConverter.ToDecimal(existing[StringTable.ains(1115288874)]);
                     // Deferred mode undoes the line with the stored cost column instead. The
                     // quantity is likewise the stored quantity × its stored rate.
-                    priceCalculator.urd(code, documentNo, savedStatusFilter, existingUnit, existingQuantity * ValueConverter.ToDecimal(dr[StringTable.ains(1115389417)]), existingBaseUnit, existingCost, ref writer);
+                    priceCalculator.urd(code, documentNo, savedWarehouseCode, existingUnit, existingQuantity * ValueConverter.ToDecimal(dr[StringTable.ains(1115389417)]), existingBaseUnit, existingCost, ref writer);
                 }
 
                 writer.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1115389337));
@@ -460,12 +460,12 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 {
                     // The old quantity × old rate is given back, and the new quantity × rate is
                     // taken out as a negative, both in a single call.
-                    priceCalculator.ReverseAndPostStockAtCost(oldUnit, savedStatusFilter, oldBaseUnit, oldQuantity * oldRate, oldCost, statusFilterComboBox.Text, newBaseUnit, decimal.MinusOne * newQuantity * rate, newCost, lineMode, true, ref writer);
+                    priceCalculator.ReverseAndPostStockAtCost(oldUnit, savedWarehouseCode, oldBaseUnit, oldQuantity * oldRate, oldCost, statusFilterComboBox.Text, newBaseUnit, decimal.MinusOne * newQuantity * rate, newCost, lineMode, true, ref writer);
                 }
                 else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Deferred)
                 {
                     decimal existingCost = ValueConverter.ToDecimal(existing[StringTable.ains(1115288874)]);
-                    priceCalculator.urd(code, number, newUnit, lineMode, savedStatusFilter, oldQuantity * oldRate, oldBaseUnit, existingCost, statusFilterComboBox.EditValue.ToString(), newQuantity * rate, newBaseUnit, ref writer);
+                    priceCalculator.ReplaceStockIssue(code, number, newUnit, lineMode, savedWarehouseCode, oldQuantity * oldRate, oldBaseUnit, existingCost, statusFilterComboBox.EditValue.ToString(), newQuantity * rate, newBaseUnit, ref writer);
                     // In deferred mode the value is recalculated from the unit's current cost ×
                     // rate × quantity. The row just written is then updated with it.
                     value = priceCalculator.GetCurrentUnitCost(ValueConverter.ToText(line[StringTable.ains(1114773296)]), statusFilterComboBox.EditValue.ToString(), ref writer);
@@ -539,7 +539,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 }
                 else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Deferred)
                 {
-                    priceCalculator.urd(newCode, number, statusFilterComboBox.EditValue.ToString(), lineMode, unit, quantity * rate, baseUnit, ref writer);
+                    priceCalculator.PostStockIssue(newCode, number, statusFilterComboBox.EditValue.ToString(), lineMode, unit, quantity * rate, baseUnit, ref writer);
                     value = priceCalculator.GetCurrentUnitCost(ValueConverter.ToText(line[StringTable.ains(1114773296)]), statusFilterComboBox.EditValue.ToString(), ref writer);
                     value = value * rate * ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]);
 
@@ -626,12 +626,12 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
                 if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Immediate)
                 {
-                    priceCalculator.ReverseAndPostStockAtCost(oldUnit, savedStatusFilter, oldBaseUnit, oldQuantity * oldRate, oldCost, statusFilterComboBox.Text, newBaseUnit, decimal.MinusOne * newQuantity * rate, newCost, lineMode, true, ref writer);
+                    priceCalculator.ReverseAndPostStockAtCost(oldUnit, savedWarehouseCode, oldBaseUnit, oldQuantity * oldRate, oldCost, statusFilterComboBox.Text, newBaseUnit, decimal.MinusOne * newQuantity * rate, newCost, lineMode, true, ref writer);
                 }
                 else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Deferred)
                 {
                     decimal existingCost = ValueConverter.ToDecimal(existing[StringTable.ains(1115288874)]);
-                    priceCalculator.urd(code, number, newUnit, lineMode, savedStatusFilter, oldQuantity * oldRate, oldBaseUnit, existingCost, statusFilterComboBox.EditValue.ToString(), newQuantity * rate, newBaseUnit, ref writer);
+                    priceCalculator.ReplaceStockIssue(code, number, newUnit, lineMode, savedWarehouseCode, oldQuantity * oldRate, oldBaseUnit, existingCost, statusFilterComboBox.EditValue.ToString(), newQuantity * rate, newBaseUnit, ref writer);
                     value = priceCalculator.GetCurrentUnitCost(ValueConverter.ToText(line[StringTable.ains(1114773296)]), statusFilterComboBox.EditValue.ToString(), ref writer);
                     value = value * rate * ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]);
 
@@ -700,16 +700,16 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         foreach (DataRow dr in dt.Rows)
         {
             amount = ValueConverter.ToDecimal(dr[StringTable.ains(1114927170)]);
-            // Amounts are rounded to AppSettings.PriceRoundingDecimals decimal places, with halves rounded away
+            // Amounts are rounded to AppSettings.MoneyRoundingDecimals decimal places, with halves rounded away
             // from zero. With 2 places, 1.005 becomes 1.01.
-            amount = Math.Round(amount, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
+            amount = Math.Round(amount, AppSettings.MoneyRoundingDecimals, MidpointRounding.AwayFromZero);
             refNo = ValueConverter.ToText(dr[StringTable.ains(1114927217)]);
 
             // For the first two source types the posted amount is recalculated with the form's
             // exchange rate, and the stored amount is not used.
             if (sourceType.Equals(StringTable.ains(1114689329)) || sourceType.Equals(StringTable.ains(1114680627)))
             {
-                computed = priceCalculator.urd(code, priceTypeComboBox.Text, Convert.ToDecimal(rateEdit2.EditValue), refNo, sourceType, ref writer);
+                computed = priceCalculator.CalculateAccountPostingAmount(code, priceTypeComboBox.Text, Convert.ToDecimal(rateEdit2.EditValue), refNo, sourceType, ref writer);
 
                 // Only positive amounts are posted. The entry counter postedEntryNumber goes up only when an
                 // entry is actually written, so entry numbers have no gaps.
@@ -769,7 +769,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         {
             amount = ValueConverter.ToDecimal(dr[StringTable.ains(1115528943)]);
 
-            amount = Math.Round(amount, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
+            amount = Math.Round(amount, AppSettings.MoneyRoundingDecimals, MidpointRounding.AwayFromZero);
 
             refNo = ValueConverter.ToText(dr[StringTable.ains(1114927217)]);
 
@@ -777,7 +777,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             // That value is not rounded again.
             if (sourceType.Equals(StringTable.ains(1114684731)))
             {
-                amount = priceCalculator.urf(code, priceTypeComboBox.Text, Convert.ToDecimal(rateEdit2.EditValue), refNo, sourceType, ref writer);
+                amount = priceCalculator.RecalculatePostingAmount(code, priceTypeComboBox.Text, Convert.ToDecimal(rateEdit2.EditValue), refNo, sourceType, ref writer);
             }
 
             if (amount > 0)

@@ -140,9 +140,9 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         {
             if (editMode == ValueConverter.EditMode.Edit)
             {
-                if (savedStatusFilter != string.Empty)
+                if (savedWarehouseCode != string.Empty)
                 {
-                    if (statusFilterComboBox.EditValue.ToString() != savedStatusFilter)
+                    if (statusFilterComboBox.EditValue.ToString() != savedWarehouseCode)
                     {
                         bool is_auth = AccountPosting.IsCashAccountActive(statusFilterComboBox.EditValue.ToString());
                         ls_temp = string.Empty;
@@ -478,7 +478,7 @@ statusFilterComboBox.EditValue.ToString() + StringTable.Get(1115372361);
                 // After a successful save the stored number and owner take the new values, so the
                 // next edit compares against what was just written.
                 documentNumber = ls_old_dp;
-                savedStatusFilter = statusFilterComboBox.Text;
+                savedWarehouseCode = statusFilterComboBox.Text;
 
                 if (suppressRefresh == false)
                 {
@@ -986,7 +986,7 @@ statusFilterComboBox.EditValue.ToString() + StringTable.Get(1115372361);
                            , approverId);
                 }
                 documentNumber = ls_old_dp;
-                savedStatusFilter = statusFilterComboBox.Text;
+                savedWarehouseCode = statusFilterComboBox.Text;
                 if (suppressRefresh == false)
                 {
                     LoadRecord(ls_old_dp);

@@ -206,12 +206,12 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             {
                 // The quantity posted is the product of two row columns. For example, 3 and 12
                 // post 36.
-                this.priceCalculator.PostStockAtCost(stockId, this.savedStatusFilter, unitId, ValueConverter.ToDecimal(dataRow[StringTable.ains(1114698715)]) * ValueConverter.ToDecimal(dataRow[StringTable.ains(1115389417)]),
+                this.priceCalculator.PostStockAtCost(stockId, this.savedWarehouseCode, unitId, ValueConverter.ToDecimal(dataRow[StringTable.ains(1114698715)]) * ValueConverter.ToDecimal(dataRow[StringTable.ains(1115389417)]),
                     cost, serial, true, ref writer);
                 this.priceCalculator.urd(code, documentId, ValueConverter.ToText(dataRow[StringTable.ains(1114773296)]), ref writer);
             }
             else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Lot)
-                this.priceCalculator.urd(code, documentId, this.savedStatusFilter, ValueConverter.ToText(dataRow[StringTable.ains(1115002902)]),
+                this.priceCalculator.urd(code, documentId, this.savedWarehouseCode, ValueConverter.ToText(dataRow[StringTable.ains(1115002902)]),
                     ValueConverter.ToDecimal(dataRow[StringTable.ains(1114698715)]) * ValueConverter.ToDecimal(dataRow[StringTable.ains(1115389417)]), unitId,
                     ValueConverter.ToDecimal(dataRow[StringTable.ains(1115288874)]), ref writer);
 
@@ -250,12 +250,12 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
             if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Average)
             {
-                this.priceCalculator.PostStockAtCost(stockId, this.savedStatusFilter, unitId, ValueConverter.ToDecimal(dataRow[StringTable.ains(1114698715)]) * ValueConverter.ToDecimal(dataRow[StringTable.ains(1115389417)]),
+                this.priceCalculator.PostStockAtCost(stockId, this.savedWarehouseCode, unitId, ValueConverter.ToDecimal(dataRow[StringTable.ains(1114698715)]) * ValueConverter.ToDecimal(dataRow[StringTable.ains(1115389417)]),
                     cost, serial, true, ref writer);
                 this.priceCalculator.urd(code, documentId, ValueConverter.ToText(dataRow[StringTable.ains(1115002902)]), ref writer);
             }
             else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Lot)
-                this.priceCalculator.urd(code, documentId, this.savedStatusFilter, ValueConverter.ToText(dataRow[StringTable.ains(1115002902)]),
+                this.priceCalculator.urd(code, documentId, this.savedWarehouseCode, ValueConverter.ToText(dataRow[StringTable.ains(1115002902)]),
                     ValueConverter.ToDecimal(dataRow[StringTable.ains(1114698715)]) * ValueConverter.ToDecimal(dataRow[StringTable.ains(1115389417)]), unitId,
                     ValueConverter.ToDecimal(dataRow[StringTable.ains(1115288874)]), ref writer);
 
@@ -283,7 +283,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
         foreach (System.Data.DataRow dataRow in table.Rows)
         {
-            this.priceCalculator.urd(ValueConverter.ToText(dataRow[StringTable.ains(1115374021)]), ValueConverter.ToText(dataRow[StringTable.ains(1115097335)]),
+            this.priceCalculator.ChangeStockQuantity(ValueConverter.ToText(dataRow[StringTable.ains(1115374021)]), ValueConverter.ToText(dataRow[StringTable.ains(1115097335)]),
                 ValueConverter.ToText(dataRow[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(dataRow[StringTable.ains(1115374067)]),
                 ValueConverter.ToDecimal(dataRow[StringTable.ains(1114679962)]), 0m, ref writer);
         }
@@ -318,7 +318,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             // different keys.
             string trans = StringTable.ains(1114678098) + this.extraInfoEdit.Text + StringTable.ains(1114678098) + documentId + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + lineNo.ToString();
             // Asks priceCalculator for the factor of stockId and unitId, starting from 1m.
-            decimal factor = this.priceCalculator.urd(stockId, unitId, 1m);
+            decimal factor = this.priceCalculator.GetQuantityInBaseUnits(stockId, unitId, 1m);
 
             newRow = this.detailTable.NewRow();
 
@@ -601,7 +601,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
         // The entry form gets a quantity converted by the unit factor; for example, a factor of 12
         // with qty 2 gives 24.
-        baseQty = this.priceCalculator.urf(itemCode, unitId) * qty;
+        baseQty = this.priceCalculator.GetBaseUnitFactor(itemCode, unitId) * qty;
 
         ItemEntryForm2 entryForm = new ItemEntryForm2(this.detailTable, this.bonusTable, this.pendingCopyTable, transKey, itemCode, code, this.currentMode, lookupValue,
             this.priceTypeComboBox.Text, rate, baseQty, unitName, hasRemain);

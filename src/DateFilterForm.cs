@@ -937,7 +937,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
     }
     #endregion
     private int postedEntryNumber;
-    private string savedStatusFilter;
+    private string savedWarehouseCode;
     private string alha;
     private string alhd;
     private string alhe;

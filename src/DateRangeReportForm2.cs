@@ -159,7 +159,7 @@ public sealed class DateRangeReportForm2 : XtraForm
         this.queryRunner.AddParameter(StringTable.ains(1114748287), PermissionChecker.ChildSettings);
         this.queryRunner.AddParameter(StringTable.ains(1114829204), AppSettings.LocalCurrency);
         this.queryRunner.AddParameter(StringTable.ains(1114829298), 1);
-        this.queryRunner.AddParameter(StringTable.ains(1114963836), AppSettings.PriceRoundingDecimals);
+        this.queryRunner.AddParameter(StringTable.ains(1114963836), AppSettings.MoneyRoundingDecimals);
         this.queryRunner.Execute();
     }
 
@@ -177,7 +177,7 @@ public sealed class DateRangeReportForm2 : XtraForm
             str = StringTable.ains(1115082183);
             // The chosen diagnosis-code style is inserted into the query text through the format
             // placeholder, not bound as a parameter.
-            str = string.Format(str, diag, AppSettings.PriceRoundingDecimals);
+            str = string.Format(str, diag, AppSettings.MoneyRoundingDecimals);
         }
         str += StringTable.ains(1115081447);
         this.queryRunner.SetSql(str);

@@ -310,7 +310,7 @@ public sealed partial class DetailEditForm : XtraForm
         // The difference between the typed value and discountTotal is checked; on rejection the
         // value is reset and Alt+F4 is sent to the active window.
         decimal difference = Convert.ToDecimal(adjustmentEdit.EditValue) - discountTotal;
-        if (!amountCalculator.urd(lookupEdit.EditValue.ToString(), difference, descriptionEdit.EditValue.ToString(), true))
+        if (!amountCalculator.CheckCreditDifference(lookupEdit.EditValue.ToString(), difference, descriptionEdit.EditValue.ToString(), true))
         {
             SendKeys.Send("%{F4}");
             adjustmentEdit.EditValue = discountTotal;
@@ -354,7 +354,7 @@ public sealed partial class DetailEditForm : XtraForm
             // Rounded per row to the configured number of places before storing, so the total is a
             // sum of rounded line amounts, e.g. 10.005 and 10.005 at two places give 20.00 or
             // 20.02 depending on midpoint rounding, not 20.01.
-            netAmount = Math.Round(netAmount, AppSettings.PriceRoundingDecimals);
+            netAmount = Math.Round(netAmount, AppSettings.MoneyRoundingDecimals);
 
             row["PERVAT"] = vatRate;
             row["TOTBEFVAT"] = netAmount;
@@ -694,7 +694,7 @@ public sealed partial class DetailEditForm : XtraForm
             {
                 unitName = dialog.GetText();
                 quantity = dialog.GetAmount();
-                decimal amount = amountCalculator.ure(baseAmount, quantity, unitName);
+                decimal amount = amountCalculator.CalculateRateAmount(baseAmount, quantity, unitName);
 
                 detailGridView.SetRowCellValue(e.RowHandle, "UNIT_NAME", unitName);
                 detailGridView.SetRowCellValue(e.RowHandle, "PRICE_PACK", quantity);

@@ -269,7 +269,7 @@ public sealed partial class DetailEditForm : XtraForm
         decimal applied = default (decimal);
         // The grand total is rounded to the same decimals as the payment fields, so a rounding
         // tail cannot leave a tiny positive balance that shows the due-date fields.
-        decimal total = Math.Round (Convert.ToDecimal (this.rateEdit.EditValue), AppSettings.PriceRoundingDecimals);
+        decimal total = Math.Round (Convert.ToDecimal (this.rateEdit.EditValue), AppSettings.MoneyRoundingDecimals);
         paid = Convert.ToDecimal (this.paidEdit.EditValue) + Convert.ToDecimal (this.adjustmentEdit.EditValue);
         applied = Convert.ToDecimal (this.discountTotalEdit.EditValue);
         // Due-date fields show only while the grand total minus credit applied and both payment
@@ -361,8 +361,8 @@ public sealed partial class DetailEditForm : XtraForm
             this.taxAmount = this.taxAmount + ValueConverter.ToDecimal (item[StringTable.ains (1114698715)]);
             this.netAmount = this.netAmount + ValueConverter.ToDecimal (item[StringTable.ains (1115372148)]);
             if (ValueConverter.ToText (item[StringTable.ains (1114682231)]).Equals (StringTable.ains (1114680445)))
-                flaggedSum = flaggedSum + Math.Round (ValueConverter.ToDecimal (item[StringTable.ains (1114833634)]), AppSettings.PriceRoundingDecimals);
-            allSum = allSum + Math.Round (ValueConverter.ToDecimal (item[StringTable.ains (1114833634)]), AppSettings.PriceRoundingDecimals);
+                flaggedSum = flaggedSum + Math.Round (ValueConverter.ToDecimal (item[StringTable.ains (1114833634)]), AppSettings.MoneyRoundingDecimals);
+            allSum = allSum + Math.Round (ValueConverter.ToDecimal (item[StringTable.ains (1114833634)]), AppSettings.MoneyRoundingDecimals);
             decimal quantity = ValueConverter.ToDecimal (item[StringTable.ains (1115372148)]);
             if (!ValueConverter.ToText (item[StringTable.ains (1115372050)]).Trim ().Equals (string.Empty) && quantity > 0)
                 linkedSum = linkedSum + ValueConverter.ToDecimal (item[StringTable.ains (1114637804)]);
@@ -377,14 +377,14 @@ public sealed partial class DetailEditForm : XtraForm
         this.sumEdit.EditValue = this.taxAmount;
         // The subtotal is the rounded line total less the discount in valueEdit, rounded to the payment
         // decimals.
-        subtotal = lineTotal - Math.Round (Convert.ToDecimal (this.valueEdit.EditValue), AppSettings.PriceRoundingDecimals);
+        subtotal = lineTotal - Math.Round (Convert.ToDecimal (this.valueEdit.EditValue), AppSettings.MoneyRoundingDecimals);
         // Three surcharge modes: the first sums each row's own surcharge column, the second
         // applies a percentage to the subtotal, and any other mode clears the surcharge.
         if (this.typeComboBox.Text.Equals (StringTable.ains (1115022791)))
         {
             this.amountEdit.EditValue = 0m;
-            this.totalEdit.EditValue = Math.Round (allSum, AppSettings.PriceRoundingDecimals);
-            this.nonCashTotal = Math.Round (flaggedSum, AppSettings.PriceRoundingDecimals);
+            this.totalEdit.EditValue = Math.Round (allSum, AppSettings.MoneyRoundingDecimals);
+            this.nonCashTotal = Math.Round (flaggedSum, AppSettings.MoneyRoundingDecimals);
         }
         else if (this.typeComboBox.Text.Equals (StringTable.ains (1114841010)))
         {
@@ -392,13 +392,13 @@ public sealed partial class DetailEditForm : XtraForm
             {
                 // The surcharge base here is the subtotal scaled by a fixed decimal factor before
                 // the percentage is applied.
-                decimal baseAmount = Math.Round (new decimal (1319807659, -1191755218, 496925995, false, (byte) 28) * subtotal, AppSettings.PriceRoundingDecimals);
+                decimal baseAmount = Math.Round (new decimal (1319807659, -1191755218, 496925995, false, (byte) 28) * subtotal, AppSettings.MoneyRoundingDecimals);
                 // The amount field holds a percentage. At 10 on a base of 250 the surcharge is 10
                 // / 100 * 250 = 25.
-                extra = Math.Round (Convert.ToDecimal (this.amountEdit.EditValue) / 100 * baseAmount, AppSettings.PriceRoundingDecimals);
+                extra = Math.Round (Convert.ToDecimal (this.amountEdit.EditValue) / 100 * baseAmount, AppSettings.MoneyRoundingDecimals);
             }
             else
-                extra = Math.Round (Convert.ToDecimal (this.amountEdit.EditValue) / 100 * subtotal, AppSettings.PriceRoundingDecimals);
+                extra = Math.Round (Convert.ToDecimal (this.amountEdit.EditValue) / 100 * subtotal, AppSettings.MoneyRoundingDecimals);
             this.totalEdit.EditValue = extra;
             subtotal = subtotal + Convert.ToDecimal (this.totalEdit.EditValue);
         }
@@ -421,11 +421,11 @@ public sealed partial class DetailEditForm : XtraForm
             grandTotal = subtotal;
         // Away-from-zero rounding makes a midpoint such as 2.345 to two places give 2.35, not
         // banker's rounding's 2.34.
-        grandTotal = Math.Round (grandTotal, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
+        grandTotal = Math.Round (grandTotal, AppSettings.MoneyRoundingDecimals, MidpointRounding.AwayFromZero);
         this.rateEdit.EditValue = grandTotal;
         paid = Convert.ToDecimal (this.paidEdit.EditValue) + Convert.ToDecimal (this.adjustmentEdit.EditValue);
         applied = Convert.ToDecimal (this.discountTotalEdit.EditValue);
-        decimal discount = Math.Round (Convert.ToDecimal (this.valueEdit.EditValue), AppSettings.PriceRoundingDecimals);
+        decimal discount = Math.Round (Convert.ToDecimal (this.valueEdit.EditValue), AppSettings.MoneyRoundingDecimals);
         decimal due = covered - discount + extra;
         // When the credit due, less the amount held in dueOffset, is zero or below, the branches below
         // choose between the covered amount, the due amount and the available limit; otherwise

@@ -59,9 +59,9 @@ public sealed partial class DocumentEditForm : XtraForm
                 if (documentType.Equals(DocumentTypes.GroupPricedA) || documentType.Equals(DocumentTypes.GroupPricedB))
                 {
                     price = this.SumAmountByCode(groupKey);
-                    unitRate = pricingService.urf(itemCode, unitName);
+                    unitRate = pricingService.GetBaseUnitFactor(itemCode, unitName);
 
-                    // This path skips the rounding to AppSettings.PriceRoundingDecimals that the other paths apply.
+                    // This path skips the rounding to AppSettings.MoneyRoundingDecimals that the other paths apply.
                     gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price * unitRate);
                 }
                 else
@@ -70,18 +70,18 @@ public sealed partial class DocumentEditForm : XtraForm
                     // never passed as an option.
                     if (priceOption.Equals(string.Empty))
                     {
-                        price = pricingService.urd(itemCode, customerLookUp.EditValue.ToString(),
+                        price = pricingService.GetItemPrice(itemCode, customerLookUp.EditValue.ToString(),
                         unitName, quantity, categoryCombo.Text,
                         Convert.ToDecimal(amountEdit.EditValue));
                     }
                     else
                     {
-                        price = pricingService.urd(itemCode, customerLookUp.EditValue.ToString(),
+                        price = pricingService.GetItemPriceForLevel(itemCode, customerLookUp.EditValue.ToString(),
                         unitName, quantity, categoryCombo.Text,
                         Convert.ToDecimal(amountEdit.EditValue),
                         priceOption);
                     }
-                    price = Math.Round(price, AppSettings.PriceRoundingDecimals);
+                    price = Math.Round(price, AppSettings.MoneyRoundingDecimals);
                     gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
                 }
             }
@@ -91,18 +91,18 @@ public sealed partial class DocumentEditForm : XtraForm
 
                 if (priceOption.Equals(string.Empty))
                 {
-                    price = pricingService.urd(itemCode, customerLookUp.EditValue.ToString(),
+                    price = pricingService.GetItemPrice(itemCode, customerLookUp.EditValue.ToString(),
                     unitName, quantity, categoryCombo.Text,
                     Convert.ToDecimal(amountEdit.EditValue));
                 }
                 else
                 {
-                    price = pricingService.urd(itemCode, customerLookUp.EditValue.ToString(),
+                    price = pricingService.GetItemPriceForLevel(itemCode, customerLookUp.EditValue.ToString(),
                     unitName, quantity, categoryCombo.Text,
                     Convert.ToDecimal(amountEdit.EditValue),
                     priceOption);
                 }
-                price = Math.Round(price, AppSettings.PriceRoundingDecimals);
+                price = Math.Round(price, AppSettings.MoneyRoundingDecimals);
 
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
             }
@@ -111,7 +111,7 @@ public sealed partial class DocumentEditForm : XtraForm
             decimal amount = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
             decimal rate = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
             string taxType = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)));
-            decimal lineTotal = pricingService.ure(amount, rate, taxType);
+            decimal lineTotal = pricingService.CalculateRateAmount(amount, rate, taxType);
 
             gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), lineTotal);
 
@@ -374,13 +374,13 @@ public sealed partial class DocumentEditForm : XtraForm
                 {
                     // This price is computed but the row is still written with it later, after
                     // rounding; the option is also written back.
-                    price = pricingService.urd(itemCode, customerLookUp.EditValue.ToString(),
+                    price = pricingService.GetItemPrice(itemCode, customerLookUp.EditValue.ToString(),
                     unitName, quantity, categoryCombo.Text,
                     Convert.ToDecimal(amountEdit.EditValue));
                 }
                 else
                 {
-                    price = pricingService.urd(itemCode, customerLookUp.EditValue.ToString(),
+                    price = pricingService.GetItemPriceForLevel(itemCode, customerLookUp.EditValue.ToString(),
                     unitName, quantity, categoryCombo.Text,
                     Convert.ToDecimal(amountEdit.EditValue),
                     validator.GetCode());
@@ -398,7 +398,7 @@ public sealed partial class DocumentEditForm : XtraForm
 
         // Rounding happens before Abs, so the stored price is the absolute value of the rounded
         // price.
-        price = Math.Round(price, AppSettings.PriceRoundingDecimals);
+        price = Math.Round(price, AppSettings.MoneyRoundingDecimals);
 
         quantity = Math.Abs(quantity);
         price = Math.Abs(price);

@@ -37,7 +37,7 @@ public sealed partial class DocumentEditForm : DevExpress.XtraEditors.XtraForm
             this.adjustmentTotal += ValueConverter.ToDecimal(current[StringTable.ains(1115466156)]);
             itemRate = ValueConverter.ToDecimal(current[StringTable.ains(1114760759)]);
             itemQuantity = ValueConverter.ToDecimal(current[StringTable.ains(1114637804)]);
-            itemAmount = this.pricingService.ure(itemQuantity, itemRate, ValueConverter.ToText(current[StringTable.ains(1114887174)]));
+            itemAmount = this.pricingService.CalculateRateAmount(itemQuantity, itemRate, ValueConverter.ToText(current[StringTable.ains(1114887174)]));
             itemAmountSum += itemAmount;
         }
         subtotal = decimal.Round(subtotal, AppSettings.TotalRoundingDecimals);
@@ -46,11 +46,11 @@ public sealed partial class DocumentEditForm : DevExpress.XtraEditors.XtraForm
         this.grossEdit.EditValue = this.adjustmentTotal;
         netAmount = subtotal;
         adjustment = System.Convert.ToDecimal(this.adjustmentEdit.EditValue);
-        percentAmount = decimal.Round(System.Convert.ToDecimal(this.manualAmountEdit.EditValue) / 100 * netAmount, AppSettings.PriceRoundingDecimals);
+        percentAmount = decimal.Round(System.Convert.ToDecimal(this.manualAmountEdit.EditValue) / 100 * netAmount, AppSettings.MoneyRoundingDecimals);
         if (this.modeComboBox.Text.Equals(StringTable.ains(1115022791)))
         {
             this.manualAmountEdit.EditValue = 0m;
-            this.amountInput.EditValue = decimal.Round(itemAmountSum, AppSettings.PriceRoundingDecimals);
+            this.amountInput.EditValue = decimal.Round(itemAmountSum, AppSettings.MoneyRoundingDecimals);
         }
         else if (this.modeComboBox.Text.Equals(StringTable.ains(1114841010)))
         {
@@ -58,12 +58,12 @@ public sealed partial class DocumentEditForm : DevExpress.XtraEditors.XtraForm
             {
                 // In this attachment case the percentage is taken from a scaled copy of the net
                 // amount, not from the net amount itself.
-                decimal reducedAmount = decimal.Round(new decimal(1319807659, -1191755218, 496925995, false, 28) * netAmount, AppSettings.PriceRoundingDecimals);
-                percentAmount = decimal.Round(System.Convert.ToDecimal(this.manualAmountEdit.EditValue) / 100 * reducedAmount, AppSettings.PriceRoundingDecimals);
+                decimal reducedAmount = decimal.Round(new decimal(1319807659, -1191755218, 496925995, false, 28) * netAmount, AppSettings.MoneyRoundingDecimals);
+                percentAmount = decimal.Round(System.Convert.ToDecimal(this.manualAmountEdit.EditValue) / 100 * reducedAmount, AppSettings.MoneyRoundingDecimals);
             }
             else
             {
-                percentAmount = decimal.Round(System.Convert.ToDecimal(this.manualAmountEdit.EditValue) / 100 * netAmount, AppSettings.PriceRoundingDecimals);
+                percentAmount = decimal.Round(System.Convert.ToDecimal(this.manualAmountEdit.EditValue) / 100 * netAmount, AppSettings.MoneyRoundingDecimals);
             }
             this.amountInput.EditValue = percentAmount;
             // The editor was just set to percentAmount, so this adds the percentage surcharge to
@@ -87,7 +87,7 @@ public sealed partial class DocumentEditForm : DevExpress.XtraEditors.XtraForm
             total = netAmount;
         }
         // Rounds away from zero: at 2 places, 12.345 becomes 12.35 rather than the banker's 12.34.
-        this.amountEdit2.EditValue = decimal.Round(total, AppSettings.PriceRoundingDecimals, System.MidpointRounding.AwayFromZero);
+        this.amountEdit2.EditValue = decimal.Round(total, AppSettings.MoneyRoundingDecimals, System.MidpointRounding.AwayFromZero);
         this.RecalculateDiscounts();
         this.ExitSuspendedMode();
     }

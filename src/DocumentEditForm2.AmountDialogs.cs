@@ -55,7 +55,7 @@ public sealed partial class DocumentEditForm2 : XtraForm
             {
                 Para_Birim = amountDialog.GetText();
                 din = amountDialog.GetAmount();
-                var Tutar = pricingService.ure(Para_Kur, din, Para_Birim);
+                var Tutar = pricingService.CalculateRateAmount(Para_Kur, din, Para_Birim);
                 itemsGridView.SetRowCellValue(e.RowHandle, "para_birim", Para_Birim);
                 itemsGridView.SetRowCellValue(e.RowHandle, "cari_para_birim", din);
                 // doviz_kuru receives the entered amount, the same value as cari_para_birim.

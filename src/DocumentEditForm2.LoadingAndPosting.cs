@@ -151,7 +151,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
         code = codeEdit.Text.Trim();
         // The query text is assembled with the rounding places and both names. date appears twice,
         // once as the main source and once at the end.
-        reference = StringTable.ains(1115375323) + date + StringTable.ains(1115375444) + AppSettings.PriceRoundingDecimals.ToString()
+        reference = StringTable.ains(1115375323) + date + StringTable.ains(1115375444) + AppSettings.MoneyRoundingDecimals.ToString()
                     + StringTable.ains(1115375503) + @daterc + StringTable.ains(1115374798)
                     + date;
 
@@ -186,7 +186,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                 {
                     //Subtract Issue Discount
                     decimal itemDiscount = Math.Round(
-                        ValueConverter.ToDecimal(dr[StringTable.ains(1114833634)]), AppSettings.PriceRoundingDecimals,
+                        ValueConverter.ToDecimal(dr[StringTable.ains(1114833634)]), AppSettings.MoneyRoundingDecimals,
                         MidpointRounding.AwayFromZero);
                     // The discount is taken off only when the action matches and this setting also
                     // matches. It is rounded to the configured places first, so the subtraction
@@ -202,7 +202,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
 
                 // Rounding here sends halves away from zero. For example, with 2 places, 1.005
                 // becomes 1.01.
-                amount = Math.Round(amount, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
+                amount = Math.Round(amount, AppSettings.MoneyRoundingDecimals, MidpointRounding.AwayFromZero);
                 // entrySequence is a form field, so the numbering carries on across calls and
                 // increases by one only for rows that are posted.
                 entrySequence++;
@@ -528,7 +528,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
 
                 // The per-row value is computed by ure from the amount, interest and label
                 // columns, not read from the source.
-                dr[StringTable.ains(1114833634)] = pricingService.ure(ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(
+                dr[StringTable.ains(1114833634)] = pricingService.CalculateRateAmount(ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(
                     1114637804)]),
                     ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1114760759)]),
                     ValueConverter.ToText(table.Rows[i][StringTable.ains(1114773093)]));
@@ -706,7 +706,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
 
                 dr[StringTable.ains(1115372032)] = StringTable.ains(1114674954); 
                 
-                dr[StringTable.ains(1114833634)] = pricingService.ure(ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(
+                dr[StringTable.ains(1114833634)] = pricingService.CalculateRateAmount(ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(
                     1114637804)]),
                     ValueConverter.ToDecimal(table.Rows[i][StringTable.ains(1114760759)]),
                     ValueConverter.ToText(table.Rows[i][StringTable.ains(1114773093)]));
@@ -765,12 +765,12 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
 
             // Convert.ToDecimal throws if amountEdit holds a value that cannot be converted to
             // decimal.
-            unitPrice = pricingService.urf(itemCode,
+            unitPrice = pricingService.GetUnitPriceInCurrency(itemCode,
                 tax, categoryEdit.Text,
                 Convert.ToDecimal(amountEdit.EditValue));
 
             //Round according to significant places
-            unitPrice = Math.Round(unitPrice, AppSettings.PriceRoundingDecimals);
+            unitPrice = Math.Round(unitPrice, AppSettings.MoneyRoundingDecimals);
 
             dr[StringTable.ains(1114663786)] = unitPrice;
 
@@ -778,7 +778,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
             // discount 10 and quantity 3 give (200 - 20) * 3 = 540.
             dr[StringTable.ains(1114637804)] =
                 Math.Round((unitPrice - ValueConverter.ToDecimal(dr[StringTable.ains(1114760780)]) / 100 *
-                unitPrice) * ValueConverter.ToDecimal(dr[StringTable.ains(1114698715)]), AppSettings.PriceRoundingDecimals);
+                unitPrice) * ValueConverter.ToDecimal(dr[StringTable.ains(1114698715)]), AppSettings.MoneyRoundingDecimals);
 
             // Every repriced row gets this state, which replaces the state it had before.
             dr[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
@@ -825,7 +825,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
         if (AppSettings.DocumentPostingMode.Equals(AppSettings.PostingMode.Direct))
         {
             // A non-zero result from the pre-check stops the save before any prompt or write.
-            if (pricingService.ure(string.Empty, documentNo, branchCode, string.Empty) != 0)
+            if (pricingService.CheckStockPostingState(string.Empty, documentNo, branchCode, string.Empty) != 0)
                 return;
         }
         else if (AppSettings.DocumentPostingMode.Equals(AppSettings.PostingMode.Ledger))
@@ -964,7 +964,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
             foreach (DataRow row in table.Rows)
             {
                 if (AppSettings.DocumentPostingMode.Equals(AppSettings.PostingMode.Direct))
-                    pricingService.urd(ValueConverter.ToText(row[StringTable.ains(1114663214)]), discountTypeText,
+                    pricingService.PostStockQuantity(ValueConverter.ToText(row[StringTable.ains(1114663214)]), discountTypeText,
                     ValueConverter.ToText(row[StringTable.ains(1114663403)]),
                     -1 * ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]), ValueConverter.ToText(row[StringTable.ains(1114682231)]), false, ref writer);
                 else if (AppSettings.DocumentPostingMode.Equals(AppSettings.PostingMode.Ledger))
@@ -979,7 +979,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                 }
 
                 // This call runs for every row whatever the posting mode.
-                pricingService.urd(ValueConverter.ToText(row[StringTable.ains(1115374021)]),
+                pricingService.ChangeStockQuantity(ValueConverter.ToText(row[StringTable.ains(1115374021)]),
                     ValueConverter.ToText(row[StringTable.ains(1115097335)]),
                     ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1115374067)]), ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]), decimal.Zero, ref writer
                     );

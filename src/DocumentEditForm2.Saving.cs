@@ -359,7 +359,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                 // The net amount is the line amount minus whatever the pricing service derives
                 // from the amount, the interest column and the row's label. For example, an amount
                 // of 100 with a derived 15 gives a net of 85.
-                decimal netAmount = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]) - pricingService.urd(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
+                decimal netAmount = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]) - pricingService.GetDeductionAmount(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
                 decimal totalAmount = ValueConverter.ToDecimal(row[StringTable.ains(1114887407)]);
                 decimal numRecStatus = 0;
                 string ledgerId = detailId;
@@ -371,7 +371,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                     pricingService.urd(ledgerId, entryNo, entryDate, branchCode, paymentCombo.EditValue.ToString(), ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), netAmount, totalAmount, numRecStatus, rowCost, ref strQuerySer);
 
                     //insert packages for accountability
-                    pricingService.urd(itemCode, paymentCombo.Text, itemName, quantity, rowCost, rowBranch, false, ref strQuerySer);
+                    pricingService.PostStockQuantity(itemCode, paymentCombo.Text, itemName, quantity, rowCost, rowBranch, false, ref strQuerySer);
                 }
                 else
                 {
@@ -383,7 +383,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
 
                 // The stock move is called with an old quantity of 0 and a new quantity equal to
                 // the row quantity, because a new line has nothing to reverse.
-                pricingService.urd(ValueConverter.ToText(row[StringTable.ains(1115372050)]), referenceEdit.Text, ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1115372148)]), 0, ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ref strQuerySer);
+                pricingService.ChangeStockQuantity(ValueConverter.ToText(row[StringTable.ains(1115372050)]), referenceEdit.Text, ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1115372148)]), 0, ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ref strQuerySer);
 
                 // Only rows whose option equals this constant get the extra package record.
                 if (itemOption.Equals(StringTable.ains(1114675194)))
@@ -699,7 +699,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                         decimal oldQuantity = ValueConverter.ToDecimal(storedRow[StringTable.ains(1114698715)]);
                         string oldBranch = ValueConverter.ToText(oldRow[StringTable.ains(1114682231)]);
 
-                        pricingService.urd(ValueConverter.ToText(storedRow[StringTable.ains(1115372050)]), referenceEdit.Text, ValueConverter.ToText(oldRow[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(storedRow[StringTable.ains(1115372148)]), oldQuantity, decimal.Zero, ref updateQuery);
+                        pricingService.ChangeStockQuantity(ValueConverter.ToText(storedRow[StringTable.ains(1115372050)]), referenceEdit.Text, ValueConverter.ToText(oldRow[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(storedRow[StringTable.ains(1115372148)]), oldQuantity, decimal.Zero, ref updateQuery);
 
                         pricingService.urh(ValueConverter.ToText(oldRow[StringTable.ains(1114679816)]), ValueConverter.ToText(oldRow[StringTable.ains(1114663675)]), ValueConverter.ToText(oldRow[StringTable.ains(1114679833)]), branchCode, ref updateQuery);
 
@@ -707,7 +707,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                         {
                             // The package reversal uses the negated old quantity and the
                             // previously saved payment text.
-                            pricingService.urd(ValueConverter.ToText(oldRow[StringTable.ains(1114663675)]), discountTypeText, ValueConverter.ToText(oldRow[StringTable.ains(1114663655)]), decimal.MinusOne * ValueConverter.ToDecimal(oldRow[StringTable.ains(1114698715)]), ValueConverter.ToDecimal(oldRow[StringTable.ains(1114959212)]), oldBranch, false, ref updateQuery);
+                            pricingService.PostStockQuantity(ValueConverter.ToText(oldRow[StringTable.ains(1114663675)]), discountTypeText, ValueConverter.ToText(oldRow[StringTable.ains(1114663655)]), decimal.MinusOne * ValueConverter.ToDecimal(oldRow[StringTable.ains(1114698715)]), ValueConverter.ToDecimal(oldRow[StringTable.ains(1114959212)]), oldBranch, false, ref updateQuery);
                             pricingService.QueuePostingByKind(detailId, entryNo, branchCode, PriceCalculator3.PostingKind.Removal, ref updateQuery);
                         }
                         else
@@ -796,9 +796,9 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                         updateQuery.EndCommand();
 
                         //update stocks
-                        pricingService.urd(ValueConverter.ToText(storedRow[StringTable.ains(1115372050)]), referenceEdit.Text, oldItemCode, ValueConverter.ToDecimal(storedRow[StringTable.ains(1115372148)]), oldQuantity, newQuantity, ref updateQuery);
+                        pricingService.ChangeStockQuantity(ValueConverter.ToText(storedRow[StringTable.ains(1115372050)]), referenceEdit.Text, oldItemCode, ValueConverter.ToDecimal(storedRow[StringTable.ains(1115372148)]), oldQuantity, newQuantity, ref updateQuery);
 
-                        decimal netAmount = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]) - pricingService.urd(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
+                        decimal netAmount = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]) - pricingService.GetDeductionAmount(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
                         decimal totalAmount = ValueConverter.ToDecimal(row[StringTable.ains(1114887407)]);
                         decimal totalAmountNew = 0;
 
@@ -870,7 +870,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                         }
                         updateQuery.EndCommand();
 
-                        decimal netAmount = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]) - pricingService.urd(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
+                        decimal netAmount = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]) - pricingService.GetDeductionAmount(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
                         decimal totalAmount = ValueConverter.ToDecimal(row[StringTable.ains(1114887407)]);
                         decimal numRecStatus = 0;
                         string ledgerId = newDetailId;
@@ -880,7 +880,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                             pricingService.urd(ledgerId, entryNo, entryDate, branchCode, paymentCombo.Text, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), netAmount, totalAmount, numRecStatus, rowCost, ref updateQuery);
 
                             //add packages for accountability
-                            pricingService.urd(itemCode, paymentCombo.Text, itemName, quantity, rowCost, rowBranch, false, ref updateQuery);
+                            pricingService.PostStockQuantity(itemCode, paymentCombo.Text, itemName, quantity, rowCost, rowBranch, false, ref updateQuery);
                         }
                         else
                         {
@@ -902,7 +902,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                         decimal quantity = ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]);
                         string ledgerId = ValueConverter.ToText(row[StringTable.ains(1114679833)]);
                         decimal rowCost = ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]);
-                        decimal netAmount = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]) - pricingService.urd(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
+                        decimal netAmount = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]) - pricingService.GetDeductionAmount(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
                         decimal totalAmount = ValueConverter.ToDecimal(row[StringTable.ains(1114887407)]);
                         decimal numRecStatus = 0;
 
@@ -928,7 +928,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                         string rowBranch = ValueConverter.ToText(row[StringTable.ains(1114682231)]);
                         decimal oldCost = ValueConverter.ToDecimal(storedRow[StringTable.ains(1114959212)]);
                         decimal newCost = ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]);
-                        decimal netAmount = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]) - pricingService.urd(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
+                        decimal netAmount = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]) - pricingService.GetDeductionAmount(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
                         decimal totalAmount = ValueConverter.ToDecimal(row[StringTable.ains(1114887407)]);
                         decimal totalAmountNew = 0;
                         string ledgerId = ValueConverter.ToText(row[StringTable.ains(1114644440)]);

@@ -728,14 +728,14 @@ public sealed partial class DocumentEditForm2 : XtraForm
             subtotal += ValueConverter.ToDecimal(dataRow[StringTable.ains(1114637804)]);
             netSum += ValueConverter.ToDecimal(dataRow[StringTable.ains(1114698715)]);
             grossSum += ValueConverter.ToDecimal(dataRow[StringTable.ains(1115372148)]);
-            // Each row's surcharge is rounded to PriceRoundingDecimals places before it is added, so the total is a
+            // Each row's surcharge is rounded to MoneyRoundingDecimals places before it is added, so the total is a
             // sum of rounded values. For example, 0.005 + 0.005 rounded to 2 places gives 0.00 +
             // 0.00 = 0.00, not 0.01. Math.Round here uses banker's rounding by default.
-            rowInterestTotal += System.Math.Round(ValueConverter.ToDecimal(dataRow[StringTable.ains(1114833634)]), AppSettings.PriceRoundingDecimals);
+            rowInterestTotal += System.Math.Round(ValueConverter.ToDecimal(dataRow[StringTable.ains(1114833634)]), AppSettings.MoneyRoundingDecimals);
             rowCount++;
         }
         subtotal = System.Math.Round(subtotal, AppSettings.TotalRoundingDecimals);
-        interestEdit.EditValue = System.Math.Round(initialInterest, AppSettings.PriceRoundingDecimals);
+        interestEdit.EditValue = System.Math.Round(initialInterest, AppSettings.MoneyRoundingDecimals);
         baseAmountEdit.EditValue = subtotal;
         discountEdit.EditValue = netSum;
         // Convert.ToDecimal turns a null EditValue into 0 but throws on text that is not a number.
@@ -746,22 +746,22 @@ public sealed partial class DocumentEditForm2 : XtraForm
         if (actionComboEdit.Text.Equals(StringTable.ains(1115022791)))
         {
             amountEdit3.EditValue = 0m;
-            interestEdit.EditValue = System.Math.Round(rowInterestTotal, AppSettings.PriceRoundingDecimals);
+            interestEdit.EditValue = System.Math.Round(rowInterestTotal, AppSettings.MoneyRoundingDecimals);
         }
         else if (actionComboEdit.Text.Equals(StringTable.ains(1114841010)))
         {
             // For this label, the percentage is applied to a fixed fraction of the total rather
-            // than to the whole total. Each step is rounded to PriceRoundingDecimals places.
+            // than to the whole total. Each step is rounded to MoneyRoundingDecimals places.
             if (currentLabel == StringTable.ains(1114922723))
             {
-                interestBase = System.Math.Round(new decimal(1319807659, -1191755218, 496925995, false, 28) * total, AppSettings.PriceRoundingDecimals);
-                interest = System.Math.Round(Convert.ToDecimal(amountEdit3.EditValue) / 100 * interestBase, AppSettings.PriceRoundingDecimals);
+                interestBase = System.Math.Round(new decimal(1319807659, -1191755218, 496925995, false, 28) * total, AppSettings.MoneyRoundingDecimals);
+                interest = System.Math.Round(Convert.ToDecimal(amountEdit3.EditValue) / 100 * interestBase, AppSettings.MoneyRoundingDecimals);
             }
             else
             {
                 // The percentage is applied to the subtotal. For example, 5 percent of 200.00
                 // gives a surcharge of 10.00 and a total of 210.00.
-                interest = System.Math.Round(Convert.ToDecimal(amountEdit3.EditValue) / 100 * total, AppSettings.PriceRoundingDecimals);
+                interest = System.Math.Round(Convert.ToDecimal(amountEdit3.EditValue) / 100 * total, AppSettings.MoneyRoundingDecimals);
             }
             interestEdit.EditValue = interest;
             total = total + Convert.ToDecimal(interestEdit.EditValue);
@@ -788,7 +788,7 @@ public sealed partial class DocumentEditForm2 : XtraForm
         AppDataService.SetEditableByCount(paymentCombo, comboHasItems, rowCount);
         // Rounds half away from zero, unlike the banker's rounding used above. For example, 10.125
         // becomes 10.13 with 2 decimals.
-        feeEdit.EditValue = System.Math.Round(grandTotal, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
+        feeEdit.EditValue = System.Math.Round(grandTotal, AppSettings.MoneyRoundingDecimals, MidpointRounding.AwayFromZero);
         ReturnToEditMode();
     }
 }

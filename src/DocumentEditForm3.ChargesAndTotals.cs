@@ -325,15 +325,15 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
             if (discountPercent > 0)
             {
                 decimal discount = discountPercent / 100 * lineAmount;
-                lineAmount = lineAmount - Math.Round(discount, AppSettings.PriceRoundingDecimals);
+                lineAmount = lineAmount - Math.Round(discount, AppSettings.MoneyRoundingDecimals);
             }
             // The extra amounts are added up here but are only used when the surcharge mode is
             // Extra.
-            extraAmount = priceCalculator.ure(lineAmount, includeVat, ValueConverter.ToText(row[StringTable.ain("VatRate")]));
+            extraAmount = priceCalculator.CalculateRateAmount(lineAmount, includeVat, ValueConverter.ToText(row[StringTable.ain("VatRate")]));
             extraTotal = extraTotal + extraAmount;
         }
         // The gross total is rounded with TotalRoundingDecimals, while the discount, surcharge and grand total use
-        // PriceRoundingDecimals.
+        // MoneyRoundingDecimals.
         grossTotal = Math.Round(grossTotal, AppSettings.TotalRoundingDecimals);
         Convert.ToDecimal(DiscountPercentEdit.EditValue);
         GrossTotalEdit.EditValue = grossTotal;
@@ -343,13 +343,13 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
         additional = Convert.ToDecimal(AdditionalEdit.EditValue);
         // This default surcharge is replaced in every branch below, because each mode either
         // recomputes it or writes zero to the edits.
-        surcharge = Math.Round(Convert.ToDecimal(SurchargePercentEdit.EditValue) / 100 * netTotal, AppSettings.PriceRoundingDecimals);
+        surcharge = Math.Round(Convert.ToDecimal(SurchargePercentEdit.EditValue) / 100 * netTotal, AppSettings.MoneyRoundingDecimals);
         // In Extra mode the shown percent is reset to zero and the amount comes from the summed
         // per-line extras; netTotal does not grow in this branch.
         if (((Control)SurchargeModeCombo).Text.Equals(StringTable.ain("Extra")))
         {
             SurchargePercentEdit.EditValue = new decimal(0);
-            SurchargeAmountEdit.EditValue = Math.Round(extraTotal, AppSettings.PriceRoundingDecimals);
+            SurchargeAmountEdit.EditValue = Math.Round(extraTotal, AppSettings.MoneyRoundingDecimals);
         }
         else if (((Control)SurchargeModeCombo).Text.Equals(StringTable.ain("Include")))
         {
@@ -357,12 +357,12 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
             {
                 // In this rounding mode the surcharge is charged on 0.91666… (11/12) of the net
                 // total, so a net of 120 gives a base of 110.
-                decimal baseAmount = Math.Round(0.9166666666666666666666666667M * netTotal, AppSettings.PriceRoundingDecimals);
-                surcharge = Math.Round(Convert.ToDecimal(SurchargePercentEdit.EditValue) / 100 * baseAmount, AppSettings.PriceRoundingDecimals);
+                decimal baseAmount = Math.Round(0.9166666666666666666666666667M * netTotal, AppSettings.MoneyRoundingDecimals);
+                surcharge = Math.Round(Convert.ToDecimal(SurchargePercentEdit.EditValue) / 100 * baseAmount, AppSettings.MoneyRoundingDecimals);
             }
             else
             {
-                surcharge = Math.Round(Convert.ToDecimal(SurchargePercentEdit.EditValue) / 100 * netTotal, AppSettings.PriceRoundingDecimals);
+                surcharge = Math.Round(Convert.ToDecimal(SurchargePercentEdit.EditValue) / 100 * netTotal, AppSettings.MoneyRoundingDecimals);
             }
             SurchargeAmountEdit.EditValue = surcharge;
             // The value is read back from the edit instead of using the local surcharge, so the
@@ -384,7 +384,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
         {
             grandTotal = netTotal;
         }
-        GrandTotalEdit.EditValue = Math.Round(grandTotal, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
+        GrandTotalEdit.EditValue = Math.Round(grandTotal, AppSettings.MoneyRoundingDecimals, MidpointRounding.AwayFromZero);
         paidAmount = Convert.ToDecimal(PaidEdit.EditValue);
         // An overpayment never gives a negative balance; it is held at zero. The balance uses the
         // unrounded grand total, not the rounded value that is shown.

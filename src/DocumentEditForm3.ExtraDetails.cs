@@ -83,14 +83,14 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 			// passed through.
 			if (validator.GetCode().Equals(string.Empty))
 			{
-				num = priceCalculator.urd(prime_code, customerLookUp.EditValue.ToString(), lot_no, d2, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue));
+				num = priceCalculator.GetItemPrice(prime_code, customerLookUp.EditValue.ToString(), lot_no, d2, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue));
 			}
 			else
 			{
-				num = priceCalculator.urd(prime_code, customerLookUp.EditValue.ToString(), lot_no, d2, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), validator.GetCode());
+				num = priceCalculator.GetItemPriceForLevel(prime_code, customerLookUp.EditValue.ToString(), lot_no, d2, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), validator.GetCode());
 			}
 			// Rounded to the configured number of decimals before it is stored in the grid.
-			num = System.Math.Round(num, AppSettings.PriceRoundingDecimals);
+			num = System.Math.Round(num, AppSettings.MoneyRoundingDecimals);
 			gridView.SetRowCellValue(selectedIndex, StringTable.ains(1114663786), num);
 			gridView.SetRowCellValue(selectedIndex, StringTable.ains(1114769751), validator.GetCode());
 			gridView.RefreshData();

@@ -65,7 +65,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
                 if (documentType.Equals(DocumentTypes.GroupPricedA) || documentType.Equals(DocumentTypes.GroupPricedB))
                 {
                     price = SumByCategory(categoryKey);
-                    factor = priceCalculator.urf(code, unit);
+                    factor = priceCalculator.GetBaseUnitFactor(code, unit);
                     // This path writes price * factor straight to the price cell and then falls
                     // through, so the rounding below stores that same scaled price.
                     gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price * factor);
@@ -78,28 +78,28 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
                     // leaves price at zero.
                     if (AppSettings.ReadOnlyPriceLevel.Equals(StringTable.ains(1114666542)))
                     {
-                        price = priceCalculator.urd(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114666542));
+                        price = priceCalculator.GetItemPriceForLevel(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114666542));
                     }
                     else if (AppSettings.ReadOnlyPriceLevel.Equals(StringTable.ains(1114674986)))
                     {
-                        price = priceCalculator.urd(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114674986));
+                        price = priceCalculator.GetItemPriceForLevel(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114674986));
                     }
                     else if (AppSettings.ReadOnlyPriceLevel.Equals(StringTable.ains(1114675074)))
                     {
-                        price = priceCalculator.urd(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114675074));
+                        price = priceCalculator.GetItemPriceForLevel(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114675074));
                     }
                     else if (AppSettings.ReadOnlyPriceLevel.Equals(StringTable.ains(1114675122)))
                     {
-                        price = priceCalculator.urd(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114675122));
+                        price = priceCalculator.GetItemPriceForLevel(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114675122));
                     }
                 }
                 else if (priceLevel.Equals(string.Empty))
                 {
-                    price = priceCalculator.urd(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue));
+                    price = priceCalculator.GetItemPrice(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue));
                 }
                 else
                 {
-                    price = priceCalculator.urd(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), priceLevel);
+                    price = priceCalculator.GetItemPriceForLevel(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), priceLevel);
                 }
             }
             else
@@ -109,43 +109,43 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
                 {
                     if (AppSettings.ReadOnlyPriceLevel.Equals(StringTable.ains(1114666542)))
                     {
-                        price = priceCalculator.urd(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114666542));
+                        price = priceCalculator.GetItemPriceForLevel(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114666542));
                     }
                     else if (AppSettings.ReadOnlyPriceLevel.Equals(StringTable.ains(1114674986)))
                     {
-                        price = priceCalculator.urd(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114674986));
+                        price = priceCalculator.GetItemPriceForLevel(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114674986));
                     }
                     else if (AppSettings.ReadOnlyPriceLevel.Equals(StringTable.ains(1114675074)))
                     {
-                        price = priceCalculator.urd(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114675074));
+                        price = priceCalculator.GetItemPriceForLevel(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114675074));
                     }
                     else if (AppSettings.ReadOnlyPriceLevel.Equals(StringTable.ains(1114675122)))
                     {
-                        price = priceCalculator.urd(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114675122));
+                        price = priceCalculator.GetItemPriceForLevel(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), StringTable.ains(1114675122));
                     }
                 }
                 else if (priceLevel.Equals(string.Empty))
                 {
-                    price = priceCalculator.urd(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue));
+                    price = priceCalculator.GetItemPrice(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue));
                 }
                 else
                 {
-                    price = priceCalculator.urd(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), priceLevel);
+                    price = priceCalculator.GetItemPriceForLevel(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), priceLevel);
                 }
             }
 
             // Rounding uses the configured number of decimals, so the stored cell matches what
             // ComputeSummary later adds up.
-            price = Math.Round(price, AppSettings.PriceRoundingDecimals);
+            price = Math.Round(price, AppSettings.MoneyRoundingDecimals);
             gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
             decimal amount = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
             decimal rate = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
             string rateMode = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)));
             // The converted value depends on the amount, rate and rate mode read back from the row
             // after the new price was written, so this must stay after the SetRowCellValue above.
-            decimal converted = priceCalculator.ure(amount, rate, rateMode);
+            decimal converted = priceCalculator.CalculateRateAmount(amount, rate, rateMode);
             gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), converted);
-            decimal unitFactor = priceCalculator.urd(code, unit, decimal.One);
+            decimal unitFactor = priceCalculator.GetQuantityInBaseUnits(code, unit, decimal.One);
             gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), unitFactor);
         }
     }
@@ -386,11 +386,11 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
             {
                 if (validator.GetCode().Equals(string.Empty))
                 {
-                    price = priceCalculator.urd(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue));
+                    price = priceCalculator.GetItemPrice(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue));
                 }
                 else
                 {
-                    price = priceCalculator.urd(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), validator.GetCode());
+                    price = priceCalculator.GetItemPriceForLevel(code, customerLookUp.EditValue.ToString(), unit, quantity, regionComboBox.Text, Convert.ToDecimal(amountTextBox.EditValue), validator.GetCode());
                 }
 
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114769751), validator.GetCode());
@@ -404,7 +404,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
             quantity = Math.Floor(quantity);
         }
 
-        price = Math.Round(price, AppSettings.PriceRoundingDecimals);
+        price = Math.Round(price, AppSettings.MoneyRoundingDecimals);
         // Negative quantity, price and factor are stored as positive values, for example -5
         // becomes 5.
         quantity = Math.Abs(quantity);
@@ -459,7 +459,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
         // The percent is made non-negative and then applied to the gross total, for example 10 %
         // of 250.00 gives a deduction of 25.00 before rounding.
         decimal deduction = Convert.ToDecimal(DiscountPercentEdit.EditValue) / 100 * Convert.ToDecimal(GrossTotalEdit.EditValue);
-        DeductionEdit.EditValue = Math.Round(deduction, AppSettings.PriceRoundingDecimals);
+        DeductionEdit.EditValue = Math.Round(deduction, AppSettings.MoneyRoundingDecimals);
         ComputeSummary();
     }
 

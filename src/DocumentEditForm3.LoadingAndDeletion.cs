@@ -292,7 +292,7 @@ public sealed partial class DocumentEditForm3 : XtraForm
 				newRow[StringTable.ains(1115415788)] = ValueConverter.ToText(details.Rows[index][StringTable.ains(1115415788)]);
 				newRow[StringTable.ains(1114663320)] = ValueConverter.ToText(details.Rows[index][StringTable.ains(1114663320)]);
 				newRow[StringTable.ains(1114676363)] = ValueConverter.ToText(details.Rows[index][StringTable.ains(1114676363)]);
-				newRow[StringTable.ains(1114833634)] = this.priceCalculator.ure(ValueConverter.ToDecimal(details.Rows[index][StringTable.ains(1114637804)]), ValueConverter.ToDecimal(details.Rows[index][StringTable.ains(1114760759)]), ValueConverter.ToText(details.Rows[index][StringTable.ains(1114773093)]));
+				newRow[StringTable.ains(1114833634)] = this.priceCalculator.CalculateRateAmount(ValueConverter.ToDecimal(details.Rows[index][StringTable.ains(1114637804)]), ValueConverter.ToDecimal(details.Rows[index][StringTable.ains(1114760759)]), ValueConverter.ToText(details.Rows[index][StringTable.ains(1114773093)]));
 				newRow[StringTable.ains(1114769751)] = ValueConverter.ToText(details.Rows[index][StringTable.ains(1114769751)]);
 				newRow[StringTable.ains(1114769789)] = ValueConverter.ToText(details.Rows[index][StringTable.ains(1114887198)]);
 				newRow[StringTable.ains(1114887458)] = ValueConverter.FromDbNull(details.Rows[index][StringTable.ains(1114887458)]);
@@ -306,7 +306,7 @@ public sealed partial class DocumentEditForm3 : XtraForm
 				bool missingRate = rate <= 0m;
 				if (missingRate)
 				{
-					rate = this.priceCalculator.urd(ValueConverter.ToText(details.Rows[index][StringTable.ains(1114663675)]), ValueConverter.ToText(details.Rows[index][StringTable.ains(1114663655)]), 1m);
+					rate = this.priceCalculator.GetQuantityInBaseUnits(ValueConverter.ToText(details.Rows[index][StringTable.ains(1114663675)]), ValueConverter.ToText(details.Rows[index][StringTable.ains(1114663655)]), 1m);
 					bool stillMissing = rate <= 0m;
 					if (stillMissing)
 					{
@@ -412,25 +412,25 @@ public sealed partial class DocumentEditForm3 : XtraForm
 			{
 				if (priceLevel.Equals(string.Empty))
 				{
-					price = this.priceCalculator.urd(itemCode, this.customerLookUp.EditValue.ToString(), unit, quantity, ((Control)this.regionComboBox).Text, Convert.ToDecimal(this.amountTextBox.EditValue));
+					price = this.priceCalculator.GetItemPrice(itemCode, this.customerLookUp.EditValue.ToString(), unit, quantity, ((Control)this.regionComboBox).Text, Convert.ToDecimal(this.amountTextBox.EditValue));
 				}
 				else
 				{
-					price = this.priceCalculator.urd(itemCode, this.customerLookUp.EditValue.ToString(), unit, quantity, ((Control)this.regionComboBox).Text, Convert.ToDecimal(this.amountTextBox.EditValue), priceLevel);
+					price = this.priceCalculator.GetItemPriceForLevel(itemCode, this.customerLookUp.EditValue.ToString(), unit, quantity, ((Control)this.regionComboBox).Text, Convert.ToDecimal(this.amountTextBox.EditValue), priceLevel);
 				}
 			}
 			else
 			{
 				price = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]);
 			}
-			price = Math.Round(price, AppSettings.PriceRoundingDecimals);
+			price = Math.Round(price, AppSettings.MoneyRoundingDecimals);
 			// The rounded unit price is stored first, and the line total below is computed from
 			// that rounded price.
 			row[StringTable.ains(1114663786)] = price;
 			// Division binds before subtraction, so this is (price minus percent of price) times
 			// quantity. For example, price 10, percent 5 and quantity 3 give (10 - 0.5) * 3 =
-			// 28.5, then rounded to AppSettings.PriceRoundingDecimals places.
-			row[StringTable.ains(1114637804)] = Math.Round((price - ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]) / 100m * price) * ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), AppSettings.PriceRoundingDecimals);
+			// 28.5, then rounded to AppSettings.MoneyRoundingDecimals places.
+			row[StringTable.ains(1114637804)] = Math.Round((price - ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]) / 100m * price) * ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), AppSettings.MoneyRoundingDecimals);
 			if (!ValueConverter.ToText(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
 			{
 				row[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
@@ -471,27 +471,27 @@ public sealed partial class DocumentEditForm3 : XtraForm
 				// application defaults. All four are applied through the same conversion.
 				if (this.currentCaption.Equals(StringTable.ains(1114680445)))
 				{
-					rate = this.priceCalculator.urd(itemCode, out rateMode);
-					converted = this.priceCalculator.ure(amount, rate, rateMode);
+					rate = this.priceCalculator.ResolveItemRate(itemCode, out rateMode);
+					converted = this.priceCalculator.CalculateRateAmount(amount, rate, rateMode);
 				}
 				else if (this.currentCaption.Equals(StringTable.ains(1114674242)))
 				{
 					rate = this.basePrice;
 					rateMode = this.RoundingMode;
-					converted = this.priceCalculator.ure(amount, rate, rateMode);
+					converted = this.priceCalculator.CalculateRateAmount(amount, rate, rateMode);
 				}
 				else if (this.currentCaption.Equals(StringTable.ains(1114674298)))
 				{
 					string textMode;
 					rate = this.priceCalculator.LookupRateFromText(((Control)this.descriptionEdit).Text, out textMode);
 					rateMode = textMode;
-					converted = this.priceCalculator.ure(amount, rate, rateMode);
+					converted = this.priceCalculator.CalculateRateAmount(amount, rate, rateMode);
 				}
 				else
 				{
 					rate = AppSettings.DefaultLineRate;
 					rateMode = AppSettings.DefaultLineRateType;
-					converted = this.priceCalculator.ure(amount, rate, rateMode);
+					converted = this.priceCalculator.CalculateRateAmount(amount, rate, rateMode);
 				}
 				row[StringTable.ains(1114760759)] = rate;
 				row[StringTable.ains(1114833634)] = converted;
@@ -534,8 +534,8 @@ public sealed partial class DocumentEditForm3 : XtraForm
 			string customer = this.customerLookUp.EditValue.ToString();
 			decimal quantity = ValueConverter.ToDecimal(source[StringTable.ains(1114698715)]);
 			decimal regionAmount = Convert.ToDecimal(this.amountTextBox.EditValue);
-			decimal price = this.priceCalculator.urd(reference, customer, unit, quantity, ((Control)this.regionComboBox).Text, regionAmount);
-			price = Math.Round(price, AppSettings.PriceRoundingDecimals);
+			decimal price = this.priceCalculator.GetItemPrice(reference, customer, unit, quantity, ((Control)this.regionComboBox).Text, regionAmount);
+			price = Math.Round(price, AppSettings.MoneyRoundingDecimals);
 			decimal total = quantity * price;
 			// The key joins the description, item code, current ticks and a running line number.
 			// The counter keeps keys distinct when several rows are built within the same tick.

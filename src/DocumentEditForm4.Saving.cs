@@ -67,10 +67,10 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             ((System.Windows.Forms.Control)(this.documentTypeCombo)).Focus();
             return;
         }
-        // The net total is rounded to AppSettings.PriceRoundingDecimals places before the sign test. With 2 places,
+        // The net total is rounded to AppSettings.MoneyRoundingDecimals places before the sign test. With 2 places,
         // a value like -0.004 rounds to 0 and passes, while -0.005 rounds to -0.01 and is
         // rejected.
-        if (Math.Round(Convert.ToDecimal(this.netTotalEdit.EditValue), AppSettings.PriceRoundingDecimals) < 0)
+        if (Math.Round(Convert.ToDecimal(this.netTotalEdit.EditValue), AppSettings.MoneyRoundingDecimals) < 0)
         {
             MessageBox.Show(StringTable.ains(1115372402), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;

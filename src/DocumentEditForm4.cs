@@ -675,12 +675,12 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             net = ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]); // net
             // Each line's service amount comes from its net, its gross and a per-line flag. For
             // takeaway, these amounts are summed and displayed.
-            lineService = priceCalculator.ure(net, gross, ValueConverter.ToText(row[StringTable.ains(1114887174)])); // svc.
+            lineService = priceCalculator.CalculateRateAmount(net, gross, ValueConverter.ToText(row[StringTable.ains(1114887174)])); // svc.
 
             serviceTotal += lineService;
         }
 
-        // Net is rounded to TotalRoundingDecimals digits, while service amounts and the subtotal use PriceRoundingDecimals digits.
+        // Net is rounded to TotalRoundingDecimals digits, while service amounts and the subtotal use MoneyRoundingDecimals digits.
         netTotal = Math.Round(netTotal, AppSettings.TotalRoundingDecimals);
         this.grossTotalEdit.EditValue = netTotal;
         this.discountEdit.EditValue = this.totalAmount;
@@ -693,7 +693,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
         if (this.channelEdit.Text.Equals(StringTable.ains(1115022791))) // takeaway
         {
             this.amountEdit.EditValue = 0m;
-            this.taxAmountEdit.EditValue = Math.Round(serviceTotal, AppSettings.PriceRoundingDecimals); // svc.
+            this.taxAmountEdit.EditValue = Math.Round(serviceTotal, AppSettings.MoneyRoundingDecimals); // svc.
 
             grandTotal = baseAmount;
         }
@@ -704,13 +704,13 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
                 // Example with rate 10 and base 120.00: the charge base is 110.00, the charge is
                 // 11.00 and the grand total is 131.00. Without this discount mode, the charge
                 // would be 12.00.
-                decimal chargeBase = Math.Round(0.9166666666666666666666666667m * baseAmount, AppSettings.PriceRoundingDecimals);
-                serviceCharge = Math.Round((Convert.ToDecimal(this.amountEdit.EditValue) / 100) * chargeBase, AppSettings.PriceRoundingDecimals);
+                decimal chargeBase = Math.Round(0.9166666666666666666666666667m * baseAmount, AppSettings.MoneyRoundingDecimals);
+                serviceCharge = Math.Round((Convert.ToDecimal(this.amountEdit.EditValue) / 100) * chargeBase, AppSettings.MoneyRoundingDecimals);
             }
             else
             {
                 // The rate is a percentage, for example rate 10 on 200.00 gives 20.00.
-                serviceCharge = Math.Round((Convert.ToDecimal(this.amountEdit.EditValue) / 100) * baseAmount, AppSettings.PriceRoundingDecimals);
+                serviceCharge = Math.Round((Convert.ToDecimal(this.amountEdit.EditValue) / 100) * baseAmount, AppSettings.MoneyRoundingDecimals);
             }
 
             this.taxAmountEdit.EditValue = serviceCharge; // svc.
@@ -730,7 +730,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
 
         // AwayFromZero here differs from the banker's rounding the other Math.Round calls use. For
         // example, 2.345 becomes 2.35 here but 2.34 with the default.
-        this.netTotalEdit.EditValue = Math.Round(grandTotal, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
+        this.netTotalEdit.EditValue = Math.Round(grandTotal, AppSettings.MoneyRoundingDecimals, MidpointRounding.AwayFromZero);
 
         // Any recalculation while viewing switches the form to Edit and reapplies the buttons.
         SwitchToEditMode(); // edit data mode

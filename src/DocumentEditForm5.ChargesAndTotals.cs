@@ -142,7 +142,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void RefreshOverpaidWarning()
     {
-        decimal total = Math.Round(Convert.ToDecimal(marginEdit.EditValue), AppSettings.PriceRoundingDecimals);
+        decimal total = Math.Round(Convert.ToDecimal(marginEdit.EditValue), AppSettings.MoneyRoundingDecimals);
         decimal advance = Convert.ToDecimal(advancePaid.EditValue);
         decimal credit = Convert.ToDecimal(contactEdit.EditValue);
 
@@ -469,17 +469,17 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
 
         // The net amount is the rounded line total less the document discount. The tax percentage
         // in discountEdit is applied to that net.
-        decimal netAmount = lineTotal - Math.Round(Convert.ToDecimal(discountAmount.EditValue), AppSettings.PriceRoundingDecimals);
+        decimal netAmount = lineTotal - Math.Round(Convert.ToDecimal(discountAmount.EditValue), AppSettings.MoneyRoundingDecimals);
         decimal extraCost = Convert.ToDecimal(costEdit.EditValue);
-        decimal taxAmount = Math.Round(Convert.ToDecimal(discountEdit.EditValue) / 100 * netAmount, AppSettings.PriceRoundingDecimals);
+        decimal taxAmount = Math.Round(Convert.ToDecimal(discountEdit.EditValue) / 100 * netAmount, AppSettings.MoneyRoundingDecimals);
 
         // In this action mode the tax comes from the line tax fields, not from the percentage. The
         // percentage is forced to 0, and the summed tax is not added to netAmount.
         if (actionCombo.Text.Equals(StringTable.ains(1115022791)))
         {
             discountEdit.EditValue = 0m;
-            freightEdit.EditValue = Math.Round(taxSum, AppSettings.PriceRoundingDecimals);
-            deferredAmount = Math.Round(deferredSum, AppSettings.PriceRoundingDecimals);
+            freightEdit.EditValue = Math.Round(taxSum, AppSettings.MoneyRoundingDecimals);
+            deferredAmount = Math.Round(deferredSum, AppSettings.MoneyRoundingDecimals);
         }
         else if (actionCombo.Text.Equals(StringTable.ains(1114841010)))
         {
@@ -487,12 +487,12 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
             // 120 gives a base of 110, and at 10 % the tax is 11.
             if (pendingNote == StringTable.ains(1114922723))
             {
-                decimal baseAmount = Math.Round(0.9166666666666666666666666667m * netAmount, AppSettings.PriceRoundingDecimals);
-                taxAmount = Math.Round(Convert.ToDecimal(discountEdit.EditValue) / 100 * baseAmount, AppSettings.PriceRoundingDecimals);
+                decimal baseAmount = Math.Round(0.9166666666666666666666666667m * netAmount, AppSettings.MoneyRoundingDecimals);
+                taxAmount = Math.Round(Convert.ToDecimal(discountEdit.EditValue) / 100 * baseAmount, AppSettings.MoneyRoundingDecimals);
             }
             else
             {
-                taxAmount = Math.Round(Convert.ToDecimal(discountEdit.EditValue) / 100 * netAmount, AppSettings.PriceRoundingDecimals);
+                taxAmount = Math.Round(Convert.ToDecimal(discountEdit.EditValue) / 100 * netAmount, AppSettings.MoneyRoundingDecimals);
             }
             freightEdit.EditValue = taxAmount;
             netAmount += Convert.ToDecimal(freightEdit.EditValue);
@@ -518,7 +518,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
         }
         // The final rounding is away from zero, unlike the banker's rounding used elsewhere. For
         // example, 10.005 at 2 decimals becomes 10.01.
-        grandTotal = Math.Round(grandTotal, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
+        grandTotal = Math.Round(grandTotal, AppSettings.MoneyRoundingDecimals, MidpointRounding.AwayFromZero);
         marginEdit.EditValue = grandTotal;
         feeEdit.EditValue = feeTotal;
 
@@ -673,8 +673,8 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
                 {
                     rateValue = ValueConverter.ToDecimal(rows[StringTable.ains(1114887345)]);
                     rateType = ValueConverter.ToText(rows[StringTable.ains(1114773093)]);
-                    reduction = amountCalculator.ure(amount, rateValue, rateType);
-                    amount = Math.Round(amount, AppSettings.PriceRoundingDecimals);
+                    reduction = amountCalculator.CalculateRateAmount(amount, rateValue, rateType);
+                    amount = Math.Round(amount, AppSettings.MoneyRoundingDecimals);
                     if (rateValue > decimal.Zero)
                     {
                         amount -= reduction;

@@ -376,8 +376,8 @@ public sealed partial class DocumentEditForm5 : XtraForm
             catch (Exception)
             {
             }
-            num = Math.Round(num, AppSettings.PriceRoundingDecimals);
-            num10 = this.amountCalculator.ure(num, num3, startTime);
+            num = Math.Round(num, AppSettings.MoneyRoundingDecimals);
+            num10 = this.amountCalculator.CalculateRateAmount(num, num3, startTime);
             this.comboBinder.GetFeeDetails(this.customerLookup.EditValue.ToString(), text2, out text, out num4, out num5, out num6, out num7);
             // For this fee type the fee amount goes to amountEdit and is zeroed for the line, so
             // ApplyRateRules starts from 0 for that value.
@@ -448,7 +448,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
         {
             try
             {
-                num = Math.Round(Convert.ToDecimal(this.itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786))), AppSettings.PriceRoundingDecimals);
+                num = Math.Round(Convert.ToDecimal(this.itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786))), AppSettings.MoneyRoundingDecimals);
                 text2 = this.itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663675)).ToString();
                 text6 = this.itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663655)).ToString();
                 startTime = this.itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)).ToString();
@@ -468,7 +468,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
                     this.itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
                 }
                 num3 = Convert.ToDecimal(this.itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
-                num10 = this.amountCalculator.ure(num9, num3, startTime);
+                num10 = this.amountCalculator.CalculateRateAmount(num9, num3, startTime);
                 this.itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), num10);
             }
             catch (Exception)
@@ -492,9 +492,9 @@ public sealed partial class DocumentEditForm5 : XtraForm
         {
             try
             {
-                // The price is made positive and rounded to AppSettings.PriceRoundingDecimals places before use.
+                // The price is made positive and rounded to AppSettings.MoneyRoundingDecimals places before use.
                 // With 2 places, -3.456 becomes 3.46.
-                num = Math.Round(Math.Abs(Convert.ToDecimal(let)), AppSettings.PriceRoundingDecimals);
+                num = Math.Round(Math.Abs(Convert.ToDecimal(let)), AppSettings.MoneyRoundingDecimals);
                 num2 = Math.Abs(Convert.ToDecimal(this.itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715))));
                 num7 = Convert.ToDecimal(this.itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760780)));
                 startTime = this.itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)).ToString();
@@ -505,7 +505,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
                     this.itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
                 }
                 num3 = Convert.ToDecimal(this.itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
-                num10 = this.amountCalculator.ure(num9, num3, startTime);
+                num10 = this.amountCalculator.CalculateRateAmount(num9, num3, startTime);
                 this.itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), num10);
             }
             catch (Exception)
@@ -516,7 +516,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
         {
             try
             {
-                num = Math.Round(Convert.ToDecimal(this.itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786))), AppSettings.PriceRoundingDecimals);
+                num = Math.Round(Convert.ToDecimal(this.itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786))), AppSettings.MoneyRoundingDecimals);
                 num2 = Math.Abs(Convert.ToDecimal(this.itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715))));
                 num7 = Math.Abs(Convert.ToDecimal(let));
                 startTime = this.itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)).ToString();
@@ -527,7 +527,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
                     this.itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
                 }
                 num3 = Convert.ToDecimal(this.itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
-                num10 = this.amountCalculator.ure(num9, num3, startTime);
+                num10 = this.amountCalculator.CalculateRateAmount(num9, num3, startTime);
                 this.itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), num10);
             }
             catch (Exception)
@@ -540,10 +540,10 @@ public sealed partial class DocumentEditForm5 : XtraForm
             {
                 // Changing num3 recomputes only the column set through 1114833634, from the stored
                 // net price. The net price itself is not recalculated.
-                num9 = Math.Round(Convert.ToDecimal(this.itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.PriceRoundingDecimals);
+                num9 = Math.Round(Convert.ToDecimal(this.itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.MoneyRoundingDecimals);
                 num3 = Math.Abs(Convert.ToDecimal(let));
                 startTime = this.itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)).ToString();
-                num10 = this.amountCalculator.ure(num9, num3, startTime);
+                num10 = this.amountCalculator.CalculateRateAmount(num9, num3, startTime);
                 this.itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), num10);
                 if (!text4.Equals(StringTable.ains(1114642196)))
                 {
@@ -622,7 +622,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
             num = Math.Floor(num);
             if (this.canOpenDetail)
             {
-                num5 = this.amountCalculator.urd(text2, text5, num);
+                num5 = this.amountCalculator.GetQuantityInBaseUnits(text2, text5, num);
                 DetailDialog dialog = new DetailDialog(text2, idservice, text4, (string)null, this.documentNumber, num5, this.defaultUnit, text3, this.extrasTable, this.balanceTable);
                 dialog.asgz(this.typeCombo.Text);
                 dialog.ShowDialog();

@@ -53,7 +53,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
             itemKodeSys = ValueConverter.ToText(DR[StringTable.ains(1114663675)]);
             itemStok = ValueConverter.ToText(DR[StringTable.ains(1114663655)]);
 
-            terkonv = amountCalculator.urd(itemKodeSys, itemStok, decimal.One);
+            terkonv = amountCalculator.GetQuantityInBaseUnits(itemKodeSys, itemStok, decimal.One);
             // The conversion factor is turned into a whole number before it is multiplied.
             // Example: a quantity of 3 with a factor of 12 expects 36 detail rows. A fractional
             // factor is rounded by Convert.ToInt32, so a factor of 2.5 becomes 2.
@@ -514,7 +514,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
                 DR[StringTable.ains(1115415788)] = ValueConverter.ToText(DT.Rows[I][StringTable.ains(1115415788)]);
                 DR[StringTable.ains(1114663320)] = ValueConverter.ToText(DT.Rows[I][StringTable.ains(1114663320)]);
                 DR[StringTable.ains(1114676363)] = ValueConverter.ToText(DT.Rows[I][StringTable.ains(1114676363)]);
-                DR[StringTable.ains(1114833634)] = amountCalculator.ure(ValueConverter.ToDecimal(DT.Rows[I][StringTable.ains(1114637804)]),
+                DR[StringTable.ains(1114833634)] = amountCalculator.CalculateRateAmount(ValueConverter.ToDecimal(DT.Rows[I][StringTable.ains(1114637804)]),
                                                                         ValueConverter.ToDecimal(DT.Rows[I][StringTable.ains(1114760759)]),
                                                                         ValueConverter.ToText(DT.Rows[I][StringTable.ains(1114773093)]));
                 DR[StringTable.ains(1115372093)] = ValueConverter.ToDecimal(DT.Rows[I][StringTable.ains(1115372093)]);
@@ -614,7 +614,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
                 DR[StringTable.ains(1115415788)] = ValueConverter.ToText(DT.Rows[I][StringTable.ains(1115415788)]);
                 DR[StringTable.ains(1114663320)] = ValueConverter.ToText(DT.Rows[I][StringTable.ains(1114663320)]);
                 DR[StringTable.ains(1114676363)] = ValueConverter.ToText(DT.Rows[I][StringTable.ains(1114676363)]);
-                DR[StringTable.ains(1114833634)] = amountCalculator.ure(ValueConverter.ToDecimal(DT.Rows[I][StringTable.ains(1114637804)]),
+                DR[StringTable.ains(1114833634)] = amountCalculator.CalculateRateAmount(ValueConverter.ToDecimal(DT.Rows[I][StringTable.ains(1114637804)]),
                                                                         ValueConverter.ToDecimal(DT.Rows[I][StringTable.ains(1114760759)]),
                                                                         ValueConverter.ToText(DT.Rows[I][StringTable.ains(1114773093)]));
                 DR[StringTable.ains(1115462926)] = ValueConverter.ToDecimal(DT.Rows[I][StringTable.ains(1115287750)]);
@@ -752,13 +752,13 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
             mcPrice = ValueConverter.ToDecimal(DR[StringTable.ains(1114663786)]);
             // The price is rounded before use, so the total is built from the stored, rounded
             // price.
-            mcPrice = Math.Round(mcPrice, AppSettings.PriceRoundingDecimals);
+            mcPrice = Math.Round(mcPrice, AppSettings.MoneyRoundingDecimals);
             DR[StringTable.ains(1114663786)] = mcPrice;
 
             // Total = (price − percent/100 × price) × quantity. Example: price 200, percent 10,
             // quantity 3 gives (200 − 20) × 3 = 540.
             DR[StringTable.ains(1114637804)] = Math.Round((mcPrice - ValueConverter.ToDecimal(DR[StringTable.ains(1114760780)]) / 100m * mcPrice)
-                                                          * ValueConverter.ToDecimal(DR[StringTable.ains(1114698715)]), AppSettings.PriceRoundingDecimals);
+                                                          * ValueConverter.ToDecimal(DR[StringTable.ains(1114698715)]), AppSettings.MoneyRoundingDecimals);
             // Marks the row as changed so that the save path treats it as modified.
             DR[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
 
@@ -812,10 +812,10 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
 
             if (actionCombo.Text.Equals(StringTable.ains(1115022791)))
             {
-                terkonv = amountCalculator.urd(sKode, out sStok);
+                terkonv = amountCalculator.ResolveItemRate(sKode, out sStok);
 
                 decimal subTotal = ValueConverter.ToDecimal(DR[StringTable.ains(1114637804)]);
-                decimal hasilKonv = amountCalculator.ure(subTotal, terkonv, sStok);
+                decimal hasilKonv = amountCalculator.CalculateRateAmount(subTotal, terkonv, sStok);
 
                 DR[StringTable.ains(1114760759)] = terkonv;
                 DR[StringTable.ains(1114833634)] = hasilKonv;

@@ -319,10 +319,10 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
             // each preceded by the same separator.
             string lineId = StringTable.ains(1114678098) + userEdit.Text + StringTable.ains(1114678098) + System.DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + lineIdCounter.ToString();
             // The price from LookupPriceByCode is replaced by priceCalculator.urd. It is then rounded to
-            // AppSettings.PriceRoundingDecimals decimals using Math.Round's default to-even rule. For example, with
+            // AppSettings.MoneyRoundingDecimals decimals using Math.Round's default to-even rule. For example, with
             // 2 decimals, 12.345 becomes 12.34.
             price = priceCalculator.LookupItemPrice(product);
-            price = System.Math.Round(price, AppSettings.PriceRoundingDecimals);
+            price = System.Math.Round(price, AppSettings.MoneyRoundingDecimals);
             DataRow row = table.NewRow();
             row[StringTable.ains(1114679833)] = lineId;
             row[StringTable.ains(1114698683)] = rowCount;
@@ -419,7 +419,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
                 discountValue = dialog.GetAmount();
                 // The net amount is computed from the row amount read before the dialog opened.
                 // The chosen discount value is written to two columns.
-                decimal netAmount = priceCalculator.ure(amount, discountValue, discountType);
+                decimal netAmount = priceCalculator.CalculateRateAmount(amount, discountValue, discountType);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114887174), discountType);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114760759), discountValue);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372079), discountValue);
@@ -472,7 +472,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
         request.StoreKind(FeeCalculator.AllocationKind);
         request.SetOption(FeeCalculator.AllocationOption);
         // The same balance is passed to the request twice, through two setters.
-        decimal balance = priceCalculator.avgd(sourceLookup.EditValue.ToString());
+        decimal balance = priceCalculator.GetCustomerBalance(sourceLookup.EditValue.ToString());
         request.StoreAllowOverride(allowed);
         request.StoreTotal(balance);
         request.StoreBalance(balance);
@@ -587,13 +587,13 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
             decimal newPrice;
             // An empty remark uses the urd overload without a remark argument.
             if (validator.GetCode().Equals(string.Empty)) {
-                newPrice = priceCalculator.urd(phyCode, sourceLookup.EditValue.ToString(), unitName, price, accountTypeEdit.Text, System.Convert.ToDecimal(extraAmountEdit.EditValue));
+                newPrice = priceCalculator.GetItemPrice(phyCode, sourceLookup.EditValue.ToString(), unitName, price, accountTypeEdit.Text, System.Convert.ToDecimal(extraAmountEdit.EditValue));
             } else {
-                newPrice = priceCalculator.urd(phyCode, sourceLookup.EditValue.ToString(), unitName, price, accountTypeEdit.Text, System.Convert.ToDecimal(extraAmountEdit.EditValue), validator.GetCode());
+                newPrice = priceCalculator.GetItemPriceForLevel(phyCode, sourceLookup.EditValue.ToString(), unitName, price, accountTypeEdit.Text, System.Convert.ToDecimal(extraAmountEdit.EditValue), validator.GetCode());
             }
             // The new price is rounded to the same number of decimals as new rows before it is
             // written back.
-            newPrice = System.Math.Round(newPrice, AppSettings.PriceRoundingDecimals);
+            newPrice = System.Math.Round(newPrice, AppSettings.MoneyRoundingDecimals);
             gridView.SetRowCellValue(rowHandle, StringTable.ains(1114663786), newPrice);
             gridView.SetRowCellValue(rowHandle, StringTable.ains(1114769751), validator.GetCode());
             gridView.RefreshData();
@@ -625,7 +625,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
         decimal difference = System.Convert.ToDecimal(advanceAmount.EditValue) - originalAmount;
         // When priceCalculator.urd rejects the difference, a key sequence is sent and the advance is restored
         // to originalAmount.
-        if (!priceCalculator.urd(sourceLookup.EditValue.ToString(), difference, userEdit.EditValue.ToString(), true)) {
+        if (!priceCalculator.CheckCreditDifference(sourceLookup.EditValue.ToString(), difference, userEdit.EditValue.ToString(), true)) {
             System.Windows.Forms.SendKeys.Send(StringTable.ains(1114641750));
             advanceAmount.EditValue = originalAmount;
             return;

@@ -121,18 +121,18 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 			// A row with no price type falls back to the overload without it; a non-empty type is
 			// passed through so that price list is used.
 			if (priceType.Equals(string.Empty)) {
-				price = priceCalculator.urd(itemCode, sourceLookup.EditValue.ToString(), unit, qty, accountTypeEdit.Text, Convert.ToDecimal(extraAmountEdit.EditValue));
+				price = priceCalculator.GetItemPrice(itemCode, sourceLookup.EditValue.ToString(), unit, qty, accountTypeEdit.Text, Convert.ToDecimal(extraAmountEdit.EditValue));
 			} else {
-				price = priceCalculator.urd(itemCode, sourceLookup.EditValue.ToString(), unit, qty, accountTypeEdit.Text, Convert.ToDecimal(extraAmountEdit.EditValue), priceType);
+				price = priceCalculator.GetItemPriceForLevel(itemCode, sourceLookup.EditValue.ToString(), unit, qty, accountTypeEdit.Text, Convert.ToDecimal(extraAmountEdit.EditValue), priceType);
 			}
 			// The unit price is rounded before the line amount is computed, so the amount is built
 			// from the rounded price and not the raw one.
-			price = Math.Round(price, AppSettings.PriceRoundingDecimals);
+			price = Math.Round(price, AppSettings.MoneyRoundingDecimals);
 			dr1[StringTable.ains(1114663786)] = price;
 			// Discount is a percentage of the unit price, applied before quantity: price 20,
 			// discount 10, qty 3 gives (20 - 10 / 100 * 20) * 3 = 54, rounded to the configured
 			// decimals.
-			dr1[StringTable.ains(1114637804)] = Math.Round((price - ValueConverter.ToDecimal(dr1[StringTable.ains(1114760780)]) / 100 * price) * ValueConverter.ToDecimal(dr1[StringTable.ains(1114698715)]), AppSettings.PriceRoundingDecimals);
+			dr1[StringTable.ains(1114637804)] = Math.Round((price - ValueConverter.ToDecimal(dr1[StringTable.ains(1114760780)]) / 100 * price) * ValueConverter.ToDecimal(dr1[StringTable.ains(1114698715)]), AppSettings.MoneyRoundingDecimals);
 			// Every recalculated row gets the same status marker, overwriting whatever status it
 			// was loaded with.
 			dr1[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
@@ -173,21 +173,21 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 				// The tax rate and code come from one of four sources chosen by defaultFlag; the final
 				// branch uses the configured default rate and code.
 				if (defaultFlag.Equals(StringTable.ains(1114680445))) {
-					rate = priceCalculator.urd(itemCode, out taxCode);
-					taxAmount = priceCalculator.ure(baseAmount, rate, taxCode);
+					rate = priceCalculator.ResolveItemRate(itemCode, out taxCode);
+					taxAmount = priceCalculator.CalculateRateAmount(baseAmount, rate, taxCode);
 				} else if (defaultFlag.Equals(StringTable.ains(1114674242))) {
 					rate = selectedRate;
 					taxCode = calcMode;
-					taxAmount = priceCalculator.ure(baseAmount, rate, taxCode);
+					taxAmount = priceCalculator.CalculateRateAmount(baseAmount, rate, taxCode);
 				} else if (defaultFlag.Equals(StringTable.ains(1114674298))) {
 					string code;
 					rate = priceCalculator.LookupRateFromText(userEdit.Text, out code);
 					taxCode = code;
-					taxAmount = priceCalculator.ure(baseAmount, rate, taxCode);
+					taxAmount = priceCalculator.CalculateRateAmount(baseAmount, rate, taxCode);
 				} else {
 					rate = AppSettings.DefaultLineRate;
 					taxCode = AppSettings.DefaultLineRateType;
-					taxAmount = priceCalculator.ure(baseAmount, rate, taxCode);
+					taxAmount = priceCalculator.CalculateRateAmount(baseAmount, rate, taxCode);
 				}
 				dr1[StringTable.ains(1114760759)] = rate;
 				dr1[StringTable.ains(1114833634)] = taxAmount;
@@ -256,7 +256,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 			}
 			// In standard posting mode a non-zero result from this check blocks the save before
 			// any write is queued.
-			if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard && priceCalculator.urd(string.Empty, docNo, true) != 0) return;
+			if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard && priceCalculator.CheckDocumentPostingState(string.Empty, docNo, true) != 0) return;
 			c1 = new RecordWriter3();
 			decimal lrn;
 			DataTable dt1;
@@ -291,7 +291,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 					lrn = ValueConverter.ToDecimal(dr2[StringTable.ains(1115346981)]);
 				}
 				if (lrn != 0) {
-					priceCalculator.urd(sourceLookup.Text, lrn * (-1), ref c1);
+					priceCalculator.AddPartnerBalance(sourceLookup.Text, lrn * (-1), ref c1);
 				}
 			}
 			ValueConverter.SetProgress(60);
@@ -353,7 +353,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 			if (userName.Equals(DocumentTypes.DateFilterA) || userName.Equals(DocumentTypes.DateFilterB)) {
 				if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard) {
 					priceCalculator.urd(ValueConverter.ToText(dr1[StringTable.ains(1114644440)]), docNo, ValueConverter.ToText(dr1[StringTable.ains(1114663214)]), ref writer);
-					priceCalculator.urd(ValueConverter.ToText(dr1[StringTable.ains(1114663214)]), warehouseCode, ValueConverter.ToText(dr1[StringTable.ains(1114663403)]), ValueConverter.ToDecimal(dr1[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(dr1[StringTable.ains(1114959212)]), ValueConverter.ToText(dr1[StringTable.ains(1114682231)]), false, ref writer);
+					priceCalculator.PostStockQuantity(ValueConverter.ToText(dr1[StringTable.ains(1114663214)]), warehouseCode, ValueConverter.ToText(dr1[StringTable.ains(1114663403)]), ValueConverter.ToDecimal(dr1[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(dr1[StringTable.ains(1114959212)]), ValueConverter.ToText(dr1[StringTable.ains(1114682231)]), false, ref writer);
 				} else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Detailed) {
 					priceCalculator.urd(ValueConverter.ToText(dr1[StringTable.ains(1114644440)]), ValueConverter.ToText(dr1[StringTable.ains(1114684745)]), ValueConverter.ToText(dr1[StringTable.ains(1115077813)]), ValueConverter.ToText(dr1[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(dr1[StringTable.ains(1114679962)]), ValueConverter.ToText(dr1[StringTable.ains(1114663403)]), ValueConverter.ToDecimal(dr1[StringTable.ains(1115288874)]), ref writer);
 				}
@@ -376,7 +376,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 			string mpb = sourceLookup.EditValue.ToString();
 			qty = ValueConverter.ToDecimal(dr2[StringTable.ains(1114698715)]);
 			decimal lSTB = Convert.ToDecimal(extraAmountEdit.EditValue);
-			price = priceCalculator.urd(day, mpb, unit, qty, accountTypeEdit.Text, lSTB);
+			price = priceCalculator.GetItemPrice(day, mpb, unit, qty, accountTypeEdit.Text, lSTB);
 			// The line amount is quantity times price with no discount and no rounding, unlike
 			// RecalculateRows.
 			decimal lpgs = qty * price;
@@ -455,7 +455,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 		}
 		// In standard posting mode a non-zero result from this check for the line key stops the
 		// removal before the user is asked.
-		if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard && priceCalculator.urd(ltt, btdsc, true) != 0) return;
+		if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard && priceCalculator.CheckDocumentPostingState(ltt, btdsc, true) != 0) return;
 		if (MessageBox.Show(string.Format(StringTable.ains(1114641592), pfd), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
 			gridView.DeleteRow(rh);
 			gridView.SelectRow(rh);

@@ -42,7 +42,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
             if (discountRate > 0)
             {
                 // At 10% a line of 250 becomes 250 - 25 = 225.
-                lineAmount = lineAmount - Math.Round(discountRate / 100 * lineAmount, AppSettings.PriceRoundingDecimals);
+                lineAmount = lineAmount - Math.Round(discountRate / 100 * lineAmount, AppSettings.MoneyRoundingDecimals);
             }
             decimal lineResult = priceCalculator.urd(lineAmount, tientra, out lineExtra, ValueConverter.ToText(table.Rows[i][StringTable.ains(1114887174)]));
             extraTotal += lineExtra;
@@ -70,18 +70,18 @@ public sealed partial class DocumentEditForm6 : XtraForm
 
         // The rateAmountEdit deduction is rounded before subtracting, so the subtotal matches the rounded
         // adjustment used later for the expected payment.
-        subtotal = goodsTotal - Math.Round(Convert.ToDecimal(rateAmountEdit.EditValue), AppSettings.PriceRoundingDecimals);
+        subtotal = goodsTotal - Math.Round(Convert.ToDecimal(rateAmountEdit.EditValue), AppSettings.MoneyRoundingDecimals);
 
         otherAmount = Convert.ToDecimal(firstAmountEdit.EditValue);
 
-        taxAmount = Math.Round((Convert.ToDecimal(discountPercent.EditValue) / 100) * subtotal, AppSettings.PriceRoundingDecimals);
+        taxAmount = Math.Round((Convert.ToDecimal(discountPercent.EditValue) / 100) * subtotal, AppSettings.MoneyRoundingDecimals);
 
         // Only the second action applies tax; the first clears the rate and shows the summed line
         // results instead, and the third clears both the rate and the adjustment.
         if (((TextEdit)actionBox).Text.Equals(StringTable.ains(1115022791)))
         {
             discountPercent.EditValue = 0m;
-            adjustmentAmount.EditValue = Math.Round(lineResultTotal, AppSettings.PriceRoundingDecimals);
+            adjustmentAmount.EditValue = Math.Round(lineResultTotal, AppSettings.MoneyRoundingDecimals);
         }
         else if (((TextEdit)actionBox).Text.Equals(StringTable.ains(1114841010)))
         {
@@ -90,14 +90,14 @@ public sealed partial class DocumentEditForm6 : XtraForm
                 decimal purchaseAmount = subtotal - reducedTotal;
                 // The tax base is the purchase amount times 11/12, so 1200 gives a base of 1100,
                 // and that base replaces the line extras summed in the loop.
-                decimal baseAmount = Math.Round(0.9166666666666666666666666667m * purchaseAmount, AppSettings.PriceRoundingDecimals);
+                decimal baseAmount = Math.Round(0.9166666666666666666666666667m * purchaseAmount, AppSettings.MoneyRoundingDecimals);
                 extraTotal = baseAmount;
-                taxAmount = Math.Round(Convert.ToDecimal(discountPercent.EditValue) / 100 * baseAmount, AppSettings.PriceRoundingDecimals);
+                taxAmount = Math.Round(Convert.ToDecimal(discountPercent.EditValue) / 100 * baseAmount, AppSettings.MoneyRoundingDecimals);
             }
             else
             {
                 decimal purchaseAmount = subtotal - reducedTotal;
-                taxAmount = Math.Round(Convert.ToDecimal(discountPercent.EditValue) / 100 * purchaseAmount, AppSettings.PriceRoundingDecimals);
+                taxAmount = Math.Round(Convert.ToDecimal(discountPercent.EditValue) / 100 * purchaseAmount, AppSettings.MoneyRoundingDecimals);
                 extraTotal = 0;
             }
             adjustmentAmount.EditValue = taxAmount;
@@ -144,13 +144,13 @@ public sealed partial class DocumentEditForm6 : XtraForm
         // The amount due is rounded away from zero, while every other rounding here uses the
         // default banker's rounding, so a midpoint such as 2.5 at zero places gives 3 here but 2
         // elsewhere.
-        dueTotal = Math.Round(dueTotal, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
+        dueTotal = Math.Round(dueTotal, AppSettings.MoneyRoundingDecimals, MidpointRounding.AwayFromZero);
         amountDue.EditValue = dueTotal;
 
         prepaidTotal = Convert.ToDecimal(depositAmount.EditValue) + Convert.ToDecimal(advanceAmount.EditValue) + voucherAmount + discountTotal + pointsAmount;
         paidValue = Convert.ToDecimal(paidAmount.EditValue);
 
-        roundedAdjust = Math.Round(Convert.ToDecimal(rateAmountEdit.EditValue), AppSettings.PriceRoundingDecimals);
+        roundedAdjust = Math.Round(Convert.ToDecimal(rateAmountEdit.EditValue), AppSettings.MoneyRoundingDecimals);
         expectedPaid = settledAmount - roundedAdjust + taxAmount;
         // The paid amount is capped at maxPaidAmount when the expected payment is positive; when it is zero
         // or less, the text in sourceLookup, settledAmount and carryOver decide among the settled amount,
@@ -285,7 +285,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
             // With shortageWarningValue at zero the label keeps its previous text.
             if (shortageWarningValue > 0)
             {
-                warningLabel.Text = string.Format(prefix + StringTable.ains(1115434951), shortageWarningValue.ToString(StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals));
+                warningLabel.Text = string.Format(prefix + StringTable.ains(1115434951), shortageWarningValue.ToString(StringTable.ains(1114674954) + AppSettings.MoneyRoundingDecimals));
             }
         }
     }

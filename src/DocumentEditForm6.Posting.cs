@@ -287,8 +287,8 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             entryId = ValueConverter.ToText(row[StringTable.ains(1115342924)]);
             string itemAccount = ValueConverter.ToText(row[StringTable.ains(1114679833)]);
             string pairedAccount = ValueConverter.ToText(row[StringTable.ains(1115393228)]);
-            priceCalculator.urf(entryId + StringTable.ains(1114678098) + itemAccount, ValueConverter.ToText(row[StringTable.ains(1114679816)]), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ref batch);
-            priceCalculator.urf(entryId + StringTable.ains(1114678098) + pairedAccount, ValueConverter.ToText(row[StringTable.ains(1114679816)]), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ref batch);
+            priceCalculator.ReverseLineEntry(entryId + StringTable.ains(1114678098) + itemAccount, ValueConverter.ToText(row[StringTable.ains(1114679816)]), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ref batch);
+            priceCalculator.ReverseLineEntry(entryId + StringTable.ains(1114678098) + pairedAccount, ValueConverter.ToText(row[StringTable.ains(1114679816)]), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ref batch);
         }
     }
 
@@ -368,7 +368,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             // account is posted when it is above zero.
             if (distributionType.Equals(StringTable.ains(1114689329)) || distributionType.Equals(StringTable.ains(1114680627)))
             {
-                allocated = priceCalculator.urd(documentCode, accountTypeEdit.Text, Convert.ToDecimal(extraAmountEdit.EditValue), account, distributionType, ref batch);
+                allocated = priceCalculator.CalculateAccountPostingAmount(documentCode, accountTypeEdit.Text, Convert.ToDecimal(extraAmountEdit.EditValue), account, distributionType, ref batch);
                 if (distributionType.Equals(StringTable.ains(1114689329)))
                 {
                     // Only the first type adds to openingBalance. WriteAllocationTotals takes openingBalance off the
@@ -404,9 +404,9 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                     if (discountRate > decimal.Zero)
                     {
                         // For example, a rate of 10 on 250 gives a deduction of 25, which leaves
-                        // 225 after rounding to PriceRoundingDecimals decimals.
+                        // 225 after rounding to MoneyRoundingDecimals decimals.
                         deduction = (discountRate / new decimal(100)) * amount;
-                        amount -= Math.Round(deduction, AppSettings.PriceRoundingDecimals);
+                        amount -= Math.Round(deduction, AppSettings.MoneyRoundingDecimals);
                     }
                     if (distributionType.Equals(StringTable.ains(1114927692)) || distributionType.Equals(StringTable.ains(1114927639)))
                     {
@@ -414,8 +414,8 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                         limitType = ValueConverter.ToText(row[StringTable.ains(1114773093)]);
                         // The limit deduction is worked out on the amount before it is rounded on
                         // the next line. It is only taken off when limitRate is above zero.
-                        deduction = priceCalculator.ure(amount, limitRate, limitType);
-                        amount = Math.Round(amount, AppSettings.PriceRoundingDecimals);
+                        deduction = priceCalculator.CalculateRateAmount(amount, limitRate, limitType);
+                        amount = Math.Round(amount, AppSettings.MoneyRoundingDecimals);
                         if (limitRate > Decimal.Zero)
                         {
                             amount -= deduction;
@@ -425,7 +425,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
 
                 // Midpoints round away from zero here, so 2.345 at two decimals becomes 2.35 and
                 // not 2.34.
-                amount = Math.Round(amount, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
+                amount = Math.Round(amount, AppSettings.MoneyRoundingDecimals, MidpointRounding.AwayFromZero);
                 entrySequence++;
 
                 journalWriter.WriteDetailLinesA(account, amount, remark, entrySequence, documentCode, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), reference, Convert.ToString(userEdit.EditValue), Convert.ToString(accountTypeEdit.EditValue), Convert.ToDecimal(extraAmountEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref batch);

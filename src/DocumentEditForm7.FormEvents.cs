@@ -153,7 +153,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         total = Convert.ToDecimal(discountEdit.EditValue);
         // The total is rounded to the configured number of decimals before any comparison, so a
         // change amount never carries more decimals than the total.
-        total = Math.Round(total, AppSettings.PriceRoundingDecimals);
+        total = Math.Round(total, AppSettings.MoneyRoundingDecimals);
         handling = Convert.ToDecimal(handlingEdit.EditValue);
         discount = Convert.ToDecimal(discountBox.EditValue);
 
@@ -805,7 +805,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
                 discount3 = 0;
                 discount4 = 0;
 
-                priceCalculator.urd(code, unit,
+                priceCalculator.LookupItemInfo(code, unit,
                     out info1, out info2, out info3, out info4);
 
                 appDataService.ApplyRateRules(code, planType, unit, GetSelectedDate(), quantity, ref discount1, ref discount2, ref discount3, ref discount4, string.Empty);
@@ -839,7 +839,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
                 price = ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]);
                 quantity = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]);
 
-                priceCalculator.urd(
+                priceCalculator.LookupItemInfo(
                     code, unit,
                     out info1, out info2, out info3, out info4);
 
@@ -1021,7 +1021,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
                 // The change is worked out from the total and amount read before the edit, and
                 // from the new amount.
-                decimal change = priceCalculator.ure(total, amount, label);
+                decimal change = priceCalculator.CalculateRateAmount(total, amount, label);
 
                 itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114887174), label);
                 itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114760759), amount);

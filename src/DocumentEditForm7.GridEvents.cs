@@ -122,13 +122,13 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
             {
             }
 
-            over1 = Math.Round(over1, AppSettings.PriceRoundingDecimals);
+            over1 = Math.Round(over1, AppSettings.MoneyRoundingDecimals);
 
             // exc is worked out from the unit price here, not from a line total. On a new row it
             // is stored as is, even though the quantity is set to 0.
-            exc = priceCalculator.ure(over1, _slvat, _pst);
+            exc = priceCalculator.CalculateRateAmount(over1, _slvat, _pst);
 
-            _trncost = priceCalculator.urd(topu, unit, decimal.One);
+            _trncost = priceCalculator.GetQuantityInBaseUnits(topu, unit, decimal.One);
 
             // failgrn holds the row's stored counter, and it is -1 when that cell is missing or
             // fails to parse. A value of zero or less means the row is new, so every field is
@@ -205,7 +205,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
             try
             {
-                over1 = Math.Round(Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786))), AppSettings.PriceRoundingDecimals);
+                over1 = Math.Round(Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786))), AppSettings.MoneyRoundingDecimals);
                 topu = itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663675)).ToString();
                 unit = itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663655)).ToString();
 
@@ -230,7 +230,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
                 // and tax columns stay in step.
                 _slvat = Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
 
-                exc = priceCalculator.ure(_tot, _slvat, _pst);
+                exc = priceCalculator.CalculateRateAmount(_tot, _slvat, _pst);
 
                 itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), exc);
             }
@@ -262,7 +262,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
             {
 
 
-                over1 = Math.Round(Math.Abs(Convert.ToDecimal(value)), AppSettings.PriceRoundingDecimals);
+                over1 = Math.Round(Math.Abs(Convert.ToDecimal(value)), AppSettings.MoneyRoundingDecimals);
                 order = Math.Abs(Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715))));
                 _disc = Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760780)));
                 _pst = itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)).ToString();
@@ -280,7 +280,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
                 _slvat = Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
 
-                exc = priceCalculator.ure(_tot, _slvat, _pst);
+                exc = priceCalculator.CalculateRateAmount(_tot, _slvat, _pst);
 
                 itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), exc);
             }
@@ -296,7 +296,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
             {
 
 
-                over1 = Math.Round(Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786))), AppSettings.PriceRoundingDecimals);
+                over1 = Math.Round(Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786))), AppSettings.MoneyRoundingDecimals);
                 order = Math.Abs(Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715))));
                 _disc = Math.Abs(Convert.ToDecimal(value));
                 _pst = itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)).ToString();
@@ -312,7 +312,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
                 _slvat = Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
 
-                exc = priceCalculator.ure(_tot, _slvat, _pst);
+                exc = priceCalculator.CalculateRateAmount(_tot, _slvat, _pst);
 
                 itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), exc);
 
@@ -329,11 +329,11 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
                 // Only the tax amount is recomputed from the stored total. Quantity and price are
                 // not read again.
-                _tot = Math.Round(Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.PriceRoundingDecimals);
+                _tot = Math.Round(Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.MoneyRoundingDecimals);
                 _slvat = Math.Abs(Convert.ToDecimal(value));
                 _pst = itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)).ToString();
 
-                exc = priceCalculator.ure(_tot, _slvat, _pst);
+                exc = priceCalculator.CalculateRateAmount(_tot, _slvat, _pst);
 
                 itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), exc);
 
@@ -517,8 +517,8 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         if (um.Equals(StringTable.ains(1114663655)))
         {
             vpro = e.Value.ToString();
-            _pr = priceCalculator.ure(topuu, vpro, vpro, _pr);
-            _pr = Math.Round(_pr, AppSettings.PriceRoundingDecimals);
+            _pr = priceCalculator.ConvertBasePriceToUnit(topuu, vpro, vpro, _pr);
+            _pr = Math.Round(_pr, AppSettings.MoneyRoundingDecimals);
 
             itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), _pr);
 
@@ -526,11 +526,11 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
             decimal _lvl = Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
             String _pse = Convert.ToString(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)));
 
-            decimal _co = priceCalculator.ure(_ovg, _lvl, _pse);
+            decimal _co = priceCalculator.CalculateRateAmount(_ovg, _lvl, _pse);
 
             itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), _co);
 
-            decimal _proft = priceCalculator.urd(topuu, vpro, decimal.One);
+            decimal _proft = priceCalculator.GetQuantityInBaseUnits(topuu, vpro, decimal.One);
 
             itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), _proft);
 
@@ -739,7 +739,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         // non-negative, not the percentage.
         decimal _points = (Convert.ToDecimal(baseAmountEdit.EditValue) / 100) * Convert.ToDecimal(baseAmountEdit2.EditValue);
 
-        discountAmountEdit.EditValue = Math.Round(_points, AppSettings.PriceRoundingDecimals);
+        discountAmountEdit.EditValue = Math.Round(_points, AppSettings.MoneyRoundingDecimals);
         RefreshTotals();
 
     }

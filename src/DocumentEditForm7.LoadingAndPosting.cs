@@ -34,7 +34,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 			// The unit factor is truncated by Convert.ToInt32 before multiplying, so a fractional
 			// factor is rounded to an integer first. A line quantity of 3 with a factor of 12 must
 			// match 36 detail rows.
-			sQty = priceCalculator.urd(sItemCode, sUnit, decimal.One);
+			sQty = priceCalculator.GetQuantityInBaseUnits(sItemCode, sUnit, decimal.One);
 			currQty = currQty * Convert.ToInt32(sQty);
 
 			// Only lines whose flag column equals this value are checked against detail rows;
@@ -372,7 +372,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 				newRow[StringTable.ains(1115415788)] = ValueConverter.ToText(source[StringTable.ains(1115415788)]);
 				newRow[StringTable.ains(1114663320)] = ValueConverter.ToText(source[StringTable.ains(1114663320)]);
 				newRow[StringTable.ains(1114676363)] = ValueConverter.ToText(source[StringTable.ains(1114676363)]);
-				newRow[StringTable.ains(1114833634)] = priceCalculator.ure(ValueConverter.ToDecimal(source[StringTable.ains(1114637804)]), ValueConverter.ToDecimal(source[StringTable.ains(1114760759)]), ValueConverter.ToText(source[StringTable.ains(1114773093)]));
+				newRow[StringTable.ains(1114833634)] = priceCalculator.CalculateRateAmount(ValueConverter.ToDecimal(source[StringTable.ains(1114637804)]), ValueConverter.ToDecimal(source[StringTable.ains(1114760759)]), ValueConverter.ToText(source[StringTable.ains(1114773093)]));
 				newRow[StringTable.ains(1115462926)] = ValueConverter.ToDecimal(source[StringTable.ains(1115287750)]);
 				newRow[StringTable.ains(1115462960)] = ValueConverter.ToDecimal(source[StringTable.ains(1115461893)]);
 				newRow[StringTable.ains(1115463017)] = ValueConverter.ToText(source[StringTable.ains(1115464482)]);
@@ -489,12 +489,12 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 		{
 			row.BeginEdit();
 			mPrice = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]);
-			mPrice = Math.Round(mPrice, AppSettings.PriceRoundingDecimals);
+			mPrice = Math.Round(mPrice, AppSettings.MoneyRoundingDecimals);
 			row[StringTable.ains(1114663786)] = mPrice;
 			// Line amount = (price - discount% x price) x quantity, rounded to the configured
 			// places. Price 200, 10% and quantity 3 give (200 - 20) x 3 = 540. The row is then
 			// marked changed.
-			row[StringTable.ains(1114637804)] = Math.Round((mPrice - ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]) / 100m * mPrice) * ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), AppSettings.PriceRoundingDecimals);
+			row[StringTable.ains(1114637804)] = Math.Round((mPrice - ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]) / 100m * mPrice) * ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), AppSettings.MoneyRoundingDecimals);
 			row[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
 			row.EndEdit();
 		}
@@ -535,9 +535,9 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 			// clears the rate, result and note.
 			if (this.methodCombo.Text.Equals(StringTable.ains(1115022791)))
 			{
-				mRate = priceCalculator.urd(sItemCode, out sNote);
+				mRate = priceCalculator.ResolveItemRate(sItemCode, out sNote);
 				decimal mAmount = ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]);
-				decimal mResult = priceCalculator.ure(mAmount, mRate, sNote);
+				decimal mResult = priceCalculator.CalculateRateAmount(mAmount, mRate, sNote);
 				row[StringTable.ains(1114760759)] = mRate;
 				row[StringTable.ains(1114833634)] = mResult;
 			}

@@ -147,7 +147,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         decimal discount = 0;
         // Shows the due-date controls only while something remains unpaid after discount and
         // handling. Unlike RefreshTotals, this check ignores creditAmount and reserveAmount.
-        decimal total = Math.Round(Convert.ToDecimal(discountEdit.EditValue), AppSettings.PriceRoundingDecimals);
+        decimal total = Math.Round(Convert.ToDecimal(discountEdit.EditValue), AppSettings.MoneyRoundingDecimals);
 
         handling = Convert.ToDecimal(handlingEdit.EditValue);
         discount = Convert.ToDecimal(discountBox.EditValue);
@@ -476,25 +476,25 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
             {
             }
         }
-        // The row total uses the TotalRoundingDecimals precision, while the other money values use PriceRoundingDecimals.
+        // The row total uses the TotalRoundingDecimals precision, while the other money values use MoneyRoundingDecimals.
         rowTotal = Math.Round(rowTotal, AppSettings.TotalRoundingDecimals);
 
         baseAmountEdit2.EditValue = rowTotal;
         feeEdit.EditValue = extraAmountOne;
-        netAmount = rowTotal - Math.Round(Convert.ToDecimal(discountAmountEdit.EditValue), AppSettings.PriceRoundingDecimals);
+        netAmount = rowTotal - Math.Round(Convert.ToDecimal(discountAmountEdit.EditValue), AppSettings.MoneyRoundingDecimals);
         extraAmount = Convert.ToDecimal(amountEdit2.EditValue);
         // Default adjustment is the percent box applied to the net after the document discount.
         // The branches below either overwrite it, or zero both the percent and the adjustment
         // field.
-        adjustment = Math.Round(Convert.ToDecimal(adjustmentBox.EditValue) / 100 * netAmount, AppSettings.PriceRoundingDecimals);
+        adjustment = Math.Round(Convert.ToDecimal(adjustmentBox.EditValue) / 100 * netAmount, AppSettings.MoneyRoundingDecimals);
         if (methodCombo.Text.Equals(StringTable.ains(1115022791)))
         {
             // For this method the percent box is cleared and the adjustment field shows the summed
             // per-row adjustments instead. netAmount is not increased here, unlike the other two
             // branches.
             adjustmentBox.EditValue = 0m;
-            netAmountEdit.EditValue = Math.Round(adjustmentTotal, AppSettings.PriceRoundingDecimals);
-            totalAmount = Math.Round(matchedTotal, AppSettings.PriceRoundingDecimals);
+            netAmountEdit.EditValue = Math.Round(adjustmentTotal, AppSettings.MoneyRoundingDecimals);
+            totalAmount = Math.Round(matchedTotal, AppSettings.MoneyRoundingDecimals);
         }
         else if (methodCombo.Text.Equals(StringTable.ains(1114841010)))
         {
@@ -504,12 +504,12 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
                 // is applied, so the adjustment for this note is taken on eleven twelfths of the
                 // net. With a net of 1200 and 7 in the percent box, the base is 1100 and the
                 // adjustment is 77 rather than 84.
-                decimal reducedBase = Math.Round(0.9166666666666666666666666667m * netAmount, AppSettings.PriceRoundingDecimals);
-                adjustment = Math.Round(Convert.ToDecimal(adjustmentBox.EditValue) / 100 * reducedBase, AppSettings.PriceRoundingDecimals);
+                decimal reducedBase = Math.Round(0.9166666666666666666666666667m * netAmount, AppSettings.MoneyRoundingDecimals);
+                adjustment = Math.Round(Convert.ToDecimal(adjustmentBox.EditValue) / 100 * reducedBase, AppSettings.MoneyRoundingDecimals);
             }
             else
             {
-                adjustment = Math.Round(Convert.ToDecimal(adjustmentBox.EditValue) / 100 * netAmount, AppSettings.PriceRoundingDecimals);
+                adjustment = Math.Round(Convert.ToDecimal(adjustmentBox.EditValue) / 100 * netAmount, AppSettings.MoneyRoundingDecimals);
             }
             netAmountEdit.EditValue = adjustment;
             // Adds the adjustment back from the edit control rather than from the local, so the
@@ -534,7 +534,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         // Only the grand total uses away-from-zero rounding. The other Math.Round calls use the
         // default banker's rounding, so a midpoint such as 2.5 may round differently here than
         // elsewhere.
-        grandTotal = Math.Round(grandTotal, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
+        grandTotal = Math.Round(grandTotal, AppSettings.MoneyRoundingDecimals, MidpointRounding.AwayFromZero);
         discountEdit.EditValue = grandTotal;
         feeTotalEdit.EditValue = extraAmountThree;
         paid = Convert.ToDecimal(handlingEdit.EditValue) + creditAmount + reserveAmount;
@@ -702,8 +702,8 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
                     {
                         normalPrice = ValueConverter.ToDecimal(table.Rows[index][StringTable.ains(1114887345)]);
                         refCode = ValueConverter.ToText(table.Rows[index][StringTable.ains(1114773093)]);
-                        taxPart = this.priceCalculator.ure(amount, normalPrice, refCode);
-                        amount = Math.Round(amount, AppSettings.PriceRoundingDecimals);
+                        taxPart = this.priceCalculator.CalculateRateAmount(amount, normalPrice, refCode);
+                        amount = Math.Round(amount, AppSettings.MoneyRoundingDecimals);
                         if (normalPrice > 0)
                         {
                             amount = amount - taxPart;

@@ -466,16 +466,16 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             value = e.Value.ToString();
             // A change in this column recomputes three values in order: the derived quantity, then
             // the line total from quantity, price and discount text, then the pack total quantity.
-            gbldcm = amountCalculator.urd(gblstr, id, value, hsnum);
+            gbldcm = amountCalculator.GetPriceForUnit(gblstr, id, value, hsnum);
             // Math.Round on a decimal uses banker's rounding by default. With 2 places, 1.005
             // becomes 1.00 and 1.015 becomes 1.02.
-            gbldcm = Math.Round(gbldcm, AppSettings.PriceRoundingDecimals);
+            gbldcm = Math.Round(gbldcm, AppSettings.MoneyRoundingDecimals);
             entryView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), gbldcm);
 
             decimal qtyx = Convert.ToDecimal(entryView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
             decimal pricex = Convert.ToDecimal(entryView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
             string discstrx = Convert.ToString(entryView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)));
-            decimal totalamt = amountCalculator.ure(qtyx, pricex, discstrx);
+            decimal totalamt = amountCalculator.CalculateRateAmount(qtyx, pricex, discstrx);
 
             entryView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), totalamt);
 
@@ -873,7 +873,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                 // The line amount is computed from the values read before the dialog and the
                 // dialog's new discount. The discount value is written to two columns so they stay
                 // equal.
-                decimal tmpamt = amountCalculator.ure(price, discpc, discstr);
+                decimal tmpamt = amountCalculator.CalculateRateAmount(price, discpc, discstr);
                 entryView.SetRowCellValue(e.RowHandle, StringTable.ains(1114887174), discstr);
 
                 entryView.SetRowCellValue(e.RowHandle, StringTable.ains(1114760759), discpc);

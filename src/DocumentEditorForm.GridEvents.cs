@@ -102,11 +102,11 @@ public sealed partial class DocumentEditorForm : XtraForm
             }
             // Prices are rounded to the configured number of decimals before they are multiplied,
             // so stored and recalculated totals agree.
-            num4 = Math.Round(num4, AppSettings.PriceRoundingDecimals);
-            num17 = Math.Round(num17, AppSettings.PriceRoundingDecimals);
-            num5 = this.amountCalculator.ure((((num17 != 0M) ? num17 : num4) * num), num3, str17);
-            num5 = Math.Round(num5, AppSettings.PriceRoundingDecimals);
-            num19 = this.amountCalculator.urd(str15, str3, new decimal(1));
+            num4 = Math.Round(num4, AppSettings.MoneyRoundingDecimals);
+            num17 = Math.Round(num17, AppSettings.MoneyRoundingDecimals);
+            num5 = this.amountCalculator.CalculateRateAmount((((num17 != 0M) ? num17 : num4) * num), num3, str17);
+            num5 = Math.Round(num5, AppSettings.MoneyRoundingDecimals);
+            num19 = this.amountCalculator.GetQuantityInBaseUnits(str15, str3, new decimal(1));
             str12 = string.Empty;
             // A line without a positive ErpId has never been numbered. It gets a fresh RID and
             // ErpId, and every column is filled. An already numbered line keeps both and only has
@@ -207,14 +207,14 @@ public sealed partial class DocumentEditorForm : XtraForm
         {
             try
             {
-                num4 = Math.Round(Convert.ToDecimal(this.entryView.GetRowCellValue(e.RowHandle, "gridColumnHargaSatuan")), AppSettings.PriceRoundingDecimals);
+                num4 = Math.Round(Convert.ToDecimal(this.entryView.GetRowCellValue(e.RowHandle, "gridColumnHargaSatuan")), AppSettings.MoneyRoundingDecimals);
                 // Quantity is taken as an absolute value, so a negative entry cannot produce a
                 // negative line amount.
                 num = Math.Abs(Convert.ToDecimal(obj2));
                 num2 = Convert.ToDecimal(this.entryView.GetRowCellValue(e.RowHandle, "gridColumnDisc"));
                 // Line amount = qty × (price − disc% × price), rounded. Example: qty 3, price
                 // 10,000 and disc 10 give 3 × (10,000 − 1,000) = 27,000.
-                decimal num16 = Math.Round((decimal) (num * (num4 - ((num2 / new decimal(100)) * num4))), AppSettings.PriceRoundingDecimals);
+                decimal num16 = Math.Round((decimal) (num * (num4 - ((num2 / new decimal(100)) * num4))), AppSettings.MoneyRoundingDecimals);
                 this.entryView.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), num16);
                 if (!str16.Equals("0"))
                 {
@@ -224,7 +224,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                 // them to the new line amount.
                 num3 = Convert.ToDecimal(this.entryView.GetRowCellValue(e.RowHandle, "gridColumnDiscValue"));
                 str17 = Convert.ToString(this.entryView.GetRowCellValue(e.RowHandle, "gridColumnKodeWarehouse"));
-                num5 = this.amountCalculator.ure(num16, num3, str17);
+                num5 = this.amountCalculator.CalculateRateAmount(num16, num3, str17);
                 this.entryView.SetRowCellValue(e.RowHandle, "gridColumnTotalStok1", num5);
             }
             catch (Exception)
@@ -238,8 +238,8 @@ public sealed partial class DocumentEditorForm : XtraForm
                 num4 = Math.Abs(Convert.ToDecimal(obj2));
                 num = Math.Abs(Convert.ToDecimal(this.entryView.GetRowCellValue(e.RowHandle, "gridColumnQty1")));
                 num2 = Convert.ToDecimal(this.entryView.GetRowCellValue(e.RowHandle, "gridColumnDisc"));
-                num4 = Math.Round(num4, AppSettings.PriceRoundingDecimals);
-                decimal num10 = Math.Round((decimal) (num * (num4 - ((num2 / new decimal(100)) * num4))), AppSettings.PriceRoundingDecimals);
+                num4 = Math.Round(num4, AppSettings.MoneyRoundingDecimals);
+                decimal num10 = Math.Round((decimal) (num * (num4 - ((num2 / new decimal(100)) * num4))), AppSettings.MoneyRoundingDecimals);
                 this.entryView.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), num10);
                 if (!str16.Equals("0"))
                 {
@@ -247,7 +247,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                 }
                 str17 = Convert.ToString(this.entryView.GetRowCellValue(e.RowHandle, "gridColumnKodeWarehouse"));
                 num3 = Convert.ToDecimal(this.entryView.GetRowCellValue(e.RowHandle, "gridColumnDiscValue"));
-                decimal num13 = this.amountCalculator.ure(num10, num3, str17);
+                decimal num13 = this.amountCalculator.CalculateRateAmount(num10, num3, str17);
                 this.entryView.SetRowCellValue(e.RowHandle, "gridColumnTotalStok1", num13);
             }
             catch (Exception)
@@ -258,10 +258,10 @@ public sealed partial class DocumentEditorForm : XtraForm
         {
             try
             {
-                num4 = Math.Round(Convert.ToDecimal(this.entryView.GetRowCellValue(e.RowHandle, "gridColumnHargaSatuan")), AppSettings.PriceRoundingDecimals);
+                num4 = Math.Round(Convert.ToDecimal(this.entryView.GetRowCellValue(e.RowHandle, "gridColumnHargaSatuan")), AppSettings.MoneyRoundingDecimals);
                 num = Math.Abs(Convert.ToDecimal(this.entryView.GetRowCellValue(e.RowHandle, "gridColumnQty1")));
                 num2 = Math.Abs(Convert.ToDecimal(obj2));
-                decimal num9 = Math.Round((decimal) (num * (num4 - ((num2 / new decimal(100)) * num4))), AppSettings.PriceRoundingDecimals);
+                decimal num9 = Math.Round((decimal) (num * (num4 - ((num2 / new decimal(100)) * num4))), AppSettings.MoneyRoundingDecimals);
                 this.entryView.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), num9);
                 if (!str16.Equals("0"))
                 {
@@ -275,7 +275,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                 this.gridLoaded = false;
                 str17 = Convert.ToString(this.entryView.GetRowCellValue(e.RowHandle, "gridColumnKodeWarehouse"));
                 num3 = Convert.ToDecimal(this.entryView.GetRowCellValue(e.RowHandle, "gridColumnDiscValue"));
-                decimal num12 = this.amountCalculator.ure(num9, num3, str17);
+                decimal num12 = this.amountCalculator.CalculateRateAmount(num9, num3, str17);
                 this.entryView.SetRowCellValue(e.RowHandle, "gridColumnTotalStok1", num12);
             }
             catch (Exception)
@@ -288,10 +288,10 @@ public sealed partial class DocumentEditorForm : XtraForm
             {
                 // A discount-value edit reuses the stored line amount instead of recomputing it
                 // from quantity and price.
-                decimal num8 = Math.Round(Convert.ToDecimal(this.entryView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.PriceRoundingDecimals);
+                decimal num8 = Math.Round(Convert.ToDecimal(this.entryView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.MoneyRoundingDecimals);
                 num3 = Math.Abs(Convert.ToDecimal(obj2));
                 str17 = Convert.ToString(this.entryView.GetRowCellValue(e.RowHandle, "gridColumnKodeWarehouse"));
-                decimal num11 = this.amountCalculator.ure(num8, num3, str17);
+                decimal num11 = this.amountCalculator.CalculateRateAmount(num8, num3, str17);
                 this.entryView.SetRowCellValue(e.RowHandle, "gridColumnTotalStok1", num11);
                 if (!str16.Equals("0"))
                 {

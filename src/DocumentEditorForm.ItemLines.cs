@@ -76,12 +76,12 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             itemName = ValueConverter.ToText(current["RI_ITEM_NAME"]);
             // Each line's unit price is derived from its code, name, the selected type and the
             // value in amountEdit; Convert.ToDecimal throws if that value is not convertible.
-            num = this.amountCalculator.urf(itemCode, itemName, this.typeCombo.Text, System.Convert.ToDecimal(this.amountEdit.EditValue));
-            num = System.Math.Round(num, AppSettings.PriceRoundingDecimals);
+            num = this.amountCalculator.GetUnitPriceInCurrency(itemCode, itemName, this.typeCombo.Text, System.Convert.ToDecimal(this.amountEdit.EditValue));
+            num = System.Math.Round(num, AppSettings.MoneyRoundingDecimals);
             current["RI_UNIT"] = num;
-            // Pre-tax line amount is (unit - rate% of unit) * qty, rounded to AppSettings.PriceRoundingDecimals
+            // Pre-tax line amount is (unit - rate% of unit) * qty, rounded to AppSettings.MoneyRoundingDecimals
             // places. Example: unit 100, rate 13, qty 2 gives (100 - 13) * 2 = 174.
-            current["RI_UNIT_PRE_TAX_AMOUNT"] = System.Math.Round((num - ValueConverter.ToDecimal(current["RI_TAX_RATE"]) / 100m * num) * ValueConverter.ToDecimal(current["RI_UNIT_QTY"]), AppSettings.PriceRoundingDecimals);
+            current["RI_UNIT_PRE_TAX_AMOUNT"] = System.Math.Round((num - ValueConverter.ToDecimal(current["RI_TAX_RATE"]) / 100m * num) * ValueConverter.ToDecimal(current["RI_UNIT_QTY"]), AppSettings.MoneyRoundingDecimals);
             // Every recalculated line is marked with the same lock value, overwriting whatever the
             // line held before.
             current["RI_USE_LOCK_UNIT"] = StringTable.ains(1114642200);
@@ -134,34 +134,34 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                 {
                     if (this.pricingMode.Equals("N"))
                     {
-                        num = this.amountCalculator.urd(itemCode, out curCode);
-                        num2 = this.amountCalculator.ure(amount, num, curCode);
+                        num = this.amountCalculator.ResolveItemRate(itemCode, out curCode);
+                        num2 = this.amountCalculator.CalculateRateAmount(amount, num, curCode);
                     }
                     else if (this.pricingMode.Equals("H"))
                     {
                         num = this.defaultPrice;
                         curCode = this.currencyCode;
-                        num2 = this.amountCalculator.ure(amount, num, curCode);
+                        num2 = this.amountCalculator.CalculateRateAmount(amount, num, curCode);
                     }
                     else if (this.pricingMode.Equals("T"))
                     {
                         string text;
                         num = this.amountCalculator.LookupRateFromText(this.codeEdit.Text, out text);
                         curCode = text;
-                        num2 = this.amountCalculator.ure(amount, num, curCode);
+                        num2 = this.amountCalculator.CalculateRateAmount(amount, num, curCode);
                     }
                     else
                     {
                         num = AppSettings.DefaultLineRate;
                         curCode = AppSettings.DefaultLineRateType;
-                        num2 = this.amountCalculator.ure(amount, num, curCode);
+                        num2 = this.amountCalculator.CalculateRateAmount(amount, num, curCode);
                     }
                 }
                 else
                 {
                     // Lines with a name look up the rate by both code and name.
                     num = this.amountCalculator.LookupItemRate(itemCode, itemName, out curCode);
-                    num2 = this.amountCalculator.ure(amount, num, curCode);
+                    num2 = this.amountCalculator.CalculateRateAmount(amount, num, curCode);
                 }
                 // Rate, converted amount and currency are written together so a line never carries
                 // a rate from one currency with an amount from another.
@@ -325,7 +325,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             {
                 string reCode = ValueConverter.ToText(current["RE_CODE"]);
                 this.amountCalculator.ure(reCode, invoiceNo, ValueConverter.ToText(current["PT_TYPE"]), ValueConverter.ToText(current["NEGOI_ITEM_CODE"]), ref writer);
-                this.amountCalculator.urd(ValueConverter.ToText(current["NEGOI_ITEM_CODE"]), this.defaultCode, ValueConverter.ToText(current["NEGOI_ITEM_NAME"]), ValueConverter.ToDecimal(current["NI_NORMAL_UNIT"]), ValueConverter.ToDecimal(current["NEGOI_UNIT_QTY"]), ValueConverter.ToText(current["NI_NORMAL_CURRENCY"]), true, ref writer);
+                this.amountCalculator.PostStockQuantity(ValueConverter.ToText(current["NEGOI_ITEM_CODE"]), this.defaultCode, ValueConverter.ToText(current["NEGOI_ITEM_NAME"]), ValueConverter.ToDecimal(current["NI_NORMAL_UNIT"]), ValueConverter.ToDecimal(current["NEGOI_UNIT_QTY"]), ValueConverter.ToText(current["NI_NORMAL_CURRENCY"]), true, ref writer);
             }
             else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Batch)
             {

@@ -43,7 +43,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 				// The factor goes through Convert.ToInt32, which rounds to the nearest even
 				// integer. A factor of 2.5 becomes 2, so a quantity of 3 then expects 6 change
 				// records, not 7.5.
-				num3 = amountCalculator.urd(text2, text3, decimal.One);
+				num3 = amountCalculator.GetQuantityInBaseUnits(text2, text3, decimal.One);
 				if (num4 * Convert.ToInt32(num3) != num2)
 				{
 					// Each mismatch adds one line to the message; num counts them, so the warning
@@ -234,11 +234,11 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 		// If the posting mode is neither Local nor Server, the query text stays empty.
 		if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Local)
 		{
-			empNo = StringTable.ains(1115375323) + fieldName + StringTable.ains(1115375444) + AppSettings.PriceRoundingDecimals.ToString() + StringTable.ains(1115375503) + text + StringTable.ains(1115374798) + fieldName;
+			empNo = StringTable.ains(1115375323) + fieldName + StringTable.ains(1115375444) + AppSettings.MoneyRoundingDecimals.ToString() + StringTable.ains(1115375503) + text + StringTable.ains(1115374798) + fieldName;
 		}
 		else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Server)
 		{
-			empNo = StringTable.ains(1115477638) + fieldName + StringTable.ains(1115477810) + AppSettings.PriceRoundingDecimals.ToString() + StringTable.ains(1115375503) + text + StringTable.ains(1115374798) + fieldName;
+			empNo = StringTable.ains(1115477638) + fieldName + StringTable.ains(1115477810) + AppSettings.MoneyRoundingDecimals.ToString() + StringTable.ains(1115375503) + text + StringTable.ains(1115374798) + fieldName;
 		}
 		DataTable dataTable = null;
 		writer.Begin(RecordWriter3.BatchAction.Query);
@@ -250,9 +250,9 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 		}
 		foreach (DataRow row in dataTable.Rows)
 		{
-			// Amounts are rounded half away from zero to AppSettings.PriceRoundingDecimals places before testing
+			// Amounts are rounded half away from zero to AppSettings.MoneyRoundingDecimals places before testing
 			// and posting, so 2.345 at 2 places gives 2.35.
-			num = Math.Round(ValueConverter.ToDecimal(row[StringTable.ains(1114927170)]), AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
+			num = Math.Round(ValueConverter.ToDecimal(row[StringTable.ains(1114927170)]), AppSettings.MoneyRoundingDecimals, MidpointRounding.AwayFromZero);
 			a = ValueConverter.ToText(row[StringTable.ains(1114927217)]);
 			// For this kind, the account comes from the document category instead of the row.
 			if (kind.Equals(StringTable.ains(1115371640)))
@@ -265,7 +265,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 			{
 				continue;
 			}
-			decimal num2 = Math.Round(ValueConverter.ToDecimal(row[StringTable.ains(1114833634)]), AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
+			decimal num2 = Math.Round(ValueConverter.ToDecimal(row[StringTable.ains(1114833634)]), AppSettings.MoneyRoundingDecimals, MidpointRounding.AwayFromZero);
 			// The discount is subtracted only when both setting values match. For example, 100.00
 			// minus 15.00 posts 85.00. This can give zero or a negative amount, which is still
 			// posted.
@@ -323,19 +323,19 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 			// data and not rows already queued in this batch.
 			if (!TryGetBalance(num2, index, ref num3))
 			{
-				balanceUpdater.WriteEntryReport(index, accountCode, Math.Round(num, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero), decimal.Zero, ref writer);
+				balanceUpdater.WriteEntryReport(index, accountCode, Math.Round(num, AppSettings.MoneyRoundingDecimals, MidpointRounding.AwayFromZero), decimal.Zero, ref writer);
 				writer.Begin(RecordWriter3.BatchAction.Insert, StringTable.ains(1115378500));
 				writer.SetValue(StringTable.ains(1115378521), num2);
 				writer.SetValue(StringTable.ains(1115326819), index);
-				writer.SetValue(StringTable.ains(1115378519), Math.Round(num, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero));
+				writer.SetValue(StringTable.ains(1115378519), Math.Round(num, AppSettings.MoneyRoundingDecimals, MidpointRounding.AwayFromZero));
 				writer.EndCommand();
 				continue;
 			}
-			balanceUpdater.WriteEntryReport(index, accountCode, Math.Round(num, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero), decimal.Zero, ref writer);
+			balanceUpdater.WriteEntryReport(index, accountCode, Math.Round(num, AppSettings.MoneyRoundingDecimals, MidpointRounding.AwayFromZero), decimal.Zero, ref writer);
 			writer.Begin(RecordWriter3.BatchAction.Update, StringTable.ains(1115378500));
 			// Adds the new amount on top of the stored one. For example, a stored 40.00 plus
 			// 10.004 at 2 places gives 50.00.
-			writer.SetValue(StringTable.ains(1115378519), num3 + Math.Round(num, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero));
+			writer.SetValue(StringTable.ains(1115378519), num3 + Math.Round(num, AppSettings.MoneyRoundingDecimals, MidpointRounding.AwayFromZero));
 			writer.AddWhere(StringTable.ains(1115378521), StringTable.ains(1114673589), num2, StringTable.ains(1114745452));
 			writer.AddWhere(StringTable.ains(1115326819), StringTable.ains(1114673589), index, string.Empty);
 			writer.EndCommand();
@@ -681,7 +681,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 				row[StringTable.ains(1115415788)] = ValueConverter.ToText(dataTable.Rows[num][StringTable.ains(1115415788)]);
 				row[StringTable.ains(1114663320)] = ValueConverter.ToText(dataTable.Rows[num][StringTable.ains(1114663320)]);
 				row[StringTable.ains(1114676363)] = ValueConverter.ToText(dataTable.Rows[num][StringTable.ains(1114676363)]);
-				row[StringTable.ains(1114833634)] = amountCalculator.ure(ValueConverter.ToDecimal(dataTable.Rows[num][StringTable.ains(1114637804)]), ValueConverter.ToDecimal(dataTable.Rows[num][StringTable.ains(1114760759)]), ValueConverter.ToText(dataTable.Rows[num][StringTable.ains(1114773093)]));
+				row[StringTable.ains(1114833634)] = amountCalculator.CalculateRateAmount(ValueConverter.ToDecimal(dataTable.Rows[num][StringTable.ains(1114637804)]), ValueConverter.ToDecimal(dataTable.Rows[num][StringTable.ains(1114760759)]), ValueConverter.ToText(dataTable.Rows[num][StringTable.ains(1114773093)]));
 				row[StringTable.ains(1115372093)] = ValueConverter.ToDecimal(dataTable.Rows[num][StringTable.ains(1115372093)]);
 				row[StringTable.ains(1114887458)] = ValueConverter.FromDbNull(dataTable.Rows[num][StringTable.ains(1114887458)]);
 				row[StringTable.ains(1114771203)] = ValueConverter.ToText(dataTable.Rows[num][StringTable.ains(1114771203)]);
@@ -708,20 +708,20 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 				row[StringTable.ains(1115302952)] = ValueConverter.ToDecimal(dataTable.Rows[num][StringTable.ains(1115302968)]);
 				decimal num8 = ValueConverter.ToDecimal(dataTable.Rows[num][StringTable.ains(1114663786)]);
 				num7 = ValueConverter.ToDecimal(dataTable.Rows[num][StringTable.ains(1114698715)]);
-				num3 = amountCalculator.urd(ValueConverter.ToText(dataTable.Rows[num][StringTable.ains(1114663675)]), empNo, ValueConverter.ToText(dataTable.Rows[num][StringTable.ains(1114663655)]), num5);
+				num3 = amountCalculator.GetPriceForUnit(ValueConverter.ToText(dataTable.Rows[num][StringTable.ains(1114663675)]), empNo, ValueConverter.ToText(dataTable.Rows[num][StringTable.ains(1114663655)]), num5);
 				num4 = ValueConverter.ToDecimal(dataTable.Rows[num][StringTable.ains(1114760780)]);
 				decimal num9 = default(decimal);
 				decimal num10 = num3;
-				decimal num11 = Math.Round(num8, AppSettings.PriceRoundingDecimals);
-				num3 = Math.Round(num3, AppSettings.PriceRoundingDecimals);
-				// Both values are rounded to AppSettings.PriceRoundingDecimals places only for the comparison; the
+				decimal num11 = Math.Round(num8, AppSettings.MoneyRoundingDecimals);
+				num3 = Math.Round(num3, AppSettings.MoneyRoundingDecimals);
+				// Both values are rounded to AppSettings.MoneyRoundingDecimals places only for the comparison; the
 				// unrounded new price is the one stored.
 				if (num11 != num3)
 				{
 					// Line total = quantity × (price − discount% × price). For example, 3 × (10 −
 					// 5/100 × 10) = 28.50.
 					num9 = num7 * (num10 - num4 / new decimal(100) * num10);
-					num9 = Math.Round(num9, AppSettings.PriceRoundingDecimals);
+					num9 = Math.Round(num9, AppSettings.MoneyRoundingDecimals);
 					row[StringTable.ains(1114663786)] = num10;
 					row[StringTable.ains(1114637804)] = num9;
 					row[StringTable.ains(1114638846)] = StringTable.ains(1114642200);

@@ -82,7 +82,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 
         // With enableCheck on, the paid amount may not exceed the sum of the allocations at the
         // same rounding. Equal values pass.
-        if (enableCheck.Checked && Math.Round(Convert.ToDecimal(paidEdit.EditValue), AppSettings.PriceRoundingDecimals) > Math.Round(SumAllocations(), AppSettings.PriceRoundingDecimals))
+        if (enableCheck.Checked && Math.Round(Convert.ToDecimal(paidEdit.EditValue), AppSettings.MoneyRoundingDecimals) > Math.Round(SumAllocations(), AppSettings.MoneyRoundingDecimals))
         {
             strMsg = StringTable.ains(1115474118);
             resultMessage = strMsg;
@@ -95,9 +95,9 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         }
 
         // The document total must equal change plus credit plus paid once both sides are rounded
-        // to AppSettings.PriceRoundingDecimals places. For example, with 2 places, 100.004 and 60 + 40 both round
+        // to AppSettings.MoneyRoundingDecimals places. For example, with 2 places, 100.004 and 60 + 40 both round
         // to 100.00 and pass. A 0.01 gap is rejected.
-        if (Math.Round(Convert.ToDecimal(discountEdit.EditValue), AppSettings.PriceRoundingDecimals) != Math.Round(Convert.ToDecimal(changeEdit.EditValue) + Convert.ToDecimal(creditEdit.EditValue) + Convert.ToDecimal(paidEdit.EditValue), AppSettings.PriceRoundingDecimals))
+        if (Math.Round(Convert.ToDecimal(discountEdit.EditValue), AppSettings.MoneyRoundingDecimals) != Math.Round(Convert.ToDecimal(changeEdit.EditValue) + Convert.ToDecimal(creditEdit.EditValue) + Convert.ToDecimal(paidEdit.EditValue), AppSettings.MoneyRoundingDecimals))
         {
             strMsg = StringTable.ains(1115474042);
             MessageBox.Show(strMsg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -350,7 +350,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                 if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
                 {
                     // The quantity is negated, so a line of 5 moves stock by -5.
-                    amountCalculator.urd(itemCode, accountEdit.Text, unitCode, decimal.MinusOne * quantity, lineAmount, rowCategory, true, ref writer);
+                    amountCalculator.PostStockQuantity(itemCode, accountEdit.Text, unitCode, decimal.MinusOne * quantity, lineAmount, rowCategory, true, ref writer);
                     // Only rows of the one matching row type get the extra per-line posting keyed
                     // by the full line number.
                     if (rowType.Equals(StringTable.ains(1114674954)))
@@ -700,7 +700,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                         // line was saved.
                         if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
                         {
-                            amountCalculator.urd(ValueConverter.ToText(saved[StringTable.ains(1114663675)]), defaultCode, ValueConverter.ToText(saved[StringTable.ains(1114663655)]), ValueConverter.ToDecimal(saved[StringTable.ains(1114698715)]), ValueConverter.ToDecimal(saved[StringTable.ains(1114959212)]), savedCategory, true, ref writer);
+                            amountCalculator.PostStockQuantity(ValueConverter.ToText(saved[StringTable.ains(1114663675)]), defaultCode, ValueConverter.ToText(saved[StringTable.ains(1114663655)]), ValueConverter.ToDecimal(saved[StringTable.ains(1114698715)]), ValueConverter.ToDecimal(saved[StringTable.ains(1114959212)]), savedCategory, true, ref writer);
                             amountCalculator.ure(lineNo, ValueConverter.ToText(saved[StringTable.ains(1114679816)]), ValueConverter.ToText(saved[StringTable.ains(1115346733)]), ValueConverter.ToText(saved[StringTable.ains(1114663675)]), ref writer);
                         }
                         else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Itemized)
@@ -848,7 +848,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 
                         if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
                         {
-                            amountCalculator.urd(itemCode, accountEdit.Text, unitCode, decimal.MinusOne * quantity, lineAmount, rowCategory, true, ref writer);
+                            amountCalculator.PostStockQuantity(itemCode, accountEdit.Text, unitCode, decimal.MinusOne * quantity, lineAmount, rowCategory, true, ref writer);
                             if (rowType.Equals(StringTable.ains(1114674954)))
                             {
                                 amountCalculator.urd(newLineNo, docNo, ValueConverter.ToText(row[StringTable.ains(1115346733)]), categoryCode, accountEdit.EditValue.ToString(), itemCode, quantity, unitCode, lineAmount, ref writer);

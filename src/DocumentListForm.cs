@@ -1036,8 +1036,8 @@ public sealed class DocumentListForm : XtraForm
             string model = ValueConverter.ToText(grc[StringTable.ains(1115393228)]);
             if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
             {
-                lv_clsStok.urg(ls_msg + StringTable.ains(1114678098) + pickup_cd, ValueConverter.ToText(grc[StringTable.ains(1114679816)]), ValueConverter.ToText(grc[StringTable.ains(1114663675)]), ref lp_query);
-                lv_clsStok.urg(ls_msg + StringTable.ains(1114678098) + model, ValueConverter.ToText(grc[StringTable.ains(1114679816)]), ValueConverter.ToText(grc[StringTable.ains(1114663675)]), ref lp_query);
+                lv_clsStok.UpdateStockState(ls_msg + StringTable.ains(1114678098) + pickup_cd, ValueConverter.ToText(grc[StringTable.ains(1114679816)]), ValueConverter.ToText(grc[StringTable.ains(1114663675)]), ref lp_query);
+                lv_clsStok.UpdateStockState(ls_msg + StringTable.ains(1114678098) + model, ValueConverter.ToText(grc[StringTable.ains(1114679816)]), ValueConverter.ToText(grc[StringTable.ains(1114663675)]), ref lp_query);
             }
         }
     }
@@ -1062,7 +1062,7 @@ public sealed class DocumentListForm : XtraForm
         // the check is also skipped when the setting compared here matches that value.
         if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
         {
-            if (lv_clsStok.ure(string.Empty, Bill_no, lv_sKodeTipe, string.Empty) != 0)
+            if (lv_clsStok.CheckStockPostingState(string.Empty, Bill_no, lv_sKodeTipe, string.Empty) != 0)
             {
                 return;
             }
@@ -1094,7 +1094,7 @@ public sealed class DocumentListForm : XtraForm
         // Stock, state and cost reversals are queued before the row deletes. They read the
         // document's rows inside this batch, so deleting first would leave them nothing to
         // reverse.
-        lv_clsStok.avgj(Bill_no, lv_sKodeTipe, ref lp_query);
+        lv_clsStok.QueueDocumentReversal(Bill_no, lv_sKodeTipe, ref lp_query);
         _updateState(Bill_no, ref lp_query);
         lv_clsStok.urj(Bill_no, lv_sKodeTipe, StringTable.ains(1114675194), ref lp_query);
 
@@ -1222,7 +1222,7 @@ public sealed class DocumentListForm : XtraForm
                     // branch-level call below is skipped.
                     if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Cashier)
                     {
-                        lv_clsStok.urd(trans_cd, model, pickup_sl, decimal.MinusOne * trans_qty, sell_price, unit_cd, false, ref lp_query);
+                        lv_clsStok.PostStockQuantity(trans_cd, model, pickup_sl, decimal.MinusOne * trans_qty, sell_price, unit_cd, false, ref lp_query);
                     }
                     else
                     {

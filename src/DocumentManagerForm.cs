@@ -433,10 +433,10 @@ public sealed class DocumentManagerForm : DevExpress.XtraEditors.XtraForm
 			lsHeader = ValueConverter.ToText(lodrRow[StringTable.ains(1114700248)]);
 			lsClass = ValueConverter.ToText(lodrRow[StringTable.ains(1114663610)]);
 			lsFooter = ValueConverter.ToText(lodrRow[StringTable.ains(1114663552)]);
-			// Amounts are rounded to AppSettings.PriceRoundingDecimals decimals with Math.Round's default to-even
+			// Amounts are rounded to AppSettings.MoneyRoundingDecimals decimals with Math.Round's default to-even
 			// rule. With 2 decimals, 1234.565 becomes 1234.56 and 1234.575 becomes 1234.58.
-			ldBudget = System.Math.Round(ValueConverter.ToDecimal(lodrRow[StringTable.ains(1114663786)]), AppSettings.PriceRoundingDecimals);
-			ldValue = System.Math.Round(ValueConverter.ToDecimal(lodrRow[StringTable.ains(1114663774)]), AppSettings.PriceRoundingDecimals);
+			ldBudget = System.Math.Round(ValueConverter.ToDecimal(lodrRow[StringTable.ains(1114663786)]), AppSettings.MoneyRoundingDecimals);
+			ldValue = System.Math.Round(ValueConverter.ToDecimal(lodrRow[StringTable.ains(1114663774)]), AppSettings.MoneyRoundingDecimals);
 
 			if (lberinama)
 			{
@@ -546,11 +546,11 @@ public sealed class DocumentManagerForm : DevExpress.XtraEditors.XtraForm
 			lsGroup = ValueConverter.ToText(lodrRow[StringTable.ains(1114663572)]);
 			lsHeader = ValueConverter.ToText(lodrRow[StringTable.ains(1114700248)]);
 			lsFooter = ValueConverter.ToText(lodrRow[StringTable.ains(1114663552)]);
-			ldValue1 = System.Math.Round(ValueConverter.ToDecimal(lodrRow[StringTable.ains(1114663774)]), AppSettings.PriceRoundingDecimals);
-			ldValue2 = System.Math.Round(ValueConverter.ToDecimal(lodrRow[StringTable.ains(1114663748)]), AppSettings.PriceRoundingDecimals);
-			ldValue3 = System.Math.Round(ValueConverter.ToDecimal(lodrRow[StringTable.ains(1114663864)]), AppSettings.PriceRoundingDecimals);
-			ldValue4 = System.Math.Round(ValueConverter.ToDecimal(lodrRow[StringTable.ains(1114663854)]), AppSettings.PriceRoundingDecimals);
-			ldValue5 = System.Math.Round(ValueConverter.ToDecimal(lodrRow[StringTable.ains(1114662996)]), AppSettings.PriceRoundingDecimals);
+			ldValue1 = System.Math.Round(ValueConverter.ToDecimal(lodrRow[StringTable.ains(1114663774)]), AppSettings.MoneyRoundingDecimals);
+			ldValue2 = System.Math.Round(ValueConverter.ToDecimal(lodrRow[StringTable.ains(1114663748)]), AppSettings.MoneyRoundingDecimals);
+			ldValue3 = System.Math.Round(ValueConverter.ToDecimal(lodrRow[StringTable.ains(1114663864)]), AppSettings.MoneyRoundingDecimals);
+			ldValue4 = System.Math.Round(ValueConverter.ToDecimal(lodrRow[StringTable.ains(1114663854)]), AppSettings.MoneyRoundingDecimals);
+			ldValue5 = System.Math.Round(ValueConverter.ToDecimal(lodrRow[StringTable.ains(1114662996)]), AppSettings.MoneyRoundingDecimals);
 			// Rates are read without rounding, unlike the five value columns above.
 			ldRate1 = ValueConverter.ToDecimal(lodrRow[StringTable.ains(1114663034)]);
 			ldRate2 = ValueConverter.ToDecimal(lodrRow[StringTable.ains(1114663031)]);
@@ -695,9 +695,9 @@ public sealed class DocumentManagerForm : DevExpress.XtraEditors.XtraForm
 
 			// Both amounts use the account and class code returned by the lookup, not the raw text
 			// the user entered.
-			ldValue = calculateFunc.urd(lsAccCode, string.Empty, lsClassCode, decimal.One, AppSettings.LocalCurrency, decimal.One);
-			ldFirst = System.Math.Round(calculateFunc.urf(lsAccCode, lsClassCode, AppSettings.LocalCurrency, decimal.One), AppSettings.PriceRoundingDecimals);
-			ldLast = System.Math.Round(ldValue, AppSettings.PriceRoundingDecimals);
+			ldValue = calculateFunc.GetItemPrice(lsAccCode, string.Empty, lsClassCode, decimal.One, AppSettings.LocalCurrency, decimal.One);
+			ldFirst = System.Math.Round(calculateFunc.GetUnitPriceInCurrency(lsAccCode, lsClassCode, AppSettings.LocalCurrency, decimal.One), AppSettings.MoneyRoundingDecimals);
+			ldLast = System.Math.Round(ldValue, AppSettings.MoneyRoundingDecimals);
 		}
 
 		locall = new ReportBuilder2();
@@ -967,22 +967,22 @@ public sealed class DocumentManagerForm : DevExpress.XtraEditors.XtraForm
 			{
 				foreach (DataRow locall1 in loResult.Rows)
 				{
-					locall1[StringTable.ains(1114663774)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall1[StringTable.ains(1114666534)]), AppSettings.PriceRoundingDecimals)));
+					locall1[StringTable.ains(1114663774)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall1[StringTable.ains(1114666534)]), AppSettings.MoneyRoundingDecimals)));
 				}
 			}
 			else if (lsArrange.Equals(StringTable.ains(1114666588)))
 			{
 				foreach (DataRow locall2 in loResult.Rows)
 				{
-					locall2[StringTable.ains(1114663748)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall2[StringTable.ains(1114666711)]), AppSettings.PriceRoundingDecimals)));
+					locall2[StringTable.ains(1114663748)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall2[StringTable.ains(1114666711)]), AppSettings.MoneyRoundingDecimals)));
 				}
 			}
 			else
 			{
 				foreach (DataRow locall3 in loResult.Rows)
 				{
-					locall3[StringTable.ains(1114663774)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall3[StringTable.ains(1114666534)]), AppSettings.PriceRoundingDecimals)));
-					locall3[StringTable.ains(1114663748)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall3[StringTable.ains(1114666711)]), AppSettings.PriceRoundingDecimals)));
+					locall3[StringTable.ains(1114663774)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall3[StringTable.ains(1114666534)]), AppSettings.MoneyRoundingDecimals)));
+					locall3[StringTable.ains(1114663748)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall3[StringTable.ains(1114666711)]), AppSettings.MoneyRoundingDecimals)));
 				}
 			}
 		}
@@ -994,22 +994,22 @@ public sealed class DocumentManagerForm : DevExpress.XtraEditors.XtraForm
 			{
 				foreach (DataRow locall4 in loResult.Rows)
 				{
-					locall4[StringTable.ains(1114663774)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall4[StringTable.ains(1114666534)]), AppSettings.PriceRoundingDecimals)));
+					locall4[StringTable.ains(1114663774)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall4[StringTable.ains(1114666534)]), AppSettings.MoneyRoundingDecimals)));
 				}
 			}
 			else if (lsArrange.Equals(StringTable.ains(1114666588)))
 			{
 				foreach (DataRow locall5 in loResult.Rows)
 				{
-					locall5[StringTable.ains(1114663748)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall5[StringTable.ains(1114666711)]), AppSettings.PriceRoundingDecimals)));
+					locall5[StringTable.ains(1114663748)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall5[StringTable.ains(1114666711)]), AppSettings.MoneyRoundingDecimals)));
 				}
 			}
 			else
 			{
 				foreach (DataRow locall6 in loResult.Rows)
 				{
-					locall6[StringTable.ains(1114663774)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall6[StringTable.ains(1114666534)]), AppSettings.PriceRoundingDecimals)));
-					locall6[StringTable.ains(1114663748)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall6[StringTable.ains(1114666711)]), AppSettings.PriceRoundingDecimals)));
+					locall6[StringTable.ains(1114663774)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall6[StringTable.ains(1114666534)]), AppSettings.MoneyRoundingDecimals)));
+					locall6[StringTable.ains(1114663748)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall6[StringTable.ains(1114666711)]), AppSettings.MoneyRoundingDecimals)));
 				}
 			}
 		}
@@ -1021,7 +1021,7 @@ public sealed class DocumentManagerForm : DevExpress.XtraEditors.XtraForm
 			{
 				foreach (DataRow locall7 in loResult.Rows)
 				{
-					locall7[StringTable.ains(1114663774)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall7[StringTable.ains(1114666534)]), AppSettings.PriceRoundingDecimals)));
+					locall7[StringTable.ains(1114663774)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall7[StringTable.ains(1114666534)]), AppSettings.MoneyRoundingDecimals)));
 				}
 			}
 			else if (lsArrange.Equals(StringTable.ains(1114666588)))
@@ -1030,21 +1030,21 @@ public sealed class DocumentManagerForm : DevExpress.XtraEditors.XtraForm
 				// the first two group types.
 				foreach (DataRow locall8 in loResult.Rows)
 				{
-					locall8[StringTable.ains(1114663748)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall8[StringTable.ains(1114666711)]), AppSettings.PriceRoundingDecimals)));
-					locall8[StringTable.ains(1114663864)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall8[StringTable.ains(1114666630)]), AppSettings.PriceRoundingDecimals)));
-					locall8[StringTable.ains(1114663854)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall8[StringTable.ains(1114666675)]), AppSettings.PriceRoundingDecimals)));
-					locall8[StringTable.ains(1114662996)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall8[StringTable.ains(1114666656)]), AppSettings.PriceRoundingDecimals)));
+					locall8[StringTable.ains(1114663748)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall8[StringTable.ains(1114666711)]), AppSettings.MoneyRoundingDecimals)));
+					locall8[StringTable.ains(1114663864)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall8[StringTable.ains(1114666630)]), AppSettings.MoneyRoundingDecimals)));
+					locall8[StringTable.ains(1114663854)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall8[StringTable.ains(1114666675)]), AppSettings.MoneyRoundingDecimals)));
+					locall8[StringTable.ains(1114662996)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall8[StringTable.ains(1114666656)]), AppSettings.MoneyRoundingDecimals)));
 				}
 			}
 			else
 			{
 				foreach (DataRow locall9 in loResult.Rows)
 				{
-					locall9[StringTable.ains(1114663774)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall9[StringTable.ains(1114666534)]), AppSettings.PriceRoundingDecimals)));
-					locall9[StringTable.ains(1114663748)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall9[StringTable.ains(1114666711)]), AppSettings.PriceRoundingDecimals)));
-					locall9[StringTable.ains(1114663864)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall9[StringTable.ains(1114666630)]), AppSettings.PriceRoundingDecimals)));
-					locall9[StringTable.ains(1114663854)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall9[StringTable.ains(1114666675)]), AppSettings.PriceRoundingDecimals)));
-					locall9[StringTable.ains(1114662996)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall9[StringTable.ains(1114666656)]), AppSettings.PriceRoundingDecimals)));
+					locall9[StringTable.ains(1114663774)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall9[StringTable.ains(1114666534)]), AppSettings.MoneyRoundingDecimals)));
+					locall9[StringTable.ains(1114663748)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall9[StringTable.ains(1114666711)]), AppSettings.MoneyRoundingDecimals)));
+					locall9[StringTable.ains(1114663864)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall9[StringTable.ains(1114666630)]), AppSettings.MoneyRoundingDecimals)));
+					locall9[StringTable.ains(1114663854)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall9[StringTable.ains(1114666675)]), AppSettings.MoneyRoundingDecimals)));
+					locall9[StringTable.ains(1114662996)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall9[StringTable.ains(1114666656)]), AppSettings.MoneyRoundingDecimals)));
 				}
 			}
 		}
@@ -1056,28 +1056,28 @@ public sealed class DocumentManagerForm : DevExpress.XtraEditors.XtraForm
 			{
 				foreach (DataRow locall10 in loResult.Rows)
 				{
-					locall10[StringTable.ains(1114663774)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall10[StringTable.ains(1114666534)]), AppSettings.PriceRoundingDecimals)));
+					locall10[StringTable.ains(1114663774)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall10[StringTable.ains(1114666534)]), AppSettings.MoneyRoundingDecimals)));
 				}
 			}
 			else if (lsArrange.Equals(StringTable.ains(1114666588)))
 			{
 				foreach (DataRow locall11 in loResult.Rows)
 				{
-					locall11[StringTable.ains(1114663748)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall11[StringTable.ains(1114666711)]), AppSettings.PriceRoundingDecimals)));
-					locall11[StringTable.ains(1114663864)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall11[StringTable.ains(1114666630)]), AppSettings.PriceRoundingDecimals)));
-					locall11[StringTable.ains(1114663854)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall11[StringTable.ains(1114666675)]), AppSettings.PriceRoundingDecimals)));
-					locall11[StringTable.ains(1114662996)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall11[StringTable.ains(1114666656)]), AppSettings.PriceRoundingDecimals)));
+					locall11[StringTable.ains(1114663748)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall11[StringTable.ains(1114666711)]), AppSettings.MoneyRoundingDecimals)));
+					locall11[StringTable.ains(1114663864)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall11[StringTable.ains(1114666630)]), AppSettings.MoneyRoundingDecimals)));
+					locall11[StringTable.ains(1114663854)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall11[StringTable.ains(1114666675)]), AppSettings.MoneyRoundingDecimals)));
+					locall11[StringTable.ains(1114662996)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall11[StringTable.ains(1114666656)]), AppSettings.MoneyRoundingDecimals)));
 				}
 			}
 			else
 			{
 				foreach (DataRow locall12 in loResult.Rows)
 				{
-					locall12[StringTable.ains(1114663774)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall12[StringTable.ains(1114666534)]), AppSettings.PriceRoundingDecimals)));
-					locall12[StringTable.ains(1114663748)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall12[StringTable.ains(1114666711)]), AppSettings.PriceRoundingDecimals)));
-					locall12[StringTable.ains(1114663864)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall12[StringTable.ains(1114666630)]), AppSettings.PriceRoundingDecimals)));
-					locall12[StringTable.ains(1114663854)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall12[StringTable.ains(1114666675)]), AppSettings.PriceRoundingDecimals)));
-					locall12[StringTable.ains(1114662996)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall12[StringTable.ains(1114666656)]), AppSettings.PriceRoundingDecimals)));
+					locall12[StringTable.ains(1114663774)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall12[StringTable.ains(1114666534)]), AppSettings.MoneyRoundingDecimals)));
+					locall12[StringTable.ains(1114663748)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall12[StringTable.ains(1114666711)]), AppSettings.MoneyRoundingDecimals)));
+					locall12[StringTable.ains(1114663864)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall12[StringTable.ains(1114666630)]), AppSettings.MoneyRoundingDecimals)));
+					locall12[StringTable.ains(1114663854)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall12[StringTable.ains(1114666675)]), AppSettings.MoneyRoundingDecimals)));
+					locall12[StringTable.ains(1114662996)] = lormConvert.BuildCodeFromChars(System.Convert.ToString(System.Math.Round(ValueConverter.ToDecimal(locall12[StringTable.ains(1114666656)]), AppSettings.MoneyRoundingDecimals)));
 				}
 			}
 		}

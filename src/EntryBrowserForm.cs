@@ -807,7 +807,7 @@ public sealed class EntryBrowserForm : DevExpress.XtraEditors.XtraForm
         // for one setting value.
         if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
         {
-            if (this.priceCalculator.ure(string.Empty, ls1, s5, string.Empty) != 0)
+            if (this.priceCalculator.CheckStockPostingState(string.Empty, ls1, s5, string.Empty) != 0)
             {
                 return;
             }
@@ -906,14 +906,14 @@ public sealed class EntryBrowserForm : DevExpress.XtraEditors.XtraForm
             // skip this step but still get the quantity reversal below.
             if (this.documentKind.Equals(ActionKeys.EntryEditor4FirstList))
             {
-                this.priceCalculator.urd(ValueConverter.ToText(dr[StringTable.ains(1115374021)]), ValueConverter.ToText(dr[StringTable.ains(1115097335)]), ValueConverter.ToText(dr[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(dr[StringTable.ains(1115374067)]), ValueConverter.ToDecimal(dr[StringTable.ains(1114679962)]), decimal.Zero, ref ms);
+                this.priceCalculator.ChangeStockQuantity(ValueConverter.ToText(dr[StringTable.ains(1115374021)]), ValueConverter.ToText(dr[StringTable.ains(1115097335)]), ValueConverter.ToText(dr[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(dr[StringTable.ains(1115374067)]), ValueConverter.ToDecimal(dr[StringTable.ains(1114679962)]), decimal.Zero, ref ms);
             }
             else if (this.documentKind.Equals(ActionKeys.EntryEditor4SecondList))
             {
                 this.priceCalculator.ure(ValueConverter.ToText(dr[StringTable.ains(1115374021)]), ValueConverter.ToText(dr[StringTable.ains(1115097335)]), ValueConverter.ToText(dr[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(dr[StringTable.ains(1115374067)]), ValueConverter.ToDecimal(dr[StringTable.ains(1114679962)]), decimal.Zero, ref ms);
             }
             // Quantity is negated so the posting undoes the original movement.
-            this.priceCalculator.urd(ValueConverter.ToText(dr[StringTable.ains(1114663214)]), ValueConverter.ToText(dr[StringTable.ains(1115140411)]), ValueConverter.ToText(dr[StringTable.ains(1114663403)]), decimal.MinusOne * ValueConverter.ToDecimal(dr[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(dr[StringTable.ains(1114959212)]), ValueConverter.ToText(dr[StringTable.ains(1114682231)]), false, ref ms);
+            this.priceCalculator.PostStockQuantity(ValueConverter.ToText(dr[StringTable.ains(1114663214)]), ValueConverter.ToText(dr[StringTable.ains(1115140411)]), ValueConverter.ToText(dr[StringTable.ains(1114663403)]), decimal.MinusOne * ValueConverter.ToDecimal(dr[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(dr[StringTable.ains(1114959212)]), ValueConverter.ToText(dr[StringTable.ains(1114682231)]), false, ref ms);
             // These two values are overwritten on each row, so the total reversal below uses the
             // values from the last row read.
             s2 = ValueConverter.ToText(dr[StringTable.ains(1115097335)]);
@@ -923,7 +923,7 @@ public sealed class EntryBrowserForm : DevExpress.XtraEditors.XtraForm
         // The summed amount is reversed only when it is non-zero.
         if (ldSum != decimal.Zero)
         {
-            this.priceCalculator.urd(s2, ldSum * decimal.MinusOne, ref ms);
+            this.priceCalculator.AddPartnerBalance(s2, ldSum * decimal.MinusOne, ref ms);
         }
 
         // return.

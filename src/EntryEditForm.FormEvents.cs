@@ -45,7 +45,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 			_unitCode = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114638846)));
 			_linkKey = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1115346733)));
 			_refCode = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1115303027)));
-			priceCalculator.urf(_dsc1, _dsn1, statusEdit.Text, Convert.ToDecimal(amountEdit.EditValue));
+			priceCalculator.GetUnitPriceInCurrency(_dsc1, _dsn1, statusEdit.Text, Convert.ToDecimal(amountEdit.EditValue));
 			_rate = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1115372093)));
 		}
 		catch (Exception ex) { }

@@ -43,14 +43,14 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
                             {
                                 // The out parameter replaces the code read from the row, so the
                                 // code written back is the one the rate was resolved with.
-                                ti_le_chiet_khau = priceCalculator.urd(magiamgia, out ma_chietkhau);
-                                tien_chiet_khau = priceCalculator.ure(thanhtiendgia, ti_le_chiet_khau, ma_chietkhau);
+                                ti_le_chiet_khau = priceCalculator.ResolveItemRate(magiamgia, out ma_chietkhau);
+                                tien_chiet_khau = priceCalculator.CalculateRateAmount(thanhtiendgia, ti_le_chiet_khau, ma_chietkhau);
                             }
                             else if (adjustmentMode.Equals(StringTable.ains(1114674242)))
                             {
                                 ti_le_chiet_khau = baseAmount;
                                 ma_chietkhau = batchNumber;
-                                tien_chiet_khau = priceCalculator.ure(thanhtiendgia, ti_le_chiet_khau, ma_chietkhau);
+                                tien_chiet_khau = priceCalculator.CalculateRateAmount(thanhtiendgia, ti_le_chiet_khau, ma_chietkhau);
                             }
                             else if (adjustmentMode.Equals(StringTable.ains(1114674298)))
                             {
@@ -59,7 +59,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
                                 // is returned alongside it.
                                 ti_le_chiet_khau = priceCalculator.LookupRateFromText(amountEdit2.Text, out _ma_chietkhau);
                                 ma_chietkhau = _ma_chietkhau;
-                                tien_chiet_khau = priceCalculator.ure(thanhtiendgia, ti_le_chiet_khau, ma_chietkhau);
+                                tien_chiet_khau = priceCalculator.CalculateRateAmount(thanhtiendgia, ti_le_chiet_khau, ma_chietkhau);
                             }
                             else
                             {
@@ -67,13 +67,13 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
                                 // rate and code.
                                 ti_le_chiet_khau = AppSettings.DefaultLineRate;
                                 ma_chietkhau = AppSettings.DefaultLineRateType;
-                                tien_chiet_khau = priceCalculator.ure(thanhtiendgia, ti_le_chiet_khau, ma_chietkhau);
+                                tien_chiet_khau = priceCalculator.CalculateRateAmount(thanhtiendgia, ti_le_chiet_khau, ma_chietkhau);
                             }
                         }
                         else
                         {
-                            ti_le_chiet_khau = priceCalculator.ure(magiamgia, tiengiamTongHd, out ma_chietkhau);
-                            tien_chiet_khau = priceCalculator.ure(thanhtiendgia, ti_le_chiet_khau, ma_chietkhau);
+                            ti_le_chiet_khau = priceCalculator.GetParentRate(magiamgia, tiengiamTongHd, out ma_chietkhau);
+                            tien_chiet_khau = priceCalculator.CalculateRateAmount(thanhtiendgia, ti_le_chiet_khau, ma_chietkhau);
                         }
                         // Rate, amount and code are written together so the three columns always
                         // describe the same discount.
@@ -259,7 +259,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
                         ptien_luu_tru = frmTax.GetAmount();
                         // The discount amount is computed from the line total using the rate and
                         // code just chosen, before any cell is changed.
-                        decimal src_pttl_chietkhau = priceCalculator.ure(pttl_chietkhau, ptien_luu_tru, ma_chietkhau);
+                        decimal src_pttl_chietkhau = priceCalculator.CalculateRateAmount(pttl_chietkhau, ptien_luu_tru, ma_chietkhau);
                         gridView.SetRowCellValue(e.RowHandle, "ma_chietkhau", ma_chietkhau);
                         gridView.SetRowCellValue(e.RowHandle, "tl_chietkhau", ptien_luu_tru);
                         gridView.SetRowCellValue(e.RowHandle, "tien_goc_chietkhau", ptien_luu_tru);

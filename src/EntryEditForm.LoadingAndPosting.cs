@@ -134,14 +134,14 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
             decimal amount = ValueConverter.ToDecimal(row[StringTable.ains(1114927170)]);
             // Amounts are rounded away from zero here, so with 2 places 2.345 becomes 2.35, where
             // the default rule would give 2.34.
-            amount = Math.Round(amount, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
+            amount = Math.Round(amount, AppSettings.MoneyRoundingDecimals, MidpointRounding.AwayFromZero);
             String account = ValueConverter.ToText(row[StringTable.ains(1114927217)]);
 
             // For these two types the posted amount comes from priceCalculator.uri, not from the
             // row's amount. A line is written only when that result is positive.
             if (paymentType.Equals(StringTable.ains(1115338168)) || paymentType.Equals(StringTable.ains(1114680627)))
             {
-                decimal lineAmount = priceCalculator.uri(documentCode, statusEdit.Text, Convert.ToDecimal(amountEdit.EditValue), account, paymentType, ref writer);
+                decimal lineAmount = priceCalculator.CalculatePostedLineAmount(documentCode, statusEdit.Text, Convert.ToDecimal(amountEdit.EditValue), account, paymentType, ref writer);
 
                 // For this type the row's account is always replaced by a fixed journal account
                 // before posting.
@@ -412,7 +412,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
                 row[StringTable.ains(1114676363)] = ValueConverter.ToText(source[StringTable.ains(1114676363)]);
                 row[StringTable.ains(1115346733)] = ValueConverter.ToText(source[StringTable.ains(1115295113)]);
                 row[StringTable.ains(1115303027)] = ValueConverter.ToText(source[StringTable.ains(1115378684)]);
-                row[StringTable.ains(1114833634)] = priceCalculator.ure(ValueConverter.ToDecimal(source[StringTable.ains(1114637804)]), ValueConverter.ToDecimal(source[StringTable.ains(1114760759)]), ValueConverter.ToText(source[StringTable.ains(1114773093)]));
+                row[StringTable.ains(1114833634)] = priceCalculator.CalculateRateAmount(ValueConverter.ToDecimal(source[StringTable.ains(1114637804)]), ValueConverter.ToDecimal(source[StringTable.ains(1114760759)]), ValueConverter.ToText(source[StringTable.ains(1114773093)]));
                 row[StringTable.ains(1115372093)] = ValueConverter.ToDecimal(source[StringTable.ains(1115372093)]);
                 row[StringTable.ains(1114887458)] = ValueConverter.FromDbNull(source[StringTable.ains(1114887458)]);
                 row[StringTable.ains(1114771203)] = ValueConverter.ToText(source[StringTable.ains(1114771203)]);
@@ -637,15 +637,15 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
             row.BeginEdit();
             String itemCode = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
             String unit = ValueConverter.ToText(row[StringTable.ains(1114663655)]);
-            decimal price = priceCalculator.urf(itemCode, unit, statusEdit.Text, Convert.ToDecimal(amountEdit.EditValue));
-            // The unit price is rounded to AppSettings.PriceRoundingDecimals places with the default midpoint rule,
+            decimal price = priceCalculator.GetUnitPriceInCurrency(itemCode, unit, statusEdit.Text, Convert.ToDecimal(amountEdit.EditValue));
+            // The unit price is rounded to AppSettings.MoneyRoundingDecimals places with the default midpoint rule,
             // which differs from the away-from-zero rounding used when posting.
-            price = Math.Round(price, AppSettings.PriceRoundingDecimals);
+            price = Math.Round(price, AppSettings.MoneyRoundingDecimals);
             row[StringTable.ains(1114663786)] = price;
             // Line total is price less a percentage discount of price, times quantity. For
             // example, price 10, discount 20 and quantity 3 give (10 - 20/100*10) * 3 = 24.
             // Math.Round here uses its default midpoint rule, rounding ties to even.
-            row[StringTable.ains(1114637804)] = Math.Round((price - ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]) / 100m * price) * ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), AppSettings.PriceRoundingDecimals);
+            row[StringTable.ains(1114637804)] = Math.Round((price - ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]) / 100m * price) * ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), AppSettings.MoneyRoundingDecimals);
             row[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
             row.EndEdit();
         }

@@ -337,7 +337,7 @@ public sealed partial class EntryEditForm : XtraForm
                 // The net price is the row price minus the amount the provider works out from that
                 // price, the subtotal column and the row's batch value. For example, 100 minus 10
                 // gives 90.
-                decimal netPrice = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]) - this.priceCalculator.urd(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
+                decimal netPrice = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]) - this.priceCalculator.GetDeductionAmount(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
                 decimal cost = ValueConverter.ToDecimal(row[StringTable.ains(1114887407)]);
                 // The new line queues an entry with quantity as the first amount and zero as the
                 // second. In the Edit path the same call gets new and old values, so here there is
@@ -348,12 +348,12 @@ public sealed partial class EntryEditForm : XtraForm
                 // the net price and cost.
                 if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
                 {
-                    this.priceCalculator.urd(itemCode, this.categoryComboBox.Text, unit, quantity, rate, lineUser, false, ref insertWriter);
+                    this.priceCalculator.PostStockQuantity(itemCode, this.categoryComboBox.Text, unit, quantity, rate, lineUser, false, ref insertWriter);
                     if (lineType.Equals(StringTable.ains(1114674954)))
                     {
                         this.priceCalculator.urd(lineId, code, ValueConverter.ToText(row[StringTable.ains(1115346733)]), this.referenceId, lineUser, this.categoryComboBox.EditValue.ToString(), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), rate, ref insertWriter);
                     }
-                    this.priceCalculator.urd(ValueConverter.ToText(row[StringTable.ains(1115346733)]), this.referenceNumberEdit.Text, ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), rate, ref insertWriter);
+                    this.priceCalculator.PostWarehouseQuantity(ValueConverter.ToText(row[StringTable.ains(1115346733)]), this.referenceNumberEdit.Text, ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), rate, ref insertWriter);
                 }
                 else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Detailed)
                 {
@@ -631,13 +631,13 @@ public sealed partial class EntryEditForm : XtraForm
                         {
                             // The reversals use negative quantities and lastPartyId, the party the
                             // line was posted under.
-                            this.priceCalculator.urd(ValueConverter.ToText(savedRow[StringTable.ains(1115346733)]), this.referenceNumberEdit.Text, ValueConverter.ToText(savedRow[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(removedRow[StringTable.ains(1114698715)]) * decimal.MinusOne, ValueConverter.ToText(removedRow[StringTable.ains(1114663655)]), ValueConverter.ToDecimal(removedRow[StringTable.ains(1114959212)]), ref updateWriter);
-                            this.priceCalculator.urd(ValueConverter.ToText(savedRow[StringTable.ains(1114663675)]), this.lastPartyId, ValueConverter.ToText(savedRow[StringTable.ains(1114663655)]), decimal.MinusOne * ValueConverter.ToDecimal(savedRow[StringTable.ains(1114698715)]), ValueConverter.ToDecimal(savedRow[StringTable.ains(1114959212)]), savedUser, false, ref updateWriter);
+                            this.priceCalculator.PostWarehouseQuantity(ValueConverter.ToText(savedRow[StringTable.ains(1115346733)]), this.referenceNumberEdit.Text, ValueConverter.ToText(savedRow[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(removedRow[StringTable.ains(1114698715)]) * decimal.MinusOne, ValueConverter.ToText(removedRow[StringTable.ains(1114663655)]), ValueConverter.ToDecimal(removedRow[StringTable.ains(1114959212)]), ref updateWriter);
+                            this.priceCalculator.PostStockQuantity(ValueConverter.ToText(savedRow[StringTable.ains(1114663675)]), this.lastPartyId, ValueConverter.ToText(savedRow[StringTable.ains(1114663655)]), decimal.MinusOne * ValueConverter.ToDecimal(savedRow[StringTable.ains(1114698715)]), ValueConverter.ToDecimal(savedRow[StringTable.ains(1114959212)]), savedUser, false, ref updateWriter);
                             this.priceCalculator.urd(lineId, ValueConverter.ToText(savedRow[StringTable.ains(1114679816)]), ValueConverter.ToText(savedRow[StringTable.ains(1115346733)]), ValueConverter.ToText(savedRow[StringTable.ains(1114663675)]), ref updateWriter);
                         }
                         else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Detailed)
                         {
-                            decimal netPrice = ValueConverter.ToDecimal(savedRow[StringTable.ains(1114666594)]) - this.priceCalculator.urd(ValueConverter.ToDecimal(savedRow[StringTable.ains(1114666594)]), ValueConverter.ToDecimal(savedRow[StringTable.ains(1114887345)]), ValueConverter.ToText(savedRow[StringTable.ains(1114773093)]));
+                            decimal netPrice = ValueConverter.ToDecimal(savedRow[StringTable.ains(1114666594)]) - this.priceCalculator.GetDeductionAmount(ValueConverter.ToDecimal(savedRow[StringTable.ains(1114666594)]), ValueConverter.ToDecimal(savedRow[StringTable.ains(1114887345)]), ValueConverter.ToText(savedRow[StringTable.ains(1114773093)]));
                             decimal cost = ValueConverter.ToDecimal(savedRow[StringTable.ains(1114887407)]);
                             string unitName = ValueConverter.ToText(savedRow[StringTable.ains(1114663403)]);
                             string location = ValueConverter.ToText(savedRow[StringTable.ains(1114663214)]);
@@ -733,15 +733,15 @@ public sealed partial class EntryEditForm : XtraForm
                                 // The old item and party are reversed and the new ones booked in
                                 // one call. This happens only for the listed line type.
                                 this.priceCalculator.ReverseAndPostMovement(oldItem, this.lastPartyId, oldUnit, decimal.MinusOne * oldQuantity, oldRate, this.categoryComboBox.Text, newUnit, newQuantity, newRate, lineUser, false, ref updateWriter);
-                                this.priceCalculator.urd(ValueConverter.ToText(row[StringTable.ains(1115346733)]), this.referenceNumberEdit.Text, oldItem, oldQuantity * decimal.MinusOne, oldUnit, oldRate, ref updateWriter);
-                                this.priceCalculator.urd(ValueConverter.ToText(row[StringTable.ains(1115346733)]), this.referenceNumberEdit.Text, newItem, newQuantity, newUnit, newRate, ref updateWriter);
+                                this.priceCalculator.PostWarehouseQuantity(ValueConverter.ToText(row[StringTable.ains(1115346733)]), this.referenceNumberEdit.Text, oldItem, oldQuantity * decimal.MinusOne, oldUnit, oldRate, ref updateWriter);
+                                this.priceCalculator.PostWarehouseQuantity(ValueConverter.ToText(row[StringTable.ains(1115346733)]), this.referenceNumberEdit.Text, newItem, newQuantity, newUnit, newRate, ref updateWriter);
                             }
                         }
                         else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Detailed)
                         {
-                            decimal oldNetPrice = ValueConverter.ToDecimal(savedRow[StringTable.ains(1114663786)]) - this.priceCalculator.urd(ValueConverter.ToDecimal(savedRow[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(savedRow[StringTable.ains(1114760759)]), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
+                            decimal oldNetPrice = ValueConverter.ToDecimal(savedRow[StringTable.ains(1114663786)]) - this.priceCalculator.GetDeductionAmount(ValueConverter.ToDecimal(savedRow[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(savedRow[StringTable.ains(1114760759)]), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
                             decimal oldCost = ValueConverter.ToDecimal(savedRow[StringTable.ains(1114887407)]);
-                            decimal newNetPrice = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]) - this.priceCalculator.urd(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
+                            decimal newNetPrice = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]) - this.priceCalculator.GetDeductionAmount(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
                             decimal newCost = ValueConverter.ToDecimal(row[StringTable.ains(1114887407)]);
                             string warehouse = ValueConverter.ToText(row[StringTable.ains(1115346733)]);
                             this.priceCalculator.urd(lineId, code, warehouse, newItem, this.lastPartyId, oldQuantity, oldUnit, oldNetPrice, oldCost, this.categoryComboBox.Text, newQuantity, newUnit, newNetPrice, newCost, ref updateWriter);
@@ -797,12 +797,12 @@ public sealed partial class EntryEditForm : XtraForm
                             {
                                 this.priceCalculator.urd(newLineId, code, ValueConverter.ToText(row[StringTable.ains(1115346733)]), this.referenceId, lineUser, this.categoryComboBox.EditValue.ToString(), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), rate, ref updateWriter);
                             }
-                            this.priceCalculator.urd(ValueConverter.ToText(row[StringTable.ains(1115346733)]), this.referenceNumberEdit.Text, ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), rate, ref updateWriter);
-                            this.priceCalculator.urd(itemCode, this.categoryComboBox.Text, unit, quantity, rate, lineUser, false, ref updateWriter);
+                            this.priceCalculator.PostWarehouseQuantity(ValueConverter.ToText(row[StringTable.ains(1115346733)]), this.referenceNumberEdit.Text, ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), rate, ref updateWriter);
+                            this.priceCalculator.PostStockQuantity(itemCode, this.categoryComboBox.Text, unit, quantity, rate, lineUser, false, ref updateWriter);
                         }
                         else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Detailed)
                         {
-                            decimal netPrice = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]) - this.priceCalculator.urd(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
+                            decimal netPrice = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]) - this.priceCalculator.GetDeductionAmount(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
                             decimal cost = ValueConverter.ToDecimal(row[StringTable.ains(1114887407)]);
                             string stockLineId = newLineId;
                             this.priceCalculator.urd(stockLineId, code, ValueConverter.ToText(row[StringTable.ains(1115303027)]), postingDate, this.referenceId, this.categoryComboBox.Text, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), netPrice, cost, 0M, ref updateWriter);
@@ -822,11 +822,11 @@ public sealed partial class EntryEditForm : XtraForm
                             {
                                 this.priceCalculator.urd(lineId, code, ValueConverter.ToText(row[StringTable.ains(1115346733)]), this.referenceId, lineUser, this.categoryComboBox.EditValue.ToString(), itemCode, quantity, unit, rate, ref updateWriter);
                             }
-                            this.priceCalculator.urd(ValueConverter.ToText(row[StringTable.ains(1115346733)]), this.referenceNumberEdit.Text, itemCode, quantity, unit, rate, ref updateWriter);
+                            this.priceCalculator.PostWarehouseQuantity(ValueConverter.ToText(row[StringTable.ains(1115346733)]), this.referenceNumberEdit.Text, itemCode, quantity, unit, rate, ref updateWriter);
                         }
                         else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Detailed)
                         {
-                            decimal netPrice = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]) - this.priceCalculator.urd(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
+                            decimal netPrice = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]) - this.priceCalculator.GetDeductionAmount(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
                             decimal cost = ValueConverter.ToDecimal(row[StringTable.ains(1114887407)]);
                             string warehouse = ValueConverter.ToText(row[StringTable.ains(1115346733)]);
                             this.priceCalculator.urd(warehouse, code, ValueConverter.ToText(row[StringTable.ains(1115303027)]), postingDate, this.referenceId, this.categoryComboBox.Text, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), netPrice, cost, 0M, ref updateWriter);

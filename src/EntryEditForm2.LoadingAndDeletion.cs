@@ -149,7 +149,7 @@ public sealed partial class EntryEditForm2 : XtraForm
                 row[StringTable.ains(1115415788)] = ValueConverter.ToText(source[StringTable.ains(1115415788)]);
                 row[StringTable.ains(1114663320)] = ValueConverter.ToText(source[StringTable.ains(1114663320)]);
                 row[StringTable.ains(1114676363)] = ValueConverter.ToText(source[StringTable.ains(1114676363)]);
-                row[StringTable.ains(1114833634)] = priceCalculator.ure(
+                row[StringTable.ains(1114833634)] = priceCalculator.CalculateRateAmount(
                     ValueConverter.ToDecimal(source[StringTable.ains(1114637804)]),
                     ValueConverter.ToDecimal(source[StringTable.ains(1114760759)]),
                     ValueConverter.ToText(source[StringTable.ains(1114773093)]));
@@ -163,7 +163,7 @@ public sealed partial class EntryEditForm2 : XtraForm
                 decimal unitRate = ValueConverter.ToDecimal(source[StringTable.ains(1115372093)]);
                 if (unitRate <= decimal.Zero)
                 {
-                    unitRate = priceCalculator.urd(
+                    unitRate = priceCalculator.GetQuantityInBaseUnits(
                         ValueConverter.ToText(source[StringTable.ains(1114663675)]),
                         ValueConverter.ToText(source[StringTable.ains(1114663655)]),
                         decimal.One);
@@ -209,14 +209,14 @@ public sealed partial class EntryEditForm2 : XtraForm
             row.BeginEdit();
             string itemCode = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
             string unitCode = ValueConverter.ToText(row[StringTable.ains(1114663655)]);
-            decimal price = priceCalculator.urf(itemCode, unitCode, categoryCombo.Text, Convert.ToDecimal(amountEdit2.EditValue));
-            price = Math.Round(price, AppSettings.PriceRoundingDecimals);
+            decimal price = priceCalculator.GetUnitPriceInCurrency(itemCode, unitCode, categoryCombo.Text, Convert.ToDecimal(amountEdit2.EditValue));
+            price = Math.Round(price, AppSettings.MoneyRoundingDecimals);
             row[StringTable.ains(1114663786)] = price;
             // Line total = (price − discount% × price) × quantity, rounded. For example, price 10,
             // 20% and quantity 3 gives (10 − 2) × 3 = 24.
             row[StringTable.ains(1114637804)] = Math.Round(
                 (price - ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]) / 100m * price) * ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]),
-                AppSettings.PriceRoundingDecimals);
+                AppSettings.MoneyRoundingDecimals);
             // Every repriced row is flagged with the changed-state marker, so the save path treats
             // it as modified.
             row[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
@@ -250,7 +250,7 @@ public sealed partial class EntryEditForm2 : XtraForm
                 decimal rate;
                 if (calcMethod.Equals(StringTable.ains(1114680445)))
                 {
-                    rate = priceCalculator.urd(itemCode, out basis);
+                    rate = priceCalculator.ResolveItemRate(itemCode, out basis);
                 }
                 else if (calcMethod.Equals(StringTable.ains(1114674242)))
                 {
@@ -267,7 +267,7 @@ public sealed partial class EntryEditForm2 : XtraForm
                     basis = AppSettings.DefaultLineRateType;
                 }
 
-                decimal charge = priceCalculator.ure(lineTotal, rate, basis);
+                decimal charge = priceCalculator.CalculateRateAmount(lineTotal, rate, basis);
                 row[StringTable.ains(1114760759)] = rate;
                 row[StringTable.ains(1114833634)] = charge;
                 row[StringTable.ains(1114887174)] = basis;

@@ -38,7 +38,7 @@ public partial class EntryEditForm2 : DevExpress.XtraEditors.XtraForm
             taxTotal += ValueConverter.ToDecimal(dr[StringTable.ains(1115466156)]);
             soluong = ValueConverter.ToDecimal(dr[StringTable.ains(1114760759)]);
             giaban = ValueConverter.ToDecimal(dr[StringTable.ains(1114637804)]);
-            ckdong = priceCalculator.ure(giaban, soluong, ValueConverter.ToText(dr[StringTable.ains(1114887174)]));
+            ckdong = priceCalculator.CalculateRateAmount(giaban, soluong, ValueConverter.ToText(dr[StringTable.ains(1114887174)]));
             tongck += ckdong;
         }
 
@@ -50,14 +50,14 @@ public partial class EntryEditForm2 : DevExpress.XtraEditors.XtraForm
         commissionTotalEdit.EditValue = subtotal;
         bonusTotalEdit.EditValue = taxTotal;
 
-        thuex = thucustomck - Math.Round(Convert.ToDecimal(deductionInput.EditValue), AppSettings.PriceRoundingDecimals);
+        thuex = thucustomck - Math.Round(Convert.ToDecimal(deductionInput.EditValue), AppSettings.MoneyRoundingDecimals);
 
         thum = Convert.ToDecimal(batchEdit2.EditValue);
 
         if (modeCombo.Text.Equals(StringTable.ains(1115022791)))
         {
             amountEdit.EditValue = 0m;
-            discountAmount.EditValue = Math.Round(tongck, AppSettings.PriceRoundingDecimals);
+            discountAmount.EditValue = Math.Round(tongck, AppSettings.MoneyRoundingDecimals);
 
         }
         else if (modeCombo.Text.Equals(StringTable.ains(1114841010)))
@@ -66,12 +66,12 @@ public partial class EntryEditForm2 : DevExpress.XtraEditors.XtraForm
             {
                 // The base is scaled by 11/12 before the percentage applies. For example, a base
                 // of 1200 gives 1100, so 10% yields a discount of 110.
-                decimal xvat = Math.Round(0.9166666666666666666666666667m * thuex, AppSettings.PriceRoundingDecimals);
-                a1 = Math.Round(Convert.ToDecimal(amountEdit.EditValue) / 100 * xvat, AppSettings.PriceRoundingDecimals);
+                decimal xvat = Math.Round(0.9166666666666666666666666667m * thuex, AppSettings.MoneyRoundingDecimals);
+                a1 = Math.Round(Convert.ToDecimal(amountEdit.EditValue) / 100 * xvat, AppSettings.MoneyRoundingDecimals);
             }
             else
             {
-                a1 = Math.Round(Convert.ToDecimal(amountEdit.EditValue) / 100 * thuex, AppSettings.PriceRoundingDecimals);
+                a1 = Math.Round(Convert.ToDecimal(amountEdit.EditValue) / 100 * thuex, AppSettings.MoneyRoundingDecimals);
             }
 
             discountAmount.EditValue = a1;
@@ -97,7 +97,7 @@ public partial class EntryEditForm2 : DevExpress.XtraEditors.XtraForm
 
         // This rounds half away from zero. The other Math.Round calls use the default half-to-even
         // rounding, so a midpoint can round differently here.
-        batchEdit.EditValue = Math.Round(thucustomend, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
+        batchEdit.EditValue = Math.Round(thucustomend, AppSettings.MoneyRoundingDecimals, MidpointRounding.AwayFromZero);
 
         c = Convert.ToDecimal(paidAmountEdit.EditValue);
         // The balance is never negative. Paying 150 against a total of 120 shows 0, not -30.

@@ -491,7 +491,7 @@ public sealed class EntryEditForm3 : XtraForm {
         // save.
         if (_amountChanged && cboPaymentType.Text.Equals(StringTable.ains(1115077510))) {
             decimal difference = Convert.ToDecimal(txtTotal.EditValue) - _originalTotal;
-            if (!_priceCalculator.urd(lookupParty.EditValue.ToString(), difference, txtUser.EditValue.ToString(), true))
+            if (!_priceCalculator.CheckCreditDifference(lookupParty.EditValue.ToString(), difference, txtUser.EditValue.ToString(), true))
                 return;
         }
         DateTime entryDate = DateTime.Now;
@@ -1309,7 +1309,7 @@ public sealed class EntryEditForm3 : XtraForm {
             rowHandle = gridViewItems.GetSelectedRows()[0];
         } catch (Exception) {
         }
-        string numberFormat = StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals.ToString();
+        string numberFormat = StringTable.ains(1114674954) + AppSettings.MoneyRoundingDecimals.ToString();
         if (fieldName.Equals(StringTable.ains(1114914846))) {
             decimal entered = Convert.ToDecimal(e.Value);
             decimal remaining = Convert.ToDecimal(gridViewItems.GetRowCellValue(rowHandle, StringTable.ains(1115367298)));

@@ -61,7 +61,7 @@ public sealed partial class EntryEditForm4 : XtraForm
                 dr[StringTable.ains(1115372032)] = StringTable.ains(1114674954);
                 // The stored total and the other amount column are passed to serverClock.ure to
                 // fill a derived column for each line.
-                dr[StringTable.ains(1114833634)] = this.serverClock.ure(
+                dr[StringTable.ains(1114833634)] = this.serverClock.CalculateRateAmount(
                             ValueConverter.ToDecimal(temp_dt.Rows[i][StringTable.ains(1114637804)]),
                             ValueConverter.ToDecimal(temp_dt.Rows[i][StringTable.ains(1114760759)]),
                             null);
@@ -164,11 +164,11 @@ public sealed partial class EntryEditForm4 : XtraForm
     {
         // The decimal-places setting is written into the SQL text several times, so the database
         // rounds to the same precision as the Math.Round calls below.
-        var sql = StringTable.ains(1115379976) + AppSettings.PriceRoundingDecimals.ToString() +
-                  StringTable.ains(1114989011) + AppSettings.PriceRoundingDecimals.ToString() +
-                  StringTable.ains(1114988939) + AppSettings.PriceRoundingDecimals.ToString() +
-                  StringTable.ains(1114992198) + AppSettings.PriceRoundingDecimals.ToString() +
-                  StringTable.ains(1115383335) + AppSettings.PriceRoundingDecimals.ToString() +
+        var sql = StringTable.ains(1115379976) + AppSettings.MoneyRoundingDecimals.ToString() +
+                  StringTable.ains(1114989011) + AppSettings.MoneyRoundingDecimals.ToString() +
+                  StringTable.ains(1114988939) + AppSettings.MoneyRoundingDecimals.ToString() +
+                  StringTable.ains(1114992198) + AppSettings.MoneyRoundingDecimals.ToString() +
+                  StringTable.ains(1115383335) + AppSettings.MoneyRoundingDecimals.ToString() +
                   StringTable.ains(1115383451) + DocumentTypes.afyw +
                   StringTable.ains(1115382998);
 
@@ -202,8 +202,8 @@ public sealed partial class EntryEditForm4 : XtraForm
                 var discPersen = ValueConverter.ToDecimal(temp_dt.Rows[i][StringTable.ains(1114760780)]);
                 // Line total is the rounded quantity times the discounted unit price. For example,
                 // quantity 3, price 1000 and discount 10 give 3 * (1000 - 100) = 2700. Rounding
-                // uses the decimal places configured in AppSettings.PriceRoundingDecimals.
-                var total = Math.Round(jumlah * (hargaJual - discPersen / 100m * hargaJual), AppSettings.PriceRoundingDecimals);
+                // uses the decimal places configured in AppSettings.MoneyRoundingDecimals.
+                var total = Math.Round(jumlah * (hargaJual - discPersen / 100m * hargaJual), AppSettings.MoneyRoundingDecimals);
 
                 // Only lines with a remaining quantity above zero are added. Zero or negative
                 // lines are dropped, so the grid can hold fewer rows than the query returned.
@@ -223,7 +223,7 @@ public sealed partial class EntryEditForm4 : XtraForm
                     dr[StringTable.ains(1115381132)] = ValueConverter.ToDecimal(temp_dt.Rows[i][StringTable.ains(1114913713)]);
                     dr[StringTable.ains(1115381227)] = jumlah;
                     dr[StringTable.ains(1114663655)] = ValueConverter.ToText(temp_dt.Rows[i][StringTable.ains(1114663655)]);
-                    dr[StringTable.ains(1114663786)] = Math.Round(hargaJual, AppSettings.PriceRoundingDecimals);
+                    dr[StringTable.ains(1114663786)] = Math.Round(hargaJual, AppSettings.MoneyRoundingDecimals);
                     dr[StringTable.ains(1114760780)] = discPersen;
                     dr[StringTable.ains(1114637804)] = total;
                     dr[StringTable.ains(1114760759)] = ValueConverter.ToDecimal(temp_dt.Rows[i][StringTable.ains(1114760759)]);
@@ -231,7 +231,7 @@ public sealed partial class EntryEditForm4 : XtraForm
                     dr[StringTable.ains(1115372032)] = StringTable.ains(1114674954);
                     // The derived column is computed from the newly calculated total, not from a
                     // stored value as in LoadLines.
-                    dr[StringTable.ains(1114833634)] = serverClock.ure(total, ValueConverter.ToDecimal(temp_dt.Rows[i][StringTable.ains(1114760759)]), null);
+                    dr[StringTable.ains(1114833634)] = serverClock.CalculateRateAmount(total, ValueConverter.ToDecimal(temp_dt.Rows[i][StringTable.ains(1114760759)]), null);
                     dr[StringTable.ains(1115372093)] = ValueConverter.ToDecimal(temp_dt.Rows[i][StringTable.ains(1115372093)]);
                     dr[StringTable.ains(1115415788)] = ValueConverter.ToText(temp_dt.Rows[i][StringTable.ains(1115415788)]);
                     dr[StringTable.ains(1114663320)] = ValueConverter.ToText(temp_dt.Rows[i][StringTable.ains(1114663320)]);
@@ -283,17 +283,17 @@ public sealed partial class EntryEditForm4 : XtraForm
             // The unit price is taken again from serverClock.urf, using the category text and
             // quantity currently in the header.
             temp =
-                serverClock.urf(
+                serverClock.GetUnitPriceInCurrency(
                     kodeBarang,
                     nomorNota,
                     categoryEdit.Text,
                     Convert.ToDecimal(quantityEdit.EditValue));
-            temp = Math.Round(temp, AppSettings.PriceRoundingDecimals);
+            temp = Math.Round(temp, AppSettings.MoneyRoundingDecimals);
 
             dr[StringTable.ains(1114663786)] = temp;
             // The line total uses the same formula as RecalculateLines: (price - discount% of
             // price) * quantity, rounded to the configured decimals.
-            dr[StringTable.ains(1114637804)] = Math.Round((temp - ValueConverter.ToDecimal(dr[StringTable.ains(1114760780)]) / 100m * temp) * ValueConverter.ToDecimal(dr[StringTable.ains(1115381227)]), AppSettings.PriceRoundingDecimals);
+            dr[StringTable.ains(1114637804)] = Math.Round((temp - ValueConverter.ToDecimal(dr[StringTable.ains(1114760780)]) / 100m * temp) * ValueConverter.ToDecimal(dr[StringTable.ains(1115381227)]), AppSettings.MoneyRoundingDecimals);
             dr[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
 
             dr.EndEdit();
@@ -558,9 +558,9 @@ public sealed partial class EntryEditForm4 : XtraForm
             return;
         }
 
-        nilai = serverClock.urd(kodeBarang, nomorNota, jumlah);
-        decimal hargaDasar = serverClock.urf(kodeBarang, nomorNota);
-        decimal selisih = serverClock.urd(harga, hargaDasar);
+        nilai = serverClock.GetQuantityInBaseUnits(kodeBarang, nomorNota, jumlah);
+        decimal hargaDasar = serverClock.GetBaseUnitFactor(kodeBarang, nomorNota);
+        decimal selisih = serverClock.GetPricePerBaseUnit(harga, hargaDasar);
 
         LineEditorForm editor = new LineEditorForm(kodeBarang, nomor, null, nilai, branchCode, status, selisih, reminderItems);
         editor.ShowDialog();

@@ -141,20 +141,20 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 }
                 if (entrySource.Equals(StringTable.ains(1114639730)))
                 {
-                    price = rateCalculator.urd(itemCode, customerLookUp.EditValue.ToString(), unit, quantity, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue));
+                    price = rateCalculator.GetItemPrice(itemCode, customerLookUp.EditValue.ToString(), unit, quantity, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue));
                 }
                 else
                 {
                     if (entrySource.Equals(StringTable.ains(1114640298)))
                     {
-                        price = rateCalculator.urf(itemCode, unit, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue));
+                        price = rateCalculator.GetUnitPriceInCurrency(itemCode, unit, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue));
                     }
                 }
                 // Price is rounded to the configured number of decimals before the unit
                 // adjustment, discounts and the cost check, so every later figure is based on the
                 // rounded price; with 2 decimals, 12.345 is stored as 12.35 under the default
                 // midpoint rounding.
-                price = System.Math.Round(price, AppSettings.PriceRoundingDecimals);
+                price = System.Math.Round(price, AppSettings.MoneyRoundingDecimals);
                 // May rewrite both price and quantity for the unit, so it runs after rounding and
                 // before any amount is worked out from them.
                 lookupCache.ApplyConversion(unit, ref price, ref quantity);
@@ -234,7 +234,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 {
                     // A false result stops the whole entry, so no row is added, the entry fields
                     // are not cleared and the stored previous values are not updated.
-                    if (!rateCalculator.urd(itemCode, quantity, unit, methodEdit.Text, itemType, editMode, decimal.One))
+                    if (!rateCalculator.IsQuantityAvailable(itemCode, quantity, unit, methodEdit.Text, itemType, editMode, decimal.One))
                     {
                         return;
                     }
@@ -249,7 +249,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                             // text triggers a message, and a second message follows only when that
                             // price is at or below cost. The line is still added either way.
                             priceBeforeTax = UiHelper.CalculatePriceBeforeTax(quantity, price, discountRate, discount, surcharge, adjustment);
-                            costPrice = rateCalculator.urf(itemCode, unit, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue));
+                            costPrice = rateCalculator.GetUnitPriceInCurrency(itemCode, unit, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue));
                             priceWarning = dataService.GetThresholdMessage(priceBeforeTax, costPrice, false);
                             if (priceWarning != null && priceWarning != string.Empty)
                             {
@@ -266,8 +266,8 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 // Net amount uses the final quantity, price and discounts, and tax is worked out
                 // from that net amount, so this order must be kept.
                 netAmount = UiHelper.CalculateNetPrice(quantity, price, discountRate, discount, surcharge, adjustment);
-                taxAmount = rateCalculator.ure(netAmount, taxRate, taxCode);
-                unitFactor = rateCalculator.urd(itemCode, unit, decimal.One);
+                taxAmount = rateCalculator.CalculateRateAmount(netAmount, taxRate, taxCode);
+                unitFactor = rateCalculator.GetQuantityInBaseUnits(itemCode, unit, decimal.One);
                 newRow = dataTable.NewRow();
                 newRow[StringTable.ains(1114679833)] = lineKey;
                 newRow[StringTable.ains(1114698683)] = rowNumber;
@@ -312,7 +312,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 }
                 dataTable.Rows.Add(newRow);
                 ComputeSummaryTotals();
-                AuditLog.Write(itemName, price.ToString(StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals.ToString()));
+                AuditLog.Write(itemName, price.ToString(StringTable.ains(1114674954) + AppSettings.MoneyRoundingDecimals.ToString()));
                 gridView.ClearSelection();
                 // Selecting rowNumber - 1 assumes grid handles follow table order; any failure is
                 // ignored so a selection problem cannot undo the added row.
@@ -362,7 +362,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 {
                     // The stock check uses the combined quantity, so adding 2 to an existing 5 is
                     // checked as 7.
-                    if (!rateCalculator.urd(itemCode, quantity + ValueConverter.ToDecimal(existingRow[StringTable.ains(1114698715)]), unit, methodEdit.Text, itemType, editMode, decimal.One))
+                    if (!rateCalculator.IsQuantityAvailable(itemCode, quantity + ValueConverter.ToDecimal(existingRow[StringTable.ains(1114698715)]), unit, methodEdit.Text, itemType, editMode, decimal.One))
                     {
                         return;
                     }
@@ -371,11 +371,11 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 // the price is the one returned by the item lookup, rounded below.
                 if (entrySource.Equals(StringTable.ains(1114639730)))
                 {
-                    price = rateCalculator.urd(itemCode, customerLookUp.EditValue.ToString(), unit, quantity, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue));
+                    price = rateCalculator.GetItemPrice(itemCode, customerLookUp.EditValue.ToString(), unit, quantity, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue));
                 }
-                price = System.Math.Round(price, AppSettings.PriceRoundingDecimals);
+                price = System.Math.Round(price, AppSettings.MoneyRoundingDecimals);
                 lookupCache.ApplyConversion(unit, ref price, ref quantity);
-                AuditLog.Write(itemName, price.ToString(StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals.ToString()));
+                AuditLog.Write(itemName, price.ToString(StringTable.ains(1114674954) + AppSettings.MoneyRoundingDecimals.ToString()));
                 // Quantity is added to the stored value, but price and unit are replaced. The
                 // line's earlier discounts are then read back so its net amount is worked out
                 // again with them.
@@ -941,7 +941,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
     {
         ComputeSummaryTotals();
         decimal quantity = System.Convert.ToDecimal(quantityEdit.EditValue);
-        AuditLog.Write(StringTable.ains(1115444525), quantity.ToString(StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals.ToString()));
+        AuditLog.Write(StringTable.ains(1115444525), quantity.ToString(StringTable.ains(1114674954) + AppSettings.MoneyRoundingDecimals.ToString()));
     }
     private void OnGridInvalidRowException(object sender, InvalidRowExceptionEventArgs e)
     {

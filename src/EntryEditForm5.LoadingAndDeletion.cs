@@ -244,7 +244,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 dr[StringTable.ains(1114769580)] = ValueConverter.ToText(src[StringTable.ains(1114769580)]);
                 // The cost column is computed from the stored amount, rate and unit at load time
                 // rather than read back.
-                dr[StringTable.ains(1114833634)] = rateCalculator.ure(ValueConverter.ToDecimal(src[StringTable.ains(1114637804)]), ValueConverter.ToDecimal(src[StringTable.ains(1114760759)]), ValueConverter.ToText(src[StringTable.ains(1114773093)]));
+                dr[StringTable.ains(1114833634)] = rateCalculator.CalculateRateAmount(ValueConverter.ToDecimal(src[StringTable.ains(1114637804)]), ValueConverter.ToDecimal(src[StringTable.ains(1114760759)]), ValueConverter.ToText(src[StringTable.ains(1114773093)]));
                 dr[StringTable.ains(1115372093)] = ValueConverter.ToDecimal(src[StringTable.ains(1115372093)]);
                 dr[StringTable.ains(1114887458)] = ValueConverter.FromDbNull(src[StringTable.ains(1114887458)]);
                 dr[StringTable.ains(1114771203)] = ValueConverter.ToText(src[StringTable.ains(1114771203)]);
@@ -425,17 +425,17 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             {
                 // Throws if the customer EditValue is null, and if the discount value cannot be
                 // converted to a decimal.
-                price = rateCalculator.urd(itemCode, customerLookUp.EditValue.ToString(), unit, quantity, categoryCombo.Text, Convert.ToDecimal(discountEdit.EditValue));
+                price = rateCalculator.GetItemPrice(itemCode, customerLookUp.EditValue.ToString(), unit, quantity, categoryCombo.Text, Convert.ToDecimal(discountEdit.EditValue));
             }
             else
             {
-                price = rateCalculator.urd(itemCode, customerLookUp.EditValue.ToString(), unit, quantity, categoryCombo.Text, Convert.ToDecimal(discountEdit.EditValue), priceList);
+                price = rateCalculator.GetItemPriceForLevel(itemCode, customerLookUp.EditValue.ToString(), unit, quantity, categoryCombo.Text, Convert.ToDecimal(discountEdit.EditValue), priceList);
             }
-            price = Math.Round(price, AppSettings.PriceRoundingDecimals);
+            price = Math.Round(price, AppSettings.MoneyRoundingDecimals);
             dr[StringTable.ains(1114663786)] = price;
             // Line amount = (price minus the discount percent of price) times quantity, rounded.
             // For example, price 50 with 10 percent and quantity 3 gives (50 - 5) * 3 = 135.
-            dr[StringTable.ains(1114637804)] = Math.Round((price - ValueConverter.ToDecimal(dr[StringTable.ains(1114760780)]) / 100m * price) * ValueConverter.ToDecimal(dr[StringTable.ains(1114698715)]), AppSettings.PriceRoundingDecimals);
+            dr[StringTable.ains(1114637804)] = Math.Round((price - ValueConverter.ToDecimal(dr[StringTable.ains(1114760780)]) / 100m * price) * ValueConverter.ToDecimal(dr[StringTable.ains(1114698715)]), AppSettings.MoneyRoundingDecimals);
             // Every repriced line is marked with this state, whatever state it had before.
             dr[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
             dr.EndEdit();
@@ -488,27 +488,27 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 // rate and unit, the description text, or the configured default.
                 if (rateMode.Equals(StringTable.ains(1114680445)))
                 {
-                    rate = rateCalculator.urd(itemCode, out unit);
-                    cost = rateCalculator.ure(amount, rate, unit);
+                    rate = rateCalculator.ResolveItemRate(itemCode, out unit);
+                    cost = rateCalculator.CalculateRateAmount(amount, rate, unit);
                 }
                 else if (rateMode.Equals(StringTable.ains(1114674242)))
                 {
                     rate = rateValue;
                     unit = rateUnit;
-                    cost = rateCalculator.ure(amount, rate, unit);
+                    cost = rateCalculator.CalculateRateAmount(amount, rate, unit);
                 }
                 else if (rateMode.Equals(StringTable.ains(1114674298)))
                 {
                     string descriptionUnit;
                     rate = rateCalculator.LookupRateFromText(descriptionEdit.Text, out descriptionUnit);
                     unit = descriptionUnit;
-                    cost = rateCalculator.ure(amount, rate, unit);
+                    cost = rateCalculator.CalculateRateAmount(amount, rate, unit);
                 }
                 else
                 {
                     rate = AppSettings.DefaultLineRate;
                     unit = AppSettings.DefaultLineRateType;
-                    cost = rateCalculator.ure(amount, rate, unit);
+                    cost = rateCalculator.CalculateRateAmount(amount, rate, unit);
                 }
                 dr[StringTable.ains(1114760759)] = rate;
                 dr[StringTable.ains(1114833634)] = cost;
@@ -561,7 +561,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         ValueConverter.SetProgress(0);
         // With immediate posting, a nonzero result from this check blocks the removal and shows no
         // message.
-        if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Immediate && rateCalculator.ure(string.Empty, code, documentName, string.Empty) != 0)
+        if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Immediate && rateCalculator.CheckStockPostingState(string.Empty, code, documentName, string.Empty) != 0)
         {
             return;
         }
@@ -712,13 +712,13 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 {
                     // The quantity is negated for this kind. For example, a stored quantity of 4
                     // is passed as -4.
-                    rateCalculator.urd(ValueConverter.ToText(dr[StringTable.ains(1114663214)]), methodCode, ValueConverter.ToText(dr[StringTable.ains(1114663403)]), decimal.MinusOne * ValueConverter.ToDecimal(dr[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(dr[StringTable.ains(1114959212)]), ValueConverter.ToText(dr[StringTable.ains(1114682231)]), false, ref writer);
+                    rateCalculator.PostStockQuantity(ValueConverter.ToText(dr[StringTable.ains(1114663214)]), methodCode, ValueConverter.ToText(dr[StringTable.ains(1114663403)]), decimal.MinusOne * ValueConverter.ToDecimal(dr[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(dr[StringTable.ains(1114959212)]), ValueConverter.ToText(dr[StringTable.ains(1114682231)]), false, ref writer);
                 }
                 else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Deferred)
                 {
                     // The net value is the stored amount minus the value the calculator derives
                     // from it, the rate column and the unit.
-                    decimal net = ValueConverter.ToDecimal(dr[StringTable.ains(1114666594)]) - rateCalculator.urd(ValueConverter.ToDecimal(dr[StringTable.ains(1114666594)]), ValueConverter.ToDecimal(dr[StringTable.ains(1114887345)]), ValueConverter.ToText(dr[StringTable.ains(1114773093)]));
+                    decimal net = ValueConverter.ToDecimal(dr[StringTable.ains(1114666594)]) - rateCalculator.GetDeductionAmount(ValueConverter.ToDecimal(dr[StringTable.ains(1114666594)]), ValueConverter.ToDecimal(dr[StringTable.ains(1114887345)]), ValueConverter.ToText(dr[StringTable.ains(1114773093)]));
                     decimal cost = ValueConverter.ToDecimal(dr[StringTable.ains(1114887407)]);
                     string source = ValueConverter.ToText(dr[StringTable.ains(1114644440)]);
                     string batch = ValueConverter.ToText(dr[StringTable.ains(1115077813)]);
@@ -735,7 +735,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                     // For this kind, immediate posting queues two calls: the first keyed on
                     // source, code and item, then the stock entry with a positive quantity.
                     rateCalculator.urd(ValueConverter.ToText(dr[StringTable.ains(1114644440)]), code, ValueConverter.ToText(dr[StringTable.ains(1114663214)]), ref writer);
-                    rateCalculator.urd(ValueConverter.ToText(dr[StringTable.ains(1114663214)]), methodCode, ValueConverter.ToText(dr[StringTable.ains(1114663403)]), ValueConverter.ToDecimal(dr[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(dr[StringTable.ains(1114959212)]), ValueConverter.ToText(dr[StringTable.ains(1114682231)]), false, ref writer);
+                    rateCalculator.PostStockQuantity(ValueConverter.ToText(dr[StringTable.ains(1114663214)]), methodCode, ValueConverter.ToText(dr[StringTable.ains(1114663403)]), ValueConverter.ToDecimal(dr[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(dr[StringTable.ains(1114959212)]), ValueConverter.ToText(dr[StringTable.ains(1114682231)]), false, ref writer);
                 }
                 else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Deferred)
                 {

@@ -357,20 +357,20 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                     baseOriginalPrice = decimal.Zero;
                     basePrice = decimal.Zero;
 
-                    rateCalculator.urd(NaNo, HcModel, out SuperUnit, out modelName, out unitName, out Remarks);
+                    rateCalculator.LookupItemInfo(NaNo, HcModel, out SuperUnit, out modelName, out unitName, out Remarks);
                     // The overload that takes the accept name is used only when the row has one.
                     if (AcceptName.Equals(string.Empty))
                     {
-                        price = rateCalculator.urd(NaNo, customerLookUp.EditValue.ToString(), HcModel, quantity, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue));
+                        price = rateCalculator.GetItemPrice(NaNo, customerLookUp.EditValue.ToString(), HcModel, quantity, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue));
                     }
                     else
                     {
-                        price = rateCalculator.urd(NaNo, customerLookUp.EditValue.ToString(), HcModel, quantity, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue), AcceptName);
+                        price = rateCalculator.GetItemPriceForLevel(NaNo, customerLookUp.EditValue.ToString(), HcModel, quantity, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue), AcceptName);
                     }
 
                     // Rounded to the configured number of decimals. For example, 12.3456 with 2
                     // decimals gives 12.35.
-                    price = System.Math.Round(price, AppSettings.PriceRoundingDecimals);//四舍五入
+                    price = System.Math.Round(price, AppSettings.MoneyRoundingDecimals);//四舍五入
 
                     dataService.ApplyRateRules(NaNo, operatorName, HcModel, ComposeOrderDate(), price, ref originalPrice, ref salePrice, ref baseOriginalPrice, ref basePrice, string.Empty);
                     profit = UiHelper.CalculateNetPrice(quantity, price, originalPrice, salePrice, baseOriginalPrice, basePrice);
@@ -407,18 +407,18 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                     price = ValueConverter.ToDecimal(r[StringTable.ains(1114663786)]);
                     AcceptName = ValueConverter.ToText(r[StringTable.ains(1114769751)]);
 
-                    rateCalculator.urd(NaNo, HcModel, out SuperUnit, out modelName, out unitName, out Remarks);
+                    rateCalculator.LookupItemInfo(NaNo, HcModel, out SuperUnit, out modelName, out unitName, out Remarks);
 
                     if (AcceptName.Equals(string.Empty))
                     {
-                        price = rateCalculator.urd(NaNo, customerLookUp.EditValue.ToString(), HcModel, quantity, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue));
+                        price = rateCalculator.GetItemPrice(NaNo, customerLookUp.EditValue.ToString(), HcModel, quantity, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue));
                     }
                     else
                     {
-                        price = rateCalculator.urd(NaNo, customerLookUp.EditValue.ToString(), HcModel, quantity, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue), AcceptName);
+                        price = rateCalculator.GetItemPriceForLevel(NaNo, customerLookUp.EditValue.ToString(), HcModel, quantity, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue), AcceptName);
                     }
 
-                    price = System.Math.Round(price, AppSettings.PriceRoundingDecimals);//四舍五入
+                    price = System.Math.Round(price, AppSettings.MoneyRoundingDecimals);//四舍五入
 
                     dataService.GetFeeDetails(customerLookUp.EditValue.ToString(), NaNo, out currencyFlag, out originalPrice, out salePrice, out baseOriginalPrice, out basePrice);
                     dataService.ApplyRateRules(NaNo, operatorName, HcModel, ComposeOrderDate(), price, ref originalPrice, ref salePrice, ref baseOriginalPrice, ref basePrice, string.Empty);
@@ -678,7 +678,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 priceLevel = dialog.GetAmount();
                 // Profit is recalculated from the stored profit, the new level and the chosen
                 // unit. The new level is written to two columns so they stay the same.
-                decimal _Profit = rateCalculator.ure(profit, priceLevel, CurSuperUnit);
+                decimal _Profit = rateCalculator.CalculateRateAmount(profit, priceLevel, CurSuperUnit);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114887174), CurSuperUnit);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114760759), priceLevel);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372079), priceLevel);
@@ -785,7 +785,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 string rowId = StringTable.ains(1114678098) + descriptionEdit.Text + StringTable.ains(1114678098) + System.DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + lineCounter.ToString();
 
                 price = rateCalculator.LookupItemPrice(itemCode);
-                price = System.Math.Round(price, AppSettings.PriceRoundingDecimals);//四舍五入
+                price = System.Math.Round(price, AppSettings.MoneyRoundingDecimals);//四舍五入
 
                 dr = dt.NewRow();
                 dr[StringTable.ains(1114679833)] = rowId;
@@ -836,10 +836,10 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 
                 // The price is looked up again at the merged quantity, so a quantity-based price
                 // level can change the unit price of the whole line.
-                price = rateCalculator.urd(itemCode, customerLookUp.EditValue.ToString(), HcModel, ValueConverter.ToDecimal(dR[StringTable.ains(1114698715)]), categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue));
-                price = System.Math.Round(price, AppSettings.PriceRoundingDecimals);//四舍五入
+                price = rateCalculator.GetItemPrice(itemCode, customerLookUp.EditValue.ToString(), HcModel, ValueConverter.ToDecimal(dR[StringTable.ains(1114698715)]), categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue));
+                price = System.Math.Round(price, AppSettings.MoneyRoundingDecimals);//四舍五入
 
-                AuditLog.Write(Unit, price.ToString(StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals.ToString()));
+                AuditLog.Write(Unit, price.ToString(StringTable.ains(1114674954) + AppSettings.MoneyRoundingDecimals.ToString()));
 
                 dR[StringTable.ains(1114663655)] = HcModel;
                 dR[StringTable.ains(1114663786)] = price;

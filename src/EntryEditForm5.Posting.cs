@@ -75,7 +75,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 				expected = ValueConverter.ToInt(row[StringTable.ains(1114698715)]);
 				itemCode = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
 				unit = ValueConverter.ToText(row[StringTable.ains(1114663655)]);
-				factor = rateCalculator.urd(itemCode, unit, decimal.One);
+				factor = rateCalculator.GetQuantityInBaseUnits(itemCode, unit, decimal.One);
 				// The quantity is scaled by the unit factor and converted to int, which rounds the
 				// factor to the nearest whole number. Example: quantity 3 with factor 12 expects
 				// 36 linked rows.
@@ -103,7 +103,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 					// Primary lines are counted against previousRows, secondary lines against
 					// allocationTable; both match on the line number column.
 					actual = CountMatchesInPrimary(ValueConverter.ToText(row[StringTable.ains(1114679833)]));
-					factor = rateCalculator.urd(itemCode, unit, decimal.One);
+					factor = rateCalculator.GetQuantityInBaseUnits(itemCode, unit, decimal.One);
 					expected *= System.Convert.ToInt32(factor);
 					if (expected != actual)
 					{
@@ -231,7 +231,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 				{
 					lineId = ValueConverter.ToText(line[StringTable.ains(1115342924)]);
 					string lineNo = ValueConverter.ToText(line[StringTable.ains(1114679833)]);
-					rateCalculator.urf(lineId + StringTable.ains(1114678098) + lineNo, ValueConverter.ToText(line[StringTable.ains(1114679816)]), ValueConverter.ToText(line[StringTable.ains(1114663675)]), ref writer);
+					rateCalculator.ReverseLineEntry(lineId + StringTable.ains(1114678098) + lineNo, ValueConverter.ToText(line[StringTable.ains(1114679816)]), ValueConverter.ToText(line[StringTable.ains(1114663675)]), ref writer);
 				}
 			}
 		}
@@ -419,9 +419,9 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 			total = ValueConverter.ToDecimal(row[StringTable.ains(1114927170)]);
 			debitAccount = ValueConverter.ToText(row[StringTable.ains(1114650956)]);
 			creditAccount = ValueConverter.ToText(row[StringTable.ains(1114920287)]);
-			// Each amount is rounded away from zero to AppSettings.PriceRoundingDecimals decimals before posting,
+			// Each amount is rounded away from zero to AppSettings.MoneyRoundingDecimals decimals before posting,
 			// so 2.345 at two places becomes 2.35 and a line is never skewed by banker's rounding.
-			total = System.Math.Round(total, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
+			total = System.Math.Round(total, AppSettings.MoneyRoundingDecimals, MidpointRounding.AwayFromZero);
 			if (total > decimal.Zero)
 			{
 				debitAmount = total;
@@ -508,7 +508,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 		foreach (DataRow row in rows.Rows)
 		{
 			amount = ValueConverter.ToDecimal(row[StringTable.ains(1114927170)]);
-			amount = System.Math.Round(amount, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
+			amount = System.Math.Round(amount, AppSettings.MoneyRoundingDecimals, MidpointRounding.AwayFromZero);
 			account = ValueConverter.ToText(row[StringTable.ains(1114927217)]);
 
 			if (kind.Equals(StringTable.ains(1114689329)) || kind.Equals(StringTable.ains(1114680627)))

@@ -54,7 +54,7 @@ public sealed partial class EntryEditForm5 : XtraForm {
         }
         // A line of this type is blocked from deletion when the rate calculator returns 2 for this
         // account, code, key and document; the user is told why and the row stays.
-        if (lineType.Equals(StringTable.ains(1114640298)) && this.rateCalculator.urg(account, code, lineKey, documentName) == 2) {
+        if (lineType.Equals(StringTable.ains(1114640298)) && this.rateCalculator.CheckSavedLineDeletable(account, code, lineKey, documentName) == 2) {
             MessageBox.Show(String.Format(StringTable.ains(1115374050), code), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             return;
         }
@@ -132,7 +132,7 @@ public sealed partial class EntryEditForm5 : XtraForm {
             // The editor receives price times quantity; for example, price 12.50 and quantity 4
             // give a total of 50.00.
             total = price * quantity;
-            rate = rateCalculator.urd(amount, total);
+            rate = rateCalculator.GetPricePerBaseUnit(amount, total);
             LineEditorForm lineEditor;
             lineEditor = new LineEditorForm(code, lineKey, null, total, this.documentName, reference, rate, this.previousRows);
             lineEditor.ShowDialog();
@@ -179,7 +179,7 @@ public sealed partial class EntryEditForm5 : XtraForm {
         }
         // The unit cost for the code and unit is multiplied by the quantity; for example, 3.20
         // times 5 gives 16.00.
-        decimal total = this.rateCalculator.urf(code, unitCode) * quantity;
+        decimal total = this.rateCalculator.GetBaseUnitFactor(code, unitCode) * quantity;
     }
 
     private void SelectedRowChanged(object sender, DevExpress.Data.SelectionChangedEventArgs e) {

@@ -72,11 +72,11 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 // non-empty value.
                 if (validator.GetCode().Equals(string.Empty))
                 {
-                    total = rateCalculator.urd(itemCode, customerLookUp.EditValue.ToString(), priceCode, quantity, categoryCombo.Text, Convert.ToDecimal(unitPriceEdit.EditValue));
+                    total = rateCalculator.GetItemPrice(itemCode, customerLookUp.EditValue.ToString(), priceCode, quantity, categoryCombo.Text, Convert.ToDecimal(unitPriceEdit.EditValue));
                 }
                 else
                 {
-                    total = rateCalculator.urd(itemCode, customerLookUp.EditValue.ToString(), priceCode, quantity, categoryCombo.Text, Convert.ToDecimal(unitPriceEdit.EditValue), validator.GetCode());
+                    total = rateCalculator.GetItemPriceForLevel(itemCode, customerLookUp.EditValue.ToString(), priceCode, quantity, categoryCombo.Text, Convert.ToDecimal(unitPriceEdit.EditValue), validator.GetCode());
                 }
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114769751), validator.GetCode());
             }
@@ -107,15 +107,15 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                     amount = unitPrice * quantity;
                     // adjusted is derived from the current total and the truncated amount, and the
                     // line editor works on previousRows.
-                    decimal adjusted = rateCalculator.urd(total, amount);
+                    decimal adjusted = rateCalculator.GetPricePerBaseUnit(total, amount);
                     LineEditorForm lineEditor = new LineEditorForm(itemCode, unitCode, null, amount, documentName, batchCode, adjusted, previousRows);
                     lineEditor.ShowDialog();
                 }
             }
         }
         // Rounding comes before Abs, so negative totals and quantities are stored as their
-        // magnitudes. For example, -12.345 becomes 12.35 when AppSettings.PriceRoundingDecimals is 2.
-        total = Math.Round(total, AppSettings.PriceRoundingDecimals);
+        // magnitudes. For example, -12.345 becomes 12.35 when AppSettings.MoneyRoundingDecimals is 2.
+        total = Math.Round(total, AppSettings.MoneyRoundingDecimals);
         quantity = Math.Abs(quantity);
         total = Math.Abs(total);
         insAmount = Math.Abs(insAmount);
@@ -178,27 +178,27 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             {
                 if (serial.Equals(string.Empty))
                 {
-                    total = rateCalculator.urd(itemCode, customerLookUp.EditValue.ToString(), priceCode, quantity, categoryCombo.Text, Convert.ToDecimal(unitPriceEdit.EditValue));
+                    total = rateCalculator.GetItemPrice(itemCode, customerLookUp.EditValue.ToString(), priceCode, quantity, categoryCombo.Text, Convert.ToDecimal(unitPriceEdit.EditValue));
                 }
                 else
                 {
-                    total = rateCalculator.urd(itemCode, customerLookUp.EditValue.ToString(), priceCode, quantity, categoryCombo.Text, Convert.ToDecimal(unitPriceEdit.EditValue), serial);
+                    total = rateCalculator.GetItemPriceForLevel(itemCode, customerLookUp.EditValue.ToString(), priceCode, quantity, categoryCombo.Text, Convert.ToDecimal(unitPriceEdit.EditValue), serial);
                 }
             }
             else if (kind.Equals(StringTable.ains(1114640298)))
             {
-                total = rateCalculator.urf(itemCode, priceCode, categoryCombo.Text, Convert.ToDecimal(unitPriceEdit.EditValue));
+                total = rateCalculator.GetUnitPriceInCurrency(itemCode, priceCode, categoryCombo.Text, Convert.ToDecimal(unitPriceEdit.EditValue));
             }
-            total = Math.Round(total, AppSettings.PriceRoundingDecimals);
+            total = Math.Round(total, AppSettings.MoneyRoundingDecimals);
             gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), total);
             decimal price = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
             decimal netCost = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
             string costFlag = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)));
             // The cost recalculation and the per-store value run after the total for every kind,
             // including kinds whose total stayed 0.
-            decimal averageCost = rateCalculator.ure(price, netCost, costFlag);
+            decimal averageCost = rateCalculator.CalculateRateAmount(price, netCost, costFlag);
             gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), averageCost);
-            decimal maxPerStore = rateCalculator.urd(itemCode, priceCode, decimal.One);
+            decimal maxPerStore = rateCalculator.GetQuantityInBaseUnits(itemCode, priceCode, decimal.One);
             gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), maxPerStore);
             return;
         }
@@ -366,7 +366,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                         // For the first kind, a quantity of 1 is checked against the looked-up
                         // item before the code is accepted. If the check fails, the cell stays
                         // invalid.
-                        if (kind.Equals(StringTable.ains(1114639730)) && !rateCalculator.urd(detailPanel.aumi(), decimal.One, detailPanel.eie(), methodEdit.Text, detailPanel.eil(), editMode, quantity))
+                        if (kind.Equals(StringTable.ains(1114639730)) && !rateCalculator.IsQuantityAvailable(detailPanel.aumi(), decimal.One, detailPanel.eie(), methodEdit.Text, detailPanel.eil(), editMode, quantity))
                         {
                             SendKeys.Send(StringTable.ains(1114641750));
                             e.Valid = false;
@@ -416,7 +416,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                     detailPanel.eil(supplierCode);
                     currentRecord.eif(rateText);
                     currentRecord.eig(categoryCode);
-                    if (kind.Equals(StringTable.ains(1114639730)) && !rateCalculator.urd(detailPanel.aumi(), decimal.One, detailPanel.eie(), methodEdit.Text, detailPanel.eil(), editMode, quantity))
+                    if (kind.Equals(StringTable.ains(1114639730)) && !rateCalculator.IsQuantityAvailable(detailPanel.aumi(), decimal.One, detailPanel.eie(), methodEdit.Text, detailPanel.eil(), editMode, quantity))
                     {
                         SendKeys.Send(StringTable.ains(1114641750));
                         e.Valid = false;
@@ -461,7 +461,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 detailPanel.eil(supplierCode);
                 currentRecord.eif(rateText);
                 currentRecord.eig(categoryCode);
-                if (kind.Equals(StringTable.ains(1114639730)) && !rateCalculator.urd(detailPanel.aumi(), decimal.One, detailPanel.eie(), methodEdit.Text, detailPanel.eil(), editMode, quantity))
+                if (kind.Equals(StringTable.ains(1114639730)) && !rateCalculator.IsQuantityAvailable(detailPanel.aumi(), decimal.One, detailPanel.eie(), methodEdit.Text, detailPanel.eil(), editMode, quantity))
                 {
                     SendKeys.Send(StringTable.ains(1114641750));
                     e.Valid = false;
@@ -481,7 +481,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         {
             // The new quantity is checked only for the first kind, and only when a value was
             // entered.
-            if (e.Value != null && kind.Equals(StringTable.ains(1114639730)) && !rateCalculator.urd(detailPanel.aumi(), Convert.ToDecimal(e.Value), detailPanel.eie(), methodEdit.Text, detailPanel.eil(), editMode, quantity))
+            if (e.Value != null && kind.Equals(StringTable.ains(1114639730)) && !rateCalculator.IsQuantityAvailable(detailPanel.aumi(), Convert.ToDecimal(e.Value), detailPanel.eie(), methodEdit.Text, detailPanel.eil(), editMode, quantity))
             {
                 SendKeys.Send(StringTable.ains(1114641750));
                 e.Valid = false;
@@ -566,9 +566,9 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
     {
         feeEdit.EditValue = Math.Abs(Convert.ToDecimal(feeEdit.EditValue));
         // Converts the percentage into an amount based on totalAmountEdit. For example, 10 percent of 250
-        // gives 25, rounded to AppSettings.PriceRoundingDecimals places.
+        // gives 25, rounded to AppSettings.MoneyRoundingDecimals places.
         decimal value = Convert.ToDecimal(feeEdit.EditValue) / 100 * Convert.ToDecimal(totalAmountEdit.EditValue);
-        amountEdit.EditValue = Math.Round(value, AppSettings.PriceRoundingDecimals);
+        amountEdit.EditValue = Math.Round(value, AppSettings.MoneyRoundingDecimals);
         ComputeSummaryTotals();
     }
 

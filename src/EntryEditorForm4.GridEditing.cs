@@ -64,9 +64,9 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
 
         // Quantity and price are converted to the item's base unit through amountCalculator before
         // being handed to the editor.
-        baseQuantity = this.amountCalculator.urd(itemCode, unit, quantity);
-        decimal conversion = this.amountCalculator.urf(itemCode, unit);
-        decimal basePrice = this.amountCalculator.urd(price, conversion);
+        baseQuantity = this.amountCalculator.GetQuantityInBaseUnits(itemCode, unit, quantity);
+        decimal conversion = this.amountCalculator.GetBaseUnitFactor(itemCode, unit);
+        decimal basePrice = this.amountCalculator.GetPricePerBaseUnit(price, conversion);
         LineEditorForm editor = new LineEditorForm(itemCode, lineKey, null, baseQuantity, this.currentMode, rowState, basePrice, this.itemTable);
         editor.ShowDialog();
         // When the editor reports a change, the form goes back to edit mode so the change can be
@@ -142,7 +142,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
         string itemCode;
         int rowId;
         // Line amount in the quantity, price and discount branches is quantity * (price -
-        // discount% of price), rounded to AppSettings.PriceRoundingDecimals places. For example 3 * (10.00 - 10% of
+        // discount% of price), rounded to AppSettings.MoneyRoundingDecimals places. For example 3 * (10.00 - 10% of
         // 10.00) = 27.00.
         string itemName = string.Empty;
         unit = string.Empty;
@@ -207,10 +207,10 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
             catch (Exception)
             {
             }
-            price = this.amountCalculator.urf(itemCode, unit, this.categoryCombo.Text, Convert.ToDecimal(this.factorBox.EditValue));
-            price = Math.Round(price, AppSettings.PriceRoundingDecimals);
-            total = this.amountCalculator.ure(price, taxRate, (string)null);
-            total = Math.Round(total, AppSettings.PriceRoundingDecimals);
+            price = this.amountCalculator.GetUnitPriceInCurrency(itemCode, unit, this.categoryCombo.Text, Convert.ToDecimal(this.factorBox.EditValue));
+            price = Math.Round(price, AppSettings.MoneyRoundingDecimals);
+            total = this.amountCalculator.CalculateRateAmount(price, taxRate, (string)null);
+            total = Math.Round(total, AppSettings.MoneyRoundingDecimals);
             conversion = this.amountCalculator.urd(itemCode, unit, 1);
             lineKey = string.Empty;
             // These flags hold back the price and discount prompts while the row is being
@@ -275,7 +275,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114676363), lotCode);
                 this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115415788), string.Empty);
                 // An existing row has its total recalculated here from the new quantity and price.
-                this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), this.amountCalculator.ure(Math.Round(Math.Abs(quantity) * price, AppSettings.PriceRoundingDecimals), taxRate, (string)null));
+                this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), this.amountCalculator.CalculateRateAmount(Math.Round(Math.Abs(quantity) * price, AppSettings.MoneyRoundingDecimals), taxRate, (string)null));
             }
             this.comboBinder.FillRepositoryByQuery(this.categoryRepository, itemCode);
         }
@@ -301,17 +301,17 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 price = Convert.ToDecimal(this.detailGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786)));
                 quantity = Math.Abs(Convert.ToDecimal(newValue));
                 discount = Convert.ToDecimal(this.detailGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760780)));
-                price = Math.Round(price, AppSettings.PriceRoundingDecimals);
+                price = Math.Round(price, AppSettings.MoneyRoundingDecimals);
                 // Only the new quantity is made absolute here; the stored price is read as is, so
                 // a negative price already in the row still yields a negative amount.
-                amount = Math.Round((quantity * ((price - (((discount / 100) * price))))), AppSettings.PriceRoundingDecimals);
+                amount = Math.Round((quantity * ((price - (((discount / 100) * price))))), AppSettings.MoneyRoundingDecimals);
                 this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), amount);
                 if (!rowState.Equals(StringTable.ains(1114642196)))
                 {
                     this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
                 }
                 taxRate = Convert.ToDecimal(this.detailGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
-                total = this.amountCalculator.ure(amount, taxRate, (string)null);
+                total = this.amountCalculator.CalculateRateAmount(amount, taxRate, (string)null);
                 this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), total);
             }
             catch (Exception)
@@ -327,8 +327,8 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 price = Math.Abs(Convert.ToDecimal(newValue));
                 quantity = Math.Abs(Convert.ToDecimal(this.detailGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715))));
                 discount = Convert.ToDecimal(this.detailGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760780)));
-                price = Math.Round(price, AppSettings.PriceRoundingDecimals);
-                amount = Math.Round((quantity * (price - (((discount / 100) * price)))), AppSettings.PriceRoundingDecimals);
+                price = Math.Round(price, AppSettings.MoneyRoundingDecimals);
+                amount = Math.Round((quantity * (price - (((discount / 100) * price)))), AppSettings.MoneyRoundingDecimals);
                 this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), amount);
                 if (!rowState.Equals(StringTable.ains(1114642196)))
                 {
@@ -351,7 +351,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 }
                 this.hasChanges = false;
                 taxRate = Convert.ToDecimal(this.detailGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
-                total = this.amountCalculator.ure(amount, taxRate, (string)null);
+                total = this.amountCalculator.CalculateRateAmount(amount, taxRate, (string)null);
                 this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), total);
             }
             catch (Exception)
@@ -367,8 +367,8 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 // The discount is taken as a percentage of price, so a discount above 100 makes
                 // the line amount negative; only its sign is stripped here.
                 discount = Math.Abs(Convert.ToDecimal(newValue));
-                price = Math.Round(price, AppSettings.PriceRoundingDecimals);
-                amount = Math.Round(quantity * (price - (((discount / 100) * price))), AppSettings.PriceRoundingDecimals);
+                price = Math.Round(price, AppSettings.MoneyRoundingDecimals);
+                amount = Math.Round(quantity * (price - (((discount / 100) * price))), AppSettings.MoneyRoundingDecimals);
                 this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), amount);
                 if (!rowState.Equals(StringTable.ains(1114642196)))
                 {
@@ -390,7 +390,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 }
                 this.isLoading = false;
                 taxRate = Convert.ToDecimal(this.detailGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
-                total = this.amountCalculator.ure(amount, taxRate, (string)null);
+                total = this.amountCalculator.CalculateRateAmount(amount, taxRate, (string)null);
                 this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), total);
             }
             catch (Exception)
@@ -403,9 +403,9 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
             {
                 // Only the tax rate changes, so the total is built from the stored amount rather
                 // than recomputed from price and quantity.
-                amount = Math.Round(Convert.ToDecimal(this.detailGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.PriceRoundingDecimals);
+                amount = Math.Round(Convert.ToDecimal(this.detailGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.MoneyRoundingDecimals);
                 taxRate = Math.Abs(Convert.ToDecimal(newValue));
-                total = this.amountCalculator.ure(amount, taxRate, (string)null);
+                total = this.amountCalculator.CalculateRateAmount(amount, taxRate, (string)null);
                 this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), total);
                 if (!rowState.Equals(StringTable.ains(1114642196)))
                 {
@@ -463,15 +463,15 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
             this.hasChanges = true;
             this.isLoading = true;
             unit = e.Value.ToString();
-            price = this.amountCalculator.urf(itemCode, unit, this.categoryCombo.Text, Convert.ToDecimal(this.factorBox.EditValue));
-            price = Math.Round(price, AppSettings.PriceRoundingDecimals);
+            price = this.amountCalculator.GetUnitPriceInCurrency(itemCode, unit, this.categoryCombo.Text, Convert.ToDecimal(this.factorBox.EditValue));
+            price = Math.Round(price, AppSettings.MoneyRoundingDecimals);
             this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
             this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372032), StringTable.ains(1114674954));
             // The total is built from the stored amount, which is not recomputed from the new
             // price at this point.
             decimal amount = System.Convert.ToDecimal(this.detailGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
             decimal taxRate = System.Convert.ToDecimal(this.detailGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
-            decimal total = this.amountCalculator.ure(amount, taxRate, (string)null);
+            decimal total = this.amountCalculator.CalculateRateAmount(amount, taxRate, (string)null);
             this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), total);
             decimal conversion = this.amountCalculator.urd(itemCode, unit, 1);
             this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), conversion);
@@ -526,7 +526,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 baseQuantity = conversion * quantity;
                 // urd is given the base quantity here, while OpenSelectedRecord passes a unit
                 // conversion factor in the same position.
-                decimal basePrice = this.amountCalculator.urd(price, baseQuantity);
+                decimal basePrice = this.amountCalculator.GetPricePerBaseUnit(price, baseQuantity);
                 LineEditorForm editor = new LineEditorForm(itemCode, lineKey, null, baseQuantity, this.currentMode, rowState, basePrice, this.itemTable);
                 editor.ShowDialog();
             }
@@ -628,7 +628,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 if (this.distributionModeBox.Text.Equals(StringTable.ains(1115022791)))
                 {
                     string message = string.Empty;
-                    taxRate = this.amountCalculator.urd(itemCode, out message);
+                    taxRate = this.amountCalculator.ResolveItemRate(itemCode, out message);
                     this.draftState.eif(taxRate);
                 }
                 else if (this.distributionModeBox.Text.Equals(StringTable.ains(1114841010)))

@@ -176,9 +176,9 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
         foreach (DataRow drow in lines.Rows)
         {
             temp_decimal = ValueConverter.ToDecimal(drow[StringTable.ains(1114927170)]);
-            // Rounds away from zero to PriceRoundingDecimals places, unlike the default half-to-even rounding
+            // Rounds away from zero to MoneyRoundingDecimals places, unlike the default half-to-even rounding
             // elsewhere in this form. With 2 places, 2.345 becomes 2.35 here, not 2.34.
-            temp_decimal = System.Math.Round(temp_decimal, AppSettings.PriceRoundingDecimals, System.MidpointRounding.AwayFromZero);
+            temp_decimal = System.Math.Round(temp_decimal, AppSettings.MoneyRoundingDecimals, System.MidpointRounding.AwayFromZero);
             shift = ValueConverter.ToText(drow[StringTable.ains(1114927217)]);
 
             if (AppSettings.aooo == AppSettings.DisplayMode.krt_jual && qwe.Equals(StringTable.ains(1114684731)))
@@ -363,7 +363,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 row[StringTable.ains(1114663320)] = ValueConverter.ToText(lineTable.Rows[index][StringTable.ains(1114663320)]);
                 row[StringTable.ains(1114676363)] = ValueConverter.ToText(lineTable.Rows[index][StringTable.ains(1114676363)]);
                 row[StringTable.ains(1115372032)] = StringTable.ains(1114674954);
-                row[StringTable.ains(1114833634)] = this.amountCalculator.ure(ValueConverter.ToDecimal(lineTable.Rows[index][StringTable.ains(1114637804)]), ValueConverter.ToDecimal(lineTable.Rows[index][StringTable.ains(1114760759)]), (string)null);
+                row[StringTable.ains(1114833634)] = this.amountCalculator.CalculateRateAmount(ValueConverter.ToDecimal(lineTable.Rows[index][StringTable.ains(1114637804)]), ValueConverter.ToDecimal(lineTable.Rows[index][StringTable.ains(1114760759)]), (string)null);
                 row[StringTable.ains(1115372093)] = ValueConverter.ToDecimal(lineTable.Rows[index][StringTable.ains(1115372093)]);
                 row[StringTable.ains(1114887458)] = ValueConverter.FromDbNull(lineTable.Rows[index][StringTable.ains(1114887458)]);
                 row[StringTable.ains(1114771203)] = ValueConverter.ToText(lineTable.Rows[index][StringTable.ains(1114771203)]);
@@ -464,7 +464,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 // Net line value is price minus discount percent of price, times quantity.
                 // Math.Round without a mode rounds halves to even. For example, price 10000,
                 // discount 10 and quantity 3 give (10000 - 1000) * 3 = 27000.
-                row[StringTable.ains(1114637804)] = System.Math.Round((price - discount / new decimal(100) * price) * quantity, AppSettings.PriceRoundingDecimals);
+                row[StringTable.ains(1114637804)] = System.Math.Round((price - discount / new decimal(100) * price) * quantity, AppSettings.MoneyRoundingDecimals);
                 row[StringTable.ains(1114760759)] = ValueConverter.ToDecimal(detailTable.Rows[index][StringTable.ains(1114760759)]);
                 // The source row's own key is kept beside the newly built line key.
                 row[StringTable.ains(1115372050)] = ValueConverter.ToText(detailTable.Rows[index][StringTable.ains(1114679833)]);
@@ -472,7 +472,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 row[StringTable.ains(1115415788)] = ValueConverter.ToText(detailTable.Rows[index][StringTable.ains(1115415788)]);
                 row[StringTable.ains(1114663320)] = ValueConverter.ToText(detailTable.Rows[index][StringTable.ains(1114663320)]);
                 row[StringTable.ains(1114676363)] = ValueConverter.ToText(detailTable.Rows[index][StringTable.ains(1114676363)]);
-                row[StringTable.ains(1114833634)] = this.amountCalculator.ure(ValueConverter.ToDecimal(detailTable.Rows[index][StringTable.ains(1114637804)]), ValueConverter.ToDecimal(detailTable.Rows[index][StringTable.ains(1114760759)]), (string)null);
+                row[StringTable.ains(1114833634)] = this.amountCalculator.CalculateRateAmount(ValueConverter.ToDecimal(detailTable.Rows[index][StringTable.ains(1114637804)]), ValueConverter.ToDecimal(detailTable.Rows[index][StringTable.ains(1114760759)]), (string)null);
                 row[StringTable.ains(1115372093)] = ValueConverter.ToDecimal(detailTable.Rows[index][StringTable.ains(1115372093)]);
                 row[StringTable.ains(1114887458)] = ValueConverter.FromDbNull(detailTable.Rows[index][StringTable.ains(1114887458)]);
                 row[StringTable.ains(1114771203)] = ValueConverter.ToText(detailTable.Rows[index][StringTable.ains(1114771203)]);
@@ -522,12 +522,12 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
 
             // The price depends on item, unit, category text and factor. Convert.ToDecimal of a
             // null factor gives 0.
-            price = this.amountCalculator.urf(kd_brg, kd_satuan, this.categoryCombo.Text, System.Convert.ToDecimal(this.factorBox.EditValue));
-            price = System.Math.Round(price, AppSettings.PriceRoundingDecimals);
+            price = this.amountCalculator.GetUnitPriceInCurrency(kd_brg, kd_satuan, this.categoryCombo.Text, System.Convert.ToDecimal(this.factorBox.EditValue));
+            price = System.Math.Round(price, AppSettings.MoneyRoundingDecimals);
 
             row[StringTable.ains(1114663786)] = price;
 
-            row[StringTable.ains(1114637804)] = System.Math.Round((price - ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]) / new decimal(100) * price) * ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), AppSettings.PriceRoundingDecimals);
+            row[StringTable.ains(1114637804)] = System.Math.Round((price - ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]) / new decimal(100) * price) * ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), AppSettings.MoneyRoundingDecimals);
             // Every repriced row is marked with this status, whatever it had before.
             row[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
         }
@@ -557,10 +557,10 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
 
             if (this.distributionModeBox.Text.Equals(StringTable.ains(1115022791)))
             {
-                price = this.amountCalculator.urd(kd_brg, out priceNote);
+                price = this.amountCalculator.ResolveItemRate(kd_brg, out priceNote);
 
                 subtotal = ValueConverter.ToDecimal(row[StringTable.ains(1114637804)]);
-                result = this.amountCalculator.ure(subtotal, price, (string)null);
+                result = this.amountCalculator.CalculateRateAmount(subtotal, price, (string)null);
 
                 row[StringTable.ains(1114760759)] = price;
                 row[StringTable.ains(1114833634)] = result;
@@ -631,7 +631,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
         // A non-zero result from the posting-mode check aborts the save silently.
         if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.PERUSAHAAN)
         {
-            if (this.amountCalculator.ure(string.Empty, documentNo, this.currentMode, string.Empty) != 0)
+            if (this.amountCalculator.CheckStockPostingState(string.Empty, documentNo, this.currentMode, string.Empty) != 0)
             {
                 return;
             }
@@ -792,7 +792,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
         {
             if (this.currentMode.Equals(DocumentTypes.EntryEditor4First) || this.currentMode.Equals(DocumentTypes.EntryEditor4FirstAlt))
             {
-                this.amountCalculator.urd(ValueConverter.ToText(row[StringTable.ains(1115374021)]),
+                this.amountCalculator.ChangeStockQuantity(ValueConverter.ToText(row[StringTable.ains(1115374021)]),
                                         ValueConverter.ToText(row[StringTable.ains(1115097335)]),
                                         ValueConverter.ToText(row[StringTable.ains(1114663214)]),
                                         ValueConverter.ToDecimal(row[StringTable.ains(1115374067)]),
@@ -813,7 +813,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
 
             if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.PERUSAHAAN)
             {
-                this.amountCalculator.urd(ValueConverter.ToText(row[StringTable.ains(1114663214)]),
+                this.amountCalculator.PostStockQuantity(ValueConverter.ToText(row[StringTable.ains(1114663214)]),
                                         this.paymentMode,
                                         ValueConverter.ToText(row[StringTable.ains(1114663403)]),
                                         decimal.MinusOne * ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]),
@@ -829,7 +829,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 // 100.
                 decimal netAmount =
                     ValueConverter.ToDecimal(row[StringTable.ains(1114666594)])
-                    - this.amountCalculator.urd(
+                    - this.amountCalculator.GetDeductionAmount(
                     ValueConverter.ToDecimal(row[StringTable.ains(1114666594)]),
                     ValueConverter.ToDecimal(row[StringTable.ains(1114887345)]),
                     (string)null);
@@ -925,12 +925,12 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
         }
 
         // A non-zero result from the posting-mode check cancels the delete silently.
-        if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.PERUSAHAAN && this.amountCalculator.ure(strRowNomorIndeks, documentNo, this.currentMode, string.Empty) != 0)
+        if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.PERUSAHAAN && this.amountCalculator.CheckStockPostingState(strRowNomorIndeks, documentNo, this.currentMode, string.Empty) != 0)
         {
             return;
         }
 
-        if (this.documentNumber.Trim().ToUpper() != StringTable.ains(1114698587) && this.amountCalculator.urg(documentNo, strRowNomorFisik, strRowNomorIndeks, this.currentMode) == 2)
+        if (this.documentNumber.Trim().ToUpper() != StringTable.ains(1114698587) && this.amountCalculator.CheckSavedLineDeletable(documentNo, strRowNomorFisik, strRowNomorIndeks, this.currentMode) == 2)
         {
             System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115374050), strRowNomorFisik), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             return;

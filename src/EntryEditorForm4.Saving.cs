@@ -262,13 +262,13 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 string postingKey = lineKey;
                 // Lines with a quantity of zero or less keep a price and total of zero and add
                 // nothing to totalAmount. For example, an amount of 120, a conversion of 12 and a
-                // quantity of 5 give a price of 10 and a total of 50, each rounded to PriceRoundingDecimals places.
+                // quantity of 5 give a price of 10 and a total of 50, each rounded to MoneyRoundingDecimals places.
                 if (quantity > decimal.Zero)
                 {
                     unitPrice = lineAmount / conversion;
-                    unitPrice = Math.Round(unitPrice, AppSettings.PriceRoundingDecimals);
+                    unitPrice = Math.Round(unitPrice, AppSettings.MoneyRoundingDecimals);
                     lineTotal = unitPrice * quantity;
-                    lineTotal = Math.Round(lineTotal, AppSettings.PriceRoundingDecimals);
+                    lineTotal = Math.Round(lineTotal, AppSettings.MoneyRoundingDecimals);
                 }
 
                 query.Begin(RecordWriter3.BatchAction.Insert, detailStatement);
@@ -301,7 +301,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
                 {
                     amountCalculator.urd(postingKey, entryNumber, entryDate, currentMode, categoryComboEdit.Text, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), unitPrice, firstExtra, secondExtra, lineFactor, ref query);
-                    amountCalculator.urd(itemCode, categoryComboEdit.Text, unitCode, quantity, lineFactor, lineMode, false, ref query);
+                    amountCalculator.PostStockQuantity(itemCode, categoryComboEdit.Text, unitCode, quantity, lineFactor, lineMode, false, ref query);
                 }
                 else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Extended)
                 {
@@ -555,7 +555,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                         string removedMode = ValueConverter.ToText(savedRow[StringTable.ains(1114682231)]);
                         if (currentMode.Equals(DocumentTypes.EntryEditor4First) || currentMode.Equals(DocumentTypes.EntryEditor4FirstAlt))
                         {
-                            amountCalculator.urd(ValueConverter.ToText(removedRow[StringTable.ains(1115372050)]), descriptionEdit.Text, ValueConverter.ToText(savedRow[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(removedRow[StringTable.ains(1115372148)]), removedQuantity, decimal.Zero, ref editQuery);
+                            amountCalculator.ChangeStockQuantity(ValueConverter.ToText(removedRow[StringTable.ains(1115372050)]), descriptionEdit.Text, ValueConverter.ToText(savedRow[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(removedRow[StringTable.ains(1115372148)]), removedQuantity, decimal.Zero, ref editQuery);
                         }
                         else if (currentMode.Equals(DocumentTypes.EntryEditor4Second) || currentMode.Equals(DocumentTypes.EntryEditor4SecondAlt))
                         {
@@ -568,14 +568,14 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                             // The saved quantity is multiplied by -1, so this call takes back the
                             // stock the removed line had added. For example, a saved quantity of 4
                             // is posted as -4.
-                            amountCalculator.urd(ValueConverter.ToText(savedRow[StringTable.ains(1114663675)]), paymentMode, ValueConverter.ToText(savedRow[StringTable.ains(1114663655)]), decimal.MinusOne * ValueConverter.ToDecimal(savedRow[StringTable.ains(1114698715)]), ValueConverter.ToDecimal(savedRow[StringTable.ains(1114959212)]), removedMode, false, ref editQuery);
+                            amountCalculator.PostStockQuantity(ValueConverter.ToText(savedRow[StringTable.ains(1114663675)]), paymentMode, ValueConverter.ToText(savedRow[StringTable.ains(1114663655)]), decimal.MinusOne * ValueConverter.ToDecimal(savedRow[StringTable.ains(1114698715)]), ValueConverter.ToDecimal(savedRow[StringTable.ains(1114959212)]), removedMode, false, ref editQuery);
                             amountCalculator.QueuePostingByKind(savedKey, entryNumber, currentMode, PriceCalculator3.PostingKind.Reverse, ref editQuery);
                         }
                         else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Extended)
                         {
                             // The net price is the stored price minus the amount calculated from
                             // it and the second stored value.
-                            decimal netPrice = ValueConverter.ToDecimal(savedRow[StringTable.ains(1114666594)]) - amountCalculator.urd(ValueConverter.ToDecimal(savedRow[StringTable.ains(1114666594)]), ValueConverter.ToDecimal(savedRow[StringTable.ains(1114887345)]), (string)null);
+                            decimal netPrice = ValueConverter.ToDecimal(savedRow[StringTable.ains(1114666594)]) - amountCalculator.GetDeductionAmount(ValueConverter.ToDecimal(savedRow[StringTable.ains(1114666594)]), ValueConverter.ToDecimal(savedRow[StringTable.ains(1114887345)]), (string)null);
                             decimal discount = ValueConverter.ToDecimal(savedRow[StringTable.ains(1114887407)]);
                             string warehouse = ValueConverter.ToText(savedRow[StringTable.ains(1114663403)]);
                             string reference = ValueConverter.ToText(savedRow[StringTable.ains(1114663214)]);
@@ -631,7 +631,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                         {
                             unitPrice = lineAmount / conversion;
                             lineTotal = unitPrice * newQuantity;
-                            lineTotal = Math.Round(lineTotal, AppSettings.PriceRoundingDecimals);
+                            lineTotal = Math.Round(lineTotal, AppSettings.MoneyRoundingDecimals);
                         }
 
                         editQuery.Begin(RecordWriter3.BatchAction.Update, detailStatement);
@@ -659,9 +659,9 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                         {
                             // Recomputes the total from the unrounded price. For example, an
                             // amount of 100, a conversion of 3 and a quantity of 3 give 100.00
-                            // after rounding to PriceRoundingDecimals places.
+                            // after rounding to MoneyRoundingDecimals places.
                             lineTotal = lineAmount / conversion * newQuantity;
-                            lineTotal = Math.Round(lineTotal, AppSettings.PriceRoundingDecimals);
+                            lineTotal = Math.Round(lineTotal, AppSettings.MoneyRoundingDecimals);
                         }
 
                         totalAmount += lineTotal;
@@ -675,9 +675,9 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                         }
                         else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Extended)
                         {
-                            decimal oldNetPrice = ValueConverter.ToDecimal(previousRow[StringTable.ains(1114663786)]) - amountCalculator.urd(ValueConverter.ToDecimal(previousRow[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(previousRow[StringTable.ains(1114760759)]), (string)null);
+                            decimal oldNetPrice = ValueConverter.ToDecimal(previousRow[StringTable.ains(1114663786)]) - amountCalculator.GetDeductionAmount(ValueConverter.ToDecimal(previousRow[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(previousRow[StringTable.ains(1114760759)]), (string)null);
                             decimal oldDiscount = ValueConverter.ToDecimal(previousRow[StringTable.ains(1114887407)]);
-                            decimal newNetPrice = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]) - amountCalculator.urd(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]), (string)null);
+                            decimal newNetPrice = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]) - amountCalculator.GetDeductionAmount(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]), (string)null);
                             decimal newDiscount = ValueConverter.ToDecimal(row[StringTable.ains(1114887407)]);
                             amountCalculator.urd(lineKey, entryNumber, newItemCode, paymentMode, oldQuantity, oldUnit, oldNetPrice, oldDiscount, categoryComboEdit.Text, newQuantity, newUnit, newNetPrice, newDiscount, ref editQuery);
                         }
@@ -694,7 +694,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                         string rowKey = ValueConverter.ToText(row[StringTable.ains(1114679833)]);
                         // The factor for an added row is looked up from its item and unit instead
                         // of being read from the grid.
-                        decimal itemFactor = amountCalculator.urd(itemCode, unitCode, decimal.One, ref editQuery);
+                        decimal itemFactor = amountCalculator.LookupUnitFactor(itemCode, unitCode, decimal.One, ref editQuery);
                         decimal conversion = ValueConverter.ToDecimal(row[StringTable.ains(1115524478)]);
                         decimal lineAmount = default(decimal);
                         decimal lineTotal = default(decimal);
@@ -707,7 +707,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                         {
                             unitPrice = lineAmount / conversion;
                             lineTotal = unitPrice * quantity;
-                            lineTotal = Math.Round(lineTotal, AppSettings.PriceRoundingDecimals);
+                            lineTotal = Math.Round(lineTotal, AppSettings.MoneyRoundingDecimals);
                         }
 
                         totalAmount += lineTotal;
@@ -752,7 +752,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                         {
                             unitPrice = lineAmount / conversion;
                             lineTotal = unitPrice * newQuantity;
-                            lineTotal = Math.Round(lineTotal, AppSettings.PriceRoundingDecimals);
+                            lineTotal = Math.Round(lineTotal, AppSettings.MoneyRoundingDecimals);
                         }
 
                         totalAmount += lineTotal;
@@ -769,9 +769,9 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                         }
                         else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Extended)
                         {
-                            decimal oldNetPrice = ValueConverter.ToDecimal(previousRow[StringTable.ains(1114663786)]) - amountCalculator.urd(ValueConverter.ToDecimal(previousRow[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(previousRow[StringTable.ains(1114760759)]), (string)null);
+                            decimal oldNetPrice = ValueConverter.ToDecimal(previousRow[StringTable.ains(1114663786)]) - amountCalculator.GetDeductionAmount(ValueConverter.ToDecimal(previousRow[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(previousRow[StringTable.ains(1114760759)]), (string)null);
                             decimal oldDiscount = ValueConverter.ToDecimal(previousRow[StringTable.ains(1114887407)]);
-                            decimal newNetPrice = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]) - amountCalculator.urd(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]), (string)null);
+                            decimal newNetPrice = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]) - amountCalculator.GetDeductionAmount(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]), (string)null);
                             decimal newDiscount = ValueConverter.ToDecimal(row[StringTable.ains(1114887407)]);
                             amountCalculator.urd(lineKey, entryNumber, newItemCode, paymentMode, oldQuantity, oldUnit, oldNetPrice, oldDiscount, categoryComboEdit.Text, newQuantity, newUnit, newNetPrice, newDiscount, ref editQuery);
                         }

@@ -682,7 +682,7 @@ public sealed partial class ExcelImportForm : XtraForm
         // Both values are rounded to their configured decimals before the checks. An amount that
         // rounds to zero, such as 0.004 at 2 decimals, posts nothing.
         amount = Math.Round(amount, AppSettings.AmountRoundingDecimals);
-        unitPrice = Math.Round(unitPrice, AppSettings.PriceRoundingDecimals);
+        unitPrice = Math.Round(unitPrice, AppSettings.MoneyRoundingDecimals);
         // A posting needs a non-empty account and person, a positive rounded amount, and existing
         // records for the account in amountValidator.HasRecords.
         if (!accountNo.Equals(string.Empty) && !person.Equals(string.Empty) && amount != 0 && this.amountValidator.HasRecords(accountNo) && amount > 0m)
@@ -727,7 +727,7 @@ public sealed partial class ExcelImportForm : XtraForm
                 }
                 if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Summary)
                 {
-                    this.priceCalculator.urd(referenceId, tableName, entryDate, this.periodCode, person, accountNo, amount, description, someThing, extraOne, extraTwo);
+                    this.priceCalculator.PostSummaryEntry(referenceId, tableName, entryDate, this.periodCode, person, accountNo, amount, description, someThing, extraOne, extraTwo);
                 }
             }
             catch (DatabaseException ex)

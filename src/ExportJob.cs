@@ -418,7 +418,7 @@ internal sealed class ExportJob
             // for this row.
             ConfigChecker.auow(changes, StringTable.ains(1114679962), ValueConverter.ToText(row[StringTable.ains(1114679962)]));
 
-            priceCalculator.ure(recipeCode);
+            priceCalculator.GetItemKind(recipeCode);
 
             // ReadTotal runs only when the flag is exactly "Y". Any other value, including an
             // empty one, is skipped the same way as "N", and the returned total is ignored.

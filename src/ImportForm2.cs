@@ -519,10 +519,10 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
         ln_Diff = as_Amount - ln_Current;
 
         memoText = as_GrName;
-        ls_Unit = priceCalculator.uri(as_CoaCode);
-        ln_Rate = priceCalculator.urf(as_CoaCode, ls_Unit, AppSettings.LocalCurrency, decimal.One);
-        ls_Kind = priceCalculator.ure(as_CoaCode);
-        ls_Status = priceCalculator.urf(as_CoaCode);
+        ls_Unit = priceCalculator.GetItemUnit(as_CoaCode);
+        ln_Rate = priceCalculator.GetUnitPriceInCurrency(as_CoaCode, ls_Unit, AppSettings.LocalCurrency, decimal.One);
+        ls_Kind = priceCalculator.GetItemKind(as_CoaCode);
+        ls_Status = priceCalculator.GetItemStatus(as_CoaCode);
         ls_SliNo = CreateSlipNumber();
         as_Dt = DateTime.Now;
 
@@ -590,7 +590,7 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
                     if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
                     {
                         priceCalculator.urd(ls_Key, ls_SliNo, as_Dt, slipType, as_GrName, as_CoaCode, ln_Round, ls_Unit, ln_Rate, decimal.Zero, decimal.Zero, decimal.One, ref trData);
-                        priceCalculator.urd(as_CoaCode, as_GrName, ls_Unit, ln_Round, decimal.One, ls_Kind, false, ref trData);
+                        priceCalculator.PostStockQuantity(as_CoaCode, as_GrName, ls_Unit, ln_Round, decimal.One, ls_Kind, false, ref trData);
                     }
                     else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Simple)
                     {
@@ -603,12 +603,12 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
                 {
                     if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
                     {
-                        priceCalculator.urd(as_CoaCode, as_GrName, ls_Unit, ln_Round, decimal.One, ls_Kind, true, ref trData);
+                        priceCalculator.PostStockQuantity(as_CoaCode, as_GrName, ls_Unit, ln_Round, decimal.One, ls_Kind, true, ref trData);
                         priceCalculator.PostStockOut(ls_Key, ls_SliNo, as_Dt, slipType, ls_Kind, as_GrName, as_CoaCode, Math.Abs(ln_Round), ls_Unit, decimal.One, ref trData);
                     }
                     else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Simple)
                     {
-                        priceCalculator.urd(ls_Key, ls_SliNo, as_GrName, ls_Kind, as_CoaCode, Math.Abs(ln_Round), ls_Unit, ref trData);
+                        priceCalculator.PostStockIssue(ls_Key, ls_SliNo, as_GrName, ls_Kind, as_CoaCode, Math.Abs(ln_Round), ls_Unit, ref trData);
                     }
 
                     PostDetailLines(ref trData, ls_Key, ls_Memo, StringTable.ains(1114680627), StringTable.ains(1114675130), StringTable.ains(1114666542), as_Dt);
@@ -763,7 +763,7 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
                 ls_AcCode = ValueConverter.ToText(dataInformation[StringTable.ains(1114927217)]);
                 if (as_Type.Equals(StringTable.ains(1114689329)) || as_Type.Equals(StringTable.ains(1114680627)))
                 {
-                    ln_Cost = priceCalculator.urh(ls_Key, StringTable.ains(1114679479), decimal.One, ls_AcCode, as_Type, ref as_Writer);
+                    ln_Cost = priceCalculator.CalculatePostingCost(ls_Key, StringTable.ains(1114679479), decimal.One, ls_AcCode, as_Type, ref as_Writer);
                     if (ln_Cost > decimal.Zero)
                     {
                         if (AppSettings.UseRelatedPostingAccount && as_Type.Equals(StringTable.ains(1114680627)))

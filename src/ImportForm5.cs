@@ -415,7 +415,7 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm {
 					// Without the permission the sheet has no price column, and the price comes
 					// from the calculator for this item and unit at a quantity of one. The unit is
 					// read before this line, so the lookup uses the sheet's unit.
-					price = priceCalculator.urf(itemCode, unit, AppSettings.LocalCurrency, decimal.One);
+					price = priceCalculator.GetUnitPriceInCurrency(itemCode, unit, AppSettings.LocalCurrency, decimal.One);
 
 					cell = sheet.GetRow(rowIndex).GetCell(7);
 					if (cell != null) {

@@ -187,12 +187,12 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                 num2 = ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]);
                 // This throws if the account lookup has no value or if the net amount is not
                 // convertible. Neither case is caught here.
-                num = this.balanceCalculator.urd(itemCode, this.accountLookup.EditValue.ToString(), unit, num2, this.taxCombo.Text, Convert.ToDecimal(this.netAmountEdit.EditValue));
+                num = this.balanceCalculator.GetItemPrice(itemCode, this.accountLookup.EditValue.ToString(), unit, num2, this.taxCombo.Text, Convert.ToDecimal(this.netAmountEdit.EditValue));
                 // The price is rounded before the line total is computed, so the total is based on
                 // the rounded price rather than the raw one.
-                num = Math.Round(num, AppSettings.PriceRoundingDecimals);
+                num = Math.Round(num, AppSettings.MoneyRoundingDecimals);
                 row[StringTable.ains(1114663786)] = num;
-                row[StringTable.ains(1114637804)] = Math.Round((num - ((ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]) / 100M) * num)) * ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), AppSettings.PriceRoundingDecimals);
+                row[StringTable.ains(1114637804)] = Math.Round((num - ((ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]) / 100M) * num)) * ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), AppSettings.MoneyRoundingDecimals);
                 // Marks the row as changed, so saving and deleting treat it as modified. Rows that
                 // carry the "new" status keep it.
                 if (!ValueConverter.ToText(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
@@ -258,21 +258,21 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                     {
                         if (this.costMethod.Equals(StringTable.ains(1114680445)))
                         {
-                            num = this.balanceCalculator.urd(str2, out str);
-                            num3 = this.balanceCalculator.ure(num2, num, str);
+                            num = this.balanceCalculator.ResolveItemRate(str2, out str);
+                            num3 = this.balanceCalculator.CalculateRateAmount(num2, num, str);
                         }
                         else if (this.costMethod.Equals(StringTable.ains(1114674242)))
                         {
                             num = this.defaultRate;
                             str = this.currencyCode2;
-                            num3 = this.balanceCalculator.ure(num2, num, str);
+                            num3 = this.balanceCalculator.CalculateRateAmount(num2, num, str);
                         }
                         else if (this.costMethod.Equals(StringTable.ains(1114674298)))
                         {
                             string str4;
                             num = this.balanceCalculator.LookupRateFromText(this.currencyBox.Text, out str4);
                             str = str4;
-                            num3 = this.balanceCalculator.ure(num2, num, str);
+                            num3 = this.balanceCalculator.CalculateRateAmount(num2, num, str);
                         }
                         else
                         {
@@ -280,13 +280,13 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                             // and currency are used.
                             num = AppSettings.DefaultLineRate;
                             str = AppSettings.DefaultLineRateType;
-                            num3 = this.balanceCalculator.ure(num2, num, str);
+                            num3 = this.balanceCalculator.CalculateRateAmount(num2, num, str);
                         }
                     }
                     else
                     {
-                        num = this.balanceCalculator.ure(str2, str3, out str);
-                        num3 = this.balanceCalculator.ure(num2, num, str);
+                        num = this.balanceCalculator.GetParentRate(str2, str3, out str);
+                        num3 = this.balanceCalculator.CalculateRateAmount(num2, num, str);
                     }
                     row[StringTable.ains(1114760759)] = num;
                     row[StringTable.ains(1114833634)] = num3;
@@ -487,14 +487,14 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                         this.balanceCalculator.urd(str2, code, ValueConverter.ToText(row[StringTable.ains(1115295113)]), ValueConverter.ToText(row[StringTable.ains(1114663214)]), ref writer);
                         // The quantity is negated so that the stock movement posted here is the
                         // reverse of the line.
-                        this.balanceCalculator.urd(ValueConverter.ToText(row[StringTable.ains(1115346733)]), ValueConverter.ToText(row[StringTable.ains(1115378684)]), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]) * -1M, ValueConverter.ToText(row[StringTable.ains(1114663655)]), ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]), ref writer);
-                        this.balanceCalculator.urd(ValueConverter.ToText(row[StringTable.ains(1114663214)]), this.lastCode, ValueConverter.ToText(row[StringTable.ains(1114663403)]), -1M * ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]), ValueConverter.ToText(row[StringTable.ains(1114682231)]), false, ref writer);
+                        this.balanceCalculator.PostWarehouseQuantity(ValueConverter.ToText(row[StringTable.ains(1115346733)]), ValueConverter.ToText(row[StringTable.ains(1115378684)]), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]) * -1M, ValueConverter.ToText(row[StringTable.ains(1114663655)]), ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]), ref writer);
+                        this.balanceCalculator.PostStockQuantity(ValueConverter.ToText(row[StringTable.ains(1114663214)]), this.lastCode, ValueConverter.ToText(row[StringTable.ains(1114663403)]), -1M * ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]), ValueConverter.ToText(row[StringTable.ains(1114682231)]), false, ref writer);
                     }
                     else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Periodic)
                     {
                         // The amount posted is the line value minus the computed part. For
                         // example, 100 minus a computed 15 posts 85.
-                        decimal num = ValueConverter.ToDecimal(row[StringTable.ains(1114666594)]) - this.balanceCalculator.urd(ValueConverter.ToDecimal(row[StringTable.ains(1114666594)]), ValueConverter.ToDecimal(row[StringTable.ains(1114887345)]), ValueConverter.ToText(row[StringTable.ains(1114773093)]));
+                        decimal num = ValueConverter.ToDecimal(row[StringTable.ains(1114666594)]) - this.balanceCalculator.GetDeductionAmount(ValueConverter.ToDecimal(row[StringTable.ains(1114666594)]), ValueConverter.ToDecimal(row[StringTable.ains(1114887345)]), ValueConverter.ToText(row[StringTable.ains(1114773093)]));
                         string str4 = ValueConverter.ToText(row[StringTable.ains(1115378684)]);
                         this.balanceCalculator.urd(str4, str2, code, this.currencyBox.Text, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]), ValueConverter.ToText(row[StringTable.ains(1114663403)]), num, ValueConverter.ToDecimal(row[StringTable.ains(1114887407)]), ref writer);
                     }
@@ -522,7 +522,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             string str3 = this.accountLookup.EditValue.ToString();
             quantity = ValueConverter.ToDecimal(current[StringTable.ains(1114698715)]);
             decimal num5 = Convert.ToDecimal(this.netAmountEdit.EditValue);
-            rate = this.balanceCalculator.urd(str, str3, unit, quantity, this.taxCombo.Text, num5);
+            rate = this.balanceCalculator.GetItemPrice(str, str3, unit, quantity, this.taxCombo.Text, num5);
             // The line total here is quantity * rate with no discount and no rounding, unlike the
             // totals produced by the recalculation.
             decimal num6 = quantity * rate;
@@ -649,7 +649,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
         if (!itemCode.Equals(string.Empty))
         {
             // A result of 2 blocks the deletion unless the unit has the special value.
-            if (!this.defaultUnit.Trim().ToUpper().Equals(StringTable.ains(1114698587)) && (this.balanceCalculator.urg(str6, itemCode, rowKey, this.branchCode) == 2))
+            if (!this.defaultUnit.Trim().ToUpper().Equals(StringTable.ains(1114698587)) && (this.balanceCalculator.CheckSavedLineDeletable(str6, itemCode, rowKey, this.branchCode) == 2))
             {
                 MessageBox.Show(string.Format(StringTable.ains(1115374050), itemCode), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
@@ -701,7 +701,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             num2 = (decimal) this.gridView.GetRowCellValue(selectedRow, StringTable.ains(1114698715));
             decimal num4 = (decimal) this.gridView.GetRowCellValue(selectedRow, StringTable.ains(1114663786));
             str8 = this.gridView.GetRowCellValue(selectedRow, StringTable.ains(1115303027)).ToString();
-            this.balanceCalculator.urf(str2, str5, this.taxCombo.Text, Convert.ToDecimal(this.netAmountEdit.EditValue));
+            this.balanceCalculator.GetUnitPriceInCurrency(str2, str5, this.taxCombo.Text, Convert.ToDecimal(this.netAmountEdit.EditValue));
             num3 = (decimal) this.gridView.GetRowCellValue(selectedRow, StringTable.ains(1115372093));
         }
         catch (Exception)

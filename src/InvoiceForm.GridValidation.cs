@@ -119,12 +119,12 @@ public sealed partial class InvoiceForm : XtraForm
                 quantity = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
             }
             catch (Exception) { }
-            price = Math.Round(price, AppSettings.PriceRoundingDecimals);
+            price = Math.Round(price, AppSettings.MoneyRoundingDecimals);
             // The tax is based on the line total, as in the quantity, discount and tax-rate
             // branches.
             lineTotal = UiHelper.CalculateNetPrice(quantity, price, discount, discount2, discount3, discount4);
-            taxAmount = balanceCalculator.ure(lineTotal, taxRate, taxCode);
-            unitConversion = balanceCalculator.urd(itemCode, unit, 1m);
+            taxAmount = balanceCalculator.CalculateRateAmount(lineTotal, taxRate, taxCode);
+            unitConversion = balanceCalculator.GetQuantityInBaseUnits(itemCode, unit, 1m);
             rowKey = string.Empty;
             // maxLineNumber is incremented before it goes into the key. Two lines created within
             // the same clock tick still get different keys.
@@ -182,7 +182,7 @@ public sealed partial class InvoiceForm : XtraForm
         {
             try
             {
-                price = Math.Round(Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786))), AppSettings.PriceRoundingDecimals);
+                price = Math.Round(Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786))), AppSettings.MoneyRoundingDecimals);
                 itemCode = gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663675)).ToString();
                 unit = gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663655)).ToString();
                 // Negative quantities are stored as their absolute value, so entering -3 gives a
@@ -203,7 +203,7 @@ public sealed partial class InvoiceForm : XtraForm
                     gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
                 }
                 taxRate = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
-                taxAmount = balanceCalculator.ure(lineTotal, taxRate, taxCode);
+                taxAmount = balanceCalculator.CalculateRateAmount(lineTotal, taxRate, taxCode);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), taxAmount);
             }
             catch (Exception) { }
@@ -228,7 +228,7 @@ public sealed partial class InvoiceForm : XtraForm
             {
                 try
                 {
-                    price = Math.Round(Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786))), AppSettings.PriceRoundingDecimals);
+                    price = Math.Round(Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786))), AppSettings.MoneyRoundingDecimals);
                     quantity = Math.Abs(Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715))));
                     discount = Math.Abs(Convert.ToDecimal(newValue));
                     taxCode = gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)).ToString();
@@ -239,7 +239,7 @@ public sealed partial class InvoiceForm : XtraForm
                         gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
                     }
                     taxRate = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
-                    taxAmount = balanceCalculator.ure(lineTotal, taxRate, taxCode);
+                    taxAmount = balanceCalculator.CalculateRateAmount(lineTotal, taxRate, taxCode);
                     gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), taxAmount);
                 }
                 catch (Exception) { }
@@ -251,10 +251,10 @@ public sealed partial class InvoiceForm : XtraForm
                 {
                     // The tax-rate branch uses the stored line total as it is and does not
                     // recompute it from quantity, price and discount.
-                    lineTotal = Math.Round(Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.PriceRoundingDecimals);
+                    lineTotal = Math.Round(Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.MoneyRoundingDecimals);
                     taxRate = Math.Abs(Convert.ToDecimal(newValue));
                     taxCode = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)));
-                    taxAmount = balanceCalculator.ure(lineTotal, taxRate, taxCode);
+                    taxAmount = balanceCalculator.CalculateRateAmount(lineTotal, taxRate, taxCode);
                     gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), taxAmount);
                     if (!rowStatus.Equals(StringTable.ains(1114642196)))
                     {
@@ -306,7 +306,7 @@ public sealed partial class InvoiceForm : XtraForm
             amount -= discount4 / 100m * amount;
         }
 
-        return Math.Round(amount, AppSettings.PriceRoundingDecimals);
+        return Math.Round(amount, AppSettings.MoneyRoundingDecimals);
     }
 
     /// <summary>
@@ -352,7 +352,7 @@ public sealed partial class InvoiceForm : XtraForm
             rowStatus = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114638846)));
             referenceKey = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1115346733)));
             infoText1 = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1115303027)));
-            balanceCalculator.urf(rowKey, unit, taxCombo.Text, Convert.ToDecimal(netAmountEdit.EditValue));
+            balanceCalculator.GetUnitPriceInCurrency(rowKey, unit, taxCombo.Text, Convert.ToDecimal(netAmountEdit.EditValue));
             unitConversion = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1115372093)));
         }
         catch (Exception)
@@ -440,8 +440,8 @@ public sealed partial class InvoiceForm : XtraForm
             unit = e.Value.ToString();
             // The price is derived from the stored base price and base unit, not from the current
             // price. Switching units back and forth therefore does not compound.
-            price = balanceCalculator.ure(itemCode, baseUnit, unit, basePrice);
-            price = Math.Round(price, AppSettings.PriceRoundingDecimals);
+            price = balanceCalculator.ConvertBasePriceToUnit(itemCode, baseUnit, unit, basePrice);
+            price = Math.Round(price, AppSettings.MoneyRoundingDecimals);
             gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
             // The line total is recomputed from the new price, and the tax is based on it.
             decimal quantity = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
@@ -450,9 +450,9 @@ public sealed partial class InvoiceForm : XtraForm
             gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), lineTotal);
             decimal taxRate = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
             string taxCode = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)));
-            decimal taxAmount = balanceCalculator.ure(lineTotal, taxRate, taxCode);
+            decimal taxAmount = balanceCalculator.CalculateRateAmount(lineTotal, taxRate, taxCode);
             gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), taxAmount);
-            decimal unitConversion = balanceCalculator.urd(itemCode, unit, 1m);
+            decimal unitConversion = balanceCalculator.GetQuantityInBaseUnits(itemCode, unit, 1m);
             gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), unitConversion);
         }
     }

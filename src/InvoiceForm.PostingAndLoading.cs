@@ -86,7 +86,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                 // For the first two entry types, the amount posted comes from
                 // balanceCalculator.uri, not from the row's own amount column; the row supplies
                 // only the account.
-                postedAmount = this.balanceCalculator.uri(documentCode, this.taxCombo.Text, Convert.ToDecimal(this.netAmountEdit.EditValue), lineAccount, entryType, ref writer);
+                postedAmount = this.balanceCalculator.CalculatePostedLineAmount(documentCode, this.taxCombo.Text, Convert.ToDecimal(this.netAmountEdit.EditValue), lineAccount, entryType, ref writer);
 
                 // Only a positive computed amount produces a journal line; zero or negative
                 // results are skipped, but for the first entry type they still reach
@@ -134,7 +134,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                         // rounding and 12.56 away from zero; 10% of 125.45 is 12.545, which
                         // becomes 12.54 here.
                         decimal discount = (discountPercent / 100) * lineAmount;
-                        lineAmount -= Math.Round(discount, AppSettings.PriceRoundingDecimals);
+                        lineAmount -= Math.Round(discount, AppSettings.MoneyRoundingDecimals);
                     }
                     if (entryType.Equals(StringTable.ains(1114927692)) ||
                         entryType.Equals(StringTable.ains(1114927639)))
@@ -144,9 +144,9 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 
                         // The tax is computed from the already discounted amount, so the discount
                         // has to be applied before this call.
-                        taxAmount = this.balanceCalculator.ure(lineAmount, importTaxRate, taxCode);
+                        taxAmount = this.balanceCalculator.CalculateRateAmount(lineAmount, importTaxRate, taxCode);
 
-                        lineAmount = Math.Round(lineAmount, AppSettings.PriceRoundingDecimals);
+                        lineAmount = Math.Round(lineAmount, AppSettings.MoneyRoundingDecimals);
 
                         if (importTaxRate > decimal.Zero)
                         {
@@ -159,7 +159,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                 // This final rounding uses AwayFromZero, while the discount rounding above uses
                 // the default midpoint rule, so a value ending in a half rounds differently at the
                 // two steps.
-                lineAmount = Math.Round(lineAmount, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
+                lineAmount = Math.Round(lineAmount, AppSettings.MoneyRoundingDecimals, MidpointRounding.AwayFromZero);
                 this.entryCounter++;
 
                 this.documentBuilder.WriteDetailLinesA(lineAccount, lineAmount, journalCode, this.entryCounter, documentCode, StringTable.ains(1114674994), postDate, StringTable.ains(1114679482), userCode, Convert.ToString(this.currencyBox.EditValue), Convert.ToString(this.taxCombo.EditValue), Convert.ToDecimal(this.netAmountEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
@@ -360,7 +360,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             // existingAmount is shared across iterations and is overwritten only when a match is
             // found, so it holds a valid value only when exists is true.
             bool exists = this.HasExistingEntry(entryCode, lineAccount, ref existingAmount);
-            amount = Math.Round(amount, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
+            amount = Math.Round(amount, AppSettings.MoneyRoundingDecimals, MidpointRounding.AwayFromZero);
 
 
             // A new account gets an insert; an existing one is updated to the stored amount plus
@@ -898,7 +898,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                 // edited value later.
                 row[StringTable.ains(1115303243)] = ValueConverter.ToDecimal(table.Rows[index][StringTable.ains(1115303243)]);
                 row[StringTable.ains(1115303292)] = ValueConverter.ToDecimal(table.Rows[index][StringTable.ains(1115303243)]);
-                row[StringTable.ains(1114833634)] = this.balanceCalculator.ure(ValueConverter.ToDecimal(table.Rows[index][StringTable.ains(1114637804)]), ValueConverter.ToDecimal(table.Rows[index][StringTable.ains(1114760759)]), ValueConverter.ToText(table.Rows[index][StringTable.ains(1114773093)]));
+                row[StringTable.ains(1114833634)] = this.balanceCalculator.CalculateRateAmount(ValueConverter.ToDecimal(table.Rows[index][StringTable.ains(1114637804)]), ValueConverter.ToDecimal(table.Rows[index][StringTable.ains(1114760759)]), ValueConverter.ToText(table.Rows[index][StringTable.ains(1114773093)]));
                 row[StringTable.ains(1115372093)] = ValueConverter.ToDecimal(table.Rows[index][StringTable.ains(1115372093)]);
                 row[StringTable.ains(1114887458)] = ValueConverter.FromDbNull(table.Rows[index][StringTable.ains(1114887458)]);
 

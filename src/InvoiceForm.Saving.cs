@@ -225,10 +225,10 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             }
         }
         // The payments together may not exceed the balance once both sides are rounded to
-        // AppSettings.PriceRoundingDecimals places. For example, with 2 places, a balance of 100.004 becomes 100.00
+        // AppSettings.MoneyRoundingDecimals places. For example, with 2 places, a balance of 100.004 becomes 100.00
         // and cash 60 + card 40.001 becomes 100.00, so it passes. Cash 60 + card 40.01 gives
         // 100.01 and is refused.
-        if (Math.Round(Convert.ToDecimal(balanceEdit.EditValue), AppSettings.PriceRoundingDecimals) < Math.Round(Convert.ToDecimal(cashBox.EditValue) + Convert.ToDecimal(cardBox.EditValue) + Convert.ToDecimal(bankEdit.EditValue), AppSettings.PriceRoundingDecimals))
+        if (Math.Round(Convert.ToDecimal(balanceEdit.EditValue), AppSettings.MoneyRoundingDecimals) < Math.Round(Convert.ToDecimal(cashBox.EditValue) + Convert.ToDecimal(cardBox.EditValue) + Convert.ToDecimal(bankEdit.EditValue), AppSettings.MoneyRoundingDecimals))
         {
             message = StringTable.ains(1115439749);
             // This is the only check before the writes that also fills errorMessage and stays
@@ -543,7 +543,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 
                 // The net line amount is the line amount minus the part balanceCalculator derives
                 // from it with the tax figure and tax code. Only Batch mode uses it.
-                decimal netAmount = ValueConverter.ToDecimal(line[StringTable.ains(1114663786)]) - balanceCalculator.urd(ValueConverter.ToDecimal(line[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(line[StringTable.ains(1114760759)]), ValueConverter.ToText(line[StringTable.ains(1114887174)]));
+                decimal netAmount = ValueConverter.ToDecimal(line[StringTable.ains(1114663786)]) - balanceCalculator.GetDeductionAmount(ValueConverter.ToDecimal(line[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(line[StringTable.ains(1114760759)]), ValueConverter.ToText(line[StringTable.ains(1114887174)]));
                 decimal pendingQty = ValueConverter.ToDecimal(line[StringTable.ains(1114887407)]);
                 decimal discountPercent = System.Convert.ToDecimal(discountPercentEdit.EditValue);
                 if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
@@ -554,8 +554,8 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                     {
                         balanceCalculator.urd(lineId, entryNo, ValueConverter.ToText(line[StringTable.ains(1115346733)]), branchCode, lineBranch, currencyCombo.EditValue.ToString(), ValueConverter.ToText(line[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]), ValueConverter.ToText(line[StringTable.ains(1114663655)]), cost, ref writer);
                     }
-                    balanceCalculator.urd(commodityNo, ((DevExpress.XtraEditors.BaseEdit)currencyCombo).Text, colorNo, qty, cost, lineBranch, false, ref writer);
-                    balanceCalculator.urd(ValueConverter.ToText(line[StringTable.ains(1115346733)]), ((DevExpress.XtraEditors.BaseEdit)codeBox).Text, ValueConverter.ToText(line[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]), ValueConverter.ToText(line[StringTable.ains(1114663655)]), cost, ref writer);
+                    balanceCalculator.PostStockQuantity(commodityNo, ((DevExpress.XtraEditors.BaseEdit)currencyCombo).Text, colorNo, qty, cost, lineBranch, false, ref writer);
+                    balanceCalculator.PostWarehouseQuantity(ValueConverter.ToText(line[StringTable.ains(1115346733)]), ((DevExpress.XtraEditors.BaseEdit)codeBox).Text, ValueConverter.ToText(line[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]), ValueConverter.ToText(line[StringTable.ains(1114663655)]), cost, ref writer);
                 }
                 else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Batch)
                 {
@@ -924,15 +924,15 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                         PostDetails(ValueConverter.ToText(savedRow[StringTable.ains(1114679833)]), ref writer);
                         if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
                         {
-                            balanceCalculator.urd(ValueConverter.ToText(savedRow[StringTable.ains(1115346733)]), ((DevExpress.XtraEditors.BaseEdit)codeBox).Text, ValueConverter.ToText(savedRow[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(savedLine[StringTable.ains(1114698715)]) * -1, ValueConverter.ToText(savedLine[StringTable.ains(1114663655)]), ValueConverter.ToDecimal(savedLine[StringTable.ains(1114959212)]), ref writer);
+                            balanceCalculator.PostWarehouseQuantity(ValueConverter.ToText(savedRow[StringTable.ains(1115346733)]), ((DevExpress.XtraEditors.BaseEdit)codeBox).Text, ValueConverter.ToText(savedRow[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(savedLine[StringTable.ains(1114698715)]) * -1, ValueConverter.ToText(savedLine[StringTable.ains(1114663655)]), ValueConverter.ToDecimal(savedLine[StringTable.ains(1114959212)]), ref writer);
                             // The stock reversal uses lastCode, the currency stored with the
                             // record, not the one now selected.
-                            balanceCalculator.urd(ValueConverter.ToText(savedRow[StringTable.ains(1114663675)]), lastCode, ValueConverter.ToText(savedRow[StringTable.ains(1114663655)]), decimal.MinusOne * ValueConverter.ToDecimal(savedRow[StringTable.ains(1114698715)]), ValueConverter.ToDecimal(savedRow[StringTable.ains(1114959212)]), savedBranch, false, ref writer);
+                            balanceCalculator.PostStockQuantity(ValueConverter.ToText(savedRow[StringTable.ains(1114663675)]), lastCode, ValueConverter.ToText(savedRow[StringTable.ains(1114663655)]), decimal.MinusOne * ValueConverter.ToDecimal(savedRow[StringTable.ains(1114698715)]), ValueConverter.ToDecimal(savedRow[StringTable.ains(1114959212)]), savedBranch, false, ref writer);
                             balanceCalculator.urd(savedId, ValueConverter.ToText(savedRow[StringTable.ains(1114679816)]), ValueConverter.ToText(savedRow[StringTable.ains(1115346733)]), ValueConverter.ToText(savedRow[StringTable.ains(1114663675)]), ref writer);
                         }
                         else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Batch)
                         {
-                            decimal savedNet = ValueConverter.ToDecimal(savedRow[StringTable.ains(1114666594)]) - balanceCalculator.urd(ValueConverter.ToDecimal(savedRow[StringTable.ains(1114666594)]), ValueConverter.ToDecimal(savedRow[StringTable.ains(1114887345)]), ValueConverter.ToText(savedRow[StringTable.ains(1114773093)]));
+                            decimal savedNet = ValueConverter.ToDecimal(savedRow[StringTable.ains(1114666594)]) - balanceCalculator.GetDeductionAmount(ValueConverter.ToDecimal(savedRow[StringTable.ains(1114666594)]), ValueConverter.ToDecimal(savedRow[StringTable.ains(1114887345)]), ValueConverter.ToText(savedRow[StringTable.ains(1114773093)]));
                             decimal savedPending = ValueConverter.ToDecimal(savedRow[StringTable.ains(1114887407)]);
                             string savedColor = ValueConverter.ToText(savedRow[StringTable.ains(1114663403)]);
                             string savedStore = ValueConverter.ToText(savedRow[StringTable.ains(1114663214)]);
@@ -1021,16 +1021,16 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                             // Like the call above, these two calls reverse the old line in
                             // full and then post the new one in full, rather than posting only
                             // the difference.
-                            balanceCalculator.urd(ValueConverter.ToText(row[StringTable.ains(1115346733)]), ((DevExpress.XtraEditors.BaseEdit)codeBox).Text, previousCommodity, previousQty * Decimal.MinusOne, previousColor, previousCost, ref writer);
-                            balanceCalculator.urd(ValueConverter.ToText(row[StringTable.ains(1115346733)]), ((DevExpress.XtraEditors.BaseEdit)codeBox).Text, commodity, qty, color, cost, ref writer);
+                            balanceCalculator.PostWarehouseQuantity(ValueConverter.ToText(row[StringTable.ains(1115346733)]), ((DevExpress.XtraEditors.BaseEdit)codeBox).Text, previousCommodity, previousQty * Decimal.MinusOne, previousColor, previousCost, ref writer);
+                            balanceCalculator.PostWarehouseQuantity(ValueConverter.ToText(row[StringTable.ains(1115346733)]), ((DevExpress.XtraEditors.BaseEdit)codeBox).Text, commodity, qty, color, cost, ref writer);
                         }
                         else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Batch)
                         {
                             // The previous net amount takes the tax code from the stored line, not
                             // from the current row.
-                            decimal previousNet = ValueConverter.ToDecimal(previous[StringTable.ains(1114663786)]) - balanceCalculator.urd(ValueConverter.ToDecimal(previous[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(previous[StringTable.ains(1114760759)]), ValueConverter.ToText(previous[StringTable.ains(1114773093)]));
+                            decimal previousNet = ValueConverter.ToDecimal(previous[StringTable.ains(1114663786)]) - balanceCalculator.GetDeductionAmount(ValueConverter.ToDecimal(previous[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(previous[StringTable.ains(1114760759)]), ValueConverter.ToText(previous[StringTable.ains(1114773093)]));
                             decimal previousPending = ValueConverter.ToDecimal(previous[StringTable.ains(1114887407)]);
-                            decimal net = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]) - balanceCalculator.urd(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
+                            decimal net = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]) - balanceCalculator.GetDeductionAmount(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
                             decimal pending = ValueConverter.ToDecimal(row[StringTable.ains(1114887407)]);
                             string rowStore = ValueConverter.ToText(row[StringTable.ains(1115346733)]);
 
@@ -1085,12 +1085,12 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                             {
                                 balanceCalculator.urd(newId, entryNo, ValueConverter.ToText(row[StringTable.ains(1115346733)]), branchCode, rowBranch, currencyCombo.EditValue.ToString(), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), cost, ref writer);
                             }
-                            balanceCalculator.urd(ValueConverter.ToText(row[StringTable.ains(1115346733)]), ((DevExpress.XtraEditors.BaseEdit)codeBox).Text, ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), cost, ref writer);
-                            balanceCalculator.urd(commodityNo, ((DevExpress.XtraEditors.BaseEdit)currencyCombo).Text, colorNo, qty, cost, rowBranch, false, ref writer);
+                            balanceCalculator.PostWarehouseQuantity(ValueConverter.ToText(row[StringTable.ains(1115346733)]), ((DevExpress.XtraEditors.BaseEdit)codeBox).Text, ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), cost, ref writer);
+                            balanceCalculator.PostStockQuantity(commodityNo, ((DevExpress.XtraEditors.BaseEdit)currencyCombo).Text, colorNo, qty, cost, rowBranch, false, ref writer);
                         }
                         else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Batch)
                         {
-                            decimal net = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]) - balanceCalculator.urd(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
+                            decimal net = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]) - balanceCalculator.GetDeductionAmount(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
                             decimal pending = ValueConverter.ToDecimal(row[StringTable.ains(1114887407)]);
                             decimal discountPercent = System.Convert.ToDecimal(discountPercentEdit.EditValue);
                             balanceCalculator.urd(newId, entryNo, ValueConverter.ToText(row[StringTable.ains(1115303027)]), saveTime, branchCode, ((DevExpress.XtraEditors.BaseEdit)currencyCombo).Text, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), net, pending, discountPercent, ref writer);
@@ -1107,11 +1107,11 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                             {
                                 balanceCalculator.urd(rowId, entryNo, ValueConverter.ToText(row[StringTable.ains(1115346733)]), branchCode, rowBranch, currencyCombo.EditValue.ToString(), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), cost, ref writer);
                             }
-                            balanceCalculator.urd(ValueConverter.ToText(row[StringTable.ains(1115346733)]), ((DevExpress.XtraEditors.BaseEdit)codeBox).Text, ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), cost, ref writer);
+                            balanceCalculator.PostWarehouseQuantity(ValueConverter.ToText(row[StringTable.ains(1115346733)]), ((DevExpress.XtraEditors.BaseEdit)codeBox).Text, ValueConverter.ToText(row[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), cost, ref writer);
                         }
                         else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Batch)
                         {
-                            decimal net = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]) - balanceCalculator.urd(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
+                            decimal net = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]) - balanceCalculator.GetDeductionAmount(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
                             decimal pending = ValueConverter.ToDecimal(row[StringTable.ains(1114887407)]);
                             decimal discountPercent = System.Convert.ToDecimal(discountPercentEdit.EditValue);
                             balanceCalculator.urd(rowId, entryNo, ValueConverter.ToText(row[StringTable.ains(1115303027)]), saveTime, branchCode, ((DevExpress.XtraEditors.BaseEdit)currencyCombo).Text, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), net, pending, discountPercent, ref writer);

@@ -472,9 +472,9 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             if (discountPercent > 0m)
             {
                 var lineDiscount = discountPercent / 100 * lineAmount;
-                lineAmount = lineAmount - System.Math.Round(lineDiscount, AppSettings.PriceRoundingDecimals);
+                lineAmount = lineAmount - System.Math.Round(lineDiscount, AppSettings.MoneyRoundingDecimals);
             }
-            lineTax = balanceCalculator.ure(lineAmount, lineRate, ValueConverter.ToText(xrow[StringTable.ains(1114887174)]));
+            lineTax = balanceCalculator.CalculateRateAmount(lineAmount, lineRate, ValueConverter.ToText(xrow[StringTable.ains(1114887174)]));
             lineTaxTotal = lineTaxTotal + lineTax;
             lineCount++;
         }
@@ -482,25 +482,25 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
         this.grossAmountEdit.EditValue = grossTotal;
         this.remarkBox.EditValue = this.rate;
         // Net is the rounded gross less the rounded freightBox value.
-        netTotal = grossTotal - System.Math.Round(System.Convert.ToDecimal(this.freightBox.EditValue), AppSettings.PriceRoundingDecimals);
+        netTotal = grossTotal - System.Math.Round(System.Convert.ToDecimal(this.freightBox.EditValue), AppSettings.MoneyRoundingDecimals);
         adjustment = System.Convert.ToDecimal(this.adjustmentEdit.EditValue);
         if (this.currencyCode2 == StringTable.ains(1114922723))
         {
             // A fixed factor is applied to the base before the rate. A net of 120 gives a base of
             // 110.
-            var adjustedBase = System.Math.Round(0.9166666666666666666666666667m * netTotal, AppSettings.PriceRoundingDecimals);
-            taxAmount = System.Math.Round((System.Convert.ToDecimal(this.amountBox.EditValue) / 100) * adjustedBase, AppSettings.PriceRoundingDecimals);
+            var adjustedBase = System.Math.Round(0.9166666666666666666666666667m * netTotal, AppSettings.MoneyRoundingDecimals);
+            taxAmount = System.Math.Round((System.Convert.ToDecimal(this.amountBox.EditValue) / 100) * adjustedBase, AppSettings.MoneyRoundingDecimals);
         }
         else
         {
-            taxAmount = System.Math.Round((System.Convert.ToDecimal(this.amountBox.EditValue) / 100) * netTotal, AppSettings.PriceRoundingDecimals);
+            taxAmount = System.Math.Round((System.Convert.ToDecimal(this.amountBox.EditValue) / 100) * netTotal, AppSettings.MoneyRoundingDecimals);
         }
         // In this mode tax is the sum of line taxes and the header rate is cleared. Only the
         // second mode adds the tax into netTotal.
         if (this.modeCombo.Text.Equals(StringTable.ains(1115022791)))
         {
             this.amountBox.EditValue = 0m;
-            this.taxBox.EditValue = System.Math.Round(lineTaxTotal, AppSettings.PriceRoundingDecimals);
+            this.taxBox.EditValue = System.Math.Round(lineTaxTotal, AppSettings.MoneyRoundingDecimals);
         }
         else if (this.modeCombo.Text.Equals(StringTable.ains(1114841010)))
         {
@@ -526,9 +526,9 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 
         // AwayFromZero rounds midpoints up in size. At two decimals, 10.125 becomes 10.13 rather
         // than 10.12.
-        grandTotal = System.Math.Round(grandTotal, AppSettings.PriceRoundingDecimals, System.MidpointRounding.AwayFromZero);
+        grandTotal = System.Math.Round(grandTotal, AppSettings.MoneyRoundingDecimals, System.MidpointRounding.AwayFromZero);
         this.balanceEdit.EditValue = grandTotal;
-        cashTotal = System.Math.Round(cashTotal, AppSettings.PriceRoundingDecimals, System.MidpointRounding.AwayFromZero);
+        cashTotal = System.Math.Round(cashTotal, AppSettings.MoneyRoundingDecimals, System.MidpointRounding.AwayFromZero);
         this.cashBox.EditValue = cashTotal;
 
         // When cash covers no more than the total, the card gets what is left after cash and bank,

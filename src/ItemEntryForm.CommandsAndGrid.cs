@@ -40,7 +40,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 priceCalculator.ure(paymentId, documentId, ValueConverter.ToText(dr[StringTable.ains(1115295113)]),
                            ValueConverter.ToText(dr[StringTable.ains(1114663214)]), ref writer);
 
-                priceCalculator.urd( ValueConverter.ToText(dr[StringTable.ains(1114663214)]),
+                priceCalculator.PostStockQuantity( ValueConverter.ToText(dr[StringTable.ains(1114663214)]),
                           this.previousStatus, ValueConverter.ToText(dr[StringTable.ains(1114663403)]),
                           ValueConverter.ToDecimal(dr[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(dr[StringTable.ains(1114959212)]), ValueConverter.ToText(dr[StringTable.ains(1114682231)]), true, ref writer);
             }
@@ -404,13 +404,13 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
             
             // Both values are rounded to the configured decimal places before the discount limit
             // is computed from them.
-            perDis = System.Math.Round(perDis, AppSettings.PriceRoundingDecimals );
-            stdCost = System.Math.Round(stdCost, AppSettings.PriceRoundingDecimals );
+            perDis = System.Math.Round(perDis, AppSettings.MoneyRoundingDecimals );
+            stdCost = System.Math.Round(stdCost, AppSettings.MoneyRoundingDecimals );
 
             // check discount
-            discountMax = priceCalculator.ure(stdCost, vat, vId);
+            discountMax = priceCalculator.CalculateRateAmount(stdCost, vat, vId);
 
-            decimal keyVatRate = priceCalculator.urd(skuId, barcode, decimal.One);
+            decimal keyVatRate = priceCalculator.GetQuantityInBaseUnits(skuId, barcode, decimal.One);
 
             string skuLine = string.Empty;
 
@@ -481,12 +481,12 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
         {
             try
             {
-                perDis = System.Math.Round(System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786))), AppSettings.PriceRoundingDecimals );
+                perDis = System.Math.Round(System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786))), AppSettings.MoneyRoundingDecimals );
                 netPrice = System.Math.Abs(System.Convert.ToDecimal(val));
                 discountPercent = System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760780)));
                 // Line total is quantity times the price less its percent discount, then rounded;
                 // for example 2 at 50.00 with 10 percent gives 2 × (50 − 5) = 90.00.
-                discountPrice = System.Math.Round(netPrice * (perDis - (discountPercent / 100) * perDis), AppSettings.PriceRoundingDecimals);
+                discountPrice = System.Math.Round(netPrice * (perDis - (discountPercent / 100) * perDis), AppSettings.MoneyRoundingDecimals);
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), discountPrice);
 
                 // Any priced edit moves a line off the initial status to the changed status, which
@@ -501,7 +501,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
 
                 // The limit is recalculated from the new total so it never lags behind a price,
                 // quantity or discount change.
-                decimal newDis = priceCalculator.ure(discountPrice, rate, vCode);
+                decimal newDis = priceCalculator.CalculateRateAmount(discountPrice, rate, vCode);
 
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), newDis);
             }
@@ -516,10 +516,10 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
             {
                 // Negative entries are turned positive before use; the same Abs guard is applied
                 // to quantity and percent.
-                perDis = System.Math.Round(System.Math.Abs(System.Convert.ToDecimal(val)), AppSettings.PriceRoundingDecimals );
+                perDis = System.Math.Round(System.Math.Abs(System.Convert.ToDecimal(val)), AppSettings.MoneyRoundingDecimals );
                 netPrice = System.Math.Abs(System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715))));
                 discountPercent = System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760780)));
-                discountPrice = System.Math.Round(netPrice * (perDis - (discountPercent / 100) * perDis), AppSettings.PriceRoundingDecimals);
+                discountPrice = System.Math.Round(netPrice * (perDis - (discountPercent / 100) * perDis), AppSettings.MoneyRoundingDecimals);
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), discountPrice);
 
                 if (!fieldUnitId.Equals(StringTable.ains(1114642196)))
@@ -530,7 +530,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 string vCode = this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)).ToString();
                 decimal rate = System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
 
-                decimal newDis = priceCalculator.ure(discountPrice, rate, vCode);
+                decimal newDis = priceCalculator.CalculateRateAmount(discountPrice, rate, vCode);
 
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), newDis);
             }
@@ -544,12 +544,12 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
         {
             try
             {
-                perDis = System.Math.Round(System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786))),AppSettings.PriceRoundingDecimals );
+                perDis = System.Math.Round(System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786))),AppSettings.MoneyRoundingDecimals );
                 netPrice = System.Math.Abs(System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715))));
 
                 discountPercent = System.Math.Abs(System.Convert.ToDecimal(val));
 
-                discountPrice = System.Math.Round(netPrice * (perDis - (discountPercent / 100) * perDis), AppSettings.PriceRoundingDecimals);
+                discountPrice = System.Math.Round(netPrice * (perDis - (discountPercent / 100) * perDis), AppSettings.MoneyRoundingDecimals);
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), discountPrice);
 
                 if (!fieldUnitId.Equals(StringTable.ains(1114642196)))
@@ -560,7 +560,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 string vCode = this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)).ToString();
                 decimal rate = System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
 
-                decimal newDis = priceCalculator.ure(discountPrice, rate, vCode);
+                decimal newDis = priceCalculator.CalculateRateAmount(discountPrice, rate, vCode);
 
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), newDis);
 
@@ -575,11 +575,11 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
             {
                 // Here the fixed amount edited is passed straight to ure with the rounded line
                 // total, without recomputing the total itself.
-                decimal lineTotal = System.Math.Round(Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.PriceRoundingDecimals );
+                decimal lineTotal = System.Math.Round(Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.MoneyRoundingDecimals );
                 decimal discountAmount = System.Math.Abs(System.Convert.ToDecimal(val));
                 string vCode = this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)).ToString();
 
-                decimal newDis = priceCalculator.ure(lineTotal, discountAmount, vCode);
+                decimal newDis = priceCalculator.CalculateRateAmount(lineTotal, discountAmount, vCode);
 
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), newDis);
 

@@ -574,7 +574,7 @@ public sealed partial class ItemEntryForm : XtraForm
 
 	/// <summary>
 	/// Recalculates one line when the focused column is the one checked below. A row with no item
-	/// code is skipped. The converted amount is rounded to AppSettings.PriceRoundingDecimals decimals, so with 2
+	/// code is skipped. The converted amount is rounded to AppSettings.MoneyRoundingDecimals decimals, so with 2
 	/// decimals 3.456 becomes 3.46. The line total and the base amount at factor 1 are then written
 	/// back.
 	/// </summary>
@@ -604,15 +604,15 @@ public sealed partial class ItemEntryForm : XtraForm
 		if (fieldName.Equals(StringTable.ains(1114663655)))
 		{
 			newValue = e.Value.ToString();
-			amount = this.priceCalculator.urd(code, unit, newValue, factor);
-			amount = Math.Round(amount, AppSettings.PriceRoundingDecimals);
+			amount = this.priceCalculator.GetPriceForUnit(code, unit, newValue, factor);
+			amount = Math.Round(amount, AppSettings.MoneyRoundingDecimals);
 			this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), amount);
 			decimal price = Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
 			decimal rate = Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
 			string rateType = Convert.ToString(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)));
-			decimal total = this.priceCalculator.ure(price, rate, rateType);
+			decimal total = this.priceCalculator.CalculateRateAmount(price, rate, rateType);
 			this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), total);
-			decimal baseAmount = this.priceCalculator.urd(code, newValue, decimal.One);
+			decimal baseAmount = this.priceCalculator.GetQuantityInBaseUnits(code, newValue, decimal.One);
 			this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), baseAmount);
 		}
 	}
@@ -758,33 +758,33 @@ public sealed partial class ItemEntryForm : XtraForm
 				{
 					if (this.calcBasis.Equals(StringTable.ains(1114680445)))
 					{
-						rate = this.priceCalculator.urd(code, out rateType);
-						total = this.priceCalculator.ure(price, rate, rateType);
+						rate = this.priceCalculator.ResolveItemRate(code, out rateType);
+						total = this.priceCalculator.CalculateRateAmount(price, rate, rateType);
 					}
 					else if (this.calcBasis.Equals(StringTable.ains(1114674242)))
 					{
 						rate = this.balance;
 						rateType = this.costCenter;
-						total = this.priceCalculator.ure(price, rate, rateType);
+						total = this.priceCalculator.CalculateRateAmount(price, rate, rateType);
 					}
 					else if (this.calcBasis.Equals(StringTable.ains(1114674298)))
 					{
 						string sourceType;
 						rate = this.priceCalculator.LookupRateFromText(this.progressiveEdit.Text, out sourceType);
 						rateType = sourceType;
-						total = this.priceCalculator.ure(price, rate, rateType);
+						total = this.priceCalculator.CalculateRateAmount(price, rate, rateType);
 					}
 					else
 					{
 						rate = AppSettings.DefaultLineRate;
 						rateType = AppSettings.DefaultLineRateType;
-						total = this.priceCalculator.ure(price, rate, rateType);
+						total = this.priceCalculator.CalculateRateAmount(price, rate, rateType);
 					}
 				}
 				else
 				{
 					rate = this.priceCalculator.LookupItemRate(code, unit, out rateType);
-					total = this.priceCalculator.ure(price, rate, rateType);
+					total = this.priceCalculator.CalculateRateAmount(price, rate, rateType);
 				}
 				row[StringTable.ains(1114760759)] = rate;
 				row[StringTable.ains(1114833634)] = total;
@@ -952,7 +952,7 @@ public sealed partial class ItemEntryForm : XtraForm
 			{
 				rateType = dialog.GetText();
 				rate = dialog.GetAmount();
-				decimal value = this.priceCalculator.ure(price, rate, rateType);
+				decimal value = this.priceCalculator.CalculateRateAmount(price, rate, rateType);
 				this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114887174), rateType);
 				this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114760759), rate);
 				this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372079), rate);

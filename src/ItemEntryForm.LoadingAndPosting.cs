@@ -231,9 +231,9 @@ public sealed partial class ItemEntryForm : XtraForm
     // An amountKind that matches no branch leaves both strings empty, so the query is built
     // without a column or account.
     code = this.codeEdit.Text.Trim();
-    // AppSettings.PriceRoundingDecimals is placed into the SQL text itself, so the rounding precision in the query
+    // AppSettings.MoneyRoundingDecimals is placed into the SQL text itself, so the rounding precision in the query
     // matches the Math.Round calls below.
-    sql = StringTable.ains(1115375323) + amountColumn + StringTable.ains(1115375444) + AppSettings.PriceRoundingDecimals.ToString() + StringTable.ains(1115375503) + account + StringTable.ains(1115374798) + amountColumn;
+    sql = StringTable.ains(1115375323) + amountColumn + StringTable.ains(1115375444) + AppSettings.MoneyRoundingDecimals.ToString() + StringTable.ains(1115375503) + account + StringTable.ains(1115374798) + amountColumn;
     DataTable table = (DataTable) null;
     writer.Begin(RecordWriter3.BatchAction.Query);
     writer.SetSql(sql);
@@ -255,14 +255,14 @@ public sealed partial class ItemEntryForm : XtraForm
           // The discount is subtracted only when the discount type matches and the global setting
           // also matches. It is rounded away from zero first, so with 2 decimals 0.125 becomes
           // 0.13.
-          Decimal num = Math.Round(ValueConverter.ToDecimal(dataRow[StringTable.ains(1114833634)]), AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
+          Decimal num = Math.Round(ValueConverter.ToDecimal(dataRow[StringTable.ains(1114833634)]), AppSettings.MoneyRoundingDecimals, MidpointRounding.AwayFromZero);
           if (AppSettings.PostingDiscountMode.Equals(StringTable.ains(1114680445)))
             amount -= num;
         }
         if (AppSettings.UseRelatedPostingAccount && amountKind.Equals(StringTable.ains(1114680627)))
           account = this.journalWriter.QueryRelatedString(this.accountCombo.EditValue.ToString());
-        // Rounding is away from zero. With PriceRoundingDecimals = 2, an amount of 12.345 posts as 12.35.
-        amount = Math.Round(amount, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
+        // Rounding is away from zero. With MoneyRoundingDecimals = 2, an amount of 12.345 posts as 12.35.
+        amount = Math.Round(amount, AppSettings.MoneyRoundingDecimals, MidpointRounding.AwayFromZero);
         // currentStep grows by one for every posted line, so every line in the journal gets a
         // distinct, increasing step number.
         ++this.currentStep;
@@ -516,7 +516,7 @@ public sealed partial class ItemEntryForm : XtraForm
         row[StringTable.ains(1115415788)] = (object) ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1115415788)]);
         row[StringTable.ains(1114663320)] = (object) ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1114663320)]);
         row[StringTable.ains(1114676363)] = (object) ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1114676363)]);
-        row[StringTable.ains(1114833634)] = (object) this.priceCalculator.ure(ValueConverter.ToDecimal(dataTable.Rows[index][StringTable.ains(1114637804)]), ValueConverter.ToDecimal(dataTable.Rows[index][StringTable.ains(1114760759)]), ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1114773093)]));
+        row[StringTable.ains(1114833634)] = (object) this.priceCalculator.CalculateRateAmount(ValueConverter.ToDecimal(dataTable.Rows[index][StringTable.ains(1114637804)]), ValueConverter.ToDecimal(dataTable.Rows[index][StringTable.ains(1114760759)]), ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1114773093)]));
         row[StringTable.ains(1115346733)] = (object) ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1115295113)]);
         row[StringTable.ains(1115303027)] = (object) ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1115378684)]);
         row[StringTable.ains(1115372093)] = (object) ValueConverter.ToDecimal(dataTable.Rows[index][StringTable.ains(1115372093)]);
@@ -535,17 +535,17 @@ public sealed partial class ItemEntryForm : XtraForm
         row[StringTable.ains(1115379596)] = (object) num4;
         Decimal num7 = ValueConverter.ToDecimal(dataTable.Rows[index][StringTable.ains(1114663786)]);
         decimal num8 = ValueConverter.ToDecimal(dataTable.Rows[index][StringTable.ains(1114698715)]);
-        num6 = this.priceCalculator.urd(ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1114663675)]), str, ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1114663655)]), num4);
+        num6 = this.priceCalculator.GetPriceForUnit(ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1114663675)]), str, ValueConverter.ToText(dataTable.Rows[index][StringTable.ains(1114663655)]), num4);
         num5 = ValueConverter.ToDecimal(dataTable.Rows[index][StringTable.ains(1114760780)]);
         num1 = new Decimal();
-        // The stored price is compared after rounding to AppSettings.PriceRoundingDecimals decimals. Only a real
+        // The stored price is compared after rounding to AppSettings.MoneyRoundingDecimals decimals. Only a real
         // difference causes a reprice.
-        if (Math.Round(num7, AppSettings.PriceRoundingDecimals) != num6)
+        if (Math.Round(num7, AppSettings.MoneyRoundingDecimals) != num6)
         {
           // total = quantity × (price − discount% × price). For example, quantity 2, price 50 and
           // 10% give 2 × (50 − 5) = 90.
           num1 = num8 * (num6 - num5 / new Decimal(100) * num6);
-          num1 = Math.Round(num1, AppSettings.PriceRoundingDecimals);
+          num1 = Math.Round(num1, AppSettings.MoneyRoundingDecimals);
           row[StringTable.ains(1114663786)] = (object) num6;
           row[StringTable.ains(1114637804)] = (object) num1;
           // Repriced rows are marked with a distinct state so that saving writes them back.
@@ -683,12 +683,12 @@ public sealed partial class ItemEntryForm : XtraForm
       dataRow.BeginEdit();
       str1 = ValueConverter.ToText(dataRow[StringTable.ains(1114663675)]);
       str2 = ValueConverter.ToText(dataRow[StringTable.ains(1114663655)]);
-      num = this.priceCalculator.urf(str1, str2, ((Control) this.modeCombo).Text, Convert.ToDecimal(this.amountEdit.EditValue));
-      num = Math.Round(num, AppSettings.PriceRoundingDecimals);
+      num = this.priceCalculator.GetUnitPriceInCurrency(str1, str2, ((Control) this.modeCombo).Text, Convert.ToDecimal(this.amountEdit.EditValue));
+      num = Math.Round(num, AppSettings.MoneyRoundingDecimals);
       dataRow[StringTable.ains(1114663786)] = (object) num;
       // Uses the same formula as LoadItems: round((price − disc% × price) × quantity). For
       // example, price 20, 5% and quantity 3 give 57.
-      dataRow[StringTable.ains(1114637804)] = (object) Math.Round((num - ValueConverter.ToDecimal(dataRow[StringTable.ains(1114760780)]) / new Decimal(100) * num) * ValueConverter.ToDecimal(dataRow[StringTable.ains(1114698715)]), AppSettings.PriceRoundingDecimals);
+      dataRow[StringTable.ains(1114637804)] = (object) Math.Round((num - ValueConverter.ToDecimal(dataRow[StringTable.ains(1114760780)]) / new Decimal(100) * num) * ValueConverter.ToDecimal(dataRow[StringTable.ains(1114698715)]), AppSettings.MoneyRoundingDecimals);
       dataRow[StringTable.ains(1114638846)] = (object) StringTable.ains(1114642200);
       dataRow.EndEdit();
     }

@@ -348,7 +348,7 @@ using DevExpress.XtraEditors;
                         // positive quantity.
                         if(AppSettings.DocumentPostingMode==AppSettings.PostingMode.ajk)
                         {
-                            priceCalculator.urd(itemCode,accountCombo.Text,location,quantity*-1,lineCost,lineBase,true,ref writer);
+                            priceCalculator.PostStockQuantity(itemCode,accountCombo.Text,location,quantity*-1,lineCost,lineBase,true,ref writer);
                             if(batchFlag.Equals(StringTable.ains(1114674954)))
                             {
                                 priceCalculator.urd(lineKey,code,ValueConverter.ToText(row[StringTable.ains(1115346733)]),screenCode,accountCombo.EditValue.ToString(),ValueConverter.ToText(row[StringTable.ains(1114663675)]),ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]),ValueConverter.ToText(row[StringTable.ains(1114663655)]),lineCost,ref writer);
@@ -629,7 +629,7 @@ using DevExpress.XtraEditors;
                                 {
                                     // The reversal posts the old quantity positive, which is the
                                     // opposite of the negative issue made when the line was saved.
-                                    priceCalculator.urd(ValueConverter.ToText(oldLine[StringTable.ains(1114663675)]),previousStatus,ValueConverter.ToText(oldLine[StringTable.ains(1114663655)]),ValueConverter.ToDecimal(oldLine[StringTable.ains(1114698715)]),ValueConverter.ToDecimal(oldLine[StringTable.ains(1114959212)]),oldBaseCode,true,ref writer);
+                                    priceCalculator.PostStockQuantity(ValueConverter.ToText(oldLine[StringTable.ains(1114663675)]),previousStatus,ValueConverter.ToText(oldLine[StringTable.ains(1114663655)]),ValueConverter.ToDecimal(oldLine[StringTable.ains(1114698715)]),ValueConverter.ToDecimal(oldLine[StringTable.ains(1114959212)]),oldBaseCode,true,ref writer);
                                     priceCalculator.ure(lineId,ValueConverter.ToText(oldLine[StringTable.ains(1114679816)]),ValueConverter.ToText(oldLine[StringTable.ains(1115346733)]),ValueConverter.ToText(oldLine[StringTable.ains(1114663675)]),ref writer);
                                 }
                                 else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.akn)
@@ -775,7 +775,7 @@ using DevExpress.XtraEditors;
 
                                 if(AppSettings.DocumentPostingMode==AppSettings.PostingMode.ajk)
                                 {
-                                   priceCalculator.urd(ValueConverter.ToText(line[StringTable.ains(1114663675)]),accountCombo.Text,ValueConverter.ToText(line[StringTable.ains(1114663655)]),ValueConverter.ToDecimal(line[StringTable.ains(1114698715)])*-1,ValueConverter.ToDecimal(line[StringTable.ains(1114959212)]),lineBase,true,ref writer);
+                                   priceCalculator.PostStockQuantity(ValueConverter.ToText(line[StringTable.ains(1114663675)]),accountCombo.Text,ValueConverter.ToText(line[StringTable.ains(1114663655)]),ValueConverter.ToDecimal(line[StringTable.ains(1114698715)])*-1,ValueConverter.ToDecimal(line[StringTable.ains(1114959212)]),lineBase,true,ref writer);
                                     if(flag.Equals(StringTable.ains(1114674954)))
                                     {
                                         priceCalculator.urd(newLineKey,code,ValueConverter.ToText(line[StringTable.ains(1115346733)]),screenCode,accountCombo.EditValue.ToString(),ValueConverter.ToText(line[StringTable.ains(1114663675)]),ValueConverter.ToDecimal(line[StringTable.ains(1114698715)]),ValueConverter.ToText(line[StringTable.ains(1114663655)]),addedCost,ref writer);

@@ -704,10 +704,10 @@ public sealed partial class ItemEntryForm : XtraForm
                 this.lineValueTotal += ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]);
                 // Each line's tax is rounded before it is added, so the sum can differ from
                 // rounding the summed tax once.
-                lineTaxTotal += Math.Round(ValueConverter.ToDecimal(row[StringTable.ains(1114833634)]), AppSettings.PriceRoundingDecimals);
+                lineTaxTotal += Math.Round(ValueConverter.ToDecimal(row[StringTable.ains(1114833634)]), AppSettings.MoneyRoundingDecimals);
                 count++;
             }
-            // The subtotal is rounded to the TotalRoundingDecimals precision, while tax and grand total use PriceRoundingDecimals.
+            // The subtotal is rounded to the TotalRoundingDecimals precision, while tax and grand total use MoneyRoundingDecimals.
             subtotal = Math.Round(subtotal, AppSettings.TotalRoundingDecimals);
             this.totalEdit.EditValue = subtotal;
             decimal total = subtotal;
@@ -718,14 +718,14 @@ public sealed partial class ItemEntryForm : XtraForm
                 // 0.9166... is 11/12, so the tax base is eleven twelfths of the subtotal. It is
                 // rounded before the percent is applied, so the result is rounded twice. Example:
                 // subtotal 1200 gives base 1100, and 10% of that gives 110.
-                decimal taxBase = Math.Round(0.9166666666666666666666666667m * total, AppSettings.PriceRoundingDecimals);
+                decimal taxBase = Math.Round(0.9166666666666666666666666667m * total, AppSettings.MoneyRoundingDecimals);
                 // This percent-based amount is computed for every tax type but used only in the
                 // second branch below.
-                taxAmount = Math.Round((Convert.ToDecimal(this.discountRateEdit.EditValue) / 100M) * taxBase, AppSettings.PriceRoundingDecimals);
+                taxAmount = Math.Round((Convert.ToDecimal(this.discountRateEdit.EditValue) / 100M) * taxBase, AppSettings.MoneyRoundingDecimals);
             }
             else
             {
-                taxAmount = Math.Round((Convert.ToDecimal(this.discountRateEdit.EditValue) / 100M) * total, AppSettings.PriceRoundingDecimals);
+                taxAmount = Math.Round((Convert.ToDecimal(this.discountRateEdit.EditValue) / 100M) * total, AppSettings.MoneyRoundingDecimals);
             }
             // The tax type picks the tax source. One type takes the summed line taxes with the
             // percent zeroed. One adds the percent-based amount to the total. Any other type
@@ -733,7 +733,7 @@ public sealed partial class ItemEntryForm : XtraForm
             if (this.discountTypeEdit.Text.Equals(StringTable.ains(1115022791)))
             {
                 this.discountRateEdit.EditValue = new decimal(0);
-                this.commissionEdit.EditValue = Math.Round(lineTaxTotal, AppSettings.PriceRoundingDecimals);
+                this.commissionEdit.EditValue = Math.Round(lineTaxTotal, AppSettings.MoneyRoundingDecimals);
             }
             else if (this.discountTypeEdit.Text.Equals(StringTable.ains(1114841010)))
             {
@@ -775,7 +775,7 @@ public sealed partial class ItemEntryForm : XtraForm
             // Only this rounding uses AwayFromZero. The other Math.Round calls round halves to
             // even. Example: 2.345 at two decimals becomes 2.35 here, but 2.34 with the default
             // mode.
-            this.prepaidEdit.EditValue = Math.Round(grandTotal, AppSettings.PriceRoundingDecimals, MidpointRounding.AwayFromZero);
+            this.prepaidEdit.EditValue = Math.Round(grandTotal, AppSettings.MoneyRoundingDecimals, MidpointRounding.AwayFromZero);
             // A recalculation moves Modified back to Edit and reapplies the button states, which
             // enables Save-new again.
             this.SwitchToEditMode();

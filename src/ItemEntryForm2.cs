@@ -515,7 +515,7 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
     /// <summary>
     /// Applies the first discount always, then each further discount to the already reduced amount,
     /// and skips a discount that is zero or negative. Example: quantity 3, price 10, discount1 10
-    /// gives 9 × 3 = 27; discount2 50 then gives 13.5. The result is rounded to AppSettings.PriceRoundingDecimals
+    /// gives 9 × 3 = 27; discount2 50 then gives 13.5. The result is rounded to AppSettings.MoneyRoundingDecimals
     /// decimals.
     /// </summary>
     private decimal CalculateLineAmount(decimal quantity, decimal price, decimal discount1, decimal discount2, decimal discount3, decimal discount4)
@@ -536,7 +536,7 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
             amount = amount - ((discount4 / 100) * amount);
         }
 
-        return Math.Round(amount, AppSettings.PriceRoundingDecimals);
+        return Math.Round(amount, AppSettings.MoneyRoundingDecimals);
     }
 
 
@@ -844,7 +844,7 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
                 // and quantity 2 give 12.
                 requiredQuantity = factor * quantity;
 
-                decimal lineValue = priceCalculator.urd(price, requiredQuantity);
+                decimal lineValue = priceCalculator.GetPricePerBaseUnit(price, requiredQuantity);
 
 
                 if (documentType.Equals(StringTable.ains(1114679517)))
@@ -981,9 +981,9 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
 
             // Price and factor come from the calculator for the item's default unit, not from the
             // lookup result.
-            price = priceCalculator.urf(code, unit, AppSettings.LocalCurrency, Decimal.One);
+            price = priceCalculator.GetUnitPriceInCurrency(code, unit, AppSettings.LocalCurrency, Decimal.One);
 
-            factor = priceCalculator.urd(code, unit, Decimal.One);
+            factor = priceCalculator.GetQuantityInBaseUnits(code, unit, Decimal.One);
 
 
 
@@ -1127,11 +1127,11 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
         if (fieldName.Equals(StringTable.ains(1114663655)))
         {
             unit = e.Value.ToString();
-            price = priceCalculator.urf(code, unit, AppSettings.LocalCurrency, Decimal.One);
+            price = priceCalculator.GetUnitPriceInCurrency(code, unit, AppSettings.LocalCurrency, Decimal.One);
 
 
             viewItems1.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
-            decimal factor = priceCalculator.urd(code, unit, Decimal.One);
+            decimal factor = priceCalculator.GetQuantityInBaseUnits(code, unit, Decimal.One);
             viewItems1.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), factor);
         }
 
@@ -1237,7 +1237,7 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
 
         decimal requiredQuantity = factor * quantity;
         requiredQuantity = requiredQuantity * multiplier;
-        decimal lineValue = priceCalculator.urd(price, requiredQuantity);
+        decimal lineValue = priceCalculator.GetPricePerBaseUnit(price, requiredQuantity);
 
         // This document type uses the line editor, which also receives a line value; all other
         // types use the detail form.
@@ -1675,10 +1675,10 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
             if (isNewRow)
             {
 
-                requiredQuantity = priceCalculator.urd(code, unit, quantity);
-                decimal unitPrice = priceCalculator.urf(code, unit);
+                requiredQuantity = priceCalculator.GetQuantityInBaseUnits(code, unit, quantity);
+                decimal unitPrice = priceCalculator.GetBaseUnitFactor(code, unit);
 
-                decimal lineValue = priceCalculator.urd(price, unitPrice);
+                decimal lineValue = priceCalculator.GetPricePerBaseUnit(price, unitPrice);
 
                 if (documentType.Equals(StringTable.ains(1114679517)))
                 {
@@ -2029,7 +2029,7 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
         if (fieldName.Equals(StringTable.ains(1114663655)))
         {
             unit = e.Value.ToString();
-            price = priceCalculator.urd(code, partyCode, unit, quantity, priceCode, rateValue);
+            price = priceCalculator.GetItemPrice(code, partyCode, unit, quantity, priceCode, rateValue);
 
             viewItems2.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
         }
@@ -2141,10 +2141,10 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
             if (isNewRow)
             {
 
-                requiredQuantity = priceCalculator.urd(code, unit, quantity);
-                decimal unitPrice = priceCalculator.urf(code, unit);
+                requiredQuantity = priceCalculator.GetQuantityInBaseUnits(code, unit, quantity);
+                decimal unitPrice = priceCalculator.GetBaseUnitFactor(code, unit);
 
-                decimal lineValue = priceCalculator.urd(price, unitPrice);
+                decimal lineValue = priceCalculator.GetPricePerBaseUnit(price, unitPrice);
 
                 if (documentType.Equals(StringTable.ains(1114679517)))
                 {
@@ -2488,7 +2488,7 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
         if (fieldName.Equals(StringTable.ains(1114663655)))
         {
             unit = e.Value.ToString();
-            price = priceCalculator.urd(code, partyCode, unit, quantity, priceCode, rateValue);
+            price = priceCalculator.GetItemPrice(code, partyCode, unit, quantity, priceCode, rateValue);
 
             viewItems3.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
         }

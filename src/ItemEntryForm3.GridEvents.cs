@@ -982,7 +982,7 @@ public sealed partial class ItemEntryForm3 : XtraForm
                     categoryCombo.EditValue = this.currentKey;
                 }
 
-                else if (this.rateCalculator.ure(codeEdit.Text.ToString(), this.currentKey, true) == 0)
+                else if (this.rateCalculator.ConfirmCategoryChange(codeEdit.Text.ToString(), this.currentKey, true) == 0)
                 {
                     categoryCombo.EditValue = this.currentKey;
                 }
@@ -1091,7 +1091,7 @@ public sealed partial class ItemEntryForm3 : XtraForm
                 {
                     this.enabledCheck.Checked = this.lastNewItemsChecked;
                 }
-                else if (this.rateCalculator.urd(this.codeEdit.Text.Trim(), true) == 0)
+                else if (this.rateCalculator.ConfirmFlagChange(this.codeEdit.Text.Trim(), true) == 0)
                 {
                     this.enabledCheck.Checked = this.lastNewItemsChecked;
                 }
@@ -1233,7 +1233,7 @@ public sealed partial class ItemEntryForm3 : XtraForm
             {
             }
 
-            price = rateCalculator.urf(code, unit, AppSettings.LocalCurrency, decimal.One);
+            price = rateCalculator.GetUnitPriceInCurrency(code, unit, AppSettings.LocalCurrency, decimal.One);
             string rowKey = string.Empty;
 
             if (rowState.Equals(string.Empty))
@@ -1258,7 +1258,7 @@ public sealed partial class ItemEntryForm3 : XtraForm
                 // Negative quantities and prices are stored as their absolute values. The amount
                 // is price × quantity, so for example 2.5 × 4 = 10.
                 qty = Math.Abs(Convert.ToDecimal(newValue));
-                price = rateCalculator.urf(code, unit, AppSettings.LocalCurrency, decimal.One);
+                price = rateCalculator.GetUnitPriceInCurrency(code, unit, AppSettings.LocalCurrency, decimal.One);
                 amount = price * qty;
                 detailGridView2.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
                 detailGridView2.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), amount);
@@ -1323,7 +1323,7 @@ public sealed partial class ItemEntryForm3 : XtraForm
         if (focusedField.Equals(StringTable.ains(1114663655)))
         {
             unit = e.Value.ToString();
-            price = rateCalculator.urf(code, unit, AppSettings.LocalCurrency, decimal.One);
+            price = rateCalculator.GetUnitPriceInCurrency(code, unit, AppSettings.LocalCurrency, decimal.One);
             detailGridView2.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
             ShowIdleState();
         }

@@ -1697,14 +1697,14 @@ internal sealed class JournalWriter3
     }
 
     /// <summary>
-    /// Writes at most one journal line. amount is rounded to AppSettings.PriceRoundingDecimals places first, so with
+    /// Writes at most one journal line. amount is rounded to AppSettings.MoneyRoundingDecimals places first, so with
     /// two places 0.004 becomes 0 and nothing is written; zero and negative amounts also write
     /// nothing. Side code 1114675130 fills the credit column, and any other side fills the debit
     /// column.
     /// </summary>
     public void WriteDetailLinesA(string char_left, decimal amount, string str_action, int MaxRow, string type, string doc_no, DateTime acc_date, string str_action_no1, string Str_cusaccnumber1, string str_action_no2, string Str_cusaccnumber2, decimal remain, string refdocno, string str_data_key_cheque, ref RecordWriter3 do_string)
     {
-        amount = Math.Round((amount), AppSettings.PriceRoundingDecimals);
+        amount = Math.Round((amount), AppSettings.MoneyRoundingDecimals);
         decimal dc = default(decimal);
         decimal cr = default(decimal);
         if (amount > decimal.Zero)
@@ -1809,10 +1809,10 @@ internal sealed class JournalWriter3
         // and 7 and MaxRow comes back as 7.
         setrow = MaxRow;
 
-        // Rounding happens before the zero test. With AppSettings.PriceRoundingDecimals 2, 0.004 becomes 0 and the
+        // Rounding happens before the zero test. With AppSettings.MoneyRoundingDecimals 2, 0.004 becomes 0 and the
         // line is dropped, and 0.005 rounds half to even to 0 as well, while 0.015 becomes 0.02. A
         // skipped line takes no row number.
-        amount3 = Math.Round((amount3), AppSettings.PriceRoundingDecimals);
+        amount3 = Math.Round((amount3), AppSettings.MoneyRoundingDecimals);
         if (amount3 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -1831,7 +1831,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account3, side3, dc, cr, str_action, str_data_key, amount_value, refDocNo, string.Empty, ref do_string);
         }
 
-        amount1 = Math.Round((amount1), AppSettings.PriceRoundingDecimals);
+        amount1 = Math.Round((amount1), AppSettings.MoneyRoundingDecimals);
         if (amount1 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -1848,7 +1848,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account1, side1, dc, cr, str_action, str_data_key, amount_value, refDocNo, string.Empty, ref do_string);
         }
 
-        amount2 = Math.Round((amount2), AppSettings.PriceRoundingDecimals);
+        amount2 = Math.Round((amount2), AppSettings.MoneyRoundingDecimals);
         if (amount2 > decimal.Zero)
         {
             // Without singleLine, amount2 is written twice: on account2 with side2 and on
@@ -1917,7 +1917,7 @@ internal sealed class JournalWriter3
             }
         }
 
-        amount4 = Math.Round((amount4), AppSettings.PriceRoundingDecimals);
+        amount4 = Math.Round((amount4), AppSettings.MoneyRoundingDecimals);
         if (amount4 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -1939,7 +1939,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account4, side4, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        amount5 = Math.Round((amount5), AppSettings.PriceRoundingDecimals);
+        amount5 = Math.Round((amount5), AppSettings.MoneyRoundingDecimals);
         if (amount5 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -1961,7 +1961,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account5, side5, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        amount6 = Math.Round((amount6), AppSettings.PriceRoundingDecimals);
+        amount6 = Math.Round((amount6), AppSettings.MoneyRoundingDecimals);
         if (amount6 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -1978,7 +1978,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account6, side6, dc, cr, str_action, str_data_key, amount_value, refDocNo, string.Empty, ref do_string);
         }
 
-        amount7 = Math.Round((amount7), AppSettings.PriceRoundingDecimals);
+        amount7 = Math.Round((amount7), AppSettings.MoneyRoundingDecimals);
         if (amount7 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -1995,7 +1995,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account7, side7, dc, cr, str_action, str_data_key, amount_value, refDocNo, string.Empty, ref do_string);
         }
 
-        mainAmount = Math.Round((mainAmount), AppSettings.PriceRoundingDecimals);
+        mainAmount = Math.Round((mainAmount), AppSettings.MoneyRoundingDecimals);
         if (mainAmount > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2012,7 +2012,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, mainAccount, mainSide, dc, cr, str_action, str_data_key, amount_value, refDocNo, string.Empty, ref do_string);
         }
 
-        amount9 = Math.Round((amount9), AppSettings.PriceRoundingDecimals);
+        amount9 = Math.Round((amount9), AppSettings.MoneyRoundingDecimals);
         if (amount9 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2029,7 +2029,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account9, side9, dc, cr, str_action, str_data_key, amount_value, refDocNo, string.Empty, ref do_string);
         }
 
-        amount8 = Math.Round((amount8), AppSettings.PriceRoundingDecimals);
+        amount8 = Math.Round((amount8), AppSettings.MoneyRoundingDecimals);
         if (amount8 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2136,9 +2136,9 @@ internal sealed class JournalWriter3
         // that writes nothing returns MaxRow unchanged.
         setrow = MaxRow;
 
-        // Each amount is rounded to AppSettings.PriceRoundingDecimals places and skipped unless the rounded value
+        // Each amount is rounded to AppSettings.MoneyRoundingDecimals places and skipped unless the rounded value
         // is positive.
-        amount3 = Math.Round((amount3), AppSettings.PriceRoundingDecimals);
+        amount3 = Math.Round((amount3), AppSettings.MoneyRoundingDecimals);
         if (amount3 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2155,7 +2155,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account3, side3, dc, cr, str_action, str_data_key, amount_value, refDocNo, string.Empty, ref do_string);
         }
 
-        amount1 = Math.Round((amount1), AppSettings.PriceRoundingDecimals);
+        amount1 = Math.Round((amount1), AppSettings.MoneyRoundingDecimals);
         if (amount1 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2172,7 +2172,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account1, side1, dc, cr, str_action, str_data_key, amount_value, refDocNo, string.Empty, ref do_string);
         }
 
-        amount2 = Math.Round((amount2), AppSettings.PriceRoundingDecimals);
+        amount2 = Math.Round((amount2), AppSettings.MoneyRoundingDecimals);
         if (amount2 > decimal.Zero)
         {
             // Only the exact mode 1114675993 writes the balancing contra line; any other text,
@@ -2238,7 +2238,7 @@ internal sealed class JournalWriter3
             }
         }
 
-        amount4 = Math.Round((amount4), AppSettings.PriceRoundingDecimals);
+        amount4 = Math.Round((amount4), AppSettings.MoneyRoundingDecimals);
         if (amount4 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2260,7 +2260,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account4, side4, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        amount5 = Math.Round((amount5), AppSettings.PriceRoundingDecimals);
+        amount5 = Math.Round((amount5), AppSettings.MoneyRoundingDecimals);
         if (amount5 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2282,7 +2282,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account5, side5, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        amount6 = Math.Round((amount6), AppSettings.PriceRoundingDecimals);
+        amount6 = Math.Round((amount6), AppSettings.MoneyRoundingDecimals);
         if (amount6 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2299,7 +2299,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account6, side6, dc, cr, str_action, str_data_key, amount_value, refDocNo, string.Empty, ref do_string);
         }
 
-        amount7 = Math.Round((amount7), AppSettings.PriceRoundingDecimals);
+        amount7 = Math.Round((amount7), AppSettings.MoneyRoundingDecimals);
         if (amount7 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2316,7 +2316,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account7, side7, dc, cr, str_action, str_data_key, amount_value, refDocNo, string.Empty, ref do_string);
         }
 
-        mainAmount = Math.Round((mainAmount), AppSettings.PriceRoundingDecimals);
+        mainAmount = Math.Round((mainAmount), AppSettings.MoneyRoundingDecimals);
         if (mainAmount > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2333,7 +2333,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, mainAccount, mainSide, dc, cr, str_action, str_data_key, amount_value, refDocNo, string.Empty, ref do_string);
         }
 
-        amount9 = Math.Round((amount9), AppSettings.PriceRoundingDecimals);
+        amount9 = Math.Round((amount9), AppSettings.MoneyRoundingDecimals);
         if (amount9 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2350,7 +2350,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account9, side9, dc, cr, str_action, str_data_key, amount_value, refDocNo, string.Empty, ref do_string);
         }
 
-        amount8 = Math.Round((amount8), AppSettings.PriceRoundingDecimals);
+        amount8 = Math.Round((amount8), AppSettings.MoneyRoundingDecimals);
         if (amount8 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2422,7 +2422,7 @@ internal sealed class JournalWriter3
 
         setrow = MaxRow;
 
-        amount3 = Math.Round((amount3), AppSettings.PriceRoundingDecimals);
+        amount3 = Math.Round((amount3), AppSettings.MoneyRoundingDecimals);
         if (amount3 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2444,7 +2444,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account3, side3, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        amount1 = Math.Round((amount1), AppSettings.PriceRoundingDecimals);
+        amount1 = Math.Round((amount1), AppSettings.MoneyRoundingDecimals);
         if (amount1 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2466,7 +2466,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account1, side1, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        amount4 = Math.Round((amount4), AppSettings.PriceRoundingDecimals);
+        amount4 = Math.Round((amount4), AppSettings.MoneyRoundingDecimals);
         if (amount4 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2488,7 +2488,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account4, side4, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        amount5 = Math.Round((amount5), AppSettings.PriceRoundingDecimals);
+        amount5 = Math.Round((amount5), AppSettings.MoneyRoundingDecimals);
         if (amount5 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2510,7 +2510,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account5, side5, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        amount6 = Math.Round((amount6), AppSettings.PriceRoundingDecimals);
+        amount6 = Math.Round((amount6), AppSettings.MoneyRoundingDecimals);
         if (amount6 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2532,7 +2532,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account6, side6, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        amount7 = Math.Round((amount7), AppSettings.PriceRoundingDecimals);
+        amount7 = Math.Round((amount7), AppSettings.MoneyRoundingDecimals);
         if (amount7 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2554,7 +2554,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account7, side7, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        mainAmount = Math.Round((mainAmount), AppSettings.PriceRoundingDecimals);
+        mainAmount = Math.Round((mainAmount), AppSettings.MoneyRoundingDecimals);
         if (mainAmount > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2571,7 +2571,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, mainAccount, mainSide, dc, cr, str_action, str_data_key, amount_value, refDocNo, string.Empty, ref do_string);
         }
 
-        amount8 = Math.Round((amount8), AppSettings.PriceRoundingDecimals);
+        amount8 = Math.Round((amount8), AppSettings.MoneyRoundingDecimals);
         if (amount8 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2588,7 +2588,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account8, side8, dc, cr, str_action, str_data_key, amount_value, refDocNo, string.Empty, ref do_string);
         }
 
-        amount2 = Math.Round((amount2), AppSettings.PriceRoundingDecimals);
+        amount2 = Math.Round((amount2), AppSettings.MoneyRoundingDecimals);
         if (amount2 > decimal.Zero)
         {
             if (!singleLine)
@@ -2633,7 +2633,7 @@ internal sealed class JournalWriter3
             else
             {
                 setrow = setrow + 1;
-                amount9 = Math.Round((amount9), AppSettings.PriceRoundingDecimals);
+                amount9 = Math.Round((amount9), AppSettings.MoneyRoundingDecimals);
                 if (side9.Equals(StringTable.ains(1114675130)))
                 {
                     dc = decimal.Zero;
@@ -2741,7 +2741,7 @@ internal sealed class JournalWriter3
 
         setrow = MaxRow;
 
-        amount3 = Math.Round((amount3), AppSettings.PriceRoundingDecimals);
+        amount3 = Math.Round((amount3), AppSettings.MoneyRoundingDecimals);
         if (amount3 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2763,7 +2763,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account3, side3, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        amount1 = Math.Round((amount1), AppSettings.PriceRoundingDecimals);
+        amount1 = Math.Round((amount1), AppSettings.MoneyRoundingDecimals);
         if (amount1 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2787,7 +2787,7 @@ internal sealed class JournalWriter3
 
         if (mode.Equals(StringTable.ains(1114679528)))
         {
-            amount2 = Math.Round((amount2), AppSettings.PriceRoundingDecimals);
+            amount2 = Math.Round((amount2), AppSettings.MoneyRoundingDecimals);
             if (amount2 > decimal.Zero)
             {
                 setrow = setrow + 1;
@@ -2803,7 +2803,7 @@ internal sealed class JournalWriter3
             }
         }
 
-        amount4 = Math.Round((amount4), AppSettings.PriceRoundingDecimals);
+        amount4 = Math.Round((amount4), AppSettings.MoneyRoundingDecimals);
         if (amount4 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2825,7 +2825,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account4, side4, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        amount5 = Math.Round((amount5), AppSettings.PriceRoundingDecimals);
+        amount5 = Math.Round((amount5), AppSettings.MoneyRoundingDecimals);
         if (amount5 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2847,7 +2847,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account5, side5, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        amount6 = Math.Round((amount6), AppSettings.PriceRoundingDecimals);
+        amount6 = Math.Round((amount6), AppSettings.MoneyRoundingDecimals);
         if (amount6 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2869,7 +2869,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account6, side6, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        amount7 = Math.Round((amount7), AppSettings.PriceRoundingDecimals);
+        amount7 = Math.Round((amount7), AppSettings.MoneyRoundingDecimals);
         if (amount7 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2891,7 +2891,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account7, side7, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        mainAmount = Math.Round((mainAmount), AppSettings.PriceRoundingDecimals);
+        mainAmount = Math.Round((mainAmount), AppSettings.MoneyRoundingDecimals);
         if (mainAmount > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2908,7 +2908,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, mainAccount, mainSide, dc, cr, str_action, str_data_key, amount_value, refDocNo, string.Empty, ref do_string);
         }
 
-        amount8 = Math.Round((amount8), AppSettings.PriceRoundingDecimals);
+        amount8 = Math.Round((amount8), AppSettings.MoneyRoundingDecimals);
         if (amount8 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -2927,7 +2927,7 @@ internal sealed class JournalWriter3
 
         // In mode 1114679528, amount2 was already rounded above and rounding again leaves it
         // unchanged. In the other modes this is its first rounding.
-        amount2 = Math.Round((amount2), AppSettings.PriceRoundingDecimals);
+        amount2 = Math.Round((amount2), AppSettings.MoneyRoundingDecimals);
         if (amount2 > decimal.Zero)
         {
             // Mode 1114675993 writes account2 with side2 and contraAccount2 with contraSide2, each
@@ -2974,7 +2974,7 @@ internal sealed class JournalWriter3
             else if (mode.Equals(StringTable.ains(1114679524)))
             {
                 setrow = setrow + 1;
-                amount9 = Math.Round((amount9), AppSettings.PriceRoundingDecimals);
+                amount9 = Math.Round((amount9), AppSettings.MoneyRoundingDecimals);
                 if (side9.Equals(StringTable.ains(1114675130)))
                 {
                     dc = decimal.Zero;
@@ -3074,7 +3074,7 @@ internal sealed class JournalWriter3
         action_nameuse = string.Empty;
         setrow = MaxRow;
 
-        amount4 = Math.Round((amount4), AppSettings.PriceRoundingDecimals);
+        amount4 = Math.Round((amount4), AppSettings.MoneyRoundingDecimals);
         if (amount4 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -3096,7 +3096,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account4, side4, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        amount1 = Math.Round((amount1), AppSettings.PriceRoundingDecimals);
+        amount1 = Math.Round((amount1), AppSettings.MoneyRoundingDecimals);
         if (amount1 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -3118,7 +3118,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account1, side1, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        amount2 = Math.Round((amount2), AppSettings.PriceRoundingDecimals);
+        amount2 = Math.Round((amount2), AppSettings.MoneyRoundingDecimals);
         if (amount2 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -3140,7 +3140,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account2, side2, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        amount5 = Math.Round((amount5), AppSettings.PriceRoundingDecimals);
+        amount5 = Math.Round((amount5), AppSettings.MoneyRoundingDecimals);
         if (amount5 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -3162,7 +3162,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account5, side5, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        amount6 = Math.Round((amount6), AppSettings.PriceRoundingDecimals);
+        amount6 = Math.Round((amount6), AppSettings.MoneyRoundingDecimals);
         if (amount6 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -3184,7 +3184,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account6, side6, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        amount7 = Math.Round((amount7), AppSettings.PriceRoundingDecimals);
+        amount7 = Math.Round((amount7), AppSettings.MoneyRoundingDecimals);
         if (amount7 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -3206,7 +3206,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account7, side7, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        amount8 = Math.Round((amount8), AppSettings.PriceRoundingDecimals);
+        amount8 = Math.Round((amount8), AppSettings.MoneyRoundingDecimals);
         if (amount8 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -3228,7 +3228,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account8, side8, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        mainAmount = Math.Round((mainAmount), AppSettings.PriceRoundingDecimals);
+        mainAmount = Math.Round((mainAmount), AppSettings.MoneyRoundingDecimals);
         if (mainAmount > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -3245,7 +3245,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, mainAccount, mainSide, dc, cr, str_action, str_data_key, amount_value, refDocNo, string.Empty, ref do_string);
         }
 
-        amount9 = Math.Round((amount9), AppSettings.PriceRoundingDecimals);
+        amount9 = Math.Round((amount9), AppSettings.MoneyRoundingDecimals);
         if (amount9 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -3264,7 +3264,7 @@ internal sealed class JournalWriter3
 
         // account3 and contraAccount3 are written as a pair for amount3, each with its own side,
         // so they balance only when the sides differ.
-        amount3 = Math.Round((amount3), AppSettings.PriceRoundingDecimals);
+        amount3 = Math.Round((amount3), AppSettings.MoneyRoundingDecimals);
         if (amount3 > decimal.Zero)
         {
             if (!singleLine)
@@ -3379,7 +3379,7 @@ internal sealed class JournalWriter3
         action_nameuse = string.Empty;
         setrow = MaxRow;
 
-        amount4 = Math.Round((amount4), AppSettings.PriceRoundingDecimals);
+        amount4 = Math.Round((amount4), AppSettings.MoneyRoundingDecimals);
         if (amount4 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -3401,7 +3401,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account4, side4, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        amount1 = Math.Round((amount1), AppSettings.PriceRoundingDecimals);
+        amount1 = Math.Round((amount1), AppSettings.MoneyRoundingDecimals);
         if (amount1 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -3423,7 +3423,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account1, side1, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        amount2 = Math.Round((amount2), AppSettings.PriceRoundingDecimals);
+        amount2 = Math.Round((amount2), AppSettings.MoneyRoundingDecimals);
         if (amount2 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -3447,7 +3447,7 @@ internal sealed class JournalWriter3
 
         if (mode.Equals(StringTable.ains(1114679528)))
         {
-            amount3 = Math.Round((amount3), AppSettings.PriceRoundingDecimals);
+            amount3 = Math.Round((amount3), AppSettings.MoneyRoundingDecimals);
             if (amount3 > decimal.Zero)
             {
                 setrow = setrow + 1;
@@ -3463,7 +3463,7 @@ internal sealed class JournalWriter3
             }
         }
 
-        amount5 = Math.Round((amount5), AppSettings.PriceRoundingDecimals);
+        amount5 = Math.Round((amount5), AppSettings.MoneyRoundingDecimals);
         if (amount5 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -3485,7 +3485,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account5, side5, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        amount6 = Math.Round((amount6), AppSettings.PriceRoundingDecimals);
+        amount6 = Math.Round((amount6), AppSettings.MoneyRoundingDecimals);
         if (amount6 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -3507,7 +3507,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account6, side6, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        amount7 = Math.Round((amount7), AppSettings.PriceRoundingDecimals);
+        amount7 = Math.Round((amount7), AppSettings.MoneyRoundingDecimals);
         if (amount7 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -3529,7 +3529,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account7, side7, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        amount8 = Math.Round((amount8), AppSettings.PriceRoundingDecimals);
+        amount8 = Math.Round((amount8), AppSettings.MoneyRoundingDecimals);
         if (amount8 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -3551,7 +3551,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account8, side8, dc, cr, str_action, str_data_key, amount_value, refDocNo, action_nameuse, ref do_string);
         }
 
-        mainAmount = Math.Round((mainAmount), AppSettings.PriceRoundingDecimals);
+        mainAmount = Math.Round((mainAmount), AppSettings.MoneyRoundingDecimals);
         if (mainAmount > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -3568,7 +3568,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, mainAccount, mainSide, dc, cr, str_action, str_data_key, amount_value, refDocNo, string.Empty, ref do_string);
         }
 
-        amount9 = Math.Round((amount9), AppSettings.PriceRoundingDecimals);
+        amount9 = Math.Round((amount9), AppSettings.MoneyRoundingDecimals);
         if (amount9 > decimal.Zero)
         {
             setrow = setrow + 1;
@@ -3585,7 +3585,7 @@ internal sealed class JournalWriter3
             WriteRecord(setrow, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, account9, side9, dc, cr, str_action, str_data_key, amount_value, refDocNo, string.Empty, ref do_string);
         }
 
-        amount3 = Math.Round((amount3), AppSettings.PriceRoundingDecimals);
+        amount3 = Math.Round((amount3), AppSettings.MoneyRoundingDecimals);
         if (amount3 > decimal.Zero)
         {
             // Modes 1114675993 and 1114679524 both write account3 with side3 and contraAccount3
@@ -3697,7 +3697,7 @@ internal sealed class JournalWriter3
     /// <summary>
     /// Writes at most one line per entryType block on account. Type 1114674946 credits the account
     /// and type 1114675082 debits it. Each is tested on its own, and any other type writes nothing.
-    /// Amounts are written as passed, without rounding to AppSettings.PriceRoundingDecimals, and the row number
+    /// Amounts are written as passed, without rounding to AppSettings.MoneyRoundingDecimals, and the row number
     /// continues from MaxRow.
     /// </summary>
     public void WriteAccrualLinesA(string str_acctype, DateTime acc_date, string account, decimal amount, decimal extraAmount, string str_doctype, string str_action, string refDocNo, string entryType, string entryMode, ref RecordWriter3 do_string, ref int MaxRow)
@@ -3990,10 +3990,10 @@ internal sealed class JournalWriter3
         }
 
         data_table = null;
-        // The balance is rounded to AppSettings.PriceRoundingDecimals places, the same precision the journal
+        // The balance is rounded to AppSettings.MoneyRoundingDecimals places, the same precision the journal
         // writers use for every line. Math.Round on decimal rounds half to even, so with two
         // places 10.125 becomes 10.12 and 10.135 becomes 10.14.
-        balance = Math.Round(balance, AppSettings.PriceRoundingDecimals);
+        balance = Math.Round(balance, AppSettings.MoneyRoundingDecimals);
         return balance;
     }
 

@@ -675,7 +675,7 @@ public sealed class LedgerEntryForm2 : XtraForm
 				// For the payment type checked here, only the change against the loaded total is
 				// tested. For example, a receipt loaded at 1000 and raised to 1200 is checked for
 				// 200. When the check fails, saving stops.
-				if (amountsChanged.Equals(true) && paymentTypeCombo.Text.Equals(StringTable.ains(1115077510)) && !priceCalculator.urd(customerLookUp.EditValue.ToString(), Convert.ToDecimal(totalPaidEdit.EditValue) - originalTotal, branchEdit.EditValue.ToString(), true))
+				if (amountsChanged.Equals(true) && paymentTypeCombo.Text.Equals(StringTable.ains(1115077510)) && !priceCalculator.CheckCreditDifference(customerLookUp.EditValue.ToString(), Convert.ToDecimal(totalPaidEdit.EditValue) - originalTotal, branchEdit.EditValue.ToString(), true))
 				{
 					return;
 				}
@@ -1724,7 +1724,7 @@ public sealed class LedgerEntryForm2 : XtraForm
 			decimal num3 = Convert.ToDecimal(allocationView.GetRowCellValue(num, StringTable.ains(1115367298)));
 			if (num2 > num3)
 			{
-				MessageBox.Show(StringTable.ains(1115368564) + StringTable.ains(1115368509) + num3.ToString(StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals.ToString()) + StringTable.ains(1114675397) + StringTable.ains(1115368483) + num2.ToString(StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals.ToString()) + StringTable.ains(1114675397) + StringTable.ains(1115368651), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				MessageBox.Show(StringTable.ains(1115368564) + StringTable.ains(1115368509) + num3.ToString(StringTable.ains(1114674954) + AppSettings.MoneyRoundingDecimals.ToString()) + StringTable.ains(1114675397) + StringTable.ains(1115368483) + num2.ToString(StringTable.ains(1114674954) + AppSettings.MoneyRoundingDecimals.ToString()) + StringTable.ains(1114675397) + StringTable.ains(1115368651), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				e.Value = num3;
 			}
 		}
@@ -1734,7 +1734,7 @@ public sealed class LedgerEntryForm2 : XtraForm
 			decimal num5 = Convert.ToDecimal(allocationView.GetRowCellValue(num, StringTable.ains(1115367298)));
 			if (num4 > num5)
 			{
-				MessageBox.Show(StringTable.ains(1115368584) + StringTable.ains(1115368509) + num5.ToString(StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals.ToString()) + StringTable.ains(1114675397) + StringTable.ains(1115368483) + num4.ToString(StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals.ToString()) + StringTable.ains(1114675397) + StringTable.ains(1115368788), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				MessageBox.Show(StringTable.ains(1115368584) + StringTable.ains(1115368509) + num5.ToString(StringTable.ains(1114674954) + AppSettings.MoneyRoundingDecimals.ToString()) + StringTable.ains(1114675397) + StringTable.ains(1115368483) + num4.ToString(StringTable.ains(1114674954) + AppSettings.MoneyRoundingDecimals.ToString()) + StringTable.ains(1114675397) + StringTable.ains(1115368788), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				e.Value = 0;
 			}
 		}

@@ -625,7 +625,7 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
         // The amount is rounded before the zero test, so a value that rounds to zero is refused as
         // if it were zero.
         decimal qty = Convert.ToDecimal(amountEdit.EditValue);
-        qty = Math.Round(qty, AppSettings.PriceRoundingDecimals);
+        qty = Math.Round(qty, AppSettings.MoneyRoundingDecimals);
         
         if (qty <= 0)
         {
@@ -762,7 +762,7 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
                 catch (Exception)
                 {
                 }
-                targetAmount = Math.Round(targetAmount, AppSettings.PriceRoundingDecimals);
+                targetAmount = Math.Round(targetAmount, AppSettings.MoneyRoundingDecimals);
 
                 dbCmd.Begin(RecordWriter3.BatchAction.Insert, detailTable);
                 dbCmd.SetValue(StringTable.ains(1114679833), detailKey);
@@ -933,24 +933,24 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
                 {
                     if (appPrcMet.Equals(StringTable.ains(1114685032)))
                     {
-                        // On update the intermediate rounding uses AppSettings.PriceRoundingDecimals; on insert it
+                        // On update the intermediate rounding uses AppSettings.MoneyRoundingDecimals; on insert it
                         // uses AppSettings.TotalRoundingDecimals. The two paths can store different target amounts
                         // for the same input.
-                        targetAmount = Math.Round(Convert.ToDecimal(amountEdit.EditValue) / Convert.ToDecimal(fromRateEdit.EditValue), AppSettings.PriceRoundingDecimals) * Convert.ToDecimal(toRateEdit.EditValue);
+                        targetAmount = Math.Round(Convert.ToDecimal(amountEdit.EditValue) / Convert.ToDecimal(fromRateEdit.EditValue), AppSettings.MoneyRoundingDecimals) * Convert.ToDecimal(toRateEdit.EditValue);
                     }
                     else if (appPrcMet.Equals(StringTable.ains(1114687462)))
                     {
-                        targetAmount = Math.Round(Convert.ToDecimal(amountEdit.EditValue) * Convert.ToDecimal(fromRateEdit.EditValue), AppSettings.PriceRoundingDecimals) / Convert.ToDecimal(toRateEdit.EditValue);
+                        targetAmount = Math.Round(Convert.ToDecimal(amountEdit.EditValue) * Convert.ToDecimal(fromRateEdit.EditValue), AppSettings.MoneyRoundingDecimals) / Convert.ToDecimal(toRateEdit.EditValue);
                     }
                     else if (appPrcMet.Equals(string.Empty))
                     {
                         if (appPrcMet2.Equals(StringTable.ains(1114685032)))
                         {
-                            targetAmount = Math.Round(Convert.ToDecimal(amountEdit.EditValue) * Convert.ToDecimal(toRateEdit.EditValue), AppSettings.PriceRoundingDecimals);
+                            targetAmount = Math.Round(Convert.ToDecimal(amountEdit.EditValue) * Convert.ToDecimal(toRateEdit.EditValue), AppSettings.MoneyRoundingDecimals);
                         }
                         else if (appPrcMet2.Equals(StringTable.ains(1114687462)))
                         {
-                            targetAmount = Math.Round(Convert.ToDecimal(amountEdit.EditValue) / Convert.ToDecimal(toRateEdit.EditValue), AppSettings.PriceRoundingDecimals);
+                            targetAmount = Math.Round(Convert.ToDecimal(amountEdit.EditValue) / Convert.ToDecimal(toRateEdit.EditValue), AppSettings.MoneyRoundingDecimals);
                         }
                         else
                         {
@@ -961,7 +961,7 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
                 catch (Exception)
                 {
                 }
-                targetAmount = Math.Round(targetAmount, AppSettings.PriceRoundingDecimals);
+                targetAmount = Math.Round(targetAmount, AppSettings.MoneyRoundingDecimals);
 
                 dbCmd.Begin(RecordWriter3.BatchAction.Update, detailTable);
                 dbCmd.SetValue(StringTable.ains(1114679816), number);

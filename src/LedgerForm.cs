@@ -362,7 +362,7 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
             {
                 // Multiplying by -1 turns the stored quantity into a reversal. For example, 5
                 // becomes -5.
-                stockCalculator.urd(itemCode, warehouse, unit, decimal.MinusOne * quantity, conversion, source, false, ref writer);
+                stockCalculator.PostStockQuantity(itemCode, warehouse, unit, decimal.MinusOne * quantity, conversion, source, false, ref writer);
                 stockCalculator.QueuePostingByKind(key, documentNumber, documentType, PriceCalculator3.PostingKind.Detail, ref writer);
             }
             else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Deferred)
@@ -382,9 +382,9 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
         {
             string key = ValueConverter.ToText(row[StringTable.ains(1114679833)]);
             string status = ValueConverter.ToText(row[StringTable.ains(1114638846)]);
-            // The price is rounded to AppSettings.PriceRoundingDecimals decimals before it is posted. The raw row
+            // The price is rounded to AppSettings.MoneyRoundingDecimals decimals before it is posted. The raw row
             // value is still written to the detail record.
-            decimal price = System.Math.Round(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), AppSettings.PriceRoundingDecimals);
+            decimal price = System.Math.Round(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), AppSettings.MoneyRoundingDecimals);
             if (status.Equals(StringTable.ains(1114642200)))
             {
                 string itemCode = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
@@ -461,7 +461,7 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
                 decimal discountAmount = default(decimal);
                 if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Immediate)
                 {
-                    stockCalculator.urd(itemCode, warehouse, unit, quantity, conversion, source, false, ref writer);
+                    stockCalculator.PostStockQuantity(itemCode, warehouse, unit, quantity, conversion, source, false, ref writer);
                     stockCalculator.urd(key, documentNumber, period, documentType, warehouse, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), price, discount, discountAmount, conversion, ref writer);
                 }
                 else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Deferred)
@@ -885,7 +885,7 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
                 // to 1, so a loaded line never has a conversion of zero or less.
                 if (conversion <= decimal.Zero)
                 {
-                    conversion = stockCalculator.urd(ValueConverter.ToText(source[StringTable.ains(1114663675)]), ValueConverter.ToText(source[StringTable.ains(1114663655)]), decimal.One);
+                    conversion = stockCalculator.GetQuantityInBaseUnits(ValueConverter.ToText(source[StringTable.ains(1114663675)]), ValueConverter.ToText(source[StringTable.ains(1114663655)]), decimal.One);
                     if (conversion <= decimal.Zero)
                     {
                         conversion = decimal.One;
@@ -941,7 +941,7 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
     {
         string documentNumber = GetDocumentNumber();
         // A nonzero result from this check stops the delete silently, even when confirm is true.
-        if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Immediate && stockCalculator.ure(string.Empty, documentNumber, documentType, string.Empty) != 0)
+        if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Immediate && stockCalculator.CheckStockPostingState(string.Empty, documentNumber, documentType, string.Empty) != 0)
         {
             return;
         }
@@ -1038,7 +1038,7 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
         {
             if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Immediate)
             {
-                stockCalculator.urd(ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToText(row[StringTable.ains(1114749296)]), ValueConverter.ToText(row[StringTable.ains(1114663403)]), decimal.MinusOne * ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]), ValueConverter.ToText(row[StringTable.ains(1115389434)]), false, ref writer);
+                stockCalculator.PostStockQuantity(ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToText(row[StringTable.ains(1114749296)]), ValueConverter.ToText(row[StringTable.ains(1114663403)]), decimal.MinusOne * ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]), ValueConverter.ToText(row[StringTable.ains(1115389434)]), false, ref writer);
             }
             else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Deferred)
             {
@@ -1124,12 +1124,12 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
         // Lines with the new status were never saved, so they skip the posting checks.
         if (!status.Equals(StringTable.ains(1114642196)))
         {
-            if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Immediate && stockCalculator.ure(key, documentNumber, documentType, string.Empty) != 0)
+            if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Immediate && stockCalculator.CheckStockPostingState(key, documentNumber, documentType, string.Empty) != 0)
             {
                 return;
             }
             // A result of 2 blocks removal of this line.
-            if (stockCalculator.urg(documentNumber, itemCode, key, documentType) == 2)
+            if (stockCalculator.CheckSavedLineDeletable(documentNumber, itemCode, key, documentType) == 2)
             {
                 System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115374050), itemCode), AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                 return;
@@ -1191,7 +1191,7 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
         }
         // Serials are counted in base units. For example, 2 units with a conversion of 6 give 12.
         decimal baseQuantity = conversion * quantity;
-        decimal unitCost = stockCalculator.urd(price, baseQuantity);
+        decimal unitCost = stockCalculator.GetPricePerBaseUnit(price, baseQuantity);
         LineEditorForm editor = new LineEditorForm(itemCode, key, null, baseQuantity, documentType, status, unitCost, serialTable);
         editor.ShowDialog();
         if (editor.HasChanges())
@@ -1287,9 +1287,9 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
             catch (System.Exception)
             {
             }
-            price = stockCalculator.urf(itemCode, unit, AppSettings.LocalCurrency, decimal.One);
-            price = System.Math.Round(price, AppSettings.PriceRoundingDecimals);
-            conversion = stockCalculator.urd(itemCode, unit, decimal.One);
+            price = stockCalculator.GetUnitPriceInCurrency(itemCode, unit, AppSettings.LocalCurrency, decimal.One);
+            price = System.Math.Round(price, AppSettings.MoneyRoundingDecimals);
+            conversion = stockCalculator.GetQuantityInBaseUnits(itemCode, unit, decimal.One);
             // A line number of zero or less marks a row that has not been numbered yet. It gets a
             // fresh key, a line number and default values.
             if (lineNumber <= 0)
@@ -1337,10 +1337,10 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
                 price = System.Convert.ToDecimal(gridViewDetail.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786)));
                 quantity = System.Math.Abs(System.Convert.ToDecimal(value));
                 discount = default(decimal);
-                price = System.Math.Round(price, AppSettings.PriceRoundingDecimals);
+                price = System.Math.Round(price, AppSettings.MoneyRoundingDecimals);
                 // The discount is always zero here, so the amount is the quantity times the price.
                 // For example, 3 × 12.50 gives 37.50.
-                amount = System.Math.Round(quantity * (price - discount / new decimal(100) * price), AppSettings.PriceRoundingDecimals);
+                amount = System.Math.Round(quantity * (price - discount / new decimal(100) * price), AppSettings.MoneyRoundingDecimals);
                 gridViewDetail.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), amount);
                 // Once a line has the new status it keeps it, so it is still inserted rather than
                 // updated.
@@ -1360,8 +1360,8 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
                 price = System.Math.Abs(System.Convert.ToDecimal(value));
                 quantity = System.Math.Abs(System.Convert.ToDecimal(gridViewDetail.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715))));
                 discount = default(decimal);
-                price = System.Math.Round(price, AppSettings.PriceRoundingDecimals);
-                amount = System.Math.Round(quantity * (price - discount / new decimal(100) * price), AppSettings.PriceRoundingDecimals);
+                price = System.Math.Round(price, AppSettings.MoneyRoundingDecimals);
+                amount = System.Math.Round(quantity * (price - discount / new decimal(100) * price), AppSettings.MoneyRoundingDecimals);
                 gridViewDetail.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), amount);
                 if (!status.Equals(StringTable.ains(1114642196)))
                 {
@@ -1401,9 +1401,9 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
         if (fieldName.Equals(StringTable.ains(1114663655)))
         {
             unit = e.Value.ToString();
-            price = stockCalculator.urf(itemCode, unit, AppSettings.LocalCurrency, decimal.One);
+            price = stockCalculator.GetUnitPriceInCurrency(itemCode, unit, AppSettings.LocalCurrency, decimal.One);
             gridViewDetail.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
-            decimal conversion = stockCalculator.urd(itemCode, unit, decimal.One);
+            decimal conversion = stockCalculator.GetQuantityInBaseUnits(itemCode, unit, decimal.One);
             gridViewDetail.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), conversion);
         }
     }
@@ -1444,7 +1444,7 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
             if (isNewRow)
             {
                 decimal baseQuantity = conversion * quantity;
-                decimal unitCost = stockCalculator.urd(price, baseQuantity);
+                decimal unitCost = stockCalculator.GetPricePerBaseUnit(price, baseQuantity);
                 LineEditorForm editor = new LineEditorForm(itemCode, key, null, baseQuantity, documentType, status, unitCost, serialTable);
                 editor.ShowDialog();
             }
@@ -1839,7 +1839,7 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
                 decimal conversion = ValueConverter.ToDecimal(source[StringTable.ains(1115372093)]);
                 if (conversion <= decimal.Zero)
                 {
-                    conversion = stockCalculator.urd(ValueConverter.ToText(source[StringTable.ains(1114663675)]), ValueConverter.ToText(source[StringTable.ains(1114663655)]), decimal.One);
+                    conversion = stockCalculator.GetQuantityInBaseUnits(ValueConverter.ToText(source[StringTable.ains(1114663675)]), ValueConverter.ToText(source[StringTable.ains(1114663655)]), decimal.One);
                     if (conversion <= decimal.Zero)
                     {
                         conversion = decimal.One;

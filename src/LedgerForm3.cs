@@ -37,7 +37,7 @@ public sealed class LedgerForm3 : DevExpress.XtraEditors.XtraForm
     private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
     private DevExpress.XtraGrid.Columns.GridColumn code;
     private DevExpress.XtraGrid.Columns.GridColumn trnmth;
-    private DevExpress.XtraGrid.Columns.GridColumn descriptionColumn;
+    private DevExpress.XtraGrid.Columns.GridColumn typeCodeColumn;
     private DevExpress.XtraGrid.Columns.GridColumn descp1;
     private DevExpress.XtraGrid.Columns.GridColumn descp2;
     private DevExpress.XtraGrid.Columns.GridColumn grossvl;
@@ -701,7 +701,7 @@ public sealed class LedgerForm3 : DevExpress.XtraEditors.XtraForm
         this.code = new DevExpress.XtraGrid.Columns.GridColumn();
         this.qsrout = new DevExpress.XtraGrid.Columns.GridColumn();
         this.trnmth = new DevExpress.XtraGrid.Columns.GridColumn();
-        this.descriptionColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+        this.typeCodeColumn = new DevExpress.XtraGrid.Columns.GridColumn();
         this.gridColumn2 = new DevExpress.XtraGrid.Columns.GridColumn();
         this.descp1 = new DevExpress.XtraGrid.Columns.GridColumn();
         this.descp2 = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -1023,7 +1023,7 @@ public sealed class LedgerForm3 : DevExpress.XtraEditors.XtraForm
         this.code,
         this.qsrout,
         this.trnmth,
-        this.descriptionColumn,
+        this.typeCodeColumn,
         this.gridColumn2,
         this.descp1,
         this.descp2,
@@ -1087,19 +1087,19 @@ public sealed class LedgerForm3 : DevExpress.XtraEditors.XtraForm
         // 
         // descp
         // 
-        this.descriptionColumn.AppearanceHeader.Options.UseTextOptions = true;
-        this.descriptionColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-        this.descriptionColumn.Caption = StringTable.ains(1114682231);
-        this.descriptionColumn.FieldName = StringTable.ains(1114687429);
-        this.descriptionColumn.Name = StringTable.ains(1114642913);
-        this.descriptionColumn.OptionsColumn.AllowEdit = false;
-        this.descriptionColumn.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
-        this.descriptionColumn.OptionsColumn.ReadOnly = true;
-        this.descriptionColumn.OptionsFilter.AllowAutoFilter = false;
-        this.descriptionColumn.OptionsFilter.AllowFilter = false;
-        this.descriptionColumn.Visible = true;
-        this.descriptionColumn.VisibleIndex = 3;
-        this.descriptionColumn.Width = 34;
+        this.typeCodeColumn.AppearanceHeader.Options.UseTextOptions = true;
+        this.typeCodeColumn.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+        this.typeCodeColumn.Caption = StringTable.ains(1114682231);
+        this.typeCodeColumn.FieldName = StringTable.ains(1114687429);
+        this.typeCodeColumn.Name = StringTable.ains(1114642913);
+        this.typeCodeColumn.OptionsColumn.AllowEdit = false;
+        this.typeCodeColumn.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+        this.typeCodeColumn.OptionsColumn.ReadOnly = true;
+        this.typeCodeColumn.OptionsFilter.AllowAutoFilter = false;
+        this.typeCodeColumn.OptionsFilter.AllowFilter = false;
+        this.typeCodeColumn.Visible = true;
+        this.typeCodeColumn.VisibleIndex = 3;
+        this.typeCodeColumn.Width = 34;
         // 
         // gridColumn2
         // 

@@ -219,11 +219,11 @@ public sealed class MonthlyReportForm4 : DevExpress.XtraEditors.XtraForm
 		// Any other operation returns 0.
 		if (operation.Equals("DIVIDE") || operation.Equals(string.Empty))
 		{
-			result = Math.Round(value / by, AppSettings.PriceRoundingDecimals);
+			result = Math.Round(value / by, AppSettings.MoneyRoundingDecimals);
 		}
 		else if (operation.Equals("KALI"))
 		{
-			result = Math.Round(value * by, AppSettings.PriceRoundingDecimals);
+			result = Math.Round(value * by, AppSettings.MoneyRoundingDecimals);
 		}
 		return result;
 	}

@@ -262,7 +262,7 @@ public sealed partial class PageListForm : XtraForm
         ValueConverter.AddGridColumn(myGridView_user, typeCaption, StringTable.ains(1114644793), StringTable.ains(1114644793), 150, false, string.Empty, true, 1);
         ValueConverter.AddGridColumn(myGridView_user, StringTable.ains(1114686122), StringTable.ains(1114680024), StringTable.ains(1114680024), 200, false, string.Empty, true, 1);
         ValueConverter.AddGridColumn(myGridView_user, StringTable.ains(1114689368), StringTable.ains(1114681173), StringTable.ains(1114681173), 70, false, string.Empty, true, 1);
-        ValueConverter.AddGridColumn(myGridView_user, StringTable.ains(1114698715), StringTable.ains(1114698715), StringTable.ains(1114698715), 100, false, StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals.ToString(), true, 1);
+        ValueConverter.AddGridColumn(myGridView_user, StringTable.ains(1114698715), StringTable.ains(1114698715), StringTable.ains(1114698715), 100, false, StringTable.ains(1114674954) + AppSettings.MoneyRoundingDecimals.ToString(), true, 1);
         ValueConverter.AddGridColumn(myGridView_user, StringTable.ains(1114700271), StringTable.ains(1114700191), StringTable.ains(1114700191), 80, false, string.Empty, true, 1);
         ValueConverter.AddGridColumn(myGridView_user, StringTable.ains(1114700171), StringTable.ains(1114700219), StringTable.ains(1114700219), 80, false, string.Empty, true, 1);
         ValueConverter.AddGridColumn(myGridView_user, StringTable.ains(1114700215), StringTable.ains(1114698643), StringTable.ains(1114698643), 80, false, string.Empty, true, 1);

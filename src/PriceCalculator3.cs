@@ -61,7 +61,7 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public void avgj(string text1, string lv_sKodeTipe, ref RecordWriter3 lp_query)
+    public void QueueDocumentReversal(string text1, string lv_sKodeTipe, ref RecordWriter3 lp_query)
     {
         throw NotInSources();
     }
@@ -511,7 +511,7 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public string ure(string as_CoaCode)
+    public string GetItemKind(string as_CoaCode)
     {
         throw NotInSources();
     }
@@ -531,12 +531,12 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public string urf(string as_CoaCode)
+    public string GetItemStatus(string as_CoaCode)
     {
         throw NotInSources();
     }
 
-    public decimal urf(string code, string unit)
+    public decimal GetBaseUnitFactor(string code, string unit)
     {
         throw NotInSources();
     }
@@ -551,12 +551,12 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public decimal urh(string ls_Key, string text2, decimal amount3, string ls_AcCode, string as_Type, ref RecordWriter3 as_Writer)
+    public decimal CalculatePostingCost(string ls_Key, string text2, decimal amount3, string ls_AcCode, string as_Type, ref RecordWriter3 as_Writer)
     {
         throw NotInSources();
     }
 
-    public string uri(string as_CoaCode)
+    public string GetItemUnit(string as_CoaCode)
     {
         throw NotInSources();
     }
@@ -691,7 +691,7 @@ internal class PriceCalculator3
         return DateTime.Today;
     }
 
-    public decimal urd(decimal price, decimal baseQuantity)
+    public decimal GetPricePerBaseUnit(decimal price, decimal baseQuantity)
     {
         throw NotInSources();
     }
@@ -756,7 +756,7 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public decimal avgd(string text1)
+    public decimal GetCustomerBalance(string text1)
     {
         throw NotInSources();
     }
@@ -1581,7 +1581,7 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public decimal urf(string code, string text2, decimal amount3, string refNo, string sourceType, ref RecordWriter3 writer)
+    public decimal RecalculatePostingAmount(string code, string text2, decimal amount3, string refNo, string sourceType, ref RecordWriter3 writer)
     {
         throw NotInSources();
     }
@@ -1616,7 +1616,7 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public decimal uri(string documentCode, string text2, decimal amount3, string account, string paymentType, ref RecordWriter3 writer)
+    public decimal CalculatePostedLineAmount(string documentCode, string text2, decimal amount3, string account, string paymentType, ref RecordWriter3 writer)
     {
         throw NotInSources();
     }
@@ -2031,12 +2031,12 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public void urf(string text1, string text2, string text3, ref RecordWriter3 writer)
+    public void ReverseLineEntry(string text1, string text2, string text3, ref RecordWriter3 writer)
     {
         throw NotInSources();
     }
 
-    public decimal urf(string itemCode, string unitCode, string text3, decimal amount4)
+    public decimal GetUnitPriceInCurrency(string itemCode, string unitCode, string text3, decimal amount4)
     {
         throw NotInSources();
     }
@@ -2046,12 +2046,12 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public decimal ure(decimal amount1, decimal sql02, string sql23)
+    public decimal CalculateRateAmount(decimal amount1, decimal sql02, string sql23)
     {
         throw NotInSources();
     }
 
-    public int ure(string text1, string localidref, string currencyCode, string text4)
+    public int CheckStockPostingState(string text1, string localidref, string currencyCode, string text4)
     {
         throw NotInSources();
     }
@@ -2061,52 +2061,52 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public decimal ure(string magiamgia, string tiengiamTongHd, out string ma_chietkhau)
+    public decimal GetParentRate(string magiamgia, string tiengiamTongHd, out string ma_chietkhau)
     {
         throw NotInSources();
     }
 
-    public decimal ure(string itemCode, string baseUnit, string unit, decimal basePrice)
+    public decimal ConvertBasePriceToUnit(string itemCode, string baseUnit, string unit, decimal basePrice)
     {
         throw NotInSources();
     }
 
-    public int ure(string text1, string currentCode, bool flag3)
+    public int ConfirmCategoryChange(string text1, string currentCode, bool flag3)
     {
         throw NotInSources();
     }
 
-    public decimal urd(string itemCode, out string rateType)
+    public decimal ResolveItemRate(string itemCode, out string rateType)
     {
         throw NotInSources();
     }
 
-    public decimal urd(string sql12, string sql15, decimal amount3)
+    public decimal GetQuantityInBaseUnits(string sql12, string sql15, decimal amount3)
     {
         throw NotInSources();
     }
 
-    public decimal urd(string documentNumber, string text2, decimal amount3, string accountCode, string chargeType, ref RecordWriter3 writer)
+    public decimal CalculateAccountPostingAmount(string documentNumber, string text2, decimal amount3, string accountCode, string chargeType, ref RecordWriter3 writer)
     {
         throw NotInSources();
     }
 
-    public decimal urd(string itemCode, string customer, string sizeCode, decimal quantity, string text5, decimal rate, string text7)
+    public decimal GetItemPriceForLevel(string itemCode, string customer, string sizeCode, decimal quantity, string text5, decimal rate, string text7)
     {
         throw NotInSources();
     }
 
-    public decimal urd(string itemCode, string customer, string sizeCode, decimal quantity, string text5, decimal rate)
+    public decimal GetItemPrice(string itemCode, string customer, string sizeCode, decimal quantity, string text5, decimal rate)
     {
         throw NotInSources();
     }
 
-    public bool urd(string itemCode, decimal quantity, string sizeCode, string text4, string measuringUnit, ValueConverter.EditMode dateMode, decimal amount7)
+    public bool IsQuantityAvailable(string itemCode, decimal quantity, string sizeCode, string text4, string measuringUnit, ValueConverter.EditMode dateMode, decimal amount7)
     {
         throw NotInSources();
     }
 
-    public void urd(string goodsId, string modelId, out string goodsCode, out string goodsName, out string goodsSpec, out string goodsUnit)
+    public void LookupItemInfo(string goodsId, string modelId, out string goodsCode, out string goodsName, out string goodsSpec, out string goodsUnit)
     {
         throw NotInSources();
     }
@@ -2116,17 +2116,17 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public void urd(string code, string number, string newUnit, string lineMode, string algy, decimal amount6, string oldBaseUnit, decimal existingCost, string text9, decimal amount10, string newBaseUnit, ref RecordWriter3 writer)
+    public void ReplaceStockIssue(string code, string number, string newUnit, string lineMode, string algy, decimal amount6, string oldBaseUnit, decimal existingCost, string text9, decimal amount10, string newBaseUnit, ref RecordWriter3 writer)
     {
         throw NotInSources();
     }
 
-    public void urd(string text1, string text2, string text3, decimal amount4, decimal amount5, decimal amount6, ref RecordWriter3 writer)
+    public void ChangeStockQuantity(string text1, string text2, string text3, decimal amount4, decimal amount5, decimal amount6, ref RecordWriter3 writer)
     {
         throw NotInSources();
     }
 
-    public bool urd(string text1, decimal difference, string text3, bool flag4)
+    public bool CheckCreditDifference(string text1, decimal difference, string text3, bool flag4)
     {
         throw NotInSources();
     }
@@ -2156,7 +2156,7 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public int urd(string text1, string docNo, bool flag3)
+    public int CheckDocumentPostingState(string text1, string docNo, bool flag3)
     {
         throw NotInSources();
     }
@@ -2171,7 +2171,7 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public decimal urd(string text1, string empNo, string text3, decimal num5)
+    public decimal GetPriceForUnit(string text1, string empNo, string text3, decimal num5)
     {
         throw NotInSources();
     }
@@ -2181,47 +2181,47 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public void urd(string s2, decimal amount2, ref RecordWriter3 ms)
+    public void AddPartnerBalance(string s2, decimal amount2, ref RecordWriter3 ms)
     {
         throw NotInSources();
     }
 
-    public void urd(string text1, string text2, string text3, decimal amount4, string text5, decimal rate, ref RecordWriter3 insertWriter)
+    public void PostWarehouseQuantity(string text1, string text2, string text3, decimal amount4, string text5, decimal rate, ref RecordWriter3 insertWriter)
     {
         throw NotInSources();
     }
 
-    public void urd(string itemCode, string text2, string unit, decimal quantity, decimal rate, string lineUser, bool flag7, ref RecordWriter3 updateWriter)
+    public void PostStockQuantity(string itemCode, string text2, string unit, decimal quantity, decimal rate, string lineUser, bool flag7, ref RecordWriter3 updateWriter)
     {
         throw NotInSources();
     }
 
-    public decimal urd(string itemCode, string unitCode, decimal amount3, ref RecordWriter3 editQuery)
+    public decimal LookupUnitFactor(string itemCode, string unitCode, decimal amount3, ref RecordWriter3 editQuery)
     {
         throw NotInSources();
     }
 
-    public void urd(string referenceId, string tableName, DateTime entryDate, string periodCode, string person, string accountNo, decimal amount, string description, decimal someThing, decimal extraOne, decimal extraTwo)
+    public void PostSummaryEntry(string referenceId, string tableName, DateTime entryDate, string periodCode, string person, string accountNo, decimal amount, string description, decimal someThing, decimal extraOne, decimal extraTwo)
     {
         throw NotInSources();
     }
 
-    public void urd(string ls_Key, string ls_SliNo, string as_GrName, string ls_Kind, string as_CoaCode, decimal amount6, string ls_Unit, ref RecordWriter3 trData)
+    public void PostStockIssue(string ls_Key, string ls_SliNo, string as_GrName, string ls_Kind, string as_CoaCode, decimal amount6, string ls_Unit, ref RecordWriter3 trData)
     {
         throw NotInSources();
     }
 
-    public int urd(string text1, bool flag2)
+    public int ConfirmFlagChange(string text1, bool flag2)
     {
         throw NotInSources();
     }
 
-    public int urg(string localidref, string localkodebrg, string localsn, string companyCode)
+    public int CheckSavedLineDeletable(string localidref, string localkodebrg, string localsn, string companyCode)
     {
         throw NotInSources();
     }
 
-    public void urg(string text1, string text2, string text3, ref RecordWriter3 lp_query)
+    public void UpdateStockState(string text1, string text2, string text3, ref RecordWriter3 lp_query)
     {
         throw NotInSources();
     }
@@ -2236,7 +2236,7 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public decimal urd(decimal amount1, decimal amount2, string text3)
+    public decimal GetDeductionAmount(decimal amount1, decimal amount2, string text3)
     {
         throw NotInSources();
     }

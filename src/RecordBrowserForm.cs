@@ -306,7 +306,7 @@ public sealed class RecordBrowserForm : XtraForm
         ValueConverter.AddGridColumn(gridView1, StringTable.ains(1114682340), StringTable.ains(1114646133), StringTable.ains(1114646133), 150, false, string.Empty, true, 1);
         ValueConverter.AddGridColumn(gridView1, StringTable.ains(1114689368), StringTable.ains(1114681173), StringTable.ains(1114681173), 70, false, string.Empty, true, 1);
         ValueConverter.AddGridColumn(gridView1, StringTable.ains(1114686122), StringTable.ains(1114686122), StringTable.ains(1114686122), 150, false, string.Empty, true, 1);
-        ValueConverter.AddGridColumn(gridView1, StringTable.ains(1114637804), StringTable.ains(1114982423), StringTable.ains(1114982423), 130, false, StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals.ToString(), true, 1);
+        ValueConverter.AddGridColumn(gridView1, StringTable.ains(1114637804), StringTable.ains(1114982423), StringTable.ains(1114982423), 130, false, StringTable.ains(1114674954) + AppSettings.MoneyRoundingDecimals.ToString(), true, 1);
         ValueConverter.AddGridColumn(gridView1, StringTable.ains(1114700271), StringTable.ains(1114700191), StringTable.ains(1114700191), 80, false, string.Empty, true, 1);
         ValueConverter.AddGridColumn(gridView1, StringTable.ains(1114700171), StringTable.ains(1114700219), StringTable.ains(1114700219), 80, false, string.Empty, true, 1);
         ValueConverter.AddGridColumn(gridView1, StringTable.ains(1114700215), StringTable.ains(1114698643), StringTable.ains(1114698643), 80, false, string.Empty, true, 1);
@@ -1084,14 +1084,14 @@ public sealed class RecordBrowserForm : XtraForm
                 FormTab.urd(kode, noTransaksi, ValueConverter.ToText(p[StringTable.ains(1115295113)]), ValueConverter.ToText(p[StringTable.ains(1114663214)]), ref writer);
                 // Quantities and amounts are negated so the posting cancels the original one,
                 // rather than adding a second one with the same sign.
-                FormTab.urd(ValueConverter.ToText(p[StringTable.ains(1115346733)]), ValueConverter.ToText(p[StringTable.ains(1115378684)]), ValueConverter.ToText(p[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(p[StringTable.ains(1114698715)]) * decimal.MinusOne, ValueConverter.ToText(p[StringTable.ains(1114663655)]), ValueConverter.ToDecimal(p[StringTable.ains(1114959212)]), ref writer);
-                FormTab.urd(ValueConverter.ToText(p[StringTable.ains(1114663214)]), ValueConverter.ToText(p[StringTable.ains(1115077813)]), ValueConverter.ToText(p[StringTable.ains(1114663403)]), decimal.MinusOne * ValueConverter.ToDecimal(p[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(p[StringTable.ains(1114959212)]), ValueConverter.ToText(p[StringTable.ains(1114682231)]), false, ref writer);
+                FormTab.PostWarehouseQuantity(ValueConverter.ToText(p[StringTable.ains(1115346733)]), ValueConverter.ToText(p[StringTable.ains(1115378684)]), ValueConverter.ToText(p[StringTable.ains(1114663675)]), ValueConverter.ToDecimal(p[StringTable.ains(1114698715)]) * decimal.MinusOne, ValueConverter.ToText(p[StringTable.ains(1114663655)]), ValueConverter.ToDecimal(p[StringTable.ains(1114959212)]), ref writer);
+                FormTab.PostStockQuantity(ValueConverter.ToText(p[StringTable.ains(1114663214)]), ValueConverter.ToText(p[StringTable.ains(1115077813)]), ValueConverter.ToText(p[StringTable.ains(1114663403)]), decimal.MinusOne * ValueConverter.ToDecimal(p[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(p[StringTable.ains(1114959212)]), ValueConverter.ToText(p[StringTable.ains(1114682231)]), false, ref writer);
             }
             else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Detailed)
             {
                 // The net value is the gross value minus the amount that urd computes from the
                 // second value and the code. It is used only in detailed posting mode.
-                decimal nilaiBersih = ValueConverter.ToDecimal(p[StringTable.ains(1114666594)]) - FormTab.urd(ValueConverter.ToDecimal(p[StringTable.ains(1114666594)]), ValueConverter.ToDecimal(p[StringTable.ains(1114887345)]), ValueConverter.ToText(p[StringTable.ains(1114773093)]));
+                decimal nilaiBersih = ValueConverter.ToDecimal(p[StringTable.ains(1114666594)]) - FormTab.GetDeductionAmount(ValueConverter.ToDecimal(p[StringTable.ains(1114666594)]), ValueConverter.ToDecimal(p[StringTable.ains(1114887345)]), ValueConverter.ToText(p[StringTable.ains(1114773093)]));
                 decimal harga = ValueConverter.ToDecimal(p[StringTable.ains(1114887407)]);
                 string gudang = ValueConverter.ToText(p[StringTable.ains(1114663403)]);
                 string kodeItem = ValueConverter.ToText(p[StringTable.ains(1114663214)]);
@@ -1118,11 +1118,11 @@ public sealed class RecordBrowserForm : XtraForm
             {
                 // The cash path reverses only stock in standard mode. The credit path above also
                 // reverses the account postings.
-                FormTab.urd(ValueConverter.ToText(p[StringTable.ains(1114663214)]), ValueConverter.ToText(p[StringTable.ains(1115077813)]), ValueConverter.ToText(p[StringTable.ains(1114663403)]), decimal.MinusOne * ValueConverter.ToDecimal(p[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(p[StringTable.ains(1114959212)]), ValueConverter.ToText(p[StringTable.ains(1114682231)]), false, ref writer);
+                FormTab.PostStockQuantity(ValueConverter.ToText(p[StringTable.ains(1114663214)]), ValueConverter.ToText(p[StringTable.ains(1115077813)]), ValueConverter.ToText(p[StringTable.ains(1114663403)]), decimal.MinusOne * ValueConverter.ToDecimal(p[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(p[StringTable.ains(1114959212)]), ValueConverter.ToText(p[StringTable.ains(1114682231)]), false, ref writer);
             }
             else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Detailed)
             {
-                decimal nilaiBersih = ValueConverter.ToDecimal(p[StringTable.ains(1114666594)]) - FormTab.urd(ValueConverter.ToDecimal(p[StringTable.ains(1114666594)]), ValueConverter.ToDecimal(p[StringTable.ains(1114887345)]), ValueConverter.ToText(p[StringTable.ains(1114773093)]));
+                decimal nilaiBersih = ValueConverter.ToDecimal(p[StringTable.ains(1114666594)]) - FormTab.GetDeductionAmount(ValueConverter.ToDecimal(p[StringTable.ains(1114666594)]), ValueConverter.ToDecimal(p[StringTable.ains(1114887345)]), ValueConverter.ToText(p[StringTable.ains(1114773093)]));
                 string akun = ValueConverter.ToText(p[StringTable.ains(1115378684)]);
                 FormTab.urd(akun, kode, noTransaksi, ValueConverter.ToText(p[StringTable.ains(1115077813)]), ValueConverter.ToText(p[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(p[StringTable.ains(1114679962)]), ValueConverter.ToText(p[StringTable.ains(1114663403)]), nilaiBersih, ValueConverter.ToDecimal(p[StringTable.ains(1114887407)]), ref writer);
             }

@@ -767,7 +767,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         ValueConverter.AddGridColumn(grvBrowse, StringTable.ains(1114682340), StringTable.ains(1114646133), StringTable.ains(1114646133), 150, false, string.Empty, true, 1);
         ValueConverter.AddGridColumn(grvBrowse, StringTable.ains(1114689368), StringTable.ains(1114681173), StringTable.ains(1114681173), 70, false, string.Empty, true, 1);
         ValueConverter.AddGridColumn(grvBrowse, StringTable.ains(1114686122), StringTable.ains(1114680024), StringTable.ains(1114680024), 150, false, string.Empty, true, 1);
-        ValueConverter.AddGridColumn(grvBrowse, StringTable.ains(1114637804), StringTable.ains(1114982423), StringTable.ains(1114982423), 100, false, StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals.ToString(), true, 1);
+        ValueConverter.AddGridColumn(grvBrowse, StringTable.ains(1114637804), StringTable.ains(1114982423), StringTable.ains(1114982423), 100, false, StringTable.ains(1114674954) + AppSettings.MoneyRoundingDecimals.ToString(), true, 1);
         ValueConverter.AddGridColumn(grvBrowse, StringTable.ains(1114700271), StringTable.ains(1114700191), StringTable.ains(1114700191), 80, false, string.Empty, true, 1);
         ValueConverter.AddGridColumn(grvBrowse, StringTable.ains(1114700171), StringTable.ains(1114700219), StringTable.ains(1114700219), 80, false, string.Empty, true, 1);
         ValueConverter.AddGridColumn(grvBrowse, StringTable.ains(1114887341), StringTable.ains(1114887335), StringTable.ains(1114887335), 70, false, string.Empty, true, 1);
@@ -1179,7 +1179,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         {
             p_CashBankCodes = ValueConverter.ToText(dr[StringTable.ains(1115342924)]);
             string p_TRANS_TYPE = ValueConverter.ToText(dr[StringTable.ains(1114679833)]);
-            _objDcDetil.urf(p_CashBankCodes + StringTable.ains(1114678098) + p_TRANS_TYPE,
+            _objDcDetil.ReverseLineEntry(p_CashBankCodes + StringTable.ains(1114678098) + p_TRANS_TYPE,
                 ValueConverter.ToText(dr[StringTable.ains(1114679816)]),
                 ValueConverter.ToText(dr[StringTable.ains(1114663675)]),
                 ref logObjDCUpd);
@@ -1223,7 +1223,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
             {
                 string itemCode = ValueConverter.ToText(dr[StringTable.ains(1114644440)]);
                 _objDcDetil.ure(itemCode, txnNo, ValueConverter.ToText(dr[StringTable.ains(1115295113)]), ValueConverter.ToText(dr[StringTable.ains(1114663214)]), ref logObjDCUpd);
-                _objDcDetil.urd(ValueConverter.ToText(dr[StringTable.ains(1114663214)]), ValueConverter.ToText(dr[StringTable.ains(1115140411)]), ValueConverter.ToText(dr[StringTable.ains(1114663403)]),
+                _objDcDetil.PostStockQuantity(ValueConverter.ToText(dr[StringTable.ains(1114663214)]), ValueConverter.ToText(dr[StringTable.ains(1115140411)]), ValueConverter.ToText(dr[StringTable.ains(1114663403)]),
                     ValueConverter.ToDecimal(dr[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(dr[StringTable.ains(1114959212)]), ValueConverter.ToText(dr[StringTable.ains(1114682231)]), true, ref logObjDCUpd);
             }
             else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Batch)
@@ -1249,7 +1249,7 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
             {
                 string itemCode = ValueConverter.ToText(dr[StringTable.ains(1114644440)]);
                 _objDcDetil.urd(itemCode, txnNo, ValueConverter.ToText(dr[StringTable.ains(1114663214)]), ref logObjDCUpd);
-                _objDcDetil.urd(ValueConverter.ToText(dr[StringTable.ains(1114663214)]), ValueConverter.ToText(dr[StringTable.ains(1115140411)]), ValueConverter.ToText(dr[StringTable.ains(1114663403)]),
+                _objDcDetil.PostStockQuantity(ValueConverter.ToText(dr[StringTable.ains(1114663214)]), ValueConverter.ToText(dr[StringTable.ains(1115140411)]), ValueConverter.ToText(dr[StringTable.ains(1114663403)]),
                     ValueConverter.ToDecimal(dr[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(dr[StringTable.ains(1114959212)]), ValueConverter.ToText(dr[StringTable.ains(1114682231)]), false, ref logObjDCUpd);
             }
             else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Batch)

@@ -350,7 +350,7 @@ public sealed partial class RecordEditForm : XtraForm {
 			}
 			// The unit price is always re-fetched through urf, so the value read from
 			// currentItem.auml just above is replaced.
-			d = this.changeTracker.urf(text4, text2, AppSettings.LocalCurrency, decimal.One);
+			d = this.changeTracker.GetUnitPriceInCurrency(text4, text2, AppSettings.LocalCurrency, decimal.One);
 			string empty = string.Empty;
 			// A missing or non-positive line id marks an unsaved line. Its code is blanked so that
 			// ApplyRowChanges inserts it rather than updating it.
@@ -378,7 +378,7 @@ public sealed partial class RecordEditForm : XtraForm {
 				// Math.Abs turns a negative quantity positive; a non-numeric value throws and the
 				// edit is ignored.
 				d2 = Math.Abs(Convert.ToDecimal(value));
-				d = this.changeTracker.urf(text4, text2, AppSettings.LocalCurrency, decimal.One);
+				d = this.changeTracker.GetUnitPriceInCurrency(text4, text2, AppSettings.LocalCurrency, decimal.One);
 				d3 = d * d2;
 				this.detailsGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), d);
 				this.detailsGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), d3);
@@ -422,7 +422,7 @@ public sealed partial class RecordEditForm : XtraForm {
 		if (!text3.Equals(StringTable.ains(1114663655)))
 			return;
 		text2 = e.Value.ToString();
-		d = this.changeTracker.urf(text, text2, AppSettings.LocalCurrency, decimal.One);
+		d = this.changeTracker.GetUnitPriceInCurrency(text, text2, AppSettings.LocalCurrency, decimal.One);
 		this.detailsGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), d);
 		this.RecalculateTotals();
 	}

@@ -18,7 +18,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
                     // the value then equals currentCode.
                     categoryCombo.EditValue = currentCode;
                 }
-                else if (changeTracker.ure(nameEdit.Text.ToString(), currentCode, true) == 0)
+                else if (changeTracker.ConfirmCategoryChange(nameEdit.Text.ToString(), currentCode, true) == 0)
                 {
                     // A zero result from ure counts as a refusal, even though permission was
                     // granted.
@@ -371,7 +371,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
                 {
                     activeCheck.Checked = isActive;
                 }
-                else if (changeTracker.urd(nameEdit.Text.Trim(), true) == 0)
+                else if (changeTracker.ConfirmFlagChange(nameEdit.Text.Trim(), true) == 0)
                 {
                     activeCheck.Checked = isActive;
                 }
@@ -803,7 +803,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
         if (fieldName.Equals(StringTable.ains(1114663655)))
         {
             unit = e.Value.ToString();
-            price = changeTracker.urf(code, unit, AppSettings.LocalCurrency, decimal.One);
+            price = changeTracker.GetUnitPriceInCurrency(code, unit, AppSettings.LocalCurrency, decimal.One);
             logGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
             RecalculateTotals();
         }
@@ -857,7 +857,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
             }
             // The price from the item cache is replaced by the price for this unit from
             // changeTracker.urf.
-            price = changeTracker.urf(code, unit, AppSettings.LocalCurrency, decimal.One);
+            price = changeTracker.GetUnitPriceInCurrency(code, unit, AppSettings.LocalCurrency, decimal.One);
             string note = string.Empty;
             // A new row gets the first status value. An existing status is left alone.
             if (status.Equals(string.Empty))
@@ -882,7 +882,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
                 // A negative quantity is stored in the total as positive, but the quantity cell
                 // itself keeps the sign that was typed.
                 quantity = System.Math.Abs(System.Convert.ToDecimal(newValue));
-                price = changeTracker.urf(code, unit, AppSettings.LocalCurrency, decimal.One);
+                price = changeTracker.GetUnitPriceInCurrency(code, unit, AppSettings.LocalCurrency, decimal.One);
                 total = price * quantity;
                 logGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
                 logGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), total);

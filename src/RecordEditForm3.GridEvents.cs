@@ -72,9 +72,9 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             }
             // The price is looked up for the item code, unit, typeCombo.Text and the value in
             // quantityEdit, then rounded to the configured number of decimals.
-            price = DateProvider.urf(itemCode, unit, typeCombo.Text, Convert.ToDecimal(quantityEdit.EditValue));
-            price = Math.Round(price, AppSettings.PriceRoundingDecimals);
-            conversion = DateProvider.urd(itemCode, unit, decimal.One);
+            price = DateProvider.GetUnitPriceInCurrency(itemCode, unit, typeCombo.Text, Convert.ToDecimal(quantityEdit.EditValue));
+            price = Math.Round(price, AppSettings.MoneyRoundingDecimals);
+            conversion = DateProvider.GetQuantityInBaseUnits(itemCode, unit, decimal.One);
 
             // A sequence of zero or less means the row has no number yet, so it is treated as a
             // new line and gets a fresh key and sequence. A row that already has one keeps its key
@@ -124,7 +124,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 {
                     InsertDetailRow(itemCode, rowKey);
                     price = SumByCode(rowKey);
-                    price = Math.Round(price, AppSettings.PriceRoundingDecimals);
+                    price = Math.Round(price, AppSettings.MoneyRoundingDecimals);
                     itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
                 }
             }
@@ -160,17 +160,17 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 // total is never negative because of the sign of the quantity.
                 quantity = Math.Abs(Convert.ToDecimal(newValue));
                 discount = Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760780)));
-                price = Math.Round(price, AppSettings.PriceRoundingDecimals);
+                price = Math.Round(price, AppSettings.MoneyRoundingDecimals);
                 // Line total applies the discount as a percentage of the rounded unit price:
                 // quantity 3, price 10.00 and discount 15 give 3 * (10.00 - 1.50) = 25.50, rounded
-                // to AppSettings.PriceRoundingDecimals places.
-                lineTotal = Math.Round(quantity * (price - discount / 100m * price), AppSettings.PriceRoundingDecimals);
+                // to AppSettings.MoneyRoundingDecimals places.
+                lineTotal = Math.Round(quantity * (price - discount / 100m * price), AppSettings.MoneyRoundingDecimals);
                 itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
                 itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), lineTotal);
                 taxRate = Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
                 // The tax is always recomputed from the freshly rounded line total. A change to
                 // quantity, price or discount therefore updates both cells together.
-                taxAmount = DateProvider.ure(lineTotal, taxRate, (string)null);
+                taxAmount = DateProvider.CalculateRateAmount(lineTotal, taxRate, (string)null);
                 itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), taxAmount);
                 MarkRowEdited(e.RowHandle, rowStatus);
             }
@@ -205,11 +205,11 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 price = Math.Abs(Convert.ToDecimal(newValue));
                 quantity = Math.Abs(Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715))));
                 discount = Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760780)));
-                price = Math.Round(price, AppSettings.PriceRoundingDecimals);
-                lineTotal = Math.Round(quantity * (price - discount / 100m * price), AppSettings.PriceRoundingDecimals);
+                price = Math.Round(price, AppSettings.MoneyRoundingDecimals);
+                lineTotal = Math.Round(quantity * (price - discount / 100m * price), AppSettings.MoneyRoundingDecimals);
                 itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), lineTotal);
                 taxRate = Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
-                taxAmount = DateProvider.ure(lineTotal, taxRate, (string)null);
+                taxAmount = DateProvider.CalculateRateAmount(lineTotal, taxRate, (string)null);
                 itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), taxAmount);
                 MarkRowEdited(e.RowHandle, rowStatus);
             }
@@ -224,11 +224,11 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 price = Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786)));
                 quantity = Math.Abs(Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715))));
                 discount = Math.Abs(Convert.ToDecimal(newValue));
-                price = Math.Round(price, AppSettings.PriceRoundingDecimals);
-                lineTotal = Math.Round(quantity * (price - discount / 100m * price), AppSettings.PriceRoundingDecimals);
+                price = Math.Round(price, AppSettings.MoneyRoundingDecimals);
+                lineTotal = Math.Round(quantity * (price - discount / 100m * price), AppSettings.MoneyRoundingDecimals);
                 itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), lineTotal);
                 taxRate = Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
-                taxAmount = DateProvider.ure(lineTotal, taxRate, (string)null);
+                taxAmount = DateProvider.CalculateRateAmount(lineTotal, taxRate, (string)null);
                 itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), taxAmount);
                 MarkRowEdited(e.RowHandle, rowStatus);
             }
@@ -242,9 +242,9 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             {
                 // A tax rate edit does not recompute the line total. It reuses the stored total,
                 // rounded, as the base for the tax.
-                lineTotal = Math.Round(Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.PriceRoundingDecimals);
+                lineTotal = Math.Round(Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.MoneyRoundingDecimals);
                 taxRate = Math.Abs(Convert.ToDecimal(newValue));
-                taxAmount = DateProvider.ure(lineTotal, taxRate, (string)null);
+                taxAmount = DateProvider.CalculateRateAmount(lineTotal, taxRate, (string)null);
                 itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), taxAmount);
                 MarkRowEdited(e.RowHandle, rowStatus);
             }
@@ -323,8 +323,8 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 // unit's factor, and it is not rounded after that multiplication.
                 unit = e.Value.ToString();
                 price = SumByCode(rowKey);
-                price = Math.Round(price, AppSettings.PriceRoundingDecimals);
-                factor = DateProvider.urf(itemCode, unit);
+                price = Math.Round(price, AppSettings.MoneyRoundingDecimals);
+                factor = DateProvider.GetBaseUnitFactor(itemCode, unit);
                 itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price * factor);
             }
             else
@@ -333,13 +333,13 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 // The batch-aware price lookup is used only when the row carries a batch number.
                 if (batchNumber.Equals(string.Empty))
                 {
-                    price = DateProvider.urd(itemCode, accountEdit.EditValue.ToString(), unit, quantity, typeCombo.Text, Convert.ToDecimal(quantityEdit.EditValue));
+                    price = DateProvider.GetItemPrice(itemCode, accountEdit.EditValue.ToString(), unit, quantity, typeCombo.Text, Convert.ToDecimal(quantityEdit.EditValue));
                 }
                 else
                 {
-                    price = DateProvider.urd(itemCode, accountEdit.EditValue.ToString(), unit, quantity, typeCombo.Text, Convert.ToDecimal(quantityEdit.EditValue), batchNumber);
+                    price = DateProvider.GetItemPriceForLevel(itemCode, accountEdit.EditValue.ToString(), unit, quantity, typeCombo.Text, Convert.ToDecimal(quantityEdit.EditValue), batchNumber);
                 }
-                price = Math.Round(price, AppSettings.PriceRoundingDecimals);
+                price = Math.Round(price, AppSettings.MoneyRoundingDecimals);
                 itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
             }
 
@@ -347,9 +347,9 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             // recompute after changing the price.
             decimal lineTotal = Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
             decimal taxRate = Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
-            decimal taxAmount = DateProvider.ure(lineTotal, taxRate, (string)null);
+            decimal taxAmount = DateProvider.CalculateRateAmount(lineTotal, taxRate, (string)null);
             itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), taxAmount);
-            decimal conversion = DateProvider.urd(itemCode, unit, decimal.One);
+            decimal conversion = DateProvider.GetQuantityInBaseUnits(itemCode, unit, decimal.One);
             itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), conversion);
         }
     }
@@ -527,11 +527,11 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             {
                 if (validator.GetCode().Equals(string.Empty))
                 {
-                    price = DateProvider.urd(itemCode, accountEdit.EditValue.ToString(), unit, quantity, typeCombo.Text, Convert.ToDecimal(quantityEdit.EditValue));
+                    price = DateProvider.GetItemPrice(itemCode, accountEdit.EditValue.ToString(), unit, quantity, typeCombo.Text, Convert.ToDecimal(quantityEdit.EditValue));
                 }
                 else
                 {
-                    price = DateProvider.urd(itemCode, accountEdit.EditValue.ToString(), unit, quantity, typeCombo.Text, Convert.ToDecimal(quantityEdit.EditValue), validator.GetCode());
+                    price = DateProvider.GetItemPriceForLevel(itemCode, accountEdit.EditValue.ToString(), unit, quantity, typeCombo.Text, Convert.ToDecimal(quantityEdit.EditValue), validator.GetCode());
                 }
                 itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114769751), validator.GetCode());
             }

@@ -293,7 +293,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 		total = System.Decimal.Zero;
 		// Total is the unit price for this code and price type times the row's quantity. For
 		// example, a price of 12 with a quantity of 3 gives 36.
-		total = this.DateProvider.urf(code, priceType) * rowQuantity;
+		total = this.DateProvider.GetBaseUnitFactor(code, priceType) * rowQuantity;
 		ItemEntryForm2 form = new ItemEntryForm2(this.secondaryTable, this.detailTable, this.detailTable, name, code, searchText, this.contextCode, account, this.typeCombo.Text, editQuantity, total, unit, false);
 		form.SetNoteText(this.roleCombo.Text);
 		form.SetEditButtonVisible(false);
@@ -355,7 +355,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 		result = new decimal(1);
 		result = result * (price - ((discountPercent / (new decimal(100))) * (price)));
 		result = result * (quantity);
-		return System.Math.Round(result, AppSettings.PriceRoundingDecimals);
+		return System.Math.Round(result, AppSettings.MoneyRoundingDecimals);
 	}
 
 	private void HandleNoOpChange(object sender, EventArgs e) {
@@ -612,11 +612,11 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 		validator.SetCode(formula);
 		if (validator.ShowValidation() == 0) {
 			if (validator.GetCode().Equals(string.Empty)) {
-				amount = this.DateProvider.urd(code, this.accountEdit.EditValue.ToString(), priceType, quantity, this.typeCombo.Text, System.Convert.ToDecimal(this.quantityEdit.EditValue));
+				amount = this.DateProvider.GetItemPrice(code, this.accountEdit.EditValue.ToString(), priceType, quantity, this.typeCombo.Text, System.Convert.ToDecimal(this.quantityEdit.EditValue));
 			} else {
-				amount = this.DateProvider.urd(code, this.accountEdit.EditValue.ToString(), priceType, quantity, this.typeCombo.Text, System.Convert.ToDecimal(this.quantityEdit.EditValue), validator.GetCode());
+				amount = this.DateProvider.GetItemPriceForLevel(code, this.accountEdit.EditValue.ToString(), priceType, quantity, this.typeCombo.Text, System.Convert.ToDecimal(this.quantityEdit.EditValue), validator.GetCode());
 			}
-			amount = System.Math.Round(amount, AppSettings.PriceRoundingDecimals);
+			amount = System.Math.Round(amount, AppSettings.MoneyRoundingDecimals);
 			((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).SetRowCellValue(rowHandle, StringTable.ains(1114663786), (System.Object) (amount));
 			((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).SetRowCellValue(rowHandle, StringTable.ains(1114769751), (System.Object) (validator.GetCode()));
 			this.itemsView.RefreshData();

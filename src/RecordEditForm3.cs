@@ -653,7 +653,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
             totalCost = totalCost + ValueConverter.ToDecimal(pr[StringTable.ains(1115466156)]);
             totpajak = ValueConverter.ToDecimal(pr[StringTable.ains(1114760759)]);
             nilai_dpp = ValueConverter.ToDecimal(pr[StringTable.ains(1114637804)]);
-            nilai_ppn = DateProvider.ure(nilai_dpp, totpajak, null);
+            nilai_ppn = DateProvider.CalculateRateAmount(nilai_dpp, totpajak, null);
             sisa_qty = sisa_qty + nilai_ppn;
         }
 

@@ -280,7 +280,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
                     categoryComboBox.EditValue = this.originalCode;
                 }
 
-                else if (this.changeTracker.ure(codeEdit2.Text.ToString(), this.originalCode, true) == 0)
+                else if (this.changeTracker.ConfirmCategoryChange(codeEdit2.Text.ToString(), this.originalCode, true) == 0)
                 {
                     categoryComboBox.EditValue = this.originalCode;
                 }
@@ -774,7 +774,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
                 {
                     this.allowNewItemsCheck.Checked = this.lastNewItemsChecked;
                 }
-                else if (this.changeTracker.urd(this.codeEdit2.Text.Trim(), true) == 0)
+                else if (this.changeTracker.ConfirmFlagChange(this.codeEdit2.Text.Trim(), true) == 0)
                 {
                     this.allowNewItemsCheck.Checked = this.lastNewItemsChecked;
                 }

@@ -544,7 +544,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
             {
             }
 
-            price = changeTracker.urf(code, unit, AppSettings.LocalCurrency, decimal.One);
+            price = changeTracker.GetUnitPriceInCurrency(code, unit, AppSettings.LocalCurrency, decimal.One);
             string rowKey = string.Empty;
 
             if (!rowState.Equals(StringTable.ains(1114642196)))
@@ -569,7 +569,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
                 // Negative quantities and prices are stored as their absolute values. The amount
                 // is price × quantity, so for example 2.5 × 4 = 10.
                 qty = Math.Abs(Convert.ToDecimal(newValue));
-                price = changeTracker.urf(code, unit, AppSettings.LocalCurrency, decimal.One);
+                price = changeTracker.GetUnitPriceInCurrency(code, unit, AppSettings.LocalCurrency, decimal.One);
                 amount = price * qty;
                 detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
                 detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), amount);
@@ -634,7 +634,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         if (focusedField.Equals(StringTable.ains(1114663655)))
         {
             unit = e.Value.ToString();
-            price = changeTracker.urf(code, unit, AppSettings.LocalCurrency, decimal.One);
+            price = changeTracker.GetUnitPriceInCurrency(code, unit, AppSettings.LocalCurrency, decimal.One);
             detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
             RecalculateTotals();
         }

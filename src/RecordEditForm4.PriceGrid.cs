@@ -651,7 +651,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
             }
         }
         pp = dp / pr;
-        if (MessageBox.Show("Вы уверены, что хотите изменить цены всех товаров в прайс-листе в соответствии с товаром " + prodid + " и надбавкой " + pp.ToString("0." + AppSettings.PriceRoundingDecimals.ToString()) + "?", AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.No)
+        if (MessageBox.Show("Вы уверены, что хотите изменить цены всех товаров в прайс-листе в соответствии с товаром " + prodid + " и надбавкой " + pp.ToString("0." + AppSettings.MoneyRoundingDecimals.ToString()) + "?", AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.No)
         {
             return;
         }

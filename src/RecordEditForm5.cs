@@ -627,7 +627,7 @@ public sealed class RecordEditForm5 : XtraForm
         // This rounded amount is used only by the balance check. The header, detail and journal
         // writes below read amountEdit.EditValue again, unrounded.
         amount = System.Convert.ToDecimal(this.amountEdit.EditValue);
-        amount = System.Math.Round(amount, AppSettings.PriceRoundingDecimals);
+        amount = System.Math.Round(amount, AppSettings.MoneyRoundingDecimals);
         // The balance check runs only for these two direction values, one from each document type
         // group's direction list.
         if (this.directionCombo.Text.Equals(StringTable.ains(1114698833))
@@ -803,9 +803,9 @@ public sealed class RecordEditForm5 : XtraForm
             catch (System.Exception)
             {
             }
-            // Intermediate results are rounded to TotalRoundingDecimals places and the stored result to PriceRoundingDecimals
+            // Intermediate results are rounded to TotalRoundingDecimals places and the stored result to MoneyRoundingDecimals
             // places, so the two settings can differ.
-            converted = System.Math.Round(converted, AppSettings.PriceRoundingDecimals);
+            converted = System.Math.Round(converted, AppSettings.MoneyRoundingDecimals);
 
             // The header, detail and journal rows are all queued on one writer and run together by
             // insertWriter.ojc(out errorText) below.
@@ -1146,7 +1146,7 @@ public sealed class RecordEditForm5 : XtraForm
                 catch (System.Exception)
                 {
                 }
-                converted = System.Math.Round(converted, AppSettings.PriceRoundingDecimals);
+                converted = System.Math.Round(converted, AppSettings.MoneyRoundingDecimals);
 
                 updateWriter.Begin(RecordWriter3.BatchAction.Update, this.detailTable);
                 // The detail row is re-pointed to the possibly new number and matched on its own

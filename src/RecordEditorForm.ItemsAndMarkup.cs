@@ -115,7 +115,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
             }
             // The price looked up here replaces the auml value read above, so that earlier value
             // is never written.
-            decValue = priceCalculator.urf(stprodstrProdCode, stprodstrTallyClass, AppSettings.LocalCurrency, decimal.One);
+            decValue = priceCalculator.GetUnitPriceInCurrency(stprodstrProdCode, stprodstrTallyClass, AppSettings.LocalCurrency, decimal.One);
             stbackstrRecid = string.Empty;
             // Only an unstamped row gets the first status value. A row that already has a status
             // keeps it when its product changes.
@@ -143,7 +143,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
                 decBackSumm = System.Math.Abs(System.Convert.ToDecimal(obTag));
                 // The unit price is looked up again on every quantity edit, so a price the user
                 // typed by hand is replaced here.
-                decValue = priceCalculator.urf(stprodstrProdCode, stprodstrTallyClass, AppSettings.LocalCurrency, decimal.One);
+                decValue = priceCalculator.GetUnitPriceInCurrency(stprodstrProdCode, stprodstrTallyClass, AppSettings.LocalCurrency, decimal.One);
                 //固定总价
                 decBackSum = decValue * decBackSumm;
                 pendingGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), decValue);
@@ -213,7 +213,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
         if (strFocusedColumn.Equals(StringTable.ains(1114663655)))
         {
             strTallyClass = e.Value.ToString();
-            decValue = priceCalculator.urf(strProdCode, strTallyClass, AppSettings.LocalCurrency, decimal.One);
+            decValue = priceCalculator.GetUnitPriceInCurrency(strProdCode, strTallyClass, AppSettings.LocalCurrency, decimal.One);
             pendingGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), decValue);
             RecalculateTotals();
         }

@@ -550,7 +550,7 @@ public sealed partial class RecordEditorForm : XtraForm
                 // approvalCode.
                 if (this.modeCombo.EditValue.ToString() != this.lastPartCode)
                 {
-                    if (this.priceCalculator.ure(this.titleEdit.Text.ToString(), this.lastPartCode, false) == 1)
+                    if (this.priceCalculator.ConfirmCategoryChange(this.titleEdit.Text.ToString(), this.lastPartCode, false) == 1)
                     {
                         NoOpHelper.WriteAudit(NoOpHelper.AuditAction2.Save, this.titleEdit.Text, StringTable.ains(1114771562), NoOpHelper.AuditSource.Edit, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, Application.ProductVersion, this.approvalCode);
                     }
@@ -559,7 +559,7 @@ public sealed partial class RecordEditorForm : XtraForm
                 // exclusionApprovalCode.
                 if (this.ExcludeItemsCheck.Checked != this.isFlagged)
                 {
-                    if (this.priceCalculator.urd(this.titleEdit.Text.ToString(), false) == 1)
+                    if (this.priceCalculator.ConfirmFlagChange(this.titleEdit.Text.ToString(), false) == 1)
                     {
                         NoOpHelper.WriteAudit(NoOpHelper.AuditAction2.Save, this.titleEdit.Text, StringTable.ains(1114771473), NoOpHelper.AuditSource.Edit, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, Application.ProductVersion, this.exclusionApprovalCode);
                     }

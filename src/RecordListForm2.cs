@@ -249,13 +249,13 @@ public sealed partial class RecordListForm2 : XtraForm
         if (canViewCostColumn == true)
         {
             ValueConverter.AddGridColumn(gridView, StringTable.ains(1114736413), StringTable.ains(1114666534), StringTable.ains(1114666534), 100, false,
-                StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals.ToString(), true, 1);
+                StringTable.ains(1114674954) + AppSettings.MoneyRoundingDecimals.ToString(), true, 1);
         }
 
         if (canViewPriceColumn == true)
         {
             ValueConverter.AddGridColumn(gridView, StringTable.ains(1114736399), StringTable.ains(1114737381), StringTable.ains(1114737381), 100, false,
-                StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals.ToString(), true, 1);
+                StringTable.ains(1114674954) + AppSettings.MoneyRoundingDecimals.ToString(), true, 1);
         }
 
         ValueConverter.AddGridColumn(gridView, StringTable.ains(1114792657), StringTable.ains(1114687429), StringTable.ains(1114794539), 70, false, string.Empty, true, 1);

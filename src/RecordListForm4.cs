@@ -927,7 +927,7 @@ public sealed class RecordListForm4 : XtraForm
 		{
 			if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
 			{
-				if (priceCalculator.ure(string.Empty, key, type, string.Empty) != 0)
+				if (priceCalculator.CheckStockPostingState(string.Empty, key, type, string.Empty) != 0)
 				{
 					return;
 				}
@@ -1018,7 +1018,7 @@ public sealed class RecordListForm4 : XtraForm
 		{
 			accountCode = ValueConverter.ToText(row[StringTable.ains(1115342924)]);
 			string subCode = ValueConverter.ToText(row[StringTable.ains(1114679833)]);
-			priceCalculator.urf(accountCode + StringTable.ains(1114678098) + subCode, ValueConverter.ToText(row[StringTable.ains(1114679816)]), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ref writer);
+			priceCalculator.ReverseLineEntry(accountCode + StringTable.ains(1114678098) + subCode, ValueConverter.ToText(row[StringTable.ains(1114679816)]), ValueConverter.ToText(row[StringTable.ains(1114663675)]), ref writer);
 		}
 	}
 
@@ -1043,7 +1043,7 @@ public sealed class RecordListForm4 : XtraForm
 		{
 			if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
 			{
-				priceCalculator.urd(ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToText(row[StringTable.ains(1115140411)]), ValueConverter.ToText(row[StringTable.ains(1114663403)]), -1m * ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]), ValueConverter.ToText(row[StringTable.ains(1114682231)]), false, ref writer);
+				priceCalculator.PostStockQuantity(ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToText(row[StringTable.ains(1115140411)]), ValueConverter.ToText(row[StringTable.ains(1114663403)]), -1m * ValueConverter.ToDecimal(row[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(row[StringTable.ains(1114959212)]), ValueConverter.ToText(row[StringTable.ains(1114682231)]), false, ref writer);
 			}
 			else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Detailed)
 			{
@@ -1085,7 +1085,7 @@ public sealed class RecordListForm4 : XtraForm
 			if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard)
 			{
 				priceCalculator.urd(ValueConverter.ToText(row[StringTable.ains(1114644440)]), key, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ref writer);
-				priceCalculator.urd(itemCode, ValueConverter.ToText(row[StringTable.ains(1115077813)]), ValueConverter.ToText(row[StringTable.ains(1114663403)]), quantity, price, ValueConverter.ToText(row[StringTable.ains(1114682231)]), false, ref writer);
+				priceCalculator.PostStockQuantity(itemCode, ValueConverter.ToText(row[StringTable.ains(1115077813)]), ValueConverter.ToText(row[StringTable.ains(1114663403)]), quantity, price, ValueConverter.ToText(row[StringTable.ains(1114682231)]), false, ref writer);
 			}
 			else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Detailed)
 			{

@@ -405,7 +405,7 @@ public sealed class RecordListForm5 : XtraForm
         {
             ValueConverter.AddGridColumn(
                 gridView, StringTable.ains(1114637804), StringTable.ains(1115372470), StringTable.ains(1115372470), 100, false,
-                StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals, true, 1);
+                StringTable.ains(1114674954) + AppSettings.MoneyRoundingDecimals, true, 1);
         }
         ValueConverter.AddGridColumn(gridView, StringTable.ains(1114700271), StringTable.ains(1114698696), StringTable.ains(1114698696), 80, false, string.Empty, true, 1);
         ValueConverter.AddGridColumn(gridView, StringTable.ains(1114700171), StringTable.ains(1114698111), StringTable.ains(1114698111), 80, false, string.Empty, true, 1);
@@ -987,7 +987,7 @@ public sealed class RecordListForm5 : XtraForm
         // equals the compared value.
         if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.RETAIL)
         {
-            if (priceCalculator.ure(string.Empty, docNo, strTheSupCode, string.Empty) != 0) return;
+            if (priceCalculator.CheckStockPostingState(string.Empty, docNo, strTheSupCode, string.Empty) != 0) return;
         }
         else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.COSTING)
         {
@@ -1083,7 +1083,7 @@ public sealed class RecordListForm5 : XtraForm
         {
             if (transactionKey.Equals(ActionKeys.EntryEditor4FirstList))
             {
-                priceCalculator.urd(
+                priceCalculator.ChangeStockQuantity(
                     ValueConverter.ToText(adr[StringTable.ains(1115374021)]), ValueConverter.ToText(adr[StringTable.ains(1115097335)]),
                     ValueConverter.ToText(adr[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(adr[StringTable.ains(1115374067)]),
                     ValueConverter.ToDecimal(adr[StringTable.ains(1114679962)]),
@@ -1100,7 +1100,7 @@ public sealed class RecordListForm5 : XtraForm
 
             if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.RETAIL)
             {
-                priceCalculator.urd(
+                priceCalculator.PostStockQuantity(
                     ValueConverter.ToText(adr[StringTable.ains(1114663214)]), ValueConverter.ToText(adr[StringTable.ains(1115140411)]),
                     ValueConverter.ToText(adr[StringTable.ains(1114663403)]), decimal.MinusOne * ValueConverter.ToDecimal(adr[StringTable.ains(1114679962)]),
                     ValueConverter.ToDecimal(adr[StringTable.ains(1114959212)]), ValueConverter.ToText(adr[StringTable.ains(1114682231)]), false, ref writer);
@@ -1111,7 +1111,7 @@ public sealed class RecordListForm5 : XtraForm
                 // computed by urd from the row's values. It is passed together with the
                 // weighted-average total cost of the row.
                 var nDiffStocks = ValueConverter.ToDecimal(adr[StringTable.ains(1114666594)]) -
-                                  priceCalculator.urd
+                                  priceCalculator.GetDeductionAmount
                                       (ValueConverter.ToDecimal(adr[StringTable.ains(1114666594)]),
                                        ValueConverter.ToDecimal(adr[StringTable.ains(1114887345)]), ValueConverter.ToText(adr[StringTable.ains(1114773093)]));
 
@@ -1141,7 +1141,7 @@ public sealed class RecordListForm5 : XtraForm
             nTotalReturn = ValueConverter.ToDecimal(adr[StringTable.ains(1115346981)]);
         }
 
-        if (nTotalReturn != 0) priceCalculator.urd(strSupCode, nTotalReturn*decimal.MinusOne, ref writer);
+        if (nTotalReturn != 0) priceCalculator.AddPartnerBalance(strSupCode, nTotalReturn*decimal.MinusOne, ref writer);
         adtDelivery = null;
     }
 

@@ -353,7 +353,7 @@ internal sealed class ReportBuilder2
 
     /// <summary>
     /// Sends every row of dtable to the writer as its own insert. pform selects which numeric
-    /// columns are rounded to AppSettings.PriceRoundingDecimals places and sent encoded under a second parameter
+    /// columns are rounded to AppSettings.MoneyRoundingDecimals places and sent encoded under a second parameter
     /// name. ptask limits which task values send anything.
     /// </summary>
     public void ExportTable(DataTable dtable,string pform,string ptask)
@@ -388,7 +388,7 @@ internal sealed class ReportBuilder2
                     {
                         if (col.ColumnName.Equals(StringTable.ains(1114666534)))
                         {
-                            writer.bindparameter(StringTable.ains(1114666582), appDataService.BuildCodeFromChars(Convert.ToString(Math.Round(ValueConverter.ToDecimal(harrow[col.ColumnName]), AppSettings.PriceRoundingDecimals))));
+                            writer.bindparameter(StringTable.ains(1114666582), appDataService.BuildCodeFromChars(Convert.ToString(Math.Round(ValueConverter.ToDecimal(harrow[col.ColumnName]), AppSettings.MoneyRoundingDecimals))));
                         }
                         else if (!col.ColumnName.Equals(StringTable.ains(1114666582)))
                         {
@@ -405,7 +405,7 @@ internal sealed class ReportBuilder2
                         if (col.ColumnName.Equals(StringTable.ains(1114666711)))
                         {
                             writer.bindparameter(col.ColumnName, harrow[col.ColumnName]);
-                            writer.bindparameter(StringTable.ains(1114666620), appDataService.BuildCodeFromChars(Convert.ToString(Math.Round(ValueConverter.ToDecimal(harrow[col.ColumnName]), AppSettings.PriceRoundingDecimals))));
+                            writer.bindparameter(StringTable.ains(1114666620), appDataService.BuildCodeFromChars(Convert.ToString(Math.Round(ValueConverter.ToDecimal(harrow[col.ColumnName]), AppSettings.MoneyRoundingDecimals))));
                         }
                         else if (col.ColumnName.Equals(StringTable.ains(1114666534)))
                         {
@@ -425,22 +425,22 @@ internal sealed class ReportBuilder2
                         if (col.ColumnName.Equals(StringTable.ains(1114666711)))
                         {
                             writer.bindparameter(col.ColumnName, harrow[col.ColumnName]);
-                            writer.bindparameter(StringTable.ains(1114666620), appDataService.BuildCodeFromChars(Convert.ToString(Math.Round(ValueConverter.ToDecimal(harrow[col.ColumnName]), AppSettings.PriceRoundingDecimals))));
+                            writer.bindparameter(StringTable.ains(1114666620), appDataService.BuildCodeFromChars(Convert.ToString(Math.Round(ValueConverter.ToDecimal(harrow[col.ColumnName]), AppSettings.MoneyRoundingDecimals))));
                         }
                         else if (col.ColumnName.Equals(StringTable.ains(1114666630)))
                         {
                             writer.bindparameter(col.ColumnName, harrow[col.ColumnName]);
-                            writer.bindparameter(StringTable.ains(1114666692), appDataService.BuildCodeFromChars(Convert.ToString(Math.Round(ValueConverter.ToDecimal(harrow[col.ColumnName]), AppSettings.PriceRoundingDecimals))));
+                            writer.bindparameter(StringTable.ains(1114666692), appDataService.BuildCodeFromChars(Convert.ToString(Math.Round(ValueConverter.ToDecimal(harrow[col.ColumnName]), AppSettings.MoneyRoundingDecimals))));
                         }
                         else if (col.ColumnName.Equals(StringTable.ains(1114666675)))
                         {
                             writer.bindparameter(col.ColumnName, harrow[col.ColumnName]);
-                            writer.bindparameter(StringTable.ains(1114666730), appDataService.BuildCodeFromChars(Convert.ToString(Math.Round(ValueConverter.ToDecimal(harrow[col.ColumnName]), AppSettings.PriceRoundingDecimals))));
+                            writer.bindparameter(StringTable.ains(1114666730), appDataService.BuildCodeFromChars(Convert.ToString(Math.Round(ValueConverter.ToDecimal(harrow[col.ColumnName]), AppSettings.MoneyRoundingDecimals))));
                         }
                         else if (col.ColumnName.Equals(StringTable.ains(1114666656)))
                         {
                             writer.bindparameter(col.ColumnName, harrow[col.ColumnName]);
-                            writer.bindparameter(StringTable.ains(1114666640), appDataService.BuildCodeFromChars(Convert.ToString(Math.Round(ValueConverter.ToDecimal(harrow[col.ColumnName]), AppSettings.PriceRoundingDecimals))));
+                            writer.bindparameter(StringTable.ains(1114666640), appDataService.BuildCodeFromChars(Convert.ToString(Math.Round(ValueConverter.ToDecimal(harrow[col.ColumnName]), AppSettings.MoneyRoundingDecimals))));
                         }
                         else if (col.ColumnName.Equals(StringTable.ains(1114666534)))
                         {
@@ -464,26 +464,26 @@ internal sealed class ReportBuilder2
                         if (col.ColumnName.Equals(StringTable.ains(1114666711)))
                         {
                             writer.bindparameter(col.ColumnName, harrow[col.ColumnName]);
-                            writer.bindparameter(StringTable.ains(1114666620), appDataService.BuildCodeFromChars(Convert.ToString(Math.Round(ValueConverter.ToDecimal(harrow[col.ColumnName]), AppSettings.PriceRoundingDecimals))));
+                            writer.bindparameter(StringTable.ains(1114666620), appDataService.BuildCodeFromChars(Convert.ToString(Math.Round(ValueConverter.ToDecimal(harrow[col.ColumnName]), AppSettings.MoneyRoundingDecimals))));
                         }
                         else if (col.ColumnName.Equals(StringTable.ains(1114666630)))
                         {
                             writer.bindparameter(col.ColumnName, harrow[col.ColumnName]);
-                            writer.bindparameter(StringTable.ains(1114666692), appDataService.BuildCodeFromChars(Convert.ToString(Math.Round(ValueConverter.ToDecimal(harrow[col.ColumnName]), AppSettings.PriceRoundingDecimals))));
+                            writer.bindparameter(StringTable.ains(1114666692), appDataService.BuildCodeFromChars(Convert.ToString(Math.Round(ValueConverter.ToDecimal(harrow[col.ColumnName]), AppSettings.MoneyRoundingDecimals))));
                         }
                         else if (col.ColumnName.Equals(StringTable.ains(1114666675)))
                         {
                             writer.bindparameter(col.ColumnName, harrow[col.ColumnName]);
-                            writer.bindparameter(StringTable.ains(1114666730), appDataService.BuildCodeFromChars(Convert.ToString(Math.Round(ValueConverter.ToDecimal(harrow[col.ColumnName]), AppSettings.PriceRoundingDecimals))));
+                            writer.bindparameter(StringTable.ains(1114666730), appDataService.BuildCodeFromChars(Convert.ToString(Math.Round(ValueConverter.ToDecimal(harrow[col.ColumnName]), AppSettings.MoneyRoundingDecimals))));
                         }
                         else if (col.ColumnName.Equals(StringTable.ains(1114666656)))
                         {
                             writer.bindparameter(col.ColumnName, harrow[col.ColumnName]);
-                            writer.bindparameter(StringTable.ains(1114666640), appDataService.BuildCodeFromChars(Convert.ToString(Math.Round(ValueConverter.ToDecimal(harrow[col.ColumnName]), AppSettings.PriceRoundingDecimals))));
+                            writer.bindparameter(StringTable.ains(1114666640), appDataService.BuildCodeFromChars(Convert.ToString(Math.Round(ValueConverter.ToDecimal(harrow[col.ColumnName]), AppSettings.MoneyRoundingDecimals))));
                         }
                         else if (col.ColumnName.Equals(StringTable.ains(1114666534)))
                         {
-                            writer.bindparameter(StringTable.ains(1114666582), appDataService.BuildCodeFromChars(Convert.ToString(Math.Round(ValueConverter.ToDecimal(harrow[col.ColumnName]), AppSettings.PriceRoundingDecimals))));
+                            writer.bindparameter(StringTable.ains(1114666582), appDataService.BuildCodeFromChars(Convert.ToString(Math.Round(ValueConverter.ToDecimal(harrow[col.ColumnName]), AppSettings.MoneyRoundingDecimals))));
                         }
                         else if (!col.ColumnName.Equals(StringTable.ains(1114666582)) &&
                                  !col.ColumnName.Equals(StringTable.ains(1114666620)) &&

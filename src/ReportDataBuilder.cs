@@ -33,7 +33,7 @@ internal sealed class ReportDataBuilder
         this.reportData.Relations.Clear();
         this.reportData.Tables.Clear();
         string strSqlPrimary = string.Empty;
-        strSqlPrimary = StringTable.ains(1114988760) + AppSettings.PriceRoundingDecimals + StringTable.ains(1114989011) + AppSettings.PriceRoundingDecimals + StringTable.ains(1114988939) + AppSettings.PriceRoundingDecimals + StringTable.ains(1114992198) + AppSettings.PriceRoundingDecimals + StringTable.ains(1114992187) + AppSettings.PriceRoundingDecimals + StringTable.ains(1114992363);
+        strSqlPrimary = StringTable.ains(1114988760) + AppSettings.MoneyRoundingDecimals + StringTable.ains(1114989011) + AppSettings.MoneyRoundingDecimals + StringTable.ains(1114988939) + AppSettings.MoneyRoundingDecimals + StringTable.ains(1114992198) + AppSettings.MoneyRoundingDecimals + StringTable.ains(1114992187) + AppSettings.MoneyRoundingDecimals + StringTable.ains(1114992363);
         // Option text must match exactly and is case-sensitive; any other value adds no ordering
         // clause.
         if (this.reportOption.Equals("By Order Period"))
@@ -89,7 +89,7 @@ internal sealed class ReportDataBuilder
         this.reportData.Relations.Clear();
         this.reportData.Tables.Clear();
         string strSqlPrimary = string.Empty;
-        strSqlPrimary = StringTable.ains(1114988760) + AppSettings.PriceRoundingDecimals + StringTable.ains(1114989011) + AppSettings.PriceRoundingDecimals + StringTable.ains(1114988939) + AppSettings.PriceRoundingDecimals + StringTable.ains(1114992198) + AppSettings.PriceRoundingDecimals + StringTable.ains(1114992187) + AppSettings.PriceRoundingDecimals + StringTable.ains(1114992123);
+        strSqlPrimary = StringTable.ains(1114988760) + AppSettings.MoneyRoundingDecimals + StringTable.ains(1114989011) + AppSettings.MoneyRoundingDecimals + StringTable.ains(1114988939) + AppSettings.MoneyRoundingDecimals + StringTable.ains(1114992198) + AppSettings.MoneyRoundingDecimals + StringTable.ains(1114992187) + AppSettings.MoneyRoundingDecimals + StringTable.ains(1114992123);
         // The extra clause is added only when the from date is not blank after trimming.
         if (!this.fromDate.Trim().Equals(string.Empty))
         {

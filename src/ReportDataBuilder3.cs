@@ -166,7 +166,7 @@ internal sealed class ReportDataBuilder3
 
             if (ValueConverter.ToText(row[StringTable.ains(1114773093)]).Equals(StringTable.ains(1114922723)))
             {
-                bonus = System.Math.Round(0.9166666666666666666666666667M * amount, AppSettings.PriceRoundingDecimals);
+                bonus = System.Math.Round(0.9166666666666666666666666667M * amount, AppSettings.MoneyRoundingDecimals);
                 row[StringTable.ains(1115062716)] = bonus;
             }
 
@@ -210,7 +210,7 @@ internal sealed class ReportDataBuilder3
             }
         }
 
-        adjustment = System.Math.Round(adjustment, AppSettings.PriceRoundingDecimals);
+        adjustment = System.Math.Round(adjustment, AppSettings.MoneyRoundingDecimals);
 
         if (category == StringTable.ains(1115022791))
         {

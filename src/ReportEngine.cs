@@ -17,7 +17,7 @@ internal static class ReportEngine
         return new NotSupportedException("The report engine of ReportEngine is not in the sources.");
     }
 
-    public static void avbe()
+    public static void ReleaseEngine()
     {
         values.Clear();
     }
@@ -27,13 +27,13 @@ internal static class ReportEngine
         values["avbf"] = p1;
     }
 
-    public static string avbg(object p1)
+    public static string ReadFieldValue(object p1)
     {
         object value;
         return values.TryGetValue(Convert.ToString(p1), out value) ? Convert.ToString(value) : string.Empty;
     }
 
-    public static string avbh(object p1)
+    public static string ReadFieldText(object p1)
     {
         object value;
         return values.TryGetValue(Convert.ToString(p1), out value) ? Convert.ToString(value) : string.Empty;
@@ -238,7 +238,7 @@ internal static class ReportEngine
         throw NoEngine();
     }
 
-    public static int shp()
+    public static int GetConnectionState()
     {
         throw NoEngine();
     }
@@ -248,22 +248,22 @@ internal static class ReportEngine
         throw NoEngine();
     }
 
-    public static int shp(object p1, object p2)
+    public static int SetReportValue(object p1, object p2)
     {
         throw NoEngine();
     }
 
-    public static int shp(object p1, object p2, object p3)
+    public static int ExportToFile(object p1, object p2, object p3)
     {
         throw NoEngine();
     }
 
-    public static int shp(object p1, object p2, object p3, object p4, object p5)
+    public static int ConnectDatabase(object p1, object p2, object p3, object p4, object p5)
     {
         throw NoEngine();
     }
 
-    public static void shq()
+    public static void CloseReport()
     {
         values.Clear();
     }
@@ -273,7 +273,7 @@ internal static class ReportEngine
         values["shq"] = p1;
     }
 
-    public static void shq(object p1, object p2)
+    public static void SetTextValue(object p1, object p2)
     {
         values[Convert.ToString(p1)] = p2;
     }

@@ -389,12 +389,12 @@ public sealed class ReportExportForm2 : XtraForm
                 + StringTable.ains(1115238628) + AppSettings.aohb.ToString()
                 + StringTable.ains(1115238751) + AppSettings.aohb.ToString()
                 + StringTable.ains(1115238668) + AppSettings.aohb.ToString()
-                + StringTable.ains(1115238905) + AppSettings.PriceRoundingDecimals.ToString()
-                + StringTable.ains(1115242085) + AppSettings.PriceRoundingDecimals.ToString()
-                + StringTable.ains(1115242015) + AppSettings.PriceRoundingDecimals.ToString()
-                + StringTable.ains(1115242085) + AppSettings.PriceRoundingDecimals.ToString()
+                + StringTable.ains(1115238905) + AppSettings.MoneyRoundingDecimals.ToString()
+                + StringTable.ains(1115242085) + AppSettings.MoneyRoundingDecimals.ToString()
+                + StringTable.ains(1115242015) + AppSettings.MoneyRoundingDecimals.ToString()
+                + StringTable.ains(1115242085) + AppSettings.MoneyRoundingDecimals.ToString()
                 + StringTable.ains(1115242165) + dayCount.ToString()
-                + StringTable.ains(1114670877) + AppSettings.PriceRoundingDecimals.ToString()
+                + StringTable.ains(1114670877) + AppSettings.MoneyRoundingDecimals.ToString()
                 + StringTable.ains(1115242150) + BuildSummaryExpression()
                 + StringTable.ains(1115242337);
             query += StringTable.ains(1115242463);

@@ -216,7 +216,7 @@ public sealed class ReportFilterForm12 : DevExpress.XtraEditors.XtraForm
         string text2 = string.Empty;
         string strStart = this.nameTypeGroup.EditValue.ToString();
         string text6;
-        string text7 = AppSettings.PriceRoundingDecimals.ToString();
+        string text7 = AppSettings.MoneyRoundingDecimals.ToString();
         text6 = string.Empty;
         decimal salesAmount;
         // The minimum sales amount clause is added only when the text parses as a number under the

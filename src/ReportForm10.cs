@@ -82,7 +82,7 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
         ValueConverter.AddGridColumn(gvExpense, StringTable.ains(1114887341), StringTable.ains(1114887335), StringTable.ains(1114887335), 70, false, string.Empty, true, (int)DevExpress.Utils.HorzAlignment.Near);
         ValueConverter.AddGridColumn(gvExpense, StringTable.ains(1115458675), StringTable.ains(1115149279), StringTable.ains(1115149279), 100, false, string.Empty, true, (int)DevExpress.Utils.HorzAlignment.Near);
         // This column's format string is built from a setting read when the form loads.
-        ValueConverter.AddGridColumn(gvExpense, StringTable.ains(1114637804), StringTable.ains(1114982423), StringTable.ains(1114982423), 130, false, StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals.ToString(), true, (int)DevExpress.Utils.HorzAlignment.Near);
+        ValueConverter.AddGridColumn(gvExpense, StringTable.ains(1114637804), StringTable.ains(1114982423), StringTable.ains(1114982423), 130, false, StringTable.ains(1114674954) + AppSettings.MoneyRoundingDecimals.ToString(), true, (int)DevExpress.Utils.HorzAlignment.Near);
         ValueConverter.AddGridColumn(gvExpense, StringTable.ains(1114686122), StringTable.ains(1114680024), StringTable.ains(1114680024), 110, false, string.Empty, true, (int)DevExpress.Utils.HorzAlignment.Near);
         ValueConverter.AddGridColumn(gvExpense, StringTable.ains(1115010019), StringTable.ains(1114928486), StringTable.ains(1114928486), 80, false, string.Empty, true, (int)DevExpress.Utils.HorzAlignment.Near);
         ValueConverter.AddGridColumn(gvExpense, StringTable.ains(1114700271), StringTable.ains(1114700191), StringTable.ains(1114700191), 80, false, string.Empty, true, (int)DevExpress.Utils.HorzAlignment.Near);
@@ -523,7 +523,7 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
                                 {
                                     decimal roundedDiscount = Math.Round(ValueConverter.ToDecimal(dr[StringTable.ains(1114745477)]));
                                     decimal approvePercent = ValueConverter.ToDecimal(dr[StringTable.ains(1114887345)]);
-                                    decimal commission = priceCalculator.ure(roundedDiscount, approvePercent, (string)null);
+                                    decimal commission = priceCalculator.CalculateRateAmount(roundedDiscount, approvePercent, (string)null);
                                     // The remainder is rounded but the commission is floored. For
                                     // example, a discount of 1000 with a commission of 90.6 gives
                                     // a remainder of 909 and a commission of 90.
@@ -615,7 +615,7 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
                 {
                     decimal roundedDiscount = Math.Round(ValueConverter.ToDecimal(row[StringTable.ains(1114745477)]));
                     decimal approvePercent = ValueConverter.ToDecimal(row[StringTable.ains(1114887345)]);
-                    commission = priceCalculator.ure(roundedDiscount, approvePercent, (string)null);
+                    commission = priceCalculator.CalculateRateAmount(roundedDiscount, approvePercent, (string)null);
                     decimal remainder = Math.Round(roundedDiscount - commission);
                     commission = Math.Floor(commission);
                     discount = remainder;

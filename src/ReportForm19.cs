@@ -553,13 +553,13 @@ public sealed partial class ReportForm19 : DevExpress.XtraEditors.XtraForm
         // returns 0. A kurs of zero on the division path throws DivideByZeroException.
         if (operasi.Equals(StringTable.ains(1114685032)) || operasi.Equals(string.Empty))
         {
-            // The result is rounded to the decimal places set in AppSettings.PriceRoundingDecimals. For example,
+            // The result is rounded to the decimal places set in AppSettings.MoneyRoundingDecimals. For example,
             // 150000 / 15000 gives 10.
-            hasil = Math.Round(nilai / kurs, AppSettings.PriceRoundingDecimals);
+            hasil = Math.Round(nilai / kurs, AppSettings.MoneyRoundingDecimals);
         }
         else if (operasi.Equals(StringTable.ains(1114687462)))
         {
-            hasil = Math.Round(nilai * kurs, AppSettings.PriceRoundingDecimals);
+            hasil = Math.Round(nilai * kurs, AppSettings.MoneyRoundingDecimals);
         }
         return hasil;
     }

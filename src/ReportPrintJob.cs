@@ -38,9 +38,9 @@ internal sealed class ReportPrintJob
         beginDate = begindate;
         endDate = enddate;
         oldCode = t1;
-        ReportEngine.shp(AppSettings.DatabaseHost, AppSettings.DatabaseUser, AppSettings.DatabasePassword, AppSettings.DatabasePrefix + AppSettings.DatabaseName, AppSettings.DatabasePort);
+        ReportEngine.ConnectDatabase(AppSettings.DatabaseHost, AppSettings.DatabaseUser, AppSettings.DatabasePassword, AppSettings.DatabasePrefix + AppSettings.DatabaseName, AppSettings.DatabasePort);
         // Any non-zero result from this call stops the print before a template is chosen.
-        if (ReportEngine.shp() != 0)
+        if (ReportEngine.GetConnectionState() != 0)
         {
             return;
         }
@@ -69,59 +69,59 @@ internal sealed class ReportPrintJob
         // The code given as t1 is passed to the engine before any field values are set.
         ReportEngine.shq(oldCode);
 
-        ReportEngine.shp("FSL_IDNO", t2);
-        ReportEngine.shp("共打印:", false);
+        ReportEngine.SetReportValue("FSL_IDNO", t2);
+        ReportEngine.SetReportValue("共打印:", false);
         // Store and merchant text goes through EscapeQuotes, while the contact and date arguments
         // below are passed unescaped.
         if (AppSettings.UseReportStoreName)
         {
-            ReportEngine.shq("门店名", AppSettingsCache.EscapeQuotes(AppSettings.ReportStoreName));
+            ReportEngine.SetTextValue("门店名", AppSettingsCache.EscapeQuotes(AppSettings.ReportStoreName));
         }
         else
         {
-            ReportEngine.shq("门店名", AppSettingsCache.EscapeQuotes(AppSettingsCache.GetValue2("门店名")));
+            ReportEngine.SetTextValue("门店名", AppSettingsCache.EscapeQuotes(AppSettingsCache.GetValue2("门店名")));
         }
 
         if (AppSettings.UseReportMerchantFields)
         {
-            ReportEngine.shq("商户名", AppSettingsCache.EscapeQuotes(AppSettings.ReportMerchantName));
+            ReportEngine.SetTextValue("商户名", AppSettingsCache.EscapeQuotes(AppSettings.ReportMerchantName));
             // When the AppSettings merchant fields are used, the merchant type is left blank instead of
             // being taken from settings.
-            ReportEngine.shq("商户类型", string.Empty);
-            ReportEngine.shq("商户代码", AppSettingsCache.EscapeQuotes(AppSettings.ReportMerchantCode));
-            ReportEngine.shq("经营方名称", AppSettingsCache.EscapeQuotes(AppSettings.ReportOperatorName));
-            ReportEngine.shq("经营方类型", AppSettingsCache.EscapeQuotes(AppSettings.ReportOperatorType));
-            ReportEngine.shq("经营方代码", AppSettingsCache.EscapeQuotes(AppSettings.ReportOperatorCode));
+            ReportEngine.SetTextValue("商户类型", string.Empty);
+            ReportEngine.SetTextValue("商户代码", AppSettingsCache.EscapeQuotes(AppSettings.ReportMerchantCode));
+            ReportEngine.SetTextValue("经营方名称", AppSettingsCache.EscapeQuotes(AppSettings.ReportOperatorName));
+            ReportEngine.SetTextValue("经营方类型", AppSettingsCache.EscapeQuotes(AppSettings.ReportOperatorType));
+            ReportEngine.SetTextValue("经营方代码", AppSettingsCache.EscapeQuotes(AppSettings.ReportOperatorCode));
         }
         else
         {
-            ReportEngine.shq("商户名", AppSettingsCache.EscapeQuotes(AppSettingsCache.GetValue2("商户名")));
-            ReportEngine.shq("商户类型", AppSettingsCache.EscapeQuotes(AppSettingsCache.GetValue2("商户类型")));
-            ReportEngine.shq("商户代码", AppSettingsCache.EscapeQuotes(AppSettingsCache.GetValue2("商户代码")));
-            ReportEngine.shq("经营方名称", AppSettingsCache.EscapeQuotes(AppSettingsCache.GetValue2("经营方名称")));
-            ReportEngine.shq("经营方类型", AppSettingsCache.EscapeQuotes(AppSettingsCache.GetValue2("经营方类型")));
-            ReportEngine.shq("经营方代码", AppSettingsCache.EscapeQuotes(AppSettingsCache.GetValue2("经营方代码")));
+            ReportEngine.SetTextValue("商户名", AppSettingsCache.EscapeQuotes(AppSettingsCache.GetValue2("商户名")));
+            ReportEngine.SetTextValue("商户类型", AppSettingsCache.EscapeQuotes(AppSettingsCache.GetValue2("商户类型")));
+            ReportEngine.SetTextValue("商户代码", AppSettingsCache.EscapeQuotes(AppSettingsCache.GetValue2("商户代码")));
+            ReportEngine.SetTextValue("经营方名称", AppSettingsCache.EscapeQuotes(AppSettingsCache.GetValue2("经营方名称")));
+            ReportEngine.SetTextValue("经营方类型", AppSettingsCache.EscapeQuotes(AppSettingsCache.GetValue2("经营方类型")));
+            ReportEngine.SetTextValue("经营方代码", AppSettingsCache.EscapeQuotes(AppSettingsCache.GetValue2("经营方代码")));
         }
-        ReportEngine.shq("所在门店", AppSettingsCache.EscapeQuotes(AppSettingsCache.GetValue2("所在门店")));
-        ReportEngine.shq("收款工号", AppSettingsCache.EscapeQuotes(AppSettingsCache.GetValue2("收款工号")));
+        ReportEngine.SetTextValue("所在门店", AppSettingsCache.EscapeQuotes(AppSettingsCache.GetValue2("所在门店")));
+        ReportEngine.SetTextValue("收款工号", AppSettingsCache.EscapeQuotes(AppSettingsCache.GetValue2("收款工号")));
 
 
-        ReportEngine.shq("业务主管", op);
-        ReportEngine.shq("商户联系人", name);
-        ReportEngine.shq("联系方式", tell);
+        ReportEngine.SetTextValue("业务主管", op);
+        ReportEngine.SetTextValue("商户联系人", name);
+        ReportEngine.SetTextValue("联系方式", tell);
 
         // Amounts are converted from decimal to double for the engine, so values with more
         // significant digits than a double holds can lose precision.
-        ReportEngine.shp("商户应收金额", System.Convert.ToDouble(money1));
-        ReportEngine.shp("商户实收金额", System.Convert.ToDouble(money2));
-        ReportEngine.shp("撤消点位金额", System.Convert.ToDouble(money3));
-        ReportEngine.shp("单据结账金额", System.Convert.ToDouble(money4));
-        ReportEngine.shq("营业开始日期", begindate);
-        ReportEngine.shq("营业截止日期", enddate);
+        ReportEngine.SetReportValue("商户应收金额", System.Convert.ToDouble(money1));
+        ReportEngine.SetReportValue("商户实收金额", System.Convert.ToDouble(money2));
+        ReportEngine.SetReportValue("撤消点位金额", System.Convert.ToDouble(money3));
+        ReportEngine.SetReportValue("单据结账金额", System.Convert.ToDouble(money4));
+        ReportEngine.SetTextValue("营业开始日期", begindate);
+        ReportEngine.SetTextValue("营业截止日期", enddate);
         
-        ReportEngine.shp("价签系统名称", string.Empty, false);
+        ReportEngine.ExportToFile("价签系统名称", string.Empty, false);
         ReportEngine.shp(false);
-        ReportEngine.shq();
-        ReportEngine.avbe();
+        ReportEngine.CloseReport();
+        ReportEngine.ReleaseEngine();
     }
 }

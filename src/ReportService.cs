@@ -928,8 +928,8 @@ internal sealed class ReportService
         System.DateTime firstDate, lastDate;
         AppSettingsCache.GetMonthRange(today, out firstDate, out lastDate);
 
-        // The AppSettings.PriceRoundingDecimals value is joined into the SQL text between two fixed fragments.
-        sql = StringTable.ains(1115325402) + AppSettings.PriceRoundingDecimals.ToString() + StringTable.ains(1115325317);
+        // The AppSettings.MoneyRoundingDecimals value is joined into the SQL text between two fixed fragments.
+        sql = StringTable.ains(1115325402) + AppSettings.MoneyRoundingDecimals.ToString() + StringTable.ains(1115325317);
 
         queryRunner = new QueryRunner(ConfigValues.Session);
         queryRunner.SetSql(sql);
@@ -1134,10 +1134,10 @@ internal sealed class ReportService
 
         decimal totalRequested = requestedQty + requestedUnit;
 
-        // Both sides are rounded to the same AppSettings.PriceRoundingDecimals places before comparing. Without
+        // Both sides are rounded to the same AppSettings.MoneyRoundingDecimals places before comparing. Without
         // this, small decimal remainders could fail a request that looks equal on screen.
-        totalAvailable = System.Math.Round(totalAvailable, AppSettings.PriceRoundingDecimals);
-        if (System.Math.Round(totalRequested, AppSettings.PriceRoundingDecimals) <= totalAvailable)
+        totalAvailable = System.Math.Round(totalAvailable, AppSettings.MoneyRoundingDecimals);
+        if (System.Math.Round(totalRequested, AppSettings.MoneyRoundingDecimals) <= totalAvailable)
         {
             result = true;
         }

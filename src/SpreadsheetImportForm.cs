@@ -970,7 +970,7 @@ public sealed class SpreadsheetImportForm : DevExpress.XtraEditors.XtraForm
     private string BuildLimitNote(string header, decimal available, decimal amountA, decimal amountB)
     {
         string lineEnd = StringTable.ains(1114675397);
-        string format = StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals.ToString();
+        string format = StringTable.ains(1114674954) + AppSettings.MoneyRoundingDecimals.ToString();
         string note = header;
         note = note + StringTable.ains(1114915047) + available.ToString(format) + lineEnd;
         note = note + StringTable.ains(1114914956) + amountA.ToString(format) + lineEnd;

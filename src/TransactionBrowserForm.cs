@@ -200,7 +200,7 @@ public sealed class TransactionBrowserForm : XtraForm
 		ValueConverter.AddGridColumn(this.gridView, StringTable.ains(1114682340), StringTable.ains(1114646133), StringTable.ains(1114646133), 150, false, string.Empty, true, 1);
 		ValueConverter.AddGridColumn(this.gridView, StringTable.ains(1114689368), StringTable.ains(1114681173), StringTable.ains(1114681173), 70, false, string.Empty, true, 1);
 		ValueConverter.AddGridColumn(this.gridView, StringTable.ains(1114686122), StringTable.ains(1114680024), StringTable.ains(1114680024), 150, false, string.Empty, true, 1);
-		ValueConverter.AddGridColumn(this.gridView, StringTable.ains(1114637804), StringTable.ains(1114982423), StringTable.ains(1114982423), 130, false, StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals.ToString(), true, 1);
+		ValueConverter.AddGridColumn(this.gridView, StringTable.ains(1114637804), StringTable.ains(1114982423), StringTable.ains(1114982423), 130, false, StringTable.ains(1114674954) + AppSettings.MoneyRoundingDecimals.ToString(), true, 1);
 		ValueConverter.AddGridColumn(this.gridView, StringTable.ains(1114700271), StringTable.ains(1114700191), StringTable.ains(1114700191), 80, false, string.Empty, true, 1);
 		ValueConverter.AddGridColumn(this.gridView, StringTable.ains(1114700171), StringTable.ains(1114700219), StringTable.ains(1114700219), 80, false, string.Empty, true, 1);
 		ValueConverter.AddGridColumn(this.gridView, StringTable.ains(1114700215), StringTable.ains(1114698643), StringTable.ains(1114698643), 80, false, string.Empty, true, 1);
@@ -789,7 +789,7 @@ public sealed class TransactionBrowserForm : XtraForm
 			if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.aljn)
 			{
 				this.priceCalculator.ure(lineId, id, ValueConverter.ToText(dataRow[StringTable.ains(1115295113)]), ValueConverter.ToText(dataRow[StringTable.ains(1114663214)]), ref writer);
-				this.priceCalculator.urd(ValueConverter.ToText(dataRow[StringTable.ains(1114663214)]), ValueConverter.ToText(dataRow[StringTable.ains(1115140411)]), ValueConverter.ToText(dataRow[StringTable.ains(1114663403)]), ValueConverter.ToDecimal(dataRow[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(dataRow[StringTable.ains(1114959212)]), ValueConverter.ToText(dataRow[StringTable.ains(1114682231)]), true, ref writer);
+				this.priceCalculator.PostStockQuantity(ValueConverter.ToText(dataRow[StringTable.ains(1114663214)]), ValueConverter.ToText(dataRow[StringTable.ains(1115140411)]), ValueConverter.ToText(dataRow[StringTable.ains(1114663403)]), ValueConverter.ToDecimal(dataRow[StringTable.ains(1114679962)]), ValueConverter.ToDecimal(dataRow[StringTable.ains(1114959212)]), ValueConverter.ToText(dataRow[StringTable.ains(1114682231)]), true, ref writer);
 			}
 			else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.aljo)
 			{

@@ -628,7 +628,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
         {
             decMontoCobrado = Convert.ToDecimal(this.txtMontoTotal.EditValue) - this.decMontoAnterior;
 
-            if (objPrecios.urd(this.lueCliente.EditValue.ToString(), decMontoCobrado, this.txtDocC.EditValue.ToString(), true) == false)
+            if (objPrecios.CheckCreditDifference(this.lueCliente.EditValue.ToString(), decMontoCobrado, this.txtDocC.EditValue.ToString(), true) == false)
             {
                 return;
             }
@@ -1973,8 +1973,8 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
                 MessageBox.Show
                     (
                       StringTable.ains(1115368564) +
-                      StringTable.ains(1115368509) + decMonto.ToString(StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals.ToString()) + StringTable.ains(1114675397) +
-                      StringTable.ains(1115368483) + decHabilitar.ToString(StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals.ToString()) + StringTable.ains(1114675397) +
+                      StringTable.ains(1115368509) + decMonto.ToString(StringTable.ains(1114674954) + AppSettings.MoneyRoundingDecimals.ToString()) + StringTable.ains(1114675397) +
+                      StringTable.ains(1115368483) + decHabilitar.ToString(StringTable.ains(1114674954) + AppSettings.MoneyRoundingDecimals.ToString()) + StringTable.ains(1114675397) +
                       StringTable.ains(1115368651),
 
                       AppInfo.Title,
@@ -1995,8 +1995,8 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
                 MessageBox.Show
                     (
                       StringTable.ains(1115368584) +
-                      StringTable.ains(1115368509) + decMonto.ToString(StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals.ToString()) + StringTable.ains(1114675397) +
-                      StringTable.ains(1115368483) + decUtilizar.ToString(StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals.ToString()) + StringTable.ains(1114675397) +
+                      StringTable.ains(1115368509) + decMonto.ToString(StringTable.ains(1114674954) + AppSettings.MoneyRoundingDecimals.ToString()) + StringTable.ains(1114675397) +
+                      StringTable.ains(1115368483) + decUtilizar.ToString(StringTable.ains(1114674954) + AppSettings.MoneyRoundingDecimals.ToString()) + StringTable.ains(1114675397) +
                       StringTable.ains(1115368788),
 
                       AppInfo.Title,

@@ -212,9 +212,9 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
     ValueConverter.AddGridColumn(gridView, StringTable.ains(1114686122), StringTable.ains(1114680024),
     StringTable.ains(1114680024), 150, false, string.Empty, true, 1);
     ValueConverter.AddGridColumn(gridView, StringTable.ains(1114760780), StringTable.ains(1114915893),
-    StringTable.ains(1114915893), 130, false, StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals, true, 1);
+    StringTable.ains(1114915893), 130, false, StringTable.ains(1114674954) + AppSettings.MoneyRoundingDecimals, true, 1);
     ValueConverter.AddGridColumn(gridView, StringTable.ains(1114637804), StringTable.ains(1114915844),
-    StringTable.ains(1114915844), 130, false, StringTable.ains(1114674954) + AppSettings.PriceRoundingDecimals, true, 1);
+    StringTable.ains(1114915844), 130, false, StringTable.ains(1114674954) + AppSettings.MoneyRoundingDecimals, true, 1);
     ValueConverter.AddGridColumn(gridView, StringTable.ains(1114700271), StringTable.ains(1114698696),
     StringTable.ains(1114698696), 80, false, string.Empty, true, 1);
     ValueConverter.AddGridColumn(gridView, StringTable.ains(1114700171), StringTable.ains(1114698111),

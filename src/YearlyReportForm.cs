@@ -112,7 +112,7 @@ public sealed class YearlyReportForm : DevExpress.XtraEditors.XtraForm
             queryRunner.AddParameter("@pr_CabangId", PermissionChecker.ChildSettings);
             queryRunner.AddParameter("@pr_NamaApp", AppSettings.LocalCurrency);
             queryRunner.AddParameter("@pr_FlagRekapTanggal", 1);
-            queryRunner.AddParameter("@pr_PPATId", AppSettings.PriceRoundingDecimals);
+            queryRunner.AddParameter("@pr_PPATId", AppSettings.MoneyRoundingDecimals);
             // A non-zero result from either query stops the whole load, leaving the tables
             // incomplete and not yet added to reportData.
             if (queryRunner.Execute() > 0)
