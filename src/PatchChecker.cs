@@ -110,9 +110,9 @@ internal sealed class PatchChecker
         StreamWriter swl = new StreamWriter(firlog);
         try
         {
-            foreach (string stdl in logLines)
+            foreach (string logLine in logLines)
             {
-                swl.WriteLine(stdl);
+                swl.WriteLine(logLine);
             }
         }
         finally
@@ -245,8 +245,8 @@ internal sealed class PatchChecker
         }
         catch (Exception stde)
         {
-            string stdl = "Call Method " + stdm + " error" + stde.Message; ;
-            logLines.Add(stdl);
+            string logLine = "Call Method " + stdm + " error" + stde.Message; ;
+            logLines.Add(logLine);
             errorCount++;
         }
         // Returns -1 on any exception, otherwise the step's own result.
@@ -264,8 +264,8 @@ internal sealed class PatchChecker
     /// Decrypts sql\&lt;fil&gt; under the application folder into a temp file, reads it as text and
     /// hands it back in sql. Returns 0 with err "OK" on success, 1 if the source file is missing,
     /// and 2 if decryption left no output file. Mind the order of the out parameters: err is the
-    /// status text and sql is the script. Callers pass (out stdmg, out err), so in those callers
-    /// err holds the SQL and stdmg holds the status.
+    /// status text and sql is the script. Callers pass (out message, out err), so in those callers
+    /// err holds the SQL and message holds the status.
     /// </summary>
     private int ReadUpdateFile(string fil, out string err, out string sql)
     {
@@ -320,28 +320,28 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate2()
     {
-        int ure = -1;
-        int vdl = 2;
+        int result = -1;
+        int version = 2;
         // Cn.asuc stays as the message on success. The catch replaces it with the exception text.
-        string stdmg = Cn.asuc;
+        string message = Cn.asuc;
         benSql.Query("alter table tbdisc add transtype integer");
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -351,39 +351,39 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate3()
     {
-        int ure = -1;
-        int vdl = 3;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 3;
+        string message = Cn.asuc;
         string err = string.Empty;
-        // Despite the names, stdmg receives the status text and err the decrypted SQL. On success
+        // Despite its name, err receives the decrypted SQL, and message the status text. On success
         // the log line therefore ends in "OK".
-        ure = ReadUpdateFile("3-32-003t.px", out stdmg, out err);
-        if (ure != 0)
+        result = ReadUpdateFile("3-32-003t.px", out message, out err);
+        if (result != 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         // err holds the script text here, not an error message.
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -392,10 +392,10 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate4()
     {
-        int ure = -1;
-        int vdl = 4;
-        string stdmg = Cn.asuc;
-        ure = 0;
+        int result = -1;
+        int version = 4;
+        string message = Cn.asuc;
+        result = 0;
         string stdsq = string.Empty;
         stdsq = "alter table tborder add reasonchg varchar(200);";
         stdsq += "alter table tbinvc add voidreason varchar(200);";
@@ -404,20 +404,20 @@ internal sealed class PatchChecker
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -426,28 +426,28 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate5()
     {
-        int ure = -1;
-        int vdl = 5;
-        string stdmg = Cn.asuc;
-        ure = 0;
+        int result = -1;
+        int version = 5;
+        string message = Cn.asuc;
+        result = 0;
         benSql.Query("alter table tbsetting add servercustomnum varchar(36)");
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -456,36 +456,36 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate6()
     {
-        int ure = -1;
-        int vdl = 6;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 6;
+        string message = Cn.asuc;
         string err = string.Empty;
-        ure = ReadUpdateFile("6-32-006t.px", out stdmg, out err);
-        if (ure != 0)
+        result = ReadUpdateFile("6-32-006t.px", out message, out err);
+        if (result != 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -494,36 +494,36 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate7()
     {
-        int ure = -1;
-        int vdl = 7;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 7;
+        string message = Cn.asuc;
         string err = string.Empty;
-        ure = ReadUpdateFile("7-32-007t.px", out stdmg, out err);
-        if (ure != 0)
+        result = ReadUpdateFile("7-32-007t.px", out message, out err);
+        if (result != 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -532,9 +532,9 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate8()
     {
-        int ure = -1;
-        int vdl = 8;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 8;
+        string message = Cn.asuc;
         string err = string.Empty;
         err = Cl.iExe32;
         err += Cl.iExe118;
@@ -544,20 +544,20 @@ internal sealed class PatchChecker
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -567,9 +567,9 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate9()
     {
-        int ure = -1;
-        int vdl = 9;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 9;
+        string message = Cn.asuc;
         string err = string.Empty;
         err = Cl.iExe9_01;
         err += Cl.iExe9_02;
@@ -613,20 +613,20 @@ internal sealed class PatchChecker
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -634,27 +634,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate10()
     {
-        int ure = -1;
-        int vdl = 10;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 10;
+        string message = Cn.asuc;
         benSql.Query("alter wizard set sourcenc=''");
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -663,9 +663,9 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate11()
     {
-        int ure = -1;
-        int vdl = 11;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 11;
+        string message = Cn.asuc;
         string err = string.Empty;
         err = Cl.iExe518;
         err += Cl.iExe89;
@@ -673,20 +673,20 @@ internal sealed class PatchChecker
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -694,27 +694,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate12()
     {
-        int ure = -1;
-        int vdl = 12;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 12;
+        string message = Cn.asuc;
         benSql.Query(Cl.iExe12);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -722,9 +722,9 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate13()
     {
-        int ure = -1;
-        int vdl = 13;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 13;
+        string message = Cn.asuc;
         string err = string.Empty;
         err = Cl.iExe213;
         err += Cl.iExe204;
@@ -732,20 +732,20 @@ internal sealed class PatchChecker
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -753,27 +753,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate14()
     {
-        int ure = -1;
-        int vdl = 14;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 14;
+        string message = Cn.asuc;
         benSql.Query(Cl.iExe422);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -781,27 +781,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate15()
     {
-        int ure = -1;
-        int vdl = 15;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 15;
+        string message = Cn.asuc;
         benSql.Query(Cl.iExe210);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -809,27 +809,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate16()
     {
-        int ure = -1;
-        int vdl = 16;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 16;
+        string message = Cn.asuc;
         benSql.Query(Cl.iExe118_161);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -837,27 +837,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate17()
     {
-        int ure = -1;
-        int vdl = 17;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 17;
+        string message = Cn.asuc;
         benSql.Query(Cl.iExe416);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -865,27 +865,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate18()
     {
-        int ure = -1;
-        int vdl = 18;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 18;
+        string message = Cn.asuc;
         benSql.Query(Cl.iExe18);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -893,27 +893,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate19()
     {
-        int ure = -1;
-        int vdl = 19;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 19;
+        string message = Cn.asuc;
         benSql.Query(Cl.iExe_opr_399);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -921,9 +921,9 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate20()
     {
-        int ure = -1;
-        int vdl = 20;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 20;
+        string message = Cn.asuc;
         string err = string.Empty;
         err = Cl.iExe_cb_419;
         err += Cl.iExe_opr_419;
@@ -931,20 +931,20 @@ internal sealed class PatchChecker
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -952,27 +952,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate21()
     {
-        int ure = -1;
-        int vdl = 21;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 21;
+        string message = Cn.asuc;
         benSql.Query(Cl.iExe_opr_421);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -981,9 +981,9 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate22()
     {
-        int ure = -1;
-        int vdl = 22;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 22;
+        string message = Cn.asuc;
         string err = string.Empty;
         err = Cl.iExe_cb_424;
         err += Cl.iExe_cb_22;
@@ -991,20 +991,20 @@ internal sealed class PatchChecker
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -1012,28 +1012,28 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate23()
     {
-        int ure = -1;
-        int vdl = 23;
-        string stdmg = Cn.asuc;
-        ure = 0;
+        int result = -1;
+        int version = 23;
+        string message = Cn.asuc;
+        result = 0;
         benSql.Query(Cl.iExe_cb_23);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -1041,27 +1041,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate24()
     {
-        int ure = -1;
-        int vdl = 24;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 24;
+        string message = Cn.asuc;
         benSql.Query(Cl.iExe_wh_424);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -1069,27 +1069,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate25()
     {
-        int ure = -1;
-        int vdl = 25;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 25;
+        string message = Cn.asuc;
         benSql.Query(Cl.iExe_opr_425);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -1097,27 +1097,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate26()
     {
-        int ure = -1;
-        int vdl = 26;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 26;
+        string message = Cn.asuc;
         benSql.Query(Cl.iExe_cb_426);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -1126,36 +1126,36 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate27()
     {
-        int ure = -1;
-        int vdl = 27;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 27;
+        string message = Cn.asuc;
         string err = string.Empty;
-        ure = ReadUpdateFile("27-32-027-cb.px", out stdmg, out err);
-        if (ure != 0)
+        result = ReadUpdateFile("27-32-027-cb.px", out message, out err);
+        if (result != 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -1163,36 +1163,36 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate28()
     {
-        int ure = -1;
-        int vdl = 28;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 28;
+        string message = Cn.asuc;
         string err = string.Empty;
-        ure = ReadUpdateFile("28-32-028-wh.px", out stdmg, out err);
-        if (ure != 0)
+        result = ReadUpdateFile("28-32-028-wh.px", out message, out err);
+        if (result != 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -1202,9 +1202,9 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate29()
     {
-        int ure = -1;
-        int vdl = 29;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 29;
+        string message = Cn.asuc;
         string err = string.Empty;
         if (AppInfo.DatabaseRole == Cn.maind)
         {
@@ -1214,20 +1214,20 @@ internal sealed class PatchChecker
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -1235,36 +1235,36 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate30()
     {
-        int ure = -1;
-        int vdl = 30;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 30;
+        string message = Cn.asuc;
         string err = string.Empty;
-        ure = ReadUpdateFile("30-32-030-wh.px", out stdmg, out err);
-        if (ure != 0)
+        result = ReadUpdateFile("30-32-030-wh.px", out message, out err);
+        if (result != 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -1272,36 +1272,36 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate31()
     {
-        int ure = -1;
-        int vdl = 31;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 31;
+        string message = Cn.asuc;
         string err = string.Empty;
-        ure = ReadUpdateFile("31-32-031-wh.px", out stdmg, out err);
-        if (ure != 0)
+        result = ReadUpdateFile("31-32-031-wh.px", out message, out err);
+        if (result != 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -1310,27 +1310,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate32()
     {
-        int ure = -1;
-        int vdl = 32;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 32;
+        string message = Cn.asuc;
         benSql.Query(string.Empty);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -1338,27 +1338,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate33()
     {
-        int ure = -1;
-        int vdl = 33;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 33;
+        string message = Cn.asuc;
         benSql.Query(Cl.iExe32933);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -1366,36 +1366,36 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate34()
     {
-        int ure = -1;
-        int vdl = 34;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 34;
+        string message = Cn.asuc;
         string err = string.Empty;
-        ure = ReadUpdateFile("34-32-034.px", out stdmg, out err);
-        if (ure != 0)
+        result = ReadUpdateFile("34-32-034.px", out message, out err);
+        if (result != 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -1403,36 +1403,36 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate35()
     {
-        int ure = -1;
-        int vdl = 35;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 35;
+        string message = Cn.asuc;
         string err = string.Empty;
-        ure = ReadUpdateFile("35-32-035-wh.px", out stdmg, out err);
-        if (ure != 0)
+        result = ReadUpdateFile("35-32-035-wh.px", out message, out err);
+        if (result != 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -1440,36 +1440,36 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate36()
     {
-        int ure = -1;
-        int vdl = 36;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 36;
+        string message = Cn.asuc;
         string err = string.Empty;
-        ure = ReadUpdateFile("36-32-036-cb.px", out stdmg, out err);
-        if (ure != 0)
+        result = ReadUpdateFile("36-32-036-cb.px", out message, out err);
+        if (result != 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -1477,28 +1477,28 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate37()
     {
-        int ure = -1;
-        int vdl = 37;
-        string stdmg = Cn.asuc;
-        ure = 0;
+        int result = -1;
+        int version = 37;
+        string message = Cn.asuc;
+        result = 0;
         benSql.Query(Cl.iExe37x);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -1506,28 +1506,28 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate38()
     {
-        int ure = -1;
-        int vdl = 38;
-        string stdmg = Cn.asuc;
-        ure = 0;
+        int result = -1;
+        int version = 38;
+        string message = Cn.asuc;
+        result = 0;
         benSql.Query(Cl.iExe38x);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -1535,37 +1535,37 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate39()
     {
-        int ure = -1;
-        int vdl = 39;
-        string stdmg = Cn.asuc;
-        ure = 0;
+        int result = -1;
+        int version = 39;
+        string message = Cn.asuc;
+        result = 0;
         string err = string.Empty;
-        ure = ReadUpdateFile("39-32-039-wh.px", out stdmg, out err);
-        if (ure != 0)
+        result = ReadUpdateFile("39-32-039-wh.px", out message, out err);
+        if (result != 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -1573,27 +1573,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate40()
     {
-        int ure = -1;
-        int vdl = 40;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 40;
+        string message = Cn.asuc;
         benSql.Query(Cl.iExe40);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -1601,27 +1601,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate41()
     {
-        int ure = -1;
-        int vdl = 41;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 41;
+        string message = Cn.asuc;
         benSql.Query(Cl.iExe41);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -1629,36 +1629,36 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate42()
     {
-        int ure = -1;
-        int vdl = 42;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 42;
+        string message = Cn.asuc;
         string err = string.Empty;
-        ure = ReadUpdateFile("42-32-042-wh.px", out stdmg, out err);
-        if (ure != 0)
+        result = ReadUpdateFile("42-32-042-wh.px", out message, out err);
+        if (result != 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -1666,28 +1666,28 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate43()
     {
-        int ure = -1;
-        int vdl = 43;
-        string stdmg = Cn.asuc;
-        ure = 0;
+        int result = -1;
+        int version = 43;
+        string message = Cn.asuc;
+        result = 0;
         benSql.Query(Cl.iExe43);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -1695,36 +1695,36 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate44()
     {
-        int ure = -1;
-        int vdl = 44;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 44;
+        string message = Cn.asuc;
         string err = string.Empty;
-        ure = ReadUpdateFile("44-32-044-wh.px", out stdmg, out err);
-        if (ure != 0)
+        result = ReadUpdateFile("44-32-044-wh.px", out message, out err);
+        if (result != 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -1732,36 +1732,36 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate45()
     {
-        int ure = -1;
-        int vdl = 45;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 45;
+        string message = Cn.asuc;
         string err = string.Empty;
-        ure = ReadUpdateFile("45-32-045-wh.px", out stdmg, out err);
-        if (ure != 0)
+        result = ReadUpdateFile("45-32-045-wh.px", out message, out err);
+        if (result != 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -1769,28 +1769,28 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate46()
     {
-        int ure = -1;
-        int vdl = 46;
-        string stdmg = Cn.asuc;
-        ure = 0;
+        int result = -1;
+        int version = 46;
+        string message = Cn.asuc;
+        result = 0;
         benSql.Query(Cl.iExe46);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -1798,28 +1798,28 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate47()
     {
-        int ure = -1;
-        int vdl = 47;
-        string stdmg = Cn.asuc;
-        ure = 0;
+        int result = -1;
+        int version = 47;
+        string message = Cn.asuc;
+        result = 0;
         benSql.Query(Cl.iExe47);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -1827,10 +1827,10 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate48()
     {
-        int ure = -1;
-        int vdl = 48;
-        string stdmg = Cn.asuc;
-        ure = 0;
+        int result = -1;
+        int version = 48;
+        string message = Cn.asuc;
+        result = 0;
         string err = string.Empty;
         err = Cl.iExe48_1;
         err += Cl.iExe48_2;
@@ -1840,20 +1840,20 @@ internal sealed class PatchChecker
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -1861,36 +1861,36 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate49()
     {
-        int ure = -1;
-        int vdl = 49;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 49;
+        string message = Cn.asuc;
         string err = string.Empty;
-        ure = ReadUpdateFile("49-32-049.px", out stdmg, out err);
-        if (ure != 0)
+        result = ReadUpdateFile("49-32-049.px", out message, out err);
+        if (result != 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -1898,28 +1898,28 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate50()
     {
-        int ure = -1;
-        int vdl = 50;
-        string stdmg = Cn.asuc;
-        ure = 0;
+        int result = -1;
+        int version = 50;
+        string message = Cn.asuc;
+        result = 0;
         benSql.Query(Cl.iExe50);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -1928,10 +1928,10 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate51()
     {
-        int ure = -1;
-        int vdl = 51;
-        string stdmg = Cn.asuc;
-        ure = 0;
+        int result = -1;
+        int version = 51;
+        string message = Cn.asuc;
+        result = 0;
         string err = string.Empty;
         err = "alter table tbpartner add customervat character varying(30);";
         err += Cl.iExe51b;
@@ -1939,20 +1939,20 @@ internal sealed class PatchChecker
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -1960,10 +1960,10 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate52()
     {
-        int ure = -1;
-        int vdl = 52;
-        string stdmg = Cn.asuc;
-        ure = 0;
+        int result = -1;
+        int version = 52;
+        string message = Cn.asuc;
+        result = 0;
         string err = string.Empty;
         err = Cl.iExe52;
         err += Cl.iExe52b;
@@ -1973,20 +1973,20 @@ internal sealed class PatchChecker
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -1995,9 +1995,9 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate53()
     {
-        int ure = -1;
-        int vdl = 53;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 53;
+        string message = Cn.asuc;
         string err = string.Empty;
         err = "alter table tbbarang alter column item_vat type varchar(30);";
         err += " alter table tbbarang alter column item_reg type varchar(30);";
@@ -2005,20 +2005,20 @@ internal sealed class PatchChecker
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -2026,36 +2026,36 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate54()
     {
-        int ure = -1;
-        int vdl = 54;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 54;
+        string message = Cn.asuc;
         string err = string.Empty;
-        ure = ReadUpdateFile("54-32-054.px", out stdmg, out err);
-        if (ure != 0)
+        result = ReadUpdateFile("54-32-054.px", out message, out err);
+        if (result != 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -2063,10 +2063,10 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate55()
     {
-        int ure = -1;
-        int vdl = 55;
-        string stdmg = Cn.asuc;
-        ure = 0;
+        int result = -1;
+        int version = 55;
+        string message = Cn.asuc;
+        result = 0;
         string err = string.Empty;
         err = Cl.iExe55;
         err += Cl.iExe55b;
@@ -2074,20 +2074,20 @@ internal sealed class PatchChecker
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -2095,9 +2095,9 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate56()
     {
-        int ure = -1;
-        int vdl = 56;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 56;
+        string message = Cn.asuc;
         string err = string.Empty;
         err = Cl.iExe56;
         err += Cl.iExe56b;
@@ -2105,20 +2105,20 @@ internal sealed class PatchChecker
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -2126,10 +2126,10 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate57()
     {
-        int ure = -1;
-        int vdl = 57;
-        string stdmg = Cn.asuc;
-        ure = 0;
+        int result = -1;
+        int version = 57;
+        string message = Cn.asuc;
+        result = 0;
         string err = string.Empty;
         err = Cl.iExe57;
         err += Cl.iExe57b;
@@ -2137,20 +2137,20 @@ internal sealed class PatchChecker
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -2158,28 +2158,28 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate58()
     {
-        int ure = -1;
-        int vdl = 58;
-        string stdmg = Cn.asuc;
-        ure = 0;
+        int result = -1;
+        int version = 58;
+        string message = Cn.asuc;
+        result = 0;
         benSql.Query(Cl.iExe58);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -2187,28 +2187,28 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate59()
     {
-        int ure = -1;
-        int vdl = 59;
-        string stdmg = Cn.asuc;
-        ure = 0;
+        int result = -1;
+        int version = 59;
+        string message = Cn.asuc;
+        result = 0;
         benSql.Query(Cl.iExe59);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -2216,27 +2216,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate60()
     {
-        int ure = -1;
-        int vdl = 60;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 60;
+        string message = Cn.asuc;
         benSql.Query(Cl.iExe60);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -2244,36 +2244,36 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate61()
     {
-        int ure = -1;
-        int vdl = 61;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 61;
+        string message = Cn.asuc;
         string err = string.Empty;
-        ure = ReadUpdateFile("61-32-061-mc.px", out stdmg, out err);
-        if (ure != 0)
+        result = ReadUpdateFile("61-32-061-mc.px", out message, out err);
+        if (result != 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -2281,36 +2281,36 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate62()
     {
-        int ure = -1;
-        int vdl = 62;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 62;
+        string message = Cn.asuc;
         string err = string.Empty;
-        ure = ReadUpdateFile("62-32-062-mc.px", out stdmg, out err);
-        if (ure != 0)
+        result = ReadUpdateFile("62-32-062-mc.px", out message, out err);
+        if (result != 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -2318,36 +2318,36 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate63()
     {
-        int ure = -1;
-        int vdl = 63;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 63;
+        string message = Cn.asuc;
         string err = string.Empty;
-        ure = ReadUpdateFile("63-32-063.px", out stdmg, out err);
-        if (ure != 0)
+        result = ReadUpdateFile("63-32-063.px", out message, out err);
+        if (result != 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -2355,27 +2355,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate64()
     {
-        int ure = -1;
-        int vdl = 64;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 64;
+        string message = Cn.asuc;
         benSql.Query(Cl.iExe64);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -2383,28 +2383,28 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate65()
     {
-        int ure = -1;
-        int vdl = 65;
-        string stdmg = Cn.asuc;
-        ure = 0;
+        int result = -1;
+        int version = 65;
+        string message = Cn.asuc;
+        result = 0;
         benSql.Query(Cl.iExe65);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -2412,36 +2412,36 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate66()
     {
-        int ure = -1;
-        int vdl = 66;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 66;
+        string message = Cn.asuc;
         string err = string.Empty;
-        ure = ReadUpdateFile("66-32-066.px", out stdmg, out err);
-        if (ure != 0)
+        result = ReadUpdateFile("66-32-066.px", out message, out err);
+        if (result != 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -2449,36 +2449,36 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate67()
     {
-        int ure = -1;
-        int vdl = 67;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 67;
+        string message = Cn.asuc;
         string err = string.Empty;
-        ure = ReadUpdateFile("67-32-067.px", out stdmg, out err);
-        if (ure != 0)
+        result = ReadUpdateFile("67-32-067.px", out message, out err);
+        if (result != 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -2486,9 +2486,9 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate68()
     {
-        int ure = -1;
-        int vdl = 68;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 68;
+        string message = Cn.asuc;
         string err = string.Empty;
         err = Cl.iExe68;
         err += Cl.iExe68b;
@@ -2497,20 +2497,20 @@ internal sealed class PatchChecker
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -2518,36 +2518,36 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate69()
     {
-        int ure = -1;
-        int vdl = 69;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 69;
+        string message = Cn.asuc;
         string err = string.Empty;
-        ure = ReadUpdateFile("69-32-069-wh.px", out stdmg, out err);
-        if (ure != 0)
+        result = ReadUpdateFile("69-32-069-wh.px", out message, out err);
+        if (result != 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -2555,28 +2555,28 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate70()
     {
-        int ure = -1;
-        int vdl = 70;
-        string stdmg = Cn.asuc;
-        ure = 0;
+        int result = -1;
+        int version = 70;
+        string message = Cn.asuc;
+        result = 0;
         benSql.Query(Cl.iExe70);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -2584,36 +2584,36 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate71()
     {
-        int ure = -1;
-        int vdl = 71;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 71;
+        string message = Cn.asuc;
         string err = string.Empty;
-        ure = ReadUpdateFile("71-32-071-cb.px", out stdmg, out err);
-        if (ure != 0)
+        result = ReadUpdateFile("71-32-071-cb.px", out message, out err);
+        if (result != 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -2621,36 +2621,36 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate72()
     {
-        int ure = -1;
-        int vdl = 72;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 72;
+        string message = Cn.asuc;
         string err = string.Empty;
-        ure = ReadUpdateFile("72-32-072.px", out stdmg, out err);
-        if (ure != 0)
+        result = ReadUpdateFile("72-32-072.px", out message, out err);
+        if (result != 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -2658,36 +2658,36 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate73()
     {
-        int ure = -1;
-        int vdl = 73;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 73;
+        string message = Cn.asuc;
         string err = string.Empty;
-        ure = ReadUpdateFile("73-32-073.px", out stdmg, out err);
-        if (ure != 0)
+        result = ReadUpdateFile("73-32-073.px", out message, out err);
+        if (result != 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -2695,36 +2695,36 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate74()
     {
-        int ure = -1;
-        int vdl = 74;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 74;
+        string message = Cn.asuc;
         string err = string.Empty;
-        ure = ReadUpdateFile("74-32-074.px", out stdmg, out err);
-        if (ure != 0)
+        result = ReadUpdateFile("74-32-074.px", out message, out err);
+        if (result != 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -2732,27 +2732,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate75()
     {
-        int ure = -1;
-        int vdl = 75;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 75;
+        string message = Cn.asuc;
         benSql.Query(Cl.iExe75);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -2764,20 +2764,20 @@ internal sealed class PatchChecker
     public int ApplyUpdate76()
     {
         string err;
-        int ure = -1;
-        string stdmg;
-        int vdl = 76;
-        stdmg = Cn.asuc;
+        int result = -1;
+        string message;
+        int version = 76;
+        message = Cn.asuc;
         err = string.Empty;
         err = Cl.iExe76a;
         benSql.Query(err);
         DataTable dts = null;
         if (benSql.Query(Cl.iExe76b, ref dts, true) > 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         // err starts as null. Appending to null in C# yields just the appended text, so an empty
         // result still leaves a batch of the delete and Cl.iExe76c.
@@ -2796,20 +2796,20 @@ internal sealed class PatchChecker
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -2817,27 +2817,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate77()
     {
-        int ure = -1;
-        int vdl = 77;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 77;
+        string message = Cn.asuc;
         benSql.Query(Cl.iExe77);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -2845,36 +2845,36 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate78()
     {
-        int ure = -1;
-        int vdl = 78;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 78;
+        string message = Cn.asuc;
         string err = string.Empty;
-        ure = ReadUpdateFile("78-32-078.px", out stdmg, out err);
-        if (ure != 0)
+        result = ReadUpdateFile("78-32-078.px", out message, out err);
+        if (result != 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -2882,36 +2882,36 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate79()
     {
-        int ure = -1;
-        int vdl = 79;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 79;
+        string message = Cn.asuc;
         string err = string.Empty;
-        ure = ReadUpdateFile("79-32-079.px", out stdmg, out err);
-        if (ure != 0)
+        result = ReadUpdateFile("79-32-079.px", out message, out err);
+        if (result != 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -2919,27 +2919,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate80()
     {
-        int ure = -1;
-        int vdl = 80;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 80;
+        string message = Cn.asuc;
         benSql.Query(Cl.iExe80);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -2947,27 +2947,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate81()
     {
-        int ure = -1;
-        int vdl = 81;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 81;
+        string message = Cn.asuc;
         benSql.Query(Cl.iExe81);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -2975,36 +2975,36 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate82()
     {
-        int ure = -1;
-        int vdl = 82;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 82;
+        string message = Cn.asuc;
         string err = string.Empty;
-        ure = ReadUpdateFile("82-32-082.px", out stdmg, out err);
-        if (ure != 0)
+        result = ReadUpdateFile("82-32-082.px", out message, out err);
+        if (result != 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -3012,28 +3012,28 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate83()
     {
-        int ure = -1;
-        int vdl = 83;
-        string stdmg = Cn.asuc;
-        ure = 0;
+        int result = -1;
+        int version = 83;
+        string message = Cn.asuc;
+        result = 0;
         benSql.Query(Cl.iExe83);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -3041,28 +3041,28 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate84()
     {
-        int ure = -1;
-        int vdl = 84;
-        string stdmg = Cn.asuc;
-        ure = 0;
+        int result = -1;
+        int version = 84;
+        string message = Cn.asuc;
+        result = 0;
         benSql.Query(Cl.iExe84);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -3071,30 +3071,30 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate85()
     {
-        int ure = -1;
-        int vdl = 85;
-        string stdmg = Cn.asuc;
-        ure = 0;
+        int result = -1;
+        int version = 85;
+        string message = Cn.asuc;
+        result = 0;
         string err = string.Empty;
         err += Cl.iExe85a;
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -3102,27 +3102,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate86()
     {
-        int ure = -1;
-        int vdl = 86;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 86;
+        string message = Cn.asuc;
         benSql.Query(Cl.iExe86);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -3130,27 +3130,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate87()
     {
-        int ure = -1;
-        int vdl = 87;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 87;
+        string message = Cn.asuc;
         benSql.Query(Cl.iExe87);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -3158,36 +3158,36 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate88()
     {
-        int ure = -1;
-        int vdl = 88;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 88;
+        string message = Cn.asuc;
         string err = string.Empty;
-        ure = ReadUpdateFile("88-32-088-cb.px", out stdmg, out err);
-        if (ure != 0)
+        result = ReadUpdateFile("88-32-088-cb.px", out message, out err);
+        if (result != 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -3195,9 +3195,9 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate89()
     {
-        int ure = -1;
-        int vdl = 89;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 89;
+        string message = Cn.asuc;
         string err = string.Empty;
         err = Cl.iExe89t;
         err += Cl.iExe89a;
@@ -3207,20 +3207,20 @@ internal sealed class PatchChecker
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -3228,28 +3228,28 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate90()
     {
-        int ure = -1;
-        int vdl = 90;
-        string stdmg = Cn.asuc;
-        ure = 0;
+        int result = -1;
+        int version = 90;
+        string message = Cn.asuc;
+        result = 0;
         benSql.Query(Cl.iExe90);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -3257,10 +3257,10 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate91()
     {
-        int ure = -1;
-        int vdl = 91;
-        string stdmg = Cn.asuc;
-        ure = 0;
+        int result = -1;
+        int version = 91;
+        string message = Cn.asuc;
+        result = 0;
         string err = string.Empty;
         err = Cl.iExe91a;
         err += Cl.iExe91b;
@@ -3268,20 +3268,20 @@ internal sealed class PatchChecker
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -3289,9 +3289,9 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate92()
     {
-        int ure = -1;
-        int vdl = 92;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 92;
+        string message = Cn.asuc;
         string err = string.Empty;
         err += Cl.iExe92t;
         err += Cl.iExe92b;
@@ -3299,20 +3299,20 @@ internal sealed class PatchChecker
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -3320,27 +3320,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate93()
     {
-        int ure = -1;
-        int vdl = 93;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 93;
+        string message = Cn.asuc;
         benSql.Query(Cl.iExe93);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -3348,10 +3348,10 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate94()
     {
-        int ure = -1;
-        int vdl = 94;
-        string stdmg = Cn.asuc;
-        ure = 0;
+        int result = -1;
+        int version = 94;
+        string message = Cn.asuc;
+        result = 0;
         string err = string.Empty;
         err = Cl.iExe94a;
         err += Cl.iExe94b;
@@ -3360,20 +3360,20 @@ internal sealed class PatchChecker
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -3381,9 +3381,9 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate95()
     {
-        int ure = -1;
-        int vdl = 95;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 95;
+        string message = Cn.asuc;
         string err = string.Empty;
         err = Cl.iExe95a;
         err += Cl.iExe95b;
@@ -3393,20 +3393,20 @@ internal sealed class PatchChecker
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -3417,20 +3417,20 @@ internal sealed class PatchChecker
     public int ApplyUpdate96()
     {
         string err;
-        int ure = -1;
-        string stdmg;
-        int vdl = 96;
-        stdmg = Cn.asuc;
+        int result = -1;
+        string message;
+        int version = 96;
+        message = Cn.asuc;
         err = string.Empty;
         err = Cl.iExe76a;
         benSql.Query(err);
         DataTable dts = null;
         if (benSql.Query(Cl.iExe76b, ref dts, true) > 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         err = null;
         foreach (DataRow dr in dts.Rows)
@@ -3445,20 +3445,20 @@ internal sealed class PatchChecker
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -3467,9 +3467,9 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate97()
     {
-        int ure = -1;
-        int vdl = 97;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 97;
+        string message = Cn.asuc;
         string err = string.Empty;
         err = Cl.iExe97a;
         err += Cl.iExe97b;
@@ -3491,20 +3491,20 @@ internal sealed class PatchChecker
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -3512,36 +3512,36 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate98()
     {
-        int ure = -1;
-        int vdl = 98;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 98;
+        string message = Cn.asuc;
         string err = string.Empty;
-        ure = ReadUpdateFile("98-w32-098.px", out stdmg, out err);
-        if (ure != 0)
+        result = ReadUpdateFile("98-w32-098.px", out message, out err);
+        if (result != 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -3549,9 +3549,9 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate99()
     {
-        int ure = -1;
-        int vdl = 99;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 99;
+        string message = Cn.asuc;
         string err = string.Empty;
         err = Cl.iExe99a;
         err += Cl.iExe99b;
@@ -3559,20 +3559,20 @@ internal sealed class PatchChecker
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -3580,36 +3580,36 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate100()
     {
-        int ure = -1;
-        int vdl = 100;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 100;
+        string message = Cn.asuc;
         string err = string.Empty;
-        ure = ReadUpdateFile("100-w32-100.px", out stdmg, out err);
-        if (ure != 0)
+        result = ReadUpdateFile("100-w32-100.px", out message, out err);
+        if (result != 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -3617,9 +3617,9 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate101()
     {
-        int ure = -1;
-        int vdl = 101;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 101;
+        string message = Cn.asuc;
         string err = string.Empty;
         err = Cl.iExe213;
         err += Cl.iExe51;
@@ -3627,20 +3627,20 @@ internal sealed class PatchChecker
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -3648,36 +3648,36 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate102()
     {
-        int ure = -1;
-        int vdl = 102;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 102;
+        string message = Cn.asuc;
         string err = string.Empty;
-        ure = ReadUpdateFile("102-w32-102.px", out stdmg, out err);
-        if (ure != 0)
+        result = ReadUpdateFile("102-w32-102.px", out message, out err);
+        if (result != 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -3685,9 +3685,9 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate103()
     {
-        int ure = -1;
-        int vdl = 103;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 103;
+        string message = Cn.asuc;
         string err = string.Empty;
         err = Cl.iExe103a;
         err += Cl.iExe103b;
@@ -3696,20 +3696,20 @@ internal sealed class PatchChecker
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -3717,9 +3717,9 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate104()
     {
-        int ure = -1;
-        int vdl = 104;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 104;
+        string message = Cn.asuc;
         string err = string.Empty;
         err += Cl.iExe104;
         err += Cl.iExe104b;
@@ -3727,20 +3727,20 @@ internal sealed class PatchChecker
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -3748,36 +3748,36 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate105()
     {
-        int ure = -1;
-        int vdl = 105;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 105;
+        string message = Cn.asuc;
         string err = string.Empty;
-        ure = ReadUpdateFile("105-w32-105.px", out stdmg, out err);
-        if (ure != 0)
+        result = ReadUpdateFile("105-w32-105.px", out message, out err);
+        if (result != 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -3785,9 +3785,9 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate106()
     {
-        int ure = -1;
-        int vdl = 106;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 106;
+        string message = Cn.asuc;
         string err = string.Empty;
         err = Cl.iExe106a;
         err += Cl.iExe106b;
@@ -3795,20 +3795,20 @@ internal sealed class PatchChecker
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -3816,9 +3816,9 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate107()
     {
-        int ure = -1;
-        int vdl = 107;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 107;
+        string message = Cn.asuc;
         string err = string.Empty;
         err = Cl.iExe107;
         err += Cl.iExe107b;
@@ -3826,20 +3826,20 @@ internal sealed class PatchChecker
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -3847,27 +3847,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate108()
     {
-        int ure = -1;
-        int vdl = 108;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 108;
+        string message = Cn.asuc;
         benSql.Query(Cl.iExe108);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -3875,27 +3875,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate109()
     {
-        int ure = -1;
-        int vdl = 109;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 109;
+        string message = Cn.asuc;
         benSql.Query(Cl.iExe109);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -3903,36 +3903,36 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate110()
     {
-        int ure = -1;
-        int vdl = 110;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 110;
+        string message = Cn.asuc;
         string err = string.Empty;
-        ure = ReadUpdateFile("110-w32-110.px", out stdmg, out err);
-        if (ure != 0)
+        result = ReadUpdateFile("110-w32-110.px", out message, out err);
+        if (result != 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -3940,29 +3940,29 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate111()
     {
-        int ure = -1;
-        int vdl = 111;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 111;
+        string message = Cn.asuc;
         string err = string.Empty;
         err = Cl.iExe111;
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -3970,27 +3970,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate112()
     {
-        int ure = -1;
-        int vdl = 112;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 112;
+        string message = Cn.asuc;
         benSql.Query(Cl.iExe112);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -3998,27 +3998,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate113()
     {
-        int ure = -1;
-        int vdl = 113;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 113;
+        string message = Cn.asuc;
         benSql.Query(Cl.iExe113);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -4026,27 +4026,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate114()
     {
-        int ure = -1;
-        int vdl = 114;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 114;
+        string message = Cn.asuc;
         benSql.Query(Cl.iExe114);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -4054,27 +4054,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate115()
     {
-        int ure = -1;
-        int vdl = 115;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 115;
+        string message = Cn.asuc;
         benSql.Query(Cl.iExe115);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -4082,27 +4082,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate116()
     {
-        int ure = -1;
-        int vdl = 116;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 116;
+        string message = Cn.asuc;
         benSql.Query(Cl.iExe116);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -4110,27 +4110,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate117()
     {
-        int ure = -1;
-        int vdl = 117;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 117;
+        string message = Cn.asuc;
         benSql.Query(Cl.iExe117);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -4138,36 +4138,36 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate118()
     {
-        int ure = -1;
-        int vdl = 118;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 118;
+        string message = Cn.asuc;
         string err = string.Empty;
-        ure = ReadUpdateFile("118-w32-118.px", out stdmg, out err);
-        if (ure != 0)
+        result = ReadUpdateFile("118-w32-118.px", out message, out err);
+        if (result != 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -4175,30 +4175,30 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate119()
     {
-        int ure = -1;
-        int vdl = 119;
-        string stdmg = Cn.asuc;
-        ure = 0;
+        int result = -1;
+        int version = 119;
+        string message = Cn.asuc;
+        result = 0;
         string err = string.Empty;
         err += Cl.iExe119;
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -4206,36 +4206,36 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate120()
     {
-        int ure = -1;
-        int vdl = 120;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 120;
+        string message = Cn.asuc;
         string err = string.Empty;
-        ure = ReadUpdateFile("120-w32-120.px", out stdmg, out err);
-        if (ure != 0)
+        result = ReadUpdateFile("120-w32-120.px", out message, out err);
+        if (result != 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -4243,27 +4243,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate121()
     {
-        int ure = -1;
-        int vdl = 121;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 121;
+        string message = Cn.asuc;
         benSql.Query(Cl.iExe121);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -4271,27 +4271,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate122()
     {
-        int ure = -1;
-        int vdl = 122;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 122;
+        string message = Cn.asuc;
         benSql.Query(Cl.iExe122);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -4299,28 +4299,28 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate123()
     {
-        int ure = -1;
-        int vdl = 123;
-        string stdmg = Cn.asuc;
-        ure = 0;
+        int result = -1;
+        int version = 123;
+        string message = Cn.asuc;
+        result = 0;
         benSql.Query(Cl.iExe123);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -4328,27 +4328,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate124()
     {
-        int ure = -1;
-        int vdl = 124;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 124;
+        string message = Cn.asuc;
         benSql.Query(Cl.iExe124);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -4356,27 +4356,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate125()
     {
-        int ure = -1;
-        int vdl = 125;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 125;
+        string message = Cn.asuc;
         benSql.Query(Cl.iExe125);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -4384,28 +4384,28 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate126()
     {
-        int ure = -1;
-        int vdl = 126;
-        string stdmg = Cn.asuc;
-        ure = 0;
+        int result = -1;
+        int version = 126;
+        string message = Cn.asuc;
+        result = 0;
         benSql.Query(Cl.iExe126);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -4413,36 +4413,36 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate127()
     {
-        int ure = -1;
-        int vdl = 127;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 127;
+        string message = Cn.asuc;
         string err = string.Empty;
-        ure = ReadUpdateFile("127-w32_wh_127.px", out stdmg, out err);
-        if (ure != 0)
+        result = ReadUpdateFile("127-w32_wh_127.px", out message, out err);
+        if (result != 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -4450,9 +4450,9 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate128()
     {
-        int ure = -1;
-        int vdl = 128;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 128;
+        string message = Cn.asuc;
         string err = string.Empty;
         err = Cl.iExe128;
         err += Cl.iExe128b;
@@ -4460,20 +4460,20 @@ internal sealed class PatchChecker
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -4481,27 +4481,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate129()
     {
-        int ure = -1;
-        int vdl = 129;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 129;
+        string message = Cn.asuc;
         benSql.Query(Cl.iExe129);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -4509,27 +4509,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate130()
     {
-        int ure = -1;
-        int vdl = 130;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 130;
+        string message = Cn.asuc;
         benSql.Query(Cl.iExe130);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -4538,28 +4538,28 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate131()
     {
-        int ure = -1;
-        int vdl = 131;
-        string stdmg = Cn.asuc;
-        ure = 0;
+        int result = -1;
+        int version = 131;
+        string message = Cn.asuc;
+        result = 0;
         benSql.Query(string.Empty);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -4567,28 +4567,28 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate132()
     {
-        int ure = -1;
-        int vdl = 132;
-        string stdmg = Cn.asuc;
-        ure = 0;
+        int result = -1;
+        int version = 132;
+        string message = Cn.asuc;
+        result = 0;
         benSql.Query(Cl.iExe132);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -4596,28 +4596,28 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate133()
     {
-        int ure = -1;
-        int vdl = 133;
-        string stdmg = Cn.asuc;
-        ure = 0;
+        int result = -1;
+        int version = 133;
+        string message = Cn.asuc;
+        result = 0;
         benSql.Query(string.Empty);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -4625,36 +4625,36 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate134()
     {
-        int ure = -1;
-        int vdl = 134;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 134;
+        string message = Cn.asuc;
         string err = string.Empty;
-        ure = ReadUpdateFile("134-w32_wh_134.px", out stdmg, out err);
-        if (ure != 0)
+        result = ReadUpdateFile("134-w32_wh_134.px", out message, out err);
+        if (result != 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -4662,36 +4662,36 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate135()
     {
-        int ure = -1;
-        int vdl = 135;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 135;
+        string message = Cn.asuc;
         string err = string.Empty;
-        ure = ReadUpdateFile("135-w32_wh_135.px", out stdmg, out err);
-        if (ure != 0)
+        result = ReadUpdateFile("135-w32_wh_135.px", out message, out err);
+        if (result != 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -4699,28 +4699,28 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate136()
     {
-        int ure = -1;
-        int vdl = 136;
-        string stdmg = Cn.asuc;
-        ure = 0;
+        int result = -1;
+        int version = 136;
+        string message = Cn.asuc;
+        result = 0;
         benSql.Query(Cl.iExe136);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -4729,27 +4729,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate137()
     {
-        int ure = -1;
-        int vdl = 137;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 137;
+        string message = Cn.asuc;
         benSql.Query(string.Empty);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -4757,27 +4757,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate138()
     {
-        int ure = -1;
-        int vdl = 138;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 138;
+        string message = Cn.asuc;
         benSql.Query(Cl.iExe138);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -4785,27 +4785,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate139()
     {
-        int ure = -1;
-        int vdl = 139;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 139;
+        string message = Cn.asuc;
         benSql.Query(Cl.iExe139);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -4813,28 +4813,28 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate140()
     {
-        int ure = -1;
-        int vdl = 140;
-        string stdmg = Cn.asuc;
-        ure = 0;
+        int result = -1;
+        int version = 140;
+        string message = Cn.asuc;
+        result = 0;
         benSql.Query(Cl.iExe140);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -4842,27 +4842,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate141()
     {
-        int ure = -1;
-        int vdl = 141;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 141;
+        string message = Cn.asuc;
         benSql.Query(string.Empty);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -4870,28 +4870,28 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate142()
     {
-        int ure = -1;
-        int vdl = 142;
-        string stdmg = Cn.asuc;
-        ure = 0;
+        int result = -1;
+        int version = 142;
+        string message = Cn.asuc;
+        result = 0;
         benSql.Query(Cl.iExe142);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -4899,9 +4899,9 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate143()
     {
-        int ure = -1;
-        int vdl = 143;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 143;
+        string message = Cn.asuc;
         string err = string.Empty;
         err = Cl.iExe143;
         err += Cl.iExe143b;
@@ -4910,20 +4910,20 @@ internal sealed class PatchChecker
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -4931,36 +4931,36 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate144()
     {
-        int ure = -1;
-        int vdl = 144;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 144;
+        string message = Cn.asuc;
         string err = string.Empty;
-        ure = ReadUpdateFile("144-w32_wh_144.px", out stdmg, out err);
-        if (ure != 0)
+        result = ReadUpdateFile("144-w32_wh_144.px", out message, out err);
+        if (result != 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -4968,28 +4968,28 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate145()
     {
-        int ure = -1;
-        int vdl = 145;
-        string stdmg = Cn.asuc;
-        ure = 0;
+        int result = -1;
+        int version = 145;
+        string message = Cn.asuc;
+        result = 0;
         benSql.Query(Cl.iExe145);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -4997,10 +4997,10 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate146()
     {
-        int ure = -1;
-        int vdl = 146;
-        string stdmg = Cn.asuc;
-        ure = 0;
+        int result = -1;
+        int version = 146;
+        string message = Cn.asuc;
+        result = 0;
         string err = string.Empty;
         err = Cl.iExe146a;
         err += Cl.iExe146b;
@@ -5009,20 +5009,20 @@ internal sealed class PatchChecker
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -5033,19 +5033,19 @@ internal sealed class PatchChecker
     public int ApplyUpdate147()
     {
         string err;
-        int ure = -1;
-        int vdl = 147;
-        string stdmg;
-        stdmg = Cn.asuc;
-        ure = 0;
+        int result = -1;
+        int version = 147;
+        string message;
+        message = Cn.asuc;
+        result = 0;
         err = string.Empty;
         err = Cl.iExe147a;
         benSql.Query(err);
         DataTable dts = null;
         if (benSql.Query(Cl.iExe147b, ref dts, true) > 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
             return 1;
         }
@@ -5061,20 +5061,20 @@ internal sealed class PatchChecker
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -5082,28 +5082,28 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate148()
     {
-        int ure = -1;
-        int vdl = 148;
-        string stdmg = Cn.asuc;
-        ure = 0;
+        int result = -1;
+        int version = 148;
+        string message = Cn.asuc;
+        result = 0;
         benSql.Query(Cl.iExe148);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -5111,28 +5111,28 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate149()
     {
-        int ure = -1;
-        int vdl = 149;
-        string stdmg = Cn.asuc;
-        ure = 0;
+        int result = -1;
+        int version = 149;
+        string message = Cn.asuc;
+        result = 0;
         benSql.Query(Cl.iExe149);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -5140,36 +5140,36 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate150()
     {
-        int ure = -1;
-        int vdl = 150;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 150;
+        string message = Cn.asuc;
         string err = string.Empty;
-        ure = ReadUpdateFile("150-w32_wh_150.px", out stdmg, out err);
-        if (ure != 0)
+        result = ReadUpdateFile("150-w32_wh_150.px", out message, out err);
+        if (result != 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -5177,28 +5177,28 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate151()
     {
-        int ure = -1;
-        int vdl = 151;
-        string stdmg = Cn.asuc;
-        ure = 0;
+        int result = -1;
+        int version = 151;
+        string message = Cn.asuc;
+        result = 0;
         benSql.Query(Cl.iExe151);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -5206,36 +5206,36 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate152()
     {
-        int ure = -1;
-        int vdl = 152;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 152;
+        string message = Cn.asuc;
         string err = string.Empty;
-        ure = ReadUpdateFile("152-w32_wh_152.px", out stdmg, out err);
-        if (ure != 0)
+        result = ReadUpdateFile("152-w32_wh_152.px", out message, out err);
+        if (result != 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -5244,10 +5244,10 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate153()
     {
-        int ure = -1;
-        int vdl = 153;
-        string stdmg = Cn.asuc;
-        ure = 0;
+        int result = -1;
+        int version = 153;
+        string message = Cn.asuc;
+        result = 0;
         string err = string.Empty;
         err += Cl.iExe153_01;
         err += Cl.iExe153_02;
@@ -5293,20 +5293,20 @@ internal sealed class PatchChecker
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -5314,27 +5314,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate154()
     {
-        int ure = -1;
-        int vdl = 154;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 154;
+        string message = Cn.asuc;
         benSql.Query(Cl.iExe154);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -5342,36 +5342,36 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate155()
     {
-        int ure = -1;
-        int vdl = 155;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 155;
+        string message = Cn.asuc;
         string err = string.Empty;
-        ure = ReadUpdateFile("155-w32_wh_155.px", out stdmg, out err);
-        if (ure != 0)
+        result = ReadUpdateFile("155-w32_wh_155.px", out message, out err);
+        if (result != 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -5380,10 +5380,10 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate156()
     {
-        int ure = -1;
-        int vdl = 156;
-        string stdmg = Cn.asuc;
-        ure = 0;
+        int result = -1;
+        int version = 156;
+        string message = Cn.asuc;
+        result = 0;
         string err = string.Empty;
         err += Cl.iExe156_01;
         err += Cl.iExe156_02;
@@ -5425,20 +5425,20 @@ internal sealed class PatchChecker
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -5446,27 +5446,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate157()
     {
-        int ure = -1;
-        int vdl = 157;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 157;
+        string message = Cn.asuc;
         benSql.Query(Cl.iExe157);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -5474,48 +5474,47 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate158()
     {
-        int ure = -1;
-        int vdl = 158;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 158;
+        string message = Cn.asuc;
         string err = string.Empty;
-        ure = ReadUpdateFile("158-w32_wh_158.px", out stdmg, out err);
-        if (ure != 0)
+        result = ReadUpdateFile("158-w32_wh_158.px", out message, out err);
+        if (result != 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
-    /// Level 159: Cl.iExe159a, 159b and 159c in that order. From here on the level variable is
-    /// named vdz, and it plays the same role as vdl.
+    /// Level 159: Cl.iExe159a, 159b and 159c in that order.
     /// </summary>
     public int ApplyUpdate159()
     {
-        int ure = -1;
-        int vdz = 159;
-        string stdmg = Cn.asuc;
-        ure = 0;
+        int result = -1;
+        int version = 159;
+        string message = Cn.asuc;
+        result = 0;
         string err = string.Empty;
         err += Cl.iExe159a;
         err += Cl.iExe159b;
@@ -5524,20 +5523,20 @@ internal sealed class PatchChecker
         try
         {
             benSql.Execute();
-            UpdateVersi(vdz);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -5545,36 +5544,36 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate160()
     {
-        int ure = -1;
-        int vdz = 160;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 160;
+        string message = Cn.asuc;
         string err = string.Empty;
-        ure = ReadUpdateFile("160-w32_wh_160.px", out stdmg, out err);
-        if (ure != 0)
+        result = ReadUpdateFile("160-w32_wh_160.px", out message, out err);
+        if (result != 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdz);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -5582,30 +5581,30 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate161()
     {
-        int ure = -1;
-        int vdz = 161;
-        string stdmg = Cn.asuc;
-        ure = 0;
+        int result = -1;
+        int version = 161;
+        string message = Cn.asuc;
+        result = 0;
         string err = string.Empty;
         err += Cl.iExe161;
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdz);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -5613,27 +5612,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate162()
     {
-        int ure = -1;
-        int vdz = 162;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 162;
+        string message = Cn.asuc;
         benSql.Query(Cl.iExe162);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdz);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -5641,36 +5640,36 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate163()
     {
-        int ure = -1;
-        int vdz = 163;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 163;
+        string message = Cn.asuc;
         string err = string.Empty;
-        ure = ReadUpdateFile("163-w32_wh_163.px", out stdmg, out err);
-        if (ure != 0)
+        result = ReadUpdateFile("163-w32_wh_163.px", out message, out err);
+        if (result != 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdz);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -5678,27 +5677,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate164()
     {
-        int ure = -1;
-        int vdz = 164;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 164;
+        string message = Cn.asuc;
         benSql.Query(Cl.iExe164);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdz);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -5706,36 +5705,36 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate165()
     {
-        int ure = -1;
-        int vdz = 165;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 165;
+        string message = Cn.asuc;
         string err = string.Empty;
-        ure = ReadUpdateFile("165-w32_wh_165.px", out stdmg, out err);
-        if (ure != 0)
+        result = ReadUpdateFile("165-w32_wh_165.px", out message, out err);
+        if (result != 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdz);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -5743,27 +5742,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate166()
     {
-        int ure = -1;
-        int vdz = 166;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 166;
+        string message = Cn.asuc;
         benSql.Query(Cl.iExe166);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdz);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -5771,27 +5770,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate167()
     {
-        int ure = -1;
-        int vdz = 167;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 167;
+        string message = Cn.asuc;
         benSql.Query(Cl.iExe167);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdz);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -5799,29 +5798,29 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate168()
     {
-        int ure = -1;
-        int vdz = 168;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 168;
+        string message = Cn.asuc;
         string err = Cl.iExe168a;
         err += Cl.iExe168b;
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdz);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -5829,36 +5828,36 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate169()
     {
-        int ure = -1;
-        int vdz = 169;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 169;
+        string message = Cn.asuc;
         string err = string.Empty;
-        ure = ReadUpdateFile("169-w32_wh_169.px", out stdmg, out err);
-        if (ure != 0)
+        result = ReadUpdateFile("169-w32_wh_169.px", out message, out err);
+        if (result != 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdz);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -5866,36 +5865,36 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate170()
     {
-        int ure = -1;
-        int vdz = 170;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 170;
+        string message = Cn.asuc;
         string err = string.Empty;
-        ure = ReadUpdateFile("170-w32_wh_170.px", out stdmg, out err);
-        if (ure != 0)
+        result = ReadUpdateFile("170-w32_wh_170.px", out message, out err);
+        if (result != 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdz);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -5903,29 +5902,29 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate171()
     {
-        int ure = -1;
-        int vdz = 171;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 171;
+        string message = Cn.asuc;
         string err = Cl.iExe171a;
         err += Cl.iExe171b;
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdz);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -5933,27 +5932,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate172()
     {
-        int ure = -1;
-        int vdz = 172;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 172;
+        string message = Cn.asuc;
         benSql.Query(Cl.iExe172);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdz);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -5961,36 +5960,36 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate173()
     {
-        int ure = -1;
-        int vdz = 173;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 173;
+        string message = Cn.asuc;
         string err = string.Empty;
-        ure = ReadUpdateFile("173-w32_wh_173.px", out stdmg, out err);
-        if (ure != 0)
+        result = ReadUpdateFile("173-w32_wh_173.px", out message, out err);
+        if (result != 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdz);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -5998,27 +5997,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate174()
     {
-        int ure = -1;
-        int vdz = 174;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 174;
+        string message = Cn.asuc;
         benSql.Query(Cl.iExe174);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdz);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -6026,36 +6025,36 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate175()
     {
-        int ure = -1;
-        int vdz = 175;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 175;
+        string message = Cn.asuc;
         string err = string.Empty;
-        ure = ReadUpdateFile("175-w32_wh_175.px", out stdmg, out err);
-        if (ure != 0)
+        result = ReadUpdateFile("175-w32_wh_175.px", out message, out err);
+        if (result != 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdz);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -6066,19 +6065,19 @@ internal sealed class PatchChecker
     public int ApplyUpdate176()
     {
         string err;
-        int ure = -1;
-        string stdmg;
-        int vdl = 176;
-        stdmg = Cn.asuc;
-        ure = 0;
+        int result = -1;
+        string message;
+        int version = 176;
+        message = Cn.asuc;
+        result = 0;
         err = string.Empty;
         err = Cl.iExe147a;
         benSql.Query(err);
         DataTable dts = null;
         if (benSql.Query(Cl.iExe147b, ref dts, true) > 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
             return 1;
         }
@@ -6095,20 +6094,20 @@ internal sealed class PatchChecker
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -6116,27 +6115,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate177()
     {
-        int ure = -1;
-        int vdz = 177;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 177;
+        string message = Cn.asuc;
         benSql.Query(Cl.iExe177);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdz);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -6144,36 +6143,36 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate178()
     {
-        int ure = -1;
-        int vdz = 178;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 178;
+        string message = Cn.asuc;
         string err = string.Empty;
-        ure = ReadUpdateFile("178-w32_wh_178.px", out stdmg, out err);
-        if (ure != 0)
+        result = ReadUpdateFile("178-w32_wh_178.px", out message, out err);
+        if (result != 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdz);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -6183,12 +6182,12 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate179()
     {
-        int ure = -1;
+        int result = -1;
         string err;
-        string stdmg;
-        int vdz = 179;
-        stdmg = Cn.asuc;
-        ure = 0;
+        string message;
+        int version = 179;
+        message = Cn.asuc;
+        result = 0;
         err = string.Empty;
         err = Cl.iExe179a;
         err += Cl.iExe179delitemstore;
@@ -6203,22 +6202,22 @@ internal sealed class PatchChecker
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
             // A failure in the first batch returns 1 here, which stops ProcessPatch before the
             // lookup runs.
-            return ure;
+            return result;
         }
         DataTable dts = null;
         err = Cl.iExe147a;
         benSql.Query(err);
         if (benSql.Query(Cl.iExe147b, ref dts, true) > 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
             return 1;
         }
@@ -6238,20 +6237,20 @@ internal sealed class PatchChecker
         try
         {
             benSql.Execute();
-            UpdateVersi(vdz);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -6259,27 +6258,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate180()
     {
-        int ure = -1;
-        int vdz = 180;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 180;
+        string message = Cn.asuc;
         benSql.Query(Cl.iExe180);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdz);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -6288,36 +6287,36 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate181()
     {
-        int ure = -1;
-        int vdz = 181;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 181;
+        string message = Cn.asuc;
         string err = string.Empty;
-        ure = ReadUpdateFile("181-w32_wh-181.px", out stdmg, out err);
-        if (ure != 0)
+        result = ReadUpdateFile("181-w32_wh-181.px", out message, out err);
+        if (result != 0)
         {
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            return ure;
+            return result;
         }
         benSql.Query(err);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdz);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -6325,27 +6324,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate182()
     {
-        int ure = -1;
-        int vdz = 182;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 182;
+        string message = Cn.asuc;
         benSql.Query(Cl.iExe182);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdz);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -6353,27 +6352,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate183()
     {
-        int ure = -1;
-        int vdz = 183;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 183;
+        string message = Cn.asuc;
         benSql.Query(Cl.i_Exe_WH_183);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdz);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -6381,27 +6380,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate184()
     {
-        int ure = -1;
-        int vdz = 184;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 184;
+        string message = Cn.asuc;
         benSql.Query(Cl.i_Exe_WH_184);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdz);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -6409,27 +6408,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate185()
     {
-        int ure = -1;
-        int vdz = 185;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 185;
+        string message = Cn.asuc;
         benSql.Query(Cl.iExe185);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdz);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -6437,9 +6436,9 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate186()
     {
-        int ure = -1;
-        int vdz = 186;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 186;
+        string message = Cn.asuc;
         string err = string.Empty;
         err = Cl.iExe186a;
         err += Cl.iExe186b;
@@ -6453,20 +6452,20 @@ internal sealed class PatchChecker
         try
         {
             benSql.Execute();
-            UpdateVersi(vdz);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -6474,9 +6473,9 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate187()
     {
-        int ure = -1;
-        int vdz = 187;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 187;
+        string message = Cn.asuc;
         string err = string.Empty;
         err = Cl.iExe187a;
         err += Cl.iExe187b;
@@ -6489,20 +6488,20 @@ internal sealed class PatchChecker
         try
         {
             benSql.Execute();
-            UpdateVersi(vdz);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -6511,27 +6510,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int ApplyUpdate188()
     {
-        int ure = -1;
-        int vdz = 188;
-        string stdmg = Cn.asuc;
+        int result = -1;
+        int version = 188;
+        string message = Cn.asuc;
         benSql.Query(Cl.iExe188);
         try
         {
             benSql.Execute();
-            UpdateVersi(vdz);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 
     /// <summary>
@@ -6541,27 +6540,27 @@ internal sealed class PatchChecker
     /// </summary>
     public int UpdateTo_5x()
     {
-        int ure = -1;
-        int vdl = 50;
-        string stdmg = Cn.asuc;
-        ure = 0;
+        int result = -1;
+        int version = 50;
+        string message = Cn.asuc;
+        result = 0;
         benSql.Query("select * from tbsales");
         try
         {
             benSql.Execute();
-            UpdateVersi(vdl);
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
-            ure = 0;
+            UpdateVersi(version);
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
+            result = 0;
         }
         catch (Exception e1)
         {
-            stdmg = e1.Message;
-            string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
-            logLines.Add(stdl);
+            message = e1.Message;
+            string logLine = "V" + Application.ProductVersion + " to versi " + version.ToString() + " - " + message;
+            logLines.Add(logLine);
             errorCount++;
-            ure = 1;
+            result = 1;
         }
-        return ure;
+        return result;
     }
 }
