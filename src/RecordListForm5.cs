@@ -913,7 +913,7 @@ public sealed class RecordListForm5 : XtraForm
         string strErrMsg, strTheOrderNo, strTheCust;
         string strTheInvNo, strErrorMsg;
         int nTotalDeleted;
-        if (!permissionChecker.CheckPermission(StringTable.ains(1115470297), PermissionChecker.AccessLevel.FRM5UORDER3_PRINT, true, out strErrorMsg))
+        if (!permissionChecker.CheckPermission(StringTable.ains(1115470297), PermissionChecker.AccessLevel.Delete, true, out strErrorMsg))
             return;
 
         strTheOrderNo = string.Empty;

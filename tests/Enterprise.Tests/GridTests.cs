@@ -201,4 +201,50 @@ public class GridTests
             Assert.Empty((string[])typeof(RecordListForm).GetMethod("LoadNextOperations", Private).Invoke(form, new object[] { "R1" }));
         }
     }
+
+    /// <summary>Counts the message boxes shown while the action runs, answering each with OK.</summary>
+    private static int CountPrompts(System.Action action)
+    {
+        int prompts = 0;
+        using (Timer answerer = new Timer { Interval = 50 })
+        {
+            answerer.Tick += (sender, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().LastOrDefault(open => open.Modal);
+                if (box != null && box.DialogResult == DialogResult.None)
+                {
+                    prompts++;
+                    box.DialogResult = DialogResult.OK;
+                }
+            };
+            answerer.Start();
+            action();
+        }
+        return prompts;
+    }
+
+    /// <summary>
+    /// Delete on the record list asks for the delete right: a user holding only the print level
+    /// gets no further (no prompt), a user holding the delete right is asked to select records.
+    /// </summary>
+    [Fact]
+    public void RecordListDeleteNeedsTheDeleteRightNotThePrintLevel()
+    {
+        const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
+        MethodInfo delete = typeof(RecordListForm5).GetMethod("OnDeleteClick", Private);
+        try
+        {
+            using (RecordListForm5 form = new RecordListForm5(ActionKeys.EntryEditor4SecondList))
+            {
+                PermissionChecker.Grant(StringTable.ains(1115470297), PermissionChecker.AccessLevel.FRM5UORDER3_PRINT);
+                Assert.Equal(0, CountPrompts(() => delete.Invoke(form, new object[] { null, null })));
+                PermissionChecker.Grant(StringTable.ains(1115470297), PermissionChecker.AccessLevel.Delete);
+                Assert.Equal(1, CountPrompts(() => delete.Invoke(form, new object[] { null, null })));
+            }
+        }
+        finally
+        {
+            PermissionChecker.RevokeAll();
+        }
+    }
 }
