@@ -176,11 +176,11 @@ public sealed class RecordListForm6 :
 
     private void SaveData()
     {
-        // The add-permission check applies only in new mode, which MarkChanged sets once a status
-        // or date cell is edited. In view mode the save goes ahead without this check.
+        // The add-permission check applies in new mode, which MarkChanged sets once a status or
+        // date cell is edited, and in view mode, where the save re-posts the rows as they are.
         if (_jenisTransaksi.Equals(StringTable.ains(1115017981)))
         {
-            if (_frmStatus == ValueConverter.EditMode.Baru)
+            if (_frmStatus == ValueConverter.EditMode.Baru || _frmStatus == ValueConverter.EditMode.Lihat)
             {
                 if (!_modKeamanan.HasAccess(StringTable.ains(1115366502), PermissionChecker.AccessLevel.Tambah, true))
                 {
@@ -190,7 +190,7 @@ public sealed class RecordListForm6 :
         }
         else if (_jenisTransaksi.Equals(StringTable.ains(1115017954)))
         {
-            if (_frmStatus == ValueConverter.EditMode.Baru)
+            if (_frmStatus == ValueConverter.EditMode.Baru || _frmStatus == ValueConverter.EditMode.Lihat)
             {
                 if (!_modKeamanan.HasAccess(StringTable.ains(1115370511), PermissionChecker.AccessLevel.Tambah, true))
                 {

@@ -247,4 +247,21 @@ public class GridTests
             PermissionChecker.RevokeAll();
         }
     }
+
+    /// <summary>
+    /// Saving the cash posting list in view mode (no cell edited) without the add right stops at
+    /// the permission check instead of posting the rows and reporting them saved.
+    /// </summary>
+    [Fact]
+    public void PostingListSaveInViewModeWithoutTheAddRightPostsNothing()
+    {
+        const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
+        PermissionChecker.RevokeAll();
+        using (RecordListForm6 form = new RecordListForm6(StringTable.ains(1115017981)))
+        {
+            ((GridControl)typeof(RecordListForm6).GetField("gridControl1", Private).GetValue(form)).DataSource = new DataTable();
+            ((LookUpEdit)typeof(RecordListForm6).GetField("cmbKasBank", Private).GetValue(form)).EditValue = string.Empty;
+            Assert.Equal(0, CountPrompts(() => typeof(RecordListForm6).GetMethod("SaveData", Private).Invoke(form, null)));
+        }
+    }
 }
