@@ -639,12 +639,11 @@ public sealed partial class AccrualForm2 : XtraForm
 		this.queryRunner.SetSql(StringTable.ains(1115378669));
 		this.queryRunner.AddParameter(StringTable.ains(1115344292), code);
 		DataTable table = null;
-		if (this.queryRunner.Query(StringTable.ains(1114678444), ref table, true) > 0)
+		if (this.queryRunner.Query(StringTable.ains(1114678444), ref table, true) > 0 || table.Rows.Count == 0)
 		{
 			return;
 		}
-		// Rows[0] is read without a count check, so an empty result throws. A failed query leaves
-		// the ref values unchanged.
+		// A failed query or an empty result leaves the ref values unchanged.
 		DataRow dataRow = table.Rows[0];
 		amount = ValueConverter.ToDecimal(dataRow[StringTable.ains(1114679962)]);
 		unit = ValueConverter.ToText(dataRow[StringTable.ains(1114663403)]);
@@ -656,7 +655,7 @@ public sealed partial class AccrualForm2 : XtraForm
 		this.queryRunner.SetSql(StringTable.ains(1115477372));
 		this.queryRunner.AddParameter(StringTable.ains(1115344292), code);
 		DataTable table = null;
-		if (this.queryRunner.Query(StringTable.ains(1114678444), ref table, true) > 0)
+		if (this.queryRunner.Query(StringTable.ains(1114678444), ref table, true) > 0 || table.Rows.Count == 0)
 		{
 			return;
 		}
