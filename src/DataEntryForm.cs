@@ -250,8 +250,8 @@ public sealed partial class DataEntryForm : XtraForm
 				// over its limit aborts the whole save.
 				for (rowIndex = 0; rowIndex < dataTable.Rows.Count; rowIndex++)
 				{
-					text = ValueConverter.ToText(dataTable.Rows[rowIndex][StringTable.ains(1114679816)]);
-					amount = ValueConverter.ToDecimal(dataTable.Rows[rowIndex][StringTable.ains(1114914940)]);
+					text = ValueConverter.ToText(dataTable.Rows[rowIndex][StringTable.ains(1114684745)]);
+					amount = ValueConverter.ToDecimal(dataTable.Rows[rowIndex][StringTable.ains(1114955536)]);
 					if (reportService.GetBalance(text) > amount)
 					{
 						MessageBox.Show(StringTable.ains(1115380276), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -263,8 +263,8 @@ public sealed partial class DataEntryForm : XtraForm
 			{
 				for (rowIndex = 0; rowIndex < dataTable.Rows.Count; rowIndex++)
 				{
-					text = ValueConverter.ToText(dataTable.Rows[rowIndex][StringTable.ains(1114679816)]);
-					amount = ValueConverter.ToDecimal(dataTable.Rows[rowIndex][StringTable.ains(1114914940)]);
+					text = ValueConverter.ToText(dataTable.Rows[rowIndex][StringTable.ains(1114684745)]);
+					amount = ValueConverter.ToDecimal(dataTable.Rows[rowIndex][StringTable.ains(1114955536)]);
 					if (reportService.GetThreshold(text) > amount)
 					{
 						MessageBox.Show(StringTable.ains(1115380276), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);

@@ -264,4 +264,44 @@ public class GridTests
             Assert.Equal(0, CountPrompts(() => typeof(RecordListForm6).GetMethod("SaveData", Private).Invoke(form, null)));
         }
     }
+
+    /// <summary>
+    /// The opening-entry grid's limit check reads the row's code and amount columns, so saving a
+    /// grid with a row gets past the check (to the stored-rows query) instead of throwing.
+    /// </summary>
+    [Fact]
+    public void EntryGridSaveWithARowGetsPastTheLimitCheck()
+    {
+        const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
+        int year = AppSettings.PeriodYear, month = AppSettings.PeriodMonth;
+        AppSettings.PeriodYear = 2024;
+        AppSettings.PeriodMonth = 1;
+        try
+        {
+            using (DataEntryForm form = new DataEntryForm())
+            {
+                form.Show();
+                LookUpEdit codes = (LookUpEdit)typeof(DataEntryForm).GetField("codeLookUp", Private).GetValue(form);
+                DataTable list = new DataTable();
+                list.Columns.Add(StringTable.ains(1114749281));
+                list.Columns.Add(StringTable.ains(1114646133));
+                list.Rows.Add("S-1", "Store one");
+                codes.Properties.ValueMember = StringTable.ains(1114749281);
+                codes.Properties.DisplayMember = StringTable.ains(1114646133);
+                codes.Properties.DataSource = list;
+                codes.EditValue = "S-1";
+                DataTable rows = (DataTable)typeof(DataEntryForm).GetField("gridTable", Private).GetValue(form);
+                DataRow row = rows.NewRow();
+                row[StringTable.ains(1114684745)] = "K-01";
+                row[StringTable.ains(1114955536)] = 100m;
+                rows.Rows.Add(row);
+                Assert.Null(Record.Exception(() => typeof(DataEntryForm).GetMethod("SaveRows", Private).Invoke(form, null)));
+            }
+        }
+        finally
+        {
+            AppSettings.PeriodYear = year;
+            AppSettings.PeriodMonth = month;
+        }
+    }
 }
