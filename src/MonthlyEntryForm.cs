@@ -298,8 +298,8 @@ public sealed class MonthlyEntryForm : XtraForm
         	{ 
 	            for (p = 0; p < tmpt.Rows.Count; p++)
 	            { 
-	                sv = ValueConverter.ToText(tmpt.Rows[p][StringTable.ains(1114679816)]);
-	                bt = ValueConverter.ToDecimal(tmpt.Rows[p][StringTable.ains(1114914940)]);
+	                sv = ValueConverter.ToText(tmpt.Rows[p][StringTable.ains(1114684745)]);
+	                bt = ValueConverter.ToDecimal(tmpt.Rows[p][StringTable.ains(1114955536)]);
 	                if (reportService.GetTotal(sv) > bt)
 	                { 
 	                    MessageBox.Show(StringTable.ains(1115380276), AppInfo.Title, 
@@ -312,8 +312,8 @@ public sealed class MonthlyEntryForm : XtraForm
         	{ 
 	            for (p = 0; p < tmpt.Rows.Count; p++)
 	            { 
-	                sv = ValueConverter.ToText(tmpt.Rows[p][StringTable.ains(1114679816)]);
-	                bt = ValueConverter.ToDecimal(tmpt.Rows[p][StringTable.ains(1114914940)]);
+	                sv = ValueConverter.ToText(tmpt.Rows[p][StringTable.ains(1114684745)]);
+	                bt = ValueConverter.ToDecimal(tmpt.Rows[p][StringTable.ains(1114955536)]);
 	                if (this.reportService.GetLimit(sv) > bt)
 	                { 
 	                    MessageBox.Show(StringTable.ains(1115380276), AppInfo.Title, 

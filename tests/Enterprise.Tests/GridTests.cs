@@ -266,8 +266,8 @@ public class GridTests
     }
 
     /// <summary>
-    /// The opening-entry grid's limit check reads the row's code and amount columns, so saving a
-    /// grid with a row gets past the check (to the stored-rows query) instead of throwing.
+    /// The opening-entry grids' limit checks (DataEntryForm, MonthlyEntryForm) read the row's code
+    /// and amount columns, so saving a grid with a row gets past the check instead of throwing.
     /// </summary>
     [Fact]
     public void EntryGridSaveWithARowGetsPastTheLimitCheck()
@@ -276,16 +276,16 @@ public class GridTests
         int year = AppSettings.PeriodYear, month = AppSettings.PeriodMonth;
         AppSettings.PeriodYear = 2024;
         AppSettings.PeriodMonth = 1;
+        DataTable list = new DataTable();
+        list.Columns.Add(StringTable.ains(1114749281));
+        list.Columns.Add(StringTable.ains(1114646133));
+        list.Rows.Add("S-1", "Store one");
         try
         {
             using (DataEntryForm form = new DataEntryForm())
             {
                 form.Show();
                 LookUpEdit codes = (LookUpEdit)typeof(DataEntryForm).GetField("codeLookUp", Private).GetValue(form);
-                DataTable list = new DataTable();
-                list.Columns.Add(StringTable.ains(1114749281));
-                list.Columns.Add(StringTable.ains(1114646133));
-                list.Rows.Add("S-1", "Store one");
                 codes.Properties.ValueMember = StringTable.ains(1114749281);
                 codes.Properties.DisplayMember = StringTable.ains(1114646133);
                 codes.Properties.DataSource = list;
@@ -296,6 +296,18 @@ public class GridTests
                 row[StringTable.ains(1114955536)] = 100m;
                 rows.Rows.Add(row);
                 Assert.Null(Record.Exception(() => typeof(DataEntryForm).GetMethod("SaveRows", Private).Invoke(form, null)));
+            }
+            using (MonthlyEntryForm form = new MonthlyEntryForm())
+            {
+                form.Show();
+                LookUpEdit codes = (LookUpEdit)typeof(MonthlyEntryForm).GetField("codeLookUp", Private).GetValue(form);
+                codes.Properties.ValueMember = StringTable.ains(1114749281);
+                codes.Properties.DisplayMember = StringTable.ains(1114646133);
+                codes.Properties.DataSource = list;
+                codes.EditValue = "S-1";
+                DataTable rows = (DataTable)typeof(MonthlyEntryForm).GetField("entryTable", Private).GetValue(form);
+                rows.Rows.Add(rows.NewRow());
+                Assert.Null(Record.Exception(() => CountPrompts(() => typeof(MonthlyEntryForm).GetMethod("SaveEntries", Private).Invoke(form, null))));
             }
         }
         finally
