@@ -859,14 +859,14 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                     ValueConverter.SetProgress(20);
                 }
 
-                // The stored item rows are read by the new number while the header update is still
+                // The stored item rows are read by the old number while the header update is still
                 // only queued. If the query fails, the method returns -1 and the queued batch is
                 // dropped.
                 string cmdText = StringTable.GetText(1115445787);
                 DataTable dtDetail = null;
                 _sqlDb.SetAction(RecordWriter3.BatchAction.Select);
                 _sqlDb.SetCommandText(cmdText);
-                _sqlDb.AddField(StringTable.GetText(1114679816), (object)sTodBarcode);
+                _sqlDb.AddField(StringTable.GetText(1114679816), (object)codeValue);
 
                 if (_sqlDb.ExecuteQuery(ref dtDetail) > 0)
                 {
