@@ -866,7 +866,7 @@ public sealed partial class DetailEditForm : XtraForm
             DataTable savedLines = null;
             updateWriter.Prepare(RecordWriter3.BatchAction.Select);
             updateWriter.SetQuery(savedLinesQuery);
-            updateWriter.SetValue(StringTable.GetString(1114679816), docNo);
+            updateWriter.SetValue(StringTable.GetString(1114679816), this.savedDocNo);
             // A positive return from Fill stops the edit. At this point Commit has not run, so
             // nothing queued so far reaches the database.
             if (updateWriter.Fill(ref savedLines) > 0)
