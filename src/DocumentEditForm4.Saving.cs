@@ -371,7 +371,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             // The stored lines are read before the batch runs, so they reflect the database as it
             // was before this save.
             ctr.SetSql(netEditSql);
-            ctr.SetValue(StringTable.ains(1114679816), txBH);
+            ctr.SetValue(StringTable.ains(1114679816), this.documentNo);
             // A result above 0 is treated as failure and ends the save quietly. The queued header
             // update is never executed, so nothing is written.
             if (ctr.Run(ref snDt) > 0)
