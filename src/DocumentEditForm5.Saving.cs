@@ -568,7 +568,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
             DataTable oldRows = null;
             writer.Start(RecordWriter3.BatchAction.chay);
             writer.SetCommand(sql);
-            writer.Set(StringTable.Get(1114679816), docNo);
+            writer.Set(StringTable.Get(1114679816), documentNumber);
             // When Fill returns a value above zero, the save stops with -1 and Commit is never
             // reached.
             if (writer.Fill(ref oldRows) > 0)
