@@ -599,14 +599,14 @@ public sealed partial class EntryEditForm : XtraForm
             {
                 ValueConverter.SetProgress(20);
             }
-            // The saved lines are read through the same writer by code. If the rename is still
-            // uncommitted, this read may find none. A positive return stops the save without
+            // The saved lines are read through the same writer by recordId, the number they are
+            // stored under until the rename commits. A positive return stops the save without
             // committing the queued header update.
             string linesQuery = StringTable.ains(1115457943);
             DataTable savedLines = null;
             updateWriter.Begin(RecordWriter3.BatchAction.Select);
             updateWriter.SetSql(linesQuery);
-            updateWriter.SetValue(StringTable.ains(1114679816), code);
+            updateWriter.SetValue(StringTable.ains(1114679816), this.recordId);
             if (updateWriter.Run(ref savedLines) > 0)
             {
                 return result;
