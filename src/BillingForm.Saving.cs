@@ -1046,7 +1046,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
             daud.SetQuery(query);
 
-            daud.AddField(StringTable.Get(1114679816), docCode);
+            daud.AddField(StringTable.Get(1114679816), this.documentKey);
 
             // A positive return from FillTable ends the save with -1 and shows no message. Nothing
             // queued on daud has been committed at that point.
