@@ -919,7 +919,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 			DataTable oldDetails = null;
 			updateWriter.SetAction(RecordWriter3.BatchAction.Select);
 			updateWriter.SetCommand(detailQuery);
-			updateWriter.SetValue(StringTable.Get(1114679816), documentNo);
+			updateWriter.SetValue(StringTable.Get(1114679816), RecordId);
 			if (updateWriter.Fill(ref oldDetails) > 0)
 			{
 				return result;
