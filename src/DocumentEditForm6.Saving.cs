@@ -1121,7 +1121,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
             DataTable savedRows = null;
             writer.SetCommand(RecordWriter3.BatchAction.Query);
             writer.SetQuery(query);
-            writer.AddValue(StringTable.Get(1114679816), documentNo);
+            writer.AddValue(StringTable.Get(1114679816), this.documentNumber);
             // A nonzero Fill result ends the edit before Execute, so the queued header update and
             // header record are discarded with the writer.
             if (writer.Fill(ref savedRows) > 0)
