@@ -666,7 +666,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             // fails, the save returns -1 and the batch is never run.
             writer.Begin(RecordWriter3.BatchAction.Select);
             writer.SetSql(selectKey);
-            writer.SetValue(StringTable.ains(1114679816), docNo);
+            writer.SetValue(StringTable.ains(1114679816), documentId);
             if (writer.Run(ref savedRows) > 0)
             {
                 return result;
