@@ -897,12 +897,12 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             string query = StringTable.ains(1115440056);
             DataTable savedLines;
             savedLines = null;
-            // The stored lines are read through the same writer, using the new number as the
+            // The stored lines are read through the same writer, using the old number as the
             // parameter. Any non-zero failure count returns before commit, and the queued header
             // update is discarded with the writer.
             writer.Begin(RecordWriter3.BatchAction.Select);
             writer.SetSql(query);
-            writer.SetValue(StringTable.ains(1114679816), entryNo);
+            writer.SetValue(StringTable.ains(1114679816), defaultUnit);
             if (writer.Run(ref savedLines) > 0)
             {
                 return result;
