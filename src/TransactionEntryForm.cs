@@ -956,7 +956,7 @@ public sealed class TransactionEntryForm : XtraForm {
 			DataTable oldRows = null;
 			writer.StartCommand(RecordWriter3.BatchAction.Select);
 			writer.SetSql(sql);
-			writer.AddField(StringTable.Get(1114679816), number);
+			writer.AddField(StringTable.Get(1114679816), currentNumber);
 			if (writer.Query(ref oldRows) > 0) {
 				return result;
 			}
