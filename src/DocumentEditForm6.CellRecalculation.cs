@@ -418,8 +418,8 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                 _discount3 = Math.Abs(Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, _colDiscount3)));
                 _discount4 = Math.Abs(Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, _colDiscount4)));
                 // lastPrice is overwritten with the current row price before the check. The later
-                // comparison "lastPrice != _price" then compares it with the discounted price
-                // before tax, not with an earlier price.
+                // comparison "lastUnit != _unitCode" restores on Cancel whenever the unit was
+                // changed, whatever the discounted price before tax is.
                 lastPrice = _price;
                 if (checkCostPending)
                 {
@@ -455,7 +455,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                                 // Clearing checkCostPending before writing the old values back
                                 // means those writes re-enter this handler without running the
                                 // cost check a second time.
-                                if (lastPrice != _price)
+                                if (lastUnit != _unitCode)
                                 {
                                     checkCostPending = false;
                                     gridView.SetRowCellValue(e.RowHandle, _colUnit, lastUnit);
