@@ -317,7 +317,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
                         }
                         catch (Exception) { }
                         // From here on, price holds the before-tax value. That is what the limit
-                        // is compared against, and what the restore check at line 264 uses.
+                        // is compared against.
                         price = UiHelper.CalculatePriceBeforeTax(quantity, price, discount, rate1, rate2, rate3);
                         limit = ClockService.GetLimit(code, unit, TypeCombo.Text, Convert.ToDecimal(rateEdit.EditValue));
                         message = Binder.GetThresholdMessage(price, limit, true);
@@ -334,9 +334,9 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
                             }
                             if (result == DialogResult.Cancel || result == DialogResult.Ignore)
                             {
-                                // Values are only restored when the remembered price differs from
-                                // the computed one.
-                                if (Subtotal != price)
+                                // Values are only restored when the remembered unit differs from
+                                // the chosen one.
+                                if (Barcode != unit)
                                 {
                                     // This is cleared before the restoring writes, so their
                                     // re-entrant events skip the limit prompts.

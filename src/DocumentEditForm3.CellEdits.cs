@@ -321,8 +321,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm 
                         } catch (Exception) {
                         }
                         // Here price is reused to hold the pre-tax net figure. That figure, not
-                        // the raw unit price, is what the cost comparison and the previousAmount
-                        // check compare against.
+                        // the raw unit price, is what the cost comparison compares against.
                         price = UiHelper.CalculatePriceBeforeTax(quantity, price, discountPercent, extraCharge1, extraCharge2, extraCharge3);
                         costPrice = this.priceCalculator.GetCostPrice(itemCode, unitCode, this.regionComboBox.Text, Convert.ToDecimal(this.amountTextBox.EditValue));
                         unitWarning = this.Calculator.GetThresholdMessage(price, costPrice, true);
@@ -337,7 +336,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm 
                             // remembered when the item was chosen. The flag is cleared first so
                             // the restoring writes do not prompt again.
                             if (unitAnswer == DialogResult.Cancel || unitAnswer == DialogResult.Ignore) {
-                                if (this.previousAmount != price) {
+                                if (this.previousItemCode != unitCode) {
                                     this.isRecalculating = false;
                                     this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114663655), this.previousItemCode);
                                     this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114663786), this.previousAmount);

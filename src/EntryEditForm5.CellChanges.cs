@@ -305,8 +305,7 @@ public sealed partial class EntryEditForm5 : XtraForm
                             {
                             }
                             // Amount is replaced by the price before tax. It is compared with the
-                            // minimum price and with previousAmount, but this branch never writes
-                            // it to the grid.
+                            // minimum price, but this branch never writes it to the grid.
                             amount = UiHelper.CalculatePriceBeforeTax(quantity, amount, baseRate, discount, surcharge, adjustment);
                             minimumPrice = this.rateCalculator.GetMinimumPrice(itemCode, rateCode, this.categoryCombo.Text, Convert.ToDecimal(this.unitPriceEdit.EditValue));
                             message1 = this.dataService.GetThresholdMessage(amount, minimumPrice, true);
@@ -322,7 +321,7 @@ public sealed partial class EntryEditForm5 : XtraForm
                                 }
                                 if (result == DialogResult.Cancel || result == DialogResult.Ignore)
                                 {
-                                    if (this.previousAmount != amount)
+                                    if (this.lastCode != rateCode)
                                     {
                                         // The flag is cleared before the cells are set back.
                                         // Setting the rate code re-enters this handler, and the
