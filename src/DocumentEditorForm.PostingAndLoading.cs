@@ -585,14 +585,14 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 
 	/// <summary>
 	/// The ref values are only set when the query succeeds. Otherwise the caller keeps what it
-	/// passed in. A successful query with no rows throws on Rows[0].
+	/// passed in, as it does when a successful query finds no rows.
 	/// </summary>
 	private void LoadRecordAmounts(string itemCode, ref decimal price, ref string unit, ref decimal factor)
 	{
 		dataGateway.SetSql(StringTable.ains(1115378669));
 		dataGateway.AddParameter(StringTable.ains(1115344292), itemCode);
 		DataTable dataTable = null;
-		if (dataGateway.Query(StringTable.ains(1114678444), ref dataTable, true) <= 0)
+		if (dataGateway.Query(StringTable.ains(1114678444), ref dataTable, true) <= 0 && dataTable.Rows.Count > 0)
 		{
 			DataRow dataRow = dataTable.Rows[0];
 			price = ValueConverter.ToDecimal(dataRow[StringTable.ains(1114679962)]);
@@ -610,7 +610,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 		dataGateway.SetSql(StringTable.ains(1115477372));
 		dataGateway.AddParameter(StringTable.ains(1115344292), itemCode);
 		DataTable dataTable = null;
-		if (dataGateway.Query(StringTable.ains(1114678444), ref dataTable, true) <= 0)
+		if (dataGateway.Query(StringTable.ains(1114678444), ref dataTable, true) <= 0 && dataTable.Rows.Count > 0)
 		{
 			DataRow dataRow = dataTable.Rows[0];
 			price = ValueConverter.ToDecimal(dataRow[StringTable.ains(1114679962)]);

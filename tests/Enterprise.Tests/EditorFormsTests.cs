@@ -148,4 +148,54 @@ public class EditorFormsTests : IDisposable
             Assert.Equal(100, dialog.GetSpinValue());
         }
     }
+
+    [Fact]
+    public void ALineWhoseItemTheLookupNoLongerFindsKeepsItsEmptyValues()
+    {
+        using (DocumentEditorForm form = new DocumentEditorForm("cat"))
+        {
+            System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            typeof(DocumentEditorForm).GetField("dataGateway", flags).SetValue(form, new QueryRunner(new NoRowsConnection()));
+            foreach (string lookup in new[] { "LoadRecordAmounts", "LoadCurrentAmounts" })
+            {
+                // As LoadGrid looks up a saved line's item: the query succeeds and finds no row.
+                object[] values = { "GONE", 0m, string.Empty, 0m };
+                typeof(DocumentEditorForm).GetMethod(lookup, flags).Invoke(form, values);
+                Assert.Equal(new object[] { "GONE", 0m, string.Empty, 0m }, values);
+            }
+        }
+    }
+
+    private sealed class NoRowsConnection : System.Data.Common.DbConnection
+    {
+        public override string ConnectionString { get; set; }
+        public override string Database => string.Empty;
+        public override string DataSource => string.Empty;
+        public override string ServerVersion => string.Empty;
+        public override System.Data.ConnectionState State => System.Data.ConnectionState.Open;
+        protected override System.Data.Common.DbTransaction BeginDbTransaction(System.Data.IsolationLevel isolationLevel) => null;
+        public override void ChangeDatabase(string databaseName) { }
+        public override void Close() { }
+        public override void Open() { }
+        protected override System.Data.Common.DbCommand CreateDbCommand() => new NoRowsCommand();
+    }
+
+    private sealed class NoRowsCommand : System.Data.Common.DbCommand
+    {
+        private readonly System.Data.SQLite.SQLiteCommand holder = new System.Data.SQLite.SQLiteCommand();
+        public override string CommandText { get; set; }
+        public override int CommandTimeout { get; set; }
+        public override System.Data.CommandType CommandType { get; set; }
+        public override System.Data.UpdateRowSource UpdatedRowSource { get; set; }
+        protected override System.Data.Common.DbConnection DbConnection { get; set; }
+        protected override System.Data.Common.DbParameterCollection DbParameterCollection => holder.Parameters;
+        protected override System.Data.Common.DbTransaction DbTransaction { get; set; }
+        public override bool DesignTimeVisible { get; set; }
+        public override void Cancel() { }
+        protected override System.Data.Common.DbParameter CreateDbParameter() => holder.CreateParameter();
+        protected override System.Data.Common.DbDataReader ExecuteDbDataReader(System.Data.CommandBehavior behavior) => new System.Data.DataTable().CreateDataReader();
+        public override int ExecuteNonQuery() => 0;
+        public override object ExecuteScalar() => null;
+        public override void Prepare() { }
+    }
 }
