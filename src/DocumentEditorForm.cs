@@ -234,9 +234,9 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         ledgerWriter = new JournalWriter3();
         balanceUpdater = new ReportService();
 
-        ConfigureButtons();
-        // documentId is assigned only after ConfigureButtons has run.
+        // documentId is assigned before ConfigureButtons, whose Update case shows it in the title.
         documentId = id;
+        ConfigureButtons();
     }
 
     /// <summary>

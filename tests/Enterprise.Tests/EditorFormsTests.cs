@@ -166,6 +166,15 @@ public class EditorFormsTests : IDisposable
         }
     }
 
+    [Fact]
+    public void ASavedDocumentOpenedForEditingShowsItsNumberInTheTitle()
+    {
+        using (DocumentEditorForm form = new DocumentEditorForm("D1", "cat"))
+        {
+            Assert.EndsWith("FSaleScrAns D1", ValueConverter.StatusText);
+        }
+    }
+
     private sealed class NoRowsConnection : System.Data.Common.DbConnection
     {
         public override string ConnectionString { get; set; }
