@@ -1064,7 +1064,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 
             EditEntryLogger.Run(RecordWriter3.BatchAction.Select);
             EditEntryLogger.Run(selectQuery);
-            EditEntryLogger.Add(StringTable.Get(1114679816), reference);
+            EditEntryLogger.Add(StringTable.Get(1114679816), accountCode);
             // A positive return from the select stops the save at this point.
             if (EditEntryLogger.Run(ref dtSaved) > 0)
             {
