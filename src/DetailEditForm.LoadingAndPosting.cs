@@ -319,7 +319,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         {
             numberEdit.EditValue = ValueConverter.ToText(header.Rows[0][StringTable.Get(1114679816)]);
             descriptionEdit.EditValue = ValueConverter.ToText(header.Rows[0][StringTable.Get(1114698511)]);
-            customerCode = ValueConverter.ToText(header.Rows[0][StringTable.Get(1115361941)]);
+            savedAccount = ValueConverter.ToText(header.Rows[0][StringTable.Get(1115361941)]);
             accountComboBox.EditValue = ValueConverter.ToText(header.Rows[0][StringTable.Get(1115361941)]);
             dateEdit.EditValue = ValueConverter.ToDateValue(header.Rows[0][StringTable.Get(1114686090)]);
             lookupEdit.EditValue = ValueConverter.ToText(header.Rows[0][StringTable.Get(1114698741)]);
@@ -389,6 +389,9 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
             {
             }
             lastDate = dateEdit.DateTime;
+            // The loaded number is the baseline the next save and confirmation compare against.
+            savedDocNo = voucherKey;
+            loadedDocumentNo = voucherKey;
             // Sub rows are loaded before item rows, because the card check counts sub rows against
             // each item row.
             LoadSubLines(voucherKey);

@@ -316,11 +316,13 @@ public sealed partial class DetailEditForm : XtraForm
         // loadedDocumentNo keeps a copy of the loaded text alongside the field.
         this.numberEdit.Text = this.recordCache.ReadValue ();
         this.loadedDocumentNo = this.numberEdit.Text;
+        this.savedDocNo = this.loadedDocumentNo;
     }
     private void ClearText ()
     {
         this.numberEdit.Text = StringTable.ains (1114699045);
         this.loadedDocumentNo = this.numberEdit.Text;
+        this.savedDocNo = this.loadedDocumentNo;
     }
     private void RecalculateTotals ()
     {
