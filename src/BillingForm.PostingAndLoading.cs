@@ -708,6 +708,8 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
             remarks = categoryLookUp.EditValue.ToString();
             recordDate = dateEdit.DateTime;
+            // The loaded key is the baseline the next save compares against.
+            documentKey = documentId;
             // Order matters here: header values, such as the rate, status and kind fields, must be
             // set before lines, items and totals load. The mode is set to View only after that.
             RecalculateFromServer();
