@@ -604,6 +604,9 @@ public sealed partial class AccrualForm2 : XtraForm
 			this.creditLimit = ValueConverter.ToDecimal(table.Rows[0][StringTable.ains(1115149258)]);
 			this.codeNameBox.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.ains(1115378684)]);
 			this.savedWorkDate = this.workDateEdit.DateTime;
+			// The loaded number is the baseline the next save and delete compare against.
+			this.savedDocumentNumber = documentNo;
+			this.loadedDocumentNumber = documentNo;
 			this.currentBranch = this.branchLookup.EditValue.ToString();
 			// LoadAllocations must run before LoadDetails and LoadGridRows. LoadSourceBalances
 			// sets sourceBalanceTotal, which the lock check below reads.

@@ -22,10 +22,12 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm {
         this.docNoEdit.Text = this.cacheStore.ReadValue();
         // acoa keeps a copy of the shown account text.
         this.loadedDocumentNumber = this.docNoEdit.Text;
+        this.savedDocumentNumber = this.loadedDocumentNumber;
     }
     private void ResetAccountText() {
         this.docNoEdit.Text = StringTable.ains(1114699045);
         this.loadedDocumentNumber = this.docNoEdit.Text;
+        this.savedDocumentNumber = this.loadedDocumentNumber;
     }
     private void RecalculateTotals() {
         decimal netTotal;
