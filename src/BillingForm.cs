@@ -281,8 +281,8 @@ public sealed partial class BillingForm : XtraForm
 		this.feeCalculator = new FeeCalculator();
 		// Same ordering rule as the new-invoice constructor: InitializeComponent and all services
 		// first, then ApplyEditMode.
-		this.ApplyEditMode();
 		this.documentId = documentId;
+		this.ApplyEditMode();
 	}
 
 	/// <summary>

@@ -173,6 +173,17 @@ public class EditorFormsTests : IDisposable
         {
             Assert.EndsWith("FSaleScrAns D1", ValueConverter.StatusText);
         }
+        // The twins' edit constructors show the number in the title the same way.
+        foreach (Func<Form> open in new Func<Form>[]
+        {
+            () => new BillingForm("D1", "cat"),
+        })
+        {
+            using (Form form = open())
+            {
+                Assert.EndsWith(" D1", ValueConverter.StatusText);
+            }
+        }
     }
 
     private sealed class NoRowsConnection : System.Data.Common.DbConnection
