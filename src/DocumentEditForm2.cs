@@ -183,8 +183,8 @@ public sealed partial class DocumentEditForm2 : XtraForm
     
     /// <summary>
     /// Opens the form on an existing document. The mode is ADDITIONAL, so HandleLoad reads the
-    /// record for the given number. ApplyModeState runs before documentNumber is assigned, so the
-    /// caption it sets at that moment uses the still-empty number.
+    /// record for the given number. documentNumber is assigned before ApplyModeState, so the
+    /// caption it sets shows the number.
     /// </summary>
     public DocumentEditForm2(string number, string branch)
     {
@@ -199,8 +199,8 @@ public sealed partial class DocumentEditForm2 : XtraForm
 		configReader = new JournalWriter3();
 		sessionState = new ReportService();
 		accessChecker = new PermissionChecker();
-        ApplyModeState();
         documentNumber = number;
+        ApplyModeState();
     }
     
     /// <summary>

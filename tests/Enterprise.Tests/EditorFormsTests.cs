@@ -177,6 +177,7 @@ public class EditorFormsTests : IDisposable
         foreach (Func<Form> open in new Func<Form>[]
         {
             () => new BillingForm("D1", "cat"),
+            () => new DocumentEditForm2("D1", "cat"),
         })
         {
             using (Form form = open())
