@@ -182,8 +182,8 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
         appData = new AppDataService(ConfigValues.Session);
         itemLookup = new ItemLookup2(ConfigValues.Session);
         journalWriter = new JournalWriter3();
-        ApplyMode(); // load data
         documentNo = ata;
+        ApplyMode(); // load data
     }
 
     private void OnFormLoad(object sender, EventArgs e)

@@ -178,6 +178,7 @@ public class EditorFormsTests : IDisposable
         {
             () => new BillingForm("D1", "cat"),
             () => new DocumentEditForm2("D1", "cat"),
+            () => new DocumentEditForm4("D1", "cat"),
         })
         {
             using (Form form = open())
