@@ -247,8 +247,8 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
 	/// <param name="ID_TRANSAKSI">Kode transaksi yang akan diedit</param>
 	public DocumentEditForm5(string ID_TRANSAKSI, string ID_GUDANG)
 	{
-		// Edit mode for an existing document. ApplyModeState runs before documentNumber is
-		// assigned, so the caption built in ApplyModeState sees the field's value at that moment.
+		// Edit mode for an existing document. documentNumber is assigned before ApplyModeState,
+		// so the caption built in ApplyModeState shows the number.
 		// The number is kept for OnFormLoad, which loads the record.
 		InitializeComponent();
 		this.defaultUnit = ID_GUDANG;
@@ -265,8 +265,8 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
 		layoutHelper = new ReportService();
 		formatter = new PermissionChecker();
 		printer = new FeeCalculator();
-		ApplyModeState();
 		documentNumber = ID_TRANSAKSI;
+		ApplyModeState();
 	}
 
 	/// <summary>

@@ -179,6 +179,7 @@ public class EditorFormsTests : IDisposable
             () => new BillingForm("D1", "cat"),
             () => new DocumentEditForm2("D1", "cat"),
             () => new DocumentEditForm4("D1", "cat"),
+            () => new DocumentEditForm5("D1", "cat"),
         })
         {
             using (Form form = open())
