@@ -408,10 +408,10 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         validationService = new ReportService();
         licenseChecker = new PermissionChecker();
         sessionState = new FeeCalculator();
-        ApplyModeToControls();
-        // documentNumber is assigned only after ApplyModeToControls has run. Anything that reads
-        // it inside that call sees the value it had before this line.
+        // documentNumber is assigned before ApplyModeToControls, whose Edit case shows it in the
+        // title.
         documentNumber = usr;
+        ApplyModeToControls();
     }
     /// <summary>
     /// The pty argument is not read. The attachment column, the add-attachment button and the

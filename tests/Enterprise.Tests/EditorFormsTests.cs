@@ -180,6 +180,7 @@ public class EditorFormsTests : IDisposable
             () => new DocumentEditForm2("D1", "cat"),
             () => new DocumentEditForm4("D1", "cat"),
             () => new DocumentEditForm5("D1", "cat"),
+            () => new DocumentEditForm6("D1", "cat"),
         })
         {
             using (Form form = open())
