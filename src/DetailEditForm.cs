@@ -262,11 +262,9 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         this.rowLoader = new JournalWriter3();
         this.reportService = new ReportService();
 
-        // In EDIT mode the caption takes documentNo, but documentNo is assigned only after this
-        // call. The caption is therefore built with the value the field held before, which is its
-        // empty initial value.
-        ApplyModeButtons();
+        // In EDIT mode the caption takes documentNo, so it is assigned before ApplyModeButtons.
         this.documentNo = documentNo;
+        ApplyModeButtons();
     }
 
     public void RefreshData2()

@@ -181,6 +181,7 @@ public class EditorFormsTests : IDisposable
             () => new DocumentEditForm4("D1", "cat"),
             () => new DocumentEditForm5("D1", "cat"),
             () => new DocumentEditForm6("D1", "cat"),
+            () => new DetailEditForm("D1", "cat"),
         })
         {
             using (Form form = open())
