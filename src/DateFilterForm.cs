@@ -227,12 +227,11 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         permissionChecker = new PermissionChecker();
         feeCalculator = new FeeCalculator();
         random = new System.Random();
-        ApplyModeButtons();
 
-        // Set after ApplyModeButtons, so the caption that method writes for Edit mode reads
-        // documentNumber while it is still empty; the number reaches the form only when
-        // HandleFormLoad calls LoadRecord.
+        // Set before ApplyModeButtons, so the caption that method writes for Edit mode shows
+        // documentNumber; HandleFormLoad then loads the record for it.
         this.documentNumber = xnid;
+        ApplyModeButtons();
     }
 
     #region Show Method

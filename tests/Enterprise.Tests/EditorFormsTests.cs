@@ -182,6 +182,7 @@ public class EditorFormsTests : IDisposable
             () => new DocumentEditForm5("D1", "cat"),
             () => new DocumentEditForm6("D1", "cat"),
             () => new DetailEditForm("D1", "cat"),
+            () => new DateFilterForm("D1", "cat"),
         })
         {
             using (Form form = open())
