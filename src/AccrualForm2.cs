@@ -170,8 +170,8 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm
         this.documentNumber = string.Empty;
     }
     /// <summary>
-    /// Opens an existing document in Edit/Update mode. documentNumber is assigned after
-    /// ApplyModeState, so the header set there uses the field's earlier value. OnFormLoad uses the
+    /// Opens an existing document in Edit/Update mode. documentNumber is assigned before
+    /// ApplyModeState, so the header set there shows it. OnFormLoad uses the
     /// assigned number for LoadHeader.
     /// </summary>
     public AccrualForm2(string documentNumber, string companyCode)
@@ -188,8 +188,8 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm
         this.lookupService = new ItemLookup2(ConfigValues.Session);
         this.ledgerPoster = new JournalWriter3();
         this.formatter = new ReportService();
-        this.ApplyModeState();
         this.documentNumber = documentNumber;
+        this.ApplyModeState();
     }
     /// <summary>
     /// Marking the form initialized before OnFormLoad keeps ResetForm from writing history again.

@@ -183,6 +183,7 @@ public class EditorFormsTests : IDisposable
             () => new DocumentEditForm6("D1", "cat"),
             () => new DetailEditForm("D1", "cat"),
             () => new DateFilterForm("D1", "cat"),
+            () => new AccrualForm2("D1", "cat"),
         })
         {
             using (Form form = open())
