@@ -163,8 +163,7 @@ public sealed partial class DocumentEditForm : DevExpress.XtraEditors.XtraForm
 	}
 	/// <summary>
 	/// An empty document number opens a new document, and anything else opens it for editing. The
-	/// number is stored only after ApplyModeState runs, so the Edit caption is built with an empty
-	/// number.
+	/// number is stored before ApplyModeState runs, so the Edit caption shows it.
 	/// </summary>
 	public DocumentEditForm(string _iden, string _odd)
 	{
@@ -185,8 +184,8 @@ public sealed partial class DocumentEditForm : DevExpress.XtraEditors.XtraForm
 		configReader = new JournalWriter3();
 		accessGuard = new PermissionChecker();
 		entryValidator = new ItemLookup2(ConfigValues.Session);
-		ApplyModeState();
 		documentNo = _iden;
+		ApplyModeState();
 	}
 	#region Metody
 	#region Zakladne N,E,D

@@ -184,6 +184,7 @@ public class EditorFormsTests : IDisposable
             () => new DetailEditForm("D1", "cat"),
             () => new DateFilterForm("D1", "cat"),
             () => new AccrualForm2("D1", "cat"),
+            () => new DocumentEditForm("D1", "cat"),
         })
         {
             using (Form form = open())
