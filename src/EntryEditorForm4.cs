@@ -176,8 +176,8 @@ public sealed partial class EntryEditorForm4 : XtraForm {
         this.pictureLoader = new ItemLookup2(ConfigValues.Session);
         this.ledgerPoster = new JournalWriter3();
         this.draftBuffer = new ReportService();
-        this.ApplyModeState();
         this.documentNumber = number;
+        this.ApplyModeState();
     }
 
     /// <summary>

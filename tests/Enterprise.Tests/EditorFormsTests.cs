@@ -185,6 +185,7 @@ public class EditorFormsTests : IDisposable
             () => new DateFilterForm("D1", "cat"),
             () => new AccrualForm2("D1", "cat"),
             () => new DocumentEditForm("D1", "cat"),
+            () => new EntryEditorForm4("D1", "cat"),
         })
         {
             using (Form form = open())
