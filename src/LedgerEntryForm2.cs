@@ -248,8 +248,8 @@ public sealed class LedgerEntryForm2 : XtraForm
 		journalWriter = new JournalWriter3();
 		reportService = new ReportService();
 		permissionChecker = new PermissionChecker();
-		ApplyEditMode();
 		documentNumber = number;
+		ApplyEditMode();
 		formShown = false;
 	}
 

@@ -186,6 +186,7 @@ public class EditorFormsTests : IDisposable
             () => new AccrualForm2("D1", "cat"),
             () => new DocumentEditForm("D1", "cat"),
             () => new EntryEditorForm4("D1", "cat"),
+            () => new LedgerEntryForm2("D1", "cat"),
         })
         {
             using (Form form = open())
