@@ -99,8 +99,8 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
         priceCalculator = new PriceCalculator3(ConfigValues.Session);
         editMode = ValueConverter.EditMode.Fm02F21;
         recordOwner = owner;
-        ApplyEditMode();
         documentNumber = number;
+        ApplyEditMode();
     }
 
     public void SetRecordOwner(string owner)

@@ -187,6 +187,7 @@ public class EditorFormsTests : IDisposable
             () => new DocumentEditForm("D1", "cat"),
             () => new EntryEditorForm4("D1", "cat"),
             () => new LedgerEntryForm2("D1", "cat"),
+            () => new LedgerEntryForm4("D1", "cat"),
         })
         {
             using (Form form = open())
