@@ -135,8 +135,8 @@ public sealed class RecordEditForm5 : XtraForm
                 base.Name = StringTable.ains(1114699518);
             }
         }
-        this.ApplyMode();
         this.documentNumber = documentNumber;
+        this.ApplyMode();
     }
     private void OnFormLoad(object sender, System.EventArgs e)
     {

@@ -188,6 +188,7 @@ public class EditorFormsTests : IDisposable
             () => new EntryEditorForm4("D1", "cat"),
             () => new LedgerEntryForm2("D1", "cat"),
             () => new LedgerEntryForm4("D1", "cat"),
+            () => new RecordEditForm5("D1", DocumentTypes.RecordEdit5First),
         })
         {
             using (Form form = open())
