@@ -350,8 +350,8 @@ public sealed partial class CalculationForm : XtraForm
 	}
 
 	/// <summary>
-	/// Opens the form in Edit mode for the given record code. The code is stored only after
-	/// ApplyModeState has run.
+	/// Opens the form in Edit mode for the given record code. The code is stored before
+	/// ApplyModeState runs, so the Edit header shows it.
 	/// </summary>
 	public CalculationForm(string code, string module)
 	{
@@ -368,8 +368,8 @@ public sealed partial class CalculationForm : XtraForm
 		validator = new ReportService();
 		accessChecker = new PermissionChecker();
 		accessRights = new FeeCalculator();
-		ApplyModeState();
 		codeValue = code;
+		ApplyModeState();
 		isNew = false;
 	}
 
@@ -624,8 +624,8 @@ public sealed partial class CalculationForm : XtraForm
 	}
 
 	/// <summary>
-	/// Sets button state and the form header from dateMode. The constructors call this before
-	/// codeValue is assigned, so the Edit branch sees whatever codeValue holds at that moment.
+	/// Sets button state and the form header from dateMode. The edit constructor assigns
+	/// codeValue before calling this, so the Edit branch shows it.
 	/// </summary>
 	private void ApplyModeState()
 	{
