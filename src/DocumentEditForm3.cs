@@ -270,9 +270,9 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
         textResolver = new JournalWriter3();
         accessChecker = new PermissionChecker();
 
-        ApplyModeState();
-
         this.NameText = sDataEditID;
+
+        ApplyModeState();
     }
 
     #endregion

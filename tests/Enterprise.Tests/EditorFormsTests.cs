@@ -190,6 +190,7 @@ public class EditorFormsTests : IDisposable
             () => new LedgerEntryForm4("D1", "cat"),
             () => new RecordEditForm5("D1", DocumentTypes.RecordEdit5First),
             () => new CalculationForm("D1", "cat"),
+            () => new DocumentEditForm3("D1", "cat"),
         })
         {
             using (Form form = open())
