@@ -278,10 +278,10 @@ public sealed partial class DocumentEditForm7 : XtraForm
         reportService = new ReportService();
         permissionChecker = new PermissionChecker();
         feeCalculator = new FeeCalculator();
-        // recordId still holds its initial empty value when this runs, so the caption set for
-        // UpdateRecord shows no reference number until the mode is configured again.
-        ConfigureForMode();
+        // recordId is assigned first, so the caption ConfigureForMode sets for
+        // UpdateRecord shows the reference number.
         recordId = psKeyID;
+        ConfigureForMode();
     }
     #endregion //End for constructor
 

@@ -191,6 +191,7 @@ public class EditorFormsTests : IDisposable
             () => new RecordEditForm5("D1", DocumentTypes.RecordEdit5First),
             () => new CalculationForm("D1", "cat"),
             () => new DocumentEditForm3("D1", "cat"),
+            () => new DocumentEditForm7("D1", "cat"),
         })
         {
             using (Form form = open())
