@@ -218,8 +218,8 @@ public sealed class DocumentEntryForm : XtraForm
         this.appData = new AppDataService(ConfigValues.Session);
         this.journalWriter = new JournalWriter3();
         this.reportService = new ReportService();
-        this.ApplyMode();
         this.currentDocNo = docNo;
+        this.ApplyMode();
         this.formShown = false;
     }
     #endregion

@@ -192,6 +192,7 @@ public class EditorFormsTests : IDisposable
             () => new CalculationForm("D1", "cat"),
             () => new DocumentEditForm3("D1", "cat"),
             () => new DocumentEditForm7("D1", "cat"),
+            () => new DocumentEntryForm("D1", "cat"),
         })
         {
             using (Form form = open())
