@@ -146,9 +146,9 @@ public sealed class DocumentEntryForm2 : XtraForm {
         reportService = new ReportService();
 
         permissionChecker = new PermissionChecker();
-        ApplyMode();
-
         transNo = sinvRefNo;
+
+        ApplyMode();
     }
 
     // -------------------------------------------------

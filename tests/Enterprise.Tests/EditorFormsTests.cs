@@ -193,6 +193,7 @@ public class EditorFormsTests : IDisposable
             () => new DocumentEditForm3("D1", "cat"),
             () => new DocumentEditForm7("D1", "cat"),
             () => new DocumentEntryForm("D1", "cat"),
+            () => new DocumentEntryForm2("D1", "cat"),
         })
         {
             using (Form form = open())
