@@ -110,8 +110,8 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         recordId = string.Empty;
     }
     /// <summary>
-    /// Used to open an existing record. ApplyEditMode runs before recordId is assigned, so the
-    /// title it sets uses the previous recordId value.
+    /// Used to open an existing record. ApplyEditMode runs after recordId is assigned, so the
+    /// title it sets shows the record's number.
     /// </summary>
     public EntryEditForm(string recordId, string referenceId)
 	{
@@ -126,8 +126,8 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         journalWriter = new JournalWriter3();
         reportService = new ReportService();
         permissionChecker = new PermissionChecker();
-        ApplyEditMode();
         this.recordId = recordId;
+        ApplyEditMode();
     }
     private void HandleLoad(object sender, EventArgs e)
     {

@@ -194,6 +194,7 @@ public class EditorFormsTests : IDisposable
             () => new DocumentEditForm7("D1", "cat"),
             () => new DocumentEntryForm("D1", "cat"),
             () => new DocumentEntryForm2("D1", "cat"),
+            () => new EntryEditForm("D1", "cat"),
         })
         {
             using (Form form = open())
