@@ -191,8 +191,8 @@ public sealed partial class EntryEditForm2 : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// This constructor opens an existing entry in Browse mode. ApplyEditMode runs before recordKey
-    /// is assigned, so at that point it sees the field's initial empty value.
+    /// This constructor opens an existing entry in Browse mode. ApplyEditMode runs after recordKey
+    /// is assigned, so the title it sets shows the entry's number.
     /// </summary>
     public EntryEditForm2(string key, string type)
     {
@@ -206,10 +206,9 @@ public sealed partial class EntryEditForm2 : DevExpress.XtraEditors.XtraForm
         accountRepository = new AppDataService(ConfigValues.Session);
         detailLoader = new ItemLookup2(ConfigValues.Session);
         importer = new JournalWriter3();
-        // The title styling in ApplyEditMode reads recordKey, which is assigned only on the next
-        // line.
-        ApplyEditMode();
+        // The title styling in ApplyEditMode reads recordKey, so it is assigned first.
         recordKey = key;
+        ApplyEditMode();
         dialogMode = 1;
     }
 

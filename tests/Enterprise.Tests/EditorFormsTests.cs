@@ -195,6 +195,7 @@ public class EditorFormsTests : IDisposable
             () => new DocumentEntryForm("D1", "cat"),
             () => new DocumentEntryForm2("D1", "cat"),
             () => new EntryEditForm("D1", "cat"),
+            () => new EntryEditForm2("D1", "cat"),
         })
         {
             using (Form form = open())
