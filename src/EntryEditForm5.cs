@@ -185,10 +185,9 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         permissions = new PermissionChecker();
         documentNumberer = new ItemLookup2(ConfigValues.Session);
         calculator = new ReportService();
-        // ApplyModeState runs before accountCode is assigned, so at this point it still holds the
-        // field's initial empty string.
-        ApplyModeState();
+        // accountCode is assigned before ApplyModeState runs, so the Edit title shows it.
         accountCode = code;
+        ApplyModeState();
         quantityFocused = false;
     }
     #endregion

@@ -196,6 +196,7 @@ public class EditorFormsTests : IDisposable
             () => new DocumentEntryForm2("D1", "cat"),
             () => new EntryEditForm("D1", "cat"),
             () => new EntryEditForm2("D1", "cat"),
+            () => new EntryEditForm5("D1", "cat"),
         })
         {
             using (Form form = open())
