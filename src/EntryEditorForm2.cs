@@ -144,8 +144,8 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// Edit constructor: currentCode is assigned only after ApplyModeButtons, so the title set
-    /// there receives the empty code.
+    /// Edit constructor: currentCode is assigned before ApplyModeButtons, so the title set
+    /// there shows the code.
     /// </summary>
     public EntryEditorForm2(string documentCode, string documentTypeKey)
     {
@@ -159,8 +159,8 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
         itemService = new ItemLookup2(ConfigValues.Session);
         lookupService = new JournalWriter3();
         accessControl = new PermissionChecker();
-        ApplyModeButtons();
         currentCode = documentCode;
+        ApplyModeButtons();
     }
 
 

@@ -197,6 +197,7 @@ public class EditorFormsTests : IDisposable
             () => new EntryEditForm("D1", "cat"),
             () => new EntryEditForm2("D1", "cat"),
             () => new EntryEditForm5("D1", "cat"),
+            () => new EntryEditorForm2("D1", DocumentTypes.KeyGroupA),
         })
         {
             using (Form form = open())
