@@ -248,8 +248,8 @@ public sealed class InvoiceEntryForm : XtraForm
 		journal = new JournalWriter3();
 		reportService = new ReportService();
 		permissions = new PermissionChecker();
-		ApplyMode();
 		currentCode = RuCode;
+		ApplyMode();
 		isShown = false;
 	}
 

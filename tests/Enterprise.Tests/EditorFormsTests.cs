@@ -198,6 +198,7 @@ public class EditorFormsTests : IDisposable
             () => new EntryEditForm2("D1", "cat"),
             () => new EntryEditForm5("D1", "cat"),
             () => new EntryEditorForm2("D1", DocumentTypes.KeyGroupA),
+            () => new InvoiceEntryForm("D1", "cat"),
         })
         {
             using (Form form = open())
