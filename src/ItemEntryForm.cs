@@ -186,8 +186,8 @@ public sealed partial class ItemEntryForm : XtraForm
         this.itemLookup = new ItemLookup2(ConfigValues.Session);
         this.journalWriter = new JournalWriter3();
         this.reportService = new ReportService();
-        this.ApplyMode();
         this.entryCode = sscode;
+        this.ApplyMode();
     }
 
     /// <summary>

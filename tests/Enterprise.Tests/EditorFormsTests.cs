@@ -199,6 +199,7 @@ public class EditorFormsTests : IDisposable
             () => new EntryEditForm5("D1", "cat"),
             () => new EntryEditorForm2("D1", DocumentTypes.KeyGroupA),
             () => new InvoiceEntryForm("D1", "cat"),
+            () => new ItemEntryForm("D1", "cat"),
         })
         {
             using (Form form = open())
