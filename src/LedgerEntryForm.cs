@@ -137,8 +137,8 @@ public sealed class LedgerEntryForm : XtraForm {
         } else if (documentType.Equals(DocumentTypes.CashPayment) || documentType.Equals(DocumentTypes.BankPayment)) {
             base.Name = StringTable.Get(1114646249);
         }
-        ApplyMode();
         currentNumber = number;
+        ApplyMode();
         priceCalculator = new PriceCalculator3(ConfigValues.Session);
     }
 

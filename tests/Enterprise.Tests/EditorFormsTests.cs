@@ -200,6 +200,7 @@ public class EditorFormsTests : IDisposable
             () => new EntryEditorForm2("D1", DocumentTypes.KeyGroupA),
             () => new InvoiceEntryForm("D1", "cat"),
             () => new ItemEntryForm("D1", "cat"),
+            () => new LedgerEntryForm("D1", DocumentTypes.CashReceipt),
         })
         {
             using (Form form = open())
