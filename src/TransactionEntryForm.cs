@@ -139,8 +139,8 @@ public sealed class TransactionEntryForm : XtraForm {
 		journalWriter = new JournalWriter3();
 		reportService = new ReportService();
 		permissionChecker = new PermissionChecker();
-		ApplyMode();
 		currentNumber = number;
+		ApplyMode();
 	}
 
 	# region --- Event Handler ---

@@ -201,6 +201,7 @@ public class EditorFormsTests : IDisposable
             () => new InvoiceEntryForm("D1", "cat"),
             () => new ItemEntryForm("D1", "cat"),
             () => new LedgerEntryForm("D1", DocumentTypes.CashReceipt),
+            () => new TransactionEntryForm("D1", "cat"),
         })
         {
             using (Form form = open())
