@@ -136,8 +136,8 @@ public sealed class EntryEditForm3 : XtraForm {
         _appData = new AppDataService(ConfigValues.Session);
         _journal = new JournalWriter3();
         _reportService = new ReportService();
-        ApplyMode();
         _currentNumber = number;
+        ApplyMode();
         _formShown = false;
     }
 

@@ -202,6 +202,7 @@ public class EditorFormsTests : IDisposable
             () => new ItemEntryForm("D1", "cat"),
             () => new LedgerEntryForm("D1", DocumentTypes.CashReceipt),
             () => new TransactionEntryForm("D1", "cat"),
+            () => new EntryEditForm3("D1", "cat"),
         })
         {
             using (Form form = open())
