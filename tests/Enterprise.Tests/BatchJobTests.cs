@@ -14,7 +14,7 @@ public class BatchJobTests
     }
 
     /// <summary>Clicks, answers each message box the click shows and returns their texts.</summary>
-    static List<string> ClickAndAnswer(Action click)
+    internal static List<string> ClickAndAnswer(Action click)
     {
         List<string> texts = new List<string>();
         Timer answerer = new Timer { Interval = 50 };

@@ -202,27 +202,6 @@ public class GridTests
         }
     }
 
-    /// <summary>Counts the message boxes shown while the action runs, answering each with OK.</summary>
-    private static int CountPrompts(System.Action action)
-    {
-        int prompts = 0;
-        using (Timer answerer = new Timer { Interval = 50 })
-        {
-            answerer.Tick += (sender, e) =>
-            {
-                Form box = Application.OpenForms.Cast<Form>().LastOrDefault(open => open.Modal);
-                if (box != null && box.DialogResult == DialogResult.None)
-                {
-                    prompts++;
-                    box.DialogResult = DialogResult.OK;
-                }
-            };
-            answerer.Start();
-            action();
-        }
-        return prompts;
-    }
-
     /// <summary>
     /// Delete on the record list asks for the delete right: a user holding only the print level
     /// gets no further (no prompt), a user holding the delete right is asked to select records.
@@ -237,9 +216,9 @@ public class GridTests
             using (RecordListForm5 form = new RecordListForm5(ActionKeys.EntryEditor4SecondList))
             {
                 PermissionChecker.Grant(StringTable.ains(1115470297), PermissionChecker.AccessLevel.FRM5UORDER3_PRINT);
-                Assert.Equal(0, CountPrompts(() => delete.Invoke(form, new object[] { null, null })));
+                Assert.Equal(0, BatchJobTests.ClickAndAnswer(() => delete.Invoke(form, new object[] { null, null })).Count);
                 PermissionChecker.Grant(StringTable.ains(1115470297), PermissionChecker.AccessLevel.Delete);
-                Assert.Equal(1, CountPrompts(() => delete.Invoke(form, new object[] { null, null })));
+                Assert.Equal(1, BatchJobTests.ClickAndAnswer(() => delete.Invoke(form, new object[] { null, null })).Count);
             }
         }
         finally
@@ -261,7 +240,7 @@ public class GridTests
         {
             ((GridControl)typeof(RecordListForm6).GetField("gridControl1", Private).GetValue(form)).DataSource = new DataTable();
             ((LookUpEdit)typeof(RecordListForm6).GetField("cmbKasBank", Private).GetValue(form)).EditValue = string.Empty;
-            Assert.Equal(0, CountPrompts(() => typeof(RecordListForm6).GetMethod("SaveData", Private).Invoke(form, null)));
+            Assert.Equal(0, BatchJobTests.ClickAndAnswer(() => typeof(RecordListForm6).GetMethod("SaveData", Private).Invoke(form, null)).Count);
         }
     }
 
@@ -280,16 +259,19 @@ public class GridTests
         list.Columns.Add(StringTable.ains(1114749281));
         list.Columns.Add(StringTable.ains(1114646133));
         list.Rows.Add("S-1", "Store one");
+        System.Action<LookUpEdit> ChooseCode = codes =>
+        {
+            codes.Properties.ValueMember = StringTable.ains(1114749281);
+            codes.Properties.DisplayMember = StringTable.ains(1114646133);
+            codes.Properties.DataSource = list;
+            codes.EditValue = "S-1";
+        };
         try
         {
             using (DataEntryForm form = new DataEntryForm())
             {
                 form.Show();
-                LookUpEdit codes = (LookUpEdit)typeof(DataEntryForm).GetField("codeLookUp", Private).GetValue(form);
-                codes.Properties.ValueMember = StringTable.ains(1114749281);
-                codes.Properties.DisplayMember = StringTable.ains(1114646133);
-                codes.Properties.DataSource = list;
-                codes.EditValue = "S-1";
+                ChooseCode((LookUpEdit)typeof(DataEntryForm).GetField("codeLookUp", Private).GetValue(form));
                 DataTable rows = (DataTable)typeof(DataEntryForm).GetField("gridTable", Private).GetValue(form);
                 DataRow row = rows.NewRow();
                 row[StringTable.ains(1114684745)] = "K-01";
@@ -300,14 +282,10 @@ public class GridTests
             using (MonthlyEntryForm form = new MonthlyEntryForm())
             {
                 form.Show();
-                LookUpEdit codes = (LookUpEdit)typeof(MonthlyEntryForm).GetField("codeLookUp", Private).GetValue(form);
-                codes.Properties.ValueMember = StringTable.ains(1114749281);
-                codes.Properties.DisplayMember = StringTable.ains(1114646133);
-                codes.Properties.DataSource = list;
-                codes.EditValue = "S-1";
+                ChooseCode((LookUpEdit)typeof(MonthlyEntryForm).GetField("codeLookUp", Private).GetValue(form));
                 DataTable rows = (DataTable)typeof(MonthlyEntryForm).GetField("entryTable", Private).GetValue(form);
                 rows.Rows.Add(rows.NewRow());
-                Assert.Null(Record.Exception(() => CountPrompts(() => typeof(MonthlyEntryForm).GetMethod("SaveEntries", Private).Invoke(form, null))));
+                Assert.Null(Record.Exception(() => BatchJobTests.ClickAndAnswer(() => typeof(MonthlyEntryForm).GetMethod("SaveEntries", Private).Invoke(form, null))));
             }
         }
         finally
