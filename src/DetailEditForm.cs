@@ -708,7 +708,6 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
     private bool hasCostAccess;
     private string enteredAmountBase;
     private string areaCode;
-    private string customerCode;
     private string groupCode;
     private bool hasChildRows;
     private decimal initialLimit;
