@@ -226,7 +226,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114760759), itemTaxAmount);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114769599), itemType);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114769580), itemGroup);
-                gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115470517), priceType);
+                gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114769789), priceType);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114682231), taxValue);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663320), taxCode);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114676363), taxName);

@@ -329,9 +329,8 @@ public sealed partial class DocumentEditForm : DevExpress.XtraEditors.XtraForm
                 gridView.SetRowCellValue(e.RowHandle, StringTable.Get(1114769599), groupCode);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.Get(1114682231), kind);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.Get(1114833634), 0);
-                // On an existing line the category is written to a different field than on a new
-                // line, and the tax amount is reset to 0 instead of being recomputed.
-                gridView.SetRowCellValue(e.RowHandle, StringTable.Get(1115470517), category);
+                // On an existing line the tax amount is reset to 0 instead of being recomputed.
+                gridView.SetRowCellValue(e.RowHandle, StringTable.Get(1114769789), category);
             }
 
             codeValidator.FillRepositoryByQuery(codeRepository, code);

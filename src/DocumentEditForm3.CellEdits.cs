@@ -224,11 +224,9 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm 
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114760759), taxRate);
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114769599), category);
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114682231), itemKind);
-                // An existing line's tax amount is set from the line amount computed above. This
-                // branch also writes the group code to a different field than
-                // the new-line branch does.
+                // An existing line's tax amount is set from the line amount computed above.
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114833634), taxAmount);
-                this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1115470517), groupCode);
+                this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114769789), groupCode);
             }
             // Refills the combo repository with the choices for this item code.
             this.Calculator.FillRepositoryByQuery(this.comboRepository, itemCode);

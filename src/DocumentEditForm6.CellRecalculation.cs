@@ -52,7 +52,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         string _colItemName = StringTable.GetString(1114769599);
         string _colLocation = StringTable.GetString(1114769580);
         string _colShelf = StringTable.GetString(1114769789);
-        string _colShelfEdit = StringTable.GetString(1115470517);
+        string _colShelfEdit = StringTable.GetString(1114769789);
         string _colNote = StringTable.GetString(1114772287);
         string _colItemType = StringTable.GetString(1114682231);
         string _colGroup = StringTable.GetString(1114676363);
@@ -310,8 +310,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                 gridView.SetRowCellValue(e.RowHandle, _colTaxRate, _taxRate);
                 gridView.SetRowCellValue(e.RowHandle, _colItemName, _itemName);
                 gridView.SetRowCellValue(e.RowHandle, _colLocation, _location);
-                // For an existing row the shelf value goes to a separate edit column, and the tax
-                // amount is set to zero instead of the computed value.
+                // For an existing row the tax amount is set to zero instead of the computed value.
                 gridView.SetRowCellValue(e.RowHandle, _colShelfEdit, _shelf);
                 gridView.SetRowCellValue(e.RowHandle, _colNote, _note);
                 gridView.SetRowCellValue(e.RowHandle, _colItemType, _itemType);

@@ -142,7 +142,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114769599), quantityType);
                 itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114682231), itemType);
                 itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), 0);
-                itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1115470517), trackingMode);
+                itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114769789), trackingMode);
             }
             // The repository for this column is reloaded for the chosen item code on both the
             // new-row and existing-row paths.
