@@ -96,6 +96,7 @@ internal sealed class SequenceNumberGenerator
         }
         catch (Exception)
         {
+            throw;
         }
 
         queryRunner = null;
