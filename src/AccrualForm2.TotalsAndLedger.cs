@@ -121,14 +121,14 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm {
             amount = ValueConverter.ToDecimal(row[StringTable.ains(1115302968)]);
             // Each existing amount is written negated, which offsets it in the report.
             formatter.WriteEntryReport(code, codeText, amount * -1, 0, ref writer);
+            commandText = StringTable.ains(1115474923);
+            writer.Begin(RecordWriter3.BatchAction.Sql, StringTable.ains(1114685032));
+            writer.SetSql(commandText);
+            writer.SetValue(StringTable.ains(1115378521), ((docNoEdit.EditValue).ToString()));
+            writer.SetValue(StringTable.ains(1115326819), code);
+            writer.SetValue(StringTable.ains(1115378519), amount);
+            writer.EndCommand();
         }
-        commandText = StringTable.ains(1115474923);
-        writer.Begin(RecordWriter3.BatchAction.Sql, StringTable.ains(1114685032));
-        writer.SetSql(commandText);
-        writer.SetValue(StringTable.ains(1115378521), ((docNoEdit.EditValue).ToString()));
-        writer.SetValue(StringTable.ains(1115326819), code);
-        writer.SetValue(StringTable.ains(1115378519), amount);
-        writer.EndCommand();
     }
     private void ReverseLedgerEntries(string documentId, ref RecordWriter3 writer) {
         string code = string.Empty;

@@ -250,17 +250,17 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             // agree.
             reportService.WriteStatusReport(accountCode, keyText4, amount * decimal.MinusOne, decimal.Zero, ref writer);
             reportService.WriteBalanceReport(accountCode, keyText4, amount * decimal.MinusOne, decimal.Zero, ref writer);
-        }
 
-        // The command below is sent after the loop, so it receives the account code and amount of
-        // the last row read. When no rows were read, it receives an empty account code and zero.
-        query = StringTable.Get(1115439545);
-        writer.Begin(RecordWriter3.BatchAction.Command, StringTable.Get(1114685032));
-        writer.SetCommandText(query);
-        writer.AddParameter(StringTable.Get(1115378521), codeEdit.EditValue.ToString());
-        writer.AddParameter(StringTable.Get(1115326819), accountCode);
-        writer.AddParameter(StringTable.Get(1115378519), amount);
-        writer.Execute();
+            // The command below is sent for each row read, with that row's account code and
+            // amount. When no rows were read, it is not sent.
+            query = StringTable.Get(1115439545);
+            writer.Begin(RecordWriter3.BatchAction.Command, StringTable.Get(1114685032));
+            writer.SetCommandText(query);
+            writer.AddParameter(StringTable.Get(1115378521), codeEdit.EditValue.ToString());
+            writer.AddParameter(StringTable.Get(1115326819), accountCode);
+            writer.AddParameter(StringTable.Get(1115378519), amount);
+            writer.Execute();
+        }
     }
 
     private void SyncPendingEntries(ref RecordWriter3 writer, string documentNo)

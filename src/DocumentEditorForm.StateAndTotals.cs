@@ -269,16 +269,16 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             amount = ValueConverter.ToDecimal(row[StringTable.Get(1115302968)]);
             // Each row is posted reversed (amount * -1) against accountCode.
             this.balanceUpdater.WriteEntryReport(code, this.accountCode, amount * -1m, 0m, ref writer);
+            clause = StringTable.Get(1115474923);
+            writer.Append(RecordWriter3.BatchAction.Insert, StringTable.Get(1114685032));
+            writer.Append(clause);
+            // Each row read is inserted with its own code and amount. With no rows nothing is
+            // inserted.
+            writer.SetValue(StringTable.Get(1115378521), this.referenceEdit.EditValue.ToString());
+            writer.SetValue(StringTable.Get(1115326819), code);
+            writer.SetValue(StringTable.Get(1115378519), amount);
+            writer.Commit();
         }
-        clause = StringTable.Get(1115474923);
-        writer.Append(RecordWriter3.BatchAction.Insert, StringTable.Get(1114685032));
-        writer.Append(clause);
-        // The inserted record takes code and amount from the last row read. With no rows it uses
-        // an empty code and zero.
-        writer.SetValue(StringTable.Get(1115378521), this.referenceEdit.EditValue.ToString());
-        writer.SetValue(StringTable.Get(1115326819), code);
-        writer.SetValue(StringTable.Get(1115378519), amount);
-        writer.Commit();
     }
     private void BuildVoidReport(string id, ref RecordWriter3 writer)
     {

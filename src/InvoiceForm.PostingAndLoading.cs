@@ -287,19 +287,18 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             this.calculator.WriteStatusReport(lineAccount, currencyCode, amount * -1, decimal.Zero, ref writer);
             this.calculator.WriteBalanceReport(lineAccount, currencyCode, amount * -1, decimal.Zero, ref writer);
 
+
+            // Each row's account and amount are passed to this statement; when the read returns
+            // no rows it is not queued.
+            query = StringTable.ains(1115439545);
+
+            writer.Begin(RecordWriter3.BatchAction.Execute, StringTable.ains(1114685032));
+            writer.SetSql(query);
+            writer.SetValue(StringTable.ains(1115378521), this.searchBox.EditValue.ToString());
+            writer.SetValue(StringTable.ains(1115326819), lineAccount);
+            writer.SetValue(StringTable.ains(1115378519), amount);
+            writer.EndCommand();
         }
-
-
-        // Only the account and amount of the last row read are passed to this statement; when the
-        // read returns no rows they stay as the empty string and zero set above.
-        query = StringTable.ains(1115439545);
-
-        writer.Begin(RecordWriter3.BatchAction.Execute, StringTable.ains(1114685032));
-        writer.SetSql(query);
-        writer.SetValue(StringTable.ains(1115378521), this.searchBox.EditValue.ToString());
-        writer.SetValue(StringTable.ains(1115326819), lineAccount);
-        writer.SetValue(StringTable.ains(1115378519), amount);
-        writer.EndCommand();
     }
 
     private void PostAllocations(ref RecordWriter3 writer, string documentCode)

@@ -167,6 +167,30 @@ public class EditorFormsTests : IDisposable
     }
 
     [Fact]
+    public void ALineWithNoStoredLedgerRowsQueuesNoLedgerRecord()
+    {
+        System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+        // Form, its query runner, its document number box, and the step that reverses a line's ledger rows.
+        foreach (object[] twin in new[]
+        {
+            new object[] { new AccrualForm2("cat"), "queryRunner", "docNoEdit", "PostLedgerEntries" },
+            new object[] { new DocumentEditorForm("cat"), "dataGateway", "referenceEdit", "BuildReceiptReport" },
+            new object[] { new BillingForm("cat"), "queryRunner", "codeEdit", "ReverseEntries" },
+            new object[] { new InvoiceForm("cat"), "dataAccess", "searchBox", "PostDetails" },
+        })
+        {
+            using (Form form = (Form)twin[0])
+            {
+                form.GetType().GetField((string)twin[1], flags).SetValue(form, new QueryRunner(new NoRowsConnection()));
+                ((BaseEdit)form.GetType().GetField((string)twin[2], flags).GetValue(form)).EditValue = "D1";
+                object[] values = { "L1", new RecordWriter3() };
+                form.GetType().GetMethod((string)twin[3], flags).Invoke(form, values);
+                Assert.Empty((System.Collections.IList)typeof(RecordWriter3).GetField("queue", flags).GetValue(values[1]));
+            }
+        }
+    }
+
+    [Fact]
     public void ASavedDocumentOpenedForEditingShowsItsNumberInTheTitle()
     {
         using (DocumentEditorForm form = new DocumentEditorForm("D1", "cat"))
