@@ -705,14 +705,13 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             this.SyncPendingEntries(ref dacs, docCode);
 
             // A payment is posted only when the payment data is flagged as changed and the paid
-            // amount is non-zero. The flag is cleared here, before the commit.
+            // amount is non-zero. The flag is cleared only after a successful commit.
             if (this.isDirty.Equals(true))
             {
                 if (Convert.ToDecimal(this.paidEdit2.EditValue) != 0)
                 {
                     EntryCalculator.PostPayment(docCode, this.setting5, dt, this.entryCode, Convert.ToDecimal(this.paidEdit2.EditValue), this.categoryLookUp.EditValue.ToString(), this.codeEdit2.EditValue.ToString(), StringTable.Get(1115440107), ref dacs);
                 }
-                this.isDirty = false;
             }
 
             string note = this.noteEdit.Text;
@@ -762,6 +761,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
                 // These fields are what the next edit compares against, so they are updated only
                 // after a successful commit.
+                this.isDirty = false;
                 this.documentKey = docCode;
                 this.locationCode = this.kindEdit.Text;
                 this.recordDate = this.dateEdit.DateTime;
@@ -1332,7 +1332,6 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 {
                     EntryCalculator.PostPayment(docCode, this.setting5, dt, this.entryCode, Convert.ToDecimal(this.paidEdit2.EditValue), this.categoryLookUp.EditValue.ToString(), this.codeEdit2.EditValue.ToString(), StringTable.Get(1115440107), ref daud);
                 }
-                this.isDirty = false;
             }
 
             if (!this.isSilent)
@@ -1381,6 +1380,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                     approval.RecordApproval(this.entryCode, this.editMode, docCode, this.documentKey);
                 }
 
+                this.isDirty = false;
                 this.documentKey = docCode;
                 this.locationCode = this.kindEdit.Text;
                 this.recordDate = this.dateEdit.DateTime;

@@ -438,15 +438,14 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 }
 
                 // Payments are queued only when they were changed. A zero transfer amount queues
-                // nothing. The flag is cleared as soon as the payment is queued, before Execute
-                // runs.
+                // nothing. The flag is cleared only once Execute succeeds, so a retry after a
+                // failed save queues the payment again.
                 if (paymentChanged)
                 {
                     if (chargeAmount2 != 0)
                     {
                         priceCalculator.PostPayment(sTodBarcode, headerField4, dtSave, auditModule, chargeAmount2, customerLookup.EditValue.ToString(), codeEdit2.EditValue.ToString(), StringTable.GetText(1115443795), ref dbExecute);
                     }
-                    paymentChanged = false;
                 }
 
                 // For this discount code, the discount is also recorded as a separate payment
@@ -569,6 +568,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 dbExecute = null;
                 if (nResultExecute == 0)
                 {
+                    paymentChanged = false;
                     // These remember what was saved. A later edit compares against them to detect
                     // a renamed number or a changed location.
                     codeValue = sTodBarcode;
@@ -1169,7 +1169,6 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                     {
                         priceCalculator.PostPayment(sTodBarcode, headerField4, dtSave, auditModule, chargeAmount2, customerLookup.EditValue.ToString(), codeEdit2.EditValue.ToString(), StringTable.GetText(1115443795), ref _sqlDb);
                     }
-                    paymentChanged = false;
                 }
 
                 if (linkedAmount > 0 && linkedCode.Equals(StringTable.GetText(1114680445)))
@@ -1276,6 +1275,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 _sqlDb = null;
                 if (nResultQuery == 0)
                 {
+                    paymentChanged = false;
                     codeValue = sTodBarcode;
                     sourceCode = categoryCombo2.Text;
                     savedDate = dateEdit.DateTime;

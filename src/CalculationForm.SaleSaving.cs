@@ -578,7 +578,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             }
 
             // The deposit entry is written only when the deposit was changed on the form. A zero
-            // deposit just clears the pending flag.
+            // deposit writes nothing; the pending flag is cleared only once the commit succeeds.
             if (depositPending.Equals(true))
             {
                 if (chargeAmount2 != decimal.Zero)
@@ -586,7 +586,6 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                     priceCalculator.WriteEntry(vwCode, headerField4, vwDocTime, auditModule, chargeAmount2, customerLookup.EditValue.ToString(),
                         codeEdit2.EditValue.ToString(), StringTable.Get(1115443795), ref vwInsert);
                 }
-                depositPending = false;
             }
 
             // The payment entry is written only for the payment method matched here. The other
@@ -744,6 +743,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                     vwStateHolder.RecordChange(auditModule, dateMode, vwCode, vwCode);
                 }
 
+                depositPending = false;
                 // The saved code, warehouse and date become the baseline that the next Edit save
                 // compares against to detect a rename, a move or a re-date.
                 codeValue = vwCode;
@@ -1408,10 +1408,6 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             {
                 return vwResult;
             }
-            // This is cleared before the commit. If the commit then fails, the unsaved-change flag
-            // is already reset, and the next save of an unchanged row can skip SaveDetailRows.
-            changed = false;
-
             if (depositPending.Equals(true))
             {
                 // A pending deposit change deletes the old deposit entry under codeValue and
@@ -1423,7 +1419,6 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                     priceCalculator.WriteEntry(vwCode, headerField4, vwDocTime, auditModule, chargeAmount2, customerLookup.EditValue.ToString(),
                         codeEdit2.EditValue.ToString(), StringTable.Get(1115443795), ref vwUpdate);
                 }
-                depositPending = false;
             }
 
             // The payment entry key is the record code plus a fixed suffix. The entry under the
@@ -1588,6 +1583,10 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                     vwStateHolder.RecordChange(auditModule, dateMode, vwCode, codeValue);
                 }
 
+                // The change flags are cleared only once the commit succeeds, so a retry after a
+                // failed commit writes the detail rows and the deposit again.
+                changed = false;
+                depositPending = false;
                 codeValue = vwCode;
                 sourceCode = categoryCombo2.Text;
                 savedDate = dateEdit.DateTime;

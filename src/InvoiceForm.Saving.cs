@@ -581,14 +581,14 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             PostPendingChanges(ref writer);
             PostAllocations(ref writer, entryNo);
             // The bank movement is queued only when hasChanges is set and the bank amount is
-            // non-zero. The flag is cleared even if no bank amount was posted.
+            // non-zero. The flag is cleared only after a successful commit, even if no bank amount
+            // was posted.
             if (hasChanges.Equals(true))
             {
                 if (System.Convert.ToDecimal(bankEdit.EditValue) != 0)
                 {
                     balanceCalculator.PostPaymentEntry(entryNo, captionQty, saveTime, branchCode, System.Convert.ToDecimal(bankEdit.EditValue), accountLookup.EditValue.ToString(), currencyBox.EditValue.ToString(), StringTable.ains(1115440107), ref writer);
                 }
-                hasChanges = false;
             }
             // For this mode the freight amount is dropped from the journal. The header has already
             // stored the editor's freight value, so the two can differ.
@@ -647,6 +647,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                     approval.RecordChange(branchCode, editMode, entryNo, entryNo);
                 }
 
+                hasChanges = false;
                 // These fields hold the state of the saved record. A later edit compares the
                 // number, currency and date against them to decide which movements to reverse or
                 // repost, so they must be updated only after a successful commit.
@@ -1180,8 +1181,6 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                 {
                     balanceCalculator.PostPaymentEntry(entryNo, captionQty, saveTime, branchCode, System.Convert.ToDecimal(bankEdit.EditValue), accountLookup.EditValue.ToString(), currencyBox.EditValue.ToString(), StringTable.ains(1115440107), ref writer);
                 }
-
-                hasChanges = false;
             }
             if (!isBrowsing)
             {
@@ -1231,6 +1230,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                     approval.RecordChange(branchCode, editMode, entryNo, defaultUnit);
                 }
 
+                hasChanges = false;
                 defaultUnit = entryNo;
                 lastCode = ((DevExpress.XtraEditors.BaseEdit)currencyCombo).Text;
                 entryDate = documentDate.DateTime;
