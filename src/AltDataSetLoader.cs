@@ -19,7 +19,7 @@ sealed class AltDataSetLoader
     {
         // Relations must be cleared first, since a table still linked by a relation cannot be
         // removed.
-        reportData.Relations.Clear();
+        reportData.Reset();
         reportData.Tables.Clear();
 
         string query = StringTable.ains(1114981024);

@@ -18,7 +18,7 @@ internal sealed class DataSetLoader
     /// </summary>
     public DataSet LoadData()
     {
-        this.reportData.Relations.Clear();
+        this.reportData.Reset();
         this.reportData.Tables.Clear();
         DataTable dataTableResult;
         var strSqlPrimary = StringTable.ains(1115067943);

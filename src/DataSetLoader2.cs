@@ -22,7 +22,7 @@ sealed class DataSetLoader2
     {
         // Relations are cleared before tables because a table that still takes part in a relation
         // cannot be removed, so calling this twice would fail.
-        reportData.Relations.Clear();
+        reportData.Reset();
         reportData.Tables.Clear();
 
         string query = "select * from RptHdr where RptType=@0";

@@ -25,7 +25,7 @@ internal sealed class ReportDataBuilder4
     {
         // Relations are cleared before tables because a table still used by a relation cannot be
         // removed.
-        dsBaoCao.Relations.Clear();
+        dsBaoCao.Reset();
         dsBaoCao.Tables.Clear();
 
         string query = "";

@@ -20,7 +20,7 @@ internal sealed class ReportDataLoader
     {
         // The same DataSet is reused on every call, so relations are cleared before tables; a
         // table that still has a relation cannot be removed.
-        mDS.Relations.Clear();
+        mDS.Reset();
         mDS.Tables.Clear();
 
         // Master rows

@@ -20,7 +20,7 @@ internal sealed class ReportDataLoader2
     {
         // Relations are cleared before tables because a table still referenced by a relation
         // cannot be removed; this lets the same instance be reloaded.
-        dataSet.Relations.Clear();
+        dataSet.Reset();
         dataSet.Tables.Clear();
         EntryTable entryTable;
         DataTable table;

@@ -24,7 +24,7 @@ internal sealed class ReportDataLoader3
     {
         // Relations must be cleared before tables, since a table that takes part in a relation
         // cannot be removed from the set.
-        dataSet.Relations.Clear();
+        dataSet.Reset();
         dataSet.Tables.Clear();
         EntryTable entries;
         System.Data.DataTable table;

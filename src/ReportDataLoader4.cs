@@ -27,7 +27,7 @@ internal sealed class ReportDataLoader4
 
     public DataSet LoadDataSet()
     {
-        dIniData.Relations.Clear();
+        dIniData.Reset();
         dIniData.Tables.Clear();
         EntryTable objStrErr;
         DataTable dTmp;
@@ -191,6 +191,7 @@ internal sealed class ExtendedReportDataLoader
 
     public DataSet LoadExtendedDataSet()
     {
+        dIniData.Reset();
         dIniData.Tables.Clear();
         EntryTable objStrErr;
         DataTable dTmp;

@@ -28,7 +28,7 @@ internal sealed class ReportDataLoader6
     {
         // Relations are cleared before tables because a table still referenced by a relation
         // cannot be removed, so each call rebuilds the dataset from empty.
-        reportData.Relations.Clear();
+        reportData.Reset();
         reportData.Tables.Clear();
 
         DataTable table;

@@ -23,7 +23,7 @@ internal sealed class ReportDataSetBuilder
     /// </summary>
     public DataSet BuildDataSet()
     {
-        dataSet.Relations.Clear();
+        dataSet.Reset();
         dataSet.Tables.Clear();
 
         string strSql = StringTable.Get(1115071947);

@@ -20,7 +20,7 @@ internal sealed class SecondaryDataLoader
     {
         // The shared DataSet is reused, so relations are cleared before tables, because tables
         // that are still related cannot be removed.
-        mDS.Relations.Clear();
+        mDS.Reset();
         mDS.Tables.Clear();
 
         // Master rows

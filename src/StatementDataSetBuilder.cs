@@ -23,7 +23,7 @@ internal sealed class StatementDataSetBuilder
     /// </summary>
     public DataSet BuildStatementDataSet(string type)
     {
-        dataSet.Relations.Clear();
+        dataSet.Reset();
         dataSet.Tables.Clear();
 
         DataTable dt;

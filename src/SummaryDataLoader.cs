@@ -18,7 +18,7 @@ internal sealed class SummaryDataLoader
 
     public DataSet LoadDataSet()
     {
-        dataSet.Relations.Clear();
+        dataSet.Reset();
         dataSet.Tables.Clear();
         DataTable table;
         string sql = StringTable.GetString(1114994733);

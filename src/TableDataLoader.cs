@@ -25,7 +25,7 @@ internal sealed class TableDataLoader
     {
         // Relations are cleared before tables because a table cannot be removed while a relation
         // still refers to it.
-        this.dataSet.Relations.Clear();
+        this.dataSet.Reset();
         this.dataSet.Tables.Clear();
         DataTable dt = null;
         string sqlCommand = StringTable.ains(1114988103);

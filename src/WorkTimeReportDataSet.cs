@@ -21,7 +21,7 @@ internal sealed class WorkTimeReportDataSet
 	{
 		// Clearing relations before tables matters: a DataTable still referenced by a relation
 		// cannot be removed, so reversing these two calls would throw on a repeated build.
-		this.dataSet.Relations.Clear();
+		this.dataSet.Reset();
 		this.dataSet.Tables.Clear();
 		EntryTable entries;
 		DataTable table;

@@ -99,4 +99,38 @@ public class SharedHelperRulesTests
         Assert.Empty(set.Relations);
         Assert.Empty(set.Tables);
     }
+
+    [Theory]
+    [InlineData(typeof(ExtendedReportDataLoader), "LoadExtendedDataSet", null)]
+    [InlineData(typeof(ReportDataLoader4), "LoadDataSet", null)]
+    [InlineData(typeof(ReportDataLoader), "BuildDataSet", null)]
+    [InlineData(typeof(ReportDataLoader2), "LoadDataSet", null)]
+    [InlineData(typeof(ReportDataLoader3), "LoadDataSet", "1")]
+    [InlineData(typeof(ReportDataLoader6), "BuildReport", null)]
+    [InlineData(typeof(SummaryDataLoader), "LoadDataSet", null)]
+    [InlineData(typeof(SecondaryDataLoader), "BuildSecondaryDataSet", null)]
+    [InlineData(typeof(WorkTimeReportDataSet), "BuildDataSet", null)]
+    [InlineData(typeof(ReportDataSetBuilder), "BuildDataSet", null)]
+    [InlineData(typeof(StatementDataSetBuilder), "BuildStatementDataSet", "1")]
+    [InlineData(typeof(DataSetLoader), "LoadData", null)]
+    [InlineData(typeof(DataSetLoader2), "LoadDataSet", null)]
+    [InlineData(typeof(AltDataSetLoader), "LoadDataSet", null)]
+    [InlineData(typeof(TableDataLoader), "LoadDataSet", null)]
+    [InlineData(typeof(ReportDataBuilder4), "BuildDataSet", true)]
+    public void ASecondLoadDropsTheTablesAndRelationsOfTheFirst(Type loaderType, string load, object argument)
+    {
+        // Each loader keeps its DataSet in a field; a first load leaves tables joined by a relation,
+        // whose constraint stays on the child table until the set is reset.
+        object loader = Activator.CreateInstance(loaderType, "1");
+        DataSet set = (DataSet)Array.Find(loaderType.GetFields(BindingFlags.NonPublic | BindingFlags.Instance), f => f.FieldType == typeof(DataSet)).GetValue(loader);
+        DataTable master = set.Tables.Add("earlierMaster");
+        master.Columns.Add("key");
+        DataTable detail = set.Tables.Add("earlierDetail");
+        detail.Columns.Add("key");
+        set.Relations.Add("earlierRelation", master.Columns[0], detail.Columns[0]);
+        // With no session the queries fail, so only the clearing is left to see.
+        loaderType.GetMethod(load).Invoke(loader, argument == null ? new object[0] : new[] { argument });
+        Assert.False(set.Relations.Contains("earlierRelation"));
+        Assert.False(set.Tables.Contains("earlierMaster"));
+    }
 }
