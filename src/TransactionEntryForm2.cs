@@ -839,8 +839,8 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
                 this.objNumerador.BuildUpdateCommand(this.strNdocnumero, strNdocnumero, ref ojd);
             }
 
-            // condpago is cleared once its records are queued, so a second save without further
-            // edits does not add them again.
+            // condpago is cleared only once the batch commits, so a retry after a failed save
+            // queues its records again.
             if (this.condpago.Equals(true))
             {
                 if (this.cmbCondPago.Text.Equals(StringTable.ains(1115077510)) && Convert.ToDecimal(this.txtMontoTotal.EditValue) != 0)
@@ -856,7 +856,6 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
                         StringTable.ains(1115478975),
                         ref ojd);
                 }
-                this.condpago = false;
             }
             // The batch runs here. 0 means everything was written. strError carries the text for
             // any other result.
@@ -865,6 +864,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
 
             if (intIdentity == 0)
             {
+                this.condpago = false;
                 // The audit record is written only after a successful commit, and only the last
                 // line's store value is passed.
                 NoOpHelper.WriteAudit(NoOpHelper.AuditAction.CustomerCollection, strAlmacen, StringTable.ains(1115478954), String.Empty, strNdocnumero, NoOpHelper.AuditSource.Insert, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, System.Windows.Forms.Application.ProductVersion, AuthorizationReason);
@@ -1267,7 +1267,6 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
                         StringTable.ains(1115478975),
                         ref ojc);
                 }
-                this.condpago = false;
             }
             intIdentity = ojc.Execute(out strError);
             ojc = null;
@@ -1276,6 +1275,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
             // audit, reload, message, view mode, refresh of open listings.
             if (intIdentity == 0)
             {
+                this.condpago = false;
                 NoOpHelper.WriteAudit(NoOpHelper.AuditAction.CustomerCollection, strAlmacen, StringTable.ains(1115478089), String.Empty, strNdocnumero, NoOpHelper.AuditSource.Update, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, System.DateTime.Now, AppInfo.Title, System.Windows.Forms.Application.ProductVersion, AuthorizationReason);
                 this.strNdocnumero = strNdocnumero;
                 CargarCobranza(strNdocnumero);
