@@ -866,20 +866,20 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
             return;
         }
 
-        // Group C switches to the alternate type and a new lock store. This happens before the
-        // open-edit check, so the switch stays in place even when the method returns there.
-        if (documentType.Equals(DocumentTypes.KeyGroupC))
-        {
-            documentType = ActionKeys.AlternateType;
-            documentLock = new CacheEntryStore(documentType);
-        }
-
         // A new document cannot be started while another is being edited or created. The user is
         // told, and nothing else changes.
         if (this.closeMode == ValueConverter.EditMode.Update || this.closeMode == ValueConverter.EditMode.Insert)
         {
             MessageBox.Show(string.Format(StringTable.Get(1114701672), this.documentNumber.EditValue), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Question);
             return;
+        }
+
+        // Group C switches to the alternate type and a new lock store, only once the new
+        // document starts.
+        if (documentType.Equals(DocumentTypes.KeyGroupC))
+        {
+            documentType = ActionKeys.AlternateType;
+            documentLock = new CacheEntryStore(documentType);
         }
 
         // The mode is set before ResetForm and ApplyModeButtons so both see Insert.

@@ -236,6 +236,26 @@ public class EditorFormsTests : IDisposable
         }
     }
 
+    [Fact]
+    public void NewIsRefusedWhileAGroupCDocumentIsEditedAndTheDocumentKeepsItsType()
+    {
+        PermissionChecker.Grant(StringTable.Get(1115527603), PermissionChecker.AccessLevel.Create);
+        try
+        {
+            using (EntryEditorForm2 form = new EntryEditorForm2("D1", DocumentTypes.KeyGroupC))
+            {
+                form.Show();
+                SimpleButton newButton = (SimpleButton)typeof(EntryEditorForm2).GetField("editButton", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+                Assert.Single(BatchJobTests.ClickAndAnswer(newButton.PerformClick));
+                Assert.Equal(DocumentTypes.KeyGroupC, typeof(EntryEditorForm2).GetField("documentType", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form));
+            }
+        }
+        finally
+        {
+            PermissionChecker.RevokeAll();
+        }
+    }
+
     private sealed class NoRowsConnection : System.Data.Common.DbConnection
     {
         public override string ConnectionString { get; set; }
