@@ -31,7 +31,7 @@ public sealed class LookupForm : XtraForm
         this.InitializeComponent();
         this._Result = 0;
         this._Message = message;
-        this._Value = value;
+        this._Value = value ?? string.Empty;
         this._Journal = new JournalWriter3();
     }
 
@@ -53,7 +53,7 @@ public sealed class LookupForm : XtraForm
 
     public string GetSelectedValue()
     {
-        this._Value = this.lkpValue.EditValue.ToString();
+        this._Value = Convert.ToString(this.lkpValue.EditValue);
         return this._Value;
     }
 
@@ -87,7 +87,7 @@ public sealed class LookupForm : XtraForm
 
     private void lkpValue_EditValueChanged(object sender, EventArgs e)
     {
-        this.txtDescription.EditValue = this._Journal.FindIitValue(this.lkpValue.EditValue.ToString());
+        this.txtDescription.EditValue = this._Journal.FindIitValue(Convert.ToString(this.lkpValue.EditValue));
     }
 
     protected override void Dispose(bool disposing)

@@ -81,6 +81,26 @@ public class EditorFormsTests : IDisposable
         }
     }
 
+    [Theory]
+    [InlineData(null)]
+    [InlineData("100")]
+    public void LookupDialogOpensWithoutACodeAndAClearedChoiceHandsBackTheEmptyCode(string code)
+    {
+        string description = null;
+        using (LookupForm dialog = new LookupForm("Pick an account", code))
+        {
+            dialog.Shown += (sender, e) =>
+            {
+                All(dialog).OfType<LookUpEdit>().Single().EditValue = null;
+                description = All(dialog).OfType<TextEdit>().Single(t => !(t is LookUpEdit)).Text;
+                Click(dialog, 1114636595);
+            };
+            Assert.Equal(1, dialog.ShowAndGetResult());
+            Assert.Equal(string.Empty, description);
+            Assert.Equal(string.Empty, dialog.GetSelectedValue());
+        }
+    }
+
     [Fact]
     public void AccountSearchFilteredByTheCashKeyOffersOnlyTheCashAccounts()
     {
