@@ -1231,10 +1231,11 @@ public sealed class DocumentEntryForm : XtraForm
             // whether the source was changed.
             this.originalSource = ValueConverter.ToText(dt.Rows[0][StringTable.ains(1114698741)]);
             this.lkpSource.EditValue = ValueConverter.ToText(dt.Rows[0][StringTable.ains(1114698741)]);
-            this.txtCurrency.EditValue = ValueConverter.ToText(dt.Rows[0][StringTable.ains(1114681173)]);
-            this.txtRate.EditValue = ValueConverter.ToDecimal(dt.Rows[0][StringTable.ains(1114698528)]);
             this.txtTotalAmount.EditValue = ValueConverter.ToDecimal(dt.Rows[0][StringTable.ains(1115366776)]);
             this.lkpAccount.EditValue = ValueConverter.ToText(dt.Rows[0][StringTable.ains(1115366761)]);
+            // The saved currency and rate follow the account, whose change event sets the current ones.
+            this.txtCurrency.EditValue = ValueConverter.ToText(dt.Rows[0][StringTable.ains(1114681173)]);
+            this.txtRate.EditValue = ValueConverter.ToDecimal(dt.Rows[0][StringTable.ains(1114698528)]);
             this.cboPaymentMode.EditValue = UiHelper.MapOptionLabel(ValueConverter.ToText(dt.Rows[0][StringTable.ains(1115366681)]));
             this.txtPaymentRef.EditValue = ValueConverter.ToText(dt.Rows[0][StringTable.ains(1114752562)]);
             this.memRemark.EditValue = ValueConverter.ToText(dt.Rows[0][StringTable.ains(1114686122)]);

@@ -902,13 +902,15 @@ public sealed class EntryEditForm3 : XtraForm {
             txtUser.EditValue = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114698511)]);
             dateEntry.EditValue = ValueConverter.FromDbNull(header.Rows[0][StringTable.ains(1114686090)]);
             lookupParty.EditValue = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114698741)]);
-            txtCurrency.EditValue = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114681173)]);
-            txtRate.EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.ains(1114698528)]);
             txtTotal.EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.ains(1115366776)]);
             // The loaded total is kept as the baseline for the total checks on save.
             _originalTotal = ValueConverter.ToDecimal(header.Rows[0][StringTable.ains(1115366776)]);
-            lookupAccount.EditValue = ValueConverter.ToText(header.Rows[0][StringTable.ains(1115366761)]);
             cboPaymentType.EditValue = UiHelper.MapOptionLabel(ValueConverter.ToText(header.Rows[0][StringTable.ains(1115366681)]));
+            lookupAccount.EditValue = ValueConverter.ToText(header.Rows[0][StringTable.ains(1115366761)]);
+            // The saved account follows the payment type, and the saved currency and rate follow the
+            // account, as each change event sets the one after it.
+            txtCurrency.EditValue = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114681173)]);
+            txtRate.EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.ains(1114698528)]);
             txtReference.EditValue = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114752562)]);
             memoNotes.EditValue = ValueConverter.ToText(header.Rows[0][StringTable.ains(1114686122)]);
             chkPosted.Checked = ValueConverter.ToBool(header.Rows[0][StringTable.ains(1114916057)]);

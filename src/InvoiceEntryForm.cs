@@ -1290,8 +1290,6 @@ public sealed class InvoiceEntryForm : XtraForm
 			txtEmpNo.EditValue = ValueConverter.ToText(dataTable.Rows[0][StringTable.Get(1114698511)]);
 			deOpDate.EditValue = ValueConverter.ToDateValue(dataTable.Rows[0][StringTable.Get(1114686090)]);
 			lueTarget.EditValue = ValueConverter.ToText(dataTable.Rows[0][StringTable.Get(1114698741)]);
-			txtCurrency.EditValue = ValueConverter.ToText(dataTable.Rows[0][StringTable.Get(1114681173)]);
-			txtRate.EditValue = ValueConverter.ToDecimal(dataTable.Rows[0][StringTable.Get(1114698528)]);
 			txtTotal.EditValue = ValueConverter.ToDecimal(dataTable.Rows[0][StringTable.Get(1115366776)]);
 			// The loaded total is kept separately. Save compares against it for the credit check
 			// and for the split-mode edit restriction.
@@ -1301,6 +1299,9 @@ public sealed class InvoiceEntryForm : XtraForm
 			txtRemark.EditValue = ValueConverter.ToText(dataTable.Rows[0][StringTable.Get(1114686122)]);
 			chkStorno.Checked = ValueConverter.ToBool(dataTable.Rows[0][StringTable.Get(1114916057)]);
 			lueHandler.EditValue = ValueConverter.ToText(dataTable.Rows[0][StringTable.Get(1115366761)]);
+			// The saved currency and rate follow the handler, whose change event sets the current ones.
+			txtCurrency.EditValue = ValueConverter.ToText(dataTable.Rows[0][StringTable.Get(1114681173)]);
+			txtRate.EditValue = ValueConverter.ToDecimal(dataTable.Rows[0][StringTable.Get(1114698528)]);
 			handlerCode = ValueConverter.ToText(dataTable.Rows[0][StringTable.Get(1114915862)]);
 			currentCode = RuCode;
 			LoadDetails(RuCode, false);

@@ -1185,14 +1185,15 @@ public sealed class LedgerEntryForm2 : XtraForm
 				branchEdit.EditValue = ValueConverter.ToText(val.Rows[0][StringTable.ains(1114698511)]);
 				entryDateEdit.EditValue = ValueConverter.FromDbNull(val.Rows[0][StringTable.ains(1114686090)]);
 				customerLookUp.EditValue = ValueConverter.ToText(val.Rows[0][StringTable.ains(1114698741)]);
-				currencyEdit.EditValue = ValueConverter.ToText(val.Rows[0][StringTable.ains(1114681173)]);
-				rateEdit.EditValue = ValueConverter.ToDecimal(val.Rows[0][StringTable.ains(1114698528)]);
 				totalPaidEdit.EditValue = ValueConverter.ToDecimal(val.Rows[0][StringTable.ains(1115366776)]);
 				// originalTotal keeps the stored total, so later saves can compare against it or
 				// pass only the difference.
 				originalTotal = ValueConverter.ToDecimal(val.Rows[0][StringTable.ains(1115366776)]);
 				paymentTypeCombo.EditValue = UiHelper.MapOptionLabel(ValueConverter.ToText(val.Rows[0][StringTable.ains(1115366681)]));
 				accountLookUp.EditValue = ValueConverter.ToText(val.Rows[0][StringTable.ains(1115366761)]);
+				// The saved currency and rate follow the account, whose change event sets the current ones.
+				currencyEdit.EditValue = ValueConverter.ToText(val.Rows[0][StringTable.ains(1114681173)]);
+				rateEdit.EditValue = ValueConverter.ToDecimal(val.Rows[0][StringTable.ains(1114698528)]);
 				referenceEdit.EditValue = ValueConverter.ToText(val.Rows[0][StringTable.ains(1114752562)]);
 				notesEdit.EditValue = ValueConverter.ToText(val.Rows[0][StringTable.ains(1114686122)]);
 				confirmedCheck.Checked = ValueConverter.ToBool(val.Rows[0][StringTable.ains(1114916057)]);
