@@ -1375,8 +1375,6 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
             this.txtDocC.EditValue = ValueConverter.ToText(dtpCompra.Rows[0][StringTable.ains(1114698511)]);
             this.dtpClave.EditValue = ValueConverter.FromDbNull(dtpCompra.Rows[0][StringTable.ains(1114686090)]);
             this.lueCliente.EditValue = ValueConverter.ToText(dtpCompra.Rows[0][StringTable.ains(1114698741)]);
-            this.txtMoneda.EditValue = ValueConverter.ToText(dtpCompra.Rows[0][StringTable.ains(1114681173)]);
-            this.txtCambio.EditValue = ValueConverter.ToDecimal(dtpCompra.Rows[0][StringTable.ains(1114698528)]);
             this.txtMontoTotal.EditValue = ValueConverter.ToDecimal(dtpCompra.Rows[0][StringTable.ains(1115366776)]);
             // decMontoAnterior keeps the stored total. Save uses it to check only the change in
             // credit and to block total changes under one condition.
@@ -1387,6 +1385,9 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
             this.txtNotas.EditValue = ValueConverter.ToText(dtpCompra.Rows[0][StringTable.ains(1114686122)]);
             this.chkImpreso.Checked = ValueConverter.ToBool(dtpCompra.Rows[0][StringTable.ains(1114916057)]);
             this.lueEntidad.EditValue = ValueConverter.ToText(dtpCompra.Rows[0][StringTable.ains(1114915942)]);
+            // The saved currency and rate follow the entity, whose change event sets the current ones.
+            this.txtMoneda.EditValue = ValueConverter.ToText(dtpCompra.Rows[0][StringTable.ains(1114681173)]);
+            this.txtCambio.EditValue = ValueConverter.ToDecimal(dtpCompra.Rows[0][StringTable.ains(1114698528)]);
             this.strCotizacion = ValueConverter.ToText(dtpCompra.Rows[0][StringTable.ains(1114915862)]);
 
             this.strNdocnumero = strNdocnumero;
