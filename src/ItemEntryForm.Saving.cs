@@ -597,14 +597,14 @@ using DevExpress.XtraEditors;
                     {
                         ValueConverter.SetProgress(20);
                     }                    
-                    // The saved lines are read back through the writer, keyed on the new code, to
+                    // The saved lines are read back through the writer, keyed on the stored number, to
                     // compare them with the grid. Any read error aborts the save with -1, and the
                     // queued statements are never committed.
                     string selectSql=StringTable.ains(1115378971);
                     System.Data.DataTable oldTable=null;
                     writer.Begin(RecordWriter3.BatchAction.ops);
                     writer.SetSql(selectSql);
-                    writer.SetValue(StringTable.ains(1114679816),code);
+                    writer.SetValue(StringTable.ains(1114679816),documentNo);
                     if(writer.Run(ref oldTable)>0)
                     {
                         return -1;
