@@ -31,13 +31,13 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 		decimal _rate = 0;
 
 		// All cells are read in one try block, so if one read throws, every value after it keeps
-		// its default above. Because of that, keep the product code read ahead of any read that
-		// can fail.
+		// its default above. The numeric cells read an empty value as 0, so they do not stop the
+		// product code read.
 		try
 		{
-			_qty = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
-			_prc = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786)));
-			_dsc = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760780)));
+			_qty = ValueConverter.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
+			_prc = ValueConverter.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786)));
+			_dsc = ValueConverter.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760780)));
 			_saleMode = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114769599)));
 			_proCode = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663675)));
 			_dsn1 = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663655)));

@@ -125,6 +125,27 @@ public class GridTests
         }
     }
 
+    [Fact]
+    public void AnEmptyQuantityCellDoesNotRejectARowThatHasItsProductCode()
+    {
+        const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
+        using (EntryEditForm form = new EntryEditForm("k"))
+        {
+            typeof(EntryEditForm).GetMethod("CreateLineTable", Private).Invoke(form, null);
+            DataTable lines = (DataTable)typeof(EntryEditForm).GetField("lineTable", Private).GetValue(form);
+            DataRow row = lines.NewRow();
+            row[StringTable.Get(1114663675)] = "A1";          // product code; quantity (1114698715) left empty
+            lines.Rows.Add(row);
+            ((GridControl)typeof(EntryEditForm).GetField("grid", Private).GetValue(form)).DataSource = lines;
+            GridView view = (GridView)typeof(EntryEditForm).GetField("gridView", Private).GetValue(form);
+
+            DevExpress.XtraGrid.Views.Base.ValidateRowEventArgs e = new DevExpress.XtraGrid.Views.Base.ValidateRowEventArgs(0, view.GetRow(0));
+            typeof(EntryEditForm).GetMethod("ValidateGridRow", Private).Invoke(form, new object[] { view, e });
+
+            Assert.True(e.Valid);
+        }
+    }
+
     /// <summary>
     /// Two entries picked for an item whose available rows came from storage (AcceptChanges): OK
     /// writes both to the selected table and takes both out of the available table, instead of
