@@ -517,9 +517,9 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         string batchKey = string.Empty;
         try
         {
-            quantity = System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
-            price = System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786)));
-            discountPercent = System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760780)));
+            quantity = ValueConverter.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
+            price = ValueConverter.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786)));
+            discountPercent = ValueConverter.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760780)));
             itemType = System.Convert.ToString(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114769599)));
             code = System.Convert.ToString(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663675)));
             unit = System.Convert.ToString(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663655)));

@@ -30,9 +30,9 @@ public sealed partial class CommissionForm : XtraForm
         // or zero starting values and the checks below still run.
         try
         {
-            quantity = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
-            price = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786)));
-            rate = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760780)));
+            quantity = ValueConverter.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
+            price = ValueConverter.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786)));
+            rate = ValueConverter.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760780)));
 
             itemType = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114769599)));
 

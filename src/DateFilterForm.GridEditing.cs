@@ -531,9 +531,9 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
         try
         {
-            itemQty = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
-            itemPrice = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786)));
-            itemDiscount = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760780)));
+            itemQty = ValueConverter.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
+            itemPrice = ValueConverter.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786)));
+            itemDiscount = ValueConverter.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760780)));
             itemType = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114769599)));
             itemCode = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663675)));
             cashCode = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663655)));

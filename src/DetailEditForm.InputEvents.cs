@@ -123,9 +123,9 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         // rest stay at zero or empty, so an unreadable code also leads to rejection below.
         try
         {
-            quantity = Convert.ToDecimal(detailGridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114698715)));
-            price = Convert.ToDecimal(detailGridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114663786)));
-            discount = Convert.ToDecimal(detailGridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114760780)));
+            quantity = ValueConverter.ToDecimal(detailGridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114698715)));
+            price = ValueConverter.ToDecimal(detailGridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114663786)));
+            discount = ValueConverter.ToDecimal(detailGridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114760780)));
             lineKind = Convert.ToString(detailGridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114769599)));
             code = Convert.ToString(detailGridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114663675)));
             // The value read here is discarded.

@@ -339,9 +339,9 @@ public sealed partial class DocumentEditForm : XtraForm
         // don't use GetFocusedRowCellValue()
         try
         {
-            quantity = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
-            price = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786)));
-            secondAmount = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760780)));
+            quantity = ValueConverter.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
+            price = ValueConverter.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786)));
+            secondAmount = ValueConverter.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760780)));
             unitType = gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114769599)).ToString();
             itemCode = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663675)));
             unitName = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663655)));

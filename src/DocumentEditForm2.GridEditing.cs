@@ -572,9 +572,9 @@ public sealed partial class DocumentEditForm2 : XtraForm
 
         try
         {
-            quantity = Convert.ToDecimal(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114698715)));
-            price = Convert.ToDecimal(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114663786)));
-            discount = Convert.ToDecimal(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114760780)));
+            quantity = ValueConverter.ToDecimal(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114698715)));
+            price = ValueConverter.ToDecimal(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114663786)));
+            discount = ValueConverter.ToDecimal(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114760780)));
             flag = Convert.ToString(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114769599)));
             itemCode = Convert.ToString(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114663675)));
             lineId = Convert.ToString(itemsGridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114679833)));

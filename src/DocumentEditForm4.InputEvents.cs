@@ -224,9 +224,9 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
 
             try
             {
-                vdQty = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114698715)));
-                vdUnitPrice = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114663786)));
-                vdDiscAmt = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114760780)));
+                vdQty = ValueConverter.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114698715)));
+                vdUnitPrice = ValueConverter.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114663786)));
+                vdDiscAmt = ValueConverter.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114760780)));
                 vsUOM = gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114769599)).ToString();
                 vsItemCode = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114663675)));
             }

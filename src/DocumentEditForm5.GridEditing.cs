@@ -578,9 +578,9 @@ public sealed partial class DocumentEditForm5 : XtraForm
         // item code then fails the row below.
         try
         {
-            num = Convert.ToDecimal(this.itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
-            num2 = Convert.ToDecimal(this.itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786)));
-            num3 = Convert.ToDecimal(this.itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760780)));
+            num = ValueConverter.ToDecimal(this.itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
+            num2 = ValueConverter.ToDecimal(this.itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786)));
+            num3 = ValueConverter.ToDecimal(this.itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760780)));
             text = Convert.ToString(this.itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114769599)));
             text2 = Convert.ToString(this.itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663675)));
             text5 = Convert.ToString(this.itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663655)));

@@ -38,9 +38,9 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         itemName = string.Empty;
         try
         {
-            quantity = System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114698715)));
-            price = System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114663786)));
-            amount1 = System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114760780)));
+            quantity = ValueConverter.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114698715)));
+            price = ValueConverter.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114663786)));
+            amount1 = ValueConverter.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114760780)));
             itemType = System.Convert.ToString(this.gridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114769599)));
             itemCode = System.Convert.ToString(this.gridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114663675)));
             unit = System.Convert.ToString(this.gridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114663655)));

@@ -2188,7 +2188,7 @@ public sealed class DocumentEntryForm2 : XtraForm {
         sitemcode = string.Empty;
         sautonum = string.Empty;
         try {
-            itemqty = Convert.ToDecimal(itemView.GetRowCellValue(e.RowHandle, StringTable.Get(1114698715)));
+            itemqty = ValueConverter.ToDecimal(itemView.GetRowCellValue(e.RowHandle, StringTable.Get(1114698715)));
             scategory = Convert.ToString(itemView.GetRowCellValue(e.RowHandle, StringTable.Get(1114769599)));
             sitemcode = Convert.ToString(itemView.GetRowCellValue(e.RowHandle, StringTable.Get(1114663675)));
             sautonum = Convert.ToString(itemView.GetRowCellValue(e.RowHandle, StringTable.Get(1114679833)));

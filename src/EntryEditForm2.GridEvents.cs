@@ -474,9 +474,9 @@ public sealed partial class EntryEditForm2 : XtraForm
         string itemCode = string.Empty;
         try
         {
-            qty = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114698715)));
-            price = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114663786)));
-            discount = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114760780)));
+            qty = ValueConverter.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114698715)));
+            price = ValueConverter.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114663786)));
+            discount = ValueConverter.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114760780)));
             unitType = gridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114769599)).ToString();
             itemCode = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114663675)));
         }

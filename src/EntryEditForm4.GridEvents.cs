@@ -340,9 +340,9 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         string str = string.Empty;
         try
         {
-            num = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1115381227)));
-            num2 = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114663786)));
-            num3 = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114760780)));
+            num = ValueConverter.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1115381227)));
+            num2 = ValueConverter.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114663786)));
+            num3 = ValueConverter.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114760780)));
             Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114769599)));
             str = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114663675)));
             Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114663655)));

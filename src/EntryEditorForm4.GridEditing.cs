@@ -497,9 +497,9 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
         lineKey = string.Empty;
         try
         {
-            quantity = Convert.ToDecimal(this.detailGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
-            price = Convert.ToDecimal(this.detailGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786)));
-            discount = Convert.ToDecimal(this.detailGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760780)));
+            quantity = ValueConverter.ToDecimal(this.detailGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
+            price = ValueConverter.ToDecimal(this.detailGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786)));
+            discount = ValueConverter.ToDecimal(this.detailGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760780)));
             lineType = Convert.ToString(this.detailGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114769599)));
             itemCode = Convert.ToString(this.detailGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663675)));
             lineKey = Convert.ToString(this.detailGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114679833)));

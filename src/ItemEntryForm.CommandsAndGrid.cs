@@ -641,9 +641,9 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
         
         try
         {
-            unitPrice = System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
-            discountPercent = System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786)));
-            discountPrice = System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760780)));
+            unitPrice = ValueConverter.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
+            discountPercent = ValueConverter.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786)));
+            discountPrice = ValueConverter.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760780)));
             unitId = System.Convert.ToString(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114769599)));
             skuId = System.Convert.ToString(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663675)));
 

@@ -1419,8 +1419,8 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
         string key = string.Empty;
         try
         {
-            quantity = System.Convert.ToDecimal(gridViewDetail.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
-            price = System.Convert.ToDecimal(gridViewDetail.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786)));
+            quantity = ValueConverter.ToDecimal(gridViewDetail.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
+            price = ValueConverter.ToDecimal(gridViewDetail.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786)));
             itemType = System.Convert.ToString(gridViewDetail.GetRowCellValue(e.RowHandle, StringTable.ains(1114769599)));
             itemCode = System.Convert.ToString(gridViewDetail.GetRowCellValue(e.RowHandle, StringTable.ains(1114663675)));
             key = System.Convert.ToString(gridViewDetail.GetRowCellValue(e.RowHandle, StringTable.ains(1114679833)));

@@ -2122,7 +2122,7 @@ public sealed class TransactionEntryForm : XtraForm {
 		key = string.Empty;
 
 		try {
-			quantity = Convert.ToDecimal(detailView.GetRowCellValue(e.RowHandle, StringTable.Get(1114698715)));
+			quantity = ValueConverter.ToDecimal(detailView.GetRowCellValue(e.RowHandle, StringTable.Get(1114698715)));
 			kind = Convert.ToString(detailView.GetRowCellValue(e.RowHandle, StringTable.Get(1114769599)));
 			code = Convert.ToString(detailView.GetRowCellValue(e.RowHandle, StringTable.Get(1114663675)));
 			key = Convert.ToString(detailView.GetRowCellValue(e.RowHandle, StringTable.Get(1114679833)));
