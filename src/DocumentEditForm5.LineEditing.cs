@@ -39,17 +39,17 @@ public sealed partial class DocumentEditForm5 : XtraForm
             item = itemGridView.GetRowCellValue(rowIndex, StringTable.Get(1114682231)).ToString();
             code = itemGridView.GetRowCellValue(rowIndex, StringTable.Get(1114645252)).ToString();
             name = itemGridView.GetRowCellValue(rowIndex, StringTable.Get(1114663655)).ToString();
-            quantity = Convert.ToDecimal(itemGridView.GetRowCellValue(rowIndex, StringTable.Get(1114698715)));
-            p1 = Convert.ToDecimal(itemGridView.GetRowCellValue(rowIndex, StringTable.Get(1114760780)));
-            p2 = Convert.ToDecimal(itemGridView.GetRowCellValue(rowIndex, StringTable.Get(1114760946)));
-            p3 = Convert.ToDecimal(itemGridView.GetRowCellValue(rowIndex, StringTable.Get(1114760883)));
-            p4 = Convert.ToDecimal(itemGridView.GetRowCellValue(rowIndex, StringTable.Get(1114761076)));
-            p5 = Convert.ToDecimal(itemGridView.GetRowCellValue(rowIndex, StringTable.Get(1114663786)));
-            p6 = Convert.ToDecimal(itemGridView.GetRowCellValue(rowIndex, StringTable.Get(1114637804)));
-            p8 = Convert.ToDecimal(itemGridView.GetRowCellValue(rowIndex, StringTable.Get(1115372093)));
-            // p8 is read before p7. If the p8 conversion throws, p7 and note stay at their
-            // defaults.
-            p7 = Convert.ToDecimal(itemGridView.GetRowCellValue(rowIndex, StringTable.Get(1114760759)));
+            quantity = ValueConverter.ToDecimal(itemGridView.GetRowCellValue(rowIndex, StringTable.Get(1114698715)));
+            p1 = ValueConverter.ToDecimal(itemGridView.GetRowCellValue(rowIndex, StringTable.Get(1114760780)));
+            p2 = ValueConverter.ToDecimal(itemGridView.GetRowCellValue(rowIndex, StringTable.Get(1114760946)));
+            p3 = ValueConverter.ToDecimal(itemGridView.GetRowCellValue(rowIndex, StringTable.Get(1114760883)));
+            p4 = ValueConverter.ToDecimal(itemGridView.GetRowCellValue(rowIndex, StringTable.Get(1114761076)));
+            p5 = ValueConverter.ToDecimal(itemGridView.GetRowCellValue(rowIndex, StringTable.Get(1114663786)));
+            p6 = ValueConverter.ToDecimal(itemGridView.GetRowCellValue(rowIndex, StringTable.Get(1114637804)));
+            p8 = ValueConverter.ToDecimal(itemGridView.GetRowCellValue(rowIndex, StringTable.Get(1115372093)));
+            // p8 is read before p7. An empty amount cell reads as 0, so p7 and note are still
+            // read.
+            p7 = ValueConverter.ToDecimal(itemGridView.GetRowCellValue(rowIndex, StringTable.Get(1114760759)));
             note = itemGridView.GetRowCellValue(rowIndex, StringTable.Get(1114887174)).ToString();
         }
         catch (Exception)

@@ -146,6 +146,37 @@ public class GridTests
         }
     }
 
+    [Fact]
+    public void ConfirmingTheLineEditorKeepsTheAmountsOfARowWithAnEmptyAmountCell()
+    {
+        const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
+        using (DocumentEditForm5 form = new DocumentEditForm5("D1", "cat"))
+        {
+            foreach (string name in new[] { "actionCombo", "statusCombo", "quantityEdit", "customerLookup" })
+                ((BaseEdit)typeof(DocumentEditForm5).GetField(name, Private).GetValue(form)).EditValue = "1";
+            typeof(DocumentEditForm5).GetMethod("CreateItemsTable", Private).Invoke(form, null);
+            DataTable items = (DataTable)typeof(DocumentEditForm5).GetField("itemTable", Private).GetValue(form);
+            DataRow row = items.NewRow();
+            row[StringTable.Get(1114663675)] = "A1";          // item code
+            row[StringTable.Get(1114760759)] = 7m;            // p7; p8 (1115372093) left empty
+            items.Rows.Add(row);
+            ((GridControl)typeof(DocumentEditForm5).GetField("itemGrid", Private).GetValue(form)).DataSource = items;
+            GridView view = (GridView)typeof(DocumentEditForm5).GetField("itemGridView", Private).GetValue(form);
+            view.FocusedRowHandle = 0;
+            view.SelectRow(0);
+
+            Timer confirm = new Timer { Interval = 50 };
+            List<string> shown = new List<string>();
+            confirm.Tick += (sender, e) => { foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.DialogResult == DialogResult.None).ToList()) { shown.Add(open.GetType().Name); open.DialogResult = DialogResult.OK; } };
+            confirm.Start();
+            try { typeof(DocumentEditForm5).GetMethod("OnSaveClick", Private).Invoke(form, new object[] { null, System.EventArgs.Empty }); }
+            finally { confirm.Dispose(); }
+
+            Assert.Equal(new[] { "EntryRecord" }, shown);
+            Assert.Equal(7m, (decimal)items.Rows[0][StringTable.Get(1114760759)]);
+        }
+    }
+
     /// <summary>
     /// Two entries picked for an item whose available rows came from storage (AcceptChanges): OK
     /// writes both to the selected table and takes both out of the available table, instead of
