@@ -805,12 +805,12 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
                 vsLineId = gridView.GetRowCellValue(vnIndex, StringTable.Get(1114679833)).ToString();
                 vsBatch = gridView.GetRowCellValue(vnIndex, StringTable.Get(1114645252)).ToString();
                 vsUnit = gridView.GetRowCellValue(vnIndex, StringTable.Get(1114663655)).ToString();
-                vdQty = Convert.ToDecimal(gridView.GetRowCellValue(vnIndex, StringTable.Get(1114698715)));
-                vdDiscAmt = Convert.ToDecimal(gridView.GetRowCellValue(vnIndex, StringTable.Get(1114760780)));
-                vdUnitPrice = Convert.ToDecimal(gridView.GetRowCellValue(vnIndex, StringTable.Get(1114663786)));
-                vdAmount = Convert.ToDecimal(gridView.GetRowCellValue(vnIndex, StringTable.Get(1114637804)));
-                vdPoints = Convert.ToDecimal(gridView.GetRowCellValue(vnIndex, StringTable.Get(1115372093)));
-                vdDiscRate = Convert.ToDecimal(gridView.GetRowCellValue(vnIndex, StringTable.Get(1114760759)));
+                vdQty = ValueConverter.ToDecimal(gridView.GetRowCellValue(vnIndex, StringTable.Get(1114698715)));
+                vdDiscAmt = ValueConverter.ToDecimal(gridView.GetRowCellValue(vnIndex, StringTable.Get(1114760780)));
+                vdUnitPrice = ValueConverter.ToDecimal(gridView.GetRowCellValue(vnIndex, StringTable.Get(1114663786)));
+                vdAmount = ValueConverter.ToDecimal(gridView.GetRowCellValue(vnIndex, StringTable.Get(1114637804)));
+                vdPoints = ValueConverter.ToDecimal(gridView.GetRowCellValue(vnIndex, StringTable.Get(1115372093)));
+                vdDiscRate = ValueConverter.ToDecimal(gridView.GetRowCellValue(vnIndex, StringTable.Get(1114760759)));
                 vsDiscFrom = gridView.GetRowCellValue(vnIndex, StringTable.Get(1114887174)).ToString();
             }
             catch (Exception)

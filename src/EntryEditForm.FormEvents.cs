@@ -711,11 +711,11 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 			_lineKey = gridView.GetRowCellValue(_rowHandle, StringTable.ains(1114679833)).ToString();
 			_name = gridView.GetRowCellValue(_rowHandle, StringTable.ains(1114645252)).ToString();
 			_lineCode = gridView.GetRowCellValue(_rowHandle, StringTable.ains(1114663655)).ToString();
-			_qty = Convert.ToDecimal(gridView.GetRowCellValue(_rowHandle, StringTable.ains(1114698715)));
-			_dsc = Convert.ToDecimal(gridView.GetRowCellValue(_rowHandle, StringTable.ains(1114760780)));
-			_prc = Convert.ToDecimal(gridView.GetRowCellValue(_rowHandle, StringTable.ains(1114663786)));
-			_lineAmount = Convert.ToDecimal(gridView.GetRowCellValue(_rowHandle, StringTable.ains(1114637804)));
-			_rate = Convert.ToDecimal(gridView.GetRowCellValue(_rowHandle, StringTable.ains(1115372093)));
+			_qty = ValueConverter.ToDecimal(gridView.GetRowCellValue(_rowHandle, StringTable.ains(1114698715)));
+			_dsc = ValueConverter.ToDecimal(gridView.GetRowCellValue(_rowHandle, StringTable.ains(1114760780)));
+			_prc = ValueConverter.ToDecimal(gridView.GetRowCellValue(_rowHandle, StringTable.ains(1114663786)));
+			_lineAmount = ValueConverter.ToDecimal(gridView.GetRowCellValue(_rowHandle, StringTable.ains(1114637804)));
+			_rate = ValueConverter.ToDecimal(gridView.GetRowCellValue(_rowHandle, StringTable.ains(1115372093)));
 			_refCode = gridView.GetRowCellValue(_rowHandle, StringTable.ains(1114887174)).ToString();
 		}
 		catch (Exception ex) { }

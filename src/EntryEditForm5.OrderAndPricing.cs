@@ -531,15 +531,15 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             Unit = gridView.GetRowCellValue(CurRow, StringTable.ains(1114645252)).ToString();
             HcModel = gridView.GetRowCellValue(CurRow, StringTable.ains(1114663655)).ToString();
 
-            quantity = System.Convert.ToDecimal(gridView.GetRowCellValue(CurRow, StringTable.ains(1114698715)));
-            originalPrice = System.Convert.ToDecimal(gridView.GetRowCellValue(CurRow, StringTable.ains(1114760780)));
-            salePrice = System.Convert.ToDecimal(gridView.GetRowCellValue(CurRow, StringTable.ains(1114760946)));
-            baseOriginalPrice = System.Convert.ToDecimal(gridView.GetRowCellValue(CurRow, StringTable.ains(1114760883)));
-            basePrice = System.Convert.ToDecimal(gridView.GetRowCellValue(CurRow, StringTable.ains(1114761076)));
-            price = System.Convert.ToDecimal(gridView.GetRowCellValue(CurRow, StringTable.ains(1114663786)));
-            profit = System.Convert.ToDecimal(gridView.GetRowCellValue(CurRow, StringTable.ains(1114637804)));
-            extraValue = System.Convert.ToDecimal(gridView.GetRowCellValue(CurRow, StringTable.ains(1115372093)));
-            priceLevel = System.Convert.ToDecimal(gridView.GetRowCellValue(CurRow, StringTable.ains(1114760759)));
+            quantity = ValueConverter.ToDecimal(gridView.GetRowCellValue(CurRow, StringTable.ains(1114698715)));
+            originalPrice = ValueConverter.ToDecimal(gridView.GetRowCellValue(CurRow, StringTable.ains(1114760780)));
+            salePrice = ValueConverter.ToDecimal(gridView.GetRowCellValue(CurRow, StringTable.ains(1114760946)));
+            baseOriginalPrice = ValueConverter.ToDecimal(gridView.GetRowCellValue(CurRow, StringTable.ains(1114760883)));
+            basePrice = ValueConverter.ToDecimal(gridView.GetRowCellValue(CurRow, StringTable.ains(1114761076)));
+            price = ValueConverter.ToDecimal(gridView.GetRowCellValue(CurRow, StringTable.ains(1114663786)));
+            profit = ValueConverter.ToDecimal(gridView.GetRowCellValue(CurRow, StringTable.ains(1114637804)));
+            extraValue = ValueConverter.ToDecimal(gridView.GetRowCellValue(CurRow, StringTable.ains(1115372093)));
+            priceLevel = ValueConverter.ToDecimal(gridView.GetRowCellValue(CurRow, StringTable.ains(1114760759)));
             rowType = gridView.GetRowCellValue(CurRow, StringTable.ains(1114700248)).ToString();
             AcceptName = gridView.GetRowCellValue(CurRow, StringTable.ains(1114769751)).ToString();
             CurSuperUnit = gridView.GetRowCellValue(CurRow, StringTable.ains(1114887174)).ToString();
