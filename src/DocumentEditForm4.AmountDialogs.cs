@@ -24,8 +24,8 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm 
             // and the dialog still opens with them.
             try {
                 note = gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114887174)).ToString();
-                basePrice = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114637804)));
-                amount = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114760759)));
+                basePrice = ValueConverter.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114637804)));
+                amount = ValueConverter.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114760759)));
                 Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1115372079)));
             } catch (Exception) { }
 

@@ -821,8 +821,8 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm 
         if (fieldName == StringTable.Get(1114760759)) {
             try {
                 rateNote = itemGridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114887174)).ToString();
-                lineTotal = System.Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114637804)));
-                rate = System.Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114760759)));
+                lineTotal = ValueConverter.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114637804)));
+                rate = ValueConverter.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114760759)));
                 System.Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.Get(1115372079)));
             } catch (System.Exception) {
             }

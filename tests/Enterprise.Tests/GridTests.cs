@@ -177,6 +177,38 @@ public class GridTests
         }
     }
 
+    [Fact]
+    public void TheRateDialogOpensWithTheRowsRateWhenItsLineTotalCellIsEmpty()
+    {
+        const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
+        foreach (System.Tuple<XtraForm, string, string, string, string> twin in new[]
+        {
+            System.Tuple.Create<XtraForm, string, string, string, string>(new DocumentEditForm4("D1", "cat"), "InitOrderTable", "orderTable", "gridView", "HandleRowCellClick"),
+            System.Tuple.Create<XtraForm, string, string, string, string>(new DocumentEditForm5("D1", "cat"), "CreateItemsTable", "itemTable", "itemGridView", "OnRowCellClick"),
+        })
+        using (XtraForm form = twin.Item1)
+        {
+            System.Type type = form.GetType();
+            type.GetMethod(twin.Item2, Private).Invoke(form, null);
+            DataTable lines = (DataTable)type.GetField(twin.Item3, Private).GetValue(form);
+            DataRow row = lines.NewRow();
+            row[StringTable.Get(1114760759)] = 7m;            // rate; line total (1114637804) left empty
+            lines.Rows.Add(row);
+            GridView view = (GridView)type.GetField(twin.Item4, Private).GetValue(form);
+            view.GridControl.DataSource = lines;
+
+            decimal shown = -1;
+            Timer cancel = new Timer { Interval = 50 };
+            cancel.Tick += (sender, e) => { foreach (AmountDialog open in Application.OpenForms.OfType<AmountDialog>().ToList()) { shown = open.GetAmount(); open.DialogResult = DialogResult.Cancel; } };
+            cancel.Start();
+            RowCellClickEventArgs click = new RowCellClickEventArgs(new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), 0, new DevExpress.XtraGrid.Columns.GridColumn { FieldName = StringTable.Get(1114760759) });
+            try { type.GetMethod(twin.Item5, Private).Invoke(form, new object[] { view, click }); }
+            finally { cancel.Dispose(); }
+
+            Assert.Equal(7m, shown);
+        }
+    }
+
     /// <summary>
     /// Two entries picked for an item whose available rows came from storage (AcceptChanges): OK
     /// writes both to the selected table and takes both out of the available table, instead of
