@@ -32,13 +32,13 @@ public sealed partial class DocumentEditForm2 : XtraForm
         }
         if (Col_Name == "cari_para_birim")
         {
-            // A null or non-numeric cell throws here and the catch swallows it, so values read
-            // before the failing cell are kept and later ones keep their defaults.
+            // An empty or non-numeric rate or amount cell reads as 0. A null currency throws here
+            // and the catch swallows it, so the later values keep their defaults.
             try
             {
                 Para_Birim = itemsGridView.GetRowCellValue(e.RowHandle, "para_birim").ToString();
-                Para_Kur = Convert.ToDecimal(itemsGridView.GetRowCellValue(e.RowHandle, "para_kur"));
-                din = Convert.ToDecimal(itemsGridView.GetRowCellValue(e.RowHandle, "cari_para_birim"));
+                Para_Kur = ValueConverter.ToDecimal(itemsGridView.GetRowCellValue(e.RowHandle, "para_kur"));
+                din = ValueConverter.ToDecimal(itemsGridView.GetRowCellValue(e.RowHandle, "cari_para_birim"));
                 // The result is discarded; the call only throws (and ends the reads) when
                 // doviz_kuru cannot be converted.
                 Convert.ToDecimal(itemsGridView.GetRowCellValue(e.RowHandle, "doviz_kuru"));
