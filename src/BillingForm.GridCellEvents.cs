@@ -35,8 +35,8 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 			try
 			{
 				code = this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)).ToString();
-				price = Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
-				amount = Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
+				price = ValueConverter.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
+				amount = ValueConverter.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
 				Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1115372079)));
 			}
 			catch (Exception)

@@ -195,8 +195,8 @@ public sealed partial class DocumentEditForm : DevExpress.XtraEditors.XtraForm
             try
             {
                 discStr = gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114887174)).ToString();
-                discPer = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114637804)));
-                qty = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114760759)));
+                discPer = ValueConverter.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114637804)));
+                qty = ValueConverter.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114760759)));
             }
             catch (Exception)
             { }

@@ -118,8 +118,8 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
                 // Any missing or unconvertible cell leaves its default: an empty mode, or zero for
                 // the amount and surcharge. The dialog still opens with those defaults.
                 surchargeMode = gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114887174)).ToString();
-                amount = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114637804)));
-                surchargeValue = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114760759)));
+                amount = ValueConverter.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114637804)));
+                surchargeValue = ValueConverter.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114760759)));
             }
             catch (Exception)
             {

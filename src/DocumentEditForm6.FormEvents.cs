@@ -407,8 +407,8 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
         if (fieldName == StringTable.ains(1114760759)) {
             try {
                 discountType = gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)).ToString();
-                amount = System.Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
-                discountValue = System.Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
+                amount = ValueConverter.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
+                discountValue = ValueConverter.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
             } catch (System.Exception) {
             }
             AmountDialog dialog = new AmountDialog();

@@ -1001,8 +1001,8 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
             try
             {
                 label = itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)).ToString();
-                total = Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
-                amount = Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
+                total = ValueConverter.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
+                amount = ValueConverter.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
                 // The price read here is not used again later on.
                 decimal price = Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1115372079)));
             }

@@ -855,8 +855,8 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             try
             {
                 discstr = entryView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)).ToString();
-                price = System.Convert.ToDecimal(entryView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
-                discpc = System.Convert.ToDecimal(entryView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
+                price = ValueConverter.ToDecimal(entryView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
+                discpc = ValueConverter.ToDecimal(entryView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
                 System.Convert.ToDecimal(entryView.GetRowCellValue(e.RowHandle, StringTable.ains(1115372079)));
             }
             catch (System.Exception) { }

@@ -716,8 +716,8 @@ public sealed partial class EntryEditForm2 : DevExpress.XtraEditors.XtraForm
 			try
 			{
 				rateType = gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114887174)).ToString();
-				amount = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114637804)));
-				rate = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114760759)));
+				amount = ValueConverter.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114637804)));
+				rate = ValueConverter.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114760759)));
 			}
 			catch (Exception)
 			{

@@ -32,13 +32,13 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 
         if (fieldName == StringTable.Get(1114760759))
         {
-            // If any cell is missing or unconvertible, the remaining reads are skipped and the
-            // dialog opens with whatever was read before the failure, or the defaults.
+            // An empty or unconvertible amount cell reads as 0. A missing text cell skips the
+            // remaining reads, and the dialog opens with whatever was read before, or the defaults.
             try
             {
                 strValue = gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114887174)).ToString();
-                countQty = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114637804)));
-                receiveQty = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114760759)));
+                countQty = ValueConverter.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114637804)));
+                receiveQty = ValueConverter.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114760759)));
                 decimal marginQty = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1115372079)));
             }
             catch (Exception)

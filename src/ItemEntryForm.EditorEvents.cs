@@ -937,8 +937,8 @@ public sealed partial class ItemEntryForm : XtraForm
 			try
 			{
 				rateType = this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)).ToString();
-				price = Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
-				rate = Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
+				price = ValueConverter.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
+				rate = ValueConverter.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
 				Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1115372079)));
 			}
 			catch (Exception)
