@@ -821,8 +821,8 @@ public sealed partial class AccrualForm2 : XtraForm
             try
             {
                 amountNote = this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)).ToString();
-                quantity = Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
-                amount = Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
+                quantity = ValueConverter.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
+                amount = ValueConverter.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
             }
             catch (Exception)
             {

@@ -46,9 +46,9 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
         // Any read failure stops the remaining reads, and the later fields keep their defaults
         // (zero or empty). An empty item code then makes the row invalid below.
         try {
-            quantity = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114698715)));
-            price = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114663786)));
-            discountValue = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114760780)));
+            quantity = ValueConverter.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114698715)));
+            price = ValueConverter.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114663786)));
+            discountValue = ValueConverter.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114760780)));
             lineType = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114769599)));
             Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114769580)));
             itemCode = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114663675)));

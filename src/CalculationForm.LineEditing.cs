@@ -180,16 +180,16 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             spec = gridView.GetRowCellValue(selRow, StringTable.Get(1114682231)).ToString();
             name = gridView.GetRowCellValue(selRow, StringTable.Get(1114645252)).ToString();
             unit = gridView.GetRowCellValue(selRow, StringTable.Get(1114663655)).ToString();
-            quantity = System.Convert.ToDecimal(gridView.GetRowCellValue(selRow, StringTable.Get(1114698715)));
-            percent = System.Convert.ToDecimal(gridView.GetRowCellValue(selRow, StringTable.Get(1114760780)));
-            adjust1 = System.Convert.ToDecimal(gridView.GetRowCellValue(selRow, StringTable.Get(1114760946)));
-            adjust2 = System.Convert.ToDecimal(gridView.GetRowCellValue(selRow, StringTable.Get(1114760883)));
-            adjust3 = System.Convert.ToDecimal(gridView.GetRowCellValue(selRow, StringTable.Get(1114761076)));
-            price = System.Convert.ToDecimal(gridView.GetRowCellValue(selRow, StringTable.Get(1114663786)));
-            amount = System.Convert.ToDecimal(gridView.GetRowCellValue(selRow, StringTable.Get(1114637804)));
+            quantity = ValueConverter.ToDecimal(gridView.GetRowCellValue(selRow, StringTable.Get(1114698715)));
+            percent = ValueConverter.ToDecimal(gridView.GetRowCellValue(selRow, StringTable.Get(1114760780)));
+            adjust1 = ValueConverter.ToDecimal(gridView.GetRowCellValue(selRow, StringTable.Get(1114760946)));
+            adjust2 = ValueConverter.ToDecimal(gridView.GetRowCellValue(selRow, StringTable.Get(1114760883)));
+            adjust3 = ValueConverter.ToDecimal(gridView.GetRowCellValue(selRow, StringTable.Get(1114761076)));
+            price = ValueConverter.ToDecimal(gridView.GetRowCellValue(selRow, StringTable.Get(1114663786)));
+            amount = ValueConverter.ToDecimal(gridView.GetRowCellValue(selRow, StringTable.Get(1114637804)));
             remark = gridView.GetRowCellValue(selRow, StringTable.Get(1114769751)).ToString();
-            unitRate = System.Convert.ToDecimal(gridView.GetRowCellValue(selRow, StringTable.Get(1115372093)));
-            current = System.Convert.ToDecimal(gridView.GetRowCellValue(selRow, StringTable.Get(1114760759)));
+            unitRate = ValueConverter.ToDecimal(gridView.GetRowCellValue(selRow, StringTable.Get(1115372093)));
+            current = ValueConverter.ToDecimal(gridView.GetRowCellValue(selRow, StringTable.Get(1114760759)));
             note = gridView.GetRowCellValue(selRow, StringTable.Get(1114887174)).ToString();
             // A failed conversion on any column stops the reads there. Later fields keep their
             // empty or zero defaults.
@@ -558,8 +558,8 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             try
             {
                 basis = gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114887174)).ToString();
-                amount = System.Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114637804)));
-                price = System.Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114760759)));
+                amount = ValueConverter.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114637804)));
+                price = ValueConverter.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114760759)));
             }
             catch (System.Exception)
             {

@@ -286,7 +286,7 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
         // The checks below then act on those defaults.
         try
         {
-            quantity = Convert.ToDecimal(entryGridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114698715)));
+            quantity = ValueConverter.ToDecimal(entryGridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114698715)));
             flag = Convert.ToString(entryGridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114769599)));
             itemId = Convert.ToString(entryGridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114663675)));
             itemName = Convert.ToString(entryGridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114679833)));

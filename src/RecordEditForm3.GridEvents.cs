@@ -496,9 +496,9 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
         try
         {
-            quantity = Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
-            price = Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786)));
-            discount = Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760780)));
+            quantity = ValueConverter.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
+            price = ValueConverter.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786)));
+            discount = ValueConverter.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760780)));
             quantityType = itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114769599)).ToString();
             itemCode = Convert.ToString(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663675)));
             unit = Convert.ToString(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663655)));

@@ -452,16 +452,16 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 			unit = ((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).GetRowCellValue(rowHandle, StringTable.ains(1114682231)).ToString();
 			barcode = ((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).GetRowCellValue(rowHandle, StringTable.ains(1114645252)).ToString();
 			priceType = ((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).GetRowCellValue(rowHandle, StringTable.ains(1114663655)).ToString();
-			quantity = System.Convert.ToDecimal(((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).GetRowCellValue(rowHandle, StringTable.ains(1114698715)));
-			price = System.Convert.ToDecimal(((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).GetRowCellValue(rowHandle, StringTable.ains(1114760780)));
+			quantity = ValueConverter.ToDecimal(((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).GetRowCellValue(rowHandle, StringTable.ains(1114698715)));
+			price = ValueConverter.ToDecimal(((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).GetRowCellValue(rowHandle, StringTable.ains(1114760780)));
 			extra1 = decimal.Zero;
 			extra2 = decimal.Zero;
 			extra3 = decimal.Zero;
-			amount = System.Convert.ToDecimal(((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).GetRowCellValue(rowHandle, StringTable.ains(1114663786)));
-			total = System.Convert.ToDecimal(((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).GetRowCellValue(rowHandle, StringTable.ains(1114637804)));
-			discount = System.Convert.ToDecimal(((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).GetRowCellValue(rowHandle, StringTable.ains(1115372093)));
-			tax = System.Convert.ToDecimal(((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).GetRowCellValue(rowHandle, StringTable.ains(1114760759)));
-			lockedAmount = System.Convert.ToDecimal(((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).GetRowCellValue(rowHandle, StringTable.ains(1115466156)));
+			amount = ValueConverter.ToDecimal(((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).GetRowCellValue(rowHandle, StringTable.ains(1114663786)));
+			total = ValueConverter.ToDecimal(((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).GetRowCellValue(rowHandle, StringTable.ains(1114637804)));
+			discount = ValueConverter.ToDecimal(((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).GetRowCellValue(rowHandle, StringTable.ains(1115372093)));
+			tax = ValueConverter.ToDecimal(((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).GetRowCellValue(rowHandle, StringTable.ains(1114760759)));
+			lockedAmount = ValueConverter.ToDecimal(((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).GetRowCellValue(rowHandle, StringTable.ains(1115466156)));
 		} catch (System.Exception) {
 		}
 		if (code.Equals(string.Empty)) {
