@@ -160,15 +160,15 @@ public sealed class ReportFilterForm12 : DevExpress.XtraEditors.XtraForm
         // Each range filter needs both ends filled in; a single end adds nothing to the query.
         if (!this.fromCodeEdit.Text.Trim().Equals(string.Empty) && !this.toCodeEdit.Text.Trim().Equals(string.Empty))
         {
-            text += " and (ods359.id>= '@betweenID1' and ods359.id<= '@betweenID2')";
+            text += " and (ods359.id>= @betweenID1 and ods359.id<= @betweenID2)";
         }
         if (!this.fromDeptCombo.Text.Trim().Equals(string.Empty) && !this.toDeptCombo.Text.Trim().Equals(string.Empty))
         {
-            text += " and (ods359.id>= '@dbetweenID1' and ods359.id<= '@dbetweenID2')";
+            text += " and (ods359.id>= @dbetweenID1 and ods359.id<= @dbetweenID2)";
         }
         if (!this.drugNameLookUp.Text.Trim().Equals(string.Empty))
         {
-            text += " and ([MED_DRUG_NAME] = '@drugName')";
+            text += " and ([MED_DRUG_NAME] = @drugName)";
         }
         if (!this.zeroStockCheck.Checked)
         {
@@ -178,7 +178,7 @@ public sealed class ReportFilterForm12 : DevExpress.XtraEditors.XtraForm
         // filter.
         if (!this.endDateEdit.Text.Trim().Equals(string.Empty) && !this.startDateEdit.Text.Trim().Equals(string.Empty))
         {
-            text += " and (ods52.MED_STOCK_TIME >= '@fbetweenID1' and ods52.MED_STOCK_TIME <= '@fbetweenID2')";
+            text += " and (ods52.MED_STOCK_TIME >= @fbetweenID1 and ods52.MED_STOCK_TIME <= @fbetweenID2)";
         }
         // Quantity sign selects the direction: checking only in-stock keeps positive quantities,
         // only out-stock keeps negative ones, and checking both or neither adds no sign filter.
