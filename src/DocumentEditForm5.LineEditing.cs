@@ -278,11 +278,10 @@ public sealed partial class DocumentEditForm5 : XtraForm
             extra = itemGridView.GetRowCellValue(rowIndex, StringTable.Get(1114887505)).ToString();
             itemGridView.GetRowCellValue(rowIndex, StringTable.Get(1114663655)).ToString();
             kind = itemGridView.GetRowCellValue(rowIndex, StringTable.Get(1114769599)).ToString();
-            // Direct casts throw unless the cell holds a decimal. That exception is swallowed,
-            // leaving other and price at their defaults, so the amount becomes 0.
-            quantity = (decimal) itemGridView.GetRowCellValue(rowIndex, StringTable.Get(1114698715));
+            // An empty quantity or price cell reads as 0, so other and price are still read.
+            quantity = ValueConverter.ToDecimal(itemGridView.GetRowCellValue(rowIndex, StringTable.Get(1114698715)));
             other = itemGridView.GetRowCellValue(rowIndex, StringTable.Get(1114638846)).ToString();
-            price = (decimal) itemGridView.GetRowCellValue(rowIndex, StringTable.Get(1115372093));
+            price = ValueConverter.ToDecimal(itemGridView.GetRowCellValue(rowIndex, StringTable.Get(1115372093)));
         }
         catch (Exception)
         {
