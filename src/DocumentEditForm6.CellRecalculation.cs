@@ -52,7 +52,6 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         string _colItemName = StringTable.GetString(1114769599);
         string _colLocation = StringTable.GetString(1114769580);
         string _colShelf = StringTable.GetString(1114769789);
-        string _colShelfEdit = StringTable.GetString(1114769789);
         string _colNote = StringTable.GetString(1114772287);
         string _colItemType = StringTable.GetString(1114682231);
         string _colGroup = StringTable.GetString(1114676363);
@@ -311,7 +310,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                 gridView.SetRowCellValue(e.RowHandle, _colItemName, _itemName);
                 gridView.SetRowCellValue(e.RowHandle, _colLocation, _location);
                 // For an existing row the tax amount is set to zero instead of the computed value.
-                gridView.SetRowCellValue(e.RowHandle, _colShelfEdit, _shelf);
+                gridView.SetRowCellValue(e.RowHandle, _colShelf, _shelf);
                 gridView.SetRowCellValue(e.RowHandle, _colNote, _note);
                 gridView.SetRowCellValue(e.RowHandle, _colItemType, _itemType);
                 gridView.SetRowCellValue(e.RowHandle, _colGroup, _groupCode);
