@@ -375,9 +375,9 @@ public sealed partial class PageBrowserForm : XtraForm
         // empty. When nothing is focused, all three values stay empty.
         try
         {
-            parentCode = treeList.FocusedNode.ParentNode.GetDisplayText(StringTable.Get(1114681232));
             nodeCode = treeList.FocusedNode.GetDisplayText(StringTable.Get(1114681232));
             nodeType = treeList.FocusedNode.GetDisplayText(StringTable.Get(1114682231));
+            parentCode = treeList.FocusedNode.ParentNode.GetDisplayText(StringTable.Get(1114681232));
         }
         catch (Exception)
         {

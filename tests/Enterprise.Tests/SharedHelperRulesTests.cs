@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Globalization;
+using System.Linq;
 using System.Reflection;
 using DevExpress.XtraEditors;
 using Xunit;
@@ -132,5 +133,42 @@ public class SharedHelperRulesTests
         loaderType.GetMethod(load).Invoke(loader, argument == null ? new object[0] : new[] { argument });
         Assert.False(set.Relations.Contains("earlierRelation"));
         Assert.False(set.Tables.Contains("earlierMaster"));
+    }
+
+    [Fact]
+    public void AnEntryAddedOnAFocusedRootGroupGoesUnderIt()
+    {
+        PermissionChecker.Grant(StringTable.Get(1114681446), PermissionChecker.AccessLevel.Add);
+        using (PageBrowserForm form = new PageBrowserForm())
+        {
+            form.Show();
+            DevExpress.XtraTreeList.TreeList tree = (DevExpress.XtraTreeList.TreeList)typeof(PageBrowserForm)
+                .GetField("treeList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            tree.FocusedNode = tree.AppendNode(new object[] { "G1", "Group", StringTable.Get(1114675082), "" }, null);
+            string[] prepared = null;
+            System.Windows.Forms.Timer answerer = new System.Windows.Forms.Timer { Interval = 50 };
+            answerer.Tick += (sender, e) =>
+            {
+                ItemEditForm edit = System.Windows.Forms.Application.OpenForms.OfType<ItemEditForm>().FirstOrDefault(open => open.Modal);
+                if (edit != null && prepared == null)
+                {
+                    MethodInfo stored = typeof(ValueDialogBase).GetMethod("StoredText", BindingFlags.NonPublic | BindingFlags.Instance);
+                    prepared = new[] { (string)stored.Invoke(edit, new object[] { "PrepareNew.2" }), (string)stored.Invoke(edit, new object[] { "PrepareNew.3" }) };
+                    edit.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+                }
+            };
+            answerer.Start();
+            try
+            {
+                typeof(PageBrowserForm).GetMethod("OnAddClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, null });
+            }
+            finally
+            {
+                answerer.Dispose();
+                PermissionChecker.RevokeAll();
+            }
+            // The focused root is a group, so the new entry's parent is its code.
+            Assert.Equal(new[] { "G1", StringTable.Get(1114675082) }, prepared);
+        }
     }
 }
