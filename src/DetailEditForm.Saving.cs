@@ -527,15 +527,14 @@ public sealed partial class DetailEditForm : XtraForm
                 this.lastSettlementAmount = Convert.ToDecimal(this.discountTotalEdit.EditValue);
             }
 
-            // The advance is posted only when dataDirty is set. The flag is cleared here, before
-            // Commit, so a failed commit leaves it false.
+            // The advance is posted only when dataDirty is set. The flag is cleared only once
+            // Commit succeeds, so a retry after a failed commit posts the advance again.
             if (this.dataDirty.Equals(true))
             {
                 if (Convert.ToDecimal(this.adjustmentEdit.EditValue) != 0)
                 {
                     this.amountCalculator.PostAdvance(docNo, this.captionFive, docTime, this.documentType, Convert.ToDecimal(this.adjustmentEdit.EditValue), this.lookupEdit.EditValue.ToString(), this.descriptionEdit.EditValue.ToString(), StringTable.GetString(1115473874), ref insertWriter);
                 }
-                this.dataDirty = false;
             }
 
             // *** journal postings ***
@@ -609,6 +608,7 @@ public sealed partial class DetailEditForm : XtraForm
 
             if (status == 0)
             {
+                this.dataDirty = false;
                 if (!this.forceReload)
                 {
                     NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Save, this.documentType, StringTable.GetString(1115473869), string.Empty, docNo, NoOpHelper.AuditSource.New, PermissionChecker.ChildSettings, AppSettings.CurrentUser, ValueConverter.GetMachineName(), AppSettings.Workstation, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, this.approvalNote);
@@ -1204,7 +1204,6 @@ public sealed partial class DetailEditForm : XtraForm
                 // Example: last 40, now 50 posts -40 then +50, a net change of +10.
                 this.amountCalculator.PostSettlement(this.settlementTypeEdit.Text, this.lastSettlementAmount * decimal.MinusOne, ref updateWriter);
                 this.amountCalculator.PostSettlement(this.settlementTypeEdit.Text, Convert.ToDecimal(this.discountTotalEdit.EditValue), ref updateWriter);
-                this.lastSettlementAmount = Convert.ToDecimal(this.discountTotalEdit.EditValue);
             }
 
             if (this.dataDirty.Equals(true))
@@ -1216,7 +1215,6 @@ public sealed partial class DetailEditForm : XtraForm
                 {
                     this.amountCalculator.PostAdvance(docNo, this.captionFive, docTime, this.documentType, Convert.ToDecimal(this.adjustmentEdit.EditValue), this.lookupEdit.EditValue.ToString(), this.descriptionEdit.EditValue.ToString(), StringTable.GetString(1115473874), ref updateWriter);
                 }
-                this.dataDirty = false;
             }
 
             this.SaveAllLines(ref updateWriter);
@@ -1284,6 +1282,12 @@ public sealed partial class DetailEditForm : XtraForm
             if (status == 0)
             {
                 result = 0;
+                this.dataDirty = false;
+                // The settlement to reverse next time changes only with a commit that posted it.
+                if (Convert.ToDecimal(this.discountTotalEdit.EditValue) != 0)
+                {
+                    this.lastSettlementAmount = Convert.ToDecimal(this.discountTotalEdit.EditValue);
+                }
 
                 if (!this.forceReload)
                 {
