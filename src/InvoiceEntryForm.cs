@@ -853,20 +853,20 @@ public sealed class InvoiceEntryForm : XtraForm
 								codeStore.BuildUpdateCommand(currentCode, code, ref writer);
 							}
 							// The receivable is written only when something changed amounts since
-							// load. The flag is cleared before execute, so a failed execute leaves
-							// it false.
+							// load. The flag is cleared only after a successful execute, so a
+							// retry after a failed one writes it again.
 							if (amountChanged.Equals(true))
 							{
 								if (cboSplit.Text.Equals(StringTable.Get(1115077510)) && Convert.ToDecimal(txtTotal.EditValue) != 0m)
 								{
 									priceCalculator.AddReceivable(code, lueHandler.EditValue.ToString(), billDate, docType, Convert.ToDecimal(txtTotal.EditValue), lueTarget.EditValue.ToString(), txtEmpNo.EditValue.ToString(), StringTable.Get(1115487665), ref writer);
 								}
-								amountChanged = false;
 							}
 							result = writer.Execute(out error);
 							writer = null;
 							if (result == 0)
 							{
+								amountChanged = false;
 								NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Sale, docType, StringTable.Get(1115487660), string.Empty, code, NoOpHelper.AuditSource.RuAdd, PermissionChecker.ChildSettings, AppSettings.CurrentUserName, ValueConverter.GetMachineName(), AppSettings.CurrentUserCode, DateTime.Now, AppInfo.ProductCode, Application.ProductVersion, auditNote);
 								if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Branch)
 								{
@@ -1184,12 +1184,12 @@ public sealed class InvoiceEntryForm : XtraForm
 									{
 										priceCalculator.AddReceivable(code, lueHandler.EditValue.ToString(), billDate, docType, Convert.ToDecimal(txtTotal.EditValue), lueTarget.EditValue.ToString(), txtEmpNo.EditValue.ToString(), StringTable.Get(1115487665), ref writer);
 									}
-									amountChanged = false;
 								}
 								result = writer.Execute(out error);
 								writer = null;
 								if (result == 0)
 								{
+									amountChanged = false;
 									NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Sale, docType, StringTable.Get(1115486876), string.Empty, code, NoOpHelper.AuditSource.RuEdit, PermissionChecker.ChildSettings, AppSettings.CurrentUserName, ValueConverter.GetMachineName(), AppSettings.CurrentUserCode, DateTime.Now, AppInfo.ProductCode, Application.ProductVersion, auditNote);
 									if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Branch)
 									{
