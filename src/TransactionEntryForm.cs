@@ -1165,7 +1165,6 @@ public sealed class TransactionEntryForm : XtraForm {
 				return result;
 			}
 
-			detailChanged = false;
 			// The old journal is deleted and then rebuilt from the new presale amount. A
 			// renumbering therefore removes entries under the old number and writes them under the
 			// new one.
@@ -1192,6 +1191,7 @@ public sealed class TransactionEntryForm : XtraForm {
 				}
 
 				result = 0;
+				detailChanged = false;
 				currentNumber = number;
 				previousWarehouse = warehouseCombo.Text;
 				previousDate = dateEdit.DateTime;
