@@ -594,15 +594,14 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 
             PostPendingEntries(ref NewEntryLogger);
 
-            // The recalculation flag is cleared once its posting is queued, so it applies only to
-            // this save.
+            // The recalculation flag is cleared only once the batch succeeds, so a retry after a
+            // failed save queues its posting again.
             if (isRecalculating.Equals(true))
             {
                 if (laborCost != decimal.Zero)
                 {
                     rateCalculator.Post(reference, revisionCode, entryDate, documentName, laborCost, customerLookUp.EditValue.ToString(), descriptionEdit.EditValue.ToString(), StringTable.Get(1115451641), ref NewEntryLogger);
                 }
-                isRecalculating = false;
             }
 
             // A margin posting is queued only for a positive minimumMargin with the matching
@@ -740,6 +739,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 
             if (result == 0)
             {
+                isRecalculating = false;
                 if (!silentMode)
                 {
                     NoOpHelper.LogAudit(NoOpHelper.AuditAction.JournalEntry, documentName, StringTable.Get(1115451619), string.Empty, reference, NoOpHelper.AuditSource.Insert, PermissionChecker.ChildSettings, AppSettings.UserName, ValueConverter.GetMachineName(), AppSettings.CompanyCode, DateTime.Now, AppInfo.ClientName, Application.ProductVersion, approvalNote);
@@ -1443,7 +1443,6 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 {
                     rateCalculator.Post(reference, revisionCode, entryDate, documentName, laborCost, customerLookUp.EditValue.ToString(), descriptionEdit.EditValue.ToString(), StringTable.Get(1115451641), ref EditEntryLogger);
                 }
-                isRecalculating = false;
             }
 
             // The margin lines are reversed under the old reference, accountCode plus the suffix,
@@ -1570,6 +1569,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 
             if (result == 0)
             {
+                isRecalculating = false;
                 if (!silentMode)
                 {
                     NoOpHelper.LogAudit(NoOpHelper.AuditAction.JournalEntry, documentName, StringTable.Get(1115451824), string.Empty, reference, NoOpHelper.AuditSource.Update, PermissionChecker.ChildSettings, AppSettings.UserName, ValueConverter.GetMachineName(), AppSettings.CompanyCode, DateTime.Now, AppInfo.ClientName, Application.ProductVersion, approvalNote);
