@@ -446,8 +446,8 @@ partial class AccrualForm2
             PostStockDifferences(ref jh, documentNumber);
 
             // The cash discount posting is queued only when the user changed it, and only when it
-            // is non-zero. The flag is cleared here while the batch is still uncommitted, so a
-            // failed Execute leaves it false.
+            // is non-zero. The flag is cleared only once Execute succeeds, so a retry after a
+            // failed save queues the posting again.
             if (discountChanged)
             {
                 if (Convert.ToDecimal(reopenDateEdit.EditValue) != decimal.Zero)
@@ -456,7 +456,6 @@ partial class AccrualForm2
                         branchLookup.EditValue.ToString(), socketEdit.EditValue.ToString(), StringTable.Get(1115474379),
                         ref jh);
                 }
-                discountChanged = false;
             }
 
             // For this action in this region the discount amount is posted as zero on the voucher,
@@ -506,6 +505,7 @@ partial class AccrualForm2
             jh = null;
             if (R == 0)
             {
+                discountChanged = false;
                 if (!reloadRequested)
                 {
                     // The audit entry is written only after a successful commit and only in
@@ -1014,7 +1014,6 @@ partial class AccrualForm2
                         branchLookup.EditValue.ToString(), socketEdit.EditValue.ToString(), StringTable.Get(1115474379),
                         ref jhctrl);
                 }
-                discountChanged = false;
             }
 
             // The previous voucher is deleted and a fresh one posted, rather than updated in
@@ -1057,6 +1056,7 @@ partial class AccrualForm2
             jhctrl = null;
             if (R == 0)
             {
+                discountChanged = false;
                 if (!reloadRequested)
                 {
                     NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Save, companyCode, StringTable.Get(1115477734), string.Empty, documentNumber,
