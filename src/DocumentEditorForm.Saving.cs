@@ -398,14 +398,14 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             }
 
             // The credit posting is queued only when reportChanged is set and the credit is not
-            // zero. The flag is cleared here even though the batch has not run yet.
+            // zero. The flag is cleared only once the batch succeeds, so a retry after a failed
+            // save queues the posting again.
             if (reportChanged)
             {
                 if (Convert.ToDecimal(creditEdit.EditValue) != decimal.Zero)
                 {
                     amountCalculator.PostPaymentEntry(docNo, memoFive, saveDate, categoryCode, Convert.ToDecimal(creditEdit.EditValue), accountLookUp.EditValue.ToString(), codeEdit.EditValue.ToString(), StringTable.ains(1115474379), ref writer);
                 }
-                reportChanged = false;
             }
 
             // Under this direction and setting, the discount is posted to the ledger as zero,
@@ -452,6 +452,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             rtCd = writer.Execute(out errorText);
             if (rtCd == 0)
             {
+                reportChanged = false;
                 if (!auditSuppressed)
                 {
                     NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Save, categoryCode, StringTable.ains(1115474374), string.Empty, docNo, NoOpHelper.AuditSource.New, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, licenseToken);
@@ -951,7 +952,6 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                 {
                     amountCalculator.PostPaymentEntry(docNo, memoFive, saveDate, categoryCode, Convert.ToDecimal(creditEdit.EditValue), accountLookUp.EditValue.ToString(), codeEdit.EditValue.ToString(), StringTable.ains(1115474379), ref writer);
                 }
-                reportChanged = false;
             }
 
             // The existing ledger entries are addressed by the loaded number. This must be queued
@@ -993,6 +993,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             rtCd = writer.Execute(out errorText);
             if (rtCd == 0)
             {
+                reportChanged = false;
                 if (!auditSuppressed)
                 {
                     NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Save, categoryCode, StringTable.ains(1115477734), string.Empty, docNo, NoOpHelper.AuditSource.Edit, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, licenseToken);
