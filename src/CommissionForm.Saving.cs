@@ -1245,9 +1245,6 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 				}
 			}
 
-			// IsBusy is reset before Commit, so it is already false even if the commit then fails.
-			IsBusy = false;
-
 			// The old journal is deleted under RecordId, the stored number, before the new one is
 			// written under documentNo. This keeps a single journal after a rename.
 			Translator.WriteHeader(RecordId, ref updateWriter);
@@ -1286,6 +1283,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 
 			if ((status == 0))
 			{
+				IsBusy = false;
 				if (IsExternalCall == false)
 				{
 					NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Save, TargetCode, StringTable.Get(1115386075), string.Empty, documentNo, NoOpHelper.AuditSource.Update, PermissionChecker.ChildSettings,
