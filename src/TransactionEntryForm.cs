@@ -2287,18 +2287,18 @@ public sealed class TransactionEntryForm : XtraForm {
 				return;
 			}
 
-			if (field.Equals(StringTable.Get(1114698715))) {
-				if (e.Value != null && !priceCalculator.CheckStock(currentItem.GetCode(), Convert.ToDecimal(e.Value), currentItem.GetUnit(), warehouseCombo.Text, currentItem.GetGroup(), editMode, originalQuantity)) {
-					SendKeys.Send(StringTable.Get(1114641750));
-					e.Valid = false;
-					return;
-				}
-			} else {
+			SendKeys.Send(StringTable.Get(1114641750));
+			SendKeys.Send(StringTable.Get(1114641750));
+			e.ErrorText = UiHelper.LocalizedText02;
+			e.Value = null;
+			e.Valid = false;
+		}
+
+		if (field.Equals(StringTable.Get(1114698715))) {
+			if (e.Value != null && !priceCalculator.CheckStock(currentItem.GetCode(), Convert.ToDecimal(e.Value), currentItem.GetUnit(), warehouseCombo.Text, currentItem.GetGroup(), editMode, originalQuantity)) {
 				SendKeys.Send(StringTable.Get(1114641750));
-				SendKeys.Send(StringTable.Get(1114641750));
-				e.ErrorText = UiHelper.LocalizedText02;
-				e.Value = null;
 				e.Valid = false;
+				return;
 			}
 		}
 	}
