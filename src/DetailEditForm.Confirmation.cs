@@ -418,11 +418,11 @@ public sealed partial class DetailEditForm : XtraForm
             this.detailGridView.GetRowCellValue(selectedRow, "ChineseGoodsName").ToString();
             str5 = this.detailGridView.GetRowCellValue(selectedRow, "PromotionOption").ToString();
             str6 = this.detailGridView.GetRowCellValue(selectedRow, "STATUS").ToString();
-            num = (decimal) this.detailGridView.GetRowCellValue(selectedRow, "ConstraintScale");
-            num6 = (decimal) this.detailGridView.GetRowCellValue(selectedRow, "TDV002");
-            decimal num7 = (decimal) this.detailGridView.GetRowCellValue(selectedRow, "aConstraintCount");
-            decimal num8 = (decimal) this.detailGridView.GetRowCellValue(selectedRow, "LimitCount");
-            num4 = (decimal) this.detailGridView.GetRowCellValue(selectedRow, "CostPrice");
+            num = ValueConverter.ToDecimal(this.detailGridView.GetRowCellValue(selectedRow, "ConstraintScale"));
+            num6 = ValueConverter.ToDecimal(this.detailGridView.GetRowCellValue(selectedRow, "TDV002"));
+            decimal num7 = ValueConverter.ToDecimal(this.detailGridView.GetRowCellValue(selectedRow, "aConstraintCount"));
+            decimal num8 = ValueConverter.ToDecimal(this.detailGridView.GetRowCellValue(selectedRow, "LimitCount"));
+            num4 = ValueConverter.ToDecimal(this.detailGridView.GetRowCellValue(selectedRow, "CostPrice"));
         }
         catch (Exception)
         {

@@ -1881,9 +1881,9 @@ public sealed class TransactionEntryForm : XtraForm {
 			key = detailView.GetRowCellValue(rowHandle, StringTable.Get(1114679833)).ToString();
 			detailView.GetRowCellValue(rowHandle, StringTable.Get(1114663655)).ToString();
 			kind = detailView.GetRowCellValue(rowHandle, StringTable.Get(1114769599)).ToString();
-			quantity = (decimal) detailView.GetRowCellValue(rowHandle, StringTable.Get(1114698715));
+			quantity = ValueConverter.ToDecimal(detailView.GetRowCellValue(rowHandle, StringTable.Get(1114698715)));
 			status = detailView.GetRowCellValue(rowHandle, StringTable.Get(1114638846)).ToString();
-			factor = (decimal) detailView.GetRowCellValue(rowHandle, StringTable.Get(1115372093));
+			factor = ValueConverter.ToDecimal(detailView.GetRowCellValue(rowHandle, StringTable.Get(1115372093)));
 		} catch (Exception) {
 		}
 

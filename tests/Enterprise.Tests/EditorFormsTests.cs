@@ -276,6 +276,37 @@ public class EditorFormsTests : IDisposable
         }
     }
 
+    [Fact]
+    public void TheLineDetailWindowGetsTheStatusOfARowWithAnEmptyQuantityCell()
+    {
+        System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+        using (TransactionEntryForm form = new TransactionEntryForm("D1", "cat"))
+        {
+            System.Data.DataTable lines = new System.Data.DataTable();
+            foreach (int key in new[] { 1114663675, 1114679833, 1114663655, 1114769599, 1114638846 })
+                lines.Columns.Add(StringTable.Get(key));
+            lines.Columns.Add(StringTable.Get(1114698715), typeof(decimal));   // quantity, left empty
+            lines.Columns.Add(StringTable.Get(1115372093), typeof(decimal));   // factor
+            lines.Rows.Add("A1", "K1", "U", "I", "S", DBNull.Value, 2m);
+            ((DevExpress.XtraGrid.GridControl)typeof(TransactionEntryForm).GetField("detailGrid", flags).GetValue(form)).DataSource = lines;
+            ((DevExpress.XtraGrid.Views.Grid.GridView)typeof(TransactionEntryForm).GetField("detailView", flags).GetValue(form)).SelectRow(0);
+            object status = null;
+            Timer close = new Timer { Interval = 50 };
+            close.Tick += (sender, e) =>
+            {
+                foreach (DetailForm open in Application.OpenForms.OfType<DetailForm>().Where(f => f.Modal && f.DialogResult == DialogResult.None).ToList())
+                {
+                    status = typeof(ValueDialogBase).GetMethod("StoredValue", flags).Invoke(open, new object[] { "Status" });
+                    open.DialogResult = DialogResult.Cancel;
+                }
+            };
+            close.Start();
+            try { typeof(TransactionEntryForm).GetMethod("DetailButtonClick", flags).Invoke(form, new object[] { null, EventArgs.Empty }); }
+            finally { close.Dispose(); }
+            Assert.Equal("S", status);
+        }
+    }
+
     private sealed class NoRowsConnection : System.Data.Common.DbConnection
     {
         public override string ConnectionString { get; set; }
