@@ -654,7 +654,7 @@ public sealed partial class DocumentEditForm : DevExpress.XtraEditors.XtraForm
 	/// Each of the four discount totals is rebuilt on every call and depends only on its own kind,
 	/// mode and value. Kind 0 leaves the total as it was. Kind 2 is set once from the document
 	/// amount in amountEdit2, and kind 1 and kind 3 are summed row by row over the grid's table.
-	/// Any other kind is cleared and then left at zero.
+	/// Any other kind is cleared and then left at zero. A total with an empty analysis code ends at zero.
 	/// </summary>
 	private void RecalculateDiscounts()
 	{
@@ -800,6 +800,11 @@ public sealed partial class DocumentEditForm : DevExpress.XtraEditors.XtraForm
 				fourthDiscountTotal = fourthDiscountTotal + ComputeAmount(ValueConverter.ToText(row[(StringTable.Get(1114663214))]), ValueConverter.ToText(row[(StringTable.Get(1114663403))]), ValueConverter.ToDecimal(row[(StringTable.Get(1114679962))]));
 			}
 		}
+		// A total whose analysis code is empty always ends at zero, whatever its kind.
+		if (analysisCodeOne == string.Empty) baseAmount2 = default(decimal);
+		if (analysisCodeTwo == string.Empty) extraRate = default(decimal);
+		if (analysisCodeThree == string.Empty) taxBase = default(decimal);
+		if (analysisCodeFour == string.Empty) fourthDiscountTotal = default(decimal);
 	}
 	#endregion
 	#endregion

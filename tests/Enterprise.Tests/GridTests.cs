@@ -378,4 +378,22 @@ public class GridTests
             AppSettings.PeriodMonth = month;
         }
     }
+
+    /// <summary>
+    /// DocumentEditForm's discount totals: a total whose analysis code was cleared (so it loads with
+    /// kind 0) ends at zero instead of keeping the old discount.
+    /// </summary>
+    [Fact]
+    public void DocumentDiscountWithAnEmptyAnalysisCodeIsCleared()
+    {
+        const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
+        using (DocumentEditForm form = new DocumentEditForm(string.Empty, DocumentTypes.DetailedType))
+        {
+            ((GridControl)typeof(DocumentEditForm).GetField("itemsGrid", Private).GetValue(form)).DataSource = new DataTable();
+            typeof(DocumentEditForm).GetField("analysisCodeOne", Private).SetValue(form, string.Empty);
+            typeof(DocumentEditForm).GetField("baseAmount2", Private).SetValue(form, 5m);
+            typeof(DocumentEditForm).GetMethod("RecalculateDiscounts", Private).Invoke(form, null);
+            Assert.Equal(0m, (decimal)typeof(DocumentEditForm).GetField("baseAmount2", Private).GetValue(form));
+        }
+    }
 }
