@@ -1412,7 +1412,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
                 return result;
             }
             this.hasChanges = false;
-            if (System.Convert.ToDecimal(this.paidAmount.EditValue) != 0M)
+            if ((System.Convert.ToDecimal(this.paidAmount.EditValue) != 0M) || (this.previousPaidAmount != 0M))
             {
                 // Reverses the previously paid amount before applying the new one. For example,
                 // with 50 paid before and 80 now, the calls apply -50 and then +80, a net change
