@@ -510,7 +510,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                         {
                         }
                         // In this branch _price is reused for the discounted price before tax,
-                        // while _netAmount, computed earlier, still drives the tax below.
+                        // while _netAmount, computed earlier or re-read after a cancel, drives the tax below.
                         _price = UiHelper.CalculatePriceBeforeTax(_qty, _price, _discount1, _discount2, _discount3, _discount4);
                         _cost = CalculationService.GetCost(_itemCode, _unitCode, accountTypeEdit.Text, Convert.ToDecimal(rateEdit.EditValue));
                         _message = AccountPosting.CheckBelowCost(_price, _cost, true);
@@ -527,6 +527,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                                 {
                                     checkCostPending = false;
                                     gridView.SetRowCellValue(e.RowHandle, _colPrice, lastPrice);
+                                    _netAmount = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, _colNetAmount));
                                 }
                             }
                         }
@@ -588,6 +589,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                                     // Cancelling restores only discount 1. The other cells and the
                                     // net amount already written stay as they are.
                                     gridView.SetRowCellValue(e.RowHandle, _colDiscount1, lastDiscount1);
+                                    _netAmount = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, _colNetAmount));
                                 }
                             }
                         }
@@ -647,6 +649,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                                 {
                                     checkCostPending = false;
                                     gridView.SetRowCellValue(e.RowHandle, _colDiscount2, lastDiscount2);
+                                    _netAmount = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, _colNetAmount));
                                 }
                             }
                         }
@@ -706,6 +709,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                                 {
                                     checkCostPending = false;
                                     gridView.SetRowCellValue(e.RowHandle, _colDiscount3, lastDiscount3);
+                                    _netAmount = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, _colNetAmount));
                                 }
                             }
                         }
@@ -765,6 +769,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                                 {
                                     checkCostPending = false;
                                     gridView.SetRowCellValue(e.RowHandle, _colDiscount4, lastDiscount4);
+                                    _netAmount = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, _colNetAmount));
                                 }
                             }
                         }
