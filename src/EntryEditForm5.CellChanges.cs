@@ -410,8 +410,8 @@ public sealed partial class EntryEditForm5 : XtraForm
                 adjustment = Math.Abs(Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114761076))));
                 taxCode = Convert.ToString(this.gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114887174)));
                 amount = Math.Round(amount, AppSettings.DecimalPlaces);
-                // The net price is written before the check below, so a reverted amount still
-                // leaves the net price computed from the rejected value.
+                // The net price is written before the check below; a reverted amount re-enters
+                // the handler, which rewrites it.
                 netAmount = UiHelper.CalculateNetPrice(quantity, amount, baseRate, discount, surcharge, adjustment);
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.Get(1114637804), netAmount);
                 if (entryType.Equals(StringTable.Get(1114639730)) && this.hasChanges)
@@ -427,7 +427,7 @@ public sealed partial class EntryEditForm5 : XtraForm
                         {
                         }
                         // From here on amount holds the price before tax. The later tax step uses
-                        // netAmount, which was fixed at 350.
+                        // netAmount, re-read after a revert.
                         amount = UiHelper.CalculatePriceBeforeTax(quantity, amount, baseRate, discount, surcharge, adjustment);
                         minimumPrice = this.rateCalculator.GetMinimumPrice(itemCode, rateCode, this.categoryCombo.Text, Convert.ToDecimal(this.unitPriceEdit.EditValue));
                         message2 = this.dataService.GetThresholdMessage(amount, minimumPrice, true);
@@ -448,6 +448,7 @@ public sealed partial class EntryEditForm5 : XtraForm
                                     // Only the amount is restored here, and the flag was cleared
                                     // first because this call re-enters the handler.
                                     this.gridView.SetRowCellValue(e.RowHandle, StringTable.Get(1114663786), this.previousAmount);
+                                    netAmount = Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114637804)));
                                 }
                             }
                         }
@@ -513,9 +514,10 @@ public sealed partial class EntryEditForm5 : XtraForm
                                 if (this.previousAmount != amount)
                                 {
                                     this.hasChanges = false;
-                                    // Only the base rate is set back. Net price and tax stay as
-                                    // computed from the rejected value until a later edit.
+                                    // Only the base rate is set back; the re-entry rewrites the net
+                                    // price, which the tax below then uses.
                                     this.gridView.SetRowCellValue(e.RowHandle, StringTable.Get(1114760780), this.previousRate);
+                                    netAmount = Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114637804)));
                                 }
                             }
                         }
