@@ -569,6 +569,7 @@ public sealed partial class CalculationForm : XtraForm {
                             if (!accepted && lastAmount != price) {
                                 hasChanges = false;
                                 gridView.SetRowCellValue(e.RowHandle, StringTable.Get(1114663786), lastAmount);
+                                netAmount = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114637804)));
                             }
                         }
                     }
@@ -577,7 +578,7 @@ public sealed partial class CalculationForm : XtraForm {
                 if (!rowStatus.Equals(StringTable.Get(1114642196))) {
                     gridView.SetRowCellValue(e.RowHandle, StringTable.Get(1114638846), StringTable.Get(1114642200));
                 }
-                // The rate amount is always recomputed from the net amount of this edit.
+                // The rate amount is always recomputed from the net amount of this edit, or of the restored price.
                 rate = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114760759)));
                 rateAmount = priceCalculator.ApplyRate(netAmount, rate, rateType);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.Get(1114833634), rateAmount);
@@ -624,6 +625,7 @@ public sealed partial class CalculationForm : XtraForm {
                                 // A rejected first discount reverts to the value saved when the
                                 // item was chosen.
                                 gridView.SetRowCellValue(e.RowHandle, StringTable.Get(1114760780), lastOutput);
+                                netAmount = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114637804)));
                             }
                         }
                     }
@@ -676,6 +678,7 @@ public sealed partial class CalculationForm : XtraForm {
                                 // A rejected second discount reverts to the value saved as
                                 // discount2 when the item was chosen.
                                 gridView.SetRowCellValue(e.RowHandle, StringTable.Get(1114760946), discount);
+                                netAmount = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114637804)));
                             }
                         }
                     }
@@ -728,6 +731,7 @@ public sealed partial class CalculationForm : XtraForm {
                                 // A rejected third discount reverts to the snapshot taken when the
                                 // item was chosen.
                                 gridView.SetRowCellValue(e.RowHandle, StringTable.Get(1114760883), lastAwkr);
+                                netAmount = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114637804)));
                             }
                         }
                     }
@@ -780,6 +784,7 @@ public sealed partial class CalculationForm : XtraForm {
                                 // A rejected fourth discount reverts to the snapshot taken when
                                 // the item was chosen.
                                 gridView.SetRowCellValue(e.RowHandle, StringTable.Get(1114761076), lastAwks);
+                                netAmount = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114637804)));
                             }
                         }
                     }
