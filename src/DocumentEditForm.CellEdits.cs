@@ -511,12 +511,13 @@ public sealed partial class DocumentEditForm : DevExpress.XtraEditors.XtraForm
                             if ((priceAnswer == DialogResult.Cancel) || (priceAnswer == DialogResult.Ignore))
                             {
                                 // On Cancel only the price cell is restored. The amount was
-                                // already written above from the rejected price and is recomputed
-                                // only when the restore raises this handler again.
+                                // already written above from the rejected price; the restore raises
+                                // this handler again, which recomputes it, and the tax reads it back.
                                 if (pendingCredit != price)
                                 {
                                     hasChanges = false;
                                     gridView.SetRowCellValue(e.RowHandle, StringTable.Get(1114663786), pendingCredit);
+                                    amount = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114637804)));
                                 }
                             }
                         }
@@ -572,6 +573,7 @@ public sealed partial class DocumentEditForm : DevExpress.XtraEditors.XtraForm
                                 {
                                     hasChanges = false;
                                     gridView.SetRowCellValue(e.RowHandle, StringTable.Get(1114760780), pendingDebit);
+                                    amount = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114637804)));
                                 }
                             }
                         }
