@@ -405,6 +405,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
                                     // Only the price cell is restored here. Its own change event
                                     // re-enters this branch with IsEditable already false.
                                     gridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114663786), Subtotal);
+                                    amount = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114637804)));
                                 }
                             }
                         }
@@ -416,7 +417,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
                 {
                     gridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114638846), StringTable.GetString(1114642200));
                 }
-                // Commission follows the newly computed amount, not the restored price.
+                // Commission follows the newly computed amount, or the restored price's amount after a cancel.
                 commission = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114760759)));
                 commissionAmount = ClockService.CalculateCommission(amount, commission, commissionMode);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114833634), commissionAmount);
@@ -465,6 +466,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
                                     // Only the discount is rolled back, to the value saved at the
                                     // last pick.
                                     gridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114760780), NetAmount);
+                                    amount = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114637804)));
                                 }
                             }
                         }
@@ -476,7 +478,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
                     gridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114638846), StringTable.GetString(1114642200));
                 }
                 commission = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114760759)));
-                // Commission is computed from the amount calculated with the entered discount.
+                // Commission is computed from the amount calculated with the entered discount, or the restored one after a cancel.
                 commissionAmount = ClockService.CalculateCommission(amount, commission, commissionMode);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114833634), commissionAmount);
             }

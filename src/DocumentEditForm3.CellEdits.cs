@@ -383,8 +383,9 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm 
                                     this.isRecalculating = false;
                                     // A cancel restores only the price cell. The line amount
                                     // already written above reflects the rejected price until the
-                                    // restoring write recomputes it.
+                                    // restoring write recomputes it; the tax reads it back.
                                     this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114663786), this.previousAmount);
+                                    lineAmount = Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114637804)));
                                 }
                             }
                         }
@@ -430,6 +431,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm 
                                     // A cancel restores only the discount, using the value
                                     // remembered when the item was chosen.
                                     this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114760780), this.previousRate);
+                                    lineAmount = Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114637804)));
                                 }
                             }
                         }
