@@ -58,8 +58,8 @@ public sealed partial class DocumentEditForm2 : XtraForm
                 var Tutar = pricingService.CalculateRateAmount(Para_Kur, din, Para_Birim);
                 itemsGridView.SetRowCellValue(e.RowHandle, "para_birim", Para_Birim);
                 itemsGridView.SetRowCellValue(e.RowHandle, "cari_para_birim", din);
-                // doviz_kuru receives the row's rate that the conversion above used.
-                itemsGridView.SetRowCellValue(e.RowHandle, "doviz_kuru", Para_Kur);
+                // doviz_kuru receives the entered amount, the same value as cari_para_birim.
+                itemsGridView.SetRowCellValue(e.RowHandle, "doviz_kuru", din);
                 itemsGridView.SetRowCellValue(e.RowHandle, "guncel_bakiye_doviz", Tutar);
                 // Totals are recalculated after all four cells are set so they reflect the new
                 // values.
