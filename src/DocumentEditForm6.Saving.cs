@@ -658,14 +658,13 @@ public sealed partial class DocumentEditForm6 : XtraForm
                 this.previousPaidAmount = System.Convert.ToDecimal(this.paidAmount.EditValue);
             }
             // The advance receivable is written only when the form is marked dirty. The flag is
-            // cleared here even though Execute has not run yet.
+            // cleared only once Execute succeeds.
             if (this.isDirty.Equals(true))
             {
                 if (System.Convert.ToDecimal(this.advanceAmount.EditValue) != 0M)
                 {
                     CalculationService.WriteReceivable(documentNo, this.customerName, saveTime, this.userName, System.Convert.ToDecimal(this.advanceAmount.EditValue), this.sourceLookup.EditValue.ToString(), this.userEdit.EditValue.ToString(), StringTable.Get(1115434331), ref writer);
                 }
-                this.isDirty = false;
             }
             // A down payment receivable is created only for the first lotNumber variant. Its key
             // is the document number plus a fixed suffix.
@@ -758,6 +757,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
             this.entrySequence = 0;
             if (status == 0)
             {
+                this.isDirty = false;
                 if (!this.isEditing)
                 {
                     // The audit record is written only for interactive saves, and only after
@@ -1411,7 +1411,6 @@ public sealed partial class DocumentEditForm6 : XtraForm
             {
                 return result;
             }
-            this.hasChanges = false;
             if ((System.Convert.ToDecimal(this.paidAmount.EditValue) != 0M) || (this.previousPaidAmount != 0M))
             {
                 // Reverses the previously paid amount before applying the new one. For example,
@@ -1419,8 +1418,6 @@ public sealed partial class DocumentEditForm6 : XtraForm
                 // of +30.
                 CalculationService.AdjustBalance(this.depositAccountEdit.Text, this.previousPaidAmount * -1M, ref writer);
                 CalculationService.AdjustBalance(this.depositAccountEdit.Text, System.Convert.ToDecimal(this.paidAmount.EditValue), ref writer);
-                // Kept so that the next edit can reverse exactly this amount.
-                this.previousPaidAmount = System.Convert.ToDecimal(this.paidAmount.EditValue);
             }
             if (this.isDirty.Equals(true))
             {
@@ -1431,7 +1428,6 @@ public sealed partial class DocumentEditForm6 : XtraForm
                 {
                     CalculationService.WriteReceivable(documentNo, this.customerName, saveTime, this.userName, System.Convert.ToDecimal(this.advanceAmount.EditValue), this.sourceLookup.EditValue.ToString(), this.userEdit.EditValue.ToString(), StringTable.Get(1115434331), ref writer);
                 }
-                this.isDirty = false;
             }
             // The down payment receivable from the stored number is always deleted. It is written
             // again only when there is a down payment and lotNumber matches the first variant.
@@ -1525,6 +1521,10 @@ public sealed partial class DocumentEditForm6 : XtraForm
             writer = null;
             if (status == 0)
             {
+                this.hasChanges = false;
+                this.isDirty = false;
+                // Kept so that the next edit can reverse exactly this amount.
+                this.previousPaidAmount = System.Convert.ToDecimal(this.paidAmount.EditValue);
                 if (!this.isEditing)
                 {
                     NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Save, this.userName, StringTable.Get(1115433522), string.Empty, documentNo, NoOpHelper.AuditSource.EditedRecord, PermissionChecker.ChildSettings, AppSettings.UserId, ValueConverter.GetComputerName(), AppSettings.StationId, DateTime.Now, AppInfo.AppName, Application.ProductVersion, this.licenseKey);
