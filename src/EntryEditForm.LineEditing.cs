@@ -387,7 +387,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 
             price = Math.Round(price, AppSettings.AmountDecimals);
             basePrice = Math.Round(basePrice, AppSettings.AmountDecimals);
-            vatAmount = priceCalculator.CalculateVat(price, vatRate, vatCode);
+            vatAmount = priceCalculator.CalculateVat(Math.Round(quantity * (price - discountRate / 100m * price), AppSettings.AmountDecimals), vatRate, vatCode);
             conversionRate = priceCalculator.GetConversionRate(itemCode, unit, decimal.One);
             lineKey = string.Empty;
 
