@@ -887,8 +887,8 @@ public sealed partial class ItemEntryForm3 : XtraForm
             SendKeys.Send(StringTable.GetString(1114641750));
         }
 
-        // isDirty is cleared whether the row passes or fails validation.
-        isDirty = false;
+        // isDirty is cleared only when the row passes validation.
+        if (e.Valid) isDirty = false;
     }
 
     #endregion
@@ -1628,8 +1628,8 @@ public sealed partial class ItemEntryForm3 : XtraForm
             SendKeys.Send(StringTable.ains(1114641750));
         }
 
-        // This is reset even when the row was rejected.
-        isDirty = false;
+        // This is reset only when the row was accepted.
+        if (e.Valid) isDirty = false;
     }
 
     private void ValidateItemEditor(object sender, BaseContainerValidateEditorEventArgs e) {
@@ -1844,9 +1844,9 @@ public sealed partial class ItemEntryForm3 : XtraForm
             e.Valid = false;
             SendKeys.Send(StringTable.GetString(RetryKeysId));
         }
-        // Reached even when the row is invalid, so the duplicate check in the editor validation
-        // stops applying to this row.
-        isDirty = false;
+        // Only a valid row ends new-row entry; a rejected row keeps the duplicate check in the
+        // editor validation for the code entered next.
+        if (e.Valid) isDirty = false;
     }
 
     private void HandleResize(object fsender, EventArgs fe)

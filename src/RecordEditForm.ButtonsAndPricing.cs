@@ -470,8 +470,8 @@ public sealed partial class RecordEditForm : XtraForm {
 			e.Valid = false;
 			SendKeys.Send(StringTable.ains(1114641750));
 		}
-		// isDirty is cleared even when the row is rejected.
-		this.isDirty = false;
+		// isDirty is cleared only when the row is accepted.
+		if (e.Valid) this.isDirty = false;
 	}
 
 	private void OnRowObjectChanged(object sender, RowObjectEventArgs e) {

@@ -944,7 +944,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
 
     /// <summary>
     /// A row cannot be committed without both a code and a unit. If the cells cannot be read, the
-    /// row is accepted unchanged. isDirty is cleared even when the row is rejected.
+    /// row is accepted unchanged. isDirty is cleared only when the row is accepted.
     /// </summary>
     private void ValidateFirstGridRow(object sender, DevExpress.XtraGrid.Views.Base.ValidateRowEventArgs e)
     {
@@ -969,7 +969,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
             e.Valid = false;
             System.Windows.Forms.SendKeys.Send(StringTable.ains(1114641750));
         }
-        isDirty = false;
+        if (e.Valid) isDirty = false;
     }
 
     private void RefreshOnRowObjectEvent(object sender, DevExpress.XtraGrid.Views.Base.RowObjectEventArgs e)
@@ -1018,7 +1018,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
             e.Valid = false;
             System.Windows.Forms.SendKeys.Send(StringTable.ains(1114641750));
         }
-        isDirty = false;
+        if (e.Valid) isDirty = false;
     }
 
     private void BlockPopupMenuH(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e)

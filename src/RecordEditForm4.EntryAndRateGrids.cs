@@ -268,9 +268,10 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm {
             e.Valid = false;
             SendKeys.Send(StringTable.GetString(RetryKeysId));
         }
-        // Reached even when the row is invalid, so the duplicate check in the editor validation
-        // stops applying to this row.
-        awaitingNewRow = false;
+        // Only a valid row ends new-row entry; a rejected row keeps the duplicate check in the
+        // editor validation for the code entered next.
+        if (e.Valid)
+            awaitingNewRow = false;
     }
 
     private void TrackNewRow(int rowHandle) {

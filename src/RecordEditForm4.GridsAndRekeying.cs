@@ -702,8 +702,9 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
             SendKeys.Send(StringTable.ains(1114641750));
         }
 
-        // This is reset even when the row was rejected.
-        awaitingNewRow = false;
+        // This is reset only when the row was accepted.
+        if (e.Valid)
+            awaitingNewRow = false;
     }
 
     private void RefreshOnDetailRowObjectChange(object sender, RowObjectEventArgs e)

@@ -367,9 +367,9 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
             e.Valid = false;
             WinForms.SendKeys.Send(StringTable.GetString(1114641750));
         }
-        // Clears new-row mode even when the row was rejected, so a second code edit on the same
-        // row skips the duplicate check.
-        isRowValidating = false;
+        // Clears new-row mode only when the row was accepted, so a second code edit on a rejected
+        // row is still checked for duplicates.
+        if (e.Valid) isRowValidating = false;
     }
     private void RefreshAfterRowChange(object sender, DevExpress.XtraGrid.Views.Base.RowObjectEventArgs e)
     {
@@ -423,7 +423,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
             e.Valid = false;
             WinForms.SendKeys.Send(StringTable.GetString(1114641750));
         }
-        isRowValidating = false;
+        if (e.Valid) isRowValidating = false;
     }
 
     private void BlockComponentPopupMenu(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e)

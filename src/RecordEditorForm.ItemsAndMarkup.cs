@@ -279,8 +279,8 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
             e.Valid = false;
             System.Windows.Forms.SendKeys.Send(StringTable.ains(1114641750));
         }
-        // This flag is reset even when the row was rejected.
-        isRowValidating = false;
+        // This flag is reset only when the row was accepted.
+        if (e.Valid) isRowValidating = false;
     }
 
     /// <summary>
