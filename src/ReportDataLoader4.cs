@@ -80,7 +80,7 @@ internal sealed class ReportDataLoader4
         DataColumn colAccChild = dIniData.Tables["VW_MT_FILEPATTERN_GRID"].Columns[StringTable.GetString(1114644440)];
 
         relFileGroup = new DataRelation("relFileGroup", colFileGroupParent, colFileGroupChild);
-        relAccrange = new DataRelation("relAccrange", colAccChild, colAccParent);
+        relAccrange = new DataRelation("relAccrange", colAccParent, colAccChild);
 
         dIniData.Relations.Add(relFileGroup);
         dIniData.Relations.Add(relAccrange);
@@ -245,7 +245,7 @@ internal sealed class ExtendedReportDataLoader
         DataColumn colAccChild = dIniData.Tables["VW_MT_FILEPATTERN_GRID"].Columns[StringTable.GetString(1114644440)];
 
         relFileGroup = new DataRelation("relFileGroup", colFileGroupParent, colFileGroupChild);
-        relAccrange = new DataRelation("relAccrange", colAccChild, colAccParent);
+        relAccrange = new DataRelation("relAccrange", colAccParent, colAccChild);
 
         dIniData.Relations.Add(relFileGroup);
         dIniData.Relations.Add(relAccrange);
