@@ -148,13 +148,13 @@ partial class AccrualForm2
             else      //case for new
             {
                 // A new document always has its code looked up. A null EditValue on the combo
-                // throws here instead of showing a message.
-                bool codeExists = dataService.IsStatusPositiveAlt(itemCountCombo.EditValue.ToString());
+                // reads as an empty string and fails the lookup with a message.
+                bool codeExists = dataService.IsStatusPositiveAlt(Convert.ToString(itemCountCombo.EditValue));
 
                 returnstr = string.Empty;
                 if (codeExists == false)
                 {
-                    returnstr = StringTable.Get(1115372171) + itemCountCombo.EditValue.ToString() + StringTable.Get(1115372361);
+                    returnstr = StringTable.Get(1115372171) + Convert.ToString(itemCountCombo.EditValue) + StringTable.Get(1115372361);
                     MessageBox.Show(returnstr, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return ret;
                 }

@@ -222,9 +222,9 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             }
             else
             {
-                // A new document always has its location validated. EditValue must be non-null
-                // here, because ToString is called on it.
-                bool valid = this.appDataService.IsStatusPositiveAlt(this.kindEdit.EditValue.ToString());
+                // A new document always has its location validated. An empty EditValue reads as an
+                // empty string and fails the check.
+                bool valid = this.appDataService.IsStatusPositiveAlt(Convert.ToString(this.kindEdit.EditValue));
                 msg = string.Empty;
                 if (valid == false)
                 {

@@ -149,9 +149,9 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             }
             else
             {
-                if (!binder.IsStatusPositiveAlt(categoryCombo2.EditValue.ToString()))
+                if (!binder.IsStatusPositiveAlt(Convert.ToString(categoryCombo2.EditValue)))
                 {
-                    vwMsg = StringTable.Get(1115372171) + categoryCombo2.EditValue.ToString() + StringTable.Get(1115372361);
+                    vwMsg = StringTable.Get(1115372171) + Convert.ToString(categoryCombo2.EditValue) + StringTable.Get(1115372361);
                     MessageBox.Show(vwMsg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return vwResult;
                 }

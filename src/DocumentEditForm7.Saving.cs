@@ -105,13 +105,12 @@ public sealed partial class DocumentEditForm7 : XtraForm
             }
         }
 
-        // The category value goes through ToString() directly, so the combo must hold a value
-        // before this point.
-        bool categoryValid = appDataService.IsStatusPositiveAlt(categoryCombo.EditValue.ToString());
+        // An empty category combo reads as an empty string and fails the check.
+        bool categoryValid = appDataService.IsStatusPositiveAlt(Convert.ToString(categoryCombo.EditValue));
         message = string.Empty;
         if (!categoryValid)
         {
-            message = string.Concat(StringTable.ains(1115372171), categoryCombo.EditValue.ToString(), StringTable.ains(1115372361));
+            message = string.Concat(StringTable.ains(1115372171), Convert.ToString(categoryCombo.EditValue), StringTable.ains(1115372361));
             MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return result;
         }

@@ -107,7 +107,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 
         if (!auditSuppressed)
         {
-            string accountCode = accountEdit.EditValue.ToString();
+            string accountCode = Convert.ToString(accountEdit.EditValue);
             // New documents always check the account. Edits check it only when an account was
             // loaded (defaultCode not empty) and the user changed it, so re-saving an unchanged
             // account never fails here.

@@ -599,12 +599,12 @@ public sealed class DocumentEntryForm2 : XtraForm {
                     }
                 }
             } else {
-                var referenced = appDataService.IsStatusPositiveAlt(branchCombo.EditValue.ToString());
+                var referenced = appDataService.IsStatusPositiveAlt(Convert.ToString(branchCombo.EditValue));
 
                 smessage = string.Empty;
 
                 if (referenced == false) {
-                    smessage = StringTable.Get(1115372171) + branchCombo.EditValue.ToString() + StringTable.Get(1115372361);
+                    smessage = StringTable.Get(1115372171) + Convert.ToString(branchCombo.EditValue) + StringTable.Get(1115372361);
                     MessageBox.Show(smessage, AppInfo.CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return iret;
                 }

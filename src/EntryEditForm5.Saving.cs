@@ -145,11 +145,11 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             {
                 // A new entry always has its method checked, and its linked reference is checked
                 // whenever one is set.
-                bool isValid = dataService.IsStatusPositiveAlt(methodEdit.EditValue.ToString());
+                bool isValid = dataService.IsStatusPositiveAlt(Convert.ToString(methodEdit.EditValue));
                 st = string.Empty;
                 if (!isValid)
                 {
-                    st = StringTable.Get(1115372171) + methodEdit.EditValue.ToString() + StringTable.Get(1115372361);
+                    st = StringTable.Get(1115372171) + Convert.ToString(methodEdit.EditValue) + StringTable.Get(1115372361);
                     MessageBox.Show(st, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return inRecordsAffected;
                 }

@@ -169,7 +169,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             {
                 // In Add mode the currency is always checked, because there is no earlier saved
                 // value to compare with.
-                if (!allocationService.IsStatusPositiveAlt(currencyCombo.EditValue.ToString()))
+                if (!allocationService.IsStatusPositiveAlt(Convert.ToString(currencyCombo.EditValue)))
                 {
                     message = StringTable.ains(1115471605);
                     MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);

@@ -126,11 +126,11 @@ using DevExpress.XtraEditors;
                 {
                     #region 新增个性化功能－单据类型验证
 
-                    // On new and other modes the type is always checked. accountCombo.EditValue
-                    // must be non-null here or ToString throws.
-                    if (!(appData.IsStatusPositiveAlt(accountCombo.EditValue.ToString())))
+                    // On new and other modes the type is always checked. An empty type selector
+                    // reads as an empty string, which the check refuses.
+                    if (!(appData.IsStatusPositiveAlt(System.Convert.ToString(accountCombo.EditValue))))
                     {
-                        msg = StringTable.ains(1115372171) + accountCombo.EditValue.ToString() + StringTable.ains(1115372361);
+                        msg = StringTable.ains(1115372171) + System.Convert.ToString(accountCombo.EditValue) + StringTable.ains(1115372361);
                         MessageBox.Show(msg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return -1;
                     }
