@@ -422,7 +422,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             string lineKey = System.Convert.ToString(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114679833)));
             string kind = System.Convert.ToString(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114682231)));
             code = System.Convert.ToString(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663675)));
-            quantity = System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
+            quantity = ValueConverter.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
             string baseUnit = System.Convert.ToString(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114882108)));
             decimal basePrice = System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114737381)));
             // If any read above throws, fieldName stays empty and nothing is repriced.

@@ -30,7 +30,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             lineKey = System.Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114679833)));
             itemType = System.Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114682231)));
             itemCode = System.Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663675)));
-            quantity = System.Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
+            quantity = ValueConverter.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
             priceGroup = System.Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114769751)));
             focusedField = gridView.FocusedColumn.FieldName;
         }

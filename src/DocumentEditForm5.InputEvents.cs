@@ -26,7 +26,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm 
             System.Convert.ToString(itemGridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114682231)));
             itemCode = System.Convert.ToString(itemGridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114663675)));
             System.Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114663786)));
-            unitPrice = System.Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114698715)));
+            unitPrice = ValueConverter.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114698715)));
             // FocusedColumn gives the column that has focus, not the one that changed. Editing a
             // cell without focus can therefore skip the recalculation below.
             fieldName = itemGridView.FocusedColumn.FieldName;

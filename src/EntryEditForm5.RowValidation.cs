@@ -156,7 +156,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         try
         {
             itemCode = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663675)));
-            quantity = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
+            quantity = ValueConverter.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
             serial = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114769751)));
             kind = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114700248)));
             fieldName = gridView.FocusedColumn.FieldName;

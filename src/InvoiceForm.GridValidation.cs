@@ -423,7 +423,7 @@ public sealed partial class InvoiceForm : XtraForm
         try
         {
             itemCode = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663675)));
-            Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
+            ValueConverter.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
             baseUnit = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114882108)));
             basePrice = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114737381)));
             focusedField = gridView.FocusedColumn.FieldName;

@@ -1112,7 +1112,7 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
         try
         {
             code = Convert.ToString(viewItems1.GetRowCellValue(e.RowHandle, StringTable.ains(1114773296)));
-            Convert.ToDecimal(viewItems1.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
+            ValueConverter.ToDecimal(viewItems1.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
             fieldName = viewItems1.FocusedColumn.FieldName;
         }
         catch (Exception)
@@ -2015,7 +2015,7 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
         try
         {
             code = Convert.ToString(viewItems2.GetRowCellValue(e.RowHandle, StringTable.ains(1114773296)));
-            quantity = Convert.ToDecimal(viewItems2.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
+            quantity = ValueConverter.ToDecimal(viewItems2.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
             fieldName = viewItems2.FocusedColumn.FieldName;
         }
         catch (Exception)
@@ -2474,7 +2474,7 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
         try
         {
             code = Convert.ToString(viewItems3.GetRowCellValue(e.RowHandle, StringTable.ains(1114773296)));
-            quantity = Convert.ToDecimal(viewItems3.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
+            quantity = ValueConverter.ToDecimal(viewItems3.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
             fieldName = viewItems3.FocusedColumn.FieldName;
         }
         catch (Exception)

@@ -1306,9 +1306,8 @@ public sealed partial class ItemEntryForm3 : XtraForm
         try
         {
             code = Convert.ToString(detailGridView2.GetRowCellValue(e.RowHandle, StringTable.ains(1114773296)));
-            // The result is discarded. A quantity that is not numeric only throws, which skips the
-            // focused-field read, so focusedField stays empty and the method does nothing.
-            Convert.ToDecimal(detailGridView2.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
+            // The result is discarded. An empty quantity reads as 0, so the focused field is still read.
+            ValueConverter.ToDecimal(detailGridView2.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
             focusedField = detailGridView2.FocusedColumn.FieldName;
         }
         catch (Exception)

@@ -414,7 +414,7 @@ public sealed partial class RecordEditForm : XtraForm {
 		decimal d = default(decimal);
 		try {
 			text = Convert.ToString(this.detailsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114773296)));
-			Convert.ToDecimal(this.detailsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
+			ValueConverter.ToDecimal(this.detailsGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
 			text3 = this.detailsGridView.FocusedColumn.FieldName;
 		} catch (Exception) {
 		}

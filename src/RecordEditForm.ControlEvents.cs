@@ -787,9 +787,8 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
         try
         {
             code = System.Convert.ToString(logGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114773296)));
-            // The converted quantity is discarded. An unreadable quantity still throws here, and
-            // focus is then never read, so the handler exits through the empty-field path.
-            System.Convert.ToDecimal(logGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
+            // The converted quantity is discarded. An empty quantity reads as 0, so focus is still read.
+            ValueConverter.ToDecimal(logGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
             fieldName = logGridView.FocusedColumn.FieldName;
         }
         catch (System.Exception)

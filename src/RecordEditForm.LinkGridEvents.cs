@@ -283,7 +283,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
     {
       lItemCode = Convert.ToString(linkGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114773296)));
 
-      Convert.ToDecimal(linkGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
+      ValueConverter.ToDecimal(linkGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
 
       lFieldName = linkGridView.FocusedColumn.FieldName;
     }

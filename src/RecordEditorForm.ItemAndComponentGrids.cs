@@ -189,9 +189,8 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
         price = new decimal();
         try {
             code = System.Convert.ToString(balanceView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114773296)));
-            // This conversion keeps only its side effect of throwing on a quantity that cannot be
-            // converted, which skips reading fieldName so no repricing happens.
-            System.Convert.ToDecimal(balanceView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114698715)));
+            // The converted quantity is discarded. An empty quantity reads as 0, so fieldName is still read.
+            ValueConverter.ToDecimal(balanceView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114698715)));
             fieldName = balanceView.FocusedColumn.FieldName;
         } catch (System.Exception) {}
         // A row without a code cannot be priced, so unit changes on it are ignored.
@@ -665,7 +664,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
         try
         {
             code = System.Convert.ToString(componentGridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114773296)));
-            System.Convert.ToDecimal(componentGridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114698715)));
+            ValueConverter.ToDecimal(componentGridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114698715)));
             fieldName = componentGridView.FocusedColumn.FieldName;
         }
         catch (System.Exception) { }

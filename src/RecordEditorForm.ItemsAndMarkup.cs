@@ -196,9 +196,8 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
         try
         {
             strProdCode = System.Convert.ToString(pendingGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114773296)));
-            // The converted value is discarded. A non-numeric quantity throws here, and the catch
-            // then leaves the focused column empty, so no price is updated.
-            System.Convert.ToDecimal(pendingGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
+            // The converted value is discarded. An empty quantity reads as 0, so the focused column is still read.
+            ValueConverter.ToDecimal(pendingGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
             strFocusedColumn = pendingGridView.FocusedColumn.FieldName;
         }
         catch (System.Exception)

@@ -166,4 +166,28 @@ public class ReportWindowTests : IDisposable
             Assert.Null(error);
         }
     }
+
+    [Fact]
+    public void DocumentFormRepricesAUnitChangeOnALineWithAnEmptyQuantity()
+    {
+        using (DateFilterForm form = new DateFilterForm("D1", "cat"))
+        {
+            BindingFlags hidden = BindingFlags.Instance | BindingFlags.NonPublic;
+            DataTable lines = new DataTable();
+            foreach (int key in new[] { 1114679833, 1114682231, 1114663675, 1114769751, 1114663655 }) lines.Columns.Add(StringTable.Get(key));
+            lines.Columns.Add(StringTable.Get(1114698715), typeof(decimal));
+            DataRow line = lines.Rows.Add("L1", "T", "ITEM1", string.Empty, "PCS");
+            ((DevExpress.XtraGrid.GridControl)typeof(DateFilterForm).GetField("gridControl", hidden).GetValue(form)).DataSource = lines;
+            DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(DateFilterForm).GetField("gridView", hidden).GetValue(form);
+            view.FocusedColumn = (DevExpress.XtraGrid.Columns.GridColumn)typeof(DateFilterForm).GetField("unitColumn", hidden).GetValue(form);
+            ((LookUpEdit)typeof(DateFilterForm).GetField("itemLookUpEdit", hidden).GetValue(form)).EditValue = "C1";
+
+            // The new unit is priced by the pricing service, whose statements are not in the
+            // sources: reaching it is what shows that the line is repriced.
+            Exception thrown = Record.Exception(() => typeof(DateFilterForm).GetMethod("OnItemCellValueChanged", hidden)
+                .Invoke(form, new object[] { view, new DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs(0, view.FocusedColumn, "BOX") }));
+
+            Assert.IsType<DatabaseException>(thrown?.InnerException);
+        }
+    }
 }
