@@ -92,8 +92,6 @@ public sealed class MonthlyReportForm3 : XtraForm
         string str = "PERIODE: " + this.cboBulan.Text + " " + this.speTahun.Text;
         DataTable dataTable = null;
         EntryTable entries = new EntryTable();
-        // When UseCompanyInfo is on, ALAMAT is never set, so the report gets no address field from
-        // that branch.
         if (AppSettings.UseLoggedInUser)
         {
             entries.UpdateField("USERNAME", AppSettings.UserName);
@@ -105,6 +103,7 @@ public sealed class MonthlyReportForm3 : XtraForm
         if (AppSettings.UseCompanyInfo)
         {
             entries.UpdateField("NAMA", AppSettings.CompanyName);
+            entries.UpdateField("ALAMAT", AppSettings.CompanyAddress);
             entries.UpdateField("TELPO", AppSettings.CompanyPhone);
             entries.UpdateField("EMAIL", AppSettings.CompanyEmail);
         }
