@@ -480,6 +480,7 @@ public sealed class ReportFilterForm10 : XtraForm
     private void PrepareReportData(string selectedQuery)
     {
         UpdateMonthRange();
+        dateTo = dateToEdit.DateTime;
         reportData.Tables.Clear();
         if (selectedQuery == StringTable.ains(1115216795))
         {
