@@ -155,12 +155,12 @@ public sealed partial class DetailEditForm : XtraForm
             else
             {
                 // A new document always has its account checked, whatever was chosen before.
-                bool accountValid = this.comboLookup.IsStatusPositiveAlt(this.accountComboBox.EditValue.ToString());
+                bool accountValid = this.comboLookup.IsStatusPositiveAlt(Convert.ToString(this.accountComboBox.EditValue));
                 msg = string.Empty;
                 if (!accountValid)
                 {
                     msg = StringTable.GetString(1115372171)
-                        + this.accountComboBox.EditValue.ToString()
+                        + Convert.ToString(this.accountComboBox.EditValue)
                         + StringTable.GetString(1115372361);
                     MessageBox.Show(msg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return result;

@@ -32,7 +32,7 @@ public sealed partial class DocumentEditForm : XtraForm
             groupKey = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114679833)));
             itemCode = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663675)));
             itemKind = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114682231)));
-            quantity = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
+            quantity = ValueConverter.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
             priceOption = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114769751)));
             // The branch below tests the focused column, not e.Column, so it relies on the changed
             // cell being the focused one.

@@ -158,7 +158,7 @@ public sealed partial class DocumentEditForm : XtraForm
             {
                 // Outside Revise mode the tax status is always validated, whether or not it
                 // changed.
-                if (!codeValidator.IsStatusPositiveAlt(ledgerEdit.EditValue.ToString()))
+                if (!codeValidator.IsStatusPositiveAlt(Convert.ToString(ledgerEdit.EditValue)))
                 {
                     MessageBox.Show(StringTable.Get(1115471605), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     ledgerEdit.Focus();

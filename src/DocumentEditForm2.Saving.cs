@@ -132,13 +132,13 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
             }
             else
             {
-                bool valid = catalogService.IsStatusPositiveAlt(paymentCombo.EditValue.ToString());
+                bool valid = catalogService.IsStatusPositiveAlt(Convert.ToString(paymentCombo.EditValue));
 
                 message = string.Empty;
 
                 if (!valid)
                 {
-                    message = StringTable.ains(1115372171) + paymentCombo.EditValue.ToString() + StringTable.ains(1115372361);
+                    message = StringTable.ains(1115372171) + Convert.ToString(paymentCombo.EditValue) + StringTable.ains(1115372361);
                     MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return result;
                 }

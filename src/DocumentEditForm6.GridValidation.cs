@@ -166,7 +166,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             System.Convert.ToString(this.gridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114679833)));
             lineKind = System.Convert.ToString(this.gridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114682231)));
             itemCode = System.Convert.ToString(this.gridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114663675)));
-            quantity = System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114698715)));
+            quantity = ValueConverter.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114698715)));
             priceList = System.Convert.ToString(this.gridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114769751)));
             fieldName = this.gridView.FocusedColumn.FieldName;
             // When priceGroupEdit has no value this line throws, so priceGroup stays empty. Every

@@ -118,11 +118,11 @@ public sealed partial class EntryEditForm : XtraForm
             }
             else
             {
-                bool partyActive = this.appData.IsStatusPositiveAlt(this.categoryComboBox.EditValue.ToString());
+                bool partyActive = this.appData.IsStatusPositiveAlt(Convert.ToString(this.categoryComboBox.EditValue));
                 message = string.Empty;
                 if (!partyActive)
                 {
-                    message = (StringTable.ains(1115372171) + this.categoryComboBox.EditValue.ToString()) + StringTable.ains(1115372361);
+                    message = (StringTable.ains(1115372171) + Convert.ToString(this.categoryComboBox.EditValue)) + StringTable.ains(1115372361);
                     MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return result;
                 }

@@ -138,11 +138,11 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
             }
             else
             {
-                bool allowed = comboBinder.IsStatusPositiveAlt(categoryComboEdit.EditValue.ToString());
+                bool allowed = comboBinder.IsStatusPositiveAlt(Convert.ToString(categoryComboEdit.EditValue));
                 mSg = string.Empty;
                 if (!allowed)
                 {
-                    mSg = StringTable.ains(1115372171) + categoryComboEdit.EditValue.ToString() + StringTable.ains(1115372361);
+                    mSg = StringTable.ains(1115372171) + Convert.ToString(categoryComboEdit.EditValue) + StringTable.ains(1115372361);
                     MessageBox.Show(mSg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return result;
                 }

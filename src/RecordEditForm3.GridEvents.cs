@@ -302,7 +302,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             rowKey = Convert.ToString(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114679833)));
             itemCode = Convert.ToString(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663675)));
             itemType = Convert.ToString(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114682231)));
-            quantity = Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
+            quantity = ValueConverter.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
             batchNumber = Convert.ToString(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114769751)));
             fieldName = itemsView.FocusedColumn.FieldName;
         }

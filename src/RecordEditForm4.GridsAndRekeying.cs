@@ -617,9 +617,9 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         try
         {
             code = Convert.ToString(detailGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114773296)));
-            // The result is discarded. A quantity that is not numeric only throws, which skips the
-            // focused-field read, so focusedField stays empty and the method does nothing.
-            Convert.ToDecimal(detailGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
+            // The result is discarded. An empty or non-numeric quantity reads as 0, so the
+            // focused-field read still runs.
+            ValueConverter.ToDecimal(detailGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
             focusedField = detailGridView.FocusedColumn.FieldName;
         }
         catch (Exception)

@@ -589,7 +589,7 @@ public sealed class TransactionEntryForm : XtraForm {
 					}
 				}
 			} else {
-				var active = appData.IsStatusPositiveAlt(warehouseCombo.EditValue.ToString());
+				var active = appData.IsStatusPositiveAlt(Convert.ToString(warehouseCombo.EditValue));
 				text = string.Empty;
 
 				if (!active) {
