@@ -586,8 +586,8 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                                 if (lastPrice != _price)
                                 {
                                     checkCostPending = false;
-                                    // Cancelling restores only discount 1. The other cells and the
-                                    // net amount already written stay as they are.
+                                    // Cancelling restores only discount 1. Its own cell change
+                                    // rewrites the net amount, which is read back for the tax.
                                     gridView.SetRowCellValue(e.RowHandle, _colDiscount1, lastDiscount1);
                                     _netAmount = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, _colNetAmount));
                                 }
