@@ -419,7 +419,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
             editableColumn.OptionsColumn.AllowEdit = true;
         }
 
-        hasChanges = false;
+        if (e.Valid) hasChanges = false;
     }
 
     /// <summary>

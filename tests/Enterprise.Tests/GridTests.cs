@@ -396,4 +396,27 @@ public class GridTests
             Assert.Equal(0m, (decimal)typeof(DocumentEditForm).GetField("baseAmount2", Private).GetValue(form));
         }
     }
+
+    [Fact]
+    public void ANewLineRejectedForItsMissingCodeStillTakesTheCodeEnteredNext()
+    {
+        const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
+        using (DocumentEditForm3 form = new DocumentEditForm3("D1", "cat"))
+        {
+            typeof(DocumentEditForm3).GetMethod("CreateItemTable", Private).Invoke(form, null);
+            DataTable items = (DataTable)typeof(DocumentEditForm3).GetField("itemTable", Private).GetValue(form);
+            items.Rows.Add(items.NewRow());                  // no item code yet
+            ((GridControl)typeof(DocumentEditForm3).GetField("ItemsGrid", Private).GetValue(form)).DataSource = items;
+            GridView view = (GridView)typeof(DocumentEditForm3).GetField("gridView", Private).GetValue(form);
+            typeof(DocumentEditForm3).GetField("hasChanges", Private).SetValue(form, true);   // set by OnInitNewRow
+            // The designer's columns carry the real field names, which the numeric string table here does not give.
+            typeof(DevExpress.XtraGrid.Views.Base.ColumnView).GetField("CellValueChanged", Private).SetValue(view, null);
+
+            DevExpress.XtraGrid.Views.Base.ValidateRowEventArgs e = new DevExpress.XtraGrid.Views.Base.ValidateRowEventArgs(0, view.GetRow(0));
+            typeof(DocumentEditForm3).GetMethod("OnValidateRow", Private).Invoke(form, new object[] { view, e });
+
+            Assert.False(e.Valid);
+            Assert.True((bool)typeof(DocumentEditForm3).GetField("hasChanges", Private).GetValue(form));
+        }
+    }
 }
