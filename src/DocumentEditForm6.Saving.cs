@@ -655,7 +655,6 @@ public sealed partial class DocumentEditForm6 : XtraForm
             if (System.Convert.ToDecimal(this.paidAmount.EditValue) != 0M)
             {
                 CalculationService.AdjustBalance(this.depositAccountEdit.Text, System.Convert.ToDecimal(this.paidAmount.EditValue), ref writer);
-                this.previousPaidAmount = System.Convert.ToDecimal(this.paidAmount.EditValue);
             }
             // The advance receivable is written only when the form is marked dirty. The flag is
             // cleared only once Execute succeeds.
@@ -758,6 +757,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
             if (status == 0)
             {
                 this.isDirty = false;
+                this.previousPaidAmount = System.Convert.ToDecimal(this.paidAmount.EditValue);
                 if (!this.isEditing)
                 {
                     // The audit record is written only for interactive saves, and only after
