@@ -133,9 +133,11 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 			// discount 10, qty 3 gives (20 - 10 / 100 * 20) * 3 = 54, rounded to the configured
 			// decimals.
 			dr1[StringTable.ains(1114637804)] = Math.Round((price - ValueConverter.ToDecimal(dr1[StringTable.ains(1114760780)]) / 100 * price) * ValueConverter.ToDecimal(dr1[StringTable.ains(1114698715)]), AppSettings.MoneyRoundingDecimals);
-			// Every recalculated row gets the same status marker, overwriting whatever status it
-			// was loaded with.
-			dr1[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
+			// Rows carrying the marker set when lines are added keep it; every other row is
+			// switched to the recalculated marker.
+			if (! ValueConverter.ToText(dr1[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196))) {
+				dr1[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
+			}
 			dr1.EndEdit();
 		}
 		// Totals are rebuilt only after every row has been recalculated, so they always reflect
