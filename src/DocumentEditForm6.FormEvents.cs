@@ -340,7 +340,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
             row[StringTable.ains(1114760883)] = 0;
             row[StringTable.ains(1114761076)] = 0;
             row[StringTable.ains(1114637804)] = price * decimal.One;
-            row[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
+            row[StringTable.ains(1114638846)] = StringTable.ains(1114642196);
             table.Rows.Add(row);
             // Totals are recalculated before hasNewRows is set.
             RecalculateTotals2();
