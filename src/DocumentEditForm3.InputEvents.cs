@@ -43,7 +43,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
             categoryKey = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114679833)));
             code = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663675)));
             unitType = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114682231)));
-            quantity = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
+            quantity = ValueConverter.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
             priceLevel = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114769751)));
             // fieldName is taken only when the changed column is the focused one, so the repricing
             // runs only when the unit column itself is edited while it has focus.
