@@ -260,7 +260,8 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
 
     /// <summary>
     /// Clears serial status twice per row: once under the row's own id and once under its linked
-    /// id. Both keys are the serial key, a separator and an id.
+    /// id. Both keys are the serial key, a separator and an id. A failed read sets writer to null,
+    /// so the caller drops the whole batch.
     /// </summary>
     private void WriteSummaryPostings(string documentCode, ref RecordWriter3 writer)
     {
@@ -274,7 +275,10 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
         writer.SetCommand(query);
         writer.AddFilter(StringTable.Get(1115340558), documentCode);
         if (writer.Fill(ref rows) != 0)
+        {
+            writer = null;
             return;
+        }
         if (rows == null)
             return;
 
@@ -684,9 +688,21 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
             // written. Later steps rebuild these records from the database, not from the grid.
             this.amountCalculator.DeleteSerialNumbers(code, documentType, ref writer);
             WriteSummaryPostings(code, ref writer);
+            if (writer == null)
+            {
+                message = string.Format(StringTable.Get(1115244322), documentNo);
+                ErrorReporter.Show(message, error);
+                return;
+            }
             this.amountCalculator.DeleteTaxEntries(code, documentType, StringTable.Get(1114678098), ref writer);
             ValueConverter.SetProgress(45);
             WriteTypedPostings(code, ref writer);
+            if (writer == null)
+            {
+                message = string.Format(StringTable.Get(1115244322), documentNo);
+                ErrorReporter.Show(message, error);
+                return;
+            }
             ValueConverter.SetProgress(60);
             writer.BeginCommand(RecordWriter3.BatchAction.StoredProcedure, this.insertProcedure);
             writer.AddParameter(StringTable.Get(1114679816), StringTable.Get(1114673589), code, string.Empty);
@@ -724,7 +740,7 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
 
     /// <summary>
     /// Reverses each saved line's postings by its posting type. Quantities are negated, so 5 units
-    /// are posted as -5.
+    /// are posted as -5. A failed read sets writer to null, so the caller drops the whole batch.
     /// </summary>
     private void WriteTypedPostings(string documentCode, ref RecordWriter3 writer)
     {
@@ -754,7 +770,10 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
         writer.SetCommand(query);
         writer.AddFilter(StringTable.Get(1114679816), documentCode);
         if (writer.Fill(ref rows) != 0)
+        {
+            writer = null;
             return;
+        }
         if (rows == null)
             return;
 

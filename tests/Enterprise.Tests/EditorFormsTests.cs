@@ -339,4 +339,20 @@ public class EditorFormsTests : IDisposable
         public override object ExecuteScalar() => null;
         public override void Prepare() { }
     }
+
+    [Fact]
+    public void AFailedReadOfTheSavedRowsDropsTheWholeDeleteBatch()
+    {
+        System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+        using (EntryEditorForm2 form = new EntryEditorForm2("D1", DocumentTypes.KeyGroupA))
+        {
+            foreach (string step in new[] { "WriteSummaryPostings", "WriteTypedPostings" })
+            {
+                // There is no database here, so the step's read of the saved rows fails.
+                object[] values = { "D1", new RecordWriter3() };
+                typeof(EntryEditorForm2).GetMethod(step, flags).Invoke(form, values);
+                Assert.Null(values[1]);
+            }
+        }
+    }
 }
