@@ -184,10 +184,13 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
         writer.SetAction(RecordWriter3.BatchAction.Select);
         writer.SetCommand(query);
         writer.AddFilter(StringTable.Get(1115340558), documentCode);
-        // A failed or empty select returns without posting. Commands already queued on the writer
-        // stay there and are still committed by the caller.
+        // An empty select returns without posting. A failed one sets writer to null, so the caller
+        // drops the whole batch.
         if (writer.Fill(ref rows) != 0)
+        {
+            writer = null;
             return;
+        }
         if (rows == null)
             return;
 
@@ -295,7 +298,8 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
 
     /// <summary>
     /// Brings saved serial rows in line with detailTable. It deletes serials the user removed, then
-    /// reposts history and movements for new or cancelled serials.
+    /// reposts history and movements for new or cancelled serials. A failed read sets writer to
+    /// null, so the caller drops the whole batch.
     /// </summary>
     private void SyncDetailRows(ref RecordWriter3 writer)
     {
@@ -324,7 +328,10 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
             writer.SetCommand(query);
             writer.AddFilter(StringTable.Get(1114679816), documentNo);
             if (writer.Fill(ref savedRows) != 0)
+            {
+                writer = null;
                 return;
+            }
             if (savedRows == null)
                 return;
 

@@ -317,9 +317,18 @@ public sealed partial class EntryEditorForm2 : XtraForm
             documentLock.BuildUpdateCommand(currentCode, code, ref writer);
         }
         SyncDetailRows(ref writer);
-        if (postImmediately)
+        if (postImmediately && writer != null)
         {
             WriteLedgerEntries(code, code, string.Empty, ref writer);
+        }
+        if (writer == null)
+        {
+            message = string.Format(StringTable.Get(1115366870), code);
+            if (showMessage)
+            {
+                ErrorReporter.Show(message, string.Empty);
+            }
+            return 1;
         }
         WriteTransferJournal(code, transferDate, ref writer);
 
@@ -785,9 +794,18 @@ public sealed partial class EntryEditorForm2 : XtraForm
             documentLock.BuildUpdateCommand(currentCode, code, ref writer);
         }
         SyncDetailRows(ref writer);
-        if (postImmediately)
+        if (postImmediately && writer != null)
         {
             WriteLedgerEntries(code, currentCode, string.Empty, ref writer);
+        }
+        if (writer == null)
+        {
+            message = string.Format(StringTable.Get(1115366870), code);
+            if (showMessage)
+            {
+                ErrorReporter.Show(message, string.Empty);
+            }
+            return 1;
         }
         if (isTypeA || isTypeB || isTypeD)
         {
