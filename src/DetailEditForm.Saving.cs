@@ -1024,10 +1024,10 @@ public sealed partial class DetailEditForm : XtraForm
                         }
                         else if (AppSettings.CurrentPostingMode == AppSettings.PostingMode.Simplified)
                         {
-                            // The old net price is calculated with the current row's tax code, not
-                            // a tax code from the saved row.
+                            // The old net price is calculated with the saved row's tax code, so the
+                            // reversal matches what was posted.
                             decimal oldNetPrice = ValueConverter.AsDecimal(oldRow[StringTable.GetString(1114663786)])
-                                                - this.amountCalculator.CalculateTax(ValueConverter.AsDecimal(oldRow[StringTable.GetString(1114663786)]), ValueConverter.AsDecimal(oldRow[StringTable.GetString(1114760759)]), ValueConverter.AsString(row[StringTable.GetString(1114887174)]));
+                                                - this.amountCalculator.CalculateTax(ValueConverter.AsDecimal(oldRow[StringTable.GetString(1114663786)]), ValueConverter.AsDecimal(oldRow[StringTable.GetString(1114760759)]), ValueConverter.AsString(oldRow[StringTable.GetString(1114773093)]));
                             decimal oldDiscount = ValueConverter.AsDecimal(oldRow[StringTable.GetString(1114887407)]);
                             decimal oldExtraOne = ValueConverter.AsDecimal(oldRow[StringTable.GetString(1115077318)]);
                             decimal oldExtraTwo = ValueConverter.AsDecimal(oldRow[StringTable.GetString(1115077366)]);
