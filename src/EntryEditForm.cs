@@ -739,7 +739,7 @@ public sealed partial class EntryEditForm : XtraForm
                         }
                         else if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Detailed)
                         {
-                            decimal oldNetPrice = ValueConverter.ToDecimal(savedRow[StringTable.ains(1114663786)]) - this.priceCalculator.GetDeductionAmount(ValueConverter.ToDecimal(savedRow[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(savedRow[StringTable.ains(1114760759)]), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
+                            decimal oldNetPrice = ValueConverter.ToDecimal(savedRow[StringTable.ains(1114663786)]) - this.priceCalculator.GetDeductionAmount(ValueConverter.ToDecimal(savedRow[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(savedRow[StringTable.ains(1114760759)]), ValueConverter.ToText(savedRow[StringTable.ains(1114773093)]));
                             decimal oldCost = ValueConverter.ToDecimal(savedRow[StringTable.ains(1114887407)]);
                             decimal newNetPrice = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]) - this.priceCalculator.GetDeductionAmount(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
                             decimal newCost = ValueConverter.ToDecimal(row[StringTable.ains(1114887407)]);
