@@ -828,8 +828,8 @@ public sealed partial class EntryEditForm : XtraForm
                         {
                             decimal netPrice = ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]) - this.priceCalculator.GetDeductionAmount(ValueConverter.ToDecimal(row[StringTable.ains(1114663786)]), ValueConverter.ToDecimal(row[StringTable.ains(1114760759)]), ValueConverter.ToText(row[StringTable.ains(1114887174)]));
                             decimal cost = ValueConverter.ToDecimal(row[StringTable.ains(1114887407)]);
-                            string warehouse = ValueConverter.ToText(row[StringTable.ains(1115346733)]);
-                            this.priceCalculator.urd(warehouse, code, ValueConverter.ToText(row[StringTable.ains(1115303027)]), postingDate, this.referenceId, this.categoryComboBox.Text, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), netPrice, cost, 0M, ref updateWriter);
+                            string stockLineId = lineId;
+                            this.priceCalculator.urd(stockLineId, code, ValueConverter.ToText(row[StringTable.ains(1115303027)]), postingDate, this.referenceId, this.categoryComboBox.Text, ValueConverter.ToText(row[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), ValueConverter.ToText(row[StringTable.ains(1114663655)]), netPrice, cost, 0M, ref updateWriter);
                         }
                     }
                     else
