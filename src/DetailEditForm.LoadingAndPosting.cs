@@ -39,10 +39,9 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
                 // id must be kept the same in both tables.
                 cardCount = CountRowsOfKind(ValueConverter.ToText(row[StringTable.Get(1114679833)]));
                 conversionRate = ValueConverter.ToDecimal(row[StringTable.Get(1115372093)]);
-                // Convert.ToInt32 rounds a decimal rate to the nearest whole number, halves to
-                // even, before multiplying. With quantity 3 and rate 2, exactly 6 issued cards are
-                // expected; a rate of 2.5 also rounds to 2 and expects 6.
-                if (quantity * System.Convert.ToInt32(conversionRate) != cardCount)
+                // With quantity 3 and rate 2, exactly 6 issued cards are expected; with quantity 2
+                // and rate 2.5, exactly 5.
+                if (quantity * conversionRate != cardCount)
                 {
                     message = message + StringTable.Get(1114928185) + lineCode + StringTable.Get(1114670877) + ValueConverter.ToText(row[StringTable.Get(1114645252)]) + StringTable.Get(1115375216);
                     mismatchCount++;

@@ -355,4 +355,25 @@ public class EditorFormsTests : IDisposable
             }
         }
     }
+
+    [Fact]
+    public void ALineWithAFractionalRateExpectsItsQuantityTimesTheRateInCards()
+    {
+        System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+        using (DetailEditForm form = new DetailEditForm("D1", "cat"))
+        {
+            System.Data.DataTable lines = new System.Data.DataTable();
+            foreach (int key in new[] { 1114769599, 1114698715, 1114663675, 1114663655, 1114679833, 1115372093, 1114645252 })
+                lines.Columns.Add(StringTable.Get(key));
+            lines.Rows.Add(StringTable.Get(1114675194), "2", "A1", "U", "K1", "2.5", "Item");
+            System.Data.DataTable cards = new System.Data.DataTable();
+            cards.Columns.Add(StringTable.Get(1114679833));
+            for (int i = 0; i < 5; i++)
+                cards.Rows.Add("K1");
+            typeof(DetailEditForm).GetField("itemRows", flags).SetValue(form, lines);
+            typeof(DetailEditForm).GetField("detailTable", flags).SetValue(form, cards);
+            typeof(DetailEditForm).GetField("forceReload", flags).SetValue(form, true);   // no dialog
+            Assert.Equal(0, typeof(DetailEditForm).GetMethod("CountMismatchedLines", flags).Invoke(form, new object[] { false }));
+        }
+    }
 }
