@@ -56,9 +56,8 @@ public sealed partial class ItemEntryForm : XtraForm
         num4 = this.CountRowsByCode(ValueConverter.ToText(dataRow[StringTable.ains(1114679833)]));
         num5 = ValueConverter.ToDecimal(dataRow[StringTable.ains(1115372093)]);
         // The expected count is the quantity times the factor. For example, quantity 3 and factor
-        // 2 require exactly 6 detail rows with the same code. Convert.ToInt32 rounds a fractional
-        // factor to the nearest even integer, so 2.5 counts as 2.
-        if (num8 * Convert.ToInt32(num5) != num4)
+        // 2 require exactly 6 detail rows with the same code, and quantity 2 and factor 2.5 require 5.
+        if (num8 * num5 != num4)
         {
           // Each mismatching line adds one entry to the message, so the dialog lists every failing
           // line, not just the first.
