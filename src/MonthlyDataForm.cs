@@ -406,9 +406,20 @@ public sealed class MonthlyDataForm : DevExpress.XtraEditors.XtraForm
       return;
     }
 
+    // The delete and both sides' inserts share one transaction, so a failed insert leaves the
+    // period's saved rows as they were.
+    System.Data.Common.DbTransaction transaction = queryRunner.OpenConnection().BeginTransaction();
     queryRunner.SetQuery(StringTable.Get(1114651356));
     queryRunner.AddQueryParameter(StringTable.Get(1114651744), period);
-    queryRunner.ExecuteQuery();
+    try
+    {
+      queryRunner.Run(transaction);
+    }
+    catch (System.Data.Common.DbException ex)
+    {
+      transaction.Dispose();
+      throw new DatabaseException(ex.Message, ex);
+    }
 
     ValueConverter.SetProgress(30);
 
@@ -428,15 +439,15 @@ public sealed class MonthlyDataForm : DevExpress.XtraEditors.XtraForm
 
       try
       {
-        queryRunner.Execute();
+        queryRunner.Run(transaction);
       }
-      catch (DatabaseException ex)
+      catch (System.Data.Common.DbException ex)
       {
         errors = errors + ex.Message + StringTable.Get(1114675397);
         errorCount = errorCount + 1;
         // A failure stops only this side's loop, and the right-side loop below still runs. Any
-        // counted error then skips the audit entry and the reload, and the grids keep their edited
-        // values.
+        // counted error then rolls back the delete and every insert, skips the audit entry and the
+        // reload, and the grids keep their edited values.
         break;
       }
     }
@@ -458,9 +469,9 @@ public sealed class MonthlyDataForm : DevExpress.XtraEditors.XtraForm
 
       try
       {
-        queryRunner.Execute();
+        queryRunner.Run(transaction);
       }
-      catch (DatabaseException ex)
+      catch (System.Data.Common.DbException ex)
       {
         errors = errors + ex.Message + StringTable.Get(1114675397);
         errorCount = errorCount + 1;
@@ -468,7 +479,11 @@ public sealed class MonthlyDataForm : DevExpress.XtraEditors.XtraForm
       }
     }
 
-    // The audit entry and the reload happen only when both sides were written without an error.
+    // The rows are kept, and the audit entry and the reload happen, only when both sides were
+    // written without an error; disposing the uncommitted transaction rolls it back.
+    if (errorCount == 0)
+      transaction.Commit();
+    transaction.Dispose();
     if (errorCount == 0)
     {
       NoOpHelper.WriteAudit(NoOpHelper.AuditAction3.Edit, string.Empty, StringTable.Get(1114651362), string.Empty, string.Empty, string.Empty, NoOpHelper.AuditSource.Sukses, PermissionChecker.UserName, AppSettings.BranchId, ValueConverter.GetComputerName(), AppSettings.CompanyName, System.DateTime.Now, AppInfo.ProductName, System.Windows.Forms.Application.ProductVersion, operatorName);
