@@ -503,12 +503,17 @@ public sealed partial class PageBrowserForm : XtraForm
             RecordWriter3 writer = new RecordWriter3();
             string error = string.Empty;
 
-            // Both deletes go into one batch on the same source. The first removes rows whose
-            // parent column equals the code, which means direct children only; the second removes
-            // the row itself.
-            writer.BeginStatement(RecordWriter3.BatchAction.Delete, StringTable.Get(1114681084));
-            writer.AddCondition(StringTable.Get(1114685635), StringTable.Get(1114673589), code, string.Empty);
-            writer.EndStatement();
+            // All deletes go into one batch on the same source. For the node and each node below
+            // it, deepest first, rows whose parent column equals its code are removed; the last
+            // delete removes the row itself.
+            System.Collections.Generic.List<TreeListNode> branch = new System.Collections.Generic.List<TreeListNode> { treeList.FocusedNode };
+            for (int i = 0; i < branch.Count; i++) branch.AddRange(branch[i].Nodes);
+            for (int i = branch.Count - 1; i >= 0; i--)
+            {
+                writer.BeginStatement(RecordWriter3.BatchAction.Delete, StringTable.Get(1114681084));
+                writer.AddCondition(StringTable.Get(1114685635), StringTable.Get(1114673589), branch[i].GetDisplayText(StringTable.Get(1114681232)), string.Empty);
+                writer.EndStatement();
+            }
 
             writer.BeginStatement(RecordWriter3.BatchAction.Delete, StringTable.Get(1114681084));
             writer.AddCondition(StringTable.Get(1114681232), StringTable.Get(1114673589), code, string.Empty);
