@@ -319,11 +319,20 @@ public sealed class ImportForm4 : DevExpress.XtraEditors.XtraForm
         string password = StringTable.Get(1114998931);
         sourceConnection = new DatabaseConnection(cboDatabase.Text.Trim(), user, password, cboServer.Text.Trim(), AppSettings.DatabasePort, false, StringTable.Get(1114998913));
 
-        // Open3 returns 0 on success. Any other value stops here, before the controls are disabled
-        // or the thread is started.
+        // Open3 returns 0 on success, and so does CheckSourceVersion. Any other value stops here,
+        // before the controls are disabled or the thread is started; a failed version query shows
+        // the connection error.
         if (sourceConnection.Open3(true) == 0)
         {
-            CheckSourceVersion();
+            int check = CheckSourceVersion();
+            if (check == -1)
+            {
+                MessageBox.Show(StringTable.Get(1114747902), AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            if (check != 0)
+            {
+                return;
+            }
         }
         else
         {
