@@ -2049,8 +2049,8 @@ internal sealed class ItemLookup2
         {
             columns += StringTable.Get(1114887619);
         }
-        // Needs one flag to be true. With both false, columns is empty and Substring is given
-        // length -1.
+        // With both flags false no branch applies, so the lookup returns -1 before the query.
+        if (columns.Length == 0) return result;
         columns = columns.Substring(0, columns.Length - 1);
         sql = StringTable.Get(1115312554) + columns + StringTable.Get(1115088555);
         queryRunner.SetQuery(sql);

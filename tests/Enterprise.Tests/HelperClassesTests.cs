@@ -90,4 +90,13 @@ public class HelperClassesTests
             AppSettings.RoundingMode = mode;
         }
     }
+
+    [Fact]
+    public void TheItemLookupByFlagsFindsNothingWhenNeitherFlagIsSet()
+    {
+        string id = null, name = null, title = null, category = null, period = null, owner = null;
+        decimal amount = 0m;
+
+        Assert.Equal(-1, new ItemLookup2(new DatabaseConnection()).LoadItemByBoolFlags("A1", false, false, ref id, ref name, ref title, ref category, ref amount, ref period, ref owner));
+    }
 }
