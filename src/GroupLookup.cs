@@ -704,10 +704,12 @@ public sealed partial class GroupLookup : DevExpress.XtraEditors.XtraForm
         query.SetQuery(StringTable.Get(1115465370));
         query.AddParameter(StringTable.Get(1115458209), code);
         DataTable table = null;
-        // When the lookup fails, this returns without queuing reversals, while DeleteRecord still
-        // goes on to queue the deletes.
+        // When the lookup fails, the writer is cleared so DeleteRecord stops before the deletes.
         if (query.Fill(StringTable.Get(1114678444), ref table, true) > 0)
+        {
+            writer = null;
             return;
+        }
 
         foreach (DataRow row in table.Rows)
         {
@@ -740,8 +742,18 @@ public sealed partial class GroupLookup : DevExpress.XtraEditors.XtraForm
         // deletes. They run ahead of the deletes in the batch.
         journalWriter.WriteHeader(code, ref writer);
         ReverseMovements(code, ref writer);
+        if (writer == null)
+        {
+            ErrorReporter.Report(string.Format(StringTable.Get(1115244322), originalCode), message);
+            return;
+        }
         priceCalculator.WriteDocumentReversal(code, documentType, StringTable.Get(1114675194), ref writer);
         ReverseStockEntries(code, ref writer);
+        if (writer == null)
+        {
+            ErrorReporter.Report(string.Format(StringTable.Get(1115244322), originalCode), message);
+            return;
+        }
         ValueConverter.SetProgress(60);
         // Detail rows are deleted before the header row, both matched on the same code column.
         writer.Begin(RecordWriter3.BatchAction.Delete, detailTableName);
@@ -770,9 +782,13 @@ public sealed partial class GroupLookup : DevExpress.XtraEditors.XtraForm
         query.SetQuery(StringTable.Get(1115463719));
         query.AddParameter(StringTable.Get(1114698231), code);
         DataTable table = null;
-        // A failed query or a null table queues no stock reversals for this code.
+        // A failed query clears the writer so DeleteRecord stops before the deletes; a null table
+        // queues no stock reversals for this code.
         if (query.Fill(StringTable.Get(1114678444), ref table, true) > 0)
+        {
+            writer = null;
             return;
+        }
 
         if (table == null)
             return;

@@ -376,4 +376,19 @@ public class EditorFormsTests : IDisposable
             Assert.Equal(0, typeof(DetailEditForm).GetMethod("CountMismatchedLines", flags).Invoke(form, new object[] { false }));
         }
     }
+
+    [Fact]
+    public void AFailedMovementOrStockLookupClearsTheGroupDeleteBatch()
+    {
+        System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+        using (GroupLookup form = new GroupLookup())
+        {
+            foreach (string reverse in new[] { "ReverseMovements", "ReverseStockEntries" })
+            {
+                object[] args = { "G1", new RecordWriter3() };
+                typeof(GroupLookup).GetMethod(reverse, flags).Invoke(form, args);
+                Assert.Null(args[1]);
+            }
+        }
+    }
 }
