@@ -1340,7 +1340,7 @@ public sealed class TransactionEntryForm : XtraForm {
 	/// <summary>
 	/// Removes cost entries previously posted for this document's import links. Each entry key is
 	/// the import reference, a separator and the line key, in the same shape as PostImportCost
-	/// creates them.
+	/// creates them. A failed read clears the writer, so the caller stops.
 	/// </summary>
 	private void ReverseImportCosts(string number, ref RecordWriter3 writer) {
 		var sql = string.Empty;
@@ -1353,6 +1353,7 @@ public sealed class TransactionEntryForm : XtraForm {
 		writer.SetSql(sql);
 		writer.AddField(StringTable.Get(1115386032), number);
 		if (writer.Query(ref rows) > 0) {
+			writer = null;
 			return;
 		}
 
@@ -1364,9 +1365,9 @@ public sealed class TransactionEntryForm : XtraForm {
 	}
 
 	/// <summary>
-	/// Rebuilds import links inside the given batch. Returns -1 only in New mode when an import row
-	/// is not marked new, and that stops the save. Silent saves leave links alone unless they are
-	/// import-generated.
+	/// Rebuilds import links inside the given batch. Returns -1 in New mode when an import row is
+	/// not marked new, or on edit when the stored import costs cannot be read, and that stops the
+	/// save. Silent saves leave links alone unless they are import-generated.
 	/// </summary>
 	private int PostImportLinks(ref RecordWriter3 writer) {
 		var number = string.Empty;
@@ -1392,6 +1393,9 @@ public sealed class TransactionEntryForm : XtraForm {
 			number = currentNumber;
 			if (AppSettings.PostingMethod == AppSettings.PostingMode.Order) {
 				ReverseImportCosts(number, ref writer);
+				if (writer == null) {
+					return -1;
+				}
 			}
 			priceCalculator.ClearImportLinks(number, transactionType, StringTable.Get(1114675194), ref writer);
 		}
@@ -1719,6 +1723,10 @@ public sealed class TransactionEntryForm : XtraForm {
 			journalWriter.WriteHeader(oldNumber, ref writer);
 			if (AppSettings.PostingMethod == AppSettings.PostingMode.Order) {
 				ReverseImportCosts(oldNumber, ref writer);
+				if (writer == null) {
+					ErrorReporter.ShowError(string.Format(StringTable.Get(1115244322), number), saveError);
+					return;
+				}
 			}
 			priceCalculator.ClearImportLinks(oldNumber, transactionType, StringTable.Get(1114675194), ref writer);
 
@@ -1726,6 +1734,10 @@ public sealed class TransactionEntryForm : XtraForm {
 			// Stock must be reversed before the line delete in the same batch, because
 			// ReverseDetailStock reads the stored lines.
 			ReverseDetailStock(oldNumber, ref writer);
+			if (writer == null) {
+				ErrorReporter.ShowError(string.Format(StringTable.Get(1115244322), number), saveError);
+				return;
+			}
 
 			ValueConverter.SetProgress(60);
 			writer.StartCommand(RecordWriter3.BatchAction.Delete, detailTableName);
@@ -1766,7 +1778,8 @@ public sealed class TransactionEntryForm : XtraForm {
 
 	/// <summary>
 	/// Reverses stock and cost for every stored line of the number, using the warehouse the
-	/// document was loaded with. Lines are read through the batch writer.
+	/// document was loaded with. Lines are read through the batch writer; a failed read clears it,
+	/// so the delete stops.
 	/// </summary>
 	private void ReverseDetailStock(string number, ref RecordWriter3 writer) {
 		DataTable rows;
@@ -1776,6 +1789,7 @@ public sealed class TransactionEntryForm : XtraForm {
 		writer.SetSql(sql);
 		writer.AddField(StringTable.Get(1114679816), number);
 		if (writer.Query(ref rows) > 0) {
+			writer = null;
 			return;
 		}
 

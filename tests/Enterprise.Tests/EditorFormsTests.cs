@@ -378,15 +378,16 @@ public class EditorFormsTests : IDisposable
     }
 
     [Fact]
-    public void AFailedMovementOrStockLookupClearsTheGroupDeleteBatch()
+    public void AFailedReversalLookupClearsTheDeleteBatch()
     {
         System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
-        using (GroupLookup form = new GroupLookup())
+        using (GroupLookup group = new GroupLookup())
+        using (TransactionEntryForm entry = new TransactionEntryForm("D1", "cat"))
         {
-            foreach (string reverse in new[] { "ReverseMovements", "ReverseStockEntries" })
+            foreach (Tuple<Form, string> reverse in new[] { Tuple.Create<Form, string>(group, "ReverseMovements"), Tuple.Create<Form, string>(group, "ReverseStockEntries"), Tuple.Create<Form, string>(entry, "ReverseImportCosts"), Tuple.Create<Form, string>(entry, "ReverseDetailStock") })
             {
                 object[] args = { "G1", new RecordWriter3() };
-                typeof(GroupLookup).GetMethod(reverse, flags).Invoke(form, args);
+                reverse.Item1.GetType().GetMethod(reverse.Item2, flags).Invoke(reverse.Item1, args);
                 Assert.Null(args[1]);
             }
         }
