@@ -148,9 +148,8 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm {
             taxCheck.Checked = ValueConverter.ToBool(table.Rows[0][StringTable.Get(1114769677)]);
             ConfirmCheck.Checked = ValueConverter.ToBool(table.Rows[0][StringTable.Get(1114769716)]);
 
-            // This copies balanceEdit before balanceEdit is reloaded further down, so the mirror
-            // holds the balance shown before this load, not the stored one.
-            mirrorBalanceEdit.EditValue = balanceEdit.EditValue;
+            // The mirror takes the stored balance, the column balanceEdit is reloaded from further down.
+            mirrorBalanceEdit.EditValue = ValueConverter.ToDecimal(table.Rows[0][StringTable.Get(1114773196)]);
             ProfileLookup.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.Get(1114769701)]);
             ChannelLookup.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.Get(1114769875)]);
             TargetLookup.EditValue = ValueConverter.ToText(table.Rows[0][StringTable.Get(1114769912)]);
