@@ -403,10 +403,10 @@ public sealed partial class AccrualForm2 : XtraForm
             // to the empty-item check.
             gridView.GetRowCellValue(rowHandle, StringTable.ains(1114663655)).ToString();
             lineKind = gridView.GetRowCellValue(rowHandle, StringTable.ains(1114769599)).ToString();
-            quantity = (decimal)gridView.GetRowCellValue(rowHandle, StringTable.ains(1114698715));
+            quantity = ValueConverter.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.ains(1114698715)));
             rowState = gridView.GetRowCellValue(rowHandle, StringTable.ains(1114638846)).ToString();
             sourceCode = gridView.GetRowCellValue(rowHandle, StringTable.ains(1115303027)).ToString();
-            unitAmount = (decimal)gridView.GetRowCellValue(rowHandle, StringTable.ains(1115372093));
+            unitAmount = ValueConverter.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.ains(1115372093)));
         }
         catch (Exception)
         {

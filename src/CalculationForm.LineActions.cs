@@ -117,8 +117,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         string itemCode = string.Empty;
         decimal quantity = 0m;
         decimal price = 0m;
-        // The casts to decimal below unbox the cell value, so a cell of another type throws. The
-        // quantity, price and description read after that point then keep their defaults.
+        // An empty quantity or price cell reads as 0, so the description after it is still read.
         try
         {
             rowHandle = gridView.GetSelectedRows()[0];
@@ -126,8 +125,8 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             itemCode = gridView.GetRowCellValue(rowHandle, StringTable.GetString(1114679833)).ToString();
             gridView.GetRowCellValue(rowHandle, StringTable.GetString(1114663655)).ToString();
             lineType = gridView.GetRowCellValue(rowHandle, StringTable.GetString(1114769599)).ToString();
-            quantity = (decimal)gridView.GetRowCellValue(rowHandle, StringTable.GetString(1114698715));
-            price = (decimal)gridView.GetRowCellValue(rowHandle, StringTable.GetString(1115372093));
+            quantity = ValueConverter.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString(1114698715)));
+            price = ValueConverter.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString(1115372093)));
             description = gridView.GetRowCellValue(rowHandle, StringTable.GetString(1114638846)).ToString();
         }
         catch (Exception)

@@ -490,11 +490,10 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             transKey = this.gridView.GetRowCellValue(rowHandle, StringTable.ains(1114679833)).ToString();
             this.gridView.GetRowCellValue(rowHandle, StringTable.ains(1114663655)).ToString();
             stockName = this.gridView.GetRowCellValue(rowHandle, StringTable.ains(1114769599)).ToString();
-            qty = (decimal)this.gridView.GetRowCellValue(rowHandle, StringTable.ains(1114698715));
+            qty = ValueConverter.ToDecimal(this.gridView.GetRowCellValue(rowHandle, StringTable.ains(1114698715)));
             unitName = this.gridView.GetRowCellValue(rowHandle, StringTable.ains(1114638846)).ToString();
-            // A direct cast to decimal throws when the cell holds any other type. The throw is
-            // swallowed, and the values read before it are kept.
-            unitCost = (decimal)this.gridView.GetRowCellValue(rowHandle, StringTable.ains(1115372093));
+            // Empty quantity and amount cells read as 0, so the row's state is still read.
+            unitCost = ValueConverter.ToDecimal(this.gridView.GetRowCellValue(rowHandle, StringTable.ains(1115372093)));
         }
         catch (Exception)
         {

@@ -307,6 +307,46 @@ public class EditorFormsTests : IDisposable
         }
     }
 
+    [Fact]
+    public void EachLineDetailWindowGetsTheStateOfARowWithAnEmptyQuantityCell()
+    {
+        System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+        // Form, its grid, its view, the handler that opens the detail window, and the key the row state is handed in under.
+        foreach (object[] twin in new[]
+        {
+            new object[] { new AccrualForm2("D1", "cat"), "itemGrid", "gridView", "EditClick", "RowState" },
+            new object[] { new DateFilterForm("D1", "cat"), "gridControl", "gridView", "OnOpenLineClicked", "Status" },
+            new object[] { new CalculationForm("D1", "cat"), "itemGrid", "gridView", "OpenEditor", "Status" },
+        })
+        {
+            using (Form form = (Form)twin[0])
+            {
+                System.Data.DataTable lines = new System.Data.DataTable();
+                foreach (int key in new[] { 1114663675, 1114679833, 1115346733, 1114663655, 1114769599, 1114638846, 1115303027 })
+                    lines.Columns.Add(StringTable.Get(key));
+                lines.Columns.Add(StringTable.Get(1114698715), typeof(decimal));   // quantity, left empty
+                lines.Columns.Add(StringTable.Get(1115372093), typeof(decimal));   // unit amount
+                lines.Rows.Add("A1", "K1", "R", "U", "I", "S", "C", DBNull.Value, 2m);
+                ((DevExpress.XtraGrid.GridControl)form.GetType().GetField((string)twin[1], flags).GetValue(form)).DataSource = lines;
+                ((DevExpress.XtraGrid.Views.Grid.GridView)form.GetType().GetField((string)twin[2], flags).GetValue(form)).SelectRow(0);
+                object state = null;
+                Timer close = new Timer { Interval = 50 };
+                close.Tick += (sender, e) =>
+                {
+                    foreach (DetailForm open in Application.OpenForms.OfType<DetailForm>().Where(f => f.Modal && f.DialogResult == DialogResult.None).ToList())
+                    {
+                        state = typeof(ValueDialogBase).GetMethod("StoredValue", flags).Invoke(open, new object[] { twin[4] });
+                        open.DialogResult = DialogResult.Cancel;
+                    }
+                };
+                close.Start();
+                try { form.GetType().GetMethod((string)twin[3], flags).Invoke(form, new object[] { null, EventArgs.Empty }); }
+                finally { close.Dispose(); }
+                Assert.Equal("S", state);
+            }
+        }
+    }
+
     private sealed class NoRowsConnection : System.Data.Common.DbConnection
     {
         public override string ConnectionString { get; set; }
