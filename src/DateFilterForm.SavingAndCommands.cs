@@ -569,10 +569,10 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             itemCode = this.gridView.GetRowCellValue(rowHandle, StringTable.ains(1114663675)).ToString();
             transKey = this.gridView.GetRowCellValue(rowHandle, StringTable.ains(1114679833)).ToString();
             unitName = this.gridView.GetRowCellValue(rowHandle, StringTable.ains(1114638846)).ToString();
-            qty = Convert.ToDecimal(this.gridView.GetRowCellValue(rowHandle, StringTable.ains(1114698715)));
-            lookupValue = this.itemLookUpEdit.EditValue.ToString();
+            qty = ValueConverter.ToDecimal(this.gridView.GetRowCellValue(rowHandle, StringTable.ains(1114698715)));
+            lookupValue = Convert.ToString(this.itemLookUpEdit.EditValue);
             unitId = this.gridView.GetRowCellValue(rowHandle, StringTable.ains(1114663655)).ToString();
-            rate = Convert.ToDecimal(this.rateEdit2.EditValue);
+            rate = ValueConverter.ToDecimal(this.rateEdit2.EditValue);
             price = Convert.ToDecimal(this.gridView.GetRowCellValue(rowHandle, StringTable.ains(1114663786)));
         }
         catch (Exception)
