@@ -1171,6 +1171,9 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                     }
                 }
 
+                // The discount payment stored under the old number is removed before it is posted
+                // again, so an edit does not add a second one.
+                priceCalculator.DeleteEntry(codeValue + StringTable.GetText(1115434326), auditModule, StringTable.GetText(1115437157), ref _sqlDb);
                 if (linkedAmount > 0 && linkedCode.Equals(StringTable.GetText(1114680445)))
                 {
                     sDiscountDoc = sTodBarcode + StringTable.GetText(1115434326);
