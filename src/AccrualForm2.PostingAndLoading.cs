@@ -181,14 +181,14 @@ public sealed partial class AccrualForm2 : XtraForm
 				// acoa. This can differ from the documentNo used above in mode aoxs.
 				documentNo = this.docNoEdit.Text.Trim();
 				lineCode = ValueConverter.ToText(dataRow2[StringTable.ains(1115342924)]);
+				refKey = string.Empty;
 				// Rows flagged with this value get the document number prefixed to their item key.
 				// Other rows use the bare item code.
 				if (ValueConverter.ToText(dataRow2[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
 				{
 					itemKey = documentNo + ValueConverter.ToText(dataRow2[StringTable.ains(1114679833)]);
-					// refKey is set only when the reference column is non-empty. Because it is
-					// declared outside the loop, a row with an empty reference keeps the previous
-					// row's refKey.
+					// refKey is set only when the reference column is non-empty; a row with an
+					// empty reference posts with none.
 					if (!ValueConverter.ToText(dataRow2[StringTable.ains(1115393228)]).Equals(string.Empty))
 					{
 						refKey = documentNo + ValueConverter.ToText(dataRow2[StringTable.ains(1115393228)]);
