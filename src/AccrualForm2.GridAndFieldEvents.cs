@@ -576,6 +576,7 @@ public sealed partial class AccrualForm2 : XtraForm
     private void MarkDirtyAndRecalc(object @as, EventArgs by)
     {
         isModified = true;
+        discountChanged = true;
         ReturnToEditMode();
         RecalculateTotals();
     }

@@ -445,7 +445,7 @@ partial class AccrualForm2
             WriteEntries(ref jh);
             PostStockDifferences(ref jh, documentNumber);
 
-            // The cash discount posting is queued only when the user changed it, and only when it
+            // The cash discount posting is queued only when its field changed, and only when it
             // is non-zero. The flag is cleared only once Execute succeeds, so a retry after a
             // failed save queues the posting again.
             if (discountChanged)

@@ -347,6 +347,18 @@ public class EditorFormsTests : IDisposable
         }
     }
 
+    [Fact]
+    public void ChangingTheCashDiscountMarksItForPosting()
+    {
+        System.Reflection.FieldInfo changed = typeof(AccrualForm2).GetField("discountChanged", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+        using (AccrualForm2 form = new AccrualForm2("cat"))
+        {
+            changed.SetValue(form, false);
+            ((BaseEdit)typeof(AccrualForm2).GetField("reopenDateEdit", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form)).EditValue = 5m;
+            Assert.True((bool)changed.GetValue(form));
+        }
+    }
+
     private sealed class NoRowsConnection : System.Data.Common.DbConnection
     {
         public override string ConnectionString { get; set; }
