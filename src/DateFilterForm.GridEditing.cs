@@ -621,8 +621,8 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             editableColumn.OptionsColumn.AllowEdit = true;
         }
 
-        // Resetting the flag stops repricing and the detail dialog from repeating on later
-        // validations of the same row.
-        isAdding = false;
+        // Resetting the flag on an accepted row stops repricing and the detail dialog from repeating
+        // on later validations of the same row. A rejected row stays in adding mode for its code.
+        if (e.Valid) isAdding = false;
     }
 }

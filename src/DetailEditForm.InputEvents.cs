@@ -107,7 +107,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
     /// <summary>
     /// Row-level validation. A line with no item code is rejected. A line of one particular kind
     /// gets a whole-number quantity and, when isValid is set, opens the line editor. Quantity is
-    /// then stored as its absolute value, and the new-row state is reset.
+    /// then stored as its absolute value, and the new-row state of an accepted row is reset.
     /// </summary>
     private void OnValidateRow(object sender, ValidateRowEventArgs e)
     {
@@ -178,9 +178,9 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         {
             codeColumn.OptionsColumn.AllowEdit = true;
         }
-        // Always cleared here, so a later edit of an existing row does not reopen the line editor
-        // or bypass the check in OnValidateEditor.
-        isValid = false;
+        // Cleared here once the row is accepted, so a later edit of an existing row does not reopen
+        // the line editor or bypass the check in OnValidateEditor.
+        if (e.Valid) isValid = false;
     }
     /// <summary>
     /// Validates the item-code cell before it is committed. It looks the typed text up through

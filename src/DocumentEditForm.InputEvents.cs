@@ -321,7 +321,8 @@ public sealed partial class DocumentEditForm : XtraForm
     }
     /// <summary>
     /// Cleans the committed row: it may reprice it, floors quantity for one unit type, rounds the
-    /// price, forces quantity, price and second amount to be non-negative, then clears isLoaded.
+    /// price, forces quantity, price and second amount to be non-negative, then clears isLoaded
+    /// for an accepted row.
     /// </summary>
     private void OnValidateRow(object sender, DevExpress.XtraGrid.Views.Base.ValidateRowEventArgs e)
     {
@@ -414,9 +415,9 @@ public sealed partial class DocumentEditForm : XtraForm
             editColumn.OptionsColumn.AllowEdit = true;
         }
 
-        // Clearing isLoaded means the next item code needs another new-row start before it is
-        // accepted.
-        isLoaded = false;
+        // Clearing isLoaded on an accepted row means the next item code needs another new-row start
+        // before it is accepted.
+        if (e.Valid) isLoaded = false;
     }
     private void HandleIdleEvent(object sender, EventArgs e)
     {

@@ -2227,7 +2227,7 @@ public sealed class DocumentEntryForm2 : XtraForm {
             itemCodeColumn.OptionsColumn.AllowEdit = true;
         }
 
-        isNewRow = false;
+        if (e.Valid) isNewRow = false;
     }
 
     // -------------------------------------------------

@@ -10,7 +10,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
     /// <summary>
     /// Runs when the grid commits a row. It reprices new scanned rows, opens a detail dialog for
     /// new rows of either special kind, then writes absolute values back to the row before clearing
-    /// isNewRow.
+    /// isNewRow for an accepted row.
     /// </summary>
     private void ValidateRow(object sender, DevExpress.XtraGrid.Views.Base.ValidateRowEventArgs e)
     {
@@ -133,8 +133,9 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             editableColumn.OptionsColumn.AllowEdit = true;
         }
 
-        // Cleared last so the isNewRow checks above still see the state from OnInitNewRow.
-        isNewRow = false;
+        // Cleared last so the isNewRow checks above still see the state from OnInitNewRow, and only
+        // for an accepted row, so a rejected new row still takes its item code.
+        if (e.Valid) isNewRow = false;
     }
 
     /// <summary>

@@ -331,9 +331,9 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
         {
             codeColumn.OptionsColumn.AllowEdit = true;
         }
-        // Clearing isLoaded after every validation means the next item lookup is refused until a
+        // Clearing isLoaded after every accepted row means the next item lookup is refused until a
         // new row is started again.
-        isLoaded = false;
+        if (e.Valid) isLoaded = false;
     }
 
     /// <summary>

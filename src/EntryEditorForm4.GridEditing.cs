@@ -542,9 +542,9 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
         {
             this.editableColumn.OptionsColumn.AllowEdit = true;
         }
-        // Cleared after every row validation, so the line editor opens at most once per entered
+        // Cleared once the row is accepted, so the line editor opens at most once per entered
         // row.
-        this.newRowPending = false;
+        if (e.Valid) this.newRowPending = false;
     }
 
     private void OnValidateEditor(object sender, BaseContainerValidateEditorEventArgs e)

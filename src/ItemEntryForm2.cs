@@ -878,8 +878,8 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
             colCode1.OptionsColumn.AllowEdit = true;
 
         }
-        // Ends new-row mode. The flag is shared by all three grids.
-        isNewRow = false;
+        // An accepted row ends new-row mode. The flag is shared by all three grids.
+        if (e.Valid) isNewRow = false;
     }
 
     /// <summary>
@@ -1712,7 +1712,7 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
             colCode1.OptionsColumn.AllowEdit = true;
 
         }
-        isNewRow = false;
+        if (e.Valid) isNewRow = false;
     }
 
     private void viewItems2_PopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e)
@@ -2177,7 +2177,7 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
             colCode1.OptionsColumn.AllowEdit = true;
 
         }
-        isNewRow = false;
+        if (e.Valid) isNewRow = false;
     }
 
     private void viewItems3_PopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e)

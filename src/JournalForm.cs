@@ -1619,7 +1619,7 @@ public sealed class JournalForm : XtraForm
         {
             colCode.OptionsColumn.AllowEdit = true;
         }
-        _addRow = false;
+        if (e.Valid) _addRow = false;
     }
 
     private void gridView_STOCK_ValidatingEditor(object sender, BaseContainerValidateEditorEventArgs e)

@@ -1458,7 +1458,7 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
         {
             colItemCode.OptionsColumn.AllowEdit = true;
         }
-        isNewRow = false;
+        if (e.Valid) isNewRow = false;
     }
 
     private void OnValidatingEditor(object sender, DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs e)

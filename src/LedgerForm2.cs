@@ -1413,7 +1413,7 @@ public sealed class LedgerForm2 : XtraForm
             e.Valid = false;
         }
         this.SetRowEditing(true);
-        this.isNewRow = false;
+        if (e.Valid) this.isNewRow = false;
     }
 
     private void OnValidatingEditor(object sender, BaseContainerValidateEditorEventArgs e)

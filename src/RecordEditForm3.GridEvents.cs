@@ -554,9 +554,9 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         {
             itemColumn.OptionsColumn.AllowEdit = true;
         }
-        // Clearing flagEnabled ends row entry, so item code validation is refused until OnInitNewRow sets
-        // it again.
-        flagEnabled = false;
+        // Clearing flagEnabled on an accepted row ends row entry, so item code validation is refused until
+        // OnInitNewRow sets it again.
+        if (e.Valid) flagEnabled = false;
     }
     #endregion
 

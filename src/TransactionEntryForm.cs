@@ -2174,7 +2174,7 @@ public sealed class TransactionEntryForm : XtraForm {
 			itemCodeColumn.OptionsColumn.AllowEdit = true;
 		}
 
-		isNewRow = false;
+		if (e.Valid) isNewRow = false;
 	}
 
 	private void DetailViewCellValueChanging(object sender, CellValueChangedEventArgs e) {

@@ -419,4 +419,20 @@ public class GridTests
             Assert.True((bool)typeof(DocumentEditForm3).GetField("hasChanges", Private).GetValue(form));
         }
     }
+
+    [Fact]
+    public void ACountLineRejectedForItsMissingCodeStillTakesTheCodeEnteredNext()
+    {
+        const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
+        using (LedgerForm2 form = new LedgerForm2())
+        {
+            typeof(LedgerForm2).GetField("isNewRow", Private).SetValue(form, true);   // set by OnInitNewRow
+            GridView view = (GridView)typeof(LedgerForm2).GetField("ledgerView", Private).GetValue(form);
+            DevExpress.XtraGrid.Views.Base.ValidateRowEventArgs e = new DevExpress.XtraGrid.Views.Base.ValidateRowEventArgs(0, null);
+            typeof(LedgerForm2).GetMethod("OnValidateRow", Private).Invoke(form, new object[] { view, e });
+
+            Assert.False(e.Valid);
+            Assert.True((bool)typeof(LedgerForm2).GetField("isNewRow", Private).GetValue(form));
+        }
+    }
 }
