@@ -97,7 +97,10 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             price = Math.Round(price, AppSettings.DecimalPlaces);
             row[StringTable.Get(1114663786)] = price;
             row[StringTable.Get(1114637804)] = Math.Round((price - ValueConverter.ToDecimal(row[StringTable.Get(1114760780)]) / 100 * price) * lineQuantity, AppSettings.DecimalPlaces);
-            row[StringTable.Get(1114638846)] = StringTable.Get(1114642200);
+            if (!ValueConverter.ToText(row[StringTable.Get(1114638846)]).Equals(StringTable.Get(1114642196)))
+            {
+                row[StringTable.Get(1114638846)] = StringTable.Get(1114642200);
+            }
             row.EndEdit();
         }
         Recalculate();

@@ -705,8 +705,12 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
             // discount% × price) × quantity. Price 50, discount 20 and quantity 2 give (50 - 10) ×
             // 2 = 80.
             row[StringTable.Get(1114637804)] = System.Math.Round((price - ValueConverter.ToDecimal(row[StringTable.Get(1114760780)]) / 100 * price) * ValueConverter.ToDecimal(row[StringTable.Get(1114698715)]), AppSettings.DecimalDigits);
-            // Every repriced row is put into the same state, whatever state it had before.
-            row[StringTable.Get(1114638846)] = StringTable.Get(1114642200);
+            // Rows carrying the added-line state keep it; every other repriced row is put into the
+            // changed state.
+            if (!ValueConverter.ToText(row[StringTable.Get(1114638846)]).Equals(StringTable.Get(1114642196)))
+            {
+                row[StringTable.Get(1114638846)] = StringTable.Get(1114642200);
+            }
         }
         RecalculateTotals();
     }

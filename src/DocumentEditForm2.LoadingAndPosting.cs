@@ -780,8 +780,10 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                 Math.Round((unitPrice - ValueConverter.ToDecimal(dr[StringTable.ains(1114760780)]) / 100 *
                 unitPrice) * ValueConverter.ToDecimal(dr[StringTable.ains(1114698715)]), AppSettings.MoneyRoundingDecimals);
 
-            // Every repriced row gets this state, which replaces the state it had before.
-            dr[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
+            // Rows carrying the new-row state keep it; every other repriced row gets the changed
+            // state.
+            if (!ValueConverter.ToText(dr[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+                dr[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
 
             dr.EndEdit();
         }

@@ -759,8 +759,12 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
             // quantity 3 gives (200 − 20) × 3 = 540.
             DR[StringTable.ains(1114637804)] = Math.Round((mcPrice - ValueConverter.ToDecimal(DR[StringTable.ains(1114760780)]) / 100m * mcPrice)
                                                           * ValueConverter.ToDecimal(DR[StringTable.ains(1114698715)]), AppSettings.MoneyRoundingDecimals);
-            // Marks the row as changed so that the save path treats it as modified.
-            DR[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
+            // Marks the row as changed so that the save path treats it as modified; rows added
+            // since the last save keep their marker.
+            if (!ValueConverter.ToText(DR[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+            {
+                DR[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
+            }
 
             DR.EndEdit();
         }

@@ -493,9 +493,12 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 			row[StringTable.ains(1114663786)] = mPrice;
 			// Line amount = (price - discount% x price) x quantity, rounded to the configured
 			// places. Price 200, 10% and quantity 3 give (200 - 20) x 3 = 540. The row is then
-			// marked changed.
+			// marked changed, unless it carries the added-row status.
 			row[StringTable.ains(1114637804)] = Math.Round((mPrice - ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]) / 100m * mPrice) * ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), AppSettings.MoneyRoundingDecimals);
-			row[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
+			if (!ValueConverter.ToText(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+			{
+				row[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
+			}
 			row.EndEdit();
 		}
 		this.RefreshTotals();

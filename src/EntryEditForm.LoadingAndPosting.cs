@@ -619,7 +619,8 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 
     /// <summary>
     /// Reprices every grid line from priceCalculator.urf using the current status and amount, then
-    /// marks each line changed. The enabled state is updated even when the grid has no table.
+    /// marks each line changed unless it carries the new-line status. The enabled state is updated
+    /// even when the grid has no table.
     /// </summary>
     private void RecalculateAmounts()
     {
@@ -646,7 +647,10 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
             // example, price 10, discount 20 and quantity 3 give (10 - 20/100*10) * 3 = 24.
             // Math.Round here uses its default midpoint rule, rounding ties to even.
             row[StringTable.ains(1114637804)] = Math.Round((price - ValueConverter.ToDecimal(row[StringTable.ains(1114760780)]) / 100m * price) * ValueConverter.ToDecimal(row[StringTable.ains(1114698715)]), AppSettings.MoneyRoundingDecimals);
-            row[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
+            if (!ValueConverter.ToText(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+            {
+                row[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
+            }
             row.EndEdit();
         }
 

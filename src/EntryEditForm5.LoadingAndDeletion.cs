@@ -436,8 +436,11 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             // Line amount = (price minus the discount percent of price) times quantity, rounded.
             // For example, price 50 with 10 percent and quantity 3 gives (50 - 5) * 3 = 135.
             dr[StringTable.ains(1114637804)] = Math.Round((price - ValueConverter.ToDecimal(dr[StringTable.ains(1114760780)]) / 100m * price) * ValueConverter.ToDecimal(dr[StringTable.ains(1114698715)]), AppSettings.MoneyRoundingDecimals);
-            // Every repriced line is marked with this state, whatever state it had before.
-            dr[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
+            // Every repriced line is marked with this state, unless it carries the new-line state.
+            if (!ValueConverter.ToText(dr[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+            {
+                dr[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
+            }
             dr.EndEdit();
         }
         ComputeSummaryTotals();

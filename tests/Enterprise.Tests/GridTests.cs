@@ -435,4 +435,27 @@ public class GridTests
             Assert.True((bool)typeof(LedgerForm2).GetField("isNewRow", Private).GetValue(form));
         }
     }
+
+    [Fact]
+    public void RecalculatingPricesKeepsTheAddedMarkerOfALineAddedSinceTheLastSave()
+    {
+        const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
+        using (DocumentEditForm5 form = new DocumentEditForm5("D1", "cat"))
+        {
+            foreach (string name in new[] { "actionCombo", "statusCombo", "quantityEdit", "customerLookup" })
+                ((BaseEdit)typeof(DocumentEditForm5).GetField(name, Private).GetValue(form)).EditValue = "1";
+            typeof(DocumentEditForm5).GetMethod("CreateItemsTable", Private).Invoke(form, null);
+            DataTable items = (DataTable)typeof(DocumentEditForm5).GetField("itemTable", Private).GetValue(form);
+            DataRow row = items.NewRow();
+            row[StringTable.Get(1114638846)] = StringTable.Get(1114642196);   // added-line marker
+            row[StringTable.Get(1114663786)] = 10m;
+            row[StringTable.Get(1114698715)] = 2m;
+            items.Rows.Add(row);
+            ((GridControl)typeof(DocumentEditForm5).GetField("itemGrid", Private).GetValue(form)).DataSource = items;
+
+            typeof(DocumentEditForm5).GetMethod("RecalculateRows", Private).Invoke(form, null);
+
+            Assert.Equal(StringTable.Get(1114642196), items.Rows[0][StringTable.Get(1114638846)]);
+        }
+    }
 }
