@@ -50,10 +50,9 @@ public sealed partial class AccrualForm2 : XtraForm
 				ValueConverter.ToText(dataRow[StringTable.ains(1114663655)]);
 				allocatedCount = this.CountAllocations(ValueConverter.ToText(dataRow[StringTable.ains(1114679833)]));
 				factor = ValueConverter.ToDecimal(dataRow[StringTable.ains(1115372093)]);
-				// The factor is truncated by Convert.ToInt32 before the multiply, so a factor of
-				// 2.5 counts as 2. Quantity 3 with factor 2 needs exactly 6 allocation rows, and 5
-				// or 7 both count as a mismatch.
-				if (quantity * Convert.ToInt32(factor) != allocatedCount)
+				// Quantity 3 with factor 2 needs exactly 6 allocation rows, and 5 or 7 both count
+				// as a mismatch; quantity 2 with factor 2.5 needs 5.
+				if (quantity * factor != allocatedCount)
 				{
 					message = message + StringTable.ains(1114928185) + itemName + StringTable.ains(1114670877) + ValueConverter.ToText(dataRow[StringTable.ains(1114645252)]) + StringTable.ains(1115375216);
 					mismatchCount++;

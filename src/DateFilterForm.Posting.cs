@@ -11,11 +11,11 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         string unit = string.Empty;
         string baseUnit = string.Empty;
         string code = string.Empty;
-        int quantity = 0;
+        decimal quantity = 0;
         int expected = 0;
         int errorCount = 0;
         int result = 0;
-        int parentQuantity = 0;
+        decimal parentQuantity = 0;
         decimal factor = 0;
 
         if (mainTable == null) { return 0; }
@@ -34,10 +34,10 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             baseUnit = ValueConverter.ToText(dr[StringTable.ains(1114663655)]);
 
             factor = priceCalculator.GetQuantityInBaseUnits(unit, baseUnit, 1m);
-            // Quantity is scaled by the unit-to-base factor truncated to an int, so a factor of
-            // 2.5 counts as 2. Both sides of the check below must be in base units or every
-            // multi-unit line fails.
-            quantity = quantity * Convert.ToInt32(factor);
+            // Quantity is scaled by the unit-to-base factor, so 2 units at a factor of 2.5 count
+            // as 5. Both sides of the check below must be in base units or every multi-unit line
+            // fails.
+            quantity = quantity * factor;
 
             // The scaled parent quantity is kept because the inner loop reuses the quantity
             // variable for each child line. The child check multiplies by this saved value, so a
@@ -84,7 +84,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                             // Child quantity × factor × parent base quantity must equal the
                             // child's row count. For example, 2 per unit × factor 1 × parent 3 = 6
                             // rows.
-                            if (quantity * Convert.ToInt32(factor) * parentQuantity != expected)
+                            if (quantity * factor * parentQuantity != expected)
                             {
                                 message = message + StringTable.ains(1115526021) + unit + StringTable.ains(1114670877) + ValueConverter.ToText(dr1[StringTable.ains(1114645252)]) + StringTable.ains(1115375216);
                                 errorCount++;

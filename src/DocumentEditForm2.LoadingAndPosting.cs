@@ -51,11 +51,9 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                 recordedCount = CountRowsByCode(ValueConverter.ToText(dr[StringTable.ains(1114679833)]));
                 rate = ValueConverter.ToDecimal(dr[StringTable.ains(1115372093)]);
 
-                // Convert.ToInt32 rounds the rate to the nearest whole number, with halves going
-                // to the even neighbour, before multiplying. For example, quantity 3 and rate 2
-                // expect 6 matching detail rows, and a rate of 2.5 also rounds to 2, so it expects
-                // 6 as well. Any other row count flags the item.
-                if (quantity * Convert.ToInt32(rate) != recordedCount)
+                // For example, quantity 3 and rate 2 expect 6 matching detail rows, and quantity
+                // 2 and rate 2.5 expect 5. Any other row count flags the item.
+                if (quantity * rate != recordedCount)
                 {
                     message = message + StringTable.ains(1114928185) + itemName + StringTable.ains(1114670877) + ValueConverter.ToText(dr[StringTable.ains(1114645252)]) + StringTable.ains(1115375216);
                     errorCount++;

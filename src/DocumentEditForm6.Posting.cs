@@ -29,12 +29,12 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
     {
 
         string message = "";
-        int quantity, result, mismatchCount;
+        int result, mismatchCount;
         string itemName = string.Empty;
 
         string itemCode = string.Empty;
         int lineCount;
-        decimal conversion;
+        decimal conversion, quantity;
         conversion = 0;
         mismatchCount = result = 0;
         lineCount = 0;
@@ -51,10 +51,9 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             quantity = ValueConverter.ToInt(row[StringTable.ains(1114698715)]);
             itemName = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
             conversion = ValueConverter.ToDecimal(row[StringTable.ains(1115372093)]);
-            // Convert.ToInt32 rounds the conversion to the nearest whole number, with halves going
-            // to the even number. For example, 1.5 becomes 2 and 2.5 also becomes 2. So 3 units
-            // with a conversion of 12 expect 36 entry lines.
-            quantity = quantity * Convert.ToInt32(conversion);
+            // 3 units with a conversion of 12 expect 36 entry lines, and 2 units with a conversion
+            // of 2.5 expect 5.
+            quantity = quantity * conversion;
             // Only rows whose type column holds this one value are checked against the entry
             // lines. All other rows are skipped.
             if (ValueConverter.ToText(row[StringTable.ains(1114769599)]).Equals(StringTable.ains(1114675194)))

@@ -14,7 +14,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 	{
 		int result = 0;
 		string msg;
-		int currQty = 0;
+		decimal currQty = 0;
 		int postedQty = 0;
 		int error = 0;
 		msg = string.Empty;
@@ -31,11 +31,10 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 			currQty = ValueConverter.ToInt(dataRow[StringTable.ains(1114698715)]);
 			string sItemCode = ValueConverter.ToText(dataRow[StringTable.ains(1114663675)]);
 			string sUnit = ValueConverter.ToText(dataRow[StringTable.ains(1114663655)]);
-			// The unit factor is truncated by Convert.ToInt32 before multiplying, so a fractional
-			// factor is rounded to an integer first. A line quantity of 3 with a factor of 12 must
-			// match 36 detail rows.
+			// A line quantity of 3 with a factor of 12 must match 36 detail rows, and a quantity of
+			// 2 with a factor of 2.5 must match 5.
 			sQty = priceCalculator.GetQuantityInBaseUnits(sItemCode, sUnit, decimal.One);
-			currQty = currQty * Convert.ToInt32(sQty);
+			currQty = currQty * sQty;
 
 			// Only lines whose flag column equals this value are checked against detail rows;
 			// other lines are skipped and can never raise an error.

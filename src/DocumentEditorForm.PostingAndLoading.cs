@@ -40,11 +40,10 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 				text2 = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
 				text3 = ValueConverter.ToText(row[StringTable.ains(1114663655)]);
 				num2 = CountMatchingRows(ValueConverter.ToText(row[StringTable.ains(1114679833)]));
-				// The factor goes through Convert.ToInt32, which rounds to the nearest even
-				// integer. A factor of 2.5 becomes 2, so a quantity of 3 then expects 6 change
-				// records, not 7.5.
+				// The factor is not rounded, so a quantity of 2 with a factor of 2.5 expects 5
+				// change records.
 				num3 = amountCalculator.GetQuantityInBaseUnits(text2, text3, decimal.One);
-				if (num4 * Convert.ToInt32(num3) != num2)
+				if (num4 * num3 != num2)
 				{
 					// Each mismatch adds one line to the message; num counts them, so the warning
 					// appears only when num is above zero.

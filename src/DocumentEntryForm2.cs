@@ -1317,11 +1317,10 @@ public sealed class DocumentEntryForm2 : XtraForm {
                 // count as unlinked.
                 iserv = CountServices(ValueConverter.ToText(itemRow[StringTable.Get(1114679833)]));
                 ifactor = priceCalculator.GetUnitFactor(sitemcode, sunit, decimal.One);
-                // The quantity is truncated to an int and the unit factor is converted with
-                // Convert.ToInt32, which rounds rather than truncates. For example, 2 boxes of a
-                // unit with factor 12 must have exactly 24 service rows linked to the line's auto
-                // number.
-                if (iqty * Convert.ToInt32(ifactor) != iserv) {
+                // The quantity is truncated to an int and multiplied by the unit factor. For
+                // example, 2 boxes of a unit with factor 12 must have exactly 24 service rows
+                // linked to the line's auto number, and 2 of a unit with factor 2.5 exactly 5.
+                if (iqty * ifactor != iserv) {
                     smessage = smessage + StringTable.Get(1114928185) + sitemcode + StringTable.Get(1114670877) + ValueConverter.ToText(itemRow[StringTable.Get(1114645252)]) + StringTable.Get(1115375216);
                     imismatch++;
                 }

@@ -33,10 +33,8 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 matchCount = this.CountMatchingRows(ValueConverter.ToText(drow[StringTable.ains(1114679833)]));
                 factor = ValueConverter.ToDecimal(drow[StringTable.ains(1115372093)]);
 
-                // Convert.ToInt32 rounds the factor to the nearest integer, with halves going to
-                // the even neighbour. A factor of 2.5 becomes 2, so a quantity of 3 then expects 6
-                // matching rows, not 7.5.
-                if (itemqty * System.Convert.ToInt32(factor) != matchCount)
+                // A factor of 2.5 is not rounded, so a quantity of 2 then expects 5 matching rows.
+                if (itemqty * factor != matchCount)
                 {
                     message = message + StringTable.ains(1114928185) + itemCode + StringTable.ains(1114670877) + ValueConverter.ToText(drow[StringTable.ains(1114645252)]) + StringTable.ains(1115375216);
                     errorCount = errorCount + 1;

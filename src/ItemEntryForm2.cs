@@ -1393,10 +1393,9 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
 
                 factor = ValueConverter.ToDecimal(row[StringTable.ains(1115372093)]);
 
-                // Needed count = quantity × factor × multiplier, with the factor and multiplier
-                // rounded to integers first. Example: quantity 2, factor 6, multiplier 1 needs 12
-                // rows, so 11 rows fails.
-                if (quantity * Convert.ToInt32(factor) * Convert.ToInt32(multiplier) > detailCount)
+                // Needed count = quantity × factor × multiplier. Example: quantity 2, factor 6,
+                // multiplier 1 needs 12 rows, so 11 rows fails; factor 2.5 needs 5.
+                if (quantity * factor * multiplier > detailCount)
                 {
                     message = message + StringTable.ains(1114928185) + code + StringTable.ains(1114670877) + ValueConverter.ToText(row[StringTable.ains(1114645252)]) + StringTable.ains(1115375216);
                     errorCount++;

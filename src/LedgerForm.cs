@@ -640,10 +640,10 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
                 // key must not change once serials are recorded for it.
                 int serialCount = CountSerials(ValueConverter.ToText(row[StringTable.ains(1114679833)]));
                 decimal conversion = ValueConverter.ToDecimal(row[StringTable.ains(1115372093)]);
-                // The expected serial count is the quantity times the conversion, truncated to
-                // whole numbers. For example, 3 units with a conversion of 12 expect 36 serial
-                // rows with this line's key.
-                if (quantity * System.Convert.ToInt32(conversion) != serialCount)
+                // The expected serial count is the quantity times the conversion. For example, 3
+                // units with a conversion of 12 expect 36 serial rows with this line's key, and 2
+                // units with a conversion of 2.5 expect 5.
+                if (quantity * conversion != serialCount)
                 {
                     line = StringTable.ains(1114928185) + itemCode + StringTable.ains(1114670877) + ValueConverter.ToText(row[StringTable.ains(1114645252)]);
                     // The check is <= and the counter starts at 0, so up to 51 mismatches go into

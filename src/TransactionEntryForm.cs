@@ -1246,16 +1246,16 @@ public sealed class TransactionEntryForm : XtraForm {
 	/// <summary>
 	/// Compares each row of the kind that needs import links with its linked import rows. The row
 	/// quantity is truncated to an integer and multiplied by the factor column. For example, 2
-	/// units with factor 6 need 6 linked rows. Returns 1 when there is a mismatch and the user does
+	/// units with factor 6 need 12 linked rows. Returns 1 when there is a mismatch and the user does
 	/// not choose to continue.
 	/// </summary>
 	private int CheckImportQuantities(bool askToContinue) {
 		var text = string.Empty;
 		var code = string.Empty;
 		var key = string.Empty;
-		int quantity, result, mismatches;
+		int result, mismatches;
 		int importCount;
-		decimal factor;
+		decimal factor, quantity;
 
 		factor = 0;
 		result = 0;
@@ -1278,9 +1278,8 @@ public sealed class TransactionEntryForm : XtraForm {
 			code = ValueConverter.ToText(dr[StringTable.Get(1114663675)]);
 
 			factor = ValueConverter.ToDecimal(dr[StringTable.Get(1115372093)]);
-			// Convert.ToInt32 rounds the factor to even before multiplying, so a factor of 2.5
-			// counts as 2.
-			quantity = quantity * Convert.ToInt32(factor);
+			// The factor is not rounded, so 2 units with a factor of 2.5 need 5 linked rows.
+			quantity = quantity * factor;
 
 			if (ValueConverter.ToText(dr[StringTable.Get(1114769599)]).Equals(StringTable.Get(1114675194))) {
 				importCount = CountImportRows(key);

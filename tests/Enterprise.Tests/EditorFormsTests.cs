@@ -444,4 +444,25 @@ public class EditorFormsTests : IDisposable
             }
         }
     }
+
+    [Fact]
+    public void AnImportLineWithAFractionalFactorExpectsItsQuantityTimesTheFactorInLinkedRows()
+    {
+        System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+        using (TransactionEntryForm form = new TransactionEntryForm("D1", "cat"))
+        {
+            System.Data.DataTable lines = new System.Data.DataTable();
+            foreach (int key in new[] { 1114679833, 1114698715, 1114663675, 1115372093, 1114769599, 1114645252 })
+                lines.Columns.Add(StringTable.Get(key));
+            lines.Rows.Add("K1", "2", "A1", "2.5", StringTable.Get(1114675194), "Item");
+            System.Data.DataTable imports = new System.Data.DataTable();
+            imports.Columns.Add(StringTable.Get(1114679833));
+            for (int i = 0; i < 5; i++)
+                imports.Rows.Add("K1");
+            typeof(TransactionEntryForm).GetField("detailTable", flags).SetValue(form, lines);
+            typeof(TransactionEntryForm).GetField("importTable", flags).SetValue(form, imports);
+            typeof(TransactionEntryForm).GetField("isSilent", flags).SetValue(form, true);   // no dialog
+            Assert.Equal(0, typeof(TransactionEntryForm).GetMethod("CheckImportQuantities", flags).Invoke(form, new object[] { false }));
+        }
+    }
 }
