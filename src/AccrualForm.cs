@@ -447,11 +447,21 @@ public sealed partial class AccrualForm : XtraForm
             return;
         }
 
+        // The clear command is run before any row is inserted, in the same transaction as every
+        // insert, so a failed insert leaves what was cleared as it was.
+        System.Data.Common.DbTransaction transaction = queryRunner.OpenConnection().BeginTransaction();
         queryRunner.SetSql(StringTable.ains(1114651356));
         queryRunner.AddParameter(StringTable.ains(1114651744), asOfDate);
-        // The clear command is run before any row is inserted. A failed insert does not restore
-        // what was cleared.
-        queryRunner.Execute(); ValueConverter.SetProgress(30);
+        try
+        {
+            queryRunner.Run(transaction);
+        }
+        catch (System.Data.Common.DbException ex)
+        {
+            transaction.Dispose();
+            throw new DatabaseException(ex.Message, ex);
+        }
+        ValueConverter.SetProgress(30);
 
 
         foreach (DataRow row in openingTable.Rows)
@@ -470,9 +480,9 @@ public sealed partial class AccrualForm : XtraForm
 
             try
             {
-                queryRunner.Execute();
+                queryRunner.Run(transaction);
             }
-            catch (DatabaseException ex)
+            catch (System.Data.Common.DbException ex)
             {
                 strSql = strSql + ex.Message + StringTable.ains(1114675397);
                 // The first database error stops this loop. The rows after it are not written, and
@@ -497,9 +507,9 @@ public sealed partial class AccrualForm : XtraForm
             queryRunner.SetValue(StringTable.ains(1114681700), DateTime.Now);
             try
             {
-                queryRunner.Execute();
+                queryRunner.Run(transaction);
             }
-            catch (DatabaseException ex)
+            catch (System.Data.Common.DbException ex)
             {
                 strSql = strSql + ex.Message + StringTable.ains(1114675397);
                 // The adjustment loop still runs after an opening-row failure, so the count of
@@ -508,8 +518,11 @@ public sealed partial class AccrualForm : XtraForm
             }
         }
         
-        // The audit entry, the reload and the success message happen only when every insert
-        // succeeded.
+        // The rows are kept, and the audit entry, the reload and the success message happen, only
+        // when every insert succeeded; disposing the uncommitted transaction rolls it back.
+        if (empty == 0)
+            transaction.Commit();
+        transaction.Dispose();
         if (empty == 0)
         {
             NoOpHelper.WriteAudit(NoOpHelper.AuditAction3.Update, string.Empty, StringTable.ains(1114651362), string.Empty, string.Empty, string.Empty, NoOpHelper.AuditSource.Transaction, PermissionChecker.ChildSettings, AppSettings.LoggedInUserId, ValueConverter.GetMachineName(), AppSettings.OfficeCode, DateTime.Now, AppInfo.Title, Application.ProductVersion, operatorName);
