@@ -551,13 +551,19 @@ public sealed class ItemBrowserForm : XtraForm
                 focusedNode = treeList.FocusedNode.PrevNode;
             }
 
-            // Both deletes on the same code are queued, one matched on each of two fields, and
-            // written together by the final call.
+            // The deletes are queued and written together by the final call. For the node and
+            // each node below it, deepest first, rows whose parent field equals its code are
+            // removed; the last delete removes the row itself.
             RecordWriter3 writer = new RecordWriter3();
             String errorMessage = String.Empty;
-            writer.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1114681084));
-            writer.AddWhere(StringTable.ains(1114685635), StringTable.ains(1114673589), code, String.Empty);
-            writer.EndCommand();
+            System.Collections.Generic.List<TreeListNode> branch = new System.Collections.Generic.List<TreeListNode> { treeList.FocusedNode };
+            for (int i = 0; i < branch.Count; i++) branch.AddRange(branch[i].Nodes);
+            for (int i = branch.Count - 1; i >= 0; i--)
+            {
+                writer.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1114681084));
+                writer.AddWhere(StringTable.ains(1114685635), StringTable.ains(1114673589), branch[i].GetDisplayText(StringTable.ains(1114681232)), String.Empty);
+                writer.EndCommand();
+            }
             writer.Begin(RecordWriter3.BatchAction.Delete, StringTable.ains(1114681084));
             writer.AddWhere(StringTable.ains(1114681232), StringTable.ains(1114673589), code, String.Empty);
             writer.EndCommand();
