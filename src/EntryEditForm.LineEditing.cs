@@ -15,10 +15,13 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         writer.Reset(RecordWriter3.BatchAction.Select);
         writer.SetQuery(query);
         writer.AddParameter(StringTable.Get(1114679816), documentCode);
-        // A positive return from Fill ends the method before anything is posted. A null table
-        // after Fill also posts nothing.
+        // A positive return from Fill ends the method before anything is posted and sets writer to
+        // null, so the caller drops the whole batch. A null table after Fill also posts nothing.
         if (writer.Fill(ref rows) > 0)
+        {
+            writer = null;
             return;
+        }
 
         if (rows == null)
             return;

@@ -174,7 +174,8 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 
     /// <summary>
     /// Reads the linked entries stored for the document and queues a priceCalculator.urd call for each
-    /// one on the shared writer. It stops silently if the read fails.
+    /// one on the shared writer. If the read fails it sets writer to null, so the caller drops the
+    /// whole batch.
     /// </summary>
     private void SaveLinkedEntries(String documentNumber, ref RecordWriter3 writer)
     {
@@ -185,6 +186,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         writer.SetValue(StringTable.ains(1115378400), (object)documentNumber);
         if (writer.Run(ref table) > 0)
         {
+            writer = null;
             return;
         }
 
@@ -197,6 +199,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 
     /// <summary>
     /// For an in-place reload (isEmbedded) that is not a reload as new (isInnerForm), nothing is queued.
+    /// A failed read of the linked entries leaves writer null.
     /// </summary>
     private void SaveDetailRows(ref RecordWriter3 writer)
     {
@@ -217,6 +220,10 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
             if (AppSettings.DocumentPostingMode == 0)
             {
                 SaveLinkedEntries(documentCode, ref writer);
+                if (writer == null)
+                {
+                    return;
+                }
             }
             priceCalculator.ure(documentCode, referenceId, ref writer);
         }
@@ -747,10 +754,22 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
             if (AppSettings.DocumentPostingMode == 0)
             {
                 SaveLinkedEntries(documentCode, ref writer);
+                if (writer == null)
+                {
+                    message = String.Format(StringTable.ains(1115244322), displayCode);
+                    ErrorReporter.Show(message, errorMessage);
+                    return;
+                }
             }
             priceCalculator.ure(documentCode, referenceId, ref writer);
             priceCalculator.urh(documentCode, StringTable.ains(1115457985), ref writer);
             PostLedgerRows(documentCode, ref writer);
+            if (writer == null)
+            {
+                message = String.Format(StringTable.ains(1115244322), displayCode);
+                ErrorReporter.Show(message, errorMessage);
+                return;
+            }
 
             ValueConverter.SetProgress(60);
             writer.Begin(RecordWriter3.BatchAction.Delete, ledgerKey);

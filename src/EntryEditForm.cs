@@ -869,6 +869,16 @@ public sealed partial class EntryEditForm : XtraForm
                 this.cacheStore.BuildUpdateCommand(this.recordId, code, ref updateWriter);
             }
             this.SaveDetailRows(ref updateWriter);
+            if (updateWriter == null)
+            {
+                result = 1;
+                message = string.Format(StringTable.ains(1115366870), code);
+                if (showMessages)
+                {
+                    ErrorReporter.Show(message, string.Empty);
+                }
+                return result;
+            }
             // The existing journal for recordId is handled in the batch before the journal
             // entries are posted again.
             this.journalWriter.WriteHeader(this.recordId, ref updateWriter);
