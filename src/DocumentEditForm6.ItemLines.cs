@@ -279,6 +279,11 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 			// The document lines are read through the same writer, so their reversals are queued
 			// before the line and header rows are deleted further down.
 			LoadDocumentLines(docNo, ref c1);
+			if (c1 == null) {
+				strINV = string.Format(StringTable.ains(1115244322), ltt);
+				ErrorReporter.Show(strINV, outl);
+				return;
+			}
 			string lsn = docNo + StringTable.ains(1115434326);
 			priceCalculator.urh(lsn, userName, StringTable.ains(1115434304), ref c1);
 			lrn = 0;
@@ -344,9 +349,11 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 		writer.Begin(RecordWriter3.BatchAction.Select);
 		writer.SetSql(sqlstr);
 		writer.SetValue(StringTable.ains(1114679816), (object)docNo);
-		// A failed select returns quietly, so the caller still goes on to delete the rows without
-		// per-line reversals.
-		if (writer.Run(ref dt1) > 0) return;
+		// A failed select sets writer to null, so the caller drops the whole batch.
+		if (writer.Run(ref dt1) > 0) {
+			writer = null;
+			return;
+		}
 		if (dt1 == null) return;
 		foreach (DataRow dr1 in dt1.Rows) {
 			priceCalculator.urd(ValueConverter.ToText(dr1[StringTable.ains(1115374021)]), ValueConverter.ToText(dr1[StringTable.ains(1115097335)]), ValueConverter.ToText(dr1[StringTable.ains(1114663214)]), ValueConverter.ToDecimal(dr1[StringTable.ains(1115374067)]), ValueConverter.ToDecimal(dr1[StringTable.ains(1114679962)]), 0, ref writer);
