@@ -669,7 +669,8 @@ public sealed class TransactionBrowserForm : XtraForm
 
 	/// <summary>
 	/// Reverses the entries linked to the document. It shares dataQuery with the other reversal
-	/// steps, so each step has to set its own statement and parameters before it runs.
+	/// steps, so each step has to set its own statement and parameters before it runs. If the query
+	/// fails, writer is set to null.
 	/// </summary>
 	private void ReverseLinkedEntries(string id, ref RecordWriter3 writer)
 	{
@@ -679,6 +680,7 @@ public sealed class TransactionBrowserForm : XtraForm
 		DataTable dataTable = null;
 		if (this.dataQuery.Query(StringTable.ains(1114678444), ref dataTable, true) > 0)
 		{
+			writer = null;
 			return;
 		}
 		foreach (DataRow dataRow in dataTable.Rows)
@@ -705,6 +707,11 @@ public sealed class TransactionBrowserForm : XtraForm
 		// Balance reversal has to read the balance rows and queue their reversal before the delete
 		// of those rows is queued in the same batch.
 		this.ReverseBalances(id, ref writer);
+		if (writer == null)
+		{
+			ErrorReporter.Show(string.Format(StringTable.ains(1115244322), recordId), message);
+			return;
+		}
 		ValueConverter.SetProgress(30);
 		this.journalWriter.WriteHeader(id, ref writer);
 		// Linked-entry reversal runs only in the aljn posting mode; ReverseDetailLines branches on
@@ -712,9 +719,19 @@ public sealed class TransactionBrowserForm : XtraForm
 		if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.aljn)
 		{
 			this.ReverseLinkedEntries(id, ref writer);
+			if (writer == null)
+			{
+				ErrorReporter.Show(string.Format(StringTable.ains(1115244322), recordId), message);
+				return;
+			}
 		}
 		this.priceCalculator.uri(id, this.documentType, StringTable.ains(1114675194), ref writer);
 		this.ReverseDetailLines(id, ref writer);
+		if (writer == null)
+		{
+			ErrorReporter.Show(string.Format(StringTable.ains(1115244322), recordId), message);
+			return;
+		}
 		ValueConverter.SetProgress(60);
 		// Detail rows are queued for deletion before the header, so the header is removed last.
 		writer.Begin(RecordWriter3.BatchAction.alim, this.detailTableName);
@@ -737,8 +754,8 @@ public sealed class TransactionBrowserForm : XtraForm
 
 	/// <summary>
 	/// Queues a reversing entry for every balance row of the document (amount multiplied by -1),
-	/// then queues deletion of those rows. If the query fails, nothing is queued and the caller
-	/// still goes on to delete the document.
+	/// then queues deletion of those rows. If the query fails, writer is set to null, so the caller
+	/// drops the whole batch.
 	/// </summary>
 	private void ReverseBalances(string id, ref RecordWriter3 writer)
 	{
@@ -749,6 +766,7 @@ public sealed class TransactionBrowserForm : XtraForm
 		DataTable dataTable = null;
 		if (this.dataQuery.Query(StringTable.ains(1114678444), ref dataTable, true) > 0)
 		{
+			writer = null;
 			return;
 		}
 		foreach (DataRow dataRow in dataTable.Rows)
@@ -766,7 +784,7 @@ public sealed class TransactionBrowserForm : XtraForm
 
 	/// <summary>
 	/// Reverses stock per detail line. The kind of reversal depends on the posting mode, and no
-	/// reversal is queued for a mode other than aljn or aljo.
+	/// reversal is queued for a mode other than aljn or aljo. If the query fails, writer is set to null.
 	/// </summary>
 	private void ReverseDetailLines(string id, ref RecordWriter3 writer)
 	{
@@ -775,6 +793,7 @@ public sealed class TransactionBrowserForm : XtraForm
 		DataTable dataTable = null;
 		if (this.dataQuery.Query(this.detailTableName, ref dataTable, true) > 0)
 		{
+			writer = null;
 			return;
 		}
 		// A query that reports success can still leave the table null, so this guard avoids a null
