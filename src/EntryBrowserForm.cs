@@ -842,6 +842,11 @@ public sealed class EntryBrowserForm : DevExpress.XtraEditors.XtraForm
         this.journalWriter.WriteHeader(ls1, ref maChinh);
         this.priceCalculator.ure(ls1, s5, ref maChinh);
         this.ReverseDetails(ls1, ref maChinh);
+        if (maChinh == null)
+        {
+            ErrorReporter.Show(string.Format(StringTable.ains(1115244322), s4), s6);
+            return;
+        }
         ValueConverter.SetProgress(50);
         this.priceCalculator.QueuePostingByKind(string.Empty, ls1, s5, PriceCalculator3.PostingKind.Delete, ref maChinh);
         //
@@ -873,7 +878,7 @@ public sealed class EntryBrowserForm : DevExpress.XtraEditors.XtraForm
     }
     /// <summary>
     /// Queues the stock reversal for each detail line of a document into the given writer. When the
-    /// detail query fails or returns no table, nothing is queued.
+    /// detail query returns no table, nothing is queued; when it fails, the writer is set to null.
     /// </summary>
     private void ReverseDetails(string ls, ref RecordWriter3 ms)
     {
@@ -892,6 +897,7 @@ public sealed class EntryBrowserForm : DevExpress.XtraEditors.XtraForm
         dt = null;
         if (this.detailQuery.Query(this.lydjCT, ref dt, true) > 0)
         {
+            ms = null;
             return;
         }
 
