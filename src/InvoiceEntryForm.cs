@@ -1604,6 +1604,12 @@ public sealed class InvoiceEntryForm : XtraForm
 			journal.WriteHeader(ruCode, ref writer);
 			priceCalculator.RemoveReceivable(ruCode, docType, ref writer);
 			ReverseDetails(ruCode, ref writer);
+			if (writer == null)
+			{
+				text = string.Format(StringTable.Get(1115244322), ruCode);
+				ErrorReporter.Report(text, err);
+				return;
+			}
 			ValueConverter.SetProgress(30);
 			writer.Begin(RecordWriter3.BatchAction.Delete, detailTableName);
 			writer.AddCondition(StringTable.Get(1114679816), StringTable.Get(1114673589), ruCode, string.Empty);
@@ -1640,8 +1646,8 @@ public sealed class InvoiceEntryForm : XtraForm
 
 	/// <summary>
 	/// Queues negated status reports for every saved row of a voucher. Negated balance reports are
-	/// added only for rows saved with the check box set, mirroring what the save posted. A failed
-	/// read or empty result queues nothing.
+	/// added only for rows saved with the check box set, mirroring what the save posted. An empty
+	/// result queues nothing; a failed read sets mk to null, so the caller drops the whole batch.
 	/// </summary>
 	private void ReverseDetails(string PhCode, ref RecordWriter3 mk)
 	{
@@ -1651,7 +1657,12 @@ public sealed class InvoiceEntryForm : XtraForm
 		queryRunner.SetCommandText(StringTable.Get(1115486796));
 		queryRunner.AddParameter(StringTable.Get(1114698231), PhCode);
 		dataTable = null;
-		if (queryRunner.FillTable(detailTableName, ref dataTable, true) > 0 || dataTable == null)
+		if (queryRunner.FillTable(detailTableName, ref dataTable, true) > 0)
+		{
+			mk = null;
+			return;
+		}
+		if (dataTable == null)
 		{
 			return;
 		}
