@@ -312,6 +312,10 @@ public sealed partial class RecordEditForm3 : XtraForm
                     if (ValueConverter.FindRowIndex(dtdetail, StringTable.ains(1114679833), myData) == -1) {
                         if (myDataSubs.Equals(StringTable.ains(1114674298))) {
                             WriteDetailRows(ValueConverter.ToText(myod[StringTable.ains(1114679816)]), ValueConverter.ToText(myod[StringTable.ains(1114679833)]), ref myEItem);
+                            if (myEItem == null) {
+                                MessageBox.Show(string.Format(StringTable.ains(1114697835), myValue, errMsg), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                return;
+                            }
                         }
                         myEItem.Begin(RecordWriter3.BatchAction.hapus, captionText);
                         myEItem.AddWhere(StringTable.ains(1114679833), StringTable.ains(1114673589), myData, string.Empty);
@@ -428,7 +432,7 @@ public sealed partial class RecordEditForm3 : XtraForm
 
     /// <summary>
     /// Queues deletes for the linked records found for pGudang and pBarang. If the query fails,
-    /// nothing is queued and the caller carries on.
+    /// nothing is queued and pEltep is set to null, so the caller drops the whole batch.
     /// </summary>
     private void WriteDetailRows(string pGudang, string pBarang, ref RecordWriter3 pEltep) {
         string lcStr = string.Empty;
@@ -437,7 +441,10 @@ public sealed partial class RecordEditForm3 : XtraForm
         queryRunner.AddParameter(StringTable.ains(1114698231), pGudang);
         queryRunner.AddParameter(StringTable.ains(1115388664), pBarang);
         DataTable myDstore = null;
-        if (queryRunner.Query(StringTable.ains(1114678444), ref myDstore, true) > 0) return;
+        if (queryRunner.Query(StringTable.ains(1114678444), ref myDstore, true) > 0) {
+            pEltep = null;
+            return;
+        }
 
         // One delete is queued per stored record, each matched by its own key.
         foreach (DataRow myDr in myDstore.Rows) {
