@@ -1014,8 +1014,8 @@ public sealed class DocumentListForm : XtraForm
 
     /// <summary>
     /// Queues a stock state update for both codes of each row the lookup returns. This only happens
-    /// in Standard posting mode; in other modes nothing is queued. A lookup error returns without
-    /// queuing.
+    /// in Standard posting mode; in other modes nothing is queued. A lookup error sets lp_query to
+    /// null, so the caller drops the whole batch.
     /// </summary>
     private void _updateState(string av, ref RecordWriter3 lp_query)
     {
@@ -1026,6 +1026,7 @@ public sealed class DocumentListForm : XtraForm
         System.Data.DataTable result = null;
         if (svr_util.Query(StringTable.ains(1114678444), ref result, true) > 0)
         {
+            lp_query = null;
             return;
         }
 
@@ -1096,6 +1097,11 @@ public sealed class DocumentListForm : XtraForm
         // reverse.
         lv_clsStok.QueueDocumentReversal(Bill_no, lv_sKodeTipe, ref lp_query);
         _updateState(Bill_no, ref lp_query);
+        if (lp_query == null)
+        {
+            ErrorReporter.Show(string.Format(StringTable.ains(1115244322), par), err_message);
+            return;
+        }
         lv_clsStok.urj(Bill_no, lv_sKodeTipe, StringTable.ains(1114675194), ref lp_query);
 
         ValueConverter.SetProgress(45);
