@@ -67,9 +67,11 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         writer.Begin(RecordWriter3.BatchAction.Select);
         writer.SetCommandText(query);
         writer.AddParameter(StringTable.Get(1114679816), documentCode);
-        // A positive return from Fill stops the method before any entry is written.
+        // A positive return from Fill stops the method before any entry is written and sets writer
+        // to null, so the caller drops the whole batch.
         if (writer.Fill(ref entries) > 0)
         {
+            writer = null;
             return;
         }
 
@@ -238,6 +240,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         DataTable entries = null;
         if (queryRunner.Fill(StringTable.Get(1114678444), ref entries, true) > 0)
         {
+            writer = null;
             return;
         }
 
@@ -276,6 +279,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         writer.AddParameter(StringTable.Get(1115378521), number);
         if (writer.Fill(ref entries) > 0)
         {
+            writer = null;
             return;
         }
 
@@ -503,6 +507,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             writer.AddParameter(StringTable.Get(1115346294), documentCode);
             if (writer.Fill(ref savedLines) > 0)
             {
+                writer = null;
                 return;
             }
 

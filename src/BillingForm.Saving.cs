@@ -26,7 +26,8 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
     /// <summary>
     /// Saves the header and lines in one batch and reports the outcome. It returns -1 when a check
     /// stops the save before anything is committed, 0 when the commit succeeds, and 1 when the
-    /// commit fails. The out message holds text for callers that run without dialogs.
+    /// commit or a read of the stored rows fails. The out message holds text for callers that run
+    /// without dialogs.
     /// </summary>
     private int SaveRecord(bool showMessages, out string message)
     {
@@ -703,6 +704,13 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             this.SaveLines(ref dacs);
 
             this.SyncPendingEntries(ref dacs, docCode);
+            if (dacs == null)
+            {
+                msg = string.Format(StringTable.Get(1115366870), docCode);
+                message = msg;
+                if (showMessages) ErrorReporter.Show(msg, error);
+                return 1;
+            }
 
             // A payment is posted only when the payment data is flagged as changed and the paid
             // amount is non-zero. The flag is cleared only after a successful commit.
@@ -718,10 +726,31 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
             // The same note text is written to three targets.
             this.PostAccountEntries(ref dacs, note, StringTable.Get(1114680627), StringTable.Get(1114675178), dt);
+            if (dacs == null)
+            {
+                msg = string.Format(StringTable.Get(1115366870), docCode);
+                message = msg;
+                if (showMessages) ErrorReporter.Show(msg, error);
+                return 1;
+            }
 
             this.PostAccountEntries(ref dacs, note, StringTable.Get(1114689329), StringTable.Get(1114675130), dt);
+            if (dacs == null)
+            {
+                msg = string.Format(StringTable.Get(1115366870), docCode);
+                message = msg;
+                if (showMessages) ErrorReporter.Show(msg, error);
+                return 1;
+            }
 
             this.PostAccountEntries(ref dacs, note, StringTable.Get(1114927692), StringTable.Get(1114675178), dt);
+            if (dacs == null)
+            {
+                msg = string.Format(StringTable.Get(1115366870), docCode);
+                message = msg;
+                if (showMessages) ErrorReporter.Show(msg, error);
+                return 1;
+            }
 
             if (!this.isSilent)
             {
@@ -1070,6 +1099,13 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                     if (ValueConverter.IndexOfRow(dtb, StringTable.Get(1114679833), oldLineKey) == -1)
                     {
                         this.ReverseEntries(ValueConverter.ToText(oldRow[StringTable.Get(1114679833)]), ref daud);
+                        if (daud == null)
+                        {
+                            msg = string.Format(StringTable.Get(1115366870), docCode);
+                            message = msg;
+                            if (showMessages) ErrorReporter.Show(msg, error);
+                            return 1;
+                        }
 
                         if (AppSettings.ActivePostingMode == AppSettings.PostingMode.Direct)
                         {
@@ -1319,8 +1355,22 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             }
 
             this.SaveLines(ref daud);
+            if (daud == null)
+            {
+                msg = string.Format(StringTable.Get(1115366870), docCode);
+                message = msg;
+                if (showMessages) ErrorReporter.Show(msg, error);
+                return 1;
+            }
 
             this.SyncPendingEntries(ref daud, docCode);
+            if (daud == null)
+            {
+                msg = string.Format(StringTable.Get(1115366870), docCode);
+                message = msg;
+                if (showMessages) ErrorReporter.Show(msg, error);
+                return 1;
+            }
 
             // Payments are removed under the old key and then posted again under docCode when the
             // paid amount is non-zero.
@@ -1345,10 +1395,31 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             string note = this.noteEdit.Text;
 
             this.PostAccountEntries(ref daud, note, StringTable.Get(1114680627), StringTable.Get(1114675178), dt);
+            if (daud == null)
+            {
+                msg = string.Format(StringTable.Get(1115366870), docCode);
+                message = msg;
+                if (showMessages) ErrorReporter.Show(msg, error);
+                return 1;
+            }
 
             this.PostAccountEntries(ref daud, note, StringTable.Get(1114689329), StringTable.Get(1114675130), dt);
+            if (daud == null)
+            {
+                msg = string.Format(StringTable.Get(1115366870), docCode);
+                message = msg;
+                if (showMessages) ErrorReporter.Show(msg, error);
+                return 1;
+            }
 
             this.PostAccountEntries(ref daud, note, StringTable.Get(1114927692), StringTable.Get(1114675178), dt);
+            if (daud == null)
+            {
+                msg = string.Format(StringTable.Get(1115366870), docCode);
+                message = msg;
+                if (showMessages) ErrorReporter.Show(msg, error);
+                return 1;
+            }
 
             if (!this.isSilent)
             {
