@@ -157,9 +157,10 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         writer.SetCommand(sql);
         writer.AddParameter(StringTable.Get(1114679816), voucherNo);
         // A positive result from Query stops the method here, so no entry lines are posted for
-        // this voucher.
+        // this voucher, and sets writer to null, so the caller drops the whole batch.
         if (writer.Query(ref lines) > 0)
         {
+            writer = null;
             return;
         }
         foreach (System.Data.DataRow line in lines.Rows)
@@ -229,6 +230,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
             writer.AddParameter(StringTable.Get(1115346294), voucherNo);
             if (writer.Query(ref savedLines) > 0)
             {
+                writer = null;
                 return;
             }
             foreach (System.Data.DataRow savedLine in savedLines.Rows)

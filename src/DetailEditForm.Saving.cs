@@ -9,8 +9,8 @@ public sealed partial class DetailEditForm : XtraForm
     /// Saves the form as a new document or as an edit of the saved one, depending on editMode.
     /// Every write is queued on one RecordWriter3 and sent by a single Commit, so nothing reaches
     /// the database before that call. The return is -1 when a check stops the save (nothing
-    /// committed), 0 when Commit succeeds and 1 when Commit reports an error. The message parameter
-    /// gets the text a batch caller shows.
+    /// committed), 0 when Commit succeeds and 1 when Commit or a read of the stored rows reports an
+    /// error. The message parameter gets the text a batch caller shows.
     /// </summary>
     private int SaveDocument(bool showMessages, out string message)
     {
@@ -581,8 +581,28 @@ public sealed partial class DetailEditForm : XtraForm
             {
                 this.PostEntryLines(ref insertWriter, notes, StringTable.GetString(1114680627), StringTable.GetString(1114675178), docTime);
             }
+            if (insertWriter == null)
+            {
+                msg = string.Format(StringTable.GetString(1115366870), docNo);
+                if (showMessages)
+                {
+                    ErrorReporter.Show(msg, errorText);
+                }
+                message = msg;
+                return 1;
+            }
 
             this.PostEntryLines(ref insertWriter, notes, StringTable.GetString(1114927652), StringTable.GetString(1114675178), docTime);
+            if (insertWriter == null)
+            {
+                msg = string.Format(StringTable.GetString(1115366870), docNo);
+                if (showMessages)
+                {
+                    ErrorReporter.Show(msg, errorText);
+                }
+                message = msg;
+                return 1;
+            }
 
             // PostJournal takes fixed groups of account, amount, side and index. The three empty
             // groups with zero amounts fill slots this document does not use. The order of the
@@ -1218,6 +1238,16 @@ public sealed partial class DetailEditForm : XtraForm
             }
 
             this.SaveAllLines(ref updateWriter);
+            if (updateWriter == null)
+            {
+                msg = string.Format(StringTable.GetString(1115366870), docNo);
+                if (showMessages)
+                {
+                    ErrorReporter.Show(msg, errorText);
+                }
+                message = msg;
+                return 1;
+            }
             // Earlier balance postings and journal rows of the saved document are cleared before
             // the journal is written again, so an edit does not post twice.
             BalanceService2.ReversePostings(this.savedDocNo, ref updateWriter);
@@ -1257,8 +1287,28 @@ public sealed partial class DetailEditForm : XtraForm
             {
                 this.PostEntryLines(ref updateWriter, notes, StringTable.GetString(1114680627), StringTable.GetString(1114675178), docTime);
             }
+            if (updateWriter == null)
+            {
+                msg = string.Format(StringTable.GetString(1115366870), docNo);
+                if (showMessages)
+                {
+                    ErrorReporter.Show(msg, errorText);
+                }
+                message = msg;
+                return 1;
+            }
 
             this.PostEntryLines(ref updateWriter, notes, StringTable.GetString(1114927652), StringTable.GetString(1114675178), docTime);
+            if (updateWriter == null)
+            {
+                msg = string.Format(StringTable.GetString(1115366870), docNo);
+                if (showMessages)
+                {
+                    ErrorReporter.Show(msg, errorText);
+                }
+                message = msg;
+                return 1;
+            }
 
             this.rowLoader.WriteEntryLinesByMode(this.captionEight, settlement, StringTable.GetString(1114675130), ref this.selectedIndex,
                                        this.captionTwo, nonCash, StringTable.GetString(1114675178), 0,
