@@ -435,8 +435,16 @@ public class EditorFormsTests : IDisposable
         System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
         using (GroupLookup group = new GroupLookup())
         using (TransactionEntryForm entry = new TransactionEntryForm("D1", "cat"))
+        using (TransactionBrowserForm browser = new TransactionBrowserForm())
+        using (EntryBrowserForm entries = new EntryBrowserForm("D1"))
+        using (InvoiceEntryForm invoice = new InvoiceEntryForm("D1", "cat"))
+        using (DocumentListForm list = new DocumentListForm("D1"))
+        using (EntryEditForm edit = new EntryEditForm("D1", "cat"))
+        using (DocumentEditForm6 document = new DocumentEditForm6("D1", "cat"))
         {
-            foreach (Tuple<Form, string> reverse in new[] { Tuple.Create<Form, string>(group, "ReverseMovements"), Tuple.Create<Form, string>(group, "ReverseStockEntries"), Tuple.Create<Form, string>(entry, "ReverseImportCosts"), Tuple.Create<Form, string>(entry, "ReverseDetailStock") })
+            foreach (Tuple<Form, string> reverse in new[] { Tuple.Create<Form, string>(group, "ReverseMovements"), Tuple.Create<Form, string>(group, "ReverseStockEntries"), Tuple.Create<Form, string>(entry, "ReverseImportCosts"), Tuple.Create<Form, string>(entry, "ReverseDetailStock"),
+                Tuple.Create<Form, string>(browser, "ReverseBalances"), Tuple.Create<Form, string>(browser, "ReverseLinkedEntries"), Tuple.Create<Form, string>(browser, "ReverseDetailLines"), Tuple.Create<Form, string>(entries, "ReverseDetails"),
+                Tuple.Create<Form, string>(invoice, "ReverseDetails"), Tuple.Create<Form, string>(list, "_updateState"), Tuple.Create<Form, string>(edit, "PostLedgerRows"), Tuple.Create<Form, string>(edit, "SaveLinkedEntries"), Tuple.Create<Form, string>(document, "LoadDocumentLines") })
             {
                 object[] args = { "G1", new RecordWriter3() };
                 reverse.Item1.GetType().GetMethod(reverse.Item2, flags).Invoke(reverse.Item1, args);
