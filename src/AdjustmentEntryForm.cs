@@ -1172,9 +1172,9 @@ public sealed class AdjustmentEntryForm : XtraForm
 			rowId = this.gridView.GetRowCellValue(rowHandle, StringTable.Get(1114679833)).ToString();
 			unit = this.gridView.GetRowCellValue(rowHandle, StringTable.Get(1114663403)).ToString();
 			itemType = this.gridView.GetRowCellValue(rowHandle, StringTable.Get(1114769599)).ToString();
-			difference = (decimal)this.gridView.GetRowCellValue(rowHandle, StringTable.Get(1114928501));
+			difference = ValueConverter.ToDecimal(this.gridView.GetRowCellValue(rowHandle, StringTable.Get(1114928501)));
 			status = this.gridView.GetRowCellValue(rowHandle, StringTable.Get(1114638846)).ToString();
-			price = (decimal)this.gridView.GetRowCellValue(rowHandle, StringTable.Get(1114666594));
+			price = ValueConverter.ToDecimal(this.gridView.GetRowCellValue(rowHandle, StringTable.Get(1114666594)));
 		}
 		catch (Exception)
 		{

@@ -741,11 +741,10 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             localdepo = this.gridView.GetRowCellValue(irow, StringTable.ains(1114769599)).ToString();
             localsd = this.gridView.GetRowCellValue(irow, StringTable.ains(1114638846)).ToString();
 
-            // Direct casts throw on null or non-decimal cells; the catch then leaves zeros and the
-            // later checks decide.
-            localdisc = (decimal)this.gridView.GetRowCellValue(irow, StringTable.ains(1114698715));
-            localppn = (decimal)this.gridView.GetRowCellValue(irow, StringTable.ains(1114663786));
-            qty_bs = (decimal)this.gridView.GetRowCellValue(irow, StringTable.ains(1115372093));
+            // Empty cells read as 0, so the cells after an empty one are still read.
+            localdisc = ValueConverter.ToDecimal(this.gridView.GetRowCellValue(irow, StringTable.ains(1114698715)));
+            localppn = ValueConverter.ToDecimal(this.gridView.GetRowCellValue(irow, StringTable.ains(1114663786)));
+            qty_bs = ValueConverter.ToDecimal(this.gridView.GetRowCellValue(irow, StringTable.ains(1115372093)));
         }
         catch (Exception)
         {

@@ -506,11 +506,10 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 			this.gridView.GetRowCellValue(rowHandle, StringTable.Get(1114663655)).ToString();
 
 			status = this.gridView.GetRowCellValue(rowHandle, StringTable.Get(1114769599)).ToString();
-			// These unboxing casts throw if the cell does not hold a decimal. The catch then keeps
-			// any values already read, and quantity or unitValue stays 0.
-			quantity = (decimal)this.gridView.GetRowCellValue(rowHandle, StringTable.Get(1114698715));
+			// Empty quantity and unit value cells read as 0, so the state after them is still read.
+			quantity = ValueConverter.ToDecimal(this.gridView.GetRowCellValue(rowHandle, StringTable.Get(1114698715)));
 			state = this.gridView.GetRowCellValue(rowHandle, StringTable.Get(1114638846)).ToString();
-			unitValue = (decimal)this.gridView.GetRowCellValue(rowHandle, StringTable.Get(1115372093));
+			unitValue = ValueConverter.ToDecimal(this.gridView.GetRowCellValue(rowHandle, StringTable.Get(1115372093)));
 
 		} catch (Exception) { }
 

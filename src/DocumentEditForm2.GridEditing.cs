@@ -113,10 +113,10 @@ public sealed partial class DocumentEditForm2 : XtraForm
             // that follow.
             itemsGridView.GetRowCellValue(rowHandle, StringTable.GetString(1114663655)).ToString();
             flag = itemsGridView.GetRowCellValue(rowHandle, StringTable.GetString(1114769599)).ToString();
-            quantity = (decimal)itemsGridView.GetRowCellValue(rowHandle, StringTable.GetString(1114698715));
+            quantity = ValueConverter.ToDecimal(itemsGridView.GetRowCellValue(rowHandle, StringTable.GetString(1114698715)));
             status = itemsGridView.GetRowCellValue(rowHandle, StringTable.GetString(1114638846)).ToString();
-            price = (decimal)itemsGridView.GetRowCellValue(rowHandle, StringTable.GetString(1114663786));
-            factor = (decimal)itemsGridView.GetRowCellValue(rowHandle, StringTable.GetString(1115372093));
+            price = ValueConverter.ToDecimal(itemsGridView.GetRowCellValue(rowHandle, StringTable.GetString(1114663786)));
+            factor = ValueConverter.ToDecimal(itemsGridView.GetRowCellValue(rowHandle, StringTable.GetString(1115372093)));
         }
         catch (Exception) { }
 

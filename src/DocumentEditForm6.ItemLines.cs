@@ -496,10 +496,9 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 			lnn = gridView.GetRowCellValue(rh, StringTable.ains(1114679833)).ToString();
 			gridView.GetRowCellValue(rh, StringTable.ains(1114663655)).ToString();
 			lineType = gridView.GetRowCellValue(rh, StringTable.ains(1114769599)).ToString();
-			// These direct casts throw unless the cells hold decimals; a throw leaves the
-			// remaining values at their defaults.
-			base1 = (decimal)gridView.GetRowCellValue(rh, StringTable.ains(1114698715));
-			pfrtot = (decimal)gridView.GetRowCellValue(rh, StringTable.ains(1115372093));
+			// Empty quantity and amount cells read as 0, so the status after them is still read.
+			base1 = ValueConverter.ToDecimal(gridView.GetRowCellValue(rh, StringTable.ains(1114698715)));
+			pfrtot = ValueConverter.ToDecimal(gridView.GetRowCellValue(rh, StringTable.ains(1115372093)));
 			status = gridView.GetRowCellValue(rh, StringTable.ains(1114638846)).ToString();
 		} catch (System.Exception) {
 		}

@@ -311,13 +311,11 @@ public sealed partial class DocumentEditForm7 : XtraForm
 
             this.itemGridView.GetRowCellValue(selectRows, StringTable.Get(1114663655)).ToString();
             str = this.itemGridView.GetRowCellValue(selectRows, StringTable.Get(1114769599)).ToString();
-            // This unboxing cast needs the cell to hold exactly a decimal. Any other type throws,
-            // and the catch leaves amt, userid and wht at their defaults even though slipno may
-            // already be set.
-            amt = (decimal)this.itemGridView.GetRowCellValue(selectRows, StringTable.Get(1114698715));
+            // An empty amount cell reads as 0, so userid and wht after it are still read.
+            amt = ValueConverter.ToDecimal(this.itemGridView.GetRowCellValue(selectRows, StringTable.Get(1114698715)));
 
             userid = this.itemGridView.GetRowCellValue(selectRows, StringTable.Get(1114638846)).ToString();
-            wht = (decimal)this.itemGridView.GetRowCellValue(selectRows, StringTable.Get(1115372093));
+            wht = ValueConverter.ToDecimal(this.itemGridView.GetRowCellValue(selectRows, StringTable.Get(1115372093)));
 
         }
         catch (Exception)

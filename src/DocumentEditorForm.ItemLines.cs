@@ -465,12 +465,11 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             stime = this.entryView.GetRowCellValue(num, StringTable.ains(1115346733)).ToString();
             this.entryView.GetRowCellValue(num, "RI_ITEM_NAME").ToString();
             empty2 = this.entryView.GetRowCellValue(num, StringTable.ains(1114769599)).ToString();
-            // The direct casts throw if the cell is not a decimal; the empty catch then leaves the
-            // values already read and zero for the rest.
-            num2 = (decimal)this.entryView.GetRowCellValue(num, "RI_UNIT_QTY");
+            // Empty quantity and rate cells read as 0, so the values after them are still read.
+            num2 = ValueConverter.ToDecimal(this.entryView.GetRowCellValue(num, "RI_UNIT_QTY"));
             empty3 = this.entryView.GetRowCellValue(num, "RI_USE_LOCK_UNIT").ToString();
             text = this.entryView.GetRowCellValue(num, "RI_PACKAGE_UNIT").ToString();
-            amt = (decimal)this.entryView.GetRowCellValue(num, "RI_RATE");
+            amt = ValueConverter.ToDecimal(this.entryView.GetRowCellValue(num, "RI_RATE"));
         }
         catch (System.Exception)
         {

@@ -1921,9 +1921,9 @@ public sealed class DocumentEntryForm2 : XtraForm {
             itemView.GetRowCellValue(irow, StringTable.Get(1114663655)).ToString();
             scategory = itemView.GetRowCellValue(irow, StringTable.Get(1114769599)).ToString();
             sstatus = itemView.GetRowCellValue(irow, StringTable.Get(1114638846)).ToString();
-            dqty = (decimal) itemView.GetRowCellValue(irow, StringTable.Get(1114698715));
-            dprice = (decimal) itemView.GetRowCellValue(irow, StringTable.Get(1114663786));
-            dfactor = Convert.ToDecimal(itemView.GetRowCellValue(irow, StringTable.Get(1115372093)));
+            dqty = ValueConverter.ToDecimal(itemView.GetRowCellValue(irow, StringTable.Get(1114698715)));
+            dprice = ValueConverter.ToDecimal(itemView.GetRowCellValue(irow, StringTable.Get(1114663786)));
+            dfactor = ValueConverter.ToDecimal(itemView.GetRowCellValue(irow, StringTable.Get(1115372093)));
         } catch (Exception) {
         }
         if (sitemcode.Equals(string.Empty)) {

@@ -535,11 +535,10 @@ public sealed partial class EntryEditForm4 : XtraForm
             nomor = gridView.GetRowCellValue(rowHandle, StringTable.ains(1114679833)).ToString();
             nomorNota = gridView.GetRowCellValue(rowHandle, StringTable.ains(1114663655)).ToString();
             jenis = gridView.GetRowCellValue(rowHandle, StringTable.ains(1114769599)).ToString();
-            // The unboxing casts throw if a cell is not a decimal. Fields read before the failing
-            // cast keep their values, and the later ones keep their defaults.
-            jumlah = (decimal)gridView.GetRowCellValue(rowHandle, StringTable.ains(1115381227));
+            // Empty quantity and price cells read as 0, so the status after them is still read.
+            jumlah = ValueConverter.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.ains(1115381227)));
             status = gridView.GetRowCellValue(rowHandle, StringTable.ains(1114638846)).ToString();
-            harga = (decimal)gridView.GetRowCellValue(rowHandle, StringTable.ains(1114663786));
+            harga = ValueConverter.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.ains(1114663786)));
         }
         catch (Exception)
         {

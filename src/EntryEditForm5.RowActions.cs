@@ -111,11 +111,11 @@ public sealed partial class EntryEditForm5 : XtraForm {
             lineKey = this.gridView.GetRowCellValue(rowIndex, StringTable.ains(1114679833)).ToString();
             this.gridView.GetRowCellValue(rowIndex, StringTable.ains(1114663655)).ToString();
             status = this.gridView.GetRowCellValue(rowIndex, StringTable.ains(1114769599)).ToString();
-            quantity = (decimal)this.gridView.GetRowCellValue(rowIndex, StringTable.ains(1114698715));
+            quantity = ValueConverter.ToDecimal(this.gridView.GetRowCellValue(rowIndex, StringTable.ains(1114698715)));
             lineType = this.gridView.GetRowCellValue(rowIndex, StringTable.ains(1114700248)).ToString();
             reference = this.gridView.GetRowCellValue(rowIndex, StringTable.ains(1114638846)).ToString();
-            amount = (decimal)this.gridView.GetRowCellValue(rowIndex, StringTable.ains(1114663786));
-            price = (decimal)this.gridView.GetRowCellValue(rowIndex, StringTable.ains(1115372093));
+            amount = ValueConverter.ToDecimal(this.gridView.GetRowCellValue(rowIndex, StringTable.ains(1114663786)));
+            price = ValueConverter.ToDecimal(this.gridView.GetRowCellValue(rowIndex, StringTable.ains(1115372093)));
         } catch (Exception) {
         }
         if (code.Equals(string.Empty)) {

@@ -20,9 +20,9 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
         string itemName = string.Empty;
         decimal quantity = 0m;
         decimal price = 0m;
-        // A failed read stops the reads after it, and those values keep their defaults. An empty
-        // item id is caught just below, but a price read that fails leaves price at 0, so the
-        // total passed on is 0.
+        // A failed read stops the reads after it, and those values keep their defaults; an empty
+        // item id is caught just below. Empty quantity and price cells read as 0, so the status
+        // is still read.
         try
         {
             rowHandle = entryGridView.GetSelectedRows()[0];
@@ -30,9 +30,9 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
             itemName = entryGridView.GetRowCellValue(rowHandle, StringTable.Get(1114679833)).ToString();
             entryGridView.GetRowCellValue(rowHandle, StringTable.Get(1114663655)).ToString();
             flag = entryGridView.GetRowCellValue(rowHandle, StringTable.Get(1114769599)).ToString();
-            quantity = (decimal)entryGridView.GetRowCellValue(rowHandle, StringTable.Get(1114698715));
+            quantity = ValueConverter.ToDecimal(entryGridView.GetRowCellValue(rowHandle, StringTable.Get(1114698715)));
             status = entryGridView.GetRowCellValue(rowHandle, StringTable.Get(1114638846)).ToString();
-            price = (decimal)entryGridView.GetRowCellValue(rowHandle, StringTable.Get(1115372093));
+            price = ValueConverter.ToDecimal(entryGridView.GetRowCellValue(rowHandle, StringTable.Get(1115372093)));
         }
         catch (Exception) { }
 

@@ -44,8 +44,8 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
             unit = this.detailGridView.GetRowCellValue(rowHandle, StringTable.ains(1114663655)).ToString();
             lineType = this.detailGridView.GetRowCellValue(rowHandle, StringTable.ains(1114769599)).ToString();
             rowState = this.detailGridView.GetRowCellValue(rowHandle, StringTable.ains(1114638846)).ToString();
-            quantity = (decimal)this.detailGridView.GetRowCellValue(rowHandle, StringTable.ains(1114698715));
-            price = (decimal)this.detailGridView.GetRowCellValue(rowHandle, StringTable.ains(1114663786));
+            quantity = ValueConverter.ToDecimal(this.detailGridView.GetRowCellValue(rowHandle, StringTable.ains(1114698715)));
+            price = ValueConverter.ToDecimal(this.detailGridView.GetRowCellValue(rowHandle, StringTable.ains(1114663786)));
         }
         catch (Exception)
         {

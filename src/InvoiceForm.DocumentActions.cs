@@ -698,11 +698,11 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             str5 = this.gridView.GetRowCellValue(selectedRow, StringTable.ains(1114663655)).ToString();
             str6 = this.gridView.GetRowCellValue(selectedRow, StringTable.ains(1114769599)).ToString();
             str4 = this.gridView.GetRowCellValue(selectedRow, StringTable.ains(1114638846)).ToString();
-            num2 = (decimal) this.gridView.GetRowCellValue(selectedRow, StringTable.ains(1114698715));
-            decimal num4 = (decimal) this.gridView.GetRowCellValue(selectedRow, StringTable.ains(1114663786));
+            num2 = ValueConverter.ToDecimal(this.gridView.GetRowCellValue(selectedRow, StringTable.ains(1114698715)));
+            decimal num4 = ValueConverter.ToDecimal(this.gridView.GetRowCellValue(selectedRow, StringTable.ains(1114663786)));
             str8 = this.gridView.GetRowCellValue(selectedRow, StringTable.ains(1115303027)).ToString();
             this.balanceCalculator.GetUnitPriceInCurrency(str2, str5, this.taxCombo.Text, Convert.ToDecimal(this.netAmountEdit.EditValue));
-            num3 = (decimal) this.gridView.GetRowCellValue(selectedRow, StringTable.ains(1115372093));
+            num3 = ValueConverter.ToDecimal(this.gridView.GetRowCellValue(selectedRow, StringTable.ains(1115372093)));
         }
         catch (Exception)
         {

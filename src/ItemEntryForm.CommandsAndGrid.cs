@@ -193,12 +193,11 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
             // second value reaches the dialog.
             barcode        = this.gridView.GetRowCellValue(selectRow, StringTable.ains(1114663655)).ToString();
             unitId         = this.gridView.GetRowCellValue(selectRow, StringTable.ains(1114769599)).ToString();
-            // A direct cast throws if the cell is null or not boxed as decimal; the catch then
-            // leaves price and later fields at their defaults.
-            price          = (decimal)this.gridView.GetRowCellValue(selectRow, StringTable.ains(1114698715));
+            // Empty numeric cells read as 0, so the fields after them are still read.
+            price          = ValueConverter.ToDecimal(this.gridView.GetRowCellValue(selectRow, StringTable.ains(1114698715)));
             stockAlias     = this.gridView.GetRowCellValue(selectRow, StringTable.ains(1114638846)).ToString();
             barcode        = this.gridView.GetRowCellValue(selectRow, StringTable.ains(1115303027)).ToString();
-            amountQuantity = (decimal)this.gridView.GetRowCellValue(selectRow, StringTable.ains(1115372093));
+            amountQuantity = ValueConverter.ToDecimal(this.gridView.GetRowCellValue(selectRow, StringTable.ains(1115372093)));
             
         }
         catch (Exception)

@@ -1172,9 +1172,9 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
             gridViewDetail.GetRowCellValue(rowHandle, StringTable.ains(1114663655)).ToString();
             itemType = gridViewDetail.GetRowCellValue(rowHandle, StringTable.ains(1114769599)).ToString();
             status = gridViewDetail.GetRowCellValue(rowHandle, StringTable.ains(1114638846)).ToString();
-            quantity = (decimal)gridViewDetail.GetRowCellValue(rowHandle, StringTable.ains(1114698715));
-            price = (decimal)gridViewDetail.GetRowCellValue(rowHandle, StringTable.ains(1114663786));
-            conversion = (decimal)gridViewDetail.GetRowCellValue(rowHandle, StringTable.ains(1115372093));
+            quantity = ValueConverter.ToDecimal(gridViewDetail.GetRowCellValue(rowHandle, StringTable.ains(1114698715)));
+            price = ValueConverter.ToDecimal(gridViewDetail.GetRowCellValue(rowHandle, StringTable.ains(1114663786)));
+            conversion = ValueConverter.ToDecimal(gridViewDetail.GetRowCellValue(rowHandle, StringTable.ains(1115372093)));
         }
         catch (System.Exception)
         {

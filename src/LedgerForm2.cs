@@ -1068,9 +1068,9 @@ public sealed class LedgerForm2 : XtraForm
             rowKey = this.ledgerView.GetRowCellValue(rowHandle, StringTable.Get(1114679833)).ToString();
             unit = this.ledgerView.GetRowCellValue(rowHandle, StringTable.Get(1114663403)).ToString();
             itemType = this.ledgerView.GetRowCellValue(rowHandle, StringTable.Get(1114769599)).ToString();
-            difference = (decimal)this.ledgerView.GetRowCellValue(rowHandle, StringTable.Get(1114928501));
+            difference = ValueConverter.ToDecimal(this.ledgerView.GetRowCellValue(rowHandle, StringTable.Get(1114928501)));
             status = this.ledgerView.GetRowCellValue(rowHandle, StringTable.Get(1114638846)).ToString();
-            batchCost = (decimal)this.ledgerView.GetRowCellValue(rowHandle, StringTable.Get(1114666594));
+            batchCost = ValueConverter.ToDecimal(this.ledgerView.GetRowCellValue(rowHandle, StringTable.Get(1114666594)));
         }
         catch (Exception)
         {

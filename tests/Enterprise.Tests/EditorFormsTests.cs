@@ -317,6 +317,10 @@ public class EditorFormsTests : IDisposable
             new object[] { new AccrualForm2("D1", "cat"), "itemGrid", "gridView", "EditClick", "RowState" },
             new object[] { new DateFilterForm("D1", "cat"), "gridControl", "gridView", "OnOpenLineClicked", "Status" },
             new object[] { new CalculationForm("D1", "cat"), "itemGrid", "gridView", "OpenEditor", "Status" },
+            new object[] { new CommissionForm("D1", "cat"), "gridControl", "gridView", "EditSelectedRow", "Status" },
+            new object[] { new DocumentEditForm6("D1", "cat"), "itemGrid", "gridView", "OnEditClick", "Status" },
+            new object[] { new EntryEditorForm2("D1", "cat"), "entryGrid", "entryGridView", "OnEditItemClick", "Status" },
+            new object[] { new ItemEntryForm("D1", "cat"), "entryGrid", "gridView", "OnAddItemClick", "RowState" },
         })
         {
             using (Form form = (Form)twin[0])
