@@ -1211,12 +1211,11 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
             lineId = viewItems1.GetRowCellValue(rowHandle, StringTable.ains(1114679833)).ToString();
             viewItems1.GetRowCellValue(rowHandle, StringTable.ains(1114663655)).ToString();
             kind = viewItems1.GetRowCellValue(rowHandle, StringTable.ains(1114769599)).ToString();
-            quantity = Convert.ToDecimal(viewItems1.GetRowCellValue(rowHandle, StringTable.ains(1114698715)));
+            quantity = ValueConverter.ToDecimal(viewItems1.GetRowCellValue(rowHandle, StringTable.ains(1114698715)));
             status = viewItems1.GetRowCellValue(rowHandle, StringTable.ains(1114638846)).ToString();
-            // A direct cast throws if the cell is not a decimal. The exception is swallowed, and
-            // price or factor stays 0.
-            price = (decimal)viewItems1.GetRowCellValue(rowHandle, StringTable.ains(1114663786));
-            factor = (decimal)viewItems1.GetRowCellValue(rowHandle, StringTable.ains(1115372093));
+            // Empty quantity, price and factor cells read as 0, so the reads after them still run.
+            price = ValueConverter.ToDecimal(viewItems1.GetRowCellValue(rowHandle, StringTable.ains(1114663786)));
+            factor = ValueConverter.ToDecimal(viewItems1.GetRowCellValue(rowHandle, StringTable.ains(1115372093)));
 
         }
         catch (Exception)

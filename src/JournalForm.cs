@@ -1269,9 +1269,9 @@ public sealed class JournalForm : XtraForm
             id = gridView_STOCK.GetRowCellValue(rowHandle, FieldId).ToString();
             unit = gridView_STOCK.GetRowCellValue(rowHandle, FieldUnit).ToString();
             itemType = gridView_STOCK.GetRowCellValue(rowHandle, FieldItemType).ToString();
-            difference = (decimal)gridView_STOCK.GetRowCellValue(rowHandle, FieldDifference);
+            difference = ValueConverter.ToDecimal(gridView_STOCK.GetRowCellValue(rowHandle, FieldDifference));
             state = gridView_STOCK.GetRowCellValue(rowHandle, FieldState).ToString();
-            quantity = (decimal)gridView_STOCK.GetRowCellValue(rowHandle, FieldQuantity);
+            quantity = ValueConverter.ToDecimal(gridView_STOCK.GetRowCellValue(rowHandle, FieldQuantity));
         }
         catch (Exception)
         {
