@@ -542,7 +542,7 @@ public sealed class AdjustmentEntryForm : XtraForm
 	/// </summary>
 	private int CheckSerialCounts()
 	{
-		int quantity;
+		decimal quantity;
 		string message;
 		int serialCount;
 		string itemCode = string.Empty;
@@ -588,9 +588,8 @@ public sealed class AdjustmentEntryForm : XtraForm
 				// unit with factor 12 needs 36 serial numbers in the out table.
 				quantity = Math.Abs(quantity);
 				factor = this.priceCalculator.ToBaseQuantity(itemCode, unit, 1m);
-				// Convert.ToInt32 rounds the factor to the nearest integer, with halves going to
-				// the even number, so a factor of 2.5 counts as 2.
-				quantity *= Convert.ToInt32(factor);
+				// The factor is not rounded, so a difference of 2 at a factor of 2.5 needs 5.
+				quantity *= factor;
 				if (quantity != serialCount)
 				{
 					message = message + StringTable.Get(1114928185) + itemCode + StringTable.Get(1114670877) + ValueConverter.ToText(dataRow[StringTable.Get(1114645252)]) + StringTable.Get(1115375216);
@@ -1103,7 +1102,7 @@ public sealed class AdjustmentEntryForm : XtraForm
 			}
 			quantity = Math.Abs(quantity);
 			decimal factor = this.priceCalculator.ToBaseQuantity(itemCode, unit, 1m);
-			quantity *= Convert.ToInt32(factor);
+			quantity *= factor;
 			// Deletion is also refused while the row's serials fully cover its difference. Serials
 			// must be removed first, or the quantity changed.
 			if (quantity == serialCount)
@@ -1208,7 +1207,7 @@ public sealed class AdjustmentEntryForm : XtraForm
 			}
 			quantity = Math.Abs(quantity);
 			decimal factor = this.priceCalculator.ToBaseQuantity(itemCode, unit, 1m);
-			quantity *= Convert.ToInt32(factor);
+			quantity *= factor;
 			if (quantity == serialCount)
 			{
 				serialsComplete = true;

@@ -346,7 +346,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
     private int CheckQuantities(bool confirm)
     {
         string message;
-        int quantity;
+        decimal quantity;
         int result;
         string itemCode = string.Empty;
         message = string.Empty;
@@ -376,9 +376,9 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             unit = ValueConverter.ToText(item[StringTable.Get(1114663655)]);
             factor = priceCalculator.GetUnitFactor(itemCode, unit, decimal.One);
             // The line quantity is converted to base units before comparison. For example, 2 units
-            // with a factor of 12 must match 24 source lines. The factor is truncated by
-            // Convert.ToInt32, and GetUnitFactor falls back to 1.
-            quantity *= System.Convert.ToInt32(factor);
+            // with a factor of 12 must match 24 source lines, and 2 with 2.5 must match 5.
+            // GetUnitFactor falls back to 1.
+            quantity *= factor;
             // Only items whose flag column equals the marker value are checked against the count
             // of source lines that share their line code.
             if (ValueConverter.ToText(item[StringTable.Get(1114769599)]).Equals(StringTable.Get(1114675194)))

@@ -20,12 +20,12 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
   private int ValidateLineCounts( bool askToContinue )
   {
     string message;
-    int expectedCount, result, mismatchCount;
+    int result, mismatchCount;
     string itemName = string.Empty;
     message = string.Empty;
     string itemCode = string.Empty;
     int actualCount;
-    decimal multiplier;
+    decimal multiplier, expectedCount;
     multiplier = default(decimal);
     result = 0;
     actualCount = 0;
@@ -46,10 +46,9 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
       itemName = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
       ValueConverter.ToText(row[StringTable.ains(1114663655)]);
       multiplier = ValueConverter.ToDecimal(row[StringTable.ains(1115372093)]);
-      // The stored count is scaled by the row's multiplier. Convert.ToInt32 rounds a decimal to
-      // the nearest whole number, with halves going to the even one: a count of 3 with multiplier
-      // 2 expects 6 rows, while multipliers of 1.5 and 2.5 both become 2.
-      expectedCount *= Convert.ToInt32(multiplier);
+      // The stored count is scaled by the row's multiplier: a count of 3 with multiplier 2
+      // expects 6 rows, and a count of 2 with multiplier 2.5 expects 5.
+      expectedCount *= multiplier;
       // Only rows carrying this flag value are compared against the detail rows. Other rows never
       // add to the mismatch count.
       if ( ValueConverter.ToText(row[StringTable.ains(1114769599)]).Equals(StringTable.ains(1114675194)) )

@@ -20,7 +20,7 @@ public sealed partial class CommissionForm : XtraForm
         string itemName = string.Empty;
         string message = string.Empty;
         string code = string.Empty;
-        int quantity = 0;
+        decimal quantity = 0;
         int detailCount = 0;
         int mismatches = 0;
         decimal multiplier = default(decimal);
@@ -40,10 +40,9 @@ public sealed partial class CommissionForm : XtraForm
             itemName = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
             multiplier = ValueConverter.ToDecimal(row[StringTable.ains(1115372093)]);
             // The per-unit multiplier scales the quantity before it is compared with the detail
-            // count. Convert.ToInt32 rounds a fractional multiplier to the nearest integer, with
-            // halves going to even, so 2.5 becomes 2. A quantity of 3 with multiplier 2 therefore
-            // expects 6 detail rows.
-            quantity *= Convert.ToInt32(multiplier);
+            // count. A quantity of 3 with multiplier 2 therefore expects 6 detail rows, and a
+            // quantity of 2 with multiplier 2.5 expects 5.
+            quantity *= multiplier;
 
             // Only rows whose flag column equals this value are checked. Rows with any other flag
             // are never counted as mismatches.

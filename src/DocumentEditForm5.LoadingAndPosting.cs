@@ -19,7 +19,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
     private int ValidateRows()
     {
         string htmlBodyContent;
-        int nCount;
+        decimal nCount;
         string itemKodeSys = string.Empty;
         htmlBodyContent = string.Empty;
         int nHsedErr;
@@ -54,10 +54,9 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
             itemStok = ValueConverter.ToText(DR[StringTable.ains(1114663655)]);
 
             terkonv = amountCalculator.GetQuantityInBaseUnits(itemKodeSys, itemStok, decimal.One);
-            // The conversion factor is turned into a whole number before it is multiplied.
-            // Example: a quantity of 3 with a factor of 12 expects 36 detail rows. A fractional
-            // factor is rounded by Convert.ToInt32, so a factor of 2.5 becomes 2.
-            nCount *= Convert.ToInt32(terkonv);
+            // Example: a quantity of 3 with a factor of 12 expects 36 detail rows, and a quantity
+            // of 2 with a factor of 2.5 expects 5.
+            nCount *= terkonv;
 
             // Only lines with this marker value are compared against detail rows. Other lines are
             // skipped and cannot raise the warning.

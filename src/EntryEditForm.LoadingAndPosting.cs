@@ -24,13 +24,11 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         foreach (DataRow row in lineTable.Rows)
         {
             String lineId = ValueConverter.ToText(row[StringTable.ains(1114679833)]);
-            int expected = ValueConverter.ToInt(row[StringTable.ains(1114698715)]);
+            decimal expected = ValueConverter.ToInt(row[StringTable.ains(1114698715)]);
             String itemCode = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
             decimal factor = ValueConverter.ToDecimal(row[StringTable.ains(1115372093)]);
-            // Convert.ToInt32 on a decimal rounds to the nearest whole number, with ties going to
-            // even. A factor of 2.5 becomes 2 and 3.5 becomes 4, so a fractional factor changes
-            // the expected count.
-            expected *= Convert.ToInt32(factor);
+            // The factor is not rounded, so a quantity of 2 with a factor of 2.5 expects 5.
+            expected *= factor;
 
             // Only lines whose column holds this one value are compared. All other lines are never
             // counted as mismatches.

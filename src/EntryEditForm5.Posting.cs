@@ -40,7 +40,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 	private int ConfirmMismatches(bool askToContinue)
 	{
 		string message = default(string);
-		int expected = default(int);
+		decimal expected = default(decimal);
 		string itemCode = string.Empty;
 		message = string.Empty;
 		string unit = string.Empty;
@@ -76,10 +76,9 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 				itemCode = ValueConverter.ToText(row[StringTable.ains(1114663675)]);
 				unit = ValueConverter.ToText(row[StringTable.ains(1114663655)]);
 				factor = rateCalculator.GetQuantityInBaseUnits(itemCode, unit, decimal.One);
-				// The quantity is scaled by the unit factor and converted to int, which rounds the
-				// factor to the nearest whole number. Example: quantity 3 with factor 12 expects
-				// 36 linked rows.
-				expected *= System.Convert.ToInt32(factor);
+				// The quantity is scaled by the unit factor. Example: quantity 3 with factor 12
+				// expects 36 linked rows, and quantity 2 with factor 2.5 expects 5.
+				expected *= factor;
 				// Only rows carrying this flag value are checked; other rows of the type never
 				// count as mismatches.
 				if (ValueConverter.ToText(row[StringTable.ains(1114769599)]).Equals(StringTable.ains(1114675194)))
@@ -104,7 +103,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 					// allocationTable; both match on the line number column.
 					actual = CountMatchesInPrimary(ValueConverter.ToText(row[StringTable.ains(1114679833)]));
 					factor = rateCalculator.GetQuantityInBaseUnits(itemCode, unit, decimal.One);
-					expected *= System.Convert.ToInt32(factor);
+					expected *= factor;
 					if (expected != actual)
 					{
 						message = message + StringTable.ains(1114928185) + itemCode + StringTable.ains(1114670877) + ValueConverter.ToText(row[StringTable.ains(1114645252)]) + StringTable.ains(1115375216);

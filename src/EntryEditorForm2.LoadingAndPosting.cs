@@ -18,7 +18,7 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
         // Returns 0 when every checked line has as many serial rows as it needs, or when the user
         // answers Yes to go on anyway. Returns 1 when a mismatch is found and the caller should
         // stop.
-        int expectedCount = 0;
+        decimal expectedCount = 0;
         int result = 0;
         int mismatchCount = 0;
         string productName = string.Empty;
@@ -50,9 +50,8 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
 
             unitQuantity = ValueConverter.ToDecimal(row[StringTable.Get(1115372093)]);
             // The expected serial count is quantity times units per pack. For example, 3 packs of
-            // 12 need 36 serial rows. Convert.ToInt32 rounds a fractional unit quantity to the
-            // nearest even integer, so 2.5 counts as 2.
-            expectedCount *= Convert.ToInt32(unitQuantity);
+            // 12 need 36 serial rows, and 2 packs of 2.5 need 5.
+            expectedCount *= unitQuantity;
 
             // Only lines whose flag column holds this value are checked against serial rows. All
             // other lines are skipped.

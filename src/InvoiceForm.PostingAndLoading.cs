@@ -406,7 +406,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
         message = string.Empty;
 
         int stockCount;
-        int quantity;
+        decimal quantity;
         int result;
         decimal conversion;
 
@@ -437,10 +437,9 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 
 
             conversion = ValueConverter.ToDecimal(row[StringTable.ains(1115372093)]);
-            // The quantity is scaled by the unit conversion factor, and Convert.ToInt32 rounds a
-            // fractional factor to even, so 2.5 becomes 2. The product is compared with a count of
-            // entry rows.
-            quantity *= Convert.ToInt32(conversion);
+            // The quantity is scaled by the unit conversion factor, so 2 at 2.5 becomes 5. The
+            // product is compared with a count of entry rows.
+            quantity *= conversion;
 
 
             if (ValueConverter.ToText(row[StringTable.ains(1114769599)]).Equals(StringTable.ains(1114675194)))

@@ -723,7 +723,7 @@ public sealed class JournalForm : XtraForm
             {
                 // The difference is read as an int here, so fractional differences are not treated
                 // the same way as in the grid, which uses decimals.
-                int difference = ValueConverter.ToInt(row[FieldDifference]);
+                decimal difference = ValueConverter.ToInt(row[FieldDifference]);
                 string code = ValueConverter.ToText(row[FieldCode]);
                 string unit = ValueConverter.ToText(row[FieldUnit]);
                 int detailCount;
@@ -744,9 +744,10 @@ public sealed class JournalForm : XtraForm
 
                 difference = Math.Abs(difference);
                 // The expected detail count is the absolute difference in base units. For example,
-                // a difference of -2 in a unit whose factor is 6 needs 12 out-detail rows.
+                // a difference of -2 in a unit whose factor is 6 needs 12 out-detail rows, and one
+                // whose factor is 2.5 needs 5.
                 decimal factor = _calculator.ToBaseQuantity(code, unit, decimal.One);
-                difference *= Convert.ToInt32(factor);
+                difference *= factor;
                 if (difference != detailCount)
                 {
                     message = message + StringTable.Get(1114928185) + code + StringTable.Get(1114670877) + ValueConverter.ToText(row[FieldName]) + StringTable.Get(1115375216);
@@ -1309,7 +1310,7 @@ public sealed class JournalForm : XtraForm
             }
             expected = Math.Abs(expected);
             decimal factor = _calculator.ToBaseQuantity(code, unit, decimal.One);
-            expected *= Convert.ToInt32(factor);
+            expected *= factor;
             if (expected == detailCount)
             {
                 complete = true;

@@ -566,7 +566,7 @@ public sealed class LedgerForm2 : XtraForm
         string message = StringTable.Get(1115371967);
         int result = 0;
         int batchCount = 0;
-        int quantity = 0;
+        decimal quantity = 0;
         int errorCount = 0;
         string unit = string.Empty;
         decimal factor = default(decimal);
@@ -603,11 +603,10 @@ public sealed class LedgerForm2 : XtraForm
                 }
                 // Each batch row stands for one base unit. The needed row count is |difference| ×
                 // units per base. For example, difference −3 in a unit with factor 12 needs 36
-                // outgoing rows. Convert.ToInt32 rounds a fractional factor to the nearest integer
-                // (banker's rounding), so 2.5 counts as 2.
+                // outgoing rows, and difference 2 with factor 2.5 needs 5.
                 quantity = Math.Abs(quantity);
                 factor = this.priceCalculator.ConvertToBaseQuantity(itemCode, unit, decimal.One);
-                quantity *= Convert.ToInt32(factor);
+                quantity *= factor;
                 if (quantity != batchCount)
                 {
                     // Each failing row adds its item code and description to the one message, so
@@ -1107,7 +1106,7 @@ public sealed class LedgerForm2 : XtraForm
             }
             requiredQty = Math.Abs(requiredQty);
             decimal factor = this.priceCalculator.ConvertToBaseQuantity(itemCode, unit, decimal.One);
-            requiredQty *= Convert.ToInt32(factor);
+            requiredQty *= factor;
             if (requiredQty == batchCount)
             {
                 batchesComplete = true;

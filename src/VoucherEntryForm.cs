@@ -984,12 +984,12 @@ public sealed class VoucherEntryForm : DevExpress.XtraEditors.XtraForm
     private int ValidateSerialCount(bool askConfirm)
     {
         string message;
-        int quantity, result, serialCount;
+        int result, serialCount;
         string itemCode = string.Empty;
         message = string.Empty;
         int errorCount;
         string unit = string.Empty;
-        decimal factor;
+        decimal factor, quantity;
         factor = 0m;
         result = 0;
         serialCount = 0;
@@ -1024,9 +1024,8 @@ public sealed class VoucherEntryForm : DevExpress.XtraEditors.XtraForm
             // table.
             quantity = Math.Abs(quantity);
             factor = priceCalculator.ConvertUnit(itemCode, unit, decimal.One);
-            // Convert.ToInt32 rounds the factor to the nearest whole number, with ties going to
-            // the even number, before multiplying.
-            quantity *= Convert.ToInt32(factor);
+            // The factor is not rounded, so a difference of 2 with a factor of 2.5 needs 5 rows.
+            quantity *= factor;
             if (quantity != serialCount)
             {
                 message = message + StringTable.Get(1114928185) + itemCode + StringTable.Get(1114670877) + ValueConverter.ToText(txtItemName.EditValue) + StringTable.Get(1115375216);
@@ -1410,7 +1409,7 @@ public sealed class VoucherEntryForm : DevExpress.XtraEditors.XtraForm
             decimal factor = priceCalculator.ConvertUnit(code, baseUnit, decimal.One);
             // isComplete is true when the serial rows already match the expected count. It decides
             // whether the dialog is locked or left editable.
-            quantity *= Convert.ToInt32(factor);
+            quantity *= factor;
             if (quantity == expected)
             {
                 isComplete = true;
