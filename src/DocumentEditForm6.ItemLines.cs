@@ -271,6 +271,11 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 			journalWriter.WriteHeader(docNo, ref c1);
 			if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Standard) {
 				PostJournalLines(docNo, ref c1);
+				if (c1 == null) {
+					strINV = string.Format(StringTable.ains(1115244322), ltt);
+					ErrorReporter.Show(strINV, outl);
+					return;
+				}
 			}
 			priceCalculator.RemovePaymentEntries(docNo, userName, ref c1);
 			priceCalculator.uri(docNo, userName, StringTable.ains(1114675194), ref c1);
@@ -291,7 +296,12 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 			queryRunner.AddParameter(StringTable.ains(1114698231), (object)docNo);
 			queryRunner.AddParameter(StringTable.ains(1115472526), (object)sourceLookup.Text);
 			dt1 = null;
-			if (queryRunner.Query(StringTable.ains(1114678444), ref dt1, true) == 0 && dt1 != null) {
+			if (queryRunner.Query(StringTable.ains(1114678444), ref dt1, true) > 0) {
+				strINV = string.Format(StringTable.ains(1115244322), ltt);
+				ErrorReporter.Show(strINV, outl);
+				return;
+			}
+			if (dt1 != null) {
 				// Only the value from the last returned row is kept; it is then posted back
 				// negated to reverse it.
 				foreach (DataRow dr2 in dt1.Rows) {

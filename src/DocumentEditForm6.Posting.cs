@@ -147,7 +147,8 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
 
     /// <summary>
     /// Returns 0 when done or skipped, and -1 when a new document holds a line with an unexpected
-    /// status. Everything is queued on the batch passed in.
+    /// status or the stored journal lines cannot be read (batch is then null). Everything is queued
+    /// on the batch passed in.
     /// </summary>
     private int PostEntries(ref RecordWriter3 batch)
     {
@@ -180,6 +181,10 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             if ((int)AppSettings.DocumentPostingMode == 0)
             {
                 PostJournalLines(reference, ref batch);
+                if (batch == null)
+                {
+                    return -1;
+                }
             }
             priceCalculator.uri(reference, userName, StringTable.ains(1114675194), ref batch);
         }
@@ -262,7 +267,8 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
 
     /// <summary>
     /// For each journalWriter row, urf is called twice: once keyed on the entry id joined to the item
-    /// account, and once joined to the paired account.
+    /// account, and once joined to the paired account. A failed read sets batch to null, so the
+    /// caller drops the whole batch.
     /// </summary>
     private void PostJournalLines(string reference, ref RecordWriter3 batch)
     {
@@ -278,6 +284,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         // A result above zero ends the method before any line is written.
         if (batch.Run(ref rows) > 0)
         {
+            batch = null;
             return;
         }
 
@@ -293,10 +300,15 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
 
     /// <summary>
     /// Each distribution type selects its own amount and account columns. The first two types take
-    /// their amount from priceCalculator.urd instead of the row.
+    /// their amount from priceCalculator.urd instead of the row. A failed read sets batch to null,
+    /// and a null batch is passed through untouched, so the caller drops the whole batch.
     /// </summary>
     private void PostDistribution(ref RecordWriter3 batch, string reference, string distributionType, string remark, DateTime entryDate)
     {
+        if (batch == null)
+        {
+            return;
+        }
         decimal amount, discountRate, deduction, limitRate, allocated;
         amount = discountRate = deduction = limitRate = 0;
 
@@ -356,6 +368,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         // A result above zero ends the method with nothing posted.
         if (batch.Run(ref rows) > 0)
         {
+            batch = null;
             return;
         }
 

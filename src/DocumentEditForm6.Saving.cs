@@ -684,6 +684,14 @@ public sealed partial class DocumentEditForm6 : XtraForm
             this.PostDistribution(ref writer, memo, StringTable.Get(1114689329), StringTable.Get(1114675178), saveTime);
             this.PostDistribution(ref writer, memo, StringTable.Get(1114927639), StringTable.Get(1114675130), saveTime);
             this.PostDistribution(ref writer, memo, StringTable.Get(1114927692), StringTable.Get(1114675130), saveTime);
+            if (writer == null)
+            {
+                this.entrySequence = 0;
+                message = string.Format(StringTable.Get(1115366870), documentNo);
+                ErrorReporter.Show(message, string.Empty);
+                resultMessage = message;
+                return 1;
+            }
             if (!this.isEditing)
             {
                 this.WriteAllocationTotals(ref writer);
@@ -1409,6 +1417,16 @@ public sealed partial class DocumentEditForm6 : XtraForm
             // the whole batch.
             if (postEntries && (this.PostEntries(ref writer) == -1))
             {
+                if (writer == null)
+                {
+                    message = string.Format(StringTable.Get(1115366870), documentNo);
+                    resultMessage = message;
+                    if (showMessages)
+                    {
+                        ErrorReporter.Show(message, string.Empty);
+                    }
+                    return 1;
+                }
                 return result;
             }
             if ((System.Convert.ToDecimal(this.paidAmount.EditValue) != 0M) || (this.previousPaidAmount != 0M))
@@ -1454,6 +1472,17 @@ public sealed partial class DocumentEditForm6 : XtraForm
             this.PostDistribution(ref writer, memo, StringTable.Get(1114689329), StringTable.Get(1114675178), saveTime);
             this.PostDistribution(ref writer, memo, StringTable.Get(1114927639), StringTable.Get(1114675130), saveTime);
             this.PostDistribution(ref writer, memo, StringTable.Get(1114927692), StringTable.Get(1114675130), saveTime);
+            if (writer == null)
+            {
+                this.entrySequence = 0;
+                message = string.Format(StringTable.Get(1115366870), documentNo);
+                resultMessage = message;
+                if (showMessages)
+                {
+                    ErrorReporter.Show(message, string.Empty);
+                }
+                return 1;
+            }
             if (!this.isEditing)
             {
                 this.WriteAllocationTotals(ref writer);
