@@ -308,10 +308,15 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             amount = ValueConverter.ToDecimal(pending[StringTable.Get(1115326738)]);
             key = number;
             // TryGetPendingAmount runs a separate stored-procedure read for each account, through
-            // queryRunner rather than writer. A false result means no stored row exists, so the
-            // full amount is added to the balances and a new row is inserted.
-            if (!TryGetPendingAmount(key, accountCode, ref previousAmount))
+            // queryRunner rather than writer. A failed read sets writer to null, so the caller drops
+            // the whole batch. Otherwise a false result means no stored row exists, so the full
+            // amount is added to the balances and a new row is inserted.
+            if (!TryGetPendingAmount(key, accountCode, ref previousAmount, ref writer))
             {
+                if (writer == null)
+                {
+                    return;
+                }
                 reportService.WriteStatusReport(accountCode, keyText4, amount, decimal.Zero, ref writer);
                 reportService.WriteBalanceReport(accountCode, keyText4, amount, decimal.Zero, ref writer);
                 writer.Begin(RecordWriter3.BatchAction.Insert, StringTable.Get(1115401695));
@@ -578,17 +583,18 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         }
     }
 
-    private bool TryGetPendingAmount(string documentNo, string accountCode, ref decimal amount)
+    private bool TryGetPendingAmount(string documentNo, string accountCode, ref decimal amount, ref RecordWriter3 writer)
     {
         bool found = false;
         queryRunner.SetProcedure(StringTable.Get(1115442697));
         queryRunner.AddParameter(StringTable.Get(1115378653), documentNo);
         queryRunner.AddParameter(StringTable.Get(1115378636), accountCode);
         System.Data.DataTable result = null;
-        // A positive Fill result or a null table both report "not found" and leave amount
-        // unchanged. Only the first matching row is read.
+        // A positive Fill result sets writer to null, and it and a null table both report "not
+        // found" and leave amount unchanged. Only the first matching row is read.
         if (queryRunner.Fill(StringTable.Get(1114678444), ref result, true) > 0)
         {
+            writer = null;
             return found;
         }
 

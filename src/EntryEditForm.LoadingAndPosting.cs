@@ -79,10 +79,15 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
     /// <summary>
     /// Posts one journal line per row returned for this document. The debit and credit column names
     /// are chosen by payment type and spliced into the query text. A payment type matching none of
-    /// the branches leaves both names empty in that text.
+    /// the branches leaves both names empty in that text. A failed read sets writer to null, and a
+    /// null writer is passed through untouched, so the caller drops the whole batch.
     /// </summary>
     private void PostPaymentLines(ref RecordWriter3 writer, String description, String paymentType, String referenceNo, DateTime postingDate)
     {
+        if (writer == null)
+        {
+            return;
+        }
         String debitColumn = String.Empty;
         String creditColumn = String.Empty;
 
@@ -124,6 +129,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         // A nonzero return from the query call is treated as failure, and nothing is posted.
         if (writer.Run(ref table) > 0)
         {
+            writer = null;
             return;
         }
 

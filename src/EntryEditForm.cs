@@ -10,7 +10,7 @@ public sealed partial class EntryEditForm : XtraForm
 {
     /// <summary>
     /// Returns -1 when validation stops the save before anything is written, 0 when the batch
-    /// commits, and 1 when the batch is built but its commit fails. resultMessage carries the text
+    /// commits, and 1 when a read of the stored rows or the commit fails. resultMessage carries the text
     /// meant for a caller that runs with showMessages off, such as the in-place reload path (isEmbedded).
     /// </summary>
     private int SaveRecord(bool showMessages, out string resultMessage)
@@ -392,6 +392,18 @@ public sealed partial class EntryEditForm : XtraForm
                 this.PostPaymentLines(ref insertWriter, note, StringTable.ains(1114680627), StringTable.ains(1114675178), postingDate);
             }
             this.PostPaymentLines(ref insertWriter, note, StringTable.ains(1115338168), StringTable.ains(1114675130), postingDate);
+            if (insertWriter == null)
+            {
+                this.lineCounter = 0;
+                result = 1;
+                message = string.Format(StringTable.ains(1115366870), code);
+                resultMessage = message;
+                if (showMessages)
+                {
+                    ErrorReporter.Show(message, string.Empty);
+                }
+                return result;
+            }
             // The journal call fills only three account slots. The unused slots get empty strings
             // and zero values. lineCounter is advanced by reference and reset to 0 right after the
             // call, so the next save starts again from zero.
@@ -896,6 +908,18 @@ public sealed partial class EntryEditForm : XtraForm
                 this.PostPaymentLines(ref updateWriter, note, StringTable.ains(1114680627), StringTable.ains(1114675178), postingDate);
             }
             this.PostPaymentLines(ref updateWriter, note, StringTable.ains(1115338168), StringTable.ains(1114675130), postingDate);
+            if (updateWriter == null)
+            {
+                this.lineCounter = 0;
+                result = 1;
+                message = string.Format(StringTable.ains(1115366870), code);
+                resultMessage = message;
+                if (showMessages)
+                {
+                    ErrorReporter.Show(message, string.Empty);
+                }
+                return result;
+            }
             this.journalWriter.WriteEntryLinesByMode(this.taxCode, subtotal, StringTable.ains(1114675130), ref this.lineCounter, this.costCode, subtotal, StringTable.ains(1114675178), 0, this.accountCode, discountAmount, StringTable.ains(1114675178), 0, this.dateMode, this.ownerName, StringTable.ains(1114675130), 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, code, StringTable.ains(1114674994), postingDate, StringTable.ains(1114679482), note, Convert.ToString(this.amountEdit2.EditValue), Convert.ToString(this.statusEdit.EditValue), Convert.ToDecimal(this.amountEdit.EditValue), JournalWriter3.SettingKeyFour, this.referenceId, ref updateWriter);
             this.lineCounter = 0;
             // The single commit for the update path. recordId and lastPartyId stay unchanged
