@@ -256,6 +256,12 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                 if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Direct)
                 {
                     this.PostDetails(text, ref writer);
+                    if (writer == null)
+                    {
+                        text3 = string.Format("账单·{0}·保存失败", text2);
+                        ErrorReporter.Show(text3, empty);
+                        return;
+                    }
                 }
                 this.amountCalculator.RemovePaymentEntries(text, this.categoryCode, ref writer);
                 this.amountCalculator.uri(text, this.categoryCode, StringTable.ains(1114675194), ref writer);

@@ -98,7 +98,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 	/// <summary>
 	/// Queries the rows stored under the document number and hands each one to the calculator,
 	/// using a key made of one field, a separator and the row code. A query result above zero means
-	/// failure, and then nothing is added to the batch.
+	/// failure, and then mkVar is set to null, so the caller drops the whole batch.
 	/// </summary>
 	private void PostDetails(string documentNumber, ref RecordWriter3 mkVar)
 	{
@@ -111,6 +111,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 		mkVar.SetValue(StringTable.ains(1115378400), documentNumber);
 		if (mkVar.Run(ref dataTable) > 0)
 		{
+			mkVar = null;
 			return;
 		}
 		foreach (DataRow row in dataTable.Rows)
@@ -124,6 +125,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 	/// <summary>
 	/// Adds the posting of change records to the shared batch. In adjustment mode, the stored row
 	/// for each change record is deleted first, so the records written later do not duplicate it.
+	/// A failed read of the stored detail rows sets mkVar to null.
 	/// </summary>
 	private void PostRecords(ref RecordWriter3 mkVar)
 	{
@@ -148,6 +150,10 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 			if (AppSettings.DocumentPostingMode == AppSettings.PostingMode.Local)
 			{
 				PostDetails(text, ref mkVar);
+				if (mkVar == null)
+				{
+					return;
+				}
 			}
 			amountCalculator.uri(text, categoryCode, StringTable.ains(1114675194), ref mkVar);
 		}
@@ -286,8 +292,8 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 	/// <summary>
 	/// Recalculates the allocations from the grid, then adds each amount to any stored balance or
 	/// inserts a new row for it. Afterwards, rows whose stored amount is zero are deleted. The
-	/// first query only serves as a gate: a failure returns early, before the allocation table is
-	/// cleared.
+	/// first query only serves as a gate: a failure sets writer to null and returns early, before
+	/// the allocation table is cleared, so the caller drops the whole batch.
 	/// </summary>
 	private void PostAllocations(ref RecordWriter3 writer, string documentNumber)
 	{
@@ -309,6 +315,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 		writer.SetValue(StringTable.ains(1115378521), meterNo);
 		if (writer.Run(ref dataTable) > 0)
 		{
+			writer = null;
 			return;
 		}
 		BuildTotalsTable();
@@ -319,9 +326,13 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 			num = ValueConverter.ToDecimal(row[StringTable.ains(1115326738)]);
 			num2 = meterNo;
 			// TryGetBalance goes through dataGateway, not the batch writer, so it sees committed
-			// data and not rows already queued in this batch.
-			if (!TryGetBalance(num2, index, ref num3))
+			// data and not rows already queued in this batch. A failed lookup sets writer to null.
+			if (!TryGetBalance(num2, index, ref num3, ref writer))
 			{
+				if (writer == null)
+				{
+					return;
+				}
 				balanceUpdater.WriteEntryReport(index, accountCode, Math.Round(num, AppSettings.MoneyRoundingDecimals, MidpointRounding.AwayFromZero), decimal.Zero, ref writer);
 				writer.Begin(RecordWriter3.BatchAction.Insert, StringTable.ains(1115378500));
 				writer.SetValue(StringTable.ains(1115378521), num2);
@@ -372,6 +383,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 		mkVar.SetValue(StringTable.ains(1115378521), text3);
 		if (mkVar.Run(ref dataTable) > 0)
 		{
+			mkVar = null;
 			return;
 		}
 		foreach (DataRow row in dataTable.Rows)
@@ -394,8 +406,12 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 			text = ValueConverter.ToText(row2[StringTable.ains(1115326819)]);
 			num = ValueConverter.ToDecimal(row2[StringTable.ains(1115326738)]);
 			str = text3;
-			if (!TryGetBalance(str, text, ref num3))
+			if (!TryGetBalance(str, text, ref num3, ref mkVar))
 			{
+				if (mkVar == null)
+				{
+					return;
+				}
 				balanceUpdater.WriteEntryReport(text, accountCode, num, decimal.Zero, ref mkVar);
 				mkVar.Begin(RecordWriter3.BatchAction.Insert, StringTable.ains(1115378500));
 				mkVar.SetValue(StringTable.ains(1115378521), str);
@@ -421,9 +437,9 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 	/// <summary>
 	/// Returns true and sets amount from the first row only when the lookup succeeds and returns at
 	/// least one row. On failure, a null table or no rows, it returns false and leaves amount as it
-	/// was.
+	/// was; a failed lookup also sets writer to null, so the caller drops the whole batch.
 	/// </summary>
-	private bool TryGetBalance(string documentNumber, string key, ref decimal amount)
+	private bool TryGetBalance(string documentNumber, string key, ref decimal amount, ref RecordWriter3 writer)
 	{
 		bool result = false;
 		dataGateway.SetSql(StringTable.ains(1115378536));
@@ -432,6 +448,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 		DataTable dataTable = null;
 		if (dataGateway.Query(StringTable.ains(1114678444), ref dataTable, true) > 0)
 		{
+			writer = null;
 			return result;
 		}
 		if (dataTable == null)

@@ -396,6 +396,17 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                     PostAdjustments(ref writer, docNo);
                 }
             }
+            if (writer == null)
+            {
+                result = 1;
+                strMsg = string.Format(StringTable.ains(1115366870), docNo);
+                resultMessage = strMsg;
+                if (showMessage)
+                {
+                    ErrorReporter.Show(strMsg, string.Empty);
+                }
+                return result;
+            }
 
             // The credit posting is queued only when reportChanged is set and the credit is not
             // zero. The flag is cleared only once the batch succeeds, so a retry after a failed
@@ -927,6 +938,17 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             }
 
             PostRecords(ref writer);
+            if (writer == null)
+            {
+                result = 1;
+                strMsg = string.Format(StringTable.ains(1115366870), docNo);
+                resultMessage = strMsg;
+                if (showMessage)
+                {
+                    ErrorReporter.Show(strMsg, string.Empty);
+                }
+                return result;
+            }
 
             if (!enableCheck.Checked)
             {
@@ -941,6 +963,17 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                 {
                     PostAdjustments(ref writer, docNo);
                 }
+            }
+            if (writer == null)
+            {
+                result = 1;
+                strMsg = string.Format(StringTable.ains(1115366870), docNo);
+                resultMessage = strMsg;
+                if (showMessage)
+                {
+                    ErrorReporter.Show(strMsg, string.Empty);
+                }
+                return result;
             }
 
             if (reportChanged)

@@ -445,10 +445,11 @@ public class EditorFormsTests : IDisposable
         using (DocumentListForm list = new DocumentListForm("D1"))
         using (EntryEditForm edit = new EntryEditForm("D1", "cat"))
         using (DocumentEditForm6 document = new DocumentEditForm6("D1", "cat"))
+        using (DocumentEditorForm receipt = new DocumentEditorForm("D1", "cat"))
         {
             foreach (Tuple<Form, string> reverse in new[] { Tuple.Create<Form, string>(group, "ReverseMovements"), Tuple.Create<Form, string>(group, "ReverseStockEntries"), Tuple.Create<Form, string>(entry, "ReverseImportCosts"), Tuple.Create<Form, string>(entry, "ReverseDetailStock"),
                 Tuple.Create<Form, string>(browser, "ReverseBalances"), Tuple.Create<Form, string>(browser, "ReverseLinkedEntries"), Tuple.Create<Form, string>(browser, "ReverseDetailLines"), Tuple.Create<Form, string>(entries, "ReverseDetails"),
-                Tuple.Create<Form, string>(invoice, "ReverseDetails"), Tuple.Create<Form, string>(list, "_updateState"), Tuple.Create<Form, string>(edit, "PostLedgerRows"), Tuple.Create<Form, string>(edit, "SaveLinkedEntries"), Tuple.Create<Form, string>(document, "LoadDocumentLines"), Tuple.Create<Form, string>(document, "PostJournalLines") })
+                Tuple.Create<Form, string>(invoice, "ReverseDetails"), Tuple.Create<Form, string>(list, "_updateState"), Tuple.Create<Form, string>(edit, "PostLedgerRows"), Tuple.Create<Form, string>(edit, "SaveLinkedEntries"), Tuple.Create<Form, string>(document, "LoadDocumentLines"), Tuple.Create<Form, string>(document, "PostJournalLines"), Tuple.Create<Form, string>(receipt, "PostDetails") })
             {
                 object[] args = { "G1", new RecordWriter3() };
                 reverse.Item1.GetType().GetMethod(reverse.Item2, flags).Invoke(reverse.Item1, args);
