@@ -13,8 +13,15 @@ using DevExpress.XtraTreeList.Nodes;
 public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 {
 
+    /// <summary>
+    /// A null writer, left by a failed read in an earlier step, is passed through untouched.
+    /// </summary>
     private void PostAccountEntries(ref RecordWriter3 writer, string journalNo, string entryType, string description, DateTime entryDate)
     {
+        if (writer == null)
+        {
+            return;
+        }
         string amountField, accountField;
         decimal amount; string documentCode = string.Empty, account; decimal postedAmount; string query = string.Empty;
         amount = default(decimal); account = string.Empty; decimal discountBasis; discountBasis = default(decimal); decimal discount;
@@ -266,8 +273,15 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         }
     }
 
+    /// <summary>
+    /// A null writer, left by a failed read in an earlier step, is passed through untouched.
+    /// </summary>
     private void SyncPendingEntries(ref RecordWriter3 writer, string documentNo)
     {
+        if (writer == null)
+        {
+            return;
+        }
         string accountCode; decimal amount; string key; string number = string.Empty; accountCode = string.Empty;
         key = string.Empty; string query = string.Empty; amount = default(decimal); decimal difference; DataTable entries;
         decimal previousAmount; previousAmount = default(decimal);

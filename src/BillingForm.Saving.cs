@@ -726,22 +726,8 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
             // The same note text is written to three targets.
             this.PostAccountEntries(ref dacs, note, StringTable.Get(1114680627), StringTable.Get(1114675178), dt);
-            if (dacs == null)
-            {
-                msg = string.Format(StringTable.Get(1115366870), docCode);
-                message = msg;
-                if (showMessages) ErrorReporter.Show(msg, error);
-                return 1;
-            }
 
             this.PostAccountEntries(ref dacs, note, StringTable.Get(1114689329), StringTable.Get(1114675130), dt);
-            if (dacs == null)
-            {
-                msg = string.Format(StringTable.Get(1115366870), docCode);
-                message = msg;
-                if (showMessages) ErrorReporter.Show(msg, error);
-                return 1;
-            }
 
             this.PostAccountEntries(ref dacs, note, StringTable.Get(1114927692), StringTable.Get(1114675178), dt);
             if (dacs == null)
@@ -1355,13 +1341,6 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             }
 
             this.SaveLines(ref daud);
-            if (daud == null)
-            {
-                msg = string.Format(StringTable.Get(1115366870), docCode);
-                message = msg;
-                if (showMessages) ErrorReporter.Show(msg, error);
-                return 1;
-            }
 
             this.SyncPendingEntries(ref daud, docCode);
             if (daud == null)
@@ -1395,22 +1374,8 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             string note = this.noteEdit.Text;
 
             this.PostAccountEntries(ref daud, note, StringTable.Get(1114680627), StringTable.Get(1114675178), dt);
-            if (daud == null)
-            {
-                msg = string.Format(StringTable.Get(1115366870), docCode);
-                message = msg;
-                if (showMessages) ErrorReporter.Show(msg, error);
-                return 1;
-            }
 
             this.PostAccountEntries(ref daud, note, StringTable.Get(1114689329), StringTable.Get(1114675130), dt);
-            if (daud == null)
-            {
-                msg = string.Format(StringTable.Get(1115366870), docCode);
-                message = msg;
-                if (showMessages) ErrorReporter.Show(msg, error);
-                return 1;
-            }
 
             this.PostAccountEntries(ref daud, note, StringTable.Get(1114927692), StringTable.Get(1114675178), dt);
             if (daud == null)

@@ -103,10 +103,15 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
     /// <summary>
     /// Reads the amount lines of the current voucher from the table that matches documentKind, then
     /// posts one journal line for each positive amount through the shared writer, so the postings
-    /// join the same batch as the card lines.
+    /// join the same batch as the card lines. A null writer, left by a failed read in an earlier
+    /// step, is passed through untouched.
     /// </summary>
     private void PostEntryLines(ref RecordWriter3 writer, string reference, string documentKind, string accountCode, System.DateTime postDate)
     {
+        if (writer == null)
+        {
+            return;
+        }
         string tableName, accountColumn;
         decimal amount;
         string account;

@@ -581,16 +581,6 @@ public sealed partial class DetailEditForm : XtraForm
             {
                 this.PostEntryLines(ref insertWriter, notes, StringTable.GetString(1114680627), StringTable.GetString(1114675178), docTime);
             }
-            if (insertWriter == null)
-            {
-                msg = string.Format(StringTable.GetString(1115366870), docNo);
-                if (showMessages)
-                {
-                    ErrorReporter.Show(msg, errorText);
-                }
-                message = msg;
-                return 1;
-            }
 
             this.PostEntryLines(ref insertWriter, notes, StringTable.GetString(1114927652), StringTable.GetString(1114675178), docTime);
             if (insertWriter == null)
@@ -1286,16 +1276,6 @@ public sealed partial class DetailEditForm : XtraForm
             else
             {
                 this.PostEntryLines(ref updateWriter, notes, StringTable.GetString(1114680627), StringTable.GetString(1114675178), docTime);
-            }
-            if (updateWriter == null)
-            {
-                msg = string.Format(StringTable.GetString(1115366870), docNo);
-                if (showMessages)
-                {
-                    ErrorReporter.Show(msg, errorText);
-                }
-                message = msg;
-                return 1;
             }
 
             this.PostEntryLines(ref updateWriter, notes, StringTable.GetString(1114927652), StringTable.GetString(1114675178), docTime);

@@ -293,10 +293,15 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 	/// Recalculates the allocations from the grid, then adds each amount to any stored balance or
 	/// inserts a new row for it. Afterwards, rows whose stored amount is zero are deleted. The
 	/// first query only serves as a gate: a failure sets writer to null and returns early, before
-	/// the allocation table is cleared, so the caller drops the whole batch.
+	/// the allocation table is cleared, so the caller drops the whole batch. A null writer, left by
+	/// an earlier step, is passed through untouched.
 	/// </summary>
 	private void PostAllocations(ref RecordWriter3 writer, string documentNumber)
 	{
+		if (writer == null)
+		{
+			return;
+		}
 		string index;
 		decimal num;
 		string num2;
@@ -361,10 +366,15 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 	/// Brings stored allocations in line with the current allocation table. Stored keys that are no
 	/// longer present are reversed with a negative entry and deleted. Keys still present post only
 	/// the difference and overwrite the stored amount, so the balance change equals the new amount
-	/// minus the old one. Unlike PostAllocations, the amounts here are not rounded.
+	/// minus the old one. Unlike PostAllocations, the amounts here are not rounded. A null mkVar,
+	/// left by an earlier step, is passed through untouched.
 	/// </summary>
 	private void PostAdjustments(ref RecordWriter3 mkVar, string documentNumber)
 	{
+		if (mkVar == null)
+		{
+			return;
+		}
 		string text;
 		string text2;
 		decimal num;

@@ -938,17 +938,6 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             }
 
             PostRecords(ref writer);
-            if (writer == null)
-            {
-                result = 1;
-                strMsg = string.Format(StringTable.ains(1115366870), docNo);
-                resultMessage = strMsg;
-                if (showMessage)
-                {
-                    ErrorReporter.Show(strMsg, string.Empty);
-                }
-                return result;
-            }
 
             if (!enableCheck.Checked)
             {
